@@ -1,0 +1,896 @@
+namespace SyveTra.GigabitSystem.UI
+{
+    partial class UC_FM6565Extend
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            Nova.Drawing.FontAdjuster fontAdjuster1 = new Nova.Drawing.FontAdjuster();
+            this.panel_Expert = new System.Windows.Forms.Panel();
+            this.dataGridView_RegistorList = new System.Windows.Forms.DataGridView();
+            this.panel_Oridinary = new System.Windows.Forms.Panel();
+            this.label_LowAshColorCompensation = new System.Windows.Forms.Label();
+            this.uC_ChipCurrentGain1 = new SyveTra.GigabitSystem.UI.NewChip.UC_ChipCurrentGain();
+            this.comboBox_DisplayMode = new Nova.Control.ComboBoxWithTooltip();
+            this.label_DisplayMode = new System.Windows.Forms.Label();
+            this.comboBox_BlackScreenEnergySaving = new Nova.Control.ComboBoxWithTooltip();
+            this.label_BlackScreenEnergySaving = new System.Windows.Forms.Label();
+            this.numericUpDown_BCouplingOptimizationFirst = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_GCouplingOptimizationFirst = new System.Windows.Forms.NumericUpDown();
+            this.checkBox_BFineTuning = new System.Windows.Forms.CheckBox();
+            this.checkBox_GFineTuning = new System.Windows.Forms.CheckBox();
+            this.checkBox_RFineTuning = new System.Windows.Forms.CheckBox();
+            this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_BShadowEliminationTime = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_GShadowEliminationTime = new System.Windows.Forms.NumericUpDown();
+            this.crystalButton_GetRidOfTheBadPoints = new Nova.Control.CrystalButton();
+            this.checkBox_EnableToRemoveBadPoints = new System.Windows.Forms.CheckBox();
+            this.comboBox_GSlowlyOpen = new Nova.Control.ComboBoxWithTooltip();
+            this.comboBox_BSlowlyOpen = new Nova.Control.ComboBoxWithTooltip();
+            this.comboBox_RSlowlyOpen = new Nova.Control.ComboBoxWithTooltip();
+            this.comboBox_GKneeVoltage = new Nova.Control.ComboBoxWithTooltip();
+            this.comboBox_BKneeVoltage = new Nova.Control.ComboBoxWithTooltip();
+            this.comboBox_RKneeVoltage = new Nova.Control.ComboBoxWithTooltip();
+            this.label_KneeVoltage = new System.Windows.Forms.Label();
+            this.label_SlowlyOpen = new System.Windows.Forms.Label();
+            this.checkBox_REnableCouplingToAdjust = new System.Windows.Forms.CheckBox();
+            this.checkBox_GEnableCouplingToAdjust = new System.Windows.Forms.CheckBox();
+            this.checkBox_BEnableCouplingToAdjust = new System.Windows.Forms.CheckBox();
+            this.numericUpDown_RCouplingOptimizationSecond = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_GCouplingOptimizationSecond = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_BCouplingOptimizationSecond = new System.Windows.Forms.NumericUpDown();
+            this.label_CrossCouplingToAdjust = new System.Windows.Forms.Label();
+            this.numericUpDown_RCouplingOptimizationFirst = new System.Windows.Forms.NumericUpDown();
+            this.label_EnableCouplingToAdjust = new System.Windows.Forms.Label();
+            this.checkBox_CouplingEnhancedMode = new System.Windows.Forms.CheckBox();
+            this.numericUpDown_BLowAshColorCompensation = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_GLowAshColorCompensation = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_RLowAshColorCompensation = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime = new System.Windows.Forms.NumericUpDown();
+            this.label_TheFirstLineSlantsDarkCompensationTime = new System.Windows.Forms.Label();
+            this.numericUpDown_RShadowEliminationTime = new System.Windows.Forms.NumericUpDown();
+            this.label_ShadowEliminationTime = new System.Windows.Forms.Label();
+            this.label_ShadowEliminationLevel1 = new System.Windows.Forms.Label();
+            this.numericUpDown_BLowGrayFirstLineDarkCompsention = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_BShadowEliminationLevel = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_GLowGrayFirstLineDarkCompsention = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_RLowGrayFirstLineDarkCompsention = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_LowAshUniformity = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_GShadowEliminationLevel = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_RShadowEliminationLevel = new System.Windows.Forms.NumericUpDown();
+            this.label_RedReg = new System.Windows.Forms.Label();
+            this.label_GreenReg = new System.Windows.Forms.Label();
+            this.label_TheFirstSweepDarkCompensation = new System.Windows.Forms.Label();
+            this.label_BlueReg = new System.Windows.Forms.Label();
+            this.label_LowAshUniformity = new System.Windows.Forms.Label();
+            this.crystalButton_Send = new Nova.Control.CrystalButton();
+            this.crystalButton_Advance = new Nova.Control.CrystalButton();
+            this.crystalButton_DefalutValue = new Nova.Control.CrystalButton();
+            this.panel_Expert.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_RegistorList)).BeginInit();
+            this.panel_Oridinary.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BCouplingOptimizationFirst)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GCouplingOptimizationFirst)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BShadowEliminationTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GShadowEliminationTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RCouplingOptimizationSecond)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GCouplingOptimizationSecond)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BCouplingOptimizationSecond)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RCouplingOptimizationFirst)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BLowAshColorCompensation)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GLowAshColorCompensation)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RLowAshColorCompensation)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RShadowEliminationTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BLowGrayFirstLineDarkCompsention)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BShadowEliminationLevel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GLowGrayFirstLineDarkCompsention)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RLowGrayFirstLineDarkCompsention)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LowAshUniformity)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GShadowEliminationLevel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RShadowEliminationLevel)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panel_Expert
+            // 
+            this.panel_Expert.Controls.Add(this.dataGridView_RegistorList);
+            this.panel_Expert.Location = new System.Drawing.Point(641, 9);
+            this.panel_Expert.Name = "panel_Expert";
+            this.panel_Expert.Size = new System.Drawing.Size(629, 528);
+            this.panel_Expert.TabIndex = 0;
+            // 
+            // dataGridView_RegistorList
+            // 
+            this.dataGridView_RegistorList.AllowUserToAddRows = false;
+            this.dataGridView_RegistorList.AllowUserToDeleteRows = false;
+            this.dataGridView_RegistorList.BackgroundColor = System.Drawing.SystemColors.ControlLight;
+            this.dataGridView_RegistorList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView_RegistorList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView_RegistorList.GridColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.dataGridView_RegistorList.Location = new System.Drawing.Point(0, 0);
+            this.dataGridView_RegistorList.Name = "dataGridView_RegistorList";
+            this.dataGridView_RegistorList.RowTemplate.Height = 23;
+            this.dataGridView_RegistorList.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.dataGridView_RegistorList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.dataGridView_RegistorList.Size = new System.Drawing.Size(629, 528);
+            this.dataGridView_RegistorList.TabIndex = 3;
+            this.dataGridView_RegistorList.TabStop = false;
+            this.dataGridView_RegistorList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_RegistorList_CellEndEdit);
+            // 
+            // panel_Oridinary
+            // 
+            this.panel_Oridinary.Controls.Add(this.label_LowAshColorCompensation);
+            this.panel_Oridinary.Controls.Add(this.uC_ChipCurrentGain1);
+            this.panel_Oridinary.Controls.Add(this.comboBox_DisplayMode);
+            this.panel_Oridinary.Controls.Add(this.label_DisplayMode);
+            this.panel_Oridinary.Controls.Add(this.comboBox_BlackScreenEnergySaving);
+            this.panel_Oridinary.Controls.Add(this.label_BlackScreenEnergySaving);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_BCouplingOptimizationFirst);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_GCouplingOptimizationFirst);
+            this.panel_Oridinary.Controls.Add(this.checkBox_BFineTuning);
+            this.panel_Oridinary.Controls.Add(this.checkBox_GFineTuning);
+            this.panel_Oridinary.Controls.Add(this.checkBox_RFineTuning);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_BShadowEliminationTime);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_GShadowEliminationTime);
+            this.panel_Oridinary.Controls.Add(this.crystalButton_GetRidOfTheBadPoints);
+            this.panel_Oridinary.Controls.Add(this.checkBox_EnableToRemoveBadPoints);
+            this.panel_Oridinary.Controls.Add(this.comboBox_GSlowlyOpen);
+            this.panel_Oridinary.Controls.Add(this.comboBox_BSlowlyOpen);
+            this.panel_Oridinary.Controls.Add(this.comboBox_RSlowlyOpen);
+            this.panel_Oridinary.Controls.Add(this.comboBox_GKneeVoltage);
+            this.panel_Oridinary.Controls.Add(this.comboBox_BKneeVoltage);
+            this.panel_Oridinary.Controls.Add(this.comboBox_RKneeVoltage);
+            this.panel_Oridinary.Controls.Add(this.label_KneeVoltage);
+            this.panel_Oridinary.Controls.Add(this.label_SlowlyOpen);
+            this.panel_Oridinary.Controls.Add(this.checkBox_REnableCouplingToAdjust);
+            this.panel_Oridinary.Controls.Add(this.checkBox_GEnableCouplingToAdjust);
+            this.panel_Oridinary.Controls.Add(this.checkBox_BEnableCouplingToAdjust);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_RCouplingOptimizationSecond);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_GCouplingOptimizationSecond);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_BCouplingOptimizationSecond);
+            this.panel_Oridinary.Controls.Add(this.label_CrossCouplingToAdjust);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_RCouplingOptimizationFirst);
+            this.panel_Oridinary.Controls.Add(this.label_EnableCouplingToAdjust);
+            this.panel_Oridinary.Controls.Add(this.checkBox_CouplingEnhancedMode);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_BLowAshColorCompensation);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_GLowAshColorCompensation);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_RLowAshColorCompensation);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime);
+            this.panel_Oridinary.Controls.Add(this.label_TheFirstLineSlantsDarkCompensationTime);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_RShadowEliminationTime);
+            this.panel_Oridinary.Controls.Add(this.label_ShadowEliminationTime);
+            this.panel_Oridinary.Controls.Add(this.label_ShadowEliminationLevel1);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_BLowGrayFirstLineDarkCompsention);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_BShadowEliminationLevel);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_GLowGrayFirstLineDarkCompsention);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_RLowGrayFirstLineDarkCompsention);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_LowAshUniformity);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_GShadowEliminationLevel);
+            this.panel_Oridinary.Controls.Add(this.numericUpDown_RShadowEliminationLevel);
+            this.panel_Oridinary.Controls.Add(this.label_RedReg);
+            this.panel_Oridinary.Controls.Add(this.label_GreenReg);
+            this.panel_Oridinary.Controls.Add(this.label_TheFirstSweepDarkCompensation);
+            this.panel_Oridinary.Controls.Add(this.label_BlueReg);
+            this.panel_Oridinary.Controls.Add(this.label_LowAshUniformity);
+            this.panel_Oridinary.Location = new System.Drawing.Point(6, 8);
+            this.panel_Oridinary.Name = "panel_Oridinary";
+            this.panel_Oridinary.Size = new System.Drawing.Size(629, 529);
+            this.panel_Oridinary.TabIndex = 100;
+            // 
+            // label_LowAshColorCompensation
+            // 
+            this.label_LowAshColorCompensation.AutoEllipsis = true;
+            this.label_LowAshColorCompensation.Location = new System.Drawing.Point(11, 79);
+            this.label_LowAshColorCompensation.Name = "label_LowAshColorCompensation";
+            this.label_LowAshColorCompensation.Size = new System.Drawing.Size(121, 19);
+            this.label_LowAshColorCompensation.TabIndex = 281;
+            this.label_LowAshColorCompensation.Text = "低灰偏色补偿：";
+            // 
+            // uC_ChipCurrentGain1
+            // 
+            this.uC_ChipCurrentGain1.FontAdjuster = fontAdjuster1;
+            this.uC_ChipCurrentGain1.LanguageFileName = "";
+            this.uC_ChipCurrentGain1.LanguageTable = null;
+            this.uC_ChipCurrentGain1.Location = new System.Drawing.Point(3, 336);
+            this.uC_ChipCurrentGain1.Name = "uC_ChipCurrentGain1";
+            this.uC_ChipCurrentGain1.ProxyLangName = "";
+            this.uC_ChipCurrentGain1.Size = new System.Drawing.Size(603, 149);
+            this.uC_ChipCurrentGain1.TabIndex = 279;
+            // 
+            // comboBox_DisplayMode
+            // 
+            this.comboBox_DisplayMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_DisplayMode.FormattingEnabled = true;
+            this.comboBox_DisplayMode.Location = new System.Drawing.Point(479, 300);
+            this.comboBox_DisplayMode.Name = "comboBox_DisplayMode";
+            this.comboBox_DisplayMode.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_DisplayMode.TabIndex = 278;
+            // 
+            // label_DisplayMode
+            // 
+            this.label_DisplayMode.AutoEllipsis = true;
+            this.label_DisplayMode.Location = new System.Drawing.Point(319, 305);
+            this.label_DisplayMode.Name = "label_DisplayMode";
+            this.label_DisplayMode.Size = new System.Drawing.Size(90, 19);
+            this.label_DisplayMode.TabIndex = 277;
+            this.label_DisplayMode.Text = "显示模式";
+            // 
+            // comboBox_BlackScreenEnergySaving
+            // 
+            this.comboBox_BlackScreenEnergySaving.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_BlackScreenEnergySaving.FormattingEnabled = true;
+            this.comboBox_BlackScreenEnergySaving.Location = new System.Drawing.Point(152, 301);
+            this.comboBox_BlackScreenEnergySaving.Name = "comboBox_BlackScreenEnergySaving";
+            this.comboBox_BlackScreenEnergySaving.Size = new System.Drawing.Size(75, 20);
+            this.comboBox_BlackScreenEnergySaving.TabIndex = 276;
+            // 
+            // label_BlackScreenEnergySaving
+            // 
+            this.label_BlackScreenEnergySaving.AutoEllipsis = true;
+            this.label_BlackScreenEnergySaving.Location = new System.Drawing.Point(10, 304);
+            this.label_BlackScreenEnergySaving.Name = "label_BlackScreenEnergySaving";
+            this.label_BlackScreenEnergySaving.Size = new System.Drawing.Size(106, 19);
+            this.label_BlackScreenEnergySaving.TabIndex = 275;
+            this.label_BlackScreenEnergySaving.Text = "黑屏节能模式：";
+            // 
+            // numericUpDown_BCouplingOptimizationFirst
+            // 
+            this.numericUpDown_BCouplingOptimizationFirst.Location = new System.Drawing.Point(479, 187);
+            this.numericUpDown_BCouplingOptimizationFirst.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.numericUpDown_BCouplingOptimizationFirst.Name = "numericUpDown_BCouplingOptimizationFirst";
+            this.numericUpDown_BCouplingOptimizationFirst.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_BCouplingOptimizationFirst.TabIndex = 274;
+            // 
+            // numericUpDown_GCouplingOptimizationFirst
+            // 
+            this.numericUpDown_GCouplingOptimizationFirst.Location = new System.Drawing.Point(321, 188);
+            this.numericUpDown_GCouplingOptimizationFirst.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.numericUpDown_GCouplingOptimizationFirst.Name = "numericUpDown_GCouplingOptimizationFirst";
+            this.numericUpDown_GCouplingOptimizationFirst.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_GCouplingOptimizationFirst.TabIndex = 273;
+            // 
+            // checkBox_BFineTuning
+            // 
+            this.checkBox_BFineTuning.AutoEllipsis = true;
+            this.checkBox_BFineTuning.Location = new System.Drawing.Point(564, 135);
+            this.checkBox_BFineTuning.Name = "checkBox_BFineTuning";
+            this.checkBox_BFineTuning.Size = new System.Drawing.Size(59, 18);
+            this.checkBox_BFineTuning.TabIndex = 272;
+            this.checkBox_BFineTuning.Text = "微调";
+            this.checkBox_BFineTuning.UseVisualStyleBackColor = true;
+            this.checkBox_BFineTuning.CheckedChanged += new System.EventHandler(this.checkBox_BFineTuning_CheckedChanged);
+            // 
+            // checkBox_GFineTuning
+            // 
+            this.checkBox_GFineTuning.AutoEllipsis = true;
+            this.checkBox_GFineTuning.Location = new System.Drawing.Point(403, 133);
+            this.checkBox_GFineTuning.Name = "checkBox_GFineTuning";
+            this.checkBox_GFineTuning.Size = new System.Drawing.Size(67, 18);
+            this.checkBox_GFineTuning.TabIndex = 271;
+            this.checkBox_GFineTuning.Text = "微调";
+            this.checkBox_GFineTuning.UseVisualStyleBackColor = true;
+            this.checkBox_GFineTuning.CheckedChanged += new System.EventHandler(this.checkBox_GFineTuning_CheckedChanged);
+            // 
+            // checkBox_RFineTuning
+            // 
+            this.checkBox_RFineTuning.AutoEllipsis = true;
+            this.checkBox_RFineTuning.Location = new System.Drawing.Point(234, 134);
+            this.checkBox_RFineTuning.Name = "checkBox_RFineTuning";
+            this.checkBox_RFineTuning.Size = new System.Drawing.Size(67, 18);
+            this.checkBox_RFineTuning.TabIndex = 270;
+            this.checkBox_RFineTuning.Text = "微调";
+            this.checkBox_RFineTuning.UseVisualStyleBackColor = true;
+            this.checkBox_RFineTuning.CheckedChanged += new System.EventHandler(this.checkBox_RFineTuning_CheckedChanged);
+            // 
+            // numericUpDown_BLowGrayFirstLineDarkCompsentionTime
+            // 
+            this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime.Location = new System.Drawing.Point(479, 104);
+            this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime.Name = "numericUpDown_BLowGrayFirstLineDarkCompsentionTime";
+            this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime.Size = new System.Drawing.Size(80, 21);
+            this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime.TabIndex = 269;
+            this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime.Value = new decimal(new int[] { 4, 0, 0, 0 });
+            // 
+            // numericUpDown_GLowGrayFirstLineDarkCompsentionTime
+            // 
+            this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime.Location = new System.Drawing.Point(321, 105);
+            this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime.Name = "numericUpDown_GLowGrayFirstLineDarkCompsentionTime";
+            this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime.TabIndex = 268;
+            this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime.Value = new decimal(new int[] { 4, 0, 0, 0 });
+            // 
+            // numericUpDown_BShadowEliminationTime
+            // 
+            this.numericUpDown_BShadowEliminationTime.Location = new System.Drawing.Point(479, 48);
+            this.numericUpDown_BShadowEliminationTime.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_BShadowEliminationTime.Name = "numericUpDown_BShadowEliminationTime";
+            this.numericUpDown_BShadowEliminationTime.Size = new System.Drawing.Size(81, 21);
+            this.numericUpDown_BShadowEliminationTime.TabIndex = 267;
+            this.numericUpDown_BShadowEliminationTime.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // 
+            // numericUpDown_GShadowEliminationTime
+            // 
+            this.numericUpDown_GShadowEliminationTime.Location = new System.Drawing.Point(321, 48);
+            this.numericUpDown_GShadowEliminationTime.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_GShadowEliminationTime.Name = "numericUpDown_GShadowEliminationTime";
+            this.numericUpDown_GShadowEliminationTime.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_GShadowEliminationTime.TabIndex = 266;
+            this.numericUpDown_GShadowEliminationTime.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // 
+            // crystalButton_GetRidOfTheBadPoints
+            // 
+            this.crystalButton_GetRidOfTheBadPoints.AutoEllipsis = true;
+            this.crystalButton_GetRidOfTheBadPoints.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_GetRidOfTheBadPoints.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_GetRidOfTheBadPoints.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_GetRidOfTheBadPoints.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_GetRidOfTheBadPoints.ButtonCornorRadius = 5;
+            this.crystalButton_GetRidOfTheBadPoints.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_GetRidOfTheBadPoints.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_GetRidOfTheBadPoints.ForeColor = System.Drawing.Color.Black;
+            this.crystalButton_GetRidOfTheBadPoints.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.crystalButton_GetRidOfTheBadPoints.IsButtonFoucs = false;
+            this.crystalButton_GetRidOfTheBadPoints.Location = new System.Drawing.Point(137, 491);
+            this.crystalButton_GetRidOfTheBadPoints.Name = "crystalButton_GetRidOfTheBadPoints";
+            this.crystalButton_GetRidOfTheBadPoints.Size = new System.Drawing.Size(93, 28);
+            this.crystalButton_GetRidOfTheBadPoints.TabIndex = 235;
+            this.crystalButton_GetRidOfTheBadPoints.Text = "去除坏点";
+            this.crystalButton_GetRidOfTheBadPoints.Transparency = 50;
+            this.crystalButton_GetRidOfTheBadPoints.UseVisualStyleBackColor = false;
+            this.crystalButton_GetRidOfTheBadPoints.Click += new System.EventHandler(this.crystalButton_GetRidOfTheBadPoints_Click);
+            // 
+            // checkBox_EnableToRemoveBadPoints
+            // 
+            this.checkBox_EnableToRemoveBadPoints.Location = new System.Drawing.Point(21, 493);
+            this.checkBox_EnableToRemoveBadPoints.Name = "checkBox_EnableToRemoveBadPoints";
+            this.checkBox_EnableToRemoveBadPoints.Size = new System.Drawing.Size(78, 25);
+            this.checkBox_EnableToRemoveBadPoints.TabIndex = 234;
+            this.checkBox_EnableToRemoveBadPoints.Text = "启用";
+            this.checkBox_EnableToRemoveBadPoints.UseVisualStyleBackColor = true;
+            this.checkBox_EnableToRemoveBadPoints.Click += new System.EventHandler(this.checkBox_EnableToRemoveBadPoints_Click);
+            // 
+            // comboBox_GSlowlyOpen
+            // 
+            this.comboBox_GSlowlyOpen.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_GSlowlyOpen.FormattingEnabled = true;
+            this.comboBox_GSlowlyOpen.Location = new System.Drawing.Point(321, 245);
+            this.comboBox_GSlowlyOpen.Name = "comboBox_GSlowlyOpen";
+            this.comboBox_GSlowlyOpen.Size = new System.Drawing.Size(76, 20);
+            this.comboBox_GSlowlyOpen.TabIndex = 227;
+            // 
+            // comboBox_BSlowlyOpen
+            // 
+            this.comboBox_BSlowlyOpen.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_BSlowlyOpen.FormattingEnabled = true;
+            this.comboBox_BSlowlyOpen.Location = new System.Drawing.Point(479, 245);
+            this.comboBox_BSlowlyOpen.Name = "comboBox_BSlowlyOpen";
+            this.comboBox_BSlowlyOpen.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_BSlowlyOpen.TabIndex = 226;
+            // 
+            // comboBox_RSlowlyOpen
+            // 
+            this.comboBox_RSlowlyOpen.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_RSlowlyOpen.FormattingEnabled = true;
+            this.comboBox_RSlowlyOpen.Location = new System.Drawing.Point(152, 245);
+            this.comboBox_RSlowlyOpen.Name = "comboBox_RSlowlyOpen";
+            this.comboBox_RSlowlyOpen.Size = new System.Drawing.Size(75, 20);
+            this.comboBox_RSlowlyOpen.TabIndex = 225;
+            // 
+            // comboBox_GKneeVoltage
+            // 
+            this.comboBox_GKneeVoltage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_GKneeVoltage.FormattingEnabled = true;
+            this.comboBox_GKneeVoltage.Location = new System.Drawing.Point(321, 272);
+            this.comboBox_GKneeVoltage.Name = "comboBox_GKneeVoltage";
+            this.comboBox_GKneeVoltage.Size = new System.Drawing.Size(76, 20);
+            this.comboBox_GKneeVoltage.TabIndex = 223;
+            // 
+            // comboBox_BKneeVoltage
+            // 
+            this.comboBox_BKneeVoltage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_BKneeVoltage.FormattingEnabled = true;
+            this.comboBox_BKneeVoltage.Location = new System.Drawing.Point(479, 272);
+            this.comboBox_BKneeVoltage.Name = "comboBox_BKneeVoltage";
+            this.comboBox_BKneeVoltage.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_BKneeVoltage.TabIndex = 224;
+            // 
+            // comboBox_RKneeVoltage
+            // 
+            this.comboBox_RKneeVoltage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_RKneeVoltage.FormattingEnabled = true;
+            this.comboBox_RKneeVoltage.Location = new System.Drawing.Point(152, 272);
+            this.comboBox_RKneeVoltage.Name = "comboBox_RKneeVoltage";
+            this.comboBox_RKneeVoltage.Size = new System.Drawing.Size(75, 20);
+            this.comboBox_RKneeVoltage.TabIndex = 222;
+            // 
+            // label_KneeVoltage
+            // 
+            this.label_KneeVoltage.AutoEllipsis = true;
+            this.label_KneeVoltage.Location = new System.Drawing.Point(10, 275);
+            this.label_KneeVoltage.Name = "label_KneeVoltage";
+            this.label_KneeVoltage.Size = new System.Drawing.Size(118, 19);
+            this.label_KneeVoltage.TabIndex = 221;
+            this.label_KneeVoltage.Text = "拐点电压：";
+            // 
+            // label_SlowlyOpen
+            // 
+            this.label_SlowlyOpen.AutoEllipsis = true;
+            this.label_SlowlyOpen.Location = new System.Drawing.Point(10, 248);
+            this.label_SlowlyOpen.Name = "label_SlowlyOpen";
+            this.label_SlowlyOpen.Size = new System.Drawing.Size(118, 17);
+            this.label_SlowlyOpen.TabIndex = 220;
+            this.label_SlowlyOpen.Text = "慢速开启：";
+            // 
+            // checkBox_REnableCouplingToAdjust
+            // 
+            this.checkBox_REnableCouplingToAdjust.AutoEllipsis = true;
+            this.checkBox_REnableCouplingToAdjust.Location = new System.Drawing.Point(234, 220);
+            this.checkBox_REnableCouplingToAdjust.Name = "checkBox_REnableCouplingToAdjust";
+            this.checkBox_REnableCouplingToAdjust.Size = new System.Drawing.Size(67, 18);
+            this.checkBox_REnableCouplingToAdjust.TabIndex = 217;
+            this.checkBox_REnableCouplingToAdjust.Text = "启用";
+            this.checkBox_REnableCouplingToAdjust.UseVisualStyleBackColor = true;
+            // 
+            // checkBox_GEnableCouplingToAdjust
+            // 
+            this.checkBox_GEnableCouplingToAdjust.AutoEllipsis = true;
+            this.checkBox_GEnableCouplingToAdjust.Checked = true;
+            this.checkBox_GEnableCouplingToAdjust.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBox_GEnableCouplingToAdjust.Location = new System.Drawing.Point(402, 219);
+            this.checkBox_GEnableCouplingToAdjust.Name = "checkBox_GEnableCouplingToAdjust";
+            this.checkBox_GEnableCouplingToAdjust.Size = new System.Drawing.Size(66, 18);
+            this.checkBox_GEnableCouplingToAdjust.TabIndex = 218;
+            this.checkBox_GEnableCouplingToAdjust.Text = "启用";
+            this.checkBox_GEnableCouplingToAdjust.UseVisualStyleBackColor = true;
+            // 
+            // checkBox_BEnableCouplingToAdjust
+            // 
+            this.checkBox_BEnableCouplingToAdjust.AutoEllipsis = true;
+            this.checkBox_BEnableCouplingToAdjust.Checked = true;
+            this.checkBox_BEnableCouplingToAdjust.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBox_BEnableCouplingToAdjust.Location = new System.Drawing.Point(564, 219);
+            this.checkBox_BEnableCouplingToAdjust.Name = "checkBox_BEnableCouplingToAdjust";
+            this.checkBox_BEnableCouplingToAdjust.Size = new System.Drawing.Size(59, 18);
+            this.checkBox_BEnableCouplingToAdjust.TabIndex = 219;
+            this.checkBox_BEnableCouplingToAdjust.Text = "启用";
+            this.checkBox_BEnableCouplingToAdjust.UseVisualStyleBackColor = true;
+            // 
+            // numericUpDown_RCouplingOptimizationSecond
+            // 
+            this.numericUpDown_RCouplingOptimizationSecond.Location = new System.Drawing.Point(152, 218);
+            this.numericUpDown_RCouplingOptimizationSecond.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_RCouplingOptimizationSecond.Name = "numericUpDown_RCouplingOptimizationSecond";
+            this.numericUpDown_RCouplingOptimizationSecond.Size = new System.Drawing.Size(77, 21);
+            this.numericUpDown_RCouplingOptimizationSecond.TabIndex = 212;
+            this.numericUpDown_RCouplingOptimizationSecond.Value = new decimal(new int[] { 8, 0, 0, 0 });
+            // 
+            // numericUpDown_GCouplingOptimizationSecond
+            // 
+            this.numericUpDown_GCouplingOptimizationSecond.Location = new System.Drawing.Point(321, 216);
+            this.numericUpDown_GCouplingOptimizationSecond.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_GCouplingOptimizationSecond.Name = "numericUpDown_GCouplingOptimizationSecond";
+            this.numericUpDown_GCouplingOptimizationSecond.Size = new System.Drawing.Size(76, 21);
+            this.numericUpDown_GCouplingOptimizationSecond.TabIndex = 213;
+            this.numericUpDown_GCouplingOptimizationSecond.Value = new decimal(new int[] { 8, 0, 0, 0 });
+            // 
+            // numericUpDown_BCouplingOptimizationSecond
+            // 
+            this.numericUpDown_BCouplingOptimizationSecond.Location = new System.Drawing.Point(479, 215);
+            this.numericUpDown_BCouplingOptimizationSecond.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_BCouplingOptimizationSecond.Name = "numericUpDown_BCouplingOptimizationSecond";
+            this.numericUpDown_BCouplingOptimizationSecond.Size = new System.Drawing.Size(80, 21);
+            this.numericUpDown_BCouplingOptimizationSecond.TabIndex = 214;
+            this.numericUpDown_BCouplingOptimizationSecond.Value = new decimal(new int[] { 16, 0, 0, 0 });
+            // 
+            // label_CrossCouplingToAdjust
+            // 
+            this.label_CrossCouplingToAdjust.AutoEllipsis = true;
+            this.label_CrossCouplingToAdjust.Location = new System.Drawing.Point(10, 191);
+            this.label_CrossCouplingToAdjust.Name = "label_CrossCouplingToAdjust";
+            this.label_CrossCouplingToAdjust.Size = new System.Drawing.Size(118, 18);
+            this.label_CrossCouplingToAdjust.TabIndex = 211;
+            this.label_CrossCouplingToAdjust.Text = "耦合优化1：";
+            // 
+            // numericUpDown_RCouplingOptimizationFirst
+            // 
+            this.numericUpDown_RCouplingOptimizationFirst.Location = new System.Drawing.Point(152, 189);
+            this.numericUpDown_RCouplingOptimizationFirst.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.numericUpDown_RCouplingOptimizationFirst.Name = "numericUpDown_RCouplingOptimizationFirst";
+            this.numericUpDown_RCouplingOptimizationFirst.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_RCouplingOptimizationFirst.TabIndex = 215;
+            // 
+            // label_EnableCouplingToAdjust
+            // 
+            this.label_EnableCouplingToAdjust.AutoEllipsis = true;
+            this.label_EnableCouplingToAdjust.Location = new System.Drawing.Point(10, 220);
+            this.label_EnableCouplingToAdjust.Name = "label_EnableCouplingToAdjust";
+            this.label_EnableCouplingToAdjust.Size = new System.Drawing.Size(106, 17);
+            this.label_EnableCouplingToAdjust.TabIndex = 216;
+            this.label_EnableCouplingToAdjust.Text = "耦合优化2：";
+            // 
+            // checkBox_CouplingEnhancedMode
+            // 
+            this.checkBox_CouplingEnhancedMode.AutoEllipsis = true;
+            this.checkBox_CouplingEnhancedMode.Location = new System.Drawing.Point(321, 162);
+            this.checkBox_CouplingEnhancedMode.Name = "checkBox_CouplingEnhancedMode";
+            this.checkBox_CouplingEnhancedMode.Size = new System.Drawing.Size(142, 18);
+            this.checkBox_CouplingEnhancedMode.TabIndex = 210;
+            this.checkBox_CouplingEnhancedMode.Text = "耦合调节增强模式";
+            this.checkBox_CouplingEnhancedMode.UseVisualStyleBackColor = true;
+            // 
+            // numericUpDown_BLowAshColorCompensation
+            // 
+            this.numericUpDown_BLowAshColorCompensation.Location = new System.Drawing.Point(479, 76);
+            this.numericUpDown_BLowAshColorCompensation.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
+            this.numericUpDown_BLowAshColorCompensation.Name = "numericUpDown_BLowAshColorCompensation";
+            this.numericUpDown_BLowAshColorCompensation.Size = new System.Drawing.Size(79, 21);
+            this.numericUpDown_BLowAshColorCompensation.TabIndex = 207;
+            // 
+            // numericUpDown_GLowAshColorCompensation
+            // 
+            this.numericUpDown_GLowAshColorCompensation.Location = new System.Drawing.Point(321, 77);
+            this.numericUpDown_GLowAshColorCompensation.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
+            this.numericUpDown_GLowAshColorCompensation.Name = "numericUpDown_GLowAshColorCompensation";
+            this.numericUpDown_GLowAshColorCompensation.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_GLowAshColorCompensation.TabIndex = 208;
+            // 
+            // numericUpDown_RLowAshColorCompensation
+            // 
+            this.numericUpDown_RLowAshColorCompensation.Location = new System.Drawing.Point(152, 77);
+            this.numericUpDown_RLowAshColorCompensation.Maximum = new decimal(new int[] { 15, 0, 0, 0 });
+            this.numericUpDown_RLowAshColorCompensation.Name = "numericUpDown_RLowAshColorCompensation";
+            this.numericUpDown_RLowAshColorCompensation.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_RLowAshColorCompensation.TabIndex = 209;
+            // 
+            // numericUpDown_RLowGrayFirstLineDarkCompsentionTime
+            // 
+            this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime.Location = new System.Drawing.Point(152, 105);
+            this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime.Name = "numericUpDown_RLowGrayFirstLineDarkCompsentionTime";
+            this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime.TabIndex = 204;
+            this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime.Value = new decimal(new int[] { 4, 0, 0, 0 });
+            // 
+            // label_TheFirstLineSlantsDarkCompensationTime
+            // 
+            this.label_TheFirstLineSlantsDarkCompensationTime.AutoEllipsis = true;
+            this.label_TheFirstLineSlantsDarkCompensationTime.Location = new System.Drawing.Point(8, 109);
+            this.label_TheFirstLineSlantsDarkCompensationTime.Name = "label_TheFirstLineSlantsDarkCompensationTime";
+            this.label_TheFirstLineSlantsDarkCompensationTime.Size = new System.Drawing.Size(147, 19);
+            this.label_TheFirstLineSlantsDarkCompensationTime.TabIndex = 203;
+            this.label_TheFirstLineSlantsDarkCompensationTime.Text = "第一行偏暗补偿时间：";
+            // 
+            // numericUpDown_RShadowEliminationTime
+            // 
+            this.numericUpDown_RShadowEliminationTime.Location = new System.Drawing.Point(152, 48);
+            this.numericUpDown_RShadowEliminationTime.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_RShadowEliminationTime.Name = "numericUpDown_RShadowEliminationTime";
+            this.numericUpDown_RShadowEliminationTime.Size = new System.Drawing.Size(77, 21);
+            this.numericUpDown_RShadowEliminationTime.TabIndex = 202;
+            this.numericUpDown_RShadowEliminationTime.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // 
+            // label_ShadowEliminationTime
+            // 
+            this.label_ShadowEliminationTime.AutoEllipsis = true;
+            this.label_ShadowEliminationTime.Location = new System.Drawing.Point(7, 49);
+            this.label_ShadowEliminationTime.Name = "label_ShadowEliminationTime";
+            this.label_ShadowEliminationTime.Size = new System.Drawing.Size(92, 18);
+            this.label_ShadowEliminationTime.TabIndex = 201;
+            this.label_ShadowEliminationTime.Text = "消影时间：";
+            // 
+            // label_ShadowEliminationLevel1
+            // 
+            this.label_ShadowEliminationLevel1.AutoEllipsis = true;
+            this.label_ShadowEliminationLevel1.Location = new System.Drawing.Point(7, 22);
+            this.label_ShadowEliminationLevel1.Name = "label_ShadowEliminationLevel1";
+            this.label_ShadowEliminationLevel1.Size = new System.Drawing.Size(92, 18);
+            this.label_ShadowEliminationLevel1.TabIndex = 188;
+            this.label_ShadowEliminationLevel1.Text = "消影等级：";
+            // 
+            // numericUpDown_BLowGrayFirstLineDarkCompsention
+            // 
+            this.numericUpDown_BLowGrayFirstLineDarkCompsention.Location = new System.Drawing.Point(479, 132);
+            this.numericUpDown_BLowGrayFirstLineDarkCompsention.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_BLowGrayFirstLineDarkCompsention.Name = "numericUpDown_BLowGrayFirstLineDarkCompsention";
+            this.numericUpDown_BLowGrayFirstLineDarkCompsention.Size = new System.Drawing.Size(81, 21);
+            this.numericUpDown_BLowGrayFirstLineDarkCompsention.TabIndex = 194;
+            this.numericUpDown_BLowGrayFirstLineDarkCompsention.Value = new decimal(new int[] { 16, 0, 0, 0 });
+            this.numericUpDown_BLowGrayFirstLineDarkCompsention.ValueChanged += new System.EventHandler(this.numericUpDown_BLowGrayFirstLineDarkCompsention_ValueChanged);
+            // 
+            // numericUpDown_BShadowEliminationLevel
+            // 
+            this.numericUpDown_BShadowEliminationLevel.Location = new System.Drawing.Point(479, 21);
+            this.numericUpDown_BShadowEliminationLevel.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_BShadowEliminationLevel.Name = "numericUpDown_BShadowEliminationLevel";
+            this.numericUpDown_BShadowEliminationLevel.Size = new System.Drawing.Size(80, 21);
+            this.numericUpDown_BShadowEliminationLevel.TabIndex = 195;
+            this.numericUpDown_BShadowEliminationLevel.Value = new decimal(new int[] { 23, 0, 0, 0 });
+            // 
+            // numericUpDown_GLowGrayFirstLineDarkCompsention
+            // 
+            this.numericUpDown_GLowGrayFirstLineDarkCompsention.Location = new System.Drawing.Point(321, 132);
+            this.numericUpDown_GLowGrayFirstLineDarkCompsention.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_GLowGrayFirstLineDarkCompsention.Name = "numericUpDown_GLowGrayFirstLineDarkCompsention";
+            this.numericUpDown_GLowGrayFirstLineDarkCompsention.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_GLowGrayFirstLineDarkCompsention.TabIndex = 196;
+            this.numericUpDown_GLowGrayFirstLineDarkCompsention.Value = new decimal(new int[] { 10, 0, 0, 0 });
+            this.numericUpDown_GLowGrayFirstLineDarkCompsention.ValueChanged += new System.EventHandler(this.numericUpDown_GLowGrayFirstLineDarkCompsention_ValueChanged);
+            // 
+            // numericUpDown_RLowGrayFirstLineDarkCompsention
+            // 
+            this.numericUpDown_RLowGrayFirstLineDarkCompsention.Location = new System.Drawing.Point(152, 132);
+            this.numericUpDown_RLowGrayFirstLineDarkCompsention.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_RLowGrayFirstLineDarkCompsention.Name = "numericUpDown_RLowGrayFirstLineDarkCompsention";
+            this.numericUpDown_RLowGrayFirstLineDarkCompsention.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_RLowGrayFirstLineDarkCompsention.TabIndex = 197;
+            this.numericUpDown_RLowGrayFirstLineDarkCompsention.Value = new decimal(new int[] { 8, 0, 0, 0 });
+            this.numericUpDown_RLowGrayFirstLineDarkCompsention.ValueChanged += new System.EventHandler(this.numericUpDown_RLowGrayFirstLineDarkCompsention_ValueChanged);
+            // 
+            // numericUpDown_LowAshUniformity
+            // 
+            this.numericUpDown_LowAshUniformity.Location = new System.Drawing.Point(152, 160);
+            this.numericUpDown_LowAshUniformity.Maximum = new decimal(new int[] { 3, 0, 0, 0 });
+            this.numericUpDown_LowAshUniformity.Name = "numericUpDown_LowAshUniformity";
+            this.numericUpDown_LowAshUniformity.Size = new System.Drawing.Size(78, 21);
+            this.numericUpDown_LowAshUniformity.TabIndex = 198;
+            this.numericUpDown_LowAshUniformity.Value = new decimal(new int[] { 2, 0, 0, 0 });
+            // 
+            // numericUpDown_GShadowEliminationLevel
+            // 
+            this.numericUpDown_GShadowEliminationLevel.Location = new System.Drawing.Point(321, 21);
+            this.numericUpDown_GShadowEliminationLevel.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_GShadowEliminationLevel.Name = "numericUpDown_GShadowEliminationLevel";
+            this.numericUpDown_GShadowEliminationLevel.Size = new System.Drawing.Size(77, 21);
+            this.numericUpDown_GShadowEliminationLevel.TabIndex = 199;
+            this.numericUpDown_GShadowEliminationLevel.Value = new decimal(new int[] { 25, 0, 0, 0 });
+            // 
+            // numericUpDown_RShadowEliminationLevel
+            // 
+            this.numericUpDown_RShadowEliminationLevel.Location = new System.Drawing.Point(152, 21);
+            this.numericUpDown_RShadowEliminationLevel.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
+            this.numericUpDown_RShadowEliminationLevel.Name = "numericUpDown_RShadowEliminationLevel";
+            this.numericUpDown_RShadowEliminationLevel.Size = new System.Drawing.Size(77, 21);
+            this.numericUpDown_RShadowEliminationLevel.TabIndex = 200;
+            this.numericUpDown_RShadowEliminationLevel.Value = new decimal(new int[] { 29, 0, 0, 0 });
+            // 
+            // label_RedReg
+            // 
+            this.label_RedReg.Location = new System.Drawing.Point(165, 2);
+            this.label_RedReg.Name = "label_RedReg";
+            this.label_RedReg.Size = new System.Drawing.Size(53, 12);
+            this.label_RedReg.TabIndex = 189;
+            this.label_RedReg.Text = "红色";
+            this.label_RedReg.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // label_GreenReg
+            // 
+            this.label_GreenReg.Location = new System.Drawing.Point(331, 2);
+            this.label_GreenReg.Name = "label_GreenReg";
+            this.label_GreenReg.Size = new System.Drawing.Size(53, 12);
+            this.label_GreenReg.TabIndex = 190;
+            this.label_GreenReg.Text = "绿色";
+            this.label_GreenReg.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // label_TheFirstSweepDarkCompensation
+            // 
+            this.label_TheFirstSweepDarkCompensation.AutoEllipsis = true;
+            this.label_TheFirstSweepDarkCompensation.Location = new System.Drawing.Point(8, 134);
+            this.label_TheFirstSweepDarkCompensation.Name = "label_TheFirstSweepDarkCompensation";
+            this.label_TheFirstSweepDarkCompensation.Size = new System.Drawing.Size(146, 21);
+            this.label_TheFirstSweepDarkCompensation.TabIndex = 191;
+            this.label_TheFirstSweepDarkCompensation.Text = "低灰第一行偏暗补偿：";
+            // 
+            // label_BlueReg
+            // 
+            this.label_BlueReg.Location = new System.Drawing.Point(489, 2);
+            this.label_BlueReg.Name = "label_BlueReg";
+            this.label_BlueReg.Size = new System.Drawing.Size(53, 12);
+            this.label_BlueReg.TabIndex = 192;
+            this.label_BlueReg.Text = "蓝色";
+            this.label_BlueReg.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            // 
+            // label_LowAshUniformity
+            // 
+            this.label_LowAshUniformity.AutoEllipsis = true;
+            this.label_LowAshUniformity.Location = new System.Drawing.Point(9, 162);
+            this.label_LowAshUniformity.Name = "label_LowAshUniformity";
+            this.label_LowAshUniformity.Size = new System.Drawing.Size(127, 19);
+            this.label_LowAshUniformity.TabIndex = 193;
+            this.label_LowAshUniformity.Text = "低灰均匀性：";
+            // 
+            // crystalButton_Send
+            // 
+            this.crystalButton_Send.AutoEllipsis = true;
+            this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Send.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Send.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_Send.ButtonCornorRadius = 5;
+            this.crystalButton_Send.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Send.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Send.ForeColor = System.Drawing.Color.Black;
+            this.crystalButton_Send.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.crystalButton_Send.IsButtonFoucs = false;
+            this.crystalButton_Send.Location = new System.Drawing.Point(497, 545);
+            this.crystalButton_Send.Name = "crystalButton_Send";
+            this.crystalButton_Send.Size = new System.Drawing.Size(89, 30);
+            this.crystalButton_Send.TabIndex = 186;
+            this.crystalButton_Send.Text = "发送";
+            this.crystalButton_Send.Transparency = 50;
+            this.crystalButton_Send.UseVisualStyleBackColor = false;
+            this.crystalButton_Send.Click += new System.EventHandler(this.crystalButton_Send_Click);
+            // 
+            // crystalButton_Advance
+            // 
+            this.crystalButton_Advance.AutoEllipsis = true;
+            this.crystalButton_Advance.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_Advance.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Advance.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Advance.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_Advance.ButtonCornorRadius = 5;
+            this.crystalButton_Advance.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Advance.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Advance.ForeColor = System.Drawing.Color.Black;
+            this.crystalButton_Advance.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.crystalButton_Advance.IsButtonFoucs = false;
+            this.crystalButton_Advance.Location = new System.Drawing.Point(19, 544);
+            this.crystalButton_Advance.Name = "crystalButton_Advance";
+            this.crystalButton_Advance.Size = new System.Drawing.Size(103, 31);
+            this.crystalButton_Advance.TabIndex = 185;
+            this.crystalButton_Advance.Text = "高级模式";
+            this.crystalButton_Advance.Transparency = 50;
+            this.crystalButton_Advance.UseVisualStyleBackColor = false;
+            this.crystalButton_Advance.Click += new System.EventHandler(this.crystalButton_Advance_Click);
+            // 
+            // crystalButton_DefalutValue
+            // 
+            this.crystalButton_DefalutValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.crystalButton_DefalutValue.AutoEllipsis = true;
+            this.crystalButton_DefalutValue.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_DefalutValue.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_DefalutValue.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_DefalutValue.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_DefalutValue.ButtonCornorRadius = 5;
+            this.crystalButton_DefalutValue.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_DefalutValue.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_DefalutValue.ForeColor = System.Drawing.Color.Black;
+            this.crystalButton_DefalutValue.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.crystalButton_DefalutValue.IsButtonFoucs = false;
+            this.crystalButton_DefalutValue.Location = new System.Drawing.Point(365, 544);
+            this.crystalButton_DefalutValue.Name = "crystalButton_DefalutValue";
+            this.crystalButton_DefalutValue.Size = new System.Drawing.Size(104, 31);
+            this.crystalButton_DefalutValue.TabIndex = 200;
+            this.crystalButton_DefalutValue.Text = "默认设置";
+            this.crystalButton_DefalutValue.Transparency = 50;
+            this.crystalButton_DefalutValue.UseVisualStyleBackColor = false;
+            this.crystalButton_DefalutValue.Click += new System.EventHandler(this.crystalButton_DefalutValue_Click);
+            // 
+            // UC_FM6565Extend
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.crystalButton_DefalutValue);
+            this.Controls.Add(this.panel_Expert);
+            this.Controls.Add(this.crystalButton_Send);
+            this.Controls.Add(this.crystalButton_Advance);
+            this.Controls.Add(this.panel_Oridinary);
+            this.Name = "UC_FM6565Extend";
+            this.Size = new System.Drawing.Size(1272, 586);
+            this.Load += new System.EventHandler(this.UC_FM6565Extend_Load);
+            this.panel_Expert.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView_RegistorList)).EndInit();
+            this.panel_Oridinary.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BCouplingOptimizationFirst)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GCouplingOptimizationFirst)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BLowGrayFirstLineDarkCompsentionTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GLowGrayFirstLineDarkCompsentionTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BShadowEliminationTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GShadowEliminationTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RCouplingOptimizationSecond)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GCouplingOptimizationSecond)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BCouplingOptimizationSecond)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RCouplingOptimizationFirst)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BLowAshColorCompensation)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GLowAshColorCompensation)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RLowAshColorCompensation)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RLowGrayFirstLineDarkCompsentionTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RShadowEliminationTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BLowGrayFirstLineDarkCompsention)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BShadowEliminationLevel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GLowGrayFirstLineDarkCompsention)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RLowGrayFirstLineDarkCompsention)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LowAshUniformity)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GShadowEliminationLevel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_RShadowEliminationLevel)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel panel_Expert;
+        private System.Windows.Forms.Panel panel_Oridinary;
+        private System.Windows.Forms.NumericUpDown numericUpDown_BLowGrayFirstLineDarkCompsentionTime;
+        private System.Windows.Forms.NumericUpDown numericUpDown_GLowGrayFirstLineDarkCompsentionTime;
+        private System.Windows.Forms.NumericUpDown numericUpDown_BShadowEliminationTime;
+        private System.Windows.Forms.NumericUpDown numericUpDown_GShadowEliminationTime;
+        private Nova.Control.CrystalButton crystalButton_GetRidOfTheBadPoints;
+        private System.Windows.Forms.CheckBox checkBox_EnableToRemoveBadPoints;
+        private Nova.Control.ComboBoxWithTooltip comboBox_GSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_BSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_RSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_GKneeVoltage;
+        private Nova.Control.ComboBoxWithTooltip comboBox_BKneeVoltage;
+        private Nova.Control.ComboBoxWithTooltip comboBox_RKneeVoltage;
+        private System.Windows.Forms.Label label_KneeVoltage;
+        private System.Windows.Forms.Label label_SlowlyOpen;
+        private System.Windows.Forms.CheckBox checkBox_REnableCouplingToAdjust;
+        private System.Windows.Forms.CheckBox checkBox_GEnableCouplingToAdjust;
+        private System.Windows.Forms.CheckBox checkBox_BEnableCouplingToAdjust;
+        private System.Windows.Forms.NumericUpDown numericUpDown_RCouplingOptimizationSecond;
+        private System.Windows.Forms.NumericUpDown numericUpDown_GCouplingOptimizationSecond;
+        private System.Windows.Forms.NumericUpDown numericUpDown_BCouplingOptimizationSecond;
+        private System.Windows.Forms.Label label_CrossCouplingToAdjust;
+        private System.Windows.Forms.NumericUpDown numericUpDown_RCouplingOptimizationFirst;
+        private System.Windows.Forms.Label label_EnableCouplingToAdjust;
+        private System.Windows.Forms.CheckBox checkBox_CouplingEnhancedMode;
+        private System.Windows.Forms.NumericUpDown numericUpDown_BLowAshColorCompensation;
+        private System.Windows.Forms.NumericUpDown numericUpDown_GLowAshColorCompensation;
+        private System.Windows.Forms.NumericUpDown numericUpDown_RLowAshColorCompensation;
+        private System.Windows.Forms.NumericUpDown numericUpDown_RLowGrayFirstLineDarkCompsentionTime;
+        private System.Windows.Forms.Label label_TheFirstLineSlantsDarkCompensationTime;
+        private System.Windows.Forms.NumericUpDown numericUpDown_RShadowEliminationTime;
+        private System.Windows.Forms.Label label_ShadowEliminationTime;
+        private System.Windows.Forms.Label label_ShadowEliminationLevel1;
+        private System.Windows.Forms.NumericUpDown numericUpDown_BLowGrayFirstLineDarkCompsention;
+        private System.Windows.Forms.NumericUpDown numericUpDown_BShadowEliminationLevel;
+        private System.Windows.Forms.NumericUpDown numericUpDown_GLowGrayFirstLineDarkCompsention;
+        private System.Windows.Forms.NumericUpDown numericUpDown_RLowGrayFirstLineDarkCompsention;
+        private System.Windows.Forms.NumericUpDown numericUpDown_LowAshUniformity;
+        private System.Windows.Forms.NumericUpDown numericUpDown_GShadowEliminationLevel;
+        private System.Windows.Forms.NumericUpDown numericUpDown_RShadowEliminationLevel;
+        private System.Windows.Forms.Label label_RedReg;
+        private System.Windows.Forms.Label label_GreenReg;
+        private System.Windows.Forms.Label label_TheFirstSweepDarkCompensation;
+        private System.Windows.Forms.Label label_BlueReg;
+        private System.Windows.Forms.Label label_LowAshUniformity;
+        private Nova.Control.CrystalButton crystalButton_Send;
+        private Nova.Control.CrystalButton crystalButton_Advance;
+        private System.Windows.Forms.CheckBox checkBox_BFineTuning;
+        private System.Windows.Forms.CheckBox checkBox_GFineTuning;
+        private System.Windows.Forms.CheckBox checkBox_RFineTuning;
+        private System.Windows.Forms.NumericUpDown numericUpDown_BCouplingOptimizationFirst;
+        private System.Windows.Forms.NumericUpDown numericUpDown_GCouplingOptimizationFirst;
+        private System.Windows.Forms.Label label_BlackScreenEnergySaving;
+        private Nova.Control.ComboBoxWithTooltip comboBox_BlackScreenEnergySaving;
+        private System.Windows.Forms.DataGridView dataGridView_RegistorList;
+        private Nova.Control.ComboBoxWithTooltip comboBox_DisplayMode;
+        private System.Windows.Forms.Label label_DisplayMode;
+        private SyveTra.GigabitSystem.UI.NewChip.UC_ChipCurrentGain uC_ChipCurrentGain1;
+        private Nova.Control.CrystalButton crystalButton_DefalutValue;
+        private System.Windows.Forms.Label label_LowAshColorCompensation;
+    }
+}

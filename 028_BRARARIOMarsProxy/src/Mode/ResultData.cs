@@ -1,0 +1,14 @@
+namespace BRARARIO.MarsProxy.Mode
+{
+    /// <summary>
+    /// Holds a reply outcome with its message text, the message's language key and any fetched
+    /// object.
+    /// </summary>
+    public class ResultData
+    {
+        public Nova.Message.Common.ReplyPackageResult  ReplyPackageResult;
+        public string ResultMsg;
+        public string ResultMsgLanguageKey;
+        public object GetDataObject;
+    }
+}

@@ -1,0 +1,12 @@
+using Nova.Message.Common;
+using System;
+
+namespace SyveTra.GigabitSystem.Monitor
+{
+    /// <summary>
+    /// 一个事件，它开始一个过程，以读取刷新率的发送者
+    /// </summary>
+    /// <param name="sender">事件发送方</param>
+    /// <param name="e">与事件关联的事件数据</param>
+    public delegate void BeginReadOneSenderRefreshRateEventHandler(Object sender, BeginPackageRequestEventArgs e);
+}

@@ -1,0 +1,12 @@
+using Nova.Message.Common;
+using System;
+
+namespace SyveTra.GigabitSystem.Monitor
+{
+    /// <summary>
+    /// 一个事件，它完成从发送者读取一个 DVI 过程
+    /// </summary>
+    /// <param name="sender">事件发送方</param>
+    /// <param name="e">与事件关联的事件数据</param>
+    public delegate void CompleteReadOneSenderDviEventHandler(Object sender, CompletePackageRequestEventArgs e);
+}

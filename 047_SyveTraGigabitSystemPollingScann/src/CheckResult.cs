@@ -1,0 +1,21 @@
+namespace SyveTra.GigabitSystem.PollingScannerRegister
+{
+    /// <summary>
+    /// 检查结果；
+    /// </summary>
+    public enum CheckResult
+    {
+        /// <summary>
+        /// 正确；
+        /// </summary>
+        Success = 0,
+        /// <summary>
+        /// 数据错误；
+        /// </summary>
+        DataError,
+        /// <summary>
+        /// 超时；
+        /// </summary>
+        HardwareTimeout
+    }
+}

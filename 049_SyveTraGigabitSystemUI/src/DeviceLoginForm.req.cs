@@ -1,0 +1,6 @@
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.AsyncDeviceSetting;
+
+namespace SyveTra.GigabitSystem.UI
+{
+}

@@ -1,0 +1,459 @@
+using Nova.Control.ModuleCabinetControl;
+namespace SyveTra.GigabitSystem.UI
+{
+    partial class UC_Capability_ChipSM16380
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UC_Capability_ChipSM16380));
+            this.comboBox_partNumPerRef = new Nova.Control.ComboBoxWithTooltip();
+            this.numTextBox_RefreshRate = new Nova.Control.ModuleCabinetControl.NumTextBox();
+            this.label_GCLKMHZ50 = new System.Windows.Forms.Label();
+            this.comboBox_gclkFreq = new Nova.Control.ComboBoxWithTooltip();
+            this.label_gclkFreq50 = new System.Windows.Forms.Label();
+            this.numTextBox_GrayScale = new Nova.Control.ModuleCabinetControl.NumTextBox();
+            this.label_lineMultiple50 = new System.Windows.Forms.Label();
+            this.label_MHZ50 = new System.Windows.Forms.Label();
+            this.comboBox_Occupy = new Nova.Control.ComboBoxWithTooltip();
+            this.comboBox_Phase = new Nova.Control.ComboBoxWithTooltip();
+            this.label_Phase50 = new System.Windows.Forms.Label();
+            this.label_OccupyPercent50 = new System.Windows.Forms.Label();
+            this.label_Occupy50 = new System.Windows.Forms.Label();
+            this.comboBox_ShiftClock = new Nova.Control.ComboBoxWithTooltip();
+            this.label_ShiftClock50 = new System.Windows.Forms.Label();
+            this.label_GrayScale50 = new System.Windows.Forms.Label();
+            this.label_HZ50 = new System.Windows.Forms.Label();
+            this.label_LEDRefreshRate50 = new System.Windows.Forms.Label();
+            this.label_BrightEcyValue = new System.Windows.Forms.Label();
+            this.label_BrightEfficiency50 = new System.Windows.Forms.Label();
+            this.groupBox_DataClock = new System.Windows.Forms.GroupBox();
+            this.groupBox_PerformanceParameter = new System.Windows.Forms.GroupBox();
+            this.uC_CapabilityDecode1 = new SyveTra.GigabitSystem.UI.NewChip.UC_CapabilityDecode();
+            this.groupBox_GrayClock = new System.Windows.Forms.GroupBox();
+            this.comboBoxWithTooltip_GCLKOccupy = new Nova.Control.ComboBoxWithTooltip();
+            this.label_GCLKOccupy = new System.Windows.Forms.Label();
+            this.label_GCLKOccupyLable = new System.Windows.Forms.Label();
+            this.numericUpDown_GCLKPhase = new System.Windows.Forms.NumericUpDown();
+            this.label__GCLKPhaseLable = new System.Windows.Forms.Label();
+            this.label__GCLKPhase = new System.Windows.Forms.Label();
+            this.groupBox_DataClock.SuspendLayout();
+            this.groupBox_PerformanceParameter.SuspendLayout();
+            this.groupBox_GrayClock.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GCLKPhase)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // comboBox_partNumPerRef
+            // 
+            this.comboBox_partNumPerRef.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_partNumPerRef.FormattingEnabled = true;
+            this.comboBox_partNumPerRef.Location = new System.Drawing.Point(96, 81);
+            this.comboBox_partNumPerRef.Name = "comboBox_partNumPerRef";
+            this.comboBox_partNumPerRef.Size = new System.Drawing.Size(94, 20);
+            this.comboBox_partNumPerRef.TabIndex = 224;
+            this.comboBox_partNumPerRef.SelectedIndexChanged += new System.EventHandler(this.comboBox_partNumPerRef_SelectedIndexChanged);
+            // 
+            // numTextBox_RefreshRate
+            // 
+            this.numTextBox_RefreshRate.Enabled = false;
+            this.numTextBox_RefreshRate.Location = new System.Drawing.Point(96, 29);
+            this.numTextBox_RefreshRate.Name = "numTextBox_RefreshRate";
+            this.numTextBox_RefreshRate.Size = new System.Drawing.Size(94, 21);
+            this.numTextBox_RefreshRate.TabIndex = 216;
+            this.numTextBox_RefreshRate.Text = "4";
+            this.numTextBox_RefreshRate.TextChanged += new System.EventHandler(this.numTextBox_RefreshRate_TextChanged);
+            // 
+            // label_GCLKMHZ50
+            // 
+            this.label_GCLKMHZ50.AutoEllipsis = true;
+            this.label_GCLKMHZ50.Location = new System.Drawing.Point(233, 20);
+            this.label_GCLKMHZ50.Name = "label_GCLKMHZ50";
+            this.label_GCLKMHZ50.Size = new System.Drawing.Size(70, 20);
+            this.label_GCLKMHZ50.TabIndex = 247;
+            this.label_GCLKMHZ50.Text = "MHz";
+            this.label_GCLKMHZ50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_gclkFreq
+            // 
+            this.comboBox_gclkFreq.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_gclkFreq.FormattingEnabled = true;
+            this.comboBox_gclkFreq.Location = new System.Drawing.Point(128, 20);
+            this.comboBox_gclkFreq.Name = "comboBox_gclkFreq";
+            this.comboBox_gclkFreq.Size = new System.Drawing.Size(94, 20);
+            this.comboBox_gclkFreq.TabIndex = 226;
+            this.comboBox_gclkFreq.SelectedIndexChanged += new System.EventHandler(this.comboBox_gclkFreq_SelectedIndexChanged);
+            // 
+            // label_gclkFreq50
+            // 
+            this.label_gclkFreq50.AutoEllipsis = true;
+            this.label_gclkFreq50.Location = new System.Drawing.Point(7, 20);
+            this.label_gclkFreq50.Name = "label_gclkFreq50";
+            this.label_gclkFreq50.Size = new System.Drawing.Size(84, 20);
+            this.label_gclkFreq50.TabIndex = 246;
+            this.label_gclkFreq50.Text = "GCLK频率:";
+            this.label_gclkFreq50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // numTextBox_GrayScale
+            // 
+            this.numTextBox_GrayScale.Enabled = false;
+            this.numTextBox_GrayScale.Location = new System.Drawing.Point(96, 55);
+            this.numTextBox_GrayScale.Name = "numTextBox_GrayScale";
+            this.numTextBox_GrayScale.Size = new System.Drawing.Size(94, 21);
+            this.numTextBox_GrayScale.TabIndex = 222;
+            this.numTextBox_GrayScale.Text = "4";
+            // 
+            // label_lineMultiple50
+            // 
+            this.label_lineMultiple50.AutoEllipsis = true;
+            this.label_lineMultiple50.Location = new System.Drawing.Point(6, 81);
+            this.label_lineMultiple50.Name = "label_lineMultiple50";
+            this.label_lineMultiple50.Size = new System.Drawing.Size(84, 20);
+            this.label_lineMultiple50.TabIndex = 242;
+            this.label_lineMultiple50.Text = "刷新倍率:";
+            this.label_lineMultiple50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_MHZ50
+            // 
+            this.label_MHZ50.AutoEllipsis = true;
+            this.label_MHZ50.Location = new System.Drawing.Point(196, 23);
+            this.label_MHZ50.Name = "label_MHZ50";
+            this.label_MHZ50.Size = new System.Drawing.Size(70, 20);
+            this.label_MHZ50.TabIndex = 235;
+            this.label_MHZ50.Text = "MHz";
+            this.label_MHZ50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_Occupy
+            // 
+            this.comboBox_Occupy.FormattingEnabled = true;
+            this.comboBox_Occupy.Items.AddRange(new object[] {
+            "25",
+            "50",
+            "75"});
+            this.comboBox_Occupy.Location = new System.Drawing.Point(96, 79);
+            this.comboBox_Occupy.Name = "comboBox_Occupy";
+            this.comboBox_Occupy.Size = new System.Drawing.Size(94, 20);
+            this.comboBox_Occupy.TabIndex = 223;
+            this.comboBox_Occupy.SelectedIndexChanged += new System.EventHandler(this.comboBox_Occupy_SelectedIndexChanged);
+            this.comboBox_Occupy.TextChanged += new System.EventHandler(this.comboBox_Occupy_TextChanged);
+            this.comboBox_Occupy.Validating += new System.ComponentModel.CancelEventHandler(this.comboBox_Occupy_Validating);
+            // 
+            // comboBox_Phase
+            // 
+            this.comboBox_Phase.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_Phase.FormattingEnabled = true;
+            this.comboBox_Phase.Location = new System.Drawing.Point(96, 51);
+            this.comboBox_Phase.Name = "comboBox_Phase";
+            this.comboBox_Phase.Size = new System.Drawing.Size(94, 20);
+            this.comboBox_Phase.TabIndex = 219;
+            this.comboBox_Phase.SelectedIndexChanged += new System.EventHandler(this.comboBox_Phase_SelectedIndexChanged);
+            // 
+            // label_Phase50
+            // 
+            this.label_Phase50.AutoEllipsis = true;
+            this.label_Phase50.Location = new System.Drawing.Point(6, 50);
+            this.label_Phase50.Name = "label_Phase50";
+            this.label_Phase50.Size = new System.Drawing.Size(84, 20);
+            this.label_Phase50.TabIndex = 234;
+            this.label_Phase50.Text = "DCLK相位:";
+            this.label_Phase50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_OccupyPercent50
+            // 
+            this.label_OccupyPercent50.AutoEllipsis = true;
+            this.label_OccupyPercent50.Location = new System.Drawing.Point(196, 78);
+            this.label_OccupyPercent50.Name = "label_OccupyPercent50";
+            this.label_OccupyPercent50.Size = new System.Drawing.Size(70, 20);
+            this.label_OccupyPercent50.TabIndex = 233;
+            this.label_OccupyPercent50.Text = "(25~75) %";
+            this.label_OccupyPercent50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_Occupy50
+            // 
+            this.label_Occupy50.AutoEllipsis = true;
+            this.label_Occupy50.Location = new System.Drawing.Point(6, 78);
+            this.label_Occupy50.Name = "label_Occupy50";
+            this.label_Occupy50.Size = new System.Drawing.Size(84, 20);
+            this.label_Occupy50.TabIndex = 232;
+            this.label_Occupy50.Text = "DCLK占空比:";
+            this.label_Occupy50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_ShiftClock
+            // 
+            this.comboBox_ShiftClock.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_ShiftClock.FormattingEnabled = true;
+            this.comboBox_ShiftClock.Location = new System.Drawing.Point(96, 23);
+            this.comboBox_ShiftClock.Name = "comboBox_ShiftClock";
+            this.comboBox_ShiftClock.Size = new System.Drawing.Size(94, 20);
+            this.comboBox_ShiftClock.TabIndex = 218;
+            this.comboBox_ShiftClock.SelectedIndexChanged += new System.EventHandler(this.comboBox_ShiftClock_SelectedIndexChanged);
+            // 
+            // label_ShiftClock50
+            // 
+            this.label_ShiftClock50.AutoEllipsis = true;
+            this.label_ShiftClock50.Location = new System.Drawing.Point(6, 22);
+            this.label_ShiftClock50.Name = "label_ShiftClock50";
+            this.label_ShiftClock50.Size = new System.Drawing.Size(84, 20);
+            this.label_ShiftClock50.TabIndex = 231;
+            this.label_ShiftClock50.Text = "DCLK频率:";
+            this.label_ShiftClock50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_GrayScale50
+            // 
+            this.label_GrayScale50.AutoEllipsis = true;
+            this.label_GrayScale50.Location = new System.Drawing.Point(6, 55);
+            this.label_GrayScale50.Name = "label_GrayScale50";
+            this.label_GrayScale50.Size = new System.Drawing.Size(84, 20);
+            this.label_GrayScale50.TabIndex = 230;
+            this.label_GrayScale50.Text = "灰度级数:";
+            this.label_GrayScale50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_HZ50
+            // 
+            this.label_HZ50.AutoEllipsis = true;
+            this.label_HZ50.Location = new System.Drawing.Point(196, 29);
+            this.label_HZ50.Name = "label_HZ50";
+            this.label_HZ50.Size = new System.Drawing.Size(70, 20);
+            this.label_HZ50.TabIndex = 229;
+            this.label_HZ50.Text = "Hz";
+            this.label_HZ50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_LEDRefreshRate50
+            // 
+            this.label_LEDRefreshRate50.AutoEllipsis = true;
+            this.label_LEDRefreshRate50.Location = new System.Drawing.Point(6, 29);
+            this.label_LEDRefreshRate50.Name = "label_LEDRefreshRate50";
+            this.label_LEDRefreshRate50.Size = new System.Drawing.Size(84, 20);
+            this.label_LEDRefreshRate50.TabIndex = 228;
+            this.label_LEDRefreshRate50.Text = "视觉刷新频率:";
+            this.label_LEDRefreshRate50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_BrightEcyValue
+            // 
+            this.label_BrightEcyValue.AutoSize = true;
+            this.label_BrightEcyValue.Location = new System.Drawing.Point(96, 114);
+            this.label_BrightEcyValue.Name = "label_BrightEcyValue";
+            this.label_BrightEcyValue.Size = new System.Drawing.Size(47, 12);
+            this.label_BrightEcyValue.TabIndex = 271;
+            this.label_BrightEcyValue.Text = "label12";
+            // 
+            // label_BrightEfficiency50
+            // 
+            this.label_BrightEfficiency50.AutoEllipsis = true;
+            this.label_BrightEfficiency50.Location = new System.Drawing.Point(6, 110);
+            this.label_BrightEfficiency50.Name = "label_BrightEfficiency50";
+            this.label_BrightEfficiency50.Size = new System.Drawing.Size(84, 20);
+            this.label_BrightEfficiency50.TabIndex = 270;
+            this.label_BrightEfficiency50.Text = "亮度有效率:";
+            this.label_BrightEfficiency50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // groupBox_DataClock
+            // 
+            this.groupBox_DataClock.Controls.Add(this.label_Occupy50);
+            this.groupBox_DataClock.Controls.Add(this.label_ShiftClock50);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_ShiftClock);
+            this.groupBox_DataClock.Controls.Add(this.label_OccupyPercent50);
+            this.groupBox_DataClock.Controls.Add(this.label_Phase50);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_Phase);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_Occupy);
+            this.groupBox_DataClock.Controls.Add(this.label_MHZ50);
+            this.groupBox_DataClock.Location = new System.Drawing.Point(6, 3);
+            this.groupBox_DataClock.Name = "groupBox_DataClock";
+            this.groupBox_DataClock.Size = new System.Drawing.Size(274, 117);
+            this.groupBox_DataClock.TabIndex = 272;
+            this.groupBox_DataClock.TabStop = false;
+            this.groupBox_DataClock.Text = "数据时钟";
+            // 
+            // groupBox_PerformanceParameter
+            // 
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_GrayScale50);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_LEDRefreshRate50);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_BrightEcyValue);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_HZ50);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_BrightEfficiency50);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_lineMultiple50);
+            this.groupBox_PerformanceParameter.Controls.Add(this.comboBox_partNumPerRef);
+            this.groupBox_PerformanceParameter.Controls.Add(this.numTextBox_GrayScale);
+            this.groupBox_PerformanceParameter.Controls.Add(this.numTextBox_RefreshRate);
+            this.groupBox_PerformanceParameter.Location = new System.Drawing.Point(6, 126);
+            this.groupBox_PerformanceParameter.Name = "groupBox_PerformanceParameter";
+            this.groupBox_PerformanceParameter.Size = new System.Drawing.Size(274, 166);
+            this.groupBox_PerformanceParameter.TabIndex = 273;
+            this.groupBox_PerformanceParameter.TabStop = false;
+            this.groupBox_PerformanceParameter.Text = "性能参数";
+            // 
+            // uC_CapabilityDecode1
+            // 
+            this.uC_CapabilityDecode1.AutoSize = true;
+            this.uC_CapabilityDecode1.DecodeChipType = ((SyveTra.GigabitSystem.Common.ChipType)(resources.GetObject("uC_CapabilityDecode1.DecodeChipType")));
+            this.uC_CapabilityDecode1.IsPWMChip = false;
+            this.uC_CapabilityDecode1.Location = new System.Drawing.Point(280, 116);
+            this.uC_CapabilityDecode1.Name = "uC_CapabilityDecode1";
+            this.uC_CapabilityDecode1.Size = new System.Drawing.Size(333, 111);
+            this.uC_CapabilityDecode1.TabIndex = 274;
+            // 
+            // groupBox_GrayClock
+            // 
+            this.groupBox_GrayClock.Controls.Add(this.comboBoxWithTooltip_GCLKOccupy);
+            this.groupBox_GrayClock.Controls.Add(this.label_GCLKOccupy);
+            this.groupBox_GrayClock.Controls.Add(this.label_GCLKOccupyLable);
+            this.groupBox_GrayClock.Controls.Add(this.numericUpDown_GCLKPhase);
+            this.groupBox_GrayClock.Controls.Add(this.label__GCLKPhaseLable);
+            this.groupBox_GrayClock.Controls.Add(this.label__GCLKPhase);
+            this.groupBox_GrayClock.Controls.Add(this.comboBox_gclkFreq);
+            this.groupBox_GrayClock.Controls.Add(this.label_GCLKMHZ50);
+            this.groupBox_GrayClock.Controls.Add(this.label_gclkFreq50);
+            this.groupBox_GrayClock.Location = new System.Drawing.Point(289, 3);
+            this.groupBox_GrayClock.Name = "groupBox_GrayClock";
+            this.groupBox_GrayClock.Size = new System.Drawing.Size(327, 107);
+            this.groupBox_GrayClock.TabIndex = 281;
+            this.groupBox_GrayClock.TabStop = false;
+            this.groupBox_GrayClock.Text = "灰度时钟";
+            // 
+            // comboBoxWithTooltip_GCLKOccupy
+            // 
+            this.comboBoxWithTooltip_GCLKOccupy.FormattingEnabled = true;
+            this.comboBoxWithTooltip_GCLKOccupy.Items.AddRange(new object[] {
+            "25",
+            "50",
+            "75"});
+            this.comboBoxWithTooltip_GCLKOccupy.Location = new System.Drawing.Point(128, 47);
+            this.comboBoxWithTooltip_GCLKOccupy.Name = "comboBoxWithTooltip_GCLKOccupy";
+            this.comboBoxWithTooltip_GCLKOccupy.Size = new System.Drawing.Size(94, 20);
+            this.comboBoxWithTooltip_GCLKOccupy.TabIndex = 266;
+            this.comboBoxWithTooltip_GCLKOccupy.SelectedIndexChanged += new System.EventHandler(this.comboBoxWithTooltip_GCLKOccupy_SelectedIndexChanged);
+            this.comboBoxWithTooltip_GCLKOccupy.TextChanged += new System.EventHandler(this.comboBoxWithTooltip_GCLKOccupy_TextChanged);
+            // 
+            // label_GCLKOccupy
+            // 
+            this.label_GCLKOccupy.AutoEllipsis = true;
+            this.label_GCLKOccupy.Location = new System.Drawing.Point(3, 46);
+            this.label_GCLKOccupy.Name = "label_GCLKOccupy";
+            this.label_GCLKOccupy.Size = new System.Drawing.Size(110, 20);
+            this.label_GCLKOccupy.TabIndex = 267;
+            this.label_GCLKOccupy.Text = "GCLK占空比:";
+            this.label_GCLKOccupy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_GCLKOccupyLable
+            // 
+            this.label_GCLKOccupyLable.AutoEllipsis = true;
+            this.label_GCLKOccupyLable.Location = new System.Drawing.Point(228, 48);
+            this.label_GCLKOccupyLable.Name = "label_GCLKOccupyLable";
+            this.label_GCLKOccupyLable.Size = new System.Drawing.Size(75, 20);
+            this.label_GCLKOccupyLable.TabIndex = 268;
+            this.label_GCLKOccupyLable.Text = "(25~75) %";
+            this.label_GCLKOccupyLable.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // numericUpDown_GCLKPhase
+            // 
+            this.numericUpDown_GCLKPhase.Location = new System.Drawing.Point(128, 74);
+            this.numericUpDown_GCLKPhase.Maximum = new decimal(new int[] {
+            9,
+            0,
+            0,
+            0});
+            this.numericUpDown_GCLKPhase.Name = "numericUpDown_GCLKPhase";
+            this.numericUpDown_GCLKPhase.Size = new System.Drawing.Size(94, 21);
+            this.numericUpDown_GCLKPhase.TabIndex = 264;
+            this.numericUpDown_GCLKPhase.Value = new decimal(new int[] {
+            5,
+            0,
+            0,
+            0});
+            this.numericUpDown_GCLKPhase.ValueChanged += new System.EventHandler(this.numericUpDown_GCLKPhase_ValueChanged);
+            // 
+            // label__GCLKPhaseLable
+            // 
+            this.label__GCLKPhaseLable.AutoEllipsis = true;
+            this.label__GCLKPhaseLable.Location = new System.Drawing.Point(3, 74);
+            this.label__GCLKPhaseLable.Name = "label__GCLKPhaseLable";
+            this.label__GCLKPhaseLable.Size = new System.Drawing.Size(110, 20);
+            this.label__GCLKPhaseLable.TabIndex = 263;
+            this.label__GCLKPhaseLable.Text = "GCLK相位:";
+            this.label__GCLKPhaseLable.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label__GCLKPhase
+            // 
+            this.label__GCLKPhase.AutoEllipsis = true;
+            this.label__GCLKPhase.Location = new System.Drawing.Point(228, 74);
+            this.label__GCLKPhase.Name = "label__GCLKPhase";
+            this.label__GCLKPhase.Size = new System.Drawing.Size(65, 20);
+            this.label__GCLKPhase.TabIndex = 265;
+            this.label__GCLKPhase.Text = "(0~9)";
+            this.label__GCLKPhase.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // UC_Capability_ChipSM16380
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScroll = true;
+            this.Controls.Add(this.groupBox_GrayClock);
+            this.Controls.Add(this.uC_CapabilityDecode1);
+            this.Controls.Add(this.groupBox_PerformanceParameter);
+            this.Controls.Add(this.groupBox_DataClock);
+            this.Name = "UC_Capability_ChipSM16380";
+            this.Size = new System.Drawing.Size(619, 304);
+            this.groupBox_DataClock.ResumeLayout(false);
+            this.groupBox_PerformanceParameter.ResumeLayout(false);
+            this.groupBox_PerformanceParameter.PerformLayout();
+            this.groupBox_GrayClock.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_GCLKPhase)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+        private Nova.Control.ComboBoxWithTooltip comboBox_partNumPerRef;
+        private NumTextBox numTextBox_RefreshRate;
+        private System.Windows.Forms.Label label_GCLKMHZ50;
+        private Nova.Control.ComboBoxWithTooltip comboBox_gclkFreq;
+        private System.Windows.Forms.Label label_gclkFreq50;
+        private NumTextBox numTextBox_GrayScale;
+        private System.Windows.Forms.Label label_lineMultiple50;
+        private System.Windows.Forms.Label label_MHZ50;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Occupy;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Phase;
+        private System.Windows.Forms.Label label_Phase50;
+        private System.Windows.Forms.Label label_OccupyPercent50;
+        private System.Windows.Forms.Label label_Occupy50;
+        private Nova.Control.ComboBoxWithTooltip comboBox_ShiftClock;
+        private System.Windows.Forms.Label label_ShiftClock50;
+        private System.Windows.Forms.Label label_GrayScale50;
+        private System.Windows.Forms.Label label_HZ50;
+        private System.Windows.Forms.Label label_LEDRefreshRate50;
+        private System.Windows.Forms.Label label_BrightEcyValue;
+        private System.Windows.Forms.Label label_BrightEfficiency50;
+        private System.Windows.Forms.GroupBox groupBox_DataClock;
+        private System.Windows.Forms.GroupBox groupBox_PerformanceParameter;
+        private NewChip.UC_CapabilityDecode uC_CapabilityDecode1;
+        private System.Windows.Forms.GroupBox groupBox_GrayClock;
+        private Nova.Control.ComboBoxWithTooltip comboBoxWithTooltip_GCLKOccupy;
+        private System.Windows.Forms.Label label_GCLKOccupy;
+        private System.Windows.Forms.Label label_GCLKOccupyLable;
+        private System.Windows.Forms.NumericUpDown numericUpDown_GCLKPhase;
+        private System.Windows.Forms.Label label__GCLKPhaseLable;
+        private System.Windows.Forms.Label label__GCLKPhase;
+    }
+}

@@ -1,0 +1,88 @@
+using Nova.Control.DoubleBufferControl;
+
+namespace Nova.FuncCard.UI
+{
+    partial class UC_OperInfoDisplay
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UC_OperInfoDisplay));
+            this.button_ClearList = new System.Windows.Forms.Button();
+            this.doublebufferDataGridView_NetInfo = new Nova.Control.DoubleBufferControl.DoublebufferDataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.doublebufferDataGridView_NetInfo)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // button_ClearList
+            // 
+            this.button_ClearList.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.button_ClearList.Image = ((System.Drawing.Image)(resources.GetObject("button_ClearList.Image")));
+            this.button_ClearList.Location = new System.Drawing.Point(475, 73);
+            this.button_ClearList.Name = "button_ClearList";
+            this.button_ClearList.Size = new System.Drawing.Size(36, 33);
+            this.button_ClearList.TabIndex = 9;
+            this.button_ClearList.UseVisualStyleBackColor = true;
+            this.button_ClearList.Click += new System.EventHandler(this.button_ClearList_Click);
+            // 
+            // doublebufferDataGridView_NetInfo
+            // 
+            this.doublebufferDataGridView_NetInfo.AllowUserToAddRows = false;
+            this.doublebufferDataGridView_NetInfo.AllowUserToDeleteRows = false;
+            this.doublebufferDataGridView_NetInfo.AllowUserToResizeColumns = false;
+            this.doublebufferDataGridView_NetInfo.AllowUserToResizeRows = false;
+            this.doublebufferDataGridView_NetInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.doublebufferDataGridView_NetInfo.BackgroundColor = System.Drawing.Color.AliceBlue;
+            this.doublebufferDataGridView_NetInfo.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.doublebufferDataGridView_NetInfo.ColumnHeadersVisible = false;
+            this.doublebufferDataGridView_NetInfo.GridColor = System.Drawing.Color.MediumTurquoise;
+            this.doublebufferDataGridView_NetInfo.Location = new System.Drawing.Point(0, 1);
+            this.doublebufferDataGridView_NetInfo.Name = "doublebufferDataGridView_NetInfo";
+            this.doublebufferDataGridView_NetInfo.ReadOnly = true;
+            this.doublebufferDataGridView_NetInfo.RowHeadersVisible = false;
+            this.doublebufferDataGridView_NetInfo.RowTemplate.Height = 23;
+            this.doublebufferDataGridView_NetInfo.Size = new System.Drawing.Size(470, 104);
+            this.doublebufferDataGridView_NetInfo.TabIndex = 49;
+            // 
+            // UC_OperInfoDisplay
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Controls.Add(this.doublebufferDataGridView_NetInfo);
+            this.Controls.Add(this.button_ClearList);
+            this.DoubleBuffered = true;
+            this.ImeMode = System.Windows.Forms.ImeMode.KatakanaHalf;
+            this.Name = "UC_OperInfoDisplay";
+            this.Size = new System.Drawing.Size(514, 106);
+            this.Load += new System.EventHandler(this.UC_OperInfoDisplay_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.doublebufferDataGridView_NetInfo)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Button button_ClearList;
+        private DoublebufferDataGridView doublebufferDataGridView_NetInfo;
+    }
+}

@@ -1,0 +1,105 @@
+namespace Nova.Message.Common
+{
+    public enum MessageIDs
+    {
+        register,
+        unRegister,
+        handshakeServerProviderRequest,
+        reconnectEquipmentRequest,
+        reconnectAllEquipmentRequest,
+        cancelServerAllSend,
+        cancelServerSend,
+        requestReadData,
+        requestReadFile,
+        requestReadMemData,
+        requestWriteData,
+        requestWriteFile,
+        requestWriteMemData,
+        requestCombination,
+        requestOrder,
+        startSpecialPacke,
+        endSpecialPacke,
+        changeBaudRate,
+        findEquipmentByip,
+        setConnectSwitch
+    }
+
+    public enum NotifyTypes
+    {
+        registerReply,
+        unRegisterReply,
+        notRegisterNotify,
+        removeRegisterNotify,
+        handshakeServerProviderReply,
+        beginConnectEquipmentNotify,
+        completeConnectEquipmentNotify,
+        beginConnectAllEquipmentNotify,
+        completeConnectAllEquipmentNotify,
+        EquipmentChangeNotify,
+        beginRequestReply,
+        completeRequestReadData,
+        completeRequestReadFile,
+        completeRequestReadMemData,
+        completeRequestWriteData,
+        completeRequestWriteFile,
+        completeRequestWriteMemData,
+        beginRequestBroadcastReply,
+        completeRequestBroadcastReply,
+        uiException,
+        nonUiException,
+        unknown,
+        setConnectSwitch
+    }
+
+    public enum PackageResults
+    {
+        timeOut = 0xff,
+        abort = 0xfe,
+        cancel = 0xfd,
+        cancelWait = 0xfc,
+        deviceSpaceNoEnough = 0xfb,
+        fileWriteFailure = 250,
+        fileCreatFailure = 0xf9,
+        fileReadFailure = 0xf8,
+        fileNoExist = 0xf7,
+        disConnect = 0xf6,
+        failure = 0xf5,
+        parsePackAddrFailure = 10,
+        sendError = 9,
+        forceCancel = 8,
+        messageDisconnect = 7,
+        parseFailure = 6,
+        invalidPort = 5,
+        directoryCreateErr = 4,
+        fileDeleteErr = 3,
+        memErr = 2,
+        fileErr = 1,
+        ok = 0
+    }
+
+    public enum PackTypes
+    {
+        read,
+        write
+    }
+
+    public enum ReadTypes
+    {
+        data,
+        file,
+        memData
+    }
+
+    public enum ServerComBaudRateType
+    {
+        BT_115200bps,
+        BT_1Mbps
+    }
+
+    public enum WriteTypes
+    {
+        data,
+        file,
+        memData
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using SyveTra.CorrectionProtocol;
+
+namespace SyveTra.Correction
+{
+    public class ChipCorrectModelEventArgs : CorrectionEventArgs
+    {
+        public ChipCorrectModelEventArgs(ReplyPackageResult eventRes)
+            : base(eventRes)
+        {
+
+
+        }
+
+
+        /// <summary>
+        /// LowModel and BrightModel are independent ints, both zero by default.
+        /// </summary>
+        public Int32 LowModel { get; set; }
+        public Int32 BrightModel { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using SyveTra.CorrectionProtocol;
+
+namespace SyveTra.Correction
+{
+    public class CorrectSolidEventArgs : CorrectionEventArgs
+    {
+        public CorrectSolidEventArgs(ReplyPackageResult eventRes)
+            : base(eventRes)
+        {
+
+        }
+
+        /// <summary>
+        /// An int here, unlike the CoefType enum on ModuleFlashOperationEventArgs.
+        /// </summary>
+        public int CoefType { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+using SyveTra.CorrectionProtocol;
+using Nova.Monitoring;
+using Nova.SiteManager;
+
+namespace SyveTra.Correction
+{
+    #region GetModuleTopologyInfo事件
+
+    /// <summary>
+    /// Also passes the raw request args, so the handler can reply to that request.
+    /// </summary>
+    public delegate void GetModuleTopologyInfoEventHandler(Object sender, GetModuleTopologyInfoEventArgs args, RecvRequestEventArgs recvRequestEventArgs);
+
+    #endregion
+   
+}

@@ -1,0 +1,11 @@
+using SyveTra.CorrectionProtocol;
+using Nova.Monitoring;
+using Nova.SiteManager;
+
+namespace SyveTra.Correction
+{
+    #region GetDeviceTime 事件
+
+   
+    #endregion
+}

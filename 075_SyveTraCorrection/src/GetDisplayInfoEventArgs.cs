@@ -1,0 +1,10 @@
+using SyveTra.CorrectionProtocol;
+using Nova.Monitoring;
+using Nova.SiteManager;
+
+namespace SyveTra.Correction
+{
+    #region GetDisplayInfo事件
+
+    #endregion
+}

@@ -1,0 +1,10 @@
+using SyveTra.CorrectionProtocol;
+using Nova.Monitoring;
+using Nova.SiteManager;
+
+namespace SyveTra.Correction
+{
+    #region 矩形平均系数
+    
+    #endregion
+}

@@ -1,0 +1,12 @@
+using System;
+using SyveTra.CorrectionProtocol;
+using Nova.Monitoring;
+using Nova.SiteManager;
+
+namespace SyveTra.Correction
+{
+    /// <summary>
+    /// Also passes the raw request args, so the handler can reply to that request.
+    /// </summary>
+    public delegate void GetScanBoardInfoEventHandler(Object sender, GetScanBoardInfoEventArgs e, RecvRequestEventArgs recvRequestEventArgs);
+}

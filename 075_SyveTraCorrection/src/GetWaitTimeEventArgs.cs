@@ -1,0 +1,10 @@
+using SyveTra.CorrectionProtocol;
+using Nova.Monitoring;
+using Nova.SiteManager;
+
+namespace SyveTra.Correction
+{
+    #region 获取最大等待时间
+
+    #endregion
+}

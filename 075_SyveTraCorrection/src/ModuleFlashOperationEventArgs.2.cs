@@ -1,0 +1,11 @@
+using SyveTra.CorrectionProtocol;
+using Nova.Monitoring;
+using Nova.SiteManager;
+
+namespace SyveTra.Correction
+{
+    #region 应力消除事件
+
+   
+    #endregion
+}

@@ -1,0 +1,7 @@
+using Nova.Monitoring;
+using Nova.SiteManager;
+using SyveTra.CorrectionProtocol;
+
+namespace SyveTra.Correction
+{
+}

@@ -1,0 +1,5 @@
+using Nova.SiteManager;
+
+namespace SyveTra.Correction
+{
+}

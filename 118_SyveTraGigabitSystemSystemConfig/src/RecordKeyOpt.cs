@@ -1,0 +1,15 @@
+using SyveTra.GigabitSystem.DataClass.TableDefine;
+using SyveTra.GigabitSystem.DataClass;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+
+namespace SyveTra.GigabitSystem.SystemConfig
+{
+    /// <summary>
+    /// 记录操作Key的类
+    /// </summary>
+    public class RecordKeyOpt
+    {
+
+    }
+}

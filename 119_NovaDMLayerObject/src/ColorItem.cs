@@ -1,0 +1,28 @@
+namespace Nova.DMLayer.Object
+{
+    /// <summary>
+    /// Cx and Cy are floats, while LedLum is a double.
+    /// </summary>
+    public class ColorItem
+    {
+        public LedType ColLedType
+        {
+            get;set;
+        }
+
+        public double LedLum
+        {
+            get;set;
+        }
+
+        public float LedCx
+        {
+            get;set;
+        }
+
+        public float LedCy
+        {
+            get;set;
+        }
+    }
+}

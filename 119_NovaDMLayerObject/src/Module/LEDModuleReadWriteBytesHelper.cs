@@ -1,0 +1,4 @@
+namespace Nova.DMLayer.Object.Module
+{
+
+}

@@ -1,0 +1,52 @@
+using Nova.SampleFrameWork.Common;
+using System.Collections.Generic;
+
+namespace Nova.DMLayer.Object
+{
+    /// <summary>
+    /// Holds the screen's modes. Copying follows the same equal-count rule as a single mode.
+    /// </summary>
+    public class MutiModeCalibrationInfo : IDeepCopyReferenceType<MutiModeCalibrationInfo>, IDeepCloneable<MutiModeCalibrationInfo>
+    {
+
+        private List<OneMutiModePreciseGrayscaleCoef> _preciseGrayscaleCoefList = new List<OneMutiModePreciseGrayscaleCoef>();
+
+        /// <summary>
+        /// 屏体多模式调节集合
+        /// </summary>
+        public List<OneMutiModePreciseGrayscaleCoef> PreciseGrayscaleCoefsList
+        {
+            get { return _preciseGrayscaleCoefList; }
+            set { _preciseGrayscaleCoefList = value; }
+        }
+
+        public bool CopyTo(MutiModeCalibrationInfo obj)
+        {
+            if (obj == null)
+            {
+                return false;
+            }
+            if (obj.PreciseGrayscaleCoefsList != null
+                && PreciseGrayscaleCoefsList != null
+                && obj.PreciseGrayscaleCoefsList.Count == PreciseGrayscaleCoefsList.Count)
+            {
+                // Items are shared by reference, not cloned.
+                for (int i = 0; i < PreciseGrayscaleCoefsList.Count; i++)
+                {
+                    obj.PreciseGrayscaleCoefsList[i] = PreciseGrayscaleCoefsList[i];
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The new list is empty, so a clone of a non-empty source comes back with no modes.
+        /// </summary>
+        public MutiModeCalibrationInfo Clone()
+        {
+            var sender = new MutiModeCalibrationInfo();
+            if (CopyTo(sender) == false) return null;
+            return sender;
+        }
+    }
+}

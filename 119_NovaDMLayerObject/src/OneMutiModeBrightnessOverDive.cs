@@ -1,0 +1,70 @@
+using Nova.SampleFrameWork.Common;
+using System;
+using System.Collections.Generic;
+
+namespace Nova.DMLayer.Object
+{
+    /// <summary>
+    /// One named mode together with its overdrive settings. MutiModeBrightnessOverDive holds a list
+    /// of these.
+    /// </summary>
+    public class OneMutiModeBrightnessOverDive : IDeepCopyReferenceType<OneMutiModeBrightnessOverDive>,
+            IDeepCloneable<OneMutiModeBrightnessOverDive>
+    {
+        private string _modeName;
+        public string ModeName
+        {
+            get => _modeName;
+            set { _modeName = value; }
+        }
+
+        /// <summary>
+        /// Starts non-null, so CopyTo's null check passes on a freshly built target.
+        /// </summary>
+        private BrightnessOverDive _BrightnessOverDive=new BrightnessOverDive();
+        public BrightnessOverDive BrightnessOverDive
+        {
+            get
+            {
+                return _BrightnessOverDive;
+            }
+            set
+            {
+                _BrightnessOverDive = value;
+            }
+        }
+
+        #region IDeepCopyReferenceType
+        /// <summary>
+        /// ModeName is not copied. The target is given the same BrightnessOverDive instance, so
+        /// later edits on either side show on both. Nothing is assigned if either side's value is
+        /// null.
+        /// </summary>
+        public bool CopyTo(OneMutiModeBrightnessOverDive obj)
+        {
+            if (obj == null)
+                return false;
+
+            if (obj.BrightnessOverDive != null && this.BrightnessOverDive != null)
+            {
+                obj.BrightnessOverDive = this.BrightnessOverDive;
+            }
+            return true;
+        }
+        #endregion
+
+        #region IDeepCloneable
+        /// <summary>
+        /// The clone has a null ModeName and shares its BrightnessOverDive with this object.
+        /// </summary>
+        public OneMutiModeBrightnessOverDive Clone()
+        {
+            var obj = new OneMutiModeBrightnessOverDive();
+
+            if (!this.CopyTo(obj))
+                return null;
+            return obj;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,442 @@
+namespace SyveTra.GigabitSystem.ChipDataClass
+{
+    partial class UC_Capability_ChipsCFD455J
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UC_Capability_ChipsCFD455J));
+            this.label_GrayScale = new System.Windows.Forms.Label();
+            this.label_BrightEcyValue = new System.Windows.Forms.Label();
+            this.label_BrightEfficiency = new System.Windows.Forms.Label();
+            this.comboBox_Occupy = new Nova.Control.ComboBoxWithTooltip();
+            this.comboBox_Phase = new Nova.Control.ComboBoxWithTooltip();
+            this.label_MHZ = new System.Windows.Forms.Label();
+            this.comboBox_ShiftClock = new Nova.Control.ComboBoxWithTooltip();
+            this.label_Occupy = new System.Windows.Forms.Label();
+            this.label_Phase = new System.Windows.Forms.Label();
+            this.label_ShiftClock = new System.Windows.Forms.Label();
+            this.label_OccupyPercent = new System.Windows.Forms.Label();
+            this.groupBox_DataClock = new System.Windows.Forms.GroupBox();
+            this.toolTip1 = new System.Windows.Forms.ToolTip();
+            this.groupBox_PerformanceParameter = new System.Windows.Forms.GroupBox();
+            this.checkBox_GrayEhanced = new System.Windows.Forms.CheckBox();
+            this.label_lineMultiple50 = new System.Windows.Forms.Label();
+            this.comboBox_partNumPerRef = new Nova.Control.ComboBoxWithTooltip();
+            this.TextBox_RefreshRate = new System.Windows.Forms.TextBox();
+            this.label_HZ = new System.Windows.Forms.Label();
+            this.label_LEDRefreshRate = new System.Windows.Forms.Label();
+            this.textBox_GrayDepth = new System.Windows.Forms.TextBox();
+            this.label_gclkFreq = new System.Windows.Forms.Label();
+            this.label_GCLKMHZ = new System.Windows.Forms.Label();
+            this.TextBox_gclkFreq = new System.Windows.Forms.TextBox();
+            this.groupBox_GrayClock = new System.Windows.Forms.GroupBox();
+            this.cb_PLLFreqDoubling = new System.Windows.Forms.ComboBox();
+            this.label_FreqDoublingFactor = new System.Windows.Forms.Label();
+            this.cb_PLLFreqDivision = new System.Windows.Forms.ComboBox();
+            this.label_ICLKDIVNum = new System.Windows.Forms.Label();
+            this.uC_CapabilityDecode1 = new SyveTra.GigabitSystem.UI.NewChip.UC_CapabilityDecode();
+            this.checkBox_lowGrayOptimize = new System.Windows.Forms.CheckBox();
+            this.groupBox_DataClock.SuspendLayout();
+            this.groupBox_PerformanceParameter.SuspendLayout();
+            this.groupBox_GrayClock.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label_GrayScale
+            // 
+            this.label_GrayScale.AutoEllipsis = true;
+            this.label_GrayScale.Location = new System.Drawing.Point(10, 68);
+            this.label_GrayScale.Name = "label_GrayScale";
+            this.label_GrayScale.Size = new System.Drawing.Size(77, 20);
+            this.label_GrayScale.TabIndex = 145;
+            this.label_GrayScale.Text = "灰度级数:";
+            this.label_GrayScale.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_BrightEcyValue
+            // 
+            this.label_BrightEcyValue.AutoSize = true;
+            this.label_BrightEcyValue.Location = new System.Drawing.Point(121, 97);
+            this.label_BrightEcyValue.Name = "label_BrightEcyValue";
+            this.label_BrightEcyValue.Size = new System.Drawing.Size(11, 12);
+            this.label_BrightEcyValue.TabIndex = 111;
+            this.label_BrightEcyValue.Text = "5";
+            this.label_BrightEcyValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_BrightEfficiency
+            // 
+            this.label_BrightEfficiency.Location = new System.Drawing.Point(10, 92);
+            this.label_BrightEfficiency.Name = "label_BrightEfficiency";
+            this.label_BrightEfficiency.Size = new System.Drawing.Size(87, 20);
+            this.label_BrightEfficiency.TabIndex = 110;
+            this.label_BrightEfficiency.Text = "亮度有效率:";
+            this.label_BrightEfficiency.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_Occupy
+            // 
+            this.comboBox_Occupy.FormattingEnabled = true;
+            this.comboBox_Occupy.Items.AddRange(new object[] {
+            "25",
+            "50",
+            "75"});
+            this.comboBox_Occupy.Location = new System.Drawing.Point(119, 71);
+            this.comboBox_Occupy.Name = "comboBox_Occupy";
+            this.comboBox_Occupy.Size = new System.Drawing.Size(83, 20);
+            this.comboBox_Occupy.TabIndex = 97;
+            this.comboBox_Occupy.SelectedIndexChanged += new System.EventHandler(this.comboBox_Occupy_SelectedIndexChanged);
+            this.comboBox_Occupy.TextChanged += new System.EventHandler(this.comboBox_Occupy_TextChanged);
+            this.comboBox_Occupy.Validating += new System.ComponentModel.CancelEventHandler(this.comboBox_Occupy_Validating);
+            // 
+            // comboBox_Phase
+            // 
+            this.comboBox_Phase.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_Phase.FormattingEnabled = true;
+            this.comboBox_Phase.Location = new System.Drawing.Point(119, 44);
+            this.comboBox_Phase.Name = "comboBox_Phase";
+            this.comboBox_Phase.Size = new System.Drawing.Size(82, 20);
+            this.comboBox_Phase.TabIndex = 96;
+            this.comboBox_Phase.SelectedIndexChanged += new System.EventHandler(this.comboBox_Phase_SelectedIndexChanged);
+            // 
+            // label_MHZ
+            // 
+            this.label_MHZ.AutoEllipsis = true;
+            this.label_MHZ.Location = new System.Drawing.Point(211, 20);
+            this.label_MHZ.Name = "label_MHZ";
+            this.label_MHZ.Size = new System.Drawing.Size(56, 20);
+            this.label_MHZ.TabIndex = 95;
+            this.label_MHZ.Text = "MHz";
+            // 
+            // comboBox_ShiftClock
+            // 
+            this.comboBox_ShiftClock.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_ShiftClock.FormattingEnabled = true;
+            this.comboBox_ShiftClock.Location = new System.Drawing.Point(119, 18);
+            this.comboBox_ShiftClock.Name = "comboBox_ShiftClock";
+            this.comboBox_ShiftClock.Size = new System.Drawing.Size(82, 20);
+            this.comboBox_ShiftClock.TabIndex = 94;
+            this.comboBox_ShiftClock.SelectedIndexChanged += new System.EventHandler(this.comboBox_ShiftClock_SelectedIndexChanged);
+            // 
+            // label_Occupy
+            // 
+            this.label_Occupy.AutoEllipsis = true;
+            this.label_Occupy.Location = new System.Drawing.Point(10, 72);
+            this.label_Occupy.Name = "label_Occupy";
+            this.label_Occupy.Size = new System.Drawing.Size(81, 20);
+            this.label_Occupy.TabIndex = 91;
+            this.label_Occupy.Text = "DCLK占空比:";
+            this.label_Occupy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_Phase
+            // 
+            this.label_Phase.AutoEllipsis = true;
+            this.label_Phase.Location = new System.Drawing.Point(10, 46);
+            this.label_Phase.Name = "label_Phase";
+            this.label_Phase.Size = new System.Drawing.Size(84, 20);
+            this.label_Phase.TabIndex = 92;
+            this.label_Phase.Text = "DCLK相位:";
+            this.label_Phase.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_ShiftClock
+            // 
+            this.label_ShiftClock.AutoEllipsis = true;
+            this.label_ShiftClock.Location = new System.Drawing.Point(10, 20);
+            this.label_ShiftClock.Name = "label_ShiftClock";
+            this.label_ShiftClock.Size = new System.Drawing.Size(84, 20);
+            this.label_ShiftClock.TabIndex = 90;
+            this.label_ShiftClock.Text = "DCLK频率:";
+            this.label_ShiftClock.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_OccupyPercent
+            // 
+            this.label_OccupyPercent.AutoEllipsis = true;
+            this.label_OccupyPercent.Location = new System.Drawing.Point(211, 71);
+            this.label_OccupyPercent.Name = "label_OccupyPercent";
+            this.label_OccupyPercent.Size = new System.Drawing.Size(70, 20);
+            this.label_OccupyPercent.TabIndex = 98;
+            this.label_OccupyPercent.Text = "(25~75) %";
+            this.label_OccupyPercent.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // groupBox_DataClock
+            // 
+            this.groupBox_DataClock.Controls.Add(this.label_OccupyPercent);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_Occupy);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_Phase);
+            this.groupBox_DataClock.Controls.Add(this.label_MHZ);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_ShiftClock);
+            this.groupBox_DataClock.Controls.Add(this.label_ShiftClock);
+            this.groupBox_DataClock.Controls.Add(this.label_Occupy);
+            this.groupBox_DataClock.Controls.Add(this.label_Phase);
+            this.groupBox_DataClock.Location = new System.Drawing.Point(3, 3);
+            this.groupBox_DataClock.Name = "groupBox_DataClock";
+            this.groupBox_DataClock.Size = new System.Drawing.Size(333, 104);
+            this.groupBox_DataClock.TabIndex = 58;
+            this.groupBox_DataClock.TabStop = false;
+            this.groupBox_DataClock.Text = "数据时钟";
+            // 
+            // groupBox_PerformanceParameter
+            // 
+            this.groupBox_PerformanceParameter.Controls.Add(this.checkBox_lowGrayOptimize);
+            this.groupBox_PerformanceParameter.Controls.Add(this.checkBox_GrayEhanced);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_lineMultiple50);
+            this.groupBox_PerformanceParameter.Controls.Add(this.comboBox_partNumPerRef);
+            this.groupBox_PerformanceParameter.Controls.Add(this.TextBox_RefreshRate);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_HZ);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_LEDRefreshRate);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_GrayScale);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_BrightEcyValue);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_BrightEfficiency);
+            this.groupBox_PerformanceParameter.Controls.Add(this.textBox_GrayDepth);
+            this.groupBox_PerformanceParameter.Location = new System.Drawing.Point(3, 113);
+            this.groupBox_PerformanceParameter.Name = "groupBox_PerformanceParameter";
+            this.groupBox_PerformanceParameter.Size = new System.Drawing.Size(333, 126);
+            this.groupBox_PerformanceParameter.TabIndex = 62;
+            this.groupBox_PerformanceParameter.TabStop = false;
+            this.groupBox_PerformanceParameter.Text = "性能参数";
+            // 
+            // checkBox_GrayEhanced
+            // 
+            this.checkBox_GrayEhanced.AutoEllipsis = true;
+            this.checkBox_GrayEhanced.Location = new System.Drawing.Point(211, 72);
+            this.checkBox_GrayEhanced.Name = "checkBox_GrayEhanced";
+            this.checkBox_GrayEhanced.Size = new System.Drawing.Size(72, 16);
+            this.checkBox_GrayEhanced.TabIndex = 155;
+            this.checkBox_GrayEhanced.Text = "灰度增强";
+            this.checkBox_GrayEhanced.UseVisualStyleBackColor = true;
+            this.checkBox_GrayEhanced.CheckedChanged += new System.EventHandler(this.checkBox_GrayScaleEnhancementEnable_CheckedChanged);
+            // 
+            // label_lineMultiple50
+            // 
+            this.label_lineMultiple50.AutoEllipsis = true;
+            this.label_lineMultiple50.Location = new System.Drawing.Point(10, 44);
+            this.label_lineMultiple50.Name = "label_lineMultiple50";
+            this.label_lineMultiple50.Size = new System.Drawing.Size(89, 20);
+            this.label_lineMultiple50.TabIndex = 154;
+            this.label_lineMultiple50.Text = "刷新倍率:";
+            this.label_lineMultiple50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_partNumPerRef
+            // 
+            this.comboBox_partNumPerRef.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_partNumPerRef.FormattingEnabled = true;
+            this.comboBox_partNumPerRef.Location = new System.Drawing.Point(116, 44);
+            this.comboBox_partNumPerRef.Name = "comboBox_partNumPerRef";
+            this.comboBox_partNumPerRef.Size = new System.Drawing.Size(82, 20);
+            this.comboBox_partNumPerRef.TabIndex = 153;
+            this.comboBox_partNumPerRef.SelectedIndexChanged += new System.EventHandler(this.comboBox_partNumPerRef_SelectedIndexChanged);
+            // 
+            // TextBox_RefreshRate
+            // 
+            this.TextBox_RefreshRate.Enabled = false;
+            this.TextBox_RefreshRate.Location = new System.Drawing.Point(116, 17);
+            this.TextBox_RefreshRate.Name = "TextBox_RefreshRate";
+            this.TextBox_RefreshRate.Size = new System.Drawing.Size(82, 21);
+            this.TextBox_RefreshRate.TabIndex = 146;
+            // 
+            // label_HZ
+            // 
+            this.label_HZ.AutoEllipsis = true;
+            this.label_HZ.Location = new System.Drawing.Point(211, 18);
+            this.label_HZ.Name = "label_HZ";
+            this.label_HZ.Size = new System.Drawing.Size(51, 20);
+            this.label_HZ.TabIndex = 149;
+            this.label_HZ.Text = "Hz";
+            this.label_HZ.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_LEDRefreshRate
+            // 
+            this.label_LEDRefreshRate.AutoEllipsis = true;
+            this.label_LEDRefreshRate.Location = new System.Drawing.Point(8, 18);
+            this.label_LEDRefreshRate.Name = "label_LEDRefreshRate";
+            this.label_LEDRefreshRate.Size = new System.Drawing.Size(89, 20);
+            this.label_LEDRefreshRate.TabIndex = 148;
+            this.label_LEDRefreshRate.Text = "视觉刷新频率:";
+            this.label_LEDRefreshRate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // textBox_GrayDepth
+            // 
+            this.textBox_GrayDepth.Enabled = false;
+            this.textBox_GrayDepth.Location = new System.Drawing.Point(116, 70);
+            this.textBox_GrayDepth.Name = "textBox_GrayDepth";
+            this.textBox_GrayDepth.Size = new System.Drawing.Size(82, 21);
+            this.textBox_GrayDepth.TabIndex = 371;
+            // 
+            // label_gclkFreq
+            // 
+            this.label_gclkFreq.AutoEllipsis = true;
+            this.label_gclkFreq.Location = new System.Drawing.Point(9, 18);
+            this.label_gclkFreq.Name = "label_gclkFreq";
+            this.label_gclkFreq.Size = new System.Drawing.Size(80, 20);
+            this.label_gclkFreq.TabIndex = 133;
+            this.label_gclkFreq.Text = "GCLK频率:";
+            this.label_gclkFreq.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_GCLKMHZ
+            // 
+            this.label_GCLKMHZ.AutoEllipsis = true;
+            this.label_GCLKMHZ.Location = new System.Drawing.Point(268, 19);
+            this.label_GCLKMHZ.Name = "label_GCLKMHZ";
+            this.label_GCLKMHZ.Size = new System.Drawing.Size(44, 18);
+            this.label_GCLKMHZ.TabIndex = 134;
+            this.label_GCLKMHZ.Text = "MHz";
+            // 
+            // TextBox_gclkFreq
+            // 
+            this.TextBox_gclkFreq.Enabled = false;
+            this.TextBox_gclkFreq.Location = new System.Drawing.Point(173, 15);
+            this.TextBox_gclkFreq.Name = "TextBox_gclkFreq";
+            this.TextBox_gclkFreq.Size = new System.Drawing.Size(83, 21);
+            this.TextBox_gclkFreq.TabIndex = 147;
+            // 
+            // groupBox_GrayClock
+            // 
+            this.groupBox_GrayClock.Controls.Add(this.cb_PLLFreqDoubling);
+            this.groupBox_GrayClock.Controls.Add(this.label_FreqDoublingFactor);
+            this.groupBox_GrayClock.Controls.Add(this.cb_PLLFreqDivision);
+            this.groupBox_GrayClock.Controls.Add(this.label_ICLKDIVNum);
+            this.groupBox_GrayClock.Controls.Add(this.TextBox_gclkFreq);
+            this.groupBox_GrayClock.Controls.Add(this.label_GCLKMHZ);
+            this.groupBox_GrayClock.Controls.Add(this.label_gclkFreq);
+            this.groupBox_GrayClock.Location = new System.Drawing.Point(342, 3);
+            this.groupBox_GrayClock.Name = "groupBox_GrayClock";
+            this.groupBox_GrayClock.Size = new System.Drawing.Size(333, 92);
+            this.groupBox_GrayClock.TabIndex = 59;
+            this.groupBox_GrayClock.TabStop = false;
+            this.groupBox_GrayClock.Text = "灰度时钟";
+            // 
+            // cb_PLLFreqDoubling
+            // 
+            this.cb_PLLFreqDoubling.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_PLLFreqDoubling.FormattingEnabled = true;
+            this.cb_PLLFreqDoubling.Location = new System.Drawing.Point(173, 69);
+            this.cb_PLLFreqDoubling.Name = "cb_PLLFreqDoubling";
+            this.cb_PLLFreqDoubling.Size = new System.Drawing.Size(83, 20);
+            this.cb_PLLFreqDoubling.TabIndex = 505;
+            this.cb_PLLFreqDoubling.SelectedIndexChanged += new System.EventHandler(this.cb_RPLLFreqDoubling_SelectedIndexChanged);
+            // 
+            // label_FreqDoublingFactor
+            // 
+            this.label_FreqDoublingFactor.AutoEllipsis = true;
+            this.label_FreqDoublingFactor.Location = new System.Drawing.Point(9, 69);
+            this.label_FreqDoublingFactor.Name = "label_FreqDoublingFactor";
+            this.label_FreqDoublingFactor.Size = new System.Drawing.Size(109, 20);
+            this.label_FreqDoublingFactor.TabIndex = 504;
+            this.label_FreqDoublingFactor.Text = "倍频系数:";
+            this.label_FreqDoublingFactor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // cb_PLLFreqDivision
+            // 
+            this.cb_PLLFreqDivision.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_PLLFreqDivision.FormattingEnabled = true;
+            this.cb_PLLFreqDivision.Location = new System.Drawing.Point(173, 42);
+            this.cb_PLLFreqDivision.Name = "cb_PLLFreqDivision";
+            this.cb_PLLFreqDivision.Size = new System.Drawing.Size(83, 20);
+            this.cb_PLLFreqDivision.TabIndex = 485;
+            this.cb_PLLFreqDivision.SelectedIndexChanged += new System.EventHandler(this.cb_RPLLFreqDivision_SelectedIndexChanged);
+            // 
+            // label_ICLKDIVNum
+            // 
+            this.label_ICLKDIVNum.AutoEllipsis = true;
+            this.label_ICLKDIVNum.Location = new System.Drawing.Point(9, 41);
+            this.label_ICLKDIVNum.Name = "label_ICLKDIVNum";
+            this.label_ICLKDIVNum.Size = new System.Drawing.Size(109, 23);
+            this.label_ICLKDIVNum.TabIndex = 484;
+            this.label_ICLKDIVNum.Text = "分频系数:";
+            this.label_ICLKDIVNum.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // uC_CapabilityDecode1
+            // 
+            this.uC_CapabilityDecode1.AutoSize = true;
+            this.uC_CapabilityDecode1.DecodeChipType = ((SyveTra.GigabitSystem.Common.ChipType)(resources.GetObject("uC_CapabilityDecode1.DecodeChipType")));
+            this.uC_CapabilityDecode1.IsDclkOrGclk = false;
+            this.uC_CapabilityDecode1.IsPWMChip = false;
+            this.uC_CapabilityDecode1.Location = new System.Drawing.Point(342, 95);
+            this.uC_CapabilityDecode1.Name = "uC_CapabilityDecode1";
+            this.uC_CapabilityDecode1.ScanBdProperty = null;
+            this.uC_CapabilityDecode1.Size = new System.Drawing.Size(346, 144);
+            this.uC_CapabilityDecode1.TabIndex = 369;
+            // 
+            // checkBox_lowGrayOptimize
+            // 
+            this.checkBox_lowGrayOptimize.AutoEllipsis = true;
+            this.checkBox_lowGrayOptimize.Location = new System.Drawing.Point(211, 93);
+            this.checkBox_lowGrayOptimize.Name = "checkBox_lowGrayOptimize";
+            this.checkBox_lowGrayOptimize.Size = new System.Drawing.Size(96, 23);
+            this.checkBox_lowGrayOptimize.TabIndex = 694;
+            this.checkBox_lowGrayOptimize.Text = "低灰刷新优化";
+            this.checkBox_lowGrayOptimize.UseVisualStyleBackColor = true;
+            this.checkBox_lowGrayOptimize.CheckedChanged += new System.EventHandler(this.checkBox_lowGrayOptimize_CheckedChanged);
+            // 
+            // UC_Capability_ChipsCFD455J
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScroll = true;
+            this.Controls.Add(this.uC_CapabilityDecode1);
+            this.Controls.Add(this.groupBox_GrayClock);
+            this.Controls.Add(this.groupBox_DataClock);
+            this.Controls.Add(this.groupBox_PerformanceParameter);
+            this.Name = "UC_Capability_ChipsCFD455J";
+            this.Size = new System.Drawing.Size(692, 251);
+            this.Load += new System.EventHandler(this.UC_Capability_ChipsCFD455J_Load);
+            this.groupBox_DataClock.ResumeLayout(false);
+            this.groupBox_PerformanceParameter.ResumeLayout(false);
+            this.groupBox_PerformanceParameter.PerformLayout();
+            this.groupBox_GrayClock.ResumeLayout(false);
+            this.groupBox_GrayClock.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label_GrayScale;
+        private System.Windows.Forms.Label label_BrightEcyValue;
+        private System.Windows.Forms.Label label_BrightEfficiency;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Occupy;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Phase;
+        private System.Windows.Forms.Label label_MHZ;
+        private Nova.Control.ComboBoxWithTooltip comboBox_ShiftClock;
+        private System.Windows.Forms.Label label_Occupy;
+        private System.Windows.Forms.Label label_Phase;
+        private System.Windows.Forms.Label label_ShiftClock;
+        private System.Windows.Forms.Label label_OccupyPercent;
+        private System.Windows.Forms.GroupBox groupBox_DataClock;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.GroupBox groupBox_PerformanceParameter;
+        private System.Windows.Forms.Label label_lineMultiple50;
+        private Nova.Control.ComboBoxWithTooltip comboBox_partNumPerRef;
+        private System.Windows.Forms.TextBox TextBox_RefreshRate;
+        private System.Windows.Forms.Label label_HZ;
+        private System.Windows.Forms.Label label_LEDRefreshRate;
+        private System.Windows.Forms.Label label_gclkFreq;
+        private System.Windows.Forms.Label label_GCLKMHZ;
+        private System.Windows.Forms.TextBox TextBox_gclkFreq;
+        private System.Windows.Forms.GroupBox groupBox_GrayClock;
+        private System.Windows.Forms.ComboBox cb_PLLFreqDivision;
+        private System.Windows.Forms.Label label_ICLKDIVNum;
+        private System.Windows.Forms.ComboBox cb_PLLFreqDoubling;
+        private System.Windows.Forms.Label label_FreqDoublingFactor;
+        private System.Windows.Forms.CheckBox checkBox_GrayEhanced;
+        private SyveTra.GigabitSystem.UI.NewChip.UC_CapabilityDecode uC_CapabilityDecode1;
+        private System.Windows.Forms.TextBox textBox_GrayDepth;
+        private System.Windows.Forms.CheckBox checkBox_lowGrayOptimize;
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace Nova.SampleFrameWork.UI.Wpf
+{
+    /// <summary>
+    /// <para>定义<see cref="INovaEventHandler"/>自定义事件。</para>
+    /// </summary>
+    public interface INovaEventHandler
+    {
+        /// <summary>
+        /// 准备执行的方法（可以添加多个），将在被引发时执行。
+        /// </summary>
+        /// <param name="callback">待添加的方法。</param>
+        void AddEventHandler(Action callback);
+
+        /// <summary>
+        /// 引发该事件。
+        /// </summary>
+        void Raise();
+
+    }
+}

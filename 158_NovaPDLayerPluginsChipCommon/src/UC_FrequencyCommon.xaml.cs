@@ -1,0 +1,143 @@
+using System.Windows;
+using System.Windows.Controls;
+using Nova.PDLayer.Plugins.ChipCommon.MVVM;
+using GalaSoft.MvvmLight.Messaging;
+using Nova.PDLayer.Plugins.ChipCommon.CommonUI;
+using Common.Params;
+using ChipCommon.Interfaces;
+using ChipCommon.Model;
+using ChipCommon.Attributes;
+using Nova.DMLayer.Object;
+using ChipCommon.Enums;
+
+namespace Nova.PDLayer.Plugins.ChipCommon
+{
+    /// <summary>
+    /// UC_FrequencyCommon.xaml 的交互逻辑
+    /// </summary>
+    public partial class UC_FrequencyCommon : UserControl, IChipUserControl
+    {
+
+        private string chipName;
+
+        #region 锁定恢复控制卡芯片物理类型 2019-07-12
+
+        private string codeChipName = string.Empty;
+
+        #endregion
+
+        public UC_FrequencyCommon()
+        {
+            InitializeComponent();
+            this.DataContext = new FrequencyCommonVM();
+            // Any string message from MVVM Light refreshes the mode list, whatever its content.
+            // This instance is the recipient.
+            Messenger.Default.Register<string>(this, b =>
+            {
+                this.cb_modes.Items.Refresh();
+            });
+            // Removing the handler first keeps it attached only once, even if this runs again.
+            this.Loaded -= UC_FrequencyCommon_Loaded;
+            this.Loaded += UC_FrequencyCommon_Loaded;
+        }
+
+        /// <summary>
+        /// Read on every Loaded event. When multiple modes are unsupported, the tip is shown and
+        /// mode creation is disabled.
+        /// </summary>
+        private void UC_FrequencyCommon_Loaded(object sender, RoutedEventArgs e)
+        {
+            this.sp_mode_tips.Visibility = ConstFunctionList.Instance.IsSupportMultiMode ? Visibility.Collapsed : Visibility.Visible;
+            this.btn_create_mode.IsEnabled = ConstFunctionList.Instance.IsSupportMultiMode;
+        }
+
+        public bool DataSync()
+        {
+            (this.DataContext as FrequencyCommonVM).InitChip(chipName, codeChipName, TransferState.Save);
+            return true;
+        }
+
+        /// <summary>
+        /// This overload does nothing and always returns false. Use the ones that take
+        /// codeChipName.
+        /// </summary>
+        public bool Init(string chipName, TransferState transferState)
+        {
+            return false;
+        }
+
+
+        /// <summary>
+        /// Stores the names so that DataSync, RefreshData and Save can run InitChip again later.
+        /// </summary>
+        public bool Init(string chipName, string codeChipName, TransferState transferState)
+        {
+            this.chipName = chipName;
+            this.codeChipName = codeChipName;
+            bool ret= (this.DataContext as FrequencyCommonVM).InitChip(chipName, codeChipName, transferState);
+
+            return ret;
+        }
+
+        public bool Init(string chipName, string codeChipName, TransferState transferState, ChipLibVersion chipversion)
+        {
+            this.chipName = chipName;
+            this.codeChipName = codeChipName;
+            var ret = (this.DataContext as FrequencyCommonVM).InitChip(chipName, codeChipName, transferState);
+            return ret;
+        }
+
+        public bool RefreshData()
+        {
+            (this.DataContext as FrequencyCommonVM).InitChip(chipName, codeChipName, TransferState.Init);
+            return true;
+        }
+
+
+        /// <summary>
+        /// With no chip selected, this shows an error, returns false and writes nothing. Otherwise
+        /// the version from the first ChipAttribute on the chip's assembly goes to the shared
+        /// receiver card before the Save pass.
+        /// </summary>
+        public bool Save()
+        {
+            var chip = (this.DataContext as FrequencyCommonVM).SelectChipCommon;
+            if (chip == null)
+            {
+                Controls.MessageBox.NovaMessageBox.ShowError("程序绑定选择的版本号当前芯片不支持，请修改后再保存！");
+                return false;
+            }
+
+            object[] chipAttributes = chip.GetType().Assembly.GetCustomAttributes(typeof(ChipAttribute), true);
+            if (chipAttributes != null && chipAttributes.Length > 0)
+            {
+                ChipAttribute chipAttribute = chipAttributes[0] as ChipAttribute;
+                if (chipAttribute != null)
+                {
+                    CommonConstValue.Instance.ReceiverCardInstance.ChipVersion = chipAttribute.ChipVersion;
+                }
+            }
+
+            (DataContext as FrequencyCommonVM).InitChip(chipName, codeChipName, TransferState.Save);
+            return true;
+        }
+
+        /// <summary>
+        /// Sends nothing and always reports success.
+        /// </summary>
+        public bool Send()
+        {
+            return true;
+        }
+
+        public GainValue GetGainValue()
+        {
+            return (DataContext as FrequencyCommonVM).GetGainValue();
+        }
+
+        public void SetGainValue(GainValue gainValue)
+        {
+            (DataContext as FrequencyCommonVM).SetGainValue(gainValue);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace SyveTra.GigabitSystem.UI
+{
+    partial class UC_DP3230AutoSetStepHome
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            SyveTra.GigabitSystem.UI.NewChip.ModuleAutoSetParam moduleAutoSetParam1 = new SyveTra.GigabitSystem.UI.NewChip.ModuleAutoSetParam();
+            SyveTra.GigabitSystem.UI.NewChip.NeedIntelligentDiscern needIntelligentDiscern1 = new SyveTra.GigabitSystem.UI.NewChip.NeedIntelligentDiscern();
+            SyveTra.GigabitSystem.UI.NewChip.TempParameterData tempParameterData1 = new SyveTra.GigabitSystem.UI.NewChip.TempParameterData();
+            this.SuspendLayout();
+            // 
+            // UC_DP3230AutoSetStepHome
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.AliceBlue;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.DoubleBuffered = true;
+            this.Margin = new System.Windows.Forms.Padding(0);
+            moduleAutoSetParam1.ChipInfo = null;
+            moduleAutoSetParam1.DriverNumPerColor = ((byte)(1));
+            moduleAutoSetParam1.IsNornalModule = true;
+            moduleAutoSetParam1.LogicalPixColsInMod = ((byte)(0));
+            moduleAutoSetParam1.LogicalPixRowsInMod = ((byte)(0));
+            moduleAutoSetParam1.NeedDiscernItem = needIntelligentDiscern1;
+            moduleAutoSetParam1.SmartSetRunType = default(SyveTra.GigabitSystem.Common.SmartSetRunMode);
+            moduleAutoSetParam1.TempParaData = tempParameterData1;
+            this.ModuleAutoSetParam = moduleAutoSetParam1;
+            this.Name = "UC_DP3230AutoSetStepHome";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,1543 @@
+using Nova.Control;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Nova.Communal.Display;
+using Nova.Communal.Port;
+using Nova.Communal.Protocol;
+using Nova.Control.ColorGamut;
+using Nova.IO.Port;
+using SyveTra.GigabitSystem.Assistant;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.DataClass;
+using SyveTra.GigabitSystem.Files;
+using SyveTra.GigabitSystem.HardwareFiles;
+using SyveTra.GigabitSystem.LEDConfigAccessor;
+using SyveTra.GigabitSystem.Log;
+using SyveTra.GigabitSystem.MonitorClientManager;
+using SyveTra.GigabitSystem.PollingScannerRegisters;
+using SyveTra.GigabitSystem.ProtocolEnum;
+using Nova.Resource.Language;
+using Nova.SiteManager;
+using Nova.Windows.Forms.CustomMessageBox;
+using SyveTraFrameworkGlobal;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using ScanBoardConfig;
+using ScanBoardConfig.Pixel;
+using ScanBoardConfig.ScannerFileFolderName;
+using System.Reflection.Emit;
+using Control = System.Windows.Forms.Control;
+using Keys = System.Windows.Forms.Keys;
+using System.Runtime.Remoting.Lifetime;
+using SyveTra.GigabitSystem.SCControlHardware.DataModel;
+
+namespace ImagequalityEngine
+{
+	public partial class ImagequalityEdit : Form
+	{
+        private void OnRecvRequest(object sender, RecvRequestEventArgs args)
+		{
+            CultureInfo preCu = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            string text = string.Empty;
+            Socket handler = (sender as Socket);
+			if (args.RecvPackIntegrality == PackageIntegralityType.Complete)
+			{
+                string json = null;
+				bool isSuccess = false;
+				if (args.Request.Group == 0)
+				{
+					try
+					{
+						switch (args.Request.Cmd)
+						{
+						case 1:
+							text = GetLanguageInfo("ReadyToGrayCoefFicient", "准备采集精细灰度");
+							UpdateRecv(text + "……");
+							isSuccess = ReadyToGrayCoefficient();
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 1 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 1 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 2:
+							isSuccess = ExitToGrayCoefficient();
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 2 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 2 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							text = GetLanguageInfo("ExitToGrayCoefFicient", "已退出精细灰度采集");
+							UpdateRecv(text);
+							break;
+						case 3:
+							text = GetLanguageInfo("ReadyToColorManage", "准备色彩管理采集");
+							UpdateRecv(text + "……");
+							isSuccess = ReadyToColorManage();
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 3 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 3 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 4:
+							text = GetLanguageInfo("ExitToColorManage", "退出色彩管理采集");
+							UpdateRecv(text + "……");
+							isSuccess = ExitToColorManage();
+							if (isSuccess)
+							{
+								json = "{\"cmd\":" + 4 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 4 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 5:
+                            {
+                                text = GetLanguageInfo("ReadyToQCManage", "进入QC采集");
+                                UpdateRecv(text + "……");
+                                JObject jo = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                string contrast = jo["contrast"].ToString();
+                                isSuccess = ReadyToQCManage(contrast);
+                                if (isSuccess)
+                                {
+                                    json = "{\"cmd\": " + 5 + ",\"error\": 0}";
+                                }
+                                else
+                                {
+                                    json = "{\"cmd\": " + 5 + ",\"error\": 1}";
+                                }
+                                handler.Send(GetReComMessage(json));
+                                break;
+                            }
+						case 6:
+							text = GetLanguageInfo("ExitToQCManage", "退出QC采集");
+							UpdateRecv(text + "……");
+							isSuccess = ExitToQCManage();
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 6 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 6 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 7:
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject objParent = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								Color color = Color.White;
+								string text8 = "";
+								switch (objParent["data"]["rgbMode"].ToString())
+								{
+								case "0":
+									color = Color.Red;
+									text8 = GetLanguageInfo("Red", "红色");
+									break;
+								case "1":
+									color = Color.Green;
+									text8 = GetLanguageInfo("Green", "绿色");
+									break;
+								case "2":
+									color = Color.Blue;
+									text8 = GetLanguageInfo("Blue", "蓝色");
+									break;
+								case "3":
+									color = Color.White;
+									text8 = GetLanguageInfo("White", "白色");
+									break;
+								}
+								text = GetLanguageInfo("GrayScaleCreateImage", "灰阶打图：");
+								string languageInfo = GetLanguageInfo("Gray", "灰度");
+								UpdateRecv(text + text8 + "，" + languageInfo + "：" + objParent["data"]["gray"]);
+								isSuccess = ((color != Color.White) ? GrayScaleCreateImage(color, ushort.Parse(objParent["data"]["gray"].ToString())) : WhiteGrayScaleCreateImage(int.Parse(objParent["data"]["gray"].ToString())));
+							}
+							else
+							{
+								isSuccess = false;
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 7 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 7 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 8:
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject objParent2 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								int num = int.Parse(objParent2["data"]["r"].ToString());
+								int num2 = int.Parse(objParent2["data"]["g"].ToString());
+								int num3 = int.Parse(objParent2["data"]["b"].ToString());
+								isSuccess = SetScannerRGBColor(new byte[3]
+								{
+									(byte)num,
+									(byte)num2,
+									(byte)num3
+								});
+								text = GetLanguageInfo("ColorGamutCreateImage", "色域打图");
+								UpdateRecv(string.Format(text + "RGB({0},{1},{2})", num, num2, num3));
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 8 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 8 + ",\"error\": 1}";
+								}
+							}
+							else
+							{
+								json = "{\"cmd\": " + 8 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 9:
+                            {
+                                isSuccess = true;
+                                string text11 = (ConstValue.CONFIG_FOLDER + "bin").Replace("\\", "\\\\");
+                                LEDDisplayInfoList[_curSelectScreenIndex].GetScreenPortAddrInfo(out List<ScreenPortAddrInfo> scrPortAddrInfo);
+                                if (scrPortAddrInfo.Count < 1)
+                                {
+                                    text = GetLanguageInfo("GetScanerFileFild", "获取接收卡参数文件失败！");
+                                    UpdateRecv(text);
+                                    Debug.WriteLine("获取屏体信息失败！");
+                                    isSuccess = false;
+                                }
+                                if (isSuccess)
+                                {
+                                    ScannerAddr scannerAddr = new ScannerAddr(_selectedPortName, scrPortAddrInfo[0].SenderIndex, scrPortAddrInfo[0].PortIndex, 0);
+                                    ScannerConfigManager.CopyAllScannerParameter(_serverProxy, scannerAddr, text11, delegate (ReasultCallBack T)
+                                    {
+                                        if (T == ReasultCallBack.Success)
+                                        {
+                                            isSuccess = true;
+                                        }
+                                        else
+                                        {
+                                            isSuccess = false;
+                                            SystemLogCtrl.Error($"#sll >> ImagequalityEdit >> 获取bin失败:{T}");
+                                        }
+                                    });
+                                }
+                                if (isSuccess)
+                                {
+                                    json = "{\"cmd\": " + 9 + ",\"error\": 0,\"data\":\"" + text11 + "\"}";
+                                }
+                                else
+                                {
+                                    json = "{\"cmd\": " + 9 + ",\"error\": 1,\"data\":\"" + text11 + "\"}";
+                                }
+                                handler.Send(GetReComMessage(json));
+                                break;
+                            }
+						case 10:
+							{
+                                bool flag5 = false;
+								if (!string.IsNullOrEmpty(args.Request.Data))
+								{
+									JObject objParent3 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									string text3 = objParent3["data"].ToString();
+									if (File.Exists(text3))
+									{
+										text = GetLanguageInfo("BusyToSendingCoef", "正在上传系数……！");
+										UpdateRecv(text);
+										isSuccess = UploadToCoef(text3);
+										if (isSuccess)
+										{
+											text = GetLanguageInfo("CoefSendSuccess", "系数上传成功");
+											UpdateRecv(text);
+											flag5 = true;
+										}
+										else
+										{
+											text = GetLanguageInfo("CoefSendFild", "系数上传失败");
+											UpdateRecv(text);
+											flag5 = false;
+										}
+									}
+									else
+									{
+										text = GetLanguageInfo("NoFile", "上传失败：系数文件不存在");
+										UpdateRecv(text);
+										flag5 = false;
+									}
+								}
+								else
+								{
+									flag5 = false;
+								}
+								if (flag5)
+								{
+									json = "{\"cmd\": " + 10 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 10 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 12:
+							{
+								isSuccess = false;
+								if (!string.IsNullOrEmpty(args.Request.Data))
+								{
+									JObject objParent5 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									string text5 = objParent5["data"].ToString();
+									text = GetLanguageInfo("SetGrayCoefSwitch", "设置精细灰度开关：");
+									bool enable = ((text5 == "1") ? true : false);
+									if (SetGrayCoeffSwitchStatue(enable))
+									{
+										if (enable)
+										{
+											string languageInfo3 = GetLanguageInfo("Open", "开启");
+											UpdateRecv(text + languageInfo3);
+										}
+										else
+										{
+											string languageInfo4 = GetLanguageInfo("Close", "关闭");
+											UpdateRecv(text + languageInfo4);
+										}
+										isSuccess = true;
+									}
+									else
+									{
+										string languageInfo5 = GetLanguageInfo("Fild", "失败");
+										UpdateRecv(text + languageInfo5);
+										isSuccess = false;
+									}
+								}
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 12 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 12 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 13:
+							{
+                                isSuccess = false;
+								if (!string.IsNullOrEmpty(args.Request.Data))
+								{
+									JObject objParent4 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									int num4 = int.Parse(objParent4["data"].ToString());
+									text = GetLanguageInfo("ColorManageChangeIndex", "查看色域效果：");
+									isSuccess = SetColorAdjustMatrixType(num4);
+									if (isSuccess)
+									{
+										string languageInfo = GetLanguageInfo("Success", "成功");
+										UpdateRecv(text + languageInfo);
+									}
+									else
+									{
+										string languageInfo2 = GetLanguageInfo("Fild", "失败");
+										UpdateRecv(text + languageInfo2);
+									}
+								}
+								else
+								{
+									isSuccess = false;
+								}
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 13 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 13 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 14:
+							isSuccess = false;
+							text = GetLanguageInfo("SetColorManageSwitch", "设置色域效果开关：");
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject objParent6 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								int num5 = int.Parse(objParent6["data"].ToString());
+								if (num5 == 0)
+								{
+									string languageInfo6 = GetLanguageInfo("Close", "关闭");
+									isSuccess = SetColorAdjustMatrixAndEnableNew(false);
+									UpdateRecv(text + languageInfo6);
+								}
+								else
+								{
+									string languageInfo7 = GetLanguageInfo("Open", "开启");
+									isSuccess = SetColorAdjustMatrixAndEnableNew(true);
+									UpdateRecv(text + languageInfo7);
+								}
+							}
+							else
+							{
+								isSuccess = false;
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 14 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 14 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 15:
+							{
+								isSuccess = false;
+								if (!string.IsNullOrEmpty(args.Request.Data))
+                                {                                    
+                                    byte result = 0;
+                                    JObject objParent7 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                    byte bitmode2nd = 0;
+                                    int xbitMode = int.Parse(((JValue)objParent7["data"]["xbitMode"]).Value.ToString());
+                                    string xbitEn= ((JValue)objParent7["data"]["xbitEn"]).Value.ToString();
+                                    if (xbitEn == "1")
+                                    {
+                                        bitmode2nd = 1;
+                                        if (xbitMode == 1)
+                                        {
+                                            bitmode2nd = 5;
+                                        }
+                                      
+                                    }
+                                    else
+                                    {                                      
+                                        if (xbitMode == 1)
+                                        {
+                                            bitmode2nd = 4;
+                                        }
+                                    }
+                                    int xbitWidth = int.Parse(((JValue)objParent7["data"]["xbitWidth"]).Value.ToString())<<4;
+                                    result = (byte)(bitmode2nd | xbitWidth);
+                                    byte xbitTwinkleOpti = (byte)int.Parse(((JValue)objParent7["data"]["xbitTwinkleOpti"]).Value.ToString());
+                                    int xbitGrayDepth = int.Parse(((JValue)objParent7["data"]["xbitGrayDepth"]).Value.ToString());
+                                    int highValidEn = int.Parse(((JValue)objParent7["data"]["highValidEn"]).Value.ToString());
+                                    byte graydepth = 0;
+                                    if (xbitGrayDepth == 0)
+                                    {
+                                        xbitGrayDepth = _lastInfoList.Graybit;
+                                    }
+                                    if (highValidEn == 1)
+                                    {
+                                        graydepth = (byte)(xbitGrayDepth | 0x80);
+                                    }
+                                    else
+                                    {
+                                        graydepth = (byte)(xbitGrayDepth & 0x7F);
+                                    }
+                                    if (xbitEn == "1" )
+                                    {
+                                        Set18BitGamma();
+                                    }
+
+                                    if (SetXbitSwitchStatue(result))
+                                    {
+                                        isSuccess = true;
+                                        text = GetLanguageInfo("SetXbitSwitch", "设置xbit开关：");
+                                        if (xbitEn == "1")
+                                        {
+                                            _isopen22bit = true;
+                                            string languageInfo13 = GetLanguageInfo("Open", "开启");
+                                            UpdateRecv(text + languageInfo13);
+                                        }
+                                        else
+                                        {
+                                            _isopen22bit = false;
+                                            string languageInfo14 = GetLanguageInfo("Close", "关闭");
+                                            UpdateRecv(text + languageInfo14);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        isSuccess = false;
+                                    }
+                                }
+                                else
+                                {
+                                    isSuccess = false;
+                                }
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 15 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 15 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 16:
+							SaveToHardware(1);
+							json = "{\"cmd\": " + 16 + ",\"error\": 0}";
+							handler.Send(GetReComMessage(json));
+							break;
+						case 17:
+							{
+								int num7 = _lastInfoList.HighLowEnable;
+								string result;
+								if (num7 >= 128)
+								{
+									result = "1";
+									num7 -= 128;
+								}
+								else
+								{
+									result = "0";
+								}
+								json = "{\"cmd\": " + 17 + ",\"error\": 0,\"data\":{\"level\":" + num7 + ",\"mode\":" + result + "}}";
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 18:
+							if (func != null)
+							{
+								json = "{\"cmd\": " + 18 + ",\"error\": 0,\"data\":{\"graycoef\":" + (func[ScannerFunctionListEnum.EN_FUNCTION_GRAYCOEF] ? "0" : "1") + ",\"colormanage\":" + (func[ScannerFunctionListEnum.EN_FUNCTION_GAMUTCORRECT] ? "0" : "1") + ",\"xbit\":" + (func[ScannerFunctionListEnum.EN_FUNCTION_XBIT] ? "0" : "1") + "}}";
+								handler.Send(GetReComMessage(json));
+							}
+							break;
+						case 19:
+							{
+								ScanBoardProperty scanBdProp = (ScanBoardProperty)_lastInfoList.ScanBdProp.Clone();
+								isSuccess = false;
+								int[] gammaData = GetGammaData();
+								string text9 = string.Empty;
+								if (gammaData == null)
+								{
+									isSuccess = false;
+								}
+								else
+								{
+									for (int i = 0; i < gammaData.Length; i++)
+									{
+										if (!string.IsNullOrEmpty(text9))
+										{
+											text9 += ",";
+										}
+										text9 += gammaData[i];
+									}
+									isSuccess = true;
+								}
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 19 + ",\"error\": 0,\"data\":{\"graybit\":" + _lastInfoList.Graybit + ",\"gamma\":\"" + text9 + "\"}}";
+								}
+								else
+								{
+									json = "{\"cmd\": 19,\"error\": 1,\"data\":{\"graybit\":16,\"gamma\":}}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 20:
+							ContronlFormShow(isShow: false);
+							json = "{\"cmd\": " + 20 + ",\"error\": 0}";
+							handler.Send(GetReComMessage(json));
+							SetIsEnableSmartBright(_curSelectScreenIndex, false);
+							break;
+						case 21:
+							ContronlFormShow(isShow: true);
+							json = "{\"cmd\": " + 21 + ",\"error\": 0}";
+							handler.Send(GetReComMessage(json));
+							SetIsEnableSmartBright(_curSelectScreenIndex, true);
+							DoEvent();
+							break;
+						case 22:
+							{
+								ScanBoardProperty scanBdProp2 = (ScanBoardProperty)_lastInfoList.ScanBdProp.Clone();
+								json = "{\"cmd\": " + 22 + ",\"error\": 0,\"data\":" + scanBdProp2.MaxGammaValue + "}";
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 11:
+							{
+								byte b = ReadGrayCoeffSwitchStatue();
+								string text2 = (b == 3) ? "1" : "0";
+								json = "{\"cmd\": " + 11 + ",\"error\": 0,\"data\":\"" + text2 + "\"}";
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 23:
+                            {                                
+                                if (!string.IsNullOrEmpty(args.Request.Data))
+								{                                 
+                                    JObject obj = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                    string curname = obj["data"]["name"].ToString();
+                                    ColorGamut temp = new ColorGamut
+                                    {
+                                        ColorGamutName = curname
+                                    };
+                                    temp.ColorItemList = new List<ColorItem>();
+                                    ColorItem item = new ColorItem();
+                                    item.ColLedType = LedType.RedLed;
+                                    item.LedCx = Convert.ToSingle(((JToken)obj["data"]["rLxy"])["cx"].ToString());
+                                    item.LedCy = Convert.ToSingle(((JToken)obj["data"]["rLxy"])["cy"].ToString());
+                                    item.LedLum = Convert.ToDouble(((JToken)obj["data"]["rLxy"])["lum"].ToString());
+                                    temp.ColorItemList.Add(item);
+                                    item = new ColorItem();
+                                    item.ColLedType = LedType.GreenLed;
+                                    item.LedCx = Convert.ToSingle(((JToken)obj["data"]["gLxy"])["cx"].ToString());
+                                    item.LedCy = Convert.ToSingle(((JToken)obj["data"]["gLxy"])["cy"].ToString());
+                                    item.LedLum = Convert.ToDouble(((JToken)obj["data"]["gLxy"])["lum"].ToString());
+                                    temp.ColorItemList.Add(item);
+                                    item = new ColorItem();
+                                    item.ColLedType = LedType.BlueLed;
+                                    item.LedCx = Convert.ToSingle(((JToken)obj["data"]["bLxy"])["cx"].ToString());
+                                    item.LedCy = Convert.ToSingle(((JToken)obj["data"]["bLxy"])["cy"].ToString());
+                                    item.LedLum = Convert.ToDouble(((JToken)obj["data"]["bLxy"])["lum"].ToString());
+                                    temp.ColorItemList.Add(item);
+                                    item = new ColorItem();
+                                    item.ColLedType = LedType.WhiteLed;
+                                    item.LedCx = Convert.ToSingle(((JToken)obj["data"]["wLxy"])["cx"].ToString());
+                                    item.LedCy = Convert.ToSingle(((JToken)obj["data"]["wLxy"])["cy"].ToString());
+                                    item.LedLum = Convert.ToDouble(((JToken)obj["data"]["wLxy"])["lum"].ToString());
+                                    temp.ColorItemList.Add(item);
+
+                                    UpdateColorGamuts(temp);
+                                    SetColourGamut(curname, changessourcename:false);
+
+                                    isSuccess = true;
+								}
+								else {
+                                    isSuccess = false;
+								}
+
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 23 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 23 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 24:
+							{
+								ColorGamut colorGamut = _colorGamuts.Find((ColorGamut c) => c.ColorGamutName == _curOriginalName);
+								if (colorGamut != null)
+								{
+									ColorItem colorItem = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.RedLed);
+									ColorItem colorItem2 = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.GreenLed);
+									ColorItem colorItem3 = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.BlueLed);
+									ColorItem colorItem4 = colorGamut.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.WhiteLed);
+									json = "{\"cmd\": " + 24 + ",\"error\": 0,\"data\":{\"name\":\"" + _curOriginalName + "\",\"rLxy\":{\"lum\":" + colorItem.LedLum + ",\"cx\":" + colorItem.LedCx + ",\"cy\":" + colorItem.LedCy + "},\"gLxy\":{\"lum\":" + colorItem2.LedLum + ",\"cx\":" + colorItem2.LedCx + ",\"cy\":" + colorItem2.LedCy + "},\"bLxy\":{\"lum\":" + colorItem3.LedLum + ",\"cx\":" + colorItem3.LedCx + ",\"cy\":" + colorItem3.LedCy + "},\"wLxy\":{\"lum\":" + colorItem4.LedLum + ",\"cx\":" + colorItem4.LedCx + ",\"cy\":" + colorItem4.LedCy + "}}}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 24 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 25:
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								ColorGamut temp2 = new ColorGamut
+								{
+									ColorGamutName = _originalName
+								};
+								temp2.ColorItemList = new List<ColorItem>();
+								ColorItem item2 = new ColorItem
+								{
+									ColLedType = LedType.RedLed,
+									LedCx = Convert.ToSingle(jObject["data"]["rLxy"]["cx"].ToString()),
+									LedCy = Convert.ToSingle(jObject["data"]["rLxy"]["cy"].ToString()),
+									LedLum = Convert.ToDouble(jObject["data"]["rLxy"]["lum"].ToString())
+								};
+								temp2.ColorItemList.Add(item2);
+								item2 = new ColorItem
+								{
+									ColLedType = LedType.GreenLed,
+									LedCx = Convert.ToSingle(jObject["data"]["gLxy"]["cx"].ToString()),
+									LedCy = Convert.ToSingle(jObject["data"]["gLxy"]["cy"].ToString()),
+									LedLum = Convert.ToDouble(jObject["data"]["gLxy"]["lum"].ToString())
+								};
+								temp2.ColorItemList.Add(item2);
+								item2 = new ColorItem
+								{
+									ColLedType = LedType.BlueLed,
+									LedCx = Convert.ToSingle(jObject["data"]["bLxy"]["cx"].ToString()),
+									LedCy = Convert.ToSingle(jObject["data"]["bLxy"]["cy"].ToString()),
+									LedLum = Convert.ToDouble(jObject["data"]["bLxy"]["lum"].ToString())
+								};
+								temp2.ColorItemList.Add(item2);
+								item2 = new ColorItem
+								{
+									ColLedType = LedType.WhiteLed,
+									LedCx = Convert.ToSingle(jObject["data"]["wLxy"]["cx"].ToString()),
+									LedCy = Convert.ToSingle(jObject["data"]["wLxy"]["cy"].ToString()),
+									LedLum = Convert.ToDouble(jObject["data"]["wLxy"]["lum"].ToString())
+								};
+								temp2.ColorItemList.Add(item2);
+								ColorGamut colorGamut2 = _colorCoordinatesSource.Find((ColorGamut c) => c.ColorGamutName == _originalName);
+								if (colorGamut2 == null)
+								{
+									colorGamut2 = new ColorGamut();
+									colorGamut2.ColorGamutName = _originalName;
+									_colorCoordinatesSource.Add(colorGamut2);
+								}
+								temp2.CopyTo(colorGamut2);
+								isSuccess = true;
+							}
+							else
+							{
+								isSuccess = false;
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 25 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 25 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 26:
+                            {
+                                ColorGamut temp3 = _colorCoordinatesSource.Find((ColorGamut c) => c.ColorGamutName == _originalName);
+                                ColorItem val10 = temp3.ColorItemList.Find(c => c.ColLedType == LedType.RedLed);
+                                ColorItem val11 = temp3.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.GreenLed);
+                                ColorItem val12 = temp3.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.BlueLed);
+                                ColorItem val13 = temp3.ColorItemList.Find((ColorItem c) => c.ColLedType == LedType.WhiteLed);
+								json = "{\"cmd\": " + 26 + ",\"error\": 0,\"data\":{\"rLxy\":{\"lum\":" + val10.LedLum + ",\"cx\":" + val10.LedCx + ",\"cy\":" + val10.LedCy + "},\"gLxy\":{\"lum\":" + val11.LedLum + ",\"cx\":" + val11.LedCx + ",\"cy\":" + val11.LedCy + "},\"bLxy\":{\"lum\":" + val12.LedLum + ",\"cx\":" + val12.LedCx + ",\"cy\":" + val12.LedCy + "},\"wLxy\":{\"lum\":" + val13.LedLum + ",\"cx\":" + val13.LedCx + ",\"cy\":" + val13.LedCy + "}}}";
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 27:
+							{
+								byte[] array3 = default(byte[]);
+								isSuccess = ReadColorManageCoefData(out array3, 256, 1);
+								if (isSuccess)
+								{
+									byte b4 = ((array3[0] == 5) ? ((byte)1) : ((byte)0));
+									byte b5 = ((array3[1] == 5) ? ((byte)1) : ((byte)0));
+									json = "{\"cmd\": " + 27 + ",\"error\": 0,\"data\":{\"hasGray\":" + b5 + ",\"hasNicc\":" + b4 + "}}";
+									handler.Send(GetReComMessage(json));
+								}
+								else
+								{
+									json = "{\"cmd\": " + 27 + ",\"error\": 1,\"data\":{\"hasGray\":0,\"hasNicc\":0}}";
+									handler.Send(GetReComMessage(json));
+								}
+								break;
+							}
+						case 28:
+							{
+                                byte[] array = default(byte[]);
+								byte[] array2 = null;
+								byte[] array3 = null;                              
+                                isSuccess = ReadScannerGrayScaleCoef(0, out array, 2048) && ReadScannerGrayScaleCoef(1, out array2, 2048) && ReadScannerGrayScaleCoef(2, out array3, 2048);
+                           
+								StringBuilder stringBuilder = new StringBuilder();
+								StringBuilder stringBuilder2 = new StringBuilder();
+								StringBuilder stringBuilder3 = new StringBuilder();
+								for (int i = 0; i < array.Length; i++)
+								{
+									if (i == array.Length - 1)
+									{
+										stringBuilder.Append(array[i]);
+										stringBuilder2.Append(array2[i]);
+										stringBuilder3.Append(array3[i]);
+									}
+									else
+									{
+										stringBuilder.Append(array[i] + ",");
+										stringBuilder2.Append(array2[i] + ",");
+										stringBuilder3.Append(array3[i] + ",");
+									}
+								}
+								byte[] magnitudes = null;
+								StringBuilder _mgnitude = new StringBuilder();
+                               
+								ReadScannerMagnitudes(out magnitudes, 9);
+
+                                for (int i = 0; i < magnitudes.Length; i++)
+								{
+									if (i == magnitudes.Length - 1)
+									{
+										_mgnitude.Append(magnitudes[i]);
+									}
+									else
+									{
+										_mgnitude.Append(magnitudes[i] + ",");
+									}
+								}
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 28 + ",\"error\": 0,\"data\":{\"rGrayCoeffs\":\"" + stringBuilder.ToString() + "\",\"gGrayCoeffs\":\"" + stringBuilder2.ToString() + "\",\"bGrayCoeffs\":\"" + stringBuilder3.ToString() + "\",\"magnitude\":\"" + _mgnitude.ToString() + "\"}}";
+                                    handler.Send(GetReComMessage(json));
+                                }  
+                                else
+								{
+									json = "{\"cmd\": " + 28 + ",\"error\": 1,\"data\":{\"rGrayCoeffs\":" + stringBuilder.ToString() + ",\"gGrayCoeffs\":,\"bGrayCoeffs\":,\"magnitude\":}}";
+									handler.Send(GetReComMessage(json));
+                                }
+                                   
+								break;
+							}
+						case 29:
+                            {                                
+                                if (!string.IsNullOrEmpty(args.Request.Data))
+								{                                    
+                                    JObject objParent_AlvPath = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									string text8 = objParent_AlvPath["data"].ToString();
+									if (File.Exists(text8))
+									{
+										isSuccess = UploadTwoCoef(text8);
+                                       
+                                    }
+									else
+									{
+										UpdateRecv(text);
+									}
+								}
+								if (isSuccess)
+								{											 
+									json = "{\"cmd\": " + 10 + ",\"error\": 0}";
+
+								}
+								else
+								{
+									json = "{\"cmd\": " + 10 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 30:
+							{
+                                string text4 = _colorPath.Replace("\\", "\\\\");
+                                json = "{\"cmd\": " + 30 + ",\"error\": 0,\"data\":\"" + text4 + "\"}";
+                                handler.Send(GetReComMessage(json));                                
+                                break;
+							}
+						case 31:
+							{
+								int num6 = (ReadAdjustMatrixAndEnable() ? 1 : 0);
+								json = "{\"cmd\": " + 31 + ",\"error\": 0,\"data\":" + num6 + "}";
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 32:
+							{
+								byte b = ReadXbitSwitchStatue();
+								int num8 = ((b == 101) ? 1 : 0);
+								string gammaMode = "0";
+								byte b2 = ReadGammaType();
+								if (b2 == 81)
+								{
+									gammaMode = "1";
+								}
+								else if (b2 == 82)
+								{
+									gammaMode = "2";
+								}
+								else
+								{
+									gammaMode = "0";
+								}
+                                json = "{\"cmd\": " + 32 + ",\"error\": 0,\"data\":{\"enable\":" + num8 + ",\"type\":" + gammaMode + "}}";
+                                handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 33:
+                            {
+                                isSuccess = false;
+                                if (!string.IsNullOrEmpty(args.Request.Data))
+                                {
+                                    JObject objParent_ = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                    int enable = int.Parse(((JValue)objParent_["data"]["enable"]).Value.ToString());
+                                    int type = int.Parse(((JValue)objParent_["data"]["type"]).Value.ToString());
+                                    byte result = 0;
+                                    if (enable == 1)
+                                    {
+                                        result = 101;
+                                    }
+                                    else
+                                    {
+                                        result = 100;
+                                    }
+                                    if (enable == 1)
+                                    {
+                                        if (type == 0 || type == 1)
+                                        {
+                                            if (type == 1 && _lastInfoList?.ScanBdProp?.StandardLedModuleProp?.DriverChipType == ChipType.Chip_ICN2053)
+                                            {
+                                                SetGrayFist(1);
+                                            }
+                                            else
+                                            {
+                                                Set18BitGamma2(type);
+                                            }                                              
+                                        }
+                                        else
+                                        {
+                                            if (_lastInfoList?.ScanBdProp?.StandardLedModuleProp?.DriverChipType != ChipType.Chip_ICN2053)
+                                            {
+                                                SetGrayFist(2);
+                                            }
+                                            else
+                                            {
+                                                Set18BitGamma2(type);
+                                            }
+                                                
+                                        }
+                                        
+                                    }
+
+                                    if (SetXbitSwitchStatue(result))
+                                    {
+                                        isSuccess = true;
+                                        text = GetLanguageInfo("SetXbitSwitch", "设置xbit开关：");
+                                        if (enable == 1)
+                                        {
+                                            _isopen22bit2 = true;
+                                            string languageInfo15 = GetLanguageInfo("Open", "开启");
+                                            UpdateRecv(text + languageInfo15);
+                                        }
+                                        else
+                                        {
+                                            _isopen22bit2 = false;
+                                            string languageInfo16 = GetLanguageInfo("Close", "关闭");
+                                            UpdateRecv(text + languageInfo16);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        isSuccess = false;
+                                    }
+                                }
+                                else
+                                {
+                                    isSuccess = false;
+                                }
+
+                                SaveToHardware(1);
+                                if (isSuccess)
+                                {
+                                    json = "{\"cmd\": " + 33 + ",\"error\": 0}";
+                                }
+                                else
+                                {
+                                    json = "{\"cmd\": " + 33 + ",\"error\": 1}";
+                                }
+                                handler.Send(GetReComMessage(json));
+                                break;
+                            }
+						case 34:
+                            {
+                                if (!string.IsNullOrEmpty(args.Request.Data)) {                                   
+                                    JObject objParent_ = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                    string curname = objParent_["data"].ToString();
+                                    bool del = DeleteColorGamuts(curname);
+                                    json = "{\"cmd\": " + 34 + ",\"error\": 0}";
+                                    handler.Send(GetReComMessage(json));
+                                }
+                                else
+                                {
+                                    json = "{\"cmd\": " + 34 + ",\"error\": 1}";
+                                    handler.Send(GetReComMessage(json));
+                                }
+								break;
+							}
+						case 35:
+							ContronlFormShow(isShow: true);
+							json = "{\"cmd\": " + 21 + ",\"error\": 0}";
+							handler.Send(GetReComMessage(json));
+							SetIsEnableSmartBright(_curSelectScreenIndex, true);
+							DoEvent2();
+							break;
+						case 36:
+							if (func != null)
+							{
+								json = "{\"cmd\": " + 36 + ",\"error\": 0,\"data\":{\"graycoef\":" + (func[ScannerFunctionListEnum.EN_FUNCTION_GRAYCOEF] ? "0" : "1") + ",\"colormanage\":" + (func[ScannerFunctionListEnum.EN_FUNCTION_COLORMANAGE] ? "0" : "1") + ",\"xbit\":" + (func[ScannerFunctionListEnum.EN_FUNCTION_XBIT] ? "0" : "1") + ",\"bit18\":" + (func[ScannerFunctionListEnum.EN_FUNCTION_SUPGRAY] ? "0" : "1") + "}}";
+								handler.Send(GetReComMessage(json));
+							}
+							break;
+						case 37:
+                            {
+                                byte b = ReadXbitSwitchStatue();
+                                int result = ((b & 5) == 5) ? 1 : 0;
+                                json = "{\"cmd\": " + 37 + ",\"error\": 0,\"data\":" + result + "}";
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 38:
+							{
+								isSuccess = false;
+								if (!string.IsNullOrEmpty(args.Request.Data))
+								{
+									JObject objParent_ = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									string text8 = objParent_["data"].ToString();
+									bool enable2 = ((text8 == "1") ? true : false);
+									isSuccess = Set18bitSwitchStatue(enable2);
+								}
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 38 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 38 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 39:
+							{
+								int num10 = 8;
+								byte[] array4 = ReadABLStatue(GetFirstSenderIndexByScreen(LEDDisplayInfoList[_curSelectScreenIndex]));
+								if (array4 != null)
+								{
+                                    bool ABLPt = array4[6] == 90;
+									int maxValue = (int)array4[7] + ((int)array4[8] << 8);
+
+                                    int lightingTestvalue = array4[2];
+                                    int PeakBrightness = array4[3];
+
+                                    int ex_statue = array4[4] / 8;
+                                    bool blnTrue = GetABLState(array4);
+									bool supGrayswitch = false;
+									bool FincGrayswitch = ReadGrayCoeffSwitchStatue() == 3;
+									bool Xswitch = ReadXbitSwitchStatue() == 101;
+                                    if (FincGrayswitch && Xswitch)
+                                    {
+                                        supGrayswitch = true;
+                                    }
+
+									string xbitMode = "0";
+                                    byte gammaType = ReadGammaType();
+                                    switch (gammaType)
+									{
+										case 81:
+											xbitMode = "1";
+											break;
+										case 82:
+											xbitMode = "2";
+											break;
+									}
+
+                                    bool ABLGraySwitch = false;
+                                    
+                                    if (ReadCorrectType(out var type2))
+									{
+										ABLGraySwitch = type2 == CorrectTypeInfo.layer;
+                                        json = "{\"cmd\": " + 39 + ",\"error\": 0,\"data\":{\"currentBiteD\":" + num10 + ",\"isPeakValid\":" + (ABLPt ? "1" : "0") + ",\"screenPara\":{\"peakMeasure\":" + maxValue + ",\"maxLum\":" + lightingTestvalue + ",\"peakLum\":" + PeakBrightness + "},\"supGraySwitch\":" + (supGrayswitch ? "1" : "0") + ",\"xbitMode\":" + xbitMode + ",\"fineGraySwitch\":" + (FincGrayswitch ? "1" : "0") + ",\"xbitSwitch\":" + (Xswitch ? "1" : "0") + ",\"iQEswitch\":" + (blnTrue ? "1" : "0") + ",\"edeLevel\":" + ex_statue + ",\"grayCorrectSwitch\":" + (ABLGraySwitch ? "1" : "0") + "}}";
+                                        handler.Send(GetReComMessage(json));
+									}
+									else
+									{
+                                        json = "{\"cmd\": " + 39 + ",\"error\": 1,\"data\":{\"currentBiteD\":" + num10 + ",\"isPeakValid\":" + (ABLPt ? "1" : "0") + ",\"screenPara\":{\"peakMeasure\":" + maxValue + ",\"maxLum\":" + lightingTestvalue + ",\"peakLum\":" + PeakBrightness + "},\"supGraySwitch\":" + (supGrayswitch ? "1" : "0") + ",\"xbitMode\":" + xbitMode + ",\"fineGraySwitch\":" + (FincGrayswitch ? "1" : "0") + ",\"xbitSwitch\":" + (Xswitch ? "1" : "0") + ",\"iQEswitch\":" + (blnTrue ? "1" : "0") + ",\"edeLevel\":" + ex_statue + ",\"grayCorrectSwitch\":" + (ABLGraySwitch ? "1" : "0") + "}}";
+                                        handler.Send(GetReComMessage(json));
+									}
+								}
+								else
+								{
+                                    json = "{\"cmd\": " + 39 + ",\"error\": 0,\"data\":{\"currentBiteD\":" + num10 + ",\"isPeakValid\":" + 1 + ",\"screenPara\":{\"peakMeasure\":1000,\"maxLum\":255,\"peakLum\":255},\"supGraySwitch\":1,\"fineGraySwitch\":1,\"xbitSwitch\":1,\"iQEswitch\":1,\"edeLevel\":6,\"grayCorrectSwitch\":1}}";
+                                    handler.Send(GetReComMessage(json));
+								}
+								break;
+							}
+						case 40:
+							{
+								isSuccess = false;
+								if (!string.IsNullOrEmpty(args.Request.Data))
+								{
+									JObject jObject = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									string text8 = jObject["data"].ToString();
+									bool isEnable = ((text8 == "0") ? true : false);
+									isSuccess = PrepareMGCollection(LEDDisplayInfoList[_curSelectScreenIndex], isEnable);
+								}
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 40 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 40 + ",\"error\": 1}";
+								}
+								handler.Send(GetReComMessage(json));
+								break;
+							}
+						case 41:
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+                                JObject _obj = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                int _R = int.Parse(_obj["data"]["rGrayPWM"].ToString());
+                                int _G = int.Parse(_obj["data"]["gGrayPWM"].ToString());
+                                int _B = int.Parse(_obj["data"]["bGrayPWM"].ToString());
+                                int current = int.Parse(_obj["data"]["current"].ToString());
+                                bool mode= (_obj["data"]["type"].ToString() == "0");
+                                isSuccess = MGCollection(_R, _G, _B, current, mode);
+
+                                if (isSuccess)
+								{
+									json = "{\"cmd\": " + 41 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 41 + ",\"error\": 1}";
+								}
+							}
+							else
+							{
+								json = "{\"cmd\": " + 41 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 42:
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject2 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								string text8 = jObject2["data"].ToString();
+								bool enable3 = ((text8 == "0") ? true : false);
+								isSuccess = ExitMGCollectionOp(LEDDisplayInfoList[_curSelectScreenIndex], enable3);
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 42 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 42 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 43:
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject3 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								byte[] mgCoeDataLUT = FromStringToByte(jObject3["data"]["compGainLUT"].ToString());
+								byte[] mgCoeDataLUTOdd = FromStringToByte(jObject3["data"]["comGainLUTOdd"].ToString());
+								byte[] mgCoeDataLUTEven = FromStringToByte(jObject3["data"]["comGainLUTEven"].ToString());
+								int mgGainDataMagPar1 = int.Parse(jObject3["data"]["compBase"].ToString());
+								int mgGainDataMagPar2 = int.Parse(jObject3["data"]["maxDataShiftBase"].ToString());
+								int mgGainMaxBlendRatio = int.Parse(jObject3["data"]["maxBlendRatio"].ToString());
+                                
+                                isSuccess = UploadMGCoefs(mgCoeDataLUT, mgCoeDataLUTOdd, mgCoeDataLUTEven, mgGainDataMagPar1, mgGainDataMagPar2, mgGainMaxBlendRatio);
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 43 + ",\"error\": 0}";
+								}
+								else
+								{
+									json = "{\"cmd\": " + 43 + ",\"error\": 1}";
+								}
+							}
+							else
+							{
+								json = "{\"cmd\": " + 43 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 44:
+                            {
+                                byte[] loadLUT0Coefs = null;
+                                byte[] loadLUT1Coefs = null;
+                                byte[] loadLUT2Coefs = null;
+                                byte _a = 0;
+                                byte _b = 0;
+                                byte _c = 0;
+                                if (GetloadLUT0Coefs(out loadLUT0Coefs) && GetloadLUT1Coefs(out loadLUT1Coefs) && GetloadLUT2Coefs(out loadLUT2Coefs) && ReadMGParms(out _b, out _c) && ReadMGParmsEn(out _a))
+								{
+									isSuccess = true;
+								}
+								else
+								{
+									isSuccess = false;
+								}
+								_a = (byte)(_a & 0xF);
+								if (isSuccess)
+								{
+									json = "{\"cmd\": " + 44 + ",\"error\": 0,\"data\":{\"compGainLUT\":" + FromBytesToString(loadLUT0Coefs) + ",\"comGainLUTOdd\":" + FromBytesToString(loadLUT1Coefs) + ",\"comGainLUTEven\":" + FromBytesToString(loadLUT2Coefs) + ",\"compBase\":" + _a + ",\"maxDataShiftBase\":" + _b + ",\"maxBlendRatio\":" + _c + "}}";
+									handler.Send(GetReComMessage(json));
+								}
+								else
+								{
+									json = "{\"cmd\": " + 44 + ",\"error\": 1,\"data\":{\"compGainLUT\":0,\"comGainLUTOdd\":0,\"comGainLUTEven\":0,\"compBase\":0,\"maxDataShiftBase\":0,\"maxBlendRatio\":0}}";
+									handler.Send(GetReComMessage(json));
+								}
+								break;
+							}
+						case 45:
+                            {
+                                Size screenSizeNoBlank = LEDDisplayInfoList[_curSelectScreenIndex].GetScreenSizeNoBlank();
+                                int w = screenSizeNoBlank.Width;
+                                screenSizeNoBlank = LEDDisplayInfoList[_curSelectScreenIndex].GetScreenSizeNoBlank();
+                                int h = screenSizeNoBlank.Height;
+                                int x = 0;
+                                int y = 0;
+                                json = "{\"cmd\": " + 45 + ",\"error\": 0,\"data\":{\"size\":{\"w\":" + w + ",\"h\":" + h + "},\"point\":{\"x\":" + x + ",\"y\":" + y + "}}}";
+                                handler.Send(GetReComMessage(json));
+                                break;
+                            }
+						case 46:
+							isSuccess = PreparePeekCollection(LEDDisplayInfoList[_curSelectScreenIndex]);
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 46 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 46 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 47:
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+                                JObject jObject9 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                int w = Convert.ToInt32(((JToken)jObject9["data"]["size"])["w"].ToString());
+                                int h = Convert.ToInt32(((JToken)jObject9["data"]["size"])["h"].ToString());
+                                int x = Convert.ToInt32(((JToken)jObject9["data"]["point"])["x"].ToString());
+                                int y = Convert.ToInt32(((JToken)jObject9["data"]["point"])["y"].ToString());
+                                List<SenderAreaInformation> screenSectionInfo = null;
+                                LEDDisplayInfoList[_curSelectScreenIndex].GetSenderAreaInfo(out screenSectionInfo);
+                                isSuccess = SetSenderHWScreen(screenSectionInfo, w, h, x, y, Convert.ToInt32(((JToken)jObject9["data"])["r"].ToString()), Convert.ToInt32(((JToken)jObject9["data"])["g"].ToString()), Convert.ToInt32(((JToken)jObject9["data"])["b"].ToString()));
+                            }
+							else
+							{
+								isSuccess = false;
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 47 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 47 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 48:
+							isSuccess = ExitPeekCollectionOp(LEDDisplayInfoList[_curSelectScreenIndex]);
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 48 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 48 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 49:
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+									JObject jObject4 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+									int MaxLum = int.Parse(((JValue)jObject4["data"]["maxLum"]).Value.ToString());
+									int PeakLum = int.Parse(((JValue)jObject4["data"]["peakLum"]).Value.ToString());
+                                    int VD_LCD = 280;
+                                    if (_lastInfoList != null && _lastInfoList.ScanBdProp != null)
+                                    {
+                                        VD_LCD = _lastInfoList.ScanBdProp.GammaValue * 10;
+                                    }
+                                    isSuccess = SetABLParmsInfo(LEDDisplayInfoList[_curSelectScreenIndex], new byte[] { (byte)VD_LCD, (byte)(VD_LCD >> 8), (byte)MaxLum, (byte)PeakLum });
+                            
+                        }
+							else
+							{
+								isSuccess = false;
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 49 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 49 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 50:
+							isSuccess = false;
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject5 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								int num11 = Convert.ToInt32(jObject5["data"].ToString());
+								isSuccess = SetScreenPeakLum(LEDDisplayInfoList[_curSelectScreenIndex], new byte[3]
+								{
+									90,
+									(byte)num11,
+									(byte)(num11 >> 8)
+								});
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 50 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 50 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 51:
+							isSuccess = false;
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject6 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								bool enable4 = ((jObject6["data"].ToString() == "1") ? true : false);
+								isSuccess = SetMGStatue(enable4);
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 51 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 51 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 52:
+							isSuccess = true;
+                            if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject7 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								bool enable5 = ((((JValue)jObject7["data"]["enable"]).Value.ToString() == "1") ? true : false);
+								int xbitMode = int.Parse(((JValue)jObject7["data"]["xbitMode"]).Value.ToString());
+								SetSuperGray3State(enable5, xbitMode);
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 52 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 52 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 53:
+							isSuccess = true;
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject8 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								bool enable6 = ((jObject8["data"].ToString() == "1") ? true : false);
+								isSuccess = SetImageQualityEn3State(enable6);
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 53 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 53 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 54:
+							isSuccess = true;
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject9 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								bool enable7 = ((jObject9["data"].ToString() == "1") ? true : false);
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 54 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 54 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 55:
+							isSuccess = false;
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject10 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								byte[] rGrayCoeffs = FromStringToByte(jObject10["data"]["rGrayCoeffs"].ToString());
+								byte[] gGrayCoeffs = FromStringToByte(jObject10["data"]["gGrayCoeffs"].ToString());
+								byte[] bGrayCoeffs = FromStringToByte(jObject10["data"]["bGrayCoeffs"].ToString());
+								byte[] magnitude2 = FromStringToByte(jObject10["data"]["magnitude"].ToString());
+								bool flag6 = SetGrayScaleState(0, rGrayCoeffs, false);
+								bool flag7 = SetGrayScaleState(1, gGrayCoeffs, false);
+								bool flag8 = SetGrayScaleState(2, bGrayCoeffs, false);
+								if (flag6 && flag7 && flag8)
+								{
+									if (SetMagnitudes(magnitude2))
+									{
+										SaveToHardware(5);
+										byte[] data = null;
+										if (ReadColorManageCoefData(out data, 256, 1))
+										{
+											if (data[1] != 5)
+											{
+												data[1] = 5;
+												SetColorManageCoefData(data);
+												SaveToHardware(13);
+											}
+											isSuccess = true;
+										}
+										else
+										{
+											isSuccess = false;
+										}
+									}
+								}
+							}
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 55 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 55 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 56:
+                            {
+                                if (!string.IsNullOrEmpty(args.Request.Data))
+                                {
+                                    JObject obj_BFPath = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                    string text8 = obj_BFPath["data"].ToString();
+                                    if (File.Exists(text8))
+                                    {
+                                        isSuccess = UploadThreePath(text8);
+                                    }
+                                }
+                                if (isSuccess)
+                                {
+                                    json = "{\"cmd\": " + 56 + ",\"error\": 0}";
+
+                                }
+                                else
+                                {
+                                    json = "{\"cmd\": " + 56 + ",\"error\": 1}";
+                                }
+                                handler.Send(GetReComMessage(json));
+                                break;
+                            }
+
+						case 57:
+							isSuccess = false;
+							if (!string.IsNullOrEmpty(args.Request.Data))
+							{
+								JObject jObject11 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+								int num12 = Convert.ToInt32(jObject11["data"].ToString());
+                                isSuccess = SetEDEData(LEDDisplayInfoList[_curSelectScreenIndex], (byte)(num12 * 8));
+                            }
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 57 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 57 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 58:
+                            {
+                                isSuccess = false;
+                                if (!string.IsNullOrEmpty(args.Request.Data))
+                                {
+                                    JObject jObject12 = (JObject)JsonConvert.DeserializeObject(args.Request.Data);
+                                    int num13 = Convert.ToInt32(jObject12["data"].ToString());
+                                    ContronlFormShow(isShow: true);
+                                    json = "{\"cmd\": " + 58 + ",\"error\": 0}";
+                                    handler.Send(GetReComMessage(json));
+                                    SetIsEnableSmartBright(_curSelectScreenIndex, true);
+                                    DoEvent3();
+                                }
+                                handler.Send(GetReComMessage(json));
+							break;
+                            }
+						case 59:
+							text = GetLanguageInfo("ReadyToColorManage", "准备色彩管理采集");
+							UpdateRecv(text + "……");
+							isSuccess = ReadyToColorManage3();
+							if (isSuccess)
+							{
+								json = "{\"cmd\": " + 59 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 59 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 60:
+							text = GetLanguageInfo("ExitToColorManage", "退出色彩管理采集");
+							UpdateRecv(text + "……");
+							isSuccess = ExitToColorManage3();
+							if (isSuccess)
+							{
+								json = "{\"cmd\":" + 60 + ",\"error\": 0}";
+							}
+							else
+							{
+								json = "{\"cmd\": " + 60 + ",\"error\": 1}";
+							}
+							handler.Send(GetReComMessage(json));
+							break;
+						case 61:
+							{
+                                GainOperation gainOperation = new GainOperation(_selectedPortName, _serverProxy, LEDDisplayInfoList[_curSelectScreenIndex]);
+                                ElectricGain electricGain = gainOperation.GetElectricGain(_lastInfoList.ScanBdProp);
+                                json = "{\"cmd\": " + 61 + ",\"error\": 0,\"data\":{\"BitInfo\":" + electricGain.BitInfo + ",\"MinGain\":" + electricGain.MinGain + ",\"MaxGain\":" + electricGain.MaxGain + "}}";
+                                handler.Send(GetReComMessage(json));
+								break;
+							}                      
+						default:
+							json = "{\"cmd\": " + args.Request.Cmd + ",\"error\": " + 1 + "}";
+							handler.Send(GetReComMessage(json));
+							break;
+						}
+						
+					}
+					catch
+					{
+						json = "{\"cmd\": " + args.Request.Cmd + ",\"error\": " + 1 + "}";
+						handler.Send(GetReComMessage(json));
+					}
+				}
+			}
+			Thread.CurrentThread.CurrentCulture = preCu;
+		}
+	}
+}

@@ -1,0 +1,142 @@
+using System;
+using SyveTra.GigabitSystem.DataClass;
+using SyveTra.GigabitSystem.ProtocolEnum;
+
+namespace SyveTra.GigabitSystem.Common
+{
+    public class ScannerCapability5045 : ScannerCapability5042
+    {
+        /// <summary>
+        /// Same steps as the 5041B card. The property is read from the field c, which
+        /// UpdateParameters sets first.
+        /// </summary>
+        private void UpdateParameter(byte dclkUnitCycle, ref byte gclkUnitCycle, ref int refreshNum, int scanCnt, float vsFreq, int blackTime, ref byte grayScale)
+        {
+            _dclkUnitCycle = dclkUnitCycle;
+            _gclkUnitCycle = gclkUnitCycle;
+            _refreshNum = refreshNum;
+            _scanCount = scanCnt;
+            _fieldPeriod = (float)1000 / vsFreq;
+            if (_scanCount == 1)
+            {
+                _blackingTime = BLACKTIME_STATIC;
+                refreshNum = _refreshNum = 1;
+            }
+            else
+            {
+                _blackingTime = blackTime;
+            }
+
+            CaculateAllParameter();
+
+            if (_scanCount != 1)
+            {
+                gclkUnitCycle = _gclkUnitCycle;
+                if (_refreshNum >= 65)
+                {
+                    grayScale = 16;
+                }
+                else
+                {
+                    for (int i = 0; i < 64; i++)
+                    {
+                        if (System.Math.Pow(2, i) + 1 > _refreshNum)
+                        {
+                            grayScale = (byte)(i - 1 + 10);
+                            break;
+                        }
+                    }
+                }
+
+
+                // In max-pixel-per-port mode the inherited refresh-based lookup can override the
+                // grey depth worked out above.
+                if(c.OperatingMode == ChipOperatingMode.M20_800MHzMaxPixelPerPort)
+                {
+                    GetGrayScaleByGclkNumPerRef(_refreshNum, ref grayScale);
+                }
+                
+            }
+            else
+            {
+                // For a single scan the GCLK count less 1024 is what sets the grey depth.
+                grayScale = CommonCaculator.GetGrayScaleByGclkNumPerRef(_gclkNumPerRef - 1024);      //由物理参数TotalGclkNumPerRef得到Grayscale
+            }
+        }
+
+        public override bool UpdateParameters(ScanBoardProperty scanBdProp, float vsFreq)
+        {
+            // c has to be set before either calculation path runs, because both the calculation
+            // and GetMaxLoadedPixels read it.
+            c = scanBdProp;
+            if (scanBdProp.OperatingMode == ChipOperatingMode.M20_800MHzMaxPixelPerPort)
+            {
+                UpdateParameter(scanBdProp.DclkUnitCycle, ref scanBdProp.GCLKRate, ref scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType, vsFreq, scanBdProp.BlankUnitNumPerScan, ref scanBdProp.GrayDepth);
+            }
+            else
+            {
+                UpdateParameters(scanBdProp.DclkUnitCycle, ref scanBdProp.GCLKRate, ref scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType, vsFreq, scanBdProp.BlankUnitNumPerScan, ref scanBdProp.GrayDepth);
+            }
+            scanBdProp.IsEnableTranCntNum = true;
+            scanBdProp.M1TranCntNum = _m1TranCntNum;
+            scanBdProp.M2TranCntNum = _m2TranCntNum;
+            // Unless blank-line clearing is on, the transfer counts go back to their defaults of
+            // 3.
+            if (!scanBdProp.IsOpenClearBlankLine)
+            {
+                scanBdProp.IsEnableTranCntNum = false;
+                scanBdProp.M1TranCntNum = 3;
+                scanBdProp.M2TranCntNum = 3;
+            }
+            return true;
+        }
+
+        private void CaculateAllParameter()
+        {
+            //专用算法
+            float fTotalTime = Convert.ToSingle(Convert.ToDouble(125 * (_fieldPeriod - 0.1)) * 1000 / _dclkUnitCycle); //整屏数据时间
+            float fTotalBlackTime = _blackingTime * (_refreshNum * _scanCount + 1);
+            float fUnitRefreshNum = 16 * (_refreshNum * _scanCount + 1) + 1;
+
+            // Rounding via Convert.ToInt32 comes first, then the fixed 2 units are taken off.
+            _totalUnitNumPerSubField = Convert.ToInt32((fTotalTime - fTotalBlackTime - 30) / fUnitRefreshNum) - 2;
+            //扣除7个PS数据
+            if (_scanCount == 1)
+            {
+                _totalUnitNumPerSubField -= 160;
+
+            }
+            else if(_scanCount == 2)
+            {
+                _totalUnitNumPerSubField += 2;
+            }
+
+            if (_scanCount != 1)
+            {
+                int iTotalTime = _dclkUnitCycle * _totalUnitNumPerSubField * 16;   //16clk=10ns
+                // GCLK cycle equals the sub-field time divided by 1027. Once this quotient exceeds
+                // 255 the byte cast wraps.
+                _gclkUnitCycle = (byte)(iTotalTime / 1027);
+                _brightEfficiency = 1024 / (iTotalTime * 1F / _gclkUnitCycle);
+            }
+            else
+            {
+                _gclkNumPerRef = _totalUnitNumPerSubField * 16 * _dclkUnitCycle / _gclkUnitCycle;
+                _brightEfficiency = ((_fieldPeriod - 0.100F) * _totalUnitNumPerSubField * 16) / (_fieldPeriod * (_totalUnitNumPerSubField * 16 + _blackingTime));
+            }
+        }
+
+        protected override void GetMaxLoadedPixels()
+        {
+            if (c.OperatingMode == ChipOperatingMode.M20_800MHzMaxPixelPerPort)
+            {
+                // For example, 500 units gives (int)800.0 - 3 = 797.
+                _maxLoadedPixels = (int)(_totalUnitNumPerSubField * 1.6) - 3;
+            }
+            else
+            {
+                _maxLoadedPixels = _totalUnitNumPerSubField - 3;
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.HardwareCaculator;
+using SyveTra.GigabitSystem.ProtocolEnum;
+
+namespace SyveTra.GigabitSystem.Common
+{
+   /// <summary>
+   /// Takes all of its behaviour from ScanBoard5036Capability.
+   /// </summary>
+   public class ScannerCapabilityGW6808:ScanBoard5036Capability
+    {
+
+
+       public ScannerCapabilityGW6808():base()
+       {
+       }
+
+    }
+}

@@ -1,0 +1,23 @@
+namespace SyveTra.GigabitSystem.ChipGroupManager
+{
+    /// <summary>
+    /// Values count up from 0 by position, so RAMTable is 11. Inserting a member renumbers the ones
+    /// after it.
+    /// </summary>
+    public enum EnumBehaviourType
+    {
+        NotUsed = 0,
+        SendPmData,
+        UIConstructor,
+        PackageConstructor,
+        ReadData,
+
+        UseTemplatePath,
+        RegDefaultValue,
+        RegCount,
+        Calculate,
+        ScanType,
+        RemoveBadPoint,
+        RAMTable,
+    }
+}

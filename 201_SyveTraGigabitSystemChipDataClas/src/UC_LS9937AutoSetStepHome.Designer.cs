@@ -1,0 +1,27 @@
+namespace SyveTra.GigabitSystem.ChipDataClass
+{
+    partial class UC_LS9937AutoSetStepHome
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // UC_LS9937AutoSetStepHome
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Name = "UC_LS9937AutoSetStepHome";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,260 @@
+namespace SyveTra.GigabitSystem.Common
+{
+    using System;
+
+    /// <summary>
+    /// Reply status values; invalid is 255, kept apart from the small codes 0 to 4.
+    /// </summary>
+    [Serializable]
+    public enum AckResults
+    {
+        // Fields
+        ok = 0,
+        timeout = 1,
+        requestCrcErr = 2,
+        replyCrcErr = 3,
+        unknownCmd = 4,
+        invalid = 255
+    }
+
+    [Serializable]
+    public enum AdjustMode
+    {
+        // Fields
+        CommonMode = 0,
+        HighMode = 1
+    }
+
+    public enum AreaCoefsOperateType
+    {
+        // Fields
+        HWCaclCoefsAver = 0,
+        SetAdjustMatrix = 1,
+        SetAreaCoefs = 2
+    }
+
+    public enum AudioControlMode
+    {
+        HDMI = 0,
+        External = 1
+    }
+
+    public enum AudioFrequencyMode
+    {
+        F_96KHZ = 0,
+        F_48KHZ = 1
+    }
+
+    [Serializable]
+    public enum AutoAdjustFreqConfigMode
+    {
+        // Fields
+        Addr_1B00And0200 = 2,
+        Addr_1B00 = 0,
+        Addr_0200 = 1,
+        UnKnow = 255
+    }
+
+    [Serializable]
+    public enum AutoAdjustFreqType
+    {
+        // Fields
+        Freq_50HZ = 0xc0,
+        Freq_60HZ = 0xc1,
+        Freq_75HZ = 0xc2,
+        Freq_120HZ = 0xc3,
+        Freq_48HZ = 0xc4,
+        Freq_30HZ = 0xc5,
+        Freq_85HZ = 0xc6,
+        Freq_100HZ = 0xc7,
+        Freq_24HZ = 200,
+        Freq_72HZ = 0xc9,
+        Freq_25HZ = 0xca,
+        Freq_240HZ = 0xcb
+    }
+
+    [Serializable]
+    public enum BaudRateType
+    {
+        // Fields
+        BT_115200bps = 0,
+        BT_57600bps = 1,
+        BT_38400bps = 2,
+        BT_19200bps = 3,
+        BT_9600bps = 4,
+        BT_4800bps = 5,
+        BT_2400bps = 6,
+        BT_1200bps = 7,
+        BT_Reserved = 8
+    }
+
+    public enum BurrnPackType
+    {
+        // Fields
+        MCU = 0,
+        FPGA = 1,
+        FontLib = 2,
+        GammaTable = 3,
+        FunctionTable = 4,
+        OTHER = 5
+    }
+
+    [Serializable]
+    public enum CalibrationModeType
+    {
+        // Fields
+        Light = 0,
+        Chroma = 1,
+        Unknown = 255
+    }
+
+    [Serializable]
+    public enum CardType
+    {
+        // Fields
+        FunctionCard_1 = 1,
+        FunctionCard_10 = 10,
+        FunctionCard_11 = 11,
+        FunctionCard_12 = 12,
+        FunctionCard_13 = 13,
+        FunctionCard_14 = 14,
+        FunctionCard_15 = 15,
+        FunctionCard_2 = 2,
+        FunctionCard_3 = 3,
+        FunctionCard_4 = 4,
+        FunctionCard_5 = 5,
+        FunctionCard_6 = 6,
+        FunctionCard_7 = 7,
+        FunctionCard_8 = 8,
+        FunctionCard_9 = 9,
+        Scanner_Card = 0
+    }
+
+    public enum ChipCfgCurrentRange
+    {
+        // Fields
+        CurrentRange1 = 0,
+        CurrentRange2 = 1
+    }
+
+    [Serializable]
+    public enum ChipCfgCurrentRisingTime
+    {
+        // Fields
+        CurrentRising1 = 0,
+        CurrentRising2 = 1,
+        CurrentRising3 = 2,
+        CurrentRising4 = 3
+    }
+
+    [Serializable]
+    public enum ChipOperatingMode
+    {
+        // Fields
+        Gray10BitMode = 80,
+        Mbi5042GrayEnhanced = 5,
+        Unknown = 255
+    }
+
+    [Serializable]
+    public enum CodeTypes
+    {
+        // Fields
+        replyRead = 1,
+        replyWrite = 3,
+        requestRead = 0,
+        requestWrite = 2
+    }
+
+    [Serializable]
+    public enum CoefType
+    {
+        // Fields
+        bluewhite = 3,
+        ChipLowlum = 6,
+        common = 1,
+        DarkLine = 5,
+        lowlum = 2,
+        MultiLayer = 4,
+        SelfAdaption = 7,
+        TBSLowlum = 8
+    }
+
+    [Serializable]
+    public enum CoefficientSourceType
+    {
+        // Fields
+        ModuleFlash = 1,
+        ScanBoardFlash = 0,
+        Unknown = 0xff
+    }
+
+    public enum CommonIrCabinetType
+    {
+        // Fields
+        FourDoor = 1,
+        None = 0,
+        ThreeDoor = 2
+    }
+
+    [Serializable]
+    public enum ControlModeType
+    {
+        // Fields
+        BlackMode = 1,
+        LockMode = 2,
+        NormalMode = 0,
+        Unknown = 0xff
+    }
+
+    [Serializable]
+    public enum CorrectType
+    {
+        // Fields
+        BrightCorrection = 1,
+        ChromaCorrection = 0
+    }
+
+    [Serializable]
+    public enum CustomGammaMode
+    {
+        // Fields
+        GammaA = 1,
+        GammaB = 2,
+        Original = 0
+    }
+
+    [Serializable]
+    public enum CustomImageQualityMode
+    {
+        // Fields
+        Soft = 0,
+        Strengthen = 1
+    }
+
+    [Serializable]
+    public enum DVIEncryptType
+    {
+        // Fields
+        DisableEncrypt = 0x49,
+        EnableEncrypt = 0x48,
+        None = 0xff
+    }
+
+    [Serializable]
+    public enum DVIMode_4K
+    {
+        // Fields
+        IndependentlySent = 0xa8,
+        SynchronousStitch = 0
+    }
+
+    [Serializable]
+    public enum DataDirectionType
+    {
+        // Fields
+        Horizontal = 0,
+        Unknown = 0xff,
+        Vertical = 1
+    }
+}

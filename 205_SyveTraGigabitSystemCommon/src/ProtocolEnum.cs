@@ -1,0 +1,88 @@
+using System;
+
+namespace SyveTra.GigabitSystem.Common
+{
+	[Serializable]
+	public struct BitErrInfo
+	{
+		public bool IsValid
+		{
+			get;
+			set;
+		}
+
+		public int Value
+		{
+			get;
+			set;
+		}
+	}
+
+	/// <summary>
+	/// Members after Screen count up from 1, so Cabinet is 2 and Module is 3; inserting or
+	/// reordering a member shifts the codes after it.
+	/// </summary>
+	public enum DatabaseDBType
+	{
+		Screen = 1,
+		Cabinet,
+		Module
+	}
+
+	[Serializable]
+	public enum FlashModel
+	{
+		User,
+		Factory
+	}
+
+	[Serializable]
+	public enum GammaModel
+	{
+		Normal,
+		LSGamma,
+		Unknown = 255
+	}
+
+	public enum SourceMode
+	{
+		None,
+		SDR,
+		HDR,
+		HLG,
+		Unknow = 255
+	}
+
+	public enum HDReModeState
+	{
+		// SDR模式
+		SDR = 0,
+		// HDR10模式
+		HDR10 = 88,
+		// HLG模式
+		HLG = 120
+	}
+
+	public enum PQMode
+	{
+		// ST2084
+		ST2084 = 88,
+		// ST2086
+		ST2086 = 120,
+		// Unknow
+		Unknow = 255
+	}
+
+	public enum FrequencyType
+	{
+		/// <summary>
+		/// Codes run 1 to 5 in declaration order, not version order: V10 is 2 and V21 is 5, so new
+		/// members belong at the end.
+		/// </summary>
+		V20 = 1,
+		V10,
+		V30,
+		V25,
+		V21
+	}
+}

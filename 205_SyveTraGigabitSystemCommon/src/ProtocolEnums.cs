@@ -1,0 +1,2519 @@
+using System;
+using SyveTra.GigabitSystem.Common;
+using NovaSignChipTable;
+using NovaUnitTool;
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    ///  温湿度传感器外设类型
+    /// </summary>
+    [Serializable]
+    public enum OutDeviceType
+    {
+        /// <summary>
+        ///  光感
+        /// </summary>
+        LightSensor,
+
+        /// <summary>
+        /// 温湿度传感器
+        /// </summary>
+        TemAndHumSesor,
+
+        /// <summary>
+        /// 眼镜发射器
+        /// </summary>
+        Emitter_3D,
+        /// <summary>
+        /// 温度传感器
+        /// </summary>
+        TemperatureSensor,
+        /// <summary>
+        /// 湿度传感器
+        /// </summary>
+        HumiditySensor,
+
+        /// <summary>
+        /// None is 0xFF, outside the implicit 0..4 run of the members above. It stays apart from
+        /// them if more sensors are appended after HumiditySensor.
+        /// </summary>
+        None = 0xFF,
+    }
+
+    /// <summary>
+    ///  光传感器安装位置
+    /// </summary>
+    public enum EnLightSensorSite
+    {
+        /// <summary>
+        /// 功能卡安装位置
+        /// </summary>
+        FunctionCard = 0,
+
+        /// <summary>
+        /// 发送卡安装位置
+        /// </summary>
+        SendCard = 1,
+
+        /// <summary>
+        /// 无光感
+        /// </summary>
+        None = 0xFF,
+    }
+
+    /// <summary>
+    /// Value has meaning only when IsValid is true. A default instance has IsValid false and Value
+    /// 0, so a zero reading must not be taken as measured unless the flag is set.
+    /// </summary>
+    [Serializable]
+    public struct ValueInfo
+    {
+        /// <summary>
+        /// 数值是否有效
+        /// </summary>
+        public bool IsValid;
+        /// <summary>
+        /// 数值
+        /// </summary>
+        public Single Value;
+    }
+
+    /// <summary>
+    /// 烟感状态信息
+    /// </summary>
+    [Serializable]
+    public struct SmokeAlarmInfo
+    {
+        /// <summary>
+        /// 是否有效
+        /// </summary>
+        public bool IsValid;
+
+        /// <summary>
+        /// 是否报警
+        /// </summary>
+        public bool IsSmokeAlarm;
+    }
+
+    #region 映射关系
+
+    /// <summary>
+    /// HUB中端口所接的插座的模式
+    /// </summary>
+    [Serializable]
+    public enum SocketModeType
+    {
+        /// <summary>
+        /// 每个HUB端口连接模块数小等于4个的DATA2
+        /// </summary>
+        LessOrEqual4_Data2 = 0x00,
+
+        /// <summary>
+        /// 每个HUB端口连接模块数小等于4个的DATA1
+        /// </summary>
+        LessOrEqual4_Data1 = 0x01,
+        /// <summary>
+        /// 每个HUB端口连接模块数大于4则小于等于8个的,DATA1
+        /// </summary>
+        LessOrEqual8_Data1 = 0x02,
+        /// <summary>
+        /// 每个HUB端口连接模块数大于4则小于等于8个的,DATA2
+        /// </summary>
+        LessOrEqual8_Data2 = 0x03,
+        /// <summary>
+        /// 每个HUB端口连接模块数大于8个的
+        /// </summary>
+        MoreThan8 = 0x04,
+
+        /// <summary>
+        /// 0xFF is the "not one of the listed modes" value, here and in the other mapping enums
+        /// that follow. Values 0x05 to 0xFE are unassigned, so a cast from a raw byte can yield a
+        /// value that is neither a named mode nor Unknown.
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 模块扫描方式  
+    /// </summary>
+    [Serializable]
+    public enum ModuleScanMode
+    {
+        /// <summary>
+        ///行扫模式
+        /// </summary>
+        RowScanMode = 0x00,
+        /// <summary>
+        /// 列扫模式
+        /// </summary>
+        ColumnScanMode = 0x01,
+        /// <summary>
+        /// 未知模式
+        /// </summary>
+        UnKnown = 0x02
+    }
+
+    /// <summary>
+    /// 模块级联方向 
+    /// </summary>
+    [Serializable]
+    public enum ModuleCascadeDiretion
+    {
+        /// <summary>
+        /// 从右往左
+        /// </summary>
+        RightLeft = 0x00,
+        /// <summary>
+        /// 从左往右
+        /// </summary>
+        LeftRight = 0x01,
+        /// <summary>
+        /// 从下往上
+        /// </summary>
+        DownUp = 0x02,
+        /// <summary>
+        /// 从上往下
+        /// </summary>
+        UpDown = 0x03,
+
+        /// <summary>
+        /// 未知
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 调制模式  
+    /// </summary>
+    [Serializable]
+    public enum ModulationModeType
+    {
+        /// <summary>
+        /// 不带分频器
+        /// </summary>
+        NoDistributor = 0x00,
+
+        /// <summary>
+        /// 4分频模式
+        /// </summary>
+        TwoToFour = 0x01,
+
+        /// <summary>
+        /// 8分频模式
+        /// </summary>
+        OneToEight = 0x02,
+        /// <summary>
+        /// The modes jump from 0x02 straight to 0xFF. Any byte from 0x03 to 0xFE casts to an
+        /// unnamed value, and Enum.IsDefined returns false for it.
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// UCS512表现方式  
+    /// </summary>
+    [Serializable]
+    public enum UCS512DisplayMode
+    {
+        /// <summary>
+        /// 正常模式
+        /// </summary>
+        NormalMode = 0x00,
+        /// <summary>
+        /// 地址码模式 
+        /// </summary>
+        AddressCodeMode = 0x01,
+    }
+
+    /// <summary>
+    /// 灰阶定义  
+    /// </summary>
+    [Serializable]
+    public enum GrayModeType
+    {
+        /// <summary>
+        /// 低灰
+        /// </summary>
+        Lowlight = 0x00,
+        /// <summary>
+        /// 正常灰阶
+        /// </summary>
+        Normallight = 0x01,
+        /// <summary>
+        /// 高灰阶
+        /// </summary>
+        Highlight = 0x02,
+
+        /// <summary>
+        /// 最低灰阶
+        /// </summary>
+        LowerLowLight = 0x03,
+        /// <summary>
+        /// LowerLowLight is 0x03 and sits after Highlight, so the numeric order of the codes does
+        /// not follow the order of gray level.
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 虚拟模式
+    /// </summary>
+    [Serializable]
+    public enum VirtualModeType
+    {
+        /// <summary>
+        /// 关闭虚拟像素
+        /// </summary>
+        Disable = 0x00,
+        /// <summary>
+        /// 虚拟四色，4个子像素组合成3个维度为一组。
+        /// </summary>
+        Led4Mode1 = 0x87,
+        /// <summary>
+        /// 虚拟四色，4个子像素组合成3个维度为一组，该模式的第3个子像素是两个用于等效NC区域的虚拟灯珠组合而成
+        /// </summary>
+        Led4Mode2 = 0x88,
+        /// <summary>
+        /// 虚拟三色，3个子像素组合成2个维度为一组
+        /// </summary>
+        Led3 = 0x81,
+        /// <summary>
+        /// 虚拟三色，3个子像素组合成2个维度为一组
+        /// </summary>
+        Led31 = 0x82,
+        /// <summary>
+        /// The enabled modes live in 0x81 to 0x88 and Disable is 0x00, so a nonzero byte below 0x81
+        /// is not a named mode.
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 插拔再启动模式  
+    /// </summary>
+    [Serializable]
+    public enum ShowTypeWhenPortDisconnected
+    {
+        /// <summary>
+        /// 黑屏
+        /// </summary>
+        BlackScreen = 0x00,
+        /// <summary>
+        /// 上一幅画面
+        /// </summary>
+        LastFrame = 0x01,
+        /// <summary>
+        /// Only 0x00, 0x01 and 0xFF are named. Everything else read from hardware falls outside the
+        /// enum.
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 分区消隐方式 
+    /// </summary>
+    [Serializable]
+    public enum DisplayModeType
+    {
+        /// <summary>
+        /// 关闭消隐
+        /// </summary>
+        BlackScreen = 0x00,
+        /// <summary>
+        /// 上一幅画面
+        /// </summary>
+        LastFrame = 0x01,
+        /// <summary>
+        /// 黑屏显示logo
+        /// </summary>
+        ShowLogo = 0x10,
+        /// <summary>
+        /// ShowLogo is 0x10, not 0x02. Codes here are not contiguous, so an index into a list of
+        /// modes is not the same as the mode value.
+        /// </summary>
+        Unknown = 0xFF,
+    }
+    #endregion 映射关系
+
+    /// <summary>
+    /// 机型
+    /// </summary>
+    [Serializable]
+    public enum DeviceTypes
+    {
+        /// <summary>
+        /// 主控类
+        /// </summary>
+        FirstScaleDevice,
+        /// <summary>
+        /// 4/8串口扫描类
+        /// </summary>
+        Scanner,
+        /// <summary>
+        /// 4/8串口系列功能卡
+        /// </summary>
+        FunctionCard,
+        /// <summary>
+        /// 分配器
+        /// </summary>
+        Distributor,
+        /// <summary>
+        /// 3D发射器
+        /// </summary>
+        Sender3D,
+    }
+
+    /// <summary>
+    /// 扫描机型  扫描类型，对应为扫描卡参数中的扫描方式
+    /// </summary>
+    [Serializable]
+    public enum ScanType
+    {
+        /// <summary>
+        ///静态
+        /// </summary>
+        Scan_static = 0x01,
+        /// <summary>
+        /// 动态2扫
+        /// </summary>
+        Scan_2 = 0x02,
+        /// <summary>
+        /// 动态3扫
+        /// </summary>
+        Scan_3 = 0x03,
+        /// <summary>
+        /// 动态4扫
+        /// </summary>
+        Scan_4 = 0x04,
+        /// <summary>
+        /// 动态5扫
+        /// </summary>
+        Scan_5 = 0x05,
+        /// <summary>
+        /// 动态6扫
+        /// </summary>
+        Scan_6 = 0x06,
+        /// <summary>
+        /// 动态7扫
+        /// </summary>
+        Scan_7 = 0x07,
+        /// <summary>
+        /// 动态8扫
+        /// </summary>
+        Scan_8 = 0x08,
+        /// <summary>
+        /// 动态9扫
+        /// </summary>
+        Scan_9 = 0x09,
+        /// <summary>
+        /// 动态10扫
+        /// </summary>
+        Scan_10 = 0x0A,
+        /// <summary>
+        /// 动态11扫
+        /// </summary>
+        Scan_11 = 0x0B,
+        /// <summary>
+        /// 动态12扫
+        /// </summary>
+        Scan_12 = 0x0C,
+        /// <summary>
+        /// 动态13扫
+        /// </summary>
+        Scan_13 = 0x0D,
+        /// <summary>
+        /// 动态14扫
+        /// </summary>
+        Scan_14 = 0x0E,
+        /// <summary>
+        /// 动态15扫
+        /// </summary>
+        Scan_15 = 0x0F,
+        /// <summary>
+        /// 动态16扫
+        /// </summary>
+        Scan_16 = 0x10,
+        /// <summary>
+        /// 动态17扫
+        /// </summary>
+        Scan_17 = 0x11,
+        /// <summary>
+        /// 动态18扫
+        /// </summary>
+        Scan_18 = 0x12,
+        /// <summary>
+        /// 动态19扫
+        /// </summary>
+        Scan_19 = 0x13,
+        /// <summary>
+        /// 动态20扫
+        /// </summary>
+        Scan_20 = 0x14,
+        /// <summary>
+        /// 动态21扫
+        /// </summary>
+        Scan_21 = 0x15,
+        /// <summary>
+        /// 动态22扫
+        /// </summary>
+        Scan_22 = 0x16,
+        /// <summary>
+        /// 动态23扫
+        /// </summary>
+        Scan_23 = 0x17,
+        /// <summary>
+        /// 动态24扫
+        /// </summary>
+        Scan_24 = 0x18,
+        /// <summary>
+        /// 动态25扫
+        /// </summary>
+        Scan_25 = 0x19,
+        /// <summary>
+        /// 动态26扫
+        /// </summary>
+        Scan_26 = 0x1A,
+        /// <summary>
+        /// 动态27扫
+        /// </summary>
+        Scan_27 = 0x1B,
+        /// <summary>
+        /// 动态28扫
+        /// </summary>
+        Scan_28 = 0x1C,
+        /// <summary>
+        /// 动态29扫
+        /// </summary>
+        Scan_29 = 0x1D,
+        /// <summary>
+        /// 动态30扫
+        /// </summary>
+        Scan_30 = 0x1E,
+        /// <summary>
+        /// 动态31扫
+        /// </summary>
+        Scan_31 = 0x1F,
+        /// <summary>
+        /// 动态32扫
+        /// </summary>
+        Scan_32 = 0x20,
+        /// <summary>
+        /// 动态33扫
+        /// </summary>
+        Scan_33 = 0x21,
+        /// <summary>
+        /// 动态34扫
+        /// </summary>
+        Scan_34 = 0x22,
+        /// <summary>
+        /// 动态35扫
+        /// </summary>
+        Scan_35 = 0x23,
+        /// <summary>
+        /// 动态36扫
+        /// </summary>
+        Scan_36 = 0x24,
+        /// <summary>
+        /// 动态37扫
+        /// </summary>
+        Scan_37 = 0x25,
+        /// <summary>
+        /// 动态38扫
+        /// </summary>
+        Scan_38 = 0x26,
+        /// <summary>
+        /// 动态39扫
+        /// </summary>
+        Scan_39 = 0x27,
+        /// <summary>
+        /// 动态40扫
+        /// </summary>
+        Scan_40 = 0x28,
+        /// <summary>
+        /// 动态41扫
+        /// </summary>
+        Scan_41 = 0x29,
+        /// <summary>
+        /// 动态42扫
+        /// </summary>
+        Scan_42 = 0x2A,
+        /// <summary>
+        /// 动态43扫
+        /// </summary>
+        Scan_43 = 0x2B,
+        /// <summary>
+        /// 动态44扫
+        /// </summary>
+        Scan_44 = 0x2C,
+        /// <summary>
+        /// 动态45扫
+        /// </summary>
+        Scan_45 = 0x2D,
+        /// <summary>
+        /// 动态46扫
+        /// </summary>
+        Scan_46 = 0x2E,
+        /// <summary>
+        /// 动态47扫
+        /// </summary>
+        Scan_47 = 0x2F,
+        /// <summary>
+        /// 动态48扫
+        /// </summary>
+        Scan_48 = 0x30,
+        /// <summary>
+        /// 动态49扫
+        /// </summary>
+        Scan_49 = 0x31,
+        /// <summary>
+        /// 动态50扫
+        /// </summary>
+        Scan_50 = 0x32,
+        /// <summary>
+        /// 动态51扫
+        /// </summary>
+        Scan_51 = 0x33,
+        /// <summary>
+        /// 动态52扫
+        /// </summary>
+        Scan_52 = 0x34,
+        /// <summary>
+        /// 动态53扫
+        /// </summary>
+        Scan_53 = 0x35,
+        /// <summary>
+        /// 动态54扫
+        /// </summary>
+        Scan_54 = 0x36,
+        /// <summary>
+        /// 动态55扫
+        /// </summary>
+        Scan_55 = 0x37,
+        /// <summary>
+        /// 动态56扫
+        /// </summary>
+        Scan_56 = 0x38,
+        /// <summary>
+        /// 动态57扫
+        /// </summary>
+        Scan_57 = 0x39,
+        /// <summary>
+        /// 动态58扫
+        /// </summary>
+        Scan_58 = 0x3A,
+        /// <summary>
+        /// 动态59扫
+        /// </summary>
+        Scan_59 = 0x3B,
+        /// <summary>
+        /// 动态60扫
+        /// </summary>
+        Scan_60 = 0x3C,
+        /// <summary>
+        /// 动态61扫
+        /// </summary>
+        Scan_61 = 0x3D,
+        /// <summary>
+        /// 动态62扫
+        /// </summary>
+        Scan_62 = 0x3E,
+        /// <summary>
+        /// 动态63扫
+        /// </summary>
+        Scan_63 = 0x3F,
+        /// <summary>
+        /// 动态64扫
+        /// </summary>
+        Scan_64 = 0x40,
+        /// <summary>
+        /// 动态65扫
+        /// </summary>
+        Scan_65 = 0x41,
+        /// <summary>
+        /// 动态66扫
+        /// </summary>
+        Scan_66 = 0x42,
+        /// <summary>
+        /// 动态67扫
+        /// </summary>
+        Scan_67 = 0x43,
+        /// <summary>
+        /// 动态68扫
+        /// </summary>
+        Scan_68 = 0x44,
+        /// <summary>
+        /// 动态69扫
+        /// </summary>
+        Scan_69 = 0x45,
+        /// <summary>
+        /// 动态70扫
+        /// </summary>
+        Scan_70 = 0x46,
+        /// <summary>
+        /// 动态71扫
+        /// </summary>
+        Scan_71 = 0x47,
+        /// <summary>
+        /// 动态72扫
+        /// </summary>
+        Scan_72 = 0x48,
+        /// <summary>
+        /// 动态73扫
+        /// </summary>
+        Scan_73 = 0x49,
+        /// <summary>
+        /// 动态74扫
+        /// </summary>
+        Scan_74 = 0x4A,
+        /// <summary>
+        /// 动态75扫
+        /// </summary>
+        Scan_75 = 0x4B,
+        /// <summary>
+        /// 动态76扫
+        /// </summary>
+        Scan_76 = 0x4C,
+        /// <summary>
+        /// 动态77扫
+        /// </summary>
+        Scan_77 = 0x4D,
+        /// <summary>
+        /// 动态78扫
+        /// </summary>
+        Scan_78 = 0x4E,
+        /// <summary>
+        /// 动态79扫
+        /// </summary>
+        Scan_79 = 0x4F,
+        /// <summary>
+        /// 动态80扫
+        /// </summary>
+        Scan_80 = 0x50,
+        /// <summary>
+        /// 动态81扫
+        /// </summary>
+        Scan_81 = 0x51,
+        /// <summary>
+        /// 动态82扫
+        /// </summary>
+        Scan_82 = 0x52,
+        /// <summary>
+        /// 动态83扫
+        /// </summary>
+        Scan_83 = 0x53,
+        /// <summary>
+        /// 动态84扫
+        /// </summary>
+        Scan_84 = 0x54,
+        /// <summary>
+        /// 动态85扫
+        /// </summary>
+        Scan_85 = 0x55,
+        /// <summary>
+        /// 动态86扫
+        /// </summary>
+        Scan_86 = 0x56,
+        /// <summary>
+        /// 动态87扫
+        /// </summary>
+        Scan_87 = 0x57,
+        /// <summary>
+        /// 动态88扫
+        /// </summary>
+        Scan_88 = 0x58,
+        /// <summary>
+        /// 动态89扫
+        /// </summary>
+        Scan_89 = 0x59,
+        /// <summary>
+        /// 动态90扫
+        /// </summary>
+        Scan_90 = 0x5A,
+        /// <summary>
+        /// 动态91扫
+        /// </summary>
+        Scan_91 = 0x5B,
+        /// <summary>
+        /// 动态92扫
+        /// </summary>
+        Scan_92 = 0x5C,
+        /// <summary>
+        /// 动态93扫
+        /// </summary>
+        Scan_93 = 0x5D,
+        /// <summary>
+        /// 动态94扫
+        /// </summary>
+        Scan_94 = 0x5E,
+        /// <summary>
+        /// 动态95扫
+        /// </summary>
+        Scan_95 = 0x5F,
+        /// <summary>
+        /// 动态96扫
+        /// </summary>
+        Scan_96 = 0x60,
+        /// <summary>
+        /// 动态97扫
+        /// </summary>
+        Scan_97 = 0x61,
+        /// <summary>
+        /// 动态98扫
+        /// </summary>
+        Scan_98 = 0x62,
+        /// <summary>
+        /// 动态99扫
+        /// </summary>
+        Scan_99 = 0x63,
+        /// <summary>
+        /// 动态100扫
+        /// </summary>
+        Scan_100 = 0x64,
+        /// <summary>
+        /// 动态101扫
+        /// </summary>
+        Scan_101 = 0x65,
+        /// <summary>
+        /// 动态102扫
+        /// </summary>
+        Scan_102 = 0x66,
+        /// <summary>
+        /// 动态103扫
+        /// </summary>
+        Scan_103 = 0x67,
+        /// <summary>
+        /// 动态104扫
+        /// </summary>
+        Scan_104 = 0x68,
+        /// <summary>
+        /// 动态105扫
+        /// </summary>
+        Scan_105 = 0x69,
+        /// <summary>
+        /// 动态106扫
+        /// </summary>
+        Scan_106 = 0x6A,
+        /// <summary>
+        /// 动态107扫
+        /// </summary>
+        Scan_107 = 0x6B,
+        /// <summary>
+        /// 动态108扫
+        /// </summary>
+        Scan_108 = 0x6C,
+        /// <summary>
+        /// 动态109扫
+        /// </summary>
+        Scan_109 = 0x6D,
+        /// <summary>
+        /// 动态110扫
+        /// </summary>
+        Scan_110 = 0x6E,
+        /// <summary>
+        /// 动态111扫
+        /// </summary>
+        Scan_111 = 0x6F,
+        /// <summary>
+        /// 动态112扫
+        /// </summary>
+        Scan_112 = 0x70,
+        /// <summary>
+        /// 动态113扫
+        /// </summary>
+        Scan_113 = 0x71,
+        /// <summary>
+        /// 动态114扫
+        /// </summary>
+        Scan_114 = 0x72,
+        /// <summary>
+        /// 动态115扫
+        /// </summary>
+        Scan_115 = 0x73,
+        /// <summary>
+        /// 动态116扫
+        /// </summary>
+        Scan_116 = 0x74,
+        /// <summary>
+        /// 动态117扫
+        /// </summary>
+        Scan_117 = 0x75,
+        /// <summary>
+        /// 动态118扫
+        /// </summary>
+        Scan_118 = 0x76,
+        /// <summary>
+        /// 动态119扫
+        /// </summary>
+        Scan_119 = 0x77,
+        /// <summary>
+        /// 动态120扫
+        /// </summary>
+        Scan_120 = 0x78,
+        /// <summary>
+        /// 动态121扫
+        /// </summary>
+        Scan_121 = 0x79,
+        /// <summary>
+        /// 动态122扫
+        /// </summary>
+        Scan_122 = 0x7A,
+        /// <summary>
+        /// 动态123扫
+        /// </summary>
+        Scan_123 = 0x7B,
+        /// <summary>
+        /// 动态124扫
+        /// </summary>
+        Scan_124 = 0x7C,
+        /// <summary>
+        /// 动态125扫
+        /// </summary>
+        Scan_125 = 0x7D,
+        /// <summary>
+        /// 动态126扫
+        /// </summary>
+        Scan_126 = 0x7E,
+        /// <summary>
+        /// 动态127扫
+        /// </summary>
+        Scan_127 = 0x7F,
+        /// <summary>
+        /// 动态128扫
+        /// </summary>
+        Scan_128 = 0x80,
+
+
+        /// <summary>
+        /// 未知
+        /// </summary>
+        Unknown = 0xFF,
+    };
+
+    /// <summary>
+    /// OE有效极性
+    /// </summary>
+    [Serializable]
+    public enum OEPolarityType
+    {
+        /// <summary>
+        /// 高电平有效
+        /// </summary>
+        HighEnable = 0x00,
+        /// <summary>
+        /// 低电平有效
+        /// </summary>
+        LowEnable = 0x01,
+        /// <summary>
+        /// 未知
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 浊介干扰滤除模式
+    /// </summary>
+    [Serializable]
+    public enum GhostRemoveModeType
+    {
+        /// <summary>
+        /// 无
+        /// </summary>
+        None = 0x00,
+        /// <summary>
+        /// Apart from the 0xFF marker, None is the only named mode. Any other received byte casts
+        /// to an unnamed value.
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 几组数据输出模式
+    /// </summary>
+    public enum DataGroupOutPutMode
+    {
+        /// <summary>
+        /// Normal is 0x00 and the group variants count up from 0x01. Group20 is 0x01 and Group24 is
+        /// 0x02, so the code is not the group count.
+        /// </summary>
+        Normal = 0x00,
+        Group20 = 0x01,
+        Group24 = 0x02,
+        Group28 = 0x03,
+    }
+
+    /// <summary>
+    /// 模块的显示类型：正常显示, 恒亮, 熄灭
+    /// </summary>
+    [Serializable]
+    public enum TestMode
+    {
+        /// <summary>
+        /// The two reserved codes take 0x00 and 0x01, and the color patterns start at 0x02.
+        /// </summary>
+        Reserved1_Mode = 0x00,
+        Reserved2_Mode = 0x01,
+        Red_Mode = 0x02, //红屏
+        Green_Mode = 0x03, //绿屏
+        Blue_Mode = 0x04, //蓝屏
+        White_Mode = 0x05, //白屏
+        HorizonLine_Mode = 0x06, //横线
+        VerticalLine_Mode = 0x07, //竖线
+        InclineLine_Mode = 0x08, //斜线
+        GrayIncrease_Mode = 0x09, //灰度递减
+        Age_Mode = 0x0A, //老化模式
+        HardwareScreen_Mode = 0x0B, //硬件屏
+        /// <summary>
+        /// From here on the codes are single bits, 0x10, 0x20 and 0x40, unlike the sequential 0x00
+        /// to 0x0B pattern codes above. The enum has no [Flags] attribute, so ToString on a value
+        /// such as 0x30 prints the number rather than member names.
+        /// </summary>
+        LogoTest = 0x10, //logo测试
+        ParaFreeze = 0x20, //参数冻结
+        OEFreeze = 0x40//OE冻结
+    }
+
+
+    /// <summary>
+    /// 螺钉灯珠类型
+    /// </summary>
+    [Serializable]
+    public enum ScreenDriveType
+    {
+        /// <summary>
+        /// 1扫并行
+        /// </summary>
+        Concurrent = 0x00,
+        /// <summary>
+        /// 1扫串行
+        /// </summary>
+        Serial = 0x05,
+    }
+
+    /// <summary>
+    /// 模块的芯片类型
+    /// </summary>
+    [Serializable]
+    public enum OldChipType
+    {
+        /// <summary>
+        /// Every chip code fits in one byte, 0x00 to 0xFE, with 0xFF reserved for Unknown. Once
+        /// every byte below 0xFF is used, a new chip has no free code in this enum.
+        /// </summary>
+        Chip_CommonBase = 0x00,
+        Chip_MBI5028 = 0x01,
+        Chip_MBI5030 = 0x02,
+        Chip_MBI5036 = 0x03,
+        Chip_MBI5040 = 0x04,
+        Chip_MBI5042 = 0x05,
+        Chip_MBI5050 = 0x06,
+        Chip_MBI5167 = 0x07,
+        Chip_DM13H = 0x08,
+        Chip_P2518 = 0x09,
+        Chip_SUM2017 = 0x0A,
+        Chip_P2510 = 0x0B,
+        Chip_RFT3630 = 0x0C,
+        Chip_MBI5034 = 0x0D,
+        Chip_SUM2018 = 0x0E,
+        Chip_SUM2030 = 0x0F,
+        Chip_MBI5037 = 0x10,
+        Chip_MBI5039 = 0x11,
+        Chip_MY9268 = 0x12,
+        Chip_SCL8060 = 0x13,
+        Chip_MBI5224 = 0x14,
+        Chip_MBI5051 = 0x15,
+        Chip_MBI5052 = 0x16,
+        Chip_MBI5053 = 0x17,
+        Chip_MY9266 = 0x18,
+        Chip_MY9269 = 0x19,
+        Chip_MBI5042B = 0x1A,
+        Chip_MBI5045 = 0x1B,
+        Chip_SUM2032 = 0x1C, //SUM2032S=011CH相同   ,RT5933S  =0113H相同，MBI5151=0124H相同
+        Chip_MBI5152 = 0x1D, //FM6153,ICNN2053,ICND2112，ICND2153 ICND2055 1DH相同
+        Chip_MY9221 = 0x1E, //DM413=0C30H相同，ICN2038S_common = 0064H相同
+        Chip_MBI5124 = 0x1F,
+        Chip_MBI5151 = 0x20, //MY9868=0034H相同 ,19H==SUM2033
+        Chip_MBI5153 = 0x21,
+        Chip_MY9163 = 0x22,
+        Chip_MBI6030 = 0x23,
+        Chip_RT5924 = 0x24,
+        Chip_MY9262 = 0x25,
+        Chip_SM16136 = 0x26,
+        Chip_MY9868 = 0x27,
+        Chip_SUM2028 = 0x28,
+        Chip_TLC5958 = 0x29,
+        Chip_MBI5266 = 0x2A,
+        Chip_SM16158 = 0x2B,
+        Chip_TLC5929 = 0x2C,
+        Chip_MBI5166 = 0x2D,
+        Chip_MBI5155 = 0x2E,
+        Chip_MBI5122 = 0x2F,
+        Chip_MBI6023 = 0x30,
+        Chip_MBI5124A = 0x31,
+        Chip_MY9366 = 0x32,
+        Chip_MBI5252 = 0x33,
+        Chip_MBI5043 = 0x34,
+        Chip_MBIA043 = 0x35,
+        Chip_MY9862 = 0x36,
+        Chip_MBI5041B = 0x37,
+        Chip_MBI5041Q = 0x38,
+        Chip_MBI5038 = 0x39,
+        Chip_ICN2038 = 0x3A,
+        Chip_ICN2027 = 0x3B,
+        Chip_SM16027 = 0x3C,
+        Chip_SM16159 = 0x3D,
+        Chip_TLS3001 = 0x3E,
+        Chip_TLC59581 = 0x3F,
+        Chip_MBI5353 = 0x40,
+        Chip_GW6205 = 0x41,
+        Chip_GW6202B = 0x42,
+        Chip_SUM2017T = 0x43,
+        Chip_SUM2033 = 0x44,
+        Chip_MY9231 = 0x45,
+        Chip_SUM2130 = 0x46,
+        Chip_SUM2131 = 0x47, //RT5931
+        Chip_MY9868A = 0x48, //MY9868A，MY9862A相同
+        Chip_MY9862A = 0x49,
+        Chip_ICN2038A = 0x4A,
+        Chip_MY9263 = 0x4B,
+        Chip_UCS9812 = 0x4C,
+        Chip_MBI5051B = 0x4D, //MBI5252B相同
+        Chip_MBI6020 = 0x4E,
+        Chip_MBI5253 = 0x4F,
+        Chip_MBI6120 = 0x50,
+        Chip_ICN2053 = 0x51,
+        Chip_MY9373 = 0x52,
+        Chip_SM16017S = 0x53,
+        Chip_SC6618 = 0x54,
+        Chip_SM16207S = 0x55,
+        Chip_SUM2117 = 0x56,
+        Chip_TLC5948A = 0x57,
+        Chip_ICN2038S = 0x58,
+        Chip_MY9348 = 0x59,
+        Chip_SUM2035 = 0x5A,
+        Chip_SUM2135 = 0x5B,
+        Chip_SUM20167 = 0x5C,
+        Chip_TM1916 = 0x5D,
+        Chip_SUM2030T = 0x5E,
+        Chip_GW6808 = 0x5F,
+        Chip_GW98XX = 0x60,
+        Chip_SC6660 = 0x61,
+        Chip_LS9960 = 0x62,
+        Chip_SM16237 = 0x63,
+        Chip_ICN2038S_Common = 0x64,
+        Chip_LS9918 = 0x65,
+        /// <summary>
+        /// An attribute attaches only to the member directly below it. Keep each [OneByteChip] line
+        /// immediately above the chip it tags when moving or inserting members.
+        /// </summary>
+        [OneByteChip]
+        Chip_UCS5603 = 0x66,
+        Chip_MBI5125 = 0x67,
+        Chip_MBI5125A = 0x68,
+        [OneByteChip]
+        Chip_ICND2100 = 0x69,
+        Chip_ICND2110 = 0x6A,
+        [OneByteChip]
+        Chip_ICND2055 = 0x6B,
+        Chip_ICN2045 = 0x6C,
+        Chip_ICN2013 = 0x6D,
+        Chip_ICN2050 = 0x6E,
+        Chip_ICN205X = 0x6F,
+        Chip_SM16227 = 0x70,
+        [OneByteChip]
+        Chip_LS9929 = 0x71,
+        Chip_MBI5354 = 0x72,
+        Chip_SM16188B = 0x73,
+        Chip_FM6182 = 0x74,
+        Chip_MBI5359 = 0x75,
+        [OneByteChip]
+        Chip_ICN2065 = 0x76,
+        Chip_MBI5253B = 0x77,
+        Chip_MY9866 = 0x78,
+        [OneByteChip]
+        Chip_SCL8080 = 0x79,
+        [OneByteChip]
+        Chip_SM16259 = 0x7A,
+        Chip_NVS6867 = 0x7B,
+        Chip_SUM6082 = 0x7C,
+        Chip_UCS8902 = 0x7D,
+        Chip_SM16237P = 0x7E,
+        Chip_SM16227P = 0x7F,
+        Chip_MY9748 = 0x80,
+        Chip_FM6142 = 0x81,
+        Chip_FM6153 = 0x82,
+        Chip_ICND2200 = 0x83,
+        Chip_SUM2017TD = 0x84,
+        Chip_ISA2020 = 0x85,
+        Chip_IT1505 = 0x86,
+        Chip_SM16237DS = 0x87,
+        Chip_FM6126 = 0x88,
+        [OneByteChip]
+        Chip_LS9930 = 0x89,
+        Chip_LD1512 = 0x8A,
+        Chip_MBI5124New = 0x8B,
+        Chip_UCS1912 = 0x8C,
+        [OneByteChip]
+        Chip_LS9961 = 0x8D,
+        Chip_TLC6946 = 0x8E,
+        [OneByteChip]
+        Chip_ICND2112 = 0x8F,
+        Chip_ICND2046 = 0x90,
+        /// <summary>
+        /// This identifier contains non-ASCII characters, and the name itself is what ToString and
+        /// Enum.Parse use. Its value, 0x91, is distinct from Chip_ICN2038S_Common at 0x64.
+        /// </summary>
+        Chip_ICN2038S_通用 = 0x91,
+        Chip_UCS512C = 0x92,
+        Chip_SM16359 = 0x93,
+        [OneByteChip]
+        Chip_MBI5759 = 0x94,
+        Chip_MY9866_Common = 0x95,
+        [OneByteChip]
+        Chip_LS9919 = 0x96,
+        [OneByteChip]
+        Chip_MBI5850 = 0x97,
+        [OneByteChip]
+        Chip_CNS7153 = 0x98,
+        Chip_ICND2163 = 0x99,
+        [OneByteChip]
+        Chip_LS9917 = 0x9A,
+        Chip_MBI5325 = 0x9B,
+        Chip_MBI5325D_DPWM = 0x9C,
+        Chip_SM16218 = 0x9D,
+        Chip_ICND2153 = 0x9E,
+        Chip_ICND2150 = 0x9F,
+        Chip_SCIC2023 = 0xA0,
+        Chip_MY9553 = 0xA1,
+        Chip_MY9553_Common = 0xA2,
+        Chip_SM16169S = 0xA3,
+        [OneByteChip]
+        Chip_LS9920 = 0xA4,
+        [OneByteChip]
+        Chip_LS9926 = 0xA5,
+        [OneByteChip]
+        Chip_LS9935 = 0xA6,
+        [OneByteChip]
+        Chip_ICND2076 = 0xA7,
+        [OneByteChip]
+        Chip_HX8055 = 0xA8,
+        Chip_ICND2047 = 0xA9,
+        Chip_SUM2036 = 0xAA,
+        Chip_FM6648 = 0xAB,
+        [OneByteChip]
+        Chip_FM6127 = 0xAC,
+        [OneByteChip]
+        Chip_CNS7253 = 0xAD,
+        [OneByteChip]
+        Chip_XM11920G = 0xAE,
+        [OneByteChip]
+        Chip_MBI5251 = 0xAF,
+        [OneByteChip]
+        Chip_SCL8081 = 0xB0,
+        [OneByteChip]
+        Chip_MBI5754 = 0xB1,
+        Chip_VOD5153 = 0xB2,
+        [OneByteChip]
+        Chip_MBI5254 = 0xB3,
+        [OneByteChip]
+        Chip_CS2017 = 0xB4,
+        [OneByteChip]
+        Chip_CS2017S = 0xB5,
+        [OneByteChip]
+        Chip_FM6353 = 0xB6,
+        [OneByteChip]
+        Chip_FM6356 = 0xB7,
+        [OneByteChip]
+        Chip_YY6018 = 0xB8,
+        Chip_DP5525 = 0xB9,
+        Chip_MBI5864 = 0xBA,
+        [OneByteChip]
+        Chip_CS2033 = 0xBB,
+        [OneByteChip]
+        Chip_MBI5264 = 0xBC,
+        [OneByteChip]
+        Chip_HS3257 = 0xBD,
+        [OneByteChip]
+        Chip_LS9935B = 0xBE,
+        [OneByteChip]
+        Chip_LS9928 = 0xBF,
+        [OneByteChip]
+        Chip_TLC6983 = 0xC0,
+        [OneByteChip]
+        Chip_XM11201G = 0xC1,
+        [OneByteChip]
+        Chip_XM11202G = 0xC2,
+        [OneByteChip]
+        Chip_AXS6018 = 0xC3,
+        [OneByteChip]
+        Chip_CS2066 = 0xC4,
+        [OneByteChip]
+        Chip_SM16369 = 0xC5,
+        [OneByteChip]
+        Chip_HX8864 = 0xC6,
+        [OneByteChip]
+        Chip_FM6565 = 0xC7,
+        [OneByteChip]
+        Chip_FM6555 = 0xC8,
+        [OneByteChip]
+        Chip_MBI6033 = 0xC9,
+        Chip_SCL8061 = 0xCA,
+        [OneByteChip]
+        Chip_RT5965 = 0xCB,
+        [OneByteChip]
+        Chip_MY9758 = 0xCC,
+        [OneByteChip]
+        Chip_ICND2210 = 0xCD,
+        [OneByteChip]
+        Chip_FM6047 = 0xCE,
+        [OneByteChip]
+        Chip_DM413 = 0xCF,
+        [OneByteChip]
+        Chip_FM6363 = 0xD0,
+        [OneByteChip]
+        Chip_ICND2159 = 0xD1,
+        Chip_RM1A00 = 0xD2,
+        Chip_RT7920 = 0xD3,
+        [OneByteChip]
+        Chip_SM16017DS = 0xD4,
+        [OneByteChip]
+        Chip_LS9903 = 0xD5,
+        Chip_D8023 = 0xD6,
+        /// <summary>
+        /// FM6518 (0xD8) is declared before MBI5268 (0xD7). The values are explicit, so declaration
+        /// order does not change them. Enum.GetValues still returns members sorted by value, so
+        /// MBI5268 comes first there.
+        /// </summary>
+        [OneByteChip]
+        Chip_FM6518 = 0xD8,
+        [OneByteChip]
+        Chip_MBI5268 = 0xD7,
+        Chip_TL3102UD = 0xD9,
+        [OneByteChip]
+        Chip_HBS1910 = 0xDA,
+        [OneByteChip]
+        Chip_DP3264 = 0xDB,
+        [OneByteChip]
+        Chip_DP3246 = 0xDC,
+        [OneByteChip]
+        Chip_SM16389 = 0xDD,
+        Chip_D2618 = 0xDE,
+        [OneByteChip]
+        Chip_MBI5252B = 0xDF,
+        [OneByteChip]
+        Chip_RZ = 0xE0,
+        [OneByteChip]
+        Chip_HX5011 = 0xE1,
+        [OneByteChip]
+        Chip_ICND2126 = 0xE2,
+        [OneByteChip]
+        Chip_MBI5253NewB = 0xE3,
+        [OneByteChip]
+        Chip_CFD455A = 0xE4,
+        [OneByteChip]
+        Chip_DP3230 = 0xE5,
+        [OneByteChip]
+        Chip_LS9936 = 0xE6,
+        [OneByteChip]
+        Chip_CFD435A = 0xE7,
+        [OneByteChip]
+        Chip_SM16380 = 0xE8,
+        [OneByteChip]
+        Chip_MBI5034B = 0xE9,
+        [OneByteChip]
+        Chip_TL3103UD = 0xEA,
+        [OneByteChip]
+        Chip_HB200B = 0xEB,
+        [OneByteChip]
+        Chip_CFD555A = 0xEC,
+        [OneByteChip]
+        Chip_RT5938SS = 0xED, 
+        [OneByteChip]
+        Chip_LS9931 = 0xEE,
+        [OneByteChip]
+        Chip_NT27002S = 0xEF, 
+
+        [OneByteChip]
+        Chip_SM16388 = 0xF0,  
+        [OneByteChip]
+        Chip_DP3265 = 0xF1,   
+        [OneByteChip]
+        Chip_MBI5269 = 0xF2, 
+        Chip_CFD335A = 0xF3, 
+        [OneByteChip]
+        Chip_RT5938SS_Common = 0xF4,  
+        Chip_TBS5367 = 0xF5,     
+        [OneByteChip]
+        Chip_MTS01 = 0xF6,    
+        [OneByteChip]
+        Chip_XM10480G = 0xF7, 
+        [OneByteChip]
+        Chip_DP3263 = 0xF8,   
+        [OneByteChip]
+        Chip_FM6565CE = 0xF9,
+        [OneByteChip]
+        Chip_MBI5850B = 0xFA,
+        Chip_MBI5754B = 0xFB,
+        [OneByteChip]
+        Chip_TLC5945 = 0xFC,
+        [OneByteChip]
+        Chip_CNS7263=0xFD,
+        [OneByteChip]
+        Chip_CFD135A = 0xFE,
+        /// <summary>
+        /// 0xFF closes the one-byte code space.
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// UCS512 灰阶实现类型
+    /// </summary>
+    [Serializable]
+    public enum GrayRealizeType
+    {
+        /// <summary>
+        /// 传统方式
+        /// </summary>
+        Traditional = 0,
+
+        /// <summary>
+        /// GRR方式
+        /// </summary>
+        HGHR = 1,
+
+        /// <summary>
+        /// 优先灰阶调亮方式(OverlapUCS）
+        /// </summary>
+        GrayFrist = 2,
+
+        /// <summary>
+        /// 均衡调亮方式(MixUCS）
+        /// </summary>
+        Blance = 3,
+
+        /// <summary>
+        /// 摄影方式(HRG）
+        /// </summary>
+        Photograph = 4,
+
+        /// <summary>
+        /// 高对比方式(LBD）
+        /// </summary>
+        BrightEfficiency = 5,
+    }
+
+    /// <summary>
+    /// 硬件亮度调节方式
+    /// </summary>
+    [Serializable]
+    public enum HWBrightAdjustType
+    {
+        /// <summary>
+        /// None is 0x00, so a default-initialized field of this type means no hardware brightness
+        /// adjustment.
+        /// </summary>
+        None = 0x00,
+        /// <summary>
+        /// 硬件调亮
+        /// </summary>
+        HWProgram = 0x01,
+
+        /// <summary>
+        /// 硬件亮度调节方式（自动）
+        /// </summary>
+        HWAutoBright = 0x02,
+    }
+
+    /// <summary>
+    /// ABL电源管理方向
+    /// </summary>
+    [Serializable]
+    public enum PriorityMode
+    {
+        /// <summary>
+        /// 无选项
+        /// </summary>
+        None = 0x00,
+
+        /// <summary>
+        /// 灰阶优先
+        /// </summary>
+        Graylevel = 0x55,
+
+        /// <summary>
+        /// 速度优先
+        /// </summary>
+        Contrast = 0xFF,  
+    }
+
+    /// <summary>
+    /// 接收卡功能列表项
+    /// </summary>
+    [Serializable]
+    public enum ScannerFunctionListEnum
+    {
+        /// <summary>
+        /// 经典无发送卡形态
+        /// </summary>
+        NoSenderCardMode = 0,
+
+        /// <summary>
+        /// 错误检测
+        /// </summary>
+        ErrorBitDetect = 1,
+
+        /// <summary>
+        /// 双电源互备
+        /// </summary>
+        DobulePowerBackUp = 2,
+
+        /// <summary>
+        /// 双拷贝卡功能
+        /// </summary>
+        DobuleCardBackUp = 3,
+
+        /// <summary>
+        /// 链路监测卡
+        /// </summary>
+        LinkMonitorCard = 4,
+
+        /// <summary>
+        /// HUB监测
+        /// </summary>
+        HubMonitor = 5,
+
+        /// <summary>
+        /// 智能模块
+        /// </summary>
+        SmartModule = 6,
+
+        /// <summary>
+        /// 模模组FLASH功能
+        /// </summary>
+        ModuleFlash = 7,
+
+        /// <summary>
+        /// 大载重功能
+        /// </summary>
+        LargeLoad = 8,
+
+        /// <summary>
+        /// 新版清屏模式功能
+        /// </summary>
+        ClearViewMode = 9,
+
+        /// <summary>
+        /// IC的18位Gamma
+        /// </summary>
+        Is18BitMode = 10,
+
+        /// <summary>
+        /// 芯片映射
+        /// </summary>
+        MappingMode = 11,
+
+        /// <summary>
+        /// 新版微调功能
+        /// </summary>
+        NewAdjustLine = 12,
+
+        /// <summary>
+        /// 支持模组系数双备份
+        /// </summary>
+        CorrectionCofeDobuleBackUp = 13,
+
+        /// <summary>
+        /// 支持微调采像机自动校正
+        /// </summary>
+        AutoCorrection = 14,
+
+        /// <summary>
+        /// 支持微调采集相机
+        /// </summary>
+        CorrectionMode = 15,
+
+        /// <summary>
+        /// 支持各像素独立Gamma曲线
+        /// </summary>
+        IsSupport18BitGamma = 16,
+
+        /// <summary>
+        /// 单组Gamma
+        /// </summary>
+        SingleGamma = 17,
+
+        /// <summary>
+        /// 显示器参数双备份
+        /// </summary>
+        ConfigParameterDobuleBackUp = 18,
+
+        /// <summary>
+        /// 硬件读
+        /// </summary>
+        ProgramRead = 19,
+
+        /// <summary>
+        /// 支持HDR功能
+        /// </summary>
+        HDRMode = 20,
+
+        /// <summary>
+        /// 低延时功能
+        /// </summary>
+        LowDelay = 21,
+
+        /// <summary>
+        /// 任意角度旋转功能
+        /// </summary>
+        AnyAngleRotation = 22,
+
+        /// <summary>
+        /// 90度旋转功能
+        /// </summary>
+        Rotation90 = 23,
+
+        /// <summary>
+        /// 支持灰阶调亮
+        /// </summary>
+        FineGrayAdjust = 24,
+
+        /// <summary>
+        /// 支持亮带调节
+        /// </summary>
+        GrayFirstAdjustBright = 25,
+
+        /// <summary>
+        /// 优化校正系数写入合并速度
+        /// </summary>
+        UpLoadCorrectionCofeSpeedUp = 26,
+
+        /// <summary>
+        /// 支持矩阵色彩管理功能L
+        /// </summary>
+        MatrixColorMangement = 27,
+
+        /// <summary>
+        /// 支持XBit模式
+        /// </summary>
+        XBitMode = 28,
+
+        /// <summary>
+        /// 支持硬件播放画面调整线
+        /// </summary>
+        HardwarePlayScreenAdjustLine = 29,
+
+        /// <summary>
+        /// 数据分段固化在单个文件内容
+        /// </summary>
+        ScannerParameterSegmentSolidified = 30,
+
+        /// <summary>
+        /// 支持重新绑定发送卡
+        /// </summary>
+        ProgramIsSimplyVersion = 31,
+
+        /// <summary>
+        /// 支持增强型微调
+        /// </summary>
+        FineGrayAdjustVer3 = 32,
+
+        /// <summary>
+        /// 支持矩阵色彩管理功能v2基于校正文件
+        /// </summary>
+        MatrixColorMangement2 = 33,
+
+        /// <summary>
+        /// Feature items have explicit values 0 to 50. The numbers, not the declaration order,
+        /// identify each feature, so a new item needs a value not yet used.
+        /// </summary>
+        FactoryBackUp = 34,
+
+        /// <summary>
+        /// 整屏亮暗云纹的修正功能
+        /// </summary>
+        BrightDarkLineFix = 35,
+
+        /// <summary>
+        /// This item and the ones below have no doc comments. Their numbers continue the sequence
+        /// without gaps.
+        /// </summary>
+        BrightDarkLineFixCoefUploadSpeedUp = 36,
+
+        CorrectionCoefCompress = 37,
+
+        SetBrightDarkLineFixState = 38,
+
+        ReadBrightDarkLineFixCoef = 39,
+
+        MultiLayerCorrection = 40,
+
+        /// <summary>
+        /// 41 is a separate item from MultiLayerCorrection at 40; the two are not aliases.
+        /// </summary>
+        MultiLayerCorrection_SYVOTIX = 41,
+
+        //支持ABL
+        ABL = 42,
+
+        // 支持MagicGray
+        MagicGray = 43,
+
+        //支持多级一致性
+        ICConcordance = 44,
+
+        //是否支持64组数据
+        Is64DataGroup = 45,
+
+        //是否支持多阶深度Gamma
+
+        MultiModeHigh0rderDepthGamma = 46,
+
+
+        //支持芯片自动出厂功能
+
+        IsSupportChipAutoRate = 47,
+
+        //支持低延时点表功能
+
+        LowLatencyPointTable = 48,
+
+        //支持TBS614EN
+        TBS614En = 49,
+        /// <summary>
+        /// 支持子像素校正
+        /// </summary>
+        IsSupportSubpxielCorrection = 50,
+
+        /// <summary>
+        /// 0xFFFF lies beyond one byte, unlike the 0xFF markers elsewhere, so this list's values
+        /// are not limited to a byte.
+        /// </summary>
+        UnKnow = 0xFFFF
+    }
+
+    /// <summary>
+    /// 光备份模式
+    /// </summary>
+    [Serializable]
+    public enum OpticalWorkMode
+    {
+        /// <summary>
+        /// 光拷贝
+        /// </summary>
+        OpticalCopy = 0,
+
+        /// <summary>
+        /// 光备份
+        /// </summary>
+        OpticalBackup = 0x50,
+
+        /// <summary>
+        /// 未知
+        /// </summary>
+        Unknown = 0x51
+    }
+
+    /// <summary>
+    /// 发送卡功能模块
+    /// </summary>
+    [Serializable]
+    public enum SenderFunctionTable
+    {
+        /// <summary>
+        /// 功能界面
+        /// </summary>
+        HLG,
+        /// <summary>
+        /// These members have implicit values counting from HLG = 0 in declaration order. HDR10 is
+        /// 1 and BoxConfigurationFileV20 is 25. The type is [Serializable], so inserting or
+        /// reordering members changes the stored value of every later member.
+        /// </summary>
+        HDR10,
+        Sender_3D,
+        RGBSignalGamma,
+        AudioSwitch,
+        RedundantSetting,
+        ScreenLock,
+        DeviceRename,
+        CabinetFileSender,
+        CorrectionSpeed,
+        QualityRegulation,
+        DehumidificationMode1,
+        HotBackUpChenck,
+        PhotoelectricConversion,
+        Rotation,
+        LowDelay,
+        BackupAndRestore,
+        MirrorFlip,
+        OpticalPortHotBackUp,
+        ABL,
+        ATMO,
+        EDE,
+        FreeRouting,
+        HardwareScreen,
+        Genlock,
+        BoxConfigurationFileV20
+    }
+
+    /// <summary>
+    /// 发送卡机型功能列表项
+    /// </summary>
+    public enum SenderFunctionListEnum
+    {
+        /// <summary>
+        /// ABL电源管理
+        /// </summary>
+        ABL = 0,
+
+        /// <summary>
+        /// ITMO功能
+        /// </summary>
+        ITMO = 1,
+
+        /// <summary>
+        /// EDE_分割墙边缘数据加强功能 
+        /// </summary>
+        EDE = 2,
+
+        /// <summary>
+        /// 自由路由
+        /// </summary>
+        FreeRoute = 3,
+
+        /// <summary>
+        /// 虚拟像素
+        /// </summary>
+        VirtualPixel = 4,
+
+        /// <summary>
+        /// 大载重
+        /// </summary>
+        BiggerLoad = 5,
+
+        /// <summary>
+        /// 发送卡机型 恢复到出厂模式 功能
+        /// </summary> 
+        ReturnFactory = 6,
+
+        /// <summary>
+        /// As in the receiver list, 0xFFFF marks an unrecognized item, and real items count up from
+        /// 0.
+        /// </summary>
+        UnKnow = 0xFFFF
+    }
+
+    /// <summary>
+    /// 开关机时间
+    /// </summary>
+    [Serializable]
+    public struct PowerOperateTime
+    {
+        /// <summary>
+        /// 开机时间
+        /// </summary>
+        public DateTime OpenTime;
+        /// <summary>
+        /// 关机时间
+        /// </summary>
+        public DateTime CloseTime;
+    }
+
+    /// <summary>
+    /// 电源操作，供UDP指令发送使用
+    /// </summary>
+    [Serializable]
+    public enum PowerOperateType
+    {
+        /// <summary>
+        /// 开机
+        /// </summary>
+        Start = 0x00,
+        /// <summary>
+        /// 关机
+        /// </summary>
+        Stop = 0x01,
+    }
+
+    /// <summary>
+    /// 电源控制模式
+    /// </summary>
+    [Serializable]
+    public enum PowerCtrlMode
+    {
+        /// <summary>
+        /// 手动控制
+        /// </summary>
+        Mannual = 0x00,
+        /// <summary>
+        /// 自动控制
+        /// </summary>
+        Auto = 0x01,
+    }
+
+    /// <summary>
+    /// 电源类型
+    /// </summary>
+    [Serializable]
+    public enum PowerType
+    {
+        /// <summary>
+        /// 供电芯片触点 
+        /// </summary>
+        SwitchChplate,
+    }
+
+    /// <summary>
+    /// 冗余状态的机器类型状态
+    /// </summary>
+    [Serializable]
+    public enum RedundantStateType
+    {
+        /// <summary>
+        /// 设备冗余状态正常
+        /// </summary>
+        OK = 0x00,
+
+        /// <summary>
+        /// 设备冗余状态ERROR
+        /// </summary>
+        Error = 0x01,
+
+        /// <summary>
+        /// 设备冗余状态Unknown
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 智能设置模式  简单同显模式
+    /// </summary>
+    [Serializable]
+    public enum SmartSetMode
+    {
+        /// <summary>
+        /// 普通模式
+        /// </summary>
+        NormalMode = 0x00,
+
+        /// <summary>
+        /// 智能模式
+        /// </summary>
+        SmartMode = 0x01,
+    }
+
+    /// <summary>
+    /// 设备工作模式状态
+    /// </summary>
+    [Serializable]
+    public enum WorkStatusType
+    {
+        /// <summary>
+        /// 设备正常
+        /// </summary>
+        OK = 0x00,
+
+        /// <summary>
+        /// 设备ERROR
+        /// </summary>
+        Error = 0x01,
+
+        /// <summary>
+        /// 发送卡异常 —分割设备专用
+        /// </summary>
+        SenderCardError = 0x02,
+
+        /// <summary>
+        /// 设备Unknown
+        /// </summary>
+        Unknown = 0xFF,
+    }
+
+    /// <summary>
+    /// 设备工作模式
+    /// </summary>
+    [Serializable]
+    public enum WorkModeEnum
+    {
+        /// <summary>
+        /// 发送卡模式
+        /// </summary>
+        SenderMode = 0x00,
+
+        /// <summary>
+        /// 光电转换模式
+        /// </summary>
+        PhotoelectricMode = 0x01,
+    }
+
+    /// <summary>
+    /// 设备状态
+    /// </summary>
+    public enum DeviceStateTypes
+    {
+        /// <summary>
+        /// 设备状态
+        /// </summary>
+        Other = 0,
+
+        /// <summary>
+        /// 主机
+        /// </summary>
+        Device_Master,
+
+        /// <summary>
+        /// 从机
+        /// </summary>
+        Device_Slave,
+    }
+
+
+    /// <summary>
+    /// 选择功能卡信号类型
+    /// </summary>
+    public enum DviSelectMode : int
+    {
+        /// <summary>
+        /// 普通dvi Index.Duplicator1_SourceDVI_Dual_DVI_Set_Main_Receiver1_Flag
+        /// </summary>
+        DVI = 0x58,
+        /// <summary>
+        /// sdi信号  Index.Duplicator1_SourceSDI_Backup_Receiver1_Flag
+        /// </summary>
+        SDI = 0x01,
+        /// <summary>
+        /// hdmi信号 Index.Duplicator1_SourceDVI_Backup_Receiver5_Flag
+        /// </summary>
+        HDMI = 0x05,
+
+        /// <summary>
+        /// hdmi1信号Index.Duplicator1_SourceDVI_Backup_Receiver6_Flag
+        /// </summary>
+        HDMI1 = 0x5A,
+
+        /// <summary>
+        /// hdmi2信号Index.Duplicator1_SourceDVI_Backup_Receiver7_Flag
+        /// 从2级以后编码已经发生变化
+        /// </summary>
+        HDMI2 = 0x5B,
+
+        /// <summary>
+        /// dp信号 Index.Duplicator1_SourceDVI_Backup_Receiver3_Flag
+        /// </summary>
+        DP = 0x5F,
+
+        /// <summary>
+        /// 双备份dvi信号的选择 Index.Duplicator1_SourceDOUBLEDVI_Backup_Receiver8_Flag
+        /// </summary>
+        Dual_DVI = 0x61,
+
+        /// <summary>
+        /// hdmi分享器新增通道HDBaseT、光电通道LVDS
+        /// </summary>
+        HDBaseT = 0x3F,
+        /// <summary>
+        /// LVDS is 0x6B, and the codes in this enum are not ordered by value. HDBaseT is 0x3F and
+        /// declared after Dual_DVI at 0x61.
+        /// </summary>
+        LVDS = 0x6B,
+    }
+
+    /// <summary>
+    /// 视频源种类
+    /// </summary>
+    public enum VideoSource
+    {
+        /// <summary>
+        /// 8位视频源
+        /// </summary>
+        Bit8 = 0x00,
+        /// <summary>
+        /// sdi超高清视频
+        /// </summary>
+        Bit10 = 0x01,
+
+        /// <summary>
+        /// 10位视频源
+        /// </summary>
+        Bit10HDR = 0x02,
+        /// <summary>
+        /// 未知
+        /// </summary>
+        unkown = 0x03,
+    }
+    /// <summary>
+    /// SDI超高清视频格式模式设置
+    /// </summary>
+    public enum SDIEnableMode
+    {
+        /// <summary>
+        /// 8位视频源模式
+        /// </summary>
+        Bit8 = 0x02,
+        /// <summary>
+        /// 10位视频源模式
+        /// </summary>
+        Bit10 = 0x05,
+        /// <summary>
+        /// 12位视频源RGB模式
+        /// </summary>
+        Bit12RGB = 0x08,
+        /// <summary>
+        /// 12位视频YCbCr模式
+        /// </summary>
+        Bit12YCbCr = 0x0B,
+    }
+
+    /// <summary>
+    /// HDMI或者DP视频格式模式设置
+    /// </summary>
+    public enum HDEnableMode
+    {
+        /// <summary>
+        /// 12位视频源模式
+        /// </summary>
+        Bit12 = 0x78,
+        /// <summary>
+        /// 10位视频源模式
+        /// </summary>
+        Bit10 = 0x5A,
+        /// <summary>
+        /// 8位视频源模式
+        /// </summary>
+        Bit8 = 0x05,
+    }
+
+    /// <summary>
+    /// 视频延时模式  分享器模式下使用
+    /// </summary>
+    public enum LowDelayMode
+    {
+        /// <summary>
+        /// 高延时模式
+        /// </summary>
+        CommonDelay = 0x00,
+        /// <summary>
+        /// 低延时模式
+        /// </summary>
+        LowDelay = 0x78,
+    }
+
+    /// <summary>
+    ///  信号动态选择加载方式
+    /// </summary>
+    public enum SourceSelectLoadMode
+    {
+        /// <summary>
+        ///  普通加载
+        /// </summary>
+        HighLoad = 0x00,
+        /// <summary>
+        /// 双采集卡加载
+        /// </summary>
+        BackUpLoad = 0x58,
+    }
+
+    /// <summary>
+    /// 视频源选择模式
+    /// </summary>
+    public enum SourceSelectMode : int
+    {
+        /// <summary>
+        /// dvi
+        /// </summary>
+        DVI = 0x10,
+        /// <summary>
+        /// The high nibble selects the source family and the low nibble the channel. DVI is 0x10
+        /// and DVI3 is 0x13; HDMI1_42 further down is 0x62.
+        /// </summary>
+        DVI1 = 0x11,
+        DVI2 = 0x12,
+        DVI3 = 0x13,
+        DVI4 = 0x14,
+
+        /// <summary>
+        /// hdmi
+        /// </summary>
+        HDMI = 0x20,
+
+        /// <summary>
+        /// dp
+        /// </summary>
+        DP = 0x30,
+
+        /// <summary>
+        /// sdi
+        /// </summary>
+        SDI = 0x40,
+
+        /// <summary>
+        /// 双备份dvi
+        /// </summary>
+        Dual_DVI = 0x50,
+
+        /// <summary>
+        /// Dual_DVI channels follow the same scheme within 0x5X: Dual_DVI is 0x50 and Dual_DVI2 is
+        /// 0x52.
+        /// </summary>
+        Dual_DVI1 = 0x51,
+
+        Dual_DVI2 = 0x52,
+
+        /// <summary>
+        /// hdmi1.4支持The HDMI1.4 service supports
+        /// </summary>
+        HDMI1_4 = 0x60,
+
+        /// <summary>
+        /// HDMI1_4 channels occupy 0x60 to 0x63. The next family must start at a new high nibble.
+        /// </summary>
+        HDMI1_41 = 0x61,
+        HDMI1_42 = 0x62,
+        HDMI1_43 = 0x63,
+
+        /// <summary>
+        /// HDBaseT sits at 0xC0, leaving 0x70 to 0xBF unassigned in this enum.
+        /// </summary>
+        HDBaseT = 0xC0 ,
+    }
+
+    /// <summary>
+    /// 待机模式
+    /// </summary>
+    public enum StandbyMode
+    {
+        /// <summary>
+        /// 普通模式
+        /// </summary>
+        Normal = 0x00,
+        /// <summary>
+        /// 低功耗模式
+        /// </summary>
+        PowerSave = 0x05,
+    }
+
+    /// <summary>
+    /// 分享器的窗口更新方式
+    /// </summary>
+    public enum ZoomType
+    {
+        /// <summary>
+        /// 不进行缩放
+        /// </summary>
+        None = 0x00,
+
+        /// <summary>
+        /// 放大
+        /// </summary>
+        Enlarge = 0x01,
+
+        /// <summary>
+        /// 缩小
+        /// </summary>
+        Reduce = 0x02,
+    }
+
+    /// <summary>
+    /// 视频通道选择  分享器使用
+    /// </summary>
+    public enum VedioSelectMode : int
+    {
+        /// <summary>
+        /// Auto is 0, so a field of this type that was never assigned reads as Auto.
+        /// </summary>
+        Auto = 0,
+
+        Manual = 1,
+
+    }
+
+    /// <summary>
+    /// 1600支持切换dvi通道
+    /// </summary>
+    [Serializable]
+    public enum MCTRL1600DVIEnum
+    {
+        /// <summary>
+        /// These channel codes are zero-based, 0x00 to 0x03. They differ from the SourceSelectMode
+        /// codes, where DVI1 is 0x11, so a value of one enum must not be cast into the other.
+        /// </summary>
+        DVI1 = 0x00,
+        DVI2 = 0x01,
+        DVI3 = 0x02,
+        DVI4 = 0x03,
+    }
+
+    /// <summary>
+    /// HLG模式
+    /// </summary>
+    [Serializable]
+    public enum HLGModel
+    {
+        /// <summary>
+        /// 1.0模式
+        /// </summary>
+        HLG_10 = 0x00,
+
+        /// <summary>
+        /// 1.1模式
+        /// </summary>
+        HLG_11 = 0x01,
+
+        /// <summary>
+        /// 1.2模式
+        /// </summary>
+        HLG_12 = 0x02,
+
+        /// <summary>
+        /// 1.3模式
+        /// </summary>
+        HLG_13 = 0x03,
+
+        /// <summary>
+        /// 1.4模式
+        /// </summary>
+        HLG_14 = 0x04,
+
+        /// <summary>
+        /// 1.5模式
+        /// </summary>
+        HLG_15 = 0x05,
+
+        /// <summary>
+        /// 1.6模式
+        /// </summary>
+        HLG_16 = 0x06,
+
+        /// <summary>
+        /// 1.7模式
+        /// </summary>
+        HLG_17 = 0x07,
+
+        /// <summary>
+        /// 未知模式
+        /// </summary>
+        Unknow = 0x08
+    }
+
+    /// <summary>
+    /// HDR类型切换
+    /// </summary>
+    [Serializable]
+    public enum HDRType
+    {
+        /// <summary>
+        /// HDR10模式
+        /// </summary>
+        HDR10 = 0x58,
+
+        /// <summary>
+        /// HLG模式
+        /// </summary>
+        HLG = 0x78
+    }
+
+    /// <summary>
+    /// GAMMA调节方式
+    /// </summary>
+    [Serializable]
+    public enum GammaAdjustEnum
+    {
+        /// <summary>
+        ///  整组贝塞尔参数
+        /// </summary>
+        AllGammaPara = 0X00,
+
+        /// <summary>
+        ///  仅调贝塞尔系数
+        /// </summary>
+        OnlyGammaCoeff = 0X01,
+
+        /// <summary>
+        ///  临时增亮，省电模式下增亮值不保存下来
+        /// </summary>
+        LSGamma = 0X02,
+        /// <summary>
+        /// 未知方式
+        /// </summary>
+        Unknown = 0x03,
+    }
+
+    /// <summary>
+    /// GAMMA调节的源数据
+    /// </summary>
+    public enum GammaSource
+    {
+        /// <summary>
+        ///  8bit视频源
+        /// </summary>
+        Bit8,
+
+        /// <summary>
+        ///  10bit和12bit视频源
+        /// </summary>
+        Bit10,
+
+        /// <summary>
+        ///  10bit和12bit转bit8，再转12bit视频源
+        /// </summary>
+        Bit10HDR,
+
+        /// <summary>
+        ///  未知
+        /// </summary>
+        unkown,
+    }
+
+    /// <summary>
+    /// 分布式Gamma模式
+    /// </summary>
+    public enum DistrubutedModel
+    {
+        /// <summary>
+        /// 18位Gamma
+        /// </summary>
+        Support18BitGamma = 0,
+
+        /// <summary>
+        /// 多阶深度模式
+        /// </summary>
+        MultimodeHighDepth = 1,
+
+        /// <summary>
+        /// 未知
+        /// </summary>
+        unkown = 2,
+    }
+
+    /// <summary>
+    /// 驱动电流速度类型
+    /// </summary>
+    public enum DriverCurrentSpeedType
+    {
+        /// <summary>
+        /// 慢速
+        /// </summary>
+        Slow = 0,
+
+        /// <summary>
+        /// 快速
+        /// </summary>
+        Fast = 1,
+    }
+
+    /// <summary>
+    /// EMC功能档位
+    /// </summary>
+    [Serializable]
+    public enum EMCFunction
+    {
+        /// <summary>
+        /// 关闭
+        /// </summary>
+        EMCClose = 0x00,
+
+        /// <summary>
+        /// 弱
+        /// </summary>
+        EMCWeak = 0x05,
+
+        /// <summary>
+        /// 中
+        /// </summary>
+        EMCMedium = 0x15,
+
+        /// <summary>
+        /// 强
+        /// </summary>
+        EMCStrong = 0x25,
+    }
+
+    /// <summary>
+    /// 低灰查询模式
+    /// </summary>
+    [Serializable]
+    public enum LowGrayQueryMode
+    {
+        /// <summary>
+        /// 无
+        /// </summary>
+        None = 0,
+
+        /// <summary>
+        /// 灰度增强3
+        /// </summary>
+        GrayEnhance3 = 1,
+
+        /// <summary>
+        /// 灰度增强7
+        /// </summary>
+        GrayEnhance7 = 2,
+    }
+
+    /// <summary>
+    /// 寄存器配置模式
+    /// </summary>
+    public enum RegConfigMode
+    {
+        /// <summary>
+        /// 全部配置
+        /// </summary>
+        All = 0x00,
+
+        /// <summary>
+        /// 单项配置
+        /// </summary>
+        Signal = 0x05,
+    }
+
+    /// <summary>
+    /// 旋转角度
+    /// </summary>
+    [Serializable]
+    public enum RotateAngle
+    {
+        /// <summary>
+        ///  90度
+        /// </summary>
+        R_90,
+        /// <summary>
+        ///  180度
+        /// </summary>
+        R_180,
+        /// <summary>
+        /// 270度
+        /// </summary>
+        R_270,
+        /// <summary>
+        /// 360度
+        /// </summary>
+        R_360
+    }
+
+    /// <summary>
+    /// 双备份加载 的类型
+    /// </summary>
+    public enum ResetAndSwitchCommandType
+    {
+        /// <summary>
+        /// 参数初始化
+        /// </summary>
+        DEFAULT_PARAM = 0x00,
+
+        /// <summary>
+        /// 保持原状
+        /// </summary>
+        NO_ACTION_PARAM = 0x01,
+
+        /// <summary>
+        /// 通知更换
+        /// </summary>
+        RESET_OPERATION_PARAM = 0x02,
+
+
+        /// <summary>
+        /// 通过冒险检测操作
+        /// </summary>
+        START_ACTION_PARAM = 0x03
+    }
+
+}

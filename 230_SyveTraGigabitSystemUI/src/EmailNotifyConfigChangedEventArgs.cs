@@ -1,0 +1,19 @@
+using System;
+
+namespace SyveTra.GigabitSystem.UI
+{
+    public class EmailNotifyConfigChangedEventArgs : EventArgs
+    {
+        private EMailNotifyConfig _emailNotifyConfig = null;
+        public EMailNotifyConfig EmailNotifyConfig
+        {
+            get { return _emailNotifyConfig; }
+        }
+
+        public EmailNotifyConfigChangedEventArgs(EMailNotifyConfig emailConfigInfo)
+        {
+            // Keeps the result of Clone, not the caller's object. A null argument throws here.
+            _emailNotifyConfig = (EMailNotifyConfig)emailConfigInfo.Clone();
+        }
+    }
+}

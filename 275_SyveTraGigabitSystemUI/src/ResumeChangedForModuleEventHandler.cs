@@ -1,0 +1,11 @@
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.CorrectionConfig;
+
+namespace SyveTra.GigabitSystem.UI
+{
+    /// <summary>
+    /// Returns ResultData; with several subscribers, only the last handler's result reaches the
+    /// caller.
+    /// </summary>
+    public delegate ResultData ResumeChangedForModuleEventHandler(object sender, ResumeChangedForModuelEventArgs e);
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using SyveTra.GigabitSystem.UI.IrregularCabinet;
+using SyveTra.GigabitSystem.HardwareCaculator;
+using SyveTra.GigabitSystem.UI;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem;
+using Nova.GigabitController.ProgramInnerData;
+
+namespace SyveTra.GigabitSystem.UI
+{
+    public partial class UC_Capability_Sum2030 : UC_Capability_Base, ICapabilityUserControl
+    {
+        #region 全局
+        /// <summary>
+        /// Static, so every panel instance shares one list. These start empty and stay empty until
+        /// other code fills them, and any lookup done before then finds no entry.
+        /// </summary>
+        private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
+        private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle = new List<ShiftClockMapTable>();
+        /// <summary>
+        /// The table maps ghost-elimination modes.
+        /// </summary>
+        private static List<EliminationModeMapTable> stc_EliminationModeMap = new List<EliminationModeMapTable>();
+        #endregion
+    }
+
+}

@@ -1,0 +1,17 @@
+namespace Nova.DMLayer.Common
+{
+    /// <summary>
+    /// 模组状态类型
+    /// </summary>
+    public enum ModuleStatusType
+    {
+        /// <summary>
+        /// 草稿状态
+        /// </summary>
+        Draft=0,
+        /// <summary>
+        /// 完成状态
+        /// </summary>
+        Completed=1,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Nova.SampleFrameWork.Utilities.SevenZip.CommandLineParser
+{
+	internal class CommandSubCharsSet
+	{
+		public string Chars = "";
+		public bool EmptyAllowed = false;
+	}
+}

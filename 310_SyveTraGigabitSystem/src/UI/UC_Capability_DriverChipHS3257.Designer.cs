@@ -1,0 +1,1108 @@
+namespace SyveTra.GigabitSystem.UI
+{
+    partial class UC_Capability_DriverChipHS3257
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.label_BrightEfficiency = new System.Windows.Forms.Label();
+            this.numericUpDown_StartScan2 = new System.Windows.Forms.NumericUpDown();
+            this.label_StartScan2 = new System.Windows.Forms.Label();
+            this.numericUpDown_StartScan1 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_LineBlankVoltage = new System.Windows.Forms.NumericUpDown();
+            this.label_StartScan1 = new System.Windows.Forms.Label();
+            this.label_LineBlankVoltage = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label_ctrlEndPointMax = new System.Windows.Forms.Label();
+            this.groupBox_PerformanceParameter = new System.Windows.Forms.GroupBox();
+            this.numericUpDown_ChipBlankTime = new System.Windows.Forms.NumericUpDown();
+            this.label_ChipBlankTime = new System.Windows.Forms.Label();
+            this.comboBox_ModeSelect = new Nova.Control.ComboBoxWithTooltip();
+            this.label_ModelSelect = new System.Windows.Forms.Label();
+            this.label_lineMultiple50 = new System.Windows.Forms.Label();
+            this.comboBox_GrayDepth = new System.Windows.Forms.ComboBox();
+            this.numTextBox_RefreshRate = new System.Windows.Forms.TextBox();
+            this.comboBox_partNumPerRef = new Nova.Control.ComboBoxWithTooltip();
+            this.label_HZ = new System.Windows.Forms.Label();
+            this.label_LEDRefreshRate = new System.Windows.Forms.Label();
+            this.label_GrayScale = new System.Windows.Forms.Label();
+            this.label_BrightEcyValue = new System.Windows.Forms.Label();
+            this.numericUpDown_lineOccation = new System.Windows.Forms.NumericUpDown();
+            this.groupBox_DataClock = new System.Windows.Forms.GroupBox();
+            this.label_OccupyPercent = new System.Windows.Forms.Label();
+            this.comboBox_Occupy = new Nova.Control.ComboBoxWithTooltip();
+            this.comboBox_Phase = new Nova.Control.ComboBoxWithTooltip();
+            this.label_MHZ = new System.Windows.Forms.Label();
+            this.comboBox_ShiftClock = new Nova.Control.ComboBoxWithTooltip();
+            this.label_ShiftClock = new System.Windows.Forms.Label();
+            this.label_Occupy = new System.Windows.Forms.Label();
+            this.label_Phase = new System.Windows.Forms.Label();
+            this.label_lineCPCount = new System.Windows.Forms.Label();
+            this.groupBox_RowDecoding = new System.Windows.Forms.GroupBox();
+            this.panel_5958Decode = new System.Windows.Forms.Panel();
+            this.label_ctrlEndPoint1 = new System.Windows.Forms.Label();
+            this.label_ctrlEndPointMax1 = new System.Windows.Forms.Label();
+            this.numericUpDown_ctrlEndPoint1 = new System.Windows.Forms.NumericUpDown();
+            this.label_lineCP51 = new System.Windows.Forms.Label();
+            this.numericUpDown_lineOccation1 = new System.Windows.Forms.NumericUpDown();
+            this.label_lineCPCount501 = new System.Windows.Forms.Label();
+            this.panel_Decode2012 = new System.Windows.Forms.Panel();
+            this.numericUpDown_EliminateMode = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_EliminatePotential = new System.Windows.Forms.NumericUpDown();
+            this.label_EliminatePotential = new System.Windows.Forms.Label();
+            this.label_EliminateMode = new System.Windows.Forms.Label();
+            this.panel_Decode2019 = new System.Windows.Forms.Panel();
+            this.numericUpDown_ShadowEliminationPotentialLevel = new System.Windows.Forms.NumericUpDown();
+            this.label_ShadowEliminationPotentialLevel = new System.Windows.Forms.Label();
+            this.panel_9739Decode = new System.Windows.Forms.Panel();
+            this.checkBox_ShadowEliminationEnhancedEnable = new System.Windows.Forms.CheckBox();
+            this.label_ShadowEliminationEnhanced = new System.Windows.Forms.Label();
+            this.label_TDelayNum = new System.Windows.Forms.Label();
+            this.label_TDelay = new System.Windows.Forms.Label();
+            this.numericUpDown_TDelayNum = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_ctrlEndPoint = new System.Windows.Forms.NumericUpDown();
+            this.label_ctrlEndPoint = new System.Windows.Forms.Label();
+            this.label_lineCP = new System.Windows.Forms.Label();
+            this.label_blankTimeUnit = new System.Windows.Forms.Label();
+            this.numericUpDown_lineBlank = new System.Windows.Forms.NumericUpDown();
+            this.label_LineBlanking = new System.Windows.Forms.Label();
+            this.groupBox_GrayClock = new System.Windows.Forms.GroupBox();
+            this.checkBox_GclkMutiplier = new System.Windows.Forms.CheckBox();
+            this.comboBox_R = new Nova.Control.ComboBoxWithTooltip();
+            this.label_R = new System.Windows.Forms.Label();
+            this.comboBox_N = new Nova.Control.ComboBoxWithTooltip();
+            this.label_N = new System.Windows.Forms.Label();
+            this.comboBox_M = new Nova.Control.ComboBoxWithTooltip();
+            this.label_M = new System.Windows.Forms.Label();
+            this.checkBox_PLLEnable = new System.Windows.Forms.CheckBox();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_StartScan2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_StartScan1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LineBlankVoltage)).BeginInit();
+            this.groupBox_PerformanceParameter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ChipBlankTime)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_lineOccation)).BeginInit();
+            this.groupBox_DataClock.SuspendLayout();
+            this.groupBox_RowDecoding.SuspendLayout();
+            this.panel_5958Decode.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ctrlEndPoint1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_lineOccation1)).BeginInit();
+            this.panel_Decode2012.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_EliminateMode)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_EliminatePotential)).BeginInit();
+            this.panel_Decode2019.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ShadowEliminationPotentialLevel)).BeginInit();
+            this.panel_9739Decode.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_TDelayNum)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ctrlEndPoint)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_lineBlank)).BeginInit();
+            this.groupBox_GrayClock.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label_BrightEfficiency
+            // 
+            this.label_BrightEfficiency.Location = new System.Drawing.Point(8, 162);
+            this.label_BrightEfficiency.Name = "label_BrightEfficiency";
+            this.label_BrightEfficiency.Size = new System.Drawing.Size(87, 20);
+            this.label_BrightEfficiency.TabIndex = 110;
+            this.label_BrightEfficiency.Text = "亮度有效率:";
+            this.label_BrightEfficiency.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label_BrightEfficiency.Visible = false;
+            // 
+            // numericUpDown_StartScan2
+            // 
+            this.numericUpDown_StartScan2.Location = new System.Drawing.Point(144, 32);
+            this.numericUpDown_StartScan2.Maximum = new decimal(new int[] {
+            31,
+            0,
+            0,
+            0});
+            this.numericUpDown_StartScan2.Name = "numericUpDown_StartScan2";
+            this.numericUpDown_StartScan2.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_StartScan2.TabIndex = 216;
+            this.numericUpDown_StartScan2.Value = new decimal(new int[] {
+            31,
+            0,
+            0,
+            0});
+            this.numericUpDown_StartScan2.ValueChanged += new System.EventHandler(this.numericUpDown_StartScan2_ValueChanged);
+            // 
+            // label_StartScan2
+            // 
+            this.label_StartScan2.AutoEllipsis = true;
+            this.label_StartScan2.Location = new System.Drawing.Point(6, 30);
+            this.label_StartScan2.Name = "label_StartScan2";
+            this.label_StartScan2.Size = new System.Drawing.Size(70, 20);
+            this.label_StartScan2.TabIndex = 215;
+            this.label_StartScan2.Text = "起始扫描2:";
+            this.label_StartScan2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // numericUpDown_StartScan1
+            // 
+            this.numericUpDown_StartScan1.Location = new System.Drawing.Point(145, 5);
+            this.numericUpDown_StartScan1.Maximum = new decimal(new int[] {
+            31,
+            0,
+            0,
+            0});
+            this.numericUpDown_StartScan1.Name = "numericUpDown_StartScan1";
+            this.numericUpDown_StartScan1.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_StartScan1.TabIndex = 212;
+            this.numericUpDown_StartScan1.Value = new decimal(new int[] {
+            15,
+            0,
+            0,
+            0});
+            this.numericUpDown_StartScan1.ValueChanged += new System.EventHandler(this.numericUpDown_StartScan1_ValueChanged);
+            // 
+            // numericUpDown_LineBlankVoltage
+            // 
+            this.numericUpDown_LineBlankVoltage.Location = new System.Drawing.Point(144, 58);
+            this.numericUpDown_LineBlankVoltage.Maximum = new decimal(new int[] {
+            7,
+            0,
+            0,
+            0});
+            this.numericUpDown_LineBlankVoltage.Name = "numericUpDown_LineBlankVoltage";
+            this.numericUpDown_LineBlankVoltage.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_LineBlankVoltage.TabIndex = 211;
+            this.numericUpDown_LineBlankVoltage.Value = new decimal(new int[] {
+            7,
+            0,
+            0,
+            0});
+            this.numericUpDown_LineBlankVoltage.ValueChanged += new System.EventHandler(this.numericUpDown_LineBlankVoltage_ValueChanged);
+            // 
+            // label_StartScan1
+            // 
+            this.label_StartScan1.AutoEllipsis = true;
+            this.label_StartScan1.Location = new System.Drawing.Point(4, 4);
+            this.label_StartScan1.Name = "label_StartScan1";
+            this.label_StartScan1.Size = new System.Drawing.Size(84, 20);
+            this.label_StartScan1.TabIndex = 214;
+            this.label_StartScan1.Text = "起始扫描1:";
+            this.label_StartScan1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_LineBlankVoltage
+            // 
+            this.label_LineBlankVoltage.AutoEllipsis = true;
+            this.label_LineBlankVoltage.Location = new System.Drawing.Point(3, 56);
+            this.label_LineBlankVoltage.Name = "label_LineBlankVoltage";
+            this.label_LineBlankVoltage.Size = new System.Drawing.Size(84, 20);
+            this.label_LineBlankVoltage.TabIndex = 213;
+            this.label_LineBlankVoltage.Text = "行消隐电压：";
+            this.label_LineBlankVoltage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label6
+            // 
+            this.label6.AutoEllipsis = true;
+            this.label6.Location = new System.Drawing.Point(240, 5);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(53, 20);
+            this.label6.TabIndex = 145;
+            this.label6.Text = "(0~7)";
+            this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_ctrlEndPointMax
+            // 
+            this.label_ctrlEndPointMax.AutoEllipsis = true;
+            this.label_ctrlEndPointMax.Location = new System.Drawing.Point(238, 68);
+            this.label_ctrlEndPointMax.Name = "label_ctrlEndPointMax";
+            this.label_ctrlEndPointMax.Size = new System.Drawing.Size(66, 20);
+            this.label_ctrlEndPointMax.TabIndex = 149;
+            this.label_ctrlEndPointMax.Text = "(1~9)";
+            this.label_ctrlEndPointMax.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // groupBox_PerformanceParameter
+            // 
+            this.groupBox_PerformanceParameter.Controls.Add(this.numericUpDown_ChipBlankTime);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_ChipBlankTime);
+            this.groupBox_PerformanceParameter.Controls.Add(this.comboBox_ModeSelect);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_ModelSelect);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_lineMultiple50);
+            this.groupBox_PerformanceParameter.Controls.Add(this.comboBox_GrayDepth);
+            this.groupBox_PerformanceParameter.Controls.Add(this.numTextBox_RefreshRate);
+            this.groupBox_PerformanceParameter.Controls.Add(this.comboBox_partNumPerRef);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_HZ);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_LEDRefreshRate);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_GrayScale);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_BrightEcyValue);
+            this.groupBox_PerformanceParameter.Controls.Add(this.label_BrightEfficiency);
+            this.groupBox_PerformanceParameter.Location = new System.Drawing.Point(17, 126);
+            this.groupBox_PerformanceParameter.Name = "groupBox_PerformanceParameter";
+            this.groupBox_PerformanceParameter.Size = new System.Drawing.Size(287, 204);
+            this.groupBox_PerformanceParameter.TabIndex = 150;
+            this.groupBox_PerformanceParameter.TabStop = false;
+            this.groupBox_PerformanceParameter.Text = "性能参数";
+            // 
+            // numericUpDown_ChipBlankTime
+            // 
+            this.numericUpDown_ChipBlankTime.Location = new System.Drawing.Point(114, 102);
+            this.numericUpDown_ChipBlankTime.Maximum = new decimal(new int[] {
+            31,
+            0,
+            0,
+            0});
+            this.numericUpDown_ChipBlankTime.Name = "numericUpDown_ChipBlankTime";
+            this.numericUpDown_ChipBlankTime.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_ChipBlankTime.TabIndex = 343;
+            this.numericUpDown_ChipBlankTime.Value = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            this.numericUpDown_ChipBlankTime.ValueChanged += new System.EventHandler(this.numericUpDown_ChipBlankTime_ValueChanged);
+            // 
+            // label_ChipBlankTime
+            // 
+            this.label_ChipBlankTime.AutoEllipsis = true;
+            this.label_ChipBlankTime.Location = new System.Drawing.Point(9, 104);
+            this.label_ChipBlankTime.Name = "label_ChipBlankTime";
+            this.label_ChipBlankTime.Size = new System.Drawing.Size(65, 20);
+            this.label_ChipBlankTime.TabIndex = 342;
+            this.label_ChipBlankTime.Text = "芯片消隐:";
+            this.label_ChipBlankTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_ModeSelect
+            // 
+            this.comboBox_ModeSelect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_ModeSelect.FormattingEnabled = true;
+            this.comboBox_ModeSelect.Items.AddRange(new object[] {
+            "预设A",
+            "预设B",
+            "预设C",
+            "预设D",
+            "预设E",
+            "自定义"});
+            this.comboBox_ModeSelect.Location = new System.Drawing.Point(115, 75);
+            this.comboBox_ModeSelect.Name = "comboBox_ModeSelect";
+            this.comboBox_ModeSelect.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_ModeSelect.TabIndex = 341;
+            this.comboBox_ModeSelect.SelectedIndexChanged += new System.EventHandler(this.comboBox_ModeSelect_SelectedIndexChanged);
+            // 
+            // label_ModelSelect
+            // 
+            this.label_ModelSelect.AutoEllipsis = true;
+            this.label_ModelSelect.Location = new System.Drawing.Point(9, 75);
+            this.label_ModelSelect.Name = "label_ModelSelect";
+            this.label_ModelSelect.Size = new System.Drawing.Size(65, 20);
+            this.label_ModelSelect.TabIndex = 340;
+            this.label_ModelSelect.Text = "模式选择:";
+            this.label_ModelSelect.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_lineMultiple50
+            // 
+            this.label_lineMultiple50.AutoEllipsis = true;
+            this.label_lineMultiple50.Location = new System.Drawing.Point(9, 48);
+            this.label_lineMultiple50.Name = "label_lineMultiple50";
+            this.label_lineMultiple50.Size = new System.Drawing.Size(89, 20);
+            this.label_lineMultiple50.TabIndex = 154;
+            this.label_lineMultiple50.Text = "刷新倍率:";
+            this.label_lineMultiple50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_GrayDepth
+            // 
+            this.comboBox_GrayDepth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_GrayDepth.FormattingEnabled = true;
+            this.comboBox_GrayDepth.Items.AddRange(new object[] {
+            "预设A",
+            "预设B",
+            "预设C",
+            "预设D",
+            "预设E",
+            "自定义"});
+            this.comboBox_GrayDepth.Location = new System.Drawing.Point(114, 17);
+            this.comboBox_GrayDepth.Name = "comboBox_GrayDepth";
+            this.comboBox_GrayDepth.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_GrayDepth.TabIndex = 150;
+            this.comboBox_GrayDepth.SelectedIndexChanged += new System.EventHandler(this.comboBox_GrayDepth_SelectedIndexChanged);
+            // 
+            // numTextBox_RefreshRate
+            // 
+            this.numTextBox_RefreshRate.Enabled = false;
+            this.numTextBox_RefreshRate.Location = new System.Drawing.Point(114, 134);
+            this.numTextBox_RefreshRate.Name = "numTextBox_RefreshRate";
+            this.numTextBox_RefreshRate.Size = new System.Drawing.Size(82, 21);
+            this.numTextBox_RefreshRate.TabIndex = 146;
+            this.numTextBox_RefreshRate.Visible = false;
+            // 
+            // comboBox_partNumPerRef
+            // 
+            this.comboBox_partNumPerRef.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_partNumPerRef.FormattingEnabled = true;
+            this.comboBox_partNumPerRef.Location = new System.Drawing.Point(114, 49);
+            this.comboBox_partNumPerRef.Name = "comboBox_partNumPerRef";
+            this.comboBox_partNumPerRef.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_partNumPerRef.TabIndex = 153;
+            this.comboBox_partNumPerRef.SelectedIndexChanged += new System.EventHandler(this.comboBox_partNumPerRef_SelectedIndexChanged);
+            // 
+            // label_HZ
+            // 
+            this.label_HZ.AutoEllipsis = true;
+            this.label_HZ.Location = new System.Drawing.Point(206, 135);
+            this.label_HZ.Name = "label_HZ";
+            this.label_HZ.Size = new System.Drawing.Size(51, 20);
+            this.label_HZ.TabIndex = 149;
+            this.label_HZ.Text = "Hz";
+            this.label_HZ.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label_HZ.Visible = false;
+            // 
+            // label_LEDRefreshRate
+            // 
+            this.label_LEDRefreshRate.AutoEllipsis = true;
+            this.label_LEDRefreshRate.Location = new System.Drawing.Point(7, 134);
+            this.label_LEDRefreshRate.Name = "label_LEDRefreshRate";
+            this.label_LEDRefreshRate.Size = new System.Drawing.Size(89, 20);
+            this.label_LEDRefreshRate.TabIndex = 148;
+            this.label_LEDRefreshRate.Text = "视觉刷新频率:";
+            this.label_LEDRefreshRate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label_LEDRefreshRate.Visible = false;
+            // 
+            // label_GrayScale
+            // 
+            this.label_GrayScale.AutoEllipsis = true;
+            this.label_GrayScale.Location = new System.Drawing.Point(10, 20);
+            this.label_GrayScale.Name = "label_GrayScale";
+            this.label_GrayScale.Size = new System.Drawing.Size(77, 20);
+            this.label_GrayScale.TabIndex = 145;
+            this.label_GrayScale.Text = "灰度级数:";
+            this.label_GrayScale.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_BrightEcyValue
+            // 
+            this.label_BrightEcyValue.AutoSize = true;
+            this.label_BrightEcyValue.Location = new System.Drawing.Point(117, 166);
+            this.label_BrightEcyValue.Name = "label_BrightEcyValue";
+            this.label_BrightEcyValue.Size = new System.Drawing.Size(11, 12);
+            this.label_BrightEcyValue.TabIndex = 111;
+            this.label_BrightEcyValue.Text = "5";
+            this.label_BrightEcyValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label_BrightEcyValue.Visible = false;
+            // 
+            // numericUpDown_lineOccation
+            // 
+            this.numericUpDown_lineOccation.Location = new System.Drawing.Point(153, 41);
+            this.numericUpDown_lineOccation.Maximum = new decimal(new int[] {
+            9,
+            0,
+            0,
+            0});
+            this.numericUpDown_lineOccation.Name = "numericUpDown_lineOccation";
+            this.numericUpDown_lineOccation.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_lineOccation.TabIndex = 143;
+            this.numericUpDown_lineOccation.Value = new decimal(new int[] {
+            5,
+            0,
+            0,
+            0});
+            this.numericUpDown_lineOccation.ValueChanged += new System.EventHandler(this.numericUpDown_lineOccation_ValueChanged);
+            // 
+            // groupBox_DataClock
+            // 
+            this.groupBox_DataClock.Controls.Add(this.label_OccupyPercent);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_Occupy);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_Phase);
+            this.groupBox_DataClock.Controls.Add(this.label_MHZ);
+            this.groupBox_DataClock.Controls.Add(this.comboBox_ShiftClock);
+            this.groupBox_DataClock.Controls.Add(this.label_ShiftClock);
+            this.groupBox_DataClock.Controls.Add(this.label_Occupy);
+            this.groupBox_DataClock.Controls.Add(this.label_Phase);
+            this.groupBox_DataClock.Location = new System.Drawing.Point(17, 9);
+            this.groupBox_DataClock.Name = "groupBox_DataClock";
+            this.groupBox_DataClock.Size = new System.Drawing.Size(287, 114);
+            this.groupBox_DataClock.TabIndex = 149;
+            this.groupBox_DataClock.TabStop = false;
+            this.groupBox_DataClock.Text = "数据时钟";
+            // 
+            // label_OccupyPercent
+            // 
+            this.label_OccupyPercent.AutoEllipsis = true;
+            this.label_OccupyPercent.Location = new System.Drawing.Point(205, 75);
+            this.label_OccupyPercent.Name = "label_OccupyPercent";
+            this.label_OccupyPercent.Size = new System.Drawing.Size(70, 20);
+            this.label_OccupyPercent.TabIndex = 98;
+            this.label_OccupyPercent.Text = "(25~75) %";
+            this.label_OccupyPercent.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_Occupy
+            // 
+            this.comboBox_Occupy.FormattingEnabled = true;
+            this.comboBox_Occupy.Items.AddRange(new object[] {
+            "25",
+            "50",
+            "75"});
+            this.comboBox_Occupy.Location = new System.Drawing.Point(114, 75);
+            this.comboBox_Occupy.Name = "comboBox_Occupy";
+            this.comboBox_Occupy.Size = new System.Drawing.Size(83, 20);
+            this.comboBox_Occupy.TabIndex = 97;
+            this.comboBox_Occupy.SelectedIndexChanged += new System.EventHandler(this.comboBox_Occupy_SelectedIndexChanged);
+            // 
+            // comboBox_Phase
+            // 
+            this.comboBox_Phase.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_Phase.FormattingEnabled = true;
+            this.comboBox_Phase.Location = new System.Drawing.Point(115, 44);
+            this.comboBox_Phase.Name = "comboBox_Phase";
+            this.comboBox_Phase.Size = new System.Drawing.Size(82, 20);
+            this.comboBox_Phase.TabIndex = 96;
+            this.comboBox_Phase.SelectedIndexChanged += new System.EventHandler(this.comboBox_Phase_SelectedIndexChanged);
+            // 
+            // label_MHZ
+            // 
+            this.label_MHZ.AutoEllipsis = true;
+            this.label_MHZ.Location = new System.Drawing.Point(207, 21);
+            this.label_MHZ.Name = "label_MHZ";
+            this.label_MHZ.Size = new System.Drawing.Size(56, 20);
+            this.label_MHZ.TabIndex = 95;
+            this.label_MHZ.Text = "MHz";
+            // 
+            // comboBox_ShiftClock
+            // 
+            this.comboBox_ShiftClock.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_ShiftClock.FormattingEnabled = true;
+            this.comboBox_ShiftClock.Location = new System.Drawing.Point(115, 18);
+            this.comboBox_ShiftClock.Name = "comboBox_ShiftClock";
+            this.comboBox_ShiftClock.Size = new System.Drawing.Size(82, 20);
+            this.comboBox_ShiftClock.TabIndex = 94;
+            this.comboBox_ShiftClock.SelectedIndexChanged += new System.EventHandler(this.comboBox_ShiftClock_SelectedIndexChanged);
+            // 
+            // label_ShiftClock
+            // 
+            this.label_ShiftClock.AutoEllipsis = true;
+            this.label_ShiftClock.Location = new System.Drawing.Point(6, 20);
+            this.label_ShiftClock.Name = "label_ShiftClock";
+            this.label_ShiftClock.Size = new System.Drawing.Size(84, 20);
+            this.label_ShiftClock.TabIndex = 90;
+            this.label_ShiftClock.Text = "DCLK频率:";
+            this.label_ShiftClock.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_Occupy
+            // 
+            this.label_Occupy.AutoEllipsis = true;
+            this.label_Occupy.Location = new System.Drawing.Point(6, 74);
+            this.label_Occupy.Name = "label_Occupy";
+            this.label_Occupy.Size = new System.Drawing.Size(81, 20);
+            this.label_Occupy.TabIndex = 91;
+            this.label_Occupy.Text = "DCLK占空比:";
+            this.label_Occupy.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_Phase
+            // 
+            this.label_Phase.AutoEllipsis = true;
+            this.label_Phase.Location = new System.Drawing.Point(6, 46);
+            this.label_Phase.Name = "label_Phase";
+            this.label_Phase.Size = new System.Drawing.Size(84, 20);
+            this.label_Phase.TabIndex = 92;
+            this.label_Phase.Text = "DCLK相位:";
+            this.label_Phase.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_lineCPCount
+            // 
+            this.label_lineCPCount.AutoEllipsis = true;
+            this.label_lineCPCount.Location = new System.Drawing.Point(239, 41);
+            this.label_lineCPCount.Name = "label_lineCPCount";
+            this.label_lineCPCount.Size = new System.Drawing.Size(64, 20);
+            this.label_lineCPCount.TabIndex = 145;
+            this.label_lineCPCount.Text = "(0~9)";
+            this.label_lineCPCount.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // groupBox_RowDecoding
+            // 
+            this.groupBox_RowDecoding.Controls.Add(this.panel_5958Decode);
+            this.groupBox_RowDecoding.Controls.Add(this.panel_Decode2012);
+            this.groupBox_RowDecoding.Controls.Add(this.panel_Decode2019);
+            this.groupBox_RowDecoding.Controls.Add(this.label_TDelayNum);
+            this.groupBox_RowDecoding.Controls.Add(this.label_TDelay);
+            this.groupBox_RowDecoding.Controls.Add(this.numericUpDown_TDelayNum);
+            this.groupBox_RowDecoding.Controls.Add(this.numericUpDown_ctrlEndPoint);
+            this.groupBox_RowDecoding.Controls.Add(this.label_ctrlEndPointMax);
+            this.groupBox_RowDecoding.Controls.Add(this.label_ctrlEndPoint);
+            this.groupBox_RowDecoding.Controls.Add(this.numericUpDown_lineOccation);
+            this.groupBox_RowDecoding.Controls.Add(this.label_lineCPCount);
+            this.groupBox_RowDecoding.Controls.Add(this.label_lineCP);
+            this.groupBox_RowDecoding.Controls.Add(this.label_blankTimeUnit);
+            this.groupBox_RowDecoding.Controls.Add(this.numericUpDown_lineBlank);
+            this.groupBox_RowDecoding.Controls.Add(this.label_LineBlanking);
+            this.groupBox_RowDecoding.Location = new System.Drawing.Point(311, 125);
+            this.groupBox_RowDecoding.Name = "groupBox_RowDecoding";
+            this.groupBox_RowDecoding.Size = new System.Drawing.Size(335, 167);
+            this.groupBox_RowDecoding.TabIndex = 151;
+            this.groupBox_RowDecoding.TabStop = false;
+            this.groupBox_RowDecoding.Text = "行译码";
+            // 
+            // panel_5958Decode
+            // 
+            this.panel_5958Decode.Controls.Add(this.label_ctrlEndPoint1);
+            this.panel_5958Decode.Controls.Add(this.label_ctrlEndPointMax1);
+            this.panel_5958Decode.Controls.Add(this.numericUpDown_ctrlEndPoint1);
+            this.panel_5958Decode.Controls.Add(this.label_lineCP51);
+            this.panel_5958Decode.Controls.Add(this.numericUpDown_lineOccation1);
+            this.panel_5958Decode.Controls.Add(this.label_lineCPCount501);
+            this.panel_5958Decode.Location = new System.Drawing.Point(1, 118);
+            this.panel_5958Decode.Name = "panel_5958Decode";
+            this.panel_5958Decode.Size = new System.Drawing.Size(320, 62);
+            this.panel_5958Decode.TabIndex = 331;
+            this.panel_5958Decode.Visible = false;
+            // 
+            // label_ctrlEndPoint1
+            // 
+            this.label_ctrlEndPoint1.AutoEllipsis = true;
+            this.label_ctrlEndPoint1.Location = new System.Drawing.Point(4, 7);
+            this.label_ctrlEndPoint1.Name = "label_ctrlEndPoint1";
+            this.label_ctrlEndPoint1.Size = new System.Drawing.Size(132, 20);
+            this.label_ctrlEndPoint1.TabIndex = 246;
+            this.label_ctrlEndPoint1.Text = "余辉控制结束时刻微调:";
+            this.label_ctrlEndPoint1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_ctrlEndPointMax1
+            // 
+            this.label_ctrlEndPointMax1.AutoEllipsis = true;
+            this.label_ctrlEndPointMax1.Location = new System.Drawing.Point(240, 3);
+            this.label_ctrlEndPointMax1.Name = "label_ctrlEndPointMax1";
+            this.label_ctrlEndPointMax1.Size = new System.Drawing.Size(63, 20);
+            this.label_ctrlEndPointMax1.TabIndex = 247;
+            this.label_ctrlEndPointMax1.Text = "(1~9)";
+            this.label_ctrlEndPointMax1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // numericUpDown_ctrlEndPoint1
+            // 
+            this.numericUpDown_ctrlEndPoint1.Location = new System.Drawing.Point(152, 4);
+            this.numericUpDown_ctrlEndPoint1.Maximum = new decimal(new int[] {
+            9,
+            0,
+            0,
+            0});
+            this.numericUpDown_ctrlEndPoint1.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numericUpDown_ctrlEndPoint1.Name = "numericUpDown_ctrlEndPoint1";
+            this.numericUpDown_ctrlEndPoint1.Size = new System.Drawing.Size(83, 21);
+            this.numericUpDown_ctrlEndPoint1.TabIndex = 245;
+            this.numericUpDown_ctrlEndPoint1.Value = new decimal(new int[] {
+            7,
+            0,
+            0,
+            0});
+            this.numericUpDown_ctrlEndPoint1.ValueChanged += new System.EventHandler(this.numericUpDown_ctrlEndPoint1_ValueChanged);
+            // 
+            // label_lineCP51
+            // 
+            this.label_lineCP51.AutoEllipsis = true;
+            this.label_lineCP51.Location = new System.Drawing.Point(8, 29);
+            this.label_lineCP51.Name = "label_lineCP51";
+            this.label_lineCP51.Size = new System.Drawing.Size(84, 20);
+            this.label_lineCP51.TabIndex = 249;
+            this.label_lineCP51.Text = "换行时刻微调:";
+            this.label_lineCP51.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // numericUpDown_lineOccation1
+            // 
+            this.numericUpDown_lineOccation1.Location = new System.Drawing.Point(152, 33);
+            this.numericUpDown_lineOccation1.Maximum = new decimal(new int[] {
+            9,
+            0,
+            0,
+            0});
+            this.numericUpDown_lineOccation1.Name = "numericUpDown_lineOccation1";
+            this.numericUpDown_lineOccation1.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_lineOccation1.TabIndex = 248;
+            this.numericUpDown_lineOccation1.Value = new decimal(new int[] {
+            5,
+            0,
+            0,
+            0});
+            this.numericUpDown_lineOccation1.ValueChanged += new System.EventHandler(this.numericUpDown_lineOccation1_ValueChanged);
+            // 
+            // label_lineCPCount501
+            // 
+            this.label_lineCPCount501.AutoEllipsis = true;
+            this.label_lineCPCount501.Location = new System.Drawing.Point(237, 33);
+            this.label_lineCPCount501.Name = "label_lineCPCount501";
+            this.label_lineCPCount501.Size = new System.Drawing.Size(61, 20);
+            this.label_lineCPCount501.TabIndex = 250;
+            this.label_lineCPCount501.Text = "(0~9)";
+            this.label_lineCPCount501.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panel_Decode2012
+            // 
+            this.panel_Decode2012.Controls.Add(this.numericUpDown_EliminateMode);
+            this.panel_Decode2012.Controls.Add(this.numericUpDown_EliminatePotential);
+            this.panel_Decode2012.Controls.Add(this.label_EliminatePotential);
+            this.panel_Decode2012.Controls.Add(this.label_EliminateMode);
+            this.panel_Decode2012.Location = new System.Drawing.Point(9, 122);
+            this.panel_Decode2012.Name = "panel_Decode2012";
+            this.panel_Decode2012.Size = new System.Drawing.Size(303, 62);
+            this.panel_Decode2012.TabIndex = 245;
+            this.panel_Decode2012.Visible = false;
+            // 
+            // numericUpDown_EliminateMode
+            // 
+            this.numericUpDown_EliminateMode.Location = new System.Drawing.Point(148, 6);
+            this.numericUpDown_EliminateMode.Maximum = new decimal(new int[] {
+            3,
+            0,
+            0,
+            0});
+            this.numericUpDown_EliminateMode.Name = "numericUpDown_EliminateMode";
+            this.numericUpDown_EliminateMode.Size = new System.Drawing.Size(83, 21);
+            this.numericUpDown_EliminateMode.TabIndex = 24;
+            this.numericUpDown_EliminateMode.ValueChanged += new System.EventHandler(this.numericUpDown_EliminateMode_ValueChanged);
+            // 
+            // numericUpDown_EliminatePotential
+            // 
+            this.numericUpDown_EliminatePotential.Location = new System.Drawing.Point(147, 34);
+            this.numericUpDown_EliminatePotential.Maximum = new decimal(new int[] {
+            3,
+            0,
+            0,
+            0});
+            this.numericUpDown_EliminatePotential.Name = "numericUpDown_EliminatePotential";
+            this.numericUpDown_EliminatePotential.Size = new System.Drawing.Size(84, 21);
+            this.numericUpDown_EliminatePotential.TabIndex = 26;
+            this.numericUpDown_EliminatePotential.ValueChanged += new System.EventHandler(this.numericUpDown_EliminatePotential_ValueChanged);
+            // 
+            // label_EliminatePotential
+            // 
+            this.label_EliminatePotential.Location = new System.Drawing.Point(4, 32);
+            this.label_EliminatePotential.Name = "label_EliminatePotential";
+            this.label_EliminatePotential.Size = new System.Drawing.Size(110, 20);
+            this.label_EliminatePotential.TabIndex = 25;
+            this.label_EliminatePotential.Text = "消影电位";
+            this.label_EliminatePotential.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_EliminateMode
+            // 
+            this.label_EliminateMode.Location = new System.Drawing.Point(3, 6);
+            this.label_EliminateMode.Name = "label_EliminateMode";
+            this.label_EliminateMode.Size = new System.Drawing.Size(105, 20);
+            this.label_EliminateMode.TabIndex = 23;
+            this.label_EliminateMode.Text = "消影模式";
+            this.label_EliminateMode.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panel_Decode2019
+            // 
+            this.panel_Decode2019.Controls.Add(this.numericUpDown_ShadowEliminationPotentialLevel);
+            this.panel_Decode2019.Controls.Add(this.label_ShadowEliminationPotentialLevel);
+            this.panel_Decode2019.Controls.Add(this.panel_9739Decode);
+            this.panel_Decode2019.Controls.Add(this.label6);
+            this.panel_Decode2019.Controls.Add(this.checkBox_ShadowEliminationEnhancedEnable);
+            this.panel_Decode2019.Controls.Add(this.label_ShadowEliminationEnhanced);
+            this.panel_Decode2019.Location = new System.Drawing.Point(6, 122);
+            this.panel_Decode2019.Name = "panel_Decode2019";
+            this.panel_Decode2019.Size = new System.Drawing.Size(303, 55);
+            this.panel_Decode2019.TabIndex = 246;
+            this.panel_Decode2019.Visible = false;
+            // 
+            // numericUpDown_ShadowEliminationPotentialLevel
+            // 
+            this.numericUpDown_ShadowEliminationPotentialLevel.Location = new System.Drawing.Point(152, 5);
+            this.numericUpDown_ShadowEliminationPotentialLevel.Maximum = new decimal(new int[] {
+            7,
+            0,
+            0,
+            0});
+            this.numericUpDown_ShadowEliminationPotentialLevel.Name = "numericUpDown_ShadowEliminationPotentialLevel";
+            this.numericUpDown_ShadowEliminationPotentialLevel.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_ShadowEliminationPotentialLevel.TabIndex = 143;
+            this.numericUpDown_ShadowEliminationPotentialLevel.ValueChanged += new System.EventHandler(this.numericUpDown_ShadowEliminationPotentialLevel_ValueChanged);
+            // 
+            // label_ShadowEliminationPotentialLevel
+            // 
+            this.label_ShadowEliminationPotentialLevel.AutoEllipsis = true;
+            this.label_ShadowEliminationPotentialLevel.Location = new System.Drawing.Point(5, 6);
+            this.label_ShadowEliminationPotentialLevel.Name = "label_ShadowEliminationPotentialLevel";
+            this.label_ShadowEliminationPotentialLevel.Size = new System.Drawing.Size(84, 20);
+            this.label_ShadowEliminationPotentialLevel.TabIndex = 141;
+            this.label_ShadowEliminationPotentialLevel.Text = "消影电位等级:";
+            this.label_ShadowEliminationPotentialLevel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // panel_9739Decode
+            // 
+            this.panel_9739Decode.Controls.Add(this.numericUpDown_StartScan2);
+            this.panel_9739Decode.Controls.Add(this.label_StartScan2);
+            this.panel_9739Decode.Controls.Add(this.numericUpDown_StartScan1);
+            this.panel_9739Decode.Controls.Add(this.numericUpDown_LineBlankVoltage);
+            this.panel_9739Decode.Controls.Add(this.label_StartScan1);
+            this.panel_9739Decode.Controls.Add(this.label_LineBlankVoltage);
+            this.panel_9739Decode.Location = new System.Drawing.Point(197, 15);
+            this.panel_9739Decode.Name = "panel_9739Decode";
+            this.panel_9739Decode.Size = new System.Drawing.Size(325, 84);
+            this.panel_9739Decode.TabIndex = 244;
+            this.panel_9739Decode.Visible = false;
+            // 
+            // checkBox_ShadowEliminationEnhancedEnable
+            // 
+            this.checkBox_ShadowEliminationEnhancedEnable.AutoSize = true;
+            this.checkBox_ShadowEliminationEnhancedEnable.Location = new System.Drawing.Point(151, 36);
+            this.checkBox_ShadowEliminationEnhancedEnable.Name = "checkBox_ShadowEliminationEnhancedEnable";
+            this.checkBox_ShadowEliminationEnhancedEnable.Size = new System.Drawing.Size(48, 16);
+            this.checkBox_ShadowEliminationEnhancedEnable.TabIndex = 146;
+            this.checkBox_ShadowEliminationEnhancedEnable.Text = "开启";
+            this.checkBox_ShadowEliminationEnhancedEnable.UseVisualStyleBackColor = true;
+            this.checkBox_ShadowEliminationEnhancedEnable.CheckedChanged += new System.EventHandler(this.checkBox_ShadowEliminationEnhancedEnable_CheckedChanged);
+            // 
+            // label_ShadowEliminationEnhanced
+            // 
+            this.label_ShadowEliminationEnhanced.AutoEllipsis = true;
+            this.label_ShadowEliminationEnhanced.Location = new System.Drawing.Point(6, 30);
+            this.label_ShadowEliminationEnhanced.Name = "label_ShadowEliminationEnhanced";
+            this.label_ShadowEliminationEnhanced.Size = new System.Drawing.Size(84, 20);
+            this.label_ShadowEliminationEnhanced.TabIndex = 141;
+            this.label_ShadowEliminationEnhanced.Text = "消影增强:";
+            this.label_ShadowEliminationEnhanced.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_TDelayNum
+            // 
+            this.label_TDelayNum.Location = new System.Drawing.Point(238, 97);
+            this.label_TDelayNum.Name = "label_TDelayNum";
+            this.label_TDelayNum.Size = new System.Drawing.Size(61, 18);
+            this.label_TDelayNum.TabIndex = 281;
+            this.label_TDelayNum.Text = "(1~9)";
+            // 
+            // label_TDelay
+            // 
+            this.label_TDelay.AutoEllipsis = true;
+            this.label_TDelay.Location = new System.Drawing.Point(6, 97);
+            this.label_TDelay.Name = "label_TDelay";
+            this.label_TDelay.Size = new System.Drawing.Size(83, 12);
+            this.label_TDelay.TabIndex = 280;
+            this.label_TDelay.Text = "换行时刻微调:";
+            // 
+            // numericUpDown_TDelayNum
+            // 
+            this.numericUpDown_TDelayNum.Location = new System.Drawing.Point(153, 95);
+            this.numericUpDown_TDelayNum.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numericUpDown_TDelayNum.Name = "numericUpDown_TDelayNum";
+            this.numericUpDown_TDelayNum.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_TDelayNum.TabIndex = 279;
+            this.numericUpDown_TDelayNum.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.numericUpDown_TDelayNum.ValueChanged += new System.EventHandler(this.numericUpDown_TDelayNum_ValueChanged);
+            // 
+            // numericUpDown_ctrlEndPoint
+            // 
+            this.numericUpDown_ctrlEndPoint.Location = new System.Drawing.Point(154, 68);
+            this.numericUpDown_ctrlEndPoint.Maximum = new decimal(new int[] {
+            9,
+            0,
+            0,
+            0});
+            this.numericUpDown_ctrlEndPoint.Name = "numericUpDown_ctrlEndPoint";
+            this.numericUpDown_ctrlEndPoint.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_ctrlEndPoint.TabIndex = 147;
+            this.numericUpDown_ctrlEndPoint.Value = new decimal(new int[] {
+            7,
+            0,
+            0,
+            0});
+            this.numericUpDown_ctrlEndPoint.ValueChanged += new System.EventHandler(this.numericUpDown_ctrlEndPoint_ValueChanged);
+            // 
+            // label_ctrlEndPoint
+            // 
+            this.label_ctrlEndPoint.AutoEllipsis = true;
+            this.label_ctrlEndPoint.Location = new System.Drawing.Point(4, 68);
+            this.label_ctrlEndPoint.Name = "label_ctrlEndPoint";
+            this.label_ctrlEndPoint.Size = new System.Drawing.Size(110, 20);
+            this.label_ctrlEndPoint.TabIndex = 148;
+            this.label_ctrlEndPoint.Text = "余辉控制结束时刻:";
+            this.label_ctrlEndPoint.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_lineCP
+            // 
+            this.label_lineCP.AutoEllipsis = true;
+            this.label_lineCP.Location = new System.Drawing.Point(6, 41);
+            this.label_lineCP.Name = "label_lineCP";
+            this.label_lineCP.Size = new System.Drawing.Size(84, 20);
+            this.label_lineCP.TabIndex = 144;
+            this.label_lineCP.Text = "换行时刻:";
+            this.label_lineCP.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label_blankTimeUnit
+            // 
+            this.label_blankTimeUnit.AutoEllipsis = true;
+            this.label_blankTimeUnit.Location = new System.Drawing.Point(240, 20);
+            this.label_blankTimeUnit.Name = "label_blankTimeUnit";
+            this.label_blankTimeUnit.Size = new System.Drawing.Size(70, 20);
+            this.label_blankTimeUnit.TabIndex = 142;
+            this.label_blankTimeUnit.Text = "ms";
+            // 
+            // numericUpDown_lineBlank
+            // 
+            this.numericUpDown_lineBlank.Location = new System.Drawing.Point(153, 16);
+            this.numericUpDown_lineBlank.Maximum = new decimal(new int[] {
+            300,
+            0,
+            0,
+            0});
+            this.numericUpDown_lineBlank.Name = "numericUpDown_lineBlank";
+            this.numericUpDown_lineBlank.Size = new System.Drawing.Size(82, 21);
+            this.numericUpDown_lineBlank.TabIndex = 140;
+            this.numericUpDown_lineBlank.Value = new decimal(new int[] {
+            10,
+            0,
+            0,
+            0});
+            this.numericUpDown_lineBlank.ValueChanged += new System.EventHandler(this.numericUpDown_lineBlank_ValueChanged);
+            // 
+            // label_LineBlanking
+            // 
+            this.label_LineBlanking.AutoEllipsis = true;
+            this.label_LineBlanking.Location = new System.Drawing.Point(6, 16);
+            this.label_LineBlanking.Name = "label_LineBlanking";
+            this.label_LineBlanking.Size = new System.Drawing.Size(84, 20);
+            this.label_LineBlanking.TabIndex = 141;
+            this.label_LineBlanking.Text = "行消隐时间:";
+            this.label_LineBlanking.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // groupBox_GrayClock
+            // 
+            this.groupBox_GrayClock.Controls.Add(this.checkBox_GclkMutiplier);
+            this.groupBox_GrayClock.Controls.Add(this.comboBox_R);
+            this.groupBox_GrayClock.Controls.Add(this.label_R);
+            this.groupBox_GrayClock.Controls.Add(this.comboBox_N);
+            this.groupBox_GrayClock.Controls.Add(this.label_N);
+            this.groupBox_GrayClock.Controls.Add(this.comboBox_M);
+            this.groupBox_GrayClock.Controls.Add(this.label_M);
+            this.groupBox_GrayClock.Controls.Add(this.checkBox_PLLEnable);
+            this.groupBox_GrayClock.Location = new System.Drawing.Point(311, 11);
+            this.groupBox_GrayClock.Name = "groupBox_GrayClock";
+            this.groupBox_GrayClock.Size = new System.Drawing.Size(334, 112);
+            this.groupBox_GrayClock.TabIndex = 158;
+            this.groupBox_GrayClock.TabStop = false;
+            this.groupBox_GrayClock.Text = "灰度时钟";
+            // 
+            // checkBox_GclkMutiplier
+            // 
+            this.checkBox_GclkMutiplier.AutoSize = true;
+            this.checkBox_GclkMutiplier.Location = new System.Drawing.Point(228, 84);
+            this.checkBox_GclkMutiplier.Name = "checkBox_GclkMutiplier";
+            this.checkBox_GclkMutiplier.Size = new System.Drawing.Size(48, 16);
+            this.checkBox_GclkMutiplier.TabIndex = 339;
+            this.checkBox_GclkMutiplier.Text = "倍频";
+            this.checkBox_GclkMutiplier.UseVisualStyleBackColor = true;
+            this.checkBox_GclkMutiplier.CheckedChanged += new System.EventHandler(this.checkBox_GclkMutiplier_CheckedChanged);
+            // 
+            // comboBox_R
+            // 
+            this.comboBox_R.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_R.FormattingEnabled = true;
+            this.comboBox_R.Items.AddRange(new object[] {
+            "预设A",
+            "预设B",
+            "预设C",
+            "预设D",
+            "预设E",
+            "自定义"});
+            this.comboBox_R.Location = new System.Drawing.Point(64, 51);
+            this.comboBox_R.Name = "comboBox_R";
+            this.comboBox_R.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_R.TabIndex = 156;
+            this.comboBox_R.SelectedIndexChanged += new System.EventHandler(this.comboBox_R_SelectedIndexChanged);
+            // 
+            // label_R
+            // 
+            this.label_R.AutoEllipsis = true;
+            this.label_R.Location = new System.Drawing.Point(7, 51);
+            this.label_R.Name = "label_R";
+            this.label_R.Size = new System.Drawing.Size(23, 20);
+            this.label_R.TabIndex = 155;
+            this.label_R.Text = "R:";
+            this.label_R.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_N
+            // 
+            this.comboBox_N.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_N.FormattingEnabled = true;
+            this.comboBox_N.Items.AddRange(new object[] {
+            "预设A",
+            "预设B",
+            "预设C",
+            "预设D",
+            "预设E",
+            "自定义"});
+            this.comboBox_N.Location = new System.Drawing.Point(228, 17);
+            this.comboBox_N.Name = "comboBox_N";
+            this.comboBox_N.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_N.TabIndex = 154;
+            this.comboBox_N.SelectedIndexChanged += new System.EventHandler(this.comboBox_N_SelectedIndexChanged);
+            // 
+            // label_N
+            // 
+            this.label_N.AutoEllipsis = true;
+            this.label_N.Location = new System.Drawing.Point(182, 17);
+            this.label_N.Name = "label_N";
+            this.label_N.Size = new System.Drawing.Size(23, 20);
+            this.label_N.TabIndex = 153;
+            this.label_N.Text = "N:";
+            this.label_N.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // comboBox_M
+            // 
+            this.comboBox_M.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_M.FormattingEnabled = true;
+            this.comboBox_M.Items.AddRange(new object[] {
+            "预设A",
+            "预设B",
+            "预设C",
+            "预设D",
+            "预设E",
+            "自定义"});
+            this.comboBox_M.Location = new System.Drawing.Point(64, 20);
+            this.comboBox_M.Name = "comboBox_M";
+            this.comboBox_M.Size = new System.Drawing.Size(81, 20);
+            this.comboBox_M.TabIndex = 152;
+            this.comboBox_M.SelectedIndexChanged += new System.EventHandler(this.comboBox_M_SelectedIndexChanged);
+            // 
+            // label_M
+            // 
+            this.label_M.AutoEllipsis = true;
+            this.label_M.Location = new System.Drawing.Point(7, 20);
+            this.label_M.Name = "label_M";
+            this.label_M.Size = new System.Drawing.Size(23, 20);
+            this.label_M.TabIndex = 151;
+            this.label_M.Text = "M:";
+            this.label_M.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // checkBox_PLLEnable
+            // 
+            this.checkBox_PLLEnable.AutoSize = true;
+            this.checkBox_PLLEnable.Location = new System.Drawing.Point(64, 84);
+            this.checkBox_PLLEnable.Name = "checkBox_PLLEnable";
+            this.checkBox_PLLEnable.Size = new System.Drawing.Size(66, 16);
+            this.checkBox_PLLEnable.TabIndex = 0;
+            this.checkBox_PLLEnable.Text = "PLL使能";
+            this.checkBox_PLLEnable.UseVisualStyleBackColor = true;
+            this.checkBox_PLLEnable.CheckedChanged += new System.EventHandler(this.checkBox_PLLEnable_CheckedChanged);
+            // 
+            // UC_Capability_DriverChipHS3257
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScroll = true;
+            this.Controls.Add(this.groupBox_GrayClock);
+            this.Controls.Add(this.groupBox_PerformanceParameter);
+            this.Controls.Add(this.groupBox_DataClock);
+            this.Controls.Add(this.groupBox_RowDecoding);
+            this.Name = "UC_Capability_DriverChipHS3257";
+            this.Size = new System.Drawing.Size(665, 340);
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_StartScan2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_StartScan1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_LineBlankVoltage)).EndInit();
+            this.groupBox_PerformanceParameter.ResumeLayout(false);
+            this.groupBox_PerformanceParameter.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ChipBlankTime)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_lineOccation)).EndInit();
+            this.groupBox_DataClock.ResumeLayout(false);
+            this.groupBox_RowDecoding.ResumeLayout(false);
+            this.panel_5958Decode.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ctrlEndPoint1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_lineOccation1)).EndInit();
+            this.panel_Decode2012.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_EliminateMode)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_EliminatePotential)).EndInit();
+            this.panel_Decode2019.ResumeLayout(false);
+            this.panel_Decode2019.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ShadowEliminationPotentialLevel)).EndInit();
+            this.panel_9739Decode.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_TDelayNum)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_ctrlEndPoint)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_lineBlank)).EndInit();
+            this.groupBox_GrayClock.ResumeLayout(false);
+            this.groupBox_GrayClock.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label_BrightEfficiency;
+        private System.Windows.Forms.NumericUpDown numericUpDown_StartScan2;
+        private System.Windows.Forms.Label label_StartScan2;
+        private System.Windows.Forms.NumericUpDown numericUpDown_StartScan1;
+        private System.Windows.Forms.NumericUpDown numericUpDown_LineBlankVoltage;
+        private System.Windows.Forms.Label label_StartScan1;
+        private System.Windows.Forms.Label label_LineBlankVoltage;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label_ctrlEndPointMax;
+        private System.Windows.Forms.GroupBox groupBox_PerformanceParameter;
+        private System.Windows.Forms.Label label_lineMultiple50;
+        private System.Windows.Forms.ComboBox comboBox_GrayDepth;
+        private System.Windows.Forms.TextBox numTextBox_RefreshRate;
+        private Nova.Control.ComboBoxWithTooltip comboBox_partNumPerRef;
+        private System.Windows.Forms.Label label_HZ;
+        private System.Windows.Forms.Label label_LEDRefreshRate;
+        private System.Windows.Forms.Label label_GrayScale;
+        private System.Windows.Forms.Label label_BrightEcyValue;
+        private System.Windows.Forms.NumericUpDown numericUpDown_lineOccation;
+        private System.Windows.Forms.GroupBox groupBox_DataClock;
+        private System.Windows.Forms.Label label_OccupyPercent;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Occupy;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Phase;
+        private System.Windows.Forms.Label label_MHZ;
+        private Nova.Control.ComboBoxWithTooltip comboBox_ShiftClock;
+        private System.Windows.Forms.Label label_ShiftClock;
+        private System.Windows.Forms.Label label_Occupy;
+        private System.Windows.Forms.Label label_Phase;
+        private System.Windows.Forms.Label label_lineCPCount;
+        private System.Windows.Forms.GroupBox groupBox_RowDecoding;
+        private System.Windows.Forms.Panel panel_9739Decode;
+        private System.Windows.Forms.NumericUpDown numericUpDown_EliminatePotential;
+        private System.Windows.Forms.Label label_EliminatePotential;
+        private System.Windows.Forms.NumericUpDown numericUpDown_ShadowEliminationPotentialLevel;
+        private System.Windows.Forms.NumericUpDown numericUpDown_EliminateMode;
+        private System.Windows.Forms.Label label_EliminateMode;
+        private System.Windows.Forms.Label label_ShadowEliminationPotentialLevel;
+        private System.Windows.Forms.CheckBox checkBox_ShadowEliminationEnhancedEnable;
+        private System.Windows.Forms.Label label_ShadowEliminationEnhanced;
+        private System.Windows.Forms.NumericUpDown numericUpDown_ctrlEndPoint;
+        private System.Windows.Forms.Label label_ctrlEndPoint;
+        private System.Windows.Forms.Label label_lineCP;
+        private System.Windows.Forms.Label label_blankTimeUnit;
+        private System.Windows.Forms.NumericUpDown numericUpDown_lineBlank;
+        private System.Windows.Forms.Label label_LineBlanking;
+        private System.Windows.Forms.GroupBox groupBox_GrayClock;
+        private System.Windows.Forms.Panel panel_Decode2012;
+        private System.Windows.Forms.Panel panel_Decode2019;
+        private System.Windows.Forms.Panel panel_5958Decode;
+        private System.Windows.Forms.Label label_ctrlEndPoint1;
+        private System.Windows.Forms.Label label_ctrlEndPointMax1;
+        private System.Windows.Forms.NumericUpDown numericUpDown_ctrlEndPoint1;
+        private System.Windows.Forms.Label label_lineCP51;
+        private System.Windows.Forms.NumericUpDown numericUpDown_lineOccation1;
+        private System.Windows.Forms.Label label_lineCPCount501;
+        private System.Windows.Forms.Label label_TDelayNum;
+        private System.Windows.Forms.Label label_TDelay;
+        private System.Windows.Forms.NumericUpDown numericUpDown_TDelayNum;
+        private Nova.Control.ComboBoxWithTooltip comboBox_R;
+        private System.Windows.Forms.Label label_R;
+        private Nova.Control.ComboBoxWithTooltip comboBox_N;
+        private System.Windows.Forms.Label label_N;
+        private Nova.Control.ComboBoxWithTooltip comboBox_M;
+        private System.Windows.Forms.Label label_M;
+        private System.Windows.Forms.CheckBox checkBox_PLLEnable;
+        private System.Windows.Forms.CheckBox checkBox_GclkMutiplier;
+        private Nova.Control.ComboBoxWithTooltip comboBox_ModeSelect;
+        private System.Windows.Forms.Label label_ModelSelect;
+        private System.Windows.Forms.NumericUpDown numericUpDown_ChipBlankTime;
+        private System.Windows.Forms.Label label_ChipBlankTime;
+    }
+}

@@ -1,0 +1,12 @@
+namespace Nova.SILayer.InternalCommon
+{
+    public enum ScanBoardDataType
+    {
+        /// <summary>
+        /// All is 0, so a default value covers both position and configuration.
+        /// </summary>
+        All, ///位置和配置都包括
+        Position, //只包括位置信息
+        Configuration //只包括配置信息
+    };
+}

@@ -1,0 +1,21 @@
+namespace SyveTra.GigabitSystem.CloudServerManager.V2
+{
+    /// <summary>
+    /// 树节点类型
+    /// </summary>
+    public enum TreeNodeType
+    {
+        /// <summary>
+        /// 文件夹
+        /// </summary>
+        Directory = 0,
+        /// <summary>
+        /// rcfgx 配置文件
+        /// </summary>
+        RcfgxFile = 1,
+        /// <summary>
+        /// 升级文件
+        /// </summary>
+        UpdateFile = 2,
+    }
+}

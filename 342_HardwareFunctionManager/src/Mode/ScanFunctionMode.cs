@@ -1,0 +1,113 @@
+namespace HardwareFunctionManager.Mode
+{
+    /// <summary>
+    /// Values are implicit ordinals and do not match bit positions; the byte and bit for each
+    /// member are fixed only by GetScanBdFunctionInfoFromBytes.
+    /// </summary>
+    public enum ScanFunction
+    {
+        NoSenderCardMode,
+        ErrorBitDetect,
+        DobulePowerBackUp,
+        DobuleCardBackUp,
+        LinkMonitorCard,
+        HubMonitor,
+        SmartModule,
+        ModuleFlash,
+        LargeLoad,
+        ClearViewMode,
+        Is18BitMode,
+        MappingMode,
+        NewAdjustLine,
+        CorrectionCofeDobuleBackUp,
+        AutoCorrection,
+        CorrectionMode,
+        IsSupport18BitGamma,
+        SingleGamma,
+        ConfigParameterDobuleBackUp,
+        ProgramRead,
+        HDRMode,
+        LowDelay,
+        AnyAngleRotation,
+        Rotation90,
+        FineGrayAdjust,
+        GrayFirstAdjustBright,
+        UpLoadCorrectionCofeSpeedUp,
+        MatrixColorMangement,
+        XBitMode,
+        HardwarePlayScreenAdjustLine,
+        ScannerParameterSegmentSolidified,
+        ProgramIsSimplyVersion,
+        FineGrayAdjustVer3,
+        MatrixColorMangement2,
+        FactoryBackUp,
+        /// <summary>
+        /// BrightDarkLineFix through MultiLayerCorrection_SYVOTIX are never set from the table and stay
+        /// false.
+        /// </summary>
+        BrightDarkLineFix,
+        BrightDarkLineFixCoefUploadSpeedUp,
+        CorrectionCoefCompress,
+        SetBrightDarkLineFixState,
+        ReadBrightDarkLineFixCoef,
+        MultiLayerCorrection,
+        MultiLayerCorrection_SYVOTIX,
+        ErrorBitV2,
+        ABL,
+        IsSupport18BitGammaV2,
+        IsSupportDataMapping,
+        AdaptiveCorrection,
+        CorrectionThreshold,
+        MultipleBatchesTwo,
+        IsSupportNoiseRatio,
+        IsSupportColorAdjustV2,
+        SupportHDR10ScanGamma,
+        HeatCompensationV2,
+        HeatCompensationV3,
+        LowLatencyPointTable,
+        MagicGray,
+        ICConcordance,
+        Is64DataGroup,
+        TBS614En,
+        MultiModeHigh0rderDepthGamma,
+        IsSupportChipAutoRate,
+        IsSupportSubpxielCorrection,
+        ScanBoradRotate,       
+        ScanSolidCmdRepair,
+        IsOnlyNCP,
+        IsSupportScanCBB,
+        IsVoltageDetection ,//检测烧坏管子
+        TwoMillionLoad,
+        IsTBS6330,
+        /// <summary>
+        /// UnKnow is also added to the dictionary as false, since it is a value Enum.GetValues
+        /// returns.
+        /// </summary>
+        UnKnow = 0xFFFF,
+       
+    }
+
+    /// <summary>
+    /// Like ScanFunction, order here is unrelated to byte or bit position in the sender table.
+    /// </summary>
+    public enum SendFunction
+    {
+        ABL,
+        ITMO,
+        EDE,
+        FreeRoute,
+        VirtualPixel,
+        BiggerLoad,
+        ReturnFactory,
+        ResolutionRatio,
+        Authorize,
+        SupportScanHDR10BitGamma,
+        OnlySenderMode,
+        TwoMillionLoad,
+
+        /// <summary>
+        /// UnKnow gets a false entry in the sender dictionary too and is never set from data.
+        /// </summary>
+        UnKnow = 0xFFFF,
+    }
+}

@@ -1,0 +1,33 @@
+namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
+{
+    /// <summary>
+    /// 寄存器发送组类型
+    /// </summary>
+    public enum RegisterGroupType
+    {
+        /// <summary>
+        /// 第一组
+        /// </summary>
+        FirstGroup,
+        /// <summary>
+        /// 第二组 
+        /// </summary>
+        SecondGroup,
+        /// <summary>
+        /// 第三组
+        /// </summary>
+        ThirdGroup,
+        /// <summary>
+        /// 第四组
+        /// </summary>
+        FourthGroup,
+        /// <summary>
+        /// 老芯片的
+        /// </summary>
+        OldChipDefaultGroup,
+        /// <summary>
+        /// 特殊组
+        /// </summary>
+        SpecialGroup,
+    }
+}

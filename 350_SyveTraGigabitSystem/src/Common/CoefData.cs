@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace SyveTra.GigabitSystem.Common
+{
+    public class CoefData
+    {
+        [JsonProperty("COEF")]
+        public int[] Coef { get; set; }
+    }
+}

@@ -1,0 +1,760 @@
+using System;
+
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// 增益结构定义
+    /// </summary>
+    public struct GainInfo
+    {
+        /// <summary>
+        /// 红色增益
+        /// </summary>
+        public UInt16 RedGain;
+
+        /// <summary>
+        /// 绿色增益
+        /// </summary>
+        public UInt16 GreenGain;
+
+        /// <summary>
+        /// 蓝色增益
+        /// </summary>
+        public UInt16 BlueGain;
+
+        /// <summary>
+        /// Like the other three gains, this is an unsigned 16-bit value in the range 0 to 65535,
+        /// and a default struct holds 0. ICurrentGainChip carries the same four gains as int, so a
+        /// value taken from there must fit this range.
+        /// </summary>
+        public UInt16 VRedGain;
+    }
+
+    /// <summary>
+    ///  公告标志
+    /// </summary>
+    public enum CommonInfoCompeleteResult
+    {
+        /// <summary>
+        /// 成功
+        /// </summary>
+        OK,
+        /// <summary>
+        /// 本地服务端版本过低
+        /// </summary>
+        VerNotComparable,
+        /// <summary>
+        /// 没有网络没有连接到服务器
+        /// </summary>
+        CommunicationFault,
+
+        /// <summary>
+        /// 数据错误
+        /// </summary>
+        DataError,
+
+        /// <summary>
+        /// 解析错误
+        /// </summary>
+        ParseError,
+
+        /// <summary>
+        /// 文件错误
+        /// </summary>
+        FileError,
+
+        /// <summary>
+        /// 不支持的设备
+        /// </summary>
+        NotSupportDevice,
+
+        /// <summary>
+        /// 没有服务端实例
+        /// </summary>
+        NoServerObject,
+
+        /// <summary>
+        /// LZMA不正确
+        /// </summary>
+        LZMAError
+    }
+
+    /// <summary>
+    /// Gamma计算亮度的方式
+    /// </summary>
+    public enum AutoBrightCalcType
+    {
+        /// <summary>
+        /// 平均亮度
+        /// </summary>
+        AllAverage = 0,
+
+        /// <summary>
+        /// 屏幕中间的亮度
+        /// </summary>
+        NoMaxMinAver = 1,
+    }
+
+    /// <summary>
+    /// 自动设置步骤
+    /// </summary>
+    public enum AutoSetStepType
+    {
+        /// <summary>
+        /// 模组长宽设定
+        /// </summary>
+        Module = 0,
+
+        /// <summary>
+        /// OE大小设置
+        /// </summary>
+        OE = 1,
+
+        /// <summary>
+        /// 设置模组数据换脚组
+        /// </summary>
+        ModuleDataGroup = 2,
+
+        /// <summary>
+        /// 设置此模组数据组内顺序
+        /// </summary>
+        DataGroupSequence = 3,
+
+        /// <summary>
+        /// 设置模组RGB颜色映射
+        /// </summary>
+        RGBMapping = 4,
+
+        /// <summary>
+        /// 扫描类型
+        /// </summary>
+        ScanType = 5,
+
+        /// <summary>
+        /// 扫描线阵列
+        /// </summary>
+        ScanLineArray = 6,
+
+        /// <summary>
+        /// 扫描线阵列 新编码
+        /// </summary>
+        ScanLineArray_NoCode = 7,
+
+        /// <summary>
+        /// 不使用隔行扫描
+        /// </summary>
+        UnusedScan = 8,
+
+        /// <summary>
+        /// 设置第一行
+        /// </summary>
+        FirstScanLine = 9,
+
+        /// <summary>
+        /// 点点分布
+        /// </summary>
+        PointDistribute = 10,
+
+        /// <summary>
+        /// OE大小设置(新)
+        /// </summary>
+        New_OE = 11,
+
+        /// <summary>
+        /// 模组通道项选择(新)
+        /// </summary>
+        New_ChannelChoice = 12,
+
+        /// <summary>
+        /// 设置模组RGB颜色映射(新)
+        /// </summary>
+        New_RGBMapping = 13,
+
+        /// <summary>
+        /// 设置模组数据换脚组(新)
+        /// </summary>
+        New_DataGroup = 14,
+
+        /// <summary>
+        /// 下发异型屏规避组选择(新)
+        /// </summary>
+        New_IrregularDataGroup = 15,
+
+        /// <summary>
+        /// 扫描类型(新)
+        /// </summary>
+        New_ScanType = 16,
+
+        /// <summary>
+        /// 点点分布(新)
+        /// </summary>
+        New_PointDistribute = 17,
+
+        /// <summary>
+        /// 完成
+        /// </summary>
+        New_Complete = 18,
+
+        /// <summary>
+        /// 无，开始都
+        /// </summary>
+        None = 19,
+    }
+
+    /// <summary>
+    /// 数据解码方式
+    /// </summary>
+    public enum ChipEffectiveType
+    {
+        /// <summary>
+        /// 低然有效
+        /// </summary>
+        Low = 0,
+
+        /// <summary>
+        /// 高电平有效
+        /// </summary>
+        High = 1,
+    }
+
+    /// <summary>
+    /// 亮度调节方式
+    /// </summary>
+    public enum BrightAdjustMode
+    {
+        /// <summary>
+        /// 手动亮度调节
+        /// </summary>
+        Manual = 0,
+
+        /// <summary>
+        /// 智能亮度调节
+        /// </summary>
+        SmartBright = 1,
+    }
+
+    /// <summary>
+    /// 一字节方式
+    /// </summary>
+    public enum ByteDataType
+    {
+        /// <summary>
+        /// 八点一字节方式
+        /// </summary>
+        EightPointAsOneByte = 0,
+
+        /// <summary>
+        /// 一点一字节方式
+        /// </summary>
+        OnePointAsOneByte = 1,
+    }
+
+    /// <summary>
+    /// 芯片16位拆分方式 
+    /// </summary>
+    public enum HighLowBitsType
+    {
+        /// <summary>
+        /// 水平左高
+        /// </summary>
+        Horizontal_LeftHigh = 0,
+
+        /// <summary>
+        /// 水平右高
+        /// </summary>
+        Horizontal_RightHigh = 1,
+
+        /// <summary>
+        /// 垂直上高
+        /// </summary>
+        Vertical_UpHigh = 2,
+
+        /// <summary>
+        /// 垂直下高
+        /// </summary>
+        Vertical_DownHigh = 3,
+    }
+
+    /// <summary>
+    /// 柜体类型
+    /// </summary>
+    [Serializable]
+    public enum CabinetType
+    {
+        /// <summary>
+        /// 规则
+        /// </summary>
+        Regular = 0,
+
+        /// <summary>
+        /// 异型
+        /// </summary>
+        IrRegular = 1,
+
+        /// <summary>
+        /// 未知
+        /// </summary>
+        Unknown = 0xFF
+    }
+
+    /// <summary>
+    /// 产生写入表格的字节顺序
+    /// </summary>
+    public enum CharByteSequenceType
+    {
+        /// <summary>
+        /// 上到下，左到右
+        /// </summary>
+        UpDown_LeftRight = 0,
+
+        /// <summary>
+        /// 上到下，右到左
+        /// </summary>
+        UpDown_RightLeft = 1,
+
+        /// <summary>
+        /// 下到上，左到右
+        /// </summary>
+        DownUp_LeftRight = 2,
+
+        /// <summary>
+        /// 下到上，右到左
+        /// </summary>
+        DownUp_RightLeft = 3,
+
+        /// <summary>
+        /// 左到右, 上到下  
+        /// </summary>
+        LeftRight_UpDown = 4,
+
+        /// <summary>
+        /// 左到右，下到上 
+        /// </summary>
+        LeftRight_DownUp = 5,
+
+        /// <summary>
+        /// 右到左，上到下 
+        /// </summary>
+        RightLeft_UpDown = 6,
+
+        /// <summary>
+        /// 右到左，下到上 
+        /// </summary>
+        RightLeft_DownUp = 7,
+    }
+
+    /// <summary>
+    /// 点检坏点的类型
+    /// </summary>
+    public enum DetectPointType
+    {
+        /// <summary>
+        /// 灰度增强前发生异常
+        /// </summary>
+        EarlyDeath = 0,
+
+        /// <summary>
+        /// 开路点-最飘逸
+        /// </summary>
+        OpenCircuit = 1,
+
+        /// <summary>
+        /// 短路点
+        /// </summary>
+        ShortCircuit = 2,
+
+        /// <summary>
+        /// 亮点可分
+        /// </summary>
+        BothDivision = 3,
+
+        /// <summary>
+        /// 亮点不可分
+        /// </summary>
+        BothNoDivision = 4,
+
+        /// <summary>
+        /// 四种类型的点，LS点检增加漏电点，LS亮点、半亮点可分
+        /// </summary>
+        FourTypesCircuit = 5,
+
+        /// <summary>
+        /// 五种类型的点，增加异常高亮点对于LS亮点、半亮点无法分开
+        /// </summary>
+        FiveTypesAllIn = 6,
+
+        /// <summary>
+        /// 无意义
+        /// </summary>
+        None = 7,
+
+        /// <summary>
+        /// 先短路后开路
+        /// </summary>
+        ShortAndOpenCircuit = 8,
+
+        /// <summary>
+        /// 先开路后短路
+        /// </summary>
+        OpenAndShortCircuit = 9,
+    }
+
+    /// <summary>
+    /// Flash检查错误类型
+    /// </summary>
+    public enum FlashCheckErrorType
+    {
+        /// <summary>
+        /// 通讯故障
+        /// </summary>
+        CommunicationError = 0,
+        /// <summary>
+        /// 硬件配置
+        /// </summary>
+        HardwareError = 1,
+        /// <summary>
+        /// 校正码不符
+        /// </summary>
+        CorrectionCodeError = 2,
+        /// <summary>
+        /// Flash拓扑结构不支持
+        /// </summary>
+        FlashTopologyError = 3
+    }
+
+    /// <summary>
+    /// Gamma位宽
+    /// </summary>
+    public enum GammaBitDepth
+    {
+        /// <summary>
+        /// 18位宽
+        /// </summary>
+        Bit18,
+
+        /// <summary>
+        /// 22位宽
+        /// </summary>
+        Bit22
+    }
+
+    /// <summary>
+    /// 柜体属性
+    /// </summary>
+    public interface ICabinetProperty
+    {
+        /// <summary>
+        /// 柜体名称
+        /// </summary>
+        string Name { get; set; }
+
+        /// <summary>
+        /// This is a free-form string with no format enforced in this interface.
+        /// </summary>
+        string CabinetVersion { get; set; }
+
+        /// <summary>
+        /// 柜体类型
+        /// </summary>
+        CabinetType CabinetType { get; }
+
+        /// <summary>
+        /// 柜体屏幕宽度
+        /// </summary>
+        int Width { get; }
+
+        /// <summary>
+        /// 柜体屏幕高度
+        /// </summary>
+        int Height { get; }
+
+        /// <summary>
+        /// 柜体的点表数据
+        /// </summary>
+        byte[] PointTableData { get; }
+    }
+
+    /// <summary>
+    /// 拷贝接口，非克隆，只是Copy,克隆的意思是生成新的对象
+    /// 实现了这个接口的类，应该提供一个默认的构造函数，
+    /// 这样，还能提供Clone方法得到一个新对象，传入使用进行拷贝
+    /// </summary>
+    public interface ICopy
+    {
+        /// <summary>
+        /// 拷贝到目标对象
+        /// </summary>
+        /// <param name="obj">目标对象</param>
+        /// <returns>True成功，false失败</returns>
+        Boolean CopyTo(object obj);
+    }
+
+    /// <summary>
+    /// 灰度类型,5043如果换行增加了很多新的功能，为了更好区分开，默认值及老的功能为普通模式，新的换行功能为高级模式
+    /// </summary>
+    public enum GammaState
+    {
+        /// <summary>
+        /// 普通模式
+        /// </summary>
+        COMMON,
+        /// <summary>
+        /// hdr模式
+        /// </summary>
+        HDR,
+        /// <summary>
+        /// hlg模式
+        /// </summary>
+        HLG
+
+    }
+
+    /// <summary>
+    /// 自定义Gamma类型
+    /// </summary>
+    public enum CustomGammaType
+    {
+        /// <summary>
+        /// 使用用户Gamma值
+        /// </summary>
+        CustomGamma = 0,
+
+        /// <summary>
+        /// 使用芯片Gamma值
+        /// </summary>
+        ChipGamma = 1,
+    }
+
+    /// <summary>
+    /// 坏点邮件发送方式
+    /// </summary>
+    public enum ErrPointSendMailType
+    {
+        /// <summary>
+        /// 坏点比列
+        /// </summary>
+        ErrPersent = 0,
+
+        /// <summary>
+        /// 坏点数量
+        /// </summary>
+        ErrCount = 1,
+    }
+
+    /// <summary>
+    /// 下消影强度模式类型
+    /// </summary>
+    [Serializable]
+    public enum DownGhostClearType
+    {
+        /// <summary>
+        /// 效果模式一
+        /// </summary>
+        Effect1 = 0,
+        /// <summary>
+        /// 关闭
+        /// </summary>
+        Closed = 1,
+        /// <summary>
+        /// 效果模式二
+        /// </summary>
+        Effect2 = 2,
+        /// <summary>
+        /// 效果模式三
+        /// </summary>
+        Effect3 = 3,
+        /// <summary>
+        /// 效果模式四
+        /// </summary>
+        Effect4 = 4,
+        /// <summary>
+        /// 效果模式五
+        /// </summary>
+        Effect5 = 5,
+        /// <summary>
+        /// 效果模式六
+        /// </summary>
+        Effect6 = 6,
+        /// <summary>
+        /// 效果模式七
+        /// </summary>
+        Effect7 = 7
+    }
+
+    /// <summary>
+    /// 第一行补偿
+    /// </summary>
+    [Serializable]
+    public enum FirstLineCompensationType
+    {
+        /// <summary>
+        /// 关闭
+        /// </summary>
+        Closed  = 0,
+        /// <summary>
+        /// 效果模式一
+        /// </summary>
+        Effect1 = 1,
+        /// <summary>
+        /// 效果模式二
+        /// </summary>
+        Effect2 = 2,
+        /// <summary>
+        /// 效果模式三
+        /// </summary>
+        Effect3 = 3,
+        /// <summary>
+        /// 效果模式四
+        /// </summary>
+        Effect4 = 4,
+        /// <summary>
+        /// 效果模式五
+        /// </summary>
+        Effect5 = 5,
+        /// <summary>
+        /// 效果模式六
+        /// </summary>
+        Effect6 = 6,
+        /// <summary>
+        /// 效果模式七
+        /// </summary>
+        Effect7 = 7
+    }
+
+    /// <summary>
+    /// 发送的版本信息
+    /// </summary>
+    public enum EVersionType
+    {
+        /// <summary>
+        /// 发送卡
+        /// </summary>
+        Sender,
+        /// <summary>
+        /// 扫描板MCU
+        /// </summary>
+        ScannerMCU,
+        /// <summary>
+        /// 扫描板FPGA 
+        /// </summary>
+        ScannerFPGA,
+        /// <summary>
+        /// 扫描板模组MCU
+        /// </summary>
+        MoudeMCU,
+        /// <summary>
+        /// 发送卡FPGA 
+        /// </summary>
+        SenderFPGA,
+        /// <summary>
+        /// 发送卡DIM数量3D FPGA
+        /// </summary>
+        Sender3DFPGA,
+        /// <summary>
+        /// 发送卡DIM数据量3D MCU
+        /// </summary>
+        Sender3DMCU
+    }
+
+    /// <summary>
+    /// 功能类型
+    /// </summary>
+    [Serializable]
+    public enum FunctionType : ushort
+    {
+        /// <summary>
+        /// Nova PRO
+        /// </summary>
+        NovaPro_Name,
+
+        /// <summary>
+        /// Nova PRO HD
+        /// </summary>
+        NovaPro_HD,
+
+        /// <summary>
+        /// VX2
+        /// </summary>
+        VX2_Name,
+
+        /// <summary>
+        /// VX4
+        /// </summary>
+        VX4_Name,
+
+        /// <summary>
+        /// K4U
+        /// </summary>
+        K4U_Name,
+
+        /// <summary>
+        /// K2U
+        /// </summary>
+        K2U_Name,
+
+        /// <summary>
+        /// VX4S
+        /// </summary>
+        VX4S_Name,
+
+        /// <summary>
+        /// VX4S-N
+        /// </summary>
+        VX4S_N_Name,
+
+        /// <summary>
+        /// VX2S
+        /// </summary>
+        VX2S_Name,
+
+        /// <summary>
+        /// VX5
+        /// </summary>
+        VX5_Name,
+
+        /// <summary>
+        /// K4
+        /// </summary>
+        K4_Name,
+
+        /// <summary>
+        /// K4S
+        /// </summary>
+        K4S_Name,
+
+        /// <summary>
+        /// K4S-N
+        /// </summary>
+        K4S_N_Name,
+
+        /// <summary>
+        /// VD43
+        /// </summary>
+        VD43_Name,
+
+        /// <summary>
+        /// TVctrl_230R_Name
+        /// </summary>
+        TVctrl_230R_Name,
+
+        /// <summary>
+        /// VX2U
+        /// </summary>
+        VX2U_Name,
+
+        /// <summary>
+        /// VX4U
+        /// </summary>
+        VX4U_Name,
+
+        /// <summary>
+        /// CVT4K
+        /// </summary>
+        CVT4K_Name,
+
+        /// <summary>
+        /// 其它
+        /// </summary>
+        Defalut
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// StandardType is implicitly 1, between 0 and 2; moving it changes its value.
+    /// </summary>
+    [Serializable]
+    public enum LEDDisplyType
+    {
+        /// <summary>
+        /// 4通道/16通道编辑时使用
+        /// </summary>
+        SimpleSingleType = 0,
+        /// <summary>
+        /// 创建 新屏标准的箱体，最简单的屏体创建类型；热点连线方式为 左上 水平
+        /// </summary>
+        StandardType ,
+        /// <summary>
+        /// 创建 新屏异形的箱体（次复杂的屏体创建类型）
+        /// </summary>
+        ComplexType = 2,
+    }
+}

@@ -1,0 +1,27 @@
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// CardOk is 0, so an unset status reads as CardOk, not UnKnown (5).
+    /// </summary>
+    public enum MSRvCardStatusType
+    {
+        /// <summary>
+        /// 双路冗余卡回读显示状态
+        /// </summary>
+        CardOk = 0,
+        MasterOK = 1,
+        SideOK = 2,
+        CardError = 3,
+        UnConnect = 4,
+        UnKnown = 5,
+    }
+
+    /// <summary>
+    /// V5.2.4 更改该类型 原因在于新的定义的冗余卡工作状态位。。并且应用程序逻辑和设备逻辑改变
+    /// </summary>
+    public enum MSRvCardWorkType
+    {
+        MasterWork = 0,
+        SideWork = 1,
+    }
+}

@@ -1,0 +1,33 @@
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// 光公用消息类型.
+    /// </summary>
+    public enum MessageType
+    {
+        /// <summary>
+        /// 显示顶层窗口.
+        /// </summary>
+        SCREEN_AREA_ACQUIRER_TOPOLOGY_SHOW = 1,
+
+        /// <summary>
+        /// 关闭顶层窗口.
+        /// </summary>
+        SCREEN_AREA_ACQUIRER_TOPOLOGY_CLOSE = 2,
+
+        /// <summary>
+        /// DVI校正系数上传开始.
+        /// </summary>
+        DVI_COEFFICIENT_UPLOAD_START = 3,
+
+        /// <summary>
+        /// DVI校正系数上传结束.
+        /// </summary>
+        DVI_COEFFICIENT_UPLOAD_END = 4,
+
+        /// <summary>
+        /// 其他消息.
+        /// </summary>
+        UNKNOWN = 0,
+    }
+}

@@ -1,0 +1,24 @@
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// 泵电模式.
+    /// </summary>
+    public enum PumpModel
+    {
+        /// <summary>
+        /// 无泵电.
+        /// </summary>
+        NoPump = 0,
+
+        /// <summary>
+        /// 区域间顺序泵电.
+        /// </summary>
+        pumpByGroup = 2,
+
+        /// <summary>
+        /// 区域间间隔泵电.
+        /// </summary>
+        pumpByCabinet = 1
+    }
+
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// RGB在CIE色度图中的色度类型.
+    /// </summary>
+    [Serializable]
+    public enum RGBCIEType
+    {
+        /// <summary>
+        /// Custom is 0, so a default-initialized field reads as Custom.
+        /// </summary>
+        Custom = 0,
+        PAL = 1,
+        NTSC = 2,
+    }
+}

@@ -1,0 +1,13 @@
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// None is 3, not 0, so a default-initialized field reads as Sender.
+    /// </summary>
+    public enum RestoreType
+    {
+        Sender = 0,
+        Scander = 1,
+        AllSystem = 2,
+        None = 3
+    }
+}

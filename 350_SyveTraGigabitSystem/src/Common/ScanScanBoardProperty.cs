@@ -1,0 +1,7 @@
+using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
+
+
+namespace SyveTra.GigabitSystem.Common
+{
+}

@@ -1,0 +1,18 @@
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// Ordinary is 0, so an unset run mode reads as Ordinary.
+    /// </summary>
+    public enum SmartSetRunMode
+    {
+        /// <summary>
+        /// 正常使用
+        /// </summary>
+        Ordinary = 0,
+        
+        /// <summary>
+        /// 扫描倍增使用
+        /// </summary>
+        Scan32Mode = 1
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+
+namespace SyveTra.GigabitSystem.Common
+{
+    /// <summary>
+    /// 采样阈值.
+    /// </summary>
+    [Serializable]
+    public enum ThresholdType
+    {
+        None = 0,
+
+        /// <summary>
+        /// GradeN equals N; None is 0, the default value.
+        /// </summary>
+        Grade1 = 1,
+
+        Grade2 = 2,
+
+        Grade3 = 3,
+
+        Grade4 = 4,
+
+        Grade5 = 5,
+
+        Grade6 = 6,
+
+        Grade7 = 7,
+
+        Grade8 = 8
+    }
+}

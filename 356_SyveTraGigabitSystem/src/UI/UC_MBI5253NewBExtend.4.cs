@@ -1,0 +1,26 @@
+using SyveTra.GigabitSystem.Chip;
+using SyveTra.GigabitSystem.UI.Common;
+using SyveTra.GigabitSystem.UI.NewChip;
+using Nova.Uart.LCTServerProxy;
+using System.ComponentModel.Composition;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.CommonUI.ChipCommon;
+using SyveTra.GigabitSystem.UI.Interface;
+
+namespace SyveTra.GigabitSystem.UI
+{
+    public partial class UC_MBI5253NewBExtend : UC_ChipExtendBase
+    {
+        /// <summary>
+        /// Channels take values 0 to 3 in declared order, so inserting a member renumbers those
+        /// after it.
+        /// </summary>
+        protected enum ColorType
+        {
+            Red = 0,
+            Green,
+            Blue,
+            VRed
+        }
+    }
+}

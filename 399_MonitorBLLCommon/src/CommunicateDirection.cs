@@ -1,0 +1,17 @@
+namespace Monitor.BLL.Common
+{
+    /// <summary>
+    /// 通讯方向
+    /// </summary>
+    public enum CommunicateDirection
+    {
+        /// <summary>
+        /// 发送到监控系统
+        /// </summary>
+        ToMonitor,
+        /// <summary>
+        /// 发送到Lct系统
+        /// </summary>
+        ToLCT,
+    }
+}

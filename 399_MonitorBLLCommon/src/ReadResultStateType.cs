@@ -1,0 +1,21 @@
+namespace Monitor.BLL.Common
+{
+    /// <summary>
+    /// 读取结果状态类型
+    /// </summary>
+    public enum ReadResultStateType
+    {
+        /// <summary>
+        /// 未读
+        /// </summary>
+        NoRead,
+        /// <summary>
+        /// 已读
+        /// </summary>
+        ReadComplate,
+        /// <summary>
+        /// 读取失败
+        /// </summary>
+        ReadFail
+    }
+}

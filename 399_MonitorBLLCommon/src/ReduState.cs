@@ -1,0 +1,11 @@
+namespace Monitor.BLL.Common
+{
+    public enum ReduState
+    {
+        /// <summary>
+        /// Fixed numbers: 0 means not redundant, 1 means redundant.
+        /// </summary>
+        NotRedu = 0,
+        IsRedu = 1
+    }
+}

@@ -1,0 +1,18 @@
+namespace Monitor.BLL.Common
+{
+    /// <summary>
+    /// 点检数据类型
+    /// </summary>
+    public enum SpotCheakDataType
+    {
+        /// <summary>
+        /// 智能控制器点检
+        /// </summary>
+        SmartModelSpotCheak = 0,
+        /// <summary>
+        /// 监控板卡点检
+        /// </summary>
+        MonitorExCardSpotCheak = 1
+
+    }
+}

@@ -1,0 +1,175 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace Monitor.BLL.Common
+{
+    /// <summary>
+    /// 监控类型
+    /// </summary>
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum SystemMonitorType
+    {
+        /// <summary>
+        /// 发送卡电压
+        /// </summary>
+        SenderVoltage,
+        /// <summary>
+        /// 发送卡温度
+        /// </summary>
+        SenderTemperature,
+        /// <summary>
+        /// 发送风扇转速
+        /// </summary>
+        SenderFanSpeed,
+        /// <summary>
+        /// DVI口状态
+        /// </summary>
+        SenderDVIState,
+        /// <summary>
+        /// Port口连接状态
+        /// </summary>
+        SenderPortLinkState,
+        /// <summary>
+        /// Port口数据冗余状态
+        /// </summary>
+        SenderPortReduState,
+        /// <summary>
+        /// 发送卡工作状态
+        /// </summary>
+        SenderWorkStatus,
+        /// <summary>
+        /// 发送卡硬件版本
+        /// </summary>
+        SenderHardwareVersion,
+        /// <summary>
+        /// 扫描板工作电压
+        /// </summary>
+        ScanBDVoltage,
+        /// <summary>
+        /// 扫描板箱体温度
+        /// </summary>
+        ScanBDTemperature,
+        /// <summary>
+        /// 扫描板箱体湿度
+        /// </summary>
+        ScanBDHumidity,
+        /// <summary>
+        /// 扫描板亮度
+        /// </summary>
+        Brightness,
+        /// <summary>
+        /// 扫描板工作状态
+        /// </summary>
+        ScanBDWorkStatus,
+        /// <summary>
+        /// 扫描板软硬件版本
+        /// </summary>
+        ScanBDVersion,
+        /// <summary>
+        /// 扫描板后备电源工作状态
+        /// </summary>
+        ScanBDBackPower,
+        /// <summary>
+        /// 扫描板子模块工作状态
+        /// </summary>
+        ScanBDSubWorkState,
+        /// <summary>
+        /// 扫描板错误代码
+        /// </summary>
+        ScanBDErrorCode,
+        /// <summary>
+        /// 扫描盒/模组点检(箱体点检)
+        /// </summary>
+        ScanBDSpotCheak,
+
+        /// <summary>
+        /// 监控板卡工作状态
+        /// </summary>
+        MonitorExCardWorkStatus,
+       
+        /// <summary>
+        /// 监控HUB板工作状态
+        /// </summary>
+        MonitorHubWorkStatus,
+
+        /// <summary>
+        /// 门禁状态
+        /// </summary>
+        DoorStatus,
+
+        /// <summary>
+        /// 风扇转速
+        /// </summary>
+        FanSpeed,
+
+        /// <summary>
+        /// 烟雾
+        /// </summary>
+        Smoke,
+
+        /// <summary>
+        /// 监控板卡flat线连接状态
+        /// </summary>
+        MonitorExCardFlatCableStatus,
+
+        /// <summary>
+        /// 监控板电压
+        /// </summary>
+        MonitorExCardVoltage,
+
+        /// <summary>
+        /// 监控板温度
+        /// </summary>
+        MonitorExCardTemperature,
+
+        /// <summary>
+        /// 监控板湿度
+        /// </summary>
+        MonitorExCardHumidity,
+
+        /// <summary>
+        /// 监控板电压：显示屏电源监测电压
+        /// </summary>
+        MonitorExCardMonitorVoltage,
+
+        /// <summary>
+        /// 智能控制器工作状态
+        /// </summary>
+        SmartModelWorkState,
+
+        /// <summary>
+        /// 智能控制器电压
+        /// </summary>
+        SmartModelVoltage,
+
+        /// <summary>
+        /// 智能控制器温度
+        /// </summary>
+        SmartModelTemperature,
+
+        /// <summary>
+        /// 智能控制器湿度
+        /// </summary>
+        SmartModelHumidity,
+
+        /// <summary>
+        /// 智能控制器工作时间
+        /// </summary>
+        SmartModelWorkTime,
+
+        /// <summary>
+        /// 智能控制器flat线连接状态
+        /// </summary>
+        SmartModelFlatCableStatus,
+
+        /// <summary>
+        /// 环境光亮度信息
+        /// </summary>
+        EnvironmentBrightness,
+
+        /// <summary>
+        /// 计算机状态
+        /// </summary>
+        ComputeStatus
+    }
+}

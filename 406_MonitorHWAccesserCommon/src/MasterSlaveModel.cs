@@ -1,0 +1,23 @@
+namespace Monitor.HWAccesser.Common
+{
+    /// <summary>
+    /// MasterANDSlave = 2 is a combined mode, not a flag combination of Master and Slave.
+    /// </summary>
+    public enum MasterSlaveModel
+    {
+        /// <summary>
+        /// 主模式
+        /// </summary>
+        Master = 0,
+
+        /// <summary>
+        /// 从模式
+        /// </summary>
+        Slave = 1,
+
+        /// <summary>
+        /// 主从一体模式
+        /// </summary>
+        MasterANDSlave = 2
+    }
+}

@@ -1,0 +1,18 @@
+namespace Monitor.HWAccesser.Common
+{
+    /// <summary>
+    /// 电源操作
+    /// </summary>
+    public enum PowerOperate
+    {
+        /// <summary>
+        /// 打开
+        /// </summary>
+        Start = 0,
+
+        /// <summary>
+        /// 关闭
+        /// </summary>
+        Stop = 1
+    }
+}

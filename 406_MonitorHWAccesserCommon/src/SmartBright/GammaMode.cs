@@ -1,0 +1,12 @@
+namespace Monitor.HWAccesser.Common.SmartBright
+{
+    public enum GammaMode
+    {
+        /// <summary>
+        /// Each value equals the gamma bit depth: 0x08 is 8, 0x0a is 10, 0x0c is 12.
+        /// </summary>
+        Gamma8Bit = 0x08,
+        Gamma10Bit = 0x0a,
+        Gamma12Bit = 0x0c,
+    }
+}

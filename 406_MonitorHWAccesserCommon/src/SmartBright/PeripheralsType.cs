@@ -1,0 +1,45 @@
+namespace Monitor.HWAccesser.Common.SmartBright
+{
+    /// <summary>
+    /// The summary text of LightSensorOnSender says receiving card although the name says sender;
+    /// the value is 0 either way.
+    /// </summary>
+    public enum PeripheralsType
+    {
+        /// <summary>
+        /// 接收卡的光敏传感器
+        /// </summary>
+        LightSensorOnSender = 0,
+
+        /// <summary>
+        /// 功能卡的光敏传感器，以OE采集
+        /// </summary>
+        LightSensorOnFuncCardInPort = 1,
+
+        /// <summary>
+        /// 计算机的光敏传感器
+        /// </summary>
+        LightSensorOnComm = 2,
+    }
+
+    /// <summary>
+    /// 亮度硬件执行方式
+    /// HardWareControl = 154,//亮度硬件调节使能
+    /// DisDisplayBlack = 155,//亮度硬件调节时屏幕不灭使能
+    /// DisHardWareControl = 156,//亮度硬件调节失效
+    /// MannualControl = 157,   //软件控制使能
+    /// SoftWareControl = 0, //时间控制
+    /// </summary>
+    public enum BrightnessHWExecType
+    {
+        /// <summary>
+        /// Values 154 to 157 are not contiguous with SoftWareControl = 0; keep each number exactly
+        /// as listed, since any number may be compared directly.
+        /// </summary>
+        HardWareControl = 154,//亮度硬件调节使能
+        DisDisplayBlack = 155,//亮度硬件调节时屏幕不灭使能
+        DisHardWareControl = 156,//亮度硬件调节失效
+        MannualControl = 157,   //软件控制使能
+        SoftWareControl = 0, //时间控制
+    }
+}

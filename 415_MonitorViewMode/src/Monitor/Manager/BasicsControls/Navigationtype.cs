@@ -1,0 +1,12 @@
+namespace Monitor.Manager.BasicsControls
+{
+    /// <summary>
+    /// Enum values are set explicitly, so keep them unchanged if they are stored or compared as
+    /// numbers.
+    /// </summary>
+    public enum NavigationType
+    {
+        MainTable = 0,//表示主界面
+        ScreenTable = 1//表示细节查询界面
+    }
+}

@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using Monitor.View.DataConvert;
+using Monitor.BLL.Common;
+using Monitor.View.RealtimeMonitor.Control;
+using Monitor.Ioc;
+using Monitor.BLL.Service;
+
+using Monitor.BLL.Common.Enum;
+using Monitor.View.Mode;
+
+namespace Monitor.View.RealtimeMonitor.Topology
+{
+    /// <summary>
+    /// UC_SendingCard.xaml 的交互逻辑
+    /// </summary>
+    public partial class UC_SendingCard : UserControl
+    {
+        public UC_SendingCard()
+        {
+            InitializeComponent();
+        }
+        private void Image_MouseEnter(object sender, MouseEventArgs e)
+        {
+            // DataContext must be a UC_SendingCardViewModel: another type makes this cast throw,
+            // and null fails at ShowBackup.
+            UC_SendingCardViewModel mode = (UC_SendingCardViewModel)this.DataContext;
+            if (mode.ShowBackup)
+            {
+                    PopupControl pop = new PopupControl();
+                    PopupControlViewMode dcMode = (PopupControlViewMode)pop.DataContext;
+                    if (mode.BackupDevice != null)
+                    {
+                    List<SenderRudeInfo> rudesList = GetCurSenderRudeList(mode.BackupDevice, mode.SenderIndex);
+                    // Opens only when some backup entry's master is this sender, but SetPopPorts
+                    // gets the full list. With entries for senders 0 and 1 and SenderIndex 1, both
+                    // are passed.
+                    if (rudesList?.Count > 0)
+                    {
+                        dcMode.PopPorts = dcMode.SetPopPorts(mode.BackupDevice);
+                        popup.Child = pop;
+                        popup.IsOpen = true;
+                    }
+                }
+                
+            }
+
+        }
+
+        /// <summary>
+        /// Closes on every leave, even when the popup never opened.
+        /// </summary>
+        private void Image_MouseLeave(object sender, MouseEventArgs e)
+        {
+            this.popup.IsOpen = false;
+        }
+
+        /// <summary>
+        /// Returns an empty list, not null, when nothing matches.
+        /// </summary>
+        private List<SenderRudeInfo> GetCurSenderRudeList(List<SenderRudeInfo> rudeList, int senderIndex)
+        {
+            return rudeList.FindAll(d => d.MasterSenderIndex == senderIndex);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Data.OleDb;
+using System.Windows.Forms;
+
+namespace Nova.Database
+{
+    /// <summary>
+    /// Values are explicit; stored in the database, so keep them stable.
+    /// </summary>
+    public enum CoefType
+    {
+        Common = 1,
+        LowLumCoeff = 2
+    };
+}

@@ -1,0 +1,109 @@
+using System;
+
+namespace SyveTra.CorrectionProtocol
+{
+    /// <summary>
+    /// 亚像素点灯组合点
+    /// </summary>
+    [Serializable]
+    public enum SubpixelLightPointMode
+    {
+        /// <summary>
+        /// 未知
+        /// </summary>
+        unknow = 0,
+        /// <summary>
+        /// 模式一：LocAB关、LocCD开
+        /// </summary>
+        Light_Three_Mode1 = 1,
+        /// <summary>
+        /// 模式二：LocAB开、LocCD关
+        /// </summary>
+        Light_Three_Mode2 = 2,
+        /// <summary>
+        /// 模式一：LocAB开、LocCD开
+        /// </summary>
+        Light_Six_Mode1 = 3,
+        /// <summary>
+        /// 模式二：LocAB开、LocDE开
+        /// </summary>
+        Light_Six_Mode2 = 4,
+        /// <summary>
+        /// 全开
+        /// </summary>
+        Light_Four_Mode = 5,
+        /// <summary>
+        /// 全开
+        /// </summary>
+        Light_Six_Mode3 = 6,
+        /// <summary>
+        /// 模式4
+        /// </summary>
+        Light_Six_Mode4 = 7,
+    }
+
+    /// <summary>
+    /// 亚像素点灯布置模式，每个枚举值表示一种布置模式
+    /// </summary>
+    [Serializable]
+    public enum SubpixelLightPointLayout
+    {
+        /// <summary>
+        /// 未知
+        /// </summary>
+        unknow = 0,
+        RGB = 1,
+        RBG = 2,
+        GRB = 3,
+        GBR = 4,
+        BRG = 5,
+        BGR = 6,
+
+        /// <summary>
+        /// From 7 on, layouts name four sub-pixels with green twice.
+        /// </summary>
+        RGGB = 7,
+        BGGR = 8,
+        GRBG = 9,
+        GBRG = 10,
+    }
+
+    /// <summary>
+    /// 选择的亚像素点，用于亚点修正，值为Flag(只有在一位时有效)
+    /// </summary>
+    public enum SubPixLightLoc
+    {
+        /// <summary>
+        /// 0xFFFFFF has all low 24 bits set, so it includes En_Loc1 and En_Loc2; no member uses bit
+        /// value 1.
+        /// </summary>
+        En_AllLight = 16777215,
+        En_Loc1 = 2,
+        En_Loc2 = 4,
+    }
+
+    /// <summary>
+    /// 点亮个数
+    /// </summary>
+    public enum SubPixLightNum
+    {
+        /// <summary>
+        /// Values are ordinals, not counts: enFour is 2, enSix is 3.
+        /// </summary>
+        enThree = 1,
+        enFour = 2,
+        enSix = 3
+    }
+
+    /// <summary>
+    /// 表示奇数偶数，如：采集过程中，表示起始的是奇数行或偶数行，由于存在N>1，所以有两种奇偶组合
+    /// </summary>
+    public enum OddAndEven
+    {
+        /// <summary>
+        /// Each value equals the number modulo 2, so row 3 maps to Odd.
+        /// </summary>
+        Even = 0,
+        Odd = 1,
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalsaTia.Common.Items
+{
+    class ChipInfo
+    {
+    }
+}

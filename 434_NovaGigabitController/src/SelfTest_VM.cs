@@ -1,0 +1,95 @@
+using System;
+using System.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
+
+namespace Nova.GigabitController
+{
+    /// <summary>
+    /// View model for the self-test page; the scan-board buttons follow the selected device type.
+    /// </summary>
+    public class SelfTest_VM : NotificationObject 
+    {
+        private DeviceTypes _selectedDeviceType = DeviceTypes.Receiver;
+
+        public DeviceTypes SelectedDeviceType
+        {
+            get { return _selectedDeviceType; }
+            set
+            {
+                // Any type other than Receiver disables the scan-board operations, and Receiver
+                // enables them. ScanBdOperateEnable notifies before SelectedDeviceType does, and
+                // both notifications fire even when the value is unchanged.
+                _selectedDeviceType = value;
+                
+                //设备类型为扫描板时，”定位光点“和”任意行控制“按钮才可用
+                if (_selectedDeviceType != DeviceTypes.Receiver)
+                {
+                    ScanBdOperateEnable = false;
+                }
+                else
+                {
+                    ScanBdOperateEnable = true;
+                }
+
+                NotifyPropertyChanged("SelectedDeviceType");
+            }
+        }
+
+        /// <summary>
+        /// Starts true to agree with the Receiver default of _selectedDeviceType, so the two fields
+        /// begin consistent.
+        /// </summary>
+        private bool _scanBdOperateEnable = true;
+
+        //扫描板按钮是否可用
+        public bool ScanBdOperateEnable
+        {
+            get 
+            {
+                return _scanBdOperateEnable;
+            }
+            set
+            {
+                _scanBdOperateEnable = value;
+                NotifyPropertyChanged("ScanBdOperateEnable");
+            }
+        }
+
+        /// <summary> 
+        /// 获取设备类型的下拉框数据集 
+        /// </summary> 
+        public static BindingSource GetDeviceTypesBs()
+        {
+            BindingSource tempBs = new BindingSource();
+            // Enum.GetValues yields members ordered by value, and each item's text is the enum
+            // name. ServerSDevice is never offered.
+            foreach (DeviceTypes deviceType in Enum.GetValues(typeof(DeviceTypes)))
+            {
+                if (deviceType != DeviceTypes.ServerSDevice)
+                {
+                    tempBs.Add(new ComboBoxDataSet(deviceType.ToString(), deviceType));
+                }
+            }
+            return tempBs;
+        }
+
+        /// <summary> 
+        /// 获取读取格式的下拉框数据集 
+        /// </summary> 
+        public static BindingSource GetReadType()
+        {
+            BindingSource tempBs = new BindingSource();
+            // Each entry pairs display text with a code. The codes jump from 0x04 to 0x20, so from
+            // the sixth entry on the list index and the code differ (index 5 carries 0x20).
+            tempBs.Add(new ComboBoxDataSet("MCU", 0x00));
+            tempBs.Add(new ComboBoxDataSet("FPGA", 0x01));
+            tempBs.Add(new ComboBoxDataSet("8028", 0x02));
+            tempBs.Add(new ComboBoxDataSet("Mstar", 0x03));
+            tempBs.Add(new ComboBoxDataSet("IP Core", 0x04));
+            tempBs.Add(new ComboBoxDataSet("字库", 0x20));
+            tempBs.Add(new ComboBoxDataSet("图库", 0x21));
+            tempBs.Add(new ComboBoxDataSet("WEB", 0x22));
+            return tempBs;
+        }
+    }
+}
