@@ -19,7 +19,7 @@ namespace Register
 					string exeFullName=args[2];
 					Debug.WriteLine(exeFullName);
 					
-					AutoRunWhenStart(strAutoRun, exeFullName, exeName);
+					AutoRunWhenStart(exeName, exeFullName, strAutoRun);
 				}
 				catch (System.Exception e)
 				{
