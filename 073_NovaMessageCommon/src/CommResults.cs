@@ -1,0 +1,40 @@
+namespace Nova.IO.Port
+{
+    /// <summary>
+    /// 通讯结果：一个请求包在端口上的通讯结果。
+    /// The success value carries the names its callers use (Ok in Nova.Message.Common's package
+    /// constructors, CRC_SUCCESSFUL as the package default, Success in the port's processor).
+    /// </summary>
+    public enum CommResults
+    {
+        /// <summary>
+        /// 通讯成功
+        /// </summary>
+        Ok = 0,
+
+        /// <summary>
+        /// 通讯成功（校验正确）
+        /// </summary>
+        CRC_SUCCESSFUL = Ok,
+
+        /// <summary>
+        /// 通讯成功
+        /// </summary>
+        Success = Ok,
+
+        /// <summary>
+        /// 超时，没有回应
+        /// </summary>
+        TimeOut,
+
+        /// <summary>
+        /// 端口未打开
+        /// </summary>
+        PortNotOpen,
+
+        /// <summary>
+        /// 请求被终止
+        /// </summary>
+        Terminate
+    }
+}
