@@ -9,11 +9,6 @@ using Log = SyveTra.GigabitSystem.Log;
 namespace Nova.Control.ScreenViewLib
 {
     /// <summary>
-    /// 行选事件使用
-    /// </summary>
-    public delegate void SelectedRegionChangeHandle(object sender, RegionInfo info);
-
-    /// <summary>
     /// 屏幕绘制区域
     /// </summary>
     public class ScreenViewNew : System.Windows.Forms.UserControl
