@@ -1,10 +1,6 @@
 using System;
 
-using SyveTra.CommunicationProtocol;
 using SyveTra.CorrectionProtocol;
-using SyveTra.Command;
-using SyveTra.LanguageTools;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.CorrectionProtocol
 {

@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.SystemLogCtrl;
+using SyveTra.GigabitSystem.Log;
 
 namespace SyveTra.CorrectionProtocol
 {

@@ -1,5 +1,4 @@
 using SyveTra.CorrectionProtocol;
-using SyveTra.Command;
 
 namespace SyveTra.CorrectionProtocol
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json.Linq;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.CorrectionProtocol
 {

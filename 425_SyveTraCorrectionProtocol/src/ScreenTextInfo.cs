@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.CorrectionProtocol
 {
