@@ -358,7 +358,7 @@ namespace Nova.Control.ColorGamut
             // 400 becomes 396, then 392.04.
             while (!tempResult)
             {
-                commonMethod.RGBCxCyFromWhiteCxCy(ref tempRedLum, temp.Triangle.Red.X, temp.Triangle.Red.Y, ref tempGreenLym, temp.Triangle.Green.X, temp.Triangle.Green.Y, ref tempBlueLum, temp.Triangle.Blue.X, temp.Triangle.Blue.Y, whiteLum, temp.Triangle.Whihte.X, temp.Triangle.Whihte.Y);
+                commonMethod.RGBCxCyFromWhiteCxCy(out tempRedLum, temp.Triangle.Red.X, temp.Triangle.Red.Y, out tempGreenLym, temp.Triangle.Green.X, temp.Triangle.Green.Y, out tempBlueLum, temp.Triangle.Blue.X, temp.Triangle.Blue.Y, whiteLum, temp.Triangle.Whihte.X, temp.Triangle.Whihte.Y);
                 //目标亮度与原始亮度比例
                 double tempredLumScale = tempRedLum / temp.Triangle.Red.Y;
                 double tempgreenLumScale = tempGreenLym / temp.Triangle.Green.Y;
@@ -423,7 +423,7 @@ namespace Nova.Control.ColorGamut
         {
             try
             {
-                commonMethod.RGBCxCyToWhiteCxCy(_chromaList[1].Triangle.RedLum, _chromaList[1].Triangle.Red.X, _chromaList[1].Triangle.Red.Y, _chromaList[1].Triangle.GreenLum, _chromaList[1].Triangle.Green.X, _chromaList[1].Triangle.Green.Y, _chromaList[1].Triangle.BlueLum, _chromaList[1].Triangle.Blue.X, _chromaList[1].Triangle.Blue.Y, ref wLum, ref wCx, ref wCy);
+                commonMethod.RGBCxCyToWhiteCxCy(_chromaList[1].Triangle.RedLum, _chromaList[1].Triangle.Red.X, _chromaList[1].Triangle.Red.Y, _chromaList[1].Triangle.GreenLum, _chromaList[1].Triangle.Green.X, _chromaList[1].Triangle.Green.Y, _chromaList[1].Triangle.BlueLum, _chromaList[1].Triangle.Blue.X, _chromaList[1].Triangle.Blue.Y, out wLum, out wCx, out wCy);
                 ColorTempertrueEventArgs colorTempertrueEventArgs = new ColorTempertrueEventArgs();
                 colorTempertrueEventArgs.ColorTempertureValue = commonMethod.GetColorTemperature((float)wCx, (float)wCy);
                 OnColorTempertrueEvent(this, colorTempertrueEventArgs);
@@ -508,7 +508,7 @@ namespace Nova.Control.ColorGamut
             // placed the marker.
             while (!result)
             {
-                commonMethod.RGBCxCyFromWhiteCxCy(ref tempRedLum, temp.Triangle.Red.X, temp.Triangle.Red.Y, ref tempGreenLym, temp.Triangle.Green.X, temp.Triangle.Green.Y, ref tempBlueLum, temp.Triangle.Blue.X, temp.Triangle.Blue.Y, whiteLum, originalPointF.X, originalPointF.Y);
+                commonMethod.RGBCxCyFromWhiteCxCy(out tempRedLum, temp.Triangle.Red.X, temp.Triangle.Red.Y, out tempGreenLym, temp.Triangle.Green.X, temp.Triangle.Green.Y, out tempBlueLum, temp.Triangle.Blue.X, temp.Triangle.Blue.Y, whiteLum, originalPointF.X, originalPointF.Y);
                 //目标亮度与原始亮度比例
                 double tempredLumScale = tempRedLum / temp.Triangle.Red.Y;
                 double tempgreenLumScale = tempGreenLym / temp.Triangle.Green.Y;
@@ -1058,7 +1058,7 @@ namespace Nova.Control.ColorGamut
         {
             double originalCx = 0, originalCy = 0;
             // Also writes the original white luminance and point into entry 0 as a side effect.
-            commonMethod.RGBCxCyToWhiteCxCy(_chromaList[0].Triangle.RedLum, _chromaList[0].Triangle.Red.X, _chromaList[0].Triangle.Red.Y, _chromaList[0].Triangle.GreenLum, _chromaList[0].Triangle.Green.X, _chromaList[0].Triangle.Green.Y, _chromaList[0].Triangle.BlueLum, _chromaList[0].Triangle.Blue.X, _chromaList[0].Triangle.Blue.Y, ref _orignalWhiteLignt, ref originalCx, ref originalCy);
+            commonMethod.RGBCxCyToWhiteCxCy(_chromaList[0].Triangle.RedLum, _chromaList[0].Triangle.Red.X, _chromaList[0].Triangle.Red.Y, _chromaList[0].Triangle.GreenLum, _chromaList[0].Triangle.Green.X, _chromaList[0].Triangle.Green.Y, _chromaList[0].Triangle.BlueLum, _chromaList[0].Triangle.Blue.X, _chromaList[0].Triangle.Blue.Y, out _orignalWhiteLignt, out originalCx, out originalCy);
             _chromaList[0].Triangle.WhiteLum = _orignalWhiteLignt;
             _chromaList[0].Triangle.Whihte = new PointF((float)originalCx, (float)originalCy);
             _orignalWhitePointF = new PointF((float)originalCx, (float)originalCy);
