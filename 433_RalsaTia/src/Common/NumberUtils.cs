@@ -52,12 +52,33 @@ namespace RalsaTia.Common
 
         private static TNum Getbits<TNum>(TNum num, byte index1, byte index2, byte bitsLen) where TNum : struct, IComparable<TNum>, IEquatable<TNum>, IComparable
         {
-            // The result is shifted right by bitsLen - index1 and then left by bitsLen - index2.
-            var getbits = (num.GetCalcNum() & GetCursor(index1).GetCalcNum()) >> (bitsLen - index1);
-            getbits = getbits << (bitsLen - index2);
+            // The bits index2..index1 are masked and moved down to bit 0.
+            var getbits = (num.GetCalcNum() & GetCursor(index1).GetCalcNum()) >> index2;
             return (TNum)getbits;
         }
+
+        /// <summary>
+        /// 0..index 位全为1的掩码
+        /// </summary>
+        private static ulong GetCursor(byte index)
+        {
+            return index >= 63 ? ulong.MaxValue : (1UL << (index + 1)) - 1;
+        }
         #endregion
+
+        /// <summary>
+        /// 把 value 的低位写入 target 的 index2..index1 位（index1 为高位），其余位不变，返回写入后的值
+        /// </summary>
+        public static ushort SetBitsValue(ref ushort target, byte index1, byte index2, ushort value)
+        {
+            if (index1 < index2 || index1 >= 16)
+            {
+                throw RalsaTia.Diagnostics.Exceptions.InvalidOperation("无效的索引设置");
+            }
+            int mask = (int)(GetCursor(index1) & ~(GetCursor(index2) >> 1));
+            target = (ushort)((target & ~mask) | ((value << index2) & mask));
+            return target;
+        }
 
         /// <summary>
         /// Clamps to [min, max]. If min &gt; max, values below min return min.

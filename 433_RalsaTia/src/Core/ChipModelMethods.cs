@@ -3,7 +3,6 @@ using RalsaTia.Common;
 using RalsaTia.Core.Components;
 using RalsaTia.Data;
 using RalsaTia.Diagnostics;
-using RalsaTia.Update;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using RalsaTia.Core.Components;
 using RalsaTia.Data;
 using RalsaTia.Diagnostics;
 using RalsaTia.Shell;
-using RalsaTia.Update;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,8 +1,6 @@
 using RalsaTia;
 using RalsaTia.Common;
 using RalsaTia.Core;
-using RalsaTia.Core.Commands;
-using RalsaTia.Equipment;
 using RalsaTia.Shell;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using RalsaTia.Core.Interface;
 using RalsaTia.Shell;
 using System.Collections.Generic;
 

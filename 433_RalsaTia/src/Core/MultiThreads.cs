@@ -1,0 +1,24 @@
+using System.Threading;
+
+namespace RalsaTia.Core
+{
+    /// <summary>
+    /// 多线程支持的状态
+    /// </summary>
+    internal static class MultiThreads
+    {
+        public static bool Enabled { get; set; }
+
+        public static int MainThreadId { get; private set; } = -1;
+
+        public static void SetMainThreadId(int id)
+        {
+            MainThreadId = id;
+        }
+
+        /// <summary>
+        /// 当前线程是否为记录的主线程
+        /// </summary>
+        public static bool IsMainThread => Thread.CurrentThread.ManagedThreadId == MainThreadId;
+    }
+}

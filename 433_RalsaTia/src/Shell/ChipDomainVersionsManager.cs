@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+
+namespace RalsaTia.Shell
+{
+    /// <summary>
+    /// 芯片版本表：每个芯片Id已读取的版本，按读取顺序排列
+    /// </summary>
+    public sealed class ChipDomainVersionsManager
+    {
+        private readonly Dictionary<int, List<string>> versionsTable = new Dictionary<int, List<string>>();
+        private readonly object locker = new object();
+
+        public static ChipDomainVersionsManager Instance { get; } = new ChipDomainVersionsManager();
+
+        private ChipDomainVersionsManager()
+        {
+        }
+
+        /// <summary>
+        /// 清空版本表，之后读取的芯片模型逐个登记
+        /// </summary>
+        public void InitChipVersionsTable()
+        {
+            lock (locker)
+            {
+                versionsTable.Clear();
+            }
+        }
+
+        public void UpdateChipVersion(int chipId, string version)
+        {
+            lock (locker)
+            {
+                if (!versionsTable.TryGetValue(chipId, out var versions))
+                {
+                    versions = new List<string>();
+                    versionsTable.Add(chipId, versions);
+                }
+                if (!versions.Contains(version))
+                    versions.Add(version);
+            }
+        }
+
+        /// <summary>
+        /// 版本在该芯片版本列表中的序号，不存在时为-1
+        /// </summary>
+        public int FindVersionIndex(int chipId, string version)
+        {
+            lock (locker)
+            {
+                return versionsTable.TryGetValue(chipId, out var versions) ? versions.IndexOf(version) : -1;
+            }
+        }
+    }
+}
