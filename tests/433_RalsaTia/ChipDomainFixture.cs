@@ -202,13 +202,7 @@ expression {
     base + 0
 }
 ");
-            using (var zip = new ZipArchive(File.Create(Path.Combine(packages, "chip108.bin")), ZipArchiveMode.Create))
-            {
-                AddEntry(zip, "chip108.ct", ChipFile.Replace("{0}", "ZipChip").Replace("{1}", "108"));
-                AddEntry(zip, "chip108.ram", "[novaramtable]\nonly: AA BB\n");
-                AddEntry(zip, "registers", RegistersFile);
-                AddEntry(zip, "uidesigner", UIFile);
-            }
+            WritePackageBin(Path.Combine(packages, "chip108.bin"), "ZipChip", 108);
 
             ChipDomainShellServices.UseSharedResource(s => s.SharedDir = shared);
             ChipDomainShellServices.UseResource(r => r.InternalResDir = data);
@@ -226,6 +220,20 @@ expression {
                 throw new InvalidOperationException("chip 107 did not load");
             ChipDomainShellServices.UIInterops.InjectContainer("container_params", ref ParamsPanel);
             ChipDomainShellServices.UIInterops.InjectContainer("container_registers", ref RegistersPanel);
+        }
+
+        /// <summary>
+        /// A zipped chip package (.bin) of one chip, with the RAM item "only" = AA BB.
+        /// </summary>
+        public static void WritePackageBin(string fileName, string chipName, int chipId)
+        {
+            using (var zip = new ZipArchive(File.Create(fileName), ZipArchiveMode.Create))
+            {
+                AddEntry(zip, "chip" + chipId + ".ct", ChipFile.Replace("{0}", chipName).Replace("{1}", chipId.ToString()));
+                AddEntry(zip, "chip" + chipId + ".ram", "[novaramtable]\nonly: AA BB\n");
+                AddEntry(zip, "registers", RegistersFile);
+                AddEntry(zip, "uidesigner", UIFile);
+            }
         }
 
         private static void AddEntry(ZipArchive zip, string name, string text)

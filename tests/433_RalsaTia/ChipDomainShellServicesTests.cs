@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using RalsaTia;
 using RalsaTia.Shell;
 using Xunit;
 
@@ -133,6 +136,40 @@ namespace Tests.RalsaTia
             Assert.Equal(250, Data.GetCurrentChipPropertyValue<int>("params/Level"));
             Grid.Edit(1, 1, "00FF");
             Assert.Equal(1000, Data.GetCurrentChipPropertyValue<int>("params/Level"));
+        }
+
+        [Fact]
+        public void ReadsRegistersAndPropertiesOfChipsThatAreNotCurrent()
+        {
+            Set("params/Refresh", 90);
+            Assert.Equal(60, Data.GetAnotherChipPropertyAnonymous(107, "V1.0", "params/Refresh"));
+            Assert.Null(Data.GetAnotherChipPropertyAnonymous(999, "V1.0", "params/Refresh"));
+            Assert.Equal(90, Data.GetCurrentChipPropertyAnonymous("params/Refresh"));
+            Assert.Equal(0x00F0, Data.GetDefaultChipRegisters(108, "V1.0")[1].g);
+            Assert.Equal(0x0003, Data.GetAnotherChipRegisters(108, "V1.0")[0].b);
+            Assert.Empty(Data.GetAnotherChipRegisters(999, "V1.0"));
+        }
+
+        [Fact]
+        public void ImportedPackageIsLoadedAndItsVersionRegistered()
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "rt_" + System.Guid.NewGuid().ToString("N") + ".bin");
+            ChipDomainFixture.WritePackageBin(bin, "Imported", 110);
+            Assert.True(ChipDomainShellServices.VersionsManager.ImportChipBin(bin, out var header));
+            Assert.Equal("Imported", header.Name);
+            Assert.Equal(0, ChipDomainShellServices.VersionsManager.FindVersionIndex(110, "V1.0"));
+            Assert.Equal("Imported", Data.GetAllChipNameMap()[110]);
+            Assert.False(ChipDomainShellServices.VersionsManager.ImportChipBin(bin + ".missing", out _));
+        }
+
+        [Fact]
+        public void MessageHandlersReceiveDomainMessages()
+        {
+            var messages = new List<string>();
+            MessageCallback handler = m => messages.Add(m.Message);
+            ChipDomainShellServices.AddChipDomainMessageHandler(handler);
+            Assert.False(ChipDomainShellServices.SwitchCurrentChip(998));
+            Assert.Contains(messages, m => m.Contains("未能找到芯片模型"));
         }
 
         [Fact]

@@ -19,9 +19,5 @@ namespace RalsaTia.Common
         public Action<object, object> Setter { get; }
 
         public Func<object, object> Getter { get; }
-
-        public void SetValue(object value) => Setter?.Invoke(UIElement, value);
-
-        public object GetValue() => Getter?.Invoke(UIElement);
     }
 }

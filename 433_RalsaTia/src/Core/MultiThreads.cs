@@ -1,5 +1,3 @@
-using System.Threading;
-
 namespace RalsaTia.Core
 {
     /// <summary>
@@ -15,10 +13,5 @@ namespace RalsaTia.Core
         {
             MainThreadId = id;
         }
-
-        /// <summary>
-        /// 当前线程是否为记录的主线程
-        /// </summary>
-        public static bool IsMainThread => Thread.CurrentThread.ManagedThreadId == MainThreadId;
     }
 }

@@ -91,6 +91,14 @@ namespace RalsaTia.Shell
             IsServicesInit = true;
         }
         /// <summary>
+        /// 添加芯片域消息的处理者
+        /// </summary>
+        /// <param name="handler"></param>
+        public static void AddChipDomainMessageHandler(MessageCallback handler)
+        {
+            MessageCenter.MessagePushed += handler;
+        }
+        /// <summary>
         /// 恢复当前芯片为默认芯片
         /// </summary>
         /// <returns></returns>

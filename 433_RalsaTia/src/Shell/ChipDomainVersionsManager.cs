@@ -1,3 +1,6 @@
+using RalsaTia.Common;
+using RalsaTia.Core;
+using RalsaTia.Data;
 using System.Collections.Generic;
 
 namespace RalsaTia.Shell
@@ -39,6 +42,17 @@ namespace RalsaTia.Shell
                 if (!versions.Contains(version))
                     versions.Add(version);
             }
+        }
+
+        /// <summary>
+        /// 导入芯片工程包（.bin）并登记其版本
+        /// </summary>
+        public bool ImportChipBin(string binFileName, out ChipHeader header)
+        {
+            if (!SingletonInternal<InternalResource>.Instance.ImportChipPackageFromBin(binFileName, out header))
+                return false;
+            UpdateChipVersion(header.Id, header.Version);
+            return true;
         }
 
         /// <summary>

@@ -20,8 +20,6 @@ namespace RalsaTia.Shell
 
         private readonly List<InstanceSlot> slots = new List<InstanceSlot>();
 
-        public int InstancesCount => slots.Count;
-
         internal ChipModel GetChipModelByIndex(int slotIndex)
         {
             return slotIndex >= 0 && slotIndex < slots.Count ? slots[slotIndex].ChipModel : null;

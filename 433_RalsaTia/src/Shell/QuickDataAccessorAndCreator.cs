@@ -371,6 +371,56 @@ namespace RalsaTia.Shell
         /// </summary>
         /// <returns></returns>
 
+        /// <summary>
+        /// 指定芯片寄存器配置中的默认寄存器值的副本；没有配置时为空数组
+        /// </summary>
+        public HexRGBVItem[] GetDefaultChipRegisters(int chipId, string version)
+        {
+            var config = DataContainer.GetChipRegisterConfig(chipId, version);
+            if (config?.DefaultRegisterValues == null)
+            {
+                MessageCenter.PushMessageByType($"未能找到Id为{chipId} 版本为{version} 的芯片寄存器配置", EMessageClass.Error);
+                return new HexRGBVItem[0];
+            }
+            return (HexRGBVItem[])config.DefaultRegisterValues.Clone();
+        }
+
+        /// <summary>
+        /// 指定芯片模型（未切换为当前芯片的模型）的寄存器；芯片不存在时为空数组
+        /// </summary>
+        public HexRGBVItem[] GetAnotherChipRegisters(int chipId, string version)
+        {
+            ChipModel chip = DataContainer.GetChipModel(chipId, version);
+            if (chip == null)
+            {
+                MessageCenter.PushMessageByType($"未能找到Id为{chipId} 版本为{version} 的芯片模型", EMessageClass.Error);
+                return new HexRGBVItem[0];
+            }
+            return chip.GetAllRegisters();
+        }
+
+        /// <summary>
+        /// 当前芯片属性值，开关量以bool返回
+        /// </summary>
+        public object GetCurrentChipPropertyAnonymous(string route)
+        {
+            object val = RalsaTiaCore.GetPropertyValueByRoute(DomainCurrent.CurrentChipModel, route, out bool isSwitchValue);
+            return isSwitchValue ? Convert.ToDecimal(val) == decimal.One : val;
+        }
+
+        /// <summary>
+        /// 指定芯片模型的属性值，开关量以bool返回；芯片不存在时为null
+        /// </summary>
+        public object GetAnotherChipPropertyAnonymous(int chipId, string version, string route)
+        {
+            if (!RalsaTiaCore.IsChipExisted(chipId, version))
+            {
+                return null;
+            }
+            object val = RalsaTiaCore.GetPropertyValueByRoute(DataContainer.GetChipModel(chipId, version), route, out bool isSwitchValue);
+            return isSwitchValue ? Convert.ToDecimal(val) == decimal.One : val;
+        }
+
         public IDictionary<int, string> GetAllChipNameMap()
         {
             return DataContainer.GetAllChipModelNames();

@@ -15,8 +15,6 @@ namespace RalsaTia.Core.Components
         private readonly Dictionary<string, UICommand> uiSharedBindCommands = new Dictionary<string, UICommand>();
         private readonly Dictionary<ChipVersionKey, Dictionary<string, UICommand>> uiBindCommands = new Dictionary<ChipVersionKey, Dictionary<string, UICommand>>();
 
-        public IEnumerable<ICommand> SharedCommands => sharedCommands;
-
         public void AddServiceInitCommand(Action command)
         {
             if (command == null) return;
