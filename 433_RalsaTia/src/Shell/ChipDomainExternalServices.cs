@@ -2,9 +2,7 @@ using Newtonsoft.Json.Linq;
 using RalsaTia;
 using RalsaTia.Common;
 using RalsaTia.Core;
-using RalsaTia.Core.Commands;
 using RalsaTia.Core.Components;
-using RalsaTia.Core.Interface;
 using RalsaTia.Data;
 using RalsaTia.Diagnostics;
 using RalsaTia.Shell;
@@ -91,6 +89,14 @@ namespace RalsaTia.Shell
             // The flag is set only after every queued init command has run, so an exception in one
             // leaves the services uninitialised.
             IsServicesInit = true;
+        }
+        /// <summary>
+        /// 添加芯片域消息的处理者
+        /// </summary>
+        /// <param name="handler"></param>
+        public static void AddChipDomainMessageHandler(MessageCallback handler)
+        {
+            MessageCenter.MessagePushed += handler;
         }
         /// <summary>
         /// 恢复当前芯片为默认芯片
