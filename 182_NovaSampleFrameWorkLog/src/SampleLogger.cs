@@ -63,7 +63,7 @@ namespace Nova.SampleFrameWork.Log
             // The caller lookups here rely on a fixed call depth: an external caller, then
             // AbstractLogger, then this method. Adding or removing a wrapper layer shifts which
             // frame is reported.
-            if (DisableLogNameSpaceManager.Instance.IsDisableLog(LogUtils.GetCallerFilePathAndMemberName()))
+            if (DisableLogNameSpaceManager.Instance.IsDisableLog(LogUtils.GetCallerFilePath() + "." + LogUtils.GetCallerMemberName()))
             {
                 return;
             }
@@ -80,7 +80,7 @@ namespace Nova.SampleFrameWork.Log
         /// </summary>
         internal void Log(string tag, string msg)
         {
-            if (DisableLogNameSpaceManager.Instance.IsDisableLog(LogUtils.GetCallerFilePathAndMemberName()))
+            if (DisableLogNameSpaceManager.Instance.IsDisableLog(LogUtils.GetCallerFilePath() + "." + LogUtils.GetCallerMemberName()))
             {
                 return;
             }
