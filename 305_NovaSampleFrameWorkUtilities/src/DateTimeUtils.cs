@@ -423,7 +423,7 @@ namespace Nova.SampleFrameWork.Utilities
         public static string DayOfWeekName(this System.DateTime d)
         {
             string[] arr = new string[] { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
-            return arr[Convert.ToInt16(d.DayOfWeek.ToString("D"))];
+            return arr[System.Convert.ToInt16(d.DayOfWeek.ToString("D"))];
         }
 
 

@@ -336,7 +336,7 @@ namespace Nova.SampleFrameWork.Utilities
             // Non-hex text throws FormatException, and values above FFFFFFFF throw
             // OverflowException.
             return (UInt32)
-                Convert.ToUInt32(param.ToUpper().Replace("0X", ""), 16);
+                System.Convert.ToUInt32(param.ToUpper().Replace("0X", ""), 16);
         }
 
         /// <summary>

@@ -599,7 +599,7 @@ namespace Nova.SampleFrameWork.Utilities
             // Returns the Base64 form of the 16-byte MD5 hash of the UTF-8 text, always 24
             // characters.
             var _byte = _md5.ComputeHash(Encoding.UTF8.GetBytes(str));
-            return Convert.ToBase64String(_byte);
+            return System.Convert.ToBase64String(_byte);
         }
     }
 }

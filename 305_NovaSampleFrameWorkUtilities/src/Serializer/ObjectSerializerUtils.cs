@@ -202,7 +202,7 @@ namespace Nova.SampleFrameWork.Utilities.Serializer
                 stream.Read(buffer, 0, buffer.Length);
                 stream.Flush();
                 stream.Close();
-                return Convert.ToBase64String(buffer);
+                return System.Convert.ToBase64String(buffer);
             }
             catch (Exception)
             {
