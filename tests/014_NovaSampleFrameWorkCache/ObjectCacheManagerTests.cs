@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using Nova.SampleFrameWork.Cache;
+using Xunit;
+
+namespace Tests.NovaSampleFrameWorkCache
+{
+    // Tests of one class run one after another, so they can share the one cache instance.
+    public class ObjectCacheManagerTests
+    {
+        public ObjectCacheManagerTests()
+        {
+            // The test runner loads shadow copies of the assemblies, and Mono looks for SQLite's
+            // native library beside System.Data.SQLite.dll: put it beside the copy too.
+            string native = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libSQLite.Interop.dll.so");
+            string copy = Path.Combine(Path.GetDirectoryName(typeof(System.Data.SQLite.SQLiteConnection).Assembly.Location), "libSQLite.Interop.dll.so");
+            if (File.Exists(native) && !File.Exists(copy))
+                File.Copy(native, copy);
+        }
+
+        private static string NewDb()
+        {
+            return Path.Combine(Path.GetTempPath(), "cache-" + Guid.NewGuid().ToString("N") + ".db");
+        }
+
+        [Fact]
+        public void EntriesAreAddedReplacedFoundAndDeleted()
+        {
+            var cache = ObjectCacheManager.Instance;
+            cache.Init(NewDb(), "CacheData");
+            try
+            {
+                Assert.True(cache.AddOrUpdateCache("id1", "<a/>", CacheFormats.Xml));
+                Assert.True(cache.AddOrUpdateCache("id1", "{}", CacheFormats.Json));
+                Assert.True(cache.FindCache("id1", out string content, out string format));
+                Assert.Equal("{}", content);
+                Assert.Equal(CacheFormats.Json, format);
+
+                Assert.True(cache.DeleteCache("id1"));
+                Assert.False(cache.DeleteCache("id1"));
+                Assert.False(cache.FindCache("id1", out content, out format));
+                Assert.Equal("", content);
+            }
+            finally
+            {
+                cache.Close();
+            }
+        }
+
+        [Fact]
+        public void EntriesStayInTheFileForTheNextStart()
+        {
+            string db = NewDb();
+            var cache = ObjectCacheManager.Instance;
+            cache.Init(db, "CacheData");
+            cache.AddOrUpdateCache("kept", "<x/>", CacheFormats.Xml);
+            cache.Close();
+
+            cache.Init(db, "CacheData");
+            try
+            {
+                Assert.True(cache.FindCache("kept", out string content, out string format));
+                Assert.Equal("<x/>", content);
+            }
+            finally
+            {
+                cache.Close();
+            }
+        }
+    }
+}
