@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using FrameWork.GlobalCommon.CRC;
-using SI.DataInterface.MappingConfig;
 
 namespace BRARARIO.ControllerMode.XxController
 {

@@ -1,0 +1,26 @@
+namespace BRARARIO.ControllerMode
+{
+    /// <summary>
+    /// How the program reaches a device. Unknown is the default, before a device is chosen.
+    /// </summary>
+    public enum EquipmentConnectionMode
+    {
+        Unknown,
+        /// <summary>
+        /// Over the network, by UDP.
+        /// </summary>
+        UDP,
+        /// <summary>
+        /// Over a serial port.
+        /// </summary>
+        COM,
+        /// <summary>
+        /// Through the controller's web interface.
+        /// </summary>
+        URL,
+        /// <summary>
+        /// Straight to the scan board.
+        /// </summary>
+        SCANBOARD
+    }
+}
