@@ -1,4 +1,3 @@
-using Nova.Net.Tcp;
 
 namespace Nova.SiteManager
 {
@@ -209,5 +208,11 @@ namespace Nova.SiteManager
             get { return _packIntegrality; }
         }
         private PackageIntegralityType _packIntegrality;
+
+        public RecvFileEndEventArgs(int sessionId, string fileName, long fileLength, PackageIntegralityType packIntegrality)
+            : base(sessionId, fileName, fileLength)
+        {
+            _packIntegrality = packIntegrality;
+        }
     }
 }
