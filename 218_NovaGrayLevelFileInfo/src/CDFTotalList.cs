@@ -11,10 +11,9 @@ namespace Nova.GrayLevelFileInfo
     public class CDFTotalList : ICloneable
     {
         /// <summary>
-        /// Defaults to MCTRL4K, so a new instance already names a chip type before any file data is
-        /// loaded.
+        /// Defaults to Chip_CommonBase (no chip type named) until file data is loaded.
         /// </summary>
-        private ChipType _selectChipType = ChipType.MCTRL4K;
+        private ChipType _selectChipType = ChipType.Chip_CommonBase;
         /// <summary>
         /// 选中的芯片类型
         /// </summary>

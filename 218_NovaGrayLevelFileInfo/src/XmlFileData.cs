@@ -9,7 +9,7 @@ namespace Nova.GrayLevelFileInfo
     [Serializable]
     public class XmlFileData : ICloneable
     {
-        private ChipType _selectChipType = ChipType.MCTRL4K;
+        private ChipType _selectChipType = ChipType.Chip_CommonBase;
 
         public ChipType SelectChipType
         {
