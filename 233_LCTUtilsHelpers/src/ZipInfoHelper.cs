@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
 using SyveTra.GigabitSystem.Log;
@@ -369,7 +369,7 @@ namespace LCT.Utils.Helpers
                         do
                         {
                             size = fileStream.Read(_buffer, 0, _bufSize);
-                            crc.Update(_buffer, 0, size);
+                            crc.Update(new ArraySegment<byte>(_buffer, 0, size));
                             s.Write(_buffer, 0, size);
                         } while (size > 0);
                         entry.Crc = crc.Value;
