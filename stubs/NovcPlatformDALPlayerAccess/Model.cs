@@ -1,0 +1,30 @@
+// Stand-in for the player device access layer (see PlayerDevice.cs): search and connection events.
+namespace Novc.Platform.DAL.Player.Access.Model
+{
+    using System;
+
+    public class ConnectEventAgrs : EventArgs
+    {
+        public string SN { get; set; }
+
+        public bool IsConnect { get; set; }
+    }
+
+    public class SearchEventArgs : EventArgs
+    {
+        public SearchResult Result { get; set; }
+    }
+
+    public class SearchResult
+    {
+        public string Sn { get; set; }
+
+        public string Ip { get; set; }
+    }
+
+    public enum LoginType
+    {
+        Local,
+        DeviceLogin
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for the player device access layer (see PlayerDevice.cs): screen resolution.
+namespace Novc.Platform.DAL.Player.Access.SyveTra.ScreenResolution
+{
+    using System;
+    using Novc.Platform.DAL.Player.Access.Common;
+
+    public class SetResolution
+    {
+        public void SetResolutionInfo(string sn, Resolution info, Action<ResultInfo<ResolutionResult>> onSuccess, Action<ResultInfo<object>> onError)
+        {
+            PlayerDevice.Send(sn, "SetResolutionInfo", info, onSuccess, onError);
+        }
+    }
+
+    public class Resolution
+    {
+    }
+
+    public class ResolutionResult
+    {
+        public int Status { get; set; }
+
+        public Side Side { get; set; }
+
+        public string Message { get; set; }
+    }
+
+    public class Side
+    {
+        public int Width { get; set; }
+
+        public int Height { get; set; }
+    }
+}
