@@ -97,8 +97,8 @@ namespace Nova.GrayLevelFileInfo
         }
 
         /// <summary>
-        /// Copies fields directly instead of going through the properties; every field is a value
-        /// type or an immutable string, so the copy shares no mutable state.
+        /// Copies fields directly instead of going through the properties; the copy shares the
+        /// chip type object, and every other field is a value type or an immutable string.
         /// </summary>
         public Object Clone()
         {
