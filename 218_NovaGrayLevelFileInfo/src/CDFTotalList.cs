@@ -11,10 +11,9 @@ namespace Nova.GrayLevelFileInfo
     public class CDFTotalList : ICloneable
     {
         /// <summary>
-        /// Defaults to MCTRL4K, so a new instance already names a chip type before any file data is
-        /// loaded.
+        /// Defaults to Chip_CommonBase (no chip type named) until file data is loaded.
         /// </summary>
-        private ChipType _selectChipType = ChipType.MCTRL4K;
+        private ChipType _selectChipType = ChipType.Chip_CommonBase;
         /// <summary>
         /// 选中的芯片类型
         /// </summary>
@@ -98,8 +97,8 @@ namespace Nova.GrayLevelFileInfo
         }
 
         /// <summary>
-        /// Copies fields directly instead of going through the properties; every field is a value
-        /// type or an immutable string, so the copy shares no mutable state.
+        /// Copies fields directly instead of going through the properties; the copy shares the
+        /// chip type object, and every other field is a value type or an immutable string.
         /// </summary>
         public Object Clone()
         {
