@@ -11,9 +11,10 @@ namespace Nova.GrayLevelFileInfo
     public class CDFTotalList : ICloneable
     {
         /// <summary>
-        /// Defaults to Chip_CommonBase (no chip type named) until file data is loaded.
+        /// Defaults to MCTRL4K, so a new instance already names a chip type before any file data is
+        /// loaded.
         /// </summary>
-        private ChipType _selectChipType = ChipType.Chip_CommonBase;
+        private ChipType _selectChipType = ChipType.MCTRL4K;
         /// <summary>
         /// 选中的芯片类型
         /// </summary>

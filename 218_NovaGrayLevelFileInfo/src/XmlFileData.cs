@@ -9,7 +9,7 @@ namespace Nova.GrayLevelFileInfo
     [Serializable]
     public class XmlFileData : ICloneable
     {
-        private ChipType _selectChipType = ChipType.Chip_CommonBase;
+        private ChipType _selectChipType = ChipType.MCTRL4K;
 
         public ChipType SelectChipType
         {

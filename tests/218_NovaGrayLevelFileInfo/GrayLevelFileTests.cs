@@ -65,9 +65,9 @@ namespace Tests.GrayLevelFileInfo
         }
 
         [Fact]
-        public void ANewHeaderNamesNoChipAndAHeaderlessListCannotBeCopied()
+        public void ANewHeaderNamesTheDefaultChipAndAHeaderlessListCannotBeCopied()
         {
-            Assert.True(new XmlFileData().SelectChipType == ChipType.Chip_CommonBase);
+            Assert.True(new XmlFileData().SelectChipType == ChipType.MCTRL4K);
             Assert.Equal(string.Empty, new CDFTotalList().GrayLevel);
             Assert.Throws<System.NullReferenceException>(() => new GrayLevelList().Clone());
         }
