@@ -1,7 +1,3 @@
-using Nova.SampleFrameWork.Utilities.Collections;
-using Nova.SampleFrameWork.Utilities.Delegates;
-using SampleFrameWork.Protocols.ProtocolFramework;
-using SampleFrameWork.Transceivers.TransceiverFramework;
 using BRARARIO.ControllerMode._5G;
 using BRARARIO.ControllerMode.Equipment;
 using System.Collections.Concurrent;

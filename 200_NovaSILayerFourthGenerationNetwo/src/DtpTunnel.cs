@@ -13,7 +13,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer
         private readonly Transceiver _transceiver;
         private readonly byte _version;
         private readonly ushort _protocol;
-        public readonly byte _tunnel;
+        public byte _tunnel;
         private readonly byte _group;
         private readonly byte _priority;
         #endregion

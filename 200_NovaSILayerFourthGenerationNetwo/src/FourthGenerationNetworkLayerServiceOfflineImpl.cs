@@ -1,14 +1,10 @@
 using Nova.SampleFrameWork.Common;
-using Nova.SampleFrameWork.Utilities.Delegates;
-using BRARARIO.ControllerMode.LEDScreenControl;
 using System;
 using Nova.SampleFrameWork.Utilities.Converter;
 using BRARARIO.ControllerMode.Equipment;
 using Singleton;
 using Nova.SampleFrameWork.Utilities;
-using SampleFrameWork.Utilities.MessageBox;
 using BRARARIO.ControllerMode._5G;
-using BRARARIO.ControllerMode.NetworkProtocol;
 using Nova.SILayer.FourthGenerationNetworkLayer.Protocol;
 
 namespace Nova.SILayer.FourthGenerationNetworkLayer

@@ -1,9 +1,7 @@
 using Nova.SampleFrameWork.Common;
-using Nova.SampleFrameWork.Utilities.Delegates;
 using BRARARIO.ControllerMode._5G;
 using BRARARIO.ControllerMode.Equipment;
 using System.Collections.Concurrent;
-using Nova.SampleFrameWork.Log.LogModel;
 using Nova.SampleFrameWork.Log;
 using Singleton;
 

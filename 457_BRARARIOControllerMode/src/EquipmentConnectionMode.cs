@@ -21,6 +21,11 @@ namespace BRARARIO.ControllerMode
         /// <summary>
         /// Straight to the scan board.
         /// </summary>
-        SCANBOARD
+        SCANBOARD,
+        /// <summary>
+        /// Straight from a 5GbE network adapter of this computer to the receiver cards, with no
+        /// controller between.
+        /// </summary>
+        ClassicDirectConnect
     }
 }

@@ -1,3 +1,5 @@
+using BRARARIO.ControllerMode;
+
 namespace BRARARIO.ControllerMode.Equipment
 {
     /// <summary>
@@ -27,6 +29,11 @@ namespace BRARARIO.ControllerMode.Equipment
         /// Position of the card on its output (0-based).
         /// </summary>
         public int Index { get; set; }
+
+        /// <summary>
+        /// How the program reaches this equipment.
+        /// </summary>
+        public EquipmentConnectionMode ConnectionMode { get; set; }
 
         /// <summary>
         /// The key the equipment is listed and selected under.

@@ -100,9 +100,7 @@ namespace Nova.SILayer.FourthGenerationNetworkLayer.Protocol
             _action = (byte)((arr[7] >> 7) & 0x0f);
 
             int index = 8;
-            // The loop stops 8 bytes before the end of the array, so TLVs that begin in the last 8
-            // bytes are not read.
-            int len = arr.Length - 8;
+            int len = arr.Length;
 
             TLV[] tlvs = new TLV[0];
 
