@@ -23,6 +23,6 @@ namespace Nova.SampleFrameWork.UI.Wpf
     /// NovaPagesManager raises this with the previous element, which is null on the first turn and
     /// after a failed turn.
     /// </summary>
-    public delegate void NovaTurnPageEventHandler(NovaPageChangingEventArgs eventArgs);
+    public delegate void NovaTurnPageEventHandler(Components.NovaPageChangingEventArgs eventArgs);
     public delegate void NovaUIElementEventHandler(object sender, NovaUIElementEventArgs e);
 }
