@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SubPixelLocation = Nova.Correct.Algorithm.SubPixelLocation;
 
 namespace Nova.Correct.Application
 {

@@ -1,4 +1,3 @@
-using Nova.Correct.Algorithm.Saturability;
 
 namespace Nova.Correct.Application
 {

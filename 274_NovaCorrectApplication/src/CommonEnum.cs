@@ -1,7 +1,6 @@
 using System;
 using Nova.Correct.LEDMatch;
 using Nova.Correct.Algorithm.CabinetSkewing;
-using Nova.Correct.Infrastructure;
 
 namespace Nova.Correct.Application
 {
@@ -525,36 +524,5 @@ namespace Nova.Correct.Application
 
 
 
-    }
-
-    /// <summary>
-    /// 按方向依次采集，切割，确定坏点，处理
-    /// </summary>
-    public enum LocateDirection
-    {
-        /// <summary>
-        /// 从左上开始
-        /// </summary>
-        FromLefTop,
-        /// <summary>
-        /// 从左下开始
-        /// </summary>
-        FromLefBottom,
-        /// <summary>
-        /// 从右上开始
-        /// </summary>
-        FromRightTop,
-        /// <summary>
-        /// 从右下开始
-        /// </summary>
-        FromRightBottom,
-    }
-    /// <summary>
-    /// 箱体面型
-    /// </summary>
-    public enum CabinetType
-    { 
-        Plane,//平面 
-        Arc//弧面
     }
 }

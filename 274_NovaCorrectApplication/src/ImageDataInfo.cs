@@ -1,4 +1,3 @@
-using Nova.Correct.Infrastructure;
 using System.Collections.Generic;
 namespace Nova.Correct.Application
 {

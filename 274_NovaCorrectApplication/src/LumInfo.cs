@@ -1,5 +1,5 @@
 using System;
-using Nova.Correct.Algorithm.SubPixelLocation;
+using SubPixelLocation = Nova.Correct.Algorithm.SubPixelLocation;
 
 namespace Nova.Correct.Application
 {
