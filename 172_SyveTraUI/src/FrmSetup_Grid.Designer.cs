@@ -426,7 +426,7 @@ namespace SyveTra.UI
         private System.Windows.Forms.Label label_gBackColor;
         private System.Windows.Forms.Button btn_backCorlor;
         private System.Windows.Forms.ColorDialog colorDialog_gBackColor;
-        private Control.CrystalButton crystalButton_gOk;
+        private Nova.Control.CrystalButton crystalButton_gOk;
         private System.Windows.Forms.GroupBox groupBox_mixTest;
         private System.Windows.Forms.CheckBox checkBox_red;
         private System.Windows.Forms.CheckBox checkBox_yellow;
@@ -439,7 +439,7 @@ namespace SyveTra.UI
         private System.Windows.Forms.CheckBox checkBox_LeftSlating;
         private System.Windows.Forms.CheckBox checkBox_RighSlating;
         private System.Windows.Forms.CheckBox checkBox_H;
-        private Control.CrystalButton crystalButton_clearSelect;
-        private Control.CrystalButton crystalButton_selectAll;
+        private Nova.Control.CrystalButton crystalButton_clearSelect;
+        private Nova.Control.CrystalButton crystalButton_selectAll;
     }
 }

@@ -1,4 +1,3 @@
-using DataAccessor;
 using Nova.Control;
 using SyveTra.Base.Interface;
 using Nova.Lct.Framework.Common.Data;

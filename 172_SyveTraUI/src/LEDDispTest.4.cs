@@ -1,8 +1,6 @@
-using Nova.Control.CrystalButton;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.MODEL;
 using Nova.Drawing;
-using Nova.Windows.Forms.CustomMessageBox;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

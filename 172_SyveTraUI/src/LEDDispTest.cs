@@ -155,7 +155,6 @@ namespace SyveTra.UI
 
         private int movecount;
 
-        private IContainer components;
         private TabPage tabPage_form;
         private TabPage tabPage_cline;
         private TabPage tabPage_grid;
@@ -703,7 +702,7 @@ namespace SyveTra.UI
             this.buttton_fontColor.BackColor = this._debugDispFrm.LocateInf.LocateNumberColor;
             this.btn_ModLineClr.BackColor = this._debugDispFrm.LocateInf.ModLineClr;
             this.btn_ScannerLineClr.BackColor = this._debugDispFrm.LocateInf.ScannerLineClr;
-            if (this._debugDispFrm.LocateInf.LocateNumOrder == LocateOrder.Left_Right)
+            if (this._debugDispFrm.LocateInf.LocateNumOrder == LocateOrder.LeftToRight)
             {
                 this.radioButton_LR.Checked = true;
             }
