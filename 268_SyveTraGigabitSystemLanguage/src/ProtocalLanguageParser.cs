@@ -25,19 +25,19 @@ namespace SyveTra.GigabitSystem.Language
         /// <param name="lanFileName">需要解析的语言文件</param>
         public ProtocalLanguageParser(string lanFileName)
         {
-            // Each table stays null if its section cannot be read, and every lookup then falls
+            // Each table stays empty if its section cannot be read, and every lookup then falls
             // back to the untranslated name.
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Protocol_Interface", ref _protocalLangTable);
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "PackageResults", ref _packageResLanTable);
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "CommResults", ref _comResLanTable);
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "AckResults", ref _ackResLanTable);
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "ProtocolEnum_Interface", ref _proctocalEnumLangTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Protocol_Interface", out _protocalLangTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "PackageResults", out _packageResLanTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "CommResults", out _comResLanTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "AckResults", out _ackResLanTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "ProtocolEnum_Interface", out _proctocalEnumLangTable);
         }
 
         public string GetProtocalEnumParseString(string interfaceName)
         {
             // Keys are looked up in lower case, so the resource tables are expected to hold
-            // lower-case keys; a null interfaceName throws here even when the table is null.
+            // lower-case keys; a null interfaceName throws here.
             if (_proctocalEnumLangTable != null && _proctocalEnumLangTable.Contains(
                 interfaceName.ToLower()))
             {
@@ -74,20 +74,20 @@ namespace SyveTra.GigabitSystem.Language
             {
                 return "";
             }
-            else if (package.PackResult == PackageResults.Succeed && package.CommResult
-                == CommResults.Succeed && package.AckCode == 0)
+            else if (package.PackResult == PackageResults.ok && package.CommResult
+                == CommResults.Ok && package.AckCode == 0)
             {
-                return GetPackageResultString(PackageResults.Succeed);//无错
+                return GetPackageResultString(PackageResults.ok);//无错
             }
 
             string rt = "";
             // Only the first failing stage is reported, in the order package, communication,
             // acknowledgement; later failures are hidden behind an earlier one.
-            if (package.PackResult != PackageResults.Succeed)
+            if (package.PackResult != PackageResults.ok)
             {
                 rt = GetPackageResultString(package.PackResult);
             }
-            else if (package.CommResult != CommResults.Succeed)
+            else if (package.CommResult != CommResults.Ok)
             {
                 rt = GetComResultString(package.CommResult);
             }
