@@ -434,12 +434,12 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
             //获取插座数
             switch (cascadeDire)
             {
-                case ModuleCascadeDiretion.Horizontal:
-                case ModuleCascadeDiretion.HorizontalReverse:
+                case ModuleCascadeDiretion.LeftRight:
+                case ModuleCascadeDiretion.RightLeft:
                     soketCount = moduleCols;
                     break;
-                case ModuleCascadeDiretion.Vertical:
-                case ModuleCascadeDiretion.VerticalReverse:
+                case ModuleCascadeDiretion.UpDown:
+                case ModuleCascadeDiretion.DownUp:
                     soketCount = moduleRows;
                     break;
                 case ModuleCascadeDiretion.Unknown:
@@ -664,40 +664,40 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
                 activeABCDCount = BytesCountOfABCDCode;
             }              
 
-            // For 138 decoding, more scan rows need more address lines: 1 line for Siao, 2 for
-            // Twice and Three, 3 for Four to Seven, and 4 for the higher scans. Only the number of
+            // For 138 decoding, more scan rows need more address lines: 1 line for 2-scan, 2 for
+            // 3- and 4-scan, 3 for 5- to 8-scan, and 4 for the higher scans. Only the number of
             // active lines is checked, not which ones are active.
             if (decodeType == DecodeType.Decode138)
             {
                 switch (scanMode)
                 {
-                    case ScanType.Undefined:
+                    case ScanType.Scan_static:
                         isABCDOk = true;
                         break;
-                    case ScanType.Siao:
+                    case ScanType.Scan_2:
                         isABCDOk = (activeABCDCount >= 1 ? true : false);
                         break;
                     //以下方式至少需要2路ABCD信号有效
-                    case ScanType.Twice:
-                    case ScanType.Three:
+                    case ScanType.Scan_3:
+                    case ScanType.Scan_4:
                         isABCDOk = (activeABCDCount >= 2 ? true : false);
                         break;
                     //以下方式至少需要3路ABCD信号有效
-                    case ScanType.Four:
-                    case ScanType.Five:
-                    case ScanType.Six:
-                    case ScanType.Seven:
+                    case ScanType.Scan_5:
+                    case ScanType.Scan_6:
+                    case ScanType.Scan_7:
+                    case ScanType.Scan_8:
                         isABCDOk = (activeABCDCount >= 3 ? true : false);
                         break;
                     //以下方式至少需要4路ABCD信号有效
-                    case ScanType.EightSiao:
-                    case ScanType.NineSiao:
-                    case ScanType.Ten:
-                    case ScanType.Twelve:
-                    case ScanType.Thirteen:
-                    case ScanType.Fourteen:
-                    case ScanType.Fifteen:
-                    case ScanType.Sixteen:
+                    case ScanType.Scan_9:
+                    case ScanType.Scan_10:
+                    case ScanType.Scan_11:
+                    case ScanType.Scan_12:
+                    case ScanType.Scan_13:
+                    case ScanType.Scan_14:
+                    case ScanType.Scan_15:
+                    case ScanType.Scan_16:
                         isABCDOk = (activeABCDCount >= 4 ? true : false);
                         break;
                     default:
@@ -709,16 +709,16 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
             {
                 switch (scanMode)
                 {
-                    case ScanType.Undefined:
+                    case ScanType.Scan_static:
                         isABCDOk = true;
                         break;
-                    case ScanType.Siao:
+                    case ScanType.Scan_2:
                         isABCDOk = (activeABCDCount >= 2 ? true : false);
                         break;
-                    case ScanType.Twice:
+                    case ScanType.Scan_3:
                         isABCDOk = (activeABCDCount >= 3 ? true : false);
                         break;
-                    case ScanType.Three:
+                    case ScanType.Scan_4:
                         isABCDOk = (activeABCDCount >= 4 ? true : false);
                         break;
                     default:
@@ -856,9 +856,9 @@ namespace Nova.Monitoring.UI.ScannerStatusDisplay
                         tempGroupRGBInf.IsBlueOk = ((tempByteStatus >> rgbIndexInf.BIndex & GetLowestBitData) == 1 ? false : true);
 
                         //以下虚拟模式时虚拟红信号默认为OK
-                        if ( (virModeType == VirtualModeType.MODE_0)
+                        if ( (virModeType == VirtualModeType.Disable)
                             || (virModeType == VirtualModeType.Unknown)
-                            || (virModeType == VirtualModeType.Mode_255))
+                            || (virModeType == VirtualModeType.Unknown))
                         {
                             tempGroupRGBInf.IsVRedOk = true;
                         }
