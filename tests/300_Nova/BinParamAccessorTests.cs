@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
+using Nova.DMLayer.Common.Data;
 using PDLayer.Bin;
 using Xunit;
 
@@ -78,6 +79,20 @@ namespace Tests.NovaDMLayerCommon
             Assert.Equal(100, tlv[28] | (tlv[29] << 8));
             Assert.Equal(2000, tlv[30] | (tlv[31] << 8));
             Assert.Equal(new byte[] { 9, 8, 7 }, new[] { tlv[32], tlv[33], tlv[34] });
+        }
+
+        [Fact]
+        public void SendPackageWrapsOneRegisterWriteAndPadsDataTo16Bytes()
+        {
+            byte[] bin = SendPackage.GetBinArray(new byte[] { 5, 6 }, 0x01000020);
+            Assert.True(BinParamAccessor.GetBlockListByArray(bin, out List<Block> blocks));
+            Assert.Equal(0x01000020u, Assert.Single(blocks).RegisterAddr);
+            Assert.Null(SendPackage.GetBlock(new byte[0], 1));
+
+            byte[] padded = SendPackage.GetAppend16Data(new byte[20]);
+            Assert.Equal(32, padded.Length);
+            byte[] aligned = new byte[16];
+            Assert.Same(aligned, SendPackage.GetAppend16Data(aligned));
         }
     }
 }
