@@ -678,7 +678,7 @@ namespace Nova.Control
                     break;
 
                 case ContentAlignment.MiddleRight:
-                    tX = ((sz.Width > sz.Width) ? _restMagin : (this.Width - sz.Width - _restMagin));
+                    tX = ((sz.Width > this.Width) ? _restMagin : (this.Width - sz.Width - _restMagin));
                     tY = ((sz.Height > this.Height) ? _restMagin : ((this.Height - sz.Height) / 2));
                     break;
 
@@ -693,7 +693,7 @@ namespace Nova.Control
                     break;
 
                 case ContentAlignment.BottomRight:
-                    tX = ((sz.Width > sz.Width) ? _restMagin : (this.Width - sz.Width - _restMagin));
+                    tX = ((sz.Width > this.Width) ? _restMagin : (this.Width - sz.Width - _restMagin));
                     tY = ((sz.Height > this.Height) ? 0 : (this.Height - sz.Height - _restMagin));
                     break;
 
@@ -708,7 +708,7 @@ namespace Nova.Control
                     break;
 
                 case ContentAlignment.TopRight:
-                    tX = ((sz.Width > sz.Width) ? _restMagin : (this.Width - sz.Width - _restMagin));
+                    tX = ((sz.Width > this.Width) ? _restMagin : (this.Width - sz.Width - _restMagin));
                     tY = _restMagin;
                     break;
 

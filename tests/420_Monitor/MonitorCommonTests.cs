@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using Monitor.Common;
+using MonitorCommon;
+using Xunit;
+
+namespace Tests.Monitor
+{
+    public class ExpansionTests
+    {
+        private class Item
+        {
+            public string Name { get; set; }
+            public int Count { get; set; }
+        }
+
+        [Fact]
+        public void ObjectsGoToJsonAndBack()
+        {
+            string json = new Item { Name = "a", Count = 3 }.ToJson();
+            Assert.Equal("{\"Name\":\"a\",\"Count\":3}", json);
+            Item back = json.ToObject<Item>();
+            Assert.Equal("a", back.Name);
+            Assert.Equal(3, back.Count);
+            Assert.Null("{not json".ToObject<Item>());
+        }
+
+        [Fact]
+        public void EqualItemIgnoresOrderButCountsDuplicates()
+        {
+            Assert.True(new List<int> { 1, 2, 2 }.EqualItem(new List<int> { 2, 1, 2 }));
+            Assert.False(new List<int> { 1, 1 }.EqualItem(new List<int> { 1, 2 }));
+            Assert.False(new List<int> { 1 }.EqualItem(new List<int> { 1, 1 }));
+            Assert.False(new List<int>().EqualItem(new List<int>()));
+            Assert.False(new List<int> { 1 }.EqualItem(null));
+            Assert.True(new List<int> { 1 }.IsListValid());
+            Assert.False(new List<int>().IsListValid());
+            Assert.False(((List<int>)null).IsListValid());
+        }
+    }
+
+    public class CommonTests
+    {
+        private class Entry : CacheItem
+        {
+            public int Value { get; set; }
+        }
+
+        [Fact]
+        public void CacheManagerKeepsOneItemPerKey()
+        {
+            CacheManager<Entry> cache = new CacheManager<Entry>();
+            cache.PutItem(new Entry { Key = "a", Value = 1 });
+            cache.PutItem(new Entry { Key = "a", Value = 2 });
+            cache.PutItem(new Entry { Key = "b", Value = 3 });
+            Assert.Equal(2, cache.GetItem("a").Value);
+            Assert.Equal(2, cache.GetItems().Count);
+            Assert.Null(cache.GetItem("none"));
+
+            cache.DeleteItem(new Entry { Key = "a" });
+            Assert.Null(cache.GetItem("a"));
+            cache.Clear();
+            Assert.Empty(cache.GetItems());
+        }
+
+        [Fact]
+        public void RuntimeCacheStoresReplacesAndRemoves()
+        {
+            HttpRuntimeCache<Entry> cache = new HttpRuntimeCache<Entry>();
+            string key = Guid.NewGuid().ToString();
+            cache.PutItem(new Entry { Key = key, Value = 1 });
+            cache.PutItem(new Entry { Key = key, Value = 2 }, 60);
+            Assert.Equal(2, cache.GetItem(key).Value);
+            Assert.Contains(cache.GetItems(), e => e.Key == key);
+
+            cache.DeleteItem(new Entry { Key = key });
+            Assert.Null(cache.GetItem(key));
+        }
+
+        [Fact]
+        public void CloneCopiesKeyAndTime()
+        {
+            CacheItem item = new CacheItem { Key = "k", Time = new DateTime(2020, 1, 2) };
+            CacheItem copy = (CacheItem)item.Clone();
+            Assert.NotSame(item, copy);
+            Assert.Equal("k", copy.Key);
+            Assert.Equal(item.Time, copy.Time);
+        }
+
+        [Fact]
+        public void RelativeUrisAreJoinedToTheBase()
+        {
+            Assert.Equal("http://127.0.0.1:8080/api/v1/screens", HttpHelper.CombineUriToString("http://127.0.0.1:8080/api/v1/", "screens"));
+            Assert.Equal(new Uri("http://127.0.0.1/other"), HttpHelper.CombineUri("http://127.0.0.1/api/", "/other"));
+        }
+
+        [Fact]
+        public void StartedProcessIsFoundByName()
+        {
+            Process sleeper = ProcessHelper.StartProcess("sleep", "30");
+            try
+            {
+                Assert.True(ProcessHelper.IsProcessRuning("sleep"));
+                Assert.NotNull(ProcessHelper.GetRunProcessByName("sleep"));
+            }
+            finally
+            {
+                sleeper.Kill();
+            }
+            string none = "none" + Guid.NewGuid().ToString("N");
+            Assert.False(ProcessHelper.IsProcessRuning(none));
+            Assert.Null(ProcessHelper.GetRunProcessByName(none));
+            Assert.False(ProcessHelper.KillProcess(none));
+        }
+    }
+}
