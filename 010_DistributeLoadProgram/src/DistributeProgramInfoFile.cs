@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ProtocalLanguageParser.SendData;
 
 namespace DistributeLoadProgram
@@ -8,7 +7,7 @@ namespace DistributeLoadProgram
     /// <summary>
     /// 信息文件类DistributeProgramInfoFile
     /// </summary>
-    public class DistributeProgramInfoFile : Nova.Xml.XmlFile
+    public partial class DistributeProgramInfoFile : Nova.Xml.XmlFile
     {
         /// <summary>
         /// Field order here matches the value order AddProgramInfo writes and GetProgramInfo reads
