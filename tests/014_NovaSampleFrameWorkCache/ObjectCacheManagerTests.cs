@@ -8,16 +8,6 @@ namespace Tests.NovaSampleFrameWorkCache
     // Tests of one class run one after another, so they can share the one cache instance.
     public class ObjectCacheManagerTests
     {
-        public ObjectCacheManagerTests()
-        {
-            // The test runner loads shadow copies of the assemblies, and Mono looks for SQLite's
-            // native library beside System.Data.SQLite.dll: put it beside the copy too.
-            string native = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libSQLite.Interop.dll.so");
-            string copy = Path.Combine(Path.GetDirectoryName(typeof(System.Data.SQLite.SQLiteConnection).Assembly.Location), "libSQLite.Interop.dll.so");
-            if (File.Exists(native) && !File.Exists(copy))
-                File.Copy(native, copy);
-        }
-
         private static string NewDb()
         {
             return Path.Combine(Path.GetTempPath(), "cache-" + Guid.NewGuid().ToString("N") + ".db");

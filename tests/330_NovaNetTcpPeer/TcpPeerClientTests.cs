@@ -1,8 +1,10 @@
+extern alias TcpPeer330;
+
 using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Nova.Net.TcpPeer;
+using TcpPeer330::Nova.Net.TcpPeer;
 using Xunit;
 
 namespace Tests.NovaNetTcpPeer

@@ -57,16 +57,6 @@ namespace Tests.MonitorDBShared
         private readonly string _file = Path.Combine(Path.GetTempPath(), "monitor_" + Guid.NewGuid().ToString("N") + ".db");
         private readonly SQLiteConnection _db;
 
-        static TableModelTests()
-        {
-            // xunit shadow-copies the assemblies, and Mono looks for the native library beside the
-            // assembly that imports it, so libe_sqlite3.so goes beside the shadow copy too.
-            string native = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libe_sqlite3.so");
-            string shadow = Path.GetDirectoryName(typeof(SQLitePCL.SQLite3Provider_e_sqlite3).Assembly.Location);
-            string target = Path.Combine(shadow, "libe_sqlite3.so");
-            if (File.Exists(native) && !File.Exists(target)) File.Copy(native, target);
-        }
-
         public TableModelTests()
         {
             _db = new SQLiteConnection(_file);
