@@ -1,7 +1,5 @@
 using System;
 using SyveTra.GigabitSystem.Common;
-using NovaSignChipTable;
-using NovaUnitTool;
 namespace SyveTra.GigabitSystem.Common
 {
     /// <summary>
