@@ -36,13 +36,20 @@ namespace SyveTra.GigabitSystem.Common
     public enum AudioControlMode
     {
         HDMI = 0,
-        External = 1
+        External = 1,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        NONE = 0xFF,
     }
 
     public enum AudioFrequencyMode
     {
         F_96KHZ = 0,
-        F_48KHZ = 1
+        F_48KHZ = 1,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Fre96000 = 0,
+        Fre48000 = 1,
     }
 
     [Serializable]
@@ -96,7 +103,11 @@ namespace SyveTra.GigabitSystem.Common
         FontLib = 2,
         GammaTable = 3,
         FunctionTable = 4,
-        OTHER = 5
+        OTHER = 5,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        BPK_MCU = 0,
+        BPK_FPGA = 1,
     }
 
     [Serializable]
@@ -177,7 +188,10 @@ namespace SyveTra.GigabitSystem.Common
         lowlum = 2,
         MultiLayer = 4,
         SelfAdaption = 7,
-        TBSLowlum = 8
+        TBSLowlum = 8,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        MultiLayer_OE = 9,
     }
 
     [Serializable]
@@ -212,7 +226,10 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         BrightCorrection = 1,
-        ChromaCorrection = 0
+        ChromaCorrection = 0,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        BOTH = 2,
     }
 
     [Serializable]
@@ -238,7 +255,15 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         DisableEncrypt = 0x49,
         EnableEncrypt = 0x48,
-        None = 0xff
+        None = 0xff,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Plain_Text = 0x48,
+        Encryption = 0x8B,
+        Unknown = 0xFF,
+        DataBridge_Hong_Kong_Gigabit = 0x48,
+        Fei_SPATENT_Hong_Kong = 0x8B,
+        Disable_Encryption = 0x49,
     }
 
     [Serializable]
@@ -246,7 +271,11 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         IndependentlySent = 0xa8,
-        SynchronousStitch = 0
+        SynchronousStitch = 0,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        NoSignal = 0xA8,
+        Auto = 0xFF,
     }
 
     [Serializable]

@@ -36,6 +36,17 @@ namespace SyveTra.GigabitSystem.Common
         /// them if more sensors are appended after HumiditySensor.
         /// </summary>
         None = 0xFF,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        TemAndHum = 1,
+        LedDevice = 5,
+        AudioOutDevice = 6,
+        MaLongProductDevice = 7,
+        LedOfLS3006A31 = 8,
+        ScreenDetectDevice = 9,
+        Other1 = 10,
+        Other2 = 11,
+        Other3 = 12,
     }
 
     /// <summary>
@@ -205,6 +216,11 @@ namespace SyveTra.GigabitSystem.Common
         /// unnamed value, and Enum.IsDefined returns false for it.
         /// </summary>
         Unknown = 0xFF,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Front = 3,
+        Back = 4,
+        Common = 5,
     }
 
     /// <summary>
@@ -330,6 +346,11 @@ namespace SyveTra.GigabitSystem.Common
         /// modes is not the same as the mode value.
         /// </summary>
         Unknown = 0xFF,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Black = 0x00,
+        StopAtLastFrame = 0x01,
+        SendLocalScreenFrame = 0x02,
     }
     #endregion 映射关系
 
@@ -985,6 +1006,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 1扫串行
         /// </summary>
         Serial = 0x05,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        HcG3G = 0x05,
+        Other = 0xFF,
     }
 
     /// <summary>
@@ -1420,6 +1445,11 @@ namespace SyveTra.GigabitSystem.Common
         /// 硬件亮度调节方式（自动）
         /// </summary>
         HWAutoBright = 0x02,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        IP_MANUAL = 0x7D,
+        IP_TIMING = 0x5B,
+        Invalid = 0xFF,
     }
 
     /// <summary>
@@ -1708,7 +1738,12 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 未知
         /// </summary>
-        Unknown = 0x51
+        Unknown = 0x51,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Fiber = 0x00,
+        UTP = 0x50,
+        NotSupopticalWorkMode = 0xFF,
     }
 
     /// <summary>
@@ -1830,6 +1865,12 @@ namespace SyveTra.GigabitSystem.Common
         /// 关机
         /// </summary>
         Stop = 0x01,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        PowerUp = 0,
+        PowerDown = 1,
+        POWER_CTRL_BY_SERVER = 0,
+        POWER_CTRL_BY_SCRREN = 1,
     }
 
     /// <summary>
@@ -1846,6 +1887,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 自动控制
         /// </summary>
         Auto = 0x01,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Master = 0,
+        Slave = 1,
     }
 
     /// <summary>
@@ -1962,6 +2007,11 @@ namespace SyveTra.GigabitSystem.Common
         /// 从机
         /// </summary>
         Device_Slave,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        master = 0x5A,
+        slave = 0xA5,
+        initial = 0xFF,
     }
 
 
@@ -2013,6 +2063,10 @@ namespace SyveTra.GigabitSystem.Common
         /// declared after Dual_DVI at 0x61.
         /// </summary>
         LVDS = 0x6B,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Auto = 0x00,
+        UserSet = 0xFF,
     }
 
     /// <summary>
@@ -2078,6 +2132,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 8位视频源模式
         /// </summary>
         Bit8 = 0x05,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Auto = 0x00,
     }
 
     /// <summary>
@@ -2093,6 +2150,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 低延时模式
         /// </summary>
         LowDelay = 0x78,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        Off = 0x00,
     }
 
     /// <summary>
@@ -2108,6 +2168,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 双采集卡加载
         /// </summary>
         BackUpLoad = 0x58,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        ReloadProcedureSelectLoadMode = 0xFF,
     }
 
     /// <summary>
@@ -2187,6 +2250,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 低功耗模式
         /// </summary>
         PowerSave = 0x05,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        CLOSE = 0x00,
     }
 
     /// <summary>
@@ -2222,6 +2288,9 @@ namespace SyveTra.GigabitSystem.Common
 
         Manual = 1,
 
+        // Names and codes that the protocol parser (240) reads and writes.
+        DVIStandardResolution = 2,
+        DVIHalfResolution = 90,
     }
 
     /// <summary>
@@ -2289,7 +2358,10 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 未知模式
         /// </summary>
-        Unknow = 0x08
+        Unknow = 0x08,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        NotSupportHLGModel = 0xFF,
     }
 
     /// <summary>
@@ -2445,6 +2517,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 灰度增强7
         /// </summary>
         GrayEnhance7 = 2,
+
+        // Names and codes that the protocol parser (240) reads and writes.
+        PCB8192 = 3,
+        PCB16320 = 4,
     }
 
     /// <summary>
