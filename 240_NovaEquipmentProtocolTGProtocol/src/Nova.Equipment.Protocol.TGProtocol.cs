@@ -1,7 +1,6 @@
 using System;
 
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {

@@ -1,12 +1,9 @@
 using System;
 
-using Nova.Equipment.ProtocolBase;
 
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
-using ErrorNum = SyveTra.GigabitSystem.Common.ErrorNum;
 
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {

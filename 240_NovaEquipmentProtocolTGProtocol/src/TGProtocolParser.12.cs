@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Message.Common;
+using Monitor.HWAccesser.Common.SmartBright;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {

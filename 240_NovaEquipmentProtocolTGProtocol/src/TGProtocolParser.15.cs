@@ -7,7 +7,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
     using Nova.Message.Common;
 
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.ProtocolEnum;
 
     // NovaCTRL协议解析
     public partial class TGProtocolParser

@@ -4,7 +4,6 @@ using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
 using Nova.Equipment;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace Nova.Equipment.Protocol.TGProtocol;
 

@@ -1,6 +1,5 @@
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.IO.Port;
 using System.Drawing.Imaging;
 

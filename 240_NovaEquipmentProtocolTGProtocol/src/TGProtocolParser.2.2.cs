@@ -1,6 +1,5 @@
 using Nova.IO.Port;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {

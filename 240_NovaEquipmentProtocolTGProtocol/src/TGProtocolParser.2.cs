@@ -76,9 +76,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <param name="pack"></param>
         /// <param name="audioCtrlMode"></param>
         /// <returns></returns>
-        public static bool ParseAudioControl(Message.Common.PackageRequestReadData pack, out LCT.GigabitSystem.Common.AudioControlMode audioCtrlMode)
+        public static bool ParseAudioControl(Message.Common.PackageRequestReadData pack, out SyveTra.GigabitSystem.Common.AudioControlMode audioCtrlMode)
         {
-            audioCtrlMode = LCT.GigabitSystem.Common.AudioControlMode.NONE;
+            audioCtrlMode = SyveTra.GigabitSystem.Common.AudioControlMode.NONE;
             if (!IsPackageIntegrated(pack, AddressMapping.AudioControlOccupancy))
             {
                 return false;
@@ -88,12 +88,12 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ParseData(pack, out audioControl);
             // Enum.Parse on a numeric string succeeds for any integer, even one with no named
             // member. The IsDefined check that follows is what rejects unknown device values.
-            object audioCtrlModeObj = Enum.Parse(typeof(LCT.GigabitSystem.Common.AudioControlMode), audioControl.ToString());
+            object audioCtrlModeObj = Enum.Parse(typeof(SyveTra.GigabitSystem.Common.AudioControlMode), audioControl.ToString());
             // When the value is undefined, the out parameter stays NONE and false is returned, so
             // callers can tell an unknown mode from a good reply.
-            if (Enum.IsDefined(typeof(LCT.GigabitSystem.Common.AudioControlMode), audioCtrlModeObj))
+            if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.AudioControlMode), audioCtrlModeObj))
             {
-                audioCtrlMode = (LCT.GigabitSystem.Common.AudioControlMode)audioCtrlModeObj;
+                audioCtrlMode = (SyveTra.GigabitSystem.Common.AudioControlMode)audioCtrlModeObj;
                 return true;
             }
             return false;
@@ -110,7 +110,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <param name="recvReplyEvent"></param>
         /// <returns></returns>
         public static Message.Common.PackageRequestWriteData SetAudioControl
-            (String portName, byte addr, int timeout, String tag, bool bBroadcast, LCT.GigabitSystem.Common.AudioControlMode audioCtrlMode,
+            (String portName, byte addr, int timeout, String tag, bool bBroadcast, SyveTra.GigabitSystem.Common.AudioControlMode audioCtrlMode,
             Message.Common.BeginPackageRequestEventHandler beginRequestEvent, Message.Common.CompletePackageRequestEventHandler recvReplyEvent)
         {
             byte[] audioControlBytes = null;
@@ -151,11 +151,11 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <param name="pack"></param>
         /// <param name="sourceMode"></param>
         /// <returns></returns>
-        public static bool Sender_ParseActiveSourceType(Message.Common.PackageRequestReadData pack, out LCT.GigabitSystem.Common.SourceSelectMode sourceMode)
+        public static bool Sender_ParseActiveSourceType(Message.Common.PackageRequestReadData pack, out SyveTra.GigabitSystem.Common.SourceSelectMode sourceMode)
         {
             // On failure the out value is HDMI, so the return value, not the mode, shows whether
             // parsing succeeded.
-            sourceMode = LCT.GigabitSystem.Common.SourceSelectMode.HDMI;
+            sourceMode = SyveTra.GigabitSystem.Common.SourceSelectMode.HDMI;
             if (!IsPackageIntegrated(pack, AddressMapping.ActiveSourceTypeOccupancy))
             {
                 return false;
@@ -165,10 +165,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
             ParseData(pack, out tempSourceMode);
             // Enum.Parse accepts any numeric string, so an undefined source code passes this line.
             // Only IsDefined filters it out, leaving sourceMode at HDMI with a false return.
-            object sourceModeObj = Enum.Parse(typeof(LCT.GigabitSystem.Common.SourceSelectMode), tempSourceMode.ToString());
-            if (Enum.IsDefined(typeof(LCT.GigabitSystem.Common.SourceSelectMode), sourceModeObj))
+            object sourceModeObj = Enum.Parse(typeof(SyveTra.GigabitSystem.Common.SourceSelectMode), tempSourceMode.ToString());
+            if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.SourceSelectMode), sourceModeObj))
             {
-                sourceMode = (LCT.GigabitSystem.Common.SourceSelectMode)sourceModeObj;
+                sourceMode = (SyveTra.GigabitSystem.Common.SourceSelectMode)sourceModeObj;
                 return true;
             }
             return false;
@@ -187,7 +187,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <param name="recvReplyEvent"></param>
         /// <returns></returns>
         public static Message.Common.PackageRequestWriteData Sender_SetSourceType
-             (String portName, byte addr, int timeout, String tag, bool bBroadcast, LCT.GigabitSystem.Common.SourceSelectMode sourceMode,
+             (String portName, byte addr, int timeout, String tag, bool bBroadcast, SyveTra.GigabitSystem.Common.SourceSelectMode sourceMode,
             Message.Common.BeginPackageRequestEventHandler beginRequestEvent, Message.Common.CompletePackageRequestEventHandler recvReplyEvent)
         {
             byte[] sourceTypeBytes = null;
@@ -226,10 +226,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <param name="pack"></param>
         /// <param name="dVIMode_4KType"></param>
         /// <returns></returns>
-        public static bool Sender_ParseReadDVIModeType(Message.Common.PackageRequestReadData pack, out LCT.GigabitSystem.Common.DVIMode_4K dVIMode_4KType)
+        public static bool Sender_ParseReadDVIModeType(Message.Common.PackageRequestReadData pack, out SyveTra.GigabitSystem.Common.DVIMode_4K dVIMode_4KType)
         {
             // Auto is the result both on failure and for any value other than 0xA8.
-            dVIMode_4KType = LCT.GigabitSystem.Common.DVIMode_4K.Auto;
+            dVIMode_4KType = SyveTra.GigabitSystem.Common.DVIMode_4K.Auto;
             if (!IsPackageIntegrated(pack, AddressMapping.ActiveSourceTypeOccupancy))
             {
                 return false;
@@ -241,7 +241,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // leaves the result at Auto, and the method still returns true.
             if (tempdVIMode_4KType == 0xA8)
             {
-                dVIMode_4KType = LCT.GigabitSystem.Common.DVIMode_4K.NoSignal;
+                dVIMode_4KType = SyveTra.GigabitSystem.Common.DVIMode_4K.NoSignal;
             }
             return true;
         }
@@ -339,10 +339,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <param name="pack"></param>
         /// <param name="valueInf"></param>
         /// <returns></returns>
-        public static bool ParseSenderBrightnessLux(Message.Common.PackageRequestReadData pack, out LCT.GigabitSystem.Common.ValueInfo valueInf)
+        public static bool ParseSenderBrightnessLux(Message.Common.PackageRequestReadData pack, out SyveTra.GigabitSystem.Common.ValueInfo valueInf)
         {
             // A fresh ValueInfo is always returned, even when parsing fails.
-            valueInf = new LCT.GigabitSystem.Common.ValueInfo();
+            valueInf = new SyveTra.GigabitSystem.Common.ValueInfo();
             if (!IsPackageIntegrated(pack, AddressMapping.BrightnessOccupancy))
             {
                 return false;

@@ -3,9 +3,6 @@ using Nova.Message;
 using System.IO.Ports;
 using Nova.IO.Port;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.Common.ScreenCorrection;
-using Nova.Protocol.Common;
-using Nova.Common.ScreenCorrection;
 using SyveTra.GigabitSystem.Common;
 
 

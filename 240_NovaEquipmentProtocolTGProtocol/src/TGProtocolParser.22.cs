@@ -1,8 +1,6 @@
 using System;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Interface;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {

@@ -1,9 +1,6 @@
 using System;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
-using Nova.Equipment.Protocol.TGProtocol.Entity;
-using Nova.Equipment.Protocol.TGProtocol.ProtocolMessage;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {

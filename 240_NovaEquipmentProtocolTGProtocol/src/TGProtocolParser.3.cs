@@ -1,11 +1,6 @@
 using System;
-using Nova.Utility;
-using SyveTra.GigabitSystem.CommData;
 using SyveTra.GigabitSystem.Common;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem;
-using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.Model;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {

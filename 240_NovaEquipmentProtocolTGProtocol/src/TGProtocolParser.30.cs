@@ -688,7 +688,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             length = 0;
             // The reply is accepted only if both the transport result and the device
             // acknowledgement report success. Otherwise data is null and length is 0.
-            if (pack.CommResult != CommResults.CR_SUCCESS
+            if (pack.CommResult != CommResults.Ok
                 || pack.AckCode != (UInt16)Define.AckCode.ACK_COED_SUCCESS)
             {
                 return false;

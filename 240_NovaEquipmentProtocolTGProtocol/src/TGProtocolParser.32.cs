@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.Common;
 
 namespace Nova.Equipment.Protocol.TGProtocol

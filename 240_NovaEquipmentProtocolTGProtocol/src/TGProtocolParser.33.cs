@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using System.IO;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Message.Common;
 namespace Nova.Equipment.Protocol.TGProtocol
 {

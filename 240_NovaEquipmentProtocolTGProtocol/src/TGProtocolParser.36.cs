@@ -1,6 +1,5 @@
 using System;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.Common;
 
 namespace Nova.Equipment.Protocol.TGProtocol

@@ -87,7 +87,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// </summary>
         private static bool IsPackageIntegrated(PackageRequestReadData pack, int dataLength)
         {
-            if (pack.CommResult != CommResults.OPT_OK)
+            if (pack.CommResult != CommResults.Ok)
             {
                 return false;
             }

@@ -362,7 +362,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
             // The read length is the whole port block, EthernetPortOccupancy bytes, saved to
             // fileName.
             PackageRequestReadFile package = new PackageRequestReadFile(portName, ComputerAddr, addr, (byte)0, (byte)0, (ushort)0, highAddr, lowAddr, (byte)0,
-                                                    timeout, tag, (uint)AddressMapping.EthernetPortOccupancy, fileName, beginRequestEvent, recvReplyEvent);
+                                                    timeout, tag, AddressMapping.EthernetPortOccupancy, fileName, beginRequestEvent, recvReplyEvent);
 
             return package;
 

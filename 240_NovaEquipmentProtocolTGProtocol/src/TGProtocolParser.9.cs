@@ -1,5 +1,4 @@
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace Nova.Equipment.Protocol.TGProtocol
 {
