@@ -9,16 +9,6 @@ namespace Tests.MonitorDBSqlite
 {
     public class SQLiteDBAccesserTests
     {
-        public SQLiteDBAccesserTests()
-        {
-            // The test runner loads shadow copies of the assemblies, and Mono looks for SQLite's
-            // native library beside the provider assembly: put it beside the copy too.
-            string native = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libe_sqlite3.so");
-            string copy = Path.Combine(Path.GetDirectoryName(typeof(SQLitePCL.SQLite3Provider_e_sqlite3).Assembly.Location), "libe_sqlite3.so");
-            if (File.Exists(native) && !File.Exists(copy))
-                File.Copy(native, copy);
-        }
-
         private static string NewDbPath()
         {
             return Path.Combine(Path.GetTempPath(), "h9_monitor_" + Guid.NewGuid().ToString("N") + ".db");
