@@ -287,6 +287,6 @@ namespace Nova.Database
         /// <summary>
         /// 区域各像素对应的RGB测量值
         /// </summary>
-        public Nova.CommonCalFunLib.CorrectionObject.CIE_XYZ[] RGBMeasures;
+        public CIE_XYZ[] RGBMeasures;
     }
 }

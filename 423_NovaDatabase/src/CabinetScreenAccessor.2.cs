@@ -786,9 +786,9 @@ namespace Nova.Database
                 _dbconn = null;
                 ReleaseMemory();
             }
-            if (c != null)
+            if (DBCloseEvent != null)
             {
-                c(null, null);
+                DBCloseEvent(null, null);
             }
         }
 

@@ -1,0 +1,9 @@
+namespace Nova.Matrix
+{
+    /// <summary>
+    /// 箱体区域信息
+    /// </summary>
+    public class CabinetAreaInfo
+    {
+    }
+}

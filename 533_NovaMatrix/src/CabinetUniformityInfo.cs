@@ -1,0 +1,9 @@
+namespace Nova.Matrix
+{
+    /// <summary>
+    /// 箱体均匀性信息
+    /// </summary>
+    public class CabinetUniformityInfo
+    {
+    }
+}
