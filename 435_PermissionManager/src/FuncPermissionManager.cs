@@ -319,7 +319,7 @@ namespace PermissionManager
         public LoginState CheckDogStatusAndLoadPermission()
         {
             // The dongle login result decides publishing access. The out value is discarded.
-            var checkDog = DogHelper.Login(1,out _);
+            var checkDog = DogHelper.Login(1,out _) ? LoginState.Success : LoginState.Failed;
             var isDog = checkDog == LoginState.Success;
             // Reload first so the values read below come from the file and not from an earlier
             // call's overrides. Without this, a removed dongle would leave the features unlocked.
@@ -345,7 +345,6 @@ namespace PermissionManager
             Instance?.SetFuncPermissionEnableAndHiden(FunctionItemType.CabinetPublishTVersionR, isEnable4, !isEnable4);
             Instance?.SetFuncPermissionEnableAndHiden(FunctionItemType.CabinetToNCP, isEnabl5, !isEnabl5);
             Instance?.SetFuncPermissionEnableAndHiden(FunctionItemType.CabinetToCloud, isEnabl6, !isEnabl6);
-            // Callers get the raw login state, not only whether it succeeded.
             return checkDog;
         }
 
