@@ -4,9 +4,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Collections;
-using SyveTra.GigabitSystem.Common;
+using Log = Nova.Lct.Framework.Common.Log;
 using Nova.Resource.Language;
-using Nova.Lct.Framework.Common;
 using Newtonsoft.Json;
 
 namespace SyveTra.UI

@@ -1,5 +1,3 @@
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.MODEL;
 using Nova.Drawing;
 using System;
 using System.Collections.Generic;
@@ -9,12 +7,11 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using LCT.Common;
+using SyveTra.Framework.COMMON;
 using SyveTra.UI.NovaTestDataService;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Nova.Windows.Forms;
-using SyveTra.UI.BusinessLogic;
-using Nova.Common;
 
 namespace SyveTra.UI
 {

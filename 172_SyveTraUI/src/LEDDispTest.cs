@@ -10,15 +10,11 @@ using System.Threading;
 using System.Windows.Forms;
 using Nova.Control;
 using Nova.Drawing;
-using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DLL;
-using SyveTra.UI.Test.Properties;
 using Nova.Runtime.Serialization;
 using Nova.Windows.Forms;
 using Newtonsoft.Json;
 using Nova.Drawing;
 using SyveTra.Framework.COMMON;
-using SyveTra.Module.COMMON.Utils;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,0 +1,87 @@
+namespace SyveTra.UI.Properties
+{
+    /// <summary>
+    /// 强类型资源类：读取Properties/Resources.resx中的资源。
+    /// </summary>
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal Resources()
+        {
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("SyveTra.UI.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        /// <summary>
+        /// 工具栏背景
+        /// </summary>
+        internal static global::System.Drawing.Bitmap toolBarBack
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("toolBarBack", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        /// 页面背景
+        /// </summary>
+        internal static global::System.Drawing.Bitmap newLayout
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("newLayout", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        /// 运行指示（绿）
+        /// </summary>
+        internal static global::System.Drawing.Bitmap green1
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("green1", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        /// 停止指示（灰）
+        /// </summary>
+        internal static global::System.Drawing.Bitmap grey1
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("grey1", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+    }
+}
