@@ -1,58 +1,42 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
+using Nova.Resource.Language;
 
 namespace Nova.Windows.Forms
 {
     /// <summary>
-    /// 自定义消息框: a dialog with an icon, a message and the buttons of a MessageBoxButtons value,
-    /// shown centred on its owner. The static Show methods open one modally and give back the
-    /// button pressed; an instance can also stay open as a notice whose Message the caller updates.
+    /// The program's message box: a small modal window with a picture, the text and the buttons
+    /// that MessageBoxButtons names, returning the DialogResult of the button pressed (Cancel when
+    /// the window is closed). The button texts and the default title come from the section
+    /// "CustomMessageBox" of LangFileName (the window's text and btnOK, btnCancel, btnYes, btnNo,
+    /// btnAbort, btnRetry, btnIgnore); without a language file they are English.
     /// </summary>
     public class CustomMessageBox : Form
     {
         /// <summary>
-        /// 消息框按钮文字所用的语言文件名
+        /// The language file for the button texts. A static setting: every box shown afterwards uses it.
         /// </summary>
-        public static string LangFileName = "";
+        public static string LangFileName { get; set; }
 
         /// <summary>
-        /// Font of the boxes opened after it is set; null keeps the default font.
+        /// The font of the boxes shown afterwards; null keeps the default font.
         /// </summary>
         public static Font WindowFont { get; set; }
 
-        private readonly PictureBox _icon = new PictureBox();
-        private readonly Label _message = new Label();
-        private readonly FlowLayoutPanel _buttons = new FlowLayoutPanel();
+        private const string LangFormName = "CustomMessageBox";
 
+        private readonly PictureBox picIcon;
+        private readonly Label lblMessage;
+        private readonly FlowLayoutPanel panelButtons;
+
+        /// <summary>
+        /// A box with no text and an OK button, for a caller that sets Message and shows it itself.
+        /// </summary>
         public CustomMessageBox()
+            : this(string.Empty, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.None)
         {
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(380, 150);
-            if (WindowFont != null)
-            {
-                Font = WindowFont;
-            }
-
-            _icon.Location = new Point(16, 20);
-            _icon.Size = new Size(32, 32);
-            _icon.SizeMode = PictureBoxSizeMode.CenterImage;
-
-            _message.Location = new Point(60, 16);
-            _message.Size = new Size(300, 80);
-            _message.TextAlign = ContentAlignment.MiddleLeft;
-
-            _buttons.FlowDirection = FlowDirection.RightToLeft;
-            _buttons.Dock = DockStyle.Bottom;
-            _buttons.Height = 40;
-
-            Controls.Add(_icon);
-            Controls.Add(_message);
-            Controls.Add(_buttons);
         }
 
         /// <summary>
@@ -60,110 +44,191 @@ namespace Nova.Windows.Forms
         /// </summary>
         public string Message
         {
-            get { return _message.Text; }
-            set { _message.Text = value; }
+            get { return lblMessage.Text; }
+            set { lblMessage.Text = value; }
         }
 
-        public static DialogResult ShowCustomMessageBox(IWin32Window owner, string text)
+        private CustomMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIconType iconType)
         {
-            return ShowCustomMessageBox(owner, text, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.None);
-        }
-
-        public static DialogResult ShowCustomMessageBox(IWin32Window owner, string text, string caption)
-        {
-            return ShowCustomMessageBox(owner, text, caption, MessageBoxButtons.OK, MessageBoxIconType.None);
-        }
-
-        public static DialogResult ShowCustomMessageBox(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
-        {
-            return ShowCustomMessageBox(owner, text, caption, buttons, MessageBoxIconType.None);
-        }
-
-        public static DialogResult ShowCustomMessageBox(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIconType icon)
-        {
-            using (CustomMessageBox box = Create(text, caption, buttons, icon))
+            this.Name = LangFormName;
+            this.Text = string.Empty;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.ShowInTaskbar = false;
+            this.AutoSize = true;
+            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            this.Padding = new Padding(12);
+            if (WindowFont != null)
             {
-                return box.ShowDialog(owner);
+                this.Font = WindowFont;
             }
-        }
 
-        /// <summary>
-        /// Same as ShowCustomMessageBox, with the box kept above every other window.
-        /// </summary>
-        public static DialogResult ShowTopMostCustomMessageBox(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIconType icon)
-        {
-            using (CustomMessageBox box = Create(text, caption, buttons, icon))
+            TableLayoutPanel layout = new TableLayoutPanel();
+            layout.AutoSize = true;
+            layout.ColumnCount = 2;
+            layout.RowCount = 2;
+            layout.Dock = DockStyle.Fill;
+
+            picIcon = new PictureBox();
+            picIcon.Name = "picIcon";
+            picIcon.Size = new Size(32, 32);
+            picIcon.SizeMode = PictureBoxSizeMode.CenterImage;
+            Icon icon = GetSystemIcon(iconType);
+            picIcon.Visible = icon != null;
+            if (icon != null)
             {
-                box.TopMost = true;
-                return box.ShowDialog(owner);
+                picIcon.Image = icon.ToBitmap();
             }
-        }
 
-        /// <summary>
-        /// The box for a message, before it is shown: its text, caption, icon and buttons. The first
-        /// button is the one Enter presses; Cancel (or No, or the only button) is the one Esc presses.
-        /// </summary>
-        internal static CustomMessageBox Create(string text, string caption, MessageBoxButtons buttons, MessageBoxIconType icon)
-        {
-            CustomMessageBox box = new CustomMessageBox();
-            box.Text = caption ?? string.Empty;
-            box.Message = text ?? string.Empty;
-            box._icon.Image = IconOf(icon);
+            lblMessage = new Label();
+            lblMessage.Name = "lblMessage";
+            lblMessage.AutoSize = true;
+            lblMessage.MaximumSize = new Size(480, 0);
+            lblMessage.Margin = new Padding(8, 8, 8, 16);
+            lblMessage.Text = text ?? string.Empty;
 
-            DialogResult[] results = ResultsOf(buttons);
-            // The panel lays out right to left, so the buttons are added last first.
-            for (int i = results.Length - 1; i >= 0; i--)
+            panelButtons = new FlowLayoutPanel();
+            panelButtons.Name = "panelButtons";
+            panelButtons.AutoSize = true;
+            panelButtons.FlowDirection = FlowDirection.LeftToRight;
+            panelButtons.Anchor = AnchorStyles.Right;
+            panelButtons.WrapContents = false;
+
+            layout.Controls.Add(picIcon, 0, 0);
+            layout.Controls.Add(lblMessage, 1, 0);
+            layout.Controls.Add(panelButtons, 0, 1);
+            layout.SetColumnSpan(panelButtons, 2);
+            this.Controls.Add(layout);
+
+            AddButtons(buttons);
+
+            // The language file gives the button texts and the title used when the caller gives none.
+            if (!string.IsNullOrEmpty(LangFileName))
             {
-                Button button = new Button();
-                button.Text = results[i].ToString();
-                button.DialogResult = results[i];
-                button.Width = 80;
-                box._buttons.Controls.Add(button);
-                if (i == 0)
+                Hashtable table;
+                if (MultiLanguageUtils.ReadLanguageResource(LangFileName, LangFormName, out table))
                 {
-                    box.AcceptButton = button;
-                }
-                if (results[i] == DialogResult.Cancel || results[i] == DialogResult.No && box.CancelButton == null || results.Length == 1)
-                {
-                    box.CancelButton = button;
+                    if (table.Contains(LangFormName.ToLower()))
+                    {
+                        this.Text = (string)table[LangFormName.ToLower()];
+                    }
+                    foreach (Control c in panelButtons.Controls)
+                    {
+                        if (table.Contains(c.Name.ToLower()))
+                        {
+                            c.Text = (string)table[c.Name.ToLower()];
+                        }
+                    }
                 }
             }
-            return box;
+            if (!string.IsNullOrEmpty(caption))
+            {
+                this.Text = caption;
+            }
         }
 
-        internal static DialogResult[] ResultsOf(MessageBoxButtons buttons)
+        private void AddButtons(MessageBoxButtons buttons)
         {
             switch (buttons)
             {
                 case MessageBoxButtons.OKCancel:
-                    return new[] { DialogResult.OK, DialogResult.Cancel };
+                    AddButton("btnOK", "OK", DialogResult.OK);
+                    AddButton("btnCancel", "Cancel", DialogResult.Cancel);
+                    break;
                 case MessageBoxButtons.AbortRetryIgnore:
-                    return new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore };
+                    AddButton("btnAbort", "Abort", DialogResult.Abort);
+                    AddButton("btnRetry", "Retry", DialogResult.Retry);
+                    AddButton("btnIgnore", "Ignore", DialogResult.Ignore);
+                    break;
                 case MessageBoxButtons.YesNoCancel:
-                    return new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel };
+                    AddButton("btnYes", "Yes", DialogResult.Yes);
+                    AddButton("btnNo", "No", DialogResult.No);
+                    AddButton("btnCancel", "Cancel", DialogResult.Cancel);
+                    break;
                 case MessageBoxButtons.YesNo:
-                    return new[] { DialogResult.Yes, DialogResult.No };
+                    AddButton("btnYes", "Yes", DialogResult.Yes);
+                    AddButton("btnNo", "No", DialogResult.No);
+                    break;
                 case MessageBoxButtons.RetryCancel:
-                    return new[] { DialogResult.Retry, DialogResult.Cancel };
+                    AddButton("btnRetry", "Retry", DialogResult.Retry);
+                    AddButton("btnCancel", "Cancel", DialogResult.Cancel);
+                    break;
                 default:
-                    return new[] { DialogResult.OK };
+                    AddButton("btnOK", "OK", DialogResult.OK);
+                    break;
+            }
+
+            // Enter presses the first button; Esc presses Cancel, else No, else the only button.
+            this.AcceptButton = (IButtonControl)panelButtons.Controls[0];
+            foreach (Control c in panelButtons.Controls)
+            {
+                Button b = (Button)c;
+                if (b.DialogResult == DialogResult.Cancel || (b.DialogResult == DialogResult.No && this.CancelButton == null))
+                {
+                    this.CancelButton = b;
+                }
+            }
+            if (this.CancelButton == null && panelButtons.Controls.Count == 1)
+            {
+                this.CancelButton = (IButtonControl)panelButtons.Controls[0];
             }
         }
 
-        private static Image IconOf(MessageBoxIconType icon)
+        private void AddButton(string name, string text, DialogResult result)
         {
-            switch (icon)
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.DialogResult = result;
+            button.AutoSize = true;
+            button.MinimumSize = new Size(80, 26);
+            panelButtons.Controls.Add(button);
+        }
+
+        private static Icon GetSystemIcon(MessageBoxIconType iconType)
+        {
+            switch (iconType)
             {
+                case MessageBoxIconType.OK:
                 case MessageBoxIconType.Information:
-                    return SystemIcons.Information.ToBitmap();
+                    return SystemIcons.Information;
                 case MessageBoxIconType.Warning:
-                    return SystemIcons.Warning.ToBitmap();
+                    return SystemIcons.Warning;
                 case MessageBoxIconType.Error:
-                    return SystemIcons.Error.ToBitmap();
+                    return SystemIcons.Error;
                 case MessageBoxIconType.Question:
-                    return SystemIcons.Question.ToBitmap();
+                    return SystemIcons.Question;
                 default:
                     return null;
+            }
+        }
+
+        public static DialogResult ShowCustomMessageBox(IWin32Window parent, string text, string caption = "", MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIconType custommessageboxicontype = MessageBoxIconType.None)
+        {
+            return Show(parent, text, caption, buttons, custommessageboxicontype, false);
+        }
+
+        /// <summary>
+        /// As ShowCustomMessageBox, but the box stays above every other window.
+        /// </summary>
+        public static DialogResult ShowTopMostCustomMessageBox(IWin32Window parent, string text, string caption = "", MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIconType custommessageboxicontype = MessageBoxIconType.None)
+        {
+            return Show(parent, text, caption, buttons, custommessageboxicontype, true);
+        }
+
+        private static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, MessageBoxIconType iconType, bool topMost)
+        {
+            using (CustomMessageBox box = new CustomMessageBox(text, caption, buttons, iconType))
+            {
+                box.TopMost = topMost;
+                if (parent == null)
+                {
+                    box.StartPosition = FormStartPosition.CenterScreen;
+                    return box.ShowDialog();
+                }
+                box.StartPosition = FormStartPosition.CenterParent;
+                return box.ShowDialog(parent);
             }
         }
     }

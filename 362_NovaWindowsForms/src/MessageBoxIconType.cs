@@ -1,21 +1,29 @@
 namespace Nova.Windows.Forms
 {
     /// <summary>
-    /// 消息框图标类型. The callers name the same few icons in many spellings; each name is one of
-    /// five kinds, and CustomMessageBox shows the kind's system icon.
+    /// The picture a CustomMessageBox shows beside its text. There are six pictures; the callers
+    /// name them in many spellings, so each spelling in use is kept as a second name for the
+    /// picture it means. The default value is None: no picture.
     /// </summary>
     public enum MessageBoxIconType
     {
-        // 无图标
         None = 0,
+        OK = 1,
+        Information = 2,
+        Warning = 3,
+        Error = 4,
+        Question = 5,
+
         NONE = None,
         Normal = None,
-        Message = None,
-        Comment = None,
-        Slogan = None,
 
-        // 信息
-        Information = 1,
+        Ok = OK,
+        ok = OK,
+        Success = OK,
+        SUCCESSFUL = OK,
+        Correct = OK,
+        RIGHT = OK,
+
         INFORMATION = Information,
         information = Information,
         Infomation = Information,
@@ -31,19 +39,12 @@ namespace Nova.Windows.Forms
         Prompting = Information,
         Notice = Information,
         Remind = Information,
-        assist = Information,
+        Comment = Information,
+        Message = Information,
+        Slogan = Information,
         ServiceRequests = Information,
-        OK = Information,
-        Ok = Information,
-        ok = Information,
-        Success = Information,
-        SUCCESSFUL = Information,
-        Correct = Information,
-        RIGHT = Information,
-        Confirm = Information,
+        assist = Information,
 
-        // 警告
-        Warning = 2,
         WARNING = Warning,
         warning = Warning,
         Warn = Warning,
@@ -51,32 +52,29 @@ namespace Nova.Windows.Forms
         Warnning = Warning,
         Warring = Warning,
         Warming = Warning,
+        Message_Warning = Warning,
+        Exclamation = Warning,
         Alert = Warning,
         ALERT = Warning,
-        Exclamation = Warning,
         Caution = Warning,
-        Message_Warning = Warning,
 
-        // 错误
-        Error = 3,
         ERROR = Error,
         error = Error,
         ERR = Error,
         ErrorMessage = Error,
         ResultError = Error,
         ExclamationErrot = Error,
-        Fault = Error,
-        Faulst = Error,
-        Critical = Error,
         Hand = Error,
         Stop = Error,
+        Critical = Error,
+        Fault = Error,
+        Faulst = Error,
 
-        // 询问
-        Question = 4,
         QUESTION = Question,
         question = Question,
-        Query = Question,
-        Ask = Question,
         Message_Question = Question,
+        Ask = Question,
+        Query = Question,
+        Confirm = Question,
     }
 }
