@@ -28,8 +28,8 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
         /// <summary>
         /// Builds the packed file in memory: a 4-byte header, three zero bytes, the operation code
         /// at offset 7, and the XML length at offsets 8 to 11. Zero padding fills out to 128 bytes,
-        /// then the XML follows, then the coefficients if any. The two calculation jobs require
-        /// coefs, and Upload and Download reject them. On any non-success result, data stays null.
+        /// then the XML follows, then the coefficients if any. The two save jobs require
+        /// coefs, and the two view jobs reject them. On any non-success result, data stays null.
         /// </summary>
         public CommunicationFileFileOperResult FactoryQuickViewCorrectFile(string fileName, QuickViewCorrectOperType quickViewCorrectOperType, 
             QuickViewCorrectXMLFile quickViewCorrectXMLFile, byte[] coefs, out byte[] data)
@@ -49,38 +49,38 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
 
             switch (quickViewCorrectOperType)
             {
-                case QuickViewCorrectOperType.Assign:
+                case QuickViewCorrectOperType.CheckCompatibility:
                     byteData.Add(0x00);
                     break;
-                case QuickViewCorrectOperType.CalcAndUpload:
+                case QuickViewCorrectOperType.SaveAreaCoef:
                     byteData.Add(0x01);
                     if (coefs == null)
                     {
-                        return CommunicationFileFileOperResult.InvalidParameter;
+                        return CommunicationFileFileOperResult.ParamErr;
                     }
                     break;
-                case QuickViewCorrectOperType.CancelCalcAndUpload:
+                case QuickViewCorrectOperType.SaveScreenCoef:
                     byteData.Add(0x02);
                     if (coefs == null)
                     {
-                        return CommunicationFileFileOperResult.InvalidParameter;
+                        return CommunicationFileFileOperResult.ParamErr;
                     }
                     break;
-                case QuickViewCorrectOperType.Upload:
+                case QuickViewCorrectOperType.ViewAreaCoef:
                     byteData.Add(0x03);
                     if (coefs != null)
                     {
-                        return CommunicationFileFileOperResult.InvalidParameter;
+                        return CommunicationFileFileOperResult.ParamErr;
                     }
                     break;
-                case QuickViewCorrectOperType.Download:
+                case QuickViewCorrectOperType.ViewScreenCoef:
                     byteData.Add(0x04);
                     if (coefs != null)
                     {
-                        return CommunicationFileFileOperResult.InvalidParameter;
+                        return CommunicationFileFileOperResult.ParamErr;
                     }
                     break;
-                case QuickViewCorrectOperType.Clear:
+                case QuickViewCorrectOperType.SetGamma:
                     byteData.Add(0x05);
                     break;
                 default:
@@ -91,7 +91,7 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
             // only the serialized description, not the packed bytes.
             if(SerilizeQuickViewCorrectXMLFile(fileName, quickViewCorrectXMLFile)==false)
             {
-                return CommunicationFileFileOperResult.FileCannotBeRead;
+                return CommunicationFileFileOperResult.SerilizeQuickViewCorrectErr;
             }
 
             byte[] dataXMLFile = File.ReadAllBytes(fileName);
@@ -127,7 +127,7 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
 
             data = byteData.ToArray<byte>();
 
-            return CommunicationFileFileOperResult.Success;
+            return CommunicationFileFileOperResult.CheckFileOperSuccess;
         }
 
         public CommunicationFileFileOperResult AnalysisQuickViewCorrectFile(string fileName, 
@@ -146,7 +146,7 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
             catch (Exception)
             {
                 // Retries the read once after a one-second pause. A second failure returns
-                // FileCannotBeRead.
+                // DeSerilizeQuickViewCorrectErr.
                 System.Threading.Thread.Sleep(1000);
                 try
                 {
@@ -156,7 +156,7 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
                 }
                 catch (Exception)
                 {
-                    return CommunicationFileFileOperResult.FileCannotBeRead; ;
+                    return CommunicationFileFileOperResult.DeSerilizeQuickViewCorrectErr; ;
                 }
             }
 
@@ -164,7 +164,7 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
             // and padding.
             if (data == null || data.Length < 128)
             {
-                return CommunicationFileFileOperResult.Fail;
+                return CommunicationFileFileOperResult.QuickViewCorrectFileTypeErr;
             }
 
             // check the head
@@ -172,7 +172,7 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
             {
                 if (data[i] != _byteQuickViewCorrectHead[i])
                 {
-                    return CommunicationFileFileOperResult.Fail;
+                    return CommunicationFileFileOperResult.QuickViewCorrectFileTypeErr;
                 }
             }
 
@@ -189,7 +189,7 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
             // copy below never reads out of bounds.
             if (dataXMLFileLenth < 0 || dataXMLFileLenth > data.Length - 128)
             {
-                return CommunicationFileFileOperResult.CommunicationFileParseFail;
+                return CommunicationFileFileOperResult.DeSerilizeQuickViewCorrectErr;
             }
 
             byte[] byteDataXMLFile = new byte[dataXMLFileLenth];
@@ -204,18 +204,18 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
 
             if (quickViewCorrectXMLFile == null)
             {
-                return CommunicationFileFileOperResult.CommunicationFileParseFail; ;
+                return CommunicationFileFileOperResult.DeSerilizeQuickViewCorrectErr; ;
             }
 
             // The operation type is read from the deserialized XML, not from the code byte at
-            // offset 7. Assign returns None rather than Success. Types other than the two
-            // calculation jobs leave coefs null.
+            // offset 7. Types other than the two
+            // save jobs leave coefs null.
             switch(quickViewCorrectXMLFile.QuickViewCorrectOperType)
             {
-                case QuickViewCorrectOperType.Assign:
-                    return CommunicationFileFileOperResult.None;
-                case QuickViewCorrectOperType.CalcAndUpload:
-                case QuickViewCorrectOperType.CancelCalcAndUpload:
+                case QuickViewCorrectOperType.CheckCompatibility:
+                    return CommunicationFileFileOperResult.CheckFileOperSuccess;
+                case QuickViewCorrectOperType.SaveAreaCoef:
+                case QuickViewCorrectOperType.SaveScreenCoef:
                     // Everything after the XML block is taken as coefficients. For example, a
                     // 1000-byte file with a 600-byte XML block gives 1000 - 128 - 600 = 272
                     // coefficient bytes. An empty tail gives a zero-length array, not null.
@@ -226,12 +226,12 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
                     break;
             }
 
-            return CommunicationFileFileOperResult.Success;
+            return CommunicationFileFileOperResult.CheckFileOperSuccess;
         }
 
         /// <summary>
         /// Returns false instead of throwing, after logging the exception. The caller reports this
-        /// as FileCannotBeRead.
+        /// as SerilizeQuickViewCorrectErr.
         /// </summary>
         private bool SerilizeQuickViewCorrectXMLFile(string fileName, QuickViewCorrectXMLFile quickViewCorrectXMLFile)
         {
@@ -254,7 +254,7 @@ namespace Nova.Correct.QuickViewCorrect.CommunicationFile
 
         /// <summary>
         /// Returns null on any deserialization error, after logging it. The caller maps null to
-        /// CommunicationFileParseFail.
+        /// DeSerilizeQuickViewCorrectErr.
         /// </summary>
         private QuickViewCorrectXMLFile DeSerilizeQuickViewCorrectXMLFile(byte[] fileBuffer)
         {
