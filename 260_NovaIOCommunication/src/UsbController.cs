@@ -100,8 +100,8 @@ namespace Nova.IO.Communication
             }
             string configValue = System.Configuration.ConfigurationManager.AppSettings["UsbCommMode"];
             // Only a name or value defined in UsbCommMode switches the mode. Any other configured
-            // value leaves UDiskMode in place.
-            if (Enum.IsDefined(typeof(UsbController.UsbCommMode), configValue))
+            // value, or none, leaves UDiskMode in place.
+            if (configValue != null && Enum.IsDefined(typeof(UsbController.UsbCommMode), configValue))
             {
                 _commMode = (UsbController.UsbCommMode)Enum.Parse(typeof(UsbController.UsbCommMode), configValue);
             }
@@ -130,7 +130,7 @@ namespace Nova.IO.Communication
                 return;
             }
 
-            if (e.DeviceType == DeviceType.DeviceInterface && e.Device != null)
+            if (e.DeviceType == LibUsbDotNet.DeviceNotify.DeviceType.DeviceInterface && e.Device != null)
             {
                 if (e.Device.IdVendor == myVID && e.Device.IdProduct == myPID)
                 {
