@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Diagnostics;
 using MatrixLib;
 
-using Nova.Correction.ColorManager;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
 
@@ -87,7 +86,7 @@ namespace Nova.Correction.UI
         public bool UpdateLanguage(string fileName)
         {
             LanguageFileName = fileName;
-            MultiLanguageUtils.ReadLanguageResource(fileName, "ColorManagement_String", ref InfoTable);
+            MultiLanguageUtils.ReadLanguageResource(fileName, "ColorManagement_String", out InfoTable);
 
             CustomMessageBox.LangFileName = fileName;
 
@@ -990,7 +989,7 @@ namespace Nova.Correction.UI
             RefreshCurHSIAction();
 
             _actionList.Add((Action)_curHSIAction.Clone());
-            ColorManager.UC_ColorManager.CurActionIndex = _actionList.Count - 1;
+            UC_ColorManager.CurActionIndex = _actionList.Count - 1;
         }
 
         /// <summary>
@@ -1000,11 +999,11 @@ namespace Nova.Correction.UI
         /// </summary>
         private void RemoveInvalidSteps()
         {
-            if (_actionList.Count - 1 < ColorManager.UC_ColorManager.CurActionIndex)
+            if (_actionList.Count - 1 < UC_ColorManager.CurActionIndex)
             {
                 return;
             }
-            _actionList.RemoveRange(ColorManager.UC_ColorManager.CurActionIndex + 1, _actionList.Count - ColorManager.UC_ColorManager.CurActionIndex - 1);
+            _actionList.RemoveRange(UC_ColorManager.CurActionIndex + 1, _actionList.Count - UC_ColorManager.CurActionIndex - 1);
         }
 
         /// <summary>
