@@ -7,6 +7,16 @@ using Xunit;
 
 namespace Tests.IOCommunicationWanLan
 {
+    /// <summary>
+    /// The peer's socket setup (16 MiB buffers, keep-alive) slows other tests' short connect
+    /// timeouts, so these run apart.
+    /// </summary>
+    [CollectionDefinition("IOCommunicationWanLan", DisableParallelization = true)]
+    public class WanLanCollection
+    {
+    }
+
+    [Collection("IOCommunicationWanLan")]
     public class WanLanControllerTests
     {
         private static bool WaitFor(Func<bool> cond)
