@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Nova.Data.Resolver;
+using Nova.Net.Tcp;
+using Xunit;
+
+namespace Tests.NetTcp
+{
+    /// <summary>
+    /// The transfers block pool threads (the receive side pauses inside its callbacks), so they run
+    /// apart from the other tests' short connect timeouts.
+    /// </summary>
+    [CollectionDefinition("NetTcpTransfers", DisableParallelization = true)]
+    public class NetTcpTransfersCollection
+    {
+    }
+
+    [Collection("NetTcpTransfers")]
+    public class TcpFileTransferTests
+    {
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static IResolver LineResolver()
+        {
+            return new ResolverKMP(new Packer(new Coder(Coder.EncodingMothord.UTF8), "\r\n"), "\r\n");
+        }
+
+        private static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "tcp431_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir + Path.DirectorySeparatorChar;
+        }
+
+        [Fact]
+        public void SinglePort_ClientDatagramReachesTheServer()
+        {
+            int port = FreePort();
+            var server = new TcpSvr(4, LineResolver());
+            var client = new TcpCli(LineResolver());
+            string got = null;
+            var received = new ManualResetEvent(false);
+            server.ReceivedDatagramEvent += (s, e) => { got = Encoding.UTF8.GetString(e.Datagram); received.Set(); };
+            try
+            {
+                Assert.Equal(0, server.Start("127.0.0.1", port));
+                Assert.Equal(0, client.Connect("127.0.0.1", port));
+                byte[] data = Encoding.UTF8.GetBytes("first\r\nsec");
+                client.SendBytes(data);
+                Assert.True(received.WaitOne(5000));
+                Assert.Equal("first\r\n", got);
+            }
+            finally
+            {
+                client.Dispose();
+                server.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DoublePort_SentFileIsStoredAndChecked()
+        {
+            int cmdPort = FreePort(), filePort = FreePort();
+            string srcDir = TempDir(), dstDir = TempDir();
+            string src = Path.Combine(srcDir, "screen.bin");
+            byte[] content = new byte[300000];
+            new Random(7).NextBytes(content);
+            File.WriteAllBytes(src, content);
+
+            var server = new TcpSvr(4, LineResolver());
+            var client = new TcpCli(LineResolver());
+            RecvFileOverEventArgs recvOver = null, remoteOver = null;
+            var serverDone = new ManualResetEvent(false);
+            var clientDone = new ManualResetEvent(false);
+            server.RecvFileOverEvent += (s, e) => { recvOver = e; serverDone.Set(); };
+            client.RemoteRecvFileOverEvent += (s, e) => { remoteOver = e; clientDone.Set(); };
+            try
+            {
+                Assert.Equal(0, server.Start("127.0.0.1", cmdPort, filePort, dstDir));
+                Assert.Equal(0, client.Connect("127.0.0.1", cmdPort, filePort, 5000, srcDir));
+                client.SendFile(src, "added", 9);
+
+                Assert.True(serverDone.WaitOne(20000));
+                Assert.Equal(RecvFileResult.OK, recvOver.Res);
+                // The file is stored under the receive path with the sender's file name.
+                Assert.Equal(server.RecvFilePath + "screen.bin", recvOver.FileName);
+                Assert.Equal("added", recvOver.AddedInfo);
+                Assert.Equal(content, File.ReadAllBytes(recvOver.FileName));
+                Assert.True(clientDone.WaitOne(20000));
+                Assert.Equal(RecvFileResult.OK, remoteOver.Res);
+            }
+            finally
+            {
+                client.Dispose();
+                server.Dispose();
+                try { Directory.Delete(srcDir, true); Directory.Delete(dstDir, true); } catch (IOException) { }
+            }
+        }
+    }
+}
+
+namespace Tests.NetTcp
+{
+    public class ProtocolCommDefTests
+    {
+        [Fact]
+        public void Command_StartsWithItsCode_AndSplitsBack()
+        {
+            string cmd = ProtocolCommDef.GetPackageFileTranCmd("12", ProtocolCommDef.RecvFileOver, "OK");
+            Assert.StartsWith(ProtocolCommDef.RecvFileOver, cmd);
+            string serial, code, param;
+            ProtocolCommDef.GetUnpackageFileTranCmd(cmd, out serial, out code, out param);
+            Assert.Equal(new[] { "12", ProtocolCommDef.RecvFileOver, "OK" }, new[] { serial, code, param });
+            ProtocolCommDef.GetUnpackageFileTranCmd(ProtocolCommDef.ClientConnectedSuccess, out serial, out code, out param);
+            Assert.Equal(new[] { "", ProtocolCommDef.ClientConnectedSuccess, "" }, new[] { serial, code, param });
+        }
+    }
+}
