@@ -27,7 +27,10 @@ namespace Tests.NovaSampleFrameWorkJsParser
             // The pool reads the common script from this fixed path under the program folder.
             string common = AppDomain.CurrentDomain.BaseDirectory + @"Resource\ChipLib\Common.js";
             if (!File.Exists(common))
+            {
+                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"Resource\ChipLib");
                 File.WriteAllText(common, "var CommonOffset = 5;");
+            }
             string path = Path.Combine(Path.GetTempPath(), "chip-" + Guid.NewGuid().ToString("N") + ".js");
             File.WriteAllText(path, body);
             return path;
