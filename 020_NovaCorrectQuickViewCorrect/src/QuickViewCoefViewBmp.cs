@@ -37,8 +37,8 @@ namespace Nova.Correct.QuickViewCorrect
             // For any other operation type the array stays zero and the area is drawn black.
             switch (quickViewCorrectXMLFile.QuickViewCorrectOperType)
             {
-                case QuickViewCorrectOperType.quickViewCorrectDataOperGetData:
-                case QuickViewCorrectOperType.quickViewCorrectDataOperLoadData:
+                case QuickViewCorrectOperType.ViewAreaCoef:
+                case QuickViewCorrectOperType.ViewScreenCoef:
                     int indexBmp = 0;
                     int indexCoef = 0;
 
@@ -237,8 +237,8 @@ namespace Nova.Correct.QuickViewCorrect
 
             switch (quickViewCorrectXMLFile.QuickViewCorrectOperType)
             {
-                case QuickViewCorrectOperType.quickViewCorrectDataOperGetData:
-                case QuickViewCorrectOperType.quickViewCorrectDataOperLoadData:
+                case QuickViewCorrectOperType.ViewAreaCoef:
+                case QuickViewCorrectOperType.ViewScreenCoef:
                     int indexBmp = 0;
                     int indexCoef = 0;
 

@@ -63,11 +63,11 @@ namespace Nova.Correct.QuickViewCorrect
                 quickViewCorrectResultXMLFile.QuickViewCorrectOperType = (sender as QuickViewCorrectXMLFile).QuickViewCorrectOperType;
                 if (args.IsViewOk == true)
                 {
-                    quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.FILE_OPER_SUCCESS;
+                    quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.CheckFileOperSuccess;
                 }
                 else
                 {
-                    quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_QUICKVIEW_NOTANDFINAL_PREVIEW;
+                    quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ViewScreenErr;
                 }
                 //生成Check结果数据到文件
                 ErrMessageWrite.OutputErrorString(string.Format("#LD >> CorrectQuickViewCorrect >> OnCorrectQuickViewEvent: _tempCoefFileFloder:{0}, _resultXmlFileName:{1}", _tempCoefFileFloder, _resultXmlFileName));
@@ -152,10 +152,10 @@ namespace Nova.Correct.QuickViewCorrect
             byte[] userData = null;
             // The factory fills quickViewCorrectXMLFile and, for save requests, userData with the
             // raw coefficient bytes.
-            CommunicationFileFileOperResult status = communicationFileFactory.AnalysisQuickViewCorrectFile(fileName, ref quickViewCorrectXMLFile, ref userData);
+            CommunicationFileFileOperResult status = communicationFileFactory.AnalysisQuickViewCorrectFile(fileName, out quickViewCorrectXMLFile, out userData);
 
             quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = status;
-            quickViewCorrectResultXMLFile.QuickViewCorrectOperType = quickViewCorrectXMLFile.QuickViewCorrectOperType;
+            if (quickViewCorrectXMLFile != null) quickViewCorrectResultXMLFile.QuickViewCorrectOperType = quickViewCorrectXMLFile.QuickViewCorrectOperType;
             // FileResultType 0 marks this first, parse-only result. It is written and announced
             // before status is checked, so listeners hear about every request, even one that
             // failed to parse.
@@ -167,7 +167,7 @@ namespace Nova.Correct.QuickViewCorrect
             OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strDsiplayFileName, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
 
             //解析之后的文件信息写入文件
-            if (status != CommunicationFileFileOperResult.FILE_OPER_SUCCESS)
+            if (status != CommunicationFileFileOperResult.CheckFileOperSuccess)
             {
                 return status;
             }
@@ -186,21 +186,21 @@ namespace Nova.Correct.QuickViewCorrect
             //存储系数文件类
             QuickViewCoefDataOper quickViewCoefDataOper = new QuickViewCoefDataOper();
 
-            // VIEW_OPER and a successful SAVE or SETGAMMA fall through to the shared success write
+            // CheckCompatibility and a successful save or SetGamma fall through to the shared success write
             // at the end. The two preview cases return from inside the switch.
             switch (quickViewCorrectXMLFile.QuickViewCorrectOperType)
             {
-                case QuickViewCorrectOperType.VIEW_OPER:
+                case QuickViewCorrectOperType.CheckCompatibility:
                     break;
-                case QuickViewCorrectOperType.SAVE:
-                case QuickViewCorrectOperType.SAVE_FILE:
+                case QuickViewCorrectOperType.SaveAreaCoef:
+                case QuickViewCorrectOperType.SaveScreenCoef:
                     if (userData == null)
                     {
-                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_ARRAYSORAGEPARAM_QUICK_VIEW;
+                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ParamErr;
                         string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
                         ErrMessageWrite.OutputErrorString(string.Format("#LD >> CorrectQuickViewCorrect >> CommunicationFileFileOperResult[ToXmlFile_2]: strResultFileNameTemp:{0}", strResultFileNameTemp_1));
                         OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                        return CommunicationFileFileOperResult.ERROR_ARRAYSORAGEPARAM_QUICK_VIEW;
+                        return CommunicationFileFileOperResult.ParamErr;
                     }
                     //取出数据，之后保存..........................
                     int row = quickViewCorrectXMLFile.EndCol - quickViewCorrectXMLFile.StartCol + 1;
@@ -209,19 +209,19 @@ namespace Nova.Correct.QuickViewCorrect
                     // length reaches SaveCoef.
                     if (userData.Length < row * col * 2 * 9)
                     {
-                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_ARRAYSORAGEPARAM_QUICK_VIEW;
+                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.CoefLengthLessErr;
                         string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
                         ErrMessageWrite.OutputErrorString(string.Format("#LD >> CorrectQuickViewCorrect >> CommunicationFileFileOperResult[ToXmlFile_3]: strResultFileNameTemp:{0}", strResultFileNameTemp_1));
                         OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                        return (CommunicationFileFileOperResult.ERROR_ARRAYSORAGEPARAM_QUICK_VIEW);
+                        return (CommunicationFileFileOperResult.CoefLengthLessErr);
                     }
                     if (userData.Length > row * col * 2 * 9)
                     {
-                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_SAVEFILE_QUICK_VIEW;
+                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.CoefLengthMoreErr;
                         string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
                         ErrMessageWrite.OutputErrorString(string.Format("#LD >> CorrectQuickViewCorrect >> CommunicationFileFileOperResult[ToXmlFile_4]: strResultFileNameTemp:{0}", strResultFileNameTemp_1));
                         OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                        return (CommunicationFileFileOperResult.ERROR_SAVEFILE_QUICK_VIEW);
+                        return (CommunicationFileFileOperResult.CoefLengthMoreErr);
                     }
 
                     //关键函数
@@ -236,15 +236,15 @@ namespace Nova.Correct.QuickViewCorrect
                     //保存数据
                     if (!quickViewCoefDataOper.SaveCoef(_tempCoefFileFloder, quickViewCorrectXMLFile, uData))
                     {
-                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_SAVECOEF_QUICK_VIEW;
+                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.SaveCoefErr;
                         string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
                         OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                        return (CommunicationFileFileOperResult.ERROR_SAVEFILE_QUICK_VIEW);
+                        return (CommunicationFileFileOperResult.SaveCoefErr);
                     }
                     break;
-                case QuickViewCorrectOperType.QUICK_VIEW:
+                case QuickViewCorrectOperType.ViewAreaCoef:
                     ushort[] coefData;
-                    // Coefficients are looked up by the request's AreaID. QUICK_FILE_VIEW below
+                    // Coefficients are looked up by the request's AreaID. ViewScreenCoef below
                     // passes -1 instead.
                     if (quickViewCoefDataOper.ReadCoef(_tempCoefFileFloder, quickViewCorrectXMLFile.AreaID, out coefData))
                     {
@@ -256,12 +256,12 @@ namespace Nova.Correct.QuickViewCorrect
                         if (viewBmp == null)
                         {
                             ErrMessageWrite.OutputErrorString("生成图像错误，返回null");
-                            quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                            quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ReadCoefErr;
                             string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
                             ErrMessageWrite.OutputErrorString(string.Format("#LD >> CorrectQuickViewCorrect >> CommunicationFileFileOperResult[ToXmlFile_5]: strResultFileNameTemp:{0}", strResultFileNameTemp_1));
-                            status = CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                            status = CommunicationFileFileOperResult.ReadCoefErr;
                             OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                            return (CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW);
+                            return (CommunicationFileFileOperResult.ReadCoefErr);
                         }
                         ErrMessageWrite.OutputErrorString("生成图像耗时：" + (Environment.TickCount - iiStart).ToString());
 
@@ -269,16 +269,16 @@ namespace Nova.Correct.QuickViewCorrect
                         OnCorrectQuickViewEvent(quickViewCorrectXMLFile, new CorrectQuickViewEventArgs(viewBmp, quickViewCorrectXMLFile));
 
                         // This returns success even when no one handled the preview event.
-                        return CommunicationFileFileOperResult.FILE_OPER_SUCCESS;
+                        return CommunicationFileFileOperResult.CheckFileOperSuccess;
                     }
                     else
                     {
-                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ReadCoefErr;
                         string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
                         OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                        return CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                        return CommunicationFileFileOperResult.ReadCoefErr;
                     }
-                case QuickViewCorrectOperType.QUICK_FILE_VIEW:
+                case QuickViewCorrectOperType.ViewScreenCoef:
                     //从文件里面读取系数
                     if (quickViewCoefDataOper.ReadCoef(_tempCoefFileFloder, -1, out coefData))
                     {
@@ -287,29 +287,29 @@ namespace Nova.Correct.QuickViewCorrect
                         Bitmap viewBmp = QuickViewCoefViewBmp.FactoryQuickViewBitmap(quickViewCorrectXMLFile, coefData);
                         if (viewBmp == null)
                         {
-                            quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                            quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ReadCoefErr;
                             string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
-                            status = CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                            status = CommunicationFileFileOperResult.ReadCoefErr;
                             OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                            return (CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW);
+                            return (CommunicationFileFileOperResult.ReadCoefErr);
                         }
                         ErrMessageWrite.OutputErrorString("生成图像耗时：" + (Environment.TickCount - iiStart).ToString());
 
                         //通知正常生成图像
                         OnCorrectQuickViewEvent(quickViewCorrectXMLFile, new CorrectQuickViewEventArgs(viewBmp, quickViewCorrectXMLFile));
 
-                        return CommunicationFileFileOperResult.FILE_OPER_SUCCESS;
+                        return CommunicationFileFileOperResult.CheckFileOperSuccess;
                     }
                     else
                     {
-                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ReadCoefErr;
                         string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
                         OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                        return CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                        return CommunicationFileFileOperResult.ReadCoefErr;
                     }
                 // The handler applies the gamma table or value and reports back through
                 // SetGammaResult.
-                case QuickViewCorrectOperType.SETGAMMA:
+                case QuickViewCorrectOperType.SetGamma:
                     SetGammaEventArgs setGammaEventArgs = new SetGammaEventArgs(quickViewCorrectXMLFile.GammaTableDic);
                     setGammaEventArgs.GammaValue = quickViewCorrectXMLFile.GammaValue;
                     //OnSetGammaEvent 和 setGammaEventArgs.SetGammaResult 已经知道是否设置成功了
@@ -319,24 +319,24 @@ namespace Nova.Correct.QuickViewCorrect
                     if (setGammaEventArgs.SetGammaResult != 0)
                     {
                         //表示设置gamma卡基失败，结果文件的类型，设置成功，其余的错误
-                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.ERROR_CREATEVIEWBITMAP_QUICK_VIEW;
+                        quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.LCTOperErr;
                         quickViewCorrectResultXMLFile.LctOperResult = setGammaEventArgs.SetGammaResult;
                         string strResultFileNameTemp_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
                         ErrMessageWrite.OutputErrorString(string.Format("#LD >> CorrectQuickViewCorrect >> CommunicationFileFileOperResult[ToXmlFile_6]: strResultFileNameTemp:{0}", strResultFileNameTemp_1));
                         OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileNameTemp_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
-                        return (CommunicationFileFileOperResult.ERROR_SETANDFINAL_GAMMA_DLL);
+                        return (CommunicationFileFileOperResult.LCTOperErr);
                     }
                     break;
             }
             //设置操作成功
-            quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.FILE_OPER_SUCCESS;
+            quickViewCorrectResultXMLFile.CommunicationFileFileOperResult = CommunicationFileFileOperResult.CheckFileOperSuccess;
             string strResultFileName_1 = quickViewCorrectResultXMLFile.ToXmlFile(_resultXmlFileName + quickViewCorrectResultXMLFile.QuickViewCorrectOperType);
             ErrMessageWrite.OutputErrorString(string.Format("#LD >> CorrectQuickViewCorrect >> CommunicationFileFileOperResult[ToXmlFile_7]: fileNameTemp:{0}", strResultFileName_1));
             ErrMessageWrite.OutputErrorString("通知操作结束开始");
             OnCorrectQuickViewResultEvent(quickViewCorrectXMLFile, new CorrectQuickViewResultEventArgs(strResultFileName_1, quickViewCorrectResultXMLFile.QuickViewCorrectOperType));
             ErrMessageWrite.OutputErrorString("通知操作结束完成");
 
-            status = CommunicationFileFileOperResult.FILE_OPER_SUCCESS;
+            status = CommunicationFileFileOperResult.CheckFileOperSuccess;
 
             ErrMessageWrite.OutputErrorString(string.Format("#LD >> CorrectQuickViewCorrect >> CommunicationFileFileOperResult[End]: _tempCoefFileFloder:{0}, _resultXmlFileName:{1}", _tempCoefFileFloder, _resultXmlFileName));
 
