@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.Common.Protocol;
 namespace SyveTra.GigabitSystem.Common
 {
      /// <summary>

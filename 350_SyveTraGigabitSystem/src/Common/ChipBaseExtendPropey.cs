@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.MenuControl.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Common;
-using SyveTra.GigabitSystem.ChipProtocol;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 
 namespace SyveTra.GigabitSystem.Common

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Nova.CommonDefinition;
-using CvrsIPSCmdSets;
 using System.Reflection;
 using SyveTra.GigabitSystem.CommonAPI;
 using Common;

@@ -1,11 +1,6 @@
 using SyveTra.ChipToolChainDIP;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDIP;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.IEInnerClass;
-using SyveTra.GigabitSystem.ModuleSystemModel;
-using SyveTra.GigabitSystem.WindowsControl.ModuleTestTool.MlCmdDll;
 using System;
 using System.Collections.Generic;
 using System.Xml;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.Common.Language;
 
 namespace SyveTra.GigabitSystem.Common
 {

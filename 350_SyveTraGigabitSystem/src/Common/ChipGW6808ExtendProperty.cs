@@ -1,6 +1,4 @@
 using System;
-using Nova.Tool.ConfigFileInfo;
-using ChipToolChain.Tool.FileProcess;
 
 namespace SyveTra.GigabitSystem.Common
 {

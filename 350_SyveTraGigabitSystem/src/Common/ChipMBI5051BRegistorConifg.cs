@@ -3,7 +3,6 @@ namespace SyveTra.GigabitSystem.Common
     using System;
     using System.Collections.Generic;
     using System.Text;
-    using Nova.Object;
     using System.Xml.Serialization;
 
     /// <summary>

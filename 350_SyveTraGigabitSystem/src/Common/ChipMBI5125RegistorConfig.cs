@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Nova.Collections;
 
 namespace SyveTra.GigabitSystem.Common
 {

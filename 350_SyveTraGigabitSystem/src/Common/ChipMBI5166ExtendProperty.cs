@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Nova.Tool.ConfigFileInfo;
-using ChipToolChain.Tool.FileProcess;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -2,8 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.DataClass;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Nova.Xml.Serialization.XmlSerializableObject;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -232,6 +231,12 @@ namespace SyveTra.GigabitSystem.Common
 
             return true;
         }
+        public override bool GetThresholdByte(out byte[] data)
+        {
+            data = null;
+            return false;
+        }
+
         /// <summary>
         /// 根据MBI5359的属性结构获取Mask值和令牌结构
         /// </summary>

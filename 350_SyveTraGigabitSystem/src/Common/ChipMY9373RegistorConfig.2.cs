@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Nova.Xml.Serialization.XmlSerializableObject;
 using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.Common

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.DataClass.BasicChip;
 using System.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.Common

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Protocol;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -1,5 +1,3 @@
-using Nova.Tool.ConfigFileInfo;
-using ChipToolChain.Tool.FileProcess;
 
 namespace SyveTra.GigabitSystem.Common
 {

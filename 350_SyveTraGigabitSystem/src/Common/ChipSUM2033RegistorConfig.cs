@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.Common.Language.Development;
 
 namespace SyveTra.GigabitSystem.Common
 {

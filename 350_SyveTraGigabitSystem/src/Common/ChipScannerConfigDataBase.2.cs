@@ -61,9 +61,11 @@ namespace SyveTra.GigabitSystem.Common
             return false;
         }
 
+        public virtual byte[] NewOETable { get; set; }
+
         public virtual byte[] GetNewOETable(ScanBoardProperty scanBoardProp,int minOE)
         {
-            return null;
+            return NewOETable;
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml;
 using System.Xml.Serialization;
-using LCDProc_Net.ObjectData;
 
 namespace SyveTra.GigabitSystem.Common
 {

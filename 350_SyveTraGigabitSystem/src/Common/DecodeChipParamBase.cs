@@ -5,6 +5,7 @@ using Nova.DMLayer.Common;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.ChipManager;
 using SyveTra.GigabitSystem.ChipDataClass;
+using ChipCommonData = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using System;

@@ -1,5 +1,4 @@
 using System;
-using Nova.Tools;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Model;
 
 namespace SyveTra.GigabitSystem.Common
 {

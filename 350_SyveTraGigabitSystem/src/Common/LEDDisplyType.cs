@@ -20,5 +20,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 创建 新屏异形的箱体（次复杂的屏体创建类型）
         /// </summary>
         ComplexType = 2,
+        /// <summary>
+        /// 创建 通用异形箱体的屏体
+        /// </summary>
+        CommonIrregularType = 3,
     }
 }

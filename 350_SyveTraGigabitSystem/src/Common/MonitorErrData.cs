@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.MonitorBase;
 
 namespace SyveTra.GigabitSystem.Common
 {

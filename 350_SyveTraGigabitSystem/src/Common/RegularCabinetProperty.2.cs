@@ -1,6 +1,5 @@
 using System;
 
-using SyveTra.GigabitSystem.DataClass;
 
 
 namespace SyveTra.GigabitSystem.Common

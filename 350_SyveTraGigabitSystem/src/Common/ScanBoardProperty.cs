@@ -1,7 +1,6 @@
 using Nova.DMLayer.Object;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipMaker;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

@@ -1,4 +1,5 @@
 using SyveTra.GigabitSystem.ChipDataClass;
+using ChipCommonData = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.MonitorBase;
-using SyveTra.GigabitSystem.ScreenConfigAccess;
-using SyveTra.GigabitSystem.Model;
-using SyveTra.GigabitSystem.SendCard;
 
 namespace SyveTra.GigabitSystem.Common
 {

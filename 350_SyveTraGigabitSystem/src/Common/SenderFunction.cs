@@ -2,11 +2,9 @@ using SyveTra.Message.Client;
 using Nova.Equipment.Protocol;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.ChipProtocol;
 using System;
 using System.Collections.Generic;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.MenuControl.Common;
 
 namespace SyveTra.GigabitSystem.Common
 {

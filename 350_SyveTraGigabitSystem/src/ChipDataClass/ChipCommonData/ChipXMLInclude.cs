@@ -1,5 +1,4 @@
 using System;
-using SyveTra.GigabitSystem.ChipInterface;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
@@ -53,7 +52,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
     /// </summary>
     public class DecodeChipXmlInclude : System.Xml.Serialization.XmlIncludeAttribute
     {
-        public DecodeChipXmlInclude(DecodeType decodeType, Type type)
+        public DecodeChipXmlInclude(DecodeType decodeType, Type type = null)
             : base(type)
         {
             try

@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.RegisterValueClass;
 using System.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData

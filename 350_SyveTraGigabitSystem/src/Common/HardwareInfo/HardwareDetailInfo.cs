@@ -1,6 +1,5 @@
 using System;
 
-using Nova.Collections.Generic;
 namespace SyveTra.GigabitSystem.Common.HardwareInfo
 {
     /// <summary>
