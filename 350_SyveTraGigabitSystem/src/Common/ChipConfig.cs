@@ -3,8 +3,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Reflection;
-using SyveTra.GigabitSystem.CommonAPI;
-using Common;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 // 标准接口库
-using SyveTra.GigabitSystem.CommonAPI;
 
 namespace SyveTra.GigabitSystem.Common
 {

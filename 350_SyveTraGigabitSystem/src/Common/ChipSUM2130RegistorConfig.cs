@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.CommonAPI;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -1,4 +1,5 @@
 using System;
+using Nova.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.Common.HardwareInfo
 {
