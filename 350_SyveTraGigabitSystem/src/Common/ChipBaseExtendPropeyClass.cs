@@ -36,14 +36,22 @@ namespace SyveTra.GigabitSystem.Common
 
         #region 属性
 
+        private ChipType _chipType = ChipType.Unknown;
+
         /// <summary>
-        /// 芯片类型。
+        /// 芯片类型。插件加载时由加载器设置；派生类可以固定自己的芯片类型。
         /// </summary>
         [XmlIgnore]
         public virtual ChipType ChipType
         {
-            get { return ChipType.Unknown; }
+            get { return _chipType; }
+            set { _chipType = value; }
         }
+
+        /// <summary>
+        /// 组寄存器参数（按寄存器组写入扫描板的数据），没有时为null。
+        /// </summary>
+        public byte[] RegGoups { get; set; }
 
         /// <summary>
         /// 芯片库版本。

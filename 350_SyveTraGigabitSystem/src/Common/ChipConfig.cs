@@ -1292,10 +1292,10 @@ namespace SyveTra.GigabitSystem.Common
                     break;
             }
 
-            Byte redGain = this.RedGain;
-            Byte greenGain = this.GreenGain;
-            Byte blueGain = this.BlueGain;
-            Byte vredGain = this.VRedGain;
+            Byte redGain = (Byte)this.RedGain;
+            Byte greenGain = (Byte)this.GreenGain;
+            Byte blueGain = (Byte)this.BlueGain;
+            Byte vredGain = (Byte)this.VRedGain;
 
 
             // The frame body comes only from the ChipExtend registers.

@@ -276,7 +276,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            ee = (ScanType)Enum.Parse(typeof(ScanType), (scanIndex + 1).ToString());
+            _scanType = (ScanType)Enum.Parse(typeof(ScanType), (scanIndex + 1).ToString());
             _chipExtend.FailureLEDElimination = GetOpenDet(dataRed);
             // Goes through the MutiRate setter, so PartNumPerRef is updated as well. A rate of 2
             // reads back as 4 parts.
@@ -1118,14 +1118,14 @@ namespace SyveTra.GigabitSystem.Common
         /// Builds the first-group word. colorType is never read, so Red, Green, Blue and VRed all
         /// get the same word, using RAberrationOptimize and RLowAshPitsImprove for every colour.
         /// Layout: bit 3 aberration optimisation, bits 4–5 multi-rate, bits 6–7 low-ash
-        /// improvement, bits 8–12 ee minus one, bit 14 open detection.
+        /// improvement, bits 8–12 _scanType minus one, bit 14 open detection.
         /// </summary>
         private UInt16 GetDataFromExtend(Chip2053ExtendPropety extend, ColorType colorType)
         {
             // Every bit set in 8048 (0x1F70) is overwritten by a later step, so the starting value
             // only shows through if one of those steps is removed.
             UInt16 dataRedSecond = 8048;
-            UInt16 dataRedRef = (UInt16)((int)ee - 1);
+            UInt16 dataRedRef = (UInt16)((int)_scanType - 1);
             if (this._chipExtend.RAberrationOptimize)
             {
                 dataRedSecond |= 0x0008;
@@ -1153,7 +1153,7 @@ namespace SyveTra.GigabitSystem.Common
             // into bits 8 and up.
             dataRedSecond = (UInt16)((extend.RLowAshPitsImprove << 6) | (dataRedSecond & 0xFF3F));
 
-            // Example: with (int)ee = 16, PartNumPerRef = 8, open detection on, low-ash 1 and
+            // Example: with (int)_scanType = 16, PartNumPerRef = 8, open detection on, low-ash 1 and
             // aberration optimisation on, the word is 0x0F00 | 0x30 | 0x4000 | 0x40 | 0x08 =
             // 0x4F78.
             return dataRedSecond;

@@ -208,7 +208,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 UInt16 uint16Data = 0x1f90;
                 // Red
-                UInt16 uScanMode = (UInt16)(int)(_eScanType - 1);
+                UInt16 uScanMode = (UInt16)(int)(_scanType - 1);
                 // 0xC07F keeps bits 0-6 and 14-15 of the stored word. Bits 8-13 take the current
                 // scan type, and bit 7 ends up clear.
                 uint16Data = (UInt16)((_chipExtend.RedRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
@@ -329,7 +329,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             // Enum.Parse on the decimal string resolves the numeric enum value.
-            _eScanType = (ScanType)Enum.Parse(typeof(ScanType), (iScanMode + 1).ToString());   
+            _scanType = (ScanType)Enum.Parse(typeof(ScanType), (iScanMode + 1).ToString());   
 
             //倍频效率
             MutiRate = (byte)((uint16DataRed >> 4) & 3);
@@ -445,7 +445,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 UInt16 uint16Data = 0x1f90;
                 // Red
-                UInt16 uScanMode = (UInt16)(int)(_eScanType - 1);
+                UInt16 uScanMode = (UInt16)(int)(_scanType - 1);
                 uint16Data = (UInt16)((_chipExtend.RedRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
                 data[3] = (byte)uint16Data;
                 data[4] = (byte)(uint16Data >> 8);
@@ -1149,7 +1149,7 @@ namespace SyveTra.GigabitSystem.Common
             // The scan type minus one must fit in six bits. The shift is not masked, so a larger
             // value would reach bits 14-15. 0xC07F also clears bit 7, which the dust-mode step
             // writes again.
-            UInt16 uScanMode = (UInt16)(int)(_eScanType - 1);
+            UInt16 uScanMode = (UInt16)(int)(_scanType - 1);
             dataReg = (UInt16)((dataReg & 0xC07F) | (uScanMode << 8));
 
             //(B5-4)，倍频效率选择位：

@@ -4,6 +4,7 @@ namespace SyveTra.GigabitSystem.Common
     using System.Collections.Generic;
     using System.Text;
     using System.Xml.Serialization;
+    using SyveTra.GigabitSystem.ChipDataClass;
 
     /// <summary>
     /// Register codec for this chip type. Every register buffer holds the chip type in byte 0 and a
@@ -36,7 +37,7 @@ namespace SyveTra.GigabitSystem.Common
                                                             bool isClearGhost,
                                                             Chip5051BRGBVExtendPropey extend)
         {
-            ee = scanType;
+            _scanType = scanType;
             _isUseSecondRegistor = true;
             _isMultiParseData = true;
             _isUseThirdRegistor = true;
@@ -273,7 +274,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            ee = (ScanType)Enum.Parse(typeof(ScanType), (scan + 1).ToString());
+            _scanType = (ScanType)Enum.Parse(typeof(ScanType), (scan + 1).ToString());
             // Ghost clearing counts as on when bit 15 is set in red, green or blue; the VRed word
             // is not consulted.
             if ((red & 0x8000) == 0 && (green & 0x8000) == 0 && (blue & 0x8000) == 0)
@@ -302,13 +303,13 @@ namespace SyveTra.GigabitSystem.Common
         public override bool GetMask(out byte[] data)
         {
             data = null;
-            // The scan is written as ee - 1 into a 5-bit field, so 255 and anything above 32 are
+            // The scan is written as _scanType - 1 into a 5-bit field, so 255 and anything above 32 are
             // refused before any bytes are built, and data stays null.
-            if ((int)ee == 255)
+            if ((int)_scanType == 255)
             {
                 return false;
             }
-            if ((int)ee > 32)
+            if ((int)_scanType > 32)
             {
                 return false;
             }
@@ -382,9 +383,9 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// Builds one first-register mask word: bit 14 is always set, the scan as ee - 1 goes in
+        /// Builds one first-register mask word: bit 14 is always set, the scan as _scanType - 1 goes in
         /// bits 8-12, and bits 1-2 of the part-number rate go in bits 6-7. Bit 15 is set when
-        /// EliminateAfterLow is above 7. Example: ee 16, PartNumPerRef 4 (rate 3) and
+        /// EliminateAfterLow is above 7. Example: _scanType 16, PartNumPerRef 4 (rate 3) and
         /// EliminateAfterLow 0x0A give 0x4000 | 0x0F00 | 0x0040 | 0x8000 = 0xCF40.
         /// </summary>
         private ushort GetDataFromExtend(Chip5051BExtendPropey extendProprety)
@@ -393,7 +394,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // set patNum/ghost
             //patNum
-            ushort addValue = (ushort)((ushort)ee - 1);
+            ushort addValue = (ushort)((ushort)_scanType - 1);
             result = (ushort)(result | (addValue << 8));
 
             int rate = PartNumToMutiRate(PartNumPerRef);

@@ -228,8 +228,8 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            ds = (ScanType)(Enum.Parse(typeof(ScanType), (tmp + 1).ToString()));
-            // Bits 6 and 7 carry the rate written from dt in GetDataFromExtend.
+            _scanType = (ScanType)(Enum.Parse(typeof(ScanType), (tmp + 1).ToString()));
+            // Bits 6 and 7 carry the rate written from _mutiRate in GetDataFromExtend.
             MutiRate = (byte)((RedDataTemp >> 6) & 0x03);
 
             // Bit 15 of the red word is the ghost-clear flag; GetDataFromExtend sets it from
@@ -269,14 +269,14 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
 
-            // A ScanType of 255 or above 16 cannot be stored in the four-bit field as ds minus
+            // A ScanType of 255 or above 16 cannot be stored in the four-bit field as _scanType minus
             // one, so no mask is produced and data stays null.
-            if ((int)ds == 255)
+            if ((int)_scanType == 255)
             {
                 return false;
             }
 
-            if ((int)ds > 16)
+            if ((int)_scanType > 16)
             {
                 return false;
             }
@@ -560,13 +560,13 @@ namespace SyveTra.GigabitSystem.Common
         {
             ushort dataRed = 0;
             ushort temp;
-            // ds is one-based and the register field is zero-based; for example ScanType 8 is
+            // _scanType is one-based and the register field is zero-based; for example ScanType 8 is
             // stored as 7 in bits 8 to 11, giving 0x0700.
-            temp = (ushort)(((ushort)ds - 1));
+            temp = (ushort)(((ushort)_scanType - 1));
             dataRed = (ushort)(temp << 8);
-            // dt is shifted into bits 6 and 7; a value above 3 would spill into the scan-type
+            // _mutiRate is shifted into bits 6 and 7; a value above 3 would spill into the scan-type
             // field, since no mask is applied here.
-            dataRed = (ushort)(dataRed | (dt) << 6);
+            dataRed = (ushort)(dataRed | (_mutiRate) << 6);
 
             if (extend.LowGrayCompensate1En)
             {

@@ -344,7 +344,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            this.ds = (ScanType)Enum.Parse(typeof(ScanType), (tmp + 1).ToString());
+            this._scanType = (ScanType)Enum.Parse(typeof(ScanType), (tmp + 1).ToString());
 
             #region[消影与否设置]
 
@@ -426,12 +426,12 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
 
-            if ((int)this.ds == 255)
+            if ((int)this._scanType == 255)
             {
                 return false;
             }
 
-            if ((int)this.ds > 32)
+            if ((int)this._scanType > 32)
             {
                 return false;
             }
@@ -867,8 +867,8 @@ namespace SyveTra.GigabitSystem.Common
         {
 
             ushort data=0;
-            // This assumes ds is at least 1; a zero scan type would wrap and set the high bits.
-            ushort tmp = (ushort)(this.ds-1);
+            // This assumes _scanType is at least 1; a zero scan type would wrap and set the high bits.
+            ushort tmp = (ushort)(this._scanType-1);
             data = (ushort)(tmp<<8);
 
             int mutiRate = PartNumToMutiRate(PartNumPerRef);

@@ -156,7 +156,7 @@ namespace SyveTra.GigabitSystem.Common
             data[0] = (byte)_configChipType;
             // The scan type goes into bits 8-12 as an offset from 1, so ScanType value 1 is
             // written as 0. FromBytes adds the 1 back.
-            ushort tempScanType = (ushort)((ushort)ds - 1);
+            ushort tempScanType = (ushort)((ushort)_scanType - 1);
             if (!_chipExtend.IsAdvancedMode)    //适用于负压场控普通模式
             {
                 // Normal mode writes 0x3F in byte 1 and 0x00 in byte 2. Advanced mode and the
@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.Common
             if (!Enum.IsDefined(typeof(ScanType), index + 1))
                 return false;
 
-            ds = (ScanType)Enum.Parse(typeof(ScanType), (index + 1).ToString());
+            _scanType = (ScanType)Enum.Parse(typeof(ScanType), (index + 1).ToString());
 
 
             // The GCLK flag is taken from red alone, matching ToBytes, which writes the same flag
@@ -472,7 +472,7 @@ namespace SyveTra.GigabitSystem.Common
 
             data = new byte[DATA_LEN_THIRD_REG];
             data[0] = (byte)_configChipType;
-            ushort tempScanType = (ushort)((ushort)ds - 1);
+            ushort tempScanType = (ushort)((ushort)_scanType - 1);
 
 
             if (!_chipExtend.IsAdvancedMode)
@@ -1580,8 +1580,8 @@ namespace SyveTra.GigabitSystem.Common
             // The normal-mode mask words use the same bit positions as ToBytes but leave the gain
             // bits 0-5 clear.
             ushort tempReg = 0x0000;
-            ushort tempScanType = (ushort)((ushort)ds-1);
-            // Scan type goes into bits 8-12 as ds − 1, matching ToBytes.
+            ushort tempScanType = (ushort)((ushort)_scanType-1);
+            // Scan type goes into bits 8-12 as _scanType − 1, matching ToBytes.
             tempReg = (ushort)((tempReg & 0xE0FF) | (tempScanType << 8));
 
             if (extend.FailureLEDElimination)

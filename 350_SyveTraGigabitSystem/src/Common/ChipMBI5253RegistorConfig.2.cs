@@ -154,9 +154,9 @@ namespace SyveTra.GigabitSystem.Common
                 int partNum = PartNumToMutiRate(PartNumPerRef);
                 ushort multiRate = (ushort)((partNum & 0x01) << 7);
                 // The scan mode is stored as its enum value minus one in bits 8 and up. The rate's
-                // low bit goes in bit 7. Example: ds value 16 with PartNumPerRef 2 gives 0x0F00 |
+                // low bit goes in bit 7. Example: _scanType value 16 with PartNumPerRef 2 gives 0x0F00 |
                 // 0x0080 = 0x0F80.
-                ushort dsNum = (ushort)((ushort)ds - 1);
+                ushort dsNum = (ushort)((ushort)_scanType - 1);
                 mask = (ushort)(multiRate | (dsNum << 8));
                 // 0xE07F keeps the stored bits 0-6 and 13-15 and clears bits 7-12, so the scan
                 // mode and rate in mask replace whatever was stored there. The same expression is
@@ -230,7 +230,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            ds = (ScanType)Enum.Parse(typeof(ScanType), (dsIndex + 1).ToString());
+            _scanType = (ScanType)Enum.Parse(typeof(ScanType), (dsIndex + 1).ToString());
             // Bit 15 carries the ghost-clearing flag, matching GetDataFromExtend.
             if ((value1 & 0x8000) != 0)
             {
@@ -310,7 +310,7 @@ namespace SyveTra.GigabitSystem.Common
 
                 int partNum = PartNumToMutiRate(PartNumPerRef);
                 ushort multiRate = (ushort)((partNum & 0x01) << 7);
-                ushort dsNum = (ushort)((ushort)ds - 1);
+                ushort dsNum = (ushort)((ushort)_scanType - 1);
                 // Same layout as the advanced branch of ToBytes. mask is still zero here, so only
                 // the rate and scan-mode bits are added.
                 mask = (ushort)(mask | multiRate | (dsNum << 8));
@@ -1130,10 +1130,10 @@ namespace SyveTra.GigabitSystem.Common
         private ushort GetDataFromExtend(Chip5253RGBExtendPropety extend, ColorType colorType)
         {
             ushort mask = 0;
-            // Builds the scan, rate and ghost bits of a first-group word. Example: ds value 8,
+            // Builds the scan, rate and ghost bits of a first-group word. Example: _scanType value 8,
             // PartNumPerRef 2 and ghost clearing on give 0x0700 | 0x0080 | 0x8000 = 0x8780. The
             // extend and colorType parameters are not read.
-            ushort dsNum = (ushort)((ushort)ds - 1);
+            ushort dsNum = (ushort)((ushort)_scanType - 1);
             mask = (ushort)(dsNum << 8);
             int partNum = PartNumToMutiRate(PartNumPerRef);
             mask = (ushort)(mask | ((partNum & 0x01) << 7));

@@ -114,7 +114,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             _isUseThreshold = true;
 
-            ds = scanType;
+            _scanType = scanType;
             _isUseSecondRegistor = true;
             _isUseThirdRegistor = true;
             _isUseSpecialRegistor = true;
@@ -762,7 +762,7 @@ namespace SyveTra.GigabitSystem.Common
 
         /// <summary>
         /// In advanced mode this writes the scan field (bits 5 to 9) and the rate field (bits 10
-        /// and 11) of the stored red word before copying it. The result depends on the current ds
+        /// and 11) of the stored red word before copying it. The result depends on the current _scanType
         /// and MutiRate.
         /// </summary>
         public override bool GetMaskSpecialReg(out byte[] data)
@@ -793,7 +793,7 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 // Scan types are stored minus one. Example: a ScanType value of 8 is written as 7.
-                UInt16 tmpDir = (UInt16)((int)ds - 1);
+                UInt16 tmpDir = (UInt16)((int)_scanType - 1);
                 // 64543 is 0xFC1F, which clears bits 5 to 9. 62463 is 0xF3FF, which clears bits 10
                 // and 11.
                 _chipExtend.RedRegValueConfigSpecial = (UInt16)((_chipExtend.RedRegValueConfigSpecial & 64543) | ((tmpDir & 31) << 5));
@@ -861,7 +861,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            ds = (ScanType)Enum.Parse(typeof(ScanType), (tmpMin + 1).ToString());
+            _scanType = (ScanType)Enum.Parse(typeof(ScanType), (tmpMin + 1).ToString());
 
             // Grey depth is coded in reverse: field 0 means 16 bits and field 3 means 13 bits.
             // Since the field is two bits, the default branch can never run.
@@ -1089,7 +1089,7 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     temp = (UInt16)(temp | 0x10);
                 }
-                UInt16 tmpDir = (UInt16)((int)ds - 1);
+                UInt16 tmpDir = (UInt16)((int)_scanType - 1);
                 temp = (UInt16)(temp | (tmpDir & 0x1F) << 5);
                 temp = (UInt16)(temp | (MutiRate & 3) << 10);
 

@@ -71,7 +71,7 @@ namespace SyveTra.GigabitSystem.Common
             PartNumPerRef = partNumPerRef;
             _isClearGhost = isClearGhost;
             _isStarSwipPoint = isStarSwipPoint;
-            this.ds = scanType;
+            this._scanType = scanType;
             _isSupportGhostClear = true;
 
             _chip9373Extend = extendPropety;
@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            this.ds = (ScanType)System.Enum.Parse(typeof(ScanType), (scanTypeTemp + 1).ToString());
+            this._scanType = (ScanType)System.Enum.Parse(typeof(ScanType), (scanTypeTemp + 1).ToString());
 
             //行复用率
             this.MutiRate = (byte)((red >> 8) & 3);
@@ -257,11 +257,11 @@ namespace SyveTra.GigabitSystem.Common
             data = null;
             // There is no mask for an unset scan type, or for one above 32. Above 32 the value
             // minus one would not fit the 5-bit field at bits 10-14.
-            if (this.ds == Common.ScanType.ScanTypeNull)
+            if (this._scanType == Common.ScanType.ScanTypeNull)
             {
                 return false;
             }
-            if ((int)this.ds > 32)
+            if ((int)this._scanType > 32)
             {
                 return false;
             }
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.Common
             ushort data = 0;
             // The scan type is stored minus one. ScanTypeNull and values above 32 are kept out by
             // GetMask before this point.
-            ushort tmp = (ushort)((ushort)this.ds - 1);
+            ushort tmp = (ushort)((ushort)this._scanType - 1);
             data = (ushort)(tmp << 10);
             int partNumPerRef = this.PartNumToMutiRate(this.PartNumPerRef);
             data = (ushort)(data | ((partNumPerRef & 0x03) << 8));

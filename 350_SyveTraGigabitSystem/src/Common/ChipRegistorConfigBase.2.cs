@@ -7,6 +7,14 @@ namespace SyveTra.GigabitSystem.Common
     public abstract class ChipRegistorConfigBase
     {
         /// <summary>
+        /// 高字节移位（一个字节的位数）
+        /// </summary>
+        protected const int SHIFT08 = 8;
+        /// <summary>
+        /// 一个字的第0到4位
+        /// </summary>
+        protected const ushort USHORT_BIT0_4 = 0x001F;
+        /// <summary>
         /// 第一类型寄存器长度
         /// </summary>
         protected int DATA_LEN = 11;

@@ -64,8 +64,8 @@ namespace SyveTra.GigabitSystem.Common
             _isUseThirdRegistor = true;
             IsStarSwipPoint = _isStarSwipPoint;
             _extendProperty = extendProperty;
-            // dt receives the 2-bit multiplier code rather than the raw part count.
-            dt = PartNumToMutiRate(partNumPerRef);
+            // _mutiRate receives the 2-bit multiplier code rather than the raw part count.
+            _mutiRate = PartNumToMutiRate(partNumPerRef);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            ds = (ScanType)Enum.Parse(typeof(ScanType), (scanTypeTmp + 1).ToString());
+            _scanType = (ScanType)Enum.Parse(typeof(ScanType), (scanTypeTmp + 1).ToString());
 
             //倍频
             MutiRate = (byte)((gainTem >> 13)&0x03);
@@ -267,12 +267,12 @@ namespace SyveTra.GigabitSystem.Common
             data = null;
             // The scan code has only 5 bits and is stored as value minus one, so Scan32 (stored as
             // 31) is the largest type that fits. NUMS is rejected as well.
-            if (ds == ScanType.NUMS)
+            if (_scanType == ScanType.NUMS)
             {
                 return false;
             }
 
-            if (ds > ScanType.Scan32)
+            if (_scanType > ScanType.Scan32)
             {
                 return false;
             }
@@ -325,9 +325,9 @@ namespace SyveTra.GigabitSystem.Common
 
                 // Each high byte is rebuilt from three parts: bit 7 of the raw value, the
                 // multiplier in bits 5-6, and the scan code minus one in the low bits.
-                data[4] = (byte)((data[4] & 0x80) | (MutiRate << 5) | ((byte)ds - 1));
-                data[6] = (byte)((data[6] & 0x80) | (MutiRate << 5) | ((byte)ds - 1));
-                data[8] = (byte)((data[8] & 0x80) | (MutiRate << 5) | ((byte)ds - 1));
+                data[4] = (byte)((data[4] & 0x80) | (MutiRate << 5) | ((byte)_scanType - 1));
+                data[6] = (byte)((data[6] & 0x80) | (MutiRate << 5) | ((byte)_scanType - 1));
+                data[8] = (byte)((data[8] & 0x80) | (MutiRate << 5) | ((byte)_scanType - 1));
                 // The VRed word is copied from the red word, so it follows red whatever
                 // VRedRegValueConfigFirst holds.
                 data[9] = data[3];
@@ -641,7 +641,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             ushort extendData = 0;
             // The scan field is stored as value minus one, matching the +1 applied when parsing.
-            ushort tmp = (ushort)((ushort)ds - 1);
+            ushort tmp = (ushort)((ushort)_scanType - 1);
             extendData = (ushort)(tmp << 8);
 
             int mutiRate = PartNumToMutiRate(this.PartNumPerRef);

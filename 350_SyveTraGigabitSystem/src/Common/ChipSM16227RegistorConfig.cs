@@ -36,7 +36,7 @@ namespace SyveTra.GigabitSystem.Common
             chipType = chip;
             _configChipType = chip;
             _isClearGhost = isClearGhost;
-            ee = scanType;
+            _scanType = scanType;
             // Keeps the caller's object itself, not a copy, so later changes the caller makes to
             // it show up in the bytes built here.
             _extendProperty = extendProperty;
@@ -195,12 +195,12 @@ namespace SyveTra.GigabitSystem.Common
             // Callers get null whenever this returns false.
             data = null;
 
-            if (ee == ScanType.ScanTypeNO)
+            if (_scanType == ScanType.ScanTypeNO)
             {
                 return false;
             }
             // Scan types numbered above 64 are treated like no scan type.
-            if ((int)ee > 64)
+            if ((int)_scanType > 64)
             {
                 return false;
             }

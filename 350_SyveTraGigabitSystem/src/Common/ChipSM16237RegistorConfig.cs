@@ -36,7 +36,7 @@ namespace SyveTra.GigabitSystem.Common
             _configChipType = chip;
             _isUseSecondRegistor = true;
             _isClearGhost = isClearGhost;
-            ee = scanType;
+            _scanType = scanType;
             _isExtendCfgCmd = true;
             _isSupportGhostClear = false;
             // Keeps the caller's object itself, so changes made through either reference are
@@ -206,11 +206,11 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
 
-            if (ee == ScanType.ScanTypeNO)
+            if (_scanType == ScanType.ScanTypeNO)
             {
                 return false;
             }
-            if ((int)ee > 64)
+            if ((int)_scanType > 64)
             {
                 return false;
             }
@@ -325,9 +325,9 @@ namespace SyveTra.GigabitSystem.Common
             // Bits 1 to 6 of each high byte carry the scan type while bits 0 and 7 are kept; a
             // scan value of 16 over 0x81 gives 0xA1, and values above 63 reach bit 7 because the
             // shift is not masked.
-            data[4] = (Byte)((data[4] & 0b1000_0001) | ((Byte)ee << 1));
-            data[6] = (Byte)((data[6] & 0b1000_0001) | ((Byte)ee << 1));
-            data[8] = (Byte)((data[8] & 0b1000_0001) | ((Byte)ee << 1));
+            data[4] = (Byte)((data[4] & 0b1000_0001) | ((Byte)_scanType << 1));
+            data[6] = (Byte)((data[6] & 0b1000_0001) | ((Byte)_scanType << 1));
+            data[8] = (Byte)((data[8] & 0b1000_0001) | ((Byte)_scanType << 1));
             // Bytes 9 and 10 end up as a copy of the red word, so the VRed gain written above does
             // not reach the output.
             data[9] = data[3];
@@ -347,11 +347,11 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
 
-            if (ee == ScanType.ScanTypeNO)
+            if (_scanType == ScanType.ScanTypeNO)
             {
                 return false;
             }
-            if ((int)ee > 64)
+            if ((int)_scanType > 64)
             {
                 return false;
             }
@@ -375,9 +375,9 @@ namespace SyveTra.GigabitSystem.Common
                 data[9] = (Byte)(ExtendProperty.VRedRegValueConfigSecond);
                 data[10] = (Byte)(ExtendProperty.VRedRegValueConfigSecond >> 8);
 
-                data[4] = (byte)((data[4] & 0b1000_0001) | ((byte)ee << 1));
-                data[6] = (byte)((data[6] & 0b1000_0001) | ((byte)ee << 1));
-                data[8] = (byte)((data[8] & 0b1000_0001) | ((byte)ee << 1));
+                data[4] = (byte)((data[4] & 0b1000_0001) | ((byte)_scanType << 1));
+                data[6] = (byte)((data[6] & 0b1000_0001) | ((byte)_scanType << 1));
+                data[8] = (byte)((data[8] & 0b1000_0001) | ((byte)_scanType << 1));
                 data[3] = (byte)((data[3] & 0b1110_0000) | (RedGain & 0b0001_1111));
                 data[5] = (byte)((data[5] & 0b1110_0000) | (GreenGain & 0b0001_1111));
                 data[7] = (byte)((data[7] & 0b1110_0000) | (BlueGain & 0b0001_1111));

@@ -14,10 +14,12 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 芯片类型
         /// </summary>
+        private ChipType _chipType = ChipType.Unknown;
         public virtual ChipType ChipType
         {
-            // Unknown marks a derived class that has not overridden the chip type.
-            get { return ChipType.Unknown; }
+            // Unknown marks a chip type that neither a derived class nor the plug-in loader set.
+            get { return _chipType; }
+            set { _chipType = value; }
         }
         public virtual byte ChipLibVersion
         {

@@ -180,28 +180,9 @@ namespace SyveTra.GigabitSystem.Common
     public int ModulePixelRows = 8;
 
     /// <summary>
-    /// 模组扫描类型
-    /// 1/2扫=0
-    /// 1/4扫=1
-    /// 1/8扫=2
-    /// 1/16扫=3
-    /// 1/5扫=4
-    /// 1/7扫=5
-    /// 1/6扫=6
-    /// 1/10扫=7
-    /// 1/12扫=8
-    /// 1/14扫=9
-    /// 1/32扫=10
-    /// 1/3扫=11
-    /// 1/9扫=12
-    /// 单扫（1行1列）=13
-    /// 单扫（1行4列）=14
-    /// 单扫（1行6列）=15
-    /// 单扫（1行8列）=16
-        /// 单扫（1行12列）=17
-        /// 单扫（1行16列）=18
+    /// 模组扫描类型（值为扫描行数，默认1/2扫）
     /// </summary>
-    public ScanType ScanType = ScanType.ScanType_1_2;
+    public ScanType ScanType = ScanType.Scan_2;
 
     /// <summary>
     /// OE有效极性
