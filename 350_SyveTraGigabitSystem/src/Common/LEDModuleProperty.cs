@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.Common
     /// 0:OE高有效
     /// 1:OE低有效
     /// </summary>
-    public OEPolarityType OEPolarity = OEPolarityType.OE_POLARITY_L;
+    public OEPolarityType OEPolarity = OEPolarityType.LowEnable;
 
     /// <summary>
     /// 译码方式
@@ -199,30 +199,9 @@ namespace SyveTra.GigabitSystem.Common
     public DecodeType DecType = DecodeType.OutDecode;
 
     /// <summary>
-    /// 模组数据方向
-    /// 0：UBR
-    /// 1：UBL
-    /// 2：DBR
-    /// 3：DBL
-    /// 4：UBR
-    /// 5：UBL
-    /// 6：DBR
-    /// 7：DBL
-    /// 10：废弃
-    /// 11：废弃
-    /// 12：废弃
-    /// 13：废弃
-    /// 14：LLD0
-    /// 15：LLD1
-    /// 16：DOE
-    /// 17：DLV
-    /// 20：LLD0
-    /// 21：LLD1
-    /// 24：COE
-    /// 25：CLV
-    /// 18：ABCD+E
+    /// 模组数据方向（默认水平）
     /// </summary>
-    public DataDirectionType DataDirectType = DataDirectionType.UBR;
+    public DataDirectionType DataDirectType = DataDirectionType.Horizontal;
 
     /// <summary>
     /// 数据组数，最大支持Max_ModuleDataGroup
@@ -242,7 +221,7 @@ namespace SyveTra.GigabitSystem.Common
     /// <summary>
     /// 箱体驱动类型
     /// </summary>
-    public ScreenDriveType ScreenDriveType = ScreenDriveType.Normal;
+    public ScreenDriveType ScreenDriveType = ScreenDriveType.Concurrent;
 
     /// <summary>
     /// 扫描方式数组
