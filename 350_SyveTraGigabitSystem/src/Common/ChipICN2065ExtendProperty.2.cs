@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 扫描类型
         /// </summary>
-        private ScanType _scanType = ScanType.Type1Div;
+        private ScanType _scanType = ScanType.Scan_static;
 
         /// <summary>
         /// Changing the scan type rewrites bits 5..0 of register 3 in either mode, and stores the

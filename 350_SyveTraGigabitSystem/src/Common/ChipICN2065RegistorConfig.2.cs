@@ -7,7 +7,7 @@ namespace SyveTra.GigabitSystem.Common
 {
     public class ChipICN2065RegistorConfig : ChipRegistorConfigBase
     {
-        private ScanType _scanType = ScanType.ScanTypeInvalid;
+        private ScanType _scanType = ScanType.Unknown;
         /// <summary>
         /// GetThridDataFormExtend uses this for the low six bits of the third-register words.
         /// Setting it does not touch the colour properties' ScanType; only the full constructor

@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.Common
         /// Starts as ScanTypeUnknown. Only the full constructor or the ScanType setter gives it a
         /// real value. GetThridDataFormExtend packs it into the third frame.
         /// </summary>
-        private ScanType _scanType = ScanType.ScanTypeUnknown;
+        private ScanType _scanType = ScanType.Unknown;
         /// <summary>
         /// This instance is never replaced. The ChipExtend setter copies into it, so code that
         /// holds this reference keeps seeing the current values.

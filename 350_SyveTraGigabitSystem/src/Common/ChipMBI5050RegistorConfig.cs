@@ -159,7 +159,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // Scan types above ScanType_1_16 are rejected here, though ToBytes would still encode
             // them.
-            if ((int)_scanType > (int)ScanType.ScanType_1_16)
+            if ((int)_scanType > (int)ScanType.Scan_16)
             {
                 return false;
             }

@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.Common
 
         //Byte1
         //scanline
-        protected ScanType _scanType = ScanType.Scan_Null;
+        protected ScanType _scanType = ScanType.Unknown;
 
         //Byte2
         //rate
@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.Common
         public override bool GetMask(out byte[] data)
         {
             data = null;
-            if (this._scanType == ScanType.Scan_Null)
+            if (this._scanType == ScanType.Unknown)
             {
                 return false;
             }

@@ -426,7 +426,7 @@ namespace SyveTra.GigabitSystem.Common
             // when the scan type is Type_Null or above 32, because only 5 bits (values 0-31) hold
             // scan type minus one.
             data = null;
-            if (_scanType == ScanType.Type_Null)
+            if (_scanType == ScanType.Unknown)
             {
                 return false;
             }

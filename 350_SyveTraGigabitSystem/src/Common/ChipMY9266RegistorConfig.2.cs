@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.Common
         /// The single config register is sent four times, in frame bytes 3-4, 5-6, 7-8 and 9-10,
         /// one little-endian word per colour: red, green, blue, then VRed.
         /// </summary>
-        private ScanType _scanType = ScanType.UNDEFINE;
+        private ScanType _scanType = ScanType.Unknown;
         private Int32 _partNumPerRef = 0;
         private byte _mutiRate = 0;
         private DriverCurrentSpeedType _redType = DriverCurrentSpeedType.Normal;
@@ -304,7 +304,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
             // With no scan type the mask cannot be built, so data stays null and the call fails.
-            if (_scanType == ScanType.UNDEFINE)
+            if (_scanType == ScanType.Unknown)
             {
                 return false;
             }

@@ -156,16 +156,16 @@ namespace SyveTra.GigabitSystem.Common
             int tmp = 0;
             switch (_scanType)
             {
-                case ScanType.SCAN_1:
+                case ScanType.Scan_static:
                     tmp = 0;
                     break;
-                case ScanType.SCAN_2:
+                case ScanType.Scan_2:
                     tmp = 1;
                     break;
-                case ScanType.SCAN_4:
+                case ScanType.Scan_4:
                     tmp = 2;
                     break;
-                case ScanType.SCAN_8:
+                case ScanType.Scan_8:
                     tmp = 3;
                     break;
                 default:
@@ -253,16 +253,16 @@ namespace SyveTra.GigabitSystem.Common
             switch (scanTypeTmp)
             {
                 case 0:
-                    _scanType = ScanType.SCAN_1;
+                    _scanType = ScanType.Scan_static;
                     break;
                 case 1:
-                    _scanType = ScanType.SCAN_2;
+                    _scanType = ScanType.Scan_2;
                     break;
                 case 2:
-                    _scanType = ScanType.SCAN_4;
+                    _scanType = ScanType.Scan_4;
                     break;
                 case 3:
-                    _scanType = ScanType.SCAN_8;
+                    _scanType = ScanType.Scan_8;
                     break;
                 default:
                     _scanType = (ScanType)0xff;
@@ -310,10 +310,10 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return false;
             }
-            if((_scanType != ScanType.SCAN_1)
-                && (_scanType != ScanType.SCAN_2)
-                && (_scanType != ScanType.SCAN_4)
-                && (_scanType != ScanType.SCAN_8))
+            if((_scanType != ScanType.Scan_static)
+                && (_scanType != ScanType.Scan_2)
+                && (_scanType != ScanType.Scan_4)
+                && (_scanType != ScanType.Scan_8))
             {
                 return false;
             }
@@ -332,16 +332,16 @@ namespace SyveTra.GigabitSystem.Common
             int tmp = 0;
             switch (_scanType)
             {
-                case ScanType.SCAN_1:
+                case ScanType.Scan_static:
                     tmp = 0;
                     break;
-                case ScanType.SCAN_2:
+                case ScanType.Scan_2:
                     tmp = 1;
                     break;
-                case ScanType.SCAN_4:
+                case ScanType.Scan_4:
                     tmp = 2;
                     break;
-                case ScanType.SCAN_8:
+                case ScanType.Scan_8:
                     tmp = 3;
                     break;
                 default:

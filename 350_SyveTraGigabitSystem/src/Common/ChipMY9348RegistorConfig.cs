@@ -97,7 +97,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         private Chip9348RGBVExtendPropey _chipExtend = new Chip9348RGBVExtendPropey();
 
-        private ScanType _scanType = ScanType.Non;
+        private ScanType _scanType = ScanType.Unknown;
 
         /// <summary>
         /// 一个数据周期刷新的芯片个数
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.Common
         public override bool GetMask(out byte[] data)
         {
             data = null;
-            if (_scanType == ScanType.Non) return false;
+            if (_scanType == ScanType.Unknown) return false;
             // The field stores scan type minus one in five bits (10-14), so 32 becomes 31 (0x1F),
             // the largest that fits. Non and larger values return false with data null.
             if ((int)_scanType > 32) return false;

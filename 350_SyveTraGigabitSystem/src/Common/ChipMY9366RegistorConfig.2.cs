@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.Common
             /// Like the MY9266, this chip sends four little-endian words per frame, for red, green,
             /// blue and VRed. It also has a second register that holds the extended properties.
             /// </summary>
-            private ScanType _scanType = ScanType.UNDEFINE;                     //扫描方式
+            private ScanType _scanType = ScanType.Unknown;                     //扫描方式
             private Int32 _partNumPerRef = 0;                                   //灌入扫描数                 
             private byte _mutiRate = 0;                                         //移位频率
             private ChipMY9366ExtendProperty _extend = new ChipMY9366ExtendProperty();  //my9366扩展属性
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.Common
         public override bool GetMask(out byte[] data)
         {
             data = null;
-            if (_scanType == ScanType.UNDEFINE)
+            if (_scanType == ScanType.Unknown)
             {
                 return false;
             }

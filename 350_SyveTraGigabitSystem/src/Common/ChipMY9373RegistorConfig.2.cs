@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.Common
             data = null;
             // There is no mask for an unset scan type, or for one above 32. Above 32 the value
             // minus one would not fit the 5-bit field at bits 10-14.
-            if (this._scanType == Common.ScanType.ScanTypeNull)
+            if (this._scanType == Common.ScanType.Unknown)
             {
                 return false;
             }

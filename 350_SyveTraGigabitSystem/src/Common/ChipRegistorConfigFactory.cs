@@ -1699,7 +1699,7 @@ namespace SyveTra.GigabitSystem.Common
             // C3_2mA range and ghost clearing on through the six-argument overload. Chips that
             // overload knows get freshly built extended properties; the rest continue down the
             // chain and may come back null.
-            return GetChipRegistorConfig(chipType, ScanType.ScanType_1_8, 1, ChipCfgCurrentRisingTime.R450ns, ChipCfgCurrentRange.C3_2mA, true);
+            return GetChipRegistorConfig(chipType, ScanType.Scan_8, 1, ChipCfgCurrentRisingTime.R450ns, ChipCfgCurrentRange.C3_2mA, true);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace SyveTra.GigabitSystem.Common
 
         private ChipCfgCurrentRange _curRange;
 
-        private ScanType _scanType = ScanType.Scan_Null;
+        private ScanType _scanType = ScanType.Unknown;
         private ChipCfgCurrentRisingTime _curRisingTime = ChipCfgCurrentRisingTime.Time_10ns;
 
         public ChipSCL8060RegistorConfig(ScanType scanType, ChipCfgCurrentRisingTime curRisingTime, ChipCfgCurrentRange curRange)
@@ -338,7 +338,7 @@ namespace SyveTra.GigabitSystem.Common
         public override bool GetMask(out byte[] data)
         {
             data = null;
-            if (this._scanType == ScanType.Scan_Null)
+            if (this._scanType == ScanType.Unknown)
             {
                 return false;
             }

@@ -265,14 +265,14 @@ namespace SyveTra.GigabitSystem.Common
         public override bool GetMask(out byte[] data)
         {
             data = null;
-            // The scan code has only 5 bits and is stored as value minus one, so Scan32 (stored as
-            // 31) is the largest type that fits. NUMS is rejected as well.
-            if (_scanType == ScanType.NUMS)
+            // The scan code has only 5 bits and is stored as value minus one, so Scan_32 (stored as
+            // 31) is the largest type that fits. Unknown is rejected as well.
+            if (_scanType == ScanType.Unknown)
             {
                 return false;
             }
 
-            if (_scanType > ScanType.Scan32)
+            if (_scanType > ScanType.Scan_32)
             {
                 return false;
             }

@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.Common
             // Callers get null whenever this returns false.
             data = null;
 
-            if (_scanType == ScanType.ScanTypeNO)
+            if (_scanType == ScanType.Unknown)
             {
                 return false;
             }

@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
 
-            if (_scanType == ScanType.ScanTypeNO)
+            if (_scanType == ScanType.Unknown)
             {
                 return false;
             }
@@ -347,7 +347,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
 
-            if (_scanType == ScanType.ScanTypeNO)
+            if (_scanType == ScanType.Unknown)
             {
                 return false;
             }

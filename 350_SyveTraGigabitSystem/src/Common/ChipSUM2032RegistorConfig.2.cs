@@ -80,7 +80,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 扫描类型
         /// </summary>
-        private ScanType _scanType = ScanType.UnInitialize;
+        private ScanType _scanType = ScanType.Unknown;
         /// <summary>
         ///  每串IC个数,用于用户设置
         /// </summary>
@@ -487,13 +487,13 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
 
-            if (_scanType == ScanType.UnInitialize)
+            if (_scanType == ScanType.Unknown)
             {
                 return false;
             }
 
             //  SUM2032 最大支持32扫。超过32不可设置。
-            if (_scanType > ScanType.ThirtyTwo)
+            if (_scanType > ScanType.Scan_32)
             {
                 return false;
             }

@@ -171,7 +171,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 单扫（1行12列）=17
         /// 单扫（1行16列）=18
 	/// </summary>
-	public ScanType ScanType = ScanType.ScanType_1_2;
+	public ScanType ScanType = ScanType.Scan_2;
 
 	/// <summary>
 	/// OE有效极性
