@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.ProtocolEnum;
 using System;
 
 namespace SyveTra.GigabitSystem.Common
