@@ -106,7 +106,7 @@ namespace SyveTra.GigabitSystem.Common
         /// The first two constructors leave RegNum 0, RegDataIsIn02Addr true and RegConfigMode at
         /// its default. Only this one sets those three, and it leaves RegValueIn0200 false.
         /// </summary>
-        public ChipInfo(ChipType chipType, string discription, bool isCommonChip, bool isSupportCurrentGain, bool isSupportPointDetect, byte channelCount, CurrentGainStepInfo currentGainStepInfo, int regNum, bool regDataIsIn02Addr, RegConfigMode regConfigMode)
+        public ChipInfo(ChipType chipType, string discription, bool isCommonChip, bool isSupportCurrentGain, bool isSupportPointDetect, byte channelCount, CurrentGainStepInfo currentGainStepInfo, int regNum, bool regDataIsIn02Addr, RegConfigMode regConfigMode = RegConfigMode.All)
         {
             _chipType = chipType;
             _discription = discription;

@@ -2914,7 +2914,7 @@ namespace SyveTra.GigabitSystem.Common
             // Matching is by numeric value after the cast to OldChipType, so a ChipType must share
             // its number with the OldChipType member of the same name to land in the intended
             // group.
-            switch ((OldChipType)chipType)
+            switch ((OldChipType)(int)chipType)
             {
                 case OldChipType.Chip_MY9268:
                 case OldChipType.Chip_SCL8060:
@@ -3204,7 +3204,7 @@ namespace SyveTra.GigabitSystem.Common
             // listed must therefore carry the same number as the OldChipType member of the same
             // name. A chip whose number has no case leaves tmpscan empty, so the result is an
             // empty list and IsSupportScanType returns false for every scan type.
-            switch ((OldChipType)chipType)
+            switch ((OldChipType)(int)chipType)
             {
                 case OldChipType.Chip_SUM2017:
                 case OldChipType.Chip_MBI5167:

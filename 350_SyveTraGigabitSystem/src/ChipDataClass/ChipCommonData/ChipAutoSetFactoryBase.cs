@@ -665,7 +665,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             if (global::LCT.Global.Global.CommonGlobal.IsSupportScanCBB)
             {
                 scanParamList = new List<ScanParamRegisterSendCmd>();
-                RegisterAddress address = new RegisterAddress { HightAddress = 0x0200, LowAddress = 0x0104 };
+                Common.RegisterAddress address = new Common.RegisterAddress { HightAddress = 0x0200, LowAddress = 0x0104 };
                 scanParamList.Add(new ScanParamRegisterSendCmd() { Address = address, DelayTimeMilllSecond = 1000, ScanParamDataBytes = new byte[1] });
                 return true;
             }
