@@ -131,11 +131,11 @@ namespace SyveTra.GigabitSystem.Common
             // [5]位
             if ((onlyData & 0x20) == 0)
             {             
-                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Type_Fast;
+                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Fast;
             }
             else
             {
-                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Type_Slow;
+                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Slow;
             }
             // [0]位
             if ((onlyData & 0x01) == 0)
@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             onlyData = (UInt16)(index << 3);
             onlyData = (UInt16)(onlyData | (_gclkCycle & 0x07) << 1);
-            if (_redExtendProperty.DriverSpeed == DriverCurrentSpeedType.Type_Slow)
+            if (_redExtendProperty.DriverSpeed == DriverCurrentSpeedType.Slow)
             {
                 onlyData |= 0x0020;
             }

@@ -282,14 +282,14 @@ namespace SyveTra.GigabitSystem.Common
             DataDirectionType dd = GetIrCabinetModuleDataDirectType(cabinet);
             // Only the two plain data directions are adjusted. Any other value, including the 255
             // default, leaves the parts unchanged and reports success.
-            if (dd != DataDirectionType.DIRECT_IS_LEFTRIGHT && dd != DataDirectionType.DIRECT_IS_UPDOWN)
+            if (dd != DataDirectionType.Horizontal && dd != DataDirectionType.Vertical)
                 return true;
 
             for (int pi = 0; pi < parts.Count; pi++)
             {
                 DataGroupPartRect p = parts[pi];
                 int removed = 0;
-                if (dd == DataDirectionType.DIRECT_IS_LEFTRIGHT)
+                if (dd == DataDirectionType.Horizontal)
                 {
                     foreach (int py in pumpCoords)
                     {
@@ -978,7 +978,7 @@ namespace SyveTra.GigabitSystem.Common
             // offsets; other directions split it into vertical bands by column offsets. The last
             // band runs to the module edge. Example: starts 0, 8, 16, 24 in a 32-row module give
             // four 8-row bands.
-            if (mod.ModuleProperty.DataDirectType == DataDirectionType.DIRECT_IS_LEFTRIGHT)
+            if (mod.ModuleProperty.DataDirectType == DataDirectionType.Horizontal)
             {
                 rect.X = mod.XInCabinet;
                 rect.Y = mod.YInCabinet + subGroupStartPos[subIndex];

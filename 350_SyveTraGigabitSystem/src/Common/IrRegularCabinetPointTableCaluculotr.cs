@@ -83,7 +83,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             // The first module's data direction decides the direction for the whole cabinet. An
             // empty module list throws here, giving (0,0).
-            if (scanBdProperty.IrCabinetProp.ModuleListInCabinet[0].ModuleProperty.DataDirectType == DataDirectionType.DataUpToDown)
+            if (scanBdProperty.IrCabinetProp.ModuleListInCabinet[0].ModuleProperty.DataDirectType == DataDirectionType.Vertical)
             {
                 return new Point() 
                 {
@@ -108,7 +108,7 @@ namespace SyveTra.GigabitSystem.Common
             DataDirectionType dataDirectType = scanBdProperty.IrCabinetProp.ModuleListInCabinet[0].ModuleProperty.DataDirectType;
             List<IrRegularCabinetProperty.ModuleInIrRegularCabinet> moduleInIrRegularCabinets = new List<IrRegularCabinetProperty.ModuleInIrRegularCabinet>();
             List<int> moduelMoves = new List<int>();
-            if (dataDirectType == DataDirectionType.DataUpToDown)
+            if (dataDirectType == DataDirectionType.Vertical)
             {
                 IEnumerable<int> orgList = scanBdProperty.IrCabinetProp.ModuleListInCabinet.Select(w => w.YInCabinet);
                 // Uses the modules whose top (or left) edge is largest. Max throws on an empty
@@ -146,7 +146,7 @@ namespace SyveTra.GigabitSystem.Common
                 moduelMoves.Add(oneModuelMoves.Max());
             });
 
-            if (dataDirectType == DataDirectionType.DataUpToDown)
+            if (dataDirectType == DataDirectionType.Vertical)
             {
                 return new Point()
                 {
@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.Common
 
         private List<PumpGroupsLine> GetPumpGroupsFromPumpCabinet(List<IrRegularCabinetProperty.ModuleInIrRegularCabinet> moduleListInCabinet, int line, DataDirectionType dataDirectType)
         {
-            if (dataDirectType == DataDirectionType.DataRightToLeft)
+            if (dataDirectType == DataDirectionType.Horizontal)
             {
                 // Only DataRightToLeft splits by columns. Every other direction splits by rows.
                 List<IrRegularCabinetProperty.ModuleInIrRegularCabinet> lineModules = moduleListInCabinet.FindAll(oneGroup => oneGroup.XInCabinet <= line && line < oneGroup.XInCabinet + oneGroup.PixelColInCabinet);
@@ -325,7 +325,7 @@ namespace SyveTra.GigabitSystem.Common
             int scanRow = (int)pumpModule[0].ModuleProperty.ScanType;
             // Selects which byte of each two-byte point table entry is read as the line: byte 1
             // for up-to-down data, byte 0 otherwise.
-            int FPGAStep = dataDirectType == DataDirectionType.DataUpToDown ? 1 : 0;
+            int FPGAStep = dataDirectType == DataDirectionType.Vertical ? 1 : 0;
 
             // 根据组进行分组
             for (int indexGroup = 0; indexGroup < pumpGroupList.Count; indexGroup++)
@@ -476,7 +476,7 @@ namespace SyveTra.GigabitSystem.Common
                 moduleListInCabinet.ForEach(module =>
                 {
                     int move = 0;
-                    if (dataDirectType == DataDirectionType.DataUpToDown)
+                    if (dataDirectType == DataDirectionType.Vertical)
                     {
                         move = cabinetPumpInfo.pumpLinesByCabinet.FindAll(w => w < module.YInCabinet).Count;
                     }
@@ -498,7 +498,7 @@ namespace SyveTra.GigabitSystem.Common
             List<IrRegularCabinetProperty.ModuleInIrRegularCabinet> moduleListInCabinet)
         {
             List<IrRegularCabinetProperty.ModuleInIrRegularCabinet> allMoovedModule = new List<IrRegularCabinetProperty.ModuleInIrRegularCabinet>();
-            if (dataDirectType == DataDirectionType.DataUpToDown)
+            if (dataDirectType == DataDirectionType.Vertical)
             {
                 // Only modules with exactly the same X that lie above this one count. A module
                 // offset by even one pixel is not included.
@@ -643,7 +643,7 @@ namespace SyveTra.GigabitSystem.Common
                 return moduleListInCabinet;
             }
 
-            if (dataDirectType == DataDirectionType.DataUpToDown)
+            if (dataDirectType == DataDirectionType.Vertical)
             {               
                 irRegularCabinetProperty.ModuleListInCabinet.ForEach(m =>
                 {

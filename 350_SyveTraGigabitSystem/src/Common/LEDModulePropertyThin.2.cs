@@ -231,7 +231,7 @@ namespace SyveTra.GigabitSystem.Common
 	/// <summary>
 	/// 箱体驱动类型
 	/// </summary>
-	public ScreenDriveType ScreenDriveType = ScreenDriveType.Normal;
+	public ScreenDriveType ScreenDriveType = ScreenDriveType.Concurrent;
 
 	/// <summary>
 	/// 扫描方式数组

@@ -300,7 +300,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public byte[] GroupSwapInfo = new byte[MaxValue.MAX_SCANNER_DATAGROUP];
         public byte[] MonitorGroupSwapInfo = new byte[MaxValue.MAX_MONITOR_DATAGROUP];
-        public RotateAngle CabinetRotateAngle = RotateAngle.Angle_360;
+        public RotateAngle CabinetRotateAngle = RotateAngle.R_360;
         public bool IsClearGhost = true;
         /// <summary>
         /// Four 2-bit codes packed into data[6]; ToArray forces 3, 3, 3, 0 when monitoring is off.
@@ -1579,16 +1579,16 @@ namespace SyveTra.GigabitSystem.Common
             // The rotation is sent as 0 to 3, and FromArray maps any other byte to Angle_360.
             switch (this.CabinetRotateAngle)
             {
-                case RotateAngle.Angle_360:
+                case RotateAngle.R_360:
                     data[155] = 0x00;
                     break;
-                case RotateAngle.Angle_90:
+                case RotateAngle.R_90:
                     data[155] = 0x01;
                     break;
-                case RotateAngle.Angle_180:
+                case RotateAngle.R_180:
                     data[155] = 0x02;
                     break;
-                case RotateAngle.Angle_270:
+                case RotateAngle.R_270:
                     data[155] = 0x03;
                     break;
                 default:
@@ -3950,19 +3950,19 @@ namespace SyveTra.GigabitSystem.Common
             tmp = data[155];
             if (tmp == 0x01)
             {
-                CabinetRotateAngle = RotateAngle.Angle_90;
+                CabinetRotateAngle = RotateAngle.R_90;
             }
             else if (tmp == 0x02)
             {
-                CabinetRotateAngle = RotateAngle.Angle_180;
+                CabinetRotateAngle = RotateAngle.R_180;
             }
             else if (tmp == 0x03)
             {
-                CabinetRotateAngle = RotateAngle.Angle_270;
+                CabinetRotateAngle = RotateAngle.R_270;
             }
             else
             {
-                CabinetRotateAngle = RotateAngle.Angle_360;
+                CabinetRotateAngle = RotateAngle.R_360;
             }
 
             // Only the last branch clears all three flags and the mode. 0x05 sets both the MBI5042

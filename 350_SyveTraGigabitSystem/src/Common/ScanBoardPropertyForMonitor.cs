@@ -273,11 +273,11 @@ namespace SyveTra.GigabitSystem.Common
             // Bit 1 of byte 81 selects chroma correction. A clear bit means brightness.
             if ((data[81] & 0x02) == 0x02)
             {
-                CorrectionMode = CorrectType.Chroma;
+                CorrectionMode = CorrectType.ChromaCorrection;
             }
             else
             {
-                CorrectionMode = CorrectType.Brightness;
+                CorrectionMode = CorrectType.BrightCorrection;
             }
 
             //行译码
@@ -333,15 +333,15 @@ namespace SyveTra.GigabitSystem.Common
             }
             else if (value == 2)
             {
-                CabinetRotateAngle = RotateAngle.Animicle90;
+                CabinetRotateAngle = RotateAngle.R_90;
             }
             else if (value == 3)
             {
-                CabinetRotateAngle = RotateAngle.Animicle180;
+                CabinetRotateAngle = RotateAngle.R_180;
             }
             else
             {
-                CabinetRotateAngle = RotateAngle.Animicle270;
+                CabinetRotateAngle = RotateAngle.R_270;
             }
 
             // A low nibble of 5, 6 or 7 means a smart module is attached. A high nibble of 5 means
@@ -434,7 +434,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 旋转方向(顺时针:+ 逆时针:-)
         /// </summary>
-        public RotateAngle CabinetRotateAngle { get; set; } = RotateAngle.Animicle270;
+        public RotateAngle CabinetRotateAngle { get; set; } = RotateAngle.R_270;
         /// <summary>
         /// Filled in place by FromArray and CopyTo and never replaced here. It must not be set to
         /// null, because both methods write into it.

@@ -51,7 +51,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 虚拟模式,虚实转换
         /// </summary>
-        private VirtualModeType _virtualMode = VirtualModeType.NONE;
+        private VirtualModeType _virtualMode = VirtualModeType.Disable;
         public VirtualModeType VirtualMode
         {
             get { return _virtualMode; }

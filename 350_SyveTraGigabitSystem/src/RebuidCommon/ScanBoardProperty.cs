@@ -89,7 +89,7 @@ namespace SyveTra.GigabitSystem.RebuidCommon
         /// <summary>
         /// 获取或设置低灰多片查RAM模式
         /// </summary>
-        public LowGrayQueryMode LowGrayQuery = LowGrayQueryMode.Disable;
+        public LowGrayQueryMode LowGrayQuery = LowGrayQueryMode.None;
         /// <summary>
         /// 获取或设置新版OE存储空间是否可用：下载OE表前，用户需要设置该值
         /// </summary>
@@ -633,7 +633,7 @@ namespace SyveTra.GigabitSystem.RebuidCommon
         /// <summary>
         /// 获取或设置模组倒大屏旋转角度特殊功能
         /// </summary>
-        public RotateAngle CabinetRotateAngle = RotateAngle.Rotate270;
+        public RotateAngle CabinetRotateAngle = RotateAngle.R_270;
 
         /// <summary>
         /// 获取或设置是否清除鬼影

@@ -342,7 +342,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             scanBdProp.GreenNoCorrectionAttenuation = noCorrectionA;
             scanBdProp.BlueNoCorrectionAttenuation = noCorrectionA;
             scanBdProp.VirRedNoCorrectionAttenuation = noCorrectionA;
-            scanBdProp.CabinetRotateAngle = RotateAngle.Rotate_270;
+            scanBdProp.CabinetRotateAngle = RotateAngle.R_270;
             scanBdProp.Mbi5166GrayEnhanced = false;
             scanBdProp.IsOpen5958Exchange = false;
             scanBdProp.OperatingMode = ChipOperatingMode.Mode_Normal;
@@ -516,7 +516,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             // RightToLeft and Positive cascades count data groups per module row, and the other
             // directions count them per module column. The cascade test further down must use the
             // same two directions.
-            if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.RightToLeft || scanBdProp.ModCascadeType == ModuleCascadeDiretion.Positive)
+            if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.RightLeft || scanBdProp.ModCascadeType == ModuleCascadeDiretion.Positive)
             {
                 scanBdProp.PhysicalDataGroupNum = scanBdProp.StandardLedModuleProp.DataGroup * scanBdProp.ModuleRows;
             }
@@ -571,7 +571,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             // ShiftUnitNum multiplies by the module count on the other axis from
             // PhysicalDataGroupNum: columns here where the data groups used rows. For example, 64
             // points × 4 module columns = 256.
-            if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.RightToLeft || scanBdProp.ModCascadeType == ModuleCascadeDiretion.Positive)//由右至左
+            if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.RightLeft || scanBdProp.ModCascadeType == ModuleCascadeDiretion.Positive)//由右至左
             {
                 scanBdProp.ShiftUnitNum = scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleCols;
             }
