@@ -33,6 +33,37 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
+        /// 模组多组工作时每组的起始行（组数上限为模组最大数据组数）。
+        /// </summary>
+        public static void CaculateModuleSubPartStartPos(byte dataGroup, byte[] dataGroupSequence, byte[] rowsCtrlByDataGroup, out byte[] startPositionOfDataGroup)
+        {
+            CaculateSubPartStartPos((byte)MaxValue.MAX_MODULEDATAGROUP, dataGroup, dataGroupSequence, rowsCtrlByDataGroup, out startPositionOfDataGroup);
+        }
+
+        /// <summary>
+        /// 多组工作时每组的起始行：一组的起始行是物理顺序（dataGroupSequence给出的位置）排在它前面的
+        /// 各组行数之和；dataGroup之后的项为0。
+        /// </summary>
+        public static void CaculateSubPartStartPos(byte maxDataGroup, byte dataGroup, byte[] dataGroupSequence, byte[] rowsCtrlByDataGroup, out byte[] startPositionOfDataGroup)
+        {
+            startPositionOfDataGroup = new byte[maxDataGroup];
+            int[] rowsByPosition = new int[maxDataGroup];
+            for (int i = 0; i < dataGroup; i++)
+            {
+                rowsByPosition[dataGroupSequence[i]] = rowsCtrlByDataGroup[i];
+            }
+            for (int i = 0; i < dataGroup; i++)
+            {
+                int totalRows = 0;
+                for (int position = dataGroupSequence[i] - 1; position >= 0; position--)
+                {
+                    totalRows += rowsByPosition[position];
+                }
+                startPositionOfDataGroup[i] = (byte)totalRows;
+            }
+        }
+
+        /// <summary>
         /// 按位段展开；数组为空或不够长时换成count长的新数组。
         /// </summary>
         private static void Unpack(ulong value, int bits, int count, ref byte[] target)

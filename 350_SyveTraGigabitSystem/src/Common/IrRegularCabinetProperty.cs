@@ -272,6 +272,20 @@ namespace SyveTra.GigabitSystem.Common
             }
         }
 
+        /// <summary>
+        /// 计算模组多组工作时每组的起始行：一组的起始行是物理顺序排在它前面的各组行数之和，
+        /// 如顺序{1,0}、行数{8,4}得到{4,0}；dataGroup之后的项为0。
+        /// </summary>
+        /// <param name="maxDataGroup">最大组数</param>
+        /// <param name="dataGroup">实际组数</param>
+        /// <param name="dataGroupSequence">组排列顺序</param>
+        /// <param name="rowsCtrlByDataGroup">各组控制的行数</param>
+        /// <param name="startPositionOfDataGroup">每组起始位置</param>
+        public void CaculateSubPartStartPos(byte maxDataGroup, byte dataGroup, byte[] dataGroupSequence, byte[] rowsCtrlByDataGroup, out byte[] startPositionOfDataGroup)
+        {
+            CustomTransform.CaculateSubPartStartPos(maxDataGroup, dataGroup, dataGroupSequence, rowsCtrlByDataGroup, out startPositionOfDataGroup);
+        }
+
         #region 模组列表备份
 
         /// <summary>
