@@ -2,11 +2,7 @@ using System;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Nova.CommonDefinition;
-using CvrsIPSCmdSets;
 using System.Reflection;
-using SyveTra.GigabitSystem.CommonAPI;
-using Common;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -1296,10 +1292,10 @@ namespace SyveTra.GigabitSystem.Common
                     break;
             }
 
-            Byte redGain = this.RedGain;
-            Byte greenGain = this.GreenGain;
-            Byte blueGain = this.BlueGain;
-            Byte vredGain = this.VRedGain;
+            Byte redGain = (Byte)this.RedGain;
+            Byte greenGain = (Byte)this.GreenGain;
+            Byte blueGain = (Byte)this.BlueGain;
+            Byte vredGain = (Byte)this.VRedGain;
 
 
             // The frame body comes only from the ChipExtend registers.

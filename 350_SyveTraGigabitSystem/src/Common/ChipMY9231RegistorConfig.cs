@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 // 标准接口库
-using SyveTra.GigabitSystem.CommonAPI;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -132,11 +131,11 @@ namespace SyveTra.GigabitSystem.Common
             // [5]位
             if ((onlyData & 0x20) == 0)
             {             
-                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Type_Fast;
+                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Fast;
             }
             else
             {
-                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Type_Slow;
+                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Slow;
             }
             // [0]位
             if ((onlyData & 0x01) == 0)
@@ -188,7 +187,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             onlyData = (UInt16)(index << 3);
             onlyData = (UInt16)(onlyData | (_gclkCycle & 0x07) << 1);
-            if (_redExtendProperty.DriverSpeed == DriverCurrentSpeedType.Type_Slow)
+            if (_redExtendProperty.DriverSpeed == DriverCurrentSpeedType.Slow)
             {
                 onlyData |= 0x0020;
             }

@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -7,6 +6,14 @@ namespace SyveTra.GigabitSystem.Common
     /// </summary>
     public abstract class ChipRegistorConfigBase
     {
+        /// <summary>
+        /// 高字节移位（一个字节的位数）
+        /// </summary>
+        protected const int SHIFT08 = 8;
+        /// <summary>
+        /// 一个字的第0到4位
+        /// </summary>
+        protected const ushort USHORT_BIT0_4 = 0x001F;
         /// <summary>
         /// 第一类型寄存器长度
         /// </summary>

@@ -14,10 +14,12 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 芯片类型
         /// </summary>
+        private ChipType _chipType = ChipType.Unknown;
         public virtual ChipType ChipType
         {
-            // Unknown marks a derived class that has not overridden the chip type.
-            get { return ChipType.Unknown; }
+            // Unknown marks a chip type that neither a derived class nor the plug-in loader set.
+            get { return _chipType; }
+            set { _chipType = value; }
         }
         public virtual byte ChipLibVersion
         {
@@ -61,9 +63,11 @@ namespace SyveTra.GigabitSystem.Common
             return false;
         }
 
+        public virtual byte[] NewOETable { get; set; }
+
         public virtual byte[] GetNewOETable(ScanBoardProperty scanBoardProp,int minOE)
         {
-            return null;
+            return NewOETable;
         }
 
         /// <summary>

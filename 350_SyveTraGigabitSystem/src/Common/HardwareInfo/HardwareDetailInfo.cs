@@ -1,6 +1,6 @@
 using System;
+using Nova.Xml.Serialization;
 
-using Nova.Collections.Generic;
 namespace SyveTra.GigabitSystem.Common.HardwareInfo
 {
     /// <summary>
