@@ -482,7 +482,7 @@ namespace SyveTra.Message.Client
             // failure path removes it again, so it is never added twice.
             _msgRecvFrm.ReceiveMessage += OnReceiveMessage;
 
-            // Handshakes are paused during registration. Only NOTIFY_REGISTER_OK restarts them.
+            // Handshakes are paused during registration. Only registerReply restarts them.
             _handshakeTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
             _serverWndName = serverWndName;
@@ -504,7 +504,7 @@ namespace SyveTra.Message.Client
             {
                 sendInfo = sendInfo + "&###&" + devIndex;
             }
-            if (!SendCommand(MessageIDs.COMM_REGISTER, sendInfo, ref _cds))
+            if (!SendCommand(MessageIDs.register, sendInfo, ref _cds))
             {
                 _msgRecvFrm.ReceiveMessage -= OnReceiveMessage;
                 TraceInfo(string.Format("{0},{1}", "Register", "Server:Register时：SendCommand失败，导致注册失败"), LogProxyLeval.DEBUG);
@@ -531,7 +531,7 @@ namespace SyveTra.Message.Client
 
                 if (_watch.ElapsedMilliseconds - startTest > interval)
                 {
-                    if (!SendCommand(MessageIDs.COMM_REGISTER, sendInfo, ref _cds))
+                    if (!SendCommand(MessageIDs.register, sendInfo, ref _cds))
                     {
                         _msgRecvFrm.ReceiveMessage -= OnReceiveMessage;
                         TraceInfo(string.Format("{0},{1}", "Register", "Server:Register时：SendCommand失败，导致注册失败"), LogProxyLeval.DEBUG);
@@ -559,7 +559,7 @@ namespace SyveTra.Message.Client
             int retryCount = 3;
             int retry = 0;
 
-            if (!SendCommand(MessageIDs.COMM_UNRIGESTER, _wndName, ref _cds))
+            if (!SendCommand(MessageIDs.unRegister, _wndName, ref _cds))
             {
                 TraceInfo(string.Format("{0},{1}", "UnRegister", "结束-指令发送失败"), LogProxyLeval.DEBUG);
                 return false;
@@ -580,7 +580,7 @@ namespace SyveTra.Message.Client
 
                 if (_watch.ElapsedMilliseconds - startTest > interval)
                 {
-                    if (!SendCommand(MessageIDs.COMM_UNRIGESTER, _wndName, ref _cds))
+                    if (!SendCommand(MessageIDs.unRegister, _wndName, ref _cds))
                     {
                         TraceInfo(string.Format("{0},{1}", "UnRegister", "结束-指令发送失败"), LogProxyLeval.DEBUG);
                         return false;
@@ -610,7 +610,7 @@ namespace SyveTra.Message.Client
                 TraceInfo(string.Format("{0},{1}，{2}", "CancelServerAllSend", "结束", "未注册"), LogProxyLeval.DEBUG);
                 return false;
             }
-            bool result = SendCommand(MessageIDs.COMM_CANCEL_ALLSEND, "", ref _cds);
+            bool result = SendCommand(MessageIDs.cancelServerAllSend, "", ref _cds);
             TraceInfo(string.Format("{0},{1}，{2}", "CancelServerAllSend", "结束", result), LogProxyLeval.DEBUG);
             return result;
         }
@@ -623,7 +623,7 @@ namespace SyveTra.Message.Client
                 TraceInfo(string.Format("{0},{1}，{2}", "CancelServerSend", "结束", "未注册"), LogProxyLeval.DEBUG);
                 return false;
             }
-            bool result = SendCommand(MessageIDs.COMM_CANCEL_SEND, portName, ref _cds);
+            bool result = SendCommand(MessageIDs.cancelServerSend, portName, ref _cds);
             TraceInfo(string.Format("{0},{1}，{2}", "CancelServerSend", "结束", result), LogProxyLeval.DEBUG);
             return result;
         }
@@ -637,7 +637,7 @@ namespace SyveTra.Message.Client
                 TraceInfo(string.Format("{0},{1}，{2}", "SetAutoConnectSwitch", "结束", "未注册"), LogProxyLeval.DEBUG);
                 return false;
             }
-            bool result = SendCommand(MessageIDs.COMM_SET_AUTOCONNECT, isOpen.ToString(), ref _cds);
+            bool result = SendCommand(MessageIDs.setConnectSwitch, isOpen.ToString(), ref _cds);
             TraceInfo(string.Format("{0},{1}，{2}", "SetAutoConnectSwitch", "结束", result), LogProxyLeval.DEBUG);
             return result;
         }
@@ -650,7 +650,7 @@ namespace SyveTra.Message.Client
                 TraceInfo(string.Format("{0},{1}，{2}", "ConnectController", "结束", "未注册"), LogProxyLeval.DEBUG);
                 return false;
             }
-            bool result = SendCommand(MessageIDs.COMM_CONNECT_TO_ALL, "", ref _cds);
+            bool result = SendCommand(MessageIDs.reconnectAllEquipmentRequest, "", ref _cds);
             TraceInfo(string.Format("{0},{1}，{2}", "ConnectController", "结束", result), LogProxyLeval.DEBUG);
             return result;
         }
@@ -669,7 +669,7 @@ namespace SyveTra.Message.Client
                 TraceInfo(string.Format("{0},{1}，{2}", "ConnectController", "结束", "端口为空"), LogProxyLeval.DEBUG);
                 return false;
             }
-            bool result = SendCommand(MessageIDs.COMM_CONNECT_TO_ONE, port, ref _cds);
+            bool result = SendCommand(MessageIDs.reconnectEquipmentRequest, port, ref _cds);
             TraceInfo(string.Format("{0},{1}，{2}", "ConnectController", "结束", result), LogProxyLeval.DEBUG);
             return result;
         }
@@ -688,7 +688,7 @@ namespace SyveTra.Message.Client
                 TraceInfo(string.Format("{0},{1}，{2}", "FindAsyncDeviceByip", "结束", "Ip为空"), LogProxyLeval.DEBUG);
                 return false;
             }
-            bool result = SendCommand(MessageIDs.CONNECT_FIND_DEVICE_ASYNC_BYIP, ip, ref _cds);
+            bool result = SendCommand(MessageIDs.findEquipmentByip, ip, ref _cds);
             TraceInfo(string.Format("{0},{1}，{2}", "FindAsyncDeviceByip", "结束", result), LogProxyLeval.DEBUG);
             return result;
         }
@@ -707,7 +707,7 @@ namespace SyveTra.Message.Client
                 return false;
             }
             string packInfo =   pack.MakePackage();
-            bool result = SendCommand(MessageIDs.COMM_REQUST_EXECUTE_ORDER, packInfo, ref _cds);
+            bool result = SendCommand(MessageIDs.requestOrder, packInfo, ref _cds);
             TraceInfo(string.Format("{0},{1}，{2}", "SendRequestOrder", "结束", result), LogProxyLeval.DEBUG);
             return result;
         }
@@ -727,7 +727,7 @@ namespace SyveTra.Message.Client
             // 196608, plus 2000, which is 198608. A TimeOut above 65535 spills into the ID bits,
             // and the server would read a different ID.
             int wParam = (pack.ID << 16) + pack.TimeOut;
-            result = SendCommonMessage(new IntPtr((int)MessageIDs.COMM_START_REQUEST_SPECIALPACK), new IntPtr(wParam));
+            result = SendCommonMessage(new IntPtr((int)MessageIDs.startSpecialPacke), new IntPtr(wParam));
             if (result == 1)
             {
                 TraceInfo(string.Format("{0},{1}，{2}", "SendStartRequestSpecialPacke", "结束   true", result), LogProxyLeval.DEBUG);
@@ -753,7 +753,7 @@ namespace SyveTra.Message.Client
             // This uses the same packing as the start request, with the ID in the high 16 bits and
             // the timeout in the low 16 bits, so the end request names the same special package.
             int wParam = (pack.ID << 16) + pack.TimeOut;
-            result = SendCommonMessage(new IntPtr((int)MessageIDs.COMM_END_REQUEST_SPECIALPACK), new IntPtr(wParam));
+            result = SendCommonMessage(new IntPtr((int)MessageIDs.endSpecialPacke), new IntPtr(wParam));
             if (result == 1)
             {
                 TraceInfo(string.Format("{0},{1}，{2}", "SendEndRequestSpecialPacke", "结束   true", result), LogProxyLeval.DEBUG);
@@ -789,7 +789,7 @@ namespace SyveTra.Message.Client
             // The high rate 1048576 still fits below 2^24 (16777216), so the port bits stay
             // intact.
             int wParam = (portNum << 24) + EnumConvertToBaudRate(baudRate);
-            int result = SendCommonMessage(new IntPtr((int)MessageIDs.COMM_CHANGE_BAUDRATE), new IntPtr(wParam));
+            int result = SendCommonMessage(new IntPtr((int)MessageIDs.changeBaudRate), new IntPtr(wParam));
             if (result == 1)
             {
                 TraceInfo(string.Format("{0},{1}，{2}", "SendChangebaudRate", "结束   true", result), LogProxyLeval.DEBUG);
@@ -978,7 +978,7 @@ namespace SyveTra.Message.Client
                     _requstList.Add(new WndPackageBase(_serverHandler, pack.PackageList[i]));
                 }
             }
-            bool result = SendCommand(MessageIDs.COMM_REQUST_COMBINATION, datagram, ref _cds);
+            bool result = SendCommand(MessageIDs.requestCombination, datagram, ref _cds);
             TraceInfo(string.Format("{0},{1}，{2}", "SendCombinationRequest", "结束", result), LogProxyLeval.DEBUG);
             return result;
         }
@@ -1037,7 +1037,7 @@ namespace SyveTra.Message.Client
             {
                 // The result only means the command was queued. Whether the send succeeded is
                 // never reported back to the caller.
-                _sendList.Add(new NotifyStruct(msgId, para, (PackageBase)null));
+                _sendList.Add(new NotifyStruct(msgId, para) { Packe = null });
             }
 
             lock (_sendListMutexObj)
@@ -1058,7 +1058,7 @@ namespace SyveTra.Message.Client
 
             lock (_sendListObj)
             {
-                _sendList.Add(new NotifyStruct(msgId, sendInfo,package));
+                _sendList.Add(new NotifyStruct(msgId, sendInfo) { Packe = package });
             }
 
             // The request is recorded only after it has been queued, but the send thread cannot
@@ -1105,7 +1105,7 @@ namespace SyveTra.Message.Client
             TraceInfo(string.Format("接收消息:NotifyTypes-{0}-{1}", ((NotifyTypes)msgPara).ToString(), cds.lpData),LogProxyLeval.OFF);
             switch (msgPara)
             {
-                case (int)NotifyTypes.NOTIFY_REGISTER_OK:
+                case (int)NotifyTypes.registerReply:
                     // The flag is set and the event is signalled here, on the window thread.
                     // Register's polling loop pumps messages with DoEvents and sees the event on
                     // its next 50 ms wait.
@@ -1138,7 +1138,7 @@ namespace SyveTra.Message.Client
                     _handshakeTimer.Change(0, _handshakeServerProviderInterval);
                     return returnVal;
 
-                case (int)NotifyTypes.NOTIFY_UNRIGESTER:
+                case (int)NotifyTypes.unRegisterReply:
                     //结束握手计数器
                     _handshakeTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
@@ -1149,8 +1149,8 @@ namespace SyveTra.Message.Client
                     ClearEquipmentTable();
                     return returnVal;
 
-                case (int)NotifyTypes.NOTIFY_REGISTER_ERROR:
-                case (int)NotifyTypes.NOTIFY_Comm_INVALID:
+                case (int)NotifyTypes.notRegisterNotify:
+                case (int)NotifyTypes.removeRegisterNotify:
                     //结束握手计数器
                     _handshakeTimer.Change(Timeout.Infinite, Timeout.Infinite);
                     // The numeric notify value is turned into a MessageIDs name only to serve as
@@ -1162,28 +1162,30 @@ namespace SyveTra.Message.Client
                     // Passing zero clears the stored server handle without reporting a restart.
                     CheckServerRestart((IntPtr)0);
                     ClearEquipmentTable();
-                    // Only NOTIFY_Comm_INVALID raises NotifyRegisterErrEvent. A registration error
+                    // Only removeRegisterNotify raises NotifyRegisterErrEvent. A registration error
                     // just resets the state and leaves Register to time out.
-                    if (msgPara == (int)NotifyTypes.NOTIFY_Comm_INVALID)
+                    if (msgPara == (int)NotifyTypes.removeRegisterNotify)
                     {
                         OnNotifyRegisterErr(this, new NotifyRegisterErrorEventArgs(typeStr));
                     }
                     return returnVal;
 
-                case (int)NotifyTypes.CONNECT_SERVER_SENDBACK:
-                    //收到服务器的LCT注册成功会触发CONNECT_SERVER_SENDBACK,将计数清零，重新计时
+                case (int)NotifyTypes.handshakeServerProviderReply:
+                    //收到服务器的LCT注册成功会触发handshakeServerProviderReply,将计数清零，重新计时
                     _handshakeServerProviderFlag = true;
                     _handshakeServerProviderErrCount = 0;
                     return returnVal;
 
-                case (int)NotifyTypes.ASYNC_DEV_CONNECT_NEW:
-                    return returnVal;
+                // Nova.Message.Common.NotifyTypes has no notification of a newly connected
+                // asynchronous device (ASYNC_DEV_CONNECT_NEW), so there is no case to answer it.
+                // case (int)NotifyTypes.ASYNC_DEV_CONNECT_NEW:
+                //     return returnVal;
 
-                case (int)NotifyTypes.CONNECT_BEGIN_EQUIPMENT:
+                case (int)NotifyTypes.beginConnectEquipmentNotify:
                     OnBeginConnectEquipment(this, new ConnectEquipmentEventArgs(cds.lpData));
                     return returnVal;
 
-                case (int)NotifyTypes.CONNECT_COMPLETE_EQUIPMENT:
+                case (int)NotifyTypes.completeConnectEquipmentNotify:
                     // The payload is the port name, then PACKAGE_SEPARATOR, then the equipment
                     // table. If the separator is at index 0, the port stays empty and the table
                     // starts at index 1.
@@ -1201,18 +1203,18 @@ namespace SyveTra.Message.Client
                     OnCompleteConnectEquipment(this, new ConnectEquipmentEventArgs(commPort));
                     return returnVal;
 
-                case (int)NotifyTypes.CONNECT_BEGIN_ALL:
+                case (int)NotifyTypes.beginConnectAllEquipmentNotify:
                     OnBeginConnectAllController(this, null);
                     return returnVal;
 
-                case (int)NotifyTypes.EQUIPMENT_CHANGE_EVENT:
+                case (int)NotifyTypes.EquipmentChangeNotify:
                     if (!ParseEquipmentTable(cds.lpData))
                     {
                         TraceInfo("收到的数据解析出错：" + cds.lpData, LogProxyLeval.ERROR);
                     }
                     OnEquipmentChangeEvent(this, null);
                     return returnVal;
-                case (int)NotifyTypes.CONNECT_COMPLETE_ALL:
+                case (int)NotifyTypes.completeConnectAllEquipmentNotify:
 
                     if (!ParseEquipmentTable(cds.lpData))
                     {
@@ -1221,15 +1223,15 @@ namespace SyveTra.Message.Client
                     OnCompleteConnectAllControllerr(this, null);
                     return returnVal;
 
-                case (int)NotifyTypes.NOTIFY_REPLY_READ_DATA:
-                case (int)NotifyTypes.NOTIFY_REPLY_READ_FILE:
-                case (int)NotifyTypes.NOTIFY_REPLY_READ_MEMDATA:
-                case (int)NotifyTypes.NOTIFY_REPLY_WRITE_DATA:
-                case (int)NotifyTypes.NOTIFY_REPLY_WRITE_FILE:
-                case (int)NotifyTypes.NOTIFY_REPLY_WRITE_MEMDATA:
-                case (int)NotifyTypes.NOTIFY_BROADCAST_PACK_RECVED:
-                case (int)NotifyTypes.REPLY_SPECIALPACKAGE:
-                case (int)NotifyTypes.REPLY_COMMONPACKAGE:
+                case (int)NotifyTypes.completeRequestReadData:
+                case (int)NotifyTypes.completeRequestReadFile:
+                case (int)NotifyTypes.completeRequestReadMemData:
+                case (int)NotifyTypes.completeRequestWriteData:
+                case (int)NotifyTypes.completeRequestWriteFile:
+                case (int)NotifyTypes.completeRequestWriteMemData:
+                case (int)NotifyTypes.completeRequestBroadcastReply:
+                case (int)NotifyTypes.beginRequestReply:
+                case (int)NotifyTypes.beginRequestBroadcastReply:
 
                     // Reply notifications are only queued here and handled on the notify thread.
                     // User callbacks therefore run off the window thread and cannot block message
@@ -1444,12 +1446,12 @@ namespace SyveTra.Message.Client
 
                     switch (notifyStruct.Notify)
                     {
-                        case NotifyTypes.REPLY_SPECIALPACKAGE:
-                        case NotifyTypes.REPLY_COMMONPACKAGE:
+                        case NotifyTypes.beginRequestReply:
+                        case NotifyTypes.beginRequestBroadcastReply:
                             package.UnPackageReply(notifyStruct.Info);
                             aftersarg = new BeginPackageRequestEventArgs(package);
                             //如果遇到是开始包需要回应数据和时间通知上层调用
-                            if (notifyStruct.Notify == NotifyTypes.REPLY_SPECIALPACKAGE)
+                            if (notifyStruct.Notify == NotifyTypes.beginRequestReply)
                             {
                                 // A special-package begin reply only notifies the matching
                                 // requester. The request stays in _requstList until its completion
@@ -1467,7 +1469,7 @@ namespace SyveTra.Message.Client
                                     }
                                 }
                             }
-                            else if (notifyStruct.Notify == NotifyTypes.REPLY_COMMONPACKAGE)
+                            else if (notifyStruct.Notify == NotifyTypes.beginRequestBroadcastReply)
                             {
                                 // Common-package begin replies go to broadcast listeners only and
                                 // are never matched to a request.
@@ -1476,12 +1478,12 @@ namespace SyveTra.Message.Client
 
                             break;
 
-                        case NotifyTypes.NOTIFY_REPLY_READ_DATA:
-                        case NotifyTypes.NOTIFY_REPLY_READ_FILE:
-                        case NotifyTypes.NOTIFY_REPLY_READ_MEMDATA:
-                        case NotifyTypes.NOTIFY_REPLY_WRITE_DATA:
-                        case NotifyTypes.NOTIFY_REPLY_WRITE_FILE:
-                        case NotifyTypes.NOTIFY_REPLY_WRITE_MEMDATA:
+                        case NotifyTypes.completeRequestReadData:
+                        case NotifyTypes.completeRequestReadFile:
+                        case NotifyTypes.completeRequestReadMemData:
+                        case NotifyTypes.completeRequestWriteData:
+                        case NotifyTypes.completeRequestWriteFile:
+                        case NotifyTypes.completeRequestWriteMemData:
                             package = ParseCompleteRequest(notifyStruct.Info, notifyStruct.Notify);
                             sarg = new CompletePackageRequestEventArgs(package);
                             // The serial number is the only key used for matching. If two queued
@@ -1512,21 +1514,21 @@ namespace SyveTra.Message.Client
                                 }
                             }
                             break;
-                        case NotifyTypes.NOTIFY_BROADCAST_PACK_RECVED:
+                        case NotifyTypes.completeRequestBroadcastReply:
 
                             //1.收到完成消息
 
                             string notifyPara = "";
                             int index = notifyStruct.Info.LastIndexOf(PackageBase.PACKAGE_SEPARATOR);
                             // A broadcast without a separator carries no reply type, so it is
-                            // reported with the result OTHER_UNKNOW.
+                            // reported with the result failure.
                             if (index < 0)
                             {
                                 if (package == null)
                                 {
                                     package = new PackageBase();
                                 }
-                                package.PackResult = PackageResults.OTHER_UNKNOW;
+                                package.PackResult = PackageResults.failure;
                             }
                             else
                             {
@@ -1587,10 +1589,10 @@ namespace SyveTra.Message.Client
                         IntPtr newServerHandler = (IntPtr)APIMessage.FindWindow(null, _serverWndName);
                         // Each tick refreshes the server handle. If the server window has been
                         // recreated under a new handle, outstanding requests bound to the old
-                        // handle are failed with SERVER_SHUT.
+                        // handle are failed with messageDisconnect.
                         CheckServerRestart(newServerHandler);
 
-                        // The CONNECT_SERVER_SENDBACK reply sets the flag back to true. If it is
+                        // The handshakeServerProviderReply reply sets the flag back to true. If it is
                         // still false from the previous tick, no reply came in a whole interval,
                         // and that only counts as an error when no MarsServerProvider process
                         // exists.
@@ -1602,7 +1604,7 @@ namespace SyveTra.Message.Client
                         // arrives after this point can set it true again for the next tick.
                         _handshakeServerProviderFlag = false;
                         //与CT Server 握手，并判断MarsServerProvider进程是不是不存在
-                        if (SendCommonMessage(new IntPtr((int)MessageIDs.CONNECT_SERVER_HANDSHAKE), _wndHandler) != 1
+                        if (SendCommonMessage(new IntPtr((int)MessageIDs.handshakeServerProviderRequest), _wndHandler) != 1
                             && !MarsServiceProcessIsExist())
                         {
                             // The count can rise by two in one tick: once for the missing reply
@@ -1674,22 +1676,22 @@ namespace SyveTra.Message.Client
             PackageBase package = new PackageBase();
             switch (id)
             {
-                case NotifyTypes.NOTIFY_REPLY_READ_DATA:
+                case NotifyTypes.completeRequestReadData:
                     package = new PackageRequestReadData();
                     break;
-                case NotifyTypes.NOTIFY_REPLY_READ_FILE:
+                case NotifyTypes.completeRequestReadFile:
                     package = new PackageRequestReadFile();
                     break;
-                case NotifyTypes.NOTIFY_REPLY_READ_MEMDATA:
+                case NotifyTypes.completeRequestReadMemData:
                     package = new PackageRequestReadMemData();
                     break;
-                case NotifyTypes.NOTIFY_REPLY_WRITE_DATA:
+                case NotifyTypes.completeRequestWriteData:
                     package = new PackageRequestWriteData();
                     break;
-                case NotifyTypes.NOTIFY_REPLY_WRITE_FILE:
+                case NotifyTypes.completeRequestWriteFile:
                     package = new PackageRequestWriteFile();
                     break;
-                case NotifyTypes.NOTIFY_REPLY_WRITE_MEMDATA:
+                case NotifyTypes.completeRequestWriteMemData:
                     package = new PackageRequestWriteMemData();
                     break;
             }
@@ -1833,7 +1835,7 @@ namespace SyveTra.Message.Client
                         if (_requstList[i].WndHandle == _serverHandler)
                         {
                             //发通知消息用于让上层退出超时等待
-                            _requstList[i].Package.PackResult = PackageResults.SERVER_SHUT;
+                            _requstList[i].Package.PackResult = PackageResults.messageDisconnect;
                             NotifyTypes type;
                             string info;
                             ParsePackageInfo(_requstList[i].Package, out type, out info);
@@ -1843,8 +1845,8 @@ namespace SyveTra.Message.Client
                                 // broadcast whose text carries the reply type after the final
                                 // PACKAGE_SEPARATOR, which is the form NotifyThreadFun splits on.
                                 // The second is a typed reply that is matched by serial number, so
-                                // the caller waiting on that request completes with SERVER_SHUT.
-                                _notifyList.Add(new NotifyStruct(NotifyTypes.NOTIFY_BROADCAST_PACK_RECVED, info + PackageBase.PACKAGE_SEPARATOR + type.ToString(), _serverHandler));
+                                // the caller waiting on that request completes with messageDisconnect.
+                                _notifyList.Add(new NotifyStruct(NotifyTypes.completeRequestBroadcastReply, info + PackageBase.PACKAGE_SEPARATOR + type.ToString(), _serverHandler));
                                 _notifyList.Add(new NotifyStruct(type, info, _serverHandler));
                             }
 
@@ -1863,43 +1865,43 @@ namespace SyveTra.Message.Client
 
         protected void ParseSendPackageInfo(PackageBase package, out MessageIDs id, out string sendInfo)
         {
-            id = MessageIDs.COMM_REQUST_READ_DATA;
+            id = MessageIDs.requestReadData;
             sendInfo = "";
             //先解析类型
-            if (package.PackageType == PackTypes.READ_PACKAGE)
+            if (package.PackageType == PackTypes.read)
             {
                 PackageRequestRead request = (PackageRequestRead)package;
                 switch (request.ReadType)
                 {
-                    case ReadTypes.READ_DATA:
-                        id = MessageIDs.COMM_REQUST_READ_DATA;
+                    case ReadTypes.data:
+                        id = MessageIDs.requestReadData;
                         sendInfo = ((PackageRequestReadData)request).MakePackageRequest();
                         break;
-                    case ReadTypes.READ_FILE:
-                        id = MessageIDs.COMM_REQUST_READ_FILE;
+                    case ReadTypes.file:
+                        id = MessageIDs.requestReadFile;
                         sendInfo = ((PackageRequestReadFile)request).MakePackageRequest();
                         break;
-                    case ReadTypes.READ_MEMDATA:
-                        id = MessageIDs.COMM_REQUST_READ_MEMDATA;
+                    case ReadTypes.memData:
+                        id = MessageIDs.requestReadMemData;
                         sendInfo = ((PackageRequestReadMemData)request).MakePackageRequest();
                         break;
                 }
             }
-            else if (package.PackageType == PackTypes.WRITE_PACKAGE)
+            else if (package.PackageType == PackTypes.write)
             {
                 PackageRequestWrite request = (PackageRequestWrite)package;
                 switch (request.WriteType)
                 {
-                    case WriteTypes.WRITE_DATA:
-                        id = MessageIDs.COMM_REQUST_WRITE_DATA;
+                    case WriteTypes.data:
+                        id = MessageIDs.requestWriteData;
                         sendInfo = ((PackageRequestWriteData)request).MakePackageRequest();
                         break;
-                    case WriteTypes.WRITE_FILE:
-                        id = MessageIDs.COMM_REQUST_WRITE_FILE;
+                    case WriteTypes.file:
+                        id = MessageIDs.requestWriteFile;
                         sendInfo = ((PackageRequestWriteFile)request).MakePackageRequest();
                         break;
-                    case WriteTypes.WRITE_MEMDATA:
-                        id = MessageIDs.COMM_REQUST_WRITE_MEMDATA;
+                    case WriteTypes.memData:
+                        id = MessageIDs.requestWriteMemData;
                         sendInfo = ((PackageRequestWriteMemData)request).MakePackageRequest();
                         break;
 
@@ -1910,43 +1912,43 @@ namespace SyveTra.Message.Client
 
         protected void ParsePackageInfo(PackageBase package, out NotifyTypes type, out string packInfo)
         {
-            type = NotifyTypes.NOTIFY_BROADCAST_PACK_RECVED;
+            type = NotifyTypes.completeRequestBroadcastReply;
             packInfo = "";
             //先解析类型
-            if (package.PackageType == PackTypes.READ_PACKAGE)
+            if (package.PackageType == PackTypes.read)
             {
                 PackageRequestRead request = (PackageRequestRead)package;
                 switch (request.ReadType)
                 {
-                    case ReadTypes.READ_DATA:
-                        type = NotifyTypes.NOTIFY_REPLY_READ_DATA;
+                    case ReadTypes.data:
+                        type = NotifyTypes.completeRequestReadData;
                         packInfo = ((PackageRequestReadData)request).MakePackageReply();
                         break;
-                    case ReadTypes.READ_FILE:
-                        type = NotifyTypes.NOTIFY_REPLY_READ_FILE;
+                    case ReadTypes.file:
+                        type = NotifyTypes.completeRequestReadFile;
                         packInfo = ((PackageRequestReadFile)request).MakePackageReply();
                         break;
-                    case ReadTypes.READ_MEMDATA:
-                        type = NotifyTypes.NOTIFY_REPLY_READ_MEMDATA;
+                    case ReadTypes.memData:
+                        type = NotifyTypes.completeRequestReadMemData;
                         packInfo = ((PackageRequestReadMemData)request).MakePackageReply();
                         break;
                 }
             }
-            else if (package.PackageType == PackTypes.WRITE_PACKAGE)
+            else if (package.PackageType == PackTypes.write)
             {
                 PackageRequestWrite request = (PackageRequestWrite)package;
                 switch (request.WriteType)
                 {
-                    case WriteTypes.WRITE_DATA:
-                        type = NotifyTypes.NOTIFY_REPLY_WRITE_DATA;
+                    case WriteTypes.data:
+                        type = NotifyTypes.completeRequestWriteData;
                         packInfo = ((PackageRequestWriteData)request).MakePackageReply();
                         break;
-                    case WriteTypes.WRITE_FILE:
-                        type = NotifyTypes.NOTIFY_REPLY_WRITE_FILE;
+                    case WriteTypes.file:
+                        type = NotifyTypes.completeRequestWriteFile;
                         packInfo = ((PackageRequestWriteFile)request).MakePackageReply();
                         break;
-                    case WriteTypes.WRITE_MEMDATA:
-                        type = NotifyTypes.NOTIFY_REPLY_WRITE_MEMDATA;
+                    case WriteTypes.memData:
+                        type = NotifyTypes.completeRequestWriteMemData;
                         packInfo = ((PackageRequestWriteMemData)request).MakePackageReply();
                         break;
 
@@ -1964,12 +1966,12 @@ namespace SyveTra.Message.Client
             int convertBaudRate = 115200;
             switch (baudRate)
             {
-                // Both the default and unknown values give 115200. Only BAUDRATE_HIGH selects
+                // Both the default and unknown values give 115200. Only BT_1Mbps selects
                 // 1048576.
-                case ServerComBaudRateType.BAUDRATE_NORMAL:
+                case ServerComBaudRateType.BT_115200bps:
                     convertBaudRate = 115200;
                     break;
-                case ServerComBaudRateType.BAUDRATE_HIGH:
+                case ServerComBaudRateType.BT_1Mbps:
                     convertBaudRate = 1048576;
                     break;
                 default:

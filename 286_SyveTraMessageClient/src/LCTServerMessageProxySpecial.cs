@@ -152,10 +152,10 @@ namespace SyveTra.Message.Client
                 // Every locally answered package reports success, including reads filled with 0xFF
                 // because no sample file matched.
                 pack.AckCode = 0;
-                if (pack.PackageType == PackTypes.Read)
+                if (pack.PackageType == PackTypes.read)
                 {
                     PackageRequestRead read = pack as PackageRequestRead;
-                    if (read.ReadType == ReadTypes.Data)
+                    if (read.ReadType == ReadTypes.data)
                     {
                         PackageRequestReadData data = read as PackageRequestReadData;
                         // The reported length is set to the full requested length even when the
@@ -181,7 +181,7 @@ namespace SyveTra.Message.Client
                         }
 
                     }
-                    else if (read.ReadType == ReadTypes.File)
+                    else if (read.ReadType == ReadTypes.file)
                     {
                         PackageRequestReadFile file = read as PackageRequestReadFile;
                         if (read.DeviceType == 1)
@@ -200,10 +200,10 @@ namespace SyveTra.Message.Client
                         }
                     }
                 }
-                else if (pack.PackageType == PackTypes.Write)
+                else if (pack.PackageType == PackTypes.write)
                 {
                     PackageRequestWrite write = pack as PackageRequestWrite;
-                    if (write.WriteType == WriteTypes.Data)
+                    if (write.WriteType == WriteTypes.data)
                     {
                         PackageRequestWriteData wData = write as PackageRequestWriteData;
                         if (write.DeviceType == 1)
@@ -220,7 +220,7 @@ namespace SyveTra.Message.Client
                             return false;
                         }
                     }
-                    else if (write.WriteType == WriteTypes.File)
+                    else if (write.WriteType == WriteTypes.file)
                     {
                         PackageRequestWriteFile wFile = write as PackageRequestWriteFile;
                         if (write.DeviceType == 1)
