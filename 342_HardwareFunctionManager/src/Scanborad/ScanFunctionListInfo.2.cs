@@ -70,9 +70,7 @@ namespace HardwareFunctionManager.Scanborad
 
             ScannerFunctionDictionary[ScanFunction.IsSupport18BitGamma] = IsSupport(data[4], 0);
             ScannerFunctionDictionary[ScanFunction.SingleGamma] = IsSupport(data[4], 1);
-            // This entry reads data[3] bit 2, the same bit as Is18BitMode, so the two always
-            // match.
-            ScannerFunctionDictionary[ScanFunction.ConfigParameterDobuleBackUp] = IsSupport(data[3], 2);
+            ScannerFunctionDictionary[ScanFunction.ConfigParameterDobuleBackUp] = IsSupport(data[4], 2);
             ScannerFunctionDictionary[ScanFunction.ProgramRead] = IsSupport(data[4], 3);
             ScannerFunctionDictionary[ScanFunction.HDRMode] = IsSupport(data[4], 4);
             ScannerFunctionDictionary[ScanFunction.LowDelay] = IsSupport(data[4], 5);
