@@ -690,7 +690,7 @@ namespace SyveTra.GigabitSystem.Device
 
             // A reply counts as OK only if the package completed, communication succeeded and the
             // ack code is 0.
-            return pack.PackResult == PackageResults.Complete && pack.CommResult == CommResults.Success && pack.AckCode == 0 ? true : false;
+            return pack.PackResult == PackageResults.ok && pack.CommResult == CommResults.Success && pack.AckCode == 0 ? true : false;
         }
 
         /// <summary>

@@ -8,13 +8,15 @@ using SyveTra.Message.Client;
 namespace Tests.LCTDataManagerTGDataManager
 {
     /// <summary>
-    /// Test double of the message server: answers each read with the bytes of Answer, through the
+    /// Test double of the message server: answers each read with the bytes of Answer (or of Answerer), through the
     /// same reply text and parsing the real proxy uses, from another thread.
     /// </summary>
     public class FakeServerProxy : ILCTServerBaseProxy
     {
         public List<PackageRequestReadData> Reads = new List<PackageRequestReadData>();
         public byte[] Answer = new byte[0];
+        public Func<PackageRequestReadData, byte[]> Answerer;
+        public Dictionary<string, EquipmentInfo> Table = new Dictionary<string, EquipmentInfo>();
         public PackageResults Result = PackageResults.ok;
         public bool Refuse;
 
@@ -25,10 +27,11 @@ namespace Tests.LCTDataManagerTGDataManager
             {
                 return false;
             }
+            byte[] answer = Answerer != null ? Answerer(pack) : Answer;
             new Thread(() =>
             {
-                pack.DataLength = Answer.Length;
-                Array.Copy(Answer, pack.Data ?? new byte[0], Answer.Length);
+                pack.DataLength = answer.Length;
+                Array.Copy(answer, pack.Data ?? new byte[0], answer.Length);
                 pack.PackResult = Result;
                 pack.CommResult = CommResults.Ok;
                 PackageRequestReadData reply = new PackageRequestReadData();
@@ -41,7 +44,7 @@ namespace Tests.LCTDataManagerTGDataManager
         public bool IsRegisted { get { return true; } }
         public int HandshakeServerProviderInterval { get; set; }
         public object EquimentObject { get { return this; } }
-        public Dictionary<string, EquipmentInfo> EquipmentTable { get { return new Dictionary<string, EquipmentInfo>(); } }
+        public Dictionary<string, EquipmentInfo> EquipmentTable { get { return Table; } }
         public void Initalize() { }
         public void Terminate() { }
         public bool ConnectController() { return false; }
