@@ -35,6 +35,21 @@ namespace Nova.IO.Port
         /// <summary>
         /// 请求被终止
         /// </summary>
-        Terminate
+        Terminate,
+
+        /// <summary>
+        /// 拆包失败（校验错误）
+        /// </summary>
+        UnpackageError,
+
+        /// <summary>
+        /// 命令码错误
+        /// </summary>
+        CommandError,
+
+        /// <summary>
+        /// 回复包长度与期望长度不符
+        /// </summary>
+        LengthError
     }
 }

@@ -24,22 +24,34 @@ namespace Nova
         /// </summary>
         public static string ByteArrayToHexString(byte[] data, int length)
         {
+            return ByteArrayToHexString(data, 0, length);
+        }
+
+        /// <summary>
+        /// 把字节数组从 offset 起的 length 个字节转为十六进制字符串
+        /// </summary>
+        public static string ByteArrayToHexString(byte[] data, int offset, int length)
+        {
             if (data == null)
             {
                 return "";
             }
-            if (length > data.Length)
+            if (offset < 0)
             {
-                length = data.Length;
+                offset = 0;
             }
-            StringBuilder sb = new StringBuilder(length * 3);
+            if (offset + length > data.Length)
+            {
+                length = data.Length - offset;
+            }
+            StringBuilder sb = new StringBuilder(length > 0 ? length * 3 : 0);
             for (int i = 0; i < length; i++)
             {
                 if (i > 0)
                 {
                     sb.Append(' ');
                 }
-                sb.Append(data[i].ToString("X2"));
+                sb.Append(data[offset + i].ToString("X2"));
             }
             return sb.ToString();
         }
