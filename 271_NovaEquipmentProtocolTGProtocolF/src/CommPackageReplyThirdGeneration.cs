@@ -1,6 +1,5 @@
 using System;
 using Nova.IO.Port;
-using Nova.IO.MarsUtils;
 
 namespace Nova.Equipment.Protocol.TGProtocolFramework
 {
