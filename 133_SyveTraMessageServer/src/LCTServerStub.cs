@@ -126,16 +126,16 @@ namespace SyveTra.Message.Server
         /// <summary>
         /// 控制器通讯协议的数据处理类
         /// </summary>
-        private ControllerProcessor _ctrllerProcessor;
+        private ControllerProcessor.ControllerProcessor _ctrllerProcessor;
 
         //接收数据缓冲区
         private byte[] _readBuf = new byte[4 * 1024 * 1024];
 
         /// <summary>
-        /// 共享内存起始地址与大小1024*1024*10=10M
+        /// 共享内存起始地址与大小1024*1024*100=100M，与客户端相同
         /// </summary>
         private const string MEMADDR = "LedInfo";
-        private const int MEMSIZE = 1024 * 1024 * 10;
+        private const int MEMSIZE = 1024 * 1024 * 100;
         private const int MAXCOUNT = 10;
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace SyveTra.Message.Server
         /// </summary>
         /// <param name="frmName"></param>
         /// <param name="ctrllerProcessor"></param>
-        public LCTServerStub(string frmName, ControllerProcessor ctrllerProcessor)
+        public LCTServerStub(string frmName, ControllerProcessor.ControllerProcessor ctrllerProcessor)
         {
             _msgWindName = frmName;
             _ctrllerProcessor = ctrllerProcessor;
@@ -215,7 +215,7 @@ namespace SyveTra.Message.Server
                 _wndTable.Values.CopyTo(nWnds, 0);
                 for (int i = 0; i < nWnds.Length; i++)
                 {
-                    SendCommand(nWnds[i].WndHandle, nWnds[i].WndName, (int)NotifyTypes.EndConnectCom, "", ref _cds);
+                    SendCommand(nWnds[i].WndHandle, nWnds[i].WndName, (int)NotifyTypes.removeRegisterNotify, "", ref _cds);
                 }
                 _wndTable.Clear();
             }
@@ -255,7 +255,7 @@ namespace SyveTra.Message.Server
         /// <param name="wnHandle">客户端窗体</param>
         public void SendBeginConnectEquipment(string port, IntPtr wnHandle)
         {
-            SendInfo(NotifyTypes.BeginSearchCom, port, wnHandle);
+            SendInfo(NotifyTypes.beginConnectEquipmentNotify, port, wnHandle);
 
             this.logger.DebugFormat("Mars【{0}】连接通讯口开始【{1}】", wnHandle, port);
         }
@@ -268,7 +268,7 @@ namespace SyveTra.Message.Server
         public void SendCompleteConnectEquipment(string port, IntPtr wnHandle)
         {
             string info = port + PackageBase.PACKAGE_SEPARATOR + SerializationEquipmentTable2(wnHandle);
-            SendInfo(NotifyTypes.CompleteSearchCom, info, wnHandle);
+            SendInfo(NotifyTypes.completeConnectEquipmentNotify, info, wnHandle);
 
             this.logger.DebugFormat("Mars【{0}】连接通讯口完成【{1}】数据【{2}】", wnHandle, port, info);
         }
@@ -278,7 +278,7 @@ namespace SyveTra.Message.Server
         /// <param name="wnHandle"></param>
         public void SendBeginConnectAllEquipment(IntPtr wnHandle)
         {
-            SendInfo(NotifyTypes.BeginSearchAllCom, "", wnHandle);
+            SendInfo(NotifyTypes.beginConnectAllEquipmentNotify, "", wnHandle);
             this.logger.DebugFormat("Mars【{0}】连接所有通讯口开始", wnHandle);
         }
         /// <summary>
@@ -288,7 +288,7 @@ namespace SyveTra.Message.Server
         public void SendCompleteConnectAllEquipment(IntPtr wnHandle)
         {
             string info = SerializationEquipmentTable2(wnHandle);
-            SendInfo(NotifyTypes.CompleteSearchAllCom, info, wnHandle);
+            SendInfo(NotifyTypes.completeConnectAllEquipmentNotify, info, wnHandle);
 
             this.logger.DebugFormat("Mars【{0}】连接所有通讯口完成【{1}】数据【{2}】", wnHandle, _ctrllerProcessor.EquipmentTable.Count, info);
         }
@@ -299,7 +299,7 @@ namespace SyveTra.Message.Server
         public void SendEquipmentChange(IntPtr wnHandle)
         {
             string info = SerializationEquipmentTable2(wnHandle);
-            SendInfo(NotifyTypes.EquipmentChange, info, wnHandle);
+            SendInfo(NotifyTypes.EquipmentChangeNotify, info, wnHandle);
 
             this.logger.DebugFormat("Mars【{0}】设备表发生变更（清零）【{1}】", wnHandle, info);
         }
@@ -378,7 +378,7 @@ namespace SyveTra.Message.Server
                 {
                     if (wndPackage != null)
                     {
-                        wndPackage.Package.PackResult = PackageResults.Cancel;
+                        wndPackage.Package.PackResult = PackageResults.cancel;
                         ParsePackageInfo(wndPackage.Package, out completeType);
                         SendCompleteRequest(wndPackage.Package, completeType, wndPackage.WndHandle);
                     }
@@ -409,36 +409,36 @@ namespace SyveTra.Message.Server
         #endregion
         private void ParsePackageInfo(PackageBase package, out NotifyTypes type)
         {
-            type = NotifyTypes.GetRequest;
-            if (package.PackageType == PackTypes.Read)
+            type = NotifyTypes.unknown;
+            if (package.PackageType == PackTypes.read)
             {
                 PackageRequestRead requestRead = package as PackageRequestRead;
                 switch (requestRead.ReadType)
                 {
-                    case ReadTypes.Data:
-                        type = NotifyTypes.ReadData;
+                    case ReadTypes.data:
+                        type = NotifyTypes.completeRequestReadData;
                         break;
-                    case ReadTypes.File:
-                        type = NotifyTypes.ReadFile;
+                    case ReadTypes.file:
+                        type = NotifyTypes.completeRequestReadFile;
                         break;
-                    case ReadTypes.MemData:
-                        type = NotifyTypes.ReadMemData;
+                    case ReadTypes.memData:
+                        type = NotifyTypes.completeRequestReadMemData;
                         break;
                 }
             }
-            else if (package.PackageType == PackTypes.Write)
+            else if (package.PackageType == PackTypes.write)
             {
                 PackageRequestWrite requestWrite = package as PackageRequestWrite;
                 switch (requestWrite.WriteType)
                 {
-                    case WriteTypes.Data:
-                        type = NotifyTypes.WriteData;
+                    case WriteTypes.data:
+                        type = NotifyTypes.completeRequestWriteData;
                         break;
-                    case WriteTypes.File:
-                        type = NotifyTypes.WriteFile;
+                    case WriteTypes.file:
+                        type = NotifyTypes.completeRequestWriteFile;
                         break;
-                    case WriteTypes.MemData:
-                        type = NotifyTypes.WriteMemData;
+                    case WriteTypes.memData:
+                        type = NotifyTypes.completeRequestWriteMemData;
                         break;
                 }
             }
@@ -495,7 +495,7 @@ namespace SyveTra.Message.Server
             WndPackageBase wndPack = (WndPackageBase)request.Tag;
             PackageBase requestRead = wndPack.Package;
             string serRequestString = requestRead.MakePackageReply();
-            SendInfo(NotifyTypes.AsksBeginAt0, serRequestString, wndPack.WndHandle);
+            SendInfo(NotifyTypes.beginRequestReply, serRequestString, wndPack.WndHandle);
 
         }
 
@@ -561,7 +561,7 @@ namespace SyveTra.Message.Server
 
                         this.ParsePackageInfo(sendPack.Package, out completeType);
                         // 读取、下载固件、下发数据
-                        if (sendPack.Package.PackageType == PackTypes.Read)
+                        if (sendPack.Package.PackageType == PackTypes.read)
                         {
                             bool bRes = false;
                             PackageRequestRead requestRead = (PackageRequestRead)sendPack.Package;
@@ -585,7 +585,7 @@ namespace SyveTra.Message.Server
                                             this.logger.Debug(string.Format("[ SendLoop ] [ Read PartSendComplete ] [ ForLoop Break ]"));
                                             if (!bRes)
                                             {
-                                                sendPack.Package.PackResult = PackageResults.Unknown;
+                                                sendPack.Package.PackResult = PackageResults.failure;
                                                 sendPack.Package.CommResult = CommResults.Ok;
                                                 sendPack.Package.AckCode = ACK_SUC;
                                             }
@@ -602,7 +602,7 @@ namespace SyveTra.Message.Server
                                         {
                                             if (!bRes)
                                             {
-                                                sendPack.Package.PackResult = PackageResults.Unknown;
+                                                sendPack.Package.PackResult = PackageResults.failure;
                                                 sendPack.Package.CommResult = CommResults.Ok;
                                                 sendPack.Package.AckCode = ACK_SUC;
 
@@ -618,7 +618,7 @@ namespace SyveTra.Message.Server
                                         }
                                     });
                                     // 错误处理
-                                    if (result != PackageResults.Ok)
+                                    if (result != PackageResults.ok)
                                     {
                                         sendPack.Package.PackResult = result;
                                         sendPack.Package.CommResult = CommResults.Ok;
@@ -667,7 +667,7 @@ namespace SyveTra.Message.Server
                                             {
                                                 if (!bRes)
                                                 {
-                                                    sendPack.Package.PackResult = PackageResults.Unknown;
+                                                    sendPack.Package.PackResult = PackageResults.failure;
                                                     sendPack.Package.CommResult = CommResults.Ok;
                                                     sendPack.Package.AckCode = ACK_SUC;
 
@@ -684,7 +684,7 @@ namespace SyveTra.Message.Server
                                             {
                                                 if (!bRes)
                                                 {
-                                                    sendPack.Package.PackResult = PackageResults.Unknown;
+                                                    sendPack.Package.PackResult = PackageResults.failure;
                                                     sendPack.Package.CommResult = CommResults.Ok;
                                                     sendPack.Package.AckCode = ACK_SUC;
 
@@ -699,7 +699,7 @@ namespace SyveTra.Message.Server
                                         }
                                     });
                                     // 错误处理
-                                    if (result != PackageResults.Ok)
+                                    if (result != PackageResults.ok)
                                     {
                                         string msg = string.Format("[ SendLoop ] [ WritePart ] False : GUID:{0} WndHandle:{1} Tag:{2} Res:{3}", sendPack?.GUID, sendPack?.WndHandle, sendPack?.Package?.Tag, result);
                                         this.logger.Debug(msg);
@@ -758,14 +758,14 @@ namespace SyveTra.Message.Server
 
             if (e.Reply.Result != CommResults.Ok)
             {
-                requestWrite.PackResult = PackageResults.Ok;
+                requestWrite.PackResult = PackageResults.ok;
                 requestWrite.CommResult = e.Reply.Result;
                 logger.Debug(string.Format("[ CompleteWrite ] e.Reply.Result != CommResults.ok"));
                 return false;
             }
             if (requestWrite.bBroadcast)
             {
-                requestWrite.PackResult = PackageResults.Ok;
+                requestWrite.PackResult = PackageResults.ok;
                 requestWrite.CommResult = CommResults.Ok;
                 requestWrite.AckCode = ACK_SUC;
             }
@@ -775,7 +775,7 @@ namespace SyveTra.Message.Server
                 CommPackageReplyThirdGeneration TGReply = (CommPackageReplyThirdGeneration)(e.Reply);
                 if (TGReply.AckCode != ACK_SUC)
                 {
-                    requestWrite.PackResult = PackageResults.Ok;
+                    requestWrite.PackResult = PackageResults.ok;
                     requestWrite.CommResult = TGReply.Result;
                     requestWrite.AckCode = TGReply.AckCode;
                     return false;
@@ -783,11 +783,11 @@ namespace SyveTra.Message.Server
             }
             if (!this._ctrllerProcessor.EquipmentTable.ContainsKey(requestWrite.PortName))
             {
-                requestWrite.PackResult = PackageResults.PortNotFound;
+                requestWrite.PackResult = PackageResults.invalidPort;
                 return false;
             }
 
-            requestWrite.PackResult = PackageResults.Ok;
+            requestWrite.PackResult = PackageResults.ok;
             requestWrite.CommResult = CommResults.Ok;
             requestWrite.AckCode = ACK_SUC;
             return true;
@@ -811,7 +811,7 @@ namespace SyveTra.Message.Server
 
             if (e.Reply.Result != CommResults.Ok)
             {
-                requestRead.PackResult = PackageResults.Ok;
+                requestRead.PackResult = PackageResults.ok;
                 requestRead.CommResult = e.Reply.Result;
                 requestRead.AckCode = ACK_SUC;
                 logger.Debug(string.Format("[ CompleteRead ] e.Reply.Result != CommResults.ok"));
@@ -820,7 +820,7 @@ namespace SyveTra.Message.Server
 
             if (TGReply.AckCode != ACK_SUC)
             {
-                requestRead.PackResult = PackageResults.Ok;
+                requestRead.PackResult = PackageResults.ok;
                 requestRead.CommResult = TGReply.Result;
                 requestRead.AckCode = TGReply.AckCode;
                 logger.Debug(string.Format("[ CompleteRead ] TGReply.AckCode != ACK_SUC"));
@@ -828,7 +828,7 @@ namespace SyveTra.Message.Server
             }
             switch (requestRead.ReadType)
             {
-                case ReadTypes.Data: //读具体数据
+                case ReadTypes.data: //读具体数据
 
                     PackageRequestReadData requestData = requestRead as PackageRequestReadData;
                     requestData.DataLength = requestRead.ReplyDataLength;
@@ -837,7 +837,7 @@ namespace SyveTra.Message.Server
                         System.Buffer.BlockCopy(e.Reply.Data, 0, requestData.Data, (int)(curindex * requestData.MaxPartSize), e.Reply.DataLength);
                     }
                     break;
-                case ReadTypes.File: //读文件
+                case ReadTypes.file: //读文件
                     PackageRequestReadFile requestFile = requestRead as PackageRequestReadFile;
 
                     FileStream stream = null;
@@ -879,14 +879,14 @@ namespace SyveTra.Message.Server
 
                     if (!result)
                     {
-                        requestRead.PackResult = PackageResults.FileError;
+                        requestRead.PackResult = PackageResults.fileErr;
                         requestRead.CommResult = TGReply.Result;
                         requestRead.AckCode = TGReply.AckCode;
                         logger.Error(String.Format("[ CompleteRead ] File Flse"));
                         return false;
                     }
                     break;
-                case ReadTypes.MemData://读内存数据
+                case ReadTypes.memData://读内存数据
                     PackageRequestReadMemData requestMemData = requestRead as PackageRequestReadMemData;
                     try
                     {
@@ -906,7 +906,7 @@ namespace SyveTra.Message.Server
 
                     if (!result)
                     {
-                        requestRead.PackResult = PackageResults.MemError;
+                        requestRead.PackResult = PackageResults.memErr;
                         requestRead.CommResult = TGReply.Result;
                         requestRead.AckCode = TGReply.AckCode;
                         logger.Error(String.Format("[ CompleteRead ] MemData False"));
@@ -916,12 +916,12 @@ namespace SyveTra.Message.Server
             }
             if (!this._ctrllerProcessor.EquipmentTable.ContainsKey(requestRead.PortName))
             {
-                requestRead.PackResult = PackageResults.PortNotFound;
+                requestRead.PackResult = PackageResults.invalidPort;
                 logger.Error(String.Format("[ CompleteRead ] !_ctrllerProcessor.EquipmentTable.ContainsKey(requestRead.PortName)"));
                 return false;
             }
 
-            requestRead.PackResult = PackageResults.Ok;
+            requestRead.PackResult = PackageResults.ok;
             requestRead.CommResult = CommResults.Ok;
             requestRead.AckCode = ACK_SUC;
             return true;
@@ -943,7 +943,7 @@ namespace SyveTra.Message.Server
 
             if (e.Reply.Result != CommResults.Ok)
             {
-                requestRead.PackResult = PackageResults.Ok;
+                requestRead.PackResult = PackageResults.ok;
                 requestRead.CommResult = e.Reply.Result;
                 requestRead.AckCode = ACK_SUC;
                 logger.Error(String.Format("[ CompleteRead ] e.Reply.Result != CommResults.ok"));
@@ -952,7 +952,7 @@ namespace SyveTra.Message.Server
 
             if (TGReply.AckCode != ACK_SUC)
             {
-                requestRead.PackResult = PackageResults.Ok;
+                requestRead.PackResult = PackageResults.ok;
                 requestRead.CommResult = TGReply.Result;
                 requestRead.AckCode = TGReply.AckCode;
                 logger.Error(String.Format("[ CompleteRead ] TGReply.AckCode != ACK_SUC"));
@@ -960,7 +960,7 @@ namespace SyveTra.Message.Server
             }
             switch (requestRead.ReadType)
             {
-                case ReadTypes.Data: //读具体数据
+                case ReadTypes.data: //读具体数据
 
                     PackageRequestReadData requestData = requestRead as PackageRequestReadData;
                     requestData.DataLength = requestRead.ReplyDataLength;
@@ -969,7 +969,7 @@ namespace SyveTra.Message.Server
                         System.Buffer.BlockCopy(e.Reply.Data, 0, requestData.Data, (int)(requestData.CurPartIndex * requestData.MaxPartSize), e.Reply.DataLength);
                     }
                     break;
-                case ReadTypes.File: //读文件
+                case ReadTypes.file: //读文件
                     PackageRequestReadFile requestFile = requestRead as PackageRequestReadFile;
 
                     FileStream stream = null;
@@ -1007,14 +1007,14 @@ namespace SyveTra.Message.Server
 
                     if (!result)
                     {
-                        requestRead.PackResult = PackageResults.FileError;
+                        requestRead.PackResult = PackageResults.fileErr;
                         requestRead.CommResult = TGReply.Result;
                         requestRead.AckCode = TGReply.AckCode;
                         logger.Error(String.Format("[ CompleteRead ] File Flse"));
                         return false;
                     }
                     break;
-                case ReadTypes.MemData://读内存数据
+                case ReadTypes.memData://读内存数据
                     PackageRequestReadMemData requestMemData = requestRead as PackageRequestReadMemData;
                     try
                     {
@@ -1034,7 +1034,7 @@ namespace SyveTra.Message.Server
 
                     if (!result)
                     {
-                        requestRead.PackResult = PackageResults.MemError;
+                        requestRead.PackResult = PackageResults.memErr;
                         requestRead.CommResult = TGReply.Result;
                         requestRead.AckCode = TGReply.AckCode;
                         logger.Error(String.Format("[ CompleteRead ] MemData False"));
@@ -1044,12 +1044,12 @@ namespace SyveTra.Message.Server
             }
             if (!this._ctrllerProcessor.EquipmentTable.ContainsKey(requestRead.PortName))
             {
-                requestRead.PackResult = PackageResults.PortNotFound;
+                requestRead.PackResult = PackageResults.invalidPort;
                 logger.Error(String.Format("[ CompleteRead ] !_ctrllerProcessor.EquipmentTable.ContainsKey(requestRead.PortName)"));
                 return false;
             }
 
-            requestRead.PackResult = PackageResults.Ok;
+            requestRead.PackResult = PackageResults.ok;
             requestRead.CommResult = CommResults.Ok;
             requestRead.AckCode = ACK_SUC;
             return true;
@@ -1080,21 +1080,21 @@ namespace SyveTra.Message.Server
                         Boolean isSendOnly = false;
                         switch (notifyStr.Notify)
                         {
-                            case NotifyTypes.Register:
-                            case NotifyTypes.UnRegister:
-                            case NotifyTypes.Hand:
+                            case NotifyTypes.registerReply:
+                            case NotifyTypes.unRegisterReply:
+                            case NotifyTypes.handshakeServerProviderReply:
                                 isSendOnly = true;
                                 break;
-                            case NotifyTypes.AsksBeginAt0:
-                                notifyType = NotifyTypes.AsksCompleteAt0;
+                            case NotifyTypes.beginRequestReply:
+                                notifyType = NotifyTypes.unknown;
                                 break;
-                            case NotifyTypes.ReadData:
-                            case NotifyTypes.ReadFile:
-                            case NotifyTypes.ReadMemData:
-                            case NotifyTypes.WriteData:
-                            case NotifyTypes.WriteFile:
-                            case NotifyTypes.WriteMemData:
-                                notifyType = NotifyTypes.GetRequest;
+                            case NotifyTypes.completeRequestReadData:
+                            case NotifyTypes.completeRequestReadFile:
+                            case NotifyTypes.completeRequestReadMemData:
+                            case NotifyTypes.completeRequestWriteData:
+                            case NotifyTypes.completeRequestWriteFile:
+                            case NotifyTypes.completeRequestWriteMemData:
+                                notifyType = NotifyTypes.unknown;
                                 info = info + PackageBase.PACKAGE_SEPARATOR + notifyStr.Notify;
                                 break;
                             default:
@@ -1103,7 +1103,7 @@ namespace SyveTra.Message.Server
 
                         if (isSendOnly)
                         {
-                            if (notifyStr.Notify==NotifyTypes.Hand)
+                            if (notifyStr.Notify==NotifyTypes.handshakeServerProviderReply)
                             {
                                 int msgId = 0x0412;
                                 Nova.Message.Common.CommonMessageAPI.SendMessage((int)notifyStr.WndHandle, msgId, (IntPtr)(int)notifyStr.Notify, (IntPtr)0x022B);
@@ -1123,7 +1123,7 @@ namespace SyveTra.Message.Server
                                 WndSession wnd = wnds[i];
 
 
-                                if (notifyType == NotifyTypes.AsksCompleteAt0 || notifyType == NotifyTypes.GetRequest)
+                                if (notifyType == NotifyTypes.unknown || notifyType == NotifyTypes.unknown)
                                 //只发送给原始发送者
                                 {
                                     if (notifyStr.WndHandle == wnd.WndHandle)
@@ -1148,18 +1148,18 @@ namespace SyveTra.Message.Server
                                     {
                                         logger.InfoFormat("客户端【{0}】是LCT Lite", wnd.WndHandle);
 
-                                        if ((int)notifyType == NotifyTypes.EquipmentChange.GetHashCode())
+                                        if ((int)notifyType == NotifyTypes.EquipmentChangeNotify.GetHashCode())
                                         {
                                             // 2）5	设备表发生变更，客户端应该自动重建显示
                                             info = this.SerializationEquipmentTable2(wnd.WndHandle);
                                         }
-                                        else if ((int)notifyType == NotifyTypes.CompleteSearchCom.GetHashCode())
+                                        else if ((int)notifyType == NotifyTypes.completeConnectEquipmentNotify.GetHashCode())
                                         {
                                             // 1) 2	成功搜索到确定的通讯口，通知界面新增一个通讯口
                                             info = info.Split(PackageBase.PACKAGE_SEPARATOR).First() + PackageBase.PACKAGE_SEPARATOR +
                                                    this.SerializationEquipmentTable2(wnd.WndHandle);
                                         }
-                                        else if ((int)notifyType == NotifyTypes.CompleteSearchAllCom.GetHashCode())
+                                        else if ((int)notifyType == NotifyTypes.completeConnectAllEquipmentNotify.GetHashCode())
                                         {
                                             //	4	成功搜索并连接到目前所有的通讯口，通知界面清零并刷新
                                             info = this.SerializationEquipmentTable2(wnd.WndHandle);
@@ -1184,7 +1184,7 @@ namespace SyveTra.Message.Server
                                 if (wnd.ErrCounter == MAXCOUNT)
                                 {
                                     logger.InfoFormat("发送消息>>>客户端【始终失败({2})】客户端【{0}】名称【{1}】移除客户端", wnd.WndHandle, wnd.ClientName, MAXCOUNT);
-                                    SendCommand(wnd.WndHandle, wnd.WndName, (int)NotifyTypes.EndConnectCom, "", ref _cds);
+                                    SendCommand(wnd.WndHandle, wnd.WndName, (int)NotifyTypes.removeRegisterNotify, "", ref _cds);
                                     _wndTable.Remove(wnd.WndHandle);
                                 }
 
@@ -1228,19 +1228,19 @@ namespace SyveTra.Message.Server
             {
                 this.logger.Debug(string.Format("[ ReadPart ] [ GetPartInfo ] False"));
 
-                return PackageResults.PartInfoError;
+                return PackageResults.parsePackAddrFailure;
             }
             if (!this._ctrllerProcessor.EquipmentTable.ContainsKey(requestRead.PortName))
             {
                 this.logger.Debug(string.Format("[ ReadPart ] EquipmentTable not exsit"));
 
-                return PackageResults.NoEquipment;
+                return PackageResults.invalidPort;
             }
 
-            this._ctrllerProcessor.EquipmentTable[requestRead.PortName].TGProcessor.BeginRequest(this._ctrllerProcessor.EquipmentTable[requestRead.PortName].TGProcessor.SelfSERIALNUM, OpCodeTypes.TG_ReadData, 0, requestRead.DeviceType, requestRead.ScrAddr, requestRead.DesAddr, requestRead.PortAddr, requestRead.ScanBoardAddr, scrAddr, desAddr, requestRead.Reserved2, dataParas, null, 0, requestRead.Timeout, wndPackageBase, new BeginRequestEventHandler(beginCallback), new RecvedReplyEventHandler(completeCallback));
+            this._ctrllerProcessor.EquipmentTable[requestRead.PortName].TGProcessor.BeginRequest(this._ctrllerProcessor.EquipmentTable[requestRead.PortName].TGProcessor.SelfSERIALNUM, OpCodeTypes.read, 0, requestRead.DeviceType, requestRead.ScrAddr, requestRead.DesAddr, requestRead.PortAddr, requestRead.ScanBoardAddr, scrAddr, desAddr, requestRead.Reserved2, dataParas, null, 0, requestRead.Timeout, wndPackageBase, new BeginRequestEventHandler(beginCallback), new RecvedReplyEventHandler(completeCallback));
 
 
-            return PackageResults.Ok;
+            return PackageResults.ok;
         }
 
         /// <summary>
@@ -1274,7 +1274,7 @@ namespace SyveTra.Message.Server
             if (!requestWrite.GetPartInfo((int)requestWrite.CurPartIndex, out scrAddr, out desAddr, out dataParas))
             {
                 this.logger.Debug(string.Format("[ WritePart ] [ GetPartInfo ] False"));
-                return PackageResults.Unknown;
+                return PackageResults.failure;
             }
 
             byte reserved2 = 0;
@@ -1296,11 +1296,11 @@ namespace SyveTra.Message.Server
 
             switch (requestWrite.WriteType)
             {
-                case WriteTypes.Data:
+                case WriteTypes.data:
                     PackageRequestWriteData requestData = requestWrite as PackageRequestWriteData;
                     System.Buffer.BlockCopy(requestData.Data, (int)(requestWrite.CurPartIndex) * (int)requestData.MaxPartSize, _readBuf, 0, dataParas);
                     break;
-                case WriteTypes.File://写文件，从文件中读
+                case WriteTypes.file://写文件，从文件中读
                     PackageRequestWriteFile requestFile = requestWrite as PackageRequestWriteFile;
                     FileStream fileStream = null;
                     try
@@ -1326,11 +1326,11 @@ namespace SyveTra.Message.Server
 
                     if (!bRes)
                     {
-                        return PackageResults.FileError;
+                        return PackageResults.fileErr;
                     }
                     Debug.Assert(nReaded == dataParas);
                     break;
-                case WriteTypes.MemData: //写共享内存，从共享内存中读
+                case WriteTypes.memData: //写共享内存，从共享内存中读
                     PackageRequestWriteMemData requestMemData = requestWrite as PackageRequestWriteMemData;
 
                     ShareMemory shareMem = new ShareMemory();
@@ -1358,9 +1358,9 @@ namespace SyveTra.Message.Server
 
                     if (!bRes)
                     {
-                        requestWrite.PackResult = PackageResults.MemError;
-                        this.SendCompleteRequest(requestWrite, NotifyTypes.WriteMemData, wndPackageBase.WndHandle);
-                        return PackageResults.MemError;
+                        requestWrite.PackResult = PackageResults.memErr;
+                        this.SendCompleteRequest(requestWrite, NotifyTypes.completeRequestWriteMemData, wndPackageBase.WndHandle);
+                        return PackageResults.memErr;
                     }
 
                     Debug.Assert(nReaded == dataParas);
@@ -1369,12 +1369,12 @@ namespace SyveTra.Message.Server
             logger.Debug(String.Format("消耗-发送-大小调整-结束"));
             if (this._ctrllerProcessor.EquipmentTable.ContainsKey(requestWrite.PortName))
             {
-                this._ctrllerProcessor.EquipmentTable[requestWrite.PortName].TGProcessor.BeginRequest(this._ctrllerProcessor.EquipmentTable[requestWrite.PortName].TGProcessor.SelfSERIALNUM, OpCodeTypes.TG_WriteData, 0, requestWrite.DeviceType, requestWrite.ScrAddr, requestWrite.DesAddr, requestWrite.PortAddr, requestWrite.ScanBoardAddr, scrAddr, desAddr, requestWrite.Reserved2, reserved2, _readBuf, dataParas, requestWrite.Timeout, wndPackageBase, new BeginRequestEventHandler(beginRequestCallback), new RecvedReplyEventHandler(completeCallback));
-                return PackageResults.Ok;
+                this._ctrllerProcessor.EquipmentTable[requestWrite.PortName].TGProcessor.BeginRequest(this._ctrllerProcessor.EquipmentTable[requestWrite.PortName].TGProcessor.SelfSERIALNUM, OpCodeTypes.write, 0, requestWrite.DeviceType, requestWrite.ScrAddr, requestWrite.DesAddr, requestWrite.PortAddr, requestWrite.ScanBoardAddr, scrAddr, desAddr, requestWrite.Reserved2, reserved2, _readBuf, dataParas, requestWrite.Timeout, wndPackageBase, new BeginRequestEventHandler(beginRequestCallback), new RecvedReplyEventHandler(completeCallback));
+                return PackageResults.ok;
             }
             else
             {
-                return PackageResults.PortNotFound;
+                return PackageResults.invalidPort;
             }
         }
 
@@ -1401,15 +1401,15 @@ namespace SyveTra.Message.Server
         {
             switch (e.M.Msg)
             {
-                case (int)MessageIDs.WM_COPYDATA:   //接受指令参数
+                case APIMessage.WM_COPYDATA:   //接受指令参数
                     _cdsType = typeof(COPYDATASTRUCT);
                     _recvCDS = (COPYDATASTRUCT)e.M.GetLParam(_cdsType);
                     return ReceivedMessage(e.M.Msg, e.M.WParam.ToInt32(), _recvCDS, e.M.LParam.ToInt32());
                     break;
-                case (int)MessageIDs.WM_TEST:
+                case CommonMessageAPI.OLDMESSAGEID:
                     return ReceivedMessage(e.M.Msg, e.M.WParam.ToInt32(), _recvCDS, e.M.LParam.ToInt32());
                     break;
-                case (int)MessageIDs.WM_Heart:
+                case CommonMessageAPI.MESSAGEID:
                     return ReceivedMessage(e.M.Msg, e.M.WParam.ToInt32(), _recvCDS, e.M.LParam.ToInt32());
                     break;
                 default:
@@ -1423,7 +1423,7 @@ namespace SyveTra.Message.Server
         private int ReceivedMessage(int msgID, int msgPara, COPYDATASTRUCT cds, int lParam)
         {
             int result = 1;
-            NotifyTypes completeType = NotifyTypes.Reserve;
+            NotifyTypes completeType = NotifyTypes.unknown;
             try
             {
                 logger.InfoFormat("接收消息服务端【{3}】<<<客户端【{0}】类型【{1}】,数据【{2}】",
@@ -1436,7 +1436,7 @@ namespace SyveTra.Message.Server
             
             switch (msgPara)
             {
-                case (int)MessageIDs.WM_RegisterMessage://客户端注册初始化服务端
+                case (int)MessageIDs.register://客户端注册初始化服务端
                     String wndName = "";
                     String clientName = "";
                     if (!cds.lpData.Contains("&###&"))
@@ -1467,9 +1467,9 @@ namespace SyveTra.Message.Server
                     }
 
                     String info = SerializationEquipmentTable2(cds.dwData) + PackageBase.PACKAGE_SEPARATOR + this._commonVer;
-                    SendInfo(NotifyTypes.Register, info, cds.dwData);
+                    SendInfo(NotifyTypes.registerReply, info, cds.dwData);
                     break;
-                case (int)MessageIDs.WM_UnRegisterMessage://客户端销毁初始化服务端
+                case (int)MessageIDs.unRegister://客户端销毁初始化服务端
                     lock (_wndTableObj)
                     {
                         if (_wndTable.ContainsKey(cds.dwData))
@@ -1478,12 +1478,12 @@ namespace SyveTra.Message.Server
                         }
                     }
 
-                    Nova.Message.Common.CommonMessageAPI.SendMessage((int)cds.dwData, msgID, (IntPtr)(int)NotifyTypes.UnRegister, (IntPtr)100);
+                    Nova.Message.Common.CommonMessageAPI.SendMessage((int)cds.dwData, msgID, (IntPtr)(int)NotifyTypes.unRegisterReply, (IntPtr)100);
                     
-                    this.logger.Debug(String.Format("发送消息-CommonMessageAPI.SendMessage:,句柄-{0} MsgID-{1},Info-{2}", cds.dwData,NotifyTypes.UnRegister, "555"));
+                    this.logger.Debug(String.Format("发送消息-CommonMessageAPI.SendMessage:,句柄-{0} MsgID-{1},Info-{2}", cds.dwData,NotifyTypes.unRegisterReply, "555"));
 
                     break;
-                case (int)MessageIDs.WM_SearchCommPort://搜索指定通讯口messageCommon.SearchComPort
+                case (int)MessageIDs.reconnectEquipmentRequest://搜索指定通讯口messageCommon.SearchComPort
                     CheckRegisted(ref cds);
                     if (_allowAutoConnect)
                     {
@@ -1494,7 +1494,7 @@ namespace SyveTra.Message.Server
                         SendCompleteConnectEquipment(cds.lpData, cds.dwData);
                     }
                     break;
-                case (int)MessageIDs.WM_SearchAllCommPort://搜索所有通讯口
+                case (int)MessageIDs.reconnectAllEquipmentRequest://搜索所有通讯口
                     CheckRegisted(ref cds);
 
                     if (_allowAutoConnect)
@@ -1507,25 +1507,25 @@ namespace SyveTra.Message.Server
                     }
                     break;
 
-                case (int)MessageIDs.WM_CancelCommPort://取消所有通讯请求
+                case (int)MessageIDs.cancelServerAllSend://取消所有通讯请求
                     CheckRegisted(ref cds);
                     CancelServerAllPackageSend();
                     break;
-                case (int)MessageIDs.WM_CancelCommPortOfOne://取消含有指定端口请求
+                case (int)MessageIDs.cancelServerSend://取消含有指定端口请求
                     CheckRegisted(ref cds);
                     CancelServerPackageSendOfPort(cds.lpData);
                     break;
-                case (int)MessageIDs.SetAutoConnectSwitch://设置是否自动连接
+                case (int)MessageIDs.setConnectSwitch://设置是否自动连接
                     Boolean isAllow = false;
                     Boolean.TryParse(cds.lpData, out isAllow);
                     _ctrllerProcessor.NotifySetAutoConnectSwitch(isAllow);
                     break;
-                case (int)MessageIDs.WM_Hand://客户端收到握手包
-                    SendInfo(NotifyTypes.Hand, msgID.ToString(), (IntPtr)lParam);
+                case (int)MessageIDs.handshakeServerProviderRequest://客户端收到握手包
+                    SendInfo(NotifyTypes.handshakeServerProviderReply, msgID.ToString(), (IntPtr)lParam);
                     break;
                 #region 设置LED屏透传模式
 
-                case (int)MessageIDs.SpecialOperate://特殊操作
+                case (int)MessageIDs.startSpecialPacke://特殊操作
                     if (_sendingSpecialPack)
                     {
                         return _specialPackID;
@@ -1550,7 +1550,7 @@ namespace SyveTra.Message.Server
                         _timer.Interval = 500;
                     }
                     break;
-                case (int)MessageIDs.CancelSpecialOperate://取消特色操作
+                case (int)MessageIDs.endSpecialPacke://取消特色操作
                     if (_sendingSpecialPack)
                     {
                         _sendingSpecialPack = false;
@@ -1570,7 +1570,7 @@ namespace SyveTra.Message.Server
                         _specialPackID = 0;
                     }
                     break;
-                case (int)MessageIDs.SetCommSpeed://设置通讯速度
+                case (int)MessageIDs.changeBaudRate://设置通讯速度
                     int comID = lParam >> 24;
                     int speed = lParam & 0x00FFFFFF;
 
@@ -1579,42 +1579,42 @@ namespace SyveTra.Message.Server
                         return 2;
                     }
                     break;
-                case (int)MessageIDs.SearchAsyncDevice:
+                case (int)MessageIDs.findEquipmentByip:
                     _ctrllerProcessor.FindAsyncDevicebyIP(cds.lpData);
                     break;
                 #endregion
                 #region 发送非组合包
 
-                case (int)MessageIDs.ReadData:
-                case (int)MessageIDs.ReadFile:
-                case (int)MessageIDs.ReadMemData:
+                case (int)MessageIDs.requestReadData:
+                case (int)MessageIDs.requestReadFile:
+                case (int)MessageIDs.requestReadMemData:
                     CheckRegisted(ref cds);
                     PackageRequestRead packageRequestRead = null;
                     switch (msgPara)
                     {
-                        case (int)MessageIDs.ReadData:
+                        case (int)MessageIDs.requestReadData:
                             packageRequestRead = new PackageRequestReadData();
-                            completeType = NotifyTypes.ReadData;
+                            completeType = NotifyTypes.completeRequestReadData;
                             break;
-                        case (int)MessageIDs.ReadFile:
+                        case (int)MessageIDs.requestReadFile:
                             packageRequestRead = new PackageRequestReadFile();
-                            completeType = NotifyTypes.ReadFile;
+                            completeType = NotifyTypes.completeRequestReadFile;
                             break;
-                        case (int)MessageIDs.ReadMemData:
+                        case (int)MessageIDs.requestReadMemData:
                             packageRequestRead = new PackageRequestReadMemData();
-                            completeType = NotifyTypes.ReadMemData;
+                            completeType = NotifyTypes.completeRequestReadMemData;
                             break;
                     }
 
                     if (!packageRequestRead.UnPackageRequest(cds.lpData))
                     {
-                        packageRequestRead.PackResult = PackageResults.DataIsIllegal;
+                        packageRequestRead.PackResult = PackageResults.parseFailure;
                         SendCompleteRequest(packageRequestRead, completeType, cds.dwData);
                         return result;
                     }
                     if (!_ctrllerProcessor.EquipmentTable.ContainsKey(packageRequestRead.PortName))
                     {
-                        packageRequestRead.PackResult = PackageResults.PortNotFound;
+                        packageRequestRead.PackResult = PackageResults.invalidPort;
                         SendCompleteRequest(packageRequestRead, completeType, cds.dwData);
                         return result;
                     }
@@ -1629,31 +1629,31 @@ namespace SyveTra.Message.Server
                     _sendListAutoResetEvent.Set();
 
                     break;
-                case (int)MessageIDs.WriteData:
-                case (int)MessageIDs.WriteFile:
-                case (int)MessageIDs.WriteMemData:
+                case (int)MessageIDs.requestWriteData:
+                case (int)MessageIDs.requestWriteFile:
+                case (int)MessageIDs.requestWriteMemData:
                     CheckRegisted(ref cds);
                     PackageRequestWrite packageRequestWrite = null;
 
                     switch (msgPara)
                     {
-                        case (int)MessageIDs.WriteData:
+                        case (int)MessageIDs.requestWriteData:
                             packageRequestWrite = new PackageRequestWriteData();
-                            completeType = NotifyTypes.WriteData;
+                            completeType = NotifyTypes.completeRequestWriteData;
                             break;
-                        case (int)MessageIDs.WriteFile:
+                        case (int)MessageIDs.requestWriteFile:
                             packageRequestWrite = new PackageRequestWriteFile();
-                            completeType = NotifyTypes.WriteFile;
+                            completeType = NotifyTypes.completeRequestWriteFile;
                             break;
-                        case (int)MessageIDs.WriteMemData:
+                        case (int)MessageIDs.requestWriteMemData:
                             packageRequestWrite = new PackageRequestWriteMemData();
-                            completeType = NotifyTypes.WriteMemData;
+                            completeType = NotifyTypes.completeRequestWriteMemData;
                             break;
                     }
                     logger.Debug(String.Format("消耗-发送-数据拆包-开始"));
                     if (!packageRequestWrite.UnPackageRequest(cds.lpData))
                     {
-                        packageRequestWrite.PackResult = PackageResults.DataIsIllegal;
+                        packageRequestWrite.PackResult = PackageResults.parseFailure;
                         SendCompleteRequest(packageRequestWrite, completeType, cds.dwData);
                         return result;
                     }
@@ -1661,7 +1661,7 @@ namespace SyveTra.Message.Server
 
                     if (!_ctrllerProcessor.EquipmentTable.ContainsKey(packageRequestWrite.PortName))
                     {
-                        packageRequestWrite.PackResult = PackageResults.PortNotFound;
+                        packageRequestWrite.PackResult = PackageResults.invalidPort;
                         SendCompleteRequest(packageRequestWrite, completeType, cds.dwData);
                         return result;
                     }
@@ -1683,7 +1683,7 @@ namespace SyveTra.Message.Server
 
                 #region 发送组合包
 
-                case (int)MessageIDs.Combination:
+                case (int)MessageIDs.requestCombination:
                     CheckRegisted(ref cds);
                     PackageRequestCombination packageRequestCombination = new PackageRequestCombination();
                     packageRequestCombination.UnCombinationPackageRequest(cds.lpData);
@@ -1693,22 +1693,22 @@ namespace SyveTra.Message.Server
                     for (Int32 i = 0; i < packageRequestCombination.PackageList.Count; i++)
                     {
                         packageBase = packageRequestCombination.PackageList[i];
-                        if (packageBase.PackageType == PackTypes.Read)
+                        if (packageBase.PackageType == PackTypes.read)
                         {
                             ReadTypes readTypes = ((PackageRequestRead)packageBase).ReadType;
                             switch (readTypes)
                             {
-                                case ReadTypes.Data:
+                                case ReadTypes.data:
                                     packageBase = (PackageRequestReadData)packageBase;
-                                    completeType = NotifyTypes.ReadData;
+                                    completeType = NotifyTypes.completeRequestReadData;
                                     break;
-                                case ReadTypes.File:
+                                case ReadTypes.file:
                                     packageBase = (PackageRequestReadFile)packageBase;
-                                    completeType = NotifyTypes.ReadFile;
+                                    completeType = NotifyTypes.completeRequestReadFile;
                                     break;
-                                case ReadTypes.MemData:
+                                case ReadTypes.memData:
                                     packageBase = (PackageRequestReadMemData)packageBase;
-                                    completeType = NotifyTypes.ReadMemData;
+                                    completeType = NotifyTypes.completeRequestReadMemData;
                                     break;
                             }
                         }
@@ -1717,24 +1717,24 @@ namespace SyveTra.Message.Server
                             WriteTypes writeTypes = ((PackageRequestWrite)packageBase).WriteType;
                             switch (writeTypes)
                             {
-                                case WriteTypes.Data:
+                                case WriteTypes.data:
                                     packageBase = (PackageRequestWriteData)packageBase;
-                                    completeType = NotifyTypes.WriteData;
+                                    completeType = NotifyTypes.completeRequestWriteData;
                                     break;
-                                case WriteTypes.File:
+                                case WriteTypes.file:
                                     packageBase = (PackageRequestWriteFile)packageBase;
-                                    completeType = NotifyTypes.WriteFile;
+                                    completeType = NotifyTypes.completeRequestWriteFile;
                                     break;
-                                case WriteTypes.MemData:
+                                case WriteTypes.memData:
                                     packageBase = (PackageRequestWriteMemData)packageBase;
-                                    completeType = NotifyTypes.WriteMemData;
+                                    completeType = NotifyTypes.completeRequestWriteMemData;
                                     break;
                             }
                         }
 
                         if (!_ctrllerProcessor.EquipmentTable.ContainsKey(packageBase.PortName))
                         {
-                            packageBase.PackResult = PackageResults.PortNotFound;
+                            packageBase.PackResult = PackageResults.invalidPort;
                             SendCompleteRequest(packageBase, completeType, cds.dwData);
                         }
                         else
@@ -1756,7 +1756,7 @@ namespace SyveTra.Message.Server
                     break;
 
                 #endregion
-                case (int)MessageIDs.SpecialRequest:
+                case (int)MessageIDs.requestOrder:
                     CheckRegisted(ref cds);
                     SpecialPackageRequest specialPace = new SpecialPackageRequest();
                     specialPace.UnPackage(cds.lpData);
