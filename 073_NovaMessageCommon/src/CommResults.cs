@@ -35,6 +35,7 @@ namespace Nova.IO.Port
         /// <summary>
         /// 请求被终止
         /// </summary>
-        Terminate
+        Terminate,
+        Successful = Ok,
     }
 }

@@ -74,7 +74,9 @@ namespace Nova.Message.Common
         fileDeleteErr = 3,
         memErr = 2,
         fileErr = 1,
-        ok = 0
+        ok = 0,
+        Ok = ok,
+        Successful = ok,
     }
 
     public enum PackTypes

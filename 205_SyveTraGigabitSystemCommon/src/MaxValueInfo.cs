@@ -10,5 +10,11 @@ namespace SyveTra.GigabitSystem.Common
         /// parameter space (0x02000000), 512 bytes; the scan board property reads bytes up to 508.
         /// </summary>
         public const int MAX_PARAMETER_TABLE_LEN = 512;
+
+        /// <summary>
+        /// 发送卡功能表长度: the sender card's function table, 256 bytes like the scan board's (ID at 0,
+        /// version at 32, flags from 34, checksum at 94).
+        /// </summary>
+        public const int MAX_SENDER_FUNCTION_TABLE_LEN = 256;
     }
 }

@@ -59,7 +59,9 @@ namespace SyveTra.GigabitSystem.Common
         Addr_1B00And0200 = 2,
         Addr_1B00 = 0,
         Addr_0200 = 1,
-        UnKnow = 255
+        UnKnow = 255,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        AllCurrentField = 0x10,
     }
 
     [Serializable]
@@ -145,7 +147,10 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         CurrentRange1 = 0,
-        CurrentRange2 = 1
+        CurrentRange2 = 1,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        C3_2mA = 0x10,
+        CurrentRange_5MA = 0x11,
     }
 
     [Serializable]
@@ -155,7 +160,12 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising1 = 0,
         CurrentRising2 = 1,
         CurrentRising3 = 2,
-        CurrentRising4 = 3
+        CurrentRising4 = 3,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        Intensity = 0x10,
+        R450ns = 0x11,
+        Type_100ns = 0x12,
+        CurrentRisingTime_15US = 0x13,
     }
 
     [Serializable]
@@ -164,7 +174,13 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         Gray10BitMode = 80,
         Mbi5042GrayEnhanced = 5,
-        Unknown = 255
+        Unknown = 255,
+        // Register modes of the MBI5043/5045/5041B/A043 configs (350); no code for them was found, so they are numbered
+        // apart from the byte codes above.
+        Normal = 0x100,
+        Priority = 0x101,
+        Street = 0x102,
+        Theater = 0x103,
     }
 
     [Serializable]
@@ -192,6 +208,8 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         MultiLayer_OE = 9,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        IntensityCorrectCoef = 0x10,
     }
 
     [Serializable]
@@ -200,7 +218,10 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         ModuleFlash = 1,
         ScanBoardFlash = 0,
-        Unknown = 0xff
+        Unknown = 0xff,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        Local = 0x10,
+        NoCorrectionTable = 0x11,
     }
 
     public enum CommonIrCabinetType
@@ -208,7 +229,12 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         FourDoor = 1,
         None = 0,
-        ThreeDoor = 2
+        ThreeDoor = 2,
+        // Cabinet kinds the hub part (350) uses; the table keeps the type in a nibble, so these take the
+        // next free codes below 16 (none was found in the tree).
+        Common_Ir_Direct_Cabinet = 3,
+        Common_Ir_Desdending_Cabinet = 4,
+        Ir0CommonIrCabinet = 5,
     }
 
     [Serializable]
@@ -218,7 +244,9 @@ namespace SyveTra.GigabitSystem.Common
         BlackMode = 1,
         LockMode = 2,
         NormalMode = 0,
-        Unknown = 0xff
+        Unknown = 0xff,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        Stop = 0x10,
     }
 
     [Serializable]
@@ -230,6 +258,10 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         BOTH = 2,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        Dot_Correct = 0x10,
+        Dot_Correct_And_Module_Correct = 0x11,
+        Online = 0x12,
     }
 
     [Serializable]
@@ -284,6 +316,9 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         Horizontal = 0,
         Unknown = 0xff,
-        Vertical = 1
+        Vertical = 1,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        DataDirect_X = 0x10,
+        UBR = 0x11,
     }
 }

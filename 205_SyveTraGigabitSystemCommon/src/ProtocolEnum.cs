@@ -50,7 +50,8 @@ namespace SyveTra.GigabitSystem.Common
 		SDR,
 		HDR,
 		HLG,
-		Unknow = 255
+		Unknow = 255,
+		Close = None,
 	}
 
 	public enum HDReModeState
@@ -70,7 +71,9 @@ namespace SyveTra.GigabitSystem.Common
 		// ST2086
 		ST2086 = 120,
 		// Unknow
-		Unknow = 255
+		Unknow = 255,
+		// The hub part (350) uses Close; no code for it was found, so it takes 0, clear of the codes above.
+		Close = 0,
 	}
 
 	public enum FrequencyType
@@ -83,6 +86,8 @@ namespace SyveTra.GigabitSystem.Common
 		V10,
 		V30,
 		V25,
-		V21
+		V21,
+		// Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+		_2400hz = 0x10,
 	}
 }

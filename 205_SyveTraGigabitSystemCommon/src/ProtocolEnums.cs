@@ -189,6 +189,13 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        MCD_HORISONTAL_SERPENT = 0x10,
+        MCD_HORISONTAL_PARALL = 0x11,
+        MCD_VERTICAL_SERPENT = 0x12,
+        MCD_VERTICAL_PARALL = 0x13,
+        Positive = 0x14,
+        XY = 0x15,
     }
 
     /// <summary>
@@ -267,6 +274,10 @@ namespace SyveTra.GigabitSystem.Common
         /// not follow the order of gray level.
         /// </summary>
         Unknown = 0xFF,
+        // Names the hub part (350) uses; the table keeps the mode in a nibble, so these take the next free codes
+        // below 16 (none was found in the tree).
+        Much_SubField = 0x04,
+        Broadcast = 0x05,
     }
 
     /// <summary>
@@ -300,6 +311,8 @@ namespace SyveTra.GigabitSystem.Common
         /// is not a named mode.
         /// </summary>
         Unknown = 0xFF,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        VM_DynamicScan = 0x10,
     }
 
     /// <summary>
@@ -906,6 +919,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        Dynamic = 0xF0,
     };
 
     /// <summary>
@@ -943,6 +958,8 @@ namespace SyveTra.GigabitSystem.Common
         /// to an unnamed value.
         /// </summary>
         Unknown = 0xFF,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        ENABLE_DEFAULT = 0x10,
     }
 
     /// <summary>
@@ -958,6 +975,11 @@ namespace SyveTra.GigabitSystem.Common
         Group20 = 0x01,
         Group24 = 0x02,
         Group28 = 0x03,
+        // Modes the hub part (350) keeps in bits 0 to 2 of table byte 218 (none is a code); numbered apart from the codes above.
+        MsbInPut = 0x10,
+        LsbInPut = 0x11,
+        NoDataGroup = 0x12,
+        SixtyFour = 0x13,
     }
 
     /// <summary>
@@ -1386,6 +1408,42 @@ namespace SyveTra.GigabitSystem.Common
         /// 0xFF closes the one-byte code space.
         /// </summary>
         Unknown = 0xFF,
+        // Old chip names the hub part (350) uses; no code for them was found in the tree, so they are numbered
+        // from 0x10000, clear of every one-byte code above and of the ChipType codes.
+        CS9800 = 0x10000,
+        CS9813 = 0x10001,
+        CS9828 = 0x10002,
+        Chip_GW0385 = 0x10003,
+        Chip_LS9011 = 0x10004,
+        Chip_LS9706 = 0x10005,
+        Chip_LS9806 = 0x10006,
+        Chip_MBI5025 = 0x10007,
+        Chip_MBI5030EXP = 0x10008,
+        Chip_MBI5034__YuV = 0x10009,
+        Chip_MBI5035 = 0x1000A,
+        Chip_MBI5036EXP = 0x1000B,
+        Chip_MBI5036_Old = 0x1000C,
+        Chip_MBI5036__16S = 0x1000D,
+        Chip_MBI5068 = 0x1000E,
+        Chip_MBI5068_8S = 0x1000F,
+        Chip_MBI5121 = 0x10010,
+        Chip_MBI5127 = 0x10011,
+        Chip_MBI5129A = 0x10012,
+        Chip_MBI5130 = 0x10013,
+        Chip_MBI5136 = 0x10014,
+        Chip_MBI5137 = 0x10015,
+        Chip_MBI5168 = 0x10016,
+        Chip_MBI5169 = 0x10017,
+        Chip_MBI5226 = 0x10018,
+        Chip_MBI5227 = 0x10019,
+        Chip_MBI5235 = 0x1001A,
+        Chip_MBI5238 = 0x1001B,
+        Chip_MY9221_SYN = 0x1001C,
+        Chip_MY9931 = 0x1001D,
+        Chip_SM16017 = 0x1001E,
+        Chip_SM16116 = 0x1001F,
+        Chip_SM16187 = 0x10020,
+        Chip_TLC59283 = 0x10021,
     }
 
     /// <summary>
@@ -1423,6 +1481,12 @@ namespace SyveTra.GigabitSystem.Common
         /// 高对比方式(LBD）
         /// </summary>
         BrightEfficiency = 5,
+        // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
+        // after BrightnessFirst = 6 of the twin enum in 119 (no code for them was found in the tree).
+        Dot_Correction = 7,
+        SM16136_GrayEnhanced = 8,
+        Mode_DelayDispaly = 9,
+        Direct = 10,
     }
 
     /// <summary>
@@ -1716,7 +1780,51 @@ namespace SyveTra.GigabitSystem.Common
         /// 0xFFFF lies beyond one byte, unlike the 0xFF markers elsewhere, so this list's values
         /// are not limited to a byte.
         /// </summary>
-        UnKnow = 0xFFFF
+        UnKnow = 0xFFFF,
+        // Bits of the scan board function table that ScanBoardFunctionInfo (350) reads: value = byte index * 8 + bit,
+        // e.g. byte 34 bit 0 = 272, clear of the feature numbers above.
+        IS_SUPPORT_SCAN_VER = 272, // byte 34 bit 0
+        IS_SUPPORT_HW_VER = 273, // byte 34 bit 1
+        IS_SUPPORT_LINE_CHANGE = 274, // byte 34 bit 2
+        IS_SUPPORT_LINE_SHORT = 275, // byte 34 bit 3
+        IS_SUPPORT_LED_OPEN = 276, // byte 34 bit 4
+        IS_SUPPORT_SCANLINE_OPEN = 277, // byte 34 bit 5
+        IS_SUPPORT_NET_WORK_SPEED = 278, // byte 34 bit 6
+        IS_SUPPORT_DVI_DATA_CHANGE = 279, // byte 34 bit 7
+        GAMMABRIGHT_CORR_LEVEL8 = 280, // byte 35 bit 0
+        GAMMABRIGHT_CORR_LEVEL10 = 281, // byte 35 bit 1
+        GAMMABRIGHT_CORR_LEVEL12 = 282, // byte 35 bit 2
+        GAMMABRIGHT_CORR_LEVEL14 = 283, // byte 35 bit 3
+        GAMMABRIGHT_CORR_LEVEL16 = 284, // byte 35 bit 4
+        GAMMABRIGHT_CORR_RESERVED1 = 285, // byte 35 bit 5
+        GAMMABRIGHT_CORR_RESERVED2 = 286, // byte 35 bit 6
+        GAMMABRIGHT_CORR_RESERVED3 = 287, // byte 35 bit 7
+        GAMMABRIGHT_SUPPORT_RCHANEL = 288, // byte 36 bit 0
+        GAMMABRIGHT_SUPPORT_GCHANEL = 289, // byte 36 bit 1
+        GAMMABRIGHT_SUPPORT_BCHANEL = 290, // byte 36 bit 2
+        IS_IC_TYPE_IN_STM23QT = 291, // byte 36 bit 3
+        IS_IC_TYPE_IN_STM32 = 292, // byte 36 bit 4
+        GAMMABRIGHT_CORR_LEVEL9 = 293, // byte 36 bit 5
+        GAMMABRIGHT_CORR_LEVEL11 = 294, // byte 36 bit 6
+        GAMMABRIGHT_CORR_LEVEL13 = 295, // byte 36 bit 7
+        EXTEND_SUPPORT_SHIFTSETTING = 296, // byte 37 bit 0
+        EXTEND_SUPPORT_TESTCONFIG = 297, // byte 37 bit 1
+        EXTEND_SUPPORT_COLOREXTEND = 298, // byte 37 bit 2
+        EXTEND_SUPPORT_FDBKCONFIG = 299, // byte 37 bit 3
+        EXTEND_SUPPORT_SUBFIELDMODE = 300, // byte 37 bit 4
+        EXTEND_SUPPORT_MANAGETACHIP = 301, // byte 37 bit 5
+        EXTEND_SUPPORT_ADJUST_PERCENT = 302, // byte 37 bit 6
+        EXTEND_SUPPORT_CHANGECOLOR = 303, // byte 37 bit 7
+        SUPPORT_SUBFIELD_WRITE_WIRTE_REG = 304, // byte 38 bit 0
+        SUPPORT_LOW_AND_HIGH_CURRENT_ADJUST = 305, // byte 38 bit 1
+        INDEPENDENTCOLOR_SUPPORT_EXTEND = 306, // byte 38 bit 2
+        SCAN_SUPPORT_UTCSET = 307, // byte 38 bit 3
+        SUPPORT_TEMPERATURE = 315, // byte 39 bit 3
+        GAMMA_SUPPORT_CHANNEL_REFRESH = 316, // byte 39 bit 4
+        SUPPORT_DCLK = 322, // byte 40 bit 2
+        SUPPORT_TEMPERATURE_NEW = 324, // byte 40 bit 4
+        UTC_MIX_SET = 349, // byte 43 bit 5
+        SUPPORT_TEMPERATURE_OFFSET = 357, // byte 44 bit 5
     }
 
     /// <summary>
@@ -1785,7 +1893,34 @@ namespace SyveTra.GigabitSystem.Common
         FreeRouting,
         HardwareScreen,
         Genlock,
-        BoxConfigurationFileV20
+        BoxConfigurationFileV20,
+        // Bit names of the sender function table (SenderFunctionTableInfo, 350): bit n is the member of value n.
+        SENDER_FUNCTIONTABLE_BIT0 = HLG,
+        SENDER_FUNCTIONTABLE_BIT1 = HDR10,
+        SENDER_FUNCTIONTABLE_BIT2 = Sender_3D,
+        SENDER_FUNCTIONTABLE_BIT3 = RGBSignalGamma,
+        SENDER_FUNCTIONTABLE_BIT4 = AudioSwitch,
+        SENDER_FUNCTIONTABLE_BIT5 = RedundantSetting,
+        SENDER_FUNCTIONTABLE_BIT6 = ScreenLock,
+        SENDER_FUNCTIONTABLE_BIT7 = DeviceRename,
+        SENDER_FUNCTIONTABLE_BIT8 = CabinetFileSender,
+        SENDER_FUNCTIONTABLE_BIT9 = CorrectionSpeed,
+        SENDER_FUNCTIONTABLE_BIT10 = QualityRegulation,
+        SENDER_FUNCTIONTABLE_BIT11 = DehumidificationMode1,
+        SENDER_FUNCTIONTABLE_BIT12 = HotBackUpChenck,
+        SENDER_FUNCTIONTABLE_BIT13 = PhotoelectricConversion,
+        SENDER_FUNCTIONTABLE_BIT14 = Rotation,
+        SENDER_FUNCTIONTABLE_BIT15 = LowDelay,
+        SENDER_FUNCTIONTABLE_BIT16 = BackupAndRestore,
+        SENDER_FUNCTIONTABLE_BIT17 = MirrorFlip,
+        SENDER_FUNCTIONTABLE_BIT18 = OpticalPortHotBackUp,
+        SENDER_FUNCTIONTABLE_BIT19 = ABL,
+        SENDER_FUNCTIONTABLE_BIT20 = ATMO,
+        SENDER_FUNCTIONTABLE_BIT21 = EDE,
+        SENDER_FUNCTIONTABLE_BIT22 = FreeRouting,
+        SENDER_FUNCTIONTABLE_BIT23 = HardwareScreen,
+        SENDER_FUNCTIONTABLE_BIT24 = Genlock,
+        SENDER_FUNCTIONTABLE_BIT25 = BoxConfigurationFileV20,
     }
 
     /// <summary>
@@ -1832,7 +1967,12 @@ namespace SyveTra.GigabitSystem.Common
         /// As in the receiver list, 0xFFFF marks an unrecognized item, and real items count up from
         /// 0.
         /// </summary>
-        UnKnow = 0xFFFF
+        UnKnow = 0xFFFF,
+        // Names SenderFunctionInfo (350) gives bits 3 to 6 of byte 4, the bits 342's SendFunction reads as ABL, ITMO, EDE, FreeRoute.
+        冻结配置 = ABL,
+        自动刷新率修正 = ITMO,
+        RAM查看屏温 = EDE,
+        屏体亮度调节 = FreeRoute,
     }
 
     /// <summary>
@@ -1942,6 +2082,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 智能模式
         /// </summary>
         SmartMode = 0x01,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        TotalScreen = 0x10,
     }
 
     /// <summary>
@@ -2135,6 +2277,8 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         Auto = 0x00,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        Close = 0xFF,
     }
 
     /// <summary>
@@ -2274,6 +2418,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 缩小
         /// </summary>
         Reduce = 0x02,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        EqualRatio = 0x10,
     }
 
     /// <summary>
@@ -2405,6 +2551,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知方式
         /// </summary>
         Unknown = 0x03,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        GammaAndBrightness = 0x10,
     }
 
     /// <summary>
@@ -2468,6 +2616,11 @@ namespace SyveTra.GigabitSystem.Common
         /// 快速
         /// </summary>
         Fast = 1,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        MHzlOne = 0x10,
+        speed1 = 0x11,
+        Type1 = 0x12,
+        Offset_360 = 0x13,
     }
 
     /// <summary>
@@ -2521,6 +2674,13 @@ namespace SyveTra.GigabitSystem.Common
         // Names and codes that the protocol parser (240) reads and writes.
         PCB8192 = 3,
         PCB16320 = 4,
+        // Query modes the hub part (350) keeps in bits 4 and 5 of table byte 179 (compared, not cast) and the gamma
+        // frame-repeat modes; no code for them was found, so they are numbered apart from the codes above.
+        Byte = 0x10,
+        DataGroup = 0x11,
+        Line = 0x12,
+        mode_FrameRepeat = 0x13,
+        mode_LowGrayFrameRepeat = 0x14,
     }
 
     /// <summary>
@@ -2537,6 +2697,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 单项配置
         /// </summary>
         Signal = 0x05,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        Pac085 = 0x10,
     }
 
     /// <summary>

@@ -40,6 +40,20 @@ namespace SyveTra.CorrectionProtocol
         /// 模式4
         /// </summary>
         Light_Six_Mode4 = 7,
+        // Virtual pixel modes of VirtualModeParams (350): each takes the virtual map code that selects it.
+        VIRTUAL_3BYTE_4_BIT_SHIFT = 129,
+        VIRTUAL_3BYTE_3_BIT_LEFT_SHIFT = 130,
+        VIRTUAL_3BYTE_3_BIT_RIGHT_SHIFT = 131,
+        DOT_4 = 132,
+        VIRTUAL_3BYTE_4BIT_RIGHT_SHIFT = 133,
+        VIRTUAL_8BYTE_3_BIT_RIGHT_SHIFT = 134,
+        LINE_4 = 135,
+        VIRTUAL_6BYTE_4BIT_RIGHT_SHIFT = 136,
+        VIRTUAL_3BYTE_4BIT_LEFT_SHIFT = 137,
+        VIRTUAL_6BYTE_4BIT_LEFT_SHIFT = 138,
+        VIRTUAL_8BYTE_3_BIT_LEFT_SHIFT = 139,
+        VIRTUAL_6BYTE_3_BIT_LEFT_SHIFT = 140,
+        VIRTUAL_6BYTE_3_BIT_RIGHT_SHIFT = 141,
     }
 
     /// <summary>
@@ -66,6 +80,14 @@ namespace SyveTra.CorrectionProtocol
         BGGR = 8,
         GRBG = 9,
         GBRG = 10,
+        // Layouts of VirtualModeParams (350) that the list above lacks; no code for them was found, so they are
+        // numbered apart from it.
+        RGB_VIR_80 = 0x80,
+        RGB_VIR_BMW = 0x81,
+        RGB_VIR_BMW_R = 0x82,
+        RGB_VIR_BMW_B = 0x83,
+        RGB_VIR_BWM_B = 0x84,
+        RGB_VIR_BWM_R = 0x85,
     }
 
     /// <summary>

@@ -3099,7 +3099,7 @@ namespace SyveTra.GigabitSystem.Common
                 chipType == ChipType.Chip_MBI5045 ||
                 chipType ==ChipType.Chip_RFT3630)
             {
-                if (scanType == ScanType.Scan1)
+                if (scanType == ScanType.Scan_static)
                 {
                     return false;
                 }

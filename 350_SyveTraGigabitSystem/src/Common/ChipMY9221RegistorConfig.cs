@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Normal;
+                _redExtendProperty.DriverSpeed = DriverCurrentSpeedType.Slow;
             }
 
             // Grey depth code in bits 8-9 maps 0→8, 1→12, 2→14 and 3→16. The default cannot be

@@ -15,9 +15,9 @@ namespace SyveTra.GigabitSystem.Common
         private ScanType _scanType = ScanType.Unknown;
         private Int32 _partNumPerRef = 0;
         private byte _mutiRate = 0;
-        private DriverCurrentSpeedType _redType = DriverCurrentSpeedType.Normal;
-        private DriverCurrentSpeedType _greenType = DriverCurrentSpeedType.Normal;
-        private DriverCurrentSpeedType _blueType = DriverCurrentSpeedType.Normal;
+        private DriverCurrentSpeedType _redType = DriverCurrentSpeedType.Slow;
+        private DriverCurrentSpeedType _greenType = DriverCurrentSpeedType.Slow;
+        private DriverCurrentSpeedType _blueType = DriverCurrentSpeedType.Slow;
 
         public ScanType ScanType
         {
@@ -258,27 +258,27 @@ namespace SyveTra.GigabitSystem.Common
             // VRed has no speed setting.
             if ((value & 0x4000) == 0x4000)
             {
-                _redType = DriverCurrentSpeedType.Normal;
+                _redType = DriverCurrentSpeedType.Slow;
             }
             else
             {
-                _redType = DriverCurrentSpeedType.High;
+                _redType = DriverCurrentSpeedType.Fast;
             }
             if ((value2 & 0x4000) == 0x4000)
             {
-                _greenType = DriverCurrentSpeedType.Normal;
+                _greenType = DriverCurrentSpeedType.Slow;
             }
             else
             {
-                _greenType = DriverCurrentSpeedType.High;
+                _greenType = DriverCurrentSpeedType.Fast;
             }
             if ((value3 & 0x4000) == 0x4000)
             {
-                _blueType = DriverCurrentSpeedType.Normal;
+                _blueType = DriverCurrentSpeedType.Slow;
             }
             else
             {
-                _blueType = DriverCurrentSpeedType.High;
+                _blueType = DriverCurrentSpeedType.Fast;
             }
 
             // The gain is the low 6 bits of each word, shifted back up to the 8-bit scale, so the
@@ -352,7 +352,7 @@ namespace SyveTra.GigabitSystem.Common
             data[7] = data[3];
             data[8] = data[4];
 
-            if (_redType == DriverCurrentSpeedType.Normal)
+            if (_redType == DriverCurrentSpeedType.Slow)
             {
                 // 0x40 in the high byte is bit 14 of the word: set for Normal, cleared with 0xBF
                 // for High.
@@ -362,7 +362,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 data[4] = (byte)(data[4] & 0xBF);
             }
-            if (_greenType == DriverCurrentSpeedType.Normal)
+            if (_greenType == DriverCurrentSpeedType.Slow)
             {
                 data[6] = (byte)(data[6] | 0x40);
             }
@@ -370,7 +370,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 data[6] = (byte)(data[6] & 0xBF);
             }
-            if (_blueType == DriverCurrentSpeedType.Normal)
+            if (_blueType == DriverCurrentSpeedType.Slow)
             {
                 data[8] = (byte)(data[8] | 0x40);
             }

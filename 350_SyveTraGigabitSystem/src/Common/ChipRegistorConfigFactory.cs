@@ -246,14 +246,14 @@ namespace SyveTra.GigabitSystem.Common
             }
             else if (chip == ChipType.Chip_MY9266)
             {
-                // All three colour channels get DriverCurrentSpeedType.Normal here. The board
+                // All three colour channels get DriverCurrentSpeedType.Slow here. The board
                 // overload instead passes RedSpeedType, GreenSpeedType and BlueSpeedType.
-                return new ChipMY9266RegistorConfig(scanType, partNumPerRef, true, DriverCurrentSpeedType.Normal, DriverCurrentSpeedType.Normal, DriverCurrentSpeedType.Normal);
+                return new ChipMY9266RegistorConfig(scanType, partNumPerRef, true, DriverCurrentSpeedType.Slow, DriverCurrentSpeedType.Slow, DriverCurrentSpeedType.Slow);
 
             }
             else if (chip == ChipType.Chip_MY9269)
             {
-                return new ChipMY9269RegistorConfig(scanType, partNumPerRef, true, DriverCurrentSpeedType.Normal, DriverCurrentSpeedType.Normal, DriverCurrentSpeedType.Normal);
+                return new ChipMY9269RegistorConfig(scanType, partNumPerRef, true, DriverCurrentSpeedType.Slow, DriverCurrentSpeedType.Slow, DriverCurrentSpeedType.Slow);
 
             }
             else if (chip == ChipType.Chip_SUM2032)
@@ -454,7 +454,7 @@ namespace SyveTra.GigabitSystem.Common
             else if (chip == ChipType.Chip_MY9266)
             {
                 return new ChipMY9266RegistorConfig(scanType, partNumPerRef, isClearGhost,  
-                    DriverCurrentSpeedType.Normal, DriverCurrentSpeedType.Normal, DriverCurrentSpeedType.Normal);
+                    DriverCurrentSpeedType.Slow, DriverCurrentSpeedType.Slow, DriverCurrentSpeedType.Slow);
             }
             else if (chip == ChipType.Chip_MBI5042B)
             {
@@ -469,7 +469,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else if (chip == ChipType.Chip_MY9269)
             {
-                return new ChipMY9269RegistorConfig(scanType, partNumPerRef, isClearGhost, DriverCurrentSpeedType.Normal, DriverCurrentSpeedType.Normal, DriverCurrentSpeedType.Normal);
+                return new ChipMY9269RegistorConfig(scanType, partNumPerRef, isClearGhost, DriverCurrentSpeedType.Slow, DriverCurrentSpeedType.Slow, DriverCurrentSpeedType.Slow);
             }
             else if (chip == ChipType.Chip_MBI5045)
             {

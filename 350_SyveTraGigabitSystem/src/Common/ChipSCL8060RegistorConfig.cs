@@ -45,7 +45,7 @@ namespace SyveTra.GigabitSystem.Common
         private ChipCfgCurrentRange _curRange;
 
         private ScanType _scanType = ScanType.Unknown;
-        private ChipCfgCurrentRisingTime _curRisingTime = ChipCfgCurrentRisingTime.Time_10ns;
+        private ChipCfgCurrentRisingTime _curRisingTime = ChipCfgCurrentRisingTime.CurrentRising2;
 
         public ChipSCL8060RegistorConfig(ScanType scanType, ChipCfgCurrentRisingTime curRisingTime, ChipCfgCurrentRange curRange)
         {
@@ -119,16 +119,16 @@ namespace SyveTra.GigabitSystem.Common
             // Rising time goes in bits 14-15; an unlisted value writes 0.
             switch (this._curRisingTime)
             {
-                case ChipCfgCurrentRisingTime.Time_0:
+                case ChipCfgCurrentRisingTime.CurrentRising1:
                     tCRT = 0;
                     break;
-                case ChipCfgCurrentRisingTime.Time_10ns:
+                case ChipCfgCurrentRisingTime.CurrentRising2:
                     tCRT = 1;
                     break;
-                case ChipCfgCurrentRisingTime.Time_20ns:
+                case ChipCfgCurrentRisingTime.CurrentRising3:
                     tCRT = 2;
                     break;
-                case ChipCfgCurrentRisingTime.Time_30ns:
+                case ChipCfgCurrentRisingTime.CurrentRising4:
                     tCRT = 3;
                     break;
                 default:
@@ -193,10 +193,10 @@ namespace SyveTra.GigabitSystem.Common
             int tCurRange = 0;
             switch (this._curRange)
             {
-                case ChipCfgCurrentRange.Level0_119mA:
+                case ChipCfgCurrentRange.CurrentRange1:
                     tCurRange = 0;
                     break;
-                case ChipCfgCurrentRange.Level1_222mA:
+                case ChipCfgCurrentRange.CurrentRange2:
                     tCurRange = 1;
                     break;
                 default:
@@ -269,16 +269,16 @@ namespace SyveTra.GigabitSystem.Common
             switch (tIL)
             {
                 case 0:
-                    this._curRisingTime = ChipCfgCurrentRisingTime.Time_0;
+                    this._curRisingTime = ChipCfgCurrentRisingTime.CurrentRising1;
                     break;
                 case 1:
-                    this._curRisingTime = ChipCfgCurrentRisingTime.Time_10ns;
+                    this._curRisingTime = ChipCfgCurrentRisingTime.CurrentRising2;
                     break;
                 case 2:
-                    this._curRisingTime = ChipCfgCurrentRisingTime.Time_20ns;
+                    this._curRisingTime = ChipCfgCurrentRisingTime.CurrentRising3;
                     break;
                 case 3:
-                    this._curRisingTime = ChipCfgCurrentRisingTime.Time_30ns;
+                    this._curRisingTime = ChipCfgCurrentRisingTime.CurrentRising4;
                     break;
                 default:
                     break;
@@ -313,10 +313,10 @@ namespace SyveTra.GigabitSystem.Common
             switch (tCR)
             {
                 case 0:
-                    this._curRange = ChipCfgCurrentRange.Level0_119mA;
+                    this._curRange = ChipCfgCurrentRange.CurrentRange1;
                     break;
                 case 1:
-                    this._curRange = ChipCfgCurrentRange.Level1_222mA;
+                    this._curRange = ChipCfgCurrentRange.CurrentRange2;
                     break;
                 default:
                     break;

@@ -215,6 +215,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高电平有效
         /// </summary>
         High = 1,
+        // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
+        CCS53KSTBS = 0x10,
     }
 
     /// <summary>

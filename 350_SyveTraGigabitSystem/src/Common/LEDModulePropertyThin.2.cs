@@ -178,7 +178,7 @@ namespace SyveTra.GigabitSystem.Common
 	/// 0:OE高有效
 	/// 1:OE低有效
 	/// </summary>
-	public OEPolarityType OEPolarity = OEPolarityType.OE_POLARITY_L;
+	public OEPolarityType OEPolarity = OEPolarityType.LowEnable;
 
 	/// <summary>
 	/// 译码方式

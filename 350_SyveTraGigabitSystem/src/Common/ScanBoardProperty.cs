@@ -220,7 +220,7 @@ namespace SyveTra.GigabitSystem.Common
         /// Shares data[96] with BlankFinetuning for ICND2028 and ICND2024M decoders.
         /// </summary>
         public int LineScanTime = 5;
-        public GhostRemoveModeType GhostRemoveType = GhostRemoveModeType.NotNeet;
+        public GhostRemoveModeType GhostRemoveType = GhostRemoveModeType.None;
         public int BlankUnitNumPerScan = 25;
         /// <summary>
         /// For ShiftScanInput_Display_Settings its low byte in data[44] is replaced by the line
@@ -316,7 +316,7 @@ namespace SyveTra.GigabitSystem.Common
         public bool IsSupportHighLoad = true;
         public byte LowAshCompensationOne5253 = 100;
         public byte LowAshCompensationTwo5253 = 100;
-        public ChipOperatingMode OperatingMode = ChipOperatingMode.DEFAULT;
+        public ChipOperatingMode OperatingMode = ChipOperatingMode.Unknown;
         public bool IsOpenSetGainValue = true;
         public CabinetInfomation CabinetInfo = new CabinetInfomation();
         public ChipCfgCurrentRisingTime CurrentRisingTime = ChipCfgCurrentRisingTime.Intensity;
@@ -414,7 +414,7 @@ namespace SyveTra.GigabitSystem.Common
         /// Sent as data[334].
         /// </summary>
         public byte RealBrightnessOf2053 = 255;
-        public PriorityMode BrightPriorityMode = PriorityMode.DefaultMode;
+        public PriorityMode BrightPriorityMode = PriorityMode.Contrast;
         public DecodeParamCbb DecodeParamCBB { get; set; } = new DecodeParamCbb();
 
         public CustomGammaInfo CustomGammaInfo = new CustomGammaInfo();
@@ -860,7 +860,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[33] = (byte)0x0;
             }
 
-            if (CommonIrCabinetMode != CommonIrCabinetType.Common)
+            if (CommonIrCabinetMode != CommonIrCabinetType.None)
             {
                 int tmp = ((int)CommonIrCabinetMode) << 4;
                 data[33] = (byte)(data[33] | tmp);
@@ -1597,7 +1597,7 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             // data[156] is 0x05 for MBI5042 or MY9262 enhancement, 0x08 for MBI5166 and 0xFF for
-            // none; HighLoad replaces all of these with 0x50.
+            // none; Gray10BitMode (high load) replaces all of these with 0x50.
             if (Mbi5042GrayEnhanced || My9262GrayEnhanced)
             {
                 data[156] = 0x05;
@@ -1611,7 +1611,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[156] = 0xFF;
             }
 
-            if (OperatingMode == ChipOperatingMode.HighLoad)
+            if (OperatingMode == ChipOperatingMode.Gray10BitMode)
             {
                 data[156] = 0x50;
             }
@@ -1693,7 +1693,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // Group swap is sent as off for an irregular cabinet in Common mode, even when
             // GroupSwapEnable is set.
-            if (GroupSwapEnable == true && !(IsIrRegular == true && CommonIrCabinetMode == CommonIrCabinetType.Common))
+            if (GroupSwapEnable == true && !(IsIrRegular == true && CommonIrCabinetMode == CommonIrCabinetType.None))
             {
                 data[183] = 0x05;
 
@@ -1743,7 +1743,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // Each mode clears one bit of 0xff: bit 0 for MSB, bit 1 for LSB, bit 2 for no data
             // group. FromArray checks bits 0, 1 and 2 in that order, so all bits set reads as
-            // InPutOutPut.
+            // Normal.
             data[218] = 0xff;
 
             if (DataGroupOutPutType == DataGroupOutPutMode.MsbInPut)
@@ -3978,14 +3978,14 @@ namespace SyveTra.GigabitSystem.Common
             }
             else if (data[156] == 0x50)
             {
-                OperatingMode = ChipOperatingMode.HighLoad;
+                OperatingMode = ChipOperatingMode.Gray10BitMode;
             }
             else
             {
                 My9262GrayEnhanced = false;
                 Mbi5042GrayEnhanced = false;
                 Mbi5166GrayEnhanced = false;
-                OperatingMode = ChipOperatingMode.DEFAULT;
+                OperatingMode = ChipOperatingMode.Unknown;
             }
 
             // The legacy fields and ScanCorrectParams are both filled from the same bytes, 157 to
@@ -4103,7 +4103,7 @@ namespace SyveTra.GigabitSystem.Common
                 IsStarSwipPoint = false;
             }
 
-            // The first cleared bit decides; all three bits set means InPutOutPut.
+            // The first cleared bit decides; all three bits set means Normal.
             if ((data[218] & 0x1) == 0)
             {
                 this.DataGroupOutPutType = DataGroupOutPutMode.MsbInPut;
@@ -4118,7 +4118,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                this.DataGroupOutPutType = DataGroupOutPutMode.InPutOutPut;
+                this.DataGroupOutPutType = DataGroupOutPutMode.Normal;
             }
 
             // data[362] replaces this for MY9866_Common below. That byte also carries LatDelay for
@@ -4159,11 +4159,11 @@ namespace SyveTra.GigabitSystem.Common
                 // current mode.
                 if (data[369] == 0x55)
                 {
-                    BrightPriorityMode = PriorityMode.HighBrightnessMode;
+                    BrightPriorityMode = PriorityMode.Graylevel;
                 }
                 else if (data[369] == 0xff)
                 {
-                    BrightPriorityMode = PriorityMode.DefaultMode;
+                    BrightPriorityMode = PriorityMode.Contrast;
                 }
             }
 

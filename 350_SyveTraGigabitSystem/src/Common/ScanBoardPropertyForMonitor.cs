@@ -329,7 +329,7 @@ namespace SyveTra.GigabitSystem.Common
             // 270, the same as the property default.
             if (value == 1)
             {
-                CabinetRotateAngle = RotateAngle.Animicle0;
+                CabinetRotateAngle = RotateAngle.R_360;
             }
             else if (value == 2)
             {
@@ -380,22 +380,22 @@ namespace SyveTra.GigabitSystem.Common
             Array.Copy(data, 184, GroupSwapInfo, 0, GroupSwapInfo.Length > 32 ? 32 : GroupSwapInfo.Length);
 
             // The first clear bit among bits 0-2 of byte 218 selects the mode. 0x01 gives
-            // OneToTwo, 0x03 gives TwoToTwo and 0x07 gives None.
+            // LsbInPut, 0x03 gives NoDataGroup and 0x07 gives Normal.
             if ((data[218] & 0x01) == 0)
             {
-                DataGroupOutPutType = DataGroupOutPutMode.OneToOne;
+                DataGroupOutPutType = DataGroupOutPutMode.MsbInPut;
             }
             else if ((data[218] & 0x02) == 0)
             {
-                DataGroupOutPutType = DataGroupOutPutMode.OneToTwo;
+                DataGroupOutPutType = DataGroupOutPutMode.LsbInPut;
             }
             else if ((data[218] & 0x04) == 0)
             {
-                DataGroupOutPutType = DataGroupOutPutMode.TwoToTwo;
+                DataGroupOutPutType = DataGroupOutPutMode.NoDataGroup;
             }
             else
             {
-                DataGroupOutPutType = DataGroupOutPutMode.None;
+                DataGroupOutPutType = DataGroupOutPutMode.Normal;
             }
 
             StandardLedModuleProp.ChannelEnableData[0] = data[340];

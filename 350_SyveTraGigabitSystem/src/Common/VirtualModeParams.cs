@@ -35,12 +35,12 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 子点亮点模式
         /// </summary>
-        private SubpixelLightPointMode _subpixelLightPointMode = SyveTra.CorrectionProtocol.SubpixelLightPointMode.Disable;
+        private SubpixelLightPointMode _subpixelLightPointMode = SyveTra.CorrectionProtocol.SubpixelLightPointMode.unknow;
 
         /// <summary>
         /// 子点亮点布局
         /// </summary>
-        private SubpixelLightPointLayout _subpixelLightPointLayout = SyveTra.CorrectionProtocol.SubpixelLightPointLayout.RGB_VIR_RGB;
+        private SubpixelLightPointLayout _subpixelLightPointLayout = SyveTra.CorrectionProtocol.SubpixelLightPointLayout.RGB;
        
         /// <summary>
         /// 虚拟屏标识
@@ -142,31 +142,31 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             // Every other enabled mode accepts 0 to 5. Out-of-range values fall back to
-            // RGB_VIR_RBG, the same layout as index 0.
+            // RBG, the same layout as index 0.
             if (IsThree_SixOrEightMode())
             {
                 switch (_rgbMode)
                 {
                     case 0:
-                        _subpixelLightPointLayout = SubpixelLightPointLayout.RGB_VIR_RBG;
+                        _subpixelLightPointLayout = SubpixelLightPointLayout.RBG;
                         break;
                     case 1:
-                        _subpixelLightPointLayout = SubpixelLightPointLayout.RGB_VIR_RGB;
+                        _subpixelLightPointLayout = SubpixelLightPointLayout.RGB;
                         break;
                     case 2:
                         _subpixelLightPointLayout = SubpixelLightPointLayout.RGB_VIR_BMW;
                         break;
                     case 3:
-                        _subpixelLightPointLayout = SubpixelLightPointLayout.RGB_VIR_GRB;
+                        _subpixelLightPointLayout = SubpixelLightPointLayout.GRB;
                         break;
                     case 4:
-                        _subpixelLightPointLayout = SubpixelLightPointLayout.RGB_VIR_GBR;
+                        _subpixelLightPointLayout = SubpixelLightPointLayout.GBR;
                         break;
                     case 5:
-                        _subpixelLightPointLayout = SubpixelLightPointLayout.RGB_VIR_BGR;
+                        _subpixelLightPointLayout = SubpixelLightPointLayout.BGR;
                         break;
                     default:
-                        _subpixelLightPointLayout = SubpixelLightPointLayout.RGB_VIR_RBG;
+                        _subpixelLightPointLayout = SubpixelLightPointLayout.RBG;
                         break;
                 }
                 return;
@@ -181,7 +181,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         private bool IsThree_SixOrEightMode()
         {
-            if (_subpixelLightPointMode == SubpixelLightPointMode.LINE_4 || _subpixelLightPointMode == SubpixelLightPointMode.Disable)
+            if (_subpixelLightPointMode == SubpixelLightPointMode.LINE_4 || _subpixelLightPointMode == SubpixelLightPointMode.unknow)
             {
                 return false;
             }
@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // Reached for every value not listed above, including 0, so such a map turns the light
             // point mode off.
-            _subpixelLightPointMode = SubpixelLightPointMode.Disable;
+            _subpixelLightPointMode = SubpixelLightPointMode.unknow;
 
         }
 

@@ -662,7 +662,7 @@ namespace SyveTra.GigabitSystem.RebuidCommon
         /// <summary>
         /// 获取或设置工作模式功能
         /// </summary>
-        public ChipOperatingMode OperatingMode = ChipOperatingMode.None;
+        public ChipOperatingMode OperatingMode = ChipOperatingMode.Unknown;
         /// <summary>
         /// 获取或设置是否开启校正增益
         /// </summary>

@@ -245,7 +245,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             scanBdProp.VRedBright = 255;
             scanBdProp.Width = 128;
             scanBdProp.Height = 256;
-            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Direction_0;
+            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Horizontal;
             scanBdProp.BrightPriorityMode = (PriorityMode)0xff;
             scanBdProp.IsStarSwipPoint = false;                                             //点扫描时反转输出
             scanBdProp.IsReverseScanOutput = false;                                         //扫描行反转
@@ -345,9 +345,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             scanBdProp.CabinetRotateAngle = RotateAngle.R_270;
             scanBdProp.Mbi5166GrayEnhanced = false;
             scanBdProp.IsOpen5958Exchange = false;
-            scanBdProp.OperatingMode = ChipOperatingMode.Mode_Normal;
+            scanBdProp.OperatingMode = ChipOperatingMode.Normal;
             scanBdProp.CurrentRisingTime = ChipCfgCurrentRisingTime.Type_100ns;
-            scanBdProp.CurrentRange = ChipCfgCurrentRange.Chip_CurrentRange0;
+            scanBdProp.CurrentRange = ChipCfgCurrentRange.CurrentRange1;
             scanBdProp.RedSpeedType = DriverCurrentSpeedType.Type1;   //芯片配置  色彩校正广播命令速率
             scanBdProp.GreenSpeedType = DriverCurrentSpeedType.Type1;
             scanBdProp.BlueSpeedType = DriverCurrentSpeedType.Type1;
@@ -538,9 +538,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             {
                 scanBdProp.StandardLedModuleProp.TotalPointInTable = channelNumPerChip * driverNum;
 
-                // Only DDrThanC with a nonzero SerialColorNum replaces the channel × driver count.
+                // Only Serial with a nonzero SerialColorNum replaces the channel × driver count.
                 // The nonzero test also keeps the division below from dividing by zero.
-                if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.DDrThanC && scanBdProp.StandardLedModuleProp.SerialColorNum != 0)
+                if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Serial && scanBdProp.StandardLedModuleProp.SerialColorNum != 0)
                 {
                     int curShiftUnitNum = 0;
                     // This branch needs three serial colors, one dot per color, and an upper
@@ -549,7 +549,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
                     if (scanBdProp.StandardLedModuleProp.SerialColorNum == 3 && scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor == 1 &&
                         (scanBdProp.StandardLedModuleProp.ChannelEnableData[1] & 0xF0) == 0x50)
                     {
-                        if (scanBdProp.StandardLedModuleProp.DataDirectType == DataDirectionType.Direction_0)
+                        if (scanBdProp.StandardLedModuleProp.DataDirectType == DataDirectionType.Horizontal)
                         {
                             curShiftUnitNum = scanBdProp.StandardLedModuleProp.ModulePixelCols;
                         }
@@ -579,13 +579,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             {
                 scanBdProp.ShiftUnitNum = scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleRows;
             }
-            // PointNumberPerDriver is taken before the DDrThanC branch, so it always keeps the
+            // PointNumberPerDriver is taken before the Serial branch, so it always keeps the
             // cascaded count even when ShiftUnitNum is replaced below.
             scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum;
             //异型bit拆分,09003后串口点数=寄存器+串口点数+准备点数
-            if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.DDrThanC)
+            if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Serial)
             {
-                // For DDrThanC the cascaded count is kept in LogicalShiftUnitNum before
+                // For Serial the cascaded count is kept in LogicalShiftUnitNum before
                 // ShiftUnitNum is cut down to one chip's channel × driver count.
                 scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
                 scanBdProp.ShiftUnitNum = channelNumPerChip * driverNum;
