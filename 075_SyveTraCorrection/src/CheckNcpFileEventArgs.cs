@@ -5,7 +5,7 @@ namespace SyveTra.Correction
 {
     public class CheckNcpFileEventArgs : CorrectionEventArgs
     {
-        public CheckNcpFileEventArgs(ReplyPackageResult eventRes)
+        public CheckNcpFileEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

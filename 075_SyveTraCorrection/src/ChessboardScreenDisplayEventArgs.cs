@@ -1,6 +1,5 @@
 using System;
 using SyveTra.CorrectionProtocol;
-using Nova.Monitoring;
 using Nova.SiteManager;
 
 namespace SyveTra.Correction

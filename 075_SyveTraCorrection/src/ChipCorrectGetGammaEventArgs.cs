@@ -10,7 +10,7 @@ namespace SyveTra.Correction
     /// </summary>
     public class ChipCorrectGetGammaEventArgs : CorrectionEventArgs
     {
-        public ChipCorrectGetGammaEventArgs(ReplyPackageResult eventRes)
+        public ChipCorrectGetGammaEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

@@ -5,7 +5,7 @@ namespace SyveTra.Correction
 {
     public class ChipCorrectModelEventArgs : CorrectionEventArgs
     {
-        public ChipCorrectModelEventArgs(ReplyPackageResult eventRes)
+        public ChipCorrectModelEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

@@ -7,7 +7,7 @@ namespace SyveTra.Correction
     {
         /// <summary> Initializes a new instance of the <see cref="CoefSolidToFlashEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public CoefSolidToFlashEventArgs(ReplyPackageResult eventRes)
+        public CoefSolidToFlashEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
 
         /// <summary> Gets or sets the coef model. </summary>

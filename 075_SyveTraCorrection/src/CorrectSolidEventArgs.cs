@@ -4,7 +4,7 @@ namespace SyveTra.Correction
 {
     public class CorrectSolidEventArgs : CorrectionEventArgs
     {
-        public CorrectSolidEventArgs(ReplyPackageResult eventRes)
+        public CorrectSolidEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

@@ -5,7 +5,7 @@ namespace SyveTra.Correction
 {
     public class CorrectSwitchEventArgs : CorrectionEventArgs
     {
-        public CorrectSwitchEventArgs(ReplyPackageResult eventRes)
+        public CorrectSwitchEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

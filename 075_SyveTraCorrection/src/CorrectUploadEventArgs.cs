@@ -5,7 +5,7 @@ namespace SyveTra.Correction
 {
     public class CorrectUploadEventArgs : CorrectionEventArgs
     {
-        public CorrectUploadEventArgs(ReplyPackageResult eventRes)
+        public CorrectUploadEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

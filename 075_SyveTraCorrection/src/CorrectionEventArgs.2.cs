@@ -1,6 +1,5 @@
 using System;
 using SyveTra.CorrectionProtocol;
-using Nova.Monitoring;
 using Nova.SiteManager;
 
 namespace SyveTra.Correction
@@ -105,7 +104,6 @@ namespace SyveTra.Correction
 
     #region SetMrvID事件
 
-    public delegate void SetMrvIDEventHandler(Object sender, SetMrvIDEvenArgs e);
     #endregion
 
     #region 透传数据 事件

@@ -7,13 +7,11 @@ using SyveTra.CorrectionProtocol;
 using System.Drawing;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.Common;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 using System.Xml;
-using SyveTra.GigabitSystem.DataClass;
 using System.Threading;
 using System.Threading.Tasks;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Newtonsoft.Json;
-using SyveTra.GigabitSystem.HwRegisterAndDataConvert;
 using SyveTra.GigabitSystem.ConfigXml;
 using System.IO.Ports;
 
@@ -50,7 +48,7 @@ namespace SyveTra.Correction
         /// The servers store received files here. The folder is emptied on disconnect, cancel and
         /// shutdown.
         /// </summary>
-        private string _recvPath = Common.ConstValue.CONFIG_FOLDER + "RecvServer";
+        private string _recvPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SyveTra 2012", "Config", "RecvServer");
 
         /// <summary>
         /// null means no connection; true means the client is on the second server, false the

@@ -17,7 +17,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="CurrentScreenUseModeEventArgs"/> class.
         /// </summary>
-        public CurrentScreenUseModeEventArgs(ReplyPackageResult eventRes)
+        public CurrentScreenUseModeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }

@@ -7,7 +7,7 @@ namespace SyveTra.Correction
     {
         /// <summary> Initializes a new instance of the <see cref="DeviceStatusEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public DeviceStatusEventArgs(ReplyPackageResult eventRes)
+        public DeviceStatusEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
     }
 }

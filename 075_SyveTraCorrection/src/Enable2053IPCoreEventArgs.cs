@@ -13,7 +13,7 @@ namespace SyveTra.Correction
         
         /// <summary> Initializes a new instance of the <see cref="Enable2053IPCoreEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public Enable2053IPCoreEventArgs(ReplyPackageResult eventRes)
+        public Enable2053IPCoreEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
 
         /// <summary> Gets or sets a value indicating whether this instance is enable. </summary>

@@ -20,7 +20,7 @@ namespace SyveTra.Correction
 
     {
 
-        public KillDisplayEventArgs(ReplyPackageResult eventRes)
+        public KillDisplayEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -115,7 +115,7 @@ namespace SyveTra.Correction
         /// All four sizes start at zero, so a reader that sees zeros cannot tell an unfilled object
         /// from a zero-sized screen.
         /// </summary>
-        public CheckScreenInfoEventArgs(ReplyPackageResult eventRes)
+        public CheckScreenInfoEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -285,7 +285,7 @@ namespace SyveTra.Correction
 
 
 
-        public SetDisplaySectionEventArgs(ReplyPackageResult eventRes)
+        public SetDisplaySectionEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -423,7 +423,7 @@ namespace SyveTra.Correction
 
 
 
-        public SetDisplaySectionRGBEventArgs(ReplyPackageResult eventRes)
+        public SetDisplaySectionRGBEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -546,7 +546,7 @@ namespace SyveTra.Correction
 
 
 
-        public WriteCoefsEventArgs(ReplyPackageResult eventRes)
+        public WriteCoefsEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -595,7 +595,7 @@ namespace SyveTra.Correction
 
 
 
-        public SaveCoefsToFlashEventArgs(ReplyPackageResult eventRes)
+        public SaveCoefsToFlashEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -638,7 +638,7 @@ namespace SyveTra.Correction
         /// </summary>
         public DeviceType Devicetype { get; set; }
 
-        public SetCorrectionModeEventArgs(ReplyPackageResult eventRes)
+        public SetCorrectionModeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -666,7 +666,7 @@ namespace SyveTra.Correction
 
 
 
-        public GetCorrectionConfigEventArgs(ReplyPackageResult eventRes)
+        public GetCorrectionConfigEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -773,7 +773,7 @@ namespace SyveTra.Correction
 
 
 
-        public WriteCoefsByPixelEventArgs(ReplyPackageResult eventRes)
+        public WriteCoefsByPixelEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -849,7 +849,7 @@ namespace SyveTra.Correction
 
 
 
-        public SaveCoefsToFlashByPixelEventArgs(ReplyPackageResult eventRes)
+        public SaveCoefsToFlashByPixelEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -984,7 +984,7 @@ namespace SyveTra.Correction
         /// </summary>
         public bool ShowAlong { set; get; }
 
-        public SetDisplaySectionByPixelEventArgs(ReplyPackageResult eventRes)
+        public SetDisplaySectionByPixelEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1120,7 +1120,7 @@ namespace SyveTra.Correction
         /// The three colour bytes start at zero, so an unset object asks for black, as in the
         /// module-based RGB class.
         /// </summary>
-        public SetDisplaySectionRGBByPixelEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public SetDisplaySectionRGBByPixelEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
 
     }
 
@@ -1145,7 +1145,7 @@ namespace SyveTra.Correction
 
 
 
-        public EnableCorrectionEventArgs(ReplyPackageResult eventRes)
+        public EnableCorrectionEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1157,7 +1157,7 @@ namespace SyveTra.Correction
 
     {
 
-        public GetGlobalBrightEventArgs(ReplyPackageResult res) : base(res) { }
+        public GetGlobalBrightEventArgs(ReplyPackageResult res = default(ReplyPackageResult)) : base(res) { }
 
     }
 
@@ -1184,7 +1184,7 @@ namespace SyveTra.Correction
 
 
 
-        public SetGlobalBrightEventArgs(ReplyPackageResult eventRes)
+        public SetGlobalBrightEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1202,7 +1202,7 @@ namespace SyveTra.Correction
 
     {
 
-        public CancelCommonCorrectionCoefUploadEventArgs(ReplyPackageResult eventRes)
+        public CancelCommonCorrectionCoefUploadEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1220,7 +1220,7 @@ namespace SyveTra.Correction
 
     {
 
-        public CancelMultiLayerBrightCoefUploadEventArgs(ReplyPackageResult eventRes)
+        public CancelMultiLayerBrightCoefUploadEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1238,7 +1238,7 @@ namespace SyveTra.Correction
 
     {
 
-        public BrightDarkLineFixCoefUploadEventArgs(ReplyPackageResult eventRes)
+        public BrightDarkLineFixCoefUploadEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1271,7 +1271,7 @@ namespace SyveTra.Correction
 
     {
 
-        public CancelBrightDarkLineFixCoefUploadEventArgs(ReplyPackageResult eventRes)
+        public CancelBrightDarkLineFixCoefUploadEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1304,7 +1304,7 @@ namespace SyveTra.Correction
 
         private bool _setBrightDarkLineStatus = false;
 
-        public SetBrightDarkLineFixStateEventArgs(ReplyPackageResult eventRes)
+        public SetBrightDarkLineFixStateEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1337,7 +1337,7 @@ namespace SyveTra.Correction
 
         private string _solidAddrInfo = string.Empty;
 
-        public SolidBrightDarkLineFixStateEventArgs(ReplyPackageResult res) : base(res) { }
+        public SolidBrightDarkLineFixStateEventArgs(ReplyPackageResult res = default(ReplyPackageResult)) : base(res) { }
 
     }
 
@@ -1359,7 +1359,7 @@ namespace SyveTra.Correction
 
 
 
-        public CameraSeamRepairEventArgs(ReplyPackageResult eventRes)
+        public CameraSeamRepairEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1377,7 +1377,7 @@ namespace SyveTra.Correction
 
     {
 
-        public GetSwitchStateEventArgs(ReplyPackageResult eventRes)
+        public GetSwitchStateEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1417,7 +1417,7 @@ namespace SyveTra.Correction
         /// </summary>
         private string _solidAreaInfo = string.Empty;
 
-        public SolidBrightDarkLineFixCoefEventArgs(ReplyPackageResult res) : base(res) { }
+        public SolidBrightDarkLineFixCoefEventArgs(ReplyPackageResult res = default(ReplyPackageResult)) : base(res) { }
 
     }
 
@@ -1428,12 +1428,12 @@ namespace SyveTra.Correction
         /// </summary>
         public string infoDicJsonStr { get; set; }
 
-        public GetScannerFunctionInfosEventArgs(ReplyPackageResult res) : base(res) { }
+        public GetScannerFunctionInfosEventArgs(ReplyPackageResult res = default(ReplyPackageResult)) : base(res) { }
     }
 
     public class GetScanBoardInfoEventArgs : CorrectionEventArgs
     {
-        public GetScanBoardInfoEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public GetScanBoardInfoEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
 
         /// <summary>
         /// 扫描板信息
@@ -1444,7 +1444,7 @@ namespace SyveTra.Correction
     public class GetAllScreenInfoEventArgs : CorrectionEventArgs
     {
 
-        public GetAllScreenInfoEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public GetAllScreenInfoEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
 
         /// <summary>
         /// 所有屏信息
@@ -1461,7 +1461,7 @@ namespace SyveTra.Correction
         /// Holds JSON text as a string; it starts null and is not parsed here.
         /// </summary>
         public string resultJsonStr { get; set; }
-        public GetGammaTableEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public GetGammaTableEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
     }
 
     /// <summary>
@@ -1526,7 +1526,7 @@ namespace SyveTra.Correction
 
         /// <param name="eventRes"></param>
 
-        public PointToPointDisplayScreenEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public PointToPointDisplayScreenEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
 
     }
 
@@ -1553,7 +1553,7 @@ namespace SyveTra.Correction
 
         public string FilePath { get => _filePath; set => _filePath = value; }
 
-        public MultiLayerCorrectionCoefUploadEventArgs(ReplyPackageResult eventRes)
+        public MultiLayerCorrectionCoefUploadEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1585,7 +1585,7 @@ namespace SyveTra.Correction
         /// 第7位: 自动拼缝修正
         /// </summary>
         public long State { get => _state; set => _state = value; }
-        public SetMultiLayerCorrectionStateEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public SetMultiLayerCorrectionStateEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
     }
 
     /// <summary>
@@ -1611,7 +1611,7 @@ namespace SyveTra.Correction
 
         public byte Type { get => _type; set => _type = value; }
 
-        public SolidMultiLayerCorrectionStateEventArgs(ReplyPackageResult res) : base(res) { }
+        public SolidMultiLayerCorrectionStateEventArgs(ReplyPackageResult res = default(ReplyPackageResult)) : base(res) { }
 
     }
 
@@ -1620,7 +1620,7 @@ namespace SyveTra.Correction
     /// </summary>
     public class SolidMultiLayerCorrectionCoefEventArgs : CorrectionEventArgs
     {
-        public SolidMultiLayerCorrectionCoefEventArgs(ReplyPackageResult res) : base(res) { }
+        public SolidMultiLayerCorrectionCoefEventArgs(ReplyPackageResult res = default(ReplyPackageResult)) : base(res) { }
     }
 
     public class SetEffectSwitchStateEventArgs : CorrectionEventArgs
@@ -1642,7 +1642,7 @@ namespace SyveTra.Correction
         /// 第7位: 自动拼缝修正
         /// </summary>
         public long State { get => _state; set => _state = value; }
-        public SetEffectSwitchStateEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public SetEffectSwitchStateEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
     }
 
     public class CoefUploadEventArgs : CorrectionEventArgs
@@ -1664,7 +1664,7 @@ namespace SyveTra.Correction
         /// 系数类型
         /// </summary>
         public CoefType2 CoefType { get => _coefType; set => _coefType = value; }
-        public CoefUploadEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public CoefUploadEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
     }
 
     /// <summary>
@@ -1682,7 +1682,7 @@ namespace SyveTra.Correction
         /// </summary>
         public MoudleIDSetInfo MoudleIDSetInfo { get; set; }
 
-        public HWSetMouduleIDToScannerEventArgs(ReplyPackageResult eventRes)
+        public HWSetMouduleIDToScannerEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1705,7 +1705,7 @@ namespace SyveTra.Correction
         /// </summary>
         public HWDisplayParameterTemp ParameterTemp { get; set; }
 
-        public ReturnScreenDisplayEventArgs(ReplyPackageResult eventRes)
+        public ReturnScreenDisplayEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1740,7 +1740,7 @@ namespace SyveTra.Correction
 
 
 
-        public ChessboardScreenDisplayEventArgs(ReplyPackageResult eventRes)
+        public ChessboardScreenDisplayEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1775,7 +1775,7 @@ namespace SyveTra.Correction
 
 
 
-        public GetSupportChessboardScreenDisplayEventArgs(ReplyPackageResult res) : base(res) { }
+        public GetSupportChessboardScreenDisplayEventArgs(ReplyPackageResult res = default(ReplyPackageResult)) : base(res) { }
 
     }
 
@@ -1791,7 +1791,7 @@ namespace SyveTra.Correction
 
     {
 
-        public ST_SubPixInfoEventArgs(ReplyPackageResult eventRes)
+        public ST_SubPixInfoEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1831,7 +1831,7 @@ namespace SyveTra.Correction
 
 
 
-        public HWDisplaySubPixelParameterPatternEventArgs(ReplyPackageResult eventRes)
+        public HWDisplaySubPixelParameterPatternEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1866,7 +1866,7 @@ namespace SyveTra.Correction
 
 
 
-        public HWDisplaySubPixelParameterChessboardEventArgs(ReplyPackageResult eventRes)
+        public HWDisplaySubPixelParameterChessboardEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -1901,7 +1901,7 @@ namespace SyveTra.Correction
 
 
 
-        public HWDisplayCalcubThreeSignEventArgs(ReplyPackageResult eventRes)
+        public HWDisplayCalcubThreeSignEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
 
             : base(eventRes)
 
@@ -2006,7 +2006,7 @@ namespace SyveTra.Correction
 
         /// <param name="eventRes"></param>
 
-        public IntervalPointDisplayScreenEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public IntervalPointDisplayScreenEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
 
     }
 
@@ -2023,7 +2023,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// UploadLayers has no initialiser, so it starts at zero until set.
         /// </summary>
-        public GetCorrectionUploadLayersEventArgs(ReplyPackageResult eventRes) : base(eventRes) { }
+        public GetCorrectionUploadLayersEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult)) : base(eventRes) { }
     }
 
 

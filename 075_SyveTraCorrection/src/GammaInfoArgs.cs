@@ -8,7 +8,7 @@ namespace SyveTra.Correction
         /// With no initializer, GamaInfo holds its type's default until assigned.
         /// </summary>
         private GammaInfo _gamaInfo;
-        public GammaInfoArgs(ReplyPackageResult eventRes)
+        public GammaInfoArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         { 
         }

@@ -23,7 +23,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="GetControllerVersionEventArgs"/> class.
         /// </summary>
-        public GetControllerVersionEventArgs(ReplyPackageResult eventRes)
+        public GetControllerVersionEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }

@@ -28,7 +28,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="GetDVIConnectResEventArgs"/> class.
         /// </summary>
-        public GetDVIConnectResEventArgs(ReplyPackageResult eventRes)
+        public GetDVIConnectResEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }

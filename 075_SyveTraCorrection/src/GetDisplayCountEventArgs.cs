@@ -21,7 +21,7 @@ namespace SyveTra.Correction
 
         /// <summary> Initializes a new instance of the <see cref="GetDisplayCountEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public GetDisplayCountEventArgs(ReplyPackageResult eventRes)
+        public GetDisplayCountEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
     }
 }

@@ -22,7 +22,7 @@ namespace SyveTra.Correction
 
         /// <summary> Initializes a new instance of the <see cref="GetDisplayCountNewEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public GetDisplayCountNewEventArgs(ReplyPackageResult eventRes)
+        public GetDisplayCountNewEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
     }
 }

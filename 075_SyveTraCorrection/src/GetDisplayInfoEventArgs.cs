@@ -1,5 +1,4 @@
 using SyveTra.CorrectionProtocol;
-using Nova.Monitoring;
 using Nova.SiteManager;
 
 namespace SyveTra.Correction

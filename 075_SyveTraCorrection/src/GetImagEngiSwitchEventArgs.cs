@@ -5,7 +5,7 @@ namespace SyveTra.Correction
 {
     public class GetImagEngiSwitchEventArgs : CorrectionEventArgs
     {
-        public GetImagEngiSwitchEventArgs(ReplyPackageResult eventRes)
+        public GetImagEngiSwitchEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

@@ -4,7 +4,7 @@ namespace SyveTra.Correction
 {
     public class GetIsCorrectThreeEventArgs : CorrectionEventArgs
     {
-        public GetIsCorrectThreeEventArgs(ReplyPackageResult eventRes)
+        public GetIsCorrectThreeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

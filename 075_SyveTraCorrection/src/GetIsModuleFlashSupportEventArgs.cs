@@ -13,7 +13,7 @@ namespace SyveTra.Correction
 
         /// <summary> Initializes a new instance of the <see cref="GetIsModuleFlashSupportEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public GetIsModuleFlashSupportEventArgs(ReplyPackageResult eventRes)
+        public GetIsModuleFlashSupportEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
     }
 }

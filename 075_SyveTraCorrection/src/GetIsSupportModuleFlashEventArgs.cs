@@ -12,7 +12,7 @@ namespace SyveTra.Correction
 
         /// <summary> Initializes a new instance of the <see cref="GetIsSupportModuleFlashEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public GetIsSupportModuleFlashEventArgs(ReplyPackageResult eventRes)
+        public GetIsSupportModuleFlashEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
     }
 }

@@ -11,7 +11,7 @@ namespace SyveTra.Correction
 
         /// <summary> Initializes a new instance of the <see cref="GetModuleTopologyInfoEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public GetModuleTopologyInfoEventArgs(ReplyPackageResult eventRes)
+        public GetModuleTopologyInfoEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
     }
 }

@@ -8,7 +8,7 @@ namespace SyveTra.Correction
     /// </summary>
     public class GetMrvIDEvenArgs : CorrectionEventArgs
     {
-        public GetMrvIDEvenArgs(ReplyPackageResult eventRes)
+        public GetMrvIDEvenArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

@@ -7,7 +7,7 @@ namespace SyveTra.Correction
     /// </summary>
     public class GetNcpFileInfoEventArgs : CorrectionEventArgs
     {
-        public GetNcpFileInfoEventArgs(ReplyPackageResult eventRes)
+        public GetNcpFileInfoEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

@@ -5,7 +5,7 @@ namespace SyveTra.Correction
 {
     public class GetNcpIsAvailEventArgs : CorrectionEventArgs
     {
-        public GetNcpIsAvailEventArgs(ReplyPackageResult eventRes)
+        public GetNcpIsAvailEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

@@ -24,7 +24,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// The reply result is handed to the base class unchanged.
         /// </summary>
-        public GetDisplayInfoEventArgs(ReplyPackageResult eventRes)
+        public GetDisplayInfoEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }
@@ -38,7 +38,7 @@ namespace SyveTra.Correction
         public string ComPort { get; set; }
         public int ScreenIndex { get; set; }
 
-        public GetDisplayComPortEventArgs(ReplyPackageResult eventRes)
+        public GetDisplayComPortEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }
@@ -59,7 +59,7 @@ namespace SyveTra.Correction
                 _displayInfo = value;
             }
         }
-        public GetDisplayInfoNewEventArgs(ReplyPackageResult eventRes)
+        public GetDisplayInfoNewEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }
@@ -72,7 +72,7 @@ namespace SyveTra.Correction
         {
             public DeviceConnectionType ConType { get; set; }
 
-            public GetDeviceTypeEventArgs(ReplyPackageResult eventRes)
+            public GetDeviceTypeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
             {
             }
@@ -84,7 +84,7 @@ namespace SyveTra.Correction
     {
         public int WaitTime { get; set; }
 
-        public GetDeviceWaitTimeEventArgs(ReplyPackageResult eventRes)
+        public GetDeviceWaitTimeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
         : base(eventRes)
         {
         }
@@ -106,7 +106,7 @@ namespace SyveTra.Correction
         int _index = 0;
         public int Index { get => _index; set => _index = value; }
 
-        public GetFlashDelayTimeEventArgs(ReplyPackageResult eventRes)
+        public GetFlashDelayTimeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }
@@ -120,7 +120,7 @@ namespace SyveTra.Correction
     {
         public MaxWaitTimeInfo WaitTimeInfo { get; set; }
 
-        public GetWaitTimeEventArgs(ReplyPackageResult eventRes)
+        public GetWaitTimeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }
@@ -139,7 +139,7 @@ namespace SyveTra.Correction
             set { _areaRead = value; }
         }
          
-        public GetRectAverCoefsEventArgs(ReplyPackageResult res)
+        public GetRectAverCoefsEventArgs(ReplyPackageResult res = default(ReplyPackageResult))
             : base(res)
         {
         }
@@ -153,7 +153,7 @@ namespace SyveTra.Correction
     {
         private DisplayScreenInfo _displayScreenInfo = null;
 
-        public SetMrvIDEvenArgs(ReplyPackageResult eventRes)
+        public SetMrvIDEvenArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }
@@ -170,7 +170,7 @@ namespace SyveTra.Correction
     /// </summary>
     public class PassthroughPackEventArgs : CorrectionEventArgs
     {
-        public PassthroughPackEventArgs(ReplyPackageResult eventRes)
+        public PassthroughPackEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }
@@ -183,7 +183,7 @@ namespace SyveTra.Correction
     /// </summary>
     public class DisplayTextToScreenEventArgs : CorrectionEventArgs
     {
-        public DisplayTextToScreenEventArgs(ReplyPackageResult eventRes)
+        public DisplayTextToScreenEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }

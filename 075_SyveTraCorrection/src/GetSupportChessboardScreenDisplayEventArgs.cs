@@ -1,7 +1,6 @@
 using System;
 
 using SyveTra.CorrectionProtocol;
-using Nova.Monitoring;
 using Nova.SiteManager;
 
 namespace SyveTra.Correction

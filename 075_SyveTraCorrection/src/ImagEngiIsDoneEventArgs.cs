@@ -5,7 +5,7 @@ namespace SyveTra.Correction
 {
     public class ImagEngiIsDoneEventArgs : CorrectionEventArgs
     {
-        public ImagEngiIsDoneEventArgs(ReplyPackageResult eventRes)
+        public ImagEngiIsDoneEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

@@ -4,6 +4,7 @@ namespace SyveTra.Correction
     using System.Drawing;
     using SyveTra.CorrectionProtocol;
     using SyveTra.GigabitSystem.Common;
+    using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
     public class ModuleFlashOperationEventArgs : CorrectionEventArgs
     {
@@ -47,7 +48,7 @@ namespace SyveTra.Correction
 
         public CoefType CoefType { get; set; }
 
-        public ModuleFlashOperationEventArgs(ReplyPackageResult res)
+        public ModuleFlashOperationEventArgs(ReplyPackageResult res = default(ReplyPackageResult))
             : base(res)
         {
         }

@@ -1,8 +1,6 @@
 using System;
 
-using Nova.Net.Api;
 using SyveTra.CorrectionProtocol;
-using Nova.Net.Api.Package;
 using Nova.SiteManager;
 using SyveTra.GigabitSystem.Common;
 

@@ -9,7 +9,7 @@ namespace SyveTra.Correction
         /// screen.
         /// </summary>
         private bool _isHwDisplayScreen = false;
-        public NotifyHWDisplayScreenEventArgs(ReplyPackageResult eventRes)
+        public NotifyHWDisplayScreenEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         { 
         }

@@ -1,4 +1,3 @@
-using Nova.Monitoring;
 using Nova.SiteManager;
 using SyveTra.CorrectionProtocol;
 

@@ -5,7 +5,7 @@ namespace SyveTra.Correction
 {
     public class SendNcpFileEventArgs : CorrectionEventArgs
     {
-        public SendNcpFileEventArgs(ReplyPackageResult eventRes)
+        public SendNcpFileEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
 

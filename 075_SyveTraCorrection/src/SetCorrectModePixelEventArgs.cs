@@ -47,7 +47,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="SetCorrectModePixelEventArgs"/> class.
         /// </summary>
-        public SetCorrectModePixelEventArgs(ReplyPackageResult res)
+        public SetCorrectModePixelEventArgs(ReplyPackageResult res = default(ReplyPackageResult))
             : base(res)
         {
         }

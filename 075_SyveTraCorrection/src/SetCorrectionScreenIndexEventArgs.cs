@@ -21,7 +21,7 @@ namespace SyveTra.Correction
 
         /// <summary> Initializes a new instance of the <see cref="SetCorrectionScreenIndexEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public SetCorrectionScreenIndexEventArgs(ReplyPackageResult eventRes)
+        public SetCorrectionScreenIndexEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
     }
 }

@@ -21,7 +21,7 @@ namespace SyveTra.Correction
 
         /// <summary> Initializes a new instance of the <see cref="SetCorrectionScreenNameEventArgs" /> class. </summary>
         /// <param name="eventRes">The event res.</param>
-        public SetCorrectionScreenNameEventArgs(ReplyPackageResult eventRes)
+        public SetCorrectionScreenNameEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes) { }
     }
 }

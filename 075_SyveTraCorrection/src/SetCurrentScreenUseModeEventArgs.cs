@@ -17,7 +17,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="SetCurrentScreenUseModeEventArgs"/> class.
         /// </summary>
-        public SetCurrentScreenUseModeEventArgs(ReplyPackageResult eventRes)
+        public SetCurrentScreenUseModeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }

@@ -51,7 +51,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="SetCustomBitmapEventArgs"/> class.
         /// </summary>
-        public SetCustomBitmapEventArgs(ReplyPackageResult res)
+        public SetCustomBitmapEventArgs(ReplyPackageResult res = default(ReplyPackageResult))
             : base(res)
         {
         }

@@ -8,7 +8,7 @@ namespace SyveTra.Correction
         /// Starts null and nothing here creates it, so check HWParameter before reading it.
         /// </summary>
         private HWDisplayParameterTemp _hwParameter = null;
-        public SetHWDisplayScreenEventArgs(ReplyPackageResult eventRes)
+        public SetHWDisplayScreenEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         { 
         }

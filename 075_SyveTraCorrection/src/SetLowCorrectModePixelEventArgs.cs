@@ -25,7 +25,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="SetLowCorrectModePixelEventArgs"/> class.
         /// </summary>
-        public SetLowCorrectModePixelEventArgs(ReplyPackageResult res)
+        public SetLowCorrectModePixelEventArgs(ReplyPackageResult res = default(ReplyPackageResult))
             : base(res)
         {
         }

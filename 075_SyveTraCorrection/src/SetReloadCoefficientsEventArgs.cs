@@ -23,7 +23,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="SetReloadCoefficientsEventArgs"/> class.
         /// </summary>
-        public SetReloadCoefficientsEventArgs(ReplyPackageResult res)
+        public SetReloadCoefficientsEventArgs(ReplyPackageResult res = default(ReplyPackageResult))
             : base(res)
         {
         }

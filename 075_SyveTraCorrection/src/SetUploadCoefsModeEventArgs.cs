@@ -24,7 +24,7 @@ namespace SyveTra.Correction
         /// <summary>
         /// Initializes a new instance of the <see cref="SetUploadCoefsModeEventArgs"/> class.
         /// </summary>
-        public SetUploadCoefsModeEventArgs(ReplyPackageResult eventRes)
+        public SetUploadCoefsModeEventArgs(ReplyPackageResult eventRes = default(ReplyPackageResult))
             : base(eventRes)
         {
         }

@@ -192,6 +192,10 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         MultiLayer_OE = 9,
+
+        // Used by the correction transactor (075): the second bright layer, and sub-pixel coefficients.
+        Bright2 = 10,
+        SubPixel = 11,
     }
 
     [Serializable]

@@ -11,6 +11,19 @@ namespace SyveTra.CorrectionProtocol
     /// </summary>
     public class CorrectionEventArgs : EventArgs
     {
+        /// <summary>
+        /// 事件处理结果：处理者填写，回复给客户端
+        /// </summary>
+        public ReplyPackageResult EventRes { get; set; }
+
+        public CorrectionEventArgs()
+        {
+        }
+
+        public CorrectionEventArgs(ReplyPackageResult eventRes)
+        {
+            EventRes = eventRes;
+        }
     }
 
     #endregion

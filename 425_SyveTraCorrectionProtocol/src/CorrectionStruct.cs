@@ -16,6 +16,10 @@ namespace SyveTra.CorrectionProtocol
         BrightDarkLineFix,
         MultiLayerBrightCorrection,
         BrightDarkLineDoc,
+        MultiLayerCorrection,
+        DeviceCorrection,
+        StretchCorrection,
+        CornerAreaCorrection,
     }
 
     /// <summary>

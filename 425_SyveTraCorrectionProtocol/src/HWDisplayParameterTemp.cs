@@ -3,7 +3,7 @@ using SyveTra.CorrectionProtocol;
 namespace SyveTra.CorrectionProtocol
 {
     /// <summary>
-    /// Both parameter objects stay null until they are set. PatternType is carried alongside them.
+    /// The parameter objects stay null until they are set. PatternType is carried alongside them.
     /// </summary>
     public class HWDisplayParameterTemp
     {
@@ -20,6 +20,30 @@ namespace SyveTra.CorrectionProtocol
         }
 
         public HWDisplayParameterBlock BlockParameter
+        {
+            get;
+            set;
+        }
+
+        public HWDisplayParameterReturn ReturnParameter
+        {
+            get;
+            set;
+        }
+
+        public HWDisplayParameterChessboard ChessboardParameter
+        {
+            get;
+            set;
+        }
+
+        public HWDisplaySubPixelParameterPattern HWDisplaySubPixelParameterPattern
+        {
+            get;
+            set;
+        }
+
+        public HWDisplaySubPixelParameterChessboard HWDisplaySubPixelParameterChessboard
         {
             get;
             set;

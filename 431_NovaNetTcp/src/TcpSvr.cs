@@ -52,7 +52,9 @@ namespace Nova.Net.Tcp
 		RemoteCancelCurrentSend,
 		RemoteCancelAllSend,
 		RemoteCancelCurrentRecv,
-		RemoteCancelAllRecv
+		RemoteCancelAllRecv,
+		// The remote side has asked to drop what it was sending here (raised by SiteManagerServer).
+		Cancel_NotifyToDoCancelAction
 	}
 
 	public enum MD5CheckMode

@@ -1,0 +1,93 @@
+namespace SyveTra.CorrectionProtocol
+{
+    /// <summary>
+    /// 校正命令的处理结果，作为回复包的结果码(byte)发回客户端。
+    /// </summary>
+    public enum ReplyPackageResult
+    {
+        /// <summary>
+        /// 成功
+        /// </summary>
+        Successful = 0,
+        Ok = Successful,
+        Success = Successful,
+        success = Successful,
+
+        /// <summary>
+        /// 失败
+        /// </summary>
+        Failed,
+        Fail = Failed,
+        Failure = Failed,
+
+        /// <summary>
+        /// 客户端协议错误
+        /// </summary>
+        ClientProtocolError,
+
+        /// <summary>
+        /// 客户端超时
+        /// </summary>
+        ClientTimeout,
+
+        /// <summary>
+        /// 服务端写文件错误
+        /// </summary>
+        ServerWriteFileError,
+
+        /// <summary>
+        /// 服务端读文件错误
+        /// </summary>
+        ServerReadFileError,
+
+        /// <summary>
+        /// 服务端参数无效
+        /// </summary>
+        ServerParamInvalid,
+
+        /// <summary>
+        /// 请求参数解析失败
+        /// </summary>
+        ParamParsingFailure,
+
+        /// <summary>
+        /// 数据解析失败
+        /// </summary>
+        DataParsingFailure,
+
+        /// <summary>
+        /// 系数不匹配
+        /// </summary>
+        ServerCoefMatch,
+
+        /// <summary>
+        /// 服务端错误
+        /// </summary>
+        ServerError,
+
+        /// <summary>
+        /// 参数错误
+        /// </summary>
+        ParameterError,
+
+        /// <summary>
+        /// 非法操作
+        /// </summary>
+        Illegal,
+
+        /// <summary>
+        /// 无结果
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// 校正已取消
+        /// </summary>
+        CorrectionCancelled,
+
+        /// <summary>
+        /// 校正系数已存在
+        /// </summary>
+        CorrectionCoefAlreadyExist
+    }
+}
