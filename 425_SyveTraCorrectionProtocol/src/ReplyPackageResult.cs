@@ -81,6 +81,11 @@ namespace SyveTra.CorrectionProtocol
         None,
 
         /// <summary>
+        /// 请求包不完整(随请求的文件未收全)；与 PackageIntegralityType 同名，按名称对应
+        /// </summary>
+        NotIntegrality,
+
+        /// <summary>
         /// 校正已取消
         /// </summary>
         CorrectionCancelled,

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Nova.Data.Resolver;
+using Nova.Net.Tcp;
+using Nova.SiteManager;
+using SyveTra.Correction;
+using SyveTra.CorrectionProtocol;
+using Xunit;
+
+namespace Tests.SyveTraCorrection
+{
+    [Collection("NetTcpTransfers")]
+    public class CorrectionTransactorTests : IDisposable
+    {
+        private readonly CorrectionTransactor _transactor = new CorrectionTransactor();
+        private readonly TcpCli _client = new TcpCli(new ResolverKMP(new Packer(new Coder(Coder.EncodingMothord.UTF8), "\r\n"), "\r\n"));
+        private readonly BlockingCollection<string> _lines = new BlockingCollection<string>();
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "corr075_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private int _port;
+        private int _serial;
+
+        public CorrectionTransactorTests()
+        {
+            Directory.CreateDirectory(_dir);
+            _client.ReceivedDatagramEvent += (s, e) => _lines.Add(Encoding.UTF8.GetString(e.Datagram, 0, e.DatagramLength).TrimEnd('\r', '\n'));
+        }
+
+        public void Dispose()
+        {
+            _client.Dispose();
+            _transactor.EndListen();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
+        }
+
+        private static bool Free(int port)
+        {
+            try
+            {
+                var l = new TcpListener(IPAddress.Loopback, port);
+                l.Start();
+                l.Stop();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The transactor listens on p, p+1 (first interface) and p+1000, p+1001 (second).
+        /// </summary>
+        private void Connect()
+        {
+            var rnd = new Random();
+            do
+            {
+                _port = rnd.Next(20000, 50000);
+            } while (!(Free(_port) && Free(_port + 1) && Free(_port + 1000) && Free(_port + 1001)));
+
+            var connected = new ManualResetEvent(false);
+            _transactor.ConnectedEvent += (s, e) => connected.Set();
+            Assert.True(_transactor.StartListen("127.0.0.1", _port));
+            Assert.Equal(0, _client.Connect("127.0.0.1", _port, _port + 1, 5000, _dir));
+            Assert.True(connected.WaitOne(5000));
+        }
+
+        private ReplyPackage Ask(LCTCommands cmd, string data)
+        {
+            var request = new RequestPackage(0, 0, (byte)cmd, 0, false, data, 0, null);
+            request.SerialNumber = ++_serial;
+            _client.SendBytes(Encoding.UTF8.GetBytes(SiteManagerServer.PackRequest(request) + "\r\n"));
+            string line;
+            Assert.True(_lines.TryTake(out line, 5000), "no reply");
+            ReplyPackage reply = SiteManagerServer.UnpackReply(0, line);
+            Assert.Equal(request.SerialNumber, reply.SerialNumber);
+            return reply;
+        }
+
+        [Fact]
+        public void DisplaySectionCommandReachesTheHandlerAndItsResultIsReplied()
+        {
+            Connect();
+            SetDisplaySectionEventArgs seen = null;
+            _transactor.SetDisplaySectionEvent += (s, e) => { seen = e; e.EventRes = ReplyPackageResult.ServerError; };
+
+            ReplyPackage reply = Ask(LCTCommands.SetDisplaySection, "1,2,3,4,0,128,1,1");
+
+            Assert.Equal((byte)ReplyPackageResult.ServerError, reply.Res);
+            Assert.Equal(new[] { 1, 2, 3, 4 }, new[] { seen.BegModColNo, seen.BegModRowNo, seen.EndModColNo, seen.EndModRowNo });
+            Assert.False(seen.bCorrection);
+            Assert.Equal(128, seen.Intensity);
+            Assert.Equal((DisplayColorType)1, seen.DisplayColor);
+        }
+
+        [Fact]
+        public void QueryRepliesCarryTheHandlersValue()
+        {
+            Connect();
+            _transactor.GetDisplayCountEvent += (s, e) => e.DisplayCount = 3;
+            _transactor.GetCurrentScreenUseModeEvent += (s, e) => e.UseMode = ScreenOperationMode.Module622;
+
+            Assert.Equal("3", Ask(LCTCommands.GetDisplayCount, "").Data);
+            ReplyPackage mode = Ask(LCTCommands.GetCurrentUseMode, "");
+            Assert.Equal((byte)ReplyPackageResult.Successful, mode.Res);
+            Assert.Equal("Module622", mode.Data);
+        }
+
+        [Fact]
+        public void UnreadableParametersAreAnsweredWithParamParsingFailure()
+        {
+            Connect();
+            bool raised = false;
+            _transactor.SetCorrectionScreenIndexEvent += (s, e) => raised = true;
+
+            Assert.Equal((byte)ReplyPackageResult.ParamParsingFailure, Ask(LCTCommands.CM_SetCorrectionScreenIndex, "first").Res);
+            Assert.Equal((byte)ReplyPackageResult.ParamParsingFailure, Ask(LCTCommands.ModuleFlashOperation, "NoSuchOperation").Res);
+            Assert.False(raised);
+        }
+
+        [Fact]
+        public void NotificationsGoToTheConnectedClientOnly()
+        {
+            Assert.False(_transactor.NotifyReadHwDisplayFlag(true));
+
+            Connect();
+            Assert.True(_transactor.NotifyReadHwDisplayFlag(true));
+            string line;
+            Assert.True(_lines.TryTake(out line, 5000));
+            RequestPackage notice = SiteManagerServer.UnpackRequest(0, line);
+            Assert.Equal((byte)LCTCommands.CM_HwDisplayFlag, notice.Cmd);
+            Assert.Equal("True", notice.Data);
+        }
+    }
+}
