@@ -131,6 +131,7 @@ namespace Tests.NovaSiteManager
                 answer.Start();
                 Assert.True(server.SendRequest(request));
                 answer.Join();
+                Assert.True(SpinWait.SpinUntil(() => replied != null, 2000));
                 Assert.Equal("7", replied.Reply.Data);
                 Assert.Same(request, replied.Request);
 
