@@ -10,5 +10,10 @@ namespace SyveTra.GigabitSystem.Common
         /// parameter space (0x02000000), 512 bytes; the scan board property reads bytes up to 508.
         /// </summary>
         public const int MAX_PARAMETER_TABLE_LEN = 512;
+
+        /// <summary>
+        /// 发送卡功能表长度: 256 bytes, the length the table's checksum check needs.
+        /// </summary>
+        public const int MAX_SENDER_FUNCTION_TABLE_LEN = 256;
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
+using Gamma = SyveTra.Common.Gamma;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -337,8 +338,8 @@ namespace SyveTra.GigabitSystem.Common
 
             {
                 Gamma.GainGammaTable gg = new Gamma.GainGammaTable();
-                Gamma.DataConfig dc;
-                dc = new Gamma.DataConfig();
+                Gamma.GammaParameter dc;
+                dc = new Gamma.GammaParameter();
 
                 // The raw GammaValue is divided by 10 without the 10..40 range check used in
                 // GenerateGammaTable; for example, 22 gives 2.2.
@@ -361,7 +362,7 @@ namespace SyveTra.GigabitSystem.Common
                 dc.low_effect = 1;                                          //1：请开启芯片低灰优化功能。0：请关闭芯片低灰优化功能。
                 dc.new_data_path_process = newusedata;
 
-                bool ret = gg.GetGammaTable(out gammaArray, dc);
+                bool ret = gg.GetGammaTable(out gammaArray, ref dc);
 
                 return ret;
             }

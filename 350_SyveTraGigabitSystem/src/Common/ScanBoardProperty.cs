@@ -3305,7 +3305,7 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 IsEnableOtherRefreshNumParams = false;
-                FrequencyType = Equipment.Protocol.TGProtocol.FrequencyType._2400hz;
+                FrequencyType = FrequencyType._2400hz;
             }
 
             // data[243] holds the gray data source: a low nibble of 5 means smart module and 6 or
