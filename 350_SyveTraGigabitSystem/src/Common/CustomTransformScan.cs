@@ -159,7 +159,7 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// 行偏移：第一扫所在的行，即扫描线表第一个码在扫描码中的位置。
+        /// 行偏移：第一扫所在的行，即扫描线表中第一个用到的码在扫描码中的位置。
         /// 扫描线表的选择与首点计算相同：长度等于逻辑扫描数或扫描码长度，且包含扫描码前scanCount个码的第一张表。
         /// </summary>
         public static int GetLineBias(byte[] scanCode, int scanCount)
@@ -229,8 +229,16 @@ namespace SyveTra.GigabitSystem.Common
                     continue;
                 }
 
-                int bias = Array.IndexOf(scanCode, scanLine[0], 0, count);
-                return bias < 0 ? 0 : bias;
+                //表中按扫描顺序第一个用到的码所在的位置
+                foreach (byte line in scanLine)
+                {
+                    int bias = Array.IndexOf(scanCode, line, 0, count);
+                    if (bias >= 0)
+                    {
+                        return bias;
+                    }
+                }
+                return 0;
             }
             return 0;
         }
