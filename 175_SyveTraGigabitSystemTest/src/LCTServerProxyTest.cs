@@ -392,10 +392,10 @@ namespace SyveTra.GigabitSystem.Test
                     Thread.Sleep(20);
                     package.AckCode = (byte)AckCodes.Success;
 
-                    if (package.PackageType == PackTypes.Request_Read)
+                    if (package.PackageType == PackTypes.read)
                     {
                         PackageRequestRead requestREadPackage = (PackageRequestRead)package;
-                        if (requestREadPackage.ReadType == ReadTypes.ReadData)
+                        if (requestREadPackage.ReadType == ReadTypes.data)
                         {
                             PackageRequestReadData requestReadDataPackage = (PackageRequestReadData)requestREadPackage;
                             // A zero reply length returns from the loop, which ends the reply
@@ -428,7 +428,7 @@ namespace SyveTra.GigabitSystem.Test
                                 Array.Copy(data, requestReadDataPackage.Data, data.Length);
                             }
                         }
-                        else if (requestREadPackage.ReadType == ReadTypes.ReadFile)
+                        else if (requestREadPackage.ReadType == ReadTypes.file)
                         {
                             PackageRequestReadFile requestReadDataPackage =
                                 (PackageRequestReadFile)requestREadPackage;
@@ -451,10 +451,10 @@ namespace SyveTra.GigabitSystem.Test
                             }
                         }
                     }
-                    else if (package.PackageType == PackTypes.Request_Write)
+                    else if (package.PackageType == PackTypes.write)
                     {
                         PackageRequestWrite requestWirtePackage = (PackageRequestWrite)package;
-                        if (requestWirtePackage.WriteType == WriteTypes.WriteData)
+                        if (requestWirtePackage.WriteType == WriteTypes.data)
                         {
                             PackageRequestWriteData requestWriteDataPackage =
                                 (PackageRequestWriteData)requestWirtePackage;
@@ -476,7 +476,7 @@ namespace SyveTra.GigabitSystem.Test
                                     requestWriteDataPackage.Data, 0, requestWriteDataPackage.DataLength);
                             }
                         }
-                        else if (requestWirtePackage.WriteType == WriteTypes.WriteFile)
+                        else if (requestWirtePackage.WriteType == WriteTypes.file)
                         {
                             PackageRequestWriteFile requestWriteDataPackage =
                                 (PackageRequestWriteFile)requestWirtePackage;
