@@ -242,7 +242,7 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                         _log.Warn(msg);
                         break;
                     case "error":
-                        _log.Equals(msg);
+                        _log.Error(msg);
                         break;
                     case "fatel":
                         _log.Fatal(msg);
@@ -263,36 +263,36 @@ namespace Nova.Monitoring.MarsMonitorDataReader
         {
             // Packages that are neither read nor write keep these defaults: a fail type and empty
             // text.
-            type = NotifyTypes.APPFunc_OnFail;
+            type = NotifyTypes.unknown;
             packInfo = "";
-            if (package.PackageType == PackTypes.Read)
+            if (package.PackageType == PackTypes.read)
             {
                 PackageRequestRead pr = package as PackageRequestRead;
                 switch (pr.ReadType)
                 {
-                    case Nova.Message.Common.ReadTypes.ReadData:
-                        type = NotifyTypes.ADDRESSFUNC_OnReadData;
+                    case Nova.Message.Common.ReadTypes.data:
+                        type = NotifyTypes.completeRequestReadData;
                         packInfo = (pr as PackageRequestReadData).MakePackageReply();
                         break;
-                    case Nova.Message.Common.ReadTypes.ReadFile:
-                        type = NotifyTypes.ADDRESSFUNC_OnReadFile;
+                    case Nova.Message.Common.ReadTypes.file:
+                        type = NotifyTypes.completeRequestReadFile;
                         packInfo = (pr as PackageRequestReadFile).MakePackageReply();
                         break;
-                    case Nova.Message.Common.ReadTypes.ReadMemData:
-                        type = NotifyTypes.ADDRESSFUNC_OnReadMemData;
+                    case Nova.Message.Common.ReadTypes.memData:
+                        type = NotifyTypes.completeRequestReadMemData;
                         packInfo = (pr as PackageRequestReadMemData).MakePackageReply();
                         break;
                     default:
                         break;
                 }
             }
-            else if (package.PackageType == PackTypes.Write)
+            else if (package.PackageType == PackTypes.write)
             {
                 PackageRequestWrite pw = package as PackageRequestWrite;
                 switch (pw.WriteType)
                 {
-                    case Nova.Message.Common.WriteTypes.WirteData:
-                        type = NotifyTypes.ADDRESSFUNC_OnWriteData;
+                    case Nova.Message.Common.WriteTypes.data:
+                        type = NotifyTypes.completeRequestWriteData;
                         packInfo = (pw as PackageRequestWriteData).MakePackageReply();
                         PackageRequestWriteData prwd = pw as PackageRequestWriteData;
                         if (prwd.Data != null && prwd.Data.Length > 0)
@@ -302,8 +302,8 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                             packInfo = packInfo + string.Join(" ", prwd.Data.Select(a => a.ToString("x2")));
                         }
                         break;
-                    case Nova.Message.Common.WriteTypes.WirteFile:
-                        type = NotifyTypes.ADDRESSFUNC_OnWriteFile;
+                    case Nova.Message.Common.WriteTypes.file:
+                        type = NotifyTypes.completeRequestWriteFile;
                         packInfo = (pw as PackageRequestWriteFile).MakePackageReply();
                         PackageRequestWriteFile prwfi = pw as PackageRequestWriteFile;
                         if (prwfi.FileNameWithPath != null)
@@ -311,8 +311,8 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                             packInfo = packInfo + prwfi.FileNameWithPath;
                         }
                         break;
-                    case Nova.Message.Common.WriteTypes.WirteMemData:
-                        type = NotifyTypes.ADDRESSFUNC_OnWriteMemData;
+                    case Nova.Message.Common.WriteTypes.memData:
+                        type = NotifyTypes.completeRequestWriteMemData;
                         packInfo = (pw as PackageRequestWriteMemData).MakePackageReply();
                         PackageRequestWriteMemData prwmd = pw as PackageRequestWriteMemData;
                         if (prwmd != null)

@@ -1,0 +1,11 @@
+using System;
+
+namespace ServerProxy
+{
+    /// <summary>
+    /// 下位机回应事件参数
+    /// </summary>
+    public class DeviceComplateEventArgs : EventArgs
+    {
+    }
+}
