@@ -173,7 +173,7 @@ namespace BRARARIO.MarsProxy.Mars
         {
             // A reply counts as a success only when the package result, the port communication
             // result and the ack code of 0 all agree.
-            return (pack.PackResult == Nova.Message.Common.PackageResults.OK) && (pack.CommResult == Nova.IO.Port.CommResults.OK) && (pack.AckCode == 0);
+            return (pack.PackResult == Nova.Message.Common.PackageResults.ok) && (pack.CommResult == Nova.IO.Port.CommResults.Ok) && (pack.AckCode == 0);
         }
 
         /// <summary>

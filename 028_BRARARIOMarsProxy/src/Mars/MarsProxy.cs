@@ -221,7 +221,7 @@ namespace BRARARIO.MarsProxy.Mars
         {
             // Counts as success only when the transport reports no error and the ack code equals
             // AckResults.ok (0).
-            if (pack.PackResult != PackageResults.NoError || pack.AckCode != (byte)AckResults.ok)
+            if (pack.PackResult != PackageResults.ok || pack.AckCode != (byte)Mode.AckResults.ok)
             {
                 return false;
             }

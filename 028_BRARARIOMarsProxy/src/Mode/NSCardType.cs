@@ -1,4 +1,3 @@
-using Nova.SampleFrameWork.Utilities.Customs.JsonSerializeableCustoms;
 using System;
 
 namespace BRARARIO.MarsProxy.Mode

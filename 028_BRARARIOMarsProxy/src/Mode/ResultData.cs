@@ -6,7 +6,7 @@ namespace BRARARIO.MarsProxy.Mode
     /// </summary>
     public class ResultData
     {
-        public Nova.Message.Common.ReplyPackageResult  ReplyPackageResult;
+        public ReplyPackageResult ReplyPackageResult;
         public string ResultMsg;
         public string ResultMsgLanguageKey;
         public object GetDataObject;
