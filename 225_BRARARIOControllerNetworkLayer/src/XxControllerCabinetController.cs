@@ -1,5 +1,5 @@
 using CoreHelper;
-using Frame.Utilities.Helper;
+using Nova.SampleFrameWork.Utilities;
 using HttpClient;
 using Newtonsoft.Json.Linq;
 using Nova.SampleFrameWork.Log;
@@ -17,7 +17,7 @@ using System.Threading.Tasks;
 
 namespace BRARARIO.ControllerNetworkLayer
 {
-    public class XxControllerCabinetController : AbstractService<XxControllerCabinetController>
+    public class XxControllerCabinetController : Nova.SampleFrameWork.Common.AbstractService<XxControllerCabinetController>
     {
         private static string Tag = "XxControllerCabinetController";
 

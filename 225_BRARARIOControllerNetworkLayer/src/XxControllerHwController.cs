@@ -9,7 +9,7 @@ using BRARARIO.ControllerMode.Enum;
 using Singleton;
 using HttpClient;
 using CoreHelper;
-using Frame.Utilities.Helper;
+using Nova.SampleFrameWork.Utilities;
 
 namespace BRARARIO.ControllerNetworkLayer
 {
@@ -17,7 +17,7 @@ namespace BRARARIO.ControllerNetworkLayer
     /// Each call builds the base URL from the device's IP, API port and HTTPS flag. It answers null
     /// or false on a non-zero result code or on any exception, and logs exceptions under Tag.
     /// </summary>
-    public class XxControllerHwController : AbstractService<XxControllerHwController>
+    public class XxControllerHwController : Nova.SampleFrameWork.Common.AbstractService<XxControllerHwController>
     {
         static string Tag = "XxControllerHwController";
 

@@ -14,7 +14,7 @@ namespace BRARARIO.ControllerNetworkLayer
     /// <summary>
     /// Keeps one XxControllerInfo per controller IP in a concurrent dictionary.
     /// </summary>
-    public class XxControllerInfoManagerService : AbstractService<XxControllerInfoManagerService>
+    public class XxControllerInfoManagerService : Nova.SampleFrameWork.Common.AbstractService<XxControllerInfoManagerService>
     {
         static string Tag = "XxControllerInfoManagerService";
 
@@ -317,7 +317,7 @@ namespace BRARARIO.ControllerNetworkLayer
             {
                 return GetScandBoardsHSeries(controllerInfo, equipment);
             }
-            int portNum = MarsProxy.Commom.PortNumHelper.GetPortNumber(equipment.ModelId);
+            int portNum = MarsProxy.Commom.PortNumHelper.GetPortNumber((MarsProxy.Mode.NSCardType)equipment.ModelId);
             List<MarsControllerEquipment> cabinets = new List<MarsControllerEquipment>();
             List<int> linkStates = new List<int>();
             if (!GetProtStates(portNum, equipment, ref linkStates))
@@ -340,13 +340,13 @@ namespace BRARARIO.ControllerNetworkLayer
                     while (flag)
                     {
                         byte[] fixedInfo;
-                        flag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out fixedInfo, 0x0, 16, equipment, (byte)linkStates[linkIndex], outputIndex, 500, "", senderIndex, 1);
+                        flag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out fixedInfo, 0x0, 16, equipment, (byte)linkStates[linkIndex], outputIndex, 500, "", senderIndex);
                         if (flag)
                         {
                             string version = "";
                             byte[] unionData;
                             bool partFlag;
-                            partFlag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out unionData, 0x8000000, 256, equipment, (byte)linkStates[linkIndex], outputIndex, 500, "", senderIndex, 1);
+                            partFlag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out unionData, 0x8000000, 256, equipment, (byte)linkStates[linkIndex], outputIndex, 500, "", senderIndex);
                             if (partFlag)
                             {
                                 version = unionData[4].ToString("x") + "." + unionData[5].ToString("x")
@@ -367,7 +367,7 @@ namespace BRARARIO.ControllerNetworkLayer
                             }
                             JsonCabinetInfo cabinetInfo = new JsonCabinetInfo();
                             byte[] mfgDate;
-                            flag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out mfgDate, 0x6000200, 256, equipment, (byte)linkStates[linkIndex], outputIndex, 500, "", senderIndex, 1);
+                            flag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out mfgDate, 0x6000200, 256, equipment, (byte)linkStates[linkIndex], outputIndex, 500, "", senderIndex);
                             // The 0x5a marker must be present before the manufacturer (bytes
                             // 160-191) and cabinet type (bytes 192-223) are read; otherwise both
                             // are "unknown".
@@ -413,7 +413,7 @@ namespace BRARARIO.ControllerNetworkLayer
         /// </summary>
         public List<MarsControllerEquipment> GetScandBoardsHSeries(XxControllerInfo controllerInfo, MarsProxy.Mode.Equipment equipment)
         {
-            int portNum = MarsProxy.Commom.PortNumHelper.GetPortNumber(equipment.ModelId);
+            int portNum = MarsProxy.Commom.PortNumHelper.GetPortNumber((MarsProxy.Mode.NSCardType)equipment.ModelId);
             List<MarsControllerEquipment> cabinets = new List<MarsControllerEquipment>();
 
             for (byte senderIndex = 0; senderIndex < equipment.Count; senderIndex++)
@@ -425,13 +425,13 @@ namespace BRARARIO.ControllerNetworkLayer
                     while (flag)
                     {
                         byte[] fixedInfo;
-                        flag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out fixedInfo, 0x0, 16, equipment, portIndex, outputIndex, 500, "", senderIndex, 1);
+                        flag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out fixedInfo, 0x0, 16, equipment, portIndex, outputIndex, 500, "", senderIndex);
                         if (flag)
                         {
                             string version = "";
                             byte[] unionData;
                             bool partFlag;
-                            partFlag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out unionData, 0x8000000, 256, equipment, portIndex, outputIndex, 500, "", senderIndex, 1);
+                            partFlag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out unionData, 0x8000000, 256, equipment, portIndex, outputIndex, 500, "", senderIndex);
                             if (partFlag)
                             {
                                 version = unionData[4].ToString("x") + "." + unionData[5].ToString("x")
@@ -451,7 +451,7 @@ namespace BRARARIO.ControllerNetworkLayer
                             byte[] mfgDate;
                             // As in the single-sender scan, a failed manufacture read ends this
                             // port's walk after the card is added.
-                            flag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out mfgDate, 0x6000200, 256, equipment, portIndex, outputIndex, 500, "", senderIndex, 1);
+                            flag = MarsProxy.Mars.LCTMarsServerProxy.Instance.ReadData(out mfgDate, 0x6000200, 256, equipment, portIndex, outputIndex, 500, "", senderIndex);
                             if (flag && mfgDate[0] == 0x5a)
                             {
                                 cabinetInfo.Manufacture = System.Text.Encoding.ASCII.GetString(

@@ -26,6 +26,10 @@ namespace BRARARIO.ControllerMode
         /// Straight from a 5GbE network adapter of this computer to the receiver cards, with no
         /// controller between.
         /// </summary>
-        ClassicDirectConnect
+        ClassicDirectConnect,
+        /// <summary>
+        /// Through the local control service to a controller on a serial or USB port.
+        /// </summary>
+        MarsPro
     }
 }

@@ -9,8 +9,10 @@ using Xunit;
 namespace Tests.BRARARIOMarsProxy
 {
     /// <summary>
-    /// Both proxies are process-wide singletons, so their tests share one class and run in turn.
+    /// Both proxies are process-wide singletons, so their tests share one class and run in turn
+    /// (and with the other users of LCTMarsServerProxy, through the collection).
     /// </summary>
+    [Collection("LCTMarsServerProxy")]
     public class MarsProxyTests
     {
         private static ReplyingMessageProxy Serve(Func<PackageBase, byte[]> answerer)

@@ -9,8 +9,9 @@ using SyveTra.Message.Client;
 namespace Tests.BRARARIOMarsProxy
 {
     /// <summary>
-    /// An LCTServerMessageProxy that answers each request at once from Answerer. It is made without
-    /// running the base constructor, which asks kernel32 for the window-message filter.
+    /// An LCTServerMessageProxy that answers each request at once from Answerer; a null answer is
+    /// a failed reply. It is made without running the base constructor, which asks kernel32 for
+    /// the window-message filter.
     /// </summary>
     public class ReplyingMessageProxy : LCTServerMessageProxy
     {
@@ -41,9 +42,9 @@ namespace Tests.BRARARIOMarsProxy
             return true;
         }
 
-        private void Complete(PackageBase pack)
+        private void Complete(PackageBase pack, bool failed = false)
         {
-            pack.PackResult = Result;
+            pack.PackResult = failed ? PackageResults.timeOut : Result;
             pack.CommResult = CommResults.Ok;
             pack.AckCode = Ack;
             pack.OnCompletePackageRequest(this, new CompletePackageRequestEventArgs(pack));
@@ -57,6 +58,11 @@ namespace Tests.BRARARIOMarsProxy
                 return false;
             }
             byte[] answer = Answerer(pack);
+            if (answer == null)
+            {
+                Complete(pack, true);
+                return true;
+            }
             pack.DataLength = answer.Length;
             Array.Copy(answer, pack.Data, answer.Length);
             Complete(pack);

@@ -1,4 +1,4 @@
-using Frame.Utilities.Helper;
+using Nova.SampleFrameWork.Utilities;
 using HttpClient;
 using RestSharp;
 using Nova.SampleFrameWork.Log;
@@ -23,7 +23,7 @@ namespace BRARARIO.ControllerNetworkLayer.UServer
     /// local service. Almost every failure is logged and returned as null, "" or false rather than
     /// thrown.
     /// </summary>
-    public class UServerAPI : AbstractService<UServerAPI>
+    public class UServerAPI : Nova.SampleFrameWork.Common.AbstractService<UServerAPI>
     {
         private static string Tag = "UServerAPI";
 
