@@ -50,6 +50,8 @@ namespace Nova.IO.Port
         /// <summary>
         /// 回复包长度与期望长度不符
         /// </summary>
-        LengthError
+        LengthError,
+
+        Successful = Ok,
     }
 }
