@@ -724,7 +724,7 @@ namespace SyveTra.GigabitSystem.Common
         Decode_1926 = 0x3B9,
         Decode_1704E = 0x3BA,
         MBI5026Serial = 0x3BB,
-        Dec_ICN2038SUF_ = 0x3BC,
+        Dec_ICN2038SUF_自编码 = 0x3BC,
         Invalid = 0x3BD,
         Code138 = 0x3BE,
         Straight = 0x3BF,
@@ -1004,5 +1004,6 @@ namespace SyveTra.GigabitSystem.Common
         ScanConstruct_74HC595 = 0x4C2,
         ScanConstruct_138 = 0x4C3,
         ScanConstruct_2DFixType = 0x4C4,
+        有前缀铁电16扫88级灰度级9数据传输 = 0x4C5,
     }
 }
