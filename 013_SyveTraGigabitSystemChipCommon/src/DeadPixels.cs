@@ -1,7 +1,6 @@
 using Nova.Message.Common;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.ChipCommon
 {
