@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using SyveTra.Message.Client;
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.SystemLogCtrl;
+using SyveTra.GigabitSystem.Log;
 
 namespace SyveTra.GigabitSystem.SystemConfig
 {
@@ -69,19 +69,19 @@ namespace SyveTra.GigabitSystem.SystemConfig
             // sections keep their previous tables.
             try
           {
-            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "PingBossServer", ref hashTable_PingBossServer);
+            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "PingBossServer", out hashTable_PingBossServer);
 
-            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmPingBossSelect", ref hashTable_FrmPingBossSelect);
+            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmPingBossSelect", out hashTable_FrmPingBossSelect);
 
-            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmOnLineCheck_Step1_FaultSelect", ref hashTable_FrmOnLineCheck_Step1_FaultSelect);
+            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmOnLineCheck_Step1_FaultSelect", out hashTable_FrmOnLineCheck_Step1_FaultSelect);
 
-            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmOnLineCheck_Step2_StartLoading", ref hashTable_FrmOnLineCheck_Step2_StartLoading);
+            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmOnLineCheck_Step2_StartLoading", out hashTable_FrmOnLineCheck_Step2_StartLoading);
 
-            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmOnLineCheck_Step3_ResultShow", ref hashTable_FrmOnLineCheck_Step3_ResultShow);
+            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmOnLineCheck_Step3_ResultShow", out hashTable_FrmOnLineCheck_Step3_ResultShow);
 
-            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmOnLineCheck_Step3_ResultShow_String", ref hashTable_FrmOnLineCheck_Step3_ResultShow_String);
+            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmOnLineCheck_Step3_ResultShow_String", out hashTable_FrmOnLineCheck_Step3_ResultShow_String);
 
-            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmPingBossServerCfg", ref hashTable_FrmPingBossServerCfg);
+            MultiLanguageUtils.ReadLanguageResource(PingBossCommonLanguage, "FrmPingBossServerCfg", out hashTable_FrmPingBossServerCfg);
           }
           catch(Exception ex)
           {

@@ -1,5 +1,3 @@
-using SyveTra.GigabitSystem.DataClass.TableDefine;
-using SyveTra.GigabitSystem.DataClass;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 
