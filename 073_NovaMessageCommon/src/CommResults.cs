@@ -37,5 +37,6 @@ namespace Nova.IO.Port
         /// </summary>
         Terminate,
         Successful = Ok,
+        Ack = Ok,
     }
 }

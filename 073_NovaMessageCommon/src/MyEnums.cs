@@ -77,6 +77,7 @@ namespace Nova.Message.Common
         ok = 0,
         Ok = ok,
         Successful = ok,
+        Success = ok,
     }
 
     public enum PackTypes

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.DataClass;
 using RSG;
 using SyveTra.GigabitSystem;
 

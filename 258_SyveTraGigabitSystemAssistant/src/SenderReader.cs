@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.DataClass;
 using Nova.Message.Common;
 using RSG;
 
