@@ -1,5 +1,3 @@
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.LS9929Caculater
