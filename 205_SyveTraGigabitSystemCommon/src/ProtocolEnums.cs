@@ -2279,6 +2279,8 @@ namespace SyveTra.GigabitSystem.Common
         Auto = 0x00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Close = 0xFF,
+        // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
+        PwmAndScan = 0x1FE,
     }
 
     /// <summary>
