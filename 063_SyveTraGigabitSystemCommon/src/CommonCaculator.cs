@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.ChipDataClass.ChipPropertyData.ChipSUM2033;
 using SyveTra.GigabitSystem.ChipMaker;
-using SyveTra.GigabitSystem.DiagCtrl;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -15,7 +12,7 @@ namespace SyveTra.GigabitSystem.Common
     /// 描述：公用计算类
     /// 时间：2012-02-16
     /// </summary>
-    public class CommonCaculator
+    public partial class CommonCaculator
     {
         /// <summary>
         /// 计算多组工作时，每组的起始位置。
@@ -3695,7 +3692,7 @@ namespace SyveTra.GigabitSystem.Common
             // The ChipType value is reinterpreted as OldChipType, so the case numbers are the
             // numeric enum values. Unlisted chips get 0x00.
             byte hwMasterFunctionRegVal = 0x00;
-            switch ((OldChipType)chipType)
+            switch ((OldChipType)(int)chipType)
             {
                 case (OldChipType)2:
                 case (OldChipType)5:

@@ -329,7 +329,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 List<ScreenPortAreaInfo> areaInfolList = new List<ScreenPortAreaInfo>();
                 // Each screen fills a fresh list, so nothing carries over between screens.
-                item.GetPortAreaInfo(ref areaInfolList);
+                item.GetPortAreaInfo(out areaInfolList);
                 scProAreaInfoList.AddRange(areaInfolList);
             }
             return scProAreaInfoList;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.SystemLogCtrl;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -151,6 +151,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         C3_2mA = 0x10,
         CurrentRange_5MA = 0x11,
+        // The SCL8060 current ranges the common calculators (063) name (0.5-5 mA and 5-30 mA).
+        Range_low = CurrentRange1,
+        Range_high = CurrentRange2,
     }
 
     [Serializable]
@@ -166,6 +169,11 @@ namespace SyveTra.GigabitSystem.Common
         R450ns = 0x11,
         Type_100ns = 0x12,
         CurrentRisingTime_15US = 0x13,
+        // The SCL8060 rising times the common calculators (063) name, in the order of the codes above.
+        Time_20525ns = CurrentRising1,
+        Time_10525ns = CurrentRising2,
+        Time_7875ns = CurrentRising3,
+        Time_6525ns = CurrentRising4,
     }
 
     [Serializable]
@@ -239,6 +247,14 @@ namespace SyveTra.GigabitSystem.Common
         Common_Ir_Direct_Cabinet = 3,
         Common_Ir_Desdending_Cabinet = 4,
         Ir0CommonIrCabinet = 5,
+        // Names the common calculators (063) use; the type is kept in a nibble and no code was found,
+        // so they take the next free codes below 16.
+        COMMON_IRCABTYPE_NONE = None,
+        Regular = 6,
+        Z_LayerProgressive = 7,
+        Z_LayerProgressiveAllReversal = 8,
+        COMMON_IRCABTYPE_SYMMETRICAL = 9,
+        COMMON_IRCABTYPE_NEW_SYMMETRICAL = 10,
     }
 
     [Serializable]
@@ -324,5 +340,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,
+        // Names the common calculators (063) use for the two data directions.
+        TopToDownSerial = Vertical,
+        LeftToRightSerial = Horizontal,
     }
 }

@@ -196,6 +196,15 @@ namespace SyveTra.GigabitSystem.Common
         MCD_VERTICAL_PARALL = 0x13,
         Positive = 0x14,
         XY = 0x15,
+        // Names the common calculators (063) use for the four cascade directions above.
+        RightToLeft = RightLeft,
+        LeftToRight = LeftRight,
+        BottomToUp = DownUp,
+        UpToBottom = UpDown,
+        // 063: horizontal cascade left to right, and the reversed ones (right to left, bottom to top).
+        Horizontal = LeftRight,
+        Horizontal_Reverse = RightLeft,
+        Vertical_Reverse = DownUp,
     }
 
     /// <summary>
@@ -1032,6 +1041,11 @@ namespace SyveTra.GigabitSystem.Common
         // Names and codes that the protocol parser (240) reads and writes.
         HcG3G = 0x05,
         Other = 0xFF,
+        // Names the common calculators (063) use: point (common) drive as parallel, line (optical) drive as serial.
+        Common = Concurrent,
+        Dot = Concurrent,
+        Optical = Serial,
+        Line = Serial,
     }
 
     /// <summary>
@@ -2422,6 +2436,8 @@ namespace SyveTra.GigabitSystem.Common
         Reduce = 0x02,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         EqualRatio = 0x10,
+        // Scaling by the screen's scale factor (063); no code for it was found, so it is numbered apart.
+        ByScale = 0x11,
     }
 
     /// <summary>
@@ -2724,7 +2740,12 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 360度
         /// </summary>
-        R_360
+        R_360,
+        // Names the common calculators (063) use; a full turn is no rotation.
+        Angle_Rotate90 = R_90,
+        Angle_Rotate180 = R_180,
+        Angle_Rotate270 = R_270,
+        Angle_NotRotate = R_360,
     }
 
     /// <summary>

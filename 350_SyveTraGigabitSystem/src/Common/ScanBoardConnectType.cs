@@ -27,6 +27,15 @@ namespace SyveTra.GigabitSystem.Common
         RightTop_Vertical = 6,
 
         RightBottom_Vertical = 7,
+        // Names the hardware distribution (063) uses: the first direction the cable runs, then the next.
+        RightDown = LeftTop_Horizontal,
+        RightUp = LeftBottom_Horizontal,
+        LeftDown = RightTop_Horizontal,
+        LeftUp = RightBottom_Horizontal,
+        DownRight = LeftTop_Vertical,
+        UpRight = LeftBottom_Vertical,
+        DownLeft = RightTop_Vertical,
+        UpLeft = RightBottom_Vertical,
     }
 
 }

@@ -10,6 +10,8 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         None,
         Asc,
-        Desc
+        Desc,
+        // The common calculators (063) call the descending scan order a ladder.
+        Ladder = Desc,
     }
 }
