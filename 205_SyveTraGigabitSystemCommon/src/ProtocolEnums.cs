@@ -2600,6 +2600,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         unkown = 2,
+        // Names GammaCoreProcess (396) uses; the number in the name is the mode's value (model_1 is the 24-bit high-depth path).
+        model_1 = MultimodeHighDepth,
+        model_2 = unkown,
     }
 
     /// <summary>

@@ -500,6 +500,11 @@ namespace SyveTra.GigabitSystem.Common
         }
         public bool IsSetLowEffectGamma { get; set; }
 
+        /// <summary>
+        /// 低灰拉伸档位(0-6)，gamma表按此档位取低灰斜率
+        /// </summary>
+        public byte LowGray = 2;
+
         public int AshValue
         { get; set; }
         public int StepValue
@@ -4975,6 +4980,7 @@ namespace SyveTra.GigabitSystem.Common
             property.MBI515xDhT = this.MBI515xDhT;
             property.GammaValue = this.GammaValue;
             property.IsSetLowEffectGamma = this.IsSetLowEffectGamma;
+            property.LowGray = this.LowGray;
             property.LowGrayXbitClose = this.LowGrayXbitClose;
             property.LowGrayXbitOpen = this.LowGrayXbitOpen;
             property.LowPayXbitClose = this.LowPayXbitClose;
