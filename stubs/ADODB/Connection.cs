@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 
 namespace ADODB
 {
@@ -9,6 +10,9 @@ namespace ADODB
     /// On Windows with ADO installed it drives the real COM object; where ADO is missing (Mono, Linux)
     /// creating the connection throws COMException. Only the members the program calls.
     /// </summary>
+    // ComImport with CoClass lets callers write "new Connection()" as with the interop assembly;
+    // the GUID only names this stand-in interface.
+    [ComImport, Guid("6E1A7F40-3C55-4E8B-9A61-2B7D0C1E3400"), CoClass(typeof(ConnectionClass))]
     public interface Connection
     {
         void Open(string ConnectionString, string UserID, string Password, int Options);

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 
 namespace ADOX
 {
@@ -44,16 +45,36 @@ namespace ADOX
             Table table = value as Table;
             if (table != null)
                 return table.ComObject;
+            Column column = value as Column;
+            if (column != null)
+                return column.ComObject;
+            Catalog catalog = value as Catalog;
+            if (catalog != null)
+                return catalog.ComObject;
             return value;
         }
     }
 
     public enum DataTypeEnum
     {
+        adSmallInt = 2,
+        adInteger = 3,
         adUnsignedSmallInt = 18,
-        adLongVarChar = 201
+        adLongVarChar = 201,
+        adVarWChar = 202,
+        adLongVarWChar = 203
     }
 
+    public enum KeyTypeEnum
+    {
+        adKeyPrimary = 1,
+        adKeyForeign = 2,
+        adKeyUnique = 3
+    }
+
+    // ComImport with CoClass lets callers write "new Catalog()" as with the interop assembly;
+    // the GUIDs only name these stand-in interfaces.
+    [ComImport, Guid("6E1A7F40-3C55-4E8B-9A61-2B7D0C1E3401"), CoClass(typeof(CatalogClass))]
     public interface Catalog
     {
         object Create(string ConnectString);
@@ -61,6 +82,9 @@ namespace ADOX
         object ActiveConnection { get; set; }
 
         Tables Tables { get; }
+
+        /// <summary>The underlying COM object, as ParentCatalog takes it.</summary>
+        object ComObject { get; }
     }
 
     public class CatalogClass : Catalog
@@ -82,6 +106,11 @@ namespace ADOX
         {
             get { return new Tables(Com.Get(_catalog, "Tables")); }
         }
+
+        public object ComObject
+        {
+            get { return _catalog; }
+        }
     }
 
     public class Tables
@@ -99,11 +128,16 @@ namespace ADOX
         }
     }
 
+    [ComImport, Guid("6E1A7F40-3C55-4E8B-9A61-2B7D0C1E3402"), CoClass(typeof(TableClass))]
     public interface Table
     {
         string Name { get; set; }
 
         Columns Columns { get; }
+
+        Keys Keys { get; }
+
+        Catalog ParentCatalog { get; set; }
 
         /// <summary>The underlying COM object, as Tables.Append takes it.</summary>
         object ComObject { get; }
@@ -124,6 +158,23 @@ namespace ADOX
             get { return new Columns(Com.Get(_table, "Columns")); }
         }
 
+        public Keys Keys
+        {
+            get { return new Keys(Com.Get(_table, "Keys")); }
+        }
+
+        public Catalog ParentCatalog
+        {
+            get { return _parentCatalog; }
+            set
+            {
+                Com.Set(_table, "ParentCatalog", Com.Unwrap(value));
+                _parentCatalog = value;
+            }
+        }
+
+        private Catalog _parentCatalog;
+
         public object ComObject
         {
             get { return _table; }
@@ -141,7 +192,122 @@ namespace ADOX
 
         public void Append(object Item, DataTypeEnum Type, int DefinedSize)
         {
-            Com.Call(_columns, "Append", Item, (int)Type, DefinedSize);
+            Com.Call(_columns, "Append", Com.Unwrap(Item), (int)Type, DefinedSize);
+        }
+    }
+
+    public class Keys
+    {
+        private readonly object _keys;
+
+        internal Keys(object keys)
+        {
+            _keys = keys;
+        }
+
+        public void Append(object Item, KeyTypeEnum Type, object Column, string RelatedTable, string RelatedColumn)
+        {
+            Com.Call(_keys, "Append", Com.Unwrap(Item), (int)Type, Com.Unwrap(Column), RelatedTable, RelatedColumn);
+        }
+    }
+
+    [ComImport, Guid("6E1A7F40-3C55-4E8B-9A61-2B7D0C1E3403"), CoClass(typeof(ColumnClass))]
+    public interface Column
+    {
+        string Name { get; set; }
+
+        DataTypeEnum Type { get; set; }
+
+        int DefinedSize { get; set; }
+
+        byte Precision { get; set; }
+
+        Catalog ParentCatalog { get; set; }
+
+        Properties Properties { get; }
+
+        /// <summary>The underlying COM object, as Columns.Append takes it.</summary>
+        object ComObject { get; }
+    }
+
+    public class ColumnClass : Column
+    {
+        private readonly object _column = Com.Create("ADOX.Column");
+        private Catalog _parentCatalog;
+
+        public string Name
+        {
+            get { return (string)Com.Get(_column, "Name"); }
+            set { Com.Set(_column, "Name", value); }
+        }
+
+        public DataTypeEnum Type
+        {
+            get { return (DataTypeEnum)Convert.ToInt32(Com.Get(_column, "Type")); }
+            set { Com.Set(_column, "Type", (int)value); }
+        }
+
+        public int DefinedSize
+        {
+            get { return Convert.ToInt32(Com.Get(_column, "DefinedSize")); }
+            set { Com.Set(_column, "DefinedSize", value); }
+        }
+
+        public byte Precision
+        {
+            get { return Convert.ToByte(Com.Get(_column, "Precision")); }
+            set { Com.Set(_column, "Precision", (int)value); }
+        }
+
+        public Catalog ParentCatalog
+        {
+            get { return _parentCatalog; }
+            set
+            {
+                Com.Set(_column, "ParentCatalog", Com.Unwrap(value));
+                _parentCatalog = value;
+            }
+        }
+
+        public Properties Properties
+        {
+            get { return new Properties(Com.Get(_column, "Properties")); }
+        }
+
+        public object ComObject
+        {
+            get { return _column; }
+        }
+    }
+
+    public class Properties
+    {
+        private readonly object _properties;
+
+        internal Properties(object properties)
+        {
+            _properties = properties;
+        }
+
+        public Property this[object Item]
+        {
+            get { return new Property(_properties.GetType().InvokeMember("Item", BindingFlags.GetProperty, null, _properties, new[] { Item })); }
+        }
+    }
+
+    public class Property
+    {
+        private readonly object _property;
+
+        internal Property(object property)
+        {
+            _property = property;
+        }
+
+        public object Value
+        {
+            get { return Com.Get(_property, "Value"); }
+            set { Com.Set(_property, "Value", value); }
         }
     }
 }

@@ -296,7 +296,11 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 未知
         /// </summary>
-        Unknown = 0xFF
+        Unknown = 0xFF,
+
+        // Second names the cabinet database (339) uses.
+        RegularCabinet = Regular,
+        IrRegularCabinet = IrRegular,
     }
 
     /// <summary>
