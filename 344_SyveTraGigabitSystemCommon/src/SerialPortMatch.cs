@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Nova.Equipment.Protocol.TGProtocol;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
 using Nova.IO.Port;
 using System.IO;
