@@ -40,7 +40,7 @@ namespace Nova.Control
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
             // The table is static, so a language update applies to every instance; missing keys
             // fall back to the built-in prompt.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "FormMain_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "FormMain_String", out _hsLangTable);
             return true;
         }
 
