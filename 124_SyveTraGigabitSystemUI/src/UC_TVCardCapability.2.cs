@@ -344,7 +344,7 @@ namespace SyveTra.GigabitSystem.UI
 
             //TV卡性能参数的显示
             //原始场频
-            if (scanBoardProperty.StandardLedModuleProp.ScanType == Common.ScanType.Static)
+            if (scanBoardProperty.StandardLedModuleProp.ScanType == Common.ScanType.Scan_static)
             {
                 // Static modules skip the SubFields factor. Example: RefNumPerVs 2 and
                 // _fieldFrequence 60 give 120.
