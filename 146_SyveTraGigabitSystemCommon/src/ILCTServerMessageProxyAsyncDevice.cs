@@ -1,16 +1,14 @@
-using Cn.Com.SyveTra.Login;
-using Evtavo.Platform.DAL.Player.Access.ScreenProperties;
-using Evtavo.Platform.DAL.Player.SystemConfig;
+using Novc.Platform.DAL.Player.Access.ScreenProperties;
 using System;
 using System.Collections.Generic;
-using Evtavo.Platform.DAL.Player.Access.Common;
-using Evtavo.Platform.DAL.Player.Access.Care;
-using Evtavo.Platform.DAL.Player.Access.TerminalMonitor;
-using Evtavo.Platform.DAL.Player.Access.Version;
-using Evtavo.Platform.DAL.Player.Access.SysOuter;
+using Novc.Platform.DAL.Player.Access.Common;
+using Novc.Platform.DAL.Player.Access.Care;
+using Novc.Platform.DAL.Player.Access.TerminalMonitor;
+using Novc.Platform.DAL.Player.Access.Version;
+using Novc.Platform.DAL.Player.Access.Model;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.SpotInspection;
+using Novc.Platform.DAL.Player.Access.SyveTra.SpotInspection;
 namespace SyveTra.GigabitSystem.Common
 {
     /// <summary>

@@ -1,13 +1,10 @@
-using Cn.Com.SyveTra.Login;
-using Evtavo.Platform.DAL.Player.Access.Care;
-using Evtavo.Platform.DAL.Player.Access.Common;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.SpotInspection;
-using Evtavo.Platform.DAL.Player.Access.ScreenProperties;
-using Evtavo.Platform.DAL.Player.Access.TerminalMonitor;
-using Evtavo.Platform.DAL.Player.Access.Version;
-using Evtavo.Platform.DAL.Player.SystemConfig;
-using Evtavo.Platform.DAL.Player.Access.SysOuter;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
+using Novc.Platform.DAL.Player.Access.Care;
+using Novc.Platform.DAL.Player.Access.Common;
+using Novc.Platform.DAL.Player.Access.SyveTra.SpotInspection;
+using Novc.Platform.DAL.Player.Access.ScreenProperties;
+using Novc.Platform.DAL.Player.Access.TerminalMonitor;
+using Novc.Platform.DAL.Player.Access.Version;
+using Novc.Platform.DAL.Player.Access.Model;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
@@ -787,7 +784,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             try
             {
-                ScreenProperties.ScreenProperties sp = new ScreenProperties.ScreenProperties();
+                Novc.Platform.DAL.Player.Access.ScreenProperties.ScreenProperties sp = new Novc.Platform.DAL.Player.Access.ScreenProperties.ScreenProperties();
                 sp.GetScreenUserInfo(sn, (result) =>
                     {
                         resultAction?.Invoke(new ResultInfo<object>() { ErrorCode = 0, obj = result.t });
@@ -808,7 +805,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             try
             {
-                ScreenProperties.ScreenProperties sp = new ScreenProperties.ScreenProperties();
+                Novc.Platform.DAL.Player.Access.ScreenProperties.ScreenProperties sp = new Novc.Platform.DAL.Player.Access.ScreenProperties.ScreenProperties();
                 sp.ModifyScreenUserInfo(sn, screenUserInfo, (result) =>
                     {
                         resultAction?.Invoke(new ResultInfo<object>() { ErrorCode = 0, obj = result.t });
@@ -829,19 +826,19 @@ namespace SyveTra.GigabitSystem.Common
 
         public void GetCpuRate(string sn, Action<ResultInfo<TerminalMonitorParam>> onSucess, Action<ResultInfo<object>> onError)
         {
-            Evtavo.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor tm = new Evtavo.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor();
+            Novc.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor tm = new Novc.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor();
             tm.GetCPUSize(sn, onSucess, onError);
         }
 
         public void GetMemoryRate(string sn, Action<ResultInfo<TerminalMonitorParam>> onSucess, Action<ResultInfo<object>> onError)
         {
-            Evtavo.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor tm = new Evtavo.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor();
+            Novc.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor tm = new Novc.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor();
             tm.GetAvailableMemory(sn, onSucess, onError);
         }
 
         public void GetDiskInfo(string sn, Action<ResultInfo<TerminalDiskInfo>> onSucess, Action<ResultInfo<object>> onError)
         {
-            Evtavo.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor tm = new Evtavo.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor();
+            Novc.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor tm = new Novc.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor();
             tm.GetTerminalDiskSize(sn, onSucess, onError);
         }
     }

@@ -11,5 +11,8 @@ namespace Novc.Platform.DAL.Player.Access.Common
 
         /// <summary>The data the device returned.</summary>
         public T t { get; set; }
+
+        /// <summary>The data as the program's own helpers hand it on to their callers.</summary>
+        public T obj { get; set; }
     }
 }

@@ -8,6 +8,7 @@ using Novc.Platform.DAL.Player.Access;
 using Novc.Platform.DAL.Player.Access.Model;
 using Novc.Platform.DAL.Player.Access.SyveTra.RecoverScreen;
 using SyveTra.GigabitSystem.Common;
+using Novc.Platform.DAL.Player.Access.Common;
 using Xunit;
 using NovcHit = Novc.Platform.DAL.Player.Access.SyveTra.HitScreen;
 using NovcHW = Novc.Platform.DAL.Player.Access.SyveTra.HWConfig;
