@@ -751,19 +751,19 @@ namespace SyveTra.GigabitSystem.Common
             SyveTra.GigabitSystem.ChipMaker.CustomTransform.RealDecodeTypeToHWDecodeType(ref temp);
 
             // FM6126 is sent as ICN2038S and VOD5153 as ICND2163, each with DriverTypePro set to
-            // 1, and FromArray maps them back using DriverTypePro and data[35]. DriverTypePro is
-            // set on StandardLedModuleProp after temp was cloned from it.
+            // 1 (on temp too, whose DriverTypePro goes into data[103]), and FromArray maps them
+            // back using DriverTypePro and data[35].
             if (StandardLedModuleProp.DriverChipType == ChipType.Chip_FM6126)
             {
                 data[12] = (byte)ChipType.Chip_ICN2038S;
                 
-                StandardLedModuleProp.DriverTypePro = 1;
+                StandardLedModuleProp.DriverTypePro = temp.DriverTypePro = 1;
             }
             else if (StandardLedModuleProp.DriverChipType == ChipType.Chip_VOD5153)
             {
                 data[12] = (byte)ChipType.Chip_ICND2163;
 
-                StandardLedModuleProp.DriverTypePro = 1;
+                StandardLedModuleProp.DriverTypePro = temp.DriverTypePro = 1;
             }
             else
             {

@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using SyveTra.GigabitSystem.ChipDataClass;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Common.HardwareInfo;
+using Xunit;
+
+namespace Tests.GigabitSystemHub
+{
+    public class ChipRegisterTests
+    {
+        [Fact]
+        public void TheMBI5037RegisterPacketCarriesTheThresholdGradeInEveryWord()
+        {
+            ChipRegistorConfigBase config = ChipRegistorConfigFactory.GetChipRegistorConfig(ChipType.Chip_MBI5037);
+            config.Threshold = ThresholdType.Grade3;
+
+            byte[] data = config.ToBytes();
+
+            Assert.Equal(new byte[] { 16, 0x00, 0xC0, 0x00, 0x8C, 0x00, 0x8C, 0x00, 0x8C, 0x00, 0x8C }, data);
+        }
+
+        [Fact]
+        public void ARegisterPacketIsReadBackOnlyForItsOwnChipAndLength()
+        {
+            ChipRegistorConfigBase config = ChipRegistorConfigFactory.GetChipRegistorConfig(ChipType.Chip_MBI5037);
+            config.Threshold = ThresholdType.Grade4;
+            byte[] data = config.ToBytes();
+
+            ChipRegistorConfigBase back = ChipRegistorConfigFactory.GetChipRegistorConfig(ChipType.Chip_MBI5037);
+            Assert.True(back.FromBytes(data));
+            Assert.Equal(ThresholdType.Grade4, back.Threshold);
+
+            byte[] other = (byte[])data.Clone();
+            other[0] = (byte)(int)ChipType.Chip_MBI5042;
+            Assert.False(back.FromBytes(other));
+            Assert.False(back.FromBytes(new byte[5]));
+        }
+
+        [Fact]
+        public void BitFieldsAreReadAndWrittenInPlace()
+        {
+            ushort data = 0xDF2F;
+            Assert.Equal(0x1F, data.GetBitsValue(13, 8));
+            Assert.Equal(0xC5FF, ((ushort)0xC0FF).SetBitsValue(13, 8, 0x45));
+            Assert.Throws<Exception>(() => data.GetBitsValue(8, 13));
+            Assert.Throws<Exception>(() => data.SetBitsValue(16, 0, 1));
+        }
+    }
+
+    public class ScanBoardParameterTableTests
+    {
+        [Fact]
+        public void TheScanBoardParameterTableIsBuiltAndReadBack()
+        {
+            var prop = new ScanBoardProperty();
+            prop.GammaValue = 22;
+            prop.Brightness = 200;
+            prop.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5037;
+            prop.StandardLedModuleProp.ModulePixelCols = 64;
+            prop.StandardLedModuleProp.ModulePixelRows = 32;
+            prop.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+
+            byte[] table = prop.ToArray();
+            Assert.Equal(22, table[0]);
+            Assert.Equal(200, table[1]);
+            Assert.Equal(16, table[12]);
+
+            var back = new ScanBoardProperty();
+            Assert.True(back.FromArray(table));
+            Assert.Equal(22, back.GammaValue);
+            Assert.Equal(200, back.Brightness);
+            Assert.Equal(ChipType.Chip_MBI5037, back.StandardLedModuleProp.DriverChipType);
+            Assert.Equal(64, back.StandardLedModuleProp.ModulePixelCols);
+            Assert.Equal(32, back.StandardLedModuleProp.ModulePixelRows);
+            Assert.Equal(ScanType.Scan_16, back.StandardLedModuleProp.ScanType);
+        }
+
+        [Fact]
+        public void FM6126IsSentAsICN2038SAndReadBackAsFM6126()
+        {
+            var prop = new ScanBoardProperty();
+            prop.StandardLedModuleProp.DriverChipType = ChipType.Chip_FM6126;
+
+            byte[] table = prop.ToArray();
+            Assert.Equal((byte)(int)ChipType.Chip_ICN2038S, table[12]);
+            Assert.Equal(1, table[103] & 0x0F);
+
+            var back = new ScanBoardProperty();
+            Assert.True(back.FromArray(table));
+            Assert.Equal(ChipType.Chip_FM6126, back.StandardLedModuleProp.DriverChipType);
+        }
+
+        [Fact]
+        public void AChipCodeAbove254TravelsInBytes503And504()
+        {
+            var prop = new ScanBoardProperty();
+            prop.StandardLedModuleProp.DriverChipType = new ChipType(300);
+
+            byte[] table = prop.ToArray();
+            Assert.Equal(0xFF, table[12]);
+            Assert.Equal(45, table[503]);
+            Assert.Equal(0, table[504]);
+
+            var back = new ScanBoardProperty();
+            Assert.True(back.FromArray(table));
+            Assert.Equal(300, (int)back.StandardLedModuleProp.DriverChipType);
+        }
+
+        [Fact]
+        public void ATableOfTheWrongSizeIsRefused()
+        {
+            var prop = new ScanBoardProperty();
+            Assert.False(prop.FromArray(new byte[100]));
+            Assert.False(prop.FromArray(null));
+        }
+    }
+
+    public class GammaTableFileTests
+    {
+        [Fact]
+        public void AGammaTableIsSavedToAFileAndLoadedBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Gamma_" + Guid.NewGuid().ToString("N") + ".gamdat");
+            try
+            {
+                Assert.True(GammaTableInfo.SaveGammaTable(file, new[] { 0, 10, 65535 }));
+                Assert.StartsWith("255*0#255#255#0#", File.ReadAllText(file));
+                Assert.Equal(new[] { 0, 10, 65535 }, GammaTableInfo.LoadGammaTableForFile(file));
+
+                File.WriteAllText(file, "x*0#255#255#0#1,2");
+                Assert.Null(GammaTableInfo.LoadGammaTableForFile(file));
+                File.WriteAllText(file, "255*0#255#255#0#1,a");
+                Assert.Null(GammaTableInfo.LoadGammaTableForFile(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void GammaValuesTravelAsLittleEndianWords()
+        {
+            byte[] bytes = GammaTableInfo.GetGammaTableValue(new[] { 0x1234, 0xFF });
+            Assert.Equal(new byte[] { 0x34, 0x12, 0xFF, 0x00 }, bytes);
+            Assert.Equal(new[] { 0x1234, 0xFF }, GammaTableInfo.GetGammaIntArray(bytes));
+        }
+    }
+
+    public class ConfigFileTests
+    {
+        [Fact]
+        public void TheHardwareListIsWrittenToAFileAndReadBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Hardware_" + Guid.NewGuid().ToString("N") + ".xml");
+            var info = new HardwareInfo { ModuleID = 60001, IsAsynchronous = true };
+            try
+            {
+                HardwareInfoList.AddHardwareInfo(info);
+                Assert.False(HardwareInfoList.AddHardwareInfo(new HardwareInfo { ModuleID = 60001 }));
+                Assert.True(HardwareInfoList.WriteInFile(file));
+                Assert.Contains("60001", File.ReadAllText(file));
+
+                Assert.True(HardwareInfoList.ReadFromFile(file));
+                Assert.True(HardwareInfoList.IsAsynchronous(60001));
+                Assert.False(HardwareInfoList.IsAsynchronous(60002));
+                Assert.False(HardwareInfoList.ReadFromFile(file + ".none"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ProfessorSettingsAreSavedAndLoadedAndAForeignFileIsRefused()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "Prof_" + Guid.NewGuid().ToString("N"));
+            string file = Path.Combine(dir, "Professor.xml");
+            var config = new ProfessorSettingParameter
+            {
+                FactorySettingValue = new FactroySettingObject { IsGainSynchronous = true },
+                ColorTempTable = new ColorTempTable { ColorTempSegmentList = new List<ColorTempSegment> { new ColorTempSegment { ColorTempValue = "6500" } } }
+            };
+            try
+            {
+                Assert.True(ProfessorSettingXml.SaveConfigFile(file, config));
+                ProfessorSettingParameter back;
+                Assert.True(ProfessorSettingXml.LoadConfigFile(file, out back));
+                Assert.True(back.FactorySettingValue.IsGainSynchronous);
+                Assert.Equal("6500", back.ColorTempTable.ColorTempSegmentList[0].ColorTempValue);
+
+                File.WriteAllText(file, "<?xml version=\"1.0\"?><Other />");
+                Assert.False(ProfessorSettingXml.LoadConfigFile(file, out back));
+                Assert.Null(back);
+            }
+            finally
+            {
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+    }
+}

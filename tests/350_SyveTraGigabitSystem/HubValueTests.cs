@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using System.Drawing;
+using SyveTra.GigabitSystem.Common;
+using Xunit;
+
+namespace Tests.GigabitSystemHub
+{
+    public class HubValueTests
+    {
+        [Fact]
+        public void AChipsCurrentIsComputedFromItsGainAndBack()
+        {
+            var chip = new ChipInfo(ChipType.Chip_MBI5042, "", true, true, false, 16, null);
+            Assert.Equal(14.03f, chip.GetCurrentFromGain(1000f, 1f), 3);
+            Assert.Equal(1f, chip.GetGainFromCurrent(1000f, 14.03f), 3);
+
+            var sm = new ChipInfo(ChipType.Chip_SM16027, "", true, true, false, 16, null);
+            Assert.Equal(2f, sm.GetGainFromCurrent(1000f, sm.GetCurrentFromGain(1000f, 2f)), 3);
+
+            var other = new ChipInfo(ChipType.Chip_CommonBase, "", true, false, false, 16, null);
+            Assert.Equal(0f, other.GetCurrentFromGain(1000f, 1f));
+        }
+
+        [Fact]
+        public void DataGroupMasksBecomeLettersAndRgbMasksBecomeLabels()
+        {
+            Assert.Equal(new[] { "A", "C" }, DataMaskLib.ConvertData(new byte[] { 0, 2 }));
+            Assert.Equal(new byte[] { 0, 2 }, DataMaskLib.ParseData(new[] { "A", "C" }));
+            Assert.Equal(new[] { "Ra", "Rb", "7" }, DataMaskLib.ConvertRGBData(new byte[] { 0, 3, 7 }));
+            Assert.Equal(new byte[] { 0, 3, 7 }, DataMaskLib.ParseRGBData(new[] { "Ra", "Rb", "7" }));
+
+            Assert.Null(DataMaskLib.ConvertData(new byte[0]));
+            Assert.Null(DataMaskLib.ConvertRGBData(new byte[5]));
+        }
+
+        private static byte[] SenderTable(byte functions)
+        {
+            byte[] data = new byte[MaxValueInfo.MAX_SENDER_FUNCTION_TABLE_LEN];
+            data[0] = 0x34;
+            data[1] = 0x12;
+            data[32] = 2;
+            data[34] = functions;
+            int sum = functions + 0x5555;
+            data[94] = (byte)sum;
+            data[95] = (byte)(sum >> 8);
+            return data;
+        }
+
+        [Fact]
+        public void TheSenderFunctionTableIsParsedFromTheCardsBytes()
+        {
+            var info = new SenderFunctionTableInfo();
+            Assert.True(info.GetSenderFunctionInfoFromBytes(SenderTable(0x22)));
+
+            Assert.Equal(0x1234, info.SenderMuduleID);
+            Assert.Equal(2, info.Version);
+            Assert.True(info.SenderFunctionDictionary[SenderFunctionTable.SENDER_FUNCTIONTABLE_BIT1]);
+            Assert.True(info.SenderFunctionDictionary[SenderFunctionTable.SENDER_FUNCTIONTABLE_BIT5]);
+            Assert.False(info.SenderFunctionDictionary[SenderFunctionTable.SENDER_FUNCTIONTABLE_BIT0]);
+        }
+
+        [Fact]
+        public void ASenderFunctionTableWithABadSumOrShortLengthIsRefused()
+        {
+            var info = new SenderFunctionTableInfo();
+            byte[] data = SenderTable(0x22);
+            data[40] = 1;
+            Assert.False(info.GetSenderFunctionInfoFromBytes(data));
+            Assert.False(info.GetSenderFunctionInfoFromBytes(new byte[100]));
+            Assert.Equal(0, info.SenderMuduleID);
+        }
+
+        [Fact]
+        public void AScreensSizeComesFromItsBoardGridAndAPortGridLargerThanItIsRefused()
+        {
+            var screen = new SimpleLEDDisplayInfo(128, 64, 4, 2, 2, 1, 0, 10, 20, default(VirtualModeType), new List<SimpleLEDDisplayInfo.PortScanBoardInfo>());
+
+            Assert.Equal(new Size(512, 128), screen.GetScreenSize());
+            Assert.Equal(new Point(10, 20), screen.GetScreenPosition());
+            Assert.False(screen.SetPortColsAndRows(5, 1));
+            Assert.True(screen.SetPortColsAndRows(4, 2));
+        }
+    }
+}
