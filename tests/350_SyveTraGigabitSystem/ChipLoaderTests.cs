@@ -67,6 +67,9 @@ namespace LoaderTestChip
                 CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(options, ChipSource);
                 Assert.False(built.Errors.HasErrors, built.Errors.Count > 0 ? built.Errors[0].ToString() : "");
 
+                // A damaged chip file beside it is skipped; the good one still loads.
+                File.WriteAllText(Path.Combine(chipLib, "Broken" + Guid.NewGuid().ToString("N") + "Chip.dll"), "not an assembly");
+
                 object loader = NewLoader();
                 ChipType chip = new ChipType(TestChipCode);
 
@@ -89,7 +92,11 @@ namespace LoaderTestChip
             finally
             {
                 if (made) Directory.Delete(chipLib, true);
-                else File.Delete(dll);
+                else
+                {
+                    File.Delete(dll);
+                    foreach (string broken in Directory.GetFiles(chipLib, "Broken*Chip.dll")) File.Delete(broken);
+                }
             }
         }
     }
