@@ -1,5 +1,5 @@
+using Nova.SampleFrameWork.Utilities.Helper;
 using Common.Public.Models;
-using Frame.Utilities.Helper;
 using Nova.DMLayer.Common;
 using Nova.SampleFrameWork.Common;
 using System;

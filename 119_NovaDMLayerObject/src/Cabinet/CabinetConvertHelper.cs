@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Nova.DMLayer.Object.CabinetConstruction;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace Nova.DMLayer.Object.Cabinet
 {

@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object.CabinetPropertySet;
 using Nova.DMLayer.Object.Module;
-using SyveTra.GigabitSystem.DataClass.Module;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.Utilities;
 using System;

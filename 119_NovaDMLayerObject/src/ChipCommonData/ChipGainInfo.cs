@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Nova.SampleFrameWork.Utilities.PrimitiveTypeOperation;
-using Nova.SampleFrameWork.Utilities.DataTypeConversion;
 
 namespace Nova.DMLayer.Object.ChipCommonData
 {

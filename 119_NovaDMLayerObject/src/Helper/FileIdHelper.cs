@@ -1,4 +1,4 @@
-using Frame.Utilities.Helper;
+using Nova.SampleFrameWork.Utilities.Helper;
 using Nova.DMLayer.Object.ScanBoard;
 using Nova.DMLayer.Object.ScanBoard.Mode;
 using System;

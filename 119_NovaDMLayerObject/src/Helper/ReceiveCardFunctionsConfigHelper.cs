@@ -1,6 +1,6 @@
+using Nova.SampleFrameWork.Utilities.Helper;
 using Common.Log;
 using Common.Params;
-using Frame.Utilities.Helper;
 using Nova.DMLayer.Object.ScanBoard.Mode;
 using System;
 

@@ -1,7 +1,6 @@
 using Common.Log;
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object.Module;
-using Nova.DMLayer.Object.Program.CabinetObject;
 using Nova.SampleFrameWork.Utilities;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Nova.DMLayer.Common;
-using Nova.DMLayer.Common.CommonDefine;
 using Nova.DMLayer.Object.ChipManager;
 using Nova.DMLayer.Object.Program;
 using Nova.DMLayer.Object.RegValue;

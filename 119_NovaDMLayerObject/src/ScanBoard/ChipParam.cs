@@ -1,4 +1,3 @@
-using Nova.DMLayer.Common.Consts;
 using GalaSoft.MvvmLight;
 using System;
 

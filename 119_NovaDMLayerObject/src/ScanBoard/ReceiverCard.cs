@@ -1,20 +1,17 @@
 using Common.Log;
 using Common.Params;
-using Common.Public.Data;
 using Common.Public.Enums;
-using LangResource;
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object.CabinetConstruction;
 using Nova.DMLayer.Object.DetectPointConfig;
 using Nova.DMLayer.Object.ModuleFlash;
-using Nova.DMLayer.Object.ScanBoard.CapabilityParam;
+using Nova.DMLayer.Object.CapabilityParam;
 using Nova.DMLayer.Object.ScanBoard.Mode;
 using Nova.DMLayer.Object.TemperatureCalibration;
 using Nova.SampleFrameWork.Cache;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.UI.Wpf;
 using Nova.SampleFrameWork.Utilities;
-using ProtocolEnum.Public.Enums;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,7 +19,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Xml.Serialization;
-using MessageBox = Nova.DMLayer.Common.Views.MessageBox;
 
 namespace Nova.DMLayer.Object.ScanBoard
 {

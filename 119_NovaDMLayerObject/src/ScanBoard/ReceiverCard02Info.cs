@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Nova.DMLayer.Common;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.Utilities;
-using SyveTra.GigabitSystem.ProtocolEnum.DataConvert;
 using Newtonsoft.Json;
 namespace Nova.DMLayer.Object.ScanBoard
 {

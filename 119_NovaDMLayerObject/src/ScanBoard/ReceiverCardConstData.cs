@@ -59,7 +59,7 @@ namespace Nova.DMLayer.Object.ScanBoard
         /// 能力集参数
         /// </summary>
         [JsonProperty(PropertyName = "capabilityParam")]
-        public CapabilityParam CapabilityParam { get; set; } = new CapabilityParam();
+        public CapabilityParam.CapabilityParam CapabilityParam { get; set; } = new CapabilityParam.CapabilityParam();
         /// <summary>
         /// 驱动芯片第二套火箭数据
         /// </summary>

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object.DisplayParam;
-using Nova.DMLayer.Object.DataUpload;
-using Nova.DMLayer.Object.SensorSettings;
 using Nova.SampleFrameWork.Common;
 using Nova.DMLayer.Object.CabinetConstruction;
-using SyveTra.GigabitSystem.ProtocolEnum.DataConvert;
 using Newtonsoft.Json;
 
 namespace Nova.DMLayer.Object.ScanBoard
