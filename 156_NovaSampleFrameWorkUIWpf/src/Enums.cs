@@ -15,6 +15,8 @@ namespace Nova.SampleFrameWork.UI.Wpf
     public enum ChipMode
     {
         Unknown,
+        // Second name 119 (Nova.DMLayer.Object) uses.
+        UNKNOWN = Unknown,
         [Description("支持任意模式")]
         All,
         [Description("A模式")]

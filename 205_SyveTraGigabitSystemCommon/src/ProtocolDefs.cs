@@ -181,6 +181,8 @@ namespace SyveTra.GigabitSystem.Common
         Priority = 0x101,
         Street = 0x102,
         Theater = 0x103,
+        // Second name 119 (Nova.DMLayer.Object) uses.
+        Invalid = Unknown,
     }
 
     [Serializable]
@@ -324,5 +326,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,
+        // Second name 119 (Nova.DMLayer.Object) uses.
+        Direction_X = DataDirect_X,
     }
 }

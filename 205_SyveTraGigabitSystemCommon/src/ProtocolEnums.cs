@@ -196,6 +196,10 @@ namespace SyveTra.GigabitSystem.Common
         MCD_VERTICAL_PARALL = 0x13,
         Positive = 0x14,
         XY = 0x15,
+        // Second names 119 (Nova.DMLayer.Object) uses.
+        Up2Down = UpDown,
+        Down2Up = DownUp,
+        Right2Left = RightLeft,
     }
 
     /// <summary>

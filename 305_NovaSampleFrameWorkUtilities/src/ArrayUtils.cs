@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Nova.SampleFrameWork.Utilities
 {
-    public class ArrayUtils
+    public static class ArrayUtils
     {
         /// <summary>
         /// Gives false if either side is null, even when both are null.
@@ -76,7 +76,7 @@ namespace Nova.SampleFrameWork.Utilities
         /// <summary>
         /// Null or empty input gives a new empty array, never null.
         /// </summary>
-        public static T[] Copy<T>(T[] arr) where T : struct
+        public static T[] Copy<T>(this T[] arr) where T : struct
         {
             if (arr == null || arr.Length == 0)
             {
@@ -141,7 +141,7 @@ namespace Nova.SampleFrameWork.Utilities
             return dstArr;
         }
 
-        public static T[] AppendRefrence<T>(T[] arr, T[] appendArr) where T : class
+        public static T[] AppendRefrence<T>(this T[] arr, T[] appendArr) where T : class
         {
             if (arr == null || appendArr == null)
             {
@@ -189,7 +189,7 @@ namespace Nova.SampleFrameWork.Utilities
             return Append(arr, new T[] { append });
         }
 
-        public static T[] AppendRefrence<T>(T[] arr, T append) where T : class
+        public static T[] AppendRefrence<T>(this T[] arr, T append) where T : class
         {
             return AppendRefrence(arr, new T[] { append });
         }

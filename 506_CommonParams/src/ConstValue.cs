@@ -17,6 +17,12 @@ namespace Common.Params
         public AppTypeEnum AppType { get; set; }
 
         /// <summary>
+        /// The limits of the licence in use (user name, allowed functions). Null until a licence has
+        /// been read and accepted; nothing here grants them.
+        /// </summary>
+        public Nova.DMLayer.Object.Model.Authorizing Authorizing { get; set; }
+
+        /// <summary>
         /// 当前选中控制器的名称; empty while no controller is selected.
         /// </summary>
         public string ControlName { get; set; } = "";

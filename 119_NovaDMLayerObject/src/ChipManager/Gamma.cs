@@ -216,7 +216,7 @@ namespace Nova.DMLayer.Object.ChipManager
                     sb.AppendLine(string.Format("(精细灰度开关)precision gray:{0}", dataconfig.precision_gray));
                     sb.AppendLine(string.Format("(新版本数据处理链路开关)new data path process:{0}", dataconfig.new_data_path_process));
                     sb.AppendLine(string.Format("(Gamma算法模式)mode_select:{0}", dataconfig.mode_select));
-                    int result = AutoGammaProjectDll.GammaTable(pGammaArray, ref dataconfig);
+                    int result = AutoGammaProjectDll.GammaTable(pGammaArray, dataconfig);
                     string str = "";
                     int aligin = 0;
                     foreach (int item in gammaArray)
@@ -295,7 +295,7 @@ namespace Nova.DMLayer.Object.ChipManager
                     Debug.WriteLine("gamma_max为：" + dataconfig.gamma_max.ToString());
                     Debug.WriteLine("precision_gray为：" + dataconfig.precision_gray.ToString());
                     Debug.WriteLine("new_data_path_process为：" + dataconfig.new_data_path_process.ToString());
-                    int result = AutoGammaProjectDll.GammaTable((int*)pGammaArray, ref dataconfig);
+                    int result = AutoGammaProjectDll.GammaTable((int*)pGammaArray, dataconfig);
                     string str = "";
                     foreach (uint item in gammaArray)
                     {

@@ -54,7 +54,7 @@ namespace Nova.DMLayer.Object.ScanBoard.Mode
             {
                 // ControlParam is passed by ref so the deserializer can replace the default
                 // instance with the one read from the file.
-                Frame.Utilities.Helper.XmlHelper.DeSerializeData<FunctionConfig>(global::Common.Params.ConstPathValue.FuntionConfig, ref ControlParam);
+                Nova.SampleFrameWork.Utilities.Helper.XmlHelper.DeSerializeData<FunctionConfig>(global::Common.Params.ConstPathValue.FuntionConfig, ref ControlParam);
             }
             catch (System.Exception ex)
             {

@@ -236,7 +236,16 @@ namespace Nova.DMLayer.Common
         /// <summary>
         /// 未知
         /// </summary>
-        Unknown = 0xFF
+        Unknown = 0xFF,
+        // Names 119 (Nova.DMLayer.Object) uses; no code for them was found, so they are numbered
+        // apart from the codes above.
+        HC595_4 = 0x100,
+        IcDecode = 0x101,
+        Int32Decode = 0x102,
+        ICND2030 = 0x103,
+        ICND2035 = 0x104,
+        ICND2036 = 0x105,
+        UBCND2038 = 0x106,
     }
     /// <summary>
     /// 逐点数据方向类型
@@ -255,7 +264,12 @@ namespace Nova.DMLayer.Common
         /// <summary>
         /// 未知
         /// </summary>
-        Unknown = 0xFF
+        Unknown = 0xFF,
+        // Names 119 (Nova.DMLayer.Object) uses: Direction_X and FromLeftToRight are second names of
+        // Horizontal; GFormType has no code in the tree, so it is numbered apart.
+        Direction_X = Horizontal,
+        FromLeftToRight = Horizontal,
+        GFormType = 0x100,
     }
     /// <summary>
     /// 替代值设置
@@ -302,7 +316,13 @@ namespace Nova.DMLayer.Common
         /// 未知
         /// </summary>
         [Description("未知")]
-        Unknown = 0xFF
+        Unknown = 0xFF,
+        // Names 119 (Nova.DMLayer.Object) uses: Positive/NegativeOE/Unknow are second names of the
+        // values above; Normal has no code in the tree, so it is numbered apart.
+        Positive = HighEnable,
+        NegativeOE = LowEnable,
+        Unknow = Unknown,
+        Normal = 0x100,
     }
     /// <summary>
     /// 刷新率自调整类型

@@ -43,6 +43,10 @@ namespace Nova.DMLayer.Common
         /// </summary>
         public bool IsCuted { get; set; } = false;
         /// <summary>
+        /// Colour channel (R/G/B index) of the pixel, as ModulePointInfo.PixRGB holds it.
+        /// </summary>
+        public byte PixRGB { get; set; }
+        /// <summary>
         /// 转化成模块坐标的形式返回
         /// </summary>
         /// <returns></returns>
@@ -84,6 +88,7 @@ namespace Nova.DMLayer.Common
             obj.OriginalX = this.OriginalX;
             obj.OriginalY = this.OriginalY;
             obj.IsCuted = this.IsCuted;
+            obj.PixRGB = this.PixRGB;
             return true;
         }
         #endregion

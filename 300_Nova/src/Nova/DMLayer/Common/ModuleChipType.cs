@@ -151,6 +151,9 @@ namespace Nova.DMLayer.Common
         public static readonly ModuleChipType Chip_ICND2110 = new ModuleChipType(106);
         [OneByteChip]
         public static readonly ModuleChipType Chip_ICND2055 = new ModuleChipType(107);
+        // The chip whose script ChipManager (119) falls back to; no code for it was found, so it is
+        // numbered apart from every other chip code.
+        public static readonly ModuleChipType HD_8962 = new ModuleChipType(8962);
         public static readonly ModuleChipType Chip_ICN2045 = new ModuleChipType(108);
         public static readonly ModuleChipType Chip_ICN2013 = new ModuleChipType(109);
         public static readonly ModuleChipType Chip_ICN2050 = new ModuleChipType(110);

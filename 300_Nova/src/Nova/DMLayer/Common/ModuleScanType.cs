@@ -281,6 +281,11 @@ namespace Nova.DMLayer.Common
         /// <summary>
         /// 未知
         /// </summary>
-        Unknown = 255
+        Unknown = 255,
+        // Names 119 (Nova.DMLayer.Object) uses: Scan1 is a second name of Scan_static (one scan);
+        // Line138 and NoSkip have no code in the tree, so they are numbered apart.
+        Scan1 = Scan_static,
+        Line138 = 0x100,
+        NoSkip = 0x101,
     }
 }

@@ -18,6 +18,16 @@ namespace Nova.DMLayer.Common
         /// The value is 5, so 1 to 4 have no member.
         /// </summary>
         [Description("串行驱动")]
-        Serial = 5
+        Serial = 5,
+        // Names 119 (Nova.DMLayer.Object) uses for the same two drive modes: the normal (constant
+        // current, RgbCode) mode is Concurrent, the separated (SerialRGBCode) mode is Serial.
+        // NoSkip has no code in the tree, so it is numbered apart.
+        NormalMode = Concurrent,
+        Normal = Concurrent,
+        CommonScreenDriverType = Concurrent,
+        ConstantCurrentDriver = Concurrent,
+        SeperatedMode = Serial,
+        SerialScreenDriver = Serial,
+        NoSkip = 0x100,
     }
 }

@@ -13,5 +13,7 @@ namespace Nova.DMLayer.Common
         /// 完成状态
         /// </summary>
         Completed=1,
+        // Name 119 (Nova.DMLayer.Object) uses; no code for it was found, so it is numbered apart.
+        Relase=2,
     }
 }

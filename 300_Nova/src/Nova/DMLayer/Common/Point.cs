@@ -18,6 +18,10 @@ namespace Nova.DMLayer.Common
         [JsonProperty(PropertyName = "y")]
         public int Y { get; set; }
         /// <summary>
+        /// Colour channel (R/G/B index) of the pixel at this point, as the module point tables give it.
+        /// </summary>
+        public byte PixRGB { get; set; }
+        /// <summary>
         /// 使用X坐标0和Y坐标0构造一个坐标点
         /// </summary>
         public Point()
