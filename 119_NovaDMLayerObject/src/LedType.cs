@@ -22,6 +22,11 @@ namespace Nova.DMLayer.Object
         /// <summary>
         /// 白色
         /// </summary>
-        WhiteLed = 3
+        WhiteLed = 3,
+        // Second names the quality operations (008) use.
+        Red = RedLed,
+        Green = GreenLed,
+        Blue = BlueLed,
+        White = WhiteLed,
     }
 }

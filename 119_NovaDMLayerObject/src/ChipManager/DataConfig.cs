@@ -108,7 +108,10 @@ namespace Nova.DMLayer.Object.ChipManager
         /// <summary>
         ///  12bit输入
         /// </summary>
-        Bit12 = 2
+        Bit12 = 2,
+        // Second names the gamma logic (354) uses for an 8-bit source.
+        EightBit = Bit8,
+        _8BIT = Bit8,
     }
 
     /// <summary>
