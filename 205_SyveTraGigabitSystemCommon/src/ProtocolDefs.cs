@@ -189,6 +189,8 @@ namespace SyveTra.GigabitSystem.Common
         Priority = 0x101,
         Street = 0x102,
         Theater = 0x103,
+        // Second name 119 (Nova.DMLayer.Object) uses.
+        Invalid = Unknown,
     }
 
     [Serializable]
@@ -343,5 +345,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the common calculators (063) use for the two data directions.
         TopToDownSerial = Vertical,
         LeftToRightSerial = Horizontal,
+        // Second name 119 (Nova.DMLayer.Object) uses.
+        Direction_X = DataDirect_X,
     }
 }

@@ -205,6 +205,10 @@ namespace SyveTra.GigabitSystem.Common
         Horizontal = LeftRight,
         Horizontal_Reverse = RightLeft,
         Vertical_Reverse = DownUp,
+        // Second names 119 (Nova.DMLayer.Object) uses.
+        Up2Down = UpDown,
+        Down2Up = DownUp,
+        Right2Left = RightLeft,
     }
 
     /// <summary>
