@@ -49,7 +49,7 @@ namespace Tests.IOCommunicationWanLan
                     ctl.DataReceived += (o, e) => Interlocked.Increment(ref events);
                     s.Write(new byte[] { 10, 20, 30, 40, 50 }, 0, 5);
                     Assert.True(WaitFor(() => ctl.BytesToRead == 5));
-                    Assert.True(events > 0);
+                    Assert.True(WaitFor(() => events > 0));
 
                     // A partial read returns the oldest bytes and keeps the rest for the next read.
                     byte[] buf = new byte[6];
