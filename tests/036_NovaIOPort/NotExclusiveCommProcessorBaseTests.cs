@@ -7,7 +7,16 @@ using Xunit;
 
 namespace Tests.IOPort
 {
-    [Collection("IOCommunicationWanLan")]
+    /// <summary>
+    /// The port, protocol and server tests open loopback links and threads of their own; they run
+    /// apart from the parallel tests so that neither side's timing disturbs the other.
+    /// </summary>
+    [CollectionDefinition("MessageServerLinks", DisableParallelization = true)]
+    public class MessageServerLinksCollection
+    {
+    }
+
+    [Collection("MessageServerLinks")]
     public class NotExclusiveCommProcessorBaseTests
     {
         private static CommPackageRequestThirdGeneration Read(RecvedReplyEventHandler done)

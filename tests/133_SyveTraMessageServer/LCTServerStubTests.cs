@@ -17,7 +17,7 @@ namespace Tests.MessageServer
     /// the notify thread that sends to client windows need user32, so the notifications are read
     /// from the stub's queue.
     /// </summary>
-    [Collection("IOCommunicationWanLan")]
+    [Collection("MessageServerLinks")]
     public class LCTServerStubTests : IDisposable
     {
         private const int WM_COPYDATA = 0x4A;

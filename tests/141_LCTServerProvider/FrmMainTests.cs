@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.LCTServerProvider
 {
-    [Collection("IOCommunicationWanLan")]
+    [Collection("MessageServerLinks")]
     public class FrmMainTests
     {
         [Fact]

@@ -82,7 +82,7 @@ namespace Tests.TGProtocolFramework
         }
     }
 
-    [Collection("IOCommunicationWanLan")]
+    [Collection("MessageServerLinks")]
     public class ThirdGenerationProcessorTests
     {
         /// <summary>
