@@ -53,5 +53,6 @@ namespace Nova.IO.Port
         LengthError,
 
         Successful = Ok,
+        Ack = Ok,
     }
 }
