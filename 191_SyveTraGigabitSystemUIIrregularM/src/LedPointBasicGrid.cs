@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Nova.Control.Grid;
 using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI.IrregularModule

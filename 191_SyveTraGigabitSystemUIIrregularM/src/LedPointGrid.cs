@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using System.Drawing.Drawing2D;
 using System.Drawing;
+using Nova.Control.Grid;
 using SyveTra.GigabitSystem.UI.BasicWindow;
 using SyveTra.GigabitSystem.ModuleCabinetDataBase;
 

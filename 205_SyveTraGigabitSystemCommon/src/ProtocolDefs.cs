@@ -324,5 +324,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,
+        // Names the irregular cabinet editors (313) use; no code for them was found, so they are numbered apart as well.
+        YPriorXReverse = 0x12,
+        XPriorYReverse = 0x13,
+        TopBottomDirection = 0x14,
+        LeftRightDirection = 0x15,
     }
 }

@@ -1817,7 +1817,7 @@ namespace SyveTra.GigabitSystem.Control
                 _selectedModuleIndexList.Clear();
                 return false;
             }
-            if (!GetRowColumnIndexFromXY(pixelX, pixelY, ref rowInCabinet, ref colInCabinet))
+            if (!GetRowColumnIndexFromXY(pixelX, pixelY, out rowInCabinet, out colInCabinet))
             {
                 return false;
             }
@@ -3710,7 +3710,7 @@ namespace SyveTra.GigabitSystem.Control
         /// Reporting arrow keys as handled keeps the form from using them to move focus, leaving
         /// them free for nudging modules.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             Keys keyCode = (keyData & Keys.KeyCode);
             switch (keyCode)

@@ -1664,7 +1664,7 @@ namespace SyveTra.GigabitSystem.Control
             }
 
             //计算鼠标在是哪一行列里面
-            if (GetRowColumnIndexFromXY(pixelX, pixelY, ref rowInCabinet, ref colInCabinet))
+            if (GetRowColumnIndexFromXY(pixelX, pixelY, out rowInCabinet, out colInCabinet))
             {
                 //获取显示区域信息
                 if (!GetDisplayRegion(out _gridBegRow, out _gridBegCol, out _gridEndRow, out _gridEndCol,
@@ -3522,7 +3522,7 @@ namespace SyveTra.GigabitSystem.Control
         /// <param name="msg"></param>
         /// <param name="keyData"></param>
         /// <returns></returns>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             Keys key = (keyData & Keys.KeyCode);
             switch (key)

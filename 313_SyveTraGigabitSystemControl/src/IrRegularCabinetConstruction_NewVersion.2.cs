@@ -417,7 +417,7 @@ namespace SyveTra.GigabitSystem.Control
             {
                 // The grid size is sent along with the module rectangles so listeners can redraw
                 // the whole layout.
-                CurrentOperateEvent(OperateType.UndoConnect, GetMaoduleRectInCabinet(),
+                CurrentOperateEvent(IrRegularCabinet.OperateType.UndoConnect, GetMaoduleRectInCabinet(),
                 new Size(_gridCols, _gridRows));
             }
 
@@ -464,7 +464,7 @@ namespace SyveTra.GigabitSystem.Control
             {
                 // Redo reports the same operation type as undo, so listeners cannot tell the two
                 // apart from the event.
-                CurrentOperateEvent(OperateType.UndoConnect, GetMaoduleRectInCabinet(),
+                CurrentOperateEvent(IrRegularCabinet.OperateType.UndoConnect, GetMaoduleRectInCabinet(),
                 new Size(_gridCols, _gridRows));
             }
 
@@ -520,7 +520,7 @@ namespace SyveTra.GigabitSystem.Control
             {
                 // Listeners are notified before the state is pushed, so a handler that reads the
                 // recorder sees the stack without this clear.
-                CurrentOperateEvent(OperateType.ClearModuleConnectionOfCabinetGroup, GetMaoduleRectInCabinet(),
+                CurrentOperateEvent(IrRegularCabinet.OperateType.ClearModuleConnectionOfCabinetGroup, GetMaoduleRectInCabinet(),
                 new Size(_gridCols, _gridRows));
             }
 

@@ -76,7 +76,7 @@ namespace SyveTra.GigabitSystem.Control
                     int rowInCab;
                     if (GetRowAndColInCabinet(e.X, e.Y, out colInCab, out rowInCab))
                     {
-                        if (GetInfoLeftMouseMove(e.X, e.Y, colInCab, rowInCab, _lastSelectedMouseCol, _lastSelectedMouseRow))
+                        if (GetNewInfoLeftMouseMove(e.X, e.Y, colInCab, rowInCab, _lastSelectedMouseCol, _lastSelectedMouseRow))
                         {
                             Cursor.Current = Cursors.Hand;
                             // The operation only becomes MoveModule once the cursor enters a
@@ -259,7 +259,7 @@ namespace SyveTra.GigabitSystem.Control
         /// <param name="msg"></param>
         /// <param name="keyData"></param>
         /// <returns></returns>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Masking with Keys.KeyCode drops modifiers, so Shift or Ctrl with an arrow is
             // consumed too.

@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.Control
         /// Raised when an editing operation happens; carries the operation type, the cabinet's
         /// properties and the cabinet grid's column and row counts packed into a Size.
         /// </summary>
-        public delegate void CurrentOperateEventHandler(OperateType curOperateType, IrRegularCabinetProperty cabinetInfo, System.Drawing.Size cabinetGridColsandRows);
+        public delegate void CurrentOperateEventHandler(IrRegularCabinet.OperateType curOperateType, IrRegularCabinetProperty cabinetInfo, System.Drawing.Size cabinetGridColsandRows);
         public delegate void SelectedModuleChangedEventHandler(System.Collections.Generic.List<SyveTra.GigabitSystem.Common.IrRegularCabinetProperty.ModuleInIrRegularCabinet> ledModuleInfo);
         /// <summary>
         /// The angle only means something for rotation operations.

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Control.Grid;
 using System.Collections.Generic;
 using System.Collections;
@@ -55,7 +54,7 @@ namespace SyveTra.GigabitSystem.Control
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
             // The string table has to be loaded before the menu texts below are read; otherwise
             // they would fall back to their defaults or keep the previous language.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmIrregularCabinet_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmIrregularCabinet_String", out _hsLangTable);
             ToolStripMenuItem_CutModule.Text = GetLangControlText("ToolStripMenuItem_CutModule", "裁剪");
             ToolStripMenuItem_Rotate.Text = GetLangControlText("ToolStripMenuItem_Rotate", "模组旋转");
             ToolStripMenuItem_clockwise90.Text = GetLangControlText("ToolStripMenuItem_clockwise90", "顺时针90°");
@@ -786,7 +785,7 @@ namespace SyveTra.GigabitSystem.Control
 
 
             //------------------------------参数赋不同的值------------------------------------
-            moduleInCabinet.Id = _curCabinetProperty.ModuleListInCabinet.Count.ToString();
+            moduleInCabinet.Id = _curCabinetProperty.ModuleListInCabinet.Count;
             _curCabinetProperty.ModuleListInCabinet.Add(moduleInCabinet);
             //初始化状态记录
             _stateRecorder = new CabinetStateRecorder_NewVersion(_curCabinetProperty.ModuleListInCabinet);

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.Common.IrRegularCabinetProperty;
+using static SyveTra.GigabitSystem.Common.IrRegularCabinetProperty;
 
 namespace SyveTra.GigabitSystem.Control
 {

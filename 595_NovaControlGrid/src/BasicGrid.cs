@@ -6,7 +6,7 @@ using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Reflection;
 
-namespace SyveTra.GigabitSystem.UI.IrregularModule
+namespace Nova.Control.Grid
 {
     /// <summary>
     /// 基础网格类,用于绘制网格
@@ -1164,10 +1164,10 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
         /// 解决控件内部控件的双缓冲的问题。
         /// </summary>
         /// <param name="control"></param>
-        public static void DoubleBuffer(Control control)
+        public static void DoubleBuffer(System.Windows.Forms.Control control)
         {
-            Control.ControlCollection controls = control.Controls;
-            foreach (Control c in controls)
+            System.Windows.Forms.Control.ControlCollection controls = control.Controls;
+            foreach (System.Windows.Forms.Control c in controls)
             {
                 // Matching is by exact type name, so a control of a derived type with its own
                 // name, such as CPanel, is not changed here.

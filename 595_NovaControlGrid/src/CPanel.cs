@@ -1,12 +1,12 @@
 using System.Windows.Forms;
 
-namespace SyveTra.GigabitSystem.UI.IrregularModule
+namespace Nova.Control.Grid
 {
     /// <summary>
     /// Panel with double buffering and full repaint on resize, so the canvas does not flicker when
     /// redrawn often.
     /// </summary>
-    class CPanel : Panel
+    public class CPanel : Panel
     {
         public CPanel()
         {
