@@ -3465,7 +3465,7 @@ namespace Nova.ComplexControl
         /// Returning true marks the arrow keys as handled, so they are not used for focus
         /// navigation. PreviewKeyDown on the panel still receives them first.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Modifiers are stripped before the arrow test.
             Keys i = keyData & Keys.KeyCode;

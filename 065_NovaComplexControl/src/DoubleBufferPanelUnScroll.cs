@@ -25,7 +25,7 @@ namespace Nova.ComplexControl
         /// current DisplayRectangle location keeps the scroll position where it is, so the view
         /// does not move to show the focused child.
         /// </summary>
-        protected override Point ScrollToControl(Control activeControl)
+        protected override Point ScrollToControl(System.Windows.Forms.Control activeControl)
         {
             return DisplayRectangle.Location;
         }
