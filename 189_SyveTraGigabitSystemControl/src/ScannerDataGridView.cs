@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.DataClass;
 using System.Collections;
 using System.ComponentModel;
 using SyveTra.GigabitSystem.Common;

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 
 using Nova.Control;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.Control
 {
