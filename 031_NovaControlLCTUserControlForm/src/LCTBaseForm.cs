@@ -150,8 +150,8 @@ namespace Nova.Control.LCTUserControlForm
             }
             // The tables are filled here, so GetLangMessageValue falls back to its default until
             // this has run.
-            MultiLanguageUtils.ReadLanguageResource(LangFileName, LangFileHsName, ref _hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(LangProxyName, LangFileHsPName, ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(LangFileName, LangFileHsName, out _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(LangProxyName, LangFileHsPName, out _hsProtocalTable);
             UpdateOtherLanguage();
             return true;
         }
