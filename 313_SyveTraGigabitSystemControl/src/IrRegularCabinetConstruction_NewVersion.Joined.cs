@@ -12,8 +12,8 @@ namespace SyveTra.GigabitSystem.Control
     /// Members that the other parts of IrRegularCabinetConstruction_NewVersion call but none of its
     /// files declares: drawing, hit testing, loading and connection clean-up are the ones of the
     /// sibling editor IrRegularCabinetConstructionNew_ForNewVersion, on the same fields; the effective
-    /// field over whole module rectangles, the physical group count and the connection lines follow
-    /// at the end.
+    /// field over whole module rectangles, the physical group count, the connection lines and the
+    /// two readers the cabinet form (027) calls follow at the end.
     /// </summary>
     public partial class IrRegularCabinetConstruction_NewVersion
     {
@@ -1337,6 +1337,27 @@ namespace SyveTra.GigabitSystem.Control
                     _moduleConnectCabinetInfo[dataGroup].ConnectNumber.Remove(connectModuleIndex);
                 }
             }
+        }
+
+        /// <summary>
+        /// 获取选中模组的副本及各模组在箱体中的矩形（位置加像素列、行）
+        /// </summary>
+        /// <param name="moduleList">选中模组列表</param>
+        /// <param name="moduleRectangles">选中模组矩形，与模组列表一一对应</param>
+        public void GetSelectedModuleInfoList(out List<IrRegularCabinetProperty.ModuleInIrRegularCabinet> moduleList, out List<Rectangle> moduleRectangles)
+        {
+            GetSelectedModuleInfoList(out moduleList);
+            moduleRectangles = moduleList.Select(module =>
+                new Rectangle(module.XInCabinet, module.YInCabinet, module.PixelColInCabinet, module.PixelRowInCabinet)).ToList();
+        }
+
+        /// <summary>
+        /// 获取Hub中已连接的模组个数，即下一个模组的连接序号
+        /// </summary>
+        /// <param name="hubIndex">Hub索引</param>
+        public int GetConnectNumInCurrentHub(int hubIndex)
+        {
+            return _curCabinetProperty.ModuleListInCabinet.Count(module => module.HubIndex == hubIndex);
         }
 
         /// <summary>

@@ -1327,7 +1327,12 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
         private CPanel panel_top;
         public enum DrawLoationType : int
         {
-            LeftTop, Center
+            LeftTop, Center,
+            // Names the cabinet forms (027, 029) set. TopLeft is LeftTop under another name; no
+            // value or layout was found for the other two, so they are numbered apart.
+            TopLeft = LeftTop,
+            LeftBottom = 0x10,
+            CenterMax = 0x11
         };
         #endregion
     }
