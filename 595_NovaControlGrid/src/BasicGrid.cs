@@ -6,7 +6,7 @@ using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Reflection;
 
-namespace SyveTra.GigabitSystem.UI.IrregularModule
+namespace Nova.Control.Grid
 {
     /// <summary>
     /// 基础网格类,用于绘制网格
@@ -1164,10 +1164,10 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
         /// 解决控件内部控件的双缓冲的问题。
         /// </summary>
         /// <param name="control"></param>
-        public static void DoubleBuffer(Control control)
+        public static void DoubleBuffer(System.Windows.Forms.Control control)
         {
-            Control.ControlCollection controls = control.Controls;
-            foreach (Control c in controls)
+            System.Windows.Forms.Control.ControlCollection controls = control.Controls;
+            foreach (System.Windows.Forms.Control c in controls)
             {
                 // Matching is by exact type name, so a control of a derived type with its own
                 // name, such as CPanel, is not changed here.
@@ -1327,7 +1327,12 @@ private void panel_drawZone_MouseWheel(object sender, MouseEventArgs e)
         private CPanel panel_top;
         public enum DrawLoationType : int
         {
-            LeftTop, Center
+            LeftTop, Center,
+            // Names the cabinet forms (027, 029) set. TopLeft is LeftTop under another name; no
+            // value or layout was found for the other two, so they are numbered apart.
+            TopLeft = LeftTop,
+            LeftBottom = 0x10,
+            CenterMax = 0x11
         };
         #endregion
     }
