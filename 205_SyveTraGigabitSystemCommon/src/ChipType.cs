@@ -704,6 +704,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_UCS2912 = new ChipType(4127);
         public static readonly ChipType Chip_xcolor888 = new ChipType(4128);
         public static readonly ChipType Chip_xcolor999 = new ChipType(4129);
+        public static readonly ChipType QS2633 = new ChipType(4130);
 
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);

@@ -324,5 +324,6 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,
+        Row = 0x12,
     }
 }

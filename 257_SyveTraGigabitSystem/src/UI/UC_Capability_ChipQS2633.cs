@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
 using System.ComponentModel.Composition;

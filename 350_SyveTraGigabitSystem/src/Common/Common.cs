@@ -217,6 +217,7 @@ namespace SyveTra.GigabitSystem.Common
         High = 1,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
+        HardwareLow = 0x11,
     }
 
     /// <summary>

@@ -1,0 +1,54 @@
+using System.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
+
+namespace SyveTra.GigabitSystem.UI
+{
+    /// <summary>
+    /// 智能设置向导首页的基类：每个芯片插件的 UC_XXXAutoSetStepHome 由它派生，
+    /// 向导按 SelectChipType 找到所选芯片的那一页。页面的模组信息放在 groupBox_ModuleInfo 中。
+    /// </summary>
+    public class UC_AutoSetStepHomeBase : UserControl
+    {
+        /// <summary>
+        /// 模组信息
+        /// </summary>
+        protected GroupBox groupBox_ModuleInfo;
+
+        public UC_AutoSetStepHomeBase()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 本页对应的芯片，由派生页给出
+        /// </summary>
+        public virtual ChipType SelectChipType
+        {
+            get { return ChipType.Unknown; }
+        }
+
+        /// <summary>
+        /// 所选芯片是否是PWM芯片
+        /// </summary>
+        public bool IsPWMChip { get; set; }
+
+        /// <summary>
+        /// 芯片特有的数据设置，由派生页实现
+        /// </summary>
+        public virtual void SpecialDataSet()
+        {
+        }
+
+        private void InitializeComponent()
+        {
+            this.groupBox_ModuleInfo = new GroupBox();
+            this.SuspendLayout();
+            this.groupBox_ModuleInfo.Name = "groupBox_ModuleInfo";
+            this.groupBox_ModuleInfo.Dock = DockStyle.Top;
+            this.groupBox_ModuleInfo.Height = 120;
+            this.Controls.Add(this.groupBox_ModuleInfo);
+            this.Name = "UC_AutoSetStepHomeBase";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using SyveTra.GigabitSystem.ChipDataClass;
+using SyveTra.GigabitSystem.Common;
+using Xunit;
+
+namespace Tests.ChipQS2633
+{
+    public class ChipQS2633Tests
+    {
+        [Fact]
+        public void SecondGroupRegisterBytesComeFromTheSettings()
+        {
+            var chip = new ChipQS2633RGBVExtendProperty { En_Reg_Dis = true, WorkMode = 5 };
+
+            // RegAA = 0x8000A080, sent as bits 23-16, 31-24, 7-0, 15-8 and four zero bytes.
+            Assert.Equal(new byte[] { 0x00, 0x80, 0x80, 0xA0, 0, 0, 0, 0 }, chip.GetSecondGroupBytes());
+        }
+
+        [Fact]
+        public void RegisterGroupsRoundTripIntoAnotherChipProperty()
+        {
+            var chip = new ChipQS2633RGBVExtendProperty { WorkMode = 3, CurrentGrade = 2, Alarm_HTemp = 6, T1 = 300, T0 = 7, BaudRate = 1000 };
+
+            var copy = new ChipQS2633RGBVExtendProperty();
+            Assert.True(copy.FromSecondGroupBytes(chip.GetSecondGroupBytes()));
+            Assert.True(copy.FromThirdGroupBytes(chip.GetThirdGroupBytes()));
+
+            Assert.Equal(chip.RegAA, copy.RegAA);
+            Assert.Equal(3, copy.WorkMode);
+            Assert.Equal(2, copy.CurrentGrade);
+            Assert.Equal(6, copy.Alarm_HTemp);
+            Assert.Equal(300, copy.T1);
+            Assert.Equal(7, copy.T0);
+            Assert.Equal(1000, copy.BaudRate);
+        }
+
+        [Fact]
+        public void CloneKeepsTheRegisterSettings()
+        {
+            var chip = new ChipQS2633RGBVExtendProperty { Soft_RST = true, WorkMode = 2, SerieConnICNumPerGroupPowerSupply = 7 };
+
+            var clone = (ChipQS2633RGBVExtendProperty)chip.Clone();
+
+            Assert.Equal(chip.RegAA, clone.RegAA);
+            Assert.Equal(7, clone.SerieConnICNumPerGroupPowerSupply);
+        }
+
+        [Fact]
+        public void ScanBoardArrayCarriesTheSeriesCount()
+        {
+            var chip = new ChipQS2633RGBVExtendProperty { SerieConnICNumPerGroupPowerSupply = 9 };
+            var data = new byte[512];
+            var scan = new ScanBoardProperty();
+
+            Assert.True(chip.ToArray(scan, ref data));
+            var read = new ChipQS2633RGBVExtendProperty();
+            Assert.True(read.FromArray(data, ref scan));
+
+            Assert.Equal(9, data[0xF7]);
+            Assert.Equal(9, read.SerieConnICNumPerGroupPowerSupply);
+            data[0xF7] = 200;
+            read.FromArray(data, ref scan);
+            Assert.Equal(12, read.SerieConnICNumPerGroupPowerSupply);
+            Assert.False(read.FromArray(new byte[100], ref scan));
+        }
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using SyveTra.GigabitSystem.ChipMaker;
+using SyveTra.GigabitSystem.Common;
+using Xunit;
+
+namespace Tests.ChipLibLoader
+{
+    /// <summary>
+    /// The chip plug-ins as built into out/ChipLib are found by 350's loader (ChipDataReverberator),
+    /// which scans the program folder's ChipLib for *Chip*.dll.
+    /// </summary>
+    public class ChipLibLoaderTests
+    {
+        private static object LoadChipLib()
+        {
+            // The loader reads <program folder>\ChipLib; the copies are removed again afterwards.
+            string outChipLib = FindOutChipLib();
+            string chipLib = Path.Combine(Application.StartupPath, "ChipLib");
+            bool made = !Directory.Exists(chipLib);
+            Directory.CreateDirectory(chipLib);
+            var copies = new List<string>();
+            try
+            {
+                foreach (string dll in Directory.GetFiles(outChipLib, "*Chip*.dll"))
+                {
+                    string copy = Path.Combine(chipLib, Path.GetFileName(dll));
+                    File.Copy(dll, copy, true);
+                    copies.Add(copy);
+                }
+                Type loader = typeof(ChipDataMaker).Assembly.GetType("SyveTra.GigabitSystem.ChipMaker.ChipDataReverberator", true);
+                return Activator.CreateInstance(loader, true);
+            }
+            finally
+            {
+                copies.ForEach(File.Delete);
+                if (made && Directory.GetFileSystemEntries(chipLib).Length == 0)
+                {
+                    Directory.Delete(chipLib);
+                }
+            }
+        }
+
+        private static string FindOutChipLib()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "out", "ChipLib")))
+            {
+                dir = dir.Parent;
+            }
+            Assert.NotNull(dir);
+            return Path.Combine(dir.FullName, "out", "ChipLib");
+        }
+
+        private static T Call<T>(object loader, string method, ChipType chip)
+        {
+            return (T)loader.GetType().GetMethod(method, new[] { typeof(ChipType) }).Invoke(loader, new object[] { chip });
+        }
+
+        [Theory]
+        [InlineData("QS2633", "ChipQS2633RGBVExtendProperty", "ChipQS2633Info")]
+        public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
+        {
+            var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);
+            object loader = LoadChipLib();
+
+            var extend = Call<ChipBaseExtendPropey>(loader, "GetExtendProperty", chip);
+            var info = Call<SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.ChipInfoBase>(loader, "GetChipInfo", chip);
+
+            Assert.Equal(extendType, extend.GetType().Name);
+            Assert.Equal(infoType, info.GetType().Name);
+            Assert.NotNull(Call<ChipScannerConfigDataBase>(loader, "GetChipScannerConfigDataBase", chip));
+        }
+    }
+}
