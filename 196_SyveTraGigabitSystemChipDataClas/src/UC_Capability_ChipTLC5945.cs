@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
-using SyveTra.ChipCommonUI;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

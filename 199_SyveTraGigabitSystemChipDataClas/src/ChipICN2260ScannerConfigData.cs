@@ -1,13 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyveTra.ChipCommonUI;
-using SyveTra.ChipCommonUI.Uc;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
-using SyveTra.GigabitSystem.ChipCommonFun;
-using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.LEDConfigAccessor;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

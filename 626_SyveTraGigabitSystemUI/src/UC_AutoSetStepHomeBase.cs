@@ -39,6 +39,39 @@ namespace SyveTra.GigabitSystem.UI
         {
         }
 
+        /// <summary>
+        /// 按屏体的芯片扩展属性初始化本页的扩展控件，由派生页实现
+        /// </summary>
+        public virtual void ExtendUIInit(ScanBoardProperty scanBoard)
+        {
+        }
+
+        /// <summary>
+        /// 把本页扩展控件的值写回屏体的芯片扩展属性，由派生页实现
+        /// </summary>
+        public virtual void ExtendParam(ScanBoardProperty scanBoard)
+        {
+        }
+
+        /// <summary>
+        /// 把数值设到NumericUpDown上，超出范围的值取其边界
+        /// </summary>
+        protected void SetNumericUpDownControlValue(NumericUpDown numerctrl, int realValue)
+        {
+            if (realValue < numerctrl.Minimum)
+            {
+                numerctrl.Value = numerctrl.Minimum;
+            }
+            else if (realValue > numerctrl.Maximum)
+            {
+                numerctrl.Value = numerctrl.Maximum;
+            }
+            else
+            {
+                numerctrl.Value = realValue;
+            }
+        }
+
         private void InitializeComponent()
         {
             this.groupBox_ModuleInfo = new GroupBox();

@@ -2,7 +2,6 @@ using System.Diagnostics;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

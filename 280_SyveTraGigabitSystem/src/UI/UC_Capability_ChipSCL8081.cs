@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Resource.Language;
