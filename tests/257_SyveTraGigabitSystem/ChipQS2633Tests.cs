@@ -62,5 +62,15 @@ namespace Tests.ChipQS2633
             Assert.Equal(12, read.SerieConnICNumPerGroupPowerSupply);
             Assert.False(read.FromArray(new byte[100], ref scan));
         }
+
+        [Fact]
+        public void ShiftUnitsCountTheModulesAlongTheDataDirection()
+        {
+            var caculator = new ChipQS2633Caculator();
+
+            // 250 / 64 = 3 modules across the cabinet by row, 130 / 32 = 4 modules down it otherwise.
+            Assert.Equal(3 * 1024, caculator.CaculateShiftUnitNum(64, 32, 1024, DataDirectionType.Row, 250, 130));
+            Assert.Equal(4 * 1024, caculator.CaculateShiftUnitNum(64, 32, 1024, DataDirectionType.Vertical, 250, 130));
+        }
     }
 }
