@@ -352,5 +352,6 @@ namespace SyveTra.GigabitSystem.Common
         XPriorYReverse = 0x13,
         TopBottomDirection = 0x14,
         LeftRightDirection = 0x15,
+        Row = 0x16,
     }
 }
