@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace SyveTra.GigabitSystem.Files
 {
-    public class AutoBrightInfoFile : XmlFile
+    public partial class AutoBrightInfoFile : XmlFile
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         static AutoBrightInfoFile()

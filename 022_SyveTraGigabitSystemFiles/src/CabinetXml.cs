@@ -9,7 +9,7 @@ namespace SyveTra.GigabitSystem.Files
     /// <summary>
     /// Cabinet设置文件，包括了Cabinet的参数设置内容
     /// </summary>
-    public class CabinetXml:Nova.Xml.XmlFile
+    public partial class CabinetXml:Nova.Xml.XmlFile
     {
 
         #region 成员变量／属性

@@ -5,7 +5,6 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 using SyveTra.GigabitSystem.Common;
-using Nova.Xml.Serialization.XmlSerializableObject;
 using System.Drawing;
 
 namespace SyveTra.GigabitSystem.Files

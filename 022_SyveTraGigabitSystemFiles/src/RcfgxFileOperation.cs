@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.ChipMaker;

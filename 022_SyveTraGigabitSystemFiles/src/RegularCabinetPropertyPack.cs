@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using SyveTra.GigabitSystem.Common;
-using Nova.Xml.Serialization.XmlSerializableObject;
 
 namespace SyveTra.GigabitSystem.Files
 {

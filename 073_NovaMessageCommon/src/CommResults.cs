@@ -23,6 +23,11 @@ namespace Nova.IO.Port
         Success = Ok,
 
         /// <summary>
+        /// 通讯完成
+        /// </summary>
+        RESULT_DONE = Ok,
+
+        /// <summary>
         /// 超时，没有回应
         /// </summary>
         TimeOut,

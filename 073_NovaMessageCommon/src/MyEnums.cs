@@ -78,6 +78,7 @@ namespace Nova.Message.Common
         Ok = ok,
         Successful = ok,
         Success = ok,
+        SYSTEM_RESULT_DONE = ok,
     }
 
     public enum PackTypes

@@ -2289,6 +2289,10 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         Bit8 = 0x05,
 
+        // Standard (8-bit, 256-entry gamma table) and high (10-bit, 1024-entry) definition, as the gamma builder (022) reads them.
+        SD = Bit8,
+        HD = Bit10,
+
         // Names and codes that the protocol parser (240) reads and writes.
         Auto = 0x00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.

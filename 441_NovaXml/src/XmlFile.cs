@@ -9,7 +9,7 @@ namespace Nova.Xml
     /// XML配置文件基类。文件按级（scale）组织：第0级是根节点，第k级节点是第k-1级节点的第scaleIndex[k]个子元素。
     /// 新建的第k级节点以_szScales[k]命名。每次修改后立即写回文件（只读方式打开的除外）。
     /// </summary>
-    public class XmlFile
+    public partial class XmlFile
     {
         /// <summary>
         /// 文件打开方式
@@ -80,8 +80,12 @@ namespace Nova.Xml
                     return false;
                 }
                 XmlDocument doc = new XmlDocument();
-                doc.PreserveWhitespace = true;
-                doc.Load(_path);
+                // 分隔用的注释和缩进空白不作为节点读入，根节点的子节点只有数据项
+                XmlReaderSettings settings = new XmlReaderSettings { IgnoreComments = true, IgnoreWhitespace = true };
+                using (XmlReader reader = XmlReader.Create(_path, settings))
+                {
+                    doc.Load(reader);
+                }
                 if (doc.DocumentElement == null || doc.DocumentElement.Name != _rootName)
                 {
                     return false;

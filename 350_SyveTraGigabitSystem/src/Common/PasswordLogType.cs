@@ -8,6 +8,11 @@ namespace SyveTra.GigabitSystem.Common
     {
         ADVANCED_USER_PW,
         DEBUGER_USER_PW,
-        DEMOUGER_USER_PW
+        DEMOUGER_USER_PW,
+
+        // The password-log file (022) keys its entries by these names; no codes for them were found, so they follow the three above.
+        UserParamsEditLog = 3,
+        OperateLog = 4,
+        OpenLog = 5,
     }
 }

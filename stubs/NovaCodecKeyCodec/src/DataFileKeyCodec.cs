@@ -47,5 +47,37 @@ namespace Nova.Codec.KeyCodec
                 return false;
             }
         }
+
+        /// <summary>
+        /// 加密数据；成功返回true
+        /// </summary>
+        public static bool EncryptData(byte[] data, ref byte[] encryptData)
+        {
+            try
+            {
+                encryptData = ProtectedData.Protect(data, null, DataProtectionScope.CurrentUser);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 解密EncryptData的结果；成功返回true
+        /// </summary>
+        public static bool DecryptData(byte[] encryptData, ref byte[] data)
+        {
+            try
+            {
+                data = ProtectedData.Unprotect(encryptData, null, DataProtectionScope.CurrentUser);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
     }
 }
