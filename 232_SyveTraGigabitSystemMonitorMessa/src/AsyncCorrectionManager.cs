@@ -8,7 +8,7 @@ using System.Diagnostics;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 
-using Evtavo.Platform.DAL.Player.Access.SyveTra.Correction;
+using Novc.Platform.DAL.Player.Access.SyveTra.Correction;
 
 
 namespace SyveTra.GigabitSystem.Monitor.Message.Correction

@@ -25,6 +25,17 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         DVI_COEFFICIENT_UPLOAD_END = 4,
 
+        // The asynchronous-device correction commands (232); no codes for them were found, so they follow the values above.
+        /// <summary>
+        /// 异步设备显示校正画面.
+        /// </summary>
+        ASYNC_START_CMD = 5,
+
+        /// <summary>
+        /// 异步设备关闭校正画面.
+        /// </summary>
+        ASYNC_EXIT_CMD = 6,
+
         /// <summary>
         /// 其他消息.
         /// </summary>
