@@ -184,8 +184,8 @@ namespace Common.Mode
 
                     if (UploadGrayCoef(strGrayPath, out tempGray))
                     {
-                        grayscaleCoef.IsHavePreciseGray = true;
                         grayscaleCoef = tempGray;
+                        grayscaleCoef.IsHavePreciseGray = true;
                     }
                 }
                 else
