@@ -12,6 +12,10 @@ namespace Nova.SILayer.InternalCommon
         PortErr, //端口错误
         Timeout, //超时
         CodeErr, //错误码错误
-        ForcedCancel //强制取消
+        ForcedCancel, //强制取消
+        /// <summary>
+        /// The initial value of a package that has no result yet: the same as Pending.
+        /// </summary>
+        None = Pending
     };
 }
