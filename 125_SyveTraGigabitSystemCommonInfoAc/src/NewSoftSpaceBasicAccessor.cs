@@ -6,11 +6,9 @@ using System.Linq;
 using System.Text;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.Log;
 using Nova.Equipment.Protocol.TGProtocol;
 using System.Runtime.InteropServices;
-using SyveTra.GigabitSystem.DataClass;
 using Newtonsoft.Json;
 using SyveTra.CorrectionProtocol;
 

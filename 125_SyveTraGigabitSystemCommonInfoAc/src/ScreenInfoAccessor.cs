@@ -11,7 +11,6 @@ using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.Test;
 using SyveTra.Message.Client;

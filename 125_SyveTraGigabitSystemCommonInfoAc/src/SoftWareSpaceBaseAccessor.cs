@@ -1,6 +1,5 @@
 using System;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Common;
 using Nova.IO.Port;
 using Nova.Message.Common;

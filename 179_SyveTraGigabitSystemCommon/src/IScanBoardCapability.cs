@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.Common
 {

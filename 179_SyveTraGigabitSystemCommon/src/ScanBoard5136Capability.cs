@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Linq;
 using SyveTra.GigabitSystem.Files;
 
-using GrayScaleInfo;
 
 
 

@@ -4,7 +4,6 @@ namespace SyveTra.GigabitSystem.Common
 
     using System;
 
-    using SyveTra.GigabitSystem.DataClass;
 
     #endregion // Using 
 

@@ -1,6 +1,4 @@
 using System;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.GrayLevelFileInfo;
 
 namespace SyveTra.GigabitSystem.Common

@@ -1,5 +1,4 @@
 using System;
-using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.Common
 {

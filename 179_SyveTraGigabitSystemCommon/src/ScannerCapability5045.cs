@@ -1,6 +1,4 @@
 using System;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.Common
 {

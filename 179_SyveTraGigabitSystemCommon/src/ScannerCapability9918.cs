@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareCaculator;
 
 namespace SyveTra.GigabitSystem.Common
 {

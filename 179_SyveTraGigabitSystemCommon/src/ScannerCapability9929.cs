@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.Common
 {

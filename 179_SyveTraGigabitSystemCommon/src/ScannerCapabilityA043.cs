@@ -1,5 +1,4 @@
 using System;
-using SyveTra.GigabitSystem.ProtocolEnum.SendToHardware;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -1,8 +1,6 @@
 using System;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 
 namespace SyveTra.GigabitSystem.Common

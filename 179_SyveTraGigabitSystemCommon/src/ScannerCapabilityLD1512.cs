@@ -1,5 +1,3 @@
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.Common
 {

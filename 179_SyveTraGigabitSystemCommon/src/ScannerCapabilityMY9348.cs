@@ -1,8 +1,5 @@
 using System;
 using System.Linq;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.Common
 {

@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.DataClass;
 using System;
 
 namespace SyveTra.GigabitSystem.Common

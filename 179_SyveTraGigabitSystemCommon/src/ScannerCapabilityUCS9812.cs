@@ -1,7 +1,5 @@
 using System;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 
 namespace SyveTra.GigabitSystem.Common
