@@ -3,6 +3,9 @@ using System.Collections.Generic;
 
 using SyveTra.GigabitSystem.Common;
 using System.Drawing;
+using System.Text;
+using Newtonsoft.Json;
+using SyveTra.GigabitSystem.Log;
 
 namespace SyveTra.GigabitSystem.CommonInfoAccessor
 {
@@ -23,6 +26,66 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
     public class JsonScreenDataInSoftSpaceList
     {
         public List<ScreenDataInSoftSpace> ScreenDataInSoftSpace;
+
+        public bool ConvertIrScreenToLCT(byte[] data,  out List<ScreenDataInSoftSpace> screenList)
+        {
+            screenList = new List<ScreenDataInSoftSpace>();
+            List<IrregularScreen> irScreenDatas = JsonConvert.DeserializeObject<List<IrregularScreen>>(Encoding.UTF8.GetString(data));
+            if(irScreenDatas == null || irScreenDatas.Count <= 0)
+            {
+                SystemLogCtrl.Error("convertIrScreenToLCT irScreenDatas is null.");
+                return false;
+            }
+
+            if(irScreenDatas[0].Canvases.Count != 1)
+            {
+                SystemLogCtrl.Error("convertIrScreenToLCT irScreenDatas.Canvases is null.");
+                return false;
+            }
+            ScreenDataInSoftSpace tmpScreen;
+
+            CabinetInDevice cabinetInfo;
+            foreach (IrregularScreen irScreen in irScreenDatas)
+            {
+                tmpScreen = new ScreenDataInSoftSpace();
+                tmpScreen.UUID = irScreen.ScreenID;
+                tmpScreen.ScrType = LEDDisplyType.IrregularScreen;
+                tmpScreen.DviSelect = DviSelectMode.None;
+                tmpScreen.VirMode = VirtualModeType.Disable;
+                tmpScreen.ScrX = irScreen.Canvases[0].TopoStartPosition.X;
+                tmpScreen.ScrY = irScreen.Canvases[0].TopoStartPosition.Y;
+                tmpScreen.CabinetCol = 0;
+                tmpScreen.CabinetCol = 0;
+                tmpScreen.PortCols = 0;
+                tmpScreen.PortRows = 0;
+                tmpScreen.DeviceID = (byte)irScreen.ScreenIndex;
+                tmpScreen.CabinetWidth = 0;
+                tmpScreen.CabinetHeight = 0;
+                tmpScreen.OnePortLoadInfo = new List<OnePortLoadInfo>();
+                tmpScreen.CabinetInDevice = new List<CabinetInDevice>();
+                foreach (CabinetInfo curCabinetInfo in irScreen.Canvases[0].Cabinets)
+                {
+                    cabinetInfo = new CabinetInDevice();
+                    cabinetInfo.DevID = (byte)irScreen.ScreenIndex;
+                    cabinetInfo.NetPort = (UInt32)curCabinetInfo.OutputID;
+                    cabinetInfo.ConnectID = (UInt32)curCabinetInfo.ConnectID;
+                    cabinetInfo.XPos = curCabinetInfo.Position.X;
+                    cabinetInfo.YPos = curCabinetInfo.Position.Y;
+                    cabinetInfo.Width = (UInt32)curCabinetInfo.Size.Width;
+                    cabinetInfo.Height = (UInt32)curCabinetInfo.Size.Height;
+                    cabinetInfo.GroupID = (byte)0;
+                    cabinetInfo.RowIndexInScreen = curCabinetInfo.Position.RowIndexInScreen;
+                    cabinetInfo.ColIndexInScreen = curCabinetInfo.Position.ColIndexInScreen;
+                    cabinetInfo.DviIndex = 0;
+                    tmpScreen.CabinetInDevice.Add(cabinetInfo);
+                }
+                tmpScreen.ScreenIndex = (byte)irScreen.ScreenIndex;
+                tmpScreen.DVIlist = null;
+                screenList.Add(tmpScreen);
+            }
+
+            return true;
+        }
     }
 
     [Serializable]
@@ -121,6 +184,10 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             get { return _data; }
             set { _data = value; }
         }
+        /// <summary>
+        /// 屏数据的格式标志："CABS" 为以箱体列表（异形屏 JSON）保存的屏数据。
+        /// </summary>
+        public string ScreenTypeFlag { get; set; }
     }
 
     #region 信息接受类

@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
 
             SystemLogCtrl.Debug(string.Format("[{0}] packageRes:{1};comRes:{2};ackType:{3}", strTag, packageRes, comRes, ackType));
 
-            if (ackType == AckResults.OK && comRes == CommResults.OK && packageRes == PackageResults.OK)
+            if (ackType == AckResults.ok && comRes == CommResults.Success && packageRes == PackageResults.Success)
             {
                 if (strTag == tagReadReduHeaderInfo)
                 {

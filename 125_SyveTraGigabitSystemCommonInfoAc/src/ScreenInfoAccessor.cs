@@ -843,8 +843,8 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         /// <returns>判断发送的请求包是否成功结果</returns>
         private bool CheckPackageResult(PackageBase Request)
         {
-            if ((Request.AckCode != (byte)AckResults.OK) || (Request.CommResult != CommResults.COMMRESULT_SUCCESS)
-                || (uint)Request.PackResult != (uint)PackageResults.SUCCESS
+            if ((Request.AckCode != (byte)AckResults.ok) || (Request.CommResult != CommResults.Success)
+                || (uint)Request.PackResult != (uint)PackageResults.Success
                )
             {
                 return false;
@@ -869,8 +869,8 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         {
             try
             {
-                if ((ackType == AckResults.OK) && (comRes == CommResults.COMMRESULT_SUCCESS)
-                    && ((uint)packageRes == (uint)PackageResults.SUCCESS))
+                if ((ackType == AckResults.ok) && (comRes == CommResults.Success)
+                    && ((uint)packageRes == (uint)PackageResults.Success))
                 { 
                     // 1. 读取发送卡头信息
                     // 2. 读取发送卡内部完整支持文件，对应文件头与实际文件相同。通过偏移量进行计算
@@ -1018,7 +1018,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                                 _displayInfoList.Clear();
 
                                 // Type
-                                VirtualModeType mode = VirtualModeType.NoneVirtual;
+                                VirtualModeType mode = VirtualModeType.Disable;
 
                                 // The values are little-endian 16-bit: Horizontal from bytes 2..3
                                 // and Vertical from bytes 4..5. Example: 0x80,0x02 gives 640.

@@ -54,7 +54,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             // fires; the return value is the only result.
             _loadCompleteCallBack = callBack;
             //系统控制卡支持下读取
-            if (CustomTransform.IsSystemController(_cardType))
+            if (CustomTransform.IsSystemController((int)_cardType))
             {
                 if (_serverProxy != null)
                 {
@@ -83,7 +83,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         {
             _clearCompleteCallBack = callBack;
             //系统控制卡支持下读取
-            if (CustomTransform.IsSystemController(_cardType))
+            if (CustomTransform.IsSystemController((int)_cardType))
             {
                 if (_serverProxy != null)
                 {
@@ -330,7 +330,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             // The base handling runs first, before any tag-specific completion.
             base.RequestComplete(packageRes, comRes, ackType, strTag, request);
             //有错误直接输出
-            if ((ackType != AckResults.OK) || (comRes != CommResults.Success) || packageRes != PackageResults.Success)
+            if ((ackType != AckResults.ok) || (comRes != CommResults.Success) || packageRes != PackageResults.Success)
             {
                 // Any failed exchange ends the matching operation with NETWORK_ERROR, and the
                 // header bytes are never inspected.

@@ -1511,8 +1511,8 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                     int modelType = byteModulationInfo[pos];
                     switch (modelType)
                     {
-                        case (int)ModulationModeType.NoUseModulationMode:
-                            tempModulationInfo.ModulationModeTypeInfoList.Add(ModulationModeType.NoUseModulationMode);
+                        case (int)ModulationModeType.NoDistributor:
+                            tempModulationInfo.ModulationModeTypeInfoList.Add(ModulationModeType.NoDistributor);
                             break;
                         case (int)ModulationModeType.UseGammaModulationMode:
                             tempModulationInfo.ModulationModeTypeInfoList.Add(ModulationModeType.UseGammaModulationMode);
@@ -1531,7 +1531,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                             }
                             break;
                         default:
-                            tempModulationInfo.ModulationModeTypeInfoList.Add(ModulationModeType.UnknowModulationMode);
+                            tempModulationInfo.ModulationModeTypeInfoList.Add(ModulationModeType.Unknown);
                             break;
                     }
                     pos += 128;
@@ -1609,7 +1609,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         private static ZoomType GetZoomType(int data)
         {
             // Undefined zoom values fall back to OneToOne instead of failing.
-            ZoomType t = ZoomType.OneToOne;
+            ZoomType t = ZoomType.None;
             if (Enum.IsDefined(typeof(ZoomType), (int)data))
             {
                 t = (ZoomType)Enum.Parse(typeof(ZoomType), data.ToString());

@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         /// Callbacks run through BeginInvoke on a thread-pool thread, so the caller does not wait;
         /// the load callback gets no completion callback or state.
         /// </summary>
-        protected virtual void OnLoadComplete(object sender, CommonInfoCompeleteArgs args, AsyncCallback callBack, object @object)
+        protected virtual void OnLoadComplete(object sender, CommonInfoCompeleteArgs args, AsyncCallback callBack = null, object @object = null)
         {
             if (_loadCompleteCallBack != null)
             {
@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             }
         }
 
-        protected virtual void OnSaveComplete(object sender, CommonInfoCompeleteArgs args, AsyncCallback callBack, object @object)
+        protected virtual void OnSaveComplete(object sender, CommonInfoCompeleteArgs args, AsyncCallback callBack = null, object @object = null)
         {
             if (_saveCompeleteCallBack != null)
             {
@@ -148,7 +148,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             }
         }
 
-        protected virtual void OnClearComplete(object sender, CommonInfoCompeleteArgs args, AsyncCallback callBack, object @object)
+        protected virtual void OnClearComplete(object sender, CommonInfoCompeleteArgs args, AsyncCallback callBack = null, object @object = null)
         {
             if (_clearCompleteCallBack != null)
             {

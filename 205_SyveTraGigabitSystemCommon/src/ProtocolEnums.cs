@@ -241,6 +241,10 @@ namespace SyveTra.GigabitSystem.Common
         Front = 3,
         Back = 4,
         Common = 5,
+        // Names the modulation block of the software space (125) uses;
+        // no code was found for the two gamma modes, so they are numbered apart.
+        UseGammaModulationMode = 0x10,
+        UseNoneGammaModulationMode = 0x11,
     }
 
     /// <summary>
@@ -2227,6 +2231,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names and codes that the protocol parser (240) reads and writes.
         Auto = 0x00,
         UserSet = 0xFF,
+        // No input selected, as the irregular-screen conversion (125) sets it; no code was found, so it is numbered apart.
+        None = 0x100,
     }
 
     /// <summary>

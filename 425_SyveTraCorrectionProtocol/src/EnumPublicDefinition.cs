@@ -54,6 +54,21 @@ namespace SyveTra.CorrectionProtocol
         VIRTUAL_8BYTE_3_BIT_LEFT_SHIFT = 139,
         VIRTUAL_6BYTE_3_BIT_LEFT_SHIFT = 140,
         VIRTUAL_6BYTE_3_BIT_RIGHT_SHIFT = 141,
+        // Light point orders the virtual-mode reading (125) selects its address by (four, three, six or eight
+        // points); no code was found for them, so they are numbered apart from the values above.
+        FOUR = 0x40,
+        THREE = 0x41,
+        RGB = 0x42,
+        RBG = 0x43,
+        RGBRGB = 0x44,
+        SIX = 0x45,
+        BGR = 0x46,
+        BGW = 0x47,
+        BRG = 0x48,
+        BGRW = 0x49,
+        BGR_WBGR = 0x4A,
+        RRBRBB = 0x4B,
+        RRBRBB_RRGRGB = 0x4C,
     }
 
     /// <summary>

@@ -76,7 +76,29 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// LZMA不正确
         /// </summary>
-        LZMAError
+        LZMAError,
+        // Names the common-info accessors (125) use: the same outcome under their name where it matches;
+        // the read and save outcomes no code was found for are numbered apart from the values above.
+        ReadOK = OK,
+        Success = OK,
+        CommunicationFail = CommunicationFault,
+        NETWORK_ERROR = CommunicationFault,
+        DATA_ERROR = DataError,
+        IllegalData = DataError,
+        FileVerifyFailed = DataError,
+        ParseFileFaild = ParseError,
+        ParseFileInfoFaild = ParseError,
+        FILE_ERROR = FileError,
+        NONSUPPORT_DEVICE = NotSupportDevice,
+        NO_SERVER_OBJECT = NoServerObject,
+        READFAILED = 100,
+        READNOFINDSPACE = 101,
+        READMATERR = 102,
+        UNKNOWERR = 103,
+        FAIL = 104,
+        NotExistCommoninfo = 105,
+        NoFiles = 106,
+        PROTOCOL_ERROR = 107,
     }
 
     /// <summary>

@@ -24,5 +24,18 @@ namespace SyveTra.GigabitSystem.Common
         /// 创建 通用异形箱体的屏体
         /// </summary>
         CommonIrregularType = 3,
+        // Names the common-info accessors (125) use. SimpleType is the simple single type; no code was found
+        // for the others, so they are numbered apart from the values above.
+        SimpleType = SimpleSingleType,
+        LEDBarScreen = 0x10,
+        NormalScreen = 0x11,
+        FixedPointScreen = 0x12,
+        NatureDisplyScreen = 0x13,
+        SpecialDisplyScreen = 0x14,
+        // Names the 1600 software-space reading (125) uses: a serial data board reads as the simple type, a
+        // parallel board as the standard type, an irregular (cabinet list) screen as the common irregular type.
+        NormalSerialDatBoard = SimpleSingleType,
+        NormalParallelBoard = StandardType,
+        IrregularScreen = CommonIrregularType,
     }
 }

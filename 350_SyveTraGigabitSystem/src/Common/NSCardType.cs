@@ -625,6 +625,9 @@ namespace SyveTra.GigabitSystem.Common
         /// ushort caps every value at 0xFFFF, which Unknown takes. Casting an unlisted ID gives an
         /// unnamed value, not Unknown, so check with Enum.IsDefined before relying on the name.
         /// </summary>
-        Unknown = 0xFFFF
+        Unknown = 0xFFFF,
+        // Names the common-info accessors (125) use: NoCard is the empty value; no code was found for DBG128, so it is numbered apart.
+        NoCard = 0,
+        DBG128 = 0xFF01,
     }
 }

@@ -36,6 +36,15 @@ namespace SyveTra.GigabitSystem.Common
         UpRight = LeftBottom_Vertical,
         DownLeft = RightTop_Vertical,
         UpLeft = RightBottom_Vertical,
+        // Names the common-info accessors (125) use: lines first (Horizon/Vertical), the start side, then the way the next line goes.
+        Horizon_Left_UpToDown = LeftTop_Horizontal,
+        Horizon_Left_DownToUp = LeftBottom_Horizontal,
+        Horizon_Right_UpToDown = RightTop_Horizontal,
+        Horizon_Right_DownToUp = RightBottom_Horizontal,
+        Vertical_Up_LeftToRight = LeftTop_Vertical,
+        Vertical_Down_LeftToRight = LeftBottom_Vertical,
+        Vertical_Up_RightToLeft = RightTop_Vertical,
+        Vertical_Down_RightToLeft = RightBottom_Vertical,
     }
 
 }

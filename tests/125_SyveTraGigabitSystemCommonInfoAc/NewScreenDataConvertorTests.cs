@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.CommonInfoAccessor;
+using Xunit;
+
+namespace Tests.CommonInfoAccessor
+{
+    public class NewScreenDataConvertorTests
+    {
+        private static ScreenDataInSoftSpace Fragment(string uuid, LEDDisplyType type, int x, int col)
+        {
+            ScreenDataInSoftSpace screen = new ScreenDataInSoftSpace();
+            screen.UUID = uuid;
+            screen.ScrType = type;
+            screen.CabinetCol = 2;
+            screen.CabinetRow = 1;
+            CabinetInDevice cab = new CabinetInDevice();
+            cab.DevID = 0;
+            cab.NetPort = 1;
+            cab.XPos = x;
+            cab.Width = 64;
+            cab.Height = 32;
+            cab.ColIndexInScreen = col;
+            cab.RowIndexInScreen = 0;
+            screen.CabinetInDevice.Add(cab);
+            return screen;
+        }
+
+        [Fact]
+        public void FragmentsOfOneScreenFromTwoSendersMergeIntoOneGrid()
+        {
+            Dictionary<byte, List<ScreenDataInSoftSpace>> fromDevices = new Dictionary<byte, List<ScreenDataInSoftSpace>>();
+            fromDevices.Add(2, new List<ScreenDataInSoftSpace> { Fragment("s1", LEDDisplyType.NormalScreen, 64, 1) });
+            fromDevices.Add(1, new List<ScreenDataInSoftSpace> { Fragment("s1", LEDDisplyType.NormalScreen, 0, 0) });
+
+            List<ILEDDisplayInfo> screens;
+            bool ok = new NewScreenDataConvertor().GetScreenDataInEditZone(fromDevices, out screens);
+
+            Assert.True(ok);
+            StandardLEDDisplayInfo screen = Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(screens));
+            Assert.Equal(1, screen[0, 0].SenderIndex);
+            Assert.Equal(2, screen[1, 0].SenderIndex);
+            Assert.Equal(64, screen[1, 0].X);
+            Assert.Equal(64, screen[1, 0].Width);
+        }
+
+        [Fact]
+        public void ScreenOfUnknownTypeIsDroppedAndMissingInputFails()
+        {
+            Dictionary<byte, List<ScreenDataInSoftSpace>> fromDevices = new Dictionary<byte, List<ScreenDataInSoftSpace>>();
+            fromDevices.Add(1, new List<ScreenDataInSoftSpace> { Fragment("s2", LEDDisplyType.ComplexType, 0, 0) });
+            NewScreenDataConvertor convertor = new NewScreenDataConvertor();
+
+            List<ILEDDisplayInfo> screens;
+            Assert.True(convertor.GetScreenDataInEditZone(fromDevices, out screens));
+            Assert.Empty(screens);
+
+            Assert.False(convertor.GetScreenDataInEditZone(null, out screens));
+            Assert.Null(screens);
+            Dictionary<byte, List<ScreenDataInSoftSpace>> toDevices;
+            Assert.False(convertor.GetScreenDataInSoftSpace(null, out toDevices));
+            Assert.Null(toDevices);
+        }
+    }
+}
