@@ -45,10 +45,32 @@ namespace Tests.CommonInfoAccessor
         }
 
         [Fact]
+        public void EditorScreenIsSplitPerSenderOfItsCabinets()
+        {
+            StandardLEDDisplayInfo editScreen = new StandardLEDDisplayInfo();
+            editScreen.SetScreenSbColsAndRows(2, 1);
+            editScreen[0, 0].SenderIndex = 1;
+            editScreen[0, 0].Width = 64;
+            editScreen[1, 0].SenderIndex = 2;
+            editScreen[1, 0].X = 64;
+            editScreen[1, 0].ColIndexInScreen = 1;
+
+            Dictionary<byte, List<ScreenDataInSoftSpace>> toDevices;
+            bool ok = new NewScreenDataConvertor().GetScreenDataInSoftSpace(new List<ILEDDisplayInfo> { editScreen }, out toDevices);
+
+            Assert.True(ok);
+            Assert.Equal(new byte[] { 1, 2 }, new List<byte>(toDevices.Keys).ToArray());
+            ScreenDataInSoftSpace onSecond = Assert.Single(toDevices[2]);
+            Assert.Equal(LEDDisplyType.NormalScreen, onSecond.ScrType);
+            Assert.Equal(64, Assert.Single(onSecond.CabinetInDevice).XPos);
+            Assert.Equal(toDevices[1][0].UUID, onSecond.UUID);
+        }
+
+        [Fact]
         public void ScreenOfUnknownTypeIsDroppedAndMissingInputFails()
         {
             Dictionary<byte, List<ScreenDataInSoftSpace>> fromDevices = new Dictionary<byte, List<ScreenDataInSoftSpace>>();
-            fromDevices.Add(1, new List<ScreenDataInSoftSpace> { Fragment("s2", LEDDisplyType.ComplexType, 0, 0) });
+            fromDevices.Add(1, new List<ScreenDataInSoftSpace> { Fragment("s2", LEDDisplyType.CommonIrregularType, 0, 0) });
             NewScreenDataConvertor convertor = new NewScreenDataConvertor();
 
             List<ILEDDisplayInfo> screens;

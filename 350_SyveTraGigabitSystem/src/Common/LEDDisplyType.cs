@@ -24,14 +24,14 @@ namespace SyveTra.GigabitSystem.Common
         /// 创建 通用异形箱体的屏体
         /// </summary>
         CommonIrregularType = 3,
-        // Names the common-info accessors (125) use. SimpleType is the simple single type; no code was found
-        // for the others, so they are numbered apart from the values above.
+        // Names the common-info accessors (125) use; each converts to and from the screen class of that type:
+        // a single-row (bar) screen is the simple type, a normal screen the standard type, a fixed-point screen the complex type.
         SimpleType = SimpleSingleType,
-        LEDBarScreen = 0x10,
-        NormalScreen = 0x11,
-        FixedPointScreen = 0x12,
-        NatureDisplyScreen = 0x13,
-        SpecialDisplyScreen = 0x14,
+        LEDBarScreen = SimpleSingleType,
+        NatureDisplyScreen = SimpleSingleType,
+        NormalScreen = StandardType,
+        SpecialDisplyScreen = StandardType,
+        FixedPointScreen = ComplexType,
         // Names the 1600 software-space reading (125) uses: a serial data board reads as the simple type, a
         // parallel board as the standard type, an irregular (cabinet list) screen as the common irregular type.
         NormalSerialDatBoard = SimpleSingleType,
