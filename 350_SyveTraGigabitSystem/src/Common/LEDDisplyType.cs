@@ -24,5 +24,18 @@ namespace SyveTra.GigabitSystem.Common
         /// 创建 通用异形箱体的屏体
         /// </summary>
         CommonIrregularType = 3,
+        // Names the common-info accessors (125) use; each converts to and from the screen class of that type:
+        // a single-row (bar) screen is the simple type, a normal screen the standard type, a fixed-point screen the complex type.
+        SimpleType = SimpleSingleType,
+        LEDBarScreen = SimpleSingleType,
+        NatureDisplyScreen = SimpleSingleType,
+        NormalScreen = StandardType,
+        SpecialDisplyScreen = StandardType,
+        FixedPointScreen = ComplexType,
+        // Names the 1600 software-space reading (125) uses: a serial data board reads as the simple type, a
+        // parallel board as the standard type, an irregular (cabinet list) screen as the common irregular type.
+        NormalSerialDatBoard = SimpleSingleType,
+        NormalParallelBoard = StandardType,
+        IrregularScreen = CommonIrregularType,
     }
 }
