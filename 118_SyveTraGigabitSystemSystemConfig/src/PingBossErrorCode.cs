@@ -16,6 +16,11 @@ namespace SyveTra.GigabitSystem.SystemConfig
         /// </summary>
         CommonError_Defulat = 0,
 
+        /// <summary>
+        /// 成功(无错误), the same value as the default
+        /// </summary>
+        Success = CommonError_Defulat,
+
         #region 服务器交互错误码  1000~1099
 
         /// <summary>
@@ -50,6 +55,19 @@ namespace SyveTra.GigabitSystem.SystemConfig
         /// </summary>
         UpLoadFileToAliyunOssOtherError = 1008,
 
+        /// <summary>
+        /// Second names of 1007 and 1008, as the backup client calls them
+        /// </summary>
+        AliyunOSSUploadFileFailed = UpLoadFileToAliyunOssServerFail,
+        AliyunOSSUploadFileError = UpLoadFileToAliyunOssOtherError,
+
+        /// <summary>
+        /// 登录失败 / 登录返回为空 / 用户名或密码错误 (numbered apart from the other values)
+        /// </summary>
+        LoginFailed = 1010,
+        LoginServerResultIsNull = 1011,
+        LoginUserOrPsdError = 1012,
+
         #endregion
 
         #endregion
@@ -64,6 +82,11 @@ namespace SyveTra.GigabitSystem.SystemConfig
         /// 接口调用返回空
         /// </summary>
         Register_InterfaceCallError = 1105,
+
+        /// <summary>
+        /// 注册用户失败 (numbered apart from the other values)
+        /// </summary>
+        RegistedUserFailed = 1110,
 
         #endregion
 
@@ -159,6 +182,11 @@ namespace SyveTra.GigabitSystem.SystemConfig
         /// 异步备份文件回传服务器失败 Content 解析失败
         /// </summary>
         Reg_BackUp_Async_ContentAnalysisFail=1309,
+
+        /// <summary>
+        /// 异步卡绑定备份文件失败 (numbered apart from the other values)
+        /// </summary>
+        AsyncCardBindingBackFileFailed = 1310,
 
         #endregion
 

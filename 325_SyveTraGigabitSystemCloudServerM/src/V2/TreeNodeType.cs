@@ -17,5 +17,10 @@ namespace SyveTra.GigabitSystem.CloudServerManager.V2
         /// 升级文件
         /// </summary>
         UpdateFile = 2,
+        /// <summary>
+        /// Second names used by RcfgxManagerService: a folder (is_parent 1) and a file leaf.
+        /// </summary>
+        Node = Directory,
+        Leaf = RcfgxFile,
     }
 }
