@@ -347,5 +347,11 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRightSerial = Horizontal,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Direction_X = DataDirect_X,
+        // Names the irregular cabinet editors (313) use; no code for them was found, so they are numbered apart as well.
+        YPriorXReverse = 0x12,
+        XPriorYReverse = 0x13,
+        TopBottomDirection = 0x14,
+        LeftRightDirection = 0x15,
+        Row = 0x16,
     }
 }
