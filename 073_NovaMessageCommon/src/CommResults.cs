@@ -23,6 +23,11 @@ namespace Nova.IO.Port
         Success = Ok,
 
         /// <summary>
+        /// 通讯成功
+        /// </summary>
+        OK = Ok,
+
+        /// <summary>
         /// 超时，没有回应
         /// </summary>
         TimeOut,

@@ -76,6 +76,7 @@ namespace Nova.Message.Common
         fileErr = 1,
         ok = 0,
         Ok = ok,
+        OK = ok,
         Successful = ok,
         Success = ok,
     }

@@ -10,6 +10,7 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         ok = 0,
+        OK = ok,
         timeout = 1,
         requestCrcErr = 2,
         replyCrcErr = 3,

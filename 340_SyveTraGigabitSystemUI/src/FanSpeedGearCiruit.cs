@@ -1,4 +1,4 @@
-using LCT.DataManager;
+using TGDataManager = LCT.DataManager.TGDataManager;
 using LCT.Utils.Models;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;

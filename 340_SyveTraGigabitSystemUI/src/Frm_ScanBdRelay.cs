@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.Common;
 using SyveTra.Message.Client;
 using Nova.Resource.Language;
 
@@ -170,7 +169,7 @@ namespace SyveTra.GigabitSystem.UI
             ProtocalLangFileName = proxyLangName;
 
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ScanBdRelay_String", ref HsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ScanBdRelay_String", out HsLangTable);
             return true;
         }
 

@@ -710,7 +710,7 @@ namespace SyveTra.GigabitSystem.UI
                 float lowTemp = 0;
                 // The defaults stand until the parser fills them. A workType left at 1 leads to
                 // the open branch.
-                bool Result = TGProtocolParser.ParseSingleChipMicyocoSpaceAuto((PackageRequestReadData)pack, ref workType, ref highTemp, ref lowTemp);
+                bool Result = TGProtocolParser.ParseSingleChipMicyocoSpaceAuto((PackageRequestReadData)pack, out workType, out highTemp, out lowTemp);
                 if (Result == true)
                 {
                     // Closed mode has no temperatures of its own, so the boxes fall back to 60 and
@@ -776,7 +776,7 @@ namespace SyveTra.GigabitSystem.UI
             else if (strTag == "ReadScannerRecordTime")
             {
                 int recordTime = 0;
-                bool Result = TGProtocolParser.ParseScannerRecordTime((PackageRequestReadData)pack, ref recordTime);
+                bool Result = TGProtocolParser.ParseScannerRecordTime((PackageRequestReadData)pack, out recordTime);
                 if (Result == true)
                 {
                     string str = string.Empty;

@@ -5,7 +5,7 @@ namespace LCT.DataManager.TGDataManager
     /// <summary>
     /// 接收卡地址映射：addresses and lengths of receiving-card register blocks.
     /// </summary>
-    public static class AddressMappingScanner
+    public static partial class AddressMappingScanner
     {
         /// <summary>
         /// 接收卡功能表地址

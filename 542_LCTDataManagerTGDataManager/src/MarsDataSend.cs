@@ -12,7 +12,7 @@ namespace LCT.DataManager.TGDataManager
     /// 通过服务代理收发数据：synchronous reads of a register block of the sending card or of a
     /// receiving card, sent through the message server and waited for.
     /// </summary>
-    public static class MarsDataSend
+    public static partial class MarsDataSend
     {
         /// <summary>
         /// 上位机地址，作为读请求的源地址

@@ -1,0 +1,11 @@
+namespace LCT.DataManager.TGDataManager
+{
+    /// <summary>
+    /// 等待回复的超时倍数：the caller waits this many request timeouts for the reply, so that the
+    /// server's own timeout answer still arrives.
+    /// </summary>
+    public static class SendTimeOutMulyiple
+    {
+        public const int TIMEOUT_MULTIPLE = 2;
+    }
+}
