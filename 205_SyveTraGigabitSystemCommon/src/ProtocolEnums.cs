@@ -391,6 +391,10 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         Scanner,
         /// <summary>
+        /// 扫描板类（Scanner 的别名）
+        /// </summary>
+        SCANBOARD = Scanner,
+        /// <summary>
         /// 4/8串口系列功能卡
         /// </summary>
         FunctionCard,

@@ -7,7 +7,7 @@ using Nova.Message.Common;
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using Nova.Lct.Framework.Common;
+using Log = Nova.Lct.Framework.Common.Log;
 using Newtonsoft.Json;
 using SyveTra.GigabitSystem;
 using Correction.Service.Model;
