@@ -39,7 +39,8 @@ namespace Tests.ScanBdRelay
         public bool IsRegisted { get { return true; } }
         public int HandshakeServerProviderInterval { get; set; }
         public object EquimentObject { get { return this; } }
-        public Dictionary<string, EquipmentInfo> EquipmentTable { get { return new Dictionary<string, EquipmentInfo>(); } }
+        public Dictionary<string, EquipmentInfo> Table = new Dictionary<string, EquipmentInfo>();
+        public Dictionary<string, EquipmentInfo> EquipmentTable { get { return Table; } }
         public void Initalize() { }
         public void Terminate() { }
         public bool ConnectController() { return false; }
