@@ -26,6 +26,9 @@ namespace Nova.IO.Port
         /// 通讯完成
         /// </summary>
         RESULT_DONE = Ok,
+        /// 通讯成功
+        /// </summary>
+        OK = Ok,
 
         /// <summary>
         /// 超时，没有回应
