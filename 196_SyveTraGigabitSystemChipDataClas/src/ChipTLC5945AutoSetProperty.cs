@@ -265,7 +265,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The command targets high address 0x0200, low address 260, with a single zero data
             // byte.
-            RegisterAddress registerAddress = new RegisterAddress { HightAddress = 0x0200, LowAddress = 260 };
+            Common.RegisterAddress registerAddress = new Common.RegisterAddress { HightAddress = 0x0200, LowAddress = 260 };
             scanParamList.Add(new ScanParamRegisterSendCmd
             {
                 Address = registerAddress,

@@ -2,7 +2,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 {
     using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.Common.DataGeneralHandle;
 
     /// <summary>
     ///5945-灰度计算或扫描板能力验证公共类，用于VsFreq变更时，重新计算扫描板配置信息的公共类

@@ -353,5 +353,7 @@ namespace SyveTra.GigabitSystem.Common
         TopBottomDirection = 0x14,
         LeftRightDirection = 0x15,
         Row = 0x16,
+        // Second name the TLC5945 chip part (196) uses.
+        HorizontalDataDirecType = Horizontal,
     }
 }

@@ -291,6 +291,8 @@ namespace SyveTra.GigabitSystem.Common
         // below 16 (none was found in the tree).
         Much_SubField = 0x04,
         Broadcast = 0x05,
+        // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        GrayMode_PWM = 0x06,
     }
 
     /// <summary>
@@ -934,6 +936,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xFF,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Dynamic = 0xF0,
+        // Second name the TLC5945 chip part (196) uses for 1/32 scan.
+        Scan_1_32 = Scan_32,
     };
 
     /// <summary>
@@ -1050,6 +1054,8 @@ namespace SyveTra.GigabitSystem.Common
         Dot = Concurrent,
         Optical = Serial,
         Line = Serial,
+        // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
+        ST_HdPerR3D_2R3G2BV_Strip = 0x10,
     }
 
     /// <summary>
@@ -1505,6 +1511,8 @@ namespace SyveTra.GigabitSystem.Common
         SM16136_GrayEnhanced = 8,
         Mode_DelayDispaly = 9,
         Direct = 10,
+        // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        Type_GrayRealize_aa = 11,
     }
 
     /// <summary>

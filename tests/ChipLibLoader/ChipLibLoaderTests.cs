@@ -61,6 +61,7 @@ namespace Tests.ChipLibLoader
 
         [Theory]
         [InlineData("QS2633", "ChipQS2633RGBVExtendProperty", "ChipQS2633Info")]
+        [InlineData("Chip_TLC5945", "ChipTLC5945RGBVExtendProperty", "ChipTLC5945Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);
