@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using SyveTra.GigabitSystem.Resources;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Message;
-using SyveTra.Common;
 namespace SyveTra.GigabitSystem.ChipFile
 {
     public class ChipCFD455AOEFile : ChipOEFileBase
