@@ -54,5 +54,7 @@ namespace Nova.IO.Port
 
         Successful = Ok,
         Ack = Ok,
+        R_OK = Ok,
+        OK = Ok,
     }
 }

@@ -78,6 +78,7 @@ namespace Nova.Message.Common
         Ok = ok,
         Successful = ok,
         Success = ok,
+        S_OK = ok,
     }
 
     public enum PackTypes

@@ -622,6 +622,35 @@ namespace SyveTra.GigabitSystem.Common
         AD30     = 0X964B,
 
         /// <summary>
+        /// 单色屏发送卡. The tree gives no code for this type; 0xFF01 lies apart from every real value.
+        /// </summary>
+        SingleMonochromaticCard = 0xFF01,
+
+        /// <summary>
+        /// 双色屏发送卡. The tree gives no code for this type; 0xFF02 lies apart from every real value.
+        /// </summary>
+        DoubleColorCard = 0xFF02,
+
+        /// <summary>
+        /// Sender types whose fixed EDID file is chosen by card type (NewEDID for NSH108d and NS2TT,
+        /// EDID_HDMI for the others). The tree gives no codes for them; 0xFF03 to 0xFF09 lie apart
+        /// from every real value.
+        /// </summary>
+        NSH108d = 0xFF03,
+
+        NS2TT = 0xFF04,
+
+        NSCJ0 = 0xFF05,
+
+        QSPJ = 0xFF06,
+
+        NSCL = 0xFF07,
+
+        NSCR = 0xFF08,
+
+        NSH110d = 0xFF09,
+
+        /// <summary>
         /// ushort caps every value at 0xFFFF, which Unknown takes. Casting an unlisted ID gives an
         /// unnamed value, not Unknown, so check with Enum.IsDefined before relying on the name.
         /// </summary>
