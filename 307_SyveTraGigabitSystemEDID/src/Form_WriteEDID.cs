@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.EDID
             Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(langFileName, this);
             // InfoTable is static and shared by all instances. Its keys are looked up in lower
             // case by GetLanguageInfo and UpdateFormLanguage.
-            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_WriteEDID_String", ref InfoTable);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_WriteEDID_String", out InfoTable);
 
             if (_protocalLan != null)
             {
