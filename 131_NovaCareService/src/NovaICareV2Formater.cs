@@ -41,7 +41,7 @@ namespace Nova.Care.Service
                     }
                     //构建sender info
                     List<ScreenSenderAddrInfo> screensenders = new List<ScreenSenderAddrInfo>();
-                    stand.Value.GetScreenSenderAddrInfo(ref screensenders);
+                    stand.Value.GetScreenSenderAddrInfo(out screensenders);
                    
                     List<NovaICareSender> senders = new List<NovaICareSender>();
                     SenderInfoEx senderex = null;
@@ -89,7 +89,7 @@ namespace Nova.Care.Service
                     }
                     //构建sender info
                     List<ScreenSenderAddrInfo> screensenders = new List<ScreenSenderAddrInfo>();
-                    stand.Value.GetScreenSenderAddrInfo(ref screensenders);
+                    stand.Value.GetScreenSenderAddrInfo(out screensenders);
 
                     List<NovaICareSender> senders = new List<NovaICareSender>();
                     SenderInfoEx senderex = null;

@@ -255,6 +255,10 @@ namespace SyveTra.GigabitSystem.Common
         Z_LayerProgressiveAllReversal = 8,
         COMMON_IRCABTYPE_SYMMETRICAL = 9,
         COMMON_IRCABTYPE_NEW_SYMMETRICAL = 10,
+        // Common irregular cabinet types A and B (131's receiving-card upload); no code was found,
+        // so they take the next free codes below 16.
+        common_TypeA = 11,
+        common_TypeB = 12,
     }
 
     [Serializable]

@@ -1,0 +1,21 @@
+using System;
+
+namespace ScanBoardConfig
+{
+    /// <summary>
+    /// 扫描板型号信息：模组ID与扫描板名称（ScanBordInfo.xml中的一项）
+    /// </summary>
+    [Serializable]
+    public class ScanBordInfo
+    {
+        /// <summary>
+        /// 模组ID
+        /// </summary>
+        public int ModuleID { get; set; }
+
+        /// <summary>
+        /// 扫描板名称
+        /// </summary>
+        public string ScanBordName { get; set; }
+    }
+}
