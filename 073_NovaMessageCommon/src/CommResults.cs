@@ -62,5 +62,6 @@ namespace Nova.IO.Port
 
         Successful = Ok,
         Ack = Ok,
+        R_OK = Ok,
     }
 }

@@ -80,6 +80,7 @@ namespace Nova.Message.Common
         Successful = ok,
         Success = ok,
         SYSTEM_RESULT_DONE = ok,
+        S_OK = ok,
     }
 
     public enum PackTypes
