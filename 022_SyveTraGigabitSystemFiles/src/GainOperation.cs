@@ -279,7 +279,7 @@ namespace SyveTra.GigabitSystem.Files
                                                                                          // callbacks below require all three.
                                                                                          if (e.Request.PackResult ==
                                                                                             PackageResults.
-                                                                                            SYSTEM_RESULT_DONE
+                                                                                            ok
                                                                                              || e.Request.CommResult ==
                                                                                             CommResults.
                                                                                             RESULT_DONE
@@ -346,7 +346,7 @@ namespace SyveTra.GigabitSystem.Files
                 {
                     completeEvent = (sender,e)=>
                                     {
-                                        if (e.Request.PackResult == PackageResults.SYSTEM_RESULT_DONE
+                                        if (e.Request.PackResult == PackageResults.ok
                                             && e.Request.CommResult == CommResults.RESULT_DONE
                                             && e.Request.AckCode == 0)
                                         {
@@ -452,7 +452,7 @@ namespace SyveTra.GigabitSystem.Files
                 {
                     completeEvent = (sender, e) =>
                     {
-                        if (e.Request.PackResult == PackageResults.SYSTEM_RESULT_DONE
+                        if (e.Request.PackResult == PackageResults.ok
                             && e.Request.CommResult == CommResults.RESULT_DONE
                             && e.Request.AckCode == 0)
                         {
@@ -603,7 +603,7 @@ namespace SyveTra.GigabitSystem.Files
                                                                                      {
                                                                                          if (e.Request.PackResult ==
                                                                                             PackageResults.
-                                                                                            SYSTEM_RESULT_DONE
+                                                                                            ok
                                                                                              || e.Request.CommResult ==
                                                                                             CommResults.
                                                                                             RESULT_DONE
@@ -664,7 +664,7 @@ namespace SyveTra.GigabitSystem.Files
                 {
                     completeEvent = (sender, e) =>
                     {
-                        if (e.Request.PackResult == PackageResults.SYSTEM_RESULT_DONE
+                        if (e.Request.PackResult == PackageResults.ok
                             && e.Request.CommResult == CommResults.RESULT_DONE
                             && e.Request.AckCode == 0)
                         {
@@ -805,7 +805,7 @@ namespace SyveTra.GigabitSystem.Files
                                                                                     null,
                                                                                     (sender, e) =>
                                                                                     {
-                                                                                        if (e.Request.PackResult == PackageResults.SYSTEM_RESULT_DONE
+                                                                                        if (e.Request.PackResult == PackageResults.ok
                                                                                             || e.Request.CommResult == CommResults.RESULT_DONE
                                                                                             || e.Request.AckCode == 0)
                                                                                         {

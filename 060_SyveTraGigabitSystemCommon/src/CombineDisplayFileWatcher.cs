@@ -359,7 +359,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 bool readCurOne = false;
                 //获取当前的读sn正常,并分析
-                if ((e.Request.PackResult == PackageResults.S_OK) && (e.Request.CommResult == CommResults.R_OK) && (e.Request.AckCode == 0))
+                if ((e.Request.PackResult == PackageResults.ok) && (e.Request.CommResult == CommResults.R_OK) && (e.Request.AckCode == 0))
                 {
                     PackageRequestReadData readDataRequest;
                     readDataRequest = (PackageRequestReadData)e.Request;

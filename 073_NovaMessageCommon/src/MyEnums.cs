@@ -74,13 +74,7 @@ namespace Nova.Message.Common
         fileDeleteErr = 3,
         memErr = 2,
         fileErr = 1,
-        ok = 0,
-        Ok = ok,
-        OK = ok,
-        Successful = ok,
-        Success = ok,
-        SYSTEM_RESULT_DONE = ok,
-        S_OK = ok,
+        ok = 0
     }
 
     public enum PackTypes

@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
 
             SystemLogCtrl.Debug(string.Format("[{0}] packageRes:{1};comRes:{2};ackType:{3}", strTag, packageRes, comRes, ackType));
 
-            if (ackType == AckResults.ok && comRes == CommResults.Success && packageRes == PackageResults.Success)
+            if (ackType == AckResults.ok && comRes == CommResults.Success && packageRes == PackageResults.ok)
             {
                 if (strTag == tagReadReduHeaderInfo)
                 {

@@ -844,7 +844,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         private bool CheckPackageResult(PackageBase Request)
         {
             if ((Request.AckCode != (byte)AckResults.ok) || (Request.CommResult != CommResults.Success)
-                || (uint)Request.PackResult != (uint)PackageResults.Success
+                || (uint)Request.PackResult != (uint)PackageResults.ok
                )
             {
                 return false;
@@ -870,7 +870,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             try
             {
                 if ((ackType == AckResults.ok) && (comRes == CommResults.Success)
-                    && ((uint)packageRes == (uint)PackageResults.Success))
+                    && ((uint)packageRes == (uint)PackageResults.ok))
                 { 
                     // 1. 读取发送卡头信息
                     // 2. 读取发送卡内部完整支持文件，对应文件头与实际文件相同。通过偏移量进行计算

@@ -330,7 +330,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             // The base handling runs first, before any tag-specific completion.
             base.RequestComplete(packageRes, comRes, ackType, strTag, request);
             //有错误直接输出
-            if ((ackType != AckResults.ok) || (comRes != CommResults.Success) || packageRes != PackageResults.Success)
+            if ((ackType != AckResults.ok) || (comRes != CommResults.Success) || packageRes != PackageResults.ok)
             {
                 // Any failed exchange ends the matching operation with NETWORK_ERROR, and the
                 // header bytes are never inspected.

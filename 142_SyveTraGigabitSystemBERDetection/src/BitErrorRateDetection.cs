@@ -445,7 +445,7 @@ namespace SyveTra.GigabitSystem.BERDetection
 
             if (_proxy == null) return;
 
-            if (e.Request.PackResult != PackageResults.Success
+            if (e.Request.PackResult != PackageResults.ok
            || e.Request.CommResult != CommResults.Success
            || e.Request.AckCode != 0)
             {

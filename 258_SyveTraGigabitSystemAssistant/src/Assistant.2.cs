@@ -19,7 +19,7 @@ namespace SyveTra.GigabitSystem.Assistant
 		public static bool VerifyRequestPackageIsOk(this PackageBase requestpack, bool isWriteErrorLog = false)
 		{
 			if (requestpack == null) return false;
-			if (requestpack.PackResult == PackageResults.Success && requestpack.CommResult == Nova.IO.Port.CommResults.Ack && requestpack.AckCode == 0) return true;
+			if (requestpack.PackResult == PackageResults.ok && requestpack.CommResult == Nova.IO.Port.CommResults.Ack && requestpack.AckCode == 0) return true;
 			else
 			{
 				if (isWriteErrorLog)

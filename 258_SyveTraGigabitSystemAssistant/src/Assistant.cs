@@ -32,7 +32,7 @@ namespace SyveTra.GigabitSystem.Assistant
             if (requestpack == null) return false;
             // Success requires all three at once: PackResult OK, CommResult StartSend and AckCode
             // 0. Any other value of any one of them makes the package count as failed.
-            if (requestpack.PackResult == PackageResults.OK && requestpack.CommResult == CommResults.StartSend && requestpack.AckCode == 0) return true;
+            if (requestpack.PackResult == PackageResults.ok && requestpack.CommResult == CommResults.StartSend && requestpack.AckCode == 0) return true;
 
             // 如果出错，写错误日志
             if(isWriteErrorLog)

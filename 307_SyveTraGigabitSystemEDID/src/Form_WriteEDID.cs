@@ -281,7 +281,7 @@ namespace SyveTra.GigabitSystem.EDID
 
                 // Any failed packet, port error or nonzero ack shows the error and returns, so no
                 // later cards are read or written.
-                if ((e.Request.PackResult != PackageResults.Successful) ||
+                if ((e.Request.PackResult != PackageResults.ok) ||
                     (e.Request.CommResult != Nova.IO.Port.CommResults.OK) ||
                     (e.Request.AckCode != 0))
                 {
@@ -361,7 +361,7 @@ namespace SyveTra.GigabitSystem.EDID
                 String str = str1 + e.Request.DesAddr.ToString() + " " +
                              _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
 
-                if ((e.Request.PackResult != PackageResults.Successful) ||
+                if ((e.Request.PackResult != PackageResults.ok) ||
                     (e.Request.CommResult != Nova.IO.Port.CommResults.OK) ||
                     (e.Request.AckCode != 0))
                 {
@@ -454,7 +454,7 @@ namespace SyveTra.GigabitSystem.EDID
                 String str1 = this.GetLanguageInfo("CurrentAddress", "当前控制器地址");
                 String str = str1 + e.Request.DesAddr.ToString() + " " +
                              _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
-                if ((e.Request.PackResult != PackageResults.Successful) ||
+                if ((e.Request.PackResult != PackageResults.ok) ||
                     (e.Request.CommResult != Nova.IO.Port.CommResults.OK) ||
                     (e.Request.AckCode != 0))
                 {

@@ -596,7 +596,7 @@ namespace SyveTra.GigabitSystem.UI
             #region 请求失败
             // Any one of the acknowledgement, communication or package results not being OK counts
             // as failure for every tag.
-            if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.OK)
+            if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
             {
                 if (strTag == "SetParameterStore2SpiFlash")
                 {

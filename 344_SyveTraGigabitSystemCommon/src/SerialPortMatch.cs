@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.Common
             if (e.Request.Tag == ReadSnTag)
             {
                 bool isSuccess = false;//判断当前读SN是否成功
-                if (e.Request.PackResult == PackageResults.Ok &&
+                if (e.Request.PackResult == PackageResults.ok &&
                     e.Request.CommResult == CommResults.Ok &&
                     e.Request.AckCode == 0)
                 {

@@ -17,7 +17,7 @@ namespace SyveTra.GigabitSystem.UI.Extensions
         {
             // Success needs the pack result, the comm result and an ack code of 0 together; any
             // one of them failing counts as failure.
-            return package.PackResult == PackageResults.Success && package.CommResult == CommResults.Success
+            return package.PackResult == PackageResults.ok && package.CommResult == CommResults.Success
                         && package.AckCode == 0;
         }
     }

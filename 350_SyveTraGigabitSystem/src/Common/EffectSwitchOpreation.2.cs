@@ -59,7 +59,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         // A reply counts as success only if packing, communication and the device
                         // ack code 0 all succeed.
-                        if (e.Request.PackResult == Nova.Message.Common.PackageResults.Successful
+                        if (e.Request.PackResult == Nova.Message.Common.PackageResults.ok
                            && e.Request.CommResult == Nova.IO.Port.CommResults.Successful
                            && e.Request.AckCode == 0)
                         {
@@ -154,7 +154,7 @@ namespace SyveTra.GigabitSystem.Common
                     Nova.Message.Common.CompletePackageRequestEventHandler completePackAction = null;
                     completePackAction = new Nova.Message.Common.CompletePackageRequestEventHandler((sender, e) =>
                     {
-                        if (e.Request.PackResult == Nova.Message.Common.PackageResults.Successful
+                        if (e.Request.PackResult == Nova.Message.Common.PackageResults.ok
                            && e.Request.CommResult == Nova.IO.Port.CommResults.Successful
                            && e.Request.AckCode == 0)
                         {
@@ -380,7 +380,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <returns>true-表示接收数据有效</returns>
         private bool VerificationRequest(Nova.Message.Common.CompletePackageRequestEventArgs e)
         {
-            if (e.Request.PackResult == Nova.Message.Common.PackageResults.Successful
+            if (e.Request.PackResult == Nova.Message.Common.PackageResults.ok
                 && e.Request.CommResult == Nova.IO.Port.CommResults.Successful
                 && e.Request.AckCode == 0)
             {

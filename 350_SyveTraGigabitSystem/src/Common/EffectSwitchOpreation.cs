@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.Common
                     CompletePackageRequestEventHandler callback = null;
                     callback = (sender, e) =>
                     {
-                        if (e.Request.PackResult != Nova.Message.Common.PackageResults.Success ||
+                        if (e.Request.PackResult != Nova.Message.Common.PackageResults.ok ||
                                e.Request.CommResult != Nova.IO.Port.CommResults.Success ||
                                e.Request.AckCode != Nova.Message.Common.AckCodes.OK)
                         {
@@ -159,7 +159,7 @@ namespace SyveTra.GigabitSystem.Common
                     CompletePackageRequestEventHandler callback = null;
                     callback = (sender, e) =>
                     {
-                        if (e.Request.PackResult != Nova.Message.Common.PackageResults.Success ||
+                        if (e.Request.PackResult != Nova.Message.Common.PackageResults.ok ||
                                e.Request.CommResult != Nova.IO.Port.CommResults.Success ||
                                e.Request.AckCode != Nova.Message.Common.AckCodes.OK)
                         {
@@ -387,7 +387,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             // Same three-part test as the write callbacks: packing, transport and the device
             // acknowledgement must all report success.
-            if (e.Request.PackResult != Nova.Message.Common.PackageResults.Success ||
+            if (e.Request.PackResult != Nova.Message.Common.PackageResults.ok ||
                       e.Request.CommResult != Nova.IO.Port.CommResults.Success ||
                       e.Request.AckCode != Nova.Message.Common.AckCodes.OK)
             {

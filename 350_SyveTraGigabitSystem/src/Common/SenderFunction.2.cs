@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.Common
          /// </summary>
          protected bool IsRequestOk(CompletePackageRequestEventArgs e)
         {
-            if (e.Request.PackResult == PackageResults.Ok &&
+            if (e.Request.PackResult == PackageResults.ok &&
                 e.Request.CommResult == CommResults.Ok &&
                 e.Request.AckCode == 0)
             {

@@ -119,7 +119,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         protected bool IsRequestOk(CompletePackageRequestEventArgs e)
         {
-            if (e.Request.PackResult == PackageResults.Success &&
+            if (e.Request.PackResult == PackageResults.ok &&
                 e.Request.CommResult == CommResults.OK &&
                 e.Request.AckCode == 0)
             {
