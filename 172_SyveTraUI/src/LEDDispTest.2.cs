@@ -331,7 +331,7 @@ namespace SyveTra.UI
             RegisterHotKey(this.Handle, (int)HotKeyType.ShiftH, 4u, Keys.H);
             RegisterHotKey(this.Handle, (int)HotKeyType.ShiftF, 4u, Keys.F);
         }
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             int value = m.Msg;
 
@@ -359,7 +359,7 @@ namespace SyveTra.UI
         }
         #endregion
         #region 内部消息响应实现
-        private void ProcessHotkey(Message m)
+        private void ProcessHotkey(System.Windows.Forms.Message m)
         {
             // The WParam of WM_HOTKEY carries the id that was given to RegisterHotKey.
             switch ((HotKeyType)(int)m.WParam)

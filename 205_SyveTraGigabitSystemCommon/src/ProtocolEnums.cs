@@ -410,6 +410,14 @@ namespace SyveTra.GigabitSystem.Common
         /// 3D发射器
         /// </summary>
         Sender3D,
+        /// <summary>
+        /// 扫描板 (the receiving card, as Scanner)
+        /// </summary>
+        Receiver = Scanner,
+        /// <summary>
+        /// 服务端设备 (the tree gives no value; numbered apart from the real types)
+        /// </summary>
+        ServerSDevice = 0xFF,
     }
 
     /// <summary>

@@ -1,4 +1,4 @@
-using Nova.Pluto.UI;
+using SyveTra.UI;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -147,10 +147,8 @@ namespace Nova.GigabitController
             _newSoftSpaceAccessor.GetFileCount();
 
             FileObject file;
-            // The out call always assigns file, which C# requires before it is passed by ref
-            // below.
             _newSoftSpaceAccessor.GetFileInfo(0, out file);
-            _newSoftSpaceAccessor.GetSpecFileInfo("文件1", "1001", ref file);
+            _newSoftSpaceAccessor.GetSpecFileInfo("文件1", "1001", out file);
         }
 
        

@@ -39,6 +39,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 成功
         /// </summary>
         OK,
+        Succeed = OK,
         /// <summary>
         /// 本地服务端版本过低
         /// </summary>
