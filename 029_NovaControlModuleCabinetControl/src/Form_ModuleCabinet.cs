@@ -522,7 +522,7 @@ namespace Nova.Control.ModuleCabinetControl
                 bool ret = false;
                 // The constructor reports success through ret. A file that fails to load falls
                 // through to the failure message.
-                Nova.XMl.ModuleCabinetConfigFile.ModuleXml moduleXml = new Nova.XMl.ModuleCabinetConfigFile.ModuleXml(openDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.load, ref ret);
+                SyveTra.GigabitSystem.Files.ModuleXml moduleXml = new SyveTra.GigabitSystem.Files.ModuleXml(openDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.load, ref ret);
                 if (ret)
 				{
 					LEDModuleProperty moduleProp = new LEDModuleProperty();
@@ -599,7 +599,7 @@ namespace Nova.Control.ModuleCabinetControl
                     // Cancelling the save dialog leaves without any message.
                     if (saveDialog.ShowDialog() == DialogResult.OK)
                     {
-                        Nova.XMl.ModuleCabinetConfigFile.ModuleXml moduleXml = new Nova.XMl.ModuleCabinetConfigFile.ModuleXml(saveDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.save, ref ret);
+                        SyveTra.GigabitSystem.Files.ModuleXml moduleXml = new SyveTra.GigabitSystem.Files.ModuleXml(saveDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.save, ref ret);
                         if (ret)
                         {
                             // The version tag is set before the item is written to the file.
@@ -734,7 +734,7 @@ namespace Nova.Control.ModuleCabinetControl
 				// check, so it shows nothing.
 				bool ret = true;
 				bool ready = false;
-                Nova.XMl.ModuleCabinetConfigFile.CabinetXml cabinetXml = new Nova.XMl.ModuleCabinetConfigFile.CabinetXml(openDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.load, ref ready);
+                SyveTra.GigabitSystem.Files.CabinetXml cabinetXml = new SyveTra.GigabitSystem.Files.CabinetXml(openDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.load, ref ready);
                 if (ready)
 				{
                     ICabinetProperty cabinetProp = null;
@@ -851,7 +851,7 @@ namespace Nova.Control.ModuleCabinetControl
 
                     if (saveDialog.ShowDialog() == DialogResult.OK)
                     {
-                        Nova.XMl.ModuleCabinetConfigFile.CabinetXml cabinetXml = new Nova.XMl.ModuleCabinetConfigFile.CabinetXml(saveDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.save, ref ret);
+                        SyveTra.GigabitSystem.Files.CabinetXml cabinetXml = new SyveTra.GigabitSystem.Files.CabinetXml(saveDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.save, ref ret);
                         if (ret)
                         {
                             cabinetXml.Tag = CabinetVersion;

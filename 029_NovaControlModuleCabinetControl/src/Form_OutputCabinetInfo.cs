@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 
 using Nova.Resource.Language;
-using Nova.XMl.ModuleCabinetConfigFile;
+using SyveTra.GigabitSystem.Files;
 
 using Nova.Drawing;
 using Nova.Windows.Forms;

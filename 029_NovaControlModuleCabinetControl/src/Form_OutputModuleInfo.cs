@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 
 using Nova.Resource.Language;
-using Nova.XMl.ModuleCabinetConfigFile;
+using SyveTra.GigabitSystem.Files;
 
 using System.Collections;
 using Nova.Drawing;

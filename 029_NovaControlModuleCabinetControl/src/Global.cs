@@ -9,7 +9,7 @@ namespace Nova.Control.ModuleCabinetControl
             // The flag alone picks the editor type; callers only see a BasicGrid.
             if (Nova.Lct.Framework.Global.Global.IsNewVersion_CabinetConstruct)
             {
-                return new LCT.GigabitSystem.Control.IrRegularCabinetConstruction_NewVersion();
+                return new SyveTra.GigabitSystem.Control.IrRegularCabinetConstruction_NewVersion();
             }
 
             return new SyveTra.GigabitSystem.Control.IrRegularCabinetConstruction();
@@ -21,18 +21,18 @@ namespace Nova.Control.ModuleCabinetControl
         /// GetIrRegularCabinetConstruction under the current setting; if the flag changed in
         /// between, the "as" cast yields null and the property set throws.
         /// </summary>
-        internal static void IrRegularCabinetInfoAux(ref Nova.Control.Grid.BasicGrid irRegularCabinetInfo, bool isStaticCabinet, LCT.GigabitSystem.Common.IrRegularCabinetProperty cabinetInfo)
+        internal static void IrRegularCabinetInfoAux(ref Nova.Control.Grid.BasicGrid irRegularCabinetInfo, bool isStaticCabinet, SyveTra.GigabitSystem.Common.IrRegularCabinetProperty cabinetInfo)
         {
             // IsStaticCabinet is set before LoadCabinetInfo in both branches.
             if (Nova.Lct.Framework.Global.Global.IsNewVersion_CabinetConstruct)
             {
-                (irRegularCabinetInfo as LCT.GigabitSystem.Control.IrRegularCabinetConstruction_NewVersion).IsStaticCabinet = isStaticCabinet;
-                (irRegularCabinetInfo as LCT.GigabitSystem.Control.IrRegularCabinetConstruction_NewVersion).LoadCabinetInfo(cabinetInfo);
+                (irRegularCabinetInfo as SyveTra.GigabitSystem.Control.IrRegularCabinetConstruction_NewVersion).IsStaticCabinet = isStaticCabinet;
+                (irRegularCabinetInfo as SyveTra.GigabitSystem.Control.IrRegularCabinetConstruction_NewVersion).LoadCabinetInfo(cabinetInfo);
                 return;
             }
 
-            (irRegularCabinetInfo as LCT.GigabitSystem.Control.IrRegularCabinetConstruction).IsStaticCabinet = isStaticCabinet;
-            (irRegularCabinetInfo as LCT.GigabitSystem.Control.IrRegularCabinetConstruction).LoadCabinetInfo(cabinetInfo);
+            (irRegularCabinetInfo as SyveTra.GigabitSystem.Control.IrRegularCabinetConstruction).IsStaticCabinet = isStaticCabinet;
+            (irRegularCabinetInfo as SyveTra.GigabitSystem.Control.IrRegularCabinetConstruction).LoadCabinetInfo(cabinetInfo);
         }
 
 

@@ -25,7 +25,7 @@ namespace Nova.Control.ModuleCabinetControl
         /// 禁用ctrl+v
         /// </summary>
         /// <param name="m"></param>
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             // Dropping this message blocks every kind of paste, not just Ctrl+V.
             if (m.Msg == WM_PASTE)

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataBase;
 using SyveTra.GigabitSystem.Log;
-using Nova.Windows.Forms.CustomMessageBox;
+using Nova.Windows.Forms;
 using Nova.Control.Grid;
 using Nova.Resource.Language;
 using Nova.Control.LedPointGrid;
