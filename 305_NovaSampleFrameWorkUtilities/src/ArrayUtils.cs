@@ -126,7 +126,7 @@ namespace Nova.SampleFrameWork.Utilities
             return dstArr;
         }
 
-        public static T[] Append<T>(T[] arr, T[] appendArr) where T : struct
+        public static T[] Append<T>(this T[] arr, T[] appendArr) where T : struct
         {
             // If either side is null the result is empty, even when the other array has items.
             if (arr == null || appendArr == null)
@@ -184,7 +184,7 @@ namespace Nova.SampleFrameWork.Utilities
             return arrs;
         }
 
-        public static T[] Append<T>(T[] arr, T append) where T : struct
+        public static T[] Append<T>(this T[] arr, T append) where T : struct
         {
             return Append(arr, new T[] { append });
         }
@@ -333,7 +333,7 @@ namespace Nova.SampleFrameWork.Utilities
         /// past the end of arr stay default: Slice of a 4-item array from 2 to 6 gives 4 items, the
         /// last two zero.
         /// </summary>
-        public static T[] Slice<T>(T[] arr, int fromIndex, int toIndex) where T : struct
+        public static T[] Slice<T>(this T[] arr, int fromIndex, int toIndex) where T : struct
         {
             if (fromIndex >= toIndex)
             {
@@ -354,7 +354,7 @@ namespace Nova.SampleFrameWork.Utilities
             return dstArr;
         }
 
-        public static T[] Slice<T>(T[] arr, int fromIndex) where T : struct
+        public static T[] Slice<T>(this T[] arr, int fromIndex) where T : struct
         {
             return Slice(arr, fromIndex, arr.Length);
         }
