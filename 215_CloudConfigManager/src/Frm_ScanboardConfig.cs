@@ -189,7 +189,7 @@ namespace CloudConfigManager
                 string msgInfo = "";
                 // The package is downloaded first. The detail or firmware dialog opens only after
                 // the download succeeds, and a failure shows the service message if there is one.
-                var isSuccess = managerService.DownLoadRcfgx(new List<RcfgxTreeNodeV2>() { currentNode }, null, ref msgInfo, out PingBossErrorCode error);
+                var isSuccess = managerService.DownLoadRcfgx(new List<RcfgxTreeNodeV2>() { currentNode }, null, out msgInfo, out PingBossErrorCode error);
                 if (isSuccess)
                 {
                     // Screen nodes go to the config detail dialog and every other non-folder type

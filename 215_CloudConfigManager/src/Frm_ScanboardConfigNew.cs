@@ -201,7 +201,7 @@ namespace CloudConfigManager
             {
                 string errMessage = "";
                 PingBossErrorCode errorCode = default(PingBossErrorCode);
-                bool _getfile =  managerService.DownLoadRcfgx(new List<RcfgxTreeNodeV2>() { selectNodeObj }, null,  ref errMessage, ref errorCode);
+                bool _getfile =  managerService.DownLoadRcfgx(new List<RcfgxTreeNodeV2>() { selectNodeObj }, null,  out errMessage, out errorCode);
 
                 if (_getfile)
                 {
