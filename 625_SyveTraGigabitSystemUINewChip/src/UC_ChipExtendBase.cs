@@ -1,0 +1,269 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Nova.Control.Button;
+using Nova.IO.Port;
+using Nova.Message.Common;
+using Nova.Resource.Language;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Log;
+using SyveTra.Message.Client;
+
+namespace SyveTra.GigabitSystem.UI.NewChip
+{
+    /// <summary>
+    /// 驱动芯片扩展寄存器设置界面的基类：各芯片插件的扩展界面由此派生，
+    /// 提供多语言、发送寄存器数据到硬件以及界面取值的公共方法。
+    /// </summary>
+    public class UC_ChipExtendBase : UserControl
+    {
+        #region 数据成员
+        private string[] _strRegList = new string[] { "寄存器1", "寄存器2", "寄存器3", "寄存器4", "寄存器5", "寄存器6", "寄存器7", "寄存器8" };
+        #endregion
+
+        #region 属性
+        /// <summary>
+        /// 多语言
+        /// </summary>
+        public Hashtable LanguageTable { get; set; }
+
+        /// <summary>
+        /// 当前的语言文件
+        /// </summary>
+        public string LanguageFileName { get; set; } = string.Empty;
+
+        /// <summary>
+        /// 语言文件的名字(String.Format)
+        /// </summary>
+        public string ProxyLangName { get; set; } = string.Empty;
+
+        /// <summary>
+        /// 与服务通讯的代理
+        /// </summary>
+        public ILCTServerBaseProxy ServerProxy { get; set; }
+
+        /// <summary>
+        /// 当前选中的通讯口
+        /// </summary>
+        public string SelectedPortName { get; set; }
+
+        /// <summary>
+        /// 当前界面所对应的驱动芯片
+        /// </summary>
+        public ChipType ChipType { get; set; }
+
+        /// <summary>
+        /// 配置驱动芯片的参数
+        /// </summary>
+        public virtual ScanBoardProperty ScanBdProp { get; set; }
+
+        /// <summary>
+        /// 驱动芯片的扩展参数
+        /// </summary>
+        public virtual ChipBaseExtendPropey ChipExtendProperty
+        {
+            get { return ScanBdProp == null ? null : ScanBdProp.ChipPropey; }
+            set
+            {
+                if (ScanBdProp != null)
+                {
+                    ScanBdProp.ChipPropey = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 器件库版本
+        /// </summary>
+        public virtual byte ChipLibVersion
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
+        /// 寄存器组的显示名称（第一组、第二组...），随语言更新
+        /// </summary>
+        public string[] StrRegList
+        {
+            get { return _strRegList; }
+        }
+        #endregion
+
+        #region 构造函数
+        public UC_ChipExtendBase()
+        {
+            Name = "UC_ChipExtendBase";
+        }
+        #endregion
+
+        #region 虚方法
+        /// <summary>
+        /// 保存界面上设置的参数
+        /// </summary>
+        public virtual void SaveDataParam()
+        {
+        }
+
+        /// <summary>
+        /// 用参数刷新界面
+        /// </summary>
+        public virtual void UpdateDataParam()
+        {
+        }
+
+        /// <summary>
+        /// 界面加载后挂接按键处理
+        /// </summary>
+        public virtual void LoadKeyPress()
+        {
+        }
+
+        /// <summary>
+        /// 读取语言文件，更新多语言表和寄存器组名称
+        /// </summary>
+        public virtual void UpdateLanguage()
+        {
+            if (string.IsNullOrEmpty(LanguageFileName))
+            {
+                return;
+            }
+            try
+            {
+                string langFile = string.IsNullOrEmpty(ProxyLangName) ? LanguageFileName : string.Format(ProxyLangName, LanguageFileName);
+                Hashtable table;
+                if (MultiLanguageUtils.ReadLanguageResource(langFile, "Form_LEDScreenConfig_String", out table) && table != null)
+                {
+                    LanguageTable = table;
+                }
+                for (int i = 0; i < _strRegList.Length; i++)
+                {
+                    _strRegList[i] = GetLangControlText(LanguageTable, "RegisterGroup" + (i + 1), _strRegList[i]);
+                }
+            }
+            catch (Exception ex)
+            {
+                SystemLogCtrl.Error(string.Format("Error:UpdateLanguage:{0}", ex));
+            }
+        }
+
+        /// <summary>
+        /// 发送寄存器数据的应答处理，派生类按请求的Tag提示结果
+        /// </summary>
+        protected virtual void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
+        {
+            RequestComplete(e.Request.PackResult, e.Request.CommResult, (AckResults)e.Request.AckCode, e.Request.Tag);
+        }
+
+        /// <summary>
+        /// 应答结果（已拆分为包结果、通讯结果、应答码和Tag）
+        /// </summary>
+        protected virtual void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag)
+        {
+        }
+        #endregion
+
+        #region 公共方法
+        /// <summary>
+        /// 向当前通讯口下的所有接收卡广播写寄存器数据，应答交给CompleteRequestDealing
+        /// </summary>
+        /// <param name="address">寄存器地址（高16位为组地址）</param>
+        /// <param name="data">寄存器数据</param>
+        /// <param name="tag">请求标识</param>
+        public bool SendRegDataToHW(uint address, byte[] data, string tag)
+        {
+            if (ServerProxy == null || data == null)
+            {
+                return false;
+            }
+            PackageRequestWriteData request = new PackageRequestWriteData(
+                SelectedPortName,
+                (byte)254,
+                SystemAddress.SENDER_BROADCAST_ADDRESS,
+                (byte)1,                                    // 客户端数据通道
+                SystemAddress.PORT_BROADCAST_ADDRESS,       // 向所有的端口发送
+                SystemAddress.SCANBOARD_BROADCAST_ADDRESS,  // 向所有扫描板发送
+                (ushort)(address >> 16),                    // 寄存器组地址高16位
+                (ushort)address,
+                0,
+                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                tag,
+                false,
+                data,
+                data.Length,
+                null,
+                CompleteRequestDealing);
+            return ServerProxy.SendRequestWriteData(request);
+        }
+
+        /// <summary>
+        /// 取多语言表中控件的文字，表或键不存在时返回默认文字
+        /// </summary>
+        public string GetLangControlText(Hashtable hasTable, string controlName, string defaultText)
+        {
+            if (hasTable != null && hasTable.Contains(controlName.ToLower()))
+            {
+                return (string)hasTable[controlName.ToLower()];
+            }
+            return defaultText;
+        }
+
+        /// <summary>
+        /// 设置NumericUpDown的值，超出范围时取边界值
+        /// </summary>
+        public void SetNumericUpDownControlValue(Control ctrl, int realValue)
+        {
+            if (!(ctrl is NumericUpDown))
+            {
+                return;
+            }
+            NumericUpDown numericUpDown = (NumericUpDown)ctrl;
+            int minimumValue = (int)numericUpDown.Minimum;
+            int maximumValue = (int)numericUpDown.Maximum;
+            if (realValue < minimumValue)
+            {
+                numericUpDown.Value = minimumValue;
+            }
+            else if (realValue > maximumValue)
+            {
+                numericUpDown.Value = maximumValue;
+            }
+            else
+            {
+                numericUpDown.Value = realValue;
+            }
+            numericUpDown.Text = numericUpDown.Value.ToString();
+        }
+
+        /// <summary>
+        /// 设置控件的值（NumericUpDown），超出范围时取边界值
+        /// </summary>
+        public void SetControlValue(Control ctrl, int realValue)
+        {
+            SetNumericUpDownControlValue(ctrl, realValue);
+        }
+
+        /// <summary>
+        /// 同组的Gamma按钮中只让选中的一个显示为按下
+        /// </summary>
+        public void AllowSenderSingleRidge(PopButton popButton)
+        {
+            if (popButton == null)
+            {
+                return;
+            }
+            if (popButton.Parent != null)
+            {
+                foreach (Control ctrl in popButton.Parent.Controls)
+                {
+                    PopButton other = ctrl as PopButton;
+                    if (other != null)
+                    {
+                        other.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+                    }
+                }
+            }
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Groove;
+        }
+        #endregion
+    }
+}
