@@ -18,7 +18,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
     public class UC_ChipExtendBase : UserControl
     {
         #region 数据成员
-        private string[] _strRegList = new string[] { "寄存器1", "寄存器2", "寄存器3", "寄存器4", "寄存器5", "寄存器6", "寄存器7", "寄存器8" };
+        private static readonly string[] RegNameKeys = { "FirstRegName", "SecondRegName", "ThirdRegName", "FourthRegName", "FifthRegName", "SixthRegName", "SeventhRegName", "EighthRegName" };
+        private string[] _strRegList = new string[] { "第一组寄存器", "第二组寄存器", "第三组寄存器", "第四组寄存器", "第五组寄存器", "第六组寄存器", "第七组寄存器", "第八组寄存器" };
         #endregion
 
         #region 属性
@@ -123,21 +124,20 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         /// </summary>
         public virtual void UpdateLanguage()
         {
-            if (string.IsNullOrEmpty(LanguageFileName))
-            {
-                return;
-            }
             try
             {
-                string langFile = string.IsNullOrEmpty(ProxyLangName) ? LanguageFileName : string.Format(ProxyLangName, LanguageFileName);
-                Hashtable table;
-                if (MultiLanguageUtils.ReadLanguageResource(langFile, "Form_LEDScreenConfig_String", out table) && table != null)
+                if (!string.IsNullOrEmpty(LanguageFileName))
                 {
-                    LanguageTable = table;
+                    string langFile = string.IsNullOrEmpty(ProxyLangName) ? LanguageFileName : string.Format(ProxyLangName, LanguageFileName);
+                    Hashtable table;
+                    if (MultiLanguageUtils.ReadLanguageResource(langFile, "Form_LEDScreenConfig_String", out table) && table != null)
+                    {
+                        LanguageTable = table;
+                    }
                 }
                 for (int i = 0; i < _strRegList.Length; i++)
                 {
-                    _strRegList[i] = GetLangControlText(LanguageTable, "RegisterGroup" + (i + 1), _strRegList[i]);
+                    _strRegList[i] = GetLangControlText(LanguageTable, RegNameKeys[i], _strRegList[i]);
                 }
             }
             catch (Exception ex)
