@@ -637,7 +637,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int GgainOccupancy = 1;
         public static readonly uint GhostRemoveModeAddr = 0x001D3000;
         public static readonly int GhostRemoveModeOccupancy = 1;
-        public static readonly int GlobalBrightnessAddr = 0x001D4000;
+        public static readonly uint GlobalBrightnessAddr = 0x001D4000;
         public static readonly int GlobalBrightnessOccupancy = 1921024;
         public static readonly uint GlobalBrightnessOf2053Addr = 0x001D6000;
         public static readonly int GlobalBrightnessOf2053Occupancy = 1;
@@ -891,7 +891,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int ReturnFactoryValuesOccupancy = 1;
         public static readonly uint RgainAddr = 0x0026B000;
         public static readonly int RgainOccupancy = 1;
-        public static readonly int RGBBrightnessAddr = 0x0025A000;
+        public static readonly uint RGBBrightnessAddr = 0x0025A000;
         public static readonly int RGBBrightnessOccupancy = 2469888;
         public static readonly uint RgbCodeAddr = 0x0026C000;
         public static readonly int RgbCodeOccupancy = 1;
@@ -1141,7 +1141,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int Sender_EnableHWAutoBrightOccupancy = 1;
         public static readonly int Sender_EnablePartOfBrightAddr = 0x0030C000;
         public static readonly int Sender_EnablePartOfBrightOccupancy = 1;
-        public static readonly int Sender_EnableProgramBrightAddr = 0x0030D000;
+        public static readonly uint Sender_EnableProgramBrightAddr = 0x0030D000;
         public static readonly int Sender_EnableProgramBrightOccupancy = 1;
         public static readonly uint Sender_EnableSyncAndTotalDataAddr = 0x0030E000;
         public static readonly int Sender_EnableSyncAndTotalDataOccupancy = 1;

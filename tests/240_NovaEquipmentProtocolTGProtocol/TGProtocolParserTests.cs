@@ -7,6 +7,7 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using Xunit;
 using AdjustMode = Monitor.HWAccesser.Common.SmartBright.AdjustMode;
+using EnLightSensorSite = SyveTra.GigabitSystem.Common.EnLightSensorSite;
 
 namespace Tests.TGProtocol
 {

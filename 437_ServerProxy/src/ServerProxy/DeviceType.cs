@@ -16,6 +16,14 @@ namespace ServerProxy
         /// <summary>
         /// 多功能卡
         /// </summary>
-        FunctionCard = 2
+        FunctionCard = 2,
+        /// <summary>
+        /// 发送卡（Sender 的另一名称）
+        /// </summary>
+        Nova = Sender,
+        /// <summary>
+        /// 多功能卡（FunctionCard 的另一名称）
+        /// </summary>
+        Func = FunctionCard
     }
 }

@@ -26,6 +26,10 @@ namespace ServerProxy
         /// </summary>
         ResponseTypeError = 997,
         /// <summary>
+        /// 命令未定义（请求尚未执行时的初始结果）
+        /// </summary>
+        FAIL_COMMAND_NO_DEFINE = 996,
+        /// <summary>
         /// 未完成回调
         /// </summary>
         NoComplateEvent = 998,
