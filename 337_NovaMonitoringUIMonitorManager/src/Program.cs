@@ -7,7 +7,6 @@ using Log4NetLibrary;
 using SyveTra.GigabitSystem.SystemConfig;
 using System.Diagnostics;
 using System.Linq;
-using SyveTra.GigabitSystem.DataClass;
 
 namespace Nova.Monitoring.UI.MonitorManager
 {
