@@ -94,7 +94,9 @@ namespace SyveTra.GigabitSystem.Common
         BT_4800bps = 5,
         BT_2400bps = 6,
         BT_1200bps = 7,
-        BT_Reserved = 8
+        BT_Reserved = 8,
+        // Second name used by the monitor part (375).
+        BaudRate_9600 = BT_9600bps
     }
 
     public enum BurrnPackType

@@ -47,6 +47,11 @@ namespace SyveTra.GigabitSystem.Common
         Other1 = 10,
         Other2 = 11,
         Other3 = 12,
+
+        // Names the monitor part (375) uses: the first is LightSensor's second name; the tree
+        // gives no code for "not supported", so it takes 0xFE, apart from every real value.
+        OutDeviceType_LightSensor = LightSensor,
+        OutDeviceType_NotSupport = 0xFE,
     }
 
     /// <summary>

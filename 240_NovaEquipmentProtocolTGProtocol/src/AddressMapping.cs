@@ -614,9 +614,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int FuncCard_VoltageOfMonitorCardOccupancy = 1;
         public static readonly uint FuncCard_WriteOutDeviceAddr = 0x001CA000;
         public static readonly int FuncCard_WriteOutDeviceHeaderOccupancy = 3;
-        public static readonly int FuncCard_WriteOutDeviceOccupancy = 3;
-        public static readonly int FuncCard_WriteOutDeviceProtocolOccupancy = 3;
-        public static readonly int FuncCard_WriteTAndHumDeviceOccupancy = 3;
+        public static readonly int FuncCard_WriteOutDeviceOccupancy = 10;
+        public static readonly int FuncCard_WriteOutDeviceProtocolOccupancy = 7;
+        public static readonly int FuncCard_WriteTAndHumDeviceOccupancy = 6;
         public static readonly int FuncCard_WriteTAndHumDeviceProtocolOccupancy = 3;
         public static readonly uint GammaAddr = 0x001CB000;
         public static readonly int GammaConfigInfoOccupancy = 1;

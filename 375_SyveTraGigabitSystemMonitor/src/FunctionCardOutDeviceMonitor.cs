@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Task;
 using Nova.Message.Common;
 
 namespace SyveTra.GigabitSystem.Monitor

@@ -1,8 +1,6 @@
 using System;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Task;
 using Nova.Message.Common;
 
 namespace SyveTra.GigabitSystem.Monitor

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Threading;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Task;
 using Nova.Message.Common;
+using Equipment = Nova.Equipment;
+using IO = Nova.IO;
 
 namespace SyveTra.GigabitSystem.Monitor
 {

@@ -1,7 +1,5 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Task;
 using Nova.Message.Common;
 
 namespace SyveTra.GigabitSystem.Monitor

@@ -1,7 +1,7 @@
 using System;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.DataClass;
+using Equipment = Nova.Equipment;
 
 namespace SyveTra.GigabitSystem.Monitor.TaskCenter
 {
