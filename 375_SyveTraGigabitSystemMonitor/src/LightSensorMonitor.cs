@@ -124,7 +124,7 @@ namespace SyveTra.GigabitSystem.Monitor
             // 0.
             readResult.ReadRes = false;
             
-            if (e.Request.PackResult == PackageResults.Success
+            if (e.Request.PackResult == PackageResults.ok
                 && e.Request.CommResult == IO.Port.CommResults.Success
                 && e.Request.AckCode == 0x00)
             {
