@@ -1,6 +1,4 @@
-using SyveTra.GigabitSystem.CfgFile.Module;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.CfgFile.ItemSetting;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -1,16 +1,7 @@
 using System;
 using System.Drawing;
-using SyveTra.GigabitSystem.CfgFile;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.CfgFile.ModuleSetting;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataCvt;
 using System.IO.Ports;
-using SyveTra.GigabitSystem.SystemDataBase.Common;
-using SyveTra.GigabitSystem.Rs485Ctrl;
-using SyveTra.GigabitSystem.MonitorNet;
-using SyveTra.GigabitSystem.Receiver;
-using SyveTra.GigabitSystem.Language;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -410,5 +410,23 @@ namespace SyveTra.GigabitSystem.UI
 
             ChangeDisplayMode(_curDisplayMode, new Size((int)_scanBoardRegionInfo.Width, (int)_scanBoardRegionInfo.Height));
         }
+
+        /// <summary>
+        /// 设置模组大小（宽、高），经数值框生效
+        /// </summary>
+        public void SetModuleValue(int width, int height)
+        {
+            numericUpDown_modulesWidth.Value = Math.Max(numericUpDown_modulesWidth.Minimum, Math.Min(numericUpDown_modulesWidth.Maximum, width));
+            numericUpDown_modulesHeight.Value = Math.Max(numericUpDown_modulesHeight.Minimum, Math.Min(numericUpDown_modulesHeight.Maximum, height));
+        }
+
+        /// <summary>
+        /// 锁定或开放模组大小的设置
+        /// </summary>
+        public void ModuleUISetting(bool isEnable)
+        {
+            numericUpDown_modulesWidth.Enabled = isEnable;
+            numericUpDown_modulesHeight.Enabled = isEnable;
+        }
     }
 }

@@ -707,7 +707,7 @@ namespace SyveTra.GigabitSystem.UI
             // Color.Red.
             foreach (KeyValuePair<Control, Color> n in _errControlRedraw)
             {
-                LCT.GigabitSystem.Common.CustomTransform.RectagleCtrl(e.Graphics, n.Key, n.Value, 2, new Size(2, 2));
+                CustomTransform.RectagleCtrl(e.Graphics, n.Key, n.Value, 2, new Size(2, 2));
             }
         }
 

@@ -936,11 +936,11 @@ namespace SyveTra.GigabitSystem.UI
             }
             if (CustomTransform.GetLanguageString("RowIndexName", _hsLangTable, out tempStr))
             {
-                this.scanBDInfoArea.RowIndex = tempStr;
+                scanBDInfoArea.RowIndex = tempStr;
             }
             if (CustomTransform.GetLanguageString("ColIndexName", _hsLangTable, out tempStr))
             {
-                this.scanBDInfoArea.ColIndex = tempStr;
+                scanBDInfoArea.ColIndex = tempStr;
             }
             this._ucModulePixelSelect.UpdateLanguage(_hsLangTable, _hsProtocalTable);
         }

@@ -18,6 +18,14 @@ namespace SyveTra.CorrectionProtocol
         /// <summary>
         /// 622模组模式
         /// </summary>
-        Module622
+        Module622,
+
+        // Names the screen-area pickers (034) use: None is the unset value and BaseSet the normal (single screen) setting;
+        // no codes were found for the others, so they are numbered apart.
+        None = Unknown,
+        BaseSet = Normal,
+        SuperDisplayBaseSet = 100,
+        ScreenRectCorrect = 101,
+        ScreenConnCorrect = 102,
     }
 }

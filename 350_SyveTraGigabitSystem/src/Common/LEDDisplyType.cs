@@ -37,5 +37,17 @@ namespace SyveTra.GigabitSystem.Common
         NormalSerialDatBoard = SimpleSingleType,
         NormalParallelBoard = StandardType,
         IrregularScreen = CommonIrregularType,
+        // Names the screen-area pickers (034) use; each tests for the screen class the code casts to:
+        // simple/lamp screens are the simple class, standard/uniform/rectangular screens the standard class, the rest the complex class.
+        Simple = SimpleSingleType,
+        SimpleDisplay = SimpleSingleType,
+        LAMP = SimpleSingleType,
+        TalreRex = StandardType,
+        StandardDisplay = StandardType,
+        UNIFORM = StandardType,
+        Complex = ComplexType,
+        ComplexDisplay = ComplexType,
+        COMPLEX = ComplexType,
+        TYPE_COMPLEX = ComplexType,
     }
 }

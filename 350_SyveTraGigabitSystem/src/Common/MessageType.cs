@@ -40,5 +40,16 @@ namespace SyveTra.GigabitSystem.Common
         /// 其他消息.
         /// </summary>
         UNKNOWN = 0,
+
+        // Messages of the screen-area picker (034); no codes for them were found, so they are numbered apart.
+        /// <summary>
+        /// 应用显示屏（参数：是否应用）.
+        /// </summary>
+        APPLY_SCREEN = 101,
+
+        /// <summary>
+        /// 获取到屏上排布图信息（参数：排布图）.
+        /// </summary>
+        GAIN_DISPLAYINFO = 102,
     }
 }

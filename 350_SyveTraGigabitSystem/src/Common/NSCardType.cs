@@ -629,5 +629,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the common-info accessors (125) use: NoCard is the empty value; no code was found for DBG128, so it is numbered apart.
         NoCard = 0,
         DBG128 = 0xFF01,
+        // Names the screen-area pickers (034) use: eNSCT_BASE is the unset value; no code was found for NS, so it is numbered apart.
+        eNSCT_BASE = Unknown,
+        NS = 0xFF02,
     }
 }
