@@ -10,6 +10,7 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         ok = 0,
+        OK = ok,
         timeout = 1,
         requestCrcErr = 2,
         replyCrcErr = 3,
@@ -257,6 +258,10 @@ namespace SyveTra.GigabitSystem.Common
         Z_LayerProgressiveAllReversal = 8,
         COMMON_IRCABTYPE_SYMMETRICAL = 9,
         COMMON_IRCABTYPE_NEW_SYMMETRICAL = 10,
+        // Common irregular cabinet types A and B (131's receiving-card upload); no code was found,
+        // so they take the next free codes below 16.
+        common_TypeA = 11,
+        common_TypeB = 12,
     }
 
     [Serializable]
@@ -353,5 +358,7 @@ namespace SyveTra.GigabitSystem.Common
         TopBottomDirection = 0x14,
         LeftRightDirection = 0x15,
         Row = 0x16,
+        // Second name the TLC5945 chip part (196) uses.
+        HorizontalDataDirecType = Horizontal,
     }
 }
