@@ -3,14 +3,10 @@ using System.Collections.Concurrent;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
-using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.SystemLogCtrl;
+using SyveTra.GigabitSystem.Log;
 using Nova.Monitoring.Common;
-using Nova.Monitoring.Common.CommonSocketAsyncHelper;
 using GalaSoft.MvvmLight.Messaging;
-using SyveTra.GigabitSystem.DataClass;
 using Newtonsoft.Json;
-using Nova.GigabitController.ProgramInnerData;
 
 namespace SyveTra.GigabitSystem.MonitorClientManager
 {
@@ -73,9 +69,6 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
     {
         MonitorClient Monitor { get; set; }
         CommandCode CommandCode { get; }
-        /// <summary>
-        /// extendParam is typed as Object, so each handler casts it to whatever it expects.
-        /// </summary>
-        void Execute(Command cmd, Object extendParam);
+        void Execute(Command cmd);
     }
 }

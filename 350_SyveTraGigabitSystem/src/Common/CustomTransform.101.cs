@@ -1,0 +1,22 @@
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace SyveTra.GigabitSystem.Common
+{
+    public static partial class CustomTransform
+    {
+        /// <summary>
+        /// 延时 milliseconds 毫秒，期间每 interval 毫秒处理一次界面消息，界面不卡死。
+        /// </summary>
+        public static void Delay(int milliseconds, int interval)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(interval);
+            }
+        }
+    }
+}
