@@ -26,6 +26,11 @@ namespace Nova.IO.Port
         /// 通讯完成
         /// </summary>
         RESULT_DONE = Ok,
+
+        /// <summary>
+        /// 通讯成功
+        /// </summary>
+        RESULT_SUCCESS = Ok,
         /// 通讯成功
         /// </summary>
         OK = Ok,

@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
             // group's main decode chip; a chip with no group is used unchanged.
             var group = SpecifiedDecodeChipGroups.GetChipGroup(chipType);
             var realChipType = group == null ? chipType : group.MainDecodeChip.DecodeChipId;
-            var ctrl = ChipUIMaker.GetDecodeTypeBaseControl(realChipType);
+            UserControl ctrl = ChipUIMaker.GetDecodeTypeBaseControl(realChipType);
             // A direct cast, so a control that is not a TControl throws InvalidCastException
             // rather than returning null.
             return (TControl)ctrl;

@@ -10,7 +10,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
     /// </summary>
     public static class Extensions
     {
-        public static ChipGroup InitGroup(ChipGroupMember mainChip, Action<ChipGroup> initializer)
+        public static ChipGroup InitGroup(this ChipGroupMember mainChip, Action<ChipGroup> initializer)
         {
             var group = new ChipGroup(mainChip);
             // The initializer runs before registration, so the group is complete when AddChipGroup
@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
             return group;
         }
 
-        public static DecodeChipGroup InitDecodeGroup(DecodeChipGroupMember mainDecodeChip, Action<DecodeChipGroup> initializer)
+        public static DecodeChipGroup InitDecodeGroup(this DecodeChipGroupMember mainDecodeChip, Action<DecodeChipGroup> initializer)
         {
             var group = new DecodeChipGroup(mainDecodeChip);
             // Same order as InitGroup: fill the group first, then register it.

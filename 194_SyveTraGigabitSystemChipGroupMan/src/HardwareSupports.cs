@@ -86,7 +86,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
                 {
                     // The group index doubles as the special-chip selector. On success, chip is
                     // replaced and the group lookup below is skipped.
-                    if (SpecifiedChips.TryGetSpecialChipRealType((ChipType)chip.ChipCode, (byte)(index & 0xFF), out chip))
+                    if (SpecifiedChips.IsVaildSpecialChip(chip, (byte)(index & 0xF)) && SpecifiedChips.TryGetSpecialChipRealType((ChipType)chip.ChipCode, (byte)(index & 0xFF), out chip))
                     {
                         //获取到真实编码类型与芯片数量
                         SystemLogCtrl.Debug("转换单字节特殊芯片id成功");
@@ -123,7 +123,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
 
                 if (ChipTypeHelper.IsDefined((int)chip))
                 {
-                    if (SpecifiedChips.TryGetSpecialChipRealType((ChipType)chip.ChipCode, (byte)(index & 0xFF), out chip))
+                    if (SpecifiedChips.IsVaildSpecialChip(chip, (byte)(index & 0xF)) && SpecifiedChips.TryGetSpecialChipRealType((ChipType)chip.ChipCode, (byte)(index & 0xFF), out chip))
                     {
                         //获取到真实编码类型与芯片数量
                         SystemLogCtrl.Debug("转换双字节特殊芯片id成功");

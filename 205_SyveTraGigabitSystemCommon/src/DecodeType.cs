@@ -243,7 +243,7 @@ namespace SyveTra.GigabitSystem.Common
         DecodeType2 = 0x1D8,
         invalid = 0x1D9,
         Max_5843_204 = 0x1DA,
-        Max7315_16_ = 0x1DB,
+        Max7315_16_分G = 0x1DB,
         STY34 = 0x1DC,
         DECODE_TYPE_CFD2138S = 0x1DD,
         DecoderScanVia595Decoder = 0x1DE,

@@ -302,6 +302,8 @@ namespace SyveTra.GigabitSystem.Common
         Broadcast = 0x05,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it takes the next free code below 16.
         GrayMode_PWM = 0x06,
+        // Name the decode-chip pages (094's GrayLightScale default) use; no code for it was found in the tree, so it takes the next free code below 16.
+        Mode2048 = 0x07,
     }
 
     /// <summary>

@@ -459,6 +459,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         public ChipType ChipType { get; set; }
 
         /// <summary>
+        /// 器件库版本（派生画面在构造时设置）
+        /// </summary>
+        public byte ChipLibVersion { get; set; }
+
+        /// <summary>
         /// 是否使用D信号
         /// </summary>
         public bool IsUseDSignal { get; set; }

@@ -28,6 +28,14 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
+        /// 本页对应的器件库版本，由派生页给出
+        /// </summary>
+        public virtual byte ChipLibVersion
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
         /// 所选芯片是否是PWM芯片
         /// </summary>
         public bool IsPWMChip { get; set; }

@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
+// SBCapNameType is declared inside UC_Capability_Base
+using SBCapNameType = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base.SBCapNameType;
 
 namespace SyveTra.GigabitSystem.UI.NewChip
 {
@@ -123,9 +125,9 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             // always returns true.
             MultiLanguageUtils.UpdateLanguage(lanFileName, ParentForm);
             //store the Capability Property Name
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", ref _hsTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", out _hsTable);
             //Read CHipProxy form Language
-            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", out _hsProtocalTable);
             return true;
         }
 

@@ -222,7 +222,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             string tempStr;
             // A write counts as successful only when all three results agree. Any other outcome,
             // whatever its tag, shows the failure message.
-            if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_SUCCESS && e.Request.PackResult == PackageResults.RESULT_SUCCESS)
+            if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_SUCCESS && e.Request.PackResult == PackageResults.ok)
             {
                 if (e.Request.Tag == _strDecodeParamTag)
                 {
@@ -339,7 +339,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             chips = new List<DecodeChipSource>();
             string tempStr = string.Empty;
             Hashtable _languageTable = null;
-            MultiLanguageUtils.ReadLanguageResource(langResFile, frmName, ref _languageTable);  // 读取语言资源
+            MultiLanguageUtils.ReadLanguageResource(langResFile, frmName, out _languageTable);  // 读取语言资源
 
             // This is skipped when no handler is set.
             DecodesInitAction?.Invoke("ProtocolEnum_Interface", _languageTable);
