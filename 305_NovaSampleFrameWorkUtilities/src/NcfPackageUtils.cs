@@ -6,11 +6,16 @@ namespace Nova.SampleFrameWork.Utilities
     public static partial class NcfPackageUtils
     {
         /// <summary>
-        /// State of a cabinet file in the library. No file in the tree gives the values; 0 is left
-        /// unused, so a state that was never set (0) stays apart from both.
+        /// State of a cabinet file in the library. No file in the tree gives the values; 0 is the
+        /// state that was never set, kept apart from both, and named so that the library list
+        /// (XmlSerializer) can write it.
         /// </summary>
         public enum CabinetFileStatusNew
         {
+            /// <summary>
+            /// 未设置
+            /// </summary>
+            UnKnown = 0,
             /// <summary>
             /// 已保存
             /// </summary>

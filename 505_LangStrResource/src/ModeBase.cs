@@ -12,7 +12,7 @@ namespace LangStrResource
         /// <summary>
         /// The text the current language holds under key, else defaultStr (the Chinese text).
         /// </summary>
-        public static string GetLangStrEx(string defaultStr, string key)
+        public static string GetLangStrEx(this string defaultStr, string key)
         {
             return GetResource(key, defaultStr);
         }

@@ -30,6 +30,9 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
 
         ///智能校正MG20模块没有打开
         [Description("Cabinet_TBSMGNotOpend")]
-        MG20NotOpend
+        MG20NotOpend,
+        ///导入成功（箱体包导入时写入；树中没有给出编号，排在已有各项之后）
+        [Description("导入成功")]
+        ImportSuccess
     }
 }

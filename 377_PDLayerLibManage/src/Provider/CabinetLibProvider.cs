@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.IO;
 using Nova.SampleFrameWork.Utilities;
+using Nova.SampleFrameWork.Utilities.Helper;
 using Nova.SampleFrameWork.Log;
 using Common.Log;
 using Controls.MessageBox;
@@ -19,6 +20,7 @@ using System.Windows;
 using Nova.DMLayer.Object;
 using System.Xml.Serialization;
 using System.Xml.Linq;
+using CabinetPropertySet = Nova.DMLayer.Object.CabinetPropertySet;
 
 namespace PDLayer.LibManage.Provider
 {

@@ -1,0 +1,45 @@
+using Newtonsoft.Json;
+using System;
+
+namespace Commom.Helper
+{
+    /// <summary>
+    /// 对象与 JSON 文本互转
+    /// </summary>
+    public static class JsonHelper
+    {
+        /// <summary>
+        /// 将对象转化成 JSON 字符串，obj 为 null 或异常时返回 null
+        /// </summary>
+        public static string ToJson(object obj)
+        {
+            if (obj == null)
+                return null;
+            try
+            {
+                return JsonConvert.SerializeObject(obj);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 将 JSON 字符串转化成对象，json 为空或异常时返回 null；未定义的属性自动跳过
+        /// </summary>
+        public static T FromJson<T>(string json) where T : class
+        {
+            if (string.IsNullOrEmpty(json))
+                return null;
+            try
+            {
+                return JsonConvert.DeserializeObject<T>(json);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+}
