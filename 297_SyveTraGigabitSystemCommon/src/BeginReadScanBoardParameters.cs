@@ -1,7 +1,6 @@
 using System;
 using System.Timers;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Protocol;
 using Nova.Message.Common;
 using Nova.IO.Port;
 

@@ -338,7 +338,7 @@ namespace SyveTra.GigabitSystem.Common
             // of the chain just finished. A request that failed to send, failed to communicate or
             // was not acknowledged goes to the else branch further down, which starts the next
             // board address in the list instead.
-            if (e.Request.PackResult == PackageResults.PR_SEND_OK && e.Request.CommResult == CommResults.SUCCESS && e.Request.AckCode == (byte)AckCommType.ACK_ENTER)
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Success && e.Request.AckCode == (byte)AckCommType.ACK_ENTER)
             {
                 //读取原红色Gamma表
                 if (e.Request.Tag == "ReadRedGammaTable")

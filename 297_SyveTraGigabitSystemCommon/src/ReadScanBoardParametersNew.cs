@@ -310,7 +310,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // Kept so the completion arguments can carry the last request that was handled.
             _requestData = e.Request;
-            if ((PackageResults.Successful == e.Request.PackResult)
+            if ((PackageResults.ok == e.Request.PackResult)
                 && (CommResults.OK == e.Request.CommResult) && (0 == e.Request.AckCode))
             {
                 if (e.Request.Tag == "ReadRedGammaTable")
