@@ -69,15 +69,7 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         [DllImport(("configDLL6619.dll"), CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
         public static extern int iniDLL6619(int chipID);
         [DllImport("configDLL6619.dll")]
-        public static extern int uniniDLL6619(int chipID);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GenFile6619(char* filePath);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 SetTestData(char* strFilePath);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 loadConfigBuffer6619(byte* lpBuffer, Int32 bufLen);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 getConfigBuffer6619(byte* lpBuffer, Int32 bufLen);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetGenParamBufLen6619(Int32 paramCount, Int32* paramLen, Int32* paraActualCount);
         [DllImport("configDLL6619.dll")]
@@ -93,33 +85,21 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetShiftClock6619(double* val);
         [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetFrequenceDivsion(double* val);
-        [DllImport("configDLL6619.dll")]
         public static extern Int32 SetShiftClock6619(double val);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetShiftClockList6619(double* val,Int32* retNum);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetRefreshRateList6619(int* pRefreshRateList, int* nDefaultVal, int* nNum);
         [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetRefreshRate6619(Int32 nRefreshRate);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetStartRefreshRateList(int* pStartRefreshRate, int* nDefaultVal, int* nNum);
         [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetStartRefreshRate(Int32 nStartRefreshRate);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetHighBitsNumList(int* pHighBitsNum, int* nDefaultVal, int* nNum);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetHighBitsNum(Int32 nHighBitsNum);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetBrightUtilization6619(Int32* val);
         [DllImport("configDLL6619.dll")]
         public static extern Int32 SetShiftLen6619(Int32 val);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetShiftLen6619(Int32* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetScanNum6619(Int32 val);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetModuleWH6619(Int32 w, Int32 h);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetScanNum6619(Int32* val);
         [DllImport("configDLL6619.dll")]
@@ -138,8 +118,6 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         public static extern Int32 SetBrightBF(Int32 val);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetBrightBF(Int32* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetRGBSeq9929(RGBSEQ rgbSeq);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetRGBSeq9929(RGBSEQ* rgbSeq);
         [DllImport("configDLL6619.dll")]
@@ -183,10 +161,6 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetColReleaseTime(Int32* val);
         [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetModeList(byte* pShiftBits, byte* pSubFrames, Int32* sel, Int32* len);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetModeIndex(Int32 index);
-        [DllImport("configDLL6619.dll")]
         public static extern Int32 SetLevelEnable(Int32 val);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetLevelEnable(Int32* val);
@@ -219,19 +193,11 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         [DllImport("configDLL6619.dll")]
         public static extern Int32 SetControlCardID(Int32 val);
         [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetControlCardID(Int32* val);
-        [DllImport("configDLL6619.dll")]
         public static extern Int32 SetHighFrequenceStatus(Int32 val);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetHighFrequenceStatus(Int32* val);
         [DllImport("configDLL6619.dll")]
-        public static extern Int32 Set9739Mode(Int32 val);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 Get9739Mode(Int32* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetDefaultPhase9929(Int32* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetDefaultRowPhase9929(Int32* val);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetControlInfor(Int32* nHightBits, Int32* nCoverBits, Int32* nRestBits, Int32* nLoops);
         [DllImport("configDLL6619.dll")]
@@ -291,10 +257,6 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetRowMode(Int32* val);
         [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetRowBankVoltage(Int32 valR, Int32 valG, Int32 valB);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetRowBankVoltage(Int32* valR, Int32* valG, Int32* valB);
-        [DllImport("configDLL6619.dll")]
         public static extern Int32 SetBackMode(Int32 val);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetBackMode(Int32* val);
@@ -313,8 +275,6 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetRowOEDelay(Int32* val);
         [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetTotalLine(Int32 val);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetTotalLine(Int32* val);
         [DllImport("configDLL6619.dll")]
         public static extern Int32 SetRowPhase(Int32 val);
@@ -324,10 +284,6 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         public static extern Int32 SetRowJiangPing(Int32 nVal);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetRowJiangPing(Int32* nVal);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetDefaultDeltaK9929(double* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetDefaultGammaPara(Int32* nStart, Int32* nStep);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 CreateGammaTable6619(double dGammaPara, Int32 nStart, Int32 nStep, Int32 nMaxVal, Int32 nZeroNum, Int32* piGamma);
         [DllImport("configDLL6619.dll")]
@@ -339,41 +295,19 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
         [DllImport("configDLL6619.dll")]
         public static extern Int32 Set9930SetValue(Int32 val0, Int32 val1, Int32 val2);
         [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetJianMode(Int32 val);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetJianMode(Int32* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetPCBVersion(Int32 nVersion);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetPCBVersion(Int32* nVersion);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetFlashIndex(Int32* nCurrentSelIndex, Int32* TotalSel);
         [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetFlashIndex(Int32 nSelIndex);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetLeakageIndex(Int32* nCurrentSelIndex, Int32* TotalSel);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetLeakageIndex(Int32 nSelIndex);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetGrayIndex(Int32 nSelIndex);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32  GetGrayIndex(Int32* nCurrentSelIndex, Int32* TotalSel);
         [DllImport("configDLL6619.dll")]
-        public static extern Int32 Set3DPara(Int32 val);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 Get3DPara(Int32* val, Int32* maxVal);
         [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 SetIPVersion(Int32 val, Int32* isOld);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetIPVersion(Int32* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetCustomGammaFlag(Int32 val);
-        [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetCustomGammaFlag(Int32* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern unsafe Int32 GetRowReverseFlag(Int32* val);
-        [DllImport("configDLL6619.dll")]
-        public static extern Int32 SetGammaPara(double val);
         [DllImport("configDLL6619.dll")]
         public static extern unsafe Int32 GetGammaPara(double* val);
         #endregion
