@@ -665,6 +665,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_384 = new ChipType(384); //同 Chip_ICND2270
         public static readonly ChipType Chip_394 = new ChipType(394); //同 Chip_XM11203G
         public static readonly ChipType Chip_395 = new ChipType(395); //同 Chip_XM11206G
+        public static readonly ChipType ICND2076 = new ChipType(167); //同 Chip_ICND2076 (名称见 245)
         #endregion
 
         #region 未分配编号的芯片

@@ -362,5 +362,7 @@ namespace SyveTra.GigabitSystem.Common
         Row = 0x16,
         // Second name the TLC5945 chip part (196) uses.
         HorizontalDataDirecType = Horizontal,
+        // Second name the ICND2076 chip part (245) uses: its data runs along the rows.
+        LeftUp = Horizontal,
     }
 }

@@ -1077,6 +1077,8 @@ namespace SyveTra.GigabitSystem.Common
         Line = Serial,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         ST_HdPerR3D_2R3G2BV_Strip = 0x10,
+        // Name the ICND2076 chip part (245) uses for serial (line) drive.
+        SerialIC = Serial,
     }
 
     /// <summary>
@@ -2334,6 +2336,8 @@ namespace SyveTra.GigabitSystem.Common
         Close = 0xFF,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
+        // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
+        ICND2076 = 0x2076,
     }
 
     /// <summary>
