@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using System.IO.Ports;
-using SyveTra.GigabitSystem.ReadWriteBoard;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 

@@ -3,7 +3,6 @@ using SyveTra.GigabitSystem.ChipFile;
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.ChipDataClass.ScannerCapability;
-using SyveTra.GigabitSystem.Security;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;

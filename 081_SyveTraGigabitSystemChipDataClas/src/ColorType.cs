@@ -1,6 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Communication;
-using SyveTra.GigabitSystem.Security ;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -666,6 +666,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_394 = new ChipType(394); //同 Chip_XM11203G
         public static readonly ChipType Chip_395 = new ChipType(395); //同 Chip_XM11206G
         public static readonly ChipType ICND2076 = new ChipType(167); //同 Chip_ICND2076 (名称见 245)
+        public static readonly ChipType SCL8080 = new ChipType(121); //同 Chip_SCL8080 (名称见 081)
+        public static readonly ChipType ChipType_SCL8080 = new ChipType(121); //同 Chip_SCL8080 (081)
+        public static readonly ChipType CHIP8080 = new ChipType(121); //同 Chip_SCL8080 (081)
         #endregion
 
         #region 未分配编号的芯片

@@ -63,6 +63,8 @@ namespace SyveTra.GigabitSystem.Common
         UnKnow = 255,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         AllCurrentField = 0x10,
+        // Name the SCL8080 chip part (081) uses (one register value per colour); no code for it was found, so it is numbered apart.
+        AutoAdjustFreqConfig_Color = 0x11,
     }
 
     [Serializable]
@@ -157,6 +159,8 @@ namespace SyveTra.GigabitSystem.Common
         // The SCL8060 current ranges the common calculators (063) name (0.5-5 mA and 5-30 mA).
         Range_low = CurrentRange1,
         Range_high = CurrentRange2,
+        // Second name the SCL8080 chip part (081) uses for the high current range.
+        HighCurrent = CurrentRange2,
     }
 
     [Serializable]
@@ -177,6 +181,8 @@ namespace SyveTra.GigabitSystem.Common
         Time_10525ns = CurrentRising2,
         Time_7875ns = CurrentRising3,
         Time_6525ns = CurrentRising4,
+        // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
+        Time_60ns = 0x14,
     }
 
     [Serializable]
@@ -194,6 +200,8 @@ namespace SyveTra.GigabitSystem.Common
         Theater = 0x103,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Invalid = Unknown,
+        // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
+        No = 0x104,
     }
 
     [Serializable]
@@ -239,6 +247,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Local = 0x10,
         NoCorrectionTable = 0x11,
+        // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
+        UseOther = 0x12,
     }
 
     public enum CommonIrCabinetType
@@ -264,6 +274,8 @@ namespace SyveTra.GigabitSystem.Common
         // so they take the next free codes below 16.
         common_TypeA = 11,
         common_TypeB = 12,
+        // Second name the SCL8080 chip part (081) uses for a cabinet that is not a common irregular one.
+        UnCommonIrCabinet = None,
     }
 
     [Serializable]
@@ -364,5 +376,7 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDataDirecType = Horizontal,
         // Second name the ICND2076 chip part (245) uses: its data runs along the rows.
         LeftUp = Horizontal,
+        // Second name the SCL8080 chip part (081) uses for data running along the rows.
+        Left = Horizontal,
     }
 }

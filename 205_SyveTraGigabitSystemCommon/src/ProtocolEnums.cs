@@ -214,6 +214,9 @@ namespace SyveTra.GigabitSystem.Common
         Up2Down = UpDown,
         Down2Up = DownUp,
         Right2Left = RightLeft,
+        // Names the SCL8080 chip part (081) uses; no code for them was found, so they are numbered apart.
+        RightBroandLeft = 0x16,
+        LeftBroandRight = 0x17,
     }
 
     /// <summary>
@@ -302,6 +305,8 @@ namespace SyveTra.GigabitSystem.Common
         Broadcast = 0x05,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it takes the next free code below 16.
         GrayMode_PWM = 0x06,
+        // Name the SCL8080 chip part (081) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        GN_X_N = 0x07,
     }
 
     /// <summary>
@@ -1079,6 +1084,9 @@ namespace SyveTra.GigabitSystem.Common
         ST_HdPerR3D_2R3G2BV_Strip = 0x10,
         // Name the ICND2076 chip part (245) uses for serial (line) drive.
         SerialIC = Serial,
+        // Drive types the SCL8080 chip part (081) names; no code for them was found, so they are numbered apart.
+        RGB = 0x11,
+        SCL = 0x12,
     }
 
     /// <summary>
@@ -1536,6 +1544,8 @@ namespace SyveTra.GigabitSystem.Common
         Direct = 10,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it takes the next free code below 16.
         Type_GrayRealize_aa = 11,
+        // Name the SCL8080 chip part (081) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        VirtualGray = 12,
     }
 
     /// <summary>
@@ -2685,6 +2695,8 @@ namespace SyveTra.GigabitSystem.Common
         speed1 = 0x11,
         Type1 = 0x12,
         Offset_360 = 0x13,
+        // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
+        Normal = 0x14,
     }
 
     /// <summary>
@@ -2745,6 +2757,8 @@ namespace SyveTra.GigabitSystem.Common
         Line = 0x12,
         mode_FrameRepeat = 0x13,
         mode_LowGrayFrameRepeat = 0x14,
+        // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
+        LessThanOrEqualTo4096x4096 = 0x15,
     }
 
     /// <summary>
@@ -2792,6 +2806,8 @@ namespace SyveTra.GigabitSystem.Common
         Angle_Rotate180 = R_180,
         Angle_Rotate270 = R_270,
         Angle_NotRotate = R_360,
+        // Name the SCL8080 chip part (081) uses for no rotation.
+        Angle_0 = R_360,
     }
 
     /// <summary>

@@ -222,6 +222,17 @@ namespace SyveTra.GigabitSystem.Common
         /// 无，开始都
         /// </summary>
         None = 19,
+
+        // Step names the SCL8080 chip part (081) uses: second names for the new-chip steps where
+        // one matches; the others have no code in the tree, so they are numbered apart.
+        ScanType_Set = New_ScanType,
+        RGB_Set = New_RGBMapping,
+        DataGroup_Set = New_DataGroup,
+        IrregularDataGroup_Set = New_IrregularDataGroup,
+        Finish = New_Complete,
+        Create_Param = 0x100,
+        Layout_Modify = 0x101,
+        Gray_Set = 0x102,
     }
 
     /// <summary>

@@ -13,6 +13,11 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 扫描倍增使用
         /// </summary>
-        Scan32Mode = 1
+        Scan32Mode = 1,
+
+        // Names the SCL8080 chip part (081) uses; no code for them was found, so they are numbered apart.
+        Override = 0x10,
+
+        Continue = 0x11,
     }
 }
