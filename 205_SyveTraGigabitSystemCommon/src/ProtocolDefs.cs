@@ -65,6 +65,8 @@ namespace SyveTra.GigabitSystem.Common
         AllCurrentField = 0x10,
         // Name the SCL8080 chip part (081) uses (one register value per colour); no code for it was found, so it is numbered apart.
         AutoAdjustFreqConfig_Color = 0x11,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        GRB5上下调整 = 0x12,
     }
 
     [Serializable]
@@ -161,6 +163,8 @@ namespace SyveTra.GigabitSystem.Common
         Range_high = CurrentRange2,
         // Second name the SCL8080 chip part (081) uses for the high current range.
         HighCurrent = CurrentRange2,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        ChipCurrentRange_30_60_120 = 0x12,
     }
 
     [Serializable]
@@ -183,6 +187,8 @@ namespace SyveTra.GigabitSystem.Common
         Time_6525ns = CurrentRising4,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         Time_60ns = 0x14,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        ChipCurrentRisingTime280 = 0x15,
     }
 
     [Serializable]
@@ -202,6 +208,8 @@ namespace SyveTra.GigabitSystem.Common
         Invalid = Unknown,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         No = 0x104,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        ConstantCurrOneErr = 0x105,
     }
 
     [Serializable]
@@ -249,6 +257,8 @@ namespace SyveTra.GigabitSystem.Common
         NoCorrectionTable = 0x11,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         UseOther = 0x12,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        FromFile = 0x13,
     }
 
     public enum CommonIrCabinetType
@@ -276,6 +286,8 @@ namespace SyveTra.GigabitSystem.Common
         common_TypeB = 12,
         // Second name the SCL8080 chip part (081) uses for a cabinet that is not a common irregular one.
         UnCommonIrCabinet = None,
+        // Second name the MBI5850 chip part (123) uses for a cabinet that is not a common irregular one.
+        NormalMode = None,
     }
 
     [Serializable]
@@ -378,5 +390,7 @@ namespace SyveTra.GigabitSystem.Common
         LeftUp = Horizontal,
         // Second name the SCL8080 chip part (081) uses for data running along the rows.
         Left = Horizontal,
+        // Second name the MBI5850 chip part (123) uses.
+        HorizontalDirection = Horizontal,
     }
 }

@@ -307,6 +307,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_PWM = 0x06,
         // Name the SCL8080 chip part (081) uses; no code for it was found in the tree, so it takes the next free code below 16.
         GN_X_N = 0x07,
+        // Name the MBI5850 chip part (123) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        PulseIncTime = 0x08,
     }
 
     /// <summary>
@@ -964,6 +966,9 @@ namespace SyveTra.GigabitSystem.Common
         Dynamic = 0xF0,
         // Second name the TLC5945 chip part (196) uses for 1/32 scan.
         Scan_1_32 = Scan_32,
+        // Names the MBI5850 chip part (123) uses: 1/32 scan, and a scan mode with no code in the tree (numbered apart).
+        ScanType32_Hor = Scan_32,
+        SCAN_TS = 0xF1,
     };
 
     /// <summary>
@@ -1087,6 +1092,9 @@ namespace SyveTra.GigabitSystem.Common
         // Drive types the SCL8080 chip part (081) names; no code for them was found, so they are numbered apart.
         RGB = 0x11,
         SCL = 0x12,
+        // Names the MBI5850 chip part (123) uses: serial drive (colours sent in turn) and normal (parallel) drive.
+        DriveType32 = Serial,
+        DriveTypeNormal = Concurrent,
     }
 
     /// <summary>
@@ -1546,6 +1554,8 @@ namespace SyveTra.GigabitSystem.Common
         Type_GrayRealize_aa = 11,
         // Name the SCL8080 chip part (081) uses; no code for it was found in the tree, so it takes the next free code below 16.
         VirtualGray = 12,
+        // Name the MBI5850 chip part (123) uses (high-power devices); no code for it was found in the tree, so it takes the next free code below 16.
+        PowerDevice = 13,
     }
 
     /// <summary>
@@ -2697,6 +2707,8 @@ namespace SyveTra.GigabitSystem.Common
         Offset_360 = 0x13,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         Normal = 0x14,
+        // Second name the MBI5850 chip part (123) uses for the slow current speed.
+        DslowType = Slow,
     }
 
     /// <summary>
@@ -2759,6 +2771,8 @@ namespace SyveTra.GigabitSystem.Common
         mode_LowGrayFrameRepeat = 0x14,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         LessThanOrEqualTo4096x4096 = 0x15,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        Modul128 = 0x16,
     }
 
     /// <summary>
@@ -2777,6 +2791,8 @@ namespace SyveTra.GigabitSystem.Common
         Signal = 0x05,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Pac085 = 0x10,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        FixedRegData = 0x11,
     }
 
     /// <summary>
@@ -2808,6 +2824,8 @@ namespace SyveTra.GigabitSystem.Common
         Angle_NotRotate = R_360,
         // Name the SCL8080 chip part (081) uses for no rotation.
         Angle_0 = R_360,
+        // Name the MBI5850 chip part (123) uses for no rotation.
+        RotateAngle0 = R_360,
     }
 
     /// <summary>

@@ -233,6 +233,17 @@ namespace SyveTra.GigabitSystem.Common
         Create_Param = 0x100,
         Layout_Modify = 0x101,
         Gray_Set = 0x102,
+
+        // Step names the MBI5850 chip part (123) uses: second names for the new-chip steps where one matches; the
+        // others have no code in the tree, so they are numbered apart.
+        ScanTypeStep = New_ScanType,
+        DataGroupPointSetDataGroupStep = New_DataGroup,
+        DataGroupPointSetIrregularDataGroupStep = New_IrregularDataGroup,
+        DataGroupPointSetRgbStep = New_RGBMapping,
+        NullStep = None,
+        DataGroupPointSetScanTypeStep = 0x103,
+        DataGroupPointSetRGBLineStep = 0x104,
+        ScanTypePointSetRgbStep = 0x105,
     }
 
     /// <summary>

@@ -19,5 +19,10 @@ namespace SyveTra.GigabitSystem.Common
         Override = 0x10,
 
         Continue = 0x11,
+
+        // Names the MBI5850 chip part (123) uses; no code for them was found, so they are numbered apart.
+        CustomMode = 0x12,
+
+        ManualMode = 0x13,
     }
 }
