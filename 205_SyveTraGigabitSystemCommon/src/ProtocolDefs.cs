@@ -157,6 +157,8 @@ namespace SyveTra.GigabitSystem.Common
         // The SCL8060 current ranges the common calculators (063) name (0.5-5 mA and 5-30 mA).
         Range_low = CurrentRange1,
         Range_high = CurrentRange2,
+        // Name the SM16259 chip part (033) uses for the default range, the first one.
+        RangeDefault = CurrentRange1,
     }
 
     [Serializable]
@@ -177,6 +179,8 @@ namespace SyveTra.GigabitSystem.Common
         Time_10525ns = CurrentRising2,
         Time_7875ns = CurrentRising3,
         Time_6525ns = CurrentRising4,
+        // Name the SM16259 chip part (033) uses for the first rising time.
+        RisingTime0 = CurrentRising1,
     }
 
     [Serializable]
@@ -194,6 +198,8 @@ namespace SyveTra.GigabitSystem.Common
         Theater = 0x103,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Invalid = Unknown,
+        // Name the SM16259 chip part (033) sets to leave the mode as it is; no code for it was found in the tree.
+        NotModify = 0x104,
     }
 
     [Serializable]
@@ -239,6 +245,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Local = 0x10,
         NoCorrectionTable = 0x11,
+        // Name the SM16259 chip part (033) uses for coefficients from a local file.
+        File = Local,
     }
 
     public enum CommonIrCabinetType
@@ -264,6 +272,8 @@ namespace SyveTra.GigabitSystem.Common
         // so they take the next free codes below 16.
         common_TypeA = 11,
         common_TypeB = 12,
+        // Name the SM16259 chip part (033) uses for a regular (not irregular) cabinet.
+        Normal = None,
     }
 
     [Serializable]
@@ -362,5 +372,8 @@ namespace SyveTra.GigabitSystem.Common
         Row = 0x16,
         // Second name the TLC5945 chip part (196) uses.
         HorizontalDataDirecType = Horizontal,
+        // Names the SM16259 chip part (033) uses: data start top left and run along X (the shift count is width / module width).
+        LeftTopHorizontal = Horizontal,
+        Header2Tail = Horizontal,
     }
 }

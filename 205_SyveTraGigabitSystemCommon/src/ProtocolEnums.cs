@@ -214,6 +214,9 @@ namespace SyveTra.GigabitSystem.Common
         Up2Down = UpDown,
         Down2Up = DownUp,
         Right2Left = RightLeft,
+        // Names the SM16259 chip part (033) uses; no code for them was found in the tree.
+        SameRow = 0x16,
+        SameColumn = 0x17,
     }
 
     /// <summary>
@@ -302,6 +305,9 @@ namespace SyveTra.GigabitSystem.Common
         Broadcast = 0x05,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it takes the next free code below 16.
         GrayMode_PWM = 0x06,
+        // Names the SM16259 chip part (033) uses; no code for them was found in the tree, so they take the next free codes below 16.
+        MaxSubFildNoneRef1 = 0x07,
+        MaxSubFildOneRef2 = 0x08,
     }
 
     /// <summary>
@@ -1077,6 +1083,10 @@ namespace SyveTra.GigabitSystem.Common
         Line = Serial,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         ST_HdPerR3D_2R3G2BV_Strip = 0x10,
+        // Names the SM16259 chip part (033) uses: normal (concurrent) and serial drive; 16-bit pass-through has no code in the tree.
+        NormalDrive = Concurrent,
+        SerialDrive = Serial,
+        AllThrough16Bit = 0x11,
     }
 
     /// <summary>
@@ -1534,6 +1544,8 @@ namespace SyveTra.GigabitSystem.Common
         Direct = 10,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it takes the next free code below 16.
         Type_GrayRealize_aa = 11,
+        // Name the SM16259 chip part (033) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        Mode1 = 12,
     }
 
     /// <summary>
@@ -2681,6 +2693,8 @@ namespace SyveTra.GigabitSystem.Common
         speed1 = 0x11,
         Type1 = 0x12,
         Offset_360 = 0x13,
+        // Name the SM16259 chip part (033) uses; no code for it was found in the tree.
+        SpecialSpeed = 0x14,
     }
 
     /// <summary>
@@ -2741,6 +2755,8 @@ namespace SyveTra.GigabitSystem.Common
         Line = 0x12,
         mode_FrameRepeat = 0x13,
         mode_LowGrayFrameRepeat = 0x14,
+        // Name the SM16259 chip part (033) uses for the 3-level low-gray enhancement.
+        LowGrayLevel3 = GrayEnhance3,
     }
 
     /// <summary>
@@ -2759,6 +2775,8 @@ namespace SyveTra.GigabitSystem.Common
         Signal = 0x05,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Pac085 = 0x10,
+        // Name the SM16259 chip part (033) uses (0.2 mode that also sends GCLK); no code for it was found in the tree.
+        RegConfig02SendGclk = 0x11,
     }
 
     /// <summary>
@@ -2788,6 +2806,8 @@ namespace SyveTra.GigabitSystem.Common
         Angle_Rotate180 = R_180,
         Angle_Rotate270 = R_270,
         Angle_NotRotate = R_360,
+        // Name the SM16259 chip part (033) uses: no rotation.
+        Angle_0 = R_360,
     }
 
     /// <summary>

@@ -222,6 +222,15 @@ namespace SyveTra.GigabitSystem.Common
         /// 无，开始都
         /// </summary>
         None = 19,
+        // Wizard steps the SM16259 chip part (033) steps through; no codes for them were found, so they follow the others.
+        SetScanConfig = 20,
+        SelectTemplate = 21,
+        SetModuleConnectMode = 22,
+        SetDataGroupConfig = 23,
+        SetRGBConfig = 24,
+        SetScanMode = 25,
+        SetModuleNumbers = 26,
+        SetScreenArea = 27,
     }
 
     /// <summary>
@@ -427,6 +436,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 先开路后短路
         /// </summary>
         OpenAndShortCircuit = 9,
+        // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the others.
+        DetectVRGB = 10,
     }
 
     /// <summary>

@@ -13,6 +13,9 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 扫描倍增使用
         /// </summary>
-        Scan32Mode = 1
+        Scan32Mode = 1,
+        // Names the SM16259 chip part (033) uses: the generic run mode is the ordinary one; the convenient mode has no code in the tree.
+        Generic = Ordinary,
+        ConVenient = 2,
     }
 }

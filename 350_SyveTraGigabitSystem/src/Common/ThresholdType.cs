@@ -27,6 +27,8 @@ namespace SyveTra.GigabitSystem.Common
 
         Grade7 = 7,
 
-        Grade8 = 8
+        Grade8 = 8,
+        // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the grades.
+        IntensityThreshold = 9,
     }
 }

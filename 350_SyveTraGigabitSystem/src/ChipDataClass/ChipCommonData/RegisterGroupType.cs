@@ -29,5 +29,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         /// 特殊组
         /// </summary>
         SpecialGroup,
+        // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
+        GrayEnhanceGroup,
+        GrayGainGroup,
     }
 }
