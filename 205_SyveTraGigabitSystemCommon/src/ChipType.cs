@@ -706,6 +706,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_xcolor999 = new ChipType(4129);
         public static readonly ChipType QS2633 = new ChipType(4130);
 
+        // Names the ICND2100 chip part (266) uses for the chip and its RGBV extend property (one chip code, as SM16259's RGBV property uses Chip_SM16259).
+        public static readonly ChipType ICND2100 = Chip_ICND2100;
+        public static readonly ChipType ICND2100RGBV = Chip_ICND2100;
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
         #endregion

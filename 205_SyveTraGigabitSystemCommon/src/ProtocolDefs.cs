@@ -159,6 +159,8 @@ namespace SyveTra.GigabitSystem.Common
         Range_high = CurrentRange2,
         // Name the SM16259 chip part (033) uses for the default range, the first one.
         RangeDefault = CurrentRange1,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        Current_32mA = 0x12,
     }
 
     [Serializable]
@@ -181,6 +183,8 @@ namespace SyveTra.GigabitSystem.Common
         Time_6525ns = CurrentRising4,
         // Name the SM16259 chip part (033) uses for the first rising time.
         RisingTime0 = CurrentRising1,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        Chip_RTime_1e = 0x14,
     }
 
     [Serializable]
@@ -200,6 +204,8 @@ namespace SyveTra.GigabitSystem.Common
         Invalid = Unknown,
         // Name the SM16259 chip part (033) sets to leave the mode as it is; no code for it was found in the tree.
         NotModify = 0x104,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        Digital = 0x105,
     }
 
     [Serializable]
@@ -247,6 +253,8 @@ namespace SyveTra.GigabitSystem.Common
         NoCorrectionTable = 0x11,
         // Name the SM16259 chip part (033) uses for coefficients from a local file.
         File = Local,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        FromDeveloper = 0x13,
     }
 
     public enum CommonIrCabinetType
@@ -375,5 +383,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16259 chip part (033) uses: data start top left and run along X (the shift count is width / module width).
         LeftTopHorizontal = Horizontal,
         Header2Tail = Horizontal,
+        // Name the ICND2100 chip part (266) uses for the unrotated (0 degree) direction.
+        Clockwise0 = Horizontal,
     }
 }

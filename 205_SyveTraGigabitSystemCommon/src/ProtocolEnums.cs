@@ -217,6 +217,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16259 chip part (033) uses; no code for them was found in the tree.
         SameRow = 0x16,
         SameColumn = 0x17,
+        // Names the ICND2100 chip part (266) uses; no code for them was found in the tree.
+        TopN = 0x18,
+        LeftN = 0x19,
     }
 
     /// <summary>
@@ -308,6 +311,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16259 chip part (033) uses; no code for them was found in the tree, so they take the next free codes below 16.
         MaxSubFildNoneRef1 = 0x07,
         MaxSubFildOneRef2 = 0x08,
+        // Name the ICND2100 chip part (266) uses for the general (normal) gray mode.
+        GENERAL = Normallight,
     }
 
     /// <summary>
@@ -965,6 +970,10 @@ namespace SyveTra.GigabitSystem.Common
         Dynamic = 0xF0,
         // Second name the TLC5945 chip part (196) uses for 1/32 scan.
         Scan_1_32 = Scan_32,
+        // Names the ICND2100 chip part (266) uses: one scan (static, 1/1) and 255 as its "not set" scan type.
+        OneScan = Scan_static,
+        SCAN_1_1 = Scan_static,
+        SCAN_CONST_255 = Unknown,
     };
 
     /// <summary>
@@ -1087,6 +1096,10 @@ namespace SyveTra.GigabitSystem.Common
         NormalDrive = Concurrent,
         SerialDrive = Serial,
         AllThrough16Bit = 0x11,
+        // Names the ICND2100 chip part (266) uses (static, scattered logic, double); no code for them was found in the tree.
+        StaticA = 0x12,
+        cnts821x6 = 0x13,
+        DOUBLE = 0x14,
     }
 
     /// <summary>
@@ -1546,6 +1559,8 @@ namespace SyveTra.GigabitSystem.Common
         Type_GrayRealize_aa = 11,
         // Name the SM16259 chip part (033) uses; no code for it was found in the tree, so it takes the next free code below 16.
         Mode1 = 12,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        REFNUMPERVS = 13,
     }
 
     /// <summary>
@@ -2695,6 +2710,8 @@ namespace SyveTra.GigabitSystem.Common
         Offset_360 = 0x13,
         // Name the SM16259 chip part (033) uses; no code for it was found in the tree.
         SpecialSpeed = 0x14,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        LevelNar = 0x15,
     }
 
     /// <summary>
@@ -2757,6 +2774,8 @@ namespace SyveTra.GigabitSystem.Common
         mode_LowGrayFrameRepeat = 0x14,
         // Name the SM16259 chip part (033) uses for the 3-level low-gray enhancement.
         LowGrayLevel3 = GrayEnhance3,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        LGQM_PADDINGOUT = 0x15,
     }
 
     /// <summary>
@@ -2808,6 +2827,8 @@ namespace SyveTra.GigabitSystem.Common
         Angle_NotRotate = R_360,
         // Name the SM16259 chip part (033) uses: no rotation.
         Angle_0 = R_360,
+        // Name the ICND2100 chip part (266) uses: no rotation.
+        RotateNone = R_360,
     }
 
     /// <summary>

@@ -6,6 +6,8 @@ using Xunit;
 
 namespace Tests.ChipSM16259
 {
+    // Shares ConstValue.TEMP_OE_FILE with the ICND2100 tests, so they do not run at the same time.
+    [Collection("TempOEFile")]
     public class ChipSM16259Tests
     {
         [Fact]

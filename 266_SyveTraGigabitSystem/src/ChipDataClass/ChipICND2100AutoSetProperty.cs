@@ -5,7 +5,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.扩展属性;
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.Properties;
+// using SyveTra.GigabitSystem.Properties; -- the part's Properties/Resources files are not in the tree and nothing here uses them
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipFile;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;

@@ -231,6 +231,15 @@ namespace SyveTra.GigabitSystem.Common
         SetScanMode = 25,
         SetModuleNumbers = 26,
         SetScreenArea = 27,
+        // Wizard steps the ICND2100 chip part (266) steps through; no codes for them were found, so they follow the others.
+        DetectScanType = 28,
+        DataGroupShowType = 29,
+        IrregularDataGroupShowType = 30,
+        IrregularSerialRGBShowType = 31,
+        PixelDecodeShowType = 32,
+        GrayMethodShowType = 33,
+        OtherOptionShowType = 34,
+        DataGroupGammaArithmetic = 35,
     }
 
     /// <summary>

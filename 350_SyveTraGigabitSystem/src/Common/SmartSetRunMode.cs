@@ -14,8 +14,12 @@ namespace SyveTra.GigabitSystem.Common
         /// 扫描倍增使用
         /// </summary>
         Scan32Mode = 1,
-        // Names the SM16259 chip part (033) uses: the generic run mode is the ordinary one; the convenient mode has no code in the tree.
+        // Names the SM16259 chip part (033) uses: the generic run mode is the ordinary one; the convenient mode has no code in the tree
+        // (the ICND2100 part gives 2 to the U-disk playback card), so it is numbered apart.
         Generic = Ordinary,
-        ConVenient = 2,
+        ConVenient = 3,
+        // Names the ICND2100 chip part (266) uses, with the codes its comment gives: 0 smart setting not used, 1 used.
+        NotUseSmartSet = 0,
+        UseSmartSet = 1,
     }
 }

@@ -30,5 +30,7 @@ namespace SyveTra.GigabitSystem.Common
         Grade8 = 8,
         // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the grades.
         IntensityThreshold = 9,
+        // Name the ICND2100 chip part (266) uses; no code for it was found, so it follows the others.
+        NtBit2_0_3_30 = 10,
     }
 }

@@ -264,6 +264,32 @@ namespace SyveTra.GigabitSystem.ChipDataClass.扩展属性
             // start.
             get { return 0x008D; }//注册到first寄存器
         }
+
+        /// <summary>
+        /// 第1组寄存器的数据长度
+        /// </summary>
+        [XmlIgnore]
+        public int FirstDataLen
+        {
+            get { return DATA_LEN_FIRST_REG; }
+        }
+
+        /// <summary>
+        /// 第1组寄存器数据的起始字节位置
+        /// </summary>
+        [XmlIgnore]
+        public int FirstStartIndex
+        {
+            get { return _configDataStartIndex; }
+        }
+
+        /// <summary>
+        /// 第1组寄存器随参数表（FirstRegisterAddr）发送，不单独发命令
+        /// </summary>
+        public SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return null;
+        }
         #endregion
         #endregion
 
