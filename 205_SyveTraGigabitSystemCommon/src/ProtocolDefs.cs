@@ -161,10 +161,14 @@ namespace SyveTra.GigabitSystem.Common
         // The SCL8060 current ranges the common calculators (063) name (0.5-5 mA and 5-30 mA).
         Range_low = CurrentRange1,
         Range_high = CurrentRange2,
+        // Name the SM16259 chip part (033) uses for the default range, the first one.
+        RangeDefault = CurrentRange1,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        Current_32mA = 0x12,
         // Second name the SCL8080 chip part (081) uses for the high current range.
         HighCurrent = CurrentRange2,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
-        ChipCurrentRange_30_60_120 = 0x12,
+        ChipCurrentRange_30_60_120 = 0x13,
     }
 
     [Serializable]
@@ -185,10 +189,14 @@ namespace SyveTra.GigabitSystem.Common
         Time_10525ns = CurrentRising2,
         Time_7875ns = CurrentRising3,
         Time_6525ns = CurrentRising4,
+        // Name the SM16259 chip part (033) uses for the first rising time.
+        RisingTime0 = CurrentRising1,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        Chip_RTime_1e = 0x14,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
-        Time_60ns = 0x14,
+        Time_60ns = 0x15,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
-        ChipCurrentRisingTime280 = 0x15,
+        ChipCurrentRisingTime280 = 0x16,
     }
 
     [Serializable]
@@ -206,10 +214,14 @@ namespace SyveTra.GigabitSystem.Common
         Theater = 0x103,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Invalid = Unknown,
+        // Name the SM16259 chip part (033) sets to leave the mode as it is; no code for it was found in the tree.
+        NotModify = 0x104,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        Digital = 0x105,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
-        No = 0x104,
+        No = 0x106,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
-        ConstantCurrOneErr = 0x105,
+        ConstantCurrOneErr = 0x107,
     }
 
     [Serializable]
@@ -255,10 +267,14 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Local = 0x10,
         NoCorrectionTable = 0x11,
+        // Name the SM16259 chip part (033) uses for coefficients from a local file.
+        File = Local,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        FromDeveloper = 0x13,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         UseOther = 0x12,
-        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
-        FromFile = 0x13,
+        // Second name the MBI5850 chip part (123) uses for coefficients from a local file.
+        FromFile = Local,
     }
 
     public enum CommonIrCabinetType
@@ -284,6 +300,8 @@ namespace SyveTra.GigabitSystem.Common
         // so they take the next free codes below 16.
         common_TypeA = 11,
         common_TypeB = 12,
+        // Name the SM16259 chip part (033) uses for a regular (not irregular) cabinet.
+        Normal = None,
         // Second name the SCL8080 chip part (081) uses for a cabinet that is not a common irregular one.
         UnCommonIrCabinet = None,
         // Second name the MBI5850 chip part (123) uses for a cabinet that is not a common irregular one.
@@ -386,6 +404,11 @@ namespace SyveTra.GigabitSystem.Common
         Row = 0x16,
         // Second name the TLC5945 chip part (196) uses.
         HorizontalDataDirecType = Horizontal,
+        // Names the SM16259 chip part (033) uses: data start top left and run along X (the shift count is width / module width).
+        LeftTopHorizontal = Horizontal,
+        Header2Tail = Horizontal,
+        // Name the ICND2100 chip part (266) uses for the unrotated (0 degree) direction.
+        Clockwise0 = Horizontal,
         // Second name the ICND2076 chip part (245) uses: its data runs along the rows.
         LeftUp = Horizontal,
         // Second name the SCL8080 chip part (081) uses for data running along the rows.

@@ -222,6 +222,24 @@ namespace SyveTra.GigabitSystem.Common
         /// 无，开始都
         /// </summary>
         None = 19,
+        // Wizard steps the SM16259 chip part (033) steps through; no codes for them were found, so they follow the others.
+        SetScanConfig = 20,
+        SelectTemplate = 21,
+        SetModuleConnectMode = 22,
+        SetDataGroupConfig = 23,
+        SetRGBConfig = 24,
+        SetScanMode = 25,
+        SetModuleNumbers = 26,
+        SetScreenArea = 27,
+        // Wizard steps the ICND2100 chip part (266) steps through; no codes for them were found, so they follow the others.
+        DetectScanType = 28,
+        DataGroupShowType = 29,
+        IrregularDataGroupShowType = 30,
+        IrregularSerialRGBShowType = 31,
+        PixelDecodeShowType = 32,
+        GrayMethodShowType = 33,
+        OtherOptionShowType = 34,
+        DataGroupGammaArithmetic = 35,
 
         // Step names the SCL8080 chip part (081) uses: second names for the new-chip steps where
         // one matches; the others have no code in the tree, so they are numbered apart.
@@ -449,6 +467,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 先开路后短路
         /// </summary>
         OpenAndShortCircuit = 9,
+        // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the others.
+        DetectVRGB = 10,
     }
 
     /// <summary>
