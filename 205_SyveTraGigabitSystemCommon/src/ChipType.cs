@@ -665,6 +665,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_384 = new ChipType(384); //同 Chip_ICND2270
         public static readonly ChipType Chip_394 = new ChipType(394); //同 Chip_XM11203G
         public static readonly ChipType Chip_395 = new ChipType(395); //同 Chip_XM11206G
+        public static readonly ChipType ICND2076 = new ChipType(167); //同 Chip_ICND2076 (名称见 245)
+        public static readonly ChipType SCL8080 = new ChipType(121); //同 Chip_SCL8080 (名称见 081)
+        public static readonly ChipType ChipType_SCL8080 = new ChipType(121); //同 Chip_SCL8080 (081)
+        public static readonly ChipType CHIP8080 = new ChipType(121); //同 Chip_SCL8080 (081)
         #endregion
 
         #region 未分配编号的芯片
@@ -706,6 +710,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_xcolor999 = new ChipType(4129);
         public static readonly ChipType QS2633 = new ChipType(4130);
 
+        // Names the ICND2100 chip part (266) uses for the chip and its RGBV extend property (one chip code, as SM16259's RGBV property uses Chip_SM16259).
+        public static readonly ChipType ICND2100 = Chip_ICND2100;
+        public static readonly ChipType ICND2100RGBV = Chip_ICND2100;
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
         #endregion

@@ -214,6 +214,15 @@ namespace SyveTra.GigabitSystem.Common
         Up2Down = UpDown,
         Down2Up = DownUp,
         Right2Left = RightLeft,
+        // Names the SM16259 chip part (033) uses; no code for them was found in the tree.
+        SameRow = 0x16,
+        SameColumn = 0x17,
+        // Names the ICND2100 chip part (266) uses; no code for them was found in the tree.
+        TopN = 0x18,
+        LeftN = 0x19,
+        // Names the SCL8080 chip part (081) uses; no code for them was found, so they are numbered apart.
+        RightBroandLeft = 0x1A,
+        LeftBroandRight = 0x1B,
     }
 
     /// <summary>
@@ -304,6 +313,15 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_PWM = 0x06,
         // Name the decode-chip pages (094's GrayLightScale default) use; no code for it was found in the tree, so it takes the next free code below 16.
         Mode2048 = 0x07,
+        // Names the SM16259 chip part (033) uses; no code for them was found in the tree, so they take the next free codes below 16.
+        MaxSubFildNoneRef1 = 0x08,
+        MaxSubFildOneRef2 = 0x09,
+        // Name the ICND2100 chip part (266) uses for the general (normal) gray mode.
+        GENERAL = Normallight,
+        // Name the SCL8080 chip part (081) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        GN_X_N = 0x0A,
+        // Name the MBI5850 chip part (123) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        PulseIncTime = 0x0B,
     }
 
     /// <summary>
@@ -961,6 +979,13 @@ namespace SyveTra.GigabitSystem.Common
         Dynamic = 0xF0,
         // Second name the TLC5945 chip part (196) uses for 1/32 scan.
         Scan_1_32 = Scan_32,
+        // Names the ICND2100 chip part (266) uses: one scan (static, 1/1) and 255 as its "not set" scan type.
+        OneScan = Scan_static,
+        SCAN_1_1 = Scan_static,
+        SCAN_CONST_255 = Unknown,
+        // Names the MBI5850 chip part (123) uses: 1/32 scan, and a scan mode with no code in the tree (numbered apart).
+        ScanType32_Hor = Scan_32,
+        SCAN_TS = 0xF1,
     };
 
     /// <summary>
@@ -1079,6 +1104,22 @@ namespace SyveTra.GigabitSystem.Common
         Line = Serial,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         ST_HdPerR3D_2R3G2BV_Strip = 0x10,
+        // Names the SM16259 chip part (033) uses: normal (concurrent) and serial drive; 16-bit pass-through has no code in the tree.
+        NormalDrive = Concurrent,
+        SerialDrive = Serial,
+        AllThrough16Bit = 0x11,
+        // Names the ICND2100 chip part (266) uses (static, scattered logic, double); no code for them was found in the tree.
+        StaticA = 0x12,
+        cnts821x6 = 0x13,
+        DOUBLE = 0x14,
+        // Name the ICND2076 chip part (245) uses for serial (line) drive.
+        SerialIC = Serial,
+        // Drive types the SCL8080 chip part (081) names; no code for them was found, so they are numbered apart.
+        RGB = 0x15,
+        SCL = 0x16,
+        // Names the MBI5850 chip part (123) uses: serial drive (colours sent in turn) and normal (parallel) drive.
+        DriveType32 = Serial,
+        DriveTypeNormal = Concurrent,
     }
 
     /// <summary>
@@ -1536,6 +1577,14 @@ namespace SyveTra.GigabitSystem.Common
         Direct = 10,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it takes the next free code below 16.
         Type_GrayRealize_aa = 11,
+        // Name the SM16259 chip part (033) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        Mode1 = 12,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        REFNUMPERVS = 13,
+        // Name the SCL8080 chip part (081) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        VirtualGray = 14,
+        // Name the MBI5850 chip part (123) uses (high-power devices); no code for it was found in the tree, so it takes the next free code below 16.
+        PowerDevice = 15,
     }
 
     /// <summary>
@@ -2336,6 +2385,8 @@ namespace SyveTra.GigabitSystem.Common
         Close = 0xFF,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
+        // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
+        ICND2076 = 0x2076,
     }
 
     /// <summary>
@@ -2683,6 +2734,14 @@ namespace SyveTra.GigabitSystem.Common
         speed1 = 0x11,
         Type1 = 0x12,
         Offset_360 = 0x13,
+        // Name the SM16259 chip part (033) uses; no code for it was found in the tree.
+        SpecialSpeed = 0x14,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        LevelNar = 0x15,
+        // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
+        Normal = 0x16,
+        // Second name the MBI5850 chip part (123) uses for the slow current speed.
+        DslowType = Slow,
     }
 
     /// <summary>
@@ -2743,6 +2802,14 @@ namespace SyveTra.GigabitSystem.Common
         Line = 0x12,
         mode_FrameRepeat = 0x13,
         mode_LowGrayFrameRepeat = 0x14,
+        // Name the SM16259 chip part (033) uses for the 3-level low-gray enhancement.
+        LowGrayLevel3 = GrayEnhance3,
+        // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
+        LGQM_PADDINGOUT = 0x15,
+        // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
+        LessThanOrEqualTo4096x4096 = 0x16,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        Modul128 = 0x17,
     }
 
     /// <summary>
@@ -2761,6 +2828,10 @@ namespace SyveTra.GigabitSystem.Common
         Signal = 0x05,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Pac085 = 0x10,
+        // Name the SM16259 chip part (033) uses (0.2 mode that also sends GCLK); no code for it was found in the tree.
+        RegConfig02SendGclk = 0x11,
+        // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
+        FixedRegData = 0x12,
     }
 
     /// <summary>
@@ -2790,6 +2861,12 @@ namespace SyveTra.GigabitSystem.Common
         Angle_Rotate180 = R_180,
         Angle_Rotate270 = R_270,
         Angle_NotRotate = R_360,
+        // Name the SM16259 (033) and SCL8080 (081) chip parts use: no rotation.
+        Angle_0 = R_360,
+        // Name the ICND2100 chip part (266) uses: no rotation.
+        RotateNone = R_360,
+        // Name the MBI5850 chip part (123) uses for no rotation.
+        RotateAngle0 = R_360,
     }
 
     /// <summary>

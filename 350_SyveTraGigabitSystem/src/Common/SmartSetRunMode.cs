@@ -13,6 +13,23 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 扫描倍增使用
         /// </summary>
-        Scan32Mode = 1
+        Scan32Mode = 1,
+        // Names the SM16259 chip part (033) uses: the generic run mode is the ordinary one; the convenient mode has no code in the tree
+        // (the ICND2100 part gives 2 to the U-disk playback card), so it is numbered apart.
+        Generic = Ordinary,
+        ConVenient = 3,
+        // Names the ICND2100 chip part (266) uses, with the codes its comment gives: 0 smart setting not used, 1 used.
+        NotUseSmartSet = 0,
+        UseSmartSet = 1,
+
+        // Names the SCL8080 chip part (081) uses; no code for them was found, so they are numbered apart.
+        Override = 0x10,
+
+        Continue = 0x11,
+
+        // Names the MBI5850 chip part (123) uses; no code for them was found, so they are numbered apart.
+        CustomMode = 0x12,
+
+        ManualMode = 0x13,
     }
 }
