@@ -62,6 +62,9 @@ namespace Tests.ChipLibLoader
         [Theory]
         [InlineData("QS2633", "ChipQS2633RGBVExtendProperty", "ChipQS2633Info")]
         [InlineData("Chip_TLC5945", "ChipTLC5945RGBVExtendProperty", "ChipTLC5945Info")]
+        [InlineData("ICND2076", "ChipICND2076RGBVExtendProperty", "ChipICND2076Info")]
+        [InlineData("SCL8080", "ChipSCL8080RGBVExtendProperty", "ChipSCL8080Info")]
+        [InlineData("Chip_MBI5850", "ChipMBI5850RGBVExtendProperty", "ChipMBI5850Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);
