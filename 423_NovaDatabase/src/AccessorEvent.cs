@@ -288,5 +288,9 @@ namespace Nova.Database
         /// 区域各像素对应的RGB测量值
         /// </summary>
         public CIE_XYZ[] RGBMeasures;
+        /// <summary>
+        /// 箱体名称（箱体数据库用）
+        /// </summary>
+        public string CabinetName;
     }
 }

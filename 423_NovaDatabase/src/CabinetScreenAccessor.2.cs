@@ -3,9 +3,7 @@ using Nova.Database;
 using System.Data.OleDb;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using Nova.Communication;
 using System.Runtime.InteropServices;
-using Nova.CLB;
 
 namespace Nova.Database
 {

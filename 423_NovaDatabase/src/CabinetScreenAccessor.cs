@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Data.OleDb;
 using NovaCLB.CommonClass;
-using NovaCLB.MatrixCalc;
 using System.Data.Common;
 using System.Windows.Forms;
 using System.Drawing;

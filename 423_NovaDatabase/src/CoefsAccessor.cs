@@ -100,7 +100,12 @@ namespace Nova.Database
 		/// This takes the value 8 implicitly and is the catch-all code. New codes appended after it
 		/// keep the existing values stable.
 		/// </summary>
-		DB_OTHERS
+		DB_OTHERS,
+		/// <summary>
+		/// Second names used by Nova.Lct.DataManager.
+		/// </summary>
+		Success = DB_SUCCESS,
+		ReadFail = DB_NOFOUND_SPECIFIEDDATA
 	}
 	/// <summary>
 	/// 全屏数据库或者箱体数据枚举
@@ -115,7 +120,12 @@ namespace Nova.Database
 		/// <summary>
 		/// This selects the per-cabinet database layout.
 		/// </summary>
-		Cabinet = 1 // 箱体Access
+		Cabinet = 1, // 箱体Access
+		/// <summary>
+		/// Nova.Lct.DataManager's default before ScreenInfo.DBType is read. Numbered apart: the
+		/// type is stored as text, and the tree gives no value for this name.
+		/// </summary>
+		FullScreen = 2
 	}
 	/// <summary>
 	/// 箱体数据枚举
@@ -188,7 +198,16 @@ namespace Nova.Database
 		/// This is 14 and is the highest value. Any new member must be appended after it to keep
 		/// the stored or compared numbers stable.
 		/// </summary>
-		DB_NOEXISTTABLE
+		DB_NOEXISTTABLE,
+		/// <summary>
+		/// Second names used by Nova.Lct.DataManager.
+		/// </summary>
+		Success = DB_SUCCESS,
+		ParamError = DB_INVALID_PARAS,
+		Fail = DB_OTHERS,
+		RecordNotExist = DB_NOFOUND_SPECIFIEDDATA,
+		ExistEmptyValue = DB_DATALACK,
+		ExistWrongValue = DB_OVERFLOW
 	}
 	/// <summary>
 	/// LED颜色枚举
@@ -254,7 +273,16 @@ namespace Nova.Database
 		/// <summary>
 		/// This is 3. Because Empty is not 0, "no data" has to be set explicitly.
 		/// </summary>
-		Empty = 3
+		Empty = 3,
+		/// <summary>
+		/// 完全实体业务数据库（Nova.Lct.DataManager 读 ScreenInfo.IsFull 时的缺省值）。Numbered apart:
+		/// the tree gives no value for it.
+		/// </summary>
+		Accept = 4,
+		/// <summary>
+		/// 有箱体缺少测量数据。Numbered apart: the tree gives no value for it.
+		/// </summary>
+		Notaccpet = 5
 	}
 	/// <summary>
 	/// 数据库切换枚举

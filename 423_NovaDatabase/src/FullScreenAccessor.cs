@@ -9,7 +9,6 @@ using System.Windows.Forms ;
 using System.Text ;
 using System.Collections.Generic;
 using System.IO;
-using Matrix;
 using System.Runtime.InteropServices;
 using System.Reflection;
 
