@@ -10,6 +10,7 @@ using Nova.Lct.Framework.Common;
 using Lx.CSharp.Common.Database;
 using Nova.Correct.Application;
 using DbType = Lx.CSharp.Common.Other.Enum.DbType;
+using CorrectModeType = Nova.Database.CorrectModeType;
 
 namespace Nova.Lct.DataManager
 {

@@ -552,6 +552,29 @@ namespace Nova.Database
         public CabinetDBOperateResType ReadCoefficients(string CabinetName, long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow,
             out CabinetCoefsInfo ReadZoneInfo, out List<Point> EmptyPixList)
         {
+            return ReadCoefficients("Coefficients", CabinetName, BegPixCol, BegPixRow, EndPixCol, EndPixRow, out ReadZoneInfo, out EmptyPixList);
+        }
+
+        /// <summary>
+        /// 读箱体低亮系数（CoefficientsLowLum 表，与 Coefficients 表同样的列）
+        /// </summary>
+        public CabinetDBOperateResType ReadCoefficientsLowLum(string CabinetName, long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow,
+            out CabinetCoefsInfo ReadZoneInfo, out List<Point> EmptyPixList)
+        {
+            return ReadCoefficients("CoefficientsLowLum", CabinetName, BegPixCol, BegPixRow, EndPixCol, EndPixRow, out ReadZoneInfo, out EmptyPixList);
+        }
+
+        /// <summary>
+        /// 数据库中是否有该类系数的表
+        /// </summary>
+        public bool ValidateCoefTypeExist(CoefType coefType)
+        {
+            return CheckTableIsHas(coefType == CoefType.LowLumCoeff ? "CoefficientsLowLum" : "Coefficients");
+        }
+
+        private CabinetDBOperateResType ReadCoefficients(string tableName, string CabinetName, long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow,
+            out CabinetCoefsInfo ReadZoneInfo, out List<Point> EmptyPixList)
+        {
             ReadZoneInfo = null;
             EmptyPixList = new List<Point>();
 
@@ -580,7 +603,7 @@ namespace Nova.Database
 
             try
             {
-                using (OleDbCommand cmd = new OleDbCommand("select * from Coefficients where PixelRow >= ? and PixelRow <= ? and PixelCol >= ? and PixelCol <= ? and CabinetName = ?", _dbconn))
+                using (OleDbCommand cmd = new OleDbCommand("select * from " + tableName + " where PixelRow >= ? and PixelRow <= ? and PixelCol >= ? and PixelCol <= ? and CabinetName = ?", _dbconn))
                 {
                     cmd.Parameters.AddWithValue("@BegPixRow", BegPixRow);
                     cmd.Parameters.AddWithValue("@EndPixRow", EndPixRow);

@@ -9,6 +9,10 @@ namespace Nova.Database
     public enum CoefType
     {
         Common = 1,
-        LowLumCoeff = 2
+        LowLumCoeff = 2,
+        /// <summary>
+        /// Second name used by Nova.Lct.DataManager.
+        /// </summary>
+        LowLUM = LowLumCoeff
     };
 }

@@ -251,6 +251,11 @@ namespace Nova.Database
 		/// This is 2. It is the explicit "no mode" value, distinct from the default Lum.
 		/// </summary>
 		Empty = 2,
+		/// <summary>
+		/// 5区域逐点校正（Nova.Lct.DataManager 读测量值前的缺省值）。Numbered apart: the mode is
+		/// stored as text, and the tree gives no value for this name.
+		/// </summary>
+		FiveSetion = 3,
 	}
 	/// <summary>
 	/// 便于Report相关类直接取用
@@ -579,6 +584,15 @@ namespace Nova.Database
         /// <returns></returns>
         CabinetDBOperateResType ReadCoefficients(string CabinetName, long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow
                                      , out CabinetScreenAccessor.CabinetCoefsInfo ReadZoneInfo, out List<Point> EmptyPixList);
+        /// <summary>
+        /// 读箱体低亮系数 (the callers in the tree use it through this interface)
+        /// </summary>
+        CabinetDBOperateResType ReadCoefficientsLowLum(string CabinetName, long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow
+                                     , out CabinetScreenAccessor.CabinetCoefsInfo ReadZoneInfo, out List<Point> EmptyPixList);
+        /// <summary>
+        /// 数据库中是否有该类系数 (the callers in the tree use it through this interface)
+        /// </summary>
+        bool ValidateCoefTypeExist(CoefType coefType);
 
         /// <summary>
         /// 写箱体校正时间
