@@ -42,6 +42,9 @@ namespace Nova.Database
                 return CabinetDBOperateResType.DB_NOCONNECTION;
             try
             {
+                // Older databases have no config table; GetCurve tells that case apart.
+                if (!CheckTableIsHas("config"))
+                    return CabinetDBOperateResType.DB_NOEXISTTABLE;
                 using (OleDbCommand cmd = new OleDbCommand("select * from config", _dbconn))
                 using (OleDbDataReader dr = cmd.ExecuteReader())
                 {
@@ -206,6 +209,69 @@ namespace Nova.Database
                     return true;
             }
             return false;
+        }
+    
+        /// <summary>
+        /// 读箱体曲线系数：箱体自己有的颜色用自己的（xxxPublic 为 false），其余颜色用公共的（为 true）
+        /// </summary>
+        public CabinetDBOperateResType GetCurve(string cabinetName, out double[] dRedCurveCoef, out double[] dGreenCurveCoef, out double[] dBlueCurveCoef, out bool redPublic,
+                                                out bool greenPublic, out bool bluePublic)
+        {
+            redPublic = greenPublic = bluePublic = false;
+            CabinetDBOperateResType res = GetCurve(cabinetName, false, out dRedCurveCoef, out dGreenCurveCoef, out dBlueCurveCoef);
+            if (res != CabinetDBOperateResType.DB_SUCCESS)
+                return res;
+
+            List<string> own = new List<string>();
+            using (OleDbCommand cmd = new OleDbCommand("select ledcolor from CurveCoe where ispublic=0 and cabinetname=?", _dbconn))
+            {
+                cmd.Parameters.AddWithValue("@cabinetname", cabinetName);
+                using (OleDbDataReader dr = cmd.ExecuteReader())
+                {
+                    while (dr.Read())
+                        own.Add(dr["ledcolor"].ToString());
+                }
+            }
+            if (own.Contains("red") && own.Contains("green") && own.Contains("blue"))
+                return res;
+
+            double[] pubRed, pubGreen, pubBlue;
+            res = GetCurve(cabinetName, true, out pubRed, out pubGreen, out pubBlue);
+            if (res != CabinetDBOperateResType.DB_SUCCESS)
+                return res;
+            if (!own.Contains("red")) { dRedCurveCoef = pubRed; redPublic = true; }
+            if (!own.Contains("green")) { dGreenCurveCoef = pubGreen; greenPublic = true; }
+            if (!own.Contains("blue")) { dBlueCurveCoef = pubBlue; bluePublic = true; }
+            return res;
+        }
+
+        /// <summary>
+        /// 读多个箱体的平均亮度（各箱体 CabinetAvgLum 的平均）；没有记录的箱体不计入
+        /// </summary>
+        public CabinetDBOperateResType GetCabinetAvgLum(string[] cabinetNames, ref double redAvgLum, ref double greenAvgLum, ref double blueAvgLum)
+        {
+            if (_dbconn == null)
+                return CabinetDBOperateResType.DB_NOCONNECTION;
+            if (cabinetNames == null || cabinetNames.Length == 0)
+                return CabinetDBOperateResType.DB_INVALID_PARAS;
+            double red = 0, green = 0, blue = 0;
+            int count = 0;
+            foreach (string name in cabinetNames)
+            {
+                Dictionary<string, double> avg;
+                if (GetCabinetAvgLumByCabinetName(name, "0", out avg) != CabinetDBOperateResType.DB_SUCCESS)
+                    continue;
+                red += avg["red"];
+                green += avg["green"];
+                blue += avg["blue"];
+                count++;
+            }
+            if (count == 0)
+                return CabinetDBOperateResType.DB_NOFOUND_SPECIFIEDDATA;
+            redAvgLum = red / count;
+            greenAvgLum = green / count;
+            blueAvgLum = blue / count;
+            return CabinetDBOperateResType.DB_SUCCESS;
         }
     }
 }

@@ -30,31 +30,6 @@ namespace Nova.Database
             throw NotInTree();
         }
 
-        CabinetDBOperateResType ICabinetScreenAccessor.ModifyDatabase(string Description, long CabinetNum, long PixelCols, long PixelRows, AccessDatabaseType DBType)
-        {
-            throw NotInTree();
-        }
-
-        CabinetDBOperateResType ICabinetScreenAccessor.WriteCoefficientsByPixel(string cabinetName, int col, int row, ushort[] coefs)
-        {
-            throw NotInTree();
-        }
-
-        CabinetDBOperateResType ICabinetScreenAccessor.WriteScreenCorrectTime(string SoftwareVersion, DateTime CorrectTime)
-        {
-            throw NotInTree();
-        }
-
-        CabinetDBOperateResType ICabinetScreenAccessor.ReadScreenLastCorrectTime(out string SoftwareVersion, out DateTime LastCorrectTime)
-        {
-            throw NotInTree();
-        }
-
-        CabinetDBOperateResType ICabinetScreenAccessor.ReadScreenAllCorrectTime(out string[] SoftwareVersion, out DateTime[] CorrectTime)
-        {
-            throw NotInTree();
-        }
-
         CabinetDBOperateResType ICabinetScreenAccessor.WriteCabTargets(string CabinetName, CIE_XYZ RLed, CIE_XYZ GLed, CIE_XYZ BLed, CIE_XYZ WLed, CorrectModeType CorrectMode)
         {
             throw NotInTree();
@@ -95,16 +70,6 @@ namespace Nova.Database
             throw NotInTree();
         }
 
-        CabinetDBOperateResType ICabinetScreenAccessor.WriteCabMeasures(string CabinetName, long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow, CIE_XYZ[] RGBMeasures)
-        {
-            throw NotInTree();
-        }
-
-        CabinetDBOperateResType ICabinetScreenAccessor.GetCurve(string cabinetName, out double[] dRedCurveCoef, out double[] dGreenCurveCoef, out double[] dBlueCurveCoef, out bool redPublic, out bool greenPublic, out bool bluePublic)
-        {
-            throw NotInTree();
-        }
-
         CabinetDBOperateResType ICabinetScreenAccessor.WriteCabinetCorrectEdge(string cabinetName, bool isPublic, EdgeCoeValue redEdge, EdgeCoeValue greenEdge, EdgeCoeValue blueEdge)
         {
             throw NotInTree();
@@ -135,11 +100,6 @@ namespace Nova.Database
             throw NotInTree();
         }
 
-        CabinetDBOperateResType ICabinetScreenAccessor.GetCoefByCabinetName(string cabinetName, int pixelCols, int pixelRows, out ushort[] coef)
-        {
-            throw NotInTree();
-        }
-
         CabinetDBOperateResType ICabinetScreenAccessor.WriteCabinetModAvgLum(int modCols, int modRows,Dictionary<string, double[]> cabinetModAvgLum)
         {
             throw NotInTree();
@@ -151,11 +111,6 @@ namespace Nova.Database
         }
 
         CabinetDBOperateResType ICabinetScreenAccessor.ReadCabMeasures(string[] CabinetNames, int cols, int rows, out Dictionary<string, CabinetPixelLum[]> dicCabinetLum)
-        {
-            throw NotInTree();
-        }
-
-        CabinetDBOperateResType ICabinetScreenAccessor.GetCabinetAvgLum(string[] cabinetNames, ref double redAvgLum, ref double greenAvgLum, ref double blueAvgLum)
         {
             throw NotInTree();
         }
@@ -265,21 +220,6 @@ namespace Nova.Database
             throw NotInTree();
         }
 
-        CabinetDBOperateResType ICabinetScreenAccessor.ReadAllResolution(out List<ResolutionInfo> resolutionInfo)
-        {
-            throw NotInTree();
-        }
-
-        CabinetDBOperateResType ICabinetScreenAccessor.WriteScreenInfo(string description, int cabinetNumber, int pixelRow, int pixelCol, IsFull isFull)
-        {
-            throw NotInTree();
-        }
-
-        CabinetDBOperateResType ICabinetScreenAccessor.GetResolutionCabName(int row, int col, out List<string> cabinetName)
-        {
-            throw NotInTree();
-        }
-
         CabinetDBOperateResType ICabinetScreenAccessor.GetReportInfo()
         {
             throw NotInTree();
@@ -330,27 +270,7 @@ namespace Nova.Database
             throw NotInTree();
         }
 
-        CabinetDBOperateResType ICabinetScreenAccessor.Initialize(string DatabasePath, string passWord)
-        {
-            throw NotInTree();
-        }
-
-        bool ICabinetScreenAccessor.cabinetReadNum(out int Num, out List<CainetCorrectInfo> cabinerInfo)
-        {
-            throw NotInTree();
-        }
-
         bool ICabinetScreenAccessor.cabinetReadPixelResolution(out List<PixelResolution> resolution)
-        {
-            throw NotInTree();
-        }
-
-        bool ICabinetScreenAccessor.cabinetReadNames(long PixelCols, long PixelRows, int Num, out string[] CabinetNames)
-        {
-            throw NotInTree();
-        }
-
-        bool ICabinetScreenAccessor.cabinetLoad(out long CabinetNum, out long totalPixelCols, out long totalPixelRows)
         {
             throw NotInTree();
         }
@@ -360,37 +280,7 @@ namespace Nova.Database
             throw NotInTree();
         }
 
-        bool ICabinetScreenAccessor.cabinetWriteCoefficients(string CabinetName, long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow, uint[] Coefficients)
-        {
-            throw NotInTree();
-        }
-
         bool ICabinetScreenAccessor.fullscreenReadCoefficients(long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow, out uint[] Coefficients)
-        {
-            throw NotInTree();
-        }
-
-        bool ICabinetScreenAccessor.cabinetReadCoefficients(string CabinetName, long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow, out uint[] Coefficients)
-        {
-            throw NotInTree();
-        }
-
-        bool ICabinetScreenAccessor.cabinetSelect(string CabinetName)
-        {
-            throw NotInTree();
-        }
-
-        bool ICabinetScreenAccessor.ScreenScreenInfoRead(out string Description, out long PixelCols, out long PixelRows)
-        {
-            throw NotInTree();
-        }
-
-        bool ICabinetScreenAccessor.CabinetScreenInfoRead(out string Description, out int Num, out long PixelCols, out long PixelRows)
-        {
-            throw NotInTree();
-        }
-
-        bool ICabinetScreenAccessor.CabinetScreenInfoWrite(string Description, int Num, long PixelCols, long PixelRows)
         {
             throw NotInTree();
         }
