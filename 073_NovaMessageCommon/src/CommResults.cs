@@ -31,6 +31,11 @@ namespace Nova.IO.Port
         OK = Ok,
 
         /// <summary>
+        /// 通讯成功(the FM6565 extend page's name)
+        /// </summary>
+        CR_OK = Ok,
+
+        /// <summary>
         /// 超时，没有回应
         /// </summary>
         TimeOut,

@@ -74,7 +74,11 @@ namespace Nova.Message.Common
         fileDeleteErr = 3,
         memErr = 2,
         fileErr = 1,
-        ok = 0
+        ok = 0,
+        // Names the chip extend pages use for success.
+        Success = ok,
+        OK = ok,
+        PACK_OK = ok
     }
 
     public enum PackTypes

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.UI.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
 using Nova.Message.Common;

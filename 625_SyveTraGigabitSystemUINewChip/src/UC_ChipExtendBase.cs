@@ -235,6 +235,22 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         }
 
         /// <summary>
+        /// 设置ComboBox的选中项，非ComboBox、空列表或越界的索引不做处理
+        /// </summary>
+        public void SetComBoxControlValue(Control ctrl, int selectedIndex)
+        {
+            ComboBox comboBox = ctrl as ComboBox;
+            if (comboBox == null || comboBox.Items.Count == 0)
+            {
+                return;
+            }
+            if (selectedIndex >= 0 && selectedIndex <= comboBox.Items.Count - 1)
+            {
+                comboBox.SelectedIndex = selectedIndex;
+            }
+        }
+
+        /// <summary>
         /// 设置控件的值（NumericUpDown），超出范围时取边界值
         /// </summary>
         public void SetControlValue(Control ctrl, int realValue)
