@@ -11,8 +11,6 @@ using Nova.Message.Common;
 using Nova.Windows.Forms;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.HardwareFiles;
-using Nova.Resource.Language.MultiLanguageUtils;
 
 namespace SyveTra.GigabitSystem.UI
 {

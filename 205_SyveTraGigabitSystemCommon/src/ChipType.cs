@@ -310,6 +310,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_HX8864 = new ChipType(198); //2012.10.18   上海系杰
         [OneByteChip]
         public static readonly ChipType Chip_FM6565 = new ChipType(199); //2012.10.30  东林
+        // The FM6565 extend page names the chip without the Chip_ prefix.
+        public static readonly ChipType FM6565 = Chip_FM6565;
         [OneByteChip]
         public static readonly ChipType Chip_FM6555 = new ChipType(200); //2012.10.30  东林
         [OneByteChip]
