@@ -432,6 +432,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_ICND2263 = new ChipType(262); //InnoChip，类似与CS2017
         public static readonly ChipType Chip_ICND1063 = new ChipType(283);
         public static readonly ChipType Chip_CFD555B = new ChipType(322);
+        // CFD955A: the code its extend page (137) gives the chip.
+        public static readonly ChipType Chip_CFD955A = new ChipType(272);
         public static readonly ChipType Chip_CFD955B = new ChipType(342);
         public static readonly ChipType Chip_ICND1065S = new ChipType(331);
         public static readonly ChipType Chip_CFD977B = new ChipType(332);

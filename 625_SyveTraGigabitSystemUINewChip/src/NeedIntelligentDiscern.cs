@@ -1,0 +1,34 @@
+using System;
+
+namespace SyveTra.GigabitSystem.UI.NewChip
+{
+    /// <summary>
+    /// 智能设置时需要识别的项目
+    /// </summary>
+    [Serializable]
+    public class NeedIntelligentDiscern
+    {
+        /// <summary>
+        /// 是否识别行译码（138）极性
+        /// </summary>
+        public bool syvoTixPolarity;
+
+        /// <summary>
+        /// 是否识别扫描方式
+        /// </summary>
+        public bool bScanMode;
+
+        /// <summary>
+        /// 是否识别数据组
+        /// </summary>
+        public bool bDataGroup;
+
+        /// <summary>
+        /// 复制一份
+        /// </summary>
+        public NeedIntelligentDiscern GetClone()
+        {
+            return (NeedIntelligentDiscern)MemberwiseClone();
+        }
+    }
+}
