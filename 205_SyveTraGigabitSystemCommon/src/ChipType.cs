@@ -310,6 +310,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_HX8864 = new ChipType(198); //2012.10.18   上海系杰
         [OneByteChip]
         public static readonly ChipType Chip_FM6565 = new ChipType(199); //2012.10.30  东林
+        // The FM6565 extend page names the chip without the Chip_ prefix.
+        public static readonly ChipType FM6565 = Chip_FM6565;
         [OneByteChip]
         public static readonly ChipType Chip_FM6555 = new ChipType(200); //2012.10.30  东林
         [OneByteChip]
@@ -430,6 +432,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_ICND2263 = new ChipType(262); //InnoChip，类似与CS2017
         public static readonly ChipType Chip_ICND1063 = new ChipType(283);
         public static readonly ChipType Chip_CFD555B = new ChipType(322);
+        // CFD955A: the code its extend page (137) gives the chip.
+        public static readonly ChipType Chip_CFD955A = new ChipType(272);
         public static readonly ChipType Chip_CFD955B = new ChipType(342);
         public static readonly ChipType Chip_ICND1065S = new ChipType(331);
         public static readonly ChipType Chip_CFD977B = new ChipType(332);
