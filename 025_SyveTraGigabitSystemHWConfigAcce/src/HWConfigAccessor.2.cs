@@ -130,20 +130,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
     #endregion
 
     #region HDMI-Converter类型
-    /// <summary>
-    /// HDMI-Converter类型
-    /// </summary>
-    public enum CoaxialType
-    {
-        /// <summary>
-        ///网络
-        /// </summary>
-        Network,
-        /// <summary>
-        ///同轴
-        /// </summary>
-        Coaxial
-    }
     #endregion
 
     #region HW发送端功能
@@ -1098,28 +1084,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
     #region 读第二代3D灯效信息
     #region 读状态列表
-    /// <summary>
-    /// 读第二代3D灯效状态列表
-    /// </summary>
-    public enum ReadResultCode
-    {
-        /// <summary>
-        /// 正常
-        /// </summary>
-        Sucess,
-        /// <summary>
-        /// 单卡返回错误
-        /// </summary>
-        Error,
-        /// <summary>
-        /// 等待单卡返回超时
-        /// </summary>
-        TimeOut,
-        /// <summary>
-        /// 参数错误
-        /// </summary>
-        DataError
-    }
     #endregion
 
     /// <summary>

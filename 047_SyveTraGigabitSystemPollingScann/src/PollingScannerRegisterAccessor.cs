@@ -904,8 +904,8 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
         protected bool IsCompleteOK(PackageBase pack)
         {
             if ((pack.AckCode != 0)
-                                || (pack.PackResult != PackageResults.Success)
-                                || (pack.CommResult != CommResults.SuccessAvailable))
+                                || (pack.PackResult != PackageResults.ok)
+                                || (pack.CommResult != CommResults.Success))
             {
                 return false;
             }
@@ -925,8 +925,8 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
             {
                 return;
             }
-            if ((PackageResults.Success != e.Request.PackResult)
-                || (CommResults.SuccessAvailable != e.Request.CommResult)
+            if ((PackageResults.ok != e.Request.PackResult)
+                || (CommResults.Success != e.Request.CommResult)
                 || (0 != e.Request.AckCode))
             {
                 if (e.Request.Tag == PollingAccessorTag)

@@ -596,7 +596,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return;
             }
             //读取连接状态
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != IO.Port.CommResults.SendSuccess || e.Request.AckCode != 0x00)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != Nova.IO.Port.CommResults.Success || e.Request.AckCode != 0x00)
             {
                 // Any packet, communication or non-zero ack failure is recorded as TimeOut. The
                 // LinkList keeps its previous values. IsLast is still honoured, so the callback

@@ -1,0 +1,25 @@
+namespace SyveTra.GigabitSystem.HWConfigAccessor
+{
+    /// <summary>
+    /// 读第二代3D灯效状态列表
+    /// </summary>
+    public enum ReadResultCode
+    {
+        /// <summary>
+        /// 正常
+        /// </summary>
+        Sucess,
+        /// <summary>
+        /// 单卡返回错误
+        /// </summary>
+        Error,
+        /// <summary>
+        /// 等待单卡返回超时
+        /// </summary>
+        TimeOut,
+        /// <summary>
+        /// 参数错误
+        /// </summary>
+        DataError
+    }
+}
