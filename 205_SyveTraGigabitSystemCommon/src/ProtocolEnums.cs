@@ -201,6 +201,12 @@ namespace SyveTra.GigabitSystem.Common
         MCD_VERTICAL_PARALL = 0x13,
         Positive = 0x14,
         XY = 0x15,
+        // Single- and double-input cascades the monitor part (301) names; no code for them was
+        // found, so they too are numbered apart from the codes above.
+        LeftToRightSingleIN = 0x20,
+        LeftToRightDoubleIN = 0x21,
+        RightToLeftSingleIN = 0x22,
+        RightToLeftDoubleIN = 0x23,
         // Names the common calculators (063) use for the four cascade directions above.
         RightToLeft = RightLeft,
         LeftToRight = LeftRight,
@@ -337,6 +343,9 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xFF,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         VM_DynamicScan = 0x10,
+        // The 16-colour virtual mode the monitor part (301) names; no code for it was found, so it
+        // is numbered apart (0x100) from every mode code.
+        RGB16 = 0x100,
     }
 
     /// <summary>
@@ -959,6 +968,19 @@ namespace SyveTra.GigabitSystem.Common
         Dynamic = 0xF0,
         // Second name the TLC5945 chip part (196) uses for 1/32 scan.
         Scan_1_32 = Scan_32,
+        // Scan variants the monitor part (301) names; the tree gives no code for them, so they
+        // are numbered apart (0x100 up) from every scan code above.
+        Scan4_H = 0x100,
+        Scan8_H = 0x101,
+        Scan8_HH = 0x102,
+        Scan8_W = 0x103,
+        Scan16_H = 0x104,
+        Scan16_HH = 0x105,
+        Scan16_HHH = 0x106,
+        Scan16_W = 0x107,
+        Scan16_WW = 0x108,
+        Scan16_WWW = 0x109,
+        Scan16_WIPI = 0x10A,
     };
 
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.Monitor
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.Monitor
 {
@@ -359,25 +357,25 @@ namespace SyveTra.GigabitSystem.Monitor
             {
                 switch (scanMode)
                 {
-                    case ScanType.Scan1:
+                    case ScanType.Scan_static:
                         {
                             isABCDOk = true;
                             return true;
                         }
-                    case ScanType.Scan2:
+                    case ScanType.Scan_2:
                         {
                             //判断A信号是否开路
                             isABCDOk = isA ? true : false;
                             return true;
                         }
-                    case ScanType.Scan4:
+                    case ScanType.Scan_4:
                     case ScanType.Scan4_H:
                         {
                             //判断A,B信号中是否存在开路信号
                             isABCDOk = (isA && isB) ? true : false;
                             return true;
                         }
-                    case ScanType.Scan8:
+                    case ScanType.Scan_8:
                     case ScanType.Scan8_H:
                     case ScanType.Scan8_HH:
                     case ScanType.Scan8_W:
@@ -386,7 +384,7 @@ namespace SyveTra.GigabitSystem.Monitor
                             isABCDOk = (isA && isB && isC) ? true : false;
                             return true;
                         }
-                    case ScanType.Scan16:
+                    case ScanType.Scan_16:
                     case ScanType.Scan16_H:
                     case ScanType.Scan16_HH:
                     case ScanType.Scan16_HHH:
@@ -411,18 +409,18 @@ namespace SyveTra.GigabitSystem.Monitor
             {
                 switch (scanMode)
                 {
-                    case ScanType.Scan1:
+                    case ScanType.Scan_static:
                         {
                             isABCDOk = true;
                             return true;
                         }
-                    case ScanType.Scan2:
+                    case ScanType.Scan_2:
                         {
                             //判断A,B信号中是否存在开路信号
                             isABCDOk = (isA && isB) ? true : false;
                             return true;
                         }
-                    case ScanType.Scan4:
+                    case ScanType.Scan_4:
                         {
                             //判断A,B,C信号中是否存在开路信号
                             isABCDOk = (isA && isB && isC) ? true : false;
@@ -483,7 +481,7 @@ namespace SyveTra.GigabitSystem.Monitor
         /// <param name="modPixelRows">模块点行数</param>
         /// <param name="modPixelCols">模块点列数</param>
         /// <returns>true--成功   false--失败</returns>
-        private static bool ParseOneSoketRGBCodeData(ScanBoardProperty scanBdProp, OneModuleInfo info, RGBIndexInfo rgbIndexInf, 
+        private static bool ParseOneSoketRGBCodeData(ScanBoardPropertyForMonitor scanBdProp, OneModuleInfo info, RGBIndexInfo rgbIndexInf, 
             int dataGroupCount, int soketIndex, VirtualModeType virModeType, ModuleCascadeDiretion cascadeDire, DecodeType decodeType, ScanType scanMode, int moduleRows, int moduleCols, 
             byte rgbCode, bool isKillMode, byte[] abcdCode, out List<ModuleOneGroupRGBStatus> groupRGBInfList)
         {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using System.Diagnostics;
@@ -187,19 +185,19 @@ namespace SyveTra.GigabitSystem.Monitor
 
             #region 第一步:解析前估基本数据是否合法，不合法则退出
             //级联方式异常？
-            if (cascadeDire == ModuleCascadeDiretion.Invalid)
+            if (cascadeDire == ModuleCascadeDiretion.Unknown)
             {
                 OutputDebugInfoStr(false, "灯板级联方式未知，解析排线数据失败!");
                 return false;
             }
             //译码方式异常？
-            if (decodeType == DecodeType.Invalid)
+            if (decodeType == DecodeType.Unknow)
             {
                 OutputDebugInfoStr(false, "灯板译码方式未知，解析排线数据失败!");
                 return false;
             }
             //扫描方式异常？
-            if (scanMode == ScanType.Invalid)
+            if (scanMode == ScanType.Unknown)
             {
                 OutputDebugInfoStr(false, "灯板扫描方式未知，解析排线数据失败!");
                 return false;
@@ -253,7 +251,7 @@ namespace SyveTra.GigabitSystem.Monitor
                     soketCount = moduleCols;
                     break;
                 //未知方式
-                case ModuleCascadeDiretion.Invalid:
+                case ModuleCascadeDiretion.Unknown:
                     OutputDebugInfoStr(false, "灯板级联方式未知，解析排线数据失败!");
                     return false;
             }
@@ -357,9 +355,9 @@ namespace SyveTra.GigabitSystem.Monitor
                                                               out byte[] abcdCode, out byte[] rowLineData)
         {
             //数据赋初值
-            cascadeDire = ModuleCascadeDiretion.Invalid;
-            decodeType = DecodeType.Invalid;
-            scanMode = ScanType.Invalid;
+            cascadeDire = ModuleCascadeDiretion.Unknown;
+            decodeType = DecodeType.Unknow;
+            scanMode = ScanType.Unknown;
             moduleRows = 0;
             moduleCols = 0;
             dataGroupCount = 0;
@@ -392,7 +390,7 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             else
             {
-                cascadeDire = ModuleCascadeDiretion.Invalid;
+                cascadeDire = ModuleCascadeDiretion.Unknown;
                 return false;
             }
 
@@ -405,7 +403,7 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             else
             {
-                decodeType = DecodeType.Invalid;
+                decodeType = DecodeType.Unknow;
                 return false;
             }
 
@@ -418,7 +416,7 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             else
             {
-                scanMode = ScanType.Invalid;
+                scanMode = ScanType.Unknown;
                 return false;
             }
 
@@ -522,34 +520,34 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             // With 138 decoding, N scan lines need ceil(log2 N) address lines. For example, 1/8
             // scan needs 3 lit lines.
-            if (decodeType == DecodeType.Code138)
+            if (decodeType == DecodeType.Decode138)
             {
                 switch (scanMode)
                 {
-                    case ScanType.Static:
+                    case ScanType.Scan_static:
                         isABCDOk = true;
                         break;
-                    case ScanType.ScanType2:
+                    case ScanType.Scan_2:
                         isABCDOk = ((lackAndPower >= 1) ? true : false);
                         break;
-                    case ScanType.ScanType3:
-                    case ScanType.ScanType4:
+                    case ScanType.Scan_3:
+                    case ScanType.Scan_4:
                         isABCDOk = ((lackAndPower >= 2) ? true : false);
                         break;
-                    case ScanType.ScanType5:
-                    case ScanType.ScanType6:
-                    case ScanType.ScanType7:
-                    case ScanType.ScanType8:
+                    case ScanType.Scan_5:
+                    case ScanType.Scan_6:
+                    case ScanType.Scan_7:
+                    case ScanType.Scan_8:
                         isABCDOk = ((lackAndPower >= 3) ? true : false);
                         break;
-                    case ScanType.ScanType9:
-                    case ScanType.ScanType10:
-                    case ScanType.ScanType11:
-                    case ScanType.ScanType12:
-                    case ScanType.ScanType13:
-                    case ScanType.ScanType14:
-                    case ScanType.ScanType15:
-                    case ScanType.ScanType16:
+                    case ScanType.Scan_9:
+                    case ScanType.Scan_10:
+                    case ScanType.Scan_11:
+                    case ScanType.Scan_12:
+                    case ScanType.Scan_13:
+                    case ScanType.Scan_14:
+                    case ScanType.Scan_15:
+                    case ScanType.Scan_16:
                         isABCDOk = ((lackAndPower >= 4) ? true : false);
                         break;
                     default://其他扫描方式时不支持
@@ -557,20 +555,20 @@ namespace SyveTra.GigabitSystem.Monitor
                         return false;
                 }
             }
-            else if (decodeType == DecodeType.Straight)
+            else if (decodeType == DecodeType.DecodeDirect)
             {
                 switch (scanMode)
                 {
-                    case ScanType.Static:
+                    case ScanType.Scan_static:
                         isABCDOk = true;
                         break;
-                    case ScanType.ScanType2:
+                    case ScanType.Scan_2:
                         isABCDOk = ((lackAndPower >= 2) ? true : false);
                         break;
-                    case ScanType.ScanType3:
+                    case ScanType.Scan_3:
                         isABCDOk = ((lackAndPower >= 3) ? true : false);
                         break;
-                    case ScanType.ScanType4:
+                    case ScanType.Scan_4:
                         isABCDOk = ((lackAndPower >= 4) ? true : false);
                         break;
                     default://其他扫描方式时不支持
@@ -867,8 +865,8 @@ namespace SyveTra.GigabitSystem.Monitor
                             switch (virModeType)
                             {
                                 case VirtualModeType.RGB16:
-                                case VirtualModeType.Invalid:
-                                case VirtualModeType.Close:
+                                case VirtualModeType.Unknown:
+                                case VirtualModeType.Disable:
                                     //默认为OK
                                     curGroupRGBInf.IsVRedOk = true;
                                     break;

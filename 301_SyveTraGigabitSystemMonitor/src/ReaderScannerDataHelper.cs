@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.Monitor
             // The transport and package succeeded but the card answered AckCode 1. For
             // smart-module steps with a hub monitor attached, the hub monitor is read from the
             // monitor-card side instead, and the smart module is marked as timed out.
-            if (readDataPack.PackResult == PackageResults.ok && readDataPack.CommResult == CommResults.ok && readDataPack.AckCode == 1)
+            if (readDataPack.PackResult == PackageResults.ok && readDataPack.CommResult == CommResults.Ok && readDataPack.AckCode == 1)
             {
                 if (AllScannerMonitorDataDic.Count > 0)
                 {
@@ -1494,9 +1494,9 @@ namespace SyveTra.GigabitSystem.Monitor
         public static void SetDefaultErrorSBStatus(string comPort, int screenIndex, ScanBoardRegionInfo scanBordInfo)
         {
             ScannerMonitorData curScanBdStatusInfo = new ScannerMonitorData();
-            WorkStatusType workStatus = WorkStatusType.Normal;
+            WorkStatusType workStatus = WorkStatusType.OK;
 
-            workStatus = WorkStatusType.Normal;
+            workStatus = WorkStatusType.OK;
             curScanBdStatusInfo.WorkStatus = workStatus;
             curScanBdStatusInfo.MSRvCardStatus = MSRvCardStatusType.PowerNotEnableNotOnline;
 
@@ -1565,17 +1565,17 @@ namespace SyveTra.GigabitSystem.Monitor
             ScannerMonitorData curScanBdStatusInfo = new ScannerMonitorData();
 
 
-            WorkStatusType workStatus = WorkStatusType.Normal;
+            WorkStatusType workStatus = WorkStatusType.OK;
 
             // An ok comm result with a bad package or ack counts as Normal; only a comm failure
             // counts as Unnormal.
-            if (pack.CommResult == CommResults.ok)
+            if (pack.CommResult == CommResults.Ok)
             {
-                workStatus = WorkStatusType.Normal;
+                workStatus = WorkStatusType.OK;
             }
             else
             {
-                workStatus = WorkStatusType.Unnormal;
+                workStatus = WorkStatusType.Error;
             }
 
             curScanBdStatusInfo.WorkStatus = workStatus;
@@ -1695,7 +1695,7 @@ namespace SyveTra.GigabitSystem.Monitor
             PackageRequestReadData readDataPackTemp = readPackage;
             readPackage.CompleteRequestEvent += new CompletePackageRequestEventHandler(delegate(object sender, CompletePackageRequestEventArgs e)
             {
-                if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.ok && e.Request.AckCode == 0)
+                if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Ok && e.Request.AckCode == 0)
                 {
                     // Only the first successful completion is kept as _readCompletePack. Later
                     // successes copy only their result fields into that first package, so the

@@ -14,6 +14,12 @@ namespace SyveTra.GigabitSystem.Common
         CardError = 3,
         UnConnect = 4,
         UnKnown = 5,
+        // Power-enable and online states (status byte bits 0 and 1) the monitor part (301) names;
+        // the tree gives no code for them, so they are numbered apart (0x10 up) from those above.
+        PowerEnableOnline = 0x10,
+        PowerEnableNotOnline = 0x11,
+        PowerNotEnableOnline = 0x12,
+        PowerNotEnableNotOnline = 0x13,
     }
 
     /// <summary>
@@ -23,5 +29,9 @@ namespace SyveTra.GigabitSystem.Common
     {
         MasterWork = 0,
         SideWork = 1,
+        // Working flag (status byte bit 2) the monitor part (301) names; no code for it was found,
+        // so it is numbered apart (0x10 up) from the roles above.
+        IsWorking = 0x10,
+        NotWorking = 0x11,
     }
 }
