@@ -80,14 +80,14 @@ namespace Nova.FuncCard.Files
 
         public bool GetProgramInfo(int itemIndex, ref FuncCardProgramInfo itemInfo)
         {
-            string[] szKeys, szValues;
-            int keyCount;
+            string[] szKeys = null, szValues = null;
+            int keyCount = 0;
             lock (lockGetProgramInfo)
             {
                 _scaleIndex[0] = 0;
                 // itemIndex is the zero-based position of the program in the list.
                 _scaleIndex[1] = itemIndex;
-                if (!GetXmlScaleElement(1, _scaleIndex, out keyCount,out szKeys, out szValues))
+                if (!GetXmlScaleElement(1, _scaleIndex, ref keyCount,ref szKeys, ref szValues))
                 {
                     return false;
                 }

@@ -34,6 +34,11 @@ namespace SyveTra.GigabitSystem.Common
         VirtualSender = 0x3101,
 
         /// <summary>
+        /// 直插在串口上的多功能卡：多功能卡管理按0x3101判断直连卡，与虚拟卡同值.
+        /// </summary>
+        GTFCCTRLCARD1 = VirtualSender,
+
+        /// <summary>
         /// From here members are grouped by high byte (0x61, 0x62, 0x71, 0x96 and others) but not
         /// declared in numeric order. Search the whole enum before choosing a new value. C# accepts
         /// duplicate values silently, and converting such a value to text gives only one of its
