@@ -31,12 +31,12 @@ namespace SyveTra.GigabitSystem.Common
                 _blackingTime = blackTime;
             }
             CaculateAllParameters();
-            // This branch reads c, so the public overload must have assigned it before this method
+            // This branch reads _currentScanBdProp, so the public overload must have assigned it before this method
             // runs.
-            if (c.StandardLedModuleProp.DriverChipType == ProtocolEnum.DriverChipType.ICND2200)
+            if (_currentScanBdProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICND2200)
             {
                 grayScale = CommonCaculator.GetGrayScaleByGclkNumPerRef
-                                    (c.GclkNumPerScan * c.RefNumPerVs);
+                                    (_currentScanBdProp.GclkNumPerScan * _currentScanBdProp.RefNumPerVs);
             }
             else
             {
@@ -48,7 +48,7 @@ namespace SyveTra.GigabitSystem.Common
 
         public override bool UpdateParameters(ScanBoardProperty scanBdProp, float vsFreq)
         {
-            c = scanBdProp;
+            _currentScanBdProp = scanBdProp;
             UpdateParameters(scanBdProp.DclkUnitCycle, ref scanBdProp.GCLKRate, ref scanBdProp.RefNumPerVs,
                 (int)scanBdProp.StandardLedModuleProp.ScanType, vsFreq, scanBdProp.BlankUnitNumPerScan,
                 ref scanBdProp.GrayDepth);
@@ -82,14 +82,14 @@ namespace SyveTra.GigabitSystem.Common
 
             //每行扫描dclk个数 * 16 * dclk单元周期/gclk周转时钟的周期
             _gclkNumPerRef = (_totalUnitNumPerSubField * 16 * _dclkUnitCycle) / _gclkUnitCycle;
-            if (c != null &&
-                c.StandardLedModuleProp.DriverChipType == ProtocolEnum.DriverChipType.ICND2200)
+            if (_currentScanBdProp != null &&
+                _currentScanBdProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICND2200)
             {
                 //扫描板输出动能块数目 * 每个动能块dclk数 * dclk周期(us) * （单位r扫描内eb波动的次数）  / 场时间
                 int baseNum = 0;
                 int ebNum = 0;
                 int validGrayScan = 0;
-                float dclkPeriop = (1f / ((_dclkUnitCycle * c.GclkFreqP) / c.GclkFreqM)); //单位要换成微秒
+                float dclkPeriop = (1f / ((_dclkUnitCycle * _currentScanBdProp.GclkFreqP) / _currentScanBdProp.GclkFreqM)); //单位要换成微秒
                 // With ebNum, baseNum and validGrayScan all zero, this always yields 0.
                 _brightEfficiency = ((ebNum * 4 + baseNum * 2) * dclkPeriop * _scanCount * validGrayScan) / (125 * (_fieldPeriod - 0.1f) * 1000 / _dclkUnitCycle); 
             }

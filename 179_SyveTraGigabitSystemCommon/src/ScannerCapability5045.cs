@@ -5,7 +5,7 @@ namespace SyveTra.GigabitSystem.Common
     public class ScannerCapability5045 : ScannerCapability5042
     {
         /// <summary>
-        /// Same steps as the 5041B card. The property is read from the field c, which
+        /// Same steps as the 5041B card. The property is read from the field _currentScanBdProp, which
         /// UpdateParameters sets first.
         /// </summary>
         private void UpdateParameter(byte dclkUnitCycle, ref byte gclkUnitCycle, ref int refreshNum, int scanCnt, float vsFreq, int blackTime, ref byte grayScale)
@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.Common
 
                 // In max-pixel-per-port mode the inherited refresh-based lookup can override the
                 // grey depth worked out above.
-                if(c.OperatingMode == ChipOperatingMode.M20_800MHzMaxPixelPerPort)
+                if(_currentScanBdProp.OperatingMode == ChipOperatingMode.M20_800MHzMaxPixelPerPort)
                 {
                     GetGrayScaleByGclkNumPerRef(_refreshNum, ref grayScale);
                 }
@@ -64,9 +64,9 @@ namespace SyveTra.GigabitSystem.Common
 
         public override bool UpdateParameters(ScanBoardProperty scanBdProp, float vsFreq)
         {
-            // c has to be set before either calculation path runs, because both the calculation
+            // _currentScanBdProp has to be set before either calculation path runs, because both the calculation
             // and GetMaxLoadedPixels read it.
-            c = scanBdProp;
+            _currentScanBdProp = scanBdProp;
             if (scanBdProp.OperatingMode == ChipOperatingMode.M20_800MHzMaxPixelPerPort)
             {
                 UpdateParameter(scanBdProp.DclkUnitCycle, ref scanBdProp.GCLKRate, ref scanBdProp.RefNumPerVs, (int)scanBdProp.StandardLedModuleProp.ScanType, vsFreq, scanBdProp.BlankUnitNumPerScan, ref scanBdProp.GrayDepth);
@@ -126,7 +126,7 @@ namespace SyveTra.GigabitSystem.Common
 
         protected override void GetMaxLoadedPixels()
         {
-            if (c.OperatingMode == ChipOperatingMode.M20_800MHzMaxPixelPerPort)
+            if (_currentScanBdProp.OperatingMode == ChipOperatingMode.M20_800MHzMaxPixelPerPort)
             {
                 // For example, 500 units gives (int)800.0 - 3 = 797.
                 _maxLoadedPixels = (int)(_totalUnitNumPerSubField * 1.6) - 3;

@@ -27,8 +27,8 @@ namespace SyveTra.GigabitSystem.Common
                 _blackingTime = blackTime;
             }
 
-            // The member c may be null, and then the path without blank-line clearing is used.
-            if (c != null && c.IsOpenClearBlankLine)
+            // The member _currentScanBdProp may be null, and then the path without blank-line clearing is used.
+            if (_currentScanBdProp != null && _currentScanBdProp.IsOpenClearBlankLine)
             {
                 CaculateAllParametersNew();
             }

@@ -206,6 +206,10 @@ namespace SyveTra.GigabitSystem.Common
         NotModify = 0x104,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         Digital = 0x105,
+        // Names the scanner capabilities (179) use for the mode in which the gray depth follows the GCLK count per refresh
+        // (the same code in each file); no code for it was found in the tree.
+        M20_800MHzMaxPixelPerPort = 0x106,
+        COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
     }
 
     [Serializable]

@@ -313,6 +313,13 @@ namespace SyveTra.GigabitSystem.Common
         MaxSubFildOneRef2 = 0x08,
         // Name the ICND2100 chip part (266) uses for the general (normal) gray mode.
         GENERAL = Normallight,
+        // Gray modes 0..2 as the scanner capabilities (179) loop over them: low gray first, traditional, high refresh.
+        GrayMode0 = Lowlight,
+        GrayMode1 = Normallight,
+        GrayMode2 = Highlight,
+        低灰优先模式 = Lowlight,
+        传统模式 = Normallight,
+        高刷新模式 = Highlight,
     }
 
     /// <summary>
@@ -1092,14 +1099,24 @@ namespace SyveTra.GigabitSystem.Common
         Line = Serial,
         // Name the TLC5945 chip part (196) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         ST_HdPerR3D_2R3G2BV_Strip = 0x10,
-        // Names the SM16259 chip part (033) uses: normal (concurrent) and serial drive; 16-bit pass-through has no code in the tree.
+        // Names the SM16259 chip part (033) uses: normal (concurrent) and serial drive.
         NormalDrive = Concurrent,
         SerialDrive = Serial,
-        AllThrough16Bit = 0x11,
-        // Names the ICND2100 chip part (266) uses (static, scattered logic, double); no code for them was found in the tree.
+        // Names the ICND2100 chip part (266) uses (static, scattered logic); no code for them was found in the tree.
         StaticA = 0x12,
         cnts821x6 = 0x13,
-        DOUBLE = 0x14,
+        // Names the scanner capabilities (033, 179, 266) test for the drive whose colours are shifted one after
+        // another (the shift count is multiplied by the serial colour count): the serial drive.
+        AllThrough16Bit = Serial,
+        DOUBLE = Serial,
+        MatrixScan = Serial,
+        SERIAL = Serial,
+        SerialConnection = Serial,
+        Serial_Input = Serial,
+        CommonSerialFollow = Serial,
+        DST_232 = Serial,
+        ENUM_7883 = Serial,
+        BT1512 = Serial,
     }
 
     /// <summary>
@@ -1561,6 +1578,23 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = 12,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree, so it takes the next free code below 16.
         REFNUMPERVS = 13,
+        // Names the scanner capabilities (179) use. Each file names the same modes differently in the same code:
+        // the mode whose table comes from the OE description file (no low-gray bits taken off), the two modes that add
+        // 0.03 to the brightness efficiency, and the realize types of the double-latch check. No codes were found.
+        Video25Gray = 14,
+        ENUM_INTENSE = Video25Gray,
+        GrayExtendMode = Video25Gray,
+        SignalSource = Video25Gray,
+        DoublePWM = Video25Gray,
+        VideoGray = 15,
+        ENUM_BRIGHT = VideoGray,
+        GrayEnhanceMode = VideoGray,
+        Video50Gray = 0x10,
+        ENUM_BRIGHT2 = Video50Gray,
+        GrayMulitMode = Video50Gray,
+        GRType1 = 0x11,
+        GRType5 = 0x12,
+        DataGray = GRType5,
     }
 
     /// <summary>
@@ -2776,6 +2810,18 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayLevel3 = GrayEnhance3,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         LGQM_PADDINGOUT = 0x15,
+        // Names the scanner capabilities (179) use for the query modes that take 2 and 3 low-gray bits off the depth
+        // (look up 1-3 and 1-7): the 3- and 7-level enhancements.
+        QueryMode1 = GrayEnhance3,
+        Strong = GrayEnhance3,
+        二十五分之一模式 = GrayEnhance3,
+        TowBits = GrayEnhance3,
+        ByScan = GrayEnhance3,
+        QueryMode2 = GrayEnhance7,
+        Weak = GrayEnhance7,
+        五十分之一模式 = GrayEnhance7,
+        ThreeBits = GrayEnhance7,
+        SubField = GrayEnhance7,
     }
 
     /// <summary>

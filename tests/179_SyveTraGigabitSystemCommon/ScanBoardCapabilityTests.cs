@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Files;
+using Xunit;
+
+namespace Tests.ScanBoardCapability179
+{
+    public class ScanBoardCapabilityTests
+    {
+        [Fact]
+        public void SubFieldsPerRefreshFollowTheGrayBits()
+        {
+            // Traditional mode, 12 bits, gray mode 1: bit 15 in 8 subfields, then 4, 2, 1 and one
+            // subfield for each of the 8 lower bits.
+            Assert.Equal(23, ScanBoard5036Capability.GetSubFieldNumPerRef(12, GrayModeType.GrayMode1,
+                GrayRealizeType.Traditional, LowGrayQueryMode.None, new List<OEDiscriptionItem>()));
+
+            byte grayBits;
+            GrayModeType grayMode;
+            Assert.True(ScanBoard5036Capability.GetGrayScaleAndMode(23, out grayBits, out grayMode));
+            Assert.Equal(12, grayBits);
+            Assert.Equal(GrayModeType.GrayMode1, grayMode);
+            Assert.False(ScanBoard5036Capability.GetGrayScaleAndMode(5, out grayBits, out grayMode));
+        }
+
+        [Fact]
+        public void DescriptionFileModeTakesTheSubFieldsOfItsItem()
+        {
+            var item = new OEDiscriptionItem
+            {
+                GrayRealize = GrayRealizeType.Video25Gray,
+                GrayBitMode = 14,
+                GrayMode = GrayModeType.GrayMode2,
+                TotalSubFieldsNum = 300,
+            };
+            var items = new List<OEDiscriptionItem> { item };
+
+            Assert.Equal(300, ScanBoard5036Capability.GetSubFieldNumPerRef(14, GrayModeType.GrayMode2,
+                GrayRealizeType.Video25Gray, LowGrayQueryMode.None, items));
+        }
+
+        [Fact]
+        public void GrayEnhancedMBI5125ATakesItsLightTimeFromTheGrayTable()
+        {
+            var capability = new ScannerCapability5125();
+            var scanBdProp = new ScanBoardProperty { GrayDepth = 12, SubFields = 4, Mbi5166GrayEnhanced = true };
+            scanBdProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5125A;
+
+            Assert.True(capability.UpdateParameters(scanBdProp, 60));
+
+            // The table for 12 bits in 4 parts holds four 1023-GCLK high parts and a 3-GCLK low
+            // part; the units per subfield come from it, and the light time is (units - 2) clocks.
+            Assert.NotEqual(810, scanBdProp.LightTime);
+            Assert.Equal((capability.TotalUnitNumPerSubField - 1) * scanBdProp.DclkUnitCycle, scanBdProp.LightTime);
+
+            var plain = new ScanBoardProperty { GrayDepth = 12, SubFields = 4 };
+            plain.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5125A;
+            new ScannerCapability5125().UpdateParameters(plain, 60);
+            Assert.Equal(810, plain.LightTime);
+        }
+    }
+}
