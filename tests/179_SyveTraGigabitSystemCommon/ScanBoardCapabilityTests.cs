@@ -58,5 +58,22 @@ namespace Tests.ScanBoardCapability179
             new ScannerCapability5125().UpdateParameters(plain, 60);
             Assert.Equal(810, plain.LightTime);
         }
+
+        [Fact]
+        public void DoubleLatchDataGrayTakesItsLightTimesFromTheZoneTable()
+        {
+            var scanBdProp = new ScanBoardProperty { GrayDepth = 12, SubFields = 32, GrayRealize = GrayRealizeType.DataGray };
+            scanBdProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_ICN2038S;
+
+            Assert.True(new ScanBoard2038SCapability().UpdateParameters(scanBdProp, 60));
+
+            // 12 bits in 32 parts: 7 high bits shown in each part (127 GCLK at most) and 5 low
+            // bits (31 GCLK), 32 * 127 + 31 = 4095 in all. Each light time is its zone's share of
+            // the total CDF.
+            int total = scanBdProp.TotalLightCdfResault;
+            Assert.True(total > 0);
+            Assert.Equal(total * 127 / 4095, scanBdProp.LightTime);
+            Assert.Equal(total * 31 / 4095, scanBdProp.LightTimeNum2);
+        }
     }
 }
