@@ -75,5 +75,38 @@ namespace Tests.ScanBoardCapability179
             Assert.Equal(total * 127 / 4095, scanBdProp.LightTime);
             Assert.Equal(total * 31 / 4095, scanBdProp.LightTimeNum2);
         }
+
+        [Fact]
+        public void DescriptionFileModeTakesEfficiencyAndMinimumOEFromItsItem()
+        {
+            var item = new OEDiscriptionItem
+            {
+                GrayRealize = GrayRealizeType.Video25Gray,
+                GrayBitMode = 12,
+                GrayMode = GrayModeType.GrayMode1,
+                TotalSubFieldsNum = 40,
+            };
+            item.BitSubFieldsInfoList.Add(new EachBitSubFieldsInfo(15, 16));
+            item.BitSubFieldsInfoList.Add(new EachBitSubFieldsInfo(4, 1));
+            var saved = ScanBoard5036Capability.OEDiscriptionItemList;
+            ScanBoard5036Capability.OEDiscriptionItemList = new List<OEDiscriptionItem> { item };
+            try
+            {
+                var scanBdProp = new ScanBoardProperty { GrayDepth = 12, GrayMode = GrayModeType.GrayMode1, GrayRealize = GrayRealizeType.Video25Gray, SubFields = 4 };
+                var capability = new ScanBoard5036Capability();
+
+                Assert.True(capability.UpdateParameters(scanBdProp, 60));
+
+                // Efficiency: bit 15's 16 subfields, twice, over the 40 of the table. Minimum OE:
+                // bit 4 in one subfield needs 16 * 2^(4 - 15) = 1/128 of a full subfield.
+                Assert.Equal(0.8f, capability.BrightEfficiency, 5);
+                int units = capability.TotalUnitNumPerSubField + 1;
+                Assert.Equal((int)((units - 2) * scanBdProp.DclkUnitCycle / 128f) * 8, capability.MinimumOE);
+            }
+            finally
+            {
+                ScanBoard5036Capability.OEDiscriptionItemList = saved;
+            }
+        }
     }
 }
