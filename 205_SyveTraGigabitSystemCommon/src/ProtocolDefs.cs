@@ -222,6 +222,10 @@ namespace SyveTra.GigabitSystem.Common
         No = 0x106,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         ConstantCurrOneErr = 0x107,
+        // Names the scanner capabilities (179) use for the mode in which the gray depth follows the GCLK count per refresh
+        // (the same code in each file); no code for it was found in the tree.
+        M20_800MHzMaxPixelPerPort = 0x108,
+        COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
     }
 
     [Serializable]

@@ -65,6 +65,8 @@ namespace Tests.ChipLibLoader
         [InlineData("ICND2076", "ChipICND2076RGBVExtendProperty", "ChipICND2076Info")]
         [InlineData("SCL8080", "ChipSCL8080RGBVExtendProperty", "ChipSCL8080Info")]
         [InlineData("Chip_MBI5850", "ChipMBI5850RGBVExtendProperty", "ChipMBI5850Info")]
+        [InlineData("Chip_SM16259", "ChipSM16259RGBVExtendProperty", "ChipSM16259Info")]
+        [InlineData("Chip_ICND2100", "ChipICND2100RGBVExtendProperty", "ChipICND2100Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);
