@@ -1,6 +1,5 @@
 using System;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Tool;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 

@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // later reads.
                 return new ChipHighOrLowEffectiveInfo()
                 {
-                    EffectiveType = ChipEffectiveType.Low_Effective,
+                    EffectiveType = ChipEffectiveType.Low,
                     IsGrayBitEnable = true,
                     GrayBit = 0x00
                 };

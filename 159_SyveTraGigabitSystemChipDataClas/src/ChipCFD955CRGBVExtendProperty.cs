@@ -244,7 +244,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             PointDetectParameter.IsUseThreshold = false;
             PointDetectParameter.ThresholdGradeCount = 0;
             PointDetectParameter.IsNeedConfigRegister = false;
-            PointDetectParameter.ConfigGroupType = RegisterGroupType.SpecialGroupRegister;
+            PointDetectParameter.ConfigGroupType = RegisterGroupType.SpecialGroup;
         }
         public override bool CopyTo(object obj)
         {
@@ -873,9 +873,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //特殊组先发送
             RegisterCmdInfo specialCmdInfo = new RegisterCmdInfo()
             {
-                RegisterType = RegisterGroupType.SpecialGroupRegister,
+                RegisterType = RegisterGroupType.SpecialGroup,
                 RegisterData = this.GetSpecialGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 }
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 }
             };
             cmdList.Add(specialCmdInfo);
             // Sent after the special group, whose first 8 bytes hold the same registers. It goes
@@ -883,9 +883,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // the low address.
             RegisterCmdInfo cmdInfo = new RegisterCmdInfo()
             {
-                RegisterType = RegisterGroupType.FirstGroupRegister,
+                RegisterType = RegisterGroupType.FirstGroup,
                 RegisterData = this.GetFirstGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = (ushort)this.FirstRegisterAddr }
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x0200, LowAddress = (ushort)this.FirstRegisterAddr }
             };
             cmdList.Add(cmdInfo);
             return cmdList;
@@ -897,8 +897,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Reads only 8 bytes, which is register 0 of each channel, where the gains are kept.
             ScanParamRegisterReadCmd readCmd = new ScanParamRegisterReadCmd()
             {
-                ReadParamDataLength = (uint)REG_DATALENGTH,
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 }
+                ReadParamDataLength = REG_DATALENGTH,
+                Address = new Common.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 }
             };
             readCmdList.Add(readCmd);
             return readCmdList;

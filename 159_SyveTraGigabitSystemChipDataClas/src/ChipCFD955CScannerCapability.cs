@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _shiftNumPerSubField = _calculator.CaculateShiftUnitNum(standardModProp.ModulePixelCols,
                     standardModProp.ModulePixelRows, standardModProp.TotalPointInTable, standardModProp.DataDirectType,
                     scanBdProp.Width, scanBdProp.Height);
-                if (standardModProp.ScreenDriveType == ScreenDriveType.SERIALIZE)
+                if (standardModProp.ScreenDriveType == ScreenDriveType.Serial)
                 {
                     var serialColorNum = standardModProp.SerialColorNum;  //获取串口数据时的颜色数
                     _shiftNumPerSubField = serialColorNum * _shiftNumPerSubField;

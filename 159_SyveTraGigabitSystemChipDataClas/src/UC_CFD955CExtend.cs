@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -735,9 +734,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             string tipText = string.Empty;
 
             // Success needs all three: ack code 0, and both the port result and the package result
-            // equal to SUCCEED. Untagged successes show nothing.
-            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.SUCCEED &&
-                e.Request.PackResult == Nova.Message.Common.PackageResults.SUCCEED)
+            // equal to success (Ok, ok). Untagged successes show nothing.
+            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok &&
+                e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
             {
                 if (e.Request.Tag == "SetConfigRegisterFor2200")
                 {

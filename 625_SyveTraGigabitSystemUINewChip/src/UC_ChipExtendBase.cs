@@ -15,7 +15,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
     /// 驱动芯片扩展寄存器设置界面的基类：各芯片插件的扩展界面由此派生，
     /// 提供多语言、发送寄存器数据到硬件以及界面取值的公共方法。
     /// </summary>
-    public class UC_ChipExtendBase : UserControl
+    public partial class UC_ChipExtendBase : UserControl
     {
         #region 数据成员
         private static readonly string[] RegNameKeys = { "FirstRegName", "SecondRegName", "ThirdRegName", "FourthRegName", "FifthRegName", "SixthRegName", "SeventhRegName", "EighthRegName" };

@@ -427,6 +427,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 先开路后短路
         /// </summary>
         OpenAndShortCircuit = 9,
+
+        // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
+        // found in the tree, so it is numbered apart from the codes above.
+        LedPointDetect = 0x10,
     }
 
     /// <summary>
