@@ -105,9 +105,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public int CaculateShiftUnitNum(ScanBoardProperty scanBdProperty)
         {
             // The logical count is always 40 per chip. The returned count is three times that
-            // unless the drive type is 1:1, so 4 chips give 160 logical and 480 returned.
+            // unless the drive is parallel (1:1), so 4 chips give 160 logical and 480 returned.
             scanBdProperty.LogicalShiftUnitNum = 40 * scanBdProperty.ICNumber;
-            if (scanBdProperty.StandardLedModuleProp.ScreenDriveType != ScreenDriveType._1_1)
+            if (scanBdProperty.StandardLedModuleProp.ScreenDriveType != ScreenDriveType.Concurrent)
             {
                 return 40 * scanBdProperty.ICNumber * 3;
             }

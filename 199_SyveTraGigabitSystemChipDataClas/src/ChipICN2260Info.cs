@@ -35,7 +35,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override ChipHighOrLowEffectiveInfo HighOrLowEffective
         {
             // High level is active, with the grey bit enabled at bit 0.
-            get { return new ChipHighOrLowEffectiveInfo() { EffectiveType = ChipEffectiveType.HighEffect, IsGrayBitEnable = true, GrayBit = 0 }; }
+            get { return new ChipHighOrLowEffectiveInfo() { EffectiveType = ChipEffectiveType.High, IsGrayBitEnable = true, GrayBit = 0 }; }
         }
         /// <summary>
         /// 获取芯片扫描板属性，扫描板可调最大刷新率扫描线数

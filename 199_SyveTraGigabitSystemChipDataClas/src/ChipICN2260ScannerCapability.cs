@@ -294,7 +294,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this._totalGclkUintNumPerScan = (int)((125 * (_fieldPeriod-_fieldWaitTime) * 1000 - (224 * _dclkUnitCycle / 2 + 320 * _dclkUnitCycle) - ferrortime ) / ( _dclkUnitCycle * 8));
 
             // Drive types other than the standard module get a third of the GCLK count.
-            this._totalGclkUintNumPerScan = this._scanBdProperty.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.常规模组 ? this._totalGclkUintNumPerScan : this._totalGclkUintNumPerScan / 3;
+            this._totalGclkUintNumPerScan = this._scanBdProperty.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Concurrent ? this._totalGclkUintNumPerScan : this._totalGclkUintNumPerScan / 3;
 
             // This reads back the Agent written just above, so it is the capped value. For
             // example, Agent 31, 4 subfields and N=3 give 32 * 4 * 8 = 1024 GCLK per reference.

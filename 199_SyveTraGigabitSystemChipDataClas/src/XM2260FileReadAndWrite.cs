@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private static void CreateNewExcelFile(string filePath)
         {
             //将数据写入到Excel文件中
-            using (SpreadsheetDocument spreadsheetDocument = SpreadsheetDocument.Create(filePath, SpreadsheetDocumentType.Workbook))
+            using (SpreadsheetDocument spreadsheetDocument = SpreadsheetDocument.Create(filePath, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
             {
                 //实例化一个Workbook对象
                 WorkbookPart workbookPart = spreadsheetDocument.AddWorkbookPart();

@@ -7,7 +7,7 @@ namespace SyveTra.GigabitSystem.UI
     /// 智能设置向导首页的基类：每个芯片插件的 UC_XXXAutoSetStepHome 由它派生，
     /// 向导按 SelectChipType 找到所选芯片的那一页。页面的模组信息放在 groupBox_ModuleInfo 中。
     /// </summary>
-    public class UC_AutoSetStepHomeBase : UserControl
+    public partial class UC_AutoSetStepHomeBase : UserControl
     {
         /// <summary>
         /// 模组信息
@@ -80,6 +80,7 @@ namespace SyveTra.GigabitSystem.UI
             this.groupBox_ModuleInfo.Dock = DockStyle.Top;
             this.groupBox_ModuleInfo.Height = 120;
             this.Controls.Add(this.groupBox_ModuleInfo);
+            InitializeModuleControls();
             this.Name = "UC_AutoSetStepHomeBase";
             this.ResumeLayout(false);
         }

@@ -16,7 +16,7 @@ namespace SyveTra.GigabitSystem.Common
     /// 获取控制器相关参数信息
     /// </summary>
     [Serializable]
-    public class ScanBoardProperty : Nova.Equipment.Common.ICopy, ICloneable
+    public partial class ScanBoardProperty : Nova.Equipment.Common.ICopy, ICloneable
     {
         #region 公有成员变量
         /// <summary>
