@@ -709,6 +709,14 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2100 chip part (266) uses for the chip and its RGBV extend property (one chip code, as SM16259's RGBV property uses Chip_SM16259).
         public static readonly ChipType ICND2100 = Chip_ICND2100;
         public static readonly ChipType ICND2100RGBV = Chip_ICND2100;
+        // Names the SCL8081 chip part (280) uses for the chip (its capability page calls it ICN8081).
+        public static readonly ChipType eSCL8081 = Chip_SCL8081;
+        public static readonly ChipType CHIP_SCL8081 = Chip_SCL8081;
+        public static readonly ChipType SCL8081 = Chip_SCL8081;
+        public static readonly ChipType ICN8081 = Chip_SCL8081;
+        // The chip the SCL8081 capability page checks the module's driver chip against (at least 10 scans); no code for it
+        // was found in the tree.
+        public static readonly ChipType ICN8181 = new ChipType(4131);
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
         #endregion

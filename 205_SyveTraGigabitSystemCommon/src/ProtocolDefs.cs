@@ -161,6 +161,8 @@ namespace SyveTra.GigabitSystem.Common
         RangeDefault = CurrentRange1,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         Current_32mA = 0x12,
+        // Name the SCL8081 chip part (280) uses for the first (code 0) range.
+        ccr_Zero = CurrentRange1,
     }
 
     [Serializable]
@@ -185,6 +187,8 @@ namespace SyveTra.GigabitSystem.Common
         RisingTime0 = CurrentRising1,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         Chip_RTime_1e = 0x14,
+        // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
+        ccrt_100ns = Type_100ns,
     }
 
     [Serializable]
@@ -206,6 +210,8 @@ namespace SyveTra.GigabitSystem.Common
         NotModify = 0x104,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         Digital = 0x105,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
+        InitialValue = 0x106,
     }
 
     [Serializable]
@@ -282,6 +288,8 @@ namespace SyveTra.GigabitSystem.Common
         common_TypeB = 12,
         // Name the SM16259 chip part (033) uses for a regular (not irregular) cabinet.
         Normal = None,
+        // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
+        NotBelongTo = None,
     }
 
     [Serializable]
@@ -385,5 +393,7 @@ namespace SyveTra.GigabitSystem.Common
         Header2Tail = Horizontal,
         // Name the ICND2100 chip part (266) uses for the unrotated (0 degree) direction.
         Clockwise0 = Horizontal,
+        // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
+        eDataDirectForward = Horizontal,
     }
 }

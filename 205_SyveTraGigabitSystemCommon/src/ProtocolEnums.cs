@@ -220,6 +220,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2100 chip part (266) uses; no code for them was found in the tree.
         TopN = 0x18,
         LeftN = 0x19,
+        // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
+        eLeftRight = LeftRight,
+        eRightLeft = RightLeft,
     }
 
     /// <summary>
@@ -313,6 +316,8 @@ namespace SyveTra.GigabitSystem.Common
         MaxSubFildOneRef2 = 0x08,
         // Name the ICND2100 chip part (266) uses for the general (normal) gray mode.
         GENERAL = Normallight,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        eHighLightAdjustable = 0x09,
     }
 
     /// <summary>
@@ -974,6 +979,8 @@ namespace SyveTra.GigabitSystem.Common
         OneScan = Scan_static,
         SCAN_1_1 = Scan_static,
         SCAN_CONST_255 = Unknown,
+        // Name the SCL8081 chip part (280) uses for the 40-line scan.
+        eType40 = Scan_40,
     };
 
     /// <summary>
@@ -994,6 +1001,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Name the SCL8081 chip part (280) uses for high-level active OE.
+        eActiveHigh = HighEnable,
     }
 
     /// <summary>
@@ -1100,6 +1109,8 @@ namespace SyveTra.GigabitSystem.Common
         StaticA = 0x12,
         cnts821x6 = 0x13,
         DOUBLE = 0x14,
+        // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
+        eSCL650190 = Serial,
     }
 
     /// <summary>
@@ -1561,6 +1572,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = 12,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree, so it takes the next free code below 16.
         REFNUMPERVS = 13,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        BrightAndDark = 14,
     }
 
     /// <summary>
@@ -1610,6 +1623,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 速度优先
         /// </summary>
         Contrast = 0xFF,  
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
+        BrightMaxPriority = 0x10,
     }
 
     /// <summary>
@@ -2712,6 +2727,8 @@ namespace SyveTra.GigabitSystem.Common
         SpecialSpeed = 0x14,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         LevelNar = 0x15,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
+        eK575 = 0x16,
     }
 
     /// <summary>
@@ -2776,6 +2793,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayLevel3 = GrayEnhance3,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         LGQM_PADDINGOUT = 0x15,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
+        eOneTime = 0x16,
     }
 
     /// <summary>
@@ -2829,6 +2848,8 @@ namespace SyveTra.GigabitSystem.Common
         Angle_0 = R_360,
         // Name the ICND2100 chip part (266) uses: no rotation.
         RotateNone = R_360,
+        // Name the SCL8081 chip part (280) uses: no rotation.
+        eRotate0 = R_360,
     }
 
     /// <summary>

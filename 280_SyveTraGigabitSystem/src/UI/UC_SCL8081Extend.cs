@@ -8,7 +8,7 @@ using Nova.Control;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
-using Nova.Resource.Language.MultiLanguageUtils;
+using static Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms;
 using Nova.Message.Common;
 using SyveTra.LCTServerBaseProxy;
@@ -309,8 +309,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string toolTipText = string.Empty;
                 // A send counts as successful only when the ack code is zero, the port reports
-                // COMM_OK and the packet result is ACK; anything else shows the failure message.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == Nova.IO.Port.CommResults.COMM_OK) && (e.Request.PackResult == PackageResults.ACK))
+                // Ok and the packet result is ok; anything else shows the failure message.
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == Nova.IO.Port.CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                     // A successful reply with any other tag shows nothing.
                     if (e.Request.Tag == "SendDataToHWFinish")

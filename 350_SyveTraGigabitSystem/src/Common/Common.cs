@@ -240,6 +240,15 @@ namespace SyveTra.GigabitSystem.Common
         GrayMethodShowType = 33,
         OtherOptionShowType = 34,
         DataGroupGammaArithmetic = 35,
+        // Wizard steps the SCL8081 chip part (280) steps through; no codes for them were found, so they follow the others.
+        eATSleeping = 36,
+        eATUnlockDataCorrectionPara = 37,
+        eATWireData = 38,
+        eATIniting_PixelCorrection = 39,
+        eATInitingPCSR = 40,
+        eATInitingPCSG = 41,
+        eATInitingPCSB = 42,
+        eATInitingPCSVR = 43,
     }
 
     /// <summary>

@@ -21,5 +21,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2100 chip part (266) uses, with the codes its comment gives: 0 smart setting not used, 1 used.
         NotUseSmartSet = 0,
         UseSmartSet = 1,
+        // Names the SCL8081 chip part (280) uses for its two smart-setting schemes; no code for them was found, so they are numbered apart.
+        eSchemeA = 4,
+        eSchemeB = 5,
     }
 }
