@@ -169,6 +169,8 @@ namespace SyveTra.GigabitSystem.Common
         HighCurrent = CurrentRange2,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         ChipCurrentRange_30_60_120 = 0x13,
+        // Name the SCL8081 chip part (280) uses for the first (code 0) range.
+        ccr_Zero = CurrentRange1,
     }
 
     [Serializable]
@@ -197,6 +199,8 @@ namespace SyveTra.GigabitSystem.Common
         Time_60ns = 0x15,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         ChipCurrentRisingTime280 = 0x16,
+        // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
+        ccrt_100ns = Type_100ns,
     }
 
     [Serializable]
@@ -226,6 +230,8 @@ namespace SyveTra.GigabitSystem.Common
         // (the same code in each file); no code for it was found in the tree.
         M20_800MHzMaxPixelPerPort = 0x108,
         COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
+        InitialValue = 0x109,
     }
 
     [Serializable]
@@ -310,6 +316,8 @@ namespace SyveTra.GigabitSystem.Common
         UnCommonIrCabinet = None,
         // Second name the MBI5850 chip part (123) uses for a cabinet that is not a common irregular one.
         NormalMode = None,
+        // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
+        NotBelongTo = None,
     }
 
     [Serializable]
@@ -419,5 +427,7 @@ namespace SyveTra.GigabitSystem.Common
         Left = Horizontal,
         // Second name the MBI5850 chip part (123) uses.
         HorizontalDirection = Horizontal,
+        // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
+        eDataDirectForward = Horizontal,
     }
 }

@@ -229,6 +229,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8080 chip part (081) uses; no code for them was found, so they are numbered apart.
         RightBroandLeft = 0x1A,
         LeftBroandRight = 0x1B,
+        // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
+        eLeftRight = LeftRight,
+        eRightLeft = RightLeft,
     }
 
     /// <summary>
@@ -335,6 +338,8 @@ namespace SyveTra.GigabitSystem.Common
         低灰优先模式 = Lowlight,
         传统模式 = Normallight,
         高刷新模式 = Highlight,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        eHighLightAdjustable = 0x0C,
     }
 
     /// <summary>
@@ -1015,6 +1020,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WW = 0x108,
         Scan16_WWW = 0x109,
         Scan16_WIPI = 0x10A,
+        // Name the SCL8081 chip part (280) uses for the 40-line scan.
+        eType40 = Scan_40,
     };
 
     /// <summary>
@@ -1035,6 +1042,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Name the SCL8081 chip part (280) uses for high-level active OE.
+        eActiveHigh = HighEnable,
     }
 
     /// <summary>
@@ -1159,6 +1168,8 @@ namespace SyveTra.GigabitSystem.Common
         DST_232 = Serial,
         ENUM_7883 = Serial,
         BT1512 = Serial,
+        // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
+        eSCL650190 = Serial,
     }
 
     /// <summary>
@@ -1641,6 +1652,8 @@ namespace SyveTra.GigabitSystem.Common
         GRType1 = 0x11,
         GRType5 = 0x12,
         DataGray = GRType5,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
+        BrightAndDark = 0x15,
     }
 
     /// <summary>
@@ -1690,6 +1703,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 速度优先
         /// </summary>
         Contrast = 0xFF,  
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
+        BrightMaxPriority = 0x10,
     }
 
     /// <summary>
@@ -2798,6 +2813,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = 0x16,
         // Second name the MBI5850 chip part (123) uses for the slow current speed.
         DslowType = Slow,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
+        eK575 = 0x17,
     }
 
     /// <summary>
@@ -2878,6 +2895,8 @@ namespace SyveTra.GigabitSystem.Common
         五十分之一模式 = GrayEnhance7,
         ThreeBits = GrayEnhance7,
         SubField = GrayEnhance7,
+        // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
+        eOneTime = 0x18,
     }
 
     /// <summary>
@@ -2935,6 +2954,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateNone = R_360,
         // Name the MBI5850 chip part (123) uses for no rotation.
         RotateAngle0 = R_360,
+        // Name the SCL8081 chip part (280) uses: no rotation.
+        eRotate0 = R_360,
     }
 
     /// <summary>

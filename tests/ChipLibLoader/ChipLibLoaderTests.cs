@@ -67,6 +67,9 @@ namespace Tests.ChipLibLoader
         [InlineData("Chip_MBI5850", "ChipMBI5850RGBVExtendProperty", "ChipMBI5850Info")]
         [InlineData("Chip_SM16259", "ChipSM16259RGBVExtendProperty", "ChipSM16259Info")]
         [InlineData("Chip_ICND2100", "ChipICND2100RGBVExtendProperty", "ChipICND2100Info")]
+        [InlineData("Chip_CFD955C", "ChipCFD955CRGBVExtendProperty", "ChipCFD955CInfo")]
+        [InlineData("Chip_ICND2260", "ChipICN2260RGBVExtendProperty", "ChipICN2260Info")]
+        [InlineData("Chip_SCL8081", "ChipSCL8081RGBVExtendProperty", "ChipSCL8081Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);

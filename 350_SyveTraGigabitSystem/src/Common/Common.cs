@@ -262,6 +262,15 @@ namespace SyveTra.GigabitSystem.Common
         DataGroupPointSetScanTypeStep = 0x103,
         DataGroupPointSetRGBLineStep = 0x104,
         ScanTypePointSetRgbStep = 0x105,
+        // Wizard steps the SCL8081 chip part (280) steps through; no codes for them were found, so they follow the others.
+        eATSleeping = 36,
+        eATUnlockDataCorrectionPara = 37,
+        eATWireData = 38,
+        eATIniting_PixelCorrection = 39,
+        eATInitingPCSR = 40,
+        eATInitingPCSG = 41,
+        eATInitingPCSB = 42,
+        eATInitingPCSVR = 43,
     }
 
     /// <summary>
@@ -469,6 +478,10 @@ namespace SyveTra.GigabitSystem.Common
         OpenAndShortCircuit = 9,
         // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the others.
         DetectVRGB = 10,
+
+        // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
+        // found in the tree, so it is numbered apart from the codes above.
+        LedPointDetect = 0x10,
     }
 
     /// <summary>

@@ -31,5 +31,8 @@ namespace SyveTra.GigabitSystem.Common
         CustomMode = 0x12,
 
         ManualMode = 0x13,
+        // Names the SCL8081 chip part (280) uses for its two smart-setting schemes; no code for them was found, so they are numbered apart.
+        eSchemeA = 4,
+        eSchemeB = 5,
     }
 }
