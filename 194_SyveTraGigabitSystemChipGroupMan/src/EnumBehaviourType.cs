@@ -19,5 +19,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         ScanType,
         RemoveBadPoint,
         RAMTable,
+        // code numbered apart (the tree gives none): the ICND2055 group's scan-number behaviours
+        GetScanNumber = 0x1700,
     }
 }
