@@ -340,6 +340,8 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
+        MODE_AUTO = 0x0D,
     }
 
     /// <summary>
@@ -1170,6 +1172,9 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
+        ONEGHT_FOURBALCK_NORMAL = Concurrent,
+        SERIAL_DRIVER = Serial,
     }
 
     /// <summary>
@@ -1654,6 +1659,8 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
+        REALIZE_AUTO = 0x16,
     }
 
     /// <summary>

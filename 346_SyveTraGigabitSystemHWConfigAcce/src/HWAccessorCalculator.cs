@@ -568,7 +568,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessorBase
             {
                 // Any exception, such as a slot index beyond the buffer, is logged and the method
                 // returns null instead of a partial buffer. Callers must check for null.
-                Log.LogException(ex);
+                Nova.Lct.Framework.Common.Log.Log.LogException(ex);
             }
 
             return null;
