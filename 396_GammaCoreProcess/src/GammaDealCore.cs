@@ -12,7 +12,7 @@ namespace GammaCoreProcess
     /// <summary>
     /// 目前所有的gamma表生成算法都是该函数
     /// </summary>
-    public static class GammaDealCore
+    public static partial class GammaDealCore
     {
         private static ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
