@@ -78,7 +78,8 @@ namespace Nova.Message.Common
         // Names the chip extend pages use for success.
         Success = ok,
         OK = ok,
-        PACK_OK = ok
+        PACK_OK = ok,
+        OK_NULL = ok
     }
 
     public enum PackTypes

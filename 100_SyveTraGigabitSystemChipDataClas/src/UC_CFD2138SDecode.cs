@@ -8,6 +8,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
+using IO = Nova.IO;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
