@@ -4,7 +4,6 @@ using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -12,7 +12,6 @@ using SyveTra.GigabitSystem.Common;
 using Nova.Drawing;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 
 namespace SyveTra.GigabitSystem.UI
