@@ -1,4 +1,3 @@
-using Nova.Communication.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -12,7 +11,6 @@ using System.ComponentModel.Composition;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.Common.CustomCommand;
 using SyveTra.GigabitSystem.UI;
 
 namespace SyveTra.GigabitSystem.UI
