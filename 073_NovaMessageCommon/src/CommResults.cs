@@ -73,5 +73,6 @@ namespace Nova.IO.Port
         Successful = Ok,
         Ack = Ok,
         R_OK = Ok,
+        NoError = Ok,
     }
 }

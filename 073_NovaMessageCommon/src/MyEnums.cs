@@ -79,7 +79,8 @@ namespace Nova.Message.Common
         Success = ok,
         OK = ok,
         PACK_OK = ok,
-        OK_NULL = ok
+        OK_NULL = ok,
+        NoError = ok
     }
 
     public enum PackTypes

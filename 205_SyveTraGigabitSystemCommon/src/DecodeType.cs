@@ -407,6 +407,8 @@ namespace SyveTra.GigabitSystem.Common
         DecType1024_SERIAL = 0x27C,
         DecType595 = 0x27D,
         Decode_LS9735 = 0x27E,
+        // the LS9735 decode page (163) declares itself under this name; it edits Decode_LS9735's parameters
+        TLC62726 = Decode_LS9735,
         DT_SM5368ND = 0x27F,
         NoneMuxDecode = 0x280,
         TwoMuxDecode69 = 0x281,

@@ -407,7 +407,7 @@ namespace SyveTra.GigabitSystem.UI
                 // register address is split into a high 16-bit half and a low half. The tag
                 // "SetRegListData" is what the completion handler checks before it reports
                 // success.
-                var message = new Message.Common.PackageRequestWriteData(base.SelectedPortName, 254, Common.SystemAddress.SENDER_BROADCAST_ADDRESS, 1, Common.SystemAddress.PORT_BROADCAST_ADDRESS, Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (UInt16)((_decodeChipProperty.SpecialRegisterAddr >> 16) & 0xFFFF), (UInt16)(_decodeChipProperty.SpecialRegisterAddr & 0xFFFFF), 0, Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetRegListData", false, bHead, bHead.Length, null, CompleteRequestSendExtendData);
+                var message = new Nova.Message.Common.PackageRequestWriteData(base.SelectedPortName, 254, Common.SystemAddress.SENDER_BROADCAST_ADDRESS, 1, Common.SystemAddress.PORT_BROADCAST_ADDRESS, Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (UInt16)((_decodeChipProperty.SpecialRegisterAddr >> 16) & 0xFFFF), (UInt16)(_decodeChipProperty.SpecialRegisterAddr & 0xFFFFF), 0, Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetRegListData", false, bHead, bHead.Length, null, CompleteRequestSendExtendData);
                 base.ServerProxy.SendRequestWriteData(message);
             }
         }
@@ -417,7 +417,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void CompleteRequestSendExtendData(object sender, Message.Common.CompletePackageRequestEventArgs e)
+        void CompleteRequestSendExtendData(object sender, Nova.Message.Common.CompletePackageRequestEventArgs e)
         {
             // The completion can arrive on a non-UI thread, so it re-invokes itself on the UI
             // thread before it shows any message box.
@@ -427,7 +427,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Success requires a zero ack code and no communication or packaging error. Any
                 // other result shows the failure message, whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == IO.Port.CommResults.NoError && e.Request.PackResult == Message.Common.PackageResults.NoError)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.NoError && e.Request.PackResult == Nova.Message.Common.PackageResults.NoError)
                 {
                     // 发送
                     if (e.Request.Tag == "SetRegListData")
@@ -453,7 +453,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                Message.Common.CompletePackageRequestEventHandler method = CompleteRequestSendExtendData;
+                Nova.Message.Common.CompletePackageRequestEventHandler method = CompleteRequestSendExtendData;
                 this.Invoke(method, new object[] { sender, e });
             }
         }
