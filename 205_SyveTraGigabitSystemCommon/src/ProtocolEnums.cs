@@ -1022,6 +1022,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WIPI = 0x10A,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
+        // Name the SM5368ND decode part (168) uses for the 16-line scan.
+        SixteenScan = Scan_16,
     };
 
     /// <summary>

@@ -186,7 +186,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         }
 
         #endregion
-        private Control.CrystalButton crystalButton_SewndData;
+        private Nova.Control.CrystalButton crystalButton_SewndData;
         private System.Windows.Forms.Label NumOfICsInSeries;
         private System.Windows.Forms.NumericUpDown numericUpDown_NumOfICsInSeries;
         private System.Windows.Forms.CheckBox checkBox_RepeatDecoding;
