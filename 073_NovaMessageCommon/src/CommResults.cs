@@ -74,5 +74,6 @@ namespace Nova.IO.Port
         Ack = Ok,
         R_OK = Ok,
         NoError = Ok,
+        Successed = Ok,
     }
 }
