@@ -73,6 +73,8 @@ namespace Nova.IO.Port
         Successful = Ok,
         Ack = Ok,
         R_OK = Ok,
+        // Name the FM7239 decode page (070) uses for no communication error.
+        NONE = Ok,
         NoError = Ok,
         Successed = Ok,
     }

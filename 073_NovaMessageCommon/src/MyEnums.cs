@@ -80,7 +80,9 @@ namespace Nova.Message.Common
         OK = ok,
         PACK_OK = ok,
         OK_NULL = ok,
-        NoError = ok
+        NoError = ok,
+        // Name the FM7239 decode page (070) uses for a cleanly unpacked reply.
+        UNPACK_OK = ok
     }
 
     public enum PackTypes
