@@ -570,7 +570,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strLangName = string.Empty;
                 // Success needs all three checks to pass: a zero ack code, CR_OK and PACK_OK. Any
                 // other mix falls to the single failure message, whatever the tag was.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_OK && e.Request.PackResult == PackageResults.PACK_OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_OK && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!this.InvokeRequired)
             {
                 string text = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     // A successful reply with another tag shows nothing, while any failure shows
                     // the error message whatever its tag.

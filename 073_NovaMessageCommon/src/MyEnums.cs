@@ -74,13 +74,7 @@ namespace Nova.Message.Common
         fileDeleteErr = 3,
         memErr = 2,
         fileErr = 1,
-        ok = 0,
-        // Names the chip extend pages use for success.
-        Success = ok,
-        OK = ok,
-        PACK_OK = ok,
-        OK_NULL = ok,
-        NoError = ok
+        ok = 0
     }
 
     public enum PackTypes

@@ -315,7 +315,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // All three results must be OK for a write to count as successful.
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == IO.Port.CommResults.OK &&
-                    e.Request.PackResult == PackageResults.OK_NULL)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetRegConfigData")
                     {

@@ -112,7 +112,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Success needs a zero ack code, a successful comm result and an OK package
                 // result. If any of these fails, the failure message is shown. The success message
                 // is shown only for requests tagged "SetRegConfigData".
-                if ((e.Request.AckCode == 0) && e.Request.CommResult == CommResults.Successed && e.Request.PackResult == PackageResults.OK)
+                if ((e.Request.AckCode == 0) && e.Request.CommResult == CommResults.Successed && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetRegConfigData")
                     {

@@ -422,7 +422,7 @@ namespace SyveTra.GigabitSystem.UI
                     isSuccess = false;
                     // Any one of a zero ack code, a successful comm result or a successful pack
                     // result counts as success.
-                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.Success || obj.Request.PackResult == PackageResults.Success)
+                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.Success || obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

@@ -276,7 +276,7 @@ namespace SyveTra.GigabitSystem.UI
             string valueString = string.Empty;
             // Success requires a zero ack code together with successful communication and
             // packaging. Any other combination reports a failure, whatever the tag.
-            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.Success)
+            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
             {
                 if (e.Request.Tag == "DecodeChipParam")
                 {

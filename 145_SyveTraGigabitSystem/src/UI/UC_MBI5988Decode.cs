@@ -461,7 +461,7 @@ namespace SyveTra.GigabitSystem.UI
 				// Counts as success when either the ack code or the comm result is Success, or
 				// when packing succeeded.
 				if (!((obj.Request.AckCode != (int)AckCodes.Success) && (obj.Request.CommResult != CommResults.Success)) ||
-					(obj.Request.PackResult == PackageResults.Success))
+					(obj.Request.PackResult == PackageResults.ok))
 				{
 					isSuccess = true;
 				}

@@ -427,7 +427,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Success requires a zero ack code and no communication or packaging error. Any
                 // other result shows the failure message, whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.NoError && e.Request.PackResult == Nova.Message.Common.PackageResults.NoError)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.NoError && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     // 发送
                     if (e.Request.Tag == "SetRegListData")
