@@ -215,7 +215,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             else
             {
                 string strMsg = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.COMM_ACK
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
                     && e.Request.PackResult == PackageResults.PACK_OK)
                 {
                     // A successful request only shows a message when it carries the tag used by
