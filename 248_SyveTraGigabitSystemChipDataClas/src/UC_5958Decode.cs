@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.Protocol;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
@@ -273,7 +272,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Success needs all three: ack code 0, comm success and package success.
                     if ((d.Request.AckCode == 0) &&
                         (d.Request.CommResult == Nova.IO.Port.CommResults.Success) &&
-                        (d.Request.PackResult == Nova.Message.Common.PackageResults.SUCCESS))
+                        (d.Request.PackResult == Nova.Message.Common.PackageResults.ok))
                     {
                         bFlag = true;
                     }
