@@ -268,8 +268,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Success requires all three results. The success box appears only for the
                 // "SetRegConfigData" tag, while any failure shows the warning.
                 if ((e.Request.AckCode == 0) &&
-                    (e.Request.CommResult == CommResults.COMM_SUCCESS) &&
-                    (e.Request.PackResult == PackageResults.PACK_SUCCESS))
+                    (e.Request.CommResult == CommResults.Ok) &&
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     if (e.Request.Tag == "SetRegConfigData")
                     {
