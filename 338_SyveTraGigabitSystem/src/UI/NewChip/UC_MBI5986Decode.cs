@@ -227,8 +227,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                 // Success requires a zero ack code plus successful communication and packing; any
                 // other result shows the failure message.
                 if ((e.Request.AckCode == 0) &&
-                    (e.Request.CommResult == Nova.IO.Port.CommResults.SUCCESS) &&
-                    (e.Request.PackResult == PackageResults.SUCCESS))
+                    (e.Request.CommResult == Nova.IO.Port.CommResults.Ok) &&
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     // A success message appears only for requests tagged "SetRegConfigData", which
                     // SendData uses.
