@@ -256,7 +256,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string message = string.Empty;
                 // Success requires all three checks at once. A successful request with any other
                 // tag shows nothing.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == Nova.IO.Port.CommResults.Finished) && (e.Request.PackResult == Nova.Message.Common.PackageResults.Finished))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == Nova.IO.Port.CommResults.Ok) && (e.Request.PackResult == Nova.Message.Common.PackageResults.ok))
                 {
                     switch (e.Request.Tag)
                     {
