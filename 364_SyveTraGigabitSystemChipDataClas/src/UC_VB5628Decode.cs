@@ -157,7 +157,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // at once; if any check fails, the failure message is shown.
                 if (e.Request.AckCode == 0 &&
                         e.Request.CommResult == CommResults.OK &&
-                        e.Request.PackResult == Nova.Message.Common.PackageResults.RECEIVE_TRUE)
+                        e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     // On success a message appears only for the "SendDecodeData" tag, so other
                     // tags complete silently.
