@@ -153,7 +153,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             {
                 string dataStr = string.Empty;
                 // Success needs all three: ack code 0, no port error and a successful package.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == Nova.IO.Port.CommResults.NoError) && (e.Request.PackResult == PackageResults.Successful))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == Nova.IO.Port.CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                     // A successful reply with another tag shows nothing. A failure is reported
                     // whatever the tag.
