@@ -216,7 +216,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 string strMsg = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
-                    && e.Request.PackResult == PackageResults.PACK_OK)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     // A successful request only shows a message when it carries the tag used by
                     // Bt_Send_Click.

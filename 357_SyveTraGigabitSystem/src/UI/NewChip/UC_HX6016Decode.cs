@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             {
                 // Success needs all three results to be OK. Any other outcome shows the failure
                 // text, whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     //发送数据成功
                     if (e.Request.Tag == "SendDecodeData")
