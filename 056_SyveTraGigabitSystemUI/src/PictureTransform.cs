@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
                 FillMode fillMode = FillMode.Struk;
                 switch (showMode)
                 {
-                    case PictureShowMode.Extend:
+                    case PictureShowMode.Stretch:
                         fillMode = FillMode.Struk;
                         break;
                     case PictureShowMode.Tile:
@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 switch (showMode)
                 {
-                    case PictureShowMode.Extend:
+                    case PictureShowMode.Stretch:
                         fillMode = FillMode.Struk;
                         break;
                     case PictureShowMode.Tile:

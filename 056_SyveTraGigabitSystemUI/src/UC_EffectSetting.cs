@@ -401,7 +401,7 @@ namespace SyveTra.GigabitSystem.UI
                         // Image.FromFile keeps the file open until the bitmap is disposed, which
                         // happens right after the transform.
                         System.Drawing.Bitmap bmpPicture = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(this._tempConfig.PictureName); ;
-                        PictureShowMode psm = PictureShowMode.居中;
+                        PictureShowMode psm = PictureShowMode.Center;
                         if (this._tempConfig.StoreEffect == CabinetStoreEffect.全屏效果)
                         {
                             psm = this._tempConfig.FullScreenShowMode;
@@ -913,7 +913,7 @@ namespace SyveTra.GigabitSystem.UI
             // step. Exceptions are swallowed.
             try
             {
-                if (ackType != AckResults.OK || comRes != Nova.IO.Port.CommResults.OK || packageRes != PackageResults.Success)
+                if (ackType != AckResults.OK || comRes != Nova.IO.Port.CommResults.OK || packageRes != PackageResults.ok)
                 {
                     string msg = "";
                     #region 错误处理
@@ -1419,7 +1419,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private class PictureEffect
         {
-            private PictureShowMode _showMode = PictureShowMode.拉伸;
+            private PictureShowMode _showMode = PictureShowMode.Stretch;
 
             private string _displayString = "";
 
@@ -1439,13 +1439,13 @@ namespace SyveTra.GigabitSystem.UI
             {
                 switch (showMode)
                 {
-                    case PictureShowMode.拉伸:
+                    case PictureShowMode.Stretch:
                         this._displayString = _showModeString[0];
                         break;
-                    case PictureShowMode.平铺:
+                    case PictureShowMode.Tile:
                         this._displayString = _showModeString[1];
                         break;
-                    case PictureShowMode.居中:
+                    case PictureShowMode.Center:
                         this._displayString = _showModeString[2];
                         break;
                 }

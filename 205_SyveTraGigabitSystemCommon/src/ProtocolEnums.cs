@@ -431,6 +431,10 @@ namespace SyveTra.GigabitSystem.Common
         Black = 0x00,
         StopAtLastFrame = 0x01,
         SendLocalScreenFrame = 0x02,
+        // Names the effect-setting page (056) uses: black screen, last frame, and the prestored picture (logo).
+        BLACK = BlackScreen,
+        LAST_PIC = LastFrame,
+        INSIDE_LOGO = ShowLogo,
     }
     #endregion 映射关系
 
@@ -1117,7 +1121,11 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         LogoTest = 0x10, //logo测试
         ParaFreeze = 0x20, //参数冻结
-        OEFreeze = 0x40//OE冻结
+        OEFreeze = 0x40,//OE冻结
+        // Names the effect-setting page (056) uses: no test pattern (the code before the colour patterns) and the
+        // prestored logo picture test.
+        COLOR_NONE = Reserved1_Mode,
+        WHITE_LOGO = LogoTest,
     }
 
 
@@ -2467,6 +2475,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // Name the effect-setting page (056) uses for HD switched off.
+        Forbid = Close,
     }
 
     /// <summary>

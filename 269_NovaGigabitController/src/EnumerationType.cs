@@ -22,7 +22,10 @@ namespace Nova.GigabitController
         /// <summary>
         /// 预存画面
         /// </summary>
-        PrestorePicture
+        PrestorePicture,
+        // Names the effect-setting page (056) uses.
+        Black = BlackScreen,
+        Prestore = PrestorePicture,
     }
 
     /// <summary>
@@ -39,7 +42,11 @@ namespace Nova.GigabitController
         /// <summary>
         /// 单个箱体预存
         /// </summary>
-        SingleCabinet
+        SingleCabinet,
+        // Names the effect-setting page (056) uses: full-screen (unit screen, 单元屏) and single-cabinet storage.
+        全屏效果 = FullScreen,
+        单箱效果 = SingleCabinet,
+        EquipmentStore = FullScreen,
     }
 
     /// <summary>

@@ -16,7 +16,9 @@ namespace Nova.Control.Panel
         public enum GradualType
         {
             Horizontal,
-            Vertical
+            Vertical,
+            // Name the effect-setting page's designer (056) uses.
+            垂直渐变 = Vertical,
         }
 
         private GradualType _colorGradualType = GradualType.Horizontal;
