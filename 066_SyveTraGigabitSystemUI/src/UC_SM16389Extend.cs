@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ChipDataClass = SyveTra.GigabitSystem.ChipDataClass;
 using Common = SyveTra.GigabitSystem.Common;
 using GammaCoreProcess;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Windows.Forms;
 
 
