@@ -727,6 +727,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICN8181 = new ChipType(4131);
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
+        // The MBI5261 chip part (251) names its chip by code 290 throughout.
+        public static readonly ChipType ChipTypeMBI5261 = new ChipType(290);
         #endregion
 
         #region 重载

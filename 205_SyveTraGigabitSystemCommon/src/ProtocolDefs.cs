@@ -418,6 +418,8 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDataDirecType = Horizontal,
         // Names the SM16259 chip part (033) uses: data start top left and run along X (the shift count is width / module width).
         LeftTopHorizontal = Horizontal,
+        // Name the MBI5261 chip part (251) uses: data run along X (the shift count is width / module width).
+        X_DIRECTION = Horizontal,
         Header2Tail = Horizontal,
         // Name the ICND2100 chip part (266) uses for the unrotated (0 degree) direction.
         Clockwise0 = Horizontal,

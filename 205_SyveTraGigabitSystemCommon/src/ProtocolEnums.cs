@@ -1170,6 +1170,8 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
+        IC_DECODER = Serial,
     }
 
     /// <summary>
@@ -2458,6 +2460,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // The MBI5261 chip part's gamma mode (251); no code for it was found, so it is numbered apart (256-entry table).
+        HD_GAMMA_WITHOUT_MAINTABLE = 0x1600,
     }
 
     /// <summary>
@@ -2734,6 +2738,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0x03,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
+        // Name the MBI5261 chip part (251) uses; no code for it was found, so it is numbered apart.
+        RGB = 0x1600,
     }
 
     /// <summary>

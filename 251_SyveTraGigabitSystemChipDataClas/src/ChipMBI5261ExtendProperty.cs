@@ -4,7 +4,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.ChipRelation;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Nova.Control;
+using Windows = Nova.Windows;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;

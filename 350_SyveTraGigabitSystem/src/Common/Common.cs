@@ -478,6 +478,8 @@ namespace SyveTra.GigabitSystem.Common
         OpenAndShortCircuit = 9,
         // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the others.
         DetectVRGB = 10,
+        // Name the MBI5261 chip part (251) uses for fixed-point detection; no code for it was found, so it follows the others.
+        Fixed = 11,
 
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.

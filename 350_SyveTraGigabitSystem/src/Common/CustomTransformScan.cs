@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 多语言字符串：键按小写查找，找不到时返回false，strInfo为空字符串。
         /// </summary>
-        public static bool GetLanguageString(string key, Hashtable hsTable, out string strInfo)
+        public static bool GetLanguageString(this string key, Hashtable hsTable, out string strInfo)
         {
             strInfo = string.Empty;
             if (key != null && hsTable != null && hsTable.Contains(key.ToLower()))

@@ -32,5 +32,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
         GrayEnhanceGroup,
         GrayGainGroup,
+        // The MBI5261 chip part's (251) special register group (address 0x1B000000).
+        MBI5261SpecialGroup = SpecialGroup,
     }
 }
