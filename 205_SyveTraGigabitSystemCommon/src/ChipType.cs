@@ -729,6 +729,16 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
         // The MBI5261 chip part (251) names its chip by code 290 throughout.
         public static readonly ChipType ChipTypeMBI5261 = new ChipType(290);
+        // Name the ICND2152 chip part (392) uses for the chip.
+        public static readonly ChipType ICND2152 = Chip_ICND2152;
+
+        /// <summary>
+        /// 芯片号码（整数），按芯片名取用：new ChipType(ICType.ChipICND2152)。
+        /// </summary>
+        public static class ICType
+        {
+            public const int ChipICND2152 = 289;
+        }
         #endregion
 
         #region 重载

@@ -420,6 +420,8 @@ namespace SyveTra.GigabitSystem.Common
         LeftTopHorizontal = Horizontal,
         // Name the MBI5261 chip part (251) uses: data run along X (the shift count is width / module width).
         X_DIRECTION = Horizontal,
+        // Name the ICND2152 chip part (392) uses for the Y (vertical) data direction.
+        DataDirectionY = Vertical,
         Header2Tail = Horizontal,
         // Name the ICND2100 chip part (266) uses for the unrotated (0 degree) direction.
         Clockwise0 = Horizontal,

@@ -1174,6 +1174,8 @@ namespace SyveTra.GigabitSystem.Common
         eSCL650190 = Serial,
         // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
         IC_DECODER = Serial,
+        // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
+        HD20P3 = Serial,
     }
 
     /// <summary>
@@ -2464,6 +2466,8 @@ namespace SyveTra.GigabitSystem.Common
         ICND2076 = 0x2076,
         // The MBI5261 chip part's gamma mode (251); no code for it was found, so it is numbered apart (256-entry table).
         HD_GAMMA_WITHOUT_MAINTABLE = 0x1600,
+        // The ICND2152 chip part's gamma mode (392); no code for it was found, so it is numbered apart (256-entry table).
+        GammaMode24Bit = 0x1601,
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
+using static SyveTra.GigabitSystem.Common.ChipType;
 using SyveTra.GigabitSystem.Files;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -147,7 +147,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipType = new ChipType(289);
             _chipInfo = new ChipICND2152Info();
 
-            ((UC_CapabilityDecodeBase)this.uC_CapabilityDecode1).UpdateLanguage(_hsTable, _hsProtocalTable);
+            this.uC_CapabilityDecode1.UpdateLanguage(_hsTable, _hsProtocalTable);
             this.uC_CapabilityDecode1.IsPWMChip = _chipInfo.IsPWMChip;
             this.uC_CapabilityDecode1.DecodeValueChanged = this.OnDecodeValueChanged;
             // 双缓存

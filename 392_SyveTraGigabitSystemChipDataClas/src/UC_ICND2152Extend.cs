@@ -8,7 +8,6 @@ using SyveTra.GigabitSystem.Common;
 using Nova.Drawing;
 using Nova.Control;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

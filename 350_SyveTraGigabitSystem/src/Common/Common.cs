@@ -290,6 +290,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
+        // Name the ICND2152 chip part (392) uses; no code for it was found, so it is numbered apart.
+        BlueWideBack = 0x1600,
     }
 
     /// <summary>
