@@ -525,7 +525,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 string strMsgBox = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
-                  e.Request.PackResult == PackageResults.Success)
+                  e.Request.PackResult == PackageResults.ok)
                 {
                     // A success message is shown only for the three named tags. Requests sent with
                     // an empty tag show nothing on success, yet any failed request shows the

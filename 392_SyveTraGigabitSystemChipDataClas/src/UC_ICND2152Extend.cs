@@ -452,9 +452,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 string strTips = string.Empty;
                 // A request counts as successful only when the ack code is 0, the port result is
-                // OK and the packet result is Success. Any other combination, for any tag
+                // OK and the packet result is ok. Any other combination, for any tag
                 // including empty ones, shows the failure box.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.OK && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // Tags must match the strings passed to SendRegDataToHW exactly, including
                     // their spelling.
