@@ -731,6 +731,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipTypeMBI5261 = new ChipType(290);
         // Name the ICND2152 chip part (392) uses for the chip.
         public static readonly ChipType ICND2152 = Chip_ICND2152;
+        // Name the TBS5266B chip part (282) uses for the chip.
+        public static readonly ChipType E_CHIP_TBS5266B = Chip_TBS5266B;
 
         /// <summary>
         /// 芯片号码（整数），按芯片名取用：new ChipType(ICType.ChipICND2152)。

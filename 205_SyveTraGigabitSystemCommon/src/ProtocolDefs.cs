@@ -171,6 +171,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRange_30_60_120 = 0x13,
         // Name the SCL8081 chip part (280) uses for the first (code 0) range.
         ccr_Zero = CurrentRange1,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        Mode_20us = 0x14,
     }
 
     [Serializable]
@@ -201,6 +203,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRisingTime280 = 0x16,
         // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
         ccrt_100ns = Type_100ns,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        Mode_20ns = 0x17,
     }
 
     [Serializable]
@@ -232,6 +236,8 @@ namespace SyveTra.GigabitSystem.Common
         COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         InitialValue = 0x109,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        LowPower = 0x10A,
     }
 
     [Serializable]
@@ -285,6 +291,8 @@ namespace SyveTra.GigabitSystem.Common
         UseOther = 0x12,
         // Second name the MBI5850 chip part (123) uses for coefficients from a local file.
         FromFile = Local,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        Original = 0x14,
     }
 
     public enum CommonIrCabinetType
@@ -318,6 +326,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalMode = None,
         // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
         NotBelongTo = None,
+        // Name the TBS5266B chip part (282) uses for a regular cabinet.
+        NormalModel = None,
     }
 
     [Serializable]
@@ -433,5 +443,7 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirection = Horizontal,
         // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
         eDataDirectForward = Horizontal,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        LSB = 0x17,
     }
 }

@@ -232,6 +232,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
         eLeftRight = LeftRight,
         eRightLeft = RightLeft,
+        // Names the TBS5266B chip part (282) uses for the two vertical cascade directions.
+        ToDown = UpDown,
+        ToUp = DownUp,
     }
 
     /// <summary>
@@ -340,6 +343,8 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        Grey8h12l = 0x0D,
     }
 
     /// <summary>
@@ -1024,6 +1029,8 @@ namespace SyveTra.GigabitSystem.Common
         eType40 = Scan_40,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
+        // Name the TBS5266B chip part (282) uses for the 64-line scan.
+        scan64 = Scan_64,
     };
 
     /// <summary>
@@ -1046,6 +1053,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xFF,
         // Name the SCL8081 chip part (280) uses for high-level active OE.
         eActiveHigh = HighEnable,
+        // Name the TBS5266B chip part (282) uses for high-level active OE.
+        OEHigh = HighEnable,
     }
 
     /// <summary>
@@ -1176,6 +1185,9 @@ namespace SyveTra.GigabitSystem.Common
         IC_DECODER = Serial,
         // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
         HD20P3 = Serial,
+        // Names the TBS5266B chip part (282) uses for drives whose shift count scales with the serial colour count.
+        RealColorContinue = Serial,
+        E_DRIVE_74595 = Serial,
     }
 
     /// <summary>
@@ -1660,6 +1672,8 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        InternalAddGrayScale = 0x16,
     }
 
     /// <summary>
@@ -1711,6 +1725,8 @@ namespace SyveTra.GigabitSystem.Common
         Contrast = 0xFF,  
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         BrightMaxPriority = 0x10,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it is numbered apart.
+        RGBPriority = 0x11,
     }
 
     /// <summary>
@@ -2000,6 +2016,8 @@ namespace SyveTra.GigabitSystem.Common
         SUPPORT_TEMPERATURE_NEW = 324, // byte 40 bit 4
         UTC_MIX_SET = 349, // byte 43 bit 5
         SUPPORT_TEMPERATURE_OFFSET = 357, // byte 44 bit 5
+        // The power-consumption function the TBS5266B chip part (282) looks up; no index for it was found in the tree, so it is numbered apart.
+        POWERCONSUMPTION = 0x1600,
     }
 
     /// <summary>
@@ -2909,6 +2927,8 @@ namespace SyveTra.GigabitSystem.Common
         SubField = GrayEnhance7,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eOneTime = 0x18,
+        // Name the TBS5266B chip part (282) uses for mode 0 (no low-gray query).
+        Mode0 = None,
     }
 
     /// <summary>
@@ -2931,6 +2951,8 @@ namespace SyveTra.GigabitSystem.Common
         RegConfig02SendGclk = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         FixedRegData = 0x12,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        TBS5266B = 0x13,
     }
 
     /// <summary>
@@ -2968,6 +2990,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle0 = R_360,
         // Name the SCL8081 chip part (280) uses: no rotation.
         eRotate0 = R_360,
+        // Name the TBS5266B chip part (282) uses for the unrotated cabinet.
+        NoRotate = R_360,
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System.Collections.Generic;
 
 using SyveTra.GigabitSystem.Common;
@@ -463,7 +464,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            bool smartSetMode = param.SmartSetMode;
+            SmartSetMode smartSetMode = param.SmartSetMode;
             byte addrExtend = param.AddrExtend;
 
             //赋值扩展地址

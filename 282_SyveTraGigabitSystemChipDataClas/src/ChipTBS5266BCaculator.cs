@@ -87,10 +87,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public int GetGclkNumPerScan(ChipTBS5266BRGBVExtendProperty extendProp)
         {
-            float TimePerGclk = extendProp.SepTime + extendProp.ChnDegTime + extendProp.ChnPreDrv +
+            float TimePerGclk = (float)(extendProp.SepTime + extendProp.ChnDegTime + extendProp.ChnPreDrv +
                                 ((1024 / Math.Pow(2,
                                      extendProp.RegFourteenBitFourteen * 4 + extendProp.RegZeroBitNineToEight)) -
-                                 extendProp.DisTime);
+                                 extendProp.DisTime));
             int div;
             // A divider of 0 is treated as 1.
             if (extendProp.GclkFreqDIV != 0)

@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             InitializeComponent();
             ChipType = ChipTBS5266BInfo.ConstChipType;
             _chipInfo = new ChipTBS5266BInfo();
-            ((UC_CapabilityDecodeBase)uC_CapabilityDecode1).UpdateLanguage(_hsTable, _hsProtocalTable);
+            uC_CapabilityDecode1.UpdateLanguage(_hsTable, _hsProtocalTable);
             this.uC_CapabilityDecode1.IsPWMChip = this._chipInfo.IsPWMChip;
             // Changes made in the decode control recompute the capability through this callback.
             uC_CapabilityDecode1.DecodeValueChanged = OnDecodeValueChanged;
@@ -379,7 +379,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool UpdateLanguage(string lanFileName, string proxyLangFileName)
         {
             bool ret = base.UpdateLanguage(lanFileName, proxyLangFileName);
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig", ref _hsTableMain);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig", out _hsTableMain);
             return ret;
         }
 

@@ -678,7 +678,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 result = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success &&
-                        e.Request.PackResult == PackageResults.OK)
+                        e.Request.PackResult == PackageResults.ok)
                 {
                     // The message is picked by request tag, and writes with an empty or other tag
                     // are silent on success.
@@ -739,7 +739,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 result = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success &&
-                        e.Request.PackResult == PackageResults.OK)
+                        e.Request.PackResult == PackageResults.ok)
                 {
                     sendResAndOpenTestSuccess(e, result);
                 }

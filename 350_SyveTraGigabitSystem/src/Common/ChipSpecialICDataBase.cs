@@ -129,5 +129,10 @@ namespace SyveTra.GigabitSystem.Common
             }
             return true;
         }
+
+        /// <summary>
+        /// 接收卡支持的功能列表（功能 -> 是否支持）；芯片按它选用RAM数据，为空时取默认数据
+        /// </summary>
+        public System.Collections.Generic.Dictionary<ScannerFunctionListEnum, bool> ScannerFunctionDic { get; set; }
     }
 }

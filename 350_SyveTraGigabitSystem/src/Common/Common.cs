@@ -271,6 +271,14 @@ namespace SyveTra.GigabitSystem.Common
         eATInitingPCSG = 41,
         eATInitingPCSB = 42,
         eATInitingPCSVR = 43,
+        // Steps of the TBS5266B chip part (282) wizard (Begin, Basic, Bright, DataGroup, RGB, Mode in that order); no codes for them
+        // were found in the tree, so they are numbered apart.
+        Begin = 0x1600,
+        Basic = 0x1601,
+        Bright = 0x1602,
+        DataGroup = 0x1603,
+        RGB = 0x1604,
+        Mode = 0x1605,
     }
 
     /// <summary>
@@ -292,6 +300,8 @@ namespace SyveTra.GigabitSystem.Common
         HardwareLow = 0x11,
         // Name the ICND2152 chip part (392) uses; no code for it was found, so it is numbered apart.
         BlueWideBack = 0x1600,
+        // Name the TBS5266B chip part (282) uses for the low (negative) effective level.
+        NEGATIVE = Low,
     }
 
     /// <summary>
@@ -486,6 +496,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.
         LedPointDetect = 0x10,
+        // Name the TBS5266B chip part (282) uses; no code for it was found, so it follows the others.
+        V2V = 12,
     }
 
     /// <summary>

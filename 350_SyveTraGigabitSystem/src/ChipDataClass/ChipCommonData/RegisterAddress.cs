@@ -11,5 +11,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         public UInt16 LowAddress { get; set; }
 
         public RegisterAddress() { }
+
+        /// <summary>
+        /// The same two words as the scan parameter commands' address (SyveTra.GigabitSystem.Common.RegisterAddress),
+        /// so a chip's register address can stand where a command takes that one.
+        /// </summary>
+        public static implicit operator SyveTra.GigabitSystem.Common.RegisterAddress(RegisterAddress address)
+        {
+            return address == null ? null : new SyveTra.GigabitSystem.Common.RegisterAddress { HightAddress = address.HightAddress, LowAddress = address.LowAddress };
+        }
     }
 }

@@ -34,5 +34,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GrayGainGroup,
         // The MBI5261 chip part's (251) special register group (address 0x1B000000).
         MBI5261SpecialGroup = SpecialGroup,
+        // Name the TBS5266B chip part (282) uses for the special register group (its comment: the FF group at SpecialRegisterAddr 0x1B000000).
+        FF = SpecialGroup,
     }
 }
