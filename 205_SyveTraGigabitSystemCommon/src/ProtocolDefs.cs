@@ -445,5 +445,7 @@ namespace SyveTra.GigabitSystem.Common
         eDataDirectForward = Horizontal,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
         LSB = 0x17,
+        // Name the MTS01 chip part (331) uses: data enter top left and run along X (the group count is width / module width).
+        LeftTop = Horizontal,
     }
 }

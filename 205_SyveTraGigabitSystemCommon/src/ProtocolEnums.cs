@@ -345,6 +345,8 @@ namespace SyveTra.GigabitSystem.Common
         eHighLightAdjustable = 0x0C,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code below 16.
         Grey8h12l = 0x0D,
+        // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        SimpleMode = 0x0E,
     }
 
     /// <summary>
@@ -1031,6 +1033,8 @@ namespace SyveTra.GigabitSystem.Common
         SixteenScan = Scan_16,
         // Name the TBS5266B chip part (282) uses for the 64-line scan.
         scan64 = Scan_64,
+        // Name the MTS01 chip part (331) uses for the 1/8 scan.
+        Scan1d8 = Scan_8,
     };
 
     /// <summary>
@@ -1188,6 +1192,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the TBS5266B chip part (282) uses for drives whose shift count scales with the serial colour count.
         RealColorContinue = Serial,
         E_DRIVE_74595 = Serial,
+        // Name the MTS01 chip part (331) uses for independent panels, whose shift count scales with the serial colour count.
+        IndependentPanel = Serial,
     }
 
     /// <summary>
@@ -1674,6 +1680,8 @@ namespace SyveTra.GigabitSystem.Common
         BrightAndDark = 0x15,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
         InternalAddGrayScale = 0x16,
+        // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code.
+        Lg = 0x17,
     }
 
     /// <summary>

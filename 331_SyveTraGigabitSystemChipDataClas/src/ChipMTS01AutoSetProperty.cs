@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
@@ -156,7 +157,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool IsSupportScanType(AutoSetParam param)
         {
             // Allowed scan counts are taken from the base list between 1 and 32.
-            List<int> scanTypes = GetSupportScanType(32, 1);
+            List<ScanType> scanTypes = GetSupportScanType(32, 1);
             if (scanTypes.Contains(param.ScanType))
             {
                 return true;
@@ -196,10 +197,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.GrayMode = GrayModeType.SimpleMode;
             scanBdProp.GrayRealize = GrayRealizeType.Lg;
             // The field rate is passed in as the frame frequency.
-            param.ChipInfo.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, recvWidth);
+            param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, recvWidth);
 
             //在ScanBoardProperty中会用到，出现了DIV0ERROR
-            int over = param.ChipInfo.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
+            int over = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             int unit = scanBdProp.ShiftUnitNum;
 
             // When the usable units do not exceed the shift units, the timing is worked out again
@@ -207,7 +208,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (over <= unit)
             {
                 scanBdProp.RefNumPerVs = 30;
-                param.ChipInfo.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
             }
 
             // Run after the timing update so the register copy matches the final depth and

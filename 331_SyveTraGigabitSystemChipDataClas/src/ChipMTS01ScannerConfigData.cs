@@ -42,8 +42,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (false == isSmartMode)
             {
                 bool gammaChange;
-                int funGammaCurveType;
-                int funGammaGrayType;
+                bool funGammaCurveType;
+                bool funGammaGrayType;
                 byte gamma = 0x1c;
                 gamma = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue,
                     out gammaChange, out funGammaCurveType, out funGammaGrayType);

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.ComponentModel.Composition;
 using SyveTra.SystemConfiger;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.Common;
+using Windows = Nova.Windows;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipDataClass;
 using Nova.IO.Port;
@@ -625,7 +625,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             AutoResetEvent _resetEvent = new AutoResetEvent(false);
             // The 32-bit address is split into a high and a low 16-bit word. For example,
             // 0x1B000018 becomes 0x1B00 and 0x0018.
-            PackageRequestWriteData request = new Message.Common.PackageRequestWriteData(this.SelectedPortName,
+            PackageRequestWriteData request = new Nova.Message.Common.PackageRequestWriteData(this.SelectedPortName,
                 (byte)PackageIDs.WRITE_COMMAND, SystemAddress.SENDER_BROADCAST_ADDRESS, (byte)PackageHop.INFINITY,
                 SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)address,
                 (byte)ScanBoardCommand.COMMAND_0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null,
@@ -635,8 +635,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     // Any one of a zero ack code, a successful comm result or a successful package
                     // result counts as success.
-                    if (s.Request.AckCode == 0 || s.Request.CommResult == CommResults.SUCCESS ||
-                        s.Request.PackResult == PackageResults.PACKAGE_SUCCESS)
+                    if (s.Request.AckCode == 0 || s.Request.CommResult == CommResults.Ok ||
+                        s.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }
