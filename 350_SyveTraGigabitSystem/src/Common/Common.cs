@@ -271,6 +271,14 @@ namespace SyveTra.GigabitSystem.Common
         eATInitingPCSG = 41,
         eATInitingPCSB = 42,
         eATInitingPCSVR = 43,
+        // Steps of the TBS5266B chip part (282) wizard (Begin, Basic, Bright, DataGroup, RGB, Mode in that order); no codes for them
+        // were found in the tree, so they are numbered apart.
+        Begin = 0x1600,
+        Basic = 0x1601,
+        Bright = 0x1602,
+        DataGroup = 0x1603,
+        RGB = 0x1604,
+        Mode = 0x1605,
     }
 
     /// <summary>
@@ -290,6 +298,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
+        // Name the ICND2152 chip part (392) uses; no code for it was found, so it is numbered apart.
+        BlueWideBack = 0x1600,
+        // Name the TBS5266B chip part (282) uses for the low (negative) effective level.
+        NEGATIVE = Low,
     }
 
     /// <summary>
@@ -478,10 +490,14 @@ namespace SyveTra.GigabitSystem.Common
         OpenAndShortCircuit = 9,
         // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the others.
         DetectVRGB = 10,
+        // Name the MBI5261 chip part (251) uses for fixed-point detection; no code for it was found, so it follows the others.
+        Fixed = 11,
 
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.
         LedPointDetect = 0x10,
+        // Name the TBS5266B chip part (282) uses; no code for it was found, so it follows the others.
+        V2V = 12,
     }
 
     /// <summary>
