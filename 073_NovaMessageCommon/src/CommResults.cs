@@ -73,5 +73,9 @@ namespace Nova.IO.Port
         Successful = Ok,
         Ack = Ok,
         R_OK = Ok,
+        // Names the AP6111L (016), GS8208 (187) and MBI5754B (050) extend pages use for success.
+        Suc = Ok,
+        SUCCESS = Ok,
+        Succeed = Ok,
     }
 }

@@ -78,7 +78,11 @@ namespace Nova.Message.Common
         // Names the chip extend pages use for success.
         Success = ok,
         OK = ok,
-        PACK_OK = ok
+        PACK_OK = ok,
+        // Names the AP6111L (016), GS8208 (187) and MBI5754B (050) extend pages use for success.
+        Sucess = ok,
+        SUCCESS = ok,
+        Succeed = ok,
     }
 
     public enum PackTypes

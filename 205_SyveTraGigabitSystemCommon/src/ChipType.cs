@@ -727,6 +727,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICN8181 = new ChipType(4131);
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
+        // The AP6111L (016) and GS8208 (187) chip parts build their chips from these codes.
+        public static readonly ChipType Chip_AP6111L = new ChipType(261);
+        public static readonly ChipType Chip_GS8208 = new ChipType(266);
         #endregion
 
         #region 重载

@@ -429,5 +429,10 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirection = Horizontal,
         // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
         eDataDirectForward = Horizontal,
+        // Second name the AP6111L chip part (016) uses: data run to the right along X (the shift count is width / module width).
+        Right = Horizontal,
+        // Second names the MBI5754B (050) and CFD135A (024) chip parts use for data running along the rows (the shift count is width / module width).
+        DataDirection_Row = Horizontal,
+        Rows = Horizontal,
     }
 }

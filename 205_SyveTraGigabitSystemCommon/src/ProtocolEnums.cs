@@ -340,6 +340,8 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Name the MBI5754B chip part (050) uses for the common (normal) gray mode.
+        CommonMode = Normallight,
     }
 
     /// <summary>
@@ -1022,6 +1024,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WIPI = 0x10A,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
+        // Name the MBI5754B chip part (050) uses for 1/64 scan.
+        Scan_1_64 = Scan_64,
     };
 
     /// <summary>
@@ -1170,6 +1174,10 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Names the MBI5754B (050) and CFD135A (024) chip parts test for the drive whose colours are shifted one after
+        // another (the shift count is multiplied by the serial colour count): the serial drive.
+        DriveAllInOne = Serial,
+        DirectDrive = Serial,
     }
 
     /// <summary>
@@ -1654,6 +1662,11 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Name the CFD135A chip part (024) reads back for any table byte 38 other than its 3-in-1 mark: the traditional way.
+        Normal = Traditional,
+        // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they take the next free codes.
+        Three_One_Normal = 0x16,
+        PwmMode = 0x17,
     }
 
     /// <summary>

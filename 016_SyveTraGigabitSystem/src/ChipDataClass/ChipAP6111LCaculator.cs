@@ -1,7 +1,6 @@
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
 using SyveTra.GigabitSystem.Common;
-using ProtocolEnumDataClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -4,7 +4,6 @@ using System;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
 using SyveTra.GigabitSystem.Common;
-using ProtocolEnumDataClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using ProtocolEnumDataClass;
 using SyveTra.GigabitSystem.Files;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

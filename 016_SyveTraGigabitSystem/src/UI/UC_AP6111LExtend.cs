@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_AP6111LExtend()
         {
             InitializeComponent();
-            this.ChipType = new ChipType(ProtocolEnum.EnumChipType.CHIP_AP6111L);
+            this.ChipType = ChipType.Chip_AP6111L;
             
         }
         #endregion

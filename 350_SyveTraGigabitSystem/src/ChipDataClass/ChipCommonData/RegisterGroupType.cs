@@ -32,5 +32,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
         GrayEnhanceGroup,
         GrayGainGroup,
+        // Second names the MBI5754B (050) and CFD135A (024) chip parts use.
+        Special = SpecialGroup,
+        FirstType = FirstGroup,
     }
 }
