@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
@@ -655,7 +656,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 					//数据长度
 					ReadParamDataLength = SpecialDataLen,
 					//当前只获取一个地址
-					Address = new RegisterAddress()
+					Address = new Common.RegisterAddress()
 					{
 						HightAddress = (ushort)(SpecialRegisterAddr >> 16),
 						LowAddress = 0,

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+// The page names the message box as Windows.Forms.CustomMessageBox (Nova.Windows.Forms).
+using Windows = Nova.Windows;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;

@@ -13,6 +13,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// blue, VRed), each stored low byte first, and exposes bit fields and the current-gain mapping
     /// on top of them.
     /// </summary>
+    // Exported like the other chips' extend properties, so the chip loader (350) registers it.
+    [System.ComponentModel.Composition.Export(typeof(ChipBaseExtendPropey))]
     [Serializable]
     public class ChipAP6111LRGBVExtendProperty : ChipBaseExtendPropey, ICurrentGainChip, IFirstGroupRegistor, ISecondGroupRegistor
     {

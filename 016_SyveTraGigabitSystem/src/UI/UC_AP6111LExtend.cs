@@ -12,6 +12,8 @@ using System.Threading;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    // Exported like the other chips' extend pages, so the chip page loader finds it.
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_AP6111LExtend : UC_ChipExtendBase
     {
         private Nova.Control.CrystalButton crystalButton_expert;
