@@ -77,5 +77,7 @@ namespace Nova.IO.Port
         Suc = Ok,
         SUCCESS = Ok,
         Succeed = Ok,
+        // Name the ICND2126 extend page (169) uses for success.
+        CR_SUCCESS = Ok,
     }
 }

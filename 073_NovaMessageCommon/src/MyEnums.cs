@@ -83,6 +83,8 @@ namespace Nova.Message.Common
         Sucess = ok,
         SUCCESS = ok,
         Succeed = ok,
+        // Name the ICND2126 extend page (169) uses for success.
+        PR_SUCCESS = ok,
     }
 
     public enum PackTypes

@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,8 +7,6 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using System.Xml.Serialization;
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataClass.Interface;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -793,7 +792,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // This reads 8 bytes at the same address the write commands use, so the result
                     // fits FromFirstGroupBytes. The second group is not read.
                     ReadParamDataLength = RegistorDataLen,
-                    Address = new RegisterAddress() { HightAddress = 0x200, LowAddress = (ushort)(FirstRegisterAddr) },
+                    Address = new Common.RegisterAddress() { HightAddress = 0x200, LowAddress = (ushort)(FirstRegisterAddr) },
                     RegisterType = RegisterGroupType.DriverIcRegister
                 },
             };

@@ -484,6 +484,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.
         LedPointDetect = 0x10,
+        // Name the ICND2126 chip part (169) uses for its short-circuit point detection.
+        ShortDetect = ShortCircuit,
     }
 
     /// <summary>

@@ -35,5 +35,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Second names the MBI5754B (050) and CFD135A (024) chip parts use.
         Special = SpecialGroup,
         FirstType = FirstGroup,
+        // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
+        DriverIcRegister = FirstGroup,
     }
 }
