@@ -79,6 +79,8 @@ namespace Nova.Message.Common
         Success = ok,
         OK = ok,
         PACK_OK = ok,
+        OK_NULL = ok,
+        NoError = ok,
         // Names the AP6111L (016), GS8208 (187) and MBI5754B (050) extend pages use for success.
         Sucess = ok,
         SUCCESS = ok,

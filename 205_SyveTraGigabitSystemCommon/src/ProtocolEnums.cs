@@ -1026,6 +1026,8 @@ namespace SyveTra.GigabitSystem.Common
         eType40 = Scan_40,
         // Name the MBI5754B chip part (050) uses for 1/64 scan.
         Scan_1_64 = Scan_64,
+        // Name the SM5368ND decode part (168) uses for the 16-line scan.
+        SixteenScan = Scan_16,
     };
 
     /// <summary>
