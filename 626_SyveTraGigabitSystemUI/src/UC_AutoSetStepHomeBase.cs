@@ -89,6 +89,7 @@ namespace SyveTra.GigabitSystem.UI
             this.groupBox_ModuleInfo.Height = 120;
             this.Controls.Add(this.groupBox_ModuleInfo);
             InitializeModuleControls();
+            InitializeRemoveChannelButton();
             this.Name = "UC_AutoSetStepHomeBase";
             this.ResumeLayout(false);
         }

@@ -34,5 +34,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for its two smart-setting schemes; no code for them was found, so they are numbered apart.
         eSchemeA = 4,
         eSchemeB = 5,
+        // Name the CFD955A wizard page (137) sets in its designer; no code for it was found, so it is numbered apart.
+        AllRedGreenBlue = 0x1200,
     }
 }
