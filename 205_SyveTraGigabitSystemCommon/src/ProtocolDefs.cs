@@ -434,5 +434,7 @@ namespace SyveTra.GigabitSystem.Common
         // Second names the MBI5754B (050) and CFD135A (024) chip parts use for data running along the rows (the shift count is width / module width).
         DataDirection_Row = Horizontal,
         Rows = Horizontal,
+        // Second name the GS8208 chip part (187) uses: data run along X (the shift count is width / module width).
+        DataDirection_Horizental = Horizontal,
     }
 }

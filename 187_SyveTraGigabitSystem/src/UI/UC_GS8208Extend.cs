@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.AppLib;
-using SyveTra.GigabitSystem.HardwareFiles;
 using Nova.Message.Common;
 using Nova.IO.Port;
 using Nova.Windows.Forms;
@@ -531,7 +529,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Any one of the ack code, the communication result or the package result
                 // reporting success counts as success for the whole write.
-                if (obj.Request.AckCode == PackageResults.SUCCESS || obj.Request.CommResult == CommResults.SUCCESS
+                if (obj.Request.AckCode == (byte)PackageResults.SUCCESS || obj.Request.CommResult == CommResults.SUCCESS
                     || obj.Request.PackResult == PackageResults.SUCCESS)
                 {
                     isSuccess = true;

@@ -36,5 +36,7 @@ namespace SyveTra.GigabitSystem.Common
         eSchemeB = 5,
         // Name the CFD955A wizard page (137) sets in its designer; no code for it was found, so it is numbered apart.
         AllRedGreenBlue = 0x1200,
+        // Name the GS8208 chip part (187) gives its simple-setting wizard page; no code for it was found, so it is numbered apart (block 0x1400).
+        SimpleSet = 0x1400,
     }
 }
