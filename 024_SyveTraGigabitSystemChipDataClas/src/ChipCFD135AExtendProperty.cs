@@ -1,7 +1,5 @@
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using SyveTra.GigabitSystem.Common;
 using System;
 using System.ComponentModel.Composition;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

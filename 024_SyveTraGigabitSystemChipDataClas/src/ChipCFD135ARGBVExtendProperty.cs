@@ -1,8 +1,7 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
@@ -552,7 +551,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         // Reads 8 bytes, matching the layout FromFirstGroupBytes expects.
                         ReadParamDataLength = RegistorDataLen,
-                            Address = new RegisterAddress()
+                            Address = new Common.RegisterAddress()
                             {
                                 HightAddress = 0x0200,
                                 LowAddress = (ushort)FirstRegisterAddr

@@ -828,7 +828,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_DefaultValue.Size = new System.Drawing.Size(112, 30);
             this.crystalButton_DefaultValue.TabIndex = 322;
             this.crystalButton_DefaultValue.Text = "默认值";
-            this.crystalButton_DefaultValue.Transparency = 50F;
+            this.crystalButton_DefaultValue.Transparency = 50;
             this.crystalButton_DefaultValue.UseVisualStyleBackColor = false;
             this.crystalButton_DefaultValue.Click += new System.EventHandler(this.crystalButton_DefalutValue_Click);
             // 
@@ -851,7 +851,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_Advance.Size = new System.Drawing.Size(108, 28);
             this.crystalButton_Advance.TabIndex = 320;
             this.crystalButton_Advance.Text = "高级模式";
-            this.crystalButton_Advance.Transparency = 50F;
+            this.crystalButton_Advance.Transparency = 50;
             this.crystalButton_Advance.UseVisualStyleBackColor = false;
             this.crystalButton_Advance.TextChanged += new System.EventHandler(this.crystalButton_Advance_TextChanged);
             this.crystalButton_Advance.Click += new System.EventHandler(this.crystalButton_Advance_Click);
@@ -875,7 +875,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.crystalButton_Send.Size = new System.Drawing.Size(85, 28);
             this.crystalButton_Send.TabIndex = 321;
             this.crystalButton_Send.Text = "发送";
-            this.crystalButton_Send.Transparency = 50F;
+            this.crystalButton_Send.Transparency = 50;
             this.crystalButton_Send.UseVisualStyleBackColor = false;
             this.crystalButton_Send.Click += new System.EventHandler(this.crystalButton_Send_Click);
             // 
