@@ -87,6 +87,8 @@ namespace Nova.Message.Common
         Succeed = ok,
         // Name the ICND2126 extend page (169) uses for success.
         PR_SUCCESS = ok,
+        // Name the HB200B extend page (267) uses for success.
+        REQUEST_SUCCESS = ok,
     }
 
     public enum PackTypes

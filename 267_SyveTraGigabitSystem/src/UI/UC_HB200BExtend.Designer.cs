@@ -10,7 +10,6 @@ using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using System.Threading;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.UI
 {
