@@ -74,21 +74,7 @@ namespace Nova.Message.Common
         fileDeleteErr = 3,
         memErr = 2,
         fileErr = 1,
-        ok = 0,
-        // Names the chip extend pages use for success.
-        Success = ok,
-        OK = ok,
-        PACK_OK = ok,
-        OK_NULL = ok,
-        NoError = ok,
-        // Names the AP6111L (016), GS8208 (187) and MBI5754B (050) extend pages use for success.
-        Sucess = ok,
-        SUCCESS = ok,
-        Succeed = ok,
-        // Name the ICND2126 extend page (169) uses for success.
-        PR_SUCCESS = ok,
-        // Name the HB200B extend page (267) uses for success.
-        REQUEST_SUCCESS = ok,
+        ok = 0
     }
 
     public enum PackTypes

@@ -404,7 +404,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Any one of the three indicators counts as success, so a zero ack code alone is
                 // enough.
                 if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.Suc
-                    || obj.Request.PackResult == PackageResults.Sucess)
+                    || obj.Request.PackResult == PackageResults.ok)
                 {
                     isSuccess = true;
                 }

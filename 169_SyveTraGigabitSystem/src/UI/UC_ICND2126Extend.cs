@@ -462,7 +462,7 @@ namespace SyveTra.GigabitSystem.UI
                                                         // ack code of 0, a successful comm result, or a
                                                         // successful pack result.
                                                         if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.CR_SUCCESS
-                                                            || obj.Request.PackResult == PackageResults.PR_SUCCESS)
+                                                            || obj.Request.PackResult == PackageResults.ok)
                                                         {
                                                             isSuccess = true;
                                                         }

@@ -529,8 +529,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Any one of the ack code, the communication result or the package result
                 // reporting success counts as success for the whole write.
-                if (obj.Request.AckCode == (byte)PackageResults.SUCCESS || obj.Request.CommResult == CommResults.SUCCESS
-                    || obj.Request.PackResult == PackageResults.SUCCESS)
+                if (obj.Request.AckCode == (byte)PackageResults.ok || obj.Request.CommResult == CommResults.SUCCESS
+                    || obj.Request.PackResult == PackageResults.ok)
                 {
                     isSuccess = true;
                 }
