@@ -741,6 +741,9 @@ namespace SyveTra.GigabitSystem.Common
         {
             public const int ChipICND2152 = 289;
         }
+        // The AP6111L (016) and GS8208 (187) chip parts build their chips from these codes.
+        public static readonly ChipType Chip_AP6111L = new ChipType(261);
+        public static readonly ChipType Chip_GS8208 = new ChipType(266);
         #endregion
 
         #region 重载

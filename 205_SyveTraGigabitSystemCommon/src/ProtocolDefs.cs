@@ -447,5 +447,12 @@ namespace SyveTra.GigabitSystem.Common
         LSB = 0x17,
         // Name the MTS01 chip part (331) uses: data enter top left and run along X (the group count is width / module width).
         LeftTop = Horizontal,
+        // Second name the AP6111L chip part (016) uses: data run to the right along X (the shift count is width / module width).
+        Right = Horizontal,
+        // Second names the MBI5754B (050) and CFD135A (024) chip parts use for data running along the rows (the shift count is width / module width).
+        DataDirection_Row = Horizontal,
+        Rows = Horizontal,
+        // Second name the GS8208 chip part (187) uses: data run along X (the shift count is width / module width).
+        DataDirection_Horizental = Horizontal,
     }
 }

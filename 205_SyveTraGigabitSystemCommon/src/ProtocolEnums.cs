@@ -349,6 +349,8 @@ namespace SyveTra.GigabitSystem.Common
         Grey8h12l = 0x0D,
         // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code below 16.
         SimpleMode = 0x0E,
+        // Name the MBI5754B chip part (050) uses for the common (normal) gray mode.
+        CommonMode = Normallight,
     }
 
     /// <summary>
@@ -1035,6 +1037,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WIPI = 0x10A,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
+        // Name the MBI5754B chip part (050) uses for 1/64 scan.
+        Scan_1_64 = Scan_64,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
         // Name the TBS5266B chip part (282) uses for the 64-line scan.
@@ -1207,6 +1211,10 @@ namespace SyveTra.GigabitSystem.Common
         E_DRIVE_74595 = Serial,
         // Name the MTS01 chip part (331) uses for independent panels, whose shift count scales with the serial colour count.
         IndependentPanel = Serial,
+        // Names the MBI5754B (050) and CFD135A (024) chip parts test for the drive whose colours are shifted one after
+        // another (the shift count is multiplied by the serial colour count): the serial drive.
+        DriveAllInOne = Serial,
+        DirectDrive = Serial,
     }
 
     /// <summary>
@@ -1697,6 +1705,11 @@ namespace SyveTra.GigabitSystem.Common
         InternalAddGrayScale = 0x16,
         // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code.
         Lg = 0x17,
+        // Name the CFD135A chip part (024) reads back for any table byte 38 other than its 3-in-1 mark: the traditional way.
+        Normal = Traditional,
+        // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
+        Three_One_Normal = 0x19,
+        PwmMode = 0x1A,
     }
 
     /// <summary>

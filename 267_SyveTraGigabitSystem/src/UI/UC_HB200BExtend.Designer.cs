@@ -10,7 +10,6 @@ using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using System.Threading;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -273,7 +272,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                     {
                                                                         isSuccess = false;
                                                                         if ((obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.OK) ||
-                                                                            obj.Request.PackResult == PackageResults.REQUEST_SUCCESS)
+                                                                            obj.Request.PackResult == PackageResults.ok)
                                                                         {
                                                                             isSuccess = true;
                                                                         }

@@ -302,6 +302,8 @@ namespace SyveTra.GigabitSystem.Common
         BlueWideBack = 0x1600,
         // Name the TBS5266B chip part (282) uses for the low (negative) effective level.
         NEGATIVE = Low,
+        // Second name the AP6111L chip part (016) uses.
+        LowEffective = Low,
     }
 
     /// <summary>
@@ -498,6 +500,8 @@ namespace SyveTra.GigabitSystem.Common
         LedPointDetect = 0x10,
         // Name the TBS5266B chip part (282) uses; no code for it was found, so it follows the others.
         V2V = 12,
+        // Name the ICND2126 chip part (169) uses for its short-circuit point detection.
+        ShortDetect = ShortCircuit,
     }
 
     /// <summary>
