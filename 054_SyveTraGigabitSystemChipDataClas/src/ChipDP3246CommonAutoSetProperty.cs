@@ -677,7 +677,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanParamList = new List<ScanParamRegisterSendCmd>();
             // One register write with a single zero byte, followed by a 1000 ms wait before the
             // next packet.
-            RegisterAddress reg = new RegisterAddress()
+            SyveTra.GigabitSystem.Common.RegisterAddress reg = new SyveTra.GigabitSystem.Common.RegisterAddress()
             {
                 HightAddress = (ushort)512,
                 LowAddress = (ushort)260

@@ -1004,7 +1004,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.RGT_FIRST_GROUP,
                 RegisterData = GetFirstGroupBytes(),
-                Address = new RegisterAddress { HightAddress = 0x200, LowAddress = (ushort)FirstRegisterAddr }
+                Address = new ChipCommonData.RegisterAddress { HightAddress = 0x200, LowAddress = (ushort)FirstRegisterAddr }
 
             };
 
@@ -1024,7 +1024,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd
                 {
                     ReadParamDataLength = RegistorDataLen ,
-                    Address = new RegisterAddress
+                    Address = new SyveTra.GigabitSystem.Common.RegisterAddress
                     {
                         HightAddress = 0x200,
                         LowAddress = (ushort)FirstRegisterAddr

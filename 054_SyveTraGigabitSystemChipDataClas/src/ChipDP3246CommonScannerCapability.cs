@@ -6,8 +6,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     using System.Collections.Generic;
     using Nova.GrayLevelFileInfo;
     using ChipDataClass.ChipInterface;
-    using ChipDataClass.SpecialICHelpers;
-    using ChipDataClass.ChipInterface.V312;
 
     /// <summary>
     /// 该类主要功能是扫描板与单元箱参数容量方面的计算更新

@@ -5,8 +5,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     using Common;
     using System.Collections.Generic;
     using ChipDataClass.ChipInterface;
-    using ChipDataClass.SpecialICHelpers;
-    using ChipDataClass.ChipInterface.V312;
 
     /// <summary>
     /// 静态配置文件配置类，用户与芯片相关的包的创建使用，如：Ts文件，orc文件，单元箱文件，伽玛

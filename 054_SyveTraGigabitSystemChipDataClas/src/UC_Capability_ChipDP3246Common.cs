@@ -17,7 +17,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// </summary>
     public class UC_Capability_ChipDP3246Common : UC_Capability_Base, ICapabilityUserControl
     {
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
 
         ChipDP3246CommonInfo _chipInfo = null;
 
@@ -711,7 +711,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 GrayLightScale grayScale = null;
                 ComboBoxDataSet comboBoxDataSet = null;
 
-                grayScale = new GrayLightScale((byte)GrayModeType.GRAYMODE_HG, (byte)i);
+                grayScale = new GrayLightScale(GrayModeType.GRAYMODE_HG, (byte)i);
                 comboBoxDataSet = new ComboBoxDataSet(GrayModeName[(int)GrayModeType.GRAYMODE_HG] + " " + Math.Pow(2, (byte)i).ToString(), grayScale);
                 _grayScaleDs.Add(comboBoxDataSet);
             }

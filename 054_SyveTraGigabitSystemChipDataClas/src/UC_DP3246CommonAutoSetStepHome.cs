@@ -3,8 +3,6 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.WorkSchedule;
-using Nova.Windows.Forms.CustomMessageBox;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

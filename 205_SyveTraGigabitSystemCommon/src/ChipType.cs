@@ -352,6 +352,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3264 = new ChipType(219); //D-power导通没有电流值，其他跟1063相同
         [OneByteChip]
         public static readonly ChipType Chip_DP3246 = new ChipType(220);
+        // DP3246 common project (公用工程): the code its plug-in (054) gives the chip.
+        public static readonly ChipType DP3246_公用工程 = new ChipType(267);
         [OneByteChip]
         public static readonly ChipType Chip_SM16389 = new ChipType(221); //dot correction     
         public static readonly ChipType Chip_D2618 = new ChipType(222);

@@ -171,6 +171,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRange_30_60_120 = 0x13,
         // Name the SCL8081 chip part (280) uses for the first (code 0) range.
         ccr_Zero = CurrentRange1,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        CurrentAll = 0x1200,
     }
 
     [Serializable]
@@ -201,6 +203,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRisingTime280 = 0x16,
         // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
         ccrt_100ns = Type_100ns,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        CurrentTimeEnhanced = 0x1200,
     }
 
     [Serializable]
@@ -232,6 +236,8 @@ namespace SyveTra.GigabitSystem.Common
         COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         InitialValue = 0x109,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        Mode2 = 0x1200,
     }
 
     [Serializable]
@@ -285,6 +291,8 @@ namespace SyveTra.GigabitSystem.Common
         UseOther = 0x12,
         // Second name the MBI5850 chip part (123) uses for coefficients from a local file.
         FromFile = Local,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        RAM = 0x1200,
     }
 
     public enum CommonIrCabinetType
@@ -318,6 +326,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalMode = None,
         // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
         NotBelongTo = None,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        NORMAL = None,
     }
 
     [Serializable]
@@ -429,5 +439,9 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirection = Horizontal,
         // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
         eDataDirectForward = Horizontal,
+        // Names the DP3246 common-project chip part (054) uses: X positive and left-to-right are the horizontal direction; filling dots to the module has no code in the tree, so it is numbered apart.
+        X_P = Horizontal,
+        DATA_LEFT_RIGHT = Horizontal,
+        FILL_DOT_TO_MODULE = 0x1200,
     }
 }

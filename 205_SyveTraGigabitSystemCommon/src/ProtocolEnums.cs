@@ -232,6 +232,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
         eLeftRight = LeftRight,
         eRightLeft = RightLeft,
+        // Names the DP3246 common-project chip part (054) uses; no code for them was found, so they are numbered apart.
+        LINE_WITH_COLUM = 0x1200,
+        COLUM_WITH_LINE = 0x1201,
     }
 
     /// <summary>
@@ -340,6 +343,9 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Names the DP3246 common-project chip part (054) uses: HG is the high-light mode (it indexes the mode-name table); GRAY_MODE_75 has no code in the tree, so it is numbered apart.
+        GRAYMODE_HG = Highlight,
+        GRAY_MODE_75 = 0x1200,
     }
 
     /// <summary>
@@ -1024,6 +1030,9 @@ namespace SyveTra.GigabitSystem.Common
         eType40 = Scan_40,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
+        // Names the DP3246 common-project chip part (054) uses: second names.
+        SCANTYPE_1_32 = Scan_32,
+        ST_16_SCAN = Scan_16,
     };
 
     /// <summary>
@@ -1172,6 +1181,11 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Names the DP3246 common-project chip part (054) uses: both scan-driver names stand for serial drive (they go with the serial colour counts);
+        // the NationStar cascade scan has no code in the tree, so it is numbered apart.
+        ScanDriver = Serial,
+        SCAN_SERIAL = Serial,
+        NationStarChipCascadeScan = 0x1200,
     }
 
     /// <summary>
@@ -1656,6 +1670,17 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Names the DP3246 common-project chip part (054) uses: second names for high-gray-high-refresh, gray-first and brightness-first;
+        // the others have no code in the tree, so they are numbered apart.
+        GRAYREALIZE_HGHRF = HGHR,
+        GRAYREALIZE_GRAYF = GrayFrist,
+        GRAYREALIZE_BRIGHT = BrightEfficiency,
+        GRAY_OE = 0x1200,
+        FrameMethodVariableGrayRank = 0x1201,
+        FrameMethodConstGrayRank = 0x1202,
+        LargeScanHalfLight4096 = 0x1203,
+        PartDriver = 0x1204,
+        HalfLight = 0x1205,
     }
 
     /// <summary>
@@ -1707,6 +1732,8 @@ namespace SyveTra.GigabitSystem.Common
         Contrast = 0xFF,  
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         BrightMaxPriority = 0x10,
+        // Names the DP3246 common-project chip part (054) uses: showing high gray levels first is the gray-level priority.
+        ShowHighGray = Graylevel,
     }
 
     /// <summary>
@@ -2817,6 +2844,8 @@ namespace SyveTra.GigabitSystem.Common
         DslowType = Slow,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eK575 = 0x17,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        RegularSpeed = Normal,
     }
 
     /// <summary>
@@ -2899,6 +2928,8 @@ namespace SyveTra.GigabitSystem.Common
         SubField = GrayEnhance7,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eOneTime = 0x18,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        Normal = None,
     }
 
     /// <summary>
@@ -2958,6 +2989,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle0 = R_360,
         // Name the SCL8081 chip part (280) uses: no rotation.
         eRotate0 = R_360,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        Zero = R_360,
     }
 
     /// <summary>

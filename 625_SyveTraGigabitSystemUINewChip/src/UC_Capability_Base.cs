@@ -15,6 +15,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
     public class UC_Capability_Base : UserControl
     {
         /// <summary>
+        /// 灰度模式名称，按GrayModeType的值(低亮0、正常1、高亮2、较低亮3)取，与扫描板配置访问的名称表相同
+        /// </summary>
+        protected static string[] GrayModeName = new string[] { "低亮", "正常", "高亮", "较低亮" };
+
+        /// <summary>
         /// 能力集参数名称：SetParametesValid 用它区分各参数的有效性记录。
         /// </summary>
         public enum SBCapNameType

@@ -10,7 +10,7 @@ namespace SyveTra.GigabitSystem.Common
     /// <summary>
     /// 扫描板属性各芯家类基类 IChipScannerConfigData, IChipGammaGenerate
     /// </summary>
-    public class ChipScannerConfigDataBase : IChipScannerConfigData, IChipGammaGenerate
+    public partial class ChipScannerConfigDataBase : IChipScannerConfigData, IChipGammaGenerate
     {
         /// <summary>
         /// 芯片类型

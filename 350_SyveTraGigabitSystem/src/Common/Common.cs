@@ -271,6 +271,15 @@ namespace SyveTra.GigabitSystem.Common
         eATInitingPCSG = 41,
         eATInitingPCSB = 42,
         eATInitingPCSVR = 43,
+        // Step names the DP3246 common-project chip part (054) uses: second names for the new-chip steps.
+        BEGIN = None,
+        END = New_Complete,
+        AUTOSTEP_SCAN_TYPE = New_ScanType,
+        AUTOSTEP_POINT_DISTRIBUTE = New_PointDistribute,
+        AUTOSTEP_OE_TABLE = New_OE,
+        AUTOSTEP_RGB = New_RGBMapping,
+        AUTOSTEP_DATA_GROUP = New_DataGroup,
+        AUTOSTEP_IRREGULAR_DATA_GROUP = New_IrregularDataGroup,
     }
 
     /// <summary>
@@ -290,6 +299,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        CET_LOW = Low,
     }
 
     /// <summary>

@@ -36,5 +36,7 @@ namespace SyveTra.GigabitSystem.Common
         eSchemeB = 5,
         // Name the CFD955A wizard page (137) sets in its designer; no code for it was found, so it is numbered apart.
         AllRedGreenBlue = 0x1200,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        NoRunSmart = NotUseSmartSet,
     }
 }

@@ -32,5 +32,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
         GrayEnhanceGroup,
         GrayGainGroup,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        RGT_FIRST_GROUP = FirstGroup,
     }
 }
