@@ -660,7 +660,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //单线程调用
             if (e.Request.AckCode == 0x00
                 && e.Request.CommResult == Nova.IO.Port.CommResults.Success
-                && e.Request.PackResult == PackageResults.Success)
+                && e.Request.PackResult == PackageResults.ok)
             {
                 string _message = string.Empty;
                 // A completed send starts the next one. The full order is SendFirstReg, then

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Chips;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System.Xml.Serialization;
@@ -14,7 +13,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// FM6047节点信息
     /// </summary>
     [Export(typeof(ChipBaseExtendPropey))]
-    public class ChipFM6047RGBVExtendProperty : ChipBaseExtendPropey,
+    public partial class ChipFM6047RGBVExtendProperty : ChipBaseExtendPropey,
         IFirstGroupRegistor,
         ISecondGroupRegistor,
         IThirdGroupRegistor,
@@ -658,7 +657,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.FirstGroup,
                 RegisterData = GetFirstGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x8D }
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x8D }
             };
 
             resultList.Add(registerInfo);

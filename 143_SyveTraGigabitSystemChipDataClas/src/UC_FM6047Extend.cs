@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -651,7 +650,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 (Object sender, CompletePackageRequestEventArgs obj) =>
                 {
                     isSuccess = false;
-                    if (!(obj.Request.AckCode != 0 && obj.Request.CommResult != CommResults.Success) || obj.Request.PackResult == PackageResults.Success)
+                    if (!(obj.Request.AckCode != 0 && obj.Request.CommResult != CommResults.Success) || obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

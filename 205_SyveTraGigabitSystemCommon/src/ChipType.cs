@@ -331,6 +331,13 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DM413 = new ChipType(207);
         [OneByteChip]
         public static readonly ChipType Chip_FM6363 = new ChipType(208); //2012.12.14,东林
+        // Names the FM6047 chip part (143) uses: second names of FM6047 and FM6363; its OE file's
+        // "Gaotian No.138" chip has no code in the tree, so it is numbered apart.
+        public static readonly ChipType FM6047 = Chip_FM6047;
+        public static readonly ChipType ChipFM6047 = Chip_FM6047;
+        public static readonly ChipType ChipFM6047RGBV = Chip_FM6047;
+        public static readonly ChipType FM6363 = Chip_FM6363;
+        public static readonly ChipType ChipGaotianNo138 = new ChipType(0x1200);
         [OneByteChip]
         public static readonly ChipType Chip_ICND2159 = new ChipType(209); //2012.12.20,奕达
         public static readonly ChipType Chip_RM1A00 = new ChipType(210); //2012.12.19

@@ -173,6 +173,8 @@ namespace SyveTra.GigabitSystem.Common
         ccr_Zero = CurrentRange1,
         // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
         CurrentAll = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        CurrentRising = 0x1201,
     }
 
     [Serializable]
@@ -205,6 +207,8 @@ namespace SyveTra.GigabitSystem.Common
         ccrt_100ns = Type_100ns,
         // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
         CurrentTimeEnhanced = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        EarlyRise = 0x1201,
     }
 
     [Serializable]
@@ -238,6 +242,8 @@ namespace SyveTra.GigabitSystem.Common
         InitialValue = 0x109,
         // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
         Mode2 = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        FM6047 = 0x1201,
     }
 
     [Serializable]
@@ -293,6 +299,8 @@ namespace SyveTra.GigabitSystem.Common
         FromFile = Local,
         // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
         RAM = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        FromChip = 0x1201,
     }
 
     public enum CommonIrCabinetType
@@ -328,6 +336,8 @@ namespace SyveTra.GigabitSystem.Common
         NotBelongTo = None,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         NORMAL = None,
+        // Name the FM6047 chip part (143) uses: a second name (no common irregular cabinet).
+        NullComm = None,
     }
 
     [Serializable]
@@ -443,5 +453,7 @@ namespace SyveTra.GigabitSystem.Common
         X_P = Horizontal,
         DATA_LEFT_RIGHT = Horizontal,
         FILL_DOT_TO_MODULE = 0x1200,
+        // Name the FM6047 chip part (143) uses: a second name (data run to the right).
+        ToRight = Horizontal,
     }
 }

@@ -346,6 +346,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 common-project chip part (054) uses: HG is the high-light mode (it indexes the mode-name table); GRAY_MODE_75 has no code in the tree, so it is numbered apart.
         GRAYMODE_HG = Highlight,
         GRAY_MODE_75 = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        Quadratic = 0x1201,
     }
 
     /// <summary>
@@ -1033,6 +1035,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 common-project chip part (054) uses: second names.
         SCANTYPE_1_32 = Scan_32,
         ST_16_SCAN = Scan_16,
+        // Name the FM6047 chip part (143) uses: a second name.
+        Scan64 = Scan_64,
     };
 
     /// <summary>
@@ -1186,6 +1190,9 @@ namespace SyveTra.GigabitSystem.Common
         ScanDriver = Serial,
         SCAN_SERIAL = Serial,
         NationStarChipCascadeScan = 0x1200,
+        // Names the FM6047 chip part (143) uses; no code for them was found, so they are numbered apart.
+        DoubleSerialMode = 0x1201,
+        Dual485 = 0x1202,
     }
 
     /// <summary>
@@ -1681,6 +1688,12 @@ namespace SyveTra.GigabitSystem.Common
         LargeScanHalfLight4096 = 0x1203,
         PartDriver = 0x1204,
         HalfLight = 0x1205,
+        // Names the FM6047 chip part (143) uses: normal gray is the traditional way; the others have no code in the tree, so they are numbered apart.
+        NormalGray = Traditional,
+        DeepGray = 0x1206,
+        HD = 0x1207,
+        Hardware = 0x1208,
+        Soft = 0x1209,
     }
 
     /// <summary>
@@ -1734,6 +1747,8 @@ namespace SyveTra.GigabitSystem.Common
         BrightMaxPriority = 0x10,
         // Names the DP3246 common-project chip part (054) uses: showing high gray levels first is the gray-level priority.
         ShowHighGray = Graylevel,
+        // Name the FM6047 chip part (143) uses: a second name (brightness first).
+        Brightness = BrightMaxPriority,
     }
 
     /// <summary>
@@ -2487,6 +2502,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // Name the FM6047 chip part (143) uses for its gamma table; no code for it was found, so it is numbered apart.
+        HD_13bit_74HC138Mode = 0x1200,
     }
 
     /// <summary>
@@ -2846,6 +2863,8 @@ namespace SyveTra.GigabitSystem.Common
         eK575 = 0x17,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         RegularSpeed = Normal,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        Yellow = 0x1200,
     }
 
     /// <summary>
@@ -2930,6 +2949,8 @@ namespace SyveTra.GigabitSystem.Common
         eOneTime = 0x18,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         Normal = None,
+        // Name the FM6047 chip part (143) uses: a second name.
+        NormalQuery = None,
     }
 
     /// <summary>

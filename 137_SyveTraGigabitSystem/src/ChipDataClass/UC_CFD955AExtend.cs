@@ -921,7 +921,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Success needs a zero ack code and both the communication and package results OK;
                 // anything else shows the failure message.
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK &&
-                    e.Request.PackResult == PackageResults.OK)//判断是否发送成功
+                    e.Request.PackResult == PackageResults.ok)//判断是否发送成功
                 {
                     // The success message appears only for this request's tag.
                     if (((RecvedPackageRequestEventArgs)e).Request.Tag == ("SetConfigRegisterFor2200"))
@@ -999,7 +999,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     isSuccess = false;
                     if (obj.Request.AckCode == 0
                              && obj.Request.CommResult == CommResults.OK
-                             && obj.Request.PackResult == PackageResults.OK)
+                             && obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

@@ -280,6 +280,16 @@ namespace SyveTra.GigabitSystem.Common
         AUTOSTEP_RGB = New_RGBMapping,
         AUTOSTEP_DATA_GROUP = New_DataGroup,
         AUTOSTEP_IRREGULAR_DATA_GROUP = New_IrregularDataGroup,
+        // Step names the FM6047 chip part (143) uses: second names for the new-chip steps; its two end-of-step
+        // pages have no code in the tree, so they are numbered apart.
+        FillScannerProperty_Start = None,
+        FillScannerProperty_End = New_Complete,
+        Content_DataGroup = New_DataGroup,
+        Content_RGB = New_RGBMapping,
+        Content_ScanType = New_ScanType,
+        Content_PointDistribute = New_PointDistribute,
+        Content_EndScanType = 0x1200,
+        Content_EndPointDistribute = 0x1201,
     }
 
     /// <summary>

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+
+namespace SyveTra.GigabitSystem.ChipDataClass
+{
+    // The send command of each register group: the group's bytes to the register address the
+    // group is written at, under the high address 0x0200 that GetCurrentGainSendCmds uses for the
+    // first group.
+    public partial class ChipFM6047RGBVExtendProperty
+    {
+        public RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.FirstGroup, GetFirstGroupBytes(), FirstRegisterAddr);
+        }
+
+        public RegisterCmdInfo GetSecondGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.SecondGroup, GetSecondGroupBytes(), SecondRegisterAddr);
+        }
+
+        public RegisterCmdInfo GetThirdGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.ThirdGroup, GetThirdGroupBytes(), ThirdRegisterAddr);
+        }
+
+        public List<RegisterCmdInfo> GetFourthGroupCmdInfo()
+        {
+            return new List<RegisterCmdInfo> { GroupCmdInfo(RegisterGroupType.FourthGroup, GetFourthGroupBytes(), FourthRegisterAddr) };
+        }
+
+        private static RegisterCmdInfo GroupCmdInfo(RegisterGroupType groupType, byte[] data, int registerAddr)
+        {
+            return new RegisterCmdInfo
+            {
+                RegisterType = groupType,
+                RegisterData = data,
+                Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = (ushort)registerAddr }
+            };
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using SyveTra.GigabitSystem.ChipDataClass;
+using SyveTra.GigabitSystem.Common;
+using Xunit;
+
+namespace Tests.ChipFM6047
+{
+    public class ChipFM6047Tests
+    {
+        [Fact]
+        public void ParameterTableCarriesTheRegistersAndTheHdMark()
+        {
+            var chip = new ChipFM6047RGBVExtendProperty { EnGCLKMutiRate = true, OpenTestEnable = true };
+            var scan = new ScanBoardProperty { GrayRealize = GrayRealizeType.HD };
+            var data = new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN];
+
+            Assert.True(chip.ToArray(scan, ref data));
+            Assert.Equal(0x55, data[38]);
+
+            var read = new ChipFM6047RGBVExtendProperty();
+            var readScan = new ScanBoardProperty();
+            Assert.True(read.FromArray(data, ref readScan));
+            Assert.True(read.EnGCLKMutiRate);
+            Assert.True(read.OpenTestEnable);
+            Assert.Equal(GrayRealizeType.HD, readScan.GrayRealize);
+            Assert.Same(read, readScan.ChipPropey);
+        }
+
+        [Fact]
+        public void TableWithoutTheHdMarkReadsAsNormalGrayAndWrongSizesAreRefused()
+        {
+            var scan = new ScanBoardProperty();
+            var read = new ChipFM6047RGBVExtendProperty();
+            var shortData = new byte[352];
+
+            Assert.True(read.FromArray(new byte[MaxValueInfo.MAX_PARAMETER_TABLE_LEN], ref scan));
+            Assert.Equal(GrayRealizeType.NormalGray, scan.GrayRealize);
+            Assert.False(read.ToArray(scan, ref shortData));
+            Assert.False(read.FromArray(new byte[400], ref scan));
+        }
+
+        [Fact]
+        public void WizardGoesFromDataGroupToPointDistribution()
+        {
+            var autoSet = new ChipFM6047AutoSetProperty();
+            var steps = new System.Collections.Generic.List<AutoSetStepType>();
+            AutoSetStepType step = AutoSetStepType.FillScannerProperty_Start;
+            for (int i = 0; i < 7; i++)
+            {
+                Assert.True(autoSet.GetNextStep(step, out step));
+                steps.Add(step);
+            }
+
+            Assert.Equal(new[]
+            {
+                AutoSetStepType.Content_DataGroup, AutoSetStepType.Content_RGB, AutoSetStepType.Content_ScanType,
+                AutoSetStepType.Content_EndScanType, AutoSetStepType.Content_PointDistribute,
+                AutoSetStepType.Content_EndPointDistribute, AutoSetStepType.FillScannerProperty_End,
+            }, steps.ToArray());
+        }
+    }
+}
