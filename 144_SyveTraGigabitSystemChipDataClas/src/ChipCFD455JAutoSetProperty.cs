@@ -287,7 +287,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool GetSpecialPackagesEnterDistributePoint(out List<ScanParamRegisterSendCmd> scanParamList)
         {
             scanParamList = new List<ScanParamRegisterSendCmd>();
-            RegisterAddress registerAddress = new RegisterAddress()
+            SyveTra.GigabitSystem.Common.RegisterAddress registerAddress = new SyveTra.GigabitSystem.Common.RegisterAddress()
             {
                 HightAddress = 0x200,
                 LowAddress = 0x104

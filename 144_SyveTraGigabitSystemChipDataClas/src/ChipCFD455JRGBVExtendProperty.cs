@@ -645,7 +645,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                  RegisterType = ChipCommonData.RegisterGroupType.Gorup6,
                  RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0x0000

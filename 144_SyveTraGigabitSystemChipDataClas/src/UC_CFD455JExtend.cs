@@ -6,7 +6,6 @@ using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.SystemLogCtrl;
 using SyveTra.GigabitSystem.UI.NewChip;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -646,8 +645,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string displayResult;
                 displayResult = string.Empty;
                 if ((e.Request.AckCode == 0) &&
-                    (e.Request.CommResult == IO.Port.CommResults.Success) &&
-                    (e.Request.PackResult == PackageResults.Success))
+                    (e.Request.CommResult == Nova.IO.Port.CommResults.Success) &&
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     if(e.Request.Tag == "SetConfigRegisterFor2200")
                     {

@@ -126,7 +126,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Set after InitializeComponent, because the designer assigns false.
             uC_CapabilityDecode1.IsDclkOrGclk =  true;
             uC_CapabilityDecode1.IsPWMChip = _chipInfo.IsPWMChip;
-            uC_CapabilityDecode1.DecodeValueChanged = new Action(OnDecodeValueChanged);
+            uC_CapabilityDecode1.DecodeValueChanged = new DecodeValueChangedHandler(OnDecodeValueChanged);
             this.DoubleBuffered = true;
         }
         

@@ -348,6 +348,8 @@ namespace SyveTra.GigabitSystem.Common
         GRAY_MODE_75 = 0x1200,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         Quadratic = 0x1201,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        Fixed = 0x1202,
     }
 
     /// <summary>
@@ -1193,6 +1195,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the FM6047 chip part (143) uses; no code for them was found, so they are numbered apart.
         DoubleSerialMode = 0x1201,
         Dual485 = 0x1202,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        EightTo32 = 0x1203,
     }
 
     /// <summary>
@@ -1694,6 +1698,8 @@ namespace SyveTra.GigabitSystem.Common
         HD = 0x1207,
         Hardware = 0x1208,
         Soft = 0x1209,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        ByScanning = 0x120A,
     }
 
     /// <summary>
@@ -2951,6 +2957,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = None,
         // Name the FM6047 chip part (143) uses: a second name.
         NormalQuery = None,
+        // Name the CFD455J chip part (144) uses: a second name (low-gray query off).
+        Disable = None,
     }
 
     /// <summary>
@@ -2973,6 +2981,8 @@ namespace SyveTra.GigabitSystem.Common
         RegConfig02SendGclk = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         FixedRegData = 0x12,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        ConstantCurrent = 0x1200,
     }
 
     /// <summary>

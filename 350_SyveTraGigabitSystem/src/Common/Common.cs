@@ -503,6 +503,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.
         LedPointDetect = 0x10,
+        // Name the CFD455J chip part (144) uses for its gray-picture point detection; no code for it was found, so it is numbered apart.
+        PointGray = 0x1200,
     }
 
     /// <summary>

@@ -34,5 +34,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GrayGainGroup,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         RGT_FIRST_GROUP = FirstGroup,
+        // Names the CFD455J chip part (144) uses: its third group is the third group, its sixth group the
+        // special group that carries all six groups in one block (its send command says so).
+        Gorup3 = ThirdGroup,
+        Gorup6 = SpecialGroup,
     }
 }
