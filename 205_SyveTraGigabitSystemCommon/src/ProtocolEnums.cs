@@ -350,6 +350,8 @@ namespace SyveTra.GigabitSystem.Common
         Quadratic = 0x1201,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         Fixed = 0x1202,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
+        MODE_AUTO = 0x0D,
     }
 
     /// <summary>
@@ -439,6 +441,10 @@ namespace SyveTra.GigabitSystem.Common
         Black = 0x00,
         StopAtLastFrame = 0x01,
         SendLocalScreenFrame = 0x02,
+        // Names the effect-setting page (056) uses: black screen, last frame, and the prestored picture (logo).
+        BLACK = BlackScreen,
+        LAST_PIC = LastFrame,
+        INSIDE_LOGO = ShowLogo,
     }
     #endregion 映射关系
 
@@ -1130,7 +1136,11 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         LogoTest = 0x10, //logo测试
         ParaFreeze = 0x20, //参数冻结
-        OEFreeze = 0x40//OE冻结
+        OEFreeze = 0x40,//OE冻结
+        // Names the effect-setting page (056) uses: no test pattern (the code before the colour patterns) and the
+        // prestored logo picture test.
+        COLOR_NONE = Reserved1_Mode,
+        WHITE_LOGO = LogoTest,
     }
 
 
@@ -1197,6 +1207,9 @@ namespace SyveTra.GigabitSystem.Common
         Dual485 = 0x1202,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         EightTo32 = 0x1203,
+        // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
+        ONEGHT_FOURBALCK_NORMAL = Concurrent,
+        SERIAL_DRIVER = Serial,
     }
 
     /// <summary>
@@ -1700,6 +1713,8 @@ namespace SyveTra.GigabitSystem.Common
         Soft = 0x1209,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         ByScanning = 0x120A,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
+        REALIZE_AUTO = 0x16,
     }
 
     /// <summary>
@@ -2510,6 +2525,8 @@ namespace SyveTra.GigabitSystem.Common
         ICND2076 = 0x2076,
         // Name the FM6047 chip part (143) uses for its gamma table; no code for it was found, so it is numbered apart.
         HD_13bit_74HC138Mode = 0x1200,
+        // Name the effect-setting page (056) uses for HD switched off.
+        Forbid = Close,
     }
 
     /// <summary>
