@@ -173,6 +173,10 @@ namespace SyveTra.GigabitSystem.Common
         ccr_Zero = CurrentRange1,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
         Mode_20us = 0x14,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        CurrentAll = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        CurrentRising = 0x1201,
     }
 
     [Serializable]
@@ -205,6 +209,10 @@ namespace SyveTra.GigabitSystem.Common
         ccrt_100ns = Type_100ns,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
         Mode_20ns = 0x17,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        CurrentTimeEnhanced = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        EarlyRise = 0x1201,
     }
 
     [Serializable]
@@ -238,6 +246,10 @@ namespace SyveTra.GigabitSystem.Common
         InitialValue = 0x109,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
         LowPower = 0x10A,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        Mode2 = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        FM6047 = 0x1201,
     }
 
     [Serializable]
@@ -293,6 +305,10 @@ namespace SyveTra.GigabitSystem.Common
         FromFile = Local,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
         Original = 0x14,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        RAM = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        FromChip = 0x1201,
     }
 
     public enum CommonIrCabinetType
@@ -328,6 +344,10 @@ namespace SyveTra.GigabitSystem.Common
         NotBelongTo = None,
         // Name the TBS5266B chip part (282) uses for a regular cabinet.
         NormalModel = None,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        NORMAL = None,
+        // Name the FM6047 chip part (143) uses: a second name (no common irregular cabinet).
+        NullComm = None,
     }
 
     [Serializable]
@@ -454,5 +474,11 @@ namespace SyveTra.GigabitSystem.Common
         Rows = Horizontal,
         // Second name the GS8208 chip part (187) uses: data run along X (the shift count is width / module width).
         DataDirection_Horizental = Horizontal,
+        // Names the DP3246 common-project chip part (054) uses: X positive and left-to-right are the horizontal direction; filling dots to the module has no code in the tree, so it is numbered apart.
+        X_P = Horizontal,
+        DATA_LEFT_RIGHT = Horizontal,
+        FILL_DOT_TO_MODULE = 0x1200,
+        // Name the FM6047 chip part (143) uses: a second name (data run to the right).
+        ToRight = Horizontal,
     }
 }
