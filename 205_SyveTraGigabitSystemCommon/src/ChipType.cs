@@ -727,6 +727,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICN8181 = new ChipType(4131);
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
+        // Name the DP3364S extend property (107) uses for the chip.
+        public static readonly ChipType DP3364S = Chip_DP3364S;
         #endregion
 
         #region 重载
