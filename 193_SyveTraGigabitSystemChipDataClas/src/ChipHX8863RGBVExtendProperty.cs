@@ -7,6 +7,7 @@ using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -899,7 +900,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                               {
                                                                   ReadParamDataLength = 8,
                                                                   Address =
-                                                                      new RegisterAddress()
+                                                                      new Common.RegisterAddress()
                                                                           {HightAddress = 0x1B00, LowAddress = 0x300},
                                                                   RegisterType = RegisterGroupType.SpecialReg
                                                               },
@@ -907,7 +908,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                               {
                                                                   ReadParamDataLength = 8,
                                                                   Address =
-                                                                      new RegisterAddress()
+                                                                      new Common.RegisterAddress()
                                                                           {HightAddress = 0x1B00, LowAddress = 0x308},
                                                                   RegisterType = RegisterGroupType.SpecialReg
                                                               },
@@ -915,7 +916,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                               {
                                                                   ReadParamDataLength = 8,
                                                                   Address =
-                                                                      new RegisterAddress()
+                                                                      new Common.RegisterAddress()
                                                                           {HightAddress = 0x1B00, LowAddress = 0x58},
                                                                   RegisterType = RegisterGroupType.SpecialReg
                                                               },
@@ -923,7 +924,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                               {
                                                                   ReadParamDataLength = 8,
                                                                   Address =
-                                                                      new RegisterAddress()
+                                                                      new Common.RegisterAddress()
                                                                           {HightAddress = 0x200, LowAddress = 0x8D},
                                                                   RegisterType = RegisterGroupType.FirstReg
                                                               },
@@ -931,7 +932,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                               {
                                                                   ReadParamDataLength = 8,
                                                                   Address =
-                                                                      new RegisterAddress()
+                                                                      new Common.RegisterAddress()
                                                                           {HightAddress = 0x200, LowAddress = 0xEA},
                                                                   RegisterType = RegisterGroupType.ThirdReg
                                                               }

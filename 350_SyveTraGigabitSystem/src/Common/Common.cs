@@ -482,6 +482,9 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.
         LedPointDetect = 0x10,
+
+        // Name the HX8863 chip part (193) uses for points whose colours are told apart.
+        SeparatedPoint = BothDivision,
     }
 
     /// <summary>

@@ -32,5 +32,7 @@ namespace SyveTra.GigabitSystem.Common
         IntensityThreshold = 9,
         // Name the ICND2100 chip part (266) uses; no code for it was found, so it follows the others.
         NtBit2_0_3_30 = 10,
+        // Name the HX8863 chip part (193) uses; no code for it was found in the tree, so it is numbered apart.
+        Grade_High = 0x1300,
     }
 }

@@ -32,5 +32,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
         GrayEnhanceGroup,
         GrayGainGroup,
+        // Names the HX8863 chip part (193) uses for the first, second, third and special groups.
+        FirstReg = FirstGroup,
+        SecondReg = SecondGroup,
+        ThirdReg = ThirdGroup,
+        SpecialReg = SpecialGroup,
+        // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
+        // in the tree, so it is numbered apart.
+        FiveReg = 0x1300,
     }
 }
