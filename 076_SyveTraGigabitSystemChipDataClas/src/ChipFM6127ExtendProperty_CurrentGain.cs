@@ -2,6 +2,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using System.Collections.Generic;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -729,6 +729,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
         // Name the DP3364S extend property (107) uses for the chip.
         public static readonly ChipType DP3364S = Chip_DP3364S;
+        // Name the FM6127 extend property (076) uses for the chip.
+        public static readonly ChipType ChipFM6127 = Chip_FM6127;
         #endregion
 
         #region 重载
