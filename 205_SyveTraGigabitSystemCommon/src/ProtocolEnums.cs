@@ -1170,6 +1170,8 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
+        SerialP2 = Serial,
     }
 
     /// <summary>
@@ -1654,6 +1656,10 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found
+        // in the tree, so they are numbered apart.
+        GrayRealizeType_SM16237D = 0x1300,
+        GrayRealizeType_SM16207 = 0x1301,
     }
 
     /// <summary>

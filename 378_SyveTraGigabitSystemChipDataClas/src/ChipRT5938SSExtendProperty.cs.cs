@@ -1,6 +1,6 @@
 using System;
 using SyveTra.GigabitSystem.Common;
-using UShortOperation = SyveTra.GigabitSystem.Common.UShortOperation;
+using UShortOperation = SyveTra.GigabitSystem.ChipDataClass.UShortOperation;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     /// <summary>
