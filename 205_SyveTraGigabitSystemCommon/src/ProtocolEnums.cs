@@ -1172,6 +1172,8 @@ namespace SyveTra.GigabitSystem.Common
         eSCL650190 = Serial,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
+        // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
+        TwoColorSnaked = Serial,
     }
 
     /// <summary>
