@@ -1022,6 +1022,9 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WIPI = 0x10A,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
+        // Name the CNS7253 chip part (183) uses for super scan (one reference point); no code for it was found
+        // in the tree, so it is numbered apart.
+        ST_Super = 0x1300,
     };
 
     /// <summary>
@@ -2466,6 +2469,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // Name the CNS7253 chip part (183) uses for the 256-entry (0..255, 8-bit) gamma table.
+        ENABLE_255 = Bit8,
     }
 
     /// <summary>

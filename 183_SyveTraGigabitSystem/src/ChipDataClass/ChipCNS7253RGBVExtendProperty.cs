@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -14,7 +15,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// reference.
     /// </summary>
     [Export(typeof(ChipBaseExtendPropey))]
-    public class ChipCNS7253RGBVExtendProperty : ChipBaseExtendPropey, IFirstGroupRegistor, ISecondGroupRegistor,
+    public partial class ChipCNS7253RGBVExtendProperty : ChipBaseExtendPropey, IFirstGroupRegistor, ISecondGroupRegistor,
                                                 IThirdGroupRegistor, IFourthGroupRegistor, ICurrentGainChip
     {
         private const int RegistorDataLen = 8;
