@@ -8,6 +8,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
+using IO = Nova.IO;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -314,7 +315,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // All three results must be OK for a write to count as successful.
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == IO.Port.CommResults.OK &&
-                    e.Request.PackResult == PackageResults.OK_NULL)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetRegConfigData")
                     {

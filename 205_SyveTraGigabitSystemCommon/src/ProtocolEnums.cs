@@ -1025,6 +1025,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CNS7253 chip part (183) uses for super scan (one reference point); no code for it was found
         // in the tree, so it is numbered apart.
         ST_Super = 0x1300,
+        // Name the SM5368ND decode part (168) uses for the 16-line scan.
+        SixteenScan = Scan_16,
     };
 
     /// <summary>
