@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -1,6 +1,5 @@
 using System;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -4,6 +4,7 @@ using System.Text;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -249,7 +250,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte[] GetSpecialGroupBytes()
         {
             byte[] data = new byte[512];
-            Lct.Framework.Common.Log.ChipLog.LogDebug(Encoding.UTF8.GetString(data));
+            Nova.Lct.Framework.Common.Log.ChipLog.LogDebug(Encoding.UTF8.GetString(data));
             for (int i = 0; i < REG_LENGTH; i++)
             {
                 //红色
@@ -268,7 +269,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 data[(i * 8) + 6] = (byte)VRedProperty.RegValue[i];
                 data[(i * 8) + 7] = (byte)(VRedProperty.RegValue[i] >> 8);
             }
-            Lct.Framework.Common.Log.ChipLog.LogDebug(Encoding.UTF8.GetString(data));
+            Nova.Lct.Framework.Common.Log.ChipLog.LogDebug(Encoding.UTF8.GetString(data));
             return data;
         }
 

@@ -429,5 +429,7 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirection = Horizontal,
         // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
         eDataDirectForward = Horizontal,
+        // Name the FM6565E chip part (102) uses for data running along X (the shift count is width / module width).
+        Hrz = Horizontal,
     }
 }

@@ -1025,6 +1025,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CNS7253 chip part (183) uses for super scan (one reference point); no code for it was found
         // in the tree, so it is numbered apart.
         ST_Super = 0x1300,
+        // Name the FM6565E chip part (102) uses for one scan (its fallback scan count).
+        Scan1 = Scan_static,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
     };
@@ -1179,6 +1181,8 @@ namespace SyveTra.GigabitSystem.Common
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
         TwoColorSnaked = Serial,
+        // Name the FM6565E chip part (102) uses for serial screens (one data stream per colour).
+        LSUS = Serial,
     }
 
     /// <summary>
@@ -2934,6 +2938,8 @@ namespace SyveTra.GigabitSystem.Common
         RegConfig02SendGclk = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         FixedRegData = 0x12,
+        // Name the FM6565E chip part (102) uses; no code for it was found in the tree, so it is numbered apart.
+        LocalMustConfigRow = 0x1300,
     }
 
     /// <summary>

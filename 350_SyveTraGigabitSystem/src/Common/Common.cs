@@ -290,6 +290,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
+        // Name the FM6565E chip part (102) uses for low-level active.
+        LowEffective = Low,
     }
 
     /// <summary>

@@ -39,6 +39,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialReg = SpecialGroup,
         // Name the FM6127 chip part (076) uses for the first group.
         First = FirstGroup,
+        // Name the FM6565E chip part (102) uses for the special group.
+        SpcialRegisterGroup = SpecialGroup,
         // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
         // in the tree, so it is numbered apart.
         FiveReg = 0x1300,
