@@ -1,7 +1,6 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.HardwareFiles;
 using System.ComponentModel.Composition;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

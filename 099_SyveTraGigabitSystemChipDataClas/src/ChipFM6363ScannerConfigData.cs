@@ -57,7 +57,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The initial 28 is always overwritten by RealGammaToLogicalGamma, which returns ten
             // times the gamma used below (for example, 22 gives 2.2).
             Byte gammaIndex = 28;
-            gammaIndex = CustomTransform.RealGammaToLogicalGamma((int)scanBoardProp.GammaValue, out bHalf, out bExchange, out bReverse);
+            gammaIndex = CustomTransform.RealGammaToLogicalGamma(scanBoardProp.GammaValue, out bHalf, out bExchange, out bReverse);
             // Parsed as (bHalf && table != null) || isInCalibration. During calibration the stored
             // per-colour tables are written even when bHalf is false, and the method returns null.
             if (bHalf && (scanBoardProp.RedGammaTable != null) || isInCalibration)
@@ -131,7 +131,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The chip property is only refreshed when the module's driver type matches and the
             // property is of this class; otherwise the input is returned unchanged.
             if (scanBoardProperty.StandardLedModuleProp.DriverChipType ==
-                    (uint)DriverChipType.DRIVER_CHIP_FM6363)
+                    ChipType.Chip_FM6363)
             {
                 var chipProperty = scanBoardProperty.ChipPropey as ChipFM6363RGBVExtendProperty;
                 if (chipProperty != null)

@@ -731,6 +731,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType DP3364S = Chip_DP3364S;
         // Name the FM6127 extend property (076) uses for the chip.
         public static readonly ChipType ChipFM6127 = Chip_FM6127;
+        // Names the FM6363 chip part (099) uses for the chip and its RGBV extend property.
+        public static readonly ChipType FM6363 = Chip_FM6363;
+        public static readonly ChipType CHIP_FM6363RGBV = Chip_FM6363;
         #endregion
 
         #region 重载

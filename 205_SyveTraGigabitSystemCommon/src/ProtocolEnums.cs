@@ -1183,6 +1183,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoColorSnaked = Serial,
         // Name the FM6565E chip part (102) uses for serial screens (one data stream per colour).
         LSUS = Serial,
+        // Name the FM6363 chip part (099) uses for cabinets of colours in any order in series (shift count times colour count).
+        SerialAnyone = Serial,
     }
 
     /// <summary>
@@ -2477,6 +2479,8 @@ namespace SyveTra.GigabitSystem.Common
         ICND2076 = 0x2076,
         // Name the CNS7253 chip part (183) uses for the 256-entry (0..255, 8-bit) gamma table.
         ENABLE_255 = Bit8,
+        // The FM6363 chip part's gamma mode (099); no code for it was found in the tree, so it is numbered apart.
+        BLOCK_A = 0x1300,
     }
 
     /// <summary>

@@ -41,6 +41,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         First = FirstGroup,
         // Name the FM6565E chip part (102) uses for the special group.
         SpcialRegisterGroup = SpecialGroup,
+        // Name the FM6363 chip part (099) uses for the second group (its gain register group).
+        GROUP2 = SecondGroup,
         // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
         // in the tree, so it is numbered apart.
         FiveReg = 0x1300,
