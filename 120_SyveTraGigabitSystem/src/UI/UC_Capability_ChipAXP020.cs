@@ -115,7 +115,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             InitializeComponent();
 
-            ChipType = new Common.ChipType(SyveTra.GigabitSystem.Common.ChipType.EnumChip.AXP020, false);
+            ChipType = new Common.ChipType(321, false);
 
             _chipInfo = new ChipAXP020Info();
         }
