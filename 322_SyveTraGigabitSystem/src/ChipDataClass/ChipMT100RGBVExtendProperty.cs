@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -85,7 +85,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_Capability_ChipMT100()
         {
             InitializeComponent();
-            ChipType = new SyveTra.GigabitSystem.Common.ChipType(SyveTra.GigabitSystem.Common.ChipTypeEnum.ChipMT100);
+            ChipType = new SyveTra.GigabitSystem.Common.ChipType(303);
             _chipInfo = new ChipDataClass.ChipMT100Info();
         }
 

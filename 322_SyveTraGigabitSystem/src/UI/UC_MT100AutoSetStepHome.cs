@@ -15,7 +15,7 @@ namespace SyveTra.GigabitSystem.UI
             get
             {
                 // A new chip type instance is returned on every read.
-                return new Common.ChipType(Common.ChipTypeEnum.ChipMT100);
+                return new Common.ChipType(303);
             }
         }
         #endregion
