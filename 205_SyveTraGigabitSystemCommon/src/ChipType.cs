@@ -734,6 +734,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the FM6363 chip part (099) uses for the chip and its RGBV extend property.
         public static readonly ChipType FM6363 = Chip_FM6363;
         public static readonly ChipType CHIP_FM6363RGBV = Chip_FM6363;
+        // Names the CNS7153 chip part (043) uses for the chip.
+        public static readonly ChipType CNS7153 = Chip_CNS7153;
+        public static readonly ChipType ChipCNS7153 = Chip_CNS7153;
+        public static readonly ChipType ICN7153 = Chip_CNS7153;
         #endregion
 
         #region 重载

@@ -171,6 +171,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRange_30_60_120 = 0x13,
         // Name the SCL8081 chip part (280) uses for the first (code 0) range.
         ccr_Zero = CurrentRange1,
+        // Name the CNS7153 chip part (043) uses for the high current range.
+        HighRange = CurrentRange2,
     }
 
     [Serializable]
@@ -201,6 +203,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRisingTime280 = 0x16,
         // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
         ccrt_100ns = Type_100ns,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        HighSpeed = 0x1300,
     }
 
     [Serializable]
@@ -232,6 +236,8 @@ namespace SyveTra.GigabitSystem.Common
         COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         InitialValue = 0x109,
+        // Name the CNS7153 chip part (043) uses for the black screen set while configuring; no code for it was found, so it is numbered apart.
+        BlankScreenMode = 0x1300,
     }
 
     [Serializable]
@@ -285,6 +291,8 @@ namespace SyveTra.GigabitSystem.Common
         UseOther = 0x12,
         // Second name the MBI5850 chip part (123) uses for coefficients from a local file.
         FromFile = Local,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        FromSystem = 0x1300,
     }
 
     public enum CommonIrCabinetType
@@ -318,6 +326,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalMode = None,
         // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
         NotBelongTo = None,
+        // Name the CNS7153 chip part (043) uses for a cabinet that allows no common irregular type.
+        IrNotAllowed = None,
     }
 
     [Serializable]
@@ -431,5 +441,7 @@ namespace SyveTra.GigabitSystem.Common
         eDataDirectForward = Horizontal,
         // Name the FM6565E chip part (102) uses for data running along X (the shift count is width / module width).
         Hrz = Horizontal,
+        // Name the CNS7153 chip part (043) uses for data running along the rows.
+        LeftToRight = Horizontal,
     }
 }

@@ -232,6 +232,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
         eLeftRight = LeftRight,
         eRightLeft = RightLeft,
+        // Names the CNS7153 chip part (043) uses (one-by-two cascades); no code for them was found, so they are numbered apart.
+        OneByTwoDC3_ToLeft = 0x1300,
+        OneByTwoDC3_ToRight = 0x1301,
     }
 
     /// <summary>
@@ -340,6 +343,8 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        ReferenceMultiplicity = 0x1300,
     }
 
     /// <summary>
@@ -1029,6 +1034,9 @@ namespace SyveTra.GigabitSystem.Common
         Scan1 = Scan_static,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
+        // Names the CNS7153 chip part (043) uses for 1/32 and 1/2 scan.
+        _32Scan = Scan_32,
+        SCAN_TYPE2 = Scan_2,
     };
 
     /// <summary>
@@ -1051,6 +1059,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xFF,
         // Name the SCL8081 chip part (280) uses for high-level active OE.
         eActiveHigh = HighEnable,
+        // Name the CNS7153 chip part (043) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
+        Normal = 0x1300,
     }
 
     /// <summary>
@@ -1185,6 +1195,10 @@ namespace SyveTra.GigabitSystem.Common
         LSUS = Serial,
         // Name the FM6363 chip part (099) uses for cabinets of colours in any order in series (shift count times colour count).
         SerialAnyone = Serial,
+        // Names the CNS7153 chip part (043) uses: Parallel multiplies the shift count by the colour count as serial
+        // drive does; HubN1 has no code in the tree and is numbered apart.
+        Parallel = Serial,
+        HubN1 = 0x1300,
     }
 
     /// <summary>
@@ -1673,6 +1687,8 @@ namespace SyveTra.GigabitSystem.Common
         // in the tree, so they are numbered apart.
         GrayRealizeType_SM16237D = 0x1300,
         GrayRealizeType_SM16207 = 0x1301,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        Linear = 0x1302,
     }
 
     /// <summary>
@@ -2481,6 +2497,8 @@ namespace SyveTra.GigabitSystem.Common
         ENABLE_255 = Bit8,
         // The FM6363 chip part's gamma mode (099); no code for it was found in the tree, so it is numbered apart.
         BLOCK_A = 0x1300,
+        // The CNS7153 chip part's gamma mode (043); no code for it was found in the tree, so it is numbered apart.
+        HD_MODE_6033 = 0x1301,
     }
 
     /// <summary>
@@ -2920,6 +2938,8 @@ namespace SyveTra.GigabitSystem.Common
         SubField = GrayEnhance7,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eOneTime = 0x18,
+        // Name the CNS7153 chip part (043) uses for no low-gray query.
+        Disable = None,
     }
 
     /// <summary>
@@ -2981,6 +3001,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle0 = R_360,
         // Name the SCL8081 chip part (280) uses: no rotation.
         eRotate0 = R_360,
+        // Name the CNS7153 chip part (043) uses.
+        Angle270 = R_270,
     }
 
     /// <summary>

@@ -271,6 +271,12 @@ namespace SyveTra.GigabitSystem.Common
         eATInitingPCSG = 41,
         eATInitingPCSB = 42,
         eATInitingPCSVR = 43,
+        // Steps the CNS7153 chip part (043) names; the numbers in its comments follow another step list, so they are numbered apart.
+        MinOE = 0x1300,
+        OptionalFun = 0x1301,
+        IrregularDataGroup = 0x1302,
+        RGB = 0x1303,
+        TableFormatType = 0x1304,
     }
 
     /// <summary>

@@ -34,5 +34,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for its two smart-setting schemes; no code for them was found, so they are numbered apart.
         eSchemeA = 4,
         eSchemeB = 5,
+        // Names the CNS7153 chip part (043) uses for the joined and split smart setting; no code for them was found, so they are numbered apart.
+        SmartSetJoin = 0x1300,
+        SmartSetSplit = 0x1301,
     }
 }
