@@ -443,5 +443,7 @@ namespace SyveTra.GigabitSystem.Common
         Hrz = Horizontal,
         // Name the CNS7153 chip part (043) uses for data running along the rows.
         LeftToRight = Horizontal,
+        // Name the FM6373 chip part (348) uses for horizontal scan (the shift count is width / module width).
+        H_LINE_RETURN = Horizontal,
     }
 }

@@ -1037,6 +1037,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7153 chip part (043) uses for 1/32 and 1/2 scan.
         _32Scan = Scan_32,
         SCAN_TYPE2 = Scan_2,
+        // Name the FM6373 chip part (348) uses for one scan (its fallback scan count).
+        SCAN_TYPE_1 = Scan_static,
     };
 
     /// <summary>
@@ -1199,6 +1201,8 @@ namespace SyveTra.GigabitSystem.Common
         // drive does; HubN1 has no code in the tree and is numbered apart.
         Parallel = Serial,
         HubN1 = 0x1300,
+        // Name the FM6373 chip part (348) uses for parallel-to-serial output (shift count times colour count).
+        SERIALIZER = Serial,
     }
 
     /// <summary>
@@ -2964,6 +2968,8 @@ namespace SyveTra.GigabitSystem.Common
         FixedRegData = 0x12,
         // Name the FM6565E chip part (102) uses; no code for it was found in the tree, so it is numbered apart.
         LocalMustConfigRow = 0x1300,
+        // Name the FM6373 chip part (348) uses; no code for it was found in the tree, so it is numbered apart.
+        CONFIG_INPUT_PARAM = 0x1301,
     }
 
     /// <summary>

@@ -298,6 +298,8 @@ namespace SyveTra.GigabitSystem.Common
         HardwareLow = 0x11,
         // Name the FM6565E chip part (102) uses for low-level active.
         LowEffective = Low,
+        // Name the FM6373 chip part (348) uses for high-level active.
+        HIGH = High,
     }
 
     /// <summary>
