@@ -345,6 +345,8 @@ namespace SyveTra.GigabitSystem.Common
         eHighLightAdjustable = 0x0C,
         // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
         ReferenceMultiplicity = 0x1300,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
+        MODE_AUTO = 0x0D,
     }
 
     /// <summary>
@@ -434,6 +436,10 @@ namespace SyveTra.GigabitSystem.Common
         Black = 0x00,
         StopAtLastFrame = 0x01,
         SendLocalScreenFrame = 0x02,
+        // Names the effect-setting page (056) uses: black screen, last frame, and the prestored picture (logo).
+        BLACK = BlackScreen,
+        LAST_PIC = LastFrame,
+        INSIDE_LOGO = ShowLogo,
     }
     #endregion 映射关系
 
@@ -1132,7 +1138,11 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         LogoTest = 0x10, //logo测试
         ParaFreeze = 0x20, //参数冻结
-        OEFreeze = 0x40//OE冻结
+        OEFreeze = 0x40,//OE冻结
+        // Names the effect-setting page (056) uses: no test pattern (the code before the colour patterns) and the
+        // prestored logo picture test.
+        COLOR_NONE = Reserved1_Mode,
+        WHITE_LOGO = LogoTest,
     }
 
 
@@ -1203,6 +1213,9 @@ namespace SyveTra.GigabitSystem.Common
         HubN1 = 0x1300,
         // Name the FM6373 chip part (348) uses for parallel-to-serial output (shift count times colour count).
         SERIALIZER = Serial,
+        // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
+        ONEGHT_FOURBALCK_NORMAL = Concurrent,
+        SERIAL_DRIVER = Serial,
     }
 
     /// <summary>
@@ -1693,6 +1706,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayRealizeType_SM16207 = 0x1301,
         // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
         Linear = 0x1302,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
+        REALIZE_AUTO = 0x16,
     }
 
     /// <summary>
@@ -2503,6 +2518,8 @@ namespace SyveTra.GigabitSystem.Common
         BLOCK_A = 0x1300,
         // The CNS7153 chip part's gamma mode (043); no code for it was found in the tree, so it is numbered apart.
         HD_MODE_6033 = 0x1301,
+        // Name the effect-setting page (056) uses for HD switched off.
+        Forbid = Close,
     }
 
     /// <summary>
