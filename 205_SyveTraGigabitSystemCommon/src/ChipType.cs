@@ -738,6 +738,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CNS7153 = Chip_CNS7153;
         public static readonly ChipType ChipCNS7153 = Chip_CNS7153;
         public static readonly ChipType ICN7153 = Chip_CNS7153;
+        // The FM6565E (102) and AXP020 (120) chips, with the codes their chip parts use.
+        public static readonly ChipType Chip_FM6565E = new ChipType(405);
+        public static readonly ChipType Chip_AXP020 = new ChipType(321);
         #endregion
 
         #region 重载
