@@ -753,6 +753,19 @@ namespace SyveTra.GigabitSystem.Common
         // The AP6111L (016) and GS8208 (187) chip parts build their chips from these codes.
         public static readonly ChipType Chip_AP6111L = new ChipType(261);
         public static readonly ChipType Chip_GS8208 = new ChipType(266);
+        // Name the DP3364S extend property (107) uses for the chip.
+        public static readonly ChipType DP3364S = Chip_DP3364S;
+        // Name the FM6127 extend property (076) uses for the chip.
+        public static readonly ChipType ChipFM6127 = Chip_FM6127;
+        // Name the FM6363 chip part (099) uses for its RGBV extend property (FM6363 stands above).
+        public static readonly ChipType CHIP_FM6363RGBV = Chip_FM6363;
+        // Names the CNS7153 chip part (043) uses for the chip.
+        public static readonly ChipType CNS7153 = Chip_CNS7153;
+        public static readonly ChipType ChipCNS7153 = Chip_CNS7153;
+        public static readonly ChipType ICN7153 = Chip_CNS7153;
+        // The FM6565E (102) and AXP020 (120) chips, with the codes their chip parts use.
+        public static readonly ChipType Chip_FM6565E = new ChipType(405);
+        public static readonly ChipType Chip_AXP020 = new ChipType(321);
         #endregion
 
         #region 重载

@@ -177,6 +177,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentAll = 0x1200,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         CurrentRising = 0x1201,
+        // Name the CNS7153 chip part (043) uses for the high current range.
+        HighRange = CurrentRange2,
     }
 
     [Serializable]
@@ -213,6 +215,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentTimeEnhanced = 0x1200,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         EarlyRise = 0x1201,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        HighSpeed = 0x1300,
     }
 
     [Serializable]
@@ -250,6 +254,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode2 = 0x1200,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         FM6047 = 0x1201,
+        // Name the CNS7153 chip part (043) uses for the black screen set while configuring; no code for it was found, so it is numbered apart.
+        BlankScreenMode = 0x1300,
     }
 
     [Serializable]
@@ -309,6 +315,8 @@ namespace SyveTra.GigabitSystem.Common
         RAM = 0x1200,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         FromChip = 0x1201,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        FromSystem = 0x1300,
     }
 
     public enum CommonIrCabinetType
@@ -348,6 +356,8 @@ namespace SyveTra.GigabitSystem.Common
         NORMAL = None,
         // Name the FM6047 chip part (143) uses: a second name (no common irregular cabinet).
         NullComm = None,
+        // Name the CNS7153 chip part (043) uses for a cabinet that allows no common irregular type.
+        IrNotAllowed = None,
     }
 
     [Serializable]
@@ -480,5 +490,11 @@ namespace SyveTra.GigabitSystem.Common
         FILL_DOT_TO_MODULE = 0x1200,
         // Name the FM6047 chip part (143) uses: a second name (data run to the right).
         ToRight = Horizontal,
+        // Name the FM6565E chip part (102) uses for data running along X (the shift count is width / module width).
+        Hrz = Horizontal,
+        // Name the CNS7153 chip part (043) uses for data running along the rows.
+        LeftToRight = Horizontal,
+        // Name the FM6373 chip part (348) uses for horizontal scan (the shift count is width / module width).
+        H_LINE_RETURN = Horizontal,
     }
 }

@@ -238,6 +238,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 common-project chip part (054) uses; no code for them was found, so they are numbered apart.
         LINE_WITH_COLUM = 0x1200,
         COLUM_WITH_LINE = 0x1201,
+        // Names the CNS7153 chip part (043) uses (one-by-two cascades); no code for them was found, so they are numbered apart.
+        OneByTwoDC3_ToLeft = 0x1300,
+        OneByTwoDC3_ToRight = 0x1301,
     }
 
     /// <summary>
@@ -353,6 +356,8 @@ namespace SyveTra.GigabitSystem.Common
         Quadratic = 0x1201,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         Fixed = 0x1202,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        ReferenceMultiplicity = 0x1300,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
         MODE_AUTO = 0x0F,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code below 16.
@@ -1060,6 +1065,16 @@ namespace SyveTra.GigabitSystem.Common
         ST_16_SCAN = Scan_16,
         // Name the FM6047 chip part (143) uses: a second name.
         Scan64 = Scan_64,
+        // Name the CNS7253 chip part (183) uses for super scan (one reference point); no code for it was found
+        // in the tree, so it is numbered apart.
+        ST_Super = 0x1300,
+        // Name the FM6565E chip part (102) uses for one scan (its fallback scan count).
+        Scan1 = Scan_static,
+        // Names the CNS7153 chip part (043) uses for 1/32 and 1/2 scan.
+        _32Scan = Scan_32,
+        SCAN_TYPE2 = Scan_2,
+        // Name the FM6373 chip part (348) uses for one scan (its fallback scan count).
+        SCAN_TYPE_1 = Scan_static,
     };
 
     /// <summary>
@@ -1084,6 +1099,8 @@ namespace SyveTra.GigabitSystem.Common
         eActiveHigh = HighEnable,
         // Name the TBS5266B chip part (282) uses for high-level active OE.
         OEHigh = HighEnable,
+        // Name the CNS7153 chip part (043) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
+        Normal = 0x1300,
     }
 
     /// <summary>
@@ -1224,6 +1241,20 @@ namespace SyveTra.GigabitSystem.Common
         Dual485 = 0x1202,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         EightTo32 = 0x1203,
+        // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
+        SerialP2 = Serial,
+        // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
+        TwoColorSnaked = Serial,
+        // Name the FM6565E chip part (102) uses for serial screens (one data stream per colour).
+        LSUS = Serial,
+        // Name the FM6363 chip part (099) uses for cabinets of colours in any order in series (shift count times colour count).
+        SerialAnyone = Serial,
+        // Names the CNS7153 chip part (043) uses: Parallel multiplies the shift count by the colour count as serial
+        // drive does; HubN1 has no code in the tree and is numbered apart.
+        Parallel = Serial,
+        HubN1 = 0x1300,
+        // Name the FM6373 chip part (348) uses for parallel-to-serial output (shift count times colour count).
+        SERIALIZER = Serial,
         // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
         ONEGHT_FOURBALCK_NORMAL = Concurrent,
         SERIAL_DRIVER = Serial,
@@ -1743,6 +1774,12 @@ namespace SyveTra.GigabitSystem.Common
         Soft = 0x1209,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         ByScanning = 0x120A,
+        // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found
+        // in the tree, so they are numbered apart.
+        GrayRealizeType_SM16237D = 0x1300,
+        GrayRealizeType_SM16207 = 0x1301,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        Linear = 0x1302,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
         REALIZE_AUTO = 0x18,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
@@ -2568,6 +2605,12 @@ namespace SyveTra.GigabitSystem.Common
         ICND2076 = 0x2076,
         // Name the FM6047 chip part (143) uses for its gamma table; no code for it was found, so it is numbered apart.
         HD_13bit_74HC138Mode = 0x1200,
+        // Name the CNS7253 chip part (183) uses for the 256-entry (0..255, 8-bit) gamma table.
+        ENABLE_255 = Bit8,
+        // The FM6363 chip part's gamma mode (099); no code for it was found in the tree, so it is numbered apart.
+        BLOCK_A = 0x1300,
+        // The CNS7153 chip part's gamma mode (043); no code for it was found in the tree, so it is numbered apart.
+        HD_MODE_6033 = 0x1301,
         // Name the effect-setting page (056) uses for HD switched off.
         Forbid = Close,
         // The MBI5261 chip part's gamma mode (251); no code for it was found, so it is numbered apart (256-entry table).
@@ -3026,6 +3069,7 @@ namespace SyveTra.GigabitSystem.Common
         // Name the FM6047 chip part (143) uses: a second name.
         NormalQuery = None,
         // Name the CFD455J chip part (144) uses: a second name (low-gray query off).
+        // Name the CNS7153 chip part (043) uses for no low-gray query.
         Disable = None,
     }
 
@@ -3053,6 +3097,10 @@ namespace SyveTra.GigabitSystem.Common
         TBS5266B = 0x13,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         ConstantCurrent = 0x1200,
+        // Name the FM6565E chip part (102) uses; no code for it was found in the tree, so it is numbered apart.
+        LocalMustConfigRow = 0x1300,
+        // Name the FM6373 chip part (348) uses; no code for it was found in the tree, so it is numbered apart.
+        CONFIG_INPUT_PARAM = 0x1301,
     }
 
     /// <summary>
@@ -3094,6 +3142,8 @@ namespace SyveTra.GigabitSystem.Common
         NoRotate = R_360,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         Zero = R_360,
+        // Name the CNS7153 chip part (043) uses.
+        Angle270 = R_270,
     }
 
     /// <summary>

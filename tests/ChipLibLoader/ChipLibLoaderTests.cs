@@ -80,6 +80,12 @@ namespace Tests.ChipLibLoader
         [InlineData("DP3246_公用工程", "ChipDP3246CommonRGBVExtendProperty", "ChipDP3246CommonInfo")]
         [InlineData("Chip_FM6047", "ChipFM6047RGBVExtendProperty", "ChipFM6047Info")]
         [InlineData("Chip_CFD455J", "ChipCFD455JRGBVExtendProperty", "ChipCFD455JInfo")]
+        [InlineData("Chip_TL3103UD", "ChipTL3103UDRGBVExtendProperty", "ChipTL3103UDInfo")]
+        [InlineData("Chip_CNS7153", "ChipCNS7153RGBVExtendProperty", "ChipCNS7153Info")]
+        [InlineData("Chip_CNS7253", "ChipCNS7253RGBVExtendProperty", "ChipCNS7253Info")]
+        [InlineData("Chip_FM6363", "ChipFM6363RGBVExtendProperty", "ChipFM6363Info")]
+        [InlineData("Chip_FM6565E", "ChipFM6565ERGBVExtendProperty", "ChipFM6565EInfo")]
+        [InlineData("Chip_AXP020", "ChipAXP020RGBVExtendProperty", "ChipAXP020Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);

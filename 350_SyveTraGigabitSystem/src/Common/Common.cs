@@ -298,6 +298,11 @@ namespace SyveTra.GigabitSystem.Common
         Content_PointDistribute = New_PointDistribute,
         Content_EndScanType = 0x1200,
         Content_EndPointDistribute = 0x1201,
+        // Steps the CNS7153 chip part (043) names (its RGB step is the one above); the numbers in its comments follow another step list, so they are numbered apart.
+        MinOE = 0x1300,
+        OptionalFun = 0x1301,
+        IrregularDataGroup = 0x1302,
+        TableFormatType = 0x1304,
     }
 
     /// <summary>
@@ -325,6 +330,8 @@ namespace SyveTra.GigabitSystem.Common
         LowEffective = Low,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         CET_LOW = Low,
+        // Name the FM6373 chip part (348) uses for high-level active.
+        HIGH = High,
     }
 
     /// <summary>
@@ -525,6 +532,9 @@ namespace SyveTra.GigabitSystem.Common
         ShortDetect = ShortCircuit,
         // Name the CFD455J chip part (144) uses for its gray-picture point detection; no code for it was found, so it is numbered apart.
         PointGray = 0x1200,
+
+        // Name the HX8863 chip part (193) uses for points whose colours are told apart.
+        SeparatedPoint = BothDivision,
     }
 
     /// <summary>

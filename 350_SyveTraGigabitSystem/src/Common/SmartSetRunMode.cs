@@ -40,5 +40,8 @@ namespace SyveTra.GigabitSystem.Common
         SimpleSet = 0x1400,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         NoRunSmart = NotUseSmartSet,
+        // Names the CNS7153 chip part (043) uses for the joined and split smart setting; no code for them was found, so they are numbered apart.
+        SmartSetJoin = 0x1300,
+        SmartSetSplit = 0x1301,
     }
 }

@@ -47,5 +47,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // special group that carries all six groups in one block (its send command says so).
         Gorup3 = ThirdGroup,
         Gorup6 = SpecialGroup,
+        // Names the HX8863 chip part (193) uses for the first, second, third and special groups.
+        FirstReg = FirstGroup,
+        SecondReg = SecondGroup,
+        ThirdReg = ThirdGroup,
+        SpecialReg = SpecialGroup,
+        // Name the FM6127 chip part (076) uses for the first group.
+        First = FirstGroup,
+        // Name the FM6565E chip part (102) uses for the special group.
+        SpcialRegisterGroup = SpecialGroup,
+        // Name the FM6363 chip part (099) uses for the second group (its gain register group).
+        GROUP2 = SecondGroup,
+        // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
+        // in the tree, so it is numbered apart.
+        FiveReg = 0x1300,
     }
 }
