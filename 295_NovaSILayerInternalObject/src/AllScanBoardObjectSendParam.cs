@@ -56,6 +56,11 @@ namespace Nova.SILayer.InternalObject
         public byte[] Gamma { get; set; }
 
         /// <summary>
+        /// The extended gamma table (the gamma table's extension block).
+        /// </summary>
+        public byte[] GammaExtend { get; set; }
+
+        /// <summary>
         /// 亮度校正增益配比
         /// </summary>
         public byte[] LowGrayQueryData { get; set; }

@@ -12,7 +12,7 @@ namespace Nova.SampleFrameWork.Utilities
         /// Splits the wait into divideCount sleeps and pumps the current dispatcher before each
         /// one, so Delay(1000, 10) sleeps 100 ms ten times. Non-positive arguments return at once.
         /// </summary>
-        public static void Delay(int millSeconds, int divideCount)
+        public static void Delay(int millSeconds, int divideCount = 10)
         {
             if ((millSeconds > 0)
                 && (divideCount > 0))

@@ -7,6 +7,10 @@ namespace Nova.SILayer.InternalCommon
         /// </summary>
         All, ///位置和配置都包括
         Position, //只包括位置信息
-        Configuration //只包括配置信息
+        Configuration, //只包括配置信息
+        // Names 354 (Nova.SILayer.HardwareWrapper) uses: the default (everything) and the object
+        // (position/point table) data.
+        DataTypeAuto = All,
+        DataTypeObject = Position,
     };
 }

@@ -30,6 +30,22 @@ namespace BRARARIO.ControllerMode
         /// <summary>
         /// Through the local control service to a controller on a serial or USB port.
         /// </summary>
-        MarsPro
+        MarsPro,
+        // Names 354 (Nova.SILayer.HardwareWrapper) uses. FourthGeneration (fourth-generation
+        // scan-board access over a 5GbE adapter), MARS, NetWork/Lan (network) and Serial are
+        // second names of the modes above. The controller families MX, XT, X1, N4, Cx and the
+        // BroadCast and Router routes have no code in the tree, so they are numbered apart.
+        FourthGeneration = ClassicDirectConnect,
+        MARS = MarsPro,
+        NetWork = UDP,
+        Lan = UDP,
+        Serial = COM,
+        MX = 0x1900,
+        XT = 0x1901,
+        X1 = 0x1902,
+        N4 = 0x1903,
+        Cx = 0x1904,
+        BroadCast = 0x1905,
+        Router = 0x1906,
     }
 }

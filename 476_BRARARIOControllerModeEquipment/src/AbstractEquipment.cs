@@ -9,9 +9,10 @@ namespace BRARARIO.ControllerMode.Equipment
     public abstract class AbstractEquipment
     {
         /// <summary>
-        /// Key of the equipment in the equipment tables.
+        /// Key of the equipment in the equipment tables: the cabinet id the controllers address
+        /// it by (0 while it has none).
         /// </summary>
-        public string Id { get; set; }
+        public ulong Id { get; set; }
 
         public string IpAddress { get; set; }
 
@@ -36,11 +37,22 @@ namespace BRARARIO.ControllerMode.Equipment
         public EquipmentConnectionMode ConnectionMode { get; set; }
 
         /// <summary>
+        /// Model id of the card, as it reports it.
+        /// </summary>
+        public ushort ModelId { get; set; }
+
+        /// <summary>
+        /// Custom name of the controller the equipment hangs on (the name the local control
+        /// service knows it by).
+        /// </summary>
+        public string ControllerCustomName { get; set; }
+
+        /// <summary>
         /// The key the equipment is listed and selected under.
         /// </summary>
         public virtual string GetId()
         {
-            return Id;
+            return Id.ToString();
         }
     }
 }

@@ -34,8 +34,6 @@ namespace BRARARIO.ControllerMode.Equipment
         /// </summary>
         public string AdapterName { get; set; }
 
-        public ushort ModelId { get; set; }
-
         /// <summary>
         /// The card's place in the cascade: the same number as Index.
         /// </summary>
@@ -57,7 +55,7 @@ namespace BRARARIO.ControllerMode.Equipment
         /// </summary>
         public override string GetId()
         {
-            return string.IsNullOrEmpty(Id) ? MacAddr : Id;
+            return Id == 0 ? MacAddr : Id.ToString();
         }
     }
 }

@@ -101,17 +101,17 @@ namespace BRARARIO.ControllerMode
         /// <summary>
         /// All equipment keyed by GetId(); of equipment with the same Id the first found is kept.
         /// </summary>
-        public Dictionary<string, AbstractEquipment> GetEquipmentDic()
+        public ConcurrentDictionary<string, AbstractEquipment> GetEquipmentDic()
         {
-            var dic = new Dictionary<string, AbstractEquipment>();
+            var dic = new ConcurrentDictionary<string, AbstractEquipment>();
             lock (_lock)
             {
                 foreach (AbstractEquipment equipment in _equipmentList)
                 {
                     string id = equipment.GetId();
-                    if (id != null && !dic.ContainsKey(id))
+                    if (id != null)
                     {
-                        dic.Add(id, equipment);
+                        dic.TryAdd(id, equipment);
                     }
                 }
             }

@@ -125,5 +125,15 @@ namespace Nova.DMLayer.Object.ChipManager
         /// </summary>
         [JsonProperty(PropertyName = "OneGroupRegisterBytes")]
         public int OneGroupRegisterBytes { get; set; }
+
+        /// <summary>
+        /// The chip takes the CBB segment (ram) tables.
+        /// </summary>
+        public bool SupportCbb { get; set; }
+
+        /// <summary>
+        /// The chip takes the P615 segment (ram) tables.
+        /// </summary>
+        public bool SupportP615 { get; set; }
     }
 }

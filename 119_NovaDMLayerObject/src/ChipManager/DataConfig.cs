@@ -112,6 +112,8 @@ namespace Nova.DMLayer.Object.ChipManager
         // Second names the gamma logic (354) uses for an 8-bit source.
         EightBit = Bit8,
         _8BIT = Bit8,
+        _10BIT = Bit10,
+        _12BIT = Bit12,
     }
 
     /// <summary>

@@ -400,7 +400,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             // mode.
             var equpment = SelectedEquipmentManager.Instance.SelectedEquipmentList[0];
 
-            var tempPackage = new SelfTestReadRequestV1((int)equpment.OutputId, (int)equpment.Index, (uint)address, length);
+            var tempPackage = new SelfTestReadRequestV1((int)equpment.OutputId, (int)equpment.Index, (uint)address, length, 0);
             var data = XxControllerSelfTestToolController.Instance.GetV1(equpment.IpAddress, tempPackage);
             // A null reply gives null instead of throwing.
             if (data != null)
@@ -422,7 +422,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
             // This always uses the self-test controller path, whatever the connection mode, and
             // exceptions are not caught.
-            var tempPackage = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, (uint)address, length);
+            var tempPackage = new SelfTestReadRequestV1((int)equipment.OutputId, (int)equipment.Index, (uint)address, length, 0);
             var data = XxControllerSelfTestToolController.Instance.GetV1(equipment.IpAddress, tempPackage);
             if (data != null)
                 recvData = Convert.FromBase64String(data);

@@ -1114,6 +1114,33 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
             return data;
         }
+        /// <summary>
+        /// Cbb ram table of length bytes from a chip script's hex text, each 4-byte word reversed
+        /// as in GetBytesFromStringLen100; longer text is cut off, and no text (null) gives
+        /// length zero bytes.
+        /// </summary>
+        public static byte[] GetBytesFromStringLenCbb(object IcRamString, int length)
+        {
+            byte[] data = new byte[length];
+            string text = IcRamString == null ? string.Empty : IcRamString.ToString();
+            byte[] hexArray = new byte[(text.Length / 2 + 3) / 4 * 4];
+            for (int i = 0; i < text.Length / 2; i++)
+            {
+                hexArray[i] = System.Convert.ToByte(text.Substring(i * 2, 2), 16);
+            }
+            for (int i = 0; i < hexArray.Length; i += 4)
+            {
+                byte temp = hexArray[i + 0];
+                hexArray[i + 0] = hexArray[i + 3];
+                hexArray[i + 3] = temp;
+                temp = hexArray[i + 1];
+                hexArray[i + 1] = hexArray[i + 2];
+                hexArray[i + 2] = temp;
+            }
+            Array.Copy(hexArray, data, Math.Min(length, hexArray.Length));
+            return data;
+        }
+
         //Ic Ram字符串拆分函数
         public static byte[] GetBytesFromStringLen100(string IcRamString)
         {

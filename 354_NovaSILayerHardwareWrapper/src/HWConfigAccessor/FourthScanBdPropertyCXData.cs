@@ -16,9 +16,6 @@ using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
 using BRARARIO.ControllerNetworkLayer;
 using BRARARIO.ControllerMode.XxController;
-using BRARARIO.ControllerMode.Direction;
-using BRARARIO.ControllerMode.Asynchronous;
-using BRARARIO.ControllerMode.MX2010D;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -527,7 +524,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
         /// In save-file mode, the packet becomes a Block in blockList and the result is always
         /// true. Otherwise a timeout of 0 is replaced with 500 ms before sending.
         /// </summary>
-        public bool SendData(byte[] data, uint tag, int offset, int sleepTime = 0, int timeout = 0, int type = 0, int scanboardindex = 0, bool isBroadcast = false)
+        public bool SendData(byte[] data, uint tag, int offset = withoffsetConst, int sleepTime = 0, int timeout = 0, int type = 0, int scanboardindex = 0, bool isBroadcast = false)
         {
             bool sendData = true;
 

@@ -1,13 +1,11 @@
 using Common.Log;
 using Common.Params;
-using Nova.DMLayer.Common.ModuleFlash;
 using Nova.DMLayer.Common.ScanBoard;
 using Nova.DMLayer.Common.ScanBoard.Parameters;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.ChipManager;
 using Nova.DMLayer.Object.Cabinet;
 using Nova.DMLayer.Object.ModuleFlash;
-using Nova.DMLayer.Object.Output;
 using Nova.DMLayer.Object.RegValue;
 using Nova.DMLayer.Object.ScanBoard;
 using Nova.SampleFrameWork.Common;
@@ -24,7 +22,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Commom.Helper;
-using Nova.SampleFrameWork.Common.SendSyncNews;
 using Newtonsoft.Json;
 using Nova.DMLayer.Common;
 
@@ -96,7 +93,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             sendData.SmartSetMode = 0x00;
             sendData.GroupDataList = GetGroupDataList(scanboard);
             sendData.ScaleInfo = 0x00;
-            sendData.RamTable = GetRamTable(scanboard);
+            sendData.RamTable = GetRamTable(scanboard).Values.ToList();
             // Only the first module's point table is used, and every entry keeps just its low 8
             // bits. Here and throughout, ModuleInfos must hold at least one module.
             sendData.FlashPointTable = new byte[scanboard.ConstData.CabinetConstructionInfo.ModuleInfos[0].PointTableData.Length];
@@ -855,7 +852,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                            (ushort)equipment.Index,
                            5000,
                            "",
-                           equipment.SenderIndex);
+                           (byte)equipment.SenderIndex);
 
                 if (res1 == null)
                     return null;

@@ -206,7 +206,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             while (excutCount > 0)
             {
                 byte[] b;
-                ret = LCTMarsServerProxy.Instance.ReadData(out b, 0x2000000, 16, equipment.ControllerCustomName, (byte)equipment.OutputId, (ushort)equipment.Index,1500,"", equipment.SenderIndex);
+                ret = LCTMarsServerProxy.Instance.ReadData(out b, 0x2000000, 16, equipment.ControllerCustomName, (byte)equipment.OutputId, (ushort)equipment.Index,1500,"", (byte)equipment.SenderIndex);
                 // An answer counts only when exactly 16 bytes came back.
                 if (ret && b != null && b.Length == 16) 
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.Log;
 using Nova.SampleFrameWork.Utilities;
@@ -331,7 +332,7 @@ namespace Nova.SILayer.HardwareWrapper.HardwareBasicServices
 
                         // 计算X
                         int innerX = pointX + biasX;
-                        if (dataDirection == ModuleDataDirectionType.Vertival)
+                        if (dataDirection == ModuleDataDirectionType.Vertical)
                         {
                             innerX = innerX - lineBias;
                         }
@@ -496,9 +497,9 @@ namespace Nova.SILayer.HardwareWrapper.HardwareBasicServices
                 }
 
                 ModuleInfo[] subBefore = new ModuleInfo[0];
-                subBefore = subBefore.CopyRefrence(sortArray.SliceRefrence(0, insertIndex));
+                subBefore = ArrayUtils.CopyRefrence(ArrayUtils.SliceRefrence(sortArray, 0, insertIndex));
                 subBefore = subBefore.AppendRefrence(moduleNeedSort);
-                subBefore = subBefore.AppendRefrence(sortArray.SliceRefrence(insertIndex));
+                subBefore = subBefore.AppendRefrence(ArrayUtils.SliceRefrence(sortArray, insertIndex));
                 sortArray = subBefore;
             }
 

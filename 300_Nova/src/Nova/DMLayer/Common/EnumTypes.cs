@@ -246,6 +246,10 @@ namespace Nova.DMLayer.Common
         ICND2035 = 0x104,
         ICND2036 = 0x105,
         UBCND2038 = 0x106,
+        // Names 354 (Nova.SILayer.HardwareWrapper) uses: decode chips named by their code.
+        DECODE_CHIP13 = SM5366,
+        DECODE_CHIP16 = TC7261,
+        DECODE_CHIP26 = LS9737_1,
     }
     /// <summary>
     /// 逐点数据方向类型

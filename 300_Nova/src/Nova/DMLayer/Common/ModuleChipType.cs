@@ -655,7 +655,15 @@ namespace Nova.DMLayer.Common
         /// <summary>
         /// 在不支持芯片类型的大板，返回该项
         /// </summary>
-        public static readonly ModuleChipType Unknown = new ModuleChipType(255);//255 代表无法识别的驱动芯片类型。返回。
+        public static readonly ModuleChipType Unknown = new ModuleChipType(255);
+        // Chips the hardware wrapper (354) names; no code for them was found in the tree, so they
+        // are numbered apart from every other chip code.
+        public static readonly ModuleChipType Chip_MBI5253GW = new ModuleChipType(0x1900);
+        public static readonly ModuleChipType Chip_MBI5253GW_CIEA3HZ = new ModuleChipType(0x1901);
+        public static readonly ModuleChipType Chip_TM1681 = new ModuleChipType(0x1902);
+        public static readonly ModuleChipType Chip_TM1913THz8 = new ModuleChipType(0x1903);
+        public static readonly ModuleChipType Chip_AB7835S = new ModuleChipType(0x1904);
+        public static readonly ModuleChipType Chip_ICND2035 = new ModuleChipType(0x1905);//255 代表无法识别的驱动芯片类型。返回。
 
         #region 重载
 

@@ -28,6 +28,7 @@ namespace Nova.DMLayer.Common
         ConstantCurrentDriver = Concurrent,
         SeperatedMode = Serial,
         SerialScreenDriver = Serial,
+        Serial595 = Serial,
         NoSkip = 0x100,
     }
 }

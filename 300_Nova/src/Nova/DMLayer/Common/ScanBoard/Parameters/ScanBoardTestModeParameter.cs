@@ -67,6 +67,12 @@ namespace Nova.DMLayer.Common.ScanBoard.Parameters
         /// <summary>
         /// 冻结手动设置
         /// </summary>
-        OEFreeze = 0x40
+        OEFreeze = 0x40,
+        /// <summary>
+        /// 工作模式 (no test pattern), as 354 names it. The tree gives it no code; it is written
+        /// as one byte, so it takes the next free code.
+        /// </summary>
+        Normal = 0x0C,
+        WorkMode = Normal
     }
 }

@@ -1,0 +1,31 @@
+using BRARARIO.ControllerMode.XxController;
+
+namespace BRARARIO.ControllerMode.Equipment
+{
+    /// <summary>
+    /// A receiving card found behind a controller reached over the network: the controller it
+    /// hangs on and the cabinet record the controller gave for it.
+    /// </summary>
+    public class MxControllerEquipment : AbstractEquipment
+    {
+        public MxControllerEquipment(XxControllerInfo controllerInfo, JsonCabinetInfo cabinetInfo)
+        {
+            ControllerInfo = controllerInfo;
+            CabinetInfo = cabinetInfo;
+            ConnectionMode = controllerInfo.ConnectionMode;
+            IpAddress = controllerInfo.ControllerInfo.IpAddress;
+            Id = cabinetInfo.ID;
+            OutputId = cabinetInfo.OutputId;
+            Index = (int)cabinetInfo.Index;
+        }
+
+        public XxControllerInfo ControllerInfo { get; private set; }
+
+        public JsonCabinetInfo CabinetInfo { get; private set; }
+
+        /// <summary>
+        /// Cumulative error rate the card last reported.
+        /// </summary>
+        public int CumulativeErrorRate { get; set; }
+    }
+}
