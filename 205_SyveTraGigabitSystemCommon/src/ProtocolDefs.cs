@@ -171,6 +171,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRange_30_60_120 = 0x13,
         // Name the SCL8081 chip part (280) uses for the first (code 0) range.
         ccr_Zero = CurrentRange1,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        Mode_20us = 0x14,
     }
 
     [Serializable]
@@ -201,6 +203,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRisingTime280 = 0x16,
         // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
         ccrt_100ns = Type_100ns,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        Mode_20ns = 0x17,
     }
 
     [Serializable]
@@ -232,6 +236,8 @@ namespace SyveTra.GigabitSystem.Common
         COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         InitialValue = 0x109,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        LowPower = 0x10A,
     }
 
     [Serializable]
@@ -285,6 +291,8 @@ namespace SyveTra.GigabitSystem.Common
         UseOther = 0x12,
         // Second name the MBI5850 chip part (123) uses for coefficients from a local file.
         FromFile = Local,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        Original = 0x14,
     }
 
     public enum CommonIrCabinetType
@@ -318,6 +326,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalMode = None,
         // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
         NotBelongTo = None,
+        // Name the TBS5266B chip part (282) uses for a regular cabinet.
+        NormalModel = None,
     }
 
     [Serializable]
@@ -418,6 +428,10 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDataDirecType = Horizontal,
         // Names the SM16259 chip part (033) uses: data start top left and run along X (the shift count is width / module width).
         LeftTopHorizontal = Horizontal,
+        // Name the MBI5261 chip part (251) uses: data run along X (the shift count is width / module width).
+        X_DIRECTION = Horizontal,
+        // Name the ICND2152 chip part (392) uses for the Y (vertical) data direction.
+        DataDirectionY = Vertical,
         Header2Tail = Horizontal,
         // Name the ICND2100 chip part (266) uses for the unrotated (0 degree) direction.
         Clockwise0 = Horizontal,
@@ -429,5 +443,9 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirection = Horizontal,
         // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
         eDataDirectForward = Horizontal,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        LSB = 0x17,
+        // Name the MTS01 chip part (331) uses: data enter top left and run along X (the group count is width / module width).
+        LeftTop = Horizontal,
     }
 }

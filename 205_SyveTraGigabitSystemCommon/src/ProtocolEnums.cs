@@ -232,6 +232,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
         eLeftRight = LeftRight,
         eRightLeft = RightLeft,
+        // Names the TBS5266B chip part (282) uses for the two vertical cascade directions.
+        ToDown = UpDown,
+        ToUp = DownUp,
     }
 
     /// <summary>
@@ -340,6 +343,12 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
+        MODE_AUTO = 0x0F,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        Grey8h12l = 0x0D,
+        // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        SimpleMode = 0x0E,
     }
 
     /// <summary>
@@ -429,6 +438,10 @@ namespace SyveTra.GigabitSystem.Common
         Black = 0x00,
         StopAtLastFrame = 0x01,
         SendLocalScreenFrame = 0x02,
+        // Names the effect-setting page (056) uses: black screen, last frame, and the prestored picture (logo).
+        BLACK = BlackScreen,
+        LAST_PIC = LastFrame,
+        INSIDE_LOGO = ShowLogo,
     }
     #endregion 映射关系
 
@@ -1024,6 +1037,10 @@ namespace SyveTra.GigabitSystem.Common
         eType40 = Scan_40,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
+        // Name the TBS5266B chip part (282) uses for the 64-line scan.
+        scan64 = Scan_64,
+        // Name the MTS01 chip part (331) uses for the 1/8 scan.
+        Scan1d8 = Scan_8,
     };
 
     /// <summary>
@@ -1046,6 +1063,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xFF,
         // Name the SCL8081 chip part (280) uses for high-level active OE.
         eActiveHigh = HighEnable,
+        // Name the TBS5266B chip part (282) uses for high-level active OE.
+        OEHigh = HighEnable,
     }
 
     /// <summary>
@@ -1115,7 +1134,11 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         LogoTest = 0x10, //logo测试
         ParaFreeze = 0x20, //参数冻结
-        OEFreeze = 0x40//OE冻结
+        OEFreeze = 0x40,//OE冻结
+        // Names the effect-setting page (056) uses: no test pattern (the code before the colour patterns) and the
+        // prestored logo picture test.
+        COLOR_NONE = Reserved1_Mode,
+        WHITE_LOGO = LogoTest,
     }
 
 
@@ -1172,6 +1195,18 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
+        ONEGHT_FOURBALCK_NORMAL = Concurrent,
+        SERIAL_DRIVER = Serial,
+        // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
+        IC_DECODER = Serial,
+        // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
+        HD20P3 = Serial,
+        // Names the TBS5266B chip part (282) uses for drives whose shift count scales with the serial colour count.
+        RealColorContinue = Serial,
+        E_DRIVE_74595 = Serial,
+        // Name the MTS01 chip part (331) uses for independent panels, whose shift count scales with the serial colour count.
+        IndependentPanel = Serial,
     }
 
     /// <summary>
@@ -1656,6 +1691,12 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
+        REALIZE_AUTO = 0x18,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        InternalAddGrayScale = 0x16,
+        // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code.
+        Lg = 0x17,
     }
 
     /// <summary>
@@ -1707,6 +1748,8 @@ namespace SyveTra.GigabitSystem.Common
         Contrast = 0xFF,  
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         BrightMaxPriority = 0x10,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it is numbered apart.
+        RGBPriority = 0x11,
     }
 
     /// <summary>
@@ -1996,6 +2039,8 @@ namespace SyveTra.GigabitSystem.Common
         SUPPORT_TEMPERATURE_NEW = 324, // byte 40 bit 4
         UTC_MIX_SET = 349, // byte 43 bit 5
         SUPPORT_TEMPERATURE_OFFSET = 357, // byte 44 bit 5
+        // The power-consumption function the TBS5266B chip part (282) looks up; no index for it was found in the tree, so it is numbered apart.
+        POWERCONSUMPTION = 0x1600,
     }
 
     /// <summary>
@@ -2460,6 +2505,12 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // Name the effect-setting page (056) uses for HD switched off.
+        Forbid = Close,
+        // The MBI5261 chip part's gamma mode (251); no code for it was found, so it is numbered apart (256-entry table).
+        HD_GAMMA_WITHOUT_MAINTABLE = 0x1600,
+        // The ICND2152 chip part's gamma mode (392); no code for it was found, so it is numbered apart (256-entry table).
+        GammaMode24Bit = 0x1601,
     }
 
     /// <summary>
@@ -2736,6 +2787,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0x03,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
+        // Name the MBI5261 chip part (251) uses; no code for it was found, so it is numbered apart.
+        RGB = 0x1600,
     }
 
     /// <summary>
@@ -2899,6 +2952,8 @@ namespace SyveTra.GigabitSystem.Common
         SubField = GrayEnhance7,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eOneTime = 0x18,
+        // Name the TBS5266B chip part (282) uses for mode 0 (no low-gray query).
+        Mode0 = None,
     }
 
     /// <summary>
@@ -2921,6 +2976,8 @@ namespace SyveTra.GigabitSystem.Common
         RegConfig02SendGclk = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         FixedRegData = 0x12,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        TBS5266B = 0x13,
     }
 
     /// <summary>
@@ -2958,6 +3015,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle0 = R_360,
         // Name the SCL8081 chip part (280) uses: no rotation.
         eRotate0 = R_360,
+        // Name the TBS5266B chip part (282) uses for the unrotated cabinet.
+        NoRotate = R_360,
     }
 
     /// <summary>

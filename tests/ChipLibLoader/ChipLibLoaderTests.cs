@@ -70,6 +70,10 @@ namespace Tests.ChipLibLoader
         [InlineData("Chip_CFD955C", "ChipCFD955CRGBVExtendProperty", "ChipCFD955CInfo")]
         [InlineData("Chip_ICND2260", "ChipICN2260RGBVExtendProperty", "ChipICN2260Info")]
         [InlineData("Chip_SCL8081", "ChipSCL8081RGBVExtendProperty", "ChipSCL8081Info")]
+        [InlineData("ChipTypeMBI5261", "ChipMBI5261RGBVExtendProperty", "ChipMBI5261Info")]
+        [InlineData("Chip_ICND2152", "ChipICND2152RGBVExtendProperty", "ChipICND2152Info")]
+        [InlineData("Chip_TBS5266B", "ChipTBS5266BRGBVExtendProperty", "ChipTBS5266BInfo")]
+        [InlineData("Chip_MTS01", "ChipMTS01RGBVExtendProperty", "ChipMTS01Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);
