@@ -5,8 +5,6 @@ using System.Xml.Serialization;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.ChipCommonUI;
-using SyveTra.GigabitSystem.ChipDataClass.ChipConst;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -1040,7 +1038,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.ScannerGroup,//CS2066的用ScannerGroup服务器那边根据芯片类型转换
                 RegisterData = GetSpecialGroupBytes(),//直接把56字节发送过去就可以了  1个写入
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
             };
             cmds.Add(dataInfo);
 
@@ -1060,7 +1058,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                    { 
                         // The read covers only the 8-byte first group, which holds the gain bits.
                         ReadParamDataLength = 8,
-                        Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
+                        Address = new Common.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
                    }
             };
             return dataReadCmds;

@@ -1,15 +1,13 @@
 using System;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Chip;
 using SyveTra.GigabitSystem.UI;
 using Nova.Windows.Forms;
 using Nova.Message.Common;
 using Nova.IO.Port;
 using Nova.Equipment.Protocol.TGProtocol;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.DataClass;
-using Nova.Resource.Language.MultiLanguageUtils;
+using static Nova.Resource.Language.MultiLanguageUtils;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -527,8 +525,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             extendProperty.BlueProperty.WakeUpSettings = (byte)cb_BWakeUpSet.SelectedIndex;
 
             int r = 0, g = 0, b = 0;
-            // The gains are read through ref arguments, which start at 0 before the call.
-            uC_ChipCurrentGain1.GetCurrentGain(ref r, ref g, ref b);
+            // The gains are read through out arguments.
+            uC_ChipCurrentGain1.GetCurrentGain(out r, out g, out b);
             extendProperty.RedGain = r;
             extendProperty.GreenGain = g;
             extendProperty.BlueGain = b;

@@ -727,6 +727,12 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICN8181 = new ChipType(4131);
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
+        // Names the CS2066 chip part (161) uses for the chip.
+        public static readonly ChipType CS2066 = Chip_CS2066;
+        public static readonly ChipType ChipCS2066 = Chip_CS2066;
+        // The driver chip the CS2066 capability page treats apart (fixed timings, no range check); no code for it
+        // was found in the tree, so it is numbered apart.
+        public static readonly ChipType ChipD7 = new ChipType(0x1500);
         #endregion
 
         #region 重载

@@ -1020,6 +1020,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WW = 0x108,
         Scan16_WWW = 0x109,
         Scan16_WIPI = 0x10A,
+        // The fixed-timing scan mode the CS2066 chip part (161) checks for; no code for it in the tree (numbered apart).
+        Scan3851 = 0x1500,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
     };

@@ -32,5 +32,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
         GrayEnhanceGroup,
         GrayGainGroup,
+        // The group the CS2066 chip part (161) sends its gain registers as (the server converts it by chip type).
+        ScannerGroup,
     }
 }
