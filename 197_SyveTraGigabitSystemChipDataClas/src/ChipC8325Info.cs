@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         // 芯片类型，对应显示框的芯片类型
         public override ChipType ChipType
 		{
-			get { return new ChipType((Byte)Common.ChipType.C8325, false); }
+			get { return new ChipType((int)Common.ChipType.C8325, false); }
 		}
 
         // 芯片的型号，对应显示框的芯片分类

@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// 16-bit word.
     /// </summary>
     [NeedReflect]
-    public class ChipC8325RGBVExtendProperty : ChipBaseExtendPropey, ICurrentGainChip, IFirstGroupRegistor, ISecondGroupRegistor, IThirdGroupRegistor, IFourthGroupRegistor
+    public partial class ChipC8325RGBVExtendProperty : ChipBaseExtendPropey, ICurrentGainChip, IFirstGroupRegistor, ISecondGroupRegistor, IThirdGroupRegistor, IFourthGroupRegistor
     {
         #region field
         /// <summary>
@@ -453,7 +453,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.SpecialGroup,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new SyveTra.GigabitSystem.Common.RegisterAddress(){ HightAddress = 0x0200,LowAddress = 0x008D}
+                Address = new ChipCommonData.RegisterAddress(){ HightAddress = 0x0200,LowAddress = 0x008D}
             };
             cmdList.Add(info);
 
@@ -466,7 +466,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             { 
                 new ScanParamRegisterReadCmd()
                 {
-                    Address = new RegisterAddress(){HightAddress = 0x1B00,LowAddress = 0x0000},
+                    Address = new Common.RegisterAddress(){HightAddress = 0x1B00,LowAddress = 0x0000},
                     ReadParamDataLength = 0x08,
                 }
             };

@@ -471,7 +471,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!this.InvokeRequired)
             {
                 string strResult = "";
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_SUCCESS && e.Request.PackResult == PackageResults.RR_SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // When the tag matches and the lookup succeeds, this branch is skipped, but
                     // strResult already holds the translated text, so the message box below still

@@ -387,10 +387,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private System.Windows.Forms.Label label_GrayScale36;
         private System.Windows.Forms.Label label_BrightEcyValue;
         private System.Windows.Forms.Label label_BrightEfficiency;
-        private Control.ComboBoxWithTooltip comboBox_Occupy;
-        private Control.ComboBoxWithTooltip comboBox_Phase;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Occupy;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Phase;
         private System.Windows.Forms.Label label_MHZ;
-        private Control.ComboBoxWithTooltip comboBox_ShiftClock;
+        private Nova.Control.ComboBoxWithTooltip comboBox_ShiftClock;
         private System.Windows.Forms.Label label_Occupy;
         private System.Windows.Forms.Label label_Phase;
         private System.Windows.Forms.Label label_ShiftClock;
@@ -399,7 +399,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.GroupBox groupBox_PerformanceParameter;
         private System.Windows.Forms.Label label_lineMultiple50;
-        private Control.ComboBoxWithTooltip comboBox_partNumPerRef;
+        private Nova.Control.ComboBoxWithTooltip comboBox_partNumPerRef;
         private System.Windows.Forms.TextBox numTextBox_RefreshRate1;
         private System.Windows.Forms.Label label_HZ;
         private System.Windows.Forms.Label label_LEDRefreshRate;
@@ -410,7 +410,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private UI.NewChip.UC_CapabilityDecode uC_CapabilityDecode1;
         private System.Windows.Forms.Label label_CouplingOptimizationS2etting;
         private System.Windows.Forms.ComboBox numericUpDown_CouplingOptimizationSettingR;
-        private Control.ComboBoxWithTooltip comboBox_gclkFreq;
+        private Nova.Control.ComboBoxWithTooltip comboBox_gclkFreq;
         private System.Windows.Forms.TextBox textBox_GrayScale;
         private System.Windows.Forms.CheckBox checkBox_lowGrayOptimize;
     }

@@ -733,6 +733,9 @@ namespace SyveTra.GigabitSystem.Common
         // The driver chip the CS2066 capability page treats apart (fixed timings, no range check); no code for it
         // was found in the tree, so it is numbered apart.
         public static readonly ChipType ChipD7 = new ChipType(0x1500);
+        // The C8325 chip part (197): its scanner config, special-IC data and capability page give the code 349.
+        public static readonly ChipType C8325 = new ChipType(349);
+        public static readonly ChipType CHIP_C8325 = C8325;
         #endregion
 
         #region 重载

@@ -429,5 +429,7 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirection = Horizontal,
         // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
         eDataDirectForward = Horizontal,
+        // Second name the C8325 chip part (197) uses for the horizontal data direction.
+        DataDirectionTypeHorizonal = Horizontal,
     }
 }

@@ -1172,6 +1172,8 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.
+        HalfColorIndependence = Serial,
     }
 
     /// <summary>
@@ -2921,6 +2923,8 @@ namespace SyveTra.GigabitSystem.Common
         RegConfig02SendGclk = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         FixedRegData = 0x12,
+        // Name the C8325 chip part (197) uses (its comment gives the code 0).
+        SDCmdMode = All,
     }
 
     /// <summary>

@@ -45,7 +45,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         /// <summary>
         /// 译码参数改变后调用
         /// </summary>
-        public DecodeValueChangedHandler DecodeValueChanged { get; set; }
+        public System.Action DecodeValueChanged { get; set; }
 
         public ScanBoardProperty ScanBdProperty
         {

@@ -290,6 +290,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
+        // Second names the C8325 chip part (197) uses for its high-active levels.
+        AllHigh = High,
+        NormalHigh = High,
     }
 
     /// <summary>

@@ -1,0 +1,23 @@
+using System;
+
+namespace SyveTra.GigabitSystem.ChipDataClass.ChipInterface
+{
+    /// <summary>
+    /// 芯片功能参数（ChipInfoBase.DriverFunction 的位）。
+    /// The tree gives only the sum the C8325 chip (197) writes, Common_IC | BoardMapping = 19; the
+    /// split into 0x03 (the common value most driver chips return) and 0x10 is a placeholder.
+    /// </summary>
+    [Flags]
+    public enum ChipDriverFunction : byte
+    {
+        /// <summary>
+        /// 通用驱动芯片 (placeholder split of 19)
+        /// </summary>
+        Common_IC = 0x03,
+
+        /// <summary>
+        /// 驱动灯板映射 (placeholder split of 19)
+        /// </summary>
+        BoardMapping = 0x10,
+    }
+}
