@@ -1,4 +1,3 @@
-using Nova.Communication.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -12,7 +11,6 @@ using System.ComponentModel.Composition;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.Common.CustomCommand;
 using SyveTra.GigabitSystem.UI;
 
 namespace SyveTra.GigabitSystem.UI
@@ -463,7 +461,7 @@ namespace SyveTra.GigabitSystem.UI
 				// Counts as success when either the ack code or the comm result is Success, or
 				// when packing succeeded.
 				if (!((obj.Request.AckCode != (int)AckCodes.Success) && (obj.Request.CommResult != CommResults.Success)) ||
-					(obj.Request.PackResult == PackageResults.Success))
+					(obj.Request.PackResult == PackageResults.ok))
 				{
 					isSuccess = true;
 				}
