@@ -824,7 +824,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 string str = string.Empty;
                 //若发送成功
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_OK && e.Request.PackResult == PackageResults.OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_OK && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterFor2200")
                     {

@@ -431,5 +431,7 @@ namespace SyveTra.GigabitSystem.Common
         eDataDirectForward = Horizontal,
         // Second name the C8325 chip part (197) uses for the horizontal data direction.
         DataDirectionTypeHorizonal = Horizontal,
+        // Name the ICND2150S chip part (208) uses for data running along the cabinet width.
+        OneHorizontalGroup = Horizontal,
     }
 }

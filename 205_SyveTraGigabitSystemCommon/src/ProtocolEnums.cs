@@ -1176,6 +1176,8 @@ namespace SyveTra.GigabitSystem.Common
         eSCL650190 = Serial,
         // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.
         HalfColorIndependence = Serial,
+        // Name the ICND2150S chip part (208) tests for the drive whose serial colours are shifted in turn.
+        ChipICN2065 = Serial,
     }
 
     /// <summary>
@@ -2464,6 +2466,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // The ICND2150S chip part's user-defined gamma mode (208); no code for it was found, so it is numbered apart.
+        UserDefine = 0x1500,
     }
 
     /// <summary>
@@ -2740,6 +2744,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0x03,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
+        // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.
+        IC = 0x1500,
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
     using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
     using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-    using SyveTra.GigabitSystem.ProtocolEnum;
     using System;
     using System.Collections.Generic;
     using System.Xml.Serialization;
@@ -15,7 +14,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// provider.
     /// </summary>
     [NeedReflect]
-    public class ChipICND2150SRGBVExtendProperty : ChipBaseExtendPropey
+    public partial class ChipICND2150SRGBVExtendProperty : ChipBaseExtendPropey
         , IFirstGroupRegistor, ISecondGroupRegistor, IThirdGroupRegistor, IFourthGroupRegistor
         , ICurrentGainChip
     {
@@ -677,7 +676,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.REG_GROUP_SECOND,
                 RegisterData = GetSecondGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x200,
                     LowAddress = 234,

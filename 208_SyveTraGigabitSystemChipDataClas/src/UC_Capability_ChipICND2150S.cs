@@ -4,16 +4,10 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using System;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.ProtocolSystem.Protocol;
 using Nova.Control;
-using Nova.Protocol.TG.Parser;
 using SyveTra.GigabitSystem.Language;
-using SyveTra.GigabitSystem.UI.NewChip.NewChipCommon;
-using Nova.Language;
 using Nova.Windows.Forms;
-using Nova.Model.ChipDecode.结果集;
 using System.Timers;
-using Nova.Protocol.TG.Message.Parameter;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.UI;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
@@ -798,7 +797,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // success.
                     if (obj.Request.AckCode == 0
                         || obj.Request.CommResult == Nova.IO.Port.CommResults.OK
-                        || obj.Request.PackResult == PackageResults.OK)
+                        || obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

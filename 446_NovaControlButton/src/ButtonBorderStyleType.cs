@@ -12,6 +12,10 @@ namespace Nova.Control.Button
         /// <summary>
         /// 按下（凹陷）
         /// </summary>
-        Groove
+        Groove,
+        /// <summary>
+        /// 平面（the ICND2150S page, 208, sets it; PopButton draws it like Raise）
+        /// </summary>
+        Flat
     }
 }

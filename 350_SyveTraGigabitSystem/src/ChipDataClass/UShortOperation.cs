@@ -5,7 +5,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// UInt16类的对象的位运算类（获取和设置UInt16类型的位属性值)
     /// </summary>
-    public static class UShortOperation
+    public static partial class UShortOperation
     {
         #region 公有方法
 

@@ -34,5 +34,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GrayGainGroup,
         // The group the CS2066 chip part (161) sends its gain registers as (the server converts it by chip type).
         ScannerGroup,
+        // Second name the ICND2150S chip part (208) uses for the second group.
+        REG_GROUP_SECOND = SecondGroup,
     }
 }
