@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Message.Common;
 using System.Windows.Forms;
-using SyveTra.ChipCommonUI;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Files;
 

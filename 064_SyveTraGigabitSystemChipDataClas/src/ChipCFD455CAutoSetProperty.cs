@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.ChipDataClass.ChipCyclicRedundancyCheck;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
@@ -80,7 +79,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int moduleRows = param.ScannerLoadRow;
 
             bool isGhostSignalNegation = param.IsGhostSignalNegation;
-            byte driverNumPerColor = param.DriverNumPerColor;
+            byte driverNumPerColor = (byte)param.DriverNumPerColor;
             ScreenDriveType scrDriveType = param.ScrDriveType;
             ScanType scanType = param.ScanType;
             OEPolarityType oePolarity = param.OEPolarityType;
@@ -491,7 +490,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             scanParamList = new List<ScanParamRegisterSendCmd>();
             //进入点分布表配置模式
-            RegisterAddress registerAddr = new RegisterAddress()
+            Common.RegisterAddress registerAddr = new Common.RegisterAddress()
             {
                 HightAddress = 0x200,
                 LowAddress = 0x104

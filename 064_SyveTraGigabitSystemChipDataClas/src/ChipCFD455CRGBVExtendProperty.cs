@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.ChipGroupManager.Interfaces;
 using SyveTra.GigabitSystem.ChipGroupManager;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
-using SyveTra.GigabitSystem.Common.ChipClassCommon.ChipCFD42xx;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -884,7 +882,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             reginfo.RegisterData = ((ChipInterface.IFirstGroupRegistor)this).GetFirstGroupBytes();
             // The high word 0x0200 matches the 0x02000000 start index. The low word is the first
             // group's table offset, 141.
-            reginfo.Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = (ushort)FirstRegisterAddr };
+            reginfo.Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x0200, LowAddress = (ushort)FirstRegisterAddr };
             triggerReadcommandList.Add(reginfo);
             // Only the first group is sent, because the gain bits live there.
             return triggerReadcommandList;

@@ -18,7 +18,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 	/// <summary>
 	/// UC_CFD455CExtend 的摘要说明.
 	/// </summary>
-	public class UC_CFD455CExtend
+	public partial class UC_CFD455CExtend
 		: UC_ChipExtendBase, IChipGroupMember
 	{
 		#region 成员变量
@@ -1052,8 +1052,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 				// A request counts as successful only if the ack code is 0, communication
 				// succeeded, and the package reports success.
 				bool canSend = (e.Request.AckCode == 0)
-					&& (e.Request.CommResult == Nova.IO.Port.CommResults.CommSuccess)
-					&& (e.Request.PackResult == Nova.Message.Common.PackageResults.NotifySuccess);
+					&& (e.Request.CommResult == Nova.IO.Port.CommResults.Ok)
+					&& (e.Request.PackResult == Nova.Message.Common.PackageResults.ok);
 
 				if (canSend)
 				{

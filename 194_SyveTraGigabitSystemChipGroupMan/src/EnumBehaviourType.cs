@@ -21,5 +21,10 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         RAMTable,
         // code numbered apart (the tree gives none): the ICND2055 group's scan-number behaviours
         GetScanNumber = 0x1700,
+        // Names the CFD455C chip part (064) uses: its strategy sets the register-default and extend-page behaviours under one name and reads them under another.
+        DefaultConfigValue = RegDefaultValue,
+        BeforeDownCMD = RegDefaultValue,
+        ExtendPropertyUI = UIConstructor,
+        IsOpenUIControlConfigPart = UIConstructor,
     }
 }

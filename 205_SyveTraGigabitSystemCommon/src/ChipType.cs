@@ -736,6 +736,11 @@ namespace SyveTra.GigabitSystem.Common
         // The C8325 chip part (197): its scanner config, special-IC data and capability page give the code 349.
         public static readonly ChipType C8325 = new ChipType(349);
         public static readonly ChipType CHIP_C8325 = C8325;
+        // Names the CFD455C chip part (064) uses for the chip, and for the 8455 chip its group strategy pairs it with.
+        public static readonly ChipType GigaDeviceCFD455C = Chip_CFD455C;
+        public static readonly ChipType ChipTypeCFD455C = Chip_CFD455C;
+        public static readonly ChipType CFD455C = Chip_CFD455C;
+        public static readonly ChipType Chip8455MBI = Chip_C8455;
         #endregion
 
         #region 重载

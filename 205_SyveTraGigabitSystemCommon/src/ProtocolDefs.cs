@@ -171,6 +171,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRange_30_60_120 = 0x13,
         // Name the SCL8081 chip part (280) uses for the first (code 0) range.
         ccr_Zero = CurrentRange1,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        FullRange = 0x1500,
     }
 
     [Serializable]
@@ -201,6 +203,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRisingTime280 = 0x16,
         // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
         ccrt_100ns = Type_100ns,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        T200ns = 0x1500,
     }
 
     [Serializable]
@@ -232,6 +236,8 @@ namespace SyveTra.GigabitSystem.Common
         COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         InitialValue = 0x109,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        ChipOperatingMode_11 = 0x1500,
     }
 
     [Serializable]
@@ -285,6 +291,8 @@ namespace SyveTra.GigabitSystem.Common
         UseOther = 0x12,
         // Second name the MBI5850 chip part (123) uses for coefficients from a local file.
         FromFile = Local,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Internal = 0x1500,
     }
 
     public enum CommonIrCabinetType
@@ -318,6 +326,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalMode = None,
         // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
         NotBelongTo = None,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Sfig = 0x1500,
     }
 
     [Serializable]
@@ -433,5 +443,7 @@ namespace SyveTra.GigabitSystem.Common
         DataDirectionTypeHorizonal = Horizontal,
         // Name the ICND2150S chip part (208) uses for data running along the cabinet width.
         OneHorizontalGroup = Horizontal,
+        // Name the CFD455C chip part (064) uses for data running left to right.
+        CHIP_DATA_DIRECTION_LEFT_TO_TIGHT = Horizontal,
     }
 }

@@ -232,6 +232,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
         eLeftRight = LeftRight,
         eRightLeft = RightLeft,
+        // Names the CFD455C chip part (064) uses for the horizontal cascades.
+        ModuleCascadeRight = LeftRight,
+        ModuleCascadeLeft = RightLeft,
     }
 
     /// <summary>
@@ -342,6 +345,8 @@ namespace SyveTra.GigabitSystem.Common
         eHighLightAdjustable = 0x0C,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
         MODE_AUTO = 0x0D,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        GRAY_MODE_AUTO = 0x1500,
     }
 
     /// <summary>
@@ -1032,6 +1037,8 @@ namespace SyveTra.GigabitSystem.Common
         eType40 = Scan_40,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
+        // Name the CFD455C chip part (064) uses.
+        Scan64 = Scan_64,
     };
 
     /// <summary>
@@ -1054,6 +1061,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xFF,
         // Name the SCL8081 chip part (280) uses for high-level active OE.
         eActiveHigh = HighEnable,
+        // Name the CFD455C chip part (064) uses.
+        OE_LOW_IS_VALID = LowEnable,
     }
 
     /// <summary>
@@ -1191,6 +1200,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
         ONEGHT_FOURBALCK_NORMAL = Concurrent,
         SERIAL_DRIVER = Serial,
+        // Names the CFD455C chip part (064) uses: common (parallel) drive and the drive whose serial colours are shifted in turn.
+        CommonDriver = Concurrent,
+        SerialDirverColor = Serial,
     }
 
     /// <summary>
@@ -1677,6 +1689,8 @@ namespace SyveTra.GigabitSystem.Common
         BrightAndDark = 0x15,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
         REALIZE_AUTO = 0x16,
+        // Name the CFD455C chip part (064) uses for the extended gray mode.
+        EXTEND = GrayExtendMode,
     }
 
     /// <summary>
@@ -1728,6 +1742,8 @@ namespace SyveTra.GigabitSystem.Common
         Contrast = 0xFF,  
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         BrightMaxPriority = 0x10,
+        // Name the CFD455C chip part (064) uses.
+        NONE = None,
     }
 
     /// <summary>
@@ -2844,6 +2860,8 @@ namespace SyveTra.GigabitSystem.Common
         DslowType = Slow,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eK575 = 0x17,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Medium = 0x1500,
     }
 
     /// <summary>
@@ -2926,6 +2944,8 @@ namespace SyveTra.GigabitSystem.Common
         SubField = GrayEnhance7,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eOneTime = 0x18,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        LOW_GRAY_QUERY_MODE_SELECT_MINIMUM = 0x1500,
     }
 
     /// <summary>
@@ -2987,6 +3007,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle0 = R_360,
         // Name the SCL8081 chip part (280) uses: no rotation.
         eRotate0 = R_360,
+        // Name the CFD455C chip part (064) uses for the unrotated cabinet (as Angle_0).
+        ANGLE_ZERO = R_360,
     }
 
     /// <summary>

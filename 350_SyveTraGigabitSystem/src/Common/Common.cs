@@ -271,6 +271,15 @@ namespace SyveTra.GigabitSystem.Common
         eATInitingPCSG = 41,
         eATInitingPCSB = 42,
         eATInitingPCSVR = 43,
+        // Steps the CFD455C chip part (064) walks through: second names for the new-chip steps; start, repeat entry and the register step have no code in the tree (numbered apart).
+        AUTO_SET_RGB = New_RGBMapping,
+        AUTO_SET_SCAN_TYPE = New_ScanType,
+        AUTO_SET_DATAGROUP = New_DataGroup,
+        AUTO_SET_POINT_DISTRIBUTION = New_PointDistribute,
+        AUTO_SET_END = New_Complete,
+        AUTO_SET_START = 0x1500,
+        AUTO_SET_ENTER_REPEAT = 0x1501,
+        AutoSetStepRegister = 0x1502,
     }
 
     /// <summary>
@@ -293,6 +302,8 @@ namespace SyveTra.GigabitSystem.Common
         // Second names the C8325 chip part (197) uses for its high-active levels.
         AllHigh = High,
         NormalHigh = High,
+        // Second name the CFD455C chip part (064) uses.
+        LowEffective = Low,
     }
 
     /// <summary>

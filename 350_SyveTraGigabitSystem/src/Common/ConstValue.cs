@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.Common
     /// child needs Path.Combine or a leading "\\". TEMP_FOLDER and CONFIG_FOLDER are built on
     /// APPDATA_PATH, the application data folder, not on MYDOCUMENT_PATH.
     /// </summary>
-    public class ConstValue
+    public partial class ConstValue
     {
         /// <summary>
         /// 用户自定义的路径

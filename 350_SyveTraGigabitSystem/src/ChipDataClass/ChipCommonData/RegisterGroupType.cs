@@ -36,5 +36,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         ScannerGroup,
         // Second name the ICND2150S chip part (208) uses for the second group.
         REG_GROUP_SECOND = SecondGroup,
+        // Second name the CFD455C chip part (064) uses.
+        FirstRegister = FirstGroup,
     }
 }
