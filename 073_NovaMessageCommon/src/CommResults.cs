@@ -77,5 +77,11 @@ namespace Nova.IO.Port
         NONE = Ok,
         NoError = Ok,
         Successed = Ok,
+        // Names the AP6111L (016), GS8208 (187) and MBI5754B (050) extend pages use for success.
+        Suc = Ok,
+        SUCCESS = Ok,
+        Succeed = Ok,
+        // Name the ICND2126 extend page (169) uses for success.
+        CR_SUCCESS = Ok,
     }
 }

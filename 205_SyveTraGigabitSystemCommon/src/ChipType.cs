@@ -741,6 +741,23 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipTypeCFD455C = Chip_CFD455C;
         public static readonly ChipType CFD455C = Chip_CFD455C;
         public static readonly ChipType Chip8455MBI = Chip_C8455;
+        // The MBI5261 chip part (251) names its chip by code 290 throughout.
+        public static readonly ChipType ChipTypeMBI5261 = new ChipType(290);
+        // Name the ICND2152 chip part (392) uses for the chip.
+        public static readonly ChipType ICND2152 = Chip_ICND2152;
+        // Name the TBS5266B chip part (282) uses for the chip.
+        public static readonly ChipType E_CHIP_TBS5266B = Chip_TBS5266B;
+
+        /// <summary>
+        /// 芯片号码（整数），按芯片名取用：new ChipType(ICType.ChipICND2152)。
+        /// </summary>
+        public static class ICType
+        {
+            public const int ChipICND2152 = 289;
+        }
+        // The AP6111L (016) and GS8208 (187) chip parts build their chips from these codes.
+        public static readonly ChipType Chip_AP6111L = new ChipType(261);
+        public static readonly ChipType Chip_GS8208 = new ChipType(266);
         #endregion
 
         #region 重载

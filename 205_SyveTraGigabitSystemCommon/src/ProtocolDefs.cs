@@ -173,6 +173,8 @@ namespace SyveTra.GigabitSystem.Common
         ccr_Zero = CurrentRange1,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
         FullRange = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        Mode_20us = 0x14,
     }
 
     [Serializable]
@@ -205,6 +207,8 @@ namespace SyveTra.GigabitSystem.Common
         ccrt_100ns = Type_100ns,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
         T200ns = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        Mode_20ns = 0x17,
     }
 
     [Serializable]
@@ -238,6 +242,8 @@ namespace SyveTra.GigabitSystem.Common
         InitialValue = 0x109,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
         ChipOperatingMode_11 = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        LowPower = 0x10A,
     }
 
     [Serializable]
@@ -293,6 +299,8 @@ namespace SyveTra.GigabitSystem.Common
         FromFile = Local,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
         Internal = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        Original = 0x14,
     }
 
     public enum CommonIrCabinetType
@@ -328,6 +336,8 @@ namespace SyveTra.GigabitSystem.Common
         NotBelongTo = None,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
         Sfig = 0x1500,
+        // Name the TBS5266B chip part (282) uses for a regular cabinet.
+        NormalModel = None,
     }
 
     [Serializable]
@@ -428,6 +438,10 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDataDirecType = Horizontal,
         // Names the SM16259 chip part (033) uses: data start top left and run along X (the shift count is width / module width).
         LeftTopHorizontal = Horizontal,
+        // Name the MBI5261 chip part (251) uses: data run along X (the shift count is width / module width).
+        X_DIRECTION = Horizontal,
+        // Name the ICND2152 chip part (392) uses for the Y (vertical) data direction.
+        DataDirectionY = Vertical,
         Header2Tail = Horizontal,
         // Name the ICND2100 chip part (266) uses for the unrotated (0 degree) direction.
         Clockwise0 = Horizontal,
@@ -445,5 +459,16 @@ namespace SyveTra.GigabitSystem.Common
         OneHorizontalGroup = Horizontal,
         // Name the CFD455C chip part (064) uses for data running left to right.
         CHIP_DATA_DIRECTION_LEFT_TO_TIGHT = Horizontal,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        LSB = 0x17,
+        // Name the MTS01 chip part (331) uses: data enter top left and run along X (the group count is width / module width).
+        LeftTop = Horizontal,
+        // Second name the AP6111L chip part (016) uses: data run to the right along X (the shift count is width / module width).
+        Right = Horizontal,
+        // Second names the MBI5754B (050) and CFD135A (024) chip parts use for data running along the rows (the shift count is width / module width).
+        DataDirection_Row = Horizontal,
+        Rows = Horizontal,
+        // Second name the GS8208 chip part (187) uses: data run along X (the shift count is width / module width).
+        DataDirection_Horizental = Horizontal,
     }
 }

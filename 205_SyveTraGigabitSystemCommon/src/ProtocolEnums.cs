@@ -235,6 +235,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD455C chip part (064) uses for the horizontal cascades.
         ModuleCascadeRight = LeftRight,
         ModuleCascadeLeft = RightLeft,
+        // Names the TBS5266B chip part (282) uses for the two vertical cascade directions.
+        ToDown = UpDown,
+        ToUp = DownUp,
     }
 
     /// <summary>
@@ -344,9 +347,15 @@ namespace SyveTra.GigabitSystem.Common
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
-        MODE_AUTO = 0x0D,
+        MODE_AUTO = 0x0F,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
         GRAY_MODE_AUTO = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        Grey8h12l = 0x0D,
+        // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        SimpleMode = 0x0E,
+        // Name the MBI5754B chip part (050) uses for the common (normal) gray mode.
+        CommonMode = Normallight,
     }
 
     /// <summary>
@@ -1035,10 +1044,16 @@ namespace SyveTra.GigabitSystem.Common
         Scan3851 = 0x1500,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
+        // Name the MBI5754B chip part (050) uses for 1/64 scan.
+        Scan_1_64 = Scan_64,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
         // Name the CFD455C chip part (064) uses.
         Scan64 = Scan_64,
+        // Name the TBS5266B chip part (282) uses for the 64-line scan.
+        scan64 = Scan_64,
+        // Name the MTS01 chip part (331) uses for the 1/8 scan.
+        Scan1d8 = Scan_8,
     };
 
     /// <summary>
@@ -1063,6 +1078,8 @@ namespace SyveTra.GigabitSystem.Common
         eActiveHigh = HighEnable,
         // Name the CFD455C chip part (064) uses.
         OE_LOW_IS_VALID = LowEnable,
+        // Name the TBS5266B chip part (282) uses for high-level active OE.
+        OEHigh = HighEnable,
     }
 
     /// <summary>
@@ -1203,6 +1220,19 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD455C chip part (064) uses: common (parallel) drive and the drive whose serial colours are shifted in turn.
         CommonDriver = Concurrent,
         SerialDirverColor = Serial,
+        // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
+        IC_DECODER = Serial,
+        // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
+        HD20P3 = Serial,
+        // Names the TBS5266B chip part (282) uses for drives whose shift count scales with the serial colour count.
+        RealColorContinue = Serial,
+        E_DRIVE_74595 = Serial,
+        // Name the MTS01 chip part (331) uses for independent panels, whose shift count scales with the serial colour count.
+        IndependentPanel = Serial,
+        // Names the MBI5754B (050) and CFD135A (024) chip parts test for the drive whose colours are shifted one after
+        // another (the shift count is multiplied by the serial colour count): the serial drive.
+        DriveAllInOne = Serial,
+        DirectDrive = Serial,
     }
 
     /// <summary>
@@ -1688,9 +1718,18 @@ namespace SyveTra.GigabitSystem.Common
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
-        REALIZE_AUTO = 0x16,
+        REALIZE_AUTO = 0x18,
         // Name the CFD455C chip part (064) uses for the extended gray mode.
         EXTEND = GrayExtendMode,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        InternalAddGrayScale = 0x16,
+        // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code.
+        Lg = 0x17,
+        // Name the CFD135A chip part (024) reads back for any table byte 38 other than its 3-in-1 mark: the traditional way.
+        Normal = Traditional,
+        // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
+        Three_One_Normal = 0x19,
+        PwmMode = 0x1A,
     }
 
     /// <summary>
@@ -1744,6 +1783,8 @@ namespace SyveTra.GigabitSystem.Common
         BrightMaxPriority = 0x10,
         // Name the CFD455C chip part (064) uses.
         NONE = None,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it is numbered apart.
+        RGBPriority = 0x11,
     }
 
     /// <summary>
@@ -2033,6 +2074,8 @@ namespace SyveTra.GigabitSystem.Common
         SUPPORT_TEMPERATURE_NEW = 324, // byte 40 bit 4
         UTC_MIX_SET = 349, // byte 43 bit 5
         SUPPORT_TEMPERATURE_OFFSET = 357, // byte 44 bit 5
+        // The power-consumption function the TBS5266B chip part (282) looks up; no index for it was found in the tree, so it is numbered apart.
+        POWERCONSUMPTION = 0x1600,
     }
 
     /// <summary>
@@ -2501,6 +2544,10 @@ namespace SyveTra.GigabitSystem.Common
         UserDefine = 0x1500,
         // Name the effect-setting page (056) uses for HD switched off.
         Forbid = Close,
+        // The MBI5261 chip part's gamma mode (251); no code for it was found, so it is numbered apart (256-entry table).
+        HD_GAMMA_WITHOUT_MAINTABLE = 0x1600,
+        // The ICND2152 chip part's gamma mode (392); no code for it was found, so it is numbered apart (256-entry table).
+        GammaMode24Bit = 0x1601,
     }
 
     /// <summary>
@@ -2779,6 +2826,8 @@ namespace SyveTra.GigabitSystem.Common
         GammaAndBrightness = 0x10,
         // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.
         IC = 0x1500,
+        // Name the MBI5261 chip part (251) uses; no code for it was found, so it is numbered apart.
+        RGB = 0x1600,
     }
 
     /// <summary>
@@ -2946,6 +2995,8 @@ namespace SyveTra.GigabitSystem.Common
         eOneTime = 0x18,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
         LOW_GRAY_QUERY_MODE_SELECT_MINIMUM = 0x1500,
+        // Name the TBS5266B chip part (282) uses for mode 0 (no low-gray query).
+        Mode0 = None,
     }
 
     /// <summary>
@@ -2970,6 +3021,8 @@ namespace SyveTra.GigabitSystem.Common
         FixedRegData = 0x12,
         // Name the C8325 chip part (197) uses (its comment gives the code 0).
         SDCmdMode = All,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        TBS5266B = 0x13,
     }
 
     /// <summary>
@@ -3009,6 +3062,8 @@ namespace SyveTra.GigabitSystem.Common
         eRotate0 = R_360,
         // Name the CFD455C chip part (064) uses for the unrotated cabinet (as Angle_0).
         ANGLE_ZERO = R_360,
+        // Name the TBS5266B chip part (282) uses for the unrotated cabinet.
+        NoRotate = R_360,
     }
 
     /// <summary>

@@ -12,6 +12,8 @@ using System.Threading;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    // Exported like the other chips' extend pages, so the chip page loader finds it.
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_AP6111LExtend : UC_ChipExtendBase
     {
         private Nova.Control.CrystalButton crystalButton_expert;
@@ -30,7 +32,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_AP6111LExtend()
         {
             InitializeComponent();
-            this.ChipType = new ChipType(ProtocolEnum.EnumChipType.CHIP_AP6111L);
+            this.ChipType = ChipType.Chip_AP6111L;
             
         }
         #endregion
@@ -402,7 +404,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Any one of the three indicators counts as success, so a zero ack code alone is
                 // enough.
                 if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.Suc
-                    || obj.Request.PackResult == PackageResults.Sucess)
+                    || obj.Request.PackResult == PackageResults.ok)
                 {
                     isSuccess = true;
                 }

@@ -4,11 +4,8 @@ using System.ComponentModel.Composition;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using LCTServerBaseProxy;
-using Nova.Attributes;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
@@ -465,7 +462,7 @@ namespace SyveTra.GigabitSystem.UI
                                                         // ack code of 0, a successful comm result, or a
                                                         // successful pack result.
                                                         if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.CR_SUCCESS
-                                                            || obj.Request.PackResult == PackageResults.PR_SUCCESS)
+                                                            || obj.Request.PackResult == PackageResults.ok)
                                                         {
                                                             isSuccess = true;
                                                         }

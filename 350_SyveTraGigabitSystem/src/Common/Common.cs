@@ -280,6 +280,14 @@ namespace SyveTra.GigabitSystem.Common
         AUTO_SET_START = 0x1500,
         AUTO_SET_ENTER_REPEAT = 0x1501,
         AutoSetStepRegister = 0x1502,
+        // Steps of the TBS5266B chip part (282) wizard (Begin, Basic, Bright, DataGroup, RGB, Mode in that order); no codes for them
+        // were found in the tree, so they are numbered apart.
+        Begin = 0x1600,
+        Basic = 0x1601,
+        Bright = 0x1602,
+        DataGroup = 0x1603,
+        RGB = 0x1604,
+        Mode = 0x1605,
     }
 
     /// <summary>
@@ -303,6 +311,11 @@ namespace SyveTra.GigabitSystem.Common
         AllHigh = High,
         NormalHigh = High,
         // Second name the CFD455C chip part (064) uses.
+        // Name the ICND2152 chip part (392) uses; no code for it was found, so it is numbered apart.
+        BlueWideBack = 0x1600,
+        // Name the TBS5266B chip part (282) uses for the low (negative) effective level.
+        NEGATIVE = Low,
+        // Second name the AP6111L chip part (016) uses.
         LowEffective = Low,
     }
 
@@ -492,10 +505,16 @@ namespace SyveTra.GigabitSystem.Common
         OpenAndShortCircuit = 9,
         // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the others.
         DetectVRGB = 10,
+        // Name the MBI5261 chip part (251) uses for fixed-point detection; no code for it was found, so it follows the others.
+        Fixed = 11,
 
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.
         LedPointDetect = 0x10,
+        // Name the TBS5266B chip part (282) uses; no code for it was found, so it follows the others.
+        V2V = 12,
+        // Name the ICND2126 chip part (169) uses for its short-circuit point detection.
+        ShortDetect = ShortCircuit,
     }
 
     /// <summary>

@@ -38,5 +38,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         REG_GROUP_SECOND = SecondGroup,
         // Second name the CFD455C chip part (064) uses.
         FirstRegister = FirstGroup,
+        // The MBI5261 chip part's (251) special register group (address 0x1B000000).
+        MBI5261SpecialGroup = SpecialGroup,
+        // Name the TBS5266B chip part (282) uses for the special register group (its comment: the FF group at SpecialRegisterAddr 0x1B000000).
+        FF = SpecialGroup,
+        // Second names the MBI5754B (050) and CFD135A (024) chip parts use.
+        Special = SpecialGroup,
+        FirstType = FirstGroup,
+        // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
+        DriverIcRegister = FirstGroup,
     }
 }
