@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             uC_CapabilityDecode1.IsPWMChip = _chipInfo.IsPWMChip;
             uC_CapabilityDecode1.IsDclkOrGclk = true;
             // Edits in the decode control recalculate the figures shown here.
-            uC_CapabilityDecode1.DecodeValueChanged = new Action(OnDecodeValueChanged);
+            uC_CapabilityDecode1.DecodeValueChanged = new DecodeValueChangedHandler(OnDecodeValueChanged);
 
             DoubleBuffered = true;
         }

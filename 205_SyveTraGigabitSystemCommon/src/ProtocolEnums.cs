@@ -238,6 +238,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the TBS5266B chip part (282) uses for the two vertical cascade directions.
         ToDown = UpDown,
         ToUp = DownUp,
+        // Names the DP3246 common-project chip part (054) uses; no code for them was found, so they are numbered apart.
+        LINE_WITH_COLUM = 0x1200,
+        COLUM_WITH_LINE = 0x1201,
     }
 
     /// <summary>
@@ -346,6 +349,13 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Names the DP3246 common-project chip part (054) uses: HG is the high-light mode (it indexes the mode-name table); GRAY_MODE_75 has no code in the tree, so it is numbered apart.
+        GRAYMODE_HG = Highlight,
+        GRAY_MODE_75 = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        Quadratic = 0x1201,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        Fixed = 0x1202,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
         MODE_AUTO = 0x0F,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
@@ -1048,12 +1058,15 @@ namespace SyveTra.GigabitSystem.Common
         Scan_1_64 = Scan_64,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
-        // Name the CFD455C chip part (064) uses.
-        Scan64 = Scan_64,
         // Name the TBS5266B chip part (282) uses for the 64-line scan.
         scan64 = Scan_64,
         // Name the MTS01 chip part (331) uses for the 1/8 scan.
         Scan1d8 = Scan_8,
+        // Names the DP3246 common-project chip part (054) uses: second names.
+        SCANTYPE_1_32 = Scan_32,
+        ST_16_SCAN = Scan_16,
+        // Name the FM6047 chip part (143) uses: a second name.
+        Scan64 = Scan_64,
     };
 
     /// <summary>
@@ -1214,6 +1227,16 @@ namespace SyveTra.GigabitSystem.Common
         HalfColorIndependence = Serial,
         // Name the ICND2150S chip part (208) tests for the drive whose serial colours are shifted in turn.
         ChipICN2065 = Serial,
+        // Names the DP3246 common-project chip part (054) uses: both scan-driver names stand for serial drive (they go with the serial colour counts);
+        // the NationStar cascade scan has no code in the tree, so it is numbered apart.
+        ScanDriver = Serial,
+        SCAN_SERIAL = Serial,
+        NationStarChipCascadeScan = 0x1200,
+        // Names the FM6047 chip part (143) uses; no code for them was found, so they are numbered apart.
+        DoubleSerialMode = 0x1201,
+        Dual485 = 0x1202,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        EightTo32 = 0x1203,
         // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
         ONEGHT_FOURBALCK_NORMAL = Concurrent,
         SERIAL_DRIVER = Serial,
@@ -1717,6 +1740,25 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Names the DP3246 common-project chip part (054) uses: second names for high-gray-high-refresh, gray-first and brightness-first;
+        // the others have no code in the tree, so they are numbered apart.
+        GRAYREALIZE_HGHRF = HGHR,
+        GRAYREALIZE_GRAYF = GrayFrist,
+        GRAYREALIZE_BRIGHT = BrightEfficiency,
+        GRAY_OE = 0x1200,
+        FrameMethodVariableGrayRank = 0x1201,
+        FrameMethodConstGrayRank = 0x1202,
+        LargeScanHalfLight4096 = 0x1203,
+        PartDriver = 0x1204,
+        HalfLight = 0x1205,
+        // Names the FM6047 chip part (143) uses: normal gray is the traditional way; the others have no code in the tree, so they are numbered apart.
+        NormalGray = Traditional,
+        DeepGray = 0x1206,
+        HD = 0x1207,
+        Hardware = 0x1208,
+        Soft = 0x1209,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        ByScanning = 0x120A,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
         REALIZE_AUTO = 0x18,
         // Name the CFD455C chip part (064) uses for the extended gray mode.
@@ -1785,6 +1827,10 @@ namespace SyveTra.GigabitSystem.Common
         NONE = None,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it is numbered apart.
         RGBPriority = 0x11,
+        // Names the DP3246 common-project chip part (054) uses: showing high gray levels first is the gray-level priority.
+        ShowHighGray = Graylevel,
+        // Name the FM6047 chip part (143) uses: a second name (brightness first).
+        Brightness = BrightMaxPriority,
     }
 
     /// <summary>
@@ -2542,6 +2588,8 @@ namespace SyveTra.GigabitSystem.Common
         ICND2076 = 0x2076,
         // The ICND2150S chip part's user-defined gamma mode (208); no code for it was found, so it is numbered apart.
         UserDefine = 0x1500,
+        // Name the FM6047 chip part (143) uses for its gamma table; no code for it was found, so it is numbered apart.
+        HD_13bit_74HC138Mode = 0x1200,
         // Name the effect-setting page (056) uses for HD switched off.
         Forbid = Close,
         // The MBI5261 chip part's gamma mode (251); no code for it was found, so it is numbered apart (256-entry table).
@@ -2911,6 +2959,10 @@ namespace SyveTra.GigabitSystem.Common
         eK575 = 0x17,
         // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
         Medium = 0x1500,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        RegularSpeed = Normal,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        Yellow = 0x1200,
     }
 
     /// <summary>
@@ -2997,6 +3049,12 @@ namespace SyveTra.GigabitSystem.Common
         LOW_GRAY_QUERY_MODE_SELECT_MINIMUM = 0x1500,
         // Name the TBS5266B chip part (282) uses for mode 0 (no low-gray query).
         Mode0 = None,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        Normal = None,
+        // Name the FM6047 chip part (143) uses: a second name.
+        NormalQuery = None,
+        // Name the CFD455J chip part (144) uses: a second name (low-gray query off).
+        Disable = None,
     }
 
     /// <summary>
@@ -3023,6 +3081,8 @@ namespace SyveTra.GigabitSystem.Common
         SDCmdMode = All,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
         TBS5266B = 0x13,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        ConstantCurrent = 0x1200,
     }
 
     /// <summary>
@@ -3064,6 +3124,8 @@ namespace SyveTra.GigabitSystem.Common
         ANGLE_ZERO = R_360,
         // Name the TBS5266B chip part (282) uses for the unrotated cabinet.
         NoRotate = R_360,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        Zero = R_360,
     }
 
     /// <summary>

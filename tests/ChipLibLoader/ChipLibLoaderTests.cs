@@ -77,6 +77,9 @@ namespace Tests.ChipLibLoader
         [InlineData("Chip_AP6111L", "ChipAP6111LRGBVExtendProperty", "ChipAP6111LInfo")]
         [InlineData("Chip_MBI5754B", "ChipMBI5754BRGBVExtendProperty", "ChipMBI5754BInfo")]
         [InlineData("Chip_GS8208", "ChipGS8208RGBVExtendProperty", "ChipGS8208Info")]
+        [InlineData("DP3246_公用工程", "ChipDP3246CommonRGBVExtendProperty", "ChipDP3246CommonInfo")]
+        [InlineData("Chip_FM6047", "ChipFM6047RGBVExtendProperty", "ChipFM6047Info")]
+        [InlineData("Chip_CFD455J", "ChipCFD455JRGBVExtendProperty", "ChipCFD455JInfo")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);

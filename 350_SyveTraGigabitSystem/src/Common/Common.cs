@@ -288,6 +288,25 @@ namespace SyveTra.GigabitSystem.Common
         DataGroup = 0x1603,
         RGB = 0x1604,
         Mode = 0x1605,
+        // Step names the DP3246 common-project chip part (054) uses: second names for the new-chip steps.
+        BEGIN = None,
+        END = New_Complete,
+        AUTOSTEP_SCAN_TYPE = New_ScanType,
+        AUTOSTEP_POINT_DISTRIBUTE = New_PointDistribute,
+        AUTOSTEP_OE_TABLE = New_OE,
+        AUTOSTEP_RGB = New_RGBMapping,
+        AUTOSTEP_DATA_GROUP = New_DataGroup,
+        AUTOSTEP_IRREGULAR_DATA_GROUP = New_IrregularDataGroup,
+        // Step names the FM6047 chip part (143) uses: second names for the new-chip steps; its two end-of-step
+        // pages have no code in the tree, so they are numbered apart.
+        FillScannerProperty_Start = None,
+        FillScannerProperty_End = New_Complete,
+        Content_DataGroup = New_DataGroup,
+        Content_RGB = New_RGBMapping,
+        Content_ScanType = New_ScanType,
+        Content_PointDistribute = New_PointDistribute,
+        Content_EndScanType = 0x1200,
+        Content_EndPointDistribute = 0x1201,
     }
 
     /// <summary>
@@ -317,6 +336,8 @@ namespace SyveTra.GigabitSystem.Common
         NEGATIVE = Low,
         // Second name the AP6111L chip part (016) uses.
         LowEffective = Low,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        CET_LOW = Low,
     }
 
     /// <summary>
@@ -515,6 +536,8 @@ namespace SyveTra.GigabitSystem.Common
         V2V = 12,
         // Name the ICND2126 chip part (169) uses for its short-circuit point detection.
         ShortDetect = ShortCircuit,
+        // Name the CFD455J chip part (144) uses for its gray-picture point detection; no code for it was found, so it is numbered apart.
+        PointGray = 0x1200,
     }
 
     /// <summary>

@@ -38,5 +38,7 @@ namespace SyveTra.GigabitSystem.Common
         AllRedGreenBlue = 0x1200,
         // Name the GS8208 chip part (187) gives its simple-setting wizard page; no code for it was found, so it is numbered apart (block 0x1400).
         SimpleSet = 0x1400,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        NoRunSmart = NotUseSmartSet,
     }
 }

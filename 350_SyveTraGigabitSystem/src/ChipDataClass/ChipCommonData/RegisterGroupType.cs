@@ -47,5 +47,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         FirstType = FirstGroup,
         // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
         DriverIcRegister = FirstGroup,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        RGT_FIRST_GROUP = FirstGroup,
+        // Names the CFD455J chip part (144) uses: its third group is the third group, its sixth group the
+        // special group that carries all six groups in one block (its send command says so).
+        Gorup3 = ThirdGroup,
+        Gorup6 = SpecialGroup,
     }
 }
