@@ -736,6 +736,20 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICN8181 = new ChipType(4131);
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
+        // Names the CS2066 chip part (161) uses for the chip.
+        public static readonly ChipType CS2066 = Chip_CS2066;
+        public static readonly ChipType ChipCS2066 = Chip_CS2066;
+        // The driver chip the CS2066 capability page treats apart (fixed timings, no range check); no code for it
+        // was found in the tree, so it is numbered apart.
+        public static readonly ChipType ChipD7 = new ChipType(0x1500);
+        // The C8325 chip part (197): its scanner config, special-IC data and capability page give the code 349.
+        public static readonly ChipType C8325 = new ChipType(349);
+        public static readonly ChipType CHIP_C8325 = C8325;
+        // Names the CFD455C chip part (064) uses for the chip, and for the 8455 chip its group strategy pairs it with.
+        public static readonly ChipType GigaDeviceCFD455C = Chip_CFD455C;
+        public static readonly ChipType ChipTypeCFD455C = Chip_CFD455C;
+        public static readonly ChipType CFD455C = Chip_CFD455C;
+        public static readonly ChipType Chip8455MBI = Chip_C8455;
         // The MBI5261 chip part (251) names its chip by code 290 throughout.
         public static readonly ChipType ChipTypeMBI5261 = new ChipType(290);
         // Name the ICND2152 chip part (392) uses for the chip.

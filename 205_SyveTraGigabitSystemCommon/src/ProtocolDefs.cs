@@ -171,6 +171,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRange_30_60_120 = 0x13,
         // Name the SCL8081 chip part (280) uses for the first (code 0) range.
         ccr_Zero = CurrentRange1,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        FullRange = 0x1500,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
         Mode_20us = 0x14,
         // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
@@ -209,6 +211,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRisingTime280 = 0x16,
         // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
         ccrt_100ns = Type_100ns,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        T200ns = 0x1500,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
         Mode_20ns = 0x17,
         // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
@@ -248,6 +252,8 @@ namespace SyveTra.GigabitSystem.Common
         COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         InitialValue = 0x109,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        ChipOperatingMode_11 = 0x1500,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
         LowPower = 0x10A,
         // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
@@ -309,6 +315,8 @@ namespace SyveTra.GigabitSystem.Common
         UseOther = 0x12,
         // Second name the MBI5850 chip part (123) uses for coefficients from a local file.
         FromFile = Local,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Internal = 0x1500,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
         Original = 0x14,
         // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
@@ -350,6 +358,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalMode = None,
         // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
         NotBelongTo = None,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Sfig = 0x1500,
         // Name the TBS5266B chip part (282) uses for a regular cabinet.
         NormalModel = None,
         // Name the DP3246 common-project chip part (054) uses: a second name.
@@ -473,6 +483,12 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirection = Horizontal,
         // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
         eDataDirectForward = Horizontal,
+        // Second name the C8325 chip part (197) uses for the horizontal data direction.
+        DataDirectionTypeHorizonal = Horizontal,
+        // Name the ICND2150S chip part (208) uses for data running along the cabinet width.
+        OneHorizontalGroup = Horizontal,
+        // Name the CFD455C chip part (064) uses for data running left to right.
+        CHIP_DATA_DIRECTION_LEFT_TO_TIGHT = Horizontal,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
         LSB = 0x17,
         // Name the MTS01 chip part (331) uses: data enter top left and run along X (the group count is width / module width).

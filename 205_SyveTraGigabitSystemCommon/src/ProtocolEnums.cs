@@ -232,6 +232,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
         eLeftRight = LeftRight,
         eRightLeft = RightLeft,
+        // Names the CFD455C chip part (064) uses for the horizontal cascades.
+        ModuleCascadeRight = LeftRight,
+        ModuleCascadeLeft = RightLeft,
         // Names the TBS5266B chip part (282) uses for the two vertical cascade directions.
         ToDown = UpDown,
         ToUp = DownUp,
@@ -360,6 +363,8 @@ namespace SyveTra.GigabitSystem.Common
         ReferenceMultiplicity = 0x1300,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
         MODE_AUTO = 0x0F,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        GRAY_MODE_AUTO = 0x1500,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code below 16.
         Grey8h12l = 0x0D,
         // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code below 16.
@@ -1050,6 +1055,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WW = 0x108,
         Scan16_WWW = 0x109,
         Scan16_WIPI = 0x10A,
+        // The fixed-timing scan mode the CS2066 chip part (161) checks for; no code for it in the tree (numbered apart).
+        Scan3851 = 0x1500,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
         // Name the MBI5754B chip part (050) uses for 1/64 scan.
@@ -1097,6 +1104,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xFF,
         // Name the SCL8081 chip part (280) uses for high-level active OE.
         eActiveHigh = HighEnable,
+        // Name the CFD455C chip part (064) uses.
+        OE_LOW_IS_VALID = LowEnable,
         // Name the TBS5266B chip part (282) uses for high-level active OE.
         OEHigh = HighEnable,
         // Name the CNS7153 chip part (043) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
@@ -1231,6 +1240,10 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.
+        HalfColorIndependence = Serial,
+        // Name the ICND2150S chip part (208) tests for the drive whose serial colours are shifted in turn.
+        ChipICN2065 = Serial,
         // Names the DP3246 common-project chip part (054) uses: both scan-driver names stand for serial drive (they go with the serial colour counts);
         // the NationStar cascade scan has no code in the tree, so it is numbered apart.
         ScanDriver = Serial,
@@ -1258,6 +1271,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
         ONEGHT_FOURBALCK_NORMAL = Concurrent,
         SERIAL_DRIVER = Serial,
+        // Names the CFD455C chip part (064) uses: common (parallel) drive and the drive whose serial colours are shifted in turn.
+        CommonDriver = Concurrent,
+        SerialDirverColor = Serial,
         // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
         IC_DECODER = Serial,
         // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
@@ -1782,6 +1798,8 @@ namespace SyveTra.GigabitSystem.Common
         Linear = 0x1302,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
         REALIZE_AUTO = 0x18,
+        // Name the CFD455C chip part (064) uses for the extended gray mode.
+        EXTEND = GrayExtendMode,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
         InternalAddGrayScale = 0x16,
         // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code.
@@ -1842,6 +1860,8 @@ namespace SyveTra.GigabitSystem.Common
         Contrast = 0xFF,  
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         BrightMaxPriority = 0x10,
+        // Name the CFD455C chip part (064) uses.
+        NONE = None,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it is numbered apart.
         RGBPriority = 0x11,
         // Names the DP3246 common-project chip part (054) uses: showing high gray levels first is the gray-level priority.
@@ -2603,6 +2623,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // The ICND2150S chip part's user-defined gamma mode (208); no code for it was found, so it is numbered apart.
+        UserDefine = 0x1500,
         // Name the FM6047 chip part (143) uses for its gamma table; no code for it was found, so it is numbered apart.
         HD_13bit_74HC138Mode = 0x1200,
         // Name the CNS7253 chip part (183) uses for the 256-entry (0..255, 8-bit) gamma table.
@@ -2893,6 +2915,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0x03,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
+        // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.
+        IC = 0x1500,
         // Name the MBI5261 chip part (251) uses; no code for it was found, so it is numbered apart.
         RGB = 0x1600,
     }
@@ -2976,6 +3000,8 @@ namespace SyveTra.GigabitSystem.Common
         DslowType = Slow,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eK575 = 0x17,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Medium = 0x1500,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         RegularSpeed = Normal,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
@@ -3062,6 +3088,8 @@ namespace SyveTra.GigabitSystem.Common
         SubField = GrayEnhance7,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eOneTime = 0x18,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        LOW_GRAY_QUERY_MODE_SELECT_MINIMUM = 0x1500,
         // Name the TBS5266B chip part (282) uses for mode 0 (no low-gray query).
         Mode0 = None,
         // Name the DP3246 common-project chip part (054) uses: a second name.
@@ -3093,6 +3121,8 @@ namespace SyveTra.GigabitSystem.Common
         RegConfig02SendGclk = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         FixedRegData = 0x12,
+        // Name the C8325 chip part (197) uses (its comment gives the code 0).
+        SDCmdMode = All,
         // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
         TBS5266B = 0x13,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
@@ -3138,6 +3168,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle0 = R_360,
         // Name the SCL8081 chip part (280) uses: no rotation.
         eRotate0 = R_360,
+        // Name the CFD455C chip part (064) uses for the unrotated cabinet (as Angle_0).
+        ANGLE_ZERO = R_360,
         // Name the TBS5266B chip part (282) uses for the unrotated cabinet.
         NoRotate = R_360,
         // Name the DP3246 common-project chip part (054) uses: a second name.

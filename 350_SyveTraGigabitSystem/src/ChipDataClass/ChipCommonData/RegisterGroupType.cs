@@ -32,6 +32,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
         GrayEnhanceGroup,
         GrayGainGroup,
+        // The group the CS2066 chip part (161) sends its gain registers as (the server converts it by chip type).
+        ScannerGroup,
+        // Second name the ICND2150S chip part (208) uses for the second group.
+        REG_GROUP_SECOND = SecondGroup,
+        // Second name the CFD455C chip part (064) uses.
+        FirstRegister = FirstGroup,
         // The MBI5261 chip part's (251) special register group (address 0x1B000000).
         MBI5261SpecialGroup = SpecialGroup,
         // Name the TBS5266B chip part (282) uses for the special register group (its comment: the FF group at SpecialRegisterAddr 0x1B000000).
