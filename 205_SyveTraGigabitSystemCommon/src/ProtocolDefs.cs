@@ -181,6 +181,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising = 0x1201,
         // Name the CNS7153 chip part (043) uses for the high current range.
         HighRange = CurrentRange2,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        QJ_NEGATIVE_CURRENT = 0x1A00,
     }
 
     [Serializable]
@@ -221,6 +223,8 @@ namespace SyveTra.GigabitSystem.Common
         EarlyRise = 0x1201,
         // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
         HighSpeed = 0x1300,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        QJ_UNKNOWN_CFG = 0x1A00,
     }
 
     [Serializable]
@@ -325,6 +329,8 @@ namespace SyveTra.GigabitSystem.Common
         FromChip = 0x1201,
         // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
         FromSystem = 0x1300,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        COEFFICIENT_SOURCE_USER = 0x1A00,
     }
 
     public enum CommonIrCabinetType
@@ -368,6 +374,8 @@ namespace SyveTra.GigabitSystem.Common
         NullComm = None,
         // Name the CNS7153 chip part (043) uses for a cabinet that allows no common irregular type.
         IrNotAllowed = None,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        ICT_TYPE_NONE = None,
     }
 
     [Serializable]
@@ -512,5 +520,7 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRight = Horizontal,
         // Name the FM6373 chip part (348) uses for horizontal scan (the shift count is width / module width).
         H_LINE_RETURN = Horizontal,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        DD_NORMAL = Horizontal,
     }
 }

@@ -244,6 +244,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7153 chip part (043) uses (one-by-two cascades); no code for them was found, so they are numbered apart.
         OneByTwoDC3_ToLeft = 0x1300,
         OneByTwoDC3_ToRight = 0x1301,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        MCD_NORMAL_LEFT = RightLeft,
+        MCD_NORMAL_RIGHT = LeftRight,
     }
 
     /// <summary>
@@ -371,6 +374,13 @@ namespace SyveTra.GigabitSystem.Common
         SimpleMode = 0x0E,
         // Name the MBI5754B chip part (050) uses for the common (normal) gray mode.
         CommonMode = Normallight,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        STANDARD = Normallight,
+        LOW_LUMINANCE = Lowlight,
+        HighGrayNow = Highlight,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        GM_14BIT_PWM = 0x1A00,
+        CLASSIC_OE = 0x1A01,
     }
 
     /// <summary>
@@ -1082,6 +1092,8 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_TYPE2 = Scan_2,
         // Name the FM6373 chip part (348) uses for one scan (its fallback scan count).
         SCAN_TYPE_1 = Scan_static,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        SCAN1_32 = Scan_32,
     };
 
     /// <summary>
@@ -1110,6 +1122,8 @@ namespace SyveTra.GigabitSystem.Common
         OEHigh = HighEnable,
         // Name the CNS7153 chip part (043) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
         Normal = 0x1300,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        LOW_ENABLE = LowEnable,
     }
 
     /// <summary>
@@ -1287,6 +1301,10 @@ namespace SyveTra.GigabitSystem.Common
         // another (the shift count is multiplied by the serial colour count): the serial drive.
         DriveAllInOne = Serial,
         DirectDrive = Serial,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        Type_SerialRed = Serial,
+        SDT_NORMAL = Concurrent,
+        SDT_SERIAL = Serial,
     }
 
     /// <summary>
@@ -1809,6 +1827,15 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
         Three_One_Normal = 0x19,
         PwmMode = 0x1A,
+        // Names the HX8932 plug-in (349) uses for existing values. HighGrayExp is the page's refresh-priority mode (its text key GrayRealizeHGHR).
+        HighGrayExp = HGHR,
+        HighRefreshRate = HGHR,
+        // Row alternating (349): the page indexes UC_Capability_Base.GrayRealizeName with it, so it takes the free code 6 below 16 (no code for it in the tree).
+        Alternate4Line = 6,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        REALIZE_InsertSub = 0x1A00,
+        REALIZE_HighLowQuery = 0x1A01,
+        GR_PWM_PERIOD = 0x1A02,
     }
 
     /// <summary>
@@ -1868,6 +1895,8 @@ namespace SyveTra.GigabitSystem.Common
         ShowHighGray = Graylevel,
         // Name the FM6047 chip part (143) uses: a second name (brightness first).
         Brightness = BrightMaxPriority,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        PM_NONE = None,
     }
 
     /// <summary>
@@ -3006,6 +3035,8 @@ namespace SyveTra.GigabitSystem.Common
         RegularSpeed = Normal,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         Yellow = 0x1200,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        DCST_352CLKS = 0x1A00,
     }
 
     /// <summary>
@@ -3099,6 +3130,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD455J chip part (144) uses: a second name (low-gray query off).
         // Name the CNS7153 chip part (043) uses for no low-gray query.
         Disable = None,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        LGQM_BY_BOARD = 0x1A00,
     }
 
     /// <summary>
@@ -3176,6 +3209,8 @@ namespace SyveTra.GigabitSystem.Common
         Zero = R_360,
         // Name the CNS7153 chip part (043) uses.
         Angle270 = R_270,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        ROT_270 = R_270,
     }
 
     /// <summary>

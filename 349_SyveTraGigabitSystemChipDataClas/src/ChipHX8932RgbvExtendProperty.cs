@@ -11,7 +11,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// group and register 1 into the second.
     /// </summary>
     [SyveTra.GigabitSystem.Common.ChipCommon.Reflection.NeedReflect]
-    public class ChipHX8932RgbvExtendProperty : ChipBaseExtendPropey,ISpecialGroupRegistor, ICurrentGainChip, IFirstGroupRegistor, ISecondGroupRegistor
+    public partial class ChipHX8932RgbvExtendProperty : ChipBaseExtendPropey,ISpecialGroupRegistor, ICurrentGainChip, IFirstGroupRegistor, ISecondGroupRegistor
     {
         #region 属性变量
 
@@ -535,7 +535,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterGroupType.AllModeRegisterGroup,
                 RegisterData = FirstRegData,
-                Address = new RegisterAddress(){HightAddress = 0x200, LowAddress = 141},
+                Address = new ChipCommonData.RegisterAddress(){HightAddress = 0x200, LowAddress = 141},
             };
             lstCmds.Add(regInfo);
 
@@ -544,7 +544,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterGroupType.SpecialRegisterGroup,
                 RegisterData = FirstRegData,
-                Address = new RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0 },
             };
 
             lstCmds.Add(regInfo2);

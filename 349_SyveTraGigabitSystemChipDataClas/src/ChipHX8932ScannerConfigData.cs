@@ -2,7 +2,6 @@ using Nova.GrayLevelFileInfo;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.Parameter;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -7,11 +7,9 @@ using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ModuleDataClass;
 using System.Linq;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.HardwareCaculator;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -148,7 +146,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             InitializeComponent();
             //芯片对应的枚举量设置
-            this.ChipType = new ChipType(ChipType.ChipTypeEnum.ChipHX8932, false);
+            this.ChipType = new ChipType(390, false);
             _chipInfo = new ChipHX8932Info();
 
             this.uC_CapabilityDecode1.UpdateLanguage(_hsTable, _hsProtocalTable);

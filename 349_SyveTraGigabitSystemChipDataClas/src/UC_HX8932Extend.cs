@@ -10,7 +10,6 @@ using Nova.Message.Common;
 using Nova.IO.Port;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.UI.NewChip;
 
 using Nova.Windows.Forms;
@@ -560,8 +559,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!InvokeRequired)
             {
                 string strInfo = string.Empty;
-                if (e.Request.AckCode == CommandResult.ACK && e.Request.CommResult == CommResults.SUCCESS
-                    && e.Request.PackResult == PackageResults.SUCCESS)
+                if (e.Request.AckCode == AckCodes.OK && e.Request.CommResult == CommResults.Ok
+                    && e.Request.PackResult == PackageResults.ok)
                 {
 
                     // The lookup runs inside the condition. When it succeeds, strInfo is already

@@ -20,6 +20,12 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         protected static string[] GrayModeName = new string[] { "低亮", "正常", "高亮", "较低亮" };
 
         /// <summary>
+        /// 灰度实现方式名称，以 GrayRealizeType 的值为下标（前四项同 StaticValue.GrayRealizeName，
+        /// 4、5 取枚举注释，6 为行交替）；页面可按语言替换某项。
+        /// </summary>
+        protected static string[] GrayRealizeName = new string[] { "传统灰度", "改进灰度", "低灰优先", "性能均衡", "摄影方式", "高对比方式", "行交替" };
+
+        /// <summary>
         /// 能力集参数名称：SetParametesValid 用它区分各参数的有效性记录。
         /// </summary>
         public enum SBCapNameType
@@ -557,6 +563,13 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         /// 18bit模式切换后刷新画面上的灰度显示
         /// </summary>
         public virtual void Update18BitUI()
+        {
+        }
+
+        /// <summary>
+        /// 18bit模式开关：页面记下新的开关并刷新参数
+        /// </summary>
+        public virtual void Update18BitModel(bool isEnable18Bit)
         {
         }
 

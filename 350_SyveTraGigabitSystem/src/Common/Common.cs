@@ -312,6 +312,16 @@ namespace SyveTra.GigabitSystem.Common
         OptionalFun = 0x1301,
         IrregularDataGroup = 0x1302,
         TableFormatType = 0x1304,
+        // Auto-set steps of the HX8932 plug-in (349); the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        STEP_VIDEO_SIGNAL_DIRECTION = 0x1A00,
+        STEP_SCREEN_DRIVER_TYPE = 0x1A01,
+        STEP_ANALOG_CONSTANT_CURRENT = 0x1A02,
+        STEP_GAMMA_ADJUST_TYPE = 0x1A03,
+        STEP_GAMMA_ADJUST = 0x1A04,
+        STEP_GAMMA_VERIFY = 0x1A05,
+        STEP_GHOST_ELIMINATION = 0x1A06,
+        STEP_REG_GROUP_CNT = 0x1A07,
+        STEP_IR_REGULAR_CABINET = 0x1A08,
     }
 
     /// <summary>
@@ -345,6 +355,8 @@ namespace SyveTra.GigabitSystem.Common
         CET_LOW = Low,
         // Name the FM6373 chip part (348) uses for high-level active.
         HIGH = High,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        Type_Low = Low,
     }
 
     /// <summary>

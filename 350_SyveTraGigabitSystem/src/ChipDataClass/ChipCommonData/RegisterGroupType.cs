@@ -67,5 +67,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
         // in the tree, so it is numbered apart.
         FiveReg = 0x1300,
+        // Names the HX8932 plug-in (349) uses for existing values. AllModeRegisterGroup carries the first group's data to the first group's address.
+        SpecialRegisterGroup = SpecialGroup,
+        AllModeRegisterGroup = FirstGroup,
     }
 }
