@@ -86,6 +86,9 @@ namespace Tests.ChipLibLoader
         [InlineData("Chip_FM6363", "ChipFM6363RGBVExtendProperty", "ChipFM6363Info")]
         [InlineData("Chip_FM6565E", "ChipFM6565ERGBVExtendProperty", "ChipFM6565EInfo")]
         [InlineData("Chip_AXP020", "ChipAXP020RGBVExtendProperty", "ChipAXP020Info")]
+        [InlineData("C8325", "ChipC8325RGBVExtendProperty", "ChipC8325Info")]
+        [InlineData("Chip_ICND2150S", "ChipICND2150SRGBVExtendProperty", "ChipICND2150SInfo")]
+        [InlineData("Chip_CFD455C", "ChipCFD455CRGBVExtendProperty", "ChipCFD455CInfo")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);
