@@ -5,11 +5,8 @@ using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.HardwareFiles.Save;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.SmartModule;
 using Nova.Database;
-using Nova.DataAccessLayer.Player.Access;
 
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor

@@ -10,7 +10,6 @@ using Nova.IO.Port;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.ChipDataClass.ChipPartNumberManage;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

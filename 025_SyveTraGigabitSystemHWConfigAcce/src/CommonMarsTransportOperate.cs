@@ -1,4 +1,3 @@
-using Nova.Equipment.Protocol.Communication.ProtocolParser;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;

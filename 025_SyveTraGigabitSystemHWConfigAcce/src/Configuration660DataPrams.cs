@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.DataProcess.Data485Communication;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

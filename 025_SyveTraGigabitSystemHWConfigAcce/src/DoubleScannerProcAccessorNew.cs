@@ -8,9 +8,6 @@ using SyveTra.Message.Client;
 using Nova.IO.Port;
 using System.Threading;
 using System.IO;
-using Nova.Equipment.Sys.ArriveAlarm;
-using Nova.ZipUtility;
-using SyveTra.GigabitSystem.DataClassExtend;
 using SyveTra.GigabitSystem.Log;
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

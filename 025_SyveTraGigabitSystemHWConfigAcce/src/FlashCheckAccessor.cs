@@ -7,7 +7,6 @@ using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Period;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

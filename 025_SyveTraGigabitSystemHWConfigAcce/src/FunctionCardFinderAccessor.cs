@@ -1,14 +1,10 @@
 using System.Collections.Generic;
-using Nova.ComponentModel;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.Common.CategoriesAttribute;
 using SyveTra.Message.Client;
 using Nova.IO.Port;
 using Nova.Xml.Serialization;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.AsyncDeviceSettingAccessor.Common;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.RowAppearanceContainer;
 using System.Threading;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor

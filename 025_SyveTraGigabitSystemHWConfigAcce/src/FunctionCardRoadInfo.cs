@@ -1,5 +1,4 @@
 using System;
-using Nova.ComponentModel;
 using SyveTra.GigabitSystem.Common;
 
 

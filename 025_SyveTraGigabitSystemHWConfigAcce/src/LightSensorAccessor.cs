@@ -1,12 +1,9 @@
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Xml.Serialization;
-using SyveTra.Frame.ServiceLayer;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,6 @@ using Nova.Message.Common;
 using SyveTra.Message.Client;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.CommonData.SenderDataClass;
 using SyveTra.GigabitSystem.DataClass;
 using System.Threading;
 

@@ -2,28 +2,15 @@ using Newtonsoft.Json;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareConfig;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Utility;
 using Nova.Message.Common;
 using RSG;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.CompilerServices;
-using SyveTra.GigabitSystem.AssistantForm;
-using LCT.DataManager;
-using LCT.Common.Enums;
-using LCT.Global;
-using TGDataManager;
-using Global.Common.Enums;
-using Models.Enums;
-using TS.Common.Enums;
-using ScanBoardPackageHelp;
 using ScanBoardConfig;
-using Helpers;
-using Global;
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
 	public partial class ScannerPropertyAccessor : HWConfigAccessorBase

@@ -2,17 +2,11 @@ using System;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.PD;
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Common.Unify;
 using Nova.Lct.Framework.Global;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Log;
 using System.Threading;
-using SyveTra.GigabitSystem.DataBll;
-using SyveTra.BrightColorCorrection.Common;
-using SyveTra.GigabitSystem.DAL.Xml;
-using SyveTra.GigabitSystem.DataModel;
 using System.IO;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor

@@ -8,12 +8,8 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.ChipImplement;
-using SyveTra.GigabitSystem.Model;
-using SyveTra.GigabitSystem.DataAccess;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Files;
-using Nova.Database.CoefsAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
 using System.IO;
@@ -21,14 +17,8 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 
 using LCT.Common;
-using LCT.Common.Log;
 using Global = LCT.Global.Global;
-using LCT.Global;
 
-using LCT.Common.Model;
-using LCT.DataManager;
-using LCT.Database.DataAccess;
-using SyveTra.GigabitSystem.ChipDataClass.ChipInterface.MBIPS;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

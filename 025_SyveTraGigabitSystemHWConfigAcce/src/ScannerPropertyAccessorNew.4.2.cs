@@ -9,7 +9,6 @@ using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Lct.Framework.Global;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using Nova.Lct.Project.Server.Define;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Files;

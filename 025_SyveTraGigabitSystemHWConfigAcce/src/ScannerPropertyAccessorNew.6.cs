@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.Common.Correction;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
 #endregion

@@ -2,30 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using LCT.DataManager;
-using LCT.Global;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.QualityColor_RY.ChipInterface;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew;
 using SyveTra.GigabitSystem.HWConfigAccessor.PD;
-using SyveTra.GigabitSystem.LL.FileOperate;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
 using Nova.Message.Common;
-using Nova.Message.Common.Reply;
 using Newtonsoft.Json;
-using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Method;
 using SyveTra.GigabitSystem.Common.ChipType;
-using SyveTra.GigabitSystem.HWConfigAccessor.Utility;
-using Nova.Device.DataClasses;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -8,7 +8,6 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using SyveTra.GigabitSystem.HWConfigAccessorBase;
 using SyveTra.GigabitSystem.ChipGroupManager;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -2,7 +2,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.HWConfigAccessor.PD;
 using SyveTra.GigabitSystem.Log;
-using Nova.Equipment.Protocol;
 using HardwareFunctionManager.Mode;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Common.Log;

@@ -4,24 +4,15 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using LCT.Common;
-using LCT.DataManager;
-using LCT.Global;
-using LCT.Helpers;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.IO.Port.CommProcessorBase;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.HWConfigAccessor.PD;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ProtocolFast;
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Common.Setting;
 using Nova.Lct.Framework.Global;
-using SetModuleColor.SetColor;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -7,8 +7,6 @@ using SyveTra.GigabitSystem.Common;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
-using LCT.DataManager;
-using LCT.Global;
 using HardwareFunctionManager.Scanborad;
 using LCT.Utils.Models;
 using LCT.DataManager.TGDataManager;

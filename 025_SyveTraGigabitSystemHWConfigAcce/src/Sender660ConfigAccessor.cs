@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.Common;
 using Nova.IO.Port;
 using Nova.Equipment.Protocol.TGProtocol;

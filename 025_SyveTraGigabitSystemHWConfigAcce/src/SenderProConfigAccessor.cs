@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using SyveTra.ChipGroupManager;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.LctCommon;

@@ -4,7 +4,6 @@ using Nova.IO.Port;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.SystemConfig;
-using SyveTra.Communication;
 using RSG;
 using Nova.Lct.Framework.Global;
 

@@ -1,4 +1,3 @@
-using Nova.Equipment.Protocol;
 using Nova.IO.Port;
 using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.Common;

@@ -3,7 +3,6 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 
-using Nova.Message.Common.Helper;
 
 using System;
 using System.Collections.Generic;

@@ -666,5 +666,25 @@ namespace SyveTra.GigabitSystem.Common
         // Names the screen-area pickers (034) use: eNSCT_BASE is the unset value; no code was found for NS, so it is numbered apart.
         eNSCT_BASE = Unknown,
         NS = 0xFF02,
+        // H-series controller names the correction-mode check (CorrectModeInfo, 880) uses: the tree gives no codes for them, so they are numbered apart (0x1800 up).
+        N10_H37 = 0x1800,
+        N10_H38 = 0x1801,
+        N5_H36 = 0x1802,
+        N5_H37 = 0x1803,
+        N5_H38 = 0x1804,
+        N5_H39 = 0x1805,
+        N5_H40 = 0x1806,
+        N5_H41 = 0x1807,
+        N5_H42 = 0x1808,
+        N5_H43 = 0x1809,
+        N5_H44 = 0x180A,
+        N5_H45 = 0x180B,
+        N5_H46 = 0x180C,
+        N5_H47 = 0x180D,
+        N5_H48 = 0x180E,
+        N5_H49 = 0x180F,
+        N5_H50 = 0x1810,
+        N5_H51 = 0x1811,
+        N5_H52 = 0x1812,
     }
 }

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using Nova.MCTrl.DataClass;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
 {

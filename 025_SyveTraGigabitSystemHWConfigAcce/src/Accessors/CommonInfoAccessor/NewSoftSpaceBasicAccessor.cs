@@ -7,11 +7,8 @@ using Nova.Message.Common;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ServiceProcessor;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.CabinetCalculator;
-using SyveTra.GigabitSystem.UserInterface;
 using SyveTra.CorrectionProtocol;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor

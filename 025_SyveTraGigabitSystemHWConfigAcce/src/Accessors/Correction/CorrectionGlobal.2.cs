@@ -19,26 +19,18 @@ using System.Drawing;
 using System.Threading.Tasks;            
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common.Log;
-using Nova.Lct.Framework.Common.Other;
-using Nova.Lct.Framework.Common.Other.AsyncCommand;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew;
 using Nova.Lct.Framework.Global;
-using SyveTra.GigabitSystem.CommunicationViaTCP_IP;
-using SyveTra.DataManager;
 using Nova.Lct.DataManager;
 using BrightDarkLineFileOperate;
-using Nova.Lct.Framework.UI;
-using SyveTra.GigabitSystem.Xml;
 using MultiLayerCorrectionFileOperate;
 using System.IO;
 using System.Net;
 using System.Net.NetworkInformation;
 using Nova.Database;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
-using SyveTra.CorrectionProtocol.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ScannerDataReaderNew;
 using SyveTra.GigabitSystem.Assistant;
 using RSG;
 using SyveTra.GigabitSystem.ChipDataClass;
@@ -46,10 +38,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipMaker;
 using System.Runtime.InteropServices;
-using SyveTra.GigabitSystem.AsyncDeviceSystem;
 using Newtonsoft.Json;
-using Nova.Lct.Framework.UI.Attributes;
-using Nova.Lct.Framework.UI.DevExpressExt;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 {

@@ -1,17 +1,10 @@
 using SyveTra.LctCommon;
-using SyveTra.HardwareFunctionManager;
-using Nova.Equipment.Protocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
 using HardwareFunctionManager;
-using Models;
 using SyveTra.CorrectionProtocol;
-using SyveTra.Message.Common;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.ProtocolEnum;
-using TGProtocol;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTraFrameworkCommon;
 using Newtonsoft.Json;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Log;

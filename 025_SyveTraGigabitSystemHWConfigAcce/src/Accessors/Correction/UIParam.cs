@@ -3,7 +3,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.Message.Client;
-using SyveTra.Message.Common;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 {

@@ -1,20 +1,8 @@
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
-using SyveTra.GigabitSystem.CaculateCoefAccessor;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.GigabitSystem.HWFilesAccessor;
-using SyveTra.GigabitSystem.HWFilesAccessor.ConfigFiles;
-using SyveTra.GigabitSystem.HWFilesAccessor.ConfigFiles.Customer;
-using SyveTra.GigabitSystem.HWFilesAccessor.ConfigFiles.Main.DisplayControlPara;
-using SyveTra.GigabitSystem.LEDConfigAccessorBase;
-using SyveTra.GigabitSystem.LowBrightnessPerformer;
-using SyveTra.GigabitSystem.ScanBoardCapability;
 using Nova.Message.Common;
-using Nova.UI.DAL.DataModel;
 using RSG;
 using ScanBoardConfig;
-using ScanBoardConfig.Device.Interface;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 {

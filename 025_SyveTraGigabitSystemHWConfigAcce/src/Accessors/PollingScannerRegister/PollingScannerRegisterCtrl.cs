@@ -1,9 +1,7 @@
 using Nova.Message.Common;
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Log;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.Common.ScreenDisplayUnit;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister
 {

@@ -1,5 +1,4 @@
 using Nova.Lct.Framework.Common;
-using SyveTra.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;

@@ -1,7 +1,6 @@
 #region using
 using System;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.Connections;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
 using Nova.Lct.Framework.Common;

@@ -1,6 +1,5 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.Global;
-using Nova.Tasking;
 using System;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew

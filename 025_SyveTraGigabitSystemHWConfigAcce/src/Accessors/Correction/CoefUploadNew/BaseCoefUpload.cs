@@ -12,8 +12,6 @@ using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.Message.Client;
-using SyveTra.Message.Common;
-using Nova.Lct.Framework.Common.Other.Iterator;
 using SyveTra.LctCommon;
 using Nova.Lct.Framework.Common;
 

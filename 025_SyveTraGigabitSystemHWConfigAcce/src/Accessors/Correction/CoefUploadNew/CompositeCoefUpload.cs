@@ -3,8 +3,6 @@ using System.Linq;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.Message.Common;
-using Nova.Lct.Framework.Common.Other.Iterator;
 using SyveTra.LctCommon;
 using Nova.Lct.Framework.Common;
 using System;

@@ -5,39 +5,23 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.Attributes;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
-using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.Assistant;
-using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefData;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadStrategy;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadStrategy.FastSingleCoefUploadStrategy;
-using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.DataHandle;
 using SyveTra.GigabitSystem.UI;
 using Nova.Message.Common;
-using SyveTra.LCTDataManagerPlugin;
 using Nova.Lct.Framework.Common.Log;
 using Nova.Lct.Framework.Common;
-using Nova.Database.CoefsAccessor;
-using SyveTra.GigabitSystem.Common.Collections;
 using Nova.IO;
-using SyveTra.Configuration.Data;
-using SyveTra.ScanBoardConfig.Capabilities.SenderInfoCap;
-using SyveTra.ScanBoardConfig.Capabilities.PortInfoCap;
-using SyveTra.ScanBoardConfig.Capabilities;
-using SyveTra.ScanBoardConfig;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using Nova.Lct.GigabitSystem.CoefficentSynthesising;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
 using static SyveTra.GigabitSystem.Common.SystemLogCtrl.DAL.Dao;
 using static SyveTra.GigabitSystem.DataClass.CalculateModes;
-using Evtavo.Platform.DAL.Player.Access;
-using SyveTra.GigabitSystem.Common.GammaSegmentSet;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew
 {
@@ -49,12 +33,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
         /// <summary>
         /// 取色对象。
         /// </summary>
-        private Nova.Lct.Framework.Global.UI.Frm_WriteCoefficient _writeCoefficientFrm = null;
+        private SyveTra.GigabitSystem.UI.Frm_WriteCoefficient _writeCoefficientFrm = null;
 
         /// <summary>
         /// 取色对象。
         /// </summary>
-        internal Nova.Lct.Framework.Global.UI.Frm_WriteCoefficient WriteCoefficientFrm
+        internal SyveTra.GigabitSystem.UI.Frm_WriteCoefficient WriteCoefficientFrm
         {
             get
             {

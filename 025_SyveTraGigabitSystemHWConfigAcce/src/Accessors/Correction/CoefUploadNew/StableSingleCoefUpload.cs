@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Common.UI;
 using Nova.Lct.Framework.Global;
-using Nova.Lct.Framework.Global.TempLCT;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Commons.Utility.Method;
-using SyveTra.GigabitSystem.Hardware;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadStrategy;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Models.Lightness;
 using SyveTra.GigabitSystem.UI;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew

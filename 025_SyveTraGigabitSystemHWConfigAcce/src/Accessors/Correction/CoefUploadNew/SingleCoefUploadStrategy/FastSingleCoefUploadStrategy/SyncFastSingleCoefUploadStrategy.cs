@@ -1,12 +1,9 @@
 using Nova.Message.Common;
-using Nova.Lct.Framework.Global.UI;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Equipment.Protocol.ProtocolEnum.Response;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.UI;
 using System;
 using System.Collections.Generic;

@@ -1,15 +1,10 @@
 using System.Collections.Generic;
 
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Common.UI;
 using Nova.Lct.Framework.Global;
-using Nova.Lct.Framework.Global.UI;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadImp;
-using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadImp.CommonCorrectionUplodoadImp;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadStrategy.StableSingleCoefUploadStrategy.CommonCorrectionStableSingleCoefUploadStrategy;
-using SyveTra.GigabitSystem.Models.Lightness;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadStrategy.StableSingleCoefUploadStrategy.BrightDarkLineFixStableSingleCoefUploadStrategy
 {

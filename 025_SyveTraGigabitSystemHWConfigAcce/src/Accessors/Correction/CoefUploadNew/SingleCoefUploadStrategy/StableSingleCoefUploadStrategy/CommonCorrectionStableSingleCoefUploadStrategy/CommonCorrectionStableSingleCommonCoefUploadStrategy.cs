@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Common.UI;
 using Nova.Lct.Framework.Global;
-using Nova.Lct.Framework.Global.UI;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadImp;
 

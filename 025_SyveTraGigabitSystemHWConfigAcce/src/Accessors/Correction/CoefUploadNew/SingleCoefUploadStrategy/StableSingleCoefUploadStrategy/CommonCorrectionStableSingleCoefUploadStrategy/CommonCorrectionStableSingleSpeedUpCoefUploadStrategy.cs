@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Threading;
 
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Common.UI;
 using Nova.Lct.Framework.Global;
-using Nova.Lct.Framework.Global.UI;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadImp;

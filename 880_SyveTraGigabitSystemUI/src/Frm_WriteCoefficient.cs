@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Nova.Windows;
 using SyveTra.Correction;
 using SyveTra.GigabitSystem.Log;
 
