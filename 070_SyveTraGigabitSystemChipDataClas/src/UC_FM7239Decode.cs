@@ -501,7 +501,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // Success needs a zero ACK, no communication error and a clean unpack; anything
                 // else shows the failure message.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.NONE && e.Request.PackResult == PackageResults.UNPACK_OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.NONE && e.Request.PackResult == PackageResults.ok)
                 {//收到相应ACK
                     // A successful reply with any other tag shows no message.
                     if (e.Request.Tag == "SetRegConfigData")

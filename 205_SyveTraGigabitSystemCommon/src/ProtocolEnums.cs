@@ -340,6 +340,8 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
+        MODE_AUTO = 0x0D,
     }
 
     /// <summary>
@@ -429,6 +431,10 @@ namespace SyveTra.GigabitSystem.Common
         Black = 0x00,
         StopAtLastFrame = 0x01,
         SendLocalScreenFrame = 0x02,
+        // Names the effect-setting page (056) uses: black screen, last frame, and the prestored picture (logo).
+        BLACK = BlackScreen,
+        LAST_PIC = LastFrame,
+        INSIDE_LOGO = ShowLogo,
     }
     #endregion 映射关系
 
@@ -1115,7 +1121,11 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         LogoTest = 0x10, //logo测试
         ParaFreeze = 0x20, //参数冻结
-        OEFreeze = 0x40//OE冻结
+        OEFreeze = 0x40,//OE冻结
+        // Names the effect-setting page (056) uses: no test pattern (the code before the colour patterns) and the
+        // prestored logo picture test.
+        COLOR_NONE = Reserved1_Mode,
+        WHITE_LOGO = LogoTest,
     }
 
 
@@ -1172,6 +1182,9 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
+        ONEGHT_FOURBALCK_NORMAL = Concurrent,
+        SERIAL_DRIVER = Serial,
     }
 
     /// <summary>
@@ -1656,6 +1669,8 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
+        REALIZE_AUTO = 0x16,
     }
 
     /// <summary>
@@ -2460,6 +2475,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // Name the effect-setting page (056) uses for HD switched off.
+        Forbid = Close,
     }
 
     /// <summary>
