@@ -8,6 +8,7 @@ using RSG;
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using Lct = Nova.Lct;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -17,6 +17,7 @@ using Nova.Lct.Framework.Global;
 using Nova.Message.Common;
 using Newtonsoft.Json;
 using SyveTra.GigabitSystem.Common.ChipType;
+using Lct = Nova.Lct;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -9,6 +9,7 @@ using Nova.Lct.Framework.Global;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Lct = Nova.Lct;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

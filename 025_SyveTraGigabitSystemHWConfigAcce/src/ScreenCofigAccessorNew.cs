@@ -14,6 +14,7 @@ using System.Threading;
 using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 using CommonGlobal = LCT.Global.Global.CommonGlobal;
 using CurWorkMode = LCT.Global.Global.CurWorkMode;
+using Lct = Nova.Lct;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -6,6 +6,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper;
 using Nova.Lct.Framework.Common;
 using Nova.Message.Common;
+using Lct = Nova.Lct;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
 {
