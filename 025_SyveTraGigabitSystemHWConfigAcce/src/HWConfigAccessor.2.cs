@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
