@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using Nova.Message.Common;
+using Nova.IO.Port;
 using SyveTra.Message.Client;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
