@@ -857,7 +857,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                                    if ((obj.Request.AckCode == 0) ||
                                                                        (obj.Request.CommResult == CommResults.Succeed) ||
                                                                        (obj.Request.PackResult ==
-                                                                        PackageResults.Succeed))
+                                                                        PackageResults.ok))
                                                                    {
                                                                        isSuccess = true;
                                                                    }

@@ -331,6 +331,13 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DM413 = new ChipType(207);
         [OneByteChip]
         public static readonly ChipType Chip_FM6363 = new ChipType(208); //2012.12.14,东林
+        // Names the FM6047 chip part (143) uses: second names of FM6047 and FM6363; its OE file's
+        // "Gaotian No.138" chip has no code in the tree, so it is numbered apart.
+        public static readonly ChipType FM6047 = Chip_FM6047;
+        public static readonly ChipType ChipFM6047 = Chip_FM6047;
+        public static readonly ChipType ChipFM6047RGBV = Chip_FM6047;
+        public static readonly ChipType FM6363 = Chip_FM6363;
+        public static readonly ChipType ChipGaotianNo138 = new ChipType(0x1200);
         [OneByteChip]
         public static readonly ChipType Chip_ICND2159 = new ChipType(209); //2012.12.20,奕达
         public static readonly ChipType Chip_RM1A00 = new ChipType(210); //2012.12.19
@@ -352,6 +359,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3264 = new ChipType(219); //D-power导通没有电流值，其他跟1063相同
         [OneByteChip]
         public static readonly ChipType Chip_DP3246 = new ChipType(220);
+        // DP3246 common project (公用工程): the code its plug-in (054) gives the chip.
+        public static readonly ChipType DP3246_公用工程 = new ChipType(267);
         [OneByteChip]
         public static readonly ChipType Chip_SM16389 = new ChipType(221); //dot correction     
         public static readonly ChipType Chip_D2618 = new ChipType(222);
@@ -727,6 +736,50 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICN8181 = new ChipType(4131);
         // 218 names the MCTRL4K controller as its default chip type; it takes the card's code.
         public static readonly ChipType MCTRL4K = new ChipType(0x1103);
+        // Names the CS2066 chip part (161) uses for the chip.
+        public static readonly ChipType CS2066 = Chip_CS2066;
+        public static readonly ChipType ChipCS2066 = Chip_CS2066;
+        // The driver chip the CS2066 capability page treats apart (fixed timings, no range check); no code for it
+        // was found in the tree, so it is numbered apart.
+        public static readonly ChipType ChipD7 = new ChipType(0x1500);
+        // The C8325 chip part (197): its scanner config, special-IC data and capability page give the code 349.
+        public static readonly ChipType C8325 = new ChipType(349);
+        public static readonly ChipType CHIP_C8325 = C8325;
+        // Names the CFD455C chip part (064) uses for the chip, and for the 8455 chip its group strategy pairs it with.
+        public static readonly ChipType GigaDeviceCFD455C = Chip_CFD455C;
+        public static readonly ChipType ChipTypeCFD455C = Chip_CFD455C;
+        public static readonly ChipType CFD455C = Chip_CFD455C;
+        public static readonly ChipType Chip8455MBI = Chip_C8455;
+        // The MBI5261 chip part (251) names its chip by code 290 throughout.
+        public static readonly ChipType ChipTypeMBI5261 = new ChipType(290);
+        // Name the ICND2152 chip part (392) uses for the chip.
+        public static readonly ChipType ICND2152 = Chip_ICND2152;
+        // Name the TBS5266B chip part (282) uses for the chip.
+        public static readonly ChipType E_CHIP_TBS5266B = Chip_TBS5266B;
+
+        /// <summary>
+        /// 芯片号码（整数），按芯片名取用：new ChipType(ICType.ChipICND2152)。
+        /// </summary>
+        public static class ICType
+        {
+            public const int ChipICND2152 = 289;
+        }
+        // The AP6111L (016) and GS8208 (187) chip parts build their chips from these codes.
+        public static readonly ChipType Chip_AP6111L = new ChipType(261);
+        public static readonly ChipType Chip_GS8208 = new ChipType(266);
+        // Name the DP3364S extend property (107) uses for the chip.
+        public static readonly ChipType DP3364S = Chip_DP3364S;
+        // Name the FM6127 extend property (076) uses for the chip.
+        public static readonly ChipType ChipFM6127 = Chip_FM6127;
+        // Name the FM6363 chip part (099) uses for its RGBV extend property (FM6363 stands above).
+        public static readonly ChipType CHIP_FM6363RGBV = Chip_FM6363;
+        // Names the CNS7153 chip part (043) uses for the chip.
+        public static readonly ChipType CNS7153 = Chip_CNS7153;
+        public static readonly ChipType ChipCNS7153 = Chip_CNS7153;
+        public static readonly ChipType ICN7153 = Chip_CNS7153;
+        // The FM6565E (102) and AXP020 (120) chips, with the codes their chip parts use.
+        public static readonly ChipType Chip_FM6565E = new ChipType(405);
+        public static readonly ChipType Chip_AXP020 = new ChipType(321);
         #endregion
 
         #region 重载

@@ -171,6 +171,16 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRange_30_60_120 = 0x13,
         // Name the SCL8081 chip part (280) uses for the first (code 0) range.
         ccr_Zero = CurrentRange1,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        FullRange = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        Mode_20us = 0x14,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        CurrentAll = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        CurrentRising = 0x1201,
+        // Name the CNS7153 chip part (043) uses for the high current range.
+        HighRange = CurrentRange2,
     }
 
     [Serializable]
@@ -201,6 +211,16 @@ namespace SyveTra.GigabitSystem.Common
         ChipCurrentRisingTime280 = 0x16,
         // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
         ccrt_100ns = Type_100ns,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        T200ns = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        Mode_20ns = 0x17,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        CurrentTimeEnhanced = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        EarlyRise = 0x1201,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        HighSpeed = 0x1300,
     }
 
     [Serializable]
@@ -232,6 +252,16 @@ namespace SyveTra.GigabitSystem.Common
         COLOR_DIMMING = M20_800MHzMaxPixelPerPort,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         InitialValue = 0x109,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        ChipOperatingMode_11 = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree.
+        LowPower = 0x10A,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        Mode2 = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        FM6047 = 0x1201,
+        // Name the CNS7153 chip part (043) uses for the black screen set while configuring; no code for it was found, so it is numbered apart.
+        BlankScreenMode = 0x1300,
     }
 
     [Serializable]
@@ -285,6 +315,16 @@ namespace SyveTra.GigabitSystem.Common
         UseOther = 0x12,
         // Second name the MBI5850 chip part (123) uses for coefficients from a local file.
         FromFile = Local,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Internal = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        Original = 0x14,
+        // Name the DP3246 common-project chip part (054) uses; no code for it was found, so it is numbered apart.
+        RAM = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        FromChip = 0x1201,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        FromSystem = 0x1300,
     }
 
     public enum CommonIrCabinetType
@@ -318,6 +358,16 @@ namespace SyveTra.GigabitSystem.Common
         NormalMode = None,
         // Name the SCL8081 chip part (280) uses for a cabinet that belongs to no common irregular type.
         NotBelongTo = None,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Sfig = 0x1500,
+        // Name the TBS5266B chip part (282) uses for a regular cabinet.
+        NormalModel = None,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        NORMAL = None,
+        // Name the FM6047 chip part (143) uses: a second name (no common irregular cabinet).
+        NullComm = None,
+        // Name the CNS7153 chip part (043) uses for a cabinet that allows no common irregular type.
+        IrNotAllowed = None,
     }
 
     [Serializable]
@@ -418,6 +468,10 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDataDirecType = Horizontal,
         // Names the SM16259 chip part (033) uses: data start top left and run along X (the shift count is width / module width).
         LeftTopHorizontal = Horizontal,
+        // Name the MBI5261 chip part (251) uses: data run along X (the shift count is width / module width).
+        X_DIRECTION = Horizontal,
+        // Name the ICND2152 chip part (392) uses for the Y (vertical) data direction.
+        DataDirectionY = Vertical,
         Header2Tail = Horizontal,
         // Name the ICND2100 chip part (266) uses for the unrotated (0 degree) direction.
         Clockwise0 = Horizontal,
@@ -429,5 +483,34 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirection = Horizontal,
         // Name the SCL8081 chip part (280) uses: data run forward along X (the shift count is width / module width).
         eDataDirectForward = Horizontal,
+        // Second name the C8325 chip part (197) uses for the horizontal data direction.
+        DataDirectionTypeHorizonal = Horizontal,
+        // Name the ICND2150S chip part (208) uses for data running along the cabinet width.
+        OneHorizontalGroup = Horizontal,
+        // Name the CFD455C chip part (064) uses for data running left to right.
+        CHIP_DATA_DIRECTION_LEFT_TO_TIGHT = Horizontal,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        LSB = 0x17,
+        // Name the MTS01 chip part (331) uses: data enter top left and run along X (the group count is width / module width).
+        LeftTop = Horizontal,
+        // Second name the AP6111L chip part (016) uses: data run to the right along X (the shift count is width / module width).
+        Right = Horizontal,
+        // Second names the MBI5754B (050) and CFD135A (024) chip parts use for data running along the rows (the shift count is width / module width).
+        DataDirection_Row = Horizontal,
+        Rows = Horizontal,
+        // Second name the GS8208 chip part (187) uses: data run along X (the shift count is width / module width).
+        DataDirection_Horizental = Horizontal,
+        // Names the DP3246 common-project chip part (054) uses: X positive and left-to-right are the horizontal direction; filling dots to the module has no code in the tree, so it is numbered apart.
+        X_P = Horizontal,
+        DATA_LEFT_RIGHT = Horizontal,
+        FILL_DOT_TO_MODULE = 0x1200,
+        // Name the FM6047 chip part (143) uses: a second name (data run to the right).
+        ToRight = Horizontal,
+        // Name the FM6565E chip part (102) uses for data running along X (the shift count is width / module width).
+        Hrz = Horizontal,
+        // Name the CNS7153 chip part (043) uses for data running along the rows.
+        LeftToRight = Horizontal,
+        // Name the FM6373 chip part (348) uses for horizontal scan (the shift count is width / module width).
+        H_LINE_RETURN = Horizontal,
     }
 }

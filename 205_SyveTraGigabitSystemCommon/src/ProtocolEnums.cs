@@ -232,6 +232,18 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for the two horizontal cascade directions.
         eLeftRight = LeftRight,
         eRightLeft = RightLeft,
+        // Names the CFD455C chip part (064) uses for the horizontal cascades.
+        ModuleCascadeRight = LeftRight,
+        ModuleCascadeLeft = RightLeft,
+        // Names the TBS5266B chip part (282) uses for the two vertical cascade directions.
+        ToDown = UpDown,
+        ToUp = DownUp,
+        // Names the DP3246 common-project chip part (054) uses; no code for them was found, so they are numbered apart.
+        LINE_WITH_COLUM = 0x1200,
+        COLUM_WITH_LINE = 0x1201,
+        // Names the CNS7153 chip part (043) uses (one-by-two cascades); no code for them was found, so they are numbered apart.
+        OneByTwoDC3_ToLeft = 0x1300,
+        OneByTwoDC3_ToRight = 0x1301,
     }
 
     /// <summary>
@@ -340,8 +352,25 @@ namespace SyveTra.GigabitSystem.Common
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
+        // Names the DP3246 common-project chip part (054) uses: HG is the high-light mode (it indexes the mode-name table); GRAY_MODE_75 has no code in the tree, so it is numbered apart.
+        GRAYMODE_HG = Highlight,
+        GRAY_MODE_75 = 0x1200,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        Quadratic = 0x1201,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        Fixed = 0x1202,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        ReferenceMultiplicity = 0x1300,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code below 16.
-        MODE_AUTO = 0x0D,
+        MODE_AUTO = 0x0F,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        GRAY_MODE_AUTO = 0x1500,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        Grey8h12l = 0x0D,
+        // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code below 16.
+        SimpleMode = 0x0E,
+        // Name the MBI5754B chip part (050) uses for the common (normal) gray mode.
+        CommonMode = Normallight,
     }
 
     /// <summary>
@@ -1026,10 +1055,33 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WW = 0x108,
         Scan16_WWW = 0x109,
         Scan16_WIPI = 0x10A,
+        // The fixed-timing scan mode the CS2066 chip part (161) checks for; no code for it in the tree (numbered apart).
+        Scan3851 = 0x1500,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
+        // Name the MBI5754B chip part (050) uses for 1/64 scan.
+        Scan_1_64 = Scan_64,
         // Name the SM5368ND decode part (168) uses for the 16-line scan.
         SixteenScan = Scan_16,
+        // Name the TBS5266B chip part (282) uses for the 64-line scan.
+        scan64 = Scan_64,
+        // Name the MTS01 chip part (331) uses for the 1/8 scan.
+        Scan1d8 = Scan_8,
+        // Names the DP3246 common-project chip part (054) uses: second names.
+        SCANTYPE_1_32 = Scan_32,
+        ST_16_SCAN = Scan_16,
+        // Name the FM6047 chip part (143) uses: a second name.
+        Scan64 = Scan_64,
+        // Name the CNS7253 chip part (183) uses for super scan (one reference point); no code for it was found
+        // in the tree, so it is numbered apart.
+        ST_Super = 0x1300,
+        // Name the FM6565E chip part (102) uses for one scan (its fallback scan count).
+        Scan1 = Scan_static,
+        // Names the CNS7153 chip part (043) uses for 1/32 and 1/2 scan.
+        _32Scan = Scan_32,
+        SCAN_TYPE2 = Scan_2,
+        // Name the FM6373 chip part (348) uses for one scan (its fallback scan count).
+        SCAN_TYPE_1 = Scan_static,
     };
 
     /// <summary>
@@ -1052,6 +1104,12 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xFF,
         // Name the SCL8081 chip part (280) uses for high-level active OE.
         eActiveHigh = HighEnable,
+        // Name the CFD455C chip part (064) uses.
+        OE_LOW_IS_VALID = LowEnable,
+        // Name the TBS5266B chip part (282) uses for high-level active OE.
+        OEHigh = HighEnable,
+        // Name the CNS7153 chip part (043) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
+        Normal = 0x1300,
     }
 
     /// <summary>
@@ -1182,9 +1240,53 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
+        // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.
+        HalfColorIndependence = Serial,
+        // Name the ICND2150S chip part (208) tests for the drive whose serial colours are shifted in turn.
+        ChipICN2065 = Serial,
+        // Names the DP3246 common-project chip part (054) uses: both scan-driver names stand for serial drive (they go with the serial colour counts);
+        // the NationStar cascade scan has no code in the tree, so it is numbered apart.
+        ScanDriver = Serial,
+        SCAN_SERIAL = Serial,
+        NationStarChipCascadeScan = 0x1200,
+        // Names the FM6047 chip part (143) uses; no code for them was found, so they are numbered apart.
+        DoubleSerialMode = 0x1201,
+        Dual485 = 0x1202,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        EightTo32 = 0x1203,
+        // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
+        SerialP2 = Serial,
+        // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
+        TwoColorSnaked = Serial,
+        // Name the FM6565E chip part (102) uses for serial screens (one data stream per colour).
+        LSUS = Serial,
+        // Name the FM6363 chip part (099) uses for cabinets of colours in any order in series (shift count times colour count).
+        SerialAnyone = Serial,
+        // Names the CNS7153 chip part (043) uses: Parallel multiplies the shift count by the colour count as serial
+        // drive does; HubN1 has no code in the tree and is numbered apart.
+        Parallel = Serial,
+        HubN1 = 0x1300,
+        // Name the FM6373 chip part (348) uses for parallel-to-serial output (shift count times colour count).
+        SERIALIZER = Serial,
         // Names the HW accessor calculator (346) uses: normal (common, 1648-style) drive and serial drive.
         ONEGHT_FOURBALCK_NORMAL = Concurrent,
         SERIAL_DRIVER = Serial,
+        // Names the CFD455C chip part (064) uses: common (parallel) drive and the drive whose serial colours are shifted in turn.
+        CommonDriver = Concurrent,
+        SerialDirverColor = Serial,
+        // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
+        IC_DECODER = Serial,
+        // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
+        HD20P3 = Serial,
+        // Names the TBS5266B chip part (282) uses for drives whose shift count scales with the serial colour count.
+        RealColorContinue = Serial,
+        E_DRIVE_74595 = Serial,
+        // Name the MTS01 chip part (331) uses for independent panels, whose shift count scales with the serial colour count.
+        IndependentPanel = Serial,
+        // Names the MBI5754B (050) and CFD135A (024) chip parts test for the drive whose colours are shifted one after
+        // another (the shift count is multiplied by the serial colour count): the serial drive.
+        DriveAllInOne = Serial,
+        DirectDrive = Serial,
     }
 
     /// <summary>
@@ -1669,8 +1771,44 @@ namespace SyveTra.GigabitSystem.Common
         DataGray = GRType5,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart.
         BrightAndDark = 0x15,
+        // Names the DP3246 common-project chip part (054) uses: second names for high-gray-high-refresh, gray-first and brightness-first;
+        // the others have no code in the tree, so they are numbered apart.
+        GRAYREALIZE_HGHRF = HGHR,
+        GRAYREALIZE_GRAYF = GrayFrist,
+        GRAYREALIZE_BRIGHT = BrightEfficiency,
+        GRAY_OE = 0x1200,
+        FrameMethodVariableGrayRank = 0x1201,
+        FrameMethodConstGrayRank = 0x1202,
+        LargeScanHalfLight4096 = 0x1203,
+        PartDriver = 0x1204,
+        HalfLight = 0x1205,
+        // Names the FM6047 chip part (143) uses: normal gray is the traditional way; the others have no code in the tree, so they are numbered apart.
+        NormalGray = Traditional,
+        DeepGray = 0x1206,
+        HD = 0x1207,
+        Hardware = 0x1208,
+        Soft = 0x1209,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        ByScanning = 0x120A,
+        // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found
+        // in the tree, so they are numbered apart.
+        GrayRealizeType_SM16237D = 0x1300,
+        GrayRealizeType_SM16207 = 0x1301,
+        // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
+        Linear = 0x1302,
         // Name the HW accessor calculator (346) skips as the automatic choice; no code for it was found in the tree, so it takes the next free code.
-        REALIZE_AUTO = 0x16,
+        REALIZE_AUTO = 0x18,
+        // Name the CFD455C chip part (064) uses for the extended gray mode.
+        EXTEND = GrayExtendMode,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        InternalAddGrayScale = 0x16,
+        // Name the MTS01 chip part (331) uses; no code for it was found in the tree, so it takes the next free code.
+        Lg = 0x17,
+        // Name the CFD135A chip part (024) reads back for any table byte 38 other than its 3-in-1 mark: the traditional way.
+        Normal = Traditional,
+        // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
+        Three_One_Normal = 0x19,
+        PwmMode = 0x1A,
     }
 
     /// <summary>
@@ -1722,6 +1860,14 @@ namespace SyveTra.GigabitSystem.Common
         Contrast = 0xFF,  
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it is numbered apart from the codes above.
         BrightMaxPriority = 0x10,
+        // Name the CFD455C chip part (064) uses.
+        NONE = None,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it is numbered apart.
+        RGBPriority = 0x11,
+        // Names the DP3246 common-project chip part (054) uses: showing high gray levels first is the gray-level priority.
+        ShowHighGray = Graylevel,
+        // Name the FM6047 chip part (143) uses: a second name (brightness first).
+        Brightness = BrightMaxPriority,
     }
 
     /// <summary>
@@ -2011,6 +2157,8 @@ namespace SyveTra.GigabitSystem.Common
         SUPPORT_TEMPERATURE_NEW = 324, // byte 40 bit 4
         UTC_MIX_SET = 349, // byte 43 bit 5
         SUPPORT_TEMPERATURE_OFFSET = 357, // byte 44 bit 5
+        // The power-consumption function the TBS5266B chip part (282) looks up; no index for it was found in the tree, so it is numbered apart.
+        POWERCONSUMPTION = 0x1600,
     }
 
     /// <summary>
@@ -2475,8 +2623,22 @@ namespace SyveTra.GigabitSystem.Common
         PwmAndScan = 0x1FE,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
+        // The ICND2150S chip part's user-defined gamma mode (208); no code for it was found, so it is numbered apart.
+        UserDefine = 0x1500,
+        // Name the FM6047 chip part (143) uses for its gamma table; no code for it was found, so it is numbered apart.
+        HD_13bit_74HC138Mode = 0x1200,
+        // Name the CNS7253 chip part (183) uses for the 256-entry (0..255, 8-bit) gamma table.
+        ENABLE_255 = Bit8,
+        // The FM6363 chip part's gamma mode (099); no code for it was found in the tree, so it is numbered apart.
+        BLOCK_A = 0x1300,
+        // The CNS7153 chip part's gamma mode (043); no code for it was found in the tree, so it is numbered apart.
+        HD_MODE_6033 = 0x1301,
         // Name the effect-setting page (056) uses for HD switched off.
         Forbid = Close,
+        // The MBI5261 chip part's gamma mode (251); no code for it was found, so it is numbered apart (256-entry table).
+        HD_GAMMA_WITHOUT_MAINTABLE = 0x1600,
+        // The ICND2152 chip part's gamma mode (392); no code for it was found, so it is numbered apart (256-entry table).
+        GammaMode24Bit = 0x1601,
     }
 
     /// <summary>
@@ -2753,6 +2915,10 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0x03,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
+        // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.
+        IC = 0x1500,
+        // Name the MBI5261 chip part (251) uses; no code for it was found, so it is numbered apart.
+        RGB = 0x1600,
     }
 
     /// <summary>
@@ -2834,6 +3000,12 @@ namespace SyveTra.GigabitSystem.Common
         DslowType = Slow,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eK575 = 0x17,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        Medium = 0x1500,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        RegularSpeed = Normal,
+        // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
+        Yellow = 0x1200,
     }
 
     /// <summary>
@@ -2916,6 +3088,17 @@ namespace SyveTra.GigabitSystem.Common
         SubField = GrayEnhance7,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree.
         eOneTime = 0x18,
+        // The CFD455C auto-set default (064); no code for it in the tree (numbered apart).
+        LOW_GRAY_QUERY_MODE_SELECT_MINIMUM = 0x1500,
+        // Name the TBS5266B chip part (282) uses for mode 0 (no low-gray query).
+        Mode0 = None,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        Normal = None,
+        // Name the FM6047 chip part (143) uses: a second name.
+        NormalQuery = None,
+        // Name the CFD455J chip part (144) uses: a second name (low-gray query off).
+        // Name the CNS7153 chip part (043) uses for no low-gray query.
+        Disable = None,
     }
 
     /// <summary>
@@ -2938,6 +3121,16 @@ namespace SyveTra.GigabitSystem.Common
         RegConfig02SendGclk = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         FixedRegData = 0x12,
+        // Name the C8325 chip part (197) uses (its comment gives the code 0).
+        SDCmdMode = All,
+        // Name the TBS5266B chip part (282) uses; no code for it was found in the tree, so it takes the next free code.
+        TBS5266B = 0x13,
+        // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
+        ConstantCurrent = 0x1200,
+        // Name the FM6565E chip part (102) uses; no code for it was found in the tree, so it is numbered apart.
+        LocalMustConfigRow = 0x1300,
+        // Name the FM6373 chip part (348) uses; no code for it was found in the tree, so it is numbered apart.
+        CONFIG_INPUT_PARAM = 0x1301,
     }
 
     /// <summary>
@@ -2975,6 +3168,14 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle0 = R_360,
         // Name the SCL8081 chip part (280) uses: no rotation.
         eRotate0 = R_360,
+        // Name the CFD455C chip part (064) uses for the unrotated cabinet (as Angle_0).
+        ANGLE_ZERO = R_360,
+        // Name the TBS5266B chip part (282) uses for the unrotated cabinet.
+        NoRotate = R_360,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        Zero = R_360,
+        // Name the CNS7153 chip part (043) uses.
+        Angle270 = R_270,
     }
 
     /// <summary>

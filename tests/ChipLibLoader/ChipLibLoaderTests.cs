@@ -70,6 +70,22 @@ namespace Tests.ChipLibLoader
         [InlineData("Chip_CFD955C", "ChipCFD955CRGBVExtendProperty", "ChipCFD955CInfo")]
         [InlineData("Chip_ICND2260", "ChipICN2260RGBVExtendProperty", "ChipICN2260Info")]
         [InlineData("Chip_SCL8081", "ChipSCL8081RGBVExtendProperty", "ChipSCL8081Info")]
+        [InlineData("ChipTypeMBI5261", "ChipMBI5261RGBVExtendProperty", "ChipMBI5261Info")]
+        [InlineData("Chip_ICND2152", "ChipICND2152RGBVExtendProperty", "ChipICND2152Info")]
+        [InlineData("Chip_TBS5266B", "ChipTBS5266BRGBVExtendProperty", "ChipTBS5266BInfo")]
+        [InlineData("Chip_MTS01", "ChipMTS01RGBVExtendProperty", "ChipMTS01Info")]
+        [InlineData("Chip_AP6111L", "ChipAP6111LRGBVExtendProperty", "ChipAP6111LInfo")]
+        [InlineData("Chip_MBI5754B", "ChipMBI5754BRGBVExtendProperty", "ChipMBI5754BInfo")]
+        [InlineData("Chip_GS8208", "ChipGS8208RGBVExtendProperty", "ChipGS8208Info")]
+        [InlineData("DP3246_公用工程", "ChipDP3246CommonRGBVExtendProperty", "ChipDP3246CommonInfo")]
+        [InlineData("Chip_FM6047", "ChipFM6047RGBVExtendProperty", "ChipFM6047Info")]
+        [InlineData("Chip_CFD455J", "ChipCFD455JRGBVExtendProperty", "ChipCFD455JInfo")]
+        [InlineData("Chip_TL3103UD", "ChipTL3103UDRGBVExtendProperty", "ChipTL3103UDInfo")]
+        [InlineData("Chip_CNS7153", "ChipCNS7153RGBVExtendProperty", "ChipCNS7153Info")]
+        [InlineData("Chip_CNS7253", "ChipCNS7253RGBVExtendProperty", "ChipCNS7253Info")]
+        [InlineData("Chip_FM6363", "ChipFM6363RGBVExtendProperty", "ChipFM6363Info")]
+        [InlineData("Chip_FM6565E", "ChipFM6565ERGBVExtendProperty", "ChipFM6565EInfo")]
+        [InlineData("Chip_AXP020", "ChipAXP020RGBVExtendProperty", "ChipAXP020Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);

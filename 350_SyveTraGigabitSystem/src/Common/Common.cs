@@ -271,6 +271,47 @@ namespace SyveTra.GigabitSystem.Common
         eATInitingPCSG = 41,
         eATInitingPCSB = 42,
         eATInitingPCSVR = 43,
+        // Steps the CFD455C chip part (064) walks through: second names for the new-chip steps; start, repeat entry and the register step have no code in the tree (numbered apart).
+        AUTO_SET_RGB = New_RGBMapping,
+        AUTO_SET_SCAN_TYPE = New_ScanType,
+        AUTO_SET_DATAGROUP = New_DataGroup,
+        AUTO_SET_POINT_DISTRIBUTION = New_PointDistribute,
+        AUTO_SET_END = New_Complete,
+        AUTO_SET_START = 0x1500,
+        AUTO_SET_ENTER_REPEAT = 0x1501,
+        AutoSetStepRegister = 0x1502,
+        // Steps of the TBS5266B chip part (282) wizard (Begin, Basic, Bright, DataGroup, RGB, Mode in that order); no codes for them
+        // were found in the tree, so they are numbered apart.
+        Begin = 0x1600,
+        Basic = 0x1601,
+        Bright = 0x1602,
+        DataGroup = 0x1603,
+        RGB = 0x1604,
+        Mode = 0x1605,
+        // Step names the DP3246 common-project chip part (054) uses: second names for the new-chip steps.
+        BEGIN = None,
+        END = New_Complete,
+        AUTOSTEP_SCAN_TYPE = New_ScanType,
+        AUTOSTEP_POINT_DISTRIBUTE = New_PointDistribute,
+        AUTOSTEP_OE_TABLE = New_OE,
+        AUTOSTEP_RGB = New_RGBMapping,
+        AUTOSTEP_DATA_GROUP = New_DataGroup,
+        AUTOSTEP_IRREGULAR_DATA_GROUP = New_IrregularDataGroup,
+        // Step names the FM6047 chip part (143) uses: second names for the new-chip steps; its two end-of-step
+        // pages have no code in the tree, so they are numbered apart.
+        FillScannerProperty_Start = None,
+        FillScannerProperty_End = New_Complete,
+        Content_DataGroup = New_DataGroup,
+        Content_RGB = New_RGBMapping,
+        Content_ScanType = New_ScanType,
+        Content_PointDistribute = New_PointDistribute,
+        Content_EndScanType = 0x1200,
+        Content_EndPointDistribute = 0x1201,
+        // Steps the CNS7153 chip part (043) names (its RGB step is the one above); the numbers in its comments follow another step list, so they are numbered apart.
+        MinOE = 0x1300,
+        OptionalFun = 0x1301,
+        IrregularDataGroup = 0x1302,
+        TableFormatType = 0x1304,
     }
 
     /// <summary>
@@ -290,6 +331,20 @@ namespace SyveTra.GigabitSystem.Common
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
+        // Second names the C8325 chip part (197) uses for its high-active levels.
+        AllHigh = High,
+        NormalHigh = High,
+        // Second name the CFD455C chip part (064) uses.
+        // Name the ICND2152 chip part (392) uses; no code for it was found, so it is numbered apart.
+        BlueWideBack = 0x1600,
+        // Name the TBS5266B chip part (282) uses for the low (negative) effective level.
+        NEGATIVE = Low,
+        // Second name the AP6111L chip part (016) uses.
+        LowEffective = Low,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        CET_LOW = Low,
+        // Name the FM6373 chip part (348) uses for high-level active.
+        HIGH = High,
     }
 
     /// <summary>
@@ -478,10 +533,21 @@ namespace SyveTra.GigabitSystem.Common
         OpenAndShortCircuit = 9,
         // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the others.
         DetectVRGB = 10,
+        // Name the MBI5261 chip part (251) uses for fixed-point detection; no code for it was found, so it follows the others.
+        Fixed = 11,
 
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.
         LedPointDetect = 0x10,
+        // Name the TBS5266B chip part (282) uses; no code for it was found, so it follows the others.
+        V2V = 12,
+        // Name the ICND2126 chip part (169) uses for its short-circuit point detection.
+        ShortDetect = ShortCircuit,
+        // Name the CFD455J chip part (144) uses for its gray-picture point detection; no code for it was found, so it is numbered apart.
+        PointGray = 0x1200,
+
+        // Name the HX8863 chip part (193) uses for points whose colours are told apart.
+        SeparatedPoint = BothDivision,
     }
 
     /// <summary>

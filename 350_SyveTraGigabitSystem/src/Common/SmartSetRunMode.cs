@@ -34,5 +34,14 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SCL8081 chip part (280) uses for its two smart-setting schemes; no code for them was found, so they are numbered apart.
         eSchemeA = 4,
         eSchemeB = 5,
+        // Name the CFD955A wizard page (137) sets in its designer; no code for it was found, so it is numbered apart.
+        AllRedGreenBlue = 0x1200,
+        // Name the GS8208 chip part (187) gives its simple-setting wizard page; no code for it was found, so it is numbered apart (block 0x1400).
+        SimpleSet = 0x1400,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        NoRunSmart = NotUseSmartSet,
+        // Names the CNS7153 chip part (043) uses for the joined and split smart setting; no code for them was found, so they are numbered apart.
+        SmartSetJoin = 0x1300,
+        SmartSetSplit = 0x1301,
     }
 }

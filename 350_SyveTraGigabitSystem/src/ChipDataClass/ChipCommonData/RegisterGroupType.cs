@@ -32,5 +32,40 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
         GrayEnhanceGroup,
         GrayGainGroup,
+        // The group the CS2066 chip part (161) sends its gain registers as (the server converts it by chip type).
+        ScannerGroup,
+        // Second name the ICND2150S chip part (208) uses for the second group.
+        REG_GROUP_SECOND = SecondGroup,
+        // Second name the CFD455C chip part (064) uses.
+        FirstRegister = FirstGroup,
+        // The MBI5261 chip part's (251) special register group (address 0x1B000000).
+        MBI5261SpecialGroup = SpecialGroup,
+        // Name the TBS5266B chip part (282) uses for the special register group (its comment: the FF group at SpecialRegisterAddr 0x1B000000).
+        FF = SpecialGroup,
+        // Second names the MBI5754B (050) and CFD135A (024) chip parts use.
+        Special = SpecialGroup,
+        FirstType = FirstGroup,
+        // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
+        DriverIcRegister = FirstGroup,
+        // Name the DP3246 common-project chip part (054) uses: a second name.
+        RGT_FIRST_GROUP = FirstGroup,
+        // Names the CFD455J chip part (144) uses: its third group is the third group, its sixth group the
+        // special group that carries all six groups in one block (its send command says so).
+        Gorup3 = ThirdGroup,
+        Gorup6 = SpecialGroup,
+        // Names the HX8863 chip part (193) uses for the first, second, third and special groups.
+        FirstReg = FirstGroup,
+        SecondReg = SecondGroup,
+        ThirdReg = ThirdGroup,
+        SpecialReg = SpecialGroup,
+        // Name the FM6127 chip part (076) uses for the first group.
+        First = FirstGroup,
+        // Name the FM6565E chip part (102) uses for the special group.
+        SpcialRegisterGroup = SpecialGroup,
+        // Name the FM6363 chip part (099) uses for the second group (its gain register group).
+        GROUP2 = SecondGroup,
+        // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
+        // in the tree, so it is numbered apart.
+        FiveReg = 0x1300,
     }
 }
