@@ -1,4 +1,3 @@
-using Nova.Equipment.Protocol.Communication.ProtocolParser;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
@@ -9,6 +8,7 @@ using RSG;
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using Lct = Nova.Lct;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
