@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using HardwareFunctionManager;
 using HardwareFunctionManager.Scanborad;
+using Mode = HardwareFunctionManager.Mode;
 using LCT.DataManager;
 using LCT.Utils.Models;
 using Nova.Equipment.Protocol.TGProtocol;
@@ -17,7 +18,7 @@ using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.MonitorClientManager;
 using SyveTra.GigabitSystem.UI.BitErrorRateDetection.Properties;
-using static LCT.DataManager.TGDataManager;
+using LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
 {
@@ -347,7 +348,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         {
             _langFilePath = langFileName;
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_BitErrorRateMainString", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_BitErrorRateMainString", out _hsLangTable);
             ScanbdBitErrorInfo.HsLangTable = _hsLangTable;
             ScanbdNoiseRatioInfo.HsLangTable = _hsLangTable;
             //DataGridView列中文

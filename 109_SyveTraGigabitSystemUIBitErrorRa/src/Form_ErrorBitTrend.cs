@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
         private void UpdateLanguage(string langFileName)
         {
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_ErrorBitTrendString", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_ErrorBitTrendString", out _hsLangTable);
         }
         //鼠标放置在曲线图上时的动作
         private void chart_ErrorBitTrend_GetToolTipText(object sender, System.Windows.Forms.DataVisualization.Charting.ToolTipEventArgs e)

@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
 
             // 刷新语言资源表
            
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_BitErrorRateDetection_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_BitErrorRateDetection_String", out _hsLangTable);
             // These texts must be loaded before RestScreenData, because screen names and viewers
             // are built from them. A missing key yields an empty string.
             READ_STR = GetLanguageInfo("Read");          //"读取";
@@ -211,7 +211,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
                     //从大屏信息获取屏高
                     screen.Heigh = oneScreen.GetScreenSize().Height;
                     //获取屏类型
-                    screen.ScreenType = oneScreen.Type;
+                    screen.ScreenType = (ScreenType)oneScreen.Type;
                     //屏的唯一id
                     screen.ScreenSN = sbScreenName.ToString();
                     screenIndex++;

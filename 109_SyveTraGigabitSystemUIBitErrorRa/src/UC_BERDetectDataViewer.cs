@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             // the same language. Call this before InitScreenInfo and before Load.
             _langFileName = langFileName;
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_BitErrorRateDetection_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_BitErrorRateDetection_String", out _hsLangTable);
         }
 
         private void InitCommonTypeInfo(int screenIndex, ScreenDisplay screenDis, ScreenType screenType)

@@ -664,7 +664,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             _langFileName = langFileName;
             // Loads only the "Frm_BitErrorRateDetection_String" section into _hashTable. Tooltip
             // captions change only if this runs before Load.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_BitErrorRateDetection_String", ref _hashTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_BitErrorRateDetection_String", out _hashTable);
         }
 
         /// <summary>

@@ -127,7 +127,7 @@ namespace SyveTra.GigabitSystem.UI.BitErrorRateDetection
             _langFileName = langFileName;
             // Only replaces the lookup table that GetLanguageInfo reads; the cached header strings
             // change only when Load runs again.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_BitErrorRateDetection_String", ref _hashTable);  
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_BitErrorRateDetection_String", out _hashTable);  
         }
 
         /// <summary>

@@ -23,7 +23,14 @@ namespace SyveTra.GigabitSystem.BERDetection
         /// <summary>
         /// 组合屏
         /// </summary>
-        CombinationType
+        CombinationType,
+        // Names the bit-error-rate page (109) uses: simple (cabinet-shaped) and big (regular rectangular)
+        // screens are drawn per scan board, complex irregular screens as a list.
+        SimpleScreen = SimpleSingleType,
+        BigScreen = StandardType,
+        箱体异形屏 = SimpleSingleType,
+        常规矩形屏 = StandardType,
+        复杂异形屏 = ComplexType,
     }
 
     /// <summary>

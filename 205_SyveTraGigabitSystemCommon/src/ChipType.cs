@@ -780,6 +780,8 @@ namespace SyveTra.GigabitSystem.Common
         // The FM6565E (102) and AXP020 (120) chips, with the codes their chip parts use.
         public static readonly ChipType Chip_FM6565E = new ChipType(405);
         public static readonly ChipType Chip_AXP020 = new ChipType(321);
+        // The HX8932 chip, with the code its chip part (349) uses.
+        public static readonly ChipType Chip_HX8932 = new ChipType(390);
         #endregion
 
         #region 重载

@@ -1198,6 +1198,13 @@ namespace SyveTra.GigabitSystem.Common
         // prestored logo picture test.
         COLOR_NONE = Reserved1_Mode,
         WHITE_LOGO = LogoTest,
+        // Names the bit-error-rate page (109) writes to unlock / lock a card: normal mode is the code
+        // with no test pattern; the tree gives no code for the lock (scan-board test) mode, so it takes
+        // the next free code 0x0C (PLACEHOLDER, written as one byte).
+        TestModeNormal = Reserved1_Mode,
+        广播误码_正常模式 = Reserved1_Mode,
+        TestModeScanboard = 0x0C,
+        广播误码_锁屏模式 = TestModeScanboard,
     }
 
 

@@ -849,6 +849,20 @@ namespace Nova.Equipment.Protocol.TGProtocol
         }
 
         /// <summary>
+        /// 解析扫描板误码率：已读出的数据（标记 0x05，计数低字节，高字节）
+        /// </summary>
+        public static bool ParseBitErrorRateData(byte[] readData, out UInt16 data)
+        {
+            data = 0;
+            if (readData == null || readData.Length < AddressMapping.BitErrorRateOccupancy || readData[0] != 0x05)
+                return false;
+
+            data += (UInt16)readData[1];
+            data += (UInt16)(readData[2] << 8);
+            return true;
+        }
+
+        /// <summary>
         /// 写入扫描板误码率无效数据，用来清除而已
         /// </summary>
         /// <param name="portName"></param>

@@ -21,6 +21,11 @@ namespace Nova.Control
         /// </summary>
         public Color TextForeColor { get; set; } = Color.Black;
 
+        /// <summary>
+        /// 提示框所属的窗体
+        /// </summary>
+        public Form Owner { get; set; }
+
         public CustomToolTip()
         {
             OwnerDraw = true;

@@ -48,13 +48,29 @@ namespace LCT.DataManager.TGDataManager
             return ReceiveCommand(serverProxy, position, SingleCmdType.Scanner, addr, tag, length);
         }
 
+        /// <summary>
+        /// 读接收卡数据：请求超时 timeout(ms)，等待回复 timeout * timeoutMultiple
+        /// </summary>
+        /// <returns>the bytes read, or null when the read was refused, failed or timed out</returns>
+        public static byte[] ReceiveCommandByScanner(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew position, uint addr, string tag, int length,
+                                                     int timeout, int timeoutMultiple)
+        {
+            return ReceiveCommand(serverProxy, position, SingleCmdType.Scanner, addr, tag, length, timeout, timeoutMultiple);
+        }
+
         private static byte[] ReceiveCommand(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew position, SingleCmdType deviceType, uint addr, string tag, int length)
+        {
+            return ReceiveCommand(serverProxy, position, deviceType, addr, tag, length, SENDER_SIMPLYCOMMAND_TIMEOUT, TIMEOUT_MULTIPLE);
+        }
+
+        private static byte[] ReceiveCommand(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew position, SingleCmdType deviceType, uint addr, string tag, int length,
+                                             int timeout, int timeoutMultiple)
         {
             AutoResetEvent locker = new AutoResetEvent(false);
             byte[] data = null;
             PackageRequestReadData request = new PackageRequestReadData(position.SelectedPortName, ComputerAddr, (byte)position.SenderIndex,
                                                                         (byte)deviceType, (byte)position.PortIndex, (ushort)position.ScanBdIndex,
-                                                                        (ushort)(addr >> 16), (ushort)addr, 0, SENDER_SIMPLYCOMMAND_TIMEOUT, tag, length,
+                                                                        (ushort)(addr >> 16), (ushort)addr, 0, timeout, tag, length,
                                                                         null, (object sender, CompletePackageRequestEventArgs readResult) =>
                                                                         {
                                                                             // The proxy hands back the parsed reply, not the request object.
@@ -71,7 +87,7 @@ namespace LCT.DataManager.TGDataManager
             {
                 return null;
             }
-            locker.WaitOne(SENDER_SIMPLYCOMMAND_TIMEOUT * TIMEOUT_MULTIPLE);
+            locker.WaitOne(timeout * timeoutMultiple);
             return data;
         }
     }

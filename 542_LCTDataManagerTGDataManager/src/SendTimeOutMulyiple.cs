@@ -7,5 +7,7 @@ namespace LCT.DataManager.TGDataManager
     public static class SendTimeOutMulyiple
     {
         public const int TIMEOUT_MULTIPLE = 2;
+
+        public const int TIMEOUT_MULTIPLE_FIVE = 5;
     }
 }

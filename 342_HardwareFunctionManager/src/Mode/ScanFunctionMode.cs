@@ -84,6 +84,10 @@ namespace HardwareFunctionManager.Mode
         /// returns.
         /// </summary>
         UnKnow = 0xFFFF,
+        // Names the bit-error-rate page (109) reads: the bit-error count comes with the second bit-error
+        // function (ErrorBitV2); the noise-ratio support flag is IsSupportNoiseRatio.
+        BitErrorRateCount = ErrorBitV2,
+        IsSupportScanbdNoiseRatio = IsSupportNoiseRatio,
        
     }
 

@@ -1,0 +1,62 @@
+using System.Collections.Generic;
+using LCT.DataManager.TGDataManager;
+using LCT.Utils.Models;
+using SyveTra.Message.Client;
+
+namespace LCT.DataManager
+{
+    /// <summary>
+    /// 公共数据管理
+    /// </summary>
+    public static class CommonDataManager
+    {
+        /// <summary>
+        /// 发送卡的第一个有效连接（link）网口
+        /// </summary>
+        public class HardWareFirstLink
+        {
+            /// <summary>
+            /// 发送卡网口连接状态的地址与长度（同 SenderPortLinkStatusAccessor）
+            /// </summary>
+            private const uint SenderLinkAddress = 0x02000000;
+            private const int LinkStateLength = 512;
+
+            /// <summary>
+            /// 四组网口连接状态所在的字节，每字节低 4 位为 4 个网口
+            /// </summary>
+            private static readonly int[] GroupLinkIndex = { 0x1F, 0x9F, 0x126, 0x127 };
+
+            /// <summary>
+            /// 读发送卡的网口连接状态，返回第一个已连接网口的序号；读取失败或没有已连接的网口时返回 -1。
+            /// </summary>
+            public static int GetSenderLink(ILCTServerBaseProxy serverProxy, string portName, int senderIndex)
+            {
+                ScanBoardPositionNew position = new ScanBoardPositionNew()
+                {
+                    SelectedPortName = portName,
+                    SenderIndex = senderIndex,
+                };
+                byte[] data = MarsDataSend.ReceiveCommandBySender(serverProxy, position, SenderLinkAddress, "ReadLinkTag", LinkStateLength);
+                List<bool> linkList = ParseLinkState(data);
+                return linkList.IndexOf(true);
+            }
+
+            private static List<bool> ParseLinkState(byte[] data)
+            {
+                List<bool> linkList = new List<bool>();
+                if (data == null || data.Length != LinkStateLength)
+                {
+                    return linkList;
+                }
+                foreach (int index in GroupLinkIndex)
+                {
+                    for (int i = 0; i < 4; i++)
+                    {
+                        linkList.Add(((data[index] & 0x0F) >> i & 0x01) == 0x01);
+                    }
+                }
+                return linkList;
+            }
+        }
+    }
+}
