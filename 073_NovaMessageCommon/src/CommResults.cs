@@ -41,6 +41,11 @@ namespace Nova.IO.Port
         CR_OK = Ok,
 
         /// <summary>
+        /// 发送成功(the low-brightness performer's name)
+        /// </summary>
+        SendSuccess = Ok,
+
+        /// <summary>
         /// 超时，没有回应
         /// </summary>
         TimeOut,

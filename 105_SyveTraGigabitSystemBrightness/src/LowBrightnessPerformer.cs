@@ -636,7 +636,7 @@ namespace SyveTra.GigabitSystem.Brightness
             // refresh-rate adapt, auxiliary OE table, auxiliary new OE table, lock OE, OE table,
             // new OE table, unlock, and then the success event. GetLowBrightRecordNoSendParams
             // repeats this order by hand, so the two must change together.
-            if (ackType == AckResults.Successful && comRes == CommResults.SendSuccess && packageRes == PackageResults.Successful)
+            if (ackType == AckResults.Successful && comRes == CommResults.SendSuccess && packageRes == PackageResults.ok)
             {
                 if (strTag == LOCK_SCANBD_PARAMS)
                 {

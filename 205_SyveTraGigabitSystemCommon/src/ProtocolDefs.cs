@@ -11,6 +11,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         ok = 0,
         OK = ok,
+        // the low-brightness performer's (105) name for the acknowledged reply
+        Successful = ok,
         timeout = 1,
         requestCrcErr = 2,
         replyCrcErr = 3,

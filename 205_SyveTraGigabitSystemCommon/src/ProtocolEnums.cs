@@ -1184,6 +1184,11 @@ namespace SyveTra.GigabitSystem.Common
         // prestored logo picture test.
         COLOR_NONE = Reserved1_Mode,
         WHITE_LOGO = LogoTest,
+        // Names the low-brightness performer (105) uses: no test mode to unlock, and the parameter / OE freezes
+        // that lock the receiving card while its parameters and OE tables are rewritten.
+        NONTEST = Reserved1_Mode,
+        Lock_ScanBoard_Params = ParaFreeze,
+        Lock_OE = OEFreeze,
     }
 
 
