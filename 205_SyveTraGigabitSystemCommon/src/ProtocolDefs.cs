@@ -514,5 +514,8 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRight = Horizontal,
         // Name the FM6373 chip part (348) uses for horizontal scan (the shift count is width / module width).
         H_LINE_RETURN = Horizontal,
+
+        // Name the RT5938SS_Com chip part (380) uses for horizontal data output.
+        DataHorizontalOutput = Horizontal,
     }
 }

@@ -371,6 +371,13 @@ namespace SyveTra.GigabitSystem.Common
         SimpleMode = 0x0E,
         // Name the MBI5754B chip part (050) uses for the common (normal) gray mode.
         CommonMode = Normallight,
+
+        // Names the RT5938SS_Com chip part (380) uses (linear decoding and its PWM/remap/algorithm gray scales);
+        // no code for them was found in the tree, so they are numbered apart.
+        Linear = 0x1C00,
+        GrayMode_Algo3 = 0x1C01,
+        GrayMode_Remap = 0x1C02,
+        GrayMode_Algo = 0x1C03,
     }
 
     /// <summary>
@@ -1082,6 +1089,10 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_TYPE2 = Scan_2,
         // Name the FM6373 chip part (348) uses for one scan (its fallback scan count).
         SCAN_TYPE_1 = Scan_static,
+
+        // Names the RT5938SS_Com chip part (380) uses: its 32-scan type and the static scan.
+        Scan_TYPE_32_DH4 = Scan_32,
+        ScanType_Static = Scan_static,
     };
 
     /// <summary>
@@ -1292,6 +1303,11 @@ namespace SyveTra.GigabitSystem.Common
         // another (the shift count is multiplied by the serial colour count): the serial drive.
         DriveAllInOne = Serial,
         DirectDrive = Serial,
+
+        // Names the RT5938SS_Com chip part (380) uses: its serial drive, and the alternate-send drive that sets
+        // 2048 shift units (no code for it was found in the tree, so it is numbered apart).
+        SerialManagement1 = Serial,
+        AlternateSend = 0x1C04,
     }
 
     /// <summary>
@@ -1814,6 +1830,18 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
         Three_One_Normal = 0x19,
         PwmMode = 0x1A,
+
+        // Names the RT5938SS_Com chip part (380) uses (frame, line and static realization, the IC16/IC32 modes it
+        // leaves out, and the modes whose subfields come from the OE description list); no code for them was found
+        // in the tree, so they are numbered apart.
+        GrayRealize_Frame = 0x1C10,
+        GrayRealize_Line = 0x1C11,
+        GrayRealize_Static = 0x1C12,
+        GrayRealize_IC16 = 0x1C13,
+        GrayRealize_IC32 = 0x1C14,
+        KindOfBrightValue = 0x1C15,
+        OneKindOfBrightValue = 0x1C16,
+        FourKindOfBrightValue = 0x1C17,
     }
 
     /// <summary>
@@ -2644,6 +2672,10 @@ namespace SyveTra.GigabitSystem.Common
         HD_GAMMA_WITHOUT_MAINTABLE = 0x1600,
         // The ICND2152 chip part's gamma mode (392); no code for it was found, so it is numbered apart (256-entry table).
         GammaMode24Bit = 0x1601,
+
+        // Name the RT5938SS_Com chip part (380) passes when it builds its global gamma table; no code for it was
+        // found in the tree, so it is numbered apart.
+        Global = 0x1C07,
     }
 
     /// <summary>
@@ -3104,6 +3136,11 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD455J chip part (144) uses: a second name (low-gray query off).
         // Name the CNS7153 chip part (043) uses for no low-gray query.
         Disable = None,
+
+        // Names the RT5938SS_Com chip part (380) uses (its 15-bit and 20-bit gray realizations, which take 2 and 3
+        // bits off the gray depth); no code for them was found in the tree, so they are numbered apart.
+        SameToQueryMove2 = 0x1C05,
+        SameToQueryMove4 = 0x1C06,
     }
 
     /// <summary>

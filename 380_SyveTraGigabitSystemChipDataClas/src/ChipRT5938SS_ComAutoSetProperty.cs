@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //每子场全局时钟个数
             scanBdProp.TotalGclkUnitNumPerScan = 4096;
             //每扫描线字节数的偏移量
-            scanBdProp.CtrlEndPoint = (uint)24;
+            scanBdProp.CtrlEndPoint = 24;
             //扫描IC低灰补偿比特
             scanBdProp.LowGrayCompensation = (byte)0;
 
@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            bool IsSmartSetMode = param.SmartSetMode;
+            bool IsSmartSetMode = param.SmartSetMode == SmartSetMode.SmartMode;
             //地址位宽
             scanBdProp.AddrExtend = param.AddrExtend;
             SetDecodeParams(ref scanBdProp);

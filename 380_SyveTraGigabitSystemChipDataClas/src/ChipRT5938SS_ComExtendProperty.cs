@@ -3,11 +3,9 @@ using System.Xml.Serialization;
 using SyveTra.GigabitSystem.Common;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ScannerDataClass;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Language;
-using Nova.Drawing.GDI;
 using SyveTra.GigabitSystem.ChipDataClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -5,7 +5,6 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.Language;
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.ScannerDataClass;
 using SyveTra.GigabitSystem;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

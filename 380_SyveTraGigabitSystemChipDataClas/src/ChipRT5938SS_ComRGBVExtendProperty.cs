@@ -4,11 +4,9 @@ using System.Xml.Serialization;
 using SyveTra.GigabitSystem.Common;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ScannerDataClass;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Language;
-using Nova.Drawing.GDI;
 using SyveTra.GigabitSystem.ChipDataClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -410,7 +408,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.RegisterGroup_2nd,
                 RegisterData = GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x200,
                     LowAddress = 0x8d,
@@ -479,7 +477,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<RegisterCmdInfo> res = new List<RegisterCmdInfo>();
             res.Add(new RegisterCmdInfo()
             {
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x200,
                     LowAddress = 0x8d
@@ -501,7 +499,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength = 8,
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x200,
                         LowAddress = 0x8d

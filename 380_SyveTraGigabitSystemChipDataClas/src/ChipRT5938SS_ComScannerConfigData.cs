@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             base.ScanBoardPropertyConfigEx(ref scanProperty);
             if (scanProperty != null)
             {
-                scanProperty.DriverFucntion = (uint)0;
+                scanProperty.DriverFucntion = 0;
             }
         }
 

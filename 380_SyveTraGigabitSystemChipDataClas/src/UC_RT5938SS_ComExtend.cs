@@ -347,7 +347,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // whatever its tag.
                 if (e.Request.AckCode == 0
                     && e.Request.CommResult == Nova.IO.Port.CommResults.OK
-                    && e.Request.PackResult == PackageResults.PackageOk)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if ((string)e.Request.Tag == "SendExtendData")
                     {

@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
     /// 芯片能力集画面的基类：每个芯片插件的 UC_Capability_ChipXXX 由它派生，
     /// 记录各参数的有效性（无效参数的控件标红并加边框）并缓存多语言资源。
     /// </summary>
-    public class UC_Capability_Base : UserControl
+    public partial class UC_Capability_Base : UserControl
     {
         /// <summary>
         /// 灰度模式名称，按GrayModeType的值(低亮0、正常1、高亮2、较低亮3)取，与扫描板配置访问的名称表相同

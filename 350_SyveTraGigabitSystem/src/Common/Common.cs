@@ -548,6 +548,10 @@ namespace SyveTra.GigabitSystem.Common
 
         // Name the HX8863 chip part (193) uses for points whose colours are told apart.
         SeparatedPoint = BothDivision,
+
+        // Name the RT5938SS_Com chip part (380) uses (detect every point); no code for it was found in the tree,
+        // so it is numbered apart.
+        DetectAllPoint = 0x1C08,
     }
 
     /// <summary>

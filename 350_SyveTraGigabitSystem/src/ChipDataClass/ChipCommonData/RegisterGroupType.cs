@@ -67,5 +67,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
         // in the tree, so it is numbered apart.
         FiveReg = 0x1300,
+        // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
+        RegisterGroup_1st = FirstGroup,
+        RegisterGroup_2nd = SecondGroup,
     }
 }
