@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using Nova.Message.Common;
+using Nova.IO.Port;
 using SyveTra.Message.Client;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.CommonData.SenderDataClass;
 using SyveTra.GigabitSystem.DataClass;
 using System.Threading;
 
