@@ -11,6 +11,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         ok = 0,
         OK = ok,
+        // the low-brightness performer's (105) name for the acknowledged reply
+        Successful = ok,
         timeout = 1,
         requestCrcErr = 2,
         replyCrcErr = 3,
@@ -522,5 +524,8 @@ namespace SyveTra.GigabitSystem.Common
         H_LINE_RETURN = Horizontal,
         // Names the HX8932 plug-in (349) uses for existing values.
         DD_NORMAL = Horizontal,
+
+        // Name the RT5938SS_Com chip part (380) uses for horizontal data output.
+        DataHorizontalOutput = Horizontal,
     }
 }

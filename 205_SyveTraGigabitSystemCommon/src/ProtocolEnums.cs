@@ -381,6 +381,13 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         GM_14BIT_PWM = 0x1A00,
         CLASSIC_OE = 0x1A01,
+
+        // Names the RT5938SS_Com chip part (380) uses (linear decoding and its PWM/remap/algorithm gray scales);
+        // no code for them was found in the tree, so they are numbered apart.
+        Linear = 0x1C00,
+        GrayMode_Algo3 = 0x1C01,
+        GrayMode_Remap = 0x1C02,
+        GrayMode_Algo = 0x1C03,
     }
 
     /// <summary>
@@ -1094,6 +1101,10 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_TYPE_1 = Scan_static,
         // Names the HX8932 plug-in (349) uses for existing values.
         SCAN1_32 = Scan_32,
+
+        // Names the RT5938SS_Com chip part (380) uses: its 32-scan type and the static scan.
+        Scan_TYPE_32_DH4 = Scan_32,
+        ScanType_Static = Scan_static,
     };
 
     /// <summary>
@@ -1205,6 +1216,11 @@ namespace SyveTra.GigabitSystem.Common
         广播误码_正常模式 = Reserved1_Mode,
         TestModeScanboard = 0x0C,
         广播误码_锁屏模式 = TestModeScanboard,
+        // Names the low-brightness performer (105) uses: no test mode to unlock, and the parameter / OE freezes
+        // that lock the receiving card while its parameters and OE tables are rewritten.
+        NONTEST = Reserved1_Mode,
+        Lock_ScanBoard_Params = ParaFreeze,
+        Lock_OE = OEFreeze,
     }
 
 
@@ -1312,6 +1328,11 @@ namespace SyveTra.GigabitSystem.Common
         Type_SerialRed = Serial,
         SDT_NORMAL = Concurrent,
         SDT_SERIAL = Serial,
+
+        // Names the RT5938SS_Com chip part (380) uses: its serial drive, and the alternate-send drive that sets
+        // 2048 shift units (no code for it was found in the tree, so it is numbered apart).
+        SerialManagement1 = Serial,
+        AlternateSend = 0x1C04,
     }
 
     /// <summary>
@@ -1843,6 +1864,18 @@ namespace SyveTra.GigabitSystem.Common
         REALIZE_InsertSub = 0x1A00,
         REALIZE_HighLowQuery = 0x1A01,
         GR_PWM_PERIOD = 0x1A02,
+
+        // Names the RT5938SS_Com chip part (380) uses (frame, line and static realization, the IC16/IC32 modes it
+        // leaves out, and the modes whose subfields come from the OE description list); no code for them was found
+        // in the tree, so they are numbered apart.
+        GrayRealize_Frame = 0x1C10,
+        GrayRealize_Line = 0x1C11,
+        GrayRealize_Static = 0x1C12,
+        GrayRealize_IC16 = 0x1C13,
+        GrayRealize_IC32 = 0x1C14,
+        KindOfBrightValue = 0x1C15,
+        OneKindOfBrightValue = 0x1C16,
+        FourKindOfBrightValue = 0x1C17,
     }
 
     /// <summary>
@@ -2675,6 +2708,10 @@ namespace SyveTra.GigabitSystem.Common
         HD_GAMMA_WITHOUT_MAINTABLE = 0x1600,
         // The ICND2152 chip part's gamma mode (392); no code for it was found, so it is numbered apart (256-entry table).
         GammaMode24Bit = 0x1601,
+
+        // Name the RT5938SS_Com chip part (380) passes when it builds its global gamma table; no code for it was
+        // found in the tree, so it is numbered apart.
+        Global = 0x1C07,
     }
 
     /// <summary>
@@ -3139,6 +3176,11 @@ namespace SyveTra.GigabitSystem.Common
         Disable = None,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         LGQM_BY_BOARD = 0x1A00,
+
+        // Names the RT5938SS_Com chip part (380) uses (its 15-bit and 20-bit gray realizations, which take 2 and 3
+        // bits off the gray depth); no code for them was found in the tree, so they are numbered apart.
+        SameToQueryMove2 = 0x1C05,
+        SameToQueryMove4 = 0x1C06,
     }
 
     /// <summary>

@@ -70,5 +70,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Names the HX8932 plug-in (349) uses for existing values. AllModeRegisterGroup carries the first group's data to the first group's address.
         SpecialRegisterGroup = SpecialGroup,
         AllModeRegisterGroup = FirstGroup,
+        // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
+        RegisterGroup_1st = FirstGroup,
+        RegisterGroup_2nd = SecondGroup,
     }
 }
