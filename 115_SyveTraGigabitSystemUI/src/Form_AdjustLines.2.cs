@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.UI
             // all report success. Any failure ends the read chain here, and the waiter on
             // LightFieldLock is never pulsed by this handler.
             PackageBase pack = ((RecvedPackageRequestEventArgs)e).Request;
-            if (!((pack.PackResult == PackageResults.Success && pack.CommResult == CommResults.Success) && pack.AckCode == 0))
+            if (!((pack.PackResult == PackageResults.ok && pack.CommResult == CommResults.Success) && pack.AckCode == 0))
             {
                 return;
             }
@@ -156,7 +156,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // Wakes the thread blocked in Monitor.Wait on this lock. The pulse must be
                     // issued while holding the lock.
-                    Monitor.Pulse(LightFieldLock);
+                    System.Threading.Monitor.Pulse(LightFieldLock);
                 }
             }
         }

@@ -5,13 +5,10 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using Nova.Drawing.FontAdjuster;
+using Nova.Drawing;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLine;
 using Nova.Message.Common;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
@@ -529,7 +526,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
             // The form's string table is reloaded before UpdateLanguage so texts built from
             // _hashtable pick up the new language.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_AdjustLines_String", ref _hashtable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_AdjustLines_String", out _hashtable);
             UpdateLanguage();
             // The display window is given the same language file so it stays in step with this
             // form.
@@ -870,7 +867,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // Counts as restored only when the package result and the communication result are
             // both SUCCESS and the ack code is 0.
-            if (e.Request.PackResult != PackageResults.SUCCESS || e.Request.CommResult != CommResults.SUCCESS || e.Request.AckCode != 0)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.SUCCESS || e.Request.AckCode != 0)
             {
                 CustomMessageBox.ShowTopMostCustomMessageBox(this, str_RecoveryFalied, str_Title, MessageBoxButtons.OK, MessageBoxIconType.Information);
             }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
 using System.Collections.Concurrent;
-using SyveTra.GigabitSystem.Common.UI;
 using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
@@ -636,7 +635,7 @@ namespace SyveTra.GigabitSystem.UI
             Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(langFileName, this);
             // The resource table must be read before UpdateLanguage() runs, because that method
             // only copies strings out of _hashtable.
-            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_Recovery_String", ref this._hashtable);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_Recovery_String", out this._hashtable);
             this.UpdateLanguage();
             return true;
         }

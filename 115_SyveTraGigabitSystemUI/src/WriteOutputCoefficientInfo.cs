@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using SyveTra.GigabitSystem.UI.Winform;
 using Nova.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;

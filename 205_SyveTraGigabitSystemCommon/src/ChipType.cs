@@ -780,6 +780,19 @@ namespace SyveTra.GigabitSystem.Common
         // The FM6565E (102) and AXP020 (120) chips, with the codes their chip parts use.
         public static readonly ChipType Chip_FM6565E = new ChipType(405);
         public static readonly ChipType Chip_AXP020 = new ChipType(321);
+        // Names the adjust-lines form (115) uses: LS99XX and MBI chips with a field above.
+        public static readonly ChipType _9929 = Chip_LS9929;
+        public static readonly ChipType _9935 = Chip_LS9935;
+        public static readonly ChipType _9926 = Chip_LS9926;
+        public static readonly ChipType _9930 = Chip_LS9930;
+        public static readonly ChipType MBI5153 = Chip_MBI5153;
+        public static readonly ChipType MBI5253 = Chip_MBI5253;
+        public static readonly ChipType MBI5354 = Chip_MBI5354;
+        // Chips the adjust-lines form (115) names with no code anywhere in the tree: numbered apart (0x1D00 block).
+        public static readonly ChipType MBI5024 = new ChipType(0x1D00);
+        public static readonly ChipType MBI5024D = new ChipType(0x1D01);
+        public static readonly ChipType MBI5154 = new ChipType(0x1D02);
+        public static readonly ChipType MBI5256 = new ChipType(0x1D03);
         #endregion
 
         #region 重载

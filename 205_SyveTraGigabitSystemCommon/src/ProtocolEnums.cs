@@ -2639,6 +2639,9 @@ namespace SyveTra.GigabitSystem.Common
         HD_GAMMA_WITHOUT_MAINTABLE = 0x1600,
         // The ICND2152 chip part's gamma mode (392); no code for it was found, so it is numbered apart (256-entry table).
         GammaMode24Bit = 0x1601,
+        // Names the adjust-lines form (115) tests to pick the sender gamma writer; no code for them was found, so they are numbered apart (0x1D00 block).
+        Open = 0x1D00,
+        SenderVersion12 = 0x1D01,
     }
 
     /// <summary>

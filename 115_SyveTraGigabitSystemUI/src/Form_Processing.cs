@@ -25,6 +25,12 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public event EventHandler ExitEvent;
 
+        /// <summary>
+        /// Font every wait window takes on load (the batch window's CommonData font; that window
+        /// lives in a part above this one and sets it here).
+        /// </summary>
+        public static Font CurrentFont { get; set; }
+
         public Form_Processing()
         {
             this.InitializeComponent();
@@ -41,7 +47,7 @@ namespace SyveTra.GigabitSystem.UI
             this.progressIndicator_Wait.Start();
             // The font comes from the shared CommonData on every load, so it must be set before
             // the form is shown.
-            this.UpdateFont(Frm_MultiBatchControl.CommonData.CurrentFont);
+            this.UpdateFont(CurrentFont ?? this.Font);
         }
 
         public bool UpdateFont(Font windowFont)
