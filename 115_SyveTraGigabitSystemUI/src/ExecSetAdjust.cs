@@ -111,10 +111,17 @@ namespace SyveTra.GigabitSystem.UI
             OnSetAdjustResult(false);
         }
 
-        /// <summary>PLACEHOLDER: correction switch register not in the tree; reports failure.</summary>
+        /// <summary>打开该串口上所有箱体的逐点校正（广播 SetCorrectionOn）。</summary>
         public bool OpenCorrection(string commPort)
         {
-            return false;
+            if (_serverProxy == null)
+            {
+                return false;
+            }
+            PackageRequestWriteData pack = TGProtocolParser.SetCorrectionOn(commPort, SystemAddress.SENDER_BROADCAST_ADDRESS,
+                SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                "OpenCorrection", true, true, null, null);
+            return _serverProxy.SendRequestWriteData(pack);
         }
 
         /// <summary>PLACEHOLDER: red gamma table layout not in the tree; reports a failed write.</summary>
@@ -141,10 +148,14 @@ namespace SyveTra.GigabitSystem.UI
             OnGammaOperater(false, GammaOperaterType.Write, isOldGamma);
         }
 
-        /// <summary>PLACEHOLDER: red gamma table read layout not in the tree; reports a failed read.</summary>
-        public void ReadRedGammaTable(string commPort, ScanBoardRegionInfo scanBdInfo, bool isOldGamma)
+        /// <summary>
+        /// 读取原Gamma表（isSender12Bit: the sender runs in 12-bit mode, HDEnableMode.SenderVersion12).
+        /// PLACEHOLDER: where the old table is kept for the later restore is not in the tree; reports
+        /// a failed read.
+        /// </summary>
+        public void ReadRedGammaTable(string commPort, ScanBoardRegionInfo scanBdInfo, bool isSender12Bit)
         {
-            OnGammaOperater(false, GammaOperaterType.Read, isOldGamma);
+            OnGammaOperater(false, GammaOperaterType.Read, true);
         }
 
         /// <summary>PLACEHOLDER: gamma file layout for this chip not in the tree; returns false.</summary>
