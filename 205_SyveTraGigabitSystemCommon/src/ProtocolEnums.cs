@@ -2712,6 +2712,9 @@ namespace SyveTra.GigabitSystem.Common
         // Name the RT5938SS_Com chip part (380) passes when it builds its global gamma table; no code for it was
         // found in the tree, so it is numbered apart.
         Global = 0x1C07,
+        // Names the adjust-lines form (115) tests to pick the sender gamma writer; no code for them was found, so they are numbered apart (0x1D00 block).
+        Open = 0x1D00,
+        SenderVersion12 = 0x1D01,
     }
 
     /// <summary>

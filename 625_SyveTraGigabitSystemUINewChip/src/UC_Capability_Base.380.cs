@@ -9,7 +9,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
     {
         /// <summary>
         /// 灰度实现方式名称，按GrayRealizeType的值取（GrayRealizeName[(int)type]），枚举的每个值都有一项：
-        /// 前四种用扫描板配置访问的名称表，其余用枚举名；芯片画面可改写自己的项。
+        /// 前四种用扫描板配置访问的名称表，4、5 取枚举注释，6 为行交替，其余用枚举名；芯片画面可改写自己的项。
         /// </summary>
         protected static Dictionary<int, string> GrayRealizeName = CreateGrayRealizeName();
 
@@ -34,6 +34,9 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             names[(int)GrayRealizeType.HGHR] = "改进灰度";
             names[(int)GrayRealizeType.GrayFrist] = "低灰优先";
             names[(int)GrayRealizeType.Blance] = "性能均衡";
+            names[(int)GrayRealizeType.Photograph] = "摄影方式";
+            names[(int)GrayRealizeType.BrightEfficiency] = "高对比方式";
+            names[(int)GrayRealizeType.Alternate4Line] = "行交替";
             foreach (GrayRealizeType type in Enum.GetValues(typeof(GrayRealizeType)))
             {
                 if (!names.ContainsKey((int)type))

@@ -89,6 +89,8 @@ namespace Tests.ChipLibLoader
         [InlineData("C8325", "ChipC8325RGBVExtendProperty", "ChipC8325Info")]
         [InlineData("Chip_ICND2150S", "ChipICND2150SRGBVExtendProperty", "ChipICND2150SInfo")]
         [InlineData("Chip_CFD455C", "ChipCFD455CRGBVExtendProperty", "ChipCFD455CInfo")]
+        [InlineData("Chip_HX8932", "ChipHX8932RgbvExtendProperty", "ChipHX8932Info")]
+        [InlineData("Chip_RT5938SS_Common", "ChipRT5938SS_ComRGBVExtendProperty", "ChipRT5938SS_ComInfo")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);
