@@ -2,6 +2,7 @@ using SyveTra.GigabitSystem.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RegisterAddress = SyveTra.GigabitSystem.Common.RegisterAddress;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -475,7 +476,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            bool isSmartSetMoe = param.SmartSetMode;
+            SmartSetMode isSmartSetMoe = param.SmartSetMode;
             byte bAddrExtFebcBe = param.AddrExtend;
 
             // Set before base.SetDecodeParams, which receives the property with this value already

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Windows = Nova.Windows;
 
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.Common;

@@ -859,7 +859,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // result.
             if ((e.Request.AckCode == SyveTra.GigabitSystem.ProtocolEnum.ACKCODE.ACK) &&
                 (e.Request.CommResult == Nova.IO.Port.CommResults.Success) &&
-                (e.Request.PackResult == PackageResults.Success))
+                (e.Request.PackResult == PackageResults.ok))
             {
                 if (e.Request.Tag == @"SendRegistorDataToHW")
                 {

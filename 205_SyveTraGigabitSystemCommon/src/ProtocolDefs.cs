@@ -181,6 +181,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising = 0x1201,
         // Name the CNS7153 chip part (043) uses for the high current range.
         HighRange = CurrentRange2,
+        // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
+        CurrentRange120 = 0x1B00,
     }
 
     [Serializable]
@@ -221,6 +223,8 @@ namespace SyveTra.GigabitSystem.Common
         EarlyRise = 0x1201,
         // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
         HighSpeed = 0x1300,
+        // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
+        ICRise10 = 0x1B00,
     }
 
     [Serializable]
@@ -262,6 +266,8 @@ namespace SyveTra.GigabitSystem.Common
         FM6047 = 0x1201,
         // Name the CNS7153 chip part (043) uses for the black screen set while configuring; no code for it was found, so it is numbered apart.
         BlankScreenMode = 0x1300,
+        // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
+        PerfectType1 = 0x1B00,
     }
 
     [Serializable]
@@ -325,6 +331,8 @@ namespace SyveTra.GigabitSystem.Common
         FromChip = 0x1201,
         // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
         FromSystem = 0x1300,
+        // Name the NT27052 chip part (127) uses (coefficients from the sending PC); no code for it was found, so it is numbered apart.
+        SenderPC = 0x1B00,
     }
 
     public enum CommonIrCabinetType
@@ -368,6 +376,8 @@ namespace SyveTra.GigabitSystem.Common
         NullComm = None,
         // Name the CNS7153 chip part (043) uses for a cabinet that allows no common irregular type.
         IrNotAllowed = None,
+        // Name the NT27052 chip part (127) uses for a regular (not irregular) cabinet.
+        NormalColor = None,
     }
 
     [Serializable]
@@ -512,5 +522,8 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRight = Horizontal,
         // Name the FM6373 chip part (348) uses for horizontal scan (the shift count is width / module width).
         H_LINE_RETURN = Horizontal,
+        // Second names the NT27052 chip part (127) uses: data enter on the left and run along the rows (the shift count is width / module width).
+        LeftIn = Horizontal,
+        RowFirst = Horizontal,
     }
 }

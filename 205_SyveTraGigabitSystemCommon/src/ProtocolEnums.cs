@@ -244,6 +244,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7153 chip part (043) uses (one-by-two cascades); no code for them was found, so they are numbered apart.
         OneByTwoDC3_ToLeft = 0x1300,
         OneByTwoDC3_ToRight = 0x1301,
+        // Names the NT27052 chip part (127) uses for the two vertical cascade directions.
+        DownToUp = DownUp,
+        UpToDown = UpDown,
     }
 
     /// <summary>
@@ -371,6 +374,8 @@ namespace SyveTra.GigabitSystem.Common
         SimpleMode = 0x0E,
         // Name the MBI5754B chip part (050) uses for the common (normal) gray mode.
         CommonMode = Normallight,
+        // Name the NT27052 chip part (127) uses; no code for it was found and no code below 16 is free, so it is numbered apart.
+        Gray16M = 0x1B00,
     }
 
     /// <summary>
@@ -1082,6 +1087,8 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_TYPE2 = Scan_2,
         // Name the FM6373 chip part (348) uses for one scan (its fallback scan count).
         SCAN_TYPE_1 = Scan_static,
+        // Name the NT27052 chip part (127) uses for the 64-line scan (it fills ScanType/4 groups of four, 64 entries).
+        SixtyFourScan = Scan_64,
     };
 
     /// <summary>
@@ -1110,6 +1117,8 @@ namespace SyveTra.GigabitSystem.Common
         OEHigh = HighEnable,
         // Name the CNS7153 chip part (043) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
         Normal = 0x1300,
+        // Name the NT27052 chip part (127) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
+        Common = 0x1B00,
     }
 
     /// <summary>
@@ -1287,6 +1296,10 @@ namespace SyveTra.GigabitSystem.Common
         // another (the shift count is multiplied by the serial colour count): the serial drive.
         DriveAllInOne = Serial,
         DirectDrive = Serial,
+        // Names the NT27052 chip part (127) uses: four pixels on one OE multiplies the shift count by the serial colour count
+        // (the serial drive); one pixel on one OE has no code in the tree, so it is numbered apart.
+        FourPixelOneOE = Serial,
+        OnePixelOneOE = 0x1B00,
     }
 
     /// <summary>
@@ -1809,6 +1822,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
         Three_One_Normal = 0x19,
         PwmMode = 0x1A,
+        // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
+        Spatial = 0x1B00,
     }
 
     /// <summary>
@@ -1868,6 +1883,8 @@ namespace SyveTra.GigabitSystem.Common
         ShowHighGray = Graylevel,
         // Name the FM6047 chip part (143) uses: a second name (brightness first).
         Brightness = BrightMaxPriority,
+        // Name the NT27052 chip part (127) uses: a second name (brightness first).
+        HighBright = BrightMaxPriority,
     }
 
     /// <summary>
@@ -3006,6 +3023,8 @@ namespace SyveTra.GigabitSystem.Common
         RegularSpeed = Normal,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         Yellow = 0x1200,
+        // Name the NT27052 chip part (127) uses: a second name of the medium speed.
+        MIDDLE = Medium,
     }
 
     /// <summary>
@@ -3099,6 +3118,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD455J chip part (144) uses: a second name (low-gray query off).
         // Name the CNS7153 chip part (043) uses for no low-gray query.
         Disable = None,
+        // Name the NT27052 chip part (127) uses for query mode 0 (no low-gray query).
+        Query0 = None,
     }
 
     /// <summary>
@@ -3176,6 +3197,8 @@ namespace SyveTra.GigabitSystem.Common
         Zero = R_360,
         // Name the CNS7153 chip part (043) uses.
         Angle270 = R_270,
+        // Name the NT27052 chip part (127) uses.
+        Degree270 = R_270,
     }
 
     /// <summary>

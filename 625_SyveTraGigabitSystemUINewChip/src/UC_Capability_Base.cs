@@ -447,6 +447,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             sbcap_gclkFreq,
             // the decode part's own entry (UC_CapabilityDecode)
             DecodeType,
+            // the NT27052 page's (127) key for its brightness-efficiency check; numbered apart
+            互锁视频帧率互锁视频帧率 = 0x1B00,
         }
 
         protected Hashtable _hsTable = null;      //多语言资源的缓存

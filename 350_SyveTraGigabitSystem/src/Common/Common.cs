@@ -312,6 +312,17 @@ namespace SyveTra.GigabitSystem.Common
         OptionalFun = 0x1301,
         IrregularDataGroup = 0x1302,
         TableFormatType = 0x1304,
+        // Steps the NT27052 chip part (127) walks through (START, SCAN_TYPE, POINT_DISTRIBUTE, DATA_GROUP, ROW_DATA,
+        // TOTAL_SCANNER_PARAM, OPERATING_MODE, END; a switch takes them as case labels): second names for the new-chip
+        // steps where one matches; the other three have no code in the tree, so they are numbered apart.
+        STEP_START = None,
+        STEP_SCAN_TYPE = New_ScanType,
+        STEP_POINT_DISTRIBUTE = New_PointDistribute,
+        STEP_DATA_GROUP = New_DataGroup,
+        STEP_END = New_Complete,
+        STEP_ROW_DATA = 0x1B00,
+        STEP_TOTAL_SCANNER_PARAM = 0x1B01,
+        STEP_OPERATING_MODE = 0x1B02,
     }
 
     /// <summary>
@@ -345,6 +356,8 @@ namespace SyveTra.GigabitSystem.Common
         CET_LOW = Low,
         // Name the FM6373 chip part (348) uses for high-level active.
         HIGH = High,
+        // Second name the NT27052 chip part (127) uses for its active-low outputs.
+        LowLevel = Low,
     }
 
     /// <summary>
@@ -548,6 +561,8 @@ namespace SyveTra.GigabitSystem.Common
 
         // Name the HX8863 chip part (193) uses for points whose colours are told apart.
         SeparatedPoint = BothDivision,
+        // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
+        QuantityPointDetect = 0x1B00,
     }
 
     /// <summary>

@@ -168,6 +168,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         /// 芯片数据采样信号工作模式 0：上升沿采样 1：双沿沿采样 需要带ABCDE码
         /// </summary>
         public virtual bool IsForTBS { get; set; }
+
+        /// <summary>
+        /// 芯片最大扫描次数: the display count of the first subfield (SubFieldPart[0]) the auto-set takes from the chip;
+        /// 16, the count the chips set by default, unless a chip gives its own.
+        /// </summary>
+        public virtual byte MaxScanTime { get; set; } = 16;
         #endregion
 
         #region 接口IChipInfo

@@ -67,5 +67,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
         // in the tree, so it is numbered apart.
         FiveReg = 0x1300,
+        // Name the NT27052 chip part (127) uses for the special group (sent at high address 27 << 8, 0x1B00).
+        SpecialRegisterGroup = SpecialGroup,
     }
 }
