@@ -83,5 +83,7 @@ namespace Nova.IO.Port
         Succeed = Ok,
         // Name the ICND2126 extend page (169) uses for success.
         CR_SUCCESS = Ok,
+        // Name the CFD304 extend page (385) uses for success.
+        Complete = Ok,
     }
 }

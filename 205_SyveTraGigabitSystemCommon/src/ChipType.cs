@@ -780,6 +780,8 @@ namespace SyveTra.GigabitSystem.Common
         // The FM6565E (102) and AXP020 (120) chips, with the codes their chip parts use.
         public static readonly ChipType Chip_FM6565E = new ChipType(405);
         public static readonly ChipType Chip_AXP020 = new ChipType(321);
+        // The CFD304 chip part (385) builds its chip from ChipTypeEnum.CFD304 (code 401, as its RGBV extend property gives).
+        public static readonly ChipType Chip_CFD304 = new ChipType((int)ChipTypeEnum.CFD304);
         #endregion
 
         #region 重载

@@ -1007,5 +1007,8 @@ namespace SyveTra.GigabitSystem.Common
         ScanConstruct_138 = 0x4C3,
         ScanConstruct_2DFixType = 0x4C4,
         有前缀铁电16扫88级灰度级9数据传输 = 0x4C5,
+        // Name the CFD304 chip part (385) uses (its scan table gives each group of four the codes 14, 13, 11, 7); no code for
+        // it was found in the tree, so it is numbered apart.
+        Decode_518 = 0x1B00,
     }
 }

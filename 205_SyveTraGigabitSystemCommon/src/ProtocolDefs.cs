@@ -183,6 +183,8 @@ namespace SyveTra.GigabitSystem.Common
         HighRange = CurrentRange2,
         // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
         CurrentRange120 = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
+        Cfg_15CH = 0x1B01,
     }
 
     [Serializable]
@@ -225,6 +227,8 @@ namespace SyveTra.GigabitSystem.Common
         HighSpeed = 0x1300,
         // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
         ICRise10 = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
+        Cfg_300ns = 0x1B01,
     }
 
     [Serializable]
@@ -268,6 +272,8 @@ namespace SyveTra.GigabitSystem.Common
         BlankScreenMode = 0x1300,
         // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
         PerfectType1 = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
+        CFD304_MODE3 = 0x1B01,
     }
 
     [Serializable]
@@ -333,6 +339,8 @@ namespace SyveTra.GigabitSystem.Common
         FromSystem = 0x1300,
         // Name the NT27052 chip part (127) uses (coefficients from the sending PC); no code for it was found, so it is numbered apart.
         SenderPC = 0x1B00,
+        // Name the CFD304 chip part (385) uses: a second name (coefficients from inside the chip).
+        ChipInside = FromChip,
     }
 
     public enum CommonIrCabinetType

@@ -247,6 +247,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the NT27052 chip part (127) uses for the two vertical cascade directions.
         DownToUp = DownUp,
         UpToDown = UpDown,
+        // Name the CFD304 chip part (385) tests with LeftToRight for the horizontal cascade; no code for it was found,
+        // so it is numbered apart.
+        LeftAndRight = 0x1B00,
     }
 
     /// <summary>
@@ -376,6 +379,8 @@ namespace SyveTra.GigabitSystem.Common
         CommonMode = Normallight,
         // Name the NT27052 chip part (127) uses; no code for it was found and no code below 16 is free, so it is numbered apart.
         Gray16M = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found and no code below 16 is free, so it is numbered apart.
+        Segment = 0x1B01,
     }
 
     /// <summary>
@@ -1089,6 +1094,8 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_TYPE_1 = Scan_static,
         // Name the NT27052 chip part (127) uses for the 64-line scan (it fills ScanType/4 groups of four, 64 entries).
         SixtyFourScan = Scan_64,
+        // Name the CFD304 chip part (385) uses for one scan (static).
+        S1 = Scan_static,
     };
 
     /// <summary>
@@ -1119,6 +1126,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = 0x1300,
         // Name the NT27052 chip part (127) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
         Common = 0x1B00,
+        // Name the CFD304 chip part (385) uses for positive (high-level active) OE.
+        Positive = HighEnable,
     }
 
     /// <summary>
@@ -1300,6 +1309,8 @@ namespace SyveTra.GigabitSystem.Common
         // (the serial drive); one pixel on one OE has no code in the tree, so it is numbered apart.
         FourPixelOneOE = Serial,
         OnePixelOneOE = 0x1B00,
+        // Name the CFD304 chip part (385) uses: a second name of the direct drive.
+        Direct = DirectDrive,
     }
 
     /// <summary>
@@ -1824,6 +1835,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmMode = 0x1A,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
         Spatial = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
+        VPWM_Speed = 0x1B01,
     }
 
     /// <summary>
@@ -1885,6 +1898,9 @@ namespace SyveTra.GigabitSystem.Common
         Brightness = BrightMaxPriority,
         // Name the NT27052 chip part (127) uses: a second name (brightness first).
         HighBright = BrightMaxPriority,
+        // Name the CFD304 chip part (385) uses; the board table keeps the mode in a byte (data[369]) and no code for it was
+        // found, so it takes the next free byte code.
+        Flicker_Priority = 0x12,
     }
 
     /// <summary>
@@ -3025,6 +3041,8 @@ namespace SyveTra.GigabitSystem.Common
         Yellow = 0x1200,
         // Name the NT27052 chip part (127) uses: a second name of the medium speed.
         MIDDLE = Medium,
+        // Name the CFD304 chip part (385) uses: a second name of the fast speed.
+        High = Fast,
     }
 
     /// <summary>
@@ -3152,6 +3170,8 @@ namespace SyveTra.GigabitSystem.Common
         LocalMustConfigRow = 0x1300,
         // Name the FM6373 chip part (348) uses; no code for it was found in the tree, so it is numbered apart.
         CONFIG_INPUT_PARAM = 0x1301,
+        // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
+        Manually = 0x1B00,
     }
 
     /// <summary>
@@ -3199,6 +3219,8 @@ namespace SyveTra.GigabitSystem.Common
         Angle270 = R_270,
         // Name the NT27052 chip part (127) uses.
         Degree270 = R_270,
+        // Name the CFD304 chip part (385) uses.
+        RototeAngle270 = R_270,
     }
 
     /// <summary>

@@ -323,6 +323,14 @@ namespace SyveTra.GigabitSystem.Common
         STEP_ROW_DATA = 0x1B00,
         STEP_TOTAL_SCANNER_PARAM = 0x1B01,
         STEP_OPERATING_MODE = 0x1B02,
+        // Steps the CFD304 chip part (385) walks through (StepHome, ScanType, ModuleType, DataGroup, ColorSequence, Color,
+        // PointDistribute; EstablishConnect after the last): the module step is the module-type step; the others have no
+        // code in the tree, so they are numbered apart.
+        ModuleType = Module,
+        StepHome = 0x1B03,
+        EstablishConnect = 0x1B04,
+        ColorSequence = 0x1B05,
+        Color = 0x1B06,
     }
 
     /// <summary>
@@ -358,6 +366,8 @@ namespace SyveTra.GigabitSystem.Common
         HIGH = High,
         // Second name the NT27052 chip part (127) uses for its active-low outputs.
         LowLevel = Low,
+        // Second name the CFD304 chip part (385) uses.
+        EffectiveWhenHigh = High,
     }
 
     /// <summary>

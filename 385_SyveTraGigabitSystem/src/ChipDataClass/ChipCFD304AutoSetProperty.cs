@@ -4,6 +4,7 @@ using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
+using RegisterAddress = SyveTra.GigabitSystem.Common.RegisterAddress;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

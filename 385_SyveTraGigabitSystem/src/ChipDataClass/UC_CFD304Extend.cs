@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             extendProperty.UniformityOptimization = (byte)this.numericUpDown_UniformityOptimization.Value;
 
             int nTempRedGain = 0, nTempGreenGain = 0, nTempBlueGain = 0;
-            uC_ChipCurrentGain1.GetCurrentGain(ref nTempRedGain, ref nTempGreenGain, ref nTempBlueGain);
+            uC_ChipCurrentGain1.GetCurrentGain(out nTempRedGain, out nTempGreenGain, out nTempBlueGain);
             extendProperty.RedGain = nTempRedGain;
             extendProperty.GreenGain = nTempGreenGain;
             extendProperty.BlueGain = nTempBlueGain;
@@ -288,7 +288,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string strValue = string.Empty;
                 // Counts as success only when the ack, the port result and the package result all
                 // succeed.
-                if ((e.Request.AckCode == Nova.Message.Common.AckCodeEnum.ACK_OK) && (e.Request.CommResult == Nova.IO.Port.CommResults.Complete) && (e.Request.PackResult == Nova.Message.Common.PackageResults.Command_SuccessComplete))
+                if ((e.Request.AckCode == Nova.Message.Common.AckCodes.OK) && (e.Request.CommResult == Nova.IO.Port.CommResults.Complete) && (e.Request.PackResult == Nova.Message.Common.PackageResults.ok))
                 {
                     // The lookup runs inside each condition; a found string falls through to the
                     // box, a missing one takes the fallback text. An empty tag shows nothing.

@@ -69,5 +69,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         FiveReg = 0x1300,
         // Name the NT27052 chip part (127) uses for the special group (sent at high address 27 << 8, 0x1B00).
         SpecialRegisterGroup = SpecialGroup,
+        // Name the CFD304 chip part (385) uses for the special group (address 0x1B000000).
+        SpecialGroupReg = SpecialGroup,
     }
 }
