@@ -185,6 +185,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange120 = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
         Cfg_15CH = 0x1B01,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        QJ_NEGATIVE_CURRENT = 0x1A00,
     }
 
     [Serializable]
@@ -229,6 +231,8 @@ namespace SyveTra.GigabitSystem.Common
         ICRise10 = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
         Cfg_300ns = 0x1B01,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        QJ_UNKNOWN_CFG = 0x1A00,
     }
 
     [Serializable]
@@ -341,6 +345,8 @@ namespace SyveTra.GigabitSystem.Common
         SenderPC = 0x1B00,
         // Name the CFD304 chip part (385) uses: a second name (coefficients from inside the chip).
         ChipInside = FromChip,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        COEFFICIENT_SOURCE_USER = 0x1A00,
     }
 
     public enum CommonIrCabinetType
@@ -386,6 +392,8 @@ namespace SyveTra.GigabitSystem.Common
         IrNotAllowed = None,
         // Name the NT27052 chip part (127) uses for a regular (not irregular) cabinet.
         NormalColor = None,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        ICT_TYPE_NONE = None,
     }
 
     [Serializable]
@@ -533,5 +541,7 @@ namespace SyveTra.GigabitSystem.Common
         // Second names the NT27052 chip part (127) uses: data enter on the left and run along the rows (the shift count is width / module width).
         LeftIn = Horizontal,
         RowFirst = Horizontal,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        DD_NORMAL = Horizontal,
     }
 }

@@ -250,6 +250,9 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD304 chip part (385) tests with LeftToRight for the horizontal cascade; no code for it was found,
         // so it is numbered apart.
         LeftAndRight = 0x1B00,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        MCD_NORMAL_LEFT = RightLeft,
+        MCD_NORMAL_RIGHT = LeftRight,
     }
 
     /// <summary>
@@ -381,6 +384,13 @@ namespace SyveTra.GigabitSystem.Common
         Gray16M = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found and no code below 16 is free, so it is numbered apart.
         Segment = 0x1B01,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        STANDARD = Normallight,
+        LOW_LUMINANCE = Lowlight,
+        HighGrayNow = Highlight,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        GM_14BIT_PWM = 0x1A00,
+        CLASSIC_OE = 0x1A01,
     }
 
     /// <summary>
@@ -1096,6 +1106,8 @@ namespace SyveTra.GigabitSystem.Common
         SixtyFourScan = Scan_64,
         // Name the CFD304 chip part (385) uses for one scan (static).
         S1 = Scan_static,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        SCAN1_32 = Scan_32,
     };
 
     /// <summary>
@@ -1128,6 +1140,8 @@ namespace SyveTra.GigabitSystem.Common
         Common = 0x1B00,
         // Name the CFD304 chip part (385) uses for positive (high-level active) OE.
         Positive = HighEnable,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        LOW_ENABLE = LowEnable,
     }
 
     /// <summary>
@@ -1202,6 +1216,13 @@ namespace SyveTra.GigabitSystem.Common
         // prestored logo picture test.
         COLOR_NONE = Reserved1_Mode,
         WHITE_LOGO = LogoTest,
+        // Names the bit-error-rate page (109) writes to unlock / lock a card: normal mode is the code
+        // with no test pattern; the tree gives no code for the lock (scan-board test) mode, so it takes
+        // the next free code 0x0C (PLACEHOLDER, written as one byte).
+        TestModeNormal = Reserved1_Mode,
+        广播误码_正常模式 = Reserved1_Mode,
+        TestModeScanboard = 0x0C,
+        广播误码_锁屏模式 = TestModeScanboard,
     }
 
 
@@ -1311,6 +1332,10 @@ namespace SyveTra.GigabitSystem.Common
         OnePixelOneOE = 0x1B00,
         // Name the CFD304 chip part (385) uses: a second name of the direct drive.
         Direct = DirectDrive,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        Type_SerialRed = Serial,
+        SDT_NORMAL = Concurrent,
+        SDT_SERIAL = Serial,
     }
 
     /// <summary>
@@ -1837,6 +1862,15 @@ namespace SyveTra.GigabitSystem.Common
         Spatial = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
         VPWM_Speed = 0x1B01,
+        // Names the HX8932 plug-in (349) uses for existing values. HighGrayExp is the page's refresh-priority mode (its text key GrayRealizeHGHR).
+        HighGrayExp = HGHR,
+        HighRefreshRate = HGHR,
+        // Row alternating (349): the page indexes UC_Capability_Base.GrayRealizeName with it, so it takes the free code 6 below 16 (no code for it in the tree).
+        Alternate4Line = 6,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        REALIZE_InsertSub = 0x1A00,
+        REALIZE_HighLowQuery = 0x1A01,
+        GR_PWM_PERIOD = 0x1A02,
     }
 
     /// <summary>
@@ -1901,6 +1935,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD304 chip part (385) uses; the board table keeps the mode in a byte (data[369]) and no code for it was
         // found, so it takes the next free byte code.
         Flicker_Priority = 0x12,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        PM_NONE = None,
     }
 
     /// <summary>
@@ -3043,6 +3079,8 @@ namespace SyveTra.GigabitSystem.Common
         MIDDLE = Medium,
         // Name the CFD304 chip part (385) uses: a second name of the fast speed.
         High = Fast,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        DCST_352CLKS = 0x1A00,
     }
 
     /// <summary>
@@ -3138,6 +3176,8 @@ namespace SyveTra.GigabitSystem.Common
         Disable = None,
         // Name the NT27052 chip part (127) uses for query mode 0 (no low-gray query).
         Query0 = None,
+        // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
+        LGQM_BY_BOARD = 0x1A00,
     }
 
     /// <summary>
@@ -3221,6 +3261,8 @@ namespace SyveTra.GigabitSystem.Common
         Degree270 = R_270,
         // Name the CFD304 chip part (385) uses.
         RototeAngle270 = R_270,
+        // Names the HX8932 plug-in (349) uses for existing values.
+        ROT_270 = R_270,
     }
 
     /// <summary>
