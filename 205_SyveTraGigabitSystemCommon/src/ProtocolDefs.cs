@@ -183,6 +183,10 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising = 0x1201,
         // Name the CNS7153 chip part (043) uses for the high current range.
         HighRange = CurrentRange2,
+        // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
+        CurrentRange120 = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
+        Cfg_15CH = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_NEGATIVE_CURRENT = 0x1A00,
     }
@@ -225,6 +229,10 @@ namespace SyveTra.GigabitSystem.Common
         EarlyRise = 0x1201,
         // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
         HighSpeed = 0x1300,
+        // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
+        ICRise10 = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
+        Cfg_300ns = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_UNKNOWN_CFG = 0x1A00,
     }
@@ -268,6 +276,10 @@ namespace SyveTra.GigabitSystem.Common
         FM6047 = 0x1201,
         // Name the CNS7153 chip part (043) uses for the black screen set while configuring; no code for it was found, so it is numbered apart.
         BlankScreenMode = 0x1300,
+        // Name the NT27052 chip part (127) uses; no code for it was found, so it is numbered apart.
+        PerfectType1 = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
+        CFD304_MODE3 = 0x1B01,
     }
 
     [Serializable]
@@ -331,6 +343,10 @@ namespace SyveTra.GigabitSystem.Common
         FromChip = 0x1201,
         // Name the CNS7153 chip part (043) uses; no code for it was found in the tree, so it is numbered apart.
         FromSystem = 0x1300,
+        // Name the NT27052 chip part (127) uses (coefficients from the sending PC); no code for it was found, so it is numbered apart.
+        SenderPC = 0x1B00,
+        // Name the CFD304 chip part (385) uses: a second name (coefficients from inside the chip).
+        ChipInside = FromChip,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         COEFFICIENT_SOURCE_USER = 0x1A00,
     }
@@ -376,6 +392,8 @@ namespace SyveTra.GigabitSystem.Common
         NullComm = None,
         // Name the CNS7153 chip part (043) uses for a cabinet that allows no common irregular type.
         IrNotAllowed = None,
+        // Name the NT27052 chip part (127) uses for a regular (not irregular) cabinet.
+        NormalColor = None,
         // Names the HX8932 plug-in (349) uses for existing values.
         ICT_TYPE_NONE = None,
     }
@@ -522,6 +540,9 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRight = Horizontal,
         // Name the FM6373 chip part (348) uses for horizontal scan (the shift count is width / module width).
         H_LINE_RETURN = Horizontal,
+        // Second names the NT27052 chip part (127) uses: data enter on the left and run along the rows (the shift count is width / module width).
+        LeftIn = Horizontal,
+        RowFirst = Horizontal,
         // Names the HX8932 plug-in (349) uses for existing values.
         DD_NORMAL = Horizontal,
 

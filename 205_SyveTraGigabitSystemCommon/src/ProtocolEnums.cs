@@ -244,6 +244,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7153 chip part (043) uses (one-by-two cascades); no code for them was found, so they are numbered apart.
         OneByTwoDC3_ToLeft = 0x1300,
         OneByTwoDC3_ToRight = 0x1301,
+        // Names the NT27052 chip part (127) uses for the two vertical cascade directions.
+        DownToUp = DownUp,
+        UpToDown = UpDown,
+        // Name the CFD304 chip part (385) tests with LeftToRight for the horizontal cascade; no code for it was found,
+        // so it is numbered apart.
+        LeftAndRight = 0x1B00,
         // Names the HX8932 plug-in (349) uses for existing values.
         MCD_NORMAL_LEFT = RightLeft,
         MCD_NORMAL_RIGHT = LeftRight,
@@ -374,6 +380,10 @@ namespace SyveTra.GigabitSystem.Common
         SimpleMode = 0x0E,
         // Name the MBI5754B chip part (050) uses for the common (normal) gray mode.
         CommonMode = Normallight,
+        // Name the NT27052 chip part (127) uses; no code for it was found and no code below 16 is free, so it is numbered apart.
+        Gray16M = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found and no code below 16 is free, so it is numbered apart.
+        Segment = 0x1B01,
         // Names the HX8932 plug-in (349) uses for existing values.
         STANDARD = Normallight,
         LOW_LUMINANCE = Lowlight,
@@ -1099,6 +1109,10 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_TYPE2 = Scan_2,
         // Name the FM6373 chip part (348) uses for one scan (its fallback scan count).
         SCAN_TYPE_1 = Scan_static,
+        // Name the NT27052 chip part (127) uses for the 64-line scan (it fills ScanType/4 groups of four, 64 entries).
+        SixtyFourScan = Scan_64,
+        // Name the CFD304 chip part (385) uses for one scan (static).
+        S1 = Scan_static,
         // Names the HX8932 plug-in (349) uses for existing values.
         SCAN1_32 = Scan_32,
 
@@ -1133,6 +1147,10 @@ namespace SyveTra.GigabitSystem.Common
         OEHigh = HighEnable,
         // Name the CNS7153 chip part (043) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
         Normal = 0x1300,
+        // Name the NT27052 chip part (127) uses for its default OE polarity; the tree gives no code for it, so it is numbered apart.
+        Common = 0x1B00,
+        // Name the CFD304 chip part (385) uses for positive (high-level active) OE.
+        Positive = HighEnable,
         // Names the HX8932 plug-in (349) uses for existing values.
         LOW_ENABLE = LowEnable,
     }
@@ -1324,6 +1342,12 @@ namespace SyveTra.GigabitSystem.Common
         // another (the shift count is multiplied by the serial colour count): the serial drive.
         DriveAllInOne = Serial,
         DirectDrive = Serial,
+        // Names the NT27052 chip part (127) uses: four pixels on one OE multiplies the shift count by the serial colour count
+        // (the serial drive); one pixel on one OE has no code in the tree, so it is numbered apart.
+        FourPixelOneOE = Serial,
+        OnePixelOneOE = 0x1B00,
+        // Name the CFD304 chip part (385) uses: a second name of the direct drive.
+        Direct = DirectDrive,
         // Names the HX8932 plug-in (349) uses for existing values.
         Type_SerialRed = Serial,
         SDT_NORMAL = Concurrent,
@@ -1855,6 +1879,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
         Three_One_Normal = 0x19,
         PwmMode = 0x1A,
+        // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
+        Spatial = 0x1B00,
+        // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
+        VPWM_Speed = 0x1B01,
         // Names the HX8932 plug-in (349) uses for existing values. HighGrayExp is the page's refresh-priority mode (its text key GrayRealizeHGHR).
         HighGrayExp = HGHR,
         HighRefreshRate = HGHR,
@@ -1935,6 +1963,11 @@ namespace SyveTra.GigabitSystem.Common
         ShowHighGray = Graylevel,
         // Name the FM6047 chip part (143) uses: a second name (brightness first).
         Brightness = BrightMaxPriority,
+        // Name the NT27052 chip part (127) uses: a second name (brightness first).
+        HighBright = BrightMaxPriority,
+        // Name the CFD304 chip part (385) uses; the board table keeps the mode in a byte (data[369]) and no code for it was
+        // found, so it takes the next free byte code.
+        Flicker_Priority = 0x12,
         // Names the HX8932 plug-in (349) uses for existing values.
         PM_NONE = None,
     }
@@ -3082,6 +3115,10 @@ namespace SyveTra.GigabitSystem.Common
         RegularSpeed = Normal,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         Yellow = 0x1200,
+        // Name the NT27052 chip part (127) uses: a second name of the medium speed.
+        MIDDLE = Medium,
+        // Name the CFD304 chip part (385) uses: a second name of the fast speed.
+        High = Fast,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         DCST_352CLKS = 0x1A00,
     }
@@ -3177,6 +3214,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD455J chip part (144) uses: a second name (low-gray query off).
         // Name the CNS7153 chip part (043) uses for no low-gray query.
         Disable = None,
+        // Name the NT27052 chip part (127) uses for query mode 0 (no low-gray query).
+        Query0 = None,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         LGQM_BY_BOARD = 0x1A00,
 
@@ -3216,6 +3255,8 @@ namespace SyveTra.GigabitSystem.Common
         LocalMustConfigRow = 0x1300,
         // Name the FM6373 chip part (348) uses; no code for it was found in the tree, so it is numbered apart.
         CONFIG_INPUT_PARAM = 0x1301,
+        // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
+        Manually = 0x1B00,
     }
 
     /// <summary>
@@ -3261,6 +3302,10 @@ namespace SyveTra.GigabitSystem.Common
         Zero = R_360,
         // Name the CNS7153 chip part (043) uses.
         Angle270 = R_270,
+        // Name the NT27052 chip part (127) uses.
+        Degree270 = R_270,
+        // Name the CFD304 chip part (385) uses.
+        RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
     }

@@ -91,6 +91,8 @@ namespace Tests.ChipLibLoader
         [InlineData("Chip_CFD455C", "ChipCFD455CRGBVExtendProperty", "ChipCFD455CInfo")]
         [InlineData("Chip_HX8932", "ChipHX8932RgbvExtendProperty", "ChipHX8932Info")]
         [InlineData("Chip_RT5938SS_Common", "ChipRT5938SS_ComRGBVExtendProperty", "ChipRT5938SS_ComInfo")]
+        [InlineData("Chip_NT27052", "ChipNT27052RGBVExtendProperty", "ChipNT27052Info")]
+        [InlineData("Chip_CFD304", "ChipCFD304RGBVExtendProperty", "ChipCFD304Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);

@@ -312,6 +312,25 @@ namespace SyveTra.GigabitSystem.Common
         OptionalFun = 0x1301,
         IrregularDataGroup = 0x1302,
         TableFormatType = 0x1304,
+        // Steps the NT27052 chip part (127) walks through (START, SCAN_TYPE, POINT_DISTRIBUTE, DATA_GROUP, ROW_DATA,
+        // TOTAL_SCANNER_PARAM, OPERATING_MODE, END; a switch takes them as case labels): second names for the new-chip
+        // steps where one matches; the other three have no code in the tree, so they are numbered apart.
+        STEP_START = None,
+        STEP_SCAN_TYPE = New_ScanType,
+        STEP_POINT_DISTRIBUTE = New_PointDistribute,
+        STEP_DATA_GROUP = New_DataGroup,
+        STEP_END = New_Complete,
+        STEP_ROW_DATA = 0x1B00,
+        STEP_TOTAL_SCANNER_PARAM = 0x1B01,
+        STEP_OPERATING_MODE = 0x1B02,
+        // Steps the CFD304 chip part (385) walks through (StepHome, ScanType, ModuleType, DataGroup, ColorSequence, Color,
+        // PointDistribute; EstablishConnect after the last): the module step is the module-type step; the others have no
+        // code in the tree, so they are numbered apart.
+        ModuleType = Module,
+        StepHome = 0x1B03,
+        EstablishConnect = 0x1B04,
+        ColorSequence = 0x1B05,
+        Color = 0x1B06,
         // Auto-set steps of the HX8932 plug-in (349); the tree gives no code for them, so they are numbered apart (0x1A00 block).
         STEP_VIDEO_SIGNAL_DIRECTION = 0x1A00,
         STEP_SCREEN_DRIVER_TYPE = 0x1A01,
@@ -355,6 +374,10 @@ namespace SyveTra.GigabitSystem.Common
         CET_LOW = Low,
         // Name the FM6373 chip part (348) uses for high-level active.
         HIGH = High,
+        // Second name the NT27052 chip part (127) uses for its active-low outputs.
+        LowLevel = Low,
+        // Second name the CFD304 chip part (385) uses.
+        EffectiveWhenHigh = High,
         // Names the HX8932 plug-in (349) uses for existing values.
         Type_Low = Low,
     }
@@ -564,6 +587,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the RT5938SS_Com chip part (380) uses (detect every point); no code for it was found in the tree,
         // so it is numbered apart.
         DetectAllPoint = 0x1C08,
+        // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
+        QuantityPointDetect = 0x1B00,
     }
 
     /// <summary>

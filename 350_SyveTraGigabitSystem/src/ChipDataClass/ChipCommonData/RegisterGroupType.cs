@@ -67,7 +67,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // The fifth group the HX8863 chip part (193) reads at 0x200:0xF5; no code for it was found
         // in the tree, so it is numbered apart.
         FiveReg = 0x1300,
-        // Names the HX8932 plug-in (349) uses for existing values. AllModeRegisterGroup carries the first group's data to the first group's address.
+        // Name the CFD304 chip part (385) uses for the special group (address 0x1B000000).
+        SpecialGroupReg = SpecialGroup,
+        // Names the HX8932 (349) and NT27052 (127) plug-ins use for existing values. AllModeRegisterGroup carries the first group's data to the first group's address.
         SpecialRegisterGroup = SpecialGroup,
         AllModeRegisterGroup = FirstGroup,
         // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
