@@ -1,19 +1,9 @@
 using ChipCommon;
-using ChipCommon.ALG;
-using ChipCommon.ConstValue;
 using ChipCommon.Interfaces;
-using ChipCommon.MVVM;
-using ChipCommon.Module.MVVM;
-using ChipCommon.Module.Params;
 using ChipCommon.Model;
-using ChipCommon.Utils;
-using Common.Controls.Utils;
 
 using GalaSoft.MvvmLight;
 
-using Nova.DMLayer.ALG;
-using Nova.PDLayer.Plugins.ChipsLoader.Interfaces;
-using Nova.PDLayer.Plugins.ChipsLoader.MVVM;
 
 using System;
 using System.Linq;

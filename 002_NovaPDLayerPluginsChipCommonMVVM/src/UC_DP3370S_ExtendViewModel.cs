@@ -13,8 +13,6 @@ using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.ChipCommonData;
 using Nova.DMLayer.Object.ScanBoard;
 using Nova.DMLayer.Object.XxController;
-using Nova.PDLayer.Plugins.ChipCommonUI.Common;
-using Nova.SILayer.HardwareWrapper;
 
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {
