@@ -11,7 +11,7 @@ using SyveTra.GigabitSystem.Log;
 using Nova.Windows.Forms;
 using Nova.Control.Grid;
 using Nova.Resource.Language;
-using Nova.Control.LedPointGrid;
+using SyveTra.GigabitSystem.UI.IrregularModule;
 using Nova.Control.DoubleBufferControl;
 
 namespace Nova.Control.ModuleCabinetControl

@@ -1,5 +1,6 @@
 using Nova.Control.DoubleBufferControl;
 using Nova.Control.Grid;
+using SyveTra.GigabitSystem.UI.IrregularModule;
 
 namespace Nova.Control.ModuleCabinetControl
 {

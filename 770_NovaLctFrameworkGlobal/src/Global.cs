@@ -5,7 +5,7 @@ namespace Nova.Lct.Framework.Global
     /// <summary>
     /// 全局公共方法
     /// </summary>
-    public static class Global
+    public static partial class Global
     {
         /// <summary>
         /// 检查LCT服务代理是否可用：代理存在且设备表中至少有一个设备

@@ -13,7 +13,8 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
     public enum FirstDrawNumberType
     {
         Zero,
-        One
+        One,
+        StartFromOne = One
     }
 
     /// <summary>

@@ -1,13 +1,9 @@
-using SyveTra.GigabitSystem.DataClass;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using Nova.Control.Grid;
-using SyveTra.GigabitSystem.UI.BasicWindow;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
 
 namespace SyveTra.GigabitSystem.UI.IrregularModule
 {
@@ -1774,7 +1770,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
             _isLeftMouseUp = true;
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (msg.Msg != WM_KEYDOWN)
                 return base.ProcessCmdKey(ref msg, keyData);
