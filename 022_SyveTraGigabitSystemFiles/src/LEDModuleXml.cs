@@ -95,12 +95,12 @@ namespace SyveTra.GigabitSystem.Files
                                         }
                                     case "ModuleCols":
                                         {
-                                            itemInfo.ModuleCols = Convert.ToUInt32(node[j].InnerText, 10);
+                                            itemInfo.ModulePixelCols = Convert.ToInt32(node[j].InnerText, 10);
                                             break;
                                         }
                                     case "ModuleRows":
                                         {
-                                            itemInfo.ModuleRows = Convert.ToUInt32(node[j].InnerText, 10);
+                                            itemInfo.ModulePixelRows = Convert.ToInt32(node[j].InnerText, 10);
                                             break;
                                         }
                                     case "ModuleRedGlobalBrightCoefficient":
@@ -166,8 +166,8 @@ namespace SyveTra.GigabitSystem.Files
 
             SetElement(elem, TypeNodeName, ValueAttribute, moduleProperty.TypeIndex.ToString("X8"));
             SetElement(elem, DetailTypeNodeName, ValueAttribute, moduleProperty.ModuleDetailType.ToString("X4"));
-            SetElement(elem, RowsNodeName, ValueAttribute, moduleProperty.ModuleRows.ToString());
-            SetElement(elem, ColsNodeName, ValueAttribute, moduleProperty.ModuleCols.ToString());
+            SetElement(elem, RowsNodeName, ValueAttribute, moduleProperty.ModulePixelRows.ToString());
+            SetElement(elem, ColsNodeName, ValueAttribute, moduleProperty.ModulePixelCols.ToString());
             SetElement(elem, RedGlobalBrightCoeffNodeName, ValueAttribute, moduleProperty.RGlobalBrghtCoeff.ToString("X8"));
             SetElement(elem, GreenGlobalBrightCoeffNodeName, ValueAttribute, moduleProperty.GGlobalBrghtCoeff.ToString("X8"));
             SetElement(elem, BlueGlobalBrightCoeffNodeName, ValueAttribute, moduleProperty.BGlobalBrghtCoeff.ToString("X8"));
@@ -202,8 +202,8 @@ namespace SyveTra.GigabitSystem.Files
             }
             SetElement(elem, TypeNodeName, ValueAttribute, moduleProperty.TypeIndex.ToString("X8"));
             SetElement(elem, DetailTypeNodeName, ValueAttribute, moduleProperty.ModuleDetailType.ToString("X4"));
-            SetElement(elem, RowsNodeName, ValueAttribute, moduleProperty.ModuleRows.ToString());
-            SetElement(elem, ColsNodeName, ValueAttribute, moduleProperty.ModuleCols.ToString());
+            SetElement(elem, RowsNodeName, ValueAttribute, moduleProperty.ModulePixelRows.ToString());
+            SetElement(elem, ColsNodeName, ValueAttribute, moduleProperty.ModulePixelCols.ToString());
             SetElement(elem, RedGlobalBrightCoeffNodeName, ValueAttribute, moduleProperty.RGlobalBrghtCoeff.ToString("X8"));
             SetElement(elem, GreenGlobalBrightCoeffNodeName, ValueAttribute, moduleProperty.GGlobalBrghtCoeff.ToString("X8"));
             SetElement(elem, BlueGlobalBrightCoeffNodeName, ValueAttribute, moduleProperty.BGlobalBrghtCoeff.ToString("X8"));
@@ -404,6 +404,7 @@ namespace SyveTra.GigabitSystem.Files
         }
     }
 
+#if LEDMODULEXML_SHORT_PACKER // not built: a second, shorter copy of LEDModulePropertyPacker; the fuller one in LEDModulePropertyPacker.cs is built
     /// <summary>
     /// XmlSerializer wrapper around LEDModuleProperty, with Config as the root element.
     /// </summary>
@@ -452,4 +453,5 @@ namespace SyveTra.GigabitSystem.Files
             writer.WriteEndElement();
         }
     }
+#endif
 }

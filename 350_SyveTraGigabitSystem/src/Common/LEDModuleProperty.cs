@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.Common
     /// IrregularPointInfo，读入后由UpdateIrregularPointInfoArray还原。
     /// </summary>
     [Serializable]
-    public class LEDModuleProperty : ICopy, ICloneable, INotifyPropertyChanged
+    public partial class LEDModuleProperty : ICopy, ICloneable, INotifyPropertyChanged
     {
         #region object
         /// <summary>
