@@ -146,7 +146,7 @@ namespace Nova.Control.ModuleCabinetControl
 			ProxyLanName = proxyLanName;
 			LanguageFileName = fileName;
 			MultiLanguageUtils.UpdateLanguage(fileName,this);
-			MultiLanguageUtils.ReadLanguageResource(fileName,"Form_ModuleCabinet_String",ref InfoTable);
+			MultiLanguageUtils.ReadLanguageResource(fileName,"Form_ModuleCabinet_String",out InfoTable);
 			// A new parser is built on every language change, because it depends on ProxyLanName.
 			if (ProtocalLan != null)
 			{
@@ -522,7 +522,7 @@ namespace Nova.Control.ModuleCabinetControl
                 bool ret = false;
                 // The constructor reports success through ret. A file that fails to load falls
                 // through to the failure message.
-                SyveTra.GigabitSystem.Files.ModuleXml moduleXml = new SyveTra.GigabitSystem.Files.ModuleXml(openDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.load, ref ret);
+                SyveTra.GigabitSystem.Files.ModuleXml moduleXml = new SyveTra.GigabitSystem.Files.ModuleXml(openDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.load, out ret);
                 if (ret)
 				{
 					LEDModuleProperty moduleProp = new LEDModuleProperty();
@@ -599,7 +599,7 @@ namespace Nova.Control.ModuleCabinetControl
                     // Cancelling the save dialog leaves without any message.
                     if (saveDialog.ShowDialog() == DialogResult.OK)
                     {
-                        SyveTra.GigabitSystem.Files.ModuleXml moduleXml = new SyveTra.GigabitSystem.Files.ModuleXml(saveDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.save, ref ret);
+                        SyveTra.GigabitSystem.Files.ModuleXml moduleXml = new SyveTra.GigabitSystem.Files.ModuleXml(saveDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.save, out ret);
                         if (ret)
                         {
                             // The version tag is set before the item is written to the file.
@@ -734,12 +734,12 @@ namespace Nova.Control.ModuleCabinetControl
 				// check, so it shows nothing.
 				bool ret = true;
 				bool ready = false;
-                SyveTra.GigabitSystem.Files.CabinetXml cabinetXml = new SyveTra.GigabitSystem.Files.CabinetXml(openDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.load, ref ready);
+                SyveTra.GigabitSystem.Files.CabinetXml cabinetXml = new SyveTra.GigabitSystem.Files.CabinetXml(openDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.load, out ready);
                 if (ready)
 				{
                     ICabinetProperty cabinetProp = null;
 
-                    if (cabinetXml.GetCabinetItem(0, ref cabinetProp))
+                    if (cabinetXml.GetCabinetItem(0, out cabinetProp))
 					{
 						Form_InputCabinetInfo inputForm = new Form_InputCabinetInfo();
 
@@ -754,7 +754,7 @@ namespace Nova.Control.ModuleCabinetControl
 							// A normal cabinet carries a single module, and that module is stored
 							// in the module table before the cabinet. If the module cannot be
 							// added, the cabinet add is not attempted.
-							if (cabinetProp.CabinetType == CabinetType.normal)
+							if (cabinetProp.CabinetType == CabinetType.Regular)
 							{
 								RegularCabinetProperty regularConfig = (RegularCabinetProperty)cabinetProp;
 								if (UC_Module.AddModule(regularConfig.ModuleProperty))
@@ -851,7 +851,7 @@ namespace Nova.Control.ModuleCabinetControl
 
                     if (saveDialog.ShowDialog() == DialogResult.OK)
                     {
-                        SyveTra.GigabitSystem.Files.CabinetXml cabinetXml = new SyveTra.GigabitSystem.Files.CabinetXml(saveDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.save, ref ret);
+                        SyveTra.GigabitSystem.Files.CabinetXml cabinetXml = new SyveTra.GigabitSystem.Files.CabinetXml(saveDialog.FileName, Nova.Xml.XmlFile.XmlFileFlag.save, out ret);
                         if (ret)
                         {
                             cabinetXml.Tag = CabinetVersion;

@@ -123,7 +123,7 @@ namespace Nova.Control.ModuleCabinetControl
         public void UpdateLanguage()
         {
             MultiLanguageUtils.UpdateLanguage(Form_ModuleCabinet.LanguageFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(Form_ModuleCabinet.LanguageFileName, "Form_OutputCabinetInfo_String", ref _infoTable);
+            MultiLanguageUtils.ReadLanguageResource(Form_ModuleCabinet.LanguageFileName, "Form_OutputCabinetInfo_String",out _infoTable);
             for (int i = 0; i < CabinetListHeader.Length; i++)
             {
                 // Keys run "CabinetListHeader0" to "CabinetListHeader4". GetLanguageInfo
@@ -135,7 +135,7 @@ namespace Nova.Control.ModuleCabinetControl
         public bool UpdateLanguage(string languageFileName,string proxyLang)
         {
             MultiLanguageUtils.UpdateLanguage(languageFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(languageFileName, "Form_OutputCabinetInfo_String", ref _infoTable);
+            MultiLanguageUtils.ReadLanguageResource(languageFileName, "Form_OutputCabinetInfo_String",out _infoTable);
             for (int i = 0; i < CabinetListHeader.Length; i++)
             {
                 CabinetListHeader[i] = GetLanguageInfo("CabinetListHeader" + i);

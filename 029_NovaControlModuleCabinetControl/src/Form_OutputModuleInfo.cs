@@ -162,7 +162,7 @@ namespace Nova.Control.ModuleCabinetControl
         public void UpdateLanguage()
         {
             MultiLanguageUtils.UpdateLanguage(Form_ModuleCabinet.LanguageFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(Form_ModuleCabinet.LanguageFileName, "Form_OutputModuleInfo_String", ref _infoTable);
+            MultiLanguageUtils.ReadLanguageResource(Form_ModuleCabinet.LanguageFileName, "Form_OutputModuleInfo_String",out _infoTable);
             for (int i = 0; i < ModuleListHeader.Length; i++)
             {
                 // Keys run "ModuleListHeader0" to "ModuleListHeader3", lowercased by
@@ -174,7 +174,7 @@ namespace Nova.Control.ModuleCabinetControl
         public bool UpdateLanguage(string languageFileName, string proxyLang)
         {
             MultiLanguageUtils.UpdateLanguage(languageFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(languageFileName, "Form_OutputModuleInfo_String", ref _infoTable);
+            MultiLanguageUtils.ReadLanguageResource(languageFileName, "Form_OutputModuleInfo_String",out _infoTable);
             for (int i = 0; i < ModuleListHeader.Length; i++)
             {
                 ModuleListHeader[i] = GetLanguageInfo("ModuleListHeader" + i);

@@ -263,7 +263,7 @@ namespace Nova.Control.ModuleCabinetControl
                         #region 展示不规则箱体
                         else
                         {
-                            if (cabinetList[i].CabinetType == CabinetType.IrRugular)
+                            if (cabinetList[i].CabinetType == CabinetType.IrRegular)
                             {
                                 CabinetInfo cabinetInfo = new CabinetInfo(signalCabinetID[i], cabinetList[i], _proxyLanName);
                                 _cabinetSource.Add(cabinetInfo);
@@ -291,13 +291,13 @@ namespace Nova.Control.ModuleCabinetControl
                 }
 
                 int cabinetIrCount = 0;
-                if (this._moduleCabinetDataBase.GetCabinetCount(CabinetType.IrRugular, out cabinetIrCount))
+                if (this._moduleCabinetDataBase.GetCabinetCount(CabinetType.IrRegular, out cabinetIrCount))
                 {
                     for (int i = 0; i < cabinetIrCount; ++i)
                     {
                         ICabinetProperty tempPro = new IrRegularCabinetProperty();
                         int signalID;
-                        if (this._moduleCabinetDataBase.GetCabinet(CabinetType.IrRugular, i, out tempPro, out signalID))
+                        if (this._moduleCabinetDataBase.GetCabinet(CabinetType.IrRegular, i, out tempPro, out signalID))
                         {
                             CabinetInfo cabinetInfo = new CabinetInfo(signalID, tempPro, _proxyLanName);
                             _cabinetSource.Add(cabinetInfo);
@@ -348,11 +348,11 @@ namespace Nova.Control.ModuleCabinetControl
 
             // 清空不规则箱体信息
             int irCabinetCount = 0;
-            if (this._moduleCabinetDataBase.GetCabinetCount(CabinetType.IrRugular, out irCabinetCount))
+            if (this._moduleCabinetDataBase.GetCabinetCount(CabinetType.IrRegular, out irCabinetCount))
             {
                 for (int i = 0; i < irCabinetCount; ++i)
                 {
-                    if (!this._moduleCabinetDataBase.RemoveCabinetByIndex(CabinetType.IrRugular, i))
+                    if (!this._moduleCabinetDataBase.RemoveCabinetByIndex(CabinetType.IrRegular, i))
                     {
                         SystemLogCtrl.Debug("清空箱体信息时：第 " + i.ToString() + " 个不规则箱体 移除失败！");
                     }
@@ -404,7 +404,7 @@ namespace Nova.Control.ModuleCabinetControl
         {
             this._lanFileName = langFileName;
 
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "UC_Cabinet_String", ref _infoTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "UC_Cabinet_String",out _infoTable);
 
             // _cabinetField and CabinetInfo.CabinetStr are static, so a language change here
             // affects every UC_Cabinet instance.
@@ -435,7 +435,7 @@ namespace Nova.Control.ModuleCabinetControl
         {
             this._lanFileName = langFileName;
 
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "UC_Cabinet_String", ref _infoTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "UC_Cabinet_String",out _infoTable);
 
             for (int i = 0; i < _cabinetField.Length; ++i)
             {

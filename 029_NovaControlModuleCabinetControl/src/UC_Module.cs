@@ -425,7 +425,7 @@ namespace Nova.Control.ModuleCabinetControl
         /// <returns></returns>
         public bool UpdateLanguage(string langFileName)
         {
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "UC_Module_String", ref _infoTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "UC_Module_String",out _infoTable);
             for (int i = 0; i < _moduleField.Length; i++)
             {
                 // _moduleField is static, so new header texts apply to every UC_Module instance. A
@@ -443,7 +443,7 @@ namespace Nova.Control.ModuleCabinetControl
 
         public bool UpdateLanguage(string langFileName, string proxyLanName)
         {
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "UC_Module_String", ref _infoTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "UC_Module_String",out _infoTable);
             for (int i = 0; i < _moduleField.Length; i++)
             {
                 _moduleField[i] = GetLanguageInfo("ModuleField" + i);
@@ -666,7 +666,7 @@ namespace Nova.Control.ModuleCabinetControl
         {
             //获得灯板相关的规则异形箱体列表，并删除相关箱体
             int regularCabinetCnt, irregularCabinetCnt;
-            if (_moduleCabinetDataBase.GetCabinetCount(CabinetType.Conventional, out regularCabinetCnt))
+            if (_moduleCabinetDataBase.GetCabinetCount(CabinetType.Regular, out regularCabinetCnt))
             {
                 for (int i = 0; i < regularCabinetCnt; i++)
                 {
@@ -676,7 +676,7 @@ namespace Nova.Control.ModuleCabinetControl
                         //与相关灯板ID相同的箱体要删除
                         if (moduleID == cabinetModuleId)
                         {
-                            if (_moduleCabinetDataBase.RemoveCabinetByIndex(CabinetType.Conventional, i))
+                            if (_moduleCabinetDataBase.RemoveCabinetByIndex(CabinetType.Regular, i))
                             {
                                 // RemoveCabinetByIndex shifts later cabinets down by one, so the
                                 // same index is read again and the count shrinks to match.
@@ -699,7 +699,7 @@ namespace Nova.Control.ModuleCabinetControl
                 }
             }
             //不规则箱体移除灯板ID为传入值的箱体
-            if (_moduleCabinetDataBase.GetCabinetCount(CabinetType.Irregular, out irregularCabinetCnt))
+            if (_moduleCabinetDataBase.GetCabinetCount(CabinetType.IrRegular, out irregularCabinetCnt))
             {
                 for (int i = 0; i < irregularCabinetCnt; i++)
                 {
@@ -709,7 +709,7 @@ namespace Nova.Control.ModuleCabinetControl
                         //与相关灯板ID相同的箱体要删除
                         if (cabinetModuleIds.Contains(moduleID))
                         {
-                            if (_moduleCabinetDataBase.RemoveCabinetByIndex(CabinetType.Irregular, i))
+                            if (_moduleCabinetDataBase.RemoveCabinetByIndex(CabinetType.IrRegular, i))
                             {
                                 // An irregular cabinet can use several modules, so it goes if any
                                 // of them matches. Index and count step back as for regular

@@ -24,6 +24,9 @@ namespace Nova.Xml
             AutoCreate,
             /// <summary>总是新建，覆盖已有文件</summary>
             Overwrite,
+            // Second names the module/cabinet import and export (029) use.
+            load = ReadOnly,
+            save = Overwrite,
         }
 
         /// <summary>
