@@ -112,13 +112,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(this._regFrist, (byte)6, (byte)0);
+                return UShortOperation.GetBitsValue(this._regFrist, (byte)6, (byte)0);
             }
 
             set
             {
                 this._regFrist =
-                    SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this._regFrist, (byte)6, (byte)0, value);
+                    UShortOperation.SetBitsValue(this._regFrist, (byte)6, (byte)0, value);
             }
         }
         #endregion //Gain

@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System;
 using System.Collections.Generic;
 
@@ -39,11 +40,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(this.VRedProperty.RegFirst, (byte)0, (byte)0) > 0 ? true : false);
+                return (UShortOperation.GetBitsValue(this.VRedProperty.RegFirst, (byte)0, (byte)0) > 0 ? true : false);
             }
             set
             {
-                this.VRedProperty.RegFirst = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.VRedProperty.RegFirst,
+                this.VRedProperty.RegFirst = UShortOperation.SetBitsValue(this.VRedProperty.RegFirst,
                                                                                                          (byte)0, (byte)0, (ushort)(value ? 1 : 0));
             }
         }

@@ -8,7 +8,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.UI.Core;
+// (no part declares SyveTra.GigabitSystem.UI.Core and nothing here uses it)
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -4,7 +4,7 @@ using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.Core;
+// (no part declares SyveTra.GigabitSystem.UI.Core and nothing here uses it)
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -439,7 +439,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         //发送结果判断
                         if (obj.Request.AckCode == 0 ||
                             obj.Request.CommResult == Nova.IO.Port.CommResults.Success ||
-                            obj.Request.PackResult == Nova.Message.Common.PackageResults.PACK_RES_SUCCESS)
+                            obj.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                         {
                             isSuccess = true;
                         }

@@ -58,6 +58,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SecondReg = SecondGroup,
         ThirdReg = ThirdGroup,
         SpecialReg = SpecialGroup,
+        // Name the HBS1910 chip part (012) uses: it resends the first-group bytes at the first-group address (0x8d).
+        ScannerCurrentRigister = FirstGroup,
         // Name the FM6127 chip part (076) uses for the first group.
         First = FirstGroup,
         // Name the FM6565E chip part (102) uses for the special group.
