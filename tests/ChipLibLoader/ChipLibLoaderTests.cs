@@ -93,6 +93,7 @@ namespace Tests.ChipLibLoader
         [InlineData("Chip_RT5938SS_Common", "ChipRT5938SS_ComRGBVExtendProperty", "ChipRT5938SS_ComInfo")]
         [InlineData("Chip_NT27052", "ChipNT27052RGBVExtendProperty", "ChipNT27052Info")]
         [InlineData("Chip_CFD304", "ChipCFD304RGBVExtendProperty", "ChipCFD304Info")]
+        [InlineData("Chip_HBS1910", "ChipHBS1910RGBVExtendProperty", "ChipHBS1910Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);
