@@ -1,14 +1,10 @@
 // Stand-in for the player device access layer: the outside host library through which the
 // program reaches the asynchronous player devices (search, connect, sign-in, settings, test
-// patterns, FTP transfers). It opens no connection. A device answers only after it has been put
-// on line here with PutOnline (a device at loopback, as a test or a demo sets it up); a request
-// to any other device fails with NotConnected. Sign-in always refuses.
+// patterns, FTP transfers). It opens no connection, so no device answers: a search finds none,
+// a connect fails, every request fails with NotConnected and sign-in always refuses.
 namespace Novc.Platform.DAL.Player.Access
 {
     using System;
-    using System.Collections.Concurrent;
-    using System.Collections.Generic;
-    using System.IO;
     using Novc.Platform.DAL.Player.Access.Common;
     using Novc.Platform.DAL.Player.Access.Model;
 
@@ -20,106 +16,28 @@ namespace Novc.Platform.DAL.Player.Access
         /// <summary>Error code of a refused sign-in.</summary>
         public const int SignInRefused = 0x2002;
 
-        private class Device
-        {
-            public string Ip;
-            public bool Connected;
-            public readonly ConcurrentDictionary<string, object> Replies = new ConcurrentDictionary<string, object>();
-            public readonly ConcurrentQueue<KeyValuePair<string, object>> Requests = new ConcurrentQueue<KeyValuePair<string, object>>();
-            public readonly ConcurrentDictionary<string, byte[]> Files = new ConcurrentDictionary<string, byte[]>();
-        }
-
-        private static readonly ConcurrentDictionary<string, Device> _devices = new ConcurrentDictionary<string, Device>();
-
-        /// <summary>Raised when a device connects or its connection ends.</summary>
+        /// <summary>Raised when a device connects or its connection ends (never, here).</summary>
         public static event EventHandler<ConnectEventAgrs> ConnectionChanged;
-
-        /// <summary>Makes a device with this SN answer at this address.</summary>
-        public static void PutOnline(string sn, string ip)
-        {
-            _devices[sn] = new Device { Ip = ip };
-        }
-
-        /// <summary>Ends the device's connection and takes it off line.</summary>
-        public static void TakeOffline(string sn)
-        {
-            Device device;
-            if (_devices.TryRemove(sn, out device) && device.Connected)
-            {
-                ConnectionChanged?.Invoke(null, new ConnectEventAgrs { SN = sn, IsConnect = false });
-            }
-        }
-
-        /// <summary>The reply the device gives to a command (for commands that return data).</summary>
-        public static void SetReply(string sn, string command, object reply)
-        {
-            Device device;
-            if (_devices.TryGetValue(sn, out device))
-            {
-                device.Replies[command] = reply;
-            }
-        }
-
-        /// <summary>The commands and data the device received, in order.</summary>
-        public static IList<KeyValuePair<string, object>> Received(string sn)
-        {
-            Device device;
-            return _devices.TryGetValue(sn, out device)
-                ? new List<KeyValuePair<string, object>>(device.Requests)
-                : new List<KeyValuePair<string, object>>();
-        }
-
-        /// <summary>A file the device received over FTP, or null.</summary>
-        public static byte[] ReceivedFile(string sn, string remotePath)
-        {
-            Device device;
-            byte[] data;
-            return _devices.TryGetValue(sn, out device) && device.Files.TryGetValue(remotePath, out data) ? data : null;
-        }
 
         /// <summary>Looks for a device at an address; null when none answers.</summary>
         public static SearchResult Search(string ip)
         {
-            foreach (KeyValuePair<string, Device> pair in _devices)
-            {
-                if (pair.Value.Ip == ip)
-                {
-                    return new SearchResult { Sn = pair.Key, Ip = ip };
-                }
-            }
             return null;
         }
 
-        /// <summary>Connects to a device on line; ip null takes the device's own address.</summary>
+        /// <summary>Connects to a device; ip null takes the device's own address.</summary>
         public static bool Connect(string sn, string ip, int port)
         {
-            Device device;
-            if (string.IsNullOrEmpty(sn) || !_devices.TryGetValue(sn, out device) || (ip != null && ip != device.Ip))
-            {
-                return false;
-            }
-            if (!device.Connected)
-            {
-                device.Connected = true;
-                ConnectionChanged?.Invoke(null, new ConnectEventAgrs { SN = sn, IsConnect = true });
-            }
-            return true;
+            return false;
         }
 
         public static bool IsConnected(string sn)
         {
-            Device device;
-            return sn != null && _devices.TryGetValue(sn, out device) && device.Connected;
+            return false;
         }
 
         public static void Disconnect(string sn)
         {
-            Device device;
-            if (sn != null && _devices.TryGetValue(sn, out device) && device.Connected)
-            {
-                device.Connected = false;
-                ConnectionChanged?.Invoke(null, new ConnectEventAgrs { SN = sn, IsConnect = false });
-            }
         }
 
         /// <summary>Sign-in to a device: always refused.</summary>
@@ -131,30 +49,13 @@ namespace Novc.Platform.DAL.Player.Access
         /// <summary>Copies a file to a connected device; the bytes sent, or -1.</summary>
         public static long Upload(string sn, string localFile, string remotePath)
         {
-            Device device;
-            if (sn == null || !_devices.TryGetValue(sn, out device) || !device.Connected)
-            {
-                return -1;
-            }
-            byte[] data = File.ReadAllBytes(localFile);
-            device.Files[remotePath] = data;
-            device.Requests.Enqueue(new KeyValuePair<string, object>("Upload", remotePath));
-            return data.Length;
+            return -1;
         }
 
-        /// <summary>Sends a command; a connected device answers with its reply for it.</summary>
+        /// <summary>Sends a command; with no device connected it fails with NotConnected.</summary>
         internal static void Send<T>(string sn, string command, object data, Action<ResultInfo<T>> onSuccess, Action<ResultInfo<object>> onError)
         {
-            Device device;
-            if (sn == null || !_devices.TryGetValue(sn, out device) || !device.Connected)
-            {
-                onError?.Invoke(new ResultInfo<object> { Sn = sn, ErrorCode = NotConnected, Description = "Device not connected" });
-                return;
-            }
-            device.Requests.Enqueue(new KeyValuePair<string, object>(command, data));
-            object reply;
-            device.Replies.TryGetValue(command, out reply);
-            onSuccess?.Invoke(new ResultInfo<T> { Sn = sn, ErrorCode = 0, t = reply is T ? (T)reply : default(T) });
+            onError?.Invoke(new ResultInfo<object> { Sn = sn, ErrorCode = NotConnected, Description = "Device not connected" });
         }
     }
 }

@@ -18,12 +18,6 @@ namespace RSG
         IPromise<ConvertedT> Then<ConvertedT>(Func<IPromise<ConvertedT>> onResolved);
 
         IPromise Catch(Action<Exception> onRejected);
-
-        void Done();
-
-        void Done(Action onResolved);
-
-        void Done(Action onResolved, Action<Exception> onRejected);
     }
 
     /// <summary>
@@ -46,11 +40,5 @@ namespace RSG
         IPromise Catch(Action<Exception> onRejected);
 
         IPromise<PromisedT> Catch(Func<Exception, PromisedT> onRejected);
-
-        void Done();
-
-        void Done(Action<PromisedT> onResolved);
-
-        void Done(Action<PromisedT> onResolved, Action<Exception> onRejected);
     }
 }

@@ -19,12 +19,6 @@ namespace RSG
         private List<Action<Exception>> rejectHandlers = new List<Action<Exception>>();
         private Exception rejectionException;
 
-        /// <summary>
-        /// Raised for a rejection that reaches Done without a handler, or for an exception thrown
-        /// inside a handler given to Done.
-        /// </summary>
-        public static event EventHandler<ExceptionEventArgs> UnhandledException;
-
         public Promise()
         {
             Id = NextId();
@@ -50,15 +44,6 @@ namespace RSG
         internal static int NextId()
         {
             return Interlocked.Increment(ref nextPromiseId);
-        }
-
-        internal static void PropagateUnhandledException(object sender, Exception ex)
-        {
-            EventHandler<ExceptionEventArgs> handler = UnhandledException;
-            if (handler != null)
-            {
-                handler(sender, new ExceptionEventArgs(ex));
-            }
         }
 
         public void Resolve()
@@ -235,94 +220,6 @@ namespace RSG
                 return;
             }
             result.Resolve();
-        }
-
-        public void Done()
-        {
-            Done(null, null);
-        }
-
-        public void Done(Action onResolved)
-        {
-            Done(onResolved, null);
-        }
-
-        public void Done(Action onResolved, Action<Exception> onRejected)
-        {
-            AddHandlers(() =>
-            {
-                try
-                {
-                    if (onResolved != null)
-                    {
-                        onResolved();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    PropagateUnhandledException(this, ex);
-                }
-            }, ex =>
-            {
-                if (onRejected == null)
-                {
-                    PropagateUnhandledException(this, ex);
-                    return;
-                }
-                try
-                {
-                    onRejected(ex);
-                }
-                catch (Exception handlerEx)
-                {
-                    PropagateUnhandledException(this, handlerEx);
-                }
-            });
-        }
-
-        public static IPromise Resolved()
-        {
-            Promise promise = new Promise();
-            promise.Resolve();
-            return promise;
-        }
-
-        public static IPromise Rejected(Exception ex)
-        {
-            Promise promise = new Promise();
-            promise.Reject(ex);
-            return promise;
-        }
-
-        public static IPromise All(params IPromise[] promises)
-        {
-            return All((IEnumerable<IPromise>)promises);
-        }
-
-        /// <summary>
-        /// Resolves when every promise has resolved; rejects with the first rejection.
-        /// </summary>
-        public static IPromise All(IEnumerable<IPromise> promises)
-        {
-            List<IPromise> list = new List<IPromise>(promises);
-            Promise result = new Promise();
-            if (list.Count == 0)
-            {
-                result.Resolve();
-                return result;
-            }
-            int remaining = list.Count;
-            foreach (IPromise promise in list)
-            {
-                promise.Then(() =>
-                {
-                    if (Interlocked.Decrement(ref remaining) == 0)
-                    {
-                        result.TryResolve();
-                    }
-                }, ex => result.TryReject(ex));
-            }
-            return result;
         }
     }
 }

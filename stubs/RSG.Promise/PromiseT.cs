@@ -234,63 +234,6 @@ namespace RSG
             return result;
         }
 
-        public void Done()
-        {
-            Done(null, null);
-        }
-
-        public void Done(Action<PromisedT> onResolved)
-        {
-            Done(onResolved, null);
-        }
-
-        public void Done(Action<PromisedT> onResolved, Action<Exception> onRejected)
-        {
-            AddHandlers(v =>
-            {
-                try
-                {
-                    if (onResolved != null)
-                    {
-                        onResolved(v);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    Promise.PropagateUnhandledException(this, ex);
-                }
-            }, ex =>
-            {
-                if (onRejected == null)
-                {
-                    Promise.PropagateUnhandledException(this, ex);
-                    return;
-                }
-                try
-                {
-                    onRejected(ex);
-                }
-                catch (Exception handlerEx)
-                {
-                    Promise.PropagateUnhandledException(this, handlerEx);
-                }
-            });
-        }
-
-        public static IPromise<PromisedT> Resolved(PromisedT value)
-        {
-            Promise<PromisedT> promise = new Promise<PromisedT>();
-            promise.Resolve(value);
-            return promise;
-        }
-
-        public static IPromise<PromisedT> Rejected(Exception ex)
-        {
-            Promise<PromisedT> promise = new Promise<PromisedT>();
-            promise.Reject(ex);
-            return promise;
-        }
-
         public static IPromise<IEnumerable<PromisedT>> All(params IPromise<PromisedT>[] promises)
         {
             return All((IEnumerable<IPromise<PromisedT>>)promises);

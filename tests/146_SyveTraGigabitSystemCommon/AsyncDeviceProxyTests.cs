@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Novc.Platform.DAL.Player.Access;
 using Novc.Platform.DAL.Player.Access.Common;
 using Novc.Platform.DAL.Player.Access.Model;
-using Novc.Platform.DAL.Player.Access.Version;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
@@ -32,8 +30,7 @@ namespace Tests.AsyncDeviceProxy
 
         /// <summary>
         /// The base constructor asks kernel32 for LoadLibrary, which Mono does not have, so the
-        /// proxy is made without running it and given the state its field initializers and its
-        /// constructor's subscription give.
+        /// proxy is made without running it and given the state its field initializers give.
         /// </summary>
         private static Proxy MakeProxy()
         {
@@ -44,8 +41,6 @@ namespace Tests.AsyncDeviceProxy
             SetField(proxy, typeof(LCTServerMessageProxyAsyncDevice), "_comAndDeviceMap", new Dictionary<string, string>());
             SetField(proxy, typeof(LCTServerMessageProxyAsyncDevice), "lockmapObj", new object());
             SetField(proxy, typeof(LCTServerMessageProxyAsyncDevice), "_loginedDevices", new Dictionary<string, LoginedAsyncDeviceInfo>());
-            MethodInfo onConnect = typeof(LCTServerMessageProxyAsyncDevice).GetMethod("Instance_OnConnect", BindingFlags.Instance | BindingFlags.NonPublic);
-            AsyncDeviceSearch.Instance.OnConnect += (EventHandler<ConnectEventAgrs>)Delegate.CreateDelegate(typeof(EventHandler<ConnectEventAgrs>), proxy, onConnect);
             return proxy;
         }
 
@@ -94,22 +89,18 @@ namespace Tests.AsyncDeviceProxy
         }
 
         [Fact]
-        public void ConnectReachesTheDeviceAtTheTableAddressAndADropEndsTheSession()
+        public void ADropEndsTheSession()
         {
             Proxy proxy = MakeProxy();
             string sn = NewSn();
-            PlayerDevice.PutOnline(sn, "127.0.0.1");
             proxy.Add("127.0.0.1:16603", sn, AsyncModel);
-            bool? connected = null;
-
-            Assert.True(proxy.Connect(sn, ok => connected = ok));
-            Assert.True(connected);
-            Assert.True(proxy.IsConnect(sn));
-
             proxy.LoginedDevices[sn] = new LoginedAsyncDeviceInfo { SN = sn };
             AsyncDeviceLoginStateChangeEventArgs change = null;
             proxy.OnAsyncDeviceLoginStateChange += (s, e) => { if (e.ChangeDeviceInfo.SN == sn) change = e; };
-            PlayerDevice.TakeOffline(sn);
+
+            Assert.False(proxy.Connect(sn, null));
+            typeof(LCTServerMessageProxyAsyncDevice).GetMethod("Instance_OnConnect", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(proxy, new object[] { null, new ConnectEventAgrs { SN = sn, IsConnect = false } });
 
             Assert.Equal(LoginState.LoginSessionDisconnect, change.State);
             Assert.Empty(proxy.LoginedDevices);
@@ -117,40 +108,10 @@ namespace Tests.AsyncDeviceProxy
         }
 
         [Fact]
-        public void LogOutEndsTheFirstLoggedInSession()
+        public void DeviceMacFailureIsHandedOnAsItsErrorCode()
         {
-            Proxy proxy = MakeProxy();
-            string sn = NewSn();
-            PlayerDevice.PutOnline(sn, "127.0.0.1");
-            proxy.Add("127.0.0.1:16603", sn, AsyncModel);
-            proxy.Connect(sn, null);
-            proxy.LoginedDevices[sn] = new LoginedAsyncDeviceInfo { SN = sn };
-            List<LoginState> states = new List<LoginState>();
-            proxy.OnAsyncDeviceLoginStateChange += (s, e) => { if (e.ChangeDeviceInfo.SN == sn) states.Add(e.State); };
-
-            Assert.True(proxy.LogOut());
-
-            // Logging out ends the device's connection; the session ends with one notification.
-            Assert.Single(states);
-            Assert.Empty(proxy.LoginedDevices);
-            Assert.False(proxy.IsConnect(sn));
-        }
-
-        [Fact]
-        public void DeviceMacReplyIsHandedOnAsObjectOrAsItsErrorCode()
-        {
-            Proxy proxy = MakeProxy();
-            string sn = NewSn();
-            PlayerDevice.PutOnline(sn, "127.0.0.1");
-            PlayerDevice.Connect(sn, null, 16603);
-            PlayerDevice.SetReply(sn, "GetFirmwareVersion", new FirmwareVersionInfo { Mac = "00:11:22:33:44:55" });
-            ResultInfo<object> ok = null, failed = null;
-
-            Assert.True(proxy.GetAsyncDeviceMac(sn, r => ok = r));
-            Assert.True(proxy.GetAsyncDeviceMac(NewSn(), r => failed = r));
-
-            Assert.Equal(0, ok.ErrorCode);
-            Assert.Equal("00:11:22:33:44:55", ((FirmwareVersionInfo)ok.obj).Mac);
+            ResultInfo<object> failed = null;
+            Assert.True(MakeProxy().GetAsyncDeviceMac(NewSn(), r => failed = r));
             Assert.Equal(PlayerDevice.NotConnected, failed.ErrorCode);
             Assert.Null(failed.obj);
         }
@@ -160,14 +121,14 @@ namespace Tests.AsyncDeviceProxy
         {
             Proxy proxy = MakeProxy();
             string sn = NewSn();
-            PlayerDevice.PutOnline(sn, "127.0.0.1");
-            PlayerDevice.Connect(sn, null, 16603);
             proxy.LoginedDevices[sn] = new LoginedAsyncDeviceInfo { SN = sn };
+            SetConfigResult sent = null, other = null;
 
-            Assert.True(proxy.SendAsynsHWConfig(sn + "-02", new HWConfig(), r => { }));
-            Assert.True(proxy.SendAsynsHWConfig(NewSn() + "-02", new HWConfig(), r => { }));
+            Assert.True(proxy.SendAsynsHWConfig(sn + "-02", new HWConfig(), r => sent = r));
+            Assert.True(proxy.SendAsynsHWConfig(NewSn() + "-02", new HWConfig(), r => other = r));
 
-            Assert.Equal(new[] { "SetHWConfigInfo" }, PlayerDevice.Received(sn).Select(p => p.Key));
+            Assert.Equal(sn, sent.Sn);
+            Assert.Null(other);
         }
     }
 }

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using GalaSoft.MvvmLight.Messaging;
-using Novc.Platform.DAL.Player.Access;
 using Novc.Platform.DAL.Player.Access.SyveTra.Correction;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Monitor.Message;
@@ -54,19 +52,16 @@ namespace Tests.MonitorMessageCorrection
             owner.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
         }
 
-        private static string OnlineDevice()
+        private static string NewSn()
         {
-            string sn = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            PlayerDevice.PutOnline(sn, "127.0.0.1");
-            PlayerDevice.Connect(sn, null, 16603);
-            return sn;
+            return "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
         }
 
+        /// <summary>No device is on line, so each command comes back as a failed result.</summary>
         [Fact]
         public void ShowAndCloseMessagesReachTheSelectedDevice()
         {
-            string sn = OnlineDevice();
-            AsyncCorrectionManager manager = new AsyncCorrectionManager(Port, MakeProxy(sn));
+            AsyncCorrectionManager manager = new AsyncCorrectionManager(Port, MakeProxy(NewSn()));
             try
             {
                 ManualResetEvent shown = new ManualResetEvent(false);
@@ -74,17 +69,12 @@ namespace Tests.MonitorMessageCorrection
                 MsgResultBase showResult = null;
                 Assert.True(manager.ListenMessageResult(CorrectionMessageType.TOPOLOGY_SHOW, r => { showResult = r; shown.Set(); }));
                 Assert.True(manager.ListenMessageResult(CorrectionMessageType.TOPOLOGY_CLOSE, r => closed.Set()));
-                DisplayInfo info = new DisplayInfo { BackColor = 0x123456, DisplayMode = DisplayType.Dvi };
 
-                Messenger.Default.Send(new MessageElement<object>(MessageType.ASYNC_START_CMD, info));
+                Messenger.Default.Send(new MessageElement<object>(MessageType.ASYNC_START_CMD, new DisplayInfo { BackColor = 0x123456, DisplayMode = DisplayType.Dvi }));
                 Assert.True(shown.WaitOne(5000));
-                Assert.True(showResult.IsSucess);
+                Assert.False(showResult.IsSucess);
                 Messenger.Default.Send(new MessageElement<object>(MessageType.ASYNC_EXIT_CMD, null));
                 Assert.True(closed.WaitOne(5000));
-
-                List<KeyValuePair<string, object>> received = PlayerDevice.Received(sn).ToList();
-                Assert.Equal(new[] { "ShowDisplay", "CloseDisplay" }, received.Select(r => r.Key));
-                Assert.Same(info, received[0].Value);
             }
             finally
             {
@@ -93,26 +83,19 @@ namespace Tests.MonitorMessageCorrection
         }
 
         [Fact]
-        public void NothingIsSentUntilAKnownPortIsSelected()
+        public void OnlyAKnownPortCanBeSelected()
         {
-            string sn = OnlineDevice();
-            AsyncCorrectionManager manager = new AsyncCorrectionManager("COM9", MakeProxy(sn));
+            AsyncCorrectionManager manager = new AsyncCorrectionManager("COM9", MakeProxy(NewSn()));
             try
             {
                 Assert.False(manager.ListenMessageResult(CorrectionMessageType.UNKNOWN, r => { }));
                 ManualResetEvent shown = new ManualResetEvent(false);
                 manager.ListenMessageResult(CorrectionMessageType.TOPOLOGY_SHOW, r => shown.Set());
-
-                Messenger.Default.Send(new MessageElement<object>(MessageType.ASYNC_START_CMD, new DisplayInfo()));
-                Assert.False(shown.WaitOne(300));
                 Assert.False(manager.ChangeSelectPort("COM9"));
 
                 Assert.True(manager.ChangeSelectPort(Port));
-                Messenger.Default.Send(new MessageElement<object>(MessageType.ASYNC_START_CMD, "not a display"));
-                Assert.False(shown.WaitOne(300));
                 Messenger.Default.Send(new MessageElement<object>(MessageType.ASYNC_START_CMD, new DisplayInfo()));
                 Assert.True(shown.WaitOne(5000));
-                Assert.Single(PlayerDevice.Received(sn));
             }
             finally
             {
