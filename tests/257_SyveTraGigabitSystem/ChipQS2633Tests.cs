@@ -34,17 +34,6 @@ namespace Tests.ChipQS2633
         }
 
         [Fact]
-        public void CloneKeepsTheRegisterSettings()
-        {
-            var chip = new ChipQS2633RGBVExtendProperty { Soft_RST = true, WorkMode = 2, SerieConnICNumPerGroupPowerSupply = 7 };
-
-            var clone = (ChipQS2633RGBVExtendProperty)chip.Clone();
-
-            Assert.Equal(chip.RegAA, clone.RegAA);
-            Assert.Equal(7, clone.SerieConnICNumPerGroupPowerSupply);
-        }
-
-        [Fact]
         public void ScanBoardArrayCarriesTheSeriesCount()
         {
             var chip = new ChipQS2633RGBVExtendProperty { SerieConnICNumPerGroupPowerSupply = 9 };

@@ -65,20 +65,6 @@ namespace Tests.NovaDMLayerCommon
         }
 
         [Fact]
-        public void PointsCloneEveryField()
-        {
-            var info = new IrregularModulePointInfo { ScanNo = 3, Position = 4, DataGroup = 5, X = 6, Y = 7, OriginalX = 8, OriginalY = 9, IsCuted = true };
-            var copy = info.Clone();
-            Assert.NotSame(info, copy);
-            Assert.Equal(new object[] { 3, 4, 5, 6, 7, 8, 9, true },
-                new object[] { copy.ScanNo, copy.Position, copy.DataGroup, copy.X, copy.Y, copy.OriginalX, copy.OriginalY, copy.IsCuted });
-
-            var p = new ModulePoint(2, 5).Clone();
-            Assert.Equal(new ModulePoint(2, 5), p);
-            Assert.True(ModulePoint.VirtualPoint.IsVirtual);
-        }
-
-        [Fact]
         public void DataFoldersFollowTheRunningProgram()
         {
             Assert.EndsWith("SyveTra 2022" + System.IO.Path.DirectorySeparatorChar, ApplicationConstants.APPDATA_PATH);

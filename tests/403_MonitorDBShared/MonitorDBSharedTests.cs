@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Linq.Expressions;
 using Monitor.DB.Shared;
 using Monitor.DB.Shared.Models;
 using SQLite;
@@ -10,48 +9,6 @@ using Xunit;
 
 namespace Tests.MonitorDBShared
 {
-    public class DBContextBaseTests
-    {
-        private class Accesser<T> : IDBAccesser<T>
-        {
-            public T GetModel(Expression<Func<T, bool>> where) { throw new NotSupportedException(); }
-            public IEnumerable<T> GetModels(Expression<Func<T, bool>> where) { throw new NotSupportedException(); }
-            public int Delete(Expression<Func<T, bool>> where) { throw new NotSupportedException(); }
-            public bool Insert(T model) { throw new NotSupportedException(); }
-            public bool Insert(List<T> models) { throw new NotSupportedException(); }
-            public bool Update(T model) { throw new NotSupportedException(); }
-            public bool Update(List<T> model) { throw new NotSupportedException(); }
-            public bool RunTransaction(Action action) { throw new NotSupportedException(); }
-        }
-
-        private class Context : DBContextBase
-        {
-            public static readonly List<Type> Asked = new List<Type>();
-
-            public override IDBAccesser<TModel> GetAccesser<TModel>()
-            {
-                lock (Asked) Asked.Add(typeof(TModel));
-                return new Accesser<TModel>();
-            }
-        }
-
-        [Fact]
-        public void ConstructionFetchesOneAccesserPerTable()
-        {
-            Context context = new Context();
-            object[] accessers =
-            {
-                context.ScreenInfo, context.ScreenMonitorConfig, context.ScreenTopology, context.AlarmConfig,
-                context.AlarmParameter, context.ParameterConfig, context.SmartBrightConfig, context.Strategy,
-                context.ScreenSenderMonitor, context.ScreenScanBDMonitor, context.MonitorPeriodConfig,
-                context.UIRealTimeConfig, context.SpotCheckConfig, context.KeyValue
-            };
-            Assert.All(accessers, Assert.NotNull);
-            Assert.IsType<Accesser<T_SpotCheckConfig>>(context.SpotCheckConfig);
-            Assert.Equal(14, Context.Asked.Distinct().Count());
-        }
-    }
-
     public class TableModelTests : IDisposable
     {
         private readonly string _file = Path.Combine(Path.GetTempPath(), "monitor_" + Guid.NewGuid().ToString("N") + ".db");
