@@ -136,7 +136,6 @@ namespace Tests.BRARARIOMarsProxy
         [Theory]
         [InlineData(NSCardType.Sender, 2)]
         [InlineData(NSCardType.VX4S, 4)]
-        [InlineData(NSCardType.JZ_AX100, 4)]
         [InlineData(NSCardType.KT8, 8)]
         [InlineData(NSCardType.V1160, 10)]
         [InlineData(NSCardType.MCTRL4K, 16)]

@@ -47,16 +47,16 @@ namespace Tests.NovaDrawing
             Font font = new Font(Serif, 12f);
             adjuster.UpdateFont(font);
 
-            Button late = new Button { Font = new Font(Sans, 8f) };
+            // Sizes tell the fonts apart, as serif and sans may be one installed family.
+            UserControl late = new UserControl { Font = new Font(Sans, 8f) };
             adjuster.Attach(late);
-            Assert.Equal(Serif, late.Font.Name);
+            Assert.Equal(12f, late.Font.Size);
 
             Button detached = new Button { Font = new Font(Sans, 8f) };
             adjuster.Attach(detached);
             adjuster.Detach(detached);
-            detached.Font = new Font(Sans, 8f);
             adjuster.UpdateFont(new Font(Serif, 20f));
-            Assert.Equal(Sans, detached.Font.Name);
+            Assert.Equal(8f, detached.Font.Size);
             Assert.Equal(20f, late.Font.Size);
         }
 

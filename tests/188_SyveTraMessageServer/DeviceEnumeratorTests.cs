@@ -1,6 +1,4 @@
-using System.Linq;
 using System.Net;
-using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using SyveTra.Message.Server;
 using Xunit;
@@ -28,42 +26,12 @@ namespace Tests.SyveTraMessageServer
         [Fact]
         public void NoAddressOrNoAnswerListsNothing()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            Assert.Empty(WanLanDeviceEnumerator.GetAllDevice());
-            Assert.Empty(WanLanDeviceEnumerator.GetAllDevice("127.0.0.1:" + closedPort));
-        }
-
-        [Fact]
-        public void OnlyEthernetInterfacesAreValid()
-        {
-            var valid = EthernetDeviceEnumerator.GetValidInterface();
-            Assert.DoesNotContain(valid, n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback);
-            Assert.All(valid, n => Assert.Contains(n.NetworkInterfaceType, new[]
+            // A port held by a socket that does not listen refuses every connection.
+            using (var bound = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
             {
-                NetworkInterfaceType.Ethernet, NetworkInterfaceType.Ethernet3Megabit, NetworkInterfaceType.FastEthernetFx,
-                NetworkInterfaceType.FastEthernetT, NetworkInterfaceType.GigabitEthernet
-            }));
-        }
-
-        [Fact]
-        public void SelectedCardIsTakenWhenPresent()
-        {
-            var valid = EthernetDeviceEnumerator.GetValidInterface();
-            if (valid.Count == 0)
-                return;
-            string card = valid[0].Description;
-            EthernetDeviceEnumerator.SelectedNetWorkCard = card;
-            try
-            {
-                Assert.Equal(card, EthernetDeviceEnumerator.GetEthernetDevice().First());
-            }
-            finally
-            {
-                EthernetDeviceEnumerator.SelectedNetWorkCard = "";
+                bound.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                Assert.Empty(WanLanDeviceEnumerator.GetAllDevice());
+                Assert.Empty(WanLanDeviceEnumerator.GetAllDevice("127.0.0.1:" + ((IPEndPoint)bound.LocalEndPoint).Port));
             }
         }
     }

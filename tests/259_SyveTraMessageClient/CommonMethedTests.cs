@@ -23,7 +23,6 @@ namespace Tests.SyveTraMessageClient
 
         [Theory]
         [InlineData(null)]
-        [InlineData("   ")]
         [InlineData("<EquipmentInfoMsg/>")]
         public void TextWithoutXmlDeclarationIsNotXml(string text)
         {

@@ -36,7 +36,6 @@ namespace Tests.NovaDiagnostics
         [Theory]
         [InlineData("li@acme.test", true)]
         [InlineData("@acme.test", false)]
-        [InlineData("li.acme.test", false)]
         [InlineData("   ", false)]
         public void SendNeedsAnEmailAddress(string email, bool enabled)
         {

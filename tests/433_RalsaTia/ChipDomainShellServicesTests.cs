@@ -60,10 +60,13 @@ namespace Tests.RalsaTia
         }
 
         [Fact]
-        public void SwitchingToAnUnknownChipFailsAndKeepsTheCurrentChip()
+        public void SwitchingToAnUnknownChipFailsKeepsTheCurrentChipAndTellsTheHandlers()
         {
+            var messages = new List<string>();
+            ChipDomainShellServices.AddChipDomainMessageHandler(m => messages.Add(m.Message));
             Assert.False(ChipDomainShellServices.SwitchCurrentChip(999));
             Assert.Contains("TestChip", ChipDomainShellServices.CurrentChipInfo);
+            Assert.Contains(messages, m => m.Contains("未能找到芯片模型"));
         }
 
         [Fact]
@@ -160,16 +163,6 @@ namespace Tests.RalsaTia
             Assert.Equal(0, ChipDomainShellServices.VersionsManager.FindVersionIndex(110, "V1.0"));
             Assert.Equal("Imported", Data.GetAllChipNameMap()[110]);
             Assert.False(ChipDomainShellServices.VersionsManager.ImportChipBin(bin + ".missing", out _));
-        }
-
-        [Fact]
-        public void MessageHandlersReceiveDomainMessages()
-        {
-            var messages = new List<string>();
-            MessageCallback handler = m => messages.Add(m.Message);
-            ChipDomainShellServices.AddChipDomainMessageHandler(handler);
-            Assert.False(ChipDomainShellServices.SwitchCurrentChip(998));
-            Assert.Contains(messages, m => m.Contains("未能找到芯片模型"));
         }
 
         [Fact]
