@@ -33,9 +33,10 @@ namespace SyveTra.Message.Server.ControllerProcessor
         /// </summary>
         public const int DETECT_TIMEOUT = 1000;
         /// <summary>
-        /// 虚拟发送卡的模块ID
+        /// 虚拟发送卡的模块ID: NSCardType.VirtualSender (028), the card type that the clients treat
+        /// apart (062's StaticClass, 125's ScreenInfoAccessor)
         /// </summary>
-        public const ushort VIRTUAL_SENDER_MODULEID = 0x0101;
+        public const ushort VIRTUAL_SENDER_MODULEID = 0x3101;
         /// <summary>
         /// 虚拟发送卡的名称
         /// </summary>

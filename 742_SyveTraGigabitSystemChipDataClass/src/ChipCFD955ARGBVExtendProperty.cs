@@ -798,8 +798,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>设置是否成功</returns>
         public override bool FromArray(byte[] data, ref ScanBoardProperty scanProperty)
         {
-            // Nothing is parsed back from the stream for this chip.
-            return true;
+            // As its siblings whose table carries only the channel flag (HX8964, MBI5268), only a
+            // whole parameter table is taken; the registers come in their own group writes.
+            return data != null && data.Length == MaxValueInfo.MAX_PARAMETER_TABLE_LEN;
         }
 
         /// <summary>

@@ -87,11 +87,11 @@ namespace Tests.MessageServer
             NotifyStruct reply = WaitNotify(NotifyTypes.registerReply);
             Assert.Equal(Client, reply.WndHandle);
             string[] parts = reply.Info.Split(PackageBase.PACKAGE_SEPARATOR);
-            Assert.Equal(_port + "/257/1", parts[0]);
+            Assert.Equal(_port + "/12545/1", parts[0]);
             Assert.Equal("3.1.1", parts[2]);
             var msg = SyveTra.Message.Client.CommonMethed.DeserializeXml<SyveTra.Message.Client.EquipmentInfoMsg>(parts[1]);
             Assert.Equal(_port, msg.CommPort);
-            Assert.Equal((ushort)0x0101, msg.ModuleID);
+            Assert.Equal((ushort)0x3101, msg.ModuleID);
             Assert.Equal("Virtual Sender", msg.SenderName);
         }
 

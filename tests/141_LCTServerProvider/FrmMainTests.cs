@@ -32,7 +32,7 @@ namespace Tests.LCTServerProvider
                 ListViewItem row = Assert.Single(frm.EquipmentList.Items.Cast<ListViewItem>());
                 Assert.StartsWith("127.0.0.1:", row.SubItems[0].Text);
                 Assert.Equal("Virtual", row.SubItems[1].Text);
-                Assert.Equal("0x0101", row.SubItems[2].Text);
+                Assert.Equal("0x3101", row.SubItems[2].Text);
             }
             finally
             {
