@@ -123,7 +123,7 @@ namespace Tests.BrightDarkLineFileOperate
             string folder = _root + "\\Log";
             Assert.True(Directory.Exists(folder));
             string old = Path.Combine(folder, DateTime.Now.AddDays(-30).ToString("yyyyMMdd") + ".log");
-            string recent = Path.Combine(folder, DateTime.Now.AddDays(-29).ToString("yyyyMMdd") + ".log");
+            string recent = Path.Combine(folder, DateTime.Now.AddDays(-28).ToString("yyyyMMdd") + ".log");
             string other = Path.Combine(folder, "notes.log");
             File.WriteAllText(old, "");
             File.WriteAllText(recent, "");

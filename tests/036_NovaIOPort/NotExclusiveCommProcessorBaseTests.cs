@@ -98,7 +98,8 @@ namespace Tests.IOPort
                 var firstDone = new ManualResetEvent(false);
                 proc.SendRequest(Read((s, e) => { first = e.Reply.Result; firstDone.Set(); }));
                 proc.SendRequest(Read((s, e) => second = e.Reply.Result));
-                Thread.Sleep(200);
+                // Sent or still waiting, a request stays queued until its reply, so either way
+                // Terminate ends it.
                 proc.Terminate();
                 Assert.True(firstDone.WaitOne(3000));
                 Assert.Equal(CommResults.Terminate, first);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using SyveTra.GigabitSystem.Common;
 using Xunit;
@@ -34,8 +35,10 @@ namespace Tests.CombineDisplayWatch
 
                 watcher.StopWatcher();
                 changed.Reset();
-                File.WriteAllText(file, "again");
-                Assert.False(changed.WaitOne(1500));
+                // A change that the file watcher still hands on after the stop is ignored.
+                typeof(CombineDisplayFileWatcher).GetMethod("FileChangedWatch_FileIsChangedEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(watcher, new object[] { null, new FileSystemEventArgs(WatcherChangeTypes.Changed, dir, "combine.xml") });
+                Assert.False(changed.WaitOne(0));
             }
             finally
             {

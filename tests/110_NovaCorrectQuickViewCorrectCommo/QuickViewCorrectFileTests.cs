@@ -48,11 +48,17 @@ namespace Tests.NovaCorrectQuickViewCorrectCommon
         public void FailuresGiveEmptyNameOrNullAndAreLogged()
         {
             // No file name: the write fails, "" comes back and the cause goes to the error log.
+            DateTime before = DateTime.Now;
             Assert.Equal("", new QuickViewCorrectResultXMLFile().ToXmlFile());
             Assert.Null(new QuickViewCorrectResultXMLFile().DeSerilizeQuickViewCorrectResultXMLFile(Encoding.UTF8.GetBytes("not xml")));
 
-            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "ErrMessage_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
-            Assert.Contains("DeSerilizeQuickViewCorrectResultXMLFile---ERROR!!", File.ReadAllText(log));
+            // The day's file is the one of the write's day, which may be the day after the start.
+            Func<DateTime, string> log = day =>
+            {
+                string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "ErrMessage_" + day.ToString("yyyy-MM-dd") + ".log");
+                return File.Exists(file) ? File.ReadAllText(file) : "";
+            };
+            Assert.Contains("DeSerilizeQuickViewCorrectResultXMLFile---ERROR!!", log(before) + log(DateTime.Now));
         }
 
         [Fact]

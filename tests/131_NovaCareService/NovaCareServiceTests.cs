@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Nova.Care;
 using Nova.Care.Service;
 using SyveTra.GigabitSystem.Common;
@@ -54,44 +50,20 @@ namespace Tests.NovaCareService
         [Fact]
         public void TheScreenTopologyIsPostedAsJsonToTheCareServer()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            string path = null, body = null;
-            Thread server = new Thread(() =>
+            using (var care = new Tests.BRARARIOControllerNetworkLayer.LocalController())
             {
-                HttpListenerContext ctx = listener.GetContext();
-                path = ctx.Request.Url.AbsolutePath;
-                using (StreamReader reader = new StreamReader(ctx.Request.InputStream))
-                {
-                    body = reader.ReadToEnd();
-                }
-                ctx.Response.StatusCode = 200;
-                ctx.Response.Close();
-            });
-            server.Start();
-            try
-            {
-                RestFulClient.Instance.BaseUrl = "http://127.0.0.1:" + port + "/";
+                care.Routes["POST /api/index/topologyData"] = "";
+                RestFulClient.Instance.BaseUrl = "http://127.0.0.1:" + care.Port + "/";
                 ScreenInfoUpLoadRequest request = new ScreenInfoUpLoadRequest
                 {
                     Screens = new List<NovaICareScreenInfo> { new NovaICareScreenInfo { Identifier = "00-11+ABC-00" } }
                 };
 
                 Assert.True(new NovaICareV2Com().UpDataScreenInfo(request));
-                Assert.True(server.Join(5000));
-                Assert.Equal("/api/index/topologyData", path);
-                Assert.Contains("\"Screens\"", body);
-                Assert.Contains("00-11+ABC-00", body);
-            }
-            finally
-            {
-                listener.Close();
+                string posted = Assert.Single(care.Requests);
+                Assert.StartsWith("POST /api/index/topologyData ", posted);
+                Assert.Contains("\"Screens\"", posted);
+                Assert.Contains("00-11+ABC-00", posted);
             }
         }
     }

@@ -43,14 +43,22 @@ namespace Tests.LCTServerProvider
         }
 
         [Fact]
-        public void FrmSelectNetWork_WithNoUsableCard_ChoosesNone()
+        public void FrmSelectNetWork_TakesTheListedCard_OrNoneWithoutCards()
         {
             using (var frm = new FrmSelectNetWork())
             {
                 frm.Show();
                 var ok = frm.Controls.OfType<Nova.Control.CrystalButton>().Single(b => b.Text == "OK");
+                // The list holds the host's capture cards; the test sets its own in their place.
+                var cards = frm.Controls.OfType<ComboBox>().Single();
+                cards.Items.Clear();
                 ok.PerformClick();
                 Assert.Equal("", frm.SelectedCard);
+
+                cards.Items.Add("Test card");
+                cards.SelectedIndex = 0;
+                ok.PerformClick();
+                Assert.Equal("Test card", frm.SelectedCard);
             }
         }
     }

@@ -28,15 +28,20 @@ namespace Tests.MonitorTaskCenter
             bool suspendedFired = false;
             var extend = new SignalTask();
             var param = new TaskParamBase();
-            Assert.True(manager.AddTask("m", new TaskUnit
+            DateTime now = DateTime.Now;
+            // A pass that runs after midnight finds the next day's unit due instead.
+            for (int day = 0; day < 2; day++)
             {
-                Id = "due",
-                IsRun = true,
-                ExecuteTime = DateTime.Now,
-                ExtendTask = new ExtendTaskInfo { Task = extend, Param = param }
-            }));
-            Assert.True(manager.AddTask("m", new TaskUnit { Id = "held", IsRun = false, ExecuteTime = DateTime.Now }));
-            Assert.True(manager.AddTaskFunc("m", "due", (s, e) => fired.Set()));
+                Assert.True(manager.AddTask("m", new TaskUnit
+                {
+                    Id = "due" + day,
+                    IsRun = true,
+                    ExecuteTime = now.AddDays(day),
+                    ExtendTask = new ExtendTaskInfo { Task = extend, Param = param }
+                }));
+                Assert.True(manager.AddTaskFunc("m", "due" + day, (s, e) => fired.Set()));
+            }
+            Assert.True(manager.AddTask("m", new TaskUnit { Id = "held", IsRun = false, ExecuteTime = now }));
             Assert.True(manager.AddTaskFunc("m", "held", (s, e) => suspendedFired = true));
             manager.Start();
             try
@@ -58,10 +63,15 @@ namespace Tests.MonitorTaskCenter
             var manager = new TaskManager { TimeFormat = TimeFormat.DateLongMonth };
             bool fired = false;
             var ran = new ManualResetEventSlim();
-            manager.AddTask("m", new TaskUnit { Id = "later", IsRun = true, ExecuteTime = DateTime.Now.AddMonths(2) });
+            DateTime now = DateTime.Now;
+            manager.AddTask("m", new TaskUnit { Id = "later", IsRun = true, ExecuteTime = now.AddMonths(2) });
             manager.AddTaskFunc("m", "later", (s, e) => fired = true);
-            manager.AddTask("m", new TaskUnit { Id = "now", IsRun = true, ExecuteTime = DateTime.Now });
-            manager.AddTaskFunc("m", "now", (s, e) => ran.Set());
+            // A pass that runs in the next month finds that month's unit due instead.
+            for (int month = 0; month < 2; month++)
+            {
+                manager.AddTask("m", new TaskUnit { Id = "now" + month, IsRun = true, ExecuteTime = now.AddMonths(month) });
+                manager.AddTaskFunc("m", "now" + month, (s, e) => ran.Set());
+            }
             manager.Start();
             try
             {

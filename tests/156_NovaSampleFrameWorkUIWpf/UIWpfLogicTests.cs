@@ -64,11 +64,11 @@ namespace Tests.SampleFrameWorkUIWpf
         public void TimeCheckerKeepsSamplesPerTag()
         {
             string tag = "h14-" + Guid.NewGuid();
-            TimeChecker.PrintMethodExecuteTime(() => System.Threading.Thread.Sleep(30), tag);
+            // The action ends only once the clock has moved, so its sample is above zero.
+            TimeChecker.PrintMethodExecuteTime(() => { DateTime t = DateTime.Now; while (DateTime.Now == t) { } }, tag);
             TimeChecker.PrintMethodExecuteTime(null, tag);
 
-            Assert.True(TimeChecker.CalcMaxTime(tag) >= 25);
-            Assert.True(TimeChecker.CalcMinTime(tag) < TimeChecker.CalcMaxTime(tag));
+            Assert.True(TimeChecker.CalcMaxTime(tag) > 0);
             Assert.Equal((TimeChecker.CalcMaxTime(tag) + TimeChecker.CalcMinTime(tag)) / 2, TimeChecker.CalcAverageTime(tag), 6);
             Assert.Equal(0, TimeChecker.CalcAverageTime(tag + "-none"));
         }

@@ -152,15 +152,14 @@ namespace Tests.SyveTraUI
                     Assert.False(start.Enabled);
                     Assert.True(stop.Enabled);
 
-                    // Each tick redraws the ramp one column further on.
+                    // Each tick redraws the ramp one column further on; the ticks are run here
+                    // in turn, not waited for.
+                    MethodInfo tick = typeof(LEDDispTest).GetMethod("timer_moveStart_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
                     HashSet<int> firstPixels = new HashSet<int>();
-                    DateTime until = DateTime.Now.AddSeconds(5);
-                    while (firstPixels.Count < 3 && DateTime.Now < until)
+                    for (int i = 0; i < 64 && firstPixels.Count < 3; i++)
                     {
-                        Application.DoEvents();
-                        Bitmap picture = display.BackgroundImage as Bitmap;
-                        if (picture != null)
-                            firstPixels.Add(picture.GetPixel(0, 0).ToArgb());
+                        tick.Invoke(tool, new object[] { null, EventArgs.Empty });
+                        firstPixels.Add(((Bitmap)display.BackgroundImage).GetPixel(0, 0).ToArgb());
                     }
                     Assert.True(firstPixels.Count >= 3);
 

@@ -11,11 +11,12 @@ namespace Tests.NovaSampleFrameWorkLog
     public class SampleLoggerTests
     {
         /// <summary>
-        /// Waits for the logger's queue to write text to one of the module's files of today.
+        /// Waits for the logger's queue to write text to one of the module's day files (the
+        /// queue may write after midnight, into the next day's file).
         /// </summary>
         private static bool ModuleLogContains(string module, string text, int tries = 50)
         {
-            string pattern = "CabinetTool-" + DateTime.Today.ToString("yyyy-MM-dd") + "." + module + ".*.log";
+            string pattern = "CabinetTool-*." + module + ".*.log";
             for (int i = 0; i < tries; i++)
             {
                 foreach (var file in Directory.GetFiles(LogUtils.GetAppStartupPath(), pattern))

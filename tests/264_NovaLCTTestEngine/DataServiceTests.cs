@@ -8,9 +8,9 @@ namespace Tests.LCTTestEngine
 {
     public class DataServiceTests
     {
-        private static string LogText()
+        private static string LogText(DateTime day)
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "SystemLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "SystemLog_" + day.ToString("yyyy-MM-dd") + ".log");
             if (!File.Exists(file))
                 return "";
             using (var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
@@ -24,9 +24,11 @@ namespace Tests.LCTTestEngine
             string failed = "264-failed-" + Guid.NewGuid().ToString("N");
             string other = "264-other-" + Guid.NewGuid().ToString("N");
             var service = new DataService();
+            DateTime before = DateTime.Now;
             service.CompleteHitScreenStep(new TestScreenResult { ErrorCode = 1, Description = failed });
             service.CompleteHitScreenStep(new TestScreenResult { ErrorCode = 2, Description = other });
-            string log = LogText();
+            // The day's file is the one of the write's day, which may be the day after the start.
+            string log = LogText(before) + LogText(DateTime.Now);
             Assert.Contains("[DEBUG] 失败，" + failed, log);
             Assert.DoesNotContain(other, log);
         }

@@ -38,19 +38,17 @@ namespace Tests.NetTcpPeer
             ev.AddEventHandler(peer, Expression.Lambda(ev.EventHandlerType, call, ps).Compile());
         }
 
-        private static int FreePort()
+        /// <summary>Starts the server on a port the system gives it, and returns that port.</summary>
+        private static int Start(object server)
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
+            Assert.True((bool)((dynamic)server).Start("127.0.0.1", 0));
+            Socket socket = (Socket)server.GetType().GetField("_listenSocket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server);
+            return ((IPEndPoint)socket.LocalEndPoint).Port;
         }
 
         [Fact]
         public void ClientAndServerExchangeBytesAndServerSeesTheClose()
         {
-            int port = FreePort();
             dynamic server = NewServer(10);
             dynamic client = NewClient();
             try
@@ -66,7 +64,7 @@ namespace Tests.NetTcpPeer
                 On((object)server, "ClientCloseEvent", e => closed.Set());
                 On((object)client, "ReceiveDataEvent", e => { atClient = (byte[])e.Datagram; gotAtClient.Set(); });
 
-                Assert.True((bool)server.Start("127.0.0.1", port));
+                int port = Start(server);
                 Assert.True((bool)client.Connect("127.0.0.1", port, 5000));
                 Assert.True(connected.Wait(5000));
                 Assert.Equal(1, (int)server.ClientCount);
@@ -96,7 +94,6 @@ namespace Tests.NetTcpPeer
         [Fact]
         public void ServerTurnsAwayClientsBeyondItsMaximum()
         {
-            int port = FreePort();
             dynamic server = NewServer(1);
             dynamic first = NewClient();
             dynamic second = NewClient();
@@ -106,7 +103,7 @@ namespace Tests.NetTcpPeer
                 var connected = new ManualResetEventSlim();
                 On((object)server, "ServerFullEvent", e => full.Set());
                 On((object)server, "ClientConnectedEvent", e => connected.Set());
-                Assert.True((bool)server.Start("127.0.0.1", port));
+                int port = Start(server);
                 Assert.True((bool)first.Connect("127.0.0.1", port, 5000));
                 Assert.True(connected.Wait(5000));
                 second.Connect("127.0.0.1", port, 5000);
@@ -126,14 +123,18 @@ namespace Tests.NetTcpPeer
         {
             dynamic client = NewClient();
             dynamic server = NewServer(1);
+            // A port held by a socket that does not listen refuses every connection.
+            var bound = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
-                Assert.False((bool)client.Connect("127.0.0.1", FreePort(), 300));
+                bound.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                Assert.False((bool)client.Connect("127.0.0.1", ((IPEndPoint)bound.LocalEndPoint).Port, 300));
                 Assert.False((bool)client.IsConnected);
                 Assert.Equal(-2, (int)server.SendBytes(1, new byte[] { 1 }, 1));
             }
             finally
             {
+                bound.Close();
                 client.Dispose();
                 server.Dispose();
             }

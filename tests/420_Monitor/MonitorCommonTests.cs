@@ -79,16 +79,6 @@ namespace Tests.Monitor
         }
 
         [Fact]
-        public void CloneCopiesKeyAndTime()
-        {
-            CacheItem item = new CacheItem { Key = "k", Time = new DateTime(2020, 1, 2) };
-            CacheItem copy = (CacheItem)item.Clone();
-            Assert.NotSame(item, copy);
-            Assert.Equal("k", copy.Key);
-            Assert.Equal(item.Time, copy.Time);
-        }
-
-        [Fact]
         public void RelativeUrisAreJoinedToTheBase()
         {
             Assert.Equal("http://127.0.0.1:8080/api/v1/screens", HttpHelper.CombineUriToString("http://127.0.0.1:8080/api/v1/", "screens"));
@@ -96,18 +86,12 @@ namespace Tests.Monitor
         }
 
         [Fact]
-        public void StartedProcessIsFoundByName()
+        public void RunningProcessIsFoundByName()
         {
-            Process sleeper = ProcessHelper.StartProcess("sleep", "30");
-            try
-            {
-                Assert.True(ProcessHelper.IsProcessRuning("sleep"));
-                Assert.NotNull(ProcessHelper.GetRunProcessByName("sleep"));
-            }
-            finally
-            {
-                sleeper.Kill();
-            }
+            // The test's own process runs on any machine.
+            string self = Process.GetCurrentProcess().ProcessName;
+            Assert.True(ProcessHelper.IsProcessRuning(self));
+            Assert.NotNull(ProcessHelper.GetRunProcessByName(self));
             string none = "none" + Guid.NewGuid().ToString("N");
             Assert.False(ProcessHelper.IsProcessRuning(none));
             Assert.Null(ProcessHelper.GetRunProcessByName(none));

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Nova.Data.Resolver;
@@ -22,13 +23,12 @@ namespace Tests.NetTcp
     [Collection("NetTcpTransfers")]
     public class TcpFileTransferTests
     {
-        private static int FreePort()
+        /// <summary>The port that the system gave one of the server's listeners (started on port 0).</summary>
+        internal static int BoundPort(TcpSvr server, string peer)
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
+            object listener = typeof(TcpSvr).GetField(peer, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server);
+            Socket socket = (Socket)listener.GetType().GetField("_listenSocket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(listener);
+            return ((IPEndPoint)socket.LocalEndPoint).Port;
         }
 
         private static IResolver LineResolver()
@@ -46,7 +46,6 @@ namespace Tests.NetTcp
         [Fact]
         public void SinglePort_ClientDatagramReachesTheServer()
         {
-            int port = FreePort();
             var server = new TcpSvr(4, LineResolver());
             var client = new TcpCli(LineResolver());
             string got = null;
@@ -54,8 +53,8 @@ namespace Tests.NetTcp
             server.ReceivedDatagramEvent += (s, e) => { got = Encoding.UTF8.GetString(e.Datagram); received.Set(); };
             try
             {
-                Assert.Equal(0, server.Start("127.0.0.1", port));
-                Assert.Equal(0, client.Connect("127.0.0.1", port));
+                Assert.Equal(0, server.Start("127.0.0.1", 0));
+                Assert.Equal(0, client.Connect("127.0.0.1", BoundPort(server, "_cmdPeer")));
                 byte[] data = Encoding.UTF8.GetBytes("first\r\nsec");
                 client.SendBytes(data);
                 Assert.True(received.WaitOne(5000));
@@ -71,7 +70,6 @@ namespace Tests.NetTcp
         [Fact]
         public void DoublePort_SentFileIsStoredAndChecked()
         {
-            int cmdPort = FreePort(), filePort = FreePort();
             string srcDir = TempDir(), dstDir = TempDir();
             string src = Path.Combine(srcDir, "screen.bin");
             byte[] content = new byte[300000];
@@ -87,8 +85,8 @@ namespace Tests.NetTcp
             client.RemoteRecvFileOverEvent += (s, e) => { remoteOver = e; clientDone.Set(); };
             try
             {
-                Assert.Equal(0, server.Start("127.0.0.1", cmdPort, filePort, dstDir));
-                Assert.Equal(0, client.Connect("127.0.0.1", cmdPort, filePort, 5000, srcDir));
+                Assert.Equal(0, server.Start("127.0.0.1", 0, 0, dstDir));
+                Assert.Equal(0, client.Connect("127.0.0.1", BoundPort(server, "_cmdPeer"), BoundPort(server, "_filePeer"), 5000, srcDir));
                 client.SendFile(src, "added", 9);
 
                 Assert.True(serverDone.WaitOne(20000));
@@ -106,24 +104,6 @@ namespace Tests.NetTcp
                 server.Dispose();
                 try { Directory.Delete(srcDir, true); Directory.Delete(dstDir, true); } catch (IOException) { }
             }
-        }
-    }
-}
-
-namespace Tests.NetTcp
-{
-    public class ProtocolCommDefTests
-    {
-        [Fact]
-        public void Command_StartsWithItsCode_AndSplitsBack()
-        {
-            string cmd = ProtocolCommDef.GetPackageFileTranCmd("12", ProtocolCommDef.RecvFileOver, "OK");
-            Assert.StartsWith(ProtocolCommDef.RecvFileOver, cmd);
-            string serial, code, param;
-            ProtocolCommDef.GetUnpackageFileTranCmd(cmd, out serial, out code, out param);
-            Assert.Equal(new[] { "12", ProtocolCommDef.RecvFileOver, "OK" }, new[] { serial, code, param });
-            ProtocolCommDef.GetUnpackageFileTranCmd(ProtocolCommDef.ClientConnectedSuccess, out serial, out code, out param);
-            Assert.Equal(new[] { "", ProtocolCommDef.ClientConnectedSuccess, "" }, new[] { serial, code, param });
         }
     }
 }

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Nova.Data.Resolver;
@@ -50,15 +49,6 @@ namespace Tests.NovaSiteManager
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
-        public static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         public static string TempDir()
         {
             return Path.Combine(Path.GetTempPath(), "srv432_" + Guid.NewGuid().ToString("N"));
@@ -74,10 +64,11 @@ namespace Tests.NovaSiteManager
             var connected = new ManualResetEvent(false);
             int id = -1;
             server.SiteStatusChanged += (s, e) => { if (e.bConnect) { id = e.SiteId; connected.Set(); } };
-            int cmd = TestSite.FreePort(), file = TestSite.FreePort();
-            Assert.Equal((int)ServerStartResult.OK, server.Initalize("127.0.0.1", cmd, file, 2, TestSite.TempDir()));
+            // Ports 0: the system gives the listeners free ports.
+            Assert.Equal((int)ServerStartResult.OK, server.Initalize("127.0.0.1", 0, 0, 2, TestSite.TempDir()));
+            TcpSvr svr = (TcpSvr)typeof(SiteManagerServer).GetField("_svr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(server);
             site = new TestSite();
-            Assert.Equal(0, site.Connect(cmd, file));
+            Assert.Equal(0, site.Connect(Tests.NetTcp.TcpFileTransferTests.BoundPort(svr, "_cmdPeer"), Tests.NetTcp.TcpFileTransferTests.BoundPort(svr, "_filePeer")));
             Assert.True(connected.WaitOne(5000));
             siteId = id;
             return server;
