@@ -10,6 +10,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// </summary>
         Sucess,
         /// <summary>
+        /// 成功：second name of Sucess that the command manager (235) uses
+        /// </summary>
+        成功 = Sucess,
+        /// <summary>
         /// 单卡返回错误
         /// </summary>
         Error,

@@ -7,14 +7,11 @@ using SyveTra.LCTCommandManager.ServerProxy;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.ChipDataClass.ChipImplement;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.VoltageGroupManager;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.DataClass.IntegralGainChip;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.ChipToolChainDIP;
 

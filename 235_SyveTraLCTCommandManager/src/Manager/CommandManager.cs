@@ -1,14 +1,7 @@
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.LEDConfigAccessor.Bases;
-using SyveTra.GigabitSystem.LEDConfigAccessor.HD_A8s;
-using SyveTra.GigabitSystem.LEDConfigAccessor.Other;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
-using ModularDevice = SyveTra.GigabitSystem.DataClass.ModularDevice;
-using ST = SyveTra.GigabitSystem.LEDConfigAccessor.ST;
-using SyveTra.GigabitSystem.LEDConfigAccessor.DHCPCloudSynchro;
 
 namespace SyveTra.LCTCommandManager.Manager
 {

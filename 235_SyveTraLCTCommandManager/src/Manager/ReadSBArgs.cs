@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass.Sender;
 
 namespace SyveTra.LCTCommandManager.Manager
 {

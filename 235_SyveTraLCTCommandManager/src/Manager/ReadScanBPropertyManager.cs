@@ -6,7 +6,6 @@ using SyveTra.Message.Client;
 using Nova.Message.Common;
 using System;
 using System.Threading.Tasks;
-using SyveTra.GigabitSystem.DataClass.Package;
 
 namespace SyveTra.LCTCommandManager.Manager
 {

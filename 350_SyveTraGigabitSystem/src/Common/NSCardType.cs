@@ -686,5 +686,9 @@ namespace SyveTra.GigabitSystem.Common
         N5_H50 = 0x1810,
         N5_H51 = 0x1811,
         N5_H52 = 0x1812,
+        // Card types the colour-gain commands (235) and the sender-card page (276) name: the tree gives no codes for them, so they are numbered apart (0x2350 up).
+        N5 = 0x2350,
+        NovaStar = 0x2351,
+        Directedsend0801 = 0x2352,
     }
 }

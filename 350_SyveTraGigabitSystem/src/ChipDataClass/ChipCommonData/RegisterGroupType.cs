@@ -77,5 +77,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
         RegisterGroup_1st = FirstGroup,
         RegisterGroup_2nd = SecondGroup,
+        // The galvanometer-board register groups the colour-gain commands (235) send (axis to the config register,
+        // CG to config register 3, GCLK to config register 4, AGCLK to config register 5); no codes in the tree, numbered apart.
+        AxisRegister = 0x2350,
+        CgRegister = 0x2351,
+        GclkRegister = 0x2352,
+        AgclkRegister = 0x2353,
     }
 }
