@@ -46,6 +46,11 @@ namespace Nova.IO.Port
         SendSuccess = Ok,
 
         /// <summary>
+        /// 通讯完成(the CFD435A extend page's name)
+        /// </summary>
+        Finish = Ok,
+
+        /// <summary>
         /// 超时，没有回应
         /// </summary>
         TimeOut,

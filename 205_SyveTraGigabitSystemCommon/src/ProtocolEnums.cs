@@ -1084,6 +1084,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan16_WIPI = 0x10A,
         // The fixed-timing scan mode the CS2066 chip part (161) checks for; no code for it in the tree (numbered apart).
         Scan3851 = 0x1500,
+        // Name the CFD435A capability page (021) uses for the same fixed-timing scan mode (blank 5, control end 4, row change 3).
+        Scan = Scan3851,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
         // Name the MBI5754B chip part (050) uses for 1/64 scan.

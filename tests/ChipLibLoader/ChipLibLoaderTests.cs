@@ -16,6 +16,11 @@ namespace Tests.ChipLibLoader
     {
         private static object LoadChipLib()
         {
+            return LoadChipLib(typeof(ChipDataMaker).Assembly.GetType("SyveTra.GigabitSystem.ChipMaker.ChipDataReverberator", true));
+        }
+
+        private static object LoadChipLib(Type loader)
+        {
             // The loader reads <program folder>\ChipLib; the copies are removed again afterwards.
             string outChipLib = FindOutChipLib();
             string chipLib = Path.Combine(Application.StartupPath, "ChipLib");
@@ -30,7 +35,6 @@ namespace Tests.ChipLibLoader
                     File.Copy(dll, copy, true);
                     copies.Add(copy);
                 }
-                Type loader = typeof(ChipDataMaker).Assembly.GetType("SyveTra.GigabitSystem.ChipMaker.ChipDataReverberator", true);
                 return Activator.CreateInstance(loader, true);
             }
             finally
@@ -52,6 +56,24 @@ namespace Tests.ChipLibLoader
             }
             Assert.NotNull(dir);
             return Path.Combine(dir.FullName, "out", "ChipLib");
+        }
+
+        /// <summary>
+        /// 094's ChipUIReverberator finds the chip pages that the plug-ins in ChipLib export.
+        /// </summary>
+        [Fact]
+        public void ChipPagesAreFoundInChipLib()
+        {
+            Type uiLoader = typeof(SyveTra.GigabitSystem.UI.NewChip.UC_DecodeMode_Base).Assembly
+                .GetType("SyveTra.GigabitSystem.ChipMaker.ChipUIReverberator", true);
+            object loader = LoadChipLib(uiLoader);
+
+            using (var extend = Call<Control>(loader, "GetChipExtendUserControl", ChipType.Chip_CFD435A))
+            using (var capability = Call<Control>(loader, "GetChipCapabilityUserControl", ChipType.Chip_CFD435A))
+            {
+                Assert.Equal("UC_CFD435AExtend", extend.GetType().Name);
+                Assert.Equal("UC_Capability_ChipCFD435A", capability.GetType().Name);
+            }
         }
 
         private static T Call<T>(object loader, string method, ChipType chip)

@@ -590,7 +590,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             extendProperty.BlueProperty.ConstantCurrentInflectionPoint = (byte)comboBox_BConstantCurrentInflectionPoint.SelectedIndex;
 
             // Gains come from the gain control, not from any register group, in the ordinary view.
-            uC_ChipCurrentGain1.GetCurrentGain(ref red, ref green, ref blue);
+            uC_ChipCurrentGain1.GetCurrentGain(out red, out green, out blue);
             extendProperty.RedGain = red;
             extendProperty.GreenGain = green;
             extendProperty.BlueGain = blue;
@@ -707,7 +707,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // All three conditions must hold for success. Any request that fails shows its own
                 // error box, so one send can raise up to four.
                 if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Finish
-                    && e.Request.PackResult == PackageResults.Success)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterWrite4")
                     {
@@ -780,7 +780,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                               {
                                   isSuccess = false;
                                   if ((obj.Request.AckCode == 0) || (obj.Request.CommResult == Nova.IO.Port.CommResults.Finish)
-                                  || (obj.Request.PackResult == PackageResults.Success))
+                                  || (obj.Request.PackResult == PackageResults.ok))
                                   {
                                       isSuccess = true;
                                   }
