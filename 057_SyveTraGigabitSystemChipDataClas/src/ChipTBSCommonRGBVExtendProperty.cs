@@ -1017,9 +1017,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // SpecialRegisterAddr.
             RegisterCmdInfo registorInfo = new RegisterCmdInfo()
             {
-                RegisterType = RegisterGroupType.RG0,
+                RegisterType = RegisterGroupType.SpecialGroup,
                 RegisterData = this.GetSpecialGroupBytes(),
-                Address = new Common.RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0x0000

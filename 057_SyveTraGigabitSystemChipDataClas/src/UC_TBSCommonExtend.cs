@@ -755,7 +755,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // A request counts as done only if the ack code is 0 and both the communication
                 // and packing results are Ok. A failure shows an error box whatever the tag, while
                 // a success with an empty tag shows nothing.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.Ok))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                     //发送扩展数据
                     sendAndOpenTestSuccess(e, strMsg);
@@ -817,7 +817,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!InvokeRequired)
             {
                 string strMsg = String.Empty;
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.Ok))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                    
                     sendResAndOpenTestSuccess(e, strMsg);

@@ -27,6 +27,16 @@ namespace Nova.Drawing
         private AutoScaleMode _lastAutoScaleMode;
         //-----------------------------------------------------------------------
         #endregion
+
+        /// <summary>
+        /// Designer settings that the chip extend pages (057) store with the adjuster: whether
+        /// fonts and font sizes follow automatically, and the edit and label control heights.
+        /// UpdateFont does not read them.
+        /// </summary>
+        public bool AutoAdjustFont { get; set; }
+        public bool AutoAdjustFontSize { get; set; }
+        public int EditControlHeight { get; set; }
+        public int LabelContrlHeight { get; set; }
         #endregion
 
         #region Construct / Destruct
