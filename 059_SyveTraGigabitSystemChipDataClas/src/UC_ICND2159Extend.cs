@@ -51,7 +51,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             InitializeComponent();
 
-            this.ChipType = (ChipType)enumChipType.ICND2159;
+            this.ChipType = ChipType.Chip_ICND2159;
         }
 
         /// <summary>
@@ -930,8 +930,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     isSuccess = false;
                     // Any one of the three indicators counts as success; the reply is not rejected
                     // unless all three report failure.
-                    if (packageEvent.Request.AckCode == AckCode.ACK_OK || packageEvent.Request.CommResult == CommResults.PORT_ERR_SUCCESS
-                        || packageEvent.Request.PackResult == PackageResults.RESULT_OK)
+                    if (packageEvent.Request.AckCode == AckCodes.OK || packageEvent.Request.CommResult == CommResults.Ok
+                        || packageEvent.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

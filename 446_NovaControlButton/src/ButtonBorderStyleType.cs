@@ -16,6 +16,11 @@ namespace Nova.Control.Button
         /// <summary>
         /// 平面（the ICND2150S page, 208, sets it; PopButton draws it like Raise）
         /// </summary>
-        Flat
+        Flat,
+        /// <summary>
+        /// Second names the ICND2159 page (059) uses for the raised and pressed states.
+        /// </summary>
+        Raised = Raise,
+        Below = Groove,
     }
 }
