@@ -44,6 +44,8 @@ namespace Nova.IO.Port
         /// 发送成功(the low-brightness performer's name)
         /// </summary>
         SendSuccess = Ok,
+        // Second name the receiving-card polling accessor (690) tests for a completed transfer.
+        Completed = Ok,
 
         /// <summary>
         /// 超时，没有回应

@@ -157,6 +157,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         CurrentRange1 = 0,
         CurrentRange2 = 1,
+        // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
+        ChipCfgCurrentRangeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         C3_2mA = 0x10,
         CurrentRange_5MA = 0x11,
@@ -199,6 +201,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising2 = 1,
         CurrentRising3 = 2,
         CurrentRising4 = 3,
+        // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
+        ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Intensity = 0x10,
         R450ns = 0x11,
@@ -244,6 +248,8 @@ namespace SyveTra.GigabitSystem.Common
         Gray10BitMode = 80,
         Mbi5042GrayEnhanced = 5,
         Unknown = 255,
+        // The chip tool chain's (387) default mode; no code for it was found, so it is numbered apart (0x3870 block).
+        OperatingMode = 0x3870,
         // Register modes of the MBI5043/5045/5041B/A043 configs (350); no code for them was found, so they are numbered
         // apart from the byte codes above.
         Normal = 0x100,
@@ -322,6 +328,8 @@ namespace SyveTra.GigabitSystem.Common
         ModuleFlash = 1,
         ScanBoardFlash = 0,
         Unknown = 0xff,
+        // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
+        READ_FROM_BOX = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Local = 0x10,
         NoCorrectionTable = 0x11,
@@ -478,6 +486,8 @@ namespace SyveTra.GigabitSystem.Common
         Horizontal = 0,
         Unknown = 0xff,
         Vertical = 1,
+        // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).
+        DataDirectionType_LFhost = Horizontal,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,

@@ -194,6 +194,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
+        ModCascade_ColumnFrist = 0x3870,
+        ModCascade_ColumnComp = 0x3871,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         MCD_HORISONTAL_SERPENT = 0x10,
         MCD_HORISONTAL_PARALL = 0x11,
@@ -335,6 +338,8 @@ namespace SyveTra.GigabitSystem.Common
         /// not follow the order of gray level.
         /// </summary>
         Unknown = 0xFF,
+        // The chip tool chain's (387) default gray mode; no code for it was found, so it is numbered apart (0x3870 block).
+        GRY = 0x3870,
         // Names the hub part (350) uses; the table keeps the mode in a nibble, so these take the next free codes
         // below 16 (none was found in the tree).
         Much_SubField = 0x04,
@@ -1256,6 +1261,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 1扫串行
         /// </summary>
         Serial = 0x05,
+        // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
+        STATE_9 = Serial,
+        SerialEqually = Serial,
 
         // Names and codes that the protocol parser (240) reads and writes.
         HcG3G = 0x05,
@@ -1806,6 +1814,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高对比方式(LBD）
         /// </summary>
         BrightEfficiency = 5,
+        // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
+        BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
         // after BrightnessFirst = 6 of the twin enum in 119 (no code for them was found in the tree).
         Dot_Correction = 7,
@@ -2712,6 +2722,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 8位视频源模式
         /// </summary>
         Bit8 = 0x05,
+        // The gamma mode the chip tool chain (387) builds its tables with; no code for it was found, so it is numbered apart (0x3870 block).
+        Normal_Level = 0x3870,
 
         // Standard (8-bit, 256-entry gamma table) and high (10-bit, 1024-entry) definition, as the gamma builder (022) reads them.
         SD = Bit8,
@@ -3094,6 +3106,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 快速
         /// </summary>
         Fast = 1,
+        // Name the chip tool chain (387) uses for the medium speed.
+        DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         MHzlOne = 0x10,
         speed1 = 0x11,
@@ -3170,6 +3184,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 灰度增强7
         /// </summary>
         GrayEnhance7 = 2,
+        // Name the chip tool chain (387) uses for no low-gray query.
+        LowGrayQueryModeNormal = None,
 
         // Names and codes that the protocol parser (240) reads and writes.
         PCB8192 = 3,
@@ -3281,6 +3297,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 360度
         /// </summary>
         R_360,
+        // Name the chip tool chain (387) uses: no rotation.
+        NOROTATE = R_360,
         // Names the common calculators (063) use; a full turn is no rotation.
         Angle_Rotate90 = R_90,
         Angle_Rotate180 = R_180,

@@ -2,7 +2,6 @@ using SyveTra.GigabitSystem.ChipToolChainML.UIGenerator;
 using SyveTra.GigabitSystem.ChipToolChainML.Controls;
 using SyveTra.GigabitSystem.ChipToolChainML.Steps;
 using SyveTra.GigabitSystem.ChipToolChainML;
-using SyveTra.GigabitSystem.ChipToolChainML.Language;
 using RalsaTia.Shell;
 
 namespace SyveTra.GigabitSystem.ChipToolChainML

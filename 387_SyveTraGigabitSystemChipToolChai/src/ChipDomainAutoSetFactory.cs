@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
+using SyveTra.GigabitSystem.ChipDataClass;
+using RegisterAddress = SyveTra.GigabitSystem.Common.RegisterAddress;
 namespace SyveTra.GigabitSystem.ChipToolChainML
 {
     /// <summary>

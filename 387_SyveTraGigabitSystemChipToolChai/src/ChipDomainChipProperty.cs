@@ -258,7 +258,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             {
                 new RegisterCmdInfo()
                 {
-                    Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
+                    Address = new ChipDataClass.ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
                     RegisterData = GetSpecialGroupBytes(),
                     RegisterType = RegisterGroupType.Group6_SpecialParams,
                 }
@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength = SpecialDataLen,
-                    Address = new RegisterAddress(){ HightAddress = 0x1B00, LowAddress = 0x0000 }
+                    Address = new Common.RegisterAddress(){ HightAddress = 0x1B00, LowAddress = 0x0000 }
                 }
             };
             return null;

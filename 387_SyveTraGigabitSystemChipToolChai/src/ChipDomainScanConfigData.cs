@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.Language;
 using SyveTra.GigabitSystem.Files;
 
 namespace SyveTra.GigabitSystem.ChipToolChainML

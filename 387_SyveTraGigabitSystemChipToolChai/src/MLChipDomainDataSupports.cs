@@ -1,4 +1,3 @@
-using SyveTra.ChipCommonUI;
 using SyveTra.ChipToolChainDIP;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;

@@ -1,28 +1,17 @@
-using MultiLanguageUtils.ExtendPropertiesLanguages;
-using MultiLanguageUtils.ExtendPropertiesLanguages.LanguagesPck;
-using MultiLanguageUtils.ML;
 using Newtonsoft.Json;
 using Nova.Lct.Framework.Common.Log;
 using SyveTra.ChipToolChainDIP;
-using SyveTra.Drawing;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipInterface;
 using SyveTra.GigabitSystem.ChipToolChainML.Commands.ML;
 using SyveTra.GigabitSystem.ChipToolChainML.Commands.Shared;
 using SyveTra.GigabitSystem.ChipToolChainML.Configs;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWConfigAccessor.HWegCfgAccessor;
-using SyveTra.GigabitSystem.HWConfigAccessor.ScanConfigAccessor;
-using SyveTra.GigabitSystem.HWConfigAccessor.ScanConfigAccessor.Option;
 using SyveTra.Message.Client;
-using SyveTra.ScannerRelevant.ChipFactory;
 using RalsaTia;
 using RalsaTia.Common;
 using RalsaTia.Data;
-using RalsaTia.Serializers;
 using RalsaTia.Shell;
-using SyveTraFramework.Bas.BaseData;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -43,6 +32,13 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
         /// 2.小程序需要读取属性值/寄存器位值， 小程序如果故意输入 不匹配的 版本、内部属性值名，那该怎么办？ -- 预设值Exception， 然后报错。
         /// </summary>
         public const string CurrentVersion = "V1.0";
+
+        /// <summary>
+        /// 扩展属性的路径前缀和标准参数名（属性路径写作 "params_extendproperty/ScanType"）
+        /// </summary>
+        public const string ML_Params_ExtendPropertyDir = "params_extendproperty/";
+
+        public const string StandardParam_ScanType = "ScanType";
 
         public static int SelectedChipId { get; private set; } = 0;
 
@@ -483,6 +479,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             return innerChipProperty;
         }
 
+#if SCANNER_PROPERTY_ACCESSOR_025
+        // Takes 025's ScannerPropertyAccessor, which is not in the build (025 is not built yet), and
+        // nothing in the tree calls it: built once 387 references 025 and defines this symbol.
         public static void PointDistributeProcess(ScannerPropertyAccessor scanBdPropAccessor)
         {
             if (scanBdPropAccessor.ScanBoardProp.ChipPropey is ChipDomainChipProperty)
@@ -502,6 +501,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 }
             }
         }
+#endif
 
         public static IScanBoardNewCapability GetChipDomainCapability()
         {         

@@ -1,15 +1,11 @@
 using Nova.Lct.Framework.Common.Log;
-using SyveTra.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipMaker;
-using SyveTra.GigabitSystem.DataClass.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
-using SyveTra.GigabitSystem.ChipToolChainDIP.HardwareInterface;
-using SyveTra.GigabitSystem.ChipToolChainDIP.Tool;
 using Newtonsoft.Json;
 
 namespace SyveTra.GigabitSystem.ChipToolChainML

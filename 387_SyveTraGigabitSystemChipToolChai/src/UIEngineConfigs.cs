@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                     cbwt.TextChanged += (s, e) => { if (evh != null) evh(s, e); };
                 },
                 null)
-                .SetBindingBehaviour<ComboBoxWithTooltip>(
+                .SetBindingBehaviour(
                 "SelectedIndexChanged",
                 (cbwt) => cbwt.SelectedIndex,
                 ComboBoxBindingBackward)

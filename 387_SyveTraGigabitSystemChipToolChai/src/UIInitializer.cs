@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipToolChainML.Steps;
-using SyveTra.GigabitSystem.UI.Controls;
 using SyveTra.GigabitSystem.ChipToolChainML.UIGenerator;
 
 using Nova.Control;
-using SyveTra.GigabitSystem.ChipToolChainML.Language;
 using RalsaTia.Common;
 using RalsaTia.Shell;
 

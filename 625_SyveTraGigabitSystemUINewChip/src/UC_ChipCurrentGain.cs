@@ -43,6 +43,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             get { return _gainStepInfo; }
             set { _gainStepInfo = value; }
         }
+
+        /// <summary>
+        /// 增益改变（滑块松开或输入百分比后），参数为三路档位对应的寄存器值
+        /// </summary>
+        public Action<GainInfo> GainValueChanged;
         #endregion
 
         private CurrentGainStepInfo _gainStepInfo;
@@ -168,8 +173,23 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                     bestStep = pair.Key;
                 }
             }
+            int oldStep = _scrollBars[index].Value;
             _scrollBars[index].Value = Math.Min(bestStep, _scrollBars[index].Maximum);
             ShowGain(index);
+            if (_scrollBars[index].Value != oldStep)
+            {
+                OnGainValueChanged();
+            }
+        }
+
+        private void OnGainValueChanged()
+        {
+            if (GainValueChanged != null)
+            {
+                int red, green, blue;
+                GetCurrentGain(out red, out green, out blue);
+                GainValueChanged(new GainInfo { RedGain = (ushort)red, GreenGain = (ushort)green, BlueGain = (ushort)blue });
+            }
         }
 
         private static CurrentGainStepInfo GetDefaultGainStepInfo()
@@ -232,7 +252,15 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                 _scrollBars[i] = new HScrollBar { Name = "hScrollBar_Gain" + i, Minimum = 0, Maximum = 255, LargeChange = 1, Location = new Point(50, y), Size = new Size(250, 17) };
                 _gainTextBoxes[i] = new TextBox { Name = "textBox_Gain" + i, Location = new Point(310, y - 2), Size = new Size(60, 21) };
                 _unitLabels[i] = new Label { Name = "label_GainUnit" + i, Text = "%", AutoSize = true, Location = new Point(375, y + 2) };
-                _scrollBars[i].Scroll += (s, e) => ShowGain(index);
+                _scrollBars[i].Scroll += (s, e) =>
+                {
+                    ShowGain(index);
+                    // 拖动时只在松开滑块时通知一次
+                    if (e.Type == ScrollEventType.EndScroll)
+                    {
+                        OnGainValueChanged();
+                    }
+                };
                 _gainTextBoxes[i].KeyDown += (s, e) =>
                 {
                     if (e.KeyCode == Keys.Enter)

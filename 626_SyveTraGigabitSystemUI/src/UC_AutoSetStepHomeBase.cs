@@ -38,7 +38,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 所选芯片是否是PWM芯片
         /// </summary>
-        public bool IsPWMChip { get; set; }
+        public virtual bool IsPWMChip { get; set; }
 
         /// <summary>
         /// 芯片特有的数据设置，由派生页实现

@@ -222,6 +222,16 @@ namespace SyveTra.GigabitSystem.Common
         /// 无，开始都
         /// </summary>
         None = 19,
+        // Wizard steps of the chip tool chain (387): the file step, six point-distribution steps and the index it returns to;
+        // no codes for them were found, so they are numbered apart (0x3870 block).
+        AutoSteptIndex = 0x3870,
+        FILE1 = 0x3871,
+        POINT_DISTRIBUTE1 = 0x3872,
+        POINT_DISTRIBUTE2 = 0x3873,
+        POINT_DISTRIBUTE3 = 0x3874,
+        POINT_DISTRIBUTE4 = 0x3875,
+        POINT_DISTRIBUTE5 = 0x3876,
+        POINT_DISTRIBUTE6 = 0x3877,
         // Wizard steps the SM16259 chip part (033) steps through; no codes for them were found, so they follow the others.
         SetScanConfig = 20,
         SelectTemplate = 21,
@@ -556,6 +566,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 无意义
         /// </summary>
         None = 7,
+        // The old-interface detection the chip tool chain (387) sets; no code for it was found, so it is numbered apart (0x3870 block).
+        UseOldInterface = 0x3870,
 
         /// <summary>
         /// 先短路后开路

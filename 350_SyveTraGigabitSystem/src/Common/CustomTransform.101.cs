@@ -7,6 +7,16 @@ namespace SyveTra.GigabitSystem.Common
     public static partial class CustomTransform
     {
         /// <summary>
+        /// 延时 milliseconds 毫秒，期间处理界面消息。
+        /// </summary>
+        public static void Delay(int milliseconds)
+        {
+            // The one-argument form that the polling accessor (690) and others call; the interval
+            // between message pumps is not given, 1 ms as the shortest two-argument calls use.
+            Delay(milliseconds, 1);
+        }
+
+        /// <summary>
         /// 延时 milliseconds 毫秒，期间每 interval 毫秒处理一次界面消息，界面不卡死。
         /// </summary>
         public static void Delay(int milliseconds, int interval)

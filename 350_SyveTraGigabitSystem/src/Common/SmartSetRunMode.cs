@@ -14,6 +14,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 扫描倍增使用
         /// </summary>
         Scan32Mode = 1,
+        // The run mode the chip tool chain (387) returns; no code for it was found, so it is numbered apart (0x3870 block).
+        SupportSetInFaceFile = 0x3870,
         // Names the SM16259 chip part (033) uses: the generic run mode is the ordinary one; the convenient mode has no code in the tree
         // (the ICND2100 part gives 2 to the U-disk playback card), so it is numbered apart.
         Generic = Ordinary,

@@ -5,14 +5,11 @@ using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.ChipToolChainML.UIGenerator;
 using SyveTra.GigabitSystem.ChipToolChainML;
-using SyveTra.GigabitSystem.UI.BuiltInControls;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Control;
 using SyveTra.GigabitSystem.ChipToolChainML.Steps;
-using SyveTra.GigabitSystem.ChipToolChainML.Language;
 using RalsaTia.Common;
 using RalsaTia.Shell;
-using SyveTra.GigabitSystem.UI.Controls;
 
 namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
 {

@@ -4,9 +4,7 @@ using System.Drawing;
 
 using SyveTra.GigabitSystem.Common;
 
-using NovaTable;
 using RalsaTia.Shell;
-using RalsaTia.Controls;
 using SyveTra.GigabitSystem.UI;
 
 namespace SyveTra.GigabitSystem.ChipToolChainML.Controls

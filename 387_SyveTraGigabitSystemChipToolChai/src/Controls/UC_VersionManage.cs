@@ -6,11 +6,6 @@ using System.Resources;
 using System.Collections.Generic;
 using System.ComponentModel;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.PluginInterface;
-using SyveTra.GigabitSystem.UICommon;
-using SyveTra.GigabitSystem.ChipToolChainML.Modules.Version;
-using SyveTra.GigabitSystem.ChipToolChainML.Common.Manager;
-using SyveTra.GigabitSystem.ChipToolChainML.DataType;
 
 namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
 {

@@ -6,7 +6,6 @@ using SyveTra.ChipToolChainDIP;
 using SyveTra.GigabitSystem.ChipToolChainML.Controls;
 using RalsaTia.Common;
 using RalsaTia.Shell;
-using RalsaTia.Controls;
 using SyveTra.GigabitSystem.ChipToolChainML.Steps;
 
 namespace SyveTra.GigabitSystem.ChipToolChainML.UIGenerator

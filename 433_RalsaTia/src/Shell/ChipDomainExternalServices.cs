@@ -74,6 +74,11 @@ namespace RalsaTia.Shell
         public static ChipPackagesSupports PackagesSupports => SingletonInternal<ChipPackagesSupports>.Instance;
 
         /// <summary>
+        /// 芯片云端
+        /// </summary>
+        public static ChipDomainCloud Cloud { get; } = new ChipDomainCloud();
+
+        /// <summary>
         /// 启动芯片域服务
         /// </summary>
         public static void Start()

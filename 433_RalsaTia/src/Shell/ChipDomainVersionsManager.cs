@@ -56,6 +56,21 @@ namespace RalsaTia.Shell
         }
 
         /// <summary>
+        /// 云端各芯片的版本表（ChipDomainCloud.RefershCloudChipsInfo 刷新）
+        /// </summary>
+        public ChipVersionsTable CloudChipVersions { get; } = new ChipVersionsTable();
+
+        /// <summary>
+        /// 从云端下载芯片工程包并导入、登记其版本
+        /// </summary>
+        public bool DownloadChipPackageFromCloud(string chipName, string chipVersion, out ChipHeader header)
+        {
+            header = null;
+            return ChipDomainShellServices.Cloud.DownloadChipPackage(chipName, chipVersion, out var binFileName)
+                && ImportChipBin(binFileName, out header);
+        }
+
+        /// <summary>
         /// 版本在该芯片版本列表中的序号，不存在时为-1
         /// </summary>
         public int FindVersionIndex(int chipId, string version)

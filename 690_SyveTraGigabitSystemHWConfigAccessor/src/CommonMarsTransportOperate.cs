@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // All three must hold: the package completed, the port reported Ok, and the device
             // acknowledged with code 0.
-            return pack.PackResult == PackageResults.Complete && pack.CommResult == Nova.IO.Port.CommResults.Ok && pack.AckCode == 0;
+            return pack.PackResult == PackageResults.ok && pack.CommResult == Nova.IO.Port.CommResults.Ok && pack.AckCode == 0;
         }
 
         /// <summary>
