@@ -28,7 +28,7 @@ namespace SyveTra.GigabitSystem
 
             string chipstr = string.Empty;
             Hashtable htTable = null;
-            MultiLanguageUtils.ReadLanguageResource(langResFile, frmName, ref htTable);
+            MultiLanguageUtils.ReadLanguageResource(langResFile, frmName, out htTable);
 
             //产品类芯片资源来自语言文件
             foreach (ChipType chip in ChipTypeHelper.GetValues())

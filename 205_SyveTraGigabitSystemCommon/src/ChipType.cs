@@ -671,6 +671,7 @@ namespace SyveTra.GigabitSystem.Common
 
         #region 别名
         // Second names for codes named above; ToString gives the first name of a code.
+        public static readonly ChipType None = new ChipType(0); //同 Chip_CommonBase (the chip choosers of 180: no chip selected)
         public static readonly ChipType Chip_C8385 = new ChipType(363); //同 Chip_CFD8385
         public static readonly ChipType Chip_C8365 = new ChipType(387); //同 Chip_CFD8365
         public static readonly ChipType Chip_291 = new ChipType(291); //同 Chip_ICND2260

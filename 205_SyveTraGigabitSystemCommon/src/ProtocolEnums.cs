@@ -549,6 +549,8 @@ namespace SyveTra.GigabitSystem.Common
         ///静态
         /// </summary>
         Scan_static = 0x01,
+        // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
+        ErrorScan = 0x3180,
         /// <summary>
         /// 动态2扫
         /// </summary>
@@ -1140,6 +1142,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 低电平有效
         /// </summary>
         LowEnable = 0x01,
+        // Names the smart-set OE page (180) uses: black (low level) active and high level active.
+        OE_LOW_EFFECT = LowEnable,
+        OE_HIGH_EFFECT = HighEnable,
         /// <summary>
         /// 未知
         /// </summary>

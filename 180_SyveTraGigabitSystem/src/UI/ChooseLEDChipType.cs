@@ -336,7 +336,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Enter is swallowed while the grid has focus, so the grid does not move to the next row.
         /// Elsewhere, Enter reaches the form, whose OK button carries DialogResult.OK.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Enter)
             {

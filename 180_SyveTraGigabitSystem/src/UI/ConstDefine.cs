@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.ScreenColorZoneDisplay;
-using SyveTra.GigabitSystem.Control;
-using SyveTra.GigabitSystem.Model;
 using SyveTra.GigabitSystem.Common;
-using Nova.Runtime.Serialization.DataAccessor;
-using SyveTra.GigabitSystem.DataManager;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 
 

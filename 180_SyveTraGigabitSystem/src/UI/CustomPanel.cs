@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Every message, WM_ERASEBKGND included, goes to the base handler unchanged.
         /// </summary>
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
              base.WndProc(ref m);
         }

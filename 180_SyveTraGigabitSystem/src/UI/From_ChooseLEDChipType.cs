@@ -24,8 +24,8 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.UpdateLanguage(_lanFileNameStr, this);
             // Both language tables must be loaded before GetChipType, which reads chip names from
             // _chipInfoHashTable.
-            MultiLanguageUtils.ReadLanguageResource(_lanFileNameStr, "ChooseLEDChipType_String", ref _remindeInfoHashTable);
-            MultiLanguageUtils.ReadLanguageResource(_proxyLangFileNameStr, "ProtocolEnum_Interface", ref _chipInfoHashTable);
+            MultiLanguageUtils.ReadLanguageResource(_lanFileNameStr, "ChooseLEDChipType_String", out _remindeInfoHashTable);
+            MultiLanguageUtils.ReadLanguageResource(_proxyLangFileNameStr, "ProtocolEnum_Interface", out _chipInfoHashTable);
             GetChipType(chiptype);
         }
 
@@ -75,7 +75,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A type is listed only when one of the two name lookups succeeds; when both fail
                 // the placeholder is assigned but never added, and Unknown is always left out.
                 if (!CustomTransform.GetLanguageString(type.ToString(), _chipInfoHashTable, out chipName)
-                    && !MLCore.GetChipName((int)type, ref chipName))
+                    && !MLCore.GetChipName((int)type, out chipName))
                 {
                     chipName = "缺少语言资源！";
                 }
@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
             foreach (int domainType in MLCore.GetVaildChipTypes())
             {
                 if (!chipTypeStrDic.ContainsKey((ChipType)domainType) &&
-                    MLCore.GetChipName(domainType, ref ChipNameStr))
+                    MLCore.GetChipName(domainType, out ChipNameStr))
                 {
                     chipTypeStrDic.Add((ChipType)domainType, ChipNameStr);
                     chipTypeStrList.Add(ChipNameStr);
