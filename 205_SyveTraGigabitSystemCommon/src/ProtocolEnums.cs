@@ -194,6 +194,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
+        ModCascade_ColumnFrist = 0x3870,
+        ModCascade_ColumnComp = 0x3871,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         MCD_HORISONTAL_SERPENT = 0x10,
         MCD_HORISONTAL_PARALL = 0x11,
@@ -335,6 +338,8 @@ namespace SyveTra.GigabitSystem.Common
         /// not follow the order of gray level.
         /// </summary>
         Unknown = 0xFF,
+        // The chip tool chain's (387) default gray mode; no code for it was found, so it is numbered apart (0x3870 block).
+        GRY = 0x3870,
         // Names the hub part (350) uses; the table keeps the mode in a nibble, so these take the next free codes
         // below 16 (none was found in the tree).
         Much_SubField = 0x04,
@@ -544,6 +549,8 @@ namespace SyveTra.GigabitSystem.Common
         ///静态
         /// </summary>
         Scan_static = 0x01,
+        // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
+        ErrorScan = 0x3180,
         /// <summary>
         /// 动态2扫
         /// </summary>
@@ -1137,6 +1144,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 低电平有效
         /// </summary>
         LowEnable = 0x01,
+        // Names the smart-set OE page (180) uses: black (low level) active and high level active.
+        OE_LOW_EFFECT = LowEnable,
+        OE_HIGH_EFFECT = HighEnable,
         /// <summary>
         /// 未知
         /// </summary>
@@ -1258,6 +1268,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 1扫串行
         /// </summary>
         Serial = 0x05,
+        // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
+        STATE_9 = Serial,
+        SerialEqually = Serial,
 
         // Names and codes that the protocol parser (240) reads and writes.
         HcG3G = 0x05,
@@ -1808,6 +1821,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高对比方式(LBD）
         /// </summary>
         BrightEfficiency = 5,
+        // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
+        BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
         // after BrightnessFirst = 6 of the twin enum in 119 (no code for them was found in the tree).
         Dot_Correction = 7,
@@ -2714,6 +2729,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 8位视频源模式
         /// </summary>
         Bit8 = 0x05,
+        // The gamma mode the chip tool chain (387) builds its tables with; no code for it was found, so it is numbered apart (0x3870 block).
+        Normal_Level = 0x3870,
 
         // Standard (8-bit, 256-entry gamma table) and high (10-bit, 1024-entry) definition, as the gamma builder (022) reads them.
         SD = Bit8,
@@ -3096,6 +3113,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 快速
         /// </summary>
         Fast = 1,
+        // Name the chip tool chain (387) uses for the medium speed.
+        DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         MHzlOne = 0x10,
         speed1 = 0x11,
@@ -3172,6 +3191,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 灰度增强7
         /// </summary>
         GrayEnhance7 = 2,
+        // Name the chip tool chain (387) uses for no low-gray query.
+        LowGrayQueryModeNormal = None,
 
         // Names and codes that the protocol parser (240) reads and writes.
         PCB8192 = 3,
@@ -3283,6 +3304,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 360度
         /// </summary>
         R_360,
+        // Name the chip tool chain (387) uses: no rotation.
+        NOROTATE = R_360,
         // Names the common calculators (063) use; a full turn is no rotation.
         Angle_Rotate90 = R_90,
         Angle_Rotate180 = R_180,

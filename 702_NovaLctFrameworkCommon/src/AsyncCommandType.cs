@@ -10,5 +10,6 @@ namespace Nova.Lct.Framework.Common
         /// 在工作线程上执行, 期间显示等待窗体
         /// </summary>
         WithWaitForm = 0,
+        WaitingAnimation = WithWaitForm,
     }
 }

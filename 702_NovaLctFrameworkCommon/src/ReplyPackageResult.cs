@@ -14,6 +14,7 @@ namespace Nova.Lct.Framework.Common
         Success = 0,
         SUCCESS = Success,
         Succeed = Success,
+        AllSuccess = Success,
         /// <summary>
         /// 检查通过, 可以继续下一步
         /// </summary>

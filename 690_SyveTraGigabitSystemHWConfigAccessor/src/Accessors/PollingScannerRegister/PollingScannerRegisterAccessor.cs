@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using SyveTra.CorrectionProtocol;
 using System.Resources;
 using System.Diagnostics;
-using Nova.Database;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.LctCommon;
