@@ -51,6 +51,11 @@ namespace Nova.IO.Port
         TimeOut,
 
         /// <summary>
+        /// 超时(the point-detect part's name)
+        /// </summary>
+        Timeout = TimeOut,
+
+        /// <summary>
         /// 端口未打开
         /// </summary>
         PortNotOpen,

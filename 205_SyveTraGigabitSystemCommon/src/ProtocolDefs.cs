@@ -11,6 +11,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         ok = 0,
         OK = ok,
+        // the point-detect part's (379) name
+        ACK_OK = ok,
         // the low-brightness performer's (105) name for the acknowledged reply
         Successful = ok,
         timeout = 1,
@@ -376,6 +378,8 @@ namespace SyveTra.GigabitSystem.Common
         common_TypeB = 12,
         // Name the SM16259 chip part (033) uses for a regular (not irregular) cabinet.
         Normal = None,
+        // Name the point-detect part (379) uses for a plain (not a common irregular) cabinet or none.
+        CommonCabinetOrNoCabinet = None,
         // Second name the SCL8080 chip part (081) uses for a cabinet that is not a common irregular one.
         UnCommonIrCabinet = None,
         // Second name the MBI5850 chip part (123) uses for a cabinet that is not a common irregular one.
@@ -478,6 +482,9 @@ namespace SyveTra.GigabitSystem.Common
         Horizontal = 0,
         Unknown = 0xff,
         Vertical = 1,
+        // Names the point-detect part (379) uses: data along the rows, so the scan line steps down Y.
+        Horzontal = Horizontal,
+        Scan_Physical_Num = Horizontal,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,

@@ -212,6 +212,16 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRight = LeftRight,
         BottomToUp = DownUp,
         UpToBottom = UpDown,
+        // Names the point-detect part (379) uses for the four cascade directions.
+        Left_To_Right = LeftRight,
+        LeftToRigth = LeftRight,
+        Right_To_Left = RightLeft,
+        RigthToLeft = RightLeft,
+        Down_to_Up = DownUp,
+        Up_to_Down = UpDown,
+        // 379: modules cascade vertically, turning at the top from right to left; no code for it
+        // was found, so it is numbered apart (0x2700 block).
+        UpToDownAndRightToLeft = 0x2700,
         // 063: horizontal cascade left to right, and the reversed ones (right to left, bottom to top).
         Horizontal = LeftRight,
         Horizontal_Reverse = RightLeft,

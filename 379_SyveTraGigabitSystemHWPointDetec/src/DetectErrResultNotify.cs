@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
         /// <summary>
         /// 发送带ACK的标准数据帧的包操作结果
         /// </summary>
-        private Nova.Message.Common.PackageResults _packageRes = Nova.Message.Common.PackageResults.SUCCESS;
+        private Nova.Message.Common.PackageResults _packageRes = Nova.Message.Common.PackageResults.ok;
 
         /// <summary>
         /// 出错时的异常原因

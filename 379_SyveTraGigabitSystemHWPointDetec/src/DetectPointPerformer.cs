@@ -16,6 +16,7 @@ using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipDataClass;
 using RegisterGroupType = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterGroupType;
+using ChipCommonData = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 namespace SyveTra.GigabitSystem.HWPointDetect
 {
     /// <summary>
@@ -3027,7 +3028,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             {
                 System.Diagnostics.Debug.WriteLine("RequestComplete" + strTag);
                 //记录上次的点检记录
-                if (!(ackType == AckResults.OK && comRes == CommResults.OK) || packageRes != PackageResults.OK)
+                if (!(ackType == AckResults.OK && comRes == CommResults.OK) || packageRes != PackageResults.ok)
                 {
                     //记录发生错误，未接受到响应
                     _lastHWErrNotify = new DetectErrResultNotify(ErrorStep.SendDTCommand, ackType, comRes, packageRes,

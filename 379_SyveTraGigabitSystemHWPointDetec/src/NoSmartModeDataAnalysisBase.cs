@@ -77,6 +77,30 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             return true;
         }
         /** 
+        *@brief 获取点检数据的读取长度: the bytes CaculateLineDataBaseOfNoSM takes, the groups of
+        *       every flash chip present; without a flash topology, the length the module gives
+        *@param   scanBdParams：接收卡参数
+        *@return  读取长度
+        */
+        protected int GetReadDetectDataLength(DetectPointPerformer.ScanBdParams scanBdParams)
+        {
+            FlashTopology topology = scanBdParams.ScanBdProp.FlashPTopology;
+            if (topology == null || topology.FlashTopologyAndMeaasges == null || topology.FlashTopologyAndMeaasges.Count <= 0)
+            {
+                return MarkReadDataLength(scanBdParams);
+            }
+            int oneGroupLen = CalculateOneGroupDataLen(Convert.ToInt32(scanBdParams.ScanBdProp.StandardLedModuleProp.ScanType), GetShiftLen(scanBdParams));
+            int readLen = 0;
+            foreach (FlashTopologyAndMeaasge flash in topology.FlashTopologyAndMeaasges)
+            {
+                if (flash.ThisFlashExist)
+                {
+                    readLen += flash.GroupNumInModule * oneGroupLen;
+                }
+            }
+            return readLen;
+        }
+        /** 
         *@brief 计算组数据点数
         *@param     scanCount：扫描数      shiftLen：偏移量  
         *@return   组数据长度

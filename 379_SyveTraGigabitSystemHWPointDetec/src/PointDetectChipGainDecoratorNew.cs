@@ -718,7 +718,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             minGain = 0f;
             if (_isSystemSupport)
             {
-                _chipGain.GetGainRange(ref maxGain, ref minGain);
+                _chipGain.GetGainRange(out maxGain, out minGain);
             }
         }
         /// <summary>

@@ -6,6 +6,17 @@ namespace SyveTra.GigabitSystem.Common
     public static class SystemAddress
     {
         /// <summary>
+        /// 上位机(终端)地址: the source address of every request, 254 as the builders pass it
+        /// </summary>
+        public static readonly byte TERMINAL_DEVICE_ADDRESS = (byte)0xFE;
+
+        /// <summary>
+        /// The device-type byte of a request addressed through the sending card to a receiving
+        /// card behind one of its ports (1, as the scanner builders pass it)
+        /// </summary>
+        public static readonly byte DEFAULT_SENDCARD_ADDRESS_ON_TERMINAL = (byte)0x01;
+
+        /// <summary>
         /// ACE发送卡广播地址
         /// </summary>
         public static readonly byte SENDER_BROADCAST_ADDRESS = (byte)0xFF;

@@ -14,6 +14,8 @@ namespace SyveTra.GigabitSystem.Common
         /// GradeN equals N; None is 0, the default value.
         /// </summary>
         Grade1 = 1,
+        // Name the point-detect part (379) gives the lowest grade (chips without a threshold).
+        eThreshold1 = Grade1,
 
         Grade2 = 2,
 

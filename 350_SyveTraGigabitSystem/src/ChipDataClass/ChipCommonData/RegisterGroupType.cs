@@ -77,5 +77,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
         RegisterGroup_1st = FirstGroup,
         RegisterGroup_2nd = SecondGroup,
+        // Names the point-detect part (379) uses for the four register groups.
+        FirstGroupRegister = FirstGroup,
+        SecondGroupRegister = SecondGroup,
+        ThirdGroupRegister = ThirdGroup,
+        FourthGroupRegister = FourthGroup,
     }
 }
