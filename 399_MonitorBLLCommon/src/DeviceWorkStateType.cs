@@ -20,6 +20,11 @@ namespace Monitor.BLL.Common
         /// <summary>
         /// 错误
         /// </summary>
-        Error
+        Error,
+        /// <summary>
+        /// Hub未配置: the state the expansion card's error rule leaves out; no code for it was
+        /// found, so it is numbered apart.
+        /// </summary>
+        HubNoConfig = 0x2700,
     }
 }

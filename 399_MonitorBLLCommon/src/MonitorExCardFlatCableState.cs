@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Nova.Monitoring.UI.ScannerStatusDisplay;
 
 namespace Monitor.BLL.Common
 {

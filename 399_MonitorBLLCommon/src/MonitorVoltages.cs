@@ -1,4 +1,4 @@
-using Monitor.BLL.AlarmConfig;
+using static Monitor.BLL.Common.AlarmConfig;
 using System.Collections.Generic;
 using System.Linq;
 namespace Monitor.BLL.Common

@@ -1,7 +1,7 @@
-using Monitor.Rule;
+using Monitor.BLL.Common;
 using System;
 
-namespace Monitor.BLL.Common {
+namespace Monitor.Rule {
     /// <summary>
     /// Put on a property of a reading class to mark it as the value rules are checked against;
     /// several may be stacked on one property.

@@ -9,6 +9,11 @@ namespace Monitor.Rule
         NotEqual,
         GreaterThan,
         LessThan,
+        // Names the monitor readings (399) give in their rule attributes.
+        EqualsSitu = Equal,
+        NotEqualsSitu = NotEqual,
+        GreaterSitu = GreaterThan,
+        LessSitu = LessThan,
         GreaterThanOrEqual,
         LessThanOrEqual,
         /// <summary>
@@ -21,6 +26,8 @@ namespace Monitor.Rule
         /// <summary>
         /// 自定义验证方法
         /// </summary>
-        CustomVerify
+        CustomVerify,
+        // The monitor readings' (399) name for a check by their own method (CustomVerifyName).
+        SitutVerification = CustomVerify,
     }
 }

@@ -13,6 +13,12 @@ namespace Monitor.Rule
         /// <summary>
         /// 任意一个规则验证通过即可
         /// </summary>
-        Any
+        Any,
+
+        /// <summary>
+        /// The monitor readings' (399) name for the rules checked as the any-group beside the ALL
+        /// rules: a reading below or above its band.
+        /// </summary>
+        And = Any,
     }
 }

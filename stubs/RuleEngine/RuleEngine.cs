@@ -38,6 +38,11 @@ namespace RuleEngine
                 case Operator.Like:
                     return left != null && right != null && IsLike(left.ToString(), right.ToString());
             }
+            // A property type that declares its own comparison operators (the monitor readings' value
+            // classes) is compared through the one taking the rule value's type.
+            MethodInfo userOperator = FindOperator(type, op, right);
+            if (userOperator != null)
+                return left != null && (bool)userOperator.Invoke(null, new object[] { left, right });
             object converted = ConvertTo(right, type);
             switch (op)
             {
@@ -62,6 +67,22 @@ namespace RuleEngine
                 default:
                     return false;
             }
+        }
+
+        private static MethodInfo FindOperator(Type type, Operator op, object right)
+        {
+            string[] names = { "op_Equality", "op_Inequality", "op_GreaterThan", "op_LessThan", "op_GreaterThanOrEqual", "op_LessThanOrEqual" };
+            int index = (int)op;
+            if (right == null || type.IsPrimitive || index >= names.Length)
+                return null;
+            foreach (MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Static))
+            {
+                ParameterInfo[] parameters = method.GetParameters();
+                if (method.Name == names[index] && parameters.Length == 2 && parameters[0].ParameterType == type
+                    && parameters[1].ParameterType == right.GetType() && method.ReturnType == typeof(bool))
+                    return method;
+            }
+            return null;
         }
 
         private static bool FoundIn(object left, Type type, object right)
