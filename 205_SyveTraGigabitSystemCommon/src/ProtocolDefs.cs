@@ -11,6 +11,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         ok = 0,
         OK = ok,
+        // the point-detect part's (379) name
+        ACK_OK = ok,
         // the low-brightness performer's (105) name for the acknowledged reply
         Successful = ok,
         timeout = 1,
@@ -384,6 +386,8 @@ namespace SyveTra.GigabitSystem.Common
         common_TypeB = 12,
         // Name the SM16259 chip part (033) uses for a regular (not irregular) cabinet.
         Normal = None,
+        // Name the point-detect part (379) uses for a plain (not a common irregular) cabinet or none.
+        CommonCabinetOrNoCabinet = None,
         // Second name the SCL8080 chip part (081) uses for a cabinet that is not a common irregular one.
         UnCommonIrCabinet = None,
         // Second name the MBI5850 chip part (123) uses for a cabinet that is not a common irregular one.
@@ -488,6 +492,9 @@ namespace SyveTra.GigabitSystem.Common
         Vertical = 1,
         // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).
         DataDirectionType_LFhost = Horizontal,
+        // Names the point-detect part (379) uses: data along the rows, so the scan line steps down Y.
+        Horzontal = Horizontal,
+        Scan_Physical_Num = Horizontal,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,

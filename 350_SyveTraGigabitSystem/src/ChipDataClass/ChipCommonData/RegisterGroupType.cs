@@ -85,5 +85,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         CgRegister = 0x2351,
         GclkRegister = 0x2352,
         AgclkRegister = 0x2353,
+        // Names the point-detect part (379) uses for the four register groups.
+        FirstGroupRegister = FirstGroup,
+        SecondGroupRegister = SecondGroup,
+        ThirdGroupRegister = ThirdGroup,
+        FourthGroupRegister = FourthGroup,
     }
 }
