@@ -37,7 +37,11 @@ namespace SyveTra.GigabitSystem.UI
             /// <summary>
             /// 模组选像素
             /// </summary>
-            ScannerPixel
+            ScannerPixel,
+            /// <summary>
+            /// 接收卡（the multi-batch page's (291) name for the layout selection）
+            /// </summary>
+            ScanBoard = Topology
         }
 
 
@@ -810,6 +814,25 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 获取当前选中的选择类型
         /// </summary>
+        /// <summary>
+        /// 设置排布图的模组尺寸（像素）
+        /// </summary>
+        public void SetModuleValue(int width, int height)
+        {
+            this.uC_TopologySelect_topo.ModuleSize = new Size(width, height);
+        }
+
+        /// <summary>
+        /// 是否扩展批次：held for the multi-batch window (291), which sets it before the picker
+        /// opens; the selection itself does not depend on it.
+        /// </summary>
+        public bool IsExtend { get; private set; }
+
+        public void SetIsExtend(bool isExtend)
+        {
+            this.IsExtend = isExtend;
+        }
+
         public AreaSelectType GetCurrentSelectType()
         {
             if (radioButton_screen.Checked)

@@ -9,6 +9,8 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
         /// 正确；
         /// </summary>
         Success = 0,
+        // The multi-batch page's (291) name for the same result.
+        SUCCESS = Success,
         /// <summary>
         /// 数据错误；
         /// </summary>

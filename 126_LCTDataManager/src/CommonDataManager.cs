@@ -41,6 +41,21 @@ namespace LCT.DataManager
                 return linkList.IndexOf(true);
             }
 
+            /// <summary>
+            /// 第一个已连接网口上第一块接收卡的位置（第一张发送卡）；没有已连接的网口时返回false。
+            /// </summary>
+            public bool GetFirstLinkScanBdPos(ILCTServerBaseProxy serverProxy, string portName, out ScanBoardPositionNew position)
+            {
+                position = new ScanBoardPositionNew()
+                {
+                    SelectedPortName = portName,
+                    SenderIndex = 0,
+                    PortIndex = GetSenderLink(serverProxy, portName, 0),
+                    ScanBdIndex = 0,
+                };
+                return position.PortIndex >= 0;
+            }
+
             private static List<bool> ParseLinkState(byte[] data)
             {
                 List<bool> linkList = new List<bool>();

@@ -13,6 +13,8 @@ namespace SyveTra.GigabitSystem.Common
         OK = ok,
         // the low-brightness performer's (105) name for the acknowledged reply
         Successful = ok,
+        // the multi-batch page's (291) name
+        SUCCESS = ok,
         timeout = 1,
         requestCrcErr = 2,
         replyCrcErr = 3,
@@ -423,6 +425,14 @@ namespace SyveTra.GigabitSystem.Common
         Dot_Correct = 0x10,
         Dot_Correct_And_Module_Correct = 0x11,
         Online = 0x12,
+        // Names the multi-batch pages (291) use: Brightness is the brightness correction; no code was
+        // found for the others, so they are numbered apart (None, NULL and CorrectionNull: no type).
+        Brightness = BrightCorrection,
+        None = 0x13,
+        NULL = None,
+        CorrectionNull = None,
+        System = 0x14,
+        LowBrightnessCorrect = 0x15,
     }
 
     [Serializable]

@@ -215,7 +215,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int AllScaleInfoAddr = 0x00107000;
         public static readonly int AllScaleInfoOccupancy = 1;
         public static readonly uint AreaCoefsOperateAddr = 0x00108000;
-        public static readonly int AreaCoefsOperateOccupancy = 1;
+        // Operation byte, area (four 16-bit values) and 32 data bytes, the 41 bytes the multi-batch page (291) writes.
+        public static readonly int AreaCoefsOperateOccupancy = 41;
         public static readonly int AttachedMonitorCardExistAddr = 0x002AF004;
         public static readonly int AttachedMonitorCardExistOccupancy = 1;
         public static readonly uint AttachedMonitorCardModleAddr = 0x0010A000;
@@ -231,7 +232,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint AutoScreenSettingAddr = 0x0010E000;
         public static readonly int AutoScreenSettingOccupancy = 1;
         public static readonly uint AverMatrixAddr = 0x00110000;
-        public static readonly int AverMatrixOccupancy = 1;
+        // The averaged 3x3 matrix: nine 16-bit values, as the multi-batch page (291) reads it.
+        public static readonly int AverMatrixOccupancy = 18;
         public static readonly uint BackUpFileAddr = 0x00111000;
         public static readonly uint BackUpFileHeaderAddr = 0x00112000;
         public static readonly int BackUpFileHeaderAddrOccupancy = 0x00000001;

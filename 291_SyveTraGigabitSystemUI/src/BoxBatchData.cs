@@ -249,6 +249,12 @@ namespace SyveTra.GigabitSystem.UI
             set { _isExtendCG = value; }
         }
 
+        /// <summary>
+        /// 是否修正过扩展色域 (the gamut extension page clears it when no batch keeps its target)
+        /// </summary>
+        [XmlIgnore]
+        public bool IsCorrectExtend { get; set; }
+
         [XmlIgnore]
         public Dictionary<int, ColorGamut> CorrectCG
         {

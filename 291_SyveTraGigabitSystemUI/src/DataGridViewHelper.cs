@@ -56,6 +56,8 @@ namespace SyveTra.GigabitSystem.UI
 
     }
 
+    // AdjustRGBValueEventArgs.cs holds these two structs with the white main component too.
+#if ADJUSTRGB_FIELD_COPY
     /// <summary>
     /// Same layout as the HSI range, but bounds red, green and blue components for each colour.
     /// </summary>
@@ -104,6 +106,7 @@ namespace SyveTra.GigabitSystem.UI
         public int WhiteB;
 
     }
+#endif
 
     public enum AdjustRodFlag
     {
@@ -163,6 +166,8 @@ namespace SyveTra.GigabitSystem.UI
     {
         NormalRGBW,
         Balance,
+        // 视觉调节 (the pages' third algorithm; the enum's next value)
+        Visual,
     }
     public enum HelpLinkType
     {
@@ -181,5 +186,9 @@ namespace SyveTra.GigabitSystem.UI
 		/// entries.
 		/// </summary>
 		File = 1000, 
+		// Modes the pages test for (adjustment without a meter reading, automatic); no codes
+		// are given, so they follow File.
+		Regulate = 1001,
+		Auto = 1002,
     } 
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.ScreenAreaAcquirer;
 using Nova.Control;
 using Nova.Resource.Language;
 using System.Windows.Forms;

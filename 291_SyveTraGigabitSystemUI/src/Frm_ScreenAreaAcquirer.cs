@@ -9,14 +9,11 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Log;
 using System.Drawing.Drawing2D;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.PollingScannerRegisters;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.Message.Client;
 using Nova.Xml.Serialization;
 using Nova.Correct.ColorGamutInfo;
-using MathLibrary;
 using Nova.Correct.Algorithm;
-using Models;
 using SyveTra.GigabitSystem.UI;
 
 namespace SyveTra.GigabitSystem.UI

@@ -205,7 +205,7 @@ namespace SyveTra.GigabitSystem.UI
                     rgb.R = Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[currIndex].RedR;
                     rgb.G = Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[currIndex].RedG;
                     rgb.B = Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[currIndex].RedB;
-                    if (AdjustCoefficient.IsRGBtoHSI(Correct.Algorithm.Common.Color.Red, rgb, ref hsi))
+                    if (AdjustCoefficient.IsRGBtoHSI(Nova.Correct.Algorithm.Common.Color.Red, rgb, ref hsi))
                     {
                         tmp.RedH = hsi.H;
                         tmp.RedS = hsi.S;
@@ -478,7 +478,7 @@ namespace SyveTra.GigabitSystem.UI
                 rgb.R = Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[currIndex].RedR;
                 rgb.G = Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[currIndex].RedG;
                 rgb.B = Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[currIndex].RedB;
-                if (AdjustCoefficient.IsRGBtoHSI(Correct.Algorithm.Common.Color.Red, rgb, ref hsi) == false)
+                if (AdjustCoefficient.IsRGBtoHSI(Nova.Correct.Algorithm.Common.Color.Red, rgb, ref hsi) == false)
                 {
                     isRgbtoHSI = false;
                 }

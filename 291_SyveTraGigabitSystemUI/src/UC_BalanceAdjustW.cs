@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.Windows.Forms;
 using Nova.Control;
 using Nova.Correct.Algorithm;

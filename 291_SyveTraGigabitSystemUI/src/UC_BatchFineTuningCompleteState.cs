@@ -6,7 +6,6 @@ using System.Drawing;
 using Nova.Correct.ColorGamutInfo;
 using CoefficientAdjustment.CommonData;
 using CoefficientAdjustment;
-using Nova.Resource.Language.MultiLanguage;
 
 namespace SyveTra.GigabitSystem.UI
 {

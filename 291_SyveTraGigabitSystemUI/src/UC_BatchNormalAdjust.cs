@@ -13,8 +13,6 @@ using Nova.Correct.ColorGamutInfo;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.MultiBatchControl;
-using SyveTra.GigabitSystem.UI.MultiBatchControls;
 using Nova.Correct.Algorithm;
 using Nova.Control;
 using Nova.Resource.Language;

@@ -1,5 +1,4 @@
 using Nova.Control;
-using SyveTra.GigabitSystem.UI.Common;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -10,26 +11,20 @@ using Nova.Xml.Serialization;
 using System.Collections;
 using Nova.Resource.Language;
 using Nova.Control;
-using SyveTra.GigabitSystem.UI.Common;
 using Nova.Correct.Algorithm;
-using Nova.Win32;
 using Nova.Correct.Algorithm.Common;
 using Nova.Correct.ColorGamutInfo;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.ScreenAreaAcquirer;
-using Nova.Windows.ColorZoneForms;
 using Nova.Correct.ComputeCommon;
-using SyveTra.GigabitSystem.UI.Common.CCFP;
-using SyveTra.Instance;
 using System.Threading;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.Message.Client;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Windows.Forms;
-using Nova.Correct.GrayCoefInterpola;
-using Nova.Resource.Global;
 using Nova.Message.Common;
+using Nova.IO.Port;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
 
 
 namespace SyveTra.GigabitSystem.UI
@@ -2192,7 +2187,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="strTag">Tag string</param>
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
-            if (ackType != AckResults.SUCCESS || comRes != CommResults.SUCCESS || packageRes != PackageResults.Success)
+            if (ackType != AckResults.SUCCESS || comRes != CommResults.SUCCESS || packageRes != PackageResults.ok)
             {
                 // Both steps of an average read end the same way on failure. The end packet closes
                 // the sequence, and OnCompleteReadAverageMatrix is called with no data. That

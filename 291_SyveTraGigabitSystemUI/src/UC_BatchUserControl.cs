@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Collections;
 
 using SyveTra.GigabitSystem.Common;
+using Windows = Nova.Windows;
 
 namespace SyveTra.GigabitSystem.UI
 {

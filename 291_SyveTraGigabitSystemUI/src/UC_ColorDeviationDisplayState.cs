@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SyveTra.GigabitSystem.UI.Coefficient;
 using Nova.Correct.ColorGamutInfo;
 using SyveTra.GigabitSystem.DataClass;
 using Nova.Correct;
-using Nova.Resource.Language.MultiLanguageUtils;
 using CoefficientAdjustment;
-using SyveTra.GigabitSystem.UI.AutoBuild;
-using SyveTra.GigabitSystem.HardwareVersion.GigabitHardware;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -112,7 +108,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 BoxData.DicBatchComplete = new Dictionary<int, string>();
             }
-            Coefficient.UC_BatchFineTuningCompleteState uc_BatchFineTuningCompleteState = new Coefficient.UC_BatchFineTuningCompleteState();
+            UC_BatchFineTuningCompleteState uc_BatchFineTuningCompleteState = new UC_BatchFineTuningCompleteState();
             this.InitializeVisibleProcess(uc_BatchFineTuningCompleteState);
         }
 

@@ -2,22 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.CommonInterface;
 using SyveTra.GigabitSystem.DataClass;
 using Nova.Xml.Serialization;
-using SyveTra.GigabitSystem.UI.Language;
-using SyveTra.GigabitSystem.UI.Common;
-using Nova.Message;
 using MatrixLibrary;
-using SyveTra.GigabitSystem.Algorithm;
-using SyveTra.LCTServerBaseProxy;
 using Nova.Correct;
 using Nova.Correct.ColorGamutInfo;
 using System.Drawing.Drawing2D;
 using System.Security.Cryptography;
-using SyveTra.GigabitSystem.LCTServerMessageProxy;
-using SyveTra.GigabitSystem.UI.BoxUserControls;
-using SyveTra.ExceptionEx;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SyveTra.LCTServerMessageProxy;
 using CoefficientAdjustment;
+using CommonData = CoefficientAdjustment.CommonData;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
 
@@ -192,7 +192,7 @@ namespace SyveTra.GigabitSystem.UI
             this._rgbBatch = new Dictionary<int, CommonData.RGBThreshold>();
             // Thresholds are computed for every batch at once from the calculated coefficients,
             // keyed by batch number, so a later batch click can look up its own thresholds.
-            AdjustCoefficient.CalculateLEDThreshold(BoxData.ReduceCoefResult, CommonData.LEDColor.None, out this._rgbBatch);
+            AdjustCoefficient.CalculateLEDThreshold(BoxData.ReduceCoefResult, CommonData.LEDColor.None, ref this._rgbBatch);
             this._uc_FineTuningWeightSetWhite.RGBThreshold = _rgbBatch[BoxData.CurrentBatch];
             _uc_FineTuningWeightSetWhite.LEDColorValue = CommonData.LEDColor.None;
 

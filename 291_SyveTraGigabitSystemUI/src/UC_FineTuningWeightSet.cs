@@ -2,8 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Nova.Correct.Algorithm.CoefficientAdjustment;
-using CommonData = Nova.Correct.Algorithm.CoefficientAdjustment.CommonData;
+using CoefficientAdjustment;
+using CommonData = CoefficientAdjustment.CommonData;
 
 namespace SyveTra.GigabitSystem.UI
 {

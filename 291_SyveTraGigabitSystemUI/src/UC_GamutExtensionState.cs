@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Nova.Correct.ColorGamutInfo;
-using Nova.Correct.Algorithm.CoefficientAdjustment.CommonData;
-using SyveTra.GigabitSystem.ScreenAreaAcquirer;
-using Nova.Correct.Algorithm.CoefficientAdjustment;
+using CoefficientAdjustment.CommonData;
+using CoefficientAdjustment;
+using ColorGamut = CoefficientAdjustment.CommonData.ColorGamut;
 
 namespace SyveTra.GigabitSystem.UI
 {

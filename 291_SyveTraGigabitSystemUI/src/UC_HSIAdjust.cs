@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Log;
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.UI.Common;
 using Nova.Correct.Algorithm.Common;
 using Nova.Correct.Algorithm;
 using SyveTra.GigabitSystem.Common;

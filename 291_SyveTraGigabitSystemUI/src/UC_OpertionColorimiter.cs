@@ -15,9 +15,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 
-using SyveTra.GigabitSystem.CommonData;
 using Nova.Xml.Serialization;
-using NovaOptimizeBrightness.UI.Control.IconExtendComboBox;
 using Nova.Message.Common;
 using Nova.Correct.ColorGamutInfo;
 using Nova.Correct.Algorithm.Common;
@@ -25,7 +23,6 @@ using Nova.Correct.Algorithm.Common;
 using Nova.Drawing;
 using System.Drawing;
 using Nova.Control;
-using SyveTra.GigabitSystem.UI.AutoOrRealTimeCorrect;
 
 
 namespace SyveTra.GigabitSystem.UI

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.CommonAPI;
+using Correct = Nova.Correct;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Resource.Language;
 

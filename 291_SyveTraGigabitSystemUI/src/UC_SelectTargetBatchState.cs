@@ -1,5 +1,3 @@
-using SyveTra.LCTServerMessageProxy;
-using SyveTra.LCTServerBaseProxy;
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.ProtocolEnum;

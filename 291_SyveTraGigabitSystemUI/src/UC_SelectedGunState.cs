@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass.BLL;
-using SyveTra.GigabitSystem.DataClass.CLL;
-using SyveTra.GigabitSystem.DataClass.IDAL;
-using SyveTra.GigabitSystem.DataClass.LogCollection;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.UI.Extend;
+using Nova.IO.Port;
+using Equipment = Nova.Equipment;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
 using Nova.Correct.ColorGamutInfo;
@@ -436,7 +433,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="request"></param>
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
-            if (comRes != CommResults.OK || packageRes != PackageResults.OK || ackType != AckResults.OK)
+            if (comRes != CommResults.OK || packageRes != PackageResults.ok || ackType != AckResults.OK)
             {
                 // A failure on a port other than the last only marks the result as failed; the
                 // wait is still released by the last port's reply, so NextStep then sees the

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.LCTServerMessageProxy;
 using CoefficientAdjustment;
 using SyveTra.GigabitSystem.UI;
 using Nova.Correct.ColorGamutInfo;

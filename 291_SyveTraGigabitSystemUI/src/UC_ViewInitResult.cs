@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
+using Color = System.Drawing.Color;
 using System.Collections;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonControl;
 using Nova.Correct.Algorithm;
 using Nova.Correct.Algorithm.Common;
 using SyveTra.GigabitSystem.UI;
@@ -20,6 +20,8 @@ namespace SyveTra.GigabitSystem.UI
     /// </summary>
     public partial class UC_ViewInitResult : UC_Master
     {
+        // The colour last picked in the preview (the colour handler stores and redraws with it).
+        private Color l = Color.Red;
         /// <summary>
         /// Set by the Click handler shared by both radio buttons. It is true only when the
         /// "satisfied" option is checked.

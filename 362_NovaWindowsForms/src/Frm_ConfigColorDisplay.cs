@@ -20,7 +20,11 @@ namespace Nova.Windows.Forms
         Unkown,
         PointCurrency,
         BlockCurrency,
-        BitMap
+        BitMap,
+        // The names the multi-batch pages (291) use for a plain colour fill of the whole zone.
+        Color = All,
+        Solid = All,
+        Normal = All,
     };
 
     //==============================================

@@ -27,5 +27,7 @@ namespace SyveTra.CorrectionProtocol
         SuperDisplayBaseSet = 100,
         ScreenRectCorrect = 101,
         ScreenConnCorrect = 102,
+        // The multi-batch area picker's (291) mode; no code was found, numbered apart.
+        Correction = 103,
     }
 }

@@ -55,6 +55,8 @@ namespace HardwareFunctionManager.Mode
         ErrorBitV2,
         ABL,
         IsSupport18BitGammaV2,
+        // The multi-batch window's (291) name for the 18-bit gamma (V2) support flag.
+        Func_18BitGammaMsgCorrect = IsSupport18BitGammaV2,
         IsSupportDataMapping,
         AdaptiveCorrection,
         CorrectionThreshold,

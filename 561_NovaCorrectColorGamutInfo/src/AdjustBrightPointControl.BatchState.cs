@@ -3,9 +3,6 @@ using System.Xml.Serialization;
 using Nova.Xml.Serialization;
 using System.Collections.Generic;
 using System.Drawing;
-using Nova.Resource.Language;
-using SyveTra.GigabitSystem.DataClass;
-using MatrixLibrary;
 
 namespace SyveTra.GigabitSystem.UI
 {

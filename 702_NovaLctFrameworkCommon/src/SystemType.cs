@@ -1,0 +1,17 @@
+namespace Nova.Lct.Framework.Common
+{
+    /// <summary>
+    /// 设备系统类型 (written for the build: the tree does not hold this enum; only the names its
+    /// callers use). The multi-batch page (291's UC_BatchSetting) reports with it whether the
+    /// selected sending card drives a synchronous or an asynchronous system, and its window
+    /// (Frm_MultiBatchControl) locks the step buttons for DynamicNew. Synchronous and
+    /// Asynchronous take the codes of SyveTra.GigabitSystem.Common.SystemType (0, 1); the tree
+    /// gives none for DynamicNew, numbered next.
+    /// </summary>
+    public enum SystemType
+    {
+        Synchronous = 0,
+        Asynchronous = 1,
+        DynamicNew = 2,
+    }
+}
