@@ -18,5 +18,8 @@ namespace Nova.DMLayer.Object
         /// </summary>
         [Description("帧频范围")]
         RangeValue = 1,         //范围值
+        // Second names the chip plug-ins (158) use for the same two kinds.
+        Fixed = FixedValue,
+        Range = RangeValue,
     }
 }

@@ -22,7 +22,11 @@ namespace Nova.SampleFrameWork.UI.Wpf
         [Description("A模式")]
         A,
         [Description("B模式")]
-        B
+        B,
+        // The MBI5754B modes that the scan-board accessor (211) reads from register group 4; no
+        // code for them is in the tree, so they are numbered apart.
+        Normal = 0x100,
+        Visual = 0x101,
     }
 
     public enum EnumContextMenuTriggerMode

@@ -6,11 +6,9 @@ using System.Text;
 using System.Configuration;
 using Nova.SampleFrameWork.Common;
 using ProtocalLibComomon;
-using ProtocalLibComomon.Logic;
 using Nova.DMLayer.Object.ChipManager;
 using System.Threading;
 using ThirdGenProtocolLib;
-using Nova.SampleFrameWork.Common.Enum;
 using Nova.DMLayer.Common;
 using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
@@ -18,7 +16,6 @@ using Nova.SILayer.InternalObject;
 using Nova.SILayer.HardwareWrapper;
 using Common.Params;
 using Common.Public.Enums;
-using Common.SmartSetting.Interface;
 using ChipCommon.Interfaces;
 using PDLayer.Bin;
 using ControllerLib;
@@ -34,7 +31,7 @@ using Common.ImageQuality.CommonData;
 using Nova.DMLayer.Object.DisplayParam;
 using Nova.DMLayer.Object.ScanBoard;
 using Nova.DMLayer.Object.ScanBoard.Mode;
-using ScanBoardAccessor.CommonMode;
+using Nova.SILayer.HardwareWrapper.HWConfigAccessor;
 using BRARARIO.ControllerNetworkLayer;
 using TBSGamma;
 
@@ -686,11 +683,11 @@ namespace ScanBoardAccessor
         /// </summary>
         private static bool IsConnected(bool isPublicD, List<AbstractEquipment> listEquip, ref PackageResult res)
         {
-            bool Isok = NormalSingleton<PollingScannerLogic>.Instance.CheckOneScannerState(1, 500, equipment: null);
+            bool Isok = NormalSingleton<PollingScannerAccessor>.Instance.CheckOneScannerState(1, 500, equipment: null);
 
             if (!isPublicD)
             {
-                Isok = NormalSingleton<PollingScannerLogic>.Instance.CheckOneScannerState(1, 500, equipment: listEquip?[0]);
+                Isok = NormalSingleton<PollingScannerAccessor>.Instance.CheckOneScannerState(1, 500, equipment: listEquip?[0]);
             }
 
             if (!Isok)
@@ -1372,31 +1369,31 @@ namespace ScanBoardAccessor
                 data[4] = (byte)(info.InScaleRatio & 0xff);
                 data[5] = (byte)((info.InScaleRatio >> 8) & 0xff);
                 data[6] = (byte)info.InMaxDiff;
-                data[7] = (byte)(info.InHeatBalanceParaR & 0xff);
-                data[8] = (byte)((info.InHeatBalanceParaR >> 8) & 0xff);
-                data[9] = (byte)(info.InHeatBalanceParaG & 0xff);
-                data[10] = (byte)((info.InHeatBalanceParaG >> 8) & 0xff);
-                data[11] = (byte)(info.InHeatBalanceParaB & 0xff);
-                data[12] = (byte)((info.InHeatBalanceParaB >> 8) & 0xff);
-                data[13] = (byte)(info.InTempChangeRate0 & 0xff);
-                data[14] = (byte)((info.InTempChangeRate0 >> 8) & 0xff);
-                data[15] = (byte)(info.InTempChangeRate1 & 0xff);
-                data[16] = (byte)((info.InTempChangeRate1 >> 8) & 0xff);
-                data[17] = (byte)(info.InTempChangeRate2 & 0xff);
-                data[18] = (byte)((info.InTempChangeRate2 >> 8) & 0xff);
-                data[19] = (byte)(info.InTempChangeRate3 & 0xff);
-                data[20] = (byte)((info.InTempChangeRate3 >> 8) & 0xff);
+                data[7] = (byte)((int)info.InHeatBalanceParaR & 0xff);
+                data[8] = (byte)(((int)info.InHeatBalanceParaR >> 8) & 0xff);
+                data[9] = (byte)((int)info.InHeatBalanceParaG & 0xff);
+                data[10] = (byte)(((int)info.InHeatBalanceParaG >> 8) & 0xff);
+                data[11] = (byte)((int)info.InHeatBalanceParaB & 0xff);
+                data[12] = (byte)(((int)info.InHeatBalanceParaB >> 8) & 0xff);
+                data[13] = (byte)((int)info.InTempChangeRate0 & 0xff);
+                data[14] = (byte)(((int)info.InTempChangeRate0 >> 8) & 0xff);
+                data[15] = (byte)((int)info.InTempChangeRate1 & 0xff);
+                data[16] = (byte)(((int)info.InTempChangeRate1 >> 8) & 0xff);
+                data[17] = (byte)((int)info.InTempChangeRate2 & 0xff);
+                data[18] = (byte)(((int)info.InTempChangeRate2 >> 8) & 0xff);
+                data[19] = (byte)((int)info.InTempChangeRate3 & 0xff);
+                data[20] = (byte)(((int)info.InTempChangeRate3 >> 8) & 0xff);
                 data[21] = (byte)info.InTempChangeRateBitbase;
-                data[22] = (byte)(info.InDeltaTempPara & 0xff);
-                data[23] = (byte)((info.InDeltaTempPara >> 8) & 0xff);
-                data[24] = (byte)(info.InTempChangeRatePoit & 0xff);
-                data[25] = (byte)((info.InTempChangeRatePoit >> 8) & 0xff);
+                data[22] = (byte)((int)info.InDeltaTempPara & 0xff);
+                data[23] = (byte)(((int)info.InDeltaTempPara >> 8) & 0xff);
+                data[24] = (byte)((int)info.InTempChangeRatePoit & 0xff);
+                data[25] = (byte)(((int)info.InTempChangeRatePoit >> 8) & 0xff);
                 data[26] = (byte)info.InAplVarMin;
-                data[27] = (byte)(info.InTempIncManualSet & 0xff);
-                data[28] = (byte)((info.InTempIncManualSet >> 8) & 0xff);
+                data[27] = (byte)((int)info.InTempIncManualSet & 0xff);
+                data[28] = (byte)(((int)info.InTempIncManualSet >> 8) & 0xff);
                 data[29] = 0x08;
-                data[30] = (byte)(info.InHeatBalanceTempBase & 0xff);
-                data[31] = (byte)((info.InHeatBalanceTempBase >> 8) & 0xff);
+                data[30] = (byte)((int)info.InHeatBalanceTempBase & 0xff);
+                data[31] = (byte)(((int)info.InHeatBalanceTempBase >> 8) & 0xff);
                 data[43] = (byte)(info.InLumLossRatioByTempR & 0xff);
                 data[44] = (byte)((info.InLumLossRatioByTempR >> 8) & 0xff);
                 data[45] = (byte)(info.InLumLossRatioByTempG & 0xff);

@@ -17,16 +17,13 @@ using Nova.DMLayer.Object.TemperatureCalibration;
 using Nova.DMLayer.Object.RegValue;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Common.Tools;
-using Nova.SampleFrameWork.UI.Wpf.ControlHelper;
 using Nova.DMLayer.Object.Cabinet;
 using Nova.DMLayer.Object.CabinetConstruction;
 using static Nova.DMLayer.Object.Cabinet.RcfgxFileHelper;
-using Nova.DMLayer.Object.Cabinet.CabinetConvertHelper;
+using static Nova.DMLayer.Object.Cabinet.CabinetConvertHelper;
 using Nova.DMLayer.Object.ScanBoard.Mode;
 using Newtonsoft.Json;
 using Common.Public;
-using Nova.DMLayer.Object.ScanBoard.DataAccessor;
-using Nova.DMLayer.Object.ScanBoard.DataReadAccessor;
 
 namespace ScanBoardAccessor
 {
@@ -274,7 +271,7 @@ namespace ScanBoardAccessor
             // Chip IDs are taken again from the cabinet information just built, so the reads that
             // follow use the final values rather than the raw capability bytes.
             _receiverCardReadParam.DriverChipID = (ushort)_receiverCard.ConstData.CabinetConstructionInfo.ModuleDriverChipType;
-            _receiverCardReadParam.DriverTypePro = (ushort)_receiverCard.ConstData.CabinetConstructionInfo.ModuleDriverTypePro;
+            _receiverCardReadParam.DriverTypePro = (byte)_receiverCard.ConstData.CabinetConstructionInfo.ModuleDriverTypePro;
 
             if (_receiverCardReadParam.IsIrregular && (_receiverCardReadParam.DoorCount is 1 or 2 || _receiverCardReadParam.DoorCount > 4))
             {

@@ -47,5 +47,13 @@ namespace BRARARIO.ControllerMode
         Cx = 0x1904,
         BroadCast = 0x1905,
         Router = 0x1906,
+        // Names 211 (ScanBoardAccessor) uses: Udp is a second name of UDP; USB, fiber or
+        // Ethernet, the 5088 module and the new-package file route have no code in the tree, so
+        // they are numbered apart.
+        Udp = UDP,
+        Usb = 0x1950,
+        FiberOrEthertnet = 0x1951,
+        Modle5088 = 0x1952,
+        FileNewPackage = 0x1953,
     }
 }

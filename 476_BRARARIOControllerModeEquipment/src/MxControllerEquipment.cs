@@ -27,5 +27,18 @@ namespace BRARARIO.ControllerMode.Equipment
         /// Cumulative error rate the card last reported.
         /// </summary>
         public int CumulativeErrorRate { get; set; }
+
+        /// <summary>
+        /// The card's program versions, as last read from it (null until read).
+        /// </summary>
+        public ProgramVerInfo ProgramInfo { get; set; }
+
+        public string FPGAVersion { get; set; }
+
+        public string FPGANote { get; set; }
+
+        public string MCUVersion { get; set; }
+
+        public string MCUNote { get; set; }
     }
 }

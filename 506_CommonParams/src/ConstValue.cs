@@ -58,6 +58,20 @@ namespace Common.Params
         public float CurrentFrame { get; set; }
 
         /// <summary>
+        /// Bytes of one refresh rate's block in the chip-related (auto frequency) data, and the most
+        /// blocks a card holds, by frequency version: V2 blocks are 10240 bytes (12 fixed rates and
+        /// up to 8 more), V2.1 and V3.1 blocks 8192, V3 regions 65536 (the second region carries
+        /// the extension at 8213). MaxFrequencyCountOfV3 is a PLACEHOLDER: the tree reads two
+        /// regions and gives no count.
+        /// </summary>
+        public int OneFrequencyDataLenghtOfV2 { get; } = 10240;
+        public int MaxFrequencyCountOfV2 { get; } = 20;
+        public int OneFrequencyDataLenghtOfV2_1 { get; } = 8192;
+        public int OneFrequencyDataLenghtOfV3 { get; } = 65536;
+        public int MaxFrequencyCountOfV3 { get; } = 2;
+        public int OneFrequencyDataLenghtOfV3_1 { get; } = 8192;
+
+        /// <summary>
         /// 当前语言; zh-CN is the default language.
         /// </summary>
         public static string CurLang = "zh-CN";

@@ -26,6 +26,23 @@ namespace Commom.Helper
         }
 
         /// <summary>
+        /// 将对象转化成 JSON 字符串，isIndented 为 true 时按行缩进；obj 为 null 或异常时返回 null
+        /// </summary>
+        public static string ToJson(object obj, bool isIndented)
+        {
+            if (obj == null)
+                return null;
+            try
+            {
+                return JsonConvert.SerializeObject(obj, isIndented ? Formatting.Indented : Formatting.None);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// 将 JSON 字符串转化成对象，json 为空或异常时返回 null；未定义的属性自动跳过
         /// </summary>
         public static T FromJson<T>(string json) where T : class

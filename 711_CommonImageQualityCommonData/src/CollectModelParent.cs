@@ -14,6 +14,16 @@ namespace Common.ImageQuality.CommonData
         public bool? IsComplete { get; set; }
 
         /// <summary>
+        /// 采集的帧频（固定帧频，或帧频范围的上限）
+        /// </summary>
+        public float CollectHz { get; set; }
+
+        /// <summary>
+        /// 所属的芯片模式名
+        /// </summary>
+        public string ModeName { get; set; }
+
+        /// <summary>
         /// 作为字典键写出时使用的 JSON 文本
         /// </summary>
         public override string ToString()

@@ -12,6 +12,7 @@ namespace Tests.FourthGenerationNetworkLayer
     /// Runs the command routing on an adapter that has no capture device: nothing goes out on any
     /// interface and no reply comes back.
     /// </summary>
+    [Collection("SelectedEquipment")]
     public class ServiceTests
     {
         private const string Adapter = "h14-test-adapter";

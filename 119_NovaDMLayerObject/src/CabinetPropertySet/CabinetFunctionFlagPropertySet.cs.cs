@@ -317,6 +317,12 @@ namespace Nova.DMLayer.Object.CabinetPropertySet
         public bool CaAfterglowPolarity { get; set; } = true;
 
         /// <summary>
+        /// The cabinet's fan board takes the switch state, speed level and start/stop temperatures
+        /// (the scan-board accessor sends them); otherwise only the stop temperature is sent.
+        /// </summary>
+        public bool IsXinYaSheng { get; set; }
+
+        /// <summary>
         /// 启动风扇
         /// </summary>
         public float StartFan { get; set; } = 50;

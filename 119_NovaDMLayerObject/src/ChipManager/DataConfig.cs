@@ -114,6 +114,11 @@ namespace Nova.DMLayer.Object.ChipManager
         _8BIT = Bit8,
         _10BIT = Bit10,
         _12BIT = Bit12,
+        // Depths the scan-board accessor (211) passes to the chip scripts (a 14-bit source and
+        // the fifth version's XBit table); the tree gives no code for them, so they are numbered
+        // apart.
+        C14Bit = 0x150,
+        bit_V5 = 0x151,
     }
 
     /// <summary>

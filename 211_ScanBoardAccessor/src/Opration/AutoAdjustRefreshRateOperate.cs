@@ -2,19 +2,15 @@ using FourthGenProtocolLib;
 using BRARARIO.ControllerMode;
 using Common.Params;
 using Nova.DMLayer.Common;
-using Nova.DMLayer.Common.Function;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.ChipManager;
 using Nova.DMLayer.Object.ScanBoard;
-using Nova.DMLayer.Object.ScanBoard.Common;
+using Nova.DMLayer.Object.SendCard;
 using Nova.SampleFrameWork.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
-using ScanBoardAccessor.CommonMode;
-using Common.Log.Enum;
-using Nova.SampleFrameWork.Log.Manager;
 
 namespace ScanBoardAccessor.Opration
 {

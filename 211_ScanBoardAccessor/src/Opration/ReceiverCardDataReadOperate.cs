@@ -416,7 +416,7 @@ namespace ScanBoardAccessor.Opration
                 // version, changing the shared list itself. This lets the version match the dotted
                 // string built from bytes 6 to 9.
                 scanFileList[i].Version = scanFileList[i].Version.Trim('V', 'v');
-                if (scanFileList[i].Version.Equals(sVer) && modleID.Equals(scanFileList[i].IniInfo.basicInfo.moduleID))
+                if (scanFileList[i].Version.Equals(sVer) && modleID.Equals(scanFileList[i].IniInfo.basicInfo.ModuleID))
                 {
                     receiverCard.Program = new Program();
                     receiverCard.Program.FileModel = scanFileList[i].FileModel;

@@ -1,16 +1,14 @@
-using ScanBoardAccessor.CommonMode;
+using Nova.SILayer.HardwareWrapper.HWConfigAccessor;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Nova.DMLayer.Object.ScanBoard;
-using Nova.DMLayer.Common.ErrorCode;
 using Nova.SILayer.InternalObject;
 using Nova.DMLayer.Object.ChipManager;
 using Nova.DMLayer.Common;
 using Nova.SampleFrameWork.Common;
 using Nova.DMLayer.Common.ScanBoard.Parameters;
 using Nova.SampleFrameWork.Log;
-using Nova.SampleFrameWork.Utilities.Extensions;
 using Nova.SILayer.InternalCommonCommon;
 using Newtonsoft.Json;
 using Nova.SILayer.CommunicationProtocol;
@@ -18,10 +16,8 @@ using Nova.SILayer.HardwareWrapper;
 using Nova.DMLayer.Common.ScanBoard;
 using Nova.DMLayer.Object.RegValue;
 using ChipCommon.Helper;
-using Nova.DMLayer.Common.Hardware.ModuleSixAddr;
 using Nova.DMLayer.Object.ModuleFlash;
 using Nova.DMLayer.Object.Cabinet;
-using Nova.DMLayer.Common.Hardware.ScanBoard02Address;
 
 namespace ScanBoardAccessor.Opration
 {
@@ -243,8 +239,8 @@ namespace ScanBoardAccessor.Opration
             GammaParameter gammaParameter = new GammaParameter();
 
             gammaParameter.Gamma = scanboard.VarData.DisplayParam.Gamma.RGammaInfo.Value;
-            gammaParameter.RefNumPerVs = (int)scanboard.ConstData.CapabilityParam.RefNumPerVs;
-            gammaParameter.SubFields = (int)scanboard.ConstData.CapabilityParam.SubFields;
+            gammaParameter.RefNumPerVs = (uint)scanboard.ConstData.CapabilityParam.RefNumPerVs;
+            gammaParameter.SubFields = (uint)scanboard.ConstData.CapabilityParam.SubFields;
             gammaParameter.Bit = default(SourceBitDepth);
             gammaParameter.IsXBit = false;
             gammaParameter.GrayScale = (int)scanboard.ConstData.CapabilityParam.GrayDepth;

@@ -14,7 +14,7 @@ using System.IO;
 
 namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 {
-    public class ThirdGenerationScanBoardAccessorNew : AbstractService<ThirdGenerationScanBoardAccessorNew>
+    public partial class ThirdGenerationScanBoardAccessorNew : AbstractService<ThirdGenerationScanBoardAccessorNew>
     {
         protected ThirdGenerationCompleteWriteConfigback _callBack = null;
         private const string TAG = "ThirdGenerationScanBoardAccessorNew";

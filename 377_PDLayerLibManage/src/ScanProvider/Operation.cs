@@ -89,6 +89,7 @@ namespace PDLayer.LibManage.ScanProvider
                 file.FileIniPath = iniPath;
                 file.IniInfo = JsonUtils.ToObject<ScanCardIni>(Encoding.UTF8.GetString(dic[ini]));
                 file.FileModel = file.IniInfo?.basicInfo?.type;
+                file.ModifyTime = File.GetLastWriteTime(zipPath).ToString("yyyy-MM-dd HH:mm:ss");
                 dicScanSuccess[name] = zipPath;
             }
         }

@@ -53,5 +53,10 @@ namespace ProgramInfo.Entity
         /// 所在文件夹的 Id
         /// </summary>
         public string FolderId { get; set; }
+
+        /// <summary>
+        /// When the program package was last written, as text.
+        /// </summary>
+        public string ModifyTime { get; set; }
     }
 }

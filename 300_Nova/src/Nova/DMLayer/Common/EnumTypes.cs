@@ -68,8 +68,13 @@ namespace Nova.DMLayer.Common
         /// <summary>
         /// 回显短路,正看无影响的常亮灯点（此时回显不包括短路的的回显，只包括了常暗的点）
         /// </summary>
-        OpenAndShortCircuit = 3
-
+        OpenAndShortCircuit = 3,
+        // The detect directions that the scan-board accessor (211) reads from the low seven bits
+        // of the NCP space's DetectPointSupport, with the values it gives them (0 to 3).
+        Row = 0,
+        Column = 1,
+        RowHorizontal = 2,
+        ColumnHorizontal = 3,
     }
     /// <summary>
     /// 解码类型
@@ -240,6 +245,11 @@ namespace Nova.DMLayer.Common
         // Names 119 (Nova.DMLayer.Object) uses; no code for them was found, so they are numbered
         // apart from the codes above.
         HC595_4 = 0x100,
+        // Decode chips the scan-board accessor (211) names; no code for them was found, so they
+        // are numbered apart.
+        IND6322 = 0x150,
+        NT6801 = 0x151,
+        ICN2053 = 0x152,
         IcDecode = 0x101,
         Int32Decode = 0x102,
         ICND2030 = 0x103,
@@ -274,6 +284,10 @@ namespace Nova.DMLayer.Common
         Direction_X = Horizontal,
         FromLeftToRight = Horizontal,
         GFormType = 0x100,
+        // Directions the scan-board accessor (211) names in its run-line maths; the tree gives no
+        // code for them, so they are numbered apart.
+        Normal = 0x150,
+        PositiveReverse = 0x151,
     }
     /// <summary>
     /// 替代值设置
@@ -327,6 +341,8 @@ namespace Nova.DMLayer.Common
         NegativeOE = LowEnable,
         Unknow = Unknown,
         Normal = 0x100,
+        // Second name the scan-board accessor (211) uses for 高有效.
+        HighValid = HighEnable,
     }
     /// <summary>
     /// 刷新率自调整类型
@@ -341,6 +357,10 @@ namespace Nova.DMLayer.Common
         /// </summary>
         R_50 = 0,
         R_60 = 1,
+        /// <summary>
+        /// Second name of R_60 (211's refresh-rate fallback).
+        /// </summary>
+        Sixty = R_60,
         R_75 = 2,
         R_120 = 3,
         R_48 = 4,

@@ -664,6 +664,9 @@ namespace Nova.DMLayer.Common
         public static readonly ModuleChipType Chip_TM1913THz8 = new ModuleChipType(0x1903);
         public static readonly ModuleChipType Chip_AB7835S = new ModuleChipType(0x1904);
         public static readonly ModuleChipType Chip_ICND2035 = new ModuleChipType(0x1905);//255 代表无法识别的驱动芯片类型。返回。
+        // A chip the scan-board accessor (211) names; no code for it is in the tree, so it is
+        // numbered apart.
+        public static readonly ModuleChipType Chip_MBI5351C = new ModuleChipType(0x1950);
 
         #region 重载
 

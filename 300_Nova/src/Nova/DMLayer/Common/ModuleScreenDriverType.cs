@@ -30,5 +30,9 @@ namespace Nova.DMLayer.Common
         SerialScreenDriver = Serial,
         Serial595 = Serial,
         NoSkip = 0x100,
+        // Drive types the scan-board accessor (211) names (GO main drive, four-data CP); no code
+        // for them is in the tree, so they are numbered apart.
+        GOMain = 0x150,
+        FourDataCp = 0x151,
     }
 }

@@ -18,6 +18,10 @@ namespace Nova.DMLayer.Common
         /// Only 0 and 1 are defined.
         /// </summary>
         [Description("智能设置模式")]
-        SmartMode = 1
+        SmartMode = 1,
+        /// <summary>
+        /// Second name of NormalMode (正常工作模式) that the scan-board accessor (211) uses.
+        /// </summary>
+        WorkMode = NormalMode,
     }
 }

@@ -73,6 +73,11 @@ namespace Nova.DMLayer.Common.ScanBoard.Parameters
         /// as one byte, so it takes the next free code.
         /// </summary>
         Normal = 0x0C,
-        WorkMode = Normal
+        WorkMode = Normal,
+        /// <summary>
+        /// Multi-mode display capture, which the scan-board accessor (211) sets for irregular
+        /// cabinets. PLACEHOLDER: the tree gives no code; 0x0D is the next free one.
+        /// </summary>
+        MultiModeDisplayCapture = 0x0D
     }
 }
