@@ -28,18 +28,7 @@ namespace ThirdGenProtocolLib
 
         public byte[] GetTlvBinPage(List<PackageRequestV4> packages)
         {
-            byte[] bin;
-            List<Block> blocks = packages?.Select(r => new Block
-            {
-                TagAddr = r.TagAddr,
-                HaveOffset = r.Offset >= 0,
-                OffsetAddr = r.Offset,
-                Data = r.DataFour ?? new byte[0],
-                SleepTime = r.SleepTime,
-                OverTime = r.Timeout,
-                AfterOverTime = r.AfterTimeout
-            }).ToList();
-            return TlvBinParamAccessor.GetArrayByBlockList(blocks, out bin) ? bin : null;
+            return FourthGenProtocolLib.Common.PackageRequestV4ListEx.GetTlvBinPage(packages);
         }
     }
 }
