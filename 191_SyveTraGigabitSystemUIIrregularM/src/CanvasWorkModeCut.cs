@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.CommonCanvas;
 using SyveTra.GigabitSystem.UI.IrregularModule.Controller;
 using SyveTra.GigabitSystem.UI.IrregularModule.Model;
 using SyveTra.GigabitSystem.UI.IrregularModule.View;
@@ -562,7 +561,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
 
             // With Ctrl held a click adds a one-grid block unless the grid is already in a block;
             // without Ctrl the selection is cleared first, even when the click hits no grid.
-            if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
+            if ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) == Keys.Control)
             {
                 //按住ctrl则将所有当前block添加到选中集合
                 CutGrid grid = getCutView().GetOneGrid(nGridX, nGridY) as CutGrid;
@@ -749,7 +748,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
                 List<CutGrid> chooseGridList = this.GetChooseGridList(_nCutMouseDownCol, _nCutMouseDownRow, _nCutMouseCurCol, _nCutMouseCurRow);
                 if (chooseGridList.Count > 0)
                 {
-                    if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
+                    if ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) == Keys.Control)
                     {
                         //按住ctrl则将选框中的所有grid的block添加到选中集合
                         CutSelectedBlock selectedBlock = new CutSelectedBlock();

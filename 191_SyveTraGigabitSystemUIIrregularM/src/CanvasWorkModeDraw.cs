@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using SyveTra.GigabitSystem.UI.CommonCanvas;
 using SyveTra.GigabitSystem.UI.IrregularModule.View;
 using SyveTra.GigabitSystem.UI.IrregularModule.Model;
 

@@ -6,7 +6,6 @@ using SyveTra.GigabitSystem.DataClass;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.IrregularModule.Model;
-using Nova.Lct.Framework.Global.UI;
 
 namespace SyveTra.GigabitSystem.UI.IrregularModule
 {

@@ -10,7 +10,6 @@ using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Files;
 
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
 using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI.IrregularModule

@@ -1537,11 +1537,11 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule
         /// 对控件及其子控件(包括嵌套的子控件)递归地实现双缓冲.  
         /// </summary>    
         /// <param name="control"></param>    
-        public static void DoubleBuffer(Control control)
+        public static void DoubleBuffer(System.Windows.Forms.Control control)
         {
-            Control.ControlCollection cons = control.Controls;
+            System.Windows.Forms.Control.ControlCollection cons = control.Controls;
             //如果当前控件包含其它控件则对它们采用递归调用    
-            foreach (Control con in cons)
+            foreach (System.Windows.Forms.Control con in cons)
             {
                 // Type names must match exactly, so derived types such as CPanel are not matched
                 // by "Panel".

@@ -488,6 +488,8 @@ namespace SyveTra.GigabitSystem.Common
         Vertical = 1,
         // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).
         DataDirectionType_LFhost = Horizontal,
+        // Name the irregular module editor (191) uses for row-major (left to right, then down) data.
+        LeftToRightThenTopToBottomMSBDataFirst = Horizontal,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,

@@ -551,6 +551,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan_static = 0x01,
         // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
         ErrorScan = 0x3180,
+        // Second name the irregular module editor (191) gives a scan count with no scan type.
+        ScanErr = ErrorScan,
         /// <summary>
         /// 动态2扫
         /// </summary>

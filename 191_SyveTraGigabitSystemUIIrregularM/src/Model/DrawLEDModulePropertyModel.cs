@@ -38,7 +38,7 @@ namespace SyveTra.GigabitSystem.UI.IrregularModule.Model
         {
             if (ModelChanged != null)
             {
-                ModelChanged(this, new ModelChangedEventArgs(eventType));
+                ModelChanged(this, new ModelChangedEventArgs((int)eventType));
             }
 
             if (Owner != null)

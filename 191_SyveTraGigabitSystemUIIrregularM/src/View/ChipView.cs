@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.UI.Chip;
 using SyveTra.GigabitSystem.Common;
 using System.Collections;
 

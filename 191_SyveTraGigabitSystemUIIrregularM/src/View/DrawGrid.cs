@@ -12,6 +12,15 @@ public class DrawGrid : GridOnModule, ICopy<DrawGrid>, ICloneable<DrawGrid>
 {
     public int State { get; set; }
 
+    /// <summary>
+    /// Values of State (0 a free grid): Valid, a grid that holds a drawn point (the value the
+    /// controller sets and the draw mode tests).
+    /// </summary>
+    public static class PointState
+    {
+        public const int Valid = 1;
+    }
+
     public int Num { get; set; }
 
     public int VirtualPointNumBefore { get; set; }
