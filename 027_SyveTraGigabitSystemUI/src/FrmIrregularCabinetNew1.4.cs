@@ -11,15 +11,11 @@ namespace SyveTra.GigabitSystem.UI
     using Nova.Control;
     using Nova.Control.Button;
     using Nova.Control.Grid;
-    using Nova.Control.MessageBox;
     using Nova.Drawing;
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.Common.Utility;
     using SyveTra.GigabitSystem.Control;
-    using SyveTra.GigabitSystem.ConvertData;
     using SyveTra.GigabitSystem.DataBase;
     using SyveTra.GigabitSystem.Files;
-    using SyveTra.GigabitSystem.WinterOlympicsOperate;
     using SyveTra.Message.Client;
     using Nova.Resource.Language;
     using Nova.Windows.Forms;
@@ -40,6 +36,8 @@ namespace SyveTra.GigabitSystem.UI
         private OperatePathType _lastOperateType = OperatePathType.File;
 
         private Point _lastAddModulePos = Point.Empty;
+#if MODULECOMMINFO_SHORT
+        // repeats ModuleCommInfo, which FrmIrregularCabinetNew1.2.cs holds with the fields the form sets
         private struct ModuleCommInfo
         {
             public EnumDataDirectType DataDirect;
@@ -48,6 +46,7 @@ namespace SyveTra.GigabitSystem.UI
             public EnumDriverChip DriverChip;
             public bool IsHasCommInfo;
         }
+#endif
         private ModuleCommInfo _moduleCommInfo;
 
         private System.Windows.Forms.ToolTip toolTip_ShowOperate;

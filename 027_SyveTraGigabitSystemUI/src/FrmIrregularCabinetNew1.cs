@@ -10,20 +10,13 @@ using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Control;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.Service;
-using Nova.Message;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.UI.IrregularModule;
-using SyveTra.GigabitSystem.Communication;
-using SyveTra.GigabitSystem.Utility;
 using System.Threading.Tasks;
-using SyveTra.GigabitSystem.Logic;
 using System.Collections.Concurrent;
-using RGB = SyveTra.GigabitSystem.Common.RGB;
+
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.UI.ScreenColorZoneDisplay;
-using SyveTra.GigabitSystem.WorkCtrl;
 namespace SyveTra.GigabitSystem.UI
 {
     ///<summary>
@@ -225,17 +218,17 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //箱体发生变化，同步到模组界面
-        void irRegularCabinetConstruction_build_CurrentOperateEvent(IrRegularCabinet.OperateType curOperateType, IrRegularCabinetProperty cabinetInfo, Size cabinetGridColsandRows)
+        void irRegularCabinetConstruction_build_CurrentOperateEvent(SyveTra.GigabitSystem.Control.IrRegularCabinet.OperateType curOperateType, IrRegularCabinetProperty cabinetInfo, Size cabinetGridColsandRows)
         {
             this.ShowCabinetInfo();
             
 
-            if (curOperateType == IrRegularCabinet.OperateType.OpSelectedMerge)
+            if (curOperateType == SyveTra.GigabitSystem.Control.IrRegularCabinet.OperateType.OpSelectedMerge)
             {
                 // A merge of the selection is handled as a cut of the selected boards.
                 this.CutSelectedModule();
             }
-            else if (curOperateType == IrRegularCabinet.OperateType.OpModuleAdd || curOperateType == IrRegularCabinet.OperateType.OpModuleAddNextRow)
+            else if (curOperateType == SyveTra.GigabitSystem.Control.IrRegularCabinet.OperateType.OpModuleAdd || curOperateType == SyveTra.GigabitSystem.Control.IrRegularCabinet.OperateType.OpModuleAddNextRow)
             {
                 int curMoudleCnt = this.GetCurModuleCnt();
                 // When an add leaves no boards, the stored communication info is marked as absent.

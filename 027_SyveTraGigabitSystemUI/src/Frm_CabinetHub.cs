@@ -23,7 +23,7 @@ namespace SyveTra.GigabitSystem.UI
         /// GetLangControlText returns the default text.
         /// </summary>
         private static Hashtable _hsLangTable = null;
-        public static Drawing.FontAdjuster FontAdjuster = new Drawing.FontAdjuster();
+        public static Nova.Drawing.FontAdjuster FontAdjuster = new Nova.Drawing.FontAdjuster();
         private bool _isInit = false;
         private List<CabinetHubInfo> _tempCabinetHubInfoList = new List<CabinetHubInfo>();
         private string _selectedPortName = string.Empty;

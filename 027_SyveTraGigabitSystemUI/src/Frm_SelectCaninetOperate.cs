@@ -2,11 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Nova.Drawing.FontAdjuster;
-using Nova.Win32;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.DataClass.Win32;
-using SyveTra.GigabitSystem.IrRegularCabinet;
 using Nova.Resource.Language;
 
 namespace SyveTra.GigabitSystem.UI

@@ -1,7 +1,5 @@
 using MathNet.Numerics.LinearAlgebra;
 using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.IrRegularCabinet.DataBase;
-using Nova.Lct.Project.LedScreen.DataBase;
 
 namespace SyveTra.GigabitSystem.UI
 {
