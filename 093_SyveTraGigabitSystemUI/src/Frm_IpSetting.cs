@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using Nova.Equipment.Protocol;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
 
@@ -78,7 +79,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             //加载多语言资源文件
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name, ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name, out _hsLangTable);
 
             this.setIpError = CustomTransform.GetLanguageStringDefault("setIpError", _hsLangTable, "IP地址参数设置不正确");
             this.setMaskError = CustomTransform.GetLanguageStringDefault("setMaskError", _hsLangTable, "子网掩码参数设置不正确");

@@ -2,6 +2,8 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using Nova.Resource.Language;
+using Equipment = Nova.Equipment;
+using Windows = Nova.Windows;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,7 +29,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
             // Fills _hsLangTable, which Load also reads for the link text, so this should run
             // before the form is shown.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_LanMode", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_LanMode", out _hsLangTable);
             Column_index.HeaderText = CustomTransform.GetLanguageStringDefault("Index", _hsLangTable, "序号");
             Column_comport.HeaderText = CustomTransform.GetLanguageStringDefault("Comport", _hsLangTable, "通信口");
             Column_device.HeaderText = CustomTransform.GetLanguageStringDefault("DeviceName", _hsLangTable, "设备");

@@ -509,6 +509,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 主控类
         /// </summary>
         FirstScaleDevice,
+        // Names the LAN-mode and IP-setting forms (093) use for the sending card (the main controller).
+        SCREEN = FirstScaleDevice,
+        SendingBox = FirstScaleDevice,
         /// <summary>
         /// 4/8串口扫描类
         /// </summary>

@@ -13,6 +13,8 @@ namespace SyveTra.GigabitSystem.Common
         /// how saved data reads back. Sender sets only the low byte, unlike most members.
         /// </summary>
         Sender = 0x01,
+        // The LAN-mode form's (093) default card type before the devices are read; no code for it was found, so it is numbered apart (0x3093).
+        TalreRex = 0x3093,
 
         /// <summary>
         /// Several base types share the low byte 0x01 and differ in the high byte: Controller
