@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using SyveTra.GigabitSystem.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
 using SyveTra.Message.Client;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;

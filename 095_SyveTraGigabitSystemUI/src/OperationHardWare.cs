@@ -2,12 +2,9 @@ namespace SyveTra.GigabitSystem.UI
 {
     using Nova.IO.Port;
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.ConstantDefine;
-    using SyveTra.GigabitSystem.Model;
     using SyveTra.GigabitSystem.ProtocolEnum;
     using SyveTra.Message.Client;
     using Nova.Message.Common;
-    using Nova.Resource.Language.XmlResource;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -604,7 +601,7 @@ namespace SyveTra.GigabitSystem.UI
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase pack)
         {
             // 如果有异常情况，则直接进行错误处理并返回
-            if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.Successful)
+            if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
             {
                 // Any failed reply ends a running read as Failed. That includes a reply to one of
                 // the public writes sent while a read is in progress. With no read pending, it

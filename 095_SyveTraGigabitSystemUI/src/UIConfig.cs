@@ -6,8 +6,6 @@ using Nova.Xml.Serialization;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.SystemLogCtrl;
-using SyveTra.GigabitSystem.DataClass.Function;
 
 namespace SyveTra.GigabitSystem.UI
 {

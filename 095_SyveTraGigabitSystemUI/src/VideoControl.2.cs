@@ -6,7 +6,6 @@ using System.Collections;
 using SyveTra.GigabitSystem.Common;
 
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.ProtocolEnum.BoardMessage;
 using Nova.Xml.Serialization;
 
 

@@ -11,7 +11,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.Tool;
 using Nova.Resource.Language;
 using Nova.Drawing;
 using Nova.Xml.Serialization;
@@ -345,7 +344,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             _langFileName = langFileName;
             MultiLanguageUtils.UpdateLanguage(_langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(_langFileName, "VideoControl_String", ref _hsVideoControl);
+            MultiLanguageUtils.ReadLanguageResource(_langFileName, "VideoControl_String", out _hsVideoControl);
             //设置输入区域控件信息
             uC_SelectRectInputCut.UpdateLanguage("Input", _hsVideoControl);
             //设置拼接区域控件信息
