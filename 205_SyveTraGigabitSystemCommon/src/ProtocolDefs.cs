@@ -505,6 +505,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the point-detect part (379) uses: data along the rows, so the scan line steps down Y.
         Horzontal = Horizontal,
         Scan_Physical_Num = Horizontal,
+        // Name the irregular module editor (191) uses for row-major (left to right, then down) data.
+        LeftToRightThenTopToBottomMSBDataFirst = Horizontal,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         DataDirect_X = 0x10,
         UBR = 0x11,

@@ -519,6 +519,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 主控类
         /// </summary>
         FirstScaleDevice,
+        // Names the LAN-mode and IP-setting forms (093) use for the sending card (the main controller).
+        SCREEN = FirstScaleDevice,
+        SendingBox = FirstScaleDevice,
         /// <summary>
         /// 4/8串口扫描类
         /// </summary>
@@ -561,6 +564,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan_static = 0x01,
         // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
         ErrorScan = 0x3180,
+        // Second name the irregular module editor (191) gives a scan count with no scan type.
+        ScanErr = ErrorScan,
         /// <summary>
         /// 动态2扫
         /// </summary>
