@@ -302,6 +302,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_XM11202G = new ChipType(194); //在FM6565基础上添加了伽玛校正功能
         [OneByteChip]
         public static readonly ChipType Chip_AXS6018 = new ChipType(195); //深圳的驱动。类似于51C. 512-1024.乘以6.
+        // Names the AXS6018 chip part (096) gives the chip in its info and RGBV property, scanner config, wizard and pages.
+        public static readonly ChipType AXS6018 = Chip_AXS6018, TYPE_AX_6018 = Chip_AXS6018, RT_Chip5058 = Chip_AXS6018, MBI5043PWM = Chip_AXS6018;
         [OneByteChip]
         public static readonly ChipType Chip_CS2066 = new ChipType(196); //256-8192灰阶.类似于51A的驱动格式
         [OneByteChip]

@@ -162,6 +162,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange_5MA = 0x11,
         // The SCL8060 current ranges the common calculators (063) name (0.5-5 mA and 5-30 mA).
         Range_low = CurrentRange1,
+        // Name the AXS6018 wizard (096) uses for the low range.
+        LowRange = CurrentRange1,
         Range_high = CurrentRange2,
         // Name the SM16259 chip part (033) uses for the default range, the first one.
         RangeDefault = CurrentRange1,
@@ -215,6 +217,8 @@ namespace SyveTra.GigabitSystem.Common
         Chip_RTime_1e = 0x14,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         Time_60ns = 0x15,
+        // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
+        Time40ns = 0x2C00,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         ChipCurrentRisingTime280 = 0x16,
         // Name the SCL8081 chip part (280) uses for the 100 ns rising time.
@@ -252,6 +256,8 @@ namespace SyveTra.GigabitSystem.Common
         Theater = 0x103,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Invalid = Unknown,
+        // Name the AXS6018 wizard (096) uses.
+        InValid = Unknown,
         // Name the SM16259 chip part (033) sets to leave the mode as it is; no code for it was found in the tree.
         NotModify = 0x104,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
@@ -347,6 +353,8 @@ namespace SyveTra.GigabitSystem.Common
         SenderPC = 0x1B00,
         // Name the CFD304 chip part (385) uses: a second name (coefficients from inside the chip).
         ChipInside = FromChip,
+        // Name the AXS6018 wizard (096) uses for coefficients kept in the module (its flash).
+        InModule = ModuleFlash,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         COEFFICIENT_SOURCE_USER = 0x1A00,
     }
@@ -392,6 +400,8 @@ namespace SyveTra.GigabitSystem.Common
         NullComm = None,
         // Name the CNS7153 chip part (043) uses for a cabinet that allows no common irregular type.
         IrNotAllowed = None,
+        // Name the AXS6018 wizard (096) uses for no irregular cabinet.
+        InValid = None,
         // Name the NT27052 chip part (127) uses for a regular (not irregular) cabinet.
         NormalColor = None,
         // Names the HX8932 plug-in (349) uses for existing values.
@@ -498,6 +508,8 @@ namespace SyveTra.GigabitSystem.Common
         LeftTopHorizontal = Horizontal,
         // Name the MBI5261 chip part (251) uses: data run along X (the shift count is width / module width).
         X_DIRECTION = Horizontal,
+        // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
+        CW = 0x2C00,
         // Name the ICND2152 chip part (392) uses for the Y (vertical) data direction.
         DataDirectionY = Vertical,
         Header2Tail = Horizontal,

@@ -355,6 +355,8 @@ namespace SyveTra.GigabitSystem.Common
         // Gray modes 0..2 as the scanner capabilities (179) loop over them: low gray first, traditional, high refresh.
         GrayMode0 = Lowlight,
         GrayMode1 = Normallight,
+        // Name the AXS6018 wizard (096) uses for the default gray mode (its comment: 默认值1).
+        Mode1 = Normallight,
         GrayMode2 = Highlight,
         低灰优先模式 = Lowlight,
         传统模式 = Normallight,
@@ -1086,6 +1088,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan3851 = 0x1500,
         // Name the CFD435A capability page (021) uses for the same fixed-timing scan mode (blank 5, control end 4, row change 3).
         Scan = Scan3851,
+        // The scan type the AXS6018 wizard (096) gives full-colour screens; no code for it was found in the tree, so it is numbered apart.
+        TypeHalf = 0x2C00,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
         // Name the MBI5754B chip part (050) uses for 1/64 scan.
@@ -1331,6 +1335,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD455C chip part (064) uses: common (parallel) drive and the drive whose serial colours are shifted in turn.
         CommonDriver = Concurrent,
         SerialDirverColor = Serial,
+        // Drive types the AXS6018 wizard (096) names (full-colour screens, arch scan with 32 logical data groups); no code for them
+        // was found in the tree, so they are numbered apart.
+        FullColor = 0x2C00,
+        ArchScan = 0x2C01,
         // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
         IC_DECODER = Serial,
         // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
@@ -1862,6 +1870,8 @@ namespace SyveTra.GigabitSystem.Common
         Soft = 0x1209,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         ByScanning = 0x120A,
+        // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
+        SoftByTable = 0x2C00,
         // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found
         // in the tree, so they are numbered apart.
         GrayRealizeType_SM16237D = 0x1300,
@@ -1970,6 +1980,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD304 chip part (385) uses; the board table keeps the mode in a byte (data[369]) and no code for it was
         // found, so it takes the next free byte code.
         Flicker_Priority = 0x12,
+        // Name the AXS6018 chip part (096) gives the unset priority.
+        Invalid = None,
         // Names the HX8932 plug-in (349) uses for existing values.
         PM_NONE = None,
     }
@@ -2750,6 +2762,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the adjust-lines form (115) tests to pick the sender gamma writer; no code for them was found, so they are numbered apart (0x1D00 block).
         Open = 0x1D00,
         SenderVersion12 = 0x1D01,
+        // The mode the AXS6018 extend page (096) passes its gamma generator (which does not read it); no code for it was found in the tree, so it is numbered apart.
+        IPAxs = 0x2C00,
     }
 
     /// <summary>
@@ -3119,6 +3133,8 @@ namespace SyveTra.GigabitSystem.Common
         Yellow = 0x1200,
         // Name the NT27052 chip part (127) uses: a second name of the medium speed.
         MIDDLE = Medium,
+        // Name the AXS6018 wizard (096) uses for the middle speed.
+        MiddleSpeed = Medium,
         // Name the CFD304 chip part (385) uses: a second name of the fast speed.
         High = Fast,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
@@ -3225,6 +3241,8 @@ namespace SyveTra.GigabitSystem.Common
         // bits off the gray depth); no code for them was found in the tree, so they are numbered apart.
         SameToQueryMove2 = 0x1C05,
         SameToQueryMove4 = 0x1C06,
+        // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
+        JugeLight = 0x2C00,
     }
 
     /// <summary>
@@ -3302,6 +3320,8 @@ namespace SyveTra.GigabitSystem.Common
         NoRotate = R_360,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         Zero = R_360,
+        // Name the AXS6018 wizard (096) uses for no rotation.
+        ZeroDegree = R_360,
         // Name the CNS7153 chip part (043) uses.
         Angle270 = R_270,
         // Name the NT27052 chip part (127) uses.

@@ -74,12 +74,9 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         }
 
         /// <summary>
-        /// 器件库版本
+        /// 器件库版本 (0 unless a page sets or overrides it; the AXS6018 and YY6018 pages set it)
         /// </summary>
-        public virtual byte ChipLibVersion
-        {
-            get { return 0; }
-        }
+        public virtual byte ChipLibVersion { get; set; }
 
         /// <summary>
         /// 寄存器组的显示名称（第一组、第二组...），随语言更新

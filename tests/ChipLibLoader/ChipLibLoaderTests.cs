@@ -116,6 +116,7 @@ namespace Tests.ChipLibLoader
         [InlineData("Chip_NT27052", "ChipNT27052RGBVExtendProperty", "ChipNT27052Info")]
         [InlineData("Chip_CFD304", "ChipCFD304RGBVExtendProperty", "ChipCFD304Info")]
         [InlineData("Chip_HBS1910", "ChipHBS1910RGBVExtendProperty", "ChipHBS1910Info")]
+        [InlineData("Chip_AXS6018", "ChipAXS6018RGBVExtendProperty", "ChipAXS6018Info")]
         public void ChipPluginIsFoundInChipLib(string chipField, string extendType, string infoType)
         {
             var chip = (ChipType)typeof(ChipType).GetField(chipField).GetValue(null);

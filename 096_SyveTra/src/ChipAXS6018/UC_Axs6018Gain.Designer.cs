@@ -1,4 +1,4 @@
-namespace ChipAXS6018
+namespace SyveTra.GigabitSystem.ChipAXS6018
 {
     partial class UC_Axs6018Gain
     {

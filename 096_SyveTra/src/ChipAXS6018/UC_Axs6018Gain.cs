@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.UI;
 
-namespace ChipAXS6018
+namespace SyveTra.GigabitSystem.ChipAXS6018
 {
     /// <summary>
     /// 栋晶芯片6019电流增益

@@ -323,6 +323,17 @@ namespace SyveTra.GigabitSystem.Common
         STEP_ROW_DATA = 0x1B00,
         STEP_TOTAL_SCANNER_PARAM = 0x1B01,
         STEP_OPERATING_MODE = 0x1B02,
+        // Steps the AXS6018 chip part (096) walks through (cable check or parameter entry, package type, decode type, scan
+        // number, scan mode, data group, RGB): second names for the new-chip steps where one matches; the others have no
+        // code in the tree, so they are numbered apart.
+        STEP_SET_SCAN_NUMBER = New_ScanType,
+        STEP_SET_DATA_GROUP = New_DataGroup,
+        STEP_SET_RGB = New_RGBMapping,
+        STEP_CHECK_NETCABLE = 0x2C00,
+        STEP_INIT_ENTER_PARAM = 0x2C01,
+        STEP_INIT_PACKAGETYPE = 0x2C02,
+        STEP_SET_DECODETYPE = 0x2C03,
+        STEP_SET_SCAN_MODE = 0x2C04,
         // Steps the CFD304 chip part (385) walks through (StepHome, ScanType, ModuleType, DataGroup, ColorSequence, Color,
         // PointDistribute; EstablishConnect after the last): the module step is the module-type step; the others have no
         // code in the tree, so they are numbered apart.

@@ -43,5 +43,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7153 chip part (043) uses for the joined and split smart setting; no code for them was found, so they are numbered apart.
         SmartSetJoin = 0x1300,
         SmartSetSplit = 0x1301,
+        // The mode the AXS6018 wizard (096) returns; no code for it was found in the tree, so it is numbered apart.
+        Mode1 = 0x2C00,
     }
 }

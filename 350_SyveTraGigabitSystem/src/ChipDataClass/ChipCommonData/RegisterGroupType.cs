@@ -74,6 +74,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Names the HX8932 (349) and NT27052 (127) plug-ins use for existing values. AllModeRegisterGroup carries the first group's data to the first group's address.
         SpecialRegisterGroup = SpecialGroup,
         AllModeRegisterGroup = FirstGroup,
+        // Name the AXS6018 chip part (096) uses: it sends the first group's data to the first group's address (0x200/0x8d).
+        RG_ALL = FirstGroup,
         // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
         RegisterGroup_1st = FirstGroup,
         RegisterGroup_2nd = SecondGroup,

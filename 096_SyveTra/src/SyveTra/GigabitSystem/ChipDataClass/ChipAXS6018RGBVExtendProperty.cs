@@ -733,7 +733,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // The high address 0x200 with low address 0x8d targets the first group. This
                     // matches FirstRegisterAddr, and the data comes from that group's own 8-byte
                     // array.
-                    Address=new RegisterAddress()
+                    Address=new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x200,
                         LowAddress=0x8d//Register1的低地址

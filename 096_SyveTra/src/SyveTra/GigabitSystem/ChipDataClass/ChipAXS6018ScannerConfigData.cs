@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.ChipDataClass.ChipOperation;
+// (unused usings of SyveTra.GigabitSystem.ChipDataClass.ChipOperation and SyveTra.GigabitSystem.HardwareFiles dropped:
+// nothing here names a type of theirs; no part holds the first, only the CFD955A plug-in, 742, the second)
 using SyveTra.GigabitSystem.ChipFile;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.HardwareFiles;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     [Export(typeof(ChipScannerConfigDataBase))]

@@ -72,7 +72,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // A reply counts as successful only when the package result, the communication result
             // and the ACK code all pass.
-            if (requestpack.PackResult != PackageResults.Success || requestpack.CommResult != CommResults.Pass
+            if (requestpack.PackResult != PackageResults.ok || requestpack.CommResult != CommResults.Ok
                    || requestpack.AckCode != (byte)ProtocolEnumAckCode.ACK)
             {
                 return false;
