@@ -4,10 +4,10 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.GlobeForSoft;
+// (unused usings of SyveTra.GigabitSystem.GlobeForSoft and Nova.Windows.Forms.CustomMsgBox dropped: nothing here
+// names a type of theirs, and no part holds those namespaces)
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
-using Nova.Windows.Forms.CustomMsgBox;
 using System.ComponentModel.Composition;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -522,7 +522,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Zero starts are needed because ref arguments must be assigned before the call. The
             // control overwrites them.
             int red = 0, green = 0, blue = 0;
-            this.uC_ChipCurrentGain1.GetCurrentGain(ref red, ref green, ref blue);
+            this.uC_ChipCurrentGain1.GetCurrentGain(out red, out green, out blue);
             _extendProperty.RedGain = red;
             _extendProperty.GreenGain = green;
             _extendProperty.BlueGain = blue;
@@ -619,7 +619,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.ServerProxy.SendRequestWriteFile(res);
         }
 
-        protected override void RequestComplete(Message.Common.PackageResults packageRes, Nova.IO.Port.CommResults comRes, SyveTra.GigabitSystem.Common.AckResults ackType, string strTag)
+        protected override void RequestComplete(Nova.Message.Common.PackageResults packageRes, Nova.IO.Port.CommResults comRes, SyveTra.GigabitSystem.Common.AckResults ackType, string strTag)
         {
             try
             {
@@ -627,7 +627,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     string str = string.Empty;
                     if (AckResults.Successful == ackType && Nova.IO.Port.CommResults.Successful == comRes
-                        && Message.Common.PackageResults.Success == packageRes)
+                        && Nova.Message.Common.PackageResults.ok == packageRes)
                     {
                         // Dead-pixel removal runs as a chain of requests, each started from the
                         // success callback of the one before. First the first register group is

@@ -1090,6 +1090,9 @@ namespace SyveTra.GigabitSystem.Common
         Scan = Scan3851,
         // The scan type the AXS6018 wizard (096) gives full-colour screens; no code for it was found in the tree, so it is numbered apart.
         TypeHalf = 0x2C00,
+        // The scan mode the FM6518 capability page (132) computes the refresh rate from the GCLK count for (its comment: 1/4 scan);
+        // no code for it was found in the tree, so it is numbered apart.
+        Common = 0x2C01,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
         // Name the MBI5754B chip part (050) uses for 1/64 scan.
@@ -1339,6 +1342,8 @@ namespace SyveTra.GigabitSystem.Common
         // was found in the tree, so they are numbered apart.
         FullColor = 0x2C00,
         ArchScan = 0x2C01,
+        // Name the FM6518 calculator (132) uses for the pseudo-CL drive (伪CL), whose shift count is multiplied by the serial colour count.
+        FalseCL = Serial,
         // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
         IC_DECODER = Serial,
         // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).

@@ -22,5 +22,9 @@ namespace Nova.Control.Button
         /// </summary>
         Raised = Raise,
         Below = Groove,
+        /// <summary>
+        /// Second name the FM6518 page (132) uses for the raised state.
+        /// </summary>
+        ThreeD = Raise,
     }
 }

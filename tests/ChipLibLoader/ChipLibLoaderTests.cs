@@ -70,9 +70,11 @@ namespace Tests.ChipLibLoader
 
             using (var extend = Call<Control>(loader, "GetChipExtendUserControl", ChipType.Chip_CFD435A))
             using (var capability = Call<Control>(loader, "GetChipCapabilityUserControl", ChipType.Chip_CFD435A))
+            using (var wizard = Call<Control>(loader, "GetAutoSetStepHomeBaseControl", ChipType.Chip_FM6518))
             {
                 Assert.Equal("UC_CFD435AExtend", extend.GetType().Name);
                 Assert.Equal("UC_Capability_ChipCFD435A", capability.GetType().Name);
+                Assert.Equal("UC_FM6518AutoSetStepHome", wizard.GetType().Name);
             }
         }
 

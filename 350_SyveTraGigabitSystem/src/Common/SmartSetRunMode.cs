@@ -45,5 +45,7 @@ namespace SyveTra.GigabitSystem.Common
         SmartSetSplit = 0x1301,
         // The mode the AXS6018 wizard (096) returns; no code for it was found in the tree, so it is numbered apart.
         Mode1 = 0x2C00,
+        // The mode the FM6518 wizard (132) starts in; no code for it was found in the tree, so it is numbered apart.
+        SelectLoad = 0x2C01,
     }
 }
