@@ -285,6 +285,8 @@ namespace SyveTra.GigabitSystem.Common
         #region 1端
         [OneByteChip]
         public static readonly ChipType Chip_CS2033 = new ChipType(187); //长盛，原名CS2033的驱动。驱动类型同51A
+        // Names the CS2033 chip part (154) gives the chip in its info, properties, scanner config and page.
+        public static readonly ChipType CS2033 = Chip_CS2033, CS2033_GIGABIT = Chip_CS2033, NationalChipCS2033 = Chip_CS2033;
         [OneByteChip]
         public static readonly ChipType Chip_MBI5264 = new ChipType(188); //512-910
         public static readonly ChipType Chip_FM6864 = new ChipType(324); //512-910

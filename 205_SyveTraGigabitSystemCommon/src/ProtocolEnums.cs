@@ -1344,6 +1344,8 @@ namespace SyveTra.GigabitSystem.Common
         ArchScan = 0x2C01,
         // Name the FM6518 calculator (132) uses for the pseudo-CL drive (伪CL), whose shift count is multiplied by the serial colour count.
         FalseCL = Serial,
+        // Name the CS2033 scanner capability (154) uses for the 1:1 drive, whose shift count is multiplied by the serial colour count.
+        _1_and_1 = Serial,
         // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
         IC_DECODER = Serial,
         // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).

@@ -5,7 +5,7 @@ using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System.Xml.Serialization;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.ChipCommonUI;
+// (unused using of SyveTra.ChipCommonUI dropped: nothing here names a type of it, and no part holds that namespace)
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -684,7 +684,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.COMMOM,
                 RegisterData =GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x0200,
                     LowAddress = 0x8D

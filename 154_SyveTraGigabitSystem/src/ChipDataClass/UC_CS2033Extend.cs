@@ -683,7 +683,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The gain control fills these three values through ref.
             int redGain = 0, greenGain = 0, blueGain = 0;
             //电流增益
-            uC_ChipCurrentGain1.GetCurrentGain(ref redGain, ref greenGain, ref blueGain);
+            uC_ChipCurrentGain1.GetCurrentGain(out redGain, out greenGain, out blueGain);
             extendProperty.RedGain = redGain;
             extendProperty.GreenGain = greenGain;
             extendProperty.BlueGain = blueGain;
@@ -861,7 +861,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 String message = String.Empty;
                 // A reply counts as success only if the ack code is 0 and both the communication
                 // and package results report success.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.SUCCESS) && (e.Request.PackResult == PackageResults.SUCCESS))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.SUCCESS) && (e.Request.PackResult == PackageResults.ok))
                 {
                     // All four writes share this callback, so the success box is shown only for
                     // the last group's tag. Groups two and three share a tag, so no reply but the

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics;
-using SyveTra.GigabitSystem.DataClass.Card;
+// (unused using of SyveTra.GigabitSystem.DataClass.Card dropped: nothing here names a type of it, and no part holds that namespace)
 using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.ChipFile

@@ -36,6 +36,12 @@ namespace SyveTra.GigabitSystem.Common
 
         #region 属性
 
+        /// <summary>
+        /// 扫描板参数中标记新模组寄存器配置的字节（0x23, where the chips' ToArray write 3; the CS2033
+        /// property, 154, names it)
+        /// </summary>
+        protected const int REGISTER_USE_NEW_MODULE_ADDR = 0x23;
+
         private ChipType _chipType = ChipType.Unknown;
 
         /// <summary>

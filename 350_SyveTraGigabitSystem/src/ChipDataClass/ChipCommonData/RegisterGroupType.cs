@@ -76,6 +76,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         AllModeRegisterGroup = FirstGroup,
         // Name the AXS6018 chip part (096) uses: it sends the first group's data to the first group's address (0x200/0x8d).
         RG_ALL = FirstGroup,
+        // Name the CS2033 chip part (154) uses: it sends the first group's data to the first group's address (0x200/0x8D).
+        COMMOM = FirstGroup,
         // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
         RegisterGroup_1st = FirstGroup,
         RegisterGroup_2nd = SecondGroup,
