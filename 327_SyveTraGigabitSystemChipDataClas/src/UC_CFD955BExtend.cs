@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.ComponentModel.Composition;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,6 +21,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// either through the per-colour normal view or through six 8-byte register groups in the
     /// advanced view. Only the view currently shown is read when saving or sending.
     /// </summary>
+    [Export(typeof(UC_ChipExtendBase))]
     public class UC_CFD955BExtend : UC_ChipExtendBase
     {
         #region ----字段----
@@ -780,7 +782,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                    // written before Set, so the waiting thread reads the final value once WaitOne
                    // returns.
                    isSuccess = false;
-                   if (obj.Request.AckCode == 0 && obj.Request.CommResult == Nova.IO.Port.CommResults.Success && obj.Request.PackResult == PackageResults.Success)
+                   if (obj.Request.AckCode == 0 && obj.Request.CommResult == Nova.IO.Port.CommResults.Success && obj.Request.PackResult == PackageResults.ok)
                    {
                        isSuccess = true;
                    }
@@ -820,7 +822,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             string strHanding = string.Empty;
             // A reply counts as success only when the ack code is 0 and both the communication and
             // package results are Success. Any other combination takes the failure branch.
-            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.Success)
+            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
             {
                 // Success is announced only for the configuration broadcast tag. A successful
                 // write with any other tag, such as one from SendRegDataToHW, shows nothing, while
