@@ -366,6 +366,10 @@ namespace SyveTra.GigabitSystem.Common
         // so they take the next free codes below 16.
         COMMON_IRCABTYPE_NONE = None,
         Regular = 6,
+        // Dual- and four-drive cabinets the CFD8385 chip part (324) divides its shift count for; no code for them
+        // was found in the tree, so they are numbered apart (0x1700 block).
+        双驱 = 0x1700,
+        四驱 = 0x1701,
         Z_LayerProgressive = 7,
         Z_LayerProgressiveAllReversal = 8,
         COMMON_IRCABTYPE_SYMMETRICAL = 9,
@@ -484,6 +488,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the common calculators (063) use for the two data directions.
         TopToDownSerial = Vertical,
         LeftToRightSerial = Horizontal,
+        // Name the CFD8385 chip part (324) uses for left to right.
+        从左到右 = Horizontal,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Direction_X = DataDirect_X,
         // Names the irregular cabinet editors (313) use; no code for them was found, so they are numbered apart as well.

@@ -220,6 +220,9 @@ namespace SyveTra.GigabitSystem.Common
         Up2Down = UpDown,
         Down2Up = DownUp,
         Right2Left = RightLeft,
+        // Names the CFD8385 chip part (324) uses for cascading to the right and to the left.
+        CascadeRight = LeftRight,
+        CascadeLeft = RightLeft,
         // Names the SM16259 chip part (033) uses; no code for them was found in the tree.
         SameRow = 0x16,
         SameColumn = 0x17,
@@ -1052,6 +1055,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态128扫
         /// </summary>
         Scan_128 = 0x80,
+        // Names the CFD8385 chip part (324) uses for 1/64 and 1/128 scan.
+        SCAN_64 = Scan_64,
+        SCAN_128 = Scan_128,
 
 
         /// <summary>
@@ -1270,6 +1276,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16259 chip part (033) uses: normal (concurrent) and serial drive.
         NormalDrive = Concurrent,
         SerialDrive = Serial,
+        // Names the CFD8385 chip part (324) uses for its serial (animation, row-serial) drive: the serial colours share the shift units.
+        Animation = Serial,
+        行串扫 = Serial,
         // Names the ICND2100 chip part (266) uses (static, scattered logic); no code for them was found in the tree.
         StaticA = 0x12,
         cnts821x6 = 0x13,

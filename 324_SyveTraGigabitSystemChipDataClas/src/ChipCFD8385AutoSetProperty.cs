@@ -139,7 +139,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int moduleCols = param.ScannerLoadColumn;
             int moduleRows = param.ScannerLoadRow;
             bool isNegation = param.IsGhostSignalNegation;
-            byte driverNumPerColor = param.DriverNumPerColor;
+            byte driverNumPerColor = (byte)param.DriverNumPerColor;
             ScreenDriveType driverType = param.ScrDriveType;
             ScanType scanType = param.ScanType;
             OEPolarityType oePolarity = param.OEPolarityType;
@@ -592,7 +592,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A single packet writes one zero byte to register 0x0200/0x0104, with a 1000 ms delay
             // attached to it.
             scanParamList = new List<ScanParamRegisterSendCmd>();
-            RegisterAddress address = new RegisterAddress()
+            Common.RegisterAddress address = new Common.RegisterAddress()
             {
                 HightAddress = 0x0200,
                 LowAddress = 0x0104

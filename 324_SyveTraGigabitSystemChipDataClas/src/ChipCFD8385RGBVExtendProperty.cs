@@ -1308,7 +1308,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.SPECIAL_GROUP,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0,
@@ -1321,7 +1321,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.FIRST_GROUP,
                 RegisterData = GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x0200,
                     LowAddress = 141,
@@ -1343,7 +1343,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ScanParamRegisterReadCmd readCmd = new ScanParamRegisterReadCmd()
             {
                 ReadParamDataLength = (ushort)FirstDataLen,
-                Address = new RegisterAddress()
+                Address = new Common.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0x0000,

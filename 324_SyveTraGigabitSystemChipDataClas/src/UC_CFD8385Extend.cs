@@ -14,6 +14,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// 首页/扫描板属性界面，
     /// CFD8385芯片的扩展寄存器UI.
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_CFD8385Extend : SyveTra.GigabitSystem.UI.NewChip.UC_ChipExtendBase
     {
         /// <summary>
@@ -809,8 +810,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Success requires all three: ack code 0, successful communication and successful
                 // packaging.
                 if (e.Request.AckCode == 0 &&
-                    e.Request.CommResult == IO.Port.CommResults.Successful &&
-                    e.Request.PackResult == PackageResults.Successful)
+                    e.Request.CommResult == Nova.IO.Port.CommResults.Ok &&
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     // Successful writes with an empty tag show nothing; only the tagged final
                     // writes report success.
@@ -2244,9 +2245,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private UI.UC_ChipExtendReg ChipExtReg1;
         private UI.UC_ChipExtendReg ChipExtReg2;
         private UI.UC_ChipExtendReg ChipExtReg3;
-        private Control.CrystalButton crystalButton_setDefineValue;
-        private Control.CrystalButton crystalButton_Advance;
-        private Control.CrystalButton crystalButton_Send;
+        private Nova.Control.CrystalButton crystalButton_setDefineValue;
+        private Nova.Control.CrystalButton crystalButton_Advance;
+        private Nova.Control.CrystalButton crystalButton_Send;
         private UI.UC_ChipExtendReg ChipExtReg6;
         private UI.UC_ChipExtendReg ChipExtReg5;
         private System.Windows.Forms.Panel panel_Normal;
@@ -2327,7 +2328,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private System.Windows.Forms.ComboBox comboBox_CompsentionSettingB;
         private System.Windows.Forms.ComboBox comboBox_CompsentionSettingG;
         private System.Windows.Forms.ComboBox comboBox_CompsentionSettingR;
-        private Control.CrystalButton crystalButton_SetConfig;
+        private Nova.Control.CrystalButton crystalButton_SetConfig;
         private System.Windows.Forms.CheckBox checkBox_SetConfig;
         private System.Windows.Forms.NumericUpDown numericUpDown_LowGrayCompsentionStrengthR;
         private System.Windows.Forms.NumericUpDown numericUpDown_LowGrayCompsentionStrengthB;

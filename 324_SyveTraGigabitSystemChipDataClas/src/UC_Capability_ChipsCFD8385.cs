@@ -4,15 +4,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.iComponents;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.Hardware;
 using Nova.Windows.Forms;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipsCFD8385 : SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base, SyveTra.GigabitSystem.UI.NewChip.ICapabilityUserControl
     {
         readonly ChipCFD8385Info _chipInfo;
@@ -140,7 +139,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipType = new ChipType(363, false);
 
             _chipInfo = new ChipCFD8385Info();
-            (uC_CapabilityDecode1 as UC_CapabilityDecodeBase).UpdateLanguage(_hsTable, _hsProtocalTable);
+            uC_CapabilityDecode1.UpdateLanguage(_hsTable, _hsProtocalTable);
 
             // Runs after InitializeComponent, so it overrides the designer's false.
             uC_CapabilityDecode1.IsDclkOrGclk = true; //是否扫描板内部时钟
@@ -1201,7 +1200,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // uC_CapabilityDecode1
             // 
             this.uC_CapabilityDecode1.AutoSize = true;
-            ((UC_CapabilityDecodeBase)this.uC_CapabilityDecode1).DecodeChipType = ((ChipType)(resources.GetObject("uC_CapabilityDecode1.DecodeChipType")));
+            this.uC_CapabilityDecode1.DecodeChipType = ((ChipType)(resources.GetObject("uC_CapabilityDecode1.DecodeChipType")));
             this.uC_CapabilityDecode1.IsDclkOrGclk = false;
             this.uC_CapabilityDecode1.IsPWMChip = false;
             this.uC_CapabilityDecode1.Location = new Point(342, 95);

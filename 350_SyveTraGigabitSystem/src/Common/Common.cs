@@ -271,6 +271,17 @@ namespace SyveTra.GigabitSystem.Common
         eATInitingPCSG = 41,
         eATInitingPCSB = 42,
         eATInitingPCSVR = 43,
+        // Steps the CFD8385 chip part (324) walks through (BLANK, SCREEN_DRIVE_TYPE, SMART_SET_MODE, ADDR_MODE,
+        // GLOBAL_CONTROL_WORD, SCAN_PRINCIPLE, SCAN_TYPE, then INPUT_IC_TYPE): second names where a step matches;
+        // the others have no code in the tree, so they are numbered apart (0x1700 block).
+        BLANK = None,
+        SCREEN_DRIVE_TYPE = STEP_SCREEN_DRIVER_TYPE,
+        SCAN_TYPE = New_ScanType,
+        INPUT_IC_TYPE = 0x1700,
+        SMART_SET_MODE = 0x1701,
+        ADDR_MODE = 0x1702,
+        GLOBAL_CONTROL_WORD = 0x1703,
+        SCAN_PRINCIPLE = 0x1704,
         // Steps the CFD455C chip part (064) walks through: second names for the new-chip steps; start, repeat entry and the register step have no code in the tree (numbered apart).
         AUTO_SET_RGB = New_RGBMapping,
         AUTO_SET_SCAN_TYPE = New_ScanType,
@@ -370,6 +381,8 @@ namespace SyveTra.GigabitSystem.Common
         NEGATIVE = Low,
         // Second name the AP6111L chip part (016) uses.
         LowEffective = Low,
+        // Name the CFD8385 chip part (324) uses for the low-active level.
+        低有效 = Low,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         CET_LOW = Low,
         // Name the FM6373 chip part (348) uses for high-level active.

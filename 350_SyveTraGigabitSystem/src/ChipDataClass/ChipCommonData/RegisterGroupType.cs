@@ -45,6 +45,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Second names the MBI5754B (050) and CFD135A (024) chip parts use.
         Special = SpecialGroup,
         FirstType = FirstGroup,
+        // Names the CFD8385 chip part (324) uses for the special group (0x1B000000) and the first group.
+        SPECIAL_GROUP = SpecialGroup,
+        FIRST_GROUP = FirstGroup,
         // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
         DriverIcRegister = FirstGroup,
         // Name the DP3246 common-project chip part (054) uses: a second name.
