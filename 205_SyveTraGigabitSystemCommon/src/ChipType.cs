@@ -323,6 +323,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_MY9758 = new ChipType(204); //2012.11.30
 
         public static readonly ChipType Chip_MY9758A = new ChipType(355);
+        // The MY9758A chip part (332) names the chip without the Chip_ prefix.
+        public static readonly ChipType MY9758A = Chip_MY9758A;
         [OneByteChip]
         public static readonly ChipType Chip_ICND2210 = new ChipType(205); //2012.12.01,奕达，初始灰阶技术，类似于MBI5026
         [OneByteChip]

@@ -1279,6 +1279,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD8385 chip part (324) uses for its serial (animation, row-serial) drive: the serial colours share the shift units.
         Animation = Serial,
         行串扫 = Serial,
+        // Name the MY9758A chip part (332) uses for serial output (the serial colours share the shift units).
+        SerialOut = Serial,
         // Names the ICND2100 chip part (266) uses (static, scattered logic); no code for them was found in the tree.
         StaticA = 0x12,
         cnts821x6 = 0x13,

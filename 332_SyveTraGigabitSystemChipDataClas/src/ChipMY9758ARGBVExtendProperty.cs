@@ -9,7 +9,7 @@ using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     [NeedReflect]
-    public class ChipMY9758ARGBVExtendProperty : ChipBaseExtendPropey, ISpecialGroupRegistor, ICurrentGainChip, IFirstGroupRegistor, ISecondGroupRegistor, ISupportPointDetect, IThirdGroupRegistor
+    public partial class ChipMY9758ARGBVExtendProperty : ChipBaseExtendPropey, ISpecialGroupRegistor, ICurrentGainChip, IFirstGroupRegistor, ISecondGroupRegistor, ISupportPointDetect, IThirdGroupRegistor
     {
         #region 本地变量
         /// <summary>
@@ -663,7 +663,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // 0x1B00 is the high half of SpecialRegisterAddr 0x1B000000. The 40-byte
                     // special group carries registers 2, 3, 4, 5 and 8 of all four channels.
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x1B00,
                         LowAddress = 0
@@ -686,7 +686,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd() //the cmd of redistor
                 { 
                   ReadParamDataLength = this.SpecialDataLen, 
-                  Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 } 
+                  Address = new Common.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 } 
                 }
             };
             return cmdRegisters;
@@ -1663,7 +1663,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 new RegisterCmdInfo()
                 {
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x200,
                         LowAddress = 0xEA
@@ -1687,7 +1687,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                   // This reads one second group: 8 bytes, the R, G, B and VRed values of register
                   // 1.
                   ReadParamDataLength = 0x08, 
-                  Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = 0xea }, 
+                  Address = new Common.RegisterAddress() { HightAddress = 0x0200, LowAddress = 0xea }, 
                   RegisterType = RegisterGroupType.ScanParam 
                 }
             };

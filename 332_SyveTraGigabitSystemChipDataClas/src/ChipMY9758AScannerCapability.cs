@@ -156,7 +156,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
            // Runs after the call above, because GrayDepth is written back through the ref
            // argument. A 16-bit depth keeps the full 0xFFFF, and any other depth uses 0xFFFE.
            scanBdProperty.MaxGammaValue = scanBdProperty.GrayDepth == 16 ? 0xFFFF : 0xFFFE;
-           scanBdProperty.TotalGclkUnitNumPerScan = (int)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
+           scanBdProperty.TotalGclkUnitNumPerScan = (ushort)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
            this._totalGclkUintNumPerScan = (int)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
 
 
@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                   ref scanBdProperty.GrayDepth, 20000);
 
 
-            scanBdProperty.TotalGclkUnitNumPerScan = (int)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
+            scanBdProperty.TotalGclkUnitNumPerScan = (ushort)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
             this._totalGclkUintNumPerScan = (int)this.GetTotalGclkUnitNumPerScan(scanBdProperty);
 
 

@@ -9,6 +9,7 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipMY9758A : UC_Capability_Base, ICapabilityUserControl
     {
         /// <summary>

@@ -11,6 +11,7 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_MY9758AExtend : UC_ChipExtendBase
     {
         public override byte ChipLibVersion { get { return 0; } }
@@ -653,7 +654,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // 0, the port result is SUCCESS and the package result is SUCCESS. Each failing
                 // packet shows its own failure box, so one send can raise several.
                 if (e.Request.AckCode == 0x00 && e.Request.CommResult == Nova.IO.Port.CommResults.SUCCESS &&
-                    e.Request.PackResult == PackageResults.SUCCESS)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "WriteRegistorData")
                     {

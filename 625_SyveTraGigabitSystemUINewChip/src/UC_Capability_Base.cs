@@ -113,6 +113,10 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             DCLK_RATIO,
             DCLK_SHIFT_DUTY,
             DCLK_SHIFT_PHASE,
+            // Names the MY9758A chip page (332) checks its DCLK duty, phase and frequency under.
+            DCLK占空比,
+            DCLK相位,
+            DCLK频率,
             DCLk,
             DClkHighRatioValid,
             DClkPhase,
@@ -176,6 +180,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             GCLK_FREQ,
             GCLK_Frequency,
             GCLK_OCCUPY,
+            // Name the MY9758A chip page (332) checks its GCLK frequency under.
+            GCLK频率,
             GClkDoubleEnable,
             GClkFreq,
             GClkPraram_DIV,

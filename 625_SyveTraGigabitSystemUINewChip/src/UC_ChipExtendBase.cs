@@ -18,8 +18,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
     public partial class UC_ChipExtendBase : UserControl
     {
         #region 数据成员
-        private static readonly string[] RegNameKeys = { "FirstRegName", "SecondRegName", "ThirdRegName", "FourthRegName", "FifthRegName", "SixthRegName", "SeventhRegName", "EighthRegName" };
-        private string[] _strRegList = new string[] { "第一组寄存器", "第二组寄存器", "第三组寄存器", "第四组寄存器", "第五组寄存器", "第六组寄存器", "第七组寄存器", "第八组寄存器" };
+        private static readonly string[] RegNameKeys = { "FirstRegName", "SecondRegName", "ThirdRegName", "FourthRegName", "FifthRegName", "SixthRegName", "SeventhRegName", "EighthRegName", "NinthRegName" };
+        private string[] _strRegList = new string[] { "第一组寄存器", "第二组寄存器", "第三组寄存器", "第四组寄存器", "第五组寄存器", "第六组寄存器", "第七组寄存器", "第八组寄存器", "第九组寄存器" };
         #endregion
 
         #region 属性

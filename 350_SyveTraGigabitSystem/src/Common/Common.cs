@@ -583,6 +583,9 @@ namespace SyveTra.GigabitSystem.Common
         DetectVRGB = 10,
         // Name the MBI5261 chip part (251) uses for fixed-point detection; no code for it was found, so it follows the others.
         Fixed = 11,
+        // Name the MY9758A chip part (332) uses for its soft-light luminance-consistency detection; no code for it
+        // was found in the tree, so it is numbered apart (0x1700 block).
+        SoftLightLumConsis = 0x1700,
 
         // Name the CFD955C chip part (159) uses for its LED point detection; no code for it was
         // found in the tree, so it is numbered apart from the codes above.

@@ -28,6 +28,8 @@ namespace SyveTra.GigabitSystem.Common
         Grade7 = 7,
 
         Grade8 = 8,
+        // Name the MY9758A chip part (332) uses for the first threshold grade (of its four).
+        ThresholdValue1 = Grade1,
         // Name the SM16259 chip part (033) uses; no code for it was found, so it follows the grades.
         IntensityThreshold = 9,
         // Name the ICND2100 chip part (266) uses; no code for it was found, so it follows the others.

@@ -48,6 +48,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Names the CFD8385 chip part (324) uses for the special group (0x1B000000) and the first group.
         SPECIAL_GROUP = SpecialGroup,
         FIRST_GROUP = FirstGroup,
+        // Names the MY9758A chip part (332) uses: its scan-parameter group is the second group (0x0200:0xEA), its
+        // point-data group the special group (0x1B000000).
+        ScanParam = SecondGroup,
+        PointData = SpecialGroup,
         // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
         DriverIcRegister = FirstGroup,
         // Name the DP3246 common-project chip part (054) uses: a second name.
