@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
             MultiLanguageUtils.ReadLanguageResource(langFileName,
                 "Frm_BlackScreenSleep_String",
-                ref _hsLangTable);
+                out _hsLangTable);
             // Always returns true.
             return true;
         }
@@ -415,8 +415,8 @@ namespace SyveTra.GigabitSystem.UI
                                                                                              // The result counts as a success only when
                                                                                              // PackResult, CommResult and AckCode all pass. Any
                                                                                              // other outcome leaves res false.
-                                                                                             if (((RecvedPackageRequestEventArgs)args).Request.PackResult == PackageResults.True
-                                                                                             && ((RecvedPackageRequestEventArgs)args).Request.CommResult == CommResults.True
+                                                                                             if (((RecvedPackageRequestEventArgs)args).Request.PackResult == PackageResults.ok
+                                                                                             && ((RecvedPackageRequestEventArgs)args).Request.CommResult == CommResults.Ok
                                                                                              && ((RecvedPackageRequestEventArgs)args).Request.AckCode == 0)
                                                                                              {
                                                                                                  res = true;
@@ -644,8 +644,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Returns true for any failure, not only timeouts. All three checks must pass for
             // false.
-            if (e.Request.PackResult == PackageResults.True
-                && e.Request.CommResult == CommResults.True
+            if (e.Request.PackResult == PackageResults.ok
+                && e.Request.CommResult == CommResults.Ok
                 && e.Request.AckCode == 0)
             {
                 return false;

@@ -529,6 +529,11 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         Receiver = Scanner,
         /// <summary>
+        /// Second name the black-screen sleep window (140) reads the energy mode back with: the
+        /// register it writes on the receiving cards.
+        /// </summary>
+        HWM_PLAYER = Scanner,
+        /// <summary>
         /// 服务端设备 (the tree gives no value; numbered apart from the real types)
         /// </summary>
         ServerSDevice = 0xFF,

@@ -249,6 +249,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int BlankingTime5253Occupancy = 1;
         public static readonly uint BlankUnitNumPerScanAddr = 0x00118000;
         public static readonly int BlankUnitNumPerScanOccupancy = 1;
+        // The sending card's black-screen sleep rule (140): wait and wake delays, two 16-bit values low byte first.
+        // PLACEHOLDER slot (0x00514000), apart from the others: no file gives this register.
+        public static readonly uint BlackScreenSleepParamAddr = 0x00514000;
+        public static readonly int BlackScreenSleepParamOccupancy = 4;
         public static readonly int BlueBrightnessAddr = 0x0011A000;
         public static readonly int BlueBrightnessOccupancy = 1;
         public static readonly uint BrightDarkLineCoefsInSpiFlashEraseAddr = 0x0011B000;
