@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             }
             // Uses the same success rule as IsCompleteOK; one failing port stops the chain at
             // once.
-            if (e.Request.PackResult != PackageResults.SUCCESS || e.Request.CommResult != CommResults.SUCCESS || e.Request.AckCode != 0)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.SUCCESS || e.Request.AckCode != 0)
             {
                 string tag = e.Request.Tag;
                 SendRequestFrameParams sendRequestParamsItem = e.Request.UserToken as SendRequestFrameParams;

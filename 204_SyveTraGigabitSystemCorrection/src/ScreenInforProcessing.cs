@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
 using SyveTra.CorrectionProtocol;
-using SyveTra.CorrectionProtocol.Command;
-using SyveTra.GigabitSystem.CorrectController.Common;
-using SyveTra.GigabitSystem.Command;
 using SyveTra.GigabitSystem.Correction;
 using SyveTra.GigabitSystem.Log;
 

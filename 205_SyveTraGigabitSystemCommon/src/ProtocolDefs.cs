@@ -313,6 +313,10 @@ namespace SyveTra.GigabitSystem.Common
         SubPixel = 11,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         IntensityCorrectCoef = 0x10,
+        // Names the coefficient controller (204) uses: the luminance (common), low-luminance and multi-layer coefficients.
+        BYLUMINANCE = common,
+        LOWLUM = lowlum,
+        MULTILAYER = MultiLayer,
     }
 
     [Serializable]

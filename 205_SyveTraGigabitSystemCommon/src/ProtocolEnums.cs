@@ -2728,6 +2728,8 @@ namespace SyveTra.GigabitSystem.Common
         Close = 0xFF,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
+        // The correction switch's (204) fallback when the sender's HD mode is not read; no code for it was found, so it is numbered apart.
+        NONE = 0x2040,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
         // The ICND2150S chip part's user-defined gamma mode (208); no code for it was found, so it is numbered apart.

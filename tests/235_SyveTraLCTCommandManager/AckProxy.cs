@@ -9,7 +9,7 @@ namespace Tests.LCTCommandManager
 {
     /// <summary>
     /// Test double of the message server: records each write and read, answers writes with the
-    /// card's Ack (or refuses those that Refuse picks) and reads with the bytes Answer gives for
+    /// card's Ack with the result WriteResult gives (or refuses those that Refuse picks) and reads with the bytes Answer gives for
     /// the register address, from another thread, as the server does.
     /// </summary>
     public class AckProxy : ILCTServerBaseProxy
@@ -17,6 +17,7 @@ namespace Tests.LCTCommandManager
         public List<PackageRequestWriteData> Writes = new List<PackageRequestWriteData>();
         public List<PackageRequestReadData> Reads = new List<PackageRequestReadData>();
         public Func<PackageRequestWriteData, bool> Refuse = w => false;
+        public Func<PackageRequestWriteData, PackageResults> WriteResult = w => PackageResults.ok;
         public Func<uint, byte[]> Answer = addr => null;
         public Dictionary<string, EquipmentInfo> Table = new Dictionary<string, EquipmentInfo>();
 
@@ -37,7 +38,7 @@ namespace Tests.LCTCommandManager
         {
             lock (Writes) { Writes.Add(pack); }
             if (Refuse(pack)) return false;
-            Reply(pack, () => pack.PackResult = PackageResults.ok);
+            Reply(pack, () => pack.PackResult = WriteResult(pack));
             return true;
         }
 

@@ -582,7 +582,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
         /// </summary>
         internal bool IsCompleteOK(PackageBase pack)
         {
-            return pack.PackResult == PackageResults.SUCCESS
+            return pack.PackResult == PackageResults.ok
                     && pack.CommResult == CommResults.SUCCESS
                     && pack.AckCode == 0;
         }

@@ -35,7 +35,7 @@ namespace SyveTra.GigabitSystem.Correction.CorrectionSwitchOperate
             AutoResetEvent locker = new AutoResetEvent(false);
 
             PackageRequestWriteData req = null;
-            req = TGProtocolParser.SetSenderConrectionMode(portName, sender, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "", false, isOpen, null,
+            req = TGProtocolParser.SetSenderConrectionMode(portName, sender, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "", isOpen, false, null,
                                                 (send, request) =>
                                                 {
 

@@ -3,14 +3,12 @@ using System.Linq;
 using System.Threading;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.CorrectionProtocol;
-using SyveTra.CorrectionProtocol.Command;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Log;
 using System.Drawing;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 
-using SyveTra.GigabitSystem.Command;
 using SyveTra.GigabitSystem.Correction;
 
 namespace SyveTra.GigabitSystem.Correction.ScreenOperate
