@@ -9,7 +9,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.DataGridView dataGridView_Countdown;
         private System.Windows.Forms.Timer timer_Receive;
-        private Control.CrystalButton crystalButton_exit;
+        private Nova.Control.CrystalButton crystalButton_exit;
         private System.Windows.Forms.DataGridView dataGridView1;
 
         /// <summary>

@@ -269,7 +269,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             MultiLanguageUtils.UpdateLanguage(langFileName, this as System.Windows.Forms.Control);
 
-            MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name, ref this._hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name, out this._hsLangTable);
             this.dataGridView1.Columns["Column1"].HeaderText = DehumidLanguageConfig.GetCustomMessage(_hsLangTable, "sender", "发送卡");
             this.dataGridView1.Columns["Column2"].HeaderText = DehumidLanguageConfig.GetCustomMessage(_hsLangTable, "isDehumid", "是否正在除湿中");
             this.dataGridView1.Columns["Column3"].HeaderText = DehumidLanguageConfig.GetCustomMessage(_hsLangTable, "ReTime", "除湿剩余时间");

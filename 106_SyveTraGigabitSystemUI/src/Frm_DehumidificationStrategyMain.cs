@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.UI
             // The ref call replaces _hsLangTable. Any text read before this call gets the built-in
             // fallback strings.
             MultiLanguageUtils.UpdateLanguage(langFileName, this);            
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_DehumidificationStrategyMain", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_DehumidificationStrategyMain", out _hsLangTable);
 
             this.LanFileName = langFileName;
             this.ProxyLangName = proxyLangName;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI.src.service;
-using SyveTra.GigabitSystem.UI.src.common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.src.entity;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -137,7 +136,7 @@ namespace SyveTra.GigabitSystem.UI
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name, ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name, out _hsLangTable);
             return true;
         }
 

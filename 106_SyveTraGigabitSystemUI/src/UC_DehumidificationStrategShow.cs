@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // _hsLangTable is static and shared by every row; each call reloads it from the given
             // file.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_DehumidificationStrategShow", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_DehumidificationStrategShow", out _hsLangTable);
 
             string strMyKey = string.Empty;
             //编辑

@@ -534,6 +534,12 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         HWM_PLAYER = Scanner,
         /// <summary>
+        /// Names the dehumidification services (106) use: the sending card (the controller class) and
+        /// the receiving card.
+        /// </summary>
+        SenderCard = FirstScaleDevice,
+        ScanCard = Scanner,
+        /// <summary>
         /// 服务端设备 (the tree gives no value; numbered apart from the real types)
         /// </summary>
         ServerSDevice = 0xFF,

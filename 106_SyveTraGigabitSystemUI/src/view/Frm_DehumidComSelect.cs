@@ -246,7 +246,7 @@ namespace SyveTra.GigabitSystem.UI.src.view
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
             // _hsLangTable is static, so every instance shares it and the last language file
             // loaded wins.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_DehumidComSelect", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_DehumidComSelect", out _hsLangTable);
 
             // The file names are kept so that the child dialogs opened by Next use the same
             // language files.

@@ -690,5 +690,7 @@ namespace SyveTra.GigabitSystem.Common
         N5 = 0x2350,
         NovaStar = 0x2351,
         Directedsend0801 = 0x2352,
+        // The sending-card type the dehumidification window (106) starts from; no code for it in the tree, numbered apart.
+        TalreRexCardC01 = 0x1060,
     }
 }
