@@ -7,6 +7,7 @@ using SyveTra.GigabitSystem.Common;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Common.Log;
 using Nova.Equipment.Protocol;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Files;
 using ScanBoardConfig;
 

@@ -166,5 +166,11 @@ namespace SyveTra.GigabitSystem.BurningPackage
 		/// </summary>
 		FunctionTablePack_Save_Fail = 32,
 
+		/// <summary>
+		/// 软件表资源保存成功 / 失败 (the reader's software-table states; the tree gives no codes, so they follow on)
+		/// </summary>
+		SoftWareTablePack_Save_Success = 33,
+		SoftWareTablePack_Save_Fail = 34,
+
 	}
 }

@@ -452,7 +452,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
                 this.RequestPackageProgressStateExternalEventTrigger(RequestPackageProgressState.ServiceDisconnection);
                 return;
             }
-            if (e.Request.PackResult != PackageResults.Success
+            if (e.Request.PackResult != PackageResults.ok
                || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
             {
                 this.RequestPackageProgressStateExternalEventTrigger(RequestPackageProgressState.ReadTimeOut);
@@ -1060,7 +1060,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             }
             // Every package is encrypted before it is written. If encryption fails, nothing is
             // saved and the caller reports a save failure.
-            if (!DataFileKeyCodec.EncryptData(frameParams.Data, out newData))
+            if (!DataFileKeyCodec.EncryptData(frameParams.Data, ref newData))
             {
                 return false;
             }
@@ -1219,7 +1219,7 @@ namespace SyveTra.GigabitSystem.BurningPackage
             ushort checkCode = 0;
             //重新计算出来校验码
             ushort checkCodeNew = 0;
-            if (!CustomTransform.GetParityCheckSumFromData(data, checkStartPosition, checkLength, out checkCodeNew))
+            if (!CustomTransform.GetParityCheckSumFromData(data, checkStartPosition, checkLength, ref checkCodeNew))
             {
                 return false;
             }

@@ -119,6 +119,17 @@ namespace SyveTra.GigabitSystem.Common
         // Names and codes that the protocol parser (240) reads and writes.
         BPK_MCU = 0,
         BPK_FPGA = 1,
+        // Names the burned-package reader (160) uses for the same packages.
+        MCUPack = MCU,
+        FPGAPack = FPGA,
+        FontLibPack = FontLib,
+        GammaTablePack = GammaTable,
+        FunctionTablePack = FunctionTable,
+        Function = FunctionTable,
+        Other = OTHER,
+        // The reader's receiving-card font library and software table; no codes for them in the tree, numbered apart.
+        ScanBoardFontLibPack = 0x1600,
+        SoftWareTable = 0x1601,
     }
 
     [Serializable]

@@ -540,6 +540,10 @@ namespace SyveTra.GigabitSystem.Common
         SenderCard = FirstScaleDevice,
         ScanCard = Scanner,
         /// <summary>
+        /// Name the burned-package reader (160) uses for the receiving card.
+        /// </summary>
+        ReceivingCard = Scanner,
+        /// <summary>
         /// 服务端设备 (the tree gives no value; numbered apart from the real types)
         /// </summary>
         ServerSDevice = 0xFF,
@@ -2088,6 +2092,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 硬件读
         /// </summary>
         ProgramRead = 19,
+        // Name the burned-package reader (160) checks for the same function (reading the program back).
+        ReadBurnPack = ProgramRead,
 
         /// <summary>
         /// 支持HDR功能

@@ -23,6 +23,11 @@ namespace Nova.Lct.Framework.Common.Log
             Write("ERROR", message);
         }
 
+        public static void LogException(Exception ex)
+        {
+            Write("ERROR", ex == null ? string.Empty : ex.ToString());
+        }
+
         private static void Write(string level, string message)
         {
             DateTime now = DateTime.Now;

@@ -40,5 +40,31 @@ namespace ScanBoardConfig
                 return false;
             }
         }
+
+        /// <summary>
+        /// 读取扫描板的程序包配置（XML序列化的DataPackage, the file &lt;board name&gt;_Config.xml）；文件不存在或无法解析时返回false和null
+        /// </summary>
+        public static bool ReadFromConfigFile(string fileName, out DataPackage dataPackage)
+        {
+            dataPackage = null;
+            if (!File.Exists(fileName))
+            {
+                return false;
+            }
+            try
+            {
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    dataPackage = (DataPackage)new XmlSerializer(typeof(DataPackage)).Deserialize(fs);
+                }
+                return dataPackage != null;
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.WriteLine(ex.Message);
+                dataPackage = null;
+                return false;
+            }
+        }
     }
 }

@@ -17,5 +17,14 @@ namespace ScanBoardConfig
         /// 扫描板名称
         /// </summary>
         public string ScanBordName { get; set; }
+
+        /// <summary>
+        /// 是否支持字库 / Gamma表 / 功能表 (what the burned-package reader (160) may read from this board)
+        /// </summary>
+        public bool IsSupportFontLib { get; set; }
+
+        public bool IsSupportGammaTable { get; set; }
+
+        public bool IsSupportFunctionTable { get; set; }
     }
 }
