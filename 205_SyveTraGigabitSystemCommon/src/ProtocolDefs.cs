@@ -123,6 +123,17 @@ namespace SyveTra.GigabitSystem.Common
         // Names and codes that the protocol parser (240) reads and writes.
         BPK_MCU = 0,
         BPK_FPGA = 1,
+        // Names the burned-package reader (160) uses for the same packages.
+        MCUPack = MCU,
+        FPGAPack = FPGA,
+        FontLibPack = FontLib,
+        GammaTablePack = GammaTable,
+        FunctionTablePack = FunctionTable,
+        Function = FunctionTable,
+        Other = OTHER,
+        // The reader's receiving-card font library and software table; no codes for them in the tree, numbered apart.
+        ScanBoardFontLibPack = 0x1600,
+        SoftWareTable = 0x1601,
     }
 
     [Serializable]
@@ -329,6 +340,10 @@ namespace SyveTra.GigabitSystem.Common
         SubPixel = 11,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         IntensityCorrectCoef = 0x10,
+        // Names the coefficient controller (204) uses: the luminance (common), low-luminance and multi-layer coefficients.
+        BYLUMINANCE = common,
+        LOWLUM = lowlum,
+        MULTILAYER = MultiLayer,
     }
 
     [Serializable]

@@ -552,6 +552,21 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         Receiver = Scanner,
         /// <summary>
+        /// Second name the black-screen sleep window (140) reads the energy mode back with: the
+        /// register it writes on the receiving cards.
+        /// </summary>
+        HWM_PLAYER = Scanner,
+        /// <summary>
+        /// Names the dehumidification services (106) use: the sending card (the controller class) and
+        /// the receiving card.
+        /// </summary>
+        SenderCard = FirstScaleDevice,
+        ScanCard = Scanner,
+        /// <summary>
+        /// Name the burned-package reader (160) uses for the receiving card.
+        /// </summary>
+        ReceivingCard = Scanner,
+        /// <summary>
         /// 服务端设备 (the tree gives no value; numbered apart from the real types)
         /// </summary>
         ServerSDevice = 0xFF,
@@ -2139,6 +2154,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 硬件读
         /// </summary>
         ProgramRead = 19,
+        // Name the burned-package reader (160) checks for the same function (reading the program back).
+        ReadBurnPack = ProgramRead,
 
         /// <summary>
         /// 支持HDR功能
@@ -2787,6 +2804,8 @@ namespace SyveTra.GigabitSystem.Common
         Close = 0xFF,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
+        // The correction switch's (204) fallback when the sender's HD mode is not read; no code for it was found, so it is numbered apart.
+        NONE = 0x2040,
         // The ICND2076 chip part's gamma mode (245); no code for it was found, so it is numbered apart.
         ICND2076 = 0x2076,
         // The ICND2150S chip part's user-defined gamma mode (208); no code for it was found, so it is numbered apart.
