@@ -1,6 +1,7 @@
+extern alias UI095;
 using System.Drawing;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.UI;
+using UI095::SyveTra.GigabitSystem.UI;
 using Tests.ChipToolChainML;
 using Xunit;
 
@@ -27,7 +28,7 @@ namespace Tests.VideoControl095
         [Fact]
         public void PreviewAreasScaleToTheInputAndStayInsideIt()
         {
-            var common = SyveTra.GigabitSystem.UI.Common.Instance;
+            var common = UI095::SyveTra.GigabitSystem.UI.Common.Instance;
             var panel = new Size(480, 270);
             var input = new Size(1920, 1080);
             Assert.Equal(new Rectangle(240, 135, 120, 27), common.GetExternalToUC(panel, input, new Rectangle(960, 540, 480, 108)));
