@@ -253,6 +253,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8932 plug-in (349) uses for existing values.
         MCD_NORMAL_LEFT = RightLeft,
         MCD_NORMAL_RIGHT = LeftRight,
+        // Names the SM16388 wizard (226) uses for the cascades that stack data groups over module rows; no code for them
+        // was found in the tree, so they are numbered apart.
+        Row = 0x2C00,
+        Qu = 0x2C01,
     }
 
     /// <summary>
@@ -357,6 +361,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode1 = Normallight,
         // Name the AXS6018 wizard (096) uses for the default gray mode (its comment: 默认值1).
         Mode1 = Normallight,
+        // The segmented gray mode the SM16388 wizard (226) sets; no code for it was found in the tree, so it is numbered apart.
+        Seg_TimeSelfDefine = 0x2C00,
         GrayMode2 = Highlight,
         低灰优先模式 = Lowlight,
         传统模式 = Normallight,
@@ -1093,6 +1099,8 @@ namespace SyveTra.GigabitSystem.Common
         // The scan mode the FM6518 capability page (132) computes the refresh rate from the GCLK count for (its comment: 1/4 scan);
         // no code for it was found in the tree, so it is numbered apart.
         Common = 0x2C01,
+        // The full-serial scan the SM16388 capability page (226) computes the refresh rate from the GCLK count for; no code for it was found in the tree, so it is numbered apart.
+        In_Order_Scan = 0x2C02,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
         // Name the MBI5754B chip part (050) uses for 1/64 scan.
@@ -1346,6 +1354,8 @@ namespace SyveTra.GigabitSystem.Common
         FalseCL = Serial,
         // Name the CS2033 scanner capability (154) uses for the 1:1 drive, whose shift count is multiplied by the serial colour count.
         _1_and_1 = Serial,
+        // The drive the SM16388 wizard (226) gives two logical groups a line (双线单驱); no code for it was found in the tree, so it is numbered apart.
+        Dual_Line_One_Logic = 0x2C02,
         // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
         IC_DECODER = Serial,
         // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
@@ -1879,6 +1889,8 @@ namespace SyveTra.GigabitSystem.Common
         ByScanning = 0x120A,
         // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
         SoftByTable = 0x2C00,
+        // Name the SM16388 wizard (226) uses; no code for it was found in the tree, so it is numbered apart.
+        ImageField = 0x2C01,
         // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found
         // in the tree, so they are numbered apart.
         GrayRealizeType_SM16237D = 0x1300,
@@ -3250,6 +3262,8 @@ namespace SyveTra.GigabitSystem.Common
         SameToQueryMove4 = 0x1C06,
         // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
         JugeLight = 0x2C00,
+        // Name the SM16388 wizard (226) uses; no code for it was found in the tree, so it is numbered apart.
+        Enable = 0x2C01,
     }
 
     /// <summary>

@@ -1,6 +1,6 @@
 using SyveTra.GigabitSystem.Common;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.ScreenConfig;
+// (unused using of SyveTra.GigabitSystem.ScreenConfig dropped: nothing here names a type of it, and no part holds that namespace)
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using System;
@@ -404,7 +404,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // delay and a single zero byte as payload.
             scanParamList = new List<ScanParamRegisterSendCmd>();
 
-            RegisterAddress address = new RegisterAddress();
+            ChipCommonData.RegisterAddress address = new ChipCommonData.RegisterAddress();
             address.HightAddress = 512;
             address.LowAddress = 260;
 

@@ -604,7 +604,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 new RegisterCmdInfo()
                 {
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x1B00,
                         LowAddress = 0x0000
@@ -627,7 +627,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength = this.SpecialDataLen,
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x1B00,
                         LowAddress = 0x0000

@@ -10,8 +10,8 @@ using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.ChipSSD1682Protocol;
-using SyveTra.GigabitSystem.UI.Chip;
+// (unused usings of SyveTra.GigabitSystem.ChipDataClass.ChipSSD1682Protocol and SyveTra.GigabitSystem.UI.Chip dropped:
+// nothing here names a type of theirs, and no part holds those namespaces)
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -459,7 +459,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this._extendProperty.CurrentGainGrade = (byte)this.numericUpDown_CurrentGainGrade.Value;
             // r, g and b start at 0 and are filled by the gain control through ref.
             int r = 0, g = 0, b = 0;
-            this.uC_ChipCurrentGain1.GetCurrentGain(ref r, ref g, ref b);
+            this.uC_ChipCurrentGain1.GetCurrentGain(out r, out g, out b);
 
             this._extendProperty.RedGain = r;
             this._extendProperty.GreenGain = g;
@@ -714,7 +714,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Success needs all three: AckCode 0, CommResults.Success and
                 // PackageResults.Success. Any other outcome shows the failure message and
                 // re-enables the removal button, whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "WriteRegistorData")
                     {

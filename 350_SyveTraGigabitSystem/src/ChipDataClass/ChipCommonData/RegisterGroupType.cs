@@ -78,6 +78,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         RG_ALL = FirstGroup,
         // Name the CS2033 chip part (154) uses: it sends the first group's data to the first group's address (0x200/0x8D).
         COMMOM = FirstGroup,
+        // Name the SM16388 chip part (226) uses for its register block at the special group's address (0x1B00/0).
+        CommonParameter = SpecialGroup,
         // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
         RegisterGroup_1st = FirstGroup,
         RegisterGroup_2nd = SecondGroup,
