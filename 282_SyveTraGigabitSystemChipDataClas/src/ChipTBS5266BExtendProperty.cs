@@ -179,6 +179,23 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RegValue[0X0A] = UShortOperation.SetBitsValue(RegValue[0X0A], 5, 4, (ushort)(value? 2 :1));
             }
         }
+
+        /// <summary>
+        /// 消隐优化1/2: the names the TBS5266A page (288) uses for the ghost-elimination gear and the
+        /// shadowing enhancement (a 0-7 setting and a switch, as its "消隐优化" controls are;
+        /// PLACEHOLDER: the tree gives no TBS5266A register for them).
+        /// </summary>
+        public byte OcclusionOptimizationOne
+        {
+            get { return GhostEliminationGearSetting; }
+            set { GhostEliminationGearSetting = value; }
+        }
+
+        public bool OcclusionOptimizationTwo
+        {
+            get { return IsShadowingEnhancement; }
+            set { IsShadowingEnhancement = value; }
+        }
  
         public byte LowGrayCompsentionOne       
         {

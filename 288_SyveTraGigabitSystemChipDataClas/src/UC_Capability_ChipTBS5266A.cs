@@ -18,6 +18,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// TBS5266A芯片扫描板能力界面
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipTBS5266A : UC_Capability_Base, ICapabilityUserControl
     {
         /// <summary>
@@ -472,7 +473,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             bool bSuccess = base.UpdateLanguage(lanFileName, proxyLangFileName);
 
             // 根据文件名读取语言配置文件里的参数
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig", ref _hsTableMain);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig", out _hsTableMain);
 
             return bSuccess;
         }

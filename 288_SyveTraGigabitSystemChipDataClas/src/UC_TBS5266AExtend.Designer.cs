@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(SyveTra.GigabitSystem.UI.NewChip.UC_ChipExtendBase))]
     public partial class UC_TBS5266AExtend : SyveTra.GigabitSystem.UI.NewChip.UC_ChipExtendBase
     {
         private ChipTBS5266ARGBVExtendProperty _extendProperty;
@@ -485,7 +486,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
             string msg = string.Empty;
-            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.Ok)
+            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.ok)
             {
                 sendAndOpenTestSuccess(e, msg);
                 return;
@@ -527,7 +528,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
             string msg = string.Empty;
-            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.Ok)
+            if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.ok)
             {
                 sendResAndOpenTestSuccess(e, msg);
                 return;
