@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -3255,6 +3255,15 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 _colorTemperatureAdjustmentVisibility = value;
                 this.RaisePropertyChanged("ColorTemperatureAdjustmentVisibility");
             }
+        }
+
+        /// <summary>
+        /// Refresh from the receiving card (IUCPropertyNotify). As in the DP view model
+        /// (UC_DP_ExtendViewModel), the page's values already follow the registers, so nothing is
+        /// reread.
+        /// </summary>
+        public void UpdateDataFromRecvcard()
+        {
         }
     }
 }

@@ -47,6 +47,56 @@ namespace Nova.DMLayer.Object
         /// <summary>
         /// 初始化ColorGamut类型的新实例。
         /// </summary>
+        /// <summary>
+        /// The gamut's name and points as the image engine names them; they read and write
+        /// ColorGamutName and the coordinates above.
+        /// </summary>
+        [JsonIgnore]
+        public string Name
+        {
+            get { return ColorGamutName; }
+            set { ColorGamutName = value; }
+        }
+
+        [JsonIgnore]
+        public OneColorPoint RedPoint
+        {
+            get { return AsPoint(RLxy, p => RLxy = p); }
+            set { RLxy = value; }
+        }
+
+        [JsonIgnore]
+        public OneColorPoint GreenPoint
+        {
+            get { return AsPoint(GLxy, p => GLxy = p); }
+            set { GLxy = value; }
+        }
+
+        [JsonIgnore]
+        public OneColorPoint BluePoint
+        {
+            get { return AsPoint(BLxy, p => BLxy = p); }
+            set { BLxy = value; }
+        }
+
+        [JsonIgnore]
+        public OneColorPoint WhitePoint
+        {
+            get { return AsPoint(WLxy, p => WLxy = p); }
+            set { WLxy = value; }
+        }
+
+        private static OneColorPoint AsPoint(ColorGamutCoordinates coordinates, System.Action<OneColorPoint> replace)
+        {
+            OneColorPoint point = coordinates as OneColorPoint;
+            if (point == null)
+            {
+                point = new OneColorPoint { Lum = coordinates?.Lum ?? 0, Cx = coordinates?.Cx ?? 0, Cy = coordinates?.Cy ?? 0 };
+                replace(point);
+            }
+            return point;
+        }
+
         public ColorGamut()
         {
             // All four coordinates are created up front so that CopyTo, which calls Clone on each

@@ -21,5 +21,8 @@ namespace Nova.DMLayer.Object
         // Second names the chip plug-ins (158) use for the same two kinds.
         Fixed = FixedValue,
         Range = RangeValue,
+        FixedFrequency = FixedValue,
+        FixedVal = FixedValue,
+        RangeFrequency = RangeValue,
     }
 }

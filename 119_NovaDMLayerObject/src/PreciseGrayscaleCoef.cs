@@ -11,7 +11,7 @@ namespace Nova.DMLayer.Object
     /// Per-channel grey-scale coefficients with colour-gamut settings.
     /// </summary>
     [Serializable]
-    public class PreciseGrayscaleCoef : IDeepCopyReferenceType<PreciseGrayscaleCoef>, IDeepCloneable<PreciseGrayscaleCoef>
+    public partial class PreciseGrayscaleCoef : IDeepCopyReferenceType<PreciseGrayscaleCoef>, IDeepCloneable<PreciseGrayscaleCoef>
     {
         /// <summary>
         /// 红色

@@ -12,6 +12,17 @@ namespace ScanBoardAccessor
 
     public class Helper
     {
+        /// <summary>
+        /// Whether the firmware of the selected receiving card supports the scan-board cbb
+        /// (segment-value) table that the cabinet file's driver needs. PLACEHOLDER: the tree keeps
+        /// no firmware capability of the selected card, so this is true whenever the program
+        /// supports scan cbb at all.
+        /// </summary>
+        public static bool GetSelectEquipIsScanCbb()
+        {
+            return Common.Params.ConstFunctionList.Instance.IsSupportScanCbb;
+        }
+
         public static byte[] GetAppend16Data(byte[] data)
         {
             if ((data != null) && (data.Length != 0))

@@ -41,7 +41,7 @@ namespace ScanBoardAccessor
             return maxScanMode * maxSumOfScanPointInGroup * logicalTotalDataGroupCount * sizePoint;
         }
 
-        private int GetRealDataGroupCount(List<ModuleInfo> moduleListInCabinet)
+        public int GetRealDataGroupCount(List<ModuleInfo> moduleListInCabinet)
         {
             List<int> realGroupIndexList = new List<int>();
 
@@ -102,7 +102,7 @@ namespace ScanBoardAccessor
         /// </summary>
         /// <param name="moduleListInCabinet">柜体拼装信息</param>
         /// <returns>物理上的总个数</returns>
-        private int GetPhysicalDataGroupCount(List<ModuleInfo> moduleListInCabinet)
+        public int GetPhysicalDataGroupCount(List<ModuleInfo> moduleListInCabinet)
         {
             int physicalDataGroupCount = 0;
 

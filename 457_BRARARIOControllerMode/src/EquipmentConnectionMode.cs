@@ -55,5 +55,9 @@ namespace BRARARIO.ControllerMode
         FiberOrEthertnet = 0x1951,
         Modle5088 = 0x1952,
         FileNewPackage = 0x1953,
+        // Names the chip pages (158) use: the Ethernet card is the network (UDP) link; the Wi-Fi
+        // card has no code in the tree and is numbered apart.
+        ConnectionByEthernetCard = UDP,
+        ConnectionByWifiCard = 0x1954,
     }
 }

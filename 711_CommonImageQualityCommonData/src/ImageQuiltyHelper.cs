@@ -33,6 +33,47 @@ namespace Common.ImageQuality.CommonData
             return result;
         }
 
+        /// <summary>
+        /// The card's per-mode common parameters (ModelCommonParams: entries as JSON text or as
+        /// the pairs) read as (mode name, parameters) pairs into the list (made when null);
+        /// entries that do not read are skipped.
+        /// </summary>
+        public static void GetModelCommonParams(ReceiverCard card, ref List<System.Tuple<string, ModelCommonParam>> list)
+        {
+            if (list == null)
+            {
+                list = new List<System.Tuple<string, ModelCommonParam>>();
+            }
+            if (card?.ModelCommonParams == null)
+            {
+                return;
+            }
+            foreach (object item in card.ModelCommonParams)
+            {
+                if (item is System.Tuple<string, ModelCommonParam> pair)
+                {
+                    list.Add(pair);
+                    continue;
+                }
+                if (item == null)
+                {
+                    continue;
+                }
+                try
+                {
+                    string json = item is string s ? s : JsonConvert.SerializeObject(item);
+                    var read = JsonConvert.DeserializeObject<System.Tuple<string, ModelCommonParam>>(json);
+                    if (read != null)
+                    {
+                        list.Add(read);
+                    }
+                }
+                catch (JsonException)
+                {
+                }
+            }
+        }
+
         private static T Read<T>(object item) where T : class
         {
             if (item is T typed)

@@ -18,6 +18,16 @@ namespace ChipCommon.Model
 
         public float RangeValueMax { get; set; }
 
-        public bool Isimport { get; set; }
+        public bool? Isimport { get; set; }
+
+        /// <summary>
+        /// The text a list shows for the rate.
+        /// </summary>
+        public string ShowText { get; set; }
+
+        public override string ToString()
+        {
+            return FrequencyType == FrequencyTypeEnum.FixedValue ? FixedValue + "Hz" : RangeValueMin + "-" + RangeValueMax + "Hz";
+        }
     }
 }

@@ -11,5 +11,7 @@ namespace ChipCommon.Interfaces
         ChipPluginAttribute ChipPlugin { get; set; }
 
         void InitParam(TransferState transferState);
+
+        void AfterInitParam();
     }
 }

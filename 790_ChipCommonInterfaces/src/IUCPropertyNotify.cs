@@ -21,5 +21,10 @@ namespace ChipCommon.Interfaces
         /// 载入整组寄存器并刷新全部界面值
         /// </summary>
         void SetAllRegisterToNormalMode(List<Register> registers);
+
+        /// <summary>
+        /// 从接收卡读回后刷新界面
+        /// </summary>
+        void UpdateDataFromRecvcard();
     }
 }

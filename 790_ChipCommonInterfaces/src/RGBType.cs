@@ -16,6 +16,10 @@ namespace ChipCommon.Interfaces
         Misc = 3,
         /// <summary>R、G、B 和 V 一起</summary>
         All = 4,
+        /// <summary>No colour channel: a register that is not per-colour (numbered on, a placeholder)</summary>
+        NONE = 5,
+        /// <summary>The scan register of a code chip (numbered on, a placeholder)</summary>
+        Scan = 6,
 
         RED = R,
         GREEN = G,

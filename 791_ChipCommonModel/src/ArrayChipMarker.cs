@@ -34,6 +34,18 @@ namespace ChipCommon.Model
         public int DecodeTypePro { get; set; }
 
         public bool IsDecodeTypeCbb { get; set; }
+
+        private string _decodeChipType;
+
+        /// <summary>
+        /// The decode chip's type name (for example "RT5958") the chip pages compare; the
+        /// configuration may give it, otherwise it is the chip name.
+        /// </summary>
+        public string DecodeChipType
+        {
+            get => _decodeChipType ?? ChipName;
+            set => _decodeChipType = value;
+        }
     }
 
     /// <summary>

@@ -43,5 +43,15 @@ namespace ChipCommon.Enums
         UI,
         Words,
         Write,
+        // The states the chip pages (158's ChipAbstract2) switch on by their Chinese names, numbered
+        // on in order of writing: first-time set-up, parameter page refresh, UI data needing
+        // update, preset switched, preset modified, value modified.
+        初始化,
+        更新参数界面,
+        UI见面数据需要更新,
+        预装机切换,
+        修改预装机,
+        数值修改,
+        Normal,
     }
 }

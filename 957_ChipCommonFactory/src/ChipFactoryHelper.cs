@@ -234,5 +234,66 @@ namespace ChipCommon.Factory
             isCur = true;
             return chip;
         }
+
+        /// <summary>
+        /// The chip's add-frequency dialog: the window its plug-in names in AddFrequencyFullName
+        /// ("file.dll,type"; the file is taken from the loaded assemblies or from
+        /// ChipCommon.ConstValue.BasePath). For Edit the window is made with the chip
+        /// (constructor (FrequencyTypeEnum, IChipCommon)), otherwise with the chip's frequency
+        /// type only; a window without such a constructor is made with none. Null when the chip
+        /// names no dialog or it cannot be made.
+        /// </summary>
+        public static System.Windows.Window CreateAddFrequency(IChipCommon chipCommon, FrequencyEnum frequencyEnum)
+        {
+            string fullName = chipCommon?.ChipPlugin?.AddFrequencyFullName;
+            if (string.IsNullOrWhiteSpace(fullName))
+            {
+                return null;
+            }
+            try
+            {
+                string[] parts = fullName.Split(',');
+                if (parts.Length < 2)
+                {
+                    return null;
+                }
+                string file = parts[0].Trim();
+                string typeName = parts[1].Trim();
+                string asmName = Path.GetFileNameWithoutExtension(file);
+                Assembly asm = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == asmName)
+                    ?? Assembly.LoadFrom(Path.Combine(ChipCommon.ConstValue.BasePath, file));
+                Type type = asm.GetType(typeName);
+                if (type == null)
+                {
+                    return null;
+                }
+                FrequencyTypeEnum frequencyType = FrequencyTypeEnum.Fixed;
+                if (chipCommon.FrequencyDefaults != null && chipCommon.SelectIndex >= 0 && chipCommon.SelectIndex < chipCommon.FrequencyDefaults.Count)
+                {
+                    frequencyType = chipCommon.FrequencyDefaults[chipCommon.SelectIndex].FrequencyType;
+                }
+                ConstructorInfo withChip = type.GetConstructor(new[] { typeof(FrequencyTypeEnum), typeof(IChipCommon) });
+                ConstructorInfo withType = type.GetConstructor(new[] { typeof(FrequencyTypeEnum) });
+                object window;
+                if (frequencyEnum == FrequencyEnum.Edit && withChip != null)
+                {
+                    window = withChip.Invoke(new object[] { frequencyType, chipCommon });
+                }
+                else if (withType != null)
+                {
+                    window = withType.Invoke(new object[] { frequencyType });
+                }
+                else
+                {
+                    window = Activator.CreateInstance(type);
+                }
+                return window as System.Windows.Window;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog("ChipFactoryHelper.CreateAddFrequency", ex, ErrLevel.Error, PathEnum.Log);
+                return null;
+            }
+        }
     }
 }

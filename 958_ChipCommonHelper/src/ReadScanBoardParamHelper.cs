@@ -13,7 +13,7 @@ namespace ChipCommon.Helper
     /// Turns blocks read back from a scan board into the chip and image-engine data of the
     /// receiving card.
     /// </summary>
-    public static class ReadScanBoardParamHelper
+    public static partial class ReadScanBoardParamHelper
     {
         /// <summary>
         /// The precise-grayscale coefficient of one refresh rate: the R, G and B coefficient tables,

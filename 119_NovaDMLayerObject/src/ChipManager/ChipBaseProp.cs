@@ -135,5 +135,16 @@ namespace Nova.DMLayer.Object.ChipManager
         /// The chip takes the P615 segment (ram) tables.
         /// </summary>
         public bool SupportP615 { get; set; }
+
+        /// <summary>
+        /// The chip has per-channel colour settings (the channel-colour wizard step).
+        /// </summary>
+        public bool SupportChannelColor { get; set; }
+
+        /// <summary>
+        /// How the refreshes per frame are adjusted to a rate (0: not adjusted; the chip's script
+        /// gives the mode).
+        /// </summary>
+        public int RefNumAdjustMode { get; set; }
     }
 }

@@ -73,5 +73,25 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
                 SetValue(DescWidthProp, value);
             }
         }
+
+        // The description tip of the chip pages (158): a text shown beside the description when
+        // DescTipVisibility is Visible.
+        public static readonly DependencyProperty DescTipProp = DependencyProperty.Register(
+            "DescTip", typeof(string), typeof(NovaCheckBox), new PropertyMetadata(string.Empty));
+
+        public static readonly DependencyProperty DescTipVisibilityProp = DependencyProperty.Register(
+            "DescTipVisibility", typeof(Visibility), typeof(NovaCheckBox), new PropertyMetadata(Visibility.Collapsed));
+
+        public string DescTip
+        {
+            get { return (string)GetValue(DescTipProp); }
+            set { SetValue(DescTipProp, value); }
+        }
+
+        public Visibility DescTipVisibility
+        {
+            get { return (Visibility)GetValue(DescTipVisibilityProp); }
+            set { SetValue(DescTipVisibilityProp, value); }
+        }
     }
 }

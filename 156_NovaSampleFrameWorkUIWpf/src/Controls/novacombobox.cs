@@ -93,6 +93,26 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
             }
         }
 
+        // The title tip of the chip pages (158): a hint shown with the caption when
+        // TitleTipVisibility is Visible.
+        public static readonly DependencyProperty TitleTipProp = DependencyProperty.Register(
+            "TitleTip", typeof(string), typeof(NovaComboBox), new PropertyMetadata(string.Empty));
+
+        public static readonly DependencyProperty TitleTipVisibilityProp = DependencyProperty.Register(
+            "TitleTipVisibility", typeof(Visibility), typeof(NovaComboBox), new PropertyMetadata(Visibility.Collapsed));
+
+        public string TitleTip
+        {
+            get { return (string)GetValue(TitleTipProp); }
+            set { SetValue(TitleTipProp, value); }
+        }
+
+        public Visibility TitleTipVisibility
+        {
+            get { return (Visibility)GetValue(TitleTipVisibilityProp); }
+            set { SetValue(TitleTipVisibilityProp, value); }
+        }
+
         static NovaComboBox()
         {
             DefaultStyleKeyProperty.OverrideMetadata(typeof(NovaComboBox), new FrameworkPropertyMetadata(typeof(NovaComboBox)));

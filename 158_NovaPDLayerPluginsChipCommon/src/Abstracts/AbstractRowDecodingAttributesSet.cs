@@ -11,6 +11,8 @@ using Nova.PDLayer.Plugins.ChipCommon.Helper;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.UI.Wpf.Controls;
 
+using NovaNumberField = Common.Controls.NovaNumberField;
+using NovaButton = Common.Controls.NovaButton;
 namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts {
     /// <summary>
     /// Holds the row timing values. Each setter writes to the receiver card and then asks the

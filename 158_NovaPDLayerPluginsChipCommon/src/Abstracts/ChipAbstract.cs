@@ -13,7 +13,9 @@ using ChipCommon.Model;
 using Common.ImageQuality.CommonData;
 using Common.ImageQuality.Enum;
 using Common.Log;
+using Common.ImageQuality.Helper;
 using Common.Params;
+using ConstValue = Common.Params.ConstValue;
 using Common.Public.Enums;
 using Common.SmartSetting.CommonData;
 using Common.SmartSetting.Enum;
@@ -32,9 +34,7 @@ using ScanBoardAccessor.Opration;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.CabinetConstruction;
 using Nova.SampleFrameWork.Common;
-using Nova.SampleFrameWork.Utilities.Security;
 using Nova.SILayer.HardwareWrapper;
-using Common.SmartSetting.Interface;
 using Nova.DMLayer.Object.ScanBoard;
 using Nova.DMLayer.Object.Cabinet;
 using Nova.DMLayer.Common;
@@ -42,13 +42,6 @@ using Nova.DMLayer.Common.Data;
 using Nova.DMLayer.Object.Module;
 using Nova.DMLayer.Object.RegValue;
 using Nova.DMLayer.Object.ChipManager;
-using Nova.DMLayer.Common.ChipStruct;
-using Nova.DMLayer.Object.DataGroupExtend;
-using Nova.DMLayer.Object.DataGroupExtend.ChipCommonGroupExtend;
-using Nova.PDLayer.Plugins.ChipCommon.ControlEvent;
-using Nova.DMLayer.Object.MultiMode;
-using Nova.DMLayer.Object.NeedWriteToScanBoard;
-using Nova.DMLayer.Object.NeedWriteToScanBoard.MultiMode;
 using Visibility = System.Windows.Visibility;
 using RecviverCardReadParam = Nova.DMLayer.Object.Cabinet.CabinetConvertHelper.RecviverCardReadParam;
 
@@ -2020,7 +2013,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
 
 
                     _receiverCard.ConstData.CabinetConstructionInfo.AddModule(tempLEDModuleObject, 0, 0,
-                        ref DataGroupExtendHelper.lastDataGroupExtend1, -1);
+                        out DataGroupExtendHelper.lastDataGroupExtend1, -1);
 
                     // Both the serial and the concurrent colour codes get the fixed order 0, 1, 2,
                     // 3.
@@ -2277,7 +2270,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             // from it for the drive type and chip.
             _receiverCard.VarData.PhysicalDataGroupCount = param.DataGroup;
             _receiverCard.ConstData.CabinetConstructionInfo.RealDataGroupCount = param.DataGroup;
-            _receiverCard.VarData.LogicalDataGroupCount = (byte)DMCustomTransform.RealDataGroupToLogicalFourthGeneration(param.DataGroup, param.ScrDriveType,
+            _receiverCard.VarData.LogicalDataGroupCount = (byte)Nova.DMLayer.Object.DMCustomTransform.RealDataGroupToLogicalFourthGeneration(param.DataGroup, param.ScrDriveType,
                 _receiverCard.ConstData.CabinetConstructionInfo.ModuleInfos[0].DriverChipType);
 
             return true;

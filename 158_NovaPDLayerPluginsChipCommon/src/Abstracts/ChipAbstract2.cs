@@ -153,7 +153,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
             {
                 for (int i = 0; i < CommonConstValue.Instance.ReceiverCardInstance.ConstData.ChipRegisterGroups.Length; i++)
                 {
-                    RegValue.RegValueGroup regValueGroup = CommonConstValue.Instance.ReceiverCardInstance.ConstData.ChipRegisterGroups[i];
+                    Nova.DMLayer.Object.RegValue.RegValueGroup regValueGroup = CommonConstValue.Instance.ReceiverCardInstance.ConstData.ChipRegisterGroups[i];
                     Register register = new Register();
                     // Registers are added only when the control was created; indexes are
                     // one-based.

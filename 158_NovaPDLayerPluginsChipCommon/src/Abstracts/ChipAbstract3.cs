@@ -4,6 +4,8 @@ using System.Linq;
 using System.Text;
 using Common.Controls;
 using Common.Log;
+using Common.ImageQuality.Helper;
+using ScanBoardAccessor.Opration;
 using Common.Params;
 using Common.Public.Enums;
 using Commom.Helper;
@@ -16,7 +18,6 @@ using ChipCommon.Model;
 using Nova.DMLayer.Object.ChipManager;
 using Nova.Base;
 using Nova.DMLayer.Common;
-using Nova.DMLayer.Common.Cabinet;
 using Nova.DMLayer.Common.Data;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.Cabinet;
@@ -30,6 +31,8 @@ using System.Windows.Controls;
 using PDLayer.Bin;
 
 
+using NovaNumberField = Common.Controls.NovaNumberField;
+using NovaButton = Common.Controls.NovaButton;
 namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
 {
     /// <summary>

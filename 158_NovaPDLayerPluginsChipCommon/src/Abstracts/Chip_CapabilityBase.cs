@@ -5,6 +5,7 @@ using ChipCommon.Interfaces;
 using ChipCommon.Model;
 using Common.Controls;
 using Common.Log;
+using Common.ImageQuality.Helper;
 using Common.Public.Enums;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;

@@ -9,7 +9,6 @@ using ChipCommon.Model;
 using Common.Public.Enums;
 using GalaSoft.MvvmLight;
 using Newtonsoft.Json;
-using Nova.DMLayer.Common.Parser;
 using Nova.DMLayer.Object;
 
 namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts

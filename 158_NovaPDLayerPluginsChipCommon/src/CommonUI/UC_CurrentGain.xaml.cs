@@ -5,8 +5,6 @@ using Nova.DMLayer.Common;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.ChipCommonData;
 using Nova.DMLayer.Object.ScanBoard;
-using Nova.PDLayer.Plugins.ChipCommon.Formats;
-using Nova.PDLayer.Plugins.ChipCommon.MultiCheckup;
 using Nova.SampleFrameWork.Utilities;
 using System;
 using System.Linq;

@@ -1,4 +1,3 @@
-using ChipCommon.ManageMode;
 using ChipCommon.Model;
 using Nova.SampleFrameWork.Utilities;
 using Singleton;

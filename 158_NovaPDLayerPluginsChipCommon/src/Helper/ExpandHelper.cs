@@ -115,7 +115,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
     /// </summary>
     /// <param name="chipCommon"></param>
     /// <returns></returns>
-    public static NovaNumberFieldEx GetLineScanTimeControl(IChipCommon chipCommon)
+    public static NovaNumberFieldEx GetLineScanTimeControl(this IChipCommon chipCommon)
     {
       // Each Get helper returns null when the named control is missing or is not a
       // NovaNumberFieldEx.
@@ -127,7 +127,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
     /// </summary>
     /// <param name="chipCommon"></param>
     /// <returns></returns>
-    public static NovaNumberFieldEx GetRowBlankingTimeControl(IChipCommon chipCommon)
+    public static NovaNumberFieldEx GetRowBlankingTimeControl(this IChipCommon chipCommon)
     {
       return FindFrequencyControl(chipCommon, FreqyencyGroupEnum.RowDecodings, "RowBlankingTime") as NovaNumberFieldEx;
     }
@@ -137,7 +137,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
     /// </summary>
     /// <param name="chipCommon"></param>
     /// <returns></returns>
-    public static NovaNumberFieldEx GetCtrEndPointControl(IChipCommon chipCommon)
+    public static NovaNumberFieldEx GetCtrEndPointControl(this IChipCommon chipCommon)
     {
       return FindFrequencyControl(chipCommon, FreqyencyGroupEnum.RowDecodings, "CtrEndPoint") as NovaNumberFieldEx;
     }
@@ -147,7 +147,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
     /// </summary>
     /// <param name="chipCommon"></param>
     /// <returns></returns>
-    public static NovaNumberFieldEx GetRowChangPointControl(IChipCommon chipCommon)
+    public static NovaNumberFieldEx GetRowChangPointControl(this IChipCommon chipCommon)
     {
       return FindFrequencyControl(chipCommon, FreqyencyGroupEnum.RowDecodings, "RowChangPoint") as NovaNumberFieldEx;
     }

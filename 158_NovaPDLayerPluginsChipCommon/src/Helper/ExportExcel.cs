@@ -18,7 +18,6 @@ using Singleton;
 using Nova.SILayer.HardwareWrapper.HWConfigAccessor;
 using BRARARIO.ControllerNetworkLayer.XCenter;
 using Nova.SampleFrameWork.Utilities;
-using Nova.Base.Helper;
 using System.Windows.Forms;
 using Nova.Base.SplashToWPF;
 using static Nova.SampleFrameWork.Utilities.ExtensionUtils;

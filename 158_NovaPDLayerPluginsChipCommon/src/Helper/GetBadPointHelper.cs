@@ -2,7 +2,6 @@ using Controls.MessageBox;
 using LangStrResource;
 using Nova.DMLayer.Object.ScanBoard;
 using ProtocalLibComomon;
-using Service.ScanBoardAccessor;
 using System;
 using System.Collections.Generic;
 using System.Linq;

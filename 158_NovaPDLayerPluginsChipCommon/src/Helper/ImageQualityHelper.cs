@@ -24,7 +24,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Helper
     /// <summary>
     /// 图像引擎帮助类
     /// </summary>
-    public class ImageQualityHelper
+    public partial class ImageQualityHelper
     {
         private static readonly string _originalName = "Original";
         private static readonly string _curOriginalName = "";

@@ -15,7 +15,6 @@ using LangStrResource;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Nova.DMLayer.Common;
-using Nova.DMLayer.Common.Constant;
 using Nova.DMLayer.Common.DisplayMarkData;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.ScanBoard;
@@ -24,16 +23,15 @@ using Nova.PDLayer.Plugins.ChipCommon.Helper;
 using Nova.PDLayer.Plugins.ChipCommon.Model;
 using Nova.ProductPlatform.Common.Helper;
 using PDLayer.LibManage;
-using PDLayer.LibManage.FileOperation;
 using PermissionManager;
 using ProtocalLibComomon;
-using Service.ScanBoardAccessor;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Controls;
-using static Service.ScanBoardAccessor.SendScanBoardParameters;
+using static ScanBoardAccessor.SendScanBoardParameters;
+using SendScanBoardParameters = ScanBoardAccessor.SendScanBoardParameters;
 
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {
@@ -740,7 +738,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                     // Data with a single Chip and no ChipList becomes one mode named Mode1.
                     if (model.Chip != null && model.ChipList == null)
                     {
-                        IChipCommon chipCommon = ChipFactoryHelper.GetChipByJson(ToChipJsonStringForDeserialize(model.Chip), (string)model.ConstData.CabinetConstructionInfo.ModuleDriverChipType, model.ConstData.CabinetConstructionInfo.ModuleDecodeChipType.ToString());
+                        IChipCommon chipCommon = ChipFactoryHelper.GetChipByJson(ToChipJsonStringForDeserialize(model.Chip), (string)(Nova.DMLayer.Common.ModuleChipType)model.ConstData.CabinetConstructionInfo.ModuleDriverChipType, model.ConstData.CabinetConstructionInfo.ModuleDecodeChipType.ToString());
                         model.ChipList = new List<Object>();
                         model.ChipList.Add(chipCommon);
                         Modes.Add(new ModeModel { Index = 0, ModeName = "Mode1" });
@@ -779,7 +777,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         // its name from model.Modes[i].
                         for (int i = 0; i < model.ChipList?.Count; i++)
                         {
-                            IChipCommon chipCommon = ChipFactoryHelper.GetChipByJson(ToChipJsonStringForDeserialize(model.ChipList[i]), (string)model.ConstData.CabinetConstructionInfo.ModuleDriverChipType, model.ConstData.CabinetConstructionInfo.ModuleDecodeChipType.ToString());
+                            IChipCommon chipCommon = ChipFactoryHelper.GetChipByJson(ToChipJsonStringForDeserialize(model.ChipList[i]), (string)(Nova.DMLayer.Common.ModuleChipType)model.ConstData.CabinetConstructionInfo.ModuleDriverChipType, model.ConstData.CabinetConstructionInfo.ModuleDecodeChipType.ToString());
                             if (chipCommon == null)
                                 continue;
                             // The stored entry is replaced by the live chip object.

@@ -1,5 +1,3 @@
-using ChipBasalSetting_Temp.MVVM;
-using ChipBasalSetting_Temp.View;
 using ChipCommon.Interfaces;
 using ChipCommon.Model;
 using Common.ImageQuality.CommonData;
@@ -15,24 +13,13 @@ using Microsoft.Win32;
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.ScanBoard;
-using Nova.SampleFrameWork.Utilities.FileExtension;
-using Nova.PDLayer.Plugins.ChipsLoader.Model;
-using Nova.PDLayer.Plugins.ChipsLoader.Service;
-using Nova.SampleFrameWork.Common.SettingFrame.View.Basal;
 using Nova.SILayer.HardwareWrapper;
-using Nova.SILayer.HardwareWrapper.DataFormat.Communication;
-using Nova.SILayer.HardwareWrapper.DataFormat.DeviceInfo;
-using Nova.SILayer.HardwareWrapper.DataFormat.Frame;
-using Service.PermissionManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Nova.SampleFrameWork.Common.SettingFrame.Helper;
 using System.Windows.Controls;
 using Nova.PDLayer.Plugins.ChipCommon.Helper;
-using Nova.PDLayer.Plugins.ChipCommon.Service;
-using Common.ImageQuality.Service;
 
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {

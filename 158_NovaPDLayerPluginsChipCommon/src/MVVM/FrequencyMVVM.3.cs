@@ -6,7 +6,6 @@ using Nova.DMLayer.Object;
 using Common.ImageQuality.Enum;
 using Common.ImageQuality.CommonData;
 using Common.Params;
-using Common.Controls.Helpers;
 using Nova.DMLayer.Object.Model;
 using System.Windows;
 using Common.ImageQuality.Helper;
@@ -19,21 +18,14 @@ using Nova.DMLayer.Object.Helper;
 using LangStrResource;
 using ScanBoardAccessor;
 using Common.SmartSetting;
-using Common.Params.Enum;
-using Common.Params.Model;
 using Nova.SampleFrameWork.UI.Wpf;
 using Nova.SampleFrameWork.Common;
-using Service.LibManage;
 using Commom.Helper;
 using ChipCommon.Model;
 using ChipCommon.Interfaces;
 using ThirdGenProtocolLib;
 using System.Windows.Controls;
 using Newtonsoft.Json;
-using BRARARIO.ControllerNetworkLayer.Helper;
-using BRARARIO.ControllerNetworkLayer.Manager;
-using BRARARIO.ControllerNetworkLayer.BaseObject;
-using BRARARIO.ControllerNetworkLayer.ComManager;
 using Controls.MessageBox;
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {
@@ -243,7 +235,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 default:
                     {
                         // 默认目标色域一份
-                        ret = ImageQualityHelper.GetDefaulePreciseGrayCoef(ref grayCoef);
+                        ret = ImageQualityHelper.GetDefaulePreciseGrayCoef(out grayCoef);
                         break;
                     }
             }

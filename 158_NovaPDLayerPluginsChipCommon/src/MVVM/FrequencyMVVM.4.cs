@@ -1,4 +1,3 @@
-using ChipCommon.Controls;
 using ChipCommon.Enums;
 using ChipCommon.Factory;
 using ChipCommon.Interfaces;
@@ -258,7 +257,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                 // Selecting through the property runs ParamBinding for the chosen
                                 // preset.
                                 SelectFrequency = frequencyDefaults[frequencyDefaults.Count - 1];
-                                Messenger.Default.Send<DisplayMarkData.InvalidFunctionType>(DisplayMarkData.InvalidFunctionType.Gamma, MessengerToken.InvalidFunctionType);
+                                Messenger.Default.Send<Nova.DMLayer.Common.DisplayMarkData.InvalidFunctionType>(Nova.DMLayer.Common.DisplayMarkData.InvalidFunctionType.Gamma, MessengerToken.InvalidFunctionType);
                                 window.Close();
                                 // The property change is raised as well, so bindings to
                                 // FrequencyDefaults itself refresh and not only those to the
@@ -403,7 +402,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                             new List<AddFrequencyModel>() { SelectFrequency },
                                             new List<AddFrequencyModel>() { _OldChipModel })));
                                 Messenger.Default.Send<string>("", "Notify.UpdatMaxLoad");
-                                Messenger.Default.Send<DisplayMarkData.InvalidFunctionType>(DisplayMarkData.InvalidFunctionType.Gamma, MessengerToken.InvalidFunctionType);
+                                Messenger.Default.Send<Nova.DMLayer.Common.DisplayMarkData.InvalidFunctionType>(Nova.DMLayer.Common.DisplayMarkData.InvalidFunctionType.Gamma, MessengerToken.InvalidFunctionType);
                             }
 
                             // The dialog closes after a saved edit and after cancel; the early
@@ -441,7 +440,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             {
                 if (btnDelete == null)
                 {
-                    btnDelete = new RelayCommand(dl);
+                    btnDelete = new RelayCommand(ButtonDeleteFrequencyCommand);
                     Messenger.Default.Send<string>("","Notify.UpdatMaxLoad");
                 }
                 return btnDelete;
@@ -548,7 +547,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 {
                     btnReadFrequency = new RelayCommand(() =>
                      {
-                         var deviceId = NormalSingleton<SelectedEquipmentManager>.Instance.ConnectionDevice;
+                         var deviceId = Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.ConnectionDevice;
                          // The export needs a connected device, although only the local preset
                          // list and the box name are passed to it.
                          if (string.IsNullOrEmpty(deviceId))
@@ -577,12 +576,12 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                         {
                             // In from-other mode a target equipment is required; otherwise the
                             // selected equipment list must be non-empty.
-                            if (NormalSingleton<SelectedEquipmentManager>.Instance.IsFromOther && NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentFromOther == null)
+                            if (Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.IsFromOther && Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentFromOther == null)
                             {
                                 NovaMessageBox.Show(ModeBase.GetLangStrEx("提示", "CabinetStr_Tip"), ModeBase.GetLangStrEx("所选箱体未配置网口，无法发送", "Device_CabinetNoNetPort"), MessageBoxButton.OK);
                                 return;
                             }
-                            else if (!NormalSingleton<SelectedEquipmentManager>.Instance.IsFromOther && (NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList == null || NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList.Count == 0))
+                            else if (!Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.IsFromOther && (Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList == null || Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList.Count == 0))
                             {
                                 NovaMessageBox.Show(ModeBase.GetLangStrEx("请先选择设备!", "CabinetStr_PleaseSelectEq"), NovaMessageBoxImage.Warning);
                                 return;
@@ -591,7 +590,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                             // be sent to in from-other mode.
                             if (ConstValue.Instance.IsScreenAddCabinet)
                             {
-                                if (NormalSingleton<SelectedEquipmentManager>.Instance.IsFromOther)
+                                if (Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.IsFromOther)
                                 {
                                     NovaMessageBox.Show(ModeBase.GetLangStrEx("提示", "CabinetStr_Tip"), ModeBase.GetLangStrEx("异形屏配置新建箱体,不支持参数发送", "Device_DisableSend"), MessageBoxButton.OK);
                                     return;
@@ -631,7 +630,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 
                             // This check applies in both modes, so a from-other selection still
                             // needs entries in the selected list.
-                            if (NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList == null || NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList.Count == 0)
+                            if (Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList == null || Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList.Count == 0)
                             {
                                 NovaMessageBox.Show(ModeBase.GetLangStrEx("提示", "CabinetStr_Tip"), ModeBase.GetLangStrEx("发送失败", "Device_SendFialPleaseLink"), MessageBoxButton.OK);
                                 return;
@@ -648,7 +647,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                                     chipCommon.InitParam(TransferState.Load);
                                     // Only Ethernet and Wi-Fi connections send anything; any other
                                     // mode leaves result false and reports a failure.
-                                    switch (NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentConnectionMode)
+                                    switch (Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentConnectionMode)
                                     {
                                         case BRARARIO.ControllerMode.EquipmentConnectionMode.ConnectionByEthernetCard:
                                         case BRARARIO.ControllerMode.EquipmentConnectionMode.ConnectionByWifiCard:

@@ -1,17 +1,15 @@
 using ChipCommon;
 using ChipCommon.Attributes;
-using ChipCommon.Common;
 using ChipCommon.Enums;
 using ChipCommon.Interfaces;
 using ChipCommon.Model;
 using Common.Controls;
 using Common.ImageQuality.CommonData;
 using Common.ImageQuality.Enum;
-using Common.ImageQuality.ImageProcess;
 using Common.ImageQuality.Interface;
-using Common.Interfaces;
 using Common.Log;
 using Common.Params;
+using ConstValue = Common.Params.ConstValue;
 using Common.Public.Enums;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
@@ -19,7 +17,6 @@ using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.UI.Wpf;
 using Nova.SampleFrameWork.UI.Wpf.Controls;
 using Nova.SampleFrameWork.Utilities;
-using Service.PermissionManager;
 using BRARARIO.ControllerMode;
 using Singleton;
 using System;
@@ -29,26 +26,18 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.ChipManager;
-using SI.ControllerModeService;
 using BRARARIO.ControllerNetworkLayer;
 using System.Data;
-using Nova.SampleFrameWork.UI.Wpf.MessageBoxEx;
 using System.Xaml;
-using ChipCommon.Interfaces.Command;
-using ChipsLoader;
 using LangStrResource;
 using System.Windows.Threading;
-using Nova.DMLayer.Common.PlayCache;
 using Common.Public;
 using Commom.Helper;
-using LangStrResource.Manager;
-using ScanBoardAccessor.Model;
 using ScanBoardAccessor;
-using Service.ScanBoardAccessor;
-using ReceiverCardParam = Nova.DMLayer.Object.ReceiverCardParam;
-using Service.LibManage;
 using Nova.Base.SplashToWPF;
 
+using NovaNumberField = Common.Controls.NovaNumberField;
+using NovaButton = Common.Controls.NovaButton;
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {
     public partial class FrequencyMVVM : ViewModelBase, IDisposable
@@ -240,7 +229,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 
             // Also empties the ChipManager singleton's JS pool, so the cleanup reaches past this
             // screen.
-            NormalSingleton<Nova.DMLayer.Object.ChipManager.ChipManager>.Instance.ClearJsPool();
+            Nova.SampleFrameWork.Common.NormalSingleton<Nova.DMLayer.Object.ChipManager.ChipManager>.Instance.ClearJsPool();
         }
 
         /// <summary>

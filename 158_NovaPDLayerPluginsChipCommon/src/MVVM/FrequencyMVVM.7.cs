@@ -1,11 +1,8 @@
-   using ChipsCommon.ViewModels;
 using ChipCommon.Enums;
 using ChipCommon.Interfaces;
-using ChipCommon.WaveformAdapter;
 using Common.Params;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
-using Nova.PDLayer.Plugins.ChipsLoader.PropertyStore;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,13 +23,13 @@ using Nova.PDLayer.Plugins.ChipCommon.CommonUI;
 using ChipCommon.Attributes;
 using Nova.SampleFrameWork.UI.Wpf.Controls;
 using ChipCommon;
-using ChipsCommon.Model;
 using Common.Controls;
 using Controls.MessageBox;
 using LangStrResource;
 using Common.SmartSetting;
-using Service.ScanBoardAccessor;
 
+using NovaNumberField = Common.Controls.NovaNumberField;
+using NovaButton = Common.Controls.NovaButton;
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {
     public partial class FrequencyMVVM : ViewModelBase, IDisposable

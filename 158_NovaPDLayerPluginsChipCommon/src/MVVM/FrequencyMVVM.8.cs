@@ -16,6 +16,8 @@ using System.Windows;
 using System.Windows.Controls;
 
 
+using NovaNumberField = Common.Controls.NovaNumberField;
+using NovaButton = Common.Controls.NovaButton;
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {
     public partial class FrequencyMVVM : ViewModelBase, IDisposable

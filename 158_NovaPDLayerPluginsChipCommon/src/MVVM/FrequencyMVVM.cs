@@ -8,27 +8,23 @@ using System.Windows.Controls;
 using ChipCommon.Model;
 using GalaSoft.MvvmLight.Command;
 using Nova.DMLayer.Common;
-using Nova.DMLayer.CommunicationLib;
 using ChipCommon.Interfaces;
 using ChipCommon;
 using System.Windows;
-using Common.Controls.Pop;
 using Newtonsoft.Json.Linq;
 using Commom.Helper;
-using Service.ScanBoardAccessor;
 using Common.Log;
 using GalaSoft.MvvmLight.Messaging;
 using Common.ImageQuality.CommonData;
 using Common.ImageQuality.Enum;
 using Common.ImageQuality.Helper;
 using Common.Params;
+using ConstValue = Common.Params.ConstValue;
 using Nova.Base.SplashToWPF;
 using Nova.PDLayer.Plugins.ChipCommon.Helper;
-using Nova.PDLayer.Plugins.ChipCommon.ViewModels;
 using Controls.MessageBox;
 using Nova.PDLayer.Plugins.ChipCommon.MVVM;
 using Microsoft.Win32;
-using ChipCommon.MVVM;
 
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {

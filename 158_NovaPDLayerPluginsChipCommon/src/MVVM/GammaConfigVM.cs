@@ -15,9 +15,9 @@ using Nova.DMLayer.Object.DisplayParam;
 using Nova.Base.SplashToWPF;
 using System.Windows.Forms;
 using Nova.SampleFrameWork.Utilities;
+using Nova.SampleFrameWork.Utilities.Helper;
 using Common.Public;
 using Common.Params;
-using Common.ImageQuality.Chip;
 
 namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
 {

@@ -141,6 +141,18 @@ namespace ScanBoardAccessor.Opration
         }
 
         /// <summary>
+        /// Gray bits the image link adds to the chip's gray depth at the given frame rate (the
+        /// "enhanceGrayDepth" the chip pages report). PLACEHOLDER: the tree gives no table; the
+        /// 24-bit (precise) link adds 2 bits up to 60 Hz and 1 above, other links add none.
+        /// </summary>
+        public static int GetGrayExtendBit(bool isPreciseLink, double frameRate)
+        {
+            if (!isPreciseLink)
+                return 0;
+            return frameRate <= 60d ? 2 : 1;
+        }
+
+        /// <summary>
         /// Builds an XBit gamma table at 8-bit depth. It uses the global gamma value and 16 chip
         /// register groups that are all zero, so register contents do not affect the result.
         /// </summary>

@@ -23,6 +23,12 @@ namespace BRARARIO.ControllerNetworkLayer.XCenter
         public const string ReceivercardReadData = "/api/v1/device/tool/read/receivercard/data";
 
         /// <summary>
+        /// Path of a bin write to receiving cards. PLACEHOLDER: the tree names none; it follows
+        /// the UServer's "/unico/v1/cabinet/bin" under XCenter's device paths.
+        /// </summary>
+        public const string CabinetBin = "/api/v1/device/cabinet/bin";
+
+        /// <summary>
         /// The XCenter service address; UrlsConstantsXCenter.XCenterUrl unless set.
         /// </summary>
         public string BaseUrl { get; set; } = UrlsConstantsXCenter.XCenterUrl;
@@ -52,6 +58,42 @@ namespace BRARARIO.ControllerNetworkLayer.XCenter
             {
                 DefaultLogger.Instance.Log(Tag, "ReadData Exception=" + ex.ToString());
                 return "";
+            }
+        }
+
+        /// <summary>
+        /// Writes bin data (Base64) to the receiving cards with the given ids behind the
+        /// controller at ip, with the same body as the UServer's cabinet bin write (ids as
+        /// decimal strings, notRefreshCard 0). True when XCenter answers OK.
+        /// </summary>
+        public bool MxPutBinAsyncXCenter(string ip, System.Collections.Generic.List<ulong> idList, string bin, bool isRefreshCard = true)
+        {
+            try
+            {
+                var body = new System.Collections.Generic.Dictionary<string, object>();
+                var cabinetIDs = new System.Collections.Generic.List<string>();
+                idList?.ForEach(id => cabinetIDs.Add(id.ToString()));
+                body["cabinetIDs"] = cabinetIDs.ToArray();
+                body["binData"] = bin;
+                body["notRefreshCard"] = 0;
+
+                RestClient client = new RestClient(BaseUrl);
+                RestRequest restRequest = new RestRequest(CabinetBin, Method.PUT);
+                restRequest.AddQueryParameter("ip", ip);
+                restRequest.AddParameter("application/json", JsonUtils.ToJson(body), ParameterType.RequestBody);
+                IRestResponse response = client.Execute(restRequest);
+                string data;
+                if (response.StatusCode != HttpStatusCode.OK || !RestHelper.ProcessResponse(response.Content, out data))
+                {
+                    DefaultLogger.Instance.Log(Tag, string.Format("MxPutBinAsyncXCenter failed ip={0} StatusCode={1}", ip, response.StatusCode));
+                    return false;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                DefaultLogger.Instance.Log(Tag, "MxPutBinAsyncXCenter Exception=" + ex.ToString());
+                return false;
             }
         }
     }

@@ -27,6 +27,13 @@ namespace Common.Public.Enums
         Third,
         HeiRe,
         VS2P,
-        VS2k21Three
+        VS2k21Three,
+        // The frequency-table generations the chip pages (158) name in Chinese; the tree gives
+        // no codes for them, so they are numbered on from here (placeholders), and 无频控
+        // ("no frequency control") is a second name of None.
+        五代旧,
+        五代,
+        六代帧,
+        无频控 = None,
     }
 }

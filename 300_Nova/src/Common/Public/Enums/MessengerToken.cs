@@ -21,6 +21,9 @@ namespace Common.Public.Enums
         SetcabinetSolutionTypeIdMessage,
         SmartCapabilityComplete,
         UpdateReceiverCardsCollection,
-        cabinetTypeIdTocontent
+        cabinetTypeIdTocontent,
+        // Tokens the chip pages (158) send on; numbered on.
+        DisplayMark2022,
+        NotifyUpdateCapability1,
     }
 }

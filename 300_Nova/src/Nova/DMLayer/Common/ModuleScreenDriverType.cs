@@ -29,6 +29,8 @@ namespace Nova.DMLayer.Common
         SeperatedMode = Serial,
         SerialScreenDriver = Serial,
         Serial595 = Serial,
+        // The chip pages' (158) name of the parallel (common) drive.
+        CommonParallelDrive = Concurrent,
         NoSkip = 0x100,
         // Drive types the scan-board accessor (211) names (GO main drive, four-data CP); no code
         // for them is in the tree, so they are numbered apart.

@@ -28,6 +28,12 @@ namespace Nova.DMLayer.Common.DisplayMarkData
         /// <summary>
         /// 校正对应色域亮度
         /// </summary>
-        CalibrationColorGamutBrightness
+        CalibrationColorGamutBrightness,
+
+        // What the chip pages (158) mark invalid when the gamma table or the frequency table
+        // changes; no codes in the tree, numbered on (placeholders).
+        Gamma,
+        Frequlency,
+        MultiCreateBtn_Click,
     }
 }

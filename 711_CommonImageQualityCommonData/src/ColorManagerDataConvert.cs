@@ -1,0 +1,70 @@
+using System;
+using Nova.DMLayer.Object;
+
+namespace Common.ImageQuality.CommonData
+{
+    /// <summary>
+    /// Packing of colour-management values into the image-engine colour block: a value with four
+    /// decimals as two base-100 digits (low byte = hundredths of a hundredth, high byte = the rest),
+    /// so 0.6400 gives 0x00, 0x40 (64, 0). The chip pages read it back with
+    /// ColorManageConvert.CovertToDouble(high, low).
+    /// </summary>
+    public static class ColorManagerDataConvert
+    {
+        public static byte[] CovertDoubleToBtye(double d)
+        {
+            byte[] bytes = new byte[2];
+            int temp = (int)Math.Round(d * 10000, 0);
+            bytes[0] = (byte)(temp % 100);
+            bytes[1] = (byte)(temp / 100);
+            return bytes;
+        }
+
+        /// <summary>
+        /// A gamut of a calibration file (its list of LED colours) as the red, green, blue and
+        /// white points of a ColorGamut, under the same name; a colour missing from the list gives
+        /// a zero point. Null for null.
+        /// </summary>
+        public static ColorGamut ConvertGamutExtendToColorGamut(ColorGamutExtend extend)
+        {
+            if (extend == null)
+            {
+                return null;
+            }
+            var gamut = new ColorGamut { ColorGamutName = extend.ColorGamutName };
+            gamut.RLxy = Point(extend, LedType.RedLed);
+            gamut.GLxy = Point(extend, LedType.GreenLed);
+            gamut.BLxy = Point(extend, LedType.BlueLed);
+            gamut.WLxy = Point(extend, LedType.WhiteLed);
+            return gamut;
+        }
+
+        private static OneColorPoint Point(ColorGamutExtend extend, LedType type)
+        {
+            ColorItem item = extend.ColorItemList?.Find(c => c != null && c.ColLedType == type);
+            return item == null ? new OneColorPoint() : new OneColorPoint { Lum = item.LedLum, Cx = item.LedCx, Cy = item.LedCy };
+        }
+    }
+
+    /// <summary>
+    /// Colour-temperature conversions of the colour-management block.
+    /// </summary>
+    public static class ColorManagerCoefConvert
+    {
+        /// <summary>
+        /// The correlated colour temperature of the chromaticity (x, y) by McCamy's formula:
+        /// (0, CCT in kelvin), or (-1, 0) when y is 0.1858 (the formula's pole) or the point is
+        /// not a chromaticity (x or y outside 0..1).
+        /// </summary>
+        public static Tuple<double, double> GetTemperatureFromXY(double x, double y)
+        {
+            if (x <= 0 || x >= 1 || y <= 0 || y >= 1 || Math.Abs(0.1858 - y) < 1e-9)
+            {
+                return Tuple.Create(-1d, 0d);
+            }
+            double n = (x - 0.3320) / (0.1858 - y);
+            double cct = 449 * n * n * n + 3525 * n * n + 6823.3 * n + 5520.33;
+            return Tuple.Create(0d, Math.Round(cct));
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace ChipCommon.Interfaces
+{
+    /// <summary>
+    /// Marks a chip page that talks to its decode (row) chip through the chip page itself
+    /// (ChipAbstract). Nothing calls through it.
+    /// </summary>
+    public interface IDecodeChipCommunication
+    {
+    }
+
+    /// <summary>
+    /// Marks a chip page that supports the LCT 18-bit data path (ChipAbstract). Nothing calls
+    /// through it.
+    /// </summary>
+    public interface ILctBitEighteen
+    {
+    }
+
+    /// <summary>
+    /// Marks a chip page that derives a new frame rate's parameters from a reference rate
+    /// (ChipAbstract3: PMNFind, RefNumSelectFreDerive). Nothing calls through it.
+    /// </summary>
+    public interface IFrequencyParamDerive
+    {
+    }
+}
