@@ -9,6 +9,9 @@ namespace Monitor.BLL.Common
         /// Each value here needs its own case in CreateStrategyRule, otherwise that method returns
         /// null for it.
         /// </summary>
-        TemperatureAve,TemperatureMax,Smoke,BackPower
+        TemperatureAve,TemperatureMax,Smoke,BackPower,
+        // The alarm stages the display converter (411) shows as 0 to 3; no code for them was found,
+        // so they are numbered apart.
+        FirAlarm = 0x2700, SecAlarm, ThirdAlarm, After
     }
 }

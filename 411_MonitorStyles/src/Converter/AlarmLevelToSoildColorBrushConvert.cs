@@ -25,13 +25,13 @@ namespace Monitor.Styles.Converter
             string skey;
             switch (alarmLevel)
             {
-                case AlarmConfig.AlarmLevel.None:
+                case AlarmConfig.AlarmLevel.Default:
                     skey = "DefaultBackground";
                     break;
                 case AlarmConfig.AlarmLevel.Normal:
                     skey = "NormalBackground";
                     break;
-                case AlarmConfig.AlarmLevel.Waring:
+                case AlarmConfig.AlarmLevel.Warning:
                     skey = "WarningBackground";
                     break;
                 case AlarmConfig.AlarmLevel.Error:
@@ -47,16 +47,16 @@ namespace Monitor.Styles.Converter
 
         /// <summary>
         /// Compares by reference against the stock Brushes, so only those exact instances map back;
-        /// any other brush, including the themed ones Convert returns, yields None.
+        /// any other brush, including the themed ones Convert returns, yields Default.
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             SolidColorBrush color = value as SolidColorBrush;
-            AlarmConfig.AlarmLevel alarmLevel = AlarmConfig.AlarmLevel.None;
+            AlarmConfig.AlarmLevel alarmLevel = AlarmConfig.AlarmLevel.Default;
 
             if (color == Brushes.Gray)
             {
-                alarmLevel = AlarmConfig.AlarmLevel.None;
+                alarmLevel = AlarmConfig.AlarmLevel.Default;
             }
             else if (color == Brushes.Green)
             {
@@ -64,7 +64,7 @@ namespace Monitor.Styles.Converter
             }
             else if (color == Brushes.YellowGreen)
             {
-                alarmLevel = AlarmConfig.AlarmLevel.Waring;
+                alarmLevel = AlarmConfig.AlarmLevel.Warning;
             }
             else if (color == Brushes.Red)
             {
