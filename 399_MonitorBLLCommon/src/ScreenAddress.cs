@@ -122,7 +122,8 @@ namespace Monitor.BLL.Common
         {
             ScreenAddress pThis = this;
 
-            if (pThis == null || obj == null || !(obj is ScreenAddress))
+            // Compared as objects: the overloaded == calls Equals again.
+            if ((object)pThis == null || obj == null || !(obj is ScreenAddress))
             {
                 return false;
             }

@@ -1,6 +1,6 @@
 using AutoMapper;
 using Monitor.BLL.Common;
-using Monitor.BLL.Common.AlarmConfig;
+using static Monitor.BLL.Common.AlarmConfig;
 using Monitor.DB.Shared;
 using Newtonsoft.Json;
 using System.Collections.Generic;
