@@ -2544,6 +2544,17 @@ namespace SyveTra.GigabitSystem.Common
         OK = 0x00,
 
         /// <summary>
+        /// 设备正常 (the scan-board monitor reads' (436) name)
+        /// </summary>
+        Normal = OK,
+
+        /// <summary>
+        /// 未读取 (436's state before a read parses); no code for it was found, so it is numbered
+        /// apart (0x2700 block).
+        /// </summary>
+        Load = 0x2700,
+
+        /// <summary>
         /// 设备ERROR
         /// </summary>
         Error = 0x01,

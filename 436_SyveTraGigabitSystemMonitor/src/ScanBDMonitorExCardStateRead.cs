@@ -26,7 +26,7 @@ namespace SyveTra.GigabitSystem.Monitor
         {
             // One read of the whole monitor area feeds two results: the general monitor state and
             // the expansion card state.
-            var requestdata = PackageReadPackage(readaddress, AddressMapping.Scanner_AllMonitorDataAddr, AddressMapping.Scanner_AllMonitorDataOccupancy, 1000);  //专用 监控帧
+            var requestdata = PackageReadPackage(readaddress, (uint)AddressMapping.Scanner_AllMonitorDataAddr, AddressMapping.Scanner_AllMonitorDataOccupancy, 1000);  //专用 监控帧
             var Data = ServiceProxyExpansion.ReadDataSynchronize(Proxy, requestdata);
             {
                 //解析数据包并保存

@@ -26,7 +26,7 @@ namespace SyveTra.GigabitSystem.Monitor
         {
             // Reads the hub monitor area. A result is always notified, and the return value
             // reflects whether the read verified.
-            var requestdata = PackageReadPackage(readaddress, AddressMapping.Scanner_HubMonitorAllDataAddr, AddressMapping.Scanner_HubMonitorDataOccupancy, 1000);  //专用 监控帧
+            var requestdata = PackageReadPackage(readaddress, (uint)AddressMapping.Scanner_HubMonitorAllDataAddr, AddressMapping.Scanner_HubMonitorDataOccupancy, 1000);  //专用 监控帧
             var Data = ServiceProxyExpansion.ReadDataSynchronize(Proxy, requestdata);
             {
                 ScanBDMonitorHUBState monitorstate = new ScanBDMonitorHUBState();

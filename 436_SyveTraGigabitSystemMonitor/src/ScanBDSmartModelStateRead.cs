@@ -35,7 +35,7 @@ namespace SyveTra.GigabitSystem.Monitor
         {
             // The module data is read only after the main monitor read verifies; a failed first
             // read leaves smodelData unparsed.
-            var requestdata = PackageReadPackage(readaddress, AddressMapping.Scanner_AllMonitorDataAddr, AddressMapping.Scanner_AllMonitorDataOccupancy, 3000);  //专用 监控帧
+            var requestdata = PackageReadPackage(readaddress, (uint)AddressMapping.Scanner_AllMonitorDataAddr, AddressMapping.Scanner_AllMonitorDataOccupancy, 3000);  //专用 监控帧
             var data = ServiceProxyExpansion.ReadDataSynchronize(Proxy, requestdata);
             {
                 //解析数据包并保存

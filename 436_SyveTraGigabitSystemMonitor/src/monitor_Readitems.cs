@@ -89,8 +89,8 @@ namespace SyveTra.GigabitSystem.Monitor
         }
 
         /// <summary>
-        /// Builds a read request aimed at the sender device for the card at the given sender, port
-        /// and connect index; the default timeout is 1000 ms.
+        /// Builds a read request aimed at the receiving card at the given sender, port and connect
+        /// index; the default timeout is 1000 ms.
         /// </summary>
         protected virtual SdkReadRequestData PackageReadPackage(ScanBDReadRegionAddress readaddress,
             uint address, int length, int timeout = 1000)
@@ -102,7 +102,7 @@ namespace SyveTra.GigabitSystem.Monitor
                 SenderIndex = (int) readaddress.SenderIndex,
                 PortIndex = (int) readaddress.PortIndex,
                 ConnextIndex = (int) readaddress.ConnectIndex,
-                Device = DeviceType.Sender,
+                Device = DeviceType.ScanDB,
                 MaxWaitTime = timeout,
                 ReadLength = length
             };
@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.Monitor
                 SenderIndex = (int)readaddress.SenderIndex,
                 PortIndex = (int)readaddress.PortIndex,
                 ConnextIndex = (int)readaddress.ConnectIndex,
-                Device = DeviceType.Sender,
+                Device = DeviceType.ScanDB,
                 MaxWaitTime = 1000,
                 ReadLength = 512,
                 Address = 0x2000000
@@ -567,7 +567,7 @@ namespace SyveTra.GigabitSystem.Monitor
         protected override bool ReadItem(ScanBDReadRegionAddress readaddress)
         {
             SdkReadRequestData readpack
-                = PackageReadPackage(readaddress, AddressMapping.Scanner_AllMonitorDataAddr, AddressMapping.Scanner_AllMonitorDataOccupancy);
+                = PackageReadPackage(readaddress, (uint)AddressMapping.Scanner_AllMonitorDataAddr, AddressMapping.Scanner_AllMonitorDataOccupancy);
             SdkReadRequestData readresult = Proxy.ReadDataSynchronize(readpack);
             ScanBDMonitorState readState=new ScanBDMonitorState();
             {

@@ -20,6 +20,18 @@ namespace SyveTra.GigabitSystem.Common
         PowerEnableNotOnline = 0x11,
         PowerNotEnableOnline = 0x12,
         PowerNotEnableNotOnline = 0x13,
+        // Names the scan-board monitor reads (436) use: Normal for a card that is OK, None before
+        // anything is read; the backup-card states (status byte bits 0 and 1) of the scan board
+        // and of the MSR card have no code in the tree, so they are numbered apart (0x2700 block).
+        Normal = CardOk,
+        None = UnKnown,
+        Half = 0x2700,
+        Entire = 0x2701,
+        PortTwoOnly = 0x2702,
+        SwitchBackup = 0x2703,
+        DisableByMonitorCard = 0x2704,
+        DisableByUser = 0x2705,
+        DisableByMonitorCardAndUser = 0x2706,
     }
 
     /// <summary>
@@ -33,5 +45,13 @@ namespace SyveTra.GigabitSystem.Common
         // so it is numbered apart (0x10 up) from the roles above.
         IsWorking = 0x10,
         NotWorking = 0x11,
+        // Names the scan-board monitor reads (436) use: Master and Salve for the two roles; None
+        // (nothing read) and the MSR card's OutSide/Inside (status byte bit 2) have no code in the
+        // tree, so they are numbered apart (0x2700 block).
+        Master = MasterWork,
+        Salve = SideWork,
+        None = 0x2700,
+        OutSide = 0x2701,
+        Inside = 0x2702,
     }
 }

@@ -1,6 +1,7 @@
 using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using Monitor.HWAccesser.Common;
+using Nova.Message.Common;
 
 namespace ScanBDReadEngine
 {
@@ -83,6 +84,21 @@ namespace ScanBDReadEngine
         /// Assembles dataLength bytes little-endian from beginIdnex, e.g. bytes 0x34, 0x12 give
         /// 0x1234; an index past the array end throws.
         /// </summary>
+        public static bool ParseMonitorDataSwapInfo(this PackageRequestReadData pack, out bool isEnable, out byte[] groupSwapInfo)
+        {
+            return TGProtocolParser.ParseMonitorDataSwapInfo(pack, out isEnable, out groupSwapInfo);
+        }
+
+        public static bool ParseModule_McuProgramEdition(this PackageRequestReadData pack, out int module_McuProgramEdition)
+        {
+            return TGProtocolParser.ParseModule_McuProgramEdition(pack, out module_McuProgramEdition);
+        }
+
+        public static bool ParseScanner_FPGAProgramEdition(this PackageRequestReadData pack, out int scanner_FPGAProgramEdition)
+        {
+            return TGProtocolParser.ParseScanner_FPGAProgramEdition(pack, out scanner_FPGAProgramEdition);
+        }
+
         private static void ParseDataByLength(byte[] dataBytes, int beginIdnex, int dataLength, out int data)
         {
             data = 0;

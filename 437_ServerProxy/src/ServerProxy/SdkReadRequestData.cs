@@ -25,5 +25,10 @@ namespace ServerProxy
         public RequestResult Result { get; set; }
 
         public byte[] ReadData { get; set; }
+
+        /// <summary>
+        /// The reply package a synchronous read got (ReadDataSynchronize), for its parsers.
+        /// </summary>
+        public Nova.Message.Common.PackageRequestReadData BasePackage { get; set; }
     }
 }

@@ -1,3 +1,7 @@
+using Nova.IO.Port;
+using Nova.Message.Common;
+using System.Threading;
+
 namespace ServerProxy
 {
     /// <summary>
@@ -13,6 +17,51 @@ namespace ServerProxy
             return result == RequestResult.ACK_OK
                 || result == RequestResult.Package_Ok
                 || result == RequestResult.COM_Ok;
+        }
+
+        /// <summary>
+        /// Reads through the proxy and waits for the reply: the request goes out as a read package
+        /// (source 254, the device type byte, sender, port and connect index, high and low address)
+        /// whose own reply callback fills ReadData, BasePackage and Result, as the proxy's other
+        /// readers wait on their package. SendFail when the proxy refuses the package,
+        /// NoComplateEvent when no reply comes within twice MaxWaitTime; a reply gives ACK_OK,
+        /// ACK_TimeOut when the port or the package timed out, else SendFail.
+        /// </summary>
+        public static SdkReadRequestData ReadDataSynchronize(this IServiceProxy proxy, SdkReadRequestData request)
+        {
+            ManualResetEvent replied = new ManualResetEvent(false);
+            PackageRequestReadData pack = new PackageRequestReadData(request.COM, 0xFE, (byte)request.SenderIndex, (byte)request.Device,
+                (byte)request.PortIndex, (ushort)request.ConnextIndex, (ushort)(request.Address >> 16), (ushort)(request.Address & 0xFFFF), 0,
+                request.MaxWaitTime, "ReadDataSynchronize", request.ReadLength, null, (sender, e) =>
+                {
+                    PackageRequestReadData reply = (PackageRequestReadData)e.Request;
+                    request.BasePackage = reply;
+                    request.ReadData = reply.Data;
+                    request.Result = GetRequestResult(reply);
+                    replied.Set();
+                });
+            if (!proxy.SendRequestReadData(pack))
+            {
+                request.Result = RequestResult.SendFail;
+            }
+            else if (!replied.WaitOne(2 * request.MaxWaitTime))
+            {
+                request.Result = RequestResult.NoComplateEvent;
+            }
+            return request;
+        }
+
+        private static RequestResult GetRequestResult(PackageBase reply)
+        {
+            if (reply.PackResult == PackageResults.ok && reply.CommResult == CommResults.Ok && reply.AckCode == 0)
+            {
+                return RequestResult.ACK_OK;
+            }
+            if (reply.PackResult == PackageResults.timeOut || reply.CommResult == CommResults.TimeOut)
+            {
+                return RequestResult.ACK_TimeOut;
+            }
+            return RequestResult.SendFail;
         }
     }
 }

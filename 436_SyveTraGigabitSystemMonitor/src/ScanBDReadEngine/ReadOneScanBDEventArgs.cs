@@ -1,0 +1,10 @@
+using Monitor.HWAccesser.Common;
+using System;
+
+namespace ScanBDReadEngine
+{
+    public class ReadOneScanBDEventArgs : EventArgs
+    {
+        public ScanBDReadAddressInfo Address { get; set; }
+    }
+}
