@@ -4,8 +4,6 @@ using System.Linq;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.ChipBaseClass;
-using SyveTra.GigabitSystem.Protocol;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using System.IO;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.Common.Language;
-using SyveTra.GigabitSystem.ChipDataClass.ConnectionCorrectionFileOperation;
 using Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -12,8 +12,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// LS系列芯片扩展参数
     /// </summary>
-    public class ChipLSExtendProperty : ChipBaseExtendPropey, ILSChipParamRegistor
+    public partial class ChipLSExtendProperty : ChipBaseExtendPropey, ILSChipParamRegistor
     {
+#if LSEXTEND_AUTOPROPERTY_COPY // repeats the properties that ChipLSExtendProperty.2.cs holds over its fields
         /// <summary>
         /// 第1组起始扫描，默认0
         /// </summary>
@@ -83,6 +84,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// In this class it is set only by GetDefaultICNum, to 40.
         /// </summary>
         public int ICNumPerLine { get; set; }
+#endif
 
         /// <summary>
         /// 更新系统频率

@@ -6,7 +6,7 @@ using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
-    public partial class ChipLSExtendProperty : ChipBaseExtendPropey, ChipInterface.ILSChipParamRegistor
+    public unsafe partial class ChipLSExtendProperty : ChipBaseExtendPropey, ChipInterface.ILSChipParamRegistor
     {
         /// <summary>
         /// In .NET 4 an access violation raised inside the native SDK is only delivered to catch
@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int bit_R;
                 int bit_G;
                 int bit_B;
-                int curRecSuc = SDK.GetBrightBFNew(out bit_R, out bit_G, out bit_B);
+                int curRecSuc = SDK.GetBrightBFNew(&bit_R, &bit_G, &bit_B);
                 // Only the red value is kept as MaxBrightness. Green and blue are read and
                 // dropped.
                 MaxBrightness = bit_R;
@@ -44,7 +44,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int grayShiftData;
-                int curReceSuc = SDK.GetGammaStep6619(out grayShiftData);
+                int curReceSuc = SDK.GetGammaStep6619(&grayShiftData);
                 GammaShift = grayShiftData;
                 return curReceSuc;
  
@@ -63,7 +63,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int blkValue;//0 0.5时  1  1时
-                int curReceSuc = SDK.GetColBlankingStatus6619(out blkValue);
+                int curReceSuc = SDK.GetColBlankingStatus6619(&blkValue);
                 SelectRowSwitch = blkValue;
                 return curReceSuc;
             }
@@ -85,7 +85,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int blkValue;//0 0.5时  1  1时
                 int blkValueG;
                 int blkValueB;
-                int curReceSuc = SDK.GetColBlankingStatusNew(out blkValue, out blkValueG, out blkValueB);
+                int curReceSuc = SDK.GetColBlankingStatusNew(&blkValue, &blkValueG, &blkValueB);
                 SelectRowSwitch = blkValue;
                 SelectRowSwitchG = blkValueG;
                 SelectRowSwitchB = blkValueB;
@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int redVal;
                 int greenVal;
                 int blueVal;
-                int curReceSuc = SDK.GetFirstLine9929(out redVal, out greenVal, out blueVal);
+                int curReceSuc = SDK.GetFirstLine9929(&redVal, &greenVal, &blueVal);
                 FirstLineRed = redVal;
                 FirstLineGreen = greenVal;
                 FirstLineBlue = blueVal;
@@ -129,7 +129,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int bitsNum;
                 int subFrameNum; //子场数
                 int factor;//关联系数
-                SDK.GetBitsSubFrameNum(out bitsNum, out subFrameNum, out factor);
+                SDK.GetBitsSubFrameNum(&bitsNum, &subFrameNum, &factor);
                 // The counts are stored before the table is read. A failure later in this method
                 // leaves BitsNum, SubFrameNum and Factor new but OEData old.
                 BitsNum = bitsNum;
@@ -169,7 +169,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int port32;
-                int curReceSuc = SDK.Get32Port(out port32);
+                int curReceSuc = SDK.Get32Port(&port32);
                 Select32Port = port32;
                 return curReceSuc;
             }
@@ -186,7 +186,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             try
             {
-                int curReceSuc = SDK.GetControlInfor(out int positiveScanOne, out int positiveScanTwo, out int negetiveScan, out int scanError);
+                int positiveScanOne;
+                int positiveScanTwo;
+                int negetiveScan;
+                int scanError;
+                int curReceSuc = SDK.GetControlInfor(&positiveScanOne, &positiveScanTwo, &negetiveScan, &scanError);
                 // The two positive-scan counts are kept as one sum. For example, 3 and 5 give 8.
                 // scanError is read but not kept.
                 PositiveScan = positiveScanOne + positiveScanTwo;
@@ -207,7 +211,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int highFrequenceStatus;
-                int curReceSuc = SDK.GetHighFrequenceStatus(out highFrequenceStatus);
+                int curReceSuc = SDK.GetHighFrequenceStatus(&highFrequenceStatus);
                 HighFrequenceStatus = highFrequenceStatus;
                 return curReceSuc;
             }
@@ -227,7 +231,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int colUpVoltageOne;
                 int colUpVoltageTwo;
                 int colUpVoltageThree;
-                int curReceSuc = SDK.GetBlSel(out colUpVoltageOne, out colUpVoltageTwo, out colUpVoltageThree);
+                int curReceSuc = SDK.GetBlSel(&colUpVoltageOne, &colUpVoltageTwo, &colUpVoltageThree);
                 ColUpVoltageOne = colUpVoltageOne;
                 ColUpVoltageTwo = colUpVoltageTwo;
                 ColUpVoltageThree = colUpVoltageThree;
@@ -249,7 +253,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int currentThresholdVoltateOne;
                 int currentThresholdVoltateTwo;
                 int currentThresholdVoltateThree;
-                int curReceSuc = SDK.GetSelVds(out currentThresholdVoltateOne, out currentThresholdVoltateTwo, out currentThresholdVoltateThree);
+                int curReceSuc = SDK.GetSelVds(&currentThresholdVoltateOne, &currentThresholdVoltateTwo, &currentThresholdVoltateThree);
                 CurrentThresholdVoltateOne = currentThresholdVoltateOne;
                 CurrentThresholdVoltateTwo = currentThresholdVoltateTwo;
                 CurrentThresholdVoltateThree = currentThresholdVoltateThree;
@@ -271,7 +275,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int igesVal1;
                 int igesVal2;
                 int igesVal3;
-                int curReceSuc = SDK.GetIges(out igesVal1, out igesVal2, out igesVal3);
+                int curReceSuc = SDK.GetIges(&igesVal1, &igesVal2, &igesVal3);
                 ColUpDriveOne = igesVal1;
                 ColUpDriveTwo = igesVal2;
                 ColUpDriveThree = igesVal3;
@@ -293,7 +297,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int modePinControlOne;
                 int modePinControlTwo;
                 int modePinControlThree;
-                int curReceSuc = SDK.GetMPad(out modePinControlOne, out modePinControlTwo, out modePinControlThree);
+                int curReceSuc = SDK.GetMPad(&modePinControlOne, &modePinControlTwo, &modePinControlThree);
                 ModePinControlOne = modePinControlOne;
                 ModePinControlTwo = modePinControlTwo;
                 ModePinControlThree = modePinControlThree;
@@ -313,7 +317,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 RGBSEQ rgbSeq;
-                int curReceSuc = SDK.GetRGBSeq9929(out rgbSeq);
+                int curReceSuc = SDK.GetRGBSeq9929(&rgbSeq);
                 // The enum is stored by its numeric value. RGBSeq therefore stays in step with the
                 // RGBSEQ member order.
                 RGBSeq = (int)rgbSeq;
@@ -335,7 +339,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int rowDownVoltagePointOne;
                 int rowDownVoltagePointTwo;
                 int rowDownVoltagePointThree;
-                int curReceSuc = SDK.GetRowPullVoltage(out rowDownVoltagePointOne, out rowDownVoltagePointTwo, out rowDownVoltagePointThree);
+                int curReceSuc = SDK.GetRowPullVoltage(&rowDownVoltagePointOne, &rowDownVoltagePointTwo, &rowDownVoltagePointThree);
                 RowDownVoltagePointOne = rowDownVoltagePointOne;
                 RowDownVoltagePointTwo = rowDownVoltagePointTwo;
                 RowDownVoltagePointThree = rowDownVoltagePointThree;
@@ -357,7 +361,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int rowDownVoltagePointOne;
                 int rowDownVoltagePointTwo;
                 int rowDownVoltagePointThree;
-                int curReceSuc = SDK.GetRowPullVoltageCut(out rowDownVoltagePointOne, out rowDownVoltagePointTwo, out rowDownVoltagePointThree);
+                int curReceSuc = SDK.GetRowPullVoltageCut(&rowDownVoltagePointOne, &rowDownVoltagePointTwo, &rowDownVoltagePointThree);
                 RowDownVoltageClampPointOne = rowDownVoltagePointOne;
                 RowDownVoltageClampPointTwo = rowDownVoltagePointTwo;
                 RowDownVoltageClampPointThree = rowDownVoltagePointThree;
@@ -378,7 +382,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The SDK returns green, blue, red and a fourth value in that order. StartColorOne
                 // therefore holds green and StartColorThree holds red.
-                int curReceSuc = SDK.GetStartColor(out int greenFirstTime, out int blueFirstTime, out int redFirstTime, out int val);
+                int greenFirstTime;
+                int blueFirstTime;
+                int redFirstTime;
+                int val;
+                int curReceSuc = SDK.GetStartColor(&greenFirstTime, &blueFirstTime, &redFirstTime, &val);
                 StartColorOne = greenFirstTime;
                 StartColorTwo = blueFirstTime;
                 StartColorThree = redFirstTime;
@@ -399,7 +407,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int mode;
-                int curReceSuc = SDK.Get9739Mode(out mode);
+                int curReceSuc = SDK.Get9739Mode(&mode);
                 Mode9739 = mode;
                 return curReceSuc;
             }
@@ -417,7 +425,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int mode;
-                int curReceSuc = SDK.GetRowMode(out mode);
+                int curReceSuc = SDK.GetRowMode(&mode);
                 RowMergeMode = mode;
                 return curReceSuc;
             }
@@ -450,7 +458,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     fixed (double* pIntArray = &dvalue[0])//表示将数组固定在内存中
                     {
-                        SDK.GetDutyRation(pIntArray, out dutyRationVal);
+                        SDK.GetDutyRation(pIntArray, &dutyRationVal);
                     }
                 }
                 for (int i = 0; i < 7; i++)
@@ -475,7 +483,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int lineClockPhase;
-                int curReceSuc = SDK.GetRowPhase(out lineClockPhase);
+                int curReceSuc = SDK.GetRowPhase(&lineClockPhase);
                 LineClockPhase = lineClockPhase;
                 return curReceSuc;
 
@@ -494,7 +502,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int rowJiangPing;
-                int curReceSuc = SDK.GetRowJiangPing(out rowJiangPing);
+                int curReceSuc = SDK.GetRowJiangPing(&rowJiangPing);
                 RowJiangPing = rowJiangPing;
                 return curReceSuc;
             }
@@ -568,7 +576,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int lineOutPutDalay;
-                int curReceSuc = SDK.GetRowOEDelay(out lineOutPutDalay);
+                int curReceSuc = SDK.GetRowOEDelay(&lineOutPutDalay);
                 LineOutPutDalay = lineOutPutDalay;
                 return curReceSuc;
             }
@@ -588,7 +596,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int shadowZeroVal0;
                 int shadowZeroVal1;
                 int shadowZeroVal2;
-                int curReceSuc = SDK.Get9930SetValue(out shadowZeroVal0, out shadowZeroVal1, out shadowZeroVal2);
+                int curReceSuc = SDK.Get9930SetValue(&shadowZeroVal0, &shadowZeroVal1, &shadowZeroVal2);
                 ShadowZeroVal0 = shadowZeroVal0;
                 ShadowZeroVal1 = shadowZeroVal1;
                 ShadowZeroVal2 = shadowZeroVal2;
@@ -608,7 +616,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int pcbData;
-                int curReceSuc = SDK.GetPCBVersion(out pcbData);
+                int curReceSuc = SDK.GetPCBVersion(&pcbData);
                 // Convert.ToBoolean maps any non-zero value to true, including negative ones.
                 IsNewPcbVersion = Convert.ToBoolean(pcbData);
                 return curReceSuc;
@@ -627,7 +635,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int customData;
-                int curReceSuc = SDK.GetCustomGammaFlag(out customData);
+                int curReceSuc = SDK.GetCustomGammaFlag(&customData);
                 CustomGammaFlag = Convert.ToBoolean(customData);
                 return curReceSuc;
             }
@@ -645,7 +653,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int ipVersionData;
-                int curReceSuc = SDK.GetIPVersion(out ipVersionData);
+                int curReceSuc = SDK.GetIPVersion(&ipVersionData);
                 IPVersion = ipVersionData;
                 return curReceSuc;
             }
@@ -663,7 +671,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int checkStatus = 0;
-                SDK.GetRowReverseFlag(out checkStatus);
+                SDK.GetRowReverseFlag(&checkStatus);
                 // Only values above 0 count as set, so a negative status reads as false.
                 if (checkStatus > 0)
                 {
@@ -697,7 +705,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int isLowPowerStatus;
-                SDK.GetLowPower(out isLowPowerStatus);
+                SDK.GetLowPower(&isLowPowerStatus);
                 // As with the row reverse flag, only a status above 0 counts as low power.
                 IsLowPower = (isLowPowerStatus > 0);
             }
@@ -716,7 +724,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int redRval;
                 int greenGval;
                 int blueBval;
-                SDK.GetResistance(out redRval, out greenGval, out blueBval);
+                SDK.GetResistance(&redRval, &greenGval, &blueBval);
                 RedResistance = redRval;
                 GreenResistance = greenGval;
                 BlueResistance = blueBval;
@@ -736,7 +744,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int redRval;
                 int greenGval;
                 int blueBval;
-                SDK.GetLowFirstLine(out redRval, out greenGval, out blueBval);
+                SDK.GetLowFirstLine(&redRval, &greenGval, &blueBval);
                 RedLowGrayFirstLine = redRval;
                 GreenLowGrayFirstLine = greenGval;
                 BlueLowGrayFirstLine = blueBval;
@@ -758,7 +766,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int blsel_R;
                 int blsel_G;
                 int blsel_B;
-                SDK.Get9936BSVBL(ref isUpdate, out blsel_R, out blsel_G, out blsel_B);
+                SDK.Get9936BSVBL(&isUpdate, &blsel_R, &blsel_G, &blsel_B);
                 NoColUpVoltateR = blsel_R;
                 NoColUpVoltateG = blsel_G;
                 NoColUpVoltateB = blsel_B;
@@ -778,7 +786,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int checkBox;
                 int CollectSpeed;
                 int CountSelect;
-                SDK.GetRowOEPara(out checkBox, out CollectSpeed, out CountSelect);
+                SDK.GetRowOEPara(&checkBox, &CollectSpeed, &CountSelect);
                 // Only exactly 1 enables line noise checking. Any other non-zero value reads as
                 // false.
                 LineNoiseCheck = (checkBox == 1);
@@ -799,7 +807,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 int value3D;
                 int value3DMax;
-                SDK.Get3DPara(out value3D, out value3DMax);
+                SDK.Get3DPara(&value3D, &value3DMax);
                 Value3D = value3D;
                 Value3DMax = value3DMax;
             }
@@ -817,7 +825,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 int grayIndex = 0;
                 int grayTotal = 0;
-                SDK.GetGrayIndex(out grayIndex, out grayTotal);
+                SDK.GetGrayIndex(&grayIndex, &grayTotal);
                 CurGrayIndex = grayIndex;
                 CurGrayTotal = grayTotal;
             }
@@ -835,7 +843,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 int leakageIndex = 0;
                 int leakageTotal = 0;
-                SDK.GetLeakageIndex(out leakageIndex, out leakageTotal);
+                SDK.GetLeakageIndex(&leakageIndex, &leakageTotal);
                 CurLeakageIndex = leakageIndex;
                 CurLeakageTotal = leakageTotal;
             }
@@ -853,7 +861,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 int grayIndex = 0;
                 int flashTotal = 0;
-                SDK.GetFlashIndex(out grayIndex, out flashTotal);
+                SDK.GetFlashIndex(&grayIndex, &flashTotal);
                 CurFlashIndex = grayIndex;
                 CurFlashTotal = flashTotal;
             }
@@ -879,7 +887,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     fixed (char* pIntArray = &typeList[0])//表示将数组固定在内存中
                     {
-                        SDK.GetPreSetList9929(pIntArray, 1024, out listLen);
+                        SDK.GetPreSetList9929(pIntArray, 1024, &listLen);
                     }
                 }
                 // "other" is added first on every successful read, so position 0 of BankPresetList
@@ -909,7 +917,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int bank;
                 // The selected preset is read after the list has been rebuilt. If an earlier step
                 // throws, this read is skipped and BankPreset keeps its old value.
-                SDK.GetPreSet9929(out bank);
+                SDK.GetPreSet9929(&bank);
                 BankPreset = bank;
             }
             catch (Exception ex)
@@ -926,7 +934,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int mode;
-                SDK.GetBackMode(out mode);
+                SDK.GetBackMode(&mode);
                 BackMode = mode;
             }
             catch (Exception ex)
@@ -983,7 +991,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int total;
-                SDK.GetTotalLine(out total);
+                SDK.GetTotalLine(&total);
                 TotalNumber = total;
 
             }
@@ -1050,7 +1058,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int valR;
                 int valG;
                 int valB;
-				SDK.GetOpenDetectionNew(out detect, out moduleSwitch, out valR, out valG, out valB);
+				SDK.GetOpenDetectionNew(&detect, &moduleSwitch, &valR, &valG, &valB);
                 IsClickDetection = detect;
                 ModuleSwitch = moduleSwitch;
                 RedOpenDetection = valR;
@@ -1077,7 +1085,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Changing the 3D value changes delta K, so it is read back into CompensateValue.
                 // The return code of GetDeltaK is not checked, so only SetDeltaK's result is
                 // returned.
-                SDK.GetDeltaK(out tempDeltaK);
+                SDK.GetDeltaK(&tempDeltaK);
                 CompensateValue = tempDeltaK;
                 return curSetSuc;
             }
@@ -1097,7 +1105,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The value3d argument is overwritten by the out parameter and not used. Only the
                 // maximum is returned, and a result of 1 can be either a real maximum or a caught
                 // exception.
-                SDK.Get3DPara(out value3d, out int maxValue);
+                int maxValue;
+                SDK.Get3DPara(&value3d, &maxValue);
                 Value3DMax = maxValue;
                 return maxValue;
             }
@@ -1117,7 +1126,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int gainR;
                 int gainG;
                 int gainB;
-                SDK.GetPreCurrent(out gainR, out gainG, out gainB);
+                SDK.GetPreCurrent(&gainR, &gainG, &gainB);
                 RedPresentGain = gainR;
                 GreenPresentGain = gainG;
                 BluePresentGain = gainB;
@@ -1164,7 +1173,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (this == null)
                     return 1;
                 int val = 0;
-                int curReceSuc = SDK.GetErrorBegin9929(out val);
+                int curReceSuc = SDK.GetErrorBegin9929(&val);
                 ErrorBegin = val;
                 return curReceSuc;
             }
@@ -1234,7 +1243,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public void Get9931AddBrightModeSelf()
         {
             int mode;
-            SDK.Get9931AddBrightMode(out mode);
+            SDK.Get9931AddBrightMode(&mode);
             BrightMode = mode;
         }
 
@@ -1248,14 +1257,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public void GetShowFlicker()
         {
             int nflag;
-            SDK.GetShowFlicker(out nflag);
+            SDK.GetShowFlicker(&nflag);
             Flicker = nflag;
         }
 
         public void GetDoubleClkSelf()
         {
             int nflag;
-            SDK.GetDoubleClk(out nflag);
+            SDK.GetDoubleClk(&nflag);
             DoubleClk = nflag;
         }
 
@@ -1319,7 +1328,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 int nId = 0;
-                SDK.GetICNum9961(out nId);
+                SDK.GetICNum9961(&nId);
             }
             catch (Exception ex)
             {

@@ -2,14 +2,10 @@ using System;
 using System.Windows.Forms;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
-using LCTServerBaseProxy;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataModel;
-using SyveTra.GigabitSystem.SDKDataAccessor;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipGroupManager.Interfaces;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using Nova.Windows.Forms.CustomMessageBox;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

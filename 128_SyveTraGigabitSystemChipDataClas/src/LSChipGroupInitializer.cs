@@ -34,9 +34,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     chipgroupStrategy.Behaviour<ChipStrategyBehaviour>("LS9929C构造行为", behaviour =>
                     {
                         behaviour.BehaviourType = EnumBehaviourType.BT_Construct;
-                        behaviour.SetConditions(new ChipStrategyCondition[] { ChipGroupManagerCore.ChipTypeCondition(ChipType.Chip_LS9930, ChipType.Chip_LS9929) });
-                        // The Chip_LS9929 condition injects paths under the "LS9929C" key prefix,
-                        // not "LS9929".
+                        behaviour.SetConditions(new ChipStrategyCondition[] { ChipGroupManagerCore.ChipTypeCondition(ChipType.Chip_LS9930, ChipType.Chip_LS9929C) });
                         behaviour.SetAction<ILSChipGroupTemplateInitializer, object>(initializer => {
                             QuickInjectPmPath(initializer, "LS9929C");
                             return null;
@@ -45,14 +43,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     chipgroupStrategy.Behaviour<ChipStrategyBehaviour>("LS9929C模板行为", behaviour =>
                     {
                         behaviour.BehaviourType = EnumBehaviourType.BT_Template;
-                        behaviour.SetConditions(new ChipStrategyCondition[] { ChipGroupManagerCore.ChipTypeCondition(ChipType.Chip_LS9930, ChipType.Chip_LS9929) });
+                        behaviour.SetConditions(new ChipStrategyCondition[] { ChipGroupManagerCore.ChipTypeCondition(ChipType.Chip_LS9930, ChipType.Chip_LS9929C) });
 
                         behaviour.SetAction<ILSChipGroupTemplateInitializer, object>(initializer => {
 
                             // The function is called later, so CurrentDecode is read when the path
                             // is requested, not when the behaviour is registered.
                             initializer.InjectTemplatePathFunction(() => {
-                                return QuickMatchTemplatePath((int)ChipType.Chip_LS9929, initializer.CurrentDecode);
+                                return QuickMatchTemplatePath((int)ChipType.Chip_LS9929C, initializer.CurrentDecode);
                             });
 
                             return null;

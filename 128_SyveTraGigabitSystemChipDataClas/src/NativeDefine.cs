@@ -1,7 +1,5 @@
-using Nova.Windows.Forms.CustomMessageBox;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.DataModel;
 
 using Nova.IO.Port;
 
@@ -9,7 +7,6 @@ using SyveTra.GigabitSystem.Common;
 
 using Nova.Windows.Forms;
 
-using SyveTra.GigabitSystem.DataModel.SDK;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

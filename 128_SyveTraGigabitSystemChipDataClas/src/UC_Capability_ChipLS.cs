@@ -407,7 +407,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         string taskName = "ReadLS99xxChipIP";
                         Nova.Message.Common.CompletePackageRequestEventHandler callback = (object sender, Nova.Message.Common.CompletePackageRequestEventArgs obj) =>
                         {
-                            if (obj.Request.PackResult == Nova.Message.Common.PackageResults.Success
+                            if (obj.Request.PackResult == Nova.Message.Common.PackageResults.ok
                                 && obj.Request.CommResult == Nova.IO.Port.CommResults.OK
                                 && obj.Request.AckCode == 0)
                             {
@@ -518,7 +518,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
             }
             int def = _extendProperty.GetDefaultPhase9929Self();
-            UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_Conpensate, def);
+            SetNumericUpDownControlValue(numericUpDown_Conpensate, def);
 
         }
 
@@ -810,7 +810,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // type.
                     UpdateUCDataByDecodeType(_scanBdProperty.StandardLedModuleProp.DecType);
                     textBox_BrightEfficiency.Text = _extendProperty.BrightnessEfficiency.ToString();
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_Conpensate, _extendProperty.ClockPhase);
+                    SetNumericUpDownControlValue(numericUpDown_Conpensate, _extendProperty.ClockPhase);
                     textBox_moveStepLength.Text = _extendProperty.ShiftLenth.ToString();
                     //comboBox_ShiftClock
                     comboBox_ShiftClock.Items.Clear();
@@ -905,11 +905,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     }
                     //numericUpDown_minPulse
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_minPulse, _extendProperty.MinWidth);
+                    SetNumericUpDownControlValue(numericUpDown_minPulse, _extendProperty.MinWidth);
                     //numericUpDown_OEHiLevel
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_OEHiLevel, _extendProperty.OEHiLevel);
+                    SetNumericUpDownControlValue(numericUpDown_OEHiLevel, _extendProperty.OEHiLevel);
                     //numericUpDown_OELoLevel
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_OELoLevel, _extendProperty.OELoLevel);
+                    SetNumericUpDownControlValue(numericUpDown_OELoLevel, _extendProperty.OELoLevel);
                     //comboBox_RowEliminateModeOne
                     comboBox_RowEliminateModeOne.Items.Clear();
                     comboBox_RowEliminateModeTwo.Items.Clear();
@@ -929,18 +929,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (comboBox_RowEliminateModeThree.Items.Count > 0)
                         comboBox_RowEliminateModeThree.SelectedIndex = _extendProperty.RowEliminateModeThree;
                     //numericUpDown_RowDownVoltagePointOne
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointOne, _extendProperty.RowDownVoltagePointOne);
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointTwo, _extendProperty.RowDownVoltagePointTwo);
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointThree, _extendProperty.RowDownVoltagePointThree);
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_RowDownClampOne, _extendProperty.RowDownVoltageClampPointOne);
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_RowDownClampTwo, _extendProperty.RowDownVoltageClampPointTwo);
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_RowDownClampThree, _extendProperty.RowDownVoltageClampPointThree);
+                    SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointOne, _extendProperty.RowDownVoltagePointOne);
+                    SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointTwo, _extendProperty.RowDownVoltagePointTwo);
+                    SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointThree, _extendProperty.RowDownVoltagePointThree);
+                    SetNumericUpDownControlValue(numericUpDown_RowDownClampOne, _extendProperty.RowDownVoltageClampPointOne);
+                    SetNumericUpDownControlValue(numericUpDown_RowDownClampTwo, _extendProperty.RowDownVoltageClampPointTwo);
+                    SetNumericUpDownControlValue(numericUpDown_RowDownClampThree, _extendProperty.RowDownVoltageClampPointThree);
 
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_ShadowThree, _extendProperty.ShadowThree);
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_shadow, _extendProperty.ShadowZone);
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_LineShadow, _extendProperty.RowShadow);
+                    SetNumericUpDownControlValue(numericUpDown_ShadowThree, _extendProperty.ShadowThree);
+                    SetNumericUpDownControlValue(numericUpDown_shadow, _extendProperty.ShadowZone);
+                    SetNumericUpDownControlValue(numericUpDown_LineShadow, _extendProperty.RowShadow);
                     checkBox_LineNoise.Checked = _extendProperty.LineNoiseCheck;
-                    UC_Capability_Base.SetNumericUpDownControlValue(numericUpDown_LineNoise, _extendProperty.LineNoiseNum);
+                    SetNumericUpDownControlValue(numericUpDown_LineNoise, _extendProperty.LineNoiseNum);
                     //更新范围
                     SetRange();
                 }

@@ -7,10 +7,6 @@ using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using System.Threading;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.AccessProcess;
-using SyveTra.GigabitSystem.ChipFileConfigAccessor;
-using SyveTra.GigabitSystem.CommunicationProtocol;
-using SyveTra.GigabitSystem.ExchangeData;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -333,7 +329,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                         ip.ScanBoardPos.ScanBdIndex = ip.ScanBoardPos.SenderIndex;
                                         ip.ScanBoardPos.SenderIndex = scanBoardInfo.SenderIndex;
                                     }
-                                    ChipLS099Extend newLS99Extend = new ChipLS099Extend(_scanBdProp.LedChipInfo.ChipType);
+                                    ChipLS099Extend newLS99Extend = new ChipLS099Extend(_scanBdProp.StandardLedModuleProp.DriverChipType);
                                     newLS99Extend.ParseExtendPara(ip);
                                     // The parsed values refresh the compensation and gamma
                                     // controls only; _extendProperty is not replaced.

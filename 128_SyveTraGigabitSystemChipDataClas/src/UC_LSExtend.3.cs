@@ -7,15 +7,13 @@ using Nova.Windows.Forms;
 
 using Nova.Control;
 
-using Nova.Resource.Language.MultiLanguageUtils;
+using static Nova.Resource.Language.MultiLanguageUtils;
 
 using Nova.Message.Common;
 using Nova.IO;
 using Nova.IO.Port;
 using Nova.Equipment.Protocol.TGProtocol;
 
-using SyveTra.ChipGroupManager;
-using SyveTra.GigabitSystem.ChipCommonUI;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -216,7 +214,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // A request counts as successful only when all three checks pass: a zero ack code,
                 // a successful communication result and a successful package result. Anything else
                 // takes the error path.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_SUCCESS && e.Request.PackResult == PackageResults.SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_SUCCESS && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the OE tag reports success, so successful DM writes finish silently.
                     // Every failed request that uses this handler shows its own error box, so
@@ -265,7 +263,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (false == this.InvokeRequired)
             {
                 string message = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_SUCCESS && e.Request.PackResult == PackageResults.SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_SUCCESS && e.Request.PackResult == PackageResults.ok)
                 {
                     // This override reports success only for the "SendScanner_PM" tag. Unlike
                     // OnWriteCompleteRequest, it never closes the progress form on either path.

@@ -6,7 +6,6 @@ using SyveTra.GigabitSystem.Assistant;
 using Nova.Equipment.Protocol;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.IO.Communication;
-using SyveTra.GigabitSystem.HardwareFiles;
 using GammaCoreProcess;
 using SyveTra.GigabitSystem.Files;
 

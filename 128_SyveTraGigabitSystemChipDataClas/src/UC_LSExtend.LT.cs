@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.ChipCommonUI;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
-using LCTServerBaseProxy;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.ChipInterfaces;
-using SyveTra.GigabitSystem.SDKDataAccessor;
 using Nova.IO.Port;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -47,9 +43,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         // Only parse the IC number when packing, communication and the card's
                         // acknowledgement all report success.
-                        if (obj.Request.PackResult == PackageResults.SUCCESS
+                        if (obj.Request.PackResult == PackageResults.ok
                             && obj.Request.CommResult == CommResults.SUCCESS
-                            && obj.Request.AckCode == ETernaryResult.PASS
+                            && obj.Request.AckCode == 0
                             )
                         {
                             // ParseICNumber's out argument replaces this initial value.
@@ -62,7 +58,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                 int icVersion = 0;
                                 // The two version reads below run only after a successful parse,
                                 // and after this call.
-                                SDK.SetIPVersion(socketId, ref icVersion); //获取ic完整版本号
+                                unsafe { SDK.SetIPVersion(socketId, &icVersion); } //获取ic完整版本号
                                 this._extendProperty.Get16To16VersionListSelf();//获取版本信息列表 
                                 this._extendProperty.Get16To16VersionSelf();//新风获取指定ic的
                             }

@@ -1,11 +1,9 @@
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     using Nova.Control;
-    using SyveTra.AccountSys;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.UI;
     using SyveTra.GigabitSystem.UI.NewChip;
-    using Nova.ToolKit;
     using System;
     using System.Collections;
     using System.Collections.Generic;

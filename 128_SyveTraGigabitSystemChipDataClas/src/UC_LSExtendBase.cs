@@ -5,11 +5,8 @@ using System.Threading;
 using System.Runtime.InteropServices;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.ComConfigInfoManagement;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.CommunicationAddress;
-using SyveTra.GigabitSystem.ChipDataClass.CarloFunction;
 using Nova.Windows.Forms;
 
 

@@ -26,5 +26,10 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         BeforeDownCMD = RegDefaultValue,
         ExtendPropertyUI = UIConstructor,
         IsOpenUIControlConfigPart = UIConstructor,
+        // Names the LS chip parts (128, 190) use: the template behaviour that injects the template path is run
+        // under ReadPm before the template is read; the construct behaviour (PM/DM paths) has no code in the tree.
+        BT_Template = UseTemplatePath,
+        ReadPm = UseTemplatePath,
+        BT_Construct = 0x2D00,
     }
 }

@@ -798,6 +798,13 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI5024D = new ChipType(0x1D01);
         public static readonly ChipType MBI5154 = new ChipType(0x1D02);
         public static readonly ChipType MBI5256 = new ChipType(0x1D03);
+        // Bounds the LS chip pages (128) compare chips with: chips up to them are the one-byte chips named "Chip_XXX"
+        // (compared by the part after "Chip_"); those above are two-byte plug-in chips, named whole in ChipDic2Byte.
+        // The tree gives no code for these names; they stand for the last one-byte code.
+        public static readonly ChipType End = Unknown;
+        public static readonly ChipType NODEF = Unknown;
+        public static readonly ChipType LCX9938 = Unknown;
+        public static readonly ChipType LS9031 = Unknown;
         #endregion
 
         #region 重载

@@ -1010,5 +1010,16 @@ namespace SyveTra.GigabitSystem.Common
         // Name the CFD304 chip part (385) uses (its scan table gives each group of four the codes 14, 13, 11, 7); no code for
         // it was found in the tree, so it is numbered apart.
         Decode_518 = 0x1B00,
+        // Decoders the LS chip hub (128) picks its calibration templates by (973X anode, 9737/9739 cathode); no code
+        // for them was found in the tree, so they are numbered apart (0x2D00 block).
+        cFile9730 = 0x2D00,
+        cFile9736 = 0x2D01,
+        cFile9731 = 0x2D02,
+        cFile973X = 0x2D03,
+        cFile973X_1 = 0x2D04,
+        cFile973X_1_30g = 0x2D05,
+        cFile9738 = 0x2D06,
+        cFile9732 = 0x2D07,
+        cFile9739 = 0x2D08,
     }
 }

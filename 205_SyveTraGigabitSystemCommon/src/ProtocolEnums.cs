@@ -410,6 +410,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the RT5938SS_Com chip part (380) uses (linear decoding and its PWM/remap/algorithm gray scales);
         // no code for them was found in the tree, so they are numbered apart.
         Linear = 0x1C00,
+        // The LS chip hub's (128) auto-set default; no code for it was found and no code below 16 is free, so it is
+        // numbered apart (0x2D00 block).
+        BIT_GRAY_DECODE = 0x2D00,
         GrayMode_Algo3 = 0x1C01,
         GrayMode_Remap = 0x1C02,
         GrayMode_Algo = 0x1C03,
@@ -1138,6 +1141,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the RT5938SS_Com chip part (380) uses: its 32-scan type and the static scan.
         Scan_TYPE_32_DH4 = Scan_32,
         ScanType_Static = Scan_static,
+        // Names the LS chip hub (128) uses for 1/16 and 1/32 scan.
+        SCAN_16S = Scan_16,
+        SCAN_32S = Scan_32,
     };
 
     /// <summary>
@@ -1173,6 +1179,10 @@ namespace SyveTra.GigabitSystem.Common
         Common = 0x1B00,
         // Name the CFD304 chip part (385) uses for positive (high-level active) OE.
         Positive = HighEnable,
+        // Names the LS chip pages use: positive polarity (high-level active, 128) and low (111).
+        PositivePolarity = HighEnable,
+        OEpolarity_Low = LowEnable,
+        POSITIVE_OE = HighEnable,
         // Names the HX8932 plug-in (349) uses for existing values.
         LOW_ENABLE = LowEnable,
     }
@@ -1334,6 +1344,10 @@ namespace SyveTra.GigabitSystem.Common
         Dual485 = 0x1202,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         EightTo32 = 0x1203,
+        // The two LS9001 drive types the LS chip hub (128) gives 32 logical data groups; no code for them was found,
+        // so they are numbered apart (0x2D00 block, the LS chip parts).
+        BLOCK_9001 = 0x2D00,
+        EACH_BOARD_9001 = 0x2D01,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
@@ -3218,6 +3232,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayLevel3 = GrayEnhance3,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         LGQM_PADDINGOUT = 0x15,
+        // Name the LS chip hub (128) uses for no low-gray query.
+        CLOSE = None,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         LessThanOrEqualTo4096x4096 = 0x16,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.

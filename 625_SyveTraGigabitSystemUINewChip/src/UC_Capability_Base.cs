@@ -474,6 +474,16 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         /// 是否使用D信号
         /// </summary>
         public bool IsUseDSignal { get; set; }
+
+        /// <summary>
+        /// 与服务通讯的代理
+        /// </summary>
+        public SyveTra.Message.Client.ILCTServerBaseProxy ServerProxy { get; set; }
+
+        /// <summary>
+        /// 当前选中的通讯口
+        /// </summary>
+        public string SelectedPortName { get; set; }
         #endregion 属性
 
         public UC_Capability_Base()

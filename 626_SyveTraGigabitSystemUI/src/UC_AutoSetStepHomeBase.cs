@@ -62,6 +62,27 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
+        /// 按所选芯片更新去除通道一栏，页面装入时调用；不支持抽通道的芯片页把它隐藏
+        /// </summary>
+        protected virtual void UpdateRemoveChannelUC()
+        {
+        }
+
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            UpdateRemoveChannelUC();
+        }
+
+        /// <summary>
+        /// 智能设置所用的OE极性：默认取模组的OE极性，芯片页可给出本芯片的固定极性
+        /// </summary>
+        protected virtual OEPolarityType GetOEpolarity()
+        {
+            return ScanBoardProp == null ? OEPolarityType.LowEnable : ScanBoardProp.StandardLedModuleProp.OEPolarity;
+        }
+
+        /// <summary>
         /// 把数值设到NumericUpDown上，超出范围的值取其边界
         /// </summary>
         protected void SetNumericUpDownControlValue(NumericUpDown numerctrl, int realValue)

@@ -333,6 +333,17 @@ namespace SyveTra.GigabitSystem.Common
         STEP_ROW_DATA = 0x1B00,
         STEP_TOTAL_SCANNER_PARAM = 0x1B01,
         STEP_OPERATING_MODE = 0x1B02,
+        // Steps the LS chip hub (128) walks through (NONE, USER_FILE, CHOICE_SCAN_MODE, POINT_DISTRIBUTE,
+        // BRIGHTNESS_ADJUST, COLOR_ADJUST, EDID_WRITE, then FINISH; a switch takes them as case labels): second names
+        // for the new-chip steps where one matches; the others have no code in the tree (0x2D00 block).
+        STEP_NONE = None,
+        STEP_CHOICE_SCAN_MODE = New_ScanType,
+        STEP_FINISH = New_Complete,
+        STEP_USER_FILE = 0x2D00,
+        STEP_BRIGHTNESS_ADJUST = 0x2D01,
+        STEP_COLOR_ADJUST = 0x2D02,
+        STEP_EDID_WRITE = 0x2D03,
+        STEP_USER_EDID = 0x2D04,
         // Steps the CFD304 chip part (385) walks through (StepHome, ScanType, ModuleType, DataGroup, ColorSequence, Color,
         // PointDistribute; EstablishConnect after the last): the module step is the module-type step; the others have no
         // code in the tree, so they are numbered apart.

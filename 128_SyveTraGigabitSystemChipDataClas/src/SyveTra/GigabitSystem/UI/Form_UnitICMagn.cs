@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.ChipCommonUI;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -262,7 +261,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.UpdateLanguage(_NewlangFileName, this);
 
             // Read Language file
-            MultiLanguageUtils.ReadLanguageResource(_NewlangFileName, "Form_UnitICMagn_String", ref _remindeInfoHashTable);
+            MultiLanguageUtils.ReadLanguageResource(_NewlangFileName, "Form_UnitICMagn_String", out _remindeInfoHashTable);
         }
         #endregion
 
