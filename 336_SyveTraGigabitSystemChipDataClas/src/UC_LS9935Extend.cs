@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Nova.CCSFile;
-using SyveTra.GigabitSystem.ChipDataClass.ExtendFunction;
+using static SyveTra.GigabitSystem.ChipDataClass.ExtendFunction;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Model;
-using SyveTra.GigabitSystem.Protocol.ProtocolBase;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Control;
