@@ -818,7 +818,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int ParameterStore2SpiFlashOccupancy = 1;
         public static readonly int ParamRegLenght = 1;
         public static readonly uint PartNumPerRefAddr = 0x00237000;
-        public static readonly int PartNumPerRefOccupancy = 5;
+        // The sub-field block as ParseSubField reads it and the callers of SetSubField pass it: a one-byte count, then
+        // one byte for each of the ScanBoardProperty.SubFieldPart entries (MaxValue.MAX_SUBFIELDPART_COUNT, 8).
+        public static readonly int PartNumPerRefOccupancy = 1;
         public static readonly int PCMacAddrAddr = 0x00234000;
         public static readonly int PCMacAddrOccupancy = 0x00000001;
         public static readonly uint PointNumPerDriveAddr = 0x00238000;
@@ -1361,8 +1363,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int StoreNoSignalLogoImageOccupancy = 1;
         public static readonly uint StoreStartingLogoImageAddr = 0x00373000;
         public static readonly int StoreStartingLogoImageOccupancy = 1;
-        public static readonly int SubFieldNum = 5;
-        public static readonly int SubFieldOccupancy = 5;
+        public static readonly int SubFieldNum = 8;
+        public static readonly int SubFieldOccupancy = 1;
         public static readonly uint SUM2033WriteGammaSwitchStateAddr = 0x00273000;
         public static readonly uint SUM6060ReadMouldeStateAddr = 0x00274000;
         public static readonly uint SUM6060WriteMouldeStateAddr = 0x00275000;

@@ -102,3 +102,30 @@ namespace Tests.ChipLS
         }
     }
 }
+
+namespace Tests.ChipLS
+{
+    [Collection("WinForms")]
+    public class UC_LSExtendTests
+    {
+        [Fact]
+        public void SendWritesTheParameterBlocksAndScanClocksToEveryScanBoard()
+        {
+            var chip = new ChipLSExtendProperty { PositiveScan = 5, NegetiveScan = 6 };
+            chip.PmData = new byte[] { 1, 2 };
+            chip.DmFirstData = new byte[] { 3 };
+            chip.OEData = new byte[] { 7, 7 };
+            var proxy = new Tests.UINewChip094.RecordingProxy();
+            var page = new UC_LSExtend { ServerProxy = proxy, SelectedPortName = "COM3", _extendProperty = chip };
+            page.ScanBdProp = new ScanBoardProperty { ChipPropey = chip, GammaValue = 255 };
+
+            typeof(UC_LSExtend).GetMethod("SendData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, null);
+
+            Assert.Equal(new byte[] { 1, 2 }, proxy.Writes[0].Data);
+            Assert.Equal(new byte[] { 3 }, proxy.Writes[1].Data);
+            Assert.Equal(5, proxy.Writes[4].Data[0]);
+            Assert.Equal(6, proxy.Writes[5].Data[0]);
+            Assert.Equal(new byte[] { 7, 7 }, proxy.Writes.Last().Data.Take(2).ToArray());
+        }
+    }
+}
