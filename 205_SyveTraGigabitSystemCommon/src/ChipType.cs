@@ -805,6 +805,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType NODEF = Unknown;
         public static readonly ChipType LCX9938 = Unknown;
         public static readonly ChipType LS9031 = Unknown;
+        // The LS9005 chip (326's extend page); no code for it was found in the tree, so it is numbered apart (0x2D00
+        // block). Its first name is the LSChipEnum name that the LS hub starts the chip library with.
+        public static readonly ChipType LS9005 = new ChipType(0x2D00);
+        public static readonly ChipType TypeLS9005 = LS9005;
         #endregion
 
         #region 重载

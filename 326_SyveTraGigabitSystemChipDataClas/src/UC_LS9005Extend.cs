@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.UI.Sending;
 using Nova.Control;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
@@ -417,28 +416,28 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                                                    SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                                                    SystemAddress.PORT_BROADCAST_ADDRESS,
                                                                                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                                                                                   CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, extendProperty.PositiveScan);
+                                                                                   CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, extendProperty.PositiveScan, null, null);
             base.ServerProxy.SendRequestWriteData(requestKeyMsg);
 
            PackageRequestWriteData requestKeyMsg1 = TGProtocolParser.SetGclkHigh(SelectedPortName,
                                                                                    SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                                                    SystemAddress.PORT_BROADCAST_ADDRESS,
                                                                                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                                                                                   CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, extendProperty.NegetiveScan);
+                                                                                   CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, extendProperty.NegetiveScan, null, null);
             base.ServerProxy.SendRequestWriteData(requestKeyMsg1);
 
             PackageRequestWriteData requestKeyMsg2 = TGProtocolParser.SetSubField(SelectedPortName,
                                                                     SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                                     SystemAddress.PORT_BROADCAST_ADDRESS,
                                                                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                                                                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, this._scanBdProp.SubFields,this._scanBdProp.SubFieldPart);
+                                                                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, this._scanBdProp.SubFields,this._scanBdProp.SubFieldPart, null, null);
             base.ServerProxy.SendRequestWriteData(requestKeyMsg2);
 
             PackageRequestWriteData requestKeyMsg3 = TGProtocolParser.SetRefNumPerVs(SelectedPortName,
                                                                     SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                                     SystemAddress.PORT_BROADCAST_ADDRESS,
                                                                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                                                                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, this._scanBdProp.RefNumPerVs);
+                                                                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, this._scanBdProp.RefNumPerVs, null, null);
             base.ServerProxy.SendRequestWriteData(requestKeyMsg3);
 
             if (extendProperty.GammaTable != null)
@@ -504,7 +503,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                     SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                     SystemAddress.PORT_BROADCAST_ADDRESS,
                                                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                                                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "Send9929PmData", false, extendProperty.PmData);
+                                                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "Send9929PmData", false, extendProperty.PmData, null, null);
                 base.ServerProxy.SendRequestWriteData(requestKeyMsg5);
             }
 
@@ -547,7 +546,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string language = string.Empty;
                 // Success needs all three conditions: ack code 0, communication success and
                 // package success.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the red gamma request reports success, so one send shows at most one
                     // success box. Any request with this callback that fails shows an error, while
