@@ -281,7 +281,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool PllControl{
             get{ return (byte)RegisterArray[11].GetBitsValue(14, 14) == 1; }
-            set{ RegisterArray[11] = RegisterArray[11].SetBitsValue(14, 14, (byte)(value ? 0 : 1)); }
+            set{ RegisterArray[11] = RegisterArray[11].SetBitsValue(14, 14, (byte)(value ? 1 : 0)); }
         }
         /// <summary>
         /// M, N and O pack bits 13..0 of word 11: M is 7 bits, N is 5 bits, O is 2 bits. They share

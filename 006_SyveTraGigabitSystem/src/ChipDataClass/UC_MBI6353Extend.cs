@@ -12,6 +12,8 @@ using Nova.Control;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    using IO = Nova.IO;
+    using Message = Nova.Message; // the page names Nova.Message.Common and Nova.IO.Port relative to Nova
 	/// <summary>
 	/// The control is exported under the base type, so MEF imports of UC_ChipExtendBase find it.
 	/// </summary>
@@ -693,7 +695,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 String strTemp = string.Empty;
                 // Success needs a zero ack code and both results good. Any failure shows the same
                 // error message, whatever the tag.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == IO.Port.CommResults.Success) && (e.Request.PackResult == Message.Common.PackageResults.Success))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == IO.Port.CommResults.Success) && (e.Request.PackResult == Message.Common.PackageResults.ok))
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {
@@ -765,7 +767,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     isSuccess = false;
                     // Here any one of the three results being good counts as success.
                     // CompleteRequestDealing needs all three.
-                    if ((obj.Request.AckCode == 0) || (obj.Request.CommResult == IO.Port.CommResults.Success) || (obj.Request.PackResult == Message.Common.PackageResults.Success))
+                    if ((obj.Request.AckCode == 0) || (obj.Request.CommResult == IO.Port.CommResults.Success) || (obj.Request.PackResult == Message.Common.PackageResults.ok))
                     {
                         // 发送成功
                         isSuccess = true;

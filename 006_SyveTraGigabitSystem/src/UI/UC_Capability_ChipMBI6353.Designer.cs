@@ -354,7 +354,7 @@ namespace SyveTra.GigabitSystem.UI
             this.textBox_M.Enabled = false;
             this.textBox_M.Location = new System.Drawing.Point(141, 47);
             this.textBox_M.Maximum = new decimal(new int[] {
-            31,
+            127,
             0,
             0,
             0});

@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.ChipDataClass.CommonSetting;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(NewChip.UC_Capability_Base))]
     public partial class UC_Capability_ChipMBI6353 : NewChip.UC_Capability_Base, NewChip.ICapabilityUserControl
     {
         #region 成员变脸
