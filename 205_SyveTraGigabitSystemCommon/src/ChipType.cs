@@ -335,6 +335,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_FM6047 = new ChipType(206); //2012.12.02,东林
         [OneByteChip]
         public static readonly ChipType Chip_DM413 = new ChipType(207);
+        // Names the DM413 chip part (086) uses: its plug-in classes say DM413, its extend page RM413V1_0.
+        public static readonly ChipType DM413 = Chip_DM413;
+        public static readonly ChipType RM413V1_0 = Chip_DM413;
         [OneByteChip]
         public static readonly ChipType Chip_FM6363 = new ChipType(208); //2012.12.14,东林
         // Names the FM6047 chip part (143) uses: second names of FM6047 and FM6363; its OE file's

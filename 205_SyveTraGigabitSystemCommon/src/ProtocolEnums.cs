@@ -1356,6 +1356,8 @@ namespace SyveTra.GigabitSystem.Common
         DST_232 = Serial,
         ENUM_7883 = Serial,
         BT1512 = Serial,
+        // Name the DM413 chip part (086) uses for the drive whose serial colours are clocked one after another.
+        BRT6136Series = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
         // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.

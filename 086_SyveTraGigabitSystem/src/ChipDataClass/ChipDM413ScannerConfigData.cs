@@ -6,7 +6,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.HardwareFiles;
 using System.Windows.Forms;
-using Nova.Windows.Forms.CustomMessageBox;
+using Nova.Windows.Forms;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass

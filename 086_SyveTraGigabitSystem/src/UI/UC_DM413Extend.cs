@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Nova.Message.Common;
+using IO = Nova.IO;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -161,7 +162,7 @@ namespace SyveTra.GigabitSystem.UI
                 // failure message.
                 if (e.Request.AckCode == 0
                     && e.Request.CommResult == IO.Port.CommResults.Success
-                    && e.Request.PackResult == PackageResults.成功)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "FirstGroupData")
                     {
