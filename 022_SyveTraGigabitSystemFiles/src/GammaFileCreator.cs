@@ -228,5 +228,69 @@ namespace SyveTra.GigabitSystem.Files
             }
             return false;
         }
+
+        /// <summary>
+        /// 18位驱动芯片（ICN2053、ICND2055/2076）伽玛曲线的最大值
+        /// </summary>
+        private const int MAX_GAMMA_18BIT = 0x3FFFF;
+
+        /// <summary>
+        /// 22位伽玛曲线的最大值
+        /// </summary>
+        private const int MAX_GAMMA_22BIT = 0x3FFFFF;
+
+        /// <summary>
+        /// ICN2053 的伽玛曲线：扫描板属性的伽玛值（十倍存储）下的 18 位曲线（256点）；没有属性时
+        /// 返回 false。
+        /// </summary>
+        public static bool Generate2053GammaTable(ScanBoardProperty scanBdProp, out int[] gammaArray)
+        {
+            return GenerateChipGammaTable(scanBdProp, 18, MAX_GAMMA_18BIT, out gammaArray);
+        }
+
+        /// <summary>
+        /// ICND2055 的伽玛曲线，与 ICN2053 相同的 18 位曲线。
+        /// </summary>
+        public static bool Generate2055GammaTable(ScanBoardProperty scanBdProp, out int[] gammaArray)
+        {
+            return GenerateChipGammaTable(scanBdProp, 18, MAX_GAMMA_18BIT, out gammaArray);
+        }
+
+        /// <summary>
+        /// ICN2053 的伽玛曲线，按模式：22 位模式时为 22 位曲线，否则为 18 位曲线（同 ICND2163）。
+        /// </summary>
+        public static bool Generate2053GammaTable(ScanBoardProperty scanBdProp, out int[] gammaArray, bool is22BitMode, HDEnableMode hdMode)
+        {
+            return Generate2163GammaTable(scanBdProp, out gammaArray, is22BitMode, hdMode);
+        }
+
+        /// <summary>
+        /// ICND2055 的伽玛曲线，按模式：22 位模式时为 22 位曲线，否则为 18 位曲线（同 ICND2163）。
+        /// </summary>
+        public static bool Generate2055GammaTable(ScanBoardProperty scanBdProp, out int[] gammaArray, bool is22BitMode, HDEnableMode hdMode)
+        {
+            return Generate2163GammaTable(scanBdProp, out gammaArray, is22BitMode, hdMode);
+        }
+
+        /// <summary>
+        /// ICND2163 的伽玛曲线：22 位模式时为 22 位曲线，否则为 18 位曲线。
+        /// </summary>
+        public static bool Generate2163GammaTable(ScanBoardProperty scanBdProp, out int[] gammaArray, bool is22BitMode, HDEnableMode hdMode)
+        {
+            return is22BitMode
+                ? GenerateChipGammaTable(scanBdProp, 22, MAX_GAMMA_22BIT, out gammaArray)
+                : GenerateChipGammaTable(scanBdProp, 18, MAX_GAMMA_18BIT, out gammaArray);
+        }
+
+        private static bool GenerateChipGammaTable(ScanBoardProperty scanBdProp, int grayscale, int maxGammaY, out int[] gammaArray)
+        {
+            gammaArray = null;
+            if (scanBdProp == null || scanBdProp.GammaValue == 0)
+            {
+                return false;
+            }
+            CountGammaCurve(out gammaArray, scanBdProp.GammaValue / 10.0, grayscale, 1, false, false, scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, maxGammaY, GAMMA_POINT_COUNT);
+            return gammaArray != null;
+        }
     }
 }

@@ -4,7 +4,6 @@ using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.Log;
 using Nova.Database;
 

@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // A failed ack, transfer or packet ends a read run at once with CommunicateError.
                 // A failed write only marks the run as failed; the run is reported when the
                 // completing tag comes back.
-                if (ackType != AckResults.SUCCESS || comRes != CommResults.SUCCESS || packageRes != PackageResults.SUCCESS)
+                if (ackType != AckResults.SUCCESS || comRes != CommResults.SUCCESS || packageRes != PackageResults.ok)
                 {
                     if (strTag == "ReadControllerSnHigh" || strTag == "ReadSender_AuthorizePassward" || strTag == "ReadSender_AuthorizeTime")
                     {

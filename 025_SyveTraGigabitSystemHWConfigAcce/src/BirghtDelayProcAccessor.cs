@@ -15,6 +15,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
     public class BirghtDelayProcAccessor
     {
+        // The tags of the requests this accessor sends, as the smart-brightness log tells them apart.
+        public const string SET_GAMMA_VALUE_TAG = "SetGammaValueTag";
+        public const string SET_GAMMA_TABLE_TAG = "SetGammaTableTag";
+        public const string SEND_CONFIG_REGISTER_TAG = "SendConfigRegisterTag";
+        public const string SEND_REDBRIGHT_TAG = "SendRedBrightTag";
+        public const string SEND_VRED_BRIGHT_TAG = "SendVRedBrightTag";
+        public const string SEND_GREEN_BRIGHT_TAG = "SendGreenBrightTag";
+        public const string SEND_BLUE_BRIGHT_TAG = "SendBlueBrightTag";
         private bool _isScreenAdjustFlag = false;      
         private int _busyFlag = 0;
         private object _userToken;
@@ -302,7 +310,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void OnReadFirstScreenSupportAllAdjust(object sender, CompletePackageRequestEventArgs e)
         {
             List<string> ports = (List<string>)e.Request.UserToken;
-            if (e.Request.PackResult != PackageResults.Complete || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
             {
                 // A failed port counts as unsupported, and the next port is tried. The first port
                 // that answers decides the flag for the whole run.
@@ -553,7 +561,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void OnWriteGlobalBrightnessNew(object sender, CompletePackageRequestEventArgs e)
         {
             ProcParams procParams = (ProcParams)e.Request.UserToken;
-            if (e.Request.PackResult != PackageResults.Complete || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
             {
                 if (e.Request.Tag == "SetBrightToScreen")
                 {
@@ -821,7 +829,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
         private void OnWriteResultInfo(object sender, CompletePackageRequestEventArgs e)
         {
-            if (e.Request.PackResult != PackageResults.Complete || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
             {
                 OnOutputEvent(e.Request.Tag,false);
             }
@@ -918,7 +926,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             ProcParams procParams = (ProcParams)e.Request.UserToken;
 
-            if (e.Request.PackResult != PackageResults.Complete || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (e.Request.AckCode != (byte)AckCodes.OK))
             {
                 if (e.Request.Tag == "OnReadGlobalBrightness")
                 {

@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // All three must hold: the package completed, the port reported Ok, and the device
             // acknowledged with code 0.
-            return pack.PackResult == PackageResults.Complete && pack.CommResult == Nova.IO.Port.CommResults.Ok && pack.AckCode == 0;
+            return pack.PackResult == PackageResults.ok && pack.CommResult == Nova.IO.Port.CommResults.Ok && pack.AckCode == 0;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort highAddr = (ushort)((addr & 0xFFFF0000) >> 16);
             ushort lowAddr = (ushort)(addr & 0x0000FFFF);
 
-            PackageRequestWriteData pack = new PackageRequestWriteData(commPort, PackageAddr.LCTSERVER_ADRESS, (byte)scanBoardPosition.SenderIndex,
+            PackageRequestWriteData pack = new PackageRequestWriteData(commPort, (byte)SpecialAddr.PCAddr, (byte)scanBoardPosition.SenderIndex,
                                                             (byte)deviceTypes, (byte)scanBoardPosition.PortIndex, (ushort)scanBoardPosition.ScanBdIndex, highAddr, lowAddr,
                                                             0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, (data == null) ? 0 : data.Length,
                                                             null, (object sender, CompletePackageRequestEventArgs readResult) =>
@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort lowAddr = (ushort)(addr & 0x0000FFFF);
 
             byte[] data = null;
-            PackageRequestReadData request = new PackageRequestReadData(commPort, PackageAddr.LCTSERVER_ADRESS, (byte)scanBoardPosition.SenderIndex,
+            PackageRequestReadData request = new PackageRequestReadData(commPort, (byte)SpecialAddr.PCAddr, (byte)scanBoardPosition.SenderIndex,
                                                                     (byte)deviceTypes, (byte)scanBoardPosition.PortIndex, (ushort)scanBoardPosition.ScanBdIndex, highAddr, lowAddr,
                                                                     0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, strTag, replayDataLen, null, (object sender, CompletePackageRequestEventArgs readResult) =>
                                                                     {
@@ -515,7 +515,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         public static bool CommonSendCommandEx(Nova.Lct.Framework.Common.DataType dataType, ILCTServerBaseProxy serverProxy, string portName, byte scrAddr, byte desAddr, byte deviceType, byte portAddr,
                                                 ushort scanBoardAddr, ushort highAddr, ushort lowAddr, byte reserved2, int timeout,
                                                     string tag, bool bBroadcast,
-                                                    byte[] data, string fileNameWithPath, int offset)
+                                                    byte[] data, string fileNameWithPath = "", int offset = 0)
         {
             bool bRes = false;
             AutoResetEvent locker = new AutoResetEvent(false);

@@ -15,8 +15,11 @@ using SyveTra.GigabitSystem.HWConfigAccessor.SI.MarsServiceCommunication;
 using SyveTra.GigabitSystem.UI;
 using Nova.Message.Common;
 using PackageRequestWrite = Nova.Message.Common.PackageRequestWrite;
+using ResultData = Nova.Lct.Framework.Common.ResultData;
+using ScreenOperationMode = SyveTra.CorrectionProtocol.ScreenOperationMode;
 using PackageRequestWriteData = Nova.Message.Common.PackageRequestWriteData;
 using PackageRequestWriteFile = Nova.Message.Common.PackageRequestWriteFile;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

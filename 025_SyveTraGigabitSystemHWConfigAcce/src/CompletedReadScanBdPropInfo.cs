@@ -16,5 +16,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             get;
             set;
         }
+
+        // The constructor the scanner readers call: the read result and the properties read.
+        public CompletedReadScanBdPropInfo(ReadConfigRes readRes, ScanBoardProperty scanBdProperty)
+            : base(readRes)
+        {
+            ScanBdProperty = scanBdProperty;
+        }
     }
 }

@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // A failure in single mode, in the final calculate command or in any average read
                 // reports CommunicateError at once. A failed non-final calculate command is only
                 // flagged, since more replies are still expected.
-                if (ackType != AckResults.SUCCESS || comRes != CommResults.SUCCESS || packageRes != PackageResults.SUCCESS)
+                if (ackType != AckResults.SUCCESS || comRes != CommResults.SUCCESS || packageRes != PackageResults.ok)
                 {
                     if (strTag == SEND_CALCULATE_CMD_ONE || strTag == GET_AVERCOEFS_CMD_ONE)
                     {

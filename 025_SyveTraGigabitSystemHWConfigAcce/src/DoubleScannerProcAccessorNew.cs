@@ -410,7 +410,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         }
         private void ReadScannerDataComplete(CompletedReadScanBdPropInfo info)
         {
-            if (info.ReadRes == ReadScanBdPropResultType.ReadSuccess)
+            if (info.ReadRes == ReadConfigRes.Succeed)
             {
                 ScanBoardProperty currentScanBoardProp = (ScanBoardProperty)info.ScanBdProperty.Clone();
                 SetScannerResultEventArgs args = new SetScannerResultEventArgs() { Result = SetScannerResultType.ReadSdramData_Success, ScannerInfo = _scannerInfo, ScanBoardProp = currentScanBoardProp };
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             // A request counts as successful only if the package result, the communication result
             // and the ack code are all clean. A nonzero AckCode alone is enough to report failure.
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
             {
                 ScannerInfo scanner = e.Request.UserToken as ScannerInfo;
                 DealWithFailureEvents(e.Request.Tag, scanner);

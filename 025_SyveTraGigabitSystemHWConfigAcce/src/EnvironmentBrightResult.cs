@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Monitor.HWAccesser.Common.SmartBright;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

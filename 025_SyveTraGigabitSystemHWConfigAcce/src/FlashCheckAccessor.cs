@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 PackageRequestReadData regionRequest = new PackageRequestReadData(_selectedPortName, (byte)254, info.SenderIndex, (byte)1, info.PortIndex, info.ConnectIndex, regionAddrH, regionAddrL, (byte)0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, "", size, null, new Nova.Message.Common.CompletePackageRequestEventHandler(
                   (object sender, Nova.Message.Common.CompletePackageRequestEventArgs readResult) =>
                   {
-                      if (readResult.Request.PackResult != PackageResults.Success
+                      if (readResult.Request.PackResult != PackageResults.ok
                        || readResult.Request.CommResult != Nova.IO.Port.CommResults.Success
                        || readResult.Request.AckCode != (byte)AckResults.Success) // 失败
                       {
@@ -415,7 +415,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// </summary>
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
-            if (ackType != AckResults.Success || comRes != CommResults.Success || packageRes != PackageResults.Success)
+            if (ackType != AckResults.Success || comRes != CommResults.Success || packageRes != PackageResults.ok)
             {
                 if (strTag == "SetCheckModuleFlashCmd")
                 {

@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ReadFunctionCardParams param = (ReadFunctionCardParams)e.Request.UserToken;
 
             // If the SN read fails, that whole port is skipped and no card on it is probed.
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success ||
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success ||
                 e.Request.AckCode != 0)
             {
                 //失败继续读取
@@ -197,7 +197,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // Any failed probe is taken to mean no card at this index. Cards are probed from index
             // 0 upward, and the first gap ends that port. For example, with 2 senders, 4 ports and
             // one card on each port, each port costs 2 probes, so 16 probes in all.
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success ||
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success ||
                 e.Request.AckCode != 0)
             {
                 //判断一个端口设定完毕没有

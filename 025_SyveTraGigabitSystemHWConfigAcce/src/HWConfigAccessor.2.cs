@@ -126,6 +126,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// Numbered explicitly so the value stays 4 even if members are reordered.
         /// </summary>
         ScrInDisplayLost = 4,
+        // The name the smart-brightness adjuster tests for a failed adjustment (a communication error)
+        BrightProcError = CommErr,
     }
     #endregion
 
@@ -160,7 +162,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <summary>
         /// 成功
         /// </summary>
-        Succeed
+        Succeed,
+        // Names the function-list accessor uses (a reply too short reads as a failed read)
+        Success = Succeed,
+        Failed = ReadTimeOut,
+        VerifyServerFailed = ServerLinkError,
     }
     #endregion
 
@@ -670,6 +676,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// 硬件超时
         /// </summary>
         HardwareTimeout = 2,
+        // The name the polling parameters use for a failed hardware operation
+        HardwareOpError = HardwareTimeout,
     }
 
     /// <summary>
@@ -700,6 +708,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         SetSmartBrightMode
     }
 
+    // Not built: nothing uses this enum, and 690 holds the BrightAdjustType of the same full name
+    // that the monitor client (101) uses; both in one build would clash.
+#if HWCONFIGACCESSOR_BRIGHTADJUSTTYPE_025
     /// <summary>
     /// 亮度调节方式
     /// </summary>
@@ -725,6 +736,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// </summary>
         Smart,
     }
+#endif
 
     /// <summary>
     /// 亮度调节模式
@@ -1280,6 +1292,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         Succeed = 0,            //操作
         WriteFileError = 1,     //打开状态出错
         CommunicateError = 2,   //其他错误
+        // Second name of success
+        Success = Succeed,
     }
     #endregion
 

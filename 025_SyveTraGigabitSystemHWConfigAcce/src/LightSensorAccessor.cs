@@ -351,8 +351,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             param.Result.AllSensorData[curIndex].SensorLocation = param.AutoExtendData.UseLightSensorList[curIndex];
 
             ValueInfo curValue = new ValueInfo();
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult !=
-                IO.Port.CommResults.Success || e.Request.AckCode != LCTMsgAckCode.ExecSuccess)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult !=
+                Nova.IO.Port.CommResults.Success || e.Request.AckCode != (byte)AckResults.ok)
             {
                 SystemLogCtrl.Error("ReadLightSensorOnSender fail." +
                     string.Format("PackResult:{0}", e.Request.PackResult) +
@@ -378,8 +378,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             param.Result.AllSensorData[curIndex].SensorLocation = param.AutoExtendData.UseLightSensorList[curIndex];
 
             ValueInfo curValue = new ValueInfo();
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult !=
-                IO.Port.CommResults.Success || e.Request.AckCode != LCTMsgAckCode.ExecSuccess)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult !=
+                Nova.IO.Port.CommResults.Success || e.Request.AckCode != (byte)AckResults.ok)
             {
                 SystemLogCtrl.Error("ReadLightSensorOnSender fail." +
                     string.Format("PackResult:{0}", e.Request.PackResult) +

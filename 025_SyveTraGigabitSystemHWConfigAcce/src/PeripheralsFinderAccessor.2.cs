@@ -253,7 +253,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ReadPeripheralParams param = (ReadPeripheralParams)e.Request.UserToken;
 
             // 当前通信口的本命令返回失败或是异常时，结束本步搜索工作，继续扫描下一次通信口的背光源，避免卡住无法搜索的问题
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
             { ReadFirstSenderSN(param); }
             else
             {
@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ReadPeripheralParams param = (ReadPeripheralParams)e.Request.UserToken;
             
             // 当前通信口的本命令返回失败或是异常时，结束本步搜索工作，继续扫描下一次通信口的背光源，避免卡住无法搜索的问题
-            if (e.Request.PackResult != PackageResults.Success ||  e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0) 
+            if (e.Request.PackResult != PackageResults.ok ||  e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0) 
             { ReadFirstSenderSN(param); }
             else
             {
@@ -324,7 +324,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // No card at this function index ends this port position. The walk moves to the next
             // port of the same sender, and after the last port, to the next sender with port and
             // function reset to 0. After the last sender, it moves to the next communication port.
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0)
             {
                 int ports = CustomTransform.GetPortNumber((int)param.CurReadEquipment.Value.EqInfo.ModuleID);
                 param.CurPortIndex++;
@@ -358,7 +358,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ReadPeripheralParams param = (ReadPeripheralParams)e.Request.UserToken;
 
             // A failed read only skips this sensor. Iteration goes on either way.
-            if (e.Request.PackResult == PackageResults.Success && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0)
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0)
             {
                 PackageRequestReadData package = e.Request as PackageRequestReadData;
                 if (package != null)
@@ -515,7 +515,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             ReadPeripheralParams param = (ReadPeripheralParams)e.Request.UserToken;
            
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0) { }
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0) { }
             else if (param.CurReadPeripheralType == PeripheralsType.PERIPHERALS_BRIGHTNESS)
             {
                 ValueInfo valueInfo;

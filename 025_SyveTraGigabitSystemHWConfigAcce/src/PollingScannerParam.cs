@@ -369,7 +369,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // A read counts as OK only if the package result, the comm result and the ack code all
             // show success.
-            if (pack.PackResult != PackageResults.SUCCESS ||
+            if (pack.PackResult != PackageResults.ok ||
                 pack.CommResult != Nova.IO.Port.CommResults.SUCCESS ||
                 pack.AckCode != 0)
             {

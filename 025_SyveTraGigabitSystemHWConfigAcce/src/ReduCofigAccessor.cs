@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
         void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
-            if ((ackType == AckResults.CMD_SUCCESS) && (comRes == CommResults.RESULT_OK) && (packageRes == PackageResults.Success))
+            if ((ackType == AckResults.CMD_SUCCESS) && (comRes == CommResults.RESULT_OK) && (packageRes == PackageResults.ok))
             {
                 if (strTag == _writeMasterFlagComplete)
                 {
@@ -705,7 +705,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // communication error. CompleteRequestDealing is not reached in that case.
             CompletePackageRequestEventHandler completeReadParamsHandle = (object sender, CompletePackageRequestEventArgs e) =>
             {
-                if ((e.Request.AckCode != 0) || (e.Request.CommResult != CommResults.RESULT_OK) || (e.Request.PackResult != PackageResults.Success))
+                if ((e.Request.AckCode != 0) || (e.Request.CommResult != CommResults.RESULT_OK) || (e.Request.PackResult != PackageResults.ok))
                 {
                     InvokeCallBack(WriteConfigRes.CommunicateError);
                     return;
@@ -874,7 +874,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             CompletePackageRequestEventHandler completeReadParamsHandle = (object sender, CompletePackageRequestEventArgs e) =>
             {
-                if ((e.Request.AckCode != 0) || (e.Request.CommResult != CommResults.RESULT_OK) || (e.Request.PackResult != PackageResults.Success))
+                if ((e.Request.AckCode != 0) || (e.Request.CommResult != CommResults.RESULT_OK) || (e.Request.PackResult != PackageResults.ok))
                 {
                     InvokeCallBack(WriteConfigRes.CommunicateError);
                     return;
@@ -889,7 +889,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             CompletePackageRequestEventHandler completeReadParamsHandle = (object sender, CompletePackageRequestEventArgs e) =>
             {
-                if ((e.Request.AckCode != 0) || (e.Request.CommResult != CommResults.RESULT_OK) || (e.Request.PackResult != PackageResults.Success))
+                if ((e.Request.AckCode != 0) || (e.Request.CommResult != CommResults.RESULT_OK) || (e.Request.PackResult != PackageResults.ok))
                 {
                     InvokeCallBack(WriteConfigRes.CommunicateError);
                     return;

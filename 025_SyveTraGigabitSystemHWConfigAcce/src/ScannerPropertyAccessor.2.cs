@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using HelperClass = Helpers.HelperClass;
 using SyveTra.GigabitSystem.SystemConfig;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
@@ -1299,7 +1298,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 if (_isRecordNoSend)//DVI
                 {
                     List<ScanBoardPosition> posList = new List<ScanBoardPosition>();//以此表明发送数据到FPGA
-                    posList.Add(new ScanBoardPosition { SenderIndex = 0xFF, PortIndex = 0xFF, ScanIndex = 0xFFFF });
+                    posList.Add(new ScanBoardPosition { SenderIndex = 0xFF, PortIndex = 0xFF, ScanBdIndex = 0xFFFF });
                     SendRecaculateParams(false, posList);
                     InvokeCallBack(WriteConfigRes.Succeed);
 

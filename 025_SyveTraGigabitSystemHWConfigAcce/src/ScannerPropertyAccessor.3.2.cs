@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using SyveTra.ChipToolChainDIP;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;

@@ -34,8 +34,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             "SetLowGrayPull",
             bBroadcast,
             _scanBdProperty.LowGrayXbitClose,
-            base.BeginRequestDealing,
-            base.OnWriteCompleteRequest);
+            BeginRequestDealing,
+            OnWriteCompleteRequest);
             SendRequestWritePack((PackageRequestWrite)subPackage, 0);
             // Byte order is LowPay close, LowGray open, LowPay open; in smart mode this gives {0,
             // 2, 0}.
@@ -48,8 +48,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                  "SetLowPayData",
                  bBroadcast, lowpaydata,
-                 base.BeginRequestDealing,
-                 base.OnWriteCompleteRequest);
+                 BeginRequestDealing,
+                 OnWriteCompleteRequest);
             SendRequestWritePack((PackageRequestWrite)subPackage, 0);
         }
 

@@ -20,8 +20,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // Any one of packing, communication or acknowledgement failing marks the whole run as
             // failed. The flag is only ever set here, never cleared.
-            if (e.Request.PackResult != PackageResults.PACK_COMPLETE
-        || e.Request.CommResult != CommResults.COMM_COMPLETED || e.Request.AckCode != (byte)PackAckCodes.ACK_SUCCESS)
+            if (e.Request.PackResult != PackageResults.ok
+        || e.Request.CommResult != CommResults.COMM_COMPLETED || e.Request.AckCode != (byte)AckResults.ok)
             {
                 _bWriteFailed = true;
             }

@@ -39,7 +39,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             //从用户界面获取的发送数据到数据类，方便发送
             ScannerPropertyDataProcess.Instance.ScanBdPropertyExchanged(_minOE, isSmartMode, ref _scanBdProperty);
-            PackageRequestWriteData packReq;
+            PackageRequestWrite packReq; // data and file writes both go through it
 
             //设置黑屏模式
             if (!isSmartMode)

@@ -246,7 +246,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 		{
 			// A bad pack result, a failed transfer or a nonzero ack each count as failure. The
 			// flag stays set across later tags until the recalculation step resets it.
-			if (e.Request.PackResult != PackageResults.PackOk || e.Request.CommResult != CommResults.Succeed || e.Request.AckCode != 0)
+			if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Succeed || e.Request.AckCode != 0)
 			{
 				this._bWriteFailed = true;
 				SystemLogCtrl.Info("ScannerPropertyAccessor:OnWriteCompleteRequest:_bWriteFailed = true" + e.Request.Tag + ":" + e.Request.PackResult + ":" + e.Request.CommResult + ":" + e.Request.AckCode);
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 			return true;
 		}
 
-		private bool SendRequestWritePack(PackageRequestWrite writePack, int delayMillisecond)
+		private bool SendRequestWritePack(PackageRequestWrite writePack, int delayMillisecond = 0)
 		{
 			// In record mode nothing reaches the hardware and no completion handler is raised. The
 			// caller gets whether the pack was captured.
@@ -510,7 +510,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 			{
 				// Marks the pack as failed so a completion handler checking PackResult sees the
 				// failure.
-				filePack.PackResult = PackageResults.CommError;
+				filePack.PackResult = PackageResults.failure;
 				SystemLogCtrl.Error(string.Format(
 					"ScannerPropertyAccessor:SendAcceleratedFilePack 加速下发失败, addr=0x{0:X8}, tag={1}",
 					fullAddr,

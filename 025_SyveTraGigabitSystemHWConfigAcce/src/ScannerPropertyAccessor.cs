@@ -224,7 +224,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     CommonCaculator.FirstPointPosInScanIsValid(_scanBdProperty.StandardLedModuleProp.NewScanABCDCode,
                         _scanBdProperty.StandardLedModuleProp.ScanType);
                 // 根据LedChip类型索引出LedChipInfo
-                ChipInfo chipInfo =
+                var chipInfo =
                     ChipDataMaker.GetChipInfo(_scanBdProperty.StandardLedModuleProp.DriverChipType);
 
                 // 驱动芯片：EC驱动芯片

@@ -157,7 +157,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     // Every failure in the accelerated path is reported as SendTimeout. A
                     // successful send leaves PackResult untouched.
-                    filePack.PackResult = PackageResults.SendTimeout;
+                    filePack.PackResult = PackageResults.timeOut;
                     SystemLogCtrl.Error($"ScannerPropertyAccessorNew:SendAcceleratedFilePackAsync 加速下发失败, addr=0x{fullAddr:X8}, tag={filePack.Tag}");
                 }
 

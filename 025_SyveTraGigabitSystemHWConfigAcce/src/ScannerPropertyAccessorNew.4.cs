@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew;
+using Equipment = Nova.Equipment;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

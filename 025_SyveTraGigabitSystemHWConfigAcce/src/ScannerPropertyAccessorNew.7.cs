@@ -10,28 +10,20 @@ using SyveTra.GigabitSystem.Log;
 
 using Nova.Message.Common;
 using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
-using Nova.Database.CoefsAccessor;
-using Nova.Database.CoefsAccessor.Model;
-using Nova.Database.CoefsAccessor.Interface;
 using TGDataManager = LCT.DataManager.TGDataManager;
 using CommonGlobal = LCT.Global.Global.CommonGlobal;
-using LCTPlayerHardParamCommondto = Evtavo.Platform.DAL.Player.Access.PlayerMessageObject.HardwareParams.LCTPlayerHardParamCommondto;
-using LED9834_8File = SyveTra.GigabitSystem.Common.LED9834_8File;
-using SyveTra.Assistant;
-using SyveTra.GigabitSystem.ColorCaculation;
 using RSG;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GammaCore;
 using Newtonsoft.Json;
-using SyveTra.GigabitSystem.LogEx;
 using System.IO;
 using SyveTra.GigabitSystem.ChipGroupManager;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
     public partial class ScannerPropertyAccessorNew : HWConfigAccessorBase
     {
+        // These fields repeat the ones ScannerPropertyAccessorNew.cs declares (and initializes); kept out of the build.
+#if SCANNER_PROPERTY_ACCESSOR_NEW_7_FIELDS
         /// <summary>
         /// 通讯接口
         /// </summary>
@@ -50,6 +42,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// 记录表 for MCU2.0;
         /// </summary>
         private List<ScanBdRecordNoSendParams> _scanBdRdNoSendParamsList;
+#endif
 
         /// <summary>
         /// This applies only to cabinet-tool chips, and any other chip gets an empty list. The
@@ -262,7 +255,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             PackageRequestWriteData writePack = new PackageRequestWriteData(_selectPortName,
                     (byte)254,
                     (byte)scanBd.SenderIndex,
-                    (byte)SyveTra.GigabitSystem.Common.PortIndex.PhysicalPort,
+                    Nova.Equipment.Protocol.TGProtocol.DeviceAddrType.SCAN_BOARD_ADDR,
                     (byte)scanBd.PortIndex,
                     (ushort)scanBd.ScanBdIndex,
                     (ushort)(registerAddress >> 16), (ushort)registerAddress, (byte)0,
@@ -452,7 +445,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     PackageRequestWriteData packWrite = new PackageRequestWriteData(_selectPortName,
                             (byte)254,
                             SS,
-                            (byte)SyveTra.GigabitSystem.Common.PortIndex.PhysicalPort,
+                            Nova.Equipment.Protocol.TGProtocol.DeviceAddrType.SCAN_BOARD_ADDR,
                             PP,
                             RR, // 扫描板接收卡索引
                             (ushort)(TGProtocol.AddressMapping.RecaculateFreParameterAddr >> 16),

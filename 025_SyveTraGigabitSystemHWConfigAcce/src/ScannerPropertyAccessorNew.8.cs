@@ -19,8 +19,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             // Any bad pack, comm or ack result sets the flag, and it stays set until a final
             // completion clears it.
-            if (e.Request.PackResult != PackageResults.Success ||
-                e.Request.CommResult != CommResults.Success || e.Request.AckCode != AckCodeEnum.ACK_OK)
+            if (e.Request.PackResult != PackageResults.ok ||
+                e.Request.CommResult != CommResults.Success || e.Request.AckCode != (byte)AckResults.ok)
             {
                 _bWriteFailed = true;
             }

@@ -16,8 +16,8 @@ using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
 using Nova.Message.Common;
 using Newtonsoft.Json;
-using SyveTra.GigabitSystem.Common.ChipType;
 using Lct = Nova.Lct;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -11,7 +11,7 @@ using SyveTra.GigabitSystem.ChipGroupManager;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
-    class ScannerPropertyDataProcess
+    partial class ScannerPropertyDataProcess
     {
         #region DLL接口声明
 
@@ -1187,7 +1187,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
 
             ushort defaultNc = CommonCaculator.CaculateNoCorrectionThreshold(scanBoardProp.StandardLedModuleProp.DriverChipType,
-                minOE, (int)scanBoardProp.GrayDepth);
+                minOE, (int)scanBoardProp.GrayDepth, 5, 100f, 16f); // factor and OE thresholds as ScannerPropertyAccessorNew gives them
             // The default attenuation is 7 * 256 + 91 = 1883. It is applied to all four colours
             // regardless of the threshold flag.
             ushort defaultAtten = (ushort)( 7 * 256 + 91);

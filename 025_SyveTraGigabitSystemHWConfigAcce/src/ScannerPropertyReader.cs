@@ -635,7 +635,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // tag is not in this list gets no follow-up request and no callback from this
                 // method, so the caller never hears back. Examples are GetSoftSpacePull, the chip
                 // register reads, the blank optimization level and GetCabinetInfo.
-                if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.OK)
+                if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
                 {
                     //条件是部分读取是只是参数的读取
                     if (strTag == STR_TAG_ReadScannerParameters
@@ -2321,7 +2321,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// </summary>
         private bool VerifyRequestPackageIsOk(PackageBase requestpack)
         {
-            return requestpack.PackResult == PackageResults.OK && requestpack.CommResult == CommResults.OK;
+            return requestpack.PackResult == PackageResults.ok && requestpack.CommResult == CommResults.OK;
         }
 
         private bool GetChannelEnable(byte[] ChannelEnableData, out int ChannelNumber)

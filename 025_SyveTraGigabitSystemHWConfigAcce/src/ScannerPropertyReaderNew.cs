@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lct = Nova.Lct;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

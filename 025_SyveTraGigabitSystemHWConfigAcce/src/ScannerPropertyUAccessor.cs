@@ -305,7 +305,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             byte[] modeData = new byte[1];
             // Only the low 8 bits of the enum value are kept.
             modeData[0] = (byte)(int)mode;
-            AddReceiveDataUnitToScanBPByte(modeData, Self.Reserved2_Mode, (uint)PhysicalAddress.Reserved2_Mode, ref scanBPByte);
+            AddReceiveDataUnitToScanBPByte(modeData, "Reserved2_Mode", Nova.Equipment.Protocol.TGProtocol.AddressMapping.SelfTestModeAddr, ref scanBPByte);
         }
         private void OrganizedReserved1_ModeData(ref List<ReceiveDataUnit> scanBPByte)
         {
@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             TestMode mode = ScannerPropertyDataProcess.Instance.GetReserved1_ModeData;
             byte[] modeData = new byte[1];
             modeData[0] = (byte)(int)mode;
-            AddReceiveDataUnitToScanBPByte(modeData, Self.Reserved1_Mode, (uint)PhysicalAddress.Reserved1_Mode, ref scanBPByte);
+            AddReceiveDataUnitToScanBPByte(modeData, "Reserved1_Mode", Nova.Equipment.Protocol.TGProtocol.AddressMapping.SelfTestModeAddr, ref scanBPByte);
         }
         private void OrganizedSetLockModeData(ref List<ReceiveDataUnit> scanBPByte)
         {

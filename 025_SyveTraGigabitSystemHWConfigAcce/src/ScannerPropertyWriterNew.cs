@@ -8,11 +8,13 @@ using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareFiles;
+using ChipInfo = SyveTra.GigabitSystem.Common.ChipInfo;
 using SyveTra.GigabitSystem.HWConfigAccessor.PD;
 using SyveTra.GigabitSystem.Log;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
+using TGDataManager = LCT.DataManager.TGDataManager;
+using ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {

@@ -11,6 +11,7 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper;
 using RSG;
+using Equipment = Nova.Equipment;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
@@ -68,7 +69,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         #endregion 字段定义
 
         #region 构造函数
-        public ScreenCofigAccessor(LCT.Message.Client.ILCTServerBaseProxy serverProxy,
+        public ScreenCofigAccessor(SyveTra.Message.Client.ILCTServerBaseProxy serverProxy,
             SenderProperty senderProp,
             GraphicsDVIPortInfo graphicsDviInf,
             string selectedPortName,
@@ -1411,7 +1412,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
         private bool VerifyRequestPackageIsOk(PackageBase requestpack)
         {
-            if (requestpack.PackResult == PackageResults.ACK_OK && requestpack.CommResult == CommResults.RESULT_OK)
+            if (requestpack.PackResult == PackageResults.ok && requestpack.CommResult == CommResults.RESULT_OK)
             {
                 return true;
             }
@@ -1491,7 +1492,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             string description = e.Request.Tag;
             // A reply counts as failed if the ack code is nonzero, or the comm result or package
             // result is not OK. All three must pass.
-            if (ackCode != 0 || e.Request.CommResult != CommResults.RESULT_OK || e.Request.PackResult != PackageResults.ACK_OK)
+            if (ackCode != 0 || e.Request.CommResult != CommResults.RESULT_OK || e.Request.PackResult != PackageResults.ok)
             {
                 #region [回复包错误]
                 //错误标志置为true
@@ -1502,9 +1503,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 if (description == "SetRecaculateParameter")
                 {
                     //发送停止重算信号
-                    Thread.Sleep(LCT.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS * 1000);
+                    Thread.Sleep(SyveTra.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS * 1000);
                     int value;
-                    SpecialPackageRequest specialRequest = new SpecialPackageRequest(LCT.GigabitSystem.Common.SpecialPackID.RECACULATE_PARAMS_ID, LCT.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS);
+                    SpecialPackageRequest specialRequest = new SpecialPackageRequest(SyveTra.GigabitSystem.Common.SpecialPackID.RECACULATE_PARAMS_ID, SyveTra.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS);
                     _serverProxy.SendEndRequestSpecialPacke(specialRequest, out value);
                         InvokeCallBack(WriteConfigRes.CommunicateError);
                 }
@@ -1575,9 +1576,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 else if (description == "SetRecaculateParameter")
                 {
                     //发送停止重算信号
-                    CustomTransform.Delay(LCT.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS * 1000, 30);
+                    CustomTransform.Delay(SyveTra.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS * 1000, 30);
                     int value;
-                    SpecialPackageRequest specialRequest = new SpecialPackageRequest(LCT.GigabitSystem.Common.SpecialPackID.RECACULATE_PARAMS_ID, LCT.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS);
+                    SpecialPackageRequest specialRequest = new SpecialPackageRequest(SyveTra.GigabitSystem.Common.SpecialPackID.RECACULATE_PARAMS_ID, SyveTra.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS);
                     _serverProxy.SendEndRequestSpecialPacke(specialRequest, out value);
                     // After the wait and the end packet, success is reported. When screens are
                     // present, this is the only place in this class that reports Succeed.
@@ -1595,7 +1596,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <returns></returns>
         private bool SendRecaculateParameters()
         {
-            SpecialPackageRequest specialRequest = new SpecialPackageRequest(LCT.GigabitSystem.Common.SpecialPackID.RECACULATE_PARAMS_ID, LCT.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS);
+            SpecialPackageRequest specialRequest = new SpecialPackageRequest(SyveTra.GigabitSystem.Common.SpecialPackID.RECACULATE_PARAMS_ID, SyveTra.GigabitSystem.Common.SpecialPackTimeOut.RECACULATE_PARAMS);
             int value;
             if (!_serverProxy.SendStartRequestSpecialPacke(specialRequest, out value))
             {
@@ -1605,11 +1606,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // rather than the short command timeout.
             PackageRequestWriteData requestRecalParam = Equipment.Protocol.TGProtocol.TGProtocolParser.SetRecaculateParameter(_selectedPortName, SyveTra.GigabitSystem.Common.SystemAddress.SENDER_BROADCAST_ADDRESS,
                 SyveTra.GigabitSystem.Common.SystemAddress.PORT_BROADCAST_ADDRESS,
-                LCT.GigabitSystem.Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS, _sendRecaculateTimeOut, "SetRecaculateParameter",
+                SyveTra.GigabitSystem.Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS, _sendRecaculateTimeOut, "SetRecaculateParameter",
                 false, 0xAA, BeginRequestDealing, OnWriteCompleteRequest);
             // Reserved2 ties this write to the same special packet ID used for the start and end
             // packets.
-            requestRecalParam.Reserved2 = LCT.GigabitSystem.Common.SpecialPackID.RECACULATE_PARAMS_ID;
+            requestRecalParam.Reserved2 = SyveTra.GigabitSystem.Common.SpecialPackID.RECACULATE_PARAMS_ID;
             _serverProxy.SendRequestWriteData(requestRecalParam);
             OutputDebugInfo("发送重算命令！");
             return true;

@@ -15,6 +15,7 @@ using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
 using HardwareFunctionManager;
 using HardwareFunctionManager.Mode;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor
 {
@@ -545,7 +546,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return;
             }
 
-            var sPkg = new Global.GammaLowParams();
+            var sPkg = new global::LCT.Global.Global.GammaLowParams();
             sPkg.ToArray(bPkg);
 
             // Only these four low-gray fields are taken from the block. The rest of
@@ -2256,7 +2257,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
              // A step succeeds only when the package result, the port result and an ack code of 0
              // all agree. Anything else fails the step.
-             if (e.Request.PackResult != PackageResults.Success
+             if (e.Request.PackResult != PackageResults.ok
                 || e.Request.CommResult != Nova.IO.Port.CommResults.Success
                 || e.Request.AckCode != 0)
              {

@@ -602,7 +602,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
             // Any one of the ACK, communication or package results being not OK counts as failure.
-            if (ackType != AckResults.Succeed || comRes != CommResults.OK || packageRes != PackageResults.OK)
+            if (ackType != AckResults.Succeed || comRes != CommResults.OK || packageRes != PackageResults.ok)
             {
                 //以此判断是否发送为读取请求消息
                 if (strTag == "ReadSender660Config")

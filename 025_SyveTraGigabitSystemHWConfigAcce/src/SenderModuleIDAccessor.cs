@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             // A failed reply raises TimeOut at once and marks the round unmatched. It does not
             // count down, so the final Matching or Mismatching event is not raised for that round.
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.OK || (AckResults)e.Request.AckCode != AckResults.OK)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || (AckResults)e.Request.AckCode != AckResults.OK)
             {
                 if (e.Request.Tag == ReadSenderCarModelIdTag)
                 {

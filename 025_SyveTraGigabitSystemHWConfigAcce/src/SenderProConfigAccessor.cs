@@ -347,7 +347,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <param name="ackType"></param>
         private void RequestComplete(PackageResults packageRes, Nova.IO.Port.CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
-            if (ackType == AckResults.OK && comRes == Nova.IO.Port.CommResults.RES_OK && packageRes == PackageResults.OK)
+            if (ackType == AckResults.OK && comRes == Nova.IO.Port.CommResults.RES_OK && packageRes == PackageResults.ok)
             {
                 if (strTag.IndexOf("ReadSenderProConfig") == 0)
                 {

@@ -526,7 +526,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // A failure in any of the three status codes aborts the operation. The user gets a
             // fresh result that carries only the error, so values read in earlier steps are
             // discarded.
-            if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.Success)
+            if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
             {
                 if (strTag == "ReadAudioControlMode" ||
                     strTag == "ReadDviSelectMode" ||

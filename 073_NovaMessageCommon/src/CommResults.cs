@@ -90,5 +90,11 @@ namespace Nova.IO.Port
         CR_SUCCESS = Ok,
         // Name the CFD304 extend page (385) uses for success.
         Complete = Ok,
+        // Names the hardware-config accessors (025) use for a completed transfer
+        COMM_COMPLETED = Ok,
+        CommPass = Ok,
+        Completed = Ok,
+        RESULT_OK = Ok,
+        RES_OK = Ok,
     }
 }

@@ -797,6 +797,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI5024D = new ChipType(0x1D01);
         public static readonly ChipType MBI5154 = new ChipType(0x1D02);
         public static readonly ChipType MBI5256 = new ChipType(0x1D03);
+        // Chips the hardware-config accessors (025) name with no code anywhere in the tree: numbered apart (0x2000 block).
+        public static readonly ChipType SONIX_LX6203 = new ChipType(0x2000);
+        public static readonly ChipType Xilinx3500 = new ChipType(0x2001);
         #endregion
 
         #region 重载

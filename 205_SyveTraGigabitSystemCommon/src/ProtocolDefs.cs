@@ -17,7 +17,12 @@ namespace SyveTra.GigabitSystem.Common
         requestCrcErr = 2,
         replyCrcErr = 3,
         unknownCmd = 4,
-        invalid = 255
+        invalid = 255,
+        // Names the hardware-config accessors (025) use for success
+        SUCCESS = ok,
+        Success = ok,
+        Succeed = ok,
+        CMD_SUCCESS = ok,
     }
 
     [Serializable]
@@ -103,7 +108,10 @@ namespace SyveTra.GigabitSystem.Common
         BT_1200bps = 7,
         BT_Reserved = 8,
         // Second name used by the monitor part (375).
-        BaudRate_9600 = BT_9600bps
+        BaudRate_9600 = BT_9600bps,
+        // Names the light-sensor readers of 025 use
+        BR_9600 = BT_9600bps,
+        Baudrate_9600 = BT_9600bps,
     }
 
     public enum BurrnPackType
@@ -149,7 +157,12 @@ namespace SyveTra.GigabitSystem.Common
         FunctionCard_7 = 7,
         FunctionCard_8 = 8,
         FunctionCard_9 = 9,
-        Scanner_Card = 0
+        Scanner_Card = 0,
+        // Names the screen-config accessors (025) use: the receiving card (scanner card); no card has no code in the tree (numbered apart)
+        SCANBOARD = Scanner_Card,
+        ScanBoard = Scanner_Card,
+        CT_SCANBOARD = Scanner_Card,
+        NO_CARD = 0x2000,
     }
 
     public enum ChipCfgCurrentRange
@@ -396,6 +409,32 @@ namespace SyveTra.GigabitSystem.Common
         NormalColor = None,
         // Names the HX8932 plug-in (349) uses for existing values.
         ICT_TYPE_NONE = None,
+        // Names the hardware-config accessors (025) use; NotSupported is the type that is no common irregular one; no code was found for the others (numbered apart, 0x2000 up)
+        NotSupported = None,
+        Common = 0x2000,
+        CommonIrCabinet = 0x2001,
+        CommonIrCabinet3 = 0x2002,
+        CommonIrCabinet4 = 0x2003,
+        CommonIrCabinetMode_DataGroupNum85 = 0x2004,
+        CommonIrRegular = 0x2005,
+        CommonIrSmartIr = 0x2006,
+        CommonIrcabinetOutputSpecificModel00 = 0x2007,
+        Cui_36Group = 0x2008,
+        Custom = 0x2009,
+        Got_4PhyData4Grp = 0x200A,
+        Hole = 0x200B,
+        IR_CABINET_TYPE_64Group_TO_32Group = 0x200C,
+        IR_CABINET_TYPE_LSPARALLEL = 0x200D,
+        IrCabinetMode11 = 0x200E,
+        IrCabinetMode12 = 0x200F,
+        Irregular = 0x2010,
+        LampFlash = 0x2011,
+        LampSplice = 0x2012,
+        None_1PhyData4Grp = 0x2013,
+        Separate = 0x2014,
+        TwentyDataGroupMode = 0x2015,
+        Waveguide = 0x2016,
+        Collect = 0x2017,
     }
 
     [Serializable]
@@ -423,6 +462,8 @@ namespace SyveTra.GigabitSystem.Common
         Dot_Correct = 0x10,
         Dot_Correct_And_Module_Correct = 0x11,
         Online = 0x12,
+        // Correction switched off, as 025 sets it; no code in the tree (numbered apart)
+        Off = 0x2000,
     }
 
     [Serializable]

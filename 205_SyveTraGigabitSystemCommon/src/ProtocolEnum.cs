@@ -52,6 +52,9 @@ namespace SyveTra.GigabitSystem.Common
 		HLG,
 		Unknow = 255,
 		Close = None,
+		// Names the screen-effect accessor (025) uses
+		HDR10 = HDR,
+		Null = None,
 	}
 
 	public enum HDReModeState
@@ -61,7 +64,11 @@ namespace SyveTra.GigabitSystem.Common
 		// HDR10模式
 		HDR10 = 88,
 		// HLG模式
-		HLG = 120
+		HLG = 120,
+		// Names the screen-effect accessor (025) uses; an unknown mode byte has no code (numbered apart)
+		HDRMode = HDR10,
+		SDRMode = SDR,
+		None = 0x2000,
 	}
 
 	public enum PQMode
@@ -74,6 +81,9 @@ namespace SyveTra.GigabitSystem.Common
 		Unknow = 255,
 		// The hub part (350) uses Close; no code for it was found, so it takes 0, clear of the codes above.
 		Close = 0,
+		// Names the screen-effect accessor (025) uses: the HDR PQ curve (ST2084), and SDR with the curve off
+		HDRMode = ST2084,
+		SDRMode = Close,
 	}
 
 	public enum FrequencyType
@@ -89,5 +99,8 @@ namespace SyveTra.GigabitSystem.Common
 		V21,
 		// Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
 		_2400hz = 0x10,
+		// Field frequencies 025 sets for cabinet-tool chips; no code in the tree (numbered apart)
+		Frequency60 = 0x2000,
+		Frequency65 = 0x2001,
 	}
 }

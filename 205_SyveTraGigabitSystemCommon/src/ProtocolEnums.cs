@@ -52,6 +52,9 @@ namespace SyveTra.GigabitSystem.Common
         // gives no code for "not supported", so it takes 0xFE, apart from every real value.
         OutDeviceType_LightSensor = LightSensor,
         OutDeviceType_NotSupport = 0xFE,
+        // Names the light-sensor readers of 025 use for the brightness sensor
+        BSensor = LightSensor,
+        OUTDEVICE_SENSOR = LightSensor,
     }
 
     /// <summary>
@@ -289,6 +292,13 @@ namespace SyveTra.GigabitSystem.Common
         // no code was found for the two gamma modes, so they are numbered apart.
         UseGammaModulationMode = 0x10,
         UseNoneGammaModulationMode = 0x11,
+        // Names the hardware-config accessors (025) use, by the port's mode byte: 0 unused, 1 in use (written for redundancy), 2 media distribution (written for copy), any other byte an error
+        NoUse = NoDistributor,
+        Use = TwoToFour,
+        REDUNDANCY = TwoToFour,
+        MediaDistribution = OneToEight,
+        COPY = OneToEight,
+        Error = Unknown,
     }
 
     /// <summary>
@@ -398,6 +408,9 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_Algo3 = 0x1C01,
         GrayMode_Remap = 0x1C02,
         GrayMode_Algo = 0x1C03,
+        // Gray modes the calculator of 025 tests; no code in the tree (numbered apart, 0x2000 up)
+        ExGray = 0x2000,
+        NoSupportMode = 0x2001,
     }
 
     /// <summary>
@@ -436,6 +449,13 @@ namespace SyveTra.GigabitSystem.Common
         // The 16-colour virtual mode the monitor part (301) names; no code for it was found, so it
         // is numbered apart (0x100) from every mode code.
         RGB16 = 0x100,
+        // Names the hardware-config accessors (025) use for the disabled (non-virtual) mode; the full-lighting mode and the second non-virtual mode (None2), which those accessors also skip, have no code (numbered apart)
+        DISABLE = Disable,
+        None = Disable,
+        None2 = 0x2001,
+        VirtualMode0 = Disable,
+        General = Disable,
+        LIGHTENFULLFILL = 0x2000,
     }
 
     /// <summary>
@@ -532,6 +552,18 @@ namespace SyveTra.GigabitSystem.Common
         /// 服务端设备 (the tree gives no value; numbered apart from the real types)
         /// </summary>
         ServerSDevice = 0xFF,
+        // Names the hardware-config accessors (025) use for the sending card (the first-level device) and the receiving card
+        Sender = FirstScaleDevice,
+        SENDER = FirstScaleDevice,
+        SendingCard = FirstScaleDevice,
+        DEVICE_TYPE_SENDER = FirstScaleDevice,
+        ScanBoard = Scanner,
+        Scan = Scanner,
+        SCANBD = Scanner,
+        ReceiveCard = Scanner,
+        RECEIVING_CARD = Scanner,
+        DEVICE_TYPE_SCANBOARD = Scanner,
+        SEND_DEVICE_SCANMODULE = Scanner,
     }
 
     /// <summary>
@@ -1239,6 +1271,11 @@ namespace SyveTra.GigabitSystem.Common
         NONTEST = Reserved1_Mode,
         Lock_ScanBoard_Params = ParaFreeze,
         Lock_OE = OEFreeze,
+        // Names the hardware-config accessors (025) use: normal and the second reserved mode, parameter freeze, and the RGB self-test the other parameter writer sends as 0x20 in the same place
+        Normal = Reserved1_Mode,
+        AllAreScreenColor = Reserved2_Mode,
+        ParameterFreeze = ParaFreeze,
+        RgbTestMode = ParaFreeze,
     }
 
 
@@ -1357,6 +1394,11 @@ namespace SyveTra.GigabitSystem.Common
         // 2048 shift units (no code for it was found in the tree, so it is numbered apart).
         SerialManagement1 = Serial,
         AlternateSend = 0x1C04,
+        // Names the calculators of 025 use: the common (concurrent) and serial colour screens; the ICN2053 series and the two-layer three-drive type have no code in the tree (numbered apart)
+        CommonScreen = Concurrent,
+        SerialColorScreen = Serial,
+        ICN2053_Series = 0x2000,
+        _2Layer3DriveType = 0x2001,
     }
 
     /// <summary>
@@ -1904,6 +1946,12 @@ namespace SyveTra.GigabitSystem.Common
         KindOfBrightValue = 0x1C15,
         OneKindOfBrightValue = 0x1C16,
         FourKindOfBrightValue = 0x1C17,
+        // Names the hardware-config accessors (025) use: PWM is the PWM mode; the others have no code in the tree (numbered apart, 0x2000 up)
+        UsePWM = PwmMode,
+        Use9PWM = 0x2000,
+        RollLowRepair = 0x2001,
+        Intensity_Stream = 0x2002,
+        Power = 0x2003,
     }
 
     /// <summary>
@@ -2261,6 +2309,64 @@ namespace SyveTra.GigabitSystem.Common
         SUPPORT_TEMPERATURE_OFFSET = 357, // byte 44 bit 5
         // The power-consumption function the TBS5266B chip part (282) looks up; no index for it was found in the tree, so it is numbered apart.
         POWERCONSUMPTION = 0x1600,
+        // Bits of the receiving card's function list that 025's FunctionListAccessor reads (0x2000 + byte index * 8 + bit), and second names 025 uses for existing features
+        SupportTempAndHumidity = 0x2010,
+        SupportFan = 0x2011,
+        SupportLightSensorA = 0x2012,
+        SupportLightSensorB = 0x2013,
+        SupportExtTemperatureProbe = 0x2014,
+        SupportSaveData = 0x2015,
+        ScanCardFanIsBlockedAlarm = 0x2016,
+        LineSegmentDimming20H = 0x2017,
+        GammaCalibrationEffective = 0x2018,
+        LowGrayCorrectionEffective = 0x2019,
+        GrayOrderSetting = 0x201A,
+        ScanningChineControl = 0x201B,
+        CamStateReport = 0x201C,
+        HumanBodySensingEnabledControl = 0x201D,
+        StaticCorrection3pt = 0x201E,
+        PointCorrection3x3 = 0x201F,
+        Pack = 0x2020,
+        DotCorrection9x9 = 0x2021,
+        FourGrayScaleEffective = 0x2022,
+        IsSupportExternSensorState = 0x2023,
+        OpenColMaskCompensationWork = 0x2024,
+        OpenColMaskCompensationUpdate = 0x2025,
+        ConstantCurrent = 0x2026,
+        Reservedbit7 = 0x2027,
+        OpenColumnCompensationBalanceWork = 0x2028,
+        CameraFixedRowMode = 0x2029,
+        IsSupportGreenCheckBoardCorrect = 0x202A,
+        KeepLedOffSection = 0x202B,
+        IsSupportMultipleEditGamma = 0x202C,
+        IsScanBoardMeasureSupportSsolidColor = 0x202D,
+        DarkLineCorrectionCovering = 0x202E,
+        BlueScreenAllColumnsAddedBack = 0x202F,
+        CurveCorrectionFunction = 0x2030,
+        XTen27BitBrightness = 0x2031,
+        ChipChannelMaxCount2437 = 0x2032,
+        ChipChannelMaxCount32 = 0x2033,
+        CurrentModeMinCurrent = 0x2034,
+        MultifuncIc = 0x2035,
+        PDA54 = 0x2036,
+        Pda5408 = 0x2037,
+        Pda5464S = 0x2038,
+        NotSupport = 0x2039,
+        CorrectCover = 0x203A,
+        SupportExtSensorCmd = 0x2040,
+        SupportSoftwareGammaAcquire = 0x204F,
+        SupportJ420_4824S = 0x2062,
+        SupportN170 = 0x2066,
+        UseSetScreenParametersFlag = 0x2078,
+        ReadStatus = 0x2079,
+        SupportWriteHotpixelAndAchievedGrayChecksumVerify = 0x207B,
+        IsSupportVPReceiveCard = 0x2088,
+        IsSupportReadUnevenBrightnessEffectParamsFromSmallController = 0x208C,
+        SupportScanBoardUseGroup78 = 0x2092,
+        SupportScanBoardGetConfigVersion = 0x2093,
+        Scanner_18BitModel = Is18BitMode,
+        ScannerFunctionData_ColorManageCoef = MatrixColorMangement,
+        LowDelay_Scanner_time = LowDelay,
     }
 
     /// <summary>
@@ -2409,6 +2515,19 @@ namespace SyveTra.GigabitSystem.Common
         自动刷新率修正 = ITMO,
         RAM查看屏温 = EDE,
         屏体亮度调节 = FreeRoute,
+        // Names 025 uses: byte 4 bits 3 to 6 as above, the free-route and virtual-pixel switches; other bits of its sender function list numbered apart (0x2000 + byte * 8 + bit)
+        CardLabelRead = ABL,
+        ReceivingCardPartCalib = ITMO,
+        SmartVoltageUorDown = EDE,
+        SingleRedPullUp60HZ = FreeRoute,
+        FreeRouteFunction = FreeRoute,
+        Freedom_Enable_MsgId = FreeRoute,
+        Virtual_Pixel_Enable_MsgId = VirtualPixel,
+        ReceivingCardBlackSpot = 0x202C,
+        SuperpositionInReceivingCard = 0x202D,
+        InitBrightness = 0x2030,
+        DisplayModeControl = 0x2031,
+        EveryDotAdjustment = 0x2032,
     }
 
     /// <summary>
@@ -2520,6 +2639,10 @@ namespace SyveTra.GigabitSystem.Common
         SmartMode = 0x01,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         TotalScreen = 0x10,
+        // Names the parameter writers of 025 use: smart mode on or off; the manual mode is the normal mode
+        On = SmartMode,
+        Off = NormalMode,
+        ManualMode = NormalMode,
     }
 
     /// <summary>
@@ -2564,6 +2687,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 光电转换模式
         /// </summary>
         PhotoelectricMode = 0x01,
+        // The sender work modes 025's SenderDataManager reads (first byte 1 mixing, else split output); no code in the tree (numbered apart)
+        MixingMode = 0x2000,
+        OutSplitMode = 0x2001,
     }
 
     /// <summary>
@@ -2647,6 +2773,11 @@ namespace SyveTra.GigabitSystem.Common
         UserSet = 0xFF,
         // No input selected, as the irregular-screen conversion (125) sets it; no code was found, so it is numbered apart.
         None = 0x100,
+        // Names the screen-config accessors (025) use: Zero is the automatic (0) selection; the internal, external and exchanged outputs have no code in the tree (numbered apart)
+        Zero = Auto,
+        Internal = 0x2000,
+        External = 0x2001,
+        ExchangeOutput = 0x2002,
     }
 
     /// <summary>
@@ -2748,6 +2879,16 @@ namespace SyveTra.GigabitSystem.Common
         // Names the adjust-lines form (115) tests to pick the sender gamma writer; no code for them was found, so they are numbered apart (0x1D00 block).
         Open = 0x1D00,
         SenderVersion12 = 0x1D01,
+        // Names the hardware-config accessors (025) use: BitModeN is the code N (120 is Bit12, 90 Bit10, 5 Bit8); the low-gray auto-set and 18-bit dual modes have no code in the tree (numbered apart, 0x2000 up)
+        BitMode120 = Bit12,
+        BitMode90 = Bit10,
+        BitMode5 = Bit8,
+        BitMode85 = 85,
+        BitMode165 = 165,
+        BitMode170 = 170,
+        ICND2055LowGrayAutoSet = 0x2000,
+        ICND2163LowGrayAutoSet = 0x2001,
+        Mode_18Dual = 0x2002,
     }
 
     /// <summary>
@@ -2766,6 +2907,9 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         Off = 0x00,
+        // Names the screen-effect accessor (025) uses: the 120 mode is the low-delay code 0x78
+        LowDelayEnable_MODE_120 = LowDelay,
+        LowDelayNonEnable = CommonDelay,
     }
 
     /// <summary>
@@ -2891,6 +3035,10 @@ namespace SyveTra.GigabitSystem.Common
         EqualRatio = 0x10,
         // Scaling by the screen's scale factor (063); no code for it was found, so it is numbered apart.
         ByScale = 0x11,
+        // Names the screen-config accessors (025) use for no zoom
+        NO_ZOOM = None,
+        ZoomType_Ordinary = None,
+        NotReverse = None,
     }
 
     /// <summary>
@@ -2908,6 +3056,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names and codes that the protocol parser (240) reads and writes.
         DVIStandardResolution = 2,
         DVIHalfResolution = 90,
+        // The HD DVI input the sender accessor (025) tests; no code in the tree (numbered apart)
+        HD_DVI = 0x2000,
     }
 
     /// <summary>
@@ -2979,6 +3129,8 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         NotSupportHLGModel = 0xFF,
+        // Name the screen-effect accessor (025) uses
+        HLG1_0 = HLG_10,
     }
 
     /// <summary>
@@ -3078,6 +3230,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names GammaCoreProcess (396) uses; the number in the name is the mode's value (model_1 is the 24-bit high-depth path).
         model_1 = MultimodeHighDepth,
         model_2 = unkown,
+        // The mixed distribution the screen-effect accessor (025) passes; no code in the tree (numbered apart)
+        DistributedMixed = 0x2000,
     }
 
     /// <summary>
@@ -3223,6 +3377,12 @@ namespace SyveTra.GigabitSystem.Common
         // bits off the gray depth); no code for them was found in the tree, so they are numbered apart.
         SameToQueryMove2 = 0x1C05,
         SameToQueryMove4 = 0x1C06,
+        // Names the hardware-config accessors (025) use: the disabled mode and the two low-gray effects (the first and second query modes); the black-unit score query and the power curve have no code in the tree (numbered apart, 0x2000 up)
+        DisEnable = None,
+        LowGrayEffect1 = GrayEnhance3,
+        LowGrayEffect2 = GrayEnhance7,
+        BlackUnitBrightAreaQueryScore = 0x2000,
+        Power = 0x2001,
     }
 
     /// <summary>
@@ -3257,6 +3417,9 @@ namespace SyveTra.GigabitSystem.Common
         CONFIG_INPUT_PARAM = 0x1301,
         // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
         Manually = 0x1B00,
+        // Register configuration modes the parameter writers of 025 test; no code in the tree (numbered apart)
+        Freq_Frame_Mode = 0x2000,
+        M25Series = 0x2001,
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
     /// read them by offset; the counts of fans, voltages, analog inputs and module status bytes are
     /// this map's choice as well.
     /// </summary>
-    public static class AddressMapping
+    public static partial class AddressMapping
     {
         #region Registers whose address or size the scan board map or a caller gives
 
@@ -1066,8 +1066,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int ScannerSdramToSlaveFlashOccupancy = 1;
         public static readonly uint ScannerSlavaFlashToSdramAddr = 0x002A0000;
         public static readonly int ScannerSlavaFlashToSdramOccupancy = 1;
-        public static readonly int ScannerSoftSpace = 1;
-        public static readonly int ScannerSoftSpaceOccupancy = 1;
+        // 接收卡软件预留空间（低灰参数）：the address and size that ScreenEffectAccessor (025) reads it with.
+        public static readonly int ScannerSoftSpace = 0x06000200;
+        public static readonly int ScannerSoftSpaceOccupancy = 512;
         public static readonly uint ScannerTotalLightCdfResaultddr = 0x002A1000;
         public static readonly int ScannerTotalLightCdfResaultOccupancy = 1;
         public static readonly uint ScannerVideoSourceFormatAddr = 0x002A2000;
@@ -1099,9 +1100,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int Sender_AllDataSpaceOccupancy = 376;
         public static readonly uint Sender_AllFileProgramLengthAddr = 0x002F7000;
         public static readonly uint Sender_AuthorizePasswardAddr = 0x002F8000;
-        public static readonly int Sender_AuthorizePasswardOccupancy = 1;
+        public static readonly int Sender_AuthorizePasswardOccupancy = 16; // the 16-byte password AuthorizationAccessor (025) writes
         public static readonly uint Sender_AuthorizeTimeAddr = 0x002F9000;
-        public static readonly int Sender_AuthorizeTimeOccupancy = 1;
+        public static readonly int Sender_AuthorizeTimeOccupancy = 4; // year, month, day, hour in BCD, as AuthorizationAccessor (025) writes them
         public static readonly uint Sender_Blue10GammaTableAddr = 0x002FA000;
         public static readonly int Sender_BlueBrightnessArrayAddr = 0x002FB000;
         public static readonly int Sender_BlueBrightnessArrayOccupancy = 1;
@@ -1295,7 +1296,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint SenderEDEOpreationAddr = 0x002EB000;
         public static readonly int SenderEDEOpreationOccupancy = 1;
         public static readonly uint SenderFunctionAddr = 0x002EC000;
-        public static readonly int SenderFunctionOccupancy = 6;
+        public static readonly int SenderFunctionOccupancy = 64; // the 64-byte table SenderFunction (350) requires before it parses
         public static readonly uint SenderIPAddr = 0x002ED000;
         public static readonly int SenderIPAddrOccupancy = 0x00000001;
         public static readonly uint SenderLevelAddr = 0x002EE000;

@@ -155,8 +155,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
                                                                 int timeout, string tag,
                                                               bool isOpen,
                                                               bool bBroadcast,
-                                                              BeginPackageRequestEventHandler beginRequestEvent,
-                                                              CompletePackageRequestEventHandler recvReplyEvent)
+                                                              BeginPackageRequestEventHandler beginRequestEvent = null,
+                                                              CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             // The buffer is one byte long, while the length passed to the packet comes from
             // SenderCorrectionModeOccupancy.
@@ -202,8 +202,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
                                                                     byte portAddr, ushort scanBoardAddr,
                                                                     int timeout, string tag,
                                                                     bool isOpen, bool bBroadcast,
-                                                                    BeginPackageRequestEventHandler beginRequestEvent,
-                                                                    CompletePackageRequestEventHandler recvReplyEvent)
+                                                                    BeginPackageRequestEventHandler beginRequestEvent = null,
+                                                                    CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             byte[] data = new byte[1];
             ushort addrH = (ushort)(AddressMapping.ScannerCorrectionModeAddr >> 16);

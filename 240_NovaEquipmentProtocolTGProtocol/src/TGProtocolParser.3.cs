@@ -362,7 +362,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// 设置源宽
         /// </summary>
         /// <returns></returns>
-        public static PackageRequestWriteData SetDviWidth(string portName, byte addr, int timeout, string tag, bool bBroadcast, int index, int dviWidth, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
+        public static PackageRequestWriteData SetDviWidth(string portName, byte addr, int timeout, string tag, bool bBroadcast, int index, int dviWidth, BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             byte[] data;
             TGProtocolParser.PatchDataWithoutUnLockCodes(out data, AddressMapping.DviWidthOccupancy, dviWidth);
@@ -379,7 +379,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// 设置真实源宽
         /// </summary>
         /// <returns></returns>
-        public static PackageRequestWriteData SetRealDviWidth(string portName, byte addr, int timeout, string tag, bool bBroadcast, int dviWidth, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
+        public static PackageRequestWriteData SetRealDviWidth(string portName, byte addr, int timeout, string tag, bool bBroadcast, int dviWidth, BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             // Unlike SetDviWidth, this targets a single register with no per-source index.
             byte[] data;
@@ -425,7 +425,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// 设置源高
         /// </summary>
         /// <returns></returns>
-        public static PackageRequestWriteData SetDviHeight(string portName, byte addr, int timeout, string tag, bool bBroadcast, int index, int dvi0Height, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
+        public static PackageRequestWriteData SetDviHeight(string portName, byte addr, int timeout, string tag, bool bBroadcast, int index, int dvi0Height, BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             byte[] data;
             TGProtocolParser.PatchDataWithoutUnLockCodes(out data, AddressMapping.DviHeightOccupancy, dvi0Height);

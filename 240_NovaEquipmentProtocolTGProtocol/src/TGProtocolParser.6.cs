@@ -486,7 +486,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <param name="dviIndex">端口对应dvi索引.</param>
         /// <returns>返回写入端口对应DVI信息的数据包.</returns>
         public static PackageRequestWriteData SetPortOfDVI(string portName, byte addr, byte portIndex, int timeout, string tag, 
-            bool bBroadcast,byte dviIndex, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
+            bool bBroadcast,byte dviIndex, BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             // Each port owns one byte in the mapping table, so the target address is the table
             // base plus the port index. For example, port 3 writes base + 3.
@@ -517,7 +517,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <returns>返回写入1600DVI偏移值的数据包.</returns>
         public static PackageRequestWriteData WriteDviOf1600OffestInfo(string portName, byte addr, int timeout, string tag, bool bBroadcast,
                                                                  int dviX,int dviY, byte dviInfo,
-                                                                 BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
+                                                                 BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             UInt32 address = AddressMapping.DVIOfOffsetInfoAddr;
             // dviInfo is taken as 1-based: 1 selects DVI1 after subtracting one. A value of 0
@@ -597,7 +597,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <returns>返回写入右眼起始信息的数据包.</returns>
         public static PackageRequestWriteData WriteDVIWHOf1600Info(string portName, byte addr, int timeout, string tag, 
                                                             bool bBroadcast, int offSetof3DMode1,int offSetof3DMode2, byte dviInfo,
-                                                             BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
+                                                             BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             UInt32 address = AddressMapping.DVIRightStartInfoAddr;
             // As in the offset writer, dviInfo is 1-based. Each input's entry here is 2 bytes

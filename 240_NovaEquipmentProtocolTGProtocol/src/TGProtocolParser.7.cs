@@ -540,7 +540,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// <returns></returns>
         public static PackageRequestWriteData SetNumberOfCardOrScanBoardInPort(
             string portName, byte addr, int timeout, string tag, bool bBroadcast, int portIndex, CardType cardType, int number,
-            BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
+            BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             byte[] data = null;
             // The count is packed to exactly one count field width.

@@ -32,7 +32,9 @@ namespace SyveTra.GigabitSystem.Common
 		/// <summary>
 		/// 显示屏实体为空。
 		/// </summary>
-		ObjIsDispose
+		ObjIsDispose,
+		// The smart-brightness reader (025) names the started read whose reply it waits for
+		RecordAndWaitPackageReply = OK,
 	}
 	
 	/// <summary>

@@ -125,7 +125,9 @@ namespace Nova.Database
 		/// Nova.Lct.DataManager's default before ScreenInfo.DBType is read. Numbered apart: the
 		/// type is stored as text, and the tree gives no value for this name.
 		/// </summary>
-		FullScreen = 2
+		FullScreen = 2,
+		// The correction helpers' (025) default: the full-screen database
+		Default = Screen,
 	}
 	/// <summary>
 	/// 箱体数据枚举
@@ -328,7 +330,12 @@ namespace Nova.Database
 		/// This is 3. It is a state value, not a format, so code that branches on file format must
 		/// handle it separately.
 		/// </summary>
-		Isbusy = 3
+		Isbusy = 3,
+		// Coefficient file types the correction helpers of 025 tell apart (none, CSV, the two correction databases); NONE is the error value, the others have no code in the tree (numbered apart)
+		NONE = Err,
+		CSV = 0x2000,
+		NJZ = 0x2001,
+		CLB_COEF = 0x2002,
 	}
 	/// <summary>
 	/// 便于Report相关类取用

@@ -69,6 +69,20 @@ namespace SyveTra.CorrectionProtocol
         BGR_WBGR = 0x4A,
         RRBRBB = 0x4B,
         RRBRBB_RRGRGB = 0x4C,
+        // Names the soft-space writer of 025 sorts by the virtual light-mode address (four, three, six or eight points); no code was found for them, so they are numbered apart (0x2000 up)
+        TWO_POINT_ONE_LIGHT = 0x2000,
+        THREE_POINT_ONE_LIGHT = 0x2001,
+        THREE_POINT_TWO_LIGHT = 0x2002,
+        BOARD_CONVERT_TWO_POINT_TWO_LIGHT = 0x2003,
+        BOARD_CONVERT_TWO_POINT_ONE_LIGHT = 0x2004,
+        SIX_POINT_TWO_LIGHT = 0x2005,
+        SIX_POINT_THREE_LIGHT = 0x2006,
+        BOARD_CONVERT_SIX_POINT_TWO_LIGHT = 0x2007,
+        BOARD_CONVERT_SIX_POINT_THREE_LIGHT = 0x2008,
+        EIGHT_POINT_TWO_LIGHT = 0x2009,
+        EIGHT_POINT_THREE_LIGHT = 0x200A,
+        BOARD_CONVERT_EIGHT_POINT_TWO_LIGHT = 0x200B,
+        BOARD_CONVERT_EIGHT_POINT_THREE_LIGHT = 0x200C,
     }
 
     /// <summary>

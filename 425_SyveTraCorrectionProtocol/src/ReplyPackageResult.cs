@@ -93,6 +93,20 @@ namespace SyveTra.CorrectionProtocol
         /// <summary>
         /// 校正系数已存在
         /// </summary>
-        CorrectionCoefAlreadyExist
+        CorrectionCoefAlreadyExist,
+        // Names the correction accessors of 025 use: the same outcome where it matches; a success whose reply message is left unprocessed has no code (numbered apart)
+        ResultOk = Successful,
+        Succeed = Successful,
+        Complete_OK = Successful,
+        ResultsFail = Failed,
+        OperatesFail = Failed,
+        PollingScannerRegister_Fail = Failed,
+        Timeout = ClientTimeout,
+        ResultOutTime = ClientTimeout,
+        ExceptionIn = ServerError,
+        PollingScannerRegister_DataError = DataParsingFailure,
+        CoordinateNotSet = ParameterError,
+        Stopped = CorrectionCancelled,
+        ResultOkAndReturnMessageNotProcessed = 0x100,
     }
 }

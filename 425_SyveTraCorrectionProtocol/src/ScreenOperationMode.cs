@@ -27,5 +27,16 @@ namespace SyveTra.CorrectionProtocol
         SuperDisplayBaseSet = 100,
         ScreenRectCorrect = 101,
         ScreenConnCorrect = 102,
+
+        // The screen-operation names of 025 (单机/联机): one logic screen, or the combined
+        // physical screen whose logic screens are reached together (also in broadcast). No codes
+        // were found for them either, so they are numbered apart.
+        Single = 110,
+        SingleMachine = Single,
+        LogicDisplay = Single,
+        Comb = 111,
+        LianJi = Comb,
+        PhysicsDisplay = Comb,
+        Boadcast = Comb,
     }
 }

@@ -27,6 +27,8 @@ namespace Nova.Xml
             // Second names the module/cabinet import and export (029) use.
             load = ReadOnly,
             save = Overwrite,
+            // Second name the smart-brightness reader (025) uses.
+            Read = ReadOnly,
         }
 
         /// <summary>

@@ -18,6 +18,11 @@ namespace Nova.Lct.Framework.Common.Log
             Write("INFO", message);
         }
 
+        public static void LogInfo(string message)
+        {
+            Write("INFO", message);
+        }
+
         public static void LogError(string message)
         {
             Write("ERROR", message);

@@ -30,6 +30,15 @@ namespace LCT.DataManager.TGDataManager
             return SendCommand(serverProxy, position, SingleCmdType.Scanner, addr, tag, data, timeout, timeoutMultiple);
         }
 
+        /// <summary>
+        /// 写发送卡数据 (the sender counterpart of SendCommandByScanner)
+        /// </summary>
+        public static bool SendCommandBySender(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew position, uint addr, string tag, byte[] data,
+                                               int timeout = SendTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, int timeoutMultiple = SendTimeOutMulyiple.TIMEOUT_MULTIPLE)
+        {
+            return SendCommand(serverProxy, position, SingleCmdType.Sender, addr, tag, data, timeout, timeoutMultiple);
+        }
+
         private static bool SendCommand(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew position, SingleCmdType deviceType, uint addr, string tag, byte[] data,
                                         int timeout, int timeoutMultiple)
         {

@@ -9,5 +9,10 @@ namespace LCT.DataManager.TGDataManager
         public const int TIMEOUT_MULTIPLE = 2;
 
         public const int TIMEOUT_MULTIPLE_FIVE = 5;
+
+        /// <summary>
+        /// 十倍超时
+        /// </summary>
+        public const int TIMEOUT_MULTIPLE_TEN = 10;
     }
 }

@@ -3,6 +3,7 @@
 namespace Novc.Platform.DAL.Player.Access.SyveTra.Correction
 {
     using System;
+    using System.Collections.Generic;
     using Novc.Platform.DAL.Player.Access.Common;
     using Novc.Platform.DAL.Player.Access.SyveTra.CommonData;
 
@@ -16,6 +17,18 @@ namespace Novc.Platform.DAL.Player.Access.SyveTra.Correction
         public void CloseDisplay(string sn, Action<ResultInfo<object>> onSuccess, Action<ResultInfo<object>> onError)
         {
             PlayerDevice.Send(sn, "CloseDisplay", null, onSuccess, onError);
+        }
+
+        /// <summary>Shows the DVI correction picture that was uploaded to the device (FileName) on the given ports.</summary>
+        public void ShowDisplay(string sn, DviUploadInfo info, Action<ResultInfo<object>> onSuccess, Action<ResultInfo<object>> onError)
+        {
+            PlayerDevice.Send(sn, "ShowDviUpload", info, onSuccess, onError);
+        }
+
+        /// <summary>The folder on the device into which the DVI correction picture is uploaded (the device&apos;s reply).</summary>
+        public void GetDviUploadPath(string sn, Action<ResultInfo<string>> onSuccess, Action<ResultInfo<object>> onError)
+        {
+            PlayerDevice.Send(sn, "GetDviUploadPath", null, onSuccess, onError);
         }
     }
 
@@ -44,6 +57,24 @@ namespace Novc.Platform.DAL.Player.Access.SyveTra.Correction
         public string ImageBase64Data { get; set; }
     }
 
+    /// <summary>The DVI correction picture on the device: its file, where it is shown, the ports it goes to and the time a row of coefficients takes to save.</summary>
+    public class DviUploadInfo
+    {
+        public string FileName { get; set; }
+
+        public int X { get; set; }
+
+        public int Y { get; set; }
+
+        public int Width { get; set; }
+
+        public int Height { get; set; }
+
+        public List<PortInfo> PortInfos { get; set; }
+
+        public int PerCoefSaveTime { get; set; }
+    }
+
     public enum DisplayType
     {
         Cabinet,
@@ -58,6 +89,14 @@ namespace Novc.Platform.DAL.Player.Access.SyveTra.Correction
 
 namespace Novc.Platform.DAL.Player.Access.SyveTra.CommonData
 {
+    /// <summary>One output port of a sender.</summary>
+    public class PortInfo
+    {
+        public int SenderIndex { get; set; }
+
+        public int PortIndex { get; set; }
+    }
+
     public class CRectangle
     {
         public int X { get; set; }

@@ -457,7 +457,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         {
             // A reply counts only when the package result, the communication result and the ack
             // code all report success.
-            if (e.Request.PackResult != PackageResults.Success
+            if (e.Request.PackResult != PackageResults.ok
                            || e.Request.CommResult != CommResults.CommPass
                            || e.Request.AckCode != 0)
             {

@@ -169,7 +169,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             ScannerInfo scanner;
             // A packing error, a port error or any nonzero acknowledgement code each counts as
             // failure on its own.
-            if ((e.Request.PackResult != PackageResults.Success) ||
+            if ((e.Request.PackResult != PackageResults.ok) ||
                 (e.Request.CommResult != Nova.IO.Port.CommResults.Success) ||
                 (e.Request.AckCode != 0))
             {

@@ -678,7 +678,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         {
             // A packet counts as successful only when the packet result, the communication result
             // and the acknowledge code all agree.
-            if ((e.Request.PackResult == PackageResults.Success)
+            if ((e.Request.PackResult == PackageResults.ok)
                 && (e.Request.CommResult == CommResults.OK)
                 && (e.Request.AckCode == 0))
             {

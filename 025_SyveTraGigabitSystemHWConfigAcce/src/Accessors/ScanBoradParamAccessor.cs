@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Threading;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
 {
@@ -76,7 +77,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             ScannerPropertyReader scanPropReader = new ScannerPropertyReader(_proxy, com);
             scanPropReader.ReadScanBdInfo(position, info =>
                 {
-                    if (info.ReadRes == ReadScanBdInfoRes.SUCCESSFUL)
+                    if (info.ReadRes == ReadConfigRes.Succeed)
                     {
                         info.ScanBdProperty.CopyTo(_scanBdProperty);
                         res = true;
@@ -111,7 +112,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 IsSendGammaEx = true,
                 IsClearGhost = true
             };
-            scanPropAccessor.SendParametersToAllScanBd(false, scanBoardPositions);
+            scanPropAccessor.SendParametersToAllScanBd(false, scanBoardPositions, true);
             // With no records there is nothing to pack, so array stays null.
             if (scanPropAccessor.ScanBdRdNoSendParamsList == null || scanPropAccessor.ScanBdRdNoSendParamsList.Count < 1)
             {
@@ -214,7 +215,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             // The CRC is taken over everything after the 64-byte header, seeded with 0x5555, and
             // compared with the little-endian value in bytes 8–9. A bad file is rejected before
             // anything is written to the board.
-            if (CustomTransform.CaculateCRC(array, 64, array.Length - 64, 0x5555) != ((array[9] << 8) + array[8]))
+            if (PDLayer.Bin.BinParamAccessor.CaculateCRC(array, 64, array.Length - 64, 0x5555) != ((array[9] << 8) + array[8]))
             {
                 SystemLogCtrl.Error($"#sll >> ScanBoradParamAccessor >> SendConfigArray  CRC校验失败");
                 return false;
@@ -351,18 +352,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             }
 
             SendToSenderSpeedCmd(com, senderIndex, portIndex, scannerIndex, true);
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, TGProtocol.AddressMapping.Sender_DeviceDataWrite, new byte[] { 2 }, 1, 0);
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, TGProtocol.AddressMapping.Sender_TableDataType, new byte[] { (byte)uploadType }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_DeviceDataWrite, new byte[] { 2 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_TableDataType, new byte[] { (byte)uploadType }, 1, 0);
             //数据准备完成
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, TGProtocol.AddressMapping.Sender_SDATransmitState, new byte[] { (byte)5 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_SDATransmitState, new byte[] { (byte)5 }, 1, 0);
             // This pause lets the transmit state set above take effect before the table data is
             // sent.
             Thread.Sleep(50);
-            bRes = WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, TGProtocol.AddressMapping.Sender_RealTimeDataOutput, buffer, buffer.Length, delayTime);
+            bRes = WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_RealTimeDataOutput, buffer, buffer.Length, delayTime);
             //数据准备完成
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, TGProtocol.AddressMapping.Sender_SDATransmitState, new byte[1] { (byte)0 }, 1, 0);
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, TGProtocol.AddressMapping.Sender_TableDataType, new byte[1] { (byte)0 }, 1, 0);
-            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, TGProtocol.AddressMapping.Sender_DeviceDataWrite, new byte[1] { (byte)0 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_SDATransmitState, new byte[1] { (byte)0 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_TableDataType, new byte[1] { (byte)0 }, 1, 0);
+            WriteParamFromScanBorad(com, senderIndex, portIndex, scannerIndex, (uint)TGProtocol.AddressMapping.Sender_DeviceDataWrite, new byte[1] { (byte)0 }, 1, 0);
             SendToSenderSpeedCmd(com, senderIndex, portIndex, scannerIndex, false);
             return bRes;
         }
@@ -380,7 +381,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 SenderIndex = senderIndex,
                 Port = portIndex,
                 ScanIndex = scannerIndex,
-                DeviceType = (byte)SubjectType.SenderCard,
+                DeviceType = (byte)DeviceTypes.Sender,
                 Addr = 0x020001E9u,
                 Buffer = outputBuffer,
                 DelayTime = 0
@@ -406,7 +407,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             ushort lo = (ushort)(addr);
             PackageRequestReadData request = new PackageRequestReadData(com,
                 (byte)254,
-                senderIndex, (byte)SubjectType.ScanBoard,
+                senderIndex, (byte)DeviceTypes.ScanBoard,
                 port, scanIndex, hi, lo,
                 _lockID,
                 10000, "", len, null, (sender, e) =>
@@ -455,7 +456,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 SenderIndex = senderIndex,
                 Port = port,
                 ScanIndex = scanIndex,
-                DeviceType = (byte)SubjectType.ScanBoard,
+                DeviceType = (byte)DeviceTypes.ScanBoard,
                 Addr = addr,
                 Buffer = buffer,
                 DelayTime = delayTime
@@ -522,9 +523,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         {
             // A request counts as complete only when packing, communication and the device
             // acknowledgement all report success.
-            if (request.PackResult == PackageResults.SUCCESS
+            if (request.PackResult == PackageResults.ok
                 && request.CommResult == CommResults.SUCCESS
-                && request.AckCode == TGAckCodes.SUCCESS)
+                && request.AckCode == (byte)AckResults.ok)
             {
                 return true;
             }
@@ -562,7 +563,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 IsSmartNoSend = true,
             };
 
-            writer.SendParametersToAllScanBd();
+            writer.SendParametersToAllScanBd(null);
             return GetScannerBinData(writer.ScanBdRdNoSendParamsList);
         }
 
@@ -605,7 +606,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             totalConfigData[5] = (byte)(length >> 8);
             totalConfigData[6] = (byte)(length >> 16);
             totalConfigData[7] = (byte)(length >> 24);
-            ushort crc = CustomTransform.CaculateCRC(totalConfigData, 64, length - 64, 0x5555);
+            ushort crc = PDLayer.Bin.BinParamAccessor.CaculateCRC(totalConfigData, 64, length - 64, 0x5555);
             totalConfigData[8] = (byte)(crc);
             totalConfigData[9] = (byte)(crc >> 8);
             totalConfigData[10] = (byte)(scanCapModelID);
@@ -661,7 +662,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 return false;
             }
-            if (CustomTransform.CaculateCRC(array, 64, array.Length - 64, 0x5555) != ((array[9] << 8) + array[8]))
+            if (PDLayer.Bin.BinParamAccessor.CaculateCRC(array, 64, array.Length - 64, 0x5555) != ((array[9] << 8) + array[8]))
             {
                 return false;
             }

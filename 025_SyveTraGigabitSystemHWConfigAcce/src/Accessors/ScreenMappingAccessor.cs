@@ -131,7 +131,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             var scannerInfo = e.Request.UserToken as ScannerInfo;
             // Any non-success, whether in packing, communication or acknowledgement, is reported
             // with the TimeOut result type for that tag.
-            if (e.Request.PackResult != PackageResults.SUCCESS || e.Request.CommResult != CommResults.SUCCESS || e.Request.AckCode != TGAckCodes.SUCCESS)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.SUCCESS || e.Request.AckCode != (byte)AckResults.ok)
             {
                 this.FailMappingRequest(cmdTag);
                 return;

@@ -199,7 +199,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         /// </summary>
         private bool IsCompleteOK(PackageBase pack)
         {
-            if ((pack.PackResult != PackageResults.Successful )|| (pack.CommResult != Nova.IO.Port.CommResults.OK) || pack.AckCode != 0)
+            if ((pack.PackResult != PackageResults.ok )|| (pack.CommResult != Nova.IO.Port.CommResults.OK) || pack.AckCode != 0)
             {
                 return false;
             }

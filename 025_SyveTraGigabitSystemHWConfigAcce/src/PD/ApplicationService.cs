@@ -51,9 +51,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.PD
         }
 
         ///<summary>
-        /// 检查扫描板是否充空闲状态
+        /// 检查扫描板是否充空闲状态. Without the polling figures it polls as the send thread does:
+        /// every 400 ms, at most 20 times, within 8000 ms.
         ///</summary>
-        public ResultData CheckScannerIsFree(SoftwareSystemType systemType, string selectedPortName, byte senderIndex, byte portIndex, ushort connectIndex, int timeout, int interval, int excutCount)
+        public ResultData CheckScannerIsFree(SoftwareSystemType systemType, string selectedPortName, byte senderIndex, byte portIndex, ushort connectIndex, int timeout = 8000, int interval = 400, int excutCount = 20)
         {
             return CommonMethod.CheckScannerIsFree(systemType, _marsServiceCommunicationAdapter, selectedPortName, senderIndex, portIndex, connectIndex, timeout, interval, excutCount);
         }
@@ -61,7 +62,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.PD
         ///<summary>
         /// 仅适用于红外适配器，扫描板只有一个端口的情况，检查扫描板是否充空闲状态，只用于测试接收卡的阶段
         ///</summary>
-        public ResultData CheckOneComScannerIsFree(SoftwareSystemType systemType, string selectedPortName, int timeout, int interval, int excutCount)
+        public ResultData CheckOneComScannerIsFree(SoftwareSystemType systemType, string selectedPortName, int timeout = 8000, int interval = 400, int excutCount = 20)
         {
             return CommonMethod.CheckOneComScannerIsFree(systemType, _marsServiceCommunicationAdapter, selectedPortName,
                                                          timeout, interval, excutCount);

@@ -88,6 +88,9 @@ namespace HardwareFunctionManager.Mode
         // function (ErrorBitV2); the noise-ratio support flag is IsSupportNoiseRatio.
         BitErrorRateCount = ErrorBitV2,
         IsSupportScanbdNoiseRatio = IsSupportNoiseRatio,
+        // Names the hardware-config accessors (025) use: the 18-bit 2.0 model is the 18-bit gamma V2; the custom-gamma function has no index in the tree (numbered apart)
+        Scanner_18bit2_0_Model_Enable = IsSupport18BitGammaV2,
+        ScanCode1 = 0x2000,
        
     }
 

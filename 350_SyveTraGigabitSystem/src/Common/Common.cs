@@ -100,6 +100,25 @@ namespace SyveTra.GigabitSystem.Common
         NotExistCommoninfo = 105,
         NoFiles = 106,
         PROTOCOL_ERROR = 107,
+        // Names the hardware-config accessors (025) use: the same outcome where it matches; the write failure, which has no code, is numbered apart
+        Complete = OK,
+        CompeleteSuccessfully = OK,
+        SUCCESS = OK,
+        HWReceiveFailure = CommunicationFault,
+        NoResponseData = CommunicationFault,
+        Timeout = CommunicationFault,
+        QueryHWFailed = READFAILED,
+        HWDataParseFailure = ParseError,
+        ScreenDataParseFailure = ParseError,
+        LackOfData = DataError,
+        DataTypeOfHWSaveIsError = DataError,
+        FileFlagErr = FileError,
+        FileFormatError = FileError,
+        Exception = UNKNOWERR,
+        Failed = FAIL,
+        LoadFiailed = FAIL,
+        WriteHWFailed = 108,
+        WRITE_FAILED = WriteHWFailed,
     }
 
     /// <summary>
@@ -116,6 +135,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 屏幕中间的亮度
         /// </summary>
         NoMaxMinAver = 1,
+        // Name the light-sensor accessor (025) uses
+        RemoveMaxAndMin = NoMaxMinAver,
     }
 
     /// <summary>
@@ -611,7 +632,10 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// Flash拓扑结构不支持
         /// </summary>
-        FlashTopologyError = 3
+        FlashTopologyError = 3,
+        // Names the flash check (025) uses
+        HardWareError = HardwareError,
+        CheckError = CorrectionCodeError,
     }
 
     /// <summary>
@@ -697,7 +721,9 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// hlg模式
         /// </summary>
-        HLG
+        HLG,
+        // The gamma state without correction that 025's reader tests; no code in the tree (numbered apart)
+        NonCorGamma = 0x2000,
 
     }
 

@@ -49,5 +49,17 @@ namespace SyveTra.GigabitSystem.Common
         ComplexDisplay = ComplexType,
         COMPLEX = ComplexType,
         TYPE_COMPLEX = ComplexType,
+        // Names the hardware-config accessors (025) use: the simple (matrix, single-device) screens are the simple type, the standard (module, large cabinet) screens the standard type, the panel screen the complex type; the virtual type has no code in the tree (numbered apart)
+        SimpleLEDDispaly = SimpleSingleType,
+        SimpleLEDDisplay = SimpleSingleType,
+        SimpleScreenType = SimpleSingleType,
+        SDNormal = SimpleSingleType,
+        Matrix = SimpleSingleType,
+        Standard = StandardType,
+        StandardScreenType = StandardType,
+        LargeNormal = StandardType,
+        Module = StandardType,
+        ComplexPanel = ComplexType,
+        VirtualType = 0x2000,
     }
 }

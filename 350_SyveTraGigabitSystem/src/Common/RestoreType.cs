@@ -8,6 +8,10 @@ namespace SyveTra.GigabitSystem.Common
         Sender = 0,
         Scander = 1,
         AllSystem = 2,
-        None = 3
+        None = 3,
+        // Names the restore accessor (025) uses
+        RestoreSender = Sender,
+        RestoreScan = Scander,
+        RestoreSysten = AllSystem,
     }
 }

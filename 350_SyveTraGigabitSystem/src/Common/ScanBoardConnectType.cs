@@ -45,6 +45,23 @@ namespace SyveTra.GigabitSystem.Common
         Vertical_Down_LeftToRight = LeftBottom_Vertical,
         Vertical_Up_RightToLeft = RightTop_Vertical,
         Vertical_Down_RightToLeft = RightBottom_Vertical,
+        // Names the hardware-config accessors (025) use: the start corner, then lines first (Horizontal/Vertical); the tree-structure port splits have no code in the tree and are numbered apart (0x2000 + stored code)
+        LeftUpHorizontal = LeftTop_Horizontal,
+        LeftDownHorizontal = LeftBottom_Horizontal,
+        RightUpHorizontal = RightTop_Horizontal,
+        RightDownHorizontal = RightBottom_Horizontal,
+        LeftUpVertical = LeftTop_Vertical,
+        LeftDownVertical = LeftBottom_Vertical,
+        RightUpVertical = RightTop_Vertical,
+        RightDownVertical = RightBottom_Vertical,
+        Tree_Structure_DownToTop = 0x2000,
+        Tree_Structure_LeftToRight = 0x2001,
+        Tree_Structure_DownToTopLeftReverse = 0x2002,
+        Tree_Structure_TopToDownLeftMove = 0x2003,
+        Tree_Structure_TopToDown = 0x2004,
+        Tree_Structure_RightToLeft = 0x2005,
+        Tree_Structure_TopToDownLeftReverse = 0x2006,
+        Tree_Structure_DownToTopLeftMove = 0x2007,
     }
 
 }

@@ -11,6 +11,10 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         All,
         /// <summary>
+        /// 全部LED参数 (025's default for a parameter send: a second name of All)
+        /// </summary>
+        LedParams = All,
+        /// <summary>
         /// //位置数据
         /// </summary>
         Position,
@@ -18,6 +22,16 @@ namespace SyveTra.GigabitSystem.Common
         /// //配置数据
         /// </summary>
         Configuration,
+        // Names the hardware-config accessors (025) use: a send of the scan-board point table alone is the position data, a full send (which adds the irregular point table) is All; the last card of a calibration send has no code (numbered apart)
+        OnyForScanBoardTable = Position,
+        GammaData = Position,
+        ScanBoardData = Position,
+        ScanBoardLoad = Position,
+        RefreshData = All,
+        OEData = All,
+        ScanBoardLastOneCaliSend = 0x2000,
+        // The OE-table-only send that ScannerPropertyWriterNew (025) keeps apart from the irregular-cabinet point table has no code either (numbered apart)
+        OEWhile = 0x2001,
     }
 
     /// <summary>

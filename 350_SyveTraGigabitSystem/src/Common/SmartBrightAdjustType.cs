@@ -10,7 +10,11 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// The jump to 5 leaves 2 to 4 without names; do not assume the values are contiguous.
         /// </summary>
-        OpticalFailureBright = 5
+        OpticalFailureBright = 5,
+        // Names the smart-brightness adjuster (025) uses: scheduled, automatic, and the abnormal (sensor failure) adjustment
+        ScheduleAdjust = FixBright,
+        AutoAdjust = AutoBright,
+        AbnormalAdjust = OpticalFailureBright,
 
        
     }

@@ -19,5 +19,11 @@ namespace SyveTra.GigabitSystem.Common
         /// 扫描板广播地址
         /// </summary>
         public static readonly ushort SCANBOARD_BROADCAST_ADDRESS = (ushort)0xFFFF;
+
+        /// <summary>
+        /// 全局广播地址 (the name the correction helpers of 025 use; the broadcast byte the other
+        /// addresses use)
+        /// </summary>
+        public static readonly byte GLOBAL_BROADCAST_ADDRESS = (byte)0xFF;
     }
 }

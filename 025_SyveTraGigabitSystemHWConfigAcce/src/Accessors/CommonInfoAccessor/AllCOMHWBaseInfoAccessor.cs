@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         {
             // The SN is stored only when the packet, the transfer and the ack all succeed. On
             // failure FirstSenderSN stays unset, but the chain still moves on.
-            if ((e as RecvedPackageRequestEventArgs).Request.PackResult == PackageResults.Success
+            if ((e as RecvedPackageRequestEventArgs).Request.PackResult == PackageResults.ok
                 && (e as RecvedPackageRequestEventArgs).Request.CommResult == CommResults.OK
                 && (e as RecvedPackageRequestEventArgs).Request.AckCode == 0)
             {

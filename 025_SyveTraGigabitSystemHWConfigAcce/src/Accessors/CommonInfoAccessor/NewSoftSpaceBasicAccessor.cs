@@ -735,7 +735,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         private bool CheckPackageResult(PackageBase Request)
         {
             return Request.AckCode == 0 && Request.CommResult == CommResults.SUCCESS
-                && Request.PackResult == PackageResults.PACKAGE_SUCCESS;
+                && Request.PackResult == PackageResults.ok;
         }
 
         private void NotifyWriteResult(CommonInfoCompeleteArgs args, SaveCommonInfoCompeleteCallBack callBack)

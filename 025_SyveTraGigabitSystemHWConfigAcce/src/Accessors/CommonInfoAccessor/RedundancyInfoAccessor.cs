@@ -328,7 +328,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             SystemLogCtrl.Debug(string.Format("#LD >> RedundancyInfoAccessor >> RequestComplete >> [{0}] packageRes:{1};comRes:{2};ackType:{3}", strTag, packageRes, comRes, ackType));
             // Any non-OK value among the ack, communication and package results counts as failure.
             // It is reported as Failed to whichever callback owns the tag.
-            if ((ackType != AckResults.OK) || (comRes != CommResults.OK) || (packageRes != PackageResults.Success))
+            if ((ackType != AckResults.OK) || (comRes != CommResults.OK) || (packageRes != PackageResults.ok))
             {
                 // A failure of either read step ends the load. The whole-block read is never
                 // issued after a failed header read.

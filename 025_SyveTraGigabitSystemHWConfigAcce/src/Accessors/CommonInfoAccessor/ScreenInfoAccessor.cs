@@ -720,7 +720,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         /// <returns>检查结果</returns>
         private bool CheckPackageResult(PackageBase Request)
         {
-            if (Request.AckCode != (byte)AckResults.OK || Request.CommResult != CommResults.OK || Request.PackResult != PackageResults.OK)
+            if (Request.AckCode != (byte)AckResults.OK || Request.CommResult != CommResults.OK || Request.PackResult != PackageResults.ok)
             {
                 return false;
             }
@@ -741,7 +741,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             {
                 // A failed header or file read falls back to the config space. A failed config
                 // read completes with any list already gathered.
-                if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.OK)
+                if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
                 {
                     //读屏体信息头失败，尝试读屏体配置信息
                     if (strTag == "ReadDviScreenHeaderInfo"

@@ -6,6 +6,7 @@ using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.Common;
 using Nova.Message.Common;
 using SyveTra.CorrectionProtocol;
+using ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
 using System.Drawing;
@@ -1618,8 +1619,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         /// </summary>
         private Boolean CheckPackageResult(PackageBase Request)
         {
-            if ((Request.AckCode != PackageRequestAckCodes.Ack_0x00) ||
-                           (Request.CommResult != CommResults.OK) || (Request.PackResult != PackageResults.OK))
+            if ((Request.AckCode != (byte)AckResults.ok) ||
+                           (Request.CommResult != CommResults.OK) || (Request.PackResult != PackageResults.ok))
                 return false;
 
             return true;
@@ -1637,7 +1638,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             {
 
                 if ((ackType != AckResults.Success) || (comRes != CommResults.OK) ||
-                                        (packageRes != PackageResults.OK))
+                                        (packageRes != PackageResults.ok))
                 {
                     if (strTag == "ReadDviScreenHeaderInfo" || strTag == "ReadDviScreenToFile")
                     {

@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             base.RequestComplete(packageRes, comRes, ackType, strTag, request);
             // Any transport, acknowledgement or package failure is reported as Timeout for the
             // operation named by the tag; failures under other tags produce no callback.
-            if (((ackType != AckResults.OK) || (comRes != CommResults.OK)) || (packageRes != PackageResults.OK))
+            if (((ackType != AckResults.OK) || (comRes != CommResults.OK)) || (packageRes != PackageResults.ok))
             {
                 if ((strTag == "ReadModulationHeaderInfo") || (strTag == "ReadModulationWholeInfo"))
                 {

@@ -471,6 +471,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
         ///串口调节方式
         /// </summary>
         SerialPort,
+        // The fast (net port) upload goes through DVI
+        NetPort = DVI,
     }
 
     /// <summary>
@@ -533,13 +535,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
     {
         UnKnown,
         Sync,
-        Async
+        Async,
+        // Names the DVI upload uses: asynchronous devices take DVI plus LSB, the others plain DVI
+        DVIPlusLsb = Async,
+        Dvi = Sync,
     }
 
     public enum StableSingleCoefUploadStrategyType
     {
         UnKnown,
         Common,
-        SpeedUp
+        SpeedUp,
+        // Names of the speed-up strategy the upload implementations use
+        Common2 = SpeedUp,
+        BrightDarkLineFix_SpeedUp = SpeedUp,
     }
 }

@@ -39,6 +39,9 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipMaker;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
+using Global = Nova.Lct.Framework.Global.Global;
+using Nova.Lct.Framework.Common.Other.AsyncCommand;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 {
@@ -2318,7 +2321,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 // reply from an earlier sender could set them.
                 completePackageRequestEvent = new CompletePackageRequestEventHandler((object sender, CompletePackageRequestEventArgs e) =>
                 {
-                    res = e.Request.PackResult == PackageResults.OK && e.Request.CommResult == CommResults.OK && e.Request.AckCode == 0;
+                    res = e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.OK && e.Request.AckCode == 0;
                     waitEvent.Set();
                 });
 
@@ -2570,38 +2573,38 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
         {
             if (_scanBdProperty != null && _scanBdProperty.ChipPropey is ChipGW6808ExtendProperty)//
             {
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue1 = data[0]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue2 = data[1]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue3 = data[2]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue4 = data[3]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue5 = data[4]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue6 = data[5]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue7 = data[6]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue8 = data[7]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue9 = data[8]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue10 = data[9]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue11 = data[10]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue12 = data[11]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue13 = data[12]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue14 = data[13]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue15 = data[14]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue16 = data[15]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue17 = data[16]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue18 = data[17]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue19 = data[18]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue20 = data[19]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue21 = data[20]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue22 = data[21]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue23 = data[22]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue24 = data[23]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue25 = data[24]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue26 = data[25]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue27 = data[26]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue28 = data[27]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue29 = data[28]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue30 = data[29]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue31 = data[30]);
-                ((_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue32 = data[31]);
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue1 = data[0];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue2 = data[1];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue3 = data[2];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue4 = data[3];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue5 = data[4];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue6 = data[5];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue7 = data[6];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue8 = data[7];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue9 = data[8];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue10 = data[9];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue11 = data[10];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue12 = data[11];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue13 = data[12];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue14 = data[13];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue15 = data[14];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue16 = data[15];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue17 = data[16];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue18 = data[17];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue19 = data[18];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue20 = data[19];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue21 = data[20];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue22 = data[21];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue23 = data[22];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue24 = data[23];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue25 = data[24];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue26 = data[25];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue27 = data[26];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue28 = data[27];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue29 = data[28];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue30 = data[29];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue31 = data[30];
+                (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigValue32 = data[31];
                 (_scanBdProperty.ChipPropey as ChipGW6808ExtendProperty).ConfigArray = data;
             }
         }
@@ -3157,8 +3160,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 ScannerPropertyReaderNew scannerP = new ScannerPropertyReaderNew(SoftwareSystemType.Talrerex, selectedPortName);
                 {
                     scannerP.Pos = new ScanBoardPosition() { PortIndex = tempScanBoardInfo.SenderIndex, ScanBdIndex = tempScanBoardInfo.ConnectIndex, SenderIndex = tempScanBoardInfo.PortIndex };
-                    CommonAsyncCommand commonAsyncCommand = new CommonAsyncCommand(new List<Func<object[], ResultData>>() { scannerP.ReadScanBdInfo },
-                     delegate (ResultData result)
+                    CommonAsyncCommand commonAsyncCommand = new CommonAsyncCommand(new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>() { scannerP.ReadScanBdInfo },
+                     delegate (Nova.Lct.Framework.Common.ResultData result)
                      {
                          if (result.GetDataObject is ScanBoardProperty)
                          {

@@ -48,6 +48,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
         /// <summary>
         /// 硬件超时
         /// </summary>
-        HardwareTimeout = 2
+        HardwareTimeout = 2,
+        // The name the common-correction upload uses for a passed check
+        表示合格 = Success,
     }
 }

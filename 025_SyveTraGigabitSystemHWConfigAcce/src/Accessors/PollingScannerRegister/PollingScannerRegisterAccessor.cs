@@ -586,19 +586,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
             ushort low = (ushort)REGISTERSTATE_ADDR;
             PackageRequestReadData requestReadData = new PackageRequestReadData(
                      portName: item.Com,
-                     targetAddr: 0xFE,
-                     senderAddr: item.Sender,
-                     scanAddrType: 0x01,// 先发送卡串口 0x01
-                     netPortAddr: item.Port,
-                     scanIndex: item.Scanner,
-                     high: high,
-                     low: low,
-                     packID: item.ID,
+                     scrAddr: 0xFE,
+                     desAddr: item.Sender,
+                     deviceType: 0x01,// 先发送卡串口 0x01
+                     portAddr: item.Port,
+                     scanBoardAddr: item.Scanner,
+                     highAddr: high,
+                     lowAddr: low,
+                     reserved2: item.ID,
                      timeout: CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                      tag: "",
-                     readDataCount: REGISTERSTATE_LEN,
-                     begEvent: null,
-                     endEvent: (sender, readResult) =>
+                     replyDataLength: REGISTERSTATE_LEN,
+                     beginRequestEvent: null,
+                     completeRequestEvent: (sender, readResult) =>
                      {
                          var rev = readResult.Request;
                          bool r = IsCompleteOK(readResult.Request);
@@ -639,19 +639,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
 
             PackageRequestReadData requestReadData = new PackageRequestReadData(
                      portName: scannerAddr.Com,
-                     targetAddr: 0xFE,
-                     senderAddr: scannerAddr.Sender,
-                     scanAddrType: 0x01,// 先发送卡串口 0x01
-                     netPortAddr: scannerAddr.Port,
-                     scanIndex: scannerAddr.Scanner,
-                     high: high,
-                     low: low,
-                     packID: 9,
+                     scrAddr: 0xFE,
+                     desAddr: scannerAddr.Sender,
+                     deviceType: 0x01,// 先发送卡串口 0x01
+                     portAddr: scannerAddr.Port,
+                     scanBoardAddr: scannerAddr.Scanner,
+                     highAddr: high,
+                     lowAddr: low,
+                     reserved2: 9,
                      timeout: CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                      tag: "",
-                     readDataCount: NCPRudection_LEN,
-                     begEvent: null,
-                     endEvent: (sender, readResult) =>
+                     replyDataLength: NCPRudection_LEN,
+                     beginRequestEvent: null,
+                     completeRequestEvent: (sender, readResult) =>
                      {
                          bool r = IsCompleteOK(readResult.Request);
 
@@ -691,19 +691,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
 
             PackageRequestReadData requestReadData = new PackageRequestReadData(
                      portName: scannerAddr.Com,
-                     targetAddr: 0xFE,
-                     senderAddr: scannerAddr.Sender,
-                     scanAddrType: 0x01,// 先发送卡串口 0x01
-                     netPortAddr: scannerAddr.Port,
-                     scanIndex: scannerAddr.Scanner,
-                     high: high,
-                     low: low,
-                     packID: 9,
+                     scrAddr: 0xFE,
+                     desAddr: scannerAddr.Sender,
+                     deviceType: 0x01,// 先发送卡串口 0x01
+                     portAddr: scannerAddr.Port,
+                     scanBoardAddr: scannerAddr.Scanner,
+                     highAddr: high,
+                     lowAddr: low,
+                     reserved2: 9,
                      timeout: CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT,
                      tag: "",
-                     readDataCount: REGISTERSTATE_LEN,
-                     begEvent: null,
-                     endEvent: (sender, readResult) =>
+                     replyDataLength: REGISTERSTATE_LEN,
+                     beginRequestEvent: null,
+                     completeRequestEvent: (sender, readResult) =>
                      {
                          var rev =  readResult.Request;
                          bool r = IsCompleteOK(readResult.Request);
@@ -986,7 +986,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
         /// </summary>
         protected bool IsCompleteOK(PackageBase pack)
         {
-            if (pack.PackResult != PackageResults.Success
+            if (pack.PackResult != PackageResults.ok
                 || pack.CommResult != CommResults.Completed
                 || pack.AckCode != 0)
             {
@@ -1008,7 +1008,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
                 return;
             }
 
-            if (e.Request.PackResult != PackageResults.Success
+            if (e.Request.PackResult != PackageResults.ok
                 || e.Request.CommResult != CommResults.Completed
                 || e.Request.AckCode != 0)
             {

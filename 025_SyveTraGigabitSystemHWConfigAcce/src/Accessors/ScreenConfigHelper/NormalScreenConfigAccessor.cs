@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
                     for (int i = 0; i < finalSendPackageList.Count; i++)
                     {
                         PackageBase sendPackage = finalSendPackageList[i];
-                        PackageReplyInfo result = CommonMethod.SendPackage(SoftwareSystemType.GigabitSystem, sendPackage);
+                        ResultData result = CommonMethod.SendPackage(SoftwareSystemType.GigabitSystem, sendPackage);
                         if (result.ReplyPackageResult != ReplyPackageResult.Succeed)
                         {
                             return false;

@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.Global;
 using System;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew

@@ -18,7 +18,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
         /// <summary>
         /// 写入内存中的数据
         /// </summary>
-        WriteMemData
+        WriteMemData,
+        // The send thread's name for the default data write
+        WriteAll = WriteData,
     }
 
 }

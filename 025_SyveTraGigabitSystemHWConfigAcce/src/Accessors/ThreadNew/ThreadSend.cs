@@ -464,7 +464,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
         /// </summary>
         private bool IsCompleteOK(PackageBase pack)
         {
-            return pack.PackResult == PackageResults.Success &&
+            return pack.PackResult == PackageResults.ok &&
                 pack.CommResult== CommResults.Success &&
                 pack.AckCode==0;
         }

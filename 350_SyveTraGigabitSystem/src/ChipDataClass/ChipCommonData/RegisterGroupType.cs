@@ -77,5 +77,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Names the RT5938SS_Com chip part (380) uses for the first and second groups.
         RegisterGroup_1st = FirstGroup,
         RegisterGroup_2nd = SecondGroup,
+        // Names the brightness step accessor (025) uses for the register group a gain command writes
+        Read_Register_Type1 = FirstGroup,
+        Write_Register_Type3 = ThirdGroup,
+        Write_Register_Type4 = FourthGroup,
     }
 }

@@ -14,6 +14,8 @@ using SyveTra.GigabitSystem.UI;
 using SyveTra.Message.Client;
 using SyveTra.LctCommon;
 using Nova.Lct.Framework.Common;
+using Nova.Lct.Framework.Common.Other.Iterator;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew
 {

@@ -5,7 +5,9 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.LctCommon;
 using Nova.Lct.Framework.Common;
+using Nova.Lct.Framework.Common.Other.Iterator;
 using System;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew
 {

@@ -20,8 +20,7 @@ using Nova.Lct.Framework.Common;
 using Nova.IO;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
-using static SyveTra.GigabitSystem.Common.SystemLogCtrl.DAL.Dao;
-using static SyveTra.GigabitSystem.DataClass.CalculateModes;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew
 {
@@ -172,7 +171,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             var equipmetDic = ((LCTServerMessageProxyAsyncDevice)_serverProxy).EquipmentTable;
             if (equipmetDic != null && equipmetDic.Count > 0
                 && (!string.IsNullOrEmpty(_commPort)) && equipmetDic.ContainsKey(_commPort) &&
-                HardwareInfo.HardwareInfoList.IsAsynchronous(equipmetDic[_commPort].ModuleID)
+                SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous((int)equipmetDic[_commPort].ModuleID)
                 )
                 return true;
             else return false;

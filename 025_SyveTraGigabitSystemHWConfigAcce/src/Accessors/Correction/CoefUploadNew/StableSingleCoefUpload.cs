@@ -11,6 +11,7 @@ using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadStrategy;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew
 {

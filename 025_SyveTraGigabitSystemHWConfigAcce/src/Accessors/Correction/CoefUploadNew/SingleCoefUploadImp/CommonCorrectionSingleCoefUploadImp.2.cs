@@ -11,11 +11,11 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using Nova.Lct.Framework.Common;
-using EquipmentControlAccessor = SyveTra.GigabitSystem.CoreFiles.AccessorRouter;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
 using System.Drawing;
+using DelayTimeOperation;
 
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUploadNew.SingleCoefUploadImp
 {
@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                         {
                             if (e.Request.AckCode == (int)AckResults.OK
                                 && e.Request.CommResult == CommResults.OK
-                                && e.Request.PackResult == PackageResults.OK)
+                                && e.Request.PackResult == PackageResults.ok)
                             {
                                 (baseSingleCoefUpload as FastSingleCoefUpload).AutoResetEvent.Set();
                             }

@@ -1,0 +1,97 @@
+namespace Nova.Lct.Framework.Common
+{
+    /// <summary>
+    /// 指令返回值 (written for the build: the tree does not hold this enum; only the names its
+    /// callers use). The codes follow the controller's reply codes that 028's Mars proxy copy
+    /// (BRARARIO.MarsProxy.Mode.ReplyPackageResult) gives: 0 success, -1 failure (the callers
+    /// also write it as (ReplyPackageResult)(-1)), 2 receive error, 6 not supported, 8 parameter
+    /// error, 9 exception, 10 data error, 11 cancelled, 254 unknown, 255 time-out. Names of the same
+    /// outcome are second names of that code; the outcomes that code list lacks are numbered
+    /// from 0x100 up, apart from it. The correction link's own result codes are another enum
+    /// (SyveTra.CorrectionProtocol.ReplyPackageResult, 425).
+    /// </summary>
+    public enum ReplyPackageResult
+    {
+        Success = 0,
+        Succeed = Success,
+        OK = Success,
+        ResultOk = Success,
+        Complete_OK = Success,
+
+        Fail = -1,
+        Failure = Fail,
+        ResultsFail = Fail,
+        OperatesFail = Fail,
+        PollingScannerRegister_Fail = Fail,
+
+        /// <summary>
+        /// 接收错误或超时
+        /// </summary>
+        ERR_COMMUICATION = 2,
+        DL_READ_SCANBOARD_ERROR = ERR_COMMUICATION,
+
+        /// <summary>
+        /// 操作不支持
+        /// </summary>
+        NotSupport = 6,
+        PortModuleNotSupported = NotSupport,
+        CurrentChipIsNotSupported = NotSupport,
+
+        /// <summary>
+        /// 参数错误
+        /// </summary>
+        ParaErr = 8,
+        CoordinateNotSet = ParaErr,
+
+        /// <summary>
+        /// 爆出异常
+        /// </summary>
+        ExceptionIn = 9,
+
+        /// <summary>
+        /// 传送的内容错误
+        /// </summary>
+        DataError = 10,
+        DataParseError = DataError,
+        ContentDateMismatchError = DataError,
+        PollingScannerRegister_DataError = DataError,
+
+        /// <summary>
+        /// 取消传送
+        /// </summary>
+        Stopped = 11,
+
+        /// <summary>
+        /// 未知错误
+        /// </summary>
+        Unknown = 254,
+        LocalUnKnownError = Unknown,
+        OtherError = Unknown,
+
+        /// <summary>
+        /// 超时错误
+        /// </summary>
+        TimeOut = 255,
+        Timeout = TimeOut,
+        LocalTimeOut = TimeOut,
+        ResultOutTime = TimeOut,
+        UpdateFail_TIME_OUT = TimeOut,
+
+        /// <summary>
+        /// 无结果 (no reply to match; not in the controller's code list)
+        /// </summary>
+        NoResult = 0x100,
+
+        /// <summary>
+        /// 成功，但回复消息未处理 (not in the controller's code list)
+        /// </summary>
+        ResultOkAndReturnMessageNotProcessed = 0x101,
+
+        /// <summary>
+        /// 继续 (a step done, more to come; not in the controller's code list)
+        /// </summary>
+        Continue = 0x102,
+        // Further second names
+        Successful = Success,
+    }
+}

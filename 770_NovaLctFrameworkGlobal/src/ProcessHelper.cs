@@ -1,0 +1,48 @@
+using System.Windows.Forms;
+
+namespace Nova.Lct.Framework.Global
+{
+    /// <summary>
+    /// 处理中提示窗口 (written for the build: the tree does not hold this class; only the members its
+    /// callers use): one tip window at a time, shown over its owner without blocking it, and closed
+    /// when the work is done.
+    /// </summary>
+    public static class ProcessHelper
+    {
+        private static Form _processForm;
+
+        /// <summary>
+        /// 显示处理中提示；已有提示时先关闭它
+        /// </summary>
+        public static void ShowProcessForm(Form owner, string message, bool canClose)
+        {
+            CloseProcessForm();
+            Form form = new Form
+            {
+                Text = message,
+                ControlBox = canClose,
+                FormBorderStyle = FormBorderStyle.FixedDialog,
+                StartPosition = owner == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent,
+                ShowInTaskbar = false,
+                Width = 360,
+                Height = 100,
+            };
+            form.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+            _processForm = form;
+            form.Show(owner);
+        }
+
+        /// <summary>
+        /// 关闭处理中提示（没有提示时不做任何事）
+        /// </summary>
+        public static void CloseProcessForm()
+        {
+            Form form = _processForm;
+            _processForm = null;
+            if (form != null && !form.IsDisposed)
+            {
+                form.Close();
+            }
+        }
+    }
+}
