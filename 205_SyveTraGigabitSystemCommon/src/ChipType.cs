@@ -818,6 +818,9 @@ namespace SyveTra.GigabitSystem.Common
         // block). Its first name is the LSChipEnum name that the LS hub starts the chip library with.
         public static readonly ChipType LS9005 = new ChipType(0x2D00);
         public static readonly ChipType TypeLS9005 = LS9005;
+        // Chips the hardware-config accessors (025) name with no code anywhere in the tree: numbered apart (0x2000 block).
+        public static readonly ChipType SONIX_LX6203 = new ChipType(0x2000);
+        public static readonly ChipType Xilinx3500 = new ChipType(0x2001);
         #endregion
 
         #region 重载

@@ -29,5 +29,16 @@ namespace SyveTra.CorrectionProtocol
         ScreenConnCorrect = 102,
         // The multi-batch area picker's (291) mode; no code was found, numbered apart.
         Correction = 103,
+
+        // The screen-operation names of 025 (单机/联机): one logic screen, or the combined
+        // physical screen whose logic screens are reached together (also in broadcast). No codes
+        // were found for them either, so they are numbered apart.
+        Single = 110,
+        SingleMachine = Single,
+        LogicDisplay = Single,
+        Comb = 111,
+        LianJi = Comb,
+        PhysicsDisplay = Comb,
+        Boadcast = Comb,
     }
 }

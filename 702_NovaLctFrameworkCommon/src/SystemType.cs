@@ -4,14 +4,18 @@ namespace Nova.Lct.Framework.Common
     /// 设备系统类型 (written for the build: the tree does not hold this enum; only the names its
     /// callers use). The multi-batch page (291's UC_BatchSetting) reports with it whether the
     /// selected sending card drives a synchronous or an asynchronous system, and its window
-    /// (Frm_MultiBatchControl) locks the step buttons for DynamicNew. Synchronous and
-    /// Asynchronous take the codes of SyveTra.GigabitSystem.Common.SystemType (0, 1); the tree
-    /// gives none for DynamicNew, numbered next.
+    /// (Frm_MultiBatchControl) locks the step buttons for DynamicNew; the main program sets it
+    /// (Global.G_SystemType) from the system it starts in, and in the interface system the
+    /// accessors skip the server's special packets. Synchronous and Asynchronous take the codes of
+    /// SyveTra.GigabitSystem.Common.SystemType (0, 1); the default system is the synchronous one;
+    /// the tree gives none for DynamicNew and Interface, numbered next.
     /// </summary>
     public enum SystemType
     {
         Synchronous = 0,
+        DefaultSystem = Synchronous,
         Asynchronous = 1,
         DynamicNew = 2,
+        Interface = 3,
     }
 }

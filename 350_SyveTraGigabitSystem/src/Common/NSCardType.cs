@@ -694,5 +694,25 @@ namespace SyveTra.GigabitSystem.Common
         Directedsend0801 = 0x2352,
         // The sending-card type the dehumidification window (106) starts from; no code for it in the tree, numbered apart.
         TalreRexCardC01 = 0x1060,
+        // Names the hardware-config accessors (025) use: NS_T10 is T10; the tree gives no codes for the others, so they are numbered apart (0x1820 up)
+        NS_T10 = T10,
+        STARPLUS_160 = 0x1820,
+        NS2000 = 0x1821,
+        NSArrayControllerCard = 0x1822,
+        NS_RECEICE_CARD = 0x1823,
+        BS8_R11A = 0x1824,
+        OS8_R11A = 0x1825,
+        OS8_R11B = 0x1826,
+        OS8_R11C = 0x1827,
+        OS8_R11D = 0x1828,
+        OS8_R11E = 0x1829,
+        OS8_Q11A = 0x182A,
+        OS8_Q11B = 0x182B,
+        OS8_Q11C = 0x182C,
+        OS8_R30B = 0x182D,
+        OS16_R30B = 0x182E,
+        OS8_Q26B = 0x182F,
+        OS8_Q27 = 0x1830,
+        OS8_Q27A = 0x1831,
     }
 }

@@ -103,5 +103,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SecondGroupRegister = SecondGroup,
         ThirdGroupRegister = ThirdGroup,
         FourthGroupRegister = FourthGroup,
+        // Names the brightness step accessor (025) uses for the register group a gain command writes
+        Read_Register_Type1 = FirstGroup,
+        Write_Register_Type3 = ThirdGroup,
+        Write_Register_Type4 = FourthGroup,
     }
 }
