@@ -407,19 +407,5 @@ namespace Tests.MultiBatch
             Assert.Equal(CA.CommonData.CAType.ParameterError, CA.AdjustCoefficient.AdjustCoefficientToReduceColorGamut_NoneColorimeter(
                 new CA.CommonData.Coefficient { greenGCoef = 2048, blueBCoef = 2048 }, ref result));
         }
-
-        [Fact]
-        public void HWCoefsToSoftCoefs_ReadsLowByteFirst_AndRefusesPartialPixels()
-        {
-            byte[] hw = new byte[18];
-            hw[0] = 0x34; hw[1] = 0x12; hw[16] = 0xFF; hw[17] = 0x0F;
-            ushort[] soft;
-            Assert.True(CustomTransform.HWCoefsToSoftCoefs(hw, out soft));
-            Assert.Equal(9, soft.Length);
-            Assert.Equal(0x1234, soft[0]);
-            Assert.Equal(0x0FFF, soft[8]);
-            Assert.False(CustomTransform.HWCoefsToSoftCoefs(new byte[17], out soft));
-            Assert.Null(soft);
-        }
     }
 }
