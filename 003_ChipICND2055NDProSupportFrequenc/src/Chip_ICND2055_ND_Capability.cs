@@ -21,6 +21,8 @@ using Nova.PDLayer.Plugins.ChipCommon.Helper;
 using Nova.SampleFrameWork.UI.Wpf.Controls;
 using Nova.PDLayer.Plugins.ChipCommon.Abstracts;
 
+using NovaNumberField = Common.Controls.NovaNumberField;
+
 namespace Chip_ICND2055_ND_Pro.SupportFrequency
 {
     [ChipChildAttribute(@"Chip_ICND2055_ND_Pro.ViewModel.UC_ICND2055_ND_Extend")]

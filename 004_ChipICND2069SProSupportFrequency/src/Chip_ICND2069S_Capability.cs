@@ -16,6 +16,8 @@ using Nova.PDLayer.Plugins.ChipCommon.Abstracts;
 using Nova.PDLayer.Plugins.ChipCommon.Helper;
 using Nova.SampleFrameWork.UI.Wpf.Controls;
 
+using NovaNumberField = Common.Controls.NovaNumberField;
+
 namespace Chip_ICND2069S_Pro.SupportFrequency
 {
     [ChipChild("Chip_ICND2069S_Pro.ExtendProperties.UC_ICND2069S_Extend")]

@@ -78,5 +78,25 @@ namespace Nova.PDLayer.Plugins.ChipCommon
         }
 
 
+
+        /// <summary>
+        /// The GCLK divider N a chip's 2-bit N field holds (the ICND2055_ND pages write the table's
+        /// N there as it is). PLACEHOLDER: the tree gives no decode; the field is N itself, and 0
+        /// (an unset field) reads as 1 so that the ratio never divides by zero.
+        /// </summary>
+        public static byte RegValueToGclkFreqN(byte regValue)
+        {
+            return regValue == 0 ? (byte)1 : regValue;
+        }
+
+        /// <summary>
+        /// The register value of a refresh split count (PartNumPerRef: 1, 2, 4 ... 32). PLACEHOLDER:
+        /// the tree gives no table; the value is the count itself, as the page writes a custom
+        /// count into the same field unchanged.
+        /// </summary>
+        public static byte GetGclkNumBySubField(byte subField)
+        {
+            return subField;
+        }
     }
 }

@@ -23,4 +23,12 @@ namespace ChipCommon.Interfaces
     public interface IFrequencyParamDerive
     {
     }
+
+    /// <summary>
+    /// Marks a chip's capability calculator (the plug-ins' *_Caculator classes, which the chip
+    /// pages call directly). Nothing calls through it.
+    /// </summary>
+    public interface ICommonCaculator
+    {
+    }
 }

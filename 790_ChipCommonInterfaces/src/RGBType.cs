@@ -26,5 +26,10 @@ namespace ChipCommon.Interfaces
         BLUE = B,
         /// <summary>接收卡寄存器组的 VRed，即 Register.V</summary>
         REDV = Misc,
+        // The names the chip plug-ins (005) write the same channels under.
+        Red = R,
+        Green = G,
+        Blue = B,
+        VRed = Misc,
     }
 }

@@ -32,6 +32,37 @@ namespace ChipCommon.Helper
             return GetDefaultGroupsBytes(scanboard);
         }
 
+        /// <summary>
+        /// The page's registers as a frequency block stores them (the register part of a V2.1
+        /// block, as ChipAbstract writes it): 8 bytes a register, R, G, B and V as 16-bit
+        /// little-endian words. Empty for null.
+        /// </summary>
+        public static byte[] GetSpecialGroupBytes(System.Collections.Generic.List<ChipCommon.Model.Register> registers)
+        {
+            if (registers == null)
+            {
+                return new byte[0];
+            }
+            byte[] bytes = new byte[registers.Count * 8];
+            for (int i = 0; i < registers.Count; i++)
+            {
+                var r = registers[i];
+                if (r == null)
+                {
+                    continue;
+                }
+                bytes[8 * i] = (byte)r.R;
+                bytes[8 * i + 1] = (byte)(r.R >> 8);
+                bytes[8 * i + 2] = (byte)r.G;
+                bytes[8 * i + 3] = (byte)(r.G >> 8);
+                bytes[8 * i + 4] = (byte)r.B;
+                bytes[8 * i + 5] = (byte)(r.B >> 8);
+                bytes[8 * i + 6] = (byte)r.V;
+                bytes[8 * i + 7] = (byte)(r.V >> 8);
+            }
+            return bytes;
+        }
+
         private static byte[] GetDefaultGroupsBytes(ReceiverCard scanboard)
         {
             var groups = scanboard?.ConstData?.ChipRegisterGroups;

@@ -26,7 +26,6 @@ using BRARARIO.ControllerMode.Equipment;
 using ThirdGenProtocolLib;
 using Chip_MBI5762A_ND_Pro.SupportFrequency2_1;
 using Chip_MBI5762A_ND_Pro.SupportFrequencyV3_1;
-using Nova.DMLayer.Object.ModuleData;
 using Common.Log;
 
 namespace Chip_MBI5762A_ND_Pro.ExtendProperties

@@ -12,7 +12,6 @@ using ChipCommon.Attributes;
 using ChipCommon.Interfaces;
 using ChipCommon.Enums;
 using Nova.Base.SplashToWPF;
-using Nova.PDLayer.Plugins.ChipCommon.UI;
 using ChipCommon.Model;
 using Chip_MBI5762A_ND_Pro.SmartSettings;
 using Common.SmartSetting.CommonData;

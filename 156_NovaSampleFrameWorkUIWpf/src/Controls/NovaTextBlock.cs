@@ -46,6 +46,12 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
         public static readonly DependencyProperty MaxValueProperty = DependencyProperty.Register(
             "MaxValue", typeof(decimal), typeof(NovaTextBlock), new PropertyMetadata(decimal.MaxValue));
 
+        /// <summary>Marks the shown value as out of range: the value is drawn in red.</summary>
+        public static readonly DependencyProperty IsErrorProperty = DependencyProperty.Register(
+            "IsError", typeof(bool), typeof(NovaTextBlock), new PropertyMetadata(false, OnLookChanged));
+
+        public bool IsError { get => (bool)GetValue(IsErrorProperty); set => SetValue(IsErrorProperty, value); }
+
         private readonly TextBlock _desc = new TextBlock { VerticalAlignment = VerticalAlignment.Center };
         private readonly TextBlock _text = new TextBlock { VerticalAlignment = VerticalAlignment.Center, TextTrimming = TextTrimming.CharacterEllipsis };
         private readonly TextBlock _tip = new TextBlock { VerticalAlignment = VerticalAlignment.Center, Margin = new Thickness(6, 0, 0, 0), Foreground = Brushes.Gray };
@@ -93,7 +99,7 @@ namespace Nova.SampleFrameWork.UI.Wpf.Controls
             _desc.Text = Desc;
             _desc.Foreground = DescForeground;
             _text.Text = (Text ?? string.Empty) + (Unit ?? string.Empty);
-            _text.Foreground = TextForeground;
+            _text.Foreground = IsError ? Brushes.Red : TextForeground;
             _text.MaxWidth = TextMaxWidth;
             _tip.Text = DescTip;
             _tip.Visibility = DescTipVisibility;

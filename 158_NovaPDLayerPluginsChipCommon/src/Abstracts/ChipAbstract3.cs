@@ -5,7 +5,6 @@ using System.Text;
 using Common.Controls;
 using Common.Log;
 using Common.ImageQuality.Helper;
-using ScanBoardAccessor.Opration;
 using Common.Params;
 using Common.Public.Enums;
 using Commom.Helper;

@@ -100,5 +100,14 @@ namespace Nova.PDLayer.Plugins.ChipCommon.Abstracts
         {
             OnUi(control, () => control.Visibility = visibility);
         }
+
+        /// <summary>
+        /// Shows the number field when isShown is set and collapses it otherwise (the ICND2069S
+        /// page shows its custom count only in manual mode).
+        /// </summary>
+        public static void SetControlCollapsed(this Common.Controls.NovaNumberField field, bool isShown)
+        {
+            SetControlVisible(field, isShown ? Visibility.Visible : Visibility.Collapsed);
+        }
     }
 }

@@ -50,5 +50,9 @@ namespace Nova.PDLayer.Plugins.ChipCommon
         Grayscale,
         NotDivideFreq,
         WorkMode,
+        // Groups the chip plug-ins (003, 004, 005) put their parameters in.
+        Advance,
+        FinallyCommon,
+        PartNumPerRef,
     }
 }

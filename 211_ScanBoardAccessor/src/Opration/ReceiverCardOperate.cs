@@ -5,7 +5,7 @@ using Nova.DMLayer.Object.ScanBoard;
 using Nova.SampleFrameWork.Common;
 using Nova.SILayer.HardwareWrapper.HWConfigAccessor;
 
-namespace ScanBoardAccessor.Opration
+namespace ScanBoardAccessor
 {
     /// <summary>
     /// Moves a receiving card's settings to and from the scan board's parameter blocks: the
