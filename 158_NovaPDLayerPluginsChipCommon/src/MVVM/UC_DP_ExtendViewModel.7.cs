@@ -10,6 +10,7 @@ using ChipCommon.Model;
 using Common.Public.Enums;
 using Nova.PDLayer.Plugins.ChipCommon;
 using Nova.PDLayer.Plugins.ChipCommon.Model;
+using LangSource = Nova.CommonUILib.Properties.Resources;
 using Nova.SampleFrameWork.UI.Wpf;
 using Nova.DMLayer.Common;
 using SI.ControllerTypeDefStandard;
