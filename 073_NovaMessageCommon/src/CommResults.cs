@@ -51,6 +51,8 @@ namespace Nova.IO.Port
         /// 通讯完成(the CFD435A extend page's name)
         /// </summary>
         Finish = Ok,
+        // Second name the FM6356 extend page (017) tests for a received reply.
+        ReceiveSucceed = Ok,
 
         /// <summary>
         /// 超时，没有回应

@@ -276,6 +276,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_FM6353 = new ChipType(182);
         [OneByteChip]
         public static readonly ChipType Chip_FM6356 = new ChipType(183); //2013.5.06 东林   单级驱动芯片，最大支持1024灰阶                , 与FM6353不同之处，数据传输和锁存时钟周期不同，9 bits vs. 10 Bits。其他相同。
+        // Names the FM6356 chip part (017) uses for the chip; its VB variant has no code in the tree and is numbered apart (0x1D80 block).
+        public static readonly ChipType FM6356 = Chip_FM6356, CHIP_6356 = Chip_FM6356, ChipFM6356 = Chip_FM6356, FM6356_2 = Chip_FM6356;
+        public static readonly ChipType ChipFM6356VB = new ChipType(0x1D80);
 
         [OneByteChip]
         public static readonly ChipType Chip_YY6018 = new ChipType(184);

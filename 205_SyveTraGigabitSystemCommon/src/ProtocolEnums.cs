@@ -1165,6 +1165,8 @@ namespace SyveTra.GigabitSystem.Common
         SixtyFourScan = Scan_64,
         // Name the CFD304 chip part (385) uses for one scan (static).
         S1 = Scan_static,
+        // Name the FM6356 chip part (017) uses for the static scan.
+        ST_STATIC = Scan_static,
         // Names the HX8932 plug-in (349) uses for existing values.
         SCAN1_32 = Scan_32,
 
@@ -1333,6 +1335,8 @@ namespace SyveTra.GigabitSystem.Common
         行串扫 = Serial,
         // Name the MY9758A chip part (332) uses for serial output (the serial colours share the shift units).
         SerialOut = Serial,
+        // Name the FM6356 scanner capability (017) uses for the drive whose serial colours are shifted in turn.
+        SCREEN_2R3G3B = Serial,
         // Names the ICND2100 chip part (266) uses (static, scattered logic); no code for them was found in the tree.
         StaticA = 0x12,
         cnts821x6 = 0x13,
@@ -2797,6 +2801,8 @@ namespace SyveTra.GigabitSystem.Common
         // Standard (8-bit, 256-entry gamma table) and high (10-bit, 1024-entry) definition, as the gamma builder (022) reads them.
         SD = Bit8,
         HD = Bit10,
+        // Name the FM6356 chip part (017) uses for its 10-bit corrected gamma table.
+        SEND_GAMMA_10BIT_CORRECT = Bit10,
 
         // Names and codes that the protocol parser (240) reads and writes.
         Auto = 0x00,

@@ -23,6 +23,11 @@ namespace Nova.Control.Button
         Raised = Raise,
         Below = Groove,
         /// <summary>
+        /// Second names the FM6356 page (017) uses for the pressed and raised states.
+        /// </summary>
+        Sunken = Groove,
+        Bump = Raise,
+        /// <summary>
         /// Second name the FM6518 page (132) uses for the raised state.
         /// </summary>
         ThreeD = Raise,

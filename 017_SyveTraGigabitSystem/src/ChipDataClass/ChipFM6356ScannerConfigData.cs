@@ -176,7 +176,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Only MBI5352 modules update the extended property, which is expected to be a
             // ChipFM6356RGBVExtendProperty.
-            if (scanBoardProperty.StandardLedModuleProp.DriverChipType==(byte)DriverChipType.MBI5352)
+            if (scanBoardProperty.StandardLedModuleProp.DriverChipType==(int)DriverChipType.MBI5352)
             {
                 ChipFM6356RGBVExtendProperty sbp = scanBoardProperty.ChipPropey as ChipFM6356RGBVExtendProperty;
                 sbp.UpdateParamer(scanBoardProperty);                

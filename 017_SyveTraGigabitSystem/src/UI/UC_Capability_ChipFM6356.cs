@@ -10,13 +10,9 @@ using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.UI.Common;
-using SyveTra.GigabitSystem.UI.Message;
 using SyveTra.GigabitSystem.UI.NewChip;
-using Nova.Message.CommonMessageDefine;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
-using SyveTra.ChipCommonUI;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -656,7 +656,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string tip = string.Empty;
                 // 通讯成功
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.ReceiveSucceed && e.Request.PackResult == PackageResults.Successful)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.ReceiveSucceed && e.Request.PackResult == PackageResults.ok)
                 {
                     // 最后一组寄存器发送完成
                     if (e.Request.Tag == "WriteRegistor_5")
@@ -776,7 +776,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     string tip = string.Empty;
                     // 通讯成功
-                    if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.ReceiveSucceed && e.Request.PackResult == PackageResults.Successful)
+                    if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.ReceiveSucceed && e.Request.PackResult == PackageResults.ok)
                     {
                         // 设定最低档
                         if (e.Request.Tag == "SendLowLevel")
