@@ -1337,6 +1337,8 @@ namespace SyveTra.GigabitSystem.Common
         SerialOut = Serial,
         // Name the FM6356 scanner capability (017) uses for the drive whose serial colours are shifted in turn.
         SCREEN_2R3G3B = Serial,
+        // Name the SM16389SF chip part (018) uses for the drive whose serial colours each add a full set of shift units.
+        test595 = Serial,
         // Names the ICND2100 chip part (266) uses (static, scattered logic); no code for them was found in the tree.
         StaticA = 0x12,
         cnts821x6 = 0x13,
@@ -1958,6 +1960,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
         Three_One_Normal = 0x19,
         PwmMode = 0x1A,
+        // Name the SM16389SF chip part (018) starts its realize type with (PWM mode).
+        PWM = PwmMode,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
         Spatial = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
@@ -2803,6 +2807,8 @@ namespace SyveTra.GigabitSystem.Common
         HD = Bit10,
         // Name the FM6356 chip part (017) uses for its 10-bit corrected gamma table.
         SEND_GAMMA_10BIT_CORRECT = Bit10,
+        // Name the SM16389SF chip part (018) uses for its gamma table with HD off (the 256-entry table).
+        EnableRandomGammaHDOff = Bit8,
 
         // Names and codes that the protocol parser (240) reads and writes.
         Auto = 0x00,

@@ -515,9 +515,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Each channel stores the count minus one in bits 6 to 0, giving 1 to 128. The
                 // getter reports the largest of the three channels, so channels that differ read
                 // as the maximum. The default register value 819 (0x333) gives 0x33 + 1 = 52.
-                int count1 = LCT.GigabitSystem.Common.UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[3], 6, 0) + 1; //小周期个数
-                int count2 = LCT.GigabitSystem.Common.UShortOperation.GetBitsValue(this.GreenProperty.RegisterArray[3], 6, 0) + 1; //小周期个数
-                int count3 = LCT.GigabitSystem.Common.UShortOperation.GetBitsValue(this.BlueProperty.RegisterArray[3], 6, 0) + 1; //小周期个数
+                int count1 = UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[3], 6, 0) + 1; //小周期个数
+                int count2 = UShortOperation.GetBitsValue(this.GreenProperty.RegisterArray[3], 6, 0) + 1; //小周期个数
+                int count3 = UShortOperation.GetBitsValue(this.BlueProperty.RegisterArray[3], 6, 0) + 1; //小周期个数
                 int max = Math.Max(Math.Max(count1, count2), count3);
                 return (byte)max;
             }
@@ -525,9 +525,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Setting 0 writes 0xFFFF into the field, and the getter then reads it back as
                 // 128.
-                this.RedProperty.RegisterArray[3] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[3], 6, 0, (ushort)(value - 1));
-                this.GreenProperty.RegisterArray[3] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[3], 6, 0, (ushort)(value - 1));
-                this.BlueProperty.RegisterArray[3] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[3], 6, 0, (ushort)(value - 1));
+                this.RedProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[3], 6, 0, (ushort)(value - 1));
+                this.GreenProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[3], 6, 0, (ushort)(value - 1));
+                this.BlueProperty.RegisterArray[3] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[3], 6, 0, (ushort)(value - 1));
             }
         }
 
@@ -550,9 +550,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RedProperty.RegisterArray[4] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[4], 4, 0, value);
-                this.GreenProperty.RegisterArray[4] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 4, 0, value);
-                this.BlueProperty.RegisterArray[4] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[4], 4, 0, value);
+                this.RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[4], 4, 0, value);
+                this.GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 4, 0, value);
+                this.BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[4], 4, 0, value);
             }
         }
 
@@ -574,9 +574,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                this.RedProperty.RegisterArray[5] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[5], 4, 0, value);
-                this.GreenProperty.RegisterArray[5] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[5], 4, 0, value);
-                this.BlueProperty.RegisterArray[5] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[5], 4, 0, value);
+                this.RedProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[5], 4, 0, value);
+                this.GreenProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[5], 4, 0, value);
+                this.BlueProperty.RegisterArray[5] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[5], 4, 0, value);
             }
         }
 
@@ -610,9 +610,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // 3 at register, means 4
                     realVal = 3;
                 }
-                this.RedProperty.RegisterArray[6] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[6], 1, 0, (ushort)realVal);
-                this.GreenProperty.RegisterArray[6] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[6], 1, 0, (ushort)realVal);
-                this.BlueProperty.RegisterArray[6] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[6], 1, 0, (ushort)realVal);
+                this.RedProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[6], 1, 0, (ushort)realVal);
+                this.GreenProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[6], 1, 0, (ushort)realVal);
+                this.BlueProperty.RegisterArray[6] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[6], 1, 0, (ushort)realVal);
             }
         }
 
@@ -636,9 +636,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Integer division drops the remainder, so setting 130 stores 32 and reads back as
                 // 128. The largest value that fits is 255 * 4 = 1020.
                 v = v / 4;
-                this.RedProperty.RegisterArray[8] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[8], 7, 0, (ushort)v);
-                this.GreenProperty.RegisterArray[8] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[8], 7, 0, (ushort)v);
-                this.BlueProperty.RegisterArray[8] = LCT.GigabitSystem.Common.UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[8], 7, 0, (ushort)v);
+                this.RedProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[8], 7, 0, (ushort)v);
+                this.GreenProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[8], 7, 0, (ushort)v);
+                this.BlueProperty.RegisterArray[8] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[8], 7, 0, (ushort)v);
             }
         }
 
@@ -889,7 +889,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.RT_SpecialGroup,
                 RegisterData = this.GetSpecialGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0
@@ -901,14 +901,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
 
-        public List<LCT.GigabitSystem.Common.ScanParamRegisterReadCmd> GetCurrentGainReadCmds()
+        public List<SyveTra.GigabitSystem.Common.ScanParamRegisterReadCmd> GetCurrentGainReadCmds()
         {
             List<ScanParamRegisterReadCmd> hsubParamTable = new List<ScanParamRegisterReadCmd>()
             {
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength = this.SpecialDataLen,
-                    Address = new LCT.GigabitSystem.Common.RegisterAddress()
+                    Address = new SyveTra.GigabitSystem.Common.RegisterAddress()
                     {
                         HightAddress = 0x1B00,
                         LowAddress = 0

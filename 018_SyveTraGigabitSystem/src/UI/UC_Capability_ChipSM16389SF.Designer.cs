@@ -7,12 +7,11 @@ using Nova.Control;
 using SyveTra.GigabitSystem.ChipDataClass;
 using System.Linq;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.ChipCommonUI.Grammar.Adaptation;
-using SyveTra.ChipCommonUI.Grammar.LanguageSet;
 using System.ComponentModel;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipSM16389SF
         : UC_Capability_Base, ICapabilityUserControl
     {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_SM16389SFExtend : UC_ChipExtendBase
     {
         /// <summary>

@@ -54,6 +54,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // point-data group the special group (0x1B000000).
         ScanParam = SecondGroup,
         PointData = SpecialGroup,
+        // Name the SM16389SF chip part (018) uses for the special group (0x1B000000).
+        RT_SpecialGroup = SpecialGroup,
         // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
         DriverIcRegister = FirstGroup,
         // Name the DP3246 common-project chip part (054) uses: a second name.
