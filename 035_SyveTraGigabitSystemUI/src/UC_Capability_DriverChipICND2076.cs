@@ -10,6 +10,7 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipDataClass;
+using PMNRStruct = Nova.PDLayer.Plugins.ChipCommon.PMNRStruct; // the clock-ratio rows (068)
 
 
 

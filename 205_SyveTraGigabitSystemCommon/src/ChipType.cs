@@ -689,6 +689,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_394 = new ChipType(394); //同 Chip_XM11203G
         public static readonly ChipType Chip_395 = new ChipType(395); //同 Chip_XM11206G
         public static readonly ChipType ICND2076 = new ChipType(167); //同 Chip_ICND2076 (名称见 245)
+        // The ICND2053 chip the ICND2076 capability page (035) tells apart; no code for it was found in the tree (0x1D80 block).
+        public static readonly ChipType ICND2053RGBV = new ChipType(0x1D82);
         public static readonly ChipType SCL8080 = new ChipType(121); //同 Chip_SCL8080 (名称见 081)
         public static readonly ChipType ChipType_SCL8080 = new ChipType(121); //同 Chip_SCL8080 (081)
         public static readonly ChipType CHIP8080 = new ChipType(121); //同 Chip_SCL8080 (081)

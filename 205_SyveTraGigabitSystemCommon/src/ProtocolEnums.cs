@@ -1167,6 +1167,8 @@ namespace SyveTra.GigabitSystem.Common
         S1 = Scan_static,
         // Name the FM6356 chip part (017) uses for the static scan.
         ST_STATIC = Scan_static,
+        // Name the ICND2076 capability page (035) uses for the static scan.
+        Scan_0 = Scan_static,
         // Names the HX8932 plug-in (349) uses for existing values.
         SCAN1_32 = Scan_32,
 
