@@ -113,6 +113,17 @@ namespace SyveTra.GigabitSystem.Files
         }
 
         /// <summary>
+        /// 按伽玛值或指定的指数（10倍值，如28即2.8）生成伽玛表，写入文件并返回伽玛表
+        /// (the form the MBI6033 chip part (087) calls with the exponent that
+        /// CustomTransform.RealGammaToLogicalGamma gives).
+        /// </summary>
+        public static byte[] WriteGammaTable(string fileName, double gamma, int grayscale, double lumratio, bool isSetExp,
+            byte exponent, LowGrayQueryMode queryMode, GrayRealizeType grayRealize)
+        {
+            return WriteGammaTable(fileName, isSetExp ? exponent / 10.0 : gamma, grayscale, lumratio, false, false, queryMode, grayRealize);
+        }
+
+        /// <summary>
         /// 把16位伽玛曲线截到指定灰度位数后写入文件并返回伽玛表
         /// </summary>
         /// <param name="fileName">文件名称</param>

@@ -320,6 +320,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_FM6555 = new ChipType(200); //2012.10.30  东林
         [OneByteChip]
         public static readonly ChipType Chip_MBI6033 = new ChipType(201);
+        // Names the MBI6033 chip part (087) uses for the chip.
+        public static readonly ChipType MBI6033 = Chip_MBI6033;
+        public static readonly ChipType GBLED_DRIVER_CHIP_MBI6033 = Chip_MBI6033;
         public static readonly ChipType Chip_SCL8061 = new ChipType(202); //2012.10.30
         [OneByteChip]
         public static readonly ChipType Chip_RT5965 = new ChipType(203); // 2012.11.30   台湾瑞侃.最高到1023

@@ -1358,6 +1358,8 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the DM413 chip part (086) uses for the drive whose serial colours are clocked one after another.
         BRT6136Series = Serial,
+        // Name the MBI6033 chip part (087) uses for multi-colour serial input (each colour shifted in turn).
+        InputMulti = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
         // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.

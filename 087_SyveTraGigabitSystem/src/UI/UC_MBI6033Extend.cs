@@ -181,7 +181,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             string strCfmInfo = string.Empty;
-            if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)
+            if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
             {
 
                 // The three groups each complete separately. Success is reported only for the last
