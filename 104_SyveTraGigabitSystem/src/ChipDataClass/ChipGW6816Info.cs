@@ -2,7 +2,6 @@ using SyveTra.GigabitSystem.Common;
 
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.GW6216.chipconfig.ConfigFile;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

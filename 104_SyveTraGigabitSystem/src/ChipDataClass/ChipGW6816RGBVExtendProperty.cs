@@ -6,6 +6,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass

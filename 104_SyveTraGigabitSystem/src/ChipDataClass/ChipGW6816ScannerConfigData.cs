@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.GW6216.chipconfig.ConfigFile;
 using SyveTra.GigabitSystem.Files;
 
 

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipGW6816 : UC_Capability_Base, ICapabilityUserControl
     {
         #region 属性
@@ -470,6 +471,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// 芯片类型 GW6816自动呼出参数项面板
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_AutoSetStepHomeBase))]
     public class UC_GW6816AutoSetStepHome : UC_AutoSetStepHomeBase
     {
         private ChipGW6816Info _chipInfo;

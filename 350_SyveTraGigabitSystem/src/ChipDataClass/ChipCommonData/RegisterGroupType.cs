@@ -56,6 +56,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         PointData = SpecialGroup,
         // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
         DriverIcRegister = FirstGroup,
+        // Name the GW6816 chip part (104) uses for its gain group (sent at 0x0200/141, the first group).
+        instructionRegisterGroup = FirstGroup,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         RGT_FIRST_GROUP = FirstGroup,
         // Names the CFD455J chip part (144) uses: its third group is the third group, its sixth group the
