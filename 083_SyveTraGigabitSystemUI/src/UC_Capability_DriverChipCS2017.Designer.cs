@@ -923,7 +923,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label label_TDelayNum;
         private System.Windows.Forms.Label label_LineScanTime1;
         private System.Windows.Forms.NumericUpDown numericUpDown_TDelayNum;        
-        private Control.ModuleCabinetControl.NumTextBox numTextBox_GrayScale;
+        private Nova.Control.ModuleCabinetControl.NumTextBox numTextBox_GrayScale;
         private System.Windows.Forms.CheckBox checkBox_ShadowEliminationEnhancedEnable;
         private System.Windows.Forms.NumericUpDown numericUpDown_ShadowEliminationPotentialLevel;
         private System.Windows.Forms.Label label_ShadowEliminationPotentialLevel;
@@ -940,7 +940,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.NumericUpDown numericUpDown_LineBlankVoltage;
         private System.Windows.Forms.Label label_StartScan1;
         private System.Windows.Forms.Label label_LineBlankVoltage;
-        private Control.ComboBoxWithTooltip comboBox_EliminationMode;
+        private Nova.Control.ComboBoxWithTooltip comboBox_EliminationMode;
         private System.Windows.Forms.Label label_EliminationMode;
     }
 }

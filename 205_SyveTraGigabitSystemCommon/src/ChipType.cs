@@ -272,6 +272,33 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_CS2017 = new ChipType(180); //2012.5.10 长盛科技，类似51C,512灰阶
         [OneByteChip]
         public static readonly ChipType Chip_CS2017S = new ChipType(181); //2012.5.10 长盛科技，CS2017的改版
+        // Names the CS2017 capability page (083) uses: its own chip, ICN2065 and TLC5958 (the only chips of those numbers);
+        // the other chips it tests for have no code in the tree, so they are numbered apart (0x1E00 block).
+        public static readonly ChipType _2017 = Chip_CS2017;
+        public static readonly ChipType _2065 = Chip_ICN2065;
+        public static readonly ChipType _5958 = Chip_TLC5958;
+        public static readonly ChipType _2095 = new ChipType(0x1E00);
+        public static readonly ChipType _MBI5258G = new ChipType(0x1E01);
+        public static readonly ChipType _MBI5164GS = new ChipType(0x1E02);
+        public static readonly ChipType _108 = new ChipType(0x1E03);
+        public static readonly ChipType _88 = new ChipType(0x1E04);
+        public static readonly ChipType _9918 = new ChipType(0x1E05);
+        public static readonly ChipType _6964 = new ChipType(0x1E06);
+        public static readonly ChipType _MBI5124V = new ChipType(0x1E07);
+        public static readonly ChipType _8003 = new ChipType(0x1E08);
+        public static readonly ChipType _174 = new ChipType(0x1E09);
+        public static readonly ChipType _116 = new ChipType(0x1E0A);
+        public static readonly ChipType _16S = new ChipType(0x1E0B);
+        public static readonly ChipType _6M = new ChipType(0x1E0C);
+        public static readonly ChipType _6230 = new ChipType(0x1E0D);
+        public static readonly ChipType _71 = new ChipType(0x1E0E);
+        public static readonly ChipType _99 = new ChipType(0x1E0F);
+        public static readonly ChipType _112 = new ChipType(0x1E10);
+        public static readonly ChipType _5958N = new ChipType(0x1E11);
+        public static readonly ChipType _74 = new ChipType(0x1E12);
+        public static readonly ChipType _86 = new ChipType(0x1E13);
+        public static readonly ChipType _132 = new ChipType(0x1E14);
+        public static readonly ChipType _161 = new ChipType(0x1E15);
         [OneByteChip]
         public static readonly ChipType Chip_FM6353 = new ChipType(182);
         [OneByteChip]

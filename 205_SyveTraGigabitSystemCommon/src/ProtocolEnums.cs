@@ -384,6 +384,11 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 common-project chip part (054) uses: HG is the high-light mode (it indexes the mode-name table); GRAY_MODE_75 has no code in the tree, so it is numbered apart.
         GRAYMODE_HG = Highlight,
         GRAY_MODE_75 = 0x1200,
+        // Names the CS2017 capability page (083) uses: they index the mode-name table (HL low, HR normal, HG high, LL lower-low).
+        HL = Lowlight,
+        HR = Normallight,
+        HG = Highlight,
+        LL = LowerLowLight,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         Quadratic = 0x1201,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
@@ -1131,6 +1136,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan3851 = 0x1500,
         // Name the CFD435A capability page (021) uses for the same fixed-timing scan mode (blank 5, control end 4, row change 3).
         Scan = Scan3851,
+        // Name the CS2017 capability page (083) uses for the same fixed-timing 1/4 scan mode (blank 5, control end 4, row change 3).
+        ScanType1_4_Mode3 = Scan3851,
         // The scan type the AXS6018 wizard (096) gives full-colour screens; no code for it was found in the tree, so it is numbered apart.
         TypeHalf = 0x2C00,
         // The scan mode the FM6518 capability page (132) computes the refresh rate from the GCLK count for (its comment: 1/4 scan);
@@ -1937,6 +1944,9 @@ namespace SyveTra.GigabitSystem.Common
         Soft = 0x1209,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         ByScanning = 0x120A,
+        // Names the CS2017 capability page (083) uses (static sub-fields, four-point sub-field parts); no code for them was found, so they are numbered apart.
+        HighLevel = 0x1E00,
+        FourPoint = 0x1E01,
         // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
         SoftByTable = 0x2C00,
         // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found
@@ -3313,6 +3323,8 @@ namespace SyveTra.GigabitSystem.Common
         Query0 = None,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         LGQM_BY_BOARD = 0x1A00,
+        // The CS2017 capability page's (083) initial query mode; no code for it was found in the tree, so it is numbered apart.
+        _250US_125ns = 0x1E00,
 
         // Names the RT5938SS_Com chip part (380) uses (its 15-bit and 20-bit gray realizations, which take 2 and 3
         // bits off the gray depth); no code for them was found in the tree, so they are numbered apart.
