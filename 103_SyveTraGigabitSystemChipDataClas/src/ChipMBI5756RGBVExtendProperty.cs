@@ -2,6 +2,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using System.Xml.Serialization;
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -23,7 +24,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public ChipMBI5756RGBVExtendProperty()
         {
-            ChipType = new ChipType(392, _isUseTestVersion: false);
+            ChipType = new ChipType(392, false);
             _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
         }
 

@@ -12,6 +12,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// UC_Capability_ChipMBI5756
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipMBI5756 : UC_Capability_Base, ICapabilityUserControl
     {
         private ScanBoardProperty _scanBdProperty = null;   //扫描板属性

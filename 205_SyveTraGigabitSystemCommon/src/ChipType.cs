@@ -541,6 +541,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_XM11203G = new ChipType(394); //最高512灰阶，带静态白平衡,由第一个Bit来控制。奕达
         public static readonly ChipType Chip_XM11206G = new ChipType(395); //最高512灰阶，带静态白平衡和模组GAMMA校正功能。第一个bit控制白平衡功能 
         public static readonly ChipType Chip_MBI5756 = new ChipType(392);
+        // Name the MBI5756 chip part (103) uses for the chip.
+        public static readonly ChipType MBI5756 = Chip_MBI5756;
         public static readonly ChipType Chip_CFD955C = new ChipType(400);
         public static readonly ChipType Chip_FM65128 = new ChipType(402); //东林。视频屏驱动。
         public static readonly ChipType Chip_UA9264A = new ChipType(403); //全彩视频屏驱动

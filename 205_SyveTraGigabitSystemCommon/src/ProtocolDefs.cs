@@ -171,6 +171,8 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         CurrentRange1 = 0,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        max12Percent = 0x1E00,
         CurrentRange2 = 1,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRangeNormal = 0x3870,
@@ -215,6 +217,8 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         CurrentRising1 = 0,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        hour003 = 0x1E00,
         CurrentRising2 = 1,
         CurrentRising3 = 2,
         CurrentRising4 = 3,
@@ -351,6 +355,8 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         ModuleFlash = 1,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        FirmwareCoef = 0x1E00,
         ScanBoardFlash = 0,
         Unknown = 0xff,
         // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
@@ -390,6 +396,8 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         FourDoor = 1,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        CommonIrCabinetOpen = 0x1E00,
         None = 0,
         ThreeDoor = 2,
         // Cabinet kinds the hub part (350) uses; the table keeps the type in a nibble, so these take the
@@ -527,6 +535,8 @@ namespace SyveTra.GigabitSystem.Common
     {
         // Fields
         Horizontal = 0,
+        // Name the MBI5756 smart setting (103) uses for left to right.
+        DataDirectionFromLeftToRight = Horizontal,
         Unknown = 0xff,
         Vertical = 1,
         // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).

@@ -177,6 +177,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 从右往左
         /// </summary>
         RightLeft = 0x00,
+        // Names the MBI5756 smart setting (103) uses for the two horizontal cascades (it treats them alike).
+        CascadeDiretionH = LeftRight,
+        CascadeDiretionL = RightLeft,
         /// <summary>
         /// 从左往右
         /// </summary>
@@ -389,6 +392,8 @@ namespace SyveTra.GigabitSystem.Common
         HR = Normallight,
         HG = Highlight,
         LL = LowerLowLight,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        ExpandMode = 0x1E00,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         Quadratic = 0x1201,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
@@ -1138,6 +1143,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan = Scan3851,
         // Name the CS2017 capability page (083) uses for the same fixed-timing 1/4 scan mode (blank 5, control end 4, row change 3).
         ScanType1_4_Mode3 = Scan3851,
+        // Name the MBI5756 smart setting (103) uses for the 64-line scan.
+        ScanType64 = Scan_64,
         // The scan type the AXS6018 wizard (096) gives full-colour screens; no code for it was found in the tree, so it is numbered apart.
         TypeHalf = 0x2C00,
         // The scan mode the FM6518 capability page (132) computes the refresh rate from the GCLK count for (its comment: 1/4 scan);
@@ -1367,6 +1374,9 @@ namespace SyveTra.GigabitSystem.Common
         BRT6136Series = Serial,
         // Name the MBI6033 chip part (087) uses for multi-colour serial input (each colour shifted in turn).
         InputMulti = Serial,
+        // Names the MBI5756 chip part (103) uses for the drive whose serial colours are shifted in turn.
+        PARALLEL_SERIAL_OUTPUT = Serial,
+        ScreenTypeSerialDrive = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
         // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.
@@ -1947,6 +1957,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CS2017 capability page (083) uses (static sub-fields, four-point sub-field parts); no code for them was found, so they are numbered apart.
         HighLevel = 0x1E00,
         FourPoint = 0x1E01,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        SeventhShutOff = 0x1E02,
         // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
         SoftByTable = 0x2C00,
         // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found
@@ -3107,6 +3119,8 @@ namespace SyveTra.GigabitSystem.Common
         ///  整组贝塞尔参数
         /// </summary>
         AllGammaPara = 0X00,
+        // Name the MBI5756 chip part (103) uses; no code for it was found, so it is numbered apart.
+        ADJUST_START16BIT = 0x1E00,
 
         /// <summary>
         ///  仅调贝塞尔系数
@@ -3188,6 +3202,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 慢速
         /// </summary>
         Slow = 0,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        LineSping = 0x1E00,
 
         /// <summary>
         /// 快速
@@ -3325,6 +3341,8 @@ namespace SyveTra.GigabitSystem.Common
         LGQM_BY_BOARD = 0x1A00,
         // The CS2017 capability page's (083) initial query mode; no code for it was found in the tree, so it is numbered apart.
         _250US_125ns = 0x1E00,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        UseHost = 0x1E01,
 
         // Names the RT5938SS_Com chip part (380) uses (its 15-bit and 20-bit gray realizations, which take 2 and 3
         // bits off the gray depth); no code for them was found in the tree, so they are numbered apart.

@@ -127,6 +127,15 @@ namespace SyveTra.GigabitSystem.Common
         /// 模组长宽设定
         /// </summary>
         Module = 0,
+        // Steps the MBI5756 smart setting (103) runs through; no codes for them were found, so they are numbered apart (0x1E00 block); its end step is the finish.
+        AUTOSET_STEP_Start = 0x1E00,
+        AUTOSET_STEP_CUR_SCAN_TYPE = 0x1E01,
+        AUTOSET_STEP_IC_JUDGE = 0x1E02,
+        AUTOSET_STEP_LV_DEFAULT_FILE = 0x1E03,
+        AUTOSET_STEP_GCLK_RATE = 0x1E04,
+        AUTOSET_STEP_UNIT_SHIFT_BLANK = 0x1E05,
+        AUTOSET_STEP_REF_NUM_VS = 0x1E06,
+        AUTOSET_STEP_End = New_Complete,
 
         /// <summary>
         /// OE大小设置
@@ -384,6 +393,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 低然有效
         /// </summary>
         Low = 0,
+        // Name the MBI5756 chip part (103) uses for the low-active level.
+        LOW_EFFECTIVE = Low,
 
         /// <summary>
         /// 高电平有效

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+using RegisterAddress = SyveTra.GigabitSystem.Common.RegisterAddress;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System;
 
@@ -575,7 +576,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
         {
             
 
-            bool scanReSet = param.SmartSetMode;
+            bool scanReSet = param.SmartSetMode == SmartSetMode.SmartMode;
 
             // 特殊功能
             byte byteAddrExtend = param.AddrExtend;
