@@ -4,8 +4,8 @@ using System.ComponentModel.Composition;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.ChipDataClass.ChipAutoSetParamLimit;
-using SyveTra.GigabitSystem.ChipDataClass.ChipCommonDefinition;
+// (unused using of SyveTra.GigabitSystem.ChipDataClass.ChipAutoSetParamLimit dropped: no part holds that namespace)
+// (unused using of SyveTra.GigabitSystem.ChipDataClass.ChipCommonDefinition dropped: no part holds that namespace)
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -668,7 +668,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanParamList = new List<ScanParamRegisterSendCmd>();
             // Entering the point-distribution table is a single write of one zero byte to this
             // register. It is followed by a 1000 ms delay so the card can switch modes.
-            RegisterAddress addr = new RegisterAddress()
+            Common.RegisterAddress addr = new Common.RegisterAddress()
             {
                 HightAddress = 0x200,
                 LowAddress = 0x104

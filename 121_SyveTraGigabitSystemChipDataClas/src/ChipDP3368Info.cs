@@ -3,7 +3,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.ChipCommonUI;
+// (unused using of SyveTra.GigabitSystem.ChipCommonUI dropped: no part holds that namespace)
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -730,7 +730,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // The high word 0x1B00 with low word 0 is the same address as
                         // SpecialRegisterAddr 0x1B000000. The whole 112-byte group is sent in one
                         // command.
-                        Address = new RegisterAddress {HightAddress = Convert.ToUInt16(0x1B00), LowAddress = 0},    
+                        Address = new ChipCommonData.RegisterAddress {HightAddress = Convert.ToUInt16(0x1B00), LowAddress = 0},    
                         RegisterData = this.GetSpecialGroupBytes(),
                         RegisterType = RegisterGroupType.NormalRegistor,
                         }

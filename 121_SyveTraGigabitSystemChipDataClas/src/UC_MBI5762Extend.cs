@@ -18,6 +18,7 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_MBI5762Extend : UC_ChipExtendBase
     {
         #region 字段
@@ -552,13 +553,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             _extendProperty.RemoveBadPoints = CheckBox_RemoveBadPoints.Checked;
             int redGain = 0, greenGain = 0, blueGain = 0;
-            uC_ChipCurrentGain1.GetCurrentGain(ref redGain, ref greenGain, ref blueGain);
+            uC_ChipCurrentGain1.GetCurrentGain(out redGain, out greenGain, out blueGain);
             _extendProperty.RedGain = redGain;
             _extendProperty.GreenGain = greenGain;
             _extendProperty.BlueGain = blueGain;
 
             int _temredGain = 0, _temgreenGain = 0, _temblueGain = 0;
-            uC_ChipCurrentGain2.GetCurrentGain(ref _temredGain, ref _temgreenGain, ref _temblueGain);
+            uC_ChipCurrentGain2.GetCurrentGain(out _temredGain, out _temgreenGain, out _temblueGain);
             _extendProperty.RemoveBadPointsRedGain = _temredGain;
             _extendProperty.RemoveBadPointsGreenGain = _temgreenGain;
             _extendProperty.RemoveBadPointsBlueGain = _temblueGain;

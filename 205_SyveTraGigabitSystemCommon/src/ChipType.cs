@@ -489,6 +489,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_ICND2270 = new ChipType(384);
         public static readonly ChipType Chip_ICND2270V3 = new ChipType(398);
         public static readonly ChipType Chip_DP3368 = new ChipType(319);
+        // Names the DP3368 chip part (121) uses for the chip.
+        public static readonly ChipType DP3368 = Chip_DP3368;
+        public static readonly ChipType CHIP_TYPE_DP3368 = Chip_DP3368;
 
         public static readonly ChipType Chip_CFD8385 = new ChipType(363); // 长峰。环境亮度控制功能驱动
         public static readonly ChipType Chip_CFD8365 = new ChipType(387); //长峰
@@ -814,6 +817,14 @@ namespace SyveTra.GigabitSystem.Common
         public static implicit operator ChipType(int chipCode)
         {
             return new ChipType(chipCode);
+        }
+
+        /// <summary>
+        /// Lets a chip named by ChipTypeEnum be used where a chip is expected (121 assigns and builds chips from it).
+        /// </summary>
+        public static implicit operator ChipType(ChipTypeEnum chipType)
+        {
+            return new ChipType((int)chipType);
         }
 
         public static explicit operator int(ChipType chip)

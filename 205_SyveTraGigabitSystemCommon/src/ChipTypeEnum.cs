@@ -9,6 +9,9 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>TL3102UD (its plug-in, 323, gives 0x0107)</summary>
         TL3102UDType = 0x0107,
 
+        /// <summary>DP3368 (its plug-in, 121, gives 319; ChipType.Chip_DP3368)</summary>
+        ChipDP3368 = 319,
+
         /// <summary>ICND1065 (its plug-in, 381, gives 0x0126; ChipType.Chip_ICND1065)</summary>
         ICND1065 = 0x0126,
 

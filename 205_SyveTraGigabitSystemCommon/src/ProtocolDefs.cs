@@ -172,6 +172,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         CurrentRange1 = 0,
         CurrentRange2 = 1,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        Mode_100 = 0x1F00,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRangeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -218,6 +220,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising2 = 1,
         CurrentRising3 = 2,
         CurrentRising4 = 3,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        Mode_250 = 0x1F00,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -353,6 +357,8 @@ namespace SyveTra.GigabitSystem.Common
         ModuleFlash = 1,
         ScanBoardFlash = 0,
         Unknown = 0xff,
+        // Name the DP3368 auto-set (121) uses for coefficients from a local file.
+        SourceLocal = Local,
         // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
         READ_FROM_BOX = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -391,6 +397,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         FourDoor = 1,
         None = 0,
+        // Name the DP3368 chip part (121) uses for common irregular cabinets switched off.
+        ClosedComIrMode = None,
         ThreeDoor = 2,
         // Cabinet kinds the hub part (350) uses; the table keeps the type in a nibble, so these take the
         // next free codes below 16 (none was found in the tree).
@@ -529,6 +537,8 @@ namespace SyveTra.GigabitSystem.Common
         Horizontal = 0,
         Unknown = 0xff,
         Vertical = 1,
+        // Name the DP3368 chip part (121) uses for data running along the rows first.
+        HorizontalFirst = Horizontal,
         // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).
         DataDirectionType_LFhost = Horizontal,
         // Names the point-detect part (379) uses: data along the rows, so the scan line steps down Y.

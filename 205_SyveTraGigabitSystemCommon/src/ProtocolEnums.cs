@@ -194,6 +194,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Horizontal cascades of the DP3368 chip part (121), from the top and from the bottom; no code for them in the tree (numbered apart).
+        HorTop = 0x1F00,
+        HorDown = 0x1F01,
         // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
         ModCascade_ColumnFrist = 0x3870,
         ModCascade_ColumnComp = 0x3871,
@@ -341,6 +344,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 正常灰阶
         /// </summary>
         Normallight = 0x01,
+        // Name the DP3368 chip part (121) uses for the default (normal) gray mode.
+        Mode_1 = Normallight,
         /// <summary>
         /// 高灰阶
         /// </summary>
@@ -537,6 +542,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 4/8串口扫描类
         /// </summary>
         Scanner,
+        // Name the DP3368 chip part's extend page (121) sends to the receiving cards under.
+        SCANBOARD_UNIT = Scanner,
         /// <summary>
         /// 扫描板类（Scanner 的别名）
         /// </summary>
@@ -844,6 +851,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态64扫
         /// </summary>
         Scan_64 = 0x40,
+        // Name the DP3368 chip part (121) uses for 1/64 scan (also its loop bound over the scan counts).
+        Scan1_64 = Scan_64,
         /// <summary>
         /// 动态65扫
         /// </summary>
@@ -1191,6 +1200,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高电平有效
         /// </summary>
         HighEnable = 0x00,
+        // Name the DP3368 chip part (121) uses.
+        EnableHigh = HighEnable,
         /// <summary>
         /// 低电平有效
         /// </summary>
@@ -1319,6 +1330,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 1扫串行
         /// </summary>
         Serial = 0x05,
+        // Drive types of the DP3368 chip part (121): the Cs700 drive (32 logical data groups) and the SPLC16D direct-drive module
+        // (shift count times the serial colours, as LW1617); no code for them in the tree, so they are numbered apart (0x1F00 block).
+        Cs700 = 0x1F00,
+        SPLC16D = 0x1F01,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1887,6 +1902,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高对比方式(LBD）
         /// </summary>
         BrightEfficiency = 5,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        NewMethod = 0x1F00,
         // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
         BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
@@ -2803,6 +2820,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 8位视频源模式
         /// </summary>
         Bit8 = 0x05,
+        // Name the DP3368 chip part (121) passes its gamma generator for HD switched off.
+        Disable = Close,
         // The gamma mode the chip tool chain (387) builds its tables with; no code for it was found, so it is numbered apart (0x3870 block).
         Normal_Level = 0x3870,
 
@@ -3119,6 +3138,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知方式
         /// </summary>
         Unknown = 0x03,
+        // Name the DP3368 chip part (121) uses for no gamma stretch reference.
+        Invalid = Unknown,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
         // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.
@@ -3191,6 +3212,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 快速
         /// </summary>
         Fast = 1,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        Mode_2 = 0x1F00,
         // Name the chip tool chain (387) uses for the medium speed.
         DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -3384,6 +3407,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 270度
         /// </summary>
         R_270,
+        // Name the DP3368 chip part (121) uses.
+        Angle_270 = R_270,
         /// <summary>
         /// 360度
         /// </summary>

@@ -232,6 +232,20 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         }
 
         /// <summary>
+        /// 设置NumericUpDown的小数值（如耦合系数），超出范围时取边界值
+        /// </summary>
+        public void SetNumericUpDownControlValue(Control ctrl, decimal realValue)
+        {
+            NumericUpDown numericUpDown = ctrl as NumericUpDown;
+            if (numericUpDown == null)
+            {
+                return;
+            }
+            numericUpDown.Value = Math.Min(Math.Max(realValue, numericUpDown.Minimum), numericUpDown.Maximum);
+            numericUpDown.Text = numericUpDown.Value.ToString();
+        }
+
+        /// <summary>
         /// 设置ComboBox的选中项，非ComboBox、空列表或越界的索引不做处理
         /// </summary>
         public void SetComBoxControlValue(Control ctrl, int selectedIndex)

@@ -11,5 +11,7 @@ namespace Nova.Lct.Framework.Common
         /// </summary>
         WithWaitForm = 0,
         WaitingAnimation = WithWaitForm,
+        // Name the DP3368 extend page (121) uses: a command run the usual way, behind the wait form.
+        Normal = WithWaitForm,
     }
 }

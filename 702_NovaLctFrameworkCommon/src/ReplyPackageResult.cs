@@ -39,5 +39,7 @@ namespace Nova.Lct.Framework.Common
         /// 通讯错误
         /// </summary>
         ERR_COMMUICATION = 6,
+        // The send failure the DP3368 extend page (121) reports; numbered apart (0x1F00 block).
+        ServiceException = 0x1F00,
     }
 }

@@ -222,6 +222,16 @@ namespace SyveTra.GigabitSystem.Common
         /// 无，开始都
         /// </summary>
         None = 19,
+        // Steps of the DP3368 chip part (121): colour order, scan, point distribution and end are the new-chip steps; base info,
+        // pixel code info, point extension and row control by data group have no code in the tree (numbered apart, 0x1F00 block).
+        Step_ColorOrder = New_RGBMapping,
+        Step_Scan = New_ScanType,
+        Step_PointDistribute = New_PointDistribute,
+        Step_AutoEnd = New_Complete,
+        Step_BaseInfo = 0x1F00,
+        Step_PixelCodeInfo = 0x1F01,
+        Step_PointEx = 0x1F02,
+        Step_RowCtrlByDataGroup = 0x1F03,
         // Wizard steps of the chip tool chain (387): the file step, six point-distribution steps and the index it returns to;
         // no codes for them were found, so they are numbered apart (0x3870 block).
         AutoSteptIndex = 0x3870,
@@ -389,6 +399,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高电平有效
         /// </summary>
         High = 1,
+        // Name the DP3368 chip part (121) uses.
+        HighEffective = High,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
