@@ -977,7 +977,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The same 0x1B000000 address as SpecialRegisterAddr, split into 16-bit halves. It
             // sends the whole special group, not only the gain registers.
             List<RegisterCmdInfo> registerCmdInfos = new List<RegisterCmdInfo>() { 
-            new RegisterCmdInfo(){ Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000}, 
+            new RegisterCmdInfo(){ Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000}, 
                                     RegisterData = GetSpecialGroupBytes(), RegisterType = RegisterGroupType.Special }};
             return registerCmdInfos;
         }
@@ -994,6 +994,21 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         ChipType IChipGroupMember.ChipType
         {
             get { return ChipType; }
+        }
+
+        /// <summary>
+        /// 解码方式 (written for the build, as the DP3365S extend page gives it)
+        /// </summary>
+        public DecodeType CurrentDecode
+        {
+            get { return DecodeType.Active; }
+        }
+
+        /// <summary>
+        /// 芯片组管理注入芯片类型：nothing to keep, as the DP3365S extend page
+        /// </summary>
+        public void InjectChipType(ChipType chipType)
+        {
         }
     }
 }

@@ -11,10 +11,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// </summary>
     public partial class UC_DP3365SExtend : UC_ChipExtendBase, IChipGroupMember
     {
+#if DP3365S_FIELD_COPY
         /// <summary>
         /// 保存当前芯片使用的扩展属性信息
         /// </summary>
         private ChipDP3365SRGBVExtendProperty _extendProperty = null;
+#endif
 
         /// <summary>
         /// 将界面上的数据保存到芯片中
@@ -140,7 +142,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int blueGainValue = 0;
             // The gains start at 0 and are filled through ref. If the call leaves them untouched,
             // zeros are stored.
-            this.uC_ChipCurrentGain1.GetCurrentGain(ref redGainValue, ref greenGainValue, ref blueGainValue);
+            this.uC_ChipCurrentGain1.GetCurrentGain(out redGainValue, out greenGainValue, out blueGainValue);
             // The int-to-byte cast keeps only the low eight bits, so a gain of 300 would be stored
             // as 44.
             _extendProperty.RomoveBadPointsRedGain = (byte)redGainValue;
@@ -156,7 +158,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int redCurrentGain = 0;
                 int greenCurrentGain = 0;
                 int blueCurrentGain = 0;
-                this.uC_ChipCurrentGain2.GetCurrentGain(ref redCurrentGain, ref greenCurrentGain, ref blueCurrentGain);
+                this.uC_ChipCurrentGain2.GetCurrentGain(out redCurrentGain, out greenCurrentGain, out blueCurrentGain);
                 // These gains are stored as int, so unlike the bad-point gains above they are not
                 // cut to eight bits.
                 _extendProperty.RedGain = redCurrentGain;
@@ -329,6 +331,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
         }
 
+        // The controls of this region are declared in UC_DP3365SExtend.cs as well (that copy is built).
+#if DP3365S_FIELD_COPY
         #region 扩展属性
         /// <summary>
         /// 消除坏点开关
@@ -655,5 +659,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private System.Windows.Forms.CheckBox checkBox_LowAshColorG;
         #endregion
+#endif
     }
 }

@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             else
             {
                 string strResult = string.Empty;
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.COMM_OK) && (e.Request.PackResult == PackageResults.COMMANDRESULT_SUCCESS))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

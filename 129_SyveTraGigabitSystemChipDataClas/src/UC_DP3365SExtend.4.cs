@@ -77,7 +77,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void crystalButton_RemoveBadPoints_Click(object sender, EventArgs e)
         {
             ChipGroupStrategy strategy = ChipCoreDP3365S.GetChipGroupStrategy(376);
-            _chipName = strategy.Order(this, EnumBehaviourType.ReadPara).FirstOrDefault().Value;
+            _chipName = strategy.Order<IChipGroupMember, string>(this, EnumBehaviourType.ReadPara).FirstOrDefault().Value;
             // This keeps the refresh value from before the change below.
             _highGrayMode = _extendProperty.HighGrayIndependentRefresh;
             // This applies only to DP3367S while high-grey independent refresh is 0. It is set to

@@ -4,12 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Drawing;
-using Nova.Drawing.FontAdjuster;
+// (using of Nova.Drawing.FontAdjuster dropped: FontAdjuster is a class of Nova.Drawing, not a namespace)
 using SyveTra.GigabitSystem.ChipGroupManager.Interfaces;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SyveTra.GigabitSystem.UI.NewChip;
-using Nova.Languages;
+// (unused using of Nova.Languages dropped: no part holds that namespace)
 using SyveTra.GigabitSystem.ChipGroupManager;
 
 
@@ -19,6 +19,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// 寄存器设置控件,由他完成与界面交互，但不进行具体的操作
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_DP3365SExtend : UC_ChipExtendBase, IChipGroupMember
     {
         #region 变量

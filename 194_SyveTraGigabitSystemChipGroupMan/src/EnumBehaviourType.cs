@@ -18,6 +18,15 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         Calculate,
         ScanType,
         RemoveBadPoint,
+        // Names the DP3365S chip part (129) uses: its strategy gives the chip variant under NameChange ("default value behaviour")
+        // and Corresponding ("bad-point removal behaviour"); the register defaults and table build read the first, the bad-point
+        // handlers the second.
+        NameChange = RegDefaultValue,
+        BroadcastCmd = RegDefaultValue,
+        CalcImplement = RegDefaultValue,
+        Corresponding = RemoveBadPoint,
+        ProductModel = RemoveBadPoint,
+        ReadPara = RemoveBadPoint,
         RAMTable,
         // code numbered apart (the tree gives none): the ICND2055 group's scan-number behaviours
         GetScanNumber = 0x1700,

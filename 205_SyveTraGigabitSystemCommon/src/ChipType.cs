@@ -485,6 +485,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3364S = new ChipType(375);
         public static readonly ChipType Chip_DP3365S = new ChipType(376);
         public static readonly ChipType Chip_DP3369S = new ChipType(377);
+        // Name the DP3365S chip part (129) uses for the chip.
+        public static readonly ChipType TYPE_DP3365S = Chip_DP3365S;
 
         public static readonly ChipType Chip_ICND2270 = new ChipType(384);
         public static readonly ChipType Chip_ICND2270V3 = new ChipType(398);
@@ -700,6 +702,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3252 = new ChipType(4096);
         public static readonly ChipType Chip_DP3357 = new ChipType(4097);
         public static readonly ChipType Chip_DP3367S = new ChipType(4098);
+        // Name the DP3365S chip part (129) uses for its DP3367S variant.
+        public static readonly ChipType TYPE_DP3367S = Chip_DP3367S;
         public static readonly ChipType Chip_FM6869 = new ChipType(4099);
         public static readonly ChipType Chip_GW6208 = new ChipType(4100);
         public static readonly ChipType Chip_GovernorLs = new ChipType(4101);

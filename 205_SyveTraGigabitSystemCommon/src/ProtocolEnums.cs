@@ -3140,6 +3140,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0x03,
         // Name the DP3368 chip part (121) uses for no gamma stretch reference.
         Invalid = Unknown,
+        // Gamma stretched in software (the DP3365S chip part, 129); no code for it in the tree (numbered apart).
+        Software = 0x1F00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
         // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.

@@ -13,5 +13,7 @@ namespace Nova.Lct.Framework.Common
         WaitingAnimation = WithWaitForm,
         // Name the DP3368 extend page (121) uses: a command run the usual way, behind the wait form.
         Normal = WithWaitForm,
+        // Name the DP3365S extend page (129) uses: the functions run one after another, behind the wait form.
+        Serial = WithWaitForm,
     }
 }

@@ -23,6 +23,8 @@ namespace Nova.Lct.Framework.Common
         /// 失败
         /// </summary>
         Failure = 2,
+        // Name the DP3365S extend page (129) uses.
+        FAILURE = Failure,
         /// <summary>
         /// 等待回复超时
         /// </summary>

@@ -98,5 +98,16 @@ namespace Nova.Lct.Framework.Global
             waitForm.Dispose();
             return reply;
         }
+
+        /// <summary>
+        /// 执行异步命令, the list-argument form (the DP3365S page calls it so): the same run as the
+        /// object[] form, with the command functions, their messages, the reply converter, the
+        /// functions' arguments, the owner form and the trailing flag passed one by one.
+        /// </summary>
+        public static object[] AsyncCommandTemplateMethod(List<Func<object[], ResultData>> funcs, List<string> messages,
+            Func<ResultData, object[]> converter, object[] funcArgs, Form owner, bool flag, AsyncCommandType commandType)
+        {
+            return AsyncCommandTemplateMethod(new object[] { funcs, messages, converter, funcArgs, owner, flag }, commandType);
+        }
     }
 }
