@@ -575,8 +575,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.GrayRealize = GrayRealizeType.PulseWidth;            //脉宽实现
             // RefNumPerVs and GrayDepth must be set before UpdateParameters, which reads them from
             // scanBdProp.
-            scanBdProp.RefNumPerVs = param.ChipInfo.ScanBdCap.DefaultRefNumPerVs;   //刷新次数
-            scanBdProp.GrayDepth = param.ChipInfo.ScanBdCap.DefaultGrayDepth;       //灰度等级
+            scanBdProp.RefNumPerVs = ((ChipHX8864ScannerCapability)param.ChipInfo.ScanBdCap).DefaultRefNumPerVs;   //刷新次数
+            scanBdProp.GrayDepth = ((ChipHX8864ScannerCapability)param.ChipInfo.ScanBdCap).DefaultGrayDepth;       //灰度等级
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, newVsFrq);       //更新扫描参数
 
             //每场刷新次数1需要更新

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareFiles;
+// (unused using of SyveTra.GigabitSystem.HardwareFiles dropped: only another chip plug-in, 742, holds that namespace)
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -696,7 +696,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.G5,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
             };
             _cmds.Add(_regCmdInfo);
             return _cmds;

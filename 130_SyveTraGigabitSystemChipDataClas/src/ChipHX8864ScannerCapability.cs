@@ -89,6 +89,22 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
         }
 
+        /// <summary>
+        /// 默认每场刷新次数 (the HX8864 auto-set's default, 3; its point-distribution step starts from it)
+        /// </summary>
+        public int DefaultRefNumPerVs
+        {
+            get { return 3; }
+        }
+
+        /// <summary>
+        /// 默认灰度等级 (the HX8864 auto-set's default, 16 bits)
+        /// </summary>
+        public byte DefaultGrayDepth
+        {
+            get { return 16; }
+        }
+
         private byte _dclkUnitCycle = 0;
         private byte _gclkUnitCycle = 0;
         private int _scanCount = 0;

@@ -4,8 +4,8 @@ using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.IFDataClass;
+// (unused using of SyveTra.GigabitSystem.HardwareFiles dropped: only another chip plug-in, 742, holds that namespace)
+// (unused using of SyveTra.GigabitSystem.IFDataClass dropped: no part holds that namespace)
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

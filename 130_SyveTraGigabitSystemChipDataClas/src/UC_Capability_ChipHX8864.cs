@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using SyveTra.GigabitSystem.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
+// (unused using of Nova.Resource.Language.MultiLanguageUtils dropped: no part holds that namespace)
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System.Data;
 using Nova.Windows.Forms;

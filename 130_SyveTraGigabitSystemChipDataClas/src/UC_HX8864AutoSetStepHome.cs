@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonSrc.Dispatch;
+// (unused using of SyveTra.GigabitSystem.CommonSrc.Dispatch dropped: no part holds that namespace)
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -15,10 +15,10 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
 using Nova.Control;
-using SyveTra.GigabitSystem.UI.NewUI;
-using SyveTra.GigabitSystem.Resource;
-using SyveTra.GigabitSystem.UserDataClass;
-using SyveTra.GigabitSystem.ClassExpert;
+// (unused using of SyveTra.GigabitSystem.UI.NewUI dropped: no part holds that namespace)
+// (unused using of SyveTra.GigabitSystem.Resource dropped: no part holds that namespace)
+// (unused using of SyveTra.GigabitSystem.UserDataClass dropped: no part holds that namespace)
+// (unused using of SyveTra.GigabitSystem.ClassExpert dropped: no part holds that namespace)
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -313,8 +313,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The tables must be loaded before the loop below, because CodeTypeToString looks
             // names up in _hsProtocalTable.
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", ref _hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", out _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", out _hsProtocalTable);
             MultiLanguageUtils.UpdateLanguage(lanFileName, this.Name, this);
             // Renames the existing decode entries in place, so the selected item and its Data
             // value stay the same.

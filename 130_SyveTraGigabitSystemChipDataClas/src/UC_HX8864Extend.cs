@@ -794,7 +794,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string str = string.Empty;
 
                 //是否发送成功
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.NoError && e.Request.PackResult == PackageResults.NoError)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.NoError && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the register send reports success here. A failure is reported for any
                     // request that reaches this handler.

@@ -18,6 +18,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         Calculate,
         ScanType,
         RemoveBadPoint,
+        RAMTable,
         // Names the DP3365S chip part (129) uses: its strategy gives the chip variant under NameChange ("default value behaviour")
         // and Corresponding ("bad-point removal behaviour"); the register defaults and table build read the first, the bad-point
         // handlers the second.
@@ -27,7 +28,6 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         Corresponding = RemoveBadPoint,
         ProductModel = RemoveBadPoint,
         ReadPara = RemoveBadPoint,
-        RAMTable,
         // code numbered apart (the tree gives none): the ICND2055 group's scan-number behaviours
         GetScanNumber = 0x1700,
         // Names the CFD455C chip part (064) uses: its strategy sets the register-default and extend-page behaviours under one name and reads them under another.

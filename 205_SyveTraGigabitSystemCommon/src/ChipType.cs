@@ -312,6 +312,14 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_SM16369 = new ChipType(197); //2012.10.15    上海琪星
         [OneByteChip]
         public static readonly ChipType Chip_HX8864 = new ChipType(198); //2012.10.18   上海系杰
+        // Names the HX8864 chip part (130) uses for the chip; the TM1828 driver its capability page treats apart has no code
+        // in the tree, so it is numbered apart (0x1F00 block).
+        public static readonly ChipType HX8864 = Chip_HX8864;
+        public static readonly ChipType CHIP_HX8864 = Chip_HX8864;
+        public static readonly ChipType ChipHX8864 = Chip_HX8864;
+        public static readonly ChipType ChipHX8864RGB = Chip_HX8864;
+        public static readonly ChipType eGigabit_China_HX8864 = Chip_HX8864;
+        public static readonly ChipType ChipTM1828 = new ChipType(0x1F00);
         [OneByteChip]
         public static readonly ChipType Chip_FM6565 = new ChipType(199); //2012.10.30  东林
         // The FM6565 extend page names the chip without the Chip_ prefix.

@@ -11,6 +11,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 138译码
         /// </summary>
         Decode138 = 0x01,
+        // Names the HX8864 chip part (130) uses: its 138 decoding, and the decode it takes when none is chosen (no code in the tree, numbered apart).
+        Encode138 = Decode138,
+        NormalDecode1 = 0x1F00,
         /// <summary>
         /// 直通译码
         /// </summary>

@@ -174,6 +174,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange2 = 1,
         // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
         Mode_100 = 0x1F00,
+        // Name the HX8864 chip part (130) uses for the normal range (as the chip tool chain's).
+        Normal = ChipCfgCurrentRangeNormal,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRangeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -222,6 +224,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising4 = 3,
         // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
         Mode_250 = 0x1F00,
+        // Name the HX8864 chip part (130) uses for the first rising time.
+        First = CurrentRising1,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -271,6 +275,8 @@ namespace SyveTra.GigabitSystem.Common
         Gray10BitMode = 80,
         Mbi5042GrayEnhanced = 5,
         Unknown = 255,
+        // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
+        ModeMatrix = 0x1F00,
         // The chip tool chain's (387) default mode; no code for it was found, so it is numbered apart (0x3870 block).
         OperatingMode = 0x3870,
         // Register modes of the MBI5043/5045/5041B/A043 configs (350); no code for them was found, so they are numbered
@@ -359,6 +365,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 0xff,
         // Name the DP3368 auto-set (121) uses for coefficients from a local file.
         SourceLocal = Local,
+        // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
+        YuGuang = 0x1F00,
         // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
         READ_FROM_BOX = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -399,6 +407,8 @@ namespace SyveTra.GigabitSystem.Common
         None = 0,
         // Name the DP3368 chip part (121) uses for common irregular cabinets switched off.
         ClosedComIrMode = None,
+        // Name the HX8864 chip part (130) uses.
+        Off = None,
         ThreeDoor = 2,
         // Cabinet kinds the hub part (350) uses; the table keeps the type in a nibble, so these take the
         // next free codes below 16 (none was found in the tree).

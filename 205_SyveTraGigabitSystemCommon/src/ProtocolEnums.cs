@@ -197,6 +197,10 @@ namespace SyveTra.GigabitSystem.Common
         // Horizontal cascades of the DP3368 chip part (121), from the top and from the bottom; no code for them in the tree (numbered apart).
         HorTop = 0x1F00,
         HorDown = 0x1F01,
+        // Names the HX8864 chip part (130) uses for the horizontal cascades (as 063's Horizontal and Horizontal_Reverse).
+        Horizotal = LeftRight,
+        InverseHorizotal = RightLeft,
+        FromLeftToRight = LeftRight,
         // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
         ModCascade_ColumnFrist = 0x3870,
         ModCascade_ColumnComp = 0x3871,
@@ -346,6 +350,8 @@ namespace SyveTra.GigabitSystem.Common
         Normallight = 0x01,
         // Name the DP3368 chip part (121) uses for the default (normal) gray mode.
         Mode_1 = Normallight,
+        // The HX8864 auto-set default (130, linear gray); no code for it in the tree (numbered apart).
+        LinearRG = 0x1F00,
         /// <summary>
         /// 高灰阶
         /// </summary>
@@ -853,6 +859,10 @@ namespace SyveTra.GigabitSystem.Common
         Scan_64 = 0x40,
         // Name the DP3368 chip part (121) uses for 1/64 scan (also its loop bound over the scan counts).
         Scan1_64 = Scan_64,
+        // Names the HX8864 chip part (130) uses: 1/64 scan; its line-by-line scan mode and the 39 mm module scan have no code in the tree (numbered apart).
+        S64 = Scan_64,
+        Line = 0x1F00,
+        ScanType39mm = 0x1F01,
         /// <summary>
         /// 动态65扫
         /// </summary>
@@ -1202,6 +1212,11 @@ namespace SyveTra.GigabitSystem.Common
         HighEnable = 0x00,
         // Name the DP3368 chip part (121) uses.
         EnableHigh = HighEnable,
+        // Names the HX8864 chip part (130) uses: OE and blanking of one polarity is the high-active OE; the free polarity of
+        // non-PWM chips and the low-active OE with ghost removal off have no code in the tree (numbered apart).
+        OE_POSITIVE = HighEnable,
+        Freedom = 0x1F00,
+        LowValidWithGhostClose = 0x1F01,
         /// <summary>
         /// 低电平有效
         /// </summary>
@@ -1261,6 +1276,10 @@ namespace SyveTra.GigabitSystem.Common
         Group20 = 0x01,
         Group24 = 0x02,
         Group28 = 0x03,
+        // Names the HX8864 chip part (130) uses for the HUB outputs of 20, 24 and 28 groups.
+        Group20HUB = Group20,
+        Group24HUB = Group24,
+        Group28HUB = Group28,
         // Modes the hub part (350) keeps in bits 0 to 2 of table byte 218 (none is a code); numbered apart from the codes above.
         MsbInPut = 0x10,
         LsbInPut = 0x11,
@@ -1334,6 +1353,10 @@ namespace SyveTra.GigabitSystem.Common
         // (shift count times the serial colours, as LW1617); no code for them in the tree, so they are numbered apart (0x1F00 block).
         Cs700 = 0x1F00,
         SPLC16D = 0x1F01,
+        // Names the HX8864 chip part (130) uses: the SPI mode drives several colours through one driver (shift count times the
+        // serial colours); the 3-to-8 decoder drive has no code in the tree (numbered apart).
+        SPIMode = Serial,
+        Decoder3ToEnb8 = 0x1F02,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1904,6 +1927,8 @@ namespace SyveTra.GigabitSystem.Common
         BrightEfficiency = 5,
         // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
         NewMethod = 0x1F00,
+        // The HX8864 auto-set default (130, pulse-width realization); no code for it in the tree (numbered apart).
+        PulseWidth = 0x1F01,
         // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
         BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
@@ -2822,6 +2847,10 @@ namespace SyveTra.GigabitSystem.Common
         Bit8 = 0x05,
         // Name the DP3368 chip part (121) passes its gamma generator for HD switched off.
         Disable = Close,
+        // The HX8864 smart modes (130: smart ECO, else PM), sent as one byte; no code for them in the tree, so they take
+        // free byte codes (placeholders).
+        ECO = 0xE0,
+        PM = 0xE1,
         // The gamma mode the chip tool chain (387) builds its tables with; no code for it was found, so it is numbered apart (0x3870 block).
         Normal_Level = 0x3870,
 
@@ -3216,6 +3245,8 @@ namespace SyveTra.GigabitSystem.Common
         Fast = 1,
         // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
         Mode_2 = 0x1F00,
+        // Name the HX8864 chip part (130) uses for the middle speed.
+        Middle = Medium,
         // Name the chip tool chain (387) uses for the medium speed.
         DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -3296,6 +3327,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 灰度增强7
         /// </summary>
         GrayEnhance7 = 2,
+        // Name the HX8864 chip part (130) uses for the query mode of code 2.
+        LowGrayQueryMode2 = GrayEnhance7,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 
@@ -3409,8 +3442,6 @@ namespace SyveTra.GigabitSystem.Common
         /// 270度
         /// </summary>
         R_270,
-        // Name the DP3368 chip part (121) uses.
-        Angle_270 = R_270,
         /// <summary>
         /// 360度
         /// </summary>
@@ -3446,6 +3477,10 @@ namespace SyveTra.GigabitSystem.Common
         RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
+        // Name the DP3368 chip part (121) uses.
+        Angle_270 = R_270,
+        // Name the HX8864 chip part (130) uses.
+        Did90 = R_90,
     }
 
     /// <summary>

@@ -232,6 +232,12 @@ namespace SyveTra.GigabitSystem.Common
         Step_PixelCodeInfo = 0x1F01,
         Step_PointEx = 0x1F02,
         Step_RowCtrlByDataGroup = 0x1F03,
+        // Steps of the HX8864 chip part (130): it starts at the global properties and ends at End; decoding and the parameter
+        // completion step have no code in the tree (numbered apart).
+        GloblePro = None,
+        End = New_Complete,
+        Decode = 0x1F04,
+        ResumePro = 0x1F05,
         // Wizard steps of the chip tool chain (387): the file step, six point-distribution steps and the index it returns to;
         // no codes for them were found, so they are numbered apart (0x3870 block).
         AutoSteptIndex = 0x3870,

@@ -31,6 +31,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialGroup,
         // Name the DP3368 chip part (121) uses for its register block at the special group's address (0x1B00/0).
         NormalRegistor = SpecialGroup,
+        // Name the HX8864 chip part (130) uses for its register block at the special group's address (0x1B00/0).
+        G5 = SpecialGroup,
         // Name the chip tool chain (387) uses for the special group (address 0x1B000000).
         Group6_SpecialParams = SpecialGroup,
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
