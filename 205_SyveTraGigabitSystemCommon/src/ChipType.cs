@@ -342,6 +342,14 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_SM16369 = new ChipType(197); //2012.10.15    上海琪星
         [OneByteChip]
         public static readonly ChipType Chip_HX8864 = new ChipType(198); //2012.10.18   上海系杰
+        // Names the HX8864 chip part (130) uses for the chip; the TM1828 driver its capability page treats apart has no code
+        // in the tree, so it is numbered apart (0x1F00 block).
+        public static readonly ChipType HX8864 = Chip_HX8864;
+        public static readonly ChipType CHIP_HX8864 = Chip_HX8864;
+        public static readonly ChipType ChipHX8864 = Chip_HX8864;
+        public static readonly ChipType ChipHX8864RGB = Chip_HX8864;
+        public static readonly ChipType eGigabit_China_HX8864 = Chip_HX8864;
+        public static readonly ChipType ChipTM1828 = new ChipType(0x1F00);
         [OneByteChip]
         public static readonly ChipType Chip_FM6565 = new ChipType(199); //2012.10.30  东林
         // The FM6565 extend page names the chip without the Chip_ prefix.
@@ -521,10 +529,15 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3364S = new ChipType(375);
         public static readonly ChipType Chip_DP3365S = new ChipType(376);
         public static readonly ChipType Chip_DP3369S = new ChipType(377);
+        // Name the DP3365S chip part (129) uses for the chip.
+        public static readonly ChipType TYPE_DP3365S = Chip_DP3365S;
 
         public static readonly ChipType Chip_ICND2270 = new ChipType(384);
         public static readonly ChipType Chip_ICND2270V3 = new ChipType(398);
         public static readonly ChipType Chip_DP3368 = new ChipType(319);
+        // Names the DP3368 chip part (121) uses for the chip.
+        public static readonly ChipType DP3368 = Chip_DP3368;
+        public static readonly ChipType CHIP_TYPE_DP3368 = Chip_DP3368;
 
         public static readonly ChipType Chip_CFD8385 = new ChipType(363); // 长峰。环境亮度控制功能驱动
         public static readonly ChipType Chip_CFD8365 = new ChipType(387); //长峰
@@ -737,6 +750,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3252 = new ChipType(4096);
         public static readonly ChipType Chip_DP3357 = new ChipType(4097);
         public static readonly ChipType Chip_DP3367S = new ChipType(4098);
+        // Name the DP3365S chip part (129) uses for its DP3367S variant.
+        public static readonly ChipType TYPE_DP3367S = Chip_DP3367S;
         public static readonly ChipType Chip_FM6869 = new ChipType(4099);
         public static readonly ChipType Chip_GW6208 = new ChipType(4100);
         public static readonly ChipType Chip_GovernorLs = new ChipType(4101);
@@ -868,6 +883,14 @@ namespace SyveTra.GigabitSystem.Common
         public static implicit operator ChipType(int chipCode)
         {
             return new ChipType(chipCode);
+        }
+
+        /// <summary>
+        /// Lets a chip named by ChipTypeEnum be used where a chip is expected (121 assigns and builds chips from it).
+        /// </summary>
+        public static implicit operator ChipType(ChipTypeEnum chipType)
+        {
+            return new ChipType((int)chipType);
         }
 
         public static explicit operator int(ChipType chip)

@@ -200,6 +200,13 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Horizontal cascades of the DP3368 chip part (121), from the top and from the bottom; no code for them in the tree (numbered apart).
+        HorTop = 0x1F00,
+        HorDown = 0x1F01,
+        // Names the HX8864 chip part (130) uses for the horizontal cascades (as 063's Horizontal and Horizontal_Reverse).
+        Horizotal = LeftRight,
+        InverseHorizotal = RightLeft,
+        FromLeftToRight = LeftRight,
         // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
         ModCascade_ColumnFrist = 0x3870,
         ModCascade_ColumnComp = 0x3871,
@@ -354,6 +361,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 正常灰阶
         /// </summary>
         Normallight = 0x01,
+        // Name the DP3368 chip part (121) uses for the default (normal) gray mode.
+        Mode_1 = Normallight,
+        // The HX8864 auto-set default (130, linear gray); no code for it in the tree (numbered apart).
+        LinearRG = 0x1F00,
         /// <summary>
         /// 高灰阶
         /// </summary>
@@ -570,6 +581,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 4/8串口扫描类
         /// </summary>
         Scanner,
+        // Name the DP3368 chip part's extend page (121) sends to the receiving cards under.
+        SCANBOARD_UNIT = Scanner,
         /// <summary>
         /// 扫描板类（Scanner 的别名）
         /// </summary>
@@ -889,6 +902,12 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态64扫
         /// </summary>
         Scan_64 = 0x40,
+        // Name the DP3368 chip part (121) uses for 1/64 scan (also its loop bound over the scan counts).
+        Scan1_64 = Scan_64,
+        // Names the HX8864 chip part (130) uses: 1/64 scan; its line-by-line scan mode and the 39 mm module scan have no code in the tree (numbered apart).
+        S64 = Scan_64,
+        Line = 0x1F00,
+        ScanType39mm = 0x1F01,
         /// <summary>
         /// 动态65扫
         /// </summary>
@@ -1247,6 +1266,13 @@ namespace SyveTra.GigabitSystem.Common
         /// 高电平有效
         /// </summary>
         HighEnable = 0x00,
+        // Name the DP3368 chip part (121) uses.
+        EnableHigh = HighEnable,
+        // Names the HX8864 chip part (130) uses: OE and blanking of one polarity is the high-active OE; the free polarity of
+        // non-PWM chips and the low-active OE with ghost removal off have no code in the tree (numbered apart).
+        OE_POSITIVE = HighEnable,
+        Freedom = 0x1F00,
+        LowValidWithGhostClose = 0x1F01,
         /// <summary>
         /// 低电平有效
         /// </summary>
@@ -1310,6 +1336,10 @@ namespace SyveTra.GigabitSystem.Common
         Group20 = 0x01,
         Group24 = 0x02,
         Group28 = 0x03,
+        // Names the HX8864 chip part (130) uses for the HUB outputs of 20, 24 and 28 groups.
+        Group20HUB = Group20,
+        Group24HUB = Group24,
+        Group28HUB = Group28,
         // Modes the hub part (350) keeps in bits 0 to 2 of table byte 218 (none is a code); numbered apart from the codes above.
         MsbInPut = 0x10,
         LsbInPut = 0x11,
@@ -1384,6 +1414,14 @@ namespace SyveTra.GigabitSystem.Common
         /// 1扫串行
         /// </summary>
         Serial = 0x05,
+        // Drive types of the DP3368 chip part (121): the Cs700 drive (32 logical data groups) and the SPLC16D direct-drive module
+        // (shift count times the serial colours, as LW1617); no code for them in the tree, so they are numbered apart (0x1F00 block).
+        Cs700 = 0x1F00,
+        SPLC16D = 0x1F01,
+        // Names the HX8864 chip part (130) uses: the SPI mode drives several colours through one driver (shift count times the
+        // serial colours); the 3-to-8 decoder drive has no code in the tree (numbered apart).
+        SPIMode = Serial,
+        Decoder3ToEnb8 = 0x1F02,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1972,6 +2010,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 高对比方式(LBD）
         /// </summary>
         BrightEfficiency = 5,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        NewMethod = 0x1F00,
+        // The HX8864 auto-set default (130, pulse-width realization); no code for it in the tree (numbered apart).
+        PulseWidth = 0x1F01,
         // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
         BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
@@ -2995,6 +3037,12 @@ namespace SyveTra.GigabitSystem.Common
         /// 8位视频源模式
         /// </summary>
         Bit8 = 0x05,
+        // Name the DP3368 chip part (121) passes its gamma generator for HD switched off.
+        Disable = Close,
+        // The HX8864 smart modes (130: smart ECO, else PM), sent as one byte; no code for them in the tree, so they take
+        // free byte codes (placeholders).
+        ECO = 0xE0,
+        PM = 0xE1,
         // The gamma mode the chip tool chain (387) builds its tables with; no code for it was found, so it is numbered apart (0x3870 block).
         Normal_Level = 0x3870,
 
@@ -3338,6 +3386,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知方式
         /// </summary>
         Unknown = 0x03,
+        // Name the DP3368 chip part (121) uses for no gamma stretch reference.
+        Invalid = Unknown,
+        // Gamma stretched in software (the DP3365S chip part, 129); no code for it in the tree (numbered apart).
+        Software = 0x1F00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
         // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.
@@ -3414,6 +3466,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 快速
         /// </summary>
         Fast = 1,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        Mode_2 = 0x1F00,
+        // Name the HX8864 chip part (130) uses for the middle speed.
+        Middle = Medium,
         // Name the chip tool chain (387) uses for the medium speed.
         DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -3494,6 +3550,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 灰度增强7
         /// </summary>
         GrayEnhance7 = 2,
+        // Name the HX8864 chip part (130) uses for the query mode of code 2.
+        LowGrayQueryMode2 = GrayEnhance7,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 
@@ -3657,6 +3715,10 @@ namespace SyveTra.GigabitSystem.Common
         RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
+        // Name the DP3368 chip part (121) uses.
+        Angle_270 = R_270,
+        // Name the HX8864 chip part (130) uses.
+        Did90 = R_90,
     }
 
     /// <summary>

@@ -11,5 +11,9 @@ namespace Nova.Lct.Framework.Common
         /// </summary>
         WithWaitForm = 0,
         WaitingAnimation = WithWaitForm,
+        // Name the DP3368 extend page (121) uses: a command run the usual way, behind the wait form.
+        Normal = WithWaitForm,
+        // Name the DP3365S extend page (129) uses: the functions run one after another, behind the wait form.
+        Serial = WithWaitForm,
     }
 }
