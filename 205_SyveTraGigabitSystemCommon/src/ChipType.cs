@@ -329,6 +329,11 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_MY9758A = new ChipType(355);
         // The MY9758A chip part (332) names the chip without the Chip_ prefix.
         public static readonly ChipType MY9758A = Chip_MY9758A;
+        // Names the MY9758 chip part (206) gives the chip in its register classes, scanner config and pages.
+        public static readonly ChipType MY9758 = Chip_MY9758;
+        public static readonly ChipType MY9758RGBV = Chip_MY9758;
+        public static readonly ChipType ChipMY9758 = Chip_MY9758;
+        public static readonly ChipType RGBVChip_MY9758 = Chip_MY9758;
         [OneByteChip]
         public static readonly ChipType Chip_ICND2210 = new ChipType(205); //2012.12.01,奕达，初始灰阶技术，类似于MBI5026
         [OneByteChip]

@@ -208,6 +208,8 @@ namespace SyveTra.GigabitSystem.Common
         Cfg_15CH = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_NEGATIVE_CURRENT = 0x1A00,
+        // The range the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        _50mA = 0x2000,
     }
 
     [Serializable]
@@ -258,6 +260,8 @@ namespace SyveTra.GigabitSystem.Common
         Cfg_300ns = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_UNKNOWN_CFG = 0x1A00,
+        // The rising time the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        N0ns = 0x2000,
     }
 
     [Serializable]
@@ -307,6 +311,8 @@ namespace SyveTra.GigabitSystem.Common
         PerfectType1 = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
         CFD304_MODE3 = 0x1B01,
+        // The mode the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        ScanMode = 0x2000,
     }
 
     [Serializable]
@@ -384,6 +390,8 @@ namespace SyveTra.GigabitSystem.Common
         InModule = ModuleFlash,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         COEFFICIENT_SOURCE_USER = 0x1A00,
+        // Name the MY9758 wizard (206) uses for coefficients the scanning card keeps itself.
+        scannerSelf = ScanBoardFlash,
     }
 
     public enum CommonIrCabinetType
@@ -610,5 +618,8 @@ namespace SyveTra.GigabitSystem.Common
 
         // Name the RT5938SS_Com chip part (380) uses for horizontal data output.
         DataHorizontalOutput = Horizontal,
+        // Names the MY9758 chip part (206) uses: H is the horizontal direction; its wizard's default HigherLeft has no code in the tree, so it is numbered apart (0x2000 block).
+        H = Horizontal,
+        HigherLeft = 0x2000,
     }
 }

@@ -273,6 +273,8 @@ namespace SyveTra.GigabitSystem.Common
         // was found in the tree, so they are numbered apart.
         Row = 0x2C00,
         Qu = 0x2C01,
+        // Name the MY9758 wizard (206) uses for cascading downwards.
+        CascadeDown = UpDown,
     }
 
     /// <summary>
@@ -424,6 +426,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_Algo3 = 0x1C01,
         GrayMode_Remap = 0x1C02,
         GrayMode_Algo = 0x1C03,
+        // The dot-by-dot gray mode (逐点) the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Dot = 0x2000,
     }
 
     /// <summary>
@@ -1179,6 +1183,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the RT5938SS_Com chip part (380) uses: its 32-scan type and the static scan.
         Scan_TYPE_32_DH4 = Scan_32,
         ScanType_Static = Scan_static,
+        // Names the MY9758 chip part (206) uses: scan_type_32 is the 32-scan type; ST_GENERAL has no code in the tree, so it is numbered apart (0x2000 block).
+        scan_type_32 = Scan_32,
+        ST_GENERAL = 0x2000,
     };
 
     /// <summary>
@@ -1438,6 +1445,8 @@ namespace SyveTra.GigabitSystem.Common
         // 2048 shift units (no code for it was found in the tree, so it is numbered apart).
         SerialManagement1 = Serial,
         AlternateSend = 0x1C04,
+        // The drive type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Mbi5034 = 0x2000,
     }
 
     /// <summary>
@@ -1991,6 +2000,8 @@ namespace SyveTra.GigabitSystem.Common
         KindOfBrightValue = 0x1C15,
         OneKindOfBrightValue = 0x1C16,
         FourKindOfBrightValue = 0x1C17,
+        // The realize type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        RTL = 0x2000,
     }
 
     /// <summary>
@@ -2845,6 +2856,8 @@ namespace SyveTra.GigabitSystem.Common
         SenderVersion12 = 0x1D01,
         // The mode the AXS6018 extend page (096) passes its gamma generator (which does not read it); no code for it was found in the tree, so it is numbered apart.
         IPAxs = 0x2C00,
+        // The gamma mode the MY9758 scanner config (206) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        MY9758Enable = 0x2000,
     }
 
     /// <summary>

@@ -373,6 +373,14 @@ namespace SyveTra.GigabitSystem.Common
         STEP_GHOST_ELIMINATION = 0x1A06,
         STEP_REG_GROUP_CNT = 0x1A07,
         STEP_IR_REGULAR_CABINET = 0x1A08,
+        // Steps the MY9758 wizard (206) walks through: second names for the new-chip steps where one matches; loading the parameters, the addressing direction and saving have no code in the tree, so they are numbered apart (0x2000 block).
+        IrRegularDataGroupShow = New_IrregularDataGroup,
+        RGBShow = New_RGBMapping,
+        ScanTypeShow = New_ScanType,
+        DataGroupShow = New_DataGroup,
+        ScannerLoadParam = 0x2000,
+        AddressingDirection = 0x2001,
+        SaveSetting = 0x2002,
     }
 
     /// <summary>

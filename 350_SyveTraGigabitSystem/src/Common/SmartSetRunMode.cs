@@ -49,5 +49,7 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = 0x2C00,
         // The mode the FM6518 wizard (132) starts in; no code for it was found in the tree, so it is numbered apart.
         SelectLoad = 0x2C01,
+        // The mode the MY9758 wizard (206) returns; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        DynamicMode = 0x2000,
     }
 }

@@ -137,9 +137,9 @@ namespace ChipMY9758.MY9758
             //==============================串口译码参数=========================
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.Sdm5088)
             {
-                scanBdProp.LineBlankVoltage = (ushort)(2);
-                scanBdProp.StartScan1 = (ushort)15;
-                scanBdProp.StartScan2 = (ushort)(31);
+                scanBdProp.LineBlankVoltage = (byte)(2);
+                scanBdProp.StartScan1 = (byte)15;
+                scanBdProp.StartScan2 = (byte)(31);
             }
             scanBdProp.SerialDecodeRepeatTimes = repeatTimes;
             scanBdProp.StandardLedModuleProp.DataGroup = dataGroup;

@@ -42,7 +42,7 @@ namespace ChipMY9758.MY9758
                 int specialPropery = 0;
                 // Only 1, 2, 4 and 8 sub-fields lower the depth. Any other count leaves the
                 // reduction at 0, so it is treated like a single sub-field.
-                byte num = scanPop.SubFields;
+                byte num = (byte)scanPop.SubFields;
                 switch (num)
                 {
                     case 1:
@@ -87,7 +87,7 @@ namespace ChipMY9758.MY9758
             if (scanPop.ChipPropey != null)
             {
                 int specialPropery = 0;
-                byte num = scanPop.SubFields;
+                byte num = (byte)scanPop.SubFields;
                 switch (num)
                 {
                     case 1:

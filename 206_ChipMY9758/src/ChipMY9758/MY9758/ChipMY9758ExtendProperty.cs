@@ -1,9 +1,6 @@
 using System;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.DataClass.Cabinet;
-using SyveTra.GigabitSystem.UI.DataClass.ChipCommonData;
-using SyveTra.GigabitSystem.UI.DataClass.Screen;
 using SyveTra.GigabitSystem.ChipDataClass;
 
 namespace ChipMY9758.MY9758

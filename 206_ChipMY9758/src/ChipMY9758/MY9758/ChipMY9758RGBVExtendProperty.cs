@@ -275,7 +275,7 @@ namespace ChipMY9758.MY9758
                     // The address matches SpecialRegisterAddr (0x1B000000) split into a high and a
                     // low word. The read command uses the same address so the gain registers read
                     // back from the location they are written to.
-                    Address = new RegisterAddress() { HightAddress=0x1B00, LowAddress=0x0000},
+                    Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress() { HightAddress=0x1B00, LowAddress=0x0000},
                     RegisterData = GetSpecialGroupBytes(),
                     RegisterType = RegisterGroupType.CurrentGain
                 }
@@ -291,7 +291,7 @@ namespace ChipMY9758.MY9758
                 {
                     // 32 bytes with REG_LENGTH 6: four registers times eight bytes.
                     ReadParamDataLength = SpecialDataLen,
-                    Address = new RegisterAddress() { HightAddress=0x1B00, LowAddress=0x0000}
+                    Address = new SyveTra.GigabitSystem.Common.RegisterAddress() { HightAddress=0x1B00, LowAddress=0x0000}
                 }
             };
             return result;

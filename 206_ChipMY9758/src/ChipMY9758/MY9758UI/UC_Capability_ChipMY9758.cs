@@ -9,7 +9,6 @@ using ChipMY9758.MY9758;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.ChipCommonUI;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI;

@@ -11,7 +11,6 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem;
 using Nova.IO.Port;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.Device;
 
 namespace ChipMY9758.MY9758UI
 {
@@ -554,7 +553,7 @@ namespace ChipMY9758.MY9758UI
             extendProperty.BlueExtendProperty.ScanningSequence = Convert.ToByte(((ComboBoxDataSet)comboBox_ScanningSequence.SelectedItem).Data);
 
             // The gains come from the separate current gain control, not from the numeric rows.
-            this.uC_ChipCurrentGain1.GetCurrentGain(ref r, ref g, ref b);
+            this.uC_ChipCurrentGain1.GetCurrentGain(out r, out g, out b);
 
             extendProperty.RedGain = r;
             extendProperty.GreenGain = g;
@@ -678,7 +677,7 @@ namespace ChipMY9758.MY9758UI
             {
                 string str = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESS
-                    && e.Request.PackResult == PackageResults.SUCCESS)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     // Success for the first two writes is not shown. Only the tagged final write
                     // reports success.

@@ -103,5 +103,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SecondGroupRegister = SecondGroup,
         ThirdGroupRegister = ThirdGroup,
         FourthGroupRegister = FourthGroup,
+        // Name the MY9758 chip part (206) uses for its gain registers, which it sends as the special group (0x1B000000).
+        CurrentGain = SpecialGroup,
     }
 }

@@ -74,7 +74,7 @@ namespace ChipMY9758.MY9758.显示屏参数发送
                 else
                 {
                     int[] intArray = null;
-                    if (GenerateGammaTable(scanBoardProp, HDEnableMode.MY9758Enable, ref intArray))
+                    if (GenerateGammaTable(scanBoardProp, HDEnableMode.MY9758Enable, out intArray))
                     {
                         // A generated table is written identically to all three colour files.
                         buffer = GammaFileCreator.GammaInts2Bytes(intArray);
