@@ -102,5 +102,7 @@ namespace Nova.IO.Port
         CR_SUCCESS = Ok,
         // Name the CFD304 extend page (385) uses for success.
         Complete = Ok,
+        // Name the RT5967 extend page (177) uses for success.
+        CommSucceed = Ok,
     }
 }

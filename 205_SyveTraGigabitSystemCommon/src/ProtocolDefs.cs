@@ -621,5 +621,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MY9758 chip part (206) uses: H is the horizontal direction; its wizard's default HigherLeft has no code in the tree, so it is numbered apart (0x2000 block).
         H = Horizontal,
         HigherLeft = 0x2000,
+        // Name the RT5967 calculator (177) uses for the horizontal direction.
+        Horizontality = Horizontal,
     }
 }

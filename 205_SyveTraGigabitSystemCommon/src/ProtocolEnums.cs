@@ -275,6 +275,9 @@ namespace SyveTra.GigabitSystem.Common
         Qu = 0x2C01,
         // Name the MY9758 wizard (206) uses for cascading downwards.
         CascadeDown = UpDown,
+        // Names the RT5967 wizard (177) uses for the two horizontal cascades.
+        EModuleDirRightToLeft = RightLeft,
+        EModuleDirLeftToRight = LeftRight,
     }
 
     /// <summary>
@@ -428,6 +431,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_Algo = 0x1C03,
         // The dot-by-dot gray mode (逐点) the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Dot = 0x2000,
+        // The gray mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        EGrayModeLg = 0x2001,
     }
 
     /// <summary>
@@ -1186,6 +1191,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MY9758 chip part (206) uses: scan_type_32 is the 32-scan type; ST_GENERAL has no code in the tree, so it is numbered apart (0x2000 block).
         scan_type_32 = Scan_32,
         ST_GENERAL = 0x2000,
+        // Scan types the RT5967 chip part (177) lists its supported types between: the static single scan, and the 128-row combination code, which has no code in the tree (numbered apart, 0x2000 block).
+        C1_NormalTypeForTest = Scan_static,
+        C128_27_16CombinationCode = 0x2001,
     };
 
     /// <summary>
@@ -1447,6 +1455,9 @@ namespace SyveTra.GigabitSystem.Common
         AlternateSend = 0x1C04,
         // The drive type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Mbi5034 = 0x2000,
+        // Names the RT5967 chip part (177) uses: its common normal drive is the concurrent one; the OE half-colour drive has no code in the tree, so it is numbered apart (0x2000 block).
+        ECommonNormalType = Concurrent,
+        HalfColor = 0x2001,
     }
 
     /// <summary>
@@ -2002,6 +2013,8 @@ namespace SyveTra.GigabitSystem.Common
         FourKindOfBrightValue = 0x1C17,
         // The realize type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         RTL = 0x2000,
+        // The realize type the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        SelectiveVsRef = 0x2001,
     }
 
     /// <summary>
@@ -3343,6 +3356,8 @@ namespace SyveTra.GigabitSystem.Common
         JugeLight = 0x2C00,
         // Name the SM16388 wizard (226) uses; no code for it was found in the tree, so it is numbered apart.
         Enable = 0x2C01,
+        // The query mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        LowGrayCompasationOrSubfieldsExpand = 0x2000,
     }
 
     /// <summary>

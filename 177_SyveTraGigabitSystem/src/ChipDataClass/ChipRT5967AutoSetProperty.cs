@@ -19,7 +19,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         public override ChipType ChipType
         {
-            get { return new ChipType(EChipType.ChipRT5967); }
+            get { return new ChipType((int)EChipType.ChipRT5967); }
         }
         public ChipRT5967AutoSetProperty()
         {

@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     [NeedReflectAttribute]
+    [System.ComponentModel.Composition.Export(typeof(ChipBaseExtendPropey))]
     public class ChipRT5967RGBVExtendProperty : ChipBaseExtendPropey, ICurrentGainChip, ISpecialGroupRegistor
     {
         /// <summary>
@@ -550,7 +551,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.SpecialGroup,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress
+                Address = new ChipCommonData.RegisterAddress
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0x0000
@@ -569,7 +570,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength = SpecialDataLen,
-                    Address = new RegisterAddress
+                    Address = new Common.RegisterAddress
                     {
                         HightAddress = 0x1B00,
                         LowAddress = 0x0000

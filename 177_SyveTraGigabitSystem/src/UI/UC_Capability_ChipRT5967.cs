@@ -5,8 +5,6 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 
-using SyveTra.GigabitSystem.ChipDataClassEnum.ChipSeriesConverInfo;
-using SyveTra.GigabitSystem.ChipDataClassEnum;
 using SyveTra.GigabitSystem.UI.NewChip;
 
 
@@ -15,6 +13,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// RT5967芯片的带负载能力控件类
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipRT5967 : UC_Capability_Base, ICapabilityUserControl
     {
         #region  表格

@@ -13,6 +13,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// RT5967芯片扩展属性页面
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_RT5967Extend : UC_ChipExtendBase
     {
         public UC_RT5967Extend()
@@ -698,7 +699,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 //判断是否发送成功
                 if ((e.Request.AckCode == 0) && (e.Request.CommResult == Nova.IO.Port.CommResults.CommSucceed) &&
-                    (e.Request.PackResult == PackageResults.PackSucceed))
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     // A success dialog appears only for the "ThirdGroupData" and
                     // "RemovePointResetCmd" tags. Requests with any other tag, including

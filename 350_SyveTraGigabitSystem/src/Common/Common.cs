@@ -381,6 +381,14 @@ namespace SyveTra.GigabitSystem.Common
         ScannerLoadParam = 0x2000,
         AddressingDirection = 0x2001,
         SaveSetting = 0x2002,
+        // Steps the RT5967 wizard (177) walks through: second names for the new-chip steps where one matches (its scan step is ScanType); the output-character and feature steps have no code in the tree, so they are numbered apart (0x2000 block).
+        EnumAutoSetStepStart = None,
+        EnumAutoSetStepEnd = New_Complete,
+        DataGroupType = New_DataGroup,
+        IrregularDataGroupType = New_IrregularDataGroup,
+        RGBOrder = New_RGBMapping,
+        OutPutCharacterType = 0x2003,
+        Feature = 0x2004,
     }
 
     /// <summary>

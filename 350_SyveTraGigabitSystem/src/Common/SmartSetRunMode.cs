@@ -51,5 +51,8 @@ namespace SyveTra.GigabitSystem.Common
         SelectLoad = 0x2C01,
         // The mode the MY9758 wizard (206) returns; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         DynamicMode = 0x2000,
+        // The RT5967 wizard's (177) taken-over (接管) and hosted (托管) modes; no code for them was found in the tree, so they are numbered apart (0x2000 block).
+        AdvanceSetMode = 0x2001,
+        BeginnerMode = 0x2002,
     }
 }
