@@ -440,6 +440,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_CFD135A = new ChipType(254);
         public static readonly ChipType Chip_ICND2165 = new ChipType(274); //奕达
         public static readonly ChipType Chip_ICND3065 = new ChipType(295);
+        // Name the ICND3065 chip part (195) gives the chip in its channel register class.
+        public static readonly ChipType Nova3065 = Chip_ICND3065;
         public static readonly ChipType Chip_SM16399 = new ChipType(407);
         public static readonly ChipType Chip_LS9001B = new ChipType(508);
         #endregion

@@ -623,5 +623,7 @@ namespace SyveTra.GigabitSystem.Common
         HigherLeft = 0x2000,
         // Name the RT5967 calculator (177) uses for the horizontal direction.
         Horizontality = Horizontal,
+        // Name the ICND3065 chip part (195) uses for the horizontal direction.
+        HORIZONTAL_TABLE = Horizontal,
     }
 }

@@ -585,6 +585,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 服务端设备 (the tree gives no value; numbered apart from the real types)
         /// </summary>
         ServerSDevice = 0xFF,
+        // Name the ICND3065 extend page (195) addresses its register commands with: the receiving cards, device type 1 as the chip pages' own writes give.
+        Mars = Scanner,
     }
 
     /// <summary>
@@ -1458,6 +1460,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the RT5967 chip part (177) uses: its common normal drive is the concurrent one; the OE half-colour drive has no code in the tree, so it is numbered apart (0x2000 block).
         ECommonNormalType = Concurrent,
         HalfColor = 0x2001,
+        // Name the ICND3065 chip part (195) tests for the drive whose colours are shifted one after another.
+        RGBV = Serial,
     }
 
     /// <summary>
@@ -2871,6 +2875,8 @@ namespace SyveTra.GigabitSystem.Common
         IPAxs = 0x2C00,
         // The gamma mode the MY9758 scanner config (206) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         MY9758Enable = 0x2000,
+        // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        HD_14Bit = 0x2001,
     }
 
     /// <summary>

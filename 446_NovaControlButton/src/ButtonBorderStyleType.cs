@@ -26,5 +26,8 @@ namespace Nova.Control.Button
         /// Second name the FM6518 page (132) uses for the raised state.
         /// </summary>
         ThreeD = Raise,
+        // Names the ICND3065 page (195) marks its selected mode button with (drawn pressed) and the others (drawn raised); PopButton's click toggles between the two.
+        Rectangle = Groove,
+        None = Raise,
     }
 }

@@ -11,5 +11,7 @@ namespace Nova.Lct.Framework.Common
         /// </summary>
         WithWaitForm = 0,
         WaitingAnimation = WithWaitForm,
+        // Name the ICND3065 page (195) uses: its commands run in order behind the wait window.
+        Serial = WithWaitForm,
     }
 }

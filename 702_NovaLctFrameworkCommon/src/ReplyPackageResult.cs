@@ -39,5 +39,7 @@ namespace Nova.Lct.Framework.Common
         /// 通讯错误
         /// </summary>
         ERR_COMMUICATION = 6,
+        // The result the ICND3065 page (195) reports for a refused send; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        TemporaryCode = 0x2000,
     }
 }

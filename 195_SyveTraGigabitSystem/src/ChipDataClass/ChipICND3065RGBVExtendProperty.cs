@@ -13,6 +13,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// interleaved into one special register group.
     /// </summary>
     [NeedReflect]
+    [System.ComponentModel.Composition.Export(typeof(ChipBaseExtendPropey))]
     public class ChipICND3065RGBVExtendProperty : ChipBaseExtendPropey, ISpecialGroupRegistor, ICurrentGainChip, ISupportPointDetect
     {
         public ChipICND3065RGBVExtendProperty()
@@ -518,7 +519,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The high and low halves together make 0x1B000000, which is the same address
                     // as SpecialRegisterAddr.
-                    Address = new RegisterAddress{HightAddress =0x1B00,LowAddress = 0x0000},
+                    Address = new ChipCommonData.RegisterAddress{HightAddress =0x1B00,LowAddress = 0x0000},
                     RegisterData = this.GetSpecialGroupBytes(),
                     RegisterType = RegisterGroupType.SpecialGroup
                 }

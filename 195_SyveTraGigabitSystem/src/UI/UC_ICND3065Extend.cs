@@ -19,6 +19,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// ICND3065芯片扩展属性
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_ICND3065Extend : UC_ChipExtendBase
     {
         /// <summary>

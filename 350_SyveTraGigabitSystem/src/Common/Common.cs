@@ -430,6 +430,8 @@ namespace SyveTra.GigabitSystem.Common
         EffectiveWhenHigh = High,
         // Names the HX8932 plug-in (349) uses for existing values.
         Type_Low = Low,
+        // Name the ICND3065 chip part (195) uses for the high (positive) effective level.
+        Positive = High,
     }
 
     /// <summary>
@@ -644,6 +646,8 @@ namespace SyveTra.GigabitSystem.Common
         DetectAllPoint = 0x1C08,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
         QuantityPointDetect = 0x1B00,
+        // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Other = 0x2000,
     }
 
     /// <summary>
