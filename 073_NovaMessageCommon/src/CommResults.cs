@@ -104,5 +104,7 @@ namespace Nova.IO.Port
         Complete = Ok,
         // Name the RT5967 extend page (177) uses for success.
         CommSucceed = Ok,
+        // Name the UCS512_V2 extend page (203) uses for a completed request.
+        RESULT_COMPLETE = Ok,
     }
 }

@@ -24,6 +24,13 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         public bool bDataGroup;
 
         /// <summary>
+        /// 是否识别灰度、RGB顺序（the UCS512_V2 wizard page, 203, sets both）
+        /// </summary>
+        public bool NeedDiscernGray;
+
+        public bool NeedDiscernRBG;
+
+        /// <summary>
         /// 复制一份
         /// </summary>
         public NeedIntelligentDiscern GetClone()

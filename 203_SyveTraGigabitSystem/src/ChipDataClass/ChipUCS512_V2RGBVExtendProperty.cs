@@ -13,6 +13,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// byte first at a fixed offset in the 512-byte parameter block.
     /// </summary>
     [NeedReflect]
+    [System.ComponentModel.Composition.Export(typeof(ChipBaseExtendPropey))]
     public class ChipUCS512_V2RGBVExtendProperty : ChipBaseExtendPropey, IFirstGroupRegistor, ISecondGroupRegistor, IFourthGroupRegistor
     {
         /// <summary>

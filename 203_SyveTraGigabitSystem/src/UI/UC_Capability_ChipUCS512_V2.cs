@@ -5,7 +5,6 @@ using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.Messages;
 using System.Collections.Generic;
 
 namespace SyveTra.GigabitSystem.UI
@@ -14,6 +13,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// UCS512_V2参数配置控件
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipUCS512_V2 : UC_Capability_Base, ICapabilityUserControl
     {
         #region 数据成员

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.Messages;
 #endregion
 
 namespace SyveTra.GigabitSystem.UI
@@ -12,6 +11,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// UCS512_V2芯片控制页面
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_AutoSetStepHomeBase))]
     public class UC_UCS512_V2AutoSetStepHome : UC_AutoSetStepHomeBase
     {
         #region 数据成员

@@ -15,6 +15,7 @@ using System.Threading;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_UCS512_V2Extend : UC_ChipExtendBase
     {
         public UC_UCS512_V2Extend()
@@ -570,7 +571,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                                     // or a complete package result counts as success.
                                                                                     if (obj.Request.AckCode == (byte)0
                                                                                         || obj.Request.CommResult == CommResults.RESULT_COMPLETE
-                                                                                        || obj.Request.PackResult == PackageResults.RESULT_COMPLETE)
+                                                                                        || obj.Request.PackResult == PackageResults.ok)
                                                                                     {
                                                                                         isSuccess = true;
                                                                                     }

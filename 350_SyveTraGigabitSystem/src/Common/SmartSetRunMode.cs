@@ -54,5 +54,7 @@ namespace SyveTra.GigabitSystem.Common
         // The RT5967 wizard's (177) taken-over (接管) and hosted (托管) modes; no code for them was found in the tree, so they are numbered apart (0x2000 block).
         AdvanceSetMode = 0x2001,
         BeginnerMode = 0x2002,
+        // The mode the UCS512_V2 wizard page (203) starts in; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Whole = 0x2003,
     }
 }
