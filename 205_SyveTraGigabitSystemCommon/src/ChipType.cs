@@ -370,6 +370,11 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_MY9758A = new ChipType(355);
         // The MY9758A chip part (332) names the chip without the Chip_ prefix.
         public static readonly ChipType MY9758A = Chip_MY9758A;
+        // Names the MY9758 chip part (206) gives the chip in its register classes, scanner config and pages.
+        public static readonly ChipType MY9758 = Chip_MY9758;
+        public static readonly ChipType MY9758RGBV = Chip_MY9758;
+        public static readonly ChipType ChipMY9758 = Chip_MY9758;
+        public static readonly ChipType RGBVChip_MY9758 = Chip_MY9758;
         [OneByteChip]
         public static readonly ChipType Chip_ICND2210 = new ChipType(205); //2012.12.01,奕达，初始灰阶技术，类似于MBI5026
         [OneByteChip]
@@ -479,6 +484,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_CFD135A = new ChipType(254);
         public static readonly ChipType Chip_ICND2165 = new ChipType(274); //奕达
         public static readonly ChipType Chip_ICND3065 = new ChipType(295);
+        // Name the ICND3065 chip part (195) gives the chip in its channel register class.
+        public static readonly ChipType Nova3065 = Chip_ICND3065;
         public static readonly ChipType Chip_SM16399 = new ChipType(407);
         public static readonly ChipType Chip_LS9001B = new ChipType(508);
         #endregion

@@ -286,6 +286,11 @@ namespace SyveTra.GigabitSystem.Common
         // was found in the tree, so they are numbered apart.
         Row = 0x2C00,
         Qu = 0x2C01,
+        // Name the MY9758 wizard (206) uses for cascading downwards.
+        CascadeDown = UpDown,
+        // Names the RT5967 wizard (177) uses for the two horizontal cascades.
+        EModuleDirRightToLeft = RightLeft,
+        EModuleDirLeftToRight = LeftRight,
     }
 
     /// <summary>
@@ -461,6 +466,10 @@ namespace SyveTra.GigabitSystem.Common
         // Gray modes the calculator of 025 tests; no code in the tree (numbered apart, 0x2000 up)
         ExGray = 0x2000,
         NoSupportMode = 0x2001,
+        // The dot-by-dot gray mode (逐点) the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Dot = 0x2000,
+        // The gray mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        EGrayModeLg = 0x2001,
     }
 
     /// <summary>
@@ -634,6 +643,8 @@ namespace SyveTra.GigabitSystem.Common
         RECEIVING_CARD = Scanner,
         DEVICE_TYPE_SCANBOARD = Scanner,
         SEND_DEVICE_SCANMODULE = Scanner,
+        // Name the ICND3065 extend page (195) addresses its register commands with: the receiving cards, device type 1 as the chip pages' own writes give.
+        Mars = Scanner,
     }
 
     /// <summary>
@@ -1254,6 +1265,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS chip hub (128) uses for 1/16 and 1/32 scan.
         SCAN_16S = Scan_16,
         SCAN_32S = Scan_32,
+        // Names the MY9758 chip part (206) uses: scan_type_32 is the 32-scan type; ST_GENERAL has no code in the tree, so it is numbered apart (0x2000 block).
+        scan_type_32 = Scan_32,
+        ST_GENERAL = 0x2000,
+        // Scan types the RT5967 chip part (177) lists its supported types between: the static single scan, and the 128-row combination code, which has no code in the tree (numbered apart, 0x2000 block).
+        C1_NormalTypeForTest = Scan_static,
+        C128_27_16CombinationCode = 0x2001,
     };
 
     /// <summary>
@@ -1561,6 +1578,13 @@ namespace SyveTra.GigabitSystem.Common
         SerialColorScreen = Serial,
         ICN2053_Series = 0x2000,
         _2Layer3DriveType = 0x2001,
+        // The drive type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Mbi5034 = 0x2000,
+        // Names the RT5967 chip part (177) uses: its common normal drive is the concurrent one; the OE half-colour drive has no code in the tree, so it is numbered apart (0x2000 block).
+        ECommonNormalType = Concurrent,
+        HalfColor = 0x2001,
+        // Name the ICND3065 chip part (195) tests for the drive whose colours are shifted one after another.
+        RGBV = Serial,
     }
 
     /// <summary>
@@ -2131,6 +2155,10 @@ namespace SyveTra.GigabitSystem.Common
         RollLowRepair = 0x2001,
         Intensity_Stream = 0x2002,
         Power = 0x2003,
+        // The realize type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        RTL = 0x2000,
+        // The realize type the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        SelectiveVsRef = 0x2001,
     }
 
     /// <summary>
@@ -3099,6 +3127,10 @@ namespace SyveTra.GigabitSystem.Common
         ICND2055LowGrayAutoSet = 0x2000,
         ICND2163LowGrayAutoSet = 0x2001,
         Mode_18Dual = 0x2002,
+        // The gamma mode the MY9758 scanner config (206) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        MY9758Enable = 0x2000,
+        // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        HD_14Bit = 0x2001,
     }
 
     /// <summary>
@@ -3623,6 +3655,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayEffect2 = GrayEnhance7,
         BlackUnitBrightAreaQueryScore = 0x2000,
         Power = 0x2001,
+        // The query mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        LowGrayCompasationOrSubfieldsExpand = 0x2000,
     }
 
     /// <summary>

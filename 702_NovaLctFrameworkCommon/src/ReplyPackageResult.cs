@@ -100,5 +100,7 @@ namespace Nova.Lct.Framework.Common
         FAILURE = Failure,
         // The send failure the DP3368 extend page (121) reports; numbered apart.
         ServiceException = 0x1F00,
+        // The result the ICND3065 page (195) reports for a refused send; numbered apart.
+        TemporaryCode = 0x2000,
     }
 }

@@ -430,6 +430,22 @@ namespace SyveTra.GigabitSystem.Common
         STEP_GHOST_ELIMINATION = 0x1A06,
         STEP_REG_GROUP_CNT = 0x1A07,
         STEP_IR_REGULAR_CABINET = 0x1A08,
+        // Steps the MY9758 wizard (206) walks through: second names for the new-chip steps where one matches; loading the parameters, the addressing direction and saving have no code in the tree, so they are numbered apart (0x2000 block).
+        IrRegularDataGroupShow = New_IrregularDataGroup,
+        RGBShow = New_RGBMapping,
+        ScanTypeShow = New_ScanType,
+        DataGroupShow = New_DataGroup,
+        ScannerLoadParam = 0x2000,
+        AddressingDirection = 0x2001,
+        SaveSetting = 0x2002,
+        // Steps the RT5967 wizard (177) walks through: second names for the new-chip steps where one matches (its scan step is ScanType); the output-character and feature steps have no code in the tree, so they are numbered apart (0x2000 block).
+        EnumAutoSetStepStart = None,
+        EnumAutoSetStepEnd = New_Complete,
+        DataGroupType = New_DataGroup,
+        IrregularDataGroupType = New_IrregularDataGroup,
+        RGBOrder = New_RGBMapping,
+        OutPutCharacterType = 0x2003,
+        Feature = 0x2004,
     }
 
     /// <summary>
@@ -475,6 +491,8 @@ namespace SyveTra.GigabitSystem.Common
         EffectiveWhenHigh = High,
         // Names the HX8932 plug-in (349) uses for existing values.
         Type_Low = Low,
+        // Name the ICND3065 chip part (195) uses for the high (positive) effective level.
+        Positive = High,
     }
 
     /// <summary>
@@ -689,6 +707,8 @@ namespace SyveTra.GigabitSystem.Common
         DetectAllPoint = 0x1C08,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
         QuantityPointDetect = 0x1B00,
+        // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Other = 0x2000,
     }
 
     /// <summary>

@@ -115,5 +115,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Read_Register_Type1 = FirstGroup,
         Write_Register_Type3 = ThirdGroup,
         Write_Register_Type4 = FourthGroup,
+        // Name the MY9758 chip part (206) uses for its gain registers, which it sends as the special group (0x1B000000).
+        CurrentGain = SpecialGroup,
     }
 }
