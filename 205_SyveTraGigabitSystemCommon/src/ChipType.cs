@@ -444,6 +444,8 @@ namespace SyveTra.GigabitSystem.Common
 
         #region 2端
         public static readonly ChipType Chip_SM16389SF = new ChipType(256);
+        // The ICN3100 chip (207): its setting wizard selects code 257, its plug-in classes name it ENUM.ICN3100.
+        public static readonly ChipType Chip_ICN3100 = new ChipType(ENUM.ICN3100);
         public static readonly ChipType Chip_ICND2153P = new ChipType(258);
         public static readonly ChipType Chip_ICND2150S = new ChipType(259);
         public static readonly ChipType Chip_ICND2055S = new ChipType(275);
@@ -773,6 +775,14 @@ namespace SyveTra.GigabitSystem.Common
         public static class ICType
         {
             public const int ChipICND2152 = 289;
+        }
+
+        /// <summary>
+        /// 芯片号码（整数），按芯片名取用：new ChipType(ENUM.ICN3100) (207).
+        /// </summary>
+        public static class ENUM
+        {
+            public const int ICN3100 = 257;
         }
         // The AP6111L (016) and GS8208 (187) chip parts build their chips from these codes.
         public static readonly ChipType Chip_AP6111L = new ChipType(261);

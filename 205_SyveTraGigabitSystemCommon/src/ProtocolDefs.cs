@@ -544,6 +544,8 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRightSerial = Horizontal,
         // Name the CFD8385 chip part (324) uses for left to right.
         从左到右 = Horizontal,
+        // Name the ICN3100 chip part (207) uses for data along the rows (the shift count is width / module width).
+        REDCEDING_TO_ENLARGE = Horizontal,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Direction_X = DataDirect_X,
         // Names the irregular cabinet editors (313) use; no code for them was found, so they are numbered apart as well.

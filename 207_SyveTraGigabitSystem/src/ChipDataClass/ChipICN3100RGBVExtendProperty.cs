@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// 我们称的3100指的是icn3100
     /// </summary>
     [NeedReflect]
-    public class ChipICN3100RGBVExtendProperty : ChipBaseExtendPropey, ChipInterface.ISecondGroupRegistor, ChipInterface.IThirdGroupRegistor, ChipInterface.ICurrentGainChip
+    public partial class ChipICN3100RGBVExtendProperty : ChipBaseExtendPropey, ChipInterface.ISecondGroupRegistor, ChipInterface.IThirdGroupRegistor, ChipInterface.ICurrentGainChip
     {
        /// <summary>
        /// Each register group is four ushort registers sent low byte first, so every group takes 8
@@ -692,7 +692,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.SECOND_GROUP,
                 RegisterData = this.GetSecondGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = 234 }
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x0200, LowAddress = 234 }
             };
             cmds.Add(info);
             return cmds;
@@ -710,7 +710,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength = this.SecondDataLen ,
-                    Address = new RegisterAddress(){HightAddress = 0x07D0 , LowAddress = 234 }
+                    Address = new ChipCommonData.RegisterAddress(){HightAddress = 0x07D0 , LowAddress = 234 }
                 }
             };
             return null;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.URCmd20Package;
 using SyveTra.GigabitSystem.Files;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

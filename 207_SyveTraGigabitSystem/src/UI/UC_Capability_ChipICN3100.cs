@@ -9,6 +9,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipICN3100 : UC_Capability_Base, ICapabilityUserControl
     {
         ClockAndPhaseValue _clkAndPhase; 

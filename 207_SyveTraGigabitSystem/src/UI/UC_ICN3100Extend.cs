@@ -4,11 +4,11 @@ using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ChipICN3100;
 using SyveTra.GigabitSystem.ChipDataClass;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_ICN3100Extend : UC_ChipExtendBase
     {
         private Nova.Control.CrystalButton crystalButton_expert;
@@ -466,7 +466,7 @@ public override void SaveDataParam()
                  isSuccess = false;
                  // Any one of AckCode 0, CommResult OK or PackResult OK counts as success, so all
                  // three must be bad for a failure.
-                 if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.OK || obj.Request.PackResult == Nova.Message.Common.PackageResults.OK)
+                 if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.OK || obj.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                  {
                      isSuccess = true;
                  }

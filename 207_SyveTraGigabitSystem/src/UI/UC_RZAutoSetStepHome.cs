@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
 
-using Nova.ChipCommonUI;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.Protocol;
 
 namespace SyveTra.GigabitSystem.UI
 {

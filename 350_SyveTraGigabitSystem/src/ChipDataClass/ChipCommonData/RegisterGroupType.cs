@@ -38,6 +38,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         ScannerGroup,
         // Second name the ICND2150S chip part (208) uses for the second group.
         REG_GROUP_SECOND = SecondGroup,
+        // Second name the ICN3100 chip part (207) uses for the second group.
+        SECOND_GROUP = SecondGroup,
         // Second name the CFD455C chip part (064) uses.
         FirstRegister = FirstGroup,
         // The MBI5261 chip part's (251) special register group (address 0x1B000000).
