@@ -44,6 +44,8 @@ namespace Nova.IO.Port
         /// 发送成功(the low-brightness performer's name)
         /// </summary>
         SendSuccess = Ok,
+        // Second name the ICN2065 chip part (210) tests for a sent command.
+        SendCmdSuccessed = Ok,
         // Second name the receiving-card polling accessor (690) tests for a completed transfer.
         Completed = Ok,
 

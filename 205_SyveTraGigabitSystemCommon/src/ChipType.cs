@@ -176,6 +176,13 @@ namespace SyveTra.GigabitSystem.Common
 
         [OneByteChip]
         public static readonly ChipType Chip_ICN2065 = new ChipType(118);
+        // Names the ICN2065 chip part (210) uses for the chip. CONTINUE, the chip type its capability page saves no
+        // timing for, has no code in the tree (0x2100 block).
+        public static readonly ChipType ICN2065 = Chip_ICN2065;
+        public static readonly ChipType ICND2065 = Chip_ICN2065;
+        public static readonly ChipType ChipICN2065 = Chip_ICN2065;
+        public static readonly ChipType ICN2065RGBV = Chip_ICN2065;
+        public static readonly ChipType CONTINUE = new ChipType(0x2100);
         public static readonly ChipType Chip_MBI5253B = new ChipType(119);
         public static readonly ChipType Chip_MY9866 = new ChipType(120); //相对于MY9868增加了PWM相位控制和Repeat功能
         [OneByteChip]

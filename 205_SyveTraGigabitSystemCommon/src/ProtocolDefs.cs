@@ -66,6 +66,8 @@ namespace SyveTra.GigabitSystem.Common
         Addr_1B00And0200 = 2,
         Addr_1B00 = 0,
         Addr_0200 = 1,
+        // Name the ICN2065 chip part (210) gives its refresh-rate table; no code for it was found, so it is numbered apart (0x2100 block).
+        Global = 0x2100,
         UnKnow = 255,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         AllCurrentField = 0x10,
@@ -172,6 +174,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         CurrentRange1 = 0,
         CurrentRange2 = 1,
+        // Name the ICN2065 chip part (210) uses for the normal range (the tool chain's default above).
+        NormalCurrentRange = ChipCfgCurrentRangeNormal,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRangeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -218,6 +222,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising2 = 1,
         CurrentRising3 = 2,
         CurrentRising4 = 3,
+        // Name the ICN2065 chip part (210) uses for the 200 ns rising time.
+        Time_200ns = T200ns,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -266,6 +272,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         Gray10BitMode = 80,
         Mbi5042GrayEnhanced = 5,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Default = 0x2100,
         Unknown = 255,
         // The chip tool chain's (387) default mode; no code for it was found, so it is numbered apart (0x3870 block).
         OperatingMode = 0x3870,
@@ -352,6 +360,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         ModuleFlash = 1,
         ScanBoardFlash = 0,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        CoefficientSourceTypeReserved = 0x2100,
         Unknown = 0xff,
         // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
         READ_FROM_BOX = 0x3870,
@@ -391,6 +401,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         FourDoor = 1,
         None = 0,
+        // Name the ICN2065 chip part (210) uses for a cabinet that is not a common irregular one.
+        CommonIrCabinetOff = None,
         ThreeDoor = 2,
         // Cabinet kinds the hub part (350) uses; the table keeps the type in a nibble, so these take the
         // next free codes below 16 (none was found in the tree).
@@ -546,6 +558,9 @@ namespace SyveTra.GigabitSystem.Common
         从左到右 = Horizontal,
         // Name the ICN3100 chip part (207) uses for data along the rows (the shift count is width / module width).
         REDCEDING_TO_ENLARGE = Horizontal,
+        // Names the ICN2065 chip part (210) uses: its calculator and capability count the modules along the width for both.
+        Direction_H = Horizontal,
+        PortraitScreen = Horizontal,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Direction_X = DataDirect_X,
         // Names the irregular cabinet editors (313) use; no code for them was found, so they are numbered apart as well.

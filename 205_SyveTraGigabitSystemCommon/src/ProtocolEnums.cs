@@ -189,6 +189,11 @@ namespace SyveTra.GigabitSystem.Common
         /// 从上往下
         /// </summary>
         UpDown = 0x03,
+        // Names the ICN2065 chip part (210) uses: cascading from left to right, and upward; its whole-column cascade
+        // has no code in the tree (0x2100 block).
+        CombineFromLeftToRight = LeftRight,
+        ModuleCascadeDiretionUp = DownUp,
+        EntireCol = 0x2100,
 
         /// <summary>
         /// 未知
@@ -345,6 +350,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高灰阶
         /// </summary>
         Highlight = 0x02,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        NoFrameDelay = 0x2100,
 
         /// <summary>
         /// 最低灰阶
@@ -591,6 +598,12 @@ namespace SyveTra.GigabitSystem.Common
         ///静态
         /// </summary>
         Scan_static = 0x01,
+        // Names the ICN2065 chip part (210) uses; its 64-scan with fixed timing and its "no need to choose" entry
+        // have no code in the tree (0x2100 block).
+        Static = Scan_static,
+        SCAN64I = 0x2100,
+        NoNeedChoose = 0x2101,
+        NoNeed = NoNeedChoose,
         // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
         ErrorScan = 0x3180,
         // Second name the irregular module editor (191) gives a scan count with no scan type.
@@ -607,6 +620,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态4扫
         /// </summary>
         Scan_4 = 0x04,
+        Scan_4P1 = Scan_4,
         /// <summary>
         /// 动态5扫
         /// </summary>
@@ -719,6 +733,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态32扫
         /// </summary>
         Scan_32 = 0x20,
+        Scan32 = Scan_32,
         /// <summary>
         /// 动态33扫
         /// </summary>
@@ -1201,6 +1216,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 低电平有效
         /// </summary>
         LowEnable = 0x01,
+        // Names the ICN2065 chip part (210) uses: low enable, and the polarity a non-PWM chip keeps until the smart
+        // setting identifies it (no code in the tree, 0x2100 block).
+        OE_Low = LowEnable,
+        OEPolarityTypeTemp = 0x2100,
         // Names the smart-set OE page (180) uses: black (low level) active and high level active.
         OE_LOW_EFFECT = LowEnable,
         OE_HIGH_EFFECT = HighEnable,
@@ -1329,6 +1348,12 @@ namespace SyveTra.GigabitSystem.Common
         /// 1扫串行
         /// </summary>
         Serial = 0x05,
+        // Names the ICN2065 chip part (210) uses: its random (parallel) and serial module types; the multifunctional
+        // drive (shift count times the serial colours, as DUT_48) has no code in the tree (0x2100 block).
+        ScreenDriveTypeRANDOM = Concurrent,
+        ScreenDriveTypeSERIAL = Serial,
+        Multifunctional = 0x2100,
+        DUT_48 = Multifunctional,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1883,6 +1908,8 @@ namespace SyveTra.GigabitSystem.Common
         /// GRR方式
         /// </summary>
         HGHR = 1,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Gray = 0x2100,
 
         /// <summary>
         /// 优先灰阶调亮方式(OverlapUCS）
@@ -2841,6 +2868,11 @@ namespace SyveTra.GigabitSystem.Common
         Auto = 0x00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Close = 0xFF,
+        // Names the ICN2065 chip part (210) uses: half-frame mode off, and its two half-frame configurations, which
+        // have no code in the tree (numbered apart: 0x21 and 0x22, as GetSmartMode writes the mode as a byte).
+        Disabled = Close,
+        HDType2Config1 = 0x21,
+        HDType4Config1 = 0x22,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
         // The correction switch's (204) fallback when the sender's HD mode is not read; no code for it was found, so it is numbered apart.
@@ -3298,6 +3330,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 灰度增强7
         /// </summary>
         GrayEnhance7 = 2,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Query16384 = 0x2100,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 
@@ -3417,6 +3451,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 360度
         /// </summary>
         R_360,
+        // Name the ICN2065 chip part (210) uses.
+        Rotate_90 = R_90,
         // Name the chip tool chain (387) uses: no rotation.
         NOROTATE = R_360,
         // Names the common calculators (063) use; a full turn is no rotation.

@@ -51,6 +51,24 @@ namespace Nova.Resource.Language
         }
 
         /// <summary>
+        /// Reads a language file as a whole: null when the file is missing or is no XML document.
+        /// </summary>
+        public static LanguageConfigItem ReadLanguageResource(string langResFile)
+        {
+            if (!File.Exists(langResFile))
+                return null;
+            try
+            {
+                new XmlDocument().Load(langResFile);
+            }
+            catch (XmlException)
+            {
+                return null;
+            }
+            return new LanguageConfigItem(langResFile);
+        }
+
+        /// <summary>
         /// Builds an XPath string literal for the form name, because XPath 1.0 has no escape
         /// character for quotes inside a literal.
         /// </summary>

@@ -590,7 +590,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // High address 0x1B00 with low address 0 is the same location as
                     // SpecialRegisterAddr (0x1B000000).
-                    Address = new RegisterAddress() {HightAddress = 0x1B00, LowAddress = 0},
+                    Address = new ChipCommonData.RegisterAddress() {HightAddress = 0x1B00, LowAddress = 0},
                     RegisterData = this.GetSpecialGroupBytes(),
                     RegisterType = RegisterGroupType.CurrentGainGroup
                 }
@@ -613,7 +613,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // This read command is built but the method returns null, so callers get null
                     // rather than a list.
                     ReadParamDataLength = this.SpecialDataLen,
-                    Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0}
+                    Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0}
                 }
             };
 
@@ -640,6 +640,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         /// <returns></returns>
         public List<RegisterCmdInfo> GetPointDetectRegistorCmdInfo()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 得到检测线寄存器读回指令：没有检测线寄存器，同上
+        /// </summary>
+        public List<ScanParamRegisterReadCmd> GetPointDetectRegistorReadCmds()
         {
             return null;
         }

@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
+using ChipICN2065RGBVExtendProperty = SyveTra.GigabitSystem.ChipDataClass.ChipICN2065RGBVExtendProperty;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -12,6 +12,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using Nova.Control;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
+using ChipCommonData = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 
 namespace SyveTra.GigabitSystem.UI
 {    
@@ -146,8 +147,8 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns>操作是否成功</returns>
         public override bool UpdateLanguage(string lanFileName, string proxyLangFileName)
         {
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", ref _hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", out _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", out _hsProtocalTable);
 
             // Both language tables are read before this check, so they are already updated even
             // when this returns false.

@@ -1,7 +1,6 @@
 namespace SyveTra.GigabitSystem.UI
 {
     using Nova.Control;
-    using SyveTra.ChipCommonUI;
     using SyveTra.GigabitSystem.ChipDataClass;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.DataClass;
@@ -16,6 +15,7 @@ namespace SyveTra.GigabitSystem.UI
     using System.ComponentModel.Composition;
     using System.Drawing;
     using System.Windows.Forms;
+    using ChipICN2065RGBVExtendProperty = SyveTra.GigabitSystem.ChipDataClass.ChipICN2065RGBVExtendProperty;
 
     /// <summary>
     /// ICN2065扩展配置界面
@@ -670,7 +670,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strValue = string.Empty;
                 // A request counts as successful only when all three results pass. Any failure,
                 // whatever its tag, shows the send-failed message.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.SendCmdSuccessed && e.Request.PackResult == PackageResults.Successed)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.SendCmdSuccessed && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {                  

@@ -222,6 +222,17 @@ namespace SyveTra.GigabitSystem.Common
         /// 无，开始都
         /// </summary>
         None = 19,
+        // Steps the ICN2065 chip part (210) walks through (RGB channels, data group, scan type, end of scan type, point
+        // distribution, end of point distribution, refresh parameters; bright/refresh calculation after the last): second
+        // names where a step matches; the refresh steps have no code in the tree (0x2100 block).
+        Step_SetRGBChannels = New_RGBMapping,
+        Step_SetDataGroup = New_DataGroup,
+        Step_SetScanType = New_ScanType,
+        Step_EndScanType = Content_EndScanType,
+        Step_SetPointDistribute = New_PointDistribute,
+        Step_EndPointDistribute = Content_EndPointDistribute,
+        Step_SetRefreshParam = 0x2100,
+        Step_CalculateBrightFresh = 0x2101,
         // Wizard steps of the chip tool chain (387): the file step, six point-distribution steps and the index it returns to;
         // no codes for them were found, so they are numbered apart (0x3870 block).
         AutoSteptIndex = 0x3870,
@@ -601,6 +612,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 无意义
         /// </summary>
         None = 7,
+        // Name the ICN2065 chip part (210) uses for its point detection; no code for it was found, so it is numbered apart (0x2100 block).
+        DCDetect = 0x2100,
         // The old-interface detection the chip tool chain (387) sets; no code for it was found, so it is numbered apart (0x3870 block).
         UseOldInterface = 0x3870,
 

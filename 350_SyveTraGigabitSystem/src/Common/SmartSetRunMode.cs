@@ -14,6 +14,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 扫描倍增使用
         /// </summary>
         Scan32Mode = 1,
+        // Names the ICN2065 chip part (210) uses: a smart-setting run is the used mode; its mode C has no code in the tree (0x2100 block).
+        SmartSet = UseSmartSet,
+        SmartSetRunModeC = 0x2100,
         // The run mode the chip tool chain (387) returns; no code for it was found, so it is numbered apart (0x3870 block).
         SupportSetInFaceFile = 0x3870,
         // Names the SM16259 chip part (033) uses: the generic run mode is the ordinary one; the convenient mode has no code in the tree

@@ -40,6 +40,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         REG_GROUP_SECOND = SecondGroup,
         // Second name the ICN3100 chip part (207) uses for the second group.
         SECOND_GROUP = SecondGroup,
+        // Name the ICN2065 chip part (210) uses for its gain registers, sent in the special group (0x1B00/0).
+        CurrentGainGroup = SpecialGroup,
         // Second name the CFD455C chip part (064) uses.
         FirstRegister = FirstGroup,
         // The MBI5261 chip part's (251) special register group (address 0x1B000000).
