@@ -176,6 +176,13 @@ namespace SyveTra.GigabitSystem.Common
 
         [OneByteChip]
         public static readonly ChipType Chip_ICN2065 = new ChipType(118);
+        // Names the ICN2065 chip part (210) uses for the chip. CONTINUE, the chip type its capability page saves no
+        // timing for, has no code in the tree (0x2100 block).
+        public static readonly ChipType ICN2065 = Chip_ICN2065;
+        public static readonly ChipType ICND2065 = Chip_ICN2065;
+        public static readonly ChipType ChipICN2065 = Chip_ICN2065;
+        public static readonly ChipType ICN2065RGBV = Chip_ICN2065;
+        public static readonly ChipType CONTINUE = new ChipType(0x2100);
         public static readonly ChipType Chip_MBI5253B = new ChipType(119);
         public static readonly ChipType Chip_MY9866 = new ChipType(120); //相对于MY9868增加了PWM相位控制和Repeat功能
         [OneByteChip]
@@ -492,6 +499,8 @@ namespace SyveTra.GigabitSystem.Common
 
         #region 2端
         public static readonly ChipType Chip_SM16389SF = new ChipType(256);
+        // The ICN3100 chip (207): its setting wizard selects code 257, its plug-in classes name it ENUM.ICN3100.
+        public static readonly ChipType Chip_ICN3100 = new ChipType(ENUM.ICN3100);
         public static readonly ChipType Chip_ICND2153P = new ChipType(258);
         public static readonly ChipType Chip_ICND2150S = new ChipType(259);
         public static readonly ChipType Chip_ICND2055S = new ChipType(275);
@@ -832,6 +841,14 @@ namespace SyveTra.GigabitSystem.Common
         public static class ICType
         {
             public const int ChipICND2152 = 289;
+        }
+
+        /// <summary>
+        /// 芯片号码（整数），按芯片名取用：new ChipType(ENUM.ICN3100) (207).
+        /// </summary>
+        public static class ENUM
+        {
+            public const int ICN3100 = 257;
         }
         // The AP6111L (016) and GS8208 (187) chip parts build their chips from these codes.
         public static readonly ChipType Chip_AP6111L = new ChipType(261);

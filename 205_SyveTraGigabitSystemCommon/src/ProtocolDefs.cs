@@ -70,6 +70,8 @@ namespace SyveTra.GigabitSystem.Common
         Addr_1B00And0200 = 2,
         Addr_1B00 = 0,
         Addr_0200 = 1,
+        // Name the ICN2065 chip part (210) gives its refresh-rate table; no code for it was found, so it is numbered apart (0x2100 block).
+        Global = 0x2100,
         UnKnow = 255,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         AllCurrentField = 0x10,
@@ -190,6 +192,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode_100 = 0x1F00,
         // Name the HX8864 chip part (130) uses for the normal range (as the chip tool chain's).
         Normal = ChipCfgCurrentRangeNormal,
+        // Name the ICN2065 chip part (210) uses for the normal range (the tool chain's default above).
+        NormalCurrentRange = ChipCfgCurrentRangeNormal,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRangeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -244,6 +248,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode_250 = 0x1F00,
         // Name the HX8864 chip part (130) uses for the first rising time.
         First = CurrentRising1,
+        // Name the ICN2065 chip part (210) uses for the 200 ns rising time.
+        Time_200ns = T200ns,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -294,6 +300,8 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         Gray10BitMode = 80,
         Mbi5042GrayEnhanced = 5,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Default = 0x2100,
         Unknown = 255,
         // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
         ModeMatrix = 0x1F00,
@@ -386,6 +394,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
         FirmwareCoef = 0x1E00,
         ScanBoardFlash = 0,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        CoefficientSourceTypeReserved = 0x2100,
         Unknown = 0xff,
         // Name the DP3368 auto-set (121) uses for coefficients from a local file.
         SourceLocal = Local,
@@ -437,6 +447,8 @@ namespace SyveTra.GigabitSystem.Common
         ClosedComIrMode = None,
         // Name the HX8864 chip part (130) uses.
         Off = None,
+        // Name the ICN2065 chip part (210) uses for a cabinet that is not a common irregular one.
+        CommonIrCabinetOff = None,
         ThreeDoor = 2,
         // Cabinet kinds the hub part (350) uses; the table keeps the type in a nibble, so these take the
         // next free codes below 16 (none was found in the tree).
@@ -622,6 +634,11 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRightSerial = Horizontal,
         // Name the CFD8385 chip part (324) uses for left to right.
         从左到右 = Horizontal,
+        // Name the ICN3100 chip part (207) uses for data along the rows (the shift count is width / module width).
+        REDCEDING_TO_ENLARGE = Horizontal,
+        // Names the ICN2065 chip part (210) uses: its calculator and capability count the modules along the width for both.
+        Direction_H = Horizontal,
+        PortraitScreen = Horizontal,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Direction_X = DataDirect_X,
         // Names the irregular cabinet editors (313) use; no code for them was found, so they are numbered apart as well.
