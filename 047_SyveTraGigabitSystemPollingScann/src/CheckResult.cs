@@ -11,6 +11,8 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
         Success = 0,
         // The multi-batch page's (291) name for the same result.
         SUCCESS = Success,
+        // The firmware update's (209) name for a card that answers its state read: free again.
+        FREE = Success,
         /// <summary>
         /// 数据错误；
         /// </summary>

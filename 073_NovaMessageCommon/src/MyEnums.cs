@@ -93,7 +93,10 @@ namespace Nova.Message.Common
     public enum ServerComBaudRateType
     {
         BT_115200bps,
-        BT_1Mbps
+        BT_1Mbps,
+        // Names the firmware handshake (209) switches the server link with: the high and the low rate.
+        ServerCom_Baud_HIGH = BT_1Mbps,
+        ServerCom_Baud_LOW = BT_115200bps
     }
 
     public enum WriteTypes

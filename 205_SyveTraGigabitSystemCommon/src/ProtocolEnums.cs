@@ -611,6 +611,20 @@ namespace SyveTra.GigabitSystem.Common
         RECEIVING_CARD = Scanner,
         DEVICE_TYPE_SCANBOARD = Scanner,
         SEND_DEVICE_SCANMODULE = Scanner,
+        // Names the firmware update (209) gives the device a package is for: the sending card, the
+        // receiving card, the distributor and the 3D card (the loader's Sender3D).
+        SenderType = FirstScaleDevice,
+        SENDCARD = FirstScaleDevice,
+        RVCardType = Scanner,
+        DistributorType = Distributor,
+        RVCard3DType = Sender3D,
+        // The update's names for the receiving card in its speed-mode branches (its twin
+        // FileDataSendStep.2.cs tests Receiver in the same place).
+        N9 = Scanner,
+        NovaSender = Scanner,
+        // The update's one-device branch for a port device; the tree gives no code, so it is
+        // numbered apart from the real types (0x2200 block).
+        COMM_PORT = 0x2200,
     }
 
     /// <summary>

@@ -5,7 +5,6 @@ using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Device;
-using HardwareFunctionManager.RwMarsDataSend;
 using LCT.Utils.Models;
 using LCT.DataManager;
 

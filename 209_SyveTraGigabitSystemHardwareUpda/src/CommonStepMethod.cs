@@ -114,7 +114,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// <returns></returns>
         public static Boolean IsTimeOut(PackageResults packageResults, CommResults commResults, Byte ackResults)
         {
-            if (packageResults == PackageResults.PackageResult_OK && commResults == CommResults.CommResult_OK && ackResults == 0)
+            if (packageResults == PackageResults.ok && commResults == CommResults.Ok && ackResults == 0)
             {
                 return false;
             }

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Nova.Codec.KeyCodec;
-using SyveTra.LCTServerMessageProxy.BaseProxy;
 using SyveTra.Message.Client;
-using SyveTra.Message.Constant;
-using SyveTra.Message.Message;
-using SyveTra.Message.Processor;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;

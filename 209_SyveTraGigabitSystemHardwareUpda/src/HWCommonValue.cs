@@ -6,6 +6,16 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// Sender address used for the computer in every request these steps build.
         /// </summary>
         public static readonly byte COMPUTERADDR = 0xFE;
+
+        // Step tags after which the card saves, restarts or reloads (the values of HWCommandTag's
+        // tags, as constants for CommandSendBaseStep's switch).
+        public const string ScannerFPGASave = "ScannerFPGASave";
+        public const string ScannerMCUSave = "ScannerMCUSave";
+        public const string ScannerFontSave = "ScannerFontSave";
+        public const string ScannerFPGARestart = "ScannerFPGARestart";
+        public const string ScannerMCURestart = "ScannerMCURestart";
+        public const string SenderNoForceReload = "SenderNoForceReload";
+        public const string SenderForceReload = "SenderForceReload";
     }
 
     /// <summary>

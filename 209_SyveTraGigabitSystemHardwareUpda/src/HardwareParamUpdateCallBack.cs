@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.Check;
 
 namespace SyveTra.GigabitSystem.HardwareUpdate
 {

@@ -15,6 +15,8 @@ using HardwareFunctionManager.Scanborad;
 using LCT.Utils.Models;
 using LCT.Config.ConfigInformation;
 using LCT.DataManager;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.HardwareUpdate
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ConfigInformation;
 using Nova.Message.Common;
 
 namespace SyveTra.GigabitSystem.HardwareUpdate

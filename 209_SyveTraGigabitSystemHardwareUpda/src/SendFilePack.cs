@@ -58,5 +58,10 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// 当前发送文件索引
         /// </summary>
         public int CurrntFileIndex { get; set; }
+
+        /// <summary>
+        /// 加速升级辅助 (from the file send parameter)
+        /// </summary>
+        public UpdateProgramHelper UpdateProgramHelper { get; set; }
     }
 }

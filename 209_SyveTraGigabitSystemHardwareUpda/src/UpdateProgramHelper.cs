@@ -10,8 +10,6 @@ using SyveTra.Message.Client;
 using Nova.Message.Common;
 using RSG;
 using System;
-using static LCT.ConfigInformation.Equipment.HardwareTypeEquipment;
-using static SyveTra.GigabitSystem.Common.ScannerInformation;
 
 namespace SyveTra.GigabitSystem.HardwareUpdate
 {

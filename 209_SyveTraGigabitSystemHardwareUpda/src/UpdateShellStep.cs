@@ -1,3 +1,4 @@
+using SyveTra.GigabitSystem.Device;
 using SyveTra.GigabitSystem.Device.Property;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;

@@ -7,8 +7,6 @@ using SyveTra.GigabitSystem.PollingScannerRegister;
 using Nova.Message.Common;
 using System.Runtime.Remoting.Proxies;
 using RSG;
-using static SyveTra.Message.Publish.CusMsgPublisher;
-using SyveTra.HardwareStateMonitor;
 
 namespace SyveTra.GigabitSystem.HardwareUpdate
 {
@@ -58,7 +56,7 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// </summary>
         protected bool IsTimeOut(PackageResults packageResults, CommResults commResults, byte ackResults)
         {
-            if (packageResults == PackageResults.Success && commResults == CommResults.SUCCESS && ackResults == 0)
+            if (packageResults == PackageResults.ok && commResults == CommResults.SUCCESS && ackResults == 0)
             {
                 return false;
             }

@@ -81,6 +81,8 @@ namespace HardwareFunctionManager.Mode
         IsVoltageDetection ,//检测烧坏管子
         TwoMillionLoad,
         IsTBS6330,
+        // The firmware update's (209) speed mode: the tree gives no byte or bit for it, so it stays false.
+        IsSpeedModel,
         /// <summary>
         /// UnKnow is also added to the dictionary as false, since it is a value Enum.GetValues
         /// returns.

@@ -49,6 +49,27 @@ namespace Nova.Codec.KeyCodec
         }
 
         /// <summary>
+        /// 解密文件并写入目标文件（如升级包的程序文件）；成功返回true
+        /// </summary>
+        public static bool DecryptFile(string sourceFileName, string destFileName)
+        {
+            byte[] data;
+            if (!DecryptFiletoData(sourceFileName, out data))
+            {
+                return false;
+            }
+            try
+            {
+                File.WriteAllBytes(destFileName, data);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// 加密数据；成功返回true
         /// </summary>
         public static bool EncryptData(byte[] data, ref byte[] encryptData)

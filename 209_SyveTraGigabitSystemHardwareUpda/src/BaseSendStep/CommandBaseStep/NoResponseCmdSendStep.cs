@@ -2,7 +2,6 @@ using System;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
-using Nova.Tools;
 
 namespace SyveTra.GigabitSystem.HardwareUpdate.BaseSendStep.CommandBaseStep
 {

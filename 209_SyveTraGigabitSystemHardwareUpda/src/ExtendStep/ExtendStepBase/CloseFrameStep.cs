@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HardwareUpdate.BaseSendStep.CommandBaseStep;
 using SyveTra.GigabitSystem.HardwareUpdate.ExtendStep.ExtendStepBase;
-using SyveTra.GigabitSystem.Check;
 
 namespace SyveTra.GigabitSystem.HardwareUpdate.ExtendStep.ExtendStepBase
 {

@@ -1,8 +1,6 @@
 using SyveTra.GigabitSystem.Common;
-using Nova.Tools;
 using SyveTra.GigabitSystem.HardwareUpdate.BaseSendStep.CommandBaseStep;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.LCTConfigSet;
 using SyveTra.GigabitSystem.Log;
 
 
