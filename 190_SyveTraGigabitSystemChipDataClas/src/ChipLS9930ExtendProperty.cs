@@ -6,7 +6,6 @@ using System.ComponentModel.Composition;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.Common.DataConvert;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     /// <summary>

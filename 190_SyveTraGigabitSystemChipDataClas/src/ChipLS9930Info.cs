@@ -2,7 +2,6 @@ using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using IChip = SyveTra.GigabitSystem.Common.IChip;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using SyveTra.GigabitSystem.Common;
-using IChip = SyveTra.GigabitSystem.Common.IChip;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -1348,6 +1348,8 @@ namespace SyveTra.GigabitSystem.Common
         // so they are numbered apart (0x2D00 block, the LS chip parts).
         BLOCK_9001 = 0x2D00,
         EACH_BOARD_9001 = 0x2D01,
+        // Name the LS9930 chip part (190) tests for the drive whose shift count is multiplied by the serial colour count.
+        DriverIC_SM16137 = Serial,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).

@@ -19,12 +19,15 @@ namespace SyveTra.GigabitSystem.UI
             InitializeComponent();
         }
 
+        private ChipType _selectChipType = ChipType.Unknown;
+
         /// <summary>
-        /// 本页对应的芯片，由派生页给出
+        /// 本页对应的芯片，由派生页给出（重写或在构造时设置）
         /// </summary>
         public virtual ChipType SelectChipType
         {
-            get { return ChipType.Unknown; }
+            get { return _selectChipType; }
+            set { _selectChipType = value; }
         }
 
         /// <summary>
