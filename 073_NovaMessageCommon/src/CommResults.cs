@@ -53,6 +53,8 @@ namespace Nova.IO.Port
         Finish = Ok,
         // Second name the FM6356 extend page (017) tests for a received reply.
         ReceiveSucceed = Ok,
+        // Second name the FM6565CE extend page (039) tests.
+        COMM_SUCCESS = Ok,
 
         /// <summary>
         /// 超时，没有回应

@@ -69,6 +69,8 @@ namespace SyveTra.GigabitSystem.Common
         UnKnow = 255,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         AllCurrentField = 0x10,
+        // Name the FM6565CE chip part (039) uses: its refresh-rate parameters go to the special group (0x1B00).
+        FM6555_SpecialGrp = Addr_1B00,
         // Name the SCL8080 chip part (081) uses (one register value per colour); no code for it was found, so it is numbered apart.
         AutoAdjustFreqConfig_Color = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
@@ -585,6 +587,8 @@ namespace SyveTra.GigabitSystem.Common
         LeftTop = Horizontal,
         // Second name the AP6111L chip part (016) uses: data run to the right along X (the shift count is width / module width).
         Right = Horizontal,
+        // Name the FM6565CE chip part (039) uses: data run along the rows (the shift count is width / module width).
+        UP_LINE_LEFT_COLUMN = Horizontal,
         // Second names the MBI5754B (050) and CFD135A (024) chip parts use for data running along the rows (the shift count is width / module width).
         DataDirection_Row = Horizontal,
         Rows = Horizontal,

@@ -1169,6 +1169,8 @@ namespace SyveTra.GigabitSystem.Common
         ST_STATIC = Scan_static,
         // Name the ICND2076 capability page (035) uses for the static scan.
         Scan_0 = Scan_static,
+        // Name the FM6565CE chip part (039) falls back to: one scan (static).
+        ScanType_1_1 = Scan_static,
         // Names the HX8932 plug-in (349) uses for existing values.
         SCAN1_32 = Scan_32,
 
@@ -1341,6 +1343,8 @@ namespace SyveTra.GigabitSystem.Common
         SCREEN_2R3G3B = Serial,
         // Name the SM16389SF chip part (018) uses for the drive whose serial colours each add a full set of shift units.
         test595 = Serial,
+        // Name the FM6565CE chip part (039) uses for the octal 595 drive, whose serial colours are shifted separately.
+        OCTAL_595H595S = Serial,
         // Names the ICND2100 chip part (266) uses (static, scattered logic); no code for them was found in the tree.
         StaticA = 0x12,
         cnts821x6 = 0x13,

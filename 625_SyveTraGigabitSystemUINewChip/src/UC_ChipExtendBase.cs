@@ -49,6 +49,16 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         public string SelectedPortName { get; set; }
 
         /// <summary>
+        /// 发送卡参数（场频），由宿主界面给出
+        /// </summary>
+        public SenderProperty SenderProperty { get; set; }
+
+        /// <summary>
+        /// 是否已配置芯片自动调整刷新率参数：为true时扩展界面不再把当前场频的参数写入刷新率表
+        /// </summary>
+        public bool IsConfigAutoAdjustRefreshRateParam { get; set; }
+
+        /// <summary>
         /// 当前界面所对应的驱动芯片
         /// </summary>
         public ChipType ChipType { get; set; }

@@ -6,8 +6,6 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using System.ComponentModel.Composition;
 using SyveTra.ChipCommonUI.ExtendProperty;
-using SyveTra.GigabitSystem.ChipDataClass.Chip;
-using SyveTra.GigabitSystem.ChipDataClass.ChipInterface.GlobalGainReceiveCard;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -539,7 +537,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             { 
                 new RegisterCmdInfo() 
                 { 
-                    Address = new RegisterAddress() { HightAddress=(ushort)ChipRegistorAddrForFM6565CE.GROUPREGISTORADDR.SECOND_REGISTORGROUPADDR,
+                    Address = new ChipCommonData.RegisterAddress() { HightAddress=(ushort)ChipRegistorAddrForFM6565CE.GROUPREGISTORADDR.SECOND_REGISTORGROUPADDR,
                                                       LowAddress=0x00,
                     }, 
                     RegisterData = GetSpecialGroupBytes(),
@@ -560,7 +558,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength = (ushort)(this.SpecialDataLen),
-                    Address = new RegisterAddress()
+                    Address = new Common.RegisterAddress()
                     {
                       HightAddress=(ushort)ChipRegistorAddrForFM6565CE.GROUPREGISTORADDR.SECOND_REGISTORGROUPADDR,
                       LowAddress=0x00,

@@ -4,7 +4,6 @@ using Nova.IO.Port;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
@@ -673,7 +672,7 @@ namespace SyveTra.GigabitSystem.UI
                     isSuccess = false;
                     if ((e.Request.AckCode == 0 &&
                         e.Request.CommResult == CommResults.COMM_SUCCESS &&
-                        e.Request.PackResult == PackageResults.SUCCESS))
+                        e.Request.PackResult == PackageResults.ok))
                     {
                         isSuccess = true;
                     }
@@ -709,7 +708,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == CommResults.COMM_SUCCESS &&
-                    e.Request.PackResult == PackageResults.SUCCESS)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     // Only this tag reports success directly. The bad-point tags chain further
                     // work or show their own messages.
