@@ -28,7 +28,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void InitializeComponent()
         {
-            Drawing.FontAdjuster fontAdjuster1 = new Drawing.FontAdjuster();
+            Nova.Drawing.FontAdjuster fontAdjuster1 = new Nova.Drawing.FontAdjuster();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.uC_ChipCurrentGain1 = new NewChip.UC_ChipCurrentGain();
             this.comboBox_BResponseSpeed = new System.Windows.Forms.ComboBox();
@@ -56,8 +56,8 @@ namespace SyveTra.GigabitSystem.UI
             this.label_greenChip = new System.Windows.Forms.Label();
             this.panel_expert = new System.Windows.Forms.Panel();
             this.uC_ChipExtendReg1 = new UC_ChipExtendReg();
-            this.crystalButton_SewndData = new Control.CrystalButton();
-            this.crystalButton_expert = new Control.CrystalButton();
+            this.crystalButton_SewndData = new Nova.Control.CrystalButton();
+            this.crystalButton_expert = new Nova.Control.CrystalButton();
             this.crystalButton_DefaultValue = new Nova.Control.CrystalButton();
             this.groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_BShadowEliminationLevel)).BeginInit();
@@ -439,7 +439,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.CheckBox checkBox_rIsElimateShadow;
-        private Control.CrystalButton crystalButton_SewndData;
+        private Nova.Control.CrystalButton crystalButton_SewndData;
         private System.Windows.Forms.CheckBox checkBox_bIsElimateShadow;
         private System.Windows.Forms.Label label6_gears;
         private System.Windows.Forms.CheckBox checkBox_gIsElimateShadow;
@@ -465,7 +465,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.NumericUpDown numericUpDown_RShadowEliminationLevel;
         private System.Windows.Forms.Panel panel_expert;
         private UC_ChipExtendReg uC_ChipExtendReg1;
-        private Control.CrystalButton crystalButton_expert;
-        private Control.CrystalButton crystalButton_DefaultValue;
+        private Nova.Control.CrystalButton crystalButton_expert;
+        private Nova.Control.CrystalButton crystalButton_DefaultValue;
     }
 }

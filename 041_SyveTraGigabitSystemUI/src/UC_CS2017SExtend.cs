@@ -7,7 +7,7 @@ using Nova.IO.Port;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.UI.NewChip;
-using Nova.Resource.Language.MultiLanguageUtils;
+using static Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Equipment.Protocol.TGProtocol;
 using System.ComponentModel.Composition;
 using Nova.Drawing;
@@ -414,7 +414,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strInfo = string.Empty;
                 // Success needs all three results at once: a zero ack code, no communication error
                 // and a successful package; anything else shows the failure box.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.NONE && e.Request.PackResult == PackageResults.SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.NONE && e.Request.PackResult == PackageResults.ok)
                 {
                     // The success box appears only for the tag given when the request was built,
                     // so both strings must stay the same.

@@ -272,6 +272,12 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_CS2017 = new ChipType(180); //2012.5.10 长盛科技，类似51C,512灰阶
         [OneByteChip]
         public static readonly ChipType Chip_CS2017S = new ChipType(181); //2012.5.10 长盛科技，CS2017的改版
+        // Names the CS2017S pages (041) use: the chip itself, the chips the capability page tells apart that stand
+        // above (MBI5124, TLC5958, MBI5166), and those with no code in the tree, numbered apart (0x1D80 block).
+        public static readonly ChipType CS2017S_RGBV = Chip_CS2017S, eMBI5124 = Chip_MBI5124, eTLC5958 = Chip_TLC5958, eMBI5166 = Chip_MBI5166;
+        public static readonly ChipType eCS2015PWM = new ChipType(0x1D83), eMBI5126 = new ChipType(0x1D84), eMBI5126RGB = new ChipType(0x1D85),
+            eMBI5129 = new ChipType(0x1D86), eMBI5135 = new ChipType(0x1D87), eMBI5139 = new ChipType(0x1D88), eTLC6558 = new ChipType(0x1D89),
+            eICND2057 = new ChipType(0x1D8A), eMBI5124DL = new ChipType(0x1D8B);
         [OneByteChip]
         public static readonly ChipType Chip_FM6353 = new ChipType(182);
         [OneByteChip]

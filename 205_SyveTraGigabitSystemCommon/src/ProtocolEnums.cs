@@ -378,6 +378,12 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode2 = Highlight,
         低灰优先模式 = Lowlight,
         传统模式 = Normallight,
+        // Names the CS2017S capability page (041) uses, in the order of the mode-name table (UC_Capability_Base.GrayModeName):
+        // 65535 levels with low light, 16384 with normal, 4096 with high light, not rounded with lower-low light.
+        Gray65535 = Lowlight,
+        Gray16384 = Normallight,
+        Gray4096 = Highlight,
+        GrayNotRound = LowerLowLight,
         高刷新模式 = Highlight,
         // Name the SCL8081 chip part (280) uses; no code for it was found in the tree, so it takes the next free code below 16.
         eHighLightAdjustable = 0x0C,
@@ -1171,6 +1177,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan_0 = Scan_static,
         // Name the FM6565CE chip part (039) falls back to: one scan (static).
         ScanType_1_1 = Scan_static,
+        // The voltage scan the CS2017S capability page (041) tells apart; no code for it was found in the tree (0x1D80 block).
+        eVoltageScan = 0x1D80,
         // Names the HX8932 plug-in (349) uses for existing values.
         SCAN1_32 = Scan_32,
 
@@ -1966,6 +1974,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
         Three_One_Normal = 0x19,
         PwmMode = 0x1A,
+        // Names the CS2017S capability page (041) uses; no code for them was found in the tree, so they are numbered apart (0x1D80 block).
+        NotRounded = 0x1D80,
+        DuplicatedMode = 0x1D81,
+        NondupliatedMode = 0x1D82,
+        GammaRoundInVideo = 0x1D83,
+        ExtendedMode = 0x1D84,
         // Name the SM16389SF chip part (018) starts its realize type with (PWM mode).
         PWM = PwmMode,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
@@ -3279,6 +3293,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayEnhance7 = 2,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
+        // Name the CS2017S capability page (041) uses for no low-gray query.
+        OpenWithout = None,
 
         // Names and codes that the protocol parser (240) reads and writes.
         PCB8192 = 3,

@@ -1,0 +1,36 @@
+namespace SyveTra.GigabitSystem.Common
+{
+    public static partial class CustomTransform
+    {
+        /// <summary>
+        /// 灰度位数是否支持该低灰增强：增强3取走低2位，增强7取走低3位（179的扫描板能力类这样算），
+        /// 余下的位数不少于8位才支持（PLACEHOLDER：树中没有给出下限）。不增强总是支持。
+        /// </summary>
+        public static bool IsSupportLowGrayQuery(int grayBits, LowGrayQueryMode queryMode)
+        {
+            int lowBits = 0;
+            if (queryMode == LowGrayQueryMode.GrayEnhance3)
+            {
+                lowBits = 2;
+            }
+            else if (queryMode == LowGrayQueryMode.GrayEnhance7)
+            {
+                lowBits = 3;
+            }
+            return grayBits - lowBits >= 8;
+        }
+
+        /// <summary>
+        /// 每刷新拆分份数是否被该灰度位数支持：份数为2的幂，每份至少留8位灰度，即份数不大于2^(灰度位数-8)
+        /// （PLACEHOLDER：树中没有给出规则，各芯片同一规则）。
+        /// </summary>
+        public static bool IsSupportPartNumPerRef(int grayBits, int partNumPerRef, ChipType chipType)
+        {
+            if (partNumPerRef < 1 || (partNumPerRef & (partNumPerRef - 1)) != 0)
+            {
+                return false;
+            }
+            return grayBits >= 8 && partNumPerRef <= (1 << (grayBits - 8));
+        }
+    }
+}
