@@ -5,6 +5,7 @@ using System.ComponentModel.Composition;
 using System.Xml.Serialization;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.ChipTLC6983;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

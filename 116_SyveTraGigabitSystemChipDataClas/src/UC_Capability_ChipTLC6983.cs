@@ -125,7 +125,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <summary>
         /// 时钟参数
         /// </summary>
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
 
         #endregion
 

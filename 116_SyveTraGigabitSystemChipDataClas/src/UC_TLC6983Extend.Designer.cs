@@ -1149,9 +1149,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private System.Windows.Forms.Label lb_LowColorAjustRange;
 
         private UI.NewChip.UC_ChipCurrentGain uC_ChipCurrentGain1;
-        private Control.CrystalButton crystalButton_DefalutValue;
-        private Control.CrystalButton crystalButton_SewndData;
-        private Control.CrystalButton crystalButton_expert;
+        private Nova.Control.CrystalButton crystalButton_DefalutValue;
+        private Nova.Control.CrystalButton crystalButton_SewndData;
+        private Nova.Control.CrystalButton crystalButton_expert;
         private System.Windows.Forms.Panel panel_expert;
         private System.Windows.Forms.DataGridView dataGridView_RegistorList;
 

@@ -663,7 +663,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // Success needs all three results: AckCode 0, COMM_SUCCESS and
                 // PackageResults.SUCCESS.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.COMM_SUCCESS) && (e.Request.PackResult == PackageResults.SUCCESS))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Success) && (e.Request.PackResult == PackageResults.ok))
                 {
                     // Successful requests with other tags show nothing. A failure shows the fault
                     // message for any tag.
