@@ -39,6 +39,14 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
+        /// The chip of a ChipTypeEnum code (the form 113, 121, 227, 323 and 381 call).
+        /// </summary>
+        public ChipType(ChipTypeEnum chipCode, bool isCabinetToolChip = false)
+            : this((int)chipCode, isCabinetToolChip)
+        {
+        }
+
+        /// <summary>
         /// 芯片编号。
         /// </summary>
         public int ChipCode { get; set; }

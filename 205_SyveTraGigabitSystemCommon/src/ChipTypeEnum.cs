@@ -17,5 +17,9 @@ namespace SyveTra.GigabitSystem.Common
 
         /// <summary>CFD304 (its plug-in, 385, gives 401 in the RGBV extend property and scanner config)</summary>
         CFD304 = 401,
+
+        /// <summary>MBI5864 (its plug-in, 113, names it so and as IndependentPWM_MBI5864; ChipType.Chip_MBI5864)</summary>
+        MBI5864 = 268,
+        IndependentPWM_MBI5864 = MBI5864,
     }
 }

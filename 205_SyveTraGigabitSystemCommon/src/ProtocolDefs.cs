@@ -537,6 +537,8 @@ namespace SyveTra.GigabitSystem.Common
         Horizontal = 0,
         // Name the MBI5756 smart setting (103) uses for left to right.
         DataDirectionFromLeftToRight = Horizontal,
+        // Name the MBI5864 chip part (113) uses for data along the rows.
+        RowDirect = Horizontal,
         Unknown = 0xff,
         Vertical = 1,
         // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).

@@ -394,6 +394,8 @@ namespace SyveTra.GigabitSystem.Common
         LL = LowerLowLight,
         // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
         ExpandMode = 0x1E00,
+        // Name the MBI5864 smart setting (113) uses for the standard (normal) gray mode.
+        Standard = Normallight,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         Quadratic = 0x1201,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
@@ -1145,6 +1147,8 @@ namespace SyveTra.GigabitSystem.Common
         ScanType1_4_Mode3 = Scan3851,
         // Name the MBI5756 smart setting (103) uses for the 64-line scan.
         ScanType64 = Scan_64,
+        // The MBI5864 smart setting's (113) default scan type; no code for it was found, so it is numbered apart.
+        Doublt16Row = 0x1E00,
         // The scan type the AXS6018 wizard (096) gives full-colour screens; no code for it was found in the tree, so it is numbered apart.
         TypeHalf = 0x2C00,
         // The scan mode the FM6518 capability page (132) computes the refresh rate from the GCLK count for (its comment: 1/4 scan);
@@ -1377,6 +1381,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5756 chip part (103) uses for the drive whose serial colours are shifted in turn.
         PARALLEL_SERIAL_OUTPUT = Serial,
         ScreenTypeSerialDrive = Serial,
+        // Name the MBI5864 chip part (113) uses for change-line drive (every serial colour shifts separately).
+        ChangeLine = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
         // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.
@@ -1959,6 +1965,8 @@ namespace SyveTra.GigabitSystem.Common
         FourPoint = 0x1E01,
         // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
         SeventhShutOff = 0x1E02,
+        // Name the MBI5864 smart setting (113) uses; no code for it was found, so it is numbered apart.
+        Fixed = 0x1E03,
         // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
         SoftByTable = 0x2C00,
         // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found

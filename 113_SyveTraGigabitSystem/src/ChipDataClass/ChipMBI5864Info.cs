@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
+using RegisterAddress = SyveTra.GigabitSystem.Common.RegisterAddress;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

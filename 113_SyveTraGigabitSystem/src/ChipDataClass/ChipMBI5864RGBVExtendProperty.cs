@@ -15,7 +15,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// the 640-byte register packet.
     /// </summary>
     [NeedReflectAttribute]
-    public class ChipMBI5864RGBVExtendProperty : ChipBaseExtendPropey, ISpecialGroupRegistor, ICurrentGainChip, IThirdGroupRegistor, ISecondGroupRegistor, IFourthGroupRegistor
+    public partial class ChipMBI5864RGBVExtendProperty : ChipBaseExtendPropey, ISpecialGroupRegistor, ICurrentGainChip, IThirdGroupRegistor, ISecondGroupRegistor, IFourthGroupRegistor
     {
         private const int RegistorDataLen = 8;
         public readonly int REG_LENGTH = 12;
@@ -1482,7 +1482,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // resend the global, pin and order registers.
             List<RegisterCmdInfo> sendCmds = new List<RegisterCmdInfo>(){
                   new RegisterCmdInfo(){
-                  Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=00},
+                  Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=00},
                   RegisterData=GetSpecialGroupBytes(),
                   RegisterType=RegisterGroupType.BPAndDCData,
                 }
@@ -1495,7 +1495,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<ScanParamRegisterReadCmd> result = new List<ScanParamRegisterReadCmd>(){
                  new ScanParamRegisterReadCmd(){
                      ReadParamDataLength=SpecialDataLen,
-                    Address=new RegisterAddress(){HightAddress=0x1B00,LowAddress=0}
+                    Address=new Common.RegisterAddress(){HightAddress=0x1B00,LowAddress=0}
             }
             };
             return null;

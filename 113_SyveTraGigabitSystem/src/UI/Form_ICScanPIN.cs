@@ -77,7 +77,7 @@ namespace SyveTra.GigabitSystem.UI
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
             MultiLanguageUtils.UpdateLanguage(langFileName, (System.Windows.Forms.Control)this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_ICScanOrder", ref _languageTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_ICScanOrder", out _languageTable);
             return true;
         }
         #endregion

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(NewChip.UC_Capability_Base))]
     public partial class UC_Capability_ChipMBI5864 : NewChip.UC_Capability_Base, NewChip.ICapabilityUserControl
     {
         #region - 显示ComboBox使用类 -

@@ -21,8 +21,12 @@ namespace SyveTra.GigabitSystem.UI
     /// Settings panel for one LED driver chip type. It edits a private clone of the chip property
     /// and writes it back to the scan-board property only on save or send.
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_MBI5864Extend : UC_ChipExtendBase
     {
+        // The ack code of a request that the device carried out (AckCodes.OK).
+        private const byte ACK_CODE_OK = AckCodes.OK;
+
         #region Public properties
 
         /// <summary>
@@ -98,7 +102,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_MBI5864Extend()
         {
             InitializeComponent();
-            ChipType = new ChipType(EChipType.eMBI5864RGBV);
+            ChipType = new ChipType((int)EChipType.eMBI5864RGBV);
         }
 
         /// <summary>
@@ -282,7 +286,7 @@ namespace SyveTra.GigabitSystem.UI
                 double paramK = 1;
                 int rangeColorRealize = 65535;  //每个色生成伽玛表取值范围
 
-                GammaTableInfo.CountGammaCurve(ref gammaArray, (double)gamma / 10, scanBoardProp.GrayDepth, paramK, isMEpG,
+                GammaTableInfo.CountGammaCurve(out gammaArray, (double)gamma / 10, scanBoardProp.GrayDepth, paramK, isMEpG,
                                          isLogGamma, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize, rangeColorRealize,
                                          gammaTableLenght);
                 return true;
@@ -812,7 +816,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strMessage = string.Empty;
 
                 if (e.Request.AckCode == ACK_CODE_OK && e.Request.CommResult == CommResults.SUCCESS &&
-                    e.Request.PackResult == PackageResults.SUCCESS)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     // The success message is shown only when switching the feature off; switching
                     // it on stays silent.

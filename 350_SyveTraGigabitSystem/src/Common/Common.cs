@@ -395,6 +395,8 @@ namespace SyveTra.GigabitSystem.Common
         Low = 0,
         // Name the MBI5756 chip part (103) uses for the low-active level.
         LOW_EFFECTIVE = Low,
+        // Name the MBI5864 chip part (113) uses for the high-active data level.
+        DATA_LEVEL_HIGH_NORMAL = High,
 
         /// <summary>
         /// 高电平有效

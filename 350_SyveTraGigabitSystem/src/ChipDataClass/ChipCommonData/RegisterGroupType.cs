@@ -58,6 +58,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         DriverIcRegister = FirstGroup,
         // Name the GW6816 chip part (104) uses for its gain group (sent at 0x0200/141, the first group).
         instructionRegisterGroup = FirstGroup,
+        // Name the MBI5864 chip part (113) uses for its special group (0x1B000000).
+        BPAndDCData = SpecialGroup,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         RGT_FIRST_GROUP = FirstGroup,
         // Names the CFD455J chip part (144) uses: its third group is the third group, its sixth group the
