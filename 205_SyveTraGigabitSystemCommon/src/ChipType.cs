@@ -39,14 +39,6 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// The chip of a ChipTypeEnum code (the form 113, 121, 227, 323 and 381 call).
-        /// </summary>
-        public ChipType(ChipTypeEnum chipCode, bool isCabinetToolChip = false)
-            : this((int)chipCode, isCabinetToolChip)
-        {
-        }
-
-        /// <summary>
         /// 芯片编号。
         /// </summary>
         public int ChipCode { get; set; }
@@ -857,6 +849,14 @@ namespace SyveTra.GigabitSystem.Common
         public static implicit operator ChipType(int chipCode)
         {
             return new ChipType(chipCode);
+        }
+
+        /// <summary>
+        /// Lets a chip named by ChipTypeEnum be used where a chip is expected (121 assigns and builds chips from it).
+        /// </summary>
+        public static implicit operator ChipType(ChipTypeEnum chipType)
+        {
+            return new ChipType((int)chipType);
         }
 
         public static explicit operator int(ChipType chip)
