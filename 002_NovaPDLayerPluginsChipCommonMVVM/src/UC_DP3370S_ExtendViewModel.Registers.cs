@@ -3256,5 +3256,14 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
                 this.RaisePropertyChanged("ColorTemperatureAdjustmentVisibility");
             }
         }
+
+        /// <summary>
+        /// Refresh from the receiving card (IUCPropertyNotify). As in the DP view model
+        /// (UC_DP_ExtendViewModel), the page's values already follow the registers, so nothing is
+        /// reread.
+        /// </summary>
+        public void UpdateDataFromRecvcard()
+        {
+        }
     }
 }

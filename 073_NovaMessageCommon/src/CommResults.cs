@@ -44,6 +44,8 @@ namespace Nova.IO.Port
         /// 发送成功(the low-brightness performer's name)
         /// </summary>
         SendSuccess = Ok,
+        // Second name the ICN2065 chip part (210) tests for a sent command.
+        SendCmdSuccessed = Ok,
         // Second name the receiving-card polling accessor (690) tests for a completed transfer.
         Completed = Ok,
 
@@ -51,6 +53,8 @@ namespace Nova.IO.Port
         /// 通讯完成(the CFD435A extend page's name)
         /// </summary>
         Finish = Ok,
+        // Second name the FM6356 extend page (017) tests for a received reply.
+        ReceiveSucceed = Ok,
 
         /// <summary>
         /// 超时，没有回应
@@ -102,5 +106,14 @@ namespace Nova.IO.Port
         CR_SUCCESS = Ok,
         // Name the CFD304 extend page (385) uses for success.
         Complete = Ok,
+        // Names the hardware-config accessors (025) use for a completed transfer
+        COMM_COMPLETED = Ok,
+        CommPass = Ok,
+        RESULT_OK = Ok,
+        RES_OK = Ok,
+        // Name the RT5967 extend page (177) uses for success.
+        CommSucceed = Ok,
+        // Name the UCS512_V2 extend page (203) uses for a completed request.
+        RESULT_COMPLETE = Ok,
     }
 }

@@ -19,6 +19,15 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         ScanType,
         RemoveBadPoint,
         RAMTable,
+        // Names the DP3365S chip part (129) uses: its strategy gives the chip variant under NameChange ("default value behaviour")
+        // and Corresponding ("bad-point removal behaviour"); the register defaults and table build read the first, the bad-point
+        // handlers the second.
+        NameChange = RegDefaultValue,
+        BroadcastCmd = RegDefaultValue,
+        CalcImplement = RegDefaultValue,
+        Corresponding = RemoveBadPoint,
+        ProductModel = RemoveBadPoint,
+        ReadPara = RemoveBadPoint,
         // code numbered apart (the tree gives none): the ICND2055 group's scan-number behaviours
         GetScanNumber = 0x1700,
         // Names the CFD455C chip part (064) uses: its strategy sets the register-default and extend-page behaviours under one name and reads them under another.
@@ -26,5 +35,10 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         BeforeDownCMD = RegDefaultValue,
         ExtendPropertyUI = UIConstructor,
         IsOpenUIControlConfigPart = UIConstructor,
+        // Names the LS chip parts (128, 190) use: the template behaviour that injects the template path is run
+        // under ReadPm before the template is read; the construct behaviour (PM/DM paths) has no code in the tree.
+        BT_Template = UseTemplatePath,
+        ReadPm = UseTemplatePath,
+        BT_Construct = 0x2D00,
     }
 }

@@ -176,6 +176,13 @@ namespace SyveTra.GigabitSystem.Common
 
         [OneByteChip]
         public static readonly ChipType Chip_ICN2065 = new ChipType(118);
+        // Names the ICN2065 chip part (210) uses for the chip. CONTINUE, the chip type its capability page saves no
+        // timing for, has no code in the tree (0x2100 block).
+        public static readonly ChipType ICN2065 = Chip_ICN2065;
+        public static readonly ChipType ICND2065 = Chip_ICN2065;
+        public static readonly ChipType ChipICN2065 = Chip_ICN2065;
+        public static readonly ChipType ICN2065RGBV = Chip_ICN2065;
+        public static readonly ChipType CONTINUE = new ChipType(0x2100);
         public static readonly ChipType Chip_MBI5253B = new ChipType(119);
         public static readonly ChipType Chip_MY9866 = new ChipType(120); //相对于MY9868增加了PWM相位控制和Repeat功能
         [OneByteChip]
@@ -303,6 +310,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_FM6353 = new ChipType(182);
         [OneByteChip]
         public static readonly ChipType Chip_FM6356 = new ChipType(183); //2013.5.06 东林   单级驱动芯片，最大支持1024灰阶                , 与FM6353不同之处，数据传输和锁存时钟周期不同，9 bits vs. 10 Bits。其他相同。
+        // Names the FM6356 chip part (017) uses for the chip; its VB variant has no code in the tree and is numbered apart (0x1D80 block).
+        public static readonly ChipType FM6356 = Chip_FM6356, CHIP_6356 = Chip_FM6356, ChipFM6356 = Chip_FM6356, FM6356_2 = Chip_FM6356;
+        public static readonly ChipType ChipFM6356VB = new ChipType(0x1D80);
 
         [OneByteChip]
         public static readonly ChipType Chip_YY6018 = new ChipType(184);
@@ -339,6 +349,14 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_SM16369 = new ChipType(197); //2012.10.15    上海琪星
         [OneByteChip]
         public static readonly ChipType Chip_HX8864 = new ChipType(198); //2012.10.18   上海系杰
+        // Names the HX8864 chip part (130) uses for the chip; the TM1828 driver its capability page treats apart has no code
+        // in the tree, so it is numbered apart (0x1F00 block).
+        public static readonly ChipType HX8864 = Chip_HX8864;
+        public static readonly ChipType CHIP_HX8864 = Chip_HX8864;
+        public static readonly ChipType ChipHX8864 = Chip_HX8864;
+        public static readonly ChipType ChipHX8864RGB = Chip_HX8864;
+        public static readonly ChipType eGigabit_China_HX8864 = Chip_HX8864;
+        public static readonly ChipType ChipTM1828 = new ChipType(0x1F00);
         [OneByteChip]
         public static readonly ChipType Chip_FM6565 = new ChipType(199); //2012.10.30  东林
         // The FM6565 extend page names the chip without the Chip_ prefix.
@@ -359,6 +377,11 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_MY9758A = new ChipType(355);
         // The MY9758A chip part (332) names the chip without the Chip_ prefix.
         public static readonly ChipType MY9758A = Chip_MY9758A;
+        // Names the MY9758 chip part (206) gives the chip in its register classes, scanner config and pages.
+        public static readonly ChipType MY9758 = Chip_MY9758;
+        public static readonly ChipType MY9758RGBV = Chip_MY9758;
+        public static readonly ChipType ChipMY9758 = Chip_MY9758;
+        public static readonly ChipType RGBVChip_MY9758 = Chip_MY9758;
         [OneByteChip]
         public static readonly ChipType Chip_ICND2210 = new ChipType(205); //2012.12.01,奕达，初始灰阶技术，类似于MBI5026
         [OneByteChip]
@@ -468,12 +491,16 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_CFD135A = new ChipType(254);
         public static readonly ChipType Chip_ICND2165 = new ChipType(274); //奕达
         public static readonly ChipType Chip_ICND3065 = new ChipType(295);
+        // Name the ICND3065 chip part (195) gives the chip in its channel register class.
+        public static readonly ChipType Nova3065 = Chip_ICND3065;
         public static readonly ChipType Chip_SM16399 = new ChipType(407);
         public static readonly ChipType Chip_LS9001B = new ChipType(508);
         #endregion
 
         #region 2端
         public static readonly ChipType Chip_SM16389SF = new ChipType(256);
+        // The ICN3100 chip (207): its setting wizard selects code 257, its plug-in classes name it ENUM.ICN3100.
+        public static readonly ChipType Chip_ICN3100 = new ChipType(ENUM.ICN3100);
         public static readonly ChipType Chip_ICND2153P = new ChipType(258);
         public static readonly ChipType Chip_ICND2150S = new ChipType(259);
         public static readonly ChipType Chip_ICND2055S = new ChipType(275);
@@ -518,10 +545,15 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3364S = new ChipType(375);
         public static readonly ChipType Chip_DP3365S = new ChipType(376);
         public static readonly ChipType Chip_DP3369S = new ChipType(377);
+        // Name the DP3365S chip part (129) uses for the chip.
+        public static readonly ChipType TYPE_DP3365S = Chip_DP3365S;
 
         public static readonly ChipType Chip_ICND2270 = new ChipType(384);
         public static readonly ChipType Chip_ICND2270V3 = new ChipType(398);
         public static readonly ChipType Chip_DP3368 = new ChipType(319);
+        // Names the DP3368 chip part (121) uses for the chip.
+        public static readonly ChipType DP3368 = Chip_DP3368;
+        public static readonly ChipType CHIP_TYPE_DP3368 = Chip_DP3368;
 
         public static readonly ChipType Chip_CFD8385 = new ChipType(363); // 长峰。环境亮度控制功能驱动
         public static readonly ChipType Chip_CFD8365 = new ChipType(387); //长峰
@@ -721,6 +753,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_394 = new ChipType(394); //同 Chip_XM11203G
         public static readonly ChipType Chip_395 = new ChipType(395); //同 Chip_XM11206G
         public static readonly ChipType ICND2076 = new ChipType(167); //同 Chip_ICND2076 (名称见 245)
+        // The ICND2053 chip the ICND2076 capability page (035) tells apart; no code for it was found in the tree (0x1D80 block).
+        public static readonly ChipType ICND2053RGBV = new ChipType(0x1D82);
         public static readonly ChipType SCL8080 = new ChipType(121); //同 Chip_SCL8080 (名称见 081)
         public static readonly ChipType ChipType_SCL8080 = new ChipType(121); //同 Chip_SCL8080 (081)
         public static readonly ChipType CHIP8080 = new ChipType(121); //同 Chip_SCL8080 (081)
@@ -732,6 +766,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3252 = new ChipType(4096);
         public static readonly ChipType Chip_DP3357 = new ChipType(4097);
         public static readonly ChipType Chip_DP3367S = new ChipType(4098);
+        // Name the DP3365S chip part (129) uses for its DP3367S variant.
+        public static readonly ChipType TYPE_DP3367S = Chip_DP3367S;
         public static readonly ChipType Chip_FM6869 = new ChipType(4099);
         public static readonly ChipType Chip_GW6208 = new ChipType(4100);
         public static readonly ChipType Chip_GovernorLs = new ChipType(4101);
@@ -806,6 +842,14 @@ namespace SyveTra.GigabitSystem.Common
         {
             public const int ChipICND2152 = 289;
         }
+
+        /// <summary>
+        /// 芯片号码（整数），按芯片名取用：new ChipType(ENUM.ICN3100) (207).
+        /// </summary>
+        public static class ENUM
+        {
+            public const int ICN3100 = 257;
+        }
         // The AP6111L (016) and GS8208 (187) chip parts build their chips from these codes.
         public static readonly ChipType Chip_AP6111L = new ChipType(261);
         public static readonly ChipType Chip_GS8208 = new ChipType(266);
@@ -839,6 +883,20 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI5024D = new ChipType(0x1D01);
         public static readonly ChipType MBI5154 = new ChipType(0x1D02);
         public static readonly ChipType MBI5256 = new ChipType(0x1D03);
+        // Bounds the LS chip pages (128) compare chips with: chips up to them are the one-byte chips named "Chip_XXX"
+        // (compared by the part after "Chip_"); those above are two-byte plug-in chips, named whole in ChipDic2Byte.
+        // The tree gives no code for these names; they stand for the last one-byte code.
+        public static readonly ChipType End = Unknown;
+        public static readonly ChipType NODEF = Unknown;
+        public static readonly ChipType LCX9938 = Unknown;
+        public static readonly ChipType LS9031 = Unknown;
+        // The LS9005 chip (326's extend page); no code for it was found in the tree, so it is numbered apart (0x2D00
+        // block). Its first name is the LSChipEnum name that the LS hub starts the chip library with.
+        public static readonly ChipType LS9005 = new ChipType(0x2D00);
+        public static readonly ChipType TypeLS9005 = LS9005;
+        // Chips the hardware-config accessors (025) name with no code anywhere in the tree: numbered apart (0x2000 block).
+        public static readonly ChipType SONIX_LX6203 = new ChipType(0x2000);
+        public static readonly ChipType Xilinx3500 = new ChipType(0x2001);
         #endregion
 
         #region 重载

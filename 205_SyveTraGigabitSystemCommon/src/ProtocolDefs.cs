@@ -21,7 +21,11 @@ namespace SyveTra.GigabitSystem.Common
         requestCrcErr = 2,
         replyCrcErr = 3,
         unknownCmd = 4,
-        invalid = 255
+        invalid = 255,
+        // Names the hardware-config accessors (025) use for success
+        Success = ok,
+        Succeed = ok,
+        CMD_SUCCESS = ok,
     }
 
     [Serializable]
@@ -66,6 +70,8 @@ namespace SyveTra.GigabitSystem.Common
         Addr_1B00And0200 = 2,
         Addr_1B00 = 0,
         Addr_0200 = 1,
+        // Name the ICN2065 chip part (210) gives its refresh-rate table; no code for it was found, so it is numbered apart (0x2100 block).
+        Global = 0x2100,
         UnKnow = 255,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         AllCurrentField = 0x10,
@@ -107,7 +113,10 @@ namespace SyveTra.GigabitSystem.Common
         BT_1200bps = 7,
         BT_Reserved = 8,
         // Second name used by the monitor part (375).
-        BaudRate_9600 = BT_9600bps
+        BaudRate_9600 = BT_9600bps,
+        // Names the light-sensor readers of 025 use
+        BR_9600 = BT_9600bps,
+        Baudrate_9600 = BT_9600bps,
     }
 
     public enum BurrnPackType
@@ -164,7 +173,12 @@ namespace SyveTra.GigabitSystem.Common
         FunctionCard_7 = 7,
         FunctionCard_8 = 8,
         FunctionCard_9 = 9,
-        Scanner_Card = 0
+        Scanner_Card = 0,
+        // Names the screen-config accessors (025) use: the receiving card (scanner card); no card has no code in the tree (numbered apart)
+        SCANBOARD = Scanner_Card,
+        ScanBoard = Scanner_Card,
+        CT_SCANBOARD = Scanner_Card,
+        NO_CARD = 0x2000,
     }
 
     public enum ChipCfgCurrentRange
@@ -174,6 +188,12 @@ namespace SyveTra.GigabitSystem.Common
         // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
         max12Percent = 0x1E00,
         CurrentRange2 = 1,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        Mode_100 = 0x1F00,
+        // Name the HX8864 chip part (130) uses for the normal range (as the chip tool chain's).
+        Normal = ChipCfgCurrentRangeNormal,
+        // Name the ICN2065 chip part (210) uses for the normal range (the tool chain's default above).
+        NormalCurrentRange = ChipCfgCurrentRangeNormal,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRangeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -210,6 +230,8 @@ namespace SyveTra.GigabitSystem.Common
         Cfg_15CH = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_NEGATIVE_CURRENT = 0x1A00,
+        // The range the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        _50mA = 0x2000,
     }
 
     [Serializable]
@@ -222,6 +244,12 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRising2 = 1,
         CurrentRising3 = 2,
         CurrentRising4 = 3,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        Mode_250 = 0x1F00,
+        // Name the HX8864 chip part (130) uses for the first rising time.
+        First = CurrentRising1,
+        // Name the ICN2065 chip part (210) uses for the 200 ns rising time.
+        Time_200ns = T200ns,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -262,6 +290,8 @@ namespace SyveTra.GigabitSystem.Common
         Cfg_300ns = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_UNKNOWN_CFG = 0x1A00,
+        // The rising time the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        N0ns = 0x2000,
     }
 
     [Serializable]
@@ -270,7 +300,11 @@ namespace SyveTra.GigabitSystem.Common
         // Fields
         Gray10BitMode = 80,
         Mbi5042GrayEnhanced = 5,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Default = 0x2100,
         Unknown = 255,
+        // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
+        ModeMatrix = 0x1F00,
         // The chip tool chain's (387) default mode; no code for it was found, so it is numbered apart (0x3870 block).
         OperatingMode = 0x3870,
         // Register modes of the MBI5043/5045/5041B/A043 configs (350); no code for them was found, so they are numbered
@@ -311,6 +345,8 @@ namespace SyveTra.GigabitSystem.Common
         PerfectType1 = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
         CFD304_MODE3 = 0x1B01,
+        // The mode the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        ScanMode = 0x2000,
     }
 
     [Serializable]
@@ -358,7 +394,13 @@ namespace SyveTra.GigabitSystem.Common
         // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
         FirmwareCoef = 0x1E00,
         ScanBoardFlash = 0,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        CoefficientSourceTypeReserved = 0x2100,
         Unknown = 0xff,
+        // Name the DP3368 auto-set (121) uses for coefficients from a local file.
+        SourceLocal = Local,
+        // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
+        YuGuang = 0x1F00,
         // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
         READ_FROM_BOX = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -390,6 +432,8 @@ namespace SyveTra.GigabitSystem.Common
         InModule = ModuleFlash,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         COEFFICIENT_SOURCE_USER = 0x1A00,
+        // Name the MY9758 wizard (206) uses for coefficients the scanning card keeps itself.
+        scannerSelf = ScanBoardFlash,
     }
 
     public enum CommonIrCabinetType
@@ -399,6 +443,12 @@ namespace SyveTra.GigabitSystem.Common
         // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
         CommonIrCabinetOpen = 0x1E00,
         None = 0,
+        // Name the DP3368 chip part (121) uses for common irregular cabinets switched off.
+        ClosedComIrMode = None,
+        // Name the HX8864 chip part (130) uses.
+        Off = None,
+        // Name the ICN2065 chip part (210) uses for a cabinet that is not a common irregular one.
+        CommonIrCabinetOff = None,
         ThreeDoor = 2,
         // Cabinet kinds the hub part (350) uses; the table keeps the type in a nibble, so these take the
         // next free codes below 16 (none was found in the tree).
@@ -447,6 +497,32 @@ namespace SyveTra.GigabitSystem.Common
         NormalColor = None,
         // Names the HX8932 plug-in (349) uses for existing values.
         ICT_TYPE_NONE = None,
+        // Names the hardware-config accessors (025) use; NotSupported is the type that is no common irregular one; no code was found for the others (numbered apart, 0x2000 up)
+        NotSupported = None,
+        Common = 0x2000,
+        CommonIrCabinet = 0x2001,
+        CommonIrCabinet3 = 0x2002,
+        CommonIrCabinet4 = 0x2003,
+        CommonIrCabinetMode_DataGroupNum85 = 0x2004,
+        CommonIrRegular = 0x2005,
+        CommonIrSmartIr = 0x2006,
+        CommonIrcabinetOutputSpecificModel00 = 0x2007,
+        Cui_36Group = 0x2008,
+        Custom = 0x2009,
+        Got_4PhyData4Grp = 0x200A,
+        Hole = 0x200B,
+        IR_CABINET_TYPE_64Group_TO_32Group = 0x200C,
+        IR_CABINET_TYPE_LSPARALLEL = 0x200D,
+        IrCabinetMode11 = 0x200E,
+        IrCabinetMode12 = 0x200F,
+        Irregular = 0x2010,
+        LampFlash = 0x2011,
+        LampSplice = 0x2012,
+        None_1PhyData4Grp = 0x2013,
+        Separate = 0x2014,
+        TwentyDataGroupMode = 0x2015,
+        Waveguide = 0x2016,
+        Collect = 0x2017,
     }
 
     [Serializable]
@@ -482,6 +558,8 @@ namespace SyveTra.GigabitSystem.Common
         CorrectionNull = None,
         System = 0x14,
         LowBrightnessCorrect = 0x15,
+        // Correction switched off, as 025 sets it; no code in the tree (numbered apart)
+        Off = 0x2000,
     }
 
     [Serializable]
@@ -541,6 +619,8 @@ namespace SyveTra.GigabitSystem.Common
         RowDirect = Horizontal,
         Unknown = 0xff,
         Vertical = 1,
+        // Name the DP3368 chip part (121) uses for data running along the rows first.
+        HorizontalFirst = Horizontal,
         // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).
         DataDirectionType_LFhost = Horizontal,
         // Names the point-detect part (379) uses: data along the rows, so the scan line steps down Y.
@@ -556,6 +636,11 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRightSerial = Horizontal,
         // Name the CFD8385 chip part (324) uses for left to right.
         从左到右 = Horizontal,
+        // Name the ICN3100 chip part (207) uses for data along the rows (the shift count is width / module width).
+        REDCEDING_TO_ENLARGE = Horizontal,
+        // Names the ICN2065 chip part (210) uses: its calculator and capability count the modules along the width for both.
+        Direction_H = Horizontal,
+        PortraitScreen = Horizontal,
         // Second name 119 (Nova.DMLayer.Object) uses.
         Direction_X = DataDirect_X,
         // Names the irregular cabinet editors (313) use; no code for them was found, so they are numbered apart as well.
@@ -622,5 +707,12 @@ namespace SyveTra.GigabitSystem.Common
 
         // Name the RT5938SS_Com chip part (380) uses for horizontal data output.
         DataHorizontalOutput = Horizontal,
+        // Names the MY9758 chip part (206) uses: H is the horizontal direction; its wizard's default HigherLeft has no code in the tree, so it is numbered apart (0x2000 block).
+        H = Horizontal,
+        HigherLeft = 0x2000,
+        // Name the RT5967 calculator (177) uses for the horizontal direction.
+        Horizontality = Horizontal,
+        // Name the ICND3065 chip part (195) uses for the horizontal direction.
+        HORIZONTAL_TABLE = Horizontal,
     }
 }

@@ -52,6 +52,9 @@ namespace SyveTra.GigabitSystem.Common
         // gives no code for "not supported", so it takes 0xFE, apart from every real value.
         OutDeviceType_LightSensor = LightSensor,
         OutDeviceType_NotSupport = 0xFE,
+        // Names the light-sensor readers of 025 use for the brightness sensor
+        BSensor = LightSensor,
+        OUTDEVICE_SENSOR = LightSensor,
     }
 
     /// <summary>
@@ -192,11 +195,23 @@ namespace SyveTra.GigabitSystem.Common
         /// 从上往下
         /// </summary>
         UpDown = 0x03,
+        // Names the ICN2065 chip part (210) uses: cascading from left to right, and upward; its whole-column cascade
+        // has no code in the tree (0x2100 block).
+        CombineFromLeftToRight = LeftRight,
+        ModuleCascadeDiretionUp = DownUp,
+        EntireCol = 0x2100,
 
         /// <summary>
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Horizontal cascades of the DP3368 chip part (121), from the top and from the bottom; no code for them in the tree (numbered apart).
+        HorTop = 0x1F00,
+        HorDown = 0x1F01,
+        // Names the HX8864 chip part (130) uses for the horizontal cascades (as 063's Horizontal and Horizontal_Reverse).
+        Horizotal = LeftRight,
+        InverseHorizotal = RightLeft,
+        FromLeftToRight = LeftRight,
         // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
         ModCascade_ColumnFrist = 0x3870,
         ModCascade_ColumnComp = 0x3871,
@@ -272,6 +287,15 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8932 plug-in (349) uses for existing values.
         MCD_NORMAL_LEFT = RightLeft,
         MCD_NORMAL_RIGHT = LeftRight,
+        // Names the SM16388 wizard (226) uses for the cascades that stack data groups over module rows; no code for them
+        // was found in the tree, so they are numbered apart.
+        Row = 0x2C00,
+        Qu = 0x2C01,
+        // Name the MY9758 wizard (206) uses for cascading downwards.
+        CascadeDown = UpDown,
+        // Names the RT5967 wizard (177) uses for the two horizontal cascades.
+        EModuleDirRightToLeft = RightLeft,
+        EModuleDirLeftToRight = LeftRight,
     }
 
     /// <summary>
@@ -308,6 +332,13 @@ namespace SyveTra.GigabitSystem.Common
         // no code was found for the two gamma modes, so they are numbered apart.
         UseGammaModulationMode = 0x10,
         UseNoneGammaModulationMode = 0x11,
+        // Names the hardware-config accessors (025) use, by the port's mode byte: 0 unused, 1 in use (written for redundancy), 2 media distribution (written for copy), any other byte an error
+        NoUse = NoDistributor,
+        Use = TwoToFour,
+        REDUNDANCY = TwoToFour,
+        MediaDistribution = OneToEight,
+        COPY = OneToEight,
+        Error = Unknown,
     }
 
     /// <summary>
@@ -340,10 +371,16 @@ namespace SyveTra.GigabitSystem.Common
         /// 正常灰阶
         /// </summary>
         Normallight = 0x01,
+        // Name the DP3368 chip part (121) uses for the default (normal) gray mode.
+        Mode_1 = Normallight,
+        // The HX8864 auto-set default (130, linear gray); no code for it in the tree (numbered apart).
+        LinearRG = 0x1F00,
         /// <summary>
         /// 高灰阶
         /// </summary>
         Highlight = 0x02,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        NoFrameDelay = 0x2100,
 
         /// <summary>
         /// 最低灰阶
@@ -378,6 +415,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode1 = Normallight,
         // Name the AXS6018 wizard (096) uses for the default gray mode (its comment: 默认值1).
         Mode1 = Normallight,
+        // The segmented gray mode the SM16388 wizard (226) sets; no code for it was found in the tree, so it is numbered apart.
+        Seg_TimeSelfDefine = 0x2C00,
         GrayMode2 = Highlight,
         低灰优先模式 = Lowlight,
         传统模式 = Normallight,
@@ -427,9 +466,19 @@ namespace SyveTra.GigabitSystem.Common
         // Names the RT5938SS_Com chip part (380) uses (linear decoding and its PWM/remap/algorithm gray scales);
         // no code for them was found in the tree, so they are numbered apart.
         Linear = 0x1C00,
+        // The LS chip hub's (128) auto-set default; no code for it was found and no code below 16 is free, so it is
+        // numbered apart (0x2D00 block).
+        BIT_GRAY_DECODE = 0x2D00,
         GrayMode_Algo3 = 0x1C01,
         GrayMode_Remap = 0x1C02,
         GrayMode_Algo = 0x1C03,
+        // Gray modes the calculator of 025 tests; no code in the tree (numbered apart, 0x2000 up)
+        ExGray = 0x2000,
+        NoSupportMode = 0x2001,
+        // The dot-by-dot gray mode (逐点) the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Dot = 0x2000,
+        // The gray mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        EGrayModeLg = 0x2001,
     }
 
     /// <summary>
@@ -468,6 +517,13 @@ namespace SyveTra.GigabitSystem.Common
         // The 16-colour virtual mode the monitor part (301) names; no code for it was found, so it
         // is numbered apart (0x100) from every mode code.
         RGB16 = 0x100,
+        // Names the hardware-config accessors (025) use for the disabled (non-virtual) mode; the full-lighting mode and the second non-virtual mode (None2), which those accessors also skip, have no code (numbered apart)
+        DISABLE = Disable,
+        None = Disable,
+        None2 = 0x2001,
+        VirtualMode0 = Disable,
+        General = Disable,
+        LIGHTENFULLFILL = 0x2000,
     }
 
     /// <summary>
@@ -543,6 +599,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 4/8串口扫描类
         /// </summary>
         Scanner,
+        // Name the DP3368 chip part's extend page (121) sends to the receiving cards under.
+        SCANBOARD_UNIT = Scanner,
         /// <summary>
         /// 扫描板类（Scanner 的别名）
         /// </summary>
@@ -582,6 +640,20 @@ namespace SyveTra.GigabitSystem.Common
         /// 服务端设备 (the tree gives no value; numbered apart from the real types)
         /// </summary>
         ServerSDevice = 0xFF,
+        // Names the hardware-config accessors (025) use for the sending card (the first-level device) and the receiving card
+        Sender = FirstScaleDevice,
+        SENDER = FirstScaleDevice,
+        SendingCard = FirstScaleDevice,
+        DEVICE_TYPE_SENDER = FirstScaleDevice,
+        ScanBoard = Scanner,
+        Scan = Scanner,
+        SCANBD = Scanner,
+        ReceiveCard = Scanner,
+        RECEIVING_CARD = Scanner,
+        DEVICE_TYPE_SCANBOARD = Scanner,
+        SEND_DEVICE_SCANMODULE = Scanner,
+        // Name the ICND3065 extend page (195) addresses its register commands with: the receiving cards, device type 1 as the chip pages' own writes give.
+        Mars = Scanner,
     }
 
     /// <summary>
@@ -594,6 +666,12 @@ namespace SyveTra.GigabitSystem.Common
         ///静态
         /// </summary>
         Scan_static = 0x01,
+        // Names the ICN2065 chip part (210) uses; its 64-scan with fixed timing and its "no need to choose" entry
+        // have no code in the tree (0x2100 block).
+        Static = Scan_static,
+        SCAN64I = 0x2100,
+        NoNeedChoose = 0x2101,
+        NoNeed = NoNeedChoose,
         // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
         ErrorScan = 0x3180,
         // Second name the irregular module editor (191) gives a scan count with no scan type.
@@ -610,6 +688,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态4扫
         /// </summary>
         Scan_4 = 0x04,
+        Scan_4P1 = Scan_4,
         /// <summary>
         /// 动态5扫
         /// </summary>
@@ -722,6 +801,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态32扫
         /// </summary>
         Scan_32 = 0x20,
+        Scan32 = Scan_32,
         /// <summary>
         /// 动态33扫
         /// </summary>
@@ -850,6 +930,12 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态64扫
         /// </summary>
         Scan_64 = 0x40,
+        // Name the DP3368 chip part (121) uses for 1/64 scan (also its loop bound over the scan counts).
+        Scan1_64 = Scan_64,
+        // Names the HX8864 chip part (130) uses: 1/64 scan; its line-by-line scan mode and the 39 mm module scan have no code in the tree (numbered apart).
+        S64 = Scan_64,
+        Line = 0x1F00,
+        ScanType39mm = 0x1F01,
         /// <summary>
         /// 动态65扫
         /// </summary>
@@ -1154,6 +1240,8 @@ namespace SyveTra.GigabitSystem.Common
         // The scan mode the FM6518 capability page (132) computes the refresh rate from the GCLK count for (its comment: 1/4 scan);
         // no code for it was found in the tree, so it is numbered apart.
         Common = 0x2C01,
+        // The full-serial scan the SM16388 capability page (226) computes the refresh rate from the GCLK count for; no code for it was found in the tree, so it is numbered apart.
+        In_Order_Scan = 0x2C02,
         // Name the SCL8081 chip part (280) uses for the 40-line scan.
         eType40 = Scan_40,
         // Name the MBI5754B chip part (050) uses for 1/64 scan.
@@ -1183,12 +1271,25 @@ namespace SyveTra.GigabitSystem.Common
         SixtyFourScan = Scan_64,
         // Name the CFD304 chip part (385) uses for one scan (static).
         S1 = Scan_static,
+        // Name the FM6356 chip part (017) uses for the static scan.
+        ST_STATIC = Scan_static,
+        // Name the ICND2076 capability page (035) uses for the static scan.
+        Scan_0 = Scan_static,
         // Names the HX8932 plug-in (349) uses for existing values.
         SCAN1_32 = Scan_32,
 
         // Names the RT5938SS_Com chip part (380) uses: its 32-scan type and the static scan.
         Scan_TYPE_32_DH4 = Scan_32,
         ScanType_Static = Scan_static,
+        // Names the LS chip hub (128) uses for 1/16 and 1/32 scan.
+        SCAN_16S = Scan_16,
+        SCAN_32S = Scan_32,
+        // Names the MY9758 chip part (206) uses: scan_type_32 is the 32-scan type; ST_GENERAL has no code in the tree, so it is numbered apart (0x2000 block).
+        scan_type_32 = Scan_32,
+        ST_GENERAL = 0x2000,
+        // Scan types the RT5967 chip part (177) lists its supported types between: the static single scan, and the 128-row combination code, which has no code in the tree (numbered apart, 0x2000 block).
+        C1_NormalTypeForTest = Scan_static,
+        C128_27_16CombinationCode = 0x2001,
     };
 
     /// <summary>
@@ -1201,10 +1302,21 @@ namespace SyveTra.GigabitSystem.Common
         /// 高电平有效
         /// </summary>
         HighEnable = 0x00,
+        // Name the DP3368 chip part (121) uses.
+        EnableHigh = HighEnable,
+        // Names the HX8864 chip part (130) uses: OE and blanking of one polarity is the high-active OE; the free polarity of
+        // non-PWM chips and the low-active OE with ghost removal off have no code in the tree (numbered apart).
+        OE_POSITIVE = HighEnable,
+        Freedom = 0x1F00,
+        LowValidWithGhostClose = 0x1F01,
         /// <summary>
         /// 低电平有效
         /// </summary>
         LowEnable = 0x01,
+        // Names the ICN2065 chip part (210) uses: low enable, and the polarity a non-PWM chip keeps until the smart
+        // setting identifies it (no code in the tree, 0x2100 block).
+        OE_Low = LowEnable,
+        OEPolarityTypeTemp = 0x2100,
         // Names the smart-set OE page (180) uses: black (low level) active and high level active.
         OE_LOW_EFFECT = LowEnable,
         OE_HIGH_EFFECT = HighEnable,
@@ -1224,6 +1336,10 @@ namespace SyveTra.GigabitSystem.Common
         Common = 0x1B00,
         // Name the CFD304 chip part (385) uses for positive (high-level active) OE.
         Positive = HighEnable,
+        // Names the LS chip pages use: positive polarity (high-level active, 128) and low (111).
+        PositivePolarity = HighEnable,
+        OEpolarity_Low = LowEnable,
+        POSITIVE_OE = HighEnable,
         // Names the HX8932 plug-in (349) uses for existing values.
         LOW_ENABLE = LowEnable,
     }
@@ -1260,6 +1376,10 @@ namespace SyveTra.GigabitSystem.Common
         Group20 = 0x01,
         Group24 = 0x02,
         Group28 = 0x03,
+        // Names the HX8864 chip part (130) uses for the HUB outputs of 20, 24 and 28 groups.
+        Group20HUB = Group20,
+        Group24HUB = Group24,
+        Group28HUB = Group28,
         // Modes the hub part (350) keeps in bits 0 to 2 of table byte 218 (none is a code); numbered apart from the codes above.
         MsbInPut = 0x10,
         LsbInPut = 0x11,
@@ -1312,6 +1432,11 @@ namespace SyveTra.GigabitSystem.Common
         NONTEST = Reserved1_Mode,
         Lock_ScanBoard_Params = ParaFreeze,
         Lock_OE = OEFreeze,
+        // Names the hardware-config accessors (025) use: normal and the second reserved mode, parameter freeze, and the RGB self-test the other parameter writer sends as 0x20 in the same place
+        Normal = Reserved1_Mode,
+        AllAreScreenColor = Reserved2_Mode,
+        ParameterFreeze = ParaFreeze,
+        RgbTestMode = ParaFreeze,
     }
 
 
@@ -1329,6 +1454,20 @@ namespace SyveTra.GigabitSystem.Common
         /// 1扫串行
         /// </summary>
         Serial = 0x05,
+        // Drive types of the DP3368 chip part (121): the Cs700 drive (32 logical data groups) and the SPLC16D direct-drive module
+        // (shift count times the serial colours, as LW1617); no code for them in the tree, so they are numbered apart (0x1F00 block).
+        Cs700 = 0x1F00,
+        SPLC16D = 0x1F01,
+        // Names the HX8864 chip part (130) uses: the SPI mode drives several colours through one driver (shift count times the
+        // serial colours); the 3-to-8 decoder drive has no code in the tree (numbered apart).
+        SPIMode = Serial,
+        Decoder3ToEnb8 = 0x1F02,
+        // Names the ICN2065 chip part (210) uses: its random (parallel) and serial module types; the multifunctional
+        // drive (shift count times the serial colours, as DUT_48) has no code in the tree (0x2100 block).
+        ScreenDriveTypeRANDOM = Concurrent,
+        ScreenDriveTypeSERIAL = Serial,
+        Multifunctional = 0x2100,
+        DUT_48 = Multifunctional,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1351,6 +1490,10 @@ namespace SyveTra.GigabitSystem.Common
         行串扫 = Serial,
         // Name the MY9758A chip part (332) uses for serial output (the serial colours share the shift units).
         SerialOut = Serial,
+        // Name the FM6356 scanner capability (017) uses for the drive whose serial colours are shifted in turn.
+        SCREEN_2R3G3B = Serial,
+        // Name the SM16389SF chip part (018) uses for the drive whose serial colours each add a full set of shift units.
+        test595 = Serial,
         // Names the ICND2100 chip part (266) uses (static, scattered logic); no code for them was found in the tree.
         StaticA = 0x12,
         cnts821x6 = 0x13,
@@ -1399,6 +1542,10 @@ namespace SyveTra.GigabitSystem.Common
         Dual485 = 0x1202,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         EightTo32 = 0x1203,
+        // The two LS9001 drive types the LS chip hub (128) gives 32 logical data groups; no code for them was found,
+        // so they are numbered apart (0x2D00 block, the LS chip parts).
+        BLOCK_9001 = 0x2D00,
+        EACH_BOARD_9001 = 0x2D01,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
@@ -1427,6 +1574,8 @@ namespace SyveTra.GigabitSystem.Common
         FalseCL = Serial,
         // Name the CS2033 scanner capability (154) uses for the 1:1 drive, whose shift count is multiplied by the serial colour count.
         _1_and_1 = Serial,
+        // The drive the SM16388 wizard (226) gives two logical groups a line (双线单驱); no code for it was found in the tree, so it is numbered apart.
+        Dual_Line_One_Logic = 0x2C02,
         // Name the MBI5261 chip part (251) uses for the decoder drive whose shift count scales with the serial colour count.
         IC_DECODER = Serial,
         // Name the ICND2152 chip part (392) uses for the serial series (its comment: 串行系列).
@@ -1455,6 +1604,18 @@ namespace SyveTra.GigabitSystem.Common
         // 2048 shift units (no code for it was found in the tree, so it is numbered apart).
         SerialManagement1 = Serial,
         AlternateSend = 0x1C04,
+        // Names the calculators of 025 use: the common (concurrent) and serial colour screens; the ICN2053 series and the two-layer three-drive type have no code in the tree (numbered apart)
+        CommonScreen = Concurrent,
+        SerialColorScreen = Serial,
+        ICN2053_Series = 0x2000,
+        _2Layer3DriveType = 0x2001,
+        // The drive type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Mbi5034 = 0x2000,
+        // Names the RT5967 chip part (177) uses: its common normal drive is the concurrent one; the OE half-colour drive has no code in the tree, so it is numbered apart (0x2000 block).
+        ECommonNormalType = Concurrent,
+        HalfColor = 0x2001,
+        // Name the ICND3065 chip part (195) tests for the drive whose colours are shifted one after another.
+        RGBV = Serial,
     }
 
     /// <summary>
@@ -1884,6 +2045,8 @@ namespace SyveTra.GigabitSystem.Common
         /// GRR方式
         /// </summary>
         HGHR = 1,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Gray = 0x2100,
 
         /// <summary>
         /// 优先灰阶调亮方式(OverlapUCS）
@@ -1904,6 +2067,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 高对比方式(LBD）
         /// </summary>
         BrightEfficiency = 5,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        NewMethod = 0x1F00,
+        // The HX8864 auto-set default (130, pulse-width realization); no code for it in the tree (numbered apart).
+        PulseWidth = 0x1F01,
         // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
         BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
@@ -1969,6 +2136,8 @@ namespace SyveTra.GigabitSystem.Common
         Fixed = 0x1E03,
         // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
         SoftByTable = 0x2C00,
+        // Name the SM16388 wizard (226) uses; no code for it was found in the tree, so it is numbered apart.
+        ImageField = 0x2C01,
         // Names the RT5938 chip part (378) uses (the SM16237D and SM16207 gray modes); no code for them was found
         // in the tree, so they are numbered apart.
         GrayRealizeType_SM16237D = 0x1300,
@@ -1988,6 +2157,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
         Three_One_Normal = 0x19,
         PwmMode = 0x1A,
+        // Name the SM16389SF chip part (018) starts its realize type with (PWM mode).
+        PWM = PwmMode,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
         Spatial = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
@@ -2013,6 +2184,16 @@ namespace SyveTra.GigabitSystem.Common
         KindOfBrightValue = 0x1C15,
         OneKindOfBrightValue = 0x1C16,
         FourKindOfBrightValue = 0x1C17,
+        // Names the hardware-config accessors (025) use: PWM is the PWM mode; the others have no code in the tree (numbered apart, 0x2000 up)
+        UsePWM = PwmMode,
+        Use9PWM = 0x2000,
+        RollLowRepair = 0x2001,
+        Intensity_Stream = 0x2002,
+        Power = 0x2003,
+        // The realize type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        RTL = 0x2000,
+        // The realize type the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        SelectiveVsRef = 0x2001,
     }
 
     /// <summary>
@@ -2374,6 +2555,64 @@ namespace SyveTra.GigabitSystem.Common
         SUPPORT_TEMPERATURE_OFFSET = 357, // byte 44 bit 5
         // The power-consumption function the TBS5266B chip part (282) looks up; no index for it was found in the tree, so it is numbered apart.
         POWERCONSUMPTION = 0x1600,
+        // Bits of the receiving card's function list that 025's FunctionListAccessor reads (0x2000 + byte index * 8 + bit), and second names 025 uses for existing features
+        SupportTempAndHumidity = 0x2010,
+        SupportFan = 0x2011,
+        SupportLightSensorA = 0x2012,
+        SupportLightSensorB = 0x2013,
+        SupportExtTemperatureProbe = 0x2014,
+        SupportSaveData = 0x2015,
+        ScanCardFanIsBlockedAlarm = 0x2016,
+        LineSegmentDimming20H = 0x2017,
+        GammaCalibrationEffective = 0x2018,
+        LowGrayCorrectionEffective = 0x2019,
+        GrayOrderSetting = 0x201A,
+        ScanningChineControl = 0x201B,
+        CamStateReport = 0x201C,
+        HumanBodySensingEnabledControl = 0x201D,
+        StaticCorrection3pt = 0x201E,
+        PointCorrection3x3 = 0x201F,
+        Pack = 0x2020,
+        DotCorrection9x9 = 0x2021,
+        FourGrayScaleEffective = 0x2022,
+        IsSupportExternSensorState = 0x2023,
+        OpenColMaskCompensationWork = 0x2024,
+        OpenColMaskCompensationUpdate = 0x2025,
+        ConstantCurrent = 0x2026,
+        Reservedbit7 = 0x2027,
+        OpenColumnCompensationBalanceWork = 0x2028,
+        CameraFixedRowMode = 0x2029,
+        IsSupportGreenCheckBoardCorrect = 0x202A,
+        KeepLedOffSection = 0x202B,
+        IsSupportMultipleEditGamma = 0x202C,
+        IsScanBoardMeasureSupportSsolidColor = 0x202D,
+        DarkLineCorrectionCovering = 0x202E,
+        BlueScreenAllColumnsAddedBack = 0x202F,
+        CurveCorrectionFunction = 0x2030,
+        XTen27BitBrightness = 0x2031,
+        ChipChannelMaxCount2437 = 0x2032,
+        ChipChannelMaxCount32 = 0x2033,
+        CurrentModeMinCurrent = 0x2034,
+        MultifuncIc = 0x2035,
+        PDA54 = 0x2036,
+        Pda5408 = 0x2037,
+        Pda5464S = 0x2038,
+        NotSupport = 0x2039,
+        CorrectCover = 0x203A,
+        SupportExtSensorCmd = 0x2040,
+        SupportSoftwareGammaAcquire = 0x204F,
+        SupportJ420_4824S = 0x2062,
+        SupportN170 = 0x2066,
+        UseSetScreenParametersFlag = 0x2078,
+        ReadStatus = 0x2079,
+        SupportWriteHotpixelAndAchievedGrayChecksumVerify = 0x207B,
+        IsSupportVPReceiveCard = 0x2088,
+        IsSupportReadUnevenBrightnessEffectParamsFromSmallController = 0x208C,
+        SupportScanBoardUseGroup78 = 0x2092,
+        SupportScanBoardGetConfigVersion = 0x2093,
+        Scanner_18BitModel = Is18BitMode,
+        ScannerFunctionData_ColorManageCoef = MatrixColorMangement,
+        LowDelay_Scanner_time = LowDelay,
     }
 
     /// <summary>
@@ -2522,6 +2761,19 @@ namespace SyveTra.GigabitSystem.Common
         自动刷新率修正 = ITMO,
         RAM查看屏温 = EDE,
         屏体亮度调节 = FreeRoute,
+        // Names 025 uses: byte 4 bits 3 to 6 as above, the free-route and virtual-pixel switches; other bits of its sender function list numbered apart (0x2000 + byte * 8 + bit)
+        CardLabelRead = ABL,
+        ReceivingCardPartCalib = ITMO,
+        SmartVoltageUorDown = EDE,
+        SingleRedPullUp60HZ = FreeRoute,
+        FreeRouteFunction = FreeRoute,
+        Freedom_Enable_MsgId = FreeRoute,
+        Virtual_Pixel_Enable_MsgId = VirtualPixel,
+        ReceivingCardBlackSpot = 0x202C,
+        SuperpositionInReceivingCard = 0x202D,
+        InitBrightness = 0x2030,
+        DisplayModeControl = 0x2031,
+        EveryDotAdjustment = 0x2032,
     }
 
     /// <summary>
@@ -2633,6 +2885,10 @@ namespace SyveTra.GigabitSystem.Common
         SmartMode = 0x01,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         TotalScreen = 0x10,
+        // Names the parameter writers of 025 use: smart mode on or off; the manual mode is the normal mode
+        On = SmartMode,
+        Off = NormalMode,
+        ManualMode = NormalMode,
     }
 
     /// <summary>
@@ -2645,6 +2901,17 @@ namespace SyveTra.GigabitSystem.Common
         /// 设备正常
         /// </summary>
         OK = 0x00,
+
+        /// <summary>
+        /// 设备正常 (the scan-board monitor reads' (436) name)
+        /// </summary>
+        Normal = OK,
+
+        /// <summary>
+        /// 未读取 (436's state before a read parses); no code for it was found, so it is numbered
+        /// apart (0x2700 block).
+        /// </summary>
+        Load = 0x2700,
 
         /// <summary>
         /// 设备ERROR
@@ -2677,6 +2944,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 光电转换模式
         /// </summary>
         PhotoelectricMode = 0x01,
+        // The sender work modes 025's SenderDataManager reads (first byte 1 mixing, else split output); no code in the tree (numbered apart)
+        MixingMode = 0x2000,
+        OutSplitMode = 0x2001,
     }
 
     /// <summary>
@@ -2760,6 +3030,11 @@ namespace SyveTra.GigabitSystem.Common
         UserSet = 0xFF,
         // No input selected, as the irregular-screen conversion (125) sets it; no code was found, so it is numbered apart.
         None = 0x100,
+        // Names the screen-config accessors (025) use: Zero is the automatic (0) selection; the internal, external and exchanged outputs have no code in the tree (numbered apart)
+        Zero = Auto,
+        Internal = 0x2000,
+        External = 0x2001,
+        ExchangeOutput = 0x2002,
     }
 
     /// <summary>
@@ -2825,17 +3100,32 @@ namespace SyveTra.GigabitSystem.Common
         /// 8位视频源模式
         /// </summary>
         Bit8 = 0x05,
+        // Name the DP3368 chip part (121) passes its gamma generator for HD switched off.
+        Disable = Close,
+        // The HX8864 smart modes (130: smart ECO, else PM), sent as one byte; no code for them in the tree, so they take
+        // free byte codes (placeholders).
+        ECO = 0xE0,
+        PM = 0xE1,
         // The gamma mode the chip tool chain (387) builds its tables with; no code for it was found, so it is numbered apart (0x3870 block).
         Normal_Level = 0x3870,
 
         // Standard (8-bit, 256-entry gamma table) and high (10-bit, 1024-entry) definition, as the gamma builder (022) reads them.
         SD = Bit8,
         HD = Bit10,
+        // Name the FM6356 chip part (017) uses for its 10-bit corrected gamma table.
+        SEND_GAMMA_10BIT_CORRECT = Bit10,
+        // Name the SM16389SF chip part (018) uses for its gamma table with HD off (the 256-entry table).
+        EnableRandomGammaHDOff = Bit8,
 
         // Names and codes that the protocol parser (240) reads and writes.
         Auto = 0x00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Close = 0xFF,
+        // Names the ICN2065 chip part (210) uses: half-frame mode off, and its two half-frame configurations, which
+        // have no code in the tree (numbered apart: 0x21 and 0x22, as GetSmartMode writes the mode as a byte).
+        Disabled = Close,
+        HDType2Config1 = 0x21,
+        HDType4Config1 = 0x22,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
         // The correction switch's (204) fallback when the sender's HD mode is not read; no code for it was found, so it is numbered apart.
@@ -2867,6 +3157,20 @@ namespace SyveTra.GigabitSystem.Common
         SenderVersion12 = 0x1D01,
         // The mode the AXS6018 extend page (096) passes its gamma generator (which does not read it); no code for it was found in the tree, so it is numbered apart.
         IPAxs = 0x2C00,
+        // Names the hardware-config accessors (025) use: BitModeN is the code N (120 is Bit12, 90 Bit10, 5 Bit8); the low-gray auto-set and 18-bit dual modes have no code in the tree (numbered apart, 0x2000 up)
+        BitMode120 = Bit12,
+        BitMode90 = Bit10,
+        BitMode5 = Bit8,
+        BitMode85 = 85,
+        BitMode165 = 165,
+        BitMode170 = 170,
+        ICND2055LowGrayAutoSet = 0x2000,
+        ICND2163LowGrayAutoSet = 0x2001,
+        Mode_18Dual = 0x2002,
+        // The gamma mode the MY9758 scanner config (206) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        MY9758Enable = 0x2000,
+        // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        HD_14Bit = 0x2001,
     }
 
     /// <summary>
@@ -2885,6 +3189,9 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         Off = 0x00,
+        // Names the screen-effect accessor (025) uses: the 120 mode is the low-delay code 0x78
+        LowDelayEnable_MODE_120 = LowDelay,
+        LowDelayNonEnable = CommonDelay,
     }
 
     /// <summary>
@@ -3010,6 +3317,10 @@ namespace SyveTra.GigabitSystem.Common
         EqualRatio = 0x10,
         // Scaling by the screen's scale factor (063); no code for it was found, so it is numbered apart.
         ByScale = 0x11,
+        // Names the screen-config accessors (025) use for no zoom
+        NO_ZOOM = None,
+        ZoomType_Ordinary = None,
+        NotReverse = None,
     }
 
     /// <summary>
@@ -3027,6 +3338,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names and codes that the protocol parser (240) reads and writes.
         DVIStandardResolution = 2,
         DVIHalfResolution = 90,
+        // The HD DVI input the sender accessor (025) tests; no code in the tree (numbered apart)
+        HD_DVI = 0x2000,
     }
 
     /// <summary>
@@ -3098,6 +3411,8 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         NotSupportHLGModel = 0xFF,
+        // Name the screen-effect accessor (025) uses
+        HLG1_0 = HLG_10,
     }
 
     /// <summary>
@@ -3143,6 +3458,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知方式
         /// </summary>
         Unknown = 0x03,
+        // Name the DP3368 chip part (121) uses for no gamma stretch reference.
+        Invalid = Unknown,
+        // Gamma stretched in software (the DP3365S chip part, 129); no code for it in the tree (numbered apart).
+        Software = 0x1F00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
         // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.
@@ -3199,6 +3518,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names GammaCoreProcess (396) uses; the number in the name is the mode's value (model_1 is the 24-bit high-depth path).
         model_1 = MultimodeHighDepth,
         model_2 = unkown,
+        // The mixed distribution the screen-effect accessor (025) passes; no code in the tree (numbered apart)
+        DistributedMixed = 0x2000,
     }
 
     /// <summary>
@@ -3217,6 +3538,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 快速
         /// </summary>
         Fast = 1,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        Mode_2 = 0x1F00,
+        // Name the HX8864 chip part (130) uses for the middle speed.
+        Middle = Medium,
         // Name the chip tool chain (387) uses for the medium speed.
         DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -3297,6 +3622,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 灰度增强7
         /// </summary>
         GrayEnhance7 = 2,
+        // Name the HX8864 chip part (130) uses for the query mode of code 2.
+        LowGrayQueryMode2 = GrayEnhance7,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Query16384 = 0x2100,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 
@@ -3314,6 +3643,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayLevel3 = GrayEnhance3,
         // Name the ICND2100 chip part (266) uses; no code for it was found in the tree.
         LGQM_PADDINGOUT = 0x15,
+        // Name the LS chip hub (128) uses for no low-gray query.
+        CLOSE = None,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         LessThanOrEqualTo4096x4096 = 0x16,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
@@ -3358,6 +3689,16 @@ namespace SyveTra.GigabitSystem.Common
         SameToQueryMove4 = 0x1C06,
         // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
         JugeLight = 0x2C00,
+        // Name the SM16388 wizard (226) uses; no code for it was found in the tree, so it is numbered apart.
+        Enable = 0x2C01,
+        // Names the hardware-config accessors (025) use: the disabled mode and the two low-gray effects (the first and second query modes); the black-unit score query and the power curve have no code in the tree (numbered apart, 0x2000 up)
+        DisEnable = None,
+        LowGrayEffect1 = GrayEnhance3,
+        LowGrayEffect2 = GrayEnhance7,
+        BlackUnitBrightAreaQueryScore = 0x2000,
+        Power = 0x2001,
+        // The query mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        LowGrayCompasationOrSubfieldsExpand = 0x2000,
     }
 
     /// <summary>
@@ -3392,6 +3733,9 @@ namespace SyveTra.GigabitSystem.Common
         CONFIG_INPUT_PARAM = 0x1301,
         // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
         Manually = 0x1B00,
+        // Register configuration modes the parameter writers of 025 test; no code in the tree (numbered apart)
+        Freq_Frame_Mode = 0x2000,
+        M25Series = 0x2001,
     }
 
     /// <summary>
@@ -3416,6 +3760,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 360度
         /// </summary>
         R_360,
+        // Name the ICN2065 chip part (210) uses.
+        Rotate_90 = R_90,
         // Name the chip tool chain (387) uses: no rotation.
         NOROTATE = R_360,
         // Names the common calculators (063) use; a full turn is no rotation.
@@ -3447,6 +3793,10 @@ namespace SyveTra.GigabitSystem.Common
         RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
+        // Name the DP3368 chip part (121) uses.
+        Angle_270 = R_270,
+        // Name the HX8864 chip part (130) uses.
+        Did90 = R_90,
     }
 
     /// <summary>

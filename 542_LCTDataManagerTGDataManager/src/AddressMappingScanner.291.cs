@@ -6,11 +6,6 @@ namespace LCT.DataManager.TGDataManager
     public static partial class AddressMappingScanner
     {
         /// <summary>
-        /// 接收卡亮度地址（the map's brightness register; the window reads its first byte, 0-255）
-        /// </summary>
-        public static readonly uint Scanner_Brightness = AddressMapping.BrightnessAddr;
-
-        /// <summary>
         /// 接收卡亮度长度
         /// </summary>
         public static readonly int Scanner_Brightness_length = 1;

@@ -515,7 +515,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         public static bool CommonSendCommandEx(Nova.Lct.Framework.Common.DataType dataType, ILCTServerBaseProxy serverProxy, string portName, byte scrAddr, byte desAddr, byte deviceType, byte portAddr,
                                                 ushort scanBoardAddr, ushort highAddr, ushort lowAddr, byte reserved2, int timeout,
                                                     string tag, bool bBroadcast,
-                                                    byte[] data, string fileNameWithPath, int offset)
+                                                    byte[] data, string fileNameWithPath = "", int offset = 0)
         {
             bool bRes = false;
             AutoResetEvent locker = new AutoResetEvent(false);

@@ -16,11 +16,20 @@ namespace ChipCommon.Interfaces
         Misc = 3,
         /// <summary>R、G、B 和 V 一起</summary>
         All = 4,
+        /// <summary>No colour channel: a register that is not per-colour (numbered on, a placeholder)</summary>
+        NONE = 5,
+        /// <summary>The scan register of a code chip (numbered on, a placeholder)</summary>
+        Scan = 6,
 
         RED = R,
         GREEN = G,
         BLUE = B,
         /// <summary>接收卡寄存器组的 VRed，即 Register.V</summary>
         REDV = Misc,
+        // The names the chip plug-ins (005) write the same channels under.
+        Red = R,
+        Green = G,
+        Blue = B,
+        VRed = Misc,
     }
 }

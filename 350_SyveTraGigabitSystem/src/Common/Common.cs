@@ -100,6 +100,25 @@ namespace SyveTra.GigabitSystem.Common
         NotExistCommoninfo = 105,
         NoFiles = 106,
         PROTOCOL_ERROR = 107,
+        // Names the hardware-config accessors (025) use: the same outcome where it matches; the write failure, which has no code, is numbered apart
+        Complete = OK,
+        CompeleteSuccessfully = OK,
+        SUCCESS = OK,
+        HWReceiveFailure = CommunicationFault,
+        NoResponseData = CommunicationFault,
+        Timeout = CommunicationFault,
+        QueryHWFailed = READFAILED,
+        HWDataParseFailure = ParseError,
+        ScreenDataParseFailure = ParseError,
+        LackOfData = DataError,
+        DataTypeOfHWSaveIsError = DataError,
+        FileFlagErr = FileError,
+        FileFormatError = FileError,
+        Exception = UNKNOWERR,
+        Failed = FAIL,
+        LoadFiailed = FAIL,
+        WriteHWFailed = 108,
+        WRITE_FAILED = WriteHWFailed,
     }
 
     /// <summary>
@@ -116,6 +135,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 屏幕中间的亮度
         /// </summary>
         NoMaxMinAver = 1,
+        // Name the light-sensor accessor (025) uses
+        RemoveMaxAndMin = NoMaxMinAver,
     }
 
     /// <summary>
@@ -231,6 +252,33 @@ namespace SyveTra.GigabitSystem.Common
         /// 无，开始都
         /// </summary>
         None = 19,
+        // Steps of the DP3368 chip part (121): colour order, scan, point distribution and end are the new-chip steps; base info,
+        // pixel code info, point extension and row control by data group have no code in the tree (numbered apart, 0x1F00 block).
+        Step_ColorOrder = New_RGBMapping,
+        Step_Scan = New_ScanType,
+        Step_PointDistribute = New_PointDistribute,
+        Step_AutoEnd = New_Complete,
+        Step_BaseInfo = 0x1F00,
+        Step_PixelCodeInfo = 0x1F01,
+        Step_PointEx = 0x1F02,
+        Step_RowCtrlByDataGroup = 0x1F03,
+        // Steps of the HX8864 chip part (130): it starts at the global properties and ends at End; decoding and the parameter
+        // completion step have no code in the tree (numbered apart).
+        GloblePro = None,
+        End = New_Complete,
+        Decode = 0x1F04,
+        ResumePro = 0x1F05,
+        // Steps the ICN2065 chip part (210) walks through (RGB channels, data group, scan type, end of scan type, point
+        // distribution, end of point distribution, refresh parameters; bright/refresh calculation after the last): second
+        // names where a step matches; the refresh steps have no code in the tree (0x2100 block).
+        Step_SetRGBChannels = New_RGBMapping,
+        Step_SetDataGroup = New_DataGroup,
+        Step_SetScanType = New_ScanType,
+        Step_EndScanType = Content_EndScanType,
+        Step_SetPointDistribute = New_PointDistribute,
+        Step_EndPointDistribute = Content_EndPointDistribute,
+        Step_SetRefreshParam = 0x2100,
+        Step_CalculateBrightFresh = 0x2101,
         // Wizard steps of the chip tool chain (387): the file step, six point-distribution steps and the index it returns to;
         // no codes for them were found, so they are numbered apart (0x3870 block).
         AutoSteptIndex = 0x3870,
@@ -364,6 +412,17 @@ namespace SyveTra.GigabitSystem.Common
         STEP_INIT_PACKAGETYPE = 0x2C02,
         STEP_SET_DECODETYPE = 0x2C03,
         STEP_SET_SCAN_MODE = 0x2C04,
+        // Steps the LS chip hub (128) walks through (NONE, USER_FILE, CHOICE_SCAN_MODE, POINT_DISTRIBUTE,
+        // BRIGHTNESS_ADJUST, COLOR_ADJUST, EDID_WRITE, then FINISH; a switch takes them as case labels): second names
+        // for the new-chip steps where one matches; the others have no code in the tree (0x2D00 block).
+        STEP_NONE = None,
+        STEP_CHOICE_SCAN_MODE = New_ScanType,
+        STEP_FINISH = New_Complete,
+        STEP_USER_FILE = 0x2D00,
+        STEP_BRIGHTNESS_ADJUST = 0x2D01,
+        STEP_COLOR_ADJUST = 0x2D02,
+        STEP_EDID_WRITE = 0x2D03,
+        STEP_USER_EDID = 0x2D04,
         // Steps the CFD304 chip part (385) walks through (StepHome, ScanType, ModuleType, DataGroup, ColorSequence, Color,
         // PointDistribute; EstablishConnect after the last): the module step is the module-type step; the others have no
         // code in the tree, so they are numbered apart.
@@ -382,6 +441,22 @@ namespace SyveTra.GigabitSystem.Common
         STEP_GHOST_ELIMINATION = 0x1A06,
         STEP_REG_GROUP_CNT = 0x1A07,
         STEP_IR_REGULAR_CABINET = 0x1A08,
+        // Steps the MY9758 wizard (206) walks through: second names for the new-chip steps where one matches; loading the parameters, the addressing direction and saving have no code in the tree, so they are numbered apart (0x2000 block).
+        IrRegularDataGroupShow = New_IrregularDataGroup,
+        RGBShow = New_RGBMapping,
+        ScanTypeShow = New_ScanType,
+        DataGroupShow = New_DataGroup,
+        ScannerLoadParam = 0x2000,
+        AddressingDirection = 0x2001,
+        SaveSetting = 0x2002,
+        // Steps the RT5967 wizard (177) walks through: second names for the new-chip steps where one matches (its scan step is ScanType); the output-character and feature steps have no code in the tree, so they are numbered apart (0x2000 block).
+        EnumAutoSetStepStart = None,
+        EnumAutoSetStepEnd = New_Complete,
+        DataGroupType = New_DataGroup,
+        IrregularDataGroupType = New_IrregularDataGroup,
+        RGBOrder = New_RGBMapping,
+        OutPutCharacterType = 0x2003,
+        Feature = 0x2004,
     }
 
     /// <summary>
@@ -402,6 +477,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高电平有效
         /// </summary>
         High = 1,
+        // Name the DP3368 chip part (121) uses.
+        HighEffective = High,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
@@ -427,6 +504,8 @@ namespace SyveTra.GigabitSystem.Common
         EffectiveWhenHigh = High,
         // Names the HX8932 plug-in (349) uses for existing values.
         Type_Low = Low,
+        // Name the ICND3065 chip part (195) uses for the high (positive) effective level.
+        Positive = High,
     }
 
     /// <summary>
@@ -603,6 +682,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 无意义
         /// </summary>
         None = 7,
+        // Name the ICN2065 chip part (210) uses for its point detection; no code for it was found, so it is numbered apart (0x2100 block).
+        DCDetect = 0x2100,
         // The old-interface detection the chip tool chain (387) sets; no code for it was found, so it is numbered apart (0x3870 block).
         UseOldInterface = 0x3870,
 
@@ -641,6 +722,8 @@ namespace SyveTra.GigabitSystem.Common
         DetectAllPoint = 0x1C08,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
         QuantityPointDetect = 0x1B00,
+        // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Other = 0x2000,
     }
 
     /// <summary>
@@ -663,7 +746,10 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// Flash拓扑结构不支持
         /// </summary>
-        FlashTopologyError = 3
+        FlashTopologyError = 3,
+        // Names the flash check (025) uses
+        HardWareError = HardwareError,
+        CheckError = CorrectionCodeError,
     }
 
     /// <summary>
@@ -749,7 +835,9 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// hlg模式
         /// </summary>
-        HLG
+        HLG,
+        // The gamma state without correction that 025's reader tests; no code in the tree (numbered apart)
+        NonCorGamma = 0x2000,
 
     }
 
