@@ -617,6 +617,8 @@ namespace SyveTra.GigabitSystem.Common
         Horizontal = 0,
         // Name the MBI5756 smart setting (103) uses for left to right.
         DataDirectionFromLeftToRight = Horizontal,
+        // Name the MBI5864 chip part (113) uses for data along the rows.
+        RowDirect = Horizontal,
         Unknown = 0xff,
         Vertical = 1,
         // Name the DP3368 chip part (121) uses for data running along the rows first.

@@ -8,5 +8,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     {
         /// <summary>RT5967 (its plug-in, 177, gives 260 = 0x0104 in its pages and register classes)</summary>
         ChipRT5967 = 0x0104,
+
+        /// <summary>MBI5864's RGBV extend property (its plug-in, 113, gives 268; ChipType.Chip_MBI5864)</summary>
+        eMBI5864RGBV = 268,
     }
 }
