@@ -6,13 +6,13 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using SyveTra.GigabitSystem.ChipGroupManager.Interfaces;
-using SyveTra.GigabitSystem.ChipGroupManager.XmlLink;
+// (unused using of SyveTra.GigabitSystem.ChipGroupManager.XmlLink dropped: no part holds that namespace)
 using SyveTra.GigabitSystem.ChipGroupManager;
 using System.Linq;
 using System.ComponentModel.Design;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.ChipInvocation;
-using SyveTra.GigabitSystem.Invocation;
+// (unused using of SyveTra.GigabitSystem.ChipInvocation dropped: no part holds that namespace)
+// (unused using of SyveTra.GigabitSystem.Invocation dropped: no part holds that namespace)
 using SyveTra.GigabitSystem.Common.ChipCommon;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
@@ -868,7 +868,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.SpecialTypeVI,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 }
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 }
             };
             ret.Add(specGroupRegister);
             return ret;
@@ -881,7 +881,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // Only 8 bytes are read back, which is one register for the four channels,
                         // while a send writes 48 bytes.
                         ReadParamDataLength = RegistorDataLen, 
-                        Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 }
+                        Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 }
                     
                     }
                 };
@@ -976,7 +976,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             return new List<RegisterCmdInfo>()
               {
                   new  RegisterCmdInfo(){
-                    Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x8D }, 
+                    Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x8D }, 
                     RegisterData = GetGroupBytes(0), 
                     RegisterType = RegisterGroupType.GeneralTypeII 
                     }
@@ -989,7 +989,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             return new List<ScanParamRegisterReadCmd>()  { 
                     new ScanParamRegisterReadCmd(){
                         ReadParamDataLength = RegistorDataLen, 
-                        Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x8D },
+                        Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x8D },
                         RegisterType = RegisterGroupType.GeneralTypeII
                     }
                 };

@@ -13,6 +13,7 @@ using Nova.Lct.Framework.Common;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_CFD555BExtend : UC_ChipExtendBase, IChipGroupMember
     {
         private ChipCFD555BRGBVExtendProperty _extendProperty;

@@ -1830,9 +1830,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private System.Windows.Forms.Label label_ChangeLineBlankingLevel;
         private System.Windows.Forms.Label label_CouplingBlankingLevel;
         private System.Windows.Forms.Label label_ColumnBlankingInterval;
-        private Control.ComboBoxWithTooltip comboBox_LineBreakBlankingModeB;
-        private Control.ComboBoxWithTooltip comboBox_LineBreakBlankingModeG;
-        private Control.ComboBoxWithTooltip comboBox_LineBreakBlankingModeR;
+        private Nova.Control.ComboBoxWithTooltip comboBox_LineBreakBlankingModeB;
+        private Nova.Control.ComboBoxWithTooltip comboBox_LineBreakBlankingModeG;
+        private Nova.Control.ComboBoxWithTooltip comboBox_LineBreakBlankingModeR;
         private System.Windows.Forms.Label label_LineBreakBlankingMode;
         private System.Windows.Forms.CheckBox checkBox_ParityScanningEnableB;
         private System.Windows.Forms.CheckBox checkBox_ParityScanningEnableG;
@@ -1861,9 +1861,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private System.Windows.Forms.NumericUpDown numericUpDown_GPerDriverTimeSetting;
         private System.Windows.Forms.NumericUpDown numericUpDown_RPerDriverTimeSetting;
         private System.Windows.Forms.Label label_LineBreakBlankingAddLevel;
-        private Control.ComboBoxWithTooltip comboBox_CoupledBlankingModeB;
-        private Control.ComboBoxWithTooltip comboBox_CoupledBlankingModeG;
-        private Control.ComboBoxWithTooltip comboBox_CoupledBlankingModeR;
+        private Nova.Control.ComboBoxWithTooltip comboBox_CoupledBlankingModeB;
+        private Nova.Control.ComboBoxWithTooltip comboBox_CoupledBlankingModeG;
+        private Nova.Control.ComboBoxWithTooltip comboBox_CoupledBlankingModeR;
         private System.Windows.Forms.Label label_CoupledBlankingMode;
         private System.Windows.Forms.Label label2312;
         private System.Windows.Forms.NumericUpDown numericUpDown_CouplingOptimizationSettingB;

@@ -10,6 +10,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// 驱动芯片指标界面
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipCFD555B : UC_Capability_Base, ICapabilityUserControl
     {
         #region 属性

@@ -28,6 +28,12 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         Corresponding = RemoveBadPoint,
         ProductModel = RemoveBadPoint,
         ReadPara = RemoveBadPoint,
+        // The CFD555B chip part's (134) parameter filter: its strategy gives the CFD535A variant under this name and the page,
+        // the auto-set and the register class read it under three others; no code for it in the tree (numbered apart).
+        参数过滤 = 0x1F00,
+        CheckSelected = 参数过滤,
+        DeepCloneFromModuleInfo = 参数过滤,
+        ComStrategy = 参数过滤,
         // code numbered apart (the tree gives none): the ICND2055 group's scan-number behaviours
         GetScanNumber = 0x1700,
         // Names the CFD455C chip part (064) uses: its strategy sets the register-default and extend-page behaviours under one name and reads them under another.

@@ -461,6 +461,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_ICND1065S = new ChipType(331);
         public static readonly ChipType Chip_CFD977B = new ChipType(332);
         public static readonly ChipType Chip_CFD535A = new ChipType(335); //长峰
+        // Names the CFD555B chip part (134) uses for the chip (group 322) and for its CFD535A variant in that group.
+        public static readonly ChipType CFD555B = Chip_CFD555B;
+        public static readonly ChipType CHIP_CUSTOMIZE_CFD555B = Chip_CFD535A;
         public static readonly ChipType Chip_DP3254 = new ChipType(339); //Drivepower,逸方
         public static readonly ChipType Chip_DP3253CBB = new ChipType(582); //Drivepower,逸方
         public static readonly ChipType Chip_Zeus999A = new ChipType(340);

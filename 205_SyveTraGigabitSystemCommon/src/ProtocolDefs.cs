@@ -176,6 +176,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode_100 = 0x1F00,
         // Name the HX8864 chip part (130) uses for the normal range (as the chip tool chain's).
         Normal = ChipCfgCurrentRangeNormal,
+        // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
+        STANDARD_20mA = 0x1F01,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRangeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -226,6 +228,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode_250 = 0x1F00,
         // Name the HX8864 chip part (130) uses for the first rising time.
         First = CurrentRising1,
+        // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
+        LINEAR_5ns = 0x1F01,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -277,6 +281,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 255,
         // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
         ModeMatrix = 0x1F00,
+        // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
+        LCT_TILE_509x_OPERATING_MODE = 0x1F01,
         // The chip tool chain's (387) default mode; no code for it was found, so it is numbered apart (0x3870 block).
         OperatingMode = 0x3870,
         // Register modes of the MBI5043/5045/5041B/A043 configs (350); no code for them was found, so they are numbered
@@ -367,6 +373,8 @@ namespace SyveTra.GigabitSystem.Common
         SourceLocal = Local,
         // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
         YuGuang = 0x1F00,
+        // The CFD555B auto-set default (134, coefficients from the registers); no code for it in the tree (numbered apart).
+        REGISTERS = 0x1F01,
         // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
         READ_FROM_BOX = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.

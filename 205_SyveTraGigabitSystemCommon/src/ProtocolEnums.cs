@@ -201,6 +201,9 @@ namespace SyveTra.GigabitSystem.Common
         Horizotal = LeftRight,
         InverseHorizotal = RightLeft,
         FromLeftToRight = LeftRight,
+        // Column cascades of the CFD555B chip part (134); no code for them in the tree (numbered apart).
+        COLUMN_SCAN = 0x1F02,
+        COLUMN_SCAN_OPPOSITE = 0x1F03,
         // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
         ModCascade_ColumnFrist = 0x3870,
         ModCascade_ColumnComp = 0x3871,
@@ -352,6 +355,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode_1 = Normallight,
         // The HX8864 auto-set default (130, linear gray); no code for it in the tree (numbered apart).
         LinearRG = 0x1F00,
+        // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
+        IMPROVE_ONE = 0x1F01,
         /// <summary>
         /// 高灰阶
         /// </summary>
@@ -550,6 +555,8 @@ namespace SyveTra.GigabitSystem.Common
         Scanner,
         // Name the DP3368 chip part's extend page (121) sends to the receiving cards under.
         SCANBOARD_UNIT = Scanner,
+        // Name the CFD555B extend page (134) sends to the receiving cards under.
+        ReceiverCard = Scanner,
         /// <summary>
         /// 扫描板类（Scanner 的别名）
         /// </summary>
@@ -861,6 +868,8 @@ namespace SyveTra.GigabitSystem.Common
         Scan1_64 = Scan_64,
         // Names the HX8864 chip part (130) uses: 1/64 scan; its line-by-line scan mode and the 39 mm module scan have no code in the tree (numbered apart).
         S64 = Scan_64,
+        // Name the CFD555B chip part (134) uses.
+        SCAN_32 = Scan_32,
         Line = 0x1F00,
         ScanType39mm = 0x1F01,
         /// <summary>
@@ -1215,6 +1224,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8864 chip part (130) uses: OE and blanking of one polarity is the high-active OE; the free polarity of
         // non-PWM chips and the low-active OE with ghost removal off have no code in the tree (numbered apart).
         OE_POSITIVE = HighEnable,
+        // Name the CFD555B chip part (134) uses.
+        POSITIVE_POLARITY = HighEnable,
         Freedom = 0x1F00,
         LowValidWithGhostClose = 0x1F01,
         /// <summary>
@@ -1357,6 +1368,8 @@ namespace SyveTra.GigabitSystem.Common
         // serial colours); the 3-to-8 decoder drive has no code in the tree (numbered apart).
         SPIMode = Serial,
         Decoder3ToEnb8 = 0x1F02,
+        // Name the CFD555B chip part (134) uses for the serial drive (points per table divided by, shifts times the serial colours).
+        IN_SERIAL = Serial,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1929,6 +1942,8 @@ namespace SyveTra.GigabitSystem.Common
         NewMethod = 0x1F00,
         // The HX8864 auto-set default (130, pulse-width realization); no code for it in the tree (numbered apart).
         PulseWidth = 0x1F01,
+        // The CFD555B auto-set default (134, brightness enhanced); no code for it in the tree (numbered apart).
+        BRIGHTNESS_ENHANCED = 0x1F02,
         // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
         BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
@@ -2101,6 +2116,9 @@ namespace SyveTra.GigabitSystem.Common
         Invalid = None,
         // Names the HX8932 plug-in (349) uses for existing values.
         PM_NONE = None,
+        // The CFD555B auto-set default (134, speed first); the board keeps the mode in a byte and the tree gives no code
+        // for it, so it takes a free byte code (placeholder).
+        SPEED = 0xE0,
     }
 
     /// <summary>
@@ -3247,6 +3265,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode_2 = 0x1F00,
         // Name the HX8864 chip part (130) uses for the middle speed.
         Middle = Medium,
+        // Name the CFD555B chip part (134) uses (as SCL8080's Normal).
+        NORMAL = Normal,
         // Name the chip tool chain (387) uses for the medium speed.
         DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -3329,6 +3349,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayEnhance7 = 2,
         // Name the HX8864 chip part (130) uses for the query mode of code 2.
         LowGrayQueryMode2 = GrayEnhance7,
+        // The CFD555B auto-set default (134, one query); no code for it in the tree (numbered apart).
+        QUERY_BY_ONCE = 0x1F00,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 

@@ -15,5 +15,7 @@ namespace Nova.Lct.Framework.Common
         Normal = WithWaitForm,
         // Name the DP3365S extend page (129) uses: the functions run one after another, behind the wait form.
         Serial = WithWaitForm,
+        // Name the CFD555B extend page (134) uses: the page waits for the result behind the wait form.
+        WaitResult = WithWaitForm,
     }
 }

@@ -25,6 +25,8 @@ namespace Nova.Lct.Framework.Common
         Failure = 2,
         // Name the DP3365S extend page (129) uses.
         FAILURE = Failure,
+        // Name the CFD555B extend page (134) uses.
+        Error = Failure,
         /// <summary>
         /// 等待回复超时
         /// </summary>

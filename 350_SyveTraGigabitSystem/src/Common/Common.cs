@@ -238,6 +238,16 @@ namespace SyveTra.GigabitSystem.Common
         End = New_Complete,
         Decode = 0x1F04,
         ResumePro = 0x1F05,
+        // Steps of the CFD555B chip part (134): data group, scan type, RGB, point distribution and completion are the new-chip
+        // steps and its decode step is the HX8864 one; the chip-type and repeat-times steps have no code in the tree (numbered apart).
+        SET_DATA_GROUP = New_DataGroup,
+        SET_SCAN_TYPE = New_ScanType,
+        SET_RGB = New_RGBMapping,
+        POINT_DISTRIBUTE = New_PointDistribute,
+        COMPLETE = New_Complete,
+        SET_DECODE_TYPE = Decode,
+        SET_CHIP_TYPE = 0x1F06,
+        SET_REPEAT_TIMES = 0x1F07,
         // Wizard steps of the chip tool chain (387): the file step, six point-distribution steps and the index it returns to;
         // no codes for them were found, so they are numbered apart (0x3870 block).
         AutoSteptIndex = 0x3870,
@@ -407,6 +417,8 @@ namespace SyveTra.GigabitSystem.Common
         High = 1,
         // Name the DP3368 chip part (121) uses.
         HighEffective = High,
+        // Name the CFD555B chip part (134) uses (high active, low kept invalid).
+        HighEffective_LowKeepInvalid = High,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,

@@ -92,7 +92,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCFD555B.智能设置
             // The chip-group strategy decides the scan count: any selected member other than
             // "CFD535A" gives 64 scan lines, "CFD535A" gives 32. FirstOrDefault() returning null
             // throws here, so at least one ordered member is required.
-            bool isSelect = ChipCFD555BCore.GetChipGroupStrategy(322).Order(this, EnumBehaviourType.CheckSelected).FirstOrDefault().Value != "CFD535A";
+            bool isSelect = ChipCFD555BCore.GetChipGroupStrategy(322).Order<IChipGroupMember, string>(this, EnumBehaviourType.CheckSelected).FirstOrDefault().Value != "CFD535A";
             // This overwrites whatever scan type the caller put in param, and the local scanType
             // below is read after this line, so it always sees the forced 32 or 64.
             param.ScanType = isSelect ?   ScanType.SCAN_64 : ScanType.SCAN_32;
@@ -109,7 +109,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCFD555B.智能设置
             int loadColumn = param.ScannerLoadColumn;
             int loadRow = param.ScannerLoadRow;
             bool isGhostValueNegation = param.IsGhostSignalNegation;
-            Byte driverNumPerColor = param.DriverNumPerColor;
+            Byte driverNumPerColor = (Byte)param.DriverNumPerColor;
             ScreenDriveType driveType = param.ScrDriveType;
             ScanType scanType = param.ScanType;
             OEPolarityType oePolarityType = param.OEPolarityType;
@@ -475,7 +475,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCFD555B.智能设置
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
             // isNormalModule is read here but not used in this method.
-            bool isNormalModule = param.SmartSetMode;
+            bool isNormalModule = param.IsNornalModule;
             Byte addrExtend = param.AddrExtend;
             scanBdProp.AddrExtend = addrExtend;
             /* 解码参数  */
@@ -547,7 +547,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCFD555B.智能设置
         {
             scanParamList = new List<ScanParamRegisterSendCmd>();
 
-            RegisterAddress addr = new RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x0104 };
+            Common.RegisterAddress addr = new Common.RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x0104 };
             scanParamList.Add(new ScanParamRegisterSendCmd()
             {
                 Address = addr,

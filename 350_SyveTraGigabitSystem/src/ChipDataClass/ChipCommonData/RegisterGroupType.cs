@@ -33,6 +33,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         NormalRegistor = SpecialGroup,
         // Name the HX8864 chip part (130) uses for its register block at the special group's address (0x1B00/0).
         G5 = SpecialGroup,
+        // Names the CFD555B chip part (134) uses for its register block at the special group's address (0x1B00/0) and the
+        // first group's data at the first group's address (0x200/0x8D).
+        SpecialTypeVI = SpecialGroup,
+        GeneralTypeII = FirstGroup,
         // Name the chip tool chain (387) uses for the special group (address 0x1B000000).
         Group6_SpecialParams = SpecialGroup,
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
