@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.ChipCommonUI;
+// (unused using of SyveTra.ChipCommonUI dropped: no part holds that namespace)
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     msg = "占空比必须为整数！";
                 }
                 
-                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, msg, "", System.Windows.Forms.MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Warning);
+                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, msg, "", System.Windows.Forms.MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
                 return;
             }
 
@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     msg = "占空比必须在25-75之间！";
                 }
 
-                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, msg, "", System.Windows.Forms.MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Warning);
+                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, msg, "", System.Windows.Forms.MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
             }
         }
         private void numericUpDown_lowGrayCompensation_ValueChanged(object sender, EventArgs e)

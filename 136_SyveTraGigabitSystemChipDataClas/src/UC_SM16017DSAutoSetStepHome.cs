@@ -190,8 +190,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The language tables must be reloaded before the decode names are rebuilt, because
             // CodeTypeToString looks names up in _hsProtocalTable.
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", ref this._hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", ref this._hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", out this._hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", out this._hsProtocalTable);
             MultiLanguageUtils.UpdateLanguage(lanFileName, this.Name, this);
             for (int i = 0; i < this._codeTypeBs.Count; i++)
             {

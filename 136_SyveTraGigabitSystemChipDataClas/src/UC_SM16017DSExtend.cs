@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string strShow = string.Empty;
                 // Success needs all three of a zero ack code, a good transfer and a good packet;
                 // any other result shows the failure message.
-                if ((e.Request.AckCode == 0) && e.Request.CommResult == Nova.IO.Port.CommResults.Successed && e.Request.PackResult == Nova.Message.Common.PackageResults.Successed)
+                if ((e.Request.AckCode == 0) && e.Request.CommResult == Nova.IO.Port.CommResults.Successed && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

@@ -358,6 +358,14 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_RT7920 = new ChipType(211); //2012.12.27
         [OneByteChip]
         public static readonly ChipType Chip_SM16017DS = new ChipType(212); // 2013.1.6  
+        // Names the SM16017DS chip part (136) uses for the chip and for SM16017, whose code stands in 205's OldChipType
+        // (0x1001E); SM15155, which its capability page treats apart, has no code in the tree (numbered apart).
+        public static readonly ChipType SM16017DS = Chip_SM16017DS;
+        public static readonly ChipType NSM16017DS = Chip_SM16017DS;
+        public static readonly ChipType ChipSM16017DS = Chip_SM16017DS;
+        public static readonly ChipType ChipSM16017 = new ChipType(0x1001E);
+        public static readonly ChipType NSM16017 = ChipSM16017;
+        public static readonly ChipType ChipSM15155 = new ChipType(0x1F01);
 
         [OneByteChip]
         public static readonly ChipType Chip_LS9903 = new ChipType(213); //2013.3.23。初始电流+三次校正

@@ -230,6 +230,8 @@ namespace SyveTra.GigabitSystem.Common
         First = CurrentRising1,
         // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
         LINEAR_5ns = 0x1F01,
+        // The SM16017DS auto-set default (136); no code for it in the tree (numbered apart).
+        T1_Us = 0x1F02,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -375,6 +377,8 @@ namespace SyveTra.GigabitSystem.Common
         YuGuang = 0x1F00,
         // The CFD555B auto-set default (134, coefficients from the registers); no code for it in the tree (numbered apart).
         REGISTERS = 0x1F01,
+        // The SM16017DS auto-set default (136, generated automatically); no code for it in the tree (numbered apart).
+        AUTOMATION_GENERATE = 0x1F02,
         // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
         READ_FROM_BOX = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -557,6 +561,9 @@ namespace SyveTra.GigabitSystem.Common
         Vertical = 1,
         // Name the DP3368 chip part (121) uses for data running along the rows first.
         HorizontalFirst = Horizontal,
+        // Names the SM16017DS chip part (136) uses: level (horizontal) data and data running down-up (vertical).
+        Level = Horizontal,
+        Type_DOWNUP = Vertical,
         // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).
         DataDirectionType_LFhost = Horizontal,
         // Names the point-detect part (379) uses: data along the rows, so the scan line steps down Y.

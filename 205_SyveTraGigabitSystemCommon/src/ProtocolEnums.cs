@@ -204,6 +204,9 @@ namespace SyveTra.GigabitSystem.Common
         // Column cascades of the CFD555B chip part (134); no code for them in the tree (numbered apart).
         COLUMN_SCAN = 0x1F02,
         COLUMN_SCAN_OPPOSITE = 0x1F03,
+        // Names the SM16017DS chip part (136) uses for the horizontal cascades (as 064's ModuleCascadeRight and Left).
+        MODULE_RIGHT_CASCADE = LeftRight,
+        MODULE_LEFT_CASCADE = RightLeft,
         // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
         ModCascade_ColumnFrist = 0x3870,
         ModCascade_ColumnComp = 0x3871,
@@ -357,6 +360,13 @@ namespace SyveTra.GigabitSystem.Common
         LinearRG = 0x1F00,
         // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
         IMPROVE_ONE = 0x1F01,
+        // Names the SM16017DS chip part (136) uses: its normal mode, and its four linear modes, which it names by the four
+        // entries of 625's GrayModeName table (low, normal, high, lower low) in the order it tests them.
+        TYPE_512_NORMALMODE = Normallight,
+        GRAY_MODE_LZP = Lowlight,
+        GRAY_MODE_LINEAR = Normallight,
+        GRAY_MODE_LINEAR_DC = Highlight,
+        GRAY_MODE_LINEAR_ZERO_POINT = LowerLowLight,
         /// <summary>
         /// 高灰阶
         /// </summary>
@@ -870,6 +880,10 @@ namespace SyveTra.GigabitSystem.Common
         S64 = Scan_64,
         // Name the CFD555B chip part (134) uses.
         SCAN_32 = Scan_32,
+        // Names the SM16017DS chip part (136) uses for 1/32 scan and the static (1/1) scan.
+        TYPE_32_SCAN = Scan_32,
+        TYPE_1_SCAN = Scan_static,
+        Static = Scan_static,
         Line = 0x1F00,
         ScanType39mm = 0x1F01,
         /// <summary>
@@ -1226,6 +1240,11 @@ namespace SyveTra.GigabitSystem.Common
         OE_POSITIVE = HighEnable,
         // Name the CFD555B chip part (134) uses.
         POSITIVE_POLARITY = HighEnable,
+        // Names the SM16017DS chip part (136) uses for high-active OE; the automatic OE detection of non-PWM chips has no
+        // code in the tree (numbered apart).
+        TYPE_ACTIVE_HI = HighEnable,
+        OEPloarity_High = HighEnable,
+        AutoSet = 0x1F02,
         Freedom = 0x1F00,
         LowValidWithGhostClose = 0x1F01,
         /// <summary>
@@ -1291,6 +1310,10 @@ namespace SyveTra.GigabitSystem.Common
         Group20HUB = Group20,
         Group24HUB = Group24,
         Group28HUB = Group28,
+        // Names the SM16017DS chip part (136) uses for the full 20, 24 and 28 groups.
+        FullGroup_20 = Group20,
+        FullGroup_24 = Group24,
+        FullGroup_28 = Group28,
         // Modes the hub part (350) keeps in bits 0 to 2 of table byte 218 (none is a code); numbered apart from the codes above.
         MsbInPut = 0x10,
         LsbInPut = 0x11,
@@ -1370,6 +1393,13 @@ namespace SyveTra.GigabitSystem.Common
         Decoder3ToEnb8 = 0x1F02,
         // Name the CFD555B chip part (134) uses for the serial drive (points per table divided by, shifts times the serial colours).
         IN_SERIAL = Serial,
+        // Names the SM16017DS chip part (136) uses: its 1/32-scan parallel and serial drives, the standard module (parallel),
+        // and the circular and S5HM138D modules, whose shift count is times the serial colours.
+        Concurrent_1_32Scan = Concurrent,
+        Serial_1_32Scan = Serial,
+        STANDARD_MODULE = Concurrent,
+        CIRCLE_MODULE = Serial,
+        S5HM138D = Serial,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1944,6 +1974,11 @@ namespace SyveTra.GigabitSystem.Common
         PulseWidth = 0x1F01,
         // The CFD555B auto-set default (134, brightness enhanced); no code for it in the tree (numbered apart).
         BRIGHTNESS_ENHANCED = 0x1F02,
+        // Names the SM16017DS chip part (136) uses: high gray high refresh is HGHR; the shift and FPGA realizations have no
+        // code in the tree (numbered apart).
+        GRAY_REALIZE_HGHR = HGHR,
+        TYPE_ShiftReal = 0x1F03,
+        FPGARealize = 0x1F04,
         // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
         BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
@@ -2119,6 +2154,8 @@ namespace SyveTra.GigabitSystem.Common
         // The CFD555B auto-set default (134, speed first); the board keeps the mode in a byte and the tree gives no code
         // for it, so it takes a free byte code (placeholder).
         SPEED = 0xE0,
+        // The SM16017DS auto-set default (136, brightness and refresh first); a free byte code (placeholder).
+        BrightAndRefreshPriority = 0xE1,
     }
 
     /// <summary>
@@ -2869,6 +2906,8 @@ namespace SyveTra.GigabitSystem.Common
         // free byte codes (placeholders).
         ECO = 0xE0,
         PM = 0xE1,
+        // The SM16017DS gamma mode (136); no code for it in the tree (numbered apart).
+        HDModeForSM16017DS = 0x1F02,
         // The gamma mode the chip tool chain (387) builds its tables with; no code for it was found, so it is numbered apart (0x3870 block).
         Normal_Level = 0x3870,
 
@@ -3267,6 +3306,8 @@ namespace SyveTra.GigabitSystem.Common
         Middle = Medium,
         // Name the CFD555B chip part (134) uses (as SCL8080's Normal).
         NORMAL = Normal,
+        // Name the SM16017DS chip part (136) uses.
+        FAST = Fast,
         // Name the chip tool chain (387) uses for the medium speed.
         DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -3351,6 +3392,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayQueryMode2 = GrayEnhance7,
         // The CFD555B auto-set default (134, one query); no code for it in the tree (numbered apart).
         QUERY_BY_ONCE = 0x1F00,
+        // The SM16017DS auto-set default (136); no code for it in the tree (numbered apart).
+        TYPE_LOWGRAYQUERY_NEW = 0x1F01,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 
@@ -3503,6 +3546,8 @@ namespace SyveTra.GigabitSystem.Common
         Angle_270 = R_270,
         // Name the HX8864 chip part (130) uses.
         Did90 = R_90,
+        // Name the SM16017DS chip part (136) uses.
+        Rotate_90 = R_90,
     }
 
     /// <summary>

@@ -248,6 +248,15 @@ namespace SyveTra.GigabitSystem.Common
         SET_DECODE_TYPE = Decode,
         SET_CHIP_TYPE = 0x1F06,
         SET_REPEAT_TIMES = 0x1F07,
+        // Steps of the SM16017DS chip part (136): its decode step is the HX8864 one, its drive-type step the screen-drive step,
+        // the others the new-chip steps.
+        STEP_SET_DECODE = Decode,
+        STEP_SET_DATAGROUP = New_DataGroup,
+        STEP_SET_DRIVERTYPE = STEP_SCREEN_DRIVER_TYPE,
+        STEP_SET_IRREGULAR = New_IrregularDataGroup,
+        STEP_SET_SCAN = New_ScanType,
+        STEP_SET_POINTDISTRIBUTE = New_PointDistribute,
+        STEP_SET_END = New_Complete,
         // Wizard steps of the chip tool chain (387): the file step, six point-distribution steps and the index it returns to;
         // no codes for them were found, so they are numbered apart (0x3870 block).
         AutoSteptIndex = 0x3870,

@@ -18,6 +18,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode_Two = 0x1F00,
         // The mode the HX8864 wizard (130) sets (blank and retiming values); no code for it in the tree (numbered apart).
         SetBlankAndRetimeValue = 0x1F01,
+        // The mode the SM16017DS wizard (136) sets (chip selection); no code for it in the tree (numbered apart).
+        SelectChip = 0x1F02,
         // The run mode the chip tool chain (387) returns; no code for it was found, so it is numbered apart (0x3870 block).
         SupportSetInFaceFile = 0x3870,
         // Names the SM16259 chip part (033) uses: the generic run mode is the ordinary one; the convenient mode has no code in the tree
