@@ -412,6 +412,14 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_RT7920 = new ChipType(211); //2012.12.27
         [OneByteChip]
         public static readonly ChipType Chip_SM16017DS = new ChipType(212); // 2013.1.6  
+        // Names the SM16017DS chip part (136) uses for the chip and for SM16017, whose code stands in 205's OldChipType
+        // (0x1001E); SM15155, which its capability page treats apart, has no code in the tree (numbered apart).
+        public static readonly ChipType SM16017DS = Chip_SM16017DS;
+        public static readonly ChipType NSM16017DS = Chip_SM16017DS;
+        public static readonly ChipType ChipSM16017DS = Chip_SM16017DS;
+        public static readonly ChipType ChipSM16017 = new ChipType(0x1001E);
+        public static readonly ChipType NSM16017 = ChipSM16017;
+        public static readonly ChipType ChipSM15155 = new ChipType(0x1F01);
 
         [OneByteChip]
         public static readonly ChipType Chip_LS9903 = new ChipType(213); //2013.3.23。初始电流+三次校正
@@ -519,6 +527,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_ICND1065S = new ChipType(331);
         public static readonly ChipType Chip_CFD977B = new ChipType(332);
         public static readonly ChipType Chip_CFD535A = new ChipType(335); //长峰
+        // Names the CFD555B chip part (134) uses for the chip (group 322) and for its CFD535A variant in that group.
+        public static readonly ChipType CFD555B = Chip_CFD555B;
+        public static readonly ChipType CHIP_CUSTOMIZE_CFD555B = Chip_CFD535A;
         public static readonly ChipType Chip_DP3254 = new ChipType(339); //Drivepower,逸方
         public static readonly ChipType Chip_DP3253CBB = new ChipType(582); //Drivepower,逸方
         public static readonly ChipType Chip_Zeus999A = new ChipType(340);

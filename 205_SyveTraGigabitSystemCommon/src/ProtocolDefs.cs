@@ -196,6 +196,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = ChipCfgCurrentRangeNormal,
         // Name the ICN2065 chip part (210) uses for the normal range (the tool chain's default above).
         NormalCurrentRange = ChipCfgCurrentRangeNormal,
+        // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
+        STANDARD_20mA = 0x1F01,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRangeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -252,6 +254,10 @@ namespace SyveTra.GigabitSystem.Common
         First = CurrentRising1,
         // Name the ICN2065 chip part (210) uses for the 200 ns rising time.
         Time_200ns = T200ns,
+        // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
+        LINEAR_5ns = 0x1F01,
+        // The SM16017DS auto-set default (136); no code for it in the tree (numbered apart).
+        T1_Us = 0x1F02,
         // The chip tool chain's (387) default; no code for it was found, so it is numbered apart (0x3870 block).
         ChipCfgCurrentRisingTimeNormal = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -307,6 +313,8 @@ namespace SyveTra.GigabitSystem.Common
         Unknown = 255,
         // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
         ModeMatrix = 0x1F00,
+        // The CFD555B auto-set default (134); no code for it in the tree (numbered apart).
+        LCT_TILE_509x_OPERATING_MODE = 0x1F01,
         // The chip tool chain's (387) default mode; no code for it was found, so it is numbered apart (0x3870 block).
         OperatingMode = 0x3870,
         // Register modes of the MBI5043/5045/5041B/A043 configs (350); no code for them was found, so they are numbered
@@ -403,6 +411,10 @@ namespace SyveTra.GigabitSystem.Common
         SourceLocal = Local,
         // The HX8864 auto-set default (130); no code for it in the tree (numbered apart).
         YuGuang = 0x1F00,
+        // The CFD555B auto-set default (134, coefficients from the registers); no code for it in the tree (numbered apart).
+        REGISTERS = 0x1F01,
+        // The SM16017DS auto-set default (136, generated automatically); no code for it in the tree (numbered apart).
+        AUTOMATION_GENERATE = 0x1F02,
         // The chip tool chain's (387) default source; no code for it was found, so it is numbered apart (0x3870 block).
         READ_FROM_BOX = 0x3870,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -623,6 +635,9 @@ namespace SyveTra.GigabitSystem.Common
         Vertical = 1,
         // Name the DP3368 chip part (121) uses for data running along the rows first.
         HorizontalFirst = Horizontal,
+        // Names the SM16017DS chip part (136) uses: level (horizontal) data and data running down-up (vertical).
+        Level = Horizontal,
+        Type_DOWNUP = Vertical,
         // Name the chip tool chain (387) uses for data running along the rows (the shift count is width / module width).
         DataDirectionType_LFhost = Horizontal,
         // Names the point-detect part (379) uses: data along the rows, so the scan line steps down Y.

@@ -98,6 +98,8 @@ namespace Nova.Lct.Framework.Common
         REPLY_TIMEOUT = TimeOut,
         // Name the DP3365S extend page (129) uses.
         FAILURE = Failure,
+        // Name the CFD555B extend page (134) uses.
+        Error = Failure,
         // The send failure the DP3368 extend page (121) reports; numbered apart.
         ServiceException = 0x1F00,
         // The result the ICND3065 page (195) reports for a refused send; numbered apart.

@@ -19,18 +19,5 @@ namespace SyveTra.GigabitSystem.Common
             }
             return grayBits - lowBits >= 8;
         }
-
-        /// <summary>
-        /// 每刷新拆分份数是否被该灰度位数支持：份数为2的幂，每份至少留8位灰度，即份数不大于2^(灰度位数-8)
-        /// （PLACEHOLDER：树中没有给出规则，各芯片同一规则）。
-        /// </summary>
-        public static bool IsSupportPartNumPerRef(int grayBits, int partNumPerRef, ChipType chipType)
-        {
-            if (partNumPerRef < 1 || (partNumPerRef & (partNumPerRef - 1)) != 0)
-            {
-                return false;
-            }
-            return grayBits >= 8 && partNumPerRef <= (1 << (grayBits - 8));
-        }
     }
 }
