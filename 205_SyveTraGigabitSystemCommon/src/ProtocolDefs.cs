@@ -210,6 +210,8 @@ namespace SyveTra.GigabitSystem.Common
         QJ_NEGATIVE_CURRENT = 0x1A00,
         // The range the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         _50mA = 0x2000,
+        // The range the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        _7mA = 0x2001,
     }
 
     [Serializable]
@@ -262,6 +264,8 @@ namespace SyveTra.GigabitSystem.Common
         QJ_UNKNOWN_CFG = 0x1A00,
         // The rising time the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         N0ns = 0x2000,
+        // The rising time the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        _325ns = 0x2001,
     }
 
     [Serializable]
@@ -313,6 +317,8 @@ namespace SyveTra.GigabitSystem.Common
         CFD304_MODE3 = 0x1B01,
         // The mode the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ScanMode = 0x2000,
+        // The mode the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Load = 0x2001,
     }
 
     [Serializable]
@@ -392,6 +398,8 @@ namespace SyveTra.GigabitSystem.Common
         COEFFICIENT_SOURCE_USER = 0x1A00,
         // Name the MY9758 wizard (206) uses for coefficients the scanning card keeps itself.
         scannerSelf = ScanBoardFlash,
+        // Name the ICND1065L wizard (162) uses for coefficients from the chip.
+        Chip = FromChip,
     }
 
     public enum CommonIrCabinetType
@@ -447,6 +455,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalColor = None,
         // Names the HX8932 plug-in (349) uses for existing values.
         ICT_TYPE_NONE = None,
+        // Name the ICND1065L wizard (162) uses for a cabinet that is not a common irregular one.
+        IsNotCommonIrCabinet = None,
     }
 
     [Serializable]
@@ -625,5 +635,9 @@ namespace SyveTra.GigabitSystem.Common
         Horizontality = Horizontal,
         // Name the ICND3065 chip part (195) uses for the horizontal direction.
         HORIZONTAL_TABLE = Horizontal,
+        // Names the ICND1065L chip part (162) uses: pixels first along the ICs and DataDirectionTypeHor are the horizontal direction (the shift count is width / module width); its wizard's NoReverse has no code in the tree, so it is numbered apart (0x2000 block).
+        PixelFirstIC = Horizontal,
+        DataDirectionTypeHor = Horizontal,
+        NoReverse = 0x2001,
     }
 }

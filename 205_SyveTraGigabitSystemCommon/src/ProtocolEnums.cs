@@ -433,6 +433,8 @@ namespace SyveTra.GigabitSystem.Common
         Dot = 0x2000,
         // The gray mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         EGrayModeLg = 0x2001,
+        // The gray mode the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        ConstantCurrent = 0x2002,
     }
 
     /// <summary>
@@ -1196,6 +1198,9 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the RT5967 chip part (177) lists its supported types between: the static single scan, and the 128-row combination code, which has no code in the tree (numbered apart, 0x2000 block).
         C1_NormalTypeForTest = Scan_static,
         C128_27_16CombinationCode = 0x2001,
+        // Names the ICND1065L chip part (162) uses: Static is the static scan; the 32-scan type its wizard sets has no code in the tree, so it is numbered apart (0x2000 block).
+        Static = Scan_static,
+        _64_Nov32_IR = 0x2002,
     };
 
     /// <summary>
@@ -1233,6 +1238,8 @@ namespace SyveTra.GigabitSystem.Common
         Positive = HighEnable,
         // Names the HX8932 plug-in (349) uses for existing values.
         LOW_ENABLE = LowEnable,
+        // Name the ICND1065L wizard (162) uses for negative (low-level active) OE.
+        OeNegative = LowEnable,
     }
 
     /// <summary>
@@ -1462,6 +1469,10 @@ namespace SyveTra.GigabitSystem.Common
         HalfColor = 0x2001,
         // Name the ICND3065 chip part (195) tests for the drive whose colours are shifted one after another.
         RGBV = Serial,
+        // Names the ICND1065L chip part (162) uses: its low-high-four and 7063C map drives multiply the shift count by the serial colour count (the serial drive); the 1/64-scan drive its wizard sets has no code in the tree, so it is numbered apart (0x2000 block).
+        LowHighFour = Serial,
+        ScreenDriveTypeOne8MapMode_7063C = Serial,
+        _1_64s_A = 0x2002,
     }
 
     /// <summary>
@@ -3157,6 +3168,8 @@ namespace SyveTra.GigabitSystem.Common
         IC = 0x1500,
         // Name the MBI5261 chip part (251) uses; no code for it was found, so it is numbered apart.
         RGB = 0x1600,
+        // Name the ICND1065L chip part (162) uses for gamma adjusted in the driver IC.
+        ChipAdjust = IC,
     }
 
     /// <summary>
@@ -3254,6 +3267,8 @@ namespace SyveTra.GigabitSystem.Common
         High = Fast,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         DCST_352CLKS = 0x1A00,
+        // The speed the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        _200ns = 0x2000,
     }
 
     /// <summary>
@@ -3364,6 +3379,8 @@ namespace SyveTra.GigabitSystem.Common
         Enable = 0x2C01,
         // The query mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         LowGrayCompasationOrSubfieldsExpand = 0x2000,
+        // Name the ICND1065L wizard (162) uses for no low-gray query.
+        CloseLowGrayQuery = None,
     }
 
     /// <summary>
@@ -3453,6 +3470,8 @@ namespace SyveTra.GigabitSystem.Common
         RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
+        // Name the ICND1065L wizard (162) uses: no rotation.
+        _0 = R_360,
     }
 
     /// <summary>

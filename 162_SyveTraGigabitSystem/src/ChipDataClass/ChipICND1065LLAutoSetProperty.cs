@@ -616,7 +616,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanParamList = new List<ScanParamRegisterSendCmd>();
 
             // 地址
-            RegisterAddress address = new RegisterAddress
+            Common.RegisterAddress address = new Common.RegisterAddress
             {
                 HightAddress = 0x0200,
                 LowAddress = 0x0104

@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     [NeedReflect]
+    [System.ComponentModel.Composition.Export(typeof(ChipBaseExtendPropey))]
     public class ChipICND1065LRGBVExtendProperty : ChipBaseExtendPropey, ISpecialGroupRegistor, ICurrentGainChip
     {
         #region 通用寄存器参数
@@ -561,7 +562,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<RegisterCmdInfo> registerCmdList = new List<RegisterCmdInfo>();
 
             RegisterCmdInfo gainCmd = new RegisterCmdInfo();
-            gainCmd.Address = new RegisterAddress()
+            gainCmd.Address = new ChipCommonData.RegisterAddress()
             {
                 HightAddress = (ushort)0x1B00,
                 LowAddress = (ushort)0x0000
@@ -773,7 +774,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             ScanParamRegisterSendCmd badPointCmd = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress()
+                Address = new Common.RegisterAddress()
                 {
                     HightAddress = (ushort)0x1B00,
                     LowAddress = (ushort)0x0300

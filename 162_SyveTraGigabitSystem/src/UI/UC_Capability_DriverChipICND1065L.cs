@@ -15,6 +15,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// 芯片ICND1065L冠能属性
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_DriverChipICND1065L : UC_Capability_Base, ICapabilityUserControl
     {
         /// <summary>

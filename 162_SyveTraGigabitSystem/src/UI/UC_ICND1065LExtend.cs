@@ -15,12 +15,12 @@ using Nova.IO.Port;
 
 using SyveTra.GigabitSystem.Common;
 
-using SyveTra.ChipCommonUI;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipDataClass;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_ICND1065LExtend : UC_ChipExtendBase
     {
         #region 字段
@@ -626,7 +626,7 @@ namespace SyveTra.GigabitSystem.UI
             string strmessage = string.Empty;
             // Any one of the three results failing counts as failure. The error is shown once, and
             // no follow-up command in the chain is sent.
-            if (e.Request.AckCode != (byte)CommunicationAckCode.OK || e.Request.CommResult != CommResults.OK || e.Request.PackResult != PackageResults.SUCCESS)
+            if (e.Request.AckCode != (byte)AckCodes.OK || e.Request.CommResult != CommResults.OK || e.Request.PackResult != PackageResults.ok)
             {
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strmessage))
                     strmessage = "发送失败！";
@@ -744,9 +744,9 @@ namespace SyveTra.GigabitSystem.UI
                                                                            // isSuccess is written before are.Set, so the caller
                                                                            // reads the final value after WaitOne returns.
                                                                            isSuccess = false;
-                                                                           if (e.Request.AckCode == (byte)CommunicationAckCode.OK
+                                                                           if (e.Request.AckCode == (byte)AckCodes.OK
                                                                                && e.Request.CommResult == CommResults.OK
-                                                                               && e.Request.PackResult == PackageResults.SUCCESS)
+                                                                               && e.Request.PackResult == PackageResults.ok)
                                                                                isSuccess = true;
                                                                            are.Set();//signal for thread to run
                                                                        }

@@ -389,6 +389,12 @@ namespace SyveTra.GigabitSystem.Common
         RGBOrder = New_RGBMapping,
         OutPutCharacterType = 0x2003,
         Feature = 0x2004,
+        // Steps the ICND1065L wizard (162) walks through (FileBegin, DataGroup, RGB, Scan, ScanType, FileEndScanType, FileEnd, then End): second names where a step matches; its scan and file-end pages have no code in the tree, so they are numbered apart (0x2000 block).
+        FileBegin = None,
+        End = New_Complete,
+        FileEndScanType = Content_EndScanType,
+        Scan = 0x2005,
+        FileEnd = 0x2006,
     }
 
     /// <summary>
@@ -432,6 +438,8 @@ namespace SyveTra.GigabitSystem.Common
         Type_Low = Low,
         // Name the ICND3065 chip part (195) uses for the high (positive) effective level.
         Positive = High,
+        // Name the ICND1065L chip part (162) uses for the high effective level.
+        HighEffective = High,
     }
 
     /// <summary>

@@ -105,5 +105,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         FourthGroupRegister = FourthGroup,
         // Name the MY9758 chip part (206) uses for its gain registers, which it sends as the special group (0x1B000000).
         CurrentGain = SpecialGroup,
+        // Name the ICND1065L chip part (162) uses for its whole register block, sent as the special group (0x1B000000).
+        Registor = SpecialGroup,
     }
 }
