@@ -635,7 +635,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.DRIVER_REGISTOR_BASE,
                 RegisterData = this.GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 512,
                     LowAddress = 141

@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.UI
     [Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipDP3230 : UC_Capability_Base, ICapabilityUserControl
     {
-        public ChipInterface.IScanBoardNewCapability ScanBdCapability
+        public ChipDataClass.ChipInterface.IScanBoardNewCapability ScanBdCapability
         {
             get
             {
@@ -56,7 +56,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
         
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
         private ChipDP3230Info _chipInfo = null;
         private ScanBoardProperty _scanBdProperty = null;
         private SenderProperty _senderProperty = null;

@@ -431,9 +431,9 @@ namespace SyveTra.GigabitSystem.UI
                     isSuccess = false;
                     // Any one of the acknowledgement, communication or packing results being good
                     // counts as success.
-                    if ((obj.Request.AckCode == (byte)AcknowledgementCode.POSITIVE_ACK)
+                    if ((obj.Request.AckCode == AckCodes.OK)
                     || (obj.Request.CommResult == Nova.IO.Port.CommResults.Success)
-                    || (obj.Request.PackResult == PackageResults.NoError))
+                    || (obj.Request.PackResult == PackageResults.ok))
                     {
                         isSuccess = true;
                     }

@@ -107,5 +107,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         CurrentGain = SpecialGroup,
         // Name the ICND1065L chip part (162) uses for its whole register block, sent as the special group (0x1B000000).
         Registor = SpecialGroup,
+        // Name the DP3230 chip part (166) uses for its driver registers, the first group (sent at 0x0200/141).
+        DRIVER_REGISTOR_BASE = FirstGroup,
     }
 }
