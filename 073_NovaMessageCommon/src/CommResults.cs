@@ -106,5 +106,7 @@ namespace Nova.IO.Port
         CommSucceed = Ok,
         // Name the UCS512_V2 extend page (203) uses for a completed request.
         RESULT_COMPLETE = Ok,
+        // Name the DP3264 extend page (174) uses for a finished request.
+        RESULT_FINISH = Ok,
     }
 }

@@ -635,7 +635,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // which is why the registers are read first.
             sendCmd.RegisterType = ChipCommonData.RegisterGroupType.SpecialGroup1;
             sendCmd.RegisterData = GetSpecialGroupBytes();
-            sendCmd.Address = new RegisterAddress() { HightAddress = 0X1B00, LowAddress = 0X0000 };
+            sendCmd.Address = new ChipCommonData.RegisterAddress() { HightAddress = 0X1B00, LowAddress = 0X0000 };
             sendCmds.Add(sendCmd);
             return sendCmds;
         }
@@ -648,7 +648,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The read length matches the 104 bytes that FromSpecialGroupBytes expects.
                     ReadParamDataLength = SpecialDataLen,
-                    Address = new RegisterAddress() {HightAddress = (ushort) 0x1B00, LowAddress = 0x0000},
+                    Address = new Common.RegisterAddress() {HightAddress = (ushort) 0x1B00, LowAddress = 0x0000},
                 }
             };
             return readCmds;

@@ -514,8 +514,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The tables load before the combo box names are rebuilt because CodeTypeToString
             // reads the protocol table.
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", ref _hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", out _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", out _hsProtocalTable);
             MultiLanguageUtils.UpdateLanguage(lanFileName, this.Name, this);
 
             for (int iIndex = 0; iIndex < _codeTypeBs.Count; iIndex++)

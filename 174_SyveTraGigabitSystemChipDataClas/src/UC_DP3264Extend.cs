@@ -970,7 +970,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string tips = string.Empty;
                 if (e.Request.AckCode == 0x00
                     && e.Request.CommResult == Nova.IO.Port.CommResults.RESULT_FINISH
-                    && e.Request.PackResult == PackageResults.RESULT_SUCCESSED)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

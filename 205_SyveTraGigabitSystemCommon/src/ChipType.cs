@@ -368,6 +368,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_HBS1910 = new ChipType(218); //内贸电源  2013.3.25.
         [OneByteChip]
         public static readonly ChipType Chip_DP3264 = new ChipType(219); //D-power导通没有电流值，其他跟1063相同
+        // Names the DP3264 chip part (174) gives the chip in its register classes, scanner config and pages.
+        public static readonly ChipType DP3264 = Chip_DP3264;
+        public static readonly ChipType DP3264RGBVChip = Chip_DP3264;
+        public static readonly ChipType _DP3264 = Chip_DP3264;
         [OneByteChip]
         public static readonly ChipType Chip_DP3246 = new ChipType(220);
         // DP3246 common project (公用工程): the code its plug-in (054) gives the chip.

@@ -1201,6 +1201,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1065L chip part (162) uses: Static is the static scan; the 32-scan type its wizard sets has no code in the tree, so it is numbered apart (0x2000 block).
         Static = Scan_static,
         _64_Nov32_IR = 0x2002,
+        // Name the DP3264 wizard page (174) uses for the 32-scan type.
+        Scan32 = Scan_32,
     };
 
     /// <summary>
@@ -1240,6 +1242,9 @@ namespace SyveTra.GigabitSystem.Common
         LOW_ENABLE = LowEnable,
         // Name the ICND1065L wizard (162) uses for negative (low-level active) OE.
         OeNegative = LowEnable,
+        // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
+        LowValid = LowEnable,
+        MulExist = 0x2000,
     }
 
     /// <summary>
@@ -1279,6 +1284,10 @@ namespace SyveTra.GigabitSystem.Common
         LsbInPut = 0x11,
         NoDataGroup = 0x12,
         SixtyFour = 0x13,
+        // Names the DP3264 wizard page (174) uses for the 20-, 24- and 28-group outputs.
+        Mode20Group = Group20,
+        Mode24Group = Group24,
+        Mode28Group = Group28,
     }
 
     /// <summary>
@@ -1473,6 +1482,8 @@ namespace SyveTra.GigabitSystem.Common
         LowHighFour = Serial,
         ScreenDriveTypeOne8MapMode_7063C = Serial,
         _1_64s_A = 0x2002,
+        // Name the DP3264 wizard page (174) lists its serial drives (three or four serial colours) under.
+        HighSpeedSerial = Serial,
     }
 
     /// <summary>

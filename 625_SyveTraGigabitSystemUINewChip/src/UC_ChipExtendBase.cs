@@ -232,6 +232,20 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         }
 
         /// <summary>
+        /// 设置NumericUpDown的小数值（the DP3264 page, 174, shows its coupling coefficients so），超出范围时取边界值
+        /// </summary>
+        public void SetNumericUpDownControlValue(Control ctrl, decimal realValue)
+        {
+            NumericUpDown numericUpDown = ctrl as NumericUpDown;
+            if (numericUpDown == null)
+            {
+                return;
+            }
+            numericUpDown.Value = Math.Max(numericUpDown.Minimum, Math.Min(numericUpDown.Maximum, realValue));
+            numericUpDown.Text = numericUpDown.Value.ToString();
+        }
+
+        /// <summary>
         /// 设置ComboBox的选中项，非ComboBox、空列表或越界的索引不做处理
         /// </summary>
         public void SetComBoxControlValue(Control ctrl, int selectedIndex)

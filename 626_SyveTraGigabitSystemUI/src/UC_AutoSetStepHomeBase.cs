@@ -62,6 +62,30 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
+        /// 按所选芯片重设最小OE，由派生页实现：false 表示本页不改 minOE
+        /// </summary>
+        public virtual bool ResetMinOE(ref int minOE)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// 按本页内容更新扫描板信息，由派生页实现
+        /// </summary>
+        public virtual bool UpdateScanBoardProperty()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 检查本页参数是否有效，由派生页实现
+        /// </summary>
+        public virtual bool CheckParamtersValid()
+        {
+            return true;
+        }
+
+        /// <summary>
         /// 把数值设到NumericUpDown上，超出范围的值取其边界
         /// </summary>
         protected void SetNumericUpDownControlValue(NumericUpDown numerctrl, int realValue)

@@ -56,5 +56,7 @@ namespace SyveTra.GigabitSystem.Common
         BeginnerMode = 0x2002,
         // The mode the UCS512_V2 wizard page (203) starts in; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Whole = 0x2003,
+        // The partial-property mode the DP3264 wizard page (174) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        OnlyPartProper = 0x2004,
     }
 }

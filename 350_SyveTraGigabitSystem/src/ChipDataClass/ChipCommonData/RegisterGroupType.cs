@@ -109,5 +109,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Registor = SpecialGroup,
         // Name the DP3230 chip part (166) uses for its driver registers, the first group (sent at 0x0200/141).
         DRIVER_REGISTOR_BASE = FirstGroup,
+        // Name the DP3264 chip part (174) uses for its special register block (0x1B000000).
+        SpecialGroup1 = SpecialGroup,
     }
 }
