@@ -639,5 +639,7 @@ namespace SyveTra.GigabitSystem.Common
         PixelFirstIC = Horizontal,
         DataDirectionTypeHor = Horizontal,
         NoReverse = 0x2001,
+        // Name the UCS8603 calculator (186) uses for the horizontal direction.
+        DataHorizontal = Horizontal,
     }
 }

@@ -11,6 +11,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// green, blue, VRed). Each group is packed into 8 bytes, low byte first.
     /// </summary>
     [Common.ChipCommon.Reflection.NeedReflectAttribute]
+    [System.ComponentModel.Composition.Export(typeof(ChipBaseExtendPropey))]
     public class ChipUCS8603RGBVExtendProperty : ChipBaseExtendPropey, IFirstGroupRegistor, ISecondGroupRegistor, IThirdGroupRegistor, ICurrentGainChip
     {
         #region private varaible
@@ -660,7 +661,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.RegisterGroup1,
                 RegisterData = GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x200,
                     LowAddress = 0x8d

@@ -3,8 +3,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using Nova.Windows.Forms;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.Common.Languages;
-using Nova.Windows.DynamicLanguage;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     /// <summary>

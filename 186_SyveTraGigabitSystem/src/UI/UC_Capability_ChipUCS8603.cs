@@ -7,6 +7,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.UI.NewChip;
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipUCS8603 : UC_Capability_Base, ICapabilityUserControl
     {
         public event EventHandler CapValueChanged = null;

@@ -1,18 +1,11 @@
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataRelation;
-using SyveTra.LEDLightSpacing;
-using SyveTra.Whiteboard;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.ChipDataInterface;
-using SyveTra.GigabitSystem.Detection;
-using SyveTra.GigabitSystem.Detection.LowGrayFeature;
-using SyveTra.GigabitSystem.ChipDataClass.DataExport;
-using SyveTra.GigabitSystem.BuildMaker;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_AutoSetStepHomeBase))]
     public partial class UC_UCS8603AutoSetStepHome : UC_AutoSetStepHomeBase
     {
         

@@ -4,9 +4,12 @@ using SyveTra.GigabitSystem.UI.NewChip;
 using System;
 using System.Threading;
 using System.Windows.Forms;
+// The message-box icons are named Windows.Forms.MessageBoxIconType below (Nova.Windows.Forms).
+using Windows = Nova.Windows;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_UCS8603Extend : UC_ChipExtendBase
     {
         private ChipDataClass.ChipUCS8603RGBVExtendProperty _extendProperty = new ChipDataClass.ChipUCS8603RGBVExtendProperty();
@@ -385,9 +388,9 @@ namespace SyveTra.GigabitSystem.UI
                                                                               isSuccess = false;
                                                                               // Any one of the three results being OK counts as
                                                                               // success.
-                                                                              if ((obj.Request.AckCode == CommAck.ACK_OK)
+                                                                              if ((obj.Request.AckCode == AckCodes.OK)
                                                                                   || (obj.Request.CommResult == Nova.IO.Port.CommResults.OK)
-                                                                                  || obj.Request.PackResult == PackageResults.OK)
+                                                                                  || obj.Request.PackResult == PackageResults.ok)
                                                                               {
                                                                                   isSuccess = true;
                                                                               }

@@ -440,6 +440,8 @@ namespace SyveTra.GigabitSystem.Common
         Positive = High,
         // Name the ICND1065L chip part (162) uses for the high effective level.
         HighEffective = High,
+        // The level the UCS8603 chip part (186) gives (all outputs reversed); no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        ReverseAll = 0x2000,
     }
 
     /// <summary>

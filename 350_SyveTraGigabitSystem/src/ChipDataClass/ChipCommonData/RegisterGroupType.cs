@@ -111,5 +111,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         DRIVER_REGISTOR_BASE = FirstGroup,
         // Name the DP3264 chip part (174) uses for its special register block (0x1B000000).
         SpecialGroup1 = SpecialGroup,
+        // Name the UCS8603 chip part (186) uses for its first group (sent at 0x0200/0x8D).
+        RegisterGroup1 = FirstGroup,
     }
 }
