@@ -236,6 +236,8 @@ namespace SyveTra.GigabitSystem.Common
         QJ_NEGATIVE_CURRENT = 0x1A00,
         // The range the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         _50mA = 0x2000,
+        // The range the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        _7mA = 0x2001,
     }
 
     [Serializable]
@@ -300,6 +302,8 @@ namespace SyveTra.GigabitSystem.Common
         QJ_UNKNOWN_CFG = 0x1A00,
         // The rising time the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         N0ns = 0x2000,
+        // The rising time the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        _325ns = 0x2001,
     }
 
     [Serializable]
@@ -357,6 +361,8 @@ namespace SyveTra.GigabitSystem.Common
         CFD304_MODE3 = 0x1B01,
         // The mode the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ScanMode = 0x2000,
+        // The mode the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Load = 0x2001,
     }
 
     [Serializable]
@@ -448,6 +454,8 @@ namespace SyveTra.GigabitSystem.Common
         COEFFICIENT_SOURCE_USER = 0x1A00,
         // Name the MY9758 wizard (206) uses for coefficients the scanning card keeps itself.
         scannerSelf = ScanBoardFlash,
+        // Name the ICND1065L wizard (162) uses for coefficients from the chip.
+        Chip = FromChip,
     }
 
     public enum CommonIrCabinetType
@@ -537,6 +545,8 @@ namespace SyveTra.GigabitSystem.Common
         TwentyDataGroupMode = 0x2015,
         Waveguide = 0x2016,
         Collect = 0x2017,
+        // Name the ICND1065L wizard (162) uses for a cabinet that is not a common irregular one.
+        IsNotCommonIrCabinet = None,
     }
 
     [Serializable]
@@ -733,5 +743,11 @@ namespace SyveTra.GigabitSystem.Common
         Horizontality = Horizontal,
         // Name the ICND3065 chip part (195) uses for the horizontal direction.
         HORIZONTAL_TABLE = Horizontal,
+        // Names the ICND1065L chip part (162) uses: pixels first along the ICs and DataDirectionTypeHor are the horizontal direction (the shift count is width / module width); its wizard's NoReverse has no code in the tree, so it is numbered apart (0x2000 block).
+        PixelFirstIC = Horizontal,
+        DataDirectionTypeHor = Horizontal,
+        NoReverse = 0x2001,
+        // Name the UCS8603 calculator (186) uses for the horizontal direction.
+        DataHorizontal = Horizontal,
     }
 }

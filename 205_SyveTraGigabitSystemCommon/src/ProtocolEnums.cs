@@ -500,6 +500,8 @@ namespace SyveTra.GigabitSystem.Common
         Dot = 0x2000,
         // The gray mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         EGrayModeLg = 0x2001,
+        // The gray mode the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        ConstantCurrent = 0x2002,
     }
 
     /// <summary>
@@ -1336,6 +1338,9 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the RT5967 chip part (177) lists its supported types between: the static single scan, and the 128-row combination code, which has no code in the tree (numbered apart, 0x2000 block).
         C1_NormalTypeForTest = Scan_static,
         C128_27_16CombinationCode = 0x2001,
+        // Names the ICND1065L chip part (162) uses: Static is the static scan; the 32-scan type its wizard sets has no code in the tree, so it is numbered apart (0x2000 block).
+        _64_Nov32_IR = 0x2002,
+        // Name the DP3264 wizard page (174) uses for the 32-scan type.
     };
 
     /// <summary>
@@ -1395,6 +1400,11 @@ namespace SyveTra.GigabitSystem.Common
         POSITIVE_OE = HighEnable,
         // Names the HX8932 plug-in (349) uses for existing values.
         LOW_ENABLE = LowEnable,
+        // Name the ICND1065L wizard (162) uses for negative (low-level active) OE.
+        OeNegative = LowEnable,
+        // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
+        LowValid = LowEnable,
+        MulExist = 0x2000,
     }
 
     /// <summary>
@@ -1442,6 +1452,10 @@ namespace SyveTra.GigabitSystem.Common
         LsbInPut = 0x11,
         NoDataGroup = 0x12,
         SixtyFour = 0x13,
+        // Names the DP3264 wizard page (174) uses for the 20-, 24- and 28-group outputs.
+        Mode20Group = Group20,
+        Mode24Group = Group24,
+        Mode28Group = Group28,
     }
 
     /// <summary>
@@ -1686,6 +1700,12 @@ namespace SyveTra.GigabitSystem.Common
         HalfColor = 0x2001,
         // Name the ICND3065 chip part (195) tests for the drive whose colours are shifted one after another.
         RGBV = Serial,
+        // Names the ICND1065L chip part (162) uses: its low-high-four and 7063C map drives multiply the shift count by the serial colour count (the serial drive); the 1/64-scan drive its wizard sets has no code in the tree, so it is numbered apart (0x2000 block).
+        LowHighFour = Serial,
+        ScreenDriveTypeOne8MapMode_7063C = Serial,
+        _1_64s_A = 0x2002,
+        // Name the DP3264 wizard page (174) lists its serial drives (three or four serial colours) under.
+        HighSpeedSerial = Serial,
     }
 
     /// <summary>
@@ -3558,6 +3578,8 @@ namespace SyveTra.GigabitSystem.Common
         IC = 0x1500,
         // Name the MBI5261 chip part (251) uses; no code for it was found, so it is numbered apart.
         RGB = 0x1600,
+        // Name the ICND1065L chip part (162) uses for gamma adjusted in the driver IC.
+        ChipAdjust = IC,
     }
 
     /// <summary>
@@ -3667,6 +3689,8 @@ namespace SyveTra.GigabitSystem.Common
         High = Fast,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         DCST_352CLKS = 0x1A00,
+        // The speed the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        _200ns = 0x2000,
     }
 
     /// <summary>
@@ -3799,6 +3823,8 @@ namespace SyveTra.GigabitSystem.Common
         Power = 0x2001,
         // The query mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         LowGrayCompasationOrSubfieldsExpand = 0x2000,
+        // Name the ICND1065L wizard (162) uses for no low-gray query.
+        CloseLowGrayQuery = None,
     }
 
     /// <summary>
@@ -3897,6 +3923,8 @@ namespace SyveTra.GigabitSystem.Common
         Angle_270 = R_270,
         // Name the HX8864 chip part (130) uses.
         Did90 = R_90,
+        // Name the ICND1065L wizard (162) uses: no rotation.
+        _0 = R_360,
     }
 
     /// <summary>

@@ -127,5 +127,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Write_Register_Type4 = FourthGroup,
         // Name the MY9758 chip part (206) uses for its gain registers, which it sends as the special group (0x1B000000).
         CurrentGain = SpecialGroup,
+        // Name the ICND1065L chip part (162) uses for its whole register block, sent as the special group (0x1B000000).
+        Registor = SpecialGroup,
+        // Name the DP3230 chip part (166) uses for its driver registers, the first group (sent at 0x0200/141).
+        DRIVER_REGISTOR_BASE = FirstGroup,
+        // Name the DP3264 chip part (174) uses for its special register block (0x1B000000).
+        SpecialGroup1 = SpecialGroup,
+        // Name the UCS8603 chip part (186) uses for its first group (sent at 0x0200/0x8D).
+        RegisterGroup1 = FirstGroup,
     }
 }
