@@ -46,6 +46,8 @@ namespace Nova.IO.Port
         SendSuccess = Ok,
         // Second name the ICN2065 chip part (210) tests for a sent command.
         SendCmdSuccessed = Ok,
+        // Second name the MBS7752 chip part (216) tests.
+        SOK = Ok,
         // Second name the receiving-card polling accessor (690) tests for a completed transfer.
         Completed = Ok,
 

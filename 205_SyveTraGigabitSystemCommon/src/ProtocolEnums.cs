@@ -194,6 +194,9 @@ namespace SyveTra.GigabitSystem.Common
         CombineFromLeftToRight = LeftRight,
         ModuleCascadeDiretionUp = DownUp,
         EntireCol = 0x2100,
+        // Cascades the MBS7752 chip part (216) stacks the data groups per module row for; no code in the tree (0x2100 block).
+        eDownZigzag = 0x2101,
+        eDownTopToDown = 0x2102,
 
         /// <summary>
         /// 未知
@@ -352,6 +355,8 @@ namespace SyveTra.GigabitSystem.Common
         Highlight = 0x02,
         // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
         NoFrameDelay = 0x2100,
+        // The MBS7752 auto-set default (216); no code for it was found (0x2100 block).
+        GrayModeStar = 0x2101,
 
         /// <summary>
         /// 最低灰阶
@@ -669,6 +674,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态16扫
         /// </summary>
         Scan_16 = 0x10,
+        // The MBS7752 auto-set default (216), the top of its range: 16 scans.
+        eFStatValue16 = Scan_16,
         /// <summary>
         /// 动态17扫
         /// </summary>
@@ -1220,6 +1227,8 @@ namespace SyveTra.GigabitSystem.Common
         // setting identifies it (no code in the tree, 0x2100 block).
         OE_Low = LowEnable,
         OEPolarityTypeTemp = 0x2100,
+        // Name the MBS7752 chip part (216) uses.
+        OEPositive = HighEnable,
         // Names the smart-set OE page (180) uses: black (low level) active and high level active.
         OE_LOW_EFFECT = LowEnable,
         OE_HIGH_EFFECT = HighEnable,
@@ -1354,6 +1363,8 @@ namespace SyveTra.GigabitSystem.Common
         ScreenDriveTypeSERIAL = Serial,
         Multifunctional = 0x2100,
         DUT_48 = Multifunctional,
+        // Name the MBS7752 chip part (216) uses for the same drive (shift count times the serial colours).
+        eIncSerial1 = Multifunctional,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1910,6 +1921,8 @@ namespace SyveTra.GigabitSystem.Common
         HGHR = 1,
         // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
         Gray = 0x2100,
+        // Name the MBS7752 chip part (216) uses for the PWM mode.
+        PWMStyle = PwmMode,
 
         /// <summary>
         /// 优先灰阶调亮方式(OverlapUCS）
@@ -3332,6 +3345,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayEnhance7 = 2,
         // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
         Query16384 = 0x2100,
+        // Name the MBS7752 chip part (216) uses for no query.
+        OFF = None,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 
@@ -3409,6 +3424,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 单项配置
         /// </summary>
         Signal = 0x05,
+        // The MBS7752 chip's (216) register configuration; no code for it was found (0x2100 block).
+        REGCONFIG_M5 = 0x2100,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Pac085 = 0x10,
         // Name the SM16259 chip part (033) uses (0.2 mode that also sends GCLK); no code for it was found in the tree.

@@ -165,8 +165,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         /// </summary>
         /// <param name="address">寄存器地址（高16位为组地址）</param>
         /// <param name="data">寄存器数据</param>
-        /// <param name="tag">请求标识</param>
-        public bool SendRegDataToHW(uint address, byte[] data, string tag)
+        /// <param name="tag">请求标识（不给时无标识）</param>
+        public bool SendRegDataToHW(uint address, byte[] data, string tag = null)
         {
             if (ServerProxy == null || data == null)
             {

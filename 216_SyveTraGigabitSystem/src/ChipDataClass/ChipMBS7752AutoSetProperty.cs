@@ -357,12 +357,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool GetSpecialPackagesEnterDistributePoint(out List<ScanParamRegisterSendCmd> scanParamList)
         {
             scanParamList = new List<ScanParamRegisterSendCmd>();
-            RegisterAddress scanBoundaryAddress = new RegisterAddress()
+            Common.RegisterAddress scanBoundaryAddress = new Common.RegisterAddress()
             {
                 HightAddress = 0x200,
                 LowAddress = 0x104,
             };
-            RegisterAddress resetAddress = new RegisterAddress()
+            Common.RegisterAddress resetAddress = new Common.RegisterAddress()
             {
                 HightAddress = 0x100,
                 LowAddress = 0x90,

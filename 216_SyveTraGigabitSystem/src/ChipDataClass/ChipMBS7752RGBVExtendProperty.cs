@@ -14,6 +14,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// are bit fields inside these banks.
     /// </summary>
     [NeedReflect]
+    [System.ComponentModel.Composition.Export(typeof(ChipBaseExtendPropey))]
     public class ChipMBS7752RGBVExtendProperty : ChipBaseExtendPropey, ISpecialGroupRegistor, ICurrentGainChip
     {
         public ChipMBS7752ExtendProperty RedProperty { get; set; }= new ChipMBS7752ExtendProperty();
@@ -378,7 +379,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.FixedReg,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0X0
@@ -661,7 +662,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             ScanParamRegisterSendCmd cmd = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1A00,
                     LowAddress = 0X0200
@@ -675,7 +676,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             #region 屏复位
             cmd = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0X0100
@@ -688,7 +689,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             #region LAT表
             cmd = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x0e00,
                     LowAddress = 0X0320
@@ -701,7 +702,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             #region 开启FPGA邻行屏蔽
             cmd = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x0100,
                     LowAddress = 0X0090

@@ -10,16 +10,9 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.NewChip;
 
-using SyveTra.GigabitSystem.ProtocalSend;
-using SyveTra.GigabitSystem.ProtocalSend.Command;
-using SyveTra.GigabitSystem.ProtocalSend.Struct;
-using SyveTra.GigabitSystem.HardwareCalculator;
-using SyveTra.ChipCommonUI;
 using SyveTra.GigabitSystem.ChipDataClass;
 
-using SyveTra.GigabitSystem.Offset;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ChipDataClass.Interface;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 
 namespace SyveTra.GigabitSystem.UI
@@ -27,6 +20,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// MBS7752芯片子能力容器
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(NewChip.UC_Capability_Base))]
     public class UC_Capability_ChipMBS7752 : NewChip.UC_Capability_Base, NewChip.ICapabilityUserControl
     {
         #region 成员

@@ -8,6 +8,9 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    using Message = Nova.Message;
+    using IO = Nova.IO;
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_MBS7752Extend : UC_ChipExtendBase
     {
         #region Fields
@@ -372,7 +375,7 @@ namespace SyveTra.GigabitSystem.UI
                 // package. Any failed reply, tagged or not, shows the same failure message.
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == IO.Port.CommResults.SOK &&
-                    e.Request.PackResult == Message.Common.PackageResults.Successful)
+                    e.Request.PackResult == Message.Common.PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

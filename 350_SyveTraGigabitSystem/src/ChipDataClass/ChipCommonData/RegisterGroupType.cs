@@ -42,6 +42,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SECOND_GROUP = SecondGroup,
         // Name the ICN2065 chip part (210) uses for its gain registers, sent in the special group (0x1B00/0).
         CurrentGainGroup = SpecialGroup,
+        // Name the MBS7752 chip part (216) uses for its register block (0x1B00/0).
+        FixedReg = SpecialGroup,
         // Second name the CFD455C chip part (064) uses.
         FirstRegister = FirstGroup,
         // The MBI5261 chip part's (251) special register group (address 0x1B000000).
