@@ -48,6 +48,8 @@ namespace Nova.IO.Port
         SendCmdSuccessed = Ok,
         // Second name the MBS7752 chip part (216) tests.
         SOK = Ok,
+        // Second name the MBI5759B chip part (219) tests.
+        ICP_SUCCESS = Ok,
         // Second name the receiving-card polling accessor (690) tests for a completed transfer.
         Completed = Ok,
 

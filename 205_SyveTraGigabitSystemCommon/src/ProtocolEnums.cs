@@ -357,6 +357,14 @@ namespace SyveTra.GigabitSystem.Common
         NoFrameDelay = 0x2100,
         // The MBS7752 auto-set default (216); no code for it was found (0x2100 block).
         GrayModeStar = 0x2101,
+        // The four gray curves of the DP5125H common-project part (252), which indexes the four gray-mode names and
+        // searches modes 0-3 by number: high refresh, cosine, linear (its default) and square take the four modes in
+        // that pairing (a placeholder: the tree does not pair them).
+        Normal = Normallight,
+        HR_MODE = Highlight,
+        COS = Lowlight,
+        LINEARITY = Normallight,
+        SQUARE = LowerLowLight,
 
         /// <summary>
         /// 最低灰阶
@@ -609,6 +617,8 @@ namespace SyveTra.GigabitSystem.Common
         SCAN64I = 0x2100,
         NoNeedChoose = 0x2101,
         NoNeed = NoNeedChoose,
+        // The double scan the DP5125H common-project part (252) refuses; no code for it was found (0x2100 block).
+        Type_DoubleScan = 0x2102,
         // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
         ErrorScan = 0x3180,
         // Second name the irregular module editor (191) gives a scan count with no scan type.
@@ -1365,6 +1375,8 @@ namespace SyveTra.GigabitSystem.Common
         DUT_48 = Multifunctional,
         // Name the MBS7752 chip part (216) uses for the same drive (shift count times the serial colours).
         eIncSerial1 = Multifunctional,
+        // Name the DP5125H common-project part (252) uses for the same chained serial drive.
+        MDGEnableSerial = Multifunctional,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1923,6 +1935,18 @@ namespace SyveTra.GigabitSystem.Common
         Gray = 0x2100,
         // Name the MBS7752 chip part (216) uses for the PWM mode.
         PWMStyle = PwmMode,
+        // Names the DP5125H common-project part (252) uses: its speed search is the high-refresh realization; the others
+        // (OE-description table, periodic and direct modes, black mode, methods 1 and 2, true and simulation modes) have
+        // no code in the tree (0x2100 block).
+        Speed = HGHR,
+        Total16 = 0x2101,
+        Periodicity = 0x2102,
+        TotalDirect = 0x2103,
+        BlackMode = 0x2104,
+        Method1 = 0x2105,
+        Method2 = 0x2106,
+        TrueMode = 0x2107,
+        SimulationMode = 0x2108,
 
         /// <summary>
         /// 优先灰阶调亮方式(OverlapUCS）
@@ -2886,6 +2910,10 @@ namespace SyveTra.GigabitSystem.Common
         Disabled = Close,
         HDType2Config1 = 0x21,
         HDType4Config1 = 0x22,
+        // Names the DP5125H common-project part (252) uses: the non-smart mode byte (0, as the DP5125H chip writes), and
+        // its gamma generation mode (no code in the tree, 0x2100 block; its table has 256 entries).
+        None = Auto,
+        SpecialDataOrGamma = 0x2100,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
         // The correction switch's (204) fallback when the sender's HD mode is not read; no code for it was found, so it is numbered apart.
@@ -3347,6 +3375,10 @@ namespace SyveTra.GigabitSystem.Common
         Query16384 = 0x2100,
         // Name the MBS7752 chip part (216) uses for no query.
         OFF = None,
+        // Names the DP5125H common-project part (252) uses: no query, and the queries that take 2 and 3 gray bits.
+        Bit_0 = None,
+        Bit_4 = GrayEnhance3,
+        Bit_6 = GrayEnhance7,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 

@@ -1,7 +1,6 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.HardwareFiles;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

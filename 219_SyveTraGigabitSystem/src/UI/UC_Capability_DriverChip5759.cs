@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardwareFiles;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI.NewChip;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.Files;
 
 

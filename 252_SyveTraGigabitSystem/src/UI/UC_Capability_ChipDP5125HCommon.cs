@@ -13,6 +13,7 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipDP5125HCommon : UC_Capability_Base, ICapabilityUserControl
     {
 

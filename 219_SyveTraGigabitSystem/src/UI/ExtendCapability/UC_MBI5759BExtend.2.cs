@@ -12,6 +12,9 @@ using System.IO;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
+    using Control = Nova.Control;
+    using IO = Nova.IO;
+    using Message = Nova.Message;
     /// <summary>
     /// MBI5759B扩展功能
     /// </summary>
@@ -329,7 +332,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private void CompleteRequestSendExtendData(object sender, Message.Common.CompletePackageRequestEventArgs e)
         {
             if (e.Request.AckCode == 0 && e.Request.CommResult == IO.Port.CommResults.ICP_SUCCESS
-                && e.Request.PackResult == Message.Common.PackageResults.SUCCESSFUL)
+                && e.Request.PackResult == Message.Common.PackageResults.ok)
             {
                 // Only the blue-table completion shows the success message, because it is the last
                 // write queued. Any failed request shows the failure message, so one send can show
@@ -462,7 +465,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 {
                     isSuccess = false;
                     if (obj.Request.AckCode == 0 && obj.Request.CommResult == IO.Port.CommResults.ICP_SUCCESS
-                                    && obj.Request.PackResult == Message.Common.PackageResults.SUCCESSFUL)
+                                    && obj.Request.PackResult == Message.Common.PackageResults.ok)
                     {
                         isSuccess = true;
 

@@ -17,11 +17,8 @@ using Nova.IO.Port;
 
 using Nova.Message.Common;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.HardwareProperty;
 
 using SyveTra.GigabitSystem.Files;
-using Nova.Control.PopButton;
-using SyveTra.GigabitSystem.UI.DataWarning;
 #endregion
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SyveTra.GigabitSystem.DataClass.ExtendCapability;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.UI.HardwareFiles;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 
