@@ -453,6 +453,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_SM16389SF = new ChipType(256);
         // The ICN3100 chip (207): its setting wizard selects code 257, its plug-in classes name it ENUM.ICN3100.
         public static readonly ChipType Chip_ICN3100 = new ChipType(ENUM.ICN3100);
+        // The CFD855A chip (253), with the code its info and core give; its extend page names it GCT17L_855A_GCT.
+        public static readonly ChipType CFD855A = new ChipType(336);
+        public static readonly ChipType GCT17L_855A_GCT = CFD855A;
         public static readonly ChipType Chip_ICND2153P = new ChipType(258);
         public static readonly ChipType Chip_ICND2150S = new ChipType(259);
         public static readonly ChipType Chip_ICND2055S = new ChipType(275);

@@ -5,7 +5,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
-using SyveTra.GigabitSystem.Common.ChipCommon.ParamInfo;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -5,7 +5,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
-using SyveTra.GigabitSystem.Common.ChipCommon.ParamInfo;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -388,7 +387,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.特殊数据组,
                 RegisterData = this.GetSpecialGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0 }
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0 }
             };
             cmds.Add(cmd);
             return cmds;
@@ -403,7 +402,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // 8 bytes is one register group, register 0 of R, G, B and VRed, which holds
                     // the gain bits 5..0.
                     ReadParamDataLength = 8,
-                    Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0 }
+                    Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0 }
                 }
             };
         }
@@ -499,7 +498,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 				new RegisterCmdInfo()
 				{
 					// Writes register group 0 (8 bytes) and reads it back from the same address.
-					Address = new RegisterAddress(){HightAddress = 0x200,LowAddress=0x8D},
+					Address = new ChipCommonData.RegisterAddress(){HightAddress = 0x200,LowAddress=0x8D},
 					RegisterData = this.GetGroupBytes(0),
 					RegisterType = RegisterGroupType.地址数组组,			
 				}
@@ -515,7 +514,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 				new ScanParamRegisterReadCmd()
 				{
 					ReadParamDataLength =(byte)0x8,
-					Address = new RegisterAddress(){HightAddress = 0x200,LowAddress=0x8D},
+					Address = new ChipCommonData.RegisterAddress(){HightAddress = 0x200,LowAddress=0x8D},
 					RegisterType = RegisterGroupType.地址数组组,		
 			    }
 		    };

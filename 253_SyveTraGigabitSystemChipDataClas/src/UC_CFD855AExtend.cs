@@ -18,6 +18,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// Settings panel for the CFD855A chip, with a simple per-colour view and an expert view of six
     /// register groups. Both views edit one cloned property object.
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_CFD855AExtend : UC_ChipExtendBase
     {
         // 芯片扩展配置对像
@@ -938,7 +939,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // for the "SendRegistorDataToHW" tag, so writes sent with an empty tag stay silent
                 // unless they fail. A failure box appears for every tag.
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_OK &&
-                    e.Request.PackResult == PackageResults.SUCCEED)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

@@ -15,6 +15,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// 芯片能力界面[CFD855A]
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipCFD855A : UC_Capability_Base, ICapabilityUserControl
     {
         /// <summary>

@@ -411,6 +411,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 高电平有效
         /// </summary>
         High = 1,
+        // Name the CFD855A chip part (253) uses for its low-active signals (its core says low-effective).
+        A = Low,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
@@ -614,6 +616,8 @@ namespace SyveTra.GigabitSystem.Common
         None = 7,
         // Name the ICN2065 chip part (210) uses for its point detection; no code for it was found, so it is numbered apart (0x2100 block).
         DCDetect = 0x2100,
+        // Name the CFD855A chip part (253) uses for its point detection; no code for it was found (0x2100 block).
+        LWY = 0x2101,
         // The old-interface detection the chip tool chain (387) sets; no code for it was found, so it is numbered apart (0x3870 block).
         UseOldInterface = 0x3870,
 

@@ -9,6 +9,8 @@ namespace SyveTra.GigabitSystem.Common
     public enum ThresholdType
     {
         None = 0,
+        // Name the CFD855A chip part (253) uses for no threshold.
+        不设置 = None,
 
         /// <summary>
         /// GradeN equals N; None is 0, the default value.

@@ -44,6 +44,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         CurrentGainGroup = SpecialGroup,
         // Name the MBS7752 chip part (216) uses for its register block (0x1B00/0).
         FixedReg = SpecialGroup,
+        // Names the CFD855A chip part (253) uses: its special and global data groups go to 0x1B00/0 (the special group),
+        // its address-array group, register group 0, to the first group's address 0x200/0x8D.
+        特殊数据组 = SpecialGroup,
+        全局数据组 = SpecialGroup,
+        地址数组组 = FirstGroup,
         // Second name the CFD455C chip part (064) uses.
         FirstRegister = FirstGroup,
         // The MBI5261 chip part's (251) special register group (address 0x1B000000).
