@@ -200,6 +200,9 @@ namespace SyveTra.GigabitSystem.Common
         CombineFromLeftToRight = LeftRight,
         ModuleCascadeDiretionUp = DownUp,
         EntireCol = 0x2100,
+        // Cascades the MBS7752 chip part (216) stacks the data groups per module row for; no code in the tree (0x2100 block).
+        eDownZigzag = 0x2101,
+        eDownTopToDown = 0x2102,
 
         /// <summary>
         /// 未知
@@ -396,6 +399,16 @@ namespace SyveTra.GigabitSystem.Common
         Highlight = 0x02,
         // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
         NoFrameDelay = 0x2100,
+        // The MBS7752 auto-set default (216); no code for it was found (0x2100 block).
+        GrayModeStar = 0x2101,
+        // The four gray curves of the DP5125H common-project part (252), which indexes the four gray-mode names and
+        // searches modes 0-3 by number: high refresh, cosine, linear (its default) and square take the four modes in
+        // that pairing (a placeholder: the tree does not pair them).
+        Normal = Normallight,
+        HR_MODE = Highlight,
+        COS = Lowlight,
+        LINEARITY = Normallight,
+        SQUARE = LowerLowLight,
 
         /// <summary>
         /// 最低灰阶
@@ -711,6 +724,8 @@ namespace SyveTra.GigabitSystem.Common
         SCAN64I = 0x2100,
         NoNeedChoose = 0x2101,
         NoNeed = NoNeedChoose,
+        // The double scan the DP5125H common-project part (252) refuses; no code for it was found (0x2100 block).
+        Type_DoubleScan = 0x2102,
         // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
         ErrorScan = 0x3180,
         // Second name the irregular module editor (191) gives a scan count with no scan type.
@@ -776,6 +791,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态16扫
         /// </summary>
         Scan_16 = 0x10,
+        // The MBS7752 auto-set default (216), the top of its range: 16 scans.
+        eFStatValue16 = Scan_16,
         /// <summary>
         /// 动态17扫
         /// </summary>
@@ -1375,6 +1392,8 @@ namespace SyveTra.GigabitSystem.Common
         // setting identifies it (no code in the tree, 0x2100 block).
         OE_Low = LowEnable,
         OEPolarityTypeTemp = 0x2100,
+        // Name the MBS7752 chip part (216) uses.
+        OEPositive = HighEnable,
         // Names the smart-set OE page (180) uses: black (low level) active and high level active.
         OE_LOW_EFFECT = LowEnable,
         OE_HIGH_EFFECT = HighEnable,
@@ -1548,6 +1567,10 @@ namespace SyveTra.GigabitSystem.Common
         STANDARD_MODULE = Concurrent,
         CIRCLE_MODULE = Serial,
         S5HM138D = Serial,
+        // Name the MBS7752 chip part (216) uses for the same drive (shift count times the serial colours).
+        eIncSerial1 = Multifunctional,
+        // Name the DP5125H common-project part (252) uses for the same chained serial drive.
+        MDGEnableSerial = Multifunctional,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -2137,6 +2160,20 @@ namespace SyveTra.GigabitSystem.Common
         HGHR = 1,
         // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
         Gray = 0x2100,
+        // Name the MBS7752 chip part (216) uses for the PWM mode.
+        PWMStyle = PwmMode,
+        // Names the DP5125H common-project part (252) uses: its speed search is the high-refresh realization; the others
+        // (OE-description table, periodic and direct modes, black mode, methods 1 and 2, true and simulation modes) have
+        // no code in the tree (0x2100 block).
+        Speed = HGHR,
+        Total16 = 0x2101,
+        Periodicity = 0x2102,
+        TotalDirect = 0x2103,
+        BlackMode = 0x2104,
+        Method1 = 0x2105,
+        Method2 = 0x2106,
+        TrueMode = 0x2107,
+        SimulationMode = 0x2108,
 
         /// <summary>
         /// 优先灰阶调亮方式(OverlapUCS）
@@ -3236,6 +3273,10 @@ namespace SyveTra.GigabitSystem.Common
         Disabled = Close,
         HDType2Config1 = 0x21,
         HDType4Config1 = 0x22,
+        // Names the DP5125H common-project part (252) uses: the non-smart mode byte (0, as the DP5125H chip writes), and
+        // its gamma generation mode (no code in the tree, 0x2100 block; its table has 256 entries).
+        None = Auto,
+        SpecialDataOrGamma = 0x2100,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
         // The correction switch's (204) fallback when the sender's HD mode is not read; no code for it was found, so it is numbered apart.
@@ -3748,6 +3789,12 @@ namespace SyveTra.GigabitSystem.Common
         QUERY_BY_ONCE = 0x1F00,
         // The SM16017DS auto-set default (136); no code for it in the tree (numbered apart).
         TYPE_LOWGRAYQUERY_NEW = 0x1F01,
+        // Name the MBS7752 chip part (216) uses for no query.
+        OFF = None,
+        // Names the DP5125H common-project part (252) uses: no query, and the queries that take 2 and 3 gray bits.
+        Bit_0 = None,
+        Bit_4 = GrayEnhance3,
+        Bit_6 = GrayEnhance7,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
         // Name the CS2017S capability page (041) uses for no low-gray query.
@@ -3841,6 +3888,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 单项配置
         /// </summary>
         Signal = 0x05,
+        // The MBS7752 chip's (216) register configuration; no code for it was found (0x2100 block).
+        REGCONFIG_M5 = 0x2100,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Pac085 = 0x10,
         // Name the SM16259 chip part (033) uses (0.2 mode that also sends GCLK); no code for it was found in the tree.
