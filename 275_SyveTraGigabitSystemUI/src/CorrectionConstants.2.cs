@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.UI.CoefGroup;
 
 namespace SyveTra.GigabitSystem.UI
 {

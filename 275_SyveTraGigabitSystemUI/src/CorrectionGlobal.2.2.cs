@@ -1,20 +1,11 @@
 using LCT.DataManager;
-using Nova.Coefficient.Brush;
 using SyveTra.CorrectionProtocol;
-using SyveTra.Device;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ConstDefine;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ScanBoardCapability;
-using SyveTra.HardwareManager;
-using SyveTra.LctCommon.Common;
-using SyveTra.LctCommon.LCBasic;
 using SyveTra.Message.Client;
-using Nova.Windows.ColorZoneForms;
 using RSG;
 using System;
 using System.Collections.Generic;
@@ -25,6 +16,7 @@ using System.Threading;
 using System.Windows.Forms;
 using AddressMapping = Nova.Equipment.Protocol.TGProtocol.AddressMapping;
 using ScanBoardPositionNew = LCT.Utils.Models.ScanBoardPositionNew;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -39,6 +31,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="screenX"></param>
         /// <param name="screenY"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
         internal static List<ModuleIDInfoSetting> GetOneScanModuleInfo(ScanBoardSelectedAreaInfo scanBoardInfo, int moduleWidth, int moduleHeight, int screenX, int screenY)
         {
             List<ModuleIDInfoSetting> modelList = new List<ModuleIDInfoSetting>();
@@ -144,6 +137,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return true;
         }
+#endif
 
         /// <summary>
         /// 发送模组ID
@@ -247,6 +241,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //发数据到接收卡通用方法
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
         private static bool SendDataToScan(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew scanBoardPosition, uint addr, string strTag, byte[] data)
         {
             var flag = TGDataManager.MarsDataSend.SendCommandByScanner(serverProxy, scanBoardPosition, addr, strTag, data);
@@ -261,6 +256,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return true;
         }
+#endif
 
         //打包
         private static byte[] GetCheckAndMark(byte[] data)
@@ -283,6 +279,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //校验
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
         private static ushort GetCheck(byte[] data)
         {
             ushort ret = 0;
@@ -294,6 +291,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return ret;
         }
+#endif
 
         /// <summary>
         /// 从接收卡中读取运行的Layer的灰度参数
@@ -350,6 +348,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="ledDisplay"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
         internal static ScanBoardRegionInfo GetScanBoardLink(ILCTServerBaseProxy serverProxy, string selectedPortName, ILEDDisplayInfo ledDisplay)
         {
             var packinfo = CorrectionGlobal.GetAliveScan(serverProxy, selectedPortName, ledDisplay);
@@ -382,6 +381,7 @@ namespace SyveTra.GigabitSystem.UI
             scanBoardPosition.ScanBdIndex = Scan.ConnectIndex;
             return scanBoardPosition;
         }
+#endif
         public static int GetSenderLink(ILCTServerBaseProxy serverProxy, string selectedPortName, int sendindex)
         {
             var senderAccessor = new SyveTra.GigabitSystem.HWConfigAccessor.SenderPortLinkStatusAccessor(serverProxy);
@@ -443,6 +443,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="senderIndex"></param>
         /// <param name="tag"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.cs holds fuller
         internal static bool isSupportVirtualMode(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, string tag)
         {
             // Reads one byte of sender feature flags. A failed read counts as not supported.
@@ -455,6 +456,7 @@ namespace SyveTra.GigabitSystem.UI
             // and 0x04 gives false.
             return IsSupportForSenderFunction(data[0], 0x04);
         }
+#endif
 
         /// <summary>
         /// 功能支持的命令

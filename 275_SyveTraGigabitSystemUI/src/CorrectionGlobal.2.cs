@@ -7,22 +7,16 @@ using System.Threading;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.Contract;
 
 using LCT.DataManager;
-using SyveTra.HardwareCapability;
-using SyveTra.HardwareCapability.Contract;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.GigabitSystem.Log;
 using System.Windows.Forms;
 using ScanBoardConfig;
-using ScanBoardConfig.Common;
 using Nova.Drawing;
-using SyveTra.GigabitSystem.MarsClient;
 using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using LCT.DataManager.XmlManager;
-using Nova.Component.ColorZone;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -36,6 +30,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName">当前通讯口</param>
         /// <param name="ledDisplay"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.9.cs holds fuller
         public static SyveTra.GigabitSystem.Common.ScanBoardPosition GetScanBoardPositionAlive(ScanBoardPosition scanBoard, ILCTServerBaseProxy serverProxy, string selectedPortName, ILEDDisplayInfo ledDisplay)
         {
             // Sender -1/0xff triggers a full lookup. Port -1/0xff triggers a port lookup and
@@ -58,6 +53,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return scanBoard;
         }
+#endif
 
         /// <summary>
         /// GetScanPostion
@@ -372,6 +368,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="flashTopology"></param>
         /// <param name="selectedPortName"></param>
         /// <param name="serverProxy"></param>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
         internal static bool SendModuleIDToScan(List<ScanBoardSelectedAreaInfo> selectedAreaInfos, FlashTopology flashTopology,
             string selectedPortName, ILCTServerBaseProxy serverProxy)
         {
@@ -453,6 +450,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         private static bool SendDataToScan(ILCTServerBaseProxy serverProxy,
             global::LCT.Utils.Models.ScanBoardPositionNew scanBoardPosition,
@@ -473,6 +471,7 @@ namespace SyveTra.GigabitSystem.UI
             return true;
         }
 
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
         private static byte[] GetCheckAndMark(byte[] data)
         {
             // Checksum layout with N = C_MODULEIDSTR: bytes 0..N-17 are summed, and the sum goes
@@ -489,6 +488,7 @@ namespace SyveTra.GigabitSystem.UI
             data[newData.Length + 3] = 0xA5;
             return data;
         }
+#endif
 
         private static ushort GetCheck(byte[] data)
         {
@@ -502,6 +502,7 @@ namespace SyveTra.GigabitSystem.UI
             return total;
         }
 
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
         internal static UInt32[] GetGrayScaleList(ILCTServerBaseProxy serverProxy, string selectedPortName,
             ILEDDisplayInfo ledDisplay, int uploadLayer)
         {
@@ -546,6 +547,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return grayScaleList;
         }
+#endif
 
         /// <summary>
         /// 获取RealHardWareLink提供的第一个位置
@@ -656,6 +658,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="sendindex"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
         public static int GetSenderLink(ILCTServerBaseProxy serverProxy, string selectedPortName, int sendindex)
         {
             SenderPortLinkStatusAccessor senderPortLinkStatusAccessor = new SenderPortLinkStatusAccessor(serverProxy);
@@ -700,6 +703,7 @@ namespace SyveTra.GigabitSystem.UI
                      scanboardTmp.PortIndex, scanboardTmp.ConnectIndex);
             }
         }
+#endif
 
         internal static bool isSupportVirtualMode(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, string tag)
         {
@@ -717,6 +721,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //是否支持某功能
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.2.2.cs holds fuller
         private static bool IsSupportForSenderFunction(byte data, byte functionIndex)
         {
             // Indexes outside 0..7 count as unsupported. A byte is never negative, so only the
@@ -724,5 +729,6 @@ namespace SyveTra.GigabitSystem.UI
             if (functionIndex < 0 || functionIndex > 7) return false;
             return (((data >> functionIndex) & 0x01) == 1);
         }
+#endif
     }
 }

@@ -2,13 +2,11 @@ using MatrixLibrary;
 using Evtavo.Platform.DAL.Player.Access;
 using Nova.Correct.CommonEnum;
 using Nova.Correct.QuickViewCorrect;
-using Nova.Coefficient.CoefsBrush;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.PollingScannerRegister;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLines;
 using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common;
@@ -19,16 +17,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 
-using BDType = BrightDarkLineFileOperate.CoefType;
-using MLType = MultiLayerCorrectionFileOperate.CoefType;
 using Newtonsoft.Json;
-using SyveTra.GigabitSystem.Client.Protocol.AsynData;
-using SyveTra.GigabitSystem.Client.Protocol;
-using SyveTra.CorrectionProtocol.FeatureList;
-using Nova.Correct.QuickViewCorrect.Gamma;
-using SyveTra.GigabitSystem.Client;
-using Nova.Tools;
-using Correction.Service;
 using GalaSoft.MvvmLight.Messaging;
 
 namespace SyveTra.GigabitSystem.UI
@@ -303,6 +292,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="selectScanbdAreaInfos">选区范围信息</param>
 		/// <param name="ledScreenInfo">屏体信息</param>
 		/// <returns>如果读取失败则返回非 0 值，否则返回 0</returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.3.cs holds fuller
 		public static int GetMultiLayerCorrectionCoefsFromFileNew(string dirPath,
 			ref MultiLayerAreaCoefFileHeader multiLayerAreaCoefFileHeader,
 			ref MultiLayerBrightCorrectionCoef multiLayerBrightCoef,
@@ -516,6 +506,7 @@ namespace SyveTra.GigabitSystem.UI
 
 			return readResult;
 		}
+#endif
 		/// <summary>
 		/// 获取普通校正系数(校正文件不需加载到系统中)
 		/// </summary>

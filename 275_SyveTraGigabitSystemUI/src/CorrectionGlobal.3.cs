@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq.Expressions;
-using CorrectionCoefAnalysis;
 using Nova.Lct.Framework.Common;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
@@ -471,6 +470,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Builds a BaseCoef of coefType by reading each area through readAreaCoefFromFile.
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.3.2.cs holds fuller
         internal static BaseCoef GetCoefsFromAreaFile(string filePath,
             CoefType2 coefType,
             List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo, CorrectionDelegate.ReadAreaCoefFromFile readAreaCoefFromFile)
@@ -535,5 +535,6 @@ namespace SyveTra.GigabitSystem.UI
             commonCorrection.LedScreenInfo = ledScreenInfo;
             return commonCorrection;
         }
+#endif
     }
 }

@@ -8,10 +8,8 @@ using Nova.Equipment.Protocol.TGProtocol;
 using System.Drawing;
 using Nova.Message.Common;
 using SyveTra.CorrectionProtocol;
-using Nova.Equipment.Protocol.TGProtocol.PackValueConverter;
 using System.IO;
 using SyveTra.GigabitSystem.Log;
-using Nova.Equipment.Protocol.TGProtocol.PackValueChecker;
 using SyveTra.LctCommon;
 
 namespace SyveTra.GigabitSystem.UI

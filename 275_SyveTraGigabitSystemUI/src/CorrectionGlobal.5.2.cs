@@ -1,33 +1,18 @@
 using GammaCoreProcess;
 using Newtonsoft.Json;
-using Nova.Drawing.FontAdjuster;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.Compent.AsyncFramework;
-using SyveTra.Correction.Service;
 using SyveTra.GigabitSystem;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionController;
-using SyveTra.GigabitSystem.CorrectionConfig.ControlLib;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataFormat;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.HardwareOperate;
-using SyveTra.GigabitSystem.HardwareOperate.Transform;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ScanBoardCapability;
-using SyveTra.GigabitSystem.SenderCapApply;
-using SyveTra.GigabitSystem.UIToHardwareLogic;
 using SyveTra.Message.Client;
-using SyveTra.Message.Message.Default;
 using Nova.Lct.Framework.Common;
 using Nova.Message.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -35,8 +20,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using AdjustType = SyveTra.GigabitSystem.Common.AdjustType;
-using SenderConfigManagersystem = SyveTra.GigabitSystem.CommonSys.SenderConfigManagersystem;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -47,6 +30,7 @@ namespace SyveTra.GigabitSystem.UI
         /// set, the tag gets the _Complete suffix so that the final board of a batch can be
         /// recognised.
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.5.cs holds fuller
         internal static bool SaveMultiLayerCorrectionCoefsToFlash(ILCTServerBaseProxy serverProxy, String commPort, Byte senderIndex, Byte portIndex, UInt16 scanBdIndex, bool isLast, params object[] exArgs)
         {
             return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
@@ -120,6 +104,7 @@ namespace SyveTra.GigabitSystem.UI
             locker.WaitOne();
             return res;
         }
+#endif
 
         /// <summary>
         /// Writes one state byte to every scan board on the given port, using the broadcast scanner
@@ -156,6 +141,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Returns 0xff when the read fails, times out or throws. Callers can therefore tell an
         /// unread state from any value the card actually returned.
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.5.cs holds fuller
         internal static byte ReadCorrectionStateByte(ILCTServerBaseProxy serverProxy, String selectedPortName, ILEDDisplayInfo ledInfo)
         {
             byte res = 0xff;
@@ -415,6 +401,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         /// <summary>
         /// 设置遮挡状态

@@ -6,12 +6,8 @@ using System.Threading;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.Markup;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common;
-using Nova.Center.Message.Client;
-using Nova.SiteManager.Message;
-using Nova.Correct.ColorManager;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -188,6 +184,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Broadcasts one state byte to every receiving card on the port, at register base 0x200
         /// offset 0x51.
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.5.2.cs holds fuller
         internal static bool SetCorrectionStateByteToHW(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex,
           byte stateByte)
         {
@@ -213,6 +210,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return res;
         }
+#endif
 
         /// <summary>
         /// Returns 0xff when the send is refused, the reply is not OK, or an exception is thrown. A
@@ -598,6 +596,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Only builds the request; the caller must send it. data must not be null, because its
         /// Length sets the write size.
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.5.2.cs holds fuller
         public static Nova.Message.Common.PackageRequestWriteData SetMaskOpreation(string portName, 
             byte Sender, byte portAddr, ushort scanBoardAddr, int timeout,
             string tag, byte[] data, bool bBroadcast, BeginPackageRequestEventHandler beginRequestEvent,CompletePackageRequestEventHandler recvReplyEvent)
@@ -625,5 +624,6 @@ namespace SyveTra.GigabitSystem.UI
                 0,0,usrBase,userOffset,0,timeout,tag,bBroadcast,buffer,buffer.Length,beginRequestEvent,recvReplyEvent);
             return request;
         }
+#endif
     }
 }

@@ -12,9 +12,7 @@ using SyveTra.CorrectionProtocol;
 using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataClass.Interface;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.CorrectionController;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Assistant;
@@ -514,6 +512,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="filePath"></param>
         /// <param name="areaHeaderLen"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.cs holds fuller
         internal static T GetAreaFileHeaderFromFile<T>(string filePath, int areaHeaderLen)
         {
             byte[] bTemp = new byte[areaHeaderLen];
@@ -661,6 +660,7 @@ namespace SyveTra.GigabitSystem.UI
                 return FileOperateResult.RaiseAnException.GetHashCode();
             }
         }
+#endif
 
         /// <summary>
         /// 判断文件里面的xbit开关有没有打开。
@@ -700,6 +700,7 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         #region 逐点校正相关
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.cs holds fuller
         internal static int ReadPointToPointCoefFromFile_Common(string filePath, long startX, long startY, long width, long height, out UInt16[] coefArray)
         {
             // The common and low-luminance files both use 18-byte pixels. Blue-white files use 8.
@@ -769,6 +770,7 @@ namespace SyveTra.GigabitSystem.UI
                 return FileOperateResult.RaiseAnException.GetHashCode();
             }
         }
+#endif
         #endregion
     }
 }

@@ -1,11 +1,9 @@
 namespace SyveTra.GigabitSystem.UI
 {
-    using global::Correct.QuickViewCorrect;
-    using Message;
+    using Nova.Correct.QuickViewCorrect;
     using Nova.IO.Port;
     using SyveTra.CorrectionProtocol;
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.HardwareControl;
     using SyveTra.GigabitSystem.HWConfigAccessor;
     using SyveTra.GigabitSystem.Log;
     using SyveTra.GigabitSystem.UI.CoefUploadNew;
@@ -21,8 +19,6 @@ namespace SyveTra.GigabitSystem.UI
     using System.Net;
     using System.Net.NetworkInformation;
     using Nova.Equipment.Protocol.TGProtocol;
-    using SyveTra.GigabitSystem.UI.CorrectionModuleTopologyIntegration;
-    using SyveTra.GigabitSystem.MessageForm;
     using SyveTra.GigabitSystem.ProtocolEnum;
     using SyveTra.GigabitSystem.DataClass;
     using Nova.Lct.Framework.Common;
@@ -288,6 +284,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 0x00012345 gives 0x45, 0x23. GetExtendGammaTable gives the high half (0x01, 0x00), so
         /// the two tables together carry the full 32-bit value.
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.2.cs holds fuller
         public static byte[] GetGammaTable(int[] gammaArray)
         {
             byte[] resultArray = new byte[gammaArray.Length * 2];
@@ -342,6 +339,7 @@ namespace SyveTra.GigabitSystem.UI
             return res;
 
         }
+#endif
 
 
         /// <summary>
@@ -516,6 +514,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="value"></param>
         /// <param name="effectGradeOpeDescription"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.2.cs holds fuller
         internal static bool IsXbitEffectOpen(ILCTServerBaseProxy serverProxy, string commPort,
                                           byte senderIndex, byte portIndex, ushort scanBdIndex, byte bitIndex)
         {
@@ -540,6 +539,7 @@ namespace SyveTra.GigabitSystem.UI
                 return false;
             }
         }
+#endif
 
     
 
@@ -767,6 +767,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 获取某个屏中所有的接受卡的信息
         /// </summary>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.2.cs holds fuller
         internal static bool GetOneScreenScanners(ILEDDisplayInfo screenInfo, out List<ScanBoardRegionInfo> scanLis)
         {
             // scanLis is never null, and the method returns false only when screenInfo is null.
@@ -785,6 +786,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         /// <summary>
         /// 获取到某个屏中所有可用的接收卡的信息
@@ -829,6 +831,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="tempScanBoardInfo"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.2.cs holds fuller
         internal static ScanBoardProperty ReadOneScanBoardData(ILCTServerBaseProxy serverProxy, string selectedPortName, ScanBoardRegionInfo tempScanBoardInfo)
         {
             ScanBoardProperty scanBoardProperty = null;
@@ -935,5 +938,6 @@ namespace SyveTra.GigabitSystem.UI
             }
             return tempModuleContainer;
         }
+#endif
     }
 }

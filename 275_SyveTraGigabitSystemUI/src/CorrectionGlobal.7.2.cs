@@ -9,19 +9,12 @@ using SyveTra.GigabitSystem.Correction;
 using System.Threading;
 using SyveTra.GigabitSystem.Log;
 using System.IO;
-using SyveTra.GigabitSystem.Message;
-using SyveTra.GigabitSystem.Message.CorrClient;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using System.Runtime.InteropServices;
-using SyveTra.Frameworks;
-using Snappable;
-using Evtavo.Platform.DAL.Player.Access.Models;
 using RSG;
 using SyveTra.GigabitSystem.Assistant;
 using ScanBoardConfig;
-using SyveTra.GigabitSystem.Common.Extensions;
-using SyveTra.GigabitSystem.Procotol;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common;
 using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
@@ -38,6 +31,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="singleCoefUpload"></param>
         /// <param name="bKill"></param>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.cs holds fuller
         internal static bool SetKillScreenDisplay(BaseSingleCoefUpload singleCoefUpload, bool bKill)
         {
             // 255 turns the blackout on and 0 turns it off.
@@ -105,6 +99,7 @@ namespace SyveTra.GigabitSystem.UI
             // succeeded.
             return true;
         }
+#endif
 
         /// <summary>
         /// 获取某个屏体下所有的扫描板
@@ -140,6 +135,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="scanBp"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.6.cs holds fuller
         internal static int GetReadScanBdInfoLength(ScanBoardProperty scanBp)
         {
             int readScanBdInfoLen = 256;
@@ -152,6 +148,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return readScanBdInfoLen;
         }
+#endif
 
 
         /// <summary>
@@ -332,6 +329,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="ledDisplay"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
         internal static bool ReadXbitSwitchStatue(ILCTServerBaseProxy serverProxy, string selectedPortName, ILEDDisplayInfo ledDisplay)
         {
             bool isMirrorX = false;
@@ -622,6 +620,7 @@ namespace SyveTra.GigabitSystem.UI
             pixelArea.EndPixelCol = (int)EndPixelCol;
             pixelArea.EndPixelRow = (int)EndPixelRow;
         }
+#endif
 
         /// <summary>
         /// 获取扫描板信息
@@ -669,6 +668,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
 
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
         private static int BytesToInt(byte[] bytesData)
         {
             int result = 0;
@@ -703,6 +703,7 @@ namespace SyveTra.GigabitSystem.UI
                 strVerInfo = strVerInfo.Remove(strVerInfo.Length - 1);
             return strVerInfo;
         }
+#endif
 
         /// <summary>
         /// 获取扫描板名称
@@ -734,6 +735,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="remark"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
         private static string GetScanBoardNameFromRemakInfo(string remark)
         {
             string str = "";
@@ -748,6 +750,7 @@ namespace SyveTra.GigabitSystem.UI
                 str = remark.Substring((nIndex1 + 1), nIndex - nIndex1 - 1);
             return str;
         }
+#endif
 
         /// <summary>
         /// 发送器加速指令
@@ -792,6 +795,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="ledInfo"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
         internal static byte ReadCorrectionStateByteLow(ILCTServerBaseProxy serverProxy, string selectedPortName, ILEDDisplayInfo ledInfo)
         {
             byte result = 0;
@@ -832,5 +836,6 @@ namespace SyveTra.GigabitSystem.UI
             // Always turns acceleration on; the onOff argument is not passed through here.
             SenderSpeedUpInstruct(serverProxy, commPort, screenPortInfos, true);
         }
+#endif
     }
 }

@@ -8,14 +8,12 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using System.Threading;
-using SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor;
 using SyveTra.GigabitSystem.Assistant;
 using LCT.DataManager;
 using System;
 using System.Linq;
 using System.Text;
 using LCT.Utils.Helpers;
-using Evtavo.SmartCode.FindCode;
 using System.IO;
 using LCT.Utils.Models;
 
@@ -602,6 +600,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置发送卡校正加速
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.2.cs holds fuller
         internal static void SenderSpeedUpInstruct(ILCTServerBaseProxy serverProxy, string commPort, List<ScreenPortAddrInfo> screenPortInfos, bool onOff)
         {
             // Skipped only when second-generation speed-up is supported and the first generation
@@ -623,6 +622,7 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Info("开启发送卡校正加速失败：二代加速【"+ IsSupportSender(SenderFunctionList.CorrectionSpeedUpSecond)+ "】是否支持加速【"+ IsSupportSender(SenderFunctionList.CorrectionSpeedUp)+"】");
             }
         }
+#endif
 
         /// <summary>
         /// 读取低灰分段状态
@@ -755,6 +755,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 获取扫描板低灰校正等亮度模式
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.8.cs holds fuller
         internal static int GetBrightModel(ILCTServerBaseProxy serverProxy,  ScanBoardPosition scanBoardPosition, string selectedPortName)
         {
             byte[] data = GetBrightModel(serverProxy, selectedPortName, scanBoardPosition, true, (int)Equipment.Protocol.TGProtocol.AddressMapping.LowCorrectionModeAddr, 1);
@@ -838,6 +839,7 @@ namespace SyveTra.GigabitSystem.UI
             resultBuffer[0] |= (byte)(brightValue << 4);
             return (resultBuffer[0]);
         }
+#endif
 
         /// <summary>
         /// 下载低灰校正等亮度模式
@@ -854,6 +856,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 下载红色寄存器
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.8.cs holds fuller
         internal static bool SetRedGamma(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex,
             ushort scanBdIndex, bool isLast, byte[] data)
         {
@@ -879,6 +882,7 @@ namespace SyveTra.GigabitSystem.UI
             return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
                 (int)Equipment.Protocol.TGProtocol.AddressMapping.Scanner_GrayScaleBlueAddr, isLast == false ? "BlueGamma" : "BlueGamma_Complete", data);
         }
+#endif
 
         #endregion        
         #endregion

@@ -1,29 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Nova.Control.Customized;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Protocol;
 using System.Threading;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using Nova.Equipment.Protocol;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.Message.NetPackageDefine;
-using SyveTra.GigabitSystem.Message.Client;
 using SyveTra.Message.Client;
-using Nova.Correction.Common;
-using SyveTra.GigabitSystem.BrightnessLineCorrection;
 using Nova.Database;
 using SyveTra.GigabitSystem.Log;
-using LCTCommonUtils;
 using SyveTra;
 using System.Windows.Forms;
-using SyveTra.QuickAdjustLines;
-using GraphConvert;
-using SyveTra.GigabitSystem.BrightLineCorrection;
-using SyveTra.LCTCommon;
 using Nova.Windows.Forms;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -467,6 +458,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="scanBdIndex"></param>
         /// <param name="data"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.7.cs holds fuller
         internal static bool SetBrightMode(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex,
                                                      ushort scanBdIndex, bool isLast, byte[] data)
         {
@@ -475,6 +467,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return result;
         }
+#endif
 
         /// <summary>
         /// 下发扫描板_Red_Gamma

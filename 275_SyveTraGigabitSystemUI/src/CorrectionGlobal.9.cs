@@ -3,21 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using Drasato.Communication.Message.Serial;
 using SyveTra.Message.Client;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.Common;
 using RSG;
 using SyveTra.GigabitSystem.PollingScannerRegister;
-using ColorZoneForms.Correction;
-using SyveTra.GigabitSystem.Message;
 using System.Threading.Tasks;
-using Nova.Control.DataGridViewBaseEx;
-using SyveTra.GigabitSystem.UI.Language;
-using Nova.Window.FileMultiLanguageMgr;
 using System.Threading;
-using Nova.ErrorLog;
 using Nova.Lct.Framework.Common.Config;
 using Newtonsoft.Json;
 
@@ -29,7 +22,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 值：启用多层级校正时扫描次数：4、8、15
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.cs holds fuller
         internal static int MultiLightLayers_scan;
+#endif
 
         /// <summary>
         /// This returns the absolute gap between the two times as days, hours, minutes, seconds and
@@ -37,6 +32,7 @@ namespace SyveTra.GigabitSystem.UI
         /// gives 1 day, 1 hour, 1 minute, 1 second and 1 ms. It returns null only if an exception
         /// is caught.
         /// </summary>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.cs holds fuller
         internal static string DateDiff(DateTime DateTime1, DateTime DateTime2)
         {
             string dateDiff = null;
@@ -128,6 +124,7 @@ namespace SyveTra.GigabitSystem.UI
                 && (pack.CommResult == Nova.IO.Port.CommResults.None)
                 && (pack.AckCode == (byte)SyveTra.GigabitSystem.Common.AckCodes.LCTC_SUCCESS);
         }
+#endif
 
         /// <summary>
         /// 获取当前屏幕的发送卡端口等信息

@@ -7,33 +7,16 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Nova.Drawing;
-using SyveTra.Common.Utilities;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.Config;
-using SyveTra.GigabitSystem.CorrectionCoefAnalysis;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.CorrectionController;
-using SyveTra.GigabitSystem.CorrectionController.DataEx;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.NetCorrection;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.SiteManager;
-using SyveTra.GigabitSystem.Template;
-using SyveTra.GigabitSystem.TypeStandard;
-using SyveTra.GigabitSystem.UI.DataEx;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLines;
 using Nova.Message.Common;
-using Nova.Windows.ColorZoneForms;
-using Nova.Message.Common.PackBodyHandler;
 using LctServerBaseProxy = SyveTra.Message.Client.ILCTServerBaseProxy;
 using SyveTra.GigabitSystem.PollingScannerRegister;
-using SyveTra.Share.MessagePackets.PollingScannerRegisters;
 using Nova.Lct.Framework.Common.Config;
 using Nova.Correct.QuickViewCorrect;
-using SyveTra.GigabitSystem.Common.GlobalDefinition;
-using SyveTra.LedConfig;
 
 // ReSharper disable once CheckNamespace
 namespace SyveTra.GigabitSystem.UI
@@ -210,6 +193,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectedPortName"></param>
         /// <param name="screenPortInfos"></param>
         /// <returns></returns>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.9.cs holds fuller
         internal static bool GetSendCurrentSceenPartAddrInfo(ScreenOperationMode screenOperationMode, List<ILEDDisplayInfo> ledDisplayInfoList, List<PhysicalDisplayInfo> phyDisplayInfoList, int curScreenIndex, string selectedPortName, out Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
         {
             screenPortInfos = null;
@@ -283,6 +267,7 @@ namespace SyveTra.GigabitSystem.UI
                 isSingleCombScreen = true;
             }
         }
+#endif
 
 
         #region 保存处理
@@ -474,6 +459,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="selectAreaList">选中的部分区域信息(当isFullScreenSelected为false时必须传入此参数)</param>
         /// <param name="resultActions">通讯结果返回处理</param>
         /// <param name="tipStr">提示消息</param>
+#if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.9.cs holds fuller
         internal static void CommonSendEx(LctServerBaseProxy serverProxy, ScreenOperationMode screenOperationMode, List<ILEDDisplayInfo> ledDisplayInfoList, List<PhysicalDisplayInfo> phyDisplayInfoList, int curScreenIndex, string selectedPortName, List<Func<LctServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>> sendFuncList, List<object[]> exArgsList, bool isFullScreenSelected, List<ScanBoardSelectedAreaInfo> selectAreaList, Action<ResultData> resultActions, string tipStr = "")
         {
             Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos = null;
@@ -609,6 +595,7 @@ namespace SyveTra.GigabitSystem.UI
                 });
             });
         }
+#endif
 
         /// <summary>
         /// 情景模式下通用保存处理(有延时时间)

@@ -107,6 +107,13 @@ namespace SyveTra.GigabitSystem.UI
         /// 多层亮度粗调校正(MCU 3.18 Mars协议)
         /// </summary>
         MultiLayerBrightCorrectionAdjust = 8,
+        /// <summary>
+        /// 动态（自适应）校正；下一个编号
+        /// </summary>
+        DynamicCorrection = 9,
+        // Names the V4 coefficient database reads use for the brightness and multi-layer brightness coefficients.
+        BrightCoef = CommonCorrection,
+        BrightCoefMultiLayer = MultiLayerBrightCorrection,
     }
 
     public delegate void CoefTypeProcessingInfoEventHandler(object sender, CoefTypeProcessingInfoEventArgs e);

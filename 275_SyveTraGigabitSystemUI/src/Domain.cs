@@ -92,4 +92,9 @@ namespace SyveTra.GigabitSystem.UI
     {
         public MultiLayerBrightCorrectionCoef() : base(CoefType2.MultiLayerBrightCorrection) { }
     }
+
+    public class DynamicCorrectionCoef : BaseCoef
+    {
+        public DynamicCorrectionCoef() : base(CoefType2.DynamicCorrection) { }
+    }
 }

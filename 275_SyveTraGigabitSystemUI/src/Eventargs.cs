@@ -1,6 +1,4 @@
 using System;
-using Nova.Database.CoefsAccessor;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.UI

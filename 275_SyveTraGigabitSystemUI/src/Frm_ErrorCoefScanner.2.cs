@@ -16,12 +16,14 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Flash数据校验错误结果显示列表
         /// </summary>
+#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.cs holds fuller
         public List<Common.ErrorFlashCoefScannerInfo> ErrScannerList
         {
             get { return _errScannerList; }
             set { _errScannerList = value; }
         }
         private List<Common.ErrorFlashCoefScannerInfo> _errScannerList;//Flash数据校验错误结果显示列表
+#endif
 
         public Frm_ErrorCoefScanner()
         {
@@ -31,7 +33,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 表头
         /// </summary>
+#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.cs holds fuller
         private string[] _headText = {"发送卡", "网口", "接收卡", "FlashX坐标", "FlashY坐标", "Flash宽度", "Flash高度", "错误类型" };
+#endif
 
         /// <summary>
         /// 数据初始化，包括表格的初始化
@@ -63,6 +67,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         #region ILCTFunctionForm 成员
+#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.cs holds fuller
         public bool UpdateFont(System.Drawing.Font font)
         {
             FontAdjuster.UpdateCtrlFont(this, font);
@@ -137,6 +142,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
         #endregion
 
         /// <summary>
@@ -156,6 +162,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.cs holds fuller
         private void dataGridView_errCoefScanner_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Column 7 is the ErrorType column only while the designer column order stays as it
@@ -186,6 +193,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
     }
 }

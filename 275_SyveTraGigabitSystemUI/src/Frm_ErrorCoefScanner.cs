@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionController.Interface;
 using System.Collections;
 using LCT.Utils.Models;
 using SyveTra.Message.Client;
@@ -62,6 +61,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 初始化DataGridView控件表头及数据
         /// </summary>
+#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.2.cs holds fuller
         private void InitialGrid()
         {
             // Headers are copied only here at Load, so a later UpdateLanguage call changes
@@ -83,6 +83,7 @@ namespace SyveTra.GigabitSystem.UI
 
             bs_errorCoefScanner.ResetBindings(false);
         }
+#endif
 
         /// <summary>
         /// 根据字体定义控件最佳大小
@@ -170,11 +171,13 @@ namespace SyveTra.GigabitSystem.UI
             return true;
         }
 
+#if FRM_ERRORCOEFSCANNER_COPY // repeats members that Frm_ErrorCoefScanner.2.cs holds fuller
         private void Frm_ErrorCoefScanner_Load(object sender, EventArgs e)
         {
             InitialGrid();
             InitControls();
         }
+#endif
         private void InitControls()
         {
             // The checkbox is disabled when the function list is absent or lacks the flag.

@@ -1374,7 +1374,7 @@ namespace SyveTra.GigabitSystem.UI
                 _onMouseDown = onMouseDown;
             }
 
-            public bool PreFilterMessage(ref Message m)
+            public bool PreFilterMessage(ref System.Windows.Forms.Message m)
             {
                 // Client-area and non-client-area left, right and middle button-down messages. Any
                 // of these closes an open menu.

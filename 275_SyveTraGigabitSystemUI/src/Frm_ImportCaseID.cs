@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Windows = Nova.Windows;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -7,6 +7,7 @@ using Evtavo.Platform.DAL.Player.Access;
 using Nova.Lct.Framework.Common;
 using Nova.Control;
 using Nova.Resource.Language;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionController;
 using SyveTra.GigabitSystem.UI;
 using Nova.Windows.Forms;
 

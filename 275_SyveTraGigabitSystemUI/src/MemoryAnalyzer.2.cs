@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 
-using SyveTra.GigabitSystem.UI.CoefGroup;
 
 namespace SyveTra.GigabitSystem.UI
 {

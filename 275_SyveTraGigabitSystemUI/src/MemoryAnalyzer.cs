@@ -1,8 +1,6 @@
 using System;
 using Nova.Correct.CommonEnum;
-using Nova.Correction.ColorManager;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ScanBoardCapability;
 using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using System;
 
 namespace SyveTra.GigabitSystem.UI

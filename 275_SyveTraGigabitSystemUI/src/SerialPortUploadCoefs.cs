@@ -8,6 +8,8 @@ using Nova.Message.Common;
 using Nova.IO.Port;
 using Nova.Equipment.Protocol;
 using SyveTra.GigabitSystem.Common;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {

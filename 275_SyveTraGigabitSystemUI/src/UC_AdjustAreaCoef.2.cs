@@ -12,7 +12,6 @@ using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.CoefGetNew;
-using SyveTra.GigabitSystem.UI.NewCorrectionForms.CorrectionColorManager;
 using SyveTra.GigabitSystem.UI.NewCorrectionForms.MultiLayerCoefAdjust;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
@@ -29,6 +28,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 黑场箱体位置信息
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         private ScannerCabinetCorrectLocationSize _scannerCabinetCorrectLocationSize;
 
         /// <summary>
@@ -126,6 +126,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 服务器代理
@@ -152,6 +153,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         [Browsable(false)]
         public string SelectedPortName
         {
@@ -265,6 +267,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             uc_DestSelect.SetScreenOperationMode();
         }
+#endif
 
         #region 处理格式转换模块的事件
         /// <summary>
@@ -272,6 +275,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="args"></param>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         public void OnCompletedGetCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
             if ((Nova.Equipment.Protocol.TGProtocol.CoefficientOperateResults.BeginCalculate != e.Result))
@@ -346,9 +350,11 @@ namespace SyveTra.GigabitSystem.UI
         private void _ucCoefsAdjust_AdjustMatrixChangedEvent(object sender, MatrixLibrary.Matrix matrix)
         {
         }
+#endif
         #endregion
 
         #region 处理格式转换模块的事件
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         protected override void DviUploader_CoefUploadCompleted(object sender, CoefUploadCompletedEventArgs e)
         {
             // Upload completion can be raised from a worker thread, so the call is passed to the
@@ -445,6 +451,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
         #endregion
 
         /// <summary>
@@ -452,6 +459,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="hsTable"></param>
         /// <param name="hsProtocalTable"></param>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         public override void UpdateLanguage(Hashtable hsTable, Hashtable hsProtocalTable)
         {
             string strLanguage = "";
@@ -491,6 +499,7 @@ namespace SyveTra.GigabitSystem.UI
             crystalButton_nextStep.Text = strLanguage;
 
         }
+#endif
 
         /// <summary>
         /// 隐藏所有子控件
@@ -737,6 +746,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="errorMsg"></param>
         /// <returns></returns>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         private bool CheckGetDestAreaNew(out string errorMsg)
         {
             return uc_DestSelect.CheckUIValid(FunctionInterface.UC_AdjustAreaCoef, out errorMsg);
@@ -839,6 +849,7 @@ namespace SyveTra.GigabitSystem.UI
             IsExitUpload = true;
             CloseProcessForm(DialogResult.Cancel);
         }
+#endif
 
         /// <summary>
         /// 回读箱体ID
@@ -1114,6 +1125,7 @@ namespace SyveTra.GigabitSystem.UI
             Disposed += UC_AdjustAreaCoef_Disposed;
         }
 
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         void UC_AdjustAreaCoef_Disposed(Object sender, EventArgs e)
         {
             uc_DestSelect.DisposeLEDSelected();
@@ -1162,6 +1174,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             uc_DestSelect.UC_SelectOperatedArea_KeyDown(sender, e);
         }
+#endif
         #endregion
 
         #region comboBox_CoefType        
@@ -1197,6 +1210,7 @@ namespace SyveTra.GigabitSystem.UI
         /// The combobox index maps to the item order added in InitCoefTypeCombox. Index 2 exists
         /// only when multi-layer is supported, and -1 falls back to normal.
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         private CoefType GetCoefType()
         {
             CoefType coefType;
@@ -1241,9 +1255,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             InitUCDestSelectVis(GetCoefType());
         }
+#endif
         #endregion
 
         #region 多层调整校正系数处理
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         internal void AdjustCoefs(int currentLayer, MultiLayerCoefType layerEnum)
         {
             if (!BeforeAdjustWorkChecked(currentLayer, layerEnum))
@@ -1285,6 +1301,7 @@ namespace SyveTra.GigabitSystem.UI
             uC_CoefAdjustNew.GammaAdjust = gammaAdjust;
             return true;
         }
+#endif
 
         void bWorker_DoWork_Adjust(object sender, DoWorkEventArgs e)
         {
@@ -1425,6 +1442,7 @@ namespace SyveTra.GigabitSystem.UI
             list.ReturnAdjustCoefsResult(_isAdjustCoefsFailed);
         }
 
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         private void ResetProperty(string key)
         {
             Dictionary<byte, List<BaseCoef>> value;
@@ -1485,11 +1503,13 @@ namespace SyveTra.GigabitSystem.UI
                 _adjustCoefsDic.Add(item.Key, baseCoef1);
             }
         }
+#endif
 
         #region 在主窗体的微调模式下上传调整系数
         /// <summary>
         /// 脚本用
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.cs holds fuller
         public void UploadCoef()
         {
             // Application.DoEvents keeps the UI message loop running, so the posted completion
@@ -1512,6 +1532,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             uc_StartUploadCoefs.crystalButton_saveCoefs_Click(null, null);
         }
+#endif
 
         #endregion
 

@@ -28,6 +28,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Wizard steps in order. MultiLayer goes from GetDestArea straight to Adjust and finishes
         /// there; LowLum uses GetCoefs for fine-tuning and then Apply.
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         enum AdjustCoefsStep
         {
             GetDestArea,
@@ -35,6 +36,7 @@ namespace SyveTra.GigabitSystem.UI
             Adjust,
             Apply,
         }
+#endif
         ILEDDisplayInfo _ledDisplayInfo = null;
         private string _headText = string.Empty;             // UC标题
         ScannerCabinetCorrectLocationSize _scannerCabinetCorrectLocationSize;
@@ -384,6 +386,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Also hides the coefficient-type selector; it reappears only on the area-selection step,
         /// so the type cannot change once the wizard has moved on.
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private void HideAllCtrl()
         {
             uc_DestSelect.Visible = false;
@@ -396,8 +399,10 @@ namespace SyveTra.GigabitSystem.UI
             comboBox_CoefType.Visible = false;
             uC_CoefAdjustNew.Visible = false;
         }
+#endif
 
         AdjustCoefsStep CurStep = AdjustCoefsStep.GetDestArea;
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private void SetNextStep()
         {
             string msg = "";
@@ -548,6 +553,7 @@ namespace SyveTra.GigabitSystem.UI
 
             }
         }
+#endif
 
         /// <summary>
         /// Multi-layer skips the mode and fine-tuning steps. The button shows Finish and CurStep
@@ -634,6 +640,7 @@ namespace SyveTra.GigabitSystem.UI
         /// entry is built for the current display and port. Any other mode returns true with a null
         /// dictionary.
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private bool GetSelectArea(out Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> selectedDic)
         {
             selectedDic = null;
@@ -658,6 +665,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return bRes;
         }
+#endif
 
         private bool CheckGetDestAreaNew(out string errorMsg)
         {
@@ -812,6 +820,7 @@ namespace SyveTra.GigabitSystem.UI
         /// reply on one shared ManualResetEvent, and writes the results into that board's
         /// ScanBoardInfo.
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private void GetScannerID(object selectedAreaInfo)
         {
             try
@@ -965,6 +974,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         #region 窗体交换
 
@@ -973,6 +983,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Normal returns to Adjust and LowLum to fine-tuning; from Adjust, MultiLayer returns
         /// straight to area selection, mirroring the forward jump.
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private void SetLastStep()
         {
             HideAllCtrl();
@@ -1020,6 +1031,7 @@ namespace SyveTra.GigabitSystem.UI
                 crystalButton_lastStep.Visible = false;
             }
         }
+#endif
 
         /// <summary>
         /// Also resets the Next caption, which the multi-layer path had set to Finish.
@@ -1041,6 +1053,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Only these three controls are toggled, matched by Name. uc_AdjustMode, uc_CoefsAdjust
         /// and uC_CoefAdjustNew are left as they are, so callers hide those with HideAllCtrl first.
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private void ShowOnlyOne(Control control)
         {
             Control[] controlArray = new Control[] { uc_FinetuningCoef, uc_DestSelect, uc_StartUploadCoefs };
@@ -1056,9 +1069,11 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         #endregion 窗体交换
 
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private void UC_AdjustAreaCoef_Load(object sender, EventArgs e)
         {
             InitUI();
@@ -1068,6 +1083,7 @@ namespace SyveTra.GigabitSystem.UI
             // here only if the panel was loaded.
             this.Disposed += new EventHandler(UC_AdjustAreaCoef_Disposed);
         }
+#endif
 
         private void UC_AdjustAreaCoef_Disposed(object sender, EventArgs e)
         {
@@ -1125,6 +1141,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         #region 全灰阶校正
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private void InitCoefTypeCombox()
         {
             var corStr = CustomTransform.GetLanguageStringDefault("CorrectTypeStrCommon", Frm_CorrectionConfig.HsLangTable, "正常系数");
@@ -1142,6 +1159,7 @@ namespace SyveTra.GigabitSystem.UI
 
             InitUCDestSelectVis(GetCoefType());
         }
+#endif
 
         /// <summary>
         /// Maps the combo index to a type: 0 Normal, 1 LowLum, 2 MultiLayer. Index 2 exists only
@@ -1245,6 +1263,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Runs off the UI thread, so UI changes are posted with BeginInvoke. A single-layer run
         /// adjusts one key; H_And_L_Layer runs the L and H passes in turn.
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         private void bWorker_DoWork_Adjust(object sender, DoWorkEventArgs e)
         {
             string str = "";
@@ -1364,6 +1383,7 @@ namespace SyveTra.GigabitSystem.UI
 
             (this.Controls.Find("uc_CoefAdjustNew", true)[0] as UC_CoefAdjustNew).ReturnAdjustCoefsResult(_isAdjustCoefsFailed);
         }
+#endif
 
         /// <summary>
         /// 重置绑定之前读回的系数，在上传时再做绑定
@@ -1728,6 +1748,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 服务代理对象
         /// </summary>
+#if UC_ADJUSTAREACOEF_COPY // repeats members that UC_AdjustAreaCoef.2.cs holds fuller
         [Browsable(false)]
         public ILCTServerBaseProxy ServerProxy
         {
@@ -1747,6 +1768,7 @@ namespace SyveTra.GigabitSystem.UI
 
             }
         }
+#endif
 
         [Browsable(false)]
         public string SelectedPortName

@@ -5,8 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.UALControl;
-using SyveTra.GigabitSystem.UI.UALResource;
+using Windows = Nova.Windows;
 
 namespace SyveTra.GigabitSystem.UI
 {

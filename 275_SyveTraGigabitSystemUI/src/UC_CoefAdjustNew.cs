@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Nova.Control.Panel;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
-using Nova.Lct.Framework.Common.Helper;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -9,6 +9,7 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Database = Nova.Database;
 
 namespace SyveTra.GigabitSystem.UI
 {

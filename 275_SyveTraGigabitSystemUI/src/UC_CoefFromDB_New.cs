@@ -10,36 +10,21 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Correction.Service;
-using CorrectionCoefAnalysis;
-using CorrectionCoefAnalysis.CorrectionV4;
 using MatrixEx;
-using Nova.Common;
 using Nova.Control;
 using SyveTra.CorrectionProtocol;
-using SyveTra.CorrectionProtocol.Packet_Sender;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.method;
-using SyveTra.GigabitSystem.Settings;
-using SyveTra.GigabitSystem.Conf;
 using SyveTra.GigabitSystem.UI.NewCorrectionForms;
-using SyveTra.GigabitSystem.UI.新校正页面;
 using Nova.Lct.DataManager;
 using Nova.Lct.Framework.Common.Config;
-using Nova.Lct.Framework.Common.Lang;
 using Nova.Lct.Framework.Global;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.Log;
-using RSG.Promise;
-using Nova.Control.Util;
 using Nova.Database;
 using Nova.Drawing;
-using SyveTra.GigabitSystem.AsySysFormattor;
-using SyveTra.GigabitSystem.CorrectionController;
-using SyveTra.GigabitSystem.Message;
-using SyveTra.GigabitSystem.ScanBoardCapability;
 using Nova.Windows.Forms;
 using Lx.CSharp.Common.Database;
+using Database = Nova.Database;
 
 namespace SyveTra.GigabitSystem.UI
 {

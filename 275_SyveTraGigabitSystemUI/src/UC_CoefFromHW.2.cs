@@ -7,11 +7,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ScreenView;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLine;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Drawing;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 
 namespace SyveTra.GigabitSystem.UI
@@ -21,11 +20,13 @@ namespace SyveTra.GigabitSystem.UI
     /// </summary>
     public partial class UC_CoefFromHW : UC_CorrectionBase
     {
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         ILEDDisplayInfo _ledDisplayInfo = null;
         /// <summary>
         /// 读取成功后的回调函数，调用者订阅此事件，以便获得读取的控制器系数值
         /// </summary>
         public event CompletedCoefsEventHandler CompletedGetCoefsEvent;
+#endif
 
         /// <summary>
         /// 获得或者设置要从该显示屏读取系数值
@@ -53,6 +54,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         NSCardType _nsCardType = NSCardType.kUnkonwn;
         /// <summary>
         /// 实质上，通过此属性，设置要读取的板子类型
@@ -72,17 +74,21 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
         #region 构造函数
         /// <summary>
         /// 构造函数
         /// </summary>
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         public UC_CoefFromHW()
         {
             InitializeComponent();
         }
+#endif
         #endregion
 
         #region 对外属性、方法
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         private List<ScanBoardSelectedAreaInfo> _selectAreaInfoList = null;//选择的区域
         private int _curSelectedArea = 0;//当前读到的第N个
         private int _selectedAreaCount = 0;
@@ -164,6 +170,7 @@ namespace SyveTra.GigabitSystem.UI
                 _selectAreaInfoList = null;
             }
         }
+#endif
 
         /// <summary>
         /// 获取选择的模组
@@ -195,6 +202,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 设置当前处理的模组
         /// </summary>
         /// <param name="selectAreaInfoList"></param>
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         public void SetSelectAreaInfoList(List<ScanBoardSelectedAreaInfo> selectAreaInfoList)
         {
             // Restarts at the first area so a new batch never continues an old index.
@@ -276,6 +284,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             uC_ScreenAreaAcquirer_screenInfo.CloseFrmSelectOnScreen();
         }
+#endif
         #endregion
 
         #region 重载父类方法
@@ -303,11 +312,13 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="hsTable"></param>
         /// <param name="hsProtocalTable"></param>
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         public override void UpdateLanguage(Hashtable hsTable, Hashtable hsProtocalTable)
         {
             base.UpdateLanguage(hsTable, hsProtocalTable);
             this.uC_ScreenAreaAcquirer_screenInfo.UpdateLanguage(hsTable, hsProtocalTable);
         }
+#endif
 
         /// <summary>
         /// 获取所选中区域系数
@@ -349,6 +360,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender">发送消息的事件</param>
         /// <param name="percent">进度条百分比</param>
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         protected override void OnReadCoefsPercentChanged(object sender, int percent)
         {
             base.OnReadCoefsPercentChanged(sender, percent);
@@ -397,6 +409,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.GetNextSelectedHWCoefs();
             } 
         }
+#endif
         #endregion
         /// <summary>
         /// 完成从硬件中读取数据
@@ -416,7 +429,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         private System.ComponentModel.IContainer components = null;
+#endif
 
         /// <summary> 
         /// 释放所有正在使用的资源。
@@ -466,7 +481,9 @@ namespace SyveTra.GigabitSystem.UI
 
         #endregion
 
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.cs holds fuller
         private UC_ScreenAreaAcquirer uC_ScreenAreaAcquirer_screenInfo;
+#endif
 
     }
 }

@@ -4,28 +4,21 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using LedDisplayInvoke;
 using Nova.Control;
 using Nova.Drawing;
-using SyveTra.GigabitSystem.BrightDarkLineFileOperate;
-using SyveTra.GigabitSystem.Coefficient;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Database;
-using SyveTra.GigabitSystem.Global;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Matrix;
-using SyveTra.GigabitSystem.MultiLayerCorrectionFileOperate;
-using SyveTra.GigabitSystem.SiteManage;
-using SyveTra.GigabitSystem.UI.Cabinet;
 using Nova.Windows.Forms;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// 从硬件读取系数控件
     /// </summary>
-    public class UC_CoefFromHW : UC_CorrectionBase
+    public partial class UC_CoefFromHW : UC_CorrectionBase
     {
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
         public SyveTra.GigabitSystem.Common.ILEDDisplayInfo LEDDisplayInfo
         {
             get
@@ -46,6 +39,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 当前屏的硬件类型【给topology测试时候用】
@@ -71,6 +65,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 完成读取系数事件
         /// </summary>
         public event CompletedCoefsEventHandler CompletedGetCoefsEvent;
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
         private void OnCompletedGetCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
             if (CompletedGetCoefsEvent != null)
@@ -78,6 +73,7 @@ namespace SyveTra.GigabitSystem.UI
                 CompletedGetCoefsEvent(sender, e);
             }
         }
+#endif
 
         #region 成员变量
         /// <summary>
@@ -200,6 +196,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //获取选中区域信息
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
         public List<ScanBoardSelectedAreaInfo> GetSelectAreaInfoList()
         {
             List<ScanBoardSelectedAreaInfo>  selectAreaInfoList = new List<ScanBoardSelectedAreaInfo>();
@@ -218,6 +215,7 @@ namespace SyveTra.GigabitSystem.UI
             return selectAreaInfoList;
             
         }
+#endif
         public void SetSelectAreaInfoList(List<ScanBoardSelectedAreaInfo> selectAreaInfoList)
         {
             // Copies into a new list so that later changes to the caller's list do not move the
@@ -313,6 +311,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 读取系数完成时发生
         /// </summary>
         /// <param name="readRes">是否读取成功</param>
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
         protected override void OnCompleteReadCoefs(bool readRes, List<WriteCoefficientInfo> readCoefInfo)
         {
             // A failed read reports HW_READCOEFSERROR with no data. Only success passes
@@ -324,6 +323,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.SUCCEED, readCoefInfo, null));
         }
+#endif
 
         public override void UpdateLanguage(System.Collections.Hashtable hsTable, System.Collections.Hashtable hsProtocalTable)
         {
@@ -446,6 +446,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
 
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -454,6 +455,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
 
         #region - 窗体设计器生成的代码 -
 
@@ -462,6 +464,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary> 
         /// 初始化组件
         /// </summary>
+#if UC_COEFFROMHW_COPY // repeats members that UC_CoefFromHW.2.cs holds fuller
         private void InitializeComponent()
         {
             this.uC_ScreenAreaAcquirer_screenInfo = new UC_ScreenAreaAcquirer();
@@ -486,6 +489,7 @@ namespace SyveTra.GigabitSystem.UI
             this.Size = new System.Drawing.Size(669, 479);
             this.ResumeLayout(false);
         }
+#endif
 
         private UC_ScreenAreaAcquirer uC_ScreenAreaAcquirer_screenInfo;//声明设计控件
 

@@ -1,6 +1,6 @@
 namespace SyveTra.GigabitSystem.UI
 {
-    partial class UC_CoefsSource_Old
+    partial class UC_CoefsSource
     {
         /// <summary>
         /// 设计器所需的变量。
@@ -217,7 +217,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #endregion
 
-        private UC_CoefFromDB                                           uC_CoefFromDB_coef;
+        private UC_CoefFromDB_New                                         uC_CoefFromDB_coef;
         private Nova.Control.Panel.SeperatePanel seperatePanel_coefsSource;
         private System.Windows.Forms.Panel panel_modeSelected;
         private System.Windows.Forms.RadioButton radioButton_HW;

@@ -10,13 +10,14 @@ using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
 
 using MatrixLibrary;
+using SyveTra.LctCommon;
 
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// 系数来源，可以是硬件、数据库、周围同模块灯板、周围模块，自身的校正系数
     /// </summary>
-    public partial class UC_CoefsSource_Old : UC_CorrectionBase
+    public partial class UC_CoefsSource : UC_CorrectionBase
     {
         #region 成员变量
 
@@ -244,7 +245,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 默认构造函数
         /// </summary>
-        public UC_CoefsSource_Old()
+        public UC_CoefsSource()
         {
             InitializeComponent();
             // The database sub-panel is built in code, not by the designer, so it must be created
@@ -261,7 +262,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void InitCoefFromDB()
         {
-            uC_CoefFromDB_coef = new UC_CoefFromDB();
+            uC_CoefFromDB_coef = new UC_CoefFromDB_New();
             uC_CoefFromDB_coef.AutoScroll = true;
             uC_CoefFromDB_coef.BackColor = System.Drawing.Color.AliceBlue;
             uC_CoefFromDB_coef.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -856,6 +857,48 @@ namespace SyveTra.GigabitSystem.UI
             NearScanBd = 2,
             NearModule = 3,
             SelfCoef = 4,
+        }
+
+        #endregion
+
+        #region 系数文件（数据库页 UC_CoefFromDB_New）
+
+        /// <summary>
+        /// 数据库页是否显示“发送 FF”
+        /// </summary>
+        public void IsVisibleSendFF()
+        {
+            uC_CoefFromDB_coef.IsVisibleSendFF();
+        }
+
+        public BaseCoef GetBrightDarkLineCoefsFromFile(byte layerIndex, List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo)
+        {
+            return uC_CoefFromDB_coef.GetBrightDarkLineCoefsFromFile(layerIndex, selectScanbdAreaInfos, ledScreenInfo);
+        }
+
+        public BaseCoef GetCommonCorrectionCoefsFromFile(byte layerIndex, List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo)
+        {
+            return uC_CoefFromDB_coef.GetCommonCorrectionCoefsFromFile(layerIndex, selectScanbdAreaInfos, ledScreenInfo);
+        }
+
+        public BaseCoef GetLowLumCorrectionCoefsFromFile(byte layerIndex, List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo)
+        {
+            return uC_CoefFromDB_coef.GetLowLumCorrectionCoefsFromFile(layerIndex, selectScanbdAreaInfos, ledScreenInfo);
+        }
+
+        public int GetMultiLayerCorrectionCoefsFromFile(ref MultiLayerAreaCoefFileHeader multiLayerAreaCoefFileHeader, ref MultiLayerBrightCorrectionCoef multiLayerBrightCoef, ref CommonCorrectionCoef commonCorrectionCoef, List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo = null)
+        {
+            return uC_CoefFromDB_coef.GetMultiLayerCorrectionCoefsFromFile(ref multiLayerAreaCoefFileHeader, ref multiLayerBrightCoef, ref commonCorrectionCoef, selectScanbdAreaInfos, ledScreenInfo);
+        }
+
+        public int GetMultiLayerCorrectionCoefsFromFile(ref MultiLayerBrightCorrectionCoef multiLayerBrightCoef, ref CommonCorrectionCoef commonCorrectionCoef, List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo = null)
+        {
+            return uC_CoefFromDB_coef.GetMultiLayerCorrectionCoefsFromFile(ref multiLayerBrightCoef, ref commonCorrectionCoef, selectScanbdAreaInfos, ledScreenInfo);
+        }
+
+        public int GetDynamicCoefsFromFile(ref DynamicAreaCoefFileHeader dynamicAreaCoefFileHeader, ref DynamicCorrectionCoef dynamicCoef, ref CommonCorrectionCoef commonCorrectionCoef, List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo = null)
+        {
+            return uC_CoefFromDB_coef.GetDynamicCoefsFromFile(ref dynamicAreaCoefFileHeader, ref dynamicCoef, ref commonCorrectionCoef, selectScanbdAreaInfos, ledScreenInfo);
         }
 
         #endregion

@@ -5,15 +5,13 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
-using GenericAssembly;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.ProtocolEnum.TGProtocol.DataClass;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.DataClass;
-using Nova.Log;
 using Nova.Resource.Language;
 using Nova.Database;
 using System.Threading;
+using Windows = Nova.Windows;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -123,7 +121,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (strTag == "SetCoefficientStore2SpiFlash_Complete")
                 {
                     string res = Frm_CorrectionConfig.GetLanguageInfo("SaveCofeSuccess");
-                    ShowCustomMessage(this.ParentForm, res, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Info);
+                    ShowCustomMessage(this.ParentForm, res, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Info);
                 }
             }
             else
@@ -134,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     string res = Frm_CorrectionConfig.GetLanguageInfo("SaveCofeFail");
 
-                    ShowCustomMessage(this.ParentForm, res, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Error);
+                    ShowCustomMessage(this.ParentForm, res, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
                 }
             }
         }
@@ -142,9 +140,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 单线程模式下，调用这个方法
         /// </summary>
-        private delegate void ShowCustomMessageDele(Form parent, string sMsg, string sTitle, MessageBoxButtons Button, Windows.Forms.MessageBoxIconType messageType);
+        private delegate void ShowCustomMessageDele(Form parent, string sMsg, string sTitle, MessageBoxButtons Button, Nova.Windows.Forms.MessageBoxIconType messageType);
 
-        private void ShowCustomMessage(Form parent, string sMsg, string sTitle, MessageBoxButtons Button, Windows.Forms.MessageBoxIconType messageType)
+        private void ShowCustomMessage(Form parent, string sMsg, string sTitle, MessageBoxButtons Button, Nova.Windows.Forms.MessageBoxIconType messageType)
         {
             // The message box must be shown on the UI thread. Calls from the communication or
             // upload threads re-enter this method through Invoke.
@@ -169,11 +167,11 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 string res = "";
-                Windows.Forms.MessageBoxIconType iconType = Windows.Forms.MessageBoxIconType.Info;
+                Nova.Windows.Forms.MessageBoxIconType iconType = Nova.Windows.Forms.MessageBoxIconType.Info;
                 if (args.Result != CoefUploadResult.Success)
                 {
                     res = Frm_CorrectionConfig.GetLanguageInfo("CofesUploadFail");
-                    iconType = Windows.Forms.MessageBoxIconType.Error;
+                    iconType = Nova.Windows.Forms.MessageBoxIconType.Error;
                 }
                 else
                 {
@@ -202,10 +200,10 @@ namespace SyveTra.GigabitSystem.UI
             // This sorts the caller's list in place, so the caller sees the new order.
             // WriteCoefficientInfo must be comparable or Sort throws.
             infoList.Sort();
-            List<Correction.UI.ZoneCoefs> zoneCoefsList = new List<Correction.UI.ZoneCoefs>();
+            List<Nova.Correction.UI.ZoneCoefs> zoneCoefsList = new List<Nova.Correction.UI.ZoneCoefs>();
             for (int i = 0; i < infoList.Count; i++)
             {
-                List<Correction.UI.PixelCoefs> pixelCoefsList = new List<Correction.UI.PixelCoefs>();
+                List<Nova.Correction.UI.PixelCoefs> pixelCoefsList = new List<Nova.Correction.UI.PixelCoefs>();
                 ushort[] coefs = infoList[i].Coefficient;
                 for (int j = 0; j < coefs.Length; )
                 {
@@ -215,14 +213,14 @@ namespace SyveTra.GigabitSystem.UI
                     // crystalButton_sendCoef_Click keeps the same layout. A Coefficient length
                     // that is not a multiple of 9 throws IndexOutOfRangeException on the last
                     // partial pixel.
-                    Correction.UI.PixelCoefs pixelCoefs = new Correction.UI.PixelCoefs(
+                    Nova.Correction.UI.PixelCoefs pixelCoefs = new Nova.Correction.UI.PixelCoefs(
                          coefs[j + 0], coefs[j + 3], coefs[j + 6],
                         coefs[j + 1], coefs[j + 4], coefs[j + 7],
                        coefs[j + 2], coefs[j + 5], coefs[j + 8]);
                     j += 9;
                     pixelCoefsList.Add(pixelCoefs);
                 }
-                Correction.UI.ZoneCoefs zoneCoef = new Correction.UI.ZoneCoefs(infoList[i].areaRect, pixelCoefsList);
+                Nova.Correction.UI.ZoneCoefs zoneCoef = new Nova.Correction.UI.ZoneCoefs(infoList[i].areaRect, pixelCoefsList);
                 zoneCoefsList.Add(zoneCoef);
             }
             this.colorManagement_colorManager.SetZoneCoefs(zoneCoefsList);
@@ -326,7 +324,7 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_sendCoef_Click(object sender, EventArgs e)
         {
             //获取学校控件中的区域系数列表
-            List<Correction.UI.ZoneCoefs> coefsList;
+            List<Nova.Correction.UI.ZoneCoefs> coefsList;
             colorManagement_colorManager.GetZoneCoefs(out coefsList);
 
             List<WriteCoefficientInfo> infoList = new List<WriteCoefficientInfo>();
@@ -345,7 +343,7 @@ namespace SyveTra.GigabitSystem.UI
                     res = "请选择首先要操作的区域，然后获取该区域的校正数据！";
                 }
 
-                ShowCustomMessage(this.ParentForm, res, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Error);
+                ShowCustomMessage(this.ParentForm, res, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
                 return;
             }
 
@@ -356,7 +354,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 //系数
                 int coefNum = coefsList[i].CoefsList.Count;
-                List<Correction.UI.PixelCoefs> pixelCoefsList = coefsList[i].CoefsList;
+                List<Nova.Correction.UI.PixelCoefs> pixelCoefsList = coefsList[i].CoefsList;
 
                 // The array packs 9 ushorts per pixel in the order Rr, Rg, Rb, Gr, Gg, Gb, Br, Bg,
                 // Bb. For example, 4 pixels give 36 entries, and pixel 2 uses indices 18 to 26.
@@ -459,7 +457,7 @@ namespace SyveTra.GigabitSystem.UI
             this._serverProxy.SendRequestWriteData(package);
         }
 
-        private void ColorManager_ManualAdjustColorChangedEvent(object sender, Correction.UI.ColorChangedEventArgs LedColor)
+        private void ColorManager_ManualAdjustColorChangedEvent(object sender, Nova.Correction.UI.ColorChangedEventArgs LedColor)
         {
         }
 
@@ -576,9 +574,9 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         private System.Windows.Forms.Panel panel_colorLayout;
-        private Control.CrystalButton crystalButton_saveToHW;
-        private Control.CrystalButton crystalButton_sendCoef;
-        private Correction.UI.UC_ColorManager colorManagement_colorManager;
+        private Nova.Control.CrystalButton crystalButton_saveToHW;
+        private Nova.Control.CrystalButton crystalButton_sendCoef;
+        private Nova.Correction.UI.UC_ColorManager colorManagement_colorManager;
 
     }
 }

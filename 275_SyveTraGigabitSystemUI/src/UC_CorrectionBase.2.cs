@@ -11,19 +11,11 @@ using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Correction.UI;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using Formatter;
-using ModluesProcesser;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsySysFormattor;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.NetCorrection;
-using FileHelper;
 using Nova.Windows.Forms;
 
-using Nova.DrawingEx;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.LctCommon;
@@ -32,30 +24,25 @@ using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Coefficient;
 using Evtavo.Platform.DAL.Player.Access;
 using BrightDarkLineFileOperate;
-using Models;
 using MultiLayerCorrectionFileOperate;
 using System.Configuration;
 using Nova.Database;
-using SyveTra.GigabitSystem.DataProcessor;
 using Nova.Correct.QuickViewCorrect;
 using Nova.Correct.CommonEnum;
 using System.Security.Authentication;
-using CorrectionAlgorithm;
 using GalaSoft.MvvmLight.Messaging;
-using FileMagicCorrectionLib;
-using LedConfigFile;
-using SyveTra.GigabitSystem.Base.Correction;
-using Nova.Control.File.FileName;
-using UI.Common;
 using ZoneCoefs = Nova.Coefficient.ZoneCoefs;
 using PixelCoefs = Nova.Coefficient.PixelCoefs;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 namespace SyveTra.GigabitSystem.UI
 {
-    public class UC_CorrectionBase : UserControl
+    public partial class UC_CorrectionBase : UserControl
     {
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         public List<WriteCoefficientInfo> cInfo;
 
         protected delegate DialogResult ShowCustomMessageBoxDele(Form parent, string msg, string title, MessageBoxButtons buttons, MessageBoxIconType icon);
+#endif
 
         public bool IsExitUpload
         {
@@ -78,6 +65,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region public and protected
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private int _maxScanBordCardArea;
         private int _scanBoardCount;
         private int _scanBoardCurrent;
@@ -143,6 +131,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 预计算延时时间
@@ -229,6 +218,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 服务器代理
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected ILCTServerBaseProxy _serverProxy = null;
 
         /// <summary>
@@ -263,9 +253,11 @@ namespace SyveTra.GigabitSystem.UI
         private NSCardType _nsCardType = NSCardType.Invalid;
 
         private SyveTra.GigabitSystem.Common.CoefType m_CoefType = CoefType.Common;
+#endif
 
         #region //回读单块校正系数
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected bool _isMultiLayerCommonFirst = false;
 
         /// <summary>
@@ -273,6 +265,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private ScanBoardSelectedAreaInfo _scanBoardAreaInfo = null;
         private bool isSuccess = true;
+#endif
 
 
         #endregion
@@ -288,6 +281,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 计算平均系数的接收卡区域集合
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private List<ScanBoardSelectedAreaInfo> _readAverMatrixList = null;
 
         /// <summary>
@@ -304,6 +298,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 区域ID号
         /// </summary>
         private int _areaID = 0;
+#endif
 
         #endregion
 
@@ -312,6 +307,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 读取的总字节数
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private int _totalCoefsBytes = 0;
 
         /// <summary>
@@ -334,9 +330,11 @@ namespace SyveTra.GigabitSystem.UI
         /// 每个接收卡要读取系数的信息记录的集合
         /// </summary>
         private List<ScannerReadCoefInfo> _sbCoefReadList = null;
+#endif
 
         #endregion
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private bool _isBusyReadingCoef = false;
         private bool _isReadingCoefComplete = true;
 
@@ -352,16 +350,21 @@ namespace SyveTra.GigabitSystem.UI
         private DVICoefficientUpload _dviUploader = null;       // 使用DVI上传
         private SerialPortUploadCoefs _serUploader = null;       // 使用串口上传
         protected UploadMode _uploadMode = UploadMode.SerialPort; // 上传模式
+#endif
 
         #region //给硬件写校正系数线程
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private Thread _writeCoefsThread = null;
+#endif
 
         #endregion
 
         #region
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected Form_ProcessingEx _processForm = null;
+#endif
 
         #endregion
 
@@ -369,6 +372,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region common
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private IContainer components;
 
         /// <summary>
@@ -614,6 +618,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         public delegate DialogResult SetProcCtrlTextDele(string text, bool showCancelButton);
+#endif
         /// <summary>
         /// Opens a modal progress dialog on the UI thread and blocks until it closes. Any previous
         /// dialog is closed with OK first. While disabled through SetProcCtrlEnable, it returns the
@@ -659,6 +664,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected virtual DialogResult SetProcCtrlText(string text, bool showCancelButton, Action<object, EventArgs> cancelAction)
         {
             if (!InvokeRequired)
@@ -724,6 +730,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         protected delegate void CloseProcessFormDele(DialogResult dlgRes);
+#endif
         protected virtual void CloseProcessForm(DialogResult dlgRes)
         {
             try
@@ -758,7 +765,9 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         public delegate void SetCompleteReadCoefDele();
+#endif
         /// <summary>
         /// Clears the busy, complete and cancel flags on the UI thread. It runs from every
         /// OnCompleteReadCoefs unless a subclass overrides that without calling base.
@@ -778,6 +787,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected virtual void OnCancelComplete()
         {
         }
@@ -787,6 +797,7 @@ namespace SyveTra.GigabitSystem.UI
         protected virtual void FrmProc_ExitEvent(object sender, EventArgs e)
         {
         }
+#endif
         #endregion
         #region 读取校正系数
 
@@ -827,6 +838,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Only the Average brush type is built. Any other type returns null, and passing that to
         /// BrushCoefs throws.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected CoefsBrush GetCoefsBrush(CoefsBrushType brushType, List<WriteCoefficientInfo> refCoefsList)
         {
             List<ZoneCoefs> refCoefsListTemp = new List<ZoneCoefs>();
@@ -904,6 +916,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return true;
         }
+#endif
         #endregion
 
         #region
@@ -914,6 +927,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="source"></param>
         /// <param name="dest"></param>
         /// <param name="matrix"></param>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected bool TransformAdjustMatrix(List<WriteCoefficientInfo> source, List<WriteCoefficientInfo> dest, out MatrixLibrary.Matrix matrix)
         {
             // This uses the Nova.Correction.UI coefficient types, not the aliased Nova.Coefficient
@@ -959,6 +973,7 @@ namespace SyveTra.GigabitSystem.UI
             colorManager.Dispose();
             return isConverd;
         }
+#endif
 
         /// <summary>
         /// 大屏幕全部系数在线调亮线
@@ -1074,6 +1089,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Results are clamped to at most 2660. Negative or non-finite values are not clamped; they
         /// go through the plain ushort cast.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private ushort GetMatrixResult(double matrixValue)
         {
             if (matrixValue > 2660)
@@ -1082,6 +1098,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return (ushort)matrixValue;
         }
+#endif
         #endregion
 
         /// <summary>
@@ -1112,6 +1129,7 @@ namespace SyveTra.GigabitSystem.UI
         /// The file extension picks the accessor. Any type other than NovaClb, including unknown
         /// ones, uses the SQLite handler and its password.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected ICabinetScreenAccessor GetDBOper(string fileName, out string passWord)
         {
             EnumFileType type = FileProperty.IsAllowedExtension(fileName);
@@ -1147,6 +1165,7 @@ namespace SyveTra.GigabitSystem.UI
                 RequestComplete(pack.PackResult, pack.CommResult, (AckResults)pack.AckCode, strTag, pack);
             }
         }
+#endif
 
         protected virtual void RequestComplete(PackageResults packageRes, Nova.IO.Port.CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
@@ -1491,6 +1510,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Bytes per pixel in hardware memory. Lowlum uses 8 at 16-bit coefficients and 4
         /// otherwise, MultiLayer uses 4 per uploaded layer, and common uses 32.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private int GetPointByte()
         {
             int pointToBytes = 0;
@@ -1571,6 +1591,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.OnCancelComplete();
             }
         }
+#endif
         #endregion
 
         #region //计算拉平矩阵
@@ -1578,6 +1599,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 读取回读亮区域的平均系数
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected virtual void ReadCoefsAverageMatrix(int areaID, List<ScanBoardSelectedAreaInfo> scanBoardAreaInfoList, CoefType selectCoefType = CoefType.Common)
         {
             _readAverMatrixList = scanBoardAreaInfoList;
@@ -1587,6 +1609,7 @@ namespace SyveTra.GigabitSystem.UI
 
             this.CaculateOneCoefsAverageMatrix(_readAverMatrixList[_curAverMatrixIndex]);
         }
+#endif
 
         private void CaculateOneCoefsAverageMatrix(ScanBoardSelectedAreaInfo scanBoardAreaInfo)
         {
@@ -1714,6 +1737,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 设置选中点亮区域的拉平系数矩阵
         /// </summary>
         /// <param name="coefsAverMatrix"></param>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected virtual void SetAreaAdjustMatrix(int ScanBoardCount, int iMaxScanBordArea, ScanBoardSelectedAreaInfo scanBoardAreaInfo, MatrixLibrary.Matrix matrix, string tag)
         {
             // An empty selection closes the progress form and warns the user. The counters are
@@ -1844,6 +1868,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             this.SetCompleteReadCoef();
         }
+#endif
 
         protected virtual void OnCompleteReadOneScanCoefs(bool res, List<WriteCoefficientInfo> readCoefInfo)
         { }
@@ -1851,12 +1876,15 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 回读矩阵完毕
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected virtual void OnCompleteReadAverageMatrix(int areaID, bool readRes, List<WriteCoefficientInfo> readCoefAverMatrix)
         { }
+#endif
         #endregion
 
         #region
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private void UC_CorrectionBase_Load(object sender, System.EventArgs e)
         {
             if (this.ParentForm != null)
@@ -1922,9 +1950,11 @@ namespace SyveTra.GigabitSystem.UI
             // that call throws.
             ResetProcCtrlText(strValue, _currentThreadParameters.IsShowCancelButton);
         }
+#endif
 
         #region //给接收卡写系数
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected class ThreadParameters
         {
             public List<ILEDDisplayInfo> ledDisplayList;
@@ -1963,6 +1993,7 @@ namespace SyveTra.GigabitSystem.UI
                 this._serUploader.StartUpload(paras.ledDisplayList, paras.screenIndex, cInfo, paras.CurrCoefType);
             }
         }
+#endif
         #endregion
 
         #endregion
@@ -1972,6 +2003,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Upload kind split between DVI and serial for low-brightness coefficients.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private enum CoefUploadType
         {
             Common = 0,
@@ -1988,6 +2020,7 @@ namespace SyveTra.GigabitSystem.UI
             public int RectInSBIndex;
             public int CutMapInSbIndex;
         }
+#endif
 
         #region 扫描板要读取系数信息的存储
 
@@ -1996,13 +2029,16 @@ namespace SyveTra.GigabitSystem.UI
             /// <summary>
             /// 扫描板的路数信息
             /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
             public ScanBoardRegionInfo ScanBoardInfo;
 
             public Point ScanBdPosInScreen;
 
             public List<ScanBoardPartInfo> ScanBoardPartInfoList = new List<ScanBoardPartInfo>();
+#endif
         }
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected class ScanBoardPartInfo
         {
             public Rectangle SanBoardPart;
@@ -2011,15 +2047,19 @@ namespace SyveTra.GigabitSystem.UI
 
             public List<ScanBoardSubPartInfo> ScanBoardSubPartInfoList = new List<ScanBoardSubPartInfo>();
         }
+#endif
 
         protected class ScanBoardSubPartInfo
         {
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
             public CutMapInfo CutMap;
 
             public byte[] Coefs;
+#endif
         }
         #endregion
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected virtual void ParentForm_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
@@ -2037,13 +2077,16 @@ namespace SyveTra.GigabitSystem.UI
         protected virtual void OnReadCoefsScanBoardCompleted(object sender, bool isCompleted)
         {
         }
+#endif
 
         public delegate void CoefsBrushCompleteDelegate();
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         public enum CoefsBrushType
         {
             Average = 0,
         }
+#endif
         #endregion
 
         #region 操作的哪一部分
@@ -2067,6 +2110,7 @@ namespace SyveTra.GigabitSystem.UI
         }
         #endregion
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private delegate void CloseProcFormDele();
 
         private delegate void ResetProcessFormTextDele(string msg);
@@ -2074,12 +2118,14 @@ namespace SyveTra.GigabitSystem.UI
         private delegate void ShowProcessFormDele(string msg, bool isShowCancelButton);
 
         private delegate void ShowMessageBoxDel();
+#endif
         #region //遮罩层
 
         /// <summary>
         /// Always replaces the form with a new one and shows it modally; a live form is disposed
         /// first. Unlike SetProcCtrlText, no exit handler is attached.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected virtual void ShowProcessForm(string msg, bool isShowCancelButton)
         {
             if (!InvokeRequired)
@@ -2207,6 +2253,7 @@ namespace SyveTra.GigabitSystem.UI
                 CustomMessageBox.ShowCustomMessageBox(ParentForm, strValue, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
             }
         }
+#endif
         #endregion
 
         #region //多区域拉平系数回读过程
@@ -2225,6 +2272,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 清理所有正在使用的资源。
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -2233,6 +2281,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
 
         #region 组件设计器生成的代码
 
@@ -2240,6 +2289,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 设计器支持所需的方法 - 不要修改
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         private void InitializeComponent()
         {
             SuspendLayout();
@@ -2253,6 +2303,7 @@ namespace SyveTra.GigabitSystem.UI
             Size = new System.Drawing.Size(566, 416);
             ResumeLayout(false);
         }
+#endif
         #endregion
         #endregion
 
@@ -2261,6 +2312,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="hsTable"></param>
         /// <param name="hsProtocalTable"></param>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         public virtual void UpdateLanguage(Hashtable hsTable, Hashtable hsProtocalTable)
         {
             if (this.ParentForm != null)
@@ -2280,9 +2332,11 @@ namespace SyveTra.GigabitSystem.UI
         protected virtual void SetPortName(string PortName)
         {
         }
+#endif
 
         #region common
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
         protected bool GetOneScreenScaners(ILEDDisplayInfo led, out List<ScanBoardRegionInfo> scnnerInfos)
         {
             scnnerInfos = new List<ScanBoardRegionInfo>();
@@ -2310,6 +2364,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             return pack.PackResult == PackageResults.Successful && pack.CommResult == Nova.IO.Port.CommResults.OK && pack.AckCode == (ushort)AckResults.Ok;
         }
+#endif
         #endregion
     }
 }

@@ -23,22 +23,18 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using AsyncDeviceModle;
-using AsySysPara;
 using LCT.Utils.Models;
 using MatrixLibrary;
 using Nova.Database;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
-using UserControl.Form_ProcessingEx;
 using DataSend = LCT.DataManager.TGDataManager.MarsDataSend;
 using FontAdjuster1 = Nova.Drawing.FontAdjuster;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 #endregion
 
 namespace SyveTra.GigabitSystem.UI
 {
-    public class UC_CorrectionBase : System.Windows.Forms.UserControl
+    public partial class UC_CorrectionBase : System.Windows.Forms.UserControl
     {
         #region Variables
 
@@ -62,6 +58,7 @@ namespace SyveTra.GigabitSystem.UI
         private NSCardType _nsCardType = (NSCardType) 0xFFFF;
 
         //Save the nscard type information
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected NSCardType HWCardType
         {
             get { return _nsCardType; }
@@ -72,6 +69,7 @@ namespace SyveTra.GigabitSystem.UI
                 OnSetNsCardType(_nsCardType);
             }
         }
+#endif
 
         private CoefType m_CoefType = CoefType.Original; //系数类型，这在校正配置与修改使用，而多层的系数比例相差大，需要动态调节
 
@@ -79,11 +77,13 @@ namespace SyveTra.GigabitSystem.UI
         /// Keep this fixed from ReadScannerRectCoef until OnCompleteReadCoefs, because the point
         /// size, read command and conversion each read it at a different moment.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected CoefType CoefType
         {
             get { return m_CoefType; }
             set { m_CoefType = value; }
         }
+#endif
 
         //当前接收卡
         private int _scanBoardCurrent;
@@ -156,6 +156,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Forwarded only to the serial uploader, and ignored until Load has created it.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         public bool IsExitUpload
         {
             set
@@ -166,6 +167,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 控制接口的初始化
@@ -262,6 +264,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         public int CaculateDelayExpectTime
         {
             get { return _caculateDelayExpectTime; }
@@ -283,15 +286,18 @@ namespace SyveTra.GigabitSystem.UI
             get { return _uploadMode; }
             set { _uploadMode = value; }
         }
+#endif
 
         #endregion
 
         #region Constructor / Destructor
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         public UC_CorrectionBase()
         {
             InitializeComponent();
         }
+#endif
 
         #endregion
 
@@ -661,6 +667,7 @@ namespace SyveTra.GigabitSystem.UI
         /// is shown, and the result last given to CloseProcessForm is returned. Exceptions give
         /// DialogResult.None.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected virtual DialogResult SetProcCtrlText(string text, bool showCancelButton)
         {
             if (!InvokeRequired)
@@ -698,6 +705,7 @@ namespace SyveTra.GigabitSystem.UI
             SetProcCtrlTextDele dele = SetProcCtrlText;
             return (DialogResult) Invoke(dele, new object[] {text, showCancelButton});
         }
+#endif
 
         /// <summary>
         /// Same as the overload above, but cancelAction handles the cancel button.
@@ -774,6 +782,7 @@ namespace SyveTra.GigabitSystem.UI
 
         protected delegate void CloseProcessFormDele(DialogResult dlgRes);
 
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected virtual void CloseProcessForm(DialogResult dlgRes)
         {
             try
@@ -805,12 +814,14 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Error(err.Message);
             }
         }
+#endif
 
         public delegate void SetCompleteReadCoefDele();
 
         /// <summary>
         /// Once these flags are reset, ReadScannerRectCoef accepts a new read.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         private void SetCompleteReadCoef()
         {
             if (!InvokeRequired)
@@ -824,6 +835,7 @@ namespace SyveTra.GigabitSystem.UI
                 Invoke(new SetCompleteReadCoefDele(SetCompleteReadCoef));
             }
         }
+#endif
 
         protected virtual void OnCancelComplete()
         {
@@ -855,6 +867,7 @@ namespace SyveTra.GigabitSystem.UI
         ///     Parse receive card coefficients
         /// </summary>
         /// <param name="readCoefInfo">接收卡系数。每个系数文件信息</param>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected void ParseScannerReadCoefInfo(List<ScannerReadCoefInfo> readCoefInfo)
         {
             //一个点多少字节
@@ -882,6 +895,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         #endregion
 
@@ -1073,6 +1087,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Coordinates are relative to screenPoint, which is first remapped on an extended screen.
         /// With no matching entry nothing changes.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected void ScreenAdjustLineMerger(
             Point screenPoint,
             WriteCoefficientInfo writeInfo,
@@ -1177,6 +1192,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// Caps at 2660 and drops the fraction. Example: 3072.0 becomes 2660 and 1500.7 becomes
@@ -1199,6 +1215,7 @@ namespace SyveTra.GigabitSystem.UI
         /// width, and any other X becomes 0. Example with a 1920-wide working area: X 2000 becomes
         /// 80, and X 1920 becomes 0. Y is unchanged. Without extension the point is returned as is.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected Point GetScreenDisplayLocation(bool isExpand, Point screenPosition)
         {
             if (isExpand)
@@ -1213,6 +1230,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return screenPosition;
         }
+#endif
 
         /// <summary>
         /// Device files use CabinetScreenAccessor. Board files and any other type use
@@ -1276,6 +1294,7 @@ namespace SyveTra.GigabitSystem.UI
         /// counted per receiving card until the count reaches _scanBoardCount. Replies with any
         /// other tag only clear isSuccess when they fail.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected virtual void RequestComplete(
             PackageResults packageRes,
             CommResults comRes,
@@ -1576,6 +1595,7 @@ namespace SyveTra.GigabitSystem.UI
             ReadOneScannerCoef(_selectedPortName, _sbCoefReadList, _readCoefIndexInfo);
             return true;
         }
+#endif
 
         /// <summary>
         /// Gives the bytes stored per LED point for the current coefficient type. The value sizes
@@ -1917,6 +1937,7 @@ namespace SyveTra.GigabitSystem.UI
         /// selected rect is sent. The given bytes start at offset 9, so at most 32 fit; more makes
         /// Array.Copy throw.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected virtual void SetAreaSpecifyCoefs(
             ScanBoardSelectedAreaInfo scanBoardAreaInfo,
             byte[] coefsAverMatrix,
@@ -1952,6 +1973,7 @@ namespace SyveTra.GigabitSystem.UI
                 CompleteRequestDealing);
             _serverProxy.SendRequestWriteData(request);
         }
+#endif
 
         /// <summary>
         /// Sends the adjust matrix for the first selected rect of one card. It also records the
@@ -2270,12 +2292,14 @@ namespace SyveTra.GigabitSystem.UI
         /// These values are byte 0 of the 41-byte area packets: 0 in SendCoefsAverageMatrix, 1 in
         /// SetAreaAdjustMatrix and 2 in SetAreaSpecifyCoefs.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected enum AreaCoefsOperateType
         {
             HWCaclCoefsAver = 0x00,
             SetAdjustMatrix = 0x01,
             SetAreaCoefs = 0x02 //设置选择区域的矫正系数
         }
+#endif
 
         protected virtual void ParentForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -2300,6 +2324,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// One card in a chained read. ScanBdPosInScreen shifts its rects into screen coordinates.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected class ScannerReadCoefInfo
         {
             public ScanBoardRegionInfo ScanBoardInfo;
@@ -2310,6 +2335,7 @@ namespace SyveTra.GigabitSystem.UI
             //保存接收卡各个区域提取系数的信息
             public List<ScanBoardPartInfo> ScanBoardPartInfoList = new List<ScanBoardPartInfo>();
         }
+#endif
 
         protected class ScanBoardPartInfo
         {
@@ -2323,11 +2349,13 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Coefs is set by RequestComplete and cleared by ParseScannerReadCoefInfo.
         /// </summary>
+#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.2.cs holds fuller
         protected class ScanBoardSubPartInfo
         {
             public CutMapInfo CutMap;
             public byte[] Coefs;
         }
+#endif
 
         protected class ThreadParameters
         {

@@ -7,18 +7,14 @@ using System.ComponentModel;
 using System.IO;
 using System.Threading;
 
-using Nova.Control.RectangularGridLayout;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
-using Nova.Coefficient.CoefsBrush;
 using SyveTra.Message.Client;
 using SyveTra.CorrectionProtocol;
 using Nova.Correct.QuickViewCorrect;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Message;
 
-using SyveTra.Common.UI;
 
 namespace SyveTra.GigabitSystem.UI
 {

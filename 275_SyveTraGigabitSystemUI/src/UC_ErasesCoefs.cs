@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using SyveTra.GigabitSystem.Log;
 using Nova.IO.Port;
 using SyveTra.Message.Client;
+using Windows = Nova.Windows;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -450,7 +450,7 @@ namespace SyveTra.GigabitSystem.UI
         private Nova.Control.CrystalButton crystalButton_openDB;
         private System.Windows.Forms.TextBox textBox_databaseName;
         private System.Windows.Forms.ComboBox comboBox_Stepping;
-        private Control.CrystalButton crystalButton_Reload;
+        private Nova.Control.CrystalButton crystalButton_Reload;
         private System.Windows.Forms.Label label_Type;
         private System.Windows.Forms.Label label_dbTypes;
         private System.Windows.Forms.ComboBox comboBox_CoefType;

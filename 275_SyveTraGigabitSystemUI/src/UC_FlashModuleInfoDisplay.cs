@@ -1,12 +1,6 @@
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ScanBoardConfig;
-using SyveTra.GigabitSystem.Tools;
-using SyveTra.GigabitSystem.Tooltipinfo;
-using SyveTra.GigabitSystem.UI.ProductionTesting;
-using SyveTra.GigabitSystem.Work;
-using SyveTra.GigabitSystem.Workspace.Display;
 using Evtavo.Platform.DAL.Player.Access;
 using ProgressControls;
 using System;

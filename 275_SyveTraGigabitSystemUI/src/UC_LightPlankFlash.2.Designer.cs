@@ -5,6 +5,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Required designer variable.
         /// </summary>
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.Designer.cs holds fuller
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -19,6 +20,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
 
         #region Component Designer generated code
 
@@ -26,6 +28,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.Designer.cs holds fuller
         private void InitializeComponent()
         {
             this.button_CoefficientReloadFromIIcFlash = new Nova.Control.CrystalButton();
@@ -445,10 +448,12 @@ namespace SyveTra.GigabitSystem.UI
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+#endif
         #endregion
 
         #region new declaration
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.Designer.cs holds fuller
         private Control.CrystalButton button_CoefficientReloadFromIIcFlash, button_CoefficientStore2SpiFlash, button_CoefficientStore2IIcFlash, Button_CoefficientReloadFromSpiFlash;
         private System.Windows.Forms.TabControl tabControl_ModeSelect;
         private System.Windows.Forms.TabPage tabPage_address;
@@ -459,16 +464,21 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label label_Notice1;
         private System.Windows.Forms.TabPage tabPage_topology;
         private UC_ScreenAreaAcquirer uC_ScreenAreaAcquirer_scanBDSelect;
+#endif
 
         #endregion
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.Designer.cs holds fuller
         private System.Windows.Forms.Panel panel2;
         private Control.CrystalButton crystalButton_flashCheck;
         private Control.CrystalButton crystalButton_restart;
+#endif
         private System.Windows.Forms.CheckBox checkBox_AutoCorrectUpload;
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.Designer.cs holds fuller
         private Control.CrystalButton crystalButton_saveSwitch;
         private Control.ComboBoxWithTooltip comboBox_CoefType;
         private System.Windows.Forms.Label label_CoefType;
         private System.Windows.Forms.Label label_SPI;
         private Control.ComboBoxWithTooltip comboBox_SPI;
+#endif
     }
 }

@@ -26,6 +26,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region Fields
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         private List<ILEDDisplayInfo> _ledDisplayInfoList;
         public List<ILEDDisplayInfo> LEDDisplayInfoList
         {
@@ -73,22 +74,28 @@ namespace SyveTra.GigabitSystem.UI
         private string _currentScanbdAreaValue = string.Empty;
         private int _scanMaxWaitTime = -1;
         private AutoResetEvent _waitDBCompleteMetux = new AutoResetEvent(false);
+#endif
         #endregion
 
         #region Variables
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         [DllImport("user32.dll")]
         private static extern int GetSystemMetrics(int SM_CYVSCROLL);
+#endif
         #endregion
 
         #region constants
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         private const int SM_CYVSCROLL = 20;
         private const int LEFTOFFSET = 5;
         private string ScreenText = "显示屏";
+#endif
 
         #endregion
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         string[] _scanBdListHeadNames = new string[] { "发送卡序号", "网口序号", "接收卡序号" };
         float[] _columnScale = new float[] { 0.30f, 0.35f, 0.35f };
 
@@ -96,6 +103,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             InitializeComponent();
         }
+#endif
 
         public UC_LightPlankFlash(ILCTServerBaseProxy serverProxy, List<ILEDDisplayInfo> LED, string selectedPortName, int currentScreenIndex, CorrectionAutoLightUploadEventHandler autoCorrectLightUploadEvent)
         {
@@ -133,6 +141,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region Form Event
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         private void Form_LightPlankFlash_Load(object sender, EventArgs e)
         {
             UpdateLanguage(Frm_CorrectionConfig.LanguageFileName, "Frm_CorrectionConfig_String");
@@ -178,12 +187,14 @@ namespace SyveTra.GigabitSystem.UI
             button_CoefficientStore2IIcFlash.Enabled = isLedDisplayInfo;
             crystalButton_flashCheck.Enabled = isLedDisplayInfo;
         }
+#endif
 
         private void EnabledControl(bool isEnable)
         {
             panel2.Enabled = isEnable;
             tabControl_ModeSelect.Enabled = isEnable;
         }
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         private void GetSPISpeedUpGear()
         {
             ScanBoardPosition selectScnner = new ScanBoardPosition();
@@ -540,6 +551,7 @@ namespace SyveTra.GigabitSystem.UI
             });
             ShowSending();
         }
+#endif
         /// <summary>
         /// This is reached from promise callbacks that may run off the UI thread, so the call is
         /// marshalled with Invoke before any control is touched.
@@ -621,6 +633,7 @@ namespace SyveTra.GigabitSystem.UI
             tamp.ScannerRegionList = SelectScanners.ToList();
             return true;
         }
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         private void dataGridViewBaseEx_ScanBoard_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             if (e.ColumnIndex < 0 || e.RowIndex < 0)
@@ -748,6 +761,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
         }
+#endif
         #endregion
 
         #region Event
@@ -760,6 +774,7 @@ namespace SyveTra.GigabitSystem.UI
                 (Screen.PrimaryScreen.Bounds.Height - Height) / 2);
         }
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         private void crystalButton_flashCheck_Click(object sender, EventArgs e)
         {
             if (_isDemoMode)
@@ -817,6 +832,7 @@ namespace SyveTra.GigabitSystem.UI
             flashCheckAccessor.FlashHWCheck(SelectScanBoardRegionInfoList, startPoint, new FlashCheckCallback(FlashCheckCallback), null);
             ShowSending();
         }
+#endif
 
         private void FlashCheckCallback(FlashCheckCallbackParams coefsParams, object userToKen)
         {
@@ -837,6 +853,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         public event EventHandler CompleteSettingEvent;
 
         private void ShowFlashCheckRes(List<ErrorFlashCoefScannerInfo> erroScanInfo)
@@ -933,6 +950,7 @@ namespace SyveTra.GigabitSystem.UI
             return promise;
 
         }
+#endif
 
         private void ExecuteOldWait()
         {
@@ -968,6 +986,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         private void ExecuteOldScannerSaveWait()
         {
             string tempStr = ConfigurationManager.AppSettings["SetCoefficientStore2SpiFlashTimeBase"];
@@ -1085,6 +1104,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             ShowProcessForm(tempStr, false);
         }
+#endif
         /// <summary>
         /// 初始化扫描板表格列
         /// </summary>
@@ -1120,6 +1140,7 @@ namespace SyveTra.GigabitSystem.UI
             AdjustListColumn(dataGridViewBaseEx_ScanBoard);
         }
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         private void AdjustListColumn(DataGridViewBaseEx dataGridView)
         {
             if (dataGridView.Columns == null ||
@@ -1263,6 +1284,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return tempStr;
         }
+#endif
         private void SetHWCorrectionSwitchState()
         {
             //SetCorrectionOn
@@ -1283,6 +1305,7 @@ namespace SyveTra.GigabitSystem.UI
 
             _serverProxy.SendRequestWriteData(request);
         }
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.cs holds fuller
         public bool UpdateFont(Font font)
         {
             FontAdjuster.UpdateCtrlFont(this, font);
@@ -1452,6 +1475,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             this.uC_ScreenAreaAcquirer_scanBDSelect.SetScreenOperationMode(CorrectionGlobal.ScreenOperationMode);
         }
+#endif
         #endregion
 
         private delegate void ShowFlashCheckResDele(List<ErrorFlashCoefScannerInfo> erroScanInfo);

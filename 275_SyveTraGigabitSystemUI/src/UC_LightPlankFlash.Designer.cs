@@ -502,8 +502,10 @@ namespace SyveTra.GigabitSystem.UI
 
         #region Delegate Methods
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
         private delegate void ShowFlashCheckResDele(System.Collections.Generic.List<SyveTra.GigabitSystem.Common.ErrorFlashCoefScannerInfo> erroScanInfo);
         private delegate void ShowProcessFormDele(string msg, bool isShowCancelButton);
+#endif
         #endregion
 
         private Nova.Control.CrystalButton button_CoefficientReloadFromIIcFlash;

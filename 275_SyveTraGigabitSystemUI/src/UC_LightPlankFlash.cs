@@ -1,21 +1,13 @@
 namespace SyveTra.GigabitSystem.UI
 {
-    using Correction.Service;
     using global::LCT.DataManager;
     using global::LCT.Utils.Models;
-    using Models;
     using Nova.Control;
-    using Nova.Convert.ColorGradePartition;
-    using Nova.Coefficient.CoefsBrush;
-    using Nova.Correct.BrightDarkLineFileOperate;
     using Nova.Correct.QuickViewCorrect;
-    using Nova.Correction.ColorManager;
-    using Nova.Correction.TopologyPartition;
     using Nova.Correct.CommonEnum;
     using SyveTra.CorrectionProtocol;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.Correction;
-    using SyveTra.GigabitSystem.Message;
     using SyveTra.GigabitSystem.UI.Services.FlashCheck.Abstractions;
     using SyveTra.GigabitSystem.UI.Services.FlashCheck.Application;
     using SyveTra.GigabitSystem.Log;
@@ -24,8 +16,6 @@ namespace SyveTra.GigabitSystem.UI
     using Nova.IO.Port;
     using Nova.Message.Common;
     using Nova.Windows.Forms;
-    using NcpManager;
-    using CorrectionCoefAnalysis;
     using RSG;
     using System;
     using System.Collections;
@@ -901,12 +891,14 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
         private void radioButton_AllScanBoard_CheckedChanged(object sender, EventArgs e)
         {
             this.tabControl_ModeSelect.Visible = true;
             Size = this.MaximumSize;
             Location = new Point((Screen.PrimaryScreen.Bounds.Width - this.Width) / 2, (Screen.PrimaryScreen.Bounds.Height - this.Height) / 2);
         }
+#endif
 
         private void crystalButton_flashCheck_Click(object sender, EventArgs e)
         {
@@ -1981,6 +1973,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             });
 
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
         private void ExecuteOldWait()
         {
             var str = System.Configuration.ConfigurationManager.AppSettings["SetCoefficientStore2SpiFlashTimeBase"];
@@ -2011,6 +2004,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         private void ExecuteOldScannerSaveWait()
         {
@@ -2143,6 +2137,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region //界面元素初始化
         // 初始化接收卡数据网格布局
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
         private void InitScanBoardSendList()
         {
             DataGridViewTextBoxColumn SendCardIndex = new DataGridViewTextBoxColumn();
@@ -2171,6 +2166,7 @@ namespace SyveTra.GigabitSystem.UI
             // 依据列宽度占比重调列宽
             AdjustListColumn(this.dataGridViewBaseEx_ScanBoard);
         }
+#endif
 
         private void AdjustListColumn(DataGridViewBaseEx dataGridView)
         {
@@ -2335,6 +2331,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 启用校正开关
         /// </summary>
+#if UC_LIGHTPLANKFLASH_COPY // repeats members that UC_LightPlankFlash.2.cs holds fuller
         private void SetHWCorrectionSwitchState()
         {
             this.SetHWCorrectionSwitchState(true, CorrectType.Coeff);
@@ -2353,6 +2350,7 @@ namespace SyveTra.GigabitSystem.UI
                 null, this.CompleteRequestDealing);
             this._serverProxy.SendRequestWriteData(cmdPackage);
         }
+#endif
         // 接口函数，主窗体修改Font属性后通知更改字体
         public bool UpdateFont(Font font)
         {

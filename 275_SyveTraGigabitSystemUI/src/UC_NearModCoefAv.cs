@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.CorrectionController;
-using Matrix.Xml;
 using System.Collections;
 using Nova.Coefficient;
 using Nova.Control;

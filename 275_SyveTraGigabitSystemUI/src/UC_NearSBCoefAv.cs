@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Nova.Coefficient;
 using Nova.Control;
-using Matrix.Xml;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.CustomControl;
 using Nova.Windows.Forms;
 using Evtavo.Platform.DAL.Player.Access.SyveTra.Correction;
 using Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData;

@@ -8,23 +8,16 @@ using System.Threading;
 using System.Collections;
 using System.Runtime.InteropServices;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.Services;
-using SyveTra.GigabitSystem.Lib;
 using SyveTra.GigabitSystem.UI.SwitchOperation;
 using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using SyveTra.GigabitSystem.Log;
 using Newtonsoft.Json;
 using SyveTra.Correction;
 using System.Runtime.Serialization.Json;
-using CorrectionAlgorithm;
 using Nova.Resource.Language;
 using MultiLayerCorrectionFileOperate;
 using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
-using SyveTra.GigabitSystem.UI.CoefUploadNew.BlockCoefUploadImp;
-using SyveTra.GigabitSystem.UI.CoefUploadNew.DataProducer;
-using SyveTra.GigabitSystem.UI.CoefUploadNew.DataProducer.QuadrantBrightnessBalanceCoef;
-using SyveTra.GigabitSystem.UI.CoefUploadNew.DataProducer.QuadrantBrightnessDataProducer;
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>

@@ -6,24 +6,17 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using Nova.Lct.Framework.Common;
 using SyveTra.Correction;
-using SyveTra.ComObject;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionController;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.SwitchOperation;
-using SyveTra.ScanBoard;
 using Nova.SiteManager;
 using Nova.Coefficient;
-using SyveTra.GigabitSystem.Message;
 using SyveTra.Message.Client;
 using SyveTra.LctCommon;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.NetCorrection;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using Nova.Communication.Common;
 
 namespace SyveTra.GigabitSystem.UI
 {

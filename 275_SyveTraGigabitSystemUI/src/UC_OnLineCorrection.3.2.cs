@@ -1,30 +1,16 @@
-using Nova.ColorZone;
 using Nova.Control;
-using Nova.Control.CrystalButton;
-using Nova.Control.ListBoxEx;
-using Nova.Control.ScreenView;
 using Nova.Correct.CommonEnum;
-using Nova.Correction.ColorManager;
-using Nova.IO.Port.ICommProcessorBase;
-using SyveTra.AsyCommon;
-using SyveTra.AsyDevModel;
-using SyveTra.Communication;
 using SyveTra.Correction;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLines;
-using SyveTra.ScanBoard;
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms;
-using Nova.Windows.Forms.CustomMessageBox;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.DataManager.Models;
 
 namespace SyveTra.GigabitSystem.UI
 {

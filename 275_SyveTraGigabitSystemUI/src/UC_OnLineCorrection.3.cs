@@ -1,6 +1,5 @@
 using SyveTra.Correction;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.Common.Server;
 using SyveTra.GigabitSystem.Log;
 using Nova.Windows.Forms;
 using System;
@@ -9,21 +8,12 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.SpecialProcess;
 using Nova.SiteManager;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Coefficient;
-using ScreenConfigManagerTool.SelfMeasurementConstruct;
-using Matrix.Properties;
 using RSG;
-using LtConfigParser;
 using Nova.Correct;
-using SyveTra_GigabitSystem_ST_PIAccessor;
-using SyveTra.GigabitSystem.CorrectionConfig.Application;
 using Nova.Database;
-using SyveTra.GigabitSystem.CorrectionController.ConcreteUseCase;
-using static SyveTra.CorrectionProtocol.CorrectionGeneral;
-using SyveTra.GigabitSystem.Common.CorrectionCoefAnalysis;
 using System.Collections.Concurrent;
 
 namespace SyveTra.GigabitSystem.UI

@@ -4,27 +4,15 @@ using Nova.Resource.Language;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.CorrectionPeripheral.Commands;
-using Protocol10;
-using SyveTra.Ncp.Manager;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.Ncp.Manager.NcpFileModel;
 using System.Linq;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using Nova.Lct.Framework.Common;
 using System.Threading;
-using Nova.Correction;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.SystemLogTags;
 using SyveTra.Correction;
 using Nova.SiteManager;
-using SyveTra.GigabitSystem.Coefficient;
-using SyveTra.GigabitSystem.MessageClient;
-using Nova.Control.FontAdjuster.Entity;
-using SyveTra.GigabitSystem.Service;
-using SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor;
 using Newtonsoft.Json;
-using SyveTra.GigabitSystem.PollingScannerRegisters;
 using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
@@ -227,6 +215,7 @@ namespace SyveTra.GigabitSystem.UI
             _CorrectionTransactor.ReturnResultForMultiLayer(args.EventRes, string.Empty, recvRequestEventArgs);
         }
 
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.5.cs holds fuller
         private bool ConsolidationFlash(CoefType coefModel, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
         {
             bool res = true;
@@ -396,6 +385,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateRecv(temp);
             _CorrectionTransactor.ReturnResultForMultiLayer(args.EventRes, result, recvRequestEventArgs);
         }
+#endif
 
         private ScanBoardPosition GetCurScreenScan(ScreenOperationMode mode)
         {
@@ -506,6 +496,7 @@ namespace SyveTra.GigabitSystem.UI
             _errorScanInfo.Add(info);
         }
 
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.5.cs holds fuller
         public bool ParseCheckModuleFlashResult(byte[] bLightPlankFlashCheck, int rows, out List<FlashCheckResultInfo> flashCheckResultInfos)
         {
             flashCheckResultInfos = new List<FlashCheckResultInfo>();
@@ -536,6 +527,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         private void IsCheckHWFlash(ScanBoardPosition scanBoardPosition)
         {

@@ -4,17 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLines;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Correction;
-using SyveTra.GigabitSystem.AsySysFormattor;
-using SyveTra.GigabitSystem.Message;
-using SyveTra.GigabitSystem.Protocol;
-using SyveTra.LctCommunicationPanel;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.Services;
-using SyveTra.Ncp.Manager;
 using Nova.SiteManager;
 using Newtonsoft.Json;
 
@@ -476,6 +468,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Reports, for the located scan board, whether color management and fine gray are done.
         /// </summary>
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.4.2.cs holds fuller
         private void _CorrectionTransactor_ImagEngiIsDoneEvent(object sender, ImagEngiIsDoneEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
         {
             // This object is serialised into the reply even when the board cannot be located or
@@ -615,5 +608,6 @@ namespace SyveTra.GigabitSystem.UI
             // Unlike the other handlers, the outcome of the reply is not logged.
             _CorrectionTransactor.ReturnResultForMultiLayer(args.EventRes, string.Empty, recvRequestEventArgs);
         }
+#endif
     }
 }

@@ -2,34 +2,23 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using Evtavo.Platform.DAL.Player.Access;
-using SyveTra.GigabitSystem.UI.ChartViewPanel;
 using System.Threading;
-using Nova.Convert.ColorGradePartition;
-using SyveTra.GigabitSystem.BrightConfig;
 using System.Windows.Forms;
-using LctDisplayManager;
-using SyveTra.GigabitSystem.PollingScannerRegisters;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
 using global::LCT.DataManager;
-using SyveTra.GigabitSystem.Message;
-using AsyDevByNetParam;
 using global::LCT.Utils.Models;
 using SyveTra.CorrectionProtocol;
-using correction_display_methods;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 using Nova.Control;
 using Newtonsoft.Json;
-using SyveTra.GigabitSystem.ScreenAreaAcquirer.RandomTopology;
 using Nova.SiteManager;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using System.Linq;
 using Nova.Correct.CommonEnum;
-using Evtavo.Platform.Common;
 using SyveTra.Correction;
-using ComputerCtrlClass.Scanner.Assistant;
 using Nova.Equipment.Protocol.TGProtocol;
+using TGDataManager = LCT.DataManager.TGDataManager;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -489,6 +478,7 @@ namespace SyveTra.GigabitSystem.UI
                 scanBoardPosition.ScanBdIndex, addr, tag, len);
         }
 
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.4.2.cs holds fuller
         private Dictionary<string, FlashTopologyAndMeaasge> AnayTopology(byte[] data)
         {
             Dictionary<string, FlashTopologyAndMeaasge> topology = new Dictionary<string, FlashTopologyAndMeaasge>();
@@ -545,6 +535,7 @@ namespace SyveTra.GigabitSystem.UI
             data.ErrorType = errorType;
             _errorScanInfo.Add(data);
         }
+#endif
         /// <summary>
         /// 解析holo芯片flash核查结果
         /// </summary>
@@ -590,6 +581,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 判断硬件flash核查状态
         /// </summary>
         /// <param name="scanBoardPosition"></param>
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.4.2.cs holds fuller
         private void IsCheckHWFlash(ScanBoardPosition scanBoardPosition)
         {
             foreach (FlashCheckResultInfo info in flashCheckResultInfos)
@@ -619,6 +611,7 @@ namespace SyveTra.GigabitSystem.UI
                 UpdateRecv(info);
             }
         }
+#endif
         #region 新校正调用使用的模组相关函数
         /// <summary>
         /// 获取模组拓扑信息

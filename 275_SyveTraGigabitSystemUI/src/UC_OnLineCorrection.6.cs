@@ -8,34 +8,18 @@ using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Nova.Control;
-using Nova.Convert.ColorGradePartition;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.Database.CoefsAccessor;
-using Nova.Drawing.FontAdjuster;
 using Nova.IO.Port;
-using SyveTra.Assistant;
 using SyveTra.Correction;
-using SyveTra.CorrectionCoefAnalysis;
 using SyveTra.CorrectionProtocol;
-using SyveTra.Global;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
-using SyveTra.GigabitSystem.CorrectionController;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.UI.ScanBoardConfig;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Message;
 using SyveTra.GigabitSystem.Correction;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.NetCorrection;
 using Nova.Windows.Forms;
-using Nova.Windows.Forms.CustomMessageBox;
 using System.IO;
-using SyveTra.GigabitSystem.PollingScannerRegisters;
 using Nova.Message.Common;
-using SyveTra.Assistant.GlobalFilesManager;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.GigabitSystem.Correction.CorrectionAlgorithm;
+using Nova.SiteManager;
 #endregion
 
 namespace SyveTra.GigabitSystem.UI

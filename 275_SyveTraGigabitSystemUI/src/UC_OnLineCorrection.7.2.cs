@@ -4,30 +4,23 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
-using Nova.Correct.GeneralCalculate;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Correction;
 using SyveTra.Correction;
 using SyveTra.CorrectionProtocol;
 using Nova.Equipment.Protocol.TGProtocol;
 using System.Threading.Tasks;
-using Formula.General;
-using SyveTra.CorrectionValidateEquip;
-using Nova.Database.CoefsAccessor;
-using Nova.Windows.Forms.CustomMessageBox;
-using Nova.Drawing.FontAdjuster;
 using System.Diagnostics;
 using SyveTra.GigabitSystem.Files;
 using Nova.SiteManager;
-using Nova.Resource.Language.MultiLanguageUtils;
+using Nova.Message.Common;
 
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// 在线矫正
     /// </summary>
-    public partial class UC_OnLineCorrection : Common.UC_CorrectionUIBase
+    public partial class UC_OnLineCorrection : UC_CorrectionUIBase
     {
         /// <summary>
         /// 进入效验状态时候需要发送的参数

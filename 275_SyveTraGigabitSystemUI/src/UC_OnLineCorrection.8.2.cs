@@ -1,19 +1,14 @@
 namespace SyveTra.GigabitSystem.UI
 {
     using Nova.Control;
-    using Nova.Control.CrystalButton;
     using Nova.Equipment.Protocol.TGProtocol;
     using SyveTra.Correction;
     using SyveTra.CorrectionProtocol;
-    using SyveTra.GigabitSystem.AsySysMsgToDataProcessCenter;
-    using SyveTra.GigabitSystem.AsySysMsgToSys;
-    using SyveTra.GigabitSystem.CFG;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.Common.Chip;
     using SyveTra.GigabitSystem.HWConfigAccessor;
     using SyveTra.GigabitSystem.LEDConfigAccessor;
     using SyveTra.GigabitSystem.Log;
-    using SyveTra.GigabitSystem.Message;
     using Nova.Message.Common;
     using Nova.SiteManager;
     using Nova.Windows.Forms;

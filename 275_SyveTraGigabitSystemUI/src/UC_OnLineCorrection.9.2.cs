@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
-using Nova.Coefficient.CoefsBrush;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 

@@ -8,6 +8,7 @@ using Nova.SiteManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -15,7 +15,6 @@ using Nova.SiteManager;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.Files;
-using Lct.Framework.Common;
 using System.Drawing;
 using Nova.Windows.Forms;
 using Newtonsoft.Json;

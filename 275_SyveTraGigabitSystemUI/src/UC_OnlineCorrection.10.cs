@@ -1,6 +1,5 @@
 using System.Drawing;
 using Nova.Windows.Forms;
-using Message = SyveTra.GigabitSystem.Message.ForSendComMess;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -32,7 +31,9 @@ namespace SyveTra.GigabitSystem.UI
         /// 修改上载方式
         /// </summary>
         /// <param name="mode"></param>
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.7.cs holds fuller
         private delegate void UpdateCoefsUploadModeDele(UploadCoefsMode mode);
+#endif
 
         #endregion
 
@@ -54,7 +55,7 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>数传系数上载结束事件关联的委托</summary>
         private delegate void DviUploader_CoefUploadCompletedDele
-            (object sender, Message.CoefUploadCompletedEventArgs e);
+            (object sender, CoefUploadCompletedEventArgs e);
 
         #endregion
 
@@ -90,7 +91,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="frmPosition">窗体的位置</param>
         /// <param name="frmSize">窗体的大小</param>
         /// <param name="bShow">是否显示</param>
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.7.cs holds fuller
         private delegate void ShowCoefficientFormDele(bool bShow, Point frmPosition, Size frmSize);
+#endif
         #endregion
 
         /// <summary>
@@ -119,7 +122,9 @@ namespace SyveTra.GigabitSystem.UI
         /// 显示这是哪个消息框的代理
         /// </summary>
         /// <param name="msg"></param>
+#if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.7.cs holds fuller
         private delegate void delegateUpdateRecv(string msg);
+#endif
     }
 
 }

@@ -1,11 +1,7 @@
-using Nova.Coefficient.BrightDarkLineFile;
-using Nova.Coefficient.CoefsBrush;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using Nova.Message.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Nova.Database.Access;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,11 +9,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using Nova.Database;
-using SyveTra.GigabitSystem.Protocol;
-using SyveTra.GigabitSystem.AsynDatabaseAccessor;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Protocol.DataStruct;
-using Nova.DataBase;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -11,7 +11,6 @@ using Nova.Resource.Language;
 using SyveTra.LctCommon;
 using SyveTra.CorrectionProtocol;
 using Nova.Database;
-using Nova.Coefficient.CoefsBrush;
 using Nova.Lct.Framework.Common;
 using Nova.Windows.Forms;
 
@@ -22,13 +21,15 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// 校正配置中选择校正区域的UserCtrl
     /// </summary>
-    public class UC_SelectOperatedArea : UC_CorrectionBase
+    public partial class UC_SelectOperatedArea : UC_CorrectionBase
     {
         #region 委托
         /// <summary>
         /// 完成获取调整矩阵事件
         /// </summary>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.cs holds fuller
         public event CompletedAdjustMatrixEventHandler CompletedGetAdjustMatrixEvent;
+#endif
 
         /// <summary>
         /// 执行完成获取调整矩阵事件的函数包装
@@ -67,6 +68,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 设定整屏选择模式
         /// </summary>
         /// <param name="enable"></param>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.cs holds fuller
         public void EnableFullScreenPixelMode(bool enable)
         {
             uC_ScreenAreaAcquirer_screenArea.EnableFullScreenPixelMode(enable);
@@ -153,6 +155,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             uC_ScreenAreaAcquirer_screenArea.GetAllSBSelectedAreaInfo(out selectedDic);
         }
+#endif
 
         /// <summary>
         /// 获取被选择的屏体区域
@@ -340,10 +343,12 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 释放LED屏幕的选择界面
         /// </summary>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.cs holds fuller
         public void DisposeLEDSelected()
         {
             uC_ScreenAreaAcquirer_screenArea.CloseFrmSelectOnScreen();
         }
+#endif
 
         /// <summary>
         /// 获取校正时下的调整矩阵
@@ -397,11 +402,13 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="hsTable"></param>
         /// <param name="hsProtocalTable"></param>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.cs holds fuller
         public override void UpdateLanguage(Hashtable hsTable, Hashtable hsProtocalTable)
         {
             base.UpdateLanguage(hsTable, hsProtocalTable);
             this.uC_ScreenAreaAcquirer_screenArea.UpdateLanguage(hsTable,hsProtocalTable);
         }
+#endif
 
         /// <summary>
         /// 释放按键事件
@@ -420,10 +427,12 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.cs holds fuller
         public void UC_SelectOperatedArea_KeyDown(object sender, KeyEventArgs e)
         {
             uC_ScreenAreaAcquirer_screenArea.UC_ScreenAreaAcquirer_KeyDown(sender, e);
          }
+#endif
 
         #region 组件代码
         /// <summary>
@@ -558,7 +567,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.cs holds fuller
         ILEDDisplayInfo _ledDisplayInfo = null;
+#endif
 
 
 
@@ -587,6 +598,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.cs holds fuller
         PhysicalDisplayInfo _phyDisplayInfo = null;
 
 
@@ -607,6 +619,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             get { return this.uC_ScreenAreaAcquirer_screenArea.IsFullScreenSelected; }
         }
+#endif
 
         /// <summary>
         /// 设置或返回硬件卡类型
@@ -634,7 +647,9 @@ namespace SyveTra.GigabitSystem.UI
         /// The starting value matches the HWCardType given to the acquirer in InitializeComponent,
         /// so the getter and the child agree before any set.
         /// </summary>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.cs holds fuller
         SyveTra.GigabitSystem.Common.NSCardType _nsCardTpye = (SyveTra.GigabitSystem.Common.NSCardType)(65535);
+#endif
 
 
         /// <summary>

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Service;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -28,10 +27,12 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 构造函数
         /// </summary>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         public UC_SelectOperatedArea()
         {
             InitializeComponent();
         }
+#endif
 
         #endregion
 
@@ -40,6 +41,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Write-only; the value lives only in the acquirer.
         /// </summary>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         public bool IsViewSelectType
         {
             set { uC_ScreenAreaAcquirer_screenArea.IsViewSelectType = value; }
@@ -91,6 +93,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
 
         public string HeadText
@@ -110,6 +113,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 发送卡类型
         /// </summary>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         [Browsable(false)]
         public NSCardType NsCardType
         {
@@ -132,6 +136,7 @@ namespace SyveTra.GigabitSystem.UI
             get { return this.uC_ScreenAreaAcquirer_screenArea.SelectByPixelsEnable; }
             set { this.uC_ScreenAreaAcquirer_screenArea.SelectByPixelsEnable = value; }
         }
+#endif
 
         #endregion
 
@@ -139,6 +144,7 @@ namespace SyveTra.GigabitSystem.UI
 
         public event CompletedAdjustMatrixEventHandler CompletedGetAdjustMatrixEvent;
 
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         private void OnCompletedAdjustMatrixEvent(object sender, CompletedAdjustMatrixEventArgs e)
         {
             if (CompletedGetAdjustMatrixEvent != null)
@@ -146,6 +152,7 @@ namespace SyveTra.GigabitSystem.UI
                 CompletedGetAdjustMatrixEvent(sender, e);
             }
         }
+#endif
 
         #endregion
 
@@ -154,10 +161,12 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置操作模式
         /// </summary>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         public void SetScreenOperationMode()
         {
             uC_ScreenAreaAcquirer_screenArea.SetScreenOperationMode(CorrectionGlobal.ScreenOperationMode);
         }
+#endif
 
         public void ModuleUISetting(bool isEnable)
         {
@@ -239,6 +248,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_ScreenAreaAcquirer_screenArea.GetAllSBSelectedAreaInfo(out selectedDic);
         }
 
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         public void GetAllSBSelectedAreaInfo(out List<ScanBoardSelectedAreaInfo> sbSelectedAreaInfoList)
         {
             sbSelectedAreaInfoList = new List<ScanBoardSelectedAreaInfo>();
@@ -377,6 +387,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
         }
+#endif
 
         /// <summary>
         /// A key missing from the shared language table falls back to the built-in default text.
@@ -392,11 +403,13 @@ namespace SyveTra.GigabitSystem.UI
             return val;
         }
 
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         public void ShowLEDSelected(bool isShow)
         {
             // Passes the stored display info, which is null until LEDDisplayInfo has been set.
             uC_ScreenAreaAcquirer_screenArea.ShowScreenSelectForm(isShow, _ledDisplayInfo);
         }
+#endif
 
         public void DisposeLEDSelected()
         {
@@ -409,6 +422,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="areaID"></param>
         /// <param name="readRes"></param>
         /// <param name="readCoefAverMatrix"></param>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         protected override void OnCompleteReadAverageMatrix(int areaID, bool readRes, List<WriteCoefficientInfo> readCoefAverMatrix)
         {
             // The base handler runs before subscribers are told. On failure both matrices are
@@ -421,6 +435,7 @@ namespace SyveTra.GigabitSystem.UI
             else
                 OnCompletedAdjustMatrixEvent(this, new CompletedAdjustMatrixEventArgs(true, readCoefAverMatrix, readCoefAverMatrix));
         }
+#endif
 
         #endregion
 
@@ -444,10 +459,12 @@ namespace SyveTra.GigabitSystem.UI
         /// Key events wired in the designer are forwarded so the acquirer sees keys pressed while
         /// this control has focus.
         /// </summary>
+#if UC_SELECTOPERATEDAREA_COPY // repeats members that UC_SelectOperatedArea.2.cs holds fuller
         public void UC_SelectOperatedArea_KeyUp(object sender, KeyEventArgs e)
         {
             this.uC_ScreenAreaAcquirer_screenArea.UC_ScreenAreaAcquirer_KeyUp(sender, e);
         }
+#endif
 
         public void UC_SelectOperatedArea_KeyDown(object sender, KeyEventArgs e)
         {

@@ -6,26 +6,19 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Nova.Coefficient.Model;
 using Nova.IO.Port;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Data;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Model;
 using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.NewCorrectionForms;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.AffiliateCorrectionConfig;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.Manual;
-using SyveTra.UI.CorrectionConfig;
 
 
 namespace SyveTra.GigabitSystem.UI
@@ -39,6 +32,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 多层校正时的公共系数头文件
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private MultiLayerAreaCoefFileHeader _multiLayerAreaCoefFileHeader;
 
         
@@ -53,11 +47,13 @@ namespace SyveTra.GigabitSystem.UI
         /// 应用到其他区域时选中的扫描板区域
         /// </summary>
         private List<ScanBoardSelectedAreaInfo> _applyAreaInfoList;
+#endif
         #region 通用属性设置
 
         /// <summary>
         /// LED屏信息
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         [Browsable(false)]
         public ILEDDisplayInfo LEDDisplayInfo
         {
@@ -206,6 +202,7 @@ namespace SyveTra.GigabitSystem.UI
         private Dictionary<LedScreenInfo, List<List<ScanBoardSelectedAreaInfo>>> _subAreaForLargestMemoryListDic = null;
 
         private bool _isSubAreaUpload = false;
+#endif
 
         private Func<LedScreenInfo, List<ScanBoardSelectedAreaInfo>, Dictionary<byte, List<BaseCoef>>>
             _getMultiLayerCorrectionCoefs = null;
@@ -213,6 +210,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 扫描版信息集合
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private List<WriteCoefficientInfo> _uploadCoefsInfoList = null;
 
         /// <summary>
@@ -326,12 +324,14 @@ namespace SyveTra.GigabitSystem.UI
         {
             get { return _isSaveComplete; }
         }
+#endif
 
         #endregion 通用属性设置
 
         /// <summary>
         /// 应用效果是否操作成功
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private bool _isApplySuccessful = true;
 
         /// <summary>
@@ -400,6 +400,7 @@ namespace SyveTra.GigabitSystem.UI
                 uC_SelectOperatedArea_applyOther.DisposeLEDSelected();
             }
         }
+#endif
 
         #region PollingScannerRegister读取
 
@@ -407,6 +408,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 配置参数保存到Flash
         /// </summary>
         /// <param name="flashType"></param>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private void SaveCoefsToFlash(byte senderIndex, byte portIndex, ushort connectIndex, FlashType flashType, bool isLast)
         {
             PackageRequestWriteData writeData = null;
@@ -450,6 +452,7 @@ namespace SyveTra.GigabitSystem.UI
             PackageRequestWriteData writeData = TGProtocolParser.SaveCoefficienceCommon(_selectedPortName, senderIndex, portIndex, connectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, coefTypeFlag, false, null, CompleteRequestDealing);
             _serverProxy.SendRequestWriteData(writeData);
         }
+#endif
         #endregion //PollingScannerRegister读取
 
         #region 完成请求处理
@@ -702,6 +705,7 @@ namespace SyveTra.GigabitSystem.UI
         /// reported only if no failure reply has cleared _isSaveComplete during the wait. This runs
         /// on a worker task, not the UI thread.
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private void WaitAfterSaveCoef()
         {
             CustomTransform.Delay(6000, 20);
@@ -714,22 +718,27 @@ namespace SyveTra.GigabitSystem.UI
                 if (FinishCoefSaveEvent != null) FinishCoefSaveEvent(this, new UploadCoefEventArgs() { UploadCoefRes = UploadCoefResType.Succeed });
             }
         }
+#endif
 
         #region 多语言
 
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         public override void UpdateLanguage(Hashtable hsTable, Hashtable hsProtocalTable)
         {
             base.UpdateLanguage(hsTable, hsProtocalTable);
             uC_SelectOperatedArea_applyOther.UpdateLanguage(hsTable, hsProtocalTable);
         }
+#endif
 
         #endregion 多语言
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private delegate void WaitForSecondsDelegate();
         private void ShowResultHandle(ResultData result)
         {
             CloseProcessForm();
             ShowCustomMessageBox(ParentForm, result.ResultMsg, "", MessageBoxButtons.OK, result.ReplyPackageResult == ReplyPackageResult.OK ? MessageBoxIconType.OK : MessageBoxIconType.Information);
         }
+#endif
 
         #region 系数校正(旧)
         /// <summary>
@@ -822,6 +831,7 @@ namespace SyveTra.GigabitSystem.UI
         /// first, then the common ones. Low luminance saves its coefficients and then enables low
         /// luminance.
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         public void SaveCoefs()
         {
             _isUploadedCoefs = false;
@@ -902,6 +912,7 @@ namespace SyveTra.GigabitSystem.UI
             // ShowResultHandle or to the request callbacks.
             ShowProcessForm(hint, false);
         }
+#endif
         #endregion //系数校正（新）
 
         #region 上传系数
@@ -910,11 +921,13 @@ namespace SyveTra.GigabitSystem.UI
 
         #region 取消上传
 
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private void CancelCoefUpload(object sender, EventArgs e)
         {
             ExitCoefUpload();
             CloseProcessForm();
         }
+#endif
 
         /// <summary>
         /// 退出系数上传
@@ -1017,6 +1030,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         public void crystalButton_uploadCoef_Click(object sender, EventArgs e)
         {
             _datetime = DateTime.Now;
@@ -1096,6 +1110,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
         }
+#endif
 
         /// <summary>
         /// 开启和关闭系数上传开关
@@ -1157,6 +1172,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="coefUploadPercentChanged"></param>
         /// <param name="resumeChangedEventHandler"></param>
         /// <param name="coefUploadResultHandle"></param>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private void CoefUpload(Dictionary<byte, List<BaseCoef>> coefDic,
             CoefUploadPercentChangedEventHandler coefUploadPercentChanged,
             ResumeChangedEventHandler resumeChangedEventHandler,
@@ -1205,6 +1221,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
         }
+#endif
         #endregion //续传
 
         /// <summary>
@@ -1364,10 +1381,12 @@ namespace SyveTra.GigabitSystem.UI
 
 
 
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.cs holds fuller
         private void linkLabel_applyToOther_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             panel_applyToOther.Visible = true;
         }
+#endif
         #endregion
     }
 }

@@ -11,19 +11,16 @@ using SyveTra.GigabitSystem.Common;
 using Nova.Message.Common;
 using Nova.IO.Port;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.Message;
 using SyveTra.CorrectionProtocol;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using SyveTra.GigabitSystem.UI.NewCorrectionForms;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.CorrectionController;
 using MatrixLibrary;
 using RSG;
-using Nova.Control.Dialogs;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -55,7 +52,9 @@ namespace SyveTra.GigabitSystem.UI
         private Dictionary<LedScreenInfo, List<List<ScanBoardSelectedAreaInfo>>> _subAreaForLargestMemoryListDic = null;
 
         //获取选中的模组列表信息
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
         private Func<LedScreenInfo, List<ScanBoardSelectedAreaInfo>, Dictionary<byte, List<BaseCoef>>> _getMultiLayerCorrectionCoefs = null;
+#endif
         //设置该接口是为了不改变原先的界面代码
         public void SetCorrectionCoefDic(Dictionary<byte, List<BaseCoef>> correctionCoefDic)
         {
@@ -416,6 +415,7 @@ namespace SyveTra.GigabitSystem.UI
         /// any control or message box is touched. The tag tells which command finished, and a
         /// _Complete suffix marks the last request of a batch.
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
         protected override void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
             if (this.InvokeRequired)
@@ -639,6 +639,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         private delegate void WaitForSecondsDelegate();
         private void WaitAfterSaveCoef()
@@ -749,8 +750,6 @@ namespace SyveTra.GigabitSystem.UI
                             msg = "正在上传校正系数,请稍候......";
                         }
                         SetProcCtrlText(msg, false);
-                        // The handler is detached as soon as SetAreaAdjustData returns.
-                        execSetAdjust.SetAdjustResultEvent -= new ExecSetAdjust.SetAdjustHandler(execSetAdjust_SetAdjustResultEvent);
                     }
                     else
                     {
@@ -1054,6 +1053,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Does nothing once the upload has stopped. Otherwise it detaches the single-upload
         /// handlers, stops the upload, and drops the instance.
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
         private void ExitCoefUpload()
         {
             if (_coefUpload != null && !_coefUpload.IsStopped())
@@ -1064,6 +1064,7 @@ namespace SyveTra.GigabitSystem.UI
                 _coefUpload = null;
             }
         }
+#endif
 
         /// <summary>
         /// Batched counterpart of ExitCoefUpload. It detaches the handler that shows the
@@ -1086,6 +1087,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="sender"></param>
         /// <param name="e"></param>
         /// <returns></returns>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
         private ResultData ResumeChanged(object sender, ResumeChangedEventArgs e)
         {
             ResultData resultData = new ResultData();
@@ -1111,12 +1113,14 @@ namespace SyveTra.GigabitSystem.UI
         {
             ResetProcessFormText(Frm_CorrectionConfig.GetLanguageInfo("UploadNow") + CorrectionGlobal.GetTipTag() + Frm_CorrectionConfig.GetLanguageInfo("CoefPleaseWait") + " (" + e.CurPercent.ToString() + "%) (" + _nowSubAreaIndex.ToString() + "/" + _totalSubAreaCount.ToString() + ")");
         }
+#endif
 
         DateTime _datetime = DateTime.Now;
         /// <summary>
         /// Logs how long the upload took since the button was pressed, then tears down the upload
         /// and shows its result.
         /// </summary>
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
         private void CoefUploadResultHandle(ResultData resultData)
         {
             var ts = CorrectionGlobal.DateDiff(_datetime, DateTime.Now);
@@ -1180,10 +1184,12 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
 
         #endregion
 
+#if UC_STARTUPLOADCOEF_COPY // repeats members that UC_StartUploadCoef.2.cs holds fuller
         private void execSetAdjust_SetAdjustResultEvent(bool isResult)
         {
             ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("CofesUpload" + (isResult ? "OK" : "Fail")),
@@ -1257,6 +1263,7 @@ namespace SyveTra.GigabitSystem.UI
                 SetProcCtrlText(procMsg, false);
             }
         }
+#endif
 
         private void linkLabel_applyToOther_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {

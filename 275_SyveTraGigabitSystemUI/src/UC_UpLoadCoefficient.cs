@@ -10,31 +10,20 @@ using NPOI.HSSF.Util;
 using BrightDarkLineFileOperate;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Message;
-using SyveTra.GigabitSystem.CorrectionController;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using SyveTra.Message.Client;
 
 using Nova.Windows.Forms;
-using Nova.Windows.Forms.CustomMessageBox;
 using Evtavo.Platform.DAL.Player.Access;
 using Nova.Control;
 using Nova.Database;
 using Nova.IO.Port;
 using Nova.Equipment.Protocol.TGProtocol;
 
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 using Nova.Correct.CommonEnum;
-using Correction.Service;
 using SyveTra.LctCommon;
-using SyveTra.GigabitSystem.ScanBoardCapability;
-using CorrectionAlgorithm;
 using SyveTra.GigabitSystem.PollingScannerRegister;
-using SyveTra.GigabitSystem.PollingScannerRegisters;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.Message.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.AsynDeviceProxy;
-using SyveTra.GigabitSystem.CorrectionController;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using BrightDarkLineFileOperate;
@@ -38,6 +36,7 @@ namespace SyveTra.GigabitSystem.UI
         /// This list is static, so every instance of the panel shares it. It is cleared and
         /// refilled each time a coefficient read completes.
         /// </summary>
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         public static List<WriteCoefficientInfo> CoefficientInfoList = new List<WriteCoefficientInfo>();
         public static List<WriteCoefficientInfo> LowLumCoefficientInfoList = new List<WriteCoefficientInfo>();
 
@@ -78,6 +77,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 当前步骤
         /// </summary>
         UploadStep CurStep = UploadStep.GetCoefs;
+#endif
         [Browsable(false)]
         public ILEDDisplayInfo LEDDisplayInfo
         {
@@ -127,6 +127,7 @@ namespace SyveTra.GigabitSystem.UI
         /// The reserve in MB read from configuration. Until SubAreaUploadAnalysis runs, it stays 0.
         /// </summary>
         double _reserveMemoryForCoefUpload = 0;
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         AsyncWork _asyncWork = null;
         Dictionary<byte, List<BaseCoef>> _correctionCoefDic = null;
         /// <summary>
@@ -134,7 +135,9 @@ namespace SyveTra.GigabitSystem.UI
         /// starts at -1, so the multi-layer path counts as failed until a read has run.
         /// </summary>
         int _returnResults = -1;
+#endif
         Dictionary<LedScreenInfo, List<List<ScanBoardSelectedAreaInfo>>> _subAreaForLargestMemoryListDic = null;
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         public UC_UploadCoef(ILEDDisplayInfo lEDDisplay)
         {
             InitializeComponent();
@@ -328,6 +331,7 @@ namespace SyveTra.GigabitSystem.UI
                 crystalButton_nextStep.Text = error;
             }
         }
+#endif
 
         /// <summary>
         /// 判别用户选择的系数是否内存能否进行校正系数上传
@@ -385,6 +389,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 获取校正系数工作异步线程
         /// </summary>
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         private void bWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The progress box is shown from a separate thread that posts back to the UI thread
@@ -514,6 +519,7 @@ namespace SyveTra.GigabitSystem.UI
                 _asyncWork = null;
             }
         }
+#endif
 
         private void ShowResults(int resultStatus)
         {
@@ -775,6 +781,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 处理上一步按钮点击消息
         /// </summary>
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         private void SetLastStep()
         {
             HideAllCtrl();
@@ -810,6 +817,7 @@ namespace SyveTra.GigabitSystem.UI
                 checkBox_RegionalUpload.Visible = false;
             }
         }
+#endif
 
 
 
@@ -883,6 +891,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 获取系数（多层）
         /// </summary>
         /// <returns>item1 : 保存当前整个屏幕的系数文件头文件信息</returns>
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         private Tuple<MultiLayerAreaCoefFileHeader, Dictionary<byte, List<BaseCoef>>> GetMultiLayerCorrectionCoefs()
         {
             Lazy<Dictionary<byte, List<BaseCoef>>> dir = new Lazy<Dictionary<byte, List<BaseCoef>>>();
@@ -1013,6 +1022,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             return uc_CoefsSource.CheckUIValid(out errorMsg);
         }
+#endif
 
         /// <summary>
         /// 询问是否保存校正系数到硬件
@@ -1048,6 +1058,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         private void _ucCoefsSource_CompletedGetCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
             DialogResult result = DialogResult.Cancel;
@@ -1144,6 +1155,7 @@ namespace SyveTra.GigabitSystem.UI
                 OutputCoefficientInfoList = e.AdjustLineInfoList;
             }
         }
+#endif
 
 
 
@@ -1222,6 +1234,7 @@ namespace SyveTra.GigabitSystem.UI
             uc_DestSelect.Dispose();
         }
 
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         private void crystalButton_nextStep_Click(object sender, EventArgs e)
         {
             SetNextStep();
@@ -1267,8 +1280,10 @@ namespace SyveTra.GigabitSystem.UI
         {
             uc_DestSelect.UC_SelectOperatedArea_KeyUp(sender, e);
         }
+#endif
 
         #region 多机复用区域
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         [Browsable(false)]
         public ILCTServerBaseProxy ServerProxy
         {
@@ -1295,6 +1310,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         [Browsable(false)]
         public string SelectedPortName
@@ -1322,6 +1338,7 @@ namespace SyveTra.GigabitSystem.UI
         } 
         #endregion
         
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.cs holds fuller
         private void checkBox_RegionalUpload_CheckedChanged(object sender, EventArgs e)
         {
             CorrectionGlobal.IsRegionalUpload = checkBox_RegionalUpload.Checked;
@@ -1336,6 +1353,7 @@ namespace SyveTra.GigabitSystem.UI
             GetCoefs = 1,
             Upload = 2,
         }
+#endif
 
     }
 }

@@ -11,7 +11,6 @@ using Nova.Control;
 using Nova.Database;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ScanBoardManager;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.Message.Client;
@@ -22,7 +21,7 @@ using SyveTra.LctCommon;
 
 namespace SyveTra.GigabitSystem.UI
 {
-    public class UC_UploadCoef : UC_CorrectionBase
+    public partial class UC_UploadCoef : UC_CorrectionBase
     {
         /// <summary>
         /// This is the module size, in pixels, given to the destination selector in place of its
@@ -65,6 +64,7 @@ namespace SyveTra.GigabitSystem.UI
         /// LED箱体信息
         /// </summary>
         private ILEDDisplayInfo _ledDisplayInfo = null;
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
         [System.ComponentModel.Browsable(false)]
         public ILEDDisplayInfo LEDDisplayInfo
         {
@@ -82,10 +82,12 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
         /// <summary>
         /// 物理大屏信息
         /// </summary>
         private PhysicalDisplayInfo _phyDisplayInfo = null;
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
         [System.ComponentModel.Browsable(false)]
         public PhysicalDisplayInfo PhyDisplayInfo
         {
@@ -101,14 +103,17 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
         /// <summary>
         /// 目的需要显示的标题的头部字符
         /// </summary>
         private string _headString = string.Empty;
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
         public string HeadString
         {
             set { _headString = value; }
         }
+#endif
         #endregion
 
         /// <summary>
@@ -146,6 +151,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 选中的端口名
         /// </summary>
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
         [System.ComponentModel.Browsable(false)]
         public String SelectedPortName
         {
@@ -169,6 +175,7 @@ namespace SyveTra.GigabitSystem.UI
 
             }
         }
+#endif
 
         #region ----初始化---
         public UC_UploadCoef(ILEDDisplayInfo lEDDisplay)
@@ -640,6 +647,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
         private void ShowResults(int resultStatus)
         {
             string errorMsg = Frm_CorrectionConfig.GetLanguageInfo("MultilayerCorrectionObtainFail");
@@ -664,6 +672,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             ShowCustomMessageBox(this.ParentForm, errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
         }
+#endif
 
         /// <summary>
         /// 把对话框定位到上一个步骤(目前只有最后一步需要上一步)
@@ -1019,6 +1028,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 提示用户是否保存校正系数
         /// </summary>
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
         private void AskForSaveCoefs()
         {
             if (uc_StartUploadCoef.IsUploadedCoefs)
@@ -1046,6 +1056,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 完成获取系数
@@ -1155,6 +1166,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region 界面显示部份的代码
 
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
         public override void UpdateLanguage(Hashtable hsTable, Hashtable hsProtocalTable)
         {
             string findString = "";
@@ -1202,9 +1214,11 @@ namespace SyveTra.GigabitSystem.UI
             }
             crystalButton_nextStep.Text = findString;
         }
+#endif
 
         #endregion
 
+#if UC_UPLOADCOEF_COPY // repeats members that UC_UploadCoef.2.cs holds fuller
         private void UC_UploadCoef_Load(object sender, EventArgs e)
         {
             InitUI();
@@ -1224,6 +1238,7 @@ namespace SyveTra.GigabitSystem.UI
             uc_DestSelect.DisposeLEDSelected();
             uc_DestSelect.Dispose();
         }
+#endif
 
         #region 事件处理函数
 

@@ -1,9 +1,7 @@
-using Correction.Service;
 using Nova.Control;
 using SyveTra.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.UI.CorrectionV4;
 using SyveTra.Message.Client;
 using SyveTra.CorrectionProtocol;
 using SyveTra.LctCommon;
@@ -20,12 +18,9 @@ using SyveTra.GigabitSystem.Control;
 using Nova.Equipment.Protocol;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using static SyveTra.CorrectionProtocol.CorrectionDelegate;
+using static SyveTra.GigabitSystem.UI.CorrectionDelegate;
 using SyveTra.GigabitSystem.UI;
-using CorrectionScreenDesigner;
-using SyveTra.LEDConfigAccessor;
 using Nova.Drawing;
-using CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -1,9 +1,7 @@
 using Nova.Lct.Framework.Common;
-using SyveTra.Correct.QuickViewCorrect;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Controls;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.CoefUploadNew;
@@ -16,6 +14,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CorrectionCoefAnalysis = SyveTra.Correction.CorrectionCoefAnalysis;
+using Windows = Nova.Windows;
+using ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
 {

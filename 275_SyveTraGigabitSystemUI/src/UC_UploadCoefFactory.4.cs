@@ -4,12 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using SyveTra.GigabitSystem.UI.NewCorrectionForms;
 using Nova.Windows.Forms;
+using SyveTra.LctCommon;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_UploadCoefFactory: UC_CorrectionBase

@@ -1,38 +1,22 @@
 using System.Windows.Forms;
 using System.Net.Sockets;
 
-using Nova.Convert;
 using Nova.Message.Common;
 using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataSend;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.Services.FlashCheck.Abstractions;
 using SyveTra.GigabitSystem.UI.Services.FlashCheck.Application;
 using SyveTra.GigabitSystem.UI.Services.FlashCheck.Infrastructure;
-using SyveTra.GigabitSystem.UI.Services.SliceUpload;
 using LCT.Utils.Models;
-using Nova.Correct.Common;
-using sofleimodule;
-using SyveTra.GigabitSystem.Lang;
-using SyveTra.GigabitSystem.Common.Enums;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.CorrectionProtocol;
 using LCT.DataManager;
-using SyveTra.GigabitSystem.UI.UsbSender;
-using Nova.Coefficient.CoefsBrush;
-using Nova.Coefficient.CoefsBrush.Models;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Common.Enums.UploadCorrection;
-using Nova.Control.ScreenView;
 using System.Collections.Concurrent;
 using RSG;
-using ProtoBuf;
 using BrightDarkLineFileOperate;
-using SoftelBDLModule;
-using LCT.Utils.Common;
-using LCT.Services.CorrectionServer;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -6,25 +6,16 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.EnumCollection;
-using SyveTra.GigabitSystem.Message;
-using SyveTra.GigabitSystem.MessageEnum;
 using SyveTra.GigabitSystem.Correction;
-using SyveTra.GigabitSystem.Correction.Database;
-using SyveTra.GigabitSystem.MsgExchForAE.Core;
-using SyveTra.GigabitSystem.MsgExchForAE.PackageBuilders;
-using SyveTra.GigabitSystem.Calculator;
 using Nova.Database;
-using SyveTra.GigabitSystem.CorrectionConfig;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Correction.Coefficient;
-using SyveTra.GigabitSystem.SuperDisplayConstruct;
 using SyveTra.GigabitSystem.Assistant;
 using Nova.Correct.QuickViewCorrect;
 using SyveTra.GigabitSystem.Log;
 using Nova.Equipment.Protocol.TGProtocol;
 using ServiceLogger = SyveTra.LCTServerBaseClass.Log;
 using CinemaRSBag = SyveTra.GigabitSystem.Cinema.RSBag;
+using Windows = Nova.Windows;
 
 namespace SyveTra.GigabitSystem.UI
 {

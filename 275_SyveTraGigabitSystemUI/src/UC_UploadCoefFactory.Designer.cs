@@ -810,5 +810,54 @@ namespace SyveTra.GigabitSystem.UI
 			this.ResumeLayout(false);
 
 		}
+
+		// The control fields that InitializeComponent assigns (the designer file held none).
+		private System.ComponentModel.IContainer components = null;
+		private Nova.Control.Panel.SeperatePanel seperatePanel_headText;
+		private System.Windows.Forms.Label label_DBPath;
+		private System.Windows.Forms.TextBox textBox_DbPath;
+		private System.Windows.Forms.CheckBox checkBox_Folder;
+		private Nova.Control.CrystalButton crystalButton_ReadMrvID;
+		private Nova.Control.CrystalButton crystalButton_SelectPath;
+		private System.Windows.Forms.GroupBox groupBox_UploadCoef;
+		private Nova.Control.ComboBoxWithTooltip comboBox_CoefType;
+		private System.Windows.Forms.Label label_CoefType;
+		private System.Windows.Forms.RadioButton radioButton_serPortUpload;
+		private System.Windows.Forms.RadioButton radioButton_dviUpload;
+		private Nova.Control.CrystalButton crystalButton_uploadCoef;
+		private Nova.Control.CrystalButton crystalButton_nextStep;
+		private Nova.Control.CrystalButton crystalButton_restart;
+		private System.Windows.Forms.OpenFileDialog ofd;
+		private System.Windows.Forms.FolderBrowserDialog fbd;
+		private Nova.Control.CrystalButton crystalButton_ExportIDToFile;
+		private Nova.Control.CrystalButton button_UploadcabinetID;
+		private Nova.Control.CrystalButton Button_ExportAllScreenData;
+		private System.Windows.Forms.Panel panel1;
+		private System.Windows.Forms.TabControl tabControl_UploadCoefs;
+		private System.Windows.Forms.TabPage tabPage_UploadCoefs;
+		private System.Windows.Forms.GroupBox groupBox_CaseID;
+		private System.Windows.Forms.Label labMsg;
+		private Nova.Control.CrystalButton button_ImportCaseID;
+		private Nova.Control.CrystalButton Button_BackCaseID;
+		private System.Windows.Forms.RadioButton radioButton_ImportcabinetID;
+		private System.Windows.Forms.RadioButton radioButton_ReadcabinetID;
+		private System.Windows.Forms.TabPage tabPage_UploadCaseID;
+		private System.Windows.Forms.Label label_Msg;
+		private System.Windows.Forms.Label label_CaseIDfile;
+		private System.Windows.Forms.TextBox TbxidFIlePath;
+		private Nova.Control.CrystalButton button_LoadFile;
+		private System.Windows.Forms.TabPage tabPage_ExportFullScreanDB;
+		private System.Windows.Forms.Panel panel_ExportFullScreanDB;
+		private System.Windows.Forms.GroupBox groupBox_AllScreen;
+		private System.Windows.Forms.Label labMsgAllScreen;
+		private Nova.Control.CrystalButton button_ImportCaseIDAllScreen;
+		private Nova.Control.CrystalButton Button_BackCaseIDAllScreen;
+		private System.Windows.Forms.RadioButton radioButton_ImportcabinetIDAllScreen;
+		private System.Windows.Forms.RadioButton radioButton_ReadcabinetIDAllScreen;
+		private System.Windows.Forms.TextBox textBox_DbPathAllScreen;
+		private System.Windows.Forms.Label label_DBPathAllScreen;
+		private System.Windows.Forms.CheckBox checkBox_FolderAllScreen;
+		private Nova.Control.CrystalButton crystalButton_SelectPathAllScreen;
+		private SyveTra.GigabitSystem.UI.UC_ScreenAreaAcquirer uC_ScreenAreaAcquirer;
 	}
 }

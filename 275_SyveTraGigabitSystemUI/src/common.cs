@@ -9,7 +9,6 @@ using Evtavo.Platform.DAL.Player.Access;
 using SyveTra.CorrectionProtocol;
 using Nova.Correct.CommonEnum;
 using RSG;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLines;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.UI.Model;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;

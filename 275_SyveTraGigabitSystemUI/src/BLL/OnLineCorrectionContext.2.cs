@@ -10,20 +10,25 @@ using LCT.Utils.Models;
 
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
+using TGDataManager = LCT.DataManager.TGDataManager;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 namespace SyveTra.GigabitSystem.UI.BLL
 {
     /// <summary>
     /// 上下文描述：数据在线校正UI界面内部操作赋值调用（所有的操作的封装）
     /// </summary>
-    public class OnLineCorrectionContext
+    public partial class OnLineCorrectionContext
     {
         #region 封装方法区
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.cs holds fuller
         public bool IsSpecialChip { get; set; } = false;
+#endif
         /// <summary>
         /// 设置实地标志位
         /// </summary>
@@ -441,8 +446,10 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
         #region 私有方法区
 
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.cs holds fuller
         private readonly string SENDH_WSCREENPARAM_END = "SendHWScreenParam_End";
         private readonly string SENDH_WSCREENPARAM = "SendHWScreenParam";
+#endif
         /// <summary>
         /// 判定是否可以支持采集卡低灰校正
         /// </summary>
@@ -495,6 +502,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
         /// <param name="len">异形屏数据字段长度</param>
         /// <param name="patternNum">异形屏点图个数</param>
         /// <returns></returns>
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.cs holds fuller
         private bool GetHeadInfo(byte[] infoHeader,out int len,out byte patternNum)
         {
             len = patternNum = 0;
@@ -509,6 +517,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             patternNum = infoHeader[4];
             return true;
         }
+#endif
 
         /// <summary>
         /// 一行画面下发设置
@@ -554,7 +563,9 @@ namespace SyveTra.GigabitSystem.UI.BLL
             SystemLogCtrl.Info("Exit SendHWScreenParam!!!");
         }
 
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.cs holds fuller
         private readonly byte PACK_LOCKID = 0x05;
+#endif
 
         /// <summary>
         /// 发送异型屏其余数据
@@ -659,6 +670,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
         /// <param name="data"></param>
         /// <param name="ISlow">是否是低灰</param>
         /// <returns></returns>
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.cs holds fuller
         private bool SetSwitch(ILCTServerBaseProxy serverProxy, string comPort,
             ScreenPortAddrInfo screenPortAddrInfo, CoefType coefType, byte[] data, bool ISlow)
         {
@@ -676,6 +688,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                     return false;
             }
         }
+#endif
 
         private ScanBoardPositionNew GetlinkScanBoard(ILCTServerBaseProxy serverProxy, string comPort, ScreenPortAddrInfo screenPortAddrInfo)
         {
@@ -792,6 +805,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
         /// <param name="coefType"></param>
         /// <param name="address"></param>
         /// <param name="data"></param>
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.cs holds fuller
         private static void GetAddreAndData(CoefType coefType, out byte[] data, out int address)
         {
             // This is the default address. Cases that don't assign their own, including unknown
@@ -852,8 +866,10 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
             return value;
         }
+#endif
         #endregion
        
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.cs holds fuller
         private readonly CommonDataManager.HardWareFirstLink _hardWareFirstLink = new CommonDataManager.HardWareFirstLink();
 
         /// <summary>
@@ -867,5 +883,6 @@ namespace SyveTra.GigabitSystem.UI.BLL
         /// requests each pattern needs.
         /// </summary>
         private const int MAXYXPPATTERNDATALEN = 1024;
+#endif
     }
 }

@@ -7,29 +7,27 @@ using System.Threading;
 using System.Linq;
 using LCT.DataManager;
 using LCT.DataManager.TGDataManager;
-using LCT.DataManager.CommonDataManager;
+using static LCT.DataManager.CommonDataManager;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.GlobalUnit;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Message;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread;
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Common.Helper;
-using Nova.Lct.Framework.Common.DBService;
 using SyveTra.Message.Client;
 using System.Windows.Forms;
-using Nova.Convert.ColorGradePartition;
 using System.Drawing.Imaging;
 using SyveTra.GigabitSystem.UI.BLL;
 using LCT.Utils.Models;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.Message;
 using Nova.Equipment.Protocol.TGProtocol;
+using TGDataManager = LCT.DataManager.TGDataManager;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI.BLL
 {
-    public class OnLineCorrectionContext
+    public partial class OnLineCorrectionContext
     {
         const int YXPINFOHEADERLEN = 5;
         //Sender打pattern的数据每包发送1024字节=1k
@@ -54,6 +52,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
         #region 打开用于在线校正的扫描板开关
 
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
         public bool SetScannerSolid(ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos, int solidCommand)
         {
             if (screenPortInfos == null || screenPortInfos.Count == 00)
@@ -136,11 +135,13 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
             return false;
         }
+#endif
 
         #endregion
 
         #region 设置校正系数开关
 
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
         public bool SetCorrectionSwitch(ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos, byte[] data,
             CoefType coefType, bool ISlow)
         {
@@ -213,6 +214,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
             return true;
         }
+#endif
 
         private bool SetSwitch(ILCTServerBaseProxy serverProxy, string comPort, ScreenPortAddrInfo screenPortAddrInfo, CoefType coefType, byte[] data,
             bool ISlow)
@@ -240,6 +242,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
         }
 
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
         private ScanBoardPositionNew GetlinkScanBoard(ILCTServerBaseProxy serverProxy, string comPort, ScreenPortAddrInfo screenPortAddrInfo)
         {
             ScanBoardPositionNew linkScanBoard;
@@ -322,6 +325,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
             return true;
         }
+#endif
 
         private static void GetAddreAndData(CoefType coefType, out byte[] data, out int address)
         {
@@ -411,6 +415,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             return threshold < 0 || threshold > 262143;
         }
 
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
         public bool SetThreshold(ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos,
             ThresholdSwitchType switchType, int upThreshold, int downThreshold, ScanBoardPositionNew linkScanBoard)
         {
@@ -468,10 +473,12 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
             return true;
         }
+#endif
         #endregion
 
         #region YXP
 
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
         public bool DataStringSplit(string data, out string[] strArray)
         {
             strArray = null;
@@ -487,6 +494,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 return false;
             }
         }
+#endif
 
         public bool DisplayInfoSendYXP(ScreenOperationMode screenOperationMode, HWDisplayParameterTemp hWDisplayParameter, ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
         {
@@ -499,6 +507,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
 
         }
 
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
         public bool GetYXPDotScreenInfo(string filePath, out List<DotScreenYiXingPingInfo> dotScreenYiXingPingInfos)
         {
             dotScreenYiXingPingInfos = new List<DotScreenYiXingPingInfo>();
@@ -594,6 +603,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
             return LowModel.Unknown;
         }
+#endif
 
         public bool IsSupportPatternScreen(Dictionary<string, List<byte>> commSenders, ILCTServerBaseProxy serverProxy)
         {
@@ -844,6 +854,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 this.SetSenderSpeedUpInstruct(sendIndexs, false, serverProxy, commPort);
             }
         }
+#if ONLINECORRECTIONCONTEXT_COPY // repeats members that OnLineCorrectionContext.2.cs holds fuller
         private void SendOtherYXPParams(SenderHWScreenParam senderHWScreenParam, int tagIndex, int sendCount, ILCTServerBaseProxy serverProxy)
         {
 
@@ -919,6 +930,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 _autoReset.Set();
             }
         }
+#endif
         /// <summary>
         /// 生成全屏打屏图片，用于验证字模去的是否正确
         /// </summary>

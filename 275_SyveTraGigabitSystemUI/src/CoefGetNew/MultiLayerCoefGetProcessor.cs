@@ -1,11 +1,8 @@
-using Lx.CSharp.Common.Helper;
 using SyveTra.CorrectionProtocol;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.LctCommon;
 using SyveTra.Message.Client;
-using Nova.Resource.Language.MultiLanguageUtils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

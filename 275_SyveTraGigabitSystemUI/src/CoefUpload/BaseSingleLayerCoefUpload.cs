@@ -1,7 +1,6 @@
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.CoefUpload.UploadTypeImp;
-using SyveTra.LctCommon.Log;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using System;
@@ -89,7 +88,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
             _customType = customType;
         }
 
-        internal void InitUploadTypeImp(SyveTra.GigabitSystem.UI.CoefUpload.CoefType2 type)
+        internal void InitUploadTypeImp(SyveTra.GigabitSystem.UI.CoefType2 type)
         {
             if (_uploadTypeImp == null)
                 _uploadTypeImp = UploadTypeImpFactory.GetImp(type,_customType);

@@ -1,12 +1,9 @@
 using Nova.IO.Port;
-using SyveTra.CommonService.VisualCorrection;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.SystemData;
 using SyveTra.GigabitSystem.UI.CoefUpload.UploadStrategy;
 using SyveTra.GigabitSystem.UI.CoefUpload.UploadTypeImp;
 using SyveTra.LctCommon;
-using SyveTra.LctCommon.Log;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using System;

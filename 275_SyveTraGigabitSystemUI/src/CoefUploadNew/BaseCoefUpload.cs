@@ -5,7 +5,6 @@ using System.IO.Ports;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common.Other.Iterator;
 using Nova.Lct.Framework.Common.Log;
-using SyveTra.GigabitSystem.RegisterAssist;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.UI.CorrectionCommand;
 

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.UI.MessageClientSource;
-using SyveTra.GigabitSystem.BackupAndRestore;
-using SyveTra.GigabitSystem.Message;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.Common;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using Nova.Lct.Framework.Common.Config;
-using Nova.Lct.Framework.UI.MessageBox;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
@@ -12,7 +11,6 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
-using CorrectionMath;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew
 {

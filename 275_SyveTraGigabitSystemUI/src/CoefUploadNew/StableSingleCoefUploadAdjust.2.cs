@@ -5,8 +5,6 @@ using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
-using SyveTra.GigabitSystem.UI.CommandsManager;
-using SyveTra.GigabitSystem.UI.ScanBoardConfig;
 using Nova.Lct.Framework.Common.Config;
 using Nova.Message.Common;
 using System;

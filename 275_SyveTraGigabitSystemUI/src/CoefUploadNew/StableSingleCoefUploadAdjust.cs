@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.UI.Model;
 using LCT.Config.ConfigInformation;
 using LCT.DataManager;
 using LCT.Utils.Models;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew
 {

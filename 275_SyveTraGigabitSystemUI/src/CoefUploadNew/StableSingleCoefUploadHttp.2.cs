@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Nova.Lct.Framework.Common.Config;
-using Nova.Lct.Framework.UI.MessageBox;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
@@ -11,7 +10,6 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
-using CorrectionMath;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew
 {

@@ -5,7 +5,6 @@ using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Model;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CorrectionController;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData;

@@ -17,8 +17,6 @@ using SyveTra.CorrectionProtocol;
 using Nova.Lct.Framework.Common.Config;
 using SyveTra.GigabitSystem.Log;
 using Nova.Database;
-using SyveTra.GigabitSystem.Mode;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLines;
 using SyveTra.Message.Client;
 using Nova.Control;
 

@@ -3,7 +3,6 @@ using Nova.Database;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
-using SyveTra.SystemLogHandlerCenter;
 using Nova.Windows.Forms;
 using System;
 using System.Collections.Generic;

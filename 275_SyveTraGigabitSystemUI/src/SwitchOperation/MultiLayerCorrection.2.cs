@@ -1,11 +1,8 @@
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataAccess;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.Message.Client;
-using SyveTra.Message.MsgBody;
-using SyveTra.Message.MsgHeader;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,15 +5,12 @@ using System.Threading.Tasks;
 using System.Threading;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.SwitchOperation.Model;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.PollingScannerRegister;
-using MyProgress;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.SubpixelScreenPrinting;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 
 namespace SyveTra.GigabitSystem.UI.SwitchOperation
 {

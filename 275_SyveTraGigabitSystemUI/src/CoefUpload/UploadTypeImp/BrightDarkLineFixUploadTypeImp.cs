@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.UI.CoefUpload.UploadStrategy.BrightDarkLineFixStableUploadStrategy;
-using SyveTra.GigabitSystem.UI.CoefUpload.UploadStrategy.StableUploadStrategy;
 using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using Nova.Message.Common;

@@ -2,7 +2,6 @@ using Evtavo.Platform.DAL.Player.Access;
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.LCTServerMessageProxy;
 
 namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadTypeImp
 {

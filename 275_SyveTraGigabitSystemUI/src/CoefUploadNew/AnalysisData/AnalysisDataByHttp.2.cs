@@ -22,8 +22,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     /// <summary>
     /// 所有套数箱体系数解析并发送(HTTP下载)
     /// </summary>
-    internal class AnalysisDataByHttp
+    internal partial class AnalysisDataByHttp
     {
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.cs holds fuller
         private ISingleCoefUploadImp _uploadTypeImp = null;
         private byte _nowUploadIndexForCompsite = 0;
         private string _commPort = string.Empty;
@@ -43,6 +44,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         private ThreadCoefDissectionAndAssemble _threadCoefDissectionAndAssemble = new ThreadCoefDissectionAndAssemble();
         private ThreadCoefStoreToFile _threadCoefStoreToFile = new ThreadCoefStoreToFile();
         private ThreadHttpRequest _threadHttpRequest = new ThreadHttpRequest();
+#endif
 
 
         /// <summary>
@@ -56,6 +58,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// 构造数据解析并上传
         /// </summary>
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.cs holds fuller
         internal AnalysisDataByHttp(ISingleCoefUploadImp uploadTypeImp, ISingleCoefCompressStrategy compressStrategy, string commPort, byte nowUploadIndexForCompsite)
         {
             _uploadTypeImp = uploadTypeImp;
@@ -69,6 +72,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 
         // 事件声明
         internal event CoefUploadPercentChangedEventHandler CoefUploadPercentChanged;
+#endif
         // 事件处理方法
         private void OnCoefUploadPercentChanged(object sender, CoefUploadPercentChangedEventArgs e)
         {
@@ -110,6 +114,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// This only disposes the stage objects and marks the instance disposed. Handlers stay
         /// attached until ThreadStop runs.
         /// </summary>
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.cs holds fuller
         private void Dispose()
         {
             _isDispose = true;
@@ -201,6 +206,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 _resultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "《" + Frm_CorrectionConfig.GetLanguageInfo("HttpRequestFailed") + "》！";
             }
         }
+#endif
         #endregion
 
 
@@ -295,10 +301,12 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// 现关闭 界面上面有停止按钮 临时处理方案
         /// </summary>
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.cs holds fuller
         internal void Stop()
         {
             _isStopped = true;
         }
+#endif
 
 
         #region 读取系数并发送
@@ -687,6 +695,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <param name="percent"></param>
         /// <param name="isLstPackage"></param>
         /// <returns></returns>
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.cs holds fuller
         private bool rotocolEncapsulationEnqueueTask(SelectedAreaCoefs selectedAreaCoef, int baseAddr, ushort[] coefArray, int singlePointByteLength, int percent, bool isGroupLstPackage, bool isLstPackage, out ResultData resultData)
         {
             // resultData is never null on return from here. On success it is an empty ResultData
@@ -711,6 +720,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(percent));
             return true;
         }
+#endif
 
         #endregion
 

@@ -16,7 +16,6 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
 using Nova.Lct.Framework.Common;
 using System.Linq;
-using CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {
@@ -24,7 +23,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
   /// Reads the coefficients for each selected area and feeds them into the three-stage worker
   /// chain. The outcome is gathered from the workers' result events.
   /// </summary>
-  internal class AnalysisDataByHttp
+  internal partial class AnalysisDataByHttp
   {
     private ISingleCoefUploadImp _uploadTypeImp = null;
     private byte _nowUploadIndexForCompsite = 0;
@@ -55,7 +54,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     /// This constructor leaves the workers unwired and unstarted, and it leaves _uploadTypeImp and
     /// _compressStrategy null.
     /// </summary>
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.2.cs holds fuller
     internal AnalysisDataByHttp() { }
+#endif
 
     /// <summary>
     /// The workers start as soon as the object is constructed, before any data is queued.
@@ -71,6 +72,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     }
 
     internal event CoefUploadPercentChangedEventHandler CoefUploadPercentChanged;
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.2.cs holds fuller
     private void OnCoefUploadPercentChanged(object sender, CoefUploadPercentChangedEventArgs e)
     {
       if (CoefUploadPercentChanged != null)
@@ -78,11 +80,13 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         this.CoefUploadPercentChanged(sender, e);
       }
     }
+#endif
 
     #region 三层线程初始化、各线程事件处理函数
     /// <summary>
     /// 三层线程初始化
     /// </summary>
+#if ANALYSISDATABYHTTP_COPY // repeats members that AnalysisDataByHttp.2.cs holds fuller
     private void ThreadInitialization()
     {
       // Each stage gets its downstream stage and its result handler before it is started. The
@@ -98,6 +102,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
       _threadHttpRequest.HttpRequestResultChanged += new HttpRequestResultChangedEventHandler(HttpRequestResult);
       _threadHttpRequest.Start();
     }
+#endif
 
     /// <summary>
     /// 释放三层线程

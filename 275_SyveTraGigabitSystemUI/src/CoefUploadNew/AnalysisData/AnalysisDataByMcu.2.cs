@@ -14,32 +14,32 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.CorrectionProtocol;
 using Nova.Lct.Framework.Common;
-using Models;
-using Nova.Correction.ColorManager;
-using SyveTra.GigabitSystem.MessageCenter;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {
     /// <summary>
     /// 系数解析
     /// </summary>
-    class AnalysisDataByMcu
+    partial class AnalysisDataByMcu
     {
         ///<summary>
         /// 选中区域的系数
         ///</summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.cs holds fuller
         internal Dictionary<string, QueueCorrectionCofeOriginal> FailDataDictionary = null;
 
         ///<summary>
         /// 上传的系数
         ///</summary>
         internal List<string> SuccessData = null;
+#endif
 
         #region 属性
 
         /// <summary>
         /// 单点系数上传策略
         /// </summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.cs holds fuller
         internal ISingleCoefUploadStrategy UploadStrategy { get; set; } = null;
 
         /// <summary>
@@ -51,6 +51,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// 上传底层多态接口
         /// </summary>
         internal ISingleCoefUploadImp UploadTypeImp { get; set; } = null;
+#endif
 
         #endregion
         #region 内部变量
@@ -58,6 +59,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// 当前上传索引
         /// </summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.cs holds fuller
         private byte _nowUploadIndexForCompsite = 0;
 
         /// <summary>
@@ -95,6 +97,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// 结果信息
         /// </summary>
         private string _resultMsg = string.Empty + Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！";
+#endif
 
         #endregion
 
@@ -103,6 +106,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// 数据解析线程信号
         /// </summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.cs holds fuller
         private AutoResetEvent _analysisDataEvent = new AutoResetEvent(false);
 
         /// <summary>
@@ -114,6 +118,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// 线程将系数通过Mars协议发送出去
         /// </summary>
         private ThreadCoefSendByMars _threadCoefSendByMars = new ThreadCoefSendByMars();
+#endif
         #endregion
 
         #region 构造函数
@@ -151,6 +156,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// Raised from the sender thread, not the UI thread; handlers that touch controls must
         /// marshal back themselves.
         /// </summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.cs holds fuller
         internal event CoefUploadPercentChangedEventHandler CoefUploadPercentChanged;
 
         private void OnCoefUploadPercentChanged(object sender, CoefUploadPercentChangedEventArgs e)
@@ -160,12 +166,14 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 CoefUploadPercentChanged(sender, e);
             }
         }
+#endif
 
         #region 初始化
 
         /// <summary>
         /// 线程初始化
         /// </summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.cs holds fuller
         internal void ThreadInitialization()
         {
             // Subscribe before Start so a result raised by the sender thread is never missed.
@@ -198,6 +206,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 _threadCoefSendByMars.Dispose();
             }
         }
+#endif
         //结束此次上传
         private void ThreadStop()
         {
@@ -356,12 +365,14 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// 调整中停止上传
         /// </summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.cs holds fuller
         internal void Stop()
         {
             // Checked only between areas in the reader loops, so the area being read finishes
             // before the upload is cancelled.
             _isStopped = true;
         }
+#endif
 
         /// <summary>
         /// Reads each selected area at absolute screen coordinates: the rectangle inside the scan

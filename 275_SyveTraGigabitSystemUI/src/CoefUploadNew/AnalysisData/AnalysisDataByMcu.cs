@@ -1,17 +1,13 @@
 using Nova.Correct.QuickViewCorrect;
-using Nova.Correction.ColorManager;
 using Nova.Lct.Framework.Common;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Config;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
-using SyveTra.GigabitSystem.UI.Common;
 using SyveTra.GigabitSystem.UI.Model;
-using SyveTra.Message.CorrectionMsg;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -26,7 +22,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
     /// <summary>
     /// 解析文件或数据库的数据并发送给MCU
     /// </summary>
-    internal class AnalysisDataByMcu
+    internal partial class AnalysisDataByMcu
     {
         /// <summary>
         /// 上传协议对象
@@ -112,6 +108,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// Leaves the compress strategy null, the port empty and the scan board count at 1.
         /// </summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.2.cs holds fuller
         internal AnalysisDataByMcu()
         { }
 
@@ -128,6 +125,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             //如果组数为0，则默认为1，防止除数为0的现象
             this._scanBoardCount = scanBoardCount == 0 ? 1 : scanBoardCount;
         }
+#endif
         #endregion
 
         #region --事件
@@ -172,6 +170,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="args"></param>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.2.cs holds fuller
         private void ProtocolEncapsulationResult(object sender, ProtocolEncapsulationSendDataResultChangedEventArgs args)
         {
             // _result, the lists and the message are written before the event is set. The waiting
@@ -192,6 +191,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             //发送结果
             _analysisDataEvent.Set();
         }
+#endif
 
         /// <summary>
         /// 资源释放
@@ -212,6 +212,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// 线程停止
         /// </summary>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.2.cs holds fuller
         private void ThreadStop()
         {
             if (!_isDispose)
@@ -230,6 +231,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 _threadCoefSendByMars = null;
             }
         }
+#endif
         #endregion
 
         #region --数据分析与上传
@@ -913,6 +915,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <param name="isLstPackage">是否最后一包（需等待最后一包数据返回时，才可以进行下一屏数据的协议封装和发送）</param>
         /// <param name="resultData">返回的结果数据</param>
         /// <returns>是否发送成功</returns>
+#if ANALYSISDATABYMCU_COPY // repeats members that AnalysisDataByMcu.2.cs holds fuller
         private bool rotocolEncapsulationEnqueueTask(SelectedAreaCoefs selectedAreaCoef, int baseAddr, ushort[] coefArray, int singlePointByteLength, bool isGroupLstPackage, bool isLstPackage, out ResultData resultData)
         {
             resultData = new ResultData();
@@ -947,6 +950,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             //返回成功
             return true;
         }
+#endif
 
         #endregion
 

@@ -11,8 +11,6 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
 using SyveTra.GigabitSystem.UI.Service;
-using SyveTra.GigabitSystem.UI.Util;
-using SyveTra.Correction.CorrectionCoefAnalysis;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common.Config;
 

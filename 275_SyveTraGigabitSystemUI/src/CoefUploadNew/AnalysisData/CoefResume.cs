@@ -11,7 +11,6 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.CorrectionProtocol;
 using Nova.Lct.Framework.Common.Config;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.MessageCenter;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using nm.CommProcessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.Model;
 using Nova.Lct.Framework.Common.Config;
-using Nova.Lct.Framework.Common.Json;
-using Nova.Lct.Framework.Common.Public;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
 {

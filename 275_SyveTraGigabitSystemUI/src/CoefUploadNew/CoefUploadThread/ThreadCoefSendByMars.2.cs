@@ -6,10 +6,8 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
-using SyveTra.GigabitSystem.UI.CoefUploadNew.Test;
 using SyveTra.GigabitSystem.UI.Model;
 using SyveTra.Message.Client;
-using Nova.Lct.Framework.Common.Public;
 using Nova.Message.Common;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Nova.Lct.Framework.Common.Log;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.Model;
 using Nova.Message.Common;

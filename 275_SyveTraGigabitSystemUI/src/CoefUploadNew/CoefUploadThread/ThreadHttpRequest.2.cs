@@ -5,8 +5,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.Model;
 using Nova.Lct.Framework.Common.Config;
-using Nova.Lct.Framework.Common.Helper;
-using Nova.Lct.Framework.Common.Public;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
 {

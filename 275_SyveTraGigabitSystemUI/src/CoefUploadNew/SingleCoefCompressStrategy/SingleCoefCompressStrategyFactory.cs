@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy.CCICoefCompressStrategy;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy
 {

@@ -6,6 +6,8 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.StableSingleCoefUploadStrategy.BrightDarkLineFixStableSingleCoefUploadStrategy;
 using Nova.Lct.Framework.Common;
+using System;
+using System.Drawing;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 {
@@ -132,6 +134,44 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         public int GetExtraRate()
         {
             return 1;
+        }
+        #endregion
+
+        #region ISingleCoefUploadImp members this upload type does not support
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, ScanBoardRegionInfo scanBoardRegionInfo, SelectedAreaCoefs selectedAreaCoefs = null)
+        {
+            return AfterWriteCoefs(baseCoefUpload, scanBoardRegionInfo);
+        }
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, List<ScreenPortAddrInfo> screenPortInfos, List<SelectedAreaCoefs> selectedAreaCoefs = null)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefs(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefsEx(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColor(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out Color color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColorEx(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out ushort color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool IsEmptyStep(ISingleCoefCompressStrategy singleCoefCompressStrategy, int step)
+        {
+            throw new NotSupportedException();
         }
         #endregion
     }

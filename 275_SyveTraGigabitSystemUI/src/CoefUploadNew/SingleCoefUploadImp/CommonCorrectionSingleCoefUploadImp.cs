@@ -7,8 +7,6 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.FastSingleCoefUploadStrategy;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Common.Config;
-using Nova.Lct.Framework.Common.ConfigurationModel;
-using Nova.Lct.Framework.Common.Helper;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using System.Collections.Generic;
@@ -18,6 +16,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using System;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 {
@@ -568,5 +567,15 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         }
         #endregion
         #endregion
+
+        public virtual bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, ScanBoardRegionInfo scanBoardRegionInfo, SelectedAreaCoefs selectedAreaCoefs = null)
+        {
+            return AfterWriteCoefs(baseCoefUpload, scanBoardRegionInfo);
+        }
+
+        public virtual void FastWriteCoefsEx(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
     }
 }

@@ -10,6 +10,8 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Common.Config;
 using SyveTra.GigabitSystem.Common;
+using TGDataManager = LCT.DataManager.TGDataManager;
+using System.Drawing;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 {
@@ -343,5 +345,43 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         {
             return 1;
         }
+
+        #region ISingleCoefUploadImp members this upload type does not support
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, ScanBoardRegionInfo scanBoardRegionInfo, SelectedAreaCoefs selectedAreaCoefs = null)
+        {
+            return AfterWriteCoefs(baseCoefUpload, scanBoardRegionInfo);
+        }
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, List<ScreenPortAddrInfo> screenPortInfos, List<SelectedAreaCoefs> selectedAreaCoefs = null)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefs(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefsEx(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColor(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out Color color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColorEx(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out ushort color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool IsEmptyStep(ISingleCoefCompressStrategy singleCoefCompressStrategy, int step)
+        {
+            throw new NotSupportedException();
+        }
+        #endregion
     }
 }

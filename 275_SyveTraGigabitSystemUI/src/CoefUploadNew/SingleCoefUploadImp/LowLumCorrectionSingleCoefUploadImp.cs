@@ -3,7 +3,6 @@ using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.PollingScannerRegister;
-using SyveTra.GigabitSystem.PollingScannerRegisters;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.FastSingleCoefUploadStrategy;
@@ -16,6 +15,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using System;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 {
@@ -471,5 +471,33 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
             // Zero size means no offset when the screen is not extended.
             return new System.Drawing.Size(0, 0);
         }
+
+        #region ISingleCoefUploadImp members this upload type does not support
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, ScanBoardRegionInfo scanBoardRegionInfo, SelectedAreaCoefs selectedAreaCoefs = null)
+        {
+            return AfterWriteCoefs(baseCoefUpload, scanBoardRegionInfo);
+        }
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, List<ScreenPortAddrInfo> screenPortInfos, List<SelectedAreaCoefs> selectedAreaCoefs = null)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefsEx(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColorEx(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out ushort color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool IsEmptyStep(ISingleCoefCompressStrategy singleCoefCompressStrategy, int step)
+        {
+            throw new NotSupportedException();
+        }
+        #endregion
     }
 }

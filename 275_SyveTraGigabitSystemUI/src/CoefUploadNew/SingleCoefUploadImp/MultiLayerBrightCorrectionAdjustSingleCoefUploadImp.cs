@@ -3,15 +3,11 @@ using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
-using SyveTra.GigabitSystem.Message;
 using Nova.Windows.Forms;
-using Nova.Utility;
 using SyveTra.GigabitSystem.Log;
-using Screen_Hotfix;
-using Novel.Coefficient;
-using SyveTra.GigabitSystem.CommonBase;
-using LCTServerBaseProxy;
 using System.Windows.Forms;
+using System;
+using System.Drawing;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 {
@@ -205,6 +201,49 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         }
 
         public CustomType CustomType { get; set; } = CustomType.NotCustom;
+        #endregion
+
+        #region ISingleCoefUploadImp members this upload type does not support
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, ScanBoardRegionInfo scanBoardRegionInfo)
+        {
+            throw new NotSupportedException();
+        }
+
+        public SingleCoefCompressStrategyType GetFastSingleCoefCompressStrategyType(BaseSingleCoefUpload baseCoefUpload, ILEDDisplayInfo lEDDisplay)
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, List<ScreenPortAddrInfo> screenPortInfos, List<SelectedAreaCoefs> selectedAreaCoefs = null)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefs(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefsEx(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColor(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out Color color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColorEx(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out ushort color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool IsEmptyStep(ISingleCoefCompressStrategy singleCoefCompressStrategy, int step)
+        {
+            throw new NotSupportedException();
+        }
         #endregion
     }
 }

@@ -1,4 +1,3 @@
-using Screen_Hotfix_Correct.CommonStruct;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -6,16 +5,11 @@ using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy;
-using SyveTra.GigabitSystem.Message;
 using Nova.Windows.Forms;
 using System;
-using Nova.Utility;
 using SyveTra.GigabitSystem.Log;
-using Screen_Hotfix;
-using Novel.Coefficient;
-using SyveTra.GigabitSystem.CommonBase;
-using LCTServerBaseProxy;
 using System.Windows.Forms;
+using System.Drawing;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 {
@@ -172,6 +166,44 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         {
             // Number of ushort values per lamp: 4 bytes per layer divided by 2 gives 2 per layer.
             return MultiLayerCorrectionLayerCount * 32 / 8 / Marshal.SizeOf(typeof(ushort));
+        }
+        #endregion
+
+        #region ISingleCoefUploadImp members this upload type does not support
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, ScanBoardRegionInfo scanBoardRegionInfo, SelectedAreaCoefs selectedAreaCoefs = null)
+        {
+            return AfterWriteCoefs(baseCoefUpload, scanBoardRegionInfo);
+        }
+
+        public bool AfterWriteCoefs(BaseSingleCoefUpload baseCoefUpload, List<ScreenPortAddrInfo> screenPortInfos, List<SelectedAreaCoefs> selectedAreaCoefs = null)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefs(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void FastWriteCoefsEx(BaseSingleCoefUpload baseSingleCoefUpload, ISingleCoefUploadStrategy singleCoefUploadStrategy, BaseCoef coef, ISingleCoefCompressStrategy singleCoefCompressStrategy)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColor(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out Color color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void GetSpecifiedStepPointColorEx(ISingleCoefCompressStrategy singleCoefCompressStrategy, ushort[] coefficient, Point position, Size areaSize, out ushort color, byte step = 0)
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool IsEmptyStep(ISingleCoefCompressStrategy singleCoefCompressStrategy, int step)
+        {
+            throw new NotSupportedException();
         }
         #endregion
     }

@@ -1,5 +1,4 @@
 using Nova.Database;
-using Nova.Database.Bean.Common;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using System;
 using System.Collections.Generic;

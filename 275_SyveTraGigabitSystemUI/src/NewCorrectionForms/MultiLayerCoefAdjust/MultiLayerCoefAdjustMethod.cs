@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
-using SyveTra.GigabitSystem.UI.NewCorrection.InterfaceConfig;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,8 +5,8 @@ using LCT.DataManager;
 using System.Collections.Generic;
 using System.Drawing;
 using SyveTra.GigabitSystem.UI.Services.FlashCheck.Abstractions;
-using LCT.PowerConfig;
 using System.Linq;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
 {

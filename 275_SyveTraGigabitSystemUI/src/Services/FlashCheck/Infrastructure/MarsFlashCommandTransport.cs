@@ -1,9 +1,8 @@
 using LCT.DataManager;
-using LCT.Services.CorrectionServer;
-using Nova.Correct.Common;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.UI.Services.FlashCheck.Abstractions;
 using SyveTra.Message.Client;
+using TGDataManager = LCT.DataManager.TGDataManager;
 using global::LCT.Utils.Models;
 
 namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Infrastructure

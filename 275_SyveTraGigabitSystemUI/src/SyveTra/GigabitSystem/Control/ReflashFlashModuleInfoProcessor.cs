@@ -7,7 +7,7 @@ using Nova.Lct.Framework.Common.Other;
 using Nova.Equipment.Protocol;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.Control
 {

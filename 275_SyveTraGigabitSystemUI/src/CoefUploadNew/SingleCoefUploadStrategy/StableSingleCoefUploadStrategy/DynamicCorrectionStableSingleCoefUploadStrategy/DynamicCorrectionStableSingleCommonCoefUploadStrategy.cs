@@ -24,7 +24,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.Stable
             SystemLogCtrl.Error("DynamicCorrectionStableSingleCommonCoefUploadStrategy>>ExecuteAfterWriteCoefsStrategy2");
         }
 
-        public void ExecuteBeforeWriteCoefsStrategy(BaseSingleCoefUpload singleCoefUpload, CoefUploadNew.SingleCoefUploadImp.ISingleCoefUploadImp uploadTypeImp, Common.ILEDDisplayInfo ledDisplay, List<Common.ScreenPortAddrInfo> screenPortInfos, List<Model.SelectedAreaCoefs> selectedAreaCoefs)
+        public void ExecuteBeforeWriteCoefsStrategy(BaseSingleCoefUpload singleCoefUpload, CoefUploadNew.SingleCoefUploadImp.ISingleCoefUploadImp uploadTypeImp, Common.ILEDDisplayInfo ledDisplay, List<Common.ScreenPortAddrInfo> screenPortInfos, List<SelectedAreaCoefs> selectedAreaCoefs)
         {
             SystemLogCtrl.Error("DynamicCorrectionStableSingleCommonCoefUploadStrategy>>ExecuteBeforeWriteCoefsStrategy");
         }
