@@ -1,5 +1,5 @@
 using MatrixLibrary;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using Nova.Correct.CommonEnum;
 using Nova.Correct.QuickViewCorrect;
 using SyveTra.CorrectionProtocol;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using RSG;
 using TGProtocol = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser;
 using Nova.Message.Common;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using Nova.Lct.Framework.Common;
 using Nova.Control;
 using Nova.Resource.Language;

@@ -22,7 +22,7 @@ using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.DataClass;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Coefficient;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using BrightDarkLineFileOperate;
 using MultiLayerCorrectionFileOperate;
 using System.Configuration;

@@ -1,7 +1,7 @@
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using ProgressControls;
 using System;
 using System.Collections.Generic;

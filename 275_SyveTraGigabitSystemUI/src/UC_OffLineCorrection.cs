@@ -8,8 +8,8 @@ using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using Nova.Windows.Forms;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.Correction;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData;
+using Novc.Platform.DAL.Player.Access.SyveTra.Correction;
+using Novc.Platform.DAL.Player.Access.SyveTra.CommonData;
 
 
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using System.Threading;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.DataClass;

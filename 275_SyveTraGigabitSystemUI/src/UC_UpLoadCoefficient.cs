@@ -14,7 +14,7 @@ using SyveTra.GigabitSystem.DataClass;
 using SyveTra.Message.Client;
 
 using Nova.Windows.Forms;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using Nova.Control;
 using Nova.Database;
 using Nova.IO.Port;

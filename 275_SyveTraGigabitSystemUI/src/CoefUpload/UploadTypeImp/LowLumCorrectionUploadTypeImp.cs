@@ -1,4 +1,4 @@
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;

@@ -1,5 +1,5 @@
 using SyveTra.CorrectionProtocol;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using SyveTra.GigabitSystem.Log;
 using System;
 using System.Drawing;

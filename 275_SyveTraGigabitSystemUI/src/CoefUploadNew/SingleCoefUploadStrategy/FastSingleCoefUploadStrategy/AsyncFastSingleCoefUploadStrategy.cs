@@ -183,19 +183,19 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.FastSi
                          // not throw.
                          costTime = 23000;
                      }
-                     var dviInfo = new Evtavo.Platform.DAL.Player.Access.SyveTra.Correction.DviUploadInfo();
+                     var dviInfo = new Novc.Platform.DAL.Player.Access.SyveTra.Correction.DviUploadInfo();
                      dviInfo.FileName = path;
                      dviInfo.X = point.X;
                      dviInfo.Y = point.Y;
                      dviInfo.Width = screenArea.Width;
                      dviInfo.Height = screenArea.Height;
-                     dviInfo.PortInfos = new List<Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData.PortInfo>();
+                     dviInfo.PortInfos = new List<Novc.Platform.DAL.Player.Access.SyveTra.CommonData.PortInfo>();
                      dviInfo.PerCoefSaveTime = costTime;
                      // This list stays empty; the port entries go into dviInfo.PortInfos.
-                     List<Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData.PortInfo> portInfos = new List<Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData.PortInfo>();
+                     List<Novc.Platform.DAL.Player.Access.SyveTra.CommonData.PortInfo> portInfos = new List<Novc.Platform.DAL.Player.Access.SyveTra.CommonData.PortInfo>();
                      foreach (var info in screenPortInfos)
                      {
-                         var portInfo = new Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData.PortInfo();
+                         var portInfo = new Novc.Platform.DAL.Player.Access.SyveTra.CommonData.PortInfo();
                          portInfo.SenderIndex = info.SenderIndex;
                          portInfo.PortIndex = info.PortIndex;
                          dviInfo.PortInfos.Add(portInfo);
