@@ -180,6 +180,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 从右往左
         /// </summary>
         RightLeft = 0x00,
+        // Names the MBI5756 smart setting (103) uses for the two horizontal cascades (it treats them alike).
+        CascadeDiretionH = LeftRight,
+        CascadeDiretionL = RightLeft,
         /// <summary>
         /// 从左往右
         /// </summary>
@@ -192,11 +195,23 @@ namespace SyveTra.GigabitSystem.Common
         /// 从上往下
         /// </summary>
         UpDown = 0x03,
+        // Names the ICN2065 chip part (210) uses: cascading from left to right, and upward; its whole-column cascade
+        // has no code in the tree (0x2100 block).
+        CombineFromLeftToRight = LeftRight,
+        ModuleCascadeDiretionUp = DownUp,
+        EntireCol = 0x2100,
 
         /// <summary>
         /// 未知
         /// </summary>
         Unknown = 0xFF,
+        // Horizontal cascades of the DP3368 chip part (121), from the top and from the bottom; no code for them in the tree (numbered apart).
+        HorTop = 0x1F00,
+        HorDown = 0x1F01,
+        // Names the HX8864 chip part (130) uses for the horizontal cascades (as 063's Horizontal and Horizontal_Reverse).
+        Horizotal = LeftRight,
+        InverseHorizotal = RightLeft,
+        FromLeftToRight = LeftRight,
         // Column-first cascades the chip tool chain (387) tests for; no code for them was found, so they are numbered apart (0x3870 block).
         ModCascade_ColumnFrist = 0x3870,
         ModCascade_ColumnComp = 0x3871,
@@ -276,6 +291,11 @@ namespace SyveTra.GigabitSystem.Common
         // was found in the tree, so they are numbered apart.
         Row = 0x2C00,
         Qu = 0x2C01,
+        // Name the MY9758 wizard (206) uses for cascading downwards.
+        CascadeDown = UpDown,
+        // Names the RT5967 wizard (177) uses for the two horizontal cascades.
+        EModuleDirRightToLeft = RightLeft,
+        EModuleDirLeftToRight = LeftRight,
     }
 
     /// <summary>
@@ -351,10 +371,16 @@ namespace SyveTra.GigabitSystem.Common
         /// 正常灰阶
         /// </summary>
         Normallight = 0x01,
+        // Name the DP3368 chip part (121) uses for the default (normal) gray mode.
+        Mode_1 = Normallight,
+        // The HX8864 auto-set default (130, linear gray); no code for it in the tree (numbered apart).
+        LinearRG = 0x1F00,
         /// <summary>
         /// 高灰阶
         /// </summary>
         Highlight = 0x02,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        NoFrameDelay = 0x2100,
 
         /// <summary>
         /// 最低灰阶
@@ -400,6 +426,13 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 common-project chip part (054) uses: HG is the high-light mode (it indexes the mode-name table); GRAY_MODE_75 has no code in the tree, so it is numbered apart.
         GRAYMODE_HG = Highlight,
         GRAY_MODE_75 = 0x1200,
+        // Names the CS2017 capability page (083) uses: they index the mode-name table (HL low, HR normal, HG high, LL lower-low).
+        HL = Lowlight,
+        HR = Normallight,
+        HG = Highlight,
+        LL = LowerLowLight,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        ExpandMode = 0x1E00,
         // Name the FM6047 chip part (143) uses; no code for it was found, so it is numbered apart.
         Quadratic = 0x1201,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
@@ -440,6 +473,10 @@ namespace SyveTra.GigabitSystem.Common
         // Gray modes the calculator of 025 tests; no code in the tree (numbered apart, 0x2000 up)
         ExGray = 0x2000,
         NoSupportMode = 0x2001,
+        // The dot-by-dot gray mode (逐点) the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Dot = 0x2000,
+        // The gray mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        EGrayModeLg = 0x2001,
     }
 
     /// <summary>
@@ -560,6 +597,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 4/8串口扫描类
         /// </summary>
         Scanner,
+        // Name the DP3368 chip part's extend page (121) sends to the receiving cards under.
+        SCANBOARD_UNIT = Scanner,
         /// <summary>
         /// 扫描板类（Scanner 的别名）
         /// </summary>
@@ -611,6 +650,22 @@ namespace SyveTra.GigabitSystem.Common
         RECEIVING_CARD = Scanner,
         DEVICE_TYPE_SCANBOARD = Scanner,
         SEND_DEVICE_SCANMODULE = Scanner,
+        // Name the ICND3065 extend page (195) addresses its register commands with: the receiving cards, device type 1 as the chip pages' own writes give.
+        Mars = Scanner,
+        // Names the firmware update (209) gives the device a package is for: the sending card, the
+        // receiving card, the distributor and the 3D card (the loader's Sender3D).
+        SenderType = FirstScaleDevice,
+        SENDCARD = FirstScaleDevice,
+        RVCardType = Scanner,
+        DistributorType = Distributor,
+        RVCard3DType = Sender3D,
+        // The update's names for the receiving card in its speed-mode branches (its twin
+        // FileDataSendStep.2.cs tests Receiver in the same place).
+        N9 = Scanner,
+        NovaSender = Scanner,
+        // The update's one-device branch for a port device; the tree gives no code, so it is
+        // numbered apart from the real types (0x2200 block).
+        COMM_PORT = 0x2200,
     }
 
     /// <summary>
@@ -623,6 +678,12 @@ namespace SyveTra.GigabitSystem.Common
         ///静态
         /// </summary>
         Scan_static = 0x01,
+        // Names the ICN2065 chip part (210) uses; its 64-scan with fixed timing and its "no need to choose" entry
+        // have no code in the tree (0x2100 block).
+        Static = Scan_static,
+        SCAN64I = 0x2100,
+        NoNeedChoose = 0x2101,
+        NoNeed = NoNeedChoose,
         // The scan type the type converter (180) counts as no scan (count -1); no code for it was found, so it is numbered apart (0x3180 block).
         ErrorScan = 0x3180,
         // Second name the irregular module editor (191) gives a scan count with no scan type.
@@ -639,6 +700,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态4扫
         /// </summary>
         Scan_4 = 0x04,
+        Scan_4P1 = Scan_4,
         /// <summary>
         /// 动态5扫
         /// </summary>
@@ -751,6 +813,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态32扫
         /// </summary>
         Scan_32 = 0x20,
+        Scan32 = Scan_32,
         /// <summary>
         /// 动态33扫
         /// </summary>
@@ -879,6 +942,12 @@ namespace SyveTra.GigabitSystem.Common
         /// 动态64扫
         /// </summary>
         Scan_64 = 0x40,
+        // Name the DP3368 chip part (121) uses for 1/64 scan (also its loop bound over the scan counts).
+        Scan1_64 = Scan_64,
+        // Names the HX8864 chip part (130) uses: 1/64 scan; its line-by-line scan mode and the 39 mm module scan have no code in the tree (numbered apart).
+        S64 = Scan_64,
+        Line = 0x1F00,
+        ScanType39mm = 0x1F01,
         /// <summary>
         /// 动态65扫
         /// </summary>
@@ -1172,6 +1241,10 @@ namespace SyveTra.GigabitSystem.Common
         Scan3851 = 0x1500,
         // Name the CFD435A capability page (021) uses for the same fixed-timing scan mode (blank 5, control end 4, row change 3).
         Scan = Scan3851,
+        // Name the CS2017 capability page (083) uses for the same fixed-timing 1/4 scan mode (blank 5, control end 4, row change 3).
+        ScanType1_4_Mode3 = Scan3851,
+        // Name the MBI5756 smart setting (103) uses for the 64-line scan.
+        ScanType64 = Scan_64,
         // The scan type the AXS6018 wizard (096) gives full-colour screens; no code for it was found in the tree, so it is numbered apart.
         TypeHalf = 0x2C00,
         // The scan mode the FM6518 capability page (132) computes the refresh rate from the GCLK count for (its comment: 1/4 scan);
@@ -1208,6 +1281,10 @@ namespace SyveTra.GigabitSystem.Common
         SixtyFourScan = Scan_64,
         // Name the CFD304 chip part (385) uses for one scan (static).
         S1 = Scan_static,
+        // Name the FM6356 chip part (017) uses for the static scan.
+        ST_STATIC = Scan_static,
+        // Name the ICND2076 capability page (035) uses for the static scan.
+        Scan_0 = Scan_static,
         // Names the HX8932 plug-in (349) uses for existing values.
         SCAN1_32 = Scan_32,
 
@@ -1217,6 +1294,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS chip hub (128) uses for 1/16 and 1/32 scan.
         SCAN_16S = Scan_16,
         SCAN_32S = Scan_32,
+        // Names the MY9758 chip part (206) uses: scan_type_32 is the 32-scan type; ST_GENERAL has no code in the tree, so it is numbered apart (0x2000 block).
+        scan_type_32 = Scan_32,
+        ST_GENERAL = 0x2000,
+        // Scan types the RT5967 chip part (177) lists its supported types between: the static single scan, and the 128-row combination code, which has no code in the tree (numbered apart, 0x2000 block).
+        C1_NormalTypeForTest = Scan_static,
+        C128_27_16CombinationCode = 0x2001,
     };
 
     /// <summary>
@@ -1229,10 +1312,21 @@ namespace SyveTra.GigabitSystem.Common
         /// 高电平有效
         /// </summary>
         HighEnable = 0x00,
+        // Name the DP3368 chip part (121) uses.
+        EnableHigh = HighEnable,
+        // Names the HX8864 chip part (130) uses: OE and blanking of one polarity is the high-active OE; the free polarity of
+        // non-PWM chips and the low-active OE with ghost removal off have no code in the tree (numbered apart).
+        OE_POSITIVE = HighEnable,
+        Freedom = 0x1F00,
+        LowValidWithGhostClose = 0x1F01,
         /// <summary>
         /// 低电平有效
         /// </summary>
         LowEnable = 0x01,
+        // Names the ICN2065 chip part (210) uses: low enable, and the polarity a non-PWM chip keeps until the smart
+        // setting identifies it (no code in the tree, 0x2100 block).
+        OE_Low = LowEnable,
+        OEPolarityTypeTemp = 0x2100,
         // Names the smart-set OE page (180) uses: black (low level) active and high level active.
         OE_LOW_EFFECT = LowEnable,
         OE_HIGH_EFFECT = HighEnable,
@@ -1292,6 +1386,10 @@ namespace SyveTra.GigabitSystem.Common
         Group20 = 0x01,
         Group24 = 0x02,
         Group28 = 0x03,
+        // Names the HX8864 chip part (130) uses for the HUB outputs of 20, 24 and 28 groups.
+        Group20HUB = Group20,
+        Group24HUB = Group24,
+        Group28HUB = Group28,
         // Modes the hub part (350) keeps in bits 0 to 2 of table byte 218 (none is a code); numbered apart from the codes above.
         MsbInPut = 0x10,
         LsbInPut = 0x11,
@@ -1366,6 +1464,20 @@ namespace SyveTra.GigabitSystem.Common
         /// 1扫串行
         /// </summary>
         Serial = 0x05,
+        // Drive types of the DP3368 chip part (121): the Cs700 drive (32 logical data groups) and the SPLC16D direct-drive module
+        // (shift count times the serial colours, as LW1617); no code for them in the tree, so they are numbered apart (0x1F00 block).
+        Cs700 = 0x1F00,
+        SPLC16D = 0x1F01,
+        // Names the HX8864 chip part (130) uses: the SPI mode drives several colours through one driver (shift count times the
+        // serial colours); the 3-to-8 decoder drive has no code in the tree (numbered apart).
+        SPIMode = Serial,
+        Decoder3ToEnb8 = 0x1F02,
+        // Names the ICN2065 chip part (210) uses: its random (parallel) and serial module types; the multifunctional
+        // drive (shift count times the serial colours, as DUT_48) has no code in the tree (0x2100 block).
+        ScreenDriveTypeRANDOM = Concurrent,
+        ScreenDriveTypeSERIAL = Serial,
+        Multifunctional = 0x2100,
+        DUT_48 = Multifunctional,
         // Names the chip tool chain (387) uses for the drive whose shift count is multiplied by the serial colour count.
         STATE_9 = Serial,
         SerialEqually = Serial,
@@ -1388,6 +1500,10 @@ namespace SyveTra.GigabitSystem.Common
         行串扫 = Serial,
         // Name the MY9758A chip part (332) uses for serial output (the serial colours share the shift units).
         SerialOut = Serial,
+        // Name the FM6356 scanner capability (017) uses for the drive whose serial colours are shifted in turn.
+        SCREEN_2R3G3B = Serial,
+        // Name the SM16389SF chip part (018) uses for the drive whose serial colours each add a full set of shift units.
+        test595 = Serial,
         // Names the ICND2100 chip part (266) uses (static, scattered logic); no code for them was found in the tree.
         StaticA = 0x12,
         cnts821x6 = 0x13,
@@ -1413,6 +1529,11 @@ namespace SyveTra.GigabitSystem.Common
         BT1512 = Serial,
         // Name the DM413 chip part (086) uses for the drive whose serial colours are clocked one after another.
         BRT6136Series = Serial,
+        // Name the MBI6033 chip part (087) uses for multi-colour serial input (each colour shifted in turn).
+        InputMulti = Serial,
+        // Names the MBI5756 chip part (103) uses for the drive whose serial colours are shifted in turn.
+        PARALLEL_SERIAL_OUTPUT = Serial,
+        ScreenTypeSerialDrive = Serial,
         // Name the SCL8081 chip part (280) uses for the serial drive (its comment: 串行驱动).
         eSCL650190 = Serial,
         // Name the C8325 chip part (197) uses for the drive whose serial colours are shifted one after another.
@@ -1496,6 +1617,13 @@ namespace SyveTra.GigabitSystem.Common
         SerialColorScreen = Serial,
         ICN2053_Series = 0x2000,
         _2Layer3DriveType = 0x2001,
+        // The drive type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Mbi5034 = 0x2000,
+        // Names the RT5967 chip part (177) uses: its common normal drive is the concurrent one; the OE half-colour drive has no code in the tree, so it is numbered apart (0x2000 block).
+        ECommonNormalType = Concurrent,
+        HalfColor = 0x2001,
+        // Name the ICND3065 chip part (195) tests for the drive whose colours are shifted one after another.
+        RGBV = Serial,
     }
 
     /// <summary>
@@ -1925,6 +2053,8 @@ namespace SyveTra.GigabitSystem.Common
         /// GRR方式
         /// </summary>
         HGHR = 1,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Gray = 0x2100,
 
         /// <summary>
         /// 优先灰阶调亮方式(OverlapUCS）
@@ -1945,6 +2075,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 高对比方式(LBD）
         /// </summary>
         BrightEfficiency = 5,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        NewMethod = 0x1F00,
+        // The HX8864 auto-set default (130, pulse-width realization); no code for it in the tree (numbered apart).
+        PulseWidth = 0x1F01,
         // The chip tool chain's (387) default realize type; no code for it was found, so it is numbered apart (0x3870 block).
         BRT = 0x3870,
         // Names the hub part (350) uses; the table keeps the type in a nibble, so these take free codes below 16,
@@ -2001,6 +2135,11 @@ namespace SyveTra.GigabitSystem.Common
         Soft = 0x1209,
         // Name the CFD455J chip part (144) uses; no code for it was found, so it is numbered apart.
         ByScanning = 0x120A,
+        // Names the CS2017 capability page (083) uses (static sub-fields, four-point sub-field parts); no code for them was found, so they are numbered apart.
+        HighLevel = 0x1E00,
+        FourPoint = 0x1E01,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        SeventhShutOff = 0x1E02,
         // Name the AXS6018 wizard (096) uses; no code for it was found in the tree, so it is numbered apart.
         SoftByTable = 0x2C00,
         // Name the SM16388 wizard (226) uses; no code for it was found in the tree, so it is numbered apart.
@@ -2024,6 +2163,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD135A (024) and MBI5754B (050) chip parts use; no code for them was found in the tree, so they are numbered apart.
         Three_One_Normal = 0x19,
         PwmMode = 0x1A,
+        // Name the SM16389SF chip part (018) starts its realize type with (PWM mode).
+        PWM = PwmMode,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
         Spatial = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found in the tree, so it is numbered apart.
@@ -2055,6 +2196,10 @@ namespace SyveTra.GigabitSystem.Common
         RollLowRepair = 0x2001,
         Intensity_Stream = 0x2002,
         Power = 0x2003,
+        // The realize type the MY9758 wizard (206) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        RTL = 0x2000,
+        // The realize type the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        SelectiveVsRef = 0x2001,
     }
 
     /// <summary>
@@ -2961,17 +3106,32 @@ namespace SyveTra.GigabitSystem.Common
         /// 8位视频源模式
         /// </summary>
         Bit8 = 0x05,
+        // Name the DP3368 chip part (121) passes its gamma generator for HD switched off.
+        Disable = Close,
+        // The HX8864 smart modes (130: smart ECO, else PM), sent as one byte; no code for them in the tree, so they take
+        // free byte codes (placeholders).
+        ECO = 0xE0,
+        PM = 0xE1,
         // The gamma mode the chip tool chain (387) builds its tables with; no code for it was found, so it is numbered apart (0x3870 block).
         Normal_Level = 0x3870,
 
         // Standard (8-bit, 256-entry gamma table) and high (10-bit, 1024-entry) definition, as the gamma builder (022) reads them.
         SD = Bit8,
         HD = Bit10,
+        // Name the FM6356 chip part (017) uses for its 10-bit corrected gamma table.
+        SEND_GAMMA_10BIT_CORRECT = Bit10,
+        // Name the SM16389SF chip part (018) uses for its gamma table with HD off (the 256-entry table).
+        EnableRandomGammaHDOff = Bit8,
 
         // Names and codes that the protocol parser (240) reads and writes.
         Auto = 0x00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         Close = 0xFF,
+        // Names the ICN2065 chip part (210) uses: half-frame mode off, and its two half-frame configurations, which
+        // have no code in the tree (numbered apart: 0x21 and 0x22, as GetSmartMode writes the mode as a byte).
+        Disabled = Close,
+        HDType2Config1 = 0x21,
+        HDType4Config1 = 0x22,
         // The LS9960 calculator's default gamma type (037); no code for it was found, so it is numbered apart.
         PwmAndScan = 0x1FE,
         // The correction switch's (204) fallback when the sender's HD mode is not read; no code for it was found, so it is numbered apart.
@@ -3013,6 +3173,10 @@ namespace SyveTra.GigabitSystem.Common
         ICND2055LowGrayAutoSet = 0x2000,
         ICND2163LowGrayAutoSet = 0x2001,
         Mode_18Dual = 0x2002,
+        // The gamma mode the MY9758 scanner config (206) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        MY9758Enable = 0x2000,
+        // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        HD_14Bit = 0x2001,
     }
 
     /// <summary>
@@ -3284,6 +3448,8 @@ namespace SyveTra.GigabitSystem.Common
         ///  整组贝塞尔参数
         /// </summary>
         AllGammaPara = 0X00,
+        // Name the MBI5756 chip part (103) uses; no code for it was found, so it is numbered apart.
+        ADJUST_START16BIT = 0x1E00,
 
         /// <summary>
         ///  仅调贝塞尔系数
@@ -3298,6 +3464,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 未知方式
         /// </summary>
         Unknown = 0x03,
+        // Name the DP3368 chip part (121) uses for no gamma stretch reference.
+        Invalid = Unknown,
+        // Gamma stretched in software (the DP3365S chip part, 129); no code for it in the tree (numbered apart).
+        Software = 0x1F00,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         GammaAndBrightness = 0x10,
         // Gamma adjusted in the driver IC (the ICND2150S chip part, 208); no code for it was found, so it is numbered apart.
@@ -3367,11 +3537,17 @@ namespace SyveTra.GigabitSystem.Common
         /// 慢速
         /// </summary>
         Slow = 0,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        LineSping = 0x1E00,
 
         /// <summary>
         /// 快速
         /// </summary>
         Fast = 1,
+        // The DP3368 auto-set default (121); no code for it in the tree (numbered apart).
+        Mode_2 = 0x1F00,
+        // Name the HX8864 chip part (130) uses for the middle speed.
+        Middle = Medium,
         // Name the chip tool chain (387) uses for the medium speed.
         DriverCurrentSpeedTypeMiddle = Medium,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -3452,6 +3628,10 @@ namespace SyveTra.GigabitSystem.Common
         /// 灰度增强7
         /// </summary>
         GrayEnhance7 = 2,
+        // Name the HX8864 chip part (130) uses for the query mode of code 2.
+        LowGrayQueryMode2 = GrayEnhance7,
+        // The ICN2065 auto-set default (210); no code for it was found, so it is numbered apart (0x2100 block).
+        Query16384 = 0x2100,
         // Name the chip tool chain (387) uses for no low-gray query.
         LowGrayQueryModeNormal = None,
 
@@ -3504,6 +3684,10 @@ namespace SyveTra.GigabitSystem.Common
         Query0 = None,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         LGQM_BY_BOARD = 0x1A00,
+        // The CS2017 capability page's (083) initial query mode; no code for it was found in the tree, so it is numbered apart.
+        _250US_125ns = 0x1E00,
+        // Name the MBI5756 smart setting (103) uses; no code for it was found, so it is numbered apart.
+        UseHost = 0x1E01,
 
         // Names the RT5938SS_Com chip part (380) uses (its 15-bit and 20-bit gray realizations, which take 2 and 3
         // bits off the gray depth); no code for them was found in the tree, so they are numbered apart.
@@ -3519,6 +3703,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayEffect2 = GrayEnhance7,
         BlackUnitBrightAreaQueryScore = 0x2000,
         Power = 0x2001,
+        // The query mode the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        LowGrayCompasationOrSubfieldsExpand = 0x2000,
     }
 
     /// <summary>
@@ -3580,6 +3766,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 360度
         /// </summary>
         R_360,
+        // Name the ICN2065 chip part (210) uses.
+        Rotate_90 = R_90,
         // Name the chip tool chain (387) uses: no rotation.
         NOROTATE = R_360,
         // Names the common calculators (063) use; a full turn is no rotation.
@@ -3611,6 +3799,10 @@ namespace SyveTra.GigabitSystem.Common
         RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
+        // Name the DP3368 chip part (121) uses.
+        Angle_270 = R_270,
+        // Name the HX8864 chip part (130) uses.
+        Did90 = R_90,
     }
 
     /// <summary>

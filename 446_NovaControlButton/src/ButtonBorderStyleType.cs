@@ -23,8 +23,16 @@ namespace Nova.Control.Button
         Raised = Raise,
         Below = Groove,
         /// <summary>
+        /// Second names the FM6356 page (017) uses for the pressed and raised states.
+        /// </summary>
+        Sunken = Groove,
+        Bump = Raise,
+        /// <summary>
         /// Second name the FM6518 page (132) uses for the raised state.
         /// </summary>
         ThreeD = Raise,
+        // Names the ICND3065 page (195) marks its selected mode button with (drawn pressed) and the others (drawn raised); PopButton's click toggles between the two.
+        Rectangle = Groove,
+        None = Raise,
     }
 }

@@ -148,6 +148,15 @@ namespace SyveTra.GigabitSystem.Common
         /// 模组长宽设定
         /// </summary>
         Module = 0,
+        // Steps the MBI5756 smart setting (103) runs through; no codes for them were found, so they are numbered apart (0x1E00 block); its end step is the finish.
+        AUTOSET_STEP_Start = 0x1E00,
+        AUTOSET_STEP_CUR_SCAN_TYPE = 0x1E01,
+        AUTOSET_STEP_IC_JUDGE = 0x1E02,
+        AUTOSET_STEP_LV_DEFAULT_FILE = 0x1E03,
+        AUTOSET_STEP_GCLK_RATE = 0x1E04,
+        AUTOSET_STEP_UNIT_SHIFT_BLANK = 0x1E05,
+        AUTOSET_STEP_REF_NUM_VS = 0x1E06,
+        AUTOSET_STEP_End = New_Complete,
 
         /// <summary>
         /// OE大小设置
@@ -243,6 +252,33 @@ namespace SyveTra.GigabitSystem.Common
         /// 无，开始都
         /// </summary>
         None = 19,
+        // Steps of the DP3368 chip part (121): colour order, scan, point distribution and end are the new-chip steps; base info,
+        // pixel code info, point extension and row control by data group have no code in the tree (numbered apart, 0x1F00 block).
+        Step_ColorOrder = New_RGBMapping,
+        Step_Scan = New_ScanType,
+        Step_PointDistribute = New_PointDistribute,
+        Step_AutoEnd = New_Complete,
+        Step_BaseInfo = 0x1F00,
+        Step_PixelCodeInfo = 0x1F01,
+        Step_PointEx = 0x1F02,
+        Step_RowCtrlByDataGroup = 0x1F03,
+        // Steps of the HX8864 chip part (130): it starts at the global properties and ends at End; decoding and the parameter
+        // completion step have no code in the tree (numbered apart).
+        GloblePro = None,
+        End = New_Complete,
+        Decode = 0x1F04,
+        ResumePro = 0x1F05,
+        // Steps the ICN2065 chip part (210) walks through (RGB channels, data group, scan type, end of scan type, point
+        // distribution, end of point distribution, refresh parameters; bright/refresh calculation after the last): second
+        // names where a step matches; the refresh steps have no code in the tree (0x2100 block).
+        Step_SetRGBChannels = New_RGBMapping,
+        Step_SetDataGroup = New_DataGroup,
+        Step_SetScanType = New_ScanType,
+        Step_EndScanType = Content_EndScanType,
+        Step_SetPointDistribute = New_PointDistribute,
+        Step_EndPointDistribute = Content_EndPointDistribute,
+        Step_SetRefreshParam = 0x2100,
+        Step_CalculateBrightFresh = 0x2101,
         // Wizard steps of the chip tool chain (387): the file step, six point-distribution steps and the index it returns to;
         // no codes for them were found, so they are numbered apart (0x3870 block).
         AutoSteptIndex = 0x3870,
@@ -405,6 +441,22 @@ namespace SyveTra.GigabitSystem.Common
         STEP_GHOST_ELIMINATION = 0x1A06,
         STEP_REG_GROUP_CNT = 0x1A07,
         STEP_IR_REGULAR_CABINET = 0x1A08,
+        // Steps the MY9758 wizard (206) walks through: second names for the new-chip steps where one matches; loading the parameters, the addressing direction and saving have no code in the tree, so they are numbered apart (0x2000 block).
+        IrRegularDataGroupShow = New_IrregularDataGroup,
+        RGBShow = New_RGBMapping,
+        ScanTypeShow = New_ScanType,
+        DataGroupShow = New_DataGroup,
+        ScannerLoadParam = 0x2000,
+        AddressingDirection = 0x2001,
+        SaveSetting = 0x2002,
+        // Steps the RT5967 wizard (177) walks through: second names for the new-chip steps where one matches (its scan step is ScanType); the output-character and feature steps have no code in the tree, so they are numbered apart (0x2000 block).
+        EnumAutoSetStepStart = None,
+        EnumAutoSetStepEnd = New_Complete,
+        DataGroupType = New_DataGroup,
+        IrregularDataGroupType = New_IrregularDataGroup,
+        RGBOrder = New_RGBMapping,
+        OutPutCharacterType = 0x2003,
+        Feature = 0x2004,
     }
 
     /// <summary>
@@ -416,11 +468,15 @@ namespace SyveTra.GigabitSystem.Common
         /// 低然有效
         /// </summary>
         Low = 0,
+        // Name the MBI5756 chip part (103) uses for the low-active level.
+        LOW_EFFECTIVE = Low,
 
         /// <summary>
         /// 高电平有效
         /// </summary>
         High = 1,
+        // Name the DP3368 chip part (121) uses.
+        HighEffective = High,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         CCS53KSTBS = 0x10,
         HardwareLow = 0x11,
@@ -446,6 +502,8 @@ namespace SyveTra.GigabitSystem.Common
         EffectiveWhenHigh = High,
         // Names the HX8932 plug-in (349) uses for existing values.
         Type_Low = Low,
+        // Name the ICND3065 chip part (195) uses for the high (positive) effective level.
+        Positive = High,
     }
 
     /// <summary>
@@ -622,6 +680,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 无意义
         /// </summary>
         None = 7,
+        // Name the ICN2065 chip part (210) uses for its point detection; no code for it was found, so it is numbered apart (0x2100 block).
+        DCDetect = 0x2100,
         // The old-interface detection the chip tool chain (387) sets; no code for it was found, so it is numbered apart (0x3870 block).
         UseOldInterface = 0x3870,
 
@@ -660,6 +720,8 @@ namespace SyveTra.GigabitSystem.Common
         DetectAllPoint = 0x1C08,
         // Name the NT27052 chip part (127) uses; no code for it was found in the tree, so it is numbered apart.
         QuantityPointDetect = 0x1B00,
+        // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Other = 0x2000,
     }
 
     /// <summary>

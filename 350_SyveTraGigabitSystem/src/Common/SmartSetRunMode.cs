@@ -14,6 +14,13 @@ namespace SyveTra.GigabitSystem.Common
         /// 扫描倍增使用
         /// </summary>
         Scan32Mode = 1,
+        // The mode the DP3368 wizard (121) returns; no code for it in the tree (numbered apart).
+        Mode_Two = 0x1F00,
+        // The mode the HX8864 wizard (130) sets (blank and retiming values); no code for it in the tree (numbered apart).
+        SetBlankAndRetimeValue = 0x1F01,
+        // Names the ICN2065 chip part (210) uses: a smart-setting run is the used mode; its mode C has no code in the tree (0x2100 block).
+        SmartSet = UseSmartSet,
+        SmartSetRunModeC = 0x2100,
         // The run mode the chip tool chain (387) returns; no code for it was found, so it is numbered apart (0x3870 block).
         SupportSetInFaceFile = 0x3870,
         // Names the SM16259 chip part (033) uses: the generic run mode is the ordinary one; the convenient mode has no code in the tree
@@ -49,5 +56,12 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = 0x2C00,
         // The mode the FM6518 wizard (132) starts in; no code for it was found in the tree, so it is numbered apart.
         SelectLoad = 0x2C01,
+        // The mode the MY9758 wizard (206) returns; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        DynamicMode = 0x2000,
+        // The RT5967 wizard's (177) taken-over (接管) and hosted (托管) modes; no code for them was found in the tree, so they are numbered apart (0x2000 block).
+        AdvanceSetMode = 0x2001,
+        BeginnerMode = 0x2002,
+        // The mode the UCS512_V2 wizard page (203) starts in; no code for it was found in the tree, so it is numbered apart (0x2000 block).
+        Whole = 0x2003,
     }
 }

@@ -29,6 +29,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         /// 特殊组
         /// </summary>
         SpecialGroup,
+        // Name the DP3368 chip part (121) uses for its register block at the special group's address (0x1B00/0).
+        NormalRegistor = SpecialGroup,
+        // Name the HX8864 chip part (130) uses for its register block at the special group's address (0x1B00/0).
+        G5 = SpecialGroup,
         // Name the chip tool chain (387) uses for the special group (address 0x1B000000).
         Group6_SpecialParams = SpecialGroup,
         // Groups the SM16259 chip part (033) sends as commands (gray enhancement and gray gain).
@@ -38,6 +42,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         ScannerGroup,
         // Second name the ICND2150S chip part (208) uses for the second group.
         REG_GROUP_SECOND = SecondGroup,
+        // Second name the ICN3100 chip part (207) uses for the second group.
+        SECOND_GROUP = SecondGroup,
+        // Name the ICN2065 chip part (210) uses for its gain registers, sent in the special group (0x1B00/0).
+        CurrentGainGroup = SpecialGroup,
         // Second name the CFD455C chip part (064) uses.
         FirstRegister = FirstGroup,
         // The MBI5261 chip part's (251) special register group (address 0x1B000000).
@@ -54,8 +62,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // point-data group the special group (0x1B000000).
         ScanParam = SecondGroup,
         PointData = SpecialGroup,
+        // Name the SM16389SF chip part (018) uses for the special group (0x1B000000).
+        RT_SpecialGroup = SpecialGroup,
         // Name the ICND2126 chip part (169) uses for the driver IC's first register group (sent at 0x0200/141).
         DriverIcRegister = FirstGroup,
+        // Name the GW6816 chip part (104) uses for its gain group (sent at 0x0200/141, the first group).
+        instructionRegisterGroup = FirstGroup,
         // Name the DP3246 common-project chip part (054) uses: a second name.
         RGT_FIRST_GROUP = FirstGroup,
         // Names the CFD455J chip part (144) uses: its third group is the third group, its sixth group the
@@ -107,5 +119,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Read_Register_Type1 = FirstGroup,
         Write_Register_Type3 = ThirdGroup,
         Write_Register_Type4 = FourthGroup,
+        // Name the MY9758 chip part (206) uses for its gain registers, which it sends as the special group (0x1B000000).
+        CurrentGain = SpecialGroup,
     }
 }
