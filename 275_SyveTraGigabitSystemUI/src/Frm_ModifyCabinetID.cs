@@ -3,10 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol;
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using Nova.Lct.Framework.Common;
 using Nova.Control;
 using Nova.Resource.Language;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -7,10 +7,9 @@ using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.CustomControl;
 using Nova.Windows.Forms;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.Correction;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.CommonData;
+using Novc.Platform.DAL.Player.Access.SyveTra.Correction;
+using Novc.Platform.DAL.Player.Access.SyveTra.CommonData;
 
 
 

@@ -1,8 +1,7 @@
-using Evtavo.Platform.DAL.Player.Access;
+using Novc.Platform.DAL.Player.Access;
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.LCTServerMessageProxy;
 
 namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadTypeImp
 {
