@@ -11,8 +11,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 138译码
         /// </summary>
         Decode138 = 0x01,
-        // Names the HX8864 chip part (130) uses: its 138 decoding, and the decode it takes when none is chosen (no code in the tree, numbered apart).
-        Encode138 = Decode138,
+        // Names the HX8864 chip part (130) uses: its 138 encoding, and the decode it takes when none is chosen; the tree
+        // gives no code for either, so they are numbered apart (DecodeType names are read back as text: no second names).
+        Encode138 = 0x1F01,
         NormalDecode1 = 0x1F00,
         /// <summary>
         /// 直通译码
