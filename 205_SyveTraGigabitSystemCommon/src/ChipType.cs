@@ -809,6 +809,9 @@ namespace SyveTra.GigabitSystem.Common
         // block). Its first name is the LSChipEnum name that the LS hub starts the chip library with.
         public static readonly ChipType LS9005 = new ChipType(0x2D00);
         public static readonly ChipType TypeLS9005 = LS9005;
+        // The LS9952 chip (314), with the names its plug-in uses; no code for it was found in the tree (0x2D00 block).
+        public static readonly ChipType CHIP_LS9952 = new ChipType(0x2D01);
+        public static readonly ChipType StandardLS9952 = CHIP_LS9952;
         #endregion
 
         #region 重载

@@ -195,6 +195,8 @@ namespace SyveTra.GigabitSystem.Common
         Cfg_15CH = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_NEGATIVE_CURRENT = 0x1A00,
+        // Name the LS9952 chip part (314) uses for the first current range.
+        RANGE_ONE = CurrentRange1,
     }
 
     [Serializable]
@@ -243,6 +245,8 @@ namespace SyveTra.GigabitSystem.Common
         Cfg_300ns = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_UNKNOWN_CFG = 0x1A00,
+        // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
+        FAST = 0x2D00,
     }
 
     [Serializable]
@@ -290,6 +294,8 @@ namespace SyveTra.GigabitSystem.Common
         PerfectType1 = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
         CFD304_MODE3 = 0x1B01,
+        // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
+        RESERVED = 0x2D00,
     }
 
     [Serializable]
@@ -361,6 +367,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipInside = FromChip,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         COEFFICIENT_SOURCE_USER = 0x1A00,
+        // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
+        CSST_MEMBLOCK = 0x2D00,
     }
 
     public enum CommonIrCabinetType
@@ -410,6 +418,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalColor = None,
         // Names the HX8932 plug-in (349) uses for existing values.
         ICT_TYPE_NONE = None,
+        // Name the LS9952 chip part (314) uses for a board with no irregular cabinet.
+        RESERVED = None,
     }
 
     [Serializable]
@@ -575,5 +585,8 @@ namespace SyveTra.GigabitSystem.Common
 
         // Name the RT5938SS_Com chip part (380) uses for horizontal data output.
         DataHorizontalOutput = Horizontal,
+        // Names the LS9952 chip part (314) uses: data entering from the left, horizontal.
+        DATA_DIRECTION_LEFT = Horizontal,
+        HorizontalDirect = Horizontal,
     }
 }

@@ -41,7 +41,10 @@ namespace SyveTra.GigabitSystem.Common
 	{
 		Normal,
 		LSGamma,
-		Unknown = 255
+		Unknown = 255,
+		// The gamma model the LS9952 plug-in (314) gives (gamma exponent with gray level); no code for it was found in the
+		// tree, so it is numbered apart (0x2D00 block).
+		Index = 0x2D00
 	}
 
 	public enum SourceMode

@@ -266,6 +266,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8932 plug-in (349) uses for existing values.
         MCD_NORMAL_LEFT = RightLeft,
         MCD_NORMAL_RIGHT = LeftRight,
+        // Names the LS9952 chip part (314) uses for cascading to the right and to the left (as ModuleCascadeRight/Left).
+        DIRECTION_RIGHT = LeftRight,
+        DIRECTION_LEFT = RightLeft,
     }
 
     /// <summary>
@@ -413,6 +416,8 @@ namespace SyveTra.GigabitSystem.Common
         // The LS chip hub's (128) auto-set default; no code for it was found and no code below 16 is free, so it is
         // numbered apart (0x2D00 block).
         BIT_GRAY_DECODE = 0x2D00,
+        // The LS9952 auto-set default (314); no code for it in the tree (numbered apart).
+        LOOP9096_MODE = 0x2D01,
         GrayMode_Algo3 = 0x1C01,
         GrayMode_Remap = 0x1C02,
         GrayMode_Algo = 0x1C03,
@@ -1144,6 +1149,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS chip hub (128) uses for 1/16 and 1/32 scan.
         SCAN_16S = Scan_16,
         SCAN_32S = Scan_32,
+        // Name the LS9952 chip part (314) uses for 1/64 scan.
+        SCAN_1_64 = Scan_64,
+        SCAN_1_21 = Scan_21,
     };
 
     /// <summary>
@@ -1183,6 +1191,8 @@ namespace SyveTra.GigabitSystem.Common
         PositivePolarity = HighEnable,
         OEpolarity_Low = LowEnable,
         POSITIVE_OE = HighEnable,
+        // Name the LS9952 chip part (314) uses for low-level active OE.
+        OE_POLARITY_LOW_VALID = LowEnable,
         // Names the HX8932 plug-in (349) uses for existing values.
         LOW_ENABLE = LowEnable,
     }
@@ -1350,6 +1360,10 @@ namespace SyveTra.GigabitSystem.Common
         EACH_BOARD_9001 = 0x2D01,
         // Name the LS9930 chip part (190) tests for the drive whose shift count is multiplied by the serial colour count.
         DriverIC_SM16137 = Serial,
+        // Names the LS9952 chip part (314) uses: parallel drive, and serial-and-parallel drive (shift count times the
+        // serial colour count).
+        PARALLEL = Concurrent,
+        SerialAndParallel = Serial,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
@@ -2013,6 +2027,8 @@ namespace SyveTra.GigabitSystem.Common
         Flicker_Priority = 0x12,
         // Names the HX8932 plug-in (349) uses for existing values.
         PM_NONE = None,
+        // Name the LS9952 chip part (314) uses for gray-level priority.
+        GRAY_PRIORITY = Graylevel,
     }
 
     /// <summary>
@@ -3168,6 +3184,8 @@ namespace SyveTra.GigabitSystem.Common
         High = Fast,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         DCST_352CLKS = 0x1A00,
+        // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
+        SPEED_TWO = 0x2D00,
     }
 
     /// <summary>
@@ -3236,6 +3254,8 @@ namespace SyveTra.GigabitSystem.Common
         LGQM_PADDINGOUT = 0x15,
         // Name the LS chip hub (128) uses for no low-gray query.
         CLOSE = None,
+        // Name the LS9952 chip part (314) uses; no code for it was found, so it is numbered apart (0x2D00 block).
+        PRIORITY_HIGH = 0x2D00,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         LessThanOrEqualTo4096x4096 = 0x16,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
@@ -3361,6 +3381,8 @@ namespace SyveTra.GigabitSystem.Common
         RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
+        // Name the LS9952 chip part (314) uses for no rotation.
+        ANGLE_0 = R_360,
     }
 
     /// <summary>
