@@ -722,7 +722,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string pInfo = string.Empty;
                 // A request counts as successful only if the ack code is 0 and both the
                 // communication and packing results report success.
-                if ((e.Request.AckCode == 0x00) && (e.Request.CommResult == CommResults.COMM_SUCCESS) && (e.Request.PackResult == PackageResults.SUCCESS))
+                if ((e.Request.AckCode == 0x00) && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                     // Only the request tagged "SetScanner_DMFirst" reports success and closes the
                     // progress form. Successes for every other tag are passed over silently.

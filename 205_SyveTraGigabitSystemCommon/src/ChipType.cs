@@ -812,6 +812,8 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9952 chip (314), with the names its plug-in uses; no code for it was found in the tree (0x2D00 block).
         public static readonly ChipType CHIP_LS9952 = new ChipType(0x2D01);
         public static readonly ChipType StandardLS9952 = CHIP_LS9952;
+        // The LS9001H chip (019); no code for it was found in the tree (0x2D00 block).
+        public static readonly ChipType LS9001H = new ChipType(0x2D02);
         #endregion
 
         #region 重载

@@ -588,5 +588,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9952 chip part (314) uses: data entering from the left, horizontal.
         DATA_DIRECTION_LEFT = Horizontal,
         HorizontalDirect = Horizontal,
+        // Name the LS9001H chip part (019) uses for horizontal data.
+        DataIsHorizontal = Horizontal,
     }
 }

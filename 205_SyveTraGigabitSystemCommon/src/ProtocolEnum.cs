@@ -44,7 +44,9 @@ namespace SyveTra.GigabitSystem.Common
 		Unknown = 255,
 		// The gamma model the LS9952 plug-in (314) gives (gamma exponent with gray level); no code for it was found in the
 		// tree, so it is numbered apart (0x2D00 block).
-		Index = 0x2D00
+		Index = 0x2D00,
+		// The LS9001H plug-in's (019) gamma model; no code for it in the tree (0x2D00 block).
+		LeeDlp = 0x2D01
 	}
 
 	public enum SourceMode

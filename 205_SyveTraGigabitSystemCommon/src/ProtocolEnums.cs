@@ -1152,6 +1152,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the LS9952 chip part (314) uses for 1/64 scan.
         SCAN_1_64 = Scan_64,
         SCAN_1_21 = Scan_21,
+        // Name the LS9001H chip part (019) uses for one scan (static).
+        Scan_1 = Scan_static,
     };
 
     /// <summary>
@@ -1364,6 +1366,9 @@ namespace SyveTra.GigabitSystem.Common
         // serial colour count).
         PARALLEL = Concurrent,
         SerialAndParallel = Serial,
+        // Name the LS9001H chip part (019) uses for the Z drive (each colour's pixels of a column sent apart: shift count
+        // times the serial colour count).
+        Z_Type_ScanType = Serial,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).

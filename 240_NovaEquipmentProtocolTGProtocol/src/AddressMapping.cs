@@ -1387,6 +1387,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int TempratureOccupancy = 1;
         public static readonly uint TestPointAddr = 0x00380000;
         public static readonly int TestPointOccupancy = 1;
+        // The three-colour register the LS9001H page (019) writes (11 or 9); no address is given, so it has a slot of its
+        // own apart from the others (placeholder).
+        public static readonly uint ThreeColorAddr = 0x003D0000;
+        public static readonly int ThreeColorOccupancy = 1;
         public static readonly uint ThreeDPerAddr = 0x00381000;
         public static readonly int ThreeDPerOccupancy = 1;
         public static readonly uint ThresholdAddr = 0x00382000;
