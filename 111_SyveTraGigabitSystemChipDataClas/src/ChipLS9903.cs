@@ -7,7 +7,6 @@ using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipFile;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.ChipCommonUI.ChipCommon;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -304,7 +303,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // ChipLS9903ExtendProperty. Otherwise it keeps its previous value, which also
                 // feeds LogicalShiftUnitNum further down for non-P_S drives.
                 scanBdProp.ShiftUnitNum = (scanBdProp.ChipPropey as ChipLS9903ExtendProperty).ShiftLenth;
-                scanBdProp.SubFieldPart[0] = (UInt16)(0x10);
+                scanBdProp.SubFieldPart[0] = (byte)(0x10);
             }
             scanBdProp.StandardLedModuleProp.TotalPointInTable = 128;
             scanBdProp.PointNumberPerDriver = 128;
@@ -426,7 +425,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.VirRedNoCorrectionAttenuation = maxBrightCorrectAttenuation;
 
             scanBdProp.CtrlEndPoint = (int)(0x18);
-            scanBdProp.LowGrayCompensation = (ushort)(0x00);
+            scanBdProp.LowGrayCompensation = (byte)(0x00);
             scanBdProp.LowGrayQuery = LowGrayQueryMode.pingij;
             scanBdProp.AddrExtend = 0;
             scanBdProp.TwentyDataGroupEnable = false;
@@ -726,7 +725,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.GCLKDuty = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).NegetiveScan);
                 scanBdProp.SubFields = 0x01;
                 scanBdProp.RefNumPerVs = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Factor);
-                scanBdProp.SubFieldPart[0] = (UInt16)(0x10);
+                scanBdProp.SubFieldPart[0] = (byte)(0x10);
 
                 return true;
             }
@@ -784,7 +783,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.GCLKDuty = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).NegetiveScan);
                 scanBdProp.SubFields = 0x01;
                 scanBdProp.RefNumPerVs = (byte)((Int32)(scanBdProp.ChipPropey as ChipLS9903ExtendProperty).Factor);
-                scanBdProp.SubFieldPart[0] = (UInt16)(0x10);
+                scanBdProp.SubFieldPart[0] = (byte)(0x10);
                 return true;
             }
             else

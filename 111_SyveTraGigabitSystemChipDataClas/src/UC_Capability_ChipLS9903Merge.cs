@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private ScanBoardProperty _scanBdProperty = null;
         private SenderProperty _senderProperty = null;
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
         private bool _isChange = false;
         private bool _isIntialUI = false;
 
@@ -148,7 +148,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // With exactly three lists, red, green and blue each take their own; with any
                 // other count, all three colours take the first list. The copy length is always
                 // the first list's count, so the other lists must be at least that long.
-                List<List<byte>> gammaTables = _extendProperty.GameTable.SplitEnumerable(512);
+                List<List<byte>> gammaTables = Chip9003Extensions.SplitEnumerable(_extendProperty.GameTable, 512);
                 bool isHasAGammaTable = gammaTables.Count == 3 ? true : false;
                 Array.Copy(gammaTables[0].ToArray(), 0, _scanBdProperty.RedGammaTable, 0, gammaTables[0].Count);
                 Array.Copy(gammaTables[isHasAGammaTable ? 1 : 0].ToArray(), 0, _scanBdProperty.GreenGammaTable, 0, gammaTables[0].Count);

@@ -1371,7 +1371,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string message = string.Empty;
                 // A write counts as successful only when the acknowledgement code is zero and both
                 // the communication result and the package result are complete.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.RESULT_COMPLETE && e.Request.PackResult == PackageResults.RESULT_COMPLETE)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // Success is announced only when the red gamma table completes. Other
                     // successful writes close nothing and show nothing. Any failed write closes

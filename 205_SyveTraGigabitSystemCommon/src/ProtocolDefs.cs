@@ -197,6 +197,8 @@ namespace SyveTra.GigabitSystem.Common
         QJ_NEGATIVE_CURRENT = 0x1A00,
         // Name the LS9952 chip part (314) uses for the first current range.
         RANGE_ONE = CurrentRange1,
+        // Name the LS9903 chip part (111) uses (7.5 mA); no code for it was found, so it is numbered apart (0x2D00 block).
+        Range_7_5mA = 0x2D00,
     }
 
     [Serializable]
@@ -247,6 +249,8 @@ namespace SyveTra.GigabitSystem.Common
         QJ_UNKNOWN_CFG = 0x1A00,
         // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
         FAST = 0x2D00,
+        // Name the LS9903 chip part (111) uses (0.9 us); no code for it was found, so it is numbered apart.
+        RisingTime_0_9us = 0x2D01,
     }
 
     [Serializable]
@@ -296,6 +300,8 @@ namespace SyveTra.GigabitSystem.Common
         CFD304_MODE3 = 0x1B01,
         // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
         RESERVED = 0x2D00,
+        // Name the LS9903 chip part (111) uses (as MBI5152's defaults); no code for it was found, so it is numbered apart.
+        ExitSleep = 0x2D01,
     }
 
     [Serializable]
@@ -420,6 +426,8 @@ namespace SyveTra.GigabitSystem.Common
         ICT_TYPE_NONE = None,
         // Name the LS9952 chip part (314) uses for a board with no irregular cabinet.
         RESERVED = None,
+        // Name the LS9903 chip part (111) uses for a board with no irregular cabinet.
+        Common_Iron_Cabinet_Off = None,
     }
 
     [Serializable]
@@ -590,5 +598,7 @@ namespace SyveTra.GigabitSystem.Common
         HorizontalDirect = Horizontal,
         // Name the LS9001H chip part (019) uses for horizontal data.
         DataIsHorizontal = Horizontal,
+        // Name the LS9903 chip part (111) uses for its default (horizontal) data direction.
+        Direct = Horizontal,
     }
 }

@@ -269,6 +269,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9952 chip part (314) uses for cascading to the right and to the left (as ModuleCascadeRight/Left).
         DIRECTION_RIGHT = LeftRight,
         DIRECTION_LEFT = RightLeft,
+        // Names the LS9903 chip part (111) uses for cascading out from the centre to the left and to the right; no code for them was found,
+        // so they are numbered apart (0x2D00 block).
+        CenterTalrerexLeft = 0x2D00,
+        CenterTalrerexRight = 0x2D01,
     }
 
     /// <summary>
@@ -418,6 +422,8 @@ namespace SyveTra.GigabitSystem.Common
         BIT_GRAY_DECODE = 0x2D00,
         // The LS9952 auto-set default (314); no code for it in the tree (numbered apart).
         LOOP9096_MODE = 0x2D01,
+        // The LS9903 auto-set default (111); no code for it in the tree (numbered apart).
+        priorityBright = 0x2D02,
         GrayMode_Algo3 = 0x1C01,
         GrayMode_Remap = 0x1C02,
         GrayMode_Algo = 0x1C03,
@@ -1369,6 +1375,9 @@ namespace SyveTra.GigabitSystem.Common
         // Name the LS9001H chip part (019) uses for the Z drive (each colour's pixels of a column sent apart: shift count
         // times the serial colour count).
         Z_Type_ScanType = Serial,
+        // Name the LS9903 chip part (111) uses for its P_S drive (fixed 512 logical shift units); no code for it was found, so it is
+        // numbered apart (0x2D00 block).
+        P_S = 0x2D02,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
@@ -2034,6 +2043,8 @@ namespace SyveTra.GigabitSystem.Common
         PM_NONE = None,
         // Name the LS9952 chip part (314) uses for gray-level priority.
         GRAY_PRIORITY = Graylevel,
+        // Name the LS9903 chip part (111) uses; no code for it was found, so it is numbered apart (0x2D00 block).
+        TimeMode = 0x2D00,
     }
 
     /// <summary>
@@ -3191,6 +3202,8 @@ namespace SyveTra.GigabitSystem.Common
         DCST_352CLKS = 0x1A00,
         // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
         SPEED_TWO = 0x2D00,
+        // Name the LS9903 chip part (111) uses for the slow constant-current mode.
+        DriverSpeedSlow = Slow,
     }
 
     /// <summary>
@@ -3261,6 +3274,8 @@ namespace SyveTra.GigabitSystem.Common
         CLOSE = None,
         // Name the LS9952 chip part (314) uses; no code for it was found, so it is numbered apart (0x2D00 block).
         PRIORITY_HIGH = 0x2D00,
+        // Name the LS9903 chip part (111) uses; no code for it was found, so it is numbered apart.
+        pingij = 0x2D01,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         LessThanOrEqualTo4096x4096 = 0x16,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
@@ -3386,8 +3401,9 @@ namespace SyveTra.GigabitSystem.Common
         RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
-        // Name the LS9952 chip part (314) uses for no rotation.
+        // Names the LS9952 (314) and LS9903 (111) chip parts use for no rotation.
         ANGLE_0 = R_360,
+        Angle0 = R_360,
     }
 
     /// <summary>

@@ -344,6 +344,15 @@ namespace SyveTra.GigabitSystem.Common
         STEP_COLOR_ADJUST = 0x2D02,
         STEP_EDID_WRITE = 0x2D03,
         STEP_USER_EDID = 0x2D04,
+        // Steps the LS9903 chip part (111) walks through (ENTER_DECODE, SCAN_TYPE, RGB_CODE, DATAGROUP, POINT_DISTRIBUTE,
+        // GRAY_DEPTH, REFRESH_RATE; a switch takes them as case labels): second names for the new-chip steps where one
+        // matches; the others have no code in the tree (0x2D00 block).
+        STEP_RGB_CODE = New_RGBMapping,
+        STEP_DATAGROUP = New_DataGroup,
+        STEP_ENTER_IRREGULAR_DATAGROUP = New_IrregularDataGroup,
+        STEP_ENTER_DECODE = 0x2D05,
+        STEP_GRAY_DEPTH = 0x2D06,
+        STEP_REFRESH_RATE = 0x2D07,
         // Steps the CFD304 chip part (385) walks through (StepHome, ScanType, ModuleType, DataGroup, ColorSequence, Color,
         // PointDistribute; EstablishConnect after the last): the module step is the module-type step; the others have no
         // code in the tree, so they are numbered apart.

@@ -90,5 +90,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SecondGroupRegister = SecondGroup,
         ThirdGroupRegister = ThirdGroup,
         FourthGroupRegister = FourthGroup,
+        // The LS9903 chip part's (111) PM-data register group; no code for it was found, so it is numbered apart (0x2D00 block).
+        Param_Cal = 0x2D00,
     }
 }
