@@ -63,7 +63,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int dmAllLength = 0;
             fixed (int* p = &dmNums[0])
             {
-                ChipCommon.SDK.GetGenParamBufLen6619(4, p, &dmDeviceNum);
+                SDK.GetGenParamBufLen6619(4, p, &dmDeviceNum);
             }
 
             for (int i = 0; i < dmDeviceNum; i++)
@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // A buffer shorter than two bytes per parameter word is rejected, as is an all-zero
             // buffer.
-            if (pmData == null || pmData.Length < Common.Constants.DataLength * 2)
+            if (pmData == null || pmData.Length < Constants.DataLength * 2)
             {
                 return false;
             }
@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override unsafe void ReadParamaters(bool isFirstLoad, DecodeType decodeType)
         {
             // The SDK is initialised on every call, before any buffer is loaded into it.
-            ChipCommon.SDK.iniDLL6619(30/*9935IC个数*/);
+            SDK.iniDLL6619(30/*9935IC个数*/);
             if (isFirstLoad || !PmDataIsValid(PmData))
             {
                 StreamReader sr = GetStreamReader(decodeType);
@@ -120,9 +120,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // FormatException.
                 string[] br = sr.ReadToEnd().Trim().Replace("\r\n", "").Split(new char[] { ',' });
 
-                byte[] buffer = new byte[Common.Constants.DataLength * 2];
+                byte[] buffer = new byte[Constants.DataLength * 2];
                 int j = 0;
-                for (int i = 0; i < Common.Constants.DataLength; i++)
+                for (int i = 0; i < Constants.DataLength; i++)
                 {
                     // Each word is stored low byte first. For example, "1A2B" gives 0x2B then
                     // 0x1A. Bits above 16 are dropped.
@@ -133,12 +133,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 // PmData keeps the template bytes, so a later call with isFirstLoad false can
                 // reload them through the else branch.
-                PmData = new byte[Common.Constants.DataLength * 2];
+                PmData = new byte[Constants.DataLength * 2];
                 Array.Copy(buffer, PmData, buffer.Length);                
 
                 fixed (byte* p = &buffer[0])
                 {
-                    ChipCommon.SDK.loadConfigBuffer6619(p, Common.Constants.DataLength * 2);
+                    SDK.loadConfigBuffer6619(p, Constants.DataLength * 2);
                 }
             }
             else
@@ -147,7 +147,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // 0 exists.
                 fixed (byte* p = &PmData[0])
                 {
-                    SyveTra.GigabitSystem.Common.ChipCommon.SDK.loadConfigBuffer6619(p, Common.Constants.DataLength * 2);
+                    SDK.loadConfigBuffer6619(p, Constants.DataLength * 2);
                 }
             }
             Initailize(true);
@@ -160,37 +160,37 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <param name="chipIP"></param>
         public override unsafe void ReadParamaters(bool isFirstLoad, DecodeType decodeType, int chipIP)
         {
-            ChipCommon.SDK.iniDLL6619(30/*9935IC个数*/);
+            SDK.iniDLL6619(30/*9935IC个数*/);
             if (isFirstLoad || !PmDataIsValid(PmData))
             {
                 StreamReader sr = GetStreamReader(decodeType);
                 int temp = 0;
                 // The IP is only sent when the template is loaded, and it is sent before the
                 // buffer is handed to the SDK.
-                ChipCommon.SDK.SetIPVersion(chipIP, &temp);//集群芯片需要传IP
+                SDK.SetIPVersion(chipIP, &temp);//集群芯片需要传IP
                 string[] br = sr.ReadToEnd().Trim().Replace("\r\n", "").Split(new char[] { ',' });
 
-                byte[] buffer = new byte[Common.Constants.DataLength * 2];
+                byte[] buffer = new byte[Constants.DataLength * 2];
                 int j = 0;
-                for (int i = 0; i < Common.Constants.DataLength; i++)
+                for (int i = 0; i < Constants.DataLength; i++)
                 {
                     buffer[j] = (byte)Convert.ToInt32(br[i], 16);
                     j++;
                     buffer[j] = (byte)(Convert.ToInt32(br[i], 16) >> 8);
                     j++;
                 }
-                PmData = new byte[Common.Constants.DataLength * 2];
+                PmData = new byte[Constants.DataLength * 2];
                 Array.Copy(buffer, PmData, buffer.Length);
                 fixed (byte* p = &buffer[0])
                 {
-                    ChipCommon.SDK.loadConfigBuffer6619(p, Common.Constants.DataLength * 2);
+                    SDK.loadConfigBuffer6619(p, Constants.DataLength * 2);
                 }
             }
             else
             {                
                 fixed (byte* p = &PmData[0])
                 {
-                    ChipCommon.SDK.loadConfigBuffer6619(p, Common.Constants.DataLength * 2);
+                    SDK.loadConfigBuffer6619(p, Constants.DataLength * 2);
                 }
             }
 
@@ -216,13 +216,24 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // PassThroughMode is recorded before the SDK call, whatever it returns.
             PassThroughMode = mode;            
 
-            int ret = ChipCommon.SDK.Set16to16Mode(mode);
+            int ret = SDK.Set16to16Mode(mode);
             int tempValue;
             // The gamma ceiling is read back after the mode switch, so GammaMaxValue follows the
             // SDK's value for the new mode.
-            ChipCommon.SDK.GetGammaMax6619(&tempValue);
+            SDK.GetGammaMax6619(&tempValue);
             GammaMaxValue = tempValue;
             return ret;
+        }
+
+        /// <summary>
+        /// 设置加载伽玛所用的芯片IP(读自扫描板位置position)：交给芯片库选择IP版本，再读回该版本的16to16版本信息
+        /// </summary>
+        public unsafe void SetScanBdLoadGammaIp(ScanBoardPosition position, int ip)
+        {
+            int isOld = 0;
+            SDK.SetIPVersion(ip, &isOld);
+            Get16To16VersionListSelf();
+            Get16To16VersionSelf();
         }
     }
 }

@@ -2,7 +2,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 {
     using log4net;
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.Common.ChipPropertyWeakReference;
+    using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
     using SyveTra.GigabitSystem.UI.NewChip;
     using System;
     using System.Collections.Generic;

@@ -7,7 +7,6 @@ using Nova.Equipment.Protocol;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.HardwareFiles;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -10,7 +10,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass.BaseData;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.UI.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
@@ -160,7 +159,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _scanBdProp.PhysicalDataGroupNum);
             extendProperty.UpdateParamaters(false);
             extendProperty.Initailize(true);
-            base.extendProperty.CopyTo(
+            this.extendProperty.CopyTo(
                 _scanBdProp.ChipPropey as ChipLSExtendProperty);
             GetDataToScanBdProp();
         }
@@ -430,7 +429,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!InvokeRequired)
             {
                 string returnString = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // Successful writes with any other tag are ignored.
                     if (e.Request.Tag == "SetScanner_DMFirst")

@@ -814,6 +814,11 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType StandardLS9952 = CHIP_LS9952;
         // The LS9001H chip (019); no code for it was found in the tree (0x2D00 block).
         public static readonly ChipType LS9001H = new ChipType(0x2D02);
+        // The LS9932 chip, with the names its plug-in (078) uses; no code for it was found in the tree (0x2D00 block).
+        public static readonly ChipType LS9932 = new ChipType(0x2D03);
+        public static readonly ChipType MBI9932 = LS9932;
+        public static readonly ChipType ChipLS9932 = LS9932;
+        public static readonly ChipType CT9932 = LS9932;
         #endregion
 
         #region 重载

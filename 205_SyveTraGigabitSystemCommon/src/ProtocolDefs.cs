@@ -199,6 +199,8 @@ namespace SyveTra.GigabitSystem.Common
         RANGE_ONE = CurrentRange1,
         // Name the LS9903 chip part (111) uses (7.5 mA); no code for it was found, so it is numbered apart (0x2D00 block).
         Range_7_5mA = 0x2D00,
+        // Name the LS9932 chip part (078) uses for the standard (first) current range.
+        StandardCurrent_0 = CurrentRange1,
     }
 
     [Serializable]
@@ -251,6 +253,8 @@ namespace SyveTra.GigabitSystem.Common
         FAST = 0x2D00,
         // Name the LS9903 chip part (111) uses (0.9 us); no code for it was found, so it is numbered apart.
         RisingTime_0_9us = 0x2D01,
+        // Name the LS9932 chip part (078) uses for the first rising-time mode.
+        Mode1 = CurrentRising1,
     }
 
     [Serializable]
@@ -375,6 +379,8 @@ namespace SyveTra.GigabitSystem.Common
         COEFFICIENT_SOURCE_USER = 0x1A00,
         // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
         CSST_MEMBLOCK = 0x2D00,
+        // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart.
+        DEFAULT = 0x2D01,
     }
 
     public enum CommonIrCabinetType
@@ -428,6 +434,8 @@ namespace SyveTra.GigabitSystem.Common
         RESERVED = None,
         // Name the LS9903 chip part (111) uses for a board with no irregular cabinet.
         Common_Iron_Cabinet_Off = None,
+        // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart (0x2D00 block).
+        CutOutAre = 0x2D00,
     }
 
     [Serializable]
@@ -600,5 +608,7 @@ namespace SyveTra.GigabitSystem.Common
         DataIsHorizontal = Horizontal,
         // Name the LS9903 chip part (111) uses for its default (horizontal) data direction.
         Direct = Horizontal,
+        // Name the LS9932 chip part (078) uses for counting modules across the width.
+        MODE_0003 = Horizontal,
     }
 }

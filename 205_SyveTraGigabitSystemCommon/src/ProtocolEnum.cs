@@ -46,7 +46,9 @@ namespace SyveTra.GigabitSystem.Common
 		// tree, so it is numbered apart (0x2D00 block).
 		Index = 0x2D00,
 		// The LS9001H plug-in's (019) gamma model; no code for it in the tree (0x2D00 block).
-		LeeDlp = 0x2D01
+		LeeDlp = 0x2D01,
+		// The LS9932 plug-in's (078) gamma model; no code for it in the tree (0x2D00 block).
+		Model13Bit = 0x2D02
 	}
 
 	public enum SourceMode

@@ -273,6 +273,9 @@ namespace SyveTra.GigabitSystem.Common
         // so they are numbered apart (0x2D00 block).
         CenterTalrerexLeft = 0x2D00,
         CenterTalrerexRight = 0x2D01,
+        // Names the LS9932 chip part (078) uses for cascading to the right and to the left.
+        RIGHT = LeftRight,
+        LEFT = RightLeft,
     }
 
     /// <summary>
@@ -424,6 +427,8 @@ namespace SyveTra.GigabitSystem.Common
         LOOP9096_MODE = 0x2D01,
         // The LS9903 auto-set default (111); no code for it in the tree (numbered apart).
         priorityBright = 0x2D02,
+        // The LS9932 auto-set default (078); no code for it in the tree (numbered apart).
+        GrayTile = 0x2D03,
         GrayMode_Algo3 = 0x1C01,
         GrayMode_Remap = 0x1C02,
         GrayMode_Algo = 0x1C03,
@@ -1201,6 +1206,8 @@ namespace SyveTra.GigabitSystem.Common
         POSITIVE_OE = HighEnable,
         // Name the LS9952 chip part (314) uses for low-level active OE.
         OE_POLARITY_LOW_VALID = LowEnable,
+        // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart (0x2D00 block).
+        NO_REVERSE = 0x2D00,
         // Names the HX8932 plug-in (349) uses for existing values.
         LOW_ENABLE = LowEnable,
     }
@@ -1378,6 +1385,10 @@ namespace SyveTra.GigabitSystem.Common
         // Name the LS9903 chip part (111) uses for its P_S drive (fixed 512 logical shift units); no code for it was found, so it is
         // numbered apart (0x2D00 block).
         P_S = 0x2D02,
+        // Names the LS9932 chip part (078) uses for serial driver ICs and the 74-shaping dot screen, whose shift counts scale with the
+        // serial colour count.
+        SERIAL_IC = Serial,
+        Shaping74 = Serial,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
@@ -3276,6 +3287,8 @@ namespace SyveTra.GigabitSystem.Common
         PRIORITY_HIGH = 0x2D00,
         // Name the LS9903 chip part (111) uses; no code for it was found, so it is numbered apart.
         pingij = 0x2D01,
+        // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart.
+        GND_REF = 0x2D02,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         LessThanOrEqualTo4096x4096 = 0x16,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
@@ -3404,6 +3417,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9952 (314) and LS9903 (111) chip parts use for no rotation.
         ANGLE_0 = R_360,
         Angle0 = R_360,
+        // Name the LS9932 chip part (078) uses for the unrotated state.
+        OriginState = R_360,
     }
 
     /// <summary>

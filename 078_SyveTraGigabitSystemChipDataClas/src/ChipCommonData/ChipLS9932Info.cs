@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
                 {
                     EffectiveType = ChipEffectiveType.High,
                     IsGrayBitEnable = true,                    
-                    GrayBit = 0.ToByte(),
+                    GrayBit = (byte)0,
                 };
             }
         }
