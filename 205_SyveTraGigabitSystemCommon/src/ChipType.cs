@@ -921,6 +921,16 @@ namespace SyveTra.GigabitSystem.Common
         // Chips the hardware-config accessors (025) name with no code anywhere in the tree: numbered apart (0x2000 block).
         public static readonly ChipType SONIX_LX6203 = new ChipType(0x2000);
         public static readonly ChipType Xilinx3500 = new ChipType(0x2001);
+        // The LS9952 chip (314), with the names its plug-in uses; no code for it was found in the tree (0x2D00 block).
+        public static readonly ChipType CHIP_LS9952 = new ChipType(0x2D01);
+        public static readonly ChipType StandardLS9952 = CHIP_LS9952;
+        // The LS9001H chip (019); no code for it was found in the tree (0x2D00 block).
+        public static readonly ChipType LS9001H = new ChipType(0x2D02);
+        // The LS9932 chip, with the names its plug-in (078) uses; no code for it was found in the tree (0x2D00 block).
+        public static readonly ChipType LS9932 = new ChipType(0x2D03);
+        public static readonly ChipType MBI9932 = LS9932;
+        public static readonly ChipType ChipLS9932 = LS9932;
+        public static readonly ChipType CT9932 = LS9932;
         #endregion
 
         #region 重载

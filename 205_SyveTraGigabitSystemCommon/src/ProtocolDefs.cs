@@ -238,6 +238,12 @@ namespace SyveTra.GigabitSystem.Common
         _50mA = 0x2000,
         // The range the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         _7mA = 0x2001,
+        // Name the LS9952 chip part (314) uses for the first current range.
+        RANGE_ONE = CurrentRange1,
+        // Name the LS9903 chip part (111) uses (7.5 mA); no code for it was found, so it is numbered apart (0x2D00 block).
+        Range_7_5mA = 0x2D00,
+        // Name the LS9932 chip part (078) uses for the standard (first) current range.
+        StandardCurrent_0 = CurrentRange1,
     }
 
     [Serializable]
@@ -304,6 +310,12 @@ namespace SyveTra.GigabitSystem.Common
         N0ns = 0x2000,
         // The rising time the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         _325ns = 0x2001,
+        // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
+        FAST = 0x2D00,
+        // Name the LS9903 chip part (111) uses (0.9 us); no code for it was found, so it is numbered apart.
+        RisingTime_0_9us = 0x2D01,
+        // Name the LS9932 chip part (078) uses for the first rising-time mode.
+        Mode1 = CurrentRising1,
     }
 
     [Serializable]
@@ -363,6 +375,10 @@ namespace SyveTra.GigabitSystem.Common
         ScanMode = 0x2000,
         // The mode the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Load = 0x2001,
+        // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
+        RESERVED = 0x2D00,
+        // Name the LS9903 chip part (111) uses (as MBI5152's defaults); no code for it was found, so it is numbered apart.
+        ExitSleep = 0x2D01,
     }
 
     [Serializable]
@@ -456,6 +472,10 @@ namespace SyveTra.GigabitSystem.Common
         scannerSelf = ScanBoardFlash,
         // Name the ICND1065L wizard (162) uses for coefficients from the chip.
         Chip = FromChip,
+        // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
+        CSST_MEMBLOCK = 0x2D00,
+        // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart.
+        DEFAULT = 0x2D01,
     }
 
     public enum CommonIrCabinetType
@@ -547,6 +567,12 @@ namespace SyveTra.GigabitSystem.Common
         Collect = 0x2017,
         // Name the ICND1065L wizard (162) uses for a cabinet that is not a common irregular one.
         IsNotCommonIrCabinet = None,
+        // Name the LS9952 chip part (314) uses for a board with no irregular cabinet.
+        RESERVED = None,
+        // Name the LS9903 chip part (111) uses for a board with no irregular cabinet.
+        Common_Iron_Cabinet_Off = None,
+        // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart (0x2D00 block).
+        CutOutAre = 0x2D00,
     }
 
     [Serializable]
@@ -749,5 +775,14 @@ namespace SyveTra.GigabitSystem.Common
         NoReverse = 0x2001,
         // Name the UCS8603 calculator (186) uses for the horizontal direction.
         DataHorizontal = Horizontal,
+        // Names the LS9952 chip part (314) uses: data entering from the left, horizontal.
+        DATA_DIRECTION_LEFT = Horizontal,
+        HorizontalDirect = Horizontal,
+        // Name the LS9001H chip part (019) uses for horizontal data.
+        DataIsHorizontal = Horizontal,
+        // Name the LS9903 chip part (111) uses for its default (horizontal) data direction.
+        Direct = Horizontal,
+        // Name the LS9932 chip part (078) uses for counting modules across the width.
+        MODE_0003 = Horizontal,
     }
 }

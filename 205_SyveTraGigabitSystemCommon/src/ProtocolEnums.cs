@@ -305,6 +305,16 @@ namespace SyveTra.GigabitSystem.Common
         // Names the RT5967 wizard (177) uses for the two horizontal cascades.
         EModuleDirRightToLeft = RightLeft,
         EModuleDirLeftToRight = LeftRight,
+        // Names the LS9952 chip part (314) uses for cascading to the right and to the left (as ModuleCascadeRight/Left).
+        DIRECTION_RIGHT = LeftRight,
+        DIRECTION_LEFT = RightLeft,
+        // Names the LS9903 chip part (111) uses for cascading out from the centre to the left and to the right; no code for them was found,
+        // so they are numbered apart (0x2D00 block).
+        CenterTalrerexLeft = 0x2D00,
+        CenterTalrerexRight = 0x2D01,
+        // Names the LS9932 chip part (078) uses for cascading to the right and to the left.
+        RIGHT = LeftRight,
+        LEFT = RightLeft,
     }
 
     /// <summary>
@@ -503,6 +513,12 @@ namespace SyveTra.GigabitSystem.Common
         // The LS chip hub's (128) auto-set default; no code for it was found and no code below 16 is free, so it is
         // numbered apart (0x2D00 block).
         BIT_GRAY_DECODE = 0x2D00,
+        // The LS9952 auto-set default (314); no code for it in the tree (numbered apart).
+        LOOP9096_MODE = 0x2D01,
+        // The LS9903 auto-set default (111); no code for it in the tree (numbered apart).
+        priorityBright = 0x2D02,
+        // The LS9932 auto-set default (078); no code for it in the tree (numbered apart).
+        GrayTile = 0x2D03,
         GrayMode_Algo3 = 0x1C01,
         GrayMode_Remap = 0x1C02,
         GrayMode_Algo = 0x1C03,
@@ -1358,6 +1374,11 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1065L chip part (162) uses: Static is the static scan; the 32-scan type its wizard sets has no code in the tree, so it is numbered apart (0x2000 block).
         _64_Nov32_IR = 0x2002,
         // Name the DP3264 wizard page (174) uses for the 32-scan type.
+        // Name the LS9952 chip part (314) uses for 1/64 scan.
+        SCAN_1_64 = Scan_64,
+        SCAN_1_21 = Scan_21,
+        // Name the LS9001H chip part (019) uses for one scan (static).
+        Scan_1 = Scan_static,
     };
 
     /// <summary>
@@ -1417,6 +1438,10 @@ namespace SyveTra.GigabitSystem.Common
         PositivePolarity = HighEnable,
         OEpolarity_Low = LowEnable,
         POSITIVE_OE = HighEnable,
+        // Name the LS9952 chip part (314) uses for low-level active OE.
+        OE_POLARITY_LOW_VALID = LowEnable,
+        // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart (0x2D00 block).
+        NO_REVERSE = 0x2D00,
         // Names the HX8932 plug-in (349) uses for existing values.
         LOW_ENABLE = LowEnable,
         // Name the ICND1065L wizard (162) uses for negative (low-level active) OE.
@@ -1653,6 +1678,20 @@ namespace SyveTra.GigabitSystem.Common
         EACH_BOARD_9001 = 0x2D01,
         // Name the LS9930 chip part (190) tests for the drive whose shift count is multiplied by the serial colour count.
         DriverIC_SM16137 = Serial,
+        // Names the LS9952 chip part (314) uses: parallel drive, and serial-and-parallel drive (shift count times the
+        // serial colour count).
+        PARALLEL = Concurrent,
+        SerialAndParallel = Serial,
+        // Name the LS9001H chip part (019) uses for the Z drive (each colour's pixels of a column sent apart: shift count
+        // times the serial colour count).
+        Z_Type_ScanType = Serial,
+        // Name the LS9903 chip part (111) uses for its P_S drive (fixed 512 logical shift units); no code for it was found, so it is
+        // numbered apart (0x2D00 block).
+        P_S = 0x2D02,
+        // Names the LS9932 chip part (078) uses for serial driver ICs and the 74-shaping dot screen, whose shift counts scale with the
+        // serial colour count.
+        SERIAL_IC = Serial,
+        Shaping74 = Serial,
         // Name the RT5938 chip part (378) uses for serial drive (the shift count times the colour count).
         SerialP2 = Serial,
         // Name the TL3103UD chip part (376) uses for the colours driven in series (shift count times colour count).
@@ -2407,6 +2446,10 @@ namespace SyveTra.GigabitSystem.Common
         SPEED = 0xE0,
         // The SM16017DS auto-set default (136, brightness and refresh first); a free byte code (placeholder).
         BrightAndRefreshPriority = 0xE1,
+        // Name the LS9952 chip part (314) uses for gray-level priority.
+        GRAY_PRIORITY = Graylevel,
+        // Name the LS9903 chip part (111) uses; no code for it was found, so it is numbered apart (0x2D00 block).
+        TimeMode = 0x2D00,
     }
 
     /// <summary>
@@ -3732,6 +3775,10 @@ namespace SyveTra.GigabitSystem.Common
         DCST_352CLKS = 0x1A00,
         // The speed the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         _200ns = 0x2000,
+        // Name the LS9952 chip part (314) uses; no code for it was found in the tree, so it is numbered apart (0x2D00 block).
+        SPEED_TWO = 0x2D00,
+        // Name the LS9903 chip part (111) uses for the slow constant-current mode.
+        DriverSpeedSlow = Slow,
     }
 
     /// <summary>
@@ -3816,6 +3863,12 @@ namespace SyveTra.GigabitSystem.Common
         LGQM_PADDINGOUT = 0x15,
         // Name the LS chip hub (128) uses for no low-gray query.
         CLOSE = None,
+        // Name the LS9952 chip part (314) uses; no code for it was found, so it is numbered apart (0x2D00 block).
+        PRIORITY_HIGH = 0x2D00,
+        // Name the LS9903 chip part (111) uses; no code for it was found, so it is numbered apart.
+        pingij = 0x2D01,
+        // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart.
+        GND_REF = 0x2D02,
         // Name the SCL8080 chip part (081) uses; no code for it was found, so it is numbered apart.
         LessThanOrEqualTo4096x4096 = 0x16,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
@@ -3974,6 +4027,11 @@ namespace SyveTra.GigabitSystem.Common
         Did90 = R_90,
         // Name the ICND1065L wizard (162) uses: no rotation.
         _0 = R_360,
+        // Names the LS9952 (314) and LS9903 (111) chip parts use for no rotation.
+        ANGLE_0 = R_360,
+        Angle0 = R_360,
+        // Name the LS9932 chip part (078) uses for the unrotated state.
+        OriginState = R_360,
     }
 
     /// <summary>

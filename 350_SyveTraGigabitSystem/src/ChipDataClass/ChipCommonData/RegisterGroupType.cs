@@ -142,5 +142,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialGroup1 = SpecialGroup,
         // Name the UCS8603 chip part (186) uses for its first group (sent at 0x0200/0x8D).
         RegisterGroup1 = FirstGroup,
+        // The LS9903 chip part's (111) PM-data register group; no code for it was found, so it is numbered apart (0x2D00 block).
+        Param_Cal = 0x2D00,
     }
 }
