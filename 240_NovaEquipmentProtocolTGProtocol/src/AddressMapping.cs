@@ -971,7 +971,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Scanner_FPGAProgramEditionAddr = 0x002B3000;
         public static readonly int Scanner_FPGAProgramEditionOccupancy = 1;
         public static readonly uint Scanner_FPGAProgramInfoAddr = 0x002B4000;
-        public static readonly int Scanner_FPGAProgramInfoOccupancy = 1;
+        // 130: the version reader (273) takes the version from bytes 4-7 and a 122-byte remark after it.
+        public static readonly int Scanner_FPGAProgramInfoOccupancy = 130;
         public static readonly uint Scanner_FPGAProgramLengthAddr = 0x002B5000;
         public static readonly int Scanner_FPGAProgramLengthOccupancy = 1;
         public static readonly uint Scanner_FPGAProgramRemarksAddr = 0x002B6000;
@@ -997,7 +998,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Scanner_McuProgramEditionAddr = 0x002C8000;
         public static readonly int Scanner_McuProgramEditionOccupancy = 1;
         public static readonly uint Scanner_McuProgramInfoAddr = 0x002C9000;
-        public static readonly int Scanner_McuProgramInfoOccupancy = 1;
+        // 130: the version reader (273) takes the version from bytes 4-7 and a 122-byte remark after it.
+        public static readonly int Scanner_McuProgramInfoOccupancy = 130;
         public static readonly uint Scanner_McuProgramLengthAddr = 0x002CA000;
         public static readonly int Scanner_McuProgramLengthOccupancy = 1;
         public static readonly uint Scanner_McuProgramRemarksAddr = 0x002CB000;
@@ -1093,9 +1095,11 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint SDKReadOrWriteAddr = 0x00272000;
         public static readonly int SelectSingalTypeOccupancy = 1;
         public static readonly uint Sender3D_FPGAProgramInfoAddr = 0x002E2000;
-        public static readonly int Sender3D_FPGAProgramInfoOccupancy = 1;
+        // 130: the version reader (273) takes the version from bytes 4-7 and a 122-byte remark after it.
+        public static readonly int Sender3D_FPGAProgramInfoOccupancy = 130;
         public static readonly uint Sender3D_McuProgramInfoAddr = 0x002E3000;
-        public static readonly int Sender3D_McuProgramInfoOccupancy = 1;
+        // 130: the version reader (273) takes the version from bytes 4-7 and a 122-byte remark after it.
+        public static readonly int Sender3D_McuProgramInfoOccupancy = 130;
         public static readonly uint Sender660ConfigFileSendOverAddr = 0x002E4000;
         public static readonly int Sender660ConfigFileSendOverOccupancy = 1;
         public static readonly uint Sender_10bitGammaValueAddr = 0x002F3000;
@@ -1215,7 +1219,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Sender_McuProgramEditionAddr = 0x00330000;
         public static readonly int Sender_McuProgramEditionOccupancy = 1;
         public static readonly uint Sender_McuProgramInfoAddr = 0x00331000;
-        public static readonly int Sender_McuProgramInfoOccupancy = 1;
+        // 130: the version reader (273) takes the version from bytes 4-7 and a 122-byte remark after it.
+        public static readonly int Sender_McuProgramInfoOccupancy = 130;
         public static readonly uint Sender_McuProgramLengthAddr = 0x00332000;
         public static readonly int Sender_McuProgramLengthOccupancy = 1;
         public static readonly uint Sender_McuProgramRemarksAddr = 0x00333000;

@@ -1,8 +1,6 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using Nova.IO.Port.ICommProcessorBase;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.SystemLogCtrl;
 
 namespace SyveTra.GigabitSystem.VersionInformation
 {

@@ -321,7 +321,7 @@ namespace SyveTra.GigabitSystem.VersionInformation
             // failed reply is the normal way a walk over scanners ends.
             SenderInfo senderInfo = e.Request.UserToken as SenderInfo;
             //查询失败
-            if (e.Request.PackResult != PackageResults.OK || e.Request.CommResult != CommResults.OK || e.Request.AckCode != (int)AckCodes.OK)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.OK || e.Request.AckCode != (int)AckCodes.OK)
             {
                 SystemLogCtrl.Error(string.Format("#kiro >> HWVersionInfoRead >> CompleteGetSenderContent() >>回包有问题,e.Request.PackResult:{0},e.Request.CommResult:{1},e.Request.AckCode:{2},e.Request.Tag: {3}",
                                                    e.Request.PackResult.ToString(), e.Request.CommResult.ToString(), e.Request.AckCode.ToString(), e.Request.Tag));

@@ -3,7 +3,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using System.Windows.Forms;
 using System.Collections.Concurrent;
-using SyveTra.GigabitSystem.SystemLogCtrl;
 
 namespace SyveTra.GigabitSystem.VersionInformation
 {

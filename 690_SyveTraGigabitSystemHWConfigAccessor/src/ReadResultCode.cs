@@ -13,6 +13,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// 成功：second name of Sucess that the command manager (235) uses
         /// </summary>
         成功 = Sucess,
+        // The version reader's (273) name for a port whose link status was read.
+        OK = Sucess,
         /// <summary>
         /// 单卡返回错误
         /// </summary>

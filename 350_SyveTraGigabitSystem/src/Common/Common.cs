@@ -921,7 +921,15 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 发送卡DIM数据量3D MCU
         /// </summary>
-        Sender3DMCU
+        Sender3DMCU,
+        // Names the version reader (273) gives the same programs.
+        SenderMcu = Sender,
+        SenderFpga = SenderFPGA,
+        ScannerMcu = ScannerMCU,
+        ScannerFpga = ScannerFPGA,
+        ModuleMcu = MoudeMCU,
+        Sender3DFpga = Sender3DFPGA,
+        Sender3DMcu = Sender3DMCU,
     }
 
     /// <summary>

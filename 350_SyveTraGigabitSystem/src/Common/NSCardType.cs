@@ -714,5 +714,10 @@ namespace SyveTra.GigabitSystem.Common
         OS8_Q26B = 0x182F,
         OS8_Q27 = 0x1830,
         OS8_Q27A = 0x1831,
+        // Card types the version reader (273) tells apart: the tree gives no codes for them, so they
+        // are numbered apart (0x2201 up).
+        MCTRL300 = 0x2201,
+        M10 = 0x2202,
+        MRV336 = 0x2203,
     }
 }
