@@ -567,6 +567,10 @@ namespace SyveTra.GigabitSystem.Common
 
         public static readonly ChipType Chip_MBI5253NewB_ND = new ChipType(477);
         public static readonly ChipType Chip_MBI5264_ND = new ChipType(479); //多封装2024
+        // Names the MBI5264 plug-in (371) uses for its chip (and its RGBV form) and the MBI5268; its C3 and S10
+        // variants have no code in the tree, so they are numbered apart (0x2200 block).
+        public static readonly ChipType MBI5264 = Chip_MBI5264, _5264 = Chip_MBI5264, CHIP_MBI5264RGBV = Chip_MBI5264, MBI5268 = Chip_MBI5268;
+        public static readonly ChipType MBI5264C3 = new ChipType(0x2200), MBI5264_S10 = new ChipType(0x2201);
         public static readonly ChipType Chip_XM10481G = new ChipType(467);
         public static readonly ChipType Chip_CFD8385_ND = new ChipType(484);
         public static readonly ChipType Chip_MBI5251_ND = new ChipType(474);

@@ -220,6 +220,8 @@ namespace SyveTra.GigabitSystem.Common
         Cfg_15CH = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_NEGATIVE_CURRENT = 0x1A00,
+        // The MBI5264 plug-in's (371) current range; no code in the tree, numbered apart (0x2200 block).
+        Blue = 0x2200,
     }
 
     [Serializable]
@@ -270,6 +272,8 @@ namespace SyveTra.GigabitSystem.Common
         Cfg_300ns = 0x1B01,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         QJ_UNKNOWN_CFG = 0x1A00,
+        // The MBI5264 plug-in's (371) name for the normal rising time.
+        Normal = ChipCfgCurrentRisingTimeNormal,
     }
 
     [Serializable]
@@ -319,6 +323,8 @@ namespace SyveTra.GigabitSystem.Common
         PerfectType1 = 0x1B00,
         // Name the CFD304 chip part (385) uses; no code for it was found, so it is numbered apart.
         CFD304_MODE3 = 0x1B01,
+        // The MBI5264 plug-in's (371) name for the normal mode.
+        NormalOperatingMode = Normal,
     }
 
     [Serializable]
@@ -396,6 +402,8 @@ namespace SyveTra.GigabitSystem.Common
         InModule = ModuleFlash,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         COEFFICIENT_SOURCE_USER = 0x1A00,
+        // The MBI5264 plug-in's (371) coefficient source; no code in the tree, numbered apart (0x2200 block).
+        Calibration = 0x2200,
     }
 
     public enum CommonIrCabinetType
@@ -650,5 +658,8 @@ namespace SyveTra.GigabitSystem.Common
 
         // Name the RT5938SS_Com chip part (380) uses for horizontal data output.
         DataHorizontalOutput = Horizontal,
+        // Names the MBI5264 plug-in (371) uses: left to right is the horizontal direction; right to left, which its shift-unit count tells apart from it, has no code in the tree (0x2200 block).
+        LeftToRightByUp = LeftToRight,
+        RightToLeftByUp = 0x2200,
     }
 }

@@ -276,6 +276,9 @@ namespace SyveTra.GigabitSystem.Common
         // was found in the tree, so they are numbered apart.
         Row = 0x2C00,
         Qu = 0x2C01,
+        // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
+        Right = LeftRight,
+        Left = RightLeft,
     }
 
     /// <summary>
@@ -440,6 +443,9 @@ namespace SyveTra.GigabitSystem.Common
         // Gray modes the calculator of 025 tests; no code in the tree (numbered apart, 0x2000 up)
         ExGray = 0x2000,
         NoSupportMode = 0x2001,
+        // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
+        Common = CommonMode,
+        Independent = 0x2200,
     }
 
     /// <summary>
@@ -1231,6 +1237,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS chip hub (128) uses for 1/16 and 1/32 scan.
         SCAN_16S = Scan_16,
         SCAN_32S = Scan_32,
+        // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
+        Scan_0202 = 0x2200,
+        LEDB_SCAN = 0x2201,
     };
 
     /// <summary>
@@ -1510,6 +1519,10 @@ namespace SyveTra.GigabitSystem.Common
         SerialColorScreen = Serial,
         ICN2053_Series = 0x2000,
         _2Layer3DriveType = 0x2001,
+        // Names the MBI5264 plug-in (371) uses: its matrix drive (32 logical groups) is the matrix scan; the double-direction drive and the arched brick layout have no code in the tree, numbered apart (0x2200 block).
+        Matrix = MatrixScan,
+        shiftDirectionDouble = 0x2200,
+        NEW_BRICK = 0x2201,
     }
 
     /// <summary>
@@ -2069,6 +2082,8 @@ namespace SyveTra.GigabitSystem.Common
         RollLowRepair = 0x2001,
         Intensity_Stream = 0x2002,
         Power = 0x2003,
+        // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
+        Resolution = 0x2200,
     }
 
     /// <summary>
@@ -2137,6 +2152,8 @@ namespace SyveTra.GigabitSystem.Common
         Invalid = None,
         // Names the HX8932 plug-in (349) uses for existing values.
         PM_NONE = None,
+        // The MBI5264 plug-in's (371) dynamic time-share priority; no code in the tree, numbered apart (0x2200 block).
+        Dynamitic = 0x2200,
     }
 
     /// <summary>
@@ -3417,6 +3434,8 @@ namespace SyveTra.GigabitSystem.Common
         High = Fast,
         // Names the HX8932 plug-in (349) uses; the tree gives no code for them, so they are numbered apart (0x1A00 block).
         DCST_352CLKS = 0x1A00,
+        // The MBI5264 plug-in's (371) name for the first speed.
+        S1 = speed1,
     }
 
     /// <summary>
@@ -3533,6 +3552,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayEffect2 = GrayEnhance7,
         BlackUnitBrightAreaQueryScore = 0x2000,
         Power = 0x2001,
+        // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
+        Resolution = 0x2200,
     }
 
     /// <summary>
@@ -3625,6 +3646,8 @@ namespace SyveTra.GigabitSystem.Common
         RototeAngle270 = R_270,
         // Names the HX8932 plug-in (349) uses for existing values.
         ROT_270 = R_270,
+        // The MBI5264 plug-in's (371) name for no rotation.
+        Angle0 = R_360,
     }
 
     /// <summary>

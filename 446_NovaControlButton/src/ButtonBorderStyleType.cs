@@ -26,5 +26,12 @@ namespace Nova.Control.Button
         /// Second name the FM6518 page (132) uses for the raised state.
         /// </summary>
         ThreeD = Raise,
+        // Names the MBI5264 page (371) uses: the unselected buttons raised, the chosen one pressed.
+        PixelCount = Raise,
+        RectBorder = Raise,
+        Orange = Raise,
+        BUTTON_BORDER_NORMAL = Raise,
+        OnlyBorder = Groove,
+        BUTTON_BORDER_SUNKEN = Groove,
     }
 }

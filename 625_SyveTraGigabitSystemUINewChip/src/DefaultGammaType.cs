@@ -8,5 +8,12 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         // The MBI5754B page (050) starts with this type; no code for it was found in the tree, so it is
         // numbered apart (block 0x1400).
         BrightWithoutBlur = 0x1400,
+        // The MBI5264 page's (371) four preset tables (buttons A to D) and the unset state, with the codes
+        // that 276's DefaultGammaType, the same choice, gives them (GammaA-GammaD 0-3, Default 4).
+        DEFAULT = 0,
+        LINE = 1,
+        CUSTOM = 2,
+        GRAY = 3,
+        D = 4,
     }
 }

@@ -20,6 +20,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
 
         public Frm_SetCustomGammaTable()
         {
+            Name = "Frm_SetCustomGammaTable";
             Text = "Gamma";
             ClientSize = new Size(300, 460);
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -54,6 +55,21 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         /// 扫描板属性：its MaxGammaValue bounds the entries (none when 0 or less)
         /// </summary>
         public ScanBoardProperty ScanBoardProp { get; set; }
+
+        /// <summary>
+        /// 默认Gamma类型：the page's gamma choice before the manual edit
+        /// </summary>
+        public DefaultGammaType GammaType { get; set; }
+
+        /// <summary>
+        /// 根据多语言文件更新界面文字：the page's language file, through its proxy name pattern when
+        /// it has one (as UC_ChipExtendBase.UpdateLanguage builds it)
+        /// </summary>
+        public void UpdateLanguage(string languageFileName, string proxyLangName)
+        {
+            string langFile = string.IsNullOrEmpty(proxyLangName) ? languageFileName : string.Format(proxyLangName, languageFileName);
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(langFile, this);
+        }
 
         /// <summary>
         /// 是否允许修改

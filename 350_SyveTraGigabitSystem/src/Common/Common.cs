@@ -405,6 +405,11 @@ namespace SyveTra.GigabitSystem.Common
         STEP_GHOST_ELIMINATION = 0x1A06,
         STEP_REG_GROUP_CNT = 0x1A07,
         STEP_IR_REGULAR_CABINET = 0x1A08,
+        // Wizard steps of the MBI5264 plug-in (371); no codes in the tree, numbered apart (0x2200 block).
+        Start = 0x2200,
+        DataGroupType = 0x2201,
+        ScanEndAddrExtend = 0x2202,
+        RGBMask = 0x2203,
     }
 
     /// <summary>

@@ -49,5 +49,7 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = 0x2C00,
         // The mode the FM6518 wizard (132) starts in; no code for it was found in the tree, so it is numbered apart.
         SelectLoad = 0x2C01,
+        // The MBI5264 plug-in's (371) name for the manual mode.
+        Manual = ManualMode,
     }
 }

@@ -239,6 +239,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
     }
 
+#if USHORT_OPERATION_371
+    // Left out: a repeat of 350's UShortOperation (the same GetBitsValue extension, whose
+    // two copies would make every call ambiguous), which this file's setters call.
     /// <summary>
     /// Bit-field helpers on 16-bit register words. Index1 is the high bit and index2 the low bit,
     /// inclusive, and both must lie in 0..15.
@@ -277,4 +280,5 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             return (ushort)(p >> (15 - index1 + index2));
         }
     }
+#endif
 }

@@ -789,7 +789,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {new RegisterCmdInfo(){
                     // Gains are sent as the first-group block of register 0 for each channel, at
                     // high address 0x1B00. That matches the top 16 bits of SpecialRegisterAddr.
-                    Address=new RegisterAddress(){HightAddress=0x1B00,LowAddress=0},
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1B00,LowAddress=0},
                     RegisterData = GetFirstGroupBytes(),
                     RegisterType= RegisterGroupType.GROUP_ID4_PARA,
                 }
@@ -801,7 +801,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<ScanParamRegisterReadCmd> resValue = new List<ScanParamRegisterReadCmd>()
             {new ScanParamRegisterReadCmd(){
             ReadParamDataLength=SpecialDataLen,
-                    Address=new RegisterAddress(){HightAddress=0x1B00,LowAddress=0}
+                    Address=new Common.RegisterAddress(){HightAddress=0x1B00,LowAddress=0}
                 }
             };
             return null;

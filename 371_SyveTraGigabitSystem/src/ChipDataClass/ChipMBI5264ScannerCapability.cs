@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Sums the compensation and transition times, the second break-up number, the low
                 // 5 bits of red register 7, and 20. It divides by the M/(N×Div) clock ratio and
                 // doubles the result.
-                int result = (int)((extProp.CompsentionTime + extProp.GradientTransitionOptimizationTime + breakUpNum2 + UshortOperation.GetBitsValue(extProp.RedProperty.RegisterArray[7], 4, 0) + 20) / ((float)extProp.M / (float)(extProp.N * extProp.Div)) * 2);
+                int result = (int)((extProp.CompsentionTime + extProp.GradientTransitionOptimizationTime + breakUpNum2 + UShortOperation.GetBitsValue(extProp.RedProperty.RegisterArray[7], 4, 0) + 20) / ((float)extProp.M / (float)(extProp.N * extProp.Div)) * 2);
                 return result;
             }
             catch

@@ -996,7 +996,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="sBCapNameType"></param>
         /// <param name="control"></param>
         /// <param name="isValid"></param>
-        private void SetParametesValid5264(SBCapNameType sBCapNameType, Control control, bool isValid)
+        private void SetParametesValid5264(SBCapNameType sBCapNameType, System.Windows.Forms.Control control, bool isValid)
         {
             if (isValid)
             {
@@ -1862,7 +1862,7 @@ namespace SyveTra.GigabitSystem.UI
         /// is false, so a stored out-of-range setting stays visible as it is. Example: range 1..9
         /// with a stored value of 12 sets Maximum to 12, shows 12 in red, and returns false.
         /// </summary>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
         {
             isValidate = true;
             if (ctrl is NumericUpDown)
@@ -1905,7 +1905,7 @@ namespace SyveTra.GigabitSystem.UI
         /// valid. If the range is inverted, it collapses to a single point. Example: min 110, max
         /// 40 gives 40..40; min 110, max -3 gives 110..110.
         /// </summary>
-        private void SetControlValueRange(Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
+        private void SetControlValueRange(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
         {
             isValidate = true;
             if (ctrl is NumericUpDown)

@@ -9,11 +9,8 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.ChipAccessor;
 using System.Globalization;
-using SyveTra.GigabitSystem.HardwareFiles;
 using Nova.Windows.Forms;
-using SyveTra.LCTServerBaseProxy;
 using Nova.Control.Button;
 
 namespace SyveTra.GigabitSystem.UI
@@ -163,7 +160,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A step counts as successful only when the ack code, the communication result and
                 // the packing result all show no error. Any other outcome goes to the single
                 // failure message.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.ERR_NO_ERROR && e.Request.PackResult == PackageResults.NO_ERROR)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                    
                     if (e.Request.Tag == "SetConfigRegisterData2")
@@ -681,7 +678,7 @@ namespace SyveTra.GigabitSystem.UI
             if (this.InvokeRequired == false)
             {
                 string infoResult = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.ERR_NO_ERROR && e.Request.PackResult == PackageResults.NO_ERROR)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "ReseterMBI5252state")
                     {

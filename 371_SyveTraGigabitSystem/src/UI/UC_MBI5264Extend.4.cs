@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.UI
         /// NumericUpDown throw on out-of-range input. For example, with a range of 0..63, 80
         /// becomes 63 and -5 becomes 0. Controls that are not NumericUpDown are left unchanged.
         /// </summary>
-        private void SetControlValue(Control ctrl, int realValue)
+        private void SetControlValue(System.Windows.Forms.Control ctrl, int realValue)
         {
             if (ctrl is NumericUpDown)
             {

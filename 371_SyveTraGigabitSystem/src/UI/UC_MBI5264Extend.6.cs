@@ -1,7 +1,6 @@
 namespace SyveTra.GigabitSystem.UI
 {
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.Model;
     using SyveTra.GigabitSystem.UI.NewChip;
     using System.ComponentModel.Composition;
     using System.Windows.Forms;

@@ -548,7 +548,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Success needs all three results: a zero ack code, a successful port result and
                 // no packaging error. Only a success tagged "SetGammaTable" shows a message; other
                 // successful sends stay silent, while any failure always shows the error box.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.None)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetGammaTable")
                     {

@@ -107,5 +107,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Read_Register_Type1 = FirstGroup,
         Write_Register_Type3 = ThirdGroup,
         Write_Register_Type4 = FourthGroup,
+        // The MBI5264 plug-in's (371) group for its gain block, the first-group registers it sends.
+        GROUP_ID4_PARA = FirstGroup,
     }
 }

@@ -178,7 +178,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #endregion
         private System.Windows.Forms.GroupBox groupBox_AutomaticResetTimeInterval;
-        private Control.CrystalButton crystalButton_Setting;
+        private Nova.Control.CrystalButton crystalButton_Setting;
         private System.Windows.Forms.NumericUpDown numericUpDown_Hours;
         private System.Windows.Forms.Label label_Day;
         private System.Windows.Forms.NumericUpDown numericUpDown_Minutes;
