@@ -244,6 +244,8 @@ namespace SyveTra.GigabitSystem.Common
         Range_7_5mA = 0x2D00,
         // Name the LS9932 chip part (078) uses for the standard (first) current range.
         StandardCurrent_0 = CurrentRange1,
+        // The MBI5264 plug-in's (371) current range; no code in the tree, numbered apart (0x2200 block).
+        Blue = 0x2200,
     }
 
     [Serializable]
@@ -316,6 +318,8 @@ namespace SyveTra.GigabitSystem.Common
         RisingTime_0_9us = 0x2D01,
         // Name the LS9932 chip part (078) uses for the first rising-time mode.
         Mode1 = CurrentRising1,
+        // The MBI5264 plug-in's (371) name for the normal rising time.
+        Normal = ChipCfgCurrentRisingTimeNormal,
     }
 
     [Serializable]
@@ -379,6 +383,8 @@ namespace SyveTra.GigabitSystem.Common
         RESERVED = 0x2D00,
         // Name the LS9903 chip part (111) uses (as MBI5152's defaults); no code for it was found, so it is numbered apart.
         ExitSleep = 0x2D01,
+        // The MBI5264 plug-in's (371) name for the normal mode.
+        NormalOperatingMode = Normal,
     }
 
     [Serializable]
@@ -476,6 +482,8 @@ namespace SyveTra.GigabitSystem.Common
         CSST_MEMBLOCK = 0x2D00,
         // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart.
         DEFAULT = 0x2D01,
+        // The MBI5264 plug-in's (371) coefficient source; no code in the tree, numbered apart (0x2200 block).
+        Calibration = 0x2200,
     }
 
     public enum CommonIrCabinetType
@@ -784,5 +792,8 @@ namespace SyveTra.GigabitSystem.Common
         Direct = Horizontal,
         // Name the LS9932 chip part (078) uses for counting modules across the width.
         MODE_0003 = Horizontal,
+        // Names the MBI5264 plug-in (371) uses: left to right is the horizontal direction; right to left, which its shift-unit count tells apart from it, has no code in the tree (0x2200 block).
+        LeftToRightByUp = LeftToRight,
+        RightToLeftByUp = 0x2200,
     }
 }

@@ -315,6 +315,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9932 chip part (078) uses for cascading to the right and to the left.
         RIGHT = LeftRight,
         LEFT = RightLeft,
+        // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
+        Right = LeftRight,
+        Left = RightLeft,
     }
 
     /// <summary>
@@ -531,6 +534,9 @@ namespace SyveTra.GigabitSystem.Common
         EGrayModeLg = 0x2001,
         // The gray mode the ICND1065L wizard (162) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ConstantCurrent = 0x2002,
+        // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
+        Common = CommonMode,
+        Independent = 0x2200,
     }
 
     /// <summary>
@@ -1379,6 +1385,9 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_1_21 = Scan_21,
         // Name the LS9001H chip part (019) uses for one scan (static).
         Scan_1 = Scan_static,
+        // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
+        Scan_0202 = 0x2200,
+        LEDB_SCAN = 0x2201,
     };
 
     /// <summary>
@@ -1768,6 +1777,10 @@ namespace SyveTra.GigabitSystem.Common
         _1_64s_A = 0x2002,
         // Name the DP3264 wizard page (174) lists its serial drives (three or four serial colours) under.
         HighSpeedSerial = Serial,
+        // Names the MBI5264 plug-in (371) uses: its matrix drive (32 logical groups) is the matrix scan; the double-direction drive and the arched brick layout have no code in the tree, numbered apart (0x2200 block).
+        Matrix = MatrixScan,
+        shiftDirectionDouble = 0x2200,
+        NEW_BRICK = 0x2201,
     }
 
     /// <summary>
@@ -2373,6 +2386,8 @@ namespace SyveTra.GigabitSystem.Common
         RTL = 0x2000,
         // The realize type the RT5967 wizard (177) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         SelectiveVsRef = 0x2001,
+        // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
+        Resolution = 0x2200,
     }
 
     /// <summary>
@@ -2450,6 +2465,8 @@ namespace SyveTra.GigabitSystem.Common
         GRAY_PRIORITY = Graylevel,
         // Name the LS9903 chip part (111) uses; no code for it was found, so it is numbered apart (0x2D00 block).
         TimeMode = 0x2D00,
+        // The MBI5264 plug-in's (371) dynamic time-share priority; no code in the tree, numbered apart (0x2200 block).
+        Dynamitic = 0x2200,
     }
 
     /// <summary>
@@ -3779,6 +3796,8 @@ namespace SyveTra.GigabitSystem.Common
         SPEED_TWO = 0x2D00,
         // Name the LS9903 chip part (111) uses for the slow constant-current mode.
         DriverSpeedSlow = Slow,
+        // The MBI5264 plug-in's (371) name for the first speed.
+        S1 = speed1,
     }
 
     /// <summary>
@@ -3925,6 +3944,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayCompasationOrSubfieldsExpand = 0x2000,
         // Name the ICND1065L wizard (162) uses for no low-gray query.
         CloseLowGrayQuery = None,
+        // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
+        Resolution = 0x2200,
     }
 
     /// <summary>
@@ -4032,6 +4053,7 @@ namespace SyveTra.GigabitSystem.Common
         Angle0 = R_360,
         // Name the LS9932 chip part (078) uses for the unrotated state.
         OriginState = R_360,
+        // The MBI5264 plug-in's (371) name for no rotation.
     }
 
     /// <summary>

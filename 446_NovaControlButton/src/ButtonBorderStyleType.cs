@@ -34,5 +34,12 @@ namespace Nova.Control.Button
         // Names the ICND3065 page (195) marks its selected mode button with (drawn pressed) and the others (drawn raised); PopButton's click toggles between the two.
         Rectangle = Groove,
         None = Raise,
+        // Names the MBI5264 page (371) uses: the unselected buttons raised, the chosen one pressed.
+        PixelCount = Raise,
+        RectBorder = Raise,
+        Orange = Raise,
+        BUTTON_BORDER_NORMAL = Raise,
+        OnlyBorder = Groove,
+        BUTTON_BORDER_SUNKEN = Groove,
     }
 }

@@ -490,6 +490,10 @@ namespace SyveTra.GigabitSystem.Common
         FileEndScanType = Content_EndScanType,
         Scan = 0x2005,
         FileEnd = 0x2006,
+        // Wizard steps of the MBI5264 plug-in (371); no codes in the tree, numbered apart (0x2200 block).
+        Start = 0x2200,
+        ScanEndAddrExtend = 0x2202,
+        RGBMask = 0x2203,
     }
 
     /// <summary>
@@ -1027,7 +1031,15 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 发送卡DIM数据量3D MCU
         /// </summary>
-        Sender3DMCU
+        Sender3DMCU,
+        // Names the version reader (273) gives the same programs.
+        SenderMcu = Sender,
+        SenderFpga = SenderFPGA,
+        ScannerMcu = ScannerMCU,
+        ScannerFpga = ScannerFPGA,
+        ModuleMcu = MoudeMCU,
+        Sender3DFpga = Sender3DFPGA,
+        Sender3DMcu = Sender3DMCU,
     }
 
     /// <summary>

@@ -67,5 +67,7 @@ namespace SyveTra.GigabitSystem.Common
         Whole = 0x2003,
         // The partial-property mode the DP3264 wizard page (174) sets; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         OnlyPartProper = 0x2004,
+        // The MBI5264 plug-in's (371) name for the manual mode.
+        Manual = ManualMode,
     }
 }

@@ -144,5 +144,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         RegisterGroup1 = FirstGroup,
         // The LS9903 chip part's (111) PM-data register group; no code for it was found, so it is numbered apart (0x2D00 block).
         Param_Cal = 0x2D00,
+        // The MBI5264 plug-in's (371) group for its gain block, the first-group registers it sends.
+        GROUP_ID4_PARA = FirstGroup,
     }
 }
