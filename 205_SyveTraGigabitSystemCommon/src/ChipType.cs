@@ -786,6 +786,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType SCL8080 = new ChipType(121); //同 Chip_SCL8080 (名称见 081)
         public static readonly ChipType ChipType_SCL8080 = new ChipType(121); //同 Chip_SCL8080 (081)
         public static readonly ChipType CHIP8080 = new ChipType(121); //同 Chip_SCL8080 (081)
+        public static readonly ChipType NovaChipSCL8080 = new ChipType(121); //同 Chip_SCL8080 (352)
+        // The D3 chip the SCL8080 capability page (352) tells apart; no code for it was found in the tree (0x3400 block).
+        public static readonly ChipType NovaChipD3 = new ChipType(0x3400);
         #endregion
 
         #region 未分配编号的芯片

@@ -1388,6 +1388,8 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // The normal (non-static) scan the SCL8080 capability page (352) tells apart; no code in the tree, numbered apart (0x3400 block).
+        SCAN_NORMAL = 0x3400,
     };
 
     /// <summary>
