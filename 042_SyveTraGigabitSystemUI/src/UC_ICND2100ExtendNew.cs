@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI
                 // package result.
                 if (((RecvedPackageRequestEventArgs)e).Request.AckCode == 0 &&
               ((RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.Success
-              && ((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.Success)
+              && ((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok)
                 {
                     // The Chinese text is used only when the language table has no entry for the
                     // key.

@@ -935,6 +935,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI9932 = LS9932;
         public static readonly ChipType ChipLS9932 = LS9932;
         public static readonly ChipType CT9932 = LS9932;
+        // The name the ICND2100 capability page (042) gives its chip: the chip of 266's ChipICND2100Info.
+        public static readonly ChipType PrimaryICND2100 = Chip_ICND2100;
         #endregion
 
         #region 重载

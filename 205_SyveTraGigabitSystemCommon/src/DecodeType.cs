@@ -1074,5 +1074,7 @@ namespace SyveTra.GigabitSystem.Common
         DEC_NSE2017 = 0x2D35,
         DEC_6866_2IN1_4P = 0x2D36,
         DEC_6618_WY_OLD = 0x2D37,
+        // The decode the ICND2100 capability page (042) shows its 9739 decode settings for; no code in the tree (0x2500 block).
+        NormalDecode2V1 = 0x2500,
     }
 }
