@@ -228,7 +228,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // modules 64 wide gives 5, times the points per module. A module size of zero throws
             // DivideByZeroException.
             int cabinetNum;
-            if (directionType == DataDirectionType.eDataDirectHorizontal) //横向
+            if (directionType == DataDirectionType.Horizontal) //横向
             {
                 cabinetNum = cabinetRealWidth / modWidth;
             }

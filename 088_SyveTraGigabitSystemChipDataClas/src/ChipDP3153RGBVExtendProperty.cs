@@ -857,7 +857,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<RegisterCmdInfo> registorInfos = new List<RegisterCmdInfo>
             {
                 new RegisterCmdInfo()
-                {Address =new RegisterAddress()
+                {Address =new ChipCommonData.RegisterAddress()
                 {HightAddress = 0x1B00 ,LowAddress =0 },RegisterData =GetSpecialGroupBytes(), RegisterType = RegisterGroupType.SPEICALGROUP },
             };
             return registorInfos;

@@ -65,7 +65,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 _shiftNumPerSubField = _calculator.CaculateShiftUnitNum(standardModuleProp.ModulePixelCols, standardModuleProp.ModulePixelRows, standardModuleProp.TotalPointInTable, standardModuleProp.DataDirectType, scanBdProperty.Width, scanBdProperty.Height);
 
-                if (standardModuleProp.ScreenDriveType == ScreenDriveType.eHalfDriveLineNumMultiSerial)
+                if (standardModuleProp.ScreenDriveType == ScreenDriveType.Serial)
                 {
                     int serialColorNum = standardModuleProp.SerialColorNum;
                     _shiftNumPerSubField *= serialColorNum;

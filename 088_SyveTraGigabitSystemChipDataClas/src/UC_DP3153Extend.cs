@@ -21,6 +21,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// 芯片拓展配置控件
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_DP3153Extend : UC_ChipExtendBase
     {
         #region 成员变量
@@ -181,7 +182,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _extendProperty.GetStepCurrentGain(_extendProperty.RedGain, out int rStep, out float irGain);
             _extendProperty.GetStepCurrentGain(_extendProperty.GreenGain, out int gStep, out float igGain);
             _extendProperty.GetStepCurrentGain(_extendProperty.BlueGain, out int bStep, out float ibGain);
-            uC_ChipCurrentGain1.SetCurrentGain(rStep, gStep, bStep);
+            // The gain control (625) takes register values and maps them onto this chip's step table.
+            uC_ChipCurrentGain1.GainStepInfo = _extendProperty.CurrentGainStepInfo;
+            uC_ChipCurrentGain1.SetCurrentGain(_extendProperty.RedGain, _extendProperty.GreenGain, _extendProperty.BlueGain);
         }
 
         /// <summary>
@@ -537,7 +540,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
             int rGain = 0, gGain = 0, bGain = 0;
-            uC_ChipCurrentGain1.GetCurrentGain(ref rGain, ref gGain, ref bGain);
+            uC_ChipCurrentGain1.GetCurrentGain(out rGain, out gGain, out bGain);
             _extendProperty.RedGain = rGain;
             _extendProperty.GreenGain = gGain;
             _extendProperty.BlueGain = bGain;
@@ -807,7 +810,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 //只有应答码为0，传输状态和包返回状态均为成功时才视为操作成功。
                 if (e.Request.AckCode == 0
                     && e.Request.CommResult == CommResults.Success
-                    && e.Request.PackResult == PackageResults.Success)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     // The tag selects the next step. Bad-point removal runs SendFirstReg (index 0
                     // at 0x0200008D), then SendSecondReg (index 1 at 0x020000EA), SendThirdReg

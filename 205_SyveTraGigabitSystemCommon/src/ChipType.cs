@@ -766,6 +766,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3364 = new ChipType(330);
         public static readonly ChipType Chip_TX1812 = new ChipType(345);
         public static readonly ChipType Chip_DP3153 = new ChipType(358);
+        // Names the DP3153 chip part (088) uses for the chip.
+        public static readonly ChipType DP3153 = Chip_DP3153;
+        public static readonly ChipType Dp3153 = Chip_DP3153;
+        public static readonly ChipType eChipTypeDP3153 = Chip_DP3153;
         public static readonly ChipType Chip_DP5125h = new ChipType(360);
         public static readonly ChipType Chip_TestChip = new ChipType(768);
         #endregion

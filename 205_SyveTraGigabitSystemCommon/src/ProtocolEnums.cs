@@ -3681,6 +3681,8 @@ namespace SyveTra.GigabitSystem.Common
         RGB = 0x1600,
         // Name the ICND1065L chip part (162) uses for gamma adjusted in the driver IC.
         ChipAdjust = IC,
+        // Name the DP3153 chip part (088) uses (evenly adjusted gamma); no code for it in the tree (numbered apart).
+        eGammaEvenlyAdjust = 0x2600,
     }
 
     /// <summary>

@@ -17,5 +17,7 @@ namespace Nova.Lct.Framework.Common
         Serial = WithWaitForm,
         // Name the CFD555B extend page (134) uses: the page waits for the result behind the wait form.
         WaitResult = WithWaitForm,
+        // Name the DP3153 extend page (088) uses for its special-register send, behind the wait form.
+        SpecialReadOrWrite = WithWaitForm,
     }
 }

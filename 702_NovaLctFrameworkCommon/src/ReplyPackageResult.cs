@@ -104,5 +104,8 @@ namespace Nova.Lct.Framework.Common
         ServiceException = 0x1F00,
         // The result the ICND3065 page (195) reports for a refused send; numbered apart.
         TemporaryCode = 0x2000,
+        // Names the DP3153 extend page (088) uses: success, and a send refused while another runs (numbered apart).
+        NoError = Success,
+        InvokerBusy = 0x2600,
     }
 }

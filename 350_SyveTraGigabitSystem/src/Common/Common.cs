@@ -518,6 +518,8 @@ namespace SyveTra.GigabitSystem.Common
         HighEffective = High,
         // Name the CFD555B chip part (134) uses (high active, low kept invalid).
         HighEffective_LowKeepInvalid = High,
+        // Name the DP3153 chip part (088) uses.
+        eChipEffectiveTypeHigh = High,
         // Name the CFD855A chip part (253) uses for its low-active signals (its core says low-effective).
         A = Low,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
