@@ -935,6 +935,11 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI9932 = LS9932;
         public static readonly ChipType ChipLS9932 = LS9932;
         public static readonly ChipType CT9932 = LS9932;
+        // Names the HS3257 chip part (310) uses for Chip_HS3257; the HS3256 RGB module it compares with has no code in the tree (0x3200 block).
+        public static readonly ChipType CHIP_HS3257 = Chip_HS3257;
+        public static readonly ChipType ChipHS3257 = Chip_HS3257;
+        public static readonly ChipType EM1832A_HS3257 = Chip_HS3257;
+        public static readonly ChipType CHIP_HS3256RGB = new ChipType(0x3200);
         #endregion
 
         #region 重载

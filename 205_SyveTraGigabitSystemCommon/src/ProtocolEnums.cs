@@ -318,6 +318,9 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
         Right = LeftRight,
         Left = RightLeft,
+        // Names the HS3257 chip part (310) uses for a stopped cascade; no code for them in the tree (0x3200 block).
+        STOP = 0x3200,
+        STOP_V1_SYS = 0x3201,
     }
 
     /// <summary>
@@ -537,6 +540,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // Names the HS3257 chip part (310) uses.
+        MODE_LINEAR = GRAY_MODE_LINEAR,
     }
 
     /// <summary>
@@ -1388,6 +1393,10 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // Names the HS3257 chip part (310) uses: second names for the 1/16 and 1/1 scans; its 1/8 formal-line scan has no code in the tree (0x3200 block).
+        SERIAL_16 = Scan_16,
+        SCAN_1S = Scan_static,
+        SCN_1P8S_FORMAL_LINE = 0x3200,
     };
 
     /// <summary>
@@ -1458,6 +1467,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
         LowValid = LowEnable,
         MulExist = 0x2000,
+        // Names the HS3257 chip part (310) uses.
+        Plus = HighEnable,
     }
 
     /// <summary>
@@ -2388,6 +2399,8 @@ namespace SyveTra.GigabitSystem.Common
         SelectiveVsRef = 0x2001,
         // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        MODE_FRAME_SUBFILELD = 0x3200,
     }
 
     /// <summary>
@@ -3798,6 +3811,8 @@ namespace SyveTra.GigabitSystem.Common
         DriverSpeedSlow = Slow,
         // The MBI5264 plug-in's (371) name for the first speed.
         S1 = speed1,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        TWO_250US = 0x3200,
     }
 
     /// <summary>
@@ -3946,6 +3961,8 @@ namespace SyveTra.GigabitSystem.Common
         CloseLowGrayQuery = None,
         // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the HS3257 chip part (310) uses.
+        NONNEED_LOW_GARY_QUERY = None,
     }
 
     /// <summary>
@@ -4054,6 +4071,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the LS9932 chip part (078) uses for the unrotated state.
         OriginState = R_360,
         // The MBI5264 plug-in's (371) name for no rotation.
+        // Names the HS3257 chip part (310) uses.
+        ROTATE_000 = R_360,
     }
 
     /// <summary>

@@ -7,7 +7,6 @@ using System.Resources;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.Monitor.ProtocolCommonSetting;
 using SyveTra.GigabitSystem.ProtocolCommonSetting;
 
 
@@ -548,7 +547,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = ChipCommonData.RegisterGroupType.FirstGroupRegister,
                 RegisterData = GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x200,
                     LowAddress = 141,
@@ -862,6 +861,28 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             return true;
         }
+        /// <summary>
+        /// 各组寄存器的发送信息：HS3257的寄存器由ToArray和GetCurrentGainSendCmds发送，没有单独的组命令（与同类芯片相同，返回null）
+        /// </summary>
+        public RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public RegisterCmdInfo GetSecondGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public RegisterCmdInfo GetThirdGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public List<RegisterCmdInfo> GetFourthGroupCmdInfo()
+        {
+            return null;
+        }
         #endregion IRegistorByteConvert接口方法实现
         #endregion IRegistorPackageConvert接口方法实现
 
@@ -1025,7 +1046,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<ScanParamRegisterSendCmd> regList = new List<ScanParamRegisterSendCmd>();
             ScanParamRegisterSendCmd sendCmd = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x200,
                     LowAddress = 492

@@ -65,7 +65,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             InitializeComponent();
 
-            this.ChipType = (ChipType)ComBaseProtocol.UnitChipType.HS3257;
+            this.ChipType = ChipType.Chip_HS3257;
         }
 
         #region Events
@@ -337,7 +337,7 @@ namespace SyveTra.GigabitSystem.UI
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 "SetGammaTable",
                 false,
-                ConstValue.TEMP_GAMMA_FILE);
+                ConstValue.TEMP_GAMMA_FILE, 0, null, CompleteRequestDealing);
             this.ServerProxy.SendRequestWriteFile(requestPack);
 
             requestPack = TGProtocolParser.SetGreenGammaTable(
@@ -348,7 +348,7 @@ namespace SyveTra.GigabitSystem.UI
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 "SetGreenGammaTable",
                 false,
-                ConstValue.TEMP_GREEN_GAMMA_FILE);
+                ConstValue.TEMP_GREEN_GAMMA_FILE, 0, null, CompleteRequestDealing);
             this.ServerProxy.SendRequestWriteFile(requestPack);
 
             requestPack = TGProtocolParser.SetBlueGammaTable(
@@ -359,7 +359,7 @@ namespace SyveTra.GigabitSystem.UI
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 "SetBlueGammaTable",
                 false,
-                ConstValue.TEMP_BLUE_GAMMA_FILE);
+                ConstValue.TEMP_BLUE_GAMMA_FILE, 0, null, CompleteRequestDealing);
             this.ServerProxy.SendRequestWriteFile(requestPack);
         }
 
@@ -442,7 +442,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (InvokeRequired == false)
                 {
                     string text = string.Empty;
-                    if (ackType == AckResults.OK && comRes == CommResults.SUCCESSFUL && packageRes == PackageResults.SUCCESSFUL)
+                    if (ackType == AckResults.OK && comRes == CommResults.Ok && packageRes == PackageResults.ok)
                     {
                         // Dead-pixel removal is a reply-driven chain: SetStarSwipPointEnable, then
                         // SendRemovePointPixels1, then an untagged write and SendRemoveDeadPixels.

@@ -494,6 +494,14 @@ namespace SyveTra.GigabitSystem.Common
         Start = 0x2200,
         ScanEndAddrExtend = 0x2202,
         RGBMask = 0x2203,
+        // Steps the HS3257 chip part (310) walks through (NONE or DECODE, SCANTYPE, DG, DADD1, DADD2, POINTDISTRIBUTE, END): second names where a step matches; its two data-address steps have no code in the tree (0x3200 block).
+        NONE = None,
+        DECODE = Decode,
+        SCANTYPE = New_ScanType,
+        DG = New_DataGroup,
+        POINTDISTRIBUTE = New_PointDistribute,
+        DADD1 = 0x3200,
+        DADD2 = 0x3201,
     }
 
     /// <summary>

@@ -69,5 +69,7 @@ namespace SyveTra.GigabitSystem.Common
         OnlyPartProper = 0x2004,
         // The MBI5264 plug-in's (371) name for the manual mode.
         Manual = ManualMode,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        SEG = 0x3200,
     }
 }
