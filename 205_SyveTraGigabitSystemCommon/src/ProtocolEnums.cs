@@ -318,6 +318,9 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
         Right = LeftRight,
         Left = RightLeft,
+        // Names the HS3257 chip part (310) uses for a stopped cascade; no code for them in the tree (0x3200 block).
+        STOP = 0x3200,
+        STOP_V1_SYS = 0x3201,
     }
 
     /// <summary>
@@ -537,6 +540,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // Names the HS3257 chip part (310) uses.
+        MODE_LINEAR = GRAY_MODE_LINEAR,
     }
 
     /// <summary>
@@ -1390,6 +1395,10 @@ namespace SyveTra.GigabitSystem.Common
         LEDB_SCAN = 0x2201,
         // The normal (non-static) scan the SCL8080 capability page (352) tells apart; no code in the tree, numbered apart (0x3400 block).
         SCAN_NORMAL = 0x3400,
+        // Names the HS3257 chip part (310) uses: second names for the 1/16 and 1/1 scans; its 1/8 formal-line scan has no code in the tree (0x3200 block).
+        SERIAL_16 = Scan_16,
+        SCAN_1S = Scan_static,
+        SCN_1P8S_FORMAL_LINE = 0x3200,
     };
 
     /// <summary>
@@ -1460,6 +1469,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
         LowValid = LowEnable,
         MulExist = 0x2000,
+        // Names the HS3257 chip part (310) uses.
+        Plus = HighEnable,
     }
 
     /// <summary>
@@ -2390,6 +2401,8 @@ namespace SyveTra.GigabitSystem.Common
         SelectiveVsRef = 0x2001,
         // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        MODE_FRAME_SUBFILELD = 0x3200,
     }
 
     /// <summary>
@@ -3802,6 +3815,8 @@ namespace SyveTra.GigabitSystem.Common
         DriverSpeedSlow = Slow,
         // The MBI5264 plug-in's (371) name for the first speed.
         S1 = speed1,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        TWO_250US = 0x3200,
     }
 
     /// <summary>
@@ -3950,6 +3965,8 @@ namespace SyveTra.GigabitSystem.Common
         CloseLowGrayQuery = None,
         // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the HS3257 chip part (310) uses.
+        NONNEED_LOW_GARY_QUERY = None,
     }
 
     /// <summary>
@@ -4058,6 +4075,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the LS9932 chip part (078) uses for the unrotated state.
         OriginState = R_360,
         // The MBI5264 plug-in's (371) name for no rotation.
+        // Names the HS3257 chip part (310) uses.
+        ROTATE_000 = R_360,
     }
 
     /// <summary>
