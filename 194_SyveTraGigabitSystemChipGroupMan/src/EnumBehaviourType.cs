@@ -46,6 +46,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         BT_Template = UseTemplatePath,
         ReadPm = UseTemplatePath,
         BT_Construct = 0x2D00,
+        Construct = BT_Construct, // 347
         // The MBI5264 plug-in's (371) replacing behaviours (shown name, register defaults); no code in the tree, numbered apart (0x2200 block).
         WillBeReplaced = 0x2200,
     }

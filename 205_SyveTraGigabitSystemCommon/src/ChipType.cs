@@ -793,6 +793,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType NovaChipSCL8080 = new ChipType(121); //同 Chip_SCL8080 (352)
         // The D3 chip the SCL8080 capability page (352) tells apart; no code for it was found in the tree (0x3400 block).
         public static readonly ChipType NovaChipD3 = new ChipType(0x3400);
+        public static readonly ChipType Chip2169 = Chip_ICND2169; // 347
         #endregion
 
         #region 未分配编号的芯片

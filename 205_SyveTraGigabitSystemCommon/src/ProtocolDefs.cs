@@ -81,6 +81,8 @@ namespace SyveTra.GigabitSystem.Common
         AutoAdjustFreqConfig_Color = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         GRB5上下调整 = 0x12,
+        // Name the ICND2169 chip part (347) gives the same 16-block table at 0x2D000000 as 210's.
+        AutoAdjustRefreshRateConfig = Global,
     }
 
     [Serializable]
@@ -805,5 +807,6 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: left to right is the horizontal direction; right to left, which its shift-unit count tells apart from it, has no code in the tree (0x2200 block).
         LeftToRightByUp = LeftToRight,
         RightToLeftByUp = 0x2200,
+        DataLeftToRight = Horizontal, // 347
     }
 }

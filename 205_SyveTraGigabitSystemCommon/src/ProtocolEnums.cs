@@ -1399,6 +1399,7 @@ namespace SyveTra.GigabitSystem.Common
         SERIAL_16 = Scan_16,
         SCAN_1S = Scan_static,
         SCN_1P8S_FORMAL_LINE = 0x3200,
+        UnitScanType = Scan_static, // 347: the one-scan fallback
     };
 
     /// <summary>
@@ -1794,6 +1795,9 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
+        // The serial module kinds the ICND2169 chip part (347) multiplies by the serial colours.
+        PONE_TO_2T8S = Serial,
+        Board_4488 = Serial,
     }
 
     /// <summary>
@@ -4006,6 +4010,7 @@ namespace SyveTra.GigabitSystem.Common
         // Register configuration modes the parameter writers of 025 test; no code in the tree (numbered apart)
         Freq_Frame_Mode = 0x2000,
         M25Series = 0x2001,
+        RUNNING_REG_CONFIG = All, // 347
     }
 
     /// <summary>

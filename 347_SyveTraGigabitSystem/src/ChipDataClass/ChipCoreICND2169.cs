@@ -1,6 +1,5 @@
 using SyveTra.GigabitSystem.ChipGroupManager;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataSource;
 using SyveTra.GigabitSystem.UI.NewChip;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,3 @@
-using Nova.Drawing.FontResize;
-using Nova.Windows.Forms.MessageBoxExpand;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Common;
@@ -9,8 +7,6 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI.NewChip;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.Common.LCTSerialPort;
-using SyveTra.GigabitSystem.DataSource;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

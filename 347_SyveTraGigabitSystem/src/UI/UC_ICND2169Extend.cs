@@ -888,7 +888,7 @@ namespace SyveTra.GigabitSystem.UI
             (UInt16)address, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, delegate (object sender, CompletePackageRequestEventArgs obj)
             {
                 isSuccess = false;
-                if (obj.Request.AckCode == 0 || obj.Request.CommResult == CommResults.OK || obj.Request.PackResult == PackageResults.OK)
+                if (obj.Request.AckCode == 0 || obj.Request.CommResult == CommResults.OK || obj.Request.PackResult == PackageResults.ok)
                 {
                     isSuccess = true;
                 }
@@ -939,7 +939,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A request counts as successful only when the ack code is 0 and both the
                 // communication and package results are OK. Any other outcome shows the failure
                 // message, whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

@@ -560,6 +560,7 @@ namespace SyveTra.GigabitSystem.Common
         // Name the ICND1065L chip part (162) uses for the high effective level.
         // The level the UCS8603 chip part (186) gives (all outputs reversed); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ReverseAll = 0x2000,
+        HIGH_EFFECTIVE = High, // 347
     }
 
     /// <summary>
@@ -780,6 +781,8 @@ namespace SyveTra.GigabitSystem.Common
         QuantityPointDetect = 0x1B00,
         // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Other = 0x2000,
+        // The detection the ICND2169 chip part (347) leaves to the scanning board; no code in the tree (0x3400 block).
+        SCAN_BOARD_DETECT = 0x3400,
     }
 
     /// <summary>

@@ -148,5 +148,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_ID4_PARA = FirstGroup,
         // Name the DP3153 chip part (088) uses for its special register group (0x1B00).
         SPEICALGROUP = SpecialGroup,
+        GROUP_SCREEN_5A5A = SpecialGroup, // 347: the special group's bytes
     }
 }
