@@ -937,6 +937,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CT9932 = LS9932;
         // The name the ICND2100 capability page (042) gives its chip: the chip of 266's ChipICND2100Info.
         public static readonly ChipType PrimaryICND2100 = Chip_ICND2100;
+        // The ICN2038S chip under the name the RT5977 wizard (053) compares module chips with.
+        public static readonly ChipType ICN2038S = Chip_ICN2038S;
         #endregion
 
         #region 重载

@@ -318,6 +318,9 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
         Right = LeftRight,
         Left = RightLeft,
+        // Names the RT5977 chip part (053) uses for the two horizontal cascades.
+        LINE_HORIZONTAL_INC_DIR = LeftRight,
+        LINE_HORIZONTAL_DEC_DIR = RightLeft,
     }
 
     /// <summary>
@@ -537,6 +540,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // Name the RT5977 chip part (053) uses for the standard (normal) gray mode.
+        StandardGray = Normallight,
     }
 
     /// <summary>
@@ -1388,6 +1393,11 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // Names the RT5977 chip part (053) uses for the 4, 8, 12 and 16 scans.
+        ScanType4S = Scan_4,
+        ScanType8S = Scan_8,
+        ScanType12S = Scan_12,
+        ScanType16S = Scan_16,
     };
 
     /// <summary>
@@ -1781,6 +1791,11 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
+        // Names the RT5977 chip part (053) uses: normal (parallel) drive, and HD_A, whose serial colours are shifted separately
+        // (shift count times the serial colours); its HD_B (the 12-scan drive of ICN2038S modules) has no code in the tree (0x2500 block).
+        Normal = Concurrent,
+        HD_A = Serial,
+        HD_B = 0x2500,
     }
 
     /// <summary>
@@ -3946,6 +3961,8 @@ namespace SyveTra.GigabitSystem.Common
         CloseLowGrayQuery = None,
         // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Name the RT5977 chip part (053) uses for no low-gray query.
+        No = None,
     }
 
     /// <summary>

@@ -330,7 +330,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            byte smartMode = param.SmartSetMode;
+            byte smartMode = (byte)param.SmartSetMode;
 
             byte addrExtend = param.AddrExtend;
             // AddrExtend is the only board value this step writes.

@@ -744,7 +744,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<RegisterCmdInfo> sendRegisterCmds = new List<RegisterCmdInfo>();
 
             RegisterCmdInfo regInfo = new RegisterCmdInfo();
-            regInfo.Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 };
+            regInfo.Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 };
             // The whole 752-byte block is sent, not only the gain registers. The address must
             // match SpecialRegisterAddr.
             regInfo.RegisterData = this.GetSpecialGroupBytes();

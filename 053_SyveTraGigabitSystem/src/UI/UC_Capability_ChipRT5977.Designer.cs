@@ -492,8 +492,8 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.TextBox textBox_RefreshRate;
         private System.Windows.Forms.NumericUpDown numericUpDown_GrayDepth;
         private System.Windows.Forms.TextBox textBox_GrayDepth;
-        private Control.ComboBoxWithTooltip ComboBox_GclkTemp;
+        private Nova.Control.ComboBoxWithTooltip ComboBox_GclkTemp;
         private System.Windows.Forms.Label label_GclkTemp;
-        private Control.ComboBoxWithTooltip ComboBox_GrayDepth;
+        private Nova.Control.ComboBoxWithTooltip ComboBox_GrayDepth;
     }
 }

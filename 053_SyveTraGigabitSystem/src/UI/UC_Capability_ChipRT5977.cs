@@ -13,6 +13,7 @@ using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipRT5977 : UC_Capability_Base, ICapabilityUserControl
     {
         private class GrayDepthPair

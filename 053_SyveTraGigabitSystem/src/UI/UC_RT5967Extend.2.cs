@@ -596,7 +596,7 @@ namespace SyveTra.GigabitSystem.UI {
 			int gainR = 0, gainG = 0, gainB = 0;
 			// ref arguments must be definitely assigned, hence the zero start values. If
 			// GetCurrentGain leaves one of them unchanged, that colour's gain is saved as 0.
-			uC_ChipCurrentGain1.GetCurrentGain(ref gainR, ref gainG, ref gainB);
+			uC_ChipCurrentGain1.GetCurrentGain(out gainR, out gainG, out gainB);
 			// The gains are stored on extendProperty itself, not on the colour properties, and as
 			// int with no byte cast. They are written last. If any cast above throws, the gains
 			// keep their old values while the settings already assigned keep their new ones, so

@@ -2,7 +2,6 @@ using SyveTra.GigabitSystem.UI.NewChip;
 using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.ChipCommonUI;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -380,8 +380,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Success needs the ack, communication and package results all to be OK. Otherwise
                 // the failure box is shown, whatever the tag.
-                if ((e.Request.AckCode == AckResult.OK) && (e.Request.CommResult == CommResults.OK)
-                    && (e.Request.PackResult == PackageResults.OK))
+                if ((e.Request.AckCode == AckCodes.OK) && (e.Request.CommResult == CommResults.OK)
+                    && (e.Request.PackResult == PackageResults.ok))
                 {
                     // Only these two tags produce a success message. Writes tagged "" complete
                     // silently.
@@ -438,8 +438,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 string str = string.Empty;
 
-                if ((e.Request.AckCode == AckResult.OK) && (e.Request.CommResult == CommResults.OK)
-                    && (e.Request.PackResult == PackageResults.OK))
+                if ((e.Request.AckCode == AckCodes.OK) && (e.Request.CommResult == CommResults.OK)
+                    && (e.Request.PackResult == PackageResults.ok))
                 {
                     // The tags are tested independently. A successful request with any other tag
                     // shows nothing.

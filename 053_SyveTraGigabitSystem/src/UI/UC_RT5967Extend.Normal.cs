@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.ChipCommonUI.Extend;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 

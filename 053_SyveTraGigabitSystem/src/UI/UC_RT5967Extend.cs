@@ -2,7 +2,6 @@ namespace SyveTra.GigabitSystem.UI
 {
     using Common;
     using ChipDataClass;
-    using HardwareFiles;
     using ChipDataClass.ChipRT5977.service;
     using SyveTra.GigabitSystem.UI.NewChip;
     using System;
@@ -10,12 +9,12 @@ namespace SyveTra.GigabitSystem.UI
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using SyveTra.GigabitSystem.UI.BoardPro;
     using ChipDataClass.ChipRT5977;
 
     /// <summary>
     /// RT5967扩展功能
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_RT5967Extend : UC_ChipExtendBase
     {
         private bool _isClick = false;

@@ -1,14 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using SyveTra.GigabitSystem.CommonClass;
-using SyveTra.GigabitSystem.ProtocolFactory;
-using SyveTra.GigabitSystem.ProtocolOpr;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.CommonFile;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.UI._5977;
 
 
 namespace SyveTra.GigabitSystem.UI

@@ -494,6 +494,17 @@ namespace SyveTra.GigabitSystem.Common
         Start = 0x2200,
         ScanEndAddrExtend = 0x2202,
         RGBMask = 0x2203,
+        // Steps the RT5977 wizard (053) walks through (None, twice-lit refresh, frozen refresh, scan type, shift clock, GCLK
+        // switch during refresh, minimum blank between GCLKs, OE memory area): second names for the start and scan-type steps;
+        // the others have no code in the tree (0x2500 block).
+        AutoSetStepNone = None,
+        AutoSetStepScanType = New_ScanType,
+        AutoSetStepFreezeRefreshTimes = 0x2500,
+        AutoSetStepLightTwiceRefTimesPerVs = 0x2501,
+        AutoSetStepShiftClock = 0x2502,
+        AutoSetStepGCLKSwitchDuringRefresh = 0x2503,
+        AutoSetStepMinimumBlankTimeBetweenGcLK = 0x2504,
+        AutoSetStepOEMemoryArea = 0x2505,
     }
 
     /// <summary>
@@ -550,6 +561,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the ICND1065L chip part (162) uses for the high effective level.
         // The level the UCS8603 chip part (186) gives (all outputs reversed); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ReverseAll = 0x2000,
+        // Name the RT5977 chip part (053) uses for the low-active level.
+        ChipLowEffective = Low,
     }
 
     /// <summary>

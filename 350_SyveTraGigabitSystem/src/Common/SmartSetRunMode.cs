@@ -69,5 +69,8 @@ namespace SyveTra.GigabitSystem.Common
         OnlyPartProper = 0x2004,
         // The MBI5264 plug-in's (371) name for the manual mode.
         Manual = ManualMode,
+        // Names the RT5977 chip part (053) uses: smart setting on (used) and off (not used).
+        SmartSetRunOpen = UseSmartSet,
+        SmartSetRunOff = NotUseSmartSet,
     }
 }

@@ -204,6 +204,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         /// <summary> 伽马调节方式 </summary>
         public virtual GammaAdjustEnum GammaAdjust { get; set; } = GammaAdjustEnum.GammaAndBrightness;
 
+        /// <summary> 是否支持最小OE (read by the RT5977 wizard, 053); a chip that supports it says so </summary>
+        public virtual bool SupportMinOe { get; set; }
+
         #endregion
     }
 }
