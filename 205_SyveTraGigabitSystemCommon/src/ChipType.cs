@@ -950,6 +950,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipHS3257 = Chip_HS3257;
         public static readonly ChipType EM1832A_HS3257 = Chip_HS3257;
         public static readonly ChipType CHIP_HS3256RGB = new ChipType(0x3200);
+        // The ICN2038S chip under the name the RT5977 wizard (053) compares module chips with.
+        public static readonly ChipType ICN2038S = Chip_ICN2038S;
         #endregion
 
         #region 重载

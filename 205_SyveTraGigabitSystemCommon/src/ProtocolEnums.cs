@@ -321,6 +321,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HS3257 chip part (310) uses for a stopped cascade; no code for them in the tree (0x3200 block).
         STOP = 0x3200,
         STOP_V1_SYS = 0x3201,
+        // Names the RT5977 chip part (053) uses for the two horizontal cascades.
+        LINE_HORIZONTAL_INC_DIR = LeftRight,
+        LINE_HORIZONTAL_DEC_DIR = RightLeft,
     }
 
     /// <summary>
@@ -542,6 +545,8 @@ namespace SyveTra.GigabitSystem.Common
         Independent = 0x2200,
         // Names the HS3257 chip part (310) uses.
         MODE_LINEAR = GRAY_MODE_LINEAR,
+        // Name the RT5977 chip part (053) uses for the standard (normal) gray mode.
+        StandardGray = Normallight,
     }
 
     /// <summary>
@@ -1400,6 +1405,11 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_1S = Scan_static,
         SCN_1P8S_FORMAL_LINE = 0x3200,
         UnitScanType = Scan_static, // 347: the one-scan fallback
+        // Names the RT5977 chip part (053) uses for the 4, 8, 12 and 16 scans.
+        ScanType4S = Scan_4,
+        ScanType8S = Scan_8,
+        ScanType12S = Scan_12,
+        ScanType16S = Scan_16,
     };
 
     /// <summary>
@@ -1798,6 +1808,11 @@ namespace SyveTra.GigabitSystem.Common
         // The serial module kinds the ICND2169 chip part (347) multiplies by the serial colours.
         PONE_TO_2T8S = Serial,
         Board_4488 = Serial,
+        // Names the RT5977 chip part (053) uses: normal (parallel) drive, and HD_A, whose serial colours are shifted separately
+        // (shift count times the serial colours); its HD_B (the 12-scan drive of ICN2038S modules) has no code in the tree (0x2500 block).
+        Normal = Concurrent,
+        HD_A = Serial,
+        HD_B = 0x2500,
     }
 
     /// <summary>
@@ -3971,6 +3986,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // Names the HS3257 chip part (310) uses.
         NONNEED_LOW_GARY_QUERY = None,
+        // Name the RT5977 chip part (053) uses for no low-gray query.
+        No = None,
     }
 
     /// <summary>

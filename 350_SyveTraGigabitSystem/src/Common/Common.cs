@@ -502,6 +502,17 @@ namespace SyveTra.GigabitSystem.Common
         POINTDISTRIBUTE = New_PointDistribute,
         DADD1 = 0x3200,
         DADD2 = 0x3201,
+        // Steps the RT5977 wizard (053) walks through (None, twice-lit refresh, frozen refresh, scan type, shift clock, GCLK
+        // switch during refresh, minimum blank between GCLKs, OE memory area): second names for the start and scan-type steps;
+        // the others have no code in the tree (0x2500 block).
+        AutoSetStepNone = None,
+        AutoSetStepScanType = New_ScanType,
+        AutoSetStepFreezeRefreshTimes = 0x2500,
+        AutoSetStepLightTwiceRefTimesPerVs = 0x2501,
+        AutoSetStepShiftClock = 0x2502,
+        AutoSetStepGCLKSwitchDuringRefresh = 0x2503,
+        AutoSetStepMinimumBlankTimeBetweenGcLK = 0x2504,
+        AutoSetStepOEMemoryArea = 0x2505,
     }
 
     /// <summary>
@@ -561,6 +572,8 @@ namespace SyveTra.GigabitSystem.Common
         // The level the UCS8603 chip part (186) gives (all outputs reversed); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ReverseAll = 0x2000,
         HIGH_EFFECTIVE = High, // 347
+        // Name the RT5977 chip part (053) uses for the low-active level.
+        ChipLowEffective = Low,
     }
 
     /// <summary>

@@ -71,5 +71,8 @@ namespace SyveTra.GigabitSystem.Common
         Manual = ManualMode,
         // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
         SEG = 0x3200,
+        // Names the RT5977 chip part (053) uses: smart setting on (used) and off (not used).
+        SmartSetRunOpen = UseSmartSet,
+        SmartSetRunOff = NotUseSmartSet,
     }
 }
