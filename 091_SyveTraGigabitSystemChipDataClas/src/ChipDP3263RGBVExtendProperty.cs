@@ -551,7 +551,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 new RegisterCmdInfo()
                 {
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                                 {
                                     HightAddress = 0x1B00,
                                     LowAddress = 0x0000,
@@ -568,7 +568,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             retCmds.Add(new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength = SpecialDataLen,
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x1B00,
                         LowAddress = 0x0000,

@@ -7,11 +7,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.ChipBase;
-using Nova.Communal.BaseToGSystemInterface;
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.ChipDataClass.ChipProperty;
-using SyveTra.GigabitSystem.Interface.ChipBase;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -21,7 +17,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private ChipDP3263Info _chipInfo = null;
         private bool _bInitControl = false;
         private ScanBoardProperty _scanBdProperty = null;
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
         private SenderProperty _senderProperty = null;
 
         public UC_Capability_ChipDP3263()

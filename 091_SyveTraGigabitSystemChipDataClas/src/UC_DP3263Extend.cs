@@ -374,7 +374,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             try
             {
-                GammaTableInfo.CountGammaCurve(ref gammaArray, logicalGamma / 10f,
+                GammaTableInfo.CountGammaCurve(out gammaArray, logicalGamma / 10f,
                     (int)scanBoardProp.GrayDepth, 1.0, rev, ciex, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize, 0xFFFF, gammaTableLen);
                 return true;
             }
@@ -1245,7 +1245,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // CompleteRequestSendExtendData instead requires all three.
                     isSuccess = false;
                     //判断通讯是否成功
-                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == CommResults.Success || obj.Request.PackResult == PackageResults.Success)
+                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == CommResults.Success || obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }
@@ -1282,7 +1282,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             string txt = string.Empty;
             // The success message appears once, for the red request tagged "SetGammaTable". A
             // failure message appears for each request that fails.
-            if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.Success)
+            if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.ok)
             {
                 if (e.Request.Tag == "SetGammaTable")
                 {

@@ -3382,6 +3382,8 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // The DP3263 page's (091) gamma mode (16/16); no code for it was found, so it is numbered apart (its table has 256 entries).
+        HD16_16 = 0x2601,
     }
 
     /// <summary>

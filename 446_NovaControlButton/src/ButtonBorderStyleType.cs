@@ -41,5 +41,7 @@ namespace Nova.Control.Button
         BUTTON_BORDER_NORMAL = Raise,
         OnlyBorder = Groove,
         BUTTON_BORDER_SUNKEN = Groove,
+        // Name the DP3263 page (091) marks its unselected gamma buttons with (a raised ridge).
+        Ridge = Raise,
     }
 }

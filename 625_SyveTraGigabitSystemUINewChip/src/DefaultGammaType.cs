@@ -15,5 +15,10 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         CUSTOM = 2,
         GRAY = 3,
         D = 4,
+        // Names the DP3263 page (091) uses: its three preset tables (A to C) and the hand-set table, none of the presets.
+        TypeA = DEFAULT,
+        TypeB = LINE,
+        TypeC = CUSTOM,
+        Manually = D,
     }
 }

@@ -518,8 +518,6 @@ namespace SyveTra.GigabitSystem.Common
         HighEffective = High,
         // Name the CFD555B chip part (134) uses (high active, low kept invalid).
         HighEffective_LowKeepInvalid = High,
-        // Name the DP3153 chip part (088) uses.
-        eChipEffectiveTypeHigh = High,
         // Name the CFD855A chip part (253) uses for its low-active signals (its core says low-effective).
         A = Low,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -552,6 +550,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the ICND1065L chip part (162) uses for the high effective level.
         // The level the UCS8603 chip part (186) gives (all outputs reversed); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ReverseAll = 0x2000,
+        // Name the DP3153 chip part (088) uses.
+        eChipEffectiveTypeHigh = High,
     }
 
     /// <summary>

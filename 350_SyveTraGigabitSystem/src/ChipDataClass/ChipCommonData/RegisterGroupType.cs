@@ -148,5 +148,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_ID4_PARA = FirstGroup,
         // Name the DP3153 chip part (088) uses for its special register group (0x1B00).
         SPEICALGROUP = SpecialGroup,
+        // Name the DP3263 chip part (091) uses for its RGBV register block (0x1B00).
+        RGV = SpecialGroup,
     }
 }
