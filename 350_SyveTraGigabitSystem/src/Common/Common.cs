@@ -537,8 +537,6 @@ namespace SyveTra.GigabitSystem.Common
         HighEffective = High,
         // Name the CFD555B chip part (134) uses (high active, low kept invalid).
         HighEffective_LowKeepInvalid = High,
-        // Name the DP3153 chip part (088) uses.
-        eChipEffectiveTypeHigh = High,
         // Name the CFD855A chip part (253) uses for its low-active signals (its core says low-effective).
         A = Low,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
@@ -574,6 +572,8 @@ namespace SyveTra.GigabitSystem.Common
         HIGH_EFFECTIVE = High, // 347
         // Name the RT5977 chip part (053) uses for the low-active level.
         ChipLowEffective = Low,
+        // Name the DP3153 chip part (088) uses.
+        eChipEffectiveTypeHigh = High,
     }
 
     /// <summary>

@@ -149,5 +149,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Name the DP3153 chip part (088) uses for its special register group (0x1B00).
         SPEICALGROUP = SpecialGroup,
         GROUP_SCREEN_5A5A = SpecialGroup, // 347: the special group's bytes
+        // Name the DP3263 chip part (091) uses for its RGBV register block (0x1B00).
+        RGV = SpecialGroup,
     }
 }
