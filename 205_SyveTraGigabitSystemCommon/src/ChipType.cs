@@ -1024,5 +1024,8 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         #endregion
+        // Names the ICND2112 chip part (138) uses for the chip.
+        public static readonly ChipType ICND2112 = Chip_ICND2112;
+        public static readonly ChipType ChipICND2112 = Chip_ICND2112;
     }
 }

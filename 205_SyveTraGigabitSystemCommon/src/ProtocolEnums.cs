@@ -318,6 +318,11 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
         Right = LeftRight,
         Left = RightLeft,
+        // Names the ICND2112 chip part (138) uses: horizontal cascades forward (left to right) and backward, vertical forward (top down) and backward.
+        HDisplayForward = LeftRight,
+        HDisplayBackward = RightLeft,
+        VDisplayForward = UpDown,
+        VDisplayBackward = DownUp,
     }
 
     /// <summary>
@@ -1458,6 +1463,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
         LowValid = LowEnable,
         MulExist = 0x2000,
+        // Name the ICND2112 chip part (138) uses for the OE polarity 0 (high-level active).
+        OEPolarityZero = HighEnable,
     }
 
     /// <summary>
@@ -1781,6 +1788,9 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
+        // The ICND2128 and ICND2153 drives the ICND2112 chip part (138) raises small group counts for; no code for them was found in the tree, so they are numbered apart (0x2800 block).
+        ICND2128 = 0x2800,
+        ICND2153 = 0x2801,
     }
 
     /// <summary>
@@ -3382,6 +3392,8 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // The gamma mode the ICND2112 scanner config (138) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2800 block; 256-entry table).
+        EnableMode6MatrixACread = 0x2800,
     }
 
     /// <summary>

@@ -176,6 +176,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             int oldStep = _scrollBars[index].Value;
             _scrollBars[index].Value = Math.Min(bestStep, _scrollBars[index].Maximum);
             ShowGain(index);
+            SyncGainSteps(index);
             if (_scrollBars[index].Value != oldStep)
             {
                 OnGainValueChanged();
@@ -255,6 +256,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                 _scrollBars[i].Scroll += (s, e) =>
                 {
                     ShowGain(index);
+                    SyncGainSteps(index);
                     // 拖动时只在松开滑块时通知一次
                     if (e.Type == ScrollEventType.EndScroll)
                     {
@@ -285,6 +287,40 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             groupBox_Gain.ResumeLayout(false);
             groupBox_Gain.PerformLayout();
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 红色增益是否可调（滑块和文本框一起禁用）
+        /// </summary>
+        public bool RedGainEnable
+        {
+            get { return _scrollBars[0].Enabled; }
+            set
+            {
+                _scrollBars[0].Enabled = value;
+                _gainTextBoxes[0].Enabled = value;
+            }
+        }
+
+        /// <summary>
+        /// 三路增益同步调节：调一路时其他可调的路移到同一档位
+        /// </summary>
+        public bool IsSupportGainSynchronous { get; set; }
+
+        private void SyncGainSteps(int index)
+        {
+            if (!IsSupportGainSynchronous)
+            {
+                return;
+            }
+            for (int i = 0; i < 3; i++)
+            {
+                if (i != index && _scrollBars[i].Enabled)
+                {
+                    _scrollBars[i].Value = Math.Min(_scrollBars[index].Value, _scrollBars[i].Maximum);
+                    ShowGain(i);
+                }
+            }
         }
     }
 }

@@ -648,7 +648,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 new RegisterCmdInfo
                 {
-                    Address=new RegisterAddress
+                    Address=new ChipCommonData.RegisterAddress
                     {
                         //第一组寄存器
                         HightAddress = (ushort)512,
@@ -670,6 +670,23 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // IsNeedReadRegistorBeforeSendGain being false.
             return null;
         }
+        // The three groups go out in the register table (ToArray); no caller in the tree asks
+        // for single-command infos, and like its siblings (e.g. SM16259) the chip gives none.
+        public RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public RegisterCmdInfo GetSecondGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public RegisterCmdInfo GetThirdGroupCmdInfo()
+        {
+            return null;
+        }
+
         #region 实现ScanBoard
         public override bool ToArray(ScanBoardProperty scanProperty, ref Byte[] data)
         {

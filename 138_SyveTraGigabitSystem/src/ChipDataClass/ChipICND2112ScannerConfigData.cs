@@ -109,7 +109,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 Int32[] gammaBuffertemp;
                 // The library-generated table takes priority. The logical-gamma file path is used
                 // only when generation fails.
-                if (GenerateGammaTable(scanBoardProp, 65535, HDEnableMode.EnableMode6MatrixACread, false, out gammaBuffertemp))
+                if (GenerateGammaTable(scanBoardProp, 65535, HDEnableMode.EnableMode6MatrixACread, false, out gammaBuffertemp, null))
                 {
                     gammaBuffer = GammaFileCreator.GammaInts2Bytes(gammaBuffertemp);
                 }
@@ -197,7 +197,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Outputs stay at zero when the property is null or the module is not driven by
                 // ICND2112.
-                if (null == scanBdProp || scanBdProp.StandardLedModuleProp.DriverChipType != EnumDrvChip.ICND2112)
+                if (null == scanBdProp || scanBdProp.StandardLedModuleProp.DriverChipType != ChipType.ICND2112)
                 {
                     return;
                 }
@@ -271,7 +271,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             maxShiftUnitNum = 0;
             int dataGroupN =
-                CommonCaculator.GetMaxCabinetDataGroup(scanBdProp.IsDExtendMode,
+                CommonCaculator.GetMaxCabinetDataGroup(scanBdProp.IsDExtendMode, scanBdProp.Is64DataGroup,
                                                             scanBdProp.TwentyDataGroupEnable,
                                                             scanBdProp.Is24DataGroup,
                                                             scanBdProp.Is28DataGroup, scanBdProp.StandardLedModuleProp.ScreenDriveType);
@@ -366,7 +366,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             maxShiftUnitNum = 0;
             int dataGroupN =
-                CommonCaculator.GetMaxCabinetDataGroup(scanBdProp.IsDExtendMode,
+                CommonCaculator.GetMaxCabinetDataGroup(scanBdProp.IsDExtendMode, scanBdProp.Is64DataGroup,
                                                             scanBdProp.TwentyDataGroupEnable,
                                                             scanBdProp.Is24DataGroup,
                                                             scanBdProp.Is28DataGroup, scanBdProp.StandardLedModuleProp.ScreenDriveType);
