@@ -1393,6 +1393,8 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // Name the ICND2153S chip part (139) uses for the one-scan (static) screen (a scan field of 0).
+        LightOne = Scan_static,
     };
 
     /// <summary>
@@ -1791,6 +1793,9 @@ namespace SyveTra.GigabitSystem.Common
         // The ICND2128 and ICND2153 drives the ICND2112 chip part (138) raises small group counts for; no code for them was found in the tree, so they are numbered apart (0x2800 block).
         ICND2128 = 0x2800,
         ICND2153 = 0x2801,
+        // Names the ICND2153S chip part (139) tests for the drive whose shift count is multiplied by the serial colour count.
+        NationStar = Serial,
+        ICND2092 = Serial,
     }
 
     /// <summary>
@@ -3693,6 +3698,8 @@ namespace SyveTra.GigabitSystem.Common
         RGB = 0x1600,
         // Name the ICND1065L chip part (162) uses for gamma adjusted in the driver IC.
         ChipAdjust = IC,
+        // The ICND2153S chip part (139) gives no gamma adjustment; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        Unsupported = 0x2800,
     }
 
     /// <summary>

@@ -662,7 +662,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipCommonData.RegisterCmdInfo gainInfo = new ChipCommonData.RegisterCmdInfo();
 
            
-            gainInfo.Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 };
+            gainInfo.Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 };
             // All four channels of all 48 registers are sent in one special-group write, not just
             // the gain.
             gainInfo.RegisterData = this.GetSpecialGroupBytes();

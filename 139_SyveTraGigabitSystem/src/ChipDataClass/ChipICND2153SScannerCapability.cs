@@ -1,7 +1,6 @@
 using System;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Model;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

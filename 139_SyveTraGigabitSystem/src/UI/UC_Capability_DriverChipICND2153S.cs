@@ -8,6 +8,7 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_DriverChipICND2153S : UC_Capability_Base, ICapabilityUserControl
     {
         #region 变量
@@ -46,7 +47,7 @@ namespace SyveTra.GigabitSystem.UI
                 return (ChipICND2153SScannerCapability)_chipInfo.ScanBdCap;
             }
         }
-        public ChipInterface.IScanBoardNewCapability ScanBdCapability
+        public SyveTra.GigabitSystem.ChipDataClass.ChipInterface.IScanBoardNewCapability ScanBdCapability
         {
             get
             {
@@ -198,7 +199,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 //得到GCLK频率
                 textBox_gclkFreq.Text = (125 / (double)_scanBdProperty.DclkUnitCycle * (_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN))).ToString("f2");
-                _scanBdProperty.GCLKRate = (int)_scanBdProperty.DclkUnitCycle;
+                _scanBdProperty.GCLKRate = (byte)_scanBdProperty.DclkUnitCycle;
 
                 //视觉刷新频率
                 numTextBox_RefreshRate.Text = (_scanBdCapability.realRefNumPerVsTemp * _senderProperty.FieldRate).ToString("f0");

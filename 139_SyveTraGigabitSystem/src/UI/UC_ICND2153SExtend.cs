@@ -16,6 +16,7 @@ using SyveTra.GigabitSystem.ChipDataClass;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(SyveTra.GigabitSystem.UI.NewChip.UC_ChipExtendBase))]
     public partial class UC_ICND2153SExtend : SyveTra.GigabitSystem.UI.NewChip.UC_ChipExtendBase
     {
         bool _isClick = false;
@@ -725,7 +726,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A write counts as successful only when the ack code is zero and both the
                 // communication and package results report success; any other outcome shows the
                 // generic failure warning whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.Successful)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // Tags select the follow-up action; writes sent with an empty tag still show
                     // the failure message on error but nothing on success.
@@ -844,7 +845,7 @@ namespace SyveTra.GigabitSystem.UI
                new CompletePackageRequestEventHandler((object obj, CompletePackageRequestEventArgs simplyRequestArgs) =>
                {
                    isSuccess = false;
-                   if (simplyRequestArgs.Request.AckCode == 0 && simplyRequestArgs.Request.CommResult == CommResults.OK && simplyRequestArgs.Request.PackResult == PackageResults.Successful)
+                   if (simplyRequestArgs.Request.AckCode == 0 && simplyRequestArgs.Request.CommResult == CommResults.OK && simplyRequestArgs.Request.PackResult == PackageResults.ok)
                    {
                        isSuccess = true;
                    }

@@ -550,6 +550,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the ICND1065L chip part (162) uses for the high effective level.
         // The level the UCS8603 chip part (186) gives (all outputs reversed); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ReverseAll = 0x2000,
+        // The single-scan level the ICND2153S chip part (139) gives; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        Single = 0x2800,
     }
 
     /// <summary>
@@ -770,6 +772,8 @@ namespace SyveTra.GigabitSystem.Common
         QuantityPointDetect = 0x1B00,
         // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Other = 0x2000,
+        // The change-line detection the ICND2153S chip part (139) sets; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        ChangeLine = 0x2800,
     }
 
     /// <summary>
