@@ -808,5 +808,7 @@ namespace SyveTra.GigabitSystem.Common
         LeftToRightByUp = LeftToRight,
         RightToLeftByUp = 0x2200,
         DataLeftToRight = Horizontal, // 347
+        // Name the ICND2153S chip part (139) uses for data along the rows (the shift count is width / module width).
+        ByRow = Horizontal,
     }
 }

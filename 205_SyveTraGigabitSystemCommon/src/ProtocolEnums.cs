@@ -324,6 +324,11 @@ namespace SyveTra.GigabitSystem.Common
         // Names the RT5977 chip part (053) uses for the two horizontal cascades.
         LINE_HORIZONTAL_INC_DIR = LeftRight,
         LINE_HORIZONTAL_DEC_DIR = RightLeft,
+        // Names the ICND2112 chip part (138) uses: horizontal cascades forward (left to right) and backward, vertical forward (top down) and backward.
+        HDisplayForward = LeftRight,
+        HDisplayBackward = RightLeft,
+        VDisplayForward = UpDown,
+        VDisplayBackward = DownUp,
     }
 
     /// <summary>
@@ -1410,6 +1415,8 @@ namespace SyveTra.GigabitSystem.Common
         ScanType8S = Scan_8,
         ScanType12S = Scan_12,
         ScanType16S = Scan_16,
+        // Name the ICND2153S chip part (139) uses for the one-scan (static) screen (a scan field of 0).
+        LightOne = Scan_static,
     };
 
     /// <summary>
@@ -1482,6 +1489,8 @@ namespace SyveTra.GigabitSystem.Common
         MulExist = 0x2000,
         // Names the HS3257 chip part (310) uses.
         Plus = HighEnable,
+        // Name the ICND2112 chip part (138) uses for the OE polarity 0 (high-level active).
+        OEPolarityZero = HighEnable,
     }
 
     /// <summary>
@@ -1813,6 +1822,12 @@ namespace SyveTra.GigabitSystem.Common
         Normal = Concurrent,
         HD_A = Serial,
         HD_B = 0x2500,
+        // The ICND2128 and ICND2153 drives the ICND2112 chip part (138) raises small group counts for; no code for them was found in the tree, so they are numbered apart (0x2800 block).
+        ICND2128 = 0x2800,
+        ICND2153 = 0x2801,
+        // Names the ICND2153S chip part (139) tests for the drive whose shift count is multiplied by the serial colour count.
+        NationStar = Serial,
+        ICND2092 = Serial,
     }
 
     /// <summary>
@@ -3418,6 +3433,8 @@ namespace SyveTra.GigabitSystem.Common
         HD_14Bit = 0x2001,
         // The DP3263 page's (091) gamma mode (16/16); no code for it was found, so it is numbered apart (its table has 256 entries).
         HD16_16 = 0x2601,
+        // The gamma mode the ICND2112 scanner config (138) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2800 block; 256-entry table).
+        EnableMode6MatrixACread = 0x2800,
     }
 
     /// <summary>
@@ -3719,6 +3736,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipAdjust = IC,
         // Name the DP3153 chip part (088) uses (evenly adjusted gamma); no code for it in the tree (numbered apart).
         eGammaEvenlyAdjust = 0x2600,
+        // The ICND2153S chip part (139) gives no gamma adjustment; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        Unsupported = 0x2800,
     }
 
     /// <summary>

@@ -574,6 +574,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipLowEffective = Low,
         // Name the DP3153 chip part (088) uses.
         eChipEffectiveTypeHigh = High,
+        // The single-scan level the ICND2153S chip part (139) gives; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        Single = 0x2800,
     }
 
     /// <summary>
@@ -796,6 +798,8 @@ namespace SyveTra.GigabitSystem.Common
         Other = 0x2000,
         // The detection the ICND2169 chip part (347) leaves to the scanning board; no code in the tree (0x3400 block).
         SCAN_BOARD_DETECT = 0x3400,
+        // The change-line detection the ICND2153S chip part (139) sets; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        ChangeLine = 0x2800,
     }
 
     /// <summary>

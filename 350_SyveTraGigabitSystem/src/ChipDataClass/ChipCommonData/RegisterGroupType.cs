@@ -151,5 +151,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_SCREEN_5A5A = SpecialGroup, // 347: the special group's bytes
         // Name the DP3263 chip part (091) uses for its RGBV register block (0x1B00).
         RGV = SpecialGroup,
+        // Name the ICND2112 chip part (138) tags its gain command with: the first group's bytes.
+        eClockRegisterGroup = FirstGroup,
     }
 }
