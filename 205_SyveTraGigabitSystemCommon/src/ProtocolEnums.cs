@@ -318,6 +318,9 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
         Right = LeftRight,
         Left = RightLeft,
+        // Column cascades the TBS3268 chip part (153) stacks the data groups per module row for (as CFD555B's column cascades).
+        LeftTop_Column = COLUMN_SCAN,
+        RightBottom_Column = COLUMN_SCAN_OPPOSITE,
     }
 
     /// <summary>
@@ -537,6 +540,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // The TBS3268 auto-set default (153, the four-beat START mode); no code for it in the tree (numbered apart, 0x2900 block).
+        GrayMode_NewAddSTART = 0x2900,
     }
 
     /// <summary>
@@ -1388,6 +1393,9 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // Names the TBS3268/TBS5367 chip part (153) uses: its 16-scan default and the top of its range (60 scans).
+        Scan_16_1 = Scan_16,
+        _60Scan = Scan_60,
     };
 
     /// <summary>
@@ -1781,6 +1789,10 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
+        // Names the TBS3268/TBS5367 chip part (153) uses for the serial drive (shift count times the serial colours).
+        StaticSerial = Serial,
+        SutongRealSerial = Serial,
+        DataSerialMode = Serial,
     }
 
     /// <summary>
@@ -3681,6 +3693,10 @@ namespace SyveTra.GigabitSystem.Common
         RGB = 0x1600,
         // Name the ICND1065L chip part (162) uses for gamma adjusted in the driver IC.
         ChipAdjust = IC,
+        // Names the TBS3268/TBS5367 chip part (153) uses: all gamma parameters, and the TBS5367 (5271-style) adjustment,
+        // which has no code in the tree (numbered apart, 0x2900 block).
+        AdjustGammaPara = AllGammaPara,
+        ADJUST_5271 = 0x2900,
     }
 
     /// <summary>
@@ -3985,6 +4001,8 @@ namespace SyveTra.GigabitSystem.Common
         // Register configuration modes the parameter writers of 025 test; no code in the tree (numbered apart)
         Freq_Frame_Mode = 0x2000,
         M25Series = 0x2001,
+        // Name the TBS3268 chip part (153) uses for the M5 register configuration.
+        mode5 = REGCONFIG_M5,
     }
 
     /// <summary>

@@ -2,15 +2,11 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.ChipDataClass.ModuleBypassSet;
 using SyveTra.GigabitSystem.ChipDataClass.ParamsCalc;
 using SyveTra.GigabitSystem.Files;
 using Nova.Windows.Forms;
 using System.Resources;
 using Nova.IO;
-using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.ChipCommonUI;
-using SyveTra.GigabitSystem.Common.Resource;
 using Nova.IO.Port;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

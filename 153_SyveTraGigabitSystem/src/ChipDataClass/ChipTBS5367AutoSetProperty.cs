@@ -102,8 +102,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             Byte rowNum = param.PixRowsInMod;
             Byte dataGroup = param.DataGroup;
             Byte repeatTime = param.EnterRepeatTimes;
-            Byte moduleLoadMode = param.ScannerLoadColumn;
-            Byte moduleLoadCommandOE = param.ScannerLoadRow;
+            Byte moduleLoadMode = (Byte)param.ScannerLoadColumn;
+            Byte moduleLoadCommandOE = (Byte)param.ScannerLoadRow;
             bool isGhostSignalNegation = param.IsGhostSignalNegation;
             extendProp.IsGrayClockCalcByDclk = param.Reg0xSixteenToCalGrayClock;
             //不需要记录共阳发光还是共阴
@@ -112,7 +112,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             OEPolarityType oeType = param.OEPolarityType;
             DecodeType decodeType = param.DecodeType;
             ModuleCascadeDiretion cascadeDiretion = param.ModCascadeType;
-            Byte sequenceType = param.DataGroupOutPutType;
+            Byte sequenceType = (Byte)param.DataGroupOutPutType;
             // Defaults assume a 60-scan module with 16 physical groups and 128 points per driver;
             // the later scan-type step recomputes these from the real module.
             scanBdProp.StandardLedModuleProp.ScanType = (ScanType)ScanType._60Scan;
@@ -318,7 +318,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            Boolean isNovaMode = param.SmartSetMode;
+            Boolean isNovaMode = param.SmartSetMode == SmartSetMode.SmartMode;
             Byte addrExtend = param.AddrExtend;
             scanBdProp.AddrExtend = addrExtend;
             DecodeType type = scanBdProp.StandardLedModuleProp.DecType;
@@ -369,7 +369,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanParamList = new List<ScanParamRegisterSendCmd>();
             // One command to high address 0x0200 and low address 0x0104, with a payload of a
             // single zero byte and a 1000 ms delay.
-            RegisterAddress Address = new RegisterAddress { HightAddress = 0x0200, LowAddress = 0X0104 };
+            ChipCommonData.RegisterAddress Address = new ChipCommonData.RegisterAddress { HightAddress = 0x0200, LowAddress = 0X0104 };
             scanParamList.Add(new ScanParamRegisterSendCmd
             {
                 Address = Address,

@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region 成员变量
 
-        ClockAndPhaseValue _clkAndPhase = null;
+        ClockAndPhaseValue _clkAndPhase;
 
 		/// <summary>
         /// 移位时钟移位周期映射表

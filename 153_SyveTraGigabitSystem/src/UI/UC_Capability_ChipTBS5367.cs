@@ -370,7 +370,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             ushort regTwoTwentySixToSixteen = extendProp.RegTwoTwentySixToSixteen;
             decimal a = _scanBdProperty.RefNumPerVs;
-            decimal frameRate = _senderProperty.FieldRate;
+            decimal frameRate = (decimal)_senderProperty.FieldRate;
             decimal scanTypeVal = (Decimal)_scanBdProperty.StandardLedModuleProp.ScanType;
             Decimal scanTime = new Decimal(10, 0, 0, false, 1) / (a * frameRate * scanTypeVal);
             Decimal editDisplayTime = scanTime * 1000000000 - 6 * 200;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.ComponentModel.Composition;
 using System.Drawing;
 
-using RecvCardType = SyveTra.GigabitSystem.Common.RecvCardType;
-using SyveTra.GigabitSystem.ChipCommon.CustomControl;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -6,15 +6,11 @@ using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Monitor;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.UI.UserControls;
 using Nova.Windows.Forms;
 using Nova.IO.Port;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.DataModel;
-using LCTServerBaseProxy;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_TBS5367Extend : UC_ChipExtendBase
@@ -320,7 +316,7 @@ namespace SyveTra.GigabitSystem.UI
                 // complete communication and a complete package. A request with an empty tag, as
                 // SendExtendData issues, passes through every branch below and shows nothing on
                 // success.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_COMPLETE && e.Request.PackResult == PackageResults.PR_COMPLETE)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // Tags chain requests. After a 50 ms pause, RemovePointEnable triggers a write
                     // of 1 to 0x01000090 tagged RemovePointCmd, and that request's success shows

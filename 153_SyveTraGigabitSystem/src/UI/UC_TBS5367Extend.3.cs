@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A request counts as successful only when all three results agree. Any failure
                 // shows the error message whatever the tag, while a successful request with an
                 // unlisted tag shows nothing.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.EXECUTE_ACK_SUCC && e.Request.PackResult == PackageResults.PACK_SUCC)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

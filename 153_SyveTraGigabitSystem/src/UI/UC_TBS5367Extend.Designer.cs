@@ -2666,9 +2666,13 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.NumericUpDown numericUpDown_RBlankingOneLevel;
         private System.Windows.Forms.NumericUpDown numericUpDown_BBlankingOneLevel;
         private System.Windows.Forms.NumericUpDown numericUpDown_GBlankingOneLevel;
+#if UC_TBS5367EXTEND_UNUSED_CONTROLS // declared only: never created, placed or read, and no part holds the type
         private NewChip.UC_ChipReset uC_ChipReset1;
+#endif
         private NewChip.UC_ChipCurrentGain uC_ChipCurrentGain1;
+#if UC_TBS5367EXTEND_UNUSED_CONTROLS // declared only: never created, placed or read, and no part holds the type
         private NewChip.UC_ChipCtrlCurrent uC_ChipCtrlCurrent1;
+#endif
         private System.Windows.Forms.NumericUpDown numericUpDown_RTheFistScanDarkCompensation;
         private System.Windows.Forms.NumericUpDown numericUpDown_RCouplingOptimizationOne;
         private System.Windows.Forms.NumericUpDown numericUpDown_RLowGrayCompensationTwo;

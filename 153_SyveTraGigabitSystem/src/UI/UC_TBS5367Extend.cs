@@ -370,6 +370,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+#if UC_TBS5367EXTEND_FIELD_COPY // the designer file declares these controls again (with three more); its copy is built
         private System.Windows.Forms.Panel panel_Normal;
         private System.Windows.Forms.Label label_redChip;
         private System.Windows.Forms.Label label_greenChip;
@@ -559,6 +560,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label label_HighModeRegFifteen;
         private System.Windows.Forms.ComboBox comboBox_OpenDetectionVoltageB;
         private System.Windows.Forms.ComboBox comboBox_OpenDetectionVoltageG;
+#endif
         #endregion
     }
 }

@@ -494,6 +494,16 @@ namespace SyveTra.GigabitSystem.Common
         Start = 0x2200,
         ScanEndAddrExtend = 0x2202,
         RGBMask = 0x2203,
+        // Wizard steps of the TBS5367 chip part (153): second names for the new-chip steps where one matches; its serial
+        // data-group and scan-method steps have no code in the tree (numbered apart, 0x2900 block).
+        Constructure = Module,
+        DataGroupSettingStep = New_DataGroup,
+        RGBSequenceSettingStep = New_RGBMapping,
+        DotsDistributeStep = New_PointDistribute,
+        IrregularModuleSetupStep = New_IrregularDataGroup,
+        Complete = New_Complete,
+        SerialDataGroupSettingStep = 0x2900,
+        ScanMethodSettingStep = 0x2901,
     }
 
     /// <summary>

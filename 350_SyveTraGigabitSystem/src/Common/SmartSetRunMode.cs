@@ -69,5 +69,7 @@ namespace SyveTra.GigabitSystem.Common
         OnlyPartProper = 0x2004,
         // The MBI5264 plug-in's (371) name for the manual mode.
         Manual = ManualMode,
+        // Name the TBS3268 chip part (153) returns: the ordinary (normal data) run.
+        SmartSetModelNormalData = Ordinary,
     }
 }
