@@ -385,6 +385,8 @@ namespace SyveTra.GigabitSystem.Common
         ExitSleep = 0x2D01,
         // The MBI5264 plug-in's (371) name for the normal mode.
         NormalOperatingMode = Normal,
+        // The CX5720 auto-set default (236, display and maintenance); no code for it in the tree (numbered apart, 0x2900 block).
+        DisplayAndMaitain = 0x2900,
     }
 
     [Serializable]
@@ -484,6 +486,8 @@ namespace SyveTra.GigabitSystem.Common
         DEFAULT = 0x2D01,
         // The MBI5264 plug-in's (371) coefficient source; no code in the tree, numbered apart (0x2200 block).
         Calibration = 0x2200,
+        // Name the CX5720 chip part (236) uses for coefficients from a local file.
+        FileCoefficient = Local,
     }
 
     public enum CommonIrCabinetType
@@ -581,6 +585,8 @@ namespace SyveTra.GigabitSystem.Common
         Common_Iron_Cabinet_Off = None,
         // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart (0x2D00 block).
         CutOutAre = 0x2D00,
+        // Name the CX5720 chip part (236) uses for a plain (not a common irregular) cabinet.
+        NormalScreen = None,
     }
 
     [Serializable]
@@ -797,5 +803,7 @@ namespace SyveTra.GigabitSystem.Common
         RightToLeftByUp = 0x2200,
         // Name the TBS3268 chip part (153) uses for data along the rows (the shift count is width / module width).
         RowDirection = Horizontal,
+        // The CX5720 auto-set default (236); no code for it in the tree (numbered apart, 0x2900 block).
+        DataDirect_224 = 0x2900,
     }
 }

@@ -542,6 +542,8 @@ namespace SyveTra.GigabitSystem.Common
         Independent = 0x2200,
         // The TBS3268 auto-set default (153, the four-beat START mode); no code for it in the tree (numbered apart, 0x2900 block).
         GrayMode_NewAddSTART = 0x2900,
+        // The CX5720 auto-set default (236, the ASIC gray mode); no code for it in the tree (numbered apart, 0x2900 block).
+        ST_ASIC = 0x2901,
     }
 
     /// <summary>
@@ -1466,6 +1468,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
         LowValid = LowEnable,
         MulExist = 0x2000,
+        // Name the CX5720 chip part (236) uses for high-level active OE.
+        OEPolarity_High = HighEnable,
     }
 
     /// <summary>
@@ -1793,6 +1797,11 @@ namespace SyveTra.GigabitSystem.Common
         StaticSerial = Serial,
         SutongRealSerial = Serial,
         DataSerialMode = Serial,
+        // Names the CX5720 chip part (236) uses: the three-chip mini drive and the 8-line scan multiply the shift count by the
+        // serial colours (serial drive); the conventional mono module has no code in the tree (numbered apart, 0x2900 block).
+        ScreenDriveMiniChip3 = Serial,
+        Line8Scan = Serial,
+        ConventionMono = 0x2900,
     }
 
     /// <summary>
@@ -2400,6 +2409,8 @@ namespace SyveTra.GigabitSystem.Common
         SelectiveVsRef = 0x2001,
         // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // The CX5720 auto-set's (236) software realization; no code for it in the tree (numbered apart, 0x2900 block).
+        ST_SOFT = 0x2900,
     }
 
     /// <summary>

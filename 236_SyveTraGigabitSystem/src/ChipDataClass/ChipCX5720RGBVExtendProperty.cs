@@ -674,7 +674,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.SpecialRegister,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress
+                Address = new ChipCommonData.RegisterAddress
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0x0000

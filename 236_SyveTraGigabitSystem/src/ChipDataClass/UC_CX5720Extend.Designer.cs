@@ -1,4 +1,3 @@
-using InovaLEDScreen.ChipDataClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -1141,11 +1140,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private UI.UC_ChipExtendReg ChipExtendReg3;
         private UI.UC_ChipExtendReg ChipExtendReg2;
         private UI.UC_ChipExtendReg ChipExtendReg1;
-        private Control.CrystalButton crystalButton_AdvanceModel;
+        private Nova.Control.CrystalButton crystalButton_AdvanceModel;
         private UI.NewChip.UC_ChipCurrentGain uC_ChipCurrentGain1;
         private System.Windows.Forms.Panel panel_Normal;
-        private Control.CrystalButton crystalButton_DefaultValue;
-        private Control.CrystalButton crystalButton_SendData;
+        private Nova.Control.CrystalButton crystalButton_DefaultValue;
+        private Nova.Control.CrystalButton crystalButton_SendData;
         private System.Windows.Forms.Label label_redChip;
         private System.Windows.Forms.Label label_greenChip;
         private System.Windows.Forms.Label label_blueChip;
@@ -1170,7 +1169,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private System.Windows.Forms.CheckBox checkBox_OpenCircuitDetectionResult_R;
         #endregion
         #region Button
-        private Control.CrystalButton crystalButton_SetConfig;
+        private Nova.Control.CrystalButton crystalButton_SetConfig;
         #endregion
         #region GroupBox
         private System.Windows.Forms.GroupBox groupBox_ErrorDetectionSetting;

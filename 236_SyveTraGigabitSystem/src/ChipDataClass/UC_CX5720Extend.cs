@@ -1,4 +1,3 @@
-using InovaLEDScreen.ChipDataClass;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -607,7 +606,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // A request counts as successful only when all three results agree. A failure
                 // shows the warning whatever the tag, including the untagged single-byte writes. A
                 // success with an unlisted tag shows nothing.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_SUCCEED && e.Request.PackResult == PackageResults.RESULT_SUCCEED)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // 写入普通寄存器成功
                     if (e.Request.Tag == "SendRegistorDataToHW" || e.Request.Tag == "SendEnableErrGain")

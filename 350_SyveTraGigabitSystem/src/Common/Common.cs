@@ -504,6 +504,16 @@ namespace SyveTra.GigabitSystem.Common
         Complete = New_Complete,
         SerialDataGroupSettingStep = 0x2900,
         ScanMethodSettingStep = 0x2901,
+        // Wizard steps of the CX5720 chip part (236): its decode step is the HX8864 one and its end the new-chip end; the gray,
+        // user, function, AB-code, algorithm and ghost-signal steps have no code in the tree (numbered apart, 0x2900 block).
+        ASST_DECODE = Decode,
+        ASST_END = New_Complete,
+        ASST_GRAY = 0x2902,
+        ASST_USER = 0x2903,
+        ASST_FUNCTION_SET = 0x2904,
+        ASST_ABCODE = 0x2905,
+        ASST_ALG = 0x2906,
+        ASST_ISGHOSTSIGNAL = 0x2907,
     }
 
     /// <summary>

@@ -148,5 +148,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_ID4_PARA = FirstGroup,
         // Name the TBS5367 chip part (153) uses for its public register block at the special group's address (0x1B00/0).
         GroupPublic = SpecialGroup,
+        // Name the CX5720 chip part (236) uses for its register block at the special group's address (0x1B00/0).
+        SpecialRegister = SpecialGroup,
     }
 }
