@@ -393,6 +393,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalOperatingMode = Normal,
         // Names the HS3257 chip part (310) uses.
         UNKNOWN = Unknown,
+        // The CX5720 auto-set default (236, display and maintenance); no code for it in the tree (numbered apart, 0x2900 block).
+        DisplayAndMaitain = 0x2900,
     }
 
     [Serializable]
@@ -494,6 +496,8 @@ namespace SyveTra.GigabitSystem.Common
         Calibration = 0x2200,
         // Names the HS3257 chip part (310) uses for the coefficient file.
         BIN_FILE_PATH_NAME = Local,
+        // Name the CX5720 chip part (236) uses for coefficients from a local file.
+        FileCoefficient = Local,
     }
 
     public enum CommonIrCabinetType
@@ -593,6 +597,8 @@ namespace SyveTra.GigabitSystem.Common
         CutOutAre = 0x2D00,
         // Names the HS3257 chip part (310) uses for no common-IR cabinet mode.
         MODE_UNKNOWOK = None,
+        // Name the CX5720 chip part (236) uses for a plain (not a common irregular) cabinet.
+        NormalScreen = None,
     }
 
     [Serializable]
@@ -810,5 +816,9 @@ namespace SyveTra.GigabitSystem.Common
         DataLeftToRight = Horizontal, // 347
         // Name the ICND2153S chip part (139) uses for data along the rows (the shift count is width / module width).
         ByRow = Horizontal,
+        // Name the TBS3268 chip part (153) uses for data along the rows (the shift count is width / module width).
+        RowDirection = Horizontal,
+        // The CX5720 auto-set default (236); no code for it in the tree (numbered apart, 0x2900 block).
+        DataDirect_224 = 0x2900,
     }
 }

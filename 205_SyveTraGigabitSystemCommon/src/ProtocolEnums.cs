@@ -329,6 +329,9 @@ namespace SyveTra.GigabitSystem.Common
         HDisplayBackward = RightLeft,
         VDisplayForward = UpDown,
         VDisplayBackward = DownUp,
+        // Column cascades the TBS3268 chip part (153) stacks the data groups per module row for (as CFD555B's column cascades).
+        LeftTop_Column = COLUMN_SCAN,
+        RightBottom_Column = COLUMN_SCAN_OPPOSITE,
     }
 
     /// <summary>
@@ -552,6 +555,10 @@ namespace SyveTra.GigabitSystem.Common
         MODE_LINEAR = GRAY_MODE_LINEAR,
         // Name the RT5977 chip part (053) uses for the standard (normal) gray mode.
         StandardGray = Normallight,
+        // The TBS3268 auto-set default (153, the four-beat START mode); no code for it in the tree (numbered apart, 0x2900 block).
+        GrayMode_NewAddSTART = 0x2900,
+        // The CX5720 auto-set default (236, the ASIC gray mode); no code for it in the tree (numbered apart, 0x2900 block).
+        ST_ASIC = 0x2901,
     }
 
     /// <summary>
@@ -1417,6 +1424,9 @@ namespace SyveTra.GigabitSystem.Common
         ScanType16S = Scan_16,
         // Name the ICND2153S chip part (139) uses for the one-scan (static) screen (a scan field of 0).
         LightOne = Scan_static,
+        // Names the TBS3268/TBS5367 chip part (153) uses: its 16-scan default and the top of its range (60 scans).
+        Scan_16_1 = Scan_16,
+        _60Scan = Scan_60,
     };
 
     /// <summary>
@@ -1491,6 +1501,8 @@ namespace SyveTra.GigabitSystem.Common
         Plus = HighEnable,
         // Name the ICND2112 chip part (138) uses for the OE polarity 0 (high-level active).
         OEPolarityZero = HighEnable,
+        // Name the CX5720 chip part (236) uses for high-level active OE.
+        OEPolarity_High = HighEnable,
     }
 
     /// <summary>
@@ -1828,6 +1840,15 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2153S chip part (139) tests for the drive whose shift count is multiplied by the serial colour count.
         NationStar = Serial,
         ICND2092 = Serial,
+        // Names the TBS3268/TBS5367 chip part (153) uses for the serial drive (shift count times the serial colours).
+        StaticSerial = Serial,
+        SutongRealSerial = Serial,
+        DataSerialMode = Serial,
+        // Names the CX5720 chip part (236) uses: the three-chip mini drive and the 8-line scan multiply the shift count by the
+        // serial colours (serial drive); the conventional mono module has no code in the tree (numbered apart, 0x2900 block).
+        ScreenDriveMiniChip3 = Serial,
+        Line8Scan = Serial,
+        ConventionMono = 0x2900,
     }
 
     /// <summary>
@@ -2437,6 +2458,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
         MODE_FRAME_SUBFILELD = 0x3200,
+        // The CX5720 auto-set's (236) software realization; no code for it in the tree (numbered apart, 0x2900 block).
+        ST_SOFT = 0x2900,
     }
 
     /// <summary>
@@ -3738,6 +3761,10 @@ namespace SyveTra.GigabitSystem.Common
         eGammaEvenlyAdjust = 0x2600,
         // The ICND2153S chip part (139) gives no gamma adjustment; no code for it was found in the tree, so it is numbered apart (0x2800 block).
         Unsupported = 0x2800,
+        // Names the TBS3268/TBS5367 chip part (153) uses: all gamma parameters, and the TBS5367 (5271-style) adjustment,
+        // which has no code in the tree (numbered apart, 0x2900 block).
+        AdjustGammaPara = AllGammaPara,
+        ADJUST_5271 = 0x2900,
     }
 
     /// <summary>
@@ -4049,6 +4076,8 @@ namespace SyveTra.GigabitSystem.Common
         Freq_Frame_Mode = 0x2000,
         M25Series = 0x2001,
         RUNNING_REG_CONFIG = All, // 347
+        // Name the TBS3268 chip part (153) uses for the M5 register configuration.
+        mode5 = REGCONFIG_M5,
     }
 
     /// <summary>

@@ -513,6 +513,26 @@ namespace SyveTra.GigabitSystem.Common
         AutoSetStepGCLKSwitchDuringRefresh = 0x2503,
         AutoSetStepMinimumBlankTimeBetweenGcLK = 0x2504,
         AutoSetStepOEMemoryArea = 0x2505,
+        // Wizard steps of the TBS5367 chip part (153): second names for the new-chip steps where one matches; its serial
+        // data-group and scan-method steps have no code in the tree (numbered apart, 0x2900 block).
+        Constructure = Module,
+        DataGroupSettingStep = New_DataGroup,
+        RGBSequenceSettingStep = New_RGBMapping,
+        DotsDistributeStep = New_PointDistribute,
+        IrregularModuleSetupStep = New_IrregularDataGroup,
+        Complete = New_Complete,
+        SerialDataGroupSettingStep = 0x2900,
+        ScanMethodSettingStep = 0x2901,
+        // Wizard steps of the CX5720 chip part (236): its decode step is the HX8864 one and its end the new-chip end; the gray,
+        // user, function, AB-code, algorithm and ghost-signal steps have no code in the tree (numbered apart, 0x2900 block).
+        ASST_DECODE = Decode,
+        ASST_END = New_Complete,
+        ASST_GRAY = 0x2902,
+        ASST_USER = 0x2903,
+        ASST_FUNCTION_SET = 0x2904,
+        ASST_ABCODE = 0x2905,
+        ASST_ALG = 0x2906,
+        ASST_ISGHOSTSIGNAL = 0x2907,
     }
 
     /// <summary>

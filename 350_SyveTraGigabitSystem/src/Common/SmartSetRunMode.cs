@@ -74,5 +74,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the RT5977 chip part (053) uses: smart setting on (used) and off (not used).
         SmartSetRunOpen = UseSmartSet,
         SmartSetRunOff = NotUseSmartSet,
+        // Name the TBS3268 chip part (153) returns: the ordinary (normal data) run.
+        SmartSetModelNormalData = Ordinary,
     }
 }
