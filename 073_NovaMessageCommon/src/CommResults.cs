@@ -123,5 +123,7 @@ namespace Nova.IO.Port
         RESULT_COMPLETE = Ok,
         // Name the DP3264 extend page (174) uses for a finished request.
         RESULT_FINISH = Ok,
+        // Second name the MBI5762 extend page (227) tests for a received reply.
+        PORT_RCVDDATA_SUCCESSFUL = Ok,
     }
 }

@@ -935,6 +935,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI9932 = LS9932;
         public static readonly ChipType ChipLS9932 = LS9932;
         public static readonly ChipType CT9932 = LS9932;
+        // The DP3265 series chip (227), built from ChipTypeEnum.DP3265Series (318, as its extend page gives).
+        public static readonly ChipType DP3265Series = new ChipType((int)ChipTypeEnum.DP3265Series);
         #endregion
 
         #region 重载

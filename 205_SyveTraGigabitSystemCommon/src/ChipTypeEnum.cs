@@ -24,5 +24,8 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>MBI5864 (its plug-in, 113, names it so and as IndependentPWM_MBI5864; ChipType.Chip_MBI5864)</summary>
         MBI5864 = 268,
         IndependentPWM_MBI5864 = MBI5864,
+
+        /// <summary>DP3265 series (its plug-in, 227, names it so; its extend page, which edits this chip's property, gives 318)</summary>
+        DP3265Series = 318,
     }
 }

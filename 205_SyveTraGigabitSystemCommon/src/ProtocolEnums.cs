@@ -728,6 +728,8 @@ namespace SyveTra.GigabitSystem.Common
         // The update's one-device branch for a port device; the tree gives no code, so it is
         // numbered apart from the real types (0x2200 block).
         COMM_PORT = 0x2200,
+        // Name the MBI5762 extend page (227) addresses its register writes to the receiving cards with.
+        LCTSingle = Scanner,
     }
 
     /// <summary>
@@ -1781,6 +1783,8 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
+        // Name the DP3265 series chip part (227) uses for the drive whose shift count scales with the serial colour count.
+        SDTW = Serial,
     }
 
     /// <summary>
@@ -3382,6 +3386,8 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // The DP3265 series chip part's (227) gamma mode; no code for it was found in the tree, so it is numbered apart (0x2E00 block; its table has 256 entries, 512 bytes).
+        Ultra = 0x2E01,
     }
 
     /// <summary>
@@ -3681,6 +3687,8 @@ namespace SyveTra.GigabitSystem.Common
         RGB = 0x1600,
         // Name the ICND1065L chip part (162) uses for gamma adjusted in the driver IC.
         ChipAdjust = IC,
+        // The DP3265 series chip part's (227) channel-level gamma; no code for it was found in the tree, so it is numbered apart (0x2E00 block).
+        Channel = 0x2E00,
     }
 
     /// <summary>

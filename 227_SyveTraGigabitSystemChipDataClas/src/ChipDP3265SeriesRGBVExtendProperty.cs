@@ -729,7 +729,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<RegisterCmdInfo> cmds = new List<RegisterCmdInfo>
             {
                 new RegisterCmdInfo()
-                { Address = new RegisterAddress(){ HightAddress = 0x1b00, LowAddress = 0 },
+                { Address = new ChipCommonData.RegisterAddress(){ HightAddress = 0x1b00, LowAddress = 0 },
                     RegisterData = GetSpecialGroupBytes(),
                     RegisterType = RegisterGroupType.SpecialRGBGroup }
             };

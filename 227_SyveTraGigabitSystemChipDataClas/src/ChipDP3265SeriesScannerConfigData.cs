@@ -5,10 +5,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.Ret;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.HardwareInterface;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

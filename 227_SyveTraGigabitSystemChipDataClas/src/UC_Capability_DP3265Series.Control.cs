@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocolEnum.ChipMessage;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
 
@@ -143,7 +142,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public UC_Capability_DP3265Series()
         {
             InitializeComponent();
-            base.ChipType = ChipType.Chip_DP3265;
+            base.ChipType = ChipType.DP3265Series;
             _chipInfo = new ChipDP3265SeriesInfo();
             this.DoubleBuffered = true;
         }

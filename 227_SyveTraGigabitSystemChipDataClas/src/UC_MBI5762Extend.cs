@@ -9,8 +9,6 @@ using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWFilesManage;
-using SyveTra.GigabitSystem.HWModelAccessor;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -18,13 +16,12 @@ using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
 using SyveTra.Message;
 using SyveTra.Message.Client;
-using SyveTra.Message.Common;
 using Nova.Message.Common;
-using Nova.Lct.Proxy.LCTServerBase;
 using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_MBI5762Extend : UC_ChipExtendBase
     {
         #region 变量定义
@@ -550,7 +547,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             int redGain = 0, greenGain = 0, blueGain = 0;
             // Gains are read back from the gain control, which owns their editing.
-            uC_ChipCurrentGain1.GetCurrentGain(ref redGain, ref greenGain, ref blueGain);
+            uC_ChipCurrentGain1.GetCurrentGain(out redGain, out greenGain, out blueGain);
             _extendProperty.RedGain = redGain;
             _extendProperty.GreenGain = greenGain;
             _extendProperty.BlueGain = blueGain;
@@ -839,7 +836,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // message and ends the removal chain, because the next step is sent only from the
                 // success branch.
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.PORT_RCVDDATA_SUCCESSFUL
-                  && e.Request.PackResult == PackageResults.PACK_RECIEVE_SUCCESS)
+                  && e.Request.PackResult == PackageResults.ok)
                 {
                     string outString;
                     if (e.Request.Tag == "SendRegistorDataToHW")

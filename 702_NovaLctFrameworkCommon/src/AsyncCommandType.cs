@@ -17,5 +17,7 @@ namespace Nova.Lct.Framework.Common
         Serial = WithWaitForm,
         // Name the CFD555B extend page (134) uses: the page waits for the result behind the wait form.
         WaitResult = WithWaitForm,
+        // Name the MBI5762 extend page (227) uses: the command runs behind the wait form.
+        ShowWaitingForm = WithWaitForm,
     }
 }
