@@ -952,6 +952,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CHIP_HS3256RGB = new ChipType(0x3200);
         // The ICN2038S chip under the name the RT5977 wizard (053) compares module chips with.
         public static readonly ChipType ICN2038S = Chip_ICN2038S;
+        // The DP3265 series chip (227), built from ChipTypeEnum.DP3265Series (318, as its extend page gives).
+        public static readonly ChipType DP3265Series = new ChipType((int)ChipTypeEnum.DP3265Series);
         #endregion
 
         #region 重载

@@ -750,6 +750,8 @@ namespace SyveTra.GigabitSystem.Common
         // The update's one-device branch for a port device; the tree gives no code, so it is
         // numbered apart from the real types (0x2200 block).
         COMM_PORT = 0x2200,
+        // Name the MBI5762 extend page (227) addresses its register writes to the receiving cards with.
+        LCTSingle = Scanner,
     }
 
     /// <summary>
@@ -1849,6 +1851,8 @@ namespace SyveTra.GigabitSystem.Common
         ScreenDriveMiniChip3 = Serial,
         Line8Scan = Serial,
         ConventionMono = 0x2900,
+        // Name the DP3265 series chip part (227) uses for the drive whose shift count scales with the serial colour count.
+        SDTW = Serial,
     }
 
     /// <summary>
@@ -3458,6 +3462,8 @@ namespace SyveTra.GigabitSystem.Common
         HD16_16 = 0x2601,
         // The gamma mode the ICND2112 scanner config (138) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2800 block; 256-entry table).
         EnableMode6MatrixACread = 0x2800,
+        // The DP3265 series chip part's (227) gamma mode; no code for it was found in the tree, so it is numbered apart (0x2E00 block; its table has 256 entries, 512 bytes).
+        Ultra = 0x2E01,
     }
 
     /// <summary>
@@ -3765,6 +3771,8 @@ namespace SyveTra.GigabitSystem.Common
         // which has no code in the tree (numbered apart, 0x2900 block).
         AdjustGammaPara = AllGammaPara,
         ADJUST_5271 = 0x2900,
+        // The DP3265 series chip part's (227) channel-level gamma; no code for it was found in the tree, so it is numbered apart (0x2E00 block).
+        Channel = 0x2E00,
     }
 
     /// <summary>

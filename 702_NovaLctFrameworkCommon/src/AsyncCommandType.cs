@@ -19,5 +19,7 @@ namespace Nova.Lct.Framework.Common
         WaitResult = WithWaitForm,
         // Name the DP3153 extend page (088) uses for its special-register send, behind the wait form.
         SpecialReadOrWrite = WithWaitForm,
+        // Name the MBI5762 extend page (227) uses: the command runs behind the wait form.
+        ShowWaitingForm = WithWaitForm,
     }
 }

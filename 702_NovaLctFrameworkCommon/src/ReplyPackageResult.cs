@@ -107,5 +107,7 @@ namespace Nova.Lct.Framework.Common
         // Names the DP3153 extend page (088) uses: success, and a send refused while another runs (numbered apart).
         NoError = Success,
         InvokerBusy = 0x2600,
+        // Name the MBI5762 extend page (227) uses.
+        Failed = Failure,
     }
 }

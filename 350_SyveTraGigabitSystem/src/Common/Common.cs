@@ -596,6 +596,8 @@ namespace SyveTra.GigabitSystem.Common
         eChipEffectiveTypeHigh = High,
         // The single-scan level the ICND2153S chip part (139) gives; no code for it was found in the tree, so it is numbered apart (0x2800 block).
         Single = 0x2800,
+        // Name the DP3265 series chip part (227) uses for the low-active level.
+        LOW = Low,
     }
 
     /// <summary>

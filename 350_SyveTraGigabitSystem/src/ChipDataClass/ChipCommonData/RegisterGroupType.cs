@@ -157,5 +157,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GroupPublic = SpecialGroup,
         // Name the CX5720 chip part (236) uses for its register block at the special group's address (0x1B00/0).
         SpecialRegister = SpecialGroup,
+        // Name the DP3265 series chip part (227) uses for its register block at the special group's address (0x1B00/0).
+        SpecialRGBGroup = SpecialGroup,
     }
 }
