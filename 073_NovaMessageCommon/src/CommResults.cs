@@ -123,5 +123,7 @@ namespace Nova.IO.Port
         RESULT_COMPLETE = Ok,
         // Name the DP3264 extend page (174) uses for a finished request.
         RESULT_FINISH = Ok,
+        // Name the MBI5251 chip part (285) uses for success.
+        Normal = Ok,
     }
 }

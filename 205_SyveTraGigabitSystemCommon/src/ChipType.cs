@@ -935,6 +935,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI9932 = LS9932;
         public static readonly ChipType ChipLS9932 = LS9932;
         public static readonly ChipType CT9932 = LS9932;
+        // Names the MBI5251 chip part (285) uses for its chip (code 175) and its RGBV form; the 5023 driver its
+        // capability page tells apart has no code in the tree (0x2F00 block).
+        public static readonly ChipType MBI5251 = Chip_MBI5251, MBI5251RGBVChip = Chip_MBI5251, MBI5251_RGBV = Chip_MBI5251, GCHIP_5251 = Chip_MBI5251;
+        public static readonly ChipType GCHIP_5023 = new ChipType(0x2F00);
         #endregion
 
         #region 重载

@@ -246,6 +246,8 @@ namespace SyveTra.GigabitSystem.Common
         StandardCurrent_0 = CurrentRange1,
         // The MBI5264 plug-in's (371) current range; no code in the tree, numbered apart (0x2200 block).
         Blue = 0x2200,
+        // The MBI5251 chip part's (285) current range; no code for it in the tree (0x2F00 block).
+        Max2700 = 0x2F00,
     }
 
     [Serializable]
@@ -385,6 +387,8 @@ namespace SyveTra.GigabitSystem.Common
         ExitSleep = 0x2D01,
         // The MBI5264 plug-in's (371) name for the normal mode.
         NormalOperatingMode = Normal,
+        // The MBI5251 chip part's (285) automatic operating mode; no code for it in the tree (0x2F00 block).
+        AUTO = 0x2F00,
     }
 
     [Serializable]
@@ -795,5 +799,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: left to right is the horizontal direction; right to left, which its shift-unit count tells apart from it, has no code in the tree (0x2200 block).
         LeftToRightByUp = LeftToRight,
         RightToLeftByUp = 0x2200,
+        // Name the MBI5251 chip part (285) uses for the horizontal data direction.
+        DataDirectionHorz = Horizontal,
     }
 }

@@ -318,6 +318,11 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
         Right = LeftRight,
         Left = RightLeft,
+        // Names the MBI5251 chip part (285) uses for the vertical (Y) cascades: top-down and bottom-up.
+        CascadeY = UpDown,
+        YCascadeX = DownUp,
+        TopDown = UpDown,
+        BottomUp = DownUp,
     }
 
     /// <summary>
@@ -537,6 +542,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // The MBI5251 chip part's (285) accurate-gray mode; no code for it in the tree (0x2F00 block).
+        AccurateGray = 0x2F00,
     }
 
     /// <summary>
@@ -1388,6 +1395,8 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // Name the MBI5251 chip part (285) uses for the 1/8 scan.
+        SCAN_1_8 = Scan_8,
     };
 
     /// <summary>
@@ -1458,6 +1467,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
         LowValid = LowEnable,
         MulExist = 0x2000,
+        // Name the MBI5251 chip part (285) uses for the low-active latch (OE) signal of its PWM chips.
+        LatchSignalLow = LowEnable,
     }
 
     /// <summary>
@@ -1781,6 +1792,11 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
+        // Names the MBI5251 chip part (285) uses: the normal (parallel) drive, and its serial-colour, LED and shifted-scan drives (the serial colours share the shift units).
+        Normal = Concurrent,
+        SerialColorDot = Serial,
+        LED = Serial,
+        ShiftedScanning = Serial,
     }
 
     /// <summary>
@@ -2388,6 +2404,8 @@ namespace SyveTra.GigabitSystem.Common
         SelectiveVsRef = 0x2001,
         // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // The MBI5251 chip part's (285) decoder wide-pulse scheme; no code for it in the tree (0x2F00 block).
+        BothBuckle = 0x2F00,
     }
 
     /// <summary>
@@ -2467,6 +2485,8 @@ namespace SyveTra.GigabitSystem.Common
         TimeMode = 0x2D00,
         // The MBI5264 plug-in's (371) dynamic time-share priority; no code in the tree, numbered apart (0x2200 block).
         Dynamitic = 0x2200,
+        // Name the MBI5251 chip part (285) uses for no priority.
+        NoPriorityMode = None,
     }
 
     /// <summary>
@@ -3946,6 +3966,8 @@ namespace SyveTra.GigabitSystem.Common
         CloseLowGrayQuery = None,
         // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // The MBI5251 chip part's (285) low-gray query mode; no code for it in the tree (0x2F00 block).
+        WFGQ = 0x2F00,
     }
 
     /// <summary>
@@ -4054,6 +4076,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the LS9932 chip part (078) uses for the unrotated state.
         OriginState = R_360,
         // The MBI5264 plug-in's (371) name for no rotation.
+        // Name the MBI5251 chip part (285) uses for no rotation.
+        RtNone = R_360,
     }
 
     /// <summary>

@@ -15,5 +15,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         CUSTOM = 2,
         GRAY = 3,
         D = 4,
+        // The MBI5251 page's (285) starting gamma type; no code for it in the tree (0x2F00 block).
+        Gamma255 = 0x2F00,
     }
 }

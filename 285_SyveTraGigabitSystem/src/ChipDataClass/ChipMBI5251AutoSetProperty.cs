@@ -2,13 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;//依赖Nova.LCT.GigabitSystem.Common.dll
-using SyveTra.GigabitSystem.CommunicationCore;//依赖Nova.LCT.AccessInterface.dll
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Files;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     using System.ComponentModel.Composition;
-    using SyveTra.GigabitSystem.HardwareFiles;
 
     /// <summary>
     /// 芯片5251自动设置属性类
@@ -276,7 +274,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.LightTime = 25000;
 
-            scanBdProp.DclkUnitCycle = (ushort)(10);
+            scanBdProp.DclkUnitCycle = (byte)(10);
             scanBdProp.DclkPhase = 2;
             scanBdProp.DclkHigh = 5;
             scanBdProp.GCLKRate = 10;
@@ -729,7 +727,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             scanParamList = new List<ScanParamRegisterSendCmd>();
 
-            RegisterAddress controAddr = new RegisterAddress()
+            Common.RegisterAddress controAddr = new Common.RegisterAddress()
             {
                 HightAddress = (ushort)ControlByteAddress.GrappleSignal,
                 LowAddress = (ushort)ControlSubByteAddress.PDCSendCommand

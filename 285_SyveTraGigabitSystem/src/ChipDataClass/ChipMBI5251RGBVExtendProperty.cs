@@ -545,7 +545,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.FirstGruop,
                 RegisterData = regValue,
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x0100,
                     LowAddress = 0x19
@@ -553,6 +553,22 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             });
 
             return cmdList;
+        }
+
+        /// <summary>
+        /// 点检前读回的寄存器：检测写入的第一组（芯片类型、0x3f、0x00 与 8 字节），FromFirstGroupBytes 认得这 11 字节
+        /// </summary>
+        public List<ScanParamRegisterReadCmd> GetPointDetectRegistorReadCmds()
+        {
+            return new List<ScanParamRegisterReadCmd>()
+            {
+                new ScanParamRegisterReadCmd()
+                {
+                    ReadParamDataLength = 3 + RegistorDataLen,
+                    Address = new SyveTra.GigabitSystem.Common.RegisterAddress() { HightAddress = 0x0100, LowAddress = 0x19 },
+                    RegisterType = RegisterGroupType.FirstGruop
+                }
+            };
         }
         #endregion
         #region 数据对象操作相关的方法与属性
@@ -1167,7 +1183,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.FirstGruop,
                 RegisterData = this.GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x0200,
                     LowAddress = 0x8D,

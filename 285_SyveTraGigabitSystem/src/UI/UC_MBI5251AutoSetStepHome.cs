@@ -141,10 +141,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Reloads both tables on every language change. The display-name helpers below read
             // _hsProtocalTable, and the messages read _hsLangTable.
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", ref _hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", out _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", out _hsProtocalTable);
 
             MultiLanguageUtils.UpdateLanguage(lanFileName, this.Name, this);
+            _lanFileName = lanFileName;
 
             //更新下拉框内容
             for (int i = 0; i < _codeTypeBs.Count; i++)
@@ -1038,6 +1039,11 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="chipType"></param>
         /// <returns></returns>
+        /// <summary>
+        /// 芯片内建属性信息(由宿主设置)
+        /// </summary>
+        public System.Collections.Generic.Dictionary<ChipType, ChipInfo> ChipBuildInAttributeDict { get; set; }
+
         private ChipInfo GetChipInfo(ChipType chipType)
         {
             // The dictionary indexer throws if chipType has no entry.
@@ -1200,7 +1206,7 @@ namespace SyveTra.GigabitSystem.UI
             using (Form_IcChannelInfo dlg = new Form_IcChannelInfo(ScanBoardProp.StandardLedModuleProp.ChannelEnableData,
                                                                     ScanBoardProp.StandardLedModuleProp.ChannelData,
                                                                     ScanBoardProp.StandardLedModuleProp.ChipMinLawRepeatNumber,
-                                                                16))
+                                                                16, (int)numericUpDown_driverNumPerColor.Value, _lanFileName))
             {
                 dlg.ShowInTaskbar = false;
                 dlg.StartPosition = FormStartPosition.CenterParent;

@@ -11,13 +11,11 @@ using System.Threading;
 using System.Windows.Forms;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using Nova.IO.Port;
 using Nova.Control.Button;
-using SyveTra.GigabitSystem.HardwareFiles;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -355,7 +353,7 @@ namespace SyveTra.GigabitSystem.UI
             int blueGain = 0;
             // Gains are read even when the gain panel is hidden, so the stored gains always follow
             // the gain control.
-            uC_ChipCurrentGain1.GetCurrentGain(ref redGain, ref greenGain, ref blueGain);
+            uC_ChipCurrentGain1.GetCurrentGain(out redGain, out greenGain, out blueGain);
             extendProperty.RedGain = redGain;
             extendProperty.GreenGain = greenGain;
             extendProperty.BlueGain = blueGain;
@@ -731,7 +729,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string lString = string.Empty;
 
-                if ((0 == e.Request.AckCode) && (CommResults.Normal == e.Request.CommResult) && (PackageResults.Normal == e.Request.PackResult))
+                if ((0 == e.Request.AckCode) && (CommResults.Normal == e.Request.CommResult) && (PackageResults.ok == e.Request.PackResult))
                 {
                     // All three gamma requests use this callback, but only the red request's tag
                     // shows the success message. Any failure shows an error, so up to three error
@@ -803,7 +801,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Any failure shows one error box and stops, so no reset follows a failed enable
                 // write.
-                if (ackType != AckResults.OK || comRes != CommResults.Normal || packageRes != PackageResults.OK)
+                if (ackType != AckResults.OK || comRes != CommResults.Normal || packageRes != PackageResults.ok)
                 {
                     if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out lString))
                     {
@@ -973,7 +971,7 @@ namespace SyveTra.GigabitSystem.UI
                 //应答成功
                 if ((e.Request.AckCode == 0)
                     && (e.Request.CommResult == CommResults.Normal)
-                    && (e.Request.PackResult == PackageResults.Normal))
+                    && (e.Request.PackResult == PackageResults.ok))
                 {
                     //打开通道结果返回
                     if (e.Request.Tag == "ReseterMBI5252state")

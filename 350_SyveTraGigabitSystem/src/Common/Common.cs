@@ -494,6 +494,15 @@ namespace SyveTra.GigabitSystem.Common
         Start = 0x2200,
         ScanEndAddrExtend = 0x2202,
         RGBMask = 0x2203,
+        // Steps of the MBI5251 chip part (285): default parameters, normal flow, point table done, group disorder, SG reverse, irregular module, multi-decode CRC and advanced parameters; no codes for them in the tree (0x2F00 block).
+        AUTOSET_STEP_SETDEFAULTPARAM = 0x2F00,
+        AUTOSET_STEP_NORMAL = 0x2F01,
+        AUTOSET_STEP_SETSCANBOARDPROPOINTTABLEPARAM = 0x2F02,
+        AUTOSET_STEP_ISORDERLYGROUP = 0x2F03,
+        AUTOSET_STEP_ISREVERSESG = 0x2F04,
+        AUTOSET_STEP_ISIRREGULARMODULE = 0x2F05,
+        AUTOSET_STEP_ISMOREDECODECRC = 0x2F06,
+        AUTOSET_STEP_ADVANCEDPARAM = 0x2F07,
     }
 
     /// <summary>
@@ -770,6 +779,8 @@ namespace SyveTra.GigabitSystem.Common
         QuantityPointDetect = 0x1B00,
         // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Other = 0x2000,
+        // The MBI5251 chip part's (285) function-light detection; no code for it in the tree (0x2F00 block).
+        FunctionLight = 0x2F00,
     }
 
     /// <summary>

@@ -69,5 +69,8 @@ namespace SyveTra.GigabitSystem.Common
         OnlyPartProper = 0x2004,
         // The MBI5264 plug-in's (371) name for the manual mode.
         Manual = ManualMode,
+        // Modes the MBI5251 chip part (285) runs in (its DM gamma and local run); no code for them in the tree (0x2F00 block).
+        DM_GAMMA = 0x2F00,
+        LocalRun = 0x2F01,
     }
 }
