@@ -48,5 +48,8 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         BT_Construct = 0x2D00,
         // The MBI5264 plug-in's (371) replacing behaviours (shown name, register defaults); no code in the tree, numbered apart (0x2200 block).
         WillBeReplaced = 0x2200,
+        // The SM16380SH group's (289) display-name behaviour, registered as 显示名称 and read back by its auto-set as Init; no code for it in the tree (0x2F00 block).
+        显示名称 = 0x2F00,
+        Init = 显示名称,
     }
 }

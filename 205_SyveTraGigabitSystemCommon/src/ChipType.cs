@@ -939,6 +939,8 @@ namespace SyveTra.GigabitSystem.Common
         // capability page tells apart has no code in the tree (0x2F00 block).
         public static readonly ChipType MBI5251 = Chip_MBI5251, MBI5251RGBVChip = Chip_MBI5251, MBI5251_RGBV = Chip_MBI5251, GCHIP_5251 = Chip_MBI5251;
         public static readonly ChipType GCHIP_5023 = new ChipType(0x2F00);
+        // Names the SM16380SH chip group (289) tells its variants by: the SM16169SW, SM16380SW, SM16269SW and SM16189SC.
+        public static readonly ChipType TypeSM16169SWRGB = Chip_SM16169SW, TypeSM16380SWRGB = Chip_SM16380SW, TypeSM16269SW = Chip_SM16269SW, TypeSM16189SC = Chip_SM16189SC;
         #endregion
 
         #region 重载

@@ -248,6 +248,8 @@ namespace SyveTra.GigabitSystem.Common
         Blue = 0x2200,
         // The MBI5251 chip part's (285) current range; no code for it in the tree (0x2F00 block).
         Max2700 = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the default range.
+        Default = RangeDefault,
     }
 
     [Serializable]
@@ -322,6 +324,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = CurrentRising1,
         // The MBI5264 plug-in's (371) name for the normal rising time.
         Normal = ChipCfgCurrentRisingTimeNormal,
+        // The SM16380SH chip part's (289) 140 ns rising time; no code for it in the tree (0x2F00 block).
+        Time140ns = 0x2F00,
     }
 
     [Serializable]
@@ -488,6 +492,8 @@ namespace SyveTra.GigabitSystem.Common
         DEFAULT = 0x2D01,
         // The MBI5264 plug-in's (371) coefficient source; no code in the tree, numbered apart (0x2200 block).
         Calibration = 0x2200,
+        // Name the SM16380SH chip part (289) uses for the coefficients kept in the hardware (the scan board's flash).
+        UseHardwareCoefficient = ScanBoardFlash,
     }
 
     public enum CommonIrCabinetType
@@ -801,5 +807,8 @@ namespace SyveTra.GigabitSystem.Common
         RightToLeftByUp = 0x2200,
         // Name the MBI5251 chip part (285) uses for the horizontal data direction.
         DataDirectionHorz = Horizontal,
+        // Names the SM16380SH chip part (289) uses for the forward (left to right) data direction.
+        DataDirectType_Zheng = Horizontal,
+        DataInLeftToRight = Horizontal,
     }
 }

@@ -323,6 +323,9 @@ namespace SyveTra.GigabitSystem.Common
         YCascadeX = DownUp,
         TopDown = UpDown,
         BottomUp = DownUp,
+        // Names the SM16380SH chip part (289) uses for the row cascades (data groups scale with module rows, as the vertical cascades).
+        Diretion_RowAlone = UpDown,
+        Diretion_RowMix = DownUp,
     }
 
     /// <summary>
@@ -544,6 +547,8 @@ namespace SyveTra.GigabitSystem.Common
         Independent = 0x2200,
         // The MBI5251 chip part's (285) accurate-gray mode; no code for it in the tree (0x2F00 block).
         AccurateGray = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the normal gray mode.
+        GrayTypeNormal = Normallight,
     }
 
     /// <summary>
@@ -735,6 +740,8 @@ namespace SyveTra.GigabitSystem.Common
         // The update's one-device branch for a port device; the tree gives no code, so it is
         // numbered apart from the real types (0x2200 block).
         COMM_PORT = 0x2200,
+        // Name the SM16380SH page (289) uses for the scan boards.
+        DEVICE_SCANBOARD = Scanner,
     }
 
     /// <summary>
@@ -1397,6 +1404,10 @@ namespace SyveTra.GigabitSystem.Common
         LEDB_SCAN = 0x2201,
         // Name the MBI5251 chip part (285) uses for the 1/8 scan.
         SCAN_1_8 = Scan_8,
+        // Names the SM16380SH chip part (289) uses for the 1/16, 1/32 and 1/64 scans.
+        ScanType_16S = Scan_16,
+        ScanType_32S = Scan_32,
+        ScanType_64S = Scan_64,
     };
 
     /// <summary>
@@ -1469,6 +1480,8 @@ namespace SyveTra.GigabitSystem.Common
         MulExist = 0x2000,
         // Name the MBI5251 chip part (285) uses for the low-active latch (OE) signal of its PWM chips.
         LatchSignalLow = LowEnable,
+        // The SM16380SH chip part's (289) highest-brightness OE polarity; no code for it in the tree (0x2F00 block).
+        OEPolarityTypeZuiGaoLiang = 0x2F00,
     }
 
     /// <summary>
@@ -1797,6 +1810,9 @@ namespace SyveTra.GigabitSystem.Common
         SerialColorDot = Serial,
         LED = Serial,
         ShiftedScanning = Serial,
+        // Names the SM16380SH chip part (289) uses for the drive where one chip drives several colours (serial).
+        OneChipMoreColor = Serial,
+        SERRIALCOMMON = Serial,
     }
 
     /// <summary>
@@ -2406,6 +2422,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // The MBI5251 chip part's (285) decoder wide-pulse scheme; no code for it in the tree (0x2F00 block).
         BothBuckle = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the traditional gray realization.
+        GrayRealizeNormal = Traditional,
     }
 
     /// <summary>
@@ -2487,6 +2505,8 @@ namespace SyveTra.GigabitSystem.Common
         Dynamitic = 0x2200,
         // Name the MBI5251 chip part (285) uses for no priority.
         NoPriorityMode = None,
+        // The SM16380SH chip part's (289) default-gamma brightness mode; no code for it in the tree (0x2F00 block).
+        DefaultGamma = 0x2F00,
     }
 
     /// <summary>
@@ -3818,6 +3838,8 @@ namespace SyveTra.GigabitSystem.Common
         DriverSpeedSlow = Slow,
         // The MBI5264 plug-in's (371) name for the first speed.
         S1 = speed1,
+        // Name the SM16380SH chip part (289) uses for the medium speed (中速).
+        ZhongSu = Medium,
     }
 
     /// <summary>
@@ -3968,6 +3990,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // The MBI5251 chip part's (285) low-gray query mode; no code for it in the tree (0x2F00 block).
         WFGQ = 0x2F00,
+        // The SM16380SH chip part's (289) low-gray query mode; no code for it in the tree (0x2F00 block).
+        LowGrayQuery_HughGWay = 0x2F01,
     }
 
     /// <summary>

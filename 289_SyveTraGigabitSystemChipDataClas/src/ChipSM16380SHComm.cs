@@ -1042,7 +1042,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The gain goes out as the full special group, so registers 2..33 of every
                     // colour are sent with it.
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                           HightAddress = 0x1B00,
                           LowAddress =0x00

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.ChipDataClass.UI;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using Nova.Windows.Forms;
@@ -19,6 +18,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// Settings panel for one driver chip's timing. Edits go straight into ScanBdProperty, and the
     /// derived refresh rate, gray depth and brightness efficiency are recomputed on every change.
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipSM16380SH : UC_Capability_Base, ICapabilityUserControl
     {
         #region 初始化以及基础成员

@@ -19,6 +19,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// ChipSM16380SH芯片扩展的属性控件
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_SM16380SHExtend : UC_ChipExtendBase
     {
         /// <summary>
@@ -527,7 +528,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string strMsg = string.Empty;
                 // All three result codes must report success. Only the tagged register write shows
                 // a success box. Any failed request, gamma writes included, shows a warning.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CR_SUCCESS && e.Request.PackResult == PackageResults.SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.CR_SUCCESS && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {
@@ -746,18 +747,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                                 Data
                                                                 ))
             {
-                return new Lct.Framework.Common.ResultData()
+                return new Nova.Lct.Framework.Common.ResultData()
                 {
-                    ReplyPackageResult = Lct.Framework.Common.ReplyPackageResult.ERR_UNKNOWNERROR,
-                    ResultMsg = Tag + Lct.Framework.Common.ReplyPackageResult.ERR_UNKNOWNERROR.ToString()
+                    ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.ERR_UNKNOWNERROR,
+                    ResultMsg = Tag + Nova.Lct.Framework.Common.ReplyPackageResult.ERR_UNKNOWNERROR.ToString()
                 };
             }
             else
             {
-                return new Lct.Framework.Common.ResultData()
+                return new Nova.Lct.Framework.Common.ResultData()
                 {
-                    ReplyPackageResult = Lct.Framework.Common.ReplyPackageResult.SUCCESS,
-                    ResultMsg = "SendData  " + Tag + " success: " + Lct.Framework.Common.ReplyPackageResult.SUCCESS.ToString()
+                    ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.SUCCESS,
+                    ResultMsg = "SendData  " + Tag + " success: " + Nova.Lct.Framework.Common.ReplyPackageResult.SUCCESS.ToString()
                 };
             }
         }

@@ -41,5 +41,8 @@ namespace Nova.Control.Button
         BUTTON_BORDER_NORMAL = Raise,
         OnlyBorder = Groove,
         BUTTON_BORDER_SUNKEN = Groove,
+        // Names the SM16380SH page (289) uses: no border and the default border (raised).
+        NONE = Raise,
+        DEFAULT_BORDER = Raise,
     }
 }

@@ -104,5 +104,7 @@ namespace Nova.Lct.Framework.Common
         ServiceException = 0x1F00,
         // The result the ICND3065 page (195) reports for a refused send; numbered apart.
         TemporaryCode = 0x2000,
+        // Name the SM16380SH page (289) uses for an unknown error.
+        ERR_UNKNOWNERROR = Unknown,
     }
 }

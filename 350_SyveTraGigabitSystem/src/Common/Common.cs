@@ -503,6 +503,15 @@ namespace SyveTra.GigabitSystem.Common
         AUTOSET_STEP_ISIRREGULARMODULE = 0x2F05,
         AUTOSET_STEP_ISMOREDECODECRC = 0x2F06,
         AUTOSET_STEP_ADVANCEDPARAM = 0x2F07,
+        // Steps of the SM16380SH chip part (289): scan type, data group, decode, RGB and drive type are the steps above; its cut and info steps have no code in the tree (0x2F00 block).
+        AutoStepScanType = New_ScanType,
+        AutoStepDataGroup = New_DataGroup,
+        AutoStepDecodeType = Decode,
+        AutoStepRGB = New_RGBMapping,
+        AutoStepScrDriveType = STEP_SCREEN_DRIVER_TYPE,
+        AutoStepIrregular = New_IrregularDataGroup,
+        AutoStepCut = 0x2F08,
+        AutoStepInfo = 0x2F09,
     }
 
     /// <summary>

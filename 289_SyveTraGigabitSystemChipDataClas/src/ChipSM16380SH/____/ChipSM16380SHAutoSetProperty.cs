@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipSM16380SH.智能设置
         /// <summary>
         /// 参数计算器
         /// </summary>
-        private readonly ChipSM16380SHCaculator _calculator;
+        private readonly ChipSM16380SHCaculator _calculator = new ChipSM16380SHCaculator();
 
         private int ScanTypeBeginSeventeen;
         private ScanType sacnMax;
@@ -646,7 +646,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipSM16380SH.智能设置
             scanParamList = new List<ScanParamRegisterSendCmd>();
             // One extra command sent on entering point distribution: a single 0x00 byte written to
             // this register pair, followed by a 1000 ms delay.
-            var address = new RegisterAddress { HightAddress = 0x200, LowAddress = 0x104 };
+            var address = new SyveTra.GigabitSystem.Common.RegisterAddress { HightAddress = 0x200, LowAddress = 0x104 };
             scanParamList.Add(new ScanParamRegisterSendCmd
             {
                 Address = address,
