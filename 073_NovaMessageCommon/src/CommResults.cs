@@ -125,5 +125,7 @@ namespace Nova.IO.Port
         RESULT_FINISH = Ok,
         // Second name the MBI5762 extend page (227) tests for a received reply.
         PORT_RCVDDATA_SUCCESSFUL = Ok,
+        // Name the MBI5251 chip part (285) uses for success.
+        Normal = Ok,
     }
 }

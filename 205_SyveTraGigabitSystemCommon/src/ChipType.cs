@@ -954,6 +954,12 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICN2038S = Chip_ICN2038S;
         // The DP3265 series chip (227), built from ChipTypeEnum.DP3265Series (318, as its extend page gives).
         public static readonly ChipType DP3265Series = new ChipType((int)ChipTypeEnum.DP3265Series);
+        // Names the MBI5251 chip part (285) uses for its chip (code 175) and its RGBV form; the 5023 driver its
+        // capability page tells apart has no code in the tree (0x2F00 block).
+        public static readonly ChipType MBI5251 = Chip_MBI5251, MBI5251RGBVChip = Chip_MBI5251, MBI5251_RGBV = Chip_MBI5251, GCHIP_5251 = Chip_MBI5251;
+        public static readonly ChipType GCHIP_5023 = new ChipType(0x2F00);
+        // Names the SM16380SH chip group (289) tells its variants by: the SM16169SW, SM16380SW, SM16269SW and SM16189SC.
+        public static readonly ChipType TypeSM16169SWRGB = Chip_SM16169SW, TypeSM16380SWRGB = Chip_SM16380SW, TypeSM16269SW = Chip_SM16269SW, TypeSM16189SC = Chip_SM16189SC;
         #endregion
 
         #region 重载

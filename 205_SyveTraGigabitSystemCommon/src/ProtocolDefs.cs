@@ -250,6 +250,10 @@ namespace SyveTra.GigabitSystem.Common
         Blue = 0x2200,
         // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
         NINE_STAGE_100_PERCNET = 0x3200,
+        // The MBI5251 chip part's (285) current range; no code for it in the tree (0x2F00 block).
+        Max2700 = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the default range.
+        Default = RangeDefault,
     }
 
     [Serializable]
@@ -326,6 +330,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = ChipCfgCurrentRisingTimeNormal,
         // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
         MODE_1BLACK_SCAN = 0x3200,
+        // The SM16380SH chip part's (289) 140 ns rising time; no code for it in the tree (0x2F00 block).
+        Time140ns = 0x2F00,
     }
 
     [Serializable]
@@ -395,6 +401,8 @@ namespace SyveTra.GigabitSystem.Common
         UNKNOWN = Unknown,
         // The CX5720 auto-set default (236, display and maintenance); no code for it in the tree (numbered apart, 0x2900 block).
         DisplayAndMaitain = 0x2900,
+        // The MBI5251 chip part's (285) automatic operating mode; no code for it in the tree (0x2F00 block).
+        AUTO = 0x2F00,
     }
 
     [Serializable]
@@ -498,6 +506,8 @@ namespace SyveTra.GigabitSystem.Common
         BIN_FILE_PATH_NAME = Local,
         // Name the CX5720 chip part (236) uses for coefficients from a local file.
         FileCoefficient = Local,
+        // Name the SM16380SH chip part (289) uses for the coefficients kept in the hardware (the scan board's flash).
+        UseHardwareCoefficient = ScanBoardFlash,
     }
 
     public enum CommonIrCabinetType
@@ -820,5 +830,10 @@ namespace SyveTra.GigabitSystem.Common
         RowDirection = Horizontal,
         // The CX5720 auto-set default (236); no code for it in the tree (numbered apart, 0x2900 block).
         DataDirect_224 = 0x2900,
+        // Name the MBI5251 chip part (285) uses for the horizontal data direction.
+        DataDirectionHorz = Horizontal,
+        // Names the SM16380SH chip part (289) uses for the forward (left to right) data direction.
+        DataDirectType_Zheng = Horizontal,
+        DataInLeftToRight = Horizontal,
     }
 }

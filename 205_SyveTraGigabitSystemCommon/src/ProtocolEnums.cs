@@ -332,6 +332,14 @@ namespace SyveTra.GigabitSystem.Common
         // Column cascades the TBS3268 chip part (153) stacks the data groups per module row for (as CFD555B's column cascades).
         LeftTop_Column = COLUMN_SCAN,
         RightBottom_Column = COLUMN_SCAN_OPPOSITE,
+        // Names the MBI5251 chip part (285) uses for the vertical (Y) cascades: top-down and bottom-up.
+        CascadeY = UpDown,
+        YCascadeX = DownUp,
+        TopDown = UpDown,
+        BottomUp = DownUp,
+        // Names the SM16380SH chip part (289) uses for the row cascades (data groups scale with module rows, as the vertical cascades).
+        Diretion_RowAlone = UpDown,
+        Diretion_RowMix = DownUp,
     }
 
     /// <summary>
@@ -559,6 +567,10 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_NewAddSTART = 0x2900,
         // The CX5720 auto-set default (236, the ASIC gray mode); no code for it in the tree (numbered apart, 0x2900 block).
         ST_ASIC = 0x2901,
+        // The MBI5251 chip part's (285) accurate-gray mode; no code for it in the tree (0x2F00 block).
+        AccurateGray = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the normal gray mode.
+        GrayTypeNormal = Normallight,
     }
 
     /// <summary>
@@ -752,6 +764,8 @@ namespace SyveTra.GigabitSystem.Common
         COMM_PORT = 0x2200,
         // Name the MBI5762 extend page (227) addresses its register writes to the receiving cards with.
         LCTSingle = Scanner,
+        // Name the SM16380SH page (289) uses for the scan boards.
+        DEVICE_SCANBOARD = Scanner,
     }
 
     /// <summary>
@@ -1429,6 +1443,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the TBS3268/TBS5367 chip part (153) uses: its 16-scan default and the top of its range (60 scans).
         Scan_16_1 = Scan_16,
         _60Scan = Scan_60,
+        // Name the MBI5251 chip part (285) uses for the 1/8 scan.
+        SCAN_1_8 = Scan_8,
+        // Names the SM16380SH chip part (289) uses for the 1/16, 1/32 and 1/64 scans.
+        ScanType_16S = Scan_16,
+        ScanType_32S = Scan_32,
+        ScanType_64S = Scan_64,
     };
 
     /// <summary>
@@ -1505,6 +1525,10 @@ namespace SyveTra.GigabitSystem.Common
         OEPolarityZero = HighEnable,
         // Name the CX5720 chip part (236) uses for high-level active OE.
         OEPolarity_High = HighEnable,
+        // Name the MBI5251 chip part (285) uses for the low-active latch (OE) signal of its PWM chips.
+        LatchSignalLow = LowEnable,
+        // The SM16380SH chip part's (289) highest-brightness OE polarity; no code for it in the tree (0x2F00 block).
+        OEPolarityTypeZuiGaoLiang = 0x2F00,
     }
 
     /// <summary>
@@ -1853,6 +1877,14 @@ namespace SyveTra.GigabitSystem.Common
         ConventionMono = 0x2900,
         // Name the DP3265 series chip part (227) uses for the drive whose shift count scales with the serial colour count.
         SDTW = Serial,
+        // Names the MBI5251 chip part (285) uses: the normal (parallel) drive, and its serial-colour, LED and shifted-scan drives (the serial colours share the shift units).
+        Normal = Concurrent,
+        SerialColorDot = Serial,
+        LED = Serial,
+        ShiftedScanning = Serial,
+        // Names the SM16380SH chip part (289) uses for the drive where one chip drives several colours (serial).
+        OneChipMoreColor = Serial,
+        SERRIALCOMMON = Serial,
     }
 
     /// <summary>
@@ -2464,6 +2496,10 @@ namespace SyveTra.GigabitSystem.Common
         MODE_FRAME_SUBFILELD = 0x3200,
         // The CX5720 auto-set's (236) software realization; no code for it in the tree (numbered apart, 0x2900 block).
         ST_SOFT = 0x2900,
+        // The MBI5251 chip part's (285) decoder wide-pulse scheme; no code for it in the tree (0x2F00 block).
+        BothBuckle = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the traditional gray realization.
+        GrayRealizeNormal = Traditional,
     }
 
     /// <summary>
@@ -2543,6 +2579,10 @@ namespace SyveTra.GigabitSystem.Common
         TimeMode = 0x2D00,
         // The MBI5264 plug-in's (371) dynamic time-share priority; no code in the tree, numbered apart (0x2200 block).
         Dynamitic = 0x2200,
+        // Name the MBI5251 chip part (285) uses for no priority.
+        NoPriorityMode = None,
+        // The SM16380SH chip part's (289) default-gamma brightness mode; no code for it in the tree (0x2F00 block).
+        DefaultGamma = 0x2F00,
     }
 
     /// <summary>
@@ -3892,6 +3932,8 @@ namespace SyveTra.GigabitSystem.Common
         S1 = speed1,
         // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
         TWO_250US = 0x3200,
+        // Name the SM16380SH chip part (289) uses for the medium speed (中速).
+        ZhongSu = Medium,
     }
 
     /// <summary>
@@ -4044,6 +4086,10 @@ namespace SyveTra.GigabitSystem.Common
         NONNEED_LOW_GARY_QUERY = None,
         // Name the RT5977 chip part (053) uses for no low-gray query.
         No = None,
+        // The MBI5251 chip part's (285) low-gray query mode; no code for it in the tree (0x2F00 block).
+        WFGQ = 0x2F00,
+        // The SM16380SH chip part's (289) low-gray query mode; no code for it in the tree (0x2F00 block).
+        LowGrayQuery_HughGWay = 0x2F01,
     }
 
     /// <summary>
@@ -4157,6 +4203,8 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) name for no rotation.
         // Names the HS3257 chip part (310) uses.
         ROTATE_000 = R_360,
+        // Name the MBI5251 chip part (285) uses for no rotation.
+        RtNone = R_360,
     }
 
     /// <summary>

@@ -43,5 +43,8 @@ namespace Nova.Control.Button
         BUTTON_BORDER_SUNKEN = Groove,
         // Name the DP3263 page (091) marks its unselected gamma buttons with (a raised ridge).
         Ridge = Raise,
+        // Names the SM16380SH page (289) uses: no border and the default border (raised).
+        NONE = Raise,
+        DEFAULT_BORDER = Raise,
     }
 }

@@ -20,5 +20,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         TypeB = LINE,
         TypeC = CUSTOM,
         Manually = D,
+        // The MBI5251 page's (285) starting gamma type; no code for it in the tree (0x2F00 block).
+        Gamma255 = 0x2F00,
     }
 }

@@ -21,5 +21,7 @@ namespace Nova.Lct.Framework.Common
         SpecialReadOrWrite = WithWaitForm,
         // Name the MBI5762 extend page (227) uses: the command runs behind the wait form.
         ShowWaitingForm = WithWaitForm,
+        // Name the SM16380SH page (289) uses for a plain command with the wait form.
+        CommonCommand = WithWaitForm,
     }
 }

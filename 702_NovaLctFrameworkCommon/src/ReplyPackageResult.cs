@@ -109,5 +109,7 @@ namespace Nova.Lct.Framework.Common
         InvokerBusy = 0x2600,
         // Name the MBI5762 extend page (227) uses.
         Failed = Failure,
+        // Name the SM16380SH page (289) uses for an unknown error.
+        ERR_UNKNOWNERROR = Unknown,
     }
 }

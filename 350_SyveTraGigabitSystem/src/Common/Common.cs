@@ -533,6 +533,24 @@ namespace SyveTra.GigabitSystem.Common
         ASST_ABCODE = 0x2905,
         ASST_ALG = 0x2906,
         ASST_ISGHOSTSIGNAL = 0x2907,
+        // Steps of the MBI5251 chip part (285): default parameters, normal flow, point table done, group disorder, SG reverse, irregular module, multi-decode CRC and advanced parameters; no codes for them in the tree (0x2F00 block).
+        AUTOSET_STEP_SETDEFAULTPARAM = 0x2F00,
+        AUTOSET_STEP_NORMAL = 0x2F01,
+        AUTOSET_STEP_SETSCANBOARDPROPOINTTABLEPARAM = 0x2F02,
+        AUTOSET_STEP_ISORDERLYGROUP = 0x2F03,
+        AUTOSET_STEP_ISREVERSESG = 0x2F04,
+        AUTOSET_STEP_ISIRREGULARMODULE = 0x2F05,
+        AUTOSET_STEP_ISMOREDECODECRC = 0x2F06,
+        AUTOSET_STEP_ADVANCEDPARAM = 0x2F07,
+        // Steps of the SM16380SH chip part (289): scan type, data group, decode, RGB and drive type are the steps above; its cut and info steps have no code in the tree (0x2F00 block).
+        AutoStepScanType = New_ScanType,
+        AutoStepDataGroup = New_DataGroup,
+        AutoStepDecodeType = Decode,
+        AutoStepRGB = New_RGBMapping,
+        AutoStepScrDriveType = STEP_SCREEN_DRIVER_TYPE,
+        AutoStepIrregular = New_IrregularDataGroup,
+        AutoStepCut = 0x2F08,
+        AutoStepInfo = 0x2F09,
     }
 
     /// <summary>
@@ -822,6 +840,8 @@ namespace SyveTra.GigabitSystem.Common
         SCAN_BOARD_DETECT = 0x3400,
         // The change-line detection the ICND2153S chip part (139) sets; no code for it was found in the tree, so it is numbered apart (0x2800 block).
         ChangeLine = 0x2800,
+        // The MBI5251 chip part's (285) function-light detection; no code for it in the tree (0x2F00 block).
+        FunctionLight = 0x2F00,
     }
 
     /// <summary>

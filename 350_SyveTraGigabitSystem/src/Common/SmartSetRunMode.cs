@@ -76,5 +76,8 @@ namespace SyveTra.GigabitSystem.Common
         SmartSetRunOff = NotUseSmartSet,
         // Name the TBS3268 chip part (153) returns: the ordinary (normal data) run.
         SmartSetModelNormalData = Ordinary,
+        // Modes the MBI5251 chip part (285) runs in (its DM gamma and local run); no code for them in the tree (0x2F00 block).
+        DM_GAMMA = 0x2F00,
+        LocalRun = 0x2F01,
     }
 }

@@ -159,5 +159,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialRegister = SpecialGroup,
         // Name the DP3265 series chip part (227) uses for its register block at the special group's address (0x1B00/0).
         SpecialRGBGroup = SpecialGroup,
+        // Name the MBI5251 chip part (285) uses for the first group.
+        FirstGruop = FirstGroup,
     }
 }
