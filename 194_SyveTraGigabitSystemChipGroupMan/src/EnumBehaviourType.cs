@@ -48,5 +48,13 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         BT_Construct = 0x2D00,
         // The MBI5264 plug-in's (371) replacing behaviours (shown name, register defaults); no code in the tree, numbered apart (0x2200 block).
         WillBeReplaced = 0x2200,
+        // Behaviours the ICND2165 chip part (311) registers (Cklw: the chip-name and fixed-value answers, BuildRegValues: the register-default chip name, CurrentsGainResolve) and the names it reads them back under (the pages' Layout and DeletedRow and the gain's ChipGain read the Cklw answers, the register defaults' SubBehavior the BuildRegValues one); no codes for them in the tree (0x3200 block).
+        Cklw = 0x3200,
+        BuildRegValues = 0x3201,
+        CurrentsGainResolve = 0x3202,
+        Layout = Cklw,
+        DeletedRow = Cklw,
+        ChipGain = Cklw,
+        SubBehavior = BuildRegValues,
     }
 }

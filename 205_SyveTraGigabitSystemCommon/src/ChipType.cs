@@ -940,6 +940,11 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipHS3257 = Chip_HS3257;
         public static readonly ChipType EM1832A_HS3257 = Chip_HS3257;
         public static readonly ChipType CHIP_HS3256RGB = new ChipType(0x3200);
+        // Names the ICND2165 chip part (311) uses for its group chip and the group's members.
+        public static readonly ChipType IC_ICND2165 = Chip_ICND2165;
+        public static readonly ChipType ICND2165 = Chip_ICND2165;
+        public static readonly ChipType IC_ICND1069 = Chip_ICND1069;
+        public static readonly ChipType IC_ICND2055_S = Chip_ICND2055S;
         #endregion
 
         #region 重载

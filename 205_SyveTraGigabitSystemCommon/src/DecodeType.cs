@@ -1074,5 +1074,7 @@ namespace SyveTra.GigabitSystem.Common
         DEC_NSE2017 = 0x2D35,
         DEC_6866_2IN1_4P = 0x2D36,
         DEC_6618_WY_OLD = 0x2D37,
+        // Names the ICND2165 chip part (311) uses for a member of every decode chip; no code for it in the tree (0x3200 block) (DecodeType names are read back as text, so no second name).
+        AllDecodeChip = 0x3200,
     }
 }

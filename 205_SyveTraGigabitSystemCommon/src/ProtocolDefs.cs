@@ -81,6 +81,8 @@ namespace SyveTra.GigabitSystem.Common
         AutoAdjustFreqConfig_Color = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         GRB5上下调整 = 0x12,
+        // Mode the ICND2165 (311, after the ICND2168 of 222) refresh-rate parameters use; no code for it in the tree (0x3200 block).
+        ByAllFreqParam = 0x3200,
     }
 
     [Serializable]
@@ -324,6 +326,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = ChipCfgCurrentRisingTimeNormal,
         // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
         MODE_1BLACK_SCAN = 0x3200,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        CCRT_SMOOTH = 0x3201,
     }
 
     [Serializable]
@@ -391,6 +395,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalOperatingMode = Normal,
         // Names the HS3257 chip part (310) uses.
         UNKNOWN = Unknown,
+        // Names the ICND2165 chip part (311) uses.
+        INVALID = Unknown,
     }
 
     [Serializable]
@@ -492,6 +498,8 @@ namespace SyveTra.GigabitSystem.Common
         Calibration = 0x2200,
         // Names the HS3257 chip part (310) uses for the coefficient file.
         BIN_FILE_PATH_NAME = Local,
+        // Names the ICND2165 chip part (311) uses for the coefficients inside the chip.
+        CST_2165_INNER = FromChip,
     }
 
     public enum CommonIrCabinetType
@@ -805,5 +813,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: left to right is the horizontal direction; right to left, which its shift-unit count tells apart from it, has no code in the tree (0x2200 block).
         LeftToRightByUp = LeftToRight,
         RightToLeftByUp = 0x2200,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        HIGH_PRIOR = 0x3200,
     }
 }

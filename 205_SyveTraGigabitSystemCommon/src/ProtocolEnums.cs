@@ -321,6 +321,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HS3257 chip part (310) uses for a stopped cascade; no code for them in the tree (0x3200 block).
         STOP = 0x3200,
         STOP_V1_SYS = 0x3201,
+        // Names the ICND2165 chip part (311) uses.
+        CASCADE_DOWN = UpDown,
+        CASCADE_UP = DownUp,
     }
 
     /// <summary>
@@ -542,6 +545,8 @@ namespace SyveTra.GigabitSystem.Common
         Independent = 0x2200,
         // Names the HS3257 chip part (310) uses.
         MODE_LINEAR = GRAY_MODE_LINEAR,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        GRAY_14BIT_MULTIPLE_FIELD = 0x3200,
     }
 
     /// <summary>
@@ -1397,6 +1402,11 @@ namespace SyveTra.GigabitSystem.Common
         SERIAL_16 = Scan_16,
         SCAN_1S = Scan_static,
         SCN_1P8S_FORMAL_LINE = 0x3200,
+        // Names the ICND2165 chip part (311) uses: a second name for the 1/64 and 1/1 scans; its two decoder scans have no code in the tree (0x3200 block).
+        ST_1_64 = Scan_64,
+        scan1_1 = Scan_static,
+        Scan1619 = 0x3201,
+        Scan138 = 0x3202,
     };
 
     /// <summary>
@@ -1792,6 +1802,9 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        DT_DRIVERCHIP_NEW = 0x3200,
+        DoubleGroupCascadedBit128 = 0x3201,
     }
 
     /// <summary>
@@ -2401,6 +2414,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
         MODE_FRAME_SUBFILELD = 0x3200,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        GRT_DCLCK = 0x3201,
     }
 
     /// <summary>
@@ -3395,6 +3410,8 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        ByType8BitInterface = 0x3200,
     }
 
     /// <summary>
@@ -3813,6 +3830,8 @@ namespace SyveTra.GigabitSystem.Common
         S1 = speed1,
         // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
         TWO_250US = 0x3200,
+        // Names the ICND2165 chip part (311) uses.
+        DCAT_NORMAL_SPEED = Normal,
     }
 
     /// <summary>
@@ -3963,6 +3982,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // Names the HS3257 chip part (310) uses.
         NONNEED_LOW_GARY_QUERY = None,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        DIRECT = 0x3200,
     }
 
     /// <summary>
@@ -4073,6 +4094,8 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) name for no rotation.
         // Names the HS3257 chip part (310) uses.
         ROTATE_000 = R_360,
+        // Names the ICND2165 chip part (311) uses.
+        ROTATE_0 = R_360,
     }
 
     /// <summary>

@@ -41,5 +41,8 @@ namespace Nova.Control.Button
         BUTTON_BORDER_NORMAL = Raise,
         OnlyBorder = Groove,
         BUTTON_BORDER_SUNKEN = Groove,
+        // Names the ICND2165 page (311) uses for its extreme-mode buttons: the unselected raised, the chosen one pressed.
+        Sharp3DRaised = Raise,
+        Sharp3DInset = Groove,
     }
 }

@@ -663,7 +663,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipCommonData.AutoSetParam param,
             ref ScanBoardProperty scanBdProp)
         {
-            bool IsAutoSetMode = param.SmartSetMode;
+            bool IsAutoSetMode = param.SmartSetMode == SmartSetMode.SmartMode;
             byte addrExtend = param.AddrExtend;
             scanBdProp.AddrExtend = addrExtend;
 

@@ -633,7 +633,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new RegisterCmdInfo(){
                     // The address 0x1B00:0000 matches SpecialRegisterAddr 0x1B000000. The command
                     // sends the whole 384-byte block.
-                    Address = new RegisterAddress(){
+                    Address = new ChipCommonData.RegisterAddress(){
                         HightAddress = 0x1B00,
                         LowAddress = 0X0000,
                     },
@@ -831,6 +831,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // current index. Ushorts longer than the register arrays throw.
                 RGBApply(x => x.RegValue[i] = currentGroups[i]);
             }
+        }
+    
+
+        /// <summary>
+        /// 芯片组管理注入芯片类型：nothing to keep, as the part's other group members (extend
+        /// property, auto-set, pages); the strategy stays the one of this chip's own type.
+        /// </summary>
+        public void InjectChipType(ChipType chipType)
+        {
         }
     }
 }

@@ -34,7 +34,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                  if (scanProperty != null)
                  {
                      //外驱动一
-                     scanProperty.DriverFucntion = (byte)DriverFunction.HC138QoutExpendDriverIC;
+                     scanProperty.DriverFucntion = (byte)DriverFunctionMode.HC138QoutExpendDriverIC;
                  }
 
                  // SetScanType reads scanProperty without a null check, so a null argument only

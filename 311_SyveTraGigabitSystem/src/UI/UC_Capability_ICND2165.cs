@@ -28,7 +28,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private ScanBoardProperty _scanBdProperty = null;
 
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
         //点亮间隔映射表
         private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
         private SenderProperty _senderProperty = null;

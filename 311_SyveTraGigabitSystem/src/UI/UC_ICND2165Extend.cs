@@ -14,7 +14,6 @@ using Nova.Control.Button;
 using Nova.Windows.Forms;
 using System.Linq;
 using SyveTra.GigabitSystem.ChipGroupManager.Interfaces;
-using SyveTra.GigabitSystem.ChipDataClass.GroupManagerInterface;
 using SyveTra.GigabitSystem.ChipGroupManager;
 
 namespace SyveTra.GigabitSystem.UI
@@ -139,7 +138,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ChipGroupStrategy()
         {
             var s = ChipCoreICND2165.GetChipGroupStrategy(274)
-                .Order(this, EnumBehaviourType.DeletedRow)
+                .Order<IChipGroupMember, int>(this, EnumBehaviourType.DeletedRow)
                 .Where(x => x.Key == "ICND2055S控件最大值最小值改变行为");
             if (s.Count() > 0)
             {
@@ -157,7 +156,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ChipICND1069Strategy()
         {
             bool flag = ChipGroupManagerCore.Strategies.GetChipGroupStrategy((int)this.ChipType)
-                .Order(this, EnumBehaviourType.DeletedRow)
+                .Order<IChipGroupMember, string>(this, EnumBehaviourType.DeletedRow)
                 .FirstOrDefault(x => x.Key == "ICND1069扩展属性UI").Value == "ICND1069";
 
             this.label_TheFirstDarkCompensationStep.Visible = flag;//第一行偏暗补偿步阶
@@ -445,7 +444,7 @@ namespace SyveTra.GigabitSystem.UI
         private void UpdateOrdinaryUI()
         {
             if (ChipGroupManagerCore.Strategies.GetChipGroupStrategy((int)this.ChipType)
-                .Order(this, EnumBehaviourType.DeletedRow)
+                .Order<IChipGroupMember, string>(this, EnumBehaviourType.DeletedRow)
                 .FirstOrDefault(x => x.Key == "ICND1069扩展属性UI").Value == "ICND1069")
             {
                 SetNumericUpDownControlValue(this.numericUpDown_RTheFirstLineDarkCompensationStep, _extendProperty.RedProperty.TheFirstLineDarkCompensationStep);
@@ -598,7 +597,7 @@ namespace SyveTra.GigabitSystem.UI
         private void GetDataFromOrdinary()
         {
             if (ChipGroupManagerCore.Strategies.GetChipGroupStrategy((int)this.ChipType)
-                .Order(this, EnumBehaviourType.DeletedRow)
+                .Order<IChipGroupMember, string>(this, EnumBehaviourType.DeletedRow)
                 .FirstOrDefault(x => x.Key == "ICND1069扩展属性UI").Value == "ICND1069")
             {
                 _extendProperty.RedProperty.TheFirstLineDarkCompensationStep = (byte)numericUpDown_RTheFirstLineDarkCompensationStep.Value;//第一行偏暗补偿步阶
@@ -910,7 +909,7 @@ namespace SyveTra.GigabitSystem.UI
                 (object sender, Nova.Message.Common.CompletePackageRequestEventArgs obj) =>
                 {
                     isSuccess = false;
-                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.OK || obj.Request.PackResult == Nova.Message.Common.PackageResults.OK)
+                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.OK || obj.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                     {
                         isSuccess = true;
                     }
@@ -952,7 +951,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 string str = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.OK && e.Request.PackResult == Nova.Message.Common.PackageResults.OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.OK && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

@@ -502,6 +502,14 @@ namespace SyveTra.GigabitSystem.Common
         POINTDISTRIBUTE = New_PointDistribute,
         DADD1 = 0x3200,
         DADD2 = 0x3201,
+        // Steps the ICND2165 chip part (311) walks through (RWAP_DOLOR, GHOSTSIGNAL_NEGATION, SCAN_MODE, SCAN_CONNECT_DIRECTION, DATAGROUP_OUTPUT_MODE, DATAGROUP_SEQUENCE, CORCASCADE_LINK, then END); no codes for them in the tree (0x3200 block).
+        RWAP_DOLOR = 0x3202,
+        GHOSTSIGNAL_NEGATION = 0x3203,
+        SCAN_MODE = 0x3204,
+        SCAN_CONNECT_DIRECTION = 0x3205,
+        DATAGROUP_OUTPUT_MODE = 0x3206,
+        DATAGROUP_SEQUENCE = 0x3207,
+        CORCASCADE_LINK = 0x3208,
     }
 
     /// <summary>
@@ -558,6 +566,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the ICND1065L chip part (162) uses for the high effective level.
         // The level the UCS8603 chip part (186) gives (all outputs reversed); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ReverseAll = 0x2000,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        E_CHIP_NORMAL_SAVE_BRIGHT_TEMP = 0x3200,
     }
 
     /// <summary>
@@ -778,6 +788,8 @@ namespace SyveTra.GigabitSystem.Common
         QuantityPointDetect = 0x1B00,
         // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Other = 0x2000,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        HardWareDetect = 0x3200,
     }
 
     /// <summary>

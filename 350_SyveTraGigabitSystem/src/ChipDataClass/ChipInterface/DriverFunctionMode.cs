@@ -16,5 +16,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipInterface
         /// so it takes a bit no chip in the tree sets.
         /// </summary>
         四位地址译码 = 0x80,
+        // Name the ICND2165 chip part (311) uses for its driver function 0x23 (its info's DriverFunction; 74HC138 output with the expansion driver IC).
+        HC138QoutExpendDriverIC = EnableInterDeghostWithSwOffLineShock,
     }
 }
