@@ -52,5 +52,13 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         // The SM16380SH group's (289) display-name behaviour, registered as 显示名称 and read back by its auto-set as Init; no code for it in the tree (0x2F00 block).
         显示名称 = 0x2F00,
         Init = 显示名称,
+        // Behaviours the ICND2165 chip part (311) registers (Cklw: the chip-name and fixed-value answers, BuildRegValues: the register-default chip name, CurrentsGainResolve) and the names it reads them back under (the pages' Layout and DeletedRow and the gain's ChipGain read the Cklw answers, the register defaults' SubBehavior the BuildRegValues one); no codes for them in the tree (0x3200 block).
+        Cklw = 0x3200,
+        BuildRegValues = 0x3201,
+        CurrentsGainResolve = 0x3202,
+        Layout = Cklw,
+        DeletedRow = Cklw,
+        ChipGain = Cklw,
+        SubBehavior = BuildRegValues,
     }
 }

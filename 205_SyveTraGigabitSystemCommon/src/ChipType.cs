@@ -960,6 +960,11 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType GCHIP_5023 = new ChipType(0x2F00);
         // Names the SM16380SH chip group (289) tells its variants by: the SM16169SW, SM16380SW, SM16269SW and SM16189SC.
         public static readonly ChipType TypeSM16169SWRGB = Chip_SM16169SW, TypeSM16380SWRGB = Chip_SM16380SW, TypeSM16269SW = Chip_SM16269SW, TypeSM16189SC = Chip_SM16189SC;
+        // Names the ICND2165 chip part (311) uses for its group chip and the group's members.
+        public static readonly ChipType IC_ICND2165 = Chip_ICND2165;
+        public static readonly ChipType ICND2165 = Chip_ICND2165;
+        public static readonly ChipType IC_ICND1069 = Chip_ICND1069;
+        public static readonly ChipType IC_ICND2055_S = Chip_ICND2055S;
         #endregion
 
         #region 重载

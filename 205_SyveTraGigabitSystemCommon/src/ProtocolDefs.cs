@@ -83,6 +83,8 @@ namespace SyveTra.GigabitSystem.Common
         GRB5上下调整 = 0x12,
         // Name the ICND2169 chip part (347) gives the same 16-block table at 0x2D000000 as 210's.
         AutoAdjustRefreshRateConfig = Global,
+        // Mode the ICND2165 (311, after the ICND2168 of 222) refresh-rate parameters use; no code for it in the tree (0x3200 block).
+        ByAllFreqParam = 0x3200,
     }
 
     [Serializable]
@@ -332,6 +334,8 @@ namespace SyveTra.GigabitSystem.Common
         MODE_1BLACK_SCAN = 0x3200,
         // The SM16380SH chip part's (289) 140 ns rising time; no code for it in the tree (0x2F00 block).
         Time140ns = 0x2F00,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        CCRT_SMOOTH = 0x3201,
     }
 
     [Serializable]
@@ -403,6 +407,8 @@ namespace SyveTra.GigabitSystem.Common
         DisplayAndMaitain = 0x2900,
         // The MBI5251 chip part's (285) automatic operating mode; no code for it in the tree (0x2F00 block).
         AUTO = 0x2F00,
+        // Names the ICND2165 chip part (311) uses.
+        INVALID = Unknown,
     }
 
     [Serializable]
@@ -508,6 +514,8 @@ namespace SyveTra.GigabitSystem.Common
         FileCoefficient = Local,
         // Name the SM16380SH chip part (289) uses for the coefficients kept in the hardware (the scan board's flash).
         UseHardwareCoefficient = ScanBoardFlash,
+        // Names the ICND2165 chip part (311) uses for the coefficients inside the chip.
+        CST_2165_INNER = FromChip,
     }
 
     public enum CommonIrCabinetType
@@ -835,5 +843,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16380SH chip part (289) uses for the forward (left to right) data direction.
         DataDirectType_Zheng = Horizontal,
         DataInLeftToRight = Horizontal,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        HIGH_PRIOR = 0x3200,
     }
 }

@@ -340,6 +340,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16380SH chip part (289) uses for the row cascades (data groups scale with module rows, as the vertical cascades).
         Diretion_RowAlone = UpDown,
         Diretion_RowMix = DownUp,
+        // Names the ICND2165 chip part (311) uses.
+        CASCADE_DOWN = UpDown,
+        CASCADE_UP = DownUp,
     }
 
     /// <summary>
@@ -571,6 +574,8 @@ namespace SyveTra.GigabitSystem.Common
         AccurateGray = 0x2F00,
         // Name the SM16380SH chip part (289) uses for the normal gray mode.
         GrayTypeNormal = Normallight,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        GRAY_14BIT_MULTIPLE_FIELD = 0x3200,
     }
 
     /// <summary>
@@ -1449,6 +1454,11 @@ namespace SyveTra.GigabitSystem.Common
         ScanType_16S = Scan_16,
         ScanType_32S = Scan_32,
         ScanType_64S = Scan_64,
+        // Names the ICND2165 chip part (311) uses: a second name for the 1/64 and 1/1 scans; its two decoder scans have no code in the tree (0x3200 block).
+        ST_1_64 = Scan_64,
+        scan1_1 = Scan_static,
+        Scan1619 = 0x3201,
+        Scan138 = 0x3202,
     };
 
     /// <summary>
@@ -1885,6 +1895,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16380SH chip part (289) uses for the drive where one chip drives several colours (serial).
         OneChipMoreColor = Serial,
         SERRIALCOMMON = Serial,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        DT_DRIVERCHIP_NEW = 0x3200,
+        DoubleGroupCascadedBit128 = 0x3201,
     }
 
     /// <summary>
@@ -2500,6 +2513,8 @@ namespace SyveTra.GigabitSystem.Common
         BothBuckle = 0x2F00,
         // Name the SM16380SH chip part (289) uses for the traditional gray realization.
         GrayRealizeNormal = Traditional,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        GRT_DCLCK = 0x3201,
     }
 
     /// <summary>
@@ -3504,6 +3519,8 @@ namespace SyveTra.GigabitSystem.Common
         EnableMode6MatrixACread = 0x2800,
         // The DP3265 series chip part's (227) gamma mode; no code for it was found in the tree, so it is numbered apart (0x2E00 block; its table has 256 entries, 512 bytes).
         Ultra = 0x2E01,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        ByType8BitInterface = 0x3200,
     }
 
     /// <summary>
@@ -3934,6 +3951,8 @@ namespace SyveTra.GigabitSystem.Common
         TWO_250US = 0x3200,
         // Name the SM16380SH chip part (289) uses for the medium speed (中速).
         ZhongSu = Medium,
+        // Names the ICND2165 chip part (311) uses.
+        DCAT_NORMAL_SPEED = Normal,
     }
 
     /// <summary>
@@ -4090,6 +4109,8 @@ namespace SyveTra.GigabitSystem.Common
         WFGQ = 0x2F00,
         // The SM16380SH chip part's (289) low-gray query mode; no code for it in the tree (0x2F00 block).
         LowGrayQuery_HughGWay = 0x2F01,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        DIRECT = 0x3200,
     }
 
     /// <summary>
@@ -4205,6 +4226,8 @@ namespace SyveTra.GigabitSystem.Common
         ROTATE_000 = R_360,
         // Name the MBI5251 chip part (285) uses for no rotation.
         RtNone = R_360,
+        // Names the ICND2165 chip part (311) uses.
+        ROTATE_0 = R_360,
     }
 
     /// <summary>

@@ -46,5 +46,8 @@ namespace Nova.Control.Button
         // Names the SM16380SH page (289) uses: no border and the default border (raised).
         NONE = Raise,
         DEFAULT_BORDER = Raise,
+        // Names the ICND2165 page (311) uses for its extreme-mode buttons: the unselected raised, the chosen one pressed.
+        Sharp3DRaised = Raise,
+        Sharp3DInset = Groove,
     }
 }

@@ -551,6 +551,14 @@ namespace SyveTra.GigabitSystem.Common
         AutoStepIrregular = New_IrregularDataGroup,
         AutoStepCut = 0x2F08,
         AutoStepInfo = 0x2F09,
+        // Steps the ICND2165 chip part (311) walks through (RWAP_DOLOR, GHOSTSIGNAL_NEGATION, SCAN_MODE, SCAN_CONNECT_DIRECTION, DATAGROUP_OUTPUT_MODE, DATAGROUP_SEQUENCE, CORCASCADE_LINK, then END); no codes for them in the tree (0x3200 block).
+        RWAP_DOLOR = 0x3202,
+        GHOSTSIGNAL_NEGATION = 0x3203,
+        SCAN_MODE = 0x3204,
+        SCAN_CONNECT_DIRECTION = 0x3205,
+        DATAGROUP_OUTPUT_MODE = 0x3206,
+        DATAGROUP_SEQUENCE = 0x3207,
+        CORCASCADE_LINK = 0x3208,
     }
 
     /// <summary>
@@ -616,6 +624,8 @@ namespace SyveTra.GigabitSystem.Common
         Single = 0x2800,
         // Name the DP3265 series chip part (227) uses for the low-active level.
         LOW = Low,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        E_CHIP_NORMAL_SAVE_BRIGHT_TEMP = 0x3200,
     }
 
     /// <summary>
@@ -842,6 +852,8 @@ namespace SyveTra.GigabitSystem.Common
         ChangeLine = 0x2800,
         // The MBI5251 chip part's (285) function-light detection; no code for it in the tree (0x2F00 block).
         FunctionLight = 0x2F00,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        HardWareDetect = 0x3200,
     }
 
     /// <summary>
