@@ -935,6 +935,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI9932 = LS9932;
         public static readonly ChipType ChipLS9932 = LS9932;
         public static readonly ChipType CT9932 = LS9932;
+        // Names the ICND2210 plug-in (343) uses for its chip; its OEM form and the ICND2157 have no code in the tree (0x3300 block).
+        public static readonly ChipType ICND2210 = Chip_ICND2210, Icnd2210 = Chip_ICND2210, _2210 = Chip_ICND2210, ICND2159 = Chip_ICND2159;
+        public static readonly ChipType ICND2210OEM = new ChipType(0x3300);
+        public static readonly ChipType ICND2157 = new ChipType(0x3301);
         #endregion
 
         #region 重载

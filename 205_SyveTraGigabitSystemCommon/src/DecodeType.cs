@@ -1074,5 +1074,10 @@ namespace SyveTra.GigabitSystem.Common
         DEC_NSE2017 = 0x2D35,
         DEC_6866_2IN1_4P = 0x2D36,
         DEC_6618_WY_OLD = 0x2D37,
+        // Decodes the ICND2210 chip page (343) names; the tree gives no code for them (0x3300 block, no second names).
+        ICND2210_CODE11_ = 0x3300,
+        ICND2210_CODE8_ = 0x3301,
+        ICND2153_ = 0x3302,
+        ICND2157_ = 0x3303,
     }
 }

@@ -1388,6 +1388,8 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // The scan type the ICND2210 pages (343) fix the row blanking for; no code in the tree (0x3300 block).
+        ePFull = 0x3300,
     };
 
     /// <summary>
@@ -1781,6 +1783,8 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
+        // The drive of the ICND2210 plug-in (343) whose shift count is times the serial colours; no code in the tree (0x3300 block).
+        Sdt_1415_6 = 0x3301,
     }
 
     /// <summary>

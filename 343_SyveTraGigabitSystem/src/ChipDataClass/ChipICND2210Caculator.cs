@@ -2,7 +2,6 @@ using System;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataClass.BLL;
 using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

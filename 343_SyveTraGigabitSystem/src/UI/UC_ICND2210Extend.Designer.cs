@@ -1471,8 +1471,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private System.Windows.Forms.Panel panel_Expert;
         private System.Windows.Forms.DataGridView dataGridView_RegistorList;
-        private Control.CrystalButton crystalButton_DefalutValue;
-        private Control.CrystalButton crystalButton_SewndData;
+        private Nova.Control.CrystalButton crystalButton_DefalutValue;
+        private Nova.Control.CrystalButton crystalButton_SewndData;
         private System.Windows.Forms.Panel panel_Normal;
         private System.Windows.Forms.CheckBox checkBox_ShadowEliminationEhancedEn;
         private System.Windows.Forms.CheckBox checkBox_ShadowEliminationEn;
@@ -1511,7 +1511,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label label_SecondChipScan;
         private System.Windows.Forms.NumericUpDown numericUpDown_ScanCountOfChipOne;
         private System.Windows.Forms.Label label_FirstChipScan;
-        private Control.CrystalButton crystalButton_SetConfig;
+        private Nova.Control.CrystalButton crystalButton_SetConfig;
         private System.Windows.Forms.CheckBox checkBox_EnableToRemoveBadPoints;
         private System.Windows.Forms.TextBox textBox_BlankTime;
         private System.Windows.Forms.Label label_BlackFieldTime;
@@ -1519,12 +1519,12 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label label_LineGrayLevel;
         private System.Windows.Forms.NumericUpDown numericUpDown_RefreshGroupNum;
         private System.Windows.Forms.Label label_RefreshGroupNum;
-        private Control.ComboBoxWithTooltip comboBox_GSlowlyOpen;
-        private Control.ComboBoxWithTooltip comboBox_BSlowlyOpen;
-        private Control.ComboBoxWithTooltip comboBox_RSlowlyOpen;
-        private Control.ComboBoxWithTooltip comboBox_GKneeVoltage;
-        private Control.ComboBoxWithTooltip comboBox_BKneeVoltage;
-        private Control.ComboBoxWithTooltip comboBox_RKneeVoltage;
+        private Nova.Control.ComboBoxWithTooltip comboBox_GSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_BSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_RSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_GKneeVoltage;
+        private Nova.Control.ComboBoxWithTooltip comboBox_BKneeVoltage;
+        private Nova.Control.ComboBoxWithTooltip comboBox_RKneeVoltage;
         private System.Windows.Forms.Label label_KneeVoltage;
         private System.Windows.Forms.Label label_SlowlyOpen;
         private System.Windows.Forms.CheckBox checkBox_REnableCouplingToAdjust;
@@ -1557,7 +1557,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label label_BlueReg;
         private System.Windows.Forms.CheckBox checkBox_FirstLineDarkEn;
         private System.Windows.Forms.CheckBox checkBox_BlackScreenSavingEn;
-        private Control.CrystalButton crystalButton_Advance;
+        private Nova.Control.CrystalButton crystalButton_Advance;
         private System.Windows.Forms.CheckBox checkBox_CouplingAdjustEnhacneModeEn;
         private System.Windows.Forms.Label label_BlackFieldTimeUnit;
         private System.Windows.Forms.NumericUpDown numericUpDown_LineLen;

@@ -728,7 +728,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #region  通讯返回
         protected override void RequestComplete(Nova.Message.Common.PackageResults packageRes,
-                                                IO.Port.CommResults comRes,
+                                                Nova.IO.Port.CommResults comRes,
                                                 AckResults
                                                 ackType,
                                                 string strTag)
@@ -745,7 +745,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strTemp = "";
                 if ((ackType == Common.AckResults.OK)
                     && (comRes == Nova.IO.Port.CommResults.OK)
-                    && (packageRes == Message.Common.PackageResults.OK))
+                    && (packageRes == Nova.Message.Common.PackageResults.ok))
                 {
                     if (strTag == "SetRegConfigData")
                     {
