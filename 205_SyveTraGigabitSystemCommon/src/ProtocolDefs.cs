@@ -246,6 +246,8 @@ namespace SyveTra.GigabitSystem.Common
         StandardCurrent_0 = CurrentRange1,
         // The MBI5264 plug-in's (371) current range; no code in the tree, numbered apart (0x2200 block).
         Blue = 0x2200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        CFG_205_7 = 0x3300,
     }
 
     [Serializable]
@@ -320,6 +322,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = CurrentRising1,
         // The MBI5264 plug-in's (371) name for the normal rising time.
         Normal = ChipCfgCurrentRisingTimeNormal,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        EnhanceDelay125ns = 0x3300,
     }
 
     [Serializable]
@@ -385,6 +389,8 @@ namespace SyveTra.GigabitSystem.Common
         ExitSleep = 0x2D01,
         // The MBI5264 plug-in's (371) name for the normal mode.
         NormalOperatingMode = Normal,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        StandardRefresh = 0x3300,
     }
 
     [Serializable]
@@ -484,6 +490,8 @@ namespace SyveTra.GigabitSystem.Common
         DEFAULT = 0x2D01,
         // The MBI5264 plug-in's (371) coefficient source; no code in the tree, numbered apart (0x2200 block).
         Calibration = 0x2200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        FromICoefRegister = 0x3300,
     }
 
     public enum CommonIrCabinetType
@@ -581,6 +589,8 @@ namespace SyveTra.GigabitSystem.Common
         Common_Iron_Cabinet_Off = None,
         // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart (0x2D00 block).
         CutOutAre = 0x2D00,
+        // Name the FM6373C plug-in (355) gives the no-common-cabinet mode (as InValid).
+        CommonIrCabinetTypeInvalid = None,
     }
 
     [Serializable]

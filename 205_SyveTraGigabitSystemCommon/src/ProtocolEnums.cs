@@ -537,6 +537,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        S1 = 0x3300,
     }
 
     /// <summary>
@@ -1390,6 +1392,9 @@ namespace SyveTra.GigabitSystem.Common
         LEDB_SCAN = 0x2201,
         // The scan type the ICND2210 pages (343) fix the row blanking for; no code in the tree (0x3300 block).
         ePFull = 0x3300,
+        // Names the FM6373C plug-in (355) uses for the first and last scan counts it takes (static and 1/64).
+        t1 = Scan_static,
+        t64 = Scan_64,
     };
 
     /// <summary>
@@ -1785,6 +1790,8 @@ namespace SyveTra.GigabitSystem.Common
         NEW_BRICK = 0x2201,
         // The drive of the ICND2210 plug-in (343) whose shift count is times the serial colours; no code in the tree (0x3300 block).
         Sdt_1415_6 = 0x3301,
+        // The RGB-to-W drive of the FM6373C plug-in (355): its shift count is times the serial colours; no code in the tree (0x3300 block).
+        RGBToW = 0x3302,
     }
 
     /// <summary>
@@ -2392,6 +2399,8 @@ namespace SyveTra.GigabitSystem.Common
         SelectiveVsRef = 0x2001,
         // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        GLClock = 0x3300,
     }
 
     /// <summary>
@@ -3802,6 +3811,8 @@ namespace SyveTra.GigabitSystem.Common
         DriverSpeedSlow = Slow,
         // The MBI5264 plug-in's (371) name for the first speed.
         S1 = speed1,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        EnhanceDelay125ns = 0x3300,
     }
 
     /// <summary>
@@ -3950,6 +3961,8 @@ namespace SyveTra.GigabitSystem.Common
         CloseLowGrayQuery = None,
         // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        QueryUseOld = 0x3300,
     }
 
     /// <summary>
@@ -3989,6 +4002,8 @@ namespace SyveTra.GigabitSystem.Common
         // Register configuration modes the parameter writers of 025 test; no code in the tree (numbered apart)
         Freq_Frame_Mode = 0x2000,
         M25Series = 0x2001,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        TwoGroup = 0x3300,
     }
 
     /// <summary>
@@ -4058,6 +4073,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the LS9932 chip part (078) uses for the unrotated state.
         OriginState = R_360,
         // The MBI5264 plug-in's (371) name for no rotation.
+        // Name the FM6373C plug-in (355) uses for a quarter turn.
+        RotateAngle90 = R_90,
     }
 
     /// <summary>

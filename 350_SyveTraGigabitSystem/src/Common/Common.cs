@@ -494,6 +494,16 @@ namespace SyveTra.GigabitSystem.Common
         Start = 0x2200,
         ScanEndAddrExtend = 0x2202,
         RGBMask = 0x2203,
+        // Steps the FM6373C wizard (355) walks through (NolmalModule, ScanType, PointDistribute, PointSet, LineSet, RGB, DataGroup, then SetEnd):
+        // second names for the new-chip steps where one matches; the module, point and line steps have no code in the tree (0x3300 block).
+        AS_ScanType = New_ScanType,
+        AS_PointDistribute = New_PointDistribute,
+        AS_RGB = New_RGBMapping,
+        AS_DataGroup = New_DataGroup,
+        AS_SetEnd = New_Complete,
+        AS_NolmalModule = 0x3300,
+        AS_PointSet = 0x3301,
+        AS_LineSet = 0x3302,
     }
 
     /// <summary>

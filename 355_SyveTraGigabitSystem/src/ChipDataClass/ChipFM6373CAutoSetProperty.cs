@@ -134,8 +134,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             byte modRowNum = param.PixRowsInMod;
             byte dataGroupNum = param.DataGroup;
             byte enterRepeatTimes = param.EnterRepeatTimes;
-            byte moduleCols = param.ScannerLoadColumn;
-            byte moduleRows = param.ScannerLoadRow;
+            byte moduleCols = (byte)param.ScannerLoadColumn;
+            byte moduleRows = (byte)param.ScannerLoadRow;
             bool isGhostSignalNegation = param.IsGhostSignalNegation;
             ScreenDriveType screenDriveType = param.ScrDriveType;
             ScanType standardScanType = param.ScanType;
@@ -559,7 +559,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>填充是否成功</returns>
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            bool autoParamSmartSetMode = param.SmartSetMode;
+            SmartSetMode autoParamSmartSetMode = param.SmartSetMode;
             byte autoParamAddrExtend = param.AddrExtend;
 
             // Only the address extension from the parameters is applied in this step.
@@ -641,7 +641,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A single register write of value 0 is sent, followed by a 1000 ms delay. The method
             // always returns true.
             scanParamList = new List<ScanParamRegisterSendCmd>();
-            RegisterAddress RegAdd = new RegisterAddress();
+            Common.RegisterAddress RegAdd = new Common.RegisterAddress();
             RegAdd.HightAddress = 0x0200;
             RegAdd.LowAddress = 0x0104;
 

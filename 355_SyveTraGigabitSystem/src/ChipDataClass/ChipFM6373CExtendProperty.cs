@@ -37,8 +37,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // The level is stored inverted: level = 15 - field. Level 3 is written as 12. Only
             // 0-15 round-trips.
-            get { return (byte)(0xF - SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[24], 3, 0)); }
-            set { RegValue[24] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[24], 3, 0, (ushort)(0xF - value)); }
+            get { return (byte)(0xF - UShortOperation.GetBitsValue(RegValue[24], 3, 0)); }
+            set { RegValue[24] = UShortOperation.SetBitsValue(RegValue[24], 3, 0, (ushort)(0xF - value)); }
         }
 
         /// <summary>
@@ -47,8 +47,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte ShadowEliminationTime
         {
             // Register 9 holds a different field, bits 3-0, which ShadowBeginEliminationTime uses.
-            get { return (byte)(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[7], 3, 0)); }
-            set { RegValue[7] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[7], 3, 0, (ushort)value); }
+            get { return (byte)(UShortOperation.GetBitsValue(RegValue[7], 3, 0)); }
+            set { RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 3, 0, (ushort)value); }
         }
         
         /// <summary>
@@ -59,11 +59,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A 4-bit value split across two registers. Bit 3 goes to register 18 bit 4, and bits
             // 2-0 go to register 19 bits 7-5. Example: 11 (1011b) writes 1 and 3, and reads back
             // as 1*8+3 = 11.
-            get {   return (byte)(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[18], 4, 4) * 8 + SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[19], 7, 5)); }
+            get {   return (byte)(UShortOperation.GetBitsValue(RegValue[18], 4, 4) * 8 + UShortOperation.GetBitsValue(RegValue[19], 7, 5)); }
             set
             {
-                RegValue[18] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[18], 4, 4, (ushort)((value & 0x8) >> 3));
-                RegValue[19] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[19], 7, 5, (ushort)(value & 0x7)); 
+                RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 4, 4, (ushort)((value & 0x8) >> 3));
+                RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], 7, 5, (ushort)(value & 0x7)); 
             }
         }
         
@@ -74,8 +74,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Bits 3-0 of register 8 are also the low bits of
             // TheFirstLineSlantsDarkCompensationTime, so writing either one changes the other.
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[8], 3, 0); }
-            set { RegValue[8] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[8], 3, 0, (ushort)value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[8], 3, 0); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 3, 0, (ushort)value); }
         }
        
         /// <summary>
@@ -83,8 +83,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte LowGrayDisplayEnhance
         {
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[29], 2, 0); }
-            set { RegValue[29] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[29], 2, 0, (ushort)value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[29], 2, 0); }
+            set { RegValue[29] = UShortOperation.SetBitsValue(RegValue[29], 2, 0, (ushort)value); }
         }
 
         /// <summary>
@@ -93,8 +93,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool LowGrayDisplayEnhanceCheckbox
         {
             // Register 9 bit 4. Bits 3-0 of the same word belong to ShadowBeginEliminationTime.
-            get { return (SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[9], 4, 4) > 0); }
-            set { RegValue[9] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[9], 4, 4, (ushort)(value ? 1 : 0)); }
+            get { return (UShortOperation.GetBitsValue(RegValue[9], 4, 4) > 0); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 4, (ushort)(value ? 1 : 0)); }
         }
         
         /// <summary>
@@ -103,8 +103,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte CouplingOptimizationGrade
         {
             // Takes the whole low byte of register 6.
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[6], 7, 0); }
-            set { RegValue[6] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[6], 7, 0, (ushort)(value)); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[6], 7, 0); }
+            set { RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, (ushort)(value)); }
         }
        
         /// <summary>
@@ -112,8 +112,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte CouplingStrengthAdjust
         {
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[26], 3, 0); }
-            set { RegValue[26] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[26], 3, 0, (ushort)value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[26], 3, 0); }
+            set { RegValue[26] = UShortOperation.SetBitsValue(RegValue[26], 3, 0, (ushort)value); }
         }
         
         /// <summary>
@@ -122,8 +122,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool EnableCouplingToAdjust
         {
             // Register 25 bit 5. Bits 3-0 of the same word are DarkBlockCouplingOptimization.
-            get { return (SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[25], 5, 5) > 0); }
-            set { RegValue[25] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[25], 5, 5, (ushort)(value?1 : 0)); }
+            get { return (UShortOperation.GetBitsValue(RegValue[25], 5, 5) > 0); }
+            set { RegValue[25] = UShortOperation.SetBitsValue(RegValue[25], 5, 5, (ushort)(value?1 : 0)); }
         }
         
         /// <summary>
@@ -131,8 +131,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte DarkBlockCouplingOptimization
         {
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[25], 3, 0); }
-            set { RegValue[25] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[25], 3, 0, (ushort)value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[25], 3, 0); }
+            set { RegValue[25] = UShortOperation.SetBitsValue(RegValue[25], 3, 0, (ushort)value); }
         }
 
         /// <summary>
@@ -142,8 +142,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // OpenSpeed, QuickTurnOff and ConstantCurrentInflectionPoint are single bits 6, 4 and
             // 2 of register 23. Only 0 and 1 are meaningful.
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[23], 6, 6); }
-            set { RegValue[23] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[23], 6, 6, (ushort)value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[23], 6, 6); }
+            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 6, 6, (ushort)value); }
         }
 
        /// <summary>
@@ -151,8 +151,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
        public byte QuickTurnOff
         {
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[23], 4, 4); }
-            set { RegValue[23] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[23], 4, 4, (ushort)value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[23], 4, 4); }
+            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 4, 4, (ushort)value); }
         }
         
         /// <summary>
@@ -160,8 +160,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool UnderGhost
         {
-            get { return (SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[19], 0, 0) > 0); }
-            set { RegValue[19] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[19], 0, 0, (ushort)(value ? 1 : 0)); }
+            get { return (UShortOperation.GetBitsValue(RegValue[19], 0, 0) > 0); }
+            set { RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], 0, 0, (ushort)(value ? 1 : 0)); }
         }
         
         /// <summary>
@@ -169,8 +169,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte ConstantCurrentInflectionPoint
         {
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[23], 2, 2); }
-            set { RegValue[23] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[23], 2, 2, (ushort)value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[23], 2, 2); }
+            set { RegValue[23] = UShortOperation.SetBitsValue(RegValue[23], 2, 2, (ushort)value); }
         }
         
         /// <summary>
@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     val = 1;
                 }
-                RegValue[13] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[13], 4, 4, val), 2, 2, val);
+                RegValue[13] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[13], 4, 4, val), 2, 2, val);
 
             }
         }
@@ -199,8 +199,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public bool EnableToRemoveBadPoints
         {
-            get { return (SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[16], 1, 1) > 0); }
-            set { RegValue[16] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[16], 1, 1, (ushort)(value ? 1 : 0)); }
+            get { return (UShortOperation.GetBitsValue(RegValue[16], 1, 1) > 0); }
+            set { RegValue[16] = UShortOperation.SetBitsValue(RegValue[16], 1, 1, (ushort)(value ? 1 : 0)); }
         }
 
         /// <summary>
@@ -211,8 +211,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The gain has a gap in its register coding. Gain 0-85 maps to 42-127, and gain 86-171
             // maps to 170-255. Example: 100 is written as 184 and reads back as 100. Register
             // values below 42 read as 0.
-            get { return (byte)this.RegValueToCurrentGain(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[22], 7, 0)); }
-            set { RegValue[22] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[22], 7, 0, this.CurrentGainToRegValue(value)); }
+            get { return (byte)this.RegValueToCurrentGain(UShortOperation.GetBitsValue(RegValue[22], 7, 0)); }
+            set { RegValue[22] = UShortOperation.SetBitsValue(RegValue[22], 7, 0, this.CurrentGainToRegValue(value)); }
         }
 
         private ushort CurrentGainToRegValue(ushort gain)
@@ -263,8 +263,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte TheFirstLineSlantsDarkCompensationTime
         {
             // Bits 4-0 of register 8 overlap PreChargeTime's bits 3-0.
-            get { return (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[8], 4, 0); }
-            set { RegValue[8] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[8], 4, 0, (ushort)value); }
+            get { return (byte)UShortOperation.GetBitsValue(RegValue[8], 4, 0); }
+            set { RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 0, (ushort)value); }
         }
         
         /// <summary>
@@ -272,8 +272,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public byte ShadowBeginEliminationTime
         {
-            get { return (byte)(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[9], 3, 0) ); }
-            set { RegValue[9] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[9], 3, 0, (ushort)value); }
+            get { return (byte)(UShortOperation.GetBitsValue(RegValue[9], 3, 0) ); }
+            set { RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 3, 0, (ushort)value); }
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The field stores the scan count minus 1, and the ScanType value is that count.
                 // Counts that are not defined in the enum read as t1.
-                int tempValue = SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[0], 5, 0)+1;
+                int tempValue = UShortOperation.GetBitsValue(RegValue[0], 5, 0)+1;
                 SyveTra.GigabitSystem.Common.ScanType scanType = SyveTra.GigabitSystem.Common.ScanType.t1;
 
                 if (Enum.IsDefined(typeof(SyveTra.GigabitSystem.Common.ScanType), tempValue))
@@ -296,7 +296,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                RegValue[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[0], 5, 0, (ushort)((int)value - 1));
+                RegValue[0] = UShortOperation.SetBitsValue(RegValue[0], 5, 0, (ushort)((int)value - 1));
             }
         }
         
@@ -305,10 +305,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public ushort RefreshTheNumberOfClusters
         {
-            get { return (ushort)(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[1], 6, 0) + 1); }
+            get { return (ushort)(UShortOperation.GetBitsValue(RegValue[1], 6, 0) + 1); }
             // The field stores the count minus 1. Counts above 128 are clamped to 128, so 1-128
             // maps to 0-127.
-            set { RegValue[1] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[1], 6, 0, (ushort)((value <= 128 ? value : 128) - 1)); }
+            set { RegValue[1] = UShortOperation.SetBitsValue(RegValue[1], 6, 0, (ushort)((value <= 128 ? value : 128) - 1)); }
         }
 
         /// <summary>
@@ -317,8 +317,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte SubFields
         {
             // Takes the whole low byte of register 5.
-            get { return (byte)(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RegValue[5], 7, 0)); }
-            set { RegValue[5] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RegValue[5], 7, 0, (ushort)value); }
+            get { return (byte)(UShortOperation.GetBitsValue(RegValue[5], 7, 0)); }
+            set { RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, (ushort)value); }
         }
 
         #region implement from ICopyable

@@ -435,7 +435,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //增益值通过发送特定寄存器组数据实现
             RegisterCmdInfo cmdInfo = new RegisterCmdInfo()
             {
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress = 0x0

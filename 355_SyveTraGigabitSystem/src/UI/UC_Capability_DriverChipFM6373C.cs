@@ -15,6 +15,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// FM6373C驱动IC扫描板能力设置类
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_DriverChipFM6373C : UC_Capability_Base, ICapabilityUserControl
     {
         #region 构造函数和析构函数
@@ -367,7 +368,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 label_BrightEcyValue.Text = (greenBrightUtilizationRate * 100).ToString("f2") + "%";
 
-                _scanBdProperty.GrayDepth = commonCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty);
+                _scanBdProperty.GrayDepth = commonCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _scanBdProperty.GclkNumPerScan);
                 numTextBox_GrayScale.Text = _scanBdProperty.GrayDepth.ToString();
 
                 // This overwrites the gray depth text set just above with the 18-bit adjusted

@@ -13,6 +13,7 @@ namespace SyveTra.GigabitSystem.UI
     using System.Collections.Generic;
     using System.Drawing;
 
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_FM6373CExtend : UC_ChipExtendBase
     {
         /// <summary>
@@ -618,7 +619,7 @@ namespace SyveTra.GigabitSystem.UI
             // The 180s are only starting values for the ref arguments. What gets stored is
             // whatever GetCurrentGain leaves in them.
             int nRed = 180, nGreen = 180, nBlue = 180;
-            this.uC_ChipCurrentGain1.GetCurrentGain(ref nRed, ref nGreen, ref nBlue);
+            this.uC_ChipCurrentGain1.GetCurrentGain(out nRed, out nGreen, out nBlue);
             _chipExtendProperty.RedGain = nRed;
             _chipExtendProperty.GreenGain = nGreen;
             _chipExtendProperty.BlueGain = nBlue;
@@ -703,7 +704,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strWarnInfo = string.Empty;
                 // Success needs all three checks. Any failure shows the same message whatever the
                 // tag, and a success with an unknown tag shows nothing.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK) && (e.Request.PackResult == PackageResults.OK))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK) && (e.Request.PackResult == PackageResults.ok))
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

@@ -146,5 +146,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Param_Cal = 0x2D00,
         // The MBI5264 plug-in's (371) group for its gain block, the first-group registers it sends.
         GROUP_ID4_PARA = FirstGroup,
+        // Name the FM6373C plug-in (355) gives its register block (the special group at 0x1B000000).
+        Type_FM6303_6323_6341_7XXX = SpecialGroup,
     }
 }
