@@ -939,6 +939,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICND2210 = Chip_ICND2210, Icnd2210 = Chip_ICND2210, _2210 = Chip_ICND2210, ICND2159 = Chip_ICND2159;
         public static readonly ChipType ICND2210OEM = new ChipType(0x3300);
         public static readonly ChipType ICND2157 = new ChipType(0x3301);
+        // Names the SM16369 plug-in (363) uses for its chip and the ICND2055; the ICND2053E has no code in the tree (0x3300 block).
+        public static readonly ChipType SM16369 = Chip_SM16369, CT_SM16369 = Chip_SM16369, ChipSM16369RGBV = Chip_SM16369, CHIP_SM16369 = Chip_SM16369;
+        public static readonly ChipType CHIP_ICND2055 = Chip_ICND2055;
+        public static readonly ChipType CHIP_ICND2053E = new ChipType(0x3302);
         #endregion
 
         #region 重载

@@ -248,6 +248,8 @@ namespace SyveTra.GigabitSystem.Common
         Blue = 0x2200,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         CFG_205_7 = 0x3300,
+        // Name the SM16369 plug-in (363) uses for the low range.
+        Low = CurrentRange1,
     }
 
     [Serializable]
@@ -324,6 +326,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = ChipCfgCurrentRisingTimeNormal,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         EnhanceDelay125ns = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        Middle = 0x3301,
     }
 
     [Serializable]
@@ -391,6 +395,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalOperatingMode = Normal,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         StandardRefresh = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        None = 0x3301,
     }
 
     [Serializable]
@@ -805,5 +811,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: left to right is the horizontal direction; right to left, which its shift-unit count tells apart from it, has no code in the tree (0x2200 block).
         LeftToRightByUp = LeftToRight,
         RightToLeftByUp = 0x2200,
+        // Name the SM16369 plug-in (363) uses for data running left to right.
+        DDT_LeaveToRight = Horizontal,
     }
 }

@@ -318,6 +318,9 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
         Right = LeftRight,
         Left = RightLeft,
+        // Names the SM16369 plug-in (363) uses for left-to-right and right-to-left cascading.
+        LToR = LeftRight,
+        RToL = RightLeft,
     }
 
     /// <summary>
@@ -539,6 +542,8 @@ namespace SyveTra.GigabitSystem.Common
         Independent = 0x2200,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         S1 = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        A = 0x3301,
     }
 
     /// <summary>
@@ -1395,6 +1400,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the FM6373C plug-in (355) uses for the first and last scan counts it takes (static and 1/64).
         t1 = Scan_static,
         t64 = Scan_64,
+        // Name the SM16369 plug-in (363) uses for 1/64 scan.
+        ScanType_64 = Scan_64,
     };
 
     /// <summary>
@@ -1465,6 +1472,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
         LowValid = LowEnable,
         MulExist = 0x2000,
+        // Name the SM16369 plug-in (363) uses for the low-enabled OE.
+        Low = LowEnable,
     }
 
     /// <summary>
@@ -1792,6 +1801,9 @@ namespace SyveTra.GigabitSystem.Common
         Sdt_1415_6 = 0x3301,
         // The RGB-to-W drive of the FM6373C plug-in (355): its shift count is times the serial colours; no code in the tree (0x3300 block).
         RGBToW = 0x3302,
+        // Names the SM16369 plug-in (363) uses; its RGB-common drive (32 logical groups) and its Convex16 drive (shift count times the serial colours) have no code in the tree (0x3300 block).
+        RGBCommonly = 0x3303,
+        ST_Convex16 = 0x3304,
     }
 
     /// <summary>
@@ -2401,6 +2413,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         GLClock = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        A = 0x3301,
     }
 
     /// <summary>

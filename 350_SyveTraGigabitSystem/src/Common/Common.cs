@@ -504,6 +504,17 @@ namespace SyveTra.GigabitSystem.Common
         AS_NolmalModule = 0x3300,
         AS_PointSet = 0x3301,
         AS_LineSet = 0x3302,
+        // Steps the SM16369 wizard (363) walks through (NormalModelSelected, PictureGrayCalculate, ScanBoardDefaultContent,
+        // CalculateLightTimeAndPartition, BrightnessAndRGB, OENegationAndDataNegation, ScanCodeAndTranslateCode; FillScanBoardDefaultContent
+        // after any other): no codes in the tree (0x3300 block).
+        FillScanBoardDefaultContent = 0x3310,
+        NormalModelSelected = 0x3311,
+        PictureGrayCalculate = 0x3312,
+        ScanBoardDefaultContent = 0x3313,
+        CalculateLightTimeAndPartition = 0x3314,
+        BrightnessAndRGB = 0x3315,
+        OENegationAndDataNegation = 0x3316,
+        ScanCodeAndTranslateCode = 0x3317,
     }
 
     /// <summary>

@@ -69,5 +69,7 @@ namespace SyveTra.GigabitSystem.Common
         OnlyPartProper = 0x2004,
         // The MBI5264 plug-in's (371) name for the manual mode.
         Manual = ManualMode,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        Hardware = 0x3300,
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.Common.ChipCalculate;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Files;
@@ -435,7 +434,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             bool isNornalModule = param.IsNornalModule;
             // Channel count per chip is taken from the SM16369 info and is used only for irregular
             // modules.
-            ChipInfo chipInfo = new ChipSM16369Info();
+            ChipInfoBase chipInfo = new ChipSM16369Info();
             int scanType = Convert.ToInt32(param.ScanType);
             int chipLinkNum = chipInfo.ChannelNumPerChip;
             int tablePointNum = param.DriverNumPerColor;  

@@ -447,7 +447,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 new RegisterCmdInfo()
                 {
-                    Address = new RegisterAddress() 
+                    Address = new ChipCommonData.RegisterAddress() 
                     {
                         HightAddress = 6912,
                         LowAddress = 0

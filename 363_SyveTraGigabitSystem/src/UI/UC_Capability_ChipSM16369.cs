@@ -2466,7 +2466,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="maxValue">可设置的控件最大值</param>
         /// <param name="realValue">保存到文件的实际值</param>
         /// <param name="isValidate">是否有效</param>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
         {
             // Outside the range, the limit is widened to the value itself so it can still be
             // shown, the control turns red and false is returned. Inside the range, the limits are
@@ -2636,7 +2636,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="maxValue"></param>
         /// <param name="realValue"></param>
         /// <param name="isValidate"></param>
-        private void SetControlValueRange(Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
+        private void SetControlValueRange(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
         {
             // Always reports valid and never touches Value. When min is above max, both become
             // max, or both become min if max is negative. For example, 21..19 gives 19..19 and

@@ -413,7 +413,7 @@ namespace SyveTra.GigabitSystem.UI
             extendProperty.CurrentGainGrade = (byte)(numericUpDown_CurrentGainGrade.Value);
 
             //电流增益
-            uC_ChipCurrentGain1.GetCurrentGain(ref tempRedGain, ref tempGreenGain, ref tempBlueGain);
+            uC_ChipCurrentGain1.GetCurrentGain(out tempRedGain, out tempGreenGain, out tempBlueGain);
 
             extendProperty.RedGain = tempRedGain;
             extendProperty.GreenGain = tempGreenGain;
@@ -615,7 +615,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 string strResult = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)//发送成功
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)//发送成功
                 {
                     if (e.Request.Tag == "WriteRegistorData")
                     {
@@ -652,7 +652,7 @@ namespace SyveTra.GigabitSystem.UI
                         CustomTransform.Delay(100, 5);
                         int tempRedGain = 0; int tempGreenGain = 0; int tempBlueGain = 0;
                         //电流增益
-                        uC_ChipCurrentGain1.GetCurrentGain(ref tempRedGain, ref tempGreenGain, ref tempBlueGain);
+                        uC_ChipCurrentGain1.GetCurrentGain(out tempRedGain, out tempGreenGain, out tempBlueGain);
 
                         _extendProperty.RedGain = tempRedGain;
                         _extendProperty.GreenGain = tempGreenGain;

@@ -148,5 +148,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_ID4_PARA = FirstGroup,
         // Name the FM6373C plug-in (355) gives its register block (the special group at 0x1B000000).
         Type_FM6303_6323_6341_7XXX = SpecialGroup,
+        // Name the SM16369 plug-in (363) gives its register block (the special group at 0x1B000000).
+        ParamaterTable = SpecialGroup,
     }
 }
