@@ -1078,5 +1078,10 @@ namespace SyveTra.GigabitSystem.Common
         NormalDecode2V1 = 0x2500,
         // Names the ICND2165 chip part (311) uses for a member of every decode chip; no code for it in the tree (0x3200 block) (DecodeType names are read back as text, so no second name).
         AllDecodeChip = 0x3200,
+        // Decodes the ICND2210 chip page (343) names; the tree gives no code for them (0x3300 block, no second names).
+        ICND2210_CODE11_ = 0x3300,
+        ICND2210_CODE8_ = 0x3301,
+        ICND2153_ = 0x3302,
+        ICND2157_ = 0x3303,
     }
 }

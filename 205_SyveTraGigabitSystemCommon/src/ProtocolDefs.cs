@@ -256,6 +256,10 @@ namespace SyveTra.GigabitSystem.Common
         Max2700 = 0x2F00,
         // Name the SM16380SH chip part (289) uses for the default range.
         Default = RangeDefault,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        CFG_205_7 = 0x3300,
+        // Name the SM16369 plug-in (363) uses for the low range.
+        Low = CurrentRange1,
     }
 
     [Serializable]
@@ -336,6 +340,10 @@ namespace SyveTra.GigabitSystem.Common
         Time140ns = 0x2F00,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         CCRT_SMOOTH = 0x3201,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        EnhanceDelay125ns = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        Middle = 0x3301,
     }
 
     [Serializable]
@@ -409,6 +417,10 @@ namespace SyveTra.GigabitSystem.Common
         AUTO = 0x2F00,
         // Names the ICND2165 chip part (311) uses.
         INVALID = Unknown,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        StandardRefresh = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        None = 0x3301,
     }
 
     [Serializable]
@@ -516,6 +528,8 @@ namespace SyveTra.GigabitSystem.Common
         UseHardwareCoefficient = ScanBoardFlash,
         // Names the ICND2165 chip part (311) uses for the coefficients inside the chip.
         CST_2165_INNER = FromChip,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        FromICoefRegister = 0x3300,
     }
 
     public enum CommonIrCabinetType
@@ -617,6 +631,8 @@ namespace SyveTra.GigabitSystem.Common
         MODE_UNKNOWOK = None,
         // Name the CX5720 chip part (236) uses for a plain (not a common irregular) cabinet.
         NormalScreen = None,
+        // Name the FM6373C plug-in (355) gives the no-common-cabinet mode (as InValid).
+        CommonIrCabinetTypeInvalid = None,
     }
 
     [Serializable]
@@ -845,5 +861,7 @@ namespace SyveTra.GigabitSystem.Common
         DataInLeftToRight = Horizontal,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         HIGH_PRIOR = 0x3200,
+        // Name the SM16369 plug-in (363) uses for data running left to right.
+        DDT_LeaveToRight = Horizontal,
     }
 }

@@ -343,6 +343,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2165 chip part (311) uses.
         CASCADE_DOWN = UpDown,
         CASCADE_UP = DownUp,
+        // Names the SM16369 plug-in (363) uses for left-to-right and right-to-left cascading.
+        LToR = LeftRight,
+        RToL = RightLeft,
     }
 
     /// <summary>
@@ -576,6 +579,10 @@ namespace SyveTra.GigabitSystem.Common
         GrayTypeNormal = Normallight,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         GRAY_14BIT_MULTIPLE_FIELD = 0x3200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        S1 = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        A = 0x3301,
     }
 
     /// <summary>
@@ -1459,6 +1466,13 @@ namespace SyveTra.GigabitSystem.Common
         scan1_1 = Scan_static,
         Scan1619 = 0x3201,
         Scan138 = 0x3202,
+        // The scan type the ICND2210 pages (343) fix the row blanking for; no code in the tree (0x3300 block).
+        ePFull = 0x3300,
+        // Names the FM6373C plug-in (355) uses for the first and last scan counts it takes (static and 1/64).
+        t1 = Scan_static,
+        t64 = Scan_64,
+        // Name the SM16369 plug-in (363) uses for 1/64 scan.
+        ScanType_64 = Scan_64,
     };
 
     /// <summary>
@@ -1539,6 +1553,8 @@ namespace SyveTra.GigabitSystem.Common
         LatchSignalLow = LowEnable,
         // The SM16380SH chip part's (289) highest-brightness OE polarity; no code for it in the tree (0x2F00 block).
         OEPolarityTypeZuiGaoLiang = 0x2F00,
+        // Name the SM16369 plug-in (363) uses for the low-enabled OE.
+        Low = LowEnable,
     }
 
     /// <summary>
@@ -1898,6 +1914,13 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         DT_DRIVERCHIP_NEW = 0x3200,
         DoubleGroupCascadedBit128 = 0x3201,
+        // The drive of the ICND2210 plug-in (343) whose shift count is times the serial colours; no code in the tree (0x3300 block).
+        Sdt_1415_6 = 0x3301,
+        // The RGB-to-W drive of the FM6373C plug-in (355): its shift count is times the serial colours; no code in the tree (0x3300 block).
+        RGBToW = 0x3302,
+        // Names the SM16369 plug-in (363) uses; its RGB-common drive (32 logical groups) and its Convex16 drive (shift count times the serial colours) have no code in the tree (0x3300 block).
+        RGBCommonly = 0x3303,
+        ST_Convex16 = 0x3304,
     }
 
     /// <summary>
@@ -2515,6 +2538,10 @@ namespace SyveTra.GigabitSystem.Common
         GrayRealizeNormal = Traditional,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         GRT_DCLCK = 0x3201,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        GLClock = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        A = 0x3301,
     }
 
     /// <summary>
@@ -3953,6 +3980,8 @@ namespace SyveTra.GigabitSystem.Common
         ZhongSu = Medium,
         // Names the ICND2165 chip part (311) uses.
         DCAT_NORMAL_SPEED = Normal,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        EnhanceDelay125ns = 0x3300,
     }
 
     /// <summary>
@@ -4111,6 +4140,8 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayQuery_HughGWay = 0x2F01,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         DIRECT = 0x3200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        QueryUseOld = 0x3300,
     }
 
     /// <summary>
@@ -4153,6 +4184,8 @@ namespace SyveTra.GigabitSystem.Common
         RUNNING_REG_CONFIG = All, // 347
         // Name the TBS3268 chip part (153) uses for the M5 register configuration.
         mode5 = REGCONFIG_M5,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        TwoGroup = 0x3300,
     }
 
     /// <summary>
@@ -4228,6 +4261,8 @@ namespace SyveTra.GigabitSystem.Common
         RtNone = R_360,
         // Names the ICND2165 chip part (311) uses.
         ROTATE_0 = R_360,
+        // Name the FM6373C plug-in (355) uses for a quarter turn.
+        RotateAngle90 = R_90,
     }
 
     /// <summary>

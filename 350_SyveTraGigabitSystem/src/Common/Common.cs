@@ -559,6 +559,27 @@ namespace SyveTra.GigabitSystem.Common
         DATAGROUP_OUTPUT_MODE = 0x3206,
         DATAGROUP_SEQUENCE = 0x3207,
         CORCASCADE_LINK = 0x3208,
+        // Steps the FM6373C wizard (355) walks through (NolmalModule, ScanType, PointDistribute, PointSet, LineSet, RGB, DataGroup, then SetEnd):
+        // second names for the new-chip steps where one matches; the module, point and line steps have no code in the tree (0x3300 block).
+        AS_ScanType = New_ScanType,
+        AS_PointDistribute = New_PointDistribute,
+        AS_RGB = New_RGBMapping,
+        AS_DataGroup = New_DataGroup,
+        AS_SetEnd = New_Complete,
+        AS_NolmalModule = 0x3300,
+        AS_PointSet = 0x3301,
+        AS_LineSet = 0x3302,
+        // Steps the SM16369 wizard (363) walks through (NormalModelSelected, PictureGrayCalculate, ScanBoardDefaultContent,
+        // CalculateLightTimeAndPartition, BrightnessAndRGB, OENegationAndDataNegation, ScanCodeAndTranslateCode; FillScanBoardDefaultContent
+        // after any other): no codes in the tree (0x3300 block).
+        FillScanBoardDefaultContent = 0x3310,
+        NormalModelSelected = 0x3311,
+        PictureGrayCalculate = 0x3312,
+        ScanBoardDefaultContent = 0x3313,
+        CalculateLightTimeAndPartition = 0x3314,
+        BrightnessAndRGB = 0x3315,
+        OENegationAndDataNegation = 0x3316,
+        ScanCodeAndTranslateCode = 0x3317,
     }
 
     /// <summary>

@@ -79,5 +79,7 @@ namespace SyveTra.GigabitSystem.Common
         // Modes the MBI5251 chip part (285) runs in (its DM gamma and local run); no code for them in the tree (0x2F00 block).
         DM_GAMMA = 0x2F00,
         LocalRun = 0x2F01,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        Hardware = 0x3300,
     }
 }

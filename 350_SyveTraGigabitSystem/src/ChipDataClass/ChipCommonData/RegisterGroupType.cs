@@ -161,5 +161,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialRGBGroup = SpecialGroup,
         // Name the MBI5251 chip part (285) uses for the first group.
         FirstGruop = FirstGroup,
+        // Name the FM6373C plug-in (355) gives its register block (the special group at 0x1B000000).
+        Type_FM6303_6323_6341_7XXX = SpecialGroup,
+        // Name the SM16369 plug-in (363) gives its register block (the special group at 0x1B000000).
+        ParamaterTable = SpecialGroup,
     }
 }
