@@ -1903,8 +1903,7 @@ namespace SyveTra.GigabitSystem.Common
         ConventionMono = 0x2900,
         // Name the DP3265 series chip part (227) uses for the drive whose shift count scales with the serial colour count.
         SDTW = Serial,
-        // Names the MBI5251 chip part (285) uses: the normal (parallel) drive, and its serial-colour, LED and shifted-scan drives (the serial colours share the shift units).
-        Normal = Concurrent,
+        // Names the MBI5251 chip part (285) uses (with Normal above, the parallel drive): its serial-colour, LED and shifted-scan drives (the serial colours share the shift units).
         SerialColorDot = Serial,
         LED = Serial,
         ShiftedScanning = Serial,
