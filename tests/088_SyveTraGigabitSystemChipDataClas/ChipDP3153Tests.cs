@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using Tests.LCTCommandManager;
+using Nova.Windows.Forms;
 using Xunit;
 
 namespace Tests.ChipDP3153
@@ -24,15 +25,34 @@ namespace Tests.ChipDP3153
         {
             var proxy = new AckProxy("COM3");
             var page = new UC_DP3153Extend { ServerProxy = proxy, SelectedPortName = "COM3", ScanBdProp = new ScanBoardProperty { ChipPropey = Chip() } };
+            string shown = null;
             using (var form = new Form())
+            using (var closer = new Timer { Interval = 50 })
             {
+                // The register group's reply comes back on the proxy's thread and is reported in a message box.
+                closer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.OfType<CustomMessageBox>().FirstOrDefault(b => b.Visible);
+                    if (box == null)
+                        return;
+                    shown = box.Controls.Find("lblMessage", true).Single().Text;
+                    box.Close();
+                };
                 form.Controls.Add(page);
                 form.Show();
+                closer.Start();
                 ((NumericUpDown)page.GetType().GetField("numericUpDown_REliminateShadowLevel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Value = 5;
                 page.GetType().GetMethod("crystalButton_SewndData_Click", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(page, new object[] { null, EventArgs.Empty });
+                for (int i = 0; i < 200 && shown == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
                 form.Close();
             }
+
+            Assert.Equal("发送成功！", shown);
 
             Assert.Equal(new uint[] { 0x020000F5, 0x1B000000 }, proxy.Writes.Select(AckProxy.Address).ToArray());
             // The default gain 191 (register 6) goes out as 191 / 4 with the constant 8 after each colour.
