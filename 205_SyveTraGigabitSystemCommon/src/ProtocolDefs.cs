@@ -795,5 +795,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: left to right is the horizontal direction; right to left, which its shift-unit count tells apart from it, has no code in the tree (0x2200 block).
         LeftToRightByUp = LeftToRight,
         RightToLeftByUp = 0x2200,
+        // Name the SM16380 chip part (058) uses: data run along X (the shift count is width / module width).
+        X_Direction = Horizontal,
     }
 }

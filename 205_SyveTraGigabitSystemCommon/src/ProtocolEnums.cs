@@ -1398,6 +1398,8 @@ namespace SyveTra.GigabitSystem.Common
         ScanType8S = Scan_8,
         ScanType12S = Scan_12,
         ScanType16S = Scan_16,
+        // Name the SM16380 capability page (058) uses for the 12 scan.
+        Scan12 = Scan_12,
     };
 
     /// <summary>
@@ -1796,6 +1798,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = Concurrent,
         HD_A = Serial,
         HD_B = 0x2500,
+        // Name the SM16380 chip part (058) uses for the drive whose serial colours are shifted in turn.
+        Series_Way = Serial,
     }
 
     /// <summary>
@@ -4002,6 +4006,8 @@ namespace SyveTra.GigabitSystem.Common
         // Register configuration modes the parameter writers of 025 test; no code in the tree (numbered apart)
         Freq_Frame_Mode = 0x2000,
         M25Series = 0x2001,
+        // Name the SM16380 chip part (058) uses (registers written over two addresses); no code for it in the tree (0x2500 block).
+        TwoAddress = 0x2500,
     }
 
     /// <summary>

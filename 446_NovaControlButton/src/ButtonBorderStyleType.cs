@@ -41,5 +41,8 @@ namespace Nova.Control.Button
         BUTTON_BORDER_NORMAL = Raise,
         OnlyBorder = Groove,
         BUTTON_BORDER_SUNKEN = Groove,
+        // Names the SM16380 extend page (058) uses: the unselected gamma buttons raised, the chosen one pressed.
+        LineBorderWithDropdownShadow = Raise,
+        LineBorder = Groove,
     }
 }

@@ -944,7 +944,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 { 
                      // The whole 56-byte special group goes in one command, at the address given
                      // by SpecialRegisterAddr.
-                     Address = new RegisterAddress{ HightAddress = (ushort)0x1B00, LowAddress = (ushort)0x0000},
+                     Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress{ HightAddress = (ushort)0x1B00, LowAddress = (ushort)0x0000},
                      RegisterData = GetSpecialGroupBytes(),
                      RegisterType = RegisterGroupType.Correction
                 }
@@ -964,7 +964,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 { 
                    ReadParamDataLength = SpecialDataLen,
-                   Address = new RegisterAddress{ HightAddress = (ushort)0x1B00, LowAddress = (ushort)0x0000}
+                   Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress{ HightAddress = (ushort)0x1B00, LowAddress = (ushort)0x0000}
                 }
             };
 
@@ -973,6 +973,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #endregion
     }
 
+#if CHIPSM16380EXTENDPROPERTY_COPY
+    // A shorter repeat of ChipSM16380ExtendProperty (ChipSM16380ExtendProperty.cs is the built copy).
     /// <summary>
     /// 芯片SM16380Extend配置
     /// </summary>
@@ -1013,4 +1015,5 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             return true;
         }
     }
+#endif
 }

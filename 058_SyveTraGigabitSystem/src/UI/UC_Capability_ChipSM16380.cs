@@ -875,7 +875,7 @@ namespace SyveTra.GigabitSystem.UI
         /// value fits. isValidate is false only when it does not fit; other control types leave it
         /// true.
         /// </summary>
-        void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
+        void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
         {
             isValidate = true;
             if (ctrl is NumericUpDown)

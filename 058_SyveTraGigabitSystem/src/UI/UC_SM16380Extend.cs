@@ -438,7 +438,7 @@ namespace SyveTra.GigabitSystem.UI
             extendProperty.CurrentGainGrade = (byte)numericUpDown_CurrentGainGrade.Value;
 
             //红蓝绿CHIP电流
-            uC_ChipCurrentGain1.GetCurrentGain(ref r, ref g, ref b);
+            uC_ChipCurrentGain1.GetCurrentGain(out r, out g, out b);
             extendProperty.RedGain = r;
             extendProperty.GreenGain = g;
             extendProperty.BlueGain = b;
@@ -1110,7 +1110,7 @@ namespace SyveTra.GigabitSystem.UI
                 // "RecoverCurrentGain". That completion shows the final message. Other tags,
                 // "SetRedGammaTable" included, show nothing on success. Any failure shows the
                 // generic failure message whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "WriteRegistorData")
                     {
@@ -1140,7 +1140,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SyveTra.GigabitSystem.Common.CustomTransform.Delay(100, 5);
                         //电流值变化以后，保存父类中的电流,把子类中的保存到父类
-                        uC_ChipCurrentGain1.GetCurrentGain(ref r, ref g, ref b);
+                        uC_ChipCurrentGain1.GetCurrentGain(out r, out g, out b);
                         this._extendProperty.RedGain = r;
                         this._extendProperty.GreenGain = g;
                         this._extendProperty.BlueGain = b;
@@ -1210,7 +1210,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                             // Any one of these three results counts as success.
                                                                             // This is looser than CompleteRequestSendExtendData,
                                                                             // which needs both AckCode 0 and PackResult Success.
-                                                                            if (resultArgs.Request.AckCode == 0 || resultArgs.Request.CommResult == CommResults.Success || resultArgs.Request.PackResult == PackageResults.Success)
+                                                                            if (resultArgs.Request.AckCode == 0 || resultArgs.Request.CommResult == CommResults.Success || resultArgs.Request.PackResult == PackageResults.ok)
                                                                             {
                                                                                 isSuccess = true;
                                                                             }

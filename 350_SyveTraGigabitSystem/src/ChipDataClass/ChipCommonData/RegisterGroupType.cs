@@ -146,5 +146,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Param_Cal = 0x2D00,
         // The MBI5264 plug-in's (371) group for its gain block, the first-group registers it sends.
         GROUP_ID4_PARA = FirstGroup,
+        // Name the SM16380 chip part (058) uses for its register block sent at the special group's address (0x1B00/0).
+        Correction = SpecialGroup,
     }
 }
