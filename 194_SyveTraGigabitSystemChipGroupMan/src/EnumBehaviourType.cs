@@ -46,7 +46,19 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         BT_Template = UseTemplatePath,
         ReadPm = UseTemplatePath,
         BT_Construct = 0x2D00,
+        Construct = BT_Construct, // 347
         // The MBI5264 plug-in's (371) replacing behaviours (shown name, register defaults); no code in the tree, numbered apart (0x2200 block).
         WillBeReplaced = 0x2200,
+        // The SM16380SH group's (289) display-name behaviour, registered as 显示名称 and read back by its auto-set as Init; no code for it in the tree (0x2F00 block).
+        显示名称 = 0x2F00,
+        Init = 显示名称,
+        // Behaviours the ICND2165 chip part (311) registers (Cklw: the chip-name and fixed-value answers, BuildRegValues: the register-default chip name, CurrentsGainResolve) and the names it reads them back under (the pages' Layout and DeletedRow and the gain's ChipGain read the Cklw answers, the register defaults' SubBehavior the BuildRegValues one); no codes for them in the tree (0x3200 block).
+        Cklw = 0x3200,
+        BuildRegValues = 0x3201,
+        CurrentsGainResolve = 0x3202,
+        Layout = Cklw,
+        DeletedRow = Cklw,
+        ChipGain = Cklw,
+        SubBehavior = BuildRegValues,
     }
 }

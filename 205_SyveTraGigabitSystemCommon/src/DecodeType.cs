@@ -1076,5 +1076,12 @@ namespace SyveTra.GigabitSystem.Common
         DEC_6618_WY_OLD = 0x2D37,
         // The decode the ICND2100 capability page (042) shows its 9739 decode settings for; no code in the tree (0x2500 block).
         NormalDecode2V1 = 0x2500,
+        // Names the ICND2165 chip part (311) uses for a member of every decode chip; no code for it in the tree (0x3200 block) (DecodeType names are read back as text, so no second name).
+        AllDecodeChip = 0x3200,
+        // Decodes the ICND2210 chip page (343) names; the tree gives no code for them (0x3300 block, no second names).
+        ICND2210_CODE11_ = 0x3300,
+        ICND2210_CODE8_ = 0x3301,
+        ICND2153_ = 0x3302,
+        ICND2157_ = 0x3303,
     }
 }

@@ -81,6 +81,10 @@ namespace SyveTra.GigabitSystem.Common
         AutoAdjustFreqConfig_Color = 0x11,
         // Name the MBI5850 chip part (123) uses; no code for it was found, so it is numbered apart.
         GRB5上下调整 = 0x12,
+        // Name the ICND2169 chip part (347) gives the same 16-block table at 0x2D000000 as 210's.
+        AutoAdjustRefreshRateConfig = Global,
+        // Mode the ICND2165 (311, after the ICND2168 of 222) refresh-rate parameters use; no code for it in the tree (0x3200 block).
+        ByAllFreqParam = 0x3200,
     }
 
     [Serializable]
@@ -246,6 +250,16 @@ namespace SyveTra.GigabitSystem.Common
         StandardCurrent_0 = CurrentRange1,
         // The MBI5264 plug-in's (371) current range; no code in the tree, numbered apart (0x2200 block).
         Blue = 0x2200,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        NINE_STAGE_100_PERCNET = 0x3200,
+        // The MBI5251 chip part's (285) current range; no code for it in the tree (0x2F00 block).
+        Max2700 = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the default range.
+        Default = RangeDefault,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        CFG_205_7 = 0x3300,
+        // Name the SM16369 plug-in (363) uses for the low range.
+        Low = CurrentRange1,
     }
 
     [Serializable]
@@ -320,6 +334,16 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = CurrentRising1,
         // The MBI5264 plug-in's (371) name for the normal rising time.
         Normal = ChipCfgCurrentRisingTimeNormal,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        MODE_1BLACK_SCAN = 0x3200,
+        // The SM16380SH chip part's (289) 140 ns rising time; no code for it in the tree (0x2F00 block).
+        Time140ns = 0x2F00,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        CCRT_SMOOTH = 0x3201,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        EnhanceDelay125ns = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        Middle = 0x3301,
     }
 
     [Serializable]
@@ -385,6 +409,18 @@ namespace SyveTra.GigabitSystem.Common
         ExitSleep = 0x2D01,
         // The MBI5264 plug-in's (371) name for the normal mode.
         NormalOperatingMode = Normal,
+        // Names the HS3257 chip part (310) uses.
+        UNKNOWN = Unknown,
+        // The CX5720 auto-set default (236, display and maintenance); no code for it in the tree (numbered apart, 0x2900 block).
+        DisplayAndMaitain = 0x2900,
+        // The MBI5251 chip part's (285) automatic operating mode; no code for it in the tree (0x2F00 block).
+        AUTO = 0x2F00,
+        // Names the ICND2165 chip part (311) uses.
+        INVALID = Unknown,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        StandardRefresh = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        None = 0x3301,
     }
 
     [Serializable]
@@ -484,6 +520,16 @@ namespace SyveTra.GigabitSystem.Common
         DEFAULT = 0x2D01,
         // The MBI5264 plug-in's (371) coefficient source; no code in the tree, numbered apart (0x2200 block).
         Calibration = 0x2200,
+        // Names the HS3257 chip part (310) uses for the coefficient file.
+        BIN_FILE_PATH_NAME = Local,
+        // Name the CX5720 chip part (236) uses for coefficients from a local file.
+        FileCoefficient = Local,
+        // Name the SM16380SH chip part (289) uses for the coefficients kept in the hardware (the scan board's flash).
+        UseHardwareCoefficient = ScanBoardFlash,
+        // Names the ICND2165 chip part (311) uses for the coefficients inside the chip.
+        CST_2165_INNER = FromChip,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        FromICoefRegister = 0x3300,
     }
 
     public enum CommonIrCabinetType
@@ -581,6 +627,12 @@ namespace SyveTra.GigabitSystem.Common
         Common_Iron_Cabinet_Off = None,
         // Name the LS9932 chip part (078) uses; no code for it was found, so it is numbered apart (0x2D00 block).
         CutOutAre = 0x2D00,
+        // Names the HS3257 chip part (310) uses for no common-IR cabinet mode.
+        MODE_UNKNOWOK = None,
+        // Name the CX5720 chip part (236) uses for a plain (not a common irregular) cabinet.
+        NormalScreen = None,
+        // Name the FM6373C plug-in (355) gives the no-common-cabinet mode (as InValid).
+        CommonIrCabinetTypeInvalid = None,
     }
 
     [Serializable]
@@ -797,5 +849,21 @@ namespace SyveTra.GigabitSystem.Common
         RightToLeftByUp = 0x2200,
         // Name the SM16380 chip part (058) uses: data run along X (the shift count is width / module width).
         X_Direction = Horizontal,
+        DataLeftToRight = Horizontal, // 347
+        // Name the ICND2153S chip part (139) uses for data along the rows (the shift count is width / module width).
+        ByRow = Horizontal,
+        // Name the TBS3268 chip part (153) uses for data along the rows (the shift count is width / module width).
+        RowDirection = Horizontal,
+        // The CX5720 auto-set default (236); no code for it in the tree (numbered apart, 0x2900 block).
+        DataDirect_224 = 0x2900,
+        // Name the MBI5251 chip part (285) uses for the horizontal data direction.
+        DataDirectionHorz = Horizontal,
+        // Names the SM16380SH chip part (289) uses for the forward (left to right) data direction.
+        DataDirectType_Zheng = Horizontal,
+        DataInLeftToRight = Horizontal,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        HIGH_PRIOR = 0x3200,
+        // Name the SM16369 plug-in (363) uses for data running left to right.
+        DDT_LeaveToRight = Horizontal,
     }
 }

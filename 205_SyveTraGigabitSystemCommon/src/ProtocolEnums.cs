@@ -318,9 +318,34 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) names for cascading to the right and to the left.
         Right = LeftRight,
         Left = RightLeft,
+        // Names the HS3257 chip part (310) uses for a stopped cascade; no code for them in the tree (0x3200 block).
+        STOP = 0x3200,
+        STOP_V1_SYS = 0x3201,
         // Names the RT5977 chip part (053) uses for the two horizontal cascades.
         LINE_HORIZONTAL_INC_DIR = LeftRight,
         LINE_HORIZONTAL_DEC_DIR = RightLeft,
+        // Names the ICND2112 chip part (138) uses: horizontal cascades forward (left to right) and backward, vertical forward (top down) and backward.
+        HDisplayForward = LeftRight,
+        HDisplayBackward = RightLeft,
+        VDisplayForward = UpDown,
+        VDisplayBackward = DownUp,
+        // Column cascades the TBS3268 chip part (153) stacks the data groups per module row for (as CFD555B's column cascades).
+        LeftTop_Column = COLUMN_SCAN,
+        RightBottom_Column = COLUMN_SCAN_OPPOSITE,
+        // Names the MBI5251 chip part (285) uses for the vertical (Y) cascades: top-down and bottom-up.
+        CascadeY = UpDown,
+        YCascadeX = DownUp,
+        TopDown = UpDown,
+        BottomUp = DownUp,
+        // Names the SM16380SH chip part (289) uses for the row cascades (data groups scale with module rows, as the vertical cascades).
+        Diretion_RowAlone = UpDown,
+        Diretion_RowMix = DownUp,
+        // Names the ICND2165 chip part (311) uses.
+        CASCADE_DOWN = UpDown,
+        CASCADE_UP = DownUp,
+        // Names the SM16369 plug-in (363) uses for left-to-right and right-to-left cascading.
+        LToR = LeftRight,
+        RToL = RightLeft,
     }
 
     /// <summary>
@@ -540,8 +565,24 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // Names the HS3257 chip part (310) uses.
+        MODE_LINEAR = GRAY_MODE_LINEAR,
         // Name the RT5977 chip part (053) uses for the standard (normal) gray mode.
         StandardGray = Normallight,
+        // The TBS3268 auto-set default (153, the four-beat START mode); no code for it in the tree (numbered apart, 0x2900 block).
+        GrayMode_NewAddSTART = 0x2900,
+        // The CX5720 auto-set default (236, the ASIC gray mode); no code for it in the tree (numbered apart, 0x2900 block).
+        ST_ASIC = 0x2901,
+        // The MBI5251 chip part's (285) accurate-gray mode; no code for it in the tree (0x2F00 block).
+        AccurateGray = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the normal gray mode.
+        GrayTypeNormal = Normallight,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        GRAY_14BIT_MULTIPLE_FIELD = 0x3200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        S1 = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        A = 0x3301,
     }
 
     /// <summary>
@@ -733,6 +774,10 @@ namespace SyveTra.GigabitSystem.Common
         // The update's one-device branch for a port device; the tree gives no code, so it is
         // numbered apart from the real types (0x2200 block).
         COMM_PORT = 0x2200,
+        // Name the MBI5762 extend page (227) addresses its register writes to the receiving cards with.
+        LCTSingle = Scanner,
+        // Name the SM16380SH page (289) uses for the scan boards.
+        DEVICE_SCANBOARD = Scanner,
     }
 
     /// <summary>
@@ -1393,6 +1438,13 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // The normal (non-static) scan the SCL8080 capability page (352) tells apart; no code in the tree, numbered apart (0x3400 block).
+        SCAN_NORMAL = 0x3400,
+        // Names the HS3257 chip part (310) uses: second names for the 1/16 and 1/1 scans; its 1/8 formal-line scan has no code in the tree (0x3200 block).
+        SERIAL_16 = Scan_16,
+        SCAN_1S = Scan_static,
+        SCN_1P8S_FORMAL_LINE = 0x3200,
+        UnitScanType = Scan_static, // 347: the one-scan fallback
         // Names the RT5977 chip part (053) uses for the 4, 8, 12 and 16 scans.
         ScanType4S = Scan_4,
         ScanType8S = Scan_8,
@@ -1400,6 +1452,29 @@ namespace SyveTra.GigabitSystem.Common
         ScanType16S = Scan_16,
         // Name the SM16380 capability page (058) uses for the 12 scan.
         Scan12 = Scan_12,
+        // Name the ICND2153S chip part (139) uses for the one-scan (static) screen (a scan field of 0).
+        LightOne = Scan_static,
+        // Names the TBS3268/TBS5367 chip part (153) uses: its 16-scan default and the top of its range (60 scans).
+        Scan_16_1 = Scan_16,
+        _60Scan = Scan_60,
+        // Name the MBI5251 chip part (285) uses for the 1/8 scan.
+        SCAN_1_8 = Scan_8,
+        // Names the SM16380SH chip part (289) uses for the 1/16, 1/32 and 1/64 scans.
+        ScanType_16S = Scan_16,
+        ScanType_32S = Scan_32,
+        ScanType_64S = Scan_64,
+        // Names the ICND2165 chip part (311) uses: a second name for the 1/64 and 1/1 scans; its two decoder scans have no code in the tree (0x3200 block).
+        ST_1_64 = Scan_64,
+        scan1_1 = Scan_static,
+        Scan1619 = 0x3201,
+        Scan138 = 0x3202,
+        // The scan type the ICND2210 pages (343) fix the row blanking for; no code in the tree (0x3300 block).
+        ePFull = 0x3300,
+        // Names the FM6373C plug-in (355) uses for the first and last scan counts it takes (static and 1/64).
+        t1 = Scan_static,
+        t64 = Scan_64,
+        // Name the SM16369 plug-in (363) uses for 1/64 scan.
+        ScanType_64 = Scan_64,
     };
 
     /// <summary>
@@ -1470,6 +1545,18 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3264 wizard page (174) uses: low-level active OE; the polarity to be detected for non-PWM chips has no code in the tree, so it is numbered apart (0x2000 block).
         LowValid = LowEnable,
         MulExist = 0x2000,
+        // Names the HS3257 chip part (310) uses.
+        Plus = HighEnable,
+        // Name the ICND2112 chip part (138) uses for the OE polarity 0 (high-level active).
+        OEPolarityZero = HighEnable,
+        // Name the CX5720 chip part (236) uses for high-level active OE.
+        OEPolarity_High = HighEnable,
+        // Name the MBI5251 chip part (285) uses for the low-active latch (OE) signal of its PWM chips.
+        LatchSignalLow = LowEnable,
+        // The SM16380SH chip part's (289) highest-brightness OE polarity; no code for it in the tree (0x2F00 block).
+        OEPolarityTypeZuiGaoLiang = 0x2F00,
+        // Name the SM16369 plug-in (363) uses for the low-enabled OE.
+        Low = LowEnable,
     }
 
     /// <summary>
@@ -1793,13 +1880,50 @@ namespace SyveTra.GigabitSystem.Common
         Matrix = MatrixScan,
         shiftDirectionDouble = 0x2200,
         NEW_BRICK = 0x2201,
-        // Names the RT5977 chip part (053) uses: normal (parallel) drive, and HD_A, whose serial colours are shifted separately
-        // (shift count times the serial colours); its HD_B (the 12-scan drive of ICN2038S modules) has no code in the tree (0x2500 block).
-        Normal = Concurrent,
+        // The serial module kinds the ICND2169 chip part (347) multiplies by the serial colours.
+        PONE_TO_2T8S = Serial,
+        Board_4488 = Serial,
+        // Names the RT5977 chip part (053) uses: Normal (parallel, named below by 285 too), and HD_A, whose serial colours are shifted
+        // separately (shift count times the serial colours); its HD_B (the 12-scan drive of ICN2038S modules) has no code in the tree (0x2500 block).
         HD_A = Serial,
         HD_B = 0x2500,
         // Name the SM16380 chip part (058) uses for the drive whose serial colours are shifted in turn.
         Series_Way = Serial,
+        // The ICND2128 and ICND2153 drives the ICND2112 chip part (138) raises small group counts for; no code for them was found in the tree, so they are numbered apart (0x2800 block).
+        ICND2128 = 0x2800,
+        ICND2153 = 0x2801,
+        // Names the ICND2153S chip part (139) tests for the drive whose shift count is multiplied by the serial colour count.
+        NationStar = Serial,
+        ICND2092 = Serial,
+        // Names the TBS3268/TBS5367 chip part (153) uses for the serial drive (shift count times the serial colours).
+        StaticSerial = Serial,
+        SutongRealSerial = Serial,
+        DataSerialMode = Serial,
+        // Names the CX5720 chip part (236) uses: the three-chip mini drive and the 8-line scan multiply the shift count by the
+        // serial colours (serial drive); the conventional mono module has no code in the tree (numbered apart, 0x2900 block).
+        ScreenDriveMiniChip3 = Serial,
+        Line8Scan = Serial,
+        ConventionMono = 0x2900,
+        // Name the DP3265 series chip part (227) uses for the drive whose shift count scales with the serial colour count.
+        SDTW = Serial,
+        // Names the MBI5251 chip part (285) uses: the normal (parallel) drive, and its serial-colour, LED and shifted-scan drives (the serial colours share the shift units).
+        Normal = Concurrent,
+        SerialColorDot = Serial,
+        LED = Serial,
+        ShiftedScanning = Serial,
+        // Names the SM16380SH chip part (289) uses for the drive where one chip drives several colours (serial).
+        OneChipMoreColor = Serial,
+        SERRIALCOMMON = Serial,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        DT_DRIVERCHIP_NEW = 0x3200,
+        DoubleGroupCascadedBit128 = 0x3201,
+        // The drive of the ICND2210 plug-in (343) whose shift count is times the serial colours; no code in the tree (0x3300 block).
+        Sdt_1415_6 = 0x3301,
+        // The RGB-to-W drive of the FM6373C plug-in (355): its shift count is times the serial colours; no code in the tree (0x3300 block).
+        RGBToW = 0x3302,
+        // Names the SM16369 plug-in (363) uses; its RGB-common drive (32 logical groups) and its Convex16 drive (shift count times the serial colours) have no code in the tree (0x3300 block).
+        RGBCommonly = 0x3303,
+        ST_Convex16 = 0x3304,
     }
 
     /// <summary>
@@ -2407,6 +2531,20 @@ namespace SyveTra.GigabitSystem.Common
         SelectiveVsRef = 0x2001,
         // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        MODE_FRAME_SUBFILELD = 0x3200,
+        // The CX5720 auto-set's (236) software realization; no code for it in the tree (numbered apart, 0x2900 block).
+        ST_SOFT = 0x2900,
+        // The MBI5251 chip part's (285) decoder wide-pulse scheme; no code for it in the tree (0x2F00 block).
+        BothBuckle = 0x2F00,
+        // Name the SM16380SH chip part (289) uses for the traditional gray realization.
+        GrayRealizeNormal = Traditional,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        GRT_DCLCK = 0x3201,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        GLClock = 0x3300,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        A = 0x3301,
     }
 
     /// <summary>
@@ -2486,6 +2624,10 @@ namespace SyveTra.GigabitSystem.Common
         TimeMode = 0x2D00,
         // The MBI5264 plug-in's (371) dynamic time-share priority; no code in the tree, numbered apart (0x2200 block).
         Dynamitic = 0x2200,
+        // Name the MBI5251 chip part (285) uses for no priority.
+        NoPriorityMode = None,
+        // The SM16380SH chip part's (289) default-gamma brightness mode; no code for it in the tree (0x2F00 block).
+        DefaultGamma = 0x2F00,
     }
 
     /// <summary>
@@ -3401,6 +3543,14 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // The DP3263 page's (091) gamma mode (16/16); no code for it was found, so it is numbered apart (its table has 256 entries).
+        HD16_16 = 0x2601,
+        // The gamma mode the ICND2112 scanner config (138) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2800 block; 256-entry table).
+        EnableMode6MatrixACread = 0x2800,
+        // The DP3265 series chip part's (227) gamma mode; no code for it was found in the tree, so it is numbered apart (0x2E00 block; its table has 256 entries, 512 bytes).
+        Ultra = 0x2E01,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        ByType8BitInterface = 0x3200,
     }
 
     /// <summary>
@@ -3700,6 +3850,16 @@ namespace SyveTra.GigabitSystem.Common
         RGB = 0x1600,
         // Name the ICND1065L chip part (162) uses for gamma adjusted in the driver IC.
         ChipAdjust = IC,
+        // Name the DP3153 chip part (088) uses (evenly adjusted gamma); no code for it in the tree (numbered apart).
+        eGammaEvenlyAdjust = 0x2600,
+        // The ICND2153S chip part (139) gives no gamma adjustment; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        Unsupported = 0x2800,
+        // Names the TBS3268/TBS5367 chip part (153) uses: all gamma parameters, and the TBS5367 (5271-style) adjustment,
+        // which has no code in the tree (numbered apart, 0x2900 block).
+        AdjustGammaPara = AllGammaPara,
+        ADJUST_5271 = 0x2900,
+        // The DP3265 series chip part's (227) channel-level gamma; no code for it was found in the tree, so it is numbered apart (0x2E00 block).
+        Channel = 0x2E00,
     }
 
     /// <summary>
@@ -3817,6 +3977,14 @@ namespace SyveTra.GigabitSystem.Common
         DriverSpeedSlow = Slow,
         // The MBI5264 plug-in's (371) name for the first speed.
         S1 = speed1,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        TWO_250US = 0x3200,
+        // Name the SM16380SH chip part (289) uses for the medium speed (中速).
+        ZhongSu = Medium,
+        // Names the ICND2165 chip part (311) uses.
+        DCAT_NORMAL_SPEED = Normal,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        EnhanceDelay125ns = 0x3300,
     }
 
     /// <summary>
@@ -3965,8 +4133,18 @@ namespace SyveTra.GigabitSystem.Common
         CloseLowGrayQuery = None,
         // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the HS3257 chip part (310) uses.
+        NONNEED_LOW_GARY_QUERY = None,
         // Name the RT5977 chip part (053) uses for no low-gray query.
         No = None,
+        // The MBI5251 chip part's (285) low-gray query mode; no code for it in the tree (0x2F00 block).
+        WFGQ = 0x2F00,
+        // The SM16380SH chip part's (289) low-gray query mode; no code for it in the tree (0x2F00 block).
+        LowGrayQuery_HughGWay = 0x2F01,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        DIRECT = 0x3200,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        QueryUseOld = 0x3300,
     }
 
     /// <summary>
@@ -4008,6 +4186,11 @@ namespace SyveTra.GigabitSystem.Common
         M25Series = 0x2001,
         // Name the SM16380 chip part (058) uses (registers written over two addresses); no code for it in the tree (0x2500 block).
         TwoAddress = 0x2500,
+        RUNNING_REG_CONFIG = All, // 347
+        // Name the TBS3268 chip part (153) uses for the M5 register configuration.
+        mode5 = REGCONFIG_M5,
+        // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
+        TwoGroup = 0x3300,
     }
 
     /// <summary>
@@ -4077,6 +4260,14 @@ namespace SyveTra.GigabitSystem.Common
         // Name the LS9932 chip part (078) uses for the unrotated state.
         OriginState = R_360,
         // The MBI5264 plug-in's (371) name for no rotation.
+        // Names the HS3257 chip part (310) uses.
+        ROTATE_000 = R_360,
+        // Name the MBI5251 chip part (285) uses for no rotation.
+        RtNone = R_360,
+        // Names the ICND2165 chip part (311) uses.
+        ROTATE_0 = R_360,
+        // Name the FM6373C plug-in (355) uses for a quarter turn.
+        RotateAngle90 = R_90,
     }
 
     /// <summary>

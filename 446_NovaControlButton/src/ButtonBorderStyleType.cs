@@ -44,5 +44,13 @@ namespace Nova.Control.Button
         // Names the SM16380 extend page (058) uses: the unselected gamma buttons raised, the chosen one pressed.
         LineBorderWithDropdownShadow = Raise,
         LineBorder = Groove,
+        // Name the DP3263 page (091) marks its unselected gamma buttons with (a raised ridge).
+        Ridge = Raise,
+        // Names the SM16380SH page (289) uses: no border and the default border (raised).
+        NONE = Raise,
+        DEFAULT_BORDER = Raise,
+        // Names the ICND2165 page (311) uses for its extreme-mode buttons: the unselected raised, the chosen one pressed.
+        Sharp3DRaised = Raise,
+        Sharp3DInset = Groove,
     }
 }

@@ -17,5 +17,11 @@ namespace Nova.Lct.Framework.Common
         Serial = WithWaitForm,
         // Name the CFD555B extend page (134) uses: the page waits for the result behind the wait form.
         WaitResult = WithWaitForm,
+        // Name the DP3153 extend page (088) uses for its special-register send, behind the wait form.
+        SpecialReadOrWrite = WithWaitForm,
+        // Name the MBI5762 extend page (227) uses: the command runs behind the wait form.
+        ShowWaitingForm = WithWaitForm,
+        // Name the SM16380SH page (289) uses for a plain command with the wait form.
+        CommonCommand = WithWaitForm,
     }
 }

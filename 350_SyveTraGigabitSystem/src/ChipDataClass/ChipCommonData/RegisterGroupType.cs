@@ -148,5 +148,24 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_ID4_PARA = FirstGroup,
         // Name the SM16380 chip part (058) uses for its register block sent at the special group's address (0x1B00/0).
         Correction = SpecialGroup,
+        // Name the DP3153 chip part (088) uses for its special register group (0x1B00).
+        SPEICALGROUP = SpecialGroup,
+        GROUP_SCREEN_5A5A = SpecialGroup, // 347: the special group's bytes
+        // Name the DP3263 chip part (091) uses for its RGBV register block (0x1B00).
+        RGV = SpecialGroup,
+        // Name the ICND2112 chip part (138) tags its gain command with: the first group's bytes.
+        eClockRegisterGroup = FirstGroup,
+        // Name the TBS5367 chip part (153) uses for its public register block at the special group's address (0x1B00/0).
+        GroupPublic = SpecialGroup,
+        // Name the CX5720 chip part (236) uses for its register block at the special group's address (0x1B00/0).
+        SpecialRegister = SpecialGroup,
+        // Name the DP3265 series chip part (227) uses for its register block at the special group's address (0x1B00/0).
+        SpecialRGBGroup = SpecialGroup,
+        // Name the MBI5251 chip part (285) uses for the first group.
+        FirstGruop = FirstGroup,
+        // Name the FM6373C plug-in (355) gives its register block (the special group at 0x1B000000).
+        Type_FM6303_6323_6341_7XXX = SpecialGroup,
+        // Name the SM16369 plug-in (363) gives its register block (the special group at 0x1B000000).
+        ParamaterTable = SpecialGroup,
     }
 }
