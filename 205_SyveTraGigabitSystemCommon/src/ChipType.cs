@@ -973,6 +973,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType SM16369 = Chip_SM16369, CT_SM16369 = Chip_SM16369, ChipSM16369RGBV = Chip_SM16369, CHIP_SM16369 = Chip_SM16369;
         public static readonly ChipType CHIP_ICND2055 = Chip_ICND2055;
         public static readonly ChipType CHIP_ICND2053E = new ChipType(0x3302);
+        // Names the DP3369S chip part (372) uses for its chip.
+        public static readonly ChipType DP3369S = Chip_DP3369S;
+        public static readonly ChipType ChipDP3369S = Chip_DP3369S;
         #endregion
 
         #region 重载

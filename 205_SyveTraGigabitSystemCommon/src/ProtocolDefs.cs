@@ -260,6 +260,8 @@ namespace SyveTra.GigabitSystem.Common
         CFG_205_7 = 0x3300,
         // Name the SM16369 plug-in (363) uses for the low range.
         Low = CurrentRange1,
+        // Name the DP3369S chip part (372) uses for the normal current range.
+        NormalMode = ChipCfgCurrentRangeNormal,
     }
 
     [Serializable]
@@ -344,6 +346,8 @@ namespace SyveTra.GigabitSystem.Common
         EnhanceDelay125ns = 0x3300,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         Middle = 0x3301,
+        // Name the DP3369S chip part (372) uses for the second rising-time stage.
+        SocondStage = CurrentRising2,
     }
 
     [Serializable]
@@ -421,6 +425,8 @@ namespace SyveTra.GigabitSystem.Common
         StandardRefresh = 0x3300,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         None = 0x3301,
+        // The DP3369S auto-set default (372, RGBV with four channels); no code for it in the tree (0x2500 block).
+        DP3369S_RGBV4 = 0x2500,
     }
 
     [Serializable]
@@ -530,6 +536,8 @@ namespace SyveTra.GigabitSystem.Common
         CST_2165_INNER = FromChip,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         FromICoefRegister = 0x3300,
+        // Name the DP3369S chip part (372) uses for the module's own coefficients.
+        MODULE_COEF = ModuleFlash,
     }
 
     public enum CommonIrCabinetType
@@ -865,5 +873,7 @@ namespace SyveTra.GigabitSystem.Common
         HIGH_PRIOR = 0x3200,
         // Name the SM16369 plug-in (363) uses for data running left to right.
         DDT_LeaveToRight = Horizontal,
+        // Name the DP3369S calculator (372) uses for data running top to bottom.
+        TopToDown = Vertical,
     }
 }

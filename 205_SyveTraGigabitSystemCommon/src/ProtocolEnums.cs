@@ -346,6 +346,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16369 plug-in (363) uses for left-to-right and right-to-left cascading.
         LToR = LeftRight,
         RToL = RightLeft,
+        // Names the DP3369S chip part (372) uses for the two horizontal cascades (it treats them alike).
+        Right_Down = LeftRight,
+        Right_Up = RightLeft,
     }
 
     /// <summary>
@@ -778,6 +781,8 @@ namespace SyveTra.GigabitSystem.Common
         LCTSingle = Scanner,
         // Name the SM16380SH page (289) uses for the scan boards.
         DEVICE_SCANBOARD = Scanner,
+        // Name the DP3369S extend page (372) gives the MCTRL300 sending card it broadcasts through.
+        TalrerexMCTRL300 = FirstScaleDevice,
     }
 
     /// <summary>
@@ -1475,6 +1480,8 @@ namespace SyveTra.GigabitSystem.Common
         t64 = Scan_64,
         // Name the SM16369 plug-in (363) uses for 1/64 scan.
         ScanType_64 = Scan_64,
+        // Name the DP3369S chip part (372) uses for the 16 scan.
+        SCAN_16 = Scan_16,
     };
 
     /// <summary>
@@ -1924,6 +1931,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16369 plug-in (363) uses; its RGB-common drive (32 logical groups) and its Convex16 drive (shift count times the serial colours) have no code in the tree (0x3300 block).
         RGBCommonly = 0x3303,
         ST_Convex16 = 0x3304,
+        // Names the DP3369S chip part (372) uses: RGB511V, whose serial colours are shifted in turn (shift count times the serial colours);
+        // its partitioned serial-data drive (32 logical data groups) has no code in the tree (0x2500 block).
+        RGB511V = Serial,
+        Partition_SerialData = 0x2501,
     }
 
     /// <summary>
@@ -2545,6 +2556,8 @@ namespace SyveTra.GigabitSystem.Common
         GLClock = 0x3300,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         A = 0x3301,
+        // Name the DP3369S chip part (372) uses for the common (traditional) gray realization.
+        COMMON = Traditional,
     }
 
     /// <summary>
@@ -3860,6 +3873,8 @@ namespace SyveTra.GigabitSystem.Common
         ADJUST_5271 = 0x2900,
         // The DP3265 series chip part's (227) channel-level gamma; no code for it was found in the tree, so it is numbered apart (0x2E00 block).
         Channel = 0x2E00,
+        // The DP3369S chip's (372) own gamma adjustment; no code for it in the tree (0x2500 block).
+        DP3369Gamma = 0x2500,
     }
 
     /// <summary>
@@ -3985,6 +4000,8 @@ namespace SyveTra.GigabitSystem.Common
         DCAT_NORMAL_SPEED = Normal,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         EnhanceDelay125ns = 0x3300,
+        // The DP3369S auto-set default (372); no code for it in the tree (0x2500 block).
+        LittleCurrentSpeed = 0x2500,
     }
 
     /// <summary>
@@ -4145,6 +4162,8 @@ namespace SyveTra.GigabitSystem.Common
         DIRECT = 0x3200,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         QueryUseOld = 0x3300,
+        // Name the DP3369S chip part (372) uses for no low-gray query.
+        NOT_QUERY = None,
     }
 
     /// <summary>
@@ -4268,6 +4287,8 @@ namespace SyveTra.GigabitSystem.Common
         ROTATE_0 = R_360,
         // Name the FM6373C plug-in (355) uses for a quarter turn.
         RotateAngle90 = R_90,
+        // Name the DP3369S chip part (372) uses.
+        ROTATE_270_ANGLE = R_270,
     }
 
     /// <summary>

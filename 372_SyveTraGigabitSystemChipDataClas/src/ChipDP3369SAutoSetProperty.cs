@@ -594,7 +594,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanParamList = new List<ScanParamRegisterSendCmd>();
             // This command is queued ahead of point distribution: one zero byte to this register
             // address, followed by a 1000 ms wait.
-            RegisterAddress addr = new RegisterAddress() { HightAddress = 0x200, LowAddress = 0x104 };
+            SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress addr = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress() { HightAddress = 0x200, LowAddress = 0x104 };
             scanParamList.Add(new ScanParamRegisterSendCmd() { Address = addr, DelayTimeMilllSecond = 1000, ScanParamDataBytes = new byte[1] });
             return true;
         }

@@ -114,12 +114,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[3], 7, 4);
+                return (byte)UShortOperation.GetBitsValue(RegValue[3], 7, 4);
             }
             set
             {
                 // Only the low four bits are kept, so 0x1F is stored as 15.
-                RegValue[3] = Common.UShortOperation.SetBitsValue(RegValue[3], 7, 4, (ushort)(value & 0x0F));
+                RegValue[3] = UShortOperation.SetBitsValue(RegValue[3], 7, 4, (ushort)(value & 0x0F));
             }
         }
 
@@ -130,13 +130,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (Common.UShortOperation.GetBitsValue(RegValue[10], 3, 3)==1);
+                return (UShortOperation.GetBitsValue(RegValue[10], 3, 3)==1);
             }
             set
             {
                 // Register 10 holds this flag in bit 3, the high bit of OpenFaster in bit 2 and
                 // RemoveBadPoints in bit 1.
-                RegValue[10] = Common.UShortOperation.SetBitsValue(RegValue[10], 3, 3, (ushort)(value ? 1 : 0));
+                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 3, 3, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -147,17 +147,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(Common.UShortOperation.GetBitsValue(RegValue[10], 2, 2) * 4 + Common.UShortOperation.GetBitsValue(RegValue[7],6,5));
+                return (byte)(UShortOperation.GetBitsValue(RegValue[10], 2, 2) * 4 + UShortOperation.GetBitsValue(RegValue[7],6,5));
             }
             set
             {
                 // The 3-bit speed is split across two registers: bit 2 goes to bit 2 of register
                 // 10 and bits 1..0 go to bits 6..5 of register 7. For 5, register 10 gets 1 and
                 // register 7 gets 01, and the getter rebuilds 1*4+1=5.
-                RegValue[10] = Common.UShortOperation.SetBitsValue(RegValue[10], 2, 2, (ushort)(value >> 2));
+                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 2, 2, (ushort)(value >> 2));
                 // Bits 6..5 of register 7 lie inside the field GammaSmoothB writes, so setting
                 // that level also overwrites these two bits.
-                RegValue[7] = Common.UShortOperation.SetBitsValue(RegValue[7], 6, 5, (ushort)(value & 0x03));
+                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 6, 5, (ushort)(value & 0x03));
             }
         }
         /// <summary>
@@ -167,11 +167,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[3],3, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[3],3, 0);
             }
             set
             {
-                RegValue[3] = Common.UShortOperation.SetBitsValue(RegValue[3], 3, 0, (ushort)(value & 0x0F));
+                RegValue[3] = UShortOperation.SetBitsValue(RegValue[3], 3, 0, (ushort)(value & 0x0F));
             }
         }
 
@@ -186,16 +186,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Returns the cached decimal only while its whole part still equals the 5-bit
                 // field in bits 7..3 of register 4; otherwise the register wins. Setting 2.5
                 // stores 2 and reads back 2.5, but if the register later holds 3, it reads 3.
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[4], 7, 3) == (byte)_couplingOptimizationCoefficient ?
+                return (byte)UShortOperation.GetBitsValue(RegValue[4], 7, 3) == (byte)_couplingOptimizationCoefficient ?
                     _couplingOptimizationCoefficient :
-                    (decimal)Common.UShortOperation.GetBitsValue(RegValue[4], 7, 3);
+                    (decimal)UShortOperation.GetBitsValue(RegValue[4], 7, 3);
             }
             set
             {
                 _couplingOptimizationCoefficient = value;
                 // The cast to ushort drops the fraction, so only the whole part reaches the
                 // register.
-                RegValue[4] = Common.UShortOperation.SetBitsValue(RegValue[4], 7, 3, (ushort)value);
+                RegValue[4] = UShortOperation.SetBitsValue(RegValue[4], 7, 3, (ushort)value);
             }
         }
 
@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[5], 7, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[5], 7, 0);
             }
         }
         /// <summary>
@@ -216,11 +216,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[5], 7, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[5], 7, 0);
             }
             set
             {
-                RegValue[5] = Common.UShortOperation.SetBitsValue(RegValue[5], 7, 0, value);
+                RegValue[5] = UShortOperation.SetBitsValue(RegValue[5], 7, 0, value);
             }
         }
 
@@ -231,11 +231,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[6], 7, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[6], 7, 0);
             }
             set
             {
-                RegValue[6] = Common.UShortOperation.SetBitsValue(RegValue[6], 7, 0, value);
+                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value);
             }
         }
 
@@ -246,11 +246,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[7], 7, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[7], 7, 0);
             }
             set
             {
-                RegValue[7] = Common.UShortOperation.SetBitsValue(RegValue[7], 7, 0, value);
+                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7], 7, 0, value);
             }
         }
 
@@ -261,7 +261,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[18], 7, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[18], 7, 0);
             }
 
             set
@@ -269,8 +269,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Splits the level into two 3-bit fields, value mod 4 in bits 7..5 and value/4 in
                 // bits 4..2; for 9 that is 1 and 2. The getter reads the whole byte, which
                 // GammaSmoothLowG also writes.
-                RegValue[18] = Common.UShortOperation.SetBitsValue(RegValue[18], 7, 5, (ushort)(value % 4));
-                RegValue[18] = Common.UShortOperation.SetBitsValue(RegValue[18], 4, 2, (ushort)((value >= 4) ? (value / 4) : 0));
+                RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 7, 5, (ushort)(value % 4));
+                RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 4, 2, (ushort)((value >= 4) ? (value / 4) : 0));
             }
         }
         /// <summary>
@@ -280,11 +280,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[17], 7, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[17], 7, 0);
             }
             set
             {
-                RegValue[17] = Common.UShortOperation.SetBitsValue(RegValue[17], 7, 0, value);
+                RegValue[17] = UShortOperation.SetBitsValue(RegValue[17], 7, 0, value);
             }
         }
 
@@ -295,11 +295,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[18], 7, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[18], 7, 0);
             }
             set
             {
-                RegValue[18] = Common.UShortOperation.SetBitsValue(RegValue[18], 7, 0, value);
+                RegValue[18] = UShortOperation.SetBitsValue(RegValue[18], 7, 0, value);
             }
         }
 
@@ -310,11 +310,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[19], 7, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[19], 7, 0);
             }
             set
             {
-                RegValue[19] = Common.UShortOperation.SetBitsValue(RegValue[19], 7, 0, value);
+                RegValue[19] = UShortOperation.SetBitsValue(RegValue[19], 7, 0, value);
             }
         }
 
@@ -327,11 +327,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // GammaSmoothG, CurrentGain and CurrentGainNo all map to bits 7..0 of register 6,
                 // so writing any one of them changes the other two.
-                return Common.UShortOperation.GetBitsValue(RegValue[6], 7, 0);
+                return UShortOperation.GetBitsValue(RegValue[6], 7, 0);
             }
             set
             {
-                RegValue[6] = Common.UShortOperation.SetBitsValue(RegValue[6], 7, 0, value);
+                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0, value);
             }
         }
 
@@ -342,11 +342,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegValue[6], 7, 0);
+                return UShortOperation.GetBitsValue(RegValue[6], 7, 0);
             }
             set
             {
-                RegValue[6] = Common.UShortOperation.SetBitsValue(RegValue[6], 7, 0,  value );
+                RegValue[6] = UShortOperation.SetBitsValue(RegValue[6], 7, 0,  value );
             }
         }
 
@@ -357,12 +357,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[7],4, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[7],4, 0);
             }
             set
             {
                 // Bits 4..0 of register 7 also fall inside the GammaSmoothB field.
-                RegValue[7] = Common.UShortOperation.SetBitsValue(RegValue[7],4, 0, (ushort)(value));
+                RegValue[7] = UShortOperation.SetBitsValue(RegValue[7],4, 0, (ushort)(value));
             }
         }
         /// <summary>
@@ -372,11 +372,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (Common.UShortOperation.GetBitsValue(RegValue[14], 7, 7) == 1);
+                return (UShortOperation.GetBitsValue(RegValue[14], 7, 7) == 1);
             }
             set
             {
-                RegValue[14] = Common.UShortOperation.SetBitsValue(RegValue[14], 7, 7, (ushort)(value ? 1 : 0));
+                RegValue[14] = UShortOperation.SetBitsValue(RegValue[14], 7, 7, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -387,13 +387,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (Common.UShortOperation.GetBitsValue(RegValue[11], 5, 5) == 1);                
+                return (UShortOperation.GetBitsValue(RegValue[11], 5, 5) == 1);                
             }
             set
             {
                 // Bit 5 of register 11 is the enable and bits 4..0 hold CouplingOptimizationLevel
                 // (0..31). Register 12 uses the same layout for the second coupling setting.
-                RegValue[11] = Common.UShortOperation.SetBitsValue(RegValue[11], 5, 5, (ushort)(value ? 1 : 0));
+                RegValue[11] = UShortOperation.SetBitsValue(RegValue[11], 5, 5, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -404,11 +404,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegValue[8], 6, 6) == 1;
+                return UShortOperation.GetBitsValue(RegValue[8], 6, 6) == 1;
             }
             set
             {
-                RegValue[8] = Common.UShortOperation.SetBitsValue(RegValue[8], 6, 6, (ushort)(value ? 1 : 0));
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 6, 6, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -416,11 +416,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (Common.UShortOperation.GetBitsValue(RegValue[12], 5, 5) == 1);                
+                return (UShortOperation.GetBitsValue(RegValue[12], 5, 5) == 1);                
             }
             set
             {
-                RegValue[12] = Common.UShortOperation.SetBitsValue(RegValue[12], 5, 5, (ushort)(value ? 1 : 0));
+                RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 5, 5, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -428,11 +428,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(Common.UShortOperation.GetBitsValue(RegValue[12], 4, 0));
+                return (byte)(UShortOperation.GetBitsValue(RegValue[12], 4, 0));
             }
             set
             {
-                RegValue[12] = Common.UShortOperation.SetBitsValue(RegValue[12], 4, 0, (ushort)(value));
+                RegValue[12] = UShortOperation.SetBitsValue(RegValue[12], 4, 0, (ushort)(value));
             }
         }
 
@@ -443,11 +443,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (Common.UShortOperation.GetBitsValue(RegValue[8], 4, 4) == 1);
+                return (UShortOperation.GetBitsValue(RegValue[8], 4, 4) == 1);
             }
             set
             {
-                RegValue[8] = Common.UShortOperation.SetBitsValue(RegValue[8], 4, 4, (ushort)(value ? 1 : 0));
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 4, 4, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -458,13 +458,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (Common.UShortOperation.GetBitsValue(RegValue[8], 3, 3) == 1);
+                return (UShortOperation.GetBitsValue(RegValue[8], 3, 3) == 1);
             }
             set
             {
                 // Register 8 packs several settings: bit 6 enhance, bit 4 level enable, bit 3
                 // enable, bits 2..1 low-grey pitting level and bit 0 low-grey display enhance.
-                RegValue[8] = Common.UShortOperation.SetBitsValue(RegValue[8], 3, 3, (ushort)(value ? 1 : 0));
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 3, 3, (ushort)(value ? 1 : 0));
             }
         }
         /// <summary>
@@ -474,11 +474,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(Common.UShortOperation.GetBitsValue(RegValue[8], 2, 1));
+                return (byte)(UShortOperation.GetBitsValue(RegValue[8], 2, 1));
             }
             set
             {
-                RegValue[8] = Common.UShortOperation.SetBitsValue(RegValue[8], 2, 1, (ushort)value);
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 2, 1, (ushort)value);
             }
         }
         /// <summary>
@@ -488,11 +488,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (Common.UShortOperation.GetBitsValue(RegValue[8], 0, 0) == 1);
+                return (UShortOperation.GetBitsValue(RegValue[8], 0, 0) == 1);
             }
             set
             {
-                RegValue[8] = Common.UShortOperation.SetBitsValue(RegValue[8], 0, 0, (ushort)(value ? 1 : 0));
+                RegValue[8] = UShortOperation.SetBitsValue(RegValue[8], 0, 0, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -503,12 +503,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(Common.UShortOperation.GetBitsValue(RegValue[16],5, 0));
+                return (byte)(UShortOperation.GetBitsValue(RegValue[16],5, 0));
             }
             set
             {
                 // The field is six bits wide, so the threshold range is 0..63.
-                RegValue[16] = Common.UShortOperation.SetBitsValue(RegValue[16], 5, 0, (ushort)value);
+                RegValue[16] = UShortOperation.SetBitsValue(RegValue[16], 5, 0, (ushort)value);
             }
         }
         /// <summary>
@@ -519,11 +519,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Three bits, so the inflection point level is 0..7.
-                return (byte)(Common.UShortOperation.GetBitsValue(RegValue[9], 7, 5));
+                return (byte)(UShortOperation.GetBitsValue(RegValue[9], 7, 5));
             }
             set
             {
-                RegValue[9] = Common.UShortOperation.SetBitsValue(RegValue[9], 7, 5,(ushort) value);
+                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 7, 5,(ushort) value);
             }
         }
 
@@ -535,11 +535,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Five bits, so the strength is 0..31.
-                return (byte)(Common.UShortOperation.GetBitsValue(RegValue[9], 4, 0));
+                return (byte)(UShortOperation.GetBitsValue(RegValue[9], 4, 0));
             }
             set
             {
-                RegValue[9] = Common.UShortOperation.SetBitsValue(RegValue[9], 4, 0, (ushort)value);
+                RegValue[9] = UShortOperation.SetBitsValue(RegValue[9], 4, 0, (ushort)value);
             }
         }
         /// <summary>
@@ -549,11 +549,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegValue[10], 1, 1)==1;
+                return UShortOperation.GetBitsValue(RegValue[10], 1, 1)==1;
             }
             set
             {
-                RegValue[10] = Common.UShortOperation.SetBitsValue(RegValue[10], 1, 1, (ushort)(value ? 1 : 0));
+                RegValue[10] = UShortOperation.SetBitsValue(RegValue[10], 1, 1, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -564,11 +564,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(Common.UShortOperation.GetBitsValue(RegValue[11],4, 0));
+                return (byte)(UShortOperation.GetBitsValue(RegValue[11],4, 0));
             }
             set
             {
-                RegValue[11] = Common.UShortOperation.SetBitsValue(RegValue[11],4, 0, (ushort)value);
+                RegValue[11] = UShortOperation.SetBitsValue(RegValue[11],4, 0, (ushort)value);
             }
         }
 
@@ -579,14 +579,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegValue[5], 7, 0) != 0;
+                return UShortOperation.GetBitsValue(RegValue[5], 7, 0) != 0;
             }
             set
             {
                 // Turning the driver on writes back the current level of register 5 unchanged, so
                 // it stays off while that level is 0. Turning it off clears the level that
                 // GammaSmooth and GammaSmoothR read.
-                RegValue[5] = Common.UShortOperation.SetBitsValue(
+                RegValue[5] = UShortOperation.SetBitsValue(
                     RegValue[5], 7, 0, (ushort)((value) ? GammaSmooth : 0));//平滑等级设置为0时，关闭第二驱动器
             }
         }
@@ -597,11 +597,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegValue[13], 6, 0);
+                return (byte)UShortOperation.GetBitsValue(RegValue[13], 6, 0);
             }
             set
             {
-                RegValue[13] = Common.UShortOperation.SetBitsValue(RegValue[13], 6, 0, value);
+                RegValue[13] = UShortOperation.SetBitsValue(RegValue[13], 6, 0, value);
             }
         }
         #endregion

@@ -749,7 +749,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // High address 0x1B00 with low address 0 matches SpecialRegisterAddr
                     // 0x1B000000. The whole special group, including VRed, is sent as one command.
-                    Address = new RegisterAddress()
+                    Address = new SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress()
                     {
                          HightAddress = 0x1B00,
                          LowAddress = 0,

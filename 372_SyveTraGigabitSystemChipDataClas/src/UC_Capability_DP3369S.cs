@@ -4,11 +4,8 @@ using System.ComponentModel.Composition;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control;
-using Nova.Drawing.FontAdjuster;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.ChipDataClass;
-using SyveTra.GigabitSystem.Common.ProtEnumConvert;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
@@ -147,7 +144,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
             // Changes in the decode panel recompute the derived values shown here.
-            this.uC_CapabilityDecode1.DecodeValueChanged = new Action(OnDecodeValueChanged);
+            this.uC_CapabilityDecode1.DecodeValueChanged = new DecodeValueChangedHandler(OnDecodeValueChanged);
             this.DoubleBuffered = true;
         }
         #endregion
@@ -549,7 +546,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             PackageRequestWriteData packageRequsetWriteData = new PackageRequestWriteData(SelectedPortName, 0xFE, 0xFF, 0x1, 0xFF, 0xFFFF, writeDataAddrH, writeDataAddrL, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, data, data.Length, null, CompleteRequestSendExtendData);
             ServerProxy.SendRequestWriteData(packageRequsetWriteData);
         }
-        private void CompleteRequestSendExtendData(object sender, Message.Common.CompletePackageRequestEventArgs e)
+        private void CompleteRequestSendExtendData(object sender, Nova.Message.Common.CompletePackageRequestEventArgs e)
         {
             Console.WriteLine("success");
         }

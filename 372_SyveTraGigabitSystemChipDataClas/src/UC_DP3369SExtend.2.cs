@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SyveTra.GigabitSystem.UI.NewChip;
 using System;
 using System.Windows.Forms;
@@ -152,7 +151,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int redGain = 0;
             int greenGain = 0;
             int blueGain = 0;
-            uC_ChipCurrentGain1.GetCurrentGain(ref redGain, ref greenGain, ref blueGain);
+            uC_ChipCurrentGain1.GetCurrentGain(out redGain, out greenGain, out blueGain);
             // The casts keep only the low eight bits of each gain.
             _extendProperty.RomoveBadPointsRedGain = (byte)redGain;
             _extendProperty.RomoveBadPointsGreenGain = (byte)greenGain;
@@ -165,7 +164,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int redGain2 = 0;
                 int greenGain2 = 0;
                 int blueGain2 = 0;
-                uC_ChipCurrentGain2.GetCurrentGain(ref redGain2, ref greenGain2, ref blueGain2);
+                uC_ChipCurrentGain2.GetCurrentGain(out redGain2, out greenGain2, out blueGain2);
                 _extendProperty.RedGain = redGain2;
                 _extendProperty.GreenGain = greenGain2;
                 _extendProperty.BlueGain = blueGain2;
@@ -476,7 +475,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         /// <param name="ctrl">NumericUpDown控件</param>
         /// <param name="realValue">真实值</param>
-        public void SetNumericUpDownControlValueWithDouble(Control ctrl, double realValue)
+        public void SetNumericUpDownControlValueWithDouble(System.Windows.Forms.Control ctrl, double realValue)
         {
             // Controls of any other type are left untouched.
             if (ctrl is NumericUpDown)

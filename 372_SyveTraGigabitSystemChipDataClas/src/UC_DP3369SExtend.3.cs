@@ -1,6 +1,5 @@
 using Nova.Control;
 using Nova.IO.Port;
-using SyveTra.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -117,7 +116,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // A write counts as successful only when all three results agree: ack code 0,
                 // communication success and package success.
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESS &&
-                                   e.Request.PackResult == PackageResults.SUCCESS)
+                                   e.Request.PackResult == PackageResults.ok)
                 {
                     // Each successful step of the dead-pixel sequence starts the next one by its
                     // tag: SendFirstReg, SendSecondReg, SendThirdReg, SendFifthReg, then

@@ -23,5 +23,7 @@ namespace Nova.Lct.Framework.Common
         ShowWaitingForm = WithWaitForm,
         // Name the SM16380SH page (289) uses for a plain command with the wait form.
         CommonCommand = WithWaitForm,
+        // Name the DP3369S extend page (372) uses for its TCP write commands (shown with the wait form).
+        TCP_Write_CMD = WithWaitForm,
     }
 }

@@ -580,6 +580,17 @@ namespace SyveTra.GigabitSystem.Common
         BrightnessAndRGB = 0x3315,
         OENegationAndDataNegation = 0x3316,
         ScanCodeAndTranslateCode = 0x3317,
+        // Steps the DP3369S wizard (372) walks through (None, type file, message 13, AC settings, scan-type and point-distribution
+        // parameters, data conversion, End): second names for start, scan type, point distribution and end; the others have no
+        // code in the tree (0x2500 block).
+        Step_None = None,
+        Step_End = New_Complete,
+        Step_FileAutoStep_ScanTypeParam = New_ScanType,
+        Step_FileAutoStep_PointDistributeParam = New_PointDistribute,
+        Step_FileAutoStep_Type = 0x2506,
+        Step_Msg13 = 0x2507,
+        Step_Adjust_AC_Settings = 0x2508,
+        Step_FileAutoStep_DataConvert = 0x2509,
     }
 
     /// <summary>
@@ -647,6 +658,8 @@ namespace SyveTra.GigabitSystem.Common
         LOW = Low,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         E_CHIP_NORMAL_SAVE_BRIGHT_TEMP = 0x3200,
+        // Name the DP3369S chip part (372) uses for positive (high-active) logic.
+        PositiveLogic = High,
     }
 
     /// <summary>

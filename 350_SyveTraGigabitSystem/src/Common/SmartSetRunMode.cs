@@ -81,5 +81,7 @@ namespace SyveTra.GigabitSystem.Common
         LocalRun = 0x2F01,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         Hardware = 0x3300,
+        // The mode the DP3369S wizard (372) always returns (full auto setting); no code for it in the tree (0x2500 block).
+        FullAutoSet = 0x2500,
     }
 }

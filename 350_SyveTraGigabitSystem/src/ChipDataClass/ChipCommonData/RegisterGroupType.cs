@@ -167,5 +167,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Type_FM6303_6323_6341_7XXX = SpecialGroup,
         // Name the SM16369 plug-in (363) gives its register block (the special group at 0x1B000000).
         ParamaterTable = SpecialGroup,
+        // Name the DP3369S chip part (372) uses for its register block sent at the special group's address (0x1B00/0).
+        OtherGroup = SpecialGroup,
     }
 }
