@@ -346,6 +346,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16369 plug-in (363) uses for left-to-right and right-to-left cascading.
         LToR = LeftRight,
         RToL = RightLeft,
+        // Names the DP3369S chip part (372) uses for the two horizontal cascades (it treats them alike).
+        Right_Down = LeftRight,
+        Right_Up = RightLeft,
     }
 
     /// <summary>
@@ -778,6 +781,8 @@ namespace SyveTra.GigabitSystem.Common
         LCTSingle = Scanner,
         // Name the SM16380SH page (289) uses for the scan boards.
         DEVICE_SCANBOARD = Scanner,
+        // Name the DP3369S extend page (372) gives the MCTRL300 sending card it broadcasts through.
+        TalrerexMCTRL300 = FirstScaleDevice,
     }
 
     /// <summary>
@@ -1450,6 +1455,8 @@ namespace SyveTra.GigabitSystem.Common
         ScanType8S = Scan_8,
         ScanType12S = Scan_12,
         ScanType16S = Scan_16,
+        // Name the SM16380 capability page (058) uses for the 12 scan.
+        Scan12 = Scan_12,
         // Name the ICND2153S chip part (139) uses for the one-scan (static) screen (a scan field of 0).
         LightOne = Scan_static,
         // Names the TBS3268/TBS5367 chip part (153) uses: its 16-scan default and the top of its range (60 scans).
@@ -1473,6 +1480,8 @@ namespace SyveTra.GigabitSystem.Common
         t64 = Scan_64,
         // Name the SM16369 plug-in (363) uses for 1/64 scan.
         ScanType_64 = Scan_64,
+        // Name the DP3369S chip part (372) uses for the 16 scan.
+        SCAN_16 = Scan_16,
     };
 
     /// <summary>
@@ -1881,11 +1890,12 @@ namespace SyveTra.GigabitSystem.Common
         // The serial module kinds the ICND2169 chip part (347) multiplies by the serial colours.
         PONE_TO_2T8S = Serial,
         Board_4488 = Serial,
-        // Names the RT5977 chip part (053) uses: normal (parallel) drive, and HD_A, whose serial colours are shifted separately
-        // (shift count times the serial colours); its HD_B (the 12-scan drive of ICN2038S modules) has no code in the tree (0x2500 block).
-        Normal = Concurrent,
+        // Names the RT5977 chip part (053) uses: Normal (parallel, named below by 285 too), and HD_A, whose serial colours are shifted
+        // separately (shift count times the serial colours); its HD_B (the 12-scan drive of ICN2038S modules) has no code in the tree (0x2500 block).
         HD_A = Serial,
         HD_B = 0x2500,
+        // Name the SM16380 chip part (058) uses for the drive whose serial colours are shifted in turn.
+        Series_Way = Serial,
         // The ICND2128 and ICND2153 drives the ICND2112 chip part (138) raises small group counts for; no code for them was found in the tree, so they are numbered apart (0x2800 block).
         ICND2128 = 0x2800,
         ICND2153 = 0x2801,
@@ -1920,6 +1930,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16369 plug-in (363) uses; its RGB-common drive (32 logical groups) and its Convex16 drive (shift count times the serial colours) have no code in the tree (0x3300 block).
         RGBCommonly = 0x3303,
         ST_Convex16 = 0x3304,
+        // Names the DP3369S chip part (372) uses: RGB511V, whose serial colours are shifted in turn (shift count times the serial colours);
+        // its partitioned serial-data drive (32 logical data groups) has no code in the tree (0x2500 block).
+        RGB511V = Serial,
+        Partition_SerialData = 0x2501,
     }
 
     /// <summary>
@@ -2541,6 +2555,8 @@ namespace SyveTra.GigabitSystem.Common
         GLClock = 0x3300,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         A = 0x3301,
+        // Name the DP3369S chip part (372) uses for the common (traditional) gray realization.
+        COMMON = Traditional,
     }
 
     /// <summary>
@@ -3856,6 +3872,8 @@ namespace SyveTra.GigabitSystem.Common
         ADJUST_5271 = 0x2900,
         // The DP3265 series chip part's (227) channel-level gamma; no code for it was found in the tree, so it is numbered apart (0x2E00 block).
         Channel = 0x2E00,
+        // The DP3369S chip's (372) own gamma adjustment; no code for it in the tree (0x2500 block).
+        DP3369Gamma = 0x2500,
     }
 
     /// <summary>
@@ -3981,6 +3999,8 @@ namespace SyveTra.GigabitSystem.Common
         DCAT_NORMAL_SPEED = Normal,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         EnhanceDelay125ns = 0x3300,
+        // The DP3369S auto-set default (372); no code for it in the tree (0x2500 block).
+        LittleCurrentSpeed = 0x2500,
     }
 
     /// <summary>
@@ -4141,6 +4161,8 @@ namespace SyveTra.GigabitSystem.Common
         DIRECT = 0x3200,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         QueryUseOld = 0x3300,
+        // Name the DP3369S chip part (372) uses for no low-gray query.
+        NOT_QUERY = None,
     }
 
     /// <summary>
@@ -4180,6 +4202,8 @@ namespace SyveTra.GigabitSystem.Common
         // Register configuration modes the parameter writers of 025 test; no code in the tree (numbered apart)
         Freq_Frame_Mode = 0x2000,
         M25Series = 0x2001,
+        // Name the SM16380 chip part (058) uses (registers written over two addresses); no code for it in the tree (0x2500 block).
+        TwoAddress = 0x2500,
         RUNNING_REG_CONFIG = All, // 347
         // Name the TBS3268 chip part (153) uses for the M5 register configuration.
         mode5 = REGCONFIG_M5,
@@ -4262,6 +4286,8 @@ namespace SyveTra.GigabitSystem.Common
         ROTATE_0 = R_360,
         // Name the FM6373C plug-in (355) uses for a quarter turn.
         RotateAngle90 = R_90,
+        // Name the DP3369S chip part (372) uses.
+        ROTATE_270_ANGLE = R_270,
     }
 
     /// <summary>

@@ -41,6 +41,9 @@ namespace Nova.Control.Button
         BUTTON_BORDER_NORMAL = Raise,
         OnlyBorder = Groove,
         BUTTON_BORDER_SUNKEN = Groove,
+        // Names the SM16380 extend page (058) uses: the unselected gamma buttons raised, the chosen one pressed.
+        LineBorderWithDropdownShadow = Raise,
+        LineBorder = Groove,
         // Name the DP3263 page (091) marks its unselected gamma buttons with (a raised ridge).
         Ridge = Raise,
         // Names the SM16380SH page (289) uses: no border and the default border (raised).

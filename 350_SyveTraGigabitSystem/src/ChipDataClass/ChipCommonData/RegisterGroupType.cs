@@ -146,6 +146,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Param_Cal = 0x2D00,
         // The MBI5264 plug-in's (371) group for its gain block, the first-group registers it sends.
         GROUP_ID4_PARA = FirstGroup,
+        // Name the SM16380 chip part (058) uses for its register block sent at the special group's address (0x1B00/0).
+        Correction = SpecialGroup,
         // Name the DP3153 chip part (088) uses for its special register group (0x1B00).
         SPEICALGROUP = SpecialGroup,
         GROUP_SCREEN_5A5A = SpecialGroup, // 347: the special group's bytes
@@ -165,5 +167,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Type_FM6303_6323_6341_7XXX = SpecialGroup,
         // Name the SM16369 plug-in (363) gives its register block (the special group at 0x1B000000).
         ParamaterTable = SpecialGroup,
+        // Name the DP3369S chip part (372) uses for its register block sent at the special group's address (0x1B00/0).
+        OtherGroup = SpecialGroup,
     }
 }
