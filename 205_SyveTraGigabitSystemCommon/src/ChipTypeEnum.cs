@@ -24,5 +24,8 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>MBI5864 (its plug-in, 113, names it so and as IndependentPWM_MBI5864; ChipType.Chip_MBI5864)</summary>
         MBI5864 = 268,
         IndependentPWM_MBI5864 = MBI5864,
+
+        /// <summary>ICND2270 (ChipType.Chip_ICND2270, 384; its plug-in, 090, names it ICN2270)</summary>
+        ICN2270 = 384,
     }
 }

@@ -728,6 +728,8 @@ namespace SyveTra.GigabitSystem.Common
         // The update's one-device branch for a port device; the tree gives no code, so it is
         // numbered apart from the real types (0x2200 block).
         COMM_PORT = 0x2200,
+        // Name the ICND2270 extend page (090) sends its broadcast register writes under: device byte 0.
+        None = FirstScaleDevice,
     }
 
     /// <summary>

@@ -75,6 +75,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             base.OnLoad(e);
             UpdateRemoveChannelUC();
+            SetControlLocation();
         }
 
         /// <summary>

@@ -19,5 +19,7 @@ namespace Nova.Lct.Framework.Common
         WaitResult = WithWaitForm,
         // Name the DP3153 extend page (088) uses for its special-register send, behind the wait form.
         SpecialReadOrWrite = WithWaitForm,
+        // Name the ICND2270 extend page (090) uses for its register send, behind the wait form.
+        SIMPLY = WithWaitForm,
     }
 }

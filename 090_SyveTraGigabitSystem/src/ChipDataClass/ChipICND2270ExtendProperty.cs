@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public ChipICND2270ExtendProperty()
         {
-            base.ChipType = new Common.ChipType(eChipType.ICN2270);
+            base.ChipType = new Common.ChipType(ChipTypeEnum.ICN2270);
         }
 
         /// <summary>

@@ -121,10 +121,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 using (var workbook = new XLWorkbook())
                 {
-                    using (var wroksheet = workbook.Worksheets.Add("Sheet1"))
+                    var wroksheet = workbook.Worksheets.Add("Sheet1");
                     {
                         // The column is still empty at this point, so this affects no cells.
-                        wroksheet.Column(2).CellsUsed().SetDataType(XLCellValues.Text);
+                        wroksheet.Column(2).CellsUsed().SetDataType(XLDataType.Text);
                         wroksheet.Cell(1, 1).Value = "reg_num";
                         wroksheet.Cell(1, 2).Value = "reg_data";
                         for (int i = 0; i < extendProp.RegisterArray.Length; i++)

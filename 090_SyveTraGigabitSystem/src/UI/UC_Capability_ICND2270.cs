@@ -8,16 +8,14 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.UI.NewChip.cap;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.UI.UICommon;
-using SyveTra.GigabitSystem.BaseCommon.BaseDefinition.EnumToDescription;
 
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// ICND2270接收卡性能UI
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ICND2270 : UC_Capability_Base, ICapabilityUserControl
     {
         private ChipICND2270Info _chipInfo;
@@ -124,7 +122,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_Capability_ICND2270()
         {
             InitializeComponent();
-            ChipType = new ChipType(384, false);
+            ChipType = new ChipType(337, false);
             _chipInfo = new ChipICND2270Info();
         }
 

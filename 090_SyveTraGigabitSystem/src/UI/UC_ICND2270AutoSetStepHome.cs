@@ -8,7 +8,6 @@ using Nova.Control;
 using Nova.IO.Port;
 using Nova.Windows.Forms;
 
-using SyveTra.GigabitSystem.CommonDataClass;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
@@ -20,6 +19,7 @@ namespace SyveTra.GigabitSystem.UI
     /// Setup-wizard page for one driver chip: shows the per-colour driver count and can import a
     /// register spreadsheet into the shared data folder.
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_AutoSetStepHomeBase))]
     public class UC_ICND2270AutoSetStepHome : UC_AutoSetStepHomeBase
     {
         public override ChipType SelectChipType

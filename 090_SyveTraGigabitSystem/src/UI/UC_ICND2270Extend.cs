@@ -16,6 +16,7 @@ using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_ICND2270Extend : UC_ChipExtendBase
     {
         #region fields
@@ -672,8 +673,8 @@ namespace SyveTra.GigabitSystem.UI
                 // A request counts as successful only when the ack code is 0 and both the
                 // communication and package results report success. The Tag string chooses the
                 // follow-up step.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESSFUL
-                        && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success
+                        && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {
@@ -990,16 +991,16 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return new ResultData()
                 {
-                    ReplyPackageResult = (Lct.Framework.Common.ReplyPackageResult)(-1),
-                    ResultMsg = strTag + ((Lct.Framework.Common.ReplyPackageResult)(-1)).ToString()
+                    ReplyPackageResult = (ReplyPackageResult)(-1),
+                    ResultMsg = strTag + ((ReplyPackageResult)(-1)).ToString()
                 };
             }
             else
             {
                 return new ResultData()
                 {
-                    ReplyPackageResult = Lct.Framework.Common.ReplyPackageResult.Success,
-                    ResultMsg = "SendData  " + strTag + " success: " + Lct.Framework.Common.ReplyPackageResult.Success.ToString()
+                    ReplyPackageResult = ReplyPackageResult.Success,
+                    ResultMsg = "SendData  " + strTag + " success: " + ReplyPackageResult.Success.ToString()
                 };
             }
         }

@@ -552,6 +552,8 @@ namespace SyveTra.GigabitSystem.Common
         ReverseAll = 0x2000,
         // Name the DP3153 chip part (088) uses.
         eChipEffectiveTypeHigh = High,
+        // The level the ICND2270 chip part (090) gives (effective between high and low); no code for it in the tree (numbered apart).
+        FromBetweenHighAndLow = 0x2602,
     }
 
     /// <summary>

@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using System.Linq;
+using SyveTra.GigabitSystem.ChipDataClass;
+using Xunit;
+
+namespace Tests.ChipICND2270
+{
+    public class ChipICND2270Tests
+    {
+        [Fact]
+        public void RegistersSavedToAWorkbookReadBackTheSame()
+        {
+            var chip = new ChipICND2270ExtendProperty();
+            for (int i = 0; i < chip.RegisterArray.Length; i++)
+            {
+                chip.RegisterArray[i] = (ushort)(i * 0x0101 + 0xA0);
+            }
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                Assert.True(XM2270FileReadAndWrite.ToFileFromRegister(chip, file));
+                Assert.True(XM2270FileReadAndWrite.ReadRegisterDataFromFile(file, out ChipICND2270ExtendProperty back));
+                Assert.Equal(chip.RegisterArray, back.RegisterArray);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AMissingWorkbookIsRefused()
+        {
+            Assert.False(XM2270FileReadAndWrite.ReadRegisterDataFromFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx"), out _));
+        }
+    }
+}
