@@ -556,7 +556,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 string strResult = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_SUCCESSED && e.Request.PackResult == PackageResults.RESULT_SUCCESSED)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     // The dead-pixel sequence is chained through request tags. SendConfigReg1
                     // leads to SendConfigReg2, then the sweep flag, then a plain resend of the
@@ -632,7 +632,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 string strResult = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_SUCCESSED && e.Request.PackResult == PackageResults.RESULT_SUCCESSED)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterWrite4")
                     {
@@ -758,10 +758,10 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void popButton_ManuallySet_Click(object sender, EventArgs e)
         {
-            using (Frm_SetGammaTable setGammaTableUI = new Frm_SetGammaTable(_gammaTable))
+            using (Frm_SetCustomGammaTable setGammaTableUI = new Frm_SetCustomGammaTable { GammaTable = _gammaTable, ScanBoardProp = _scanBoardProperty })
             {
                 setGammaTableUI.StartPosition = FormStartPosition.CenterScreen;
-                setGammaTableUI.LanguageFileName = this.LanguageFileName;
+                setGammaTableUI.UpdateLanguage(this.LanguageFileName, this.ProxyLangName);
                 if (setGammaTableUI.ShowDialog() == DialogResult.OK)
                 {
                     // Set before AllowSenderSingleRidge, which only writes GammaValue for the
@@ -986,7 +986,7 @@ namespace SyveTra.GigabitSystem.UI
                    this.SelectedPortName,
                    0xFE,
                    SystemAddress.SENDER_BROADCAST_ADDRESS,
-                   (byte)DeviceType.DEVICE_CABINET,
+                   (byte)DeviceTypes.Scanner,
                    SystemAddress.PORT_BROADCAST_ADDRESS,
                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                    highAddr, lowAddr, 0x00,
@@ -1054,7 +1054,7 @@ namespace SyveTra.GigabitSystem.UI
                           this.SelectedPortName,
                           0xFE,
                           SystemAddress.SENDER_BROADCAST_ADDRESS,
-                          (byte)DeviceType.DEVICE_CABINET,
+                          (byte)DeviceTypes.Scanner,
                           SystemAddress.PORT_BROADCAST_ADDRESS,
                           SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                           regInfo.Address.HightAddress, regInfo.Address.LowAddress, 0x00,
@@ -1108,7 +1108,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 string strResult = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_SUCCESSED && e.Request.PackResult == PackageResults.RESULT_SUCCESSED)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the gamma-table write, sent last by SendExtendData, reports success.
                     // Every failed request in the batch, including the untagged fourth-group

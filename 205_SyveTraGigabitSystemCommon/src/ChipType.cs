@@ -189,6 +189,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_SCL8080 = new ChipType(121);
         [OneByteChip]
         public static readonly ChipType Chip_SM16259 = new ChipType(122);
+        // Name the SM16259 extend page (150) uses for the chip of its RGBV property (033 gives Chip_SM16259).
+        public static readonly ChipType ChipSM16259RGBV = Chip_SM16259;
         public static readonly ChipType Chip_NVS6867 = new ChipType(123);
         public static readonly ChipType Chip_SUM6082 = new ChipType(124);
         public static readonly ChipType Chip_UCS8902 = new ChipType(125);

@@ -43,5 +43,7 @@ namespace Nova.Control.Button
         BUTTON_BORDER_SUNKEN = Groove,
         // Name the DP3263 page (091) marks its unselected gamma buttons with (a raised ridge).
         Ridge = Raise,
+        // Name the SM16259 page (150) gives its unselected gamma buttons (no border of their own).
+        Hidden = Flat,
     }
 }
