@@ -27,5 +27,7 @@ namespace SyveTra.GigabitSystem.Common
 
         /// <summary>DP3265 series (its plug-in, 227, names it so; its extend page, which edits this chip's property, gives 318)</summary>
         DP3265Series = 318,
+        /// <summary>ICND2270 (ChipType.Chip_ICND2270, 384; its plug-in, 090, names it ICN2270)</summary>
+        ICN2270 = 384,
     }
 }

@@ -783,6 +783,8 @@ namespace SyveTra.GigabitSystem.Common
         DEVICE_SCANBOARD = Scanner,
         // Name the DP3369S extend page (372) gives the MCTRL300 sending card it broadcasts through.
         TalrerexMCTRL300 = FirstScaleDevice,
+        // Name the ICND2270 extend page (090) sends its broadcast register writes under: device byte 0.
+        None = FirstScaleDevice,
     }
 
     /// <summary>

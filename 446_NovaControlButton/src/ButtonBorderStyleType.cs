@@ -52,5 +52,7 @@ namespace Nova.Control.Button
         // Names the ICND2165 page (311) uses for its extreme-mode buttons: the unselected raised, the chosen one pressed.
         Sharp3DRaised = Raise,
         Sharp3DInset = Groove,
+        // Name the SM16259 page (150) gives its unselected gamma buttons (no border of their own).
+        Hidden = Flat,
     }
 }

@@ -25,5 +25,7 @@ namespace Nova.Lct.Framework.Common
         CommonCommand = WithWaitForm,
         // Name the DP3369S extend page (372) uses for its TCP write commands (shown with the wait form).
         TCP_Write_CMD = WithWaitForm,
+        // Name the ICND2270 extend page (090) uses for its register send, behind the wait form.
+        SIMPLY = WithWaitForm,
     }
 }

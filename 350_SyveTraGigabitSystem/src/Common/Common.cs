@@ -660,6 +660,8 @@ namespace SyveTra.GigabitSystem.Common
         E_CHIP_NORMAL_SAVE_BRIGHT_TEMP = 0x3200,
         // Name the DP3369S chip part (372) uses for positive (high-active) logic.
         PositiveLogic = High,
+        // The level the ICND2270 chip part (090) gives (effective between high and low); no code for it in the tree (numbered apart).
+        FromBetweenHighAndLow = 0x2602,
     }
 
     /// <summary>
