@@ -72,9 +72,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             this.label_MaxRefresh.Location = new System.Drawing.Point(356, 18);
             // 
-            // label1
+            // label_danweiHZ
             // 
-            this.label1.Location = new System.Drawing.Point(544, 18);
+            this.label_danweiHZ.Location = new System.Drawing.Point(544, 18);
             // 
             // comboBox_MaxRefresh
             // 

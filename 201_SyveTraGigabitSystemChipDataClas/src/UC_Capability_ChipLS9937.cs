@@ -123,7 +123,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Does nothing until both the receiving-card and sender properties are set.
             if (_scanBdProperty != null && _senderProperty != null)
             {
-                _chipInfo.ScanBdCap.UpdateParameters(_scanBdProperty, 0, _senderProperty.FieldRate);
+                _chipInfo.ScanBdCap.UpdateParameters(_scanBdProperty, _senderProperty.FieldRate);
                 if (_extendProperty != null && _isIntialUI==true)
                 {
                     // A Value3D of -1 means 3D is on, so this only rewrites the value when it

@@ -1027,5 +1027,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2112 chip part (138) uses for the chip.
         public static readonly ChipType ICND2112 = Chip_ICND2112;
         public static readonly ChipType ChipICND2112 = Chip_ICND2112;
+        // The LS9937 chip (201), with the names its plug-in uses; no code for it was found in the tree (the LS hub numbers it 24 in its own chip list), so it is numbered apart (0x2800 block).
+        public static readonly ChipType ChipLS9937 = new ChipType(0x2800);
+        public static readonly ChipType Scan9937 = ChipLS9937;
     }
 }

@@ -797,5 +797,7 @@ namespace SyveTra.GigabitSystem.Common
         RightToLeftByUp = 0x2200,
         // Name the ICND2153S chip part (139) uses for data along the rows (the shift count is width / module width).
         ByRow = Horizontal,
+        // Name the LS9937 chip part (201) uses for data along the rows (the shift count is width / module width).
+        EDirect_Horizontal = Horizontal,
     }
 }

@@ -1395,6 +1395,8 @@ namespace SyveTra.GigabitSystem.Common
         LEDB_SCAN = 0x2201,
         // Name the ICND2153S chip part (139) uses for the one-scan (static) screen (a scan field of 0).
         LightOne = Scan_static,
+        // Name the LS9937 chip part (201) uses for the lowest scan (static), the bound of its scan range up to scan64.
+        scan1 = Scan_static,
     };
 
     /// <summary>
@@ -1796,6 +1798,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2153S chip part (139) tests for the drive whose shift count is multiplied by the serial colour count.
         NationStar = Serial,
         ICND2092 = Serial,
+        // Name the LS9937 chip part (201) uses for the serial drive (shift count times the serial colour count).
+        ESerial = Serial,
     }
 
     /// <summary>

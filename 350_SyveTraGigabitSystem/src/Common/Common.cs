@@ -552,6 +552,8 @@ namespace SyveTra.GigabitSystem.Common
         ReverseAll = 0x2000,
         // The single-scan level the ICND2153S chip part (139) gives; no code for it was found in the tree, so it is numbered apart (0x2800 block).
         Single = 0x2800,
+        // The LS9937 chip part's (201) level with no gray configuration; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        EnotConfigGray = 0x2801,
     }
 
     /// <summary>
