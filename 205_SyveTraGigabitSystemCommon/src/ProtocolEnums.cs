@@ -542,6 +542,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // Name the ICND2263 chip part (149) uses for the low-light gray mode.
+        LowLight = Lowlight,
     }
 
     /// <summary>
@@ -1397,6 +1399,8 @@ namespace SyveTra.GigabitSystem.Common
         LightOne = Scan_static,
         // Name the LS9937 chip part (201) uses for the lowest scan (static), the bound of its scan range up to scan64.
         scan1 = Scan_static,
+        // Name the ICND2263 chip part (149) uses for the 64-scan.
+        _64s = Scan_64,
     };
 
     /// <summary>
@@ -1800,6 +1804,8 @@ namespace SyveTra.GigabitSystem.Common
         ICND2092 = Serial,
         // Name the LS9937 chip part (201) uses for the serial drive (shift count times the serial colour count).
         ESerial = Serial,
+        // Name the ICND2263 chip part (149) uses for serial data drive (32 logical groups, shift count times the serial colour count).
+        SerialData = Serial,
     }
 
     /// <summary>
@@ -2407,6 +2413,8 @@ namespace SyveTra.GigabitSystem.Common
         SelectiveVsRef = 0x2001,
         // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // The ICND2263 auto-set's gray realization (149); no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        _16384Level = 0x2800,
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.ProtocolCommand;
 using SyveTra.GigabitSystem.Files;
 using System;
 using System.Collections.Generic;
@@ -398,7 +397,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool GetSpecialPackagesEnterDistributePoint(out List<ScanParamRegisterSendCmd> scanParamList)
         {
             scanParamList = new List<ScanParamRegisterSendCmd>();
-            RegisterAddress rAddress = new RegisterAddress()
+            SyveTra.GigabitSystem.Common.RegisterAddress rAddress = new SyveTra.GigabitSystem.Common.RegisterAddress()
             {
                 HightAddress = 0x0200,
                 LowAddress = 0x0104

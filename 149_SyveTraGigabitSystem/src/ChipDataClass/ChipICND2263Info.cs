@@ -26,7 +26,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override ChipType ChipType
         {
             // Each read also assigns a new ChipType through the base setter.
-            get { return ChipType = new ChipType(ChipCategoryEnum.ICND2263); }
+            get { return ChipType = new ChipType(ChipTypeDefine.ICND2263); }
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public ChipICND2263RGBVExtendProperty()
         {
-            this.ChipType = new ChipType(ChipCategoryEnum.ICND2263);
+            this.ChipType = new ChipType(ChipTypeDefine.ICND2263);
             _currentGainStepInfo = this.CreateDefineCurrentGainStepInfo();
             
         }
@@ -801,7 +801,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             gainCmdInfo.RegisterData = this.GetSpecialGroupBytes();
             // High address 6912 and low 0 match SpecialRegisterAddr; the data sent is the whole
             // 128-byte regular group.
-            gainCmdInfo.Address = new RegisterAddress() { HightAddress = (ushort)6912, LowAddress = (ushort)0 };
+            gainCmdInfo.Address = new ChipCommonData.RegisterAddress() { HightAddress = (ushort)6912, LowAddress = (ushort)0 };
 
             cmds.Add(gainCmdInfo);
             return cmds;
@@ -818,7 +818,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             readCmds.Add(new ScanParamRegisterReadCmd()
             {
                 ReadParamDataLength = this.SpecialDataLen,
-                Address = new RegisterAddress() { HightAddress = (ushort)6912, LowAddress = (ushort)0 }
+                Address = new SyveTra.GigabitSystem.Common.RegisterAddress() { HightAddress = (ushort)6912, LowAddress = (ushort)0 }
             });
 
             // The read command list is built, but the method returns null, so callers must handle

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.ProtocolCommand;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.Common.SystemData;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(NewChip.UC_Capability_Base))]
     public partial class UC_Capability_ChipICND2263 : NewChip.UC_Capability_Base, NewChip.ICapabilityUserControl
     {
         /// <summary>

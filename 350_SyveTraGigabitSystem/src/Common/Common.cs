@@ -494,6 +494,8 @@ namespace SyveTra.GigabitSystem.Common
         Start = 0x2200,
         ScanEndAddrExtend = 0x2202,
         RGBMask = 0x2203,
+        // The step the ICND2263 smart setting (149) goes to after the point distribution; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        Decay = 0x2800,
     }
 
     /// <summary>

@@ -8,5 +8,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
     {
         /// <summary>ICND3065 (ChipType.Chip_ICND3065)</summary>
         public const int ICND3065 = 295;
+        /// <summary>ICND2263 (ChipType.Chip_ICND2263)</summary>
+        public const int ICND2263 = 262;
     }
 }

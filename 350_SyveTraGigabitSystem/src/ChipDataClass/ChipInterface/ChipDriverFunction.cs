@@ -19,5 +19,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipInterface
         /// 驱动灯板映射 (placeholder split of 19)
         /// </summary>
         BoardMapping = 0x10,
+        // Name the ICND2263 chip part (149) uses for the common driver function.
+        Normal = Common_IC,
     }
 }
