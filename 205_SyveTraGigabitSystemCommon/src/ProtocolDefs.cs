@@ -875,5 +875,7 @@ namespace SyveTra.GigabitSystem.Common
         DDT_LeaveToRight = Horizontal,
         // Name the DP3369S calculator (372) uses for data running top to bottom.
         TopToDown = Vertical,
+        // Name the LS9937 chip part (201) uses for data along the rows (the shift count is width / module width).
+        EDirect_Horizontal = Horizontal,
     }
 }

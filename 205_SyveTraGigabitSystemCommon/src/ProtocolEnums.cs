@@ -586,6 +586,8 @@ namespace SyveTra.GigabitSystem.Common
         S1 = 0x3300,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         A = 0x3301,
+        // Name the ICND2263 chip part (149) uses for the low-light gray mode.
+        LowLight = Lowlight,
     }
 
     /// <summary>
@@ -1484,6 +1486,10 @@ namespace SyveTra.GigabitSystem.Common
         ScanType_64 = Scan_64,
         // Name the DP3369S chip part (372) uses for the 16 scan.
         SCAN_16 = Scan_16,
+        // Name the LS9937 chip part (201) uses for the lowest scan (static), the bound of its scan range up to scan64.
+        scan1 = Scan_static,
+        // Name the ICND2263 chip part (149) uses for the 64-scan.
+        _64s = Scan_64,
     };
 
     /// <summary>
@@ -1936,6 +1942,10 @@ namespace SyveTra.GigabitSystem.Common
         // its partitioned serial-data drive (32 logical data groups) has no code in the tree (0x2500 block).
         RGB511V = Serial,
         Partition_SerialData = 0x2501,
+        // Name the LS9937 chip part (201) uses for the serial drive (shift count times the serial colour count).
+        ESerial = Serial,
+        // Name the ICND2263 chip part (149) uses for serial data drive (32 logical groups, shift count times the serial colour count).
+        SerialData = Serial,
     }
 
     /// <summary>
@@ -2559,6 +2569,8 @@ namespace SyveTra.GigabitSystem.Common
         A = 0x3301,
         // Name the DP3369S chip part (372) uses for the common (traditional) gray realization.
         COMMON = Traditional,
+        // The ICND2263 auto-set's gray realization (149); no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        _16384Level = 0x2800,
     }
 
     /// <summary>

@@ -591,6 +591,8 @@ namespace SyveTra.GigabitSystem.Common
         Step_Msg13 = 0x2507,
         Step_Adjust_AC_Settings = 0x2508,
         Step_FileAutoStep_DataConvert = 0x2509,
+        // The step the ICND2263 smart setting (149) goes to after the point distribution; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        Decay = 0x2800,
     }
 
     /// <summary>
@@ -662,6 +664,8 @@ namespace SyveTra.GigabitSystem.Common
         PositiveLogic = High,
         // The level the ICND2270 chip part (090) gives (effective between high and low); no code for it in the tree (numbered apart).
         FromBetweenHighAndLow = 0x2602,
+        // The LS9937 chip part's (201) level with no gray configuration; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        EnotConfigGray = 0x2801,
     }
 
     /// <summary>
