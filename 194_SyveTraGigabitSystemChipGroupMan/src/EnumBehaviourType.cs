@@ -48,5 +48,10 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         BT_Construct = 0x2D00,
         // The MBI5264 plug-in's (371) replacing behaviours (shown name, register defaults); no code in the tree, numbered apart (0x2200 block).
         WillBeReplaced = 0x2200,
+        // The MBI5269 chip part's (241) scan-register behaviour: its strategy sets it under AfterSettingRegister and the
+        // auto-set and the register class read it under the other two names; no code in the tree (numbered apart, 0x2900 block).
+        AfterSettingRegister = 0x2900,
+        UpdateScanBdProgressBar = AfterSettingRegister,
+        BT_RECIEVECALLBACK = AfterSettingRegister,
     }
 }

@@ -1074,5 +1074,7 @@ namespace SyveTra.GigabitSystem.Common
         DEC_NSE2017 = 0x2D35,
         DEC_6866_2IN1_4P = 0x2D36,
         DEC_6618_WY_OLD = 0x2D37,
+        // The MBI5269 register property's (241) decode; no code for it in the tree (numbered apart, 0x2900 block).
+        BigEndian = 0x2900,
     }
 }

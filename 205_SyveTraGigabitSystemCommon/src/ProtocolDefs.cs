@@ -805,5 +805,7 @@ namespace SyveTra.GigabitSystem.Common
         RowDirection = Horizontal,
         // The CX5720 auto-set default (236); no code for it in the tree (numbered apart, 0x2900 block).
         DataDirect_224 = 0x2900,
+        // Name the MBI5269 chip part (241) uses for data along the rows (the shift count is width / module width).
+        HORIZONTAL_NODIRECT = Horizontal,
     }
 }

@@ -544,6 +544,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_NewAddSTART = 0x2900,
         // The CX5720 auto-set default (236, the ASIC gray mode); no code for it in the tree (numbered apart, 0x2900 block).
         ST_ASIC = 0x2901,
+        // The MBI5269 auto-set default (241, 16-step IC decode); no code for it in the tree (numbered apart, 0x2900 block).
+        IC_16_STEP_DECODE = 0x2902,
     }
 
     /// <summary>
@@ -1802,6 +1804,10 @@ namespace SyveTra.GigabitSystem.Common
         ScreenDriveMiniChip3 = Serial,
         Line8Scan = Serial,
         ConventionMono = 0x2900,
+        // Names the MBI5269 chip part (241) uses: the 16-bit 74HC595 drive multiplies the shift count by the serial colours
+        // (serial drive); the 16-shift drive (32 logical data groups) has no code in the tree (numbered apart, 0x2900 block).
+        SM_16bits74HC595_3PIN = Serial,
+        ShiftDriver_16 = 0x2901,
     }
 
     /// <summary>
@@ -2411,6 +2417,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // The CX5720 auto-set's (236) software realization; no code for it in the tree (numbered apart, 0x2900 block).
         ST_SOFT = 0x2900,
+        // The MBI5269 auto-set default (241, IC realization with subfields); no code for it in the tree (numbered apart, 0x2900 block).
+        IC_TYPE_WITH_SUBFIELD_GRAYREALIZE = 0x2901,
     }
 
     /// <summary>
@@ -4014,6 +4022,8 @@ namespace SyveTra.GigabitSystem.Common
         M25Series = 0x2001,
         // Name the TBS3268 chip part (153) uses for the M5 register configuration.
         mode5 = REGCONFIG_M5,
+        // The MBI5269 chip's (241) 16-bit registers written with two clocks; no code for it in the tree (numbered apart, 0x2900 block).
+        MODE16BITREGWITH2CLOCK = 0x2900,
     }
 
     /// <summary>

@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             ChipGroupStrategy chipGroupStrategy = ChipCoreMBI5262.GetChipGroupStrategy((int)ConstructBoardScanType.SubField_0);
             IEnumerable<KeyValuePair<string, bool>> updateScanBoardPropTasks =
-                    from x in chipGroupStrategy.Order(this, EnumBehaviourType.UpdateScanBdProgressBar)
+                    from x in chipGroupStrategy.Order<IChipGroupMember, bool>(this, EnumBehaviourType.UpdateScanBdProgressBar)
                     where x.Key == "MBI5262扫数寄存器值调整"
                     select x;
             // A strategy that lists the task keyed "MBI5262扫数寄存器值调整" selects Scan_16; any other
@@ -155,7 +155,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // This method does not set CurrentChipIdPro, so the strategy follows whichever driver
             // type the last fill or point-distribution step stored.
             IEnumerable<KeyValuePair<string, bool>> updateScanBoardPropTasks =
-                    from x in chipGroupStrategy.Order(this, EnumBehaviourType.UpdateScanBdProgressBar)
+                    from x in chipGroupStrategy.Order<IChipGroupMember, bool>(this, EnumBehaviourType.UpdateScanBdProgressBar)
                     where x.Key == "MBI5262扫数寄存器值调整"
                     select x;
             if (updateScanBoardPropTasks.Count() > 0)
@@ -174,7 +174,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             ChipGroupStrategy chipGroupStrategy = ChipCoreMBI5262.GetChipGroupStrategy((int)ConstructBoardScanType.SubField_0);
             IEnumerable<KeyValuePair<string, bool>> updateScanBoardPropTasks =
-                    from x in chipGroupStrategy.Order(this, EnumBehaviourType.UpdateScanBdProgressBar)
+                    from x in chipGroupStrategy.Order<IChipGroupMember, bool>(this, EnumBehaviourType.UpdateScanBdProgressBar)
                     where x.Key == "MBI5262扫数寄存器值调整"
                     select x;
             if (updateScanBoardPropTasks.Count() > 0)
@@ -196,7 +196,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             ChipGroupStrategy chipGroupStrategy = ChipCoreMBI5262.GetChipGroupStrategy((int)ConstructBoardScanType.SubField_0);
             IEnumerable<KeyValuePair<string, bool>> updateScanBoardPropTasks =
-                    from x in chipGroupStrategy.Order(this, EnumBehaviourType.UpdateScanBdProgressBar)
+                    from x in chipGroupStrategy.Order<IChipGroupMember, bool>(this, EnumBehaviourType.UpdateScanBdProgressBar)
                     where x.Key == "MBI5262扫数寄存器值调整"
                     select x;
             if (updateScanBoardPropTasks.Count() > 0)
@@ -232,7 +232,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             ChipGroupStrategy chipGroupStrategy = ChipCoreMBI5262.GetChipGroupStrategy((int)ConstructBoardScanType.SubField_0);
             IEnumerable<KeyValuePair<string, bool>> updateScanBoardPropTasks =
-                    from x in chipGroupStrategy.Order(this, EnumBehaviourType.UpdateScanBdProgressBar)
+                    from x in chipGroupStrategy.Order<IChipGroupMember, bool>(this, EnumBehaviourType.UpdateScanBdProgressBar)
                     where x.Key == "MBI5262扫数寄存器值调整"
                     select x;
 
@@ -318,7 +318,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanParamList = new List<ScanParamRegisterSendCmd>();
             // These are the register address, the single zero data byte and the 1000 ms delay sent
             // before point distribution.
-            RegisterAddress address = new RegisterAddress
+            ChipCommonData.RegisterAddress address = new ChipCommonData.RegisterAddress
             {
                 HightAddress = 0x0200,
                 LowAddress = 0x0104,

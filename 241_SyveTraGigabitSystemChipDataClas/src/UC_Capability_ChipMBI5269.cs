@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             uC_CapabilityDecode1.UpdateLanguage(_hsTable, _hsProtocalTable);
             uC_CapabilityDecode1.IsPWMChip = _chipInfo.IsPWMChip;
             // Any change in the decode panel recomputes and redisplays the capability.
-            uC_CapabilityDecode1.DecodeValueChanged = new Action(OnDecodeValueChanged);
+            uC_CapabilityDecode1.DecodeValueChanged = new DecodeValueChangedHandler(OnDecodeValueChanged);
 
             //双缓冲控件，防止显示闪烁
             this.DoubleBuffered = true;
@@ -288,7 +288,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string str = "";
                 if (!CustomTransform.GetLanguageString("OccupyMustBeInt", _hsTable, out str))
                     str = "占空比必须为整数！";
-                CustomMessageBox.ShowCustomMessageBox(ParentForm, str, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(ParentForm, str, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
             }
             else if (occupy < 25 || occupy > 75)
             {
@@ -296,7 +296,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string str = "";
                 if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", _hsTable, out str))
                     str = "占空比必须在25-75之间！";
-                CustomMessageBox.ShowCustomMessageBox(ParentForm, str, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(ParentForm, str, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
 
             }
         }

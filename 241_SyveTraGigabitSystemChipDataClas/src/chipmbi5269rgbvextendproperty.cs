@@ -949,7 +949,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 new RegisterCmdInfo()
                 {
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x1b00,
                         LowAddress = 0,
@@ -972,7 +972,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd()
                 {
                     ReadParamDataLength=SpecialDataLen,
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x1b00,
                         LowAddress = 0,

@@ -150,5 +150,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GroupPublic = SpecialGroup,
         // Name the CX5720 chip part (236) uses for its register block at the special group's address (0x1B00/0).
         SpecialRegister = SpecialGroup,
+        // Name the MBI5269 chip part (241) uses for its register block at the special group's address (0x1B00/0).
+        SpecialGroup_Type = SpecialGroup,
     }
 }
