@@ -752,7 +752,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = ChipCommonData.RegisterGroupType.RLRegister,
                 RegisterData = this.GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 512,
                     LowAddress = 141

@@ -1,6 +1,5 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareFiles;
 using Nova.Resource.Language;
 using System;
 using System.Collections;
@@ -160,7 +159,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Loads the string table that the validation message is read from.
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_LEDScreenConfig_String", ref _languageTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_LEDScreenConfig_String", out _languageTable);
 
             return true;
         }
@@ -197,7 +196,7 @@ namespace SyveTra.GigabitSystem.UI
                     // accept a longer "0x"-prefixed string.
                     if (txt.Text.Length > 2)
                     {
-                        Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strErrMsg, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Information);
+                        Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strErrMsg, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
                         // 错误同时，退出，并赋默认值
                         txt.Text = (0).ToString("x2");
                         e.Cancel = true;
@@ -213,7 +212,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     ex.ToString();
 
-                    Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strErrMsg, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Information);
+                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strErrMsg, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
                     // 错误同时，退出，并赋默认值
                     txt.Text = (0).ToString("x2");
                     e.Cancel = true;

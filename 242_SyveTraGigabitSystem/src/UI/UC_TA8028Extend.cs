@@ -426,9 +426,9 @@ namespace SyveTra.GigabitSystem.UI
                     // Any one of the ack code, the port result or the packing result showing
                     // success is enough for the write to count as done.
                     isSuccess = false;
-                    if ((obj.Request.AckCode == (byte)SendReceiveSystemErrorCodes.ProcessSuccess)
+                    if ((obj.Request.AckCode == AckCodes.OK)
                         || (obj.Request.CommResult == Nova.IO.Port.CommResults.Ok)
-                        || (obj.Request.PackResult == PackageResults.Completed))
+                        || (obj.Request.PackResult == PackageResults.ok))
                     {
                         isSuccess = true;
                     }

@@ -570,6 +570,8 @@ namespace SyveTra.GigabitSystem.Common
         // Name the ICND1065L chip part (162) uses for the high effective level.
         // The level the UCS8603 chip part (186) gives (all outputs reversed); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         ReverseAll = 0x2000,
+        // Name the TA8028 chip part (242) uses for the low-active level.
+        eActiveLow = Low,
     }
 
     /// <summary>

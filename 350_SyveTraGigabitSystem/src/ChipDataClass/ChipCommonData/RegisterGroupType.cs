@@ -152,5 +152,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialRegister = SpecialGroup,
         // Name the MBI5269 chip part (241) uses for its register block at the special group's address (0x1B00/0).
         SpecialGroup_Type = SpecialGroup,
+        // Name the TA8028 chip part (242) uses for its gain registers in the first group (address 0x200/0x8D).
+        RLRegister = FirstGroup,
     }
 }
