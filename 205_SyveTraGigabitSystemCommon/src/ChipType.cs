@@ -935,6 +935,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI9932 = LS9932;
         public static readonly ChipType ChipLS9932 = LS9932;
         public static readonly ChipType CT9932 = LS9932;
+        // The LD1074 chip (243), with the code its ChipLD1074Info reports.
+        public static readonly ChipType LD1074 = new ChipType(282);
         #endregion
 
         #region 重载

@@ -737,6 +737,8 @@ namespace SyveTra.GigabitSystem.Common
         // The update's one-device branch for a port device; the tree gives no code, so it is
         // numbered apart from the real types (0x2200 block).
         COMM_PORT = 0x2200,
+        // Name the LD1074 extend page (243) sends to the receiving cards (cabinet or normal card) under.
+        CabinetOrNormalCard = Scanner,
     }
 
     /// <summary>
@@ -1808,6 +1810,8 @@ namespace SyveTra.GigabitSystem.Common
         // (serial drive); the 16-shift drive (32 logical data groups) has no code in the tree (numbered apart, 0x2900 block).
         SM_16bits74HC595_3PIN = Serial,
         ShiftDriver_16 = 0x2901,
+        // Name the LD1074 chip part (243) uses for the drive whose shift count is multiplied by the serial colours.
+        A24sI8 = Serial,
     }
 
     /// <summary>
@@ -2419,6 +2423,8 @@ namespace SyveTra.GigabitSystem.Common
         ST_SOFT = 0x2900,
         // The MBI5269 auto-set default (241, IC realization with subfields); no code for it in the tree (numbered apart, 0x2900 block).
         IC_TYPE_WITH_SUBFIELD_GRAYREALIZE = 0x2901,
+        // The LD1074 capability's (243) 12-bit gray realization; no code for it in the tree (numbered apart, 0x2900 block).
+        GrayScale_12b = 0x2902,
     }
 
     /// <summary>
@@ -3413,6 +3419,8 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // The gamma mode the LD1074 config (243) builds its tables with (gamma and data enabled); no code for it in the tree (numbered apart, 0x2900 block).
+        GammaEnableDataEnable = 0x2900,
     }
 
     /// <summary>

@@ -17,5 +17,7 @@ namespace Nova.Lct.Framework.Common
         Serial = WithWaitForm,
         // Name the CFD555B extend page (134) uses: the page waits for the result behind the wait form.
         WaitResult = WithWaitForm,
+        // Name the LD1074 extend page (243) uses: the command runs without the wait form; no code in the tree (numbered apart, 0x2900 block).
+        SilentlyInvoke = 0x2900,
     }
 }

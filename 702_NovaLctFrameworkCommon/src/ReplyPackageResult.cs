@@ -104,5 +104,7 @@ namespace Nova.Lct.Framework.Common
         ServiceException = 0x1F00,
         // The result the ICND3065 page (195) reports for a refused send; numbered apart.
         TemporaryCode = 0x2000,
+        // Name the LD1074 extend page (243) uses for a failed send.
+        Failed = Fail,
     }
 }

@@ -189,6 +189,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             VRedProperty.FirstRegValue = (ushort)(data[6] + (data[7] << 8));
             return true;
         }
+
+        /// <summary>
+        /// 第1组的寄存器发送命令信息：本芯片的第1组随扫描板参数表一起下发，没有单独的命令（同其它芯片）
+        /// </summary>
+        public RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return null;
+        }
         #endregion
 
         public override void SetChipRegisterDefaultValue()
@@ -389,7 +397,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.ScannerOutput,
                 RegisterData = GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x0200,
                     LowAddress = 141,

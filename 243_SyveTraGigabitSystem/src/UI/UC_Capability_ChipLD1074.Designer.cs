@@ -324,9 +324,9 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label label_LEDRefreshRate50;
         private System.Windows.Forms.Label label_BrightEcyValue;
         private System.Windows.Forms.Label label_BrightEfficiency50;
-        private Control.ComboBoxWithTooltip comboBox_ShiftClock;
-        private Control.ComboBoxWithTooltip comboBox_Phase;
-        private Control.ComboBoxWithTooltip comboBox_Occupy;
+        private Nova.Control.ComboBoxWithTooltip comboBox_ShiftClock;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Phase;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Occupy;
         private System.Windows.Forms.TextBox textBox_RefreshRate;
         private System.Windows.Forms.TextBox textBox_GrayLevel;
         private System.Windows.Forms.GroupBox groupBox_DataClock;
@@ -334,6 +334,6 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.GroupBox groupBox_GrayClock;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private Control.ComboBoxWithTooltip comboBox_gclkFreq;
+        private Nova.Control.ComboBoxWithTooltip comboBox_gclkFreq;
     }
 }

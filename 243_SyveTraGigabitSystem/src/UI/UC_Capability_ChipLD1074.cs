@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Nova.Windows.Forms;
-using Nova.Base;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;

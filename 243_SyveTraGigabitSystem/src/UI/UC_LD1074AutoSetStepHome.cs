@@ -1,8 +1,6 @@
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Model;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.UI.CommonControl;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;

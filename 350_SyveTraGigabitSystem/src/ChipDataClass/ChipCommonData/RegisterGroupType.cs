@@ -154,5 +154,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialGroup_Type = SpecialGroup,
         // Name the TA8028 chip part (242) uses for its gain registers in the first group (address 0x200/0x8D).
         RLRegister = FirstGroup,
+        // Name the LD1074 chip part (243) uses for its gain registers in the first group (address 0x200/0x8D).
+        ScannerOutput = FirstGroup,
     }
 }
