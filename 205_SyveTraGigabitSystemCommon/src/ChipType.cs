@@ -766,6 +766,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType Chip_DP3364 = new ChipType(330);
         public static readonly ChipType Chip_TX1812 = new ChipType(345);
         public static readonly ChipType Chip_DP3153 = new ChipType(358);
+        // Names the DP3153 chip part (088) uses for the chip.
+        public static readonly ChipType DP3153 = Chip_DP3153;
+        public static readonly ChipType Dp3153 = Chip_DP3153;
+        public static readonly ChipType eChipTypeDP3153 = Chip_DP3153;
         public static readonly ChipType Chip_DP5125h = new ChipType(360);
         public static readonly ChipType Chip_TestChip = new ChipType(768);
         #endregion
@@ -786,6 +790,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType SCL8080 = new ChipType(121); //同 Chip_SCL8080 (名称见 081)
         public static readonly ChipType ChipType_SCL8080 = new ChipType(121); //同 Chip_SCL8080 (081)
         public static readonly ChipType CHIP8080 = new ChipType(121); //同 Chip_SCL8080 (081)
+        public static readonly ChipType NovaChipSCL8080 = new ChipType(121); //同 Chip_SCL8080 (352)
+        // The D3 chip the SCL8080 capability page (352) tells apart; no code for it was found in the tree (0x3400 block).
+        public static readonly ChipType NovaChipD3 = new ChipType(0x3400);
+        public static readonly ChipType Chip2169 = Chip_ICND2169; // 347
         #endregion
 
         #region 未分配编号的芯片
@@ -937,6 +945,36 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CT9932 = LS9932;
         // The LD1074 chip (243), with the code its ChipLD1074Info reports.
         public static readonly ChipType LD1074 = new ChipType(282);
+        // The name the ICND2100 capability page (042) gives its chip: the chip of 266's ChipICND2100Info.
+        public static readonly ChipType PrimaryICND2100 = Chip_ICND2100;
+        // Names the HS3257 chip part (310) uses for Chip_HS3257; the HS3256 RGB module it compares with has no code in the tree (0x3200 block).
+        public static readonly ChipType CHIP_HS3257 = Chip_HS3257;
+        public static readonly ChipType ChipHS3257 = Chip_HS3257;
+        public static readonly ChipType EM1832A_HS3257 = Chip_HS3257;
+        public static readonly ChipType CHIP_HS3256RGB = new ChipType(0x3200);
+        // The ICN2038S chip under the name the RT5977 wizard (053) compares module chips with.
+        public static readonly ChipType ICN2038S = Chip_ICN2038S;
+        // The DP3265 series chip (227), built from ChipTypeEnum.DP3265Series (318, as its extend page gives).
+        public static readonly ChipType DP3265Series = new ChipType((int)ChipTypeEnum.DP3265Series);
+        // Names the MBI5251 chip part (285) uses for its chip (code 175) and its RGBV form; the 5023 driver its
+        // capability page tells apart has no code in the tree (0x2F00 block).
+        public static readonly ChipType MBI5251 = Chip_MBI5251, MBI5251RGBVChip = Chip_MBI5251, MBI5251_RGBV = Chip_MBI5251, GCHIP_5251 = Chip_MBI5251;
+        public static readonly ChipType GCHIP_5023 = new ChipType(0x2F00);
+        // Names the SM16380SH chip group (289) tells its variants by: the SM16169SW, SM16380SW, SM16269SW and SM16189SC.
+        public static readonly ChipType TypeSM16169SWRGB = Chip_SM16169SW, TypeSM16380SWRGB = Chip_SM16380SW, TypeSM16269SW = Chip_SM16269SW, TypeSM16189SC = Chip_SM16189SC;
+        // Names the ICND2165 chip part (311) uses for its group chip and the group's members.
+        public static readonly ChipType IC_ICND2165 = Chip_ICND2165;
+        public static readonly ChipType ICND2165 = Chip_ICND2165;
+        public static readonly ChipType IC_ICND1069 = Chip_ICND1069;
+        public static readonly ChipType IC_ICND2055_S = Chip_ICND2055S;
+        // Names the ICND2210 plug-in (343) uses for its chip; its OEM form and the ICND2157 have no code in the tree (0x3300 block).
+        public static readonly ChipType ICND2210 = Chip_ICND2210, Icnd2210 = Chip_ICND2210, _2210 = Chip_ICND2210, ICND2159 = Chip_ICND2159;
+        public static readonly ChipType ICND2210OEM = new ChipType(0x3300);
+        public static readonly ChipType ICND2157 = new ChipType(0x3301);
+        // Names the SM16369 plug-in (363) uses for its chip and the ICND2055; the ICND2053E has no code in the tree (0x3300 block).
+        public static readonly ChipType SM16369 = Chip_SM16369, CT_SM16369 = Chip_SM16369, ChipSM16369RGBV = Chip_SM16369, CHIP_SM16369 = Chip_SM16369;
+        public static readonly ChipType CHIP_ICND2055 = Chip_ICND2055;
+        public static readonly ChipType CHIP_ICND2053E = new ChipType(0x3302);
         #endregion
 
         #region 重载
@@ -1026,5 +1064,8 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         #endregion
+        // Names the ICND2112 chip part (138) uses for the chip.
+        public static readonly ChipType ICND2112 = Chip_ICND2112;
+        public static readonly ChipType ChipICND2112 = Chip_ICND2112;
     }
 }

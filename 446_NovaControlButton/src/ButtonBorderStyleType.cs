@@ -41,5 +41,13 @@ namespace Nova.Control.Button
         BUTTON_BORDER_NORMAL = Raise,
         OnlyBorder = Groove,
         BUTTON_BORDER_SUNKEN = Groove,
+        // Name the DP3263 page (091) marks its unselected gamma buttons with (a raised ridge).
+        Ridge = Raise,
+        // Names the SM16380SH page (289) uses: no border and the default border (raised).
+        NONE = Raise,
+        DEFAULT_BORDER = Raise,
+        // Names the ICND2165 page (311) uses for its extreme-mode buttons: the unselected raised, the chosen one pressed.
+        Sharp3DRaised = Raise,
+        Sharp3DInset = Groove,
     }
 }

@@ -19,5 +19,11 @@ namespace Nova.Lct.Framework.Common
         WaitResult = WithWaitForm,
         // Name the LD1074 extend page (243) uses: the command runs without the wait form; no code in the tree (numbered apart, 0x2900 block).
         SilentlyInvoke = 0x2900,
+        // Name the DP3153 extend page (088) uses for its special-register send, behind the wait form.
+        SpecialReadOrWrite = WithWaitForm,
+        // Name the MBI5762 extend page (227) uses: the command runs behind the wait form.
+        ShowWaitingForm = WithWaitForm,
+        // Name the SM16380SH page (289) uses for a plain command with the wait form.
+        CommonCommand = WithWaitForm,
     }
 }

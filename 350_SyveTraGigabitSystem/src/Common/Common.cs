@@ -494,6 +494,25 @@ namespace SyveTra.GigabitSystem.Common
         Start = 0x2200,
         ScanEndAddrExtend = 0x2202,
         RGBMask = 0x2203,
+        // Steps the HS3257 chip part (310) walks through (NONE or DECODE, SCANTYPE, DG, DADD1, DADD2, POINTDISTRIBUTE, END): second names where a step matches; its two data-address steps have no code in the tree (0x3200 block).
+        NONE = None,
+        DECODE = Decode,
+        SCANTYPE = New_ScanType,
+        DG = New_DataGroup,
+        POINTDISTRIBUTE = New_PointDistribute,
+        DADD1 = 0x3200,
+        DADD2 = 0x3201,
+        // Steps the RT5977 wizard (053) walks through (None, twice-lit refresh, frozen refresh, scan type, shift clock, GCLK
+        // switch during refresh, minimum blank between GCLKs, OE memory area): second names for the start and scan-type steps;
+        // the others have no code in the tree (0x2500 block).
+        AutoSetStepNone = None,
+        AutoSetStepScanType = New_ScanType,
+        AutoSetStepFreezeRefreshTimes = 0x2500,
+        AutoSetStepLightTwiceRefTimesPerVs = 0x2501,
+        AutoSetStepShiftClock = 0x2502,
+        AutoSetStepGCLKSwitchDuringRefresh = 0x2503,
+        AutoSetStepMinimumBlankTimeBetweenGcLK = 0x2504,
+        AutoSetStepOEMemoryArea = 0x2505,
         // Wizard steps of the TBS5367 chip part (153): second names for the new-chip steps where one matches; its serial
         // data-group and scan-method steps have no code in the tree (numbered apart, 0x2900 block).
         Constructure = Module,
@@ -514,6 +533,53 @@ namespace SyveTra.GigabitSystem.Common
         ASST_ABCODE = 0x2905,
         ASST_ALG = 0x2906,
         ASST_ISGHOSTSIGNAL = 0x2907,
+        // Steps of the MBI5251 chip part (285): default parameters, normal flow, point table done, group disorder, SG reverse, irregular module, multi-decode CRC and advanced parameters; no codes for them in the tree (0x2F00 block).
+        AUTOSET_STEP_SETDEFAULTPARAM = 0x2F00,
+        AUTOSET_STEP_NORMAL = 0x2F01,
+        AUTOSET_STEP_SETSCANBOARDPROPOINTTABLEPARAM = 0x2F02,
+        AUTOSET_STEP_ISORDERLYGROUP = 0x2F03,
+        AUTOSET_STEP_ISREVERSESG = 0x2F04,
+        AUTOSET_STEP_ISIRREGULARMODULE = 0x2F05,
+        AUTOSET_STEP_ISMOREDECODECRC = 0x2F06,
+        AUTOSET_STEP_ADVANCEDPARAM = 0x2F07,
+        // Steps of the SM16380SH chip part (289): scan type, data group, decode, RGB and drive type are the steps above; its cut and info steps have no code in the tree (0x2F00 block).
+        AutoStepScanType = New_ScanType,
+        AutoStepDataGroup = New_DataGroup,
+        AutoStepDecodeType = Decode,
+        AutoStepRGB = New_RGBMapping,
+        AutoStepScrDriveType = STEP_SCREEN_DRIVER_TYPE,
+        AutoStepIrregular = New_IrregularDataGroup,
+        AutoStepCut = 0x2F08,
+        AutoStepInfo = 0x2F09,
+        // Steps the ICND2165 chip part (311) walks through (RWAP_DOLOR, GHOSTSIGNAL_NEGATION, SCAN_MODE, SCAN_CONNECT_DIRECTION, DATAGROUP_OUTPUT_MODE, DATAGROUP_SEQUENCE, CORCASCADE_LINK, then END); no codes for them in the tree (0x3200 block).
+        RWAP_DOLOR = 0x3202,
+        GHOSTSIGNAL_NEGATION = 0x3203,
+        SCAN_MODE = 0x3204,
+        SCAN_CONNECT_DIRECTION = 0x3205,
+        DATAGROUP_OUTPUT_MODE = 0x3206,
+        DATAGROUP_SEQUENCE = 0x3207,
+        CORCASCADE_LINK = 0x3208,
+        // Steps the FM6373C wizard (355) walks through (NolmalModule, ScanType, PointDistribute, PointSet, LineSet, RGB, DataGroup, then SetEnd):
+        // second names for the new-chip steps where one matches; the module, point and line steps have no code in the tree (0x3300 block).
+        AS_ScanType = New_ScanType,
+        AS_PointDistribute = New_PointDistribute,
+        AS_RGB = New_RGBMapping,
+        AS_DataGroup = New_DataGroup,
+        AS_SetEnd = New_Complete,
+        AS_NolmalModule = 0x3300,
+        AS_PointSet = 0x3301,
+        AS_LineSet = 0x3302,
+        // Steps the SM16369 wizard (363) walks through (NormalModelSelected, PictureGrayCalculate, ScanBoardDefaultContent,
+        // CalculateLightTimeAndPartition, BrightnessAndRGB, OENegationAndDataNegation, ScanCodeAndTranslateCode; FillScanBoardDefaultContent
+        // after any other): no codes in the tree (0x3300 block).
+        FillScanBoardDefaultContent = 0x3310,
+        NormalModelSelected = 0x3311,
+        PictureGrayCalculate = 0x3312,
+        ScanBoardDefaultContent = 0x3313,
+        CalculateLightTimeAndPartition = 0x3314,
+        BrightnessAndRGB = 0x3315,
+        OENegationAndDataNegation = 0x3316,
+        ScanCodeAndTranslateCode = 0x3317,
     }
 
     /// <summary>
@@ -572,6 +638,17 @@ namespace SyveTra.GigabitSystem.Common
         ReverseAll = 0x2000,
         // Name the TA8028 chip part (242) uses for the low-active level.
         eActiveLow = Low,
+        HIGH_EFFECTIVE = High, // 347
+        // Name the RT5977 chip part (053) uses for the low-active level.
+        ChipLowEffective = Low,
+        // Name the DP3153 chip part (088) uses.
+        eChipEffectiveTypeHigh = High,
+        // The single-scan level the ICND2153S chip part (139) gives; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        Single = 0x2800,
+        // Name the DP3265 series chip part (227) uses for the low-active level.
+        LOW = Low,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        E_CHIP_NORMAL_SAVE_BRIGHT_TEMP = 0x3200,
     }
 
     /// <summary>
@@ -792,6 +869,14 @@ namespace SyveTra.GigabitSystem.Common
         QuantityPointDetect = 0x1B00,
         // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Other = 0x2000,
+        // The detection the ICND2169 chip part (347) leaves to the scanning board; no code in the tree (0x3400 block).
+        SCAN_BOARD_DETECT = 0x3400,
+        // The change-line detection the ICND2153S chip part (139) sets; no code for it was found in the tree, so it is numbered apart (0x2800 block).
+        ChangeLine = 0x2800,
+        // The MBI5251 chip part's (285) function-light detection; no code for it in the tree (0x2F00 block).
+        FunctionLight = 0x2F00,
+        // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
+        HardWareDetect = 0x3200,
     }
 
     /// <summary>

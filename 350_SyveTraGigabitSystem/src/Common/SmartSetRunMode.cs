@@ -69,7 +69,17 @@ namespace SyveTra.GigabitSystem.Common
         OnlyPartProper = 0x2004,
         // The MBI5264 plug-in's (371) name for the manual mode.
         Manual = ManualMode,
+        // Names the HS3257 chip part (310) uses; no code for it in the tree (0x3200 block).
+        SEG = 0x3200,
+        // Names the RT5977 chip part (053) uses: smart setting on (used) and off (not used).
+        SmartSetRunOpen = UseSmartSet,
+        SmartSetRunOff = NotUseSmartSet,
         // Name the TBS3268 chip part (153) returns: the ordinary (normal data) run.
         SmartSetModelNormalData = Ordinary,
+        // Modes the MBI5251 chip part (285) runs in (its DM gamma and local run); no code for them in the tree (0x2F00 block).
+        DM_GAMMA = 0x2F00,
+        LocalRun = 0x2F01,
+        // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
+        Hardware = 0x3300,
     }
 }
