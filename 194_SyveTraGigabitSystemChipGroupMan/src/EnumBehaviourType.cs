@@ -49,6 +49,11 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         Construct = BT_Construct, // 347
         // The MBI5264 plug-in's (371) replacing behaviours (shown name, register defaults); no code in the tree, numbered apart (0x2200 block).
         WillBeReplaced = 0x2200,
+        // The MBI5269 chip part's (241) scan-register behaviour: its strategy sets it under AfterSettingRegister and the
+        // auto-set and the register class read it under the other two names; no code in the tree (numbered apart, 0x2900 block).
+        AfterSettingRegister = 0x2900,
+        UpdateScanBdProgressBar = AfterSettingRegister,
+        BT_RECIEVECALLBACK = AfterSettingRegister,
         // The SM16380SH group's (289) display-name behaviour, registered as 显示名称 and read back by its auto-set as Init; no code for it in the tree (0x2F00 block).
         显示名称 = 0x2F00,
         Init = 显示名称,

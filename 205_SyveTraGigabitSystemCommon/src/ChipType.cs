@@ -945,6 +945,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType MBI9932 = LS9932;
         public static readonly ChipType ChipLS9932 = LS9932;
         public static readonly ChipType CT9932 = LS9932;
+        // The LD1074 chip (243), with the code its ChipLD1074Info reports.
+        public static readonly ChipType LD1074 = new ChipType(282);
         // The name the ICND2100 capability page (042) gives its chip: the chip of 266's ChipICND2100Info.
         public static readonly ChipType PrimaryICND2100 = Chip_ICND2100;
         // Names the HS3257 chip part (310) uses for Chip_HS3257; the HS3256 RGB module it compares with has no code in the tree (0x3200 block).

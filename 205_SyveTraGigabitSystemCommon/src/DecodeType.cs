@@ -1074,6 +1074,8 @@ namespace SyveTra.GigabitSystem.Common
         DEC_NSE2017 = 0x2D35,
         DEC_6866_2IN1_4P = 0x2D36,
         DEC_6618_WY_OLD = 0x2D37,
+        // The MBI5269 register property's (241) decode; no code for it in the tree (numbered apart, 0x2900 block).
+        BigEndian = 0x2900,
         // The decode the ICND2100 capability page (042) shows its 9739 decode settings for; no code in the tree (0x2500 block).
         NormalDecode2V1 = 0x2500,
         // Names the ICND2165 chip part (311) uses for a member of every decode chip; no code for it in the tree (0x3200 block) (DecodeType names are read back as text, so no second name).

@@ -864,6 +864,8 @@ namespace SyveTra.GigabitSystem.Common
         RowDirection = Horizontal,
         // The CX5720 auto-set default (236); no code for it in the tree (numbered apart, 0x2900 block).
         DataDirect_224 = 0x2900,
+        // Name the MBI5269 chip part (241) uses for data along the rows (the shift count is width / module width).
+        HORIZONTAL_NODIRECT = Horizontal,
         // Name the MBI5251 chip part (285) uses for the horizontal data direction.
         DataDirectionHorz = Horizontal,
         // Names the SM16380SH chip part (289) uses for the forward (left to right) data direction.

@@ -576,6 +576,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_NewAddSTART = 0x2900,
         // The CX5720 auto-set default (236, the ASIC gray mode); no code for it in the tree (numbered apart, 0x2900 block).
         ST_ASIC = 0x2901,
+        // The MBI5269 auto-set default (241, 16-step IC decode); no code for it in the tree (numbered apart, 0x2900 block).
+        IC_16_STEP_DECODE = 0x2902,
         // The MBI5251 chip part's (285) accurate-gray mode; no code for it in the tree (0x2F00 block).
         AccurateGray = 0x2F00,
         // Name the SM16380SH chip part (289) uses for the normal gray mode.
@@ -779,6 +781,8 @@ namespace SyveTra.GigabitSystem.Common
         // The update's one-device branch for a port device; the tree gives no code, so it is
         // numbered apart from the real types (0x2200 block).
         COMM_PORT = 0x2200,
+        // Name the LD1074 extend page (243) sends to the receiving cards (cabinet or normal card) under.
+        CabinetOrNormalCard = Scanner,
         // Name the MBI5762 extend page (227) addresses its register writes to the receiving cards with.
         LCTSingle = Scanner,
         // Name the SM16380SH page (289) uses for the scan boards.
@@ -1919,6 +1923,12 @@ namespace SyveTra.GigabitSystem.Common
         ScreenDriveMiniChip3 = Serial,
         Line8Scan = Serial,
         ConventionMono = 0x2900,
+        // Names the MBI5269 chip part (241) uses: the 16-bit 74HC595 drive multiplies the shift count by the serial colours
+        // (serial drive); the 16-shift drive (32 logical data groups) has no code in the tree (numbered apart, 0x2900 block).
+        SM_16bits74HC595_3PIN = Serial,
+        ShiftDriver_16 = 0x2901,
+        // Name the LD1074 chip part (243) uses for the drive whose shift count is multiplied by the serial colours.
+        A24sI8 = Serial,
         // Name the DP3265 series chip part (227) uses for the drive whose shift count scales with the serial colour count.
         SDTW = Serial,
         // Names the MBI5251 chip part (285) uses (with Normal above, the parallel drive): its serial-colour, LED and shifted-scan drives (the serial colours share the shift units).
@@ -2557,6 +2567,10 @@ namespace SyveTra.GigabitSystem.Common
         MODE_FRAME_SUBFILELD = 0x3200,
         // The CX5720 auto-set's (236) software realization; no code for it in the tree (numbered apart, 0x2900 block).
         ST_SOFT = 0x2900,
+        // The MBI5269 auto-set default (241, IC realization with subfields); no code for it in the tree (numbered apart, 0x2900 block).
+        IC_TYPE_WITH_SUBFIELD_GRAYREALIZE = 0x2901,
+        // The LD1074 capability's (243) 12-bit gray realization; no code for it in the tree (numbered apart, 0x2900 block).
+        GrayScale_12b = 0x2902,
         // The MBI5251 chip part's (285) decoder wide-pulse scheme; no code for it in the tree (0x2F00 block).
         BothBuckle = 0x2F00,
         // Name the SM16380SH chip part (289) uses for the traditional gray realization.
@@ -3569,6 +3583,8 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // The gamma mode the LD1074 config (243) builds its tables with (gamma and data enabled); no code for it in the tree (numbered apart, 0x2900 block).
+        GammaEnableDataEnable = 0x2900,
         // The DP3263 page's (091) gamma mode (16/16); no code for it was found, so it is numbered apart (its table has 256 entries).
         HD16_16 = 0x2601,
         // The gamma mode the ICND2112 scanner config (138) builds its table with; no code for it was found in the tree, so it is numbered apart (0x2800 block; 256-entry table).
@@ -4221,6 +4237,8 @@ namespace SyveTra.GigabitSystem.Common
         RUNNING_REG_CONFIG = All, // 347
         // Name the TBS3268 chip part (153) uses for the M5 register configuration.
         mode5 = REGCONFIG_M5,
+        // The MBI5269 chip's (241) 16-bit registers written with two clocks; no code for it in the tree (numbered apart, 0x2900 block).
+        MODE16BITREGWITH2CLOCK = 0x2900,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         TwoGroup = 0x3300,
     }

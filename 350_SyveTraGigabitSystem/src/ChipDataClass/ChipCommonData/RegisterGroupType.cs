@@ -159,6 +159,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GroupPublic = SpecialGroup,
         // Name the CX5720 chip part (236) uses for its register block at the special group's address (0x1B00/0).
         SpecialRegister = SpecialGroup,
+        // Name the MBI5269 chip part (241) uses for its register block at the special group's address (0x1B00/0).
+        SpecialGroup_Type = SpecialGroup,
+        // Name the TA8028 chip part (242) uses for its gain registers in the first group (address 0x200/0x8D).
+        RLRegister = FirstGroup,
+        // Name the LD1074 chip part (243) uses for its gain registers in the first group (address 0x200/0x8D).
+        ScannerOutput = FirstGroup,
         // Name the DP3265 series chip part (227) uses for its register block at the special group's address (0x1B00/0).
         SpecialRGBGroup = SpecialGroup,
         // Name the MBI5251 chip part (285) uses for the first group.
