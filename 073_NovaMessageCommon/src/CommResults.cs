@@ -125,5 +125,7 @@ namespace Nova.IO.Port
         RESULT_FINISH = Ok,
         // Second name the MBI5762 extend page (227) tests for a received reply.
         PORT_RCVDDATA_SUCCESSFUL = Ok,
+        // Second name the LS9737 decode page (270) tests for a received reply.
+        COMM_OK = Ok,
     }
 }

@@ -36,7 +36,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             InitializeComponent();
             InitialEliminationVoltage();
-            this.DecodeType = DecodeType.LS9737;
+            this.DecodeType = DecodeType.DecodeType_LS9737;
         }
 
         #endregion
@@ -562,7 +562,7 @@ namespace SyveTra.GigabitSystem.UI
                 string _statusStr = String.Empty;
                 if ((e.Request.AckCode == 0)
                     && (e.Request.CommResult == CommResults.COMM_OK)
-                    && (e.Request.PackResult == PackageResults.PACK_OK))
+                    && (e.Request.PackResult == PackageResults.ok))
                 {
                     // A success message appears only for the compensation request, so one send
                     // normally shows one confirmation. Any request that fails shows its own
