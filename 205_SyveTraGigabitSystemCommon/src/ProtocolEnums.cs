@@ -537,6 +537,13 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5264 plug-in (371) uses: the common mode; the independent mode has no code in the tree (0x2200 block).
         Common = CommonMode,
         Independent = 0x2200,
+        // Names the MBI5034B capability page (272) uses, in the order of 625's GrayModeName table it indexes them by (0 Basic,
+        // 1 Balance, 2 Enhance, 3 BalanceWithExtend), and the count of those four modes its capability loops over.
+        Basic = Lowlight,
+        Balance = Normallight,
+        Enhance = Highlight,
+        BalanceWithExtend = LowerLowLight,
+        GrayModeNum = 4,
     }
 
     /// <summary>
@@ -1390,6 +1397,8 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5264 plug-in (371) names (the 0202 scan and the double-direction drive's scan); no codes in the tree, numbered apart (0x2200 block).
         Scan_0202 = 0x2200,
         LEDB_SCAN = 0x2201,
+        // The scan type the MBI5034B capability page (272) skips its update for; no code for it was found in the tree, so it is numbered apart (0x2E00 block).
+        ScanGlobe = 0x2E0B,
     };
 
     /// <summary>
@@ -1785,6 +1794,8 @@ namespace SyveTra.GigabitSystem.Common
         NEW_BRICK = 0x2201,
         // Name the DP3265 series chip part (227) uses for the drive whose shift count scales with the serial colour count.
         SDTW = Serial,
+        // Name the MBI5034B chip part (272) uses for the OT module drive, whose shift count scales with the serial colour count.
+        OTLed = Serial,
     }
 
     /// <summary>
@@ -2392,6 +2403,15 @@ namespace SyveTra.GigabitSystem.Common
         SelectiveVsRef = 0x2001,
         // The MBI5264 plug-in's (371) gray realization; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the MBI5034B chip part (272) uses: its five gray-insertion techniques, the precision mode (sub-fields from the
+        // OE description list) and the one-dot four-frame mode; no code for them was found in the tree, so they are numbered apart (0x2E00 block).
+        GrayInsert1 = 0x2E02,
+        GrayInsert2 = 0x2E03,
+        GrayInsert3 = 0x2E04,
+        GrayInsert4 = 0x2E05,
+        GrayInsert5 = 0x2E06,
+        Precision = 0x2E07,
+        OneDotChangeFourFrame = 0x2E08,
     }
 
     /// <summary>
@@ -3954,6 +3974,11 @@ namespace SyveTra.GigabitSystem.Common
         CloseLowGrayQuery = None,
         // The MBI5264 plug-in's (371) low-gray query mode; no code in the tree, numbered apart (0x2200 block).
         Resolution = 0x2200,
+        // Names the MBI5034B chip part (272) uses: no query, and the out-of-frame queries that take 2 and 3 gray bits (no code
+        // for them was found in the tree, so they are numbered apart: 0x2E00 block).
+        NoQuery = None,
+        COutOfFrameP1 = 0x2E09,
+        COutOfFrameP2 = 0x2E0A,
     }
 
     /// <summary>

@@ -462,7 +462,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.FirstGroup,
                 RegisterData = this.GetFirstGroupBytes(),
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x200,
                     LowAddress = 0x08D,
@@ -518,7 +518,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                      {
                          new RegisterCmdInfo()
                          {
-                             Address = new RegisterAddress()
+                             Address = new ChipCommonData.RegisterAddress()
                              {
                                 HightAddress = 0x200,
                                 LowAddress = 141
@@ -538,7 +538,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                          {
                              // 8 bytes, matching RegistorDataLen.
                              ReadParamDataLength = 8,
-                              Address = new RegisterAddress()
+                              Address = new ChipCommonData.RegisterAddress()
                              {
                                 HightAddress = 0x200,
                                 LowAddress = 141

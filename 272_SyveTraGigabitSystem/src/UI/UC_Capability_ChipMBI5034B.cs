@@ -9,7 +9,6 @@ using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipBaseEnum;
 using SyveTra.GigabitSystem.ChipFile;
 
 namespace SyveTra.GigabitSystem.UI
@@ -189,7 +188,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="maxValue">最大值</param>
         /// <param name="realValue">实际值</param>
         /// <param name="isValidate">是否超出范围</param>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
         {
             isValidate = true;
 

@@ -772,6 +772,8 @@ namespace SyveTra.GigabitSystem.Common
         QuantityPointDetect = 0x1B00,
         // The detection the ICND3065 chip part (195) declares; no code for it was found in the tree, so it is numbered apart (0x2000 block).
         Other = 0x2000,
+        // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
+        RgbAndVR = DetectVRGB,
     }
 
     /// <summary>

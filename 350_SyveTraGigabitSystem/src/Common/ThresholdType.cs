@@ -42,5 +42,7 @@ namespace SyveTra.GigabitSystem.Common
         ABSOLUTE_VALUE = 11,
         // Name the HX8863 chip part (193) uses; no code for it was found in the tree, so it is numbered apart.
         Grade_High = 0x1300,
+        // Name the MBI5034B chip part (272) gives its unused threshold: the lowest grade.
+        Low = Grade1,
     }
 }
