@@ -127,5 +127,7 @@ namespace Nova.IO.Port
         PORT_RCVDDATA_SUCCESSFUL = Ok,
         // Name the MBI5251 chip part (285) uses for success.
         Normal = Ok,
+        // Second name the LS9737 decode page (270) tests for a received reply.
+        COMM_OK = Ok,
     }
 }

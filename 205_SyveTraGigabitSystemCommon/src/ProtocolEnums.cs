@@ -590,6 +590,13 @@ namespace SyveTra.GigabitSystem.Common
         A = 0x3301,
         // Name the ICND2263 chip part (149) uses for the low-light gray mode.
         LowLight = Lowlight,
+        // Names the MBI5034B capability page (272) uses, in the order of 625's GrayModeName table it indexes them by (0 Basic,
+        // 1 Balance, 2 Enhance, 3 BalanceWithExtend), and the count of those four modes its capability loops over.
+        Basic = Lowlight,
+        Balance = Normallight,
+        Enhance = Highlight,
+        BalanceWithExtend = LowerLowLight,
+        GrayModeNum = 4,
     }
 
     /// <summary>
@@ -1494,6 +1501,8 @@ namespace SyveTra.GigabitSystem.Common
         scan1 = Scan_static,
         // Name the ICND2263 chip part (149) uses for the 64-scan.
         _64s = Scan_64,
+        // The scan type the MBI5034B capability page (272) skips its update for; no code for it was found in the tree, so it is numbered apart (0x2E00 block).
+        ScanGlobe = 0x2E0B,
     };
 
     /// <summary>
@@ -1956,6 +1965,8 @@ namespace SyveTra.GigabitSystem.Common
         ESerial = Serial,
         // Name the ICND2263 chip part (149) uses for serial data drive (32 logical groups, shift count times the serial colour count).
         SerialData = Serial,
+        // Name the MBI5034B chip part (272) uses for the OT module drive, whose shift count scales with the serial colour count.
+        OTLed = Serial,
     }
 
     /// <summary>
@@ -2585,6 +2596,15 @@ namespace SyveTra.GigabitSystem.Common
         COMMON = Traditional,
         // The ICND2263 auto-set's gray realization (149); no code for it was found in the tree, so it is numbered apart (0x2800 block).
         _16384Level = 0x2800,
+        // Names the MBI5034B chip part (272) uses: its five gray-insertion techniques, the precision mode (sub-fields from the
+        // OE description list) and the one-dot four-frame mode; no code for them was found in the tree, so they are numbered apart (0x2E00 block).
+        GrayInsert1 = 0x2E02,
+        GrayInsert2 = 0x2E03,
+        GrayInsert3 = 0x2E04,
+        GrayInsert4 = 0x2E05,
+        GrayInsert5 = 0x2E06,
+        Precision = 0x2E07,
+        OneDotChangeFourFrame = 0x2E08,
     }
 
     /// <summary>
@@ -4193,6 +4213,11 @@ namespace SyveTra.GigabitSystem.Common
         QueryUseOld = 0x3300,
         // Name the DP3369S chip part (372) uses for no low-gray query.
         NOT_QUERY = None,
+        // Names the MBI5034B chip part (272) uses: no query, and the out-of-frame queries that take 2 and 3 gray bits (no code
+        // for them was found in the tree, so they are numbered apart: 0x2E00 block).
+        NoQuery = None,
+        COutOfFrameP1 = 0x2E09,
+        COutOfFrameP2 = 0x2E0A,
     }
 
     /// <summary>

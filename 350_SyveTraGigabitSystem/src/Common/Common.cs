@@ -896,6 +896,8 @@ namespace SyveTra.GigabitSystem.Common
         FunctionLight = 0x2F00,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         HardWareDetect = 0x3200,
+        // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
+        RgbAndVR = DetectVRGB,
     }
 
     /// <summary>
