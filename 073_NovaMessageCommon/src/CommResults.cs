@@ -125,5 +125,7 @@ namespace Nova.IO.Port
         RESULT_FINISH = Ok,
         // Name the MBI5251 chip part (285) uses for success.
         Normal = Ok,
+        // Name the CNS7263 page (290) uses for success.
+        ERR_NONE = Ok,
     }
 }

@@ -250,6 +250,8 @@ namespace SyveTra.GigabitSystem.Common
         Max2700 = 0x2F00,
         // Name the SM16380SH chip part (289) uses for the default range.
         Default = RangeDefault,
+        // Name the CNS7263 chip part (290) uses for the low range.
+        Current_Range_Low = CurrentRange1,
     }
 
     [Serializable]
@@ -326,6 +328,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = ChipCfgCurrentRisingTimeNormal,
         // The SM16380SH chip part's (289) 140 ns rising time; no code for it in the tree (0x2F00 block).
         Time140ns = 0x2F00,
+        // The CNS7263 chip part's (290) stronger rising; no code for it in the tree (0x2F00 block).
+        More_Increase_Force = 0x2F01,
     }
 
     [Serializable]
@@ -393,6 +397,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalOperatingMode = Normal,
         // The MBI5251 chip part's (285) automatic operating mode; no code for it in the tree (0x2F00 block).
         AUTO = 0x2F00,
+        // The CNS7263 chip part's (290) above-low-gray driving mode; no code for it in the tree (0x2F00 block).
+        DriverAboveLowGray = 0x2F01,
     }
 
     [Serializable]
@@ -494,6 +500,8 @@ namespace SyveTra.GigabitSystem.Common
         Calibration = 0x2200,
         // Name the SM16380SH chip part (289) uses for the coefficients kept in the hardware (the scan board's flash).
         UseHardwareCoefficient = ScanBoardFlash,
+        // Name the CNS7263 chip part (290) uses for the coefficients from a file.
+        CoefByFile = File,
     }
 
     public enum CommonIrCabinetType
@@ -810,5 +818,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16380SH chip part (289) uses for the forward (left to right) data direction.
         DataDirectType_Zheng = Horizontal,
         DataInLeftToRight = Horizontal,
+        // Names the CNS7263 chip part (290) uses for the horizontal direction (its shift count then counts modules across
+        // the width, as its CNS7253 and CNS7153 siblings do for the horizontal direction).
+        To_Right = Horizontal,
+        DriverWayDirectionOfColumn = Horizontal,
     }
 }

@@ -326,6 +326,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16380SH chip part (289) uses for the row cascades (data groups scale with module rows, as the vertical cascades).
         Diretion_RowAlone = UpDown,
         Diretion_RowMix = DownUp,
+        // Names the CNS7263 chip part (290) uses for the cascades whose data groups scale with module rows (the vertical cascades).
+        Category1 = UpDown,
+        Default = DownUp,
     }
 
     /// <summary>
@@ -549,6 +552,8 @@ namespace SyveTra.GigabitSystem.Common
         AccurateGray = 0x2F00,
         // Name the SM16380SH chip part (289) uses for the normal gray mode.
         GrayTypeNormal = Normallight,
+        // Name the CNS7263 chip part (290) uses for the PWM gray mode.
+        Pwm_Mode = GrayMode_PWM,
     }
 
     /// <summary>
@@ -1408,6 +1413,9 @@ namespace SyveTra.GigabitSystem.Common
         ScanType_16S = Scan_16,
         ScanType_32S = Scan_32,
         ScanType_64S = Scan_64,
+        // Names the CNS7263 chip part (290) uses for the 1/64 and static scans.
+        RowScan_64 = Scan_64,
+        Scan_1_1 = Scan_static,
     };
 
     /// <summary>
@@ -1813,6 +1821,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16380SH chip part (289) uses for the drive where one chip drives several colours (serial).
         OneChipMoreColor = Serial,
         SERRIALCOMMON = Serial,
+        // Names the CNS7263 chip part (290) uses: the 138 (3-to-8 decoder) drive and the 74595 serial drive.
+        Screen_Drive_138 = Decoder3ToEnb8,
+        Serial_74595 = Serial,
     }
 
     /// <summary>
@@ -2424,6 +2435,8 @@ namespace SyveTra.GigabitSystem.Common
         BothBuckle = 0x2F00,
         // Name the SM16380SH chip part (289) uses for the traditional gray realization.
         GrayRealizeNormal = Traditional,
+        // The CNS7263 chip part's (290) 128 gray realization; no code for it in the tree (0x2F00 block).
+        Gray_Realize_128 = 0x2F01,
     }
 
     /// <summary>
@@ -3840,6 +3853,8 @@ namespace SyveTra.GigabitSystem.Common
         S1 = speed1,
         // Name the SM16380SH chip part (289) uses for the medium speed (中速).
         ZhongSu = Medium,
+        // Name the CNS7263 chip part (290) uses for the fast speed.
+        Current_Speed_Fast = Fast,
     }
 
     /// <summary>
@@ -3992,6 +4007,8 @@ namespace SyveTra.GigabitSystem.Common
         WFGQ = 0x2F00,
         // The SM16380SH chip part's (289) low-gray query mode; no code for it in the tree (0x2F00 block).
         LowGrayQuery_HughGWay = 0x2F01,
+        // The CNS7263 chip part's (290) low-gray query by the smallest data group; no code for it in the tree (0x2F00 block).
+        FindMinDataGroup = 0x2F02,
     }
 
     /// <summary>
@@ -4102,6 +4119,8 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) name for no rotation.
         // Name the MBI5251 chip part (285) uses for no rotation.
         RtNone = R_360,
+        // Name the CNS7263 chip part (290) uses for 270 degrees.
+        Rotate_270 = R_270,
     }
 
     /// <summary>

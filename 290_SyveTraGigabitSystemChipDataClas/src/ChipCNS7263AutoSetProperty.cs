@@ -659,7 +659,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // This is a single write of byte 0 to register address 0x200/0x104 with a 1000 ms
             // delay. It is sent before point distribution.
             scanParamList = new List<ScanParamRegisterSendCmd>();
-            RegisterAddress address = new RegisterAddress();
+            Common.RegisterAddress address = new Common.RegisterAddress();
             address.HightAddress = 0x200;
             address.LowAddress = 0x104;
             scanParamList.Add(new ScanParamRegisterSendCmd()

@@ -551,7 +551,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // not just the gain bits.
             RegisterCmdInfo specialCmdInfo = new RegisterCmdInfo()
             {
-                Address = new RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0 },
                 RegisterData = GetSpecialGroupBytes(),
                 RegisterType = RegisterGroupType.Group_LocalController
             };

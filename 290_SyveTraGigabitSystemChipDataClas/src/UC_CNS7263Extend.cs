@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Nova.Message.Common.MessageHead;
 using System.Threading;
 using Nova.Windows.Forms;
 using GammaCoreProcess;
@@ -614,7 +613,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                      // Any one of these three results counts as success.
                      if (obj.Request.AckCode == 0 ||
                         obj.Request.CommResult == CommResults.ERR_NONE ||
-                        obj.Request.PackResult == PackageResults.NOERROR_BUTCRCERROR)
+                        obj.Request.PackResult == PackageResults.ok)
                      {
                          isSuccess = true;
                      }

@@ -512,6 +512,15 @@ namespace SyveTra.GigabitSystem.Common
         AutoStepIrregular = New_IrregularDataGroup,
         AutoStepCut = 0x2F08,
         AutoStepInfo = 0x2F09,
+        // Steps of the CNS7263 chip part (290): begin, data group, irregular data group, decode, RGB, scan type, point distribution and end.
+        Step_Begin = None,
+        Step_AutoSetDataGroup = New_DataGroup,
+        Step_AutoSetIrregularDataGroup = New_IrregularDataGroup,
+        Step_AutoSetDecType = Decode,
+        Step_AutoSetRGB = New_RGBMapping,
+        Step_AutoSetScanType = New_ScanType,
+        Step_AutoSetPointDistribute = New_PointDistribute,
+        Step_End = New_Complete,
     }
 
     /// <summary>

@@ -72,5 +72,8 @@ namespace SyveTra.GigabitSystem.Common
         // Modes the MBI5251 chip part (285) runs in (its DM gamma and local run); no code for them in the tree (0x2F00 block).
         DM_GAMMA = 0x2F00,
         LocalRun = 0x2F01,
+        // Names the CNS7263 chip part (290) returns for the simple (rough) and the smart setting.
+        Rough_Set_Mode = SimpleSet,
+        Smart_Set_Mode = UseSmartSet,
     }
 }

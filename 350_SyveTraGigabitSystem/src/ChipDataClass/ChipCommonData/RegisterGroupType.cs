@@ -148,5 +148,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_ID4_PARA = FirstGroup,
         // Name the MBI5251 chip part (285) uses for the first group.
         FirstGruop = FirstGroup,
+        // Name the CNS7263 chip part (290) uses for its special group (address 0x1B00).
+        Group_LocalController = SpecialGroup,
     }
 }
