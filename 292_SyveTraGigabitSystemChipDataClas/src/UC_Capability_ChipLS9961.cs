@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     ChipLS9961ExtendProperty extendData = new ChipLS9961ExtendProperty();
                     extendData.PmData = _scanBdProperty.LS9961Data.PmData;
-                    extendData.ReadParamaters(false, _scanBdProperty.StandardLedModuleProp.DecodeTypePro);
+                    extendData.ReadParamaters(false, _scanBdProperty.StandardLedModuleProp.DecType);
                     _scanBdProperty.ChipPropey = extendData;
                     _extendProperty = _scanBdProperty.ChipPropey as ChipLS9961ExtendProperty;
                 }

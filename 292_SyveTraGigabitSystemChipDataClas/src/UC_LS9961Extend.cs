@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.UI.NewChip;
 using System;
 using System.ComponentModel.Composition;
