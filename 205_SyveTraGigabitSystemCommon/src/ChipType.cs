@@ -941,6 +941,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType GCHIP_5023 = new ChipType(0x2F00);
         // Names the SM16380SH chip group (289) tells its variants by: the SM16169SW, SM16380SW, SM16269SW and SM16189SC.
         public static readonly ChipType TypeSM16169SWRGB = Chip_SM16169SW, TypeSM16380SWRGB = Chip_SM16380SW, TypeSM16269SW = Chip_SM16269SW, TypeSM16189SC = Chip_SM16189SC;
+        // The SM16609 chip (294); no code for it in the tree (0x2F00 block).
+        public static readonly ChipType SM16609 = new ChipType(0x2F01);
         #endregion
 
         #region 重载

@@ -822,5 +822,7 @@ namespace SyveTra.GigabitSystem.Common
         // the width, as its CNS7253 and CNS7153 siblings do for the horizontal direction).
         To_Right = Horizontal,
         DriverWayDirectionOfColumn = Horizontal,
+        // Name the SM16609 chip part (294) uses for the horizontal direction.
+        Horizental = Horizontal,
     }
 }

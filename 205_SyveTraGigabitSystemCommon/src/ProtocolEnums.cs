@@ -1824,6 +1824,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7263 chip part (290) uses: the 138 (3-to-8 decoder) drive and the 74595 serial drive.
         Screen_Drive_138 = Decoder3ToEnb8,
         Serial_74595 = Serial,
+        // Name the SM16609 chip part (294) uses for its four-chip drive (the drivers cascade serially, times the serial colours).
+        FourIC = Serial,
     }
 
     /// <summary>
@@ -3435,6 +3437,8 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // The SM16609 chip part's (294) gamma mode; no code for it in the tree (0x2F00 block).
+        SCF16200HD = 0x2F00,
     }
 
     /// <summary>

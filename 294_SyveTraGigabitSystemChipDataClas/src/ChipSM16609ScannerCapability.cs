@@ -1,6 +1,5 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.ConfigDataClass.ChipPrivateData.SM16609;
 
 
 namespace SyveTra.GigabitSystem.ChipDataClass

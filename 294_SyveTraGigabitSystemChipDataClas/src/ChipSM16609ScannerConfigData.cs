@@ -2,7 +2,6 @@ using System;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.ChipDataClass.ConfigDataClass.ChipPrivateData.SM16609;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

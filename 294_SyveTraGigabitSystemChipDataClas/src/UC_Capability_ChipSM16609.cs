@@ -12,6 +12,7 @@ using System.Linq;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipSM16609 : UC_Capability_Base, ICapabilityUserControl
     {
         private ScanBoardProperty _scanBdProperty;

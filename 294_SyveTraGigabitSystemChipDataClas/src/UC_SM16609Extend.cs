@@ -16,6 +16,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /*
      * UC_SM16609Extend 配置芯片页面 
      */
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_SM16609Extend : UC_ChipExtendBase
     {
         public UC_SM16609Extend()
@@ -535,7 +536,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // Success needs all three results to be OK and an ack code of 0. Any other outcome
                 // shows the failure text, whatever the tag.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK) && (e.Request.PackResult == PackageResults.OK))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK) && (e.Request.PackResult == PackageResults.ok))
                 {
                     // Tags with no branch here, such as the empty tag used by the single-byte
                     // commands, show nothing on success.
