@@ -129,5 +129,7 @@ namespace Nova.IO.Port
         Normal = Ok,
         // Second name the LS9737 decode page (270) tests for a received reply.
         COMM_OK = Ok,
+        // Name the CNS7263 page (290) uses for success.
+        ERR_NONE = Ok,
     }
 }

@@ -980,6 +980,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3369S chip part (372) uses for its chip.
         public static readonly ChipType DP3369S = Chip_DP3369S;
         public static readonly ChipType ChipDP3369S = Chip_DP3369S;
+        // The SM16609 chip (294); no code for it in the tree (0x2F00 block).
+        public static readonly ChipType SM16609 = new ChipType(0x2F01);
         #endregion
 
         #region 重载

@@ -262,6 +262,8 @@ namespace SyveTra.GigabitSystem.Common
         Low = CurrentRange1,
         // Name the DP3369S chip part (372) uses for the normal current range.
         NormalMode = ChipCfgCurrentRangeNormal,
+        // Name the CNS7263 chip part (290) uses for the low range.
+        Current_Range_Low = CurrentRange1,
     }
 
     [Serializable]
@@ -348,6 +350,8 @@ namespace SyveTra.GigabitSystem.Common
         Middle = 0x3301,
         // Name the DP3369S chip part (372) uses for the second rising-time stage.
         SocondStage = CurrentRising2,
+        // The CNS7263 chip part's (290) stronger rising; no code for it in the tree (0x2F00 block).
+        More_Increase_Force = 0x2F01,
     }
 
     [Serializable]
@@ -427,6 +431,8 @@ namespace SyveTra.GigabitSystem.Common
         None = 0x3301,
         // The DP3369S auto-set default (372, RGBV with four channels); no code for it in the tree (0x2500 block).
         DP3369S_RGBV4 = 0x2500,
+        // The CNS7263 chip part's (290) above-low-gray driving mode; no code for it in the tree (0x2F00 block).
+        DriverAboveLowGray = 0x2F01,
     }
 
     [Serializable]
@@ -538,6 +544,8 @@ namespace SyveTra.GigabitSystem.Common
         FromICoefRegister = 0x3300,
         // Name the DP3369S chip part (372) uses for the module's own coefficients.
         MODULE_COEF = ModuleFlash,
+        // Name the CNS7263 chip part (290) uses for the coefficients from a file.
+        CoefByFile = File,
     }
 
     public enum CommonIrCabinetType
@@ -879,5 +887,11 @@ namespace SyveTra.GigabitSystem.Common
         TopToDown = Vertical,
         // Name the LS9937 chip part (201) uses for data along the rows (the shift count is width / module width).
         EDirect_Horizontal = Horizontal,
+        // Names the CNS7263 chip part (290) uses for the horizontal direction (its shift count then counts modules across
+        // the width, as its CNS7253 and CNS7153 siblings do for the horizontal direction).
+        To_Right = Horizontal,
+        DriverWayDirectionOfColumn = Horizontal,
+        // Name the SM16609 chip part (294) uses for the horizontal direction.
+        Horizental = Horizontal,
     }
 }

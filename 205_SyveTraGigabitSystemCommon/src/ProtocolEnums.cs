@@ -349,6 +349,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3369S chip part (372) uses for the two horizontal cascades (it treats them alike).
         Right_Down = LeftRight,
         Right_Up = RightLeft,
+        // Names the CNS7263 chip part (290) uses for the cascades whose data groups scale with module rows (the vertical cascades).
+        Category1 = UpDown,
+        Default = DownUp,
     }
 
     /// <summary>
@@ -597,6 +600,8 @@ namespace SyveTra.GigabitSystem.Common
         Enhance = Highlight,
         BalanceWithExtend = LowerLowLight,
         GrayModeNum = 4,
+        // Name the CNS7263 chip part (290) uses for the PWM gray mode.
+        Pwm_Mode = GrayMode_PWM,
     }
 
     /// <summary>
@@ -1503,6 +1508,9 @@ namespace SyveTra.GigabitSystem.Common
         _64s = Scan_64,
         // The scan type the MBI5034B capability page (272) skips its update for; no code for it was found in the tree, so it is numbered apart (0x2E00 block).
         ScanGlobe = 0x2E0B,
+        // Names the CNS7263 chip part (290) uses for the 1/64 and static scans.
+        RowScan_64 = Scan_64,
+        Scan_1_1 = Scan_static,
     };
 
     /// <summary>
@@ -1967,6 +1975,11 @@ namespace SyveTra.GigabitSystem.Common
         SerialData = Serial,
         // Name the MBI5034B chip part (272) uses for the OT module drive, whose shift count scales with the serial colour count.
         OTLed = Serial,
+        // Names the CNS7263 chip part (290) uses: the 138 (3-to-8 decoder) drive and the 74595 serial drive.
+        Screen_Drive_138 = Decoder3ToEnb8,
+        Serial_74595 = Serial,
+        // Name the SM16609 chip part (294) uses for its four-chip drive (the drivers cascade serially, times the serial colours).
+        FourIC = Serial,
     }
 
     /// <summary>
@@ -2605,6 +2618,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayInsert5 = 0x2E06,
         Precision = 0x2E07,
         OneDotChangeFourFrame = 0x2E08,
+        // The CNS7263 chip part's (290) 128 gray realization; no code for it in the tree (0x2F00 block).
+        Gray_Realize_128 = 0x2F01,
     }
 
     /// <summary>
@@ -3613,6 +3628,8 @@ namespace SyveTra.GigabitSystem.Common
         Ultra = 0x2E01,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         ByType8BitInterface = 0x3200,
+        // The SM16609 chip part's (294) gamma mode; no code for it in the tree (0x2F00 block).
+        SCF16200HD = 0x2F00,
     }
 
     /// <summary>
@@ -4051,6 +4068,8 @@ namespace SyveTra.GigabitSystem.Common
         EnhanceDelay125ns = 0x3300,
         // The DP3369S auto-set default (372); no code for it in the tree (0x2500 block).
         LittleCurrentSpeed = 0x2500,
+        // Name the CNS7263 chip part (290) uses for the fast speed.
+        Current_Speed_Fast = Fast,
     }
 
     /// <summary>
@@ -4218,6 +4237,8 @@ namespace SyveTra.GigabitSystem.Common
         NoQuery = None,
         COutOfFrameP1 = 0x2E09,
         COutOfFrameP2 = 0x2E0A,
+        // The CNS7263 chip part's (290) low-gray query by the smallest data group; no code for it in the tree (0x2F00 block).
+        FindMinDataGroup = 0x2F02,
     }
 
     /// <summary>
@@ -4345,6 +4366,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle90 = R_90,
         // Name the DP3369S chip part (372) uses.
         ROTATE_270_ANGLE = R_270,
+        // Name the CNS7263 chip part (290) uses for 270 degrees.
+        Rotate_270 = R_270,
     }
 
     /// <summary>

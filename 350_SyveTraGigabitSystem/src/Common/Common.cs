@@ -593,6 +593,15 @@ namespace SyveTra.GigabitSystem.Common
         Step_FileAutoStep_DataConvert = 0x2509,
         // The step the ICND2263 smart setting (149) goes to after the point distribution; no code for it was found in the tree, so it is numbered apart (0x2800 block).
         Decay = 0x2800,
+        // Steps of the CNS7263 chip part (290): begin, data group, irregular data group, decode, RGB, scan type, point distribution and end.
+        Step_Begin = None,
+        Step_AutoSetDataGroup = New_DataGroup,
+        Step_AutoSetIrregularDataGroup = New_IrregularDataGroup,
+        Step_AutoSetDecType = Decode,
+        Step_AutoSetRGB = New_RGBMapping,
+        Step_AutoSetScanType = New_ScanType,
+        Step_AutoSetPointDistribute = New_PointDistribute,
+        Step_End = New_Complete,
     }
 
     /// <summary>

@@ -83,5 +83,8 @@ namespace SyveTra.GigabitSystem.Common
         Hardware = 0x3300,
         // The mode the DP3369S wizard (372) always returns (full auto setting); no code for it in the tree (0x2500 block).
         FullAutoSet = 0x2500,
+        // Names the CNS7263 chip part (290) returns for the simple (rough) and the smart setting.
+        Rough_Set_Mode = SimpleSet,
+        Smart_Set_Mode = UseSmartSet,
     }
 }

@@ -175,5 +175,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         ParamaterTable = SpecialGroup,
         // Name the DP3369S chip part (372) uses for its register block sent at the special group's address (0x1B00/0).
         OtherGroup = SpecialGroup,
+        // Name the CNS7263 chip part (290) uses for its special group (address 0x1B00).
+        Group_LocalController = SpecialGroup,
     }
 }
