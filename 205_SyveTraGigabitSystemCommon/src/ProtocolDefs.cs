@@ -815,5 +815,7 @@ namespace SyveTra.GigabitSystem.Common
         RightToLeftByUp = 0x2200,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         HIGH_PRIOR = 0x3200,
+        // Names the SM16318 chip part (312) uses.
+        Landscape = Horizontal,
     }
 }

@@ -324,6 +324,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2165 chip part (311) uses.
         CASCADE_DOWN = UpDown,
         CASCADE_UP = DownUp,
+        // Names the SM16318 chip part (312) uses; no code for it in the tree (0x3200 block).
+        Vertical_First = 0x3202,
+        Horizontal_First = 0x3203,
     }
 
     /// <summary>
@@ -547,6 +550,8 @@ namespace SyveTra.GigabitSystem.Common
         MODE_LINEAR = GRAY_MODE_LINEAR,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         GRAY_14BIT_MULTIPLE_FIELD = 0x3200,
+        // Names the SM16318 chip part (312) uses for the chip's own (hardware) gray mode; no code for it in the tree (0x3200 block).
+        Manual = 0x3201,
     }
 
     /// <summary>
@@ -1407,6 +1412,9 @@ namespace SyveTra.GigabitSystem.Common
         scan1_1 = Scan_static,
         Scan1619 = 0x3201,
         Scan138 = 0x3202,
+        // Names the SM16318 chip part (312) uses.
+        ScanType1_16 = Scan_16,
+        DoubleScan = Type_DoubleScan,
     };
 
     /// <summary>
@@ -1805,6 +1813,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         DT_DRIVERCHIP_NEW = 0x3200,
         DoubleGroupCascadedBit128 = 0x3201,
+        // Names the SM16318 chip part (312) uses; no code for it in the tree (0x3200 block).
+        Unit_IV = 0x3202,
+        D098 = 0x3203,
     }
 
     /// <summary>
@@ -2416,6 +2427,8 @@ namespace SyveTra.GigabitSystem.Common
         MODE_FRAME_SUBFILELD = 0x3200,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         GRT_DCLCK = 0x3201,
+        // Names the SM16318 chip part (312) uses for the chip's own gray realization; no code for it in the tree (0x3200 block).
+        SM16318 = 0x3202,
     }
 
     /// <summary>
@@ -3412,6 +3425,8 @@ namespace SyveTra.GigabitSystem.Common
         HD_14Bit = 0x2001,
         // Names the ICND2165 chip part (311) uses; no code for it in the tree (0x3200 block).
         ByType8BitInterface = 0x3200,
+        // Names the SM16318 chip part (312) uses.
+        OpenMode = Open,
     }
 
     /// <summary>

@@ -17,5 +17,7 @@ namespace Nova.Lct.Framework.Common
         Serial = WithWaitForm,
         // Name the CFD555B extend page (134) uses: the page waits for the result behind the wait form.
         WaitResult = WithWaitForm,
+        // Name the SM16318 page (312) uses.
+        Async = WithWaitForm,
     }
 }

@@ -440,7 +440,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             scanParamList = new List<ScanParamRegisterSendCmd>();
 
-            RegisterAddress address = new RegisterAddress();
+            ChipCommonData.RegisterAddress address = new ChipCommonData.RegisterAddress();
             address.HightAddress = 0x0200;
             address.LowAddress = 0x0104;
 
@@ -459,7 +459,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private int GetDefaultBlinkTime(DecodeType decodeType, ScanType scanType, byte repeatTimes)
         {
             int blankTime = 25;
-            if (decodeType.IsSerialDecode())
+            if (CustomTransform.IsSerialDecode(decodeType))
             {
                 blankTime = CustomTransform.GetSerialDecodeDefalutBlankTime(scanType, repeatTimes);
                 blankTime = Math.Max(blankTime, 25);

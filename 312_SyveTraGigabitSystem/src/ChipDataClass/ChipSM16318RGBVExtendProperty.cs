@@ -730,7 +730,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.RGBV,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = (ushort)0x1B00, LowAddress = (ushort)0 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = (ushort)0x1B00, LowAddress = (ushort)0 },
             };
             registCmds.Add(gainRegisterCmd);
             return registCmds;
@@ -747,7 +747,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ScanParamRegisterReadCmd gainRegisterCmd = new ScanParamRegisterReadCmd()
             {
                 ReadParamDataLength = SpecialDataLen,  //指定需要读取的扩展属性长度
-                Address = new RegisterAddress() { HightAddress = (ushort)0x1B00, LowAddress = (ushort)0 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = (ushort)0x1B00, LowAddress = (ushort)0 },
             };
             readCmds.Add(gainRegisterCmd);
 

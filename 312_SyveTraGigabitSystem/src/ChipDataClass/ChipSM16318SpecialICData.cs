@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if ((scanBoardProp.GammaValue != 255) && (scanBoardProp.GammaValue != 254))
                 {
                     int[] grayTableTemp = null;
-                    if (GenerateGammaTable(scanBoardProp, HDEnableMode.OpenMode, ref grayTableTemp))
+                    if (GenerateGammaTable(scanBoardProp, HDEnableMode.OpenMode, false, out grayTableTemp))
                     {
                         grayTable = GammaTableInfo.GetGammaTableValue(grayTableTemp);
 
@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int[] grayTableTemp = null;
                 // In smart mode a null table reaches Array.Copy if generation fails, and that
                 // throws ArgumentNullException.
-                if (GenerateGammaTable(scanBoardProp, HDEnableMode.OpenMode, ref grayTableTemp))
+                if (GenerateGammaTable(scanBoardProp, HDEnableMode.OpenMode, false, out grayTableTemp))
                 {
                     grayTable = GammaTableInfo.GetGammaTableValue(grayTableTemp);
                 }

@@ -510,6 +510,15 @@ namespace SyveTra.GigabitSystem.Common
         DATAGROUP_OUTPUT_MODE = 0x3206,
         DATAGROUP_SEQUENCE = 0x3207,
         CORCASCADE_LINK = 0x3208,
+        // Steps the SM16318 chip part (312) walks through (Unset, data group, RGB, irregular data group, scan type, end of scan type, point distribution, then FileEndStep): second names for the new-chip steps and the FM6047 end-of-scan-type step.
+        Unset = None,
+        FileAutoStepDataGroup = New_DataGroup,
+        FileAutoStepRGAH = New_RGBMapping,
+        FileAutoStepIrregularDataGroup = New_IrregularDataGroup,
+        FileAutoStepScanType = New_ScanType,
+        FileEndAutoStepScanType = Content_EndScanType,
+        FileAutoStepPointDistribute = New_PointDistribute,
+        FileEndStep = New_Complete,
     }
 
     /// <summary>

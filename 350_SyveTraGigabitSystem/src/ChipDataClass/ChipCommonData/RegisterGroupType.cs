@@ -146,5 +146,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Param_Cal = 0x2D00,
         // The MBI5264 plug-in's (371) group for its gain block, the first-group registers it sends.
         GROUP_ID4_PARA = FirstGroup,
+        // Names the SM16318 chip part (312) uses for its gain block (the special group bytes).
+        RGBV = SpecialGroup,
     }
 }
