@@ -15,5 +15,8 @@ namespace SyveTra.GigabitSystem.Files
         /// was found under this name)
         /// </summary>
         AutoCalcGama = 2,
+        // Names the HX8964 chip part (316) returns from GetSmartMode in and out of smart mode.
+        ModeAdvance = AutoCalcGama,
+        ModeBasic = NoGamma,
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
@@ -58,9 +57,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The field holds scan count minus one in six bits: 64 -> 63, 1 -> 0. A value of 0
                 // gives (0 - 1) & 0x3F = 63, the same field as 64.
                 byte type = (byte)((_scanType - 1) & 0x3F);
-                this.RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[0], 5, 0, type);
-                this.GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[0], 5, 0, type);
-                this.BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[0], 5, 0, type);
+                this.RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[0], 5, 0, type);
+                this.GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[0], 5, 0, type);
+                this.BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[0], 5, 0, type);
             }
         }
 
@@ -110,9 +109,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Every value other than 1, 2 or 4 writes code 3, which reads back as 8.
                     subFiled = 3;
                 }
-                this.RedProperty.RegisterArray[4] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[4], 3, 2, subFiled);
-                this.GreenProperty.RegisterArray[4] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 3, 2, subFiled);
-                this.BlueProperty.RegisterArray[4] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[4], 3, 2, subFiled);
+                this.RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[4], 3, 2, subFiled);
+                this.GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[4], 3, 2, subFiled);
+                this.BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[4], 3, 2, subFiled);
             }
         }
 
@@ -143,9 +142,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     reg = 16;
                 }
                 // Writes code 16 - depth: 13 -> 3, 16 -> 0. This matches the getter.
-                this.RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[0], 7, 6, (ushort)((3 - (reg - 13)) & 0x3));
-                this.GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[0], 7, 6, (ushort)((3 - (reg - 13)) & 0x3));
-                this.BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[0], 7, 6, (ushort)((3 - (reg - 13)) & 0x3));
+                this.RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[0], 7, 6, (ushort)((3 - (reg - 13)) & 0x3));
+                this.GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[0], 7, 6, (ushort)((3 - (reg - 13)) & 0x3));
+                this.BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[0], 7, 6, (ushort)((3 - (reg - 13)) & 0x3));
             }
         }
         #endregion
@@ -674,7 +673,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             RegisterCmdInfo registorCmd = new RegisterCmdInfo();
             registorCmd.RegisterType = RegisterGroupType.OtherRegistor;
             registorCmd.RegisterData = this.GetSpecialGroupBytes();
-            registorCmd.Address = new RegisterAddress();
+            registorCmd.Address = new ChipCommonData.RegisterAddress();
             registorCmd.Address.HightAddress = 0x1B00;
             registorCmd.Address.LowAddress = 0x0;
             registerList.Add(registorCmd);

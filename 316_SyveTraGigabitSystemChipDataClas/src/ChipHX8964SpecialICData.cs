@@ -1,6 +1,5 @@
 namespace SyveTra.GigabitSystem.ChipDataClass {
 using System.Collections.Generic;
-using Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 
@@ -84,11 +83,11 @@ public class ChipHX8964ScannerConfigData : ChipScannerConfigDataBase
             // screenType is not used. Only isSmartMode decides the mode.
             if (isSmartMode)
             {
-                return (byte)SmartMode.ModeAdvance;
+                return (byte)SyveTra.GigabitSystem.Files.ControlSmartmode.ModeAdvance;
             }
             else
             {
-                return (byte)SmartMode.ModeBasic ;
+                return (byte)SyveTra.GigabitSystem.Files.ControlSmartmode.ModeBasic ;
             }
         }
     }

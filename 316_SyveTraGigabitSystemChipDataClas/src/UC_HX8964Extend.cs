@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //返回前记录控件关联数据
             _extendProperty.ScanType = (byte)_scanBoardProperty.StandardLedModuleProp.ScanType;
             _extendProperty.SubField = (byte)_scanBoardProperty.SubFields;
-            _extendProperty.GrayDepth = (GrayDepth)_scanBoardProperty.GrayDepth;
+            _extendProperty.GrayDepth = _scanBoardProperty.GrayDepth;
         }
 
         #endregion
@@ -150,7 +150,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _extendProperty.SetChipRegisterDefaultValue();
                 _extendProperty.ScanType = (byte)_scanBoardProperty.StandardLedModuleProp.ScanType;
                 _extendProperty.SubField = (byte)_scanBoardProperty.SubFields;
-                _extendProperty.GrayDepth = (GrayDepth)_scanBoardProperty.GrayDepth;
+                _extendProperty.GrayDepth = _scanBoardProperty.GrayDepth;
                 _extendProperty.P = _scanBoardProperty.GclkFreqP;
                 _extendProperty.M = _scanBoardProperty.GclkFreqM;
                 _extendProperty.N = _scanBoardProperty.GclkFreqN;
@@ -796,7 +796,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!this.InvokeRequired)
             {
                 string str = string.Empty;
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK) && e.Request.PackResult == PackageResults.OK)
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK) && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

@@ -148,5 +148,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GROUP_ID4_PARA = FirstGroup,
         // Names the SM16318 chip part (312) uses for its gain block (the special group bytes).
         RGBV = SpecialGroup,
+        // Name the HX8964 chip part (316) uses for its register block (the special group bytes).
+        OtherRegistor = SpecialGroup,
     }
 }
