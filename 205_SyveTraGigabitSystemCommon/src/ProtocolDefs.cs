@@ -893,5 +893,7 @@ namespace SyveTra.GigabitSystem.Common
         DriverWayDirectionOfColumn = Horizontal,
         // Name the SM16609 chip part (294) uses for the horizontal direction.
         Horizental = Horizontal,
+        // Names the SM16318 chip part (312) uses.
+        Landscape = Horizontal,
     }
 }

@@ -352,6 +352,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7263 chip part (290) uses for the cascades whose data groups scale with module rows (the vertical cascades).
         Category1 = UpDown,
         Default = DownUp,
+        // Names the SM16318 chip part (312) uses; no code for it in the tree (0x3200 block).
+        Vertical_First = 0x3202,
+        Horizontal_First = 0x3203,
     }
 
     /// <summary>
@@ -602,6 +605,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayModeNum = 4,
         // Name the CNS7263 chip part (290) uses for the PWM gray mode.
         Pwm_Mode = GrayMode_PWM,
+        // Names the SM16318 chip part (312) uses for the chip's own (hardware) gray mode; no code for it in the tree (0x3200 block).
+        Manual = 0x3201,
     }
 
     /// <summary>
@@ -1511,6 +1516,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7263 chip part (290) uses for the 1/64 and static scans.
         RowScan_64 = Scan_64,
         Scan_1_1 = Scan_static,
+        // Names the SM16318 chip part (312) uses.
+        ScanType1_16 = Scan_16,
+        DoubleScan = Type_DoubleScan,
     };
 
     /// <summary>
@@ -1980,6 +1988,9 @@ namespace SyveTra.GigabitSystem.Common
         Serial_74595 = Serial,
         // Name the SM16609 chip part (294) uses for its four-chip drive (the drivers cascade serially, times the serial colours).
         FourIC = Serial,
+        // Names the SM16318 chip part (312) uses; no code for it in the tree (0x3200 block).
+        Unit_IV = 0x3202,
+        D098 = 0x3203,
     }
 
     /// <summary>
@@ -2620,6 +2631,8 @@ namespace SyveTra.GigabitSystem.Common
         OneDotChangeFourFrame = 0x2E08,
         // The CNS7263 chip part's (290) 128 gray realization; no code for it in the tree (0x2F00 block).
         Gray_Realize_128 = 0x2F01,
+        // Names the SM16318 chip part (312) uses for the chip's own gray realization; no code for it in the tree (0x3200 block).
+        SM16318 = 0x3202,
     }
 
     /// <summary>
@@ -3630,6 +3643,8 @@ namespace SyveTra.GigabitSystem.Common
         ByType8BitInterface = 0x3200,
         // The SM16609 chip part's (294) gamma mode; no code for it in the tree (0x2F00 block).
         SCF16200HD = 0x2F00,
+        // Names the SM16318 chip part (312) uses.
+        OpenMode = Open,
     }
 
     /// <summary>

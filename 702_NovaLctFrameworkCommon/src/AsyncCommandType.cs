@@ -29,5 +29,7 @@ namespace Nova.Lct.Framework.Common
         TCP_Write_CMD = WithWaitForm,
         // Name the ICND2270 extend page (090) uses for its register send, behind the wait form.
         SIMPLY = WithWaitForm,
+        // Name the SM16318 page (312) uses.
+        Async = WithWaitForm,
     }
 }

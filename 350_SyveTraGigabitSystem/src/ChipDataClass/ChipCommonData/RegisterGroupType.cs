@@ -177,5 +177,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         OtherGroup = SpecialGroup,
         // Name the CNS7263 chip part (290) uses for its special group (address 0x1B00).
         Group_LocalController = SpecialGroup,
+        // Names the SM16318 chip part (312) uses for its gain block (the special group bytes).
+        RGBV = SpecialGroup,
+        // Name the HX8964 chip part (316) uses for its register block (the special group bytes).
+        OtherRegistor = SpecialGroup,
     }
 }
