@@ -943,6 +943,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType SM16369 = Chip_SM16369, CT_SM16369 = Chip_SM16369, ChipSM16369RGBV = Chip_SM16369, CHIP_SM16369 = Chip_SM16369;
         public static readonly ChipType CHIP_ICND2055 = Chip_ICND2055;
         public static readonly ChipType CHIP_ICND2053E = new ChipType(0x3302);
+        // Names the FM6555 plug-in (365) uses for its chip.
+        public static readonly ChipType FM6555 = Chip_FM6555, FM6555RGBV = Chip_FM6555;
         #endregion
 
         #region 重载

@@ -813,5 +813,7 @@ namespace SyveTra.GigabitSystem.Common
         RightToLeftByUp = 0x2200,
         // Name the SM16369 plug-in (363) uses for data running left to right.
         DDT_LeaveToRight = Horizontal,
+        // Name the FM6555 plug-in (365) uses for data running along the columns (modules counted over the width).
+        DATAINCOL = Horizontal,
     }
 }

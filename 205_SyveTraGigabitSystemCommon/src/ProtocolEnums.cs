@@ -1804,6 +1804,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16369 plug-in (363) uses; its RGB-common drive (32 logical groups) and its Convex16 drive (shift count times the serial colours) have no code in the tree (0x3300 block).
         RGBCommonly = 0x3303,
         ST_Convex16 = 0x3304,
+        // Name the FM6555 plug-in (365) uses for the drive whose colours are shifted one after another (the serial drive).
+        SerialColor = Serial,
     }
 
     /// <summary>

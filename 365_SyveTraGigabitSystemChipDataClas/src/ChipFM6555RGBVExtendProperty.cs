@@ -953,7 +953,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // High address 0x1B00 with low 0 is the same location as SpecialRegisterAddr
                     // 0x1B000000. The payload is the full 384-byte group block, not just the gain
                     // fields.
-                    Address = new Common.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 },
+                    Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 },
                     RegisterData = GetSpecialGroupBytes(),
                    RegisterType = RegisterGroupType.GroupArrayRegister
                 },

@@ -150,5 +150,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         Type_FM6303_6323_6341_7XXX = SpecialGroup,
         // Name the SM16369 plug-in (363) gives its register block (the special group at 0x1B000000).
         ParamaterTable = SpecialGroup,
+        // Name the FM6555 plug-in (365) gives its register block (the special group at 0x1B000000).
+        GroupArrayRegister = SpecialGroup,
     }
 }
