@@ -945,6 +945,9 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CHIP_ICND2053E = new ChipType(0x3302);
         // Names the FM6555 plug-in (365) uses for its chip.
         public static readonly ChipType FM6555 = Chip_FM6555, FM6555RGBV = Chip_FM6555;
+        // Names the DP3246 plug-in (393) uses for its chip and the DP3265; the DP9812 has no code in the tree (0x3300 block).
+        public static readonly ChipType DP3246 = Chip_DP3246, NationStarDP3246 = Chip_DP3246, DP3265 = Chip_DP3265;
+        public static readonly ChipType DP9812 = new ChipType(0x3303);
         #endregion
 
         #region 重载

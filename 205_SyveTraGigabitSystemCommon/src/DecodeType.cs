@@ -1079,5 +1079,7 @@ namespace SyveTra.GigabitSystem.Common
         ICND2210_CODE8_ = 0x3301,
         ICND2153_ = 0x3302,
         ICND2157_ = 0x3303,
+        // The decode the DP3246 wizard page (393) names when none is valid; no code in the tree (0x3300 block, no second names).
+        InvalidDecode = 0x3304,
     }
 }

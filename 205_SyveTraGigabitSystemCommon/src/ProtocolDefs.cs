@@ -815,5 +815,7 @@ namespace SyveTra.GigabitSystem.Common
         DDT_LeaveToRight = Horizontal,
         // Name the FM6555 plug-in (365) uses for data running along the columns (modules counted over the width).
         DATAINCOL = Horizontal,
+        // Name the DP3246 plug-in (393) uses for data along X (modules counted over the width).
+        X = Horizontal,
     }
 }

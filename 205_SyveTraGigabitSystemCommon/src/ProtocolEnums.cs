@@ -1474,6 +1474,9 @@ namespace SyveTra.GigabitSystem.Common
         MulExist = 0x2000,
         // Name the SM16369 plug-in (363) uses for the low-enabled OE.
         Low = LowEnable,
+        // Names the DP3246 plug-in (393) uses; ActiveLow is the low-enabled OE; ActiveNull (polarity left to discernment) has no code in the tree (0x3300 block).
+        ActiveLow = LowEnable,
+        ActiveNull = 0x3300,
     }
 
     /// <summary>
@@ -1806,6 +1809,9 @@ namespace SyveTra.GigabitSystem.Common
         ST_Convex16 = 0x3304,
         // Name the FM6555 plug-in (365) uses for the drive whose colours are shifted one after another (the serial drive).
         SerialColor = Serial,
+        // Names the DP3246 plug-in (393) uses; its SD dynamic drive (shift count times the serial colours) and its 1A1B1C serial drive have no code in the tree (0x3300 block).
+        DynamicManage_SD = 0x3305,
+        Serial_1A1B1C = 0x3306,
     }
 
     /// <summary>
@@ -2417,6 +2423,9 @@ namespace SyveTra.GigabitSystem.Common
         GLClock = 0x3300,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         A = 0x3301,
+        // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
+        _16_2303 = 0x3302,
+        _16_237DS = 0x3303,
     }
 
     /// <summary>
@@ -3411,6 +3420,8 @@ namespace SyveTra.GigabitSystem.Common
         MY9758Enable = 0x2000,
         // The 14-bit gamma mode of the ICND3065 scanner config (195); no code for it was found in the tree, so it is numbered apart (0x2000 block).
         HD_14Bit = 0x2001,
+        // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
+        G8GRBLight = 0x3300,
     }
 
     /// <summary>

@@ -5,6 +5,7 @@ using SyveTra.GigabitSystem.Common;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     [Serializable]
+    [System.ComponentModel.Composition.Export(typeof(ChipBaseExtendPropey))]
     public class ChipDP3246ExtendProperty : ChipBaseExtendPropey
     {
         public override bool IsUseNewModule => true;

@@ -187,10 +187,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool UpdateLanguage(string lanFileName, string proxyLangFileName)
         {
             //刷新多语言
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", out _hsLangTable);
 
             //刷新多语言
-            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", out _hsProtocalTable);
 
             Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(lanFileName, this.Name, this);
 

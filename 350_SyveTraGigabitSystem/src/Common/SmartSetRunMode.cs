@@ -71,5 +71,7 @@ namespace SyveTra.GigabitSystem.Common
         Manual = ManualMode,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         Hardware = 0x3300,
+        // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
+        LedModuleConfig = 0x3301,
     }
 }
