@@ -948,6 +948,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 plug-in (393) uses for its chip and the DP3265; the DP9812 has no code in the tree (0x3300 block).
         public static readonly ChipType DP3246 = Chip_DP3246, NationStarDP3246 = Chip_DP3246, DP3265 = Chip_DP3265;
         public static readonly ChipType DP9812 = new ChipType(0x3303);
+        // Names the UCS5603 plug-in (370) uses for its chip; its UCS5803 RGB form has no code in the tree (0x3300 block).
+        public static readonly ChipType UCS5603 = Chip_UCS5603;
+        public static readonly ChipType UCS5803RGB = new ChipType(0x3304);
         #endregion
 
         #region 重载

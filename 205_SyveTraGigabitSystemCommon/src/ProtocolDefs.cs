@@ -250,6 +250,8 @@ namespace SyveTra.GigabitSystem.Common
         CFG_205_7 = 0x3300,
         // Name the SM16369 plug-in (363) uses for the low range.
         Low = CurrentRange1,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Current100percent = 0x3301,
     }
 
     [Serializable]
@@ -328,6 +330,8 @@ namespace SyveTra.GigabitSystem.Common
         EnhanceDelay125ns = 0x3300,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         Middle = 0x3301,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        CurentRising5nS = 0x3302,
     }
 
     [Serializable]
@@ -498,6 +502,8 @@ namespace SyveTra.GigabitSystem.Common
         Calibration = 0x2200,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         FromICoefRegister = 0x3300,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        None = 0x3301,
     }
 
     public enum CommonIrCabinetType
@@ -597,6 +603,8 @@ namespace SyveTra.GigabitSystem.Common
         CutOutAre = 0x2D00,
         // Name the FM6373C plug-in (355) gives the no-common-cabinet mode (as InValid).
         CommonIrCabinetTypeInvalid = None,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Mode1 = 0x3300,
     }
 
     [Serializable]
@@ -817,5 +825,7 @@ namespace SyveTra.GigabitSystem.Common
         DATAINCOL = Horizontal,
         // Name the DP3246 plug-in (393) uses for data along X (modules counted over the width).
         X = Horizontal,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Positive = 0x3300,
     }
 }

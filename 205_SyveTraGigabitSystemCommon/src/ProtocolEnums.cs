@@ -321,6 +321,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16369 plug-in (363) uses for left-to-right and right-to-left cascading.
         LToR = LeftRight,
         RToL = RightLeft,
+        // Names the UCS5603 plug-in (370) uses; its two left-right cascades have no code in the tree (0x3300 block).
+        LeftRightModuleCascade = 0x3300,
+        LeftRightConfigCascade = 0x3301,
     }
 
     /// <summary>
@@ -544,6 +547,8 @@ namespace SyveTra.GigabitSystem.Common
         S1 = 0x3300,
         // Names the SM16369 plug-in (363) uses; no code in the tree (0x3300 block).
         A = 0x3301,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        CutOff = 0x3302,
     }
 
     /// <summary>
@@ -1812,6 +1817,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 plug-in (393) uses; its SD dynamic drive (shift count times the serial colours) and its 1A1B1C serial drive have no code in the tree (0x3300 block).
         DynamicManage_SD = 0x3305,
         Serial_1A1B1C = 0x3306,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        EyioIntegrated = 0x3307,
     }
 
     /// <summary>
@@ -2426,6 +2433,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         _16_2303 = 0x3302,
         _16_237DS = 0x3303,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Precise = 0x3304,
     }
 
     /// <summary>
@@ -2505,6 +2514,8 @@ namespace SyveTra.GigabitSystem.Common
         TimeMode = 0x2D00,
         // The MBI5264 plug-in's (371) dynamic time-share priority; no code in the tree, numbered apart (0x2200 block).
         Dynamitic = 0x2200,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Default = 0x3300,
     }
 
     /// <summary>
@@ -3840,6 +3851,8 @@ namespace SyveTra.GigabitSystem.Common
         S1 = speed1,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         EnhanceDelay125ns = 0x3300,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        DYNAMIC_CURRENT = 0x3301,
     }
 
     /// <summary>
@@ -3990,6 +4003,8 @@ namespace SyveTra.GigabitSystem.Common
         Resolution = 0x2200,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         QueryUseOld = 0x3300,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        GrayMode = 0x3301,
     }
 
     /// <summary>
@@ -4102,6 +4117,8 @@ namespace SyveTra.GigabitSystem.Common
         // The MBI5264 plug-in's (371) name for no rotation.
         // Name the FM6373C plug-in (355) uses for a quarter turn.
         RotateAngle90 = R_90,
+        // Name the UCS5603 plug-in (370) uses for no rotation.
+        NONE = R_360,
     }
 
     /// <summary>

@@ -515,6 +515,15 @@ namespace SyveTra.GigabitSystem.Common
         BrightnessAndRGB = 0x3315,
         OENegationAndDataNegation = 0x3316,
         ScanCodeAndTranslateCode = 0x3317,
+        // Steps the UCS5603 wizard (370) walks through (GammaType, ModuleProperty, ScreenDriveType, DirectionProp, RequestSettingTable,
+        // FileRendView, ScanProp): no codes in the tree (0x3300 block).
+        GammaType = 0x3320,
+        ModuleProperty = 0x3321,
+        ScreenDriveType = 0x3322,
+        DirectionProp = 0x3323,
+        RequestSettingTable = 0x3324,
+        FileRendView = 0x3325,
+        ScanProp = 0x3326,
     }
 
     /// <summary>

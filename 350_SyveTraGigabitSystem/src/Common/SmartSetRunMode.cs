@@ -73,5 +73,7 @@ namespace SyveTra.GigabitSystem.Common
         Hardware = 0x3300,
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         LedModuleConfig = 0x3301,
+        // Name the UCS5603 plug-in (370) returns for no smart setting.
+        No = NotUseSmartSet,
     }
 }

@@ -109,6 +109,15 @@ using System.ComponentModel.Composition;
             get { return 0x008D; }
         }
 
+        /// <summary>
+        /// The first-group command: its bytes to 0x0200:0x008D (FirstRegisterAddr), the one command
+        /// the gain send is made of.
+        /// </summary>
+        public RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return GetCurrentGainSendCmds()[0];
+        }
+
         public int SecondDataLen
         {
             get { return RegistorDataLen; }
@@ -351,7 +360,7 @@ using System.ComponentModel.Composition;
             RegisterCmdInfo cmdInfo = new RegisterCmdInfo();
             cmdInfo.RegisterType = RegisterGroupType.First;
             cmdInfo.RegisterData = this.GetFirstGroupBytes();
-            cmdInfo.Address = new RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x008D };
+            cmdInfo.Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x008D };
             cmds.Add(cmdInfo);
 
             return cmds;

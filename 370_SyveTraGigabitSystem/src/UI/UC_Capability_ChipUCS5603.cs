@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
 
         public ClockAndPhaseValue ClkAndPhase
         {

@@ -157,7 +157,7 @@ namespace SyveTra.GigabitSystem.UI
                 string tipInfo = string.Empty;
                 // Success needs a zero ack code plus successful comm and package results; any
                 // other mix falls to the failure message, whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == Message.Common.PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
 
                     // This tag must match the string passed at the send call; if either is renamed
