@@ -982,6 +982,14 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipDP3369S = Chip_DP3369S;
         // The SM16609 chip (294); no code for it in the tree (0x2F00 block).
         public static readonly ChipType SM16609 = new ChipType(0x2F01);
+        // Names the FM6555 plug-in (365) uses for its chip.
+        public static readonly ChipType FM6555 = Chip_FM6555, FM6555RGBV = Chip_FM6555;
+        // Names the DP3246 plug-in (393) uses for its chip and the DP3265; the DP9812 has no code in the tree (0x3300 block).
+        public static readonly ChipType DP3246 = Chip_DP3246, NationStarDP3246 = Chip_DP3246, DP3265 = Chip_DP3265;
+        public static readonly ChipType DP9812 = new ChipType(0x3303);
+        // Names the UCS5603 plug-in (370) uses for its chip; its UCS5803 RGB form has no code in the tree (0x3300 block).
+        public static readonly ChipType UCS5603 = Chip_UCS5603;
+        public static readonly ChipType UCS5803RGB = new ChipType(0x3304);
         #endregion
 
         #region 重载

@@ -264,6 +264,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalMode = ChipCfgCurrentRangeNormal,
         // Name the CNS7263 chip part (290) uses for the low range.
         Current_Range_Low = CurrentRange1,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Current100percent = 0x3301,
     }
 
     [Serializable]
@@ -352,6 +354,8 @@ namespace SyveTra.GigabitSystem.Common
         SocondStage = CurrentRising2,
         // The CNS7263 chip part's (290) stronger rising; no code for it in the tree (0x2F00 block).
         More_Increase_Force = 0x2F01,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        CurentRising5nS = 0x3302,
     }
 
     [Serializable]
@@ -546,6 +550,8 @@ namespace SyveTra.GigabitSystem.Common
         MODULE_COEF = ModuleFlash,
         // Name the CNS7263 chip part (290) uses for the coefficients from a file.
         CoefByFile = File,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        None = 0x3301,
     }
 
     public enum CommonIrCabinetType
@@ -649,6 +655,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalScreen = None,
         // Name the FM6373C plug-in (355) gives the no-common-cabinet mode (as InValid).
         CommonIrCabinetTypeInvalid = None,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Mode1 = 0x3300,
     }
 
     [Serializable]
@@ -895,5 +903,11 @@ namespace SyveTra.GigabitSystem.Common
         Horizental = Horizontal,
         // Names the SM16318 chip part (312) uses.
         Landscape = Horizontal,
+        // Name the FM6555 plug-in (365) uses for data running along the columns (modules counted over the width).
+        DATAINCOL = Horizontal,
+        // Name the DP3246 plug-in (393) uses for data along X (modules counted over the width).
+        X = Horizontal,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Positive = 0x3300,
     }
 }

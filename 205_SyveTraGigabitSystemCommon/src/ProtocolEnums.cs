@@ -355,6 +355,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16318 chip part (312) uses; no code for it in the tree (0x3200 block).
         Vertical_First = 0x3202,
         Horizontal_First = 0x3203,
+        // Names the UCS5603 plug-in (370) uses; its two left-right cascades have no code in the tree (0x3300 block).
+        LeftRightModuleCascade = 0x3300,
+        LeftRightConfigCascade = 0x3301,
     }
 
     /// <summary>
@@ -607,6 +610,8 @@ namespace SyveTra.GigabitSystem.Common
         Pwm_Mode = GrayMode_PWM,
         // Names the SM16318 chip part (312) uses for the chip's own (hardware) gray mode; no code for it in the tree (0x3200 block).
         Manual = 0x3201,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        CutOff = 0x3302,
     }
 
     /// <summary>
@@ -1601,6 +1606,9 @@ namespace SyveTra.GigabitSystem.Common
         OEPolarityTypeZuiGaoLiang = 0x2F00,
         // Name the SM16369 plug-in (363) uses for the low-enabled OE.
         Low = LowEnable,
+        // Names the DP3246 plug-in (393) uses; ActiveLow is the low-enabled OE; ActiveNull (polarity left to discernment) has no code in the tree (0x3300 block).
+        ActiveLow = LowEnable,
+        ActiveNull = 0x3300,
     }
 
     /// <summary>
@@ -1991,6 +1999,13 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16318 chip part (312) uses; no code for it in the tree (0x3200 block).
         Unit_IV = 0x3202,
         D098 = 0x3203,
+        // Name the FM6555 plug-in (365) uses for the drive whose colours are shifted one after another (the serial drive).
+        SerialColor = Serial,
+        // Names the DP3246 plug-in (393) uses; its SD dynamic drive (shift count times the serial colours) and its 1A1B1C serial drive have no code in the tree (0x3300 block).
+        DynamicManage_SD = 0x3305,
+        Serial_1A1B1C = 0x3306,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        EyioIntegrated = 0x3307,
     }
 
     /// <summary>
@@ -2633,6 +2648,11 @@ namespace SyveTra.GigabitSystem.Common
         Gray_Realize_128 = 0x2F01,
         // Names the SM16318 chip part (312) uses for the chip's own gray realization; no code for it in the tree (0x3200 block).
         SM16318 = 0x3202,
+        // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
+        _16_2303 = 0x3302,
+        _16_237DS = 0x3303,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Precise = 0x3304,
     }
 
     /// <summary>
@@ -2716,6 +2736,8 @@ namespace SyveTra.GigabitSystem.Common
         NoPriorityMode = None,
         // The SM16380SH chip part's (289) default-gamma brightness mode; no code for it in the tree (0x2F00 block).
         DefaultGamma = 0x2F00,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        Default = 0x3300,
     }
 
     /// <summary>
@@ -3645,6 +3667,8 @@ namespace SyveTra.GigabitSystem.Common
         SCF16200HD = 0x2F00,
         // Names the SM16318 chip part (312) uses.
         OpenMode = Open,
+        // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
+        G8GRBLight = 0x3300,
     }
 
     /// <summary>
@@ -4085,6 +4109,8 @@ namespace SyveTra.GigabitSystem.Common
         LittleCurrentSpeed = 0x2500,
         // Name the CNS7263 chip part (290) uses for the fast speed.
         Current_Speed_Fast = Fast,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        DYNAMIC_CURRENT = 0x3301,
     }
 
     /// <summary>
@@ -4254,6 +4280,8 @@ namespace SyveTra.GigabitSystem.Common
         COutOfFrameP2 = 0x2E0A,
         // The CNS7263 chip part's (290) low-gray query by the smallest data group; no code for it in the tree (0x2F00 block).
         FindMinDataGroup = 0x2F02,
+        // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
+        GrayMode = 0x3301,
     }
 
     /// <summary>
@@ -4383,6 +4411,8 @@ namespace SyveTra.GigabitSystem.Common
         ROTATE_270_ANGLE = R_270,
         // Name the CNS7263 chip part (290) uses for 270 degrees.
         Rotate_270 = R_270,
+        // Name the UCS5603 plug-in (370) uses for no rotation.
+        NONE = R_360,
     }
 
     /// <summary>

@@ -86,5 +86,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CNS7263 chip part (290) returns for the simple (rough) and the smart setting.
         Rough_Set_Mode = SimpleSet,
         Smart_Set_Mode = UseSmartSet,
+        // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
+        LedModuleConfig = 0x3301,
+        // Name the UCS5603 plug-in (370) returns for no smart setting.
+        No = NotUseSmartSet,
     }
 }

@@ -181,5 +181,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         RGBV = SpecialGroup,
         // Name the HX8964 chip part (316) uses for its register block (the special group bytes).
         OtherRegistor = SpecialGroup,
+        // Name the FM6555 plug-in (365) gives its register block (the special group at 0x1B000000).
+        GroupArrayRegister = SpecialGroup,
     }
 }
