@@ -1935,8 +1935,9 @@ namespace SyveTra.GigabitSystem.Common
         // The serial module kinds the ICND2169 chip part (347) multiplies by the serial colours.
         PONE_TO_2T8S = Serial,
         Board_4488 = Serial,
-        // Names the RT5977 chip part (053) uses: Normal (parallel, named below by 285 too), and HD_A, whose serial colours are shifted
+        // Names the RT5977 chip part (053) uses: Normal (the parallel drive, which 285 names too), and HD_A, whose serial colours are shifted
         // separately (shift count times the serial colours); its HD_B (the 12-scan drive of ICN2038S modules) has no code in the tree (0x2500 block).
+        Normal = Concurrent,
         HD_A = Serial,
         HD_B = 0x2500,
         // Name the SM16380 chip part (058) uses for the drive whose serial colours are shifted in turn.

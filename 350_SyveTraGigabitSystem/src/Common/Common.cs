@@ -601,7 +601,6 @@ namespace SyveTra.GigabitSystem.Common
         Step_AutoSetRGB = New_RGBMapping,
         Step_AutoSetScanType = New_ScanType,
         Step_AutoSetPointDistribute = New_PointDistribute,
-        Step_End = New_Complete,
         // Steps the SM16318 chip part (312) walks through (Unset, data group, RGB, irregular data group, scan type, end of scan type, point distribution, then FileEndStep): second names for the new-chip steps and the FM6047 end-of-scan-type step.
         Unset = None,
         FileAutoStepDataGroup = New_DataGroup,
