@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
+using Nova.Windows.Forms;
+using Tests.LCTCommandManager;
 using Tests.UINewChip094;
 using Xunit;
 
@@ -27,22 +29,40 @@ namespace Tests.ChipICND2153S
         [Fact]
         public void PageSendsTheRegisterImageThenClearsTheRegion()
         {
-            var proxy = new RecordingProxy();
+            var proxy = new AckProxy("COM3");
             var chip = new ChipICND2153SRGBVExtendProperty();
             var page = new UC_ICND2153SExtend { ServerProxy = proxy, SelectedPortName = "COM3", ScanBdProp = Board(chip) };
             decimal shown;
+            string reported = null;
             using (var form = new Form())
+            using (var closer = new Timer { Interval = 50 })
             {
+                // The register image's reply comes back on the proxy's thread and is reported in a message box.
+                closer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.OfType<CustomMessageBox>().FirstOrDefault(b => b.Visible);
+                    if (box == null)
+                        return;
+                    reported = box.Controls.Find("lblMessage", true).Single().Text;
+                    box.Close();
+                };
                 form.Controls.Add(page);
                 form.Show();
+                closer.Start();
                 var time = (NumericUpDown)page.GetType().GetField("numericUpDown_RShadowEliminationTime", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
                 time.Value = shown = Math.Floor((time.Minimum + time.Maximum) / 2);
                 page.GetType().GetMethod("crystalButton_Send_Click", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(page, new object[] { null, EventArgs.Empty });
+                for (int i = 0; i < 200 && reported == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
                 form.Close();
             }
 
-            Assert.Equal(new uint[] { 0x1B000000, 0x1B000110 }, proxy.Writes.Select(w => ((uint)w.HighAddr << 16) | w.LowAddr));
+            Assert.NotNull(reported);
+            Assert.Equal(new uint[] { 0x1B000000, 0x1B000110 }, proxy.Writes.Select(AckProxy.Address));
             var sent = new ChipICND2153SRGBVExtendProperty();
             Assert.True(sent.FromSpecialGroupBytes(proxy.Writes[0].Data));
             Assert.Equal(shown, sent.RedProperty.ShadowEliminationTime);

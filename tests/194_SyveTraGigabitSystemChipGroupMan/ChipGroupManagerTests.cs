@@ -78,7 +78,8 @@ namespace Tests.ChipGroupManager
         [Fact]
         public void StrategyRunsOnlyForTheNamedGroupMember()
         {
-            int groupId = ChipType.Chip_ICND2165.ChipCode;
+            // A key no chip registers under, so the ICND2165 plug-in's own strategy (311) stays in place.
+            int groupId = 0x7FFF0000;
             ChipGroupManagerCore.Strategies.RemoveChipGroupStrategy(groupId);
             ChipGroupManagerCore.Strategies.InitChipGroupStrategy(groupId, s => s.SetBehaviours(
                 s.Behaviour<ChipStrategyBehaviour>("regCount1069", b =>
