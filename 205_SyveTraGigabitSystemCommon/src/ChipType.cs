@@ -1085,5 +1085,7 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9937 chip (201), with the names its plug-in uses; no code for it was found in the tree (the LS hub numbers it 24 in its own chip list), so it is numbered apart (0x2800 block).
         public static readonly ChipType ChipLS9937 = new ChipType(0x2800);
         public static readonly ChipType Scan9937 = ChipLS9937;
+        // The GALVITRA2200 chip part (284) gives its chip code 399.
+        public static readonly ChipType CHIP_GALVITRA2200 = new ChipType(399);
     }
 }

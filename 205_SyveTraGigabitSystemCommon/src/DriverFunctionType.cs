@@ -13,5 +13,9 @@ namespace SyveTra.GigabitSystem.Common
         /// DP3246的驱动功能 (393). PLACEHOLDER: the tree gives no number; it takes the 64 that the DP3246 common-project info (054) reports.
         /// </summary>
         Diver_DP3246 = 64,
+        /// <summary>
+        /// 扫描驱动 (the GALVITRA2200 scanner config, 284, writes it). PLACEHOLDER: no code in the tree; the byte the scan board keeps has no room for the 0x2E10 block, so it takes 0x10.
+        /// </summary>
+        ScanDriver = 0x10,
     }
 }

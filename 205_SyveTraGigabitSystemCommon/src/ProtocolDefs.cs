@@ -266,6 +266,8 @@ namespace SyveTra.GigabitSystem.Common
         Current_Range_Low = CurrentRange1,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Current100percent = 0x3301,
+        // Name the GALVITRA2200 chip part (284) uses for the lowest current range.
+        Min = CurrentRange1,
     }
 
     [Serializable]
@@ -356,6 +358,8 @@ namespace SyveTra.GigabitSystem.Common
         More_Increase_Force = 0x2F01,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         CurentRising5nS = 0x3302,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
+        Advance1Timer = 0x2E10,
     }
 
     [Serializable]
@@ -437,6 +441,8 @@ namespace SyveTra.GigabitSystem.Common
         DP3369S_RGBV4 = 0x2500,
         // The CNS7263 chip part's (290) above-low-gray driving mode; no code for it in the tree (0x2F00 block).
         DriverAboveLowGray = 0x2F01,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
+        NONEIC = 0x2E10,
     }
 
     [Serializable]
@@ -552,6 +558,8 @@ namespace SyveTra.GigabitSystem.Common
         CoefByFile = File,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         None = 0x3301,
+        // Name the GALVITRA2200 chip part (284) uses for coefficients kept in the scan board's flash.
+        Flash = ScanBoardFlash,
     }
 
     public enum CommonIrCabinetType
@@ -657,6 +665,8 @@ namespace SyveTra.GigabitSystem.Common
         CommonIrCabinetTypeInvalid = None,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Mode1 = 0x3300,
+        // Name the GALVITRA2200 chip part (284) uses for a regular cabinet.
+        CabinetNormal = None,
     }
 
     [Serializable]
@@ -909,5 +919,8 @@ namespace SyveTra.GigabitSystem.Common
         X = Horizontal,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Positive = 0x3300,
+        // Names the GALVITRA2200 chip part (284) uses: its default direction and the direction its shift count counts over the width (as the horizontal one).
+        Normal = Horizontal,
+        DoubleScan = Horizontal,
     }
 }

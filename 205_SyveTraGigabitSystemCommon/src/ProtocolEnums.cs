@@ -358,6 +358,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the UCS5603 plug-in (370) uses; its two left-right cascades have no code in the tree (0x3300 block).
         LeftRightModuleCascade = 0x3300,
         LeftRightConfigCascade = 0x3301,
+        // Names the GALVITRA2200 chip part (284) uses for the two vertical cascades (up-down and its mirror, down-up).
+        Vertical = UpDown,
+        VerticalMirror = DownUp,
     }
 
     /// <summary>
@@ -612,6 +615,8 @@ namespace SyveTra.GigabitSystem.Common
         Manual = 0x3201,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         CutOff = 0x3302,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
+        InsideScanTime = 0x2E10,
     }
 
     /// <summary>
@@ -1524,6 +1529,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16318 chip part (312) uses.
         ScanType1_16 = Scan_16,
         DoubleScan = Type_DoubleScan,
+        // Name the GALVITRA2200 chip part (284) uses for 2-scan (its fallback).
+        ST2 = Scan_2,
     };
 
     /// <summary>
@@ -2007,6 +2014,9 @@ namespace SyveTra.GigabitSystem.Common
         Serial_1A1B1C = 0x3306,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         EyioIntegrated = 0x3307,
+        // Names the GALVITRA2200 chip part (284) uses; Serial18 has no code in the tree (0x2E10 block).
+        SerialDriver = Serial,
+        Serial18 = 0x2E10,
     }
 
     /// <summary>
@@ -2654,6 +2664,8 @@ namespace SyveTra.GigabitSystem.Common
         _16_237DS = 0x3303,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Precise = 0x3304,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
+        GrayTimeLimit = 0x2E10,
     }
 
     /// <summary>
@@ -3981,6 +3993,8 @@ namespace SyveTra.GigabitSystem.Common
         Channel = 0x2E00,
         // The DP3369S chip's (372) own gamma adjustment; no code for it in the tree (0x2500 block).
         DP3369Gamma = 0x2500,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
+        TrueLight_14 = 0x2E10,
     }
 
     /// <summary>
@@ -4283,6 +4297,8 @@ namespace SyveTra.GigabitSystem.Common
         FindMinDataGroup = 0x2F02,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         GrayMode = 0x3301,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
+        SoftwareQuery = 0x2E10,
     }
 
     /// <summary>
@@ -4331,6 +4347,8 @@ namespace SyveTra.GigabitSystem.Common
         MODE16BITREGWITH2CLOCK = 0x2900,
         // Names the FM6373C plug-in (355) uses; no code in the tree (0x3300 block).
         TwoGroup = 0x3300,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
+        HexMode = 0x2E10,
     }
 
     /// <summary>
@@ -4414,6 +4432,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotate_270 = R_270,
         // Name the UCS5603 plug-in (370) uses for no rotation.
         NONE = R_360,
+        // Name the GALVITRA2200 chip part (284) uses for 90 degrees.
+        Type90Angle = R_90,
     }
 
     /// <summary>

@@ -598,7 +598,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The list always holds exactly one packet: a single zero byte to register
             // 0x200/0x104, followed by a 1000 ms delay.
             scanParamList = new System.Collections.Generic.List<ScanParamRegisterSendCmd>();
-            RegisterAddress registerAddress = new RegisterAddress()
+            ChipCommonData.RegisterAddress registerAddress = new ChipCommonData.RegisterAddress()
             {
                 HightAddress = 0x200,
                 LowAddress = 0x104

@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (scanProperty != null)
             {
                 //GALVITRA2200芯片auto set获得的驱动类型为扫描模组
-                scanProperty.DriverFucntion = (byte)DriverFuntionType.ScanDriver;
+                scanProperty.DriverFucntion = (byte)DriverFunctionType.ScanDriver;
                 
                 // The scan type is copied only when the extend property is this chip's type; any
                 // other extend property is left as it is.

@@ -485,10 +485,10 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label label_BrightEcyValue;
         private System.Windows.Forms.GroupBox groupBox_DataClock;
         private System.Windows.Forms.Label label_OccupyPercent;
-        private Control.ComboBoxWithTooltip comboBox_Occupy;
-        private Control.ComboBoxWithTooltip comboBox_Phase;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Occupy;
+        private Nova.Control.ComboBoxWithTooltip comboBox_Phase;
         private System.Windows.Forms.Label label_MHZ;
-        private Control.ComboBoxWithTooltip comboBox_ShiftClock;
+        private Nova.Control.ComboBoxWithTooltip comboBox_ShiftClock;
         private System.Windows.Forms.Label label_ShiftClock;
         private System.Windows.Forms.Label label_Occupy;
         private System.Windows.Forms.Label label_Phase;

@@ -5,7 +5,6 @@ using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ChipDataClass.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using Nova.Windows.Forms;
 

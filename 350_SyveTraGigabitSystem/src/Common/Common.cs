@@ -619,6 +619,14 @@ namespace SyveTra.GigabitSystem.Common
         RequestSettingTable = 0x3324,
         FileRendView = 0x3325,
         ScanProp = 0x3326,
+        // Steps the GALVITRA2200 chip part (284) walks through: second names where a step matches; its distribute and special-packages steps have no code in the tree (0x2E10 block).
+        FinishType = New_Complete,
+        DecoderDelayType = Decode,
+        RgbSwapType = New_RGBMapping,
+        ScanTypeType = New_ScanType,
+        DistributeType = 0x2E10,
+        SpecialPackgesEnterPier = 0x2E11,
+        DistributePoint = New_PointDistribute,
     }
 
     /// <summary>
@@ -694,6 +702,8 @@ namespace SyveTra.GigabitSystem.Common
         FromBetweenHighAndLow = 0x2602,
         // The LS9937 chip part's (201) level with no gray configuration; no code for it was found in the tree, so it is numbered apart (0x2800 block).
         EnotConfigGray = 0x2801,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
+        DataAlwaysEffective = 0x2E10,
     }
 
     /// <summary>

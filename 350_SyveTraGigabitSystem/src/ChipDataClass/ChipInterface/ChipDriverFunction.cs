@@ -21,5 +21,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipInterface
         BoardMapping = 0x10,
         // Name the ICND2263 chip part (149) uses for the common driver function.
         Normal = Common_IC,
+        // Name the GALVITRA2200 chip part (284) uses; no code in the tree. PLACEHOLDER: the byte flags
+        // leave no room for the 0x2E10 block, so it takes the next free bit.
+        GrayRefresh = 0x20,
     }
 }
