@@ -1085,5 +1085,9 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9937 chip (201), with the names its plug-in uses; no code for it was found in the tree (the LS hub numbers it 24 in its own chip list), so it is numbered apart (0x2800 block).
         public static readonly ChipType ChipLS9937 = new ChipType(0x2800);
         public static readonly ChipType Scan9937 = ChipLS9937;
+        // The LS9956 chip (224), with the names its plug-in uses; no code for it was found in the tree (the LS hub numbers it 25 in its own chip list), so it is numbered apart (0x2910 block).
+        public static readonly ChipType LS9956 = new ChipType(0x2916);
+        public static readonly ChipType ChipLS9956 = LS9956;
+        public static readonly ChipType eChipTypeLS9956 = LS9956;
     }
 }

@@ -266,6 +266,8 @@ namespace SyveTra.GigabitSystem.Common
         Current_Range_Low = CurrentRange1,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Current100percent = 0x3301,
+        // Name the LS9956 chip part (224) uses for the first (1x) current range.
+        ChipCfgCurrentRange1X = CurrentRange1,
     }
 
     [Serializable]
@@ -356,6 +358,8 @@ namespace SyveTra.GigabitSystem.Common
         More_Increase_Force = 0x2F01,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         CurentRising5nS = 0x3302,
+        // Name the LS9956 chip part (224) uses for the 200 ns rising time.
+        ChipCfgCurrentRising200ns = T200ns,
     }
 
     [Serializable]
@@ -437,6 +441,8 @@ namespace SyveTra.GigabitSystem.Common
         DP3369S_RGBV4 = 0x2500,
         // The CNS7263 chip part's (290) above-low-gray driving mode; no code for it in the tree (0x2F00 block).
         DriverAboveLowGray = 0x2F01,
+        // Name the LS9956 chip part (224) uses for no (invalid) operating mode.
+        ChipOperatingModeInvalid = Unknown,
     }
 
     [Serializable]
@@ -552,6 +558,8 @@ namespace SyveTra.GigabitSystem.Common
         CoefByFile = File,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         None = 0x3301,
+        // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
+        Normal = 0x2911,
     }
 
     public enum CommonIrCabinetType
@@ -657,6 +665,8 @@ namespace SyveTra.GigabitSystem.Common
         CommonIrCabinetTypeInvalid = None,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Mode1 = 0x3300,
+        // Name the LS9956 chip part (224) uses for mode 0 (no common irregular cabinet).
+        IrCabinet_MODE0 = None,
     }
 
     [Serializable]
@@ -909,5 +919,8 @@ namespace SyveTra.GigabitSystem.Common
         X = Horizontal,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Positive = 0x3300,
+        // Names the LS9956 chip part (224) uses: data running top to bottom, and data along the rows (the shift count is width / module width).
+        UpToDown = Vertical,
+        WHITether = Horizontal,
     }
 }

@@ -358,6 +358,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the UCS5603 plug-in (370) uses; its two left-right cascades have no code in the tree (0x3300 block).
         LeftRightModuleCascade = 0x3300,
         LeftRightConfigCascade = 0x3301,
+        // The Z-shaped cascades the LS9956 chip part (224) tests for; no code for them in the tree (0x2910 block).
+        ZSingle = 0x2913,
+        ZFold = 0x2914,
     }
 
     /// <summary>
@@ -612,6 +615,8 @@ namespace SyveTra.GigabitSystem.Common
         Manual = 0x3201,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         CutOff = 0x3302,
+        // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
+        HighLowMode = 0x2910,
     }
 
     /// <summary>
@@ -1524,6 +1529,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16318 chip part (312) uses.
         ScanType1_16 = Scan_16,
         DoubleScan = Type_DoubleScan,
+        // Names the LS9956 chip part (224) uses for 1/64 and 1/21 scan.
+        scan_1_64 = Scan_64,
+        scan_1_21 = Scan_21,
     };
 
     /// <summary>
@@ -1609,6 +1617,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 plug-in (393) uses; ActiveLow is the low-enabled OE; ActiveNull (polarity left to discernment) has no code in the tree (0x3300 block).
         ActiveLow = LowEnable,
         ActiveNull = 0x3300,
+        // Name the LS9956 chip part (224) uses for low-level active OE.
+        OE_negative = LowEnable,
     }
 
     /// <summary>
@@ -2007,6 +2017,8 @@ namespace SyveTra.GigabitSystem.Common
         Serial_1A1B1C = 0x3306,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         EyioIntegrated = 0x3307,
+        // The half-M, half-normal drive the LS9956 chip part (224) tests for; no code for it in the tree (0x2910 block).
+        HalfMShapeAndNormal = 0x2915,
     }
 
     /// <summary>
@@ -4112,6 +4124,8 @@ namespace SyveTra.GigabitSystem.Common
         Current_Speed_Fast = Fast,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         DYNAMIC_CURRENT = 0x3301,
+        // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
+        Unit2nd = 0x2912,
     }
 
     /// <summary>
@@ -4283,6 +4297,8 @@ namespace SyveTra.GigabitSystem.Common
         FindMinDataGroup = 0x2F02,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         GrayMode = 0x3301,
+        // Name the LS9956 chip part (224) uses for no low-gray query.
+        GrayQueryClose = None,
     }
 
     /// <summary>
@@ -4414,6 +4430,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotate_270 = R_270,
         // Name the UCS5603 plug-in (370) uses for no rotation.
         NONE = R_360,
+        // Name the LS9956 chip part (224) uses for no rotation.
+        NoneAngle = R_360,
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.ChipApplicationInterface;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
 
@@ -75,8 +74,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             byte pixRowsInMod = param.PixRowsInMod;
             byte dataGroup = param.DataGroup;
             byte repeatTimes = param.EnterRepeatTimes;
-            ushort scanLoadCol = param.ScannerLoadColumn;
-            ushort scanLoadRow = param.ScannerLoadRow;
+            ushort scanLoadCol = (ushort)param.ScannerLoadColumn;
+            ushort scanLoadRow = (ushort)param.ScannerLoadRow;
             bool isGhostSignalNegation = param.IsGhostSignalNegation;
             ScreenDriveType scrDriveType = param.ScrDriveType;
             ScanType scanMode = param.ScanType;

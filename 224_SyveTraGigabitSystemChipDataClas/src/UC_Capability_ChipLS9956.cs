@@ -11,7 +11,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     using System.Windows.Forms;
     using UI;
     using UI.NewChip;
-    using Windows.Forms;
+    using Nova.Windows.Forms;
 
     /// <summary>
     /// Settings panel for the LS9956 chip, exported through MEF as a UC_Capability_Base so the host
@@ -355,9 +355,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 
             this.label_MaxRefresh.Location = new System.Drawing.Point(356, 18);
             // 
-            // label1
+            // label_danweiHZ
             // 
-            this.label1.Location = new System.Drawing.Point(544, 18);
+            this.label_danweiHZ.Location = new System.Drawing.Point(544, 18);
             // 
             // comboBox_MaxRefresh
             // 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.Common;
-using Nova.ComponentModel;
 using Nova.Drawing;
 using System.ComponentModel.Composition;
 using Nova.Windows.Forms;
@@ -224,7 +223,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             base.SetRange();
             string[] ranges = SDKRange.GetRangeStrArr(ChipType);
-            Tuple<double, double>[] numValues = SDKRange.GetMinMaxValueArr();
+            ValueRange[] numValues = SDKRange.GetMinMaxValueArr();
         }
 
         #region 控件函数
