@@ -268,6 +268,8 @@ namespace SyveTra.GigabitSystem.Common
         Current100percent = 0x3301,
         // Name the GALVITRA2200 chip part (284) uses for the lowest current range.
         Min = CurrentRange1,
+        // Name the LS9956 chip part (224) uses for the first (1x) current range.
+        ChipCfgCurrentRange1X = CurrentRange1,
     }
 
     [Serializable]
@@ -360,6 +362,8 @@ namespace SyveTra.GigabitSystem.Common
         CurentRising5nS = 0x3302,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         Advance1Timer = 0x2E10,
+        // Name the LS9956 chip part (224) uses for the 200 ns rising time.
+        ChipCfgCurrentRising200ns = T200ns,
     }
 
     [Serializable]
@@ -443,6 +447,8 @@ namespace SyveTra.GigabitSystem.Common
         DriverAboveLowGray = 0x2F01,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         NONEIC = 0x2E10,
+        // Name the LS9956 chip part (224) uses for no (invalid) operating mode.
+        ChipOperatingModeInvalid = Unknown,
     }
 
     [Serializable]
@@ -560,6 +566,8 @@ namespace SyveTra.GigabitSystem.Common
         None = 0x3301,
         // Name the GALVITRA2200 chip part (284) uses for coefficients kept in the scan board's flash.
         Flash = ScanBoardFlash,
+        // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
+        Normal = 0x2911,
     }
 
     public enum CommonIrCabinetType
@@ -667,6 +675,8 @@ namespace SyveTra.GigabitSystem.Common
         Mode1 = 0x3300,
         // Name the GALVITRA2200 chip part (284) uses for a regular cabinet.
         CabinetNormal = None,
+        // Name the LS9956 chip part (224) uses for mode 0 (no common irregular cabinet).
+        IrCabinet_MODE0 = None,
     }
 
     [Serializable]
@@ -922,5 +932,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the GALVITRA2200 chip part (284) uses: its default direction and the direction its shift count counts over the width (as the horizontal one).
         Normal = Horizontal,
         DoubleScan = Horizontal,
+        // Names the LS9956 chip part (224) uses: data running top to bottom, and data along the rows (the shift count is width / module width).
+        UpToDown = Vertical,
+        WHITether = Horizontal,
     }
 }

@@ -361,6 +361,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the GALVITRA2200 chip part (284) uses for the two vertical cascades (up-down and its mirror, down-up).
         Vertical = UpDown,
         VerticalMirror = DownUp,
+        // The Z-shaped cascades the LS9956 chip part (224) tests for; no code for them in the tree (0x2910 block).
+        ZSingle = 0x2913,
+        ZFold = 0x2914,
     }
 
     /// <summary>
@@ -617,6 +620,8 @@ namespace SyveTra.GigabitSystem.Common
         CutOff = 0x3302,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         InsideScanTime = 0x2E10,
+        // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
+        HighLowMode = 0x2910,
     }
 
     /// <summary>
@@ -1531,6 +1536,9 @@ namespace SyveTra.GigabitSystem.Common
         DoubleScan = Type_DoubleScan,
         // Name the GALVITRA2200 chip part (284) uses for 2-scan (its fallback).
         ST2 = Scan_2,
+        // Names the LS9956 chip part (224) uses for 1/64 and 1/21 scan.
+        scan_1_64 = Scan_64,
+        scan_1_21 = Scan_21,
     };
 
     /// <summary>
@@ -1616,6 +1624,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 plug-in (393) uses; ActiveLow is the low-enabled OE; ActiveNull (polarity left to discernment) has no code in the tree (0x3300 block).
         ActiveLow = LowEnable,
         ActiveNull = 0x3300,
+        // Name the LS9956 chip part (224) uses for low-level active OE.
+        OE_negative = LowEnable,
     }
 
     /// <summary>
@@ -2017,6 +2027,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the GALVITRA2200 chip part (284) uses; Serial18 has no code in the tree (0x2E10 block).
         SerialDriver = Serial,
         Serial18 = 0x2E10,
+        // The half-M, half-normal drive the LS9956 chip part (224) tests for; no code for it in the tree (0x2910 block).
+        HalfMShapeAndNormal = 0x2915,
     }
 
     /// <summary>
@@ -4126,6 +4138,8 @@ namespace SyveTra.GigabitSystem.Common
         Current_Speed_Fast = Fast,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         DYNAMIC_CURRENT = 0x3301,
+        // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
+        Unit2nd = 0x2912,
     }
 
     /// <summary>
@@ -4299,6 +4313,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode = 0x3301,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         SoftwareQuery = 0x2E10,
+        // Name the LS9956 chip part (224) uses for no low-gray query.
+        GrayQueryClose = None,
     }
 
     /// <summary>
@@ -4434,6 +4450,8 @@ namespace SyveTra.GigabitSystem.Common
         NONE = R_360,
         // Name the GALVITRA2200 chip part (284) uses for 90 degrees.
         Type90Angle = R_90,
+        // Name the LS9956 chip part (224) uses for no rotation.
+        NoneAngle = R_360,
     }
 
     /// <summary>
