@@ -159,6 +159,15 @@ namespace SyveTra.GigabitSystem.Files
         }
 
         /// <summary>
+        /// 按灰度参数和每周期子场分配生成OE表文件 (CFD465A, 317): the split per refresh only divides the bit table, as above.
+        /// </summary>
+        public static bool SaveAsOETableFile(string fileName, GrayRealizeType grayRealize, LowGrayQueryMode lowGrayQuery,
+            int grayDepth, GrayModeType grayMode, int subFields, List<byte> subFieldNumPerRef)
+        {
+            return SaveAsOETableFile(fileName, grayRealize, lowGrayQuery, grayDepth, grayMode, subFields);
+        }
+
+        /// <summary>
         /// 新OE表：每子场一个字节（位号在高4位、权重在低4位），共1024字节
         /// </summary>
         public static byte[] GetNewOETableData(ScanBoardProperty scanBoardProp)

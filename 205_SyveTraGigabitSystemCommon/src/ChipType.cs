@@ -1085,5 +1085,7 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9937 chip (201), with the names its plug-in uses; no code for it was found in the tree (the LS hub numbers it 24 in its own chip list), so it is numbered apart (0x2800 block).
         public static readonly ChipType ChipLS9937 = new ChipType(0x2800);
         public static readonly ChipType Scan9937 = ChipLS9937;
+        // The CFD465A chip (317); no code for it was found in the tree, so it is numbered apart (0x3240 block).
+        public static readonly ChipType CFD465A = new ChipType(0x3240);
     }
 }

@@ -16,5 +16,10 @@ namespace SyveTra.GigabitSystem.Common
         /// version at 32, flags from 34, checksum at 94).
         /// </summary>
         public const int MAX_SENDER_FUNCTION_TABLE_LEN = 256;
+
+        /// <summary>
+        /// Last index of the receiving card's parameter image (a table of MAX_PARAMETER_TABLE_LEN bytes); placeholder, the tree gives no own value.
+        /// </summary>
+        public const int MAX_SCANNER_IMAGE_INDEX = MAX_PARAMETER_TABLE_LEN - 1;
     }
 }

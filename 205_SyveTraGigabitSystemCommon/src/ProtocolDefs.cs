@@ -266,6 +266,8 @@ namespace SyveTra.GigabitSystem.Common
         Current_Range_Low = CurrentRange1,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Current100percent = 0x3301,
+        // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
+        CurrentRange_1x = 0x3240,
     }
 
     [Serializable]
@@ -356,6 +358,8 @@ namespace SyveTra.GigabitSystem.Common
         More_Increase_Force = 0x2F01,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         CurentRising5nS = 0x3302,
+        // Name the CFD465A chip part (317) uses for the 1 us rising time.
+        RisingTime_1_u = T1_Us,
     }
 
     [Serializable]
@@ -657,6 +661,8 @@ namespace SyveTra.GigabitSystem.Common
         CommonIrCabinetTypeInvalid = None,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Mode1 = 0x3300,
+        // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
+        FullColor_1_4_1_4 = 0x3240,
     }
 
     [Serializable]

@@ -358,6 +358,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the UCS5603 plug-in (370) uses; its two left-right cascades have no code in the tree (0x3300 block).
         LeftRightModuleCascade = 0x3300,
         LeftRightConfigCascade = 0x3301,
+        // Names the CFD465A chip part (317) uses for the cascades by row; no codes for them in the tree (numbered apart,
+        // 0x3240 block).
+        ByRow = 0x3240,
+        ByRowByRow = 0x3241,
     }
 
     /// <summary>
@@ -813,6 +817,8 @@ namespace SyveTra.GigabitSystem.Common
         TalrerexMCTRL300 = FirstScaleDevice,
         // Name the ICND2270 extend page (090) sends its broadcast register writes under: device byte 0.
         None = FirstScaleDevice,
+        // Name the CFD465A extend page (317) sends its register groups to the receiving cards under.
+        Extend = Scanner,
     }
 
     /// <summary>
@@ -1609,6 +1615,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP3246 plug-in (393) uses; ActiveLow is the low-enabled OE; ActiveNull (polarity left to discernment) has no code in the tree (0x3300 block).
         ActiveLow = LowEnable,
         ActiveNull = 0x3300,
+        // Name the CFD465A chip part (317) uses for the low-active OE.
+        LEVEL_LOW = LowEnable,
     }
 
     /// <summary>
@@ -2007,6 +2015,10 @@ namespace SyveTra.GigabitSystem.Common
         Serial_1A1B1C = 0x3306,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         EyioIntegrated = 0x3307,
+        // Names the CFD465A chip part (317) uses: the scan drive and the multi-serial drive; no codes for them in the tree
+        // (numbered apart, 0x3240 block).
+        SCREEN_SCAN = 0x3240,
+        SCREEN_MULTI_SERIAL = 0x3241,
     }
 
     /// <summary>
@@ -2654,6 +2666,8 @@ namespace SyveTra.GigabitSystem.Common
         _16_237DS = 0x3303,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Precise = 0x3304,
+        // Name the CFD465A chip part (317) uses for its auto-set gray realize; no code for it in the tree (numbered apart, 0x3240 block).
+        Native = 0x3240,
     }
 
     /// <summary>
@@ -2739,6 +2753,8 @@ namespace SyveTra.GigabitSystem.Common
         DefaultGamma = 0x2F00,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Default = 0x3300,
+        // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
+        RefreshRatePriority = 0x3240,
     }
 
     /// <summary>
@@ -4112,6 +4128,8 @@ namespace SyveTra.GigabitSystem.Common
         Current_Speed_Fast = Fast,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         DYNAMIC_CURRENT = 0x3301,
+        // Name the CFD465A chip part (317) uses for the slow speed.
+        Slow5ns = Slow,
     }
 
     /// <summary>
@@ -4283,6 +4301,8 @@ namespace SyveTra.GigabitSystem.Common
         FindMinDataGroup = 0x2F02,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         GrayMode = 0x3301,
+        // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
+        HighGray = 0x3240,
     }
 
     /// <summary>
@@ -4414,6 +4434,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotate_270 = R_270,
         // Name the UCS5603 plug-in (370) uses for no rotation.
         NONE = R_360,
+        // Name the CFD465A chip part (317) uses.
+        Rotation270 = R_270,
     }
 
     /// <summary>

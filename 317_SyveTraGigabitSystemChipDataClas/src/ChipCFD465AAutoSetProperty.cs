@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RegisterAddress = SyveTra.GigabitSystem.Common.RegisterAddress;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;

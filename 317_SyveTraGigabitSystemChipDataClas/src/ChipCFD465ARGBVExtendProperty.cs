@@ -5,6 +5,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using System;
 using System.Xml.Serialization;
 using System.Collections.Generic;
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -765,5 +766,33 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             VRedProperty.FifthRegValue = (ushort)(0x0001);
         }
 
+        /// <summary>
+        /// 各组寄存器的发送信息：the groups go out through ToArray and the gain command, so no group
+        /// has a command of its own (null, as the CFD435A sibling, 021).
+        /// </summary>
+        public RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public RegisterCmdInfo GetSecondGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public RegisterCmdInfo GetThirdGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public List<RegisterCmdInfo> GetFourthGroupCmdInfo()
+        {
+            return null;
+        }
+
+        public RegisterCmdInfo GetFifthGroupCmdInfo()
+        {
+            return null;
+        }
     }
 }

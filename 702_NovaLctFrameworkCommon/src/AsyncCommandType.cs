@@ -31,5 +31,7 @@ namespace Nova.Lct.Framework.Common
         SIMPLY = WithWaitForm,
         // Name the SM16318 page (312) uses.
         Async = WithWaitForm,
+        // Name the CFD465A extend page (317) uses: a group of functions run one after another, behind the wait form.
+        Group = WithWaitForm,
     }
 }

@@ -111,5 +111,8 @@ namespace Nova.Lct.Framework.Common
         Failed = Failure,
         // Name the SM16380SH page (289) uses for an unknown error.
         ERR_UNKNOWNERROR = Unknown,
+        // Names the CFD465A extend page (317) uses for a send that went through and one that failed on the link.
+        Ok = Success,
+        LCTCommunicationError = ERR_COMMUICATION,
     }
 }

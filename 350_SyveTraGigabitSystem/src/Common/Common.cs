@@ -619,6 +619,12 @@ namespace SyveTra.GigabitSystem.Common
         RequestSettingTable = 0x3324,
         FileRendView = 0x3325,
         ScanProp = 0x3326,
+        // Steps the CFD465A chip part (317) runs through: no step is the error, its end is the finish; its start and
+        // points-per-SPI-bus steps have no code in the tree (numbered apart, 0x3240 block).
+        Error = None,
+        SetEnd = New_Complete,
+        SetStart = 0x3240,
+        PointPerSpiBus = 0x3241,
     }
 
     /// <summary>

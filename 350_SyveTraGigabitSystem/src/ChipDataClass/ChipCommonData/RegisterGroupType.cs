@@ -183,5 +183,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         OtherRegistor = SpecialGroup,
         // Name the FM6555 plug-in (365) gives its register block (the special group at 0x1B000000).
         GroupArrayRegister = SpecialGroup,
+        // Name the CFD465A chip part (317) uses for its first register group.
+        FIRST = FirstGroup,
     }
 }

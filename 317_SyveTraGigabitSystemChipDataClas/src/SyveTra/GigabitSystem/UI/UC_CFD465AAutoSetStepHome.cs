@@ -1,6 +1,5 @@
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.Runtime;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
