@@ -1091,5 +1091,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType LS9956 = new ChipType(0x2916);
         public static readonly ChipType ChipLS9956 = LS9956;
         public static readonly ChipType eChipTypeLS9956 = LS9956;
+        // The CFD465A chip (317); no code for it was found in the tree, so it is numbered apart (0x3240 block).
+        public static readonly ChipType CFD465A = new ChipType(0x3240);
     }
 }

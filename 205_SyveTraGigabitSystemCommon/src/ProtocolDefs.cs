@@ -270,6 +270,8 @@ namespace SyveTra.GigabitSystem.Common
         Min = CurrentRange1,
         // Name the LS9956 chip part (224) uses for the first (1x) current range.
         ChipCfgCurrentRange1X = CurrentRange1,
+        // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
+        CurrentRange_1x = 0x3240,
     }
 
     [Serializable]
@@ -364,6 +366,8 @@ namespace SyveTra.GigabitSystem.Common
         Advance1Timer = 0x2E10,
         // Name the LS9956 chip part (224) uses for the 200 ns rising time.
         ChipCfgCurrentRising200ns = T200ns,
+        // Name the CFD465A chip part (317) uses for the 1 us rising time.
+        RisingTime_1_u = T1_Us,
     }
 
     [Serializable]
@@ -677,6 +681,8 @@ namespace SyveTra.GigabitSystem.Common
         CabinetNormal = None,
         // Name the LS9956 chip part (224) uses for mode 0 (no common irregular cabinet).
         IrCabinet_MODE0 = None,
+        // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
+        FullColor_1_4_1_4 = 0x3240,
     }
 
     [Serializable]

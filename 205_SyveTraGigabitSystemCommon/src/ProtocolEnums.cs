@@ -364,6 +364,10 @@ namespace SyveTra.GigabitSystem.Common
         // The Z-shaped cascades the LS9956 chip part (224) tests for; no code for them in the tree (0x2910 block).
         ZSingle = 0x2913,
         ZFold = 0x2914,
+        // Names the CFD465A chip part (317) uses for the cascades by row; no codes for them in the tree (numbered apart,
+        // 0x3240 block).
+        ByRow = 0x3240,
+        ByRowByRow = 0x3241,
     }
 
     /// <summary>
@@ -823,6 +827,8 @@ namespace SyveTra.GigabitSystem.Common
         TalrerexMCTRL300 = FirstScaleDevice,
         // Name the ICND2270 extend page (090) sends its broadcast register writes under: device byte 0.
         None = FirstScaleDevice,
+        // Name the CFD465A extend page (317) sends its register groups to the receiving cards under.
+        Extend = Scanner,
     }
 
     /// <summary>
@@ -1626,6 +1632,8 @@ namespace SyveTra.GigabitSystem.Common
         ActiveNull = 0x3300,
         // Name the LS9956 chip part (224) uses for low-level active OE.
         OE_negative = LowEnable,
+        // Name the CFD465A chip part (317) uses for the low-active OE.
+        LEVEL_LOW = LowEnable,
     }
 
     /// <summary>
@@ -2029,6 +2037,10 @@ namespace SyveTra.GigabitSystem.Common
         Serial18 = 0x2E10,
         // The half-M, half-normal drive the LS9956 chip part (224) tests for; no code for it in the tree (0x2910 block).
         HalfMShapeAndNormal = 0x2915,
+        // Names the CFD465A chip part (317) uses: the scan drive and the multi-serial drive; no codes for them in the tree
+        // (numbered apart, 0x3240 block).
+        SCREEN_SCAN = 0x3240,
+        SCREEN_MULTI_SERIAL = 0x3241,
     }
 
     /// <summary>
@@ -2678,6 +2690,8 @@ namespace SyveTra.GigabitSystem.Common
         Precise = 0x3304,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         GrayTimeLimit = 0x2E10,
+        // Name the CFD465A chip part (317) uses for its auto-set gray realize; no code for it in the tree (numbered apart, 0x3240 block).
+        Native = 0x3240,
     }
 
     /// <summary>
@@ -2763,6 +2777,8 @@ namespace SyveTra.GigabitSystem.Common
         DefaultGamma = 0x2F00,
         // Names the UCS5603 plug-in (370) uses; no code in the tree (0x3300 block).
         Default = 0x3300,
+        // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
+        RefreshRatePriority = 0x3240,
     }
 
     /// <summary>
@@ -4140,6 +4156,8 @@ namespace SyveTra.GigabitSystem.Common
         DYNAMIC_CURRENT = 0x3301,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         Unit2nd = 0x2912,
+        // Name the CFD465A chip part (317) uses for the slow speed.
+        Slow5ns = Slow,
     }
 
     /// <summary>
@@ -4315,6 +4333,8 @@ namespace SyveTra.GigabitSystem.Common
         SoftwareQuery = 0x2E10,
         // Name the LS9956 chip part (224) uses for no low-gray query.
         GrayQueryClose = None,
+        // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
+        HighGray = 0x3240,
     }
 
     /// <summary>
@@ -4452,6 +4472,8 @@ namespace SyveTra.GigabitSystem.Common
         Type90Angle = R_90,
         // Name the LS9956 chip part (224) uses for no rotation.
         NoneAngle = R_360,
+        // Name the CFD465A chip part (317) uses.
+        Rotation270 = R_270,
     }
 
     /// <summary>

@@ -627,6 +627,12 @@ namespace SyveTra.GigabitSystem.Common
         DistributeType = 0x2E10,
         SpecialPackgesEnterPier = 0x2E11,
         DistributePoint = New_PointDistribute,
+        // Steps the CFD465A chip part (317) runs through: no step is the error, its end is the finish; its start and
+        // points-per-SPI-bus steps have no code in the tree (numbered apart, 0x3240 block).
+        Error = None,
+        SetEnd = New_Complete,
+        SetStart = 0x3240,
+        PointPerSpiBus = 0x3241,
     }
 
     /// <summary>

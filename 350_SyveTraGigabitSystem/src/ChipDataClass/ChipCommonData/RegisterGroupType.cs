@@ -185,5 +185,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GroupArrayRegister = SpecialGroup,
         // Name the GALVITRA2200 chip part (284) uses for the special group.
         SpecailRegisortGroup = SpecialGroup,
+        // Name the CFD465A chip part (317) uses for its first register group.
+        FIRST = FirstGroup,
     }
 }
