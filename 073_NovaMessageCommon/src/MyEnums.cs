@@ -74,9 +74,7 @@ namespace Nova.Message.Common
         fileDeleteErr = 3,
         memErr = 2,
         fileErr = 1,
-        ok = 0,
-        // Name the GALVITRA2200 chip part (284) uses for a good package.
-        Success = ok,
+        ok = 0
     }
 
     public enum PackTypes

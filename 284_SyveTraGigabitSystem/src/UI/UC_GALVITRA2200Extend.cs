@@ -611,7 +611,7 @@ namespace SyveTra.GigabitSystem.UI
                 string Str = string.Empty;
                 // A message appears only when the ack code is 0 and both the comm and package
                 // results are Success. Failures show nothing.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {
@@ -652,7 +652,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string msg = string.Empty;
                 // Same success test as CompleteRequestDealing. Failed writes are silent.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     languageDeal(e, msg);
                 }
