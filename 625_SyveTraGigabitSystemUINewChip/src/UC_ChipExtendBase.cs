@@ -203,6 +203,38 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         }
 
         /// <summary>
+        /// 同步下发：向当前通讯口下的所有接收卡广播写寄存器数据，等待应答（最多5000毫秒）；
+        /// 应答码为0且通讯、打包结果都成功时返回true（同CFD955B等页面的同步下发）
+        /// </summary>
+        protected bool SendSynchronizeCmdToScaner(uint address, byte[] data)
+        {
+            if (ServerProxy == null || data == null)
+            {
+                return false;
+            }
+            bool isSuccess = false;
+            System.Threading.AutoResetEvent auto = new System.Threading.AutoResetEvent(false);
+            PackageRequestWriteData request = new PackageRequestWriteData(SelectedPortName,
+               254, SystemAddress.SENDER_BROADCAST_ADDRESS, 1,
+               SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)address, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+               null, false, data, data.Length, null,
+               (object sender, CompletePackageRequestEventArgs e) =>
+               {
+                   isSuccess = e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok;
+                   auto.Set();
+               });
+            if (!ServerProxy.SendRequestWriteData(request))
+            {
+                return false;
+            }
+            if (!auto.WaitOne(5000))
+            {
+                return false;
+            }
+            return isSuccess;
+        }
+
+        /// <summary>
         /// 取多语言表中控件的文字，表或键不存在时返回默认文字
         /// </summary>
         public string GetLangControlText(Hashtable hasTable, string controlName, string defaultText)

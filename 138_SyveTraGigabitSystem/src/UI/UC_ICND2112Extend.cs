@@ -460,38 +460,6 @@ namespace SyveTra.GigabitSystem.UI
 
         }
 
-        /// <summary>
-        /// 同步下发: broadcasts one register group to the receiving cards and waits (at most 5 s)
-        /// for the reply, as the CFD955B page's SendSynchronizeCmd does; true when it succeeded.
-        /// </summary>
-        private bool SendSynchronizeCmdToScaner(uint address, byte[] data)
-        {
-            if (ServerProxy == null || data == null)
-            {
-                return false;
-            }
-            bool isSuccess = false;
-            System.Threading.AutoResetEvent auto = new System.Threading.AutoResetEvent(false);
-            PackageRequestWriteData sset = new PackageRequestWriteData(SelectedPortName,
-               254, SystemAddress.SENDER_BROADCAST_ADDRESS, 1,
-               SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, (ushort)(address >> 16), (ushort)address, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
-               null, false, data, data.Length, null,
-               (object sender, CompletePackageRequestEventArgs obj) =>
-               {
-                   isSuccess = obj.Request.AckCode == 0 && obj.Request.CommResult == CommResults.SUCCESS && obj.Request.PackResult == PackageResults.ok;
-                   auto.Set();
-               });
-            if (!ServerProxy.SendRequestWriteData(sset))
-            {
-                return false;
-            }
-            if (!auto.WaitOne(5000))
-            {
-                return false;
-            }
-            return isSuccess;
-        }
-
         private void CompleteRequestSendExtendData(object sender, CompletePackageRequestEventArgs e)
         {
             // Completion may arrive off the UI thread. The call is re-run through Invoke so the
