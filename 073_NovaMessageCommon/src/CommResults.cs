@@ -131,5 +131,7 @@ namespace Nova.IO.Port
         COMM_OK = Ok,
         // Name the CNS7263 page (290) uses for success.
         ERR_NONE = Ok,
+        // The old program loader's (426) "no result yet"; no code in the tree, so numbered apart.
+        PENDING = 0x3510,
     }
 }

@@ -96,7 +96,11 @@ namespace Nova.Message.Common
         BT_1Mbps,
         // Names the firmware handshake (209) switches the server link with: the high and the low rate.
         ServerCom_Baud_HIGH = BT_1Mbps,
-        ServerCom_Baud_LOW = BT_115200bps
+        ServerCom_Baud_LOW = BT_115200bps,
+        // The old program loader (426) starts at "no" rate and switches the port to 57600 before the
+        // reset and handshake; no codes in the tree, so numbered apart (0x350E up).
+        no = 0x350E,
+        Baudrate57600 = 0x350F
     }
 
     public enum WriteTypes

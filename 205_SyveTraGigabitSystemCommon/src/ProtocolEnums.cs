@@ -411,6 +411,14 @@ namespace SyveTra.GigabitSystem.Common
         MediaDistribution = OneToEight,
         COPY = OneToEight,
         Error = Unknown,
+        // The sender modulation modes the old program loader (426) tests; no codes in the tree,
+        // so numbered apart (0x3508 up); None is its "not read yet".
+        ANGLEMODE = 0x3508,
+        DISTANCEMODE = 0x3509,
+        OTHERMODE = 0x350A,
+        None = 0x350B,
+        U6 = 0x350C,
+        U7 = 0x350D,
     }
 
     /// <summary>

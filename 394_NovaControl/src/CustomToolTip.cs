@@ -54,5 +54,16 @@ namespace Nova.Control
             e.DrawBorder();
             TextRenderer.DrawText(e.Graphics, string.Join("\n", _tipInfo), TipContentFont, new Point(e.Bounds.X + 3, e.Bounds.Y + 3), TextForeColor);
         }
+
+        // The title font and the disposed flag that 426's Frm_SpecifyScanner sets and tests.
+        public Font TipTitleFont { get; set; } = SystemFonts.DefaultFont;
+
+        public bool IsDisposed { get; private set; }
+
+        protected override void Dispose(bool disposing)
+        {
+            IsDisposed = true;
+            base.Dispose(disposing);
+        }
     }
 }

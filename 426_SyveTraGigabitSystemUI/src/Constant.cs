@@ -1,4 +1,5 @@
 using System;
+using SyveTra.GigabitSystem.VersionInformation;
 
 namespace SyveTra.GigabitSystem.UI
 {

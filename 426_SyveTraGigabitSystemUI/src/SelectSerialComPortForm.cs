@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Nova.IO.MulticastComm;
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.DBUtility;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -8,14 +8,9 @@ using Microsoft.VisualBasic;
 
 using Nova.Drawing;
 using Nova.Resource;
-using Nova.Language;
-using Nova.LanguageFile;
-using Nova.Security;
 using Nova.IO.Port;
 using Nova.Windows.Forms;
 using Nova.Xml;
-using SyveTra.Components;
-using SyveTra.Components.ProgressControl;
 using Nova.Message.Common;
 using Nova.Runtime.Serialization;
 
@@ -23,7 +18,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.LCTServerMessageProxy;
 using Nova.Equipment.Protocol.TGProtocol;
 
 
@@ -240,11 +234,11 @@ namespace SyveTra.GigabitSystem.UI
             string sInfo = "";
             switch (packageResults)
             {
-                case PackageResults.FILE_ERROR:
+                case PackageResults.fileErr:
                     sInfo = "读写文件错误";
                     break;
 
-                case PackageResults.MEM_ERROR:
+                case PackageResults.memErr:
                     sInfo = "读写内存错误";
                     break;
                 default:
@@ -270,19 +264,19 @@ namespace SyveTra.GigabitSystem.UI
 
             switch (commResults)
             {
-                case CommResults.CODE_ERROR:
+                case CommResults.CommandError:
                     sInfo = "串口读写Code错误";
                     break;
 
-                case CommResults.COMMAND_CHECKSUM_ERROR:
+                case CommResults.UnpackageError:
                     sInfo = "服务读数据校验错误";
                     break;
 
-                case CommResults.DATA_ABORT:
+                case CommResults.Terminate:
                     sInfo = "强制取消";
                     break;
 
-                case CommResults.LENGTH_ERROR:
+                case CommResults.LengthError:
                     sInfo = "服务读数据长度校验错误";
                     break;
 
@@ -290,11 +284,11 @@ namespace SyveTra.GigabitSystem.UI
                     sInfo = "pending";
                     break;
 
-                case CommResults.SERIALPORT_ERROR:
+                case CommResults.PortNotOpen:
                     sInfo = "服务读数据时串口错误";
                     break;
 
-                case CommResults.TIMEOUT:
+                case CommResults.TimeOut:
                     sInfo = "串口读取超时";
                     break;
 
@@ -372,7 +366,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // Only entry 0 of the program list is used. Any parse failure shows an error box and
             // then falls through to disable every program checkbox.
-            LCTDictionary dic = new LCTDictionary(textBox_ProgramPath.Text + "\\" + _dataListName, XmlFileFlag.Validating, out bRet);
+            LCTDictionary dic = new LCTDictionary(textBox_ProgramPath.Text + "\\" + _dataListName, Nova.Xml.XmlFile.XmlFileFlag.ReadOnly, out bRet);
 
             if (bRet)
             {
@@ -384,7 +378,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     // The sender program boxes are offered only for system controllers other than
                     // TUL_381R. The sender FPGA box also needs a nonzero _chipCount.
-                    if (_versionInfo.SenderMCUFileName != "" && CustomTransform.IsSystemController(_nSCardType) && _nSCardType != NSCardType.TUL_381R)
+                    if (_versionInfo.SenderMCUFileName != "" && CustomTransform.IsSystemController((int)_nSCardType) && _nSCardType != NSCardType.TUL_381R)
                     {
                         this.checkBox_SenderMCU.Enabled = true;
                         this.checkBox_SenderMCU.Checked = true;
@@ -395,7 +389,7 @@ namespace SyveTra.GigabitSystem.UI
                         this.checkBox_SenderMCU.Checked = false;
                     }
 
-                    if (_versionInfo.SenderFPGAFileName != "" && _chipCount != 0 && CustomTransform.IsSystemController(_nSCardType) && _nSCardType != NSCardType.TUL_381R)
+                    if (_versionInfo.SenderFPGAFileName != "" && _chipCount != 0 && CustomTransform.IsSystemController((int)_nSCardType) && _nSCardType != NSCardType.TUL_381R)
                     {
                         this.checkBox_SenderFPGA.Enabled = true;
                         this.checkBox_SenderFPGA.Checked = true;

@@ -2,27 +2,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using SyveTra.GigabitSystem.AddressCalc;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataDefault;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.Language;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ProtocolProcessor;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.Protocol;
 using Nova.Message.Common;
-using Nova.Codec.KeyCodec.DataFileKeyCodec;
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms;
-using SyveTra.HardWare.Threshold;
-using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.HardWare.ConfigFiles;
-using Nova.Message.Common.Protocal;
-using Nova.Message.Common.Protocal.Emc;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.HardWare;
 using Nova.IO.Port;
 using Microsoft.VisualBasic;
 
@@ -402,7 +390,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 string info = GetLanguageInfo("CurrentAddress") + (e.Request.DesAddr + 1).ToString() + " " + _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
-                if (e.Request.PackResult == PackageResults.Success && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0)
+                if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0)
                 {
                     // A successful handshake clears the failure count so the next card starts its
                     // retry budget from zero.
@@ -523,7 +511,7 @@ namespace SyveTra.GigabitSystem.UI
             {
 
                 string info = GetLanguageInfo("CurrentAddress") + (e.Request.DesAddr + 1).ToString() + " " + _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
-                if (!(e.Request.PackResult == PackageResults.Success && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0))
+                if (!(e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0))
                 {
                     if (_lctServerProxy is LCTServerMessageProxy)
                     {
@@ -599,7 +587,7 @@ namespace SyveTra.GigabitSystem.UI
                     ((LCTServerMessageProxy)_lctServerProxy).SendEndRequestSpecialPacke(new SpecialPackageRequest(PACKAGEID, SPECIALTIMEOUT), out nCount);//结束工作
                 }
                 string info = GetLanguageInfo("CurrentAddress") + (e.Request.DesAddr + 1).ToString() + " " + _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
-                if (!(e.Request.PackResult == PackageResults.Success && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0))
+                if (!(e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0))
                 {
                     VisibleProgressBar(false);
                     WriteNetInfoToList(info, Color.Red, true);
@@ -658,7 +646,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The label always names SetSender_FPGA, even for the second FPGA file, so the log
                 // line does not tell the two apart.
                 string info = GetLanguageInfo("CurrentAddress") + (e.Request.DesAddr + 1).ToString() + " " + _protocalLan.GetProtocalParseString(ParseProtocalInterface(PROTOCALPREFIX + SEPARATOR + "SetSender_FPGA")) + " " + _protocalLan.GetPackageResultInfo(e.Request);
-                if (!(e.Request.PackResult == PackageResults.Success && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0))
+                if (!(e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Success && e.Request.AckCode == 0))
                 {
 
                     VisibleProgressBar(false);

@@ -85,7 +85,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 //处理失败的情况下
-                if (PackageResults.Successful != e.Request.PackResult || CommResults.Ok != e.Request.CommResult || 0 != e.Request.AckCode)
+                if (PackageResults.ok != e.Request.PackResult || CommResults.Ok != e.Request.CommResult || 0 != e.Request.AckCode)
                 {
                     // Any of the three checks counts as failure, so a package that reports
                     // Successful with CommResult Ok but a non-zero AckCode is still treated as

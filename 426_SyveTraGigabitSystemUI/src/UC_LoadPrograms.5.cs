@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // A reply counts as a success only when the package completed, the transfer
                 // succeeded and the ack code is 0. Any other result goes down the failure path.
-                if (e.Request.PackResult != PackageResults.CompleteSuccess
+                if (e.Request.PackResult != PackageResults.ok
                     || e.Request.CommResult != CommResults.Success
                     || e.Request.AckCode != 0)
                 {
@@ -607,7 +607,7 @@ namespace SyveTra.GigabitSystem.UI
                     stateString = strAddress + (e.Request.DesAddr + 1) + " "
                             + _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " " + _protocalLan.GetPackageResultInfo(e.Request);
                 }
-                if (e.Request.PackResult != PackageResults.CompleteSuccess
+                if (e.Request.PackResult != PackageResults.ok
                     || e.Request.CommResult != CommResults.Success
                     || e.Request.AckCode != 0)
                 {

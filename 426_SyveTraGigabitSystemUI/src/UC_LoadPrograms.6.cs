@@ -9,7 +9,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Language;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.HardwareFiles;
 
 using Nova.Windows.Forms;
 using Nova.Message.Common;
@@ -120,7 +119,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Any of the three results failing stops the chain. The progress bar is hidden and
                 // the checkboxes are enabled again so the user can retry.
-                if (e.Request.PackResult != PackageResults.Successful
+                if (e.Request.PackResult != PackageResults.ok
                     || e.Request.CommResult != CommResults.Successful
                     || e.Request.AckCode != 0)
                 {
@@ -220,7 +219,7 @@ namespace SyveTra.GigabitSystem.UI
                     + _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " "
                     + _protocalLan.GetPackageResultInfo(e.Request);
 
-                if (e.Request.PackResult != PackageResults.Successful
+                if (e.Request.PackResult != PackageResults.ok
                     || e.Request.CommResult != CommResults.Successful
                     || e.Request.AckCode != 0)
                 {
@@ -285,7 +284,7 @@ namespace SyveTra.GigabitSystem.UI
                     + _protocalLan.GetProtocalParseString(ParseProtocalInterface(e.Request.Tag)) + " "
                     + _protocalLan.GetPackageResultInfo(e.Request);
 
-                if (e.Request.PackResult != PackageResults.Successful
+                if (e.Request.PackResult != PackageResults.ok
                     || e.Request.CommResult != CommResults.Successful
                     || e.Request.AckCode != 0)
                 {
@@ -456,7 +455,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // Sender MCU and FPGA versions are read only for system controllers other than
                     // Syn360; receiver FPGA versions are always read.
-                    if (CustomTransform.IsSystemController(_nSCardType) == true && _nSCardType != NSCardType.Syn360Controller)
+                    if (CustomTransform.IsSystemController((int)_nSCardType) == true && _nSCardType != NSCardType.Syn360Controller)
                     {
                         ReadSender_McuProgramEdition(0);
                         ReadSender_FPGAProgramEdition(0);
@@ -465,7 +464,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (radioButton_RefreshSingle.Checked == true)
                 {
-                    if (CustomTransform.IsSystemController(_nSCardType) == true && _nSCardType != NSCardType.Syn360Controller)
+                    if (CustomTransform.IsSystemController((int)_nSCardType) == true && _nSCardType != NSCardType.Syn360Controller)
                     {
                         // The numeric fields are 1-based while the card addresses are 0-based, so
                         // 1 is subtracted. A value of 1 becomes 0, and the cast to byte limits the

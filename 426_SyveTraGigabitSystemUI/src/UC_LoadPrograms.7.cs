@@ -3,9 +3,7 @@ namespace SyveTra.GigabitSystem.UI
     using Microsoft.VisualBasic;
     using Nova.Codec.KeyCodec;
     using Nova.Equipment.Protocol;
-    using Nova.LanguageFile;
     using SyveTra.GigabitSystem.Files;
-    using SyveTra.GigabitSystem.ProtocalLanguageParser;
     using SyveTra.Message.Client;
     using Nova.Message.Common;
     using Nova.Resource;
@@ -330,7 +328,7 @@ namespace SyveTra.GigabitSystem.UI
             // step 0. Otherwise it resumes at index _chipCount - 1.
             if (this._chipCount == 0)
             {
-                SelectComPortForm form = new SelectComPortForm();
+                SelectSerialComPortForm form = new SelectSerialComPortForm();
                 // Cancelling the port dialog leaves the decrypted temp files in place, but nothing
                 // is sent.
                 if (form.ShowDialog() != DialogResult.OK)

@@ -7,36 +7,12 @@ using System.Resources;
 
 using protocol = SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Control;
-using SyveTra.GigabitSystem.UI.UC_LoadProgram;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataSource;
 using Nova.Resource.Language;
-using Nova.LanguageFile.AutoForm;
-using SyveTra.GigabitSystem.PortScan;
 using SyveTra.GigabitSystem.DataClass;
-using Nova.SSCP.CmdCode;
-using SSCP = Nova.SSCP;
-using SyveTra.GigabitSystem.SSCPProP02;
-using SyveTra.GigabitSystem.BusinessLogic;
-using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.ProtocalLanguageParser;
-using SyveTra.GigabitSystem.Source.Communication;
-using SyveTra.GigabitSystem.Common.Convert.Object2Array;
-using SyveTra.GigabitSystem.Common.Convert.Array2Object;
-using SyveTra.Bus.Product.Screen;
-using SyveTra.Bus.Protocol.Nova;
-using SyveTra.Bus.Protocol.SSCP;
-using SyveTra.GigabitSystem.DataBuilder;
-using SyveTra.ToolBox;
-using SyveTra.Server.Application.MessageProxy;
-using SyveTra.GigabitSystem.Common.Name.DBColumn;
 using Nova.Runtime.Serialization;
-using SyveTra.GigabitSystem.Pubic;
-using SyveTra.GigabitSystem.Common.Block;
 using Nova.Codec.KeyCodec;
-using Nova.Codec.KeyCodec.DataFile;
-using SyveTra.GigabitSystem.DataSource.DBSource;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -541,7 +541,7 @@ namespace SyveTra.GigabitSystem.UI
 		{
 			string strCmdId = e.Request.Tag;
 
-			if ((e.Request.PackResult == Nova.Message.Common.PackageResults.Success) && (e.Request.CommResult == CommResults.OK) && (e.Request.AckCode == 0))
+			if ((e.Request.PackResult == Nova.Message.Common.PackageResults.ok) && (e.Request.CommResult == CommResults.OK) && (e.Request.AckCode == 0))
 			{
 				//发送成功
 

@@ -1,4 +1,5 @@
 using System;
+using SyveTra.GigabitSystem.VersionInformation;
 using System.Collections.Generic;
 
 namespace SyveTra.GigabitSystem.UI

@@ -108,5 +108,21 @@ namespace LCT.Global.Global
         /// 是否已登录云平台
         /// </summary>
         public static bool IsPingDrLogin { get; set; } = false;
+
+        // The three that the program upgrade (426 BLL/ProgramUpgrade) reads, as 345's copy of this class holds them.
+        /// <summary>
+        /// 监控消息发送Tag编号
+        /// </summary>
+        public static readonly string ResumeMonitorDataSendTag = "FormMain->OnOpenUIStopMonitor";
+
+        /// <summary>
+        /// 监控消息发送Tag编号
+        /// </summary>
+        public static readonly string MonitorDataSendTag = "LoadProgramsControl";
+
+        /// <summary>
+        /// 发送卡是否初始化成功
+        /// </summary>
+        public static bool IsSenderEnable { get; set; } = false;
     }
 }

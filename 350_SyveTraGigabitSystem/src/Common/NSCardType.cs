@@ -719,5 +719,15 @@ namespace SyveTra.GigabitSystem.Common
         MCTRL300 = 0x2201,
         M10 = 0x2202,
         MRV336 = 0x2203,
+        // Card types the old program loader (426 UC_LoadPrograms) tells apart; no codes for them in
+        // the tree, so they are numbered apart (0x3500 up).
+        TUL_381 = 0x3500,
+        TUL_381R = 0x3501,
+        MRV312 = 0x3502,
+        NCA2 = 0x3503,
+        TSD5K = 0x3504,
+        SynchronizeScreenController = 0x3505,
+        Syn360Controller = 0x3506,
+        Card4 = 0x3507,
     }
 }

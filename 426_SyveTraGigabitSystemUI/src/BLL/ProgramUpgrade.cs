@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             // scan-board begin and end notifications.
             if ((Common.HardwareInfo.HardwareInfoList.IsAsynchronous(info.ModuleID)) && !string.IsNullOrEmpty(info.FirstSenderSN))
             {
-                Common.AsyncProgramUpdateHelper.StartScanBoardProgramUpdate(info.FirstSenderSN);
+                Common.AsyncProgramUpdateHelper.StartScanBoardProgramUpdate(info.FirstSenderSN, null);
             }
         }
 
@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
             if (Common.HardwareInfo.HardwareInfoList.IsAsynchronous(info.ModuleID) && !string.IsNullOrEmpty(info.FirstSenderSN))
             {
-                Common.AsyncProgramUpdateHelper.EndScanBoardProgramUpdate(info.FirstSenderSN);
+                Common.AsyncProgramUpdateHelper.EndScanBoardProgramUpdate(info.FirstSenderSN, null);
             }
         }
 

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using SyveTra.GigabitSystem.UI;
+using Tests.HWConfigAccessor;
+using Xunit;
+
+namespace Tests.LoadPrograms
+{
+    [Collection("WinForms")]
+    public class LoadProgramsTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "loadprog_" + Guid.NewGuid().ToString("N"));
+
+        public LoadProgramsTests()
+        {
+            Directory.CreateDirectory(_dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        // The main form's program upgrade: the loader opens on the server's port with its card count
+        // and offers the programs that the chosen folder's LCTDictionary.xml names.
+        [Fact]
+        public void LoaderShowsThePortAndTheProgramsOfTheFolder()
+        {
+            File.WriteAllText(Path.Combine(_dir, "LCTDictionary.xml"),
+                "<LCTDictionary><Item00000000><Name>P10 outdoor</Name><SenderMCU></SenderMCU>" +
+                "<ScanBoardFPGA>scan.rbf</ScanBoardFPGA><ScanBoardModel>1A</ScanBoardModel></Item00000000></LCTDictionary>");
+            using (var form = new LoadProgramsForm(new CardMemory("COM3", 2), "", "", "COM3"))
+            {
+                UC_LoadPrograms loader = (UC_LoadPrograms)form.Controls[0];
+                Field<TextBox>(loader, "textBox_ProgramPath").Text = _dir;
+                form.Show();
+                Assert.Equal("COM3", LoadProgramsForm.CurPortName);
+                Assert.Equal("2", Field<Label>(loader, "label_Count").Text);
+                Assert.Equal("P10 outdoor", Field<Label>(loader, "label_Name").Text);
+                Assert.True(Field<CheckBox>(loader, "checkBox_ScanBoardFPGA").Checked);
+                Assert.False(Field<CheckBox>(loader, "checkBox_SenderMCU").Enabled);
+                Assert.Equal(0x1A, Field<int>(loader, "_scanCardModle"));
+            }
+        }
+
+        // The package match reads the chip the card carries from ChipID.cfg.
+        [Fact]
+        public void MatchingChipIsReadFromTheChipIdFile()
+        {
+            string cfg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ChipID.cfg");
+            File.WriteAllText(cfg, "; chip\r\n[ChipID]\r\nMatchingChip = {\"ChipType\":37,\"ChipName\":\"ICND2153\"}\r\n");
+            try
+            {
+                Assert.Equal(37, MatchingChipModel.LoadMatchingChip(cfg));
+                Assert.Equal("ICND2153", MatchingChipModel.MatchingChipName);
+            }
+            finally
+            {
+                File.Delete(cfg);
+            }
+        }
+    }
+}
