@@ -713,6 +713,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// 手动调节硬件控制模式
         /// </summary>
         DisHardWareControl = 0x9c,
+        BrightHWExecConfigINI = 0x3655
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.HardWare;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using System;
@@ -99,21 +98,21 @@ namespace Nova.Monitoring
                             System.Threading.Thread.Sleep(1000);
                             // Any pack, comm or ack failure still sets the event, otherwise
                             // WaitOne below would block forever.
-                            if (e.Request.PackResult != Nova.Message.Common.PackageResults.Success ||
-                                e.Request.CommResult != Nova.IO.Port.CommResults.CommSuccess ||
-                                e.Request.AckCode != Nova.Message.Common.AckCodes.Ack)
+                            if (e.Request.PackResult != Nova.Message.Common.PackageResults.ok ||
+                                e.Request.CommResult != Nova.IO.Port.CommResults.Ok ||
+                                e.Request.AckCode != Nova.Message.Common.AckCodes.OK)
                             {
                                 eventForReadMasterInfo.Set();
                                 return;
                             }
                             var revRequest = e.Request as Nova.Message.Common.PackageRequestReadData;
 
-                            DeviceStateTypes deviceType = DeviceStateTypes.Master;
+                            DeviceStateTypes deviceType = DeviceStateTypes.master;
 
                             if (TGProtocolParser.ParseSender_MasterOrSlaveState(revRequest,
                                                         out deviceType) == true)
                             {
-                                isMasterDevice = deviceType == DeviceStateTypes.Master ? true : false;
+                                isMasterDevice = deviceType == DeviceStateTypes.master ? true : false;
                                 eventForReadMasterInfo.Set();
                             }
                             else

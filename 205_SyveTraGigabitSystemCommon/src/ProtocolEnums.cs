@@ -3552,6 +3552,7 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
+        DVI_0 = DVI
     }
 
     /// <summary>
@@ -3813,6 +3814,16 @@ namespace SyveTra.GigabitSystem.Common
         /// HDBaseT sits at 0xC0, leaving 0x70 to 0xBF unassigned in this enum.
         /// </summary>
         HDBaseT = 0xC0 ,
+        SOURCE_11 = DVI1,
+        SOURCE_14 = DVI4,
+        SOURCE_31 = 0x31,
+        EXSOURCE_A1 = 0xA1,
+        EXSOURCE_A2 = 0xA2,
+        EXSOURCE_A3 = 0xA3,
+        EXSOURCE_A4 = 0xA4,
+        EXSOURCE_A5 = 0xA5,
+        EXSOURCE_A6 = 0xA6,
+        EXSOURCE_A8 = 0xA8
     }
 
     /// <summary>

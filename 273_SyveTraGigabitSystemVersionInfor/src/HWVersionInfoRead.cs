@@ -1826,5 +1826,14 @@ namespace SyveTra.GigabitSystem.VersionInformation
             }
         }
         #endregion
+
+        /// <summary>
+        /// 读取指定发送卡的版本信息：从该发送卡开始读取串口上的版本
+        /// </summary>
+        public void GetSenderBySenderIndex(string comPort, byte senderIndex)
+        {
+            SenderAddr = senderIndex;
+            ReadVersionInformation(comPort);
+        }
     }
 }

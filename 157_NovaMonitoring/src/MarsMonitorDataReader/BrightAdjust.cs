@@ -1,8 +1,5 @@
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass.Database;
-using SyveTra.GigabitSystem.DataClass.Gamma;
-using SyveTra.GigabitSystem.DataClass.Monitor;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.GigabitSystem.VersionInformation;
 using System;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Nova.Monitoring.DAL;
+using SyveTra.GigabitSystem.MonitorDataAccessor;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Assistant;
 using SmartBright;

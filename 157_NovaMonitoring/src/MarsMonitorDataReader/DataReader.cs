@@ -2,24 +2,16 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using Nova.IO.Port;
-using SyveTra.DataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Configuration;
-using SyveTra.GigabitSystem.Hardware;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.IBase;
-using SyveTra.GigabitSystem.PointDetectDriver;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using Nova.Monitoring.Statistics;
 using Nova.Monitoring;
-using SyveTra.GigabitSystem.ConstValues;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Monitor;
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.MonitorDataAccessor;
 using System.Threading;
 
 namespace Nova.Monitoring.MarsMonitorDataReader

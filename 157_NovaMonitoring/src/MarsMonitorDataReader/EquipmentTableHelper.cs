@@ -3,7 +3,6 @@ using SyveTra.Message.Client;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Text;
-using SyveTra.GigabitSystem.HardWare;
 
 namespace Nova.Monitoring.MarsMonitorDataReader
 {

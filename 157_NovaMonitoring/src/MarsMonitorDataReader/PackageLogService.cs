@@ -227,10 +227,10 @@ namespace Nova.Monitoring.MarsMonitorDataReader
         /// </summary>
         private void ParsePackageInfo(PackageBase package, out NotifyTypes type, out string packInfo)
         {
-            type = NotifyTypes.NONE;
+            type = NotifyTypes.unknown;
             packInfo = "";
 
-            if (package.PackageType == PackTypes.REQUEST_READ)
+            if (package.PackageType == PackTypes.read)
             {
                 // This cast assumes every REQUEST_READ packet is a PackageRequestRead, and the
                 // casts below make the same assumption for each ReadType; a mismatch throws
@@ -238,30 +238,30 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                 PackageRequestRead psmd = (PackageRequestRead)package;
                 switch (psmd.ReadType)
                 {
-                    case ReadTypes.READ_DATA:
-                        type = NotifyTypes.READ_DATA;
+                    case ReadTypes.data:
+                        type = NotifyTypes.completeRequestReadData;
                         packInfo = ((PackageRequestReadData)psmd).MakePackageReply();
                         break;
 
-                    case ReadTypes.READ_FILE:
-                        type = NotifyTypes.READ_FILE;
+                    case ReadTypes.file:
+                        type = NotifyTypes.completeRequestReadFile;
                         packInfo = ((PackageRequestReadFile)psmd).MakePackageReply();
                         break;
 
-                    case ReadTypes.READ_MEM_DATA:
-                        type = NotifyTypes.READ_MEM_DATA;
+                    case ReadTypes.memData:
+                        type = NotifyTypes.completeRequestReadMemData;
                         packInfo = ((PackageRequestReadMemData)psmd).MakePackageReply();
                         break;
                 }
 
             }
-            else if (package.PackageType == PackTypes.REQUEST_WRITE)
+            else if (package.PackageType == PackTypes.write)
             {
                 PackageRequestWrite psmd = (PackageRequestWrite)package;
                 switch (psmd.WriteType)
                 {
-                    case WriteTypes.WRITE_DATA:
-                        type = NotifyTypes.WRITE_DATA;
+                    case WriteTypes.data:
+                        type = NotifyTypes.completeRequestWriteData;
                         packInfo = ((PackageRequestWriteData)psmd).MakePackageReply();
 
                         PackageRequestWriteData temppack = (PackageRequestWriteData)psmd;
@@ -274,8 +274,8 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                         }
                         break;
 
-                    case WriteTypes.WRITE_FILE:
-                        type = NotifyTypes.WRITE_FILE;
+                    case WriteTypes.file:
+                        type = NotifyTypes.completeRequestWriteFile;
                         packInfo = ((PackageRequestWriteFile)psmd).MakePackageReply();
                         PackageRequestWriteFile tempFilepack = (PackageRequestWriteFile)psmd;
                         if (tempFilepack.FileNameWithPath != null)
@@ -284,8 +284,8 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                         }
                         break;
 
-                    case WriteTypes.WRITE_MEM_DATA:
-                        type = NotifyTypes.WRITE_MEM_DATA;
+                    case WriteTypes.memData:
+                        type = NotifyTypes.completeRequestWriteMemData;
                         packInfo = ((PackageRequestWriteMemData)psmd).MakePackageReply();
                         if (psmd as PackageRequestWriteMemData != null)
                         {

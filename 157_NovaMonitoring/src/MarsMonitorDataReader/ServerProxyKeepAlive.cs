@@ -69,7 +69,7 @@ namespace Nova.Monitoring.MarsMonitorDataReader
                 {
                     // The result is set before the completion callback, so listeners see the
                     // result as TIMEOUT.
-                    t.OriginalPackage.PackResult = PackageResults.TIMEOUT;//设置超时效果
+                    t.OriginalPackage.PackResult = PackageResults.timeOut;//设置超时效果
                     try
                     {
                         // Raising completion also calls Pbase_CompleteRequestEvent; the entry is

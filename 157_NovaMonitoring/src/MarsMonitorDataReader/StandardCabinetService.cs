@@ -81,7 +81,7 @@ namespace Nova.Monitoring.MarsMonitorDataReader
 
                             // A nonzero ack code or any non-success comm or package result counts
                             // as a failed read.
-                            if ((pkg.AckCode != 0) || (pkg.CommResult != CommResults.Success) || (pkg.PackResult != PackageResults.Success))
+                            if ((pkg.AckCode != 0) || (pkg.CommResult != CommResults.Success) || (pkg.PackResult != PackageResults.ok))
                             {
                                 optResult = false;
                                 //默认不成功

@@ -719,5 +719,9 @@ namespace SyveTra.GigabitSystem.Common
         MCTRL300 = 0x2201,
         M10 = 0x2202,
         MRV336 = 0x2203,
+        NS6471_M = 0x3650,
+        NS6667_M = 0x3651,
+        NS6471_S = 0x3652,
+        NS6667_S = 0x3653
     }
 }

@@ -15,6 +15,7 @@ namespace SyveTra.GigabitSystem.Common
         ScheduleAdjust = FixBright,
         AutoAdjust = AutoBright,
         AbnormalAdjust = OpticalFailureBright,
+        Unknow = 0x3654
 
        
     }

@@ -24,5 +24,10 @@ namespace SyveTra.GigabitSystem.Common
         public int BusIndex { get; set; }
 
         public int PerNumberIndex { get; set; }
+
+        /// <summary>
+        /// 发送卡型号（模块ID）
+        /// </summary>
+        public string ScardModuleId { get; set; }
     }
 }

@@ -324,5 +324,13 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             #endregion
         }
+
+        /// <summary>
+        /// 刷新失败时：只带结果与重读的发送卡
+        /// </summary>
+        public CompleteRefreshSenderDviEventArgs(bool isRefreshSuccess, SerializableDictionary<string, List<byte>> retrySenderInfos = null)
+            : this(isRefreshSuccess, retrySenderInfos, null, null, null, null, null, null, null, null)
+        {
+        }
     }
 }

@@ -15,7 +15,6 @@ using Nova.Xml.Serialization;
 using System.Threading.Tasks;
 
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.Common.CommonDefinition;
 
 namespace SyveTra.GigabitSystem.Monitor
 {
@@ -306,7 +305,7 @@ namespace SyveTra.GigabitSystem.Monitor
                     // A sender whose DVI request could not be sent gets exception and invalid
                     // refresh-rate entries. The loop then tries to start its redundancy read, so
                     // the sender still has one entry in each list.
-                    AddDVIStatusInfo(commPort, WorkStatusType.STATUS_EXCEPTION);
+                    AddDVIStatusInfo(commPort, WorkStatusType.Error);
                     AddErrorRefreshRateInfo(commPort, false);
                     if (this.ReadOneSenderRedundantState(commPort, i))
                     {
@@ -390,7 +389,7 @@ namespace SyveTra.GigabitSystem.Monitor
                         return true;
                     }
                     WriteLogInfo("调用接口读串口：" + curCommPort + "需要读DVI的发送卡个数为:" + j.ToString() + "的DVI信息失败，添加失败状态");
-                    AddDVIStatusInfo(curCommPort, WorkStatusType.STATUS_EXCEPTION);
+                    AddDVIStatusInfo(curCommPort, WorkStatusType.Error);
                     AddErrorRefreshRateInfo(curCommPort, false);
                     if (this.ReadOneSenderRedundantState(curCommPort, j))
                     {
@@ -513,9 +512,9 @@ namespace SyveTra.GigabitSystem.Monitor
                                                                      (sender, e) =>
                                                                      {
                                                                          PackageRequestReadData recvTick = (PackageRequestReadData)e.Request;
-                                                                         if (recvTick.PackResult == PackageResults.Success &&
+                                                                         if (recvTick.PackResult == PackageResults.ok &&
                                                                              recvTick.CommResult == CommResults.OK &&
-                                                                             recvTick.AckCode == (uint)AckResults.ACK)
+                                                                             recvTick.AckCode == (uint)AckResults.ok)
                                                                          {
                                                                              TGProtocolParser.ParseDviSelect((PackageRequestReadData)e.Request, out source);
                                                                          }
@@ -552,9 +551,9 @@ namespace SyveTra.GigabitSystem.Monitor
                                                                      (sender, e) =>
                                                                      {
                                                                          PackageRequestReadData recvTick = (PackageRequestReadData)e.Request;
-                                                                         if (recvTick.PackResult == PackageResults.Success &&
+                                                                         if (recvTick.PackResult == PackageResults.ok &&
                                                                              recvTick.CommResult == CommResults.OK &&
-                                                                             recvTick.AckCode == (uint)AckResults.ACK)
+                                                                             recvTick.AckCode == (uint)AckResults.ok)
                                                                          {
                                                                              byte[] data = recvTick.Data;
                                                                              PraseInputSourceType(data, out source);
@@ -710,8 +709,8 @@ namespace SyveTra.GigabitSystem.Monitor
                 return;
             }
             WriteLogInfo("准备开始读串口：" + commPort + "，发送卡：" + senderIndex.ToString() + "的版本信息");
-            ReadVisionInfo readVis = new ReadVisionInfo(serverProxy);
-            readVis.ReadVersionResEvent += new ReadVisionInfo.ReadInfoEventHandler(ReadVisionCallBack);
+            HWVersionInfoRead readVis = new HWVersionInfoRead(serverProxy);
+            readVis.ReadVersionResEvent += new HWVersionInfoRead.ReadInfoEventHandler(ReadVisionCallBack);
             readVis.GetSenderBySenderIndex(commPort, senderIndex);
         }
         /// <summary>
@@ -828,14 +827,14 @@ namespace SyveTra.GigabitSystem.Monitor
             }
             #endregion
             bool isSuccess = false;
-            WorkStatusType status = WorkStatusType.STATUS_EXCEPTION;
+            WorkStatusType status = WorkStatusType.Error;
             // If a redundancy read fails, null replaces this all-zero buffer. Null makes the add
             // methods record every port as unknown instead of parsing zeros. Only the
             // READREDUNDANTSTATE branch sets null; a failed 32-port read keeps the zero buffer.
             byte[] _redundantState = new byte[256];
-            if (e.Request.PackResult == PackageResults.Success && 
+            if (e.Request.PackResult == PackageResults.ok && 
                 e.Request.CommResult == CommResults.OK && 
-                e.Request.AckCode == (uint)AckResults.ACK)
+                e.Request.AckCode == (uint)AckResults.ok)
             {
                 PackageRequestReadData recvTick = (PackageRequestReadData)e.Request;
                 if (e.Request.Tag == READSENDERDVITAG)
@@ -929,7 +928,7 @@ namespace SyveTra.GigabitSystem.Monitor
                             return;
                         }
                     }                    
-                    AddDVIStatusInfo(e.Request.PortName, WorkStatusType.STATUS_EXCEPTION);
+                    AddDVIStatusInfo(e.Request.PortName, WorkStatusType.Error);
                     AddErrorRefreshRateInfo(e.Request.PortName, false);
                     NotifyCompleteReadOneDVI(param.Sender, e);
                 }
@@ -937,7 +936,7 @@ namespace SyveTra.GigabitSystem.Monitor
                 {
                     AddDVIStatusInfo(e.Request.PortName, status);
                     NotifyCompleteReadOneDVI(param.Sender, e);
-                    if (status == WorkStatusType.STATUS_OK)
+                    if (status == WorkStatusType.OK)
                     {
                         _isNeedNotifyBeginRead = true;
                         _curReadDviTimes = 0;
@@ -1096,17 +1095,17 @@ namespace SyveTra.GigabitSystem.Monitor
         
         private bool ParseDVIPackData(PackageRequestReadData pack, out WorkStatusType status)
         {
-            status = WorkStatusType.STATUS_EXCEPTION;
+            status = WorkStatusType.Error;
             bool isHasDVI = false;
             if (TGProtocolParser.ParseIsHasDVI(pack, out isHasDVI))
             {
                 if(isHasDVI)
                 {
-                    status = WorkStatusType.STATUS_OK;
+                    status = WorkStatusType.OK;
                 }
                 else
                 {
-                    status = WorkStatusType.STATUS_NORMAL;
+                    status = WorkStatusType.Normal;
                 }
                 return true;
             }
@@ -1116,7 +1115,7 @@ namespace SyveTra.GigabitSystem.Monitor
         private bool ParseRedundantStatePackData(PackageRequestReadData pack, out byte[] status)
         {
             status = null;
-            if(TGProtocolParser.ParseSender_RedundantStateSpaceAllData(pack, ref status))
+            if(TGProtocolParser.ParseSender_RedundantStateSpaceAllData(pack, out status))
             {
                 return true;
             }
@@ -1199,11 +1198,11 @@ namespace SyveTra.GigabitSystem.Monitor
                     int portCount = GetSenderPortCount(commPort, senderIndex);
                     for (int portIndex = 0; portIndex < portCount; portIndex++)
                     {
-                        stateInfo.RedundantStateTypeList.Add(portIndex, RedundantStateType.STATE_UNKNOWN);
+                        stateInfo.RedundantStateTypeList.Add(portIndex, RedundantStateType.Unknown);
                     }
                     for (int portIndex = 0; portIndex < portCount; portIndex++)
                     {
-                        realStateInfo.RedundantStateTypeList.Add(portIndex, RedundantStateType.STATE_UNKNOWN);
+                        realStateInfo.RedundantStateTypeList.Add(portIndex, RedundantStateType.Unknown);
                     }
                 }
                 _senderDicInfo.Add(senderIndex, stateInfo);
@@ -1282,11 +1281,11 @@ namespace SyveTra.GigabitSystem.Monitor
                 int portCount = GetSenderPortCount(commPort, senderIndex);
                 for (int portIndex = 0; portIndex < portCount; portIndex++)
                 {
-                    stateInfo.RedundantStateTypeList.Add(portIndex, RedundantStateType.STATE_UNKNOWN);
+                    stateInfo.RedundantStateTypeList.Add(portIndex, RedundantStateType.Unknown);
                 }
                 for (int portIndex = 0; portIndex < portCount; portIndex++)
                 {
-                    realStateInfo.RedundantStateTypeList.Add(portIndex, RedundantStateType.STATE_UNKNOWN);
+                    realStateInfo.RedundantStateTypeList.Add(portIndex, RedundantStateType.Unknown);
                 }
             }
             _senderDicInfo.Add(senderIndex, stateInfo);
@@ -1439,14 +1438,14 @@ namespace SyveTra.GigabitSystem.Monitor
             {
                 if (!stateInfo.RedundantStateTypeList.ContainsKey(selectIndex))
                 {
-                    stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.STATE_NOTWORK);
+                    stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.Error);
                 }
             }
             else
             {
                 if (!stateInfo.RedundantStateTypeList.ContainsKey(selectIndex))
                 {
-                    stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.STATE_NORMAL);
+                    stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.OK);
                 }
             }
         }
@@ -1473,7 +1472,7 @@ namespace SyveTra.GigabitSystem.Monitor
                     // selectIndex does not overwrite it.
                     if (!stateInfo.RedundantStateTypeList.ContainsKey(selectIndex))
                     {
-                        stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.STATE_NOTWORK);
+                        stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.Error);
                     }
                 }
                 else
@@ -1482,7 +1481,7 @@ namespace SyveTra.GigabitSystem.Monitor
                     {
                         if (!stateInfo.RedundantStateTypeList.ContainsKey(selectIndex))
                         {
-                            stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.STATE_UNKNOWN);
+                            stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.Unknown);
                         }
                     }
                     else
@@ -1493,7 +1492,7 @@ namespace SyveTra.GigabitSystem.Monitor
                         {
                             if (!stateInfo.RedundantStateTypeList.ContainsKey(selectIndex))
                             {
-                                stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.STATE_NORMAL);
+                                stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.OK);
                             }
                         }
                     }
@@ -1505,14 +1504,14 @@ namespace SyveTra.GigabitSystem.Monitor
                 {
                     if (!stateInfo.RedundantStateTypeList.ContainsKey(selectIndex))
                     {
-                        stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.STATE_NOTWORK);
+                        stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.Error);
                     }
                 }
                 else
                 {
                     if (!stateInfo.RedundantStateTypeList.ContainsKey(selectIndex))
                     {
-                        stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.STATE_NORMAL);
+                        stateInfo.RedundantStateTypeList.Add(selectIndex, RedundantStateType.OK);
                     }
                 }
             }
@@ -1661,7 +1660,7 @@ namespace SyveTra.GigabitSystem.Monitor
                                 {
                                     if (_senderDviStatusDic.ContainsKey(items[i]))
                                     {
-                                        WorkStatusType tempStatus = WorkStatusType.STATUS_OK;
+                                        WorkStatusType tempStatus = WorkStatusType.OK;
                                         for (int j = 0; j < _senderDviStatusDic[items[i]].Count; j++)
                                         {
                                             _senderDviStatusDic[items[i]][j] = tempStatus;
@@ -1726,7 +1725,7 @@ namespace SyveTra.GigabitSystem.Monitor
             version = 0;
             // On a failed or non-ACK reply, version stays 0 and false is returned. ReadPCBVersion
             // still records that 0 for the sender.
-            if (pack.CommResult != CommResults.OK || pack.AckCode != (int)AckResults.ACK)
+            if (pack.CommResult != CommResults.OK || pack.AckCode != (int)AckResults.ok)
             {
                 return false;
             }
