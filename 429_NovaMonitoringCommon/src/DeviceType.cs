@@ -17,5 +17,8 @@ namespace Nova.Monitoring.Common
         FlatCable = 9,
         FunctionCard = 10,
         Computer = 11,
+        DeviceType_Mars = SendCard,
+        DeviceType_ReceiveCard = ReceiverCard,
+        DeviceType_Monitor = MonitoringCard,
     }
 }

@@ -39,5 +39,10 @@ namespace Nova.Monitoring.Common
         /// 组合屏列表
         /// </summary>
         public List<SupperDisplayInfo> SupperDisplayInfoList { get; set; } = new List<SupperDisplayInfo>();
+
+        /// <summary>
+        /// 各串口的首个发送卡SN：&lt;commport,sn&gt;
+        /// </summary>
+        public SerializableDictionary<string, string> FirstSNOfCommList { get; set; }
     }
 }

@@ -81,5 +81,13 @@ namespace Nova.Xml.Serialization
                 writer.WriteEndElement();
             }
         }
+
+        /// <summary>
+        /// 以已有字典的内容构造
+        /// </summary>
+        public SerializableDictionary(IDictionary<TKey, TValue> dictionary)
+            : base(dictionary)
+        {
+        }
     }
 }

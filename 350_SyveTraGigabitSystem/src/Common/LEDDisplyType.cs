@@ -61,5 +61,7 @@ namespace SyveTra.GigabitSystem.Common
         Module = StandardType,
         ComplexPanel = ComplexType,
         VirtualType = 0x2000,
+        LED_Display_Standard = StandardType,
+        LED_Display_Complex = ComplexType
     }
 }

@@ -1,7 +1,6 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using Nova.Monitoring.Common;
-using Nova.Monitoring.SystemMessageManager;
 using System;
 using Nova.Monitoring.Common.ComandCodeHelper;
 using Nova.Monitoring.HardwareMonitorInterface;
