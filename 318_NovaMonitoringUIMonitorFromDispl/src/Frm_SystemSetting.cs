@@ -172,7 +172,7 @@ namespace Nova.Monitoring.UI.MonitorFromDisplay
             // refreshed, so later messages use the new language. The Chinese strings passed to
             // each lookup are the fallbacks.
             Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(CommonUI.LanguageName, "Frm_SystemSetting", this);
-            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(CommonUI.LanguageName, "Frm_SystemSetting", ref _languageTable);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(CommonUI.LanguageName, "Frm_SystemSetting", out _languageTable);
         }
 
         /// <summary>
