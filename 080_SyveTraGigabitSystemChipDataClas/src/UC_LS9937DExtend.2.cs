@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ManageChipConfig;
 using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

@@ -4,7 +4,6 @@ using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.CommonForm;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -1093,5 +1093,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType eChipTypeLS9956 = LS9956;
         // The CFD465A chip (317); no code for it was found in the tree, so it is numbered apart (0x3240 block).
         public static readonly ChipType CFD465A = new ChipType(0x3240);
+        // The LS9937D chip (080); no code for it was found in the tree (the LS hub numbers it 29 in its own chip list), so it is numbered apart (0x3700 block).
+        public static readonly ChipType LS9937D = new ChipType(0x3700);
+        public static readonly ChipType Ls9937D = LS9937D;
     }
 }

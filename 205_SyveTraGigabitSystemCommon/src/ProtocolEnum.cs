@@ -48,7 +48,9 @@ namespace SyveTra.GigabitSystem.Common
 		// The LS9001H plug-in's (019) gamma model; no code for it in the tree (0x2D00 block).
 		LeeDlp = 0x2D01,
 		// The LS9932 plug-in's (078) gamma model; no code for it in the tree (0x2D00 block).
-		Model13Bit = 0x2D02
+		Model13Bit = 0x2D02,
+		// The LS9937D plug-in's (080) name of the LS chips' gamma model.
+		LS9935 = LSGamma
 	}
 
 	public enum SourceMode
