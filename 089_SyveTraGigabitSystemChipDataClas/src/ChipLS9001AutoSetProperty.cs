@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.MultLanguageResource;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.Common.Extension;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.ChipCommonUI;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     /// <summary>
@@ -91,12 +88,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.Enable18BitModel = false; // 是否是低17模式
             scanBdProp.DclkHighRatio = (byte)50; // DCLK高电平占比
 
-            scanBdProp.LowAshCompensationOne5253 = (ushort)64; // 低灰补偿值1
-            scanBdProp.LowAshCompensationTwo5253 = (ushort)64; // 低灰补偿值2
-            scanBdProp.LowAshCompensationOne = (ushort)0; // 低灰补偿值1
-            scanBdProp.LowAshCompensationTwo = (ushort)0; // 低灰补偿值2
+            scanBdProp.LowAshCompensationOne5253 = (byte)64; // 低灰补偿值1
+            scanBdProp.LowAshCompensationTwo5253 = (byte)64; // 低灰补偿值2
+            scanBdProp.LowAshCompensationOne = (byte)0; // 低灰补偿值1
+            scanBdProp.LowAshCompensationTwo = (byte)0; // 低灰补偿值2
 
-            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Regular;
+            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Horizontal;
             scanBdProp.StandardLedModuleProp.ModulePixelCols = pixColsInMod;
             scanBdProp.StandardLedModuleProp.ModulePixelRows = pixRowsInMod;
 
@@ -266,9 +263,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.Mbi5166GrayEnhanced = false;//灰度增强的使能
             scanBdProp.IsOpen5958Exchange = false;// 是否开启5958的灰度增强备份等功能
-            scanBdProp.OperatingMode = ChipOperatingMode.ChipOpTypeDefault;
+            scanBdProp.OperatingMode = ChipOperatingMode.Default;
 
-            scanBdProp.CurrentRisingTime = ChipCfgCurrentRisingTime.Range2;
+            scanBdProp.CurrentRisingTime = ChipCfgCurrentRisingTime.CurrentRising2;
             scanBdProp.CurrentRange = ChipCfgCurrentRange.Ten;
 
             scanBdProp.RedSpeedType = DriverCurrentSpeedType.Normal;
@@ -434,7 +431,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 ChipLS9001ExtendProperty exPropety = scanBdProp.ChipPropey as ChipLS9001ExtendProperty;
                 // Regular data direction counts pixel columns; any other direction counts pixel
                 // rows.
-                exPropety.SetICNumber(scanBdProp.StandardLedModuleProp.DataDirectType == DataDirectionType.Regular ? scanBdProp.StandardLedModuleProp.ModulePixelCols : scanBdProp.StandardLedModuleProp.ModulePixelRows);
+                exPropety.SetICNumber(scanBdProp.StandardLedModuleProp.DataDirectType == DataDirectionType.Horizontal ? scanBdProp.StandardLedModuleProp.ModulePixelCols : scanBdProp.StandardLedModuleProp.ModulePixelRows);
                 exPropety.GetICNumber();
                 exPropety.ScanType = (int)scanBdProp.StandardLedModuleProp.ScanType;
                 // Takes ShiftUnitNum as it stands on the board at this point.

@@ -457,7 +457,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Order: recompute parameters, reinitialize, copy into _scanBdProp, then copy into the
             // chip property held by _scanBdProp. ScanBdProp must be set before this runs.
             extendProperty.UpdateParamaters(false);
-            extendProperty.Initailize();
+            extendProperty.Initailize(true);
             extendProperty.RefreshScanBoardProperty(ref this._scanBdProp);
             // If ChipPropey is not a ChipLS9001ExtendProperty, the cast yields null and CopyTo
             // receives null.
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,// 通讯超时
                "",                                       // 标记
                false,                                    // 干扰数据接收情况下是否简单重发
-               extendProperty.PositiveScan);             // 正移灰度时钟的个数
+               extendProperty.PositiveScan, null, null);             // 正移灰度时钟的个数
             ServerProxy.SendRequestWriteData(request);
 
             request = TGProtocolParser.SetGclkHigh(
@@ -495,7 +495,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                   CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,// 通讯超时
                   "",                                       // 标记
                   false,                                    // 干扰数据接收情况下是否简单重发
-                  extendProperty.NegetiveScan);             // 反移灰度时钟的个数
+                  extendProperty.NegetiveScan, null, null);             // 反移灰度时钟的个数
             ServerProxy.SendRequestWriteData(request);
 
             request = TGProtocolParser.SetSubField(
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                   "",                           // 标记
                   false,                                    // 干扰数据接收情况下是否简单重发
                   _scanBdProp.SubFields,                        // 场数
-                  _scanBdProp.SubFieldPart);                    // 子场个数
+                  _scanBdProp.SubFieldPart, null, null);                    // 子场个数
             ServerProxy.SendRequestWriteData(request);
 
             request = TGProtocolParser.SetRefNumPerVs(
@@ -518,7 +518,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                   CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, // 通讯超时
                   "",                           // 标记
                   false,                                    // 干扰数据接收情况下是否简单重发
-                  _scanBdProp.RefNumPerVs);                     // 刷新次数
+                  _scanBdProp.RefNumPerVs, null, null);                     // 刷新次数
             ServerProxy.SendRequestWriteData(request);
             // Called before the file requests below, which point at the temporary gamma files.
             GetGammaTable(_scanBdProp);
@@ -531,7 +531,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 "SetRedGammaTable",                           // 标记
                 false,                                        // 干扰数据接收情况下是否简单重发
                 ConstValue.TEMP_GAMMA_FILE,                          // 文件路径，扫描板部分用TEMP_GAMMA_FILE
-                0                                             // 扫描板地址(gamma对扫描板无区别)开关总是0（只保留多色Gamma时才用到）
+                0, null, null                                             // 扫描板地址(gamma对扫描板无区别)开关总是0（只保留多色Gamma时才用到）
                 );
             ServerProxy.SendRequestWriteFile(cmd);
 
@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         "SetGreenGammaTable",                           // 标记
                         false,                                        // 干扰数据接收情况下是否简单重发
                         ConstValue.TEMP_GREEN_GAMMA_FILE,                          // 文件路径
-                        0                                             // 扫描板地址(gamma对扫描板无区别)开关总是0（只保留多色Gamma时才用到）
+                        0, null, null                                             // 扫描板地址(gamma对扫描板无区别)开关总是0（只保留多色Gamma时才用到）
                         );
                     ServerProxy.SendRequestWriteFile(cmd);
 
@@ -565,7 +565,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         "SetBlueGammaTable",                           // 标记
                         false,                                        // 干扰数据接收情况下是否简单重发
                         ConstValue.TEMP_BLUE_GAMMA_FILE,                          // 文件路径
-                        0                                             // 扫描板地址(gamma对扫描板无区别)开关总是0（只保留多色Gamma时才用到）
+                        0, null, null                                             // 扫描板地址(gamma对扫描板无区别)开关总是0（只保留多色Gamma时才用到）
                         );
                     ServerProxy.SendRequestWriteFile(cmd);
                 }
@@ -582,7 +582,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, // 通讯超时
                        "Send9929PmData",                           // 标记
                        false,                                    // 干扰数据接收情况下是否简单重发
-                       extendProperty.PmData);
+                       extendProperty.PmData, null, null);
 
                 ServerProxy.SendRequestWriteData(request);
             }
@@ -647,28 +647,28 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Success needs AckCode 0 and both the communication and package results equal to
                 // SUCCESS. Only the DMFirst tag reports success. Any failed DM request closes the
                 // progress form and reports failure at once, so several boxes can appear.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESS && e.Request.PackResult == PackageResults.SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESS && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetScanner_DMFirst")
                     {
-                        if (!LCT.GigabitSystem.Common.CustomTransform.GetLanguageString("SendExtendDataSuccessd", _hsTable, out mes))
+                        if (!CustomTransform.GetLanguageString("SendExtendDataSuccessd", _hsTable, out mes))
                         {
                             mes = "发送成功！";
                         }
                         CloseProcessForm();
-                        Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, mes, "",
-                                   MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Information);
+                        Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, mes, "",
+                                   MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
                     }
                 }
                 else
                 {
-                    if (!LCT.GigabitSystem.Common.CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out mes))
+                    if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out mes))
                     {
                         mes = "发送失败！";
                     }
                     CloseProcessForm();
-                    Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, mes, "",
-                               MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Error);
+                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, mes, "",
+                               MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
                 }
                 
             }
@@ -804,7 +804,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // OnWriteCompleteRequest.
                 System.Threading.ThreadPool.QueueUserWorkItem(new WaitCallback(SendDataThreadCabllBack), extendProperty);
                 string mes;
-                if (!LCT.GigabitSystem.Common.CustomTransform.GetLanguageString("Is_sending_parameters", _hsTable, out mes))
+                if (!CustomTransform.GetLanguageString("Is_sending_parameters", _hsTable, out mes))
                 {
                     mes = "正在发送数据，请稍后...";
                 }

@@ -1096,5 +1096,8 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9937D chip (080); no code for it was found in the tree (the LS hub numbers it 29 in its own chip list), so it is numbered apart (0x3700 block).
         public static readonly ChipType LS9937D = new ChipType(0x3700);
         public static readonly ChipType Ls9937D = LS9937D;
+        // The LS9001 chip (089); its auto-set gives the code 348.
+        public static readonly ChipType ChipType_LS9001 = new ChipType(348);
+        public static readonly ChipType LS9001 = ChipType_LS9001;
     }
 }

@@ -272,6 +272,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRange1X = CurrentRange1,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         CurrentRange_1x = 0x3240,
+        // The LS9001 plug-in's (089) current range; no code for it in the tree (0x3700 block).
+        Ten = 0x3705,
     }
 
     [Serializable]
@@ -572,6 +574,8 @@ namespace SyveTra.GigabitSystem.Common
         Flash = ScanBoardFlash,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         Normal = 0x2911,
+        // The LS9001 plug-in's (089) coefficient source; no code for it in the tree (0x3700 block).
+        External = 0x3703,
     }
 
     public enum CommonIrCabinetType

@@ -626,6 +626,8 @@ namespace SyveTra.GigabitSystem.Common
         InsideScanTime = 0x2E10,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         HighLowMode = 0x2910,
+        // The LS9001 plug-in's (089) gray mode; no code for it in the tree (0x3700 block).
+        Other = 0x3702,
     }
 
     /// <summary>
@@ -2779,6 +2781,8 @@ namespace SyveTra.GigabitSystem.Common
         Default = 0x3300,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         RefreshRatePriority = 0x3240,
+        // The LS9001 plug-in's (089) gray-average mode; no code for it in the tree (0x3700 block).
+        preventLow = 0x3701,
     }
 
     /// <summary>
@@ -4335,6 +4339,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayQueryClose = None,
         // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
         HighGray = 0x3240,
+        // The LS9001 plug-in's (089) dark-line lag mode; no code for it in the tree (0x3700 block).
+        EastandWest = 0x3704,
     }
 
     /// <summary>
