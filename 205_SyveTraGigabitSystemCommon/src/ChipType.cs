@@ -1093,5 +1093,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType eChipTypeLS9956 = LS9956;
         // The CFD465A chip (317); no code for it was found in the tree, so it is numbered apart (0x3240 block).
         public static readonly ChipType CFD465A = new ChipType(0x3240);
+        // Names the FM6353 chip part (303) uses for the chip.
+        public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
     }
 }

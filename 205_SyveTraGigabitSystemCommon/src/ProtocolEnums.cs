@@ -1545,6 +1545,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses for 1/64 and 1/21 scan.
         scan_1_64 = Scan_64,
         scan_1_21 = Scan_21,
+        // Names the FM6353 chip part (303) uses for the first and last scan counts it takes (static and 1/32).
+        ST_1_1 = Scan_static,
+        ST_1_32 = Scan_32,
     };
 
     /// <summary>
@@ -2041,6 +2044,8 @@ namespace SyveTra.GigabitSystem.Common
         // (numbered apart, 0x3240 block).
         SCREEN_SCAN = 0x3240,
         SCREEN_MULTI_SERIAL = 0x3241,
+        // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
+        IndependentSerial = Serial,
     }
 
     /// <summary>

@@ -54,5 +54,8 @@ namespace Nova.Control.Button
         Sharp3DInset = Groove,
         // Name the SM16259 page (150) gives its unselected gamma buttons (no border of their own).
         Hidden = Flat,
+        // Names the FM6353 page (303) uses: the unselected enhanced-mode buttons raised, the chosen one pressed.
+        Static = Raise,
+        Pop = Groove,
     }
 }

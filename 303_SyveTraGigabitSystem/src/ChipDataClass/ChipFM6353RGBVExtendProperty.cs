@@ -1190,5 +1190,40 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         #endregion
         #endregion
+
+        #region 寄存器组命令
+        public RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.FirstGroup, GetFirstGroupBytes(), FirstRegisterAddr);
+        }
+
+        public RegisterCmdInfo GetSecondGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.SecondGroup, GetSecondGroupBytes(), SecondRegisterAddr);
+        }
+
+        public RegisterCmdInfo GetThirdGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.ThirdGroup, GetThirdGroupBytes(), ThirdRegisterAddr);
+        }
+
+        public System.Collections.Generic.List<RegisterCmdInfo> GetFourthGroupCmdInfo()
+        {
+            return new System.Collections.Generic.List<RegisterCmdInfo> { GroupCmdInfo(RegisterGroupType.FourthGroup, GetFourthGroupBytes(), FourthRegisterAddr) };
+        }
+
+        /// <summary>
+        /// 一组寄存器的下发命令：扫描控制区 0x0200 下的该组地址
+        /// </summary>
+        private RegisterCmdInfo GroupCmdInfo(RegisterGroupType type, byte[] data, int lowAddr)
+        {
+            return new RegisterCmdInfo
+            {
+                RegisterType = type,
+                RegisterData = data,
+                Address = new ChipCommonData.RegisterAddress { HightAddress = (ushort)(ScannerCMDRegistorStartIndex >> 16), LowAddress = (ushort)lowAddr }
+            };
+        }
+        #endregion
     }
 }
