@@ -272,6 +272,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRange1X = CurrentRange1,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         CurrentRange_1x = 0x3240,
+        // The current range the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        AC = 0x3902,
     }
 
     [Serializable]
@@ -368,6 +370,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRising200ns = T200ns,
         // Name the CFD465A chip part (317) uses for the 1 us rising time.
         RisingTime_1_u = T1_Us,
+        // The rising time the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        TimeContain = 0x3901,
     }
 
     [Serializable]
@@ -453,6 +457,8 @@ namespace SyveTra.GigabitSystem.Common
         NONEIC = 0x2E10,
         // Name the LS9956 chip part (224) uses for no (invalid) operating mode.
         ChipOperatingModeInvalid = Unknown,
+        // Name the HG2248 chip part (185) uses for the automatic operating mode.
+        AutoSet = AUTO,
     }
 
     [Serializable]
@@ -941,5 +947,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses: data running top to bottom, and data along the rows (the shift count is width / module width).
         UpToDown = Vertical,
         WHITether = Horizontal,
+        // Name the HG2248 chip part (185) uses for its data direction.
+        DATA_LEFT = Horizontal,
     }
 }

@@ -368,6 +368,8 @@ namespace SyveTra.GigabitSystem.Common
         // 0x3240 block).
         ByRow = 0x3240,
         ByRowByRow = 0x3241,
+        // Name the HG2248 chip part (185) uses for left-to-right cascading.
+        LeftToRright = LeftRight,
     }
 
     /// <summary>
@@ -626,6 +628,8 @@ namespace SyveTra.GigabitSystem.Common
         InsideScanTime = 0x2E10,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         HighLowMode = 0x2910,
+        // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
+        Fix1CycleWith9Level = 0x3900,
     }
 
     /// <summary>
@@ -1637,6 +1641,8 @@ namespace SyveTra.GigabitSystem.Common
         OE_negative = LowEnable,
         // Name the CFD465A chip part (317) uses for the low-active OE.
         LEVEL_LOW = LowEnable,
+        // Name the HG2248 chip part (185) uses for low-active OE.
+        OE_LOW = LowEnable,
     }
 
     /// <summary>
@@ -2697,6 +2703,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayTimeLimit = 0x2E10,
         // Name the CFD465A chip part (317) uses for its auto-set gray realize; no code for it in the tree (numbered apart, 0x3240 block).
         Native = 0x3240,
+        // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        GrayRealize = 0x3903,
     }
 
     /// <summary>
@@ -2784,6 +2792,8 @@ namespace SyveTra.GigabitSystem.Common
         Default = 0x3300,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         RefreshRatePriority = 0x3240,
+        // Name the HG2248 chip part (185) uses for its default priority.
+        defaultData = Default,
     }
 
     /// <summary>
@@ -4163,6 +4173,8 @@ namespace SyveTra.GigabitSystem.Common
         Unit2nd = 0x2912,
         // Name the CFD465A chip part (317) uses for the slow speed.
         Slow5ns = Slow,
+        // Name the HG2248 chip part (185) uses for the normal speed.
+        Common = Normal,
     }
 
     /// <summary>
@@ -4340,6 +4352,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayQueryClose = None,
         // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
         HighGray = 0x3240,
+        // Name the HG2248 chip part (185) uses for the query-by-once mode.
+        OneTime = QUERY_BY_ONCE,
     }
 
     /// <summary>
@@ -4479,6 +4493,8 @@ namespace SyveTra.GigabitSystem.Common
         NoneAngle = R_360,
         // Name the CFD465A chip part (317) uses.
         Rotation270 = R_270,
+        // Name the HG2248 chip part (185) uses for 270 degrees.
+        Rotate270 = R_270,
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Configuration;
 using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

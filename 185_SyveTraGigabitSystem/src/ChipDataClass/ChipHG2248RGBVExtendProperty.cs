@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
@@ -1409,6 +1410,41 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         #endregion==============================================================
+
+        #region 寄存器组命令
+        public RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.FirstGroup, GetFirstGroupBytes(), FirstRegisterAddr);
+        }
+
+        public RegisterCmdInfo GetSecondGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.SecondGroup, GetSecondGroupBytes(), SecondRegisterAddr);
+        }
+
+        public RegisterCmdInfo GetThirdGroupCmdInfo()
+        {
+            return GroupCmdInfo(RegisterGroupType.ThirdGroup, GetThirdGroupBytes(), ThirdRegisterAddr);
+        }
+
+        public List<RegisterCmdInfo> GetFourthGroupCmdInfo()
+        {
+            return new List<RegisterCmdInfo> { GroupCmdInfo(RegisterGroupType.FourthGroup, GetFourthGroupBytes(), FourthRegisterAddr) };
+        }
+
+        /// <summary>
+        /// 一组寄存器的下发命令：扫描控制区 0x0200 下的该组地址
+        /// </summary>
+        private RegisterCmdInfo GroupCmdInfo(RegisterGroupType type, byte[] data, int lowAddr)
+        {
+            return new RegisterCmdInfo
+            {
+                RegisterType = type,
+                RegisterData = data,
+                Address = new RegisterAddress { HightAddress = (ushort)(ScannerCMDRegistorStartIndex >> 16), LowAddress = (ushort)lowAddr }
+            };
+        }
+        #endregion
     }
 
 }

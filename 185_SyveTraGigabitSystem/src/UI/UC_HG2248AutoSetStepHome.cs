@@ -6,13 +6,8 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataProcess;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.UI.ChipCommonDialogUI;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.UI.Properties;
-using SyveTra.GigabitSystem.UI.Sender;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 

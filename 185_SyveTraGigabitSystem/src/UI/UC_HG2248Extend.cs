@@ -604,7 +604,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strMsg = string.Empty;
                 // Success needs a zero ack, both results Successful, and the tag. Completions with
                 // an empty tag only write to the console, whatever their result.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Successful && e.Request.PackResult == PackageResults.Successful && e.Request.Tag == "SetConfigRegisterFor2200")
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Successful && e.Request.PackResult == PackageResults.ok && e.Request.Tag == "SetConfigRegisterFor2200")
                 {
                     strMsg = CustomTransform.GetLanguageStringDefault("SendExtendDataSuccessd", base.LanguageTable, "发送成功！");
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Information);

@@ -633,6 +633,16 @@ namespace SyveTra.GigabitSystem.Common
         SetEnd = New_Complete,
         SetStart = 0x3240,
         PointPerSpiBus = 0x3241,
+        // Steps the HG2248 chip part (185) walks through (BEGIN, data group, refresh structure, decode chip, odd/even shield, high/low, confirm, END): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AUTOSTEP_BEGIN = None,
+        AUTOSTEP_END = New_Complete,
+        AUTOSTEP_INPUTDATAGROUP = New_DataGroup,
+        AUTOSTEP_DECODECHIP = Decode,
+        AUTOSTEP_INPUTREFRESHSTRUCT = 0x3904,
+        AUTOSTEP_ODDEVENSHIELD = 0x3905,
+        AUTOSTEP_INPUTHIGHORLOW = 0x3906,
+        AUTOSTEP_CONFIRM = 0x3907,
+        AUTOSTEP_LOADMODULE = 0x3908,
     }
 
     /// <summary>
