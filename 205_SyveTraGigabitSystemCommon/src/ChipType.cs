@@ -1099,5 +1099,7 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9001 chip (089); its auto-set gives the code 348.
         public static readonly ChipType ChipType_LS9001 = new ChipType(348);
         public static readonly ChipType LS9001 = ChipType_LS9001;
+        // Names the FM6353 chip part (303) uses for the chip.
+        public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
     }
 }

@@ -368,6 +368,8 @@ namespace SyveTra.GigabitSystem.Common
         // 0x3240 block).
         ByRow = 0x3240,
         ByRowByRow = 0x3241,
+        // Name the HG2248 chip part (185) uses for left-to-right cascading.
+        LeftToRright = LeftRight,
     }
 
     /// <summary>
@@ -628,6 +630,8 @@ namespace SyveTra.GigabitSystem.Common
         HighLowMode = 0x2910,
         // The LS9001 plug-in's (089) gray mode; no code for it in the tree (0x3700 block).
         Other = 0x3702,
+        // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
+        Fix1CycleWith9Level = 0x3900,
     }
 
     /// <summary>
@@ -1547,6 +1551,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses for 1/64 and 1/21 scan.
         scan_1_64 = Scan_64,
         scan_1_21 = Scan_21,
+        // Names the FM6353 chip part (303) uses for the first and last scan counts it takes (static and 1/32).
+        ST_1_1 = Scan_static,
+        ST_1_32 = Scan_32,
     };
 
     /// <summary>
@@ -1636,6 +1643,8 @@ namespace SyveTra.GigabitSystem.Common
         OE_negative = LowEnable,
         // Name the CFD465A chip part (317) uses for the low-active OE.
         LEVEL_LOW = LowEnable,
+        // Name the HG2248 chip part (185) uses for low-active OE.
+        OE_LOW = LowEnable,
     }
 
     /// <summary>
@@ -2043,6 +2052,8 @@ namespace SyveTra.GigabitSystem.Common
         // (numbered apart, 0x3240 block).
         SCREEN_SCAN = 0x3240,
         SCREEN_MULTI_SERIAL = 0x3241,
+        // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
+        IndependentSerial = Serial,
     }
 
     /// <summary>
@@ -2694,6 +2705,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayTimeLimit = 0x2E10,
         // Name the CFD465A chip part (317) uses for its auto-set gray realize; no code for it in the tree (numbered apart, 0x3240 block).
         Native = 0x3240,
+        // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        GrayRealize = 0x3903,
     }
 
     /// <summary>
@@ -2783,6 +2796,8 @@ namespace SyveTra.GigabitSystem.Common
         RefreshRatePriority = 0x3240,
         // The LS9001 plug-in's (089) gray-average mode; no code for it in the tree (0x3700 block).
         preventLow = 0x3701,
+        // Name the HG2248 chip part (185) uses for its default priority.
+        defaultData = Default,
     }
 
     /// <summary>
@@ -4162,6 +4177,8 @@ namespace SyveTra.GigabitSystem.Common
         Unit2nd = 0x2912,
         // Name the CFD465A chip part (317) uses for the slow speed.
         Slow5ns = Slow,
+        // Name the HG2248 chip part (185) uses for the normal speed.
+        Common = Normal,
     }
 
     /// <summary>
@@ -4341,6 +4358,8 @@ namespace SyveTra.GigabitSystem.Common
         HighGray = 0x3240,
         // The LS9001 plug-in's (089) dark-line lag mode; no code for it in the tree (0x3700 block).
         EastandWest = 0x3704,
+        // Name the HG2248 chip part (185) uses for the query-by-once mode.
+        OneTime = QUERY_BY_ONCE,
     }
 
     /// <summary>
@@ -4480,6 +4499,8 @@ namespace SyveTra.GigabitSystem.Common
         NoneAngle = R_360,
         // Name the CFD465A chip part (317) uses.
         Rotation270 = R_270,
+        // Name the HG2248 chip part (185) uses for 270 degrees.
+        Rotate270 = R_270,
     }
 
     /// <summary>
