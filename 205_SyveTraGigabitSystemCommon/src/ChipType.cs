@@ -1093,5 +1093,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType eChipTypeLS9956 = LS9956;
         // The CFD465A chip (317); no code for it was found in the tree, so it is numbered apart (0x3240 block).
         public static readonly ChipType CFD465A = new ChipType(0x3240);
+        // Names the RT5965 chip part (334) uses for its chip.
+        public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
     }
 }

@@ -941,5 +941,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses: data running top to bottom, and data along the rows (the shift count is width / module width).
         UpToDown = Vertical,
         WHITether = Horizontal,
+        // Name the RT5965 chip part (334) uses for data along the rows (modules counted over the width).
+        HorizontalCW = Horizontal,
     }
 }

@@ -2041,6 +2041,8 @@ namespace SyveTra.GigabitSystem.Common
         // (numbered apart, 0x3240 block).
         SCREEN_SCAN = 0x3240,
         SCREEN_MULTI_SERIAL = 0x3241,
+        // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
+        SerialModule = Serial,
     }
 
     /// <summary>

@@ -22,5 +22,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         Manually = D,
         // The MBI5251 page's (285) starting gamma type; no code for it in the tree (0x2F00 block).
         Gamma255 = 0x2F00,
+        // The RT5965 page's (334) starting type: the unset state.
+        Default = D,
     }
 }

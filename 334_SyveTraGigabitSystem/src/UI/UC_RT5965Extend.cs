@@ -311,7 +311,7 @@ namespace SyveTra.GigabitSystem.UI
             int code3 = 0;
 
             // The gain control fills the codes in red, green, blue order.
-            uC_ChipCurrentGain1.GetCurrentGain(ref code1, ref code2, ref code3);
+            uC_ChipCurrentGain1.GetCurrentGain(out code1, out code2, out code3);
             extendProperty.RedGain = code1;
             extendProperty.GreenGain = code2;
             extendProperty.BlueGain = code3;
@@ -513,8 +513,8 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 String strTips = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == IO.Port.CommResults.SUCCESS &&
-                    e.Request.PackResult == PackageResults.SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "ThirdGroupData")
                     {
@@ -523,7 +523,7 @@ namespace SyveTra.GigabitSystem.UI
                             strTips = "发送成功！";
                         }
 
-                        CustomMessageBox.ShowCustomMessageBox(base.ParentForm,strTips, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Info);
+                        CustomMessageBox.ShowCustomMessageBox(base.ParentForm,strTips, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Info);
                     }
                     else if (e.Request.Tag == "RemoveBadPointEn")
                     {
@@ -535,7 +535,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 strTips = "取消去除坏点功能成功！";
                             }
-                            CustomMessageBox.ShowCustomMessageBox(base.ParentForm,strTips, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Info);
+                            CustomMessageBox.ShowCustomMessageBox(base.ParentForm,strTips, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Info);
                         }
                     }
                     else if (e.Request.Tag == "RemovePointResetCmd")
@@ -545,7 +545,7 @@ namespace SyveTra.GigabitSystem.UI
                             strTips = "去除成功！";
                         }
                         this.crystalButton_SetConfig.Enabled = true;
-                        CustomMessageBox.ShowCustomMessageBox(base.ParentForm,strTips, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Info);
+                        CustomMessageBox.ShowCustomMessageBox(base.ParentForm,strTips, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Info);
                     }
                 }
                 else
@@ -555,7 +555,7 @@ namespace SyveTra.GigabitSystem.UI
                         strTips = "发送失败！";
                     }
 
-                    CustomMessageBox.ShowCustomMessageBox(base.ParentForm,strTips, "", MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Error);
+                    CustomMessageBox.ShowCustomMessageBox(base.ParentForm,strTips, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
 
                     // The reset button is re-enabled after any failure, so a failed request cannot
                     // leave it disabled.
@@ -604,7 +604,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             string text = GetLangControlText(base.LanguageTable, "MessageBoxContent", "恢复默认值?");
       
-            DialogResult dr = CustomMessageBox.ShowCustomMessageBox(base.ParentForm ,text, "", MessageBoxButtons.OKCancel, Windows.Forms.MessageBoxIconType.Question);
+            DialogResult dr = CustomMessageBox.ShowCustomMessageBox(base.ParentForm ,text, "", MessageBoxButtons.OKCancel, Nova.Windows.Forms.MessageBoxIconType.Question);
             if (dr == DialogResult.OK)
             {
                 if( this._extendProperty !=null)
