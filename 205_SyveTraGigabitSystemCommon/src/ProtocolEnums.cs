@@ -2694,6 +2694,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayTimeLimit = 0x2E10,
         // Name the CFD465A chip part (317) uses for its auto-set gray realize; no code for it in the tree (numbered apart, 0x3240 block).
         Native = 0x3240,
+        // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
+        FrameSmoothing = Video25Gray,
     }
 
     /// <summary>
@@ -4337,6 +4339,9 @@ namespace SyveTra.GigabitSystem.Common
         GrayQueryClose = None,
         // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
         HighGray = 0x3240,
+        // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
+        AGray = GrayEnhance3,
+        TwoGray = GrayEnhance7,
     }
 
     /// <summary>
