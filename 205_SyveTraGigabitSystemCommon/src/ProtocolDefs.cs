@@ -272,6 +272,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRange1X = CurrentRange1,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         CurrentRange_1x = 0x3240,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        CURRENT_RANGE_40 = 0x3A00,
     }
 
     [Serializable]
@@ -368,6 +370,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRising200ns = T200ns,
         // Name the CFD465A chip part (317) uses for the 1 us rising time.
         RisingTime_1_u = T1_Us,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        RISING_TIME_20 = 0x3A00,
     }
 
     [Serializable]
@@ -453,6 +457,8 @@ namespace SyveTra.GigabitSystem.Common
         NONEIC = 0x2E10,
         // Name the LS9956 chip part (224) uses for no (invalid) operating mode.
         ChipOperatingModeInvalid = Unknown,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        OPER_9800_F1 = 0x3A00,
     }
 
     [Serializable]
@@ -572,6 +578,8 @@ namespace SyveTra.GigabitSystem.Common
         Flash = ScanBoardFlash,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         Normal = 0x2911,
+        // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
+        USER_CFIG_FILE = Local,
     }
 
     public enum CommonIrCabinetType
@@ -683,6 +691,8 @@ namespace SyveTra.GigabitSystem.Common
         IrCabinet_MODE0 = None,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         FullColor_1_4_1_4 = 0x3240,
+        // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
+        C_LITTLE_ENDIAN_MODE = None,
     }
 
     [Serializable]
@@ -943,5 +953,8 @@ namespace SyveTra.GigabitSystem.Common
         WHITether = Horizontal,
         // Name the RT5965 chip part (334) uses for data along the rows (modules counted over the width).
         HorizontalCW = Horizontal,
+        // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
+        DataDirectionType_Vertical = Vertical,
+        MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
     }
 }

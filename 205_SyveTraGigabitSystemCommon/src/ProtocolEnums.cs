@@ -368,6 +368,9 @@ namespace SyveTra.GigabitSystem.Common
         // 0x3240 block).
         ByRow = 0x3240,
         ByRowByRow = 0x3241,
+        // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
+        DOWNWARD_TYPE = UpDown,
+        UPWARD_TYPE = DownUp,
     }
 
     /// <summary>
@@ -626,6 +629,8 @@ namespace SyveTra.GigabitSystem.Common
         InsideScanTime = 0x2E10,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         HighLowMode = 0x2910,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        FOURTEEN_FIVE = 0x3A00,
     }
 
     /// <summary>
@@ -1634,6 +1639,8 @@ namespace SyveTra.GigabitSystem.Common
         OE_negative = LowEnable,
         // Name the CFD465A chip part (317) uses for the low-active OE.
         LEVEL_LOW = LowEnable,
+        // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
+        NORMALOE_POLARITY = HighEnable,
     }
 
     /// <summary>
@@ -2043,6 +2050,9 @@ namespace SyveTra.GigabitSystem.Common
         SCREEN_MULTI_SERIAL = 0x3241,
         // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
         SerialModule = Serial,
+        // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
+        ScrDrv23_75 = Serial,
+        TRIODE_DRIVE = 0x3A00,
     }
 
     /// <summary>
@@ -2783,6 +2793,8 @@ namespace SyveTra.GigabitSystem.Common
         Default = 0x3300,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         RefreshRatePriority = 0x3240,
+        // Names the LS9917 chip part (333) uses for no priority.
+        NONE_PRI = None,
     }
 
     /// <summary>
@@ -4162,6 +4174,8 @@ namespace SyveTra.GigabitSystem.Common
         Unit2nd = 0x2912,
         // Name the CFD465A chip part (317) uses for the slow speed.
         Slow5ns = Slow,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        DCSF_1 = 0x3A00,
     }
 
     /// <summary>
@@ -4342,6 +4356,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
         AGray = GrayEnhance3,
         TwoGray = GrayEnhance7,
+        // Names the LS9917 chip part (333) uses for no low-gray query.
+        NO_QUERY = None,
     }
 
     /// <summary>
@@ -4481,6 +4497,8 @@ namespace SyveTra.GigabitSystem.Common
         NoneAngle = R_360,
         // Name the CFD465A chip part (317) uses.
         Rotation270 = R_270,
+        // Name the LS9917 chip part (333) uses.
+        ROTATE_ANGLE_270 = R_270,
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.ChipDataClass.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 

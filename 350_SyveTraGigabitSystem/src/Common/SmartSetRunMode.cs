@@ -90,5 +90,7 @@ namespace SyveTra.GigabitSystem.Common
         LedModuleConfig = 0x3301,
         // Name the UCS5603 plug-in (370) returns for no smart setting.
         No = NotUseSmartSet,
+        // The LS9917 wizard's (333) bin-file run mode; no code for it in the tree (0x3A00 block).
+        BIN_FILE = 0x3A00,
     }
 }
