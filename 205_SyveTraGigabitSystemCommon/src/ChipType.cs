@@ -1101,5 +1101,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType LS9001 = ChipType_LS9001;
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
+        // Names the RT5965 chip part (334) uses for its chip.
+        public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
     }
 }

@@ -276,6 +276,8 @@ namespace SyveTra.GigabitSystem.Common
         Ten = 0x3705,
         // The current range the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         AC = 0x3902,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        CURRENT_RANGE_40 = 0x3A00,
     }
 
     [Serializable]
@@ -374,6 +376,8 @@ namespace SyveTra.GigabitSystem.Common
         RisingTime_1_u = T1_Us,
         // The rising time the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         TimeContain = 0x3901,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        RISING_TIME_20 = 0x3A00,
     }
 
     [Serializable]
@@ -461,6 +465,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipOperatingModeInvalid = Unknown,
         // Name the HG2248 chip part (185) uses for the automatic operating mode.
         AutoSet = AUTO,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        OPER_9800_F1 = 0x3A00,
     }
 
     [Serializable]
@@ -582,6 +588,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = 0x2911,
         // The LS9001 plug-in's (089) coefficient source; no code for it in the tree (0x3700 block).
         External = 0x3703,
+        // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
+        USER_CFIG_FILE = Local,
     }
 
     public enum CommonIrCabinetType
@@ -693,6 +701,8 @@ namespace SyveTra.GigabitSystem.Common
         IrCabinet_MODE0 = None,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         FullColor_1_4_1_4 = 0x3240,
+        // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
+        C_LITTLE_ENDIAN_MODE = None,
     }
 
     [Serializable]
@@ -953,5 +963,10 @@ namespace SyveTra.GigabitSystem.Common
         WHITether = Horizontal,
         // Name the HG2248 chip part (185) uses for its data direction.
         DATA_LEFT = Horizontal,
+        // Name the RT5965 chip part (334) uses for data along the rows (modules counted over the width).
+        HorizontalCW = Horizontal,
+        // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
+        DataDirectionType_Vertical = Vertical,
+        MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
     }
 }

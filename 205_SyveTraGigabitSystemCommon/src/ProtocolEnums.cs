@@ -370,6 +370,9 @@ namespace SyveTra.GigabitSystem.Common
         ByRowByRow = 0x3241,
         // Name the HG2248 chip part (185) uses for left-to-right cascading.
         LeftToRright = LeftRight,
+        // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
+        DOWNWARD_TYPE = UpDown,
+        UPWARD_TYPE = DownUp,
     }
 
     /// <summary>
@@ -632,6 +635,8 @@ namespace SyveTra.GigabitSystem.Common
         Other = 0x3702,
         // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
         Fix1CycleWith9Level = 0x3900,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        FOURTEEN_FIVE = 0x3A00,
     }
 
     /// <summary>
@@ -1645,6 +1650,8 @@ namespace SyveTra.GigabitSystem.Common
         LEVEL_LOW = LowEnable,
         // Name the HG2248 chip part (185) uses for low-active OE.
         OE_LOW = LowEnable,
+        // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
+        NORMALOE_POLARITY = HighEnable,
     }
 
     /// <summary>
@@ -2054,6 +2061,11 @@ namespace SyveTra.GigabitSystem.Common
         SCREEN_MULTI_SERIAL = 0x3241,
         // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
         IndependentSerial = Serial,
+        // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
+        SerialModule = Serial,
+        // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
+        ScrDrv23_75 = Serial,
+        TRIODE_DRIVE = 0x3A00,
     }
 
     /// <summary>
@@ -2707,6 +2719,8 @@ namespace SyveTra.GigabitSystem.Common
         Native = 0x3240,
         // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         GrayRealize = 0x3903,
+        // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
+        FrameSmoothing = Video25Gray,
     }
 
     /// <summary>
@@ -2798,6 +2812,8 @@ namespace SyveTra.GigabitSystem.Common
         preventLow = 0x3701,
         // Name the HG2248 chip part (185) uses for its default priority.
         defaultData = Default,
+        // Names the LS9917 chip part (333) uses for no priority.
+        NONE_PRI = None,
     }
 
     /// <summary>
@@ -4179,6 +4195,8 @@ namespace SyveTra.GigabitSystem.Common
         Slow5ns = Slow,
         // Name the HG2248 chip part (185) uses for the normal speed.
         Common = Normal,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        DCSF_1 = 0x3A00,
     }
 
     /// <summary>
@@ -4360,6 +4378,11 @@ namespace SyveTra.GigabitSystem.Common
         EastandWest = 0x3704,
         // Name the HG2248 chip part (185) uses for the query-by-once mode.
         OneTime = QUERY_BY_ONCE,
+        // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
+        AGray = GrayEnhance3,
+        TwoGray = GrayEnhance7,
+        // Names the LS9917 chip part (333) uses for no low-gray query.
+        NO_QUERY = None,
     }
 
     /// <summary>
@@ -4501,6 +4524,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotation270 = R_270,
         // Name the HG2248 chip part (185) uses for 270 degrees.
         Rotate270 = R_270,
+        // Name the LS9917 chip part (333) uses.
+        ROTATE_ANGLE_270 = R_270,
     }
 
     /// <summary>
