@@ -368,6 +368,11 @@ namespace SyveTra.GigabitSystem.Common
         // 0x3240 block).
         ByRow = 0x3240,
         ByRowByRow = 0x3241,
+        // Name the HG2248 chip part (185) uses for left-to-right cascading.
+        LeftToRright = LeftRight,
+        // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
+        DOWNWARD_TYPE = UpDown,
+        UPWARD_TYPE = DownUp,
     }
 
     /// <summary>
@@ -626,6 +631,12 @@ namespace SyveTra.GigabitSystem.Common
         InsideScanTime = 0x2E10,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         HighLowMode = 0x2910,
+        // The LS9001 plug-in's (089) gray mode; no code for it in the tree (0x3700 block).
+        Other = 0x3702,
+        // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
+        Fix1CycleWith9Level = 0x3900,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        FOURTEEN_FIVE = 0x3A00,
     }
 
     /// <summary>
@@ -1545,6 +1556,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses for 1/64 and 1/21 scan.
         scan_1_64 = Scan_64,
         scan_1_21 = Scan_21,
+        // Names the FM6353 chip part (303) uses for the first and last scan counts it takes (static and 1/32).
+        ST_1_1 = Scan_static,
+        ST_1_32 = Scan_32,
     };
 
     /// <summary>
@@ -1634,6 +1648,10 @@ namespace SyveTra.GigabitSystem.Common
         OE_negative = LowEnable,
         // Name the CFD465A chip part (317) uses for the low-active OE.
         LEVEL_LOW = LowEnable,
+        // Name the HG2248 chip part (185) uses for low-active OE.
+        OE_LOW = LowEnable,
+        // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
+        NORMALOE_POLARITY = HighEnable,
     }
 
     /// <summary>
@@ -2041,6 +2059,13 @@ namespace SyveTra.GigabitSystem.Common
         // (numbered apart, 0x3240 block).
         SCREEN_SCAN = 0x3240,
         SCREEN_MULTI_SERIAL = 0x3241,
+        // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
+        IndependentSerial = Serial,
+        // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
+        SerialModule = Serial,
+        // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
+        ScrDrv23_75 = Serial,
+        TRIODE_DRIVE = 0x3A00,
     }
 
     /// <summary>
@@ -2692,6 +2717,10 @@ namespace SyveTra.GigabitSystem.Common
         GrayTimeLimit = 0x2E10,
         // Name the CFD465A chip part (317) uses for its auto-set gray realize; no code for it in the tree (numbered apart, 0x3240 block).
         Native = 0x3240,
+        // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        GrayRealize = 0x3903,
+        // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
+        FrameSmoothing = Video25Gray,
     }
 
     /// <summary>
@@ -2779,6 +2808,12 @@ namespace SyveTra.GigabitSystem.Common
         Default = 0x3300,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         RefreshRatePriority = 0x3240,
+        // The LS9001 plug-in's (089) gray-average mode; no code for it in the tree (0x3700 block).
+        preventLow = 0x3701,
+        // Name the HG2248 chip part (185) uses for its default priority.
+        defaultData = Default,
+        // Names the LS9917 chip part (333) uses for no priority.
+        NONE_PRI = None,
     }
 
     /// <summary>
@@ -4169,6 +4204,10 @@ namespace SyveTra.GigabitSystem.Common
         Unit2nd = 0x2912,
         // Name the CFD465A chip part (317) uses for the slow speed.
         Slow5ns = Slow,
+        // Name the HG2248 chip part (185) uses for the normal speed.
+        Common = Normal,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        DCSF_1 = 0x3A00,
     }
 
     /// <summary>
@@ -4346,6 +4385,15 @@ namespace SyveTra.GigabitSystem.Common
         GrayQueryClose = None,
         // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
         HighGray = 0x3240,
+        // The LS9001 plug-in's (089) dark-line lag mode; no code for it in the tree (0x3700 block).
+        EastandWest = 0x3704,
+        // Name the HG2248 chip part (185) uses for the query-by-once mode.
+        OneTime = QUERY_BY_ONCE,
+        // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
+        AGray = GrayEnhance3,
+        TwoGray = GrayEnhance7,
+        // Names the LS9917 chip part (333) uses for no low-gray query.
+        NO_QUERY = None,
     }
 
     /// <summary>
@@ -4485,6 +4533,10 @@ namespace SyveTra.GigabitSystem.Common
         NoneAngle = R_360,
         // Name the CFD465A chip part (317) uses.
         Rotation270 = R_270,
+        // Name the HG2248 chip part (185) uses for 270 degrees.
+        Rotate270 = R_270,
+        // Name the LS9917 chip part (333) uses.
+        ROTATE_ANGLE_270 = R_270,
     }
 
     /// <summary>
