@@ -22,18 +22,9 @@ namespace Tests.SyveTraGigabitSystemTest
             _proxy.Initalize();
         }
 
-        /// <summary>
-        /// The base constructor asks kernel32 for the window-message filter, which Mono lacks. The
-        /// fields are set up as the constructor does, and its only statement, Initialize, runs after.
-        /// </summary>
         private static LCTServerProxyTest Demo()
         {
-            object proxy = FormatterServices.GetUninitializedObject(typeof(LCTServerProxyTest));
-            ConstructorInfo ctor = typeof(LCTServerProxyTest).GetConstructor(new[] { typeof(bool), typeof(string) });
-            Assert.Throws<TargetInvocationException>(() => ctor.Invoke(proxy, new object[] { false, Path.GetTempPath() }));
-            typeof(LCTServerProxyTest).GetMethod("Initialize", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(proxy, new object[] { false, Path.GetTempPath() });
-            return (LCTServerProxyTest)proxy;
+            return new LCTServerProxyTest(false, Path.GetTempPath());
         }
 
         public void Dispose()

@@ -81,11 +81,8 @@ namespace Tests.ServerProxyPart
         [Fact]
         public void CacheProxyQueuesOnlyRegisteredRequestsWithData()
         {
-            // The base constructor asks kernel32 for the window-message filter, which Mono lacks;
-            // the fields are set up by the constructor's initialisers before that call.
             Type type = Part.GetType("Nova.Monitoring.MarsMonitorDataReader.LCTServerCacheProxy");
-            object proxy = FormatterServices.GetUninitializedObject(type);
-            Assert.Throws<TargetInvocationException>(() => type.GetConstructor(Type.EmptyTypes).Invoke(proxy, null));
+            object proxy = Activator.CreateInstance(type, true);
             LCTServerMessageProxy cache = (LCTServerMessageProxy)proxy;
             object queue = type.GetField("_requestList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(proxy);
             PackageRequestReadData read = new PackageRequestReadData("COM3", 0, 1, 0, 0, 0, 0, 0, 0, 1000, "r", 4, null, null);
