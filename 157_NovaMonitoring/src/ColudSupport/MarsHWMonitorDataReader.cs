@@ -89,10 +89,14 @@ namespace Nova.Monitoring.ColudSupport
         }
 
         /// <summary>
-        /// 重新读取所有串口的屏体与冗余信息
+        /// 重新读取所有串口的屏体与冗余信息（监控暂停时不读）
         /// </summary>
         public void RefreshHWInfo()
         {
+            if (IsMonitorStopped)
+            {
+                return;
+            }
             var res = new AllCOMHWBaseInfoAccessor(_serverProxy).ReadAllComHWBaseInfo((p, t) =>
             {
                 _allComHWInfo = p.AllInfo ?? new AllCOMHWBaseInfo();
@@ -312,7 +316,11 @@ namespace Nova.Monitoring.ColudSupport
 
         internal void M3_MonitorStopNotifyCmdExecute(TransferParams param) { IsMonitorStopped = true; }
 
-        internal void M3_MonitorRenumeNotifyCmdExecute(TransferParams param) { IsMonitorStopped = false; }
+        internal void M3_MonitorRenumeNotifyCmdExecute(TransferParams param)
+        {
+            IsMonitorStopped = false;
+            RefreshHWInfo();
+        }
 
         /// <summary>
         /// 暂停监控数据发送：缓存代理的请求暂不发出
