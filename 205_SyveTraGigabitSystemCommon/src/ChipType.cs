@@ -1099,5 +1099,7 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9001 chip (089); its auto-set gives the code 348.
         public static readonly ChipType ChipType_LS9001 = new ChipType(348);
         public static readonly ChipType LS9001 = ChipType_LS9001;
+        // The name the LS9935B chip part (114) uses.
+        public static readonly ChipType LS9935B = Chip_LS9935B;
     }
 }

@@ -1087,5 +1087,19 @@ namespace SyveTra.GigabitSystem.Common
         ICND2157_ = 0x3303,
         // The decode the DP3246 wizard page (393) names when none is valid; no code in the tree (0x3300 block, no second names).
         InvalidDecode = 0x3304,
+        // Decodes the LS9935B tool page (114) sets the total-line range for (after 276's chip page base); no code in the tree (0x3700 block, no second names).
+        Decode2067 = 0x3710,
+        Decode2116 = 0x3711,
+        Decode57651 = 0x3712,
+        Decode1969 = 0x3713,
+        Decode57651Sync = 0x3714,
+        Decode2037 = 0x3715,
+        Decode5658p = 0x3716,
+        DecodeFM6363 = 0x3717,
+        DecodeFM6363To57651 = 0x3718,
+        Decode3038FM5868x = 0x3719,
+        Decode2116MUX3_16 = 0x371A,
+        Decode2116MUX5_16 = 0x371B,
+        DecodeFM6364 = 0x371C,
     }
 }

@@ -167,15 +167,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             label_LowGrayFirstLine.Text = rangeStrArr[8];
             // The designer limits (0–15 here, 0–3 for the drive inputs) are replaced at run time
             // by the SDK ranges.
-            this.ExtendFunction.SetRange(numericUpDown_redFirstLineLowGray, minMaxValueArr[8]);
-            this.ExtendFunction.SetRange(numericUpDown_greenFirstLineLowGray, minMaxValueArr[8]);
-            this.ExtendFunction.SetRange(numericUpDown_blueFirstLineLowGray, minMaxValueArr[8]);
+            ExtendFunction.SetRange(numericUpDown_redFirstLineLowGray, minMaxValueArr[8]);
+            ExtendFunction.SetRange(numericUpDown_greenFirstLineLowGray, minMaxValueArr[8]);
+            ExtendFunction.SetRange(numericUpDown_blueFirstLineLowGray, minMaxValueArr[8]);
 
             //列消影驱动
             label_ColUpDriveLimit.Text = rangeStrArr[19];
-            this.ExtendFunction.SetRange(numericUpDown_ColUpDriveOne, minMaxValueArr[19]);
-            this.ExtendFunction.SetRange(numericUpDown_ColUpDriveTwo, minMaxValueArr[19]);
-            this.ExtendFunction.SetRange(numericUpDown_ColUpDriveThree, minMaxValueArr[19]);
+            ExtendFunction.SetRange(numericUpDown_ColUpDriveOne, minMaxValueArr[19]);
+            ExtendFunction.SetRange(numericUpDown_ColUpDriveTwo, minMaxValueArr[19]);
+            ExtendFunction.SetRange(numericUpDown_ColUpDriveThree, minMaxValueArr[19]);
         }
 
 
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // 还原之前的值
                 _extendProperty.TotalNumber = tmpValue;
-                this.ExtendFunction.SetNumericUpDownControlValueEx(this.numericUpDown_TotalNumber, tmpValue);
+                ExtendFunction.SetNumericUpDownControlValueEx(this.numericUpDown_TotalNumber, tmpValue);
 
                 string message;
                 if (!Common.CustomTransform.GetLanguageString("TotalLineOutOfRange", this.LanguageTable, out message))
@@ -324,7 +324,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _isChangeValue = true;
                 // The compensation value depends on the row count. The flag is raised so that
                 // handlers checking _isChangeValue ignore this programmatic update.
-                this.ExtendFunction.SetNumericUpDownControlValueEx(this.numericUpDown_Conpensate, _extendProperty.CompensateValue);
+                ExtendFunction.SetNumericUpDownControlValueEx(this.numericUpDown_Conpensate, _extendProperty.CompensateValue);
                 _isChangeValue = false;
             }
         }

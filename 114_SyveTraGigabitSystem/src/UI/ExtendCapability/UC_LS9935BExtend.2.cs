@@ -456,20 +456,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 // Success needs all three checks: a zero ack code, an OK communication result and
                 // an OK package result. A success message is shown only for the "SendScanner_PM"
                 // tag. Failure messages are shown for every tag.
-                if(e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK) {
+                if(e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok) {
                     if(e.Request.Tag == "SendScanner_PM") {
                         // If the language table has no entry for the key, a built-in Chinese text
                         // is used.
                         if(!CustomTransform.GetLanguageString("SendExtendDataSuccessd", _hsTable, out resultString)) {
                             resultString = "发送成功！";
                         }
-                        CustomMessageBox.ShowCustomMessageBox(ParentForm, resultString, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.ASTERISK);
+                        Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(ParentForm, resultString, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.ASTERISK);
                     }
                 } else {
                     if(!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out resultString)) {
                         resultString = "发送失败！";
                     }
-                    CustomMessageBox.ShowCustomMessageBox(ParentForm, resultString, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.ERROR);
+                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(ParentForm, resultString, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.ERROR);
                 }
                 #endregion
             } else {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
@@ -1103,7 +1102,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 {
                     inputFormatStr = "格式不正确！（请输入0x00~0xFF之间两位十六进制数）";
                 }
-                CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, inputFormatStr);
+                Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, inputFormatStr);
                 return false;
             }
 

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.WBR;
-using SyveTra.GigabitSystem.IEcho;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
 using Nova.Windows.Forms;
-using Nova.Collections;
 using Nova.Equipment.Protocol;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
 using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
@@ -132,8 +128,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // A request counts as successful only when the ack code is zero and both the
                 // communication and package results report success.
                 if (e.Request.AckCode == 0
-                    && e.Request.CommResult == IO.Port.CommResults.CEC_Successful
-                    && e.Request.PackResult == PackageResults.PACKRES_SUCCES)
+                    && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the OE write shows a success message, so one broadcast ends in at most
                     // one success prompt while the other tagged writes stay silent on success.

@@ -6,13 +6,9 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.DataClass;
 using ChipLS9935BExtendsConfig = SyveTra.GigabitSystem.ChipDataClass.ChipLS9935BExtendProperty;
-using Nova.Resource.Language.MultiLanguageUtils;
-using Nova.Windows.Forms.CustomMessageBox;
-using SyveTra.GigabitSystem.ChipFile;
 using System.ComponentModel.Composition;
 using ScanBoardProperty = SyveTra.GigabitSystem.Common.ScanBoardProperty;
 using System.Collections;
-using SyveTra.ChipCommonUI;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {	
