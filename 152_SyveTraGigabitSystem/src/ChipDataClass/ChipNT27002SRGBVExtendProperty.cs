@@ -12,7 +12,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// first, second and special register-group interfaces.
     /// </summary>
     [Export(typeof(ChipBaseExtendPropey))]
-    public class ChipNT27002SRGBVExtendProperty:ChipBaseExtendPropey, ISpecialGroupRegistor,IFirstGroupRegistor,ISecondGroupRegistor
+    public partial class ChipNT27002SRGBVExtendProperty:ChipBaseExtendPropey, ISpecialGroupRegistor,IFirstGroupRegistor,ISecondGroupRegistor
     {
         /// <summary>
         /// One 16-bit register from each of the four channels, low byte first: 4 × 2 = 8 bytes.

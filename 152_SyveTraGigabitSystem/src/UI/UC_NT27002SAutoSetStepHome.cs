@@ -7,7 +7,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.Resource.Resources;
 
 namespace SyveTra.GigabitSystem.UI
 {

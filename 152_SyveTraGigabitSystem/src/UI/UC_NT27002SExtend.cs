@@ -750,8 +750,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string ShowListStr = string.Empty;
                 if (0 == (e.Request).AckCode
-                    && (e.Request).CommResult == Nova.IO.Port.CommResults.Succeeded
-                    && (e.Request).PackResult == PackageResults.Succeeded)
+                    && (e.Request).CommResult == Nova.IO.Port.CommResults.Ok
+                    && (e.Request).PackResult == PackageResults.ok)
                 {
                     #region 升级开发-语言优化
                     // Only these two tags get a success message, but a failure is shown for any
@@ -805,8 +805,8 @@ namespace SyveTra.GigabitSystem.UI
                     // Any one of the three results counts as success here, while
                     // CompleteRequestDealing requires all three.
                     if ((0 == obj.Request.AckCode
-                        || CommResults.Succeeded == obj.Request.CommResult)
-                        || PackageResults.Succeeded == obj.Request.PackResult)
+                        || CommResults.Ok == obj.Request.CommResult)
+                        || PackageResults.ok == obj.Request.PackResult)
                     {
                         isSuccess = true;
                     }

@@ -710,6 +710,8 @@ namespace SyveTra.GigabitSystem.Common
         EnotConfigGray = 0x2801,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         DataAlwaysEffective = 0x2E10,
+        // The NT270xx chips' data polarity (152, 369: valid at high and low); no code in the tree (0x3700 block).
+        HighLowVaild = 0x3706,
     }
 
     /// <summary>
