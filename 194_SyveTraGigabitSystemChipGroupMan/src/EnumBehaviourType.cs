@@ -65,5 +65,7 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         DeletedRow = Cklw,
         ChipGain = Cklw,
         SubBehavior = BuildRegValues,
+        // The XM10486G group's (072) extend-page behaviour (the page name for the paired chip); no code in the tree (0x3700 block).
+        配置功能 = 0x3707,
     }
 }

@@ -57,5 +57,7 @@ namespace Nova.Control.Button
         // Names the FM6353 page (303) uses: the unselected enhanced-mode buttons raised, the chosen one pressed.
         Static = Raise,
         Pop = Groove,
+        // Name the XM10486G page (072) marks its chosen gamma button with (drawn pressed).
+        Solid = Groove,
     }
 }

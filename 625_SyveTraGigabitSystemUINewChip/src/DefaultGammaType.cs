@@ -24,5 +24,12 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         Gamma255 = 0x2F00,
         // The RT5965 page's (334) starting type: the unset state.
         Default = D,
+        // Names the XM10486G page (072) uses: its four preset tables (buttons A to D: advanced, normal, low gray,
+        // super low gray) and the hand-set table.
+        Advanced = DEFAULT,
+        Normal = LINE,
+        Lowgray = CUSTOM,
+        SuperLowGray = GRAY,
+        CustomDefinition = D,
     }
 }

@@ -92,6 +92,8 @@ namespace SyveTra.GigabitSystem.UI
             this.panel_driverNumPerColor.Location = new System.Drawing.Point(3, 55);
             this.panel_driverNumPerColor.Size = new System.Drawing.Size(484, 38);
             this.panel_driverNumPerColor.Controls.Add(this.numericUpDown_driverNumPerColor);
+            this.panel_PixelInfo.Controls.Add(this.label_PixelInfo);
+            this.panel_driverNumPerColor.Controls.Add(this.label_driverNumPerColor);
 
             this.radioButton_abnormalModule.Name = "radioButton_abnormalModule";
             this.radioButton_abnormalModule.Text = "异形模组";

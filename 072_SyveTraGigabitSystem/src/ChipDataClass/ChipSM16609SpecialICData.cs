@@ -1,6 +1,5 @@
 using System;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataConvert;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

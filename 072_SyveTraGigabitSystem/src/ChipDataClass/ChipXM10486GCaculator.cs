@@ -2,7 +2,6 @@ using System;
 using SyveTra.GigabitSystem.Common;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ParameterFile;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -1,6 +1,5 @@
 using System;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ParameterFile;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System.Windows.Forms;
 
@@ -137,7 +136,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     moduleProp.TotalPointInTable, moduleProp.DataDirectType, scanBdProperty.Width, scanBdProperty.Height);
 
                 //根据屏型计算shift移位数
-                if (moduleProp.ScreenDriveType == ScreenDriveType.ICS5142)//5142级联屏情况
+                if (moduleProp.ScreenDriveType == ScreenDriveType.Serial)//5142级联屏情况
                 {
                     int serialColor = moduleProp.SerialColorNum;
                     // In ICS5142 cascade mode each serial color adds one more chain, so the shift

@@ -1,9 +1,6 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataConvert;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.ParameterFile;
 using System;
-using GSV2TCTServer;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Libary.Helper;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
@@ -37,7 +36,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        public ChipInterface.IScanBoardNewCapability ScanBdCapability
+        public ChipDataClass.ChipInterface.IScanBoardNewCapability ScanBdCapability
         {
             get
             {

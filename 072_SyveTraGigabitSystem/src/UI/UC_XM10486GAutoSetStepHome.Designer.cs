@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Label PixelCols;
         private System.Windows.Forms.NumericUpDown numericUpDown_logicalPixRowsInMod;
         private System.Windows.Forms.Label label_PerChipPixelInfo;
-        private Control.CrystalButton crystalButton_LoadingXMLConfiguration;
+        private Nova.Control.CrystalButton crystalButton_LoadingXMLConfiguration;
 
         /// <summary> 
         /// 设计器支持所需的方法 - 不要

@@ -143,8 +143,8 @@ namespace SyveTra.GigabitSystem.UI
             bool isSucess;
             // Both logical counts start from the standard module's pixel size. The success flag is
             // ignored.
-            NewChip.ControlRestrict.SetControlValue(numericUpDown_logicalPixColsInMod, ScanBoardProp.StandardLedModuleProp.ModulePixelCols, out isSucess);
-            NewChip.ControlRestrict.SetControlValue(numericUpDown_logicalPixRowsInMod, ScanBoardProp.StandardLedModuleProp.ModulePixelRows, out isSucess);
+            ControlRestrict.SetControlValue(numericUpDown_logicalPixColsInMod, ScanBoardProp.StandardLedModuleProp.ModulePixelCols, out isSucess);
+            ControlRestrict.SetControlValue(numericUpDown_logicalPixRowsInMod, ScanBoardProp.StandardLedModuleProp.ModulePixelRows, out isSucess);
         }
         #endregion 特殊大小界面信息显示
 

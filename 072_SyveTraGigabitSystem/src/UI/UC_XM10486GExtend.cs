@@ -212,7 +212,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_XM10486GExtend()
         {
             InitializeComponent();
-            this.ChipType = ChipType.XM;
+            this.ChipType = ChipType.Chip_XM10486G;
 
             // The timer is a one-shot: Tick sends the 0x01000090 trigger once and stops itself.
             // Starting it again before it fires only restarts the 50 ms wait.
@@ -877,7 +877,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A request counts as successful only when the ack code is 0 and both the comm and
                 // pack results are OK. Any other result shows the generic send-failure message,
                 // whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // 根据是否启用十字架消除功能再次去除坏点，按以下顺序操作来解决十字架消除和去除坏点功能共用寄存器的冲突问题
                     if (e.Request.Tag == "RemovePointResetCmd")
@@ -1053,7 +1053,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void popButton_ManuallySet_Click(object sender, EventArgs e)
         {
-            using (Frm_SetXMChipCustomGammaTable form = new Frm_SetXMChipCustomGammaTable())
+            using (Frm_SetCustomGammaTable form = new Frm_SetCustomGammaTable())
             {
                 form.StartPosition = FormStartPosition.CenterScreen;
                 form.GammaTable = this._gammaTable;
