@@ -1095,5 +1095,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CFD465A = new ChipType(0x3240);
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
+        // Name the ICND2168 chip part (222) uses for the chip.
+        public static readonly ChipType ICND2168 = Chip_ICND2168;
     }
 }

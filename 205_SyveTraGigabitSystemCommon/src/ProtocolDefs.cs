@@ -274,6 +274,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange_1x = 0x3240,
         // The current range the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         AC = 0x3902,
+        // The 15 mA range the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CFG_FIFTEENMILLIAMPERE = 0x3912,
     }
 
     [Serializable]
@@ -372,6 +374,8 @@ namespace SyveTra.GigabitSystem.Common
         RisingTime_1_u = T1_Us,
         // The rising time the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         TimeContain = 0x3901,
+        // The 125 ns rising time the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CFG_CURRENT_RISING_125ns = 0x3911,
     }
 
     [Serializable]
@@ -459,6 +463,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipOperatingModeInvalid = Unknown,
         // Name the HG2248 chip part (185) uses for the automatic operating mode.
         AutoSet = AUTO,
+        // The sleep-control mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CONTOL_SLEEP_MODE = 0x3910,
     }
 
     [Serializable]
@@ -578,6 +584,8 @@ namespace SyveTra.GigabitSystem.Common
         Flash = ScanBoardFlash,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         Normal = 0x2911,
+        // Name the ICND2168 chip part (222) uses for coefficients held in the chip (as its ICND2165 sibling's CST_2165_INNER).
+        COEFSOURCETYPE_INSIDE = FromChip,
     }
 
     public enum CommonIrCabinetType
@@ -689,6 +697,8 @@ namespace SyveTra.GigabitSystem.Common
         IrCabinet_MODE0 = None,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         FullColor_1_4_1_4 = 0x3240,
+        // Name the ICND2168 chip part (222) uses for no common irregular cabinet.
+        COMMONIRCABINET_OFF = None,
     }
 
     [Serializable]
@@ -949,5 +959,8 @@ namespace SyveTra.GigabitSystem.Common
         WHITether = Horizontal,
         // Name the HG2248 chip part (185) uses for its data direction.
         DATA_LEFT = Horizontal,
+        // Names the ICND2168 chip part (222) uses for the left-to-right (row) direction.
+        DATADIRECT_LEFTTORIGHT = Horizontal,
+        LineData = Horizontal,
     }
 }

@@ -370,6 +370,9 @@ namespace SyveTra.GigabitSystem.Common
         ByRowByRow = 0x3241,
         // Name the HG2248 chip part (185) uses for left-to-right cascading.
         LeftToRright = LeftRight,
+        // Names the ICND2168 chip part (222) uses for horizontal and vertical cascading.
+        CASCADETYPE_HORIZONTAL = LeftRight,
+        CASCADETYPE_VERTICAL = UpDown,
     }
 
     /// <summary>
@@ -630,6 +633,8 @@ namespace SyveTra.GigabitSystem.Common
         HighLowMode = 0x2910,
         // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
         Fix1CycleWith9Level = 0x3900,
+        // The grey mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        GRAYMODE_PREPROCESS_LUT = 0x390F,
     }
 
     /// <summary>
@@ -1552,6 +1557,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the FM6353 chip part (303) uses for the first and last scan counts it takes (static and 1/32).
         ST_1_1 = Scan_static,
         ST_1_32 = Scan_32,
+        // Names the ICND2168 chip part (222) uses for static and 1/16 scan; its fallback scan has no code in the tree (0x3900 block).
+        SCANTYPE_ONE = Scan_static,
+        SCANTYPE_SIXTEEN = Scan_16,
+        TwoTwentyFour = 0x390D,
     };
 
     /// <summary>
@@ -2052,6 +2061,9 @@ namespace SyveTra.GigabitSystem.Common
         SCREEN_MULTI_SERIAL = 0x3241,
         // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
         IndependentSerial = Serial,
+        // Names the ICND2168 chip part (222) uses: the serial supply scan (shifts times the serial colours); the current-cabinet drive has no code in the tree (0x3900 block).
+        Scan164SerialSupplyMode = Serial,
+        CURRENT_CABINET_ENABLE_DATA = 0x390E,
     }
 
     /// <summary>
@@ -2705,6 +2717,8 @@ namespace SyveTra.GigabitSystem.Common
         Native = 0x3240,
         // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         GrayRealize = 0x3903,
+        // The grey realization the ICND2168 chip part (222) sets (lower refresh rate); no code for it in the tree (0x3900 block).
+        GRAYREALIZE_REFRESHRATELOW = 0x3914,
     }
 
     /// <summary>
@@ -3725,6 +3739,8 @@ namespace SyveTra.GigabitSystem.Common
         OpenMode = Open,
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         G8GRBLight = 0x3300,
+        // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
+        Disable22BitColor = 0x3915,
     }
 
     /// <summary>
@@ -4175,6 +4191,8 @@ namespace SyveTra.GigabitSystem.Common
         Slow5ns = Slow,
         // Name the HG2248 chip part (185) uses for the normal speed.
         Common = Normal,
+        // The fourth speed the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        DRIVER_CURRENT_SPEED_FOUR = 0x3913,
     }
 
     /// <summary>
@@ -4354,6 +4372,8 @@ namespace SyveTra.GigabitSystem.Common
         HighGray = 0x3240,
         // Name the HG2248 chip part (185) uses for the query-by-once mode.
         OneTime = QUERY_BY_ONCE,
+        // Name the ICND2168 chip part (222) uses for low-grey compensation off.
+        LOWGRAYQUERYMODE_OFF = None,
     }
 
     /// <summary>
@@ -4495,6 +4515,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotation270 = R_270,
         // Name the HG2248 chip part (185) uses for 270 degrees.
         Rotate270 = R_270,
+        // Name the ICND2168 chip part (222) uses for 180 degrees.
+        ROTATEANGLE_180 = R_180,
     }
 
     /// <summary>

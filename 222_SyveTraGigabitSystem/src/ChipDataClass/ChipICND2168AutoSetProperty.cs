@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipGroupManager.Interfaces;
 using SyveTra.GigabitSystem.Common;
@@ -45,6 +46,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public int ChipMemberIndex
         {
             get { return m_ChipMemberIndex; }
+        }
+
+        /// <summary>
+        /// 当前解码：智能设置不区分解码（同ICND2165，0xff）
+        /// </summary>
+        public DecodeType CurrentDecode
+        {
+            get { return (DecodeType)0xff; }
+        }
+
+        public void InjectChipType(ChipType chipType)
+        {
         }
 
         #endregion
@@ -433,7 +446,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            SmartSetModeType smartSetModeType = param.SmartSetMode;
+            SmartSetMode smartSetModeType = param.SmartSetMode;
             byte nAddrExtend = (byte)param.AddrExtend;
             scanBdProp.AddrExtend = nAddrExtend;
             // The blank time is recomputed only for serial decode types. It uses the scan type and

@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +8,6 @@ using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using System.Xml.Serialization;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ProtocolEnum.ProtocolSendCard;
-using SyveTra.GigabitSystem.Common.ConstValue;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
     /// <summary>

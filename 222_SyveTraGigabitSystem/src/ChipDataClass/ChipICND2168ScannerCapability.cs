@@ -356,11 +356,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // upd is the ratio of the second IC clock to the IC pixel clock; a zero M or N
                     // gives an infinite ratio, and the result then truncates to 0.
                     upd = ((float)extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN));//第二刷IC时钟 / IC像素时钟
-                    int gn = Common.UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[8], 4, 0) * 2;
-                    g1 = Common.UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[5], 7, 0) * 4;          //T1-时钟个数
-                    g2 = Common.UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 5, 4);                      //T2-时钟个数
-                    g3 = Common.UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 3, 0) * 4;          //T3-时钟个数
-                    g4 = Common.UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[7], 4, 0) * 2;;     //Pwth-时钟个数
+                    int gn = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[8], 4, 0) * 2;
+                    g1 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[5], 7, 0) * 4;          //T1-时钟个数
+                    g2 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 5, 4);                      //T2-时钟个数
+                    g3 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 3, 0) * 4;          //T3-时钟个数
+                    g4 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[7], 4, 0) * 2;;     //Pwth-时钟个数
                     g34 = gn + g1 + g2 + g3 + g4;
                     // The summed clock counts are doubled and converted to pixel-clock units, e.g.
                     // 200 clocks with upd 2 gives 200.
@@ -391,8 +391,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     upd = ((float)extendProp.GclkFreqP / (float)(extendProp.GclkFreqM * extendProp.GclkFreqN));//第二刷IC时钟 / IC像素时钟
-                    g1 = Common.UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[5], 7, 0) * 4; //T1-时钟个数
-                    g2 = Common.UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 5, 4);                   //T2-时钟个数
+                    g1 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[5], 7, 0) * 4; //T1-时钟个数
+                    g2 = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[9], 5, 4);                   //T2-时钟个数
                     int result = (int)((g1 + g2) / upd);
                     return result;
                 }

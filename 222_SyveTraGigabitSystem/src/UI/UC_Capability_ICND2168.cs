@@ -25,7 +25,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 扫描板属性
         /// </summary>
         private ScanBoardProperty _scanBdProperty = null;
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
 
         /// <summary>
         /// 表示是否满足对应条件的全局类对象
@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 容量计算对象
         /// </summary>
-        public ChipInterface.IScanBoardNewCapability ScanBdCapability
+        public ChipDataClass.ChipInterface.IScanBoardNewCapability ScanBdCapability
         {
             get { return _chipInfo.ScanBdCap; }
         }

@@ -846,7 +846,7 @@ namespace SyveTra.GigabitSystem.UI
                 // successful pack result. Any other combination, whatever the tag, shows the
                 // generic failure message.
                 if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success
-                    && e.Request.PackResult == Nova.Message.Common.PackageResults.Success)
+                    && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     // Requests sent with an empty tag or "RemoveBadPointEn" succeed silently; only
                     // these two tags produce a success message.

@@ -643,6 +643,15 @@ namespace SyveTra.GigabitSystem.Common
         AUTOSTEP_INPUTHIGHORLOW = 0x3906,
         AUTOSTEP_CONFIRM = 0x3907,
         AUTOSTEP_LOADMODULE = 0x3908,
+        // Steps the ICND2168 chip part (222) walks through (cabinet, module, drive mode, data group, scan type, odd rows, irregular points; point distribution otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AUTOSETSTEP_MODULEPROP = Module,
+        AUTOSETSTEP_DRIVEMODE = STEP_SCREEN_DRIVER_TYPE,
+        AUTOSETSTEP_DATAGROUP = New_DataGroup,
+        AUTOSETSTEP_SCANTYPE = New_ScanType,
+        AUTOSETSTEP_POINTDISTRIBUTE = New_PointDistribute,
+        AUTOSETSTEP_CABINETPROP = 0x3909,
+        AUTOSETSTEP_IRREGULARPOINT = 0x390A,
+        AUTOSETSTEP_IRREGULARPOINTMODIFY = 0x390B,
     }
 
     /// <summary>

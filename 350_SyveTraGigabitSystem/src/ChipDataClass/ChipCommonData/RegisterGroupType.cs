@@ -187,5 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecailRegisortGroup = SpecialGroup,
         // Name the CFD465A chip part (317) uses for its first register group.
         FIRST = FirstGroup,
+        // Name the ICND2168 chip part (222) gives the special group it writes at 0x1B00.
+        OperationConfigRegisterWR = SpecialGroup,
     }
 }
