@@ -1097,5 +1097,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
         // Name the ICND2168 chip part (222) uses for the chip.
         public static readonly ChipType ICND2168 = Chip_ICND2168;
+        // Names the LS9928 chip part (256) uses for the chip.
+        public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
     }
 }

@@ -1087,5 +1087,10 @@ namespace SyveTra.GigabitSystem.Common
         ICND2157_ = 0x3303,
         // The decode the DP3246 wizard page (393) names when none is valid; no code in the tree (0x3300 block, no second names).
         InvalidDecode = 0x3304,
+        // Names the LS9928 chip part (256) tests for: the MBI5124 decode; the MBI5124G, MBI5157 and ImlightM17 decodes have no code in the tree (0x3900 block).
+        TypeMBI5124 = MBI5124,
+        TypeMBI5124G = 0x391D,
+        TypeMBI5157 = 0x391E,
+        ImlightM17 = 0x391F,
     }
 }

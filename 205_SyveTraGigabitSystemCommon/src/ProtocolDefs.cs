@@ -276,6 +276,8 @@ namespace SyveTra.GigabitSystem.Common
         AC = 0x3902,
         // The 15 mA range the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
         CFG_FIFTEENMILLIAMPERE = 0x3912,
+        // The range the LS9928 chip part (256) sets; no code for it in the tree (0x3900 block).
+        ChipCfgCurrentRange7180 = 0x391C,
     }
 
     [Serializable]
@@ -376,6 +378,8 @@ namespace SyveTra.GigabitSystem.Common
         TimeContain = 0x3901,
         // The 125 ns rising time the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
         CFG_CURRENT_RISING_125ns = 0x3911,
+        // Name the LS9928 chip part (256) uses for the default rising time.
+        ChipCfgCurrentRisingTimeSettingDefault = ChipCfgCurrentRisingTimeNormal,
     }
 
     [Serializable]
@@ -465,6 +469,8 @@ namespace SyveTra.GigabitSystem.Common
         AutoSet = AUTO,
         // The sleep-control mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
         CONTOL_SLEEP_MODE = 0x3910,
+        // Name the LS9928 chip part (256) uses for the normal operating mode.
+        ChipOperatingNormal = Normal,
     }
 
     [Serializable]
@@ -586,6 +592,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = 0x2911,
         // Name the ICND2168 chip part (222) uses for coefficients held in the chip (as its ICND2165 sibling's CST_2165_INNER).
         COEFSOURCETYPE_INSIDE = FromChip,
+        // Name the LS9928 chip part (256) uses for the default coefficient source.
+        CoefficientDefault = DEFAULT,
     }
 
     public enum CommonIrCabinetType
@@ -699,6 +707,8 @@ namespace SyveTra.GigabitSystem.Common
         FullColor_1_4_1_4 = 0x3240,
         // Name the ICND2168 chip part (222) uses for no common irregular cabinet.
         COMMONIRCABINET_OFF = None,
+        // Name the LS9928 chip part (256) uses for a standard (not common irregular) cabinet.
+        StandardIrCabinet = None,
     }
 
     [Serializable]
@@ -962,5 +972,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2168 chip part (222) uses for the left-to-right (row) direction.
         DATADIRECT_LEFTTORIGHT = Horizontal,
         LineData = Horizontal,
+        // Name the LS9928 chip part (256) uses for the row (shift-left-first) direction.
+        ShiftLeftFisrt = Horizontal,
     }
 }

@@ -373,6 +373,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2168 chip part (222) uses for horizontal and vertical cascading.
         CASCADETYPE_HORIZONTAL = LeftRight,
         CASCADETYPE_VERTICAL = UpDown,
+        // Names the LS9928 chip part (256) uses for vertical cascading and its reverse.
+        VerticalLeft = UpDown,
+        VeticalLeftReverse = DownUp,
     }
 
     /// <summary>
@@ -635,6 +638,8 @@ namespace SyveTra.GigabitSystem.Common
         Fix1CycleWith9Level = 0x3900,
         // The grey mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
         GRAYMODE_PREPROCESS_LUT = 0x390F,
+        // Name the LS9928 chip part (256) uses for the PWM grey mode.
+        PwmMode = GrayMode_PWM,
     }
 
     /// <summary>
@@ -1561,6 +1566,8 @@ namespace SyveTra.GigabitSystem.Common
         SCANTYPE_ONE = Scan_static,
         SCANTYPE_SIXTEEN = Scan_16,
         TwoTwentyFour = 0x390D,
+        // Name the LS9928 chip part (256) uses for 1/21 scan.
+        Scan21 = Scan_21,
     };
 
     /// <summary>
@@ -1652,6 +1659,8 @@ namespace SyveTra.GigabitSystem.Common
         LEVEL_LOW = LowEnable,
         // Name the HG2248 chip part (185) uses for low-active OE.
         OE_LOW = LowEnable,
+        // Name the LS9928 chip part (256) uses for high-active (positive) OE.
+        NormalPositivePhasePolarity = HighEnable,
     }
 
     /// <summary>
@@ -2064,6 +2073,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND2168 chip part (222) uses: the serial supply scan (shifts times the serial colours); the current-cabinet drive has no code in the tree (0x3900 block).
         Scan164SerialSupplyMode = Serial,
         CURRENT_CABINET_ENABLE_DATA = 0x390E,
+        // Drives the LS9928 chip part (256) tests for (transform IC, single Ethernet port); no code for them in the tree (0x3900 block).
+        TransformIC = 0x391A,
+        SingEthernetPort = 0x391B,
     }
 
     /// <summary>
@@ -2808,6 +2820,8 @@ namespace SyveTra.GigabitSystem.Common
         RefreshRatePriority = 0x3240,
         // Name the HG2248 chip part (185) uses for its default priority.
         defaultData = Default,
+        // Name the LS9928 chip part (256) uses for its default priority.
+        DefaultPriorityMode = Default,
     }
 
     /// <summary>
@@ -4193,6 +4207,8 @@ namespace SyveTra.GigabitSystem.Common
         Common = Normal,
         // The fourth speed the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
         DRIVER_CURRENT_SPEED_FOUR = 0x3913,
+        // Name the LS9928 chip part (256) uses for the normal speed.
+        NormalDriverCurrentSpeed = Normal,
     }
 
     /// <summary>
@@ -4374,6 +4390,8 @@ namespace SyveTra.GigabitSystem.Common
         OneTime = QUERY_BY_ONCE,
         // Name the ICND2168 chip part (222) uses for low-grey compensation off.
         LOWGRAYQUERYMODE_OFF = None,
+        // The query mode the LS9928 chip part (256) sets (by text file); no code for it in the tree (0x3900 block).
+        QueryByTxt = 0x3919,
     }
 
     /// <summary>

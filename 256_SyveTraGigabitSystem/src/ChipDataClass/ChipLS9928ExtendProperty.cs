@@ -4033,6 +4033,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
+        /// 刷新扫描板属性的Gamma相关参数 (written for the build: ILSChipParamRegistor asks for it and
+        /// no file of this chip holds it; as its LS9903 sibling, 111, copies the gamma settings)
+        /// </summary>
+        public void RefreshScanBoardProperty(ref ScanBoardProperty scanBoardProperty)
+        {
+            scanBoardProperty.GammaValue = (byte)(GammaValue * 10 + 0.5);
+            scanBoardProperty.AshValue = GammaStartValue;
+            scanBoardProperty.StepValue = GammaShift;
+            scanBoardProperty.MaxGammaValue = GammaMaxValue;
+        }
+
+        /// <summary>
         /// All data files are resolved under CommonData next to the executable. The paths are
         /// computed once, when the type is first used.
         /// </summary>

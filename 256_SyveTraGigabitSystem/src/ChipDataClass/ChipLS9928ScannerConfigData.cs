@@ -286,7 +286,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gammaArray = new int[arraySize];
 
                     GammaTableInfo.CountGammaCurve(
-                        ref gammaArray,
+                        out gammaArray,
                         gammaValue / 10.0f,
                         scanBoardProp.GrayDepth,
                         1.0f,

@@ -652,6 +652,14 @@ namespace SyveTra.GigabitSystem.Common
         AUTOSETSTEP_CABINETPROP = 0x3909,
         AUTOSETSTEP_IRREGULARPOINT = 0x390A,
         AUTOSETSTEP_IRREGULARPOINTMODIFY = 0x390B,
+        // Steps the LS9928 chip part (256) walks through (smart setting, pixel format, scan type, module, cabinet size, receiving card, RGB; the drive type otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        DriverTypeStep = STEP_SCREEN_DRIVER_TYPE,
+        ModuleSettingStep = Module,
+        CabinetWidthHeightStep = AUTOSETSTEP_CABINETPROP,
+        RGBStep = New_RGBMapping,
+        SmartSettingStep = 0x3916,
+        LedPixFormatStep = 0x3917,
+        ReceiveCardStep = 0x3918,
     }
 
     /// <summary>

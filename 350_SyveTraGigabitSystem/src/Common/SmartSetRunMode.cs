@@ -90,5 +90,8 @@ namespace SyveTra.GigabitSystem.Common
         LedModuleConfig = 0x3301,
         // Name the UCS5603 plug-in (370) returns for no smart setting.
         No = NotUseSmartSet,
+        // Names the LS9928 chip part (256) uses for the simple and the advanced setting.
+        SimpleSettingMode = SimpleSet,
+        ProSettingMode = AdvanceSetMode,
     }
 }
