@@ -1099,5 +1099,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICND2168 = Chip_ICND2168;
         // Names the LS9928 chip part (256) uses for the chip.
         public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
+        // Names the CFD325A chip part (277) uses for the chip.
+        public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
     }
 }

@@ -278,6 +278,8 @@ namespace SyveTra.GigabitSystem.Common
         CFG_FIFTEENMILLIAMPERE = 0x3912,
         // The range the LS9928 chip part (256) sets; no code for it in the tree (0x3900 block).
         ChipCfgCurrentRange7180 = 0x391C,
+        // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
+        MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
     }
 
     [Serializable]
@@ -380,6 +382,8 @@ namespace SyveTra.GigabitSystem.Common
         CFG_CURRENT_RISING_125ns = 0x3911,
         // Name the LS9928 chip part (256) uses for the default rising time.
         ChipCfgCurrentRisingTimeSettingDefault = ChipCfgCurrentRisingTimeNormal,
+        // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
+        OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
     }
 
     [Serializable]
@@ -471,6 +475,8 @@ namespace SyveTra.GigabitSystem.Common
         CONTOL_SLEEP_MODE = 0x3910,
         // Name the LS9928 chip part (256) uses for the normal operating mode.
         ChipOperatingNormal = Normal,
+        // Name the CFD325A chip part (277) uses for the normal operating mode.
+        Normal_Mode = Normal,
     }
 
     [Serializable]
@@ -594,6 +600,8 @@ namespace SyveTra.GigabitSystem.Common
         COEFSOURCETYPE_INSIDE = FromChip,
         // Name the LS9928 chip part (256) uses for the default coefficient source.
         CoefficientDefault = DEFAULT,
+        // The third-party source the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        THIRD_PART = 0x3924,
     }
 
     public enum CommonIrCabinetType
@@ -709,6 +717,8 @@ namespace SyveTra.GigabitSystem.Common
         COMMONIRCABINET_OFF = None,
         // Name the LS9928 chip part (256) uses for a standard (not common irregular) cabinet.
         StandardIrCabinet = None,
+        // Name the CFD325A chip part (277) uses for a normal cabinet.
+        Normal_Cabinet = None,
     }
 
     [Serializable]
@@ -974,5 +984,8 @@ namespace SyveTra.GigabitSystem.Common
         LineData = Horizontal,
         // Name the LS9928 chip part (256) uses for the row (shift-left-first) direction.
         ShiftLeftFisrt = Horizontal,
+        // Names the CFD325A chip part (277) uses for the row direction.
+        RIGHT_TO_LEFT_DIRECTION = Horizontal,
+        LeftToRight_TopToBottom = Horizontal,
     }
 }

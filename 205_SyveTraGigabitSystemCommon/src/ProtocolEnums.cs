@@ -376,6 +376,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9928 chip part (256) uses for vertical cascading and its reverse.
         VerticalLeft = UpDown,
         VeticalLeftReverse = DownUp,
+        // Names the CFD325A chip part (277) uses for horizontal cascading either way.
+        LEFT_TO_RIGHT = LeftRight,
+        RIGHT_TO_LEFT = RightLeft,
     }
 
     /// <summary>
@@ -640,6 +643,8 @@ namespace SyveTra.GigabitSystem.Common
         GRAYMODE_PREPROCESS_LUT = 0x390F,
         // Name the LS9928 chip part (256) uses for the PWM grey mode.
         PwmMode = GrayMode_PWM,
+        // Name the CFD325A chip part (277) uses for the normal grey mode.
+        NORMAL_MODE = Normallight,
     }
 
     /// <summary>
@@ -1568,6 +1573,9 @@ namespace SyveTra.GigabitSystem.Common
         TwoTwentyFour = 0x390D,
         // Name the LS9928 chip part (256) uses for 1/21 scan.
         Scan21 = Scan_21,
+        // Names the CFD325A chip part (277) uses for static scan.
+        SCAN_1 = Scan_static,
+        StaticScan = Scan_static,
     };
 
     /// <summary>
@@ -1661,6 +1669,8 @@ namespace SyveTra.GigabitSystem.Common
         OE_LOW = LowEnable,
         // Name the LS9928 chip part (256) uses for high-active (positive) OE.
         NormalPositivePhasePolarity = HighEnable,
+        // Name the CFD325A chip part (277) uses for low-active OE.
+        OE_POLARITY_NEGATIVE = LowEnable,
     }
 
     /// <summary>
@@ -2076,6 +2086,10 @@ namespace SyveTra.GigabitSystem.Common
         // Drives the LS9928 chip part (256) tests for (transform IC, single Ethernet port); no code for them in the tree (0x3900 block).
         TransformIC = 0x391A,
         SingEthernetPort = 0x391B,
+        // Names the CFD325A chip part (277) uses: its 50-pin serial drive (shifts times the serial colours); the coupled and X-share drives have no code in the tree (0x3900 block).
+        _50pin_SERIAL_125 = Serial,
+        Coupled = 0x3922,
+        XShare = 0x3923,
     }
 
     /// <summary>
@@ -2731,6 +2745,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayRealize = 0x3903,
         // The grey realization the ICND2168 chip part (222) sets (lower refresh rate); no code for it in the tree (0x3900 block).
         GRAYREALIZE_REFRESHRATELOW = 0x3914,
+        // The grey realization the CFD325A chip part (277) sets (data sub-fields with PWM control); no code for it in the tree (0x3900 block).
+        DataSubfield_CtrlPWM = 0x3927,
     }
 
     /// <summary>
@@ -2822,6 +2838,8 @@ namespace SyveTra.GigabitSystem.Common
         defaultData = Default,
         // Name the LS9928 chip part (256) uses for its default priority.
         DefaultPriorityMode = Default,
+        // The priority the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        AutoSet = 0x3921,
     }
 
     /// <summary>
@@ -4209,6 +4227,8 @@ namespace SyveTra.GigabitSystem.Common
         DRIVER_CURRENT_SPEED_FOUR = 0x3913,
         // Name the LS9928 chip part (256) uses for the normal speed.
         NormalDriverCurrentSpeed = Normal,
+        // Name the CFD325A chip part (277) uses for the medium speed.
+        ModerateCurrent = Medium,
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
@@ -131,7 +132,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int scannerLoadColumn = param.ScannerLoadColumn;
             int scannerLoadRow = param.ScannerLoadRow;
             bool isGhostSignalNegation = param.IsGhostSignalNegation;
-            byte driverNumPerColor = param.DriverNumPerColor;
+            byte driverNumPerColor = (byte)param.DriverNumPerColor;
             ScreenDriveType screenDriveType = param.ScrDriveType;
             ScanType scanType = param.ScanType;
             OEPolarityType oePolarity = param.OEPolarityType;
@@ -313,8 +314,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.GroupSwapInfo[i] = (byte)i;
             }
             ///////////////////////////////////////
-            scanBdProp.StandardLedModuleProp.SerialColorNum = dataGroupInByte;
-            scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = totalDotInDataGroup;
+            scanBdProp.StandardLedModuleProp.SerialColorNum = (byte)dataGroupInByte;
+            scanBdProp.StandardLedModuleProp.SerialDotsNumPerColor = (byte)totalDotInDataGroup;
             CustomTransform.ByteToRGBCode(0x06, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
             scanBdProp.CabinetRotateAngle = RotateAngle.Angle_0;
             scanBdProp.IsOpen5958Exchange = false;
@@ -564,7 +565,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param,
             ref ScanBoardProperty scanBdProp)
         {
-            SmartSetRunMode smartMode = param.SmartSetMode;
+            SmartSetMode smartMode = param.SmartSetMode;
             byte addrExtend = param.AddrExtend;
             scanBdProp.AddrExtend = addrExtend;
             // Serial decode recomputes the blank time with no 25 floor, unlike

@@ -3,11 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.UI.ControlEx;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Resources;
-using SyveTra.GigabitSystem.UI.ChipUI;
-using SyveTra.GigabitSystem.UI.NewChip.ChipSetUI;
 using SyveTra.GigabitSystem.ChipDataClass;
 
 namespace SyveTra.GigabitSystem.UI

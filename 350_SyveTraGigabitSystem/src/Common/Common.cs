@@ -660,6 +660,15 @@ namespace SyveTra.GigabitSystem.Common
         SmartSettingStep = 0x3916,
         LedPixFormatStep = 0x3917,
         ReceiveCardStep = 0x3918,
+        // Steps the CFD325A chip part (277) walks through (home, point distribution, data group, irregular data group, RGB, scan type, launch): the new-chip steps; its unknown step has no code in the tree (0x3900 block).
+        AutoSetStepHome = None,
+        AutoSetStepPointDistribute = New_PointDistribute,
+        AutoSetStepDataGroupShow = New_DataGroup,
+        AutoSetStepIrregularDataGroupShow = New_IrregularDataGroup,
+        AutoSetStepRGBShow = New_RGBMapping,
+        AutoSetStepScanTypeShow = New_ScanType,
+        AutoSetStepLaunch = New_Complete,
+        AutoSetStepUnknown = 0x3920,
     }
 
     /// <summary>

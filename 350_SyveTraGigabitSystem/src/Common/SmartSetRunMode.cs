@@ -93,5 +93,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9928 chip part (256) uses for the simple and the advanced setting.
         SimpleSettingMode = SimpleSet,
         ProSettingMode = AdvanceSetMode,
+        // Names the CFD325A chip part (277) uses for smart setting on and off.
+        SMART = UseSmartSet,
+        SMART_DISABLE = NotUseSmartSet,
     }
 }
