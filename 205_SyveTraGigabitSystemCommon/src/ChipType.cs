@@ -1093,6 +1093,12 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType eChipTypeLS9956 = LS9956;
         // The CFD465A chip (317); no code for it was found in the tree, so it is numbered apart (0x3240 block).
         public static readonly ChipType CFD465A = new ChipType(0x3240);
+        // The LS9937D chip (080); no code for it was found in the tree (the LS hub numbers it 29 in its own chip list), so it is numbered apart (0x3700 block).
+        public static readonly ChipType LS9937D = new ChipType(0x3700);
+        public static readonly ChipType Ls9937D = LS9937D;
+        // The LS9001 chip (089); its auto-set gives the code 348.
+        public static readonly ChipType ChipType_LS9001 = new ChipType(348);
+        public static readonly ChipType LS9001 = ChipType_LS9001;
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
         // Name the ICND2168 chip part (222) uses for the chip.
@@ -1101,5 +1107,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
         // Names the CFD325A chip part (277) uses for the chip.
         public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
+        // Names the RT5965 chip part (334) uses for its chip.
+        public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
     }
 }

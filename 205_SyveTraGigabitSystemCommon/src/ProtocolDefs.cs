@@ -272,6 +272,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRange1X = CurrentRange1,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         CurrentRange_1x = 0x3240,
+        // The LS9001 plug-in's (089) current range; no code for it in the tree (0x3700 block).
+        Ten = 0x3705,
         // The current range the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         AC = 0x3902,
         // The 15 mA range the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
@@ -280,6 +282,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRange7180 = 0x391C,
         // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
         MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        CURRENT_RANGE_40 = 0x3A00,
     }
 
     [Serializable]
@@ -384,6 +388,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRisingTimeSettingDefault = ChipCfgCurrentRisingTimeNormal,
         // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
         OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        RISING_TIME_20 = 0x3A00,
     }
 
     [Serializable]
@@ -477,6 +483,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipOperatingNormal = Normal,
         // Name the CFD325A chip part (277) uses for the normal operating mode.
         Normal_Mode = Normal,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        OPER_9800_F1 = 0x3A00,
     }
 
     [Serializable]
@@ -602,6 +610,10 @@ namespace SyveTra.GigabitSystem.Common
         CoefficientDefault = DEFAULT,
         // The third-party source the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
         THIRD_PART = 0x3924,
+        // The LS9001 plug-in's (089) coefficient source; no code for it in the tree (0x3700 block).
+        External = 0x3703,
+        // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
+        USER_CFIG_FILE = Local,
     }
 
     public enum CommonIrCabinetType
@@ -719,6 +731,8 @@ namespace SyveTra.GigabitSystem.Common
         StandardIrCabinet = None,
         // Name the CFD325A chip part (277) uses for a normal cabinet.
         Normal_Cabinet = None,
+        // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
+        C_LITTLE_ENDIAN_MODE = None,
     }
 
     [Serializable]
@@ -987,5 +1001,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD325A chip part (277) uses for the row direction.
         RIGHT_TO_LEFT_DIRECTION = Horizontal,
         LeftToRight_TopToBottom = Horizontal,
+        // Name the RT5965 chip part (334) uses for data along the rows (modules counted over the width).
+        HorizontalCW = Horizontal,
+        // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
+        DataDirectionType_Vertical = Vertical,
+        MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
     }
 }

@@ -379,6 +379,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD325A chip part (277) uses for horizontal cascading either way.
         LEFT_TO_RIGHT = LeftRight,
         RIGHT_TO_LEFT = RightLeft,
+        // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
+        DOWNWARD_TYPE = UpDown,
+        UPWARD_TYPE = DownUp,
     }
 
     /// <summary>
@@ -637,6 +640,8 @@ namespace SyveTra.GigabitSystem.Common
         InsideScanTime = 0x2E10,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         HighLowMode = 0x2910,
+        // The LS9001 plug-in's (089) gray mode; no code for it in the tree (0x3700 block).
+        Other = 0x3702,
         // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
         Fix1CycleWith9Level = 0x3900,
         // The grey mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
@@ -645,6 +650,8 @@ namespace SyveTra.GigabitSystem.Common
         PwmMode = GrayMode_PWM,
         // Name the CFD325A chip part (277) uses for the normal grey mode.
         NORMAL_MODE = Normallight,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        FOURTEEN_FIVE = 0x3A00,
     }
 
     /// <summary>
@@ -1671,6 +1678,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalPositivePhasePolarity = HighEnable,
         // Name the CFD325A chip part (277) uses for low-active OE.
         OE_POLARITY_NEGATIVE = LowEnable,
+        // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
+        NORMALOE_POLARITY = HighEnable,
     }
 
     /// <summary>
@@ -2090,6 +2099,11 @@ namespace SyveTra.GigabitSystem.Common
         _50pin_SERIAL_125 = Serial,
         Coupled = 0x3922,
         XShare = 0x3923,
+        // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
+        SerialModule = Serial,
+        // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
+        ScrDrv23_75 = Serial,
+        TRIODE_DRIVE = 0x3A00,
     }
 
     /// <summary>
@@ -2747,6 +2761,8 @@ namespace SyveTra.GigabitSystem.Common
         GRAYREALIZE_REFRESHRATELOW = 0x3914,
         // The grey realization the CFD325A chip part (277) sets (data sub-fields with PWM control); no code for it in the tree (0x3900 block).
         DataSubfield_CtrlPWM = 0x3927,
+        // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
+        FrameSmoothing = Video25Gray,
     }
 
     /// <summary>
@@ -2834,12 +2850,16 @@ namespace SyveTra.GigabitSystem.Common
         Default = 0x3300,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         RefreshRatePriority = 0x3240,
+        // The LS9001 plug-in's (089) gray-average mode; no code for it in the tree (0x3700 block).
+        preventLow = 0x3701,
         // Name the HG2248 chip part (185) uses for its default priority.
         defaultData = Default,
         // Name the LS9928 chip part (256) uses for its default priority.
         DefaultPriorityMode = Default,
         // The priority the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
         AutoSet = 0x3921,
+        // Names the LS9917 chip part (333) uses for no priority.
+        NONE_PRI = None,
     }
 
     /// <summary>
@@ -4229,6 +4249,8 @@ namespace SyveTra.GigabitSystem.Common
         NormalDriverCurrentSpeed = Normal,
         // Name the CFD325A chip part (277) uses for the medium speed.
         ModerateCurrent = Medium,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        DCSF_1 = 0x3A00,
     }
 
     /// <summary>
@@ -4406,12 +4428,19 @@ namespace SyveTra.GigabitSystem.Common
         GrayQueryClose = None,
         // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
         HighGray = 0x3240,
+        // The LS9001 plug-in's (089) dark-line lag mode; no code for it in the tree (0x3700 block).
+        EastandWest = 0x3704,
         // Name the HG2248 chip part (185) uses for the query-by-once mode.
         OneTime = QUERY_BY_ONCE,
         // Name the ICND2168 chip part (222) uses for low-grey compensation off.
         LOWGRAYQUERYMODE_OFF = None,
         // The query mode the LS9928 chip part (256) sets (by text file); no code for it in the tree (0x3900 block).
         QueryByTxt = 0x3919,
+        // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
+        AGray = GrayEnhance3,
+        TwoGray = GrayEnhance7,
+        // Names the LS9917 chip part (333) uses for no low-gray query.
+        NO_QUERY = None,
     }
 
     /// <summary>
@@ -4555,6 +4584,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotate270 = R_270,
         // Name the ICND2168 chip part (222) uses for 180 degrees.
         ROTATEANGLE_180 = R_180,
+        // Name the LS9917 chip part (333) uses.
+        ROTATE_ANGLE_270 = R_270,
     }
 
     /// <summary>

@@ -96,5 +96,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD325A chip part (277) uses for smart setting on and off.
         SMART = UseSmartSet,
         SMART_DISABLE = NotUseSmartSet,
+        // The LS9917 wizard's (333) bin-file run mode; no code for it in the tree (0x3A00 block).
+        BIN_FILE = 0x3A00,
     }
 }
