@@ -1106,6 +1106,12 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType XM11203 = Chip_XM11203G, XM11206 = Chip_XM11206G;
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
+        // Name the ICND2168 chip part (222) uses for the chip.
+        public static readonly ChipType ICND2168 = Chip_ICND2168;
+        // Names the LS9928 chip part (256) uses for the chip.
+        public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
+        // Names the CFD325A chip part (277) uses for the chip.
+        public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
     }

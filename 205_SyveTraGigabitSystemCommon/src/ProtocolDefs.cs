@@ -276,6 +276,12 @@ namespace SyveTra.GigabitSystem.Common
         Ten = 0x3705,
         // The current range the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         AC = 0x3902,
+        // The 15 mA range the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CFG_FIFTEENMILLIAMPERE = 0x3912,
+        // The range the LS9928 chip part (256) sets; no code for it in the tree (0x3900 block).
+        ChipCfgCurrentRange7180 = 0x391C,
+        // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
+        MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
     }
@@ -376,6 +382,12 @@ namespace SyveTra.GigabitSystem.Common
         RisingTime_1_u = T1_Us,
         // The rising time the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         TimeContain = 0x3901,
+        // The 125 ns rising time the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CFG_CURRENT_RISING_125ns = 0x3911,
+        // Name the LS9928 chip part (256) uses for the default rising time.
+        ChipCfgCurrentRisingTimeSettingDefault = ChipCfgCurrentRisingTimeNormal,
+        // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
+        OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
     }
@@ -465,6 +477,12 @@ namespace SyveTra.GigabitSystem.Common
         ChipOperatingModeInvalid = Unknown,
         // Name the HG2248 chip part (185) uses for the automatic operating mode.
         AutoSet = AUTO,
+        // The sleep-control mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CONTOL_SLEEP_MODE = 0x3910,
+        // Name the LS9928 chip part (256) uses for the normal operating mode.
+        ChipOperatingNormal = Normal,
+        // Name the CFD325A chip part (277) uses for the normal operating mode.
+        Normal_Mode = Normal,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         OPER_9800_F1 = 0x3A00,
     }
@@ -586,6 +604,12 @@ namespace SyveTra.GigabitSystem.Common
         Flash = ScanBoardFlash,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         Normal = 0x2911,
+        // Name the ICND2168 chip part (222) uses for coefficients held in the chip (as its ICND2165 sibling's CST_2165_INNER).
+        COEFSOURCETYPE_INSIDE = FromChip,
+        // Name the LS9928 chip part (256) uses for the default coefficient source.
+        CoefficientDefault = DEFAULT,
+        // The third-party source the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        THIRD_PART = 0x3924,
         // The LS9001 plug-in's (089) coefficient source; no code for it in the tree (0x3700 block).
         External = 0x3703,
         // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
@@ -701,6 +725,12 @@ namespace SyveTra.GigabitSystem.Common
         IrCabinet_MODE0 = None,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         FullColor_1_4_1_4 = 0x3240,
+        // Name the ICND2168 chip part (222) uses for no common irregular cabinet.
+        COMMONIRCABINET_OFF = None,
+        // Name the LS9928 chip part (256) uses for a standard (not common irregular) cabinet.
+        StandardIrCabinet = None,
+        // Name the CFD325A chip part (277) uses for a normal cabinet.
+        Normal_Cabinet = None,
         // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
         C_LITTLE_ENDIAN_MODE = None,
     }
@@ -963,6 +993,14 @@ namespace SyveTra.GigabitSystem.Common
         WHITether = Horizontal,
         // Name the HG2248 chip part (185) uses for its data direction.
         DATA_LEFT = Horizontal,
+        // Names the ICND2168 chip part (222) uses for the left-to-right (row) direction.
+        DATADIRECT_LEFTTORIGHT = Horizontal,
+        LineData = Horizontal,
+        // Name the LS9928 chip part (256) uses for the row (shift-left-first) direction.
+        ShiftLeftFisrt = Horizontal,
+        // Names the CFD325A chip part (277) uses for the row direction.
+        RIGHT_TO_LEFT_DIRECTION = Horizontal,
+        LeftToRight_TopToBottom = Horizontal,
         // Name the RT5965 chip part (334) uses for data along the rows (modules counted over the width).
         HorizontalCW = Horizontal,
         // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).

@@ -370,6 +370,15 @@ namespace SyveTra.GigabitSystem.Common
         ByRowByRow = 0x3241,
         // Name the HG2248 chip part (185) uses for left-to-right cascading.
         LeftToRright = LeftRight,
+        // Names the ICND2168 chip part (222) uses for horizontal and vertical cascading.
+        CASCADETYPE_HORIZONTAL = LeftRight,
+        CASCADETYPE_VERTICAL = UpDown,
+        // Names the LS9928 chip part (256) uses for vertical cascading and its reverse.
+        VerticalLeft = UpDown,
+        VeticalLeftReverse = DownUp,
+        // Names the CFD325A chip part (277) uses for horizontal cascading either way.
+        LEFT_TO_RIGHT = LeftRight,
+        RIGHT_TO_LEFT = RightLeft,
         // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
         DOWNWARD_TYPE = UpDown,
         UPWARD_TYPE = DownUp,
@@ -635,6 +644,12 @@ namespace SyveTra.GigabitSystem.Common
         Other = 0x3702,
         // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
         Fix1CycleWith9Level = 0x3900,
+        // The grey mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        GRAYMODE_PREPROCESS_LUT = 0x390F,
+        // Name the LS9928 chip part (256) uses for the PWM grey mode.
+        PwmMode = GrayMode_PWM,
+        // Name the CFD325A chip part (277) uses for the normal grey mode.
+        NORMAL_MODE = Normallight,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         FOURTEEN_FIVE = 0x3A00,
     }
@@ -1559,6 +1574,15 @@ namespace SyveTra.GigabitSystem.Common
         // Names the FM6353 chip part (303) uses for the first and last scan counts it takes (static and 1/32).
         ST_1_1 = Scan_static,
         ST_1_32 = Scan_32,
+        // Names the ICND2168 chip part (222) uses for static and 1/16 scan; its fallback scan has no code in the tree (0x3900 block).
+        SCANTYPE_ONE = Scan_static,
+        SCANTYPE_SIXTEEN = Scan_16,
+        TwoTwentyFour = 0x390D,
+        // Name the LS9928 chip part (256) uses for 1/21 scan.
+        Scan21 = Scan_21,
+        // Names the CFD325A chip part (277) uses for static scan.
+        SCAN_1 = Scan_static,
+        StaticScan = Scan_static,
     };
 
     /// <summary>
@@ -1650,6 +1674,10 @@ namespace SyveTra.GigabitSystem.Common
         LEVEL_LOW = LowEnable,
         // Name the HG2248 chip part (185) uses for low-active OE.
         OE_LOW = LowEnable,
+        // Name the LS9928 chip part (256) uses for high-active (positive) OE.
+        NormalPositivePhasePolarity = HighEnable,
+        // Name the CFD325A chip part (277) uses for low-active OE.
+        OE_POLARITY_NEGATIVE = LowEnable,
         // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
         NORMALOE_POLARITY = HighEnable,
     }
@@ -2061,6 +2089,16 @@ namespace SyveTra.GigabitSystem.Common
         SCREEN_MULTI_SERIAL = 0x3241,
         // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
         IndependentSerial = Serial,
+        // Names the ICND2168 chip part (222) uses: the serial supply scan (shifts times the serial colours); the current-cabinet drive has no code in the tree (0x3900 block).
+        Scan164SerialSupplyMode = Serial,
+        CURRENT_CABINET_ENABLE_DATA = 0x390E,
+        // Drives the LS9928 chip part (256) tests for (transform IC, single Ethernet port); no code for them in the tree (0x3900 block).
+        TransformIC = 0x391A,
+        SingEthernetPort = 0x391B,
+        // Names the CFD325A chip part (277) uses: its 50-pin serial drive (shifts times the serial colours); the coupled and X-share drives have no code in the tree (0x3900 block).
+        _50pin_SERIAL_125 = Serial,
+        Coupled = 0x3922,
+        XShare = 0x3923,
         // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
         SerialModule = Serial,
         // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
@@ -2719,6 +2757,10 @@ namespace SyveTra.GigabitSystem.Common
         Native = 0x3240,
         // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         GrayRealize = 0x3903,
+        // The grey realization the ICND2168 chip part (222) sets (lower refresh rate); no code for it in the tree (0x3900 block).
+        GRAYREALIZE_REFRESHRATELOW = 0x3914,
+        // The grey realization the CFD325A chip part (277) sets (data sub-fields with PWM control); no code for it in the tree (0x3900 block).
+        DataSubfield_CtrlPWM = 0x3927,
         // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
         FrameSmoothing = Video25Gray,
     }
@@ -2812,6 +2854,10 @@ namespace SyveTra.GigabitSystem.Common
         preventLow = 0x3701,
         // Name the HG2248 chip part (185) uses for its default priority.
         defaultData = Default,
+        // Name the LS9928 chip part (256) uses for its default priority.
+        DefaultPriorityMode = Default,
+        // The priority the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        AutoSet = 0x3921,
         // Names the LS9917 chip part (333) uses for no priority.
         NONE_PRI = None,
     }
@@ -3746,6 +3792,8 @@ namespace SyveTra.GigabitSystem.Common
         OpenMode = Open,
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         G8GRBLight = 0x3300,
+        // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
+        Disable22BitColor = 0x3915,
     }
 
     /// <summary>
@@ -4206,6 +4254,12 @@ namespace SyveTra.GigabitSystem.Common
         Slow5ns = Slow,
         // Name the HG2248 chip part (185) uses for the normal speed.
         Common = Normal,
+        // The fourth speed the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        DRIVER_CURRENT_SPEED_FOUR = 0x3913,
+        // Name the LS9928 chip part (256) uses for the normal speed.
+        NormalDriverCurrentSpeed = Normal,
+        // Name the CFD325A chip part (277) uses for the medium speed.
+        ModerateCurrent = Medium,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         DCSF_1 = 0x3A00,
     }
@@ -4389,6 +4443,10 @@ namespace SyveTra.GigabitSystem.Common
         EastandWest = 0x3704,
         // Name the HG2248 chip part (185) uses for the query-by-once mode.
         OneTime = QUERY_BY_ONCE,
+        // Name the ICND2168 chip part (222) uses for low-grey compensation off.
+        LOWGRAYQUERYMODE_OFF = None,
+        // The query mode the LS9928 chip part (256) sets (by text file); no code for it in the tree (0x3900 block).
+        QueryByTxt = 0x3919,
         // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
         AGray = GrayEnhance3,
         TwoGray = GrayEnhance7,
@@ -4535,6 +4593,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotation270 = R_270,
         // Name the HG2248 chip part (185) uses for 270 degrees.
         Rotate270 = R_270,
+        // Name the ICND2168 chip part (222) uses for 180 degrees.
+        ROTATEANGLE_180 = R_180,
         // Name the LS9917 chip part (333) uses.
         ROTATE_ANGLE_270 = R_270,
     }

@@ -643,6 +643,32 @@ namespace SyveTra.GigabitSystem.Common
         AUTOSTEP_INPUTHIGHORLOW = 0x3906,
         AUTOSTEP_CONFIRM = 0x3907,
         AUTOSTEP_LOADMODULE = 0x3908,
+        // Steps the ICND2168 chip part (222) walks through (cabinet, module, drive mode, data group, scan type, odd rows, irregular points; point distribution otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AUTOSETSTEP_MODULEPROP = Module,
+        AUTOSETSTEP_DRIVEMODE = STEP_SCREEN_DRIVER_TYPE,
+        AUTOSETSTEP_DATAGROUP = New_DataGroup,
+        AUTOSETSTEP_SCANTYPE = New_ScanType,
+        AUTOSETSTEP_POINTDISTRIBUTE = New_PointDistribute,
+        AUTOSETSTEP_CABINETPROP = 0x3909,
+        AUTOSETSTEP_IRREGULARPOINT = 0x390A,
+        AUTOSETSTEP_IRREGULARPOINTMODIFY = 0x390B,
+        // Steps the LS9928 chip part (256) walks through (smart setting, pixel format, scan type, module, cabinet size, receiving card, RGB; the drive type otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        DriverTypeStep = STEP_SCREEN_DRIVER_TYPE,
+        ModuleSettingStep = Module,
+        CabinetWidthHeightStep = AUTOSETSTEP_CABINETPROP,
+        RGBStep = New_RGBMapping,
+        SmartSettingStep = 0x3916,
+        LedPixFormatStep = 0x3917,
+        ReceiveCardStep = 0x3918,
+        // Steps the CFD325A chip part (277) walks through (home, point distribution, data group, irregular data group, RGB, scan type, launch): the new-chip steps; its unknown step has no code in the tree (0x3900 block).
+        AutoSetStepHome = None,
+        AutoSetStepPointDistribute = New_PointDistribute,
+        AutoSetStepDataGroupShow = New_DataGroup,
+        AutoSetStepIrregularDataGroupShow = New_IrregularDataGroup,
+        AutoSetStepRGBShow = New_RGBMapping,
+        AutoSetStepScanTypeShow = New_ScanType,
+        AutoSetStepLaunch = New_Complete,
+        AutoSetStepUnknown = 0x3920,
     }
 
     /// <summary>
