@@ -274,6 +274,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange_1x = 0x3240,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
+        // Name the TL3102UD chip part (323) uses for the low current range.
+        LOW_CURRENT = CurrentRange1,
     }
 
     [Serializable]
@@ -372,6 +374,8 @@ namespace SyveTra.GigabitSystem.Common
         RisingTime_1_u = T1_Us,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        SAMLL = 0x3A01,
     }
 
     [Serializable]
@@ -459,6 +463,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipOperatingModeInvalid = Unknown,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         OPER_9800_F1 = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        MBI5037RGBEx = 0x3A01,
     }
 
     [Serializable]
@@ -580,6 +586,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal = 0x2911,
         // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
         USER_CFIG_FILE = Local,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        Analysis = 0x3A00,
     }
 
     public enum CommonIrCabinetType
@@ -693,6 +701,8 @@ namespace SyveTra.GigabitSystem.Common
         FullColor_1_4_1_4 = 0x3240,
         // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
         C_LITTLE_ENDIAN_MODE = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        Common16Scan = 0x3A00,
     }
 
     [Serializable]
@@ -956,5 +966,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
         DataDirectionType_Vertical = Vertical,
         MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
+        // Name the TL3102UD chip part (323) uses for left to right.
+        Lefttoright = Horizontal,
     }
 }

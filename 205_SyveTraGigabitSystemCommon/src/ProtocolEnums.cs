@@ -631,6 +631,8 @@ namespace SyveTra.GigabitSystem.Common
         HighLowMode = 0x2910,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         FOURTEEN_FIVE = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        NonLinear = 0x3A01,
     }
 
     /// <summary>
@@ -1641,6 +1643,8 @@ namespace SyveTra.GigabitSystem.Common
         LEVEL_LOW = LowEnable,
         // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
         NORMALOE_POLARITY = HighEnable,
+        // Name the TL3102UD chip part (323) uses for the low-active OE.
+        Negative = LowEnable,
     }
 
     /// <summary>
@@ -2053,6 +2057,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
         ScrDrv23_75 = Serial,
         TRIODE_DRIVE = 0x3A00,
+        // Names the TL3102UD chip part (323) uses: the serial drive (shift count times the serial colours); its SM (ASCII) drive has no code in the tree (0x3A00 block).
+        PU_serial = Serial,
+        SM = 0x3A01,
     }
 
     /// <summary>
@@ -2706,6 +2713,8 @@ namespace SyveTra.GigabitSystem.Common
         Native = 0x3240,
         // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
         FrameSmoothing = Video25Gray,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GrayInsertPointBlank = 0x3A00,
     }
 
     /// <summary>
@@ -2795,6 +2804,8 @@ namespace SyveTra.GigabitSystem.Common
         RefreshRatePriority = 0x3240,
         // Names the LS9917 chip part (333) uses for no priority.
         NONE_PRI = None,
+        // Name the TL3102UD chip part (323) uses for brightness first.
+        High = BrightMaxPriority,
     }
 
     /// <summary>
@@ -4358,6 +4369,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoGray = GrayEnhance7,
         // Names the LS9917 chip part (333) uses for no low-gray query.
         NO_QUERY = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GRAY_ONE_AS_STANDARD = 0x3A00,
     }
 
     /// <summary>
@@ -4499,6 +4512,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotation270 = R_270,
         // Name the LS9917 chip part (333) uses.
         ROTATE_ANGLE_270 = R_270,
+        // Name the TL3102UD chip part (323) uses for no rotation.
+        NOT_ROTATE = R_360,
     }
 
     /// <summary>

@@ -1,6 +1,5 @@
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
-using SyveTra.GigabitSystem.DataClass.ExtendProperty;
 using System;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

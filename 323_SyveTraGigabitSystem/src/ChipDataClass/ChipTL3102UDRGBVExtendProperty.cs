@@ -2,7 +2,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Common.ChipCommon;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataClass.ExtendProperty;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
@@ -280,6 +279,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 (byte)VRedProperty.RegisterArray[6], (byte)(VRedProperty.RegisterArray[6] >> 8)
             };
             return data;
+        }
+
+        /// <summary>
+        /// No command of its own (as its siblings): the first group is written with the default channel.
+        /// </summary>
+        public ChipCommonData.RegisterCmdInfo GetFirstGroupCmdInfo()
+        {
+            return null;
         }
 
         #endregion

@@ -12,6 +12,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// UC_Capability_ChipTL3102UD 控件类
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipTL3102UD : UC_Capability_Base, ICapabilityUserControl
     {
         ClockAndPhaseValue _clkAndPhase;

@@ -6,6 +6,7 @@ using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_AutoSetStepHomeBase))]
     public class UC_TL3102UDAutoSetStepHome : UC_AutoSetStepHomeBase
     {
         /// <summary>

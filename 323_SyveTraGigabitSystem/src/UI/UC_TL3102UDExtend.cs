@@ -14,6 +14,7 @@ using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public class UC_TL3102UDExtend : UC_ChipExtendBase
     {
         private ChipTL3102UDRGBVExtendProperty _extendProperty = new ChipTL3102UDRGBVExtendProperty();
@@ -352,7 +353,7 @@ namespace SyveTra.GigabitSystem.UI
             // Invoke, so that the message boxes run on the control's thread.
             if (!InvokeRequired)
             {
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // Success is reported only for these two tags, but a failure with any tag
                     // shows the error box.
@@ -410,7 +411,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The callback writes isSuccess before it sets the event, so the value read
                     // after WaitOne is the one from this reply.
                     isSuccess = false;
-                    if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)
+                    if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

@@ -633,6 +633,15 @@ namespace SyveTra.GigabitSystem.Common
         SetEnd = New_Complete,
         SetStart = 0x3240,
         PointPerSpiBus = 0x3241,
+        // Names the TL3102UD chip part (323) uses: its decode step is the HX8864 one and its special-packages step the GALVITRA2200 one; reading the
+        // soft version and chip information, the serial format, the DCLK link mode and the DCLK high ratio have no code in the tree (0x3A00 block).
+        SetDecodeType = Decode,
+        SpecialPackagesEnterDistributePoint = SpecialPackgesEnterPier,
+        GetSoftVersion = 0x3A00,
+        ReadChipInformation = 0x3A01,
+        SetSerialFormat = 0x3A02,
+        RecordDclkLinkMode = 0x3A03,
+        SetDclkHighRatio = 0x3A04,
     }
 
     /// <summary>

@@ -92,5 +92,8 @@ namespace SyveTra.GigabitSystem.Common
         No = NotUseSmartSet,
         // The LS9917 wizard's (333) bin-file run mode; no code for it in the tree (0x3A00 block).
         BIN_FILE = 0x3A00,
+        // The TL3102UD wizard's (323) time-setting and read-only modes; no code for them in the tree (0x3A00 block).
+        TimeSetting = 0x3A01,
+        OnlyRead = 0x3A02,
     }
 }

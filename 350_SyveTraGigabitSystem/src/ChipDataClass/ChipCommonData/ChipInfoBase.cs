@@ -207,6 +207,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         /// <summary> 是否支持最小OE (read by the RT5977 wizard, 053); a chip that supports it says so </summary>
         public virtual bool SupportMinOe { get; set; }
 
+        /// <summary> 最小间隔时间: the field rate the TL3102UD wizard (323) recomputes the capacity with when a
+        /// field holds no more units than the shift; no value in the tree, 60 (placeholder) </summary>
+        public virtual float MinIntervalMsTime { get; set; } = 60f;
+
         #endregion
     }
 }
