@@ -1095,5 +1095,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CFD465A = new ChipType(0x3240);
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
+        // Name the MBI5762A chip part (366) uses for its chip.
+        public static readonly ChipType MBI5762A = Chip_MBI5762A;
     }
 }

@@ -276,6 +276,8 @@ namespace SyveTra.GigabitSystem.Common
         CURRENT_RANGE_40 = 0x3A00,
         // Name the TL3102UD chip part (323) uses for the low current range.
         LOW_CURRENT = CurrentRange1,
+        // Name the MBI5762A chip part (366) uses for the first range.
+        CurrentRange = CurrentRange1,
     }
 
     [Serializable]
@@ -376,6 +378,8 @@ namespace SyveTra.GigabitSystem.Common
         RISING_TIME_20 = 0x3A00,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         SAMLL = 0x3A01,
+        // Name the MBI5762A chip part (366) uses for the first rising time.
+        CurrentRisingTime = CurrentRising1,
     }
 
     [Serializable]
@@ -465,6 +469,8 @@ namespace SyveTra.GigabitSystem.Common
         OPER_9800_F1 = 0x3A00,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         MBI5037RGBEx = 0x3A01,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SimplexMode = 0x3A02,
     }
 
     [Serializable]
@@ -588,6 +594,8 @@ namespace SyveTra.GigabitSystem.Common
         USER_CFIG_FILE = Local,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         Analysis = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        TableRandomSmooth = 0x3A01,
     }
 
     public enum CommonIrCabinetType
@@ -703,6 +711,8 @@ namespace SyveTra.GigabitSystem.Common
         C_LITTLE_ENDIAN_MODE = None,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         Common16Scan = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for common irregular cabinets switched off.
+        Disable = None,
     }
 
     [Serializable]
@@ -968,5 +978,7 @@ namespace SyveTra.GigabitSystem.Common
         MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
         // Name the TL3102UD chip part (323) uses for left to right.
         Lefttoright = Horizontal,
+        // Name the MBI5762A chip part (366) uses for the normal (left to right) order.
+        NormalOrder = Horizontal,
     }
 }

@@ -1552,6 +1552,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses for 1/64 and 1/21 scan.
         scan_1_64 = Scan_64,
         scan_1_21 = Scan_21,
+        // Name the MBI5762A chip part (366) uses.
+        ScanType32 = Scan_32,
     };
 
     /// <summary>
@@ -2060,6 +2062,11 @@ namespace SyveTra.GigabitSystem.Common
         // Names the TL3102UD chip part (323) uses: the serial drive (shift count times the serial colours); its SM (ASCII) drive has no code in the tree (0x3A00 block).
         PU_serial = Serial,
         SM = 0x3A01,
+        // Names the MBI5762A chip part (366) uses: the serial wiring with its own and with synchronous data (the serial colours share the driver channels) and the
+        // chipless drive (shift count times the serial colours) are the serial drive; the two wirings stay apart (0x3A00 block).
+        SerialWiringNormal = Serial,
+        SerialWiringSyncData = 0x3A02,
+        Chipless = Serial,
     }
 
     /// <summary>
@@ -2715,6 +2722,8 @@ namespace SyveTra.GigabitSystem.Common
         FrameSmoothing = Video25Gray,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         GrayInsertPointBlank = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for the PWM gray.
+        PWMGrey = PWMStyle,
     }
 
     /// <summary>
@@ -4050,6 +4059,8 @@ namespace SyveTra.GigabitSystem.Common
         DP3369Gamma = 0x2500,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         TrueLight_14 = 0x2E10,
+        // Name the MBI5762A chip part (366) uses for gamma adjusted in the driver IC.
+        GAMMA_HARDWARE = IC,
     }
 
     /// <summary>
@@ -4187,6 +4198,8 @@ namespace SyveTra.GigabitSystem.Common
         Slow5ns = Slow,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         DCSF_1 = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SpeedType1 = 0x3A01,
     }
 
     /// <summary>
@@ -4514,6 +4527,8 @@ namespace SyveTra.GigabitSystem.Common
         ROTATE_ANGLE_270 = R_270,
         // Name the TL3102UD chip part (323) uses for no rotation.
         NOT_ROTATE = R_360,
+        // Name the MBI5762A chip part (366) uses.
+        RotateAngle270 = R_270,
     }
 
     /// <summary>

@@ -1164,7 +1164,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 new RegisterCmdInfo()
                 {
-                    Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 },
+                    Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 },
                     RegisterData = this.GetSpecialGroupBytes(),
                     RegisterType = RegisterGroupType.GroupGai
                 }

@@ -9,6 +9,7 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipMBI5762A : UC_Capability_Base, ICapabilityUserControl
     {
         #region 属性

@@ -10,6 +10,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// MBI5762A芯片扩展界面类
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UI.NewChip.UC_ChipExtendBase))]
     public partial class UC_MBI5762AExtend : UI.NewChip.UC_ChipExtendBase
     {
         #region Fields
@@ -399,7 +400,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //电流增益
             int tempR = 0, tempG = 0, tempB = 0;
             // The gain control hands back the three channel gains through ref parameters.
-            this.uC_ChipCurrentGain1.GetCurrentGain(ref tempR, ref tempG, ref tempB);
+            this.uC_ChipCurrentGain1.GetCurrentGain(out tempR, out tempG, out tempB);
             this._extendProperty.RedGain = tempR;
             this._extendProperty.GreenGain = tempG;
             this._extendProperty.BlueGain = tempB;
@@ -694,7 +695,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             UInt16 dataAddrLow = (UInt16)dataAddr;
             // data must not be null, because its length is sent as the byte count. Every write
             // made here reports to CompleteRequestSendExtendData.
-            Message.Common.PackageRequestWriteData req = new Message.Common.PackageRequestWriteData(this.SelectedPortName, 
+            Nova.Message.Common.PackageRequestWriteData req = new Nova.Message.Common.PackageRequestWriteData(this.SelectedPortName, 
                 0xFE,
                 0xFF,
                 0x01,
@@ -714,7 +715,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <param name="sender">请求发送者</param>
         /// <param name="e">事件参数</param>
         protected override void CompleteRequestDealing(object sender,
-            Message.Common.CompletePackageRequestEventArgs e)
+            Nova.Message.Common.CompletePackageRequestEventArgs e)
         {
             // Completion may arrive on another thread. Invoke re-enters this method on the UI
             // thread, and because it is synchronous it holds the caller until the message box
@@ -725,8 +726,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Success needs all three checks. If any one fails, the same generic warning is
                 // shown whatever the tag.
                 if (e.Request.AckCode == 0 &&
-                 e.Request.CommResult == IO.Port.CommResults.Success &&
-                 e.Request.PackResult == Message.Common.PackageResults.Success)
+                 e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
+                 e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {
@@ -766,7 +767,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else
             {
-                Message.Common.CompletePackageRequestEventHandler dealer = this.CompleteRequestDealing;
+                Nova.Message.Common.CompletePackageRequestEventHandler dealer = this.CompleteRequestDealing;
                 this.Invoke(dealer,
                     new object[] { sender, e });
             }
@@ -777,14 +778,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         /// <param name="sender">--</param>
         /// <param name="e">--</param>
-        private void CompleteRequestSendExtendData(object sender, Message.Common.CompletePackageRequestEventArgs e)
+        private void CompleteRequestSendExtendData(object sender, Nova.Message.Common.CompletePackageRequestEventArgs e)
         {
             if (this.InvokeRequired == false)
             {
                 string msgText = string.Empty;
                 if (e.Request.AckCode == 0 &&
-                 e.Request.CommResult == IO.Port.CommResults.Success &&
-                 e.Request.PackResult == Message.Common.PackageResults.Success)
+                 e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
+                 e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     // The success text depends on the tag. Tags that languageDeal does not match,
                     // including an empty one, show nothing.
@@ -801,7 +802,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             else
             {
-                Message.Common.CompletePackageRequestEventHandler dealer = this.CompleteRequestSendExtendData;
+                Nova.Message.Common.CompletePackageRequestEventHandler dealer = this.CompleteRequestSendExtendData;
                 this.Invoke(dealer,
                     new object[] { sender, e });
             }   

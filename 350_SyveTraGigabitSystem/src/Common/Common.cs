@@ -642,6 +642,13 @@ namespace SyveTra.GigabitSystem.Common
         SetSerialFormat = 0x3A02,
         RecordDclkLinkMode = 0x3A03,
         SetDclkHighRatio = 0x3A04,
+        // Names the MBI5762A chip part (366) uses: its start (default parameters), scan-type, point-distribution and end steps are the steps above; the data-output,
+        // latency/light-time, repeat-entry and chip-packet steps have no code in the tree (0x3A00 block).
+        ScanBoardDefaultParam = ScanBoardDefaultContent,
+        DataOutput = 0x3A0A,
+        LatencyDelayLightTimeRatio = 0x3A0B,
+        EnterRepeat = 0x3A0C,
+        ChipPacketSend = 0x3A0D,
     }
 
     /// <summary>
@@ -949,6 +956,8 @@ namespace SyveTra.GigabitSystem.Common
         HardWareDetect = 0x3200,
         // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
         RgbAndVR = DetectVRGB,
+        // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
+        Gain = 0x3A00,
     }
 
     /// <summary>

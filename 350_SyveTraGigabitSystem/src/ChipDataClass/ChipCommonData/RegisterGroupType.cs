@@ -187,5 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecailRegisortGroup = SpecialGroup,
         // Name the CFD465A chip part (317) uses for its first register group.
         FIRST = FirstGroup,
+        // Name the MBI5762A chip part (366) uses for its gain block (the special group at 0x1B00/0).
+        GroupGai = SpecialGroup,
     }
 }

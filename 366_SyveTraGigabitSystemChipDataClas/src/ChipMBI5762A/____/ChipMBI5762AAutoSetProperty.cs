@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.MBI5762AEvade;
 using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
@@ -11,6 +10,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
     public class ChipMBI5762AAutoSetProperty : ChipAutoSetFactoryBase
     {
         private ChipMBI5762APerformanceParamCalc _calculator { get; set; } = new ChipMBI5762APerformanceParamCalc();
+        // The field rate the capacity is recomputed at when the shift is short; no value in the tree: 60 Hz, as the MBI5756 wizard (103) (placeholder).
+        private const float CardFastestField = 60f;
         #region 构造函数
 
         /// <summary>
@@ -531,7 +532,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
         /// </summary>
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            bool smartSetMode = param.SmartSetMode;
+            bool smartSetMode = param.SmartSetMode == SmartSetMode.SmartMode;
 
             byte addrExtend = param.AddrExtend;
 
@@ -547,8 +548,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
             // carries a single zero byte and the second carries 0x01.
             scanParamList = new List<ScanParamRegisterSendCmd>();
 
-            RegisterAddress addrObj1 = new RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x0104 };
-            RegisterAddress addrObj2 = new RegisterAddress() { HightAddress = 0x0100, LowAddress = 0x0090 };
+            ChipCommonData.RegisterAddress addrObj1 = new ChipCommonData.RegisterAddress() { HightAddress = 0x0200, LowAddress = 0x0104 };
+            ChipCommonData.RegisterAddress addrObj2 = new ChipCommonData.RegisterAddress() { HightAddress = 0x0100, LowAddress = 0x0090 };
             scanParamList.Add(new ScanParamRegisterSendCmd()
             {
                 Address = addrObj1,
