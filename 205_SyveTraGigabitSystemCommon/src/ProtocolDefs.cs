@@ -980,5 +980,8 @@ namespace SyveTra.GigabitSystem.Common
         Lefttoright = Horizontal,
         // Name the MBI5762A chip part (366) uses for the normal (left to right) order.
         NormalOrder = Horizontal,
+        // Names the ICND1065S chip part (368) uses: data by column (modules counted over the width) and left to right.
+        ByCol = Horizontal,
+        Left2Right = Horizontal,
     }
 }

@@ -836,6 +836,8 @@ namespace SyveTra.GigabitSystem.Common
         None = FirstScaleDevice,
         // Name the CFD465A extend page (317) sends its register groups to the receiving cards under.
         Extend = Scanner,
+        // Name the ICND1065S extend page (368) broadcasts its register blocks to the receiving cards under.
+        Gigabit = Scanner,
     }
 
     /// <summary>
@@ -1554,6 +1556,8 @@ namespace SyveTra.GigabitSystem.Common
         scan_1_21 = Scan_21,
         // Name the MBI5762A chip part (366) uses.
         ScanType32 = Scan_32,
+        // Name the ICND1065S chip part (368) uses for the first code (1).
+        ScanTypeOne = Scan_1,
     };
 
     /// <summary>
@@ -2067,6 +2071,8 @@ namespace SyveTra.GigabitSystem.Common
         SerialWiringNormal = Serial,
         SerialWiringSyncData = 0x3A02,
         Chipless = Serial,
+        // Name the ICND1065S chip part (368) uses for serial output (shift count times the serial colours).
+        SerialOUTPUT = Serial,
     }
 
     /// <summary>
@@ -3746,6 +3752,8 @@ namespace SyveTra.GigabitSystem.Common
         OpenMode = Open,
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         G8GRBLight = 0x3300,
+        // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
+        EnableBlueOnly = 0x3A00,
     }
 
     /// <summary>
@@ -4061,6 +4069,8 @@ namespace SyveTra.GigabitSystem.Common
         TrueLight_14 = 0x2E10,
         // Name the MBI5762A chip part (366) uses for gamma adjusted in the driver IC.
         GAMMA_HARDWARE = IC,
+        // The ICND1065S chip's (368) linear gamma adjustment; no code for it in the tree (0x3A00 block).
+        LinearGammaAdjust = 0x3A00,
     }
 
     /// <summary>

@@ -24,5 +24,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         Gamma255 = 0x2F00,
         // The RT5965 page's (334) starting type: the unset state.
         Default = D,
+        // Names the ICND1065S page (368) uses for its four preset tables (A to D) and the hand-set table.
+        AType_HighBrightness = DEFAULT,
+        BType_MiddleBrightness = LINE,
+        CType_Normal = CUSTOM,
+        DType_LowBrightness = GRAY,
+        Custom = D,
     }
 }

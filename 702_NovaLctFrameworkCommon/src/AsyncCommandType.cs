@@ -33,5 +33,7 @@ namespace Nova.Lct.Framework.Common
         Async = WithWaitForm,
         // Name the CFD465A extend page (317) uses: a group of functions run one after another, behind the wait form.
         Group = WithWaitForm,
+        // Name the ICND1065S extend page (368) uses for its register send, behind the wait form.
+        SendCommand = WithWaitForm,
     }
 }

@@ -726,6 +726,8 @@ namespace SyveTra.GigabitSystem.Common
         EnotConfigGray = 0x2801,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         DataAlwaysEffective = 0x2E10,
+        // The ICND1065S chip's (368) OE-and-gray-bit effective level; no code for it in the tree (0x3A00 block).
+        OE_EffectiveAndGrayBit = 0x3A00,
     }
 
     /// <summary>

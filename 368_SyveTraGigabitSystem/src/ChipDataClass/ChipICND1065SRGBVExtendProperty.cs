@@ -499,7 +499,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             UInt32 addr = 0x1B000000;
             List<RegisterCmdInfo> specialCmds = new List<RegisterCmdInfo>();
             RegisterCmdInfo specialCmd = new RegisterCmdInfo();
-            specialCmd.Address = new RegisterAddress() { HightAddress = (ushort)(addr >> 16), LowAddress = (ushort)addr };
+            specialCmd.Address = new ChipCommonData.RegisterAddress() { HightAddress = (ushort)(addr >> 16), LowAddress = (ushort)addr };
             specialCmd.RegisterData = this.GetSpecialGroupBytes();
             specialCmd.RegisterType = RegisterGroupType.SerialSpecialData;
             specialCmds.Add(specialCmd);
@@ -512,7 +512,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             UInt32 addr = 0x1B000000;
             ScanParamRegisterReadCmd readCmd = new ScanParamRegisterReadCmd();
             readCmd.ReadParamDataLength = this.SpecialDataLen;
-            readCmd.Address = new RegisterAddress() { HightAddress = (ushort)(addr >> 16), LowAddress = (ushort)addr };
+            readCmd.Address = new ChipCommonData.RegisterAddress() { HightAddress = (ushort)(addr >> 16), LowAddress = (ushort)addr };
             readCmds.Add(readCmd);
 
             // The read command list is built but the method returns null.

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using IcnLedConfig;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

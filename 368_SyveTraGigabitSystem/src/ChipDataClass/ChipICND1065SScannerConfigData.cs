@@ -5,7 +5,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using IcnLedConfig;
 using System.Runtime.InteropServices;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

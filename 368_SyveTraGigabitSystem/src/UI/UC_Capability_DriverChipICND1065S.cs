@@ -11,6 +11,7 @@ using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_DriverChipICND1065S : UC_Capability_Base, ICapabilityUserControl
     {
         protected int _gclkNumPerScan;
@@ -56,7 +57,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
         public ClockAndPhaseValue ClkAndPhase
         {
             set { _clkAndPhase = value; }
@@ -196,7 +197,7 @@ namespace SyveTra.GigabitSystem.UI
                 _scanBdProperty.GclkNumPerScan = (ushort)grayScale;
                 _scanBdCapability._gclkNumPerScan = (ushort)grayScale; 
                 _gclkNumPerScan = _scanBdCapability._gclkNumPerScan;
-                _scanBdProperty.GrayDepth = (ushort)(commonCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, 0));
+                _scanBdProperty.GrayDepth = (byte)(commonCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, 0));
                 textBox_GrayDepth.Text = _scanBdProperty.GrayDepth.ToString();
 
                 if (_scanBdProperty.ChipPropey is ChipICND1065SRGBVExtendProperty)

@@ -24,6 +24,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// ICND1065S芯片高级参数
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_ICND1065SExtend : UC_ChipExtendBase
     {
         #region 字段

@@ -189,5 +189,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         FIRST = FirstGroup,
         // Name the MBI5762A chip part (366) uses for its gain block (the special group at 0x1B00/0).
         GroupGai = SpecialGroup,
+        // Name the ICND1065S chip part (368) uses for its serial register block (the special group at 0x1B000000).
+        SerialSpecialData = SpecialGroup,
     }
 }
