@@ -1114,5 +1114,7 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
+        // Name the MBI5762A chip part (366) uses for its chip.
+        public static readonly ChipType MBI5762A = Chip_MBI5762A;
     }
 }

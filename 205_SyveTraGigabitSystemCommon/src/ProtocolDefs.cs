@@ -284,6 +284,10 @@ namespace SyveTra.GigabitSystem.Common
         MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
+        // Name the TL3102UD chip part (323) uses for the low current range.
+        LOW_CURRENT = CurrentRange1,
+        // Name the MBI5762A chip part (366) uses for the first range.
+        CurrentRange = CurrentRange1,
     }
 
     [Serializable]
@@ -390,6 +394,10 @@ namespace SyveTra.GigabitSystem.Common
         OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        SAMLL = 0x3A01,
+        // Name the MBI5762A chip part (366) uses for the first rising time.
+        CurrentRisingTime = CurrentRising1,
     }
 
     [Serializable]
@@ -485,6 +493,10 @@ namespace SyveTra.GigabitSystem.Common
         Normal_Mode = Normal,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         OPER_9800_F1 = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        MBI5037RGBEx = 0x3A01,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SimplexMode = 0x3A02,
     }
 
     [Serializable]
@@ -614,6 +626,10 @@ namespace SyveTra.GigabitSystem.Common
         External = 0x3703,
         // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
         USER_CFIG_FILE = Local,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        Analysis = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        TableRandomSmooth = 0x3A01,
     }
 
     public enum CommonIrCabinetType
@@ -733,6 +749,10 @@ namespace SyveTra.GigabitSystem.Common
         Normal_Cabinet = None,
         // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
         C_LITTLE_ENDIAN_MODE = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        Common16Scan = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for common irregular cabinets switched off.
+        Disable = None,
     }
 
     [Serializable]
@@ -1006,5 +1026,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
         DataDirectionType_Vertical = Vertical,
         MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
+        // Name the TL3102UD chip part (323) uses for left to right.
+        Lefttoright = Horizontal,
+        // Name the MBI5762A chip part (366) uses for the normal (left to right) order.
+        NormalOrder = Horizontal,
+        // Names the ICND1065S chip part (368) uses: data by column (modules counted over the width) and left to right.
+        ByCol = Horizontal,
+        Left2Right = Horizontal,
     }
 }

@@ -652,6 +652,8 @@ namespace SyveTra.GigabitSystem.Common
         NORMAL_MODE = Normallight,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         FOURTEEN_FIVE = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        NonLinear = 0x3A01,
     }
 
     /// <summary>
@@ -855,6 +857,8 @@ namespace SyveTra.GigabitSystem.Common
         None = FirstScaleDevice,
         // Name the CFD465A extend page (317) sends its register groups to the receiving cards under.
         Extend = Scanner,
+        // Name the ICND1065S extend page (368) broadcasts its register blocks to the receiving cards under.
+        Gigabit = Scanner,
     }
 
     /// <summary>
@@ -1583,6 +1587,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD325A chip part (277) uses for static scan.
         SCAN_1 = Scan_static,
         StaticScan = Scan_static,
+        // Name the MBI5762A chip part (366) uses.
+        ScanType32 = Scan_32,
+        // Name the ICND1065S chip part (368) uses for the first code (1).
+        ScanTypeOne = Scan_1,
     };
 
     /// <summary>
@@ -1680,6 +1688,8 @@ namespace SyveTra.GigabitSystem.Common
         OE_POLARITY_NEGATIVE = LowEnable,
         // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
         NORMALOE_POLARITY = HighEnable,
+        // Name the TL3102UD chip part (323) uses for the low-active OE.
+        Negative = LowEnable,
     }
 
     /// <summary>
@@ -2104,6 +2114,16 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
         ScrDrv23_75 = Serial,
         TRIODE_DRIVE = 0x3A00,
+        // Names the TL3102UD chip part (323) uses: the serial drive (shift count times the serial colours); its SM (ASCII) drive has no code in the tree (0x3A00 block).
+        PU_serial = Serial,
+        SM = 0x3A01,
+        // Names the MBI5762A chip part (366) uses: the serial wiring with its own and with synchronous data (the serial colours share the driver channels) and the
+        // chipless drive (shift count times the serial colours) are the serial drive; the two wirings stay apart (0x3A00 block).
+        SerialWiringNormal = Serial,
+        SerialWiringSyncData = 0x3A02,
+        Chipless = Serial,
+        // Name the ICND1065S chip part (368) uses for serial output (shift count times the serial colours).
+        SerialOUTPUT = Serial,
     }
 
     /// <summary>
@@ -2763,6 +2783,10 @@ namespace SyveTra.GigabitSystem.Common
         DataSubfield_CtrlPWM = 0x3927,
         // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
         FrameSmoothing = Video25Gray,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GrayInsertPointBlank = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for the PWM gray.
+        PWMGrey = PWMStyle,
     }
 
     /// <summary>
@@ -2860,6 +2884,8 @@ namespace SyveTra.GigabitSystem.Common
         AutoSet = 0x3921,
         // Names the LS9917 chip part (333) uses for no priority.
         NONE_PRI = None,
+        // Name the TL3102UD chip part (323) uses for brightness first.
+        High = BrightMaxPriority,
     }
 
     /// <summary>
@@ -3794,6 +3820,8 @@ namespace SyveTra.GigabitSystem.Common
         G8GRBLight = 0x3300,
         // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
         Disable22BitColor = 0x3915,
+        // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
+        EnableBlueOnly = 0x3A00,
     }
 
     /// <summary>
@@ -4117,6 +4145,10 @@ namespace SyveTra.GigabitSystem.Common
         DP3369Gamma = 0x2500,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         TrueLight_14 = 0x2E10,
+        // Name the MBI5762A chip part (366) uses for gamma adjusted in the driver IC.
+        GAMMA_HARDWARE = IC,
+        // The ICND1065S chip's (368) linear gamma adjustment; no code for it in the tree (0x3A00 block).
+        LinearGammaAdjust = 0x3A00,
     }
 
     /// <summary>
@@ -4262,6 +4294,8 @@ namespace SyveTra.GigabitSystem.Common
         ModerateCurrent = Medium,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         DCSF_1 = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SpeedType1 = 0x3A01,
     }
 
     /// <summary>
@@ -4452,6 +4486,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoGray = GrayEnhance7,
         // Names the LS9917 chip part (333) uses for no low-gray query.
         NO_QUERY = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GRAY_ONE_AS_STANDARD = 0x3A00,
     }
 
     /// <summary>
@@ -4597,6 +4633,10 @@ namespace SyveTra.GigabitSystem.Common
         ROTATEANGLE_180 = R_180,
         // Name the LS9917 chip part (333) uses.
         ROTATE_ANGLE_270 = R_270,
+        // Name the TL3102UD chip part (323) uses for no rotation.
+        NOT_ROTATE = R_360,
+        // Name the MBI5762A chip part (366) uses.
+        RotateAngle270 = R_270,
     }
 
     /// <summary>

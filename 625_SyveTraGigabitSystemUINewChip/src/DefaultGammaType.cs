@@ -31,5 +31,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         Lowgray = CUSTOM,
         SuperLowGray = GRAY,
         CustomDefinition = D,
+        // Names the ICND1065S page (368) uses for its four preset tables (A to D) and the hand-set table.
+        AType_HighBrightness = DEFAULT,
+        BType_MiddleBrightness = LINE,
+        CType_Normal = CUSTOM,
+        DType_LowBrightness = GRAY,
+        Custom = D,
     }
 }

@@ -669,6 +669,22 @@ namespace SyveTra.GigabitSystem.Common
         AutoSetStepScanTypeShow = New_ScanType,
         AutoSetStepLaunch = New_Complete,
         AutoSetStepUnknown = 0x3920,
+        // Names the TL3102UD chip part (323) uses: its decode step is the HX8864 one and its special-packages step the GALVITRA2200 one; reading the
+        // soft version and chip information, the serial format, the DCLK link mode and the DCLK high ratio have no code in the tree (0x3A00 block).
+        SetDecodeType = Decode,
+        SpecialPackagesEnterDistributePoint = SpecialPackgesEnterPier,
+        GetSoftVersion = 0x3A00,
+        ReadChipInformation = 0x3A01,
+        SetSerialFormat = 0x3A02,
+        RecordDclkLinkMode = 0x3A03,
+        SetDclkHighRatio = 0x3A04,
+        // Names the MBI5762A chip part (366) uses: its start (default parameters), scan-type, point-distribution and end steps are the steps above; the data-output,
+        // latency/light-time, repeat-entry and chip-packet steps have no code in the tree (0x3A00 block).
+        ScanBoardDefaultParam = ScanBoardDefaultContent,
+        DataOutput = 0x3A0A,
+        LatencyDelayLightTimeRatio = 0x3A0B,
+        EnterRepeat = 0x3A0C,
+        ChipPacketSend = 0x3A0D,
     }
 
     /// <summary>
@@ -748,6 +764,8 @@ namespace SyveTra.GigabitSystem.Common
         DataAlwaysEffective = 0x2E10,
         // The NT270xx chips' data polarity (152, 369: valid at high and low); no code in the tree (0x3700 block).
         HighLowVaild = 0x3706,
+        // The ICND1065S chip's (368) OE-and-gray-bit effective level; no code for it in the tree (0x3A00 block).
+        OE_EffectiveAndGrayBit = 0x3A00,
     }
 
     /// <summary>
@@ -978,6 +996,8 @@ namespace SyveTra.GigabitSystem.Common
         HardWareDetect = 0x3200,
         // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
         RgbAndVR = DetectVRGB,
+        // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
+        Gain = 0x3A00,
     }
 
     /// <summary>
