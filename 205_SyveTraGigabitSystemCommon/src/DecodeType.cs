@@ -1101,8 +1101,7 @@ namespace SyveTra.GigabitSystem.Common
         Decode2116MUX3_16 = 0x371A,
         Decode2116MUX5_16 = 0x371B,
         DecodeFM6364 = 0x371C,
-        // Names the LS9928 chip part (256) tests for: the MBI5124 decode; the MBI5124G, MBI5157 and ImlightM17 decodes have no code in the tree (0x3900 block).
-        TypeMBI5124 = MBI5124,
+        // Names the LS9928 chip part (256) tests for: the MBI5124G, MBI5157 and ImlightM17 decodes have no code in the tree (0x3900 block).
         TypeMBI5124G = 0x391D,
         TypeMBI5157 = 0x391E,
         ImlightM17 = 0x391F,

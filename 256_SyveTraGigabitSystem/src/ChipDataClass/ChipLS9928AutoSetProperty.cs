@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 译码编码
             ulong abcdCode = 0xFEDCBA9876543210;
             // MBI5124 uses its own repeating ABCD code in place of the sequential one.
-            if (scanBdProp.StandardLedModuleProp.DecType == Common.DecodeType.TypeMBI5124)
+            if (scanBdProp.StandardLedModuleProp.DecType == Common.DecodeType.MBI5124)
             {
             	abcdCode = 0x7BDE7BDE7BDE7BDE;
             }
