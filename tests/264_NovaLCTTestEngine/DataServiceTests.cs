@@ -6,6 +6,8 @@ using Xunit;
 
 namespace Tests.LCTTestEngine
 {
+    // The cache proxy turns the system log off for the process: these run one at a time.
+    [Collection("WinForms")]
     public class DataServiceTests
     {
         private static string LogText(DateTime day)
@@ -23,6 +25,7 @@ namespace Tests.LCTTestEngine
         {
             string failed = "264-failed-" + Guid.NewGuid().ToString("N");
             string other = "264-other-" + Guid.NewGuid().ToString("N");
+            SyveTra.GigabitSystem.Log.SystemLogCtrl.LogEnable = true;
             var service = new DataService();
             DateTime before = DateTime.Now;
             service.CompleteHitScreenStep(new TestScreenResult { ErrorCode = 1, Description = failed });

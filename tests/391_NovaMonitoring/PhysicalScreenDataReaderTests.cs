@@ -11,6 +11,8 @@ using Xunit;
 
 namespace Tests.MarsDataAcquisition
 {
+    // The cache proxy turns the system log off for the process: these run one at a time.
+    [Collection("WinForms")]
     public class PhysicalScreenDataReaderTests
     {
         private static ScanBoardRegionInfo Board(byte sender, ushort x, ushort width)

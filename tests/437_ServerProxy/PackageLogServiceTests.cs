@@ -9,6 +9,8 @@ using Xunit;
 
 namespace Tests.ServerProxyPart
 {
+    // The cache proxy turns the system log off for the process: these run one at a time.
+    [Collection("WinForms")]
     public class PackageLogServiceTests
     {
         private class ListLog : ILogService
