@@ -368,6 +368,20 @@ namespace SyveTra.GigabitSystem.Common
         // 0x3240 block).
         ByRow = 0x3240,
         ByRowByRow = 0x3241,
+        // Name the HG2248 chip part (185) uses for left-to-right cascading.
+        LeftToRright = LeftRight,
+        // Names the ICND2168 chip part (222) uses for horizontal and vertical cascading.
+        CASCADETYPE_HORIZONTAL = LeftRight,
+        CASCADETYPE_VERTICAL = UpDown,
+        // Names the LS9928 chip part (256) uses for vertical cascading and its reverse.
+        VerticalLeft = UpDown,
+        VeticalLeftReverse = DownUp,
+        // Names the CFD325A chip part (277) uses for horizontal cascading either way.
+        LEFT_TO_RIGHT = LeftRight,
+        RIGHT_TO_LEFT = RightLeft,
+        // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
+        DOWNWARD_TYPE = UpDown,
+        UPWARD_TYPE = DownUp,
     }
 
     /// <summary>
@@ -634,6 +648,20 @@ namespace SyveTra.GigabitSystem.Common
         InsideScanTime = 0x2E10,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         HighLowMode = 0x2910,
+        // The LS9001 plug-in's (089) gray mode; no code for it in the tree (0x3700 block).
+        Other = 0x3702,
+        // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
+        Fix1CycleWith9Level = 0x3900,
+        // The grey mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        GRAYMODE_PREPROCESS_LUT = 0x390F,
+        // Name the LS9928 chip part (256) uses for the PWM grey mode.
+        PwmMode = GrayMode_PWM,
+        // Name the CFD325A chip part (277) uses for the normal grey mode.
+        NORMAL_MODE = Normallight,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        FOURTEEN_FIVE = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        NonLinear = 0x3A01,
     }
 
     /// <summary>
@@ -837,6 +865,8 @@ namespace SyveTra.GigabitSystem.Common
         None = FirstScaleDevice,
         // Name the CFD465A extend page (317) sends its register groups to the receiving cards under.
         Extend = Scanner,
+        // Name the ICND1065S extend page (368) broadcasts its register blocks to the receiving cards under.
+        Gigabit = Scanner,
     }
 
     /// <summary>
@@ -1553,6 +1583,22 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses for 1/64 and 1/21 scan.
         scan_1_64 = Scan_64,
         scan_1_21 = Scan_21,
+        // Names the FM6353 chip part (303) uses for the first and last scan counts it takes (static and 1/32).
+        ST_1_1 = Scan_static,
+        ST_1_32 = Scan_32,
+        // Names the ICND2168 chip part (222) uses for static and 1/16 scan; its fallback scan has no code in the tree (0x3900 block).
+        SCANTYPE_ONE = Scan_static,
+        SCANTYPE_SIXTEEN = Scan_16,
+        TwoTwentyFour = 0x390D,
+        // Name the LS9928 chip part (256) uses for 1/21 scan.
+        Scan21 = Scan_21,
+        // Names the CFD325A chip part (277) uses for static scan.
+        SCAN_1 = Scan_static,
+        StaticScan = Scan_static,
+        // Name the MBI5762A chip part (366) uses.
+        ScanType32 = Scan_32,
+        // Name the ICND1065S chip part (368) uses for the first code (1).
+        ScanTypeOne = Scan_1,
     };
 
     /// <summary>
@@ -1642,6 +1688,16 @@ namespace SyveTra.GigabitSystem.Common
         OE_negative = LowEnable,
         // Name the CFD465A chip part (317) uses for the low-active OE.
         LEVEL_LOW = LowEnable,
+        // Name the HG2248 chip part (185) uses for low-active OE.
+        OE_LOW = LowEnable,
+        // Name the LS9928 chip part (256) uses for high-active (positive) OE.
+        NormalPositivePhasePolarity = HighEnable,
+        // Name the CFD325A chip part (277) uses for low-active OE.
+        OE_POLARITY_NEGATIVE = LowEnable,
+        // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
+        NORMALOE_POLARITY = HighEnable,
+        // Name the TL3102UD chip part (323) uses for the low-active OE.
+        Negative = LowEnable,
     }
 
     /// <summary>
@@ -2049,6 +2105,33 @@ namespace SyveTra.GigabitSystem.Common
         // (numbered apart, 0x3240 block).
         SCREEN_SCAN = 0x3240,
         SCREEN_MULTI_SERIAL = 0x3241,
+        // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
+        IndependentSerial = Serial,
+        // Names the ICND2168 chip part (222) uses: the serial supply scan (shifts times the serial colours); the current-cabinet drive has no code in the tree (0x3900 block).
+        Scan164SerialSupplyMode = Serial,
+        CURRENT_CABINET_ENABLE_DATA = 0x390E,
+        // Drives the LS9928 chip part (256) tests for (transform IC, single Ethernet port); no code for them in the tree (0x3900 block).
+        TransformIC = 0x391A,
+        SingEthernetPort = 0x391B,
+        // Names the CFD325A chip part (277) uses: its 50-pin serial drive (shifts times the serial colours); the coupled and X-share drives have no code in the tree (0x3900 block).
+        _50pin_SERIAL_125 = Serial,
+        Coupled = 0x3922,
+        XShare = 0x3923,
+        // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
+        SerialModule = Serial,
+        // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
+        ScrDrv23_75 = Serial,
+        TRIODE_DRIVE = 0x3A00,
+        // Names the TL3102UD chip part (323) uses: the serial drive (shift count times the serial colours); its SM (ASCII) drive has no code in the tree (0x3A00 block).
+        PU_serial = Serial,
+        SM = 0x3A01,
+        // Names the MBI5762A chip part (366) uses: the serial wiring with its own and with synchronous data (the serial colours share the driver channels) and the
+        // chipless drive (shift count times the serial colours) are the serial drive; the two wirings stay apart (0x3A00 block).
+        SerialWiringNormal = Serial,
+        SerialWiringSyncData = 0x3A02,
+        Chipless = Serial,
+        // Name the ICND1065S chip part (368) uses for serial output (shift count times the serial colours).
+        SerialOUTPUT = Serial,
     }
 
     /// <summary>
@@ -2700,6 +2783,18 @@ namespace SyveTra.GigabitSystem.Common
         GrayTimeLimit = 0x2E10,
         // Name the CFD465A chip part (317) uses for its auto-set gray realize; no code for it in the tree (numbered apart, 0x3240 block).
         Native = 0x3240,
+        // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        GrayRealize = 0x3903,
+        // The grey realization the ICND2168 chip part (222) sets (lower refresh rate); no code for it in the tree (0x3900 block).
+        GRAYREALIZE_REFRESHRATELOW = 0x3914,
+        // The grey realization the CFD325A chip part (277) sets (data sub-fields with PWM control); no code for it in the tree (0x3900 block).
+        DataSubfield_CtrlPWM = 0x3927,
+        // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
+        FrameSmoothing = Video25Gray,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GrayInsertPointBlank = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for the PWM gray.
+        PWMGrey = PWMStyle,
     }
 
     /// <summary>
@@ -2787,6 +2882,18 @@ namespace SyveTra.GigabitSystem.Common
         Default = 0x3300,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         RefreshRatePriority = 0x3240,
+        // The LS9001 plug-in's (089) gray-average mode; no code for it in the tree (0x3700 block).
+        preventLow = 0x3701,
+        // Name the HG2248 chip part (185) uses for its default priority.
+        defaultData = Default,
+        // Name the LS9928 chip part (256) uses for its default priority.
+        DefaultPriorityMode = Default,
+        // The priority the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        AutoSet = 0x3921,
+        // Names the LS9917 chip part (333) uses for no priority.
+        NONE_PRI = None,
+        // Name the TL3102UD chip part (323) uses for brightness first.
+        High = BrightMaxPriority,
     }
 
     /// <summary>
@@ -3560,6 +3667,7 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
+        DVI_0 = DVI
     }
 
     /// <summary>
@@ -3718,6 +3826,10 @@ namespace SyveTra.GigabitSystem.Common
         OpenMode = Open,
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         G8GRBLight = 0x3300,
+        // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
+        Disable22BitColor = 0x3915,
+        // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
+        EnableBlueOnly = 0x3A00,
     }
 
     /// <summary>
@@ -3821,6 +3933,16 @@ namespace SyveTra.GigabitSystem.Common
         /// HDBaseT sits at 0xC0, leaving 0x70 to 0xBF unassigned in this enum.
         /// </summary>
         HDBaseT = 0xC0 ,
+        SOURCE_11 = DVI1,
+        SOURCE_14 = DVI4,
+        SOURCE_31 = 0x31,
+        EXSOURCE_A1 = 0xA1,
+        EXSOURCE_A2 = 0xA2,
+        EXSOURCE_A3 = 0xA3,
+        EXSOURCE_A4 = 0xA4,
+        EXSOURCE_A5 = 0xA5,
+        EXSOURCE_A6 = 0xA6,
+        EXSOURCE_A8 = 0xA8
     }
 
     /// <summary>
@@ -4031,6 +4153,10 @@ namespace SyveTra.GigabitSystem.Common
         DP3369Gamma = 0x2500,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         TrueLight_14 = 0x2E10,
+        // Name the MBI5762A chip part (366) uses for gamma adjusted in the driver IC.
+        GAMMA_HARDWARE = IC,
+        // The ICND1065S chip's (368) linear gamma adjustment; no code for it in the tree (0x3A00 block).
+        LinearGammaAdjust = 0x3A00,
     }
 
     /// <summary>
@@ -4166,6 +4292,18 @@ namespace SyveTra.GigabitSystem.Common
         Unit2nd = 0x2912,
         // Name the CFD465A chip part (317) uses for the slow speed.
         Slow5ns = Slow,
+        // Name the HG2248 chip part (185) uses for the normal speed.
+        Common = Normal,
+        // The fourth speed the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        DRIVER_CURRENT_SPEED_FOUR = 0x3913,
+        // Name the LS9928 chip part (256) uses for the normal speed.
+        NormalDriverCurrentSpeed = Normal,
+        // Name the CFD325A chip part (277) uses for the medium speed.
+        ModerateCurrent = Medium,
+        // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
+        DCSF_1 = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SpeedType1 = 0x3A01,
     }
 
     /// <summary>
@@ -4343,6 +4481,21 @@ namespace SyveTra.GigabitSystem.Common
         GrayQueryClose = None,
         // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
         HighGray = 0x3240,
+        // The LS9001 plug-in's (089) dark-line lag mode; no code for it in the tree (0x3700 block).
+        EastandWest = 0x3704,
+        // Name the HG2248 chip part (185) uses for the query-by-once mode.
+        OneTime = QUERY_BY_ONCE,
+        // Name the ICND2168 chip part (222) uses for low-grey compensation off.
+        LOWGRAYQUERYMODE_OFF = None,
+        // The query mode the LS9928 chip part (256) sets (by text file); no code for it in the tree (0x3900 block).
+        QueryByTxt = 0x3919,
+        // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
+        AGray = GrayEnhance3,
+        TwoGray = GrayEnhance7,
+        // Names the LS9917 chip part (333) uses for no low-gray query.
+        NO_QUERY = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GRAY_ONE_AS_STANDARD = 0x3A00,
     }
 
     /// <summary>
@@ -4482,6 +4635,16 @@ namespace SyveTra.GigabitSystem.Common
         NoneAngle = R_360,
         // Name the CFD465A chip part (317) uses.
         Rotation270 = R_270,
+        // Name the HG2248 chip part (185) uses for 270 degrees.
+        Rotate270 = R_270,
+        // Name the ICND2168 chip part (222) uses for 180 degrees.
+        ROTATEANGLE_180 = R_180,
+        // Name the LS9917 chip part (333) uses.
+        ROTATE_ANGLE_270 = R_270,
+        // Name the TL3102UD chip part (323) uses for no rotation.
+        NOT_ROTATE = R_360,
+        // Name the MBI5762A chip part (366) uses.
+        RotateAngle270 = R_270,
     }
 
     /// <summary>

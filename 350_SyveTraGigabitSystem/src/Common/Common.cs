@@ -633,6 +633,58 @@ namespace SyveTra.GigabitSystem.Common
         SetEnd = New_Complete,
         SetStart = 0x3240,
         PointPerSpiBus = 0x3241,
+        // Steps the HG2248 chip part (185) walks through (BEGIN, data group, refresh structure, decode chip, odd/even shield, high/low, confirm, END): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AUTOSTEP_BEGIN = None,
+        AUTOSTEP_END = New_Complete,
+        AUTOSTEP_INPUTDATAGROUP = New_DataGroup,
+        AUTOSTEP_DECODECHIP = Decode,
+        AUTOSTEP_INPUTREFRESHSTRUCT = 0x3904,
+        AUTOSTEP_ODDEVENSHIELD = 0x3905,
+        AUTOSTEP_INPUTHIGHORLOW = 0x3906,
+        AUTOSTEP_CONFIRM = 0x3907,
+        AUTOSTEP_LOADMODULE = 0x3908,
+        // Steps the ICND2168 chip part (222) walks through (cabinet, module, drive mode, data group, scan type, odd rows, irregular points; point distribution otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AUTOSETSTEP_MODULEPROP = Module,
+        AUTOSETSTEP_DRIVEMODE = STEP_SCREEN_DRIVER_TYPE,
+        AUTOSETSTEP_DATAGROUP = New_DataGroup,
+        AUTOSETSTEP_SCANTYPE = New_ScanType,
+        AUTOSETSTEP_POINTDISTRIBUTE = New_PointDistribute,
+        AUTOSETSTEP_CABINETPROP = 0x3909,
+        AUTOSETSTEP_IRREGULARPOINT = 0x390A,
+        AUTOSETSTEP_IRREGULARPOINTMODIFY = 0x390B,
+        // Steps the LS9928 chip part (256) walks through (smart setting, pixel format, scan type, module, cabinet size, receiving card, RGB; the drive type otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        DriverTypeStep = STEP_SCREEN_DRIVER_TYPE,
+        ModuleSettingStep = Module,
+        CabinetWidthHeightStep = AUTOSETSTEP_CABINETPROP,
+        RGBStep = New_RGBMapping,
+        SmartSettingStep = 0x3916,
+        LedPixFormatStep = 0x3917,
+        ReceiveCardStep = 0x3918,
+        // Steps the CFD325A chip part (277) walks through (home, point distribution, data group, irregular data group, RGB, scan type, launch): the new-chip steps; its unknown step has no code in the tree (0x3900 block).
+        AutoSetStepHome = None,
+        AutoSetStepPointDistribute = New_PointDistribute,
+        AutoSetStepDataGroupShow = New_DataGroup,
+        AutoSetStepIrregularDataGroupShow = New_IrregularDataGroup,
+        AutoSetStepRGBShow = New_RGBMapping,
+        AutoSetStepScanTypeShow = New_ScanType,
+        AutoSetStepLaunch = New_Complete,
+        AutoSetStepUnknown = 0x3920,
+        // Names the TL3102UD chip part (323) uses: its decode step is the HX8864 one and its special-packages step the GALVITRA2200 one; reading the
+        // soft version and chip information, the serial format, the DCLK link mode and the DCLK high ratio have no code in the tree (0x3A00 block).
+        SetDecodeType = Decode,
+        SpecialPackagesEnterDistributePoint = SpecialPackgesEnterPier,
+        GetSoftVersion = 0x3A00,
+        ReadChipInformation = 0x3A01,
+        SetSerialFormat = 0x3A02,
+        RecordDclkLinkMode = 0x3A03,
+        SetDclkHighRatio = 0x3A04,
+        // Names the MBI5762A chip part (366) uses: its start (default parameters), scan-type, point-distribution and end steps are the steps above; the data-output,
+        // latency/light-time, repeat-entry and chip-packet steps have no code in the tree (0x3A00 block).
+        ScanBoardDefaultParam = ScanBoardDefaultContent,
+        DataOutput = 0x3A0A,
+        LatencyDelayLightTimeRatio = 0x3A0B,
+        EnterRepeat = 0x3A0C,
+        ChipPacketSend = 0x3A0D,
     }
 
     /// <summary>
@@ -710,6 +762,10 @@ namespace SyveTra.GigabitSystem.Common
         EnotConfigGray = 0x2801,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         DataAlwaysEffective = 0x2E10,
+        // The NT270xx chips' data polarity (152, 369: valid at high and low); no code in the tree (0x3700 block).
+        HighLowVaild = 0x3706,
+        // The ICND1065S chip's (368) OE-and-gray-bit effective level; no code for it in the tree (0x3A00 block).
+        OE_EffectiveAndGrayBit = 0x3A00,
     }
 
     /// <summary>
@@ -940,6 +996,8 @@ namespace SyveTra.GigabitSystem.Common
         HardWareDetect = 0x3200,
         // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
         RgbAndVR = DetectVRGB,
+        // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
+        Gain = 0x3A00,
     }
 
     /// <summary>

@@ -729,5 +729,9 @@ namespace SyveTra.GigabitSystem.Common
         SynchronizeScreenController = 0x3505,
         Syn360Controller = 0x3506,
         Card4 = 0x3507,
+        NS6471_M = 0x3650,
+        NS6667_M = 0x3651,
+        NS6471_S = 0x3652,
+        NS6667_S = 0x3653,
     }
 }

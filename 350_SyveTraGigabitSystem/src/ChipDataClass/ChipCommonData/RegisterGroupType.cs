@@ -187,5 +187,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecailRegisortGroup = SpecialGroup,
         // Name the CFD465A chip part (317) uses for its first register group.
         FIRST = FirstGroup,
+        // Name the ICND2168 chip part (222) gives the special group it writes at 0x1B00.
+        OperationConfigRegisterWR = SpecialGroup,
+        // Name the MBI5762A chip part (366) uses for its gain block (the special group at 0x1B00/0).
+        GroupGai = SpecialGroup,
+        // Name the ICND1065S chip part (368) uses for its serial register block (the special group at 0x1B000000).
+        SerialSpecialData = SpecialGroup,
     }
 }
