@@ -1,7 +1,5 @@
-using SyveTra.GigabitSystem.ChipDataClass.ChipDataFormat;
 using System;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass.LedAdjustDataClass;
 using System.Diagnostics.Contracts;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -57,7 +55,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // One group, keyed by the DP3265 type id, holds every variant's behaviours. Each
             // behaviour is told apart by its behaviour type plus the second chip type in its
             // condition.
-            ChipGroupManager.ChipGroupManagerCore.Strategies.InitChipGroupStrategy<ChipGroupManager.ChipGroupStrategy>((int)ChipType.ICTypeDP3265, group =>
+            ChipGroupManager.ChipGroupManagerCore.Strategies.InitChipGroupStrategy((int)ChipType.ICTypeDP3265, group =>
             {
                 group.Name = "DP3265组策略";
                 // Several behaviours share a behaviour type and differ only in their condition.

@@ -1,6 +1,5 @@
 using SyveTra.GigabitSystem.Common;
 using System.Diagnostics.Contracts;
-using SyveTra.GigabitSystem.Common.ConfigData;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -527,7 +527,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipGroupStrategy strategy = ChipCoreDP3265I.GetChipGroupStrategy((int)EnumChipGroup.DP_RGB);
 
             //获取对芯片的补全行为解读模式
-            var lst = strategy.Order(this, EnumBehaviourType.ValueCompletion);
+            var lst = strategy.Order<IChipGroupMember, string>(this, EnumBehaviourType.ValueCompletion);
             // Any description other than the three names below falls back to the DP3265 defaults.
             string des = lst.FirstOrDefault().Value;
             if (des == "DP3265")
@@ -641,7 +641,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // This uses the Decode behaviour, while SetChipRegisterDefaultValue uses
             // ValueCompletion, so the buffer layout and the default set are resolved separately.
-            var lst = strategy.Order(this, EnumBehaviourType.Decode);
+            var lst = strategy.Order<IChipGroupMember, string>(this, EnumBehaviourType.Decode);
             string des = lst.FirstOrDefault().Value;
             return des == "DP3269";
         }
@@ -950,7 +950,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.SpecialGroup, //修调组
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0x0000 },
             };
             list.Add(cmdInfo);
             return list;
@@ -965,7 +965,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // 112 bytes, or 120 for DP3269, which is the same length
                     // GetCurrentGainSendCmds writes.
                     ReadParamDataLength = this.SpecialDataLen,
-                    Address = new RegisterAddress()
+                    Address = new ChipCommonData.RegisterAddress()
                     {
                         HightAddress = 0x1B00,
                         LowAddress = 0x0000,

@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // 3. 按照数据区特征计算行点数和列点数
                 // 当扫描板支持位移时钟计算时
                 // 数据区域左右走线
-                if (leflModuleProp.DataDirectType == DataDirectionType.TypeLeftToRight)
+                if (leflModuleProp.DataDirectType == DataDirectionType.Horizontal)
                 {
                     // Integer division counts only whole modules: a width of 256 with 64-pixel
                     // modules gives 4, and any remainder is dropped.
@@ -286,7 +286,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _shiftNumPerSubField = columns * leflModuleProp.TotalPointInTable;
 
                 // 当并行级联芯片个数大于1（并行级联芯片个数是<模组实际级联芯片个数/扫描类型>的商）时，以DCLK为单位的子场数据量倍增
-                if (leflModuleProp.ScreenDriveType == ScreenDriveType.TypeParallelCascadeDriver)
+                if (leflModuleProp.ScreenDriveType == ScreenDriveType.Serial)
                 {
                     // Parallel cascade drive multiplies the subfield data by SerialColorNum.
                     _shiftNumPerSubField = leflModuleProp.SerialColorNum * _shiftNumPerSubField;

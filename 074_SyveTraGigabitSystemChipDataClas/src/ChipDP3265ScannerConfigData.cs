@@ -3,10 +3,6 @@ using SyveTra.GigabitSystem.Common;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipDataClass.ChipDataFormat;
-using SyveTra.LEDConfigAccessor;
-using SyveTra.GigabitSystem.Common.ConfigData;
-using SyveTra.GigabitSystem.DataClass.LedAdjustDataClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

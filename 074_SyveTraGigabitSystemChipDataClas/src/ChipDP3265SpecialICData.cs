@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ChipDataClass.ChipDataFormat;
 using SyveTra.GigabitSystem.ChipGroupManager.Interfaces;
 using System.Diagnostics.Contracts;
 

@@ -735,7 +735,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The edge selector is shown only when the group strategy reports the chip name
             // "DP3269". Otherwise DrivedDclkMode keeps its stored value.
             ChipGroupStrategy strategy = ChipCoreDP3265I.GetChipGroupStrategy(241);
-            string chipName = strategy.Order(this, EnumBehaviourType.chipName).FirstOrDefault().Value;
+            string chipName = strategy.Order<IChipGroupMember, string>(this, EnumBehaviourType.chipName).FirstOrDefault().Value;
             bool visible = chipName == "DP3269";
             this.comboBox_SingleOrDoubleEdge.Visible = visible;
             this.label_SingleOrDoubleEdge.Visible = visible;

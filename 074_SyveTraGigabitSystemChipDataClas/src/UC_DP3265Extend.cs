@@ -4,11 +4,9 @@ using Nova.Control;
 using SyveTra.ChipCommonUI;
 using SyveTra.GigabitSystem.ChipGroupManager;
 using SyveTra.GigabitSystem.ChipGroupManager.Interfaces;
-using SyveTra.GigabitSystem.Client.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Protocol;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
@@ -18,7 +16,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.Protocol.Enum;
 using SyveTra.Message.Client;
 using Nova.Message;
 using GammaCoreProcess;
@@ -170,7 +167,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // driver name.
             ChipCoreDP3265I.CurrentChipIdPro = _scanBdProp.StandardLedModuleProp.DriverTypePro;
             ChipGroupStrategy chipGroupStrategy = ChipCoreDP3265I.GetChipGroupStrategy((int)ChipType.Chip_DP3265I);
-            string chipName = chipGroupStrategy.Order(this, EnumBehaviourType.DriverChipName).FirstOrDefault().Value;
+            string chipName = chipGroupStrategy.Order<IChipGroupMember, string>(this, EnumBehaviourType.DriverChipName).FirstOrDefault().Value;
             // _isChips decides the knee-voltage list, the output-range text, and whether main
             // gains are edited as step indices or as resistance.
             _isChips = chipName != "DP3265I";
@@ -430,7 +427,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Looked up by this control's own ChipType, unlike the DP3265I strategy that sets
             // _isChips; it only decides the row count.
             var strategy = ChipGroupManagerCore.Strategies.GetChipGroupStrategy((int)ChipType);
-            string sChipName = strategy.Order(this, EnumBehaviourType.ChipName).FirstOrDefault().Value;
+            string sChipName = strategy.Order<IChipGroupMember, string>(this, EnumBehaviourType.ChipName).FirstOrDefault().Value;
             // 14 rows for DP3269 and 13 otherwise. UpdateRegUIControl repeats the same test and
             // indexes Rows directly, so the two must agree.
             int rowsCount = sChipName == "DP3269" ? 14 : 13;
@@ -458,7 +455,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void RecoveryParameters()
         {
             //扫描类型
-            _extendProperty.ScanType = (byte)ScanType;
+            _extendProperty.ScanType = (byte)_scanBdProp.StandardLedModuleProp.ScanType;
             //刷新数
             if (_extendProperty.HighGrayDataIndependentRefresh != 3)
             {
@@ -550,7 +547,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void UpdateRegUIControl()
         {
             var strategy = ChipGroupManagerCore.Strategies.GetChipGroupStrategy((int)ChipType);
-            string sChipName = strategy.Order(this, EnumBehaviourType.ChipName).FirstOrDefault().Value;
+            string sChipName = strategy.Order<IChipGroupMember, string>(this, EnumBehaviourType.ChipName).FirstOrDefault().Value;
             int rowsCount = sChipName == "DP3269" ? 14 : 13;
             for (int i = 0; i < rowsCount; i++)
             {
@@ -958,7 +955,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int errGreenIndex = 0;
             int errBlueIndex = 0;
             // The bad-point gains always come from uC_ChipCurrentGain2, whatever the chip.
-            uC_ChipCurrentGain2.GetCurrentGain(ref errRedIndex, ref errGreenIndex, ref errBlueIndex);
+            uC_ChipCurrentGain2.GetCurrentGain(out errRedIndex, out errGreenIndex, out errBlueIndex);
             _extendProperty.ErrRedGain = errRedIndex;
             _extendProperty.ErrGreenGain = errGreenIndex;
             _extendProperty.ErrBlueGain = errBlueIndex;
@@ -969,7 +966,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // their values count even while those boxes are disabled.
             if (_isChips)
             {
-                uC_ChipCurrentGain1.GetCurrentGain(ref _redOutPutIndex, ref _greenOutPutIndex, ref _blueOutPutIndex);
+                uC_ChipCurrentGain1.GetCurrentGain(out _redOutPutIndex, out _greenOutPutIndex, out _blueOutPutIndex);
                 _extendProperty.RedGain = (ushort)_redOutPutIndex;
                 _extendProperty.GreenGain = (ushort)_greenOutPutIndex;
                 _extendProperty.BlueGain = (ushort)_blueOutPutIndex;
@@ -1201,7 +1198,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                 // All three checks must pass. Otherwise the failure box shows whatever the tag,
                 // including the untagged gamma writes.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SendSucceed && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the special-group write in SendRegData shows a success box; the
                     // bad-point gain and gamma writes are silent when they succeed.

@@ -67,5 +67,19 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         SubBehavior = BuildRegValues,
         // The XM10486G group's (072) extend-page behaviour (the page name for the paired chip); no code in the tree (0x3700 block).
         配置功能 = 0x3707,
+        // The DP3265 group's (074) behaviours: the variant name (DP3265, DP3265I, DP3269) set as SpecicalIcDataCreate and read
+        // back by the register defaults, the decode layout, the capability, the pages and the scanner capability under the other
+        // names; the display, gray-handler, register-count and dot-correction RAM behaviours; no codes in the tree (0x3700 block).
+        SpecicalIcDataCreate = 0x3708,
+        ValueCompletion = SpecicalIcDataCreate,
+        Decode = SpecicalIcDataCreate,
+        RequireChipNameOnly = SpecicalIcDataCreate,
+        chipName = SpecicalIcDataCreate,
+        ChipName = SpecicalIcDataCreate,
+        DriverChipName = SpecicalIcDataCreate,
+        DisplayModify = 0x3709,
+        AdjustGrayHandlerXLib = 0x370A,
+        GetTotalRegisterNum = 0x370B,
+        GetSpecialDotCorrectionRAM = 0x370C,
     }
 }

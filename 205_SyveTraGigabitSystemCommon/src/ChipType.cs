@@ -1104,6 +1104,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the XM10486G chip part (072) uses for its chip and the two chips its group pairs it with.
         public static readonly ChipType XM10486 = Chip_XM10486G, XM10486G = Chip_XM10486G, _10486g = Chip_XM10486G, CHIP_XM10486G = Chip_XM10486G;
         public static readonly ChipType XM11203 = Chip_XM11203G, XM11206 = Chip_XM11206G;
+        // Names the DP3265 chip part (074) uses for the chips of its group.
+        public static readonly ChipType ICTypeDP3265 = Chip_DP3265, ICTypeDP3265I = Chip_DP3265I, ICTypeDP3269 = Chip_DP3269;
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
         // Names the RT5965 chip part (334) uses for its chip.

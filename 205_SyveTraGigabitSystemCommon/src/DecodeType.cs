@@ -1101,5 +1101,8 @@ namespace SyveTra.GigabitSystem.Common
         Decode2116MUX3_16 = 0x371A,
         Decode2116MUX5_16 = 0x371B,
         DecodeFM6364 = 0x371C,
+        // The decodes the DP3265 part (074) reports as its group members' current decode; no code in the tree (0x3700 block, no second names).
+        Type8b10b = 0x371D,
+        Decode_TM1820_8Bit = 0x371E,
     }
 }

@@ -33,5 +33,7 @@ namespace Nova.Lct.Framework.Common
         Async = WithWaitForm,
         // Name the CFD465A extend page (317) uses: a group of functions run one after another, behind the wait form.
         Group = WithWaitForm,
+        // Name the DP3265 extend page (074) uses: its gain and bad-point functions run behind the wait form.
+        FuncCommand = WithWaitForm,
     }
 }

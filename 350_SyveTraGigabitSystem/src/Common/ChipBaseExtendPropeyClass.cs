@@ -135,6 +135,12 @@ namespace SyveTra.GigabitSystem.Common
             return true;
         }
 
+        /// <summary>
+        /// 低有效Gamma（旧Gamma标志）: the chip parts with a gamma-DLL mode bit (DP3265, 074; MBI5253NewB, 356) keep
+        /// it in step with that bit.
+        /// </summary>
+        public bool IsSetLowEffectGamma { get; set; }
+
         #endregion
     }
 }
