@@ -637,6 +637,8 @@ namespace SyveTra.GigabitSystem.Common
         Fix1CycleWith9Level = 0x3900,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         FOURTEEN_FIVE = 0x3A00,
+        // The CX5721 auto-set's (084) field-time gray mode; no code in the tree (0x3700 block).
+        FieldTime = 0x3723,
     }
 
     /// <summary>
@@ -2066,6 +2068,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
         ScrDrv23_75 = Serial,
         TRIODE_DRIVE = 0x3A00,
+        // The CX5721 chip's (084) second-U-line (double) drive, 32 logical data groups; no code in the tree (0x3700 block).
+        SenondULine = 0x3725,
     }
 
     /// <summary>
@@ -2721,6 +2725,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayRealize = 0x3903,
         // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
         FrameSmoothing = Video25Gray,
+        // The CX5721 auto-set's (084) light-count gray realization; no code in the tree (0x3700 block).
+        LightCount = 0x3724,
     }
 
     /// <summary>
@@ -4058,6 +4064,8 @@ namespace SyveTra.GigabitSystem.Common
         DP3369Gamma = 0x2500,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         TrueLight_14 = 0x2E10,
+        // Name the CX5721 chip part (084) uses for the 16-bit gamma adjustment.
+        Enable16Bit = ADJUST_START16BIT,
     }
 
     /// <summary>

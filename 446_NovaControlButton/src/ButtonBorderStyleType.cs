@@ -59,5 +59,7 @@ namespace Nova.Control.Button
         Pop = Groove,
         // Name the XM10486G page (072) marks its chosen gamma button with (drawn pressed).
         Solid = Groove,
+        // Name the CX5721 page (084) marks its chosen button with (drawn pressed).
+        Pressed = Groove,
     }
 }

@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.BadPointEn = 4;
             scanBdProp.BadPointNum = 6;
 
-            scanBdProp.AddrExtend = ConstGlobal.GetAddressExtendFromLcmType(param.LedAddrType);    //2,采用自定义模式
+            scanBdProp.AddrExtend = param.AddrExtend;    //2,采用自定义模式
             // ScanCount is a byte. The default 64 scans fits, but anything above 255 would be
             // truncated.
             scanBdProp.ChipPropey = GetChipExtendProperty();
@@ -259,7 +259,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The list always holds exactly this one command: a single 0x00 byte to address
             // 0x0200/0x0104, with a 1000 ms delay.
             scanParamList = new List<ScanParamRegisterSendCmd>();
-            RegisterAddress RA = new RegisterAddress();
+            Common.RegisterAddress RA = new Common.RegisterAddress();
             RA.HightAddress = 0x0200;
             RA.LowAddress = 0x0104;
             scanParamList.Add(new ScanParamRegisterSendCmd()

@@ -33,66 +33,66 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegisterArray[1], 15, 12);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[1], 15, 12);
             }
             set
             {
-                RegisterArray[1] = Common.UShortOperation.SetBitsValue(RegisterArray[1], 15, 12, value);
+                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], 15, 12, value);
             }
         }
         public bool BrightBlockCouplingEn
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegisterArray[1], 11, 11) > 0;
+                return UShortOperation.GetBitsValue(RegisterArray[1], 11, 11) > 0;
             }
             set
             {
-                RegisterArray[1] = Common.UShortOperation.SetBitsValue(RegisterArray[1], 11, 11, (ushort)(value ? 1 : 0));
+                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], 11, 11, (ushort)(value ? 1 : 0));
             }
         }
         public byte CompensationMode
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegisterArray[1], 10, 8);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[1], 10, 8);
             }
             set
             {
-                RegisterArray[1] = Common.UShortOperation.SetBitsValue(RegisterArray[1], 10, 8, value);
+                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], 10, 8, value);
             }
         }
         public byte CompensationLevel
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegisterArray[1], 7, 4);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[1], 7, 4);
             }
             set
             {
-                RegisterArray[1] = Common.UShortOperation.SetBitsValue(RegisterArray[1], 7, 4, value);
+                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], 7, 4, value);
             }
         }
         public byte ShadowEliminationLevel
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegisterArray[1], 3, 1);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[1], 3, 1);
             }
             set
             {
-                RegisterArray[1] = Common.UShortOperation.SetBitsValue(RegisterArray[1], 3, 1, value);
+                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], 3, 1, value);
             }
         }
         public bool ExtinctionEnhancementEn
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegisterArray[1], 0, 0) > 0;
+                return UShortOperation.GetBitsValue(RegisterArray[1], 0, 0) > 0;
             }
             set
             {
-                RegisterArray[1] = Common.UShortOperation.SetBitsValue(RegisterArray[1], 0, 0, (ushort)(value ? 1 : 0));
+                RegisterArray[1] = UShortOperation.SetBitsValue(RegisterArray[1], 0, 0, (ushort)(value ? 1 : 0));
             }
         }
         /// <summary>
@@ -103,55 +103,55 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegisterArray[2], 15, 12);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[2], 15, 12);
             }
             set
             {
-                RegisterArray[2] = Common.UShortOperation.SetBitsValue(RegisterArray[2], 15, 12, value);
+                RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 15, 12, value);
             }
         }
         public bool DarkBlockCouplingEn
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegisterArray[2], 11, 11) > 0;
+                return UShortOperation.GetBitsValue(RegisterArray[2], 11, 11) > 0;
             }
             set
             {
-                RegisterArray[2] = Common.UShortOperation.SetBitsValue(RegisterArray[2], 11, 11, (ushort)(value ? 1 : 0));
+                RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 11, 11, (ushort)(value ? 1 : 0));
             }
         }
         public bool BestEnergySaving
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegisterArray[2], 1, 1) > 0;
+                return UShortOperation.GetBitsValue(RegisterArray[2], 1, 1) > 0;
             }
             set
             {
-                RegisterArray[2] = Common.UShortOperation.SetBitsValue(RegisterArray[2], 1, 1, (ushort)(value ? 1 : 0));
+                RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 1, 1, (ushort)(value ? 1 : 0));
             }
         }
         public bool BlackScreenEnergySaving
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegisterArray[2], 0, 0) > 0;
+                return UShortOperation.GetBitsValue(RegisterArray[2], 0, 0) > 0;
             }
             set
             {
-                RegisterArray[2] = Common.UShortOperation.SetBitsValue(RegisterArray[2], 0, 0, (ushort)(value ? 1 : 0));
+                RegisterArray[2] = UShortOperation.SetBitsValue(RegisterArray[2], 0, 0, (ushort)(value ? 1 : 0));
             }
         }
         public bool DynamicEnergySaving
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RegisterArray[3], 11, 11) > 0;
+                return UShortOperation.GetBitsValue(RegisterArray[3], 11, 11) > 0;
             }
             set
             {
-                RegisterArray[3] = Common.UShortOperation.SetBitsValue(RegisterArray[3], 11, 11, (ushort)(value ? 1 : 0));
+                RegisterArray[3] = UShortOperation.SetBitsValue(RegisterArray[3], 11, 11, (ushort)(value ? 1 : 0));
             }
         }
         /// <summary>
@@ -162,11 +162,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegisterArray[3], 15, 12);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[3], 15, 12);
             }
             set
             {
-                RegisterArray[3] = Common.UShortOperation.SetBitsValue(RegisterArray[3], 15, 12, value);
+                RegisterArray[3] = UShortOperation.SetBitsValue(RegisterArray[3], 15, 12, value);
             }
         }
         /// <summary>
@@ -177,11 +177,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegisterArray[3], 5, 0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[3], 5, 0);
             }
             set
             {
-                RegisterArray[3] = Common.UShortOperation.SetBitsValue(RegisterArray[3], 5, 0, value);
+                RegisterArray[3] = UShortOperation.SetBitsValue(RegisterArray[3], 5, 0, value);
             }
         }
         /// <summary>
@@ -193,7 +193,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //寄存器值0和1换算成[1,2]
             get
             {
-                byte ret = (byte)Common.UShortOperation.GetBitsValue(RegisterArray[4], 4, 3);
+                byte ret = (byte)UShortOperation.GetBitsValue(RegisterArray[4], 4, 3);
                 if (ret == 0 || ret == 1)
                 {
                     ret++;
@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     v--;
                 }
-                RegisterArray[4] = Common.UShortOperation.SetBitsValue(RegisterArray[4], 4, 3, v);
+                RegisterArray[4] = UShortOperation.SetBitsValue(RegisterArray[4], 4, 3, v);
             }
         }
         /// <summary>
@@ -218,11 +218,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RegisterArray[4],  2, 0);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[4],  2, 0);
             }
             set
             {
-                RegisterArray[4] = Common.UShortOperation.SetBitsValue(RegisterArray[4], 2, 0, value);
+                RegisterArray[4] = UShortOperation.SetBitsValue(RegisterArray[4], 2, 0, value);
             }
         }
 

@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #region 实例构造器
         public ChipCX5721RGBExtendProperty()
         {
-            this.ChipType = new ChipType(SyveTra.GigabitSystem.ProtocolEnum.ReceiveCard.ReceiveCardType.ChipCX5721);
+            this.ChipType = new ChipType((int)SyveTra.GigabitSystem.ProtocolEnum.ReceiveCard.ReceiveCardType.ChipCX5721);
             // GetDefaultGain, GetStepCurrentGain and GetGainRange read this field, so it has to be
             // set before any of them is called.
             _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
@@ -55,13 +55,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 3, 3) > 0;
+                return UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 3, 3) > 0;
             }
             set
             {
-                RedProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 3, 3, (ushort)(value ? 1 : 0));
-                GreenProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 3, 3, (ushort)(value ? 1 : 0));
-                BlueProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 3, 3, (ushort)(value ? 1 : 0));
+                RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 3, 3, (ushort)(value ? 1 : 0));
+                GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 3, 3, (ushort)(value ? 1 : 0));
+                BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 3, 3, (ushort)(value ? 1 : 0));
             }
         }
         /// <summary>
@@ -78,9 +78,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 byte v = (byte)(value - 1);
-                RedProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 6, 5, v);
-                GreenProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 6, 5, v);
-                BlueProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 6, 5, v);
+                RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 6, 5, v);
+                GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 6, 5, v);
+                BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 6, 5, v);
             }
         }
         /// <summary>
@@ -91,26 +91,26 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)(Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 14, 9) + 1);
+                return (byte)(UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 14, 9) + 1);
             }
             set
             {
-                RedProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 14, 9, (byte)(value - 1));
-                GreenProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 14, 9, (byte)(value - 1));
-                BlueProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 14, 9, (byte)(value - 1));
+                RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 14, 9, (byte)(value - 1));
+                GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 14, 9, (byte)(value - 1));
+                BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 14, 9, (byte)(value - 1));
             }
         }
         public byte GrayCutting64Sections//灰度切割64段
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 7, 7);
+                return (byte)UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 7, 7);
             }
             set
             {
-                RedProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 7, 7, value);
-                GreenProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 7, 7, value);
-                BlueProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 7, 7, value);
+                RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 7, 7, value);
+                GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 7, 7, value);
+                BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 7, 7, value);
 
             }
         }
@@ -118,13 +118,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 1, 1) > 0;
+                return UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 1, 1) > 0;
             }
             set
             {
-                RedProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 1, 1, (ushort)(value ? 1 : 0));
-                GreenProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 1, 1, (ushort)(value ? 1 : 0));
-                BlueProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 1, 1, (ushort)(value ? 1 : 0));
+                RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 1, 1, (ushort)(value ? 1 : 0));
+                GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 1, 1, (ushort)(value ? 1 : 0));
+                BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 1, 1, (ushort)(value ? 1 : 0));
             }
         }
         /// <summary>
@@ -135,13 +135,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[4], 2, 0);
+                return (byte)UShortOperation.GetBitsValue(RedProperty.RegisterArray[4], 2, 0);
             }
             set
             {
-                RedProperty.RegisterArray[4] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 2, 0, value);
-                GreenProperty.RegisterArray[4] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 2, 0, value);
-                BlueProperty.RegisterArray[4] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 2, 0, value);
+                RedProperty.RegisterArray[4] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 2, 0, value);
+                GreenProperty.RegisterArray[4] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 2, 0, value);
+                BlueProperty.RegisterArray[4] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 2, 0, value);
             }
         }
         /// <summary>
@@ -152,65 +152,65 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 6, 6) > 0;
+                return UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 6, 6) > 0;
             }
             set
             {
-                RedProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 6, 6, (ushort)(value ? 1 : 0));
-                GreenProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 6, 6, (ushort)(value ? 1 : 0));
-                BlueProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 6, 6, (ushort)(value ? 1 : 0));
+                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 6, 6, (ushort)(value ? 1 : 0));
+                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 6, 6, (ushort)(value ? 1 : 0));
+                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 6, 6, (ushort)(value ? 1 : 0));
             }
         }
         public byte ShortGrade //短路等级
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 8, 7);
+                return (byte)UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 8, 7);
             }
             set
             {
-                RedProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 8, 7, value);
-                GreenProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 8, 7, value);
-                BlueProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 8, 7, value);
+                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 8, 7, value);
+                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 8, 7, value);
+                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 8, 7, value);
             }
         }
         public byte OpenGrade //开路等级
         {
             get
             {
-                return (byte)Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 4, 3);
+                return (byte)UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 4, 3);
             }
             set
             {
-                RedProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 4, 3, value);
-                GreenProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 4, 3, value);
-                BlueProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 4, 3, value);
+                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 4, 3, value);
+                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 4, 3, value);
+                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 4, 3, value);
             }
         }
         public bool EnableShortMode //短路检测使能
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 5, 5) > 0;
+                return UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 5, 5) > 0;
             }
             set
             {
-                RedProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 5, 5, (ushort)(value ? 1 : 0));
-                GreenProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 5, 5, (ushort)(value ? 1 : 0));
-                BlueProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 5, 5, (ushort)(value ? 1 : 0));
+                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 5, 5, (ushort)(value ? 1 : 0));
+                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 5, 5, (ushort)(value ? 1 : 0));
+                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 5, 5, (ushort)(value ? 1 : 0));
             }
         }
         public bool EnableOpenMode //开路检测使能
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 2, 2) > 0;
+                return UShortOperation.GetBitsValue(RedProperty.RegisterArray[2], 2, 2) > 0;
             }
             set
             {
-                RedProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 2, 2, (ushort)(value ? 1 : 0));
-                GreenProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 2, 2, (ushort)(value ? 1 : 0));
-                BlueProperty.RegisterArray[2] = Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 2, 2, (ushort)(value ? 1 : 0));
+                RedProperty.RegisterArray[2] = UShortOperation.SetBitsValue(RedProperty.RegisterArray[2], 2, 2, (ushort)(value ? 1 : 0));
+                GreenProperty.RegisterArray[2] = UShortOperation.SetBitsValue(GreenProperty.RegisterArray[2], 2, 2, (ushort)(value ? 1 : 0));
+                BlueProperty.RegisterArray[2] = UShortOperation.SetBitsValue(BlueProperty.RegisterArray[2], 2, 2, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -222,11 +222,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return Common.UShortOperation.GetBitsValue(VRedProperty.RegisterArray[0], 0, 0) == 1;
+                return UShortOperation.GetBitsValue(VRedProperty.RegisterArray[0], 0, 0) == 1;
             }
             set
             {
-                VRedProperty.RegisterArray[0] = Common.UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0], 0, 0, (ushort)(value ? 1 : 0));
+                VRedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0], 0, 0, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -673,7 +673,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 new RegisterCmdInfo()
                     {
-                        Address = new Common.RegisterAddress()
+                        Address = new ChipCommonData.RegisterAddress()
                             {
                                 HightAddress = 6912,
                                 LowAddress = 0
@@ -696,7 +696,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     new Common.ScanParamRegisterReadCmd()
                         {
                             ReadParamDataLength = SpecialDataLen,
-                            Address = new Common.RegisterAddress()
+                            Address = new ChipCommonData.RegisterAddress()
                                 {
                                     HightAddress = 6912,
                                     LowAddress = 0

@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.UI
 
             this.uC_CapabilityDecode1.IsPWMChip = this._chipInfo.IsPWMChip;
             // Edits in the decode sub-panel recompute the derived figures shown here.
-            this.uC_CapabilityDecode1.DecodeValueChanged = new Action(OnDecodeValueChanged);
+            this.uC_CapabilityDecode1.DecodeValueChanged = OnDecodeValueChanged;
 
             this.DoubleBuffered = true; // 启用双缓存清除闪烁
         }
@@ -264,9 +264,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    SetParametesValid(SBCapNameType.eGclkFreq, this.comboBox_gclkFreq);
-                    SetParametesValid(SBCapNameType.ePartNumPerRef, this.cb_partNumPerRef);
-                    SetParametesValid(SBCapNameType.eRefreshFrequency, this.cb_RefreshFrequency);
+                    SetParametesValid(SBCapNameType.eGclkFreq, this.comboBox_gclkFreq, true);
+                    SetParametesValid(SBCapNameType.ePartNumPerRef, this.cb_partNumPerRef, true);
+                    SetParametesValid(SBCapNameType.eRefreshFrequency, this.cb_RefreshFrequency, true);
                 }
 
                 if (CapValueChanged != null)
@@ -448,7 +448,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    SetParametesValid(SBCapNameType.eDataClockFreq, cb_ShiftClock);
+                    SetParametesValid(SBCapNameType.eDataClockFreq, cb_ShiftClock, true);
                 }
             }
 
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    SetParametesValid(SBCapNameType.eClkPhase, cb_Phase);
+                    SetParametesValid(SBCapNameType.eClkPhase, cb_Phase, true);
                 }
             }
             this._bInitControl = false;
@@ -505,7 +505,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    SetParametesValid(SBCapNameType.eDclkDuty, cb_Occupy);
+                    SetParametesValid(SBCapNameType.eDclkDuty, cb_Occupy, true);
                 }
             }
             this._bInitControl = false;
@@ -761,7 +761,7 @@ namespace SyveTra.GigabitSystem.UI
                         // selection rather than anything left over from clearing the items.
                         _scanBdProperty.DclkPhase = (byte)cb_Phase.SelectedIndex;
 
-                        SetParametesValid(SBCapNameType.eDataClockFreq, cb_ShiftClock);
+                        SetParametesValid(SBCapNameType.eDataClockFreq, cb_ShiftClock, true);
                     }
                 }
                 catch (Exception ex)
@@ -801,7 +801,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            SetParametesValid(SBCapNameType.eDclkDuty, cb_Occupy);
+                            SetParametesValid(SBCapNameType.eDclkDuty, cb_Occupy, true);
                         }
                     }
                     if (_scanBdProperty != null)
@@ -847,7 +847,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
 
-                    SetParametesValid(SBCapNameType.eGclkFreq, this.comboBox_gclkFreq);
+                    SetParametesValid(SBCapNameType.eGclkFreq, this.comboBox_gclkFreq, true);
 
                 }
                 catch (Exception ex)
@@ -885,7 +885,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
-                        SetParametesValid(SBCapNameType.eGclkOccupy, this.comboBoxWithTooltip_GCLKOccupy);
+                        SetParametesValid(SBCapNameType.eGclkOccupy, this.comboBoxWithTooltip_GCLKOccupy, true);
                         // Convert.ToByte rounds halves to even: 50% of 22 gives 11, 25% of 22
                         // gives 5.5, which becomes 6, and 75% of 22 gives 16.5, which becomes 16.
                         byte GclkOccupy = Convert.ToByte(_occupy  * this._scanBdProperty.GCLKRate / 100.0f);

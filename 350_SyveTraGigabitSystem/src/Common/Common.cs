@@ -722,6 +722,8 @@ namespace SyveTra.GigabitSystem.Common
         DataAlwaysEffective = 0x2E10,
         // The NT270xx chips' data polarity (152, 369: valid at high and low); no code in the tree (0x3700 block).
         HighLowVaild = 0x3706,
+        // Name the CX5721 chip part (084) uses.
+        EffectiveLow = Low,
     }
 
     /// <summary>
