@@ -1105,5 +1105,8 @@ namespace SyveTra.GigabitSystem.Common
         TypeMBI5124G = 0x391D,
         TypeMBI5157 = 0x391E,
         ImlightM17 = 0x391F,
+        // The decodes the DP3265 part (074) reports as its group members' current decode; no code in the tree (0x3700 block, no second names).
+        Type8b10b = 0x371D,
+        Decode_TM1820_8Bit = 0x371E,
     }
 }

@@ -662,6 +662,8 @@ namespace SyveTra.GigabitSystem.Common
         FOURTEEN_FIVE = 0x3A00,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         NonLinear = 0x3A01,
+        // The CX5721 auto-set's (084) field-time gray mode; no code in the tree (0x3700 block).
+        FieldTime = 0x3723,
     }
 
     /// <summary>
@@ -2132,6 +2134,8 @@ namespace SyveTra.GigabitSystem.Common
         Chipless = Serial,
         // Name the ICND1065S chip part (368) uses for serial output (shift count times the serial colours).
         SerialOUTPUT = Serial,
+        // The CX5721 chip's (084) second-U-line (double) drive, 32 logical data groups; no code in the tree (0x3700 block).
+        SenondULine = 0x3725,
     }
 
     /// <summary>
@@ -2795,6 +2799,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayInsertPointBlank = 0x3A00,
         // Name the MBI5762A chip part (366) uses for the PWM gray.
         PWMGrey = PWMStyle,
+        // The CX5721 auto-set's (084) light-count gray realization; no code in the tree (0x3700 block).
+        LightCount = 0x3724,
     }
 
     /// <summary>
@@ -4157,6 +4163,8 @@ namespace SyveTra.GigabitSystem.Common
         GAMMA_HARDWARE = IC,
         // The ICND1065S chip's (368) linear gamma adjustment; no code for it in the tree (0x3A00 block).
         LinearGammaAdjust = 0x3A00,
+        // Name the CX5721 chip part (084) uses for the 16-bit gamma adjustment.
+        Enable16Bit = ADJUST_START16BIT,
     }
 
     /// <summary>

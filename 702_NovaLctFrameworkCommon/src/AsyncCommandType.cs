@@ -35,5 +35,7 @@ namespace Nova.Lct.Framework.Common
         Group = WithWaitForm,
         // Name the ICND1065S extend page (368) uses for its register send, behind the wait form.
         SendCommand = WithWaitForm,
+        // Name the DP3265 extend page (074) uses: its gain and bad-point functions run behind the wait form.
+        FuncCommand = WithWaitForm,
     }
 }

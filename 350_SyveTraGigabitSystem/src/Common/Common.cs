@@ -766,6 +766,8 @@ namespace SyveTra.GigabitSystem.Common
         HighLowVaild = 0x3706,
         // The ICND1065S chip's (368) OE-and-gray-bit effective level; no code for it in the tree (0x3A00 block).
         OE_EffectiveAndGrayBit = 0x3A00,
+        // Name the CX5721 chip part (084) uses.
+        EffectiveLow = Low,
     }
 
     /// <summary>
