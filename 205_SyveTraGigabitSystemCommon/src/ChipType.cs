@@ -1107,6 +1107,16 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
         // Names the CFD325A chip part (277) uses for the chip.
         public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
+
+        /// <summary>
+        /// The form the SM16289 chip part (263) builds its chip type in: the chip's configuration
+        /// index (its chip code) and whether a warning is shown; this model looks nothing up, so
+        /// there is nothing to warn about.
+        /// </summary>
+        public ChipType(uint configIndex, bool bIsShowWarn)
+            : this((int)configIndex)
+        {
+        }
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
     }

@@ -485,6 +485,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal_Mode = Normal,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         OPER_9800_F1 = 0x3A00,
+        // The operating mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
+        DecodeAndControl = 0x392D,
     }
 
     [Serializable]
@@ -733,6 +735,8 @@ namespace SyveTra.GigabitSystem.Common
         Normal_Cabinet = None,
         // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
         C_LITTLE_ENDIAN_MODE = None,
+        // Name the SM16289 chip part (263) uses for no common irregular cabinet.
+        Null = None,
     }
 
     [Serializable]
@@ -1006,5 +1010,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
         DataDirectionType_Vertical = Vertical,
         MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
+        // Names the SM16289 chip part (263) uses for the row direction.
+        OnlyForward = Horizontal,
+        LINE_DIRECTION = Horizontal,
     }
 }

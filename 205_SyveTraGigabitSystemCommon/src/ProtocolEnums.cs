@@ -382,6 +382,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
         DOWNWARD_TYPE = UpDown,
         UPWARD_TYPE = DownUp,
+        // Names the SM16289 chip part (263) uses for horizontal cascading either way.
+        CascadeLeftToRight = LeftRight,
+        CascadeRightToLeft = RightLeft,
     }
 
     /// <summary>
@@ -652,6 +655,8 @@ namespace SyveTra.GigabitSystem.Common
         NORMAL_MODE = Normallight,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         FOURTEEN_FIVE = 0x3A00,
+        // The grey mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
+        GAMMA = 0x392C,
     }
 
     /// <summary>
@@ -1583,6 +1588,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD325A chip part (277) uses for static scan.
         SCAN_1 = Scan_static,
         StaticScan = Scan_static,
+        // Name the SM16289 chip part (263) uses for 1/64 scan.
+        SCAN_64S = Scan_64,
     };
 
     /// <summary>
@@ -1680,6 +1687,8 @@ namespace SyveTra.GigabitSystem.Common
         OE_POLARITY_NEGATIVE = LowEnable,
         // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
         NORMALOE_POLARITY = HighEnable,
+        // Name the SM16289 chip part (263) uses for low-active OE.
+        OEPolarityNegative = LowEnable,
     }
 
     /// <summary>
@@ -2104,6 +2113,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
         ScrDrv23_75 = Serial,
         TRIODE_DRIVE = 0x3A00,
+        // Drives the SM16289 chip part (263) tests for (chip-only without MBI5042, advanced cascade); no code for them in the tree (0x3900 block).
+        OnlyChipNonMbi5042 = 0x392E,
+        ADVANCE_CASCADE = 0x392F,
     }
 
     /// <summary>
@@ -4441,6 +4453,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoGray = GrayEnhance7,
         // Names the LS9917 chip part (333) uses for no low-gray query.
         NO_QUERY = None,
+        // Name the SM16289 chip part (263) uses for low-grey query off.
+        QueryOff = None,
     }
 
     /// <summary>

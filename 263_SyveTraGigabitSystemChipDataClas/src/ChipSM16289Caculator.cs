@@ -187,16 +187,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             int maxDarkCleanSubField = Math.Max(redDarkClearnSubField, Math.Max(tmpgreentime, tmpbluetime));
 
-            ushort redRedCompInSubField = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[15], dstBitsWidth: 3);
-            tmpgreentime = UShortOperation.GetBitsValue(extendProp.GreenProperty.RegValue[15], dstBitsWidth: 3);
-            tmpbluetime = UShortOperation.GetBitsValue(extendProp.BlueProperty.RegValue[15], dstBitsWidth: 3);
+            ushort redRedCompInSubField = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[15], 2, 0);
+            tmpgreentime = UShortOperation.GetBitsValue(extendProp.GreenProperty.RegValue[15], 2, 0);
+            tmpbluetime = UShortOperation.GetBitsValue(extendProp.BlueProperty.RegValue[15], 2, 0);
 
             int maxRedCompInSubField = Math.Max(redRedCompInSubField, Math.Max(tmpgreentime, tmpbluetime));
 
 
-            ushort redDarkCompInSubfield = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[13], dstBitsWidth: 4);
-            tmpgreentime = UShortOperation.GetBitsValue(extendProp.GreenProperty.RegValue[13], dstBitsWidth: 4);
-            tmpbluetime = UShortOperation.GetBitsValue(extendProp.BlueProperty.RegValue[13], dstBitsWidth: 4);
+            ushort redDarkCompInSubfield = UShortOperation.GetBitsValue(extendProp.RedProperty.RegValue[13], 3, 0);
+            tmpgreentime = UShortOperation.GetBitsValue(extendProp.GreenProperty.RegValue[13], 3, 0);
+            tmpbluetime = UShortOperation.GetBitsValue(extendProp.BlueProperty.RegValue[13], 3, 0);
 
             int maxDarkCompInSubField = Math.Max(redDarkCompInSubfield, Math.Max(tmpgreentime, tmpbluetime));
 
@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte GetGrayDepth(ChipSM16289RGBVExtendProperty extendProp, ScanBoardProperty scnaBdProp)
         {
             // The 6-bit multiplier is stored as its value minus one, so the range is 1 to 64.
-            int multiple = UShortOperation.GetBitsValue(extendProp.BlueProperty.RegValue[3], dstBitsWidth: 6) + 1;
+            int multiple = UShortOperation.GetBitsValue(extendProp.BlueProperty.RegValue[3], 5, 0) + 1;
             int subfieldFactor = extendProp.Subfield * 4;
             // Capped at 65535. E.g. multiplier 32 with 32 subfields gives 4096.
             int grayIndex = multiple * subfieldFactor > 65535 ? 65535 : multiple * subfieldFactor;

@@ -136,14 +136,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Only bits 3..0 of register 25 are read, so the getter returns 0 to 15.
-                return (byte)this.RegValue[25].GetBitsValue(MsbIndex: 3, LsbIndex: 0);
+                return (byte)this.RegValue[25].GetBitsValue(3, 0);
             }
             set
             {
                 // Every setter writes the value returned by SetBitsValue back into the same array
                 // element. Several properties share one register, so each must keep working on the
                 // current element value.
-                this.RegValue[25] = this.RegValue[25].SetBitsValue(MsbIndex: 3, LsbIndex: 0, Value: value);
+                this.RegValue[25] = this.RegValue[25].SetBitsValue(3, 0, value);
             }
         }
 
@@ -154,11 +154,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return 1 == this.RegValue[27].GetBitsValue(MsbIndex: 7, LsbIndex: 7);
+                return 1 == this.RegValue[27].GetBitsValue(7, 7);
             }
             set
             {
-                this.RegValue[27] = this.RegValue[27].SetBitsValue(MsbIndex: 7, LsbIndex: 7, Value: (ushort)(value ? 1 : 0));
+                this.RegValue[27] = this.RegValue[27].SetBitsValue(7, 7, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -167,11 +167,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)this.RegValue[27].GetBitsValue(MsbIndex: 3, LsbIndex: 0);
+                return (byte)this.RegValue[27].GetBitsValue(3, 0);
             }
             set
             {
-                this.RegValue[27] = this.RegValue[27].SetBitsValue(MsbIndex: 3, LsbIndex: 0, Value: value);
+                this.RegValue[27] = this.RegValue[27].SetBitsValue(3, 0, value);
             }
         }
 
@@ -183,11 +183,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // A five-bit field (bits 4..0), so the getter returns 0 to 31.
-                return (byte)this.RegValue[30].GetBitsValue(MsbIndex: 4, LsbIndex: 0);
+                return (byte)this.RegValue[30].GetBitsValue(4, 0);
             }
             set
             {
-                this.RegValue[30] = this.RegValue[30].SetBitsValue(MsbIndex: 4, LsbIndex: 0, Value: value);
+                this.RegValue[30] = this.RegValue[30].SetBitsValue(4, 0, value);
             }
         }
 
@@ -200,11 +200,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Register 26 also holds ShortCircuitColorDeviationEn in bit 5, and both
                 // properties write to this element.
-                return (byte)this.RegValue[26].GetBitsValue(MsbIndex: 4, LsbIndex: 0);
+                return (byte)this.RegValue[26].GetBitsValue(4, 0);
             }
             set
             {
-                this.RegValue[26] = this.RegValue[26].SetBitsValue(MsbIndex: 4, LsbIndex: 0, Value: value);
+                this.RegValue[26] = this.RegValue[26].SetBitsValue(4, 0, value);
             }
         }
 
@@ -215,11 +215,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)this.RegValue[14].GetBitsValue(MsbIndex: 4, LsbIndex: 0);
+                return (byte)this.RegValue[14].GetBitsValue(4, 0);
             }
             set
             {
-                this.RegValue[14] = this.RegValue[14].SetBitsValue(MsbIndex: 4, LsbIndex: 0, Value: value);
+                this.RegValue[14] = this.RegValue[14].SetBitsValue(4, 0, value);
             }
         }
 
@@ -231,11 +231,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Register 21 also holds CouplingLevel in bits 1..0.
-                return (byte)this.RegValue[21].GetBitsValue(MsbIndex: 6, LsbIndex: 4);
+                return (byte)this.RegValue[21].GetBitsValue(6, 4);
             }
             set
             {
-                this.RegValue[21] = this.RegValue[21].SetBitsValue(MsbIndex: 6, LsbIndex: 4, Value: value);
+                this.RegValue[21] = this.RegValue[21].SetBitsValue(6, 4, value);
             }
         }
 
@@ -247,11 +247,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Register 20 also holds EliminateOpenCircuitCrossLevel in bits 2..0.
-                return (byte)this.RegValue[20].GetBitsValue(MsbIndex: 7, LsbIndex: 4);
+                return (byte)this.RegValue[20].GetBitsValue(7, 4);
             }
             set
             {
-                this.RegValue[20] = this.RegValue[20].SetBitsValue(MsbIndex: 7, LsbIndex: 4, Value: value);
+                this.RegValue[20] = this.RegValue[20].SetBitsValue(7, 4, value);
             }
         }
 
@@ -262,11 +262,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)this.RegValue[15].GetBitsValue(MsbIndex: 7, LsbIndex: 6);
+                return (byte)this.RegValue[15].GetBitsValue(7, 6);
             }
             set
             {
-                this.RegValue[15] = this.RegValue[15].SetBitsValue(MsbIndex: 7, LsbIndex: 6, Value: value);
+                this.RegValue[15] = this.RegValue[15].SetBitsValue(7, 6, value);
             }
         }
 
@@ -277,11 +277,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)this.RegValue[21].GetBitsValue(MsbIndex: 1, LsbIndex: 0);
+                return (byte)this.RegValue[21].GetBitsValue(1, 0);
             }
             set
             {
-                this.RegValue[21] = this.RegValue[21].SetBitsValue(MsbIndex: 1, LsbIndex: 0, Value: value);
+                this.RegValue[21] = this.RegValue[21].SetBitsValue(1, 0, value);
             }
         }
 
@@ -293,11 +293,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // A six-bit field in bits 7..2, so the getter returns 0 to 63.
-                return (byte)this.RegValue[24].GetBitsValue(MsbIndex: 7, LsbIndex: 2);
+                return (byte)this.RegValue[24].GetBitsValue(7, 2);
             }
             set
             {
-                this.RegValue[24] = this.RegValue[24].SetBitsValue(MsbIndex: 7, LsbIndex: 2, Value: value);
+                this.RegValue[24] = this.RegValue[24].SetBitsValue(7, 2, value);
             }
         }
 
@@ -308,11 +308,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return 1 == this.RegValue[26].GetBitsValue(MsbIndex: 5, LsbIndex: 5);
+                return 1 == this.RegValue[26].GetBitsValue(5, 5);
             }
             set
             {
-                this.RegValue[26] = this.RegValue[26].SetBitsValue(MsbIndex: 5, LsbIndex: 5, Value: (ushort)(value ? 1 : 0));
+                this.RegValue[26] = this.RegValue[26].SetBitsValue(5, 5, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -323,11 +323,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)this.RegValue[9].GetBitsValue(MsbIndex: 5, LsbIndex: 2);
+                return (byte)this.RegValue[9].GetBitsValue(5, 2);
             }
             set
             {
-                this.RegValue[9] = this.RegValue[9].SetBitsValue(MsbIndex: 5, LsbIndex: 2, Value: value);
+                this.RegValue[9] = this.RegValue[9].SetBitsValue(5, 2, value);
             }
         }
 
@@ -340,11 +340,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Register 11 also holds the two high bits of CrossBoardOptimizationOne in bits
                 // 1..0.
-                return 1 == this.RegValue[11].GetBitsValue(MsbIndex: 7, LsbIndex: 7);
+                return 1 == this.RegValue[11].GetBitsValue(7, 7);
             }
             set
             {
-                this.RegValue[11] = this.RegValue[11].SetBitsValue(MsbIndex: 7, LsbIndex: 7, Value: (ushort)(value ? 1 : 0));
+                this.RegValue[11] = this.RegValue[11].SetBitsValue(7, 7, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -355,11 +355,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)this.RegValue[10].GetBitsValue(MsbIndex: 1, LsbIndex: 0);
+                return (byte)this.RegValue[10].GetBitsValue(1, 0);
             }
             set
             {
-                this.RegValue[10] = this.RegValue[10].SetBitsValue(MsbIndex: 1, LsbIndex: 0, Value: value);
+                this.RegValue[10] = this.RegValue[10].SetBitsValue(1, 0, value);
             }
         }
 
@@ -371,11 +371,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // A single bit exposed as a byte, so the getter returns only 0 or 1.
-                return (byte)this.RegValue[16].GetBitsValue(MsbIndex: 7, LsbIndex: 7);
+                return (byte)this.RegValue[16].GetBitsValue(7, 7);
             }
             set
             {
-                this.RegValue[16] = this.RegValue[16].SetBitsValue(MsbIndex: 7, LsbIndex: 7, Value: value);
+                this.RegValue[16] = this.RegValue[16].SetBitsValue(7, 7, value);
             }
         }
 
@@ -389,14 +389,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // This is a 10-bit value. Bits 1..0 of register 11 form the high part and all
                 // eight bits of register 12 form the low part, so the getter returns 0 to 1023.
                 // For example, a high part of 2 and a low part of 0x34 give 2 * 256 + 52 = 564.
-                return (ushort)(this.RegValue[11].GetBitsValue(MsbIndex: 1, LsbIndex: 0) * 256 + this.RegValue[12].GetBitsValue(MsbIndex: 7, LsbIndex: 0));
+                return (ushort)(this.RegValue[11].GetBitsValue(1, 0) * 256 + this.RegValue[12].GetBitsValue(7, 0));
             }
             set
             {
                 // The value is split to match the getter. For 564, value >> 8 gives 2 for register
                 // 11, and value & 0xff gives 52 for register 12.
-                this.RegValue[11] = this.RegValue[11].SetBitsValue(MsbIndex: 1, LsbIndex: 0, Value: (ushort)(value >> 8));
-                this.RegValue[12] = this.RegValue[12].SetBitsValue(MsbIndex: 7, LsbIndex: 0, Value: (ushort)(value & 0xff));
+                this.RegValue[11] = this.RegValue[11].SetBitsValue(1, 0, (ushort)(value >> 8));
+                this.RegValue[12] = this.RegValue[12].SetBitsValue(7, 0, (ushort)(value & 0xff));
             }
         }
 
@@ -407,11 +407,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return 1 == this.RegValue[6].GetBitsValue(MsbIndex: 7, LsbIndex: 7);
+                return 1 == this.RegValue[6].GetBitsValue(7, 7);
             }
             set
             {
-                this.RegValue[6] = this.RegValue[6].SetBitsValue(MsbIndex: 7, LsbIndex: 7, Value: (ushort)(value ? 1 : 0));
+                this.RegValue[6] = this.RegValue[6].SetBitsValue(7, 7, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -425,14 +425,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // This is a 10-bit value whose high part comes from bits 5..4 of register 19 and
                 // whose low byte comes from register 17, so the high bits are in the later
                 // register. The getter returns 0 to 1023.
-                return (ushort)(this.RegValue[19].GetBitsValue(MsbIndex: 5, LsbIndex: 4) * 256 + this.RegValue[17].GetBitsValue(MsbIndex: 7, LsbIndex: 0));
+                return (ushort)(this.RegValue[19].GetBitsValue(5, 4) * 256 + this.RegValue[17].GetBitsValue(7, 0));
             }
             set
             {
                 // This splits the value the same way as CrossBoardOptimizationOne, but into
                 // registers 19 and 17. For 564, register 19 gets 2 and register 17 gets 52.
-                this.RegValue[19] = this.RegValue[19].SetBitsValue(MsbIndex: 5, LsbIndex: 4, Value: (ushort)(value >> 8));
-                this.RegValue[17] = this.RegValue[17].SetBitsValue(MsbIndex: 7, LsbIndex: 0, Value: (ushort)(value & 0xff));
+                this.RegValue[19] = this.RegValue[19].SetBitsValue(5, 4, (ushort)(value >> 8));
+                this.RegValue[17] = this.RegValue[17].SetBitsValue(7, 0, (ushort)(value & 0xff));
             }
         }
 
@@ -445,11 +445,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Register 28 holds both this enable bit (bit 7) and the
                 // CrossBoardOptimizationThree level (bits 3..0).
-                return 1 == this.RegValue[28].GetBitsValue(MsbIndex: 7, LsbIndex: 7);
+                return 1 == this.RegValue[28].GetBitsValue(7, 7);
             }
             set
             {
-                this.RegValue[28] = this.RegValue[28].SetBitsValue(MsbIndex: 7, LsbIndex: 7, Value: (ushort)(value ? 1 : 0));
+                this.RegValue[28] = this.RegValue[28].SetBitsValue(7, 7, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -460,11 +460,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)this.RegValue[28].GetBitsValue(MsbIndex: 3, LsbIndex: 0);
+                return (byte)this.RegValue[28].GetBitsValue(3, 0);
             }
             set
             {
-                this.RegValue[28] = this.RegValue[28].SetBitsValue(MsbIndex: 3, LsbIndex: 0, Value: value);
+                this.RegValue[28] = this.RegValue[28].SetBitsValue(3, 0, value);
             }
         }
 
@@ -475,11 +475,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)this.RegValue[20].GetBitsValue(MsbIndex: 2, LsbIndex: 0);
+                return (byte)this.RegValue[20].GetBitsValue(2, 0);
             }
             set
             {
-                this.RegValue[20] = this.RegValue[20].SetBitsValue(MsbIndex: 2, LsbIndex: 0, Value: value);
+                this.RegValue[20] = this.RegValue[20].SetBitsValue(2, 0, value);
             }
         }
 
@@ -491,11 +491,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Only bits 5..0 of register 22 are used, so the getter returns 0 to 63.
-                return (byte)this.RegValue[22].GetBitsValue(MsbIndex: 5, LsbIndex: 0);
+                return (byte)this.RegValue[22].GetBitsValue(5, 0);
             }
             set
             {
-                this.RegValue[22] = this.RegValue[22].SetBitsValue(MsbIndex: 5, LsbIndex: 0, Value: value);
+                this.RegValue[22] = this.RegValue[22].SetBitsValue(5, 0, value);
             }
         }
     }

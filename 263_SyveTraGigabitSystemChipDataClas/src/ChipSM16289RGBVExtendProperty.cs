@@ -1,10 +1,10 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common.ChipCommon.Reflection;
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.Common.Manager;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

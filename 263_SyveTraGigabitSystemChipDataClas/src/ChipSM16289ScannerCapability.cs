@@ -1,6 +1,5 @@
 using System;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.ChipCommonUI;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

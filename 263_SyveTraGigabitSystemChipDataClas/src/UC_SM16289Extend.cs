@@ -660,7 +660,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Counts as success only when all three hold: AckCode 0, CommResult Success and
                 // PackResult OK.
                 if (e.Request.AckCode == 0 &&
-                    e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.OK)
+                    e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {
@@ -880,9 +880,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // RemoveBadPointsRegValue[3] contents.
             int where = 24;
             // 寄存器20
-            dataBytesOld[where] = (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(_extendProperty.RedProperty.RegValue[20], 7, 0);
-            dataBytesOld[where + 2] = (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(_extendProperty.GreenProperty.RegValue[20], 7, 0);
-            dataBytesOld[where + 4] = (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(_extendProperty.BlueProperty.RegValue[20], 7, 0);
+            dataBytesOld[where] = (byte)UShortOperation.GetBitsValue(_extendProperty.RedProperty.RegValue[20], 7, 0);
+            dataBytesOld[where + 2] = (byte)UShortOperation.GetBitsValue(_extendProperty.GreenProperty.RegValue[20], 7, 0);
+            dataBytesOld[where + 4] = (byte)UShortOperation.GetBitsValue(_extendProperty.BlueProperty.RegValue[20], 7, 0);
 
             // This tag is what makes CompleteRequestDealing show the bad-point success message for
             // this write.

@@ -57,5 +57,7 @@ namespace Nova.Control.Button
         // Names the FM6353 page (303) uses: the unselected enhanced-mode buttons raised, the chosen one pressed.
         Static = Raise,
         Pop = Groove,
+        // Name the SM16289 page (263) marks its chosen gamma or self-test button with (the others stay None, raised).
+        SkyBlueThickFrame = Groove,
     }
 }

@@ -669,6 +669,13 @@ namespace SyveTra.GigabitSystem.Common
         AutoSetStepScanTypeShow = New_ScanType,
         AutoSetStepLaunch = New_Complete,
         AutoSetStepUnknown = 0x3920,
+        // Steps the SM16289 chip part (263) walks through (scan type, standard data group, data group remap, module type, RGB remap, scan mapping, pixel mapping, then point distribution): second names where a step matches; the others have no code in the tree (0x3900 block).
+        StandardDataGroup = New_DataGroup,
+        RGBRemap = New_RGBMapping,
+        DataGroupRemap = 0x3928,
+        ModuleTypeAndMapping = 0x3929,
+        ScanMapping = 0x392A,
+        PixelMapping = 0x392B,
     }
 
     /// <summary>
@@ -976,6 +983,8 @@ namespace SyveTra.GigabitSystem.Common
         HardWareDetect = 0x3200,
         // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
         RgbAndVR = DetectVRGB,
+        // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.
+        OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
     }
 
     /// <summary>
