@@ -1107,6 +1107,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
         // Names the CFD325A chip part (277) uses for the chip.
         public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
+        // Name the SM16169SH chip part (296) uses for the chip.
+        public static readonly ChipType SM16169SH = Chip_SM16169SH;
 
         /// <summary>
         /// The form the SM16289 chip part (263) builds its chip type in: the chip's configuration

@@ -390,6 +390,8 @@ namespace SyveTra.GigabitSystem.Common
         OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
+        // The rising time the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        CurrRiseTime = 0x3937,
     }
 
     [Serializable]
@@ -487,6 +489,8 @@ namespace SyveTra.GigabitSystem.Common
         OPER_9800_F1 = 0x3A00,
         // The operating mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
         DecodeAndControl = 0x392D,
+        // The operating mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        SlaveMemoryControl = 0x3936,
     }
 
     [Serializable]
@@ -616,6 +620,8 @@ namespace SyveTra.GigabitSystem.Common
         External = 0x3703,
         // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
         USER_CFIG_FILE = Local,
+        // Name the SM16169SH chip part (296) uses for generated coefficients.
+        CoefGenerated = AUTOMATION_GENERATE,
     }
 
     public enum CommonIrCabinetType
@@ -737,6 +743,8 @@ namespace SyveTra.GigabitSystem.Common
         C_LITTLE_ENDIAN_MODE = None,
         // Name the SM16289 chip part (263) uses for no common irregular cabinet.
         Null = None,
+        // Name the SM16169SH chip part (296) uses for no common irregular cabinet.
+        CabinetIR_None = None,
     }
 
     [Serializable]
@@ -1013,5 +1021,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16289 chip part (263) uses for the row direction.
         OnlyForward = Horizontal,
         LINE_DIRECTION = Horizontal,
+        // Names the SM16169SH chip part (296) uses for the row direction.
+        LeftCabinetDataToRightCabinet_RightCabinetOutData = Horizontal,
+        ForwardDirection = Horizontal,
     }
 }

@@ -385,6 +385,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16289 chip part (263) uses for horizontal cascading either way.
         CascadeLeftToRight = LeftRight,
         CascadeRightToLeft = RightLeft,
+        // Names the SM16169SH chip part (296) uses for horizontal and vertical cascading.
+        LeftTopToRightbottom = LeftRight,
+        LefttopToLeftbottom = UpDown,
     }
 
     /// <summary>
@@ -657,6 +660,8 @@ namespace SyveTra.GigabitSystem.Common
         FOURTEEN_FIVE = 0x3A00,
         // The grey mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
         GAMMA = 0x392C,
+        // The grey mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        GrayDataMode = 0x3933,
     }
 
     /// <summary>
@@ -860,6 +865,8 @@ namespace SyveTra.GigabitSystem.Common
         None = FirstScaleDevice,
         // Name the CFD465A extend page (317) sends its register groups to the receiving cards under.
         Extend = Scanner,
+        // Name the SM16169SH extend page (296) uses for the receiving card (as Mars).
+        MARS = Scanner,
     }
 
     /// <summary>
@@ -1689,6 +1696,8 @@ namespace SyveTra.GigabitSystem.Common
         NORMALOE_POLARITY = HighEnable,
         // Name the SM16289 chip part (263) uses for low-active OE.
         OEPolarityNegative = LowEnable,
+        // Name the SM16169SH chip part (296) uses for low-active OE.
+        OElowValid_ChipBlankConfig0 = LowEnable,
     }
 
     /// <summary>
@@ -2116,6 +2125,8 @@ namespace SyveTra.GigabitSystem.Common
         // Drives the SM16289 chip part (263) tests for (chip-only without MBI5042, advanced cascade); no code for them in the tree (0x3900 block).
         OnlyChipNonMbi5042 = 0x392E,
         ADVANCE_CASCADE = 0x392F,
+        // The drive the SM16169SH chip part (296) tests for; no code for it in the tree (0x3900 block).
+        TwoDriverByOneColorChange7pin = 0x3938,
     }
 
     /// <summary>
@@ -2775,6 +2786,8 @@ namespace SyveTra.GigabitSystem.Common
         DataSubfield_CtrlPWM = 0x3927,
         // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
         FrameSmoothing = Video25Gray,
+        // The grey realization the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        BlockMultiGray = 0x3939,
     }
 
     /// <summary>
@@ -2872,6 +2885,8 @@ namespace SyveTra.GigabitSystem.Common
         AutoSet = 0x3921,
         // Names the LS9917 chip part (333) uses for no priority.
         NONE_PRI = None,
+        // The priority the SM16169SH chip part (296) sets (lower grey level); no code for it in the tree (0x3900 block).
+        ReduceGreyLevel = 0x3935,
     }
 
     /// <summary>
@@ -3805,6 +3820,8 @@ namespace SyveTra.GigabitSystem.Common
         G8GRBLight = 0x3300,
         // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
         Disable22BitColor = 0x3915,
+        // The gamma mode the SM16169SH chip part (296) generates its table with; no code for it in the tree (0x3900 block).
+        None708S = 0x393A,
     }
 
     /// <summary>
@@ -4263,6 +4280,8 @@ namespace SyveTra.GigabitSystem.Common
         ModerateCurrent = Medium,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         DCSF_1 = 0x3A00,
+        // Name the SM16169SH chip part (296) uses for the first speed.
+        LevelOneSpeed = speed1,
     }
 
     /// <summary>
@@ -4455,6 +4474,8 @@ namespace SyveTra.GigabitSystem.Common
         NO_QUERY = None,
         // Name the SM16289 chip part (263) uses for low-grey query off.
         QueryOff = None,
+        // The query mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        QueryOneBlockGrayData = 0x3934,
     }
 
     /// <summary>

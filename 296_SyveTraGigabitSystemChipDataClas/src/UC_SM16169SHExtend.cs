@@ -572,7 +572,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string strText = string.Empty;
                 // Success requires a zero ack code, a successful communication result and a
                 // successful package result. Any other combination shows the failure message.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESS && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESS && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

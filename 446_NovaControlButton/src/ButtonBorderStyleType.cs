@@ -59,5 +59,8 @@ namespace Nova.Control.Button
         Pop = Groove,
         // Name the SM16289 page (263) marks its chosen gamma or self-test button with (the others stay None, raised).
         SkyBlueThickFrame = Groove,
+        // Names the SM16169SH page (296) uses: the unselected gamma buttons raised, the chosen one pressed.
+        SunkenIn = Raise,
+        SunkenOut = Groove,
     }
 }

@@ -33,5 +33,7 @@ namespace Nova.Lct.Framework.Common
         Async = WithWaitForm,
         // Name the CFD465A extend page (317) uses: a group of functions run one after another, behind the wait form.
         Group = WithWaitForm,
+        // Name the SM16169SH extend page (296) uses for its sends, behind the wait form.
+        CommunicationCommand = WithWaitForm,
     }
 }

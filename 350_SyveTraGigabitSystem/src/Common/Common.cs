@@ -676,6 +676,11 @@ namespace SyveTra.GigabitSystem.Common
         ModuleTypeAndMapping = 0x3929,
         ScanMapping = 0x392A,
         PixelMapping = 0x392B,
+        // Steps the SM16169SH chip part (296) walks through (scan type, irregular data group, uniform RGB, ABCD roll-over, grey depth, other, point distribution; file end otherwise): the RGB step is the new-chip one; the others have no code in the tree (0x3900 block).
+        UniformRGB = New_RGBMapping,
+        ABCDRollOver = 0x3930,
+        GrayDeep = 0x3931,
+        OTHER = 0x3932,
     }
 
     /// <summary>

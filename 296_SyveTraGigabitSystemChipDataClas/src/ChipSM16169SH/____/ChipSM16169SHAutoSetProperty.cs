@@ -1,5 +1,5 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.SelfDefinRegMemory;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using System;
@@ -522,7 +522,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipSM16169SH.智能设置
         /// <returns>成功则返回true，失败则返回false，并会将错误信息作为参数返回</returns>
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            Boolean smartSetMode = param.SmartSetMode;
+            Boolean smartSetMode = param.SmartSetMode == SmartSetMode.SmartMode;
             Byte addrExtend = param.AddrExtend;
             scanBdProp.AddrExtend = addrExtend;
             // The address extension is stored before the base decode settings are applied, so

@@ -189,5 +189,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         FIRST = FirstGroup,
         // Name the ICND2168 chip part (222) gives the special group it writes at 0x1B00.
         OperationConfigRegisterWR = SpecialGroup,
+        // Name the SM16169SH chip part (296) gives the special group it writes at 0x1B00.
+        SpecialGroupRegistor = SpecialGroup,
     }
 }
