@@ -1109,6 +1109,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
         // Name the SM16169SH chip part (296) uses for the chip.
         public static readonly ChipType SM16169SH = Chip_SM16169SH;
+        // Names the ICND1068 chip part (306) uses for the chip.
+        public static readonly ChipType ICND1068 = Chip_ICND1068, ChipICND1068 = Chip_ICND1068, G_ICND1068 = Chip_ICND1068;
 
         /// <summary>
         /// The form the SM16289 chip part (263) builds its chip type in: the chip's configuration

@@ -284,6 +284,8 @@ namespace SyveTra.GigabitSystem.Common
         MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
+        // Name the ICND1068 chip part (306) uses for the normal range.
+        CurrentRange_Normal = ChipCfgCurrentRangeNormal,
     }
 
     [Serializable]
@@ -392,6 +394,8 @@ namespace SyveTra.GigabitSystem.Common
         RISING_TIME_20 = 0x3A00,
         // The rising time the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
         CurrRiseTime = 0x3937,
+        // The rising time the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        CurrentRisingTime_High = 0x3943,
     }
 
     [Serializable]
@@ -491,6 +495,8 @@ namespace SyveTra.GigabitSystem.Common
         DecodeAndControl = 0x392D,
         // The operating mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
         SlaveMemoryControl = 0x3936,
+        // Name the ICND1068 chip part (306) uses for the mode left as it is.
+        NonSet = NotModify,
     }
 
     [Serializable]
@@ -745,6 +751,8 @@ namespace SyveTra.GigabitSystem.Common
         Null = None,
         // Name the SM16169SH chip part (296) uses for no common irregular cabinet.
         CabinetIR_None = None,
+        // The cabinet mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        CustomMode = 0x393E,
     }
 
     [Serializable]
@@ -1024,5 +1032,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16169SH chip part (296) uses for the row direction.
         LeftCabinetDataToRightCabinet_RightCabinetOutData = Horizontal,
         ForwardDirection = Horizontal,
+        // Names the ICND1068 chip part (306) uses for the row direction.
+        DataDirect_Line = Horizontal,
+        DataOutHorizontal = Horizontal,
     }
 }

@@ -662,6 +662,8 @@ namespace SyveTra.GigabitSystem.Common
         GAMMA = 0x392C,
         // The grey mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
         GrayDataMode = 0x3933,
+        // The grey mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        GrayMode_ByCommandCtrl = 0x393F,
     }
 
     /// <summary>
@@ -1597,6 +1599,9 @@ namespace SyveTra.GigabitSystem.Common
         StaticScan = Scan_static,
         // Name the SM16289 chip part (263) uses for 1/64 scan.
         SCAN_64S = Scan_64,
+        // Names the ICND1068 chip part (306) uses: 1/128 scan, and the value one below the first scan its scan list starts after (0).
+        SC_1_128_Scan = Scan_128,
+        SC_NONE_Scan = 0,
     };
 
     /// <summary>
@@ -2127,6 +2132,9 @@ namespace SyveTra.GigabitSystem.Common
         ADVANCE_CASCADE = 0x392F,
         // The drive the SM16169SH chip part (296) tests for; no code for it in the tree (0x3900 block).
         TwoDriverByOneColorChange7pin = 0x3938,
+        // Names the ICND1068 chip part (306) uses: its serial control drive (shifts times the serial colours); the 596X shift drive has no code in the tree (0x3900 block).
+        SerialControl = Serial,
+        Shift_596X = 0x3941,
     }
 
     /// <summary>
@@ -2788,6 +2796,8 @@ namespace SyveTra.GigabitSystem.Common
         FrameSmoothing = Video25Gray,
         // The grey realization the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
         BlockMultiGray = 0x3939,
+        // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        GrayRealizeType_Time = 0x3944,
     }
 
     /// <summary>
@@ -4282,6 +4292,8 @@ namespace SyveTra.GigabitSystem.Common
         DCSF_1 = 0x3A00,
         // Name the SM16169SH chip part (296) uses for the first speed.
         LevelOneSpeed = speed1,
+        // Name the ICND1068 chip part (306) uses for the fast speed.
+        Speed_High = Fast,
     }
 
     /// <summary>
@@ -4476,6 +4488,8 @@ namespace SyveTra.GigabitSystem.Common
         QueryOff = None,
         // The query mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
         QueryOneBlockGrayData = 0x3934,
+        // The query mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        LowToHight = 0x3940,
     }
 
     /// <summary>
@@ -4621,6 +4635,8 @@ namespace SyveTra.GigabitSystem.Common
         ROTATEANGLE_180 = R_180,
         // Name the LS9917 chip part (333) uses.
         ROTATE_ANGLE_270 = R_270,
+        // Name the ICND1068 chip part (306) uses for 90 degrees anticlockwise (270 clockwise).
+        RotAngle_Anticlockwise_90_Deg = R_270,
     }
 
     /// <summary>

@@ -234,10 +234,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     - (9 + preC) * _dclkUnitCycle - _dclkUnitCycle - 3 * (_m2TranCntNum + 1);
                 // Units for one refresh: GCLK plus blank units per scan, over all scans, in DCLK
                 // cycles.
-                int totalRefUnitNum = (_ChipCaculator.GetGclkNumPerScan(chipExtendProperty)
+                int totalRefUnitNum = (int)(_ChipCaculator.GetGclkNumPerScan(chipExtendProperty)
                     * (_scanBdProperty.DrivedDclkMode == 1 ? 2 : 1)//匹配行驱1068工作于2/2分频时需要花2倍时间
                     + _scanBdProperty.BlankUnitNumPerScan) * _scanCount * _dclkUnitCycle;
-                int totalRefUnitNumForM2 = (_ChipCaculator.GetGclkNumPerScan(chipExtendProperty)
+                int totalRefUnitNumForM2 = (int)(_ChipCaculator.GetGclkNumPerScan(chipExtendProperty)
                     + _scanBdProperty.BlankUnitNumPerScan) * _scanCount * _dclkUnitCycle;
                 // Per refresh, M2 latches cost (2 × scanCount + 1) × (M2 + 1) units plus one DCLK
                 // cycle. The final step solves this for M2.

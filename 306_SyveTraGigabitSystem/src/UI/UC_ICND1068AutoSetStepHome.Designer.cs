@@ -117,7 +117,7 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         private System.Windows.Forms.Panel panel_ChipExtensions;
-        private Control.ComboBoxWithTooltip comboBox_SingleOrDoubleEdge;
+        private Nova.Control.ComboBoxWithTooltip comboBox_SingleOrDoubleEdge;
         private System.Windows.Forms.Label label_SingleOrDoubleEdge;
     }
 }

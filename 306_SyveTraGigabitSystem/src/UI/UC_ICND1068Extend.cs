@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.UI
         #region 构造函数
         public UC_ICND1068Extend()
         {
-            ChipType = (ChipType)(UInt32)DviCardTypeCode.TYPE_1068RGBV;
+            ChipType = (ChipType)(int)DviCardTypeCode.TYPE_1068RGBV;
             InitializeComponent();
         }
         #endregion
@@ -659,8 +659,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string message = string.Empty;
                 if (((RecvedPackageRequestEventArgs)e).Request.AckCode == 0
-                   && ((RecvedPackageRequestEventArgs)e).Request.CommResult == CommResults.SUCCESSFUL
-                   && ((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.FRAME_SUCCESS
+                   && ((RecvedPackageRequestEventArgs)e).Request.CommResult == CommResults.Success
+                   && ((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok
                     )
                 {
                     // Success needs all three checks above. A request with any other tag,

@@ -681,6 +681,16 @@ namespace SyveTra.GigabitSystem.Common
         ABCDRollOver = 0x3930,
         GrayDeep = 0x3931,
         OTHER = 0x3932,
+        // Steps the ICND1068 chip part (306) walks through (start, data group, scan rows, RGB, scan type, address-extended rows, point distribution, then over): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AutoSetStep_Start = None,
+        AutoSetStep_Over = New_Complete,
+        AutoSetStep_DataGroupNumChanged = New_DataGroup,
+        AutoSetStep_RGBArrangeChanged = New_RGBMapping,
+        AutoSetStep_ScanTypeChanged = New_ScanType,
+        AutoSetStep_PointDistribute = New_PointDistribute,
+        AutoSetStep_ScanRowsChanged = 0x393B,
+        AutoSetStep_AddrExtendedRows = 0x393C,
+        AutoSetStep_IcNumChanged = 0x393D,
     }
 
     /// <summary>
@@ -758,6 +768,8 @@ namespace SyveTra.GigabitSystem.Common
         EnotConfigGray = 0x2801,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         DataAlwaysEffective = 0x2E10,
+        // The effective type the ICND1068 chip part (306) reports; no code for it in the tree (0x3900 block).
+        EncodeEffective = 0x3945,
     }
 
     /// <summary>

@@ -191,5 +191,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         OperationConfigRegisterWR = SpecialGroup,
         // Name the SM16169SH chip part (296) gives the special group it writes at 0x1B00.
         SpecialGroupRegistor = SpecialGroup,
+        // Name the ICND1068 chip part (306) gives the special group it writes at 0x1B00.
+        ColorCoefficient = SpecialGroup,
     }
 }
