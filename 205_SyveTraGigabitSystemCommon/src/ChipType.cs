@@ -1114,6 +1114,20 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
         // Names the CFD325A chip part (277) uses for the chip.
         public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
+        // Name the SM16169SH chip part (296) uses for the chip.
+        public static readonly ChipType SM16169SH = Chip_SM16169SH;
+        // Names the ICND1068 chip part (306) uses for the chip.
+        public static readonly ChipType ICND1068 = Chip_ICND1068, ChipICND1068 = Chip_ICND1068, G_ICND1068 = Chip_ICND1068;
+
+        /// <summary>
+        /// The form the SM16289 chip part (263) builds its chip type in: the chip's configuration
+        /// index (its chip code) and whether a warning is shown; this model looks nothing up, so
+        /// there is nothing to warn about.
+        /// </summary>
+        public ChipType(uint configIndex, bool bIsShowWarn)
+            : this((int)configIndex)
+        {
+        }
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
         // Name the MBI5762A chip part (366) uses for its chip.

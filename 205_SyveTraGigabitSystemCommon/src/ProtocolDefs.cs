@@ -288,6 +288,8 @@ namespace SyveTra.GigabitSystem.Common
         LOW_CURRENT = CurrentRange1,
         // Name the MBI5762A chip part (366) uses for the first range.
         CurrentRange = CurrentRange1,
+        // Name the ICND1068 chip part (306) uses for the normal range.
+        CurrentRange_Normal = ChipCfgCurrentRangeNormal,
     }
 
     [Serializable]
@@ -398,6 +400,10 @@ namespace SyveTra.GigabitSystem.Common
         SAMLL = 0x3A01,
         // Name the MBI5762A chip part (366) uses for the first rising time.
         CurrentRisingTime = CurrentRising1,
+        // The rising time the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        CurrRiseTime = 0x3937,
+        // The rising time the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        CurrentRisingTime_High = 0x3943,
     }
 
     [Serializable]
@@ -497,6 +503,12 @@ namespace SyveTra.GigabitSystem.Common
         MBI5037RGBEx = 0x3A01,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         SimplexMode = 0x3A02,
+        // The operating mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
+        DecodeAndControl = 0x392D,
+        // The operating mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        SlaveMemoryControl = 0x3936,
+        // Name the ICND1068 chip part (306) uses for the mode left as it is.
+        NonSet = NotModify,
     }
 
     [Serializable]
@@ -630,6 +642,8 @@ namespace SyveTra.GigabitSystem.Common
         Analysis = 0x3A00,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         TableRandomSmooth = 0x3A01,
+        // Name the SM16169SH chip part (296) uses for generated coefficients.
+        CoefGenerated = AUTOMATION_GENERATE,
     }
 
     public enum CommonIrCabinetType
@@ -753,6 +767,12 @@ namespace SyveTra.GigabitSystem.Common
         Common16Scan = 0x3A00,
         // Name the MBI5762A chip part (366) uses for common irregular cabinets switched off.
         Disable = None,
+        // Name the SM16289 chip part (263) uses for no common irregular cabinet.
+        Null = None,
+        // Name the SM16169SH chip part (296) uses for no common irregular cabinet.
+        CabinetIR_None = None,
+        // The cabinet mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        CustomMode = 0x393E,
     }
 
     [Serializable]
@@ -1033,5 +1053,14 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1065S chip part (368) uses: data by column (modules counted over the width) and left to right.
         ByCol = Horizontal,
         Left2Right = Horizontal,
+        // Names the SM16289 chip part (263) uses for the row direction.
+        OnlyForward = Horizontal,
+        LINE_DIRECTION = Horizontal,
+        // Names the SM16169SH chip part (296) uses for the row direction.
+        LeftCabinetDataToRightCabinet_RightCabinetOutData = Horizontal,
+        ForwardDirection = Horizontal,
+        // Names the ICND1068 chip part (306) uses for the row direction.
+        DataDirect_Line = Horizontal,
+        DataOutHorizontal = Horizontal,
     }
 }

@@ -382,6 +382,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
         DOWNWARD_TYPE = UpDown,
         UPWARD_TYPE = DownUp,
+        // Names the SM16289 chip part (263) uses for horizontal cascading either way.
+        CascadeLeftToRight = LeftRight,
+        CascadeRightToLeft = RightLeft,
+        // Names the SM16169SH chip part (296) uses for horizontal and vertical cascading.
+        LeftTopToRightbottom = LeftRight,
+        LefttopToLeftbottom = UpDown,
     }
 
     /// <summary>
@@ -664,6 +670,12 @@ namespace SyveTra.GigabitSystem.Common
         NonLinear = 0x3A01,
         // The CX5721 auto-set's (084) field-time gray mode; no code in the tree (0x3700 block).
         FieldTime = 0x3723,
+        // The grey mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
+        GAMMA = 0x392C,
+        // The grey mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        GrayDataMode = 0x3933,
+        // The grey mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        GrayMode_ByCommandCtrl = 0x393F,
     }
 
     /// <summary>
@@ -869,6 +881,8 @@ namespace SyveTra.GigabitSystem.Common
         Extend = Scanner,
         // Name the ICND1065S extend page (368) broadcasts its register blocks to the receiving cards under.
         Gigabit = Scanner,
+        // Name the SM16169SH extend page (296) uses for the receiving card (as Mars).
+        MARS = Scanner,
     }
 
     /// <summary>
@@ -1601,6 +1615,11 @@ namespace SyveTra.GigabitSystem.Common
         ScanType32 = Scan_32,
         // Name the ICND1065S chip part (368) uses for the first code (1).
         ScanTypeOne = Scan_1,
+        // Name the SM16289 chip part (263) uses for 1/64 scan.
+        SCAN_64S = Scan_64,
+        // Names the ICND1068 chip part (306) uses: 1/128 scan, and the value one below the first scan its scan list starts after (0).
+        SC_1_128_Scan = Scan_128,
+        SC_NONE_Scan = 0,
     };
 
     /// <summary>
@@ -1700,6 +1719,10 @@ namespace SyveTra.GigabitSystem.Common
         NORMALOE_POLARITY = HighEnable,
         // Name the TL3102UD chip part (323) uses for the low-active OE.
         Negative = LowEnable,
+        // Name the SM16289 chip part (263) uses for low-active OE.
+        OEPolarityNegative = LowEnable,
+        // Name the SM16169SH chip part (296) uses for low-active OE.
+        OElowValid_ChipBlankConfig0 = LowEnable,
     }
 
     /// <summary>
@@ -2136,6 +2159,14 @@ namespace SyveTra.GigabitSystem.Common
         SerialOUTPUT = Serial,
         // The CX5721 chip's (084) second-U-line (double) drive, 32 logical data groups; no code in the tree (0x3700 block).
         SenondULine = 0x3725,
+        // Drives the SM16289 chip part (263) tests for (chip-only without MBI5042, advanced cascade); no code for them in the tree (0x3900 block).
+        OnlyChipNonMbi5042 = 0x392E,
+        ADVANCE_CASCADE = 0x392F,
+        // The drive the SM16169SH chip part (296) tests for; no code for it in the tree (0x3900 block).
+        TwoDriverByOneColorChange7pin = 0x3938,
+        // Names the ICND1068 chip part (306) uses: its serial control drive (shifts times the serial colours); the 596X shift drive has no code in the tree (0x3900 block).
+        SerialControl = Serial,
+        Shift_596X = 0x3941,
     }
 
     /// <summary>
@@ -2801,6 +2832,10 @@ namespace SyveTra.GigabitSystem.Common
         PWMGrey = PWMStyle,
         // The CX5721 auto-set's (084) light-count gray realization; no code in the tree (0x3700 block).
         LightCount = 0x3724,
+        // The grey realization the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        BlockMultiGray = 0x3939,
+        // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        GrayRealizeType_Time = 0x3944,
     }
 
     /// <summary>
@@ -2900,6 +2935,8 @@ namespace SyveTra.GigabitSystem.Common
         NONE_PRI = None,
         // Name the TL3102UD chip part (323) uses for brightness first.
         High = BrightMaxPriority,
+        // The priority the SM16169SH chip part (296) sets (lower grey level); no code for it in the tree (0x3900 block).
+        ReduceGreyLevel = 0x3935,
     }
 
     /// <summary>
@@ -3836,6 +3873,8 @@ namespace SyveTra.GigabitSystem.Common
         Disable22BitColor = 0x3915,
         // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
         EnableBlueOnly = 0x3A00,
+        // The gamma mode the SM16169SH chip part (296) generates its table with; no code for it in the tree (0x3900 block).
+        None708S = 0x393A,
     }
 
     /// <summary>
@@ -4312,6 +4351,10 @@ namespace SyveTra.GigabitSystem.Common
         DCSF_1 = 0x3A00,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         SpeedType1 = 0x3A01,
+        // Name the SM16169SH chip part (296) uses for the first speed.
+        LevelOneSpeed = speed1,
+        // Name the ICND1068 chip part (306) uses for the fast speed.
+        Speed_High = Fast,
     }
 
     /// <summary>
@@ -4504,6 +4547,12 @@ namespace SyveTra.GigabitSystem.Common
         NO_QUERY = None,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         GRAY_ONE_AS_STANDARD = 0x3A00,
+        // Name the SM16289 chip part (263) uses for low-grey query off.
+        QueryOff = None,
+        // The query mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        QueryOneBlockGrayData = 0x3934,
+        // The query mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        LowToHight = 0x3940,
     }
 
     /// <summary>
@@ -4653,6 +4702,8 @@ namespace SyveTra.GigabitSystem.Common
         NOT_ROTATE = R_360,
         // Name the MBI5762A chip part (366) uses.
         RotateAngle270 = R_270,
+        // Name the ICND1068 chip part (306) uses for 90 degrees anticlockwise (270 clockwise).
+        RotAngle_Anticlockwise_90_Deg = R_270,
     }
 
     /// <summary>

@@ -61,5 +61,10 @@ namespace Nova.Control.Button
         Solid = Groove,
         // Name the CX5721 page (084) marks its chosen button with (drawn pressed).
         Pressed = Groove,
+        // Name the SM16289 page (263) marks its chosen gamma or self-test button with (the others stay None, raised).
+        SkyBlueThickFrame = Groove,
+        // Names the SM16169SH page (296) uses: the unselected gamma buttons raised, the chosen one pressed.
+        SunkenIn = Raise,
+        SunkenOut = Groove,
     }
 }

@@ -37,5 +37,7 @@ namespace Nova.Lct.Framework.Common
         SendCommand = WithWaitForm,
         // Name the DP3265 extend page (074) uses: its gain and bad-point functions run behind the wait form.
         FuncCommand = WithWaitForm,
+        // Name the SM16169SH extend page (296) uses for its sends, behind the wait form.
+        CommunicationCommand = WithWaitForm,
     }
 }

@@ -685,6 +685,28 @@ namespace SyveTra.GigabitSystem.Common
         LatencyDelayLightTimeRatio = 0x3A0B,
         EnterRepeat = 0x3A0C,
         ChipPacketSend = 0x3A0D,
+        // Steps the SM16289 chip part (263) walks through (scan type, standard data group, data group remap, module type, RGB remap, scan mapping, pixel mapping, then point distribution): second names where a step matches; the others have no code in the tree (0x3900 block).
+        StandardDataGroup = New_DataGroup,
+        RGBRemap = New_RGBMapping,
+        DataGroupRemap = 0x3928,
+        ModuleTypeAndMapping = 0x3929,
+        ScanMapping = 0x392A,
+        PixelMapping = 0x392B,
+        // Steps the SM16169SH chip part (296) walks through (scan type, irregular data group, uniform RGB, ABCD roll-over, grey depth, other, point distribution; file end otherwise): the RGB step is the new-chip one; the others have no code in the tree (0x3900 block).
+        UniformRGB = New_RGBMapping,
+        ABCDRollOver = 0x3930,
+        GrayDeep = 0x3931,
+        OTHER = 0x3932,
+        // Steps the ICND1068 chip part (306) walks through (start, data group, scan rows, RGB, scan type, address-extended rows, point distribution, then over): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AutoSetStep_Start = None,
+        AutoSetStep_Over = New_Complete,
+        AutoSetStep_DataGroupNumChanged = New_DataGroup,
+        AutoSetStep_RGBArrangeChanged = New_RGBMapping,
+        AutoSetStep_ScanTypeChanged = New_ScanType,
+        AutoSetStep_PointDistribute = New_PointDistribute,
+        AutoSetStep_ScanRowsChanged = 0x393B,
+        AutoSetStep_AddrExtendedRows = 0x393C,
+        AutoSetStep_IcNumChanged = 0x393D,
     }
 
     /// <summary>
@@ -768,6 +790,8 @@ namespace SyveTra.GigabitSystem.Common
         OE_EffectiveAndGrayBit = 0x3A00,
         // Name the CX5721 chip part (084) uses.
         EffectiveLow = Low,
+        // The effective type the ICND1068 chip part (306) reports; no code for it in the tree (0x3900 block).
+        EncodeEffective = 0x3945,
     }
 
     /// <summary>
@@ -1000,6 +1024,8 @@ namespace SyveTra.GigabitSystem.Common
         RgbAndVR = DetectVRGB,
         // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
         Gain = 0x3A00,
+        // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.
+        OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
     }
 
     /// <summary>

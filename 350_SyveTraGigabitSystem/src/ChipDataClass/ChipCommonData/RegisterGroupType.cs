@@ -193,5 +193,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GroupGai = SpecialGroup,
         // Name the ICND1065S chip part (368) uses for its serial register block (the special group at 0x1B000000).
         SerialSpecialData = SpecialGroup,
+        // Name the SM16169SH chip part (296) gives the special group it writes at 0x1B00.
+        SpecialGroupRegistor = SpecialGroup,
+        // Name the ICND1068 chip part (306) gives the special group it writes at 0x1B00.
+        ColorCoefficient = SpecialGroup,
     }
 }
