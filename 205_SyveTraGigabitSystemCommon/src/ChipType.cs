@@ -1097,5 +1097,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
         // Name the MBI5762A chip part (366) uses for its chip.
         public static readonly ChipType MBI5762A = Chip_MBI5762A;
+        // The NT27003 chip (369), with the names its plug-in uses; no code for it in the tree (0x3A00 block).
+        public static readonly ChipType NT27003 = new ChipType(0x3A00);
+        public static readonly ChipType CT_NT27003 = NT27003, CHIPNT27003RGBV = NT27003, 四零三三 = NT27003;
     }
 }

@@ -2730,6 +2730,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayInsertPointBlank = 0x3A00,
         // Name the MBI5762A chip part (366) uses for the PWM gray.
         PWMGrey = PWMStyle,
+        // The NT27003 chip's (369) binary gray realization; no code for it in the tree (0x3A00 block).
+        BINARY_GRAY = 0x3A01,
     }
 
     /// <summary>

@@ -728,6 +728,8 @@ namespace SyveTra.GigabitSystem.Common
         DataAlwaysEffective = 0x2E10,
         // The ICND1065S chip's (368) OE-and-gray-bit effective level; no code for it in the tree (0x3A00 block).
         OE_EffectiveAndGrayBit = 0x3A00,
+        // The NT27003 chip's (369) high/low-valid level; no code for it in the tree (0x3A00 block).
+        HighLowVaild = 0x3A01,
     }
 
     /// <summary>

@@ -95,5 +95,7 @@ namespace SyveTra.GigabitSystem.Common
         // The TL3102UD wizard's (323) time-setting and read-only modes; no code for them in the tree (0x3A00 block).
         TimeSetting = 0x3A01,
         OnlyRead = 0x3A02,
+        // Name the NT27003 wizard (369) uses for the ordinary run.
+        Normal = Ordinary,
     }
 }

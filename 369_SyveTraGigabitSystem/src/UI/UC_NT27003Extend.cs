@@ -737,7 +737,7 @@ namespace SyveTra.GigabitSystem.UI
                 string result = string.Empty;
                 if (e.Request.AckCode == 0
                         && e.Request.CommResult == Nova.IO.Port.CommResults.Success
-                        && e.Request.PackResult == PackageResults.Success)
+                        && e.Request.PackResult == PackageResults.ok)
                 {
                     // Success is reported only for these two tags, and a successful request with
                     // any other tag shows nothing. A failure shows the warning whatever its tag.
@@ -806,7 +806,7 @@ namespace SyveTra.GigabitSystem.UI
                     isSuccess = false;
                     if (e.Request.AckCode == 0
                        && e.Request.CommResult == Nova.IO.Port.CommResults.Success
-                       && e.Request.PackResult == PackageResults.Success)
+                       && e.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }
