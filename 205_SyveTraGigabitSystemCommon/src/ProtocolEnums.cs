@@ -1558,6 +1558,8 @@ namespace SyveTra.GigabitSystem.Common
         ScanType32 = Scan_32,
         // Name the ICND1065S chip part (368) uses for the first code (1).
         ScanTypeOne = Scan_1,
+        // Name the ICND1065 chip part (381) falls back to (code 1).
+        _1 = Scan_1,
     };
 
     /// <summary>
@@ -2073,6 +2075,9 @@ namespace SyveTra.GigabitSystem.Common
         Chipless = Serial,
         // Name the ICND1065S chip part (368) uses for serial output (shift count times the serial colours).
         SerialOUTPUT = Serial,
+        // Names the ICND1065 chip part (381) uses for its serial drives (shift count times the serial colours).
+        IcnD1064R64S9P = Serial,
+        Serial_Reverse_Output = Serial,
     }
 
     /// <summary>

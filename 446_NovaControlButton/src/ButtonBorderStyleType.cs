@@ -54,5 +54,8 @@ namespace Nova.Control.Button
         Sharp3DInset = Groove,
         // Name the SM16259 page (150) gives its unselected gamma buttons (no border of their own).
         Hidden = Flat,
+        // Names the ICND1065 page (381) uses: the unselected gamma buttons raised, the chosen one pressed.
+        BUTTONBDS_CHIPLED = Raise,
+        BUTTONBDS_RECT = Groove,
     }
 }

@@ -30,5 +30,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         CType_Normal = CUSTOM,
         DType_LowBrightness = GRAY,
         Custom = D,
+        // Names the ICND1065 page (381) uses for its four preset tables (A to D) and no preset.
+        DefaultGammaType_A = DEFAULT,
+        DefaultGammaType_B = LINE,
+        DefaultGammaType_C = CUSTOM,
+        DefaultGammaType_D = GRAY,
+        DefaultGammaType_None = D,
     }
 }

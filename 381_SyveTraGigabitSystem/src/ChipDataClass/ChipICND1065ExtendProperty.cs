@@ -19,7 +19,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public ChipICND1065ExtendProperty()
         {
             // The chip type is fixed to ICND1065 for every instance.
-            ChipType = new ChipType(ChipModelType.ICND1065);
+            ChipType = new ChipType(ChipTypeEnum.ICND1065);
         }
 
         /// <summary>

@@ -564,14 +564,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Sends the whole 128-byte special group to the same 0x1B000000 address that
             // SpecialRegisterAddr gives.
-            return new System.Collections.Generic.List<ChipDataClass.ChipCommonData.RegisterCmdInfo>() { new ChipDataClass.ChipCommonData.RegisterCmdInfo() { Address = new RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0x0000 }, RegisterData = GetSpecialGroupBytes(), RegisterType = ChipCommonData.RegisterGroupType.AfterCurrentGain } };
+            return new System.Collections.Generic.List<ChipDataClass.ChipCommonData.RegisterCmdInfo>() { new ChipDataClass.ChipCommonData.RegisterCmdInfo() { Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0x0000 }, RegisterData = GetSpecialGroupBytes(), RegisterType = ChipCommonData.RegisterGroupType.AfterCurrentGain } };
         }
 
 
         public System.Collections.Generic.List<Common.ScanParamRegisterReadCmd> GetCurrentGainReadCmds()
         {
             List<ScanParamRegisterReadCmd> cmds = new List<ScanParamRegisterReadCmd>();
-            cmds.Add(new ScanParamRegisterReadCmd() { ReadParamDataLength = SpecialDataLen, Address = new RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0x0000 } });
+            cmds.Add(new ScanParamRegisterReadCmd() { ReadParamDataLength = SpecialDataLen, Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0x0000 } });
             return null;
         }
 

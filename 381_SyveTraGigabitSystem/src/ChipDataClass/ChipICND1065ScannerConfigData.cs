@@ -78,8 +78,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int[] gammaValue;
             // Linear and custom 6-bit gamma keep the tables already on the board. For those,
             // gammaData stays null even though the files are still written.
-            if (scanBoardProp.GammaValue != Convert.ToInt32(GammaType.GammaType_Linear)
-                && scanBoardProp.GammaValue != Convert.ToInt32(GammaType.GammaType_custom_6bit)
+            if (scanBoardProp.GammaValue != Convert.ToInt32(ChipDataClass.GammaType.GammaType_Linear)
+                && scanBoardProp.GammaValue != Convert.ToInt32(ChipDataClass.GammaType.GammaType_custom_6bit)
                 && GenerateTBSGammaTable(scanBoardProp, scanBoardProp.GrayDepth, 8, scanBoardProp.MaxGammaValue, ChipEffectiveType.GammaEffectiveArea, out gammaValue)
                 )
             {

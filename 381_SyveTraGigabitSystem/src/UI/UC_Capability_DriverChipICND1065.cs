@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_DriverChipICND1065 : UC_Capability_Base, ICapabilityUserControl
     {
         #region Field
@@ -78,7 +79,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 扫描板能力对象
         /// 需要有公共语言界面和一代驱动界面来传
         /// </summary>
-        public ChipInterface.IScanBoardNewCapability ScanBdCapability
+        public ChipDataClass.ChipInterface.IScanBoardNewCapability ScanBdCapability
         {
             get { return _chipInfo.ScanBdCap; }
         }
@@ -661,7 +662,7 @@ namespace SyveTra.GigabitSystem.UI
                 catch (Exception ep)
                 {
                     this.SetParametesValid(SBCapNameType.ShiftClock, this.comboBox_ShiftClock, false);
-                    Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ep.Message);
+                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ep.Message);
                 }
             }
         }
@@ -705,7 +706,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 catch (Exception ep)
                 {
-                    Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ep.Message);
+                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ep.Message);
                 }
             }
         }
@@ -738,7 +739,7 @@ namespace SyveTra.GigabitSystem.UI
         /// assigning Value never throws; the value is still shown in red and reported invalid,
         /// except for Chip_MY9348.
         /// </summary>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
         {
             isValidate = true;
             if (ctrl is NumericUpDown)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.UI.HardwareForm;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Control.Button;
 using SyveTra.GigabitSystem.Common;
@@ -14,6 +13,7 @@ using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_ICND1065Extend : UC_ChipExtendBase
     {
         #region 变量定义
@@ -549,7 +549,7 @@ namespace SyveTra.GigabitSystem.UI
                 // package results report success; anything else shows the generic failure warning.
                 if (e.Request.AckCode == 0 &&
                         e.Request.CommResult == Nova.IO.Port.CommResults.CR_SUCCESS &&
-                        e.Request.PackResult == PackageResults.PR_SUCCESS)
+                        e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {

@@ -191,5 +191,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GroupGai = SpecialGroup,
         // Name the ICND1065S chip part (368) uses for its serial register block (the special group at 0x1B000000).
         SerialSpecialData = SpecialGroup,
+        // Name the ICND1065 chip part (381) uses for its register block sent after the current gain (the special group at 0x1B000000).
+        AfterCurrentGain = SpecialGroup,
     }
 }
