@@ -879,6 +879,8 @@ namespace SyveTra.GigabitSystem.Common
         public static class ICType
         {
             public const int ChipICND2152 = 289;
+            // The HX8128 chip (390) gives code 305.
+            public const int HX8128 = 305;
         }
 
         /// <summary>

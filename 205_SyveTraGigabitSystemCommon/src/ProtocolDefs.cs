@@ -278,6 +278,8 @@ namespace SyveTra.GigabitSystem.Common
         LOW_CURRENT = CurrentRange1,
         // Name the MBI5762A chip part (366) uses for the first range.
         CurrentRange = CurrentRange1,
+        // Name the HX8128 chip part (390) uses for the low (small) current range.
+        Small = CurrentRange1,
     }
 
     [Serializable]
@@ -380,6 +382,8 @@ namespace SyveTra.GigabitSystem.Common
         SAMLL = 0x3A01,
         // Name the MBI5762A chip part (366) uses for the first rising time.
         CurrentRisingTime = CurrentRising1,
+        // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
+        DriverTypeRisingTime = 0x3A02,
     }
 
     [Serializable]
@@ -471,6 +475,8 @@ namespace SyveTra.GigabitSystem.Common
         MBI5037RGBEx = 0x3A01,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         SimplexMode = 0x3A02,
+        // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
+        Trigger3Wire_GCLK_R = 0x3A03,
     }
 
     [Serializable]
@@ -596,6 +602,8 @@ namespace SyveTra.GigabitSystem.Common
         Analysis = 0x3A00,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         TableRandomSmooth = 0x3A01,
+        // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
+        SetCode = 0x3A02,
     }
 
     public enum CommonIrCabinetType
@@ -983,5 +991,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1065S chip part (368) uses: data by column (modules counted over the width) and left to right.
         ByCol = Horizontal,
         Left2Right = Horizontal,
+        // Name the HX8128 chip part (390) uses for left to right.
+        DataDirectionLeftToRight = Horizontal,
     }
 }

@@ -371,6 +371,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
         DOWNWARD_TYPE = UpDown,
         UPWARD_TYPE = DownUp,
+        // Names the HX8128 chip part (390) uses for its two vertical cascades (data groups counted per module row), as the LS9917's downward and upward.
+        MLURUD = UpDown,
+        MLULRD = DownUp,
     }
 
     /// <summary>
@@ -633,6 +636,8 @@ namespace SyveTra.GigabitSystem.Common
         FOURTEEN_FIVE = 0x3A00,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         NonLinear = 0x3A01,
+        // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
+        First = Lowlight,
     }
 
     /// <summary>
@@ -1653,6 +1658,8 @@ namespace SyveTra.GigabitSystem.Common
         NORMALOE_POLARITY = HighEnable,
         // Name the TL3102UD chip part (323) uses for the low-active OE.
         Negative = LowEnable,
+        // Name the HX8128 chip part (390) uses for the high-active OE.
+        OEHighLight = HighEnable,
     }
 
     /// <summary>
@@ -2078,6 +2085,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1065 chip part (381) uses for its serial drives (shift count times the serial colours).
         IcnD1064R64S9P = Serial,
         Serial_Reverse_Output = Serial,
+        // Names the HX8128 chip part (390) uses: the general (parallel) drive and the general PWM drive, whose serial colours share the driver channels.
+        GeneralDriveType = Concurrent,
+        GeneralPWMDriveType = Serial,
     }
 
     /// <summary>
@@ -2737,6 +2747,8 @@ namespace SyveTra.GigabitSystem.Common
         PWMGrey = PWMStyle,
         // The NT27003 chip's (369) binary gray realization; no code for it in the tree (0x3A00 block).
         BINARY_GRAY = 0x3A01,
+        // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
+        Source = SignalSource,
     }
 
     /// <summary>
@@ -2828,6 +2840,8 @@ namespace SyveTra.GigabitSystem.Common
         NONE_PRI = None,
         // Name the TL3102UD chip part (323) uses for brightness first.
         High = BrightMaxPriority,
+        // Name the HX8128 chip part (390) uses for gray-level priority.
+        PriorityGray = Graylevel,
     }
 
     /// <summary>
@@ -3761,6 +3775,8 @@ namespace SyveTra.GigabitSystem.Common
         G8GRBLight = 0x3300,
         // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
         EnableBlueOnly = 0x3A00,
+        // The HX8128 gamma mode (390); no code for it in the tree (0x3A00 block, a 256-entry table).
+        HDEnableHXDefault = 0x3A01,
     }
 
     /// <summary>
@@ -4546,6 +4562,8 @@ namespace SyveTra.GigabitSystem.Common
         NOT_ROTATE = R_360,
         // Name the MBI5762A chip part (366) uses.
         RotateAngle270 = R_270,
+        // Name the HX8128 chip part (390) uses.
+        R270 = R_270,
     }
 
     /// <summary>

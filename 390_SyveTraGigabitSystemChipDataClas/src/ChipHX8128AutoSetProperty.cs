@@ -653,7 +653,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>设置成功、失败</returns>
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            bool smartSetMode = param.SmartSetMode;                 // 智能方式
+            bool smartSetMode = param.SmartSetMode == SmartSetMode.SmartMode;                 // 智能方式
             byte addrExtend = param.AddrExtend;                     // 地址扩展
             SyveTra.GigabitSystem.Common.DecodeType decodeType = scanBdProp.StandardLedModuleProp.DecType;  // 译码方式
             // Only AddrExtend is copied back. smartSetMode and decodeType are read but do not

@@ -646,7 +646,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.RegisterGroup5,
                 RegisterData = this.GetSpecialGroupBytes(),
-                Address = new RegisterAddress { HightAddress = 6912, LowAddress = 0 }
+                Address = new ChipCommonData.RegisterAddress { HightAddress = 6912, LowAddress = 0 }
             };
             result.Add(rci);
             return result;

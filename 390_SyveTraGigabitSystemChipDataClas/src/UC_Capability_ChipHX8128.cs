@@ -12,6 +12,7 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipHX8128 : UC_Capability_Base, ICapabilityUserControl
     {
         /// <summary>

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
 using MessageCommon = Nova.Message.Common;
-using CommonSetting = SyveTra.GigabitSystem.Common.CommonSetting;
 using ProtocalTraslate = SyveTra.GigabitSystem.Common.CustomTransform;
 using Nova.Windows.Forms;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using NovaCommon = SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Component;
 using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
@@ -17,6 +15,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// 芯片扩展界面类
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_HX8128Extend : UC_ChipExtendBase
     {
         private ChipHX8128RGBVExtendProperty _extendProperty;
@@ -689,7 +688,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 string message = string.Empty;
                 // A send counts as successful only when the ack code is 0, the communication
                 // result is success and the package result is ok.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CommResultSuccess && e.Request.PackResult == MessageCommon.PackageResults.ok)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == MessageCommon.PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {
@@ -757,7 +756,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                null, new MessageCommon.CompletePackageRequestEventHandler((obj, e) => 
                {
                    isSuccess = false;
-                   if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CommResultSuccess && e.Request.PackResult == MessageCommon.PackageResults.ok)
+                   if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == MessageCommon.PackageResults.ok)
                    {
                        isSuccess = true;
                    }

@@ -649,6 +649,16 @@ namespace SyveTra.GigabitSystem.Common
         LatencyDelayLightTimeRatio = 0x3A0B,
         EnterRepeat = 0x3A0C,
         ChipPacketSend = 0x3A0D,
+        // Names the HX8128 chip part (390) uses: its end (Max), repeat-times, RGB, data-group, scan-type and point-distribution steps are the steps above; its
+        // nominal and load-parameter start steps have no code in the tree (0x3A00 block).
+        Max = New_Complete,
+        EnterRepeatTimesStep = SET_REPEAT_TIMES,
+        EnterRGBStep = New_RGBMapping,
+        EnterDataGroupStep = New_DataGroup,
+        EnterScanTypeStep = New_ScanType,
+        EnterPointDistributeStep = New_PointDistribute,
+        EnterNominalStep = 0x3A0E,
+        EnterLoadParamStep = 0x3A0F,
     }
 
     /// <summary>

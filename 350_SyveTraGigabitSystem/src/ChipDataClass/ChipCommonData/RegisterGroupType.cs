@@ -193,5 +193,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SerialSpecialData = SpecialGroup,
         // Name the ICND1065 chip part (381) uses for its register block sent after the current gain (the special group at 0x1B000000).
         AfterCurrentGain = SpecialGroup,
+        // Name the HX8128 chip part (390) uses for its register block (the special group at 0x1B00/0).
+        RegisterGroup5 = SpecialGroup,
     }
 }
