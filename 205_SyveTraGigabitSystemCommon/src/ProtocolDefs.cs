@@ -290,6 +290,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange = CurrentRange1,
         // Name the ICND1068 chip part (306) uses for the normal range.
         CurrentRange_Normal = ChipCfgCurrentRangeNormal,
+        // Name the HX8128 chip part (390) uses for the low (small) current range.
+        Small = CurrentRange1,
     }
 
     [Serializable]
@@ -404,6 +406,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrRiseTime = 0x3937,
         // The rising time the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         CurrentRisingTime_High = 0x3943,
+        // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
+        DriverTypeRisingTime = 0x3A02,
     }
 
     [Serializable]
@@ -509,6 +513,8 @@ namespace SyveTra.GigabitSystem.Common
         SlaveMemoryControl = 0x3936,
         // Name the ICND1068 chip part (306) uses for the mode left as it is.
         NonSet = NotModify,
+        // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
+        Trigger3Wire_GCLK_R = 0x3A03,
     }
 
     [Serializable]
@@ -644,6 +650,8 @@ namespace SyveTra.GigabitSystem.Common
         TableRandomSmooth = 0x3A01,
         // Name the SM16169SH chip part (296) uses for generated coefficients.
         CoefGenerated = AUTOMATION_GENERATE,
+        // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
+        SetCode = 0x3A02,
     }
 
     public enum CommonIrCabinetType
@@ -1062,5 +1070,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1068 chip part (306) uses for the row direction.
         DataDirect_Line = Horizontal,
         DataOutHorizontal = Horizontal,
+        // Name the HX8128 chip part (390) uses for left to right.
+        DataDirectionLeftToRight = Horizontal,
     }
 }

@@ -388,6 +388,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16169SH chip part (296) uses for horizontal and vertical cascading.
         LeftTopToRightbottom = LeftRight,
         LefttopToLeftbottom = UpDown,
+        // Names the HX8128 chip part (390) uses for its two vertical cascades (data groups counted per module row), as the LS9917's downward and upward.
+        MLURUD = UpDown,
+        MLULRD = DownUp,
     }
 
     /// <summary>
@@ -676,6 +679,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayDataMode = 0x3933,
         // The grey mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         GrayMode_ByCommandCtrl = 0x393F,
+        // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
+        First = Lowlight,
     }
 
     /// <summary>
@@ -1620,6 +1625,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1068 chip part (306) uses: 1/128 scan, and the value one below the first scan its scan list starts after (0).
         SC_1_128_Scan = Scan_128,
         SC_NONE_Scan = 0,
+        // Name the ICND1065 chip part (381) falls back to (code 1).
+        _1 = Scan_1,
     };
 
     /// <summary>
@@ -1723,6 +1730,8 @@ namespace SyveTra.GigabitSystem.Common
         OEPolarityNegative = LowEnable,
         // Name the SM16169SH chip part (296) uses for low-active OE.
         OElowValid_ChipBlankConfig0 = LowEnable,
+        // Name the HX8128 chip part (390) uses for the high-active OE.
+        OEHighLight = HighEnable,
     }
 
     /// <summary>
@@ -2167,6 +2176,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1068 chip part (306) uses: its serial control drive (shifts times the serial colours); the 596X shift drive has no code in the tree (0x3900 block).
         SerialControl = Serial,
         Shift_596X = 0x3941,
+        // Names the ICND1065 chip part (381) uses for its serial drives (shift count times the serial colours).
+        IcnD1064R64S9P = Serial,
+        Serial_Reverse_Output = Serial,
+        // Names the HX8128 chip part (390) uses: the general (parallel) drive and the general PWM drive, whose serial colours share the driver channels.
+        GeneralDriveType = Concurrent,
+        GeneralPWMDriveType = Serial,
     }
 
     /// <summary>
@@ -2836,6 +2851,10 @@ namespace SyveTra.GigabitSystem.Common
         BlockMultiGray = 0x3939,
         // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         GrayRealizeType_Time = 0x3944,
+        // The NT27003 chip's (369) binary gray realization; no code for it in the tree (0x3A00 block).
+        BINARY_GRAY = 0x3A01,
+        // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
+        Source = SignalSource,
     }
 
     /// <summary>
@@ -2937,6 +2956,8 @@ namespace SyveTra.GigabitSystem.Common
         High = BrightMaxPriority,
         // The priority the SM16169SH chip part (296) sets (lower grey level); no code for it in the tree (0x3900 block).
         ReduceGreyLevel = 0x3935,
+        // Name the HX8128 chip part (390) uses for gray-level priority.
+        PriorityGray = Graylevel,
     }
 
     /// <summary>
@@ -3875,6 +3896,8 @@ namespace SyveTra.GigabitSystem.Common
         EnableBlueOnly = 0x3A00,
         // The gamma mode the SM16169SH chip part (296) generates its table with; no code for it in the tree (0x3900 block).
         None708S = 0x393A,
+        // The HX8128 gamma mode (390); no code for it in the tree (0x3A00 block, a 256-entry table).
+        HDEnableHXDefault = 0x3A01,
     }
 
     /// <summary>
@@ -4704,6 +4727,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle270 = R_270,
         // Name the ICND1068 chip part (306) uses for 90 degrees anticlockwise (270 clockwise).
         RotAngle_Anticlockwise_90_Deg = R_270,
+        // Name the HX8128 chip part (390) uses.
+        R270 = R_270,
     }
 
     /// <summary>

@@ -66,5 +66,8 @@ namespace Nova.Control.Button
         // Names the SM16169SH page (296) uses: the unselected gamma buttons raised, the chosen one pressed.
         SunkenIn = Raise,
         SunkenOut = Groove,
+        // Names the ICND1065 page (381) uses: the unselected gamma buttons raised, the chosen one pressed.
+        BUTTONBDS_CHIPLED = Raise,
+        BUTTONBDS_RECT = Groove,
     }
 }

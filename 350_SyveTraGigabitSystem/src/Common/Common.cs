@@ -707,6 +707,16 @@ namespace SyveTra.GigabitSystem.Common
         AutoSetStep_ScanRowsChanged = 0x393B,
         AutoSetStep_AddrExtendedRows = 0x393C,
         AutoSetStep_IcNumChanged = 0x393D,
+        // Names the HX8128 chip part (390) uses: its end (Max), repeat-times, RGB, data-group, scan-type and point-distribution steps are the steps above; its
+        // nominal and load-parameter start steps have no code in the tree (0x3A00 block).
+        Max = New_Complete,
+        EnterRepeatTimesStep = SET_REPEAT_TIMES,
+        EnterRGBStep = New_RGBMapping,
+        EnterDataGroupStep = New_DataGroup,
+        EnterScanTypeStep = New_ScanType,
+        EnterPointDistributeStep = New_PointDistribute,
+        EnterNominalStep = 0x3A0E,
+        EnterLoadParamStep = 0x3A0F,
     }
 
     /// <summary>
@@ -792,6 +802,11 @@ namespace SyveTra.GigabitSystem.Common
         EffectiveLow = Low,
         // The effective type the ICND1068 chip part (306) reports; no code for it in the tree (0x3900 block).
         EncodeEffective = 0x3945,
+        // The NT27003 chip's (369) high/low-valid level; no code for it in the tree (0x3A00 block).
+        HighLowVaild = 0x3A01,
+        // Names the ICND1065 chip part (381) uses: its always-high level is the high one; the gamma effective area it builds its gamma tables with has no code in the tree (0x3A00 block).
+        AlwayHigh = High,
+        GammaEffectiveArea = 0x3A02,
     }
 
     /// <summary>

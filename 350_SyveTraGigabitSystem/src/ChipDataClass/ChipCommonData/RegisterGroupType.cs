@@ -197,5 +197,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialGroupRegistor = SpecialGroup,
         // Name the ICND1068 chip part (306) gives the special group it writes at 0x1B00.
         ColorCoefficient = SpecialGroup,
+        // Name the ICND1065 chip part (381) uses for its register block sent after the current gain (the special group at 0x1B000000).
+        AfterCurrentGain = SpecialGroup,
+        // Name the HX8128 chip part (390) uses for its register block (the special group at 0x1B00/0).
+        RegisterGroup5 = SpecialGroup,
     }
 }
