@@ -161,6 +161,7 @@ namespace SyveTra.GigabitSystem.UI
         public string ZipFileName { get; set; }
     }
 
+#if BACKUPFILESAVER_COPY // repeats BackUpFileSaver, which BackUpFileSaver.cs holds fuller (the API DataExportor.cs and Form_SaveBackUpToICare.cs call)
     /// <summary>
     /// 备份文件存储管理类
     /// </summary>
@@ -996,4 +997,5 @@ namespace SyveTra.GigabitSystem.UI
             return false;
         }
     }
+#endif
 }

@@ -48,6 +48,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 关闭显示进度对话框
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
         protected virtual void CloseProcessForm()
         {
             if (_processForm != null)
@@ -75,6 +76,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         private void tabControl_LEDSCreenConfig_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -305,6 +307,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 保存系统配置文件
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
         private void SaveSystemConfig()
         {
             string saveFileName = "";
@@ -378,6 +381,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 保存系统配置文件
@@ -429,6 +433,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 导出屏体监控数据
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
         private void crystalButton_exportScreenConfig_Click(object sender, EventArgs e)
         {
             // Terminals that are too old are blocked before any export or save is started.
@@ -462,6 +467,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             frmExport.ShowDialog();
         }
+#endif
 
         /// <summary>
         /// 保存系统配置文件按钮

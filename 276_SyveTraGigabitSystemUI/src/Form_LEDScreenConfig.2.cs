@@ -33,6 +33,7 @@ namespace SyveTra.GigabitSystem.UI
         /// This can be called from worker threads; a call off the UI thread is marshalled back to
         /// this method on this form's thread.
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.5.cs holds fuller
         private void ShowCustomMessageBox(System.Windows.Forms.Form parent, string sMsg, string sTitle, System.Windows.Forms.MessageBoxButtons Button,  Nova.Windows.Forms.MessageBoxIconType messageType)
         {
             if (this.InvokeRequired)
@@ -71,6 +72,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         #region 发送配置信息异步回调函数
 
@@ -420,6 +422,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置等待窗口信息
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
         protected virtual void SetProcessInfo(string msg)
         {
             if (this.InvokeRequired)
@@ -435,6 +438,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 关闭加载窗口
@@ -506,6 +510,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 选中页改变
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
         private void tabControl_LEDSCreenConfig_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Tab changes made during the online check are ignored completely, so the buttons and
@@ -592,6 +597,7 @@ namespace SyveTra.GigabitSystem.UI
                 crystalButton_NcpManager.Visible = false;
             }
         }
+#endif
 
 
         void AsynchronousShow()
@@ -650,6 +656,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置备份与还原按钮可见性
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
         void RecoverVisible()
         {
             // Ports not in the equipment table leave the backup and restore buttons as they were.
@@ -686,6 +693,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_saveToHW.Visible = this.crystalButton_closeFrm.Visible
                 = this.crystalButton_saveSysConfig.Visible = this.crystalButton_exportScreenConfig.Visible = flag;
         }
+#endif
 
         #region 保存导入系统配置信息
 
@@ -775,6 +783,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 保存系统配置
         /// </summary>
         /// <param name="saveFileName">保存文件的文件名</param>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
         public void SaveSystemConfig(string saveFileName)
         {
             // Errors here are only logged; nothing is shown to the user or returned to the caller.
@@ -807,6 +816,7 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Error(exc.ToString());
             }
         }
+#endif
         #endregion
 
         #region 点击事件集合

@@ -314,6 +314,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 绑定恢复配置结果映射表
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
         private void IntialRecoverRes()
         {
             if (_retoreSateFuncMapping == null)
@@ -758,6 +759,7 @@ namespace SyveTra.GigabitSystem.UI
                 _isStopMonitor = false;
             }
         }
+#endif
 
         /// <summary>
         /// 进度框显示
@@ -854,6 +856,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
         private void ExitBackUpSystemConfig(object sender, EventArgs e)
         {
             // Leaving the backup dialog resumes monitoring only if it is still paused. A terminal
@@ -864,6 +867,7 @@ namespace SyveTra.GigabitSystem.UI
                 _isStopMonitor = false;
             }
         }
+#endif
 
         /// <summary>
         /// 关闭进度窗口
@@ -922,6 +926,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="mark"></param>
         /// <returns></returns>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
         private string GetLanguageInfo(string mark)
         {
             // Keys are looked up in lower case, so table keys must be stored in lower case. A
@@ -932,6 +937,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return "";
         }
+#endif
         #endregion
         #endregion
         #endregion

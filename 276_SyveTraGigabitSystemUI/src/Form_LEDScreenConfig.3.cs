@@ -480,6 +480,7 @@ namespace SyveTra.GigabitSystem.UI
 				_isStopMonitor = false;
 			}
 		}
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.2.cs holds fuller
 		private void ProcessFrmShow(ShowType showType, string info)
 		{
 			string MessageToShow = string.Empty;
@@ -545,6 +546,7 @@ namespace SyveTra.GigabitSystem.UI
 				}
 			}
 		}
+#endif
 		private void ExitBackUpSystemConfig(object sender, EventArgs e)
 		{
 			if (_isStopMonitor)
@@ -555,6 +557,7 @@ namespace SyveTra.GigabitSystem.UI
 				_isStopMonitor = false;
 			}
 		}
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.2.cs holds fuller
 		private void CloseBackUpProcessForm()
 		{
 			if (InvokeRequired)
@@ -592,6 +595,7 @@ namespace SyveTra.GigabitSystem.UI
 				_backUpProcessForm.ShowProcessText(this, msg);
 			}
 		}
+#endif
 
 		private string GetLanguageInfo(string mark)
 		{
@@ -610,6 +614,7 @@ namespace SyveTra.GigabitSystem.UI
 
 		#region Initial
 
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
 		public void UpdateLEDScreenConfigSelectedTab()
 		{
 			// Marshals the call to the UI thread because the tab control may only be changed
@@ -631,6 +636,7 @@ namespace SyveTra.GigabitSystem.UI
 				}
 			}
 		}
+#endif
 
 		private void UC_ScanBoardConfig_ReturnToQuickConfig(object sender, ScanBoardProperty scanBoard)
 		{
@@ -655,6 +661,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// Collects the current receiver, sender, screen and chip settings into the parameter
 		/// object used for a system backup.
 		/// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
 		private BackUpFromParam createCareParam()
 		{
 			string time = string.Empty;
@@ -696,11 +703,13 @@ namespace SyveTra.GigabitSystem.UI
 				ScannerData = scanData
 			};
 		}
+#endif
 
 		#endregion
 
 		#region Ncp
 
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
 		private void crystalButton_NcpManager_Click(object sender, EventArgs e)
 		{
 			UC_NcpManager.Visible = true;
@@ -750,6 +759,7 @@ namespace SyveTra.GigabitSystem.UI
 			_curScanBdIsNcp = false;
 			UpdateUCSize();
 		}
+#endif
 
 		/// <summary>
 		/// Only stores the flags; nothing is sent to the hardware here.

@@ -66,6 +66,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="scanBoard"></param>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
         private void UC_ScanBoardConfig_ReturnToQuickConfig(object sender, ScanBoardProperty scanBoard)
         {
             // The event is raised only when a handler is attached, so with no subscriber the
@@ -86,6 +87,7 @@ namespace SyveTra.GigabitSystem.UI
                 UC_ScanBoardConfig.SetQuickConfigButtonVisible(isVisible);
             }
         }
+#endif
 
         /// <summary>
         /// Builds the backup package from the current screen layout, sender data and a snapshot of
@@ -198,6 +200,7 @@ namespace SyveTra.GigabitSystem.UI
         }
         #endregion
 
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             // The designer-created components are disposed only on an explicit Dispose call, not
@@ -208,6 +211,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
 
     }
 }

@@ -47,6 +47,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 保存到硬件
         /// </summary>
         /// <param name="result"></param>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.cs holds fuller
         private void SendSaveParams(CommonInfoCompeleteResult result = CommonInfoCompeleteResult.Success)
         {
             // Runs once both the screen-info and redundancy saves have reported. If either save
@@ -202,6 +203,7 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Error(ex.ToString());
             }
         }
+#endif
 
         /// <summary>
         /// 屏体固化,保存到硬件
@@ -317,6 +319,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Marshals onto the UI thread when needed and returns the dialog result, so background
         /// callbacks can still ask a question.
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.cs holds fuller
         private DialogResult ShowCustomMessage(Form parent, string sMsg, string sTitle, MessageBoxButtons Button, MessageBoxIconType messageType)
         {
             if (!InvokeRequired)
@@ -468,6 +471,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             this.Close();
         }
+#endif
 
         #region OnOfflineData--离线数据方式处理
 
@@ -525,6 +529,7 @@ namespace SyveTra.GigabitSystem.UI
         /// records itself under the shared lock. Whichever finishes second triggers the save, so
         /// SendSaveParams runs once per pair.
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
         private void OnSaveReduInfoComplete(object sender, CommonInfoCompeleteArgs args)
         {
             bool sendFlag = false;
@@ -730,12 +735,14 @@ namespace SyveTra.GigabitSystem.UI
             UC_LEDScreenConfig_Multiply.ClearScreen();
             UC_SendCardConfig.ClearReduInfo();
         }
+#endif
         #endregion
 
         /// <summary>
         /// Any earlier progress form is closed first, so only one is ever referenced. ShowDialog
         /// blocks until CloseProcessForm ends it.
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.cs holds fuller
         protected virtual void ShowProcessForm(string msg, bool isShowCancelButton)
         {
             if (!InvokeRequired)
@@ -784,6 +791,7 @@ namespace SyveTra.GigabitSystem.UI
                 Invoke(showProcessDele, new object[] { msg, isShowCancelButton });
             }
         }
+#endif
 
         protected virtual void ShowProcessFormEx(string msg, bool isShowCancelButton)
         {

@@ -642,6 +642,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //保存配置到接收卡和发送卡
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.5.cs holds fuller
         private void crystalButton_saveToHW_Click(object sender, EventArgs e)
         {
             // _solidify stays true for the whole synchronous SaveToHardware call. Completion
@@ -737,6 +738,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
         }
+#endif
 
 
         /// <summary>

@@ -10,7 +10,9 @@ namespace SyveTra.GigabitSystem.UI
 {
 	public partial class Form_LightPlankFlashConfig : Form, ILCTFunctionForm
 	{
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.cs holds fuller
 		public static string LanguageFileName;
+#endif
 
 		private void crystalButton_Aplay_Click(object sender, EventArgs e)
 		{

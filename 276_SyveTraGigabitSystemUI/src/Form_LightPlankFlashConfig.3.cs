@@ -19,6 +19,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Static, so one value is shared by all instances of the form. It starts empty, not null.
         /// </summary>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.cs holds fuller
         public static string LanguageFileName = "";
 
         /// <summary>
@@ -32,6 +33,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Being static, one table is shared by all instances of the form.
         /// </summary>
         public static Hashtable HsLangTable = null;
+#endif
 
         #endregion 静态字段
 

@@ -24,9 +24,11 @@ namespace SyveTra.GigabitSystem.UI
 {
     public partial class Form_LightPlankFlashConfig : Form, ILCTFunctionForm
     {
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.cs holds fuller
         public static string LanguageFileName = null;
         public static string ProtocalLangFileName = null;
         public static Hashtable HsLangTable;
+#endif
 
         private void GetModelWH(FlashTopType type, out int weidth, out int height)
         {
@@ -377,6 +379,7 @@ namespace SyveTra.GigabitSystem.UI
 
             #endregion
         }
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.cs holds fuller
         private void btn_cancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
@@ -431,6 +434,7 @@ namespace SyveTra.GigabitSystem.UI
 
             ResetScanBoardControl(_cols, _rows);
         }
+#endif
 
         private void crystalButton_Clear_Click(object sender, EventArgs e)
         {
@@ -535,6 +539,7 @@ namespace SyveTra.GigabitSystem.UI
             SendData(moudleNumber, "SetMoudleNumber");
         }
 
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.cs holds fuller
         private void SendData(int MoudleNumber, string tag)
         {
             PackageRequestWriteData packSend = TGProtocolParser.SetMoudleNumber(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
@@ -576,6 +581,7 @@ namespace SyveTra.GigabitSystem.UI
 
             return strTemp;
         }
+#endif
 
         /// <summary>
         /// 当前连接只允许设置一个PopButton
@@ -632,6 +638,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="startRemoveConnectIndex"></param>
         /// <returns></returns>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.cs holds fuller
         private bool RevocationAllOperatingByPortAndSenderIndex(int startRemoveConnectIndex)
         {
             Dictionary<String, object> dicScanInfosInPort;
@@ -658,6 +665,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         private void ResetScanBoardControl(int scannerCols, int scannerRows)
         {
@@ -809,6 +817,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.cs holds fuller
         private void crystalButton_InportConfig_Click(object sender, EventArgs e)
         {
             string path = "";
@@ -825,16 +834,19 @@ namespace SyveTra.GigabitSystem.UI
                 InportConfig(path);
             }
         }
+#endif
 
         private void crystalButton_SaveConfig_Click(object sender, EventArgs e)
         {
             
         }
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.cs holds fuller
         private void InportConfig(string path)
         {
             DirectoryInfo folder = new DirectoryInfo(path);
             FileInfo[] files = folder.GetFiles(".");
            
         }
+#endif
     }
 }

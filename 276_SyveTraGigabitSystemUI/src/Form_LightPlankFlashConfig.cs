@@ -36,6 +36,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="type"></param>
         /// <param name="weidth"></param>
         /// <param name="height"></param>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void GetModelWH(FlashTopType type, out int weidth, out int height)
         {
             // Types not listed below keep the standard module's pixel size from
@@ -166,6 +167,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             DrowFlashMap(_flashTopologyAndMeaasges);
         }
+#endif
 
 
 
@@ -177,6 +179,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 数据更新后的事件处理
         /// </summary>
         /// <param name="keyPostion"></param>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void scannerDataGridView_scannerCollection_ExecutionRightAfterEvent(string keyPostion, Object info)
         {
             // Only bus numbers 1 to 32 have a popButton_Bus button. Find(...)[0] throws if the
@@ -193,9 +196,11 @@ namespace SyveTra.GigabitSystem.UI
             }
 
         }
+#endif
 
 
 
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void scannerDataGridView_scannerCollection_UpdateDisplayNoDataDataEvent(int col, int row, Dictionary<string, int> keyCount, Object info, out string strDisplayColor)
         {
             (info as FlashTopologyAndMeaasge).SerialNumOfThisBus = _busSelectedIndex;
@@ -209,7 +214,9 @@ namespace SyveTra.GigabitSystem.UI
             strDisplayColor = "SelectedColor";
 
         }
+#endif
 
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void scannerDataGridView_scannerCollection_UpdateDisplayDataEvent(int col, int row, Object info)
         {
             string strAlert = "";
@@ -234,9 +241,11 @@ namespace SyveTra.GigabitSystem.UI
             //显示修改功能
             AllowPortSingleRidge(this.groupBox_Bus.Controls.Find("popButton_Bus" + (info as FlashTopologyAndMeaasge).SerialNumOfThisBus, false)[0] as PopButton);
         }
+#endif
 
 
 
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private object scannerDataGridView_scannerCollection_GetInitialObjectEvent(int colIndex, int rowIndex)
         {
             FlashTopologyAndMeaasge info = new FlashTopologyAndMeaasge();
@@ -278,6 +287,7 @@ namespace SyveTra.GigabitSystem.UI
                 numberTextBox_FlashRows.Text = _rows.ToString();
             }
         }
+#endif
         #endregion
 
         /// <summary>
@@ -285,6 +295,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void btn_Save_Click(object sender, EventArgs e)
         {
 
@@ -370,6 +381,7 @@ namespace SyveTra.GigabitSystem.UI
             DialogResult = DialogResult.OK;
             ImageDispose();
         }
+#endif
 
         /// <summary>
         /// 点击取消按钮
@@ -454,6 +466,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void crystalButton_Clear_Click(object sender, EventArgs e)
         {
             _isInital = true;
@@ -556,6 +569,7 @@ namespace SyveTra.GigabitSystem.UI
             // scanning board through the broadcast addresses.
             SendData((int)(FlashTopType)comboBox_FlashType.SelectedValue, "SetMoudleNumber");
         }
+#endif
 
         private void SendData(int MoudleNumber, string tag)
         {
@@ -626,6 +640,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 允许港口单行
         /// </summary>
         /// <param name="popButton"></param>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void AllowPortSingleRidge(PopButton popButton)
         {
             // The foreach casts every control in groupBox_Bus to PopButton, so the group box must
@@ -667,6 +682,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return false;
         }
+#endif
         /// <summary>
         /// 撤销从某个值开始和以此连接后面的所有操作
         /// </summary>
@@ -705,6 +721,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="scannerCols"></param>
         /// <param name="scannerRows"></param>
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void ResetScanBoardControl(int scannerCols, int scannerRows)
         {
             // If the size is unchanged, the grid keeps its contents and no progress form is shown.
@@ -809,11 +826,13 @@ namespace SyveTra.GigabitSystem.UI
             _processForm.Location = new Point(scannerPoint.X + this.scannerDataGridView_scannerCollection.Width / 2 - _processForm.Width / 2, scannerPoint.Y + this.scannerDataGridView_scannerCollection.Height / 2 - _processForm.Height / 2);
             _processForm.Show(this);
         }
+#endif
 
         #endregion
 
         #region ILCTFucntionForm成员
 
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         public bool UpdateFont(Font font)
         {
             FontAdjuster.UpdateCtrlFont(this, font);
@@ -832,6 +851,7 @@ namespace SyveTra.GigabitSystem.UI
             crystalButton_Aplay.Text = crystalButton_SetSize.Text;
             return true;
         }
+#endif
 
         public static string ProtocalLangFileName;
 
@@ -867,9 +887,11 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if FORM_LIGHTPLANKFLASHCONFIG_COPY // repeats members that Form_LightPlankFlashConfig.4.cs holds fuller
         private void crystalButton_SaveConfig_Click(object sender, EventArgs e)
         {
         }
+#endif
 
         /// <summary>
         /// 导入Flash配置

@@ -779,6 +779,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 清理所有正在使用的资源
         /// </summary>
         /// <param name="disposing">是否释放托管资源</param>
+#if UC_CAPABILITY_DRIVERCHIP9868A_COPY // repeats members that UC_Capability_DriverChip9868A.Designer.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -787,5 +788,6 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
     }
 }

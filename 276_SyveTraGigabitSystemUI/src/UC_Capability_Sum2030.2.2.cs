@@ -17,7 +17,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 组件
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.Designer.cs holds fuller
         private System.ComponentModel.Container components;
+#endif
 
         /// <summary>
         /// 9739解码存储面板
@@ -581,6 +583,7 @@ namespace SyveTra.GigabitSystem.UI
         /// reaches y = 371, so AutoScroll is needed to reach it. AutoScaleMode is None, so these
         /// pixel positions are not rescaled for DPI.
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.Designer.cs holds fuller
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1943,6 +1946,7 @@ namespace SyveTra.GigabitSystem.UI
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+#endif
 
         #endregion
     }

@@ -10,6 +10,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 更新LineScanTime.
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.cs holds fuller
         private void UpdateLineScanTime()
         {
             if (_scanBdProperty.StandardLedModuleProp.DecType == Common.DecodeType.Normal_SM5266EC)
@@ -57,6 +58,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.label_TDelayNum.Visible = false;
             }
         }
+#endif
 
         /// <summary>
         /// Initialize Tiny afterglow moment and tiny line feed moment at first.
@@ -97,6 +99,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 更新Capability.
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.cs holds fuller
         public virtual void UpdateCapability()
         {
             if (_scanBdProperty != null && _senderProperty != null)
@@ -458,6 +461,7 @@ namespace SyveTra.GigabitSystem.UI
                 numericUpDown_ctrlEndPoint.Enabled = true;;
             }
         }
+#endif
         
         /// <summary>
         /// Set refresh rate limit.

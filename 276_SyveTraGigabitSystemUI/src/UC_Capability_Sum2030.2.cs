@@ -23,6 +23,7 @@ namespace SyveTra.GigabitSystem.UI
         private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
         private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle = new List<ShiftClockMapTable>();
 
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
         private void InitRefreshRateControl(int partNum)
         {
             if ((_scanBdProperty.StandardLedModuleProp.ScanType == ScanType.DualScan) &&
@@ -216,6 +217,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         private void InitGclkClockControl()
         {
@@ -311,6 +313,7 @@ namespace SyveTra.GigabitSystem.UI
 
         }
 
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
         private void ShowtoolTipBlankTime()
         {
             string moveInfoTips = null;
@@ -325,6 +328,7 @@ namespace SyveTra.GigabitSystem.UI
             this.toolTip1.SetToolTip(this.pictureBox_blankImage, moveInfoTips);
 
         }
+#endif
         private void InitLinkBlankControl()
         {
             if (null == this._scanBdProperty)
@@ -460,6 +464,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.SetParametesValid(SBCapNameType.BlankTime, this.numericUpDown_lineBlank, isvalid);
             }
         }
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
         private void InitialLineMomentRange()
         {
             if (null == this._scanBdProperty)
@@ -490,5 +495,6 @@ namespace SyveTra.GigabitSystem.UI
                 this.numericUpDown_lineOccation.Value = this._scanBdProperty.RowChangePoint;
             }
         }
+#endif
     }
 }

@@ -14,8 +14,10 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region Contants
 
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.cs holds fuller
         private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle;
         private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle;
+#endif
 
         #endregion
 
@@ -240,6 +242,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <summary>
 		/// 初始化GCLK频率的控件
 		/// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.cs holds fuller
 		private void InitGclkClockControl()
 		{
             if (_scanBdProperty != null)
@@ -325,6 +328,7 @@ namespace SyveTra.GigabitSystem.UI
                 numericUpDown_blankChange.Value = _scanBdProperty.TinyLineFeedMoment;
             }
         }
+#endif
 
         private void ShowtoolTipBlankTime()
         {
@@ -345,6 +349,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 初始化各个与消隐相关控件的范围、值等
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.cs holds fuller
         private void InitLinkBlankControl()
         {
             if (_scanBdProperty == null)
@@ -477,6 +482,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         void InitialLineMomentRange()
         {

@@ -77,6 +77,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Only RUN_Plus1 and SHIFT_Plus1 show the second set of line-change and end-point
         /// controls. Visible and Enabled are switched together.
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.Designer.cs holds fuller
         private void InitTinyAfterglowMomentAndTinyLineFeedMoment()
         {
 
@@ -108,6 +109,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.label_ctrlEndPointMax1.Enabled = false;
             }
         }
+#endif
 
         /// <summary>
         /// Rebuilds the capability object for the current driver chip and refreshes every derived
@@ -535,11 +537,13 @@ namespace SyveTra.GigabitSystem.UI
         /// Returns RefreshRate unchanged as text and always sets IsSend to true; chiptype is not
         /// read.
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.Designer.cs holds fuller
         public string SetRefreshRateLimit(ChipType chiptype, int RefreshRate, out bool IsSend)
         {
             var refreshRateString = RefreshRate.ToString();
             IsSend = true;
             return refreshRateString;
         }
+#endif
     }
 }

@@ -19,7 +19,9 @@ namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_LEDScreen_CommonIrregular : UC_ScreenConfigBase, I_UC_LEDScreen
     {
+#if UC_LEDSCREEN_COMMONIRREGULAR_COPY // repeats members that UC_LECD_Screen_Fiterul.Designer.Fin.cs holds fuller
         private static Hashtable _hsLangTable;
+#endif
 
         #region 加载
         /// <summary>

@@ -37,7 +37,9 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region 私有变量
 
+#if UC_LEDSCREEN_COMMONIRREGULAR_COPY // repeats members that UC_LECD_Screen_Fiterul.Designer.Fin.cs holds fuller
         private static Hashtable _hsLangTable;
+#endif
 
         #endregion
 

@@ -373,11 +373,13 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 界面词条哈希表
         /// </summary>
+#if UC_LEDSCREEN_COMMONIRREGULAR_COPY // repeats members that UC_LECD_Screen_Fiterul.Designer.Fin.cs, UC_LEDScreen_CommonIrregular.cs holds fuller
         private static Hashtable _hsLangTable;
         /// <summary>
         /// 协议词条哈希表
         /// </summary>
         private static Hashtable _hsProtocalTable;
+#endif
         #endregion
     }
 }

@@ -12,8 +12,10 @@ namespace SyveTra.GigabitSystem.UI
         /// Static, so one language table is shared by every instance of this control; it starts
         /// null and stays so until something assigns it.
         /// </summary>
+#if UC_LEDSCREEN_COMMONIRREGULAR_COPY // repeats members that UC_LECD_Screen_Fiterul.Designer.Fin.cs, UC_LEDScreen_CommonIrregular.cs holds fuller
         private static Hashtable _hsLangTable = null;
         private static Hashtable _hsProtocalTable = null;
+#endif
 
         /// <summary>
         /// Static cache of point lists keyed by string, shared across all instances.

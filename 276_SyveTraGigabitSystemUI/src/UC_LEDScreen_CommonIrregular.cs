@@ -166,7 +166,9 @@ namespace SyveTra.GigabitSystem.UI
         string[] _strVirtualMode = new string[] { "不虚拟", "3灯虚拟", "4灯虚拟模式一", "4灯虚拟模式二", "未知" };
         private PictureStyleType _pictureStyleType = PictureStyleType.Other;//自定义显示类型
 
+#if UC_LEDSCREEN_COMMONIRREGULAR_COPY // repeats members that UC_LECD_Screen_Fiterul.Designer.Fin.cs holds fuller
         static Hashtable _hsLangTable = null;
+#endif
         static Hashtable _hsProtocalTable = null;
         private Frm_VirtualMode _frmVirtualMode;
         private Image _image;

@@ -491,6 +491,7 @@ namespace SyveTra.GigabitSystem.UI
             return flag;
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         private bool SendRequest_writeData8(ILCTServerBaseProxy serverProxy, string commPort, DeviceTypes deviceTypes,
             ScanBoardPosition scanBoardPosition, uint addr, string strTag, byte[] data)
         {
@@ -523,6 +524,7 @@ namespace SyveTra.GigabitSystem.UI
             locker.WaitOne();
             return bRes;
         }
+#endif
 
 
         private bool IsCompleteOK(PackageBase pack)
@@ -544,6 +546,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 检查单串口下所有扫描板是否为空闲状态，一次查询请求中，处理完串口中的所有扫描板，完成轮询状态判断
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.2.cs, UC_LEDScreen_Multiply.cs holds fuller
         private bool CheckOneComScannerIsFree(ILCTServerBaseProxy serverProxy, string selectedPortName, int timeout, int Internal, int excutCount)
         {
             AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);
@@ -629,6 +632,7 @@ namespace SyveTra.GigabitSystem.UI
             ShowProcessForm(spce, false); event3d.WaitOne(1000, false);
             return new Tuple<bool, VideoSourceType>(is3DEnable, videotype3D1600);
         }
+#endif
 
     }
 

@@ -209,6 +209,7 @@ namespace SyveTra.GigabitSystem.UI
         /// becomes 95, and above 100 is capped at 100. Zero efficiency passes through as zero,
         /// which makes every budget zero.
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.2.cs holds fuller
         private void LoadBandwidthAndEfficiency(out int iLoadBandwidth, out int iLoadEfficiency)
         {
             string loadBandwidth = ConfigurationManager.AppSettings["LoadBandwidth"];
@@ -241,6 +242,7 @@ namespace SyveTra.GigabitSystem.UI
                 iLoadEfficiency = 95;
             }
         }
+#endif
 
         /// <summary>
         /// Sends the screen configuration. The order is: for irregular cabinets, the
@@ -788,6 +790,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 发配屏
         /// </summary>
         /// <returns></returns>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.3.cs holds fuller
         private bool SendScreenParameters()
         {
             SystemLogCtrl.Info("SendScreenParameters开始");
@@ -856,5 +859,6 @@ namespace SyveTra.GigabitSystem.UI
             SystemLogCtrl.Info("SendScreenParameters返回：" + res.ToString());
             return res;
         }
+#endif
     }
 }

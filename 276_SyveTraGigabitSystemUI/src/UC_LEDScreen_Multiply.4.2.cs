@@ -197,6 +197,7 @@ namespace SyveTra.GigabitSystem.UI
             _frmScreenAutoTest.BringToFront();
             _frmScreenAutoTest.ShowDialog();
         }
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.4.cs holds fuller
         private void crystalButton1Open_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
@@ -396,6 +397,7 @@ namespace SyveTra.GigabitSystem.UI
             //更新语言
             this.UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, Form_LEDScreenConfig.ProxyLangName);
         }
+#endif
 
         /// <summary>
         /// 获取真实的文件名
@@ -477,6 +479,7 @@ namespace SyveTra.GigabitSystem.UI
             cbm_OnePortMaxLoad.Visible = visibFalse;
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.4.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -485,5 +488,6 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
     }
 }

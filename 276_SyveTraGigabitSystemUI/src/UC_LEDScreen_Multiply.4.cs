@@ -250,6 +250,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, Form_LEDScreenConfig.ProxyLangName);
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.4.2.cs holds fuller
         private string GetActureName(string[] files, ScanBoardRegionInfo scanBoardRegionInfo)
         {
             string actureName = "";
@@ -282,6 +283,7 @@ namespace SyveTra.GigabitSystem.UI
             // This is an empty string when no file in the folder matches the cabinet.
             return actureName;
         }
+#endif
         /// <summary>
         /// 设置接收卡模式信息
         /// </summary>

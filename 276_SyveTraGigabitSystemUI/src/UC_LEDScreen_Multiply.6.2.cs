@@ -37,6 +37,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region 这部分代码用于另一种商业模式的映射。希望将代码解耦，因此使用了类似事件。
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBoss.cs holds fuller
         private void SendToScanBd_PingBoss()
         {
             // The send runs on a thread-pool thread while the progress form is shown here. Failure
@@ -49,6 +50,7 @@ namespace SyveTra.GigabitSystem.UI
                 _saveDataToHWInfo.IsSaveScreenInfo = true;
             }
         }
+#endif
 
         /// <summary>
         /// 发送屏体信息，多参数命令没有参数，只能包装成回调方法
@@ -351,6 +353,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         ///     发送冗余信息
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBoss.cs holds fuller
         private void SetReduInfos_PingBoss()
         {
             // Redundancy is written only for physical cards that have redundancy entries.
@@ -365,6 +368,7 @@ namespace SyveTra.GigabitSystem.UI
                 SendReduInfoCompletedCallBack_PingBoss(WriteConfigRes.Success);
             }
         }
+#endif
 
         /// <summary>
         /// 发送发送卡冗余信息回调方法
@@ -439,6 +443,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBoss.cs holds fuller
         private void SendVideoSyncDataCallBack_PingBoss(WriteConfigRes res)
         {
             if (res != WriteConfigRes.Success)
@@ -479,6 +484,7 @@ namespace SyveTra.GigabitSystem.UI
             // to back.
             CustomTransform.Delay(10, 1);
         }
+#endif
         #endregion
 
         /// <summary>

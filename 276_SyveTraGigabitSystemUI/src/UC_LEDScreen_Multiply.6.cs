@@ -204,6 +204,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 保存所有的配置到上位机和相应的控制器,PingBoss使用
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.7.2.cs holds fuller
         public void SaveToHardware_PingBoss()
         {
             //保存发送卡的调光信息
@@ -316,6 +317,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             SendSaveParams_PingBoss();//发保存参数命令
         }
+#endif
 
         /// <summary>
         /// 发送卡调光信息保存完成后的回调
@@ -331,6 +333,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.7.2.cs holds fuller
         private void SendMasterPortFlag_PingBoss(bool isMaster)
         {
             //发送卡默认是4个端口，其他类型的有可能呢多端口，所有在这里必须进行相应的处理
@@ -459,6 +462,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         #region 功能剔除后需要在界面上隐藏控件
 

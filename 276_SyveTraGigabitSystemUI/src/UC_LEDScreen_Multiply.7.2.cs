@@ -17,20 +17,24 @@ namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_LEDScreen_Multiply : UC_ScreenConfigBase
     {
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
         private static readonly string CONNECTION_TEST_COMMAND = "ConnectionTestCommand";
         private static readonly string CONNECTION_READFRAMERATE = "ReadFrameRate";
         private static readonly string CONNECTION_SETFRAMERATE = "SetFrameRate";
 
         private static Hashtable _hsLangTable = null;
         private static Hashtable _hsProtocalTable = null;
+#endif
 
         #region private vars
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
         internal class ScreenScanBdMapping
         {
             public int ScreenIndex;
             public ScanBoardRegionInfo ScanBdRegionInfo;
         }
+#endif
 
         #region 检查连接
         public enum ScreenSBConnectType : int
@@ -40,6 +44,7 @@ namespace SyveTra.GigabitSystem.UI
             Disconnected = 2      // 断开
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
         public class CheckScreenInfo
         {
             public int ScreenIndex;
@@ -48,6 +53,7 @@ namespace SyveTra.GigabitSystem.UI
 
             public ScreenSBConnectType ConnectType;
         }
+#endif
 
         #endregion
         #endregion private vars
@@ -68,6 +74,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 检查同步
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
         private void SetSendVideoSyncData_PingBoss(List<ILEDDisplayInfo> ledDisplayInfos)
         {
             bool isSync = false;
@@ -160,6 +167,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         private void SendScreenbyLowDelay_PingBoss()
         {
@@ -233,6 +241,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
         private bool CheckScreenConfigIsEmpety_PingBoss(List<ILEDDisplayInfo> displayInfoList)
         {
             string strMsg = PingBossHelperExt.GetLanguageString("HaveNoConfigScreen", _hsLangTable, "存在没配置的显示屏！");
@@ -257,6 +266,7 @@ namespace SyveTra.GigabitSystem.UI
             
             return true;
         }
+#endif
 
         /// <summary>
         /// PingBoss发送参数
@@ -381,6 +391,7 @@ namespace SyveTra.GigabitSystem.UI
             SendSaveParams_PingBoss();
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
         private void OnSaveSenderModulationInfoCompelete_PingBoss(object sender, CommonInfoCompeleteArgs args)
         {
             lock (_isReduOrScreenInfoCpMetuc)
@@ -391,6 +402,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         private void SendMasterPortFlag_PingBoss(bool isMaster)
         {
@@ -537,6 +549,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 是否是PingBoss 刷新数据请求。
         /// </summary>
         /// <param name="_IsPingBossReloadShow"> 如果__IsPingBossReloadShow为true  是PingBossReload 则隐藏按钮 </param>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.cs holds fuller
         private void HideCtrl_UC_LEDScreen_Multiply(bool _IsPingBossReloadShow)
         {
             if (_IsPingBossReloadShow)
@@ -572,6 +585,7 @@ namespace SyveTra.GigabitSystem.UI
             hs.Add("result_var", result ? "成功" : "失败");
             ScreenShenCeAction?.Invoke(hs);
         }
+#endif
 
         #endregion private method
     }

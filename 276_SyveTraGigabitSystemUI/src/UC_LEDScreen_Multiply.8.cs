@@ -590,6 +590,7 @@ namespace SyveTra.GigabitSystem.UI
             return false;
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         private void SendCheckScreenScanBoardCmd(CheckScreenInfo info)
         {
             PackageRequestReadData request =  TGProtocolParser.ReadGamma(_selectedPortName, info.ScanBoardInfo.SenderIndex,
@@ -617,6 +618,7 @@ namespace SyveTra.GigabitSystem.UI
             PackageRequestWriteData request = TGProtocolParser.SetVirtualFrameRate(_selectedPortName, (byte)0, CommandTimeOut.SENDER_SAVEPARAMS_TIMEOUT, CONNECTION_SETFRAMERATE, false, iFrameRate, null, CompleteRequestDealing);
             _serverProxy.SendRequestWriteData(request);
         }
+#endif
 
         private void ShowCheckingScreenProcess(CheckScreenInfo info)
         {
@@ -666,12 +668,14 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         private void CheckingScreenProcess_ExitEvent(object sender, EventArgs e)
         {
             // Cancelling sets the flag the checking loop reads and closes the form.
             _isCancelChecking = true;
             CloseProcessForm();
         }
+#endif
 
         //检查所有屏幕信息，发送卡对应冗余的设备存在，才可以执行配置
         private bool CheckReduSenderExist(List<ILEDDisplayInfo> ledDisplayInfoList,
@@ -739,6 +743,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Returns the slave sender of the first redundancy entry whose master matches; slaveSender
         /// stays 0 when none is found, so the bool result must be checked.
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         public bool IsReduContainSender(byte masterSender, List<SenderRedundancyInfo> reduInfoList, out byte slaveSender)
         {
             slaveSender = 0;
@@ -756,8 +761,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             return false;
         }
+#endif
         #endregion
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         private void UC_LEDScreen_Multiply_Load(object sender, EventArgs e)
         {
             // Without graphics DVI info the load does nothing, leaving the mapping and calculator
@@ -770,6 +777,7 @@ namespace SyveTra.GigabitSystem.UI
             VisibK16(IsSupportLoad());
             _ledDisplayCaculator = new HardwareDistributionCaculator(_graphicsDviInf);
         }
+#endif
 
         #region 更新语言资源
         /// <summary>
@@ -778,6 +786,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="langFileName">语言包资源文件</param>
         /// <param name="proxyLangName">语言包资源文件</param>
         /// <returns>更新语言情况</returns>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
             if (!InvokeRequired)
@@ -818,9 +827,11 @@ namespace SyveTra.GigabitSystem.UI
                 return (bool)this.Invoke(_delegate, new object[] { langFileName, proxyLangName });
             }
         }
+#endif
 
         #endregion
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         public void ClearScreen()
         {
             if (!InvokeRequired)
@@ -851,6 +862,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.Invoke(dele);
             }
         }
+#endif
 
         /// <summary>
         /// Merges, across all screens except the current one, the largest and smallest connect
@@ -914,6 +926,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 更新按钮单击事件
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         private void crystalButton_Update_Click(object sender, EventArgs e)
         {
             _bClickUpdata = true;
@@ -925,6 +938,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateLEDDisplayInfo(count);
             UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, Form_LEDScreenConfig.ProxyLangName);
         }
+#endif
 
         void ThreadSendResult(object sender, ThreadSendResultChangedEventArgs args)
         {

@@ -31,6 +31,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
         private void SendScreenIfoCallBack_PingBoss(object state)
         {
             if (!SendScreenInfoToHW_PingBoss(true,true))
@@ -288,6 +289,7 @@ namespace SyveTra.GigabitSystem.UI
                 _serverProxy.SendRequestWriteData(data);
             }
         }
+#endif
 
         private void SetReduInfos_PingBoss()
         {
@@ -306,6 +308,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
         private void SendReduInfoCompletedCallBack_PingBoss(WriteConfigRes res)
         {
             if (res != WriteConfigRes.Success)
@@ -369,6 +372,7 @@ namespace SyveTra.GigabitSystem.UI
                 count++;
             }
         }
+#endif
 
         /// <summary>
         /// Final step of the chain. On success, choosing OK in the reload dialog calls
@@ -427,6 +431,7 @@ namespace SyveTra.GigabitSystem.UI
         /// over 1024 (or total over 20480), duplicate address within a screen, duplicate address
         /// across screens, then numbering that starts from 1 and has no gaps.
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
         private bool CheckScreenInfoValidate_PingBoss(List<ILEDDisplayInfo> screenList,
             List<SenderDVIRegionInfo> realDviRegionList, Dictionary<int, List<ScanBoardRegionInfo>> screenScanBdRegionDict, out string ErrorMessage)
         {
@@ -654,6 +659,7 @@ namespace SyveTra.GigabitSystem.UI
             #endregion
             return true;
         }
+#endif
 
 
     }

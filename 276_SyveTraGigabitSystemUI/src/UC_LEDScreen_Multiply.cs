@@ -52,6 +52,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="screenIndex"></param>
         /// <param name="displayInfo"></param>
         /// <returns></returns>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
         private bool CheckScrReduInfoConflict(int screenIndex, ILEDDisplayInfo displayInfo)
         {
             List<SyveTra.GigabitSystem.Common.ScreenPortAddrInfo> scrPortInfoList = new List<ScreenPortAddrInfo>();
@@ -92,6 +93,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return false;
         }
+#endif
         #endregion check project compatible
 
         #region    //扫描板读取指令[0xD3] [0xC1] 作为发送卡通信指令
@@ -148,6 +150,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 显示正在检测的进度
         /// </summary>
         /// <param name="info">检测的卡信息</param>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
         private void ShowCheckingScreenProcess(CheckScreenInfo info)
         {
             if (this.InvokeRequired)//在非UI线程中运行的话
@@ -194,6 +197,7 @@ namespace SyveTra.GigabitSystem.UI
                     _processForm.ShowDialog();
             }
         }
+#endif
 
         /// <summary>
         /// 取消正在检测指令
@@ -215,6 +219,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="ledDisplayInfoList"></param>
         /// <param name="senderReduInfoList"></param>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
         private bool CheckReduSenderExist(List<ILEDDisplayInfo> ledDisplayInfoList, List<SenderRedundancyInfo> senderReduInfoList, out string errMsg)
         {
             errMsg = "";
@@ -272,6 +277,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         /// <summary>
         /// 检查显示屏中的发送卡是否有冗余配置
@@ -422,6 +428,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="currentScreenIndex">当前显示屏</param>
         /// <param name="maxConnectIndexList">返回此值，端口 对应的 连接序号最大值，列表</param>
         /// <param name="minConnectIndexList">返回此值，端口 对应的 连接序号最小值，列表</param>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
         private void GetMaxConnectIndex(int currentScreenIndex, out Dictionary<string, int> maxConnectIndexList, out Dictionary<string, int> minConnectIndexList)
         {
             maxConnectIndexList = new Dictionary<string, int>();
@@ -451,6 +458,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>合并端口连接序号：大值取 max，小值取 min</summary>
         private static void MergeConnectIndexDict(Dictionary<string, int> source, Dictionary<string, int> target, bool isMax)
@@ -915,6 +923,7 @@ namespace SyveTra.GigabitSystem.UI
             return bRes;
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.2.2.cs holds fuller
         private bool IsCompleteOK(PackageBase pack)
         {
             // Success requires all three: the package result, the communication result and a zero
@@ -923,6 +932,7 @@ namespace SyveTra.GigabitSystem.UI
                    && pack.CommResult == CommResults.OK
                    && pack.AckCode == 0;
         }
+#endif
 
         #region 检测
         /// <summary>

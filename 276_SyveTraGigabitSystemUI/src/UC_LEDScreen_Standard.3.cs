@@ -462,6 +462,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="cellHeight"></param>
         /// <param name="cellWidth"></param>
         /// <param name="clr"></param>
+#if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.cs holds fuller
         private bool DrawArrowsForConnectLine(Graphics graphics, Point p1, Point p2, int cellHeight, int cellWidth, Color clr)
         {
             Point[] poionts = new Point[3];
@@ -596,6 +597,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         /// <summary>
         /// 根据senderIndex和port查找连接序号最大的点屏信息
@@ -639,6 +641,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="portIndex"></param>
         /// <param name="minScanerIndexInfo"></param>
         /// <returns></returns>
+#if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.cs holds fuller
         private bool FindMixScanerConnectIndexBySenderAndPort(int senderIndex, int portIndex, out ScanBoardRegionInfo minScanerIndexInfo, out string colRow)
         {
             // The first match is taken without setting colRow. When that first match is the
@@ -670,6 +673,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         /// <summary>
         /// 撤销添加的最后一个点屏

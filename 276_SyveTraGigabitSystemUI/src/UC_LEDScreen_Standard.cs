@@ -420,6 +420,7 @@ namespace SyveTra.GigabitSystem.UI
             return true;
         }
 
+#if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.3.cs holds fuller
         bool UpdateConnectLine(Graphics graphics)
         {
             Dictionary<string, List<ScanBoardRegionLocation>> scanerInfoList;
@@ -823,6 +824,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// Draws one filled triangle in the middle of the segment, pointing from p1 to p2.
@@ -988,6 +990,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="maxScanerIndexInfo"></param>
         /// <param name="colRow"></param>
         /// <returns></returns>
+#if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.3.cs holds fuller
         private bool FindMaxScanerConnectIndexBySenderAndPort(int senderIndex, int portIndex,
             out ScanBoardRegionInfo maxScanerIndexInfo, out string colRow)
         {
@@ -1014,6 +1017,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         /// <summary>
         /// 通过sender和port找到该路连接中ConnectIndex最小的位置

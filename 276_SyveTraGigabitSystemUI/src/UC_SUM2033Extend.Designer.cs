@@ -5,7 +5,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
+#if UC_SUM2033EXTEND_COPY // repeats members that UC_SUM2033Extend.cs holds fuller
         private System.ComponentModel.IContainer components = null;
+#endif
 
         private void InitializeComponent()
         {

@@ -12,6 +12,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
     {
         #region 同步到扫描板的增益和白平衡值
 
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.cs holds fuller
         private void GetFirstAndSecond()
         {
             var registorValueConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp);
@@ -82,6 +83,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             _badPointEnToHW.SetBadPointEnToHW(checkBox_SetConfig.Checked); //设置坏点开关后发送坏点开关到硬件
         }
+#endif
         /// <summary>
         /// Writes the register blocks as a chain. Each request's completion callback sends the next
         /// one, so only one write is in flight at a time. Order: 0x200008D, 0x20000EA, 0x2000071,
@@ -255,6 +257,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.cs holds fuller
         private void floatNumberTextbox_RedGain_TextChanged(object sender, EventArgs e)
         {
             _textValueIsChanged = true;
@@ -299,6 +302,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 floatNumberTextbox_BlueGain_EnterKeyDownEvent(null, null);
             }
         }
+#endif
 
         private void floatNumberTextbox_RedGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
@@ -351,6 +355,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="resistanceValue">恒流模块电阻</param>
         /// <param name="currentStepIndex">计算得到的增益步进值</param>
         /// <returns></returns>
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.cs holds fuller
         private bool GetGainStepBySetting(string setCurrent, float resistanceValue, out int currentStepIndex)
         {
             currentStepIndex = 0; //返回的步进值
@@ -406,6 +411,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Reached only when the table is empty; it returns success with step 0.
             return true;
         }
+#endif
 
 
 
@@ -413,6 +419,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
         #region 白平衡滚动条调整
 
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.cs holds fuller
         private void textBox_RedWhiteBalance_TextChanged(object sender, EventArgs e)
         {
             _textValueIsChanged = true;
@@ -484,6 +491,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             hScrollBar_BWhiteBalance.Value = whiteBalance;
             hScrollBar_BWhiteBalance_Scroll(null, null);
         }
+#endif
 
         /// <summary>
         /// 获取白平衡
@@ -538,6 +546,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
         }
 
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.cs holds fuller
         private void textBox_redHighRegSecond_Validated(object sender, EventArgs e)
         {
             if (panel_expert.Visible && !_isInitalPar)
@@ -554,9 +563,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 textBox_blueLowRegSecond.Text = ((byte)(ExtendProperty.BlueRegValueConfigSecond & 0x0FF)).ToString("x2");
             }
         }
+#endif
 
         #endregion
 
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -565,6 +576,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             base.Dispose(disposing);
         }
+#endif
 
     }
 }

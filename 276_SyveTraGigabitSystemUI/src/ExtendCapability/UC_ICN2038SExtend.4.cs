@@ -110,6 +110,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private byte[] fourByteList = new byte[8];
         private byte[] fiveByteList = new byte[8];
 
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.Designer.cs holds fuller
         private IContainer components;
         private GroupBox groupBox_WhiteBalance;
         private Label label_BGain;
@@ -241,6 +242,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private Label label_ROEWidth;
         private Label label_GOEWidth;
         private Label label_SYVOTIXWidth;
+#endif
 
         /// <summary>
         /// 服务器代理

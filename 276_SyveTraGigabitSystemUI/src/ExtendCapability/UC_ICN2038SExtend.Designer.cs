@@ -11,6 +11,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// 清理所有正在使用的资源。
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -19,6 +20,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             base.Dispose(disposing);
         }
+#endif
 
         #region 组件设计器生成的代码
 

@@ -110,6 +110,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             _badPointEnToHW.SetBadPointEnToHW(checkBox_SetConfig.Checked);
         }
 
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.3.cs holds fuller
         private void crystalButton_BadPoints_Click(object sender, EventArgs e)
         {
             // Both controls stay disabled until the chain reaches regTag5 or a step fails, which
@@ -250,6 +251,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 this.Invoke(handler, new object[] { sender, e });
             }
         }
+#endif
 
         #region 红色增益设值改变事件
 
@@ -305,6 +307,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         #endregion
 
         #region 根据输入的红色设值进行增益
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.3.cs holds fuller
         private void floatNumberTextbox_RedGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
             int index = 0;
@@ -342,6 +345,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.hScrollBar_BGain.Value = index;
             this.hScrollBar_BGain_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, index));
         }
+#endif
         #endregion
 
         #region 格式转2036格数
@@ -485,6 +489,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.hScrollBar_BWhiteBalance_Scroll(null, null);
         }
 
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.3.cs holds fuller
         private bool GetWhiteBalance(string setCurrent, out byte scrollValue)
         {
             scrollValue = 0x10;
@@ -516,6 +521,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 return false;
             }
         }
+#endif
 
 
         #endregion
@@ -525,6 +531,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <summary>
         /// 蓝色高64点
         /// </summary>        
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.3.cs holds fuller
         private void textBox_blueHighRegFirst_Validated(object sender, EventArgs e)
         {
             // Does nothing while the expert panel is hidden or values are being loaded, so filling
@@ -535,6 +542,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 ExtendProperty.IsAdvancedMode = true;
             }
         }
+#endif
 
         /// <summary>
         /// 红色低64点

@@ -1936,6 +1936,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
         #region Model
 
+#if UC_ICN2053EXTEND_COPY // repeats members that UC_ICN2053Extend.cs holds fuller
         private Control.CrystalButton crystalButton_DefaultCurrent;
         private System.Windows.Forms.Panel panel_expert;
         private System.Windows.Forms.Panel panel1;
@@ -2076,6 +2077,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.Label label_BGainUnit;
         private System.Windows.Forms.Label label_GGainUnit;
         private System.Windows.Forms.Label label_RGainUnit;
+#endif
         private System.Windows.Forms.Label labelU1;
         private System.Windows.Forms.Label labelU2;
         private System.Windows.Forms.Label labelU3;
@@ -2083,8 +2085,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.Label labelU5;
         private System.Windows.Forms.Label labelU6;
 
+#if UC_ICN2053EXTEND_COPY // repeats members that UC_ICN2053Extend.cs holds fuller
         private Control.Button.PopButton popButton_38402;
         private Control.Button.PopButton popButton_28802;
+#endif
         #endregion
 
     }

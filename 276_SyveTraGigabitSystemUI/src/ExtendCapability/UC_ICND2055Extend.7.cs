@@ -89,6 +89,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// Designer component container. Components added to it are disposed together with the
         /// control.
         /// </summary>
+#if UC_ICND2055EXTEND_COPY // repeats members that UC_ICND2055Extend.cs holds fuller
         private IContainer components;
 
         /// <summary>
@@ -96,6 +97,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// gain and feature controls.
         /// </summary>
         private Panel panel_expert;
+#endif
 
         /// <summary>
         /// Click state kept between event handlers.
@@ -106,6 +108,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// Each register group box holds six text boxes: a low byte and a high byte for red, green
         /// and blue. Groups are named by register number in words.
         /// </summary>
+#if UC_ICND2055EXTEND_COPY // repeats members that UC_ICND2055Extend.cs holds fuller
         private GroupBox groupBox_FirstReg;
 
         private TextBox textBox_FirstGreenHighReg;
@@ -1510,5 +1513,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private ComboBoxWithTooltip comboBox_BSlowlyOpen;
 
         private ComboBoxWithTooltip comboBox_RSlowlyOpen;
+#endif
     }
 }

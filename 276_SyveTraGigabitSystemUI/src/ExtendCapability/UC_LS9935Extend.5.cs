@@ -12,6 +12,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
     /// </summary>
     public partial class UC_LS9935Extend : UC_ChipExtendBase
     {
+#if UC_LS9935EXTEND_COPY // repeats members that UC_LS9935Extend.cs holds fuller
         private Label label_ConpenSation;
         private TextBox textBox_Conpensate;
         private Label label_LineCharge9929;
@@ -241,6 +242,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private Label label_MidGrayCompsention;
         private Label label_HighGrayRange;
         private Label label_LowGrayRange;
+#endif
 
 
 
