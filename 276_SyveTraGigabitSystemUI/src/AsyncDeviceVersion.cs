@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Reflection.Emit;
 using SyveTra.GigabitSystem;
-using LCTServerBaseProxy;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.MessageProxy;
 using System.Net.NetworkInformation;
 
 namespace SyveTra.GigabitSystem.UI

@@ -13,15 +13,7 @@ using SyveTra.GigabitSystem.ChipMaker;
 using System.Data;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.BZip2;
-using Nova.Control.DataGridViewBaseExNameSpace;
-using Nova.Control.DataGridViewBaseExNameSpace.Column;
-using SyveTra.GigabitSystem.StandardCabinet;
 using SyveTra.Message.Client;
-using SyveTraFrameworkCommon.Protocols;
-using ScanBoardFormatPainter;
-using SyveTra.Message.Common.Model;
-using SyveTra.GigabitSystem.GammaLCTData;
-using BaseDataManager;
 using LCT.Utils.Models;
 
 namespace SyveTra.GigabitSystem.UI

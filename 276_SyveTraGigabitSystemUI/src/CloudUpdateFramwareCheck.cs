@@ -1,7 +1,5 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.FirmwareInformation;
 using Nova.Message.Common;
-using SyveTra.Ncp.Manager;
 using System;
 using Lx.CSharp;
 using System.Collections;
@@ -14,21 +12,13 @@ using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
 
-using HLQ.Common.Extension;
 using Newtonsoft.Json;
 using SyveTra.GigabitSystem.Log;
 using Nova.Drawing;
 using SyveTra.Message.Client;
-using Lext.Message.I18n;
-using Nova.Lct.Framework.Global.UI;
 using Nova.Lct.Framework.Global;
 using SyveTra.GigabitSystem.CloudServerManager;
 using SyveTra.GigabitSystem.CloudServerManager.Service;
-using SyveTra.GigabitSystem.FirmwareManager;
-using SyveTra.GigabitSystem.Update;
-using SyveTra.Interface.LctData;
-using SyveTra.SYPMessageName;
-using SyveTra.Update;
 
 using SyveTra.GigabitSystem.Assistant;
 

@@ -8,9 +8,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using LCT.DataManager.XcenterBusiness.Model;
 using Newtonsoft.Json;
-using Evtavo.Platform.DAL.Player.Access.Version;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.Language;
@@ -20,13 +18,8 @@ using SyveTra.GigabitSystem.MonitorClientManager;
 using SyveTra.GigabitSystem.SystemConfig;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
-using Nova.Zip;
-using Evtavo.Platform.DAL.Player.Access.Common;
-using Evtavo.Platform.DAL.Player.Access.SysOuter;
-using Evtavo.Platform.DAL.Player.Access.TerminalMonitor;
 using SyveTra.GigabitSystem.CloudServerManager;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 using Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.UI

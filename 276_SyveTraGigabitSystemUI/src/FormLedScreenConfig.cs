@@ -1,8 +1,4 @@
-using DevComponents.DotNetBar;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using SyveTra.GigabitSystem.CloudServerManager;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
-using SyveTra.GigabitSystem.UI.IrregularCabinet;
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -11,17 +7,6 @@ using System.Windows.Forms;
 namespace SyveTra.GigabitSystem.UI
 {
     using Common;
-    using ConnectModeControl;
-    using DataClass;
-    using DataGridView;
-    using ExchangeData;
-    using FunctionCorrection;
-    using GIGE;
-    using SyveTra.GigabitSystem.ModuleCabinetDataBase;
-    using ProgramControl;
-    using SerializeConfig;
-    using SubSystemConfigs;
-    using UCPageMenu;
 
     /// <summary>
     /// Holds the cached MAC text and keeps it in step with mac.txt; edits made outside this process

@@ -32,7 +32,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         const string ACCOUNT_FILE = "account_offline_binding";
         public static string outUser = string.Empty;
-        public LoginResult Result { get; set; }
+        public SyveTra.GigabitSystem.CloudServerManager.LoginResult Result { get; set; }
 
         string _folder = string.Empty;
         string _filePath = string.Empty;

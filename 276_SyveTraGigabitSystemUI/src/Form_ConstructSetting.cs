@@ -4,12 +4,6 @@ using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.DataFileResolving;
-using SyveTra.GigabitSystem.LoadPrograms.Mode;
-using SyveTra.GigabitSystem.Protocol;
-using SyveTra.GigabitSystem.ScreenConfig;
-using Nova.Model.GigabitSystem.SysConfig;
-using Nova.Model.GigabitSystem.SysConfig.ControllerInfo;
 
 namespace SyveTra.GigabitSystem.UI
 { 

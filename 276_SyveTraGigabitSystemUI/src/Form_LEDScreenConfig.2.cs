@@ -12,17 +12,10 @@ using System.Windows.Forms;
 using System.Xml;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using static SyveTra.GigabitSystem.CommonInfoAccessor.AudioTransferFileInfoAccessor;
-using SyveTra.GigabitSystem.LCTServerMessageProxy;
-using Nova.Communication;
 using SyveTra.Message.Client;
-using SyveTra.Ncp.Manager;
 using Newtonsoft.Json.Linq;
-using SyveTra.GigabitSystem.UI.NewNcpSend.JsonAccessor;
-using Helpers;
-using SyveTra.GigabitSystem.UI.NewNcpSend.NcpXCenter;
 using System.Diagnostics.CodeAnalysis;
 using Nova.Lct.Framework.Global;
-using BaseDataManager;
 using Nova.GigabitController;
 
 namespace SyveTra.GigabitSystem.UI

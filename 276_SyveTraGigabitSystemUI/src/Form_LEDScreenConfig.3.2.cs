@@ -11,7 +11,6 @@ using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
 using Nova.Windows.Forms;
 using Lx.CSharp.Common;
 

@@ -4,28 +4,13 @@ using System.Data;
 using System.IO;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.ConfigureScreen;
-using SyveTra.GigabitSystem.Structure;
 using SyveTra.GigabitSystem.UI.NewNcpSend;
 using Nova.Message;
-using SyveTra.GigabitSystem.UI.UCModuleCabinetControl;
-using SyveTra.GigabitSystem.UI.Control;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.WaitForm;
-using SyveTra.GigabitSystem.LoadPrograms;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.GigabitSystem.HardwareCaculator.HardwareFiles;
-using SyveTra.GigabitSystem.AutomaticConfig;
-using SyveTra.GigabitSystem.Common.ScanBoardCapability;
 using Nova.Control.ModuleCabinetControl;
 using static SyveTra.GigabitSystem.UI.Function;
-using NcpManager;
-using SyveTra.GigabitSystem.Common.Nse;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.UI.ImportWireMap;
-using SyveTra.GigabitSystem.SystemConfigService;
-using SyveTra.GigabitSystem.SystemConfigService.Error;
 using ScreenAreaAcquirer = SyveTra.GigabitSystem.Common.ScreenAreaAcquirer;
 
 namespace SyveTra.GigabitSystem.UI

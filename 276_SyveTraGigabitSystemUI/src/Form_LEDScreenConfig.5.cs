@@ -6,19 +6,14 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Language;
-using SyveTra.GigabitSystem.LEDScreenConfig;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Resources;
 using SyveTra.GigabitSystem.SystemConfig;
 using System.Collections;
 using SyveTra.GigabitSystem.CloudServerManager;
 using Nova.Equipment.Protocol.TGProtocol;
-using Lct.Framework.Package;
 
 //云
-using CloudConfigManager;
 //IrregularCabinet
-using SyveTra.GigabitSystem.UI.IrregularCabinet;
 using Nova.Control;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.MonitorClientManager;
@@ -29,8 +24,6 @@ using Nova.Message.Common;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.ProtocolEnum;
 
-using Lct.Framework.Common;
-using Nova.Equipment.Protocol.DataType;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Common.Config;
 using Nova.Lct.Framework.Global;

@@ -1,7 +1,4 @@
-using DevComponents.DotNetBar;
 using ICSharpCode.SharpZipLib.Zip;
-using LCT.DataManager.XcenterBusiness;
-using LCT.DataManager.XcenterBusiness.Model;
 using Newtonsoft.Json.Linq;
 using Nova.Control;
 using SyveTra.GigabitSystem.CloudServerManager;

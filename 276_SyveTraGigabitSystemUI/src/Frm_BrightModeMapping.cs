@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Nova.Drawing.UI;
 using SyveTra.GigabitSystem;
 using Nova.Xml.Serialization;
 using System.IO;

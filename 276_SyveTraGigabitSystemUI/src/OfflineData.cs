@@ -1,21 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using LCT.DataManager.XcenterBusiness.Model;
 using Nova.IO;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Resource;
-using SyveTra.GigabitSystem.UI.Resource;
 using Nova.Windows.Forms;
 using Nova.Xml.Serialization;
 using Nova.Xml;
-using SyveTra.Controls.OutputTable;
-using SyveTra.GigabitSystem.GenesisDataInterface;
-using SyveTra.GigabitSystem.CommonView;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.PollingScannerRegistersDefination;
 using Newtonsoft.Json;
 
 namespace SyveTra.GigabitSystem.UI

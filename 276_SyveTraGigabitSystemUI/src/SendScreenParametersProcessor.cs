@@ -17,7 +17,6 @@ using SyveTra.GigabitSystem.Log;
 using Nova.Lct.Framework.Common;
 
 using Nova.Windows.Forms;
-using Nova.Lct.Common;
 using SyveTra.GigabitSystem.Assistant;
 
 namespace SyveTra.GigabitSystem.UI

@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.SystemConfig;
 using System;

@@ -1,5 +1,4 @@
 using System;
-using Nova.Media;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;

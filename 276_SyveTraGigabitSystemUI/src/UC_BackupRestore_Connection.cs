@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonUI;
 using SyveTra.GigabitSystem.Control;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.Properties;
-using SyveTra.Pixel2LedBoard.ProgramConfig;
 
 namespace SyveTra.GigabitSystem.UI
 {

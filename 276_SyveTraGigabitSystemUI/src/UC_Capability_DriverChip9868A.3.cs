@@ -2,11 +2,9 @@ namespace SyveTra.GigabitSystem.UI
 {
     using Nova.Control;
     using SyveTra.CorrectionProtocol;
-    using SyveTra.GigabitSystem.AutomaticConfig;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.DataClass;
     using SyveTra.GigabitSystem.Files;
-    using SyveTra.GigabitSystem.PollingScannerRegisters;
     using SyveTra.LctCommon;
     using Nova.Windows.Forms;
     using System;

@@ -248,7 +248,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="maxValue">值域最大值</param>
 		/// <param name="realValue">实际值</param>
 		/// <param name="isValidate">实际值是否合法</param>
-		private void SetControlValueRange(Control ctrl, int minValue, int maxValue, int realValue,
+		private void SetControlValueRange(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue,
 		                                  out bool isValidate)
 		{
             isValidate = true;
@@ -306,7 +306,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="maxValue">值域最大值</param>
 		/// <param name="realValue">实际值</param>
 		/// <param name="isValidate">实际值是否合法</param>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue,
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue,
             out bool isValidate)
         {
             isValidate = true;

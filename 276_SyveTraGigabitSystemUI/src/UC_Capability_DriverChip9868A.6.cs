@@ -1,14 +1,10 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Communication;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.AsyncDeviceMessage;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using XmlArchive;
 
 namespace SyveTra.GigabitSystem.UI
 {

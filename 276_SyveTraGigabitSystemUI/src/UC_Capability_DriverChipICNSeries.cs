@@ -1397,7 +1397,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="minValue">最小值</param>
         /// <param name="maxValue">最大值</param>
         /// <param name="realValue">实际值(允许值范围之外）</param>
-        private void SetControlValueRange(Control ctrl, int minValue, int maxValue, int realValue, out bool isValidate)
+        private void SetControlValueRange(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, out bool isValidate)
         {
             // Sets a numeric control's range without applying a value.
             isValidate = true;
@@ -1451,7 +1451,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Sets a numeric control's range and value, reporting whether the stored value was in
         /// range.
         /// </summary>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue, out bool isValidate)
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, out bool isValidate)
         {
             isValidate = true;
 

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyveTra.LEDScreenConfig;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataManage;
-using SyveTra.GigabitSystem.AutomaticConfig;
 using SyveTra.ChipCommonUI;
 using Nova.Control;
 using System.Drawing.Drawing2D;

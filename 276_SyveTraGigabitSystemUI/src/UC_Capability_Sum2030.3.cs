@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.UI.IrregularCabinet;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem;
-using Nova.GigabitController.ProgramInnerData;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control;
-using Nova.Control.ExchangePicture;
 using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Windows.Forms;
-using LCTServerBaseProxy;
 using Lx.CSharp.Common;
 
 namespace SyveTra.GigabitSystem.UI

@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UC.Base;
 using SyveTra.GigabitSystem.UI.Helper;
 using SyveTra.GigabitSystem.Log;
 using Nova.ComplexControl;
@@ -12,7 +11,6 @@ using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using SyveTra.GigabitSystem.ScanBoardCapability;
 using Nova.Lct.Framework.Common;
 using System.Threading.Tasks;
 namespace SyveTra.GigabitSystem.UI

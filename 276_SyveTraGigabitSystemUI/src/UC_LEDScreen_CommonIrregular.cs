@@ -5,30 +5,21 @@ using System.Windows.Forms;
 using System.Collections;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Configurator;
-using SyveTra.GigabitSystem.HardwareSettingComp;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.HardwareFiles;
 using System.ComponentModel;
-using SyveTra.GigabitSystem.PollingScannerRegisters;
-using SyveTra.GigabitSystem.UI.PromptBitmap;
 using System.Threading;
 using System.IO.Ports;
 using System.Collections.Concurrent;
 using System.Security.Principal;
 using RSG;
-using Nova.Applications.SyveTraForPlayBox;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SyveTra.GigabitSystem.Log;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.UI.Properties;
 using MathNet.Numerics.LinearAlgebra;
-using WinterOlympicsOperate;
 using Newtonsoft.Json;
-using Nova.ModuleCabinetControlConfig;
-using Nova.ModuleCabinetControlFile;
 using Nova.ComplexControl;
-using Nova.Control.ExchangePicture;
 
 namespace SyveTra.GigabitSystem.UI
 {

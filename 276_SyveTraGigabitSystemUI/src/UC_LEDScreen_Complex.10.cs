@@ -5,16 +5,10 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using Nova.Control.TransmitterTopology;
-using SyveTra.GigabitSystem.CommunicationMessage;
-using SyveTra.GigabitSystem.DataProcessCenter;
 using Newtonsoft.Json.Linq;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
 using SyveTra.GigabitSystem.UI.Properties;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.CommunicationMessage.AsyncDevice;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -47,7 +41,7 @@ namespace SyveTra.GigabitSystem.UI
                 _host = host;
             }
 
-            public bool PreFilterMessage(ref Message m)
+            public bool PreFilterMessage(ref System.Windows.Forms.Message m)
             {
                 // Do nothing until the redesigned layout is applied and the control is shown with
                 // a live handle.
@@ -113,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        private Control TryGetTopologyDrawPanel()
+        private System.Windows.Forms.Control TryGetTopologyDrawPanel()
         {
             if (dragRectangleGridLayout_Screen == null)
                 return null;

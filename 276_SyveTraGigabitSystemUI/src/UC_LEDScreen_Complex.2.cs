@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control;
-using Nova.Control.ExchangePicture;
 using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.UI

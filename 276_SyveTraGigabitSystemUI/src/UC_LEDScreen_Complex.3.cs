@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.UI.ModuleCabinet.G07;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
-using DevComponents.DotNetBar;
 using System.Collections.Generic;
 
 namespace SyveTra.GigabitSystem.UI

@@ -1,16 +1,8 @@
 using Nova.Control;
-using SyveTra.GigabitSystem.AutomaticConfig;
-using SyveTra.GigabitSystem.Cloud;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
-using SyveTra.GigabitSystem.Event;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.MessageBox;
-using Nova.WCS.Protocol.DataType;
 using CSynchronousConfig = SyveTra.GigabitSystem.Common.SynchronousConfig;
 using SyveTra.GigabitSystem.SystemConfig;
-using SyveTra.GigabitSystem.UI.DynamicLoadSystem;
-using SyveTra.ProtocolEnum;
 using LCTLanguage = SyveTra.GigabitSystem.Language.Language;
 using Nova.Windows.Forms;
 using Nova.Xml.Serialization;

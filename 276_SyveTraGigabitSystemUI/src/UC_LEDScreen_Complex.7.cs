@@ -10,15 +10,8 @@ namespace SyveTra.GigabitSystem.UI
     using Nova.Control;
     using Nova.Drawing;
     using Nova.IO;
-    using SyveTra.AsyncDeviceOperation;
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.Controls;
-    using SyveTra.GigabitSystem.LedScreen;
     using SyveTra.GigabitSystem.Log;
-    using SyveTra.GigabitSystem.Properties;
-    using SyveTra.GigabitSystem.Setting;
-    using SyveTra.GigabitSystem.Utility;
-    using SyveTra.GigabitSystem.Utility.ScreenUtility;
     using Nova.Windows.Forms;
 
     public partial class UC_LEDScreen_Complex : UserControl, I_UC_LEDScreen

@@ -1,6 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using Nova.Control.ExchangePicture;
-using Nova.Control.PopButtonPannel;
 using Nova.Windows.Forms;
 using System;
 using System.Collections;

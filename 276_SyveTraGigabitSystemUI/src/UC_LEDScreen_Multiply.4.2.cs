@@ -16,11 +16,7 @@ using SyveTra.Message.Client;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.CustomMessageBox;
-using SyveTra.GigabitSystem.HardwareCaculate;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using MathNet.Numerics.LinearAlgebra;
 
 namespace SyveTra.GigabitSystem.UI

@@ -6,32 +6,24 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 using ICSharpCode.SharpZipLib.Zip;
 using MathNet.Numerics.LinearAlgebra;
 using Newtonsoft.Json;
 using Nova.Control;
 using SyveTra.ChipCommonUI;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using SyveTra.GigabitSystem.CloudServerManager;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.Log;
 using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.Common;
-using SyveTra.GigabitSystem.ScreenAreaAcquirer;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using Nova.Windows.Forms;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.SenderMode;
-using WinterOlympicsOperate;
 using Point = System.Drawing.Point;
-using Nova.Control.FloatNumberTextbox;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_LEDScreen_Multiply : UC_ScreenConfigBase

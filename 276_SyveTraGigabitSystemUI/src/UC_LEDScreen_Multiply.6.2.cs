@@ -4,32 +4,16 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
 using Nova.Message.Common;
-using SyveTra.HMI;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.Async;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.UI.Advanced;
 using SyveTra.Message.Client;
-using Nova.Message.Common.Protocol;
 using Nova.Windows.Forms;
-using ScreenBoardMappingInfo;
-using ScreenCommunicationAnalysis;
 using System.Collections;
 using Nova.Control;
-using Nova.GigabitController.Common;
-using Nova.GigabitController.Common.LEDScreenConfig;
-using Nova.GigabitController.Common.LEDScreenConfig.ScannerFunctions;
-using Nova.GigabitController.Common.LEDScreenConfig.ScreenFunctions;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
-using SyveTra.GigabitSystem.Protocol;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
-using SyveTra.GigabitSystem.UI.IrregularCabinet;
-using SyveTra.GigabitSystem.UI.ScreenConfigUI;
-using SyveTra.GigabitSystem.UI.SimpleCabinet;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -1,6 +1,5 @@
 using Nova.Drawing;
 using Nova.IO.Port;
-using SyveTra.CommunicationMessageForm;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.Log;
@@ -12,7 +11,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.Message.Client;
 using SyveTra.Message.Client;
 using Newtonsoft.Json;
 using MathNet.Numerics.LinearAlgebra;
@@ -20,10 +18,8 @@ using System.Linq;
 using System.IO.Compression;
 using System.Threading.Tasks;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.Message.FileManagement;
 using SyveTra.LctCommon;
 using HardwareFunctionManager;
-using XcenterBusiness;
 using Nova.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.UI

@@ -8,7 +8,6 @@ using Nova.Control;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWFiles;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Windows.Forms;

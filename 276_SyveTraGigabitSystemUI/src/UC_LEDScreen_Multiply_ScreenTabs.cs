@@ -1,7 +1,5 @@
-using HardwareClass;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.Message.Client.CLientToBoardMsg;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -311,7 +309,7 @@ namespace SyveTra.GigabitSystem.UI
             ApplyOneScreenTabArrowText(crystalButton_TabPageLast, ">>");
         }
 
-        private static void ApplyOneScreenTabArrowText(Control btn, string text)
+        private static void ApplyOneScreenTabArrowText(System.Windows.Forms.Control btn, string text)
         {
             if (btn == null)
             {

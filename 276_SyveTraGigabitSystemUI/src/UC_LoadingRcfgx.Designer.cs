@@ -237,7 +237,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.TextBox textBox_FactoryName;
-        private Control.CrystalButton crystalButton_find;
+        private Nova.Control.CrystalButton crystalButton_find;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.TreeView treeView_factory;
         private System.Windows.Forms.Panel panel3;

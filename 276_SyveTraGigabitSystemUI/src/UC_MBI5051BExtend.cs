@@ -10,7 +10,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
-using SyveTraFrameworkGlobal;
 
 namespace SyveTra.GigabitSystem.UI
 {

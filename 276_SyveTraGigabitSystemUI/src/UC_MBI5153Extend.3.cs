@@ -9,7 +9,6 @@ using Nova.Message.Common;
 using System.IO;
 using Nova.IO.Port;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.ChipRegisterForm;
 using Nova.Lct.Framework.Global;
 using Nova.Lct.Framework.Common;
 using Nova.Windows.Forms;

@@ -7,7 +7,6 @@ using System.Globalization;
 
 using Nova.IO.Port;
 using Nova.Message.Common;
-using Nova.Communal.Operation;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using Nova.Windows.Forms;

@@ -1,9 +1,6 @@
 using Nova.Control;
 using Nova.Control.Button;
-using Nova.Control.Controls;
 
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -13,22 +10,10 @@ namespace SyveTra.GigabitSystem.UI
     using System.Collections.Generic;
 
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.AutoConfig;
-    using Nova.Control.Controls.MessageBox;
     using Nova.Drawing;
     using SyveTra.Message.Client;
 
-    using Message.Common;
-    using Message.Common.BasicDefinition;
-    using Message.Common.Configuration;
-    using Message.Common.DataAccess;
-    using AutomaticConfig.BasicDefinition;
-    using AutomaticConfig.InnerTrans;
-    using AutomaticConfig.ScanBoard;
-    using LedConfigAccessor;
-    using CommonUI.LRTUserUI;
     using Nova.Windows.Forms;
-    using SyveTra.GigabitSystem.Common.Security;
     using GainData = System.Windows.Forms.BindingSource;
     using System.Collections;
     using DataConvert = Common.DataConvert;

@@ -1,18 +1,9 @@
-using Evtavo.Platform.DAL.LctCommon;
-using Evtavo.Platform.DAL.LctCommon.DataUnit;
-using Evtavo.Platform.DAL.LctCommon.DataUnit.ModuleCabinet;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataClass.SendScreen;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GlobalLocalization;
-using SyveTra.GigabitSystem.ScanBoardCapability;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.LoadProgramsControl;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
-using SyveTra.GigabitSystem.ModuleCabinetPreview;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -301,25 +301,25 @@ namespace SyveTra.GigabitSystem.UI
 		private System.Windows.Forms.Label label_blueChip;
 		private System.Windows.Forms.Label label_greenChip;
 		private System.Windows.Forms.Label label_redChip;
-		private Control.ComboBoxWithTooltip comboBox_RFirstScan;
-		private Control.ComboBoxWithTooltip comboBox_GFirstScan;
-		private Control.ComboBoxWithTooltip comboBox_BFirstScan;
-		private Control.ComboBoxWithTooltip comboBox_BSmallAdjust;
-		private Control.ComboBoxWithTooltip comboBox_GSmallAdjust;
-		private Control.ComboBoxWithTooltip comboBox_RSmallAdjust;
+		private Nova.Control.ComboBoxWithTooltip comboBox_RFirstScan;
+		private Nova.Control.ComboBoxWithTooltip comboBox_GFirstScan;
+		private Nova.Control.ComboBoxWithTooltip comboBox_BFirstScan;
+		private Nova.Control.ComboBoxWithTooltip comboBox_BSmallAdjust;
+		private Nova.Control.ComboBoxWithTooltip comboBox_GSmallAdjust;
+		private Nova.Control.ComboBoxWithTooltip comboBox_RSmallAdjust;
 		private System.Windows.Forms.Label label_SmallAdjust;
-		private Control.ComboBoxWithTooltip comboBox_BLowGrayValue;
-		private Control.ComboBoxWithTooltip comboBox_GLowGrayValue;
-		private Control.ComboBoxWithTooltip comboBox_RLowGrayValue;
+		private Nova.Control.ComboBoxWithTooltip comboBox_BLowGrayValue;
+		private Nova.Control.ComboBoxWithTooltip comboBox_GLowGrayValue;
+		private Nova.Control.ComboBoxWithTooltip comboBox_RLowGrayValue;
 		private System.Windows.Forms.Label label_LowGraySet;
 		private System.Windows.Forms.Label label_CurrentCompensation;
 		private System.Windows.Forms.Label label_IsClearGhost;
-		private Control.ComboBoxWithTooltip comboBox_BCurrentCompensation;
-		private Control.ComboBoxWithTooltip comboBox_GCurrentCompensation;
-		private Control.ComboBoxWithTooltip comboBox_RCurrentCompensation;
-		private Control.ComboBoxWithTooltip comboBox_BIsClearGhost;
-		private Control.ComboBoxWithTooltip comboBox_GIsClearGhost;
-		private Control.ComboBoxWithTooltip comboBox_RIsClearGhost;
+		private Nova.Control.ComboBoxWithTooltip comboBox_BCurrentCompensation;
+		private Nova.Control.ComboBoxWithTooltip comboBox_GCurrentCompensation;
+		private Nova.Control.ComboBoxWithTooltip comboBox_RCurrentCompensation;
+		private Nova.Control.ComboBoxWithTooltip comboBox_BIsClearGhost;
+		private Nova.Control.ComboBoxWithTooltip comboBox_GIsClearGhost;
+		private Nova.Control.ComboBoxWithTooltip comboBox_RIsClearGhost;
 
 	}
 }

@@ -7,7 +7,6 @@ using SyveTra.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
-using Nova.Resources.LCT.GigabitSystem;
 using Nova.Windows.Forms;
 
 using SyveTra.GigabitSystem.UI;

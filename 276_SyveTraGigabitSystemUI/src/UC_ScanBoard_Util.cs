@@ -6,13 +6,10 @@ using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Xml.Serialization;
 
-using HLQ.Common.Extension;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
-using NovaLED.Common.Resource;
 using Nova.Lct.Framework.Global;
-using SyveTra.Ncp.Manager;
 using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI

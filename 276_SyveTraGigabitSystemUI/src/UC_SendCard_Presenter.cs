@@ -4,13 +4,11 @@ using SyveTra.GigabitSystem.Log;
 using System.Windows.Forms;
 using System.Collections;
 using SyveTra.Message.Client;
-using ModuleCabinetDataBase;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Common;
 using System.ComponentModel;
 using Nova.Lct.Framework.Common.Config;
-using Nova.Lct.BusinessFramework.Enums;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -32,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
         private HDEnableMode _hdEnableType = HDEnableMode.Depth12;
         private HDEnableMode _mee200HDEnableType = HDEnableMode._Disable;
 
-        private Control _uiControl;
+        private System.Windows.Forms.Control _uiControl;
 
         /// <summary>
         /// Shared by all instances and used for every label lookup. It must be assigned before any
@@ -324,7 +322,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 构造函数
         /// </summary>
-        public UC_SendCard_Presenter(ILCTServerBaseProxy serverProxy,string selectedPortName,Control ctrl)
+        public UC_SendCard_Presenter(ILCTServerBaseProxy serverProxy,string selectedPortName,System.Windows.Forms.Control ctrl)
         {
             _uiControl = ctrl;
             _senderPropAccessor = new SenderPropertyAccessor(serverProxy, selectedPortName); 

@@ -1,8 +1,7 @@
 namespace SyveTra.GigabitSystem.UI
 {
-    using ICSharpCode.SharpZipLib.Checksums;
+    using ICSharpCode.SharpZipLib.Checksum;
     using ICSharpCode.SharpZipLib.Zip;
-    using SyveTra.GigabitSystem.DataBaseAccess;
     using SyveTra.GigabitSystem.Log;
     using System;
     using System.Collections.Generic;

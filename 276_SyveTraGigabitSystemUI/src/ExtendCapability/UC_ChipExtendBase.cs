@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.ModuleCabinetSet;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

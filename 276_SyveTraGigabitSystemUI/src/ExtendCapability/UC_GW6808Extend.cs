@@ -9,8 +9,6 @@ using Nova.Windows.Forms;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.Message.Common;
-using SyveTra.CorrectionProtocol.Model;
 using Nova.Equipment.Protocol.TGProtocol;
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

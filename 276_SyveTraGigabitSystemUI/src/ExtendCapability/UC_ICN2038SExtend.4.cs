@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Nova.Airframe;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.Common;
@@ -9,7 +8,6 @@ using Common;
 using Nova.Message;
 using SyveTra.GigabitSystem.UI.ExtendCapability;
 using System.Collections;
-using SyveTra.GigabitSystem.UI.ScreenTypeManager;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Windows.Forms;
 

@@ -1805,9 +1805,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.Label label_BGainUnit;
         private System.Windows.Forms.Label label_GGainUnit;
         private System.Windows.Forms.Label label_RGainUnit;
-        private Control.FloatNumberTextbox floatNumberTextbox_BlueGain;
-        private Control.FloatNumberTextbox floatNumberTextbox_GreenGain;
-        private Control.FloatNumberTextbox floatNumberTextbox_RedGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_BlueGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_GreenGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_RedGain;
         private System.Windows.Forms.Label label_RgainValue;
         private System.Windows.Forms.HScrollBar hScrollBar_BGain;
         private System.Windows.Forms.HScrollBar hScrollBar_GGain;
@@ -1849,8 +1849,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.ComboBox comboBox_SYVOTIXWidthSelect;
         private System.Windows.Forms.ComboBox comboBox_GOEWidthSelect;
         private System.Windows.Forms.ComboBox comboBox_ROEWidthSelect;
-        private Control.CrystalButton crystalButton_expert;
-        private Control.CrystalButton crystalButton_SewndData;
+        private Nova.Control.CrystalButton crystalButton_expert;
+        private Nova.Control.CrystalButton crystalButton_SewndData;
         private System.Windows.Forms.CheckBox checkBox_BEnableSignalSelect;
         private System.Windows.Forms.CheckBox checkBox_GEnableSignalSelect;
         private System.Windows.Forms.CheckBox checkBox_REnableSignalSelect;
@@ -1869,11 +1869,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.CheckBox checkBox_HandUpdata;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label_BlankingMode;
-        private Control.ComboBoxWithTooltip comboBox_BlankingMode;
+        private Nova.Control.ComboBoxWithTooltip comboBox_BlankingMode;
         private System.Windows.Forms.Panel panel2;
-        private Control.FloatNumberTextbox textBox_BlueWhiteBalance;
-        private Control.FloatNumberTextbox textBox_GreenWhiteBalance;
-        private Control.FloatNumberTextbox textBox_RedWhiteBalance;
+        private Nova.Control.FloatNumberTextbox textBox_BlueWhiteBalance;
+        private Nova.Control.FloatNumberTextbox textBox_GreenWhiteBalance;
+        private Nova.Control.FloatNumberTextbox textBox_RedWhiteBalance;
         private System.Windows.Forms.ComboBox comboBox_BLATCHSelect;
         private System.Windows.Forms.ComboBox comboBox_GLATCHSelect;
         private System.Windows.Forms.ComboBox comboBox_RLATCHSelect;
@@ -1892,7 +1892,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.TextBox textBox_BConstantCurrent;
         private System.Windows.Forms.TextBox textBox_GConstantCurrent;
         private System.Windows.Forms.TextBox textBox_RConstantCurrent;
-        private Control.CrystalButton crystalButton_DefaultValue;
+        private Nova.Control.CrystalButton crystalButton_DefaultValue;
         private System.Windows.Forms.NumericUpDown textBox_blueLowRegSecond;
         private System.Windows.Forms.NumericUpDown textBox_blueHighRegSecond;
         private System.Windows.Forms.NumericUpDown textBox_greenLowRegSecond;
@@ -1917,7 +1917,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.Label label_red;
         private System.Windows.Forms.GroupBox groupBox_second;
         private System.Windows.Forms.GroupBox groupBox_first;
-        private Control.CrystalButton crystalButton_SetConfig;
+        private Nova.Control.CrystalButton crystalButton_SetConfig;
         private System.Windows.Forms.Panel panel_BadPoints;
         private System.Windows.Forms.CheckBox checkBox_SetConfig;
 

@@ -5,12 +5,9 @@ using Nova.Windows.Forms;
 using System.Media;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Common;
-using Nova.Common.Security;
-using SyveTra.UI.Resource;
 using Nova.IO.Port;
 using global::Nova.GigabitController.ProgramInnerData;
 using global::SyveTra.GigabitSystem.AsyncDeviceSetting;
-using SyveTra.ExceptionLog;
 using Nova.Message.Common;
 using SyveTra.Message.Client;
 

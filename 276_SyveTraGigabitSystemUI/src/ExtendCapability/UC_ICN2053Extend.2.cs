@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 
-using SyveTra.GigabitSytem;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.SystemConfig;
-using SyveTra.GigabitSystem.ProtocolVersionDependence;
 
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ProtocolVersionDependence.Common;
 using Nova.Windows.Forms;
-using Evtavo.Platform.DAL.Player.Access.ProgramInfo;
 using SyveTra.GigabitSystem.HardwareFiles;
 
 using SyveTra.GigabitSystem.HWConfigAccessor;
@@ -21,14 +16,7 @@ using Lx.CSharp.Common;
 
 
 using Nova.Equipment.Protocol.TGProtocol;
-using Flash;
 using SyveTra.ChipCommonUI;
-using SyveTra.SendAndRecvProc;
-using SyveTra.ProtocolsProcess;
-using SyveTra.ProtocolVersionDependence.TGProtocol;
-using SyveTra.ProtocolVersionDependence.HT32Protocol;
-using SyveTra.ProtocolVersionDependence.MARSProtocol;
-using SyveTra.ProtocolVersionDependence;
 using Nova.Message.Common;
 using Nova.IO.Port;
 using Nova.Lct.Framework.Common;

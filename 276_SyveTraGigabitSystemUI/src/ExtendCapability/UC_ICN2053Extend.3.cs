@@ -11,7 +11,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DataAccess.LCT;
 using Nova.Control;
 using Nova.Control.Button;
 using Nova.Drawing;
@@ -20,10 +19,7 @@ using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.UI.ControlPoint;
-using SyveTra.GigabitSystem.UI.SendCardConfiguration;
 using Evtavo.Platform.DAL.Player.Access;
-using SyveTra.GigabitSystem.UI.Setting;
 using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability

@@ -3,14 +3,11 @@ using System.ComponentModel;
 using System.Media;
 using System.Windows.Forms;
 using GammaCoreProcess;
-using Nova.Communication.Comm;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.ChipCommon;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.UI.ChipCommonWindows;
-using SyveTra.GigabitSystem.UI.WindowsHelper;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 

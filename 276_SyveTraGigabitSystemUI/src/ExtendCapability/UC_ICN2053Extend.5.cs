@@ -1,7 +1,5 @@
-using LedCalibCenter;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.Resources;
 using System;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Monitoring;
 using System.Linq;
-using SyveTra.GigabitSystem.HardwareInfo;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
@@ -232,7 +231,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
         }
 
-        private void PropertyBindUnit(string propertyname,string  propertyValue, ChipICN2065ExtendProperty property, Control control)
+        private void PropertyBindUnit(string propertyname,string  propertyValue, ChipICN2065ExtendProperty property, System.Windows.Forms.Control control)
         {
             Binding binding = null;
             // Every binding here uses OnPropertyChanged, so control edits reach the chip property

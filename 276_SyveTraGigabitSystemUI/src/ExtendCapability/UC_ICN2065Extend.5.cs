@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.DisplayAdjust.UI;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

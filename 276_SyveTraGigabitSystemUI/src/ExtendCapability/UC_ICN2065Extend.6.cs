@@ -3,20 +3,12 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Nova.IO.Port;
-using SyveTra.Base.ClassLibrary.CommonControlSingleton;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.TabConfigAccessor;
 using SyveTra.Message.Client;
-using Nova.Message.Common.BasicStruct;
-using Nova.Message.Common.BasicStruct.ErrorFilter;
 using COMMUNICATIONMESSAGE_H = Nova.Communication.CommonMessageStruct.Client_h;
-using SyveTra.GigabitSystem.AutomaticConfig;
-using SyveTra.GigabitSystem.UI.Language;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using Nova.Windows.Forms;
 using MessageBoxEx = SyveTra.GigabitSystem.CommonUserControl.MessageBoxEx;
-using SyveTra.GigabitSystem.Assistant.Base;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

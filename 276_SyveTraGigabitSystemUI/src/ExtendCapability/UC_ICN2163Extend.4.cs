@@ -5,7 +5,6 @@ using Nova.IO.Port;
 using SyveTra.GigabitSystem.ChipCommon;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.LOGSystem;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Windows.Forms;

@@ -6,7 +6,6 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
-using Nova.Message.Common.Mars;
 using System;
 using System.Collections;
 using System.Collections.Generic;

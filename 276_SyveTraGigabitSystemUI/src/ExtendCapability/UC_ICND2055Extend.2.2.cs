@@ -369,7 +369,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private void PropertyBindUnit(string propertyname
                                                 , string propertyValue
                                                 , ChipICND2055RGBVExtendProperty property
-                                                , Control control)
+                                                , System.Windows.Forms.Control control)
         {
             Binding memberBinding = null;
             memberBinding = new Binding(propertyValue,
@@ -380,7 +380,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             control.DataBindings.Add(memberBinding);
         }
 
-        private void PropertyBindUnit(string propertyname, string propertyValue, ChipICND2055ExtendProperty property, Control control)
+        private void PropertyBindUnit(string propertyname, string propertyValue, ChipICND2055ExtendProperty property, System.Windows.Forms.Control control)
         {
             Binding memberBinding = null;
             memberBinding = new Binding(propertyValue,

@@ -2,7 +2,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.UI;
-    using SyveTra.GigabitSystem.UI.ExtendCapability.Properties;
     using Nova.Windows.Forms;
     using System;
     using System.Collections;

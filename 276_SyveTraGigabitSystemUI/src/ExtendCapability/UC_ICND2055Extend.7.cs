@@ -1,10 +1,7 @@
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataCache;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Database;
 using SyveTra.Message.Client;
-using SyveTra.Protocol;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,14 +5,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Common = SyveTra.GigabitSystem.Common;
 using Nova.Control;
-using SyveTra.GigabitSystem.Resources;
-using SyveTra.GigabitSystem.BLL;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataStruct;
 using Nova.Windows.Forms;
-using SyveTra.CorrectionProtocol.Filter;
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.Gamma;
 
 #endregion //using
 

@@ -2,22 +2,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Nova.Message.SendNovaMessageShell;
-using SyveTra.GigabitSystem.UI.ParameterUI;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataClass.ByteConverter;
-using SyveTra.GigabitSystem.UI.ParameterUI.PropertyPage;
-using Nova.Protocol.XmlSerialization;
-using SyveTra.GigabitSystem.UI.LedScreen.BoardAccessor;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
-using SyveTra.GigabitSystem.CommunicationMessageForm.StandardForm;
-using SyveTra.GigabitSystem.CommunicationMessageForm.Common;
 using SyveTra.GigabitSystem.UI.Common;
-using SyveTra.GigabitSystem.UI.LedScreen;
-using Nova.Protocol.Service.ASynchronizationInterface;
-using SyveTra.GigabitSystem.UI.ModuleCabinetUI;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
@@ -760,12 +748,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// InitializeComponent spells the full Nova.Control name. Moving this class outside the
         /// Nova namespace tree would change what these six declarations resolve to.
         /// </summary>
-        private Control.ComboBoxWithTooltip comboBox_GSlowlyOpen;
-        private Control.ComboBoxWithTooltip comboBox_BSlowlyOpen;
-        private Control.ComboBoxWithTooltip comboBox_RSlowlyOpen;
-        private Control.ComboBoxWithTooltip comboBox_GKneeVoltage;
-        private Control.ComboBoxWithTooltip comboBox_BKneeVoltage;
-        private Control.ComboBoxWithTooltip comboBox_RKneeVoltage;
+        private Nova.Control.ComboBoxWithTooltip comboBox_GSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_BSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_RSlowlyOpen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_GKneeVoltage;
+        private Nova.Control.ComboBoxWithTooltip comboBox_BKneeVoltage;
+        private Nova.Control.ComboBoxWithTooltip comboBox_RKneeVoltage;
         private Label label_KneeVoltage;
         private Label label_SlowlyOpen;
         private TextBox textBox_EnergySavingMode;

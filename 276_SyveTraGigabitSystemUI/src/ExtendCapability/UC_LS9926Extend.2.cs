@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.ModuleCabinetData;
-using SyveTra.GigabitSystem.ProtocolAccessor;
 using SyveTra.GigabitSystem.CloudServerManager;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability {

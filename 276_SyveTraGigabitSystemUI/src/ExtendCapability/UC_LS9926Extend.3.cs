@@ -2,14 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections;
 using SyveTra.GigabitSystem.Common;
-using Nova.SystemCommandClass.Command;
-using Nova.SystemCommandClass.Command.ReadWriteDataBuilder;
-using Nova.SystemCommandClass.Struct;
-using Nova.SystemCommandClass.Struct.AlgorithmPara.ScreenEven;
-using Nova.SystemCommandClass.Struct.SystemData;
-using Nova.Equipment.SystemCommand.Struct;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 using Nova.Windows.Forms;
 using RSG;
 

@@ -7,7 +7,6 @@ using SyveTra.GigabitSystem.UI.ExtendCapability;
 using RSG;
 using Nova.IO.Port;
 using Nova.Xml.Serialization;
-using SyveTra.LCTServerMessageProxy;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 
@@ -148,7 +147,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// Clamps to the control's range, e.g. with a range of 0..63 an input of 70 shows 63 and -5
         /// shows 0. Any control that is not a NumericUpDown is left unchanged.
         /// </summary>
-        private void SetControlValue(Control ctrl, int realValue)
+        private void SetControlValue(System.Windows.Forms.Control ctrl, int realValue)
         {
             if (ctrl is NumericUpDown)
             {

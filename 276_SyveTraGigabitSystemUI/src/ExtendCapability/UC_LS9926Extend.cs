@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using SyveTra.Digital.LS9926Data;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LS9926Caculater;
 using SyveTra.Message.Client;
-using Nova.Tools;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

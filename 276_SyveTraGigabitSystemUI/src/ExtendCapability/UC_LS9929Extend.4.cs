@@ -254,7 +254,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// Clamps a value into a NumericUpDown's range before assigning it. For example, with a
         /// range of 0–63, 80 becomes 63 and -5 becomes 0. Other control types are ignored.
         /// </summary>
-        private void SetControlValue(Control ctrl, int realValue)
+        private void SetControlValue(System.Windows.Forms.Control ctrl, int realValue)
         {
             if (ctrl is NumericUpDown)
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ScanBoardCapability;
 using Nova.Resource.Language;
 using Nova.Message.Common;
 using Nova.IO.Port;

@@ -5,27 +5,16 @@ using Nova.Equipment.Protocol.TGProtocol;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using Nova.Collections;
 using Nova.Drawing;
 using Nova.IO.Port;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Communication;
-using SyveTra.GigabitSystem.Communication.Common;
-using SyveTra.GigabitSystem.DataGridView;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.LEDConfigAccessor.HardwareSampleInfo;
-using SyveTra.GigabitSystem.LEDConfigAccessor.HardwareSampleInfo.LSInfo;
-using SyveTra.GigabitSystem.Networking.Message;
 using CommonData = SyveTra.GigabitSystem.Common.CommonData;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
-using SyveTra.GigabitSystem.LEDBaseInfo.DataClass;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.LEDBaseInfo.Common;
 using SyveTra.LctCommon;
-using SyveTra.GigabitSystem.LEDConfigAccessor.HardwareSampleInfo.ChipSampleInfo;
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
     public partial class UC_LS9930Extend : UC_ChipExtendBase

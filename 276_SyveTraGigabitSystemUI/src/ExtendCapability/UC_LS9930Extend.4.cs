@@ -1,17 +1,8 @@
 using System;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.DataClass.BasicComponent;
 using SyveTra.GigabitSystem.Common;
-using Nova.Control.LedDisplayDocument;
-using SyveTra.GigabitSystem.DataClass.ProgramItem;
-using SyveTra.GigabitSystem.DataClass.Resource;
-using SyveTra.GigabitSystem.UI.PropertyPanel;
-using SyveTra.GigabitSystem.DataClass.ScreenDisplay;
 using SyveTra.GigabitSystem.HardwareFiles;
-using Nova.Control.PopButton;
-using Nova.Control.ModuleCabinetControl.Graphics;
 using SyveTra.GigabitSystem.LS9930Caculater;
-using Nova.Control.NumberTextBox;
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
     public partial class UC_LS9930Extend : SyveTra.GigabitSystem.UI.ExtendCapability.UC_ChipExtendBase

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.CabinetModule;
 using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability

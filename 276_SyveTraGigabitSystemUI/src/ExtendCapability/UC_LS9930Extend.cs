@@ -2,7 +2,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
     using Nova.Control;
     using SyveTra.CorrectionProtocol;
-    using SyveTra.CorrectionProtocol.FormulaCorrectionFile;
     using SyveTra.GigabitSystem;
     using SyveTra.GigabitSystem.Assistant;
     using SyveTra.GigabitSystem.CommonInfoAccessor;
@@ -12,7 +11,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
     using SyveTra.GigabitSystem.LS9930Caculater;
     using SyveTra.GigabitSystem.UI;
     using SyveTra.Message.Client;
-    using SyveTra.ModuleCabinetDataBase;
     using Nova.Windows.Forms;
     using System;
     using System.Collections;

@@ -2,18 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Nova.Runtime;
-using Nova.Runtime.Pattern;
-using Nova.Test;
-using Nova.Communication;
 using Nova.IO.Port;
 using Nova.Control;
-using Nova.Control.Behavior;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 using Nova.Xml.Serialization;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.RecvcardFirmware;
 using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability

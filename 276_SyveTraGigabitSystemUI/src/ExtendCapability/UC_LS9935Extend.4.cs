@@ -11,7 +11,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
     using SyveTra.GigabitSystem.Files;
     using SyveTra.GigabitSystem.LS9935Caculater;
     using SyveTra.Message.Client;
-    using SyveTra.Message.Common;
     using Nova.Message.Common;
     using Nova.Windows.Forms;
 

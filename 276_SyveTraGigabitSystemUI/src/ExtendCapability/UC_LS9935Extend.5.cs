@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.UI.ArgumentSetting;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

@@ -2,12 +2,10 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Nova.Winform.Forms;
 using Nova.Control;
 using SyveTra;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.Resources.Language.ChipCommonUI.ExtendCapability;
 using System.Windows.Forms.VisualStyles;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.LEDSeriesRegister;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

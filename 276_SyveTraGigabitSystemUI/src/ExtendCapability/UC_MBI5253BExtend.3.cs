@@ -4,17 +4,13 @@ using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.Common.Profile;
-using SyveTra.GigabitSystem.Component;
 using SyveTra.GigabitSystem.Model;
-using SyveTra.GigabitSystem.Common.Data;
 using Nova.Windows.Forms;
 using System.IO;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.CommonAPI;
-using SyveTra.GigabitSystem.Common.ExchangeScreen;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using SyveTra.GigabitSystem.Common;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
-using SyveTra.GigabitSystem.Other;
 using SyveTra.GigabitSystem.ChipCommon;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using Nova.Equipment.Protocol;

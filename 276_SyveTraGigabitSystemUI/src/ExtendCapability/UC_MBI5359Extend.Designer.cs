@@ -26,9 +26,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.Label label_BGainUnit;
         private System.Windows.Forms.Label label_GGainUnit;
         private System.Windows.Forms.Label label_RGainUnit;
-        private Control.FloatNumberTextbox floatNumberTextbox_BlueGain;
-        private Control.FloatNumberTextbox floatNumberTextbox_GreenGain;
-        private Control.FloatNumberTextbox floatNumberTextbox_RedGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_BlueGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_GreenGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_RedGain;
         private System.Windows.Forms.Label label_BGain;
         private System.Windows.Forms.Label label_GGain;
         private System.Windows.Forms.Label label_RGain;
@@ -146,9 +146,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.GroupBox groupBox_SerCong;
         private System.Windows.Forms.Label label_Prompt;
         private System.Windows.Forms.CheckBox checkBox_SetConfig;
-        private Control.CrystalButton crystalButton_SetConfig;
-        private Control.CrystalButton crystalButton_Advance;
-        private Control.CrystalButton crystalButton_SendData;
+        private Nova.Control.CrystalButton crystalButton_SetConfig;
+        private Nova.Control.CrystalButton crystalButton_Advance;
+        private Nova.Control.CrystalButton crystalButton_SendData;
         private System.Windows.Forms.Panel panel_Advanced;
         private System.Windows.Forms.NumericUpDown numericUpDown_rOpenDetectionVoltage;
         private System.Windows.Forms.NumericUpDown numericUpDown_gOpenDetectionVoltage;

@@ -14,8 +14,6 @@ using SyveTra.GigabitSystem.UI.Common;
 using CommPro = SyveTra.GigabitSystem.UI.Common.CommProcess;
 using Nova.Windows.Forms;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.Equipment.Protocol.Messages;
-using SyveTra.GigabitSystem.Common.Language;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

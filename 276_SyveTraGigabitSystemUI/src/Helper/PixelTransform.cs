@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using WinterOlympicsOperate;
 using Point = System.Drawing.Point;
 
 namespace SyveTra.GigabitSystem.UI.Helper

@@ -3,17 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using SyveTra.GigabitSystem.Protocol;
-using SyveTra.GigabitSystem.ScanBorad;
-using SyveTra.GigabitSystem.LCTServer;
-using SyveTra.GigabitSystem.ScanBorad.Model;
 using SyveTra.GigabitSystem.Model;
-using SyveTra.GigabitSystem.CloudConfigManager;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.DataClass.Common;
-using SyveTra.GigabitSystem.Common.Model;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem;
 
