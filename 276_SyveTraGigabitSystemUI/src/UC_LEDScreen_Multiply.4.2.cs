@@ -1,4 +1,5 @@
 using System;
+using Nova.IO.Port;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.IO;

@@ -1,4 +1,5 @@
 using System;
+using Nova.Message.Common;
 using System.Windows.Forms;
 using System.Collections;
 using SyveTra.GigabitSystem.Common;
