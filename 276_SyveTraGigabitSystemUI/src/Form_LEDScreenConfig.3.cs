@@ -13,7 +13,6 @@ using SyveTra.GigabitSystem.UI.NewNcpSend;
 using SyveTra.Message;
 using SyveTra.Message.Client;
 using Nova.Windows.Forms;
-using HardwareFunctionManager = SyveTra.GigabitSystem.AsyncDeviceMessageProxy.HardwareFunctionManager;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -11,7 +11,6 @@ using Nova.Message.Common;
 using Nova.Control.ModuleCabinetControl;
 using static SyveTra.GigabitSystem.UI.Function;
 using SyveTra.GigabitSystem.DataClass;
-using ScreenAreaAcquirer = SyveTra.GigabitSystem.Common.ScreenAreaAcquirer;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -15,7 +15,6 @@ using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Resource.Language;
 using System.Collections;
-using SyveTra.GigabitSystem.UI.Common;
 using Nova.Windows.Forms;
 using Nova.Equipment.Protocol.TGProtocol;
 

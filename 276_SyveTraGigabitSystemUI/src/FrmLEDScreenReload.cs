@@ -11,7 +11,6 @@ using System.Linq;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.CloudServerManager;
-using SyveTra.ChipCommonUI;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -11,6 +11,7 @@ namespace SyveTra.GigabitSystem.UI
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
     public partial class UC_Capability_DriverChip9868A : UC_Capability_Base, ICapabilityUserControl
     {

@@ -7,6 +7,7 @@ using System.Threading;
 using Timer = System.Threading.Timer;
 using ICSharpCode.SharpZipLib;
 using SyveTra.GigabitSystem.Files;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.ChipCommonUI;
 using Nova.Control;
 using System.Drawing.Drawing2D;
 using Nova.Control.ModuleCabinetControl;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -6,11 +6,12 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.UI;
 using System.Linq;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {
     #region CapabilityUserControl
-    public partial class UC_Capability_Sum2030 : UC_Capability_Base, SyveTra.GigabitSystem.Common.ICapabilityUserControl
+    public partial class UC_Capability_Sum2030 : UC_Capability_Base, ICapabilityUserControl
     {
         #region Contants
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -3,7 +3,6 @@ using Nova.Control.Button;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.UI.Common;
 using SyveTra.GigabitSystem.UI.Properties;
 using System;
 using System.Collections;

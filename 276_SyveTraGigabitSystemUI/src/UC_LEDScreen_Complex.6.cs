@@ -1,14 +1,11 @@
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using CSynchronousConfig = SyveTra.GigabitSystem.Common.SynchronousConfig;
 using SyveTra.GigabitSystem.SystemConfig;
-using LCTLanguage = SyveTra.GigabitSystem.Language.Language;
 using Nova.Windows.Forms;
 using Nova.Xml.Serialization;
 using System;
 using System.Windows.Forms;
-using ErrorCode = Nova.WCS.Protocol.DataType.ErrorCode;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;

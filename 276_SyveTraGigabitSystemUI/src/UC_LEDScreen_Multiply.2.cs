@@ -14,7 +14,6 @@ using LCT.DataManager;
 using SyveTra.GigabitSystem.MonitorClientManager;
 using RSG;
 using SyveTra.GigabitSystem.HardwareFiles;
-using Logger = SyveTra.Message.Locale.Logger;
 using LCT.Utils.Models;
 using LCT.Utils;
 using global::LCT.Global.Global;

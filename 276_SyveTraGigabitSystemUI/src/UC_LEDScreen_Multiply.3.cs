@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         // Runs on the processor's side; res is read on the UI thread only after
                         // waitEvent is set, and only Success counts as true.
-                        res = resultData.ReplyPackageResult == Lct.Framework.Common.ReplyPackageResult.Success;
+                        res = resultData.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success;
 
                         if (!res)
                         {
@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 sendingScreenInfo = "正在发送屏体信息，请稍后...";
             }
-            Lct.Framework.Global.ProcessHelper.ShowProcessFormNonModal(ParentForm, sendingScreenInfo, false);
+            Nova.Lct.Framework.Global.ProcessHelper.ShowProcessFormNonModal(ParentForm, sendingScreenInfo, false);
             SystemLogCtrl.Info("SendScreenParameters显示进度");
             // Polls every 50 ms and calls DoEvents in between. Other UI handlers can run inside
             // this loop, so the caller must tolerate re-entry.
@@ -90,7 +90,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                Lct.Framework.Global.ProcessHelper.CloseProcessForm();
+                Nova.Lct.Framework.Global.ProcessHelper.CloseProcessForm();
                 var prompt = CustomTransform.GetLanguageStringDefault("SendScreenInfoFail", _hsLangTable, "屏体信息发送失败！");
                 CustomMessageBox.ShowCustomMessageBox(ParentForm, prompt, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
             }
@@ -146,7 +146,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 sendingScreenInfo = "正在发送屏体信息，请稍后...";
             }
-            Lct.Framework.Global.ProcessHelper.ShowProcessFormNonModal(ParentForm, sendingScreenInfo, false);
+            Nova.Lct.Framework.Global.ProcessHelper.ShowProcessFormNonModal(ParentForm, sendingScreenInfo, false);
             while (!waitEvent.WaitOne(50))
             {
                 Application.DoEvents();
@@ -155,7 +155,7 @@ namespace SyveTra.GigabitSystem.UI
             // As in SendScreenParameters, the progress form is closed here only on failure.
             if (!res)
             {
-                Lct.Framework.Global.ProcessHelper.CloseProcessForm();
+                Nova.Lct.Framework.Global.ProcessHelper.CloseProcessForm();
             }
 
             SystemLogCtrl.Info("SendPostScreenParameters返回：" + res.ToString());
@@ -168,9 +168,9 @@ namespace SyveTra.GigabitSystem.UI
             CommitScreenInfoAfterSuccessfulSend();
         }
 
-        private void SendScreenParametersProcessor_ProcessingInfo(object sender, Lct.Framework.Common.ProcessingInfoEventArgs e)
+        private void SendScreenParametersProcessor_ProcessingInfo(object sender, Nova.Lct.Framework.Common.ProcessingInfoEventArgs e)
         {
-            Lct.Framework.Global.ProcessHelper.ResetProcessFormText(e.InfoMsg);
+            Nova.Lct.Framework.Global.ProcessHelper.ResetProcessFormText(e.InfoMsg);
         }
 
         #endregion

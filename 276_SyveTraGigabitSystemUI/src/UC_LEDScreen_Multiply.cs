@@ -6,7 +6,6 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Model;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.Message.Client;
 using Nova.Message.Common;

@@ -16,7 +16,6 @@ namespace SyveTra.GigabitSystem.UI
     using Nova.Windows.Forms;
     using GainData = System.Windows.Forms.BindingSource;
     using System.Collections;
-    using DataConvert = Common.DataConvert;
     using System.Drawing.Design;
 
     public partial class UC_MBI5153Extend : UserControl

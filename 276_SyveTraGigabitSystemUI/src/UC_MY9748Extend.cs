@@ -797,7 +797,7 @@ namespace SyveTra.GigabitSystem.UI
         private void SendRegDataToScanBoard(int Addr, string Tag, byte[] Data)
         {
             Nova.Lct.Framework.Global.Global.AsyncCommandTemplateMethod(new object[] { 
-                new List<Func<object[],Lct.Framework.Common.ResultData>>(){SendData}, 
+                new List<Func<object[],Nova.Lct.Framework.Common.ResultData>>(){SendData}, 
                 new List<string>(){string.Empty},
                 new Func<Nova.Lct.Framework.Common.ResultData, object[]>(res=>new object[] { res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success }),
                 new object[]{_serverProxy,_selectedPortName ,Addr,Tag,Data}, 
@@ -805,7 +805,7 @@ namespace SyveTra.GigabitSystem.UI
                         Nova.Lct.Framework.Common.AsyncCommandType.BlockAsync);
         }
 
-        private Lct.Framework.Common.ResultData SendData(object[] args)
+        private Nova.Lct.Framework.Common.ResultData SendData(object[] args)
         {
             
             // These indices must match the object[] built in SendRegDataToScanBoard: proxy, port
@@ -823,14 +823,14 @@ namespace SyveTra.GigabitSystem.UI
                                         ScanBdIndex =SystemAddress.SCANBOARD_BROADCAST_ADDRESS }, 
                     Addr,Tag, Data))
             {
-                return new Lct.Framework.Common.ResultData() { 
-                    ReplyPackageResult=Lct.Framework.Common.ReplyPackageResult.Fail, 
-                    ResultMsg = Tag + Lct.Framework.Common.ReplyPackageResult.Fail };
+                return new Nova.Lct.Framework.Common.ResultData() { 
+                    ReplyPackageResult=Nova.Lct.Framework.Common.ReplyPackageResult.Fail, 
+                    ResultMsg = Tag + Nova.Lct.Framework.Common.ReplyPackageResult.Fail };
             }
-            return new Lct.Framework.Common.ResultData()
+            return new Nova.Lct.Framework.Common.ResultData()
             {
-                ReplyPackageResult = Lct.Framework.Common.ReplyPackageResult.Success,
-                ResultMsg = "SendData  " + Tag + " success: " + Lct.Framework.Common.ReplyPackageResult.Success
+                ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.Success,
+                ResultMsg = "SendData  " + Tag + " success: " + Nova.Lct.Framework.Common.ReplyPackageResult.Success
             };
         }
 

@@ -9,6 +9,7 @@ using System.IO;
 using SyveTra.GigabitSystem.LS9918Caculater;
 using System.Diagnostics;
 using SyveTra.GigabitSystem.Log;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI.CapabilityControl
 {

@@ -9,6 +9,7 @@ using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LS9926Caculater;
 using Nova.Windows.Forms;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI.CapabilityControl
 {

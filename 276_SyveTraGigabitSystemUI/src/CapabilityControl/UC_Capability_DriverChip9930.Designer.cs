@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 namespace SyveTra.GigabitSystem.UI.CapabilityControl
 {
     public class UC_Capability_DriverChip9930 : UC_Capability_Base, ICapabilityUserControl

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using System.IO;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 
 namespace SyveTra.GigabitSystem.UI.CapabilityControl

@@ -8,6 +8,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LS9960Caculater;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI.CapabilityControl
 {

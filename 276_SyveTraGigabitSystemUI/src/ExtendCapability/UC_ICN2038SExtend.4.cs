@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.Common;
 using Common;
 using Nova.Message;
 using SyveTra.GigabitSystem.UI.ExtendCapability;

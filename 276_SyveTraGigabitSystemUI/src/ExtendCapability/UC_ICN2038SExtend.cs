@@ -6,8 +6,6 @@ using System.Media;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Common;
 using Nova.IO.Port;
-using global::Nova.GigabitController.ProgramInnerData;
-using global::SyveTra.GigabitSystem.AsyncDeviceSetting;
 using Nova.Message.Common;
 using SyveTra.Message.Client;
 

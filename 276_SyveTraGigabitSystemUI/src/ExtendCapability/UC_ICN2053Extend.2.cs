@@ -16,7 +16,6 @@ using Lx.CSharp.Common;
 
 
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.ChipCommonUI;
 using Nova.Message.Common;
 using Nova.IO.Port;
 using Nova.Lct.Framework.Common;

@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void SendRegDataToScanBoard(int Addr, string Tag, byte[] Data)
         {
-            Lct.Framework.Global.Global.AsyncCommandTemplateMethod(new object[] { new List<Func<object[], Lct.Framework.Common.ResultData>>() { SendData }, new List<string>() { string.Empty }, new Func<Lct.Framework.Common.ResultData, object[]>((res) => new object[] { res.ReplyPackageResult == Lct.Framework.Common.ReplyPackageResult.Success }), new object[] { this.ServerProxy, this.SelectedPortName, Addr, Tag, Data }, this.ParentForm, false }, Lct.Framework.Common.AsyncCommandType.Send);
+            Nova.Lct.Framework.Global.Global.AsyncCommandTemplateMethod(new object[] { new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>() { SendData }, new List<string>() { string.Empty }, new Func<Nova.Lct.Framework.Common.ResultData, object[]>((res) => new object[] { res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success }), new object[] { this.ServerProxy, this.SelectedPortName, Addr, Tag, Data }, this.ParentForm, false }, Nova.Lct.Framework.Common.AsyncCommandType.Send);
         }
 
         #region 界面属性更新

@@ -6,9 +6,7 @@ using Nova.IO.Port;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using COMMUNICATIONMESSAGE_H = Nova.Communication.CommonMessageStruct.Client_h;
 using Nova.Windows.Forms;
-using MessageBoxEx = SyveTra.GigabitSystem.CommonUserControl.MessageBoxEx;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

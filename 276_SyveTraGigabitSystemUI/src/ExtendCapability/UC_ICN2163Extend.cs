@@ -529,10 +529,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Runs SendData through the framework's async command helper, passing ParentForm as
             // the owner. The packed arguments must stay in the order proxy, port, address, tag,
             // data, because SendData reads them by index.
-            Lct.Framework.Global.Global.AsyncCommandTemplateMethod(
+            Nova.Lct.Framework.Global.Global.AsyncCommandTemplateMethod(
                  new object[]
                 {
-                    new List<Func<object[], Lct.Framework.Common.ResultData>>
+                    new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>
                     {
                         SendData,
                    },
@@ -540,23 +540,23 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
            {
                 string.Empty,
            },
-                new Func<Lct.Framework.Common.ResultData, object[]>((res)=>
+                new Func<Nova.Lct.Framework.Common.ResultData, object[]>((res)=>
                 {
                     // Reduces the command result to a single success flag.
-                    return new object[]{res.ReplyPackageResult==Lct.Framework.Common.ReplyPackageResult.Success};
+                    return new object[]{res.ReplyPackageResult==Nova.Lct.Framework.Common.ReplyPackageResult.Success};
                 }),
                 new object[]
                 {
                     ServerProxy,SelectedPortName,Addr,Tag,Data
                 }, ParentForm, false
-           }, Lct.Framework.Common.AsyncCommandType.AsyncCommand);
+           }, Nova.Lct.Framework.Common.AsyncCommandType.AsyncCommand);
         }
 
         /// <summary>
         /// Send data to all scanboards
         /// </summary>
         /// <param name="obj">proxy, port, addr, tag, data</param>
-        private Lct.Framework.Common.ResultData SendData(object[] obj)
+        private Nova.Lct.Framework.Common.ResultData SendData(object[] obj)
         {
             // Reads the arguments by position: 2 is the address, 3 the tag and 4 the data. It uses
             // the ServerProxy and SelectedPortName fields rather than obj[0] and obj[1].
@@ -569,9 +569,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 // A false return from CommonSendCommand becomes a Failed result. No exception is
                 // raised here.
-                return new Lct.Framework.Common.ResultData() { ReplyPackageResult = Lct.Framework.Common.ReplyPackageResult.Failed, ResultMsg = msgTag + Lct.Framework.Common.ReplyPackageResult.Failed.ToString() };
+                return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.Failed, ResultMsg = msgTag + Nova.Lct.Framework.Common.ReplyPackageResult.Failed.ToString() };
             }
-            return new Lct.Framework.Common.ResultData() { ReplyPackageResult = Lct.Framework.Common.ReplyPackageResult.Success, ResultMsg = "SendData  " + msgTag + " success: " + Lct.Framework.Common.ReplyPackageResult.Success.ToString() };
+            return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.Success, ResultMsg = "SendData  " + msgTag + " success: " + Nova.Lct.Framework.Common.ReplyPackageResult.Success.ToString() };
         }
         #endregion
 

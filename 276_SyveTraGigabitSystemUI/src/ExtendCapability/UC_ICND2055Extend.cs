@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.UI.Common;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

@@ -1,5 +1,4 @@
 using Nova.Control;
-using SyveTra.GigabitSystem.UI.Common;
 using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability

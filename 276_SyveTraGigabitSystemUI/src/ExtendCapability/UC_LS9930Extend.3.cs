@@ -12,7 +12,6 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using CommonData = SyveTra.GigabitSystem.Common.CommonData;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.LctCommon;
 namespace SyveTra.GigabitSystem.UI.ExtendCapability

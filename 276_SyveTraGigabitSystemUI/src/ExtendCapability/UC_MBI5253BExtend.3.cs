@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.Model;
 using Nova.Windows.Forms;
 using System.IO;
 using Nova.Message.Common;

@@ -8,7 +8,6 @@ using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Xml.Serialization;
-using SyveTra.UI;
 using Nova.Windows.Forms;
 using Lx.CSharp.Common;
 

@@ -9,9 +9,7 @@ using Nova.Message.Common;
 using Nova.IO.Port;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.Common;
 
-using CommPro = SyveTra.GigabitSystem.UI.Common.CommProcess;
 using Nova.Windows.Forms;
 using Nova.Equipment.Protocol.TGProtocol;
 

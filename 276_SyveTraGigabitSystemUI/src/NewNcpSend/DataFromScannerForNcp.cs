@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using SyveTra.GigabitSystem.Model;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
