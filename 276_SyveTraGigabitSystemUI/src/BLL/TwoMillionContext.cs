@@ -22,9 +22,9 @@ namespace SyveTra.GigabitSystem.UI.BLL
        /// Returns false when the port is unknown or the reply is not one byte; loadMode is then
        /// Work_320_pc.
        /// </summary>
-       public bool GetSendWorkMode(out Global.CurWorkMode loadMode)
+       public bool GetSendWorkMode(out LCT.Global.Global.CurWorkMode loadMode)
         {
-            loadMode = Global.CurWorkMode.Work_320_pc;
+            loadMode = LCT.Global.Global.CurWorkMode.Work_320_pc;
             if (!ServerProxy.EquipmentTable.ContainsKey(SelectedProtName))
             {
                 SystemLogCtrl.Error("TwoMillionContext >> GetSendWorkMode >>获取带载模式失败，通讯口列表不包含此设备" + SelectedProtName);
@@ -51,14 +51,14 @@ namespace SyveTra.GigabitSystem.UI.BLL
             {
                 case 0:
                 case 4:
-                    loadMode = Global.CurWorkMode.Work_320_pc;
+                    loadMode = LCT.Global.Global.CurWorkMode.Work_320_pc;
                     break;
                 case 8:
-                    loadMode = Global.CurWorkMode.Work_220_nocom_nosavemodule_nobigdata;
+                    loadMode = LCT.Global.Global.CurWorkMode.Work_220_nocom_nosavemodule_nobigdata;
                     break;
                 default:
                     SystemLogCtrl.Error(string.Format("220w:GetCurWorkMode获取带载模式:{0}", readValue[0]));
-                    loadMode = Global.CurWorkMode.Work_320_pc;
+                    loadMode = LCT.Global.Global.CurWorkMode.Work_320_pc;
                     break;
             }
             return true;
