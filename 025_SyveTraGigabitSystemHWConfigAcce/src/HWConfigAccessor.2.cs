@@ -1087,7 +1087,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <summary>
         /// 参数错误
         /// </summary>
-        DataError
+        DataError,
+        // The name the screen configuration's designer sets (276).
+        READ_SUCCESS = Sucess,
     }
     #endregion
 
