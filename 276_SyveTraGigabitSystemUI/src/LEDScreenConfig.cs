@@ -199,12 +199,14 @@ using Nova.Windows.Forms;
     /// </summary>
     public delegate void ShowCustonMessageBoxDelegate(string langkey, string defineMsg, MessageBoxIconType iconType = default(MessageBoxIconType));
 
+#if SHOWTYPE_COPY // repeats ShowType, which 426 (Constant.cs) holds with the same values
     public enum ShowType
     {
         IsShow = 0,
         IsClose = 1,
         IsChangeInfo = 2,
     }
+#endif
 
     public enum TagColor
     {
