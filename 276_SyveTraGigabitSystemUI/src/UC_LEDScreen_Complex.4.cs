@@ -1,5 +1,6 @@
 using Nova.Control;
 using Nova.Control.Button;
+using Nova.Control.PopButtonPannel;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
