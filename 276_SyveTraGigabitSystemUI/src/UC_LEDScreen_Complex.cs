@@ -1,4 +1,5 @@
 using SyveTra.GigabitSystem.Common;
+using Nova.Control.ExchangePicture;
 using Nova.Control.PopButtonPannel;
 using Nova.Windows.Forms;
 using System;

@@ -1,4 +1,4 @@
-namespace SyveTra.GigabitSystem.UI
+namespace Nova.Control.ExchangePicture
 {
     /// <summary>
     /// How many colour patches a screen page's virtual-pixel thumbnail shows: the complex page
