@@ -2,17 +2,16 @@ namespace SyveTra.GigabitSystem.UI
 {
     using Nova.Control;
     using SyveTra.CorrectionProtocol;
-    using SyveTra.GigabitSystem.AutomaticConfig;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.DataClass;
     using SyveTra.GigabitSystem.Files;
-    using SyveTra.GigabitSystem.PollingScannerRegisters;
     using SyveTra.LctCommon;
     using Nova.Windows.Forms;
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
     public partial class UC_Capability_DriverChip9868A : UC_Capability_Base, ICapabilityUserControl
     {

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.UI.IrregularCabinet;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem;
-using Nova.GigabitController.ProgramInnerData;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -16,8 +14,10 @@ namespace SyveTra.GigabitSystem.UI
         /// Static, so every panel instance shares one list. These start empty and stay empty until
         /// other code fills them, and any lookup done before then finds no entry.
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.cs holds fuller
         private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
         private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle = new List<ShiftClockMapTable>();
+#endif
         /// <summary>
         /// The table maps ghost-elimination modes.
         /// </summary>

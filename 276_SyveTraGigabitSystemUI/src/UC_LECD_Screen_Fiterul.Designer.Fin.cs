@@ -1,15 +1,14 @@
 using System;
+using Nova.Control.ExchangePicture;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control;
-using Nova.Control.ExchangePicture;
 using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Windows.Forms;
-using LCTServerBaseProxy;
 using Lx.CSharp.Common;
 
 namespace SyveTra.GigabitSystem.UI

@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UC.Base;
 using SyveTra.GigabitSystem.UI.Helper;
 using SyveTra.GigabitSystem.Log;
 using Nova.ComplexControl;
@@ -12,14 +11,15 @@ using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using SyveTra.GigabitSystem.ScanBoardCapability;
 using Nova.Lct.Framework.Common;
 using System.Threading.Tasks;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_LEDScreen_CommonIrregular : UC_ScreenConfigBase, I_UC_LEDScreen
     {
+#if UC_LEDSCREEN_COMMONIRREGULAR_COPY // repeats members that UC_LECD_Screen_Fiterul.Designer.Fin.cs holds fuller
         private static Hashtable _hsLangTable;
+#endif
 
         #region 加载
         /// <summary>

@@ -1,6 +1,5 @@
 using Nova.Drawing;
 using Nova.IO.Port;
-using SyveTra.CommunicationMessageForm;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.Log;
@@ -12,7 +11,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.Message.Client;
 using SyveTra.Message.Client;
 using Newtonsoft.Json;
 using MathNet.Numerics.LinearAlgebra;
@@ -20,10 +18,8 @@ using System.Linq;
 using System.IO.Compression;
 using System.Threading.Tasks;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.Message.FileManagement;
 using SyveTra.LctCommon;
 using HardwareFunctionManager;
-using XcenterBusiness;
 using Nova.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.UI
@@ -204,6 +200,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 保存所有的配置到上位机和相应的控制器,PingBoss使用
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.7.2.cs holds fuller
         public void SaveToHardware_PingBoss()
         {
             //保存发送卡的调光信息
@@ -316,6 +313,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             SendSaveParams_PingBoss();//发保存参数命令
         }
+#endif
 
         /// <summary>
         /// 发送卡调光信息保存完成后的回调
@@ -331,6 +329,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.7.2.cs holds fuller
         private void SendMasterPortFlag_PingBoss(bool isMaster)
         {
             //发送卡默认是4个端口，其他类型的有可能呢多端口，所有在这里必须进行相应的处理
@@ -459,6 +458,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         #region 功能剔除后需要在界面上隐藏控件
 

@@ -4,15 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Nova.Drawing;
-using DevComponents.DotNetBar.Controls;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ControlManager;
-using SyveTra.GigabitSystem.UI.Skins;
 using System.IO;
-using SyveTra.GigabitSystem.AutomaticConfig.Structure;
 using SyveTra.GigabitSystem.LS9918Caculater;
 using System.Diagnostics;
 using SyveTra.GigabitSystem.Log;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI.CapabilityControl
 {

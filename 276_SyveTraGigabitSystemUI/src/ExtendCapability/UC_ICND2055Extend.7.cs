@@ -1,10 +1,7 @@
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataCache;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Database;
 using SyveTra.Message.Client;
-using SyveTra.Protocol;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -89,6 +86,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// Designer component container. Components added to it are disposed together with the
         /// control.
         /// </summary>
+#if UC_ICND2055EXTEND_COPY // repeats members that UC_ICND2055Extend.cs holds fuller
         private IContainer components;
 
         /// <summary>
@@ -96,6 +94,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// gain and feature controls.
         /// </summary>
         private Panel panel_expert;
+#endif
 
         /// <summary>
         /// Click state kept between event handlers.
@@ -106,6 +105,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// Each register group box holds six text boxes: a low byte and a high byte for red, green
         /// and blue. Groups are named by register number in words.
         /// </summary>
+#if UC_ICND2055EXTEND_COPY // repeats members that UC_ICND2055Extend.cs holds fuller
         private GroupBox groupBox_FirstReg;
 
         private TextBox textBox_FirstGreenHighReg;
@@ -1510,5 +1510,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private ComboBoxWithTooltip comboBox_BSlowlyOpen;
 
         private ComboBoxWithTooltip comboBox_RSlowlyOpen;
+#endif
     }
 }
