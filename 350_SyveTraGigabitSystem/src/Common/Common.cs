@@ -802,8 +802,6 @@ namespace SyveTra.GigabitSystem.Common
         EffectiveLow = Low,
         // The effective type the ICND1068 chip part (306) reports; no code for it in the tree (0x3900 block).
         EncodeEffective = 0x3945,
-        // The NT27003 chip's (369) high/low-valid level; no code for it in the tree (0x3A00 block).
-        HighLowVaild = 0x3A01,
         // Names the ICND1065 chip part (381) uses: its always-high level is the high one; the gamma effective area it builds its gamma tables with has no code in the tree (0x3A00 block).
         AlwayHigh = High,
         GammaEffectiveArea = 0x3A02,
