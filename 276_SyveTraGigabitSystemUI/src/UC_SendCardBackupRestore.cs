@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.UI {
 
             foreach (var item in _senderSaveConfig.Redus)
             {
-                ReduInfoRowOP(item, Frm_ReduInfoSetting.ReduEditType.AddRedu);
+                ReduInfoRowOP(item, ReduEditType.AddRedu);
             } 
         }
         private void InitialReduInfo()
@@ -214,9 +214,9 @@ namespace SyveTra.GigabitSystem.UI {
         }
 
 
-        private void ReduInfoRowOP(SenderRedundancyInfo reduInfo, Frm_ReduInfoSetting.ReduEditType reduEditType)
+        private void ReduInfoRowOP(SenderRedundancyInfo reduInfo, ReduEditType reduEditType)
         {
-            if (Frm_ReduInfoSetting.ReduEditType.AddRedu == reduEditType)
+            if (ReduEditType.AddRedu == reduEditType)
             {
                 // A clone is stored so the grid rows do not share an instance with
                 // _senderSaveConfig.Redus, which SaveToHardware later writes as loaded; editing
