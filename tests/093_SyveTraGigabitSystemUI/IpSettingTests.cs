@@ -11,6 +11,8 @@ using Xunit;
 
 namespace Tests.IpSetting093
 {
+    // Its closer shuts whichever message box is open: it runs with the other form tests, not beside them.
+    [Collection("WinForms")]
     public class IpSettingTests
     {
         private static T Field<T>(object owner, string name)

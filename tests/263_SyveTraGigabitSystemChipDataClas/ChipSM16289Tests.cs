@@ -19,13 +19,9 @@ namespace Tests.ChipSM16289
             chip.SetChipRegisterDefaultValue();
             var proxy = new RecordingProxy();
             var page = new UC_SM16289Extend { ServerProxy = proxy, SelectedPortName = "COM3", ScanBdProp = new ScanBoardProperty { ChipPropey = chip } };
-            using (var form = new Form())
-            {
-                form.Controls.Add(page);
-                form.Show();
+            // Not shown: the page's Load reads the gamma files A to F from CommonData, which the tests lack.
+            using (page)
                 page.GetType().GetMethod("crystalButton_SewndData_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { null, EventArgs.Empty });
-                form.Close();
-            }
 
             Assert.Equal(new uint[] { 0x02000168, 0x1B000000, 0x05000000, 0x05000200, 0x05000400 },
                 proxy.Writes.Select(w => ((uint)w.HighAddr << 16) | w.LowAddr).ToArray());
