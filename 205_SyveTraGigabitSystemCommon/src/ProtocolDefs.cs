@@ -286,6 +286,8 @@ namespace SyveTra.GigabitSystem.Common
         CURRENT_RANGE_40 = 0x3A00,
         // Name the ICND1068 chip part (306) uses for the normal range.
         CurrentRange_Normal = ChipCfgCurrentRangeNormal,
+        // The 30 mA range the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        ChipCfgCurrentRange30mA = 0x394C,
     }
 
     [Serializable]
@@ -396,6 +398,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrRiseTime = 0x3937,
         // The rising time the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         CurrentRisingTime_High = 0x3943,
+        // The rising time the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        ChipCfgCurrentRisingTime00ns = 0x394B,
     }
 
     [Serializable]
@@ -497,6 +501,8 @@ namespace SyveTra.GigabitSystem.Common
         SlaveMemoryControl = 0x3936,
         // Name the ICND1068 chip part (306) uses for the mode left as it is.
         NonSet = NotModify,
+        // The operating mode the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        OperatingModeMax = 0x394A,
     }
 
     [Serializable]
@@ -628,6 +634,8 @@ namespace SyveTra.GigabitSystem.Common
         USER_CFIG_FILE = Local,
         // Name the SM16169SH chip part (296) uses for generated coefficients.
         CoefGenerated = AUTOMATION_GENERATE,
+        // The coefficient source the MBI5268 chip part (308) sets (flash); no code for it in the tree (0x3900 block).
+        CoefficientSourceType_FlashCoe = 0x3949,
     }
 
     public enum CommonIrCabinetType
@@ -753,6 +761,8 @@ namespace SyveTra.GigabitSystem.Common
         CabinetIR_None = None,
         // The cabinet mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         CustomMode = 0x393E,
+        // Name the MBI5268 chip part (308) uses for a normal cabinet.
+        CommonIrCabinetType_Normal = None,
     }
 
     [Serializable]
@@ -1035,5 +1045,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1068 chip part (306) uses for the row direction.
         DataDirect_Line = Horizontal,
         DataOutHorizontal = Horizontal,
+        // Name the MBI5268 chip part (308) uses for the left-to-right direction.
+        DataDirectTypeFromLeftToRight = Horizontal,
     }
 }

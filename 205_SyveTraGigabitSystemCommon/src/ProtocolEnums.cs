@@ -388,6 +388,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16169SH chip part (296) uses for horizontal and vertical cascading.
         LeftTopToRightbottom = LeftRight,
         LefttopToLeftbottom = UpDown,
+        // Names the MBI5268 chip part (308) uses for column cascading and the default (first) direction.
+        ModuleCascadeDirectionColumn = COLUMN_SCAN,
+        ModuleCascadeDirectionDefault = RightLeft,
     }
 
     /// <summary>
@@ -664,6 +667,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayDataMode = 0x3933,
         // The grey mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         GrayMode_ByCommandCtrl = 0x393F,
+        // The grey mode the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        FilterMode = 0x3948,
     }
 
     /// <summary>
@@ -2135,6 +2140,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1068 chip part (306) uses: its serial control drive (shifts times the serial colours); the 596X shift drive has no code in the tree (0x3900 block).
         SerialControl = Serial,
         Shift_596X = 0x3941,
+        // Name the MBI5268 chip part (308) uses for its 595 serial drive (shifts times the serial colours).
+        Serial_595_16Bit = Serial,
+        // Name the MBI5268 chip part (308) uses for its static 595 drive (shifts times the serial colours).
+        Static_595_I = Serial,
     }
 
     /// <summary>
@@ -2798,6 +2807,8 @@ namespace SyveTra.GigabitSystem.Common
         BlockMultiGray = 0x3939,
         // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         GrayRealizeType_Time = 0x3944,
+        // The grey realization the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        PassTheGather = 0x394D,
     }
 
     /// <summary>
@@ -2897,6 +2908,8 @@ namespace SyveTra.GigabitSystem.Common
         NONE_PRI = None,
         // The priority the SM16169SH chip part (296) sets (lower grey level); no code for it in the tree (0x3900 block).
         ReduceGreyLevel = 0x3935,
+        // Name the MBI5268 chip part (308) uses for the automatic priority (the CFD325A's AutoSet).
+        PriorityModeAuto = AutoSet,
     }
 
     /// <summary>
@@ -4294,6 +4307,8 @@ namespace SyveTra.GigabitSystem.Common
         LevelOneSpeed = speed1,
         // Name the ICND1068 chip part (306) uses for the fast speed.
         Speed_High = Fast,
+        // Name the MBI5268 chip part (308) uses for the first speed.
+        DriverCurrentSpeed1 = speed1,
     }
 
     /// <summary>
@@ -4540,6 +4555,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoGroup = 0x3300,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         HexMode = 0x2E10,
+        // The per-sub-field configuration the MBI5268 chip part (308) reports; no code for it in the tree (0x3900 block).
+        BySubField = 0x394E,
     }
 
     /// <summary>
@@ -4637,6 +4654,8 @@ namespace SyveTra.GigabitSystem.Common
         ROTATE_ANGLE_270 = R_270,
         // Name the ICND1068 chip part (306) uses for 90 degrees anticlockwise (270 clockwise).
         RotAngle_Anticlockwise_90_Deg = R_270,
+        // Name the MBI5268 chip part (308) uses for no rotation.
+        Rotate0degree = R_360,
     }
 
     /// <summary>

@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -296,7 +297,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.GclkNumPerScan = 129;      // 每次扫描的GCLK数目
             scanBdProp.LightTimeRatio = 100;      // 亮灭比
-            scanBdProp.ShiftUnitNum = (UInt32)320;// 每行的单元数
+            scanBdProp.ShiftUnitNum = (int)320;// 每行的单元数
 
             scanBdProp.TotalUnitNum = 402;        // 理论单元总数
             scanBdProp.LightTime = 25000;         // 亮灯时间
@@ -683,11 +684,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Per-row units are the table points times the cascaded module count. Example: 64
                 // points times 1 module column gives 64.
-                scanBdProp.ShiftUnitNum = (UInt32)(scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleCols);
+                scanBdProp.ShiftUnitNum = (int)(scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleCols);
             }
             else
             {
-                scanBdProp.ShiftUnitNum = (UInt32)(scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleRows);
+                scanBdProp.ShiftUnitNum = (int)(scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleRows);
             }
             // Taken before the 595 branch multiplies ShiftUnitNum, so on that drive it holds the
             // per-colour count.
@@ -700,7 +701,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // ShiftUnitNum grows by the colour count. Example: 64 with 3 colours gives 64, 64
                 // and 192.
                 scanBdProp.PointNumberPerDriver = scanBdProp.LogicalShiftUnitNum = scanBdProp.ShiftUnitNum;
-                scanBdProp.ShiftUnitNum = scanBdProp.ShiftUnitNum * (uint)scanBdProp.StandardLedModuleProp.SerialColorNum;
+                scanBdProp.ShiftUnitNum = scanBdProp.ShiftUnitNum * (int)scanBdProp.StandardLedModuleProp.SerialColorNum;
             }
 
             // 在解释异步属性中，头文件中对属性做的定义，跟实际情形有差别

@@ -215,7 +215,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             uC_CapabilityDecode1.IsPWMChip = _chipInfo.IsPWMChip;
             // Decode changes also trigger a recalculation of this panel's values.
             uC_CapabilityDecode1.DecodeValueChanged =
-                new Action(OnDecodeValueChanged);
+                new DecodeValueChangedHandler(OnDecodeValueChanged);
 
             DoubleBuffered = true;
         }

@@ -691,6 +691,15 @@ namespace SyveTra.GigabitSystem.Common
         AutoSetStep_ScanRowsChanged = 0x393B,
         AutoSetStep_AddrExtendedRows = 0x393C,
         AutoSetStep_IcNumChanged = 0x393D,
+        // Steps the MBI5268 chip part (308) walks through (init, data group, scan type, RGB, anode repair, point distribution, irregular, then finish): second names where a step matches; the anode-repair step has no code in the tree (0x3900 block).
+        StepType_Init = None,
+        StepType_Finish = New_Complete,
+        StepType_DataGroup = New_DataGroup,
+        StepType_ScanType = New_ScanType,
+        StepType_RGB = New_RGBMapping,
+        StepType_PointDistributeCoefficient = New_PointDistribute,
+        StepType_IrRegular = New_IrregularDataGroup,
+        StepType_AnodeRepairVRGB = 0x3946,
     }
 
     /// <summary>
@@ -1002,6 +1011,8 @@ namespace SyveTra.GigabitSystem.Common
         RgbAndVR = DetectVRGB,
         // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.
         OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
+        // The black-spot detection the MBI5268 chip part (308) uses; no code for it in the tree (0x3900 block).
+        PixelBlackSpot = 0x394F,
     }
 
     /// <summary>

@@ -98,5 +98,8 @@ namespace SyveTra.GigabitSystem.Common
         SMART_DISABLE = NotUseSmartSet,
         // The LS9917 wizard's (333) bin-file run mode; no code for it in the tree (0x3A00 block).
         BIN_FILE = 0x3A00,
+        // Names the MBI5268 chip part (308) uses: the smart setting on; its file-driven mode has no code in the tree (0x3900 block).
+        SmartSetMode = UseSmartSet,
+        FileSmartSetMode = 0x3947,
     }
 }

@@ -193,5 +193,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialGroupRegistor = SpecialGroup,
         // Name the ICND1068 chip part (306) gives the special group it writes at 0x1B00.
         ColorCoefficient = SpecialGroup,
+        // Name the MBI5268 chip part (308) gives the scanner's second register group.
+        ScannerSeconderyGroupType = SecondGroup,
     }
 }
