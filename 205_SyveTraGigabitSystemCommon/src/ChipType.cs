@@ -879,6 +879,8 @@ namespace SyveTra.GigabitSystem.Common
         public static class ICType
         {
             public const int ChipICND2152 = 289;
+            // The HX8128 chip (390) gives code 305.
+            public const int HX8128 = 305;
         }
 
         /// <summary>
@@ -1099,6 +1101,13 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9001 chip (089); its auto-set gives the code 348.
         public static readonly ChipType ChipType_LS9001 = new ChipType(348);
         public static readonly ChipType LS9001 = ChipType_LS9001;
+        // The name the LS9935B chip part (114) uses.
+        public static readonly ChipType LS9935B = Chip_LS9935B;
+        // Names the XM10486G chip part (072) uses for its chip and the two chips its group pairs it with.
+        public static readonly ChipType XM10486 = Chip_XM10486G, XM10486G = Chip_XM10486G, _10486g = Chip_XM10486G, CHIP_XM10486G = Chip_XM10486G;
+        public static readonly ChipType XM11203 = Chip_XM11203G, XM11206 = Chip_XM11206G;
+        // Names the DP3265 chip part (074) uses for the chips of its group.
+        public static readonly ChipType ICTypeDP3265 = Chip_DP3265, ICTypeDP3265I = Chip_DP3265I, ICTypeDP3269 = Chip_DP3269;
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
         // Name the ICND2168 chip part (222) uses for the chip.
@@ -1123,5 +1132,10 @@ namespace SyveTra.GigabitSystem.Common
         }
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
+        // Name the MBI5762A chip part (366) uses for its chip.
+        public static readonly ChipType MBI5762A = Chip_MBI5762A;
+        // The NT27003 chip (369), with the names its plug-in uses; no code for it in the tree (0x3A00 block).
+        public static readonly ChipType NT27003 = new ChipType(0x3A00);
+        public static readonly ChipType CT_NT27003 = NT27003, CHIPNT27003RGBV = NT27003, 四零三三 = NT27003;
     }
 }

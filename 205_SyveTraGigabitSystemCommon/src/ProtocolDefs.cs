@@ -284,10 +284,16 @@ namespace SyveTra.GigabitSystem.Common
         MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
+        // Name the TL3102UD chip part (323) uses for the low current range.
+        LOW_CURRENT = CurrentRange1,
+        // Name the MBI5762A chip part (366) uses for the first range.
+        CurrentRange = CurrentRange1,
         // Name the ICND1068 chip part (306) uses for the normal range.
         CurrentRange_Normal = ChipCfgCurrentRangeNormal,
         // The 30 mA range the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
         ChipCfgCurrentRange30mA = 0x394C,
+        // Name the HX8128 chip part (390) uses for the low (small) current range.
+        Small = CurrentRange1,
     }
 
     [Serializable]
@@ -394,12 +400,18 @@ namespace SyveTra.GigabitSystem.Common
         OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        SAMLL = 0x3A01,
+        // Name the MBI5762A chip part (366) uses for the first rising time.
+        CurrentRisingTime = CurrentRising1,
         // The rising time the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
         CurrRiseTime = 0x3937,
         // The rising time the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         CurrentRisingTime_High = 0x3943,
         // The rising time the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
         ChipCfgCurrentRisingTime00ns = 0x394B,
+        // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
+        DriverTypeRisingTime = 0x3A02,
     }
 
     [Serializable]
@@ -495,6 +507,10 @@ namespace SyveTra.GigabitSystem.Common
         Normal_Mode = Normal,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         OPER_9800_F1 = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        MBI5037RGBEx = 0x3A01,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SimplexMode = 0x3A02,
         // The operating mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
         DecodeAndControl = 0x392D,
         // The operating mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
@@ -503,6 +519,8 @@ namespace SyveTra.GigabitSystem.Common
         NonSet = NotModify,
         // The operating mode the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
         OperatingModeMax = 0x394A,
+        // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
+        Trigger3Wire_GCLK_R = 0x3A03,
     }
 
     [Serializable]
@@ -632,10 +650,16 @@ namespace SyveTra.GigabitSystem.Common
         External = 0x3703,
         // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
         USER_CFIG_FILE = Local,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        Analysis = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        TableRandomSmooth = 0x3A01,
         // Name the SM16169SH chip part (296) uses for generated coefficients.
         CoefGenerated = AUTOMATION_GENERATE,
         // The coefficient source the MBI5268 chip part (308) sets (flash); no code for it in the tree (0x3900 block).
         CoefficientSourceType_FlashCoe = 0x3949,
+        // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
+        SetCode = 0x3A02,
     }
 
     public enum CommonIrCabinetType
@@ -755,6 +779,10 @@ namespace SyveTra.GigabitSystem.Common
         Normal_Cabinet = None,
         // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
         C_LITTLE_ENDIAN_MODE = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        Common16Scan = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for common irregular cabinets switched off.
+        Disable = None,
         // Name the SM16289 chip part (263) uses for no common irregular cabinet.
         Null = None,
         // Name the SM16169SH chip part (296) uses for no common irregular cabinet.
@@ -1036,6 +1064,13 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
         DataDirectionType_Vertical = Vertical,
         MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
+        // Name the TL3102UD chip part (323) uses for left to right.
+        Lefttoright = Horizontal,
+        // Name the MBI5762A chip part (366) uses for the normal (left to right) order.
+        NormalOrder = Horizontal,
+        // Names the ICND1065S chip part (368) uses: data by column (modules counted over the width) and left to right.
+        ByCol = Horizontal,
+        Left2Right = Horizontal,
         // Names the SM16289 chip part (263) uses for the row direction.
         OnlyForward = Horizontal,
         LINE_DIRECTION = Horizontal,
@@ -1047,5 +1082,7 @@ namespace SyveTra.GigabitSystem.Common
         DataOutHorizontal = Horizontal,
         // Name the MBI5268 chip part (308) uses for the left-to-right direction.
         DataDirectTypeFromLeftToRight = Horizontal,
+        // Name the HX8128 chip part (390) uses for left to right.
+        DataDirectionLeftToRight = Horizontal,
     }
 }

@@ -391,6 +391,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5268 chip part (308) uses for column cascading and the default (first) direction.
         ModuleCascadeDirectionColumn = COLUMN_SCAN,
         ModuleCascadeDirectionDefault = RightLeft,
+        // Names the HX8128 chip part (390) uses for its two vertical cascades (data groups counted per module row), as the LS9917's downward and upward.
+        MLURUD = UpDown,
+        MLULRD = DownUp,
     }
 
     /// <summary>
@@ -434,6 +437,14 @@ namespace SyveTra.GigabitSystem.Common
         MediaDistribution = OneToEight,
         COPY = OneToEight,
         Error = Unknown,
+        // The sender modulation modes the old program loader (426) tests; no codes in the tree,
+        // so numbered apart (0x3508 up); None is its "not read yet".
+        ANGLEMODE = 0x3508,
+        DISTANCEMODE = 0x3509,
+        OTHERMODE = 0x350A,
+        None = 0x350B,
+        U6 = 0x350C,
+        U7 = 0x350D,
     }
 
     /// <summary>
@@ -661,6 +672,10 @@ namespace SyveTra.GigabitSystem.Common
         NORMAL_MODE = Normallight,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         FOURTEEN_FIVE = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        NonLinear = 0x3A01,
+        // The CX5721 auto-set's (084) field-time gray mode; no code in the tree (0x3700 block).
+        FieldTime = 0x3723,
         // The grey mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
         GAMMA = 0x392C,
         // The grey mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
@@ -669,6 +684,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_ByCommandCtrl = 0x393F,
         // The grey mode the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
         FilterMode = 0x3948,
+        // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
+        First = Lowlight,
     }
 
     /// <summary>
@@ -872,6 +889,8 @@ namespace SyveTra.GigabitSystem.Common
         None = FirstScaleDevice,
         // Name the CFD465A extend page (317) sends its register groups to the receiving cards under.
         Extend = Scanner,
+        // Name the ICND1065S extend page (368) broadcasts its register blocks to the receiving cards under.
+        Gigabit = Scanner,
         // Name the SM16169SH extend page (296) uses for the receiving card (as Mars).
         MARS = Scanner,
     }
@@ -1602,11 +1621,17 @@ namespace SyveTra.GigabitSystem.Common
         // Names the CFD325A chip part (277) uses for static scan.
         SCAN_1 = Scan_static,
         StaticScan = Scan_static,
+        // Name the MBI5762A chip part (366) uses.
+        ScanType32 = Scan_32,
+        // Name the ICND1065S chip part (368) uses for the first code (1).
+        ScanTypeOne = Scan_1,
         // Name the SM16289 chip part (263) uses for 1/64 scan.
         SCAN_64S = Scan_64,
         // Names the ICND1068 chip part (306) uses: 1/128 scan, and the value one below the first scan its scan list starts after (0).
         SC_1_128_Scan = Scan_128,
         SC_NONE_Scan = 0,
+        // Name the ICND1065 chip part (381) falls back to (code 1).
+        _1 = Scan_1,
     };
 
     /// <summary>
@@ -1704,10 +1729,14 @@ namespace SyveTra.GigabitSystem.Common
         OE_POLARITY_NEGATIVE = LowEnable,
         // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
         NORMALOE_POLARITY = HighEnable,
+        // Name the TL3102UD chip part (323) uses for the low-active OE.
+        Negative = LowEnable,
         // Name the SM16289 chip part (263) uses for low-active OE.
         OEPolarityNegative = LowEnable,
         // Name the SM16169SH chip part (296) uses for low-active OE.
         OElowValid_ChipBlankConfig0 = LowEnable,
+        // Name the HX8128 chip part (390) uses for the high-active OE.
+        OEHighLight = HighEnable,
     }
 
     /// <summary>
@@ -2132,6 +2161,18 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
         ScrDrv23_75 = Serial,
         TRIODE_DRIVE = 0x3A00,
+        // Names the TL3102UD chip part (323) uses: the serial drive (shift count times the serial colours); its SM (ASCII) drive has no code in the tree (0x3A00 block).
+        PU_serial = Serial,
+        SM = 0x3A01,
+        // Names the MBI5762A chip part (366) uses: the serial wiring with its own and with synchronous data (the serial colours share the driver channels) and the
+        // chipless drive (shift count times the serial colours) are the serial drive; the two wirings stay apart (0x3A00 block).
+        SerialWiringNormal = Serial,
+        SerialWiringSyncData = 0x3A02,
+        Chipless = Serial,
+        // Name the ICND1065S chip part (368) uses for serial output (shift count times the serial colours).
+        SerialOUTPUT = Serial,
+        // The CX5721 chip's (084) second-U-line (double) drive, 32 logical data groups; no code in the tree (0x3700 block).
+        SenondULine = 0x3725,
         // Drives the SM16289 chip part (263) tests for (chip-only without MBI5042, advanced cascade); no code for them in the tree (0x3900 block).
         OnlyChipNonMbi5042 = 0x392E,
         ADVANCE_CASCADE = 0x392F,
@@ -2144,6 +2185,12 @@ namespace SyveTra.GigabitSystem.Common
         Serial_595_16Bit = Serial,
         // Name the MBI5268 chip part (308) uses for its static 595 drive (shifts times the serial colours).
         Static_595_I = Serial,
+        // Names the ICND1065 chip part (381) uses for its serial drives (shift count times the serial colours).
+        IcnD1064R64S9P = Serial,
+        Serial_Reverse_Output = Serial,
+        // Names the HX8128 chip part (390) uses: the general (parallel) drive and the general PWM drive, whose serial colours share the driver channels.
+        GeneralDriveType = Concurrent,
+        GeneralPWMDriveType = Serial,
     }
 
     /// <summary>
@@ -2803,12 +2850,22 @@ namespace SyveTra.GigabitSystem.Common
         DataSubfield_CtrlPWM = 0x3927,
         // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
         FrameSmoothing = Video25Gray,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GrayInsertPointBlank = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for the PWM gray.
+        PWMGrey = PWMStyle,
+        // The CX5721 auto-set's (084) light-count gray realization; no code in the tree (0x3700 block).
+        LightCount = 0x3724,
         // The grey realization the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
         BlockMultiGray = 0x3939,
         // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         GrayRealizeType_Time = 0x3944,
         // The grey realization the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
         PassTheGather = 0x394D,
+        // The NT27003 chip's (369) binary gray realization; no code for it in the tree (0x3A00 block).
+        BINARY_GRAY = 0x3A01,
+        // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
+        Source = SignalSource,
     }
 
     /// <summary>
@@ -2906,10 +2963,14 @@ namespace SyveTra.GigabitSystem.Common
         AutoSet = 0x3921,
         // Names the LS9917 chip part (333) uses for no priority.
         NONE_PRI = None,
+        // Name the TL3102UD chip part (323) uses for brightness first.
+        High = BrightMaxPriority,
         // The priority the SM16169SH chip part (296) sets (lower grey level); no code for it in the tree (0x3900 block).
         ReduceGreyLevel = 0x3935,
         // Name the MBI5268 chip part (308) uses for the automatic priority (the CFD325A's AutoSet).
         PriorityModeAuto = AutoSet,
+        // Name the HX8128 chip part (390) uses for gray-level priority.
+        PriorityGray = Graylevel,
     }
 
     /// <summary>
@@ -3683,6 +3744,7 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
+        DVI_0 = DVI
     }
 
     /// <summary>
@@ -3843,8 +3905,12 @@ namespace SyveTra.GigabitSystem.Common
         G8GRBLight = 0x3300,
         // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
         Disable22BitColor = 0x3915,
+        // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
+        EnableBlueOnly = 0x3A00,
         // The gamma mode the SM16169SH chip part (296) generates its table with; no code for it in the tree (0x3900 block).
         None708S = 0x393A,
+        // The HX8128 gamma mode (390); no code for it in the tree (0x3A00 block, a 256-entry table).
+        HDEnableHXDefault = 0x3A01,
     }
 
     /// <summary>
@@ -3948,6 +4014,16 @@ namespace SyveTra.GigabitSystem.Common
         /// HDBaseT sits at 0xC0, leaving 0x70 to 0xBF unassigned in this enum.
         /// </summary>
         HDBaseT = 0xC0 ,
+        SOURCE_11 = DVI1,
+        SOURCE_14 = DVI4,
+        SOURCE_31 = 0x31,
+        EXSOURCE_A1 = 0xA1,
+        EXSOURCE_A2 = 0xA2,
+        EXSOURCE_A3 = 0xA3,
+        EXSOURCE_A4 = 0xA4,
+        EXSOURCE_A5 = 0xA5,
+        EXSOURCE_A6 = 0xA6,
+        EXSOURCE_A8 = 0xA8
     }
 
     /// <summary>
@@ -4158,6 +4234,12 @@ namespace SyveTra.GigabitSystem.Common
         DP3369Gamma = 0x2500,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         TrueLight_14 = 0x2E10,
+        // Name the MBI5762A chip part (366) uses for gamma adjusted in the driver IC.
+        GAMMA_HARDWARE = IC,
+        // The ICND1065S chip's (368) linear gamma adjustment; no code for it in the tree (0x3A00 block).
+        LinearGammaAdjust = 0x3A00,
+        // Name the CX5721 chip part (084) uses for the 16-bit gamma adjustment.
+        Enable16Bit = ADJUST_START16BIT,
     }
 
     /// <summary>
@@ -4303,6 +4385,8 @@ namespace SyveTra.GigabitSystem.Common
         ModerateCurrent = Medium,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         DCSF_1 = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SpeedType1 = 0x3A01,
         // Name the SM16169SH chip part (296) uses for the first speed.
         LevelOneSpeed = speed1,
         // Name the ICND1068 chip part (306) uses for the fast speed.
@@ -4499,6 +4583,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoGray = GrayEnhance7,
         // Names the LS9917 chip part (333) uses for no low-gray query.
         NO_QUERY = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GRAY_ONE_AS_STANDARD = 0x3A00,
         // Name the SM16289 chip part (263) uses for low-grey query off.
         QueryOff = None,
         // The query mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
@@ -4652,10 +4738,16 @@ namespace SyveTra.GigabitSystem.Common
         ROTATEANGLE_180 = R_180,
         // Name the LS9917 chip part (333) uses.
         ROTATE_ANGLE_270 = R_270,
+        // Name the TL3102UD chip part (323) uses for no rotation.
+        NOT_ROTATE = R_360,
+        // Name the MBI5762A chip part (366) uses.
+        RotateAngle270 = R_270,
         // Name the ICND1068 chip part (306) uses for 90 degrees anticlockwise (270 clockwise).
         RotAngle_Anticlockwise_90_Deg = R_270,
         // Name the MBI5268 chip part (308) uses for no rotation.
         Rotate0degree = R_360,
+        // Name the HX8128 chip part (390) uses.
+        R270 = R_270,
     }
 
     /// <summary>

@@ -7,7 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
@@ -19,7 +19,6 @@ using SyveTra.GigabitSystem.LS9929Caculater;
 using SyveTra.GigabitSystem.LS9930Caculater;
 using SyveTra.GigabitSystem.LS9935Caculater;
 using SyveTra.GigabitSystem.LS9960Caculater;
-using SyveTra.GigabitSystem.SysParaController;
 using SyveTra.Message.Client;
 using Nova.Xml.Serialization;
 using Newtonsoft.Json;
@@ -161,6 +160,7 @@ namespace SyveTra.GigabitSystem.UI
         public string ZipFileName { get; set; }
     }
 
+#if BACKUPFILESAVER_COPY // repeats BackUpFileSaver, which BackUpFileSaver.cs holds fuller (the API DataExportor.cs and Form_SaveBackUpToICare.cs call)
     /// <summary>
     /// 备份文件存储管理类
     /// </summary>
@@ -996,4 +996,5 @@ namespace SyveTra.GigabitSystem.UI
             return false;
         }
     }
+#endif
 }

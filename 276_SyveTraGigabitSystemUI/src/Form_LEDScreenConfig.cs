@@ -7,11 +7,7 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using Nova.Drawing;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.Equipment.Configure;
-using Nova.GigabitController.ProgramInnerData;
-using Evtavo.Gigabit.Config.DisplayModel;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.HWConfigAccessor;
@@ -20,31 +16,14 @@ using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
 using Nova.Message.Data;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.HardwareFunctionsManager;
 using System.Threading;
 using Nova.Control;
 using ICSharpCode.SharpZipLib.Zip;
-using LCTServer;
-using Nova.Knight;
-using Nova.Knight.GlobalProtocol;
-using Nova.Knight.JsonBean;
 using SyveTra.GigabitSystem.SystemConfig;
 using Newtonsoft.Json;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.CloudServerManager;
-using XcenterBusiness;
-using SyveTra.GigabitSystem.Common.StringUtil;
-using SyveTra.GigabitSystem.Ncp;
-using SyveTra.GigabitSystem.Common.NcpConfigManager.Protocol.V2;
-using SyveTra.GigabitSystem.Common.NcpConfigManager.Protocol.V2.Enums;
-using SyveTra.GigabitSystem.HardwareFunctionsManager.BackupExportImport;
 
-using SyveTra.GigabitSystem.Common.NcpConfigManager.Callbacks;
-using SyveTra.GigabitSystem.Common.NcpConfigManager.SendHelper;
-using SyveTra.GigabitSystem.Common.NcpConfigManager.Utils;
-using SyveTra.GigabitSystem.Common.NcpConfigManager;
-using SyveTra.GigabitSystem.Ncp.CommState;
-using SyveTra.GigabitSystem.HardwareFunctionsManager.UpdateFirmware;
 using System.Text;
 using CareConfig = Nova.Lct.Framework.Common.Config;
 
@@ -642,6 +621,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         //保存配置到接收卡和发送卡
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.5.cs holds fuller
         private void crystalButton_saveToHW_Click(object sender, EventArgs e)
         {
             // _solidify stays true for the whole synchronous SaveToHardware call. Completion
@@ -737,6 +717,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
         }
+#endif
 
 
         /// <summary>

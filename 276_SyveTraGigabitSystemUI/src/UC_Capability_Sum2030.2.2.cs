@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -17,7 +18,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 组件
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.Designer.cs holds fuller
         private System.ComponentModel.Container components;
+#endif
 
         /// <summary>
         /// 9739解码存储面板
@@ -581,6 +584,7 @@ namespace SyveTra.GigabitSystem.UI
         /// reaches y = 371, so AutoScroll is needed to reach it. AutoScaleMode is None, so these
         /// pixel positions are not rescaled for DPI.
         /// </summary>
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.Designer.cs holds fuller
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1943,6 +1947,7 @@ namespace SyveTra.GigabitSystem.UI
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+#endif
 
         #endregion
     }

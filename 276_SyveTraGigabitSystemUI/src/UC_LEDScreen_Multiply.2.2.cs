@@ -20,22 +20,15 @@ using Nova.Control;
 using Nova.Xml.Serialization;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.Equipment.Protocol.ICProtocol;
 using Nova.Drawing;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.ModuleCabinet;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
 using SyveTra.GigabitSystem.ChipCommon;
-using SyveTra.GigabitSystem.ChipCommon.SoftData;
-using SyveTra.GigabitSystem.Chip5807.AutoColorLightness;
-using SyveTra.GigabitSystem.Chip5807.AutoColorLightness.DataClass;
-using SyveTra.GigabitSystem.Chip5807.AutoColorLightness.Operate;
-using SyveTra.GigabitSystem.ICCheckf;
 
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.DataClass;
@@ -491,6 +484,7 @@ namespace SyveTra.GigabitSystem.UI
             return flag;
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller
         private bool SendRequest_writeData8(ILCTServerBaseProxy serverProxy, string commPort, DeviceTypes deviceTypes,
             ScanBoardPosition scanBoardPosition, uint addr, string strTag, byte[] data)
         {
@@ -523,6 +517,7 @@ namespace SyveTra.GigabitSystem.UI
             locker.WaitOne();
             return bRes;
         }
+#endif
 
 
         private bool IsCompleteOK(PackageBase pack)
@@ -544,6 +539,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 检查单串口下所有扫描板是否为空闲状态，一次查询请求中，处理完串口中的所有扫描板，完成轮询状态判断
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.2.cs, UC_LEDScreen_Multiply.cs holds fuller
         private bool CheckOneComScannerIsFree(ILCTServerBaseProxy serverProxy, string selectedPortName, int timeout, int Internal, int excutCount)
         {
             AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);
@@ -629,6 +625,7 @@ namespace SyveTra.GigabitSystem.UI
             ShowProcessForm(spce, false); event3d.WaitOne(1000, false);
             return new Tuple<bool, VideoSourceType>(is3DEnable, videotype3D1600);
         }
+#endif
 
     }
 

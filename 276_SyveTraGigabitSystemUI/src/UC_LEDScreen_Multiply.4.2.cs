@@ -1,4 +1,5 @@
 using System;
+using Nova.IO.Port;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.IO;
@@ -16,11 +17,7 @@ using SyveTra.Message.Client;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.CustomMessageBox;
-using SyveTra.GigabitSystem.HardwareCaculate;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using MathNet.Numerics.LinearAlgebra;
 
 namespace SyveTra.GigabitSystem.UI
@@ -197,6 +194,7 @@ namespace SyveTra.GigabitSystem.UI
             _frmScreenAutoTest.BringToFront();
             _frmScreenAutoTest.ShowDialog();
         }
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.4.cs holds fuller
         private void crystalButton1Open_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
@@ -396,6 +394,7 @@ namespace SyveTra.GigabitSystem.UI
             //更新语言
             this.UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, Form_LEDScreenConfig.ProxyLangName);
         }
+#endif
 
         /// <summary>
         /// 获取真实的文件名
@@ -477,6 +476,7 @@ namespace SyveTra.GigabitSystem.UI
             cbm_OnePortMaxLoad.Visible = visibFalse;
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.4.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -485,5 +485,6 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
     }
 }

@@ -8,7 +8,6 @@ using Nova.Control;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.HWFiles;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
@@ -31,6 +30,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
         private void SendScreenIfoCallBack_PingBoss(object state)
         {
             if (!SendScreenInfoToHW_PingBoss(true,true))
@@ -288,6 +288,7 @@ namespace SyveTra.GigabitSystem.UI
                 _serverProxy.SendRequestWriteData(data);
             }
         }
+#endif
 
         private void SetReduInfos_PingBoss()
         {
@@ -306,6 +307,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
         private void SendReduInfoCompletedCallBack_PingBoss(WriteConfigRes res)
         {
             if (res != WriteConfigRes.Success)
@@ -369,6 +371,7 @@ namespace SyveTra.GigabitSystem.UI
                 count++;
             }
         }
+#endif
 
         /// <summary>
         /// Final step of the chain. On success, choosing OK in the reload dialog calls
@@ -427,6 +430,7 @@ namespace SyveTra.GigabitSystem.UI
         /// over 1024 (or total over 20480), duplicate address within a screen, duplicate address
         /// across screens, then numbering that starts from 1 and has no gaps.
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.6.2.cs holds fuller
         private bool CheckScreenInfoValidate_PingBoss(List<ILEDDisplayInfo> screenList,
             List<SenderDVIRegionInfo> realDviRegionList, Dictionary<int, List<ScanBoardRegionInfo>> screenScanBdRegionDict, out string ErrorMessage)
         {
@@ -654,6 +658,7 @@ namespace SyveTra.GigabitSystem.UI
             #endregion
             return true;
         }
+#endif
 
 
     }

@@ -24,5 +24,24 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         Gamma255 = 0x2F00,
         // The RT5965 page's (334) starting type: the unset state.
         Default = D,
+        // Names the XM10486G page (072) uses: its four preset tables (buttons A to D: advanced, normal, low gray,
+        // super low gray) and the hand-set table.
+        Advanced = DEFAULT,
+        Normal = LINE,
+        Lowgray = CUSTOM,
+        SuperLowGray = GRAY,
+        CustomDefinition = D,
+        // Names the ICND1065S page (368) uses for its four preset tables (A to D) and the hand-set table.
+        AType_HighBrightness = DEFAULT,
+        BType_MiddleBrightness = LINE,
+        CType_Normal = CUSTOM,
+        DType_LowBrightness = GRAY,
+        Custom = D,
+        // Names the ICND1065 page (381) uses for its four preset tables (A to D) and no preset.
+        DefaultGammaType_A = DEFAULT,
+        DefaultGammaType_B = LINE,
+        DefaultGammaType_C = CUSTOM,
+        DefaultGammaType_D = GRAY,
+        DefaultGammaType_None = D,
     }
 }

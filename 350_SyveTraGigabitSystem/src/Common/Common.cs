@@ -669,6 +669,22 @@ namespace SyveTra.GigabitSystem.Common
         AutoSetStepScanTypeShow = New_ScanType,
         AutoSetStepLaunch = New_Complete,
         AutoSetStepUnknown = 0x3920,
+        // Names the TL3102UD chip part (323) uses: its decode step is the HX8864 one and its special-packages step the GALVITRA2200 one; reading the
+        // soft version and chip information, the serial format, the DCLK link mode and the DCLK high ratio have no code in the tree (0x3A00 block).
+        SetDecodeType = Decode,
+        SpecialPackagesEnterDistributePoint = SpecialPackgesEnterPier,
+        GetSoftVersion = 0x3A00,
+        ReadChipInformation = 0x3A01,
+        SetSerialFormat = 0x3A02,
+        RecordDclkLinkMode = 0x3A03,
+        SetDclkHighRatio = 0x3A04,
+        // Names the MBI5762A chip part (366) uses: its start (default parameters), scan-type, point-distribution and end steps are the steps above; the data-output,
+        // latency/light-time, repeat-entry and chip-packet steps have no code in the tree (0x3A00 block).
+        ScanBoardDefaultParam = ScanBoardDefaultContent,
+        DataOutput = 0x3A0A,
+        LatencyDelayLightTimeRatio = 0x3A0B,
+        EnterRepeat = 0x3A0C,
+        ChipPacketSend = 0x3A0D,
         // Steps the SM16289 chip part (263) walks through (scan type, standard data group, data group remap, module type, RGB remap, scan mapping, pixel mapping, then point distribution): second names where a step matches; the others have no code in the tree (0x3900 block).
         StandardDataGroup = New_DataGroup,
         RGBRemap = New_RGBMapping,
@@ -700,6 +716,16 @@ namespace SyveTra.GigabitSystem.Common
         StepType_PointDistributeCoefficient = New_PointDistribute,
         StepType_IrRegular = New_IrregularDataGroup,
         StepType_AnodeRepairVRGB = 0x3946,
+        // Names the HX8128 chip part (390) uses: its end (Max), repeat-times, RGB, data-group, scan-type and point-distribution steps are the steps above; its
+        // nominal and load-parameter start steps have no code in the tree (0x3A00 block).
+        Max = New_Complete,
+        EnterRepeatTimesStep = SET_REPEAT_TIMES,
+        EnterRGBStep = New_RGBMapping,
+        EnterDataGroupStep = New_DataGroup,
+        EnterScanTypeStep = New_ScanType,
+        EnterPointDistributeStep = New_PointDistribute,
+        EnterNominalStep = 0x3A0E,
+        EnterLoadParamStep = 0x3A0F,
     }
 
     /// <summary>
@@ -777,8 +803,17 @@ namespace SyveTra.GigabitSystem.Common
         EnotConfigGray = 0x2801,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         DataAlwaysEffective = 0x2E10,
+        // The NT270xx chips' data polarity (152, 369: valid at high and low); no code in the tree (0x3700 block).
+        HighLowVaild = 0x3706,
+        // The ICND1065S chip's (368) OE-and-gray-bit effective level; no code for it in the tree (0x3A00 block).
+        OE_EffectiveAndGrayBit = 0x3A00,
+        // Name the CX5721 chip part (084) uses.
+        EffectiveLow = Low,
         // The effective type the ICND1068 chip part (306) reports; no code for it in the tree (0x3900 block).
         EncodeEffective = 0x3945,
+        // Names the ICND1065 chip part (381) uses: its always-high level is the high one; the gamma effective area it builds its gamma tables with has no code in the tree (0x3A00 block).
+        AlwayHigh = High,
+        GammaEffectiveArea = 0x3A02,
     }
 
     /// <summary>
@@ -1009,6 +1044,8 @@ namespace SyveTra.GigabitSystem.Common
         HardWareDetect = 0x3200,
         // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
         RgbAndVR = DetectVRGB,
+        // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
+        Gain = 0x3A00,
         // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.
         OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
         // The black-spot detection the MBI5268 chip part (308) uses; no code for it in the tree (0x3900 block).
