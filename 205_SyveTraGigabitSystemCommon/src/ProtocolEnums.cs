@@ -394,6 +394,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8128 chip part (390) uses for its two vertical cascades (data groups counted per module row), as the LS9917's downward and upward.
         MLURUD = UpDown,
         MLULRD = DownUp,
+        // The segment cascade the MBI5850B chip part (315) tests for; no code for it in the tree (0x3900 block).
+        SegmentCascade = 0x3958,
     }
 
     /// <summary>
@@ -686,6 +688,8 @@ namespace SyveTra.GigabitSystem.Common
         FilterMode = 0x3948,
         // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
         First = Lowlight,
+        // The grey mode the MBI5850B chip part (315) sets; no code for it in the tree (0x3900 block).
+        Shadow = 0x3957,
     }
 
     /// <summary>
@@ -2191,6 +2195,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8128 chip part (390) uses: the general (parallel) drive and the general PWM drive, whose serial colours share the driver channels.
         GeneralDriveType = Concurrent,
         GeneralPWMDriveType = Serial,
+        // Drives the MBI5850B chip part (315) tests for (irregular 5, regular); no codes for them in the tree (0x3900 block).
+        Irregular5 = 0x3955,
+        Regual = 0x3956,
     }
 
     /// <summary>
@@ -2866,6 +2873,8 @@ namespace SyveTra.GigabitSystem.Common
         BINARY_GRAY = 0x3A01,
         // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
         Source = SignalSource,
+        // The grey realization the MBI5850B chip part (315) sets; no code for it in the tree (0x3900 block).
+        reveres = 0x3959,
     }
 
     /// <summary>

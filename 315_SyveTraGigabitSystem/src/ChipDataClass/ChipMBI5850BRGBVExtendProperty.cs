@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
@@ -5,7 +6,6 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.HardwareFiles;
 using System.Xml.Serialization;
 
 namespace SyveTra.GigabitSystem.ChipDataClass

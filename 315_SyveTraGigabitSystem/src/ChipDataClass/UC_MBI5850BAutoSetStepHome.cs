@@ -6,7 +6,6 @@ using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolClass;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

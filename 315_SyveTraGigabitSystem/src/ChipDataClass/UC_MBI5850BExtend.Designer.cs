@@ -845,17 +845,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private System.Windows.Forms.Panel panel_Expert;
         private System.Windows.Forms.DataGridView dataGridView_RegistorList;
-        private Control.CrystalButton crystalButton_DefalutValue;
-        private Control.CrystalButton crystalButton_Send;
-        private Control.CrystalButton crystalButton_Advance;
+        private Nova.Control.CrystalButton crystalButton_DefalutValue;
+        private Nova.Control.CrystalButton crystalButton_Send;
+        private Nova.Control.CrystalButton crystalButton_Advance;
         private System.Windows.Forms.Label labelR;
         private System.Windows.Forms.Label labelG;
         private System.Windows.Forms.Label labelB;
         private UI.NewChip.UC_ChipCurrentGain uC_ChipCurrentGain2;
         private System.Windows.Forms.Panel panel_Normal;
-        private Control.CrystalButton crystalButton_CustomScan;
+        private Nova.Control.CrystalButton crystalButton_CustomScan;
         private System.Windows.Forms.GroupBox groupBox_SerCong;
-        private Control.CrystalButton crystalButton_SetConfig;
+        private Nova.Control.CrystalButton crystalButton_SetConfig;
         private System.Windows.Forms.Label label_Prompt;
         private System.Windows.Forms.CheckBox checkBox_EnableToRemoveBadPoints;
         private System.Windows.Forms.GroupBox groupBox5;

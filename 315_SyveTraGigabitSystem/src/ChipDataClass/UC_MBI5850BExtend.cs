@@ -574,7 +574,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                                                     // Any one of a zero ack code, an Ok comm result or
                                                                                     // an Ok pack result counts as success.
                                                                                     if (obj.Request.AckCode == 0 || obj.Request.CommResult == CommResults.Ok
-                                                                                            || obj.Request.PackResult == PackageResults.Ok)
+                                                                                            || obj.Request.PackResult == PackageResults.ok)
                                                                                         isSuccess = true;
                                                                                     evt.Set();
                                                                                 });

@@ -726,6 +726,12 @@ namespace SyveTra.GigabitSystem.Common
         EnterPointDistributeStep = New_PointDistribute,
         EnterNominalStep = 0x3A0E,
         EnterLoadParamStep = 0x3A0F,
+        // Steps the MBI5850B chip part (315) walks through (start or end, scan code, driver chip, screen size, module structure, scan type, then set end); no codes for them in the tree (0x3900 block).
+        end = 0x3950,
+        ScanCode = 0x3951,
+        DriverChip = 0x3952,
+        ScreenSize = 0x3953,
+        ModuleStructure = 0x3954,
     }
 
     /// <summary>

@@ -106,5 +106,7 @@ namespace SyveTra.GigabitSystem.Common
         OnlyRead = 0x3A02,
         // Name the NT27003 wizard (369) uses for the ordinary run.
         Normal = Ordinary,
+        // Name the MBI5850B chip part (315) uses for the advanced setting.
+        Advanced = AdvanceSetMode,
     }
 }

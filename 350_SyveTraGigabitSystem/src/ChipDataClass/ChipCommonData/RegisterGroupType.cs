@@ -203,5 +203,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         AfterCurrentGain = SpecialGroup,
         // Name the HX8128 chip part (390) uses for its register block (the special group at 0x1B00/0).
         RegisterGroup5 = SpecialGroup,
+        // Name the MBI5850B chip part (315) gives the special group it writes at 0x1B00.
+        MBI579XSpecial = SpecialGroup,
     }
 }
