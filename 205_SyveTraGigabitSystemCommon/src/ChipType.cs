@@ -1130,6 +1130,15 @@ namespace SyveTra.GigabitSystem.Common
             : this((int)configIndex)
         {
         }
+
+        /// <summary>
+        /// 芯片类别 — the ICN2260mini capability page (261) builds its chip type from it; its code, 313,
+        /// as the chip's info gives it.
+        /// </summary>
+        public enum EmChipCategory
+        {
+            EmChipCategory_ICN2260mini = 313,
+        }
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
         // Name the MBI5762A chip part (366) uses for its chip.

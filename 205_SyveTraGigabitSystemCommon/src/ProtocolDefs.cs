@@ -294,6 +294,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRange30mA = 0x394C,
         // Name the HX8128 chip part (390) uses for the low (small) current range.
         Small = CurrentRange1,
+        // The 30-60 mA range the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        CURRENT_RANGE_30_60MA = 0x395E,
     }
 
     [Serializable]
@@ -412,6 +414,8 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRisingTime00ns = 0x394B,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         DriverTypeRisingTime = 0x3A02,
+        // The 500 ns rising time the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        CURRENT_RISING_TIME_500NS = 0x395D,
     }
 
     [Serializable]
@@ -660,6 +664,8 @@ namespace SyveTra.GigabitSystem.Common
         CoefficientSourceType_FlashCoe = 0x3949,
         // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
         SetCode = 0x3A02,
+        // The coefficient source the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        Coefficient = 0x395B,
     }
 
     public enum CommonIrCabinetType
@@ -791,6 +797,8 @@ namespace SyveTra.GigabitSystem.Common
         CustomMode = 0x393E,
         // Name the MBI5268 chip part (308) uses for a normal cabinet.
         CommonIrCabinetType_Normal = None,
+        // Name the ICN2260mini chip part (261) uses for the double drive.
+        Double = 双驱,
     }
 
     [Serializable]
@@ -1084,5 +1092,7 @@ namespace SyveTra.GigabitSystem.Common
         DataDirectTypeFromLeftToRight = Horizontal,
         // Name the HX8128 chip part (390) uses for left to right.
         DataDirectionLeftToRight = Horizontal,
+        // Name the ICN2260mini chip part (261) uses for the row direction.
+        LSBWithLeft = Horizontal,
     }
 }

@@ -2875,6 +2875,8 @@ namespace SyveTra.GigabitSystem.Common
         Source = SignalSource,
         // The grey realization the MBI5850B chip part (315) sets; no code for it in the tree (0x3900 block).
         reveres = 0x3959,
+        // Name the ICN2260mini chip part (261) uses for the traditional grey realization.
+        Nomal = Traditional,
     }
 
     /// <summary>
@@ -2980,6 +2982,8 @@ namespace SyveTra.GigabitSystem.Common
         PriorityModeAuto = AutoSet,
         // Name the HX8128 chip part (390) uses for gray-level priority.
         PriorityGray = Graylevel,
+        // The priority the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        ChipDriverAll = 0x395F,
     }
 
     /// <summary>
@@ -3920,6 +3924,8 @@ namespace SyveTra.GigabitSystem.Common
         None708S = 0x393A,
         // The HX8128 gamma mode (390); no code for it in the tree (0x3A00 block, a 256-entry table).
         HDEnableHXDefault = 0x3A01,
+        // The gamma mode the ICN2260mini chip part (261) generates its table with (14-bit); no code for it in the tree (0x3900 block).
+        _14Bit = 0x3960,
     }
 
     /// <summary>
@@ -4402,6 +4408,8 @@ namespace SyveTra.GigabitSystem.Common
         Speed_High = Fast,
         // Name the MBI5268 chip part (308) uses for the first speed.
         DriverCurrentSpeed1 = speed1,
+        // Name the ICN2260mini chip part (261) uses for the fast speed.
+        Quick = Fast,
     }
 
     /// <summary>
@@ -4600,6 +4608,8 @@ namespace SyveTra.GigabitSystem.Common
         QueryOneBlockGrayData = 0x3934,
         // The query mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         LowToHight = 0x3940,
+        // The query mode the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        DecorderInnerQuery = 0x395C,
     }
 
     /// <summary>

@@ -39,5 +39,7 @@ namespace Nova.Lct.Framework.Common
         FuncCommand = WithWaitForm,
         // Name the SM16169SH extend page (296) uses for its sends, behind the wait form.
         CommunicationCommand = WithWaitForm,
+        // Name the ICN2260mini extend page (261) uses for its sends, behind the wait form.
+        CommonTemplate = WithWaitForm,
     }
 }

@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.Common.RegisterAddress;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -483,7 +484,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
 
-            bool isSmartConfigRef = param.SmartSetMode;
+            bool isSmartConfigRef = param.SmartSetMode == SmartSetMode.SmartMode;
             byte chipAddrExtend = param.AddrExtend;
 
             scanBdProp.AddrExtend = chipAddrExtend;
@@ -574,7 +575,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool GetSpecialPackagesEnterDistributePoint(out List<Common.ScanParamRegisterSendCmd> scanParamList)
         {
             scanParamList = new List<Common.ScanParamRegisterSendCmd>();
-            RegisterAddress address;
+            RegisterAddress address = new RegisterAddress();
             address.HightAddress = 0x0200; //PST1
             address.LowAddress = 0X0104;
             scanParamList.Add(new ScanParamRegisterSendCmd()

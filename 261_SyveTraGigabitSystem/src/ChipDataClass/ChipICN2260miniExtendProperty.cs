@@ -1113,5 +1113,25 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RegisterArray[8] = RegisterArray[8].SetBitsValue(0, 0, (byte)(value ? 1 : 0));
             }
         }
+
+        /// <summary>
+        /// 低灰校正模式 (0 关, 2 开) — written for the build: the extend page switches it and no file
+        /// of this chip holds it. PLACEHOLDER: register 160 bits 1..0 (the tree gives no address).
+        /// </summary>
+        public byte LowGrayCorrectionMode
+        {
+            get { return (byte)RegisterArray[160].GetBitsValue(1, 0); }
+            set { RegisterArray[160] = RegisterArray[160].SetBitsValue(1, 0, value); }
+        }
+
+        /// <summary>
+        /// 低灰校正开启强度 — written for the build as LowGrayCorrectionMode. PLACEHOLDER: register
+        /// 160 bits 7..4.
+        /// </summary>
+        public byte LowGrayCorrectionOpen
+        {
+            get { return (byte)RegisterArray[160].GetBitsValue(7, 4); }
+            set { RegisterArray[160] = RegisterArray[160].SetBitsValue(7, 4, value); }
+        }
     }
 }

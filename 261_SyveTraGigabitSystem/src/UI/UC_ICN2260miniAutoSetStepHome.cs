@@ -1,11 +1,6 @@
 using Nova.Control;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Dialogs;
-using SyveTra.GigabitSystem.Global;
-using SyveTra.GigabitSystem.Model;
-using SyveTra.GigabitSystem.MsgFrame;
-using SyveTra.GigabitSystem.MsgFrame.UploadRect;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Windows.Forms;
 using System;

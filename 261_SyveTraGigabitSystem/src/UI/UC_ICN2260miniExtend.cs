@@ -1,11 +1,8 @@
-using HardwareFiles;
 using Nova.Control;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.ControlAccessor;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Lct.Framework.Common;
@@ -715,8 +712,8 @@ namespace SyveTra.GigabitSystem.UI
                 // A send counts as successful only when all three results agree. A failure box is
                 // shown for any tag, including empty ones, while success boxes appear only for the
                 // tags handled below.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESSFUL
-                    && e.Request.PackResult == PackageResults.SUCCESSFUL)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SendRegistorDataToHW")
                     {
@@ -1048,7 +1045,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // The command is broadcast to every sender, port and scan board. On failure the
                 // message is the tag followed by the fault name.
-                return new ResultData() { ReplyPackageResult = ReplyPackageResult.Fault, ResultMsg = Tag + ReplyPackageResult.Fault.ToString() };
+                return new ResultData() { ReplyPackageResult = ReplyPackageResult.Fail, ResultMsg = Tag + ReplyPackageResult.Fail.ToString() };
             }
             return new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = "SendData  " + Tag + " success: " + ReplyPackageResult.Success.ToString() };
         }

@@ -732,6 +732,13 @@ namespace SyveTra.GigabitSystem.Common
         DriverChip = 0x3952,
         ScreenSize = 0x3953,
         ModuleStructure = 0x3954,
+        // Steps the ICN2260mini chip part (261) walks through (start, scan type, data group, point distribution, RGB, end): second names where a step matches; its last (max) step has no code in the tree (0x3900 block).
+        AUTO_START = AUTO_SET_START,
+        AUTO_SET_SCANTYPE = New_ScanType,
+        AUTO_SET_DATEGROUP = New_DataGroup,
+        AUTO_SET_POINTDISTRIBUTE = New_PointDistribute,
+        AUTO_END = New_Complete,
+        AUTO_MAX = 0x395A,
     }
 
     /// <summary>
