@@ -290,8 +290,12 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange = CurrentRange1,
         // Name the ICND1068 chip part (306) uses for the normal range.
         CurrentRange_Normal = ChipCfgCurrentRangeNormal,
+        // The 30 mA range the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        ChipCfgCurrentRange30mA = 0x394C,
         // Name the HX8128 chip part (390) uses for the low (small) current range.
         Small = CurrentRange1,
+        // The 30-60 mA range the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        CURRENT_RANGE_30_60MA = 0x395E,
     }
 
     [Serializable]
@@ -406,8 +410,12 @@ namespace SyveTra.GigabitSystem.Common
         CurrRiseTime = 0x3937,
         // The rising time the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         CurrentRisingTime_High = 0x3943,
+        // The rising time the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        ChipCfgCurrentRisingTime00ns = 0x394B,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         DriverTypeRisingTime = 0x3A02,
+        // The 500 ns rising time the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        CURRENT_RISING_TIME_500NS = 0x395D,
     }
 
     [Serializable]
@@ -513,6 +521,8 @@ namespace SyveTra.GigabitSystem.Common
         SlaveMemoryControl = 0x3936,
         // Name the ICND1068 chip part (306) uses for the mode left as it is.
         NonSet = NotModify,
+        // The operating mode the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        OperatingModeMax = 0x394A,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         Trigger3Wire_GCLK_R = 0x3A03,
     }
@@ -650,8 +660,12 @@ namespace SyveTra.GigabitSystem.Common
         TableRandomSmooth = 0x3A01,
         // Name the SM16169SH chip part (296) uses for generated coefficients.
         CoefGenerated = AUTOMATION_GENERATE,
+        // The coefficient source the MBI5268 chip part (308) sets (flash); no code for it in the tree (0x3900 block).
+        CoefficientSourceType_FlashCoe = 0x3949,
         // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
         SetCode = 0x3A02,
+        // The coefficient source the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        Coefficient = 0x395B,
     }
 
     public enum CommonIrCabinetType
@@ -781,6 +795,10 @@ namespace SyveTra.GigabitSystem.Common
         CabinetIR_None = None,
         // The cabinet mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         CustomMode = 0x393E,
+        // Name the MBI5268 chip part (308) uses for a normal cabinet.
+        CommonIrCabinetType_Normal = None,
+        // Name the ICN2260mini chip part (261) uses for the double drive.
+        Double = 双驱,
     }
 
     [Serializable]
@@ -1070,7 +1088,11 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1068 chip part (306) uses for the row direction.
         DataDirect_Line = Horizontal,
         DataOutHorizontal = Horizontal,
+        // Name the MBI5268 chip part (308) uses for the left-to-right direction.
+        DataDirectTypeFromLeftToRight = Horizontal,
         // Name the HX8128 chip part (390) uses for left to right.
         DataDirectionLeftToRight = Horizontal,
+        // Name the ICN2260mini chip part (261) uses for the row direction.
+        LSBWithLeft = Horizontal,
     }
 }

@@ -388,9 +388,14 @@ namespace SyveTra.GigabitSystem.Common
         // Names the SM16169SH chip part (296) uses for horizontal and vertical cascading.
         LeftTopToRightbottom = LeftRight,
         LefttopToLeftbottom = UpDown,
+        // Names the MBI5268 chip part (308) uses for column cascading and the default (first) direction.
+        ModuleCascadeDirectionColumn = COLUMN_SCAN,
+        ModuleCascadeDirectionDefault = RightLeft,
         // Names the HX8128 chip part (390) uses for its two vertical cascades (data groups counted per module row), as the LS9917's downward and upward.
         MLURUD = UpDown,
         MLULRD = DownUp,
+        // The segment cascade the MBI5850B chip part (315) tests for; no code for it in the tree (0x3900 block).
+        SegmentCascade = 0x3958,
     }
 
     /// <summary>
@@ -679,8 +684,12 @@ namespace SyveTra.GigabitSystem.Common
         GrayDataMode = 0x3933,
         // The grey mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         GrayMode_ByCommandCtrl = 0x393F,
+        // The grey mode the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        FilterMode = 0x3948,
         // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
         First = Lowlight,
+        // The grey mode the MBI5850B chip part (315) sets; no code for it in the tree (0x3900 block).
+        Shadow = 0x3957,
     }
 
     /// <summary>
@@ -2176,12 +2185,19 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1068 chip part (306) uses: its serial control drive (shifts times the serial colours); the 596X shift drive has no code in the tree (0x3900 block).
         SerialControl = Serial,
         Shift_596X = 0x3941,
+        // Name the MBI5268 chip part (308) uses for its 595 serial drive (shifts times the serial colours).
+        Serial_595_16Bit = Serial,
+        // Name the MBI5268 chip part (308) uses for its static 595 drive (shifts times the serial colours).
+        Static_595_I = Serial,
         // Names the ICND1065 chip part (381) uses for its serial drives (shift count times the serial colours).
         IcnD1064R64S9P = Serial,
         Serial_Reverse_Output = Serial,
         // Names the HX8128 chip part (390) uses: the general (parallel) drive and the general PWM drive, whose serial colours share the driver channels.
         GeneralDriveType = Concurrent,
         GeneralPWMDriveType = Serial,
+        // Drives the MBI5850B chip part (315) tests for (irregular 5, regular); no codes for them in the tree (0x3900 block).
+        Irregular5 = 0x3955,
+        Regual = 0x3956,
     }
 
     /// <summary>
@@ -2851,10 +2867,16 @@ namespace SyveTra.GigabitSystem.Common
         BlockMultiGray = 0x3939,
         // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         GrayRealizeType_Time = 0x3944,
+        // The grey realization the MBI5268 chip part (308) sets; no code for it in the tree (0x3900 block).
+        PassTheGather = 0x394D,
         // The NT27003 chip's (369) binary gray realization; no code for it in the tree (0x3A00 block).
         BINARY_GRAY = 0x3A01,
         // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
         Source = SignalSource,
+        // The grey realization the MBI5850B chip part (315) sets; no code for it in the tree (0x3900 block).
+        reveres = 0x3959,
+        // Name the ICN2260mini chip part (261) uses for the traditional grey realization.
+        Nomal = Traditional,
     }
 
     /// <summary>
@@ -2956,8 +2978,12 @@ namespace SyveTra.GigabitSystem.Common
         High = BrightMaxPriority,
         // The priority the SM16169SH chip part (296) sets (lower grey level); no code for it in the tree (0x3900 block).
         ReduceGreyLevel = 0x3935,
+        // Name the MBI5268 chip part (308) uses for the automatic priority (the CFD325A's AutoSet).
+        PriorityModeAuto = AutoSet,
         // Name the HX8128 chip part (390) uses for gray-level priority.
         PriorityGray = Graylevel,
+        // The priority the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        ChipDriverAll = 0x395F,
     }
 
     /// <summary>
@@ -3898,6 +3924,8 @@ namespace SyveTra.GigabitSystem.Common
         None708S = 0x393A,
         // The HX8128 gamma mode (390); no code for it in the tree (0x3A00 block, a 256-entry table).
         HDEnableHXDefault = 0x3A01,
+        // The gamma mode the ICN2260mini chip part (261) generates its table with (14-bit); no code for it in the tree (0x3900 block).
+        _14Bit = 0x3960,
     }
 
     /// <summary>
@@ -4378,6 +4406,10 @@ namespace SyveTra.GigabitSystem.Common
         LevelOneSpeed = speed1,
         // Name the ICND1068 chip part (306) uses for the fast speed.
         Speed_High = Fast,
+        // Name the MBI5268 chip part (308) uses for the first speed.
+        DriverCurrentSpeed1 = speed1,
+        // Name the ICN2260mini chip part (261) uses for the fast speed.
+        Quick = Fast,
     }
 
     /// <summary>
@@ -4576,6 +4608,8 @@ namespace SyveTra.GigabitSystem.Common
         QueryOneBlockGrayData = 0x3934,
         // The query mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         LowToHight = 0x3940,
+        // The query mode the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
+        DecorderInnerQuery = 0x395C,
     }
 
     /// <summary>
@@ -4626,6 +4660,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoGroup = 0x3300,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         HexMode = 0x2E10,
+        // The per-sub-field configuration the MBI5268 chip part (308) reports; no code for it in the tree (0x3900 block).
+        BySubField = 0x394E,
     }
 
     /// <summary>
@@ -4727,6 +4763,8 @@ namespace SyveTra.GigabitSystem.Common
         RotateAngle270 = R_270,
         // Name the ICND1068 chip part (306) uses for 90 degrees anticlockwise (270 clockwise).
         RotAngle_Anticlockwise_90_Deg = R_270,
+        // Name the MBI5268 chip part (308) uses for no rotation.
+        Rotate0degree = R_360,
         // Name the HX8128 chip part (390) uses.
         R270 = R_270,
     }

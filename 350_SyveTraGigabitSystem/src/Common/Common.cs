@@ -707,6 +707,15 @@ namespace SyveTra.GigabitSystem.Common
         AutoSetStep_ScanRowsChanged = 0x393B,
         AutoSetStep_AddrExtendedRows = 0x393C,
         AutoSetStep_IcNumChanged = 0x393D,
+        // Steps the MBI5268 chip part (308) walks through (init, data group, scan type, RGB, anode repair, point distribution, irregular, then finish): second names where a step matches; the anode-repair step has no code in the tree (0x3900 block).
+        StepType_Init = None,
+        StepType_Finish = New_Complete,
+        StepType_DataGroup = New_DataGroup,
+        StepType_ScanType = New_ScanType,
+        StepType_RGB = New_RGBMapping,
+        StepType_PointDistributeCoefficient = New_PointDistribute,
+        StepType_IrRegular = New_IrregularDataGroup,
+        StepType_AnodeRepairVRGB = 0x3946,
         // Names the HX8128 chip part (390) uses: its end (Max), repeat-times, RGB, data-group, scan-type and point-distribution steps are the steps above; its
         // nominal and load-parameter start steps have no code in the tree (0x3A00 block).
         Max = New_Complete,
@@ -717,6 +726,19 @@ namespace SyveTra.GigabitSystem.Common
         EnterPointDistributeStep = New_PointDistribute,
         EnterNominalStep = 0x3A0E,
         EnterLoadParamStep = 0x3A0F,
+        // Steps the MBI5850B chip part (315) walks through (start or end, scan code, driver chip, screen size, module structure, scan type, then set end); no codes for them in the tree (0x3900 block).
+        end = 0x3950,
+        ScanCode = 0x3951,
+        DriverChip = 0x3952,
+        ScreenSize = 0x3953,
+        ModuleStructure = 0x3954,
+        // Steps the ICN2260mini chip part (261) walks through (start, scan type, data group, point distribution, RGB, end): second names where a step matches; its last (max) step has no code in the tree (0x3900 block).
+        AUTO_START = AUTO_SET_START,
+        AUTO_SET_SCANTYPE = New_ScanType,
+        AUTO_SET_DATEGROUP = New_DataGroup,
+        AUTO_SET_POINTDISTRIBUTE = New_PointDistribute,
+        AUTO_END = New_Complete,
+        AUTO_MAX = 0x395A,
     }
 
     /// <summary>
@@ -1039,6 +1061,8 @@ namespace SyveTra.GigabitSystem.Common
         Gain = 0x3A00,
         // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.
         OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
+        // The black-spot detection the MBI5268 chip part (308) uses; no code for it in the tree (0x3900 block).
+        PixelBlackSpot = 0x394F,
     }
 
     /// <summary>

@@ -98,10 +98,15 @@ namespace SyveTra.GigabitSystem.Common
         SMART_DISABLE = NotUseSmartSet,
         // The LS9917 wizard's (333) bin-file run mode; no code for it in the tree (0x3A00 block).
         BIN_FILE = 0x3A00,
+        // Names the MBI5268 chip part (308) uses: the smart setting on; its file-driven mode has no code in the tree (0x3900 block).
+        SmartSetMode = UseSmartSet,
+        FileSmartSetMode = 0x3947,
         // The TL3102UD wizard's (323) time-setting and read-only modes; no code for them in the tree (0x3A00 block).
         TimeSetting = 0x3A01,
         OnlyRead = 0x3A02,
         // Name the NT27003 wizard (369) uses for the ordinary run.
         Normal = Ordinary,
+        // Name the MBI5850B chip part (315) uses for the advanced setting.
+        Advanced = AdvanceSetMode,
     }
 }
