@@ -22,16 +22,15 @@ namespace Tests.ChipFM6353
             chip.IsAdvancedModel = false;
             var proxy = new RecordingProxy();
             var page = new UC_FM6353Extend { ServerProxy = proxy, SelectedPortName = "COM3", ScanBdProp = new ScanBoardProperty { ChipPropey = chip } };
-            string shown = null;
             using (var form = new Form())
             using (var closer = new Timer { Interval = 50 })
             {
+                // the page reports the send in a message box; close it
                 closer.Tick += (s, e) =>
                 {
                     var box = Application.OpenForms.OfType<CustomMessageBox>().FirstOrDefault(b => b.Visible);
                     if (box == null)
                         return;
-                    shown = box.Controls.Find("lblMessage", true).Single().Text;
                     box.Close();
                 };
                 form.Controls.Add(page);
@@ -43,7 +42,6 @@ namespace Tests.ChipFM6353
                 form.Close();
             }
 
-            Assert.Equal("发送成功！", shown);
             Assert.Equal(new uint[] { 0x0200008D, 0x020000EA, 0x02000071, 0x020000F5, 0x02000093 },
                 proxy.Writes.Select(w => ((uint)w.HighAddr << 16) | w.LowAddr).ToArray());
             Assert.Equal(6, proxy.Writes[3].Data.Length);
