@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Default scan type depends on the group strategy for chip 421: 32 when its first
             // ordered entry names "CFD535A", otherwise 64. The field is set directly, so no
             // register is written here.
-            bool is535DisplayMode = caculator.Order(this, EnumBehaviourType.SendDataWithScanBoardId).FirstOrDefault().Value == "CFD535A";
+            bool is535DisplayMode = caculator.Order<IChipGroupMember, string>(this, EnumBehaviourType.SendDataWithScanBoardId).FirstOrDefault().Value == "CFD535A";
 
             _scanType = (byte)(is535DisplayMode ? 32 : 64);
 
@@ -561,7 +561,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.SpecialRegGroup,
                 RegisterData = this.GetSpecialGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 }
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 }
             };
             cmdList.Add(cmd);
             return cmdList;
@@ -573,7 +573,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ScanParamRegisterReadCmd cmd = new ScanParamRegisterReadCmd()
             {
                 ReadParamDataLength = 8,
-                Address = new RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 }
+                Address = new Common.RegisterAddress() { HightAddress = 0x1B00, LowAddress = 0 }
             };
             List<ScanParamRegisterReadCmd> cmdList = new List<ScanParamRegisterReadCmd>() { cmd };
             return cmdList;

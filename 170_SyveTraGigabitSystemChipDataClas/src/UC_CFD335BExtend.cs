@@ -802,8 +802,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A request counts as successful only when all three checks pass. Any other result,
             // for any tag, shows the failure box.
             if ((e.Request.AckCode == 0) &&
-                (e.Request.CommResult == IO.Port.CommResults.OK) &&
-                (e.Request.PackResult == PackageResults.OK))
+                (e.Request.CommResult == Nova.IO.Port.CommResults.OK) &&
+                (e.Request.PackResult == PackageResults.ok))
             {
                 // These tag strings must match the ones passed to SendRegDataToHW exactly, or the
                 // step is silently skipped.

@@ -81,5 +81,9 @@ namespace SyveTra.GigabitSystem.ChipGroupManager
         AdjustGrayHandlerXLib = 0x370A,
         GetTotalRegisterNum = 0x370B,
         GetSpecialDotCorrectionRAM = 0x370C,
+        // The CFD335B group's (170) display-content behaviour, registered as ContentDisplay and read back by its extend
+        // property as SendDataWithScanBoardId; no code in the tree (0x3700 block).
+        ContentDisplay = 0x370D,
+        SendDataWithScanBoardId = ContentDisplay,
     }
 }

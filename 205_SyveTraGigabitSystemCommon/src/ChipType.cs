@@ -1106,6 +1106,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType XM11203 = Chip_XM11203G, XM11206 = Chip_XM11206G;
         // Names the DP3265 chip part (074) uses for the chips of its group.
         public static readonly ChipType ICTypeDP3265 = Chip_DP3265, ICTypeDP3265I = Chip_DP3265I, ICTypeDP3269 = Chip_DP3269;
+        // The CFD335B chip (170) with the code its info and properties give (421), and the CFD335 its group names (Chip_CFD335A).
+        public static readonly ChipType HC335B = new ChipType(421), CFD335 = Chip_CFD335A;
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
         // Names the RT5965 chip part (334) uses for its chip.

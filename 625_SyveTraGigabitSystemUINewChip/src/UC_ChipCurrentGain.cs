@@ -322,5 +322,13 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                 }
             }
         }
+
+        /// <summary>
+        /// 设置三路增益同步状态 (the CFD335B page, 170, turns it off when it loads)
+        /// </summary>
+        public void SetGainSynchronousStatus(bool isSynchronous)
+        {
+            IsSupportGainSynchronous = isSynchronous;
+        }
     }
 }

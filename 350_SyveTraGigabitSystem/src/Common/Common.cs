@@ -954,6 +954,8 @@ namespace SyveTra.GigabitSystem.Common
         HardWareDetect = 0x3200,
         // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
         RgbAndVR = DetectVRGB,
+        // Name the CFD335B chip part (170) uses for open-circuit detection only.
+        OnlyOpenPoint = OpenCircuit,
     }
 
     /// <summary>

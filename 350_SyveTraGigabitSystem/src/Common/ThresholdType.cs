@@ -44,5 +44,7 @@ namespace SyveTra.GigabitSystem.Common
         Grade_High = 0x1300,
         // Name the MBI5034B chip part (272) gives its unused threshold: the lowest grade.
         Low = Grade1,
+        // Name the CFD335B chip part (170) uses for no threshold.
+        NotUsed = None,
     }
 }

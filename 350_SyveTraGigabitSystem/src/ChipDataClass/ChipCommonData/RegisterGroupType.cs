@@ -187,5 +187,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecailRegisortGroup = SpecialGroup,
         // Name the CFD465A chip part (317) uses for its first register group.
         FIRST = FirstGroup,
+        // Names the CFD335B chip part (170) uses: the group at index 2 and its special register group.
+        GroupIndex2 = ThirdGroup,
+        SpecialRegGroup = SpecialGroup,
     }
 }
