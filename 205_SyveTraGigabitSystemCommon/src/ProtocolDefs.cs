@@ -278,6 +278,8 @@ namespace SyveTra.GigabitSystem.Common
         AC = 0x3902,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
+        // The XM10480G auto-set's (151) medium current range; no code in the tree (0x3700 block).
+        Medium = 0x3728,
     }
 
     [Serializable]
@@ -378,6 +380,8 @@ namespace SyveTra.GigabitSystem.Common
         TimeContain = 0x3901,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
+        // The XM10480G auto-set's (151) current rising time (charging wait of 3 clocks); no code in the tree (0x3700 block).
+        WaitChargingClk3 = 0x3727,
     }
 
     [Serializable]

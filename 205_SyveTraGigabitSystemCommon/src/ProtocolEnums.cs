@@ -2727,6 +2727,8 @@ namespace SyveTra.GigabitSystem.Common
         FrameSmoothing = Video25Gray,
         // The CX5721 auto-set's (084) light-count gray realization; no code in the tree (0x3700 block).
         LightCount = 0x3724,
+        // The XM10480G auto-set's (151) first-row gray realization; no code in the tree (0x3700 block).
+        FirstRowGrayRealize = 0x3729,
     }
 
     /// <summary>

@@ -61,5 +61,8 @@ namespace Nova.Control.Button
         Solid = Groove,
         // Name the CX5721 page (084) marks its chosen button with (drawn pressed).
         Pressed = Groove,
+        // Names the XM10480G page (151) uses: the unselected gamma buttons raised, the chosen one pressed.
+        ButtonBorderStyle_Origin = Raise,
+        ButtonBorderStyle_Selected = Groove,
     }
 }

@@ -31,5 +31,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         Lowgray = CUSTOM,
         SuperLowGray = GRAY,
         CustomDefinition = D,
+        // Names the XM10480G page (151) uses: the hand-set table and the fourth preset (D).
+        Custom = D,
+        TypeD = GRAY,
     }
 }

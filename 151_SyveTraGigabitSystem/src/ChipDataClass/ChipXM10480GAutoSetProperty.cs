@@ -120,10 +120,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.VRedBright = 255;
             scanBdProp.StandardLedModuleProp.ScreenDriveType = scrDriveType;
             scanBdProp.DclkHighRatio = 50;
-            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Left2Right;
+            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Horizontal;
             scanBdProp.StandardLedModuleProp.ModulePixelCols = pixColsInMod;
             scanBdProp.StandardLedModuleProp.ModulePixelRows = pixRowsInMod;
-            scanBdProp.StandardLedModuleProp.ScanType = ScanType.ScanType_1;
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan_1;
             scanBdProp.MaxGammaValue = 65535;
             scanBdProp.StandardLedModuleProp.OEPolarity = OEPolarityType.Normal;
             scanBdProp.StandardLedModuleProp.DecType = decodeType;
@@ -158,7 +158,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsIrRegular = false;
             scanBdProp.CommonIrCabinetMode = 0;
             // Small serial drive uses twice as many logical data groups, 32 instead of 16.
-            if (scrDriveType == ScreenDriveType.SmallSerialDrive)
+            if (scrDriveType == ScreenDriveType.Serial)
             {
                 scanBdProp.LogicalDataGroupNum = 32;
             }
@@ -171,7 +171,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.Is24DataGroup = false;
             scanBdProp.Is28DataGroup = false;
             scanBdProp.GrayDepth = 13;
-            scanBdProp.GrayMode = GrayModeType.GM_PWM;
+            scanBdProp.GrayMode = GrayModeType.GrayMode_PWM;
             scanBdProp.RefNumPerVs = 32;
             // Must run after decodeType and scanType are read from param, because serial decoding
             // derives the blanking from them.
@@ -205,7 +205,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.TotalGclkUnitNumPerScan = 147;
             scanBdProp.IsEnableCalibration = false;
-            scanBdProp.CoefSourceType = CoefficientSourceType.Custom;
+            scanBdProp.CoefSourceType = CoefficientSourceType.COEFFICIENT_SOURCE_USER;
             ulong abcdcode = 0xFEDCBA9876543210;
 
             // 12-group B decoding uses its own repeating ABCD pattern; all other decode types use
@@ -281,7 +281,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             CustomTransform.ByteToRGBCode(0x6, ref scanBdProp.StandardLedModuleProp.SerialRGBCode);
             // Must follow the ShiftUnitNum assignment, since the non-serial branch copies it;
             // small serial drive uses a fixed 512.
-            if (scrDriveType == ScreenDriveType.SmallSerialDrive)
+            if (scrDriveType == ScreenDriveType.Serial)
             {
                 scanBdProp.LogicalShiftUnitNum = 512;
             }
@@ -292,15 +292,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.MBI515xDhT = 8;
             // Overrides the 0 set earlier, so 12 is the final delta T value.
             scanBdProp.MBI515xDeltaT = 12;
-            scanBdProp.CabinetRotateAngle = RotateAngle.RA_None;
+            scanBdProp.CabinetRotateAngle = RotateAngle.R_360;
             scanBdProp.Mbi5166GrayEnhanced = false;
             scanBdProp.IsOpen5958Exchange = false;
             scanBdProp.OperatingMode = ChipOperatingMode.Unknown;
             scanBdProp.CurrentRisingTime = ChipCfgCurrentRisingTime.WaitChargingClk3;
             scanBdProp.CurrentRange = ChipCfgCurrentRange.Medium;
-            scanBdProp.RedSpeedType = DriverCurrentSpeedType.Mid;
-            scanBdProp.GreenSpeedType = DriverCurrentSpeedType.Mid;
-            scanBdProp.BlueSpeedType = DriverCurrentSpeedType.Mid;
+            scanBdProp.RedSpeedType = DriverCurrentSpeedType.Medium;
+            scanBdProp.GreenSpeedType = DriverCurrentSpeedType.Medium;
+            scanBdProp.BlueSpeedType = DriverCurrentSpeedType.Medium;
             scanBdProp.EnableEnhanceFirstScan = false;
             scanBdProp.FirstScanCompensation = 0;
             scanBdProp.OtherScanCompenscation = 0;
@@ -440,8 +440,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Irregular multi-scan modules take their table size from the chip channels, e.g.
                 // 16 channels × 3 drivers = 48.
                 scanBdProp.StandardLedModuleProp.TotalPointInTable = channelNumPerChip * driverNumPerColor;
-                // ScreenDriveType.SmallSerialDrive类型扫描类型输出的点数为总点数除以 颜色数量为实际的点数
-                if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.SmallSerialDrive &&
+                // ScreenDriveType.Serial类型扫描类型输出的点数为总点数除以 颜色数量为实际的点数
+                if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Serial &&
                     scanBdProp.StandardLedModuleProp.SerialColorNum != 0)
                 {
                     // The check on SerialColorNum prevents a division by zero.
@@ -464,7 +464,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             //第五代特殊
-            if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.SmallSerialDrive)
+            if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Serial)
             {
                 // Small serial drive keeps the per-colour count as its logical shift length and
                 // multiplies the physical one by the colour count, e.g. 48 × 3 = 144.
@@ -518,7 +518,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             float fieldrate = param.FieldRate;
             scanBdProp.GrayDepth = 12;
-            scanBdProp.GrayMode = GrayModeType.GM_PWM;
+            scanBdProp.GrayMode = GrayModeType.GrayMode_PWM;
             scanBdProp.RefNumPerVs = 2;
             scanBdProp.GrayRealize = GrayRealizeType.FirstRowGrayRealize;
             scanBdProp.GclkNumPerScan = 32;

@@ -93,7 +93,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     num = scanBdProperty.Height / standardLedModuleProp.ModulePixelRows;
                 }
                 num2 = num * standardLedModuleProp.TotalPointInTable;
-                if (standardLedModuleProp.ScreenDriveType == ScreenDriveType.Cascade)
+                if (standardLedModuleProp.ScreenDriveType == ScreenDriveType.Serial)
                 {
                     num2 = standardLedModuleProp.SerialColorNum * num2;
                 }

@@ -63,7 +63,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // This high/low pair is the same address that SpecialRegisterAddr returns as
                 // 0x1B000000. The detect write and the detect read must both use it.
-                Address = new RegisterAddress() {HightAddress = 0x1B00,LowAddress = 0x0000},
+                Address = new ChipCommonData.RegisterAddress() {HightAddress = 0x1B00,LowAddress = 0x0000},
                 RegisterData = GetSpecialGroupBytes(),
                 RegisterType = RegisterGroupType.SpecialGroupRegister
             }};
@@ -73,7 +73,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             return new List<ScanParamRegisterReadCmd>()
             {
-                new ScanParamRegisterReadCmd(){ReadParamDataLength = SpecialDataLen, Address=new RegisterAddress(){HightAddress = 0x1B00,LowAddress = 0x0000},RegisterType=RegisterGroupType.SpecialGroupRegister}
+                new ScanParamRegisterReadCmd(){ReadParamDataLength = SpecialDataLen, Address=new Common.RegisterAddress(){HightAddress = 0x1B00,LowAddress = 0x0000},RegisterType=RegisterGroupType.SpecialGroupRegister}
             };
         }
          
@@ -636,7 +636,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             byte[] byteData = new byte[] { 0x01 };
             ScanParamRegisterSendCmd cmd = new ScanParamRegisterSendCmd()
             {
-                Address = new RegisterAddress() { HightAddress = 0x100, LowAddress = 0x90 },
+                Address = new Common.RegisterAddress() { HightAddress = 0x100, LowAddress = 0x90 },
                 DelayTimeMilllSecond = 50,
                 ScanParamDataBytes = byteData
             };

@@ -216,7 +216,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!scanBdProperty.IsIrRegular)
             {
                 this._shiftNumPerSubField = this.CaculateShiftUnitNum(standardLedModuleProp.ModulePixelCols, standardLedModuleProp.ModulePixelRows, standardLedModuleProp.TotalPointInTable, standardLedModuleProp.DataDirectType, scanBdProperty.Width, scanBdProperty.Height);
-                if (standardLedModuleProp.ScreenDriveType == ScreenDriveType.Cascade)
+                if (standardLedModuleProp.ScreenDriveType == ScreenDriveType.Serial)
                 {
                     int serialColorNum = standardLedModuleProp.SerialColorNum;
                     this._shiftNumPerSubField = serialColorNum * this._shiftNumPerSubField;

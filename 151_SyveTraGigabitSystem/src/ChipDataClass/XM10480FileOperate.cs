@@ -74,12 +74,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // Convert.ToByte with base 16 throws on an empty or non-hex cell, which makes
                     // the whole load return false.
-                    extendProp.RegisterArray[i] = Common.UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 7, 0, Convert.ToByte(dataTable.Rows[i][1].ToString(), 16));
-                    extendProp.RegisterArray[i] = Common.UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 15, 8, Convert.ToByte(dataTable.Rows[i][2].ToString(), 16));
-                    extendProp.RegisterArray[i] = Common.UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 23, 16, Convert.ToByte(dataTable.Rows[i][3].ToString(), 16));
-                    extendProp.RegisterArray[i] = Common.UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 31, 24, Convert.ToByte(dataTable.Rows[i][4].ToString(), 16));
-                    extendProp.RegisterArray[i] = Common.UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 39, 32, Convert.ToByte(dataTable.Rows[i][5].ToString(), 16));
-                    extendProp.RegisterArray[i] = Common.UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 47, 40, Convert.ToByte(dataTable.Rows[i][6].ToString(), 16));
+                    extendProp.RegisterArray[i] = UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 7, 0, Convert.ToByte(dataTable.Rows[i][1].ToString(), 16));
+                    extendProp.RegisterArray[i] = UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 15, 8, Convert.ToByte(dataTable.Rows[i][2].ToString(), 16));
+                    extendProp.RegisterArray[i] = UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 23, 16, Convert.ToByte(dataTable.Rows[i][3].ToString(), 16));
+                    extendProp.RegisterArray[i] = UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 31, 24, Convert.ToByte(dataTable.Rows[i][4].ToString(), 16));
+                    extendProp.RegisterArray[i] = UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 39, 32, Convert.ToByte(dataTable.Rows[i][5].ToString(), 16));
+                    extendProp.RegisterArray[i] = UlongOperation.SetBitsValue(extendProp.RegisterArray[i], 47, 40, Convert.ToByte(dataTable.Rows[i][6].ToString(), 16));
                 }
                 // Example: 40 rows read gives 24 configuration registers after the 16 chip
                 // registers.
@@ -130,12 +130,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // Each register is six bytes wide, so row i sits at 0x1B000000 + 6*i; for
                     // example, row 16 is at 0x1B000060.
                     uint address = 0x1B000000 + (uint)i * 6;
-                    byte byte1 = (byte)Common.UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 7, 0);
-                    byte byte2 = (byte)Common.UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 15, 8);
-                    byte byte3 = (byte)Common.UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 23, 16);
-                    byte byte4 = (byte)Common.UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 31, 24);
-                    byte byte5 = (byte)Common.UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 39, 32);
-                    byte byte6 = (byte)Common.UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 47, 40);
+                    byte byte1 = (byte)UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 7, 0);
+                    byte byte2 = (byte)UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 15, 8);
+                    byte byte3 = (byte)UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 23, 16);
+                    byte byte4 = (byte)UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 31, 24);
+                    byte byte5 = (byte)UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 39, 32);
+                    byte byte6 = (byte)UlongOperation.GetBitsValue(extendProp.RegisterArray[i], 47, 40);
                     dt.Rows.Add(new object[] { address.ToString("X8"), byte1.ToString("X2") , byte2.ToString("X2"), byte3.ToString("X2"), byte4.ToString("X2"), byte5.ToString("X2"), byte6.ToString("X2")});                                  
                 }
                 return true;

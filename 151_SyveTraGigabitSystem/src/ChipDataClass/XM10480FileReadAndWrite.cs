@@ -35,12 +35,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         strLine = sr.ReadLine();
                         continue;
                     }
-                    chipProperty.RegisterArray[configIndex] = SyveTra.GigabitSystem.Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 7, 0, Convert.ToByte(strLineSplit[1].Trim(' '), 16));
-                    chipProperty.RegisterArray[configIndex] = SyveTra.GigabitSystem.Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 15, 8, Convert.ToByte(strLineSplit[2].Trim(' '), 16));
-                    chipProperty.RegisterArray[configIndex] = SyveTra.GigabitSystem.Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 23, 16, Convert.ToByte(strLineSplit[3].Trim(' '), 16));
-                    chipProperty.RegisterArray[configIndex] = SyveTra.GigabitSystem.Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 31, 24, Convert.ToByte(strLineSplit[4].Trim(' '), 16));
-                    chipProperty.RegisterArray[configIndex] = SyveTra.GigabitSystem.Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 39, 32, Convert.ToByte(strLineSplit[5].Trim(' '), 16));
-                    chipProperty.RegisterArray[configIndex] = SyveTra.GigabitSystem.Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 47, 40, Convert.ToByte(strLineSplit[6].Trim(' '), 16));
+                    chipProperty.RegisterArray[configIndex] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 7, 0, Convert.ToByte(strLineSplit[1].Trim(' '), 16));
+                    chipProperty.RegisterArray[configIndex] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 15, 8, Convert.ToByte(strLineSplit[2].Trim(' '), 16));
+                    chipProperty.RegisterArray[configIndex] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 23, 16, Convert.ToByte(strLineSplit[3].Trim(' '), 16));
+                    chipProperty.RegisterArray[configIndex] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 31, 24, Convert.ToByte(strLineSplit[4].Trim(' '), 16));
+                    chipProperty.RegisterArray[configIndex] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 39, 32, Convert.ToByte(strLineSplit[5].Trim(' '), 16));
+                    chipProperty.RegisterArray[configIndex] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[configIndex], 47, 40, Convert.ToByte(strLineSplit[6].Trim(' '), 16));
                     configIndex++;
                     // Stops once the array is full, so extra lines are ignored rather than
                     // overrunning it.
@@ -84,12 +84,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 for (int i = 0; i < chipProperty.ConfigRegisterNum+16; ++i)
                 {
                     uint address = 0x1B000000 + (uint)i * 6;
-                    byte byte1 = (byte)SyveTra.GigabitSystem.Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 7, 0);
-                    byte byte2 = (byte)SyveTra.GigabitSystem.Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 15, 8);
-                    byte byte3 = (byte)SyveTra.GigabitSystem.Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 23, 16);
-                    byte byte4 = (byte)SyveTra.GigabitSystem.Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 31, 24);
-                    byte byte5 = (byte)SyveTra.GigabitSystem.Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 39, 32);
-                    byte byte6 = (byte)SyveTra.GigabitSystem.Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 47, 40);
+                    byte byte1 = (byte)UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 7, 0);
+                    byte byte2 = (byte)UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 15, 8);
+                    byte byte3 = (byte)UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 23, 16);
+                    byte byte4 = (byte)UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 31, 24);
+                    byte byte5 = (byte)UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 39, 32);
+                    byte byte6 = (byte)UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 47, 40);
                     string dataLine = address.ToString("X8") + " " + byte1.ToString("X2") + " " + byte2.ToString("X2") + " " +
                                byte3.ToString("X2") + " " + byte4.ToString("X2") + " " + byte5.ToString("X2") + " " + byte6.ToString("X2");
                     sw.WriteLine(dataLine);

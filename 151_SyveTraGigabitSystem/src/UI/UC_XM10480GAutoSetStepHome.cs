@@ -2,13 +2,7 @@ using System;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Model;
 using SyveTra.GigabitSystem.UI.NewChip;
-using SyveTra.GigabitSystem.UI.XM2560G;
-using SyveTra.GigabitSystem.DataConComm;
-using SyveTra.GigabitSystem.DataConvert;
-using SyveTra.GigabitSystem.DataConvert.Common;
-using SyveTra.GigabitSystem.LEDDisplayData.Common;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using System.ComponentModel.Composition;
 

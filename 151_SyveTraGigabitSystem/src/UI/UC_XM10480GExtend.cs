@@ -710,7 +710,7 @@ namespace SyveTra.GigabitSystem.UI
             // write in that chain is not sent.
             if (e.Request.AckCode == 0 &&
                 e.Request.CommResult == CommResults.RESULT_OK &&
-                e.Request.PackResult == PackageResults.RESULT_SUCCESS)
+                e.Request.PackResult == PackageResults.ok)
             {
                 // Cross removal runs as a chain of replies: reset (0x0100009E) → enable pattern
                 // (0x1B0000B4) → trigger (0x01000090). Each step is sent only after the previous
@@ -854,7 +854,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void popButton_ManuallySet_Click(object sender, EventArgs e)
         {
-            using (Frm_SetXMChipCustomGammaTable frm = new Frm_SetXMChipCustomGammaTable())
+            using (Frm_SetCustomGammaTable frm = new Frm_SetCustomGammaTable())
             {
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 // The dialog gets the current table and type. On OK, its table replaces the

@@ -643,6 +643,15 @@ namespace SyveTra.GigabitSystem.Common
         AUTOSTEP_INPUTHIGHORLOW = 0x3906,
         AUTOSTEP_CONFIRM = 0x3907,
         AUTOSTEP_LOADMODULE = 0x3908,
+        // Wizard steps of the XM10480G chip part (151): device (chip) type, data group, module pixels, scan type and point
+        // distribution are the existing steps; the board-size and X-Y steps have no code in the tree (0x3700 block).
+        GetDevicType = SET_CHIP_TYPE,
+        SetDataGroup = New_DataGroup,
+        SetPixel = Module,
+        SetScanType = New_ScanType,
+        SetPointDistribute = New_PointDistribute,
+        AdjustScanBoardSize = 0x372A,
+        SetXY = 0x372B,
     }
 
     /// <summary>
@@ -956,6 +965,8 @@ namespace SyveTra.GigabitSystem.Common
         RgbAndVR = DetectVRGB,
         // Name the CFD335B chip part (170) uses for open-circuit detection only.
         OnlyOpenPoint = OpenCircuit,
+        // Name the XM10480G chip part (151) uses: detection that takes the first point into account; no code in the tree (0x3700 block).
+        ConsiderFirstPoint = 0x372C,
     }
 
     /// <summary>

@@ -92,5 +92,7 @@ namespace SyveTra.GigabitSystem.Common
         No = NotUseSmartSet,
         // The LS9917 wizard's (333) bin-file run mode; no code for it in the tree (0x3A00 block).
         BIN_FILE = 0x3A00,
+        // Name the XM10480G auto-set (151) uses: no smart setting.
+        None = NotUseSmartSet,
     }
 }

@@ -46,5 +46,7 @@ namespace SyveTra.GigabitSystem.Common
         Low = Grade1,
         // Name the CFD335B chip part (170) uses for no threshold.
         NotUsed = None,
+        // Name the XM10480G chip part (151) uses (a five-thousandth threshold); no code in the tree (0x3700 block).
+        FiveThousandth = 0x372D,
     }
 }

@@ -190,5 +190,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         // Names the CFD335B chip part (170) uses: the group at index 2 and its special register group.
         GroupIndex2 = ThirdGroup,
         SpecialRegGroup = SpecialGroup,
+        // Name the XM10480G chip part (151) uses for its special register group.
+        SpecialGroupRegister = SpecialGroup,
     }
 }
