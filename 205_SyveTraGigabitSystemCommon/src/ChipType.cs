@@ -1108,6 +1108,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ICTypeDP3265 = Chip_DP3265, ICTypeDP3265I = Chip_DP3265I, ICTypeDP3269 = Chip_DP3269;
         // The CFD335B chip (170) with the code its info and properties give (421), and the CFD335 its group names (Chip_CFD335A).
         public static readonly ChipType HC335B = new ChipType(421), CFD335 = Chip_CFD335A;
+        // Names the XM11202G chip part (147) uses for its chip.
+        public static readonly ChipType XM11202G = Chip_XM11202G, XM11202GRGBV = Chip_XM11202G, CHIP_XM11202G = Chip_XM11202G;
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
         // Names the RT5965 chip part (334) uses for its chip.

@@ -280,6 +280,8 @@ namespace SyveTra.GigabitSystem.Common
         CURRENT_RANGE_40 = 0x3A00,
         // The XM10480G auto-set's (151) medium current range; no code in the tree (0x3700 block).
         Medium = 0x3728,
+        // The XM11202G auto-set's (147) lowest 2x current range; no code in the tree (0x3700 block).
+        XM11202G_2X_LOWEST = 0x372F,
     }
 
     [Serializable]
@@ -382,6 +384,8 @@ namespace SyveTra.GigabitSystem.Common
         RISING_TIME_20 = 0x3A00,
         // The XM10480G auto-set's (151) current rising time (charging wait of 3 clocks); no code in the tree (0x3700 block).
         WaitChargingClk3 = 0x3727,
+        // The XM11202G auto-set's (147) current delay time (scan 1); no code in the tree (0x3700 block).
+        CFG_CURR_DELAYTIME_SCAN_1 = 0x372E,
     }
 
     [Serializable]

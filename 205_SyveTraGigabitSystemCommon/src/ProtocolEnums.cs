@@ -373,6 +373,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
         DOWNWARD_TYPE = UpDown,
         UPWARD_TYPE = DownUp,
+        // The XM11202G auto-set page's (147) pixel cascade; no code in the tree (0x3700 block).
+        CascadeInPixel = 0x3732,
     }
 
     /// <summary>
@@ -2729,6 +2731,8 @@ namespace SyveTra.GigabitSystem.Common
         LightCount = 0x3724,
         // The XM10480G auto-set's (151) first-row gray realization; no code in the tree (0x3700 block).
         FirstRowGrayRealize = 0x3729,
+        // The XM11202G auto-set's (147) gray realized in the driver chip; no code in the tree (0x3700 block).
+        DRIVERCHIP = 0x3730,
     }
 
     /// <summary>

@@ -64,5 +64,8 @@ namespace Nova.Control.Button
         // Names the XM10480G page (151) uses: the unselected gamma buttons raised, the chosen one pressed.
         ButtonBorderStyle_Origin = Raise,
         ButtonBorderStyle_Selected = Groove,
+        // Names the XM11202G page (147) uses: the unselected gamma buttons raised (up), the chosen one pressed (down).
+        Up = Raise,
+        Down = Groove,
     }
 }

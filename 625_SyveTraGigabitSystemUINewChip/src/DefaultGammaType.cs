@@ -34,5 +34,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         // Names the XM10480G page (151) uses: the hand-set table and the fourth preset (D).
         Custom = D,
         TypeD = GRAY,
+        // Names the XM11202G page (147) uses for its four preset tables (A to D).
+        DefaultGammaTableA = DEFAULT,
+        DefaultGammaTableB = LINE,
+        DefaultGammaTableC = CUSTOM,
+        DefaultGammaTableD = GRAY,
+        CustomerGamma = D,
     }
 }

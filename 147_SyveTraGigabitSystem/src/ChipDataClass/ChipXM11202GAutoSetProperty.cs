@@ -70,10 +70,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool GetNextStep(AutoSetStepType curStep, out AutoSetStepType nextStep)
         {
             // Any step not listed falls through to FINISH, and the method always returns true.
-            nextStep = AutoSetStepType.FINISH;
+            nextStep = AutoSetStepType.Finish;
             switch (curStep)
             {
-                case AutoSetStepType.IC_TYPE:
+                case AutoSetStepType.SET_CHIP_TYPE:
                     nextStep = AutoSetStepType.SCAN_TYPE;
                     break;
                 case AutoSetStepType.STEP_END:
@@ -85,15 +85,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     nextStep = AutoSetStepType.BASIC_OPTIONS;
                     break;
                 case AutoSetStepType.BASIC_OPTIONS:
-                    nextStep = AutoSetStepType.MODULE;
+                    nextStep = AutoSetStepType.Module;
                     break;
-                case AutoSetStepType.MODULE:
+                case AutoSetStepType.Module:
                     nextStep = AutoSetStepType.POINT_DISTRIBUTE;
                     break;
                 case AutoSetStepType.POINT_DISTRIBUTE:
                     // After point distribution the flow goes straight to the point table, since
                     // type 1 needs no serial numbers.
-                    nextStep = AutoSetStepType.POINT_DISTRIBUTE_TABLE;//类型1不用生成序号
+                    nextStep = AutoSetStepType.New_PointDistribute;//类型1不用生成序号
                     break;
                 default:
                     break;
@@ -109,7 +109,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [Obsolete]
         public override SmartSetRunMode SetSmartSettingMode(bool isChecked)
         {
-            return SmartSetRunMode.NORMAL;
+            return SmartSetRunMode.Ordinary;
         }
 
         /// <summary>
@@ -159,9 +159,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.StandardLedModuleProp.ModulePixelRows = pixRowsInMod;
             // The scan type starts at SCAN_1; FileAutoStepScanTypeScanBoardPropContent later
             // replaces it with param.ScanType.
-            scanBdProp.StandardLedModuleProp.ScanType = ScanType.SCAN_1;
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan_1;
             scanBdProp.MaxGammaValue = 65535;
-            scanBdProp.StandardLedModuleProp.OEPolarity = OEPolarityType.NORMAL_OPEN; //使能极性演示用，高电平使能输出;
+            scanBdProp.StandardLedModuleProp.OEPolarity = OEPolarityType.HighEnable; //使能极性演示用，高电平使能输出;
             scanBdProp.StandardLedModuleProp.DecType = decodeType;
             // Only X46_PAIRS decoding gets these line blank and start scan values; every other
             // decode type keeps what was already in scanBdProp.
@@ -199,10 +199,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //数据组参数
             scanBdProp.IsIrRegular = false;
-            scanBdProp.CommonIrCabinetMode = CommonIrCabinetType.IR_COW_CODE_0;
+            scanBdProp.CommonIrCabinetMode = CommonIrCabinetType.None;
             // A three-in-one (binary color) board shows 32 logical data groups, while other types
             // show 16.
-            if (colorStatus == ScreenDriveType.BINARY_COLOR)//针对三色合一数据组个数显示为32
+            if (colorStatus == ScreenDriveType.Serial)//针对三色合一数据组个数显示为32
             {
                 scanBdProp.LogicalDataGroupNum = 32;
             }
@@ -217,7 +217,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //场寄存器参数
             scanBdProp.GrayDepth = 13;
-            scanBdProp.GrayMode = GrayModeType.NORMAL;
+            scanBdProp.GrayMode = GrayModeType.Normal;
             scanBdProp.RefNumPerVs = 32;
             // Depends on decodeType, scanType and the repeat count read above; it is raised to at
             // least 25 for serial decoding.
@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.TotalGclkUnitNumPerScan = 147;
 
             scanBdProp.IsEnableCalibration = false;//物理与逻辑点重映射
-            scanBdProp.CoefSourceType = CoefficientSourceType.HARDWARE;//硬件系数
+            scanBdProp.CoefSourceType = CoefficientSourceType.UseHardwareCoefficient;//硬件系数
 
 
 
@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.CtrlEndPoint = defaultControlEnd;
             scanBdProp.LowGrayCompensation = 0;
-            scanBdProp.LowGrayQuery = LowGrayQueryMode.HELLOWGRAYTHREE;
+            scanBdProp.LowGrayQuery = LowGrayQueryMode.LowGrayLevel3;
             scanBdProp.AddrExtend = 0;
             scanBdProp.TwentyDataGroupEnable = false;
             scanBdProp.GroupSwapEnable = false;
@@ -350,7 +350,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Three-in-one boards convert the point shift at a width of 512; other types reuse
             // ShiftUnitNum, which is 2048 at this point.
-            if (colorStatus == ScreenDriveType.BINARY_COLOR)//三色合一点顺移位数按512宽转化
+            if (colorStatus == ScreenDriveType.Serial)//三色合一点顺移位数按512宽转化
             {
                 scanBdProp.LogicalShiftUnitNum = 512;
             }
@@ -360,17 +360,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             scanBdProp.MBI515xDhT = 8;
             scanBdProp.MBI515xDeltaT = 12;
-            scanBdProp.CabinetRotateAngle = RotateAngle.DEGREE_270;
+            scanBdProp.CabinetRotateAngle = RotateAngle.R_270;
             scanBdProp.Mbi5166GrayEnhanced = false;
             scanBdProp.IsOpen5958Exchange = false;
 
-            scanBdProp.OperatingMode = ChipOperatingMode.RUMMING_MODE;
+            scanBdProp.OperatingMode = ChipOperatingMode.NormalOperatingMode;
             scanBdProp.CurrentRisingTime = ChipCfgCurrentRisingTime.CFG_CURR_DELAYTIME_SCAN_1;
             scanBdProp.CurrentRange = ChipCfgCurrentRange.XM11202G_2X_LOWEST;
 
-            scanBdProp.RedSpeedType = DriverCurrentSpeedType.PROJECT_COMMON;
-            scanBdProp.GreenSpeedType = DriverCurrentSpeedType.PROJECT_COMMON;
-            scanBdProp.BlueSpeedType = DriverCurrentSpeedType.PROJECT_COMMON;
+            scanBdProp.RedSpeedType = DriverCurrentSpeedType.Common;
+            scanBdProp.GreenSpeedType = DriverCurrentSpeedType.Common;
+            scanBdProp.BlueSpeedType = DriverCurrentSpeedType.Common;
 
             scanBdProp.EnableEnhanceFirstScan = false;
             scanBdProp.FirstScanCompensation = 0;
@@ -516,7 +516,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // For row scan and row cascade, the physical data group count grows with module rows;
             // otherwise it grows with module columns.
-            if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.ROWSCAN || scanBdProp.ModCascadeType == ModuleCascadeDiretion.ROWCASCADE)
+            if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.UpToBottom || scanBdProp.ModCascadeType == ModuleCascadeDiretion.BottomToUp)
             {
                 scanBdProp.PhysicalDataGroupNum = scanBdProp.StandardLedModuleProp.DataGroup * scanBdProp.ModuleRows;
             }
@@ -548,14 +548,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     scanBdProp.StandardLedModuleProp.TotalPointInTable = channelNumPerChip * driverNumPerColor;
                     // Three-in-one shares the channels among the serial colors, and a zero
                     // SerialColorNum skips the division.
-                    if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.BINARY_COLOR && scanBdProp.StandardLedModuleProp.SerialColorNum != 0)
+                    if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Serial && scanBdProp.StandardLedModuleProp.SerialColorNum != 0)
                     {
                         scanBdProp.StandardLedModuleProp.TotalPointInTable = channelNumPerChip * driverNumPerColor / scanBdProp.StandardLedModuleProp.SerialColorNum;
                     }
                 }
             }
 
-            if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.ROWSCAN || scanBdProp.ModCascadeType == ModuleCascadeDiretion.ROWCASCADE)
+            if (scanBdProp.ModCascadeType == ModuleCascadeDiretion.UpToBottom || scanBdProp.ModCascadeType == ModuleCascadeDiretion.BottomToUp)
             {
                 scanBdProp.ShiftUnitNum = scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleCols;
             }
@@ -564,7 +564,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.ShiftUnitNum = scanBdProp.StandardLedModuleProp.TotalPointInTable * scanBdProp.ModuleRows;
             }
 
-            if (scanBdProp.StandardLedModuleProp.ScreenDriveType == Common.ScreenDriveType.BINARY_COLOR)
+            if (scanBdProp.StandardLedModuleProp.ScreenDriveType == Common.ScreenDriveType.Serial)
             {
                 // For three-in-one, the per-color shift count goes to LogicalShiftUnitNum, and the
                 // physical shift count is multiplied by the serial color count.
@@ -624,7 +624,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.GrayDepth = 12;
 
-            scanBdProp.GrayMode = GrayModeType.NORMAL;
+            scanBdProp.GrayMode = GrayModeType.Normal;
             scanBdProp.RefNumPerVs = 2;
             scanBdProp.GrayRealize = GrayRealizeType.DRIVERCHIP;
             scanBdProp.GclkNumPerScan = 32;

@@ -77,7 +77,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (scanBdProperty.IsIrRegular == false)
             {
                 Int32 shiftNumPerGroup = 0;
-                if (ledModuleProp.DataDirectType == DataDirectionType.Transverse)
+                if (ledModuleProp.DataDirectType == DataDirectionType.Horizontal)
                 {
                     shiftNumPerGroup = scanBdProperty.Width / ledModuleProp.ModulePixelCols;
                 }
@@ -91,7 +91,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // For 38-multiplexed scan each serial color is shifted separately, so the count
                 // scales by SerialColorNum. This method does not halve for symmetrical output,
                 // unlike UpdateParameters.
-                if (ledModuleProp.ScreenDriveType == ScreenDriveType._38mulitiplexedScan)
+                if (ledModuleProp.ScreenDriveType == ScreenDriveType.Decoder3ToEnb8)
                 {
                     Int32 serialColorNum = ledModuleProp.SerialColorNum;
                     shiftNumPerSubField = serialColorNum * (Int32)shiftNumPerSubField;

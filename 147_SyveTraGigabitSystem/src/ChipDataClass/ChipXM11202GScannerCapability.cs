@@ -108,7 +108,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     ledModuleProp.ModulePixelRows, ledModuleProp.TotalPointInTable,
                     ledModuleProp.DataDirectType, scanBdProperty.Width, scanBdProperty.Height);
 
-                if (ledModuleProp.ScreenDriveType == ScreenDriveType._38mulitiplexedScan)
+                if (ledModuleProp.ScreenDriveType == ScreenDriveType.Decoder3ToEnb8)
                 {
                     Int32 serialColorNum = ledModuleProp.SerialColorNum;
                     _shiftNumPerSubField = serialColorNum * _shiftNumPerSubField;
@@ -158,7 +158,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             Int32 shiftCntPerGroup = 0;
 
-            if (directionType == DataDirectionType.Transverse)
+            if (directionType == DataDirectionType.Horizontal)
             {
                 shiftCntPerGroup = cabinetRealWidth / modWidth;
             }

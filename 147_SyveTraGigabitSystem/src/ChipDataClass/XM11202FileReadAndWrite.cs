@@ -46,12 +46,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         }
                         // The address field values[0] is not read; registers fill in line order,
                         // with fields 1..6 going into bits 7..0 up to 47..40.
-                        chipProperty.RegisterArray[tmp] = Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 7, 0, Convert.ToByte(values[1].Trim(' '), 16));
-                        chipProperty.RegisterArray[tmp] = Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 15, 8, Convert.ToByte(values[2].Trim(' '), 16));
-                        chipProperty.RegisterArray[tmp] = Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 23, 16, Convert.ToByte(values[3].Trim(' '), 16));
-                        chipProperty.RegisterArray[tmp] = Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 31, 24, Convert.ToByte(values[4].Trim(' '), 16));
-                        chipProperty.RegisterArray[tmp] = Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 39, 32, Convert.ToByte(values[5].Trim(' '), 16));
-                        chipProperty.RegisterArray[tmp] = Common.UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 47, 40, Convert.ToByte(values[6].Trim(' '), 16));
+                        chipProperty.RegisterArray[tmp] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 7, 0, Convert.ToByte(values[1].Trim(' '), 16));
+                        chipProperty.RegisterArray[tmp] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 15, 8, Convert.ToByte(values[2].Trim(' '), 16));
+                        chipProperty.RegisterArray[tmp] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 23, 16, Convert.ToByte(values[3].Trim(' '), 16));
+                        chipProperty.RegisterArray[tmp] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 31, 24, Convert.ToByte(values[4].Trim(' '), 16));
+                        chipProperty.RegisterArray[tmp] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 39, 32, Convert.ToByte(values[5].Trim(' '), 16));
+                        chipProperty.RegisterArray[tmp] = UlongOperation.SetBitsValue(chipProperty.RegisterArray[tmp], 47, 40, Convert.ToByte(values[6].Trim(' '), 16));
                         tmp++;
                         // Reading stops once the array is full, so extra lines are ignored instead
                         // of overflowing.
@@ -98,9 +98,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // The layout matches what ReadRegisterDataFromFile parses: an address with 8
                     // hex digits and six bytes with 2 digits each, separated by single spaces.
-                    string line = ((UInt32)(0x1B000000 + i * 6)).ToString("X8") + " " + Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 7, 0).ToString("X2") + " " + Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 15, 8).ToString("X2")
-                                    + " " + Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 23, 16).ToString("X2") + " " + Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 31, 24).ToString("X2") + " "
-                                    + Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 39, 32).ToString("X2") + " " + Common.UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 47, 40).ToString("X2");
+                    string line = ((UInt32)(0x1B000000 + i * 6)).ToString("X8") + " " + UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 7, 0).ToString("X2") + " " + UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 15, 8).ToString("X2")
+                                    + " " + UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 23, 16).ToString("X2") + " " + UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 31, 24).ToString("X2") + " "
+                                    + UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 39, 32).ToString("X2") + " " + UlongOperation.GetBitsValue(chipProperty.RegisterArray[i], 47, 40).ToString("X2");
                     sw.WriteLine(line);
                 }
 

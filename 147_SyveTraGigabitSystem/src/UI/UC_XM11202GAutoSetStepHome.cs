@@ -176,8 +176,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Both tables are reloaded first because the ToString helpers below look names up in
             // them.
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", ref _hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig_String", out _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangFileName, "ProtocolEnum_Interface", out _hsProtocalTable);
             MultiLanguageUtils.UpdateLanguage(lanFileName, Name, this);
             //更新译码方式
             for (int i = 0; i < _codeTypeBs.Count; i++)
@@ -222,7 +222,7 @@ namespace SyveTra.GigabitSystem.UI
             // FillScanBdPropDefaultContent, which uses it.
             _chipAutoSetFactory = ChipDataMaker.GetChipAutoSetFactoryBase(SelectChipType);
             // The run mode is reset to default before the fill reads the parameters.
-            _moduleAutoSetParam.SmartSetRunType = SmartSetRunMode.DEFAULT_MODE;
+            _moduleAutoSetParam.SmartSetRunType = SmartSetRunMode.Ordinary;
             FillScanBdPropDefaultContent();
 
             return true;
@@ -314,7 +314,7 @@ namespace SyveTra.GigabitSystem.UI
             int loadRow = 1;
 
             //新的自动侦测数据参数
-            ChipCommonData.AutoSetParam param = new ChipCommonData.AutoSetParam();
+            ChipDataClass.ChipCommonData.AutoSetParam param = new ChipDataClass.ChipCommonData.AutoSetParam();
             param.ScrDriveType = scrDriveType;
             param.SerialColorNum = serialColorNum;
             param.SerialDotsNumPerColor = serialDotsNumPerColor;
@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.UI
             // later.
             _moduleAutoSetParam.NeedDiscernItem.bScanMode = true;
 
-            return ScanType.Scan1in2_2D248;
+            return ScanType.Scan_2;
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 _moduleAutoSetParam.NeedDiscernItem.syvoTixPolarity = false;
-                return OEPolarityType.Default;
+                return OEPolarityType.HighEnable;
             }
         }
 
@@ -464,17 +464,17 @@ namespace SyveTra.GigabitSystem.UI
 
             if (rb_dataOutput_20Group.Checked)
             {
-                mode = DataGroupOutPutMode.TwentyGroup;
+                mode = DataGroupOutPutMode.Group20;
             }
 
             if (rb_dataOutput_24Group.Checked)
             {
-                mode = DataGroupOutPutMode.TwentyFourGroup;
+                mode = DataGroupOutPutMode.Group24;
             }
 
             if (rb_dataOutput_28Group.Checked)
             {
-                mode = DataGroupOutPutMode.TwentyEightGroup;
+                mode = DataGroupOutPutMode.Group28;
             }
 
             return mode;
@@ -500,14 +500,14 @@ namespace SyveTra.GigabitSystem.UI
         {
             BindingSource retBs = new BindingSource();
             // Default is always the first entry, added before the supported types.
-            ComboBoxDataSet item = new ComboBoxDataSet(ScanTypeToString(ScanType.Default), ScanType.Default);
+            ComboBoxDataSet item = new ComboBoxDataSet(ScanTypeToString(ScanType.NoNeedChoose), ScanType.NoNeedChoose);
             retBs.Add(item);
             foreach (ScanType scanType in Enum.GetValues(typeof(ScanType)))
             {
                 // Types the chip does not support are never listed.
                 if (!_chipInfo.IsSupportScanType(scanType)) continue;//该芯片不支持特殊的扫描类型就不添加
 
-                if (scanType > ScanType.Scan1in16)//如果不是16扫以内的扫描模式
+                if (scanType > ScanType.Scan_16)//如果不是16扫以内的扫描模式
                 {
                     if (isOver16Scan)//该扫描板是16扫以上的
                     {
@@ -588,7 +588,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             this.comboBox_OEPolarity.Enabled = false;
             // The value only resolves after the OE list is bound with ValueMember "Data".
-            this.comboBox_OEPolarity.SelectedValue = OEPolarityType.Default;
+            this.comboBox_OEPolarity.SelectedValue = OEPolarityType.HighEnable;
         }
 
         /// <summary>
@@ -602,13 +602,13 @@ namespace SyveTra.GigabitSystem.UI
                 case DataGroupOutPutMode.Normal:
                     rb_dataOutput_normal.Checked = true;
                     break;
-                case DataGroupOutPutMode.TwentyGroup:
+                case DataGroupOutPutMode.Group20:
                     rb_dataOutput_20Group.Checked = true;
                     break;
-                case DataGroupOutPutMode.TwentyFourGroup:
+                case DataGroupOutPutMode.Group24:
                     rb_dataOutput_24Group.Checked = true;
                     break;
-                case DataGroupOutPutMode.TwentyEightGroup:
+                case DataGroupOutPutMode.Group28:
                     rb_dataOutput_28Group.Checked = true;
                     break;
                 default:
@@ -644,17 +644,17 @@ namespace SyveTra.GigabitSystem.UI
             // The entries are Parallel, then 3- and 4-color serial with 1, 8 or 16 dots per color.
             ModuleDriveTypeInfo tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.Parallel, 0, 0), ScreenDriveType.Parallel, 0, 0);
             _moduleDataTypeBs.Add(tempItem);
-            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.PerTwoUnit, 3, 1), ScreenDriveType.PerTwoUnit, 3, 1);
+            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.Serial, 3, 1), ScreenDriveType.Serial, 3, 1);
             _moduleDataTypeBs.Add(tempItem);
-            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.PerTwoUnit, 3, 8), ScreenDriveType.PerTwoUnit, 3, 8);
+            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.Serial, 3, 8), ScreenDriveType.Serial, 3, 8);
             _moduleDataTypeBs.Add(tempItem);
-            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.PerTwoUnit, 3, 16), ScreenDriveType.PerTwoUnit, 3, 16);
+            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.Serial, 3, 16), ScreenDriveType.Serial, 3, 16);
             _moduleDataTypeBs.Add(tempItem);
-            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.PerTwoUnit, 4, 1), ScreenDriveType.PerTwoUnit, 4, 1);
+            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.Serial, 4, 1), ScreenDriveType.Serial, 4, 1);
             _moduleDataTypeBs.Add(tempItem);
-            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.PerTwoUnit, 4, 8), ScreenDriveType.PerTwoUnit, 4, 8);
+            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.Serial, 4, 8), ScreenDriveType.Serial, 4, 8);
             _moduleDataTypeBs.Add(tempItem);
-            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.PerTwoUnit, 4, 16), ScreenDriveType.PerTwoUnit, 4, 16);
+            tempItem = new ModuleDriveTypeInfo(ModuleDataTypeToString(ScreenDriveType.Serial, 4, 16), ScreenDriveType.Serial, 4, 16);
             _moduleDataTypeBs.Add(tempItem);
             // DisplayMember is set before DataSource so that the list binds to DisplayName from
             // the start.
@@ -698,7 +698,7 @@ namespace SyveTra.GigabitSystem.UI
             bool isOver16Scan = false;
             // Scan types above Scan1in16 are offered only when the stored scan type is already
             // beyond that value. This relies on the ScanType enum order.
-            if (_scanBoardProp.StandardLedModuleProp.ScanType > ScanType.Scan1in16)//默认16扫以上的扫描模式
+            if (_scanBoardProp.StandardLedModuleProp.ScanType > ScanType.Scan_16)//默认16扫以上的扫描模式
             {
                 isOver16Scan = true;
             }
@@ -943,7 +943,7 @@ namespace SyveTra.GigabitSystem.UI
             if (decType == DecodeType.Clock138)
             {
                 // Clock138 decoding is paired with Scan1in1.
-                SetScanModeControl(ScanType.Scan1in1);
+                SetScanModeControl(ScanType.Scan_1);
             }
         }
 
@@ -958,7 +958,7 @@ namespace SyveTra.GigabitSystem.UI
                 ModuleDriveTypeInfo item = (ModuleDriveTypeInfo)comboBox_scrDriveInfo.SelectedItem;
                 // PerTwoUnit uses the "driverNumPerColor" text and every other drive type uses
                 // "OnedriverNumPerColor". With nothing selected, the label is left as it is.
-                if (item.ScrDriveType == ScreenDriveType.PerTwoUnit)
+                if (item.ScrDriveType == ScreenDriveType.Serial)
                 {
                     if (!CustomTransform.GetLanguageString("driverNumPerColor", _hsLangTable, out ls_text))
                     {

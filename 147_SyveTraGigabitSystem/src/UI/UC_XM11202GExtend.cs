@@ -11,8 +11,6 @@ using Nova.Windows.Forms;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Control.Button;
-using SyveTra.LCTServerBaseProxy;
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Control;
 using Nova.IO.Port;
@@ -404,7 +402,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strResult = string.Empty;
                 // A step counts as successful only when all three results agree: zero ack code,
                 // normal send and a completed package.
-                if (e.Request.AckCode == 0 && (e.Request.CommResult == CommResults.SEND_DATA_NORMAL) && (e.Request.PackResult == PackageResults.SUCCESS_COMPLETE))
+                if (e.Request.AckCode == 0 && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                     if (e.Request.Tag == "RemovePointResetCmd")
                     {
@@ -708,7 +706,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void popButton_ManuallySet_Click(object sender, EventArgs e)
         {
-            using (Frm_SetXMChipCustomGammaTable frm = new Frm_SetXMChipCustomGammaTable())
+            using (Frm_SetCustomGammaTable frm = new Frm_SetCustomGammaTable())
             {
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.GammaTable = _gammaTable;

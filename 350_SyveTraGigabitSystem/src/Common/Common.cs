@@ -652,6 +652,8 @@ namespace SyveTra.GigabitSystem.Common
         SetPointDistribute = New_PointDistribute,
         AdjustScanBoardSize = 0x372A,
         SetXY = 0x372B,
+        // The XM11202G wizard's (147) basic-options step; no code in the tree (0x3700 block).
+        BASIC_OPTIONS = 0x3731,
     }
 
     /// <summary>
