@@ -217,7 +217,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Integer division drops partial modules, so width 130 over 64 counts 2 modules. A
             // module size of 0 throws DivideByZeroException.
-            return (directionType == DataDirectionType.HORIZONTAL) ? //数据方向 
+            return (directionType == DataDirectionType.Horizontal) ? //数据方向 
                 (cabinetRealWidth / modWidth) * modTotalPointInTable : (cabinetRealHeight / modHeight) * modTotalPointInTable;
         }
 

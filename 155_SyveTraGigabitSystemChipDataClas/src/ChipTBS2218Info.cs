@@ -3,23 +3,7 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass.DataPack;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x01;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x02;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x04;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x05;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x09;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x0A;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x0B;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x0C;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x0D;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x25;
-using SyveTra.GigabitSystem.DataClass.DataPack.DataPackCommand0x51;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ProtocolEnum.DataPackCommand0x01;
-using SyveTra.GigabitSystem.ProtocolEnum.DataPackCommand0x02;
-using SyveTra.GigabitSystem.ProtocolEnum.DataPackCommand0x09;
-using SyveTra.GigabitSystem.ProtocolEnum.DataPackCommand0x0D;
-using SyveTra.GigabitSystem.ProtocolEnum.DataPackCommand0x51;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {

@@ -991,7 +991,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 RegisterType = RegisterGroupType.FourteenGroup,
                 RegisterData = GetSpecialGroupBytes(),
-                Address = new RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0 }
+                Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0 }
             };
             cmdInfos.Add(color);
             return cmdInfos;
@@ -1019,74 +1019,74 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                  new RegisterCmdInfo()
                  {
-                     Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x300},
+                     Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x300},
                      RegisterData=GetPointDetectRegData(0x04,0x00),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x308},
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x308},
                      RegisterData=GetPointDetectRegData(0xff,0xff),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                     Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x310},
+                     Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x310},
                      RegisterData=GetPointDetectRegData(0x20,0x00),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                     Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x318},
+                     Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x318},
                      RegisterData=GetPointDetectRegData1((byte)(PointDetectParameter.ThresholdGradeRange-1),(byte)(PointDetectParameter.ROpenThresholdRange-1),
                      (byte)(PointDetectParameter.GOpenThresholdRange-1),(byte)(PointDetectParameter.BOpenThresholdRange-1)),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                     Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x320},
+                     Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x320},
                      RegisterData=GetPointDetectRegData(0x1f,0x00),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x328},
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x328},
                      RegisterData=GetPointDetectRegData(0x04,0x20),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x330},
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x330},
                      RegisterData=GetPointDetectRegData(0xff,0xff),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x338},
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x338},
                      RegisterData=GetPointDetectRegData(0xff,0xff),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x340},
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x340},
                      RegisterData=GetPointDetectRegData(0xff,0xff),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                     Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x348},
+                     Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x348},
                      RegisterData=GetPointDetectRegData(0xff,0xff),
                        RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x350},
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x350},
                      RegisterData=GetPointDetectRegData(0xff,0xff),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new RegisterCmdInfo()
                  {
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x358},
+                    Address=new ChipCommonData.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x358},
                      RegisterData=GetPointDetectRegData(0xff,0xff),
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
@@ -1143,83 +1143,83 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                  new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8,       
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x300},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x300},
                    
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                  new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x308},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x308},
                    
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x310},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x310},
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                     Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x318},
+                     Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x318},
              
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                     Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x320},
+                     Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x320},
                    
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x328},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x328},
                   
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x330},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x330},
                    
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x338},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x338},
                    
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x340},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x340},
                   
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x348},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x348},
                     
                        RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x350},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x350},
                   
                      RegisterType=RegisterGroupType.FourteenGroup
                  },
                     new ScanParamRegisterReadCmd()
                  {
                        ReadParamDataLength = 8, 
-                    Address=new RegisterAddress(){HightAddress=0x1b00,LowAddress=0x358},
+                    Address=new Common.RegisterAddress(){HightAddress=0x1b00,LowAddress=0x358},
                     
                      RegisterType=RegisterGroupType.FourteenGroup
                  },

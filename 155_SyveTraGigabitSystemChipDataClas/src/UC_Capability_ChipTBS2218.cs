@@ -290,7 +290,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             bool bResult = base.UpdateLanguage(lanFileName, proxyLangFileName);
 
             // 获取 Form_LEDScreenConfig
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig", ref _hsTableMain);
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "Form_LEDScreenConfig", out _hsTableMain);
 
             return bResult;
         }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Nova.Drawing;
 using Nova.IO;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.ChipExtend;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ProtocolEnum;
@@ -16,7 +15,6 @@ using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.UiControlAdjustmentUtils;
 using Nova.Message.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms; 
 
 
@@ -685,7 +683,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             string tipStr = string.Empty;
             if (e.Request.AckCode == 0
                 && e.Request.CommResult == CommResults.CR_SUCCESS
-                && e.Request.PackResult == PackageResults.PACKAGE_SUCCESS)
+                && e.Request.PackResult == PackageResults.ok)
             {
                 if (e.Request.Tag == "SendExtendDataSuccessful")
                 {
@@ -738,7 +736,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             string tipStr = string.Empty;
             if (e.Request.AckCode == 0
                 && e.Request.CommResult == CommResults.CR_SUCCESS
-                && e.Request.PackResult == PackageResults.PACKAGE_SUCCESS)
+                && e.Request.PackResult == PackageResults.ok)
             {
                 if (e.Request.Tag == "SendRegistorDataToHW")
                 {

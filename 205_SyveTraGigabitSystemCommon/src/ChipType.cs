@@ -1110,6 +1110,8 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType HC335B = new ChipType(421), CFD335 = Chip_CFD335A;
         // Names the XM11202G chip part (147) uses for its chip.
         public static readonly ChipType XM11202G = Chip_XM11202G, XM11202GRGBV = Chip_XM11202G, CHIP_XM11202G = Chip_XM11202G;
+        // The TBS2218 chip (155) with the code its info and pages give (304).
+        public static readonly ChipType ChipTBS2218 = new ChipType(304);
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
         // Names the RT5965 chip part (334) uses for its chip.

@@ -3757,6 +3757,8 @@ namespace SyveTra.GigabitSystem.Common
         OpenMode = Open,
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         G8GRBLight = 0x3300,
+        // The TBS2218's (155) PWM gamma mode; no code in the tree (0x3700 block).
+        PWM2218 = 0x3736,
     }
 
     /// <summary>
@@ -4447,6 +4449,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoGroup = 0x3300,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         HexMode = 0x2E10,
+        // The TBS2218's (155) register configuration by latch clock; no code in the tree (0x3700 block).
+        LATCH_CLK = 0x3735,
     }
 
     /// <summary>

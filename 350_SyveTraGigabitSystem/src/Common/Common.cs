@@ -969,6 +969,8 @@ namespace SyveTra.GigabitSystem.Common
         OnlyOpenPoint = OpenCircuit,
         // Name the XM10480G chip part (151) uses: detection that takes the first point into account; no code in the tree (0x3700 block).
         ConsiderFirstPoint = 0x372C,
+        // The TBS2218's (155) point detection type; no code in the tree (0x3700 block).
+        Access = 0x3734,
     }
 
     /// <summary>

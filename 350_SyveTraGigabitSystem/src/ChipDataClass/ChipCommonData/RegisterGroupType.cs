@@ -192,5 +192,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecialRegGroup = SpecialGroup,
         // Name the XM10480G chip part (151) uses for its special register group.
         SpecialGroupRegister = SpecialGroup,
+        // The TBS2218's (155) fourteenth register group (its 0x1B00 block); no code in the tree (0x3700 block).
+        FourteenGroup = 0x3733,
     }
 }

@@ -24,5 +24,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipInterface
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree. PLACEHOLDER: the byte flags
         // leave no room for the 0x2E10 block, so it takes the next free bit.
         GrayRefresh = 0x20,
+        // Name the TBS2218 plug-in (155) uses (kept with the TBS2216's for now): the value its scanner config writes (3).
+        DriverFunction25 = Common_IC,
     }
 }
