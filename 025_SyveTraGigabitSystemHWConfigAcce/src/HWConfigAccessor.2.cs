@@ -713,6 +713,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// 手动调节硬件控制模式
         /// </summary>
         DisHardWareControl = 0x9c,
+        BrightHWExecConfigINI = 0x3655
     }
 
     /// <summary>
@@ -1087,7 +1088,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <summary>
         /// 参数错误
         /// </summary>
-        DataError
+        DataError,
+        // The name the screen configuration's designer sets (276).
+        READ_SUCCESS = Sucess,
     }
     #endregion
 

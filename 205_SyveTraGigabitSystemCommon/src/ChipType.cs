@@ -879,6 +879,8 @@ namespace SyveTra.GigabitSystem.Common
         public static class ICType
         {
             public const int ChipICND2152 = 289;
+            // The HX8128 chip (390) gives code 305.
+            public const int HX8128 = 305;
         }
 
         /// <summary>
@@ -1114,7 +1116,32 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipTBS2218 = new ChipType(304);
         // Names the FM6353 chip part (303) uses for the chip.
         public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
+        // Name the ICND2168 chip part (222) uses for the chip.
+        public static readonly ChipType ICND2168 = Chip_ICND2168;
+        // Names the LS9928 chip part (256) uses for the chip.
+        public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
+        // Names the CFD325A chip part (277) uses for the chip.
+        public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
+        // Name the SM16169SH chip part (296) uses for the chip.
+        public static readonly ChipType SM16169SH = Chip_SM16169SH;
+        // Names the ICND1068 chip part (306) uses for the chip.
+        public static readonly ChipType ICND1068 = Chip_ICND1068, ChipICND1068 = Chip_ICND1068, G_ICND1068 = Chip_ICND1068;
+
+        /// <summary>
+        /// The form the SM16289 chip part (263) builds its chip type in: the chip's configuration
+        /// index (its chip code) and whether a warning is shown; this model looks nothing up, so
+        /// there is nothing to warn about.
+        /// </summary>
+        public ChipType(uint configIndex, bool bIsShowWarn)
+            : this((int)configIndex)
+        {
+        }
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
+        // Name the MBI5762A chip part (366) uses for its chip.
+        public static readonly ChipType MBI5762A = Chip_MBI5762A;
+        // The NT27003 chip (369), with the names its plug-in uses; no code for it in the tree (0x3A00 block).
+        public static readonly ChipType NT27003 = new ChipType(0x3A00);
+        public static readonly ChipType CT_NT27003 = NT27003, CHIPNT27003RGBV = NT27003, 四零三三 = NT27003;
     }
 }

@@ -276,12 +276,26 @@ namespace SyveTra.GigabitSystem.Common
         Ten = 0x3705,
         // The current range the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         AC = 0x3902,
+        // The 15 mA range the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CFG_FIFTEENMILLIAMPERE = 0x3912,
+        // The range the LS9928 chip part (256) sets; no code for it in the tree (0x3900 block).
+        ChipCfgCurrentRange7180 = 0x391C,
+        // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
+        MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
         // The XM10480G auto-set's (151) medium current range; no code in the tree (0x3700 block).
         Medium = 0x3728,
         // The XM11202G auto-set's (147) lowest 2x current range; no code in the tree (0x3700 block).
         XM11202G_2X_LOWEST = 0x372F,
+        // Name the TL3102UD chip part (323) uses for the low current range.
+        LOW_CURRENT = CurrentRange1,
+        // Name the MBI5762A chip part (366) uses for the first range.
+        CurrentRange = CurrentRange1,
+        // Name the ICND1068 chip part (306) uses for the normal range.
+        CurrentRange_Normal = ChipCfgCurrentRangeNormal,
+        // Name the HX8128 chip part (390) uses for the low (small) current range.
+        Small = CurrentRange1,
     }
 
     [Serializable]
@@ -380,12 +394,28 @@ namespace SyveTra.GigabitSystem.Common
         RisingTime_1_u = T1_Us,
         // The rising time the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         TimeContain = 0x3901,
+        // The 125 ns rising time the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CFG_CURRENT_RISING_125ns = 0x3911,
+        // Name the LS9928 chip part (256) uses for the default rising time.
+        ChipCfgCurrentRisingTimeSettingDefault = ChipCfgCurrentRisingTimeNormal,
+        // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
+        OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
         // The XM10480G auto-set's (151) current rising time (charging wait of 3 clocks); no code in the tree (0x3700 block).
         WaitChargingClk3 = 0x3727,
         // The XM11202G auto-set's (147) current delay time (scan 1); no code in the tree (0x3700 block).
         CFG_CURR_DELAYTIME_SCAN_1 = 0x372E,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        SAMLL = 0x3A01,
+        // Name the MBI5762A chip part (366) uses for the first rising time.
+        CurrentRisingTime = CurrentRising1,
+        // The rising time the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        CurrRiseTime = 0x3937,
+        // The rising time the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        CurrentRisingTime_High = 0x3943,
+        // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
+        DriverTypeRisingTime = 0x3A02,
     }
 
     [Serializable]
@@ -473,8 +503,26 @@ namespace SyveTra.GigabitSystem.Common
         ChipOperatingModeInvalid = Unknown,
         // Name the HG2248 chip part (185) uses for the automatic operating mode.
         AutoSet = AUTO,
+        // The sleep-control mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CONTOL_SLEEP_MODE = 0x3910,
+        // Name the LS9928 chip part (256) uses for the normal operating mode.
+        ChipOperatingNormal = Normal,
+        // Name the CFD325A chip part (277) uses for the normal operating mode.
+        Normal_Mode = Normal,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         OPER_9800_F1 = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        MBI5037RGBEx = 0x3A01,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SimplexMode = 0x3A02,
+        // The operating mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
+        DecodeAndControl = 0x392D,
+        // The operating mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        SlaveMemoryControl = 0x3936,
+        // Name the ICND1068 chip part (306) uses for the mode left as it is.
+        NonSet = NotModify,
+        // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
+        Trigger3Wire_GCLK_R = 0x3A03,
     }
 
     [Serializable]
@@ -594,10 +642,24 @@ namespace SyveTra.GigabitSystem.Common
         Flash = ScanBoardFlash,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         Normal = 0x2911,
+        // Name the ICND2168 chip part (222) uses for coefficients held in the chip (as its ICND2165 sibling's CST_2165_INNER).
+        COEFSOURCETYPE_INSIDE = FromChip,
+        // Name the LS9928 chip part (256) uses for the default coefficient source.
+        CoefficientDefault = DEFAULT,
+        // The third-party source the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        THIRD_PART = 0x3924,
         // The LS9001 plug-in's (089) coefficient source; no code for it in the tree (0x3700 block).
         External = 0x3703,
         // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
         USER_CFIG_FILE = Local,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        Analysis = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        TableRandomSmooth = 0x3A01,
+        // Name the SM16169SH chip part (296) uses for generated coefficients.
+        CoefGenerated = AUTOMATION_GENERATE,
+        // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
+        SetCode = 0x3A02,
     }
 
     public enum CommonIrCabinetType
@@ -709,8 +771,24 @@ namespace SyveTra.GigabitSystem.Common
         IrCabinet_MODE0 = None,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         FullColor_1_4_1_4 = 0x3240,
+        // Name the ICND2168 chip part (222) uses for no common irregular cabinet.
+        COMMONIRCABINET_OFF = None,
+        // Name the LS9928 chip part (256) uses for a standard (not common irregular) cabinet.
+        StandardIrCabinet = None,
+        // Name the CFD325A chip part (277) uses for a normal cabinet.
+        Normal_Cabinet = None,
         // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
         C_LITTLE_ENDIAN_MODE = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        Common16Scan = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for common irregular cabinets switched off.
+        Disable = None,
+        // Name the SM16289 chip part (263) uses for no common irregular cabinet.
+        Null = None,
+        // Name the SM16169SH chip part (296) uses for no common irregular cabinet.
+        CabinetIR_None = None,
+        // The cabinet mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        CustomMode = 0x393E,
     }
 
     [Serializable]
@@ -971,10 +1049,36 @@ namespace SyveTra.GigabitSystem.Common
         WHITether = Horizontal,
         // Name the HG2248 chip part (185) uses for its data direction.
         DATA_LEFT = Horizontal,
+        // Names the ICND2168 chip part (222) uses for the left-to-right (row) direction.
+        DATADIRECT_LEFTTORIGHT = Horizontal,
+        LineData = Horizontal,
+        // Name the LS9928 chip part (256) uses for the row (shift-left-first) direction.
+        ShiftLeftFisrt = Horizontal,
+        // Names the CFD325A chip part (277) uses for the row direction.
+        RIGHT_TO_LEFT_DIRECTION = Horizontal,
+        LeftToRight_TopToBottom = Horizontal,
         // Name the RT5965 chip part (334) uses for data along the rows (modules counted over the width).
         HorizontalCW = Horizontal,
         // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
         DataDirectionType_Vertical = Vertical,
         MODULETYPE_DATA_RIGHT_TO_LEFT = 0x3A00,
+        // Name the TL3102UD chip part (323) uses for left to right.
+        Lefttoright = Horizontal,
+        // Name the MBI5762A chip part (366) uses for the normal (left to right) order.
+        NormalOrder = Horizontal,
+        // Names the ICND1065S chip part (368) uses: data by column (modules counted over the width) and left to right.
+        ByCol = Horizontal,
+        Left2Right = Horizontal,
+        // Names the SM16289 chip part (263) uses for the row direction.
+        OnlyForward = Horizontal,
+        LINE_DIRECTION = Horizontal,
+        // Names the SM16169SH chip part (296) uses for the row direction.
+        LeftCabinetDataToRightCabinet_RightCabinetOutData = Horizontal,
+        ForwardDirection = Horizontal,
+        // Names the ICND1068 chip part (306) uses for the row direction.
+        DataDirect_Line = Horizontal,
+        DataOutHorizontal = Horizontal,
+        // Name the HX8128 chip part (390) uses for left to right.
+        DataDirectionLeftToRight = Horizontal,
     }
 }

@@ -370,11 +370,29 @@ namespace SyveTra.GigabitSystem.Common
         ByRowByRow = 0x3241,
         // Name the HG2248 chip part (185) uses for left-to-right cascading.
         LeftToRright = LeftRight,
+        // Names the ICND2168 chip part (222) uses for horizontal and vertical cascading.
+        CASCADETYPE_HORIZONTAL = LeftRight,
+        CASCADETYPE_VERTICAL = UpDown,
+        // Names the LS9928 chip part (256) uses for vertical cascading and its reverse.
+        VerticalLeft = UpDown,
+        VeticalLeftReverse = DownUp,
+        // Names the CFD325A chip part (277) uses for horizontal cascading either way.
+        LEFT_TO_RIGHT = LeftRight,
+        RIGHT_TO_LEFT = RightLeft,
         // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
         DOWNWARD_TYPE = UpDown,
         UPWARD_TYPE = DownUp,
         // The XM11202G auto-set page's (147) pixel cascade; no code in the tree (0x3700 block).
         CascadeInPixel = 0x3732,
+        // Names the SM16289 chip part (263) uses for horizontal cascading either way.
+        CascadeLeftToRight = LeftRight,
+        CascadeRightToLeft = RightLeft,
+        // Names the SM16169SH chip part (296) uses for horizontal and vertical cascading.
+        LeftTopToRightbottom = LeftRight,
+        LefttopToLeftbottom = UpDown,
+        // Names the HX8128 chip part (390) uses for its two vertical cascades (data groups counted per module row), as the LS9917's downward and upward.
+        MLURUD = UpDown,
+        MLULRD = DownUp,
     }
 
     /// <summary>
@@ -418,6 +436,14 @@ namespace SyveTra.GigabitSystem.Common
         MediaDistribution = OneToEight,
         COPY = OneToEight,
         Error = Unknown,
+        // The sender modulation modes the old program loader (426) tests; no codes in the tree,
+        // so numbered apart (0x3508 up); None is its "not read yet".
+        ANGLEMODE = 0x3508,
+        DISTANCEMODE = 0x3509,
+        OTHERMODE = 0x350A,
+        None = 0x350B,
+        U6 = 0x350C,
+        U7 = 0x350D,
     }
 
     /// <summary>
@@ -637,10 +663,26 @@ namespace SyveTra.GigabitSystem.Common
         Other = 0x3702,
         // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
         Fix1CycleWith9Level = 0x3900,
+        // The grey mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        GRAYMODE_PREPROCESS_LUT = 0x390F,
+        // Name the LS9928 chip part (256) uses for the PWM grey mode.
+        PwmMode = GrayMode_PWM,
+        // Name the CFD325A chip part (277) uses for the normal grey mode.
+        NORMAL_MODE = Normallight,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         FOURTEEN_FIVE = 0x3A00,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        NonLinear = 0x3A01,
         // The CX5721 auto-set's (084) field-time gray mode; no code in the tree (0x3700 block).
         FieldTime = 0x3723,
+        // The grey mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
+        GAMMA = 0x392C,
+        // The grey mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        GrayDataMode = 0x3933,
+        // The grey mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        GrayMode_ByCommandCtrl = 0x393F,
+        // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
+        First = Lowlight,
     }
 
     /// <summary>
@@ -844,6 +886,10 @@ namespace SyveTra.GigabitSystem.Common
         None = FirstScaleDevice,
         // Name the CFD465A extend page (317) sends its register groups to the receiving cards under.
         Extend = Scanner,
+        // Name the ICND1065S extend page (368) broadcasts its register blocks to the receiving cards under.
+        Gigabit = Scanner,
+        // Name the SM16169SH extend page (296) uses for the receiving card (as Mars).
+        MARS = Scanner,
     }
 
     /// <summary>
@@ -1563,6 +1609,26 @@ namespace SyveTra.GigabitSystem.Common
         // Names the FM6353 chip part (303) uses for the first and last scan counts it takes (static and 1/32).
         ST_1_1 = Scan_static,
         ST_1_32 = Scan_32,
+        // Names the ICND2168 chip part (222) uses for static and 1/16 scan; its fallback scan has no code in the tree (0x3900 block).
+        SCANTYPE_ONE = Scan_static,
+        SCANTYPE_SIXTEEN = Scan_16,
+        TwoTwentyFour = 0x390D,
+        // Name the LS9928 chip part (256) uses for 1/21 scan.
+        Scan21 = Scan_21,
+        // Names the CFD325A chip part (277) uses for static scan.
+        SCAN_1 = Scan_static,
+        StaticScan = Scan_static,
+        // Name the MBI5762A chip part (366) uses.
+        ScanType32 = Scan_32,
+        // Name the ICND1065S chip part (368) uses for the first code (1).
+        ScanTypeOne = Scan_1,
+        // Name the SM16289 chip part (263) uses for 1/64 scan.
+        SCAN_64S = Scan_64,
+        // Names the ICND1068 chip part (306) uses: 1/128 scan, and the value one below the first scan its scan list starts after (0).
+        SC_1_128_Scan = Scan_128,
+        SC_NONE_Scan = 0,
+        // Name the ICND1065 chip part (381) falls back to (code 1).
+        _1 = Scan_1,
     };
 
     /// <summary>
@@ -1654,8 +1720,20 @@ namespace SyveTra.GigabitSystem.Common
         LEVEL_LOW = LowEnable,
         // Name the HG2248 chip part (185) uses for low-active OE.
         OE_LOW = LowEnable,
+        // Name the LS9928 chip part (256) uses for high-active (positive) OE.
+        NormalPositivePhasePolarity = HighEnable,
+        // Name the CFD325A chip part (277) uses for low-active OE.
+        OE_POLARITY_NEGATIVE = LowEnable,
         // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
         NORMALOE_POLARITY = HighEnable,
+        // Name the TL3102UD chip part (323) uses for the low-active OE.
+        Negative = LowEnable,
+        // Name the SM16289 chip part (263) uses for low-active OE.
+        OEPolarityNegative = LowEnable,
+        // Name the SM16169SH chip part (296) uses for low-active OE.
+        OElowValid_ChipBlankConfig0 = LowEnable,
+        // Name the HX8128 chip part (390) uses for the high-active OE.
+        OEHighLight = HighEnable,
     }
 
     /// <summary>
@@ -2065,13 +2143,47 @@ namespace SyveTra.GigabitSystem.Common
         SCREEN_MULTI_SERIAL = 0x3241,
         // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
         IndependentSerial = Serial,
+        // Names the ICND2168 chip part (222) uses: the serial supply scan (shifts times the serial colours); the current-cabinet drive has no code in the tree (0x3900 block).
+        Scan164SerialSupplyMode = Serial,
+        CURRENT_CABINET_ENABLE_DATA = 0x390E,
+        // Drives the LS9928 chip part (256) tests for (transform IC, single Ethernet port); no code for them in the tree (0x3900 block).
+        TransformIC = 0x391A,
+        SingEthernetPort = 0x391B,
+        // Names the CFD325A chip part (277) uses: its 50-pin serial drive (shifts times the serial colours); the coupled and X-share drives have no code in the tree (0x3900 block).
+        _50pin_SERIAL_125 = Serial,
+        Coupled = 0x3922,
+        XShare = 0x3923,
         // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
         SerialModule = Serial,
         // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
         ScrDrv23_75 = Serial,
         TRIODE_DRIVE = 0x3A00,
+        // Names the TL3102UD chip part (323) uses: the serial drive (shift count times the serial colours); its SM (ASCII) drive has no code in the tree (0x3A00 block).
+        PU_serial = Serial,
+        SM = 0x3A01,
+        // Names the MBI5762A chip part (366) uses: the serial wiring with its own and with synchronous data (the serial colours share the driver channels) and the
+        // chipless drive (shift count times the serial colours) are the serial drive; the two wirings stay apart (0x3A00 block).
+        SerialWiringNormal = Serial,
+        SerialWiringSyncData = 0x3A02,
+        Chipless = Serial,
+        // Name the ICND1065S chip part (368) uses for serial output (shift count times the serial colours).
+        SerialOUTPUT = Serial,
         // The CX5721 chip's (084) second-U-line (double) drive, 32 logical data groups; no code in the tree (0x3700 block).
         SenondULine = 0x3725,
+        // Drives the SM16289 chip part (263) tests for (chip-only without MBI5042, advanced cascade); no code for them in the tree (0x3900 block).
+        OnlyChipNonMbi5042 = 0x392E,
+        ADVANCE_CASCADE = 0x392F,
+        // The drive the SM16169SH chip part (296) tests for; no code for it in the tree (0x3900 block).
+        TwoDriverByOneColorChange7pin = 0x3938,
+        // Names the ICND1068 chip part (306) uses: its serial control drive (shifts times the serial colours); the 596X shift drive has no code in the tree (0x3900 block).
+        SerialControl = Serial,
+        Shift_596X = 0x3941,
+        // Names the ICND1065 chip part (381) uses for its serial drives (shift count times the serial colours).
+        IcnD1064R64S9P = Serial,
+        Serial_Reverse_Output = Serial,
+        // Names the HX8128 chip part (390) uses: the general (parallel) drive and the general PWM drive, whose serial colours share the driver channels.
+        GeneralDriveType = Concurrent,
+        GeneralPWMDriveType = Serial,
     }
 
     /// <summary>
@@ -2725,14 +2837,30 @@ namespace SyveTra.GigabitSystem.Common
         Native = 0x3240,
         // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
         GrayRealize = 0x3903,
+        // The grey realization the ICND2168 chip part (222) sets (lower refresh rate); no code for it in the tree (0x3900 block).
+        GRAYREALIZE_REFRESHRATELOW = 0x3914,
+        // The grey realization the CFD325A chip part (277) sets (data sub-fields with PWM control); no code for it in the tree (0x3900 block).
+        DataSubfield_CtrlPWM = 0x3927,
         // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
         FrameSmoothing = Video25Gray,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GrayInsertPointBlank = 0x3A00,
+        // Name the MBI5762A chip part (366) uses for the PWM gray.
+        PWMGrey = PWMStyle,
         // The CX5721 auto-set's (084) light-count gray realization; no code in the tree (0x3700 block).
         LightCount = 0x3724,
         // The XM10480G auto-set's (151) first-row gray realization; no code in the tree (0x3700 block).
         FirstRowGrayRealize = 0x3729,
         // The XM11202G auto-set's (147) gray realized in the driver chip; no code in the tree (0x3700 block).
         DRIVERCHIP = 0x3730,
+        // The grey realization the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        BlockMultiGray = 0x3939,
+        // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        GrayRealizeType_Time = 0x3944,
+        // The NT27003 chip's (369) binary gray realization; no code for it in the tree (0x3A00 block).
+        BINARY_GRAY = 0x3A01,
+        // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
+        Source = SignalSource,
     }
 
     /// <summary>
@@ -2824,8 +2952,18 @@ namespace SyveTra.GigabitSystem.Common
         preventLow = 0x3701,
         // Name the HG2248 chip part (185) uses for its default priority.
         defaultData = Default,
+        // Name the LS9928 chip part (256) uses for its default priority.
+        DefaultPriorityMode = Default,
+        // The priority the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        AutoSet = 0x3921,
         // Names the LS9917 chip part (333) uses for no priority.
         NONE_PRI = None,
+        // Name the TL3102UD chip part (323) uses for brightness first.
+        High = BrightMaxPriority,
+        // The priority the SM16169SH chip part (296) sets (lower grey level); no code for it in the tree (0x3900 block).
+        ReduceGreyLevel = 0x3935,
+        // Name the HX8128 chip part (390) uses for gray-level priority.
+        PriorityGray = Graylevel,
     }
 
     /// <summary>
@@ -3599,6 +3737,7 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
+        DVI_0 = DVI
     }
 
     /// <summary>
@@ -3759,6 +3898,14 @@ namespace SyveTra.GigabitSystem.Common
         G8GRBLight = 0x3300,
         // The TBS2218's (155) PWM gamma mode; no code in the tree (0x3700 block).
         PWM2218 = 0x3736,
+        // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
+        Disable22BitColor = 0x3915,
+        // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
+        EnableBlueOnly = 0x3A00,
+        // The gamma mode the SM16169SH chip part (296) generates its table with; no code for it in the tree (0x3900 block).
+        None708S = 0x393A,
+        // The HX8128 gamma mode (390); no code for it in the tree (0x3A00 block, a 256-entry table).
+        HDEnableHXDefault = 0x3A01,
     }
 
     /// <summary>
@@ -3862,6 +4009,16 @@ namespace SyveTra.GigabitSystem.Common
         /// HDBaseT sits at 0xC0, leaving 0x70 to 0xBF unassigned in this enum.
         /// </summary>
         HDBaseT = 0xC0 ,
+        SOURCE_11 = DVI1,
+        SOURCE_14 = DVI4,
+        SOURCE_31 = 0x31,
+        EXSOURCE_A1 = 0xA1,
+        EXSOURCE_A2 = 0xA2,
+        EXSOURCE_A3 = 0xA3,
+        EXSOURCE_A4 = 0xA4,
+        EXSOURCE_A5 = 0xA5,
+        EXSOURCE_A6 = 0xA6,
+        EXSOURCE_A8 = 0xA8
     }
 
     /// <summary>
@@ -4072,6 +4229,10 @@ namespace SyveTra.GigabitSystem.Common
         DP3369Gamma = 0x2500,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         TrueLight_14 = 0x2E10,
+        // Name the MBI5762A chip part (366) uses for gamma adjusted in the driver IC.
+        GAMMA_HARDWARE = IC,
+        // The ICND1065S chip's (368) linear gamma adjustment; no code for it in the tree (0x3A00 block).
+        LinearGammaAdjust = 0x3A00,
         // Name the CX5721 chip part (084) uses for the 16-bit gamma adjustment.
         Enable16Bit = ADJUST_START16BIT,
     }
@@ -4211,8 +4372,20 @@ namespace SyveTra.GigabitSystem.Common
         Slow5ns = Slow,
         // Name the HG2248 chip part (185) uses for the normal speed.
         Common = Normal,
+        // The fourth speed the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        DRIVER_CURRENT_SPEED_FOUR = 0x3913,
+        // Name the LS9928 chip part (256) uses for the normal speed.
+        NormalDriverCurrentSpeed = Normal,
+        // Name the CFD325A chip part (277) uses for the medium speed.
+        ModerateCurrent = Medium,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         DCSF_1 = 0x3A00,
+        // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
+        SpeedType1 = 0x3A01,
+        // Name the SM16169SH chip part (296) uses for the first speed.
+        LevelOneSpeed = speed1,
+        // Name the ICND1068 chip part (306) uses for the fast speed.
+        Speed_High = Fast,
     }
 
     /// <summary>
@@ -4394,11 +4567,23 @@ namespace SyveTra.GigabitSystem.Common
         EastandWest = 0x3704,
         // Name the HG2248 chip part (185) uses for the query-by-once mode.
         OneTime = QUERY_BY_ONCE,
+        // Name the ICND2168 chip part (222) uses for low-grey compensation off.
+        LOWGRAYQUERYMODE_OFF = None,
+        // The query mode the LS9928 chip part (256) sets (by text file); no code for it in the tree (0x3900 block).
+        QueryByTxt = 0x3919,
         // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
         AGray = GrayEnhance3,
         TwoGray = GrayEnhance7,
         // Names the LS9917 chip part (333) uses for no low-gray query.
         NO_QUERY = None,
+        // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
+        GRAY_ONE_AS_STANDARD = 0x3A00,
+        // Name the SM16289 chip part (263) uses for low-grey query off.
+        QueryOff = None,
+        // The query mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        QueryOneBlockGrayData = 0x3934,
+        // The query mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        LowToHight = 0x3940,
     }
 
     /// <summary>
@@ -4542,8 +4727,18 @@ namespace SyveTra.GigabitSystem.Common
         Rotation270 = R_270,
         // Name the HG2248 chip part (185) uses for 270 degrees.
         Rotate270 = R_270,
+        // Name the ICND2168 chip part (222) uses for 180 degrees.
+        ROTATEANGLE_180 = R_180,
         // Name the LS9917 chip part (333) uses.
         ROTATE_ANGLE_270 = R_270,
+        // Name the TL3102UD chip part (323) uses for no rotation.
+        NOT_ROTATE = R_360,
+        // Name the MBI5762A chip part (366) uses.
+        RotateAngle270 = R_270,
+        // Name the ICND1068 chip part (306) uses for 90 degrees anticlockwise (270 clockwise).
+        RotAngle_Anticlockwise_90_Deg = R_270,
+        // Name the HX8128 chip part (390) uses.
+        R270 = R_270,
     }
 
     /// <summary>

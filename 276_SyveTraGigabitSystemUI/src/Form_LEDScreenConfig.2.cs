@@ -12,17 +12,10 @@ using System.Windows.Forms;
 using System.Xml;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using static SyveTra.GigabitSystem.CommonInfoAccessor.AudioTransferFileInfoAccessor;
-using SyveTra.GigabitSystem.LCTServerMessageProxy;
-using Nova.Communication;
 using SyveTra.Message.Client;
-using SyveTra.Ncp.Manager;
 using Newtonsoft.Json.Linq;
-using SyveTra.GigabitSystem.UI.NewNcpSend.JsonAccessor;
-using Helpers;
-using SyveTra.GigabitSystem.UI.NewNcpSend.NcpXCenter;
 using System.Diagnostics.CodeAnalysis;
 using Nova.Lct.Framework.Global;
-using BaseDataManager;
 using Nova.GigabitController;
 
 namespace SyveTra.GigabitSystem.UI
@@ -33,6 +26,7 @@ namespace SyveTra.GigabitSystem.UI
         /// This can be called from worker threads; a call off the UI thread is marshalled back to
         /// this method on this form's thread.
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.5.cs holds fuller
         private void ShowCustomMessageBox(System.Windows.Forms.Form parent, string sMsg, string sTitle, System.Windows.Forms.MessageBoxButtons Button,  Nova.Windows.Forms.MessageBoxIconType messageType)
         {
             if (this.InvokeRequired)
@@ -71,6 +65,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         #region 发送配置信息异步回调函数
 
@@ -420,6 +415,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置等待窗口信息
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
         protected virtual void SetProcessInfo(string msg)
         {
             if (this.InvokeRequired)
@@ -435,6 +431,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 关闭加载窗口
@@ -506,6 +503,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 选中页改变
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
         private void tabControl_LEDSCreenConfig_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Tab changes made during the online check are ignored completely, so the buttons and
@@ -592,6 +590,7 @@ namespace SyveTra.GigabitSystem.UI
                 crystalButton_NcpManager.Visible = false;
             }
         }
+#endif
 
 
         void AsynchronousShow()
@@ -650,6 +649,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置备份与还原按钮可见性
         /// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
         void RecoverVisible()
         {
             // Ports not in the equipment table leave the backup and restore buttons as they were.
@@ -686,6 +686,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_saveToHW.Visible = this.crystalButton_closeFrm.Visible
                 = this.crystalButton_saveSysConfig.Visible = this.crystalButton_exportScreenConfig.Visible = flag;
         }
+#endif
 
         #region 保存导入系统配置信息
 
@@ -775,6 +776,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 保存系统配置
         /// </summary>
         /// <param name="saveFileName">保存文件的文件名</param>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.2.2.cs holds fuller
         public void SaveSystemConfig(string saveFileName)
         {
             // Errors here are only logged; nothing is shown to the user or returned to the caller.
@@ -807,6 +809,7 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Error(exc.ToString());
             }
         }
+#endif
         #endregion
 
         #region 点击事件集合

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using Nova.Communication.Message;
 using Nova.Control;
 using Nova.Drawing;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
@@ -16,7 +13,6 @@ using SyveTra.GigabitSystem.UI.NewNcpSend;
 using SyveTra.Message;
 using SyveTra.Message.Client;
 using Nova.Windows.Forms;
-using HardwareFunctionManager = SyveTra.GigabitSystem.AsyncDeviceMessageProxy.HardwareFunctionManager;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -480,6 +476,7 @@ namespace SyveTra.GigabitSystem.UI
 				_isStopMonitor = false;
 			}
 		}
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.2.cs holds fuller
 		private void ProcessFrmShow(ShowType showType, string info)
 		{
 			string MessageToShow = string.Empty;
@@ -545,6 +542,7 @@ namespace SyveTra.GigabitSystem.UI
 				}
 			}
 		}
+#endif
 		private void ExitBackUpSystemConfig(object sender, EventArgs e)
 		{
 			if (_isStopMonitor)
@@ -555,6 +553,7 @@ namespace SyveTra.GigabitSystem.UI
 				_isStopMonitor = false;
 			}
 		}
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.2.cs holds fuller
 		private void CloseBackUpProcessForm()
 		{
 			if (InvokeRequired)
@@ -592,6 +591,7 @@ namespace SyveTra.GigabitSystem.UI
 				_backUpProcessForm.ShowProcessText(this, msg);
 			}
 		}
+#endif
 
 		private string GetLanguageInfo(string mark)
 		{
@@ -610,6 +610,7 @@ namespace SyveTra.GigabitSystem.UI
 
 		#region Initial
 
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
 		public void UpdateLEDScreenConfigSelectedTab()
 		{
 			// Marshals the call to the UI thread because the tab control may only be changed
@@ -631,6 +632,7 @@ namespace SyveTra.GigabitSystem.UI
 				}
 			}
 		}
+#endif
 
 		private void UC_ScanBoardConfig_ReturnToQuickConfig(object sender, ScanBoardProperty scanBoard)
 		{
@@ -655,6 +657,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// Collects the current receiver, sender, screen and chip settings into the parameter
 		/// object used for a system backup.
 		/// </summary>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
 		private BackUpFromParam createCareParam()
 		{
 			string time = string.Empty;
@@ -696,11 +699,13 @@ namespace SyveTra.GigabitSystem.UI
 				ScannerData = scanData
 			};
 		}
+#endif
 
 		#endregion
 
 		#region Ncp
 
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.4.cs holds fuller
 		private void crystalButton_NcpManager_Click(object sender, EventArgs e)
 		{
 			UC_NcpManager.Visible = true;
@@ -750,6 +755,7 @@ namespace SyveTra.GigabitSystem.UI
 			_curScanBdIsNcp = false;
 			UpdateUCSize();
 		}
+#endif
 
 		/// <summary>
 		/// Only stores the flags; nothing is sent to the hardware here.

@@ -4,31 +4,16 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Message;
 using System.Drawing;
-using Nova.Communication;
-using SyveTra.GigabitSystem.MessageProxy;
-using SyveTra.GigabitSystem.Commons;
 using SyveTra.GigabitSystem.Log;
 using System.Collections;
 using System.IO;
 using System.Text.RegularExpressions;
-using SyveTra.GigabitSystem.BLL;
-using SyveTra.GigabitSystem.Xml;
-using SyveTra.GigabitSystem.LedConfigAccessor;
 using Nova.Lct.Framework.Common;
-using SyveTra.GigabitSystem.Common.Localization;
-using Nova.Lct.Framework.Log;
 using MathNet.Numerics.LinearAlgebra;
 using Nova.ComplexControl;
-using SyveTra.GigabitSystem.UI.Enum;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.ProtocolEnum.V1;
-using Nova.Lct.Win32SystemTool;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using LxCommon.Common;
 using Newtonsoft.Json;
 
 namespace SyveTra.GigabitSystem.UI
@@ -37,7 +22,9 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region 私有变量
 
+#if UC_LEDSCREEN_COMMONIRREGULAR_COPY // repeats members that UC_LECD_Screen_Fiterul.Designer.Fin.cs holds fuller
         private static Hashtable _hsLangTable;
+#endif
 
         #endregion
 

@@ -1,34 +1,26 @@
 using System;
+using Nova.Control.ExchangePicture;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Configurator;
-using SyveTra.GigabitSystem.HardwareSettingComp;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.HardwareFiles;
 using System.ComponentModel;
-using SyveTra.GigabitSystem.PollingScannerRegisters;
-using SyveTra.GigabitSystem.UI.PromptBitmap;
 using System.Threading;
 using System.IO.Ports;
 using System.Collections.Concurrent;
 using System.Security.Principal;
 using RSG;
-using Nova.Applications.SyveTraForPlayBox;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SyveTra.GigabitSystem.Log;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.UI.Properties;
 using MathNet.Numerics.LinearAlgebra;
-using WinterOlympicsOperate;
 using Newtonsoft.Json;
-using Nova.ModuleCabinetControlConfig;
-using Nova.ModuleCabinetControlFile;
 using Nova.ComplexControl;
-using Nova.Control.ExchangePicture;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -166,7 +158,9 @@ namespace SyveTra.GigabitSystem.UI
         string[] _strVirtualMode = new string[] { "不虚拟", "3灯虚拟", "4灯虚拟模式一", "4灯虚拟模式二", "未知" };
         private PictureStyleType _pictureStyleType = PictureStyleType.Other;//自定义显示类型
 
+#if UC_LEDSCREEN_COMMONIRREGULAR_COPY // repeats members that UC_LECD_Screen_Fiterul.Designer.Fin.cs holds fuller
         static Hashtable _hsLangTable = null;
+#endif
         static Hashtable _hsProtocalTable = null;
         private Frm_VirtualMode _frmVirtualMode;
         private Image _image;

@@ -1,10 +1,10 @@
 using System;
+using Nova.Control.ExchangePicture;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control;
-using Nova.Control.ExchangePicture;
 using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.UI

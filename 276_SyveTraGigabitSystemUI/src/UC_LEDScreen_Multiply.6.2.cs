@@ -4,32 +4,16 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Drawing;
 using Nova.Message.Common;
-using SyveTra.HMI;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.Async;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.UI.Advanced;
 using SyveTra.Message.Client;
-using Nova.Message.Common.Protocol;
 using Nova.Windows.Forms;
-using ScreenBoardMappingInfo;
-using ScreenCommunicationAnalysis;
 using System.Collections;
 using Nova.Control;
-using Nova.GigabitController.Common;
-using Nova.GigabitController.Common.LEDScreenConfig;
-using Nova.GigabitController.Common.LEDScreenConfig.ScannerFunctions;
-using Nova.GigabitController.Common.LEDScreenConfig.ScreenFunctions;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
-using SyveTra.GigabitSystem.Protocol;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
-using SyveTra.GigabitSystem.UI.IrregularCabinet;
-using SyveTra.GigabitSystem.UI.ScreenConfigUI;
-using SyveTra.GigabitSystem.UI.SimpleCabinet;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -37,6 +21,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region 这部分代码用于另一种商业模式的映射。希望将代码解耦，因此使用了类似事件。
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBoss.cs holds fuller
         private void SendToScanBd_PingBoss()
         {
             // The send runs on a thread-pool thread while the progress form is shown here. Failure
@@ -49,6 +34,7 @@ namespace SyveTra.GigabitSystem.UI
                 _saveDataToHWInfo.IsSaveScreenInfo = true;
             }
         }
+#endif
 
         /// <summary>
         /// 发送屏体信息，多参数命令没有参数，只能包装成回调方法
@@ -351,6 +337,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         ///     发送冗余信息
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBoss.cs holds fuller
         private void SetReduInfos_PingBoss()
         {
             // Redundancy is written only for physical cards that have redundancy entries.
@@ -365,6 +352,7 @@ namespace SyveTra.GigabitSystem.UI
                 SendReduInfoCompletedCallBack_PingBoss(WriteConfigRes.Success);
             }
         }
+#endif
 
         /// <summary>
         /// 发送发送卡冗余信息回调方法
@@ -439,6 +427,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.PingBoss.cs holds fuller
         private void SendVideoSyncDataCallBack_PingBoss(WriteConfigRes res)
         {
             if (res != WriteConfigRes.Success)
@@ -479,6 +468,7 @@ namespace SyveTra.GigabitSystem.UI
             // to back.
             CustomTransform.Delay(10, 1);
         }
+#endif
         #endregion
 
         /// <summary>

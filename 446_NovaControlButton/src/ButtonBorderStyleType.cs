@@ -67,5 +67,13 @@ namespace Nova.Control.Button
         // Names the XM11202G page (147) uses: the unselected gamma buttons raised (up), the chosen one pressed (down).
         Up = Raise,
         Down = Groove,
+        // Name the SM16289 page (263) marks its chosen gamma or self-test button with (the others stay None, raised).
+        SkyBlueThickFrame = Groove,
+        // Names the SM16169SH page (296) uses: the unselected gamma buttons raised, the chosen one pressed.
+        SunkenIn = Raise,
+        SunkenOut = Groove,
+        // Names the ICND1065 page (381) uses: the unselected gamma buttons raised, the chosen one pressed.
+        BUTTONBDS_CHIPLED = Raise,
+        BUTTONBDS_RECT = Groove,
     }
 }

@@ -31,8 +31,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         Lowgray = CUSTOM,
         SuperLowGray = GRAY,
         CustomDefinition = D,
-        // Names the XM10480G page (151) uses: the hand-set table and the fourth preset (D).
-        Custom = D,
+        // Name the XM10480G page (151) uses for the fourth preset (D); its hand-set table is Custom below.
         TypeD = GRAY,
         // Names the XM11202G page (147) uses for its four preset tables (A to D).
         DefaultGammaTableA = DEFAULT,
@@ -40,5 +39,17 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         DefaultGammaTableC = CUSTOM,
         DefaultGammaTableD = GRAY,
         CustomerGamma = D,
+        // Names the ICND1065S page (368) uses for its four preset tables (A to D) and the hand-set table.
+        AType_HighBrightness = DEFAULT,
+        BType_MiddleBrightness = LINE,
+        CType_Normal = CUSTOM,
+        DType_LowBrightness = GRAY,
+        Custom = D,
+        // Names the ICND1065 page (381) uses for its four preset tables (A to D) and no preset.
+        DefaultGammaType_A = DEFAULT,
+        DefaultGammaType_B = LINE,
+        DefaultGammaType_C = CUSTOM,
+        DefaultGammaType_D = GRAY,
+        DefaultGammaType_None = D,
     }
 }

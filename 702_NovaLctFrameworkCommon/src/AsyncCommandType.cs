@@ -33,7 +33,11 @@ namespace Nova.Lct.Framework.Common
         Async = WithWaitForm,
         // Name the CFD465A extend page (317) uses: a group of functions run one after another, behind the wait form.
         Group = WithWaitForm,
+        // Name the ICND1065S extend page (368) uses for its register send, behind the wait form.
+        SendCommand = WithWaitForm,
         // Name the DP3265 extend page (074) uses: its gain and bad-point functions run behind the wait form.
         FuncCommand = WithWaitForm,
+        // Name the SM16169SH extend page (296) uses for its sends, behind the wait form.
+        CommunicationCommand = WithWaitForm,
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Nova.Message.Common;
 using System.Collections;
 using System.Windows.Forms;
 using System.IO;
@@ -9,8 +10,6 @@ using Nova.Windows.Forms;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.Message.Common;
-using SyveTra.CorrectionProtocol.Model;
 using Nova.Equipment.Protocol.TGProtocol;
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {

@@ -654,6 +654,80 @@ namespace SyveTra.GigabitSystem.Common
         SetXY = 0x372B,
         // The XM11202G wizard's (147) basic-options step; no code in the tree (0x3700 block).
         BASIC_OPTIONS = 0x3731,
+        // Steps the ICND2168 chip part (222) walks through (cabinet, module, drive mode, data group, scan type, odd rows, irregular points; point distribution otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AUTOSETSTEP_MODULEPROP = Module,
+        AUTOSETSTEP_DRIVEMODE = STEP_SCREEN_DRIVER_TYPE,
+        AUTOSETSTEP_DATAGROUP = New_DataGroup,
+        AUTOSETSTEP_SCANTYPE = New_ScanType,
+        AUTOSETSTEP_POINTDISTRIBUTE = New_PointDistribute,
+        AUTOSETSTEP_CABINETPROP = 0x3909,
+        AUTOSETSTEP_IRREGULARPOINT = 0x390A,
+        AUTOSETSTEP_IRREGULARPOINTMODIFY = 0x390B,
+        // Steps the LS9928 chip part (256) walks through (smart setting, pixel format, scan type, module, cabinet size, receiving card, RGB; the drive type otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        DriverTypeStep = STEP_SCREEN_DRIVER_TYPE,
+        ModuleSettingStep = Module,
+        CabinetWidthHeightStep = AUTOSETSTEP_CABINETPROP,
+        RGBStep = New_RGBMapping,
+        SmartSettingStep = 0x3916,
+        LedPixFormatStep = 0x3917,
+        ReceiveCardStep = 0x3918,
+        // Steps the CFD325A chip part (277) walks through (home, point distribution, data group, irregular data group, RGB, scan type, launch): the new-chip steps; its unknown step has no code in the tree (0x3900 block).
+        AutoSetStepHome = None,
+        AutoSetStepPointDistribute = New_PointDistribute,
+        AutoSetStepDataGroupShow = New_DataGroup,
+        AutoSetStepIrregularDataGroupShow = New_IrregularDataGroup,
+        AutoSetStepRGBShow = New_RGBMapping,
+        AutoSetStepScanTypeShow = New_ScanType,
+        AutoSetStepLaunch = New_Complete,
+        AutoSetStepUnknown = 0x3920,
+        // Names the TL3102UD chip part (323) uses: its decode step is the HX8864 one and its special-packages step the GALVITRA2200 one; reading the
+        // soft version and chip information, the serial format, the DCLK link mode and the DCLK high ratio have no code in the tree (0x3A00 block).
+        SetDecodeType = Decode,
+        SpecialPackagesEnterDistributePoint = SpecialPackgesEnterPier,
+        GetSoftVersion = 0x3A00,
+        ReadChipInformation = 0x3A01,
+        SetSerialFormat = 0x3A02,
+        RecordDclkLinkMode = 0x3A03,
+        SetDclkHighRatio = 0x3A04,
+        // Names the MBI5762A chip part (366) uses: its start (default parameters), scan-type, point-distribution and end steps are the steps above; the data-output,
+        // latency/light-time, repeat-entry and chip-packet steps have no code in the tree (0x3A00 block).
+        ScanBoardDefaultParam = ScanBoardDefaultContent,
+        DataOutput = 0x3A0A,
+        LatencyDelayLightTimeRatio = 0x3A0B,
+        EnterRepeat = 0x3A0C,
+        ChipPacketSend = 0x3A0D,
+        // Steps the SM16289 chip part (263) walks through (scan type, standard data group, data group remap, module type, RGB remap, scan mapping, pixel mapping, then point distribution): second names where a step matches; the others have no code in the tree (0x3900 block).
+        StandardDataGroup = New_DataGroup,
+        RGBRemap = New_RGBMapping,
+        DataGroupRemap = 0x3928,
+        ModuleTypeAndMapping = 0x3929,
+        ScanMapping = 0x392A,
+        PixelMapping = 0x392B,
+        // Steps the SM16169SH chip part (296) walks through (scan type, irregular data group, uniform RGB, ABCD roll-over, grey depth, other, point distribution; file end otherwise): the RGB step is the new-chip one; the others have no code in the tree (0x3900 block).
+        UniformRGB = New_RGBMapping,
+        ABCDRollOver = 0x3930,
+        GrayDeep = 0x3931,
+        OTHER = 0x3932,
+        // Steps the ICND1068 chip part (306) walks through (start, data group, scan rows, RGB, scan type, address-extended rows, point distribution, then over): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AutoSetStep_Start = None,
+        AutoSetStep_Over = New_Complete,
+        AutoSetStep_DataGroupNumChanged = New_DataGroup,
+        AutoSetStep_RGBArrangeChanged = New_RGBMapping,
+        AutoSetStep_ScanTypeChanged = New_ScanType,
+        AutoSetStep_PointDistribute = New_PointDistribute,
+        AutoSetStep_ScanRowsChanged = 0x393B,
+        AutoSetStep_AddrExtendedRows = 0x393C,
+        AutoSetStep_IcNumChanged = 0x393D,
+        // Names the HX8128 chip part (390) uses: its end (Max), repeat-times, RGB, data-group, scan-type and point-distribution steps are the steps above; its
+        // nominal and load-parameter start steps have no code in the tree (0x3A00 block).
+        Max = New_Complete,
+        EnterRepeatTimesStep = SET_REPEAT_TIMES,
+        EnterRGBStep = New_RGBMapping,
+        EnterDataGroupStep = New_DataGroup,
+        EnterScanTypeStep = New_ScanType,
+        EnterPointDistributeStep = New_PointDistribute,
+        EnterNominalStep = 0x3A0E,
+        EnterLoadParamStep = 0x3A0F,
     }
 
     /// <summary>
@@ -733,8 +807,15 @@ namespace SyveTra.GigabitSystem.Common
         DataAlwaysEffective = 0x2E10,
         // The NT270xx chips' data polarity (152, 369: valid at high and low); no code in the tree (0x3700 block).
         HighLowVaild = 0x3706,
+        // The ICND1065S chip's (368) OE-and-gray-bit effective level; no code for it in the tree (0x3A00 block).
+        OE_EffectiveAndGrayBit = 0x3A00,
         // Name the CX5721 chip part (084) uses.
         EffectiveLow = Low,
+        // The effective type the ICND1068 chip part (306) reports; no code for it in the tree (0x3900 block).
+        EncodeEffective = 0x3945,
+        // Names the ICND1065 chip part (381) uses: its always-high level is the high one; the gamma effective area it builds its gamma tables with has no code in the tree (0x3A00 block).
+        AlwayHigh = High,
+        GammaEffectiveArea = 0x3A02,
     }
 
     /// <summary>
@@ -971,6 +1052,10 @@ namespace SyveTra.GigabitSystem.Common
         ConsiderFirstPoint = 0x372C,
         // The TBS2218's (155) point detection type; no code in the tree (0x3700 block).
         Access = 0x3734,
+        // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
+        Gain = 0x3A00,
+        // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.
+        OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
     }
 
     /// <summary>

@@ -48,5 +48,7 @@ namespace SyveTra.GigabitSystem.Common
         NotUsed = None,
         // Name the XM10480G chip part (151) uses (a five-thousandth threshold); no code in the tree (0x3700 block).
         FiveThousandth = 0x372D,
+        // Name the SM16289 chip part (263) uses for the first threshold grade.
+        ONE = Grade1,
     }
 }
