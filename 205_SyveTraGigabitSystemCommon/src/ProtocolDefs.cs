@@ -284,6 +284,10 @@ namespace SyveTra.GigabitSystem.Common
         MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
+        // The XM10480G auto-set's (151) medium current range; no code in the tree (0x3700 block).
+        Medium = 0x3728,
+        // The XM11202G auto-set's (147) lowest 2x current range; no code in the tree (0x3700 block).
+        XM11202G_2X_LOWEST = 0x372F,
         // Name the TL3102UD chip part (323) uses for the low current range.
         LOW_CURRENT = CurrentRange1,
         // Name the MBI5762A chip part (366) uses for the first range.
@@ -402,6 +406,10 @@ namespace SyveTra.GigabitSystem.Common
         OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
+        // The XM10480G auto-set's (151) current rising time (charging wait of 3 clocks); no code in the tree (0x3700 block).
+        WaitChargingClk3 = 0x3727,
+        // The XM11202G auto-set's (147) current delay time (scan 1); no code in the tree (0x3700 block).
+        CFG_CURR_DELAYTIME_SCAN_1 = 0x372E,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         SAMLL = 0x3A01,
         // Name the MBI5762A chip part (366) uses for the first rising time.

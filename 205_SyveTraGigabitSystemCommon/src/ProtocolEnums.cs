@@ -382,6 +382,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
         DOWNWARD_TYPE = UpDown,
         UPWARD_TYPE = DownUp,
+        // The XM11202G auto-set page's (147) pixel cascade; no code in the tree (0x3700 block).
+        CascadeInPixel = 0x3732,
         // Names the SM16289 chip part (263) uses for horizontal cascading either way.
         CascadeLeftToRight = LeftRight,
         CascadeRightToLeft = RightLeft,
@@ -2863,6 +2865,10 @@ namespace SyveTra.GigabitSystem.Common
         PWMGrey = PWMStyle,
         // The CX5721 auto-set's (084) light-count gray realization; no code in the tree (0x3700 block).
         LightCount = 0x3724,
+        // The XM10480G auto-set's (151) first-row gray realization; no code in the tree (0x3700 block).
+        FirstRowGrayRealize = 0x3729,
+        // The XM11202G auto-set's (147) gray realized in the driver chip; no code in the tree (0x3700 block).
+        DRIVERCHIP = 0x3730,
         // The grey realization the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
         BlockMultiGray = 0x3939,
         // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
@@ -3916,6 +3922,8 @@ namespace SyveTra.GigabitSystem.Common
         OpenMode = Open,
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         G8GRBLight = 0x3300,
+        // The TBS2218's (155) PWM gamma mode; no code in the tree (0x3700 block).
+        PWM2218 = 0x3736,
         // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
         Disable22BitColor = 0x3915,
         // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
@@ -4662,6 +4670,8 @@ namespace SyveTra.GigabitSystem.Common
         HexMode = 0x2E10,
         // The per-sub-field configuration the MBI5268 chip part (308) reports; no code for it in the tree (0x3900 block).
         BySubField = 0x394E,
+        // The TBS2218's (155) register configuration by latch clock; no code in the tree (0x3700 block).
+        LATCH_CLK = 0x3735,
     }
 
     /// <summary>

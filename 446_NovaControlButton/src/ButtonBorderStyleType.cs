@@ -61,6 +61,12 @@ namespace Nova.Control.Button
         Solid = Groove,
         // Name the CX5721 page (084) marks its chosen button with (drawn pressed).
         Pressed = Groove,
+        // Names the XM10480G page (151) uses: the unselected gamma buttons raised, the chosen one pressed.
+        ButtonBorderStyle_Origin = Raise,
+        ButtonBorderStyle_Selected = Groove,
+        // Names the XM11202G page (147) uses: the unselected gamma buttons raised (up), the chosen one pressed (down).
+        Up = Raise,
+        Down = Groove,
         // Name the SM16289 page (263) marks its chosen gamma or self-test button with (the others stay None, raised).
         SkyBlueThickFrame = Groove,
         // Names the SM16169SH page (296) uses: the unselected gamma buttons raised, the chosen one pressed.

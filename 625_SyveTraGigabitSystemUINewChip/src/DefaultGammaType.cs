@@ -31,6 +31,14 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         Lowgray = CUSTOM,
         SuperLowGray = GRAY,
         CustomDefinition = D,
+        // Name the XM10480G page (151) uses for the fourth preset (D); its hand-set table is Custom below.
+        TypeD = GRAY,
+        // Names the XM11202G page (147) uses for its four preset tables (A to D).
+        DefaultGammaTableA = DEFAULT,
+        DefaultGammaTableB = LINE,
+        DefaultGammaTableC = CUSTOM,
+        DefaultGammaTableD = GRAY,
+        CustomerGamma = D,
         // Names the ICND1065S page (368) uses for its four preset tables (A to D) and the hand-set table.
         AType_HighBrightness = DEFAULT,
         BType_MiddleBrightness = LINE,

@@ -643,6 +643,17 @@ namespace SyveTra.GigabitSystem.Common
         AUTOSTEP_INPUTHIGHORLOW = 0x3906,
         AUTOSTEP_CONFIRM = 0x3907,
         AUTOSTEP_LOADMODULE = 0x3908,
+        // Wizard steps of the XM10480G chip part (151): device (chip) type, data group, module pixels, scan type and point
+        // distribution are the existing steps; the board-size and X-Y steps have no code in the tree (0x3700 block).
+        GetDevicType = SET_CHIP_TYPE,
+        SetDataGroup = New_DataGroup,
+        SetPixel = Module,
+        SetScanType = New_ScanType,
+        SetPointDistribute = New_PointDistribute,
+        AdjustScanBoardSize = 0x372A,
+        SetXY = 0x372B,
+        // The XM11202G wizard's (147) basic-options step; no code in the tree (0x3700 block).
+        BASIC_OPTIONS = 0x3731,
         // Steps the ICND2168 chip part (222) walks through (cabinet, module, drive mode, data group, scan type, odd rows, irregular points; point distribution otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
         AUTOSETSTEP_MODULEPROP = Module,
         AUTOSETSTEP_DRIVEMODE = STEP_SCREEN_DRIVER_TYPE,
@@ -1057,6 +1068,12 @@ namespace SyveTra.GigabitSystem.Common
         HardWareDetect = 0x3200,
         // Name the MBI5034B chip part (272) uses for detecting the red, green, blue and virtual-red points.
         RgbAndVR = DetectVRGB,
+        // Name the CFD335B chip part (170) uses for open-circuit detection only.
+        OnlyOpenPoint = OpenCircuit,
+        // Name the XM10480G chip part (151) uses: detection that takes the first point into account; no code in the tree (0x3700 block).
+        ConsiderFirstPoint = 0x372C,
+        // The TBS2218's (155) point detection type; no code in the tree (0x3700 block).
+        Access = 0x3734,
         // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
         Gain = 0x3A00,
         // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.

@@ -44,6 +44,10 @@ namespace SyveTra.GigabitSystem.Common
         Grade_High = 0x1300,
         // Name the MBI5034B chip part (272) gives its unused threshold: the lowest grade.
         Low = Grade1,
+        // Name the CFD335B chip part (170) uses for no threshold.
+        NotUsed = None,
+        // Name the XM10480G chip part (151) uses (a five-thousandth threshold); no code in the tree (0x3700 block).
+        FiveThousandth = 0x372D,
         // Name the SM16289 chip part (263) uses for the first threshold grade.
         ONE = Grade1,
     }

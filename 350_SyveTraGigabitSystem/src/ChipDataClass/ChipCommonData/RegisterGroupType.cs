@@ -187,6 +187,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         SpecailRegisortGroup = SpecialGroup,
         // Name the CFD465A chip part (317) uses for its first register group.
         FIRST = FirstGroup,
+        // Names the CFD335B chip part (170) uses: the group at index 2 and its special register group.
+        GroupIndex2 = ThirdGroup,
+        SpecialRegGroup = SpecialGroup,
+        // Name the XM10480G chip part (151) uses for its special register group.
+        SpecialGroupRegister = SpecialGroup,
+        // The TBS2218's (155) fourteenth register group (its 0x1B00 block); no code in the tree (0x3700 block).
+        FourteenGroup = 0x3733,
         // Name the ICND2168 chip part (222) gives the special group it writes at 0x1B00.
         OperationConfigRegisterWR = SpecialGroup,
         // Name the MBI5762A chip part (366) uses for its gain block (the special group at 0x1B00/0).
