@@ -1102,5 +1102,8 @@ namespace SyveTra.GigabitSystem.Common
         // The NT27003 chip (369), with the names its plug-in uses; no code for it in the tree (0x3A00 block).
         public static readonly ChipType NT27003 = new ChipType(0x3A00);
         public static readonly ChipType CT_NT27003 = NT27003, CHIPNT27003RGBV = NT27003, 四零三三 = NT27003;
+        // The LS9004 chip (395), with the names its plug-in uses; no code for it in the tree (0x3A00 block).
+        public static readonly ChipType LS9004 = new ChipType(0x3A01);
+        public static readonly ChipType ChipLS9004 = LS9004, en_GRAYSCALE9004 = LS9004;
     }
 }

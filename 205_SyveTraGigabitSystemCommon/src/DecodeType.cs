@@ -1087,5 +1087,7 @@ namespace SyveTra.GigabitSystem.Common
         ICND2157_ = 0x3303,
         // The decode the DP3246 wizard page (393) names when none is valid; no code in the tree (0x3300 block, no second names).
         InvalidDecode = 0x3304,
+        // Name the LS9004 chip part (395) uses for the LS hub's 9739 decoding.
+        LS9739 = cFile9739,
     }
 }

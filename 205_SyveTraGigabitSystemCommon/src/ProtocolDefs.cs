@@ -384,6 +384,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRisingTime = CurrentRising1,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         DriverTypeRisingTime = 0x3A02,
+        // Name the LS9004 chip part (395) uses for the first rising time.
+        T1 = CurrentRising1,
     }
 
     [Serializable]
@@ -604,6 +606,8 @@ namespace SyveTra.GigabitSystem.Common
         TableRandomSmooth = 0x3A01,
         // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
         SetCode = 0x3A02,
+        // The LS9004 auto-set default (395); no code for it in the tree (0x3A00 block).
+        ManuallySet = 0x3A03,
     }
 
     public enum CommonIrCabinetType
@@ -721,6 +725,8 @@ namespace SyveTra.GigabitSystem.Common
         Common16Scan = 0x3A00,
         // Name the MBI5762A chip part (366) uses for common irregular cabinets switched off.
         Disable = None,
+        // Names the LS9004 chip part (395) uses for common irregular cabinets switched off.
+        Switch_Off = None,
     }
 
     [Serializable]

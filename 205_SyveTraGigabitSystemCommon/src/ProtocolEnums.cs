@@ -2088,6 +2088,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8128 chip part (390) uses: the general (parallel) drive and the general PWM drive, whose serial colours share the driver channels.
         GeneralDriveType = Concurrent,
         GeneralPWMDriveType = Serial,
+        // The LS9004 chip part's (395) 4-scan 32-group RGB drive (twice the logical data groups); no code for it in the tree (0x3A00 block).
+        _4SCANCONSISTENT32RGB = 0x3A03,
     }
 
     /// <summary>
@@ -2842,6 +2844,8 @@ namespace SyveTra.GigabitSystem.Common
         High = BrightMaxPriority,
         // Name the HX8128 chip part (390) uses for gray-level priority.
         PriorityGray = Graylevel,
+        // Names the LS9004 chip part (395) uses for brightness first.
+        Max = BrightMaxPriority,
     }
 
     /// <summary>
@@ -4417,6 +4421,8 @@ namespace SyveTra.GigabitSystem.Common
         NO_QUERY = None,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         GRAY_ONE_AS_STANDARD = 0x3A00,
+        // The LS9004 auto-set default (395); no code for it in the tree (0x3A00 block).
+        T8888 = 0x3A01,
     }
 
     /// <summary>

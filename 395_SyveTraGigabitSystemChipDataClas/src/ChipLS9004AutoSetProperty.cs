@@ -67,8 +67,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             byte pixRowsInMod = param.PixRowsInMod;
             byte dataGroup = param.DataGroup;
             byte repeatTimes = param.EnterRepeatTimes;
-            byte scannerLoadColumn = param.ScannerLoadColumn;
-            byte scannerLoadRow = param.ScannerLoadRow;
+            byte scannerLoadColumn = (byte)param.ScannerLoadColumn;
+            byte scannerLoadRow = (byte)param.ScannerLoadRow;
             bool isGhostSignalNegation = param.IsGhostSignalNegation;
             ScreenDriveType drvType = param.ScrDriveType;
             ScanType scanType = param.ScanType;
@@ -403,7 +403,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            bool isSmartSetMode = param.SmartSetMode;
+            bool isSmartSetMode = param.SmartSetMode == SmartSetMode.SmartMode;
             int nChipAddrExtend = param.AddrExtend;             //地址扩展类型
             scanBdProp.AddrExtend = (byte)nChipAddrExtend;
 

@@ -16,6 +16,7 @@ using System.Diagnostics;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public class UC_Capability_ChipLS9004 :
         UC_Capability_Base,ICapabilityUserControl  //采用基类UC_Capability_Base UI刷新方式
     {
@@ -45,7 +46,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <summary>
         /// 时钟和相位值
         /// </summary>
-        ClockAndPhaseValue clkAndPhase = null;
+        ClockAndPhaseValue clkAndPhase;
         #endregion
 
         #region 控件定义
@@ -376,7 +377,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             textWriter.Flush();
             try
             {
-                int[] gammaTable = extendProperty.GetNewGammaTable(scanBoardProperty.GammaValue / 10f, this.extendProperty.GammaStartValue, this.extendProperty.GammaShift, this.extendProperty.GammaMaxValue);
+                int[] gammaTable = extendProperty.GetNewGammaTable(scanBoardProperty.GammaValue / 10f, this.extendProperty.GammaStartValue, this.extendProperty.GammaShift, this.extendProperty.GammaMaxValue, 0);
                 textWriter.Write(scanBoardProperty.GammaValue + "*");
                 textWriter.Write(0 + "#");
                 textWriter.Write(255 + "#");
@@ -544,7 +545,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (srcName == "PerLine")//修改单行数量
             {
                 this.extendProperty.ICNumPerLine = value;
-                this.extendProperty.UpdateICNumPerLine(value);
+                this.extendProperty.SetPerLineICNumber(value);
             }
             else if (srcName == "Total")//修改总数量
             {

@@ -6,6 +6,7 @@ using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(SyveTra.GigabitSystem.UI.UC_AutoSetStepHomeBase))]
     public class UC_LS9004AutoSetStepHome : UC_LSAutoSetStepHome
     {
         private System.ComponentModel.IContainer components = null;

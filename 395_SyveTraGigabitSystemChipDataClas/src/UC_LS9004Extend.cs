@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.ChipLSBase.UI;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using System.Threading;
@@ -12,6 +11,7 @@ using SU = System.Convert;
 
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_LS9004Extend : UC_ChipExtendBase
     {
         #region 变量定义
@@ -513,7 +513,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!InvokeRequired)
             {
                 string showMsg = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     // Of the successful completions, only the red gamma table closes the progress
                     // form and reports success. Other successful writes pass silently, while any
@@ -766,7 +766,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
 
             bool bln = this.checkBox_PassThrough.Checked;
-            this.extendProperty.UpdatePassThrough(bln);
+            this.extendProperty.UpdateSet16to16Mode(bln);
         }
 
         private void WhenMultiValueChanged()
