@@ -1105,5 +1105,7 @@ namespace SyveTra.GigabitSystem.Common
         // The LS9004 chip (395), with the names its plug-in uses; no code for it in the tree (0x3A00 block).
         public static readonly ChipType LS9004 = new ChipType(0x3A01);
         public static readonly ChipType ChipLS9004 = LS9004, en_GRAYSCALE9004 = LS9004;
+        // Name the ICND3069 chip part (329) gives its extend property (code 374).
+        public static readonly ChipType ICND3069_06_93 = Chip_ICND3069;
     }
 }

@@ -1089,5 +1089,8 @@ namespace SyveTra.GigabitSystem.Common
         InvalidDecode = 0x3304,
         // Name the LS9004 chip part (395) uses for the LS hub's 9739 decoding.
         LS9739 = cFile9739,
+        // Names the ICND3069 chip part (329) uses: serial decoding is the ICND2165's (311) DT_Serial; its parallel decoding has no code in the tree (0x3A00 block).
+        SERIAL_DECODE = DT_Serial,
+        PARALLEL_DECODE = 0x3A00,
     }
 }

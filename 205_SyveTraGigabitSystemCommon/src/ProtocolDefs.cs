@@ -280,6 +280,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange = CurrentRange1,
         // Name the HX8128 chip part (390) uses for the low (small) current range.
         Small = CurrentRange1,
+        // The ICND3069 auto-set default (329, the middle range); no code for it in the tree (0x3A00 block).
+        Mid = 0x3A01,
     }
 
     [Serializable]
@@ -386,6 +388,8 @@ namespace SyveTra.GigabitSystem.Common
         DriverTypeRisingTime = 0x3A02,
         // Name the LS9004 chip part (395) uses for the first rising time.
         T1 = CurrentRising1,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        Dot7Ts = 0x3A03,
     }
 
     [Serializable]
@@ -479,6 +483,8 @@ namespace SyveTra.GigabitSystem.Common
         SimplexMode = 0x3A02,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         Trigger3Wire_GCLK_R = 0x3A03,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        Mbi5158 = 0x3A04,
     }
 
     [Serializable]
@@ -999,5 +1005,8 @@ namespace SyveTra.GigabitSystem.Common
         Left2Right = Horizontal,
         // Name the HX8128 chip part (390) uses for left to right.
         DataDirectionLeftToRight = Horizontal,
+        // Names the ICND3069 chip part (329) uses for left to right (modules counted over the width).
+        DDT_LEFT2RIGHT = Horizontal,
+        Horizonal = Horizontal,
     }
 }

@@ -638,6 +638,8 @@ namespace SyveTra.GigabitSystem.Common
         NonLinear = 0x3A01,
         // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
         First = Lowlight,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        TwentyRefOneScan = 0x3A02,
     }
 
     /// <summary>
@@ -843,6 +845,8 @@ namespace SyveTra.GigabitSystem.Common
         Extend = Scanner,
         // Name the ICND1065S extend page (368) broadcasts its register blocks to the receiving cards under.
         Gigabit = Scanner,
+        // Name the ICND3069 extend page (329) broadcasts its register blocks under (device type 1, as the chip pages' own writes).
+        Screen = Scanner,
     }
 
     /// <summary>
@@ -1565,6 +1569,9 @@ namespace SyveTra.GigabitSystem.Common
         ScanTypeOne = Scan_1,
         // Name the ICND1065 chip part (381) falls back to (code 1).
         _1 = Scan_1,
+        // Names the ICND3069 chip part (329) bounds its scan types with (static to 1/64).
+        StaticType = Scan_static,
+        Scan1OverCount64 = Scan_64,
     };
 
     /// <summary>
@@ -2090,6 +2097,9 @@ namespace SyveTra.GigabitSystem.Common
         GeneralPWMDriveType = Serial,
         // The LS9004 chip part's (395) 4-scan 32-group RGB drive (twice the logical data groups); no code for it in the tree (0x3A00 block).
         _4SCANCONSISTENT32RGB = 0x3A03,
+        // Names the ICND3069 chip part (329) uses: the M8 drive (shift count times the serial colours) is the serial one; its double scan (32 logical data groups) has no code in the tree (0x3A00 block).
+        M8Dot7CF = Serial,
+        DoubleScan = 0x3A04,
     }
 
     /// <summary>
@@ -2751,6 +2761,8 @@ namespace SyveTra.GigabitSystem.Common
         BINARY_GRAY = 0x3A01,
         // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
         Source = SignalSource,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        EqualLineStretch = 0x3A02,
     }
 
     /// <summary>
@@ -4237,6 +4249,8 @@ namespace SyveTra.GigabitSystem.Common
         DCSF_1 = 0x3A00,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         SpeedType1 = 0x3A01,
+        // Name the ICND3069 chip part (329) uses for the fast speed.
+        QuickType = Fast,
     }
 
     /// <summary>
@@ -4423,6 +4437,8 @@ namespace SyveTra.GigabitSystem.Common
         GRAY_ONE_AS_STANDARD = 0x3A00,
         // The LS9004 auto-set default (395); no code for it in the tree (0x3A00 block).
         T8888 = 0x3A01,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        LGQ_GrayEqual100PercentWhite = 0x3A02,
     }
 
     /// <summary>

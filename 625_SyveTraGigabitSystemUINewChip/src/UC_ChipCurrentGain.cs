@@ -146,7 +146,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             if (_gainStepInfo != null && _gainStepInfo.GainStepMapping.TryGetValue(_scrollBars[index].Value, out mapping))
             {
                 // 以百分比显示，如增益0.5显示为50.00
-                _gainTextBoxes[index].Text = (mapping.CurrentGain * 100).ToString("f2");
+                _gainTextBoxes[index].Text = (mapping.CurrentGain * _displayScale).ToString("f2");
             }
         }
 
@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                 ShowGain(index);
                 return;
             }
-            float gain = percent / 100.0f;
+            float gain = percent / _displayScale;
             int bestStep = _scrollBars[index].Value;
             float bestDiff = float.MaxValue;
             foreach (KeyValuePair<int, RegistorGainMapping> pair in _gainStepInfo.GainStepMapping)
@@ -320,6 +320,26 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                     _scrollBars[i].Value = Math.Min(_scrollBars[index].Value, _scrollBars[i].Maximum);
                     ShowGain(i);
                 }
+            }
+        }
+
+        // 100 while the gains show as percentages; 1 once setDisplayPercentageIsUnable has turned that off.
+        private float _displayScale = 100f;
+
+        /// <summary>
+        /// 不以百分比显示增益 (the ICND3069 page, 329): the boxes show and take the plain gain (0.50, not 50.00)
+        /// and the % units are hidden.
+        /// </summary>
+        public void setDisplayPercentageIsUnable()
+        {
+            _displayScale = 1f;
+            for (int i = 0; i < 3; i++)
+            {
+                if (_unitLabels[i] != null)
+                {
+                    _unitLabels[i].Visible = false;
+                }
+                ShowGain(i);
             }
         }
     }

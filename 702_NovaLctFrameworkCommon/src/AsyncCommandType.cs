@@ -35,5 +35,7 @@ namespace Nova.Lct.Framework.Common
         Group = WithWaitForm,
         // Name the ICND1065S extend page (368) uses for its register send, behind the wait form.
         SendCommand = WithWaitForm,
+        // Name the ICND3069 extend page (329) uses: its send runs behind the wait form.
+        WaitingForm = WithWaitForm,
     }
 }

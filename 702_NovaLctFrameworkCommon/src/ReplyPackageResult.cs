@@ -114,5 +114,7 @@ namespace Nova.Lct.Framework.Common
         // Names the CFD465A extend page (317) uses for a send that went through and one that failed on the link.
         Ok = Success,
         LCTCommunicationError = ERR_COMMUICATION,
+        // Name the ICND3069 extend page (329) reports a send that got no reply with.
+        NoReply = TimeOut,
     }
 }

@@ -753,7 +753,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             new  RegisterCmdInfo()
             {
-                Address = new RegisterAddress()
+                Address = new ChipCommonData.RegisterAddress()
                 {
                     HightAddress = 0x1B00,
                     LowAddress =  0

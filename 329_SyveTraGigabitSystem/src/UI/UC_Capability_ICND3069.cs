@@ -10,6 +10,7 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ICND3069 : UC_Capability_Base, ICapabilityUserControl
     {
         private ChipICND3069Info _chipInfo = null;

@@ -366,7 +366,7 @@ namespace SyveTra.GigabitSystem.UI
                 text = String.Empty;
                 // All three checks must pass to count as success: AckCode 0, CommResult Succeed
                 // and PackResult Ack. Anything else shows the error box, whatever the tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Succeed && e.Request.PackResult == PackageResults.Ack)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Succeed && e.Request.PackResult == PackageResults.ok)
                 {
                     this.languageDeal(e, text);
                     return;

@@ -32,7 +32,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strTemp = string.Empty;
                 // All three checks must pass for success. Any failure shows the generic failure
                 // message whatever the tag was.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.Ok)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // Tags are matched by exact string. A successful request whose tag is not
                     // listed here shows no message at all.

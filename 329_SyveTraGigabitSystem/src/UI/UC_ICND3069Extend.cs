@@ -5,6 +5,7 @@ using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(NewChip.UC_ChipExtendBase))]
     public partial class UC_ICND3069Extend: NewChip.UC_ChipExtendBase
     {
         /// <summary>

@@ -659,6 +659,16 @@ namespace SyveTra.GigabitSystem.Common
         EnterPointDistributeStep = New_PointDistribute,
         EnterNominalStep = 0x3A0E,
         EnterLoadParamStep = 0x3A0F,
+        // Names the ICND3069 chip part (329) uses: its start, end and default-content steps are the steps above; the bad-point, maximum-current, line-blank,
+        // brightness and ghost steps have no code in the tree (0x3A00 block).
+        AutoStepTypeInit = None,
+        AutoStepTypeMaxNum = New_Complete,
+        AutoStepTypeFillDefaultContent = FillScanBoardDefaultContent,
+        AutoStepTypeBadPoint = 0x3A10,
+        AutoStepTypeMaxCurrent = 0x3A11,
+        AutoStepTypeLineBlank = 0x3A12,
+        AutoStepTypeSmartSetBrightness = 0x3A13,
+        AutoStepTypeSetGhost = 0x3A14,
     }
 
     /// <summary>
@@ -743,6 +753,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1065 chip part (381) uses: its always-high level is the high one; the gamma effective area it builds its gamma tables with has no code in the tree (0x3A00 block).
         AlwayHigh = High,
         GammaEffectiveArea = 0x3A02,
+        // Name the ICND3069 chip part (329) uses for its low-active outputs.
+        OutputLowEffective = Low,
     }
 
     /// <summary>
@@ -975,6 +987,8 @@ namespace SyveTra.GigabitSystem.Common
         RgbAndVR = DetectVRGB,
         // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
         Gain = 0x3A00,
+        // The ICND3069 chip part's (329) prefix/suffix detection; no code for it in the tree (0x3A00 block).
+        PreAndSuffDetect = 0x3A01,
     }
 
     /// <summary>

@@ -195,5 +195,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         AfterCurrentGain = SpecialGroup,
         // Name the HX8128 chip part (390) uses for its register block (the special group at 0x1B00/0).
         RegisterGroup5 = SpecialGroup,
+        // Name the ICND3069 chip part (329) uses for its register block (the special group at 0x1B00/0).
+        GroupD = SpecialGroup,
     }
 }
