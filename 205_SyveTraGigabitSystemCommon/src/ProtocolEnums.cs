@@ -1572,6 +1572,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND3069 chip part (329) bounds its scan types with (static to 1/64).
         StaticType = Scan_static,
         Scan1OverCount64 = Scan_64,
+        // Name the MBI5252B capability page (382) uses for the scan its refresh branch takes apart (the MBI5251 page's SCAN_TYPE_1, static).
+        ScanType_Common = Scan_static,
     };
 
     /// <summary>
