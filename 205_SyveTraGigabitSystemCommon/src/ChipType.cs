@@ -1095,6 +1095,41 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType eChipTypeLS9956 = LS9956;
         // The CFD465A chip (317); no code for it was found in the tree, so it is numbered apart (0x3240 block).
         public static readonly ChipType CFD465A = new ChipType(0x3240);
+        // The LS9937D chip (080); no code for it was found in the tree (the LS hub numbers it 29 in its own chip list), so it is numbered apart (0x3700 block).
+        public static readonly ChipType LS9937D = new ChipType(0x3700);
+        public static readonly ChipType Ls9937D = LS9937D;
+        // The LS9001 chip (089); its auto-set gives the code 348.
+        public static readonly ChipType ChipType_LS9001 = new ChipType(348);
+        public static readonly ChipType LS9001 = ChipType_LS9001;
+        // The name the LS9935B chip part (114) uses.
+        public static readonly ChipType LS9935B = Chip_LS9935B;
+        // Names the XM10486G chip part (072) uses for its chip and the two chips its group pairs it with.
+        public static readonly ChipType XM10486 = Chip_XM10486G, XM10486G = Chip_XM10486G, _10486g = Chip_XM10486G, CHIP_XM10486G = Chip_XM10486G;
+        public static readonly ChipType XM11203 = Chip_XM11203G, XM11206 = Chip_XM11206G;
+        // Names the DP3265 chip part (074) uses for the chips of its group.
+        public static readonly ChipType ICTypeDP3265 = Chip_DP3265, ICTypeDP3265I = Chip_DP3265I, ICTypeDP3269 = Chip_DP3269;
+        // Names the FM6353 chip part (303) uses for the chip.
+        public static readonly ChipType FM6353 = Chip_FM6353, ChipFM6353RGBV = Chip_FM6353, RGB_FM6353V = Chip_FM6353;
+        // Name the ICND2168 chip part (222) uses for the chip.
+        public static readonly ChipType ICND2168 = Chip_ICND2168;
+        // Names the LS9928 chip part (256) uses for the chip.
+        public static readonly ChipType ChipTypeLS9928 = Chip_LS9928, ChipLS9928 = Chip_LS9928;
+        // Names the CFD325A chip part (277) uses for the chip.
+        public static readonly ChipType CFD325 = Chip_CFD325A, CFD325A = Chip_CFD325A, ChipCFD325A = Chip_CFD325A;
+        // Name the SM16169SH chip part (296) uses for the chip.
+        public static readonly ChipType SM16169SH = Chip_SM16169SH;
+        // Names the ICND1068 chip part (306) uses for the chip.
+        public static readonly ChipType ICND1068 = Chip_ICND1068, ChipICND1068 = Chip_ICND1068, G_ICND1068 = Chip_ICND1068;
+
+        /// <summary>
+        /// The form the SM16289 chip part (263) builds its chip type in: the chip's configuration
+        /// index (its chip code) and whether a warning is shown; this model looks nothing up, so
+        /// there is nothing to warn about.
+        /// </summary>
+        public ChipType(uint configIndex, bool bIsShowWarn)
+            : this((int)configIndex)
+        {
+        }
         // Names the RT5965 chip part (334) uses for its chip.
         public static readonly ChipType RT5965 = Chip_RT5965, ChipRT5965 = Chip_RT5965;
         // Name the MBI5762A chip part (366) uses for its chip.

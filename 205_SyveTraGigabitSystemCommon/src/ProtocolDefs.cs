@@ -272,12 +272,24 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRange1X = CurrentRange1,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         CurrentRange_1x = 0x3240,
+        // The LS9001 plug-in's (089) current range; no code for it in the tree (0x3700 block).
+        Ten = 0x3705,
+        // The current range the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        AC = 0x3902,
+        // The 15 mA range the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CFG_FIFTEENMILLIAMPERE = 0x3912,
+        // The range the LS9928 chip part (256) sets; no code for it in the tree (0x3900 block).
+        ChipCfgCurrentRange7180 = 0x391C,
+        // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
+        MinusSixtyToSixtyFiveDegreeCentigrade = 0x3926,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         CURRENT_RANGE_40 = 0x3A00,
         // Name the TL3102UD chip part (323) uses for the low current range.
         LOW_CURRENT = CurrentRange1,
         // Name the MBI5762A chip part (366) uses for the first range.
         CurrentRange = CurrentRange1,
+        // Name the ICND1068 chip part (306) uses for the normal range.
+        CurrentRange_Normal = ChipCfgCurrentRangeNormal,
         // Name the HX8128 chip part (390) uses for the low (small) current range.
         Small = CurrentRange1,
         // The ICND3069 auto-set default (329, the middle range); no code for it in the tree (0x3A00 block).
@@ -378,12 +390,24 @@ namespace SyveTra.GigabitSystem.Common
         ChipCfgCurrentRising200ns = T200ns,
         // Name the CFD465A chip part (317) uses for the 1 us rising time.
         RisingTime_1_u = T1_Us,
+        // The rising time the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        TimeContain = 0x3901,
+        // The 125 ns rising time the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CFG_CURRENT_RISING_125ns = 0x3911,
+        // Name the LS9928 chip part (256) uses for the default rising time.
+        ChipCfgCurrentRisingTimeSettingDefault = ChipCfgCurrentRisingTimeNormal,
+        // The setting the CFD325A chip part (277) gives; no code for it in the tree (0x3900 block).
+        OEOpenTimeThreeEightOfOneRefreshCycle = 0x3925,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         RISING_TIME_20 = 0x3A00,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         SAMLL = 0x3A01,
         // Name the MBI5762A chip part (366) uses for the first rising time.
         CurrentRisingTime = CurrentRising1,
+        // The rising time the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        CurrRiseTime = 0x3937,
+        // The rising time the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        CurrentRisingTime_High = 0x3943,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         DriverTypeRisingTime = 0x3A02,
         // Name the LS9004 chip part (395) uses for the first rising time.
@@ -475,12 +499,26 @@ namespace SyveTra.GigabitSystem.Common
         NONEIC = 0x2E10,
         // Name the LS9956 chip part (224) uses for no (invalid) operating mode.
         ChipOperatingModeInvalid = Unknown,
+        // Name the HG2248 chip part (185) uses for the automatic operating mode.
+        AutoSet = AUTO,
+        // The sleep-control mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        CONTOL_SLEEP_MODE = 0x3910,
+        // Name the LS9928 chip part (256) uses for the normal operating mode.
+        ChipOperatingNormal = Normal,
+        // Name the CFD325A chip part (277) uses for the normal operating mode.
+        Normal_Mode = Normal,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         OPER_9800_F1 = 0x3A00,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         MBI5037RGBEx = 0x3A01,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         SimplexMode = 0x3A02,
+        // The operating mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
+        DecodeAndControl = 0x392D,
+        // The operating mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        SlaveMemoryControl = 0x3936,
+        // Name the ICND1068 chip part (306) uses for the mode left as it is.
+        NonSet = NotModify,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         Trigger3Wire_GCLK_R = 0x3A03,
         // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
@@ -604,12 +642,22 @@ namespace SyveTra.GigabitSystem.Common
         Flash = ScanBoardFlash,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         Normal = 0x2911,
+        // Name the ICND2168 chip part (222) uses for coefficients held in the chip (as its ICND2165 sibling's CST_2165_INNER).
+        COEFSOURCETYPE_INSIDE = FromChip,
+        // Name the LS9928 chip part (256) uses for the default coefficient source.
+        CoefficientDefault = DEFAULT,
+        // The third-party source the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        THIRD_PART = 0x3924,
+        // The LS9001 plug-in's (089) coefficient source; no code for it in the tree (0x3700 block).
+        External = 0x3703,
         // Names the LS9917 chip part (333) uses for coefficients from the configuration file.
         USER_CFIG_FILE = Local,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         Analysis = 0x3A00,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         TableRandomSmooth = 0x3A01,
+        // Name the SM16169SH chip part (296) uses for generated coefficients.
+        CoefGenerated = AUTOMATION_GENERATE,
         // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
         SetCode = 0x3A02,
         // The LS9004 auto-set default (395); no code for it in the tree (0x3A00 block).
@@ -725,12 +773,24 @@ namespace SyveTra.GigabitSystem.Common
         IrCabinet_MODE0 = None,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         FullColor_1_4_1_4 = 0x3240,
+        // Name the ICND2168 chip part (222) uses for no common irregular cabinet.
+        COMMONIRCABINET_OFF = None,
+        // Name the LS9928 chip part (256) uses for a standard (not common irregular) cabinet.
+        StandardIrCabinet = None,
+        // Name the CFD325A chip part (277) uses for a normal cabinet.
+        Normal_Cabinet = None,
         // Names the LS9917 chip part (333) uses for no big/little-endian (common irregular) cabinet mode.
         C_LITTLE_ENDIAN_MODE = None,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         Common16Scan = 0x3A00,
         // Name the MBI5762A chip part (366) uses for common irregular cabinets switched off.
         Disable = None,
+        // Name the SM16289 chip part (263) uses for no common irregular cabinet.
+        Null = None,
+        // Name the SM16169SH chip part (296) uses for no common irregular cabinet.
+        CabinetIR_None = None,
+        // The cabinet mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        CustomMode = 0x393E,
         // Names the LS9004 chip part (395) uses for common irregular cabinets switched off.
         Switch_Off = None,
     }
@@ -991,6 +1051,16 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses: data running top to bottom, and data along the rows (the shift count is width / module width).
         UpToDown = Vertical,
         WHITether = Horizontal,
+        // Name the HG2248 chip part (185) uses for its data direction.
+        DATA_LEFT = Horizontal,
+        // Names the ICND2168 chip part (222) uses for the left-to-right (row) direction.
+        DATADIRECT_LEFTTORIGHT = Horizontal,
+        LineData = Horizontal,
+        // Name the LS9928 chip part (256) uses for the row (shift-left-first) direction.
+        ShiftLeftFisrt = Horizontal,
+        // Names the CFD325A chip part (277) uses for the row direction.
+        RIGHT_TO_LEFT_DIRECTION = Horizontal,
+        LeftToRight_TopToBottom = Horizontal,
         // Name the RT5965 chip part (334) uses for data along the rows (modules counted over the width).
         HorizontalCW = Horizontal,
         // Names the LS9917 chip part (333) uses: vertical data (modules counted over the width); its right-to-left default has no code in the tree (0x3A00 block).
@@ -1003,6 +1073,15 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1065S chip part (368) uses: data by column (modules counted over the width) and left to right.
         ByCol = Horizontal,
         Left2Right = Horizontal,
+        // Names the SM16289 chip part (263) uses for the row direction.
+        OnlyForward = Horizontal,
+        LINE_DIRECTION = Horizontal,
+        // Names the SM16169SH chip part (296) uses for the row direction.
+        LeftCabinetDataToRightCabinet_RightCabinetOutData = Horizontal,
+        ForwardDirection = Horizontal,
+        // Names the ICND1068 chip part (306) uses for the row direction.
+        DataDirect_Line = Horizontal,
+        DataOutHorizontal = Horizontal,
         // Name the HX8128 chip part (390) uses for left to right.
         DataDirectionLeftToRight = Horizontal,
         // Names the ICND3069 chip part (329) uses for left to right (modules counted over the width).

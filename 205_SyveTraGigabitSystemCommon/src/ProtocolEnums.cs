@@ -368,9 +368,26 @@ namespace SyveTra.GigabitSystem.Common
         // 0x3240 block).
         ByRow = 0x3240,
         ByRowByRow = 0x3241,
+        // Name the HG2248 chip part (185) uses for left-to-right cascading.
+        LeftToRright = LeftRight,
+        // Names the ICND2168 chip part (222) uses for horizontal and vertical cascading.
+        CASCADETYPE_HORIZONTAL = LeftRight,
+        CASCADETYPE_VERTICAL = UpDown,
+        // Names the LS9928 chip part (256) uses for vertical cascading and its reverse.
+        VerticalLeft = UpDown,
+        VeticalLeftReverse = DownUp,
+        // Names the CFD325A chip part (277) uses for horizontal cascading either way.
+        LEFT_TO_RIGHT = LeftRight,
+        RIGHT_TO_LEFT = RightLeft,
         // Names the LS9917 chip part (333) uses for the downward (top to bottom) and upward cascades.
         DOWNWARD_TYPE = UpDown,
         UPWARD_TYPE = DownUp,
+        // Names the SM16289 chip part (263) uses for horizontal cascading either way.
+        CascadeLeftToRight = LeftRight,
+        CascadeRightToLeft = RightLeft,
+        // Names the SM16169SH chip part (296) uses for horizontal and vertical cascading.
+        LeftTopToRightbottom = LeftRight,
+        LefttopToLeftbottom = UpDown,
         // Names the HX8128 chip part (390) uses for its two vertical cascades (data groups counted per module row), as the LS9917's downward and upward.
         MLURUD = UpDown,
         MLULRD = DownUp,
@@ -417,6 +434,14 @@ namespace SyveTra.GigabitSystem.Common
         MediaDistribution = OneToEight,
         COPY = OneToEight,
         Error = Unknown,
+        // The sender modulation modes the old program loader (426) tests; no codes in the tree,
+        // so numbered apart (0x3508 up); None is its "not read yet".
+        ANGLEMODE = 0x3508,
+        DISTANCEMODE = 0x3509,
+        OTHERMODE = 0x350A,
+        None = 0x350B,
+        U6 = 0x350C,
+        U7 = 0x350D,
     }
 
     /// <summary>
@@ -632,10 +657,28 @@ namespace SyveTra.GigabitSystem.Common
         InsideScanTime = 0x2E10,
         // The LS9956 auto-set default (224); no code for it in the tree (0x2910 block).
         HighLowMode = 0x2910,
+        // The LS9001 plug-in's (089) gray mode; no code for it in the tree (0x3700 block).
+        Other = 0x3702,
+        // The grey mode the HG2248 chip part (185) fixes; no code for it in the tree (0x3900 block).
+        Fix1CycleWith9Level = 0x3900,
+        // The grey mode the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        GRAYMODE_PREPROCESS_LUT = 0x390F,
+        // Name the LS9928 chip part (256) uses for the PWM grey mode.
+        PwmMode = GrayMode_PWM,
+        // Name the CFD325A chip part (277) uses for the normal grey mode.
+        NORMAL_MODE = Normallight,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         FOURTEEN_FIVE = 0x3A00,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         NonLinear = 0x3A01,
+        // The CX5721 auto-set's (084) field-time gray mode; no code in the tree (0x3700 block).
+        FieldTime = 0x3723,
+        // The grey mode the SM16289 chip part (263) sets; no code for it in the tree (0x3900 block).
+        GAMMA = 0x392C,
+        // The grey mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        GrayDataMode = 0x3933,
+        // The grey mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        GrayMode_ByCommandCtrl = 0x393F,
         // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
         First = Lowlight,
         // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
@@ -845,6 +888,8 @@ namespace SyveTra.GigabitSystem.Common
         Extend = Scanner,
         // Name the ICND1065S extend page (368) broadcasts its register blocks to the receiving cards under.
         Gigabit = Scanner,
+        // Name the SM16169SH extend page (296) uses for the receiving card (as Mars).
+        MARS = Scanner,
         // Name the ICND3069 extend page (329) broadcasts its register blocks under (device type 1, as the chip pages' own writes).
         Screen = Scanner,
     }
@@ -1563,10 +1608,27 @@ namespace SyveTra.GigabitSystem.Common
         // Names the LS9956 chip part (224) uses for 1/64 and 1/21 scan.
         scan_1_64 = Scan_64,
         scan_1_21 = Scan_21,
+        // Names the FM6353 chip part (303) uses for the first and last scan counts it takes (static and 1/32).
+        ST_1_1 = Scan_static,
+        ST_1_32 = Scan_32,
+        // Names the ICND2168 chip part (222) uses for static and 1/16 scan; its fallback scan has no code in the tree (0x3900 block).
+        SCANTYPE_ONE = Scan_static,
+        SCANTYPE_SIXTEEN = Scan_16,
+        TwoTwentyFour = 0x390D,
+        // Name the LS9928 chip part (256) uses for 1/21 scan.
+        Scan21 = Scan_21,
+        // Names the CFD325A chip part (277) uses for static scan.
+        SCAN_1 = Scan_static,
+        StaticScan = Scan_static,
         // Name the MBI5762A chip part (366) uses.
         ScanType32 = Scan_32,
         // Name the ICND1065S chip part (368) uses for the first code (1).
         ScanTypeOne = Scan_1,
+        // Name the SM16289 chip part (263) uses for 1/64 scan.
+        SCAN_64S = Scan_64,
+        // Names the ICND1068 chip part (306) uses: 1/128 scan, and the value one below the first scan its scan list starts after (0).
+        SC_1_128_Scan = Scan_128,
+        SC_NONE_Scan = 0,
         // Name the ICND1065 chip part (381) falls back to (code 1).
         _1 = Scan_1,
         // Names the ICND3069 chip part (329) bounds its scan types with (static to 1/64).
@@ -1663,10 +1725,20 @@ namespace SyveTra.GigabitSystem.Common
         OE_negative = LowEnable,
         // Name the CFD465A chip part (317) uses for the low-active OE.
         LEVEL_LOW = LowEnable,
+        // Name the HG2248 chip part (185) uses for low-active OE.
+        OE_LOW = LowEnable,
+        // Name the LS9928 chip part (256) uses for high-active (positive) OE.
+        NormalPositivePhasePolarity = HighEnable,
+        // Name the CFD325A chip part (277) uses for low-active OE.
+        OE_POLARITY_NEGATIVE = LowEnable,
         // Names the LS9917 chip part (333) uses for the normal (high-active) OE, as the LS hub's POSITIVE_OE.
         NORMALOE_POLARITY = HighEnable,
         // Name the TL3102UD chip part (323) uses for the low-active OE.
         Negative = LowEnable,
+        // Name the SM16289 chip part (263) uses for low-active OE.
+        OEPolarityNegative = LowEnable,
+        // Name the SM16169SH chip part (296) uses for low-active OE.
+        OElowValid_ChipBlankConfig0 = LowEnable,
         // Name the HX8128 chip part (390) uses for the high-active OE.
         OEHighLight = HighEnable,
     }
@@ -2076,6 +2148,18 @@ namespace SyveTra.GigabitSystem.Common
         // (numbered apart, 0x3240 block).
         SCREEN_SCAN = 0x3240,
         SCREEN_MULTI_SERIAL = 0x3241,
+        // Name the FM6353 chip part (303) uses for the serial drive (shifts times the serial colours).
+        IndependentSerial = Serial,
+        // Names the ICND2168 chip part (222) uses: the serial supply scan (shifts times the serial colours); the current-cabinet drive has no code in the tree (0x3900 block).
+        Scan164SerialSupplyMode = Serial,
+        CURRENT_CABINET_ENABLE_DATA = 0x390E,
+        // Drives the LS9928 chip part (256) tests for (transform IC, single Ethernet port); no code for them in the tree (0x3900 block).
+        TransformIC = 0x391A,
+        SingEthernetPort = 0x391B,
+        // Names the CFD325A chip part (277) uses: its 50-pin serial drive (shifts times the serial colours); the coupled and X-share drives have no code in the tree (0x3900 block).
+        _50pin_SERIAL_125 = Serial,
+        Coupled = 0x3922,
+        XShare = 0x3923,
         // Name the RT5965 chip part (334) uses for the serial module drive (shift count times the serial colours).
         SerialModule = Serial,
         // Names the LS9917 chip part (333) uses: the 595 drive (shift count times the serial colours); its triode drive (twice the logical data groups) has no code in the tree (0x3A00 block).
@@ -2091,6 +2175,16 @@ namespace SyveTra.GigabitSystem.Common
         Chipless = Serial,
         // Name the ICND1065S chip part (368) uses for serial output (shift count times the serial colours).
         SerialOUTPUT = Serial,
+        // The CX5721 chip's (084) second-U-line (double) drive, 32 logical data groups; no code in the tree (0x3700 block).
+        SenondULine = 0x3725,
+        // Drives the SM16289 chip part (263) tests for (chip-only without MBI5042, advanced cascade); no code for them in the tree (0x3900 block).
+        OnlyChipNonMbi5042 = 0x392E,
+        ADVANCE_CASCADE = 0x392F,
+        // The drive the SM16169SH chip part (296) tests for; no code for it in the tree (0x3900 block).
+        TwoDriverByOneColorChange7pin = 0x3938,
+        // Names the ICND1068 chip part (306) uses: its serial control drive (shifts times the serial colours); the 596X shift drive has no code in the tree (0x3900 block).
+        SerialControl = Serial,
+        Shift_596X = 0x3941,
         // Names the ICND1065 chip part (381) uses for its serial drives (shift count times the serial colours).
         IcnD1064R64S9P = Serial,
         Serial_Reverse_Output = Serial,
@@ -2753,12 +2847,24 @@ namespace SyveTra.GigabitSystem.Common
         GrayTimeLimit = 0x2E10,
         // Name the CFD465A chip part (317) uses for its auto-set gray realize; no code for it in the tree (numbered apart, 0x3240 block).
         Native = 0x3240,
+        // The grey realization the HG2248 chip part (185) sets; no code for it in the tree (0x3900 block).
+        GrayRealize = 0x3903,
+        // The grey realization the ICND2168 chip part (222) sets (lower refresh rate); no code for it in the tree (0x3900 block).
+        GRAYREALIZE_REFRESHRATELOW = 0x3914,
+        // The grey realization the CFD325A chip part (277) sets (data sub-fields with PWM control); no code for it in the tree (0x3900 block).
+        DataSubfield_CtrlPWM = 0x3927,
         // Name the LS9926 chip part (367) uses for the mode that keeps the full gray depth (as the LS9929's signal source).
         FrameSmoothing = Video25Gray,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         GrayInsertPointBlank = 0x3A00,
         // Name the MBI5762A chip part (366) uses for the PWM gray.
         PWMGrey = PWMStyle,
+        // The CX5721 auto-set's (084) light-count gray realization; no code in the tree (0x3700 block).
+        LightCount = 0x3724,
+        // The grey realization the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        BlockMultiGray = 0x3939,
+        // The grey realization the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        GrayRealizeType_Time = 0x3944,
         // The NT27003 chip's (369) binary gray realization; no code for it in the tree (0x3A00 block).
         BINARY_GRAY = 0x3A01,
         // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
@@ -2852,10 +2958,20 @@ namespace SyveTra.GigabitSystem.Common
         Default = 0x3300,
         // Name the CFD465A chip part (317) uses; no code for it in the tree (numbered apart, 0x3240 block).
         RefreshRatePriority = 0x3240,
+        // The LS9001 plug-in's (089) gray-average mode; no code for it in the tree (0x3700 block).
+        preventLow = 0x3701,
+        // Name the HG2248 chip part (185) uses for its default priority.
+        defaultData = Default,
+        // Name the LS9928 chip part (256) uses for its default priority.
+        DefaultPriorityMode = Default,
+        // The priority the CFD325A chip part (277) sets; no code for it in the tree (0x3900 block).
+        AutoSet = 0x3921,
         // Names the LS9917 chip part (333) uses for no priority.
         NONE_PRI = None,
         // Name the TL3102UD chip part (323) uses for brightness first.
         High = BrightMaxPriority,
+        // The priority the SM16169SH chip part (296) sets (lower grey level); no code for it in the tree (0x3900 block).
+        ReduceGreyLevel = 0x3935,
         // Name the HX8128 chip part (390) uses for gray-level priority.
         PriorityGray = Graylevel,
         // Names the LS9004 chip part (395) uses for brightness first.
@@ -3633,6 +3749,7 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
+        DVI_0 = DVI
     }
 
     /// <summary>
@@ -3791,8 +3908,12 @@ namespace SyveTra.GigabitSystem.Common
         OpenMode = Open,
         // Names the DP3246 plug-in (393) uses; no code in the tree (0x3300 block).
         G8GRBLight = 0x3300,
+        // The gamma mode the ICND2168 chip part (222) generates its table with (22-bit colour off); no code for it in the tree (0x3900 block).
+        Disable22BitColor = 0x3915,
         // The ICND1065S gamma mode (368, one table for all three colours); no code for it in the tree (0x3A00 block, a 256-entry table).
         EnableBlueOnly = 0x3A00,
+        // The gamma mode the SM16169SH chip part (296) generates its table with; no code for it in the tree (0x3900 block).
+        None708S = 0x393A,
         // The HX8128 gamma mode (390); no code for it in the tree (0x3A00 block, a 256-entry table).
         HDEnableHXDefault = 0x3A01,
     }
@@ -3898,6 +4019,16 @@ namespace SyveTra.GigabitSystem.Common
         /// HDBaseT sits at 0xC0, leaving 0x70 to 0xBF unassigned in this enum.
         /// </summary>
         HDBaseT = 0xC0 ,
+        SOURCE_11 = DVI1,
+        SOURCE_14 = DVI4,
+        SOURCE_31 = 0x31,
+        EXSOURCE_A1 = 0xA1,
+        EXSOURCE_A2 = 0xA2,
+        EXSOURCE_A3 = 0xA3,
+        EXSOURCE_A4 = 0xA4,
+        EXSOURCE_A5 = 0xA5,
+        EXSOURCE_A6 = 0xA6,
+        EXSOURCE_A8 = 0xA8
     }
 
     /// <summary>
@@ -4112,6 +4243,8 @@ namespace SyveTra.GigabitSystem.Common
         GAMMA_HARDWARE = IC,
         // The ICND1065S chip's (368) linear gamma adjustment; no code for it in the tree (0x3A00 block).
         LinearGammaAdjust = 0x3A00,
+        // Name the CX5721 chip part (084) uses for the 16-bit gamma adjustment.
+        Enable16Bit = ADJUST_START16BIT,
     }
 
     /// <summary>
@@ -4247,10 +4380,22 @@ namespace SyveTra.GigabitSystem.Common
         Unit2nd = 0x2912,
         // Name the CFD465A chip part (317) uses for the slow speed.
         Slow5ns = Slow,
+        // Name the HG2248 chip part (185) uses for the normal speed.
+        Common = Normal,
+        // The fourth speed the ICND2168 chip part (222) sets; no code for it in the tree (0x3900 block).
+        DRIVER_CURRENT_SPEED_FOUR = 0x3913,
+        // Name the LS9928 chip part (256) uses for the normal speed.
+        NormalDriverCurrentSpeed = Normal,
+        // Name the CFD325A chip part (277) uses for the medium speed.
+        ModerateCurrent = Medium,
         // The LS9917 auto-set default (333); no code for it in the tree (0x3A00 block).
         DCSF_1 = 0x3A00,
         // The MBI5762A auto-set default (366); no code for it in the tree (0x3A00 block).
         SpeedType1 = 0x3A01,
+        // Name the SM16169SH chip part (296) uses for the first speed.
+        LevelOneSpeed = speed1,
+        // Name the ICND1068 chip part (306) uses for the fast speed.
+        Speed_High = Fast,
         // Name the ICND3069 chip part (329) uses for the fast speed.
         QuickType = Fast,
     }
@@ -4430,6 +4575,14 @@ namespace SyveTra.GigabitSystem.Common
         GrayQueryClose = None,
         // Name the CFD465A chip part (317) uses (its auto-set default); no code for it in the tree (numbered apart, 0x3240 block).
         HighGray = 0x3240,
+        // The LS9001 plug-in's (089) dark-line lag mode; no code for it in the tree (0x3700 block).
+        EastandWest = 0x3704,
+        // Name the HG2248 chip part (185) uses for the query-by-once mode.
+        OneTime = QUERY_BY_ONCE,
+        // Name the ICND2168 chip part (222) uses for low-grey compensation off.
+        LOWGRAYQUERYMODE_OFF = None,
+        // The query mode the LS9928 chip part (256) sets (by text file); no code for it in the tree (0x3900 block).
+        QueryByTxt = 0x3919,
         // Names the LS9926 chip part (367) uses for the queries that take 2 and 3 gray bits (as the LS9929's TowBits and ThreeBits).
         AGray = GrayEnhance3,
         TwoGray = GrayEnhance7,
@@ -4437,6 +4590,12 @@ namespace SyveTra.GigabitSystem.Common
         NO_QUERY = None,
         // The TL3102UD auto-set default (323); no code for it in the tree (0x3A00 block).
         GRAY_ONE_AS_STANDARD = 0x3A00,
+        // Name the SM16289 chip part (263) uses for low-grey query off.
+        QueryOff = None,
+        // The query mode the SM16169SH chip part (296) sets; no code for it in the tree (0x3900 block).
+        QueryOneBlockGrayData = 0x3934,
+        // The query mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
+        LowToHight = 0x3940,
         // The LS9004 auto-set default (395); no code for it in the tree (0x3A00 block).
         T8888 = 0x3A01,
         // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
@@ -4580,12 +4739,18 @@ namespace SyveTra.GigabitSystem.Common
         NoneAngle = R_360,
         // Name the CFD465A chip part (317) uses.
         Rotation270 = R_270,
+        // Name the HG2248 chip part (185) uses for 270 degrees.
+        Rotate270 = R_270,
+        // Name the ICND2168 chip part (222) uses for 180 degrees.
+        ROTATEANGLE_180 = R_180,
         // Name the LS9917 chip part (333) uses.
         ROTATE_ANGLE_270 = R_270,
         // Name the TL3102UD chip part (323) uses for no rotation.
         NOT_ROTATE = R_360,
         // Name the MBI5762A chip part (366) uses.
         RotateAngle270 = R_270,
+        // Name the ICND1068 chip part (306) uses for 90 degrees anticlockwise (270 clockwise).
+        RotAngle_Anticlockwise_90_Deg = R_270,
         // Name the HX8128 chip part (390) uses.
         R270 = R_270,
     }

@@ -4,29 +4,13 @@ using System.Data;
 using System.IO;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.ConfigureScreen;
-using SyveTra.GigabitSystem.Structure;
 using SyveTra.GigabitSystem.UI.NewNcpSend;
 using Nova.Message;
-using SyveTra.GigabitSystem.UI.UCModuleCabinetControl;
-using SyveTra.GigabitSystem.UI.Control;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.WaitForm;
-using SyveTra.GigabitSystem.LoadPrograms;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.GigabitSystem.HardwareCaculator.HardwareFiles;
-using SyveTra.GigabitSystem.AutomaticConfig;
-using SyveTra.GigabitSystem.Common.ScanBoardCapability;
 using Nova.Control.ModuleCabinetControl;
 using static SyveTra.GigabitSystem.UI.Function;
-using NcpManager;
-using SyveTra.GigabitSystem.Common.Nse;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.UI.ImportWireMap;
-using SyveTra.GigabitSystem.SystemConfigService;
-using SyveTra.GigabitSystem.SystemConfigService.Error;
-using ScreenAreaAcquirer = SyveTra.GigabitSystem.Common.ScreenAreaAcquirer;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -66,6 +50,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="scanBoard"></param>
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
         private void UC_ScanBoardConfig_ReturnToQuickConfig(object sender, ScanBoardProperty scanBoard)
         {
             // The event is raised only when a handler is attached, so with no subscriber the
@@ -86,6 +71,7 @@ namespace SyveTra.GigabitSystem.UI
                 UC_ScanBoardConfig.SetQuickConfigButtonVisible(isVisible);
             }
         }
+#endif
 
         /// <summary>
         /// Builds the backup package from the current screen layout, sender data and a snapshot of
@@ -198,6 +184,7 @@ namespace SyveTra.GigabitSystem.UI
         }
         #endregion
 
+#if FORM_LEDSCREENCONFIG_COPY // repeats members that Form_LEDScreenConfig.3.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             // The designer-created components are disposed only on an explicit Dispose call, not
@@ -208,6 +195,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
 
     }
 }

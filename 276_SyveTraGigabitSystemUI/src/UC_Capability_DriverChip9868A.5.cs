@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -248,7 +249,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="maxValue">值域最大值</param>
 		/// <param name="realValue">实际值</param>
 		/// <param name="isValidate">实际值是否合法</param>
-		private void SetControlValueRange(Control ctrl, int minValue, int maxValue, int realValue,
+		private void SetControlValueRange(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue,
 		                                  out bool isValidate)
 		{
             isValidate = true;
@@ -306,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="maxValue">值域最大值</param>
 		/// <param name="realValue">实际值</param>
 		/// <param name="isValidate">实际值是否合法</param>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue,
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue,
             out bool isValidate)
         {
             isValidate = true;
@@ -779,6 +780,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 清理所有正在使用的资源
         /// </summary>
         /// <param name="disposing">是否释放托管资源</param>
+#if UC_CAPABILITY_DRIVERCHIP9868A_COPY // repeats members that UC_Capability_DriverChip9868A.Designer.cs holds fuller
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -787,5 +789,6 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
     }
 }

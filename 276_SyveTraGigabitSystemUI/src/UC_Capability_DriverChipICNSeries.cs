@@ -9,6 +9,7 @@ using System.ComponentModel;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using Nova.Windows.Forms;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -1397,7 +1398,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="minValue">最小值</param>
         /// <param name="maxValue">最大值</param>
         /// <param name="realValue">实际值(允许值范围之外）</param>
-        private void SetControlValueRange(Control ctrl, int minValue, int maxValue, int realValue, out bool isValidate)
+        private void SetControlValueRange(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, out bool isValidate)
         {
             // Sets a numeric control's range without applying a value.
             isValidate = true;
@@ -1451,7 +1452,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Sets a numeric control's range and value, reporting whether the stored value was in
         /// range.
         /// </summary>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue, out bool isValidate)
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, out bool isValidate)
         {
             isValidate = true;
 

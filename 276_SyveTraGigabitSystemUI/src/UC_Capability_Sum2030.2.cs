@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyveTra.LEDScreenConfig;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataManage;
-using SyveTra.GigabitSystem.AutomaticConfig;
-using SyveTra.ChipCommonUI;
 using Nova.Control;
 using System.Drawing.Drawing2D;
 using Nova.Control.ModuleCabinetControl;
+using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -23,6 +20,7 @@ namespace SyveTra.GigabitSystem.UI
         private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
         private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle = new List<ShiftClockMapTable>();
 
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
         private void InitRefreshRateControl(int partNum)
         {
             if ((_scanBdProperty.StandardLedModuleProp.ScanType == ScanType.DualScan) &&
@@ -216,6 +214,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         private void InitGclkClockControl()
         {
@@ -311,6 +310,7 @@ namespace SyveTra.GigabitSystem.UI
 
         }
 
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
         private void ShowtoolTipBlankTime()
         {
             string moveInfoTips = null;
@@ -325,6 +325,7 @@ namespace SyveTra.GigabitSystem.UI
             this.toolTip1.SetToolTip(this.pictureBox_blankImage, moveInfoTips);
 
         }
+#endif
         private void InitLinkBlankControl()
         {
             if (null == this._scanBdProperty)
@@ -460,6 +461,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.SetParametesValid(SBCapNameType.BlankTime, this.numericUpDown_lineBlank, isvalid);
             }
         }
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
         private void InitialLineMomentRange()
         {
             if (null == this._scanBdProperty)
@@ -490,5 +492,6 @@ namespace SyveTra.GigabitSystem.UI
                 this.numericUpDown_lineOccation.Value = this._scanBdProperty.RowChangePoint;
             }
         }
+#endif
     }
 }

@@ -5,31 +5,21 @@ using System.Configuration;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using BaseDataManager;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.ScreenResolution;
 using SyveTra.GigabitSystem.CloudServerManager;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 using HWConfigAccessor = SyveTra.GigabitSystem.HWConfigAccessor;
-using SyveTra.GigabitSystem.AutomaticConfig;
 using LCT.DataManager;
 using SyveTra.GigabitSystem.MonitorClientManager;
 using RSG;
-using Nova.GigabitController.ProgramInnerData;
-using SyveTra.Message.Locale;
 using SyveTra.GigabitSystem.HardwareFiles;
-using Logger = SyveTra.Message.Locale.Logger;
 using LCT.Utils.Models;
 using LCT.Utils;
 using global::LCT.Global.Global;
 using SyveTra.GigabitSystem.UI.BLL;
 using Nova.Windows.Forms;
 using static SyveTra.GigabitSystem.UI.BLL.DemoModeContext;
-using SyveTra.GigabitSystem.Common.DeviceScreenAlgorithm;
-using SyveTra.GigabitSystem.Common.DeviceScreenAlgorithm.TuDevice;
 using Label = System.Windows.Forms.Label;
 using CheckBox = System.Windows.Forms.CheckBox;
 
@@ -107,6 +97,7 @@ namespace SyveTra.GigabitSystem.UI
         /// bandwidth, the card model, HDR, 3D and the work mode. It returns false when the operator
         /// cancels or the card refuses.
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.3.2.cs holds fuller
         private bool MaxLoadHandle(List<SenderPortLoadedAreaInfo> rectResult, int iLoadBandwidth, int iLoadEfficiency, bool is3DEnable)
         {
             foreach (SenderPortLoadedAreaInfo rect in rectResult)
@@ -255,6 +246,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
         /// <summary>
         /// A null or empty function table means no optional function is supported.
@@ -313,6 +305,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.3.2.cs holds fuller
         private void crystalButton_SendToScanBd_Click(object sender, EventArgs e)
         {
             SystemLogCtrl.Info("开始发送到硬件");
@@ -602,6 +595,7 @@ namespace SyveTra.GigabitSystem.UI
             }
                 #endregion
         }
+#endif
         private void SendTopoEndCmd()
         {
             ScanBoardPositionNew scanBoardPostition = new ScanBoardPositionNew();

@@ -54,6 +54,18 @@ namespace Nova.Control.Button
         Sharp3DInset = Groove,
         // Name the SM16259 page (150) gives its unselected gamma buttons (no border of their own).
         Hidden = Flat,
+        // Names the FM6353 page (303) uses: the unselected enhanced-mode buttons raised, the chosen one pressed.
+        Static = Raise,
+        Pop = Groove,
+        // Name the XM10486G page (072) marks its chosen gamma button with (drawn pressed).
+        Solid = Groove,
+        // Name the CX5721 page (084) marks its chosen button with (drawn pressed).
+        Pressed = Groove,
+        // Name the SM16289 page (263) marks its chosen gamma or self-test button with (the others stay None, raised).
+        SkyBlueThickFrame = Groove,
+        // Names the SM16169SH page (296) uses: the unselected gamma buttons raised, the chosen one pressed.
+        SunkenIn = Raise,
+        SunkenOut = Groove,
         // Names the ICND1065 page (381) uses: the unselected gamma buttons raised, the chosen one pressed.
         BUTTONBDS_CHIPLED = Raise,
         BUTTONBDS_RECT = Groove,

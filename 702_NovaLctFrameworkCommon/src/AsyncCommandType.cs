@@ -35,6 +35,10 @@ namespace Nova.Lct.Framework.Common
         Group = WithWaitForm,
         // Name the ICND1065S extend page (368) uses for its register send, behind the wait form.
         SendCommand = WithWaitForm,
+        // Name the DP3265 extend page (074) uses: its gain and bad-point functions run behind the wait form.
+        FuncCommand = WithWaitForm,
+        // Name the SM16169SH extend page (296) uses for its sends, behind the wait form.
+        CommunicationCommand = WithWaitForm,
         // Name the ICND3069 extend page (329) uses: its send runs behind the wait form.
         WaitingForm = WithWaitForm,
     }

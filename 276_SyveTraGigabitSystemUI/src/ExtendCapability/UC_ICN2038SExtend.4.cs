@@ -1,15 +1,12 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Nova.Airframe;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.Common;
 using Common;
 using Nova.Message;
 using SyveTra.GigabitSystem.UI.ExtendCapability;
 using System.Collections;
-using SyveTra.GigabitSystem.UI.ScreenTypeManager;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Windows.Forms;
 
@@ -110,6 +107,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private byte[] fourByteList = new byte[8];
         private byte[] fiveByteList = new byte[8];
 
+#if UC_ICN2038SEXTEND_COPY // repeats members that UC_ICN2038SExtend.Designer.cs holds fuller
         private IContainer components;
         private GroupBox groupBox_WhiteBalance;
         private Label label_BGain;
@@ -241,6 +239,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private Label label_ROEWidth;
         private Label label_GOEWidth;
         private Label label_SYVOTIXWidth;
+#endif
 
         /// <summary>
         /// 服务器代理

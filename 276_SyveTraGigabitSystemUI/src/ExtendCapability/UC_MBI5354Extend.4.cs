@@ -4,17 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.CloudScreen;
-using SyveTra.LCTServerMessageProxy;
 using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.Assistant;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.LEDSystem.ScanBoardRecog;
-using SyveTra.GigabitSystem.AutomaticConfig;
 using Nova.Xml.Serialization;
-using SyveTra.GigabitSystem.HardwareCaculator;
-using SyveTra.UI;
 using Nova.Windows.Forms;
 using Lx.CSharp.Common;
 

@@ -633,6 +633,42 @@ namespace SyveTra.GigabitSystem.Common
         SetEnd = New_Complete,
         SetStart = 0x3240,
         PointPerSpiBus = 0x3241,
+        // Steps the HG2248 chip part (185) walks through (BEGIN, data group, refresh structure, decode chip, odd/even shield, high/low, confirm, END): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AUTOSTEP_BEGIN = None,
+        AUTOSTEP_END = New_Complete,
+        AUTOSTEP_INPUTDATAGROUP = New_DataGroup,
+        AUTOSTEP_DECODECHIP = Decode,
+        AUTOSTEP_INPUTREFRESHSTRUCT = 0x3904,
+        AUTOSTEP_ODDEVENSHIELD = 0x3905,
+        AUTOSTEP_INPUTHIGHORLOW = 0x3906,
+        AUTOSTEP_CONFIRM = 0x3907,
+        AUTOSTEP_LOADMODULE = 0x3908,
+        // Steps the ICND2168 chip part (222) walks through (cabinet, module, drive mode, data group, scan type, odd rows, irregular points; point distribution otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AUTOSETSTEP_MODULEPROP = Module,
+        AUTOSETSTEP_DRIVEMODE = STEP_SCREEN_DRIVER_TYPE,
+        AUTOSETSTEP_DATAGROUP = New_DataGroup,
+        AUTOSETSTEP_SCANTYPE = New_ScanType,
+        AUTOSETSTEP_POINTDISTRIBUTE = New_PointDistribute,
+        AUTOSETSTEP_CABINETPROP = 0x3909,
+        AUTOSETSTEP_IRREGULARPOINT = 0x390A,
+        AUTOSETSTEP_IRREGULARPOINTMODIFY = 0x390B,
+        // Steps the LS9928 chip part (256) walks through (smart setting, pixel format, scan type, module, cabinet size, receiving card, RGB; the drive type otherwise): second names where a step matches; the others have no code in the tree (0x3900 block).
+        DriverTypeStep = STEP_SCREEN_DRIVER_TYPE,
+        ModuleSettingStep = Module,
+        CabinetWidthHeightStep = AUTOSETSTEP_CABINETPROP,
+        RGBStep = New_RGBMapping,
+        SmartSettingStep = 0x3916,
+        LedPixFormatStep = 0x3917,
+        ReceiveCardStep = 0x3918,
+        // Steps the CFD325A chip part (277) walks through (home, point distribution, data group, irregular data group, RGB, scan type, launch): the new-chip steps; its unknown step has no code in the tree (0x3900 block).
+        AutoSetStepHome = None,
+        AutoSetStepPointDistribute = New_PointDistribute,
+        AutoSetStepDataGroupShow = New_DataGroup,
+        AutoSetStepIrregularDataGroupShow = New_IrregularDataGroup,
+        AutoSetStepRGBShow = New_RGBMapping,
+        AutoSetStepScanTypeShow = New_ScanType,
+        AutoSetStepLaunch = New_Complete,
+        AutoSetStepUnknown = 0x3920,
         // Names the TL3102UD chip part (323) uses: its decode step is the HX8864 one and its special-packages step the GALVITRA2200 one; reading the
         // soft version and chip information, the serial format, the DCLK link mode and the DCLK high ratio have no code in the tree (0x3A00 block).
         SetDecodeType = Decode,
@@ -649,6 +685,28 @@ namespace SyveTra.GigabitSystem.Common
         LatencyDelayLightTimeRatio = 0x3A0B,
         EnterRepeat = 0x3A0C,
         ChipPacketSend = 0x3A0D,
+        // Steps the SM16289 chip part (263) walks through (scan type, standard data group, data group remap, module type, RGB remap, scan mapping, pixel mapping, then point distribution): second names where a step matches; the others have no code in the tree (0x3900 block).
+        StandardDataGroup = New_DataGroup,
+        RGBRemap = New_RGBMapping,
+        DataGroupRemap = 0x3928,
+        ModuleTypeAndMapping = 0x3929,
+        ScanMapping = 0x392A,
+        PixelMapping = 0x392B,
+        // Steps the SM16169SH chip part (296) walks through (scan type, irregular data group, uniform RGB, ABCD roll-over, grey depth, other, point distribution; file end otherwise): the RGB step is the new-chip one; the others have no code in the tree (0x3900 block).
+        UniformRGB = New_RGBMapping,
+        ABCDRollOver = 0x3930,
+        GrayDeep = 0x3931,
+        OTHER = 0x3932,
+        // Steps the ICND1068 chip part (306) walks through (start, data group, scan rows, RGB, scan type, address-extended rows, point distribution, then over): second names where a step matches; the others have no code in the tree (0x3900 block).
+        AutoSetStep_Start = None,
+        AutoSetStep_Over = New_Complete,
+        AutoSetStep_DataGroupNumChanged = New_DataGroup,
+        AutoSetStep_RGBArrangeChanged = New_RGBMapping,
+        AutoSetStep_ScanTypeChanged = New_ScanType,
+        AutoSetStep_PointDistribute = New_PointDistribute,
+        AutoSetStep_ScanRowsChanged = 0x393B,
+        AutoSetStep_AddrExtendedRows = 0x393C,
+        AutoSetStep_IcNumChanged = 0x393D,
         // Names the HX8128 chip part (390) uses: its end (Max), repeat-times, RGB, data-group, scan-type and point-distribution steps are the steps above; its
         // nominal and load-parameter start steps have no code in the tree (0x3A00 block).
         Max = New_Complete,
@@ -746,10 +804,14 @@ namespace SyveTra.GigabitSystem.Common
         EnotConfigGray = 0x2801,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         DataAlwaysEffective = 0x2E10,
+        // The NT270xx chips' data polarity (152, 369: valid at high and low); no code in the tree (0x3700 block).
+        HighLowVaild = 0x3706,
         // The ICND1065S chip's (368) OE-and-gray-bit effective level; no code for it in the tree (0x3A00 block).
         OE_EffectiveAndGrayBit = 0x3A00,
-        // The NT27003 chip's (369) high/low-valid level; no code for it in the tree (0x3A00 block).
-        HighLowVaild = 0x3A01,
+        // Name the CX5721 chip part (084) uses.
+        EffectiveLow = Low,
+        // The effective type the ICND1068 chip part (306) reports; no code for it in the tree (0x3900 block).
+        EncodeEffective = 0x3945,
         // Names the ICND1065 chip part (381) uses: its always-high level is the high one; the gamma effective area it builds its gamma tables with has no code in the tree (0x3A00 block).
         AlwayHigh = High,
         GammaEffectiveArea = 0x3A02,
@@ -987,6 +1049,8 @@ namespace SyveTra.GigabitSystem.Common
         RgbAndVR = DetectVRGB,
         // The MBI5762A chip part's (366) detection through the gain; no code for it in the tree (0x3A00 block).
         Gain = 0x3A00,
+        // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.
+        OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
         // The ICND3069 chip part's (329) prefix/suffix detection; no code for it in the tree (0x3A00 block).
         PreAndSuffDetect = 0x3A01,
     }

@@ -90,6 +90,12 @@ namespace SyveTra.GigabitSystem.Common
         LedModuleConfig = 0x3301,
         // Name the UCS5603 plug-in (370) returns for no smart setting.
         No = NotUseSmartSet,
+        // Names the LS9928 chip part (256) uses for the simple and the advanced setting.
+        SimpleSettingMode = SimpleSet,
+        ProSettingMode = AdvanceSetMode,
+        // Names the CFD325A chip part (277) uses for smart setting on and off.
+        SMART = UseSmartSet,
+        SMART_DISABLE = NotUseSmartSet,
         // The LS9917 wizard's (333) bin-file run mode; no code for it in the tree (0x3A00 block).
         BIN_FILE = 0x3A00,
         // The TL3102UD wizard's (323) time-setting and read-only modes; no code for them in the tree (0x3A00 block).
