@@ -1108,5 +1108,10 @@ namespace SyveTra.GigabitSystem.Common
         // The decodes the DP3265 part (074) reports as its group members' current decode; no code in the tree (0x3700 block, no second names).
         Type8b10b = 0x371D,
         Decode_TM1820_8Bit = 0x371E,
+        // Name the LS9004 chip part (395) uses for the LS hub's 9739 decoding.
+        LS9739 = cFile9739,
+        // Names the ICND3069 chip part (329) uses: serial decoding is the ICND2165's (311) DT_Serial; its parallel decoding has no code in the tree (0x3A00 block).
+        SERIAL_DECODE = DT_Serial,
+        PARALLEL_DECODE = 0x3A00,
     }
 }

@@ -300,6 +300,8 @@ namespace SyveTra.GigabitSystem.Common
         Small = CurrentRange1,
         // The 30-60 mA range the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
         CURRENT_RANGE_30_60MA = 0x395E,
+        // The ICND3069 auto-set default (329, the middle range); no code for it in the tree (0x3A00 block).
+        Mid = 0x3A01,
     }
 
     [Serializable]
@@ -424,6 +426,10 @@ namespace SyveTra.GigabitSystem.Common
         DriverTypeRisingTime = 0x3A02,
         // The 500 ns rising time the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
         CURRENT_RISING_TIME_500NS = 0x395D,
+        // Name the LS9004 chip part (395) uses for the first rising time.
+        T1 = CurrentRising1,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        Dot7Ts = 0x3A03,
     }
 
     [Serializable]
@@ -533,6 +539,8 @@ namespace SyveTra.GigabitSystem.Common
         OperatingModeMax = 0x394A,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         Trigger3Wire_GCLK_R = 0x3A03,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        Mbi5158 = 0x3A04,
     }
 
     [Serializable]
@@ -674,6 +682,8 @@ namespace SyveTra.GigabitSystem.Common
         SetCode = 0x3A02,
         // The coefficient source the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
         Coefficient = 0x395B,
+        // The LS9004 auto-set default (395); no code for it in the tree (0x3A00 block).
+        ManuallySet = 0x3A03,
     }
 
     public enum CommonIrCabinetType
@@ -807,6 +817,8 @@ namespace SyveTra.GigabitSystem.Common
         CommonIrCabinetType_Normal = None,
         // Name the ICN2260mini chip part (261) uses for the double drive.
         Double = 双驱,
+        // Names the LS9004 chip part (395) uses for common irregular cabinets switched off.
+        Switch_Off = None,
     }
 
     [Serializable]
@@ -1102,5 +1114,8 @@ namespace SyveTra.GigabitSystem.Common
         DataDirectionLeftToRight = Horizontal,
         // Name the ICN2260mini chip part (261) uses for the row direction.
         LSBWithLeft = Horizontal,
+        // Names the ICND3069 chip part (329) uses for left to right (modules counted over the width).
+        DDT_LEFT2RIGHT = Horizontal,
+        Horizonal = Horizontal,
     }
 }

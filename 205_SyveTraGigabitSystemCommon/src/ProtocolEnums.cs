@@ -692,6 +692,8 @@ namespace SyveTra.GigabitSystem.Common
         First = Lowlight,
         // The grey mode the MBI5850B chip part (315) sets; no code for it in the tree (0x3900 block).
         Shadow = 0x3957,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        TwentyRefOneScan = 0x3A02,
     }
 
     /// <summary>
@@ -899,6 +901,8 @@ namespace SyveTra.GigabitSystem.Common
         Gigabit = Scanner,
         // Name the SM16169SH extend page (296) uses for the receiving card (as Mars).
         MARS = Scanner,
+        // Name the ICND3069 extend page (329) broadcasts its register blocks under (device type 1, as the chip pages' own writes).
+        Screen = Scanner,
     }
 
     /// <summary>
@@ -1638,6 +1642,11 @@ namespace SyveTra.GigabitSystem.Common
         SC_NONE_Scan = 0,
         // Name the ICND1065 chip part (381) falls back to (code 1).
         _1 = Scan_1,
+        // Names the ICND3069 chip part (329) bounds its scan types with (static to 1/64).
+        StaticType = Scan_static,
+        Scan1OverCount64 = Scan_64,
+        // Name the MBI5252B capability page (382) uses for the scan its refresh branch takes apart (the MBI5251 page's SCAN_TYPE_1, static).
+        ScanType_Common = Scan_static,
     };
 
     /// <summary>
@@ -2200,6 +2209,11 @@ namespace SyveTra.GigabitSystem.Common
         // Drives the MBI5850B chip part (315) tests for (irregular 5, regular); no codes for them in the tree (0x3900 block).
         Irregular5 = 0x3955,
         Regual = 0x3956,
+        // The LS9004 chip part's (395) 4-scan 32-group RGB drive (twice the logical data groups); no code for it in the tree (0x3A00 block).
+        _4SCANCONSISTENT32RGB = 0x3A03,
+        // Names the ICND3069 chip part (329) uses: the M8 drive (shift count times the serial colours) is the serial one; its double scan (32 logical data groups) has no code in the tree (0x3A00 block).
+        M8Dot7CF = Serial,
+        DoubleScan = 0x3A04,
     }
 
     /// <summary>
@@ -2883,6 +2897,8 @@ namespace SyveTra.GigabitSystem.Common
         reveres = 0x3959,
         // Name the ICN2260mini chip part (261) uses for the traditional grey realization.
         Nomal = Traditional,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        EqualLineStretch = 0x3A02,
     }
 
     /// <summary>
@@ -2990,6 +3006,8 @@ namespace SyveTra.GigabitSystem.Common
         PriorityGray = Graylevel,
         // The priority the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
         ChipDriverAll = 0x395F,
+        // Names the LS9004 chip part (395) uses for brightness first.
+        Max = BrightMaxPriority,
     }
 
     /// <summary>
@@ -4418,6 +4436,8 @@ namespace SyveTra.GigabitSystem.Common
         DriverCurrentSpeed1 = speed1,
         // Name the ICN2260mini chip part (261) uses for the fast speed.
         Quick = Fast,
+        // Name the ICND3069 chip part (329) uses for the fast speed.
+        QuickType = Fast,
     }
 
     /// <summary>
@@ -4618,6 +4638,10 @@ namespace SyveTra.GigabitSystem.Common
         LowToHight = 0x3940,
         // The query mode the ICN2260mini chip part (261) sets; no code for it in the tree (0x3900 block).
         DecorderInnerQuery = 0x395C,
+        // The LS9004 auto-set default (395); no code for it in the tree (0x3A00 block).
+        T8888 = 0x3A01,
+        // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
+        LGQ_GrayEqual100PercentWhite = 0x3A02,
     }
 
     /// <summary>

@@ -41,5 +41,7 @@ namespace Nova.Lct.Framework.Common
         CommunicationCommand = WithWaitForm,
         // Name the ICN2260mini extend page (261) uses for its sends, behind the wait form.
         CommonTemplate = WithWaitForm,
+        // Name the ICND3069 extend page (329) uses: its send runs behind the wait form.
+        WaitingForm = WithWaitForm,
     }
 }

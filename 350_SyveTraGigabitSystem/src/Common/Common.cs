@@ -750,6 +750,16 @@ namespace SyveTra.GigabitSystem.Common
         AUTO_SET_POINTDISTRIBUTE = New_PointDistribute,
         AUTO_END = New_Complete,
         AUTO_MAX = 0x395A,
+        // Names the ICND3069 chip part (329) uses: its start, end and default-content steps are the steps above; the bad-point, maximum-current, line-blank,
+        // brightness and ghost steps have no code in the tree (0x3A00 block).
+        AutoStepTypeInit = None,
+        AutoStepTypeMaxNum = New_Complete,
+        AutoStepTypeFillDefaultContent = FillScanBoardDefaultContent,
+        AutoStepTypeBadPoint = 0x3A10,
+        AutoStepTypeMaxCurrent = 0x3A11,
+        AutoStepTypeLineBlank = 0x3A12,
+        AutoStepTypeSmartSetBrightness = 0x3A13,
+        AutoStepTypeSetGhost = 0x3A14,
     }
 
     /// <summary>
@@ -838,6 +848,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND1065 chip part (381) uses: its always-high level is the high one; the gamma effective area it builds its gamma tables with has no code in the tree (0x3A00 block).
         AlwayHigh = High,
         GammaEffectiveArea = 0x3A02,
+        // Name the ICND3069 chip part (329) uses for its low-active outputs.
+        OutputLowEffective = Low,
     }
 
     /// <summary>
@@ -1080,6 +1092,8 @@ namespace SyveTra.GigabitSystem.Common
         OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
         // The black-spot detection the MBI5268 chip part (308) uses; no code for it in the tree (0x3900 block).
         PixelBlackSpot = 0x394F,
+        // The ICND3069 chip part's (329) prefix/suffix detection; no code for it in the tree (0x3A00 block).
+        PreAndSuffDetect = 0x3A01,
     }
 
     /// <summary>

@@ -212,5 +212,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         RegisterGroup5 = SpecialGroup,
         // Name the MBI5850B chip part (315) gives the special group it writes at 0x1B00.
         MBI579XSpecial = SpecialGroup,
+        // Name the ICND3069 chip part (329) uses for its register block (the special group at 0x1B00/0).
+        GroupD = SpecialGroup,
     }
 }
