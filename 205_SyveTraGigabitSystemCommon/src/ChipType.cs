@@ -1137,5 +1137,7 @@ namespace SyveTra.GigabitSystem.Common
         // The NT27003 chip (369), with the names its plug-in uses; no code for it in the tree (0x3A00 block).
         public static readonly ChipType NT27003 = new ChipType(0x3A00);
         public static readonly ChipType CT_NT27003 = NT27003, CHIPNT27003RGBV = NT27003, 四零三三 = NT27003;
+        // The MBI5759B chip (219); its plug-in gives the code 269.
+        public static readonly ChipType MBI5759B = new ChipType(269);
     }
 }

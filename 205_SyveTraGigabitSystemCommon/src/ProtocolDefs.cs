@@ -292,6 +292,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRange_Normal = ChipCfgCurrentRangeNormal,
         // Name the HX8128 chip part (390) uses for the low (small) current range.
         Small = CurrentRange1,
+        // The MBI5759B auto-set default (219); no code for it in the tree (0x3C80 block).
+        Current_Range_30mA = 0x3C80,
     }
 
     [Serializable]
@@ -408,6 +410,8 @@ namespace SyveTra.GigabitSystem.Common
         CurrentRisingTime_High = 0x3943,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         DriverTypeRisingTime = 0x3A02,
+        // The MBI5759B auto-set default (219); no code for it in the tree (0x3C80 block).
+        Current_Rising_Time_50ns = 0x3C80,
     }
 
     [Serializable]
@@ -652,6 +656,8 @@ namespace SyveTra.GigabitSystem.Common
         CoefGenerated = AUTOMATION_GENERATE,
         // The HX8128 auto-set default (390, coefficients from the set code); no code for it in the tree (0x3A00 block).
         SetCode = 0x3A02,
+        // The MBI5759B auto-set default (219, hand-set coefficients); no code for it in the tree (0x3C80 block).
+        MANUAL = 0x3C80,
     }
 
     public enum CommonIrCabinetType

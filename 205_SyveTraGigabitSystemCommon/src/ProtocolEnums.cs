@@ -391,6 +391,8 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8128 chip part (390) uses for its two vertical cascades (data groups counted per module row), as the LS9917's downward and upward.
         MLURUD = UpDown,
         MLULRD = DownUp,
+        // Name the MBI5759B chip part (219) uses for the column cascade (data groups per module row, as the column scan).
+        Column = COLUMN_SCAN,
     }
 
     /// <summary>
@@ -2182,6 +2184,11 @@ namespace SyveTra.GigabitSystem.Common
         // Names the HX8128 chip part (390) uses: the general (parallel) drive and the general PWM drive, whose serial colours share the driver channels.
         GeneralDriveType = Concurrent,
         GeneralPWMDriveType = Serial,
+        // Names the MBI5759B chip part (219) uses: the MBI5125 drive (shift count times the serial colours) and the 138-coupled drive (32 logical
+        // data groups, the CFD325A's coupled drive); its 16-line drive (384 shift units) has no code in the tree (0x3C80 block).
+        MBI5125 = Serial,
+        Coupled138 = Coupled,
+        Line16 = 0x3C80,
     }
 
     /// <summary>
@@ -2958,6 +2965,8 @@ namespace SyveTra.GigabitSystem.Common
         ReduceGreyLevel = 0x3935,
         // Name the HX8128 chip part (390) uses for gray-level priority.
         PriorityGray = Graylevel,
+        // Name the MBI5759B chip part (219) uses for no priority (no assist control).
+        NoAssistControl = None,
     }
 
     /// <summary>
@@ -3898,6 +3907,8 @@ namespace SyveTra.GigabitSystem.Common
         None708S = 0x393A,
         // The HX8128 gamma mode (390); no code for it in the tree (0x3A00 block, a 256-entry table).
         HDEnableHXDefault = 0x3A01,
+        // The gamma mode the MBI5759B page (219) builds its 256-entry table with; no code for it in the tree (0x3C80 block).
+        HD_ENABLE_MODE_5 = 0x3C80,
     }
 
     /// <summary>
@@ -4576,6 +4587,8 @@ namespace SyveTra.GigabitSystem.Common
         QueryOneBlockGrayData = 0x3934,
         // The query mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         LowToHight = 0x3940,
+        // Name the MBI5759B chip part (219) uses for the hidden (no) low-gray query.
+        LowGrayQueryHide = None,
     }
 
     /// <summary>

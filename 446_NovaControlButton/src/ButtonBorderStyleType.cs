@@ -69,5 +69,9 @@ namespace Nova.Control.Button
         // Names the ICND1065 page (381) uses: the unselected gamma buttons raised, the chosen one pressed.
         BUTTONBDS_CHIPLED = Raise,
         BUTTONBDS_RECT = Groove,
+        // Names the MBI5759B page (219) uses: the gamma buttons raised (as designed), the chosen one pressed.
+        ControlLine = Raise,
+        FourBorderButton = Raise,
+        HighLight = Groove,
     }
 }

@@ -25,5 +25,9 @@ namespace SyveTra.GigabitSystem.UI.NewChip
                 };
             }
         }
+        
+        // The clock's time base the MBI5759B capability page (219) multiplies the GCLK frequency by to get the GCLK cycles of a
+        // frame (percent share); ten times the clock (placeholder: right for the default clock of 100).
+        public float PixelTime { get { return Clock * 10f; } }
     }
 }

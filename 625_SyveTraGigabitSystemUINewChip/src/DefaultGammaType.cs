@@ -43,5 +43,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         DefaultGammaType_C = CUSTOM,
         DefaultGammaType_D = GRAY,
         DefaultGammaType_None = D,
+        // Names the MBI5759B page (219) uses for its four preset tables (A to D) and the hand-set table.
+        GetGammaTypeA = DEFAULT,
+        GetGammaTypeB = LINE,
+        GetGammaTypeC = CUSTOM,
+        GetGammaTypeD = GRAY,
+        CUSTOM_TYPE = D,
     }
 }

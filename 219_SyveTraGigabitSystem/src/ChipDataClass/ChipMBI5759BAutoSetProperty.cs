@@ -163,7 +163,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // The scan type is always SCAN1_DIV_32 here, whatever param.ScanType holds. The param
             // value is still what the blank time and support checks use.
-            scanBdProp.StandardLedModuleProp.ScanType = ScanType.SCAN1_DIV_32;
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan_32;
             scanBdProp.StandardLedModuleProp.OEPolarity = oePolarity;
             scanBdProp.StandardLedModuleProp.DecType = decType;
 
@@ -413,7 +413,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // this method has to run before that step.
             scanBdProp.ChipPropey = GetChipExtendProperty();
             ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).subField = (byte)scanBdProp.SubFields;
-            ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).GrayDepth = (int)scanBdProp.GrayDepth;
+            ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).GrayDepth = scanBdProp.GrayDepth;
             ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).ScanType = (byte)scanBdProp.StandardLedModuleProp.ScanType;
             return true;
         }
@@ -649,7 +649,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
             ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).subField = (byte)scanBdProp.SubFields;
-            ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).GrayDepth = (int)scanBdProp.GrayDepth;
+            ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).GrayDepth = scanBdProp.GrayDepth;
             ((ChipMBI5759BExtendProperty)scanBdProp.ChipPropey).ScanType = (byte)scanBdProp.StandardLedModuleProp.ScanType;
             List<byte> SubFieldRefFrom0 = new List<byte>();  //子场刷新来源
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth, scanBdProp.GrayMode,
@@ -704,7 +704,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             List<int> scanTypeList = new List<int>();
             // Candidates run from 1 up to the numeric value of SCAN1_DIV_32. Values with no
             // defined member are skipped, and 0 is never included.
-            for (int i = 1; i <= (int)ScanType.SCAN1_DIV_32; i++)
+            for (int i = 1; i <= (int)ScanType.Scan_32; i++)
             {
                 scanTypeList.Add(i);
             }

@@ -8,6 +8,7 @@ using SyveTra.GigabitSystem.UI.NewChip;
 
 namespace SyveTra.GigabitSystem.UI
 {
+	[System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
 	public partial class UC_Capability_DriverChip5759 : UC_Capability_Base, ICapabilityUserControl
 	{
 		/// <summary>
@@ -16,7 +17,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// </summary>
 		private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
 		private static List<ShiftClockMapTable> stc_GCLKlockUnitCycle = new List<ShiftClockMapTable>();
-		private ClockAndPhaseValue _clkAndPhase = null;
+		private ClockAndPhaseValue _clkAndPhase;
 
 		#region Properties
 
@@ -520,7 +521,7 @@ namespace SyveTra.GigabitSystem.UI
 				bool bSucceed = true;
 				if (bSucceed)
 				{
-					bSucceed = _scanBdProperty.StandardLedModuleProp.ScanType != ScanType.eStatic;
+					bSucceed = _scanBdProperty.StandardLedModuleProp.ScanType != ScanType.Scan_static;
 				}
 			}
 			_bInitControl = false;
@@ -836,7 +837,7 @@ namespace SyveTra.GigabitSystem.UI
 			}
 
 			int nIndex = (int)comboBox_partNumPerRef.SelectedItem;
-			_scanBdProperty.SubFields = (uint)nIndex;
+			_scanBdProperty.SubFields = nIndex;
 
 			if ((_scanBdProperty.ChipPropey as ChipMBI5759BExtendProperty) != null)
 			{

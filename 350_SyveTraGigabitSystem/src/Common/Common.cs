@@ -717,6 +717,14 @@ namespace SyveTra.GigabitSystem.Common
         EnterPointDistributeStep = New_PointDistribute,
         EnterNominalStep = 0x3A0E,
         EnterLoadParamStep = 0x3A0F,
+        // Steps the MBI5759B wizard (219) walks through (AUTO_START, DATA_GROUP, DATA_GROUP_HIGH, SCAN_TYPE, RGB, IRREGULAR_DATAGROUP, RGB_HIGH, then AUTO_END):
+        // second names where a step matches; its two high steps have no code in the tree (0x3C80 block).
+        AUTO_START = None,
+        AUTO_END = New_Complete,
+        DATA_GROUP = New_DataGroup,
+        IRREGULAR_DATAGROUP = New_IrregularDataGroup,
+        DATA_GROUP_HIGH = 0x3C80,
+        RGB_HIGH = 0x3C81,
     }
 
     /// <summary>
@@ -802,11 +810,11 @@ namespace SyveTra.GigabitSystem.Common
         EffectiveLow = Low,
         // The effective type the ICND1068 chip part (306) reports; no code for it in the tree (0x3900 block).
         EncodeEffective = 0x3945,
-        // The NT27003 chip's (369) high/low-valid level; no code for it in the tree (0x3A00 block).
-        HighLowVaild = 0x3A01,
         // Names the ICND1065 chip part (381) uses: its always-high level is the high one; the gamma effective area it builds its gamma tables with has no code in the tree (0x3A00 block).
         AlwayHigh = High,
         GammaEffectiveArea = 0x3A02,
+        // Name the MBI5759B chip part (219) uses for the high-active level.
+        EffectiveHigh = High,
     }
 
     /// <summary>

@@ -103,5 +103,7 @@ namespace SyveTra.GigabitSystem.Common
         OnlyRead = 0x3A02,
         // Name the NT27003 wizard (369) uses for the ordinary run.
         Normal = Ordinary,
+        // The MBI5759B wizard's (219) driver mode; no code for it in the tree (0x3C80 block).
+        SMARTSET_DRIVER = 0x3C80,
     }
 }

@@ -237,7 +237,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // the special-group bytes are not empty and a server proxy exists.
             if (null != value && value.Length > 0 && null != ServerProxy)
             {
-                PackageRequestWriteData packReq = Equipment.Protocol.TGProtocol.TGProtocolParser.Set5359RegAddress(this.SelectedPortName, 
+                PackageRequestWriteData packReq = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.Set5359RegAddress(this.SelectedPortName, 
                     SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, _str_Tag_SetConfigRegister, false, value, null, CompleteRequestSendExtendData);
                 ServerProxy.SendRequestWriteData(packReq);
@@ -251,15 +251,15 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // The three gamma writes share CompleteRequestSendExtendData. Their tags are what
                 // let that handler tell them apart.
                 PackageRequestWriteFile writeFile = 
-                    Equipment.Protocol.TGProtocol.TGProtocolParser.SetRedGammaTable(this.SelectedPortName,
+                    Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetRedGammaTable(this.SelectedPortName,
                     SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetGammaTable", false, ConstValue.TEMP_GAMMA_FILE, 0, null, CompleteRequestSendExtendData);
                 ServerProxy.SendRequestWriteFile(writeFile);
-                writeFile = Equipment.Protocol.TGProtocol.TGProtocolParser.SetGreenGammaTable(this.SelectedPortName,
+                writeFile = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetGreenGammaTable(this.SelectedPortName,
                     SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetGreenGammaTable", false, ConstValue.TEMP_GREEN_GAMMA_FILE, 0, null, CompleteRequestSendExtendData);
                 ServerProxy.SendRequestWriteFile(writeFile);
-                writeFile = Equipment.Protocol.TGProtocol.TGProtocolParser.SetBlueGammaTable(this.SelectedPortName,
+                writeFile = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetBlueGammaTable(this.SelectedPortName,
                     SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetBlueGammaTable", false, ConstValue.TEMP_BLUE_GAMMA_FILE, 0, null, CompleteRequestSendExtendData);
                 ServerProxy.SendRequestWriteFile(writeFile);

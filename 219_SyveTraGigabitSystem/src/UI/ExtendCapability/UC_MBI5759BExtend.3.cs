@@ -137,7 +137,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (InvokeRequired == false)
             {
                 string info = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.COMM_SUCCESS && e.Request.PackResult == PackageResults.RESULT_SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.COMM_SUCCESS && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "ReseterMBI5252state")
                     {
@@ -717,7 +717,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             gammaArray = new int[nLogicGammaLength];
             try
             {
-                GammaTableInfo.CountGammaCurve(ref gammaArray,
+                GammaTableInfo.CountGammaCurve(out gammaArray,
                            nLogicGammaBackup / 10.0,//2.8=28
                            scanBoardProp.GrayDepth,
                            1.0,

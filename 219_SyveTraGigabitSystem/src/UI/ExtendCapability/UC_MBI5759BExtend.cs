@@ -11,6 +11,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
     using SyveTra.GigabitSystem.ChipDataClass;
     using Nova.Windows.Forms;
 
+    [System.ComponentModel.Composition.Export(typeof(UC_ChipExtendBase))]
     public partial class UC_MBI5759BExtend : UC_ChipExtendBase
     {
         /// <summary>
@@ -342,7 +343,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             this.InitializeComponent();
             // Tags the panel with the chip type it edits.
-            this.ChipType = new ChipType(ChipType.EmChipType.enMBI5759B);
+            this.ChipType = new ChipType(ChipType.MBI5759B);
         }
 
         /// <summary>
