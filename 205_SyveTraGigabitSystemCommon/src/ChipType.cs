@@ -1139,5 +1139,10 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType CT_NT27003 = NT27003, CHIPNT27003RGBV = NT27003, 四零三三 = NT27003;
         // The MBI5759B chip (219); its plug-in gives the code 269.
         public static readonly ChipType MBI5759B = new ChipType(269);
+        // The driver chips the MBI5759 capability page (265) tells apart (ICN2037BM: one or two subfields; MBI9348, MBI5366: fixed
+        // row-change point); no code for them in the tree (0x3C80 block).
+        public static readonly ChipType ICN2037BM = new ChipType(0x3C80);
+        public static readonly ChipType MBI9348 = new ChipType(0x3C81);
+        public static readonly ChipType MBI5366 = new ChipType(0x3C82);
     }
 }

@@ -1629,6 +1629,8 @@ namespace SyveTra.GigabitSystem.Common
         SC_NONE_Scan = 0,
         // Name the ICND1065 chip part (381) falls back to (code 1).
         _1 = Scan_1,
+        // The virtual common scan the MBI5759 capability page (265) gives fixed blank, afterglow and row-change values; no code for it in the tree (0x3C80 block).
+        VirtualCommon = 0x3C80,
     };
 
     /// <summary>

@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public ChipMBI5759ScannerConfigData()
             : base()
         {
-            _chipType = ChipType.MBI5759;
+            _chipType = ChipType.Chip_MBI5759;
         }
 
         /// <summary>

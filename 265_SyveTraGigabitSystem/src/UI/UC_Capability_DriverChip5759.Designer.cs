@@ -904,6 +904,7 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.NumericUpDown numericUpDown_lineBlank;
         private System.Windows.Forms.NumericUpDown numericUpDown_lineOccation;
         private System.Windows.Forms.Label label_GCLKMHZ50;
+        private System.Windows.Forms.Label label_MHZ50;
         private Nova.Control.ComboBoxWithTooltip comboBox_gclkFreq;
         private System.Windows.Forms.Label label_gclkFreq50;
         private Nova.Control.ModuleCabinetControl.NumTextBox numTextBox_RefreshRate;

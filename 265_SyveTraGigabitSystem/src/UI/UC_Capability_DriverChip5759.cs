@@ -93,7 +93,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_Capability_DriverChip5759()
         {
             InitializeComponent();
-            ChipType = ChipType.ICN2037BM;
+            ChipType = ChipType.Chip_MBI5759;
             _chipInfo = new ChipMBI5759Info();
 
             DoubleBuffered = true; //设置本窗体
@@ -356,7 +356,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 comboBox_ShiftClock.Items.Clear();
                 stc_ShiftClockUnitCycle.Clear();
-                if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.ICN2053 /*2053chip*/
+                if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICN2053 /*2053chip*/
                     || _scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.ICN2037BM) /*兼容联合型*/
                 {
                     // For these two chips the floor is 8, whatever IsUseDSignal chose, so the
@@ -1171,7 +1171,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="minValue"></param>
         /// <param name="maxValue"></param>
         /// <param name="realValue"></param>
-        private void SetValidateControl(Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
+        private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue, ref bool isValidate)
         {
             // isValidate starts true and is only cleared for an out-of-range NumericUpDown, so any
             // other control type reports valid.
@@ -1316,7 +1316,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void numericUpDown_DHT_ValueChanged(object sender, EventArgs e)
         {
-            if (_scanBdProperty != null && _scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.MBL5252)
+            if (_scanBdProperty != null && _scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5252)
             {
                 // For MBL5252 the stored DHT includes GCLKDuty, so control value 30 with GCLKDuty
                 // 4 stores 34. The sum is cast to byte.

@@ -7,7 +7,7 @@ using Nova.Control.Button;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.UI.NewChip;
-using Nova.Resource.Language.MultiLanguageUtils;
+using static Nova.Resource.Language.MultiLanguageUtils;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Windows.Forms;
 
@@ -353,7 +353,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 		public UC_MBI5759Extend()
 		{
 			InitializeComponent();
-			ChipType = ChipType.MBI5759;
+			ChipType = ChipType.Chip_MBI5759;
 		}
 		public override void SaveDataParam()
 		{

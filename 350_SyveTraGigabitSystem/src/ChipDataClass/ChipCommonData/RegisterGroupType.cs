@@ -201,5 +201,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         AfterCurrentGain = SpecialGroup,
         // Name the HX8128 chip part (390) uses for its register block (the special group at 0x1B00/0).
         RegisterGroup5 = SpecialGroup,
+        // Name the MBI5759 chip part (265) uses for its gain block (the special group at 0x1B00/0).
+        ExtSpecialGroup = SpecialGroup,
     }
 }
