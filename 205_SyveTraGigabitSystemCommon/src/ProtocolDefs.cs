@@ -294,6 +294,8 @@ namespace SyveTra.GigabitSystem.Common
         Small = CurrentRange1,
         // The MBI5759B auto-set default (219); no code for it in the tree (0x3C80 block).
         Current_Range_30mA = 0x3C80,
+        // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
+        HighCurrentRange = 0x3C81,
     }
 
     [Serializable]
@@ -412,6 +414,8 @@ namespace SyveTra.GigabitSystem.Common
         DriverTypeRisingTime = 0x3A02,
         // The MBI5759B auto-set default (219); no code for it in the tree (0x3C80 block).
         Current_Rising_Time_50ns = 0x3C80,
+        // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
+        SsnipCurrentTime6 = 0x3C81,
     }
 
     [Serializable]
@@ -519,6 +523,8 @@ namespace SyveTra.GigabitSystem.Common
         NonSet = NotModify,
         // The HX8128 auto-set default (390); no code for it in the tree (0x3A00 block).
         Trigger3Wire_GCLK_R = 0x3A03,
+        // Name the MBI5253NewB chip part (356) uses for the default mode.
+        default_chip = Default,
     }
 
     [Serializable]
@@ -658,6 +664,8 @@ namespace SyveTra.GigabitSystem.Common
         SetCode = 0x3A02,
         // The MBI5759B auto-set default (219, hand-set coefficients); no code for it in the tree (0x3C80 block).
         MANUAL = 0x3C80,
+        // The MBI5253NewB auto-set default (356, sensor coefficients); no code for it in the tree (0x3C80 block).
+        V_SensorCoefficient = 0x3C81,
     }
 
     public enum CommonIrCabinetType
@@ -787,6 +795,8 @@ namespace SyveTra.GigabitSystem.Common
         CabinetIR_None = None,
         // The cabinet mode the ICND1068 chip part (306) sets; no code for it in the tree (0x3900 block).
         CustomMode = 0x393E,
+        // The MBI5253NewB auto-set default (356, common cathode); no code for it in the tree (0x3C80 block).
+        CommonCathode = 0x3C80,
     }
 
     [Serializable]

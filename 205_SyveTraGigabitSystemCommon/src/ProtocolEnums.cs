@@ -393,6 +393,9 @@ namespace SyveTra.GigabitSystem.Common
         MLULRD = DownUp,
         // Name the MBI5759B chip part (219) uses for the column cascade (data groups per module row, as the column scan).
         Column = COLUMN_SCAN,
+        // Names the MBI5253NewB chip part (356) uses for the two column cascades (as the TBS3268's).
+        ColLeft = COLUMN_SCAN,
+        ColRight = COLUMN_SCAN_OPPOSITE,
     }
 
     /// <summary>
@@ -683,6 +686,8 @@ namespace SyveTra.GigabitSystem.Common
         GrayMode_ByCommandCtrl = 0x393F,
         // Name the HX8128 chip part (390) uses for its gray-first default (the low-gray-first mode).
         First = Lowlight,
+        // Name the MBI5253NewB chip part (356) uses for the normal gray mode.
+        NormalMode = Normallight,
     }
 
     /// <summary>
@@ -1631,6 +1636,9 @@ namespace SyveTra.GigabitSystem.Common
         _1 = Scan_1,
         // The virtual common scan the MBI5759 capability page (265) gives fixed blank, afterglow and row-change values; no code for it in the tree (0x3C80 block).
         VirtualCommon = 0x3C80,
+        // Scan types the MBI5253NewB chip part (356) uses (the GS603LSB 32-scan code, the constant-current scan); no code for them in the tree (0x3C80 block).
+        ABCDE_Code_32Scan_GS603LSB = 0x3C81,
+        ConstantCurrent = 0x3C82,
     };
 
     /// <summary>
@@ -2191,6 +2199,10 @@ namespace SyveTra.GigabitSystem.Common
         MBI5125 = Serial,
         Coupled138 = Coupled,
         Line16 = 0x3C80,
+        // Names the MBI5253NewB chip part (356) uses: its serial drive; the GS603 drives (the LSB one with its fixed 32-scan type) have no code in the tree (0x3C80 block).
+        SERIAL_DRIVE = Serial,
+        GS603 = 0x3C81,
+        GS603LSB = 0x3C82,
     }
 
     /// <summary>
@@ -2864,6 +2876,8 @@ namespace SyveTra.GigabitSystem.Common
         BINARY_GRAY = 0x3A01,
         // Name the HX8128 chip part (390) uses for the source gray levels (the signal-source mode).
         Source = SignalSource,
+        // The MBI5253NewB auto-set gray realization (356, write one, display one); no code for it in the tree (0x3C80 block).
+        WriteOnedisplayOne = 0x3C80,
     }
 
     /// <summary>
@@ -2969,6 +2983,8 @@ namespace SyveTra.GigabitSystem.Common
         PriorityGray = Graylevel,
         // Name the MBI5759B chip part (219) uses for no priority (no assist control).
         NoAssistControl = None,
+        // Name the MBI5253NewB chip part (356) uses for brightness first.
+        BrightPriority = BrightMaxPriority,
     }
 
     /// <summary>
@@ -4391,6 +4407,8 @@ namespace SyveTra.GigabitSystem.Common
         LevelOneSpeed = speed1,
         // Name the ICND1068 chip part (306) uses for the fast speed.
         Speed_High = Fast,
+        // Name the MBI5253NewB chip part (356) uses for the standard speed.
+        StandSpeed = Normal,
     }
 
     /// <summary>
@@ -4591,6 +4609,8 @@ namespace SyveTra.GigabitSystem.Common
         LowToHight = 0x3940,
         // Name the MBI5759B chip part (219) uses for the hidden (no) low-gray query.
         LowGrayQueryHide = None,
+        // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
+        Query0_1888 = 0x3C80,
     }
 
     /// <summary>
@@ -4641,6 +4661,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoGroup = 0x3300,
         // Name the GALVITRA2200 chip part (284) uses; no code in the tree (0x2E10 block).
         HexMode = 0x2E10,
+        // The MBI5253NewB chip's (356) register mode (each chip its own registers); no code for it in the tree (0x3C80 block).
+        EACH_CHIP_EACH_REG = 0x3C80,
     }
 
     /// <summary>

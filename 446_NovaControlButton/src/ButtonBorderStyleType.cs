@@ -73,5 +73,8 @@ namespace Nova.Control.Button
         ControlLine = Raise,
         FourBorderButton = Raise,
         HighLight = Groove,
+        // Names the MBI5253NewB page (356) gives its gamma buttons: raised (as designed and when reset).
+        Webb = Raise,
+        Default = Raise,
     }
 }

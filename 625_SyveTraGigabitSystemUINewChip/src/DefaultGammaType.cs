@@ -49,5 +49,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         GetGammaTypeC = CUSTOM,
         GetGammaTypeD = GRAY,
         CUSTOM_TYPE = D,
+        // Names the MBI5253NewB page (356) uses for its four preset tables (A to D: linear, gamma 2.2, 2.4, 2.6) and the hand-set table.
+        线性模式 = DEFAULT,
+        伽玛2_2模式 = LINE,
+        伽玛2_4模式 = CUSTOM,
+        伽玛2_6模式 = GRAY,
+        ManuallySet = D,
     }
 }

@@ -725,6 +725,11 @@ namespace SyveTra.GigabitSystem.Common
         IRREGULAR_DATAGROUP = New_IrregularDataGroup,
         DATA_GROUP_HIGH = 0x3C80,
         RGB_HIGH = 0x3C81,
+        // Steps the MBI5253NewB wizard (356) walks through: its RGB and point-distribution steps are the new-chip ones; the DCLK and GCLK steps have no code in the tree (0x3C80 block).
+        STEP_RGB = New_RGBMapping,
+        STEP_DISTRIBUTE = New_PointDistribute,
+        STEP_DCLK = 0x3C82,
+        STEP_GCLK = 0x3C83,
     }
 
     /// <summary>
@@ -1049,6 +1054,8 @@ namespace SyveTra.GigabitSystem.Common
         Gain = 0x3A00,
         // Name the SM16289 chip part (263) uses for the open-circuit check before lighting.
         OPEN_CHECK_BEFORE_LIGHTING = OpenCircuit,
+        // The MBI5253NewB chip's (356) three-image detection; no code for it in the tree (0x3C80 block).
+        ThreeImages = 0x3C80,
     }
 
     /// <summary>

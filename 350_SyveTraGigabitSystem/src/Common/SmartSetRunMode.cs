@@ -105,5 +105,7 @@ namespace SyveTra.GigabitSystem.Common
         Normal = Ordinary,
         // The MBI5759B wizard's (219) driver mode; no code for it in the tree (0x3C80 block).
         SMARTSET_DRIVER = 0x3C80,
+        // The MBI5253NewB wizard's (356) super-Demura mode, with the code its comment gives (1 smart setting, 2 super Demura).
+        Demura = 2,
     }
 }

@@ -6,8 +6,6 @@ using System.Linq;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
-using SyveTra.GigabitSystem.ChipAccessor;
-using SyveTra.Gigabit.Database;
 using SyveTra.GigabitSystem.ChipDataClass;
 namespace SyveTra.GigabitSystem.ChipDataClass
 {
@@ -158,7 +156,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.LowAshCompensationTwo = 0x01;
 
             //模组参数
-            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.ColUp;
+            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Vertical;
 
             scanBdProp.StandardLedModuleProp.ModulePixelCols = (byte)masterCountPerModule;
             scanBdProp.StandardLedModuleProp.ModulePixelRows = (byte)slaveCountPerModule;
@@ -566,7 +564,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         public override bool FileEndAutoStepScanTypeScanBoardPropContent(AutoSetParam param, ref ScanBoardProperty scanBdProp)
         {
-            bool IsSmartSetMode = param.SmartSetMode;
+            bool IsSmartSetMode = param.SmartSetMode == SmartSetMode.SmartMode;
             byte curAddrExtend = param.AddrExtend;
 
             scanBdProp.AddrExtend = curAddrExtend;
@@ -691,7 +689,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanParamList = new List<ScanParamRegisterSendCmd>();
 
             //进表前配置
-            RegisterAddress address = new RegisterAddress();
+            ChipCommonData.RegisterAddress address = new ChipCommonData.RegisterAddress();
             address.HightAddress = 0x200;
             address.LowAddress = 0x104;
 

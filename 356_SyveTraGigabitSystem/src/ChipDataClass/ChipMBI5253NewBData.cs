@@ -154,7 +154,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public int CaculateShiftUnitNum(int modWidth, int modHeight, int modTotalPointInTable, DataDirectionType directionType, int cabinetRealWidth, int cabinetRealHeight)
         {
             int count = 0;
-            if (directionType == DataDirectionType.DIRECTION_FROM_LEFT_TO_RIGHT)
+            if (directionType == DataDirectionType.DataDirectionFromLeftToRight)
                 count = cabinetRealWidth / modWidth;
             else
                 count = cabinetRealHeight / modHeight;

@@ -202,13 +202,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 13, 13) == 1;
+                return SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 13, 13) == 1;
             }
             set
             {
-                RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 13, 13, (UInt16)(value ? 1 : 0));
-                GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 13, 13, (UInt16)(value ? 1 : 0));
-                BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 13, 13, (UInt16)(value ? 1 : 0));
+                RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 13, 13, (UInt16)(value ? 1 : 0));
+                GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 13, 13, (UInt16)(value ? 1 : 0));
+                BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 13, 13, (UInt16)(value ? 1 : 0));
             }
 
         }
@@ -229,13 +229,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Three-bit field (0–7) times 4, so reads are 0, 4, …, 28. The setter divides by 4
                 // and drops any remainder: 30 is stored as 7 and reads back as 28.
-                return (byte)(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[4], 11, 9) * 4);
+                return (byte)(SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(RedProperty.RegisterArray[4], 11, 9) * 4);
             }
             set
             {
-                RedProperty.RegisterArray[4] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
-                GreenProperty.RegisterArray[4] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
-                BlueProperty.RegisterArray[4] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
+                RedProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
+                GreenProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
+                BlueProperty.RegisterArray[4] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[4], 11, 9, (UInt16)(byte)(value / 4));
             }
 
         }
@@ -248,13 +248,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 6, 6) > 0;
+                return SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 6, 6) > 0;
             }
             set
             {
-                RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 6, 6, (UInt16)(value ? 1 : 0));
-                GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 6, 6, (UInt16)(value ? 1 : 0));
-                BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 6, 6, (UInt16)(value ? 1 : 0));
+                RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 6, 6, (UInt16)(value ? 1 : 0));
+                GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 6, 6, (UInt16)(value ? 1 : 0));
+                BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 6, 6, (UInt16)(value ? 1 : 0));
             }
 
         }
@@ -266,11 +266,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte SubField
         {
             // Bit 10 plus 1, so reads are 1 or 2. The setter stores value − 1.
-            get {   return (byte)(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[1], 10, 10) + 1);}
+            get {   return (byte)(SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(RedProperty.RegisterArray[1], 10, 10) + 1);}
             set {
-                RedProperty.RegisterArray[1] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[1], 10, 10, (UInt16)(value-1));
-                GreenProperty.RegisterArray[1] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[1], 10, 10, (UInt16)(value - 1));
-                BlueProperty.RegisterArray[1] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[1], 10, 10, (UInt16)(value - 1));
+                RedProperty.RegisterArray[1] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[1], 10, 10, (UInt16)(value-1));
+                GreenProperty.RegisterArray[1] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[1], 10, 10, (UInt16)(value - 1));
+                BlueProperty.RegisterArray[1] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[1], 10, 10, (UInt16)(value - 1));
             }
               
         }
@@ -282,7 +282,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get
             {
                 // Inverted single bit: bit 0 means depth 14 and bit 1 means depth 13.
-                byte area = (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 7, 7); //0 14 ； 1 13
+                byte area = (byte)SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 7, 7); //0 14 ； 1 13
                 return (byte)((byte)(1 - (byte)area) + 13);
             }
             set
@@ -295,9 +295,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     area = 13;            
                if (area > 14)               
                     area = 14;       
-                RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 7, 7, (UInt16)((byte)(1 - (byte)(area - 13)) & 0x1));
-                GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 7, 7, (UInt16)((byte)(1 - (byte)(area - 13)) & 0x1));
-                BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 7, 7, (UInt16)((byte)(1 - (byte)(area - 13)) & 0x1));
+                RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 7, 7, (UInt16)((byte)(1 - (byte)(area - 13)) & 0x1));
+                GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 7, 7, (UInt16)((byte)(1 - (byte)(area - 13)) & 0x1));
+                BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 7, 7, (UInt16)((byte)(1 - (byte)(area - 13)) & 0x1));
 
             }
 
@@ -311,8 +311,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // The count minus 1 is a 6-bit value. Bits 4..0 sit in register 0 bits 12..8, and
                 // bit 5 sits in register 6 bit 2. Reads range over 1–64.
-                byte scanLowValue= (byte)(SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 12, 8) & 0x1F);
-                byte scanHighValue= (byte)SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(RedProperty.RegisterArray[6], 2, 2);
+                byte scanLowValue= (byte)(SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(RedProperty.RegisterArray[0], 12, 8) & 0x1F);
+                byte scanHighValue= (byte)SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(RedProperty.RegisterArray[6], 2, 2);
                 return (byte)((scanLowValue | (scanHighValue<<5)) + 1);
             }
             set
@@ -320,13 +320,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Example: 64 → 63 = 0b111111, so low field 0x1F and high bit 1. Register 6 is not
                 // part of the first, third or fourth group bytes; only the special group carries
                 // it.
-                RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 12, 8, (UInt16)((value -1) & 0x1F));
-                GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 12, 8, (UInt16)((value - 1) & 0x1F));
-                BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 12, 8, (UInt16)((value - 1) & 0x1F));
+                RedProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[0], 12, 8, (UInt16)((value -1) & 0x1F));
+                GreenProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[0], 12, 8, (UInt16)((value - 1) & 0x1F));
+                BlueProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[0], 12, 8, (UInt16)((value - 1) & 0x1F));
 
-                RedProperty.RegisterArray[6] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(RedProperty.RegisterArray[6], 2, 2, (UInt16)(((value - 1) >> 5) & 0x1));
-                GreenProperty.RegisterArray[6] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[6], 2, 2, (UInt16)(((value - 1) >> 5) & 0x1));
-                BlueProperty.RegisterArray[6] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[6], 2, 2, (UInt16)(((value - 1) >> 5) & 0x1));
+                RedProperty.RegisterArray[6] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(RedProperty.RegisterArray[6], 2, 2, (UInt16)(((value - 1) >> 5) & 0x1));
+                GreenProperty.RegisterArray[6] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(GreenProperty.RegisterArray[6], 2, 2, (UInt16)(((value - 1) >> 5) & 0x1));
+                BlueProperty.RegisterArray[6] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(BlueProperty.RegisterArray[6], 2, 2, (UInt16)(((value - 1) >> 5) & 0x1));
 
 
             }
@@ -340,10 +340,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public bool IsAdvancedMode
         {
             // Virtual red register 0, bit 0.
-            get { return SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(VRedProperty.RegisterArray[0], 0, 0) == 1; }
+            get { return SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(VRedProperty.RegisterArray[0], 0, 0) == 1; }
             set
             {
-                VRedProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0], 0, 0, (UInt16)(value ? 1 : 0));
+                VRedProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0], 0, 0, (UInt16)(value ? 1 : 0));
             }
         }
 
@@ -351,13 +351,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return SyveTra.GigabitSystem.Common.UShortOperation.GetBitsValue(VRedProperty.RegisterArray[0], 1, 1) > 0;
+                return SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(VRedProperty.RegisterArray[0], 1, 1) > 0;
             }
             set
             {
                 // Virtual red register 0, bit 1. Setting it also sets IsSetLowEffectGamma so the
                 // two stay equal.
-                VRedProperty.RegisterArray[0] = SyveTra.GigabitSystem.Common.UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0], 1, 1, (UInt16)(value ? 1 : 0));
+                VRedProperty.RegisterArray[0] = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.SetBitsValue(VRedProperty.RegisterArray[0], 1, 1, (UInt16)(value ? 1 : 0));
                 IsSetLowEffectGamma = value;
             }
         }
@@ -892,7 +892,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // High 0x1B00 and low 0x0 are SpecialRegisterAddr 0x1B000000 split into 16-bit
                     // halves. Only the first group bytes (register 0 of each channel) are sent.
-                    Address=new RegisterAddress() { HightAddress=0x1B00,LowAddress=0x0},RegisterData=this.GetFirstGroupBytes() ,
+                    Address=new ChipCommonData.RegisterAddress() { HightAddress=0x1B00,LowAddress=0x0},RegisterData=this.GetFirstGroupBytes() ,
                     RegisterType= ChipCommonData.RegisterGroupType.ThirdGroup
                 },
             };
@@ -933,7 +933,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             new RegisterCmdInfo()
             {
                 // Sends all 112 special group bytes to the same address used for gain updates.
-                Address=new RegisterAddress() { HightAddress=0x1B00,LowAddress=0x0},RegisterData=this.GetSpecialGroupBytes() ,
+                Address=new ChipCommonData.RegisterAddress() { HightAddress=0x1B00,LowAddress=0x0},RegisterData=this.GetSpecialGroupBytes() ,
                 RegisterType= ChipCommonData.RegisterGroupType.ThirdGroup
             },
         };
@@ -951,7 +951,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new ScanParamRegisterReadCmd(){
                      // Reads 112 bytes, exactly the length FromSpecialGroupBytes requires.
                      ReadParamDataLength=this.SpecialDataLen,
-                     Address=new RegisterAddress() { HightAddress=0x1B00,LowAddress=0x0},RegisterType= ChipCommonData.RegisterGroupType.ThirdGroup
+                     Address=new ChipCommonData.RegisterAddress() { HightAddress=0x1B00,LowAddress=0x0},RegisterType= ChipCommonData.RegisterGroupType.ThirdGroup
                 },
             };
             return scanParamRegisterReadCmds;

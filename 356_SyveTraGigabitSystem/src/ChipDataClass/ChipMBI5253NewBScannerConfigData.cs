@@ -1,5 +1,3 @@
-using SyveTra.ChipPortProtocol;
-using SyveTra.ChipPortProtocol.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using System;
 using System.Collections.Generic;

@@ -4,10 +4,6 @@ using System.ComponentModel.Composition;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.WriteFpga;
-using SyveTra.ChipPortProtocol;
-using SyveTra.ChipPortProtocol.Common;
-using SyveTra.GigabitSystem.CustomFiles;
 using SyveTra.GigabitSystem.ChipDataClass;
 
 namespace SyveTra.GigabitSystem.ChipFile

@@ -10,12 +10,11 @@ using Nova.Windows.Forms;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.Message.TGOperation;
 using SyveTra.GigabitSystem.UI.NewChip;
 
 using System.ComponentModel.Composition;
-using SyveTra.GigabitSystem.ChipCommon;
 using System;
+using SyveTra.GigabitSystem.ChipCommon;
 #endregion
 
 namespace SyveTra.GigabitSystem.UI
@@ -544,7 +543,7 @@ namespace SyveTra.GigabitSystem.UI
                 // the chain, because the next step is sent only from a success branch.
                 if (e.Request.AckCode == 0 &&
                             e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
-                            e.Request.PackResult == PackageResults.Success)
+                            e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterData2")
                     {

@@ -3,7 +3,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.HardwareFiles;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -416,7 +415,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // A request counts as successful only when the ack code is zero and both the comm
                 // and pack results are OK. Anything else takes the failure branch.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // Restoration holds success texts at 0..2 and failure texts at 3..5, in the
                     // order manual reset, auto reset, auto reset time. A tag not listed here
@@ -520,7 +519,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A success message is shown only for the "SetGammaTable" tag, while any failure
                 // shows an error. The config button is re-enabled in every case.
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK
-                    && e.Request.PackResult == PackageResults.OK)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetGammaTable")
                     {

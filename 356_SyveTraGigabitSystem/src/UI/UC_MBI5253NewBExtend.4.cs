@@ -1,11 +1,6 @@
-using SyveTra.GigabitSystem.Chip;
-using SyveTra.GigabitSystem.UI.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
-using Nova.Uart.LCTServerProxy;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonUI.ChipCommon;
-using SyveTra.GigabitSystem.UI.Interface;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.FormOfTestJudge;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Control.Button;
 using Nova.Windows.Forms;
