@@ -1157,5 +1157,12 @@ namespace SyveTra.GigabitSystem.Common
         public static readonly ChipType ChipLS9004 = LS9004, en_GRAYSCALE9004 = LS9004;
         // Name the ICND3069 chip part (329) gives its extend property (code 374).
         public static readonly ChipType ICND3069_06_93 = Chip_ICND3069;
+        // The MBI5759B chip (219); its plug-in gives the code 269.
+        public static readonly ChipType MBI5759B = new ChipType(269);
+        // The driver chips the MBI5759 capability page (265) tells apart (ICN2037BM: one or two subfields; MBI9348, MBI5366: fixed
+        // row-change point); no code for them in the tree (0x3C80 block).
+        public static readonly ChipType ICN2037BM = new ChipType(0x3C80);
+        public static readonly ChipType MBI9348 = new ChipType(0x3C81);
+        public static readonly ChipType MBI5366 = new ChipType(0x3C82);
     }
 }

@@ -302,6 +302,10 @@ namespace SyveTra.GigabitSystem.Common
         CURRENT_RANGE_30_60MA = 0x395E,
         // The ICND3069 auto-set default (329, the middle range); no code for it in the tree (0x3A00 block).
         Mid = 0x3A01,
+        // The MBI5759B auto-set default (219); no code for it in the tree (0x3C80 block).
+        Current_Range_30mA = 0x3C80,
+        // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
+        HighCurrentRange = 0x3C81,
     }
 
     [Serializable]
@@ -430,6 +434,10 @@ namespace SyveTra.GigabitSystem.Common
         T1 = CurrentRising1,
         // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
         Dot7Ts = 0x3A03,
+        // The MBI5759B auto-set default (219); no code for it in the tree (0x3C80 block).
+        Current_Rising_Time_50ns = 0x3C80,
+        // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
+        SsnipCurrentTime6 = 0x3C81,
     }
 
     [Serializable]
@@ -541,6 +549,8 @@ namespace SyveTra.GigabitSystem.Common
         Trigger3Wire_GCLK_R = 0x3A03,
         // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
         Mbi5158 = 0x3A04,
+        // Name the MBI5253NewB chip part (356) uses for the default mode.
+        default_chip = Default,
     }
 
     [Serializable]
@@ -684,6 +694,10 @@ namespace SyveTra.GigabitSystem.Common
         Coefficient = 0x395B,
         // The LS9004 auto-set default (395); no code for it in the tree (0x3A00 block).
         ManuallySet = 0x3A03,
+        // The MBI5759B auto-set default (219, hand-set coefficients); no code for it in the tree (0x3C80 block).
+        MANUAL = 0x3C80,
+        // The MBI5253NewB auto-set default (356, sensor coefficients); no code for it in the tree (0x3C80 block).
+        V_SensorCoefficient = 0x3C81,
     }
 
     public enum CommonIrCabinetType
@@ -819,6 +833,8 @@ namespace SyveTra.GigabitSystem.Common
         Double = 双驱,
         // Names the LS9004 chip part (395) uses for common irregular cabinets switched off.
         Switch_Off = None,
+        // The MBI5253NewB auto-set default (356, common cathode); no code for it in the tree (0x3C80 block).
+        CommonCathode = 0x3C80,
     }
 
     [Serializable]

@@ -398,6 +398,11 @@ namespace SyveTra.GigabitSystem.Common
         MLULRD = DownUp,
         // The segment cascade the MBI5850B chip part (315) tests for; no code for it in the tree (0x3900 block).
         SegmentCascade = 0x3958,
+        // Name the MBI5759B chip part (219) uses for the column cascade (data groups per module row, as the column scan).
+        Column = COLUMN_SCAN,
+        // Names the MBI5253NewB chip part (356) uses for the two column cascades (as the TBS3268's).
+        ColLeft = COLUMN_SCAN,
+        ColRight = COLUMN_SCAN_OPPOSITE,
     }
 
     /// <summary>
@@ -694,6 +699,8 @@ namespace SyveTra.GigabitSystem.Common
         Shadow = 0x3957,
         // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
         TwentyRefOneScan = 0x3A02,
+        // Name the MBI5253NewB chip part (356) uses for the normal gray mode.
+        NormalMode = Normallight,
     }
 
     /// <summary>
@@ -1647,6 +1654,11 @@ namespace SyveTra.GigabitSystem.Common
         Scan1OverCount64 = Scan_64,
         // Name the MBI5252B capability page (382) uses for the scan its refresh branch takes apart (the MBI5251 page's SCAN_TYPE_1, static).
         ScanType_Common = Scan_static,
+        // The virtual common scan the MBI5759 capability page (265) gives fixed blank, afterglow and row-change values; no code for it in the tree (0x3C80 block).
+        VirtualCommon = 0x3C80,
+        // Scan types the MBI5253NewB chip part (356) uses (the GS603LSB 32-scan code, the constant-current scan); no code for them in the tree (0x3C80 block).
+        ABCDE_Code_32Scan_GS603LSB = 0x3C81,
+        ConstantCurrent = 0x3C82,
     };
 
     /// <summary>
@@ -2214,6 +2226,15 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND3069 chip part (329) uses: the M8 drive (shift count times the serial colours) is the serial one; its double scan (32 logical data groups) has no code in the tree (0x3A00 block).
         M8Dot7CF = Serial,
         DoubleScan = 0x3A04,
+        // Names the MBI5759B chip part (219) uses: the MBI5125 drive (shift count times the serial colours) and the 138-coupled drive (32 logical
+        // data groups, the CFD325A's coupled drive); its 16-line drive (384 shift units) has no code in the tree (0x3C80 block).
+        MBI5125 = Serial,
+        Coupled138 = Coupled,
+        Line16 = 0x3C80,
+        // Names the MBI5253NewB chip part (356) uses: its serial drive; the GS603 drives (the LSB one with its fixed 32-scan type) have no code in the tree (0x3C80 block).
+        SERIAL_DRIVE = Serial,
+        GS603 = 0x3C81,
+        GS603LSB = 0x3C82,
     }
 
     /// <summary>
@@ -2899,6 +2920,8 @@ namespace SyveTra.GigabitSystem.Common
         Nomal = Traditional,
         // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
         EqualLineStretch = 0x3A02,
+        // The MBI5253NewB auto-set gray realization (356, write one, display one); no code for it in the tree (0x3C80 block).
+        WriteOnedisplayOne = 0x3C80,
     }
 
     /// <summary>
@@ -3008,6 +3031,10 @@ namespace SyveTra.GigabitSystem.Common
         ChipDriverAll = 0x395F,
         // Names the LS9004 chip part (395) uses for brightness first.
         Max = BrightMaxPriority,
+        // Name the MBI5759B chip part (219) uses for no priority (no assist control).
+        NoAssistControl = None,
+        // Name the MBI5253NewB chip part (356) uses for brightness first.
+        BrightPriority = BrightMaxPriority,
     }
 
     /// <summary>
@@ -3952,6 +3979,8 @@ namespace SyveTra.GigabitSystem.Common
         HDEnableHXDefault = 0x3A01,
         // The gamma mode the ICN2260mini chip part (261) generates its table with (14-bit); no code for it in the tree (0x3900 block).
         _14Bit = 0x3960,
+        // The gamma mode the MBI5759B page (219) builds its 256-entry table with; no code for it in the tree (0x3C80 block).
+        HD_ENABLE_MODE_5 = 0x3C80,
     }
 
     /// <summary>
@@ -4438,6 +4467,8 @@ namespace SyveTra.GigabitSystem.Common
         Quick = Fast,
         // Name the ICND3069 chip part (329) uses for the fast speed.
         QuickType = Fast,
+        // Name the MBI5253NewB chip part (356) uses for the standard speed.
+        StandSpeed = Normal,
     }
 
     /// <summary>
@@ -4642,6 +4673,10 @@ namespace SyveTra.GigabitSystem.Common
         T8888 = 0x3A01,
         // The ICND3069 auto-set default (329); no code for it in the tree (0x3A00 block).
         LGQ_GrayEqual100PercentWhite = 0x3A02,
+        // Name the MBI5759B chip part (219) uses for the hidden (no) low-gray query.
+        LowGrayQueryHide = None,
+        // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
+        Query0_1888 = 0x3C80,
     }
 
     /// <summary>
@@ -4696,6 +4731,8 @@ namespace SyveTra.GigabitSystem.Common
         BySubField = 0x394E,
         // The TBS2218's (155) register configuration by latch clock; no code in the tree (0x3700 block).
         LATCH_CLK = 0x3735,
+        // The MBI5253NewB chip's (356) register mode (each chip its own registers); no code for it in the tree (0x3C80 block).
+        EACH_CHIP_EACH_REG = 0x3C80,
     }
 
     /// <summary>

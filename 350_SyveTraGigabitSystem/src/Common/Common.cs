@@ -760,6 +760,19 @@ namespace SyveTra.GigabitSystem.Common
         AutoStepTypeLineBlank = 0x3A12,
         AutoStepTypeSmartSetBrightness = 0x3A13,
         AutoStepTypeSetGhost = 0x3A14,
+        // Steps the MBI5759B wizard (219) walks through (AUTO_START, DATA_GROUP, DATA_GROUP_HIGH, SCAN_TYPE, RGB, IRREGULAR_DATAGROUP, RGB_HIGH, then AUTO_END):
+        // second names where a step matches; its two high steps have no code in the tree (0x3C80 block).
+        AUTO_START = None,
+        AUTO_END = New_Complete,
+        DATA_GROUP = New_DataGroup,
+        IRREGULAR_DATAGROUP = New_IrregularDataGroup,
+        DATA_GROUP_HIGH = 0x3C80,
+        RGB_HIGH = 0x3C81,
+        // Steps the MBI5253NewB wizard (356) walks through: its RGB and point-distribution steps are the new-chip ones; the DCLK and GCLK steps have no code in the tree (0x3C80 block).
+        STEP_RGB = New_RGBMapping,
+        STEP_DISTRIBUTE = New_PointDistribute,
+        STEP_DCLK = 0x3C82,
+        STEP_GCLK = 0x3C83,
     }
 
     /// <summary>
@@ -850,6 +863,8 @@ namespace SyveTra.GigabitSystem.Common
         GammaEffectiveArea = 0x3A02,
         // Name the ICND3069 chip part (329) uses for its low-active outputs.
         OutputLowEffective = Low,
+        // Name the MBI5759B chip part (219) uses for the high-active level.
+        EffectiveHigh = High,
     }
 
     /// <summary>
@@ -1094,6 +1109,8 @@ namespace SyveTra.GigabitSystem.Common
         PixelBlackSpot = 0x394F,
         // The ICND3069 chip part's (329) prefix/suffix detection; no code for it in the tree (0x3A00 block).
         PreAndSuffDetect = 0x3A01,
+        // The MBI5253NewB chip's (356) three-image detection; no code for it in the tree (0x3C80 block).
+        ThreeImages = 0x3C80,
     }
 
     /// <summary>

@@ -214,5 +214,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         MBI579XSpecial = SpecialGroup,
         // Name the ICND3069 chip part (329) uses for its register block (the special group at 0x1B00/0).
         GroupD = SpecialGroup,
+        // Name the MBI5759 chip part (265) uses for its gain block (the special group at 0x1B00/0).
+        ExtSpecialGroup = SpecialGroup,
     }
 }
