@@ -329,6 +329,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         public void SetGainSynchronousStatus(bool isSynchronous)
         {
             IsSupportGainSynchronous = isSynchronous;
+        }
+
         // 100 while the gains show as percentages; 1 once setDisplayPercentageIsUnable has turned that off.
         private float _displayScale = 100f;
 

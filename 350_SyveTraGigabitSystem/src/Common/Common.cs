@@ -760,10 +760,8 @@ namespace SyveTra.GigabitSystem.Common
         AutoStepTypeLineBlank = 0x3A12,
         AutoStepTypeSmartSetBrightness = 0x3A13,
         AutoStepTypeSetGhost = 0x3A14,
-        // Steps the MBI5759B wizard (219) walks through (AUTO_START, DATA_GROUP, DATA_GROUP_HIGH, SCAN_TYPE, RGB, IRREGULAR_DATAGROUP, RGB_HIGH, then AUTO_END):
-        // second names where a step matches; its two high steps have no code in the tree (0x3C80 block).
-        AUTO_START = None,
-        AUTO_END = New_Complete,
+        // Steps the MBI5759B wizard (219) walks through (AUTO_START, DATA_GROUP, DATA_GROUP_HIGH, SCAN_TYPE, RGB, IRREGULAR_DATAGROUP, RGB_HIGH, then AUTO_END;
+        // AUTO_START and AUTO_END as 261 names them above): second names where a step matches; its two high steps have no code in the tree (0x3C80 block).
         DATA_GROUP = New_DataGroup,
         IRREGULAR_DATAGROUP = New_IrregularDataGroup,
         DATA_GROUP_HIGH = 0x3C80,
