@@ -1892,6 +1892,7 @@ namespace SyveTra.GigabitSystem.UI
 
         #endregion
 
+#if UC_MBI5754EXTEND_FIELD_COPY // UC_MBI5754Extend.cs declares the same 139 controls again (and components, with the PopButtons typed Nova.Control.Button); its copy is built
         private System.Windows.Forms.Panel panel1;
 
         private System.Windows.Forms.Label label_greenChip;
@@ -2036,6 +2037,7 @@ namespace SyveTra.GigabitSystem.UI
         private CheckBox checkBox_AutoRester;
         private Nova.Control.CrystalButton crystalButton_AutoResterSet;
         private Nova.Control.CrystalButton crystalButton_Rester;
+#endif
 
     }
 }

@@ -6,13 +6,11 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.ChipDataClass.Common;
-using SyveTra.GigabitSystem.UI.Common;
 using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using SyveTra.GigabitSystem.ChipMBI5754.Common;
+using SyveTra.GigabitSystem.ChipAccessor.MBI5754;
 #region 导入国际化相关的命名空间 显示当前本地化语言的名称
 
 

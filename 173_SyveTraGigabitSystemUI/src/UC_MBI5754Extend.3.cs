@@ -4,21 +4,16 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using Nova.Control.FloatNumberTextbox;
 using SyveTra.GigabitSystem.ChipAccessor.MBI5754;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipCommon;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass.Chips.MBI5754;
-using SyveTra.GigabitSystem.DataClasses;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Windows.Forms;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.DataClasses.Common;
 using Nova.Message;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
-using Nova.Control.GeneralHSB;
 using Nova.Control.Button;
 
 namespace SyveTra.GigabitSystem.UI
@@ -198,7 +193,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A request counts as successful only when the ack code is 0 and both the
                 // communication result and the packing result report success. Anything else takes
                 // the failure branch, whatever its tag.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CommunicationSuccessful && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterData2")
                     {
@@ -731,7 +726,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!InvokeRequired)
             {
                 string msgBoxStr = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.CommunicationSuccessful && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
 
                     // Tags map to Restoration by position. On success, 0 is a manual or state

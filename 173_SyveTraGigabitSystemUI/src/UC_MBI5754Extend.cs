@@ -5,14 +5,9 @@ using Nova.Control.Button;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ChipAccessor.MBI5754;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.ConstDefine;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.IDataClass;
-using SyveTra.LCTServerBaseProxy;
-using SyveTra.GigabitSystem.Message;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms;
 using System;
 using System.Collections.Generic;
@@ -530,9 +525,9 @@ namespace SyveTra.GigabitSystem.UI
             if (this.InvokeRequired == false)
             {
                 string strInfo = string.Empty;
-                if (e.Request.AckCode == (byte)ConstData.EnumCareer.enumSuccess
-                    && e.Request.CommResult == Nova.IO.Port.CommResults.CommOK
-                    && e.Request.PackResult == PackageResults.PackageOK)
+                if (e.Request.AckCode == AckCodes.OK
+                    && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
+                    && e.Request.PackResult == PackageResults.ok)
                 {
 
 

@@ -82,5 +82,8 @@ namespace Nova.Control.Button
         // Names the MBI5253NewB page (356) gives its gamma buttons: raised (as designed and when reset).
         Webb = Raise,
         Default = Raise,
+        // Names the MBI5754 page (173) uses: the unselected gamma buttons raised, the chosen one pressed.
+        Normal = Raise,
+        ButtonPressed = Groove,
     }
 }
