@@ -1113,5 +1113,7 @@ namespace SyveTra.GigabitSystem.Common
         // Names the ICND3069 chip part (329) uses: serial decoding is the ICND2165's (311) DT_Serial; its parallel decoding has no code in the tree (0x3A00 block).
         SERIAL_DECODE = DT_Serial,
         PARALLEL_DECODE = 0x3A00,
+        // The decode the DP5125H chip part (069) tests for (its own ABCD codes); no code in the tree (0x3D00 block, no second names).
+        Decode3 = 0x3D0D,
     }
 }

@@ -306,6 +306,8 @@ namespace SyveTra.GigabitSystem.Common
         Current_Range_30mA = 0x3C80,
         // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
         HighCurrentRange = 0x3C81,
+        // The DP5125H auto-set current range; no code for it in the tree (0x3D00 block).
+        Current_10mA = 0x3D0C,
     }
 
     [Serializable]
@@ -438,6 +440,8 @@ namespace SyveTra.GigabitSystem.Common
         Current_Rising_Time_50ns = 0x3C80,
         // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
         SsnipCurrentTime6 = 0x3C81,
+        // Name the DP5125H chip part (069) uses.
+        Fast = FAST,
     }
 
     [Serializable]

@@ -403,6 +403,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the MBI5253NewB chip part (356) uses for the two column cascades (as the TBS3268's).
         ColLeft = COLUMN_SCAN,
         ColRight = COLUMN_SCAN_OPPOSITE,
+        // Names the DP5125H chip part (069) uses: rows first is the left-to-right cascade, columns first the up-down one.
+        FirstRowThenCol = LeftRight,
+        FirstColThenRow = UpDown,
     }
 
     /// <summary>
@@ -701,6 +704,13 @@ namespace SyveTra.GigabitSystem.Common
         TwentyRefOneScan = 0x3A02,
         // Name the MBI5253NewB chip part (356) uses for the normal gray mode.
         NormalMode = Normallight,
+        // Names the DP5125H chip part (069) uses: its auto-set and default mode are the normal mode; its add-gray, add-bright
+        // and mixed modes index the mode-name table after Normal (placeholder pairing, as 252's gray curves).
+        Internal = Normallight,
+        Smooth = Normallight,
+        EMBAddGray = Lowlight,
+        EMBAddBright = Highlight,
+        EMBMixed = LowerLowLight,
     }
 
     /// <summary>
@@ -910,6 +920,8 @@ namespace SyveTra.GigabitSystem.Common
         MARS = Scanner,
         // Name the ICND3069 extend page (329) broadcasts its register blocks under (device type 1, as the chip pages' own writes).
         Screen = Scanner,
+        // Name the DP5125H extend page (069) sends its register writes to: the receiving card.
+        LedDisplayer = Scanner,
     }
 
     /// <summary>
@@ -2235,6 +2247,11 @@ namespace SyveTra.GigabitSystem.Common
         SERIAL_DRIVE = Serial,
         GS603 = 0x3C81,
         GS603LSB = 0x3C82,
+        // Names the DP5125H chip part (069) uses: its single common (parallel) drive, and its serial-decode and serial-recycling
+        // drives, whose shift count is multiplied by the serial colour count.
+        CommonSingle = Concurrent,
+        SerialDecode = Serial,
+        SerialRecycling = Serial,
     }
 
     /// <summary>
@@ -2922,6 +2939,19 @@ namespace SyveTra.GigabitSystem.Common
         EqualLineStretch = 0x3A02,
         // The MBI5253NewB auto-set gray realization (356, write one, display one); no code for it in the tree (0x3C80 block).
         WriteOnedisplayOne = 0x3C80,
+        // Names the DP5125H chip part (069) uses: balanced is Blance and the standard realization Traditional; the others
+        // have no code in the tree (0x3D00 block).
+        BalancedMode = Blance,
+        NovaStarStandard = Traditional,
+        ConstantCurrent = 0x3D02,
+        Crama = 0x3D03,
+        Dot = 0x3D04,
+        FixefOe = 0x3D05,
+        NewOEDiscription = 0x3D06,
+        STC_Normal = 0x3D07,
+        STC_SPI = 0x3D08,
+        STC_SPIDivide = 0x3D09,
+        SelfAdapt = 0x3D0A,
     }
 
     /// <summary>
@@ -3035,6 +3065,8 @@ namespace SyveTra.GigabitSystem.Common
         NoAssistControl = None,
         // Name the MBI5253NewB chip part (356) uses for brightness first.
         BrightPriority = BrightMaxPriority,
+        // The DP5125H chip part's (069) auto-set priority; no code for it in the tree (0x3D00 block).
+        ExcludeGRB = 0x3D01,
     }
 
     /// <summary>
@@ -3662,6 +3694,9 @@ namespace SyveTra.GigabitSystem.Common
         On = SmartMode,
         Off = NormalMode,
         ManualMode = NormalMode,
+        // Names the DP5125H chip part (069) uses: smart mode 1, and the non-smart byte.
+        Mode1 = SmartMode,
+        NoUse = NormalMode,
     }
 
     /// <summary>
@@ -3981,6 +4016,8 @@ namespace SyveTra.GigabitSystem.Common
         _14Bit = 0x3960,
         // The gamma mode the MBI5759B page (219) builds its 256-entry table with; no code for it in the tree (0x3C80 block).
         HD_ENABLE_MODE_5 = 0x3C80,
+        // The gamma version the DP5125H chip part (069) builds its tables for; no code for it in the tree (0x3D00 block).
+        Ver5_X = 0x3D0B,
     }
 
     /// <summary>
@@ -4677,6 +4714,9 @@ namespace SyveTra.GigabitSystem.Common
         LowGrayQueryHide = None,
         // The MBI5253NewB auto-set default (356); no code for it in the tree (0x3C80 block).
         Query0_1888 = 0x3C80,
+        // Names the DP5125H chip part (069) uses: no query by default, and the first smoothing level (the 3-level enhancement).
+        ZeroOrFirstChannel = None,
+        SmoothLevel1 = GrayEnhance3,
     }
 
     /// <summary>
@@ -4838,6 +4878,8 @@ namespace SyveTra.GigabitSystem.Common
         Rotate0degree = R_360,
         // Name the HX8128 chip part (390) uses.
         R270 = R_270,
+        // Name the DP5125H chip part (069) uses for no rotation.
+        ZeroAngle = R_360,
     }
 
     /// <summary>

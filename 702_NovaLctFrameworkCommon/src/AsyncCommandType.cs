@@ -43,5 +43,7 @@ namespace Nova.Lct.Framework.Common
         CommonTemplate = WithWaitForm,
         // Name the ICND3069 extend page (329) uses: its send runs behind the wait form.
         WaitingForm = WithWaitForm,
+        // Name the DP5125H extend page (069) uses.
+        CommandTemplate = WithWaitForm,
     }
 }

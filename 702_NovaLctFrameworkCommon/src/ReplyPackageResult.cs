@@ -116,5 +116,8 @@ namespace Nova.Lct.Framework.Common
         LCTCommunicationError = ERR_COMMUICATION,
         // Name the ICND3069 extend page (329) reports a send that got no reply with.
         NoReply = TimeOut,
+        // Names the DP5125H extend page (069) uses.
+        ReplyAck = Success,
+        ReplyError = Failure,
     }
 }

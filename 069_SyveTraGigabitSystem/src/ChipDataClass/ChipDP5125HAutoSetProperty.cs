@@ -121,8 +121,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsGhostSignalNegation = isGhostSignalNegation;
             scanBdProp.IsCloseGhostSignal = false;
             scanBdProp.StandardLedModuleProp.ScreenDriveType = screenDriveType;
-            scanBdProp.DclkHighRatio = (ushort)50;
-            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.LowToHigh;
+            scanBdProp.DclkHighRatio = (byte)50;
+            scanBdProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Horizontal;
             scanBdProp.StandardLedModuleProp.DataGroup = 2;
             CustomTransform.IntToDataGroupSequence(0x76543210U, ref scanBdProp.StandardLedModuleProp.DataGroupSequence);
             scanBdProp.StandardLedModuleProp.ModulePixelCols = modulePixelCols;
@@ -131,7 +131,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.Height = 0x100;
             scanBdProp.PhysicalDataGroupNum = 0x10;
             scanBdProp.RealPhysicalGroupNum = 0x10;
-            scanBdProp.StandardLedModuleProp.ScanType = SyveTra.GigabitSystem.Common.ScanType.scan1of32;
+            scanBdProp.StandardLedModuleProp.ScanType = SyveTra.GigabitSystem.Common.ScanType.Scan_32;
             scanBdProp.StandardLedModuleProp.OEPolarity = oepolarityType;
             scanBdProp.StandardLedModuleProp.DecType = decodeType;
             scanBdProp.IsReverseScanOutput = false;
@@ -255,12 +255,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             scanBdProp.GrayRealize = GrayRealizeType.SelfAdapt;
             scanBdProp.LightTime = (ushort)0x61a8;
-            scanBdProp.DclkUnitCycle = (ushort)10;
-            scanBdProp.DclkPhase = (ushort)2;
-            scanBdProp.DclkHigh = (ushort)5;
-            scanBdProp.GCLKRate = (ushort)10;
-            scanBdProp.GCLKPhase = (ushort)5;
-            scanBdProp.GCLKDuty = (ushort)5;
+            scanBdProp.DclkUnitCycle = (byte)10;
+            scanBdProp.DclkPhase = (byte)2;
+            scanBdProp.DclkHigh = (byte)5;
+            scanBdProp.GCLKRate = (byte)10;
+            scanBdProp.GCLKPhase = (byte)5;
+            scanBdProp.GCLKDuty = (byte)5;
             scanBdProp.SubFields = (byte)14;
             Array.Clear(scanBdProp.SubFieldPart, 0, scanBdProp.SubFieldPart.Length);
             scanBdProp.SubFieldPart[0] = (byte)2;
@@ -364,7 +364,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private List<SyveTra.GigabitSystem.Common.ScanType> GetSupportScanType()
         {
             List<int> list = new List<int>();
-            for (int i = 1; i <= ((int)SyveTra.GigabitSystem.Common.ScanType.scan1of32); i++)
+            for (int i = 1; i <= ((int)SyveTra.GigabitSystem.Common.ScanType.Scan_32); i++)
             {
                 list.Add(i);
             }
@@ -523,7 +523,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool GetSpecialPackagesEnterDistributePoint(out List<ScanParamRegisterSendCmd> scanParamList)
         {
             scanParamList = new List<ScanParamRegisterSendCmd>();
-            RegisterAddress address = new RegisterAddress
+            Common.RegisterAddress address = new Common.RegisterAddress
             {
                 HightAddress = 0x200,
                 LowAddress = 260

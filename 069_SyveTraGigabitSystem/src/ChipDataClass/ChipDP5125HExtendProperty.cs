@@ -16,7 +16,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public ChipDP5125HExtendProperty()
         {
-            this.ChipType = new ChipType(ChipModel.ChipDP5125H);
+            this.ChipType = new ChipType(ChipType.Chip_DP5125H);
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // A new instance is returned on each call, so callers should compare chip types by
                 // value, not by reference.
-                return new ChipType(ChipModel.ChipDP5125H);
+                return new ChipType(ChipType.Chip_DP5125H);
             }
         }
 

@@ -1,3 +1,4 @@
+using RegisterAddress = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterAddress;
 using System;
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
@@ -98,7 +99,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #region construct
         public ChipDP5125HRGBVExtendProperty()
         {
-            this.ChipType = new ChipType(ChipModel.ChipDP5125H);   
+            this.ChipType = new ChipType(ChipType.Chip_DP5125H);   
             // Built once here so that GetDefaultGain, GetStepCurrentGain and GetGainRange always
             // have a table to index.
             _currentGainStepInfo = CreateDefineCurrentGainStepInfo();

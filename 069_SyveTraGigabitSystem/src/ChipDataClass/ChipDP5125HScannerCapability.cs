@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 //行数或者列数
                 int xRows = 0;
-                if (moduleProperty.DataDirectType == DataDirectionType.TranctionIsX)
+                if (moduleProperty.DataDirectType == DataDirectionType.Horizontal)
                 {
                     // The number of modules along the data direction; integer division drops any
                     // partial module.

@@ -16,6 +16,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// 5125芯片性能参数界面类
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_Capability_Base))]
     public partial class UC_Capability_ChipDP5125H : UC_Capability_Base, ICapabilityUserControl
     {
 
@@ -88,7 +89,7 @@ namespace SyveTra.GigabitSystem.UI
             // below touch them.
             InitializeComponent();
             InitOrig();
-            this.ChipType = new ChipType(ChipType.ChipTypeEnum.DP5125HChip);
+            this.ChipType = new ChipType(ChipType.Chip_DP5125H);
             _chipInfo = new ChipDP5125HInfo();
             uC_CapabilityDecode1.UpdateLanguage(_hsTable, _hsProtocalTable);
             this.uC_CapabilityDecode1.IsPWMChip = _chipInfo.IsPWMChip;
@@ -506,7 +507,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             // Static-scan modules always have the blank unit count forced to 5.
-            if (_scanBdProperty.StandardLedModuleProp.ScanType == ScanType._1SShowScreen)
+            if (_scanBdProperty.StandardLedModuleProp.ScanType == ScanType.Scan_static)
             {
                 _scanBdProperty.BlankUnitNumPerScan = 5;
             }
@@ -709,7 +710,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 if (_scanBdProperty != null && _senderProperty != null)
                 {
-                    DriverChipID driverType = _scanBdProperty.StandardLedModuleProp.DriverChipType;
+                    ChipType driverType = _scanBdProperty.StandardLedModuleProp.DriverChipType;
                     // Every mode except SPI-divide needs at least 16 subfields; smaller values are
                     // raised and the combo box is resynced.
                     if (_scanBdProperty.GrayRealize != GrayRealizeType.STC_SPIDivide && _scanBdProperty.SubFields < 16)

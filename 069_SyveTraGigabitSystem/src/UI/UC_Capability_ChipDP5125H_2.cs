@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             // This assumes _scanBdProperty is not null; UpdateCapability checks it before calling.
-            DriverChipID driverType = _scanBdProperty.StandardLedModuleProp.DriverChipType;
+            ChipType driverType = _scanBdProperty.StandardLedModuleProp.DriverChipType;
             if (_scanBdProperty.IsSymmetricalOutputMode)
             {
                 // ShiftUnitNum is changed in place on the shared property each time this method

@@ -10,6 +10,7 @@ namespace SyveTra.GigabitSystem.UI
     /// Step-home panel for the DP5125H RGBV chip; it keeps a ChipDP5125HInfo so that the base class
     /// can read the chip's capabilities.
     /// </summary>
+    [System.ComponentModel.Composition.Export(typeof(UC_AutoSetStepHomeBase))]
     public class UC_DP5125HAutoSetStepHome : UC_AutoSetStepHomeBase
     {
         private ChipDP5125HInfo _chipInfo = null;
@@ -39,7 +40,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             get
             {
-                return ChipType.DP5125HRGBV;
+                return ChipType.Chip_DP5125H;
             }
         }
 

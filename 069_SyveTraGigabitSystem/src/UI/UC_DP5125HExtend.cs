@@ -11,10 +11,10 @@ using Nova.Lct.Framework.Global;
 using Nova.Windows.Forms;
 using Nova.Lct.Framework.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using Nova.Lct.Framework.Entity;
 
 namespace SyveTra.GigabitSystem.UI
 {
+    [System.ComponentModel.Composition.Export(typeof(UI.NewChip.UC_ChipExtendBase))]
     public partial class UC_DP5125HExtend : UI.NewChip.UC_ChipExtendBase
     {
         /// <summary>
@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_DP5125HExtend()
         {
             InitializeComponent();
-            this.ChipType = ChipType.DP5125HRGBV;
+            this.ChipType = ChipType.Chip_DP5125H;
         }
 
         private void UC_DP5125HExtend_Load(object sender, EventArgs e)

@@ -771,6 +771,14 @@ namespace SyveTra.GigabitSystem.Common
         STEP_DISTRIBUTE = New_PointDistribute,
         STEP_DCLK = 0x3C82,
         STEP_GCLK = 0x3C83,
+        // Steps the DP5125H chip part (069) walks through (file, gray, scan, point distribution, adjust, smart, colour
+        // calibration); scan and point distribution are the steps above, the others have no code in the tree (0x3D00 block).
+        File = 0x3D0E,
+        PointGray = 0x3D0F,
+        PointScan = 0x3D10,
+        PointAdjust = 0x3D11,
+        Smart = 0x3D12,
+        ColorCalibration = 0x3D13,
     }
 
     /// <summary>

@@ -216,5 +216,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         GroupD = SpecialGroup,
         // Name the MBI5759 chip part (265) uses for its gain block (the special group at 0x1B00/0).
         ExtSpecialGroup = SpecialGroup,
+        // The group the DP5125H chip part (069) writes its four channel words in at once; no code in the tree (0x3D00 block).
+        MultiChipGroup = 0x3D14,
     }
 }
