@@ -1233,6 +1233,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// Only raised by reads that also query cabinet infrared data.
         /// </summary>
         ReadIrCabinetError = 4,  //读取红外控件失败
+        // Name the monitor screen accesser (405) uses
+        SUCCESSFUL = Succeed,
     }
     #endregion
 

@@ -123,6 +123,9 @@ namespace SyveTra.GigabitSystem.Common
         // Names the light-sensor readers of 025 use
         BR_9600 = BT_9600bps,
         Baudrate_9600 = BT_9600bps,
+        // The 600 baud the monitor light-sensor reader (405) sets; the tree gives no code for it (PLACEHOLDER, 0x3E00 block:
+        // written as one byte, 0x09, the first code after BT_Reserved, so it is no real baud code).
+        OutDeviceBaud_600 = 0x3E09,
     }
 
     public enum BurrnPackType

@@ -756,6 +756,9 @@ namespace SyveTra.GigabitSystem.Common
         VirtualMode0 = Disable,
         General = Disable,
         LIGHTENFULLFILL = 0x2000,
+        // The two virtual modes the monitor spot check (405) counts as virtual; no code for them was found, so they are numbered apart (0x3E00 block).
+        WidthSuper = 0x3E04,
+        WidthLow = 0x3E05,
     }
 
     /// <summary>
@@ -1879,6 +1882,9 @@ namespace SyveTra.GigabitSystem.Common
         AllAreScreenColor = Reserved2_Mode,
         ParameterFreeze = ParaFreeze,
         RgbTestMode = ParaFreeze,
+        // Names the monitor screen-test accesser (405) uses: normal display, and the lit test its SendSelfTestModeRed sends (the red screen).
+        TEST_MODE_NORMAL = Reserved1_Mode,
+        TEST_MODE_LIGHT = Red_Mode,
     }
 
 
@@ -3617,6 +3623,9 @@ namespace SyveTra.GigabitSystem.Common
         PowerDown = 1,
         POWER_CTRL_BY_SERVER = 0,
         POWER_CTRL_BY_SCRREN = 1,
+        // Names the monitor hardware accesser (405) uses to switch a function card power port on and off.
+        POWER_ON = PowerUp,
+        POWER_OFF = PowerDown,
     }
 
     /// <summary>

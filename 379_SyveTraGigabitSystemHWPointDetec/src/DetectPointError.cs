@@ -10,5 +10,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
         ChipNotSupport = 2,//驱动IC不支持
         NotSupprtDetectPoint = 3,//不支持检点
         NotRamTable=4,//不支持RAM表。
+        // Name the monitor spot check (405) uses
+        Success = OK,
     }
 }

@@ -32,7 +32,11 @@ namespace SyveTra.GigabitSystem.HWPointDetect
         OverTemperature=5,
         
         /*6： 低电流*/
-        LowElectricity=6
+        LowElectricity=6,
 
+        // Names the monitor spot check (405) sends: single detection is the open-circuit detection that
+        // DetectConfigParams starts with, bright-point (short-circuit) detection the short-circuit one.
+        DetectSingle = OpenCircuit,
+        DetectBright = ShortCircuit,
     }
 }

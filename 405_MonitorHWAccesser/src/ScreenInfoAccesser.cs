@@ -1,6 +1,6 @@
 using Monitor.HWAccesser.Common;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonInfoAccessor;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor;
 using Nova.Xml.Serialization;
 using ServerProxy;
 using System.Collections.Generic;

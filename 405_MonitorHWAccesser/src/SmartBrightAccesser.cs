@@ -222,6 +222,14 @@ namespace Monitor.HWAccesser
             return b;
         }
         /// <summary>
+        /// 设置RGB增益：the interface member takes no address and no gain, and this accesser keeps
+        /// no gain of its own (nothing in the tree calls it), so nothing is written and false is returned.
+        /// </summary>
+        public bool SetGrbGain()
+        {
+            return false;
+        }
+        /// <summary>
         /// 批量发送数据
         /// </summary>
         /// <param name="scanBDReadRegionAddress"></param>

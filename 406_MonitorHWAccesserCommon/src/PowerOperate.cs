@@ -13,6 +13,8 @@ namespace Monitor.HWAccesser.Common
         /// <summary>
         /// 关闭
         /// </summary>
-        Stop = 1
+        Stop = 1,
+        // Name the function-card accesser (405) uses
+        PowerOff = Stop,
     }
 }

@@ -137,6 +137,8 @@ namespace SyveTra.GigabitSystem.Common
         NoMaxMinAver = 1,
         // Name the light-sensor accessor (025) uses
         RemoveMaxAndMin = NoMaxMinAver,
+        // Name the monitor light-sensor reader (405) uses for the mean without the highest and lowest value
+        JUNZHI = NoMaxMinAver,
     }
 
     /// <summary>
@@ -1117,6 +1119,10 @@ namespace SyveTra.GigabitSystem.Common
         PreAndSuffDetect = 0x3A01,
         // The MBI5253NewB chip's (356) three-image detection; no code for it in the tree (0x3C80 block).
         ThreeImages = 0x3C80,
+        // Names the monitor spot check (405) reads from the point-detect config (smart and bright-point detection);
+        // no code for them was found in the tree, so they are numbered apart (0x3E00 block).
+        Smart = 0x3E02,
+        liangdian = 0x3E03,
     }
 
     /// <summary>

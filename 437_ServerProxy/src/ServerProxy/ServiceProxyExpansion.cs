@@ -51,6 +51,33 @@ namespace ServerProxy
             return request;
         }
 
+        /// <summary>
+        /// Writes through the proxy and waits for the reply, as ReadDataSynchronize reads: a write
+        /// package (source 254, the device type byte, sender, port and connect index, high and low
+        /// address, WriteLength bytes of WriteData) whose reply callback sets Result; SendFail when
+        /// the proxy refuses the package, NoComplateEvent when no reply comes within twice MaxWaitTime.
+        /// </summary>
+        public static SdkWriteRequestData WriteDataSynchronize(this IServiceProxy proxy, SdkWriteRequestData request)
+        {
+            ManualResetEvent replied = new ManualResetEvent(false);
+            PackageRequestWriteData pack = new PackageRequestWriteData(request.COM, 0xFE, (byte)request.SenderIndex, (byte)request.Device,
+                (byte)request.PortIndex, (ushort)request.ConnextIndex, (ushort)(request.Address >> 16), (ushort)(request.Address & 0xFFFF), 0,
+                request.MaxWaitTime, "WriteDataSynchronize", false, request.WriteData, request.WriteLength, null, (sender, e) =>
+                {
+                    request.Result = GetRequestResult(e.Request);
+                    replied.Set();
+                });
+            if (!proxy.SendRequestWriteData(pack))
+            {
+                request.Result = RequestResult.SendFail;
+            }
+            else if (!replied.WaitOne(2 * request.MaxWaitTime))
+            {
+                request.Result = RequestResult.NoComplateEvent;
+            }
+            return request;
+        }
+
         private static RequestResult GetRequestResult(PackageBase reply)
         {
             if (reply.PackResult == PackageResults.ok && reply.CommResult == CommResults.Ok && reply.AckCode == 0)

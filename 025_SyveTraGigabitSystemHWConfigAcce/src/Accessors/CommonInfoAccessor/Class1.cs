@@ -94,6 +94,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         /// with the catch-all.
         /// </summary>
         Unknown = 255,
+        // Names the monitor screen reader (405) uses: success, and the two results it still counts as a read screen
+        // (parameters not renewed, info not in the database); nothing in the tree returns them, so they are numbered apart (0x3E00 block).
+        Success = OK,
+        ParamterNotRenew = 0x3E00,
+        NotExistedInfo = 0x3E01,
     }
 
     /// <summary>

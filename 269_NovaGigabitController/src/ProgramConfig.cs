@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using Nova.Xml.Serialization;
+using SyveTra.GigabitSystem.Log;
+
+namespace Nova.GigabitController
+{
+    /// <summary>
+    /// 程序配置: the settings file of the program, an XML document; here the point-detect configs
+    /// keyed by PointDetectConfig.GetKey.
+    /// </summary>
+    [Serializable]
+    public class ProgramConfig
+    {
+        public SerializableDictionary<string, PointDetectConfig> PointDetectConfigDict { get; set; }
+
+        /// <summary>
+        /// Reads the file as MonitorConfigOpreate reads its own: false with config null when the
+        /// file cannot be read or its root element is not ProgramConfig; errors are logged.
+        /// </summary>
+        public static bool LoadConfigFile(string openFileName, out ProgramConfig config)
+        {
+            config = null;
+            StreamReader reader = null;
+            XmlReader xmlReader = null;
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(ProgramConfig));
+                reader = new StreamReader(openFileName);
+                xmlReader = XmlReader.Create(reader);
+                if (!serializer.CanDeserialize(xmlReader))
+                {
+                    return false;
+                }
+                config = (ProgramConfig)serializer.Deserialize(xmlReader);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                SystemLogCtrl.Error(ex.ToString());
+                return false;
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
+                if (xmlReader != null)
+                {
+                    xmlReader.Close();
+                }
+            }
+        }
+    }
+}
