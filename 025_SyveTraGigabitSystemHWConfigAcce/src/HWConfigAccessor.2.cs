@@ -699,22 +699,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
     }
 #endif
 
-    /// <summary>
-    /// 亮度调节模式
-    /// </summary>
-    public enum BrightnessHWExecType
-    {
-        /// <summary>
-        ///软件控制模式
-        /// </summary>
-        SoftWareControl = 0x00,
-
-        /// <summary>
-        /// 手动调节硬件控制模式
-        /// </summary>
-        DisHardWareControl = 0x9c,
-        BrightHWExecConfigINI = 0x3655
-    }
+    // BrightnessHWExecType stands in 690 (BrightnessHWExecType.cs), which SmartLightConfigInfo uses.
 
     /// <summary>
     /// 自动调节回调参数

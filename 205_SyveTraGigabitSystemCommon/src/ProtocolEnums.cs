@@ -406,6 +406,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the DP5125H chip part (069) uses: rows first is the left-to-right cascade, columns first the up-down one.
         FirstRowThenCol = LeftRight,
         FirstColThenRow = UpDown,
+        // Cascades the monitor-card row-line parser (398) names (user-defined, 16/8 PT and 16/8 TP); no code in the tree (0x3E00 block).
+        USERDEF = 0x3E33,
+        MPT16 = 0x3E34,
+        MPT8 = 0x3E35,
+        PMT16 = 0x3E36,
+        PMT8 = 0x3E37,
     }
 
     /// <summary>
@@ -759,6 +765,12 @@ namespace SyveTra.GigabitSystem.Common
         // The two virtual modes the monitor spot check (405) counts as virtual; no code for them was found, so they are numbered apart (0x3E00 block).
         WidthSuper = 0x3E04,
         WidthLow = 0x3E05,
+        // Names the monitor-card row-line parser (398) uses: the real (non-virtual) mode, and the blue and
+        // user-defined modes, which have no code in the tree (numbered apart, 0x3E00 block).
+        RealMode = Disable,
+        NONE = Disable,
+        Blue = 0x3E06,
+        USERDEF = 0x3E07,
     }
 
     /// <summary>
@@ -1674,6 +1686,43 @@ namespace SyveTra.GigabitSystem.Common
         // Scan types the MBI5253NewB chip part (356) uses (the GS603LSB 32-scan code, the constant-current scan); no code for them in the tree (0x3C80 block).
         ABCDE_Code_32Scan_GS603LSB = 0x3C81,
         ConstantCurrent = 0x3C82,
+        // Names the monitor-card and smart-module row-line parsers (398) use: n scan as SCANn and as One<n>DotScan,
+        // the undefined scan as Unknown; the 2-4 and 2-5 scans and the user-defined scan have no code in the tree
+        // (numbered apart, 0x3E00 block).
+        SCAN1 = Scan_1,
+        SCAN2 = Scan_2,
+        SCAN3 = Scan_3,
+        SCAN4 = Scan_4,
+        SCAN5 = Scan_5,
+        SCAN6 = Scan_6,
+        SCAN7 = Scan_7,
+        SCAN8 = Scan_8,
+        SCAN9 = Scan_9,
+        SCAN10 = Scan_10,
+        SCAN11 = Scan_11,
+        SCAN12 = Scan_12,
+        SCAN13 = Scan_13,
+        SCAN14 = Scan_14,
+        SCAN15 = Scan_15,
+        SCAN16 = Scan_16,
+        OneOneDotScan = Scan_1,
+        OneTwoDotScan = Scan_2,
+        OneFourDotScan = Scan_4,
+        OneSixDotScan = Scan_6,
+        OneSevenDotScan = Scan_7,
+        OneEightDotScan = Scan_8,
+        OneNineDotScan = Scan_9,
+        OneTenDotScan = Scan_10,
+        OneElevenDotScan = Scan_11,
+        OneTwelveDotScan = Scan_12,
+        OneThirteenDotScan = Scan_13,
+        OneFourteenDotScan = Scan_14,
+        OneFifteenDotScan = Scan_15,
+        OneSixteenDotScan = Scan_16,
+        NotDefine = Unknown,
+        TwoFourDotScan = 0x3E30,
+        TwoFiveDotScan = 0x3E31,
+        USERDEF = 0x3E32,
     };
 
     /// <summary>
@@ -3680,6 +3729,8 @@ namespace SyveTra.GigabitSystem.Common
         /// 设备冗余状态Unknown
         /// </summary>
         Unknown = 0xFF,
+        // Name the sender monitor (398) uses for a port whose redundancy is in order
+        Redundant = OK,
     }
 
     /// <summary>
@@ -3744,6 +3795,9 @@ namespace SyveTra.GigabitSystem.Common
         /// 设备Unknown
         /// </summary>
         Unknown = 0xFF,
+        // Names the monitor services (398) use: a card that cannot be reached, and a receiving card locked on its input (working).
+        commErr = Error,
+        Locked = OK,
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using Monitor.BLL.Common;
 using Monitor.HWAccesser.Common;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 
 namespace Monitor.BLL.BaseService
 {

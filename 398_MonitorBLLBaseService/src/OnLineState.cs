@@ -9,6 +9,7 @@ namespace Monitor.BLL.BaseService
         /// Only two states are defined, so an unknown connection has no value of its own.
         /// </summary>
         Online,
-        Offline
+        Offline,
+        Normal = Online,
     }
 }

@@ -1,4 +1,3 @@
-using Monitor.BLL.Common.Monitor.CustomExecption;
 using Monitor.HWAccesser.Common;
 
 namespace Monitor.BLL.BaseService

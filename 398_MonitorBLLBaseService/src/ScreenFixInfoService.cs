@@ -108,7 +108,7 @@ namespace Monitor.BLL.BaseService
                     bool isread = false;
                     // Both isread and a non-null property are required before the result is
                     // trusted.
-                    var property = _accesser.ReadScreenScanBDProperty(exeaddresses[i], ref isread);
+                    var property = _accesser.ReadScreenScanBDProperty(exeaddresses[i], out isread);
                     if (isread && property != null)
                     {
                         _chipCache.PutItem(new ScreenScanBDInfoCacheItem(new ScreenFixInfo()
@@ -145,7 +145,7 @@ namespace Monitor.BLL.BaseService
         public void ReadScreenScanBDFixInfo(ScreenAddress address, Monitor.HWAccesser.Common.ScanBDReadAddressInfo scanbdAddress)
         {
             bool isread = false;
-            var property = _accesser.ReadScreenScanBDProperty(scanbdAddress, ref isread);
+            var property = _accesser.ReadScreenScanBDProperty(scanbdAddress, out isread);
             // A failed read caches nothing, so the next lookup for this address reads the hardware
             // again.
             if (isread && property != null)

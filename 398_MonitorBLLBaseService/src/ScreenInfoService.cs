@@ -96,7 +96,7 @@ namespace Monitor.BLL.BaseService
                     NotifyScreenReadStart();
                     Context.Log.Info("开始读原始屏");
                     bool readsucess = true;
-                    List<OriginalScreenInfo> screenInfos = _accesser.ReadScreens(ref readsucess);
+                    List<OriginalScreenInfo> screenInfos = _accesser.ReadScreens(out readsucess);
                     // When the accesser reports failure, nothing is updated and no completion
                     // event is raised. Listeners then see a start event with no matching
                     // completion.

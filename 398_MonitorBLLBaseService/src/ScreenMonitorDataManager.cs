@@ -105,7 +105,7 @@ namespace Monitor.BLL.BaseService
         /// <summary>
         /// 保存到内存的发送卡监控数据
         /// </summary>
-        public void UpDateSenderMonitor(SyveTra.GigabitSystem.Monitor.SenderMonitor monitor, MonitorReadTypeConfig config)
+        public void UpDateSenderMonitor(SenderMonitor monitor, MonitorReadTypeConfig config)
         {
             if (monitor != null)
             {

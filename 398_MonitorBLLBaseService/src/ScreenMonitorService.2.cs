@@ -272,7 +272,7 @@ namespace Monitor.BLL.BaseService
 
         void _scanbdReader_OnOneScanBDStartRead(object sender, SyveTra.GigabitSystem.Monitor.OneScanBDStartEventArgs e)
         {
-            this.NotifyOnReadItemStart(e.Address.SrcRegionInfo.SenderIndex, e.Address.SrcRegionInfo.PortIndex, e.Address.SrcRegionInfo.ConnectIndex, SystemMonitorType.ScanBD);
+            this.NotifyOnReadItemStart(e.Address.SrcRegionInfo.SenderIndex, e.Address.SrcRegionInfo.PortIndex, e.Address.SrcRegionInfo.ConnectIndex, SystemMonitorType.ScanBDWorkStatus);
         }
 
         void _scanbdReader_OnOneScanBdMonitorComplate(object sender, SyveTra.GigabitSystem.Monitor.OneScanBDComplateEventArgs e)
@@ -292,7 +292,7 @@ namespace Monitor.BLL.BaseService
             // reading.
             this._dataManager.UpDateScanBDMonitor(e.ScanBDMonitor, this._serviceConfig.ReadConfig);
             this.NotifyOnReadItemComplate(issucess, e.Address.SrcRegionInfo.SenderIndex,
-               e.Address.SrcRegionInfo.PortIndex, e.Address.SrcRegionInfo.ConnectIndex, SystemMonitorType.ScanBD);
+               e.Address.SrcRegionInfo.PortIndex, e.Address.SrcRegionInfo.ConnectIndex, SystemMonitorType.ScanBDWorkStatus);
             // The board event fires only when the data manager can map this address to a screen
             // board.
             ScreenScanBDMonitor smonitor = this._dataManager.GetScreenScanBDMonitor(e.Address);
@@ -421,7 +421,7 @@ namespace Monitor.BLL.BaseService
                             rtypes.Add(ScanBDReadTypes.EquipLight);
                         }
                         break;
-                    case SystemMonitorType.EquipSmart:
+                    case SystemMonitorType.SmartModelWorkState:
                         if (!rtypes.Contains(ScanBDReadTypes.ScanBDSmartModel))
                         {
                             rtypes.Add(ScanBDReadTypes.ScanBDSmartModel);

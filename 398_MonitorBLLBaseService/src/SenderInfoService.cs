@@ -11,6 +11,7 @@ using Monitor.BLL.BaseService;
 using System.Collections.Concurrent;
 using Monitor.HWAccesser.Common;
 using Monitor.BLL.Common;
+using SenderInfo = Monitor.HWAccesser.SenderInfo;
 
 namespace Monitor.BLL.BaseService
 {

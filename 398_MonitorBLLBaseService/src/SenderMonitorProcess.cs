@@ -6,9 +6,6 @@ namespace Monitor.BLL.BaseService
     using HWAccesser.Common;
     using Common;
     using Monitor.HWAccesser;
-    using Monitor.Ioc;
-    using Monitor.Ioc.Attribute;
-    using Common.Monitor.CustomExecption;
     using SyveTra.GigabitSystem.Common;
 
     /// <summary>
@@ -47,19 +44,19 @@ namespace Monitor.BLL.BaseService
             ScreenSenderMonitor screenMonitor = new ScreenSenderMonitor();
             screenMonitor.Address = monitor.Address;
 
-            var read_Type = ReadResultStateType.Succeed;
+            var read_Type = ReadResultStateType.ReadComplate;
             // An offline sender keeps one entry per link and per backup state, so list lengths
             // match the online case, but every port is reported UnNormal.
             if (monitor.OnLineState == OnLineState.Offline)
             {
-                read_Type = ReadResultStateType.OffLine;
+                read_Type = ReadResultStateType.ReadFail;
                 SenderPortLink portLink = new SenderPortLink() { ReadResultState = read_Type, PortLinks = new List<PortLinkState>() };
                 foreach (var state in monitor.Links)
                 {
                     portLink.PortLinks.Add(PortLinkState.UnNormal);
                 }
 
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.PortLink, portLink);
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderPortLinkState, portLink);
 
                 SenderReduState redu = new SenderReduState() { ReadResultState = read_Type, ReduStates = new List<ReduState>() };
                 foreach (var state in monitor.ReduStats.RedundantStateTypeList)
@@ -70,15 +67,15 @@ namespace Monitor.BLL.BaseService
                         redu.ReduStates.Add(ReduState.UnNormal);
                 }
 
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.Redu, redu);
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderPortReduState, redu);
 
                 // Inside the offline branch this condition is never true, so WorkState is always
                 // ReadUnknow here.
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.Module, new SenderWorkState() {ReadResultState = read_Type, WorkState = monitor.OnLineState == OnLineState.Normal ? DeviceWorkStateType.Normal : DeviceWorkStateType.ReadUnknow, ModelID = monitor.ModuleID});
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderWorkStatus, new SenderWorkState() {ReadResultState = read_Type, WorkState = monitor.OnLineState == OnLineState.Normal ? DeviceWorkStateType.Normal : DeviceWorkStateType.ReadUnknow, ModelID = monitor.ModuleID});
                 // Refresh rate and version are not read when offline; a zero rate marked invalid
                 // and an empty version stand in.
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.DVIState, new DVIStateValue() {ReadResultState = read_Type, DVIRate = 0, IsValid = false});
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.HardwareVersion, new SenderVersion() {ReadResultState = read_Type, HardwareVersion = "" });
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderDVIState, new DVIStateValue() {ReadResultState = read_Type, DVIRate = 0, IsValid = false});
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderHardwareVersion, new SenderVersion() {ReadResultState = read_Type, HardwareVersion = "" });
 
             }
             else
@@ -96,7 +93,7 @@ namespace Monitor.BLL.BaseService
                 // corrected port states.
                 var cpLinkTable = CorrectPortLink(monitor.Address, portLink);
 
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.PortLink, cpLinkTable);
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderPortLinkState, cpLinkTable);
 
                 SenderReduState redu = new SenderReduState() { ReadResultState = read_Type, ReduStates = new List<ReduState>() };
                 foreach (var state in monitor.ReduStats.RedundantStateTypeList)
@@ -107,12 +104,12 @@ namespace Monitor.BLL.BaseService
                         redu.ReduStates.Add(ReduState.UnNormal);
                 }
 
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.Redu, CorrectReduState(cpLinkTable, redu));
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderPortReduState, CorrectReduState(cpLinkTable, redu));
 
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.Module, new SenderWorkState() {ReadResultState = read_Type, WorkState = monitor.OnLineState == OnLineState.Normal ? DeviceWorkStateType.Normal : DeviceWorkStateType.ReadUnknow, ModelID = monitor.ModuleID});
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderWorkStatus, new SenderWorkState() {ReadResultState = read_Type, WorkState = monitor.OnLineState == OnLineState.Normal ? DeviceWorkStateType.Normal : DeviceWorkStateType.ReadUnknow, ModelID = monitor.ModuleID});
                 // The cast drops any fractional part of the refresh rate, e.g. 59.94 becomes 59.
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.DVIState, new DVIStateValue() {ReadResultState = read_Type, DVIRate = (Int32) monitor.RefreshRate.Value, IsValid = monitor.RefreshRate.IsValid});
-                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.HardwareVersion, new SenderVersion() {ReadResultState = read_Type, HardwareVersion = monitor.Version.VersionName });
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderDVIState, new DVIStateValue() {ReadResultState = read_Type, DVIRate = (Int32) monitor.RefreshRate.Value, IsValid = monitor.RefreshRate.IsValid});
+                screenMonitor.SenderMonitorTables.Add(SystemMonitorType.SenderHardwareVersion, new SenderVersion() {ReadResultState = read_Type, HardwareVersion = monitor.Version.VersionName });
             }
 
 

@@ -6,10 +6,8 @@ using Monitor.Ioc;
 using MonitorCommon;
 using Nova.IO;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.Types;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 using System;
 using System.Collections.Generic;
 using Log4NetLibrary;
@@ -17,6 +15,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using HWAccesserCommon = Monitor.HWAccesser.Common;
+using SmartBrightAdjustType = Monitor.HWAccesser.Common.SmartBright.SmartBrightAdjustType;
 
 namespace Monitor.BLL.BaseService
 {
@@ -140,7 +139,7 @@ namespace Monitor.BLL.BaseService
             }
             // From here on logging goes to the dedicated "SmartBright" log. Before the first
             // config update, the log property falls back to Context.Log.
-            _log = Ioc.Get<Log4NetLibrary.LogFactory>().CreateLog("SmartBright");
+            _log = Ioc.Ioc.Get<Log4NetLibrary.LogFactory>().CreateLog("SmartBright");
             _smartBrightConfig = smartBrightConfig;
             SmartBrightConfig config = smartBrightConfig;
             _address = smartBrightConfig.Address;
@@ -194,7 +193,7 @@ namespace Monitor.BLL.BaseService
             context.AutoBrightMappingList = autoBrightFeatures.AutoBrightMappingList;
             // When several light sensors are in use, their readings are combined by taking the
             // maximum.
-            context.CalcType = AutoBrightCalcType.Max;
+            context.CalcType = SyveTra.GigabitSystem.Common.AutoBrightCalcType.Max;
 
             context.OpticalFailureInfo = autoBrightFeatures.OpticalFailureInfo;
 
@@ -398,7 +397,7 @@ namespace Monitor.BLL.BaseService
                 // Each entry is reduced to its broadcast port address. Duplicates are dropped via
                 // Contains, which relies on the element type's equality, so ports sharing a
                 // broadcast address are written once.
-                HWAccesserCommon.ScanBDReadAddressInfo portInfo = systemScanBDInfo.ScanBDReadAddress[i].GetBroadcastPortAddressInfo();
+                HWAccesserCommon.ScanBDReadAddressInfo portInfo = HWAccesserCommon.SenderAddressExpansion.GetBroadcastPortAddressInfo(systemScanBDInfo.ScanBDReadAddress[i]);
                 if (portInfo != null && !systemPortInfo.ScanBDReadAddress.Contains(portInfo))
                 {
                     systemPortInfo.ScanBDReadAddress.Add(portInfo);

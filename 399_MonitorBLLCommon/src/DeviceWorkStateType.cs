@@ -26,5 +26,14 @@ namespace Monitor.BLL.Common
         /// found, so it is numbered apart.
         /// </summary>
         HubNoConfig = 0x2700,
+        // Names the monitor services (398) use: working / connected, not working / disconnected, not read; the
+        // monitor card that is not connected has no code in the tree (numbered apart, 0x3E00 block).
+        Normal = OK,
+        Connected = OK,
+        Work = OK,
+        Disconnected = Error,
+        Trouble = Error,
+        ReadUnknow = Unknown,
+        NotConnect = 0x3E25,
     }
 }

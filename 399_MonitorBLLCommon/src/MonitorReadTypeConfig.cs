@@ -75,6 +75,10 @@ namespace Monitor.BLL.Common {
             NoneExtendedMode,//表示没有使用扩展标准
             GeneralExtendedMode,//通用模型
             AdvanceExtendedMode,//高级模式
+            // Names the monitor processes (398) use: no extension, the one (general) extension for all, the new (advanced) model.
+            不启用扩展 = NoneExtendedMode,
+            统一扩展参数 = GeneralExtendedMode,
+            NewModel = AdvanceExtendedMode,
         }
 
         /// <summary>

@@ -7,6 +7,10 @@ namespace Monitor.BLL.Common
         /// </summary>
         LinkOne = 0,
         LinkOff = 1,
-        LinkNotUsed = 2
+        LinkNotUsed = 2,
+        // Names the sender monitor (398) uses: a linked port, a port without link, a port the screen does not use.
+        Normal = LinkOne,
+        UnNormal = LinkOff,
+        UnConnected = LinkNotUsed,
     }
 }

@@ -12,7 +12,12 @@ namespace Monitor.BLL.Common
         /// <summary>
         /// 监控板卡点检
         /// </summary>
-        MonitorExCardSpotCheak = 1
+        MonitorExCardSpotCheak = 1,
 
+        // Names the spot check (398) and the topology view (414) use: the smart-module results, and the
+        // monitor-card (hub) results of a screen without smart modules.
+        SmartModel = SmartModelSpotCheak,
+        ClearCommic = SmartModelSpotCheak,
+        PropertyModleScreen = MonitorExCardSpotCheak,
     }
 }

@@ -170,6 +170,14 @@ namespace Monitor.BLL.Common
         /// <summary>
         /// 计算机状态
         /// </summary>
-        ComputeStatus
+        ComputeStatus,
+        // Monitor types of the scan-board read list (398) that no member here names; numbered apart (0x3E00 block).
+        EquipNo = 0x3E10,
+        EquipInfo = 0x3E11,
+        EquipLight = 0x3E12,
+        ScanBDInfo = 0x3E13,
+        SendMonitor = 0x3E14,
+        SendPower = 0x3E15,
+        DCurrentAdjust = 0x3E16,
     }
 }

@@ -7,5 +7,8 @@ namespace Monitor.HWAccesser
     {
         Linked = 0,
         UnLinked = 1,
+        // Names the sender monitor (398) uses
+        OK = Linked,
+        LinkOff = UnLinked,
     }
 }

@@ -18,6 +18,9 @@ namespace Monitor.HWAccesser.Common
         /// <summary>
         /// 主从一体模式
         /// </summary>
-        MasterANDSlave = 2
+        MasterANDSlave = 2,
+        // Names the screen and sender services (398) use
+        Both = MasterANDSlave,
+        MasterAndSlave = MasterANDSlave,
     }
 }

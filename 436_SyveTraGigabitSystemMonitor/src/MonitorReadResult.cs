@@ -16,5 +16,10 @@ namespace SyveTra.GigabitSystem.Monitor
         /// 请求未能发出
         /// </summary>
         Abort,
+        // Names the monitor services (398) use: a read that succeeded, one whose request could not be sent (the
+        // engine aborts it), and an item the card does not have (no code in the tree: numbered apart, 0x3E00 block).
+        Success = OK,
+        ReadrequestFailed = Abort,
+        ItemNotExist = 0x3E24,
     }
 }

@@ -94,5 +94,13 @@ namespace Log4NetLibrary
             }
             return JsonConvert.SerializeObject(value);
         }
+
+        /// <summary>
+        /// The log the monitoring program's container (Monitor.Ioc) hands out for ILogService: the
+        /// logger "Monitor".
+        /// </summary>
+        public Log4netService() : this("Monitor")
+        {
+        }
     }
 }

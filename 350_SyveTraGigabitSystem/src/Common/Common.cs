@@ -139,6 +139,9 @@ namespace SyveTra.GigabitSystem.Common
         RemoveMaxAndMin = NoMaxMinAver,
         // Name the monitor light-sensor reader (405) uses for the mean without the highest and lowest value
         JUNZHI = NoMaxMinAver,
+        // Calculation types the monitor light-sensor service (398) sets (constant, maximum); no code in the tree (0x3E00 block).
+        Constant = 0x3E41,
+        Max = 0x3E42,
     }
 
     /// <summary>

@@ -62,6 +62,8 @@ namespace SyveTra.GigabitSystem.Common
         ComplexPanel = ComplexType,
         VirtualType = 0x2000,
         LED_Display_Standard = StandardType,
-        LED_Display_Complex = ComplexType
+        LED_Display_Complex = ComplexType,
+        // Name the monitor screen manager (398) uses
+        ComplexLEDDisplay = ComplexType,
     }
 }

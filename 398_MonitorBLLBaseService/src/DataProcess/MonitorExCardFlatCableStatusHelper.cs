@@ -1,4 +1,5 @@
 using Monitor.BLL.Common;
+using Nova.Monitoring.UI.ScannerStatusDisplay;
 using SyveTra.GigabitSystem.Common;
 using System;
 using System.Collections.Generic;

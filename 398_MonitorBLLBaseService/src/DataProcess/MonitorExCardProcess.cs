@@ -4,6 +4,8 @@ using SyveTra.GigabitSystem.Monitor;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+// the row-line parse (MonitorExCardFlatCableStatusHelper) and 399's MonitorExCardFlatCableState hold 079's SoketRowLineInfo
+using SoketRowLineInfo = Nova.Monitoring.UI.ScannerStatusDisplay.SoketRowLineInfo;
 
 namespace Monitor.BLL.BaseService.DataProcess
 {
@@ -30,18 +32,18 @@ namespace Monitor.BLL.BaseService.DataProcess
             if (state != null)
             {
                 // A read that neither failed nor reported a missing item keeps Default.
-                ReadResultStateType resultState = ReadResultStateType.Default;
+                ReadResultStateType resultState = ReadResultStateType.NoRead;
 
                 if (state.Result == MonitorReadResult.ReadrequestFailed)
                 {
-                    resultState = ReadResultStateType.Failed;
+                    resultState = ReadResultStateType.ReadFail;
                 }
                 else if (state.Result == MonitorReadResult.ItemNotExist)
                 {
-                    resultState = ReadResultStateType.None;
+                    resultState = ReadResultStateType.NoRead;
                 }
 
-                List<int> mainExParams = GetExParam(SystemMonitorType.监控卡工作状态, state.Address.SenderIndex, state.Address.PortIndex, state.Address.ConnectIndex);
+                List<int> mainExParams = GetExParam(SystemMonitorType.MonitorExCardWorkStatus, state.Address.SenderIndex, state.Address.PortIndex, state.Address.ConnectIndex);
                 bool hasMonitorEx = true;
                 // The first extra parameter is treated as a hardware version. Below V2_2, the card
                 // reports NotConnect and no detail items are added. Without parameters, the card
@@ -53,7 +55,7 @@ namespace Monitor.BLL.BaseService.DataProcess
 
 
                 oneScanBoardMonitorInfo.Add(
-                    SystemMonitorType.监控卡工作状态,
+                    SystemMonitorType.MonitorExCardWorkStatus,
                     new MonitorExCardWorkStatus()
                     {
                         WorkState =
@@ -66,14 +68,14 @@ namespace Monitor.BLL.BaseService.DataProcess
                 // qualifies.
                 if (state.IsConnectMonitorCardEx && hasMonitorEx)
                 {
-                    if (IsFindMonitor(SystemMonitorType.监控卡风扇速度))
+                    if (IsFindMonitor(SystemMonitorType.FanSpeed))
                     {
                         if (state.FanSpeedOfMonitorCardEx != null && state.FanSpeedOfMonitorCardEx.Count > 0)
                         {
                             FanSpeedValues value = new FanSpeedValues();
 
                             List<int> oemParams =
-                                GetExParam(SystemMonitorType.监控卡风扇速度, state.Address.SenderIndex, state.Address.PortIndex, state.Address.ConnectIndex);
+                                GetExParam(SystemMonitorType.FanSpeed, state.Address.SenderIndex, state.Address.PortIndex, state.Address.ConnectIndex);
                             int fanSpeedCount = 0;
                             // A count parameter of 0 is treated as 1. With no parameters the count
                             // stays 0 and the fan list is empty. The count is also capped by the
@@ -92,27 +94,27 @@ namespace Monitor.BLL.BaseService.DataProcess
                                     (int)state.FanSpeedOfMonitorCardEx[i].Value : 0);
                             }
 
-                            oneScanBoardMonitorInfo.Add(SystemMonitorType.监控卡风扇速度, new FanSpeedStatus() { FanSpeed = value });
+                            oneScanBoardMonitorInfo.Add(SystemMonitorType.FanSpeed, new FanSpeedStatus() { FanSpeed = value });
 
                         }
                     }
-                    if (IsFindMonitor(SystemMonitorType.监控卡烟雾))
+                    if (IsFindMonitor(SystemMonitorType.Smoke))
                     {
-                        oneScanBoardMonitorInfo.Add(SystemMonitorType.监控卡烟雾, new SmokeState()
+                        oneScanBoardMonitorInfo.Add(SystemMonitorType.Smoke, new SmokeState()
                         {
                             ReadResultState = resultState,
                             IsAlarm = state.SmokeWarn.IsSmokeAlarm
                         });
                     }
-                    if (IsFindMonitor(SystemMonitorType.监控卡机箱门))
+                    if (IsFindMonitor(SystemMonitorType.DoorStatus))
                     {
-                        oneScanBoardMonitorInfo.Add(SystemMonitorType.监控卡机箱门, new DoorStatus()
+                        oneScanBoardMonitorInfo.Add(SystemMonitorType.DoorStatus, new DoorStatus()
                         {
                             ReadResultState = resultState,
                             IsOpen = state.IsDoorOpen
                         });
                     }
-                    if (IsFindMonitor(SystemMonitorType.监控卡排线状态))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardFlatCableStatus))
                     {
                         // The cable status needs the screen's fix info and an environment. If
                         // either is missing, the item is left out.
@@ -124,7 +126,7 @@ namespace Monitor.BLL.BaseService.DataProcess
                             {
                                 List<SoketRowLineInfo> lineInfo = MonitorExCardFlatCableStatusHelper.GetSoketRowLineInfo(state.ModuleStatusBytes, environment);
 
-                                oneScanBoardMonitorInfo.Add(SystemMonitorType.监控卡排线状态, new MonitorExCardFlatCableState()
+                                oneScanBoardMonitorInfo.Add(SystemMonitorType.MonitorExCardFlatCableStatus, new MonitorExCardFlatCableState()
                                 {
                                     ReadResultState = resultState,
                                     SoketRowLineStatusList = lineInfo
@@ -133,9 +135,9 @@ namespace Monitor.BLL.BaseService.DataProcess
                         }
                     }
 
-                    if (IsFindMonitor(SystemMonitorType.监控卡工作电压))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardVoltage))
                     {
-                        oneScanBoardMonitorInfo.Add(SystemMonitorType.监控卡工作电压, new MonitorExCardWorkVoltage()
+                        oneScanBoardMonitorInfo.Add(SystemMonitorType.MonitorExCardVoltage, new MonitorExCardWorkVoltage()
                         {
                             ReadResultState = resultState,
                             Value = new VoltageValue()
@@ -146,9 +148,9 @@ namespace Monitor.BLL.BaseService.DataProcess
                         });
                     }
 
-                    if (IsFindMonitor(SystemMonitorType.监控卡温度))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardTemperature))
                     {
-                        oneScanBoardMonitorInfo.Add(SystemMonitorType.监控卡温度, new MonitorExCardTemperature()
+                        oneScanBoardMonitorInfo.Add(SystemMonitorType.MonitorExCardTemperature, new MonitorExCardTemperature()
                         {
                             ReadResultState = resultState,
                             Value = new TemperatureValue()
@@ -159,9 +161,9 @@ namespace Monitor.BLL.BaseService.DataProcess
                         });
                     }
 
-                    if (IsFindMonitor(SystemMonitorType.监控卡湿度))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardHumidity))
                     {
-                        oneScanBoardMonitorInfo.Add(SystemMonitorType.监控卡湿度, new MonitorExCardHumidity()
+                        oneScanBoardMonitorInfo.Add(SystemMonitorType.MonitorExCardHumidity, new MonitorExCardHumidity()
                         {
                             ReadResultState = resultState,
                             Value = new HumidityValue()
@@ -172,10 +174,10 @@ namespace Monitor.BLL.BaseService.DataProcess
                         });
                     }
 
-                    if (IsFindMonitor(SystemMonitorType.监控卡接收卡输入电压))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardMonitorVoltage))
                     {
                         List<int> oemParams =
-                            GetExParam(SystemMonitorType.监控卡接收卡输入电压, state.Address.SenderIndex, state.Address.PortIndex, state.Address.ConnectIndex);
+                            GetExParam(SystemMonitorType.MonitorExCardMonitorVoltage, state.Address.SenderIndex, state.Address.PortIndex, state.Address.ConnectIndex);
 
                         MonitorVoltages value = new MonitorVoltages();
 
@@ -199,7 +201,7 @@ namespace Monitor.BLL.BaseService.DataProcess
                             }
                         }
 
-                        oneScanBoardMonitorInfo.Add(SystemMonitorType.监控卡接收卡输入电压,
+                        oneScanBoardMonitorInfo.Add(SystemMonitorType.MonitorExCardMonitorVoltage,
                             new MonitorExCardMonitorVoltage()
                             {
                                 ReadResultState = resultState,

@@ -40,31 +40,31 @@ namespace Monitor.BLL.BaseService.DataProcess
             if (state != null)
             {
                 // 读数据结果
-                ReadResultStateType readResult = ReadResultStateType.OK;
+                ReadResultStateType readResult = ReadResultStateType.ReadComplate;
                 // Any result other than Timeout or Abort counts as OK.
                 if (state.Result == MonitorReadResult.Timeout)
                 {
-                    readResult = ReadResultStateType.Timeout;
+                    readResult = ReadResultStateType.ReadFail;
                 }
                 else if (state.Result == MonitorReadResult.Abort)
                 {
-                    readResult = ReadResultStateType.Error;
+                    readResult = ReadResultStateType.ReadFail;
                 }
 
-                result.Add(SystemMonitorType.Hub75WorkState, new MonitorHUBWorkStatus() { WorkState = (state.IsConnectMonitorCardEx ? DeviceWorkStateType.Connected : DeviceWorkStateType.Disconnected) ,ReadResultState = readResult });
+                result.Add(SystemMonitorType.MonitorHubWorkStatus, new MonitorHUBWorkStatus() { WorkState = (state.IsConnectMonitorCardEx ? DeviceWorkStateType.Connected : DeviceWorkStateType.Disconnected) ,ReadResultState = readResult });
                 // Every other item is added only while the extension card is connected. A
                 // disconnected card yields the work state alone.
                 if (state.IsConnectMonitorCardEx)
                 {
                     // 风扇状态
-                    if (IsFindMonitor(SystemMonitorType.Hub75Fan))
+                    if (IsFindMonitor(SystemMonitorType.FanSpeed))
                     {
                         // With no fan readings, no fan item is added at all rather than an empty
                         // one.
                         if (state.FanSpeedOfMonitorCardEx != null && state.FanSpeedOfMonitorCardEx.Count > 0)
                         {
                             FanSpeedValues values = new FanSpeedValues();
-                            List<int> exParams = GetExParam(SystemMonitorType.Hub75Fan, state.Address.SenderIndex, state.Address.PortIndex, state.Address.ConnectIndex);
+                            List<int> exParams = GetExParam(SystemMonitorType.FanSpeed, state.Address.SenderIndex, state.Address.PortIndex, state.Address.ConnectIndex);
                             // The first extended parameter divides the raw speed. A missing
                             // parameter or a 0 falls back to 1, so the division never throws. For
                             // example, a raw 3000 with a parameter of 2 gives 1500.
@@ -83,14 +83,14 @@ namespace Monitor.BLL.BaseService.DataProcess
                                 // that positions stay aligned with the fans.
                                 values.FanSpeeds.Add(fan.IsValid ? (int)fan.Value / param : 0);
                             }
-                            result.Add(SystemMonitorType.Hub75Fan, new FanSpeedStatus() { FanSpeed = values });
+                            result.Add(SystemMonitorType.FanSpeed, new FanSpeedStatus() { FanSpeed = values });
                         }
                     }
 
                     // 烟感状态
-                    if (IsFindMonitor(SystemMonitorType.Hub75SmokeSensor))
+                    if (IsFindMonitor(SystemMonitorType.Smoke))
                     {
-                        result.Add(SystemMonitorType.Hub75SmokeSensor, new SmokeState() { ReadResultState = readResult, IsAlarm = state.SmokeWarn.IsSmokeAlarm });
+                        result.Add(SystemMonitorType.Smoke, new SmokeState() { ReadResultState = readResult, IsAlarm = state.SmokeWarn.IsSmokeAlarm });
                     }
 
                     // 箱门状态
@@ -100,19 +100,19 @@ namespace Monitor.BLL.BaseService.DataProcess
                     }
 
                     // 排线状态
-                    if (IsFindMonitor(SystemMonitorType.Hub75Cable))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardFlatCableStatus))
                     {
                         // Only the read result is filled in here; the cable detail is left empty.
-                        result.Add(SystemMonitorType.Hub75Cable,
+                        result.Add(SystemMonitorType.MonitorExCardFlatCableStatus,
                             new MonitorExCardFlatCableState() { ReadResultState = readResult });
                     }
 
                     // HUB卡工作电压
-                    if (IsFindMonitor(SystemMonitorType.Hub75Voltage))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardVoltage))
                     {
                         // Takes the first voltage reading. With no readings the value is invalid
                         // and 0.
-                        result.Add(SystemMonitorType.Hub75Voltage, new MonitorExCardWorkVoltage()
+                        result.Add(SystemMonitorType.MonitorExCardVoltage, new MonitorExCardWorkVoltage()
                                                 {
                                                     ReadResultState = readResult,
                                                     Value = new VoltageValue()
@@ -124,9 +124,9 @@ namespace Monitor.BLL.BaseService.DataProcess
                     }
 
                     // 监控卡温度
-                    if (IsFindMonitor(SystemMonitorType.Hub75MonitorTemperature))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardTemperature))
                     {
-                        result.Add(SystemMonitorType.Hub75MonitorTemperature, new MonitorExCardTemperature()
+                        result.Add(SystemMonitorType.MonitorExCardTemperature, new MonitorExCardTemperature()
                                                 {
                                                     ReadResultState = readResult,
                                                     Value = new TemperatureValue()
@@ -138,11 +138,11 @@ namespace Monitor.BLL.BaseService.DataProcess
                     }
 
                     // 监控电压
-                    if (IsFindMonitor(SystemMonitorType.Hub75ExtendVoltage))
+                    if (IsFindMonitor(SystemMonitorType.MonitorExCardMonitorVoltage))
                     {
                         // The first extended parameter is how many voltages to report. When it is
                         // missing the count is 0 and the list stays empty.
-                        List<int> exParams = GetExParam(SystemMonitorType.Hub75ExtendVoltage, state.Address.SenderIndex,
+                        List<int> exParams = GetExParam(SystemMonitorType.MonitorExCardMonitorVoltage, state.Address.SenderIndex,
                                                         state.Address.PortIndex, state.Address.ConnectIndex);
                         MonitorVoltages values = new MonitorVoltages();
                         if (state.VoltageOfMonitorCardEx != null && state.VoltageOfMonitorCardEx.Count > 0)
@@ -160,7 +160,7 @@ namespace Monitor.BLL.BaseService.DataProcess
                             }
                         }
                         // Added even when the list is empty, unlike the fan item.
-                        result.Add(SystemMonitorType.Hub75ExtendVoltage, new MonitorExCardMonitorVoltage()
+                        result.Add(SystemMonitorType.MonitorExCardMonitorVoltage, new MonitorExCardMonitorVoltage()
                                                 {
                                                     ReadResultState = readResult,
                                                     Values = values

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Monitor;
+using SyveTra.GigabitSystem.Common;
 using Monitor.BLL.Common;
 
 namespace Monitor.BLL.BaseService.DataProcess
@@ -33,41 +34,41 @@ namespace Monitor.BLL.BaseService.DataProcess
             if (state != null)
             {
                 // 读数据结果
-                ReadResultStateType readResult = ReadResultStateType.OK;
+                ReadResultStateType readResult = ReadResultStateType.ReadComplate;
                 if (state.Result == MonitorReadResult.Timeout)
                 {
-                    readResult = ReadResultStateType.Timeout;
+                    readResult = ReadResultStateType.ReadFail;
                 }
                 else if (state.Result == MonitorReadResult.Abort)
                 {
-                    readResult = ReadResultStateType.Error;
+                    readResult = ReadResultStateType.ReadFail;
                 }
                 // Only the Locked status counts as connected. Every other status is reported as
                 // disconnected.
-                result.Add(SystemMonitorType.WorkState, new ScanBDWorkState() { WorkState = state.WorkStatus == WorkStatusType.Locked ? DeviceWorkStateType.Connected : DeviceWorkStateType.Disconnected, ReadResultState = readResult });
+                result.Add(SystemMonitorType.ScanBDWorkStatus, new ScanBDWorkState() { WorkState = state.WorkStatus == WorkStatusType.Locked ? DeviceWorkStateType.Connected : DeviceWorkStateType.Disconnected, ReadResultState = readResult });
 
                 // Temperature, voltage and humidity are added whenever the card is locked, without
                 // checking the configured checks.
                 if (state.WorkStatus == WorkStatusType.Locked)
                 {
                     // 驱动卡温度
-                    result.Add(SystemMonitorType.Temperature, new ScanBDTemperature() { Value = new TemperatureValue() { Value = state.ScanBDTemperature.Value, IsValid = state.ScanBDTemperature.IsValid }, ReadResultState = readResult });
+                    result.Add(SystemMonitorType.ScanBDTemperature, new ScanBDTemperature() { Value = new TemperatureValue() { Value = state.ScanBDTemperature.Value, IsValid = state.ScanBDTemperature.IsValid }, ReadResultState = readResult });
 
                     // 驱动卡工作电压
-                    result.Add(SystemMonitorType.WorkVoltage, new ScamBDWorkVoltage() { Value = new VoltageValue() { Value = state.ScanBDVoltage.Value, IsValid = state.ScanBDVoltage.IsValid }, ReadResultState = readResult });
+                    result.Add(SystemMonitorType.ScanBDVoltage, new ScamBDWorkVoltage() { Value = new VoltageValue() { Value = state.ScanBDVoltage.Value, IsValid = state.ScanBDVoltage.IsValid }, ReadResultState = readResult });
 
                     // 驱动卡湿度
-                    result.Add(SystemMonitorType.Humidity, new ScanBDDumidity() { Value = new HumidityValue() { Value = state.ScanBDHumidity.Value, IsValid = state.ScanBDHumidity.IsValid }, ReadResultState = readResult });
+                    result.Add(SystemMonitorType.ScanBDHumidity, new ScanBDDumidity() { Value = new HumidityValue() { Value = state.ScanBDHumidity.Value, IsValid = state.ScanBDHumidity.IsValid }, ReadResultState = readResult });
                     // The bit error item is always marked valid and carries no read result, so it
                     // is left at the type's default.
-                    if(IsFindMonitor(SystemMonitorType.BitErrorState))
+                    if(IsFindMonitor(SystemMonitorType.ScanBDErrorCode))
                     {
-                        result.Add(SystemMonitorType.BitErrorState,
+                        result.Add(SystemMonitorType.ScanBDErrorCode,
                                    new ScanBDBitErrorState()
                                        {
                                            Value = new BitCountValue()
                                                        {
-                                                           IsValid = true, BitCount = state.BitErrorValue, ErrorCode = state.ScanBDErrorState
+                                                           IsValid = true, BitCount = state.BitErrorValue, ErrorCode = (BitCountValue.ScanBDErrorCode)state.ScanBDErrorState
                                                        }
                                        });
                     }

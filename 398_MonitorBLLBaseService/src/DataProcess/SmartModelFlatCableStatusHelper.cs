@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using Monitor.BLL.Common;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Monitor;
+using MuduleRowLineStatus = SyveTra.GigabitSystem.Monitor.OneModuleErrorInfo;
 
 namespace Monitor.BLL.BaseService.DataProcess
 {

@@ -4,6 +4,7 @@ using Monitor.BLL.Common;
 using Monitor.HWAccesser.Common;
 using Monitor.Ioc;
 using SyveTra.GigabitSystem.Common;
+using MuduleRowLineStatus = SyveTra.GigabitSystem.Monitor.OneModuleErrorInfo;
 using SyveTra.LCTServerBaseProxy;
 
 namespace Monitor.BLL.BaseService.DataProcess
@@ -47,21 +48,21 @@ namespace Monitor.BLL.BaseService.DataProcess
             {
                 return result;
             }
-            ReadResultStateType readResult = ReadResultStateType.OK;
+            ReadResultStateType readResult = ReadResultStateType.ReadComplate;
             if (state.Result == MonitorReadResult.Timeout)
             {
-                readResult = ReadResultStateType.Timeout;
+                readResult = ReadResultStateType.ReadFail;
             }
             else if (state.Result == MonitorReadResult.Abort)
             {
-                readResult = ReadResultStateType.Error;
+                readResult = ReadResultStateType.ReadFail;
             }
             #region 行线盘互查引接状态获取配置参数
 
             ScreenFixInfo screenFixInfo =null;
             // Fix info is fetched only when the cable check is configured, and once for all
             // modules.
-            if (IsFindMonitor(SystemMonitorType.StandardModelFlatCableStatus))
+            if (IsFindMonitor(SystemMonitorType.SmartModelFlatCableStatus))
             {
                 // 获取扫描板配置信息 
                 screenFixInfo = _fixGet.GetScreenDefineFixInfo(_config.Address);
@@ -104,7 +105,7 @@ namespace Monitor.BLL.BaseService.DataProcess
                 }
 
                 // 模组工作状态
-                if (IsFindMonitor(SystemMonitorType.SmartModelWorkStatus))
+                if (IsFindMonitor(SystemMonitorType.SmartModelWorkState))
                 {
                     var workStatus = new SmartModelWorkStatus()
                     {
@@ -116,7 +117,7 @@ namespace Monitor.BLL.BaseService.DataProcess
                 }
 
                 // 电源电压
-                if (IsFindMonitor(SystemMonitorType.SmartModelWorkVoltage))
+                if (IsFindMonitor(SystemMonitorType.SmartModelVoltage))
                 {
                     var voltage = new SmartModelVoltage()
                                       {
@@ -160,7 +161,7 @@ namespace Monitor.BLL.BaseService.DataProcess
                 }
 
                 // 行线盘互查引接状态
-                if (IsFindMonitor(SystemMonitorType.StandardModelFlatCableStatus))
+                if (IsFindMonitor(SystemMonitorType.SmartModelFlatCableStatus))
                 {
                     // Without the standard module property the cable item is silently left out for
                     // every module.
@@ -198,7 +199,7 @@ namespace Monitor.BLL.BaseService.DataProcess
         {
             // New parameter mode, or an extended value of 0 in the other mode, means the same
             // flash model.
-            MonitorReadTypeConfig.ParameterConfig config = this.GetMonitorParam(SystemMonitorType.SmartModelWorkStatus);
+            MonitorReadTypeConfig.ParameterConfig config = this.GetMonitorParam(SystemMonitorType.SmartModelWorkState);
             if (config.ParameterModel == MonitorReadTypeConfig.ParameterConfigMode.NewModel)
             {
                 return true;

@@ -5,7 +5,7 @@ using Monitor.HWAccesser.Common;
 using Monitor.HWAccesser.Common.SmartBright;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
-using ServerProxy.ServiceProxyManager;
+using static ServerProxy.ServiceProxyManager;
 using DisplayAutoBrightMapping = SyveTra.GigabitSystem.Common.DisplayAutoBrightMapping;
 
 namespace Monitor.BLL.BaseService.SmartBright

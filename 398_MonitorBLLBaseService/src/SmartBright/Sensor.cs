@@ -9,9 +9,11 @@ using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.Message.Client;
-using ServerProxy.ServiceProxyManager;
+using static ServerProxy.ServiceProxyManager;
 using DisplayAutoBrightMapping = SyveTra.GigabitSystem.Common.DisplayAutoBrightMapping;
 using PeripheralsLocation = SyveTra.GigabitSystem.Common.PeripheralsLocation;
+using AutoBrightExtendData = SyveTra.GigabitSystem.Common.AutoBrightExtendData;
+using AutoBrightCalcType = SyveTra.GigabitSystem.Common.AutoBrightCalcType;
 
 namespace Monitor.BLL.BaseService.SmartBright
 {
@@ -99,7 +101,7 @@ namespace Monitor.BLL.BaseService.SmartBright
                     IsEable = w.IsEable,
                     CommPort = w.CommPort,
                     FirstSenderSN = w.FirstSenderSN,
-                    SensorType = w.SensorType,
+                    SensorType = (SyveTra.GigabitSystem.Common.PeripheralsType)w.SensorType,
                     SenderIndex = w.SenderIndex,
                     PortIndex = w.PortIndex,
                     FuncCardIndex = w.FuncCardIndex,

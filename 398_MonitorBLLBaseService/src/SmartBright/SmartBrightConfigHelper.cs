@@ -117,13 +117,13 @@ namespace Monitor.BLL.BaseService.SmartBright
                 // A null mapping or sensor list stays null here, because ?. skips the ToList. This
                 // differs from the empty-list defaults above.
                 output.AutoBrightSetting.AutoBrightMappingList = displayHardcareConfig.AutoBrightSetting.AutoBrightMappingList?.Select(w => new DisplayAutoBrightMapping { DisplayBright = w.DisplayBright, EnvironmentBright = w.EnvironmentBright }).ToList();
-                output.AutoBrightSetting.CalcType = displayHardcareConfig.AutoBrightSetting.CalcType;
+                output.AutoBrightSetting.CalcType = (AutoBrightCalcType)displayHardcareConfig.AutoBrightSetting.CalcType;
                 output.AutoBrightSetting.UseLightSensorList = displayHardcareConfig.AutoBrightSetting.UseLightSensorList?.Select(w => new PeripheralsLocation
                 {
                     IsEable = w.IsEable,
                     CommPort = w.CommPort,
                     FirstSenderSN = w.FirstSenderSN,
-                    SensorType = w.SensorType,
+                    SensorType = (PeripheralsType)w.SensorType,
                     SenderIndex = w.SenderIndex,
                     PortIndex = w.PortIndex,
                     FuncCardIndex = w.FuncCardIndex,
@@ -144,7 +144,7 @@ namespace Monitor.BLL.BaseService.SmartBright
                 {
                     IsConfigEnable = w.IsConfigEnable,
                     StartTime = w.StartTime,
-                    ScheduleType = w.ScheduleType,
+                    ScheduleType = (SmartBrightAdjustType)w.ScheduleType,
                     IsColorTemp = w.IsColorTemp,
                     ColorTempValue = w.ColorTempValue,
                     BrightPercent = w.BrightPercent,
@@ -229,13 +229,13 @@ namespace Monitor.BLL.BaseService.SmartBright
             if (displayHardcareConfig.AutoBrightSetting != null)
             {
                 output.AutoBrightSetting.AutoBrightMappingList = displayHardcareConfig.AutoBrightSetting.AutoBrightMappingList?.Select(w => new SyveTra.GigabitSystem.Common.DisplayAutoBrightMapping { DisplayBright = w.DisplayBright, EnvironmentBright = w.EnvironmentBright }).ToList();
-                output.AutoBrightSetting.CalcType = displayHardcareConfig.AutoBrightSetting.CalcType;
+                output.AutoBrightSetting.CalcType = (SyveTra.GigabitSystem.Common.AutoBrightCalcType)displayHardcareConfig.AutoBrightSetting.CalcType;
                 output.AutoBrightSetting.UseLightSensorList = displayHardcareConfig.AutoBrightSetting.UseLightSensorList?.Select(w => new SyveTra.GigabitSystem.Common.PeripheralsLocation
                 {
                     IsEable = w.IsEable,
                     CommPort = w.CommPort,
                     FirstSenderSN = w.FirstSenderSN,
-                    SensorType = w.SensorType,
+                    SensorType = (SyveTra.GigabitSystem.Common.PeripheralsType)w.SensorType,
                     SenderIndex = w.SenderIndex,
                     PortIndex = w.PortIndex,
                     FuncCardIndex = w.FuncCardIndex,
@@ -249,7 +249,7 @@ namespace Monitor.BLL.BaseService.SmartBright
                     output.AutoBrightSetting.OpticalFailureInfo.BrightnessValue = displayHardcareConfig.AutoBrightSetting.OpticalFailureInfo.BrightnessValue;
                     output.AutoBrightSetting.OpticalFailureInfo.IsEnable = displayHardcareConfig.AutoBrightSetting.OpticalFailureInfo.IsEnable;
                 }
-                output.AutoBrightSetting.SetBrightData = new SyveTra.GigabitSystem.Common.SetBrightData();
+                output.AutoBrightSetting.SetBrightData = new SetBrightData();
             }
             if (displayHardcareConfig.OneDayConfigList != null && displayHardcareConfig.OneDayConfigList.Count > 0)
             {
@@ -257,7 +257,7 @@ namespace Monitor.BLL.BaseService.SmartBright
                 {
                     IsConfigEnable = w.IsConfigEnable,
                     StartTime = w.StartTime,
-                    ScheduleType = w.ScheduleType,
+                    ScheduleType = (SyveTra.GigabitSystem.Common.SmartBrightAdjustType)w.ScheduleType,
                     IsColorTemp = w.IsColorTemp,
                     ColorTempValue = w.ColorTempValue,
                     BrightPercent = w.BrightPercent,

@@ -1,6 +1,7 @@
 using Monitor.BLL.Common;
 using Monitor.HWAccesser.Common.SmartBright;
 using SyveTra.GigabitSystem.Common;
+using SmartBrightAdjustType = Monitor.HWAccesser.Common.SmartBright.SmartBrightAdjustType;
 
 namespace Monitor.BLL.BaseService.SmartBright
 {
@@ -14,7 +15,7 @@ namespace Monitor.BLL.BaseService.SmartBright
         {
             if (smartBrightConfigInfo == null)
             { return false; }
-            if (smartBrightConfigInfo.BrightHWExecType == ScreenOrModuleType.Led &&
+            if (smartBrightConfigInfo.BrightHWExecType == BrightnessHWExecType.Led &&
                 smartBrightConfigInfo.OneSmartBrightConfigs != null &&
                 smartBrightConfigInfo.OneSmartBrightConfigs.Count != 0 &&
                 smartBrightConfigInfo.AutoBrightFeatures != null && smartBrightConfigInfo.SmartBrightFeatures != null)

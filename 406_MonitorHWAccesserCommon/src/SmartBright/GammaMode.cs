@@ -8,5 +8,7 @@ namespace Monitor.HWAccesser.Common.SmartBright
         Gamma8Bit = 0x08,
         Gamma10Bit = 0x0a,
         Gamma12Bit = 0x0c,
+        // The gamma table mode the smart brightness (398) writes; no code in the tree (PLACEHOLDER, 0x3E00 block).
+        InputBank64 = 0x3E45,
     }
 }

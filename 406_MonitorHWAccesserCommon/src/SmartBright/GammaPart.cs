@@ -9,5 +9,7 @@ namespace Monitor.HWAccesser.Common.SmartBright
         G = 1,
         B = 2,
         RGB = 3,
+        // The gamma part the smart brightness (398) writes; no code in the tree (PLACEHOLDER, 0x3E00 block).
+        Rb = 0x3E46,
     }
 }

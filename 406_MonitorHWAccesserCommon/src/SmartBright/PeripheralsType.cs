@@ -41,5 +41,9 @@ namespace Monitor.HWAccesser.Common.SmartBright
         DisHardWareControl = 156,//亮度硬件调节失效
         MannualControl = 157,   //软件控制使能
         SoftWareControl = 0, //时间控制
+        // The exec type the monitor smart-brightness config (398) sets for an LED screen (Default, also named Led);
+        // no code in the tree (numbered apart, 0x3E00 block).
+        Default = 0x3E43,
+        Led = Default,
     }
 }

@@ -16,6 +16,10 @@ namespace Monitor.HWAccesser.Common.SmartBright
         AutoBright = 1,
 
         //背光视频模组亮度调节方式
-        OpticalFailureBright = 5
+        OpticalFailureBright = 5,
+        // Names the monitor smart-brightness services (398) use: the normal (fixed, by brightness level) and the automatic schedule.
+        正常 = FixBright,
+        ByBrightnessLevel = FixBright,
+        自动亮度 = AutoBright,
     }
 }
