@@ -60,8 +60,8 @@ namespace SyveTra.GigabitSystem.UI
             _proxyLangFileName = proxyLangName;
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
             //hashTable
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmModuleDraw_String", ref _hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangName, "ProtocolEnum_Interface", ref _hsProtocalTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmModuleDraw_String", out _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangName, "ProtocolEnum_Interface", out _hsProtocalTable);
 
             // The fallback text matches the designer text for when the language table has no
             // entry.

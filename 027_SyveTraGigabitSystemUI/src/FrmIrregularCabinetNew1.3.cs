@@ -4,6 +4,7 @@ namespace SyveTra.GigabitSystem.UI
     using global::SyveTra.GigabitSystem.Common;
     using global::SyveTra.GigabitSystem.Control;
     using global::SyveTra.GigabitSystem.Control.IrRegularCabinet;
+    using global::SyveTra.GigabitSystem.Logic;
     using global::SyveTra.GigabitSystem.DataBase;
     using global::Nova.Resource.Language;
     using global::Nova.Windows.Forms;
@@ -349,7 +350,7 @@ namespace SyveTra.GigabitSystem.UI
             if (moduleRegion.X >= effectiveRegion.Right)
             {
                 int beginXPos = 0;
-                irRegularCabinetConstruction_build.GetHScrollPosition(ref beginXPos);
+                irRegularCabinetConstruction_build.GetHScrollPosition(out beginXPos);
                 // Past the right edge the view moves right by the region's width from the current
                 // position, rather than jumping to the region's X.
                 irRegularCabinetConstruction_build.SetScrollStartColumn(beginXPos + moduleRegion.Width);
@@ -364,7 +365,7 @@ namespace SyveTra.GigabitSystem.UI
             if (moduleRegion.Y >= effectiveRegion.Bottom)
             {
                 int beginYPos = 0;
-                irRegularCabinetConstruction_build.GetVScrollPosition(ref beginYPos);
+                irRegularCabinetConstruction_build.GetVScrollPosition(out beginYPos);
                 irRegularCabinetConstruction_build.SetScrollStartRow(beginYPos + moduleRegion.Height);
             }//小于有效的区域设置到精确的位置
             else if (moduleRegion.Bottom <= effectiveRegion.Y)
@@ -391,7 +392,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Ids are reassigned to the list index, so any stored Ids are replaced by "0",
                 // "1", ... in list order.
-                cabinetInfo.ModuleListInCabinet[i].Id = i.ToString();
+                cabinetInfo.ModuleListInCabinet[i].Id = i;
                 ///不是异形屏默认转换为异形
                 if (cabinetInfo.ModuleListInCabinet[i].ModuleProperty.IsIrregular <= 0)
                 {
@@ -593,7 +594,7 @@ namespace SyveTra.GigabitSystem.UI
             LEDModuleProperty tempModuleProp = (LEDModuleProperty)moduleProp.Clone();
 
             global::Nova.Control.ModuleCabinetControl.ModuleInfo moduleDataInfo = new global::Nova.Control.ModuleCabinetControl.ModuleInfo(_proxyLangName);
-            global::Nova.Control.ModuleCabinetControl.Form_InputModuleInfo form_inputModuleInfo = new global::Nova.Control.ModuleCabinetControl.Form_InputModuleInfo(moduleDataInfo);
+            global::Nova.Control.ModuleCabinetControl.Form_InputModuleInfo form_inputModuleInfo = new global::Nova.Control.ModuleCabinetControl.Form_InputModuleInfo();
 
             form_inputModuleInfo.StartPosition = FormStartPosition.CenterParent;
             form_inputModuleInfo.UpdateLanguage(_lanFileName, _proxyLangName);
@@ -714,16 +715,16 @@ namespace SyveTra.GigabitSystem.UI
         {
             switch (operateType)
             {
-                case OperateType.Rotate:
+                case SyveTra.GigabitSystem.Control.IrRegularCabinet.OperateType.Rotate:
                     this.RotateSelectedModule(angle);
                     break;
-                case OperateType.Mirror:
+                case SyveTra.GigabitSystem.Control.IrRegularCabinet.OperateType.Mirror:
                     this.MirrorSelectedModule(angle);
                     break;
-                case OperateType.Move:
+                case SyveTra.GigabitSystem.Control.IrRegularCabinet.OperateType.Move:
                     this.MoveSelectedModule();
                     break;
-                case OperateType.Cut:
+                case SyveTra.GigabitSystem.Control.IrRegularCabinet.OperateType.Cut:
                 // Any unknown operation type falls through to Cut.
                 default:
                     this.CutSelectedModule();

@@ -367,8 +367,8 @@ namespace SyveTra.GigabitSystem.UI
             _lanFileName = langFileName;
             _proxyLangName = proxyLangName;
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmIrregularCabinet_String", ref _hsLangTable);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangName, "ProtocolEnum_Interface", ref _hsProxyTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmIrregularCabinet_String", out _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangName, "ProtocolEnum_Interface", out _hsProxyTable);
             linkLabel_KeyTip.Text = GetLangControlText("ShowTipInfo", "快捷键提示");
             InitComboBox_MorrorModeList();
             UpdateDataGroupMode(_moduleProperty);
@@ -662,7 +662,7 @@ namespace SyveTra.GigabitSystem.UI
                     oneModuleInCabinet.XInCabinet += _lastAddModulePos.X;
                     oneModuleInCabinet.YInCabinet += _lastAddModulePos.Y;
                     oneModuleInCabinet.HubIndex = -1;
-                    oneModuleInCabinet.Id = "";
+                    oneModuleInCabinet.Id = 0;
                     moduleList.Add((IrRegularCabinetProperty.ModuleInIrRegularCabinet)oneModuleInCabinet.Clone());
                 });
                 // The common info is recorded before the add. It stays set even if

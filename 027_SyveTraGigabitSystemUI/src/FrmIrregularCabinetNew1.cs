@@ -8,6 +8,7 @@ using Nova.Control.Button;
 using Nova.Control.Grid;
 using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Logic;
 using SyveTra.GigabitSystem.Control;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Windows.Forms;
@@ -34,7 +35,7 @@ namespace SyveTra.GigabitSystem.UI
             IrRegularCabinetProperty cabinetInfo = this.irRegularCabinetConstruction_build.CurCabinetProperty;
             if (cabinetInfo == null)
             {
-                string unknowMeg = this.GetLangControlText("pro_unknown","未知");
+                string unknowMeg = GetLangControlText("pro_unknown","未知");
                 this.label_CabinetSizeValue.Text = unknowMeg;
                 this.label_ModuleCntValue.Text = unknowMeg;
                 this.label_CahinetPhysicalGroupNum.Text = unknowMeg;
@@ -60,7 +61,7 @@ namespace SyveTra.GigabitSystem.UI
             if (ledModuleInfo == null || ledModuleInfo.Count == 0)
             {
 
-                string unknowMeg = this.GetLangControlText("pro_unknown","未知");
+                string unknowMeg = GetLangControlText("pro_unknown","未知");
                 this.lblLEDNameValue.Text = unknowMeg;
                 this.lblChipNameValue.Text = unknowMeg;
                 this.lblScanCountValue.Text = unknowMeg;
@@ -169,7 +170,7 @@ namespace SyveTra.GigabitSystem.UI
             System.Text.StringBuilder strTip = new StringBuilder();
             strTip.AppendLine("'Ctrl+C' " + GetLangControlText("toolTip_Copy","复制") + " 'Ctrl+V' " + GetLangControlText("toolTip_Pastte","粘贴"));
             strTip.AppendLine("'Ctrl+A' " + GetLangControlText("toolTip_SelectedAll","全选") + " 'Delete' " + GetLangControlText("toolTip_Delete","删除选中灯板"));
-            strTip.AppendLine("'Ctrl+Z' " + this.GetLangControlText("toolTip_Undo","撤销") + " 'Ctrl+Y' " + this.GetLangControlText("toolTip_Redo", "重做"));
+            strTip.AppendLine("'Ctrl+Z' " + GetLangControlText("toolTip_Undo","撤销") + " 'Ctrl+Y' " + GetLangControlText("toolTip_Redo", "重做"));
             strTip.AppendLine(string.Format("'Esc' {0}",GetLangControlText("ExistHubMapping","键退出Hub映射")));
             strTip.AppendLine(string.Format("'A' {0}",GetLangControlText("HubIncreasing","键Hub号+1")));
             strTip.AppendLine(string.Format("'S' {0}",GetLangControlText("HubDecreasing","键Hub号-1")));
@@ -563,7 +564,7 @@ namespace SyveTra.GigabitSystem.UI
             if (this.numericUpDown_Sector.Value <= 0)
             {
                 //弧形请输入弧心距。
-                string msg = this.GetLangControlText("EnterArcCenterDistanceTip", "请输入弧心距。");
+                string msg = GetLangControlText("EnterArcCenterDistanceTip", "请输入弧心距。");
                 CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK);
                 numericUpDown_Sector.Focus();
                 return;
@@ -574,7 +575,7 @@ namespace SyveTra.GigabitSystem.UI
             // Exactly one board must be selected.
             if (moduleList == null || moduleList.Count == 0 || moduleList.Count > 1)
             {
-                string msg = this.GetLangControlText("SelectSingleModuleOperaTip", "请选择单个模组操作。");
+                string msg = GetLangControlText("SelectSingleModuleOperaTip", "请选择单个模组操作。");
                 CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK);
 
                 return;
@@ -601,7 +602,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!ModulePixelTransform.GetRadianPointList(vectorsIns, OriginalPoint, transFormPotins, SectorValue, module))
                 {
                     this.CloseProcessForm();
-                    string msg = this.GetLangControlText("ConvertFailed", "转换失败,请检查输入参数。");
+                    string msg = GetLangControlText("ConvertFailed", "转换失败,请检查输入参数。");
                     this.Invoke(new Action(() =>
                         {
                             CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK);
@@ -630,7 +631,7 @@ namespace SyveTra.GigabitSystem.UI
 
 
             });
-            string IsEditTip = this.GetLangControlText("IsEditSelectedModule", "模组转换中,请稍后...");
+            string IsEditTip = GetLangControlText("IsEditSelectedModule", "模组转换中,请稍后...");
             this.ShowProcessForm(IsEditTip, false);
 
             // This runs after ShowProcessForm returns, so it sees the fields set by the task.
@@ -655,7 +656,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             if (selectedModule == null || selectedModule.Count == 0 || selectedModule.Count > 1)
             {
-                string msg = this.GetLangControlText("SelectSingleModuleOperaTip", "请选择单个模组操作。");
+                string msg = GetLangControlText("SelectSingleModuleOperaTip", "请选择单个模组操作。");
                 CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK);
                 return;
             }
@@ -663,7 +664,7 @@ namespace SyveTra.GigabitSystem.UI
             // arc-converted.
             if (selectedModule[0].IsSector == false)
             {
-                string msg = this.GetLangControlText("ArcTransformSelectedModuleFirst", "请首先对选中模组进行弧形转换。");
+                string msg = GetLangControlText("ArcTransformSelectedModuleFirst", "请首先对选中模组进行弧形转换。");
                 CustomMessageBox.ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK);
                 return;
             }
@@ -692,7 +693,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.CloseProcessForm();
 
             });
-            string IsEditTip = this.GetLangControlText("IsEditSelectedModule", "模组旋转中,请稍后...");
+            string IsEditTip = GetLangControlText("IsEditSelectedModule", "模组旋转中,请稍后...");
             this.ShowProcessForm(IsEditTip, false);
 
             // moduleInIrRegular is captured by the lambda and reassigned there. Once the dialog
@@ -730,7 +731,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 this.CloseProcessForm();
             });
-            string IsEditTip = this.GetLangControlText("IsEditSelectedModule", "模组转换中,请稍后...");
+            string IsEditTip = GetLangControlText("IsEditSelectedModule", "模组转换中,请稍后...");
             this.ShowProcessForm(IsEditTip, false);
             // The list is filled by the worker and read only after the dialog closes.
             this.irRegularCabinetConstruction_build.UpdateModuleInfoInCabinet(moduleListInIrRegularCabinets);
@@ -767,7 +768,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 this.CloseProcessForm();
             });
-            string IsEditTip = this.GetLangControlText("IsEditSelectedModule", "模组转换中,请稍后...");
+            string IsEditTip = GetLangControlText("IsEditSelectedModule", "模组转换中,请稍后...");
             this.ShowProcessForm(IsEditTip, false);
             // The list is filled by the worker and read only after the dialog closes.
             this.irRegularCabinetConstruction_build.UpdateModuleInfoInCabinet(moduleListInIrRegularCabinets);
@@ -785,12 +786,12 @@ namespace SyveTra.GigabitSystem.UI
             if (moduleProperty.ScreenDriveType == ScreenDriveType.Fix)
             {
                 this.chkModuleExtend.Enabled = false;
-                this.label_DataGroupDriverType.Text = this.GetLangControlText("ConcurrentDriver", "并行驱动");
+                this.label_DataGroupDriverType.Text = GetLangControlText("ConcurrentDriver", "并行驱动");
             }
             else
             {
                 this.chkModuleExtend.Enabled = true;
-                this.label_DataGroupDriverType.Text = this.GetLangControlText("SerialDriver", "串行驱动");
+                this.label_DataGroupDriverType.Text = GetLangControlText("SerialDriver", "串行驱动");
             }
             // The drive type is stored for later use. Fix disables module extension and is
             // labelled as parallel drive.

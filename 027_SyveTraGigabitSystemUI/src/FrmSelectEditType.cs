@@ -67,7 +67,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
 
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmIrregularCabinet_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmIrregularCabinet_String", out _hsLangTable);
 
             InitComboBox_MorrorModeList();
 

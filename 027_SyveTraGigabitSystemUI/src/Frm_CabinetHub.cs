@@ -97,7 +97,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
 
             //局部更新，将多余的资源文件较出去
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmIrregularCabinet_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "FrmIrregularCabinet_String", out _hsLangTable);
 
             return true;
         }
@@ -445,8 +445,8 @@ namespace SyveTra.GigabitSystem.UI
                   // result counts as success.
                   isSuccess = false;
                   if ((obj.Request.AckCode == 0x0) || (
-                                  obj.Request.CommResult == IO.Port.CommResults.Success) ||
-                                  obj.Request.PackResult == PackageResults.Success)
+                                  obj.Request.CommResult == Nova.IO.Port.CommResults.Success) ||
+                                  obj.Request.PackResult == PackageResults.ok)
                   {
                       isSuccess = true;
                   }

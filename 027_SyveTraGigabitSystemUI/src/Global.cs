@@ -17,7 +17,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                FrmIrregularCabinet.AdjusterFontObj?.Attach(form);
+                FrmIrregularCabinetNew1.AdjusterFontObj?.Attach(form);
             }
         }
         
@@ -34,7 +34,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                return FrmIrregularCabinet.GetLangControlText(controlName, defaultText);
+                return FrmIrregularCabinetNew1.GetLangControlText(controlName, defaultText);
             }
         }
 

@@ -68,6 +68,18 @@ namespace Nova.Control.ModuleCabinetControl
         }
 
         /// <summary>
+        /// 对话框字体（null 时保持原字体）
+        /// </summary>
+        public bool UpdateFont(System.Drawing.Font font)
+        {
+            if (font != null)
+            {
+                this.Font = font;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// 建立“项目/值”两列的只读表格
         /// </summary>
         public void InitiDataGirdView()

@@ -2252,6 +2252,13 @@ namespace SyveTra.GigabitSystem.Common
         CommonSingle = Concurrent,
         SerialDecode = Serial,
         SerialRecycling = Serial,
+        // Names the irregular-cabinet editor (027) uses: the parallel-scan module (OTJ); the B-type scan board and the standard
+        // label-information group, whose cabinets hold 64 data groups; and the fixed module, which cannot be extended. No code
+        // for the last three in the tree (numbered apart, 0x4600 block).
+        OTJ = Concurrent,
+        ScannerB = 0x4600,
+        StandardLabelInformationGroup = 0x4601,
+        Fix = 0x4602,
     }
 
     /// <summary>

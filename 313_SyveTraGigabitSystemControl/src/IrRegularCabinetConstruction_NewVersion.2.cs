@@ -635,6 +635,21 @@ namespace SyveTra.GigabitSystem.Control
         }
 
         /// <summary>
+        /// 更新机柜中多个模组的参数
+        /// </summary>
+        public void UpdateModuleInfoInCabinet(List<ModuleInIrRegularCabinet> moduleListInIrRegularCabinet)
+        {
+            if (moduleListInIrRegularCabinet == null)
+            {
+                return;
+            }
+            foreach (ModuleInIrRegularCabinet module in moduleListInIrRegularCabinet)
+            {
+                UpdateModuleInfoInCabinet(module);
+            }
+        }
+
+        /// <summary>
         /// 更新机柜中模组的参数
         /// </summary>
         /// <param name="moduleInIrRegularCabinet"></param>

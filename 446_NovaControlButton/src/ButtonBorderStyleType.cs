@@ -85,5 +85,9 @@ namespace Nova.Control.Button
         // Names the MBI5754 page (173) uses: the unselected gamma buttons raised, the chosen one pressed.
         Normal = Raise,
         ButtonPressed = Groove,
+        // Names the irregular-cabinet editor (027) uses: the chosen HUB button pressed, the others and the previous one raised.
+        RightButtonBorder = Groove,
+        LetfButtonBorder = Raise,
+        Thin = Raise
     }
 }

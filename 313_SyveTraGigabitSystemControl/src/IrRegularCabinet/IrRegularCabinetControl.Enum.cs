@@ -125,6 +125,14 @@ namespace SyveTra.GigabitSystem.Control.IrRegularCabinet
         /// <summary>
         /// 镜像
         /// </summary>
-        MirrorModuel
+        MirrorModuel,
+        // Names the irregular-cabinet editor (027) uses for the module edits, and the merge and add operations it reports.
+        Rotate = RotateModuel,
+        Mirror = MirrorModuel,
+        Move = MoveModule,
+        Cut = CutModuel,
+        OpSelectedMerge = 13,
+        OpModuleAdd = 14,
+        OpModuleAddNextRow = 15
     }
 }

@@ -18,7 +18,13 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 区域间间隔泵电.
         /// </summary>
-        pumpByCabinet = 1
+        pumpByCabinet = 1,
+        // Names the irregular-cabinet editor (027) uses: no pump, separate pumps per group (model 2) and one pump per cabinet (model 1).
+        None = NoPump,
+        SeparatePump = pumpByGroup,
+        Model_2 = pumpByGroup,
+        CommonCabinetPump = pumpByCabinet,
+        Model_1 = pumpByCabinet
     }
 
 }
