@@ -24,5 +24,10 @@ namespace ScanBoardAccessor
         /// From the card, or from a configuration file when the name is one.
         /// </summary>
         PackageReadResult ReadReceiverCardParam(string fileName);
+
+        /// <summary>
+        /// From a one-type bin page (RCCB) instead of the card.
+        /// </summary>
+        PackageReadResult ReadReceiverCardParam(byte[] binData);
     }
 }

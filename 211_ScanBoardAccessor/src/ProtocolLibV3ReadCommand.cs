@@ -135,7 +135,7 @@ namespace ScanBoardAccessor
 
         public PackageReadResult ReadReceiverCardParam()
         {
-            return ReadReceiverCardParam(null);
+            return ReadReceiverCardParam((string)null);
         }
 
         private RecviverCardReadParam _receiverCardReadParam;
@@ -157,7 +157,7 @@ namespace ScanBoardAccessor
                 CommonConstValue.Instance.ReceiverCardInstance = new ReceiverCard();
             }
             _receiverCard = CommonConstValue.Instance.ReceiverCardInstance;
-            var rcfgxFileReadParam = RcfgxFileHelper.ReadRcfgxFile(fileName);
+            var rcfgxFileReadParam = _binReadParam ?? RcfgxFileHelper.ReadRcfgxFile(fileName);
             if (rcfgxFileReadParam.IsRcfgxFile)
             {
                 // A file that is recognised as a configuration file but lacks either its binary or
@@ -667,6 +667,36 @@ namespace ScanBoardAccessor
                 ScanBoardIndex = scanboardindex,
                 AfterTimeout = afterTimeOut
             };
+        }
+
+        /// <summary>
+        /// Set only during ReadReceiverCardParam(byte[]): the bin page read in place of a file.
+        /// </summary>
+        private RcfgxFileReadParam _binReadParam;
+
+        /// <summary>
+        /// Builds the receiver card from a one-type bin page (the RCCB page the chip tool packs),
+        /// block by block as from a configuration file. A page holds no module name, so the
+        /// modules keep the name the card has.
+        /// </summary>
+        public PackageReadResult ReadReceiverCardParam(byte[] binData)
+        {
+            string moduleName = CommonConstValue.Instance.ReceiverCardInstance?.ConstData?.CabinetConstructionInfo?.ModuleInfos?.FirstOrDefault()?.Name;
+            _binReadParam = new RcfgxFileReadParam
+            {
+                IsRcfgxFile = true,
+                binData = RcfgxFileHelper.ParseBinData(binData),
+                xmlData = new byte[0],
+                ModuleName = moduleName,
+            };
+            try
+            {
+                return ReadReceiverCardParam((string)null);
+            }
+            finally
+            {
+                _binReadParam = null;
+            }
         }
     }
 }

@@ -117,5 +117,9 @@ namespace ScanBoardAccessor
         {
             return null;
         }
+        public PackageReadResult ReadReceiverCardParam(byte[] binData)
+        {
+            return null;
+        }
     }
 }

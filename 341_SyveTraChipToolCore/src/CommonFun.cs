@@ -87,7 +87,7 @@ namespace SyveTra.ChipToolCore
                         // The CRC covers only the record area from offset 64 to the end, with
                         // 0x5555 as the last argument. The magic, length and CRC bytes are outside
                         // it, so they can be written here without changing the result.
-                        UInt16 crc16 = CustomTransform.CaculateCRC(ret, 64, n - 64, 0x5555);
+                        UInt16 crc16 = PDLayer.Bin.BinParamAccessor.CaculateCRC(ret, 64, n - 64, 0x5555);
                         ret[8] = (byte)crc16;
                         ret[9] = (byte)(crc16 >> 8);
                         // Bytes 10..11 always hold the fixed crc16Result value, not a computed

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using ThirdGenProtocholLib;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataContract;
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object;
 using Nova.DMLayer.Object.Cabinet;
@@ -16,11 +14,9 @@ using Common.SmartSetting.CommonData;
 using Nova.DMLayer.Object.ChipManager;
 using LCTDataContext;
 using BRARARIO.ControllerMode;
-using ThirdGenProtocolLib.Data;
 using Nova.Windows.Forms;
 using Language;
 using PDlayer.NCF;
-using AS;
 using System.Windows.Media;
 using SyveTra.GigabitSystem.Log;
 using ChipCommon.Model;
@@ -338,11 +334,11 @@ namespace SyveTra.ChipToolCore
                     chipSetInfo.IsAutoGamma = chipBaseProp.IsAutoGamma;
                     chipSetInfo.IsNeedConfigureRegister = chipBaseProp.IsNeedConfigureRegister;
                     // HighOrLowEffective set to true means OE is active-low.
-                    chipSetInfo.HighOrLowEffective.EffectiveType = chipBaseProp.HighOrLowEffective ? ChipEffectiveType.OE_EFFECTIVE_LOW : ChipEffectiveType.OE_EFFECTIVE_HIGH;
+                    chipSetInfo.HighOrLowEffective.EffectiveType = chipBaseProp.HighOrLowEffective ? ChipEffectiveType.Low : ChipEffectiveType.High;
                     chipSetInfo.IsForTBS = true;
                     chipSetInfo.RegNum = (int)chipBaseProp.CfgRegNum;
                     // Only RegCfgMode 5 selects base mode. Every other value maps to unified mode.
-                    chipSetInfo.RegConfigMode = chipBaseProp.RegCfgMode == 5 ? RegConfigMode.BASE_MODE : RegConfigMode.UNIFIED_MODE;
+                    chipSetInfo.RegConfigMode = chipBaseProp.RegCfgMode == 5 ? RegConfigMode.Signal : RegConfigMode.All;
                     // These flags are true only for the exact value 1. For example, a
                     // DrivedDclkMode of 2 gives IsDDRMode false.
                     chipSetInfo.DclkIsSeriesOutput = chipBaseProp.DrivedDclkModeContinuation == 1 ? true : false;
@@ -384,7 +380,7 @@ namespace SyveTra.ChipToolCore
             try {
                 // If the factory throws before assigning, height comes back as the caller passed
                 // it.
-                SmartSetHelper.ChipSmartSettingStepFactory.GetAutoStepRGBShowHeight(ref height);
+                SmartSetHelper.ChipSmartSettingStepFactory.GetAutoStepRGBShowHeight(out height);
             }
             catch (Exception ex) {
                 SystemLogCtrl.Error(String.Format("GetAutoStepRGBShowHeight异常：{0}", ex));
@@ -415,7 +411,7 @@ namespace SyveTra.ChipToolCore
         public static void GetAutoStepScanTypeShowHeight(ref int height)
         {
             try {
-                SmartSetHelper.ChipSmartSettingStepFactory.GetAutoStepScanTypeShowHeight(ref height);
+                SmartSetHelper.ChipSmartSettingStepFactory.GetAutoStepScanTypeShowHeight(out height);
             }
             catch (Exception ex) {
                 SystemLogCtrl.Error(String.Format("GetAutoStepScanTypeShowHeight异常：{0}", ex));
@@ -450,7 +446,7 @@ namespace SyveTra.ChipToolCore
         public static void GetAutoStepDataGroupShowHeight(ref int height)
         {
             try {
-                SmartSetHelper.ChipSmartSettingStepFactory.GetAutoStepDataGroupShowHeight(ref height);
+                SmartSetHelper.ChipSmartSettingStepFactory.GetAutoStepDataGroupShowHeight(out height);
             }
             catch (Exception ex) {
                 SystemLogCtrl.Error(String.Format("GetAutoStepDataGroupShowHeight异常：{0}", ex));
@@ -528,7 +524,7 @@ namespace SyveTra.ChipToolCore
             scanBdProp.StandardLedModuleProp.RowsCtrlByDataGroup.CopyTo(sharedParam.RowsCtrlByDataGroup, 0);
             scanBdProp.StandardLedModuleProp.DataGroupSequence.CopyTo(sharedParam.DataGroupSequence, 0);
             sharedParam.DataDirectionType = (ModuleDataDirectionType)Convert.ToInt32(scanBdProp.StandardLedModuleProp.DataDirectType);
-            sharedParam.IsRowLight = sharedParam.DataDirectionType == ModuleDataDirectionType.ROW_LIGHT;
+            sharedParam.IsRowLight = sharedParam.DataDirectionType == ModuleDataDirectionType.Horizontal;
 
             // Four two-bit colour codes are packed with code[0] in the lowest bits. For example,
             // {0,1,2,3} gives 0|4|32|192 = 0xE4, and {2,0,1,3} gives 2|0|16|192 = 0xD2. Each code

@@ -69,6 +69,7 @@ namespace SyveTra.ChipToolCore
                     int idx = (tripletStart + i) * 8 + offset;
                     int cSrc = inv[i];
                     ushort v = w[cSrc];
+                    buffer[idx] = (byte)(v & 0xFF);
                     buffer[idx + 1] = (byte)((v >> 8) & 0xFF);
                 }
             }

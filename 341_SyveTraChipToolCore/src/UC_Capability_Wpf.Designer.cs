@@ -109,7 +109,7 @@ namespace SyveTra.ChipToolCore
                 _myDele = new ThirdGenProtocolLib.LCTDelegate.SendDelegate(SendRegDataToHW);
                 LCTDataContext.InitHelper.Init((Nova.DMLayer.Common.ModuleChipType)chipType.ChipCode,driverTypePro, Convert.ToInt32(decType),_chipVer, _myDele, true);
 
-                if (LCT.GigabitSystem.Common.ConstValue.LangType == "en" || LCT.GigabitSystem.Common.ConstValue.LangType == "zh-CN")
+                if (SyveTra.GigabitSystem.Common.ConstValue.LangType == "en" || SyveTra.GigabitSystem.Common.ConstValue.LangType == "zh-CN")
                 {
                     ChangeLanguage(SyveTra.GigabitSystem.Common.ConstValue.LangType);
                 }

@@ -41,7 +41,7 @@ namespace SyveTra.ChipToolCore
         {
             try
             {
-                Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_LEDScreenConfig_String", ref this._languageTable);
+                Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_LEDScreenConfig_String", out this._languageTable);
 
                 return true;
             }

@@ -59,5 +59,11 @@ namespace BRARARIO.ControllerMode
         // card has no code in the tree and is numbered apart.
         ConnectionByEthernetCard = UDP,
         ConnectionByWifiCard = 0x1954,
+        // Names the chip tool (341, 386) packs the receiver card under: NET is the network (UDP)
+        // link; the U/TB players and the online controller link have no code in the tree and are
+        // numbered apart.
+        NET = UDP,
+        UNorTB = 0x4100,
+        OnLine = 0x4101,
     }
 }

@@ -9,11 +9,15 @@ namespace ChipCommon.Interfaces
     }
 
     /// <summary>
-    /// Marks a chip page that supports the LCT 18-bit data path (ChipAbstract). Nothing calls
-    /// through it.
+    /// Marks a chip page that supports the LCT 18-bit data path (ChipAbstract). The chip tool
+    /// (341) switches the page's both-ends zero control through it.
     /// </summary>
     public interface ILctBitEighteen
     {
+        /// <summary>
+        /// value: 0 both ends off, 1 left end off, 2 right end off.
+        /// </summary>
+        void SetBitEighteenSwitch(bool isChecked, int value = 2);
     }
 
     /// <summary>

@@ -146,5 +146,25 @@ namespace Nova.DMLayer.Object.ChipManager
         /// gives the mode).
         /// </summary>
         public int RefNumAdjustMode { get; set; }
+
+        // Properties of the chip script that LCT's chip tool (341) shows on its chip settings;
+        // their JSON names are taken from the property names, as the ones above.
+        [JsonProperty(PropertyName = "IntegratedRCChip")]
+        public bool IntegratedRCChip { get; set; }
+
+        [JsonProperty(PropertyName = "SupportDoubleRam")]
+        public bool SupportDoubleRam { get; set; }
+
+        [JsonProperty(PropertyName = "IsAutoGamma")]
+        public bool IsAutoGamma { get; set; }
+
+        [JsonProperty(PropertyName = "IsNeedConfigureRegister")]
+        public bool IsNeedConfigureRegister { get; set; }
+
+        /// <summary>
+        /// True when the chip's OE is active low.
+        /// </summary>
+        [JsonProperty(PropertyName = "HighOrLowEffective")]
+        public bool HighOrLowEffective { get; set; }
     }
 }
