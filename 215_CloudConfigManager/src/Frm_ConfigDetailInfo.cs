@@ -8,7 +8,6 @@ using Nova.Control;
 using SyveTra.GigabitSystem.CloudServerManager;
 using SyveTra.GigabitSystem.CloudServerManager.Service;
 using SyveTra.GigabitSystem.CloudServerManager.V2;
-using SyveTra.GigabitSystem.DataClass;
 using Nova.Windows.Forms;
 
 namespace CloudConfigManager

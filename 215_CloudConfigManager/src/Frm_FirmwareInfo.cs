@@ -3,7 +3,6 @@ using SyveTra.GigabitSystem.CloudServerManager;
 using SyveTra.GigabitSystem.CloudServerManager.V2;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms;
 using SharpCompress.Archives;
 using SharpCompress.Common;

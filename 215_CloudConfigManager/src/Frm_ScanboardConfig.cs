@@ -6,12 +6,7 @@ using SyveTra.GigabitSystem.CloudServerManager;
 using SyveTra.GigabitSystem.CloudServerManager.Extensions;
 using SyveTra.GigabitSystem.CloudServerManager.Service;
 using SyveTra.GigabitSystem.CloudServerManager.V2;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
-using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ProtocolEnum.Entity;
-using SyveTra.GigabitSystem.ProtocolEnum.Extensions;
-using SyveTra.GigabitSystem.ProtocolEnum.Factory;
 using SyveTra.GigabitSystem.SystemConfig;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
@@ -547,7 +542,7 @@ namespace CloudConfigManager
             cloudlangFile = langFileName;
             proxyLangFile = proxyLangName;
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ScanboardConfig", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ScanboardConfig", out _hsLangTable);
             CloudLanagueConfig.SetLanguage(langFileName);
             return true;
         }

@@ -18,7 +18,6 @@ using SyveTra.GigabitSystem.SystemConfig;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.CloudServerManager.Extensions;
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.CloudServerManager.Exceptions;
 
 namespace CloudConfigManager
 {
@@ -602,7 +601,7 @@ namespace CloudConfigManager
             proxyLangFile = proxyLangName;
 
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ScanboardConfigNew", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ScanboardConfigNew", out _hsLangTable);
             CloudLanagueConfig.SetLanguage(langFileName);
             CloudLanagueConfig.SetHashTable(_hsLangTable);
             this.Text = CloudLanagueConfig.GetCustomMessage("Frm_ScanboardConfigNew_Head", "载入固件包");

@@ -22,5 +22,15 @@ namespace SyveTra.GigabitSystem.CloudServerManager.V2
         /// </summary>
         Node = Directory,
         Leaf = RcfgxFile,
+        /// <summary>
+        /// Second names used by 215's cloud browser and 426's program loaders: a folder, a
+        /// screen configuration file (.rcfgx) and a firmware (update) package.
+        /// </summary>
+        Folder = Directory,
+        FOLDER = Directory,
+        FILE = RcfgxFile,
+        Screen = RcfgxFile,
+        Firmware = UpdateFile,
+        UpdateFirmwareLeaf = UpdateFile,
     }
 }
