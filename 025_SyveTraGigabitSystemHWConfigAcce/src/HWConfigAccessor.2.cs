@@ -106,6 +106,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// Numbered the same as SenderProOperateError so the two can be mapped one to one.
         /// </summary>
         InfoNoChanged,
+
+        /// <summary>
+        /// Second names used by 192's sender-660 settings page.
+        /// </summary>
+        NOTHING_WRONG = OK,
+        EXIST = FileExist,
+        OUT_OF_RANGE = NoEnoughSpace,
+        NO_THIS_FILE = FileNoExist,
+        OUT_OF_COUNT = OverMaxItem,
+        NO_CHANGED = InfoNoChanged,
     }
     #endregion
 
@@ -1233,6 +1243,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// Only raised by reads that also query cabinet infrared data.
         /// </summary>
         ReadIrCabinetError = 4,  //读取红外控件失败
+        // Second name of success, used by 192's sender-660 settings page
+        SUCCESS = Succeed,
     }
     #endregion
 
@@ -1258,6 +1270,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         CommunicateError = 2,   //其他错误
         // Second name of success
         Success = Succeed,
+        // Second name of success, used by 192's sender-660 settings page
+        SUCCESS = Succeed,
     }
     #endregion
 

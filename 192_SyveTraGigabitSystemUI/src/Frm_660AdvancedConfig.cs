@@ -97,7 +97,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
 
             //Update multi-language resources
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_AdvancedConfig_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_AdvancedConfig_String", out _hsLangTable);
 
             return true;
         }

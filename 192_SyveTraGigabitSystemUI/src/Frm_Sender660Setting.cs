@@ -621,7 +621,7 @@ namespace SyveTra.GigabitSystem.UI
             _langFileName = langFileName;
             _proxyLangName = proxyLangName;
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name + "_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, this.Name + "_String", out _hsLangTable);
             string str = "";
             if (!CustomTransform.GetLanguageString("NoHardware", _hsLangTable, out str))
             {
@@ -804,7 +804,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // Asynchronous controllers collapse the window, disable editing and do not read from
             // the device.
-            if (HardwareInfo.HardwareInfoList.IsAsynchronous(modelID))
+            if (SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous(modelID))
             {
                 _selectedPortName = selectedPortName;
                 this.Height = 375;
@@ -1002,7 +1002,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // Both orders pass the second path from Directory.GetFiles, whichever
                     // extension it has.
-                    if (!CustomTransform.LoadScanProFileBySuffix(RcfgfileNames[1], "rcfgx", ref scanBoardProp,true))
+                    if (!SyveTra.GigabitSystem.Files.RcfgxXml.LoadScanProFileBySuffix(RcfgfileNames[1], "rcfgx", ref scanBoardProp))
                     {
                         string msg = "";
                         if (!CustomTransform.GetLanguageString("LoadConfigFileError", _hsLangTable, out msg))
@@ -1015,7 +1015,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (extension1 == "xml" && extension2 == "bin")
                 {
-                    if (!CustomTransform.LoadScanProFileBySuffix(RcfgfileNames[1], "rcfgx", ref scanBoardProp, true))
+                    if (!SyveTra.GigabitSystem.Files.RcfgxXml.LoadScanProFileBySuffix(RcfgfileNames[0], "rcfgx", ref scanBoardProp))
                     {
                         string msg = "";
                         if (!CustomTransform.GetLanguageString("LoadConfigFileError", _hsLangTable, out msg))
@@ -1036,7 +1036,7 @@ namespace SyveTra.GigabitSystem.UI
             else if (Path.GetExtension(fileName) == ".rcfg")
             {
                 string msg = "";
-                if (!CustomTransform.LoadScanProFileBySuffix(fileName, "rcfg", ref scanBoardProp, true))
+                if (!SyveTra.GigabitSystem.Files.RcfgxXml.LoadScanProFileBySuffix(fileName, "rcfg", ref scanBoardProp))
                 {
                     if (!CustomTransform.GetLanguageString("LoadConfigFileError", _hsLangTable, out msg))
                     {

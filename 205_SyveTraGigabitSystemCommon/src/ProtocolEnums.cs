@@ -3514,6 +3514,8 @@ namespace SyveTra.GigabitSystem.Common
         SENDER_FUNCTIONTABLE_BIT23 = HardwareScreen,
         SENDER_FUNCTIONTABLE_BIT24 = Genlock,
         SENDER_FUNCTIONTABLE_BIT25 = BoxConfigurationFileV20,
+        // 192's name of the configuration-file V2.0 bit (the receiving-card files the sending card keeps)
+        SenderConfigurationFileV20 = BoxConfigurationFileV20,
     }
 
     /// <summary>

@@ -733,5 +733,12 @@ namespace SyveTra.GigabitSystem.Common
         NS6667_M = 0x3651,
         NS6471_S = 0x3652,
         NS6667_S = 0x3653,
+        // Sending-card types that 192's sender-660 settings page names (its default before a
+        // device is read, and the three it leaves out of its port list); the tree gives them no
+        // code, so they are numbered apart (0x4200 up).
+        SCT = 0x4200,
+        SCT3 = 0x4201,
+        SCT3_2E = 0x4202,
+        SCTEN = 0x4203,
     }
 }
