@@ -2307,6 +2307,13 @@ namespace SyveTra.GigabitSystem.Common
         CommonSingle = Concurrent,
         SerialDecode = Serial,
         SerialRecycling = Serial,
+        // Names the irregular-cabinet editor (027) uses: the parallel-scan module (OTJ); the B-type scan board and the standard
+        // label-information group, whose cabinets hold 64 data groups; and the fixed module, which cannot be extended. No code
+        // for the last three in the tree (numbered apart, 0x4600 block).
+        OTJ = Concurrent,
+        ScannerB = 0x4600,
+        StandardLabelInformationGroup = 0x4601,
+        Fix = 0x4602,
     }
 
     /// <summary>
@@ -3569,6 +3576,8 @@ namespace SyveTra.GigabitSystem.Common
         SENDER_FUNCTIONTABLE_BIT23 = HardwareScreen,
         SENDER_FUNCTIONTABLE_BIT24 = Genlock,
         SENDER_FUNCTIONTABLE_BIT25 = BoxConfigurationFileV20,
+        // 192's name of the configuration-file V2.0 bit (the receiving-card files the sending card keeps)
+        SenderConfigurationFileV20 = BoxConfigurationFileV20,
     }
 
     /// <summary>
