@@ -922,6 +922,10 @@ namespace SyveTra.GigabitSystem.Common
         Screen = Scanner,
         // Name the DP5125H extend page (069) sends its register writes to: the receiving card.
         LedDisplayer = Scanner,
+        // Names the firmware-update assistant (438) shows a step's progress under: the controller
+        // (the sending card) and the receiving card.
+        Controller = FirstScaleDevice,
+        Scanboard = Scanner,
     }
 
     /// <summary>

@@ -101,6 +101,26 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// 开始重载
         /// </summary>
         Step_BeginDeviceReload,
+        // Names the firmware-update assistant (438) maps its step-result handlers under.
+        Complete = Step_Complete,
+        Fail = Step_Fail,
+        Going = Step_Going,
+        NoFile = Step_NoFile,
+        ParseFileError = Step_ParseFileError,
+        DecryptError = Step_DecryptError,
+        HaveNoneEquipment = Step_HaveNoneEquipment,
+        StartUpdate = Step_StartUpdate,
+        CreateStepError = Step_CreateStepError,
+        ServerEixt = Step_ServerEixt,
+        PortConfilError = Step_PortConfilError,
+        MatchingSenderModuleIDError = Step_MatchingSenderModuleIDError,
+        Mismatching = Step_Mismatching,
+        BeginMatch = Step_BeginMatch,
+        TurnToStartUpdate = Step_TurnToStartUpdate,
+        UpdateDeviceHandshake = Step_BeginSoftwareHandshake,
+        UpdateDeviceSave = Step_BeginDeviceSave,
+        UpdateDeviceRestart = Step_BeginDeviceRestart,
+        UpdateDeviceReload = Step_BeginDeviceReload,
     }
 
     /// <summary>

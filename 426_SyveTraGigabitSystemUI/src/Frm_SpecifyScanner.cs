@@ -522,6 +522,9 @@ namespace SyveTra.GigabitSystem.UI
         {
             ToAll = 0,
             ToSpecify = 1,
+            // second names that the firmware-update assistant (438) uses
+            Appoint = ToSpecify,
+            Boardcast = ToAll,
         }
 
     }

@@ -1,7 +1,6 @@
 using System;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.HardwareUpdate.IAP.STM32H7.IAP;
 
 namespace LCT.DataManager.UpdateFramwareAssist
 {

@@ -1,6 +1,4 @@
-using LCT.DataManager.UpdateFramwareAssist.Model;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.HardwareUpdate.IAP.STM32H7.IAP;
 using SyveTra.GigabitSystem.ProtocolEnum;
 
 namespace LCT.DataManager.UpdateFramwareAssist

@@ -9,12 +9,11 @@ using System.Windows.Forms;
 using LCT.Utils.Models;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using Nova.Lct.Framework.Global.UI;
+using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.HardwareUpdate;
 using SyveTra.Message.Client;
 using Nova.Resource.Language;
 using System.Drawing;
-using LCT.Controls.CommonForm;
 
 namespace LCT.DataManager.UpdateFramwareAssist
 {
@@ -305,7 +304,7 @@ namespace LCT.DataManager.UpdateFramwareAssist
         {
             // The language table must be loaded before the string fields below are filled, because
             // each of them looks up this table.
-            MultiLanguageUtils.ReadLanguageResource(_languageFileName, "Form_LEDScreenConfig_String", ref _hsTable);
+            MultiLanguageUtils.ReadLanguageResource(_languageFileName, "Form_LEDScreenConfig_String", out _hsTable);
             _CURRUNTPROGRESS_STR = GetLanguageStringTip("CurruntUpdateProgressStr", "当前更新进度：");
             _DEVICEINDEX_STR = GetLanguageStringTip("DeviceIndxStr", "当前设备序号：");
             _CURRUNTPORT_STR = GetLanguageStringTip("CurruntUpdatePortStr", "当前通讯口：");
@@ -776,14 +775,14 @@ namespace LCT.DataManager.UpdateFramwareAssist
             //关闭先前窗口
             if (_processForm == null || _processForm.IsDisposed)
             {
-                _processForm = new Nova.Lct.Framework.Global.UI.Form_ProcessingEx();
+                _processForm = new Form_ProcessingEx();
             }
             else
             {
                 _processForm.Dispose();
             }
 
-            _processForm = new Nova.Lct.Framework.Global.UI.Form_ProcessingEx();
+            _processForm = new Form_ProcessingEx();
             _processForm.IsShowCancelButton = isShowCancelButton;
             _processForm.ProcessText = msg;
             var locationXDest = _formImpl.Location.X;
@@ -899,7 +898,7 @@ namespace LCT.DataManager.UpdateFramwareAssist
             // batch, reuse the first answer.
             if (!haveSelectScanner)
             {
-                using (var fomr = new LCT.Controls.CommonForm.Frm_SpecifyScanner())//弹框选择设备
+                using (var fomr = new Frm_SpecifyScanner())//弹框选择设备
                 {
                     fomr.UpdateLanguage(_languageFileName, _currentFont);
                     fomr.StartPosition = FormStartPosition.CenterParent;
