@@ -2252,6 +2252,9 @@ namespace SyveTra.GigabitSystem.Common
         CommonSingle = Concurrent,
         SerialDecode = Serial,
         SerialRecycling = Serial,
+        // The stacked-scan drive of the cabinet-tool chip (386: twice the logical data groups, four
+        // times the logical shift units); no code in the tree, numbered apart (0x4100 block).
+        StackedScan = 0x4102,
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             FillScanBdPropBase(param, ref scanBdProp);
             var screenDrviveType = param.ScrDriveType;
-            scanBdProp.StandardLedModuleProp.ScanType = ScanType.One32Scan;
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan_32;
 
             if (scanBdProp.StandardLedModuleProp.DecType == DecodeType.decode10to512)
             {
@@ -42,7 +42,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.LogicalDataGroupNum = scanBdProp.PhysicalDataGroupNum;
             }
            scanBdProp.GrayDepth = 13;
-            scanBdProp.GrayMode = GrayModeType.DrivePwmMode2;
+            scanBdProp.GrayMode = GrayModeType.GrayMode2;
             scanBdProp.RefNumPerVs = 32;
             scanBdProp.BlankUnitNumPerScan = 8;
             scanBdProp.RowChangePoint = 3;
@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.TotalGclkUnitNumPerScan = 147;
             scanBdProp.CtrlEndPoint = 0x14;
             scanBdProp.LowGrayCompensation = 0;
-            scanBdProp.LowGrayQuery = LowGrayQueryMode.LowGrayCompensationDisable;
+            scanBdProp.LowGrayQuery = LowGrayQueryMode.None;
             // Stacked scan uses 512 logical shift units, four times the 128 physical ones;
             // otherwise the two match.
             if (screenDrviveType == ScreenDriveType.StackedScan)

@@ -72,9 +72,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // parameters reported by the chip library.
             PointDetectParameter = new PointDetectParameter()
             {
-                DetectType = DetectPointType.OpenAndShort,
+                DetectType = DetectPointType.ShortAndOpenCircuit,
                 IsUseThreshold = false,
-                Threshold = ThresholdType.Lower,
+                Threshold = ThresholdType.Low,
                 ThresholdGradeCount = 0,
                 ConfigGroupType = RegisterGroupType.Special,
                 IsNeedConfigRegister = false,
@@ -358,7 +358,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void GetGainInfo()
         {
-            GainInfo gain = LCTDataContext.ChipGainHelper.GetGainInfo();
+            Nova.DMLayer.Object.XxController.GainInfo gain = LCTDataContext.ChipGainHelper.GetGainInfo();
             // When the helper returns null, the previously cached values are kept.
             if (gain != null)
             {
@@ -374,7 +374,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SetGainInfo()
         {
-            LCTDataContext.ChipGainHelper.SetGainInfo(new GainInfo()
+            LCTDataContext.ChipGainHelper.SetGainInfo(new Nova.DMLayer.Object.XxController.GainInfo()
             {
                 RGain = (byte)_redGain,
                 GGain = (byte)_greenGain,
@@ -539,7 +539,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 0x1B00 and low 0x0000.
             gainCmd = new RegisterCmdInfo
             {
-                Address = new RegisterAddress
+                Address = new ChipCommonData.RegisterAddress
                 {
                     HightAddress = (ushort)(SpecialRegisterAddr >> 16),
                     LowAddress = (ushort)SpecialRegisterAddr
@@ -555,7 +555,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 chipCmds.Add(new RegisterCmdInfo
                 {
-                    Address = new RegisterAddress
+                    Address = new ChipCommonData.RegisterAddress
                     {
                         HightAddress = (ushort)(AddressMapping.Frequency21ParamAddr >> 16),
                         LowAddress = (ushort)AddressMapping.Frequency21ParamAddr,
@@ -617,7 +617,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             switch (hwType)
             {
                 case HWDetectPointType.OpenAndShortLedDriveIC:
-                    return DetectPointType.OpenAndShort;
+                    return DetectPointType.ShortAndOpenCircuit;
                 case HWDetectPointType.OpenAndShortBreakDetect:
                     return DetectPointType.OpenAndShortCheck;
                 case HWDetectPointType.OpenAndShortCowHouseConsumption:
@@ -625,7 +625,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 case HWDetectPointType.OpenAndShortMyLEDDrive:
                     return DetectPointType.OpenAndShortMyLEDDriver;
                 default:
-                    return DetectPointType.OpenAndShort;
+                    return DetectPointType.ShortAndOpenCircuit;
             }
         }
 
@@ -805,7 +805,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // 0x008D.
                 result.Add(new RegisterCmdInfo
                 {
-                    Address = new RegisterAddress
+                    Address = new ChipCommonData.RegisterAddress
                     {
                         HightAddress = (ushort)(scanboardAddr >> 16),
                         LowAddress = (ushort)(scanboardAddr & 0xffff),
@@ -874,15 +874,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             if (scanboardAddr == SecondRegisterAddr)
             {
-                return RegisterGroupType.Second;
+                return RegisterGroupType.SecondGroup;
             }
             if (scanboardAddr == ThirdRegisterAddr)
             {
-                return RegisterGroupType.Third;
+                return RegisterGroupType.ThirdGroup;
             }
             if (scanboardAddr == FourthRegisterAddr)
             {
-                return RegisterGroupType.Fourth;
+                return RegisterGroupType.FourthGroup;
             }
             return RegisterGroupType.Special;
         }
@@ -896,11 +896,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 case RegisterGroupType.First:
                     return FirstDataLen;
-                case RegisterGroupType.Second:
+                case RegisterGroupType.SecondGroup:
                     return SecondDataLen;
-                case RegisterGroupType.Third:
+                case RegisterGroupType.ThirdGroup:
                     return ThirdDataLen;
-                case RegisterGroupType.Fourth:
+                case RegisterGroupType.FourthGroup:
                     return FourthDataLen;
                 case RegisterGroupType.Special:
                     // SpecialDataLen starts at 768 and then tracks the length of the last special

@@ -55,6 +55,12 @@ namespace LCTDataContext
 
         private static object Call(string methodName, params object[] args)
         {
+            // With no chip page there is no gain; the page's controls (WPF) are touched only when
+            // there is one.
+            if (ChipCommon.ConstValue.NowSelectChipCommon == null)
+            {
+                return null;
+            }
             IChipCurrentGain viewModel = GetGainViewModel();
             MethodInfo method = viewModel?.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.Instance);
             if (method == null || method.GetParameters().Length != args.Length)

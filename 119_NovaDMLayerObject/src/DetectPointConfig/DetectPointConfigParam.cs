@@ -401,5 +401,19 @@ namespace Nova.DMLayer.Object.DetectPointConfig
 
             return result;
         }
+
+        // What the chip library reports about the chip's point detection (the cabinet-tool chip,
+        // 386, and LCTDataContext's ChipPointDetectHelper, 477): whether the chip supports it, the
+        // detections it supports, whether a threshold is used and how many grades it has, and
+        // whether the detection needs its register data written.
+        public bool IsSupport { get; set; }
+
+        public System.Collections.Generic.List<HWDetectPointType> SupportDetectPointTypes { get; set; } = new System.Collections.Generic.List<HWDetectPointType>();
+
+        public bool IsUseThreshold { get; set; }
+
+        public int ThresholdGradeCount { get; set; }
+
+        public bool IsNeedConfigRegister { get; set; }
     }
 }

@@ -871,6 +871,8 @@ namespace SyveTra.GigabitSystem.Common
         OutputLowEffective = Low,
         // Name the MBI5759B chip part (219) uses for the high-active level.
         EffectiveHigh = High,
+        // The cabinet-tool chip's (386) level: no high/low effective level; no code in the tree (0x4100 block).
+        Disable = 0x4103,
     }
 
     /// <summary>
@@ -1117,6 +1119,11 @@ namespace SyveTra.GigabitSystem.Common
         PreAndSuffDetect = 0x3A01,
         // The MBI5253NewB chip's (356) three-image detection; no code for it in the tree (0x3C80 block).
         ThreeImages = 0x3C80,
+        // The open/short detections of the cabinet-tool chip (386: break check, LED-driver and
+        // MyLED-driver detections); no code in the tree, numbered apart (0x4100 block).
+        OpenAndShortCheck = 0x4104,
+        OpenAndShortLedDriver = 0x4105,
+        OpenAndShortMyLEDDriver = 0x4106,
     }
 
     /// <summary>

@@ -75,6 +75,13 @@ namespace Nova.DMLayer.Common
         Column = 1,
         RowHorizontal = 2,
         ColumnHorizontal = 3,
+        // The detections the cabinet-tool chip (386) reports: the LED drive IC's open and short
+        // detection is the open-and-short one; break detection, the consumption and the MyLED-drive
+        // detections have no code in the tree (0x4100 block).
+        OpenAndShortLedDriveIC = OpenAndShortCircuit,
+        OpenAndShortBreakDetect = 0x4107,
+        OpenAndShortCowHouseConsumption = 0x4108,
+        OpenAndShortMyLEDDrive = 0x4109,
     }
     /// <summary>
     /// 解码类型
