@@ -2318,6 +2318,9 @@ namespace SyveTra.GigabitSystem.Common
         ScannerB = 0x4600,
         StandardLabelInformationGroup = 0x4601,
         Fix = 0x4602,
+        // The stacked-scan drive of the cabinet-tool chip (386: twice the logical data groups, four
+        // times the logical shift units); no code in the tree, numbered apart (0x4100 block).
+        StackedScan = 0x4102,
     }
 
     /// <summary>

@@ -876,6 +876,8 @@ namespace SyveTra.GigabitSystem.Common
         OutputLowEffective = Low,
         // Name the MBI5759B chip part (219) uses for the high-active level.
         EffectiveHigh = High,
+        // The cabinet-tool chip's (386) level: no high/low effective level; no code in the tree (0x4100 block).
+        Disable = 0x4103,
     }
 
     /// <summary>
@@ -1126,6 +1128,11 @@ namespace SyveTra.GigabitSystem.Common
         // no code for them was found in the tree, so they are numbered apart (0x3E00 block).
         Smart = 0x3E02,
         liangdian = 0x3E03,
+        // The open/short detections of the cabinet-tool chip (386: break check, LED-driver and
+        // MyLED-driver detections); no code in the tree, numbered apart (0x4100 block).
+        OpenAndShortCheck = 0x4104,
+        OpenAndShortLedDriver = 0x4105,
+        OpenAndShortMyLEDDriver = 0x4106,
     }
 
     /// <summary>
