@@ -11,6 +11,7 @@ using Nova.Lct.Framework.Common.Log;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol;
 using Nova.IO.Port;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 
 namespace PelriVia
 {
@@ -590,8 +591,8 @@ namespace PelriVia
             }
 
             issucceed = true;
-            GainGammaTable gainGammaTable = new GainGammaTable();
-            DataConfig confingData = new DataConfig();
+            SyveTra.Common.Gamma.GainGammaTable gainGammaTable = new SyveTra.Common.Gamma.GainGammaTable();
+            SyveTra.Common.Gamma.GammaParameter confingData = new SyveTra.Common.Gamma.GammaParameter();
             confingData.gamma = gammaParameters.gammaValue;//gamma系数
             confingData.input_source_bit = videoSource;//输入视频源类型（0:默认8bit；1:10bit; 2:10bit HDR）
 
@@ -609,7 +610,7 @@ namespace PelriVia
             bool flag;
             int[] Gamm;
 
-            flag = gainGammaTable.GetGammaTable(out Gamm, confingData);
+            flag = gainGammaTable.GetGammaTable(out Gamm, ref confingData);
             // The table is stored even when generation failed.
             listG.Add(Gamm);
             // Failure is sticky. issucceed ends up true only if the table generator reported true.
@@ -701,7 +702,7 @@ namespace PelriVia
                             strTag, false, data, data.Length, null, delegate (object sender, CompletePackageRequestEventArgs readResult)
                             {
                                 PackageRequestWriteData r = readResult.Request as PackageRequestWriteData;
-                                bRes = readResult.Request.PackResult == PackageResults.Successful &&
+                                bRes = readResult.Request.PackResult == PackageResults.ok &&
                                 readResult.Request.CommResult == CommResults.Successful && readResult.Request.AckCode == 0;
                                 locker.Set();
                             });

@@ -4375,6 +4375,12 @@ namespace SyveTra.GigabitSystem.Common
         ///  未知
         /// </summary>
         unkown,
+        // Names the TBS gamma sender (112) uses: the 8-bit SDR source, the 10-bit source and the
+        // 10-bit HDR source (as the scanner gamma addresses it sends them to name them), unknown.
+        SDRVIDEOSOURCE = Bit8,
+        HDRVIDEOSOURCE = Bit10,
+        CHAOKONG = Bit10HDR,
+        NULL = unkown,
     }
 
     /// <summary>
@@ -4401,6 +4407,10 @@ namespace SyveTra.GigabitSystem.Common
         model_2 = unkown,
         // The mixed distribution the screen-effect accessor (025) passes; no code in the tree (numbered apart)
         DistributedMixed = 0x2000,
+        // Names the TBS gamma sender (112) uses: the LED path with 18-bit tables and the local path
+        // with 24-bit tables (its old and new data paths).
+        LED = Support18BitGamma,
+        Local = MultimodeHighDepth,
     }
 
     /// <summary>

@@ -31,5 +31,7 @@ namespace Nova.Lct.Framework.Common
 
         MemData = 2,
         MemoryBinaryFile = MemData,
+        // The TBS gamma sender's (112) register read: a data package.
+        ADMINLEVEL = Data,
     }
 }
