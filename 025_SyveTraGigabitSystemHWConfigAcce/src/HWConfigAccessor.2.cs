@@ -1243,6 +1243,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// Only raised by reads that also query cabinet infrared data.
         /// </summary>
         ReadIrCabinetError = 4,  //读取红外控件失败
+        // Name the monitor screen accesser (405) uses
+        SUCCESSFUL = Succeed,
         // Second name of success, used by 192's sender-660 settings page
         SUCCESS = Succeed,
     }
