@@ -578,6 +578,7 @@ namespace SyveTra.GigabitSystem.Common
         lowlum = 2,
         MultiLayer = 4,
         SelfAdaption = 7,
+        Normal = 0x7001, Original = 0x7002, // TEMPORARY placeholder values: hF settles them
         TBSLowlum = 8,
 
         // Names and codes that the protocol parser (240) reads and writes.
