@@ -80,6 +80,15 @@ namespace SyveTra.GigabitSystem.UI
             // board's top-left corner on the whole screen.
             SelectedSbPosInScreen = selectedSbInScreen;
         }
+
+        /// <summary>
+        /// 当前选择扫描板中选中模组的信息及系数（模组闪测ID后填入）
+        /// </summary>
+        public List<ModuleInfoCoef> ModuleInfoCoefs
+        {
+            get;
+            set;
+        } = new List<ModuleInfoCoef>();
     }
 
     /// <summary>

@@ -79,6 +79,27 @@ namespace SyveTra.GigabitSystem.UI
             // give a different area, and its Rectangle is copied as a value.
             AreaRect = (null == areaRectWrapper) ? SelectedRectInScreen : areaRectWrapper.areaRect;
         }
+
+        /// <summary>
+        /// 选中区域中各模组的信息及系数（模组系数上传用）
+        /// </summary>
+        public List<ModuleInfoCoef> ModuleInfoCoefs;
+
+        /// <summary>
+        /// 构造函数：区域尚无系数（模组系数上传先建区域，再按模组填系数）
+        /// </summary>
+        public SelectedAreaCoefs(ScanBoardRegionInfo scanBdInfo, Rectangle selectedRectInSb, Point selectedSbPosInScreen)
+            : this(scanBdInfo, selectedRectInSb, selectedSbPosInScreen, null, null)
+        {
+        }
+
+        /// <summary>
+        /// 构造函数：区域系数已读出，没有空显示点
+        /// </summary>
+        public SelectedAreaCoefs(ScanBoardRegionInfo scanBdInfo, Rectangle selectedRectInSb, Point selectedSbPosInScreen, ushort[] selectedRectCoefs)
+            : this(scanBdInfo, selectedRectInSb, selectedSbPosInScreen, selectedRectCoefs, null)
+        {
+        }
     }
 
     public class AreaRectWrapper

@@ -12,5 +12,16 @@ namespace SyveTra.GigabitSystem.UI
             // The notice text is set in the designer and has no language update.
             InitializeComponent();
         }
+
+        /// <summary>
+        /// 设置提示文字；为空时保留默认的“当前无显示屏信息！”
+        /// </summary>
+        public void SetScreenInfo(string info)
+        {
+            if (!string.IsNullOrEmpty(info))
+            {
+                label_NoScreenInfo.Text = info;
+            }
+        }
     }
 }

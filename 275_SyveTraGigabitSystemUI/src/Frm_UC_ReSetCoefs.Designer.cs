@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_cancel.BottonActivatedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_cancel.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_cancel.ButtonClickColor = System.Drawing.Color.Green;
-            this.crystalButton_cancel.ButtonCornorRadius = ((uint)(5u));
+            this.crystalButton_cancel.ButtonCornorRadius = ((int)(5u));
             this.crystalButton_cancel.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_cancel.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -73,7 +73,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_Save.BottonActivatedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_Save.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_Save.ButtonClickColor = System.Drawing.Color.Green;
-            this.crystalButton_Save.ButtonCornorRadius = ((uint)(5u));
+            this.crystalButton_Save.ButtonCornorRadius = ((int)(5u));
             this.crystalButton_Save.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_Save.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_Save.ForeColor = System.Drawing.Color.Black;

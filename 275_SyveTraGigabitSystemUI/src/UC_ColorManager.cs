@@ -168,7 +168,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string res = "";
                 Nova.Windows.Forms.MessageBoxIconType iconType = Nova.Windows.Forms.MessageBoxIconType.Info;
-                if (args.Result != CoefUploadResult.Success)
+                if (args.Result != CoefOperationResult.Succeed)
                 {
                     res = Frm_CorrectionConfig.GetLanguageInfo("CofesUploadFail");
                     iconType = Nova.Windows.Forms.MessageBoxIconType.Error;

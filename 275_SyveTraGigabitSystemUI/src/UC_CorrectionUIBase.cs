@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.UI
     /// Base panel for calibration screens: reads coefficients for selected receiving-card regions
     /// one piece at a time, and offers thread-safe progress dialog and message helpers.
     /// </summary>
-    public class UC_CorrectionUIBase : UserControl
+    public partial class UC_CorrectionUIBase : UserControl
     {
         /// <summary>
         /// Handles Cancel on the progress dialog. If a read is in flight, the flag is checked when

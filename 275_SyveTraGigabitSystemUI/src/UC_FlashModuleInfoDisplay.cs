@@ -908,7 +908,7 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
                 scanBoardGridBindObj.ScanBoardAndMonitorInfo = new SBInfoAndMonitorInfo();
                 scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData = new FlashRunTimeInfo();
                 scanBoardGridBindObj.ScanBoardAndMonitorInfo.CommPortName = addRectangleInfo.CommPort;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.ScreenIndex = addRectangleInfo.ScreenIndex;
+                scanBoardGridBindObj.ScanBoardAndMonitorInfo.ScreenIndex = (byte)addRectangleInfo.ScreenIndex;
                 scanBoardGridBindObj.ScanBoardAndMonitorInfo.SBAddress = GetScanBoardKey(_tempScanBoardInfo.SenderIndex, _tempScanBoardInfo.PortIndex,
                     _tempScanBoardInfo.ConnectIndex); //(between controller and sender)
 
@@ -1170,7 +1170,7 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
         /// <returns></returns>
         private string GetScanBoardKey(int senderIndex, int portIndex, int connectIndex)
         {
-            return senderIndex + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + portIndex + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + connectIndex;
+            return senderIndex.ToString() + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + portIndex + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + connectIndex;
         }
 
         /// <summary>

@@ -19,6 +19,7 @@ using SyveTra.GigabitSystem.Log;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
 using Nova.Drawing;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {

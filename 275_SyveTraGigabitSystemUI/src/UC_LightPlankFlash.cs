@@ -2366,7 +2366,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // 加载多语言的KeyValue
             Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName,
-                proxyLangName, ref HsLangTable);
+                proxyLangName, out HsLangTable);
 
             // HsLangTable is static, so loading one language replaces the table for every
             // instance.

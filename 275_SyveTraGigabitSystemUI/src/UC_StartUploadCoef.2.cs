@@ -19,6 +19,7 @@ using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 
 namespace SyveTra.GigabitSystem.UI

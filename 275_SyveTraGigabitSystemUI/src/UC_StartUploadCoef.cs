@@ -994,15 +994,15 @@ namespace SyveTra.GigabitSystem.UI
 
             if (CorrectionGlobal.CorrectionCoefType == CoefType2.MultiLayerBrightCorrection)
             {
-                var temp = SingleCoefUploadImp.SingleCoefUploadImpFactory.GetImplement(coefDic[0][0].GetCoefType(), CustomType.NotCustom)
-                    as SingleCoefUploadImp.MultiLayerBrightCorrectionSingleCoefUploadImp;
+                var temp = CoefUploadNew.SingleCoefUploadImp.SingleCoefUploadImpFactory.GetImplement(coefDic[0][0].GetCoefType(), CustomType.NotCustom)
+                    as CoefUploadNew.SingleCoefUploadImp.MultiLayerBrightCorrectionSingleCoefUploadImp;
                 temp.MultiLayerCorrectionLayerCount =
                     CorrectionGlobal.GetMultiLayerCorrectionLayerCount(_multiLayerAreaCoefFileHeader.GrayScaleList);
             }
             else if (CorrectionGlobal.CorrectionCoefType == CoefType2.DynamicCorrection)
             {
-                var temp = SingleCoefUploadImp.SingleCoefUploadImpFactory.GetImplement(coefDic[0][0].GetCoefType(), CustomType.NotCustom)
-                    as SingleCoefUploadImp.DynamicCorrectionSingleCoefUploadImp;
+                var temp = CoefUploadNew.SingleCoefUploadImp.SingleCoefUploadImpFactory.GetImplement(coefDic[0][0].GetCoefType(), CustomType.NotCustom)
+                    as CoefUploadNew.SingleCoefUploadImp.DynamicCorrectionSingleCoefUploadImp;
                 temp.DynamicNum = _dynamicAreaCoefFileHeader.DynamicNumber;
                 temp.MultiLayerNum = _dynamicAreaCoefFileHeader.MultiLayerNumber;
             }

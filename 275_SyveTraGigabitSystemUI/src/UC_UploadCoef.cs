@@ -1064,7 +1064,7 @@ namespace SyveTra.GigabitSystem.UI
         private void _ucCoefsSource_CompletedGetCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
             DialogResult procText = DialogResult.Cancel;
-            if (e.Result != ReadCoefsErrorCode.OK)
+            if (e.Result != ReadCoefsError.SUCCEED)
             {
                 SetProcCtrlEnable(false);
                 string readFail;
@@ -1149,7 +1149,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void uc_CoefsSource_CompletedAdjustLineEvent(object sender, CompletedAdjustLineEventArgs e)
         {
-            if (e.Result != ReadCoefsErrorCode.OK)
+            if (e.Result != ReadCoefsError.SUCCEED)
             {
                 OutputCoefficientInfoList.Clear();
             }

@@ -21,6 +21,7 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using static SyveTra.GigabitSystem.UI.CorrectionDelegate;
 using SyveTra.GigabitSystem.UI;
 using Nova.Drawing;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -541,8 +542,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                _uploadMode = UploadMode.NetPort;
-                CorrectionGlobal.CoefUploadMode = UploadMode.NetPort;
+                _uploadMode = UploadMode.DVI;
+                CorrectionGlobal.CoefUploadMode = UploadMode.DVI;
             }
         }
 

@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using SyveTra.GigabitSystem.UI.NewCorrectionForms;
 using Nova.Windows.Forms;
 using SyveTra.LctCommon;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_UploadCoefFactory: UC_CorrectionBase
@@ -66,7 +67,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Serial-port upload of common correction switches every port without a support
                 // check. Every other combination switches only the ports that report support, with
                 // a pause before each switch.
-                if (CorrectionGlobal.CoefUploadMode == CoefUploadMode.SerportUpload && CorrectionGlobal.CorrectionCoefType == CoefType2.CommonCorrection)
+                if (CorrectionGlobal.CoefUploadMode == UploadMode.SerialPort && CorrectionGlobal.CorrectionCoefType == CoefType2.CommonCorrection)
                 {
                     foreach (string commPort in CommPorts)
                     {

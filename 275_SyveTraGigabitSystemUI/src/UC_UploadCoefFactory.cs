@@ -138,14 +138,14 @@ namespace SyveTra.GigabitSystem.UI
 
                         // A non-empty selection limits the check to the selected boards. An empty
                         // selection means every board is checked.
-                        List<ScanBoardSelectedAreaInfo> versionLst = lstsbSelAreaInfo.Where(sel => sel.BoardIndex == sbRegionInfo.Index).Select(item => item).ToList();
+                        List<ScanBoardSelectedAreaInfo> versionLst = lstsbSelAreaInfo.Where(sel => sel.ScanBoardInfo.SenderIndex == sbRegionInfo.SenderIndex && sel.ScanBoardInfo.PortIndex == sbRegionInfo.PortIndex && sel.ScanBoardInfo.ConnectIndex == sbRegionInfo.ConnectIndex).Select(item => item).ToList();
                         if (versionLst.Count == 0 && lstsbSelAreaInfo.Count != 0)
                             continue;
 
                         // In the complex layout the file entry is matched by its Index against the
                         // region's position in the list. Only the first match is used if the file
                         // has duplicates.
-                        List<ScanBoardRegionInfo> excelLst = loadExcelScanBoardInfo.AllScanBoardRegionInfo.Where(excel => excel.Index == row).Select(item => item).ToList();
+                        List<ScanBoardRegionInfo> excelLst = loadExcelScanBoardInfo.AllScanBoardRegionInfo.Where(excel => excel.RowIndexInScreen == row).Select(item => item).ToList();
                         if (excelLst.Count == 0)
                         {
                             // A cabinet with no entry in the file is flagged "1". The file columns
@@ -285,7 +285,7 @@ namespace SyveTra.GigabitSystem.UI
                             if (sbRegionInfo.SenderIndex == 0xFF)
                                 continue;
 
-                            List<ScanBoardSelectedAreaInfo> versionLst = lstsbSelAreaInfo.Where(sel => sel.BoardIndex == sbRegionInfo.Index).Select(item => item).ToList();
+                            List<ScanBoardSelectedAreaInfo> versionLst = lstsbSelAreaInfo.Where(sel => sel.ScanBoardInfo.SenderIndex == sbRegionInfo.SenderIndex && sel.ScanBoardInfo.PortIndex == sbRegionInfo.PortIndex && sel.ScanBoardInfo.ConnectIndex == sbRegionInfo.ConnectIndex).Select(item => item).ToList();
                             if (versionLst.Count == 0 && lstsbSelAreaInfo.Count != 0)
                                 continue;
 
@@ -296,7 +296,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             // In the standard layout the file entry's Index is the scan board row
                             // and its Group is the column. Only the first match is used.
-                            List<ScanBoardRegionInfo> excelLst = loadExcelScanBoardInfo.AllScanBoardRegionInfo.Where(excel => excel.Index == i && excel.Group == j).Select(item => item).ToList();
+                            List<ScanBoardRegionInfo> excelLst = loadExcelScanBoardInfo.AllScanBoardRegionInfo.Where(excel => excel.RowIndexInScreen == i && excel.ColIndexInScreen == j).Select(item => item).ToList();
                             if (excelLst.Count == 0)
                             {
                                 //箱体位置不在开启范围中
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.UI
                 // FileProperty recognises them.
                 if (!CorrectionCoefAnalysis.CorrectionV4DBOperation.IsV4DB(ofd.FileName))
                 {
-                    var strExt = Nova.Database.FileProperty.IsAllowedExtension(ofd.FileName);
+                    var strExt = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.FileProperty.IsAllowedExtension(ofd.FileName);
 
                     // A file of no known type, or a file that no longer exists, is ignored without
                     // a message.

@@ -68,5 +68,43 @@ namespace Torlero.CSharp.Common.Helper
         {
             return (T)Enum.Parse(typeof(T), value, true);
         }
+
+        /// <summary>
+        /// 两个字节拼成一个 UInt16（低字节在前）
+        /// </summary>
+        public static ushort BuildUInt16(byte lowByte, byte highByte)
+        {
+            return (ushort)(lowByte | (highByte << 8));
+        }
+
+        /// <summary>
+        /// UInt16 转两个字节（低字节在前）
+        /// </summary>
+        public static byte[] UshortToBytes(this ushort value)
+        {
+            return new byte[] { (byte)value, (byte)(value >> 8) };
+        }
+
+        /// <summary>
+        /// UInt16 数组转字节数组，每个值两个字节（低字节在前）
+        /// </summary>
+        public static byte[] UshortArrayToByteArray(this ushort[] values)
+        {
+            byte[] result = new byte[values.Length * 2];
+            for (int i = 0; i < values.Length; i++)
+            {
+                result[2 * i] = (byte)values[i];
+                result[2 * i + 1] = (byte)(values[i] >> 8);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Int16 按位转 UInt16（-1 → 0xFFFF）
+        /// </summary>
+        public static ushort ShortSwitchToUshort(this short value)
+        {
+            return unchecked((ushort)value);
+        }
     }
 }

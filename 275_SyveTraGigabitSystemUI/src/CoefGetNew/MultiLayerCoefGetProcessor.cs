@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
+using Torlero.CSharp.Common.Helper;
 
 namespace SyveTra.GigabitSystem.UI.CoefGetNew
 {

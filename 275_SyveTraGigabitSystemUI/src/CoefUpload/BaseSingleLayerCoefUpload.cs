@@ -9,6 +9,9 @@ using System.Threading;
 
 namespace SyveTra.GigabitSystem.UI.CoefUpload
 {
+    // The enclosing namespace SyveTra.GigabitSystem.Log would otherwise hide the log class.
+    using Log = BrightDarkLineFileOperate.Log.Log;
+
     #region BaseSingleLayerCoefUpload
     /// <summary>
     /// 系数上传基类

@@ -13,6 +13,9 @@ using System.Threading;
 
 namespace SyveTra.GigabitSystem.UI.CoefUpload
 {
+    // The enclosing namespace SyveTra.GigabitSystem.Log would otherwise hide the log class.
+    using Log = BrightDarkLineFileOperate.Log.Log;
+
     #region StableSingleCoefUpload
     /// <summary>
     /// 稳定上传通道，发一包，回一包

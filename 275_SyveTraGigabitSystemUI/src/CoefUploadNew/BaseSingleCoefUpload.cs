@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 // example 30 becomes 30000 milliseconds. A missing or non-numeric setting throws
                 // and is caught below.
                 if (!_uploadEvent.WaitOne(
-                    Convert.ToInt32(Lct.Framework.Common.Config.Config.GetSetting("CoefUploadMaxWaitTime")) * 1000))
+                    Convert.ToInt32(Nova.Lct.Framework.Common.Config.Config.GetSetting("CoefUploadMaxWaitTime")) * 1000))
                 {
                     _resultData = new ResultData
                     {

@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             if (equipmentTable == null || equipmentTable.Count <= 0 || string.IsNullOrEmpty(_commPort) || !equipmentTable.ContainsKey(_commPort)) return false;
             int moduleId = (int)equipmentTable[_commPort].ModuleID;
             // TU devices are excluded even when their module reports asynchronous.
-            return HardwareInfo.HardwareInfoList.IsAsynchronous(moduleId) && !CustomTransform.IsTUDevice(CustomTransform.ModelIdToNSCarType(moduleId));
+            return SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous(moduleId) && !CustomTransform.IsTUDevice(CustomTransform.ModelIdToNSCarType(moduleId));
         }
         #endregion
 
@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             #region
             // The as cast gives null if the factory returns a different strategy type, and the
             // next line would then throw a NullReferenceException.
-            var fastSingleCoefUploadStrategy = GetSingleCoefUploadStrategy() as FastSingleCoefUploadStrategy.IFastSingleCoefUploadStrategy;
+            var fastSingleCoefUploadStrategy = GetSingleCoefUploadStrategy() as SingleCoefUploadStrategy.FastSingleCoefUploadStrategy.IFastSingleCoefUploadStrategy;
             fastSingleCoefUploadStrategy.WriteCoefs(this, coef, _uploadTypeImp, _compressStrategy);
             #endregion
 

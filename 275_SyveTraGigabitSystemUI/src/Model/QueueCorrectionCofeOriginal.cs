@@ -5,7 +5,7 @@ namespace SyveTra.GigabitSystem.UI.Model
     /// <summary>
     /// 单元板灯点信息
     /// </summary>
-    public class QueueCorrectionCofeOriginal
+    public partial class QueueCorrectionCofeOriginal
     {
         /// <summary>
         /// 串口

@@ -2,6 +2,7 @@ using SyveTra.GigabitSystem.UI.CoefUpload.UploadStrategy.BrightDarkLineFixStable
 using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
+using Torlero.CSharp.Common.Helper;
 
 namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadTypeImp
 {

@@ -16,6 +16,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 using System.Threading;
+using Torlero.CSharp.Common.Helper;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {

@@ -12,6 +12,7 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
 using SyveTra.GigabitSystem.UI.Service;
 using SyveTra.Message.Client;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 using Nova.Lct.Framework.Common.Config;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData

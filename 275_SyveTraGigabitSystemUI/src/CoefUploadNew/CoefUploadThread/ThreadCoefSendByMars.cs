@@ -247,7 +247,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             {
                 // Success needs all three: AckCode 0, CommResult Successful and PackResult
                 // Successful.
-                if (package.AckCode != 0 || package.CommResult != CommResults.Successful || package.PackResult != PackResults.Successful)
+                if (package.AckCode != 0 || package.CommResult != CommResults.Successful || package.PackResult != PackageResults.ok)
                 {
                     result = false;
                     // The reason is stored on the card's entry, which stays in the dictionary and
@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             else
             {
                 //自定义强制取消
-                if (package.PackResult != PackResults.Successful)
+                if (package.PackResult != PackageResults.ok)
                 {
                     note += Frm_CorrectionConfig.GetLanguageInfo("CustomeForcedCancel") + "！";
                 }

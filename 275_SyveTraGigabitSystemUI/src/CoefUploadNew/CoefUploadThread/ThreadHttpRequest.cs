@@ -3,6 +3,7 @@ using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI.CoefUpload;
 using SyveTra.GigabitSystem.UI.Model;
 using Nova.Lct.Framework.Common.Config;
+using Nova.Lct.Framework.Common;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -8,6 +8,7 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.StableSing
 using Nova.Lct.Framework.Common;
 using System;
 using System.Drawing;
+using Torlero.CSharp.Common.Helper;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 {

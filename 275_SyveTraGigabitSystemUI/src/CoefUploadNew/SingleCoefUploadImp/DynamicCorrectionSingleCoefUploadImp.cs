@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                 ResultData resultData = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy,
                     baseCoefUpload.CommPort, selectedAreaCoefs[j].ScanBdInfo, 60000,
                      100, 500);
-                if (resultData.ReplyPackageResult != ResultType.OK)
+                if (resultData.ReplyPackageResult != SyveTra.CorrectionProtocol.ReplyPackageResult.Success)
                 {
                     return false;
                 }
@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                     resultData = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy,
                         baseCoefUpload.CommPort, selectedAreaCoefs[j].ScanBdInfo, 60000,
                         100, 500);
-                    if (resultData.ReplyPackageResult != ResultType.OK)
+                    if (resultData.ReplyPackageResult != SyveTra.CorrectionProtocol.ReplyPackageResult.Success)
                     {
                         return false;
                     }
@@ -158,7 +158,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                     resultData = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy,
                         baseCoefUpload.CommPort, selectedAreaCoefs[j].ScanBdInfo, 60000,
                         100, 500);
-                    if (resultData.ReplyPackageResult != ResultType.OK)
+                    if (resultData.ReplyPackageResult != SyveTra.CorrectionProtocol.ReplyPackageResult.Success)
                     {
                         return false;
                     }

@@ -10,6 +10,7 @@ using System;
 using SyveTra.GigabitSystem.Log;
 using System.Windows.Forms;
 using System.Drawing;
+using Torlero.CSharp.Common.Helper;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 {
