@@ -22,6 +22,7 @@ using static SyveTra.GigabitSystem.UI.CorrectionDelegate;
 using SyveTra.GigabitSystem.UI;
 using Nova.Drawing;
 using CoefType = SyveTra.GigabitSystem.Common.CoefType;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI
 {

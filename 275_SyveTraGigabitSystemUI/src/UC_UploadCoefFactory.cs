@@ -13,6 +13,7 @@ using Nova.Equipment.Protocol.TGProtocol;
 using System.Threading.Tasks;
 
 using Nova.Windows.Forms;
+using CorrectionCoefAnalysis = SyveTra.Correction.CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI
 {

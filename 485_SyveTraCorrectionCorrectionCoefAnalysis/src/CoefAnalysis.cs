@@ -133,7 +133,7 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
             return grayScaleList != null && grayIntervalList != null;
         }
 
-        private byte[] ReadBlob(string id, string name)
+        internal byte[] ReadBlob(string id, string name)
         {
             if (_connection == null || !HasTable(id))
             {
@@ -162,7 +162,7 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
             }
         }
 
-        private static ushort[] ToUShorts(byte[] data)
+        internal static ushort[] ToUShorts(byte[] data)
         {
             if (data == null)
             {
@@ -173,7 +173,7 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
             return result;
         }
 
-        private static int[] ToInts(byte[] data)
+        internal static int[] ToInts(byte[] data)
         {
             if (data == null)
             {

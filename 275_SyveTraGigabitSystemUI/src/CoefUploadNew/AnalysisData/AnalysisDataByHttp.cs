@@ -16,6 +16,7 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
 using Nova.Lct.Framework.Common;
 using System.Linq;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {

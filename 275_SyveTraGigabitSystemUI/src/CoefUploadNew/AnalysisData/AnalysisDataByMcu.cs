@@ -17,6 +17,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 using System.Threading;
 using Torlero.CSharp.Common.Helper;
+using CorrectionCoefAnalysis = SyveTra.Correction.CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {

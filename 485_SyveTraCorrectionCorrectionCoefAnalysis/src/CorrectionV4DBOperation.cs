@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Text;
+
+namespace SyveTra.Correction.CorrectionCoefAnalysis
+{
+    /// <summary>
+    /// V4 校正数据库（*.db）的操作：一次打开一个库，按屏/箱体ID读系数与多图层灰阶分层信息。
+    /// 库的格式与 CoefAnalysis 读的模组库相同（每个ID一张表，每行一类数据）；系数行以系数类型的名称命名，
+    /// 另有 "Width" 行（整数）给出该ID系数矩阵的宽度，每点的系数个数由数据量算出。
+    /// The layout is a placeholder, as in CoefAnalysis; so is the V4 test (a SQLite 3 file).
+    /// </summary>
+    public static class CorrectionV4DBOperation
+    {
+        /// <summary>Row names (placeholders).</summary>
+        public const string WidthName = "Width";
+        public const string DynamicGrayScaleListName = "DynamicGrayScaleList";
+        public const string DynamicGrayIntervalListName = "DynamicGrayIntervalList";
+        public const string TrueLayerCountName = "TrueLayerCount";
+
+        private static readonly byte[] SQLiteHeader = Encoding.ASCII.GetBytes("SQLite format 3\0");
+        private static readonly object s_lock = new object();
+        private static CoefAnalysis s_db = null;
+
+        /// <summary>
+        /// 是否为V4数据库（SQLite 3 文件）
+        /// </summary>
+        public static bool IsV4DB(string filePath)
+        {
+            if (string.IsNullOrEmpty(filePath) || !File.Exists(filePath))
+            {
+                return false;
+            }
+            try
+            {
+                byte[] head = new byte[SQLiteHeader.Length];
+                using (FileStream stream = File.OpenRead(filePath))
+                {
+                    if (stream.Read(head, 0, head.Length) != head.Length)
+                    {
+                        return false;
+                    }
+                }
+                for (int i = 0; i < head.Length; i++)
+                {
+                    if (head[i] != SQLiteHeader[i])
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 打开数据库（先关闭已打开的）
+        /// </summary>
+        public static bool OpenDB(string filePath)
+        {
+            lock (s_lock)
+            {
+                CloseDBUnlocked();
+                var db = new CoefAnalysis();
+                if (!db.OpenDataBase(filePath))
+                {
+                    return false;
+                }
+                s_db = db;
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// 关闭数据库（未打开时也返回true）
+        /// </summary>
+        public static bool CloseDB()
+        {
+            lock (s_lock)
+            {
+                CloseDBUnlocked();
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// 读ID下某类系数中 (x, y) 起、width×height 大小的区域，按行排列；
+        /// 库未打开、没有该ID/类型或区域越界时返回false
+        /// </summary>
+        public static bool ReadCoefs<TCoefType>(string id, TCoefType coefType, long x, long y, long width, long height, out ushort[] coefs)
+            where TCoefType : struct
+        {
+            coefs = null;
+            lock (s_lock)
+            {
+                if (s_db == null || x < 0 || y < 0 || width <= 0 || height <= 0)
+                {
+                    return false;
+                }
+                ushort[] all = CoefAnalysis.ToUShorts(s_db.ReadBlob(id, coefType.ToString()));
+                int[] widthValue = CoefAnalysis.ToInts(s_db.ReadBlob(id, WidthName));
+                if (all == null || widthValue == null || widthValue.Length == 0 || widthValue[0] <= 0)
+                {
+                    return false;
+                }
+                long fullWidth = widthValue[0];
+                return Crop(all, fullWidth, x, y, width, height, out coefs);
+            }
+        }
+
+        /// <summary>
+        /// 取出矩阵（宽 fullWidth，每点系数个数由数据量算出）中的一块区域
+        /// </summary>
+        internal static bool Crop(ushort[] all, long fullWidth, long x, long y, long width, long height, out ushort[] coefs)
+        {
+            coefs = null;
+            if (x + width > fullWidth)
+            {
+                return false;
+            }
+            long pixelsPerRow = fullWidth;
+            long rows = all.Length == 0 ? 0 : all.Length / pixelsPerRow;
+            if (rows == 0)
+            {
+                return false;
+            }
+            // The coefficients per pixel follow from the data size; a matrix of one value per
+            // pixel gives 1, one of nine gives 9.
+            long fullHeight = 0;
+            long perPixel = 0;
+            for (long n = 1; n <= 64; n++)
+            {
+                if (all.Length % (fullWidth * n) == 0 && y + height <= all.Length / (fullWidth * n))
+                {
+                    perPixel = n;
+                    fullHeight = all.Length / (fullWidth * n);
+                    break;
+                }
+            }
+            if (perPixel == 0 || y + height > fullHeight)
+            {
+                return false;
+            }
+            coefs = new ushort[width * height * perPixel];
+            for (long row = 0; row < height; row++)
+            {
+                Array.Copy(all, ((y + row) * fullWidth + x) * perPixel, coefs, row * width * perPixel, width * perPixel);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 读ID的多图层与动态灰阶分层信息
+        /// </summary>
+        public static bool GetLayerInterval(string id, out int[] grayScaleList, out byte[] grayIntervalList,
+            out int[] dynamicGrayScaleList, out byte[] dynamicGrayIntervalList, out int trueLayerCount)
+        {
+            lock (s_lock)
+            {
+                grayScaleList = null;
+                grayIntervalList = null;
+                dynamicGrayScaleList = null;
+                dynamicGrayIntervalList = null;
+                trueLayerCount = 0;
+                if (s_db == null)
+                {
+                    return false;
+                }
+                grayScaleList = CoefAnalysis.ToInts(s_db.ReadBlob(id, CoefAnalysis.GrayScaleListName));
+                grayIntervalList = s_db.ReadBlob(id, CoefAnalysis.GrayIntervalListName);
+                dynamicGrayScaleList = CoefAnalysis.ToInts(s_db.ReadBlob(id, DynamicGrayScaleListName));
+                dynamicGrayIntervalList = s_db.ReadBlob(id, DynamicGrayIntervalListName);
+                int[] count = CoefAnalysis.ToInts(s_db.ReadBlob(id, TrueLayerCountName));
+                // Without a stored count every listed layer counts.
+                trueLayerCount = count != null && count.Length > 0 ? count[0] : (grayScaleList == null ? 0 : grayScaleList.Length);
+                return grayScaleList != null && grayIntervalList != null;
+            }
+        }
+
+        private static void CloseDBUnlocked()
+        {
+            if (s_db != null)
+            {
+                s_db.CloseDataBase();
+                s_db = null;
+            }
+        }
+    }
+}
