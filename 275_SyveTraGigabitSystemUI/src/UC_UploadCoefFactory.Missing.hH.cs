@@ -619,14 +619,14 @@ namespace SyveTra.GigabitSystem.UI
         {
             comboBox.Items.Clear();
             comboBox.DisplayMember = "CurCoefMes";
-            comboBox.Items.Add(new DatabaseCoefType(CoefType.CommonCorrection));
+            comboBox.Items.Add(new DatabaseCoefType(CoefType.common));
             if (isAddLowLum)
             {
-                comboBox.Items.Add(new DatabaseCoefType(CoefType.LowCorrection));
+                comboBox.Items.Add(new DatabaseCoefType(CoefType.lowlum));
             }
             if (isAddMultiLayer)
             {
-                comboBox.Items.Add(new DatabaseCoefType(CoefType.MultiCorrection));
+                comboBox.Items.Add(new DatabaseCoefType(CoefType.MultiLayer));
             }
             comboBox.SelectedIndex = 0;
         }
