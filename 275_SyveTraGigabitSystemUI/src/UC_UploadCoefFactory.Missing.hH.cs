@@ -317,50 +317,52 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// 从箱体ID文件（TbxidFIlePath）导入箱体ID
+        /// 上传箱体ID：箱体ID文件（TbxidFIlePath）中的ID核对后写入显示屏信息，再写到各箱体的接收卡
         /// </summary>
         private void crystalButton_ImportIDFromFile_Click(object sender, EventArgs e)
         {
-            string strResult;
-            if (SetNewIDTo_ledDisplayInfo(TbxidFIlePath.Text))
+            string filePath = TbxidFIlePath.Text;
+            var task = new System.Threading.Tasks.Task(() =>
             {
-                if (!CustomTransform.GetLanguageString("InPutSuceess", Frm_CorrectionConfig.HsLangTable, out strResult))
+                string strResult;
+                List<ScanBoardRegionInfo> scanners;
+                if (SetNewIDTo_ledDisplayInfo(filePath) && GetOneScreenScanners(_ledDisplayInfo, out scanners))
                 {
-                    strResult = "导入成功!";
+                    int written = scanners.Count(WriteCabinetIDToHW);
+                    strResult = Frm_CorrectionConfig.GetLanguageInfo(written == scanners.Count ? "InPutSuceess" : "ImportFaild") + " (" + written + "/" + scanners.Count + ")";
                 }
-            }
-            else if (!CustomTransform.GetLanguageString("ImportFaild", Frm_CorrectionConfig.HsLangTable, out strResult))
-            {
-                strResult = "导入失败!";
-            }
-            label_Msg.Text = strResult;
+                else if (!CustomTransform.GetLanguageString("ImportFaild", Frm_CorrectionConfig.HsLangTable, out strResult))
+                {
+                    strResult = "导入失败!";
+                }
+                this.Invoke(new Action(() => label_Msg.Text = strResult));
+                CloseProcessForm(DialogResult.OK);
+            });
+            task.Start();
+            SetProcCtrlText(Frm_CorrectionConfig.GetLanguageInfo("UploadcabinetID"), false);
         }
 
         /// <summary>
-        /// 恢复箱体ID：放弃导入的ID，回到显示屏当前的配置
+        /// 回读箱体ID：从各箱体的接收卡读回ID，写入显示屏信息
         /// </summary>
         private void CBtnBackCabinetID_Click(object sender, EventArgs e)
         {
-            ResetData();
-            string msg;
-            if (!CustomTransform.GetLanguageString("ReadCabinetIDSuccess", Frm_CorrectionConfig.HsLangTable, out msg))
-            {
-                msg = "已恢复箱体ID";
-            }
-            if (sender == Button_BackCaseIDAllScreen)
-            {
-                labMsgAllScreen.Text = msg;
-            }
-            else
-            {
-                labMsg.Text = msg;
-            }
+            Label msgLabel = sender == Button_BackCaseIDAllScreen ? labMsgAllScreen : labMsg;
+            ReadCabinetIDsToDisplay(msgLabel);
         }
 
         /// <summary>
-        /// 列出显示屏各箱体的ID（标准屏按行列，异构屏按序号）
+        /// 读各箱体（接收卡）的ID
         /// </summary>
         private void crystalButton_ReadMrvID_Click(object sender, EventArgs e)
+        {
+            ReadCabinetIDsToDisplay(labMsg);
+        }
+
+        /// <summary>
+        /// 后台读回全部箱体的ID并写入显示屏信息；结果（读到的箱体数/箱体总数）显示在 msgLabel
+        /// </summary>
+        private void ReadCabinetIDsToDisplay(Label msgLabel)
         {
             List<ScanBoardRegionInfo> scanners;
             if (!GetOneScreenScanners(_ledDisplayInfo, out scanners) || scanners.Count == 0)
@@ -368,8 +370,87 @@ namespace SyveTra.GigabitSystem.UI
                 ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("NotScreen"), "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
-            int withID = scanners.Count(s => s.IsHasMrvID && !string.IsNullOrWhiteSpace(s.MrvID));
-            labMsg.Text = withID + "/" + scanners.Count;
+            var task = new System.Threading.Tasks.Task(() =>
+            {
+                int readCount = 0;
+                foreach (ScanBoardRegionInfo sb in scanners)
+                {
+                    Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo idInfo;
+                    // A cabinet without a valid ID keeps what the display info had.
+                    if (ReadCabinetIDFromHW(sb, out idInfo) && idInfo.IsValid)
+                    {
+                        sb.MrvID = idInfo.UserModeID;
+                        sb.MrvIDObject = idInfo;
+                        sb.IsHasMrvID = true;
+                        readCount++;
+                    }
+                }
+                this.Invoke(new Action(() => msgLabel.Text = readCount + "/" + scanners.Count));
+                CloseProcessForm(DialogResult.OK);
+            });
+            task.Start();
+            SetProcCtrlText(Frm_CorrectionConfig.GetLanguageInfo("ReadCabinetID"), false);
+        }
+
+        /// <summary>
+        /// 读一个箱体接收卡中的箱体ID块；发送失败、超时或回包不完整时返回false
+        /// </summary>
+        private bool ReadCabinetIDFromHW(ScanBoardRegionInfo sb, out Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo idInfo)
+        {
+            idInfo = null;
+            Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo parsed = null;
+            bool ok = false;
+            using (var locker = new System.Threading.AutoResetEvent(false))
+            {
+                var pack = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadScannerCabinetID(_selectedPortName, sb.SenderIndex, sb.PortIndex, sb.ConnectIndex,
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadCabinetID", null, (s, e) =>
+                    {
+                        ok = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ParseScannerCabinetID(e.Request as Nova.Message.Common.PackageRequestReadData, out parsed);
+                        locker.Set();
+                    });
+                if (_serverProxy == null || !_serverProxy.SendRequestReadData(pack))
+                {
+                    return false;
+                }
+                if (!locker.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT * 2))
+                {
+                    return false;
+                }
+            }
+            idInfo = parsed;
+            return ok && parsed != null;
+        }
+
+        /// <summary>
+        /// 把显示屏信息中该箱体的ID写到它的接收卡；写失败返回false
+        /// </summary>
+        private bool WriteCabinetIDToHW(ScanBoardRegionInfo sb)
+        {
+            var idInfo = sb.MrvIDObject as Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo ?? new Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo
+            {
+                UserModeID = sb.MrvID ?? string.Empty,
+                IsValid = !string.IsNullOrEmpty(sb.MrvID),
+                ScannerGUID = Guid.NewGuid()
+            };
+            bool ok = false;
+            using (var locker = new System.Threading.AutoResetEvent(false))
+            {
+                var pack = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetScannerCabinetID(_selectedPortName, sb.SenderIndex, sb.PortIndex, sb.ConnectIndex,
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetCabinetID", false, idInfo, null, (s, e) =>
+                    {
+                        ok = CorrectionGlobal.IsCompleteOK(e.Request);
+                        locker.Set();
+                    });
+                if (_serverProxy == null || !_serverProxy.SendRequestWriteData(pack))
+                {
+                    return false;
+                }
+                if (!locker.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT * 2))
+                {
+                    return false;
+                }
+            }
+            return ok;
         }
 
         /// <summary>
