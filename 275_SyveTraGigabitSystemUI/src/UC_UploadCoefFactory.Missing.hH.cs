@@ -10,7 +10,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CorrectionCoefAnalysis = SyveTra.Correction.CorrectionCoefAnalysis;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 using CrystalButton = Nova.Control.CrystalButton;
 using MessageBoxIconType = Nova.Windows.Forms.MessageBoxIconType;
@@ -600,13 +600,14 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string cabinetID = sel.ScanBoardInfo.MrvID;
                 string file = checkBox_Folder.Checked ? Path.Combine(path, cabinetID + ".db") : path;
-                ushort[] coefs = ReadCabinetCoefs(file, cabinetID, isLowLum);
+                Rectangle rect = sel.SelectedRectInSB[0];
+                ushort[] coefs = ReadCabinetCoefs(file, cabinetID, isLowLum ? CoefType2.LowLumCorrection : CoefType2.CommonCorrection, rect);
                 if (coefs == null)
                 {
                     ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("GetDBFail") + " " + cabinetID, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
                 }
-                coef.Coefs.Add(new SelectedAreaCoefs(sel.ScanBoardInfo, sel.SelectedRectInSB[0], sel.SelectedSbPosInScreen, coefs));
+                coef.Coefs.Add(new SelectedAreaCoefs(sel.ScanBoardInfo, rect, sel.SelectedSbPosInScreen, coefs));
             }
             coef.LedScreenInfo = new LedScreenInfo { lEDDisplayInfo = _ledDisplayInfo, screen = new OneScreenInfoOfSupperDisplay { CommPortName = _selectedPortName } };
             _correctionCoefDic = new Dictionary<byte, List<BaseCoef>> { { 0, new List<BaseCoef> { coef } } };
@@ -617,24 +618,18 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// 读一个箱体的系数；文件打不开或没有该ID时返回null
+        /// 从校正数据库读一个箱体（表名为箱体ID）中所选区域的系数；文件打不开、没有该ID或区域越界时返回null
         /// </summary>
-        private static ushort[] ReadCabinetCoefs(string file, string cabinetID, bool isLowLum)
+        private static ushort[] ReadCabinetCoefs(string file, string cabinetID, CoefType2 coefType, Rectangle rectInCabinet)
         {
-            if (string.IsNullOrEmpty(cabinetID))
+            if (string.IsNullOrEmpty(cabinetID) || !CorrectionV4DBOperation.OpenDB(file))
             {
                 return null;
             }
-            var coefAnalysis = new CorrectionCoefAnalysis.CoefAnalysis();
             try
             {
-                if (!coefAnalysis.OpenDataBase(file))
-                {
-                    return null;
-                }
                 ushort[] coefs;
-                bool ok = isLowLum ? coefAnalysis.GetCoefsByLowLumAll(cabinetID, out coefs) : coefAnalysis.GetCoefsByCommonAll(cabinetID, out coefs);
-                return ok ? coefs : null;
+                return CorrectionV4DBOperation.ReadCoefs(cabinetID, coefType, rectInCabinet.X, rectInCabinet.Y, rectInCabinet.Width, rectInCabinet.Height, out coefs) ? coefs : null;
             }
             catch (Exception err)
             {
@@ -643,7 +638,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             finally
             {
-                coefAnalysis.CloseDataBase();
+                CorrectionV4DBOperation.CloseDB();
             }
         }
 

@@ -8,7 +8,7 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
 {
     /// <summary>
     /// 模组/箱体系数数据库（*.db）解析：库中每张表对应一个模组（或箱体、屏）ID，
-    /// 表中每行存一类系数（Name 列为类别，Data 列为小端序的数据块）。
+    /// 表中每行存一类系数（Name 列为类别，即系数类型 CoefType2 的名称，Data 列为小端序的数据块）。
     /// The tree gives no layout of these files: the table-per-ID rule comes from the callers
     /// ("each table name in the database is taken as a module ID"); the column names, the row
     /// names below and the little-endian packing are placeholders.
@@ -16,9 +16,9 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
     public class CoefAnalysis
     {
         /// <summary>Row names (placeholders).</summary>
-        public const string CommonCoefName = "Common";
-        public const string LowLumCoefName = "LowLum";
-        public const string MultiLayerBrightCoefName = "MultiLayerBright";
+        public const string CommonCoefName = "CommonCorrection";
+        public const string LowLumCoefName = "LowLumCorrection";
+        public const string MultiLayerBrightCoefName = "MultiLayerBrightCorrection";
         public const string MultiLayerDarkCoefName = "MultiLayerDark";
         public const string GrayScaleListName = "GrayScaleList";
         public const string GrayIntervalListName = "GrayIntervalList";
