@@ -554,6 +554,58 @@ namespace BrightDarkLineFileOperate
 
 
         /// <summary>
+        /// 文件头判断：文件头描述的宽高和数据长度与文件大小一致（未加密的修正量概要文件）
+        /// </summary>
+        public bool CheckCoefFileHeader(string filePath)
+        {
+            try
+            {
+                FileInfo info = new FileInfo(filePath);
+                if (!info.Exists || info.Length < headerLen)
+                {
+                    return false;
+                }
+                CoefFileHeader header = ReadCoefFileHeaderFromFile(filePath);
+                return header.screenWidth > 0 && header.screenHeight > 0
+                    && header.len == (long)header.screenWidth * header.screenHeight * pixelCoefLen
+                    && info.Length == headerLen + header.len;
+            }
+            catch (Exception ex)
+            {
+                Log.Log.LogException(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 解密修正量概要文件：解密的是一份副本，原文件不变
+        /// </summary>
+        /// <param name="filePath">加密的文件</param>
+        /// <param name="decodeFile">解密后的文件</param>
+        public bool BrightDarkLineFileDecryption(string filePath, out string decodeFile)
+        {
+            decodeFile = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(filePath) + "_decode" + Path.GetExtension(filePath));
+            try
+            {
+                File.Copy(filePath, decodeFile, true);
+                IntPtr filePtr = Marshal.StringToHGlobalAnsi(decodeFile);
+                try
+                {
+                    return DecryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(filePtr);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Log.LogException(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// The relative path is resolved against the process's current directory when the DLL is
         /// first loaded.
         /// </summary>

@@ -763,6 +763,10 @@ namespace SyveTra.GigabitSystem.UI
             // The mode is recorded only after a view was shown, which is why the early returns
             // above leave _curSelectType unchanged.
             this._curSelectType = selectType;
+            if (ActionModuleSelectModelChange != null)
+            {
+                ActionModuleSelectModelChange(selectType);
+            }
         }
 
         private void EnableLEDSelect(bool enable)
@@ -1687,5 +1691,35 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_TopologySelect_topo.UC_OneCombineScreen_KeyDown(sender, e);
         }
         #endregion
+
+        /// <summary>
+        /// 选择区域模式改变后的通知
+        /// </summary>
+        public event Action<AreaSelectType> ActionModuleSelectModelChange;
+
+        /// <summary>
+        /// 开启或关闭排布图的模组设置
+        /// </summary>
+        public void ModuleUISetting(bool isEnable)
+        {
+            this.uC_TopologySelect_topo.ModuleUISetting(isEnable);
+        }
+
+        /// <summary>
+        /// 开启或关闭像素区域宽高的设置
+        /// </summary>
+        public void PixelModelUISetting(bool isEnable)
+        {
+            this.uC_PixelSelect_pixel.PixelModelUISetting(isEnable);
+        }
+
+        /// <summary>
+        /// 设置像素区域的宽和高
+        /// </summary>
+        public void SetPixelSize(int width, int height)
+        {
+            this.uC_PixelSelect_pixel.SelectedWidth = width;
+            this.uC_PixelSelect_pixel.SelectedHeight = height;
+        }
     }
 }

@@ -103,10 +103,10 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="proxyLangName">多语言代理服务器列名</param>
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
-            Resource.Language.MultiLanguageUtils.UpdateLanguage(langFileName, this);
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(langFileName, this);
             //刷新自定义资源
-            Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName,
-                "Frm_ErrorCoefScanner_String", ref _hsLangTable);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName,
+                "Frm_ErrorCoefScanner_String", out _hsLangTable);
             string result = string.Empty;
 
             // A missing key keeps the Chinese default header. A missing error key leaves that

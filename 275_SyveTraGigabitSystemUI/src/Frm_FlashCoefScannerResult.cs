@@ -1061,7 +1061,7 @@ namespace SyveTra.GigabitSystem.UI
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
             Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName, proxyLangName, ref _hsLangTable);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName, proxyLangName, out _hsLangTable);
 
             if (CustomTransform.GetLanguageString("Frm_FlashCoefScannerResult", _hsLangTable, out string translated))
             {

@@ -231,7 +231,7 @@ namespace SyveTra.GigabitSystem.UI
                                 // grid of 100×100 cabinets gives 400×400.
                                 ScannerWidth += width;
                                 scannerHeight += height;
-                                Equipment.Protocol.TGProtocol.ScannerIDInfo scannerIDInfo = new Equipment.Protocol.TGProtocol.ScannerIDInfo();
+                                Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo scannerIDInfo = new Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo();
                                 scannerIDInfo.UserModeID = MrvID;
                                 //已验证
                                 scannerIDInfo.IsValid = true;

@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.UI
             pixelRows = 0;
             databaseType = AccessDatabaseType.FullScreenAccessorDatabase;
             hasLowlumCoef = false;
-            EnumFileType fileType = FileProperty.IsAllowedExtension(fileName);
+            EnumFileType fileType = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.FileProperty.IsAllowedExtension(fileName);
             // Unknown extensions and SqlCabinetCoef files are rejected before any accessor is
             // created.
             if (fileType == EnumFileType.Unknown || fileType == EnumFileType.SqlCabinetCoef)

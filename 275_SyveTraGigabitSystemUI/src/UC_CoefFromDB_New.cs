@@ -808,8 +808,8 @@ namespace SyveTra.GigabitSystem.UI
             long pixCols, pixRows;
             string strDescription;
             Database.AccessDatabaseType eType;
-            Database.DBOperationType operateRes = _cabinetScreenAccssor.LoadDatabase(fileName, _dataBasePassWord, out strDescription, out pixCols, out pixRows, out eType);
-            if (operateRes != Database.DBOperationType.Success)
+            Database.CabinetDBOperateResType operateRes = _cabinetScreenAccssor.LoadDatabase(fileName, _dataBasePassWord, out strDescription, out pixCols, out pixRows, out eType);
+            if (operateRes != Database.CabinetDBOperateResType.DB_SUCCESS)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -1272,7 +1272,7 @@ namespace SyveTra.GigabitSystem.UI
 
             if (string.IsNullOrEmpty(path))
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("SelectDBPathFail", "获取选择路径失败!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("SelectDBPathFail", "获取选择路径失败!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1299,7 +1299,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Full-gray-scale 2.0 is available only from V4 files.
                 SystemLogCtrl.Error("radioButton_DynamicCorrection：当前不是V4数据库！");
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
             }
             else
             {
@@ -1351,7 +1351,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (radioButton_BrightDarkLineDb.Checked || !CorrectionV4DBOperation.OpenDB(path) || !CorrectionV4DBOperation.GetDBInfo(out commonDBInfo, string.Empty) || commonDBInfo == null)
                 {
                     SystemLogCtrl.Error("ImportV4DB - 获取数据库信息异常1！");
-                    ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                     return;
                 }
                 var typeString = commonDBInfo.TypeList == null ? "null" : string.Join(",", commonDBInfo.TypeList.Select(item => item.ToString()).ToArray());
@@ -1390,7 +1390,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (CorrectionGlobal.DatabaseDBType != DatabaseDBType.Screen || !commonDBInfo.TypeList.Contains(SyveTra.GigabitSystem.Common.CoefType.DynamicData))
                     {
                         SystemLogCtrl.Error("ImportV4DB - 获取数据库信息异常2！");
-                        ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                        CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                         return;
                     }
                     // Full-gray-scale 2.0 checks the sum of both interval lengths. For example, 2
@@ -1425,7 +1425,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception ex)
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 SystemLogCtrl.Error("ImportV4DB - 获取数据库信息异常Exception：" + ex.Message);
             }
             finally
@@ -1479,7 +1479,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!CorrectionV4DBOperation.OpenDB(textBox_databaseName.Tag.ToString()))
             {
                 //打开数据库方式不对
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1489,7 +1489,7 @@ namespace SyveTra.GigabitSystem.UI
             // CorrectionGlobal values are left as they were.
             if (!IsSuccess || commonDBInfo == null || !CorrectionV4DBOperation.CloseDB())
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
             //这里的值会影响到CorrectionUploadController的VerifyCoefParams校验是否成功
@@ -1586,7 +1586,7 @@ namespace SyveTra.GigabitSystem.UI
             bool isGetCabinetRes = GetDatabaseInfo(path, _dataBasePassWord, out strRemark, out pixelCols, out pixelRows, out databaseType, out cabinetIDList, out hasLowlumCoef);
             if (!isGetCabinetRes)
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenDataBaseFail", "打开数据库失败！"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenDataBaseFail", "打开数据库失败！"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
             // Cabinet databases are refused in combined-screen mode after the file has already
@@ -1594,7 +1594,7 @@ namespace SyveTra.GigabitSystem.UI
             if (databaseType == Database.AccessDatabaseType.CabinetAccessDatebase
                 && CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.CombinedScreen)
             {
-                ShowCustomMessageBox(this.ParentForm, "组合屏模式下不支持箱体数据库！", custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, "组合屏模式下不支持箱体数据库！", custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1648,7 +1648,7 @@ namespace SyveTra.GigabitSystem.UI
             bool Iscogreinfo = coefFileOperate.ReadScreenInfo(path, ref pixelColumns, ref pixelRows);//获取宽高
             if (!Iscogreinfo)
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenDataBaseFail", "打开数据库失败！"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenDataBaseFail", "打开数据库失败！"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1658,7 +1658,7 @@ namespace SyveTra.GigabitSystem.UI
             bool IslayerGet = coefFileOperate.GetUploadLayer(path, ref uploadLayers_db);
             if (!IslayerGet)
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetUploadLayerFail", "获取多层校正层数失败！"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetUploadLayerFail", "获取多层校正层数失败！"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1701,7 +1701,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 CorrectionGlobal.FilePath = path;
                 CorrectionGlobal.CorrectionCoefType = CoefType2.BrightDarkLineDoc;
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenAdjustLineFileFail", strRemark), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenAdjustLineFileFail", strRemark), custommessageboxicontype: MessageBoxIconType.Error);
             }
             else
             {
@@ -1721,13 +1721,13 @@ namespace SyveTra.GigabitSystem.UI
                         isSuccess = coefFileOperate.BrightDarkLineFileDecryption(path, out decodeFile);
                         if (!isSuccess)
                         {
-                            ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenBrightDarkLineFixCoefFileFailed", "文件解密失败！"), custommessageboxicontype: MessageBoxIconType.Error);
+                            CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenBrightDarkLineFixCoefFileFailed", "文件解密失败！"), custommessageboxicontype: MessageBoxIconType.Error);
                             return;
                         }
                         isSuccess = coefFileOperate.CheckCoefFileHeader(decodeFile);
                         if (!isSuccess)
                         {
-                            ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenBrightDarkLineFixCoefFileFailed", "文件错误,请核对文件！"), custommessageboxicontype: MessageBoxIconType.Error);
+                            CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenBrightDarkLineFixCoefFileFailed", "文件错误,请核对文件！"), custommessageboxicontype: MessageBoxIconType.Error);
                             return;
                         }
                         // From here on the decrypted file is read and stored as
@@ -1753,7 +1753,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 if (!isSuccess)
                 {
-                    ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenAdjustLineFileFail", strRemark), custommessageboxicontype: MessageBoxIconType.Error);
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenAdjustLineFileFail", strRemark), custommessageboxicontype: MessageBoxIconType.Error);
                 }
                 else
                 {
@@ -1803,7 +1803,7 @@ namespace SyveTra.GigabitSystem.UI
                     var pleaseCheck = GetLanguageTip("PleaseCheck", "请核对！");
                     // {0} is the database layer count and {1} is the card's.
                     var finaltip = String.Format(totalMulitCodeTip, uploadLayers_db.ToString(), uploadLayers_scan.ToString()) + pleaseCheck;
-                    ShowCustomMessageBox(this.ParentForm, finaltip, custommessageboxicontype: MessageBoxIconType.Error);
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, finaltip, custommessageboxicontype: MessageBoxIconType.Error);
                     return false;
                 }
             }
@@ -1879,14 +1879,14 @@ namespace SyveTra.GigabitSystem.UI
             // path. GetCabinetID returns "" when nothing is selected.
             if (!CorrectionV4DBOperation.OpenDB(textBox_databaseName.Tag.ToString()))
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
             CommonDBInfo commonDBInfo;
             bool IsSuccess = CorrectionV4DBOperation.GetDBInfo(out commonDBInfo, GetCabinetID());
             if (!IsSuccess || commonDBInfo == null || !CorrectionV4DBOperation.CloseDB())
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
             label_pixelCols.Tag = commonDBInfo.Width;
@@ -1921,8 +1921,8 @@ namespace SyveTra.GigabitSystem.UI
             long pixCols, pixRows;
             string strDescription;
             Database.AccessDatabaseType eType;
-            Database.DBOperationType operateRes = _cabinetScreenAccssor.LoadDatabase(textBox_databaseName.Tag.ToString(), _dataBasePassWord, out strDescription, out pixCols, out pixRows, out eType);
-            if (operateRes != Database.DBOperationType.Success)
+            Database.CabinetDBOperateResType operateRes = _cabinetScreenAccssor.LoadDatabase(textBox_databaseName.Tag.ToString(), _dataBasePassWord, out strDescription, out pixCols, out pixRows, out eType);
+            if (operateRes != Database.CabinetDBOperateResType.DB_SUCCESS)
             {
                 // A failed open is reported through the coefficient completion event, even though
                 // no read was requested.
@@ -2983,8 +2983,8 @@ namespace SyveTra.GigabitSystem.UI
                     CreateCabinetScreenAccessor();
                     long pixCols, pixRows;
                     string strDescription;
-                    Database.DBOperationType operateRes = _cabinetScreenAccssor2.LoadDatabase(filePath, this._dataBasePassWord, out strDescription, out pixRows, out pixCols, out eType);
-                    if (operateRes != Database.DBOperationType.Success)
+                    Database.CabinetDBOperateResType operateRes = _cabinetScreenAccssor2.LoadDatabase(filePath, this._dataBasePassWord, out strDescription, out pixRows, out pixCols, out eType);
+                    if (operateRes != Database.CabinetDBOperateResType.DB_SUCCESS)
                     {
                         OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                         return null;
@@ -3145,8 +3145,8 @@ namespace SyveTra.GigabitSystem.UI
                     CreateCabinetScreenAccessor();
                     long pixCols, pixRows;
                     string strDescription;
-                    Database.DBOperationType operateRes = _cabinetScreenAccssor2.LoadDatabase(filePath, this._dataBasePassWord, out strDescription, out pixRows, out pixCols, out eType);
-                    if (operateRes != Database.DBOperationType.Success)
+                    Database.CabinetDBOperateResType operateRes = _cabinetScreenAccssor2.LoadDatabase(filePath, this._dataBasePassWord, out strDescription, out pixRows, out pixCols, out eType);
+                    if (operateRes != Database.CabinetDBOperateResType.DB_SUCCESS)
                     {
                         OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                         return null;

@@ -114,7 +114,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="coefType">读取的系数类型</param>
         /// <param name="IsRednCoefs">是否读取系数</param>
-        public void GetCoefs(CoefType coefType, bool IsRednCoefs)
+        public void GetCoefs(CoefType coefType, bool IsRednCoefs, UC_CoefToDB uC_CoefToDB = null)
         {
             // Cleared on every new request, so area-by-area chaining never carries over from an
             // earlier read.
@@ -145,7 +145,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
 
-                    GetSelectedHWCoefs(coefType, selectAreaInfoList, IsRednCoefs);
+                    GetSelectedHWCoefs(coefType, selectAreaInfoList, IsRednCoefs, uC_CoefToDB);
                 }
             }
             else
@@ -165,7 +165,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     List<ScanBoardSelectedAreaInfo> selectedAreaInfo = new List<ScanBoardSelectedAreaInfo>();
                     selectedAreaInfo.Add(_selectAreaInfoList[_curSelectedArea]);
-                    GetSelectedHWCoefs(coefType, selectedAreaInfo, IsRednCoefs);
+                    GetSelectedHWCoefs(coefType, selectedAreaInfo, IsRednCoefs, uC_CoefToDB);
                 }
                 else
                 {

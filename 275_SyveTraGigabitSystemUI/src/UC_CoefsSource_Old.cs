@@ -344,9 +344,9 @@ namespace SyveTra.GigabitSystem.UI
         /// 设置从硬件中获取系数时的参数
         /// </summary>
         /// <param name="coefType">系数类型</param>
-        public void GetHWCoefs(Common.CoefType coefType, bool IsMultiLayerOne)
+        public void GetHWCoefs(Common.CoefType coefType, bool IsMultiLayerOne, UC_CoefToDB uC_CoefToDB = null)
         {
-            uC_CoefFromHW_coef.GetCoefs(coefType, IsMultiLayerOne);
+            uC_CoefFromHW_coef.GetCoefs(coefType, IsMultiLayerOne, uC_CoefToDB);
         }
 
         /// <summary>

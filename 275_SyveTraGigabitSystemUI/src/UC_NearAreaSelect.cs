@@ -45,7 +45,7 @@ namespace SyveTra.GigabitSystem.UI
             label_refColor.Margin = new Padding(12, 6, 3, 3);
             label_refText.AutoSize = true;
             label_refText.Margin = new Padding(3, 6, 3, 3);
-            top.Controls.AddRange(new Control[] { label_header, label_refRange, numericUpDown_refValue,
+            top.Controls.AddRange(new System.Windows.Forms.Control[] { label_header, label_refRange, numericUpDown_refValue,
                 label_changedColor, label_changedText, label_refColor, label_refText });
 
             gridLayout.Dock = DockStyle.Fill;

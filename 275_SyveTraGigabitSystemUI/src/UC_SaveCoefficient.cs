@@ -460,8 +460,8 @@ namespace SyveTra.GigabitSystem.UI
                     }
 
                     //载入数据库
-                    operationRes = _fullScreenAccessor.LoadDatabase(_dbSaveFileName, _dataBasePassWord, ref dataBaseDescri,
-                        ref pixelCols, ref pixelRows, ref databaseType);
+                    operationRes = _fullScreenAccessor.LoadDatabase(_dbSaveFileName, _dataBasePassWord, out dataBaseDescri,
+                        out pixelCols, out pixelRows, out databaseType);
 
                     if (operationRes != DBOperationType.OK)
                     {
@@ -524,8 +524,8 @@ namespace SyveTra.GigabitSystem.UI
                     }
 
                     //载入数据库
-                    cabinetOperationRes = _cabinetScreenAccessor.LoadDatabase(_dbSaveFileName, _dataBasePassWord, ref dataBaseDescri,
-                        ref pixelCols, ref pixelRows, ref databaseType);
+                    cabinetOperationRes = _cabinetScreenAccessor.LoadDatabase(_dbSaveFileName, _dataBasePassWord, out dataBaseDescri,
+                        out pixelCols, out pixelRows, out databaseType);
 
                     if (cabinetOperationRes != CabinetDBOperateResType.OK)
                     {
@@ -660,7 +660,7 @@ namespace SyveTra.GigabitSystem.UI
                 //提前告知数据库要新增加箱体区域,如果存在该箱体编号会在写入时覆盖原有的影响地址
                 _cabinetScreenAccessor.AddNewCabinetInfo(textBox_cabinetNum.Text,
                                areaInfo.Width, areaInfo.Height, DateTime.Now, "1.0",
-                               ref storageSize);
+                               out storageSize);
 
                 //向数据库写入校正系数
                 cabinetOperationRes = _cabinetScreenAccessor.WriteCabCoefficients(textBox_cabinetNum.Text,

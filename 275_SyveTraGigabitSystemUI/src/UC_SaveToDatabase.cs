@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using Nova.Database;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 using SyveTra.GigabitSystem.Log;
 
 namespace SyveTra.GigabitSystem.UI
@@ -71,7 +72,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // On a read failure the database is closed, the progress display disabled, the error
             // shown and logged, and the progress form closed. No area is counted.
-            if (e.Result != CommunicationResult.Success)
+            if (e.Result != ReadCoefsError.SUCCEED)
             {
                 uc_CoefsToDB.CloseDatabase(false);
                 SetProcCtrlEnable(false);                
@@ -108,7 +109,7 @@ namespace SyveTra.GigabitSystem.UI
         private void OnCompletedSaveCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
             // Same failure path as a read error; the remaining areas are not saved.
-            if (e.Result != CommunicationResult.Success)
+            if (e.Result != ReadCoefsError.SUCCEED)
             {
                 SetProcCtrlEnable(false);
 

@@ -88,6 +88,40 @@ namespace Nova.Windows.Forms
             return Color.FromArgb(zone.BackColor.R * percent / 100, zone.BackColor.G * percent / 100, zone.BackColor.B * percent / 100);
         }
 
+        /// <summary>
+        /// 用新的色块信息替换第index个色块（保存一份副本）
+        /// </summary>
+        public void SetZoneInfo(int index, ColorZoneInfo zone)
+        {
+            if (zone == null || index < 0 || index >= _zones.Count)
+            {
+                return;
+            }
+            _zones[index] = (ColorZoneInfo)zone.Clone();
+            this.Invalidate();
+        }
+
+        /// <summary>
+        /// 移动第index个色块
+        /// </summary>
+        public void SetZoneLocation(int index, Point location)
+        {
+            if (index < 0 || index >= _zones.Count)
+            {
+                return;
+            }
+            _zones[index].Location = location;
+            this.Invalidate();
+        }
+
+        /// <summary>
+        /// 重画色块
+        /// </summary>
+        public void InvalidateDrawArea()
+        {
+            this.Invalidate();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -1695,6 +1695,14 @@ namespace Nova.Database
         /// <param name="EmptyPixList"></param>
         /// <returns></returns>
         DBOperationType ReadCoficientsEx(ZoneBaseInfo zoneBaseInfo, out CoefsZoneInfo ReadZoneInfo, out List<Point> EmptyPixList);
+        /// <summary>
+        /// 读低亮系数，结果通过 ReadCoefsCompletedEvent 返回
+        /// </summary>
+        DBOperationType ReadCoefficientsLowLum(long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow);
+        /// <summary>
+        /// 数据库中是否有该类系数的表
+        /// </summary>
+        bool ValidateCoefTypeExist(CoefType coefType);
 
         /// <summary>
         ///  返回所有系数键值对

@@ -1658,7 +1658,7 @@ namespace Nova.Database
         /// </summary>
         /// <param name="coefZoneInfo"></param>
         /// <returns></returns>
-        private DBOperationType OnReadCoficients(ZoneBaseInfo zoneBaseInfo, out CoefsZoneInfo ReadZoneInfo, out List<Point> EmptyPixList)
+        private DBOperationType OnReadCoficients(ZoneBaseInfo zoneBaseInfo, out CoefsZoneInfo ReadZoneInfo, out List<Point> EmptyPixList, string tableName = "Coefficients")
         {
             ReadZoneInfo = new CoefsZoneInfo();
             EmptyPixList = new List<Point>();
@@ -1687,7 +1687,7 @@ namespace Nova.Database
             try
             {
 
-                pixelcmd = new OleDbCommand("select * from Coefficients where PixelRow >="
+                pixelcmd = new OleDbCommand("select * from " + tableName + " where PixelRow >="
                     + zoneBaseInfo.BegPixRow + "and  PixelRow <=" + zoneBaseInfo.EndPixRow + "and PixelCol >=" + zoneBaseInfo.BegPixCol + "and PixelCol <= " + zoneBaseInfo.EndPixCol, _dbconn);
 
                 pixeldr = pixelcmd.ExecuteReader();
@@ -4695,6 +4695,62 @@ namespace Nova.Database
             allGapAreas = new Dictionary<string, GapAreaZoneInfo>();
             return DBOperationType.DB_SUCCESS;
         }
-    }
 
+        /// <summary>
+        /// 读低亮系数（CoefficientsLowLum 表，与 Coefficients 表同样的列）；和 ReadCoefficients 一样，
+        /// 结果通过 ReadCoefsCompletedEvent 返回
+        /// </summary>
+        public DBOperationType ReadCoefficientsLowLum(long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow)
+        {
+            if (_dbconn == null)
+            {
+                return DBOperationType.DB_NOCONNECTION;
+            }
+            if (BegPixCol > EndPixCol || BegPixRow > EndPixRow || EndPixCol > _totalPixelCols - 1 || EndPixRow > _totalPixelRows - 1)
+            {
+                return DBOperationType.DB_INVALID_PARAS;
+            }
+            if (this._bCoefsWriting)
+            {
+                return DBOperationType.DB_OCCUPY;
+            }
+            ZoneBaseInfo zoneBaseInfo = new ZoneBaseInfo();
+            zoneBaseInfo.BegPixCol = BegPixCol;
+            zoneBaseInfo.BegPixRow = BegPixRow;
+            zoneBaseInfo.EndPixCol = EndPixCol;
+            zoneBaseInfo.EndPixRow = EndPixRow;
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                CoefsZoneInfo readZoneInfo;
+                List<Point> emptyPixList;
+                DBOperationType opResult = OnReadCoficients(zoneBaseInfo, out readZoneInfo, out emptyPixList, "CoefficientsLowLum");
+                if (this.ReadCoefsCompletedEvent != null)
+                {
+                    ReadCoefsCompletedEvent(this, new ReadCoefsCompletedEventArgs(opResult, readZoneInfo, emptyPixList));
+                }
+            });
+            return DBOperationType.DB_SUCCESS;
+        }
+
+        /// <summary>
+        /// 数据库中是否有该类系数的表
+        /// </summary>
+        public bool ValidateCoefTypeExist(CoefType coefType)
+        {
+            if (_dbconn == null)
+            {
+                return false;
+            }
+            string tableName = coefType == CoefType.LowLumCoeff ? "CoefficientsLowLum" : "Coefficients";
+            DataTable tables = _dbconn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+            foreach (DataRow row in tables.Rows)
+            {
+                if (string.Equals(row["TABLE_NAME"].ToString(), tableName, StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
 }

@@ -85,5 +85,19 @@ namespace Nova.Lct.Framework.Common.Other
             }
             thread.Join();
         }
+
+        /// <summary>
+        /// 通信口
+        /// </summary>
+        protected string _commPort;
+
+        /// <summary>
+        /// 通信口
+        /// </summary>
+        public string CommPort
+        {
+            get { return _commPort; }
+            set { _commPort = value; }
+        }
     }
 }

@@ -53,7 +53,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
         internal void UpdateLanguage()
         {
             MultiLanguageUtils.UpdateLanguage(Frm_CorrectionConfig.LanguageFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(Frm_CorrectionConfig.LanguageFileName, "Frm_BreakpointResume", ref _hsTable);
+            MultiLanguageUtils.ReadLanguageResource(Frm_CorrectionConfig.LanguageFileName, "Frm_BreakpointResume", out _hsTable);
             // Until this runs, the column headers keep the designer text.
             this.CommPort.HeaderText = GetLanguageInfo("CommPort", "通信口");
             this.SenderIndex.HeaderText = GetLanguageInfo("SenderIndex", "发送卡");

@@ -128,8 +128,8 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Infrastructure
                 var info = new FlashCheckResultInfo();
                 info.FlashCol = col;
                 info.FlashRow = row;
-                info.FlashCheckResult = (int)data[i];
-                info.FlashType = (int)data[i + 1];
+                info.FlashCheckResult = data[i];
+                info.FlashType = data[i + 1];
                 // Little-endian: bytes 0x34 at +2 and 0x12 at +3 give 0x1234.
                 info.CheckCodeValue = (UInt16)((data[i + 3] << 8) + data[i + 2]);
                 results.Add(info);
