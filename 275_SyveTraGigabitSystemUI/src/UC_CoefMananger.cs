@@ -4,23 +4,35 @@ using SyveTra.GigabitSystem.Common;
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
-    /// 系数管理页之间共享的系数与选区：颜色管理/区域调整写入，上传与保存页读取。
+    /// The coefficients that the correction pages hand on to each other: the colour manager
+    /// publishes the adjusted coefficients, and the save and upload pages take them (with the
+    /// areas selected) as their destination list.
     /// </summary>
-    public class UC_CoefMananger
+    public static class UC_CoefMananger
     {
-        /// <summary>
-        /// 颜色管理页生成的、待下发的区域系数
-        /// </summary>
-        public static List<WriteCoefficientInfo> CoefficientInfoList = new List<WriteCoefficientInfo>();
+        private static List<WriteCoefficientInfo> _coefficientInfoList = new List<WriteCoefficientInfo>();
 
         /// <summary>
-        /// 调整后的目标区域系数（上传与保存用）
+        /// 调整后的系数列表
         /// </summary>
-        public static List<WriteCoefficientInfo> DestCoefficientInfoList = new List<WriteCoefficientInfo>();
+        public static List<WriteCoefficientInfo> CoefficientInfoList
+        {
+            get { return _coefficientInfoList; }
+            set { _coefficientInfoList = value; }
+        }
 
         /// <summary>
-        /// 当前选中的扫描板区域
+        /// 要保存或发送的系数列表：即调整后的系数列表
         /// </summary>
-        public static List<ScanBoardSelectedAreaInfo> CurSelAreaInfoList = new List<ScanBoardSelectedAreaInfo>();
+        public static List<WriteCoefficientInfo> DestCoefficientInfoList
+        {
+            get { return _coefficientInfoList; }
+            set { _coefficientInfoList = value; }
+        }
+
+        /// <summary>
+        /// 当前选择的区域
+        /// </summary>
+        public static List<ScanBoardSelectedAreaInfo> CurSelAreaInfoList { get; set; }
     }
 }
