@@ -2029,13 +2029,11 @@ namespace SyveTra.GigabitSystem.UI
             /// <summary>
             /// 扫描板的路数信息
             /// </summary>
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
             public ScanBoardRegionInfo ScanBoardInfo;
 
             public Point ScanBdPosInScreen;
 
             public List<ScanBoardPartInfo> ScanBoardPartInfoList = new List<ScanBoardPartInfo>();
-#endif
         }
 
 #if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
@@ -2051,11 +2049,9 @@ namespace SyveTra.GigabitSystem.UI
 
         protected class ScanBoardSubPartInfo
         {
-#if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
             public CutMapInfo CutMap;
 
             public byte[] Coefs;
-#endif
         }
         #endregion
 

@@ -1023,15 +1023,15 @@ namespace SyveTra.GigabitSystem.UI
             List<WriteCoefficientInfo> dest,
             out MatrixLibrary.Matrix matrix)
         {
-            var eqRefList = new List<Correction.UI.ZoneCoefs>();
-            var eqDestList = new List<Correction.UI.ZoneCoefs>();
+            var eqRefList = new List<global::Nova.Correction.UI.ZoneCoefs>();
+            var eqDestList = new List<global::Nova.Correction.UI.ZoneCoefs>();
             for (var j = 0; j < source.Count; j++)
             {
-                var refPixelList = new List<Correction.UI.PixelCoefs>();
+                var refPixelList = new List<global::Nova.Correction.UI.PixelCoefs>();
                 var refCoef = source[j].Coefficient;
                 for (var i = 0; i < refCoef.Length;)
                 {
-                    var refPixel = new Correction.UI.PixelCoefs(
+                    var refPixel = new global::Nova.Correction.UI.PixelCoefs(
                         refCoef[i],
                         refCoef[i + 3],
                         refCoef[i + 6],
@@ -1045,17 +1045,17 @@ namespace SyveTra.GigabitSystem.UI
                     refPixelList.Add(refPixel);
                 }
 
-                var refZone = new Correction.UI.ZoneCoefs(source[j].areaRect, refPixelList);
+                var refZone = new global::Nova.Correction.UI.ZoneCoefs(source[j].areaRect, refPixelList);
                 eqRefList.Add(refZone);
             }
 
             for (var j = 0; j < dest.Count; j++)
             {
-                var refPixelList = new List<Correction.UI.PixelCoefs>();
+                var refPixelList = new List<global::Nova.Correction.UI.PixelCoefs>();
                 var refCoef = dest[j].Coefficient;
                 for (var i = 0; i < refCoef.Length;)
                 {
-                    var refPixel = new Correction.UI.PixelCoefs(
+                    var refPixel = new global::Nova.Correction.UI.PixelCoefs(
                         refCoef[i],
                         refCoef[i + 3],
                         refCoef[i + 6],
@@ -1069,11 +1069,11 @@ namespace SyveTra.GigabitSystem.UI
                     refPixelList.Add(refPixel);
                 }
 
-                var refZone = new Correction.UI.ZoneCoefs(dest[j].areaRect, refPixelList);
+                var refZone = new global::Nova.Correction.UI.ZoneCoefs(dest[j].areaRect, refPixelList);
                 eqDestList.Add(refZone);
             }
 
-            var colorManager = new Correction.UI.UC_ColorManager();
+            var colorManager = new global::Nova.Correction.UI.UC_ColorManager();
 
             var res = colorManager.GetAdjustMatrix(eqRefList, eqDestList, out matrix);
             colorManager.Dispose();

@@ -106,5 +106,43 @@ namespace Nova.Correction.UI
                 zoneCoefsList.Add(new ZoneCoefs(zone.Zone, coefs));
             }
         }
+
+        /// <summary>
+        /// 求参考区域平均系数到目标区域平均系数的调整矩阵（参考矩阵的逆乘目标矩阵，行列按 Rr Rg Rb / Gr Gg Gb / Br Bg Bb），
+        /// 与调色时的调整矩阵同一算法。任一列表为空或参考矩阵不可逆时返回 false。
+        /// </summary>
+        public bool GetAdjustMatrix(List<ZoneCoefs> refList, List<ZoneCoefs> destList, out MatrixLibrary.Matrix matrix)
+        {
+            matrix = null;
+            List<PixelCoefs> refCoefs = new List<PixelCoefs>();
+            List<PixelCoefs> destCoefs = new List<PixelCoefs>();
+            if (refList != null) { foreach (ZoneCoefs zone in refList) { refCoefs.AddRange(zone.CoefsList); } }
+            if (destList != null) { foreach (ZoneCoefs zone in destList) { destCoefs.AddRange(zone.CoefsList); } }
+            if (refCoefs.Count == 0 || destCoefs.Count == 0)
+            {
+                return false;
+            }
+            try
+            {
+                MatrixLibrary.Matrix oldMatrix = ToMatrix(_colorSpaceConvert.GetAverageCoef(refCoefs));
+                MatrixLibrary.Matrix newMatrix = ToMatrix(_colorSpaceConvert.GetAverageCoef(destCoefs));
+                matrix = MatrixLibrary.Matrix.Multiply(MatrixLibrary.Matrix.Inverse(oldMatrix), newMatrix);
+                return true;
+            }
+            catch (Exception)
+            {
+                matrix = null;
+                return false;
+            }
+        }
+
+        private static MatrixLibrary.Matrix ToMatrix(PixelCoefs c)
+        {
+            MatrixLibrary.Matrix m = new MatrixLibrary.Matrix(3, 3);
+            m[0, 0] = c.Rr; m[0, 1] = c.Rg; m[0, 2] = c.Rb;
+            m[1, 0] = c.Gr; m[1, 1] = c.Gg; m[1, 2] = c.Gb;
+            m[2, 0] = c.Br; m[2, 1] = c.Bg; m[2, 2] = c.Bb;
+            return m;
+        }
     }
 }

@@ -108,5 +108,67 @@ namespace Nova.Windows.Forms
                 }
             }
         }
+
+        /// <summary>
+        /// 替换第 index 个色块（保存一份副本）；index 越界时不变
+        /// </summary>
+        public void SetZoneInfo(int index, ColorZoneInfo zone)
+        {
+            if (zone == null || index < 0 || index >= _zones.Count)
+            {
+                return;
+            }
+            _zones[index] = (ColorZoneInfo)zone.Clone();
+            this.Invalidate();
+        }
+
+        /// <summary>
+        /// 取第 index 个色块；index 越界时返回 false
+        /// </summary>
+        public bool GetZoneInfo(int index, out ColorZoneInfo zone)
+        {
+            zone = null;
+            if (index < 0 || index >= _zones.Count)
+            {
+                return false;
+            }
+            zone = _zones[index];
+            return true;
+        }
+
+        /// <summary>
+        /// 重画色块区域
+        /// </summary>
+        public void InvalidateDrawArea()
+        {
+            this.Invalidate();
+        }
+
+        /// <summary>
+        /// 鼠标在窗体上时是否隐藏光标
+        /// </summary>
+        public bool IsHideCursor { get; set; }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            if (IsHideCursor && !_cursorHidden)
+            {
+                Cursor.Hide();
+                _cursorHidden = true;
+            }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            if (_cursorHidden)
+            {
+                Cursor.Show();
+                _cursorHidden = false;
+            }
+        }
+
+        private bool _cursorHidden;
     }
 }

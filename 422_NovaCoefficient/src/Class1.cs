@@ -42,6 +42,17 @@ namespace Nova.Coefficient
             RedFromGreen = rg;
             RedFromRed = rr;
         }
+
+        // Second names that the correction pages (275) read: output channel first, source primary second.
+        public ushort Rr { get { return RedFromRed; } set { RedFromRed = value; } }
+        public ushort Rg { get { return RedFromGreen; } set { RedFromGreen = value; } }
+        public ushort Rb { get { return RedFromBlue; } set { RedFromBlue = value; } }
+        public ushort Gr { get { return GreenFromRed; } set { GreenFromRed = value; } }
+        public ushort Gg { get { return GreenFromGreen; } set { GreenFromGreen = value; } }
+        public ushort Gb { get { return GreenFromBlue; } set { GreenFromBlue = value; } }
+        public ushort Br { get { return BlueFromRed; } set { BlueFromRed = value; } }
+        public ushort Bg { get { return BlueFromGreen; } set { BlueFromGreen = value; } }
+        public ushort Bb { get { return BlueFromBlue; } set { BlueFromBlue = value; } }
     }
     /// <summary>
     /// 区域Coefs的数据结构

@@ -397,7 +397,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
         /// <param name="sender">发送盒</param>
         /// <param name="port">端口号</param>
         /// <param name="scanner">扫描板</param>
-        private bool SendCoefficientReloadFromSpiFlashCmd(string com, byte sender, byte port, UInt16 scanner, CoefType coef)
+        internal bool SendCoefficientReloadFromSpiFlashCmd(string com, byte sender, byte port, UInt16 scanner, CoefType coef)
         {
             int addr = 0;
             string strTag = string.Empty;
@@ -430,7 +430,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
         /// <param name="sender">发送盒</param>
         /// <param name="port">端口号</param>
         /// <param name="scanner">扫描板</param>
-        private bool SendLowlumApplicationCmd(string com, byte sender, byte port, UInt16 scanner)
+        internal bool SendLowlumApplicationCmd(string com, byte sender, byte port, UInt16 scanner)
         {
             // A payload of 1 triggers the low-luminance apply step after the select command.
             return CommonSendCommand(_proxy, com, sender, port, scanner, SelectLowlumApplicationAddr, "SendLowlumApplicationCmd", new byte[] { 0x01 });

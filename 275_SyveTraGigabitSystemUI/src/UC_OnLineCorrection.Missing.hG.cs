@@ -1,0 +1,433 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Nova.Equipment.Protocol.TGProtocol;
+using Nova.Message.Common;
+using Nova.Windows.Forms;
+using SyveTra.Correction;
+using SyveTra.CorrectionProtocol;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Correction;
+using SyveTra.GigabitSystem.HWConfigAccessor;
+using SyveTra.GigabitSystem.Log;
+using SyveTra.Message.Client;
+using ChipType = SyveTra.GigabitSystem.Common.ChipType;
+
+namespace SyveTra.GigabitSystem.UI
+{
+    /// <summary>
+    /// The state members of the online-correction page that its partial files use and no file of the
+    /// tree declares (written for the build; types from their uses across UC_OnLineCorrection*.cs),
+    /// with the small members (constants, events, notifications) that those files call.
+    /// </summary>
+    public partial class UC_OnLineCorrection : UC_CorrectionUIBase
+    {
+        #region 界面控件与窗体
+
+        /// <summary>收发信息列表（UpdateRecv 写入）</summary>
+        private ListBox listBox_communication = new ListBox { Dock = DockStyle.Fill, HorizontalScrollbar = true };
+
+        /// <summary>色块显示窗体的右键菜单</summary>
+        private ContextMenuStrip contextMenuStrip_colorZoneMenu = new ContextMenuStrip();
+
+        /// <summary>打屏用色块显示窗体</summary>
+        private Frm_ColorZoneDisplay _colorZoneFrm = new Frm_ColorZoneDisplay();
+
+        /// <summary>写系数时显示系数的窗体</summary>
+        private Frm_WriteCoefficient _writeCoefficientFrm = new Frm_WriteCoefficient();
+
+        /// <summary>显示文字场窗体</summary>
+        private Frm_DisplayScreenText _frmDisplayText = new Frm_DisplayScreenText();
+
+        /// <summary>其它显示场窗体（切换显示时隐藏）</summary>
+        private Frm_ColorZoneDisplay _frmDisplay = null;
+
+        #endregion
+
+        #region 状态
+
+        /// <summary>各屏进入校正前的 Gamma/亮度及接收卡属性，按屏序号存放</summary>
+        private List<LastGammaBright> _lastInfoList = new List<LastGammaBright>();
+
+        /// <summary>读/写箱体ID的结果</summary>
+        private ScannerIDInfo _scannerIDInfo;
+
+        /// <summary>多层校正（全灰阶）系数上传</summary>
+        private SyveTra.GigabitSystem.UI.CoefUploadNew.CompositeCoefUpload _multiLayerBrightCoefUpload;
+
+        private XmlSerializer _xmls;
+
+        /// <summary>DVI 连接检测结果：1 未连接，2 已连接</summary>
+        private List<int> _dviConnResult = new List<int>();
+
+        private List<ScannerReadCoefInfo> _requestCoefInfo;
+        private bool _requestCoefsRes;
+
+        /// <summary>写系数线程</summary>
+        private Thread _writeCoffThread;
+
+        private ReadConfigRes _readScanPropertyRes;
+
+        /// <summary>发送卡是否支持回字形打屏</summary>
+        private bool _ifSupportDisplayReturn = true;
+        private int _displayReturnCount;
+
+        private int _flashRows;
+        private int _flashCols;
+        private Dictionary<string, FlashTopologyAndMeaasge> _dicFlashTop;
+        private List<FlashCheckResultInfo> flashCheckResultInfos;
+        private List<ErrorFlashCoefScannerInfo> _errorScanInfo = new List<ErrorFlashCoefScannerInfo>();
+        private FlashCheckParams _flashCheckParams = new FlashCheckParams();
+        private Rectangle _moduleFlashArea;
+
+        private AutoResetEvent _waitForSetMrvID = new AutoResetEvent(false);
+        private AutoResetEvent _waitForScannerIDMetux = new AutoResetEvent(false);
+        private AutoResetEvent _waitForScanFileMetux = new AutoResetEvent(false);
+        private AutoResetEvent _waitRequestCoefMetux = new AutoResetEvent(false);
+        private AutoResetEvent _waitForCoefsCompletedMetux = new AutoResetEvent(false);
+        private AutoResetEvent _autoUploading = new AutoResetEvent(false);
+        private AutoResetEvent _autoResetEvent_correctUpload = new AutoResetEvent(false);
+        private AutoResetEvent _autoResetEvent_multiLayerCorrectionCoefUpload = new AutoResetEvent(false);
+        private AutoResetEvent _autoResetEvent_setMultiLayerCorrectionState = new AutoResetEvent(false);
+        private AutoResetEvent _autoResetEvent_solidMultiLayerCorrectionState = new AutoResetEvent(false);
+        private AutoResetEvent _autoResetEvent_solidMultiLayerCorrectionCoef = new AutoResetEvent(false);
+
+        /// <summary>矩形区域平均系数：逐块读取结果、是否最后一块、是否出错</summary>
+        private List<ushort[]> _isRectAverCoefs = new List<ushort[]>();
+        private bool _isLastRectAverCoefs;
+        private bool _isRectAverCoefsError;
+
+        private DVICoefficientUpload _dviUploader;
+        private SerialPortUploadCoefs _serUploader;
+        private UploadCoefsMode _uploadMode = UploadCoefsMode.DVIUpload;
+        private bool _isUpdateDataError;
+        private bool _isLastUpdateData;
+        private bool _isSupportNewHWCoefs;
+        private bool _isSupportCompressCoefs;
+
+        /// <summary>rcfgx 中的接收卡配置数据</summary>
+        private byte[] _binByteData;
+
+        /// <summary>上次读取时的设备表（比较端口变化）</summary>
+        private Dictionary<string, EquipmentInfo> equipmentTable = new Dictionary<string, EquipmentInfo>();
+
+        private bool _whetherConnectNew;
+        private int _currentReadScreenIndex;
+        private BLL.OnLineCorrectionContext _correctionContext = new BLL.OnLineCorrectionContext();
+        private readonly object _syncLocker = new object();
+        private readonly object _writeCoefOneTimeLock = new object();
+        private ScreenOperationMode _lastScreenMode;
+
+        /// <summary>最长等待系数上传完成的时间（ms）</summary>
+        private int _coefUploadMaxWaitTime = 30 * 60 * 1000;
+
+        private CorrectUploadEventArgs _correctUploadEventArgs;
+        private MultiLayerCorrectionCoefUploadEventArgs _multiLayerCorrectionCoefUploadEventArgs;
+        private SetMultiLayerCorrectionStateEventArgs _setMultiLayerCorrectionStateEventArgs;
+        private SolidMultiLayerCorrectionStateEventArgs _solidMultiLayerCorrectionStateEventArgs;
+        private SolidMultiLayerCorrectionCoefEventArgs _solidMultiLayerCorrectionCoefEventArgs;
+
+        /// <summary>当前接收卡的芯片名（重建接收卡配置 xml 时替换）</summary>
+        private string ChipTypeName = string.Empty;
+
+        /// <summary>是否使用 DVI 视频（是则不发送硬件打屏指令）</summary>
+        public bool IsuseDvi { get; set; }
+
+        /// <summary>是否使用扩展屏</summary>
+        public bool BoolCurScreen { get; set; }
+
+        #endregion
+
+        #region 常量
+
+        /// <summary>产品功能列表文件</summary>
+        private static readonly string PRODUCT_FUNCTIONCONFIG = Path.Combine(Application.StartupPath, "ProductFunctionConfig.xml");
+
+        /// <summary>等待软件保存接收卡配置文件的时间（ms）</summary>
+        private const int DefaultWaitScanFileTimeOut = 10000;
+
+        /// <summary>扫描板/发送板模式刷新率缓存页登录的等待时间（ms）</summary>
+        private const int WaitTime = 5000;
+
+        // Sender register 0x12010000 reports which hardware pattern displays the card supports. The
+        // tree gives the names only: placeholder codes.
+        private readonly byte HWDisplayDefault1 = 0x01;
+        private readonly byte HWDisplayDefault2 = 0x02;
+        private readonly byte HWDisplayDefault3 = 0x03;
+        private readonly byte HWDisplayDefault4 = 0x04;
+        private readonly byte ChessboardDefault1 = 0x05;
+
+        /// <summary>灯板 Flash 校验命令地址 (placeholder: the tree gives no address)</summary>
+        private static readonly int WriteFlash = (int)AddressMapping.LightPlankFlashCoefValidityAddr;
+
+        /// <summary>灯板 Flash 校验结果地址 (placeholder: the tree gives no address)</summary>
+        private static readonly int FlashCheck = (int)AddressMapping.LightPlankFlashCoefCorrectnessAddr;
+
+        /// <summary>请求的标记字符串</summary>
+        private static class tagCorrectionCtrl
+        {
+            public const string SaveCoefsToFlash_Module = "SaveCoefsToFlash_Module";
+            public const string SaveCoefsToFlash_Module_Complete = "SaveCoefsToFlash_Module_Complete";
+            public const string RecLightPlankFlashTopology = "RecLightPlankFlashTopology";
+            public const string RecLightPlankFlashCheck = "RecLightPlankFlashCheck";
+            public const string SendFlashCheck = "SendFlashCheck";
+        }
+
+        /// <summary>监控开关命令码（监控客户端的命令）</summary>
+        private enum OpenMonitorErrorCode
+        {
+            OPEN_MONITOR = Nova.Monitoring.Common.CommandCode.ResumeMonitorDataSend,
+            CLOSE_MONITOR = Nova.Monitoring.Common.CommandCode.StopMonitorDataSend,
+        }
+
+        #endregion
+
+        #region 事件
+
+        public event NetConnectedEventHandler NetConnectedEvent;
+        public event NetDisconnectedEventHandler NetDisconnectedEvent;
+        public event SwitchStateChangingEventHandler SwitchStateChangingEvent;
+        public event DisplayScreenMethodEventHandler DisplayScreenMethodEvent;
+        public event ScreenIndexChangingEventHandler ScreenIndexChangingEvent;
+        public event ScreenOperationModeChangingEventHandler ScreenOperationModeChangingEvent;
+        public event EventHandler OnBeginUploadCoefsEvent;
+        public event EventHandler OnEndUploadCoefsEvent;
+
+        private void ScreenOperationModeChangingNotify(object sender, ScreenOperationModeChangingEventArgs e)
+        {
+            if (ScreenOperationModeChangingEvent != null)
+            {
+                ScreenOperationModeChangingEvent(sender, e);
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The correction manager sends the lock/display switches through the proxy, so it follows
+        /// the proxy.
+        /// </summary>
+        public override ILCTServerBaseProxy ServerProxy
+        {
+            get { return base.ServerProxy; }
+            set
+            {
+                base.ServerProxy = value;
+                _coefManger = value == null ? null : new CorrectionManager(value);
+            }
+        }
+
+        #region 系数上传进度
+
+        private void _coefUpload_CoefUploadProcessingInfo(object sender, CoefUploadProcessingInfoEventArgs e)
+        {
+            UpdateRecv(e.InfoMsg);
+        }
+
+        private void _coefUpload_CoefUploadPercentChanged(object sender, CoefUploadPercentChangedEventArgs e)
+        {
+            UpdateRecv2(e.CurPercent.ToString() + "%");
+        }
+
+        /// <summary>停止正在进行的多层校正系数上传</summary>
+        private void ExitUpload()
+        {
+            if (_multiLayerBrightCoefUpload != null && !_multiLayerBrightCoefUpload.IsStopped())
+            {
+                _multiLayerBrightCoefUpload.CoefUploadProcessingInfo -= _coefUpload_CoefUploadProcessingInfo;
+                _multiLayerBrightCoefUpload.CoefUploadPercentChanged -= _coefUpload_CoefUploadPercentChanged;
+                _multiLayerBrightCoefUpload.Stop();
+            }
+        }
+
+        #endregion
+
+        #region 灯板Flash检查
+
+        /// <summary>模组 Flash 操作结果写入信息列表</summary>
+        private void UpdateMsgModuleOperationRes(bool isSuccess)
+        {
+            string key = isSuccess ? "ModuleFlashOperationSuccess" : "ModuleFlashOperationFailed";
+            string msg = Frm_CorrectionConfig.GetLanguageInfo(key);
+            UpdateRecv(string.IsNullOrEmpty(msg) ? key : msg);
+        }
+
+        /// <summary>
+        /// Checks the next group of _flashCheckParams (each step is one port's update of the module
+        /// area); the callback goes on until the last step.
+        /// </summary>
+        private void FlashCheckAccessorMethod(ModuleFlashNotifyParams notifyParams)
+        {
+            UpdateCoefParams param;
+            if (!NextFlashCheckStep(out param))
+            {
+                _CorrectionTransactor.NotifySpeModuleFlashActionRes(notifyParams);
+                return;
+            }
+            FlashCheckAccessor accessor = new FlashCheckAccessor(_serverProxy, param.CommPort);
+            if (!accessor.FlashHWCheck(param.LedInfo, _moduleFlashArea, OnFlashCheckCallback, notifyParams))
+            {
+                UpdateMsgModuleOperationRes(false);
+                _CorrectionTransactor.NotifySpeModuleFlashActionRes(notifyParams);
+            }
+        }
+
+        /// <summary>
+        /// The quick check compares the module flash with the coefficients of the step's update.
+        /// </summary>
+        private void FlashCheckAccessorExMethod(ModuleFlashNotifyParams notifyParams)
+        {
+            UpdateCoefParams param;
+            if (!NextFlashCheckStep(out param))
+            {
+                _CorrectionTransactor.NotifySpeModuleFlashActionRes(notifyParams);
+                return;
+            }
+            List<ushort> data = new List<ushort>();
+            if (param.WriteCoefInfo != null)
+            {
+                foreach (WriteCoefficientInfo info in param.WriteCoefInfo)
+                {
+                    data.AddRange(info.Coefficient);
+                }
+            }
+            FlashCheckAccessor accessor = new FlashCheckAccessor(_serverProxy, param.CommPort);
+            if (!accessor.FlashQuickCheck(param.LedInfo, data.ToArray(), _moduleFlashArea, OnFlashCheckCallbackEx, notifyParams,
+                _isSupportNewHWCoefs, _isSupportCompressCoefs))
+            {
+                UpdateMsgModuleOperationRes(false);
+                _CorrectionTransactor.NotifySpeModuleFlashActionRes(notifyParams);
+            }
+        }
+
+        private bool NextFlashCheckStep(out UpdateCoefParams param)
+        {
+            param = null;
+            _flashCheckParams.Index++;
+            if (_flashCheckParams.UpdateCoefs == null || _flashCheckParams.Index >= _flashCheckParams.UpdateCoefs.Count)
+            {
+                return false;
+            }
+            param = _flashCheckParams.UpdateCoefs[_flashCheckParams.Index];
+            return param != null;
+        }
+
+        #endregion
+
+        #region Gamma
+
+        /// <summary>
+        /// 是否不需要发送Gamma表：这些芯片的屏发送亮度/Gamma会引起视频闪屏。
+        /// </summary>
+        private bool IsUnnecessarySetGamma(int screenIndex)
+        {
+            if (_lastInfoList == null || screenIndex < 0 || screenIndex >= _lastInfoList.Count)
+            {
+                return false;
+            }
+            var chip = _lastInfoList[screenIndex]?.ScanBdProp?.StandardLedModuleProp?.DriverChipType;
+            return chip == ChipType.Chip_SCL8080 || chip == ChipType.Chip_SCL8081 || chip == ChipType.Chip_XM11202G || chip == ChipType.Chip_XM10480G || chip == ChipType.Chip_TBS3268;
+        }
+
+        #endregion
+
+        #region 重载系数
+
+        /// <summary>让一块接收卡从 Flash 重新读系数表</summary>
+        private void SendReloadCoefficients(string commPort, byte senderIndex, byte portIndex, ushort scanBdIndex)
+        {
+            PackageRequestWriteData request = TGProtocolParser.SetCoefficientReloadFromSpiFlash(commPort, senderIndex, portIndex, scanBdIndex,
+                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReloadCoefficients", false, 0, null, null);
+            _serverProxy.SendRequestWriteData(request);
+        }
+
+        #endregion
+
+        #region 打屏
+
+        /// <summary>读取位图文件（复制一份，文件不被占用）；失败返回 null</summary>
+        private Bitmap GetBitmapFromFile(string fileName, bool isCopy)
+        {
+            if (string.IsNullOrEmpty(fileName) || !File.Exists(fileName))
+            {
+                return null;
+            }
+            try
+            {
+                if (!isCopy)
+                {
+                    return new Bitmap(fileName);
+                }
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (Image img = Image.FromStream(fs))
+                {
+                    return new Bitmap(img);
+                }
+            }
+            catch (Exception ex)
+            {
+                SystemLogCtrl.Error("GetBitmapFromFile: " + ex.Message);
+                return null;
+            }
+        }
+
+        private void ShowScreenByScreenInfo(bool bShow, Color backColor)
+        {
+            ShowScreenByScreenInfo(bShow, backColor, null, false);
+        }
+
+        /// <summary>
+        /// 在当前屏上显示色块窗体：覆盖整个屏，背景色 backColor，zoneInfo 为空时只显示背景；
+        /// showAlong 时只显示这一块（清除其它色块）。
+        /// </summary>
+        private void ShowScreenByScreenInfo(bool bShow, Color backColor, ColorZoneInfo zoneInfo, bool showAlong)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(() => ShowScreenByScreenInfo(bShow, backColor, zoneInfo, showAlong)));
+                return;
+            }
+            if (!bShow)
+            {
+                _colorZoneFrm.Hide();
+                return;
+            }
+            if (_ledDisplayList == null || _currentScreenIndex < 0 || _currentScreenIndex >= _ledDisplayList.Count)
+            {
+                return;
+            }
+            _colorZoneFrm.Location = _ledDisplayList[_currentScreenIndex].GetScreenPosition();
+            _colorZoneFrm.Size = _ledDisplayList[_currentScreenIndex].GetScreenSize();
+            _colorZoneFrm.IsShowFrmEdge = false;
+            _colorZoneFrm.TopMost = true;
+            _colorZoneFrm.BackColor = backColor;
+            if (!_colorZoneFrm.Visible)
+            {
+                _colorZoneFrm.Show();
+            }
+            if (zoneInfo == null)
+            {
+                return;
+            }
+            if (showAlong)
+            {
+                _colorZoneFrm.ClearAllZone();
+            }
+            if (_colorZoneFrm.ColorZoneCount > 0)
+            {
+                _colorZoneFrm.SetZoneInfo(0, zoneInfo);
+            }
+            else
+            {
+                _colorZoneFrm.AddZone(zoneInfo);
+            }
+            _colorZoneFrm.InvalidateDrawArea();
+        }
+
+        #endregion
+    }
+}

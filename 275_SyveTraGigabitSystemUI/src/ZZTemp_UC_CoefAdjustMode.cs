@@ -1,5 +1,0 @@
-namespace SyveTra.GigabitSystem.UI
-{
-    // TEMPORARY first-layer placeholder: its owner replaces this file with the real class.
-    public class UC_CoefAdjustMode : System.Windows.Forms.UserControl { }
-}
