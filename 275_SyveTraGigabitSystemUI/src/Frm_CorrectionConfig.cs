@@ -14,7 +14,7 @@ namespace SyveTra.GigabitSystem.UI
     /// 校正主窗口（主程序的“校正”按钮打开）：承载系数管理页 UC_CoefManagement（开关、上传、读取、
     /// 保存、擦除系数等操作），并为各校正页面保存语言表、字体调整器和主程序交来的芯片、发送卡属性。
     /// </summary>
-    public class Frm_CorrectionConfig : Form
+    public partial class Frm_CorrectionConfig : Form
     {
         #region 各校正页面共用的静态数据
 

@@ -149,7 +149,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_SelectOperatedArea_selArea.ServerProxy = null;
             this.uC_SelectOperatedArea_selArea.Size = new System.Drawing.Size(645, 359);
             this.uC_SelectOperatedArea_selArea.TabIndex = 0;
-            this.uC_SelectOperatedArea_selArea.UploadMode = SyveTra.GigabitSystem.CorrectionController.UploadMode.SerialPort;
+            this.uC_SelectOperatedArea_selArea.UploadMode = SyveTra.GigabitSystem.UI.UploadMode.SerialPort;
             // 
             // panel_applyButton
             // 

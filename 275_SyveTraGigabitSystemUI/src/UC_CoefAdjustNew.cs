@@ -6,13 +6,14 @@ using System.Windows.Forms;
 using Nova.Control.Panel;
 using Nova.Control;
 using SyveTra.GigabitSystem.Common;
+using Nova.SampleFrameWork.Utilities;
 
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// 多组系数调节、一体式修正系数调节界面
     /// </summary>
-    public class UC_CoefAdjustNew : UC_CorrectionBase
+    public partial class UC_CoefAdjustNew : UC_CorrectionBase
     {
         private Nova.Control.Panel.SeperatePanel seperatePanel_coefsSource;
         private System.Windows.Forms.Panel panel255;
@@ -281,7 +282,7 @@ namespace SyveTra.GigabitSystem.UI
                     });
 
                     //根据屏幕层数限制显示的 亮度层
-                    if (enumCount >= SyveTra.GigabitSystem.Common.CorrectionGlobal.MultiLightLayers_scan)
+                    if (enumCount >= CorrectionGlobal.MultiLightLayers_scan)
                         break;
                 }
                 this.cb_Layers.DisplayMember = "DisplayName";

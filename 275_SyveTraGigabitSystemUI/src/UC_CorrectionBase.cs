@@ -29,6 +29,8 @@ using Nova.Database;
 using DataSend = LCT.DataManager.TGDataManager.MarsDataSend;
 using FontAdjuster1 = Nova.Drawing.FontAdjuster;
 using CoefType = SyveTra.GigabitSystem.Common.CoefType;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
+using FileProperty = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.FileProperty;
 
 #endregion
 

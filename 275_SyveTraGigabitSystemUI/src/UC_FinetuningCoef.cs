@@ -13,6 +13,7 @@ using Nova.Windows.Forms;
 using GalaSoft.MvvmLight.Messaging;
 using System.Drawing;
 using CoefType = SyveTra.GigabitSystem.Common.CoefType;
+using FileProperty = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.FileProperty;
 
 namespace SyveTra.GigabitSystem.UI
 {

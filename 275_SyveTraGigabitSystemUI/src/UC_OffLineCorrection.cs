@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using Nova.Windows.Forms;
 using Novc.Platform.DAL.Player.Access.SyveTra.Correction;
 using Novc.Platform.DAL.Player.Access.SyveTra.CommonData;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
 
 
 

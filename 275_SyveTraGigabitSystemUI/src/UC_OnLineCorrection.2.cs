@@ -17,6 +17,7 @@ using Nova.Coefficient;
 using SyveTra.Message.Client;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
+using SenderHWScreenParam = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.SenderHWScreenParam;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -15,6 +15,7 @@ using RSG;
 using Nova.Correct;
 using Nova.Database;
 using System.Collections.Concurrent;
+using SenderHWScreenParam = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.SenderHWScreenParam;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -14,6 +14,7 @@ using SyveTra.Correction;
 using Nova.SiteManager;
 using Newtonsoft.Json;
 using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
+using SyveTra.GigabitSystem.UI.NcpFileModel;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -475,7 +475,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             return CorrectionGlobal.CommonReceiveCommand(_serverProxy, commPort,
                 (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex,
-                scanBoardPosition.ScanBdIndex, addr, tag, len);
+                (ushort)scanBoardPosition.ScanBdIndex, addr, tag, len);
         }
 
 #if UC_ONLINECORRECTION_COPY // repeats members that UC_OnLineCorrection.4.2.cs holds fuller

@@ -14,6 +14,7 @@ using System.Diagnostics;
 using SyveTra.GigabitSystem.Files;
 using Nova.SiteManager;
 using Nova.Message.Common;
+using CommResults = Nova.IO.Port.CommResults;
 
 namespace SyveTra.GigabitSystem.UI
 {

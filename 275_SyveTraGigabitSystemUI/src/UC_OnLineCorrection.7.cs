@@ -22,6 +22,8 @@ using SyveTra.GigabitSystem.HWConfigAccessor.Accessors;
 using Nova.Message.Common;
 using MultiLayerCorrectionFileOperate;
 using Nova.Windows.Forms;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
+using SenderDVIRectInfo = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.SenderDVIRectInfo;
 namespace SyveTra.GigabitSystem.UI
 {    
     public partial class UC_OnLineCorrection:UC_CorrectionUIBase
@@ -202,7 +204,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         Directory.Delete(tmpPath, true);
                     }
-                    if (!Lct.Framework.Common.Helper.FileHelper.UnZip(fileName, tmpPath))
+                    if (!global::Nova.SampleFrameWork.Utilities.ZipUtils.UnZip(fileName, tmpPath))
                     {
                         SystemLogCtrl.Info("解压rcfgx失败");
                         return false;
@@ -275,13 +277,13 @@ namespace SyveTra.GigabitSystem.UI
             // the duration of the send. The same condition below releases it.
             if (HardwareInfo.HardwareInfoList.IsAsynchronous(iModuleId) && string.IsNullOrEmpty(fsSn) == false)
             {
-                AsyncProgramUpdateHelper.LockedTPlayerBusiness(fsSn);
+                AsyncProgramUpdateHelper.LockedTPlayerBusiness(fsSn, null);
             }
             ScanBoradParamAccessor scanBoradParamAccessor = new ScanBoradParamAccessor(_serverProxy);
             success = scanBoradParamAccessor.SendConfigArray(_selectedPortName, scanBoardList, _binByteData, false);
             if (HardwareInfo.HardwareInfoList.IsAsynchronous(iModuleId) && string.IsNullOrEmpty(fsSn) == false)
             {
-                AsyncProgramUpdateHelper.UnLockedTPlayerBusiness(fsSn);
+                AsyncProgramUpdateHelper.UnLockedTPlayerBusiness(fsSn, null);
             }
             if (success)
             {

@@ -279,12 +279,12 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// The quick check compares the module flash with the coefficients of the step's update.
         /// </summary>
-        private void FlashCheckAccessorExMethod(ModuleFlashNotifyParams notifyParams)
+        private void FlashCheckAccessorExMethod(ModuleFlashNotifyParamsEx notifyParams)
         {
             UpdateCoefParams param;
             if (!NextFlashCheckStep(out param))
             {
-                _CorrectionTransactor.NotifySpeModuleFlashActionRes(notifyParams);
+                _CorrectionTransactor.NotifySpeModuleFlashActionResEx(notifyParams);
                 return;
             }
             List<ushort> data = new List<ushort>();
@@ -300,7 +300,7 @@ namespace SyveTra.GigabitSystem.UI
                 _isSupportNewHWCoefs, _isSupportCompressCoefs))
             {
                 UpdateMsgModuleOperationRes(false);
-                _CorrectionTransactor.NotifySpeModuleFlashActionRes(notifyParams);
+                _CorrectionTransactor.NotifySpeModuleFlashActionResEx(notifyParams);
             }
         }
 
@@ -429,5 +429,300 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         #endregion
+
+        #region 校正开关与像素级指令
+
+        /// <summary>
+        /// 打开/关闭当前屏所有接收卡的校正（广播到每个发送卡的每个网口）。
+        /// isLowGrayChroma 时色度校正也作用于低灰（不保留颜色信息位）。
+        /// </summary>
+        private void SendHWCorrectionSwitchState(bool isEnable, CorrectType correctType, bool isLowGrayChroma)
+        {
+            Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos;
+            if (!CorrectionGlobal.GetSendCurrentSceenPartAddrInfo(_screenOperationMode, _ledDisplayList, _phyDisplayInfoList,
+                _currentScreenIndex, _selectedPortName, out screenPortInfos))
+            {
+                SystemLogCtrl.Error("SendHWCorrectionSwitchState >> GetSendCurrentSceenPartAddrInfo failed");
+                return;
+            }
+            foreach (KeyValuePair<string, List<ScreenPortAddrInfo>> pair in screenPortInfos)
+            {
+                foreach (ScreenPortAddrInfo portInfo in pair.Value)
+                {
+                    PackageRequestWriteData request = TGProtocolParser.SetCorrectionOn(pair.Key, portInfo.SenderIndex, portInfo.PortIndex,
+                        SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetCorrectionOn", false,
+                        isEnable, correctType, !isLowGrayChroma, null, null);
+                    _serverProxy.SendRequestWriteData(request);
+                }
+            }
+        }
+
+        /// <summary>开关校正（像素级点屏后的遮挡）</summary>
+        private void EnableCorrectionCallback(object sender, EnableCorrectionEventArgs e)
+        {
+            SendHWCorrectionSwitchState(e.EnableCorrection, CorrectType.Chroma, false);
+            e.EventRes = ReplyPackageResult.Success;
+        }
+
+        /// <summary>像素级纯色点屏：在当前屏的像素区域显示 RGB 颜色</summary>
+        private void SetDisplaySectionRGBByPixelCallback(object sender, SetDisplaySectionRGBByPixelEventArgs e)
+        {
+            if (!CheckRequsetAreaValid(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol, e.EndPixelRow, _currentScreenIndex))
+            {
+                e.EventRes = ReplyPackageResult.IndexOut;
+                return;
+            }
+            ColorZoneInfo zoneInfo = new ColorZoneInfo();
+            zoneInfo.IsShowZoneEdgeLine = false;
+            zoneInfo.Location = new Point(e.BegPixelCol, e.BegPixelRow);
+            zoneInfo.Size = new Size(e.EndPixelCol - e.BegPixelCol + 1, e.EndPixelRow - e.BegPixelRow + 1);
+            zoneInfo.BrightPercent = 100;
+            zoneInfo.BackColor = Color.FromArgb(e.Red, e.Green, e.Blue);
+            ShowScreenByScreenInfo(true, Color.Black, zoneInfo, true);
+            e.EventRes = ReplyPackageResult.Success;
+        }
+
+        /// <summary>
+        /// 像素级写系数：把像素区域的系数经串口上传到当前屏，上传结束（CoefUploadCompleted）时
+        /// 给出结果并放行等待的写系数请求。
+        /// </summary>
+        private void WriteCoefsByPixelCallback(object sender, WriteCoefsByPixelEventArgs e)
+        {
+            if (_serUploader == null || _ledDisplayList == null || _currentScreenIndex >= _ledDisplayList.Count
+                || !CheckRequsetAreaValid(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol, e.EndPixelRow, _currentScreenIndex))
+            {
+                e.EventRes = ReplyPackageResult.IndexOut;
+                _waitForCoefsCompletedMetux.Set();
+                return;
+            }
+            WriteCoefficientInfo info = new WriteCoefficientInfo();
+            info.areaRect = new Rectangle(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol - e.BegPixelCol + 1, e.EndPixelRow - e.BegPixelRow + 1);
+            info.Coefficient = e.CoefArray;
+            CoefUploadCompletedEventHandler onCompleted = null;
+            onCompleted = (s, args) =>
+            {
+                _serUploader.CoefUploadCompleted -= onCompleted;
+                e.EventRes = args.Result == CoefOperationResult.Succeed ? ReplyPackageResult.Success : ReplyPackageResult.Failure;
+                _waitForCoefsCompletedMetux.Set();
+            };
+            _serUploader.CoefUploadCompleted += onCompleted;
+            _serUploader.SelectedPortName = _selectedPortName;
+            _serUploader.StartUpload(e.CurrCoeftype, _ledDisplayList[_currentScreenIndex], _currentScreenIndex, new List<WriteCoefficientInfo> { info });
+        }
+
+        /// <summary>像素级保存系数：把像素区域覆盖的接收卡系数固化到 Flash</summary>
+        private void SaveCoefsToFlashByPixelCallback(object sender, SaveCoefsToFlashByPixelEventArgs e)
+        {
+            if (_ledDisplayList == null || _currentScreenIndex >= _ledDisplayList.Count
+                || !CheckRequsetAreaValid(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol, e.EndPixelRow, _currentScreenIndex))
+            {
+                e.EventRes = ReplyPackageResult.IndexOut;
+                return;
+            }
+            Rectangle area = new Rectangle(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol - e.BegPixelCol + 1, e.EndPixelRow - e.BegPixelRow + 1);
+            List<ScanBoardRegionInfo> scanBoards = _ledDisplayList[_currentScreenIndex].GetAreaScanBdList(area);
+            if (scanBoards == null || scanBoards.Count == 0)
+            {
+                e.EventRes = ReplyPackageResult.IndexOut;
+                return;
+            }
+            foreach (ScanBoardRegionInfo scanBoard in scanBoards)
+            {
+                PackageRequestWriteData request = TGProtocolParser.SetCoefficientStore2SpiFlash(_selectedPortName, scanBoard.SenderIndex, scanBoard.PortIndex,
+                    scanBoard.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SaveCoefsToFlashByPixel", false, 0, null, null);
+                _serverProxy.SendRequestWriteData(request);
+            }
+            e.EventRes = ReplyPackageResult.Success;
+        }
+
+        #endregion
+
+        #region 进入/退出校正
+
+        /// <summary>
+        /// 当前屏进入校正：保存进入前的 Gamma 表（退出时恢复），再按 GetEnterCorrectionSendParam 给出的
+        /// 参数向屏的每个网口下发 Gamma 表（需要时）、HD 模式和全局亮度。
+        /// </summary>
+        private void EnterCorretion(int screenIndex)
+        {
+            if (_lastInfoList == null || screenIndex < 0 || screenIndex >= _lastInfoList.Count || _lastInfoList[screenIndex] == null)
+            {
+                return;
+            }
+            LastGammaBright last = _lastInfoList[screenIndex];
+            ScanBoardProperty prop = last.ScanBdProp;
+            if (last.LastGammaTable == null && prop != null)
+            {
+                last.LastGammaTable = (byte[])prop.RedGammaTable.Clone();
+            }
+            List<ScreenRequestParam> reqs;
+            CorrectionEnterParam enterParam;
+            if (!GetEnterCorrectionSendParam(screenIndex, 0, prop, out reqs, out enterParam))
+            {
+                return;
+            }
+            foreach (ScreenRequestParam req in reqs)
+            {
+                SendGammaBright(req.ComPort, req.SenderIndex, req.Port, enterParam.IsNeedSetGammaTable ? enterParam.Red8BitGamma : null,
+                    enterParam.HDEnableMode, enterParam.GlobalBrightness, "_Enter");
+            }
+            last.IsEnterCorrenct = true;
+        }
+
+        /// <summary>
+        /// 所有已进入校正的屏退出校正：ExitLast 恢复进入前保存的 Gamma 表，Currunt 下发接收卡属性中
+        /// 当前的 Gamma 表；两者都恢复属性中的全局亮度。NoExit 不动作。
+        /// </summary>
+        private void AllExitCorrection(SetGammaType setGammaType)
+        {
+            if (setGammaType == SetGammaType.NoExit || _lastInfoList == null)
+            {
+                return;
+            }
+            for (int i = 0; i < _lastInfoList.Count; i++)
+            {
+                LastGammaBright last = _lastInfoList[i];
+                if (last == null || !last.IsEnterCorrenct)
+                {
+                    continue;
+                }
+                byte[] gamma = setGammaType == SetGammaType.SetGamma_ExitLast ? last.LastGammaTable : last.ScanBdProp?.RedGammaTable;
+                Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos;
+                if (CorrectionGlobal.GetSendCurrentSceenPartAddrInfo(_screenOperationMode, _ledDisplayList, _phyDisplayInfoList,
+                    i, _selectedPortName, out screenPortInfos))
+                {
+                    int brightness = last.ScanBdProp != null ? last.ScanBdProp.Brightness : 255;
+                    foreach (KeyValuePair<string, List<ScreenPortAddrInfo>> pair in screenPortInfos)
+                    {
+                        foreach (ScreenPortAddrInfo portInfo in pair.Value)
+                        {
+                            SendGammaBright(pair.Key, portInfo.SenderIndex, portInfo.PortIndex, gamma, last.HDMode, brightness, "_Exit");
+                        }
+                    }
+                }
+                last.IsEnterCorrenct = false;
+                last.LastGammaTable = null;
+            }
+            ShowScreenByScreenInfo(false, Color.Black);
+        }
+
+        private void SendGammaBright(string commPort, byte senderIndex, byte portIndex, byte[] gammaTable, HDEnableMode hdMode, int brightness, string tagSuffix)
+        {
+            PackageRequestWriteData request;
+            if (gammaTable != null)
+            {
+                request = TGProtocolParser.SetRedGammaTableData(commPort, senderIndex, portIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                    CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "SetRedGammaTable" + tagSuffix, false, gammaTable, null, null);
+                _serverProxy.SendRequestWriteData(request);
+            }
+            request = TGProtocolParser.SetHDEnable(commPort, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetHDEnable" + tagSuffix, false, hdMode, null, null);
+            _serverProxy.SendRequestWriteData(request);
+            request = TGProtocolParser.SetGlobalBrightness(commPort, senderIndex, portIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetGlobalBrightness" + tagSuffix, false, brightness, null, null);
+            _serverProxy.SendRequestWriteData(request);
+        }
+
+        #endregion
+
+        #region 校正模式
+
+        /// <summary>按端口设置接收卡校正模式：param[0] 标记字符串，param[1] 是否打开</summary>
+        private void commonMethod_SetCorrectionModeEvent(bool isLast, string commPort, byte senderIndex, byte portIndex, params object[] param)
+        {
+            if (param == null || param.Length < 2)
+            {
+                return;
+            }
+            PackageRequestWriteData request = TGProtocolParser.SetScanConrectionMode(commPort, senderIndex, portIndex,
+                SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, param[0].ToString(), (bool)param[1], false);
+            _serverProxy.SendRequestWriteData(request);
+        }
+
+        /// <summary>打开/关闭发送卡与接收卡的校正模式（同校正客户端的校正模式开关请求）</summary>
+        private void CorrectionTransactor_SetCorrectionModeSwitch(bool isOpen)
+        {
+            SetCorrectionModeEventArgs e = new SetCorrectionModeEventArgs(ReplyPackageResult.Success);
+            e.IsOpen = isOpen;
+            e.Devicetype = DeviceType.SenderAndScanCard;
+            CorrectionTransactor_SetCorrectionModeSwitchEvent(this, e);
+        }
+
+        #endregion
+
+        #region 低灰均匀性
+
+        // The tree names the registers but gives no addresses for them: placeholders. The lengths
+        // follow GetLowAshuniformityValue (one byte for the MBI chips, R/G/B at 10/16/22 for the MUL
+        // and XM10480G layout, at 4/10/16 for XM11202G).
+        private const uint LowAshuniformityAddr_MBI = 0x02000066;
+        private const uint LowAshuniformityAddr_MUL = 0x02000200;
+        private const uint LowAshuniformityAddr_XM11202G = 0x02000220;
+
+        /// <summary>低灰均匀性寄存器地址与读回长度</summary>
+        private uint GetLowAshuniformityAddr(ChipType chipType, out int replyLen)
+        {
+            if (chipType == ChipType.Chip_MBI5252H || chipType == ChipType.Chip_MBI5252I)
+            {
+                replyLen = 1;
+                return LowAshuniformityAddr_MBI;
+            }
+            if (chipType == ChipType.Chip_XM11202G)
+            {
+                replyLen = 17;
+                return LowAshuniformityAddr_XM11202G;
+            }
+            replyLen = 23;
+            return LowAshuniformityAddr_MUL;
+        }
+
+        /// <summary>
+        /// 设置值是否在寄存器位宽内：MBI5252H/I 只用 R（3 位，0~7），其余芯片 R/G/B 各 5 位（0~31）。
+        /// </summary>
+        private bool IsSetLegalValue(ChipType chipType, LowAshunformitySetting setVal)
+        {
+            if (setVal == null)
+            {
+                return false;
+            }
+            if (chipType == ChipType.Chip_MBI5252H || chipType == ChipType.Chip_MBI5252I)
+            {
+                return setVal.RVal >= 0 && setVal.RVal <= 7;
+            }
+            return setVal.RVal >= 0 && setVal.RVal <= 31
+                && setVal.GVal >= 0 && setVal.GVal <= 31
+                && setVal.BVal >= 0 && setVal.BVal <= 31;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 计算得到的 Gamma 曲线（totalData，按 18 位满量程）转为接收卡的 16 位 Gamma 表字节（低字节在前），
+        /// 与从接收卡读回的表（0x05000000，512 字节）格式相同。
+        /// </summary>
+        private byte[] GetGammaTable(int[] totalData)
+        {
+            if (totalData == null)
+            {
+                return null;
+            }
+            ushort[] table = new ushort[totalData.Length];
+            for (int i = 0; i < totalData.Length; i++)
+            {
+                table[i] = (ushort)Math.Max(0, Math.Min(ushort.MaxValue, totalData[i] >> 2));
+            }
+            return global::Nova.Lct.Framework.Common.CommonHelper.UshortArrayToByteArray(table);
+        }
+
+        /// <summary>恢复接收卡命令完成后的界面处理（回到界面线程）</summary>
+        private delegate void CompletedRestoreScanEventHandler(object sender, CompletePackageRequestEventArgs e);
+
+        /// <summary>硬件打屏的显示帮助（色块窗体显示开关）</summary>
+        private HWDisplayScreenHelp _displayHelp;
+
+        public UC_OnLineCorrection()
+        {
+            this.Controls.Add(listBox_communication);
+            _displayHelp = new HWDisplayScreenHelp(_colorZoneFrm);
+        }
     }
 }

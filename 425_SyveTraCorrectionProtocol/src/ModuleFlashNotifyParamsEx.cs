@@ -22,6 +22,6 @@ namespace SyveTra.CorrectionProtocol
         /// <summary>
         /// 所有出错信息
         /// </summary>
-        public List<string> AllErrorInfo { get; set; } = new List<string>();
+        public List<ErrorModuleFlashInfo> AllErrorInfo { get; set; } = new List<ErrorModuleFlashInfo>();
     }
 }

@@ -57,5 +57,10 @@ namespace SyveTra.CorrectionProtocol
         /// 超时(毫秒)
         /// </summary>
         public int TimeOut { get; set; }
+
+        /// <summary>
+        /// 执行结果（服务端执行后填写）
+        /// </summary>
+        public PassthroughRequestResult PassthroughRequestResult { get; set; }
     }
 }

@@ -115,5 +115,22 @@ namespace Nova.Lct.Framework.Common
                 Marshal.FreeHGlobal(ptr);
             }
         }
+
+        /// <summary>
+        /// 字节转为 UInt16 数组；isBigEndian 时每个高字节在前（末尾不成对的字节舍去）
+        /// </summary>
+        public static ushort[] ByteArrayToUshortArray(byte[] bytes, bool isBigEndian)
+        {
+            if (!isBigEndian)
+            {
+                return ByteArrayToUshortArray(bytes);
+            }
+            ushort[] values = new ushort[bytes.Length / 2];
+            for (int i = 0; i < values.Length; i++)
+            {
+                values[i] = (ushort)((bytes[2 * i] << 8) | bytes[2 * i + 1]);
+            }
+            return values;
+        }
     }
 }
