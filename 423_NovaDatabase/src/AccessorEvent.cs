@@ -266,6 +266,10 @@ namespace Nova.Database
         /// 要查找区域的结束像素行
         /// </summary>
         public long EndPixRow = 0;
+        /// <summary>
+        /// 读取的系数表（Coefficients 为普通系数，CoefficientsLowLum 为低亮系数）
+        /// </summary>
+        public string CoefsTableName = "Coefficients";
     }
 
     /// <summary>

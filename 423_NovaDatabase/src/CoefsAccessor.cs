@@ -1999,6 +1999,14 @@ namespace Nova.Database
         /// int ID.
         /// </summary>
         DBOperationType ReadAllIDGapArea(out Dictionary<string, GapAreaZoneInfo> allGapAreas);
+        /// <summary>
+        /// 数据库中是否有该类系数的表
+        /// </summary>
+        bool ValidateCoefTypeExist(CoefType coefType);
+        /// <summary>
+        /// 读低亮系数（CoefficientsLowLum 表，与 ReadCoefficients 同样经读线程完成）
+        /// </summary>
+        DBOperationType ReadCoefficientsLowLum(long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow);
     }
 
     /// <summary>

@@ -1687,7 +1687,7 @@ namespace Nova.Database
             try
             {
 
-                pixelcmd = new OleDbCommand("select * from Coefficients where PixelRow >="
+                pixelcmd = new OleDbCommand("select * from " + zoneBaseInfo.CoefsTableName + " where PixelRow >="
                     + zoneBaseInfo.BegPixRow + "and  PixelRow <=" + zoneBaseInfo.EndPixRow + "and PixelCol >=" + zoneBaseInfo.BegPixCol + "and PixelCol <= " + zoneBaseInfo.EndPixCol, _dbconn);
 
                 pixeldr = pixelcmd.ExecuteReader();
@@ -4693,6 +4693,72 @@ namespace Nova.Database
         {
             allGapAreas = null;
             allGapAreas = new Dictionary<string, GapAreaZoneInfo>();
+            return DBOperationType.DB_SUCCESS;
+        }
+
+        /// <summary>
+        /// 数据库中是否有该类系数的表（低亮系数在 CoefficientsLowLum 表）
+        /// </summary>
+        public bool ValidateCoefTypeExist(CoefType coefType)
+        {
+            if (_dbconn == null)
+            {
+                return false;
+            }
+            string tableName = coefType == CoefType.LowLumCoeff ? "CoefficientsLowLum" : "Coefficients";
+            DataTable tables = _dbconn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+            foreach (DataRow row in tables.Rows)
+            {
+                if (string.Equals(row["TABLE_NAME"].ToString(), tableName, StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 往数据库中读低亮系数：同 ReadCoefficients 的检查，读请求交给读线程（CoefficientsLowLum 表）
+        /// </summary>
+        public DBOperationType ReadCoefficientsLowLum(long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow)
+        {
+            try
+            {
+                if (_dbconn == null)
+                {
+                    return DBOperationType.DB_NOCONNECTION;
+                }
+                if (BegPixCol > EndPixCol || BegPixRow > EndPixRow
+                    || EndPixCol > _totalPixelCols - 1 || EndPixRow > _totalPixelRows - 1)
+                {
+                    return DBOperationType.DB_INVALID_PARAS;
+                }
+                if (this._bCoefsWriting)
+                {
+                    return DBOperationType.DB_OCCUPY;
+                }
+                ZoneBaseInfo zoneBaseInfo = new ZoneBaseInfo();
+                zoneBaseInfo.BegPixCol = BegPixCol;
+                zoneBaseInfo.BegPixRow = BegPixRow;
+                zoneBaseInfo.EndPixCol = EndPixCol;
+                zoneBaseInfo.EndPixRow = EndPixRow;
+                zoneBaseInfo.CoefsTableName = "CoefficientsLowLum";
+                if ((this._readCoefsThread == null || this._readCoefsThread.ThreadState == ThreadState.Stopped)
+                    && !this.ReadCoefsThreaddStart())
+                {
+                    return DBOperationType.DB_OTHERS;
+                }
+                lock (this._readCoefsObject)
+                {
+                    _readCoefsCommandsList.Add(zoneBaseInfo);
+                }
+                this._threadReadCoefsAutoWaitEvent.Set();
+            }
+            catch (System.Exception)
+            {
+                return DBOperationType.DB_OTHERS;
+            }
+            this._bCoefsReading = true;
             return DBOperationType.DB_SUCCESS;
         }
     }
