@@ -16,6 +16,7 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using ChipType = SyveTra.GigabitSystem.Common.ChipType;
+using SenderHWScreenParam = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.SenderHWScreenParam;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -218,6 +219,20 @@ namespace SyveTra.GigabitSystem.UI
             {
                 base.ServerProxy = value;
                 _coefManger = value == null ? null : new CorrectionManager(value);
+                if (value == null)
+                {
+                    _serUploader = null;
+                    _dviUploader = null;
+                    return;
+                }
+                // The uploaders of WriteCoefficientCallBack: their completion and progress go to the
+                // page's handlers (UC_OnLineCorrection.6.cs).
+                _serUploader = new SerialPortUploadCoefs(value, _selectedPortName);
+                _serUploader.CoefUploadCompleted += SerialPortUploader_CoefUploadCompleted;
+                _serUploader.CoefUploadPercentChanged += SerUploader_CoefUploadPercentChanged;
+                _dviUploader = new DVICoefficientUpload(value, _selectedPortName);
+                _dviUploader.CoefUploadCompleted += DviUploader_CoefUploadCompleted;
+                _dviUploader.CoefUploadPercentChanged += DviUploader_CoefUploadPercentChanged;
             }
         }
 
@@ -724,5 +739,31 @@ namespace SyveTra.GigabitSystem.UI
             this.Controls.Add(listBox_communication);
             _displayHelp = new HWDisplayScreenHelp(_colorZoneFrm);
         }
+
+        #region 硬件打屏
+
+        /// <summary>当前屏所有发送卡打满屏黑场（经 OnLineCorrectionContext 的黑场图案包）</summary>
+        private void SetHWBlackScreen()
+        {
+            Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos;
+            if (CorrectionGlobal.GetSendCurrentSceenPartAddrInfo(_screenOperationMode, _ledDisplayList, _phyDisplayInfoList,
+                _currentScreenIndex, _selectedPortName, out screenPortInfos))
+            {
+                _correctionContext.SetHWBlackScreenPattern(_serverProxy, screenPortInfos);
+            }
+        }
+
+        /// <summary>把各发送卡的打屏参数下发到当前屏（HTTP 或逐包，由 OnLineCorrectionContext 决定）</summary>
+        private void SendHWScreenParam(List<SenderHWScreenParam> senderHWScreenParams)
+        {
+            Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos;
+            if (senderHWScreenParams != null && CorrectionGlobal.GetSendCurrentSceenPartAddrInfo(_screenOperationMode, _ledDisplayList,
+                _phyDisplayInfoList, _currentScreenIndex, _selectedPortName, out screenPortInfos))
+            {
+                _correctionContext.SendHWScreenParam(senderHWScreenParams, _serverProxy, screenPortInfos);
+            }
+        }
+
+        #endregion
     }
 }

@@ -644,7 +644,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             return true;
         }
 
-        private bool SendHWScreenParam(object state, ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
+        internal bool SendHWScreenParam(object state, ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
         {
             SystemLogCtrl.Info("SendHWScreenParam");
 
@@ -704,7 +704,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             }
             SystemLogCtrl.Info("Exit SetHWBlackScreenPattern");
         }
-        private void SetHWBlackScreenPattern(ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
+        internal void SetHWBlackScreenPattern(ILCTServerBaseProxy serverProxy, Dictionary<string, List<ScreenPortAddrInfo>> screenPortInfos)
         {
             SystemLogCtrl.Info("SetHWBlackScreenPattern");
             var PackageData = new byte[256];
