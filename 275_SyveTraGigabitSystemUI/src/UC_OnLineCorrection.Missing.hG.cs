@@ -44,8 +44,8 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>显示文字场窗体</summary>
         private Frm_DisplayScreenText _frmDisplayText = new Frm_DisplayScreenText();
 
-        /// <summary>其它显示场窗体（切换显示时隐藏）</summary>
-        private Frm_ColorZoneDisplay _frmDisplay = null;
+        /// <summary>全屏亮色校正的点灯窗体（硬件打屏和切换显示时隐藏）</summary>
+        private Frm_ConfigColorDisplay _frmDisplay = new Frm_ConfigColorDisplay();
 
         #endregion
 
