@@ -1658,7 +1658,7 @@ namespace Nova.Database
         /// </summary>
         /// <param name="coefZoneInfo"></param>
         /// <returns></returns>
-        private DBOperationType OnReadCoficients(ZoneBaseInfo zoneBaseInfo, out CoefsZoneInfo ReadZoneInfo, out List<Point> EmptyPixList)
+        private DBOperationType OnReadCoficients(ZoneBaseInfo zoneBaseInfo, out CoefsZoneInfo ReadZoneInfo, out List<Point> EmptyPixList, string tableName = "Coefficients")
         {
             ReadZoneInfo = new CoefsZoneInfo();
             EmptyPixList = new List<Point>();
@@ -1687,7 +1687,7 @@ namespace Nova.Database
             try
             {
 
-                pixelcmd = new OleDbCommand("select * from " + zoneBaseInfo.CoefsTableName + " where PixelRow >="
+                pixelcmd = new OleDbCommand("select * from " + tableName + " where PixelRow >="
                     + zoneBaseInfo.BegPixRow + "and  PixelRow <=" + zoneBaseInfo.EndPixRow + "and PixelCol >=" + zoneBaseInfo.BegPixCol + "and PixelCol <= " + zoneBaseInfo.EndPixCol, _dbconn);
 
                 pixeldr = pixelcmd.ExecuteReader();
@@ -4697,7 +4697,43 @@ namespace Nova.Database
         }
 
         /// <summary>
-        /// 数据库中是否有该类系数的表（低亮系数在 CoefficientsLowLum 表）
+        /// 读低亮系数（CoefficientsLowLum 表，与 Coefficients 表同样的列）；和 ReadCoefficients 一样，
+        /// 结果通过 ReadCoefsCompletedEvent 返回
+        /// </summary>
+        public DBOperationType ReadCoefficientsLowLum(long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow)
+        {
+            if (_dbconn == null)
+            {
+                return DBOperationType.DB_NOCONNECTION;
+            }
+            if (BegPixCol > EndPixCol || BegPixRow > EndPixRow || EndPixCol > _totalPixelCols - 1 || EndPixRow > _totalPixelRows - 1)
+            {
+                return DBOperationType.DB_INVALID_PARAS;
+            }
+            if (this._bCoefsWriting)
+            {
+                return DBOperationType.DB_OCCUPY;
+            }
+            ZoneBaseInfo zoneBaseInfo = new ZoneBaseInfo();
+            zoneBaseInfo.BegPixCol = BegPixCol;
+            zoneBaseInfo.BegPixRow = BegPixRow;
+            zoneBaseInfo.EndPixCol = EndPixCol;
+            zoneBaseInfo.EndPixRow = EndPixRow;
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                CoefsZoneInfo readZoneInfo;
+                List<Point> emptyPixList;
+                DBOperationType opResult = OnReadCoficients(zoneBaseInfo, out readZoneInfo, out emptyPixList, "CoefficientsLowLum");
+                if (this.ReadCoefsCompletedEvent != null)
+                {
+                    ReadCoefsCompletedEvent(this, new ReadCoefsCompletedEventArgs(opResult, readZoneInfo, emptyPixList));
+                }
+            });
+            return DBOperationType.DB_SUCCESS;
+        }
+
+        /// <summary>
+        /// 数据库中是否有该类系数的表
         /// </summary>
         public bool ValidateCoefTypeExist(CoefType coefType)
         {
@@ -4716,51 +4752,5 @@ namespace Nova.Database
             }
             return false;
         }
-
-        /// <summary>
-        /// 往数据库中读低亮系数：同 ReadCoefficients 的检查，读请求交给读线程（CoefficientsLowLum 表）
-        /// </summary>
-        public DBOperationType ReadCoefficientsLowLum(long BegPixCol, long BegPixRow, long EndPixCol, long EndPixRow)
-        {
-            try
-            {
-                if (_dbconn == null)
-                {
-                    return DBOperationType.DB_NOCONNECTION;
-                }
-                if (BegPixCol > EndPixCol || BegPixRow > EndPixRow
-                    || EndPixCol > _totalPixelCols - 1 || EndPixRow > _totalPixelRows - 1)
-                {
-                    return DBOperationType.DB_INVALID_PARAS;
-                }
-                if (this._bCoefsWriting)
-                {
-                    return DBOperationType.DB_OCCUPY;
-                }
-                ZoneBaseInfo zoneBaseInfo = new ZoneBaseInfo();
-                zoneBaseInfo.BegPixCol = BegPixCol;
-                zoneBaseInfo.BegPixRow = BegPixRow;
-                zoneBaseInfo.EndPixCol = EndPixCol;
-                zoneBaseInfo.EndPixRow = EndPixRow;
-                zoneBaseInfo.CoefsTableName = "CoefficientsLowLum";
-                if ((this._readCoefsThread == null || this._readCoefsThread.ThreadState == ThreadState.Stopped)
-                    && !this.ReadCoefsThreaddStart())
-                {
-                    return DBOperationType.DB_OTHERS;
-                }
-                lock (this._readCoefsObject)
-                {
-                    _readCoefsCommandsList.Add(zoneBaseInfo);
-                }
-                this._threadReadCoefsAutoWaitEvent.Set();
-            }
-            catch (System.Exception)
-            {
-                return DBOperationType.DB_OTHERS;
-            }
-            this._bCoefsReading = true;
-            return DBOperationType.DB_SUCCESS;
-        }
     }
-
 }
