@@ -142,5 +142,46 @@ namespace Nova.Windows.Forms
                 }
             }
         }
+
+        /// <summary>
+        /// 取第 index 个色块；index 越界时返回 false
+        /// </summary>
+        public bool GetZoneInfo(int index, out ColorZoneInfo zone)
+        {
+            zone = null;
+            if (index < 0 || index >= _zones.Count)
+            {
+                return false;
+            }
+            zone = _zones[index];
+            return true;
+        }
+
+        /// <summary>
+        /// 鼠标在窗体上时是否隐藏光标
+        /// </summary>
+        public bool IsHideCursor { get; set; }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            if (IsHideCursor && !_cursorHidden)
+            {
+                Cursor.Hide();
+                _cursorHidden = true;
+            }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            if (_cursorHidden)
+            {
+                Cursor.Show();
+                _cursorHidden = false;
+            }
+        }
+
+        private bool _cursorHidden;
     }
 }
