@@ -6,6 +6,7 @@ using Nova.Lct.Framework.Common;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.LctCommon;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI
 {

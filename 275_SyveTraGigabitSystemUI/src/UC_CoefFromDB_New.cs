@@ -21,6 +21,7 @@ using Nova.Lct.Framework.Global;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.Log;
 using Nova.Database;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 using Nova.Drawing;
 using Nova.Windows.Forms;
 using Lx.CSharp.Common.Database;

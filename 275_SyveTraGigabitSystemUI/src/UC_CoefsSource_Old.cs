@@ -188,6 +188,7 @@ namespace SyveTra.GigabitSystem.UI
         public UploadMode UploadMode
         {
             get { return uC_CoefFromDB_coef.UploadMode; }
+            set { uC_CoefFromDB_coef.UploadMode = value; }
         }
 
         /// <summary>

@@ -149,6 +149,28 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
             }
         }
 
+        /// <summary>
+        /// 该ID表中所有行的名称
+        /// </summary>
+        internal List<string> ReadNames(string id)
+        {
+            var names = new List<string>();
+            if (_connection == null || !HasTable(id))
+            {
+                return names;
+            }
+            // The table name was checked against sqlite_master above.
+            using (var cmd = new SQLiteCommand("SELECT Name FROM \"" + id.Replace("\"", "\"\"") + "\"", _connection))
+            using (var reader = cmd.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    names.Add(reader.GetString(0));
+                }
+            }
+            return names;
+        }
+
         private bool HasTable(string id)
         {
             if (string.IsNullOrEmpty(id))

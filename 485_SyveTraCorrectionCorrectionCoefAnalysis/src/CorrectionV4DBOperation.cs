@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using SyveTra.GigabitSystem.Common;
 
 namespace SyveTra.Correction.CorrectionCoefAnalysis
 {
@@ -17,6 +20,7 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
         public const string DynamicGrayScaleListName = "DynamicGrayScaleList";
         public const string DynamicGrayIntervalListName = "DynamicGrayIntervalList";
         public const string TrueLayerCountName = "TrueLayerCount";
+        public const string DatabaseDBTypeName = "DatabaseDBType";
 
         private static readonly byte[] SQLiteHeader = Encoding.ASCII.GetBytes("SQLite format 3\0");
         private static readonly object s_lock = new object();
@@ -178,6 +182,44 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
                 trueLayerCount = count != null && count.Length > 0 ? count[0] : (grayScaleList == null ? 0 : grayScaleList.Length);
                 return grayScaleList != null && grayIntervalList != null;
             }
+        }
+
+        /// <summary>
+        /// 读库的信息：屏库或箱体库（"DatabaseDBType" 行，没有时为屏库）、所有ID、该ID存的系数类型（行名为 CoefType 名称的行）、
+        /// 宽高和两种分层数；id 为空时取第一个ID。库未打开或没有ID时返回false
+        /// </summary>
+        public static bool GetDBInfo(out CommonDBInfo info, string id)
+        {
+            info = null;
+            lock (s_lock)
+            {
+                List<string> ids;
+                if (s_db == null || !s_db.GetScreenList(out ids) || ids.Count == 0)
+                {
+                    return false;
+                }
+                string useId = string.IsNullOrEmpty(id) ? ids[0] : id;
+                CoefType coefType;
+                byte[] intervals = s_db.ReadBlob(useId, CoefAnalysis.GrayIntervalListName);
+                byte[] dynamicIntervals = s_db.ReadBlob(useId, DynamicGrayIntervalListName);
+                info = new CommonDBInfo
+                {
+                    DatabaseDBType = (DatabaseDBType)First(useId, DatabaseDBTypeName, (int)DatabaseDBType.Screen),
+                    ScreenList = ids,
+                    TypeList = s_db.ReadNames(useId).Where(name => Enum.TryParse(name, out coefType)).Select(name => (CoefType)Enum.Parse(typeof(CoefType), name)).ToList(),
+                    Width = First(useId, WidthName, 0),
+                    Height = First(useId, CoefAnalysis.HeightName, 0),
+                    LayerIntervalLen = intervals == null ? 0 : intervals.Length,
+                    SelfLayerIntervalLen = dynamicIntervals == null ? 0 : dynamicIntervals.Length
+                };
+                return true;
+            }
+        }
+
+        private static int First(string id, string name, int defaultValue)
+        {
+            int[] values = CoefAnalysis.ToInts(s_db.ReadBlob(id, name));
+            return values != null && values.Length > 0 ? values[0] : defaultValue;
         }
 
         private static void CloseDBUnlocked()

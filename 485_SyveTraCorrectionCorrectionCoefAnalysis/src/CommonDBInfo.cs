@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SyveTra.GigabitSystem.Common;
 
-namespace SyveTra.GigabitSystem.UI
+namespace SyveTra.Correction.CorrectionCoefAnalysis
 {
     /// <summary>
     /// What a V4 correction database says about itself: whether it holds a screen or cabinets,
