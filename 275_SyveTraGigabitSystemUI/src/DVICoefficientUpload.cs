@@ -17,7 +17,7 @@ namespace SyveTra.GigabitSystem.UI
     public class DVICoefficientUpload
     {
         private readonly SyveTra.Message.Client.ILCTServerBaseProxy _serverProxy;
-        private readonly string _selectedPortName;
+        private string _selectedPortName;
         private BaseSingleLayerCoefUpload _coefUpload = null;
 
         /// <summary>
@@ -46,7 +46,11 @@ namespace SyveTra.GigabitSystem.UI
                 OnCoefUploadCompleted(screenIndex, CoefOperationResult.NoScreenInfo, coefType);
                 return;
             }
-            ILEDDisplayInfo ledDisplay = ledDisplayList[screenIndex];
+            Upload(ledDisplayList[screenIndex], screenIndex, coefficientInfo, coefType);
+        }
+
+        private void Upload(ILEDDisplayInfo ledDisplay, int screenIndex, List<WriteCoefficientInfo> coefficientInfo, CoefType coefType)
+        {
             Size displaySize = ledDisplay.GetScreenSize();
             if (displaySize.Width == 0 || displaySize.Height == 0)
             {
@@ -93,6 +97,38 @@ namespace SyveTra.GigabitSystem.UI
                 OnCoefUploadCompleted(screenIndex, ToCoefOperationResult(resultData), coefType);
             });
             _coefUpload.Start();
+        }
+
+        /// <summary>
+        /// 上传所用的通信口
+        /// </summary>
+        public string SelectedPortName
+        {
+            get { return _selectedPortName; }
+            set { _selectedPortName = value; }
+        }
+
+        /// <summary>
+        /// 是否使用扩展屏（由校正页面按当前屏设置）
+        /// </summary>
+        public bool IsUseExtendScreen { get; set; }
+
+        /// <summary>
+        /// 上传一个显示屏的系数：通信口取所选口（不在端口表中时取表中第一个口）
+        /// </summary>
+        public void StartUpload(ScreenOperationMode screenOperationMode, ILEDDisplayInfo ledDisplay,
+            Dictionary<string, List<ScreenPortAddrInfo>> portDict, int screenIndex, List<WriteCoefficientInfo> coefficientInfo, CoefType coefType)
+        {
+            if (portDict != null && portDict.Count > 0 && (_selectedPortName == null || !portDict.ContainsKey(_selectedPortName)))
+            {
+                _selectedPortName = portDict.Keys.First();
+            }
+            if (ledDisplay == null)
+            {
+                OnCoefUploadCompleted(screenIndex, CoefOperationResult.NoScreenInfo, coefType);
+                return;
+            }
+            Upload(ledDisplay, screenIndex, coefficientInfo, coefType);
         }
 
         /// <summary>
