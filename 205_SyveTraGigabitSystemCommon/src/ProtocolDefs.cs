@@ -578,7 +578,6 @@ namespace SyveTra.GigabitSystem.Common
         lowlum = 2,
         MultiLayer = 4,
         SelfAdaption = 7,
-        Normal = 0x7001, Original = 0x7002, // TEMPORARY placeholder values: hF settles them
         TBSLowlum = 8,
 
         // Names and codes that the protocol parser (240) reads and writes.
@@ -593,6 +592,19 @@ namespace SyveTra.GigabitSystem.Common
         BYLUMINANCE = common,
         LOWLUM = lowlum,
         MULTILAYER = MultiLayer,
+        // The correction UI (275): full-grey-scale (dynamic) coefficients, the low-grey correction switch types and
+        // solidify commands of its online correction, chroma, accurate-compensation and whole-screen coefficients;
+        // no code for them in the tree, so they are numbered apart (0x4300 block).
+        DynamicData = 0x4301,
+        TworTime = 0x4302,
+        FullScreenLowLumBrightLine = 0x4303,
+        Solid = 0x4304,
+        Newlinecoefficient = 0x4305,
+        NewLineCoefficientSolidFlash = 0x4306,
+        Chroma = 0x4307,
+        AccComp = 0x4308,
+        COEFTYPE_WHOLE = 0x4309,
+        YAdjFactor = 0x430A,
     }
 
     [Serializable]

@@ -15,7 +15,7 @@ namespace SyveTra.GigabitSystem.UI
         private CoefOperationResult _result = CoefOperationResult.Unknown;
         private bool _isSupportNewHWCoefs = false;//是否支持动态校正法
         private bool _isSupportCompressCoefs = false;//是否支持压缩系数法
-        private Common.CoefType _coefType = Common.CoefType.Normal;
+        private Common.CoefType _coefType = Common.CoefType.common;
         private UploadMode _uploadMode = UploadMode.SerialPort;
 
 

@@ -651,7 +651,7 @@ namespace SyveTra.GigabitSystem.UI
             scanBDRegionInfo = null;
             outCommPort = commPort;
             #region 物理屏
-            if (screenOperationMode == ScreenOperationMode.Physical)
+            if (screenOperationMode == ScreenOperationMode.Comb)
             {
                 if (phyList == null || screenIndex >= phyList.Count)
                 {

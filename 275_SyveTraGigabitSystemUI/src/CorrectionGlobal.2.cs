@@ -570,14 +570,14 @@ namespace SyveTra.GigabitSystem.UI
                 ScanBdIndex = (int)scanTmpFirst.ConnectIndex
             };
             bool isSuccess = false;
-            if (ScreenOperationMode == ScreenOperationMode.Independent)
+            if (ScreenOperationMode == ScreenOperationMode.Single)
             {
                 // scanTmp is passed as an out argument, so every call replaces the first-card
                 // default whether or not it succeeds. The default is returned only when the mode
                 // is neither Independent nor Weaving.
                 isSuccess = link.GetFirstLinkScanBdPos(serverProxy, comPort, out scanTmp);
             }
-            else if (ScreenOperationMode == ScreenOperationMode.Weaving)
+            else if (ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 // Each display key is tried as a port name until one yields a link. Dictionary
                 // enumeration order decides which key is tried first.

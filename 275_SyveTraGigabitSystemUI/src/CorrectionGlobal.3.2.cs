@@ -19,6 +19,7 @@ using System.Threading;
 
 using Newtonsoft.Json;
 using GalaSoft.MvvmLight.Messaging;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -67,7 +68,7 @@ namespace SyveTra.GigabitSystem.UI
 			AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);
 			// Starts as Free so that the check below relies on the wait result and exMessage when
 			// no result arrives, rather than on this initial value.
-			PollingScannerRegister.CheckResult pollResult = PollingScannerRegister.CheckResult.Free;
+			PollingScannerRegister.CheckResult pollResult = PollingScannerRegister.CheckResult.Success;
 			string exMessage = string.Empty;
 			PollingScannerRegisterAccessor accessor = new PollingScannerRegisterAccessor(serverProxy);
 			// connectIndex is narrowed to ushort without a check, so a value above 65535 or a
@@ -86,16 +87,16 @@ namespace SyveTra.GigabitSystem.UI
 			// The wait gives up after timeout milliseconds; a Then or Catch that fires later still
 			// writes pollResult or exMessage, but nothing reads them anymore, so a late answer
 			// never turns a timeout into success.
-			if (pollAutoResetEvent.WaitOne(timeout, false) == false || pollResult != PollingScannerRegister.CheckResult.Free || string.IsNullOrEmpty(exMessage) == false)
+			if (pollAutoResetEvent.WaitOne(timeout, false) == false || pollResult != PollingScannerRegister.CheckResult.Success || string.IsNullOrEmpty(exMessage) == false)
 			{
 				// Mapping order: an exception message wins and gives NetErr; otherwise a DataError
 				// result gives DataError; every other case, including a wait that ran out or a
 				// non-Free result other than DataError, is reported as Timeout.
 				return string.IsNullOrEmpty(exMessage)
-					? (pollResult != PollingScannerRegister.CheckResult.DataError) ? new ResultData() { ReplyPackageResult = ReplyPackageResult.SdkResult_Timeout, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Timeout") } : new ResultData() { ReplyPackageResult = ReplyPackageResult.DataError, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("DataError") }
-					: new ResultData() { ReplyPackageResult = ReplyPackageResult.SdkResult_NetErr, ResultMsg = exMessage };
+					? (pollResult != PollingScannerRegister.CheckResult.DataError) ? new ResultData() { ReplyPackageResult = ReplyPackageResult.Timeout, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Timeout") } : new ResultData() { ReplyPackageResult = ReplyPackageResult.DataParsingFailure, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("DataError") }
+					: new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = exMessage };
 			}
-			else return new ResultData() { ReplyPackageResult = ReplyPackageResult.SdkResult_Success, ResultMsg = string.Empty };
+			else return new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = string.Empty };
 		}
 
 
@@ -106,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
 		internal static ResultData CheckScannerIsFree(ILCTServerBaseProxy serverProxy, string selectedPortName, ScanBoardRegionInfo scanBdInfo, int timeout, int Internal, int excutCount)
 		{
 			AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);
-			PollingScannerRegister.CheckResult pollResult = PollingScannerRegister.CheckResult.Free;
+			PollingScannerRegister.CheckResult pollResult = PollingScannerRegister.CheckResult.Success;
 			string exMessage = string.Empty;
 			PollingScannerRegisterAccessor accessor = new PollingScannerRegisterAccessor(serverProxy);
 			Promise<PollingScannerRegister.CheckResult> promise = accessor.ExcuteCheck(serverProxy, new PollingScannerRegisterAccessor.PackInfo() { Com = selectedPortName, Sender = scanBdInfo.SenderIndex, Port = scanBdInfo.PortIndex, Scanner = scanBdInfo.ConnectIndex }, Internal, excutCount);
@@ -120,13 +121,13 @@ namespace SyveTra.GigabitSystem.UI
 				pollAutoResetEvent.Set();
 			});
 
-			if (pollAutoResetEvent.WaitOne(timeout, false) == false || pollResult != PollingScannerRegister.CheckResult.Free || string.IsNullOrEmpty(exMessage) == false)
+			if (pollAutoResetEvent.WaitOne(timeout, false) == false || pollResult != PollingScannerRegister.CheckResult.Success || string.IsNullOrEmpty(exMessage) == false)
 			{
 				return string.IsNullOrEmpty(exMessage)
-					? (pollResult != PollingScannerRegister.CheckResult.DataError) ? new ResultData() { ReplyPackageResult = ReplyPackageResult.SdkResult_Timeout, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Timeout") } : new ResultData() { ReplyPackageResult = ReplyPackageResult.DataError, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("DataError") }
-					: new ResultData() { ReplyPackageResult = ReplyPackageResult.SdkResult_NetErr, ResultMsg = exMessage };
+					? (pollResult != PollingScannerRegister.CheckResult.DataError) ? new ResultData() { ReplyPackageResult = ReplyPackageResult.Timeout, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Timeout") } : new ResultData() { ReplyPackageResult = ReplyPackageResult.DataParsingFailure, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("DataError") }
+					: new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = exMessage };
 			}
-			else return new ResultData() { ReplyPackageResult = ReplyPackageResult.SdkResult_Success, ResultMsg = string.Empty };
+			else return new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = string.Empty };
 		}
 
 		/// <summary>

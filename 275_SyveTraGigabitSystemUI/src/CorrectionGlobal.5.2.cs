@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Success needs all three conditions: the package built, the port transfer
                     // succeeded, and the ack code is zero. Any one of them failing makes the
                     // switch report false.
-                    res = (e.Request.PackResult == PackageResults.Success && e.Request.CommResult == IO.Port.CommResults.Success && e.Request.AckCode == 0);
+                    res = (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == IO.Port.CommResults.Success && e.Request.AckCode == 0);
                     waitEvent.Set();
                 });
                 if (type == 0)

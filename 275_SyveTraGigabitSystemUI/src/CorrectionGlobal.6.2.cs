@@ -17,6 +17,7 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.Assistant;
 using SyveTra.GigabitSystem.ChipDataClass;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -22,6 +22,7 @@ namespace SyveTra.GigabitSystem.UI
     using SyveTra.GigabitSystem.ProtocolEnum;
     using SyveTra.GigabitSystem.DataClass;
     using Nova.Lct.Framework.Common;
+    using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
     internal partial class CorrectionGlobal
     {
         /// <summary>
@@ -38,7 +39,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Success needs all three at once: PackResult NA, CommResult OK and AckCode
                 // NoError. Any other combination leaves bRe false.
-                bRe = e.Request.PackResult == PackageResults.NA&&e.Request.CommResult==CommResults.OK&&e.Request.AckCode==NotificationErrorCode.NoError;
+                bRe = e.Request.PackResult == PackageResults.ok&&e.Request.CommResult==CommResults.OK&&e.Request.AckCode==NotificationErrorCode.NoError;
                 waitEvent.Set();
             };
 
@@ -145,7 +146,7 @@ namespace SyveTra.GigabitSystem.UI
         internal static bool CheckRandomScannerIsFree(ILCTServerBaseProxy serverProxy, string commPort, ScanBoardPosition scanBoardPosition, int timeout = 60000)
         {
             // Returns true only for an OK reply. The default wait is 60000 ms.
-            return CheckScannerIsFree(serverProxy, commPort, (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex, scanBoardPosition.ScanBdIndex, timeout, 100, 500).ReplyPackageResult == ReplyPackageResult.OK;
+            return CheckScannerIsFree(serverProxy, commPort, (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex, scanBoardPosition.ScanBdIndex, timeout, 100, 500).ReplyPackageResult == ReplyPackageResult.Success;
         }
 
         /// <summary>
@@ -712,7 +713,7 @@ namespace SyveTra.GigabitSystem.UI
                     portInfo.Add(singleCoefUpload.CommPort,tempPortInfo);
                 }
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Combine)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 if (PhysicalDisplayInfo_Comb != null)
                 {

@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.UI
                     screenPortAddrInfoDic.Add(singleCoefUpload.CommPort, ledPortInfo);
                 }
             }
-            else if (ScreenOperationMode == CorrectionProtocol.ScreenOperationMode.Combined)
+            else if (ScreenOperationMode == CorrectionProtocol.ScreenOperationMode.Comb)
             {
                 if (PhysicalDisplayInfo_Comb != null)
                 {

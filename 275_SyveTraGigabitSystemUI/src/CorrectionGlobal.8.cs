@@ -201,7 +201,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Only the CTYPE_5110, CTYPE_210 and CTYPE_ECC types are handled. Any other
                     // type returns false on the first port, so no write is made. The first port
                     // that fails stops the loop, and the ports already switched stay switched.
-                    bool isOK = coefType == CoefType.CTYPE_5110 || coefType == CoefType.CTYPE_210 || coefType == CoefType.CTYPE_ECC ? SetLowLumCorrectionSwitch(serverProxy, screenPortInfos.ElementAt<KeyValuePair<string, List<ScreenPortAddrInfo>>>(j).Key, screenPortAddrInfo[m], data, ISlow) : false;
+                    bool isOK = coefType == CoefType.DarkLine || coefType == CoefType.TworTime || coefType == CoefType.FullScreenLowLumBrightLine ? SetLowLumCorrectionSwitch(serverProxy, screenPortInfos.ElementAt<KeyValuePair<string, List<ScreenPortAddrInfo>>>(j).Key, screenPortAddrInfo[m], data, ISlow) : false;
                     if (!isOK)
                     {
                         return false;
@@ -299,7 +299,7 @@ namespace SyveTra.GigabitSystem.UI
             int scannerSetCorrectionlAddr = 0x010000A4;
             // The solidify byte is 1 for the low-grey capable coefficient types and 0 for all
             // others.
-            if (coefType == CoefType.CTYPE_5110 || coefType == CoefType.CTYPE_210 || coefType == CoefType.CTYPE_ECC)
+            if (coefType == CoefType.DarkLine || coefType == CoefType.TworTime || coefType == CoefType.FullScreenLowLumBrightLine)
             {
                 data = new byte[1] { 0x01 };
             }

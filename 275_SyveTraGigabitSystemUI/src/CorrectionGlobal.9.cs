@@ -328,15 +328,15 @@ namespace SyveTra.GigabitSystem.UI
                         // error kind.
                         if (!string.IsNullOrEmpty(exMessage))
                         {
-                            packageResult = ReplyPackageResult.RaiseAnException;    // 异常
+                            packageResult = ReplyPackageResult.ExceptionIn;    // 异常
                         }
-                        else if (pollResult == CheckResult.Failure)
+                        else if (pollResult == CheckResult.DataError)
                         {
-                            packageResult = ReplyPackageResult.DataError;   // 数据错误
+                            packageResult = ReplyPackageResult.DataParsingFailure;   // 数据错误
                         }
                         else
                         {
-                            packageResult = ReplyPackageResult.HardWareTimeout;    // 超时
+                            packageResult = ReplyPackageResult.Timeout;    // 超时
                             statusKey = "HardWareTimeout";
                         }
 
@@ -465,17 +465,17 @@ namespace SyveTra.GigabitSystem.UI
                             string statusKey = string.Empty;
                             if (!string.IsNullOrEmpty(exMessage))
                             {
-                                packageResult = ReplyPackageResult.RaiseAnException;    // 异常
+                                packageResult = ReplyPackageResult.ExceptionIn;    // 异常
                                 statusKey = "RaiseAnException";
                             }
-                            else if (pollResult == CheckResult.Failure)
+                            else if (pollResult == CheckResult.DataError)
                             {
-                                packageResult = ReplyPackageResult.DataError;   // 数据错误
+                                packageResult = ReplyPackageResult.DataParsingFailure;   // 数据错误
                                 statusKey = "DataError";
                             }
                             else
                             {
-                                packageResult = ReplyPackageResult.HardWareTimeout;    // 超时
+                                packageResult = ReplyPackageResult.Timeout;    // 超时
                                 statusKey = "HardWareTimeout";
                             }
 
@@ -627,15 +627,15 @@ namespace SyveTra.GigabitSystem.UI
                             string statusKey = string.Empty;
                             if (!string.IsNullOrEmpty(exMessage))
                             {
-                                packageResult = ReplyPackageResult.RaiseAnException;    // 异常
+                                packageResult = ReplyPackageResult.ExceptionIn;    // 异常
                             }
-                            else if (pollResult == CheckResult.Failure)
+                            else if (pollResult == CheckResult.DataError)
                             {
-                                packageResult = ReplyPackageResult.DataError;   // 数据错误
+                                packageResult = ReplyPackageResult.DataParsingFailure;   // 数据错误
                             }
                             else
                             {
-                                packageResult = ReplyPackageResult.HardWareTimeout;    // 超时
+                                packageResult = ReplyPackageResult.Timeout;    // 超时
                                 statusKey = "HardWareTimeout";
                             }
 

@@ -179,7 +179,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // All three layers must succeed: package handling, port communication and the hardware
             // acknowledgement.
-            return (pack.PackResult == PackageResults.Success) && (pack.CommResult == IO.Port.CommResults.Successful) &&
+            return (pack.PackResult == PackageResults.ok) && (pack.CommResult == IO.Port.CommResults.Successful) &&
                     (pack.AckCode == AckType.ACK_SUCCESS);
         }
 
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Only this failure is reported on the caller's thread. Every later result comes
                 // from the background task, so a resultAction that touches controls has to marshal
                 // to the UI thread.
-                resultAction(new ResultData() { ReplyPackageResult = ReplyPackageResult.SendOtherProblem, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed") });
+                resultAction(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed") });
                 SystemLogCtrl.Error("CommonSend :获取屏体信息失败！");
                 return;
             }
@@ -352,7 +352,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             // The first failed send ends the task. The remaining addresses are
                             // skipped and no polling runs.
-                            resultAction(new ResultData() { ReplyPackageResult = ReplyPackageResult.SendOtherProblem, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+                            resultAction(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
                             return;
                         }
                     }
@@ -401,20 +401,20 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             // An exception from the promise takes precedence over any poll result.
                             // Its language key is the enum name "RaiseAnException".
-                            replyResult = ReplyPackageResult.RaiseAnException;
-                            langInfo = ReplyPackageResult.RaiseAnException.ToString();
+                            replyResult = ReplyPackageResult.ExceptionIn;
+                            langInfo = ReplyPackageResult.ExceptionIn.ToString();
                         }
-                        else if (pollResult == CheckResult.HWDataError)
+                        else if (pollResult == CheckResult.DataError)
                         {
                             // No key is set here, so the fallback below looks up the enum name
                             // "DataError".
-                            replyResult = ReplyPackageResult.DataError;
+                            replyResult = ReplyPackageResult.DataParsingFailure;
                         }
                         else
                         {
                             // Any other non-Success result lands here, and so does a wait that ran
                             // out.
-                            replyResult = ReplyPackageResult.HardWareTimeout;
+                            replyResult = ReplyPackageResult.Timeout;
                             langInfo = "HardWareTimeout";
                         }
                         // The fallback key is the enum name of the chosen result.
@@ -469,7 +469,7 @@ namespace SyveTra.GigabitSystem.UI
             if (isFullScreenSelected && !GetSendCurrentSceenPartAddrInfo(screenOperationMode, ledDisplayInfoList, phyDisplayInfoList,
                     curScreenIndex, selectedPortName, out screenPortInfos))
             {
-                resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.SendOtherProblem, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed") });
+                resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed") });
                 return;
             }
 
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.UI
                             if (sendFuncList[i] == null)
                             {
                                 // A null function is reported as a failure and ends the task.
-                                resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.SendOtherProblem, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+                                resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
                                 return;
                             }
 
@@ -516,7 +516,7 @@ namespace SyveTra.GigabitSystem.UI
                             // needs at least one entry per send function.
                             if (!sendFuncList[i](serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName, isFullScreenSelected ? value[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? value[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isLast, exArgsList != null && exArgsList.Count != 0 ? exArgsList[i] : null))
                             {
-                                resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.SendOtherProblem, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+                                resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
                                 return;
                             }
                         }
@@ -554,19 +554,19 @@ namespace SyveTra.GigabitSystem.UI
 
                             if (!string.IsNullOrEmpty(exMessage))
                             {
-                                replyResult = ReplyPackageResult.RaiseAnException;
-                                langInfo = ReplyPackageResult.RaiseAnException.ToString();
+                                replyResult = ReplyPackageResult.ExceptionIn;
+                                langInfo = ReplyPackageResult.ExceptionIn.ToString();
                             }
-                            else if (pollResult == CheckResult.HWDataError)
+                            else if (pollResult == CheckResult.DataError)
                             {
-                                replyResult = ReplyPackageResult.DataError;
+                                replyResult = ReplyPackageResult.DataParsingFailure;
                                 // The key is set explicitly here, so the "Failure" fallback below
                                 // applies only when a branch leaves it empty.
                                 langInfo = "DataError";
                             }
                             else
                             {
-                                replyResult = ReplyPackageResult.HardWareTimeout;
+                                replyResult = ReplyPackageResult.Timeout;
                                 langInfo = "HardWareTimeout";
                             }
 
@@ -620,7 +620,7 @@ namespace SyveTra.GigabitSystem.UI
             if (isFullScreenSelected && !GetSendCurrentSceenPartAddrInfo(screenOperationMode, ledDisplayInfoList, phyDisplayInfoList,
                     curScreenIndex, selectedPortName, out screenPortInfos))
             {
-                resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.SendOtherProblem, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed") });
+                resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed") });
                 return;
             }
 
@@ -659,7 +659,7 @@ namespace SyveTra.GigabitSystem.UI
                                 // guarded.
                                 if (resultActions != null)
                                 {
-                                    resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.SendOtherProblem, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+                                    resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
                                 }
                                 return;
                             }
@@ -702,16 +702,16 @@ namespace SyveTra.GigabitSystem.UI
 
                             if (!string.IsNullOrEmpty(exMessage))
                             {
-                                replyResult = ReplyPackageResult.RaiseAnException;
-                                langInfo = ReplyPackageResult.RaiseAnException.ToString();
+                                replyResult = ReplyPackageResult.ExceptionIn;
+                                langInfo = ReplyPackageResult.ExceptionIn.ToString();
                             }
-                            else if (pollResult == CheckResult.HWDataError)
+                            else if (pollResult == CheckResult.DataError)
                             {
-                                replyResult = ReplyPackageResult.DataError;
+                                replyResult = ReplyPackageResult.DataParsingFailure;
                             }
                             else
                             {
-                                replyResult = ReplyPackageResult.HardWareTimeout;
+                                replyResult = ReplyPackageResult.Timeout;
                                 langInfo = "HardWareTimeout";
                             }
                             if (string.IsNullOrEmpty(langInfo)) langInfo = replyResult.ToString();

@@ -5,7 +5,7 @@ namespace SyveTra.GigabitSystem.UI
     public class DatabaseCoefType
     {
 
-        private Common.CoefType curcoeftype = Common.CoefType.Normal;
+        private Common.CoefType curcoeftype = Common.CoefType.common;
 
         public Common.CoefType CurCoefType
         {

@@ -208,7 +208,7 @@ namespace SyveTra.GigabitSystem.UI
                     {//通讯失败
                         e.Value = _communicationError;
                     }
-                    else if (errType == FlashCheckErrorType.HardwareConfigurationError)
+                    else if (errType == FlashCheckErrorType.HardwareError)
                     {//硬件配置失败
                         e.Value = _hardwareError;
                     }

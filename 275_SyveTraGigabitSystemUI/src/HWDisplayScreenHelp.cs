@@ -81,7 +81,7 @@ namespace SyveTra.GigabitSystem.UI
                 Deviationp.X = Deviationp.X - DisplayLocation.X;
                 Deviationp.Y = Deviationp.Y - DisplayLocation.Y;
                 _zoneInfo.Location = Deviationp;
-                _zoneInfo.DisplayMode = ZoneDisplayType.Pattern;
+                _zoneInfo.DisplayMode = ZoneDisplayType.PointCurrency;
                 _zoneInfo.Size = _patternPara.DisplayRectInfo.Size;
                 _displayRectLocation = _patternPara.DisplayRectInfo.Location;
             }
@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.UI
                 Deviationp.Y = Deviationp.Y - DisplayLocation.Y;
                 _zoneInfo.Location = Deviationp;
 
-                _zoneInfo.DisplayMode = ZoneDisplayType.Block;
+                _zoneInfo.DisplayMode = ZoneDisplayType.BlockCurrency;
                 _zoneInfo.Size = _block.DisplayRectInfo.Size;
                 _displayRectLocation = _block.DisplayRectInfo.Location;
             }

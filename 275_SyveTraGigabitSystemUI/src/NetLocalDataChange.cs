@@ -24,36 +24,36 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Any pattern with no local counterpart, including future protocol values, becomes
             // Custorm.
-            ZoneDisplayType ret = ZoneDisplayType.Custorm;
+            ZoneDisplayType ret = ZoneDisplayType.Unkown;
             switch (netMode)
             {
-                case SyveTra.Correction.PatternType.Gray:
-                    ret = ZoneDisplayType.Gray;
+                case SyveTra.Correction.PatternType.all:
+                    ret = ZoneDisplayType.All;
                     break;
-                case SyveTra.Correction.PatternType.Red:
-                    ret = ZoneDisplayType.Red;
+                case SyveTra.Correction.PatternType.odd:
+                    ret = ZoneDisplayType.Odd;
                     break;
-                case SyveTra.Correction.PatternType.Green:
-                    ret = ZoneDisplayType.Green;
+                case SyveTra.Correction.PatternType.even:
+                    ret = ZoneDisplayType.Even;
                     break;
-                case SyveTra.Correction.PatternType.Blue:
+                case SyveTra.Correction.PatternType.dot:
                     
-                    ret = ZoneDisplayType.Blue;
+                    ret = ZoneDisplayType.Dot;
                     break;
-                case SyveTra.Correction.PatternType.Black:
-                    ret = ZoneDisplayType.Black;
+                case SyveTra.Correction.PatternType.twoMatrix:
+                    ret = ZoneDisplayType.TwoMatrix;
                     break;
-                case SyveTra.Correction.PatternType.Cyan:
-                    ret = ZoneDisplayType.Cyan;
+                case SyveTra.Correction.PatternType.fourMatrix:
+                    ret = ZoneDisplayType.FourMatrix;
                     break;
-                case SyveTra.Correction.PatternType.Magenta:
-                    ret = ZoneDisplayType.Magenta;
+                case SyveTra.Correction.PatternType.eightMatrix:
+                    ret = ZoneDisplayType.EightMatrix;
                     break;
-                case SyveTra.Correction.PatternType.Yellow:
-                    ret = ZoneDisplayType.Yellow;
+                case SyveTra.Correction.PatternType.sixteenMatrix:
+                    ret = ZoneDisplayType.SixteenMatrix;
                     break;
                 default:
-                    ret = ZoneDisplayType.Custorm;
+                    ret = ZoneDisplayType.Unkown;
                     break;
             }
             return ret;
@@ -67,35 +67,35 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Unknown local modes, Custorm among them, are sent as Gray. A round trip therefore
             // loses custom patterns: Custorm -> Gray -> Gray.
-            SyveTra.Correction.PatternType ret = SyveTra.Correction.PatternType.Gray;
+            SyveTra.Correction.PatternType ret = SyveTra.Correction.PatternType.all;
             switch (zoneMode)
             {
-                case ZoneDisplayType.Gray:
-                    ret = SyveTra.Correction.PatternType.Gray;
+                case ZoneDisplayType.All:
+                    ret = SyveTra.Correction.PatternType.all;
                     break;
-                case ZoneDisplayType.Red:
-                    ret = SyveTra.Correction.PatternType.Red;
+                case ZoneDisplayType.Odd:
+                    ret = SyveTra.Correction.PatternType.odd;
                     break;
-                case ZoneDisplayType.Green:
-                    ret = SyveTra.Correction.PatternType.Green;
+                case ZoneDisplayType.Even:
+                    ret = SyveTra.Correction.PatternType.even;
                     break;
-                case ZoneDisplayType.Blue:
-                    ret = SyveTra.Correction.PatternType.Blue;
+                case ZoneDisplayType.Dot:
+                    ret = SyveTra.Correction.PatternType.dot;
                     break;
-                case ZoneDisplayType.Black:
-                    ret = SyveTra.Correction.PatternType.Black;
+                case ZoneDisplayType.TwoMatrix:
+                    ret = SyveTra.Correction.PatternType.twoMatrix;
                     break;
-                case ZoneDisplayType.Cyan:
-                    ret = SyveTra.Correction.PatternType.Cyan;
+                case ZoneDisplayType.FourMatrix:
+                    ret = SyveTra.Correction.PatternType.fourMatrix;
                     break;
-                case ZoneDisplayType.Magenta:
-                    ret = SyveTra.Correction.PatternType.Magenta;
+                case ZoneDisplayType.EightMatrix:
+                    ret = SyveTra.Correction.PatternType.eightMatrix;
                     break;
-                case ZoneDisplayType.Yellow:
-                    ret = SyveTra.Correction.PatternType.Yellow;
+                case ZoneDisplayType.SixteenMatrix:
+                    ret = SyveTra.Correction.PatternType.sixteenMatrix;
                     break;
                 default:
-                    ret = SyveTra.Correction.PatternType.Gray;
+                    ret = SyveTra.Correction.PatternType.all;
                     break;
             }
             return ret;
@@ -110,23 +110,23 @@ namespace SyveTra.GigabitSystem.UI
             // Only the eight listed colours are mapped; anything else previews as red.
             switch (netColor)
             {
-                case DisplayColorType.Red:
+                case DisplayColorType.red:
                     return Color.Red;
-                case DisplayColorType.Green:
+                case DisplayColorType.green:
                     // FromArgb(0, 255, 0) gives full green. The named Color.Green is (0, 128, 0)
                     // and would preview darker.
                     return Color.FromArgb(0, 255, 0);
-                case DisplayColorType.Blue:
+                case DisplayColorType.blue:
                     return Color.Blue;
-                case DisplayColorType.White:
+                case DisplayColorType.white:
                     return Color.White;
-                case DisplayColorType.Black:
+                case DisplayColorType.black:
                     return Color.Black;
-                case DisplayColorType.Yellow:
+                case DisplayColorType.yellow:
                     return Color.Yellow;
-                case DisplayColorType.Cyan:
+                case DisplayColorType.cyan:
                     return Color.Cyan;
-                case DisplayColorType.Magenta:
+                case DisplayColorType.magenta:
                     return Color.Magenta;
                 default:
                     return Color.Red;
@@ -143,13 +143,13 @@ namespace SyveTra.GigabitSystem.UI
             switch (netColor)
             {
 
-                case DisplayColorType.Red:
+                case DisplayColorType.red:
                     return Color.FromArgb(bright, 0, 0);
-                case DisplayColorType.Green:
+                case DisplayColorType.green:
                     return Color.FromArgb(0, bright, 0);
-                case DisplayColorType.Blue:
+                case DisplayColorType.blue:
                     return Color.FromArgb(0, 0, bright);
-                case DisplayColorType.White:
+                case DisplayColorType.white:
                     return Color.FromArgb(bright, bright, bright);
                 // Only Red, Green, Blue and White are scaled here. Yellow, Cyan, Magenta, Black
                 // and any other value all fall through to red at the given brightness.
@@ -164,35 +164,35 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns></returns>
         public static SyveTra.GigabitSystem.Formattor.PatternType DisplayModeZoneToAsscyNet(ZoneDisplayType zoneMode)
         {
-            SyveTra.GigabitSystem.Formattor.PatternType ret = SyveTra.GigabitSystem.Formattor.PatternType.Gray;
+            SyveTra.GigabitSystem.Formattor.PatternType ret = SyveTra.GigabitSystem.Formattor.PatternType.all;
             switch (zoneMode)
             {
-                case ZoneDisplayType.Gray:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Gray;
+                case ZoneDisplayType.All:
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.all;
                     break;
-                case ZoneDisplayType.Red:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Red;
+                case ZoneDisplayType.Odd:
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.odd;
                     break;
-                case ZoneDisplayType.Green:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Green;
+                case ZoneDisplayType.Even:
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.even;
                     break;
-                case ZoneDisplayType.Blue:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Blue;
+                case ZoneDisplayType.Dot:
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.dot;
                     break;
-                case ZoneDisplayType.Black:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Black;
+                case ZoneDisplayType.TwoMatrix:
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.twoMatrix;
                     break;
-                case ZoneDisplayType.Cyan:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Cyan;
+                case ZoneDisplayType.FourMatrix:
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.fourMatrix;
                     break;
-                case ZoneDisplayType.Magenta:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Magenta;
+                case ZoneDisplayType.EightMatrix:
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.eightMatrix;
                     break;
-                case ZoneDisplayType.Yellow:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Yellow;
+                case ZoneDisplayType.SixteenMatrix:
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.sixteenMatrix;
                     break;
                 default:
-                    ret = SyveTra.GigabitSystem.Formattor.PatternType.Gray;
+                    ret = SyveTra.GigabitSystem.Formattor.PatternType.all;
                     break;
             }
             return ret;

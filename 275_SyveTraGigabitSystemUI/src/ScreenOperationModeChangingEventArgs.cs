@@ -25,7 +25,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设备工作模式
         /// </summary>
-        private ScreenOperationMode _screenMode = ScreenOperationMode.CORRECTION;
+        private ScreenOperationMode _screenMode = ScreenOperationMode.Correction;
 
         /// <summary>
         /// 设备工作模式构造函数

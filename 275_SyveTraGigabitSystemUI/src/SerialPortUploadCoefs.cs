@@ -36,10 +36,10 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (e.Result == CoefOperationResult.Succeed)
             {
-                if (e.CurUploadMode == UploadMode.SerialPort && e.CurCoefType == CoefType.LowLumCanAdjust)
+                if (e.CurUploadMode == UploadMode.SerialPort && e.CurCoefType == CoefType.lowlum)
                 {
                 }
-                else if (e.CurCoefType == CoefType.Normal)
+                else if (e.CurCoefType == CoefType.common)
                 {
                     SetCorricientUploadFlag(_screenPortInfos, 0);
                 }
@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.UI
         /// screenIndex selects from the list, so an index outside it throws from the List indexer
         /// rather than reporting NoScreenInfo.
         /// </summary>
-        public void StartUpload(List<ILEDDisplayInfo> ledDisplayList, int screenIndex, List<WriteCoefficientInfo> coefficientInfo, CoefType coeftype = CoefType.Normal)
+        public void StartUpload(List<ILEDDisplayInfo> ledDisplayList, int screenIndex, List<WriteCoefficientInfo> coefficientInfo, CoefType coeftype = CoefType.common)
         {
             if (ledDisplayList == null || ledDisplayList.Count == 0)
             {
@@ -108,7 +108,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _screenPortInfos = new List<ScreenPortAddrInfo>();
                 OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(screenIndex,
-                    CoefOperationResult.NoScreenInfo, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.Normal, UploadMode.SerialPort));
+                    CoefOperationResult.NoScreenInfo, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.common, UploadMode.SerialPort));
 
                 return;
             }
@@ -123,7 +123,7 @@ namespace SyveTra.GigabitSystem.UI
                 _screenPortInfos = new List<ScreenPortAddrInfo>();
 
                 OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(screenIndex,
-                    CoefOperationResult.SizeError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.Normal, UploadMode.SerialPort));
+                    CoefOperationResult.SizeError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.common, UploadMode.SerialPort));
                 return;
             }
             _currentScreenIndex = screenIndex;
@@ -134,20 +134,20 @@ namespace SyveTra.GigabitSystem.UI
             List<SelectedAreaCoefs> selectedAreaCoefsList = new List<SelectedAreaCoefs>();
             GetUploadScanBdCoefs(ledDisplay, coefficientInfo, ref selectedAreaCoefsList);
             _isExitUpload = false;
-            if (coefType == CoefType.Normal)
+            if (coefType == CoefType.common)
             {
                 // Flag value 5 is sent to every port before a normal upload. The completion
                 // handler sends 0 after a successful normal upload, and no other path changes it.
                 SetCorricientUploadFlag(_screenPortInfos, 5);
                 WriteCoefs(selectedAreaCoefsList, ledDisplay);
             }
-            else if (coefType == CoefType.LowLumCanAdjust)
+            else if (coefType == CoefType.lowlum)
             {
                 ReloadLowLumCoef(selectedAreaCoefsList);
                 WriteGrayCoefs(selectedAreaCoefsList);
 
             }
-            else if (coefType == CoefType.BlueWhiteCoefs)
+            else if (coefType == CoefType.bluewhite)
             {
                 WriteBlueWhiteCoefs(selectedAreaCoefsList);
             }
@@ -377,7 +377,7 @@ namespace SyveTra.GigabitSystem.UI
             if (_subPartCoefsList.Count == 0) //如果没得上传数据直接返回
             {
                 OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex,
-                                      CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.Normal, UploadMode.SerialPort));
+                                      CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.common, UploadMode.SerialPort));
                 return;
             }
 
@@ -554,7 +554,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private bool IsCompleteOK(PackageBase pack)
         {
-            if (pack.PackResult != PackageResults.Success ||
+            if (pack.PackResult != PackageResults.ok ||
                 pack.CommResult != CommResults.Normal ||
                 pack.AckCode != 0)
             {
@@ -583,7 +583,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 Log.SystemLogCtrl.Error(ex.Message);
                 OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex,
-                    CoefOperationResult.FileError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.Normal, UploadMode.SerialPort));
+                    CoefOperationResult.FileError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.common, UploadMode.SerialPort));
                 return;
             }
             finally
@@ -673,7 +673,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // On any failed part the chain stops. The rest of the list is not sent, and one
             // CommunicationError completion is raised with the coefficient type the tag implies.
-            if (ackType != AckResults.Normal || comRes != CommResults.Normal || packageRes != PackageResults.Success)
+            if (ackType != AckResults.ok || comRes != CommResults.Normal || packageRes != PackageResults.ok)
             {
                 if (strTag == "WriteOneSubPart")
                 {
@@ -688,7 +688,7 @@ namespace SyveTra.GigabitSystem.UI
                         });
                     }
 
-                    OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex, CoefOperationResult.CommunicationError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.Normal, UploadMode.SerialPort));
+                    OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex, CoefOperationResult.CommunicationError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.common, UploadMode.SerialPort));
 
                     if (System.IO.File.Exists(curFileName))
                     {
@@ -705,7 +705,7 @@ namespace SyveTra.GigabitSystem.UI
                 else if (strTag == "WriteOneSubPartLowlum")
                 {
                     OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex,
-                    CoefOperationResult.CommunicationError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.LowLumCanAdjust, UploadMode.SerialPort));
+                    CoefOperationResult.CommunicationError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.lowlum, UploadMode.SerialPort));
 
                     if (System.IO.File.Exists(curFileName))
                     {
@@ -722,7 +722,7 @@ namespace SyveTra.GigabitSystem.UI
                 else if (strTag == "WriteOneSubPartBluewhite")
                 {
                     OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex,
-                    CoefOperationResult.CommunicationError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.BlueWhiteCoefs, UploadMode.SerialPort));
+                    CoefOperationResult.CommunicationError, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.bluewhite, UploadMode.SerialPort));
 
                     if (System.IO.File.Exists(curFileName))
                     {
@@ -794,7 +794,7 @@ namespace SyveTra.GigabitSystem.UI
                     int screen6 = Environment.TickCount;
                     Log.SystemLogCtrl.Info("本次稳定上传共耗时:" + (screen6 - screen0).ToString() + "毫秒");
 
-                    OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex, CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.Normal, UploadMode.SerialPort));
+                    OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex, CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.common, UploadMode.SerialPort));
                 }
                 else
                 {
@@ -822,7 +822,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (_currentWritePart >= _subPartCoefsList.Count - 1)
                 {
                     OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex,
-                                     CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.LowLumCanAdjust, UploadMode.SerialPort));
+                                     CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.lowlum, UploadMode.SerialPort));
                 }
                 else
                 {
@@ -850,7 +850,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
 
                     OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(_currentScreenIndex,
-                                      CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.BlueWhiteCoefs, UploadMode.SerialPort));
+                                      CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.bluewhite, UploadMode.SerialPort));
                 }
                 else
                 {
@@ -911,7 +911,7 @@ namespace SyveTra.GigabitSystem.UI
             if (_subPartCoefsList.Count == 0) //如果没得上传数据直接返回
             {
                 OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(
-                                      _currentScreenIndex, CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.LowLumCanAdjust, UploadMode.SerialPort));
+                                      _currentScreenIndex, CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.lowlum, UploadMode.SerialPort));
 
                 return;
             }
@@ -970,7 +970,7 @@ namespace SyveTra.GigabitSystem.UI
             if (_subPartCoefsList.Count == 0) //如果没得上传数据直接返回
             {
                 OnCoefUploadCompleted(this, new CoefUploadCompletedEventArgs(
-                                      _currentScreenIndex, CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.BlueWhiteCoefs, UploadMode.SerialPort));
+                                      _currentScreenIndex, CoefOperationResult.Succeed, _isSupportNewHWCoefs, _isSupportCompressCoefs, CoefType.bluewhite, UploadMode.SerialPort));
 
                 return;
             }

@@ -397,7 +397,7 @@ namespace SyveTra.GigabitSystem.UI
         protected override void RequestComplete(Nova.Message.Common.PackageResults packageRes, Nova.IO.Port.CommResults comRes, SyveTra.GigabitSystem.Common.AckResults ackType, string strTag, Nova.Message.Common.PackageBase request)
         {
             base.RequestComplete(packageRes, comRes, ackType, strTag, request);
-            if ((ackType == Common.AckResults.SuccussAck) && (comRes == CommResults.Success) && (PackageResults.Success == packageRes))
+            if ((ackType == Common.AckResults.SuccussAck) && (comRes == CommResults.Success) && (PackageResults.ok == packageRes))
             {
                 if (strTag == "SetAreaSpecifyCoefs_Complete")
                 {
@@ -533,7 +533,7 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
 
-                if (GetCoefType() == CoefType.NormalAdjustCoef)
+                if (GetCoefType() == CoefType.common)
                 {
                     HideAllCtrl();
                     uc_AdjustMode.Visible = true;
@@ -587,7 +587,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (CurStep == AdjustCoefsStep.GetCoefs)
             {
-                if (GetCoefType() == CoefType.NormalAdjustCoef)
+                if (GetCoefType() == CoefType.common)
                 {
                     //得到区域调整信息
                     List<ScanBoardSelectedAreaInfo> listAdjustInfo = null;
@@ -630,7 +630,7 @@ namespace SyveTra.GigabitSystem.UI
                         uc_StartUploadCoefs.OutputCoefficientList = new List<OutputCoefficientInfo>();
 
                         uc_StartUploadCoefs.CurcoefType = uc_FinetuningCoef.CurCoefType;
-                        if (uc_FinetuningCoef.CurCoefType == CoefType.NormalAdjustCoef)
+                        if (uc_FinetuningCoef.CurCoefType == CoefType.common)
                         {
                             uc_StartUploadCoefs.UploadCoefsInfoList = uc_FinetuningCoef.GetData();
                         }
@@ -688,16 +688,16 @@ namespace SyveTra.GigabitSystem.UI
             // the view at once.
             if (CurStep == AdjustCoefsStep.Apply)
             {
-                if (GetCoefType() == CoefType.NormalAdjustCoef)
+                if (GetCoefType() == CoefType.common)
                 {
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
-                    uc_StartUploadCoefs.CurcoefType = CoefType.NormalAdjustCoef;
+                    uc_StartUploadCoefs.CurcoefType = CoefType.common;
                     crystalButton_nextStep.Text = finishStr;
                 }
                 else//低灰调节
                 {
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
-                    uc_StartUploadCoefs.CurcoefType = CoefType.LowLumCorrection;
+                    uc_StartUploadCoefs.CurcoefType = CoefType.lowlum;
                     ShowOnlyOne(uc_StartUploadCoefs);
                     uc_StartUploadCoefs.CloseScreenTopologyFrm();
                     OnCompleteSettingEvent(this, EventArgs.Empty);
@@ -814,7 +814,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             try
             {
-                if (resultData.ReplyPackageResult == ReplyPackageResult.Accept)
+                if (resultData.ReplyPackageResult == ReplyPackageResult.Success)
                 {
                     _orginDic = resultData._allAdjustCoefsDic;
                     _allMultiLayerCorrectionCoefDic = resultData._allMultiLayerCorrectionCoefDic;
@@ -900,7 +900,7 @@ namespace SyveTra.GigabitSystem.UI
                             PackageBase request = e.Request;
                             if (request != null)
                             {
-                                if ((PackageResults.Success != request.PackResult) ||
+                                if ((PackageResults.ok != request.PackResult) ||
                                     (CommResults.Success != request.CommResult) ||
                                     (request.AckCode != 0))
                                 {
@@ -959,7 +959,7 @@ namespace SyveTra.GigabitSystem.UI
                               PackageBase request = e.Request;
                               if (request != null)
                               {
-                                  if ((PackageResults.Success != request.PackResult) ||
+                                  if ((PackageResults.ok != request.PackResult) ||
                                       (CommResults.Success != request.CommResult) ||
                                       (request.AckCode != 0))
                                   {
@@ -1043,7 +1043,7 @@ namespace SyveTra.GigabitSystem.UI
             if (CurStep == AdjustCoefsStep.Apply)
             {
                 crystalButton_nextStep.Text = nextStep;
-                if (GetCoefType() == CoefType.NormalAdjustCoef)
+                if (GetCoefType() == CoefType.common)
                 {
                     uc_CoefsAdjust.Visible = true;
                     CurStep = AdjustCoefsStep.Adjust;
@@ -1217,16 +1217,16 @@ namespace SyveTra.GigabitSystem.UI
             switch (comboBox_CoefType.SelectedIndex)
             {
                 case 0:
-                    coefType = CoefType.NormalAdjustCoef;
+                    coefType = CoefType.common;
                     break;
                 case 1:
-                    coefType = CoefType.LowLumCorrection;
+                    coefType = CoefType.lowlum;
                     break;
                 case 2:
                     coefType = CoefType.MultiLayer;
                     break;
                 default:
-                    coefType = CoefType.NormalAdjustCoef;
+                    coefType = CoefType.common;
                     break;
             }
 
@@ -1239,7 +1239,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="coef"></param>
         private void InitUCDestSelectVis(CoefType coef)
         {
-            if (coef == CoefType.NormalAdjustCoef || coef == CoefType.MultiLayer)
+            if (coef == CoefType.common || coef == CoefType.MultiLayer)
             {
                 uc_DestSelect.SelectByPixelsEnable = true;
                 uc_DestSelect.EnableModPixelMode(true);

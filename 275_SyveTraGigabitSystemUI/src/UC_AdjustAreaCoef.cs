@@ -267,7 +267,7 @@ namespace SyveTra.GigabitSystem.UI
             base.RequestComplete(packageRes, comRes, ackType, strTag, request);
             // A reply counts as successful only when ack, communication and package results are
             // all OK; any one failing sends it to the failure branch.
-            if (!(ackType == AckResults.Ok && comRes == CommResults.OK && (packageRes == PackageResults.Success)))
+            if (!(ackType == AckResults.ok && comRes == CommResults.OK && (packageRes == PackageResults.ok)))
             {
                 if (strTag == "SetAreaSpecifyCoefs" || strTag == "SetAreaSpecifyCoefs_Complete" ||
                     strTag == "SaveCoefsToFlash" || strTag == "SaveCoefsToFlash_Complete")
@@ -417,7 +417,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // Normal goes on to the mode step, MultiLayer jumps straight to Adjust, and LowLum
                 // goes to fine-tuning and starts reading scanner IDs.
-                if (GetCoefType() == Common.CoefType.Normal)
+                if (GetCoefType() == Common.CoefType.common)
                 {
                     HideAllCtrl();
                     uc_AdjustMode.Visible = true;
@@ -456,7 +456,7 @@ namespace SyveTra.GigabitSystem.UI
 
             else if (CurStep == AdjustCoefsStep.GetCoefs)
             {
-                if (GetCoefType() == Common.CoefType.Normal)
+                if (GetCoefType() == Common.CoefType.common)
                 {
                     AdjustAreaBrightnessAndChromaCalibration(msg);
                 }
@@ -476,7 +476,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The fine-tuned data goes into a different upload list depending on the
                     // fine-tuning control's own coefficient type. isLowLumAdjust is cleared again
                     // when the wizard finishes or is left through the return button.
-                    if (uc_FinetuningCoef.CurCoefType == CoefType.Normal)
+                    if (uc_FinetuningCoef.CurCoefType == CoefType.common)
                     {
                         uc_StartUploadCoefs.UploadCoefsInfoList = uc_FinetuningCoef.GetData();
                     }
@@ -536,16 +536,16 @@ namespace SyveTra.GigabitSystem.UI
             // sets the global coefficient type for the upload.
             if (CurStep == AdjustCoefsStep.Apply)
             {
-                if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.Normal)
+                if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.common)
                 {
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
-                    uc_StartUploadCoefs.CurcoefType = CoefType.Normal;
+                    uc_StartUploadCoefs.CurcoefType = CoefType.common;
                     crystalButton_nextStep.Text = str;
                 }
                 else
                 {
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
-                    uc_StartUploadCoefs.CurcoefType = CoefType.LowLum;
+                    uc_StartUploadCoefs.CurcoefType = CoefType.lowlum;
                     ShowOnlyOne(uc_StartUploadCoefs);
                     uc_StartUploadCoefs.CloseScreenTopologyFrm();
                     OnCompleteSettingEvent(this, EventArgs.Empty);
@@ -652,7 +652,7 @@ namespace SyveTra.GigabitSystem.UI
                 return bRes;
             }
 
-            if (CorrectionGlobal.ScreenOperationMode== ScreenOperationMode.Mutiple)
+            if (CorrectionGlobal.ScreenOperationMode== ScreenOperationMode.Comb)
                 uc_DestSelect.GetSelectedArea(out selectedDic);
             else if (CorrectionGlobal.ScreenOperationMode== ScreenOperationMode.Single)
             {
@@ -863,7 +863,7 @@ namespace SyveTra.GigabitSystem.UI
                             PackageBase request = e.Request;
                             if (request != null)
                             {
-                                if (request.AckCode != (int)AckResults.Ok || request.CommResult != CommResults.OK || request.PackResult != PackageResults.Success)
+                                if (request.AckCode != (int)AckResults.ok || request.CommResult != CommResults.OK || request.PackResult != PackageResults.ok)
                                 {
                                     if (this.IsDisposed) //是否正在释放，这段目的是：因为如果手动关闭整个UI界面导致_serverProxy为null，所以回调时调用程序会报错
                                     {
@@ -912,7 +912,7 @@ namespace SyveTra.GigabitSystem.UI
                             PackageBase request = e.Request;
                             if (request != null)
                             {
-                                if (request.AckCode != (int)AckResults.Ok || request.CommResult != CommResults.OK || request.PackResult != PackageResults.Success)
+                                if (request.AckCode != (int)AckResults.ok || request.CommResult != CommResults.OK || request.PackResult != PackageResults.ok)
                                 {
                                     if (this.IsDisposed) //是否正在释放，这段目的是：因为如果手动关闭整个UI界面导致_serverProxy为null，所以回调时调用程序会报错
                                     {
@@ -991,7 +991,7 @@ namespace SyveTra.GigabitSystem.UI
             if (CurStep == AdjustCoefsStep.Apply)
             {
                 crystalButton_nextStep.Text = str;
-                if (GetCoefType() == Common.CoefType.Normal)
+                if (GetCoefType() == Common.CoefType.common)
                 {
                     uc_CoefsAdjust.Visible = true;
                     CurStep = AdjustCoefsStep.Adjust;
@@ -1167,20 +1167,20 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private Common.CoefType GetCoefType()
         {
-            Common.CoefType coefType = Common.CoefType.Normal;
+            Common.CoefType coefType = Common.CoefType.common;
             switch (comboBox_CoefType.SelectedIndex)
             {
                 case 0:
-                    coefType = Common.CoefType.Normal;
+                    coefType = Common.CoefType.common;
                     break;
                 case 1:
-                    coefType = Common.CoefType.LowLum;
+                    coefType = Common.CoefType.lowlum;
                     break;
                 case 2:
                     coefType = Common.CoefType.MultiLayer;
                     break;
                 default:
-                    coefType = Common.CoefType.Normal;
+                    coefType = Common.CoefType.common;
                     break;
             }
 
@@ -1191,7 +1191,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Pixel and module-pixel selection are on for Normal and MultiLayer and off for
             // LowLum.
-            if ((coef == Common.CoefType.Normal) || (coef == Common.CoefType.MultiLayer))
+            if ((coef == Common.CoefType.common) || (coef == Common.CoefType.MultiLayer))
             {
                 uc_DestSelect.SelectByPixelsEnable = true;
                 uc_DestSelect.EnableModPixelMode(true);

@@ -502,7 +502,7 @@ namespace SyveTra.GigabitSystem.UI
             base.RequestComplete(packageRes, comRes, ackType, strTag, request);
             // A request counts as failed unless the ack succeeded, the communication result is OK
             // and the package result is successful. All three must hold.
-            if (!(ackType == AckResults.Success && comRes == Nova.IO.Port.CommResults.RES_OK) || packageRes != Nova.Message.Common.PackageResults.PR_SUCCESSFUL)
+            if (!(ackType == AckResults.Success && comRes == Nova.IO.Port.CommResults.RES_OK) || packageRes != Nova.Message.Common.PackageResults.ok)
             {
                 SyveTra.GigabitSystem.Log.SystemLogCtrl.Info(string.Format("RequestComplete Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
                 // Only the two coefficient-writing tags raise a user-facing failure. Other failed

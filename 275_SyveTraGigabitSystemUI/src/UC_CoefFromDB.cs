@@ -67,7 +67,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// HIGH is the type used until a file has been opened and a level chosen.
         /// </summary>
-        private Common.CoefType _curcoeftype=Common.CoefType.HIGH;
+        private Common.CoefType _curcoeftype=Common.CoefType.common;
 
         #region 是否读取低亮度系数
         /// <summary>
@@ -99,7 +99,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     return (AccessDatabaseType)this.label_databaseType.Tag;
                 }
-                else return Database.AccessDatabaseType.FullScreenAccessorDatabase;
+                else return Database.AccessDatabaseType.Screen;
             }
         }
         #endregion
@@ -141,22 +141,22 @@ namespace SyveTra.GigabitSystem.UI
             description = "";
             pixelCols = 0;
             pixelRows = 0;
-            databaseType = AccessDatabaseType.FullScreenAccessorDatabase;
+            databaseType = AccessDatabaseType.Screen;
             hasLowlumCoef = false;
             EnumFileType fileType = FileProperty.IsAllowedExtension(fileName);
             // Unknown extensions and SqlCabinetCoef files are rejected before any accessor is
             // created.
-            if (fileType == EnumFileType.Unknown || fileType == EnumFileType.SqlCabinetCoef)
+            if (fileType == EnumFileType.Err || fileType == EnumFileType.SqlCabinetCoef)
             {
                 return false;
             }
             // Only SqlCoef files go on past this branch. DBCoef returns false here after setting
             // its password.
-            if (fileType == EnumFileType.SqlCoef)
+            if (fileType == EnumFileType.Sqlite)
             {
                 _dataBasePassWord = "<sqlite-coef-password>";
             }
-            else if (fileType == EnumFileType.DBCoef)
+            else if (fileType == EnumFileType.Access)
             {
                 _dataBasePassWord = "<access-coef-password>";
                 return false;
@@ -170,26 +170,26 @@ namespace SyveTra.GigabitSystem.UI
             // cabinet database is then closed and reloaded through the cabinet accessor, which
             // supplies the cabinet names.
             DBOperationType dbOptype = _fullScreenAccessor.LoadDatabase(fileName, password, out description, out pixelCols, out  pixelRows, out databaseType);
-            if (dbOptype != DBOperationType.NoError)
+            if (dbOptype != DBOperationType.Success)
             {
                 return false;
             }
             else
             {
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LowBrite))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
                 {
                     hasLowlumCoef = true;
                 }
-                if (databaseType == AccessDatabaseType.CabinetAccessorDatabase)
+                if (databaseType == AccessDatabaseType.Cabinet)
                 {
                     //打开箱体数据库
                     CloseFullScreenDB(false);
                     CabinetDBOperateResType cabDbOpRes = _cabinetScreenAccssor.LoadDatabase(fileName, password, out description, out pixelCols, out  pixelRows, out databaseType);
-                    if (cabDbOpRes != CabinetDBOperateResType.No_Error)
+                    if (cabDbOpRes != CabinetDBOperateResType.Success)
                     {
                         return false;
                     }
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LowBrite))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
                     {
                         hasLowlumCoef = true;
                     }
@@ -223,7 +223,7 @@ namespace SyveTra.GigabitSystem.UI
             if (this.label_databaseType.Tag != null)
             {
                 AccessDatabaseType dataBaseType = (AccessDatabaseType)this.label_databaseType.Tag;
-                if (dataBaseType == AccessDatabaseType.FullScreenAccessorDatabase)
+                if (dataBaseType == AccessDatabaseType.Screen)
                 {
                     res = CustomTransform.GetLanguageString("ScreenDataBase", Frm_CorrectionConfig.HsLangTable, out text);
                     if (!res)
@@ -233,7 +233,7 @@ namespace SyveTra.GigabitSystem.UI
                     comboBox_cabinetID.Enabled = false;
                     crystalButton_CaseIDFile.Enabled = false;
                 }
-                else if (dataBaseType == AccessDatabaseType.CabinetAccessorDatabase)
+                else if (dataBaseType == AccessDatabaseType.Cabinet)
                 {
                     res = CustomTransform.GetLanguageString("CabinetDataBase", Frm_CorrectionConfig.HsLangTable, out text);
                     if (!res)
@@ -338,7 +338,7 @@ namespace SyveTra.GigabitSystem.UI
             // The Tag is set only after a successful open, and textBox_databaseName is filled only
             // from that Tag. A non-empty name therefore means the Tag holds the type.
             AccessDatabaseType databaseType = (AccessDatabaseType)this.label_databaseType.Tag;
-            if (databaseType == AccessDatabaseType.FullScreenAccessorDatabase)
+            if (databaseType == AccessDatabaseType.Screen)
             {
                 GetFullScreenCoefs(fileName, selectScanbdAreaInfo, CurCoefType);
             }
@@ -414,7 +414,7 @@ namespace SyveTra.GigabitSystem.UI
             string error;
             AccessDatabaseType dbtype;
             DBOperationType dbOptype = _fullScreenAccessor.LoadDatabase(fileName, _dataBasePassWord, out error, out pixelCols, out pixelRows, out dbtype);
-            if (dbOptype != DBOperationType.NoError)
+            if (dbOptype != DBOperationType.Success)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -431,8 +431,8 @@ namespace SyveTra.GigabitSystem.UI
             // next area's read.
             Rectangle tempRect = _readSbSelectedAreaList[0].SelectedRectInSB[0];
             Point startPointInScreen = _readSbSelectedAreaList[0].SelectedSbPosInScreen;
-            DBOperationType dbFullScreenOpRes = DBOperationType.ParameterError;
-            if (CurCoefType == Common.CoefType.HIGH)
+            DBOperationType dbFullScreenOpRes = DBOperationType.DB_INVALID_PARAS;
+            if (CurCoefType == Common.CoefType.common)
             {
                 _isReadLowLum = false;
                 // The accessor takes inclusive screen coordinates, so the end column and row are
@@ -440,9 +440,9 @@ namespace SyveTra.GigabitSystem.UI
                 // at (128,64) reads columns 128..191 and rows 64..95.
                 dbFullScreenOpRes = _fullScreenAccessor.ReadCoefficients(tempRect.X + startPointInScreen.X, tempRect.Y + startPointInScreen.Y, tempRect.Width + tempRect.X + startPointInScreen.X - 1, tempRect.Height + tempRect.Y + startPointInScreen.Y - 1);
             }
-            else if (CurCoefType == Common.CoefType.LOW)
+            else if (CurCoefType == Common.CoefType.lowlum)
             {
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LowBrite))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
                 {
                     _isReadLowLum = true;
                     dbFullScreenOpRes = _fullScreenAccessor.ReadCoefficientsLowLum(tempRect.X + startPointInScreen.X, tempRect.Y + startPointInScreen.Y, tempRect.Width + tempRect.X + startPointInScreen.X - 1, tempRect.Height + tempRect.Y + startPointInScreen.Y - 1);
@@ -457,7 +457,7 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
             }
-            if (dbFullScreenOpRes != DBOperationType.NoError)
+            if (dbFullScreenOpRes != DBOperationType.Success)
             {
                 ReadCoefsError readErr = DBErrorToReadError(dbFullScreenOpRes);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(readErr, null, null));
@@ -476,7 +476,7 @@ namespace SyveTra.GigabitSystem.UI
             string error;
             AccessDatabaseType dbtype;
             CabinetDBOperateResType retValue = _cabinetScreenAccssor.LoadDatabase(fileName, _dataBasePassWord, out error, out pixelCols, out pixelRows, out dbtype);
-            if (retValue != CabinetDBOperateResType.No_Error)
+            if (retValue != CabinetDBOperateResType.Success)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -510,10 +510,10 @@ namespace SyveTra.GigabitSystem.UI
                 CabinetScreenAccessor.CabinetCoefsInfo lowCoefInfo = new CabinetScreenAccessor.CabinetCoefsInfo();
                 List<Point> EmptyCoefsPoint;
                 Rectangle tempRect = _readSbSelectedAreaList[i].SelectedRectInSB[0];
-                CabinetDBOperateResType retValue = CabinetDBOperateResType.No_Error;
+                CabinetDBOperateResType retValue = CabinetDBOperateResType.Success;
                 Point startPointInScreen = _readSbSelectedAreaList[i].SelectedSbPosInScreen;
                 Rectangle absRect = new Rectangle(startPointInScreen.X + tempRect.X, startPointInScreen.Y + tempRect.Y, tempRect.Width, tempRect.Height);
-                if (curCoefType == Common.CoefType.HIGH)
+                if (curCoefType == Common.CoefType.common)
                 {
                     // Cabinet reads pass the rect relative to the scan board, with no screen
                     // offset. The board's screen position is kept only in BaseX/BaseY and absRect
@@ -528,12 +528,12 @@ namespace SyveTra.GigabitSystem.UI
                     highCoefResTemp.EnptyCoefsPoint = EmptyCoefsPoint;
                     _readCoefsInfoList.Add(highCoefResTemp);
                 }
-                else if (curCoefType == Common.CoefType.LOW)
+                else if (curCoefType == Common.CoefType.lowlum)
                 {
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LowBrite))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
                     {
                         retValue = _cabinetScreenAccssor.ReadCoefficientsLowLum(_cabinetID, tempRect.X, tempRect.Y, tempRect.Width + tempRect.X - 1, tempRect.Height + tempRect.Y - 1, out  lowCoefInfo, out EmptyCoefsPoint);
-                        if (retValue != CabinetDBOperateResType.No_Error)
+                        if (retValue != CabinetDBOperateResType.Success)
                         {
                             ReadCoefsError readerr = CabinetErrorToReadError(retValue);
                             var t = new CompletedCoefsEventArgs(readerr, null, null);
@@ -563,7 +563,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                 }
 
-                if (retValue != CabinetDBOperateResType.No_Error)
+                if (retValue != CabinetDBOperateResType.Success)
                 {
                     ReadCoefsError readerr = CabinetErrorToReadError(retValue);
                     var t = new CompletedCoefsEventArgs(readerr, null, null);
@@ -623,12 +623,12 @@ namespace SyveTra.GigabitSystem.UI
             // Existing accessors are closed and dropped first, so a previous file's handler and
             // connection do not outlive the new selection.
             CloseDatabase(true);
-            if (dbType == EnumFileType.DBCoef)
+            if (dbType == EnumFileType.Access)
             {
                 _fullScreenAccessor = new FullScreenAccessor();
                 _cabinetScreenAccssor = new CabinetScreenAccessor();
             }
-            else if (dbType == EnumFileType.SqlCoef)
+            else if (dbType == EnumFileType.Sqlite)
             {
                 _fullScreenAccessor = new FullScreenSqliteHandler();
                 _cabinetScreenAccssor = new CabinetSqliteHandler();
@@ -645,7 +645,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="Args"></param>
         private void OnFullScreenReadCoefsCompletedEvent(object sender, ReadCoefsCompletedEventArgs Args)
         {
-            if (Args.ReadCoefsRes != DBOperationType.NoError)
+            if (Args.ReadCoefsRes != DBOperationType.Success)
             {
                 ReadCoefsError readerr = DBErrorToReadError(Args.ReadCoefsRes);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(readerr, null, null));
@@ -689,7 +689,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 Rectangle tempRect = _readSbSelectedAreaList[_currentReadIndex].SelectedRectInSB[0];
                 Point startPointInScreen = _readSbSelectedAreaList[_currentReadIndex].SelectedSbPosInScreen;
-                DBOperationType dbFullScreenOpRes = DBOperationType.ParameterError;
+                DBOperationType dbFullScreenOpRes = DBOperationType.DB_INVALID_PARAS;
                 if (!_isReadLowLum)
                 {
                     dbFullScreenOpRes = _fullScreenAccessor.ReadCoefficients(tempRect.X + startPointInScreen.X, tempRect.Y + startPointInScreen.Y, tempRect.Width + tempRect.X + startPointInScreen.X - 1, tempRect.Height + tempRect.Y + startPointInScreen.Y - 1);
@@ -698,7 +698,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     dbFullScreenOpRes = _fullScreenAccessor.ReadCoefficientsLowLum(tempRect.X + startPointInScreen.X, tempRect.Y + startPointInScreen.Y, tempRect.Width + tempRect.X + startPointInScreen.X - 1, tempRect.Height + tempRect.Y + startPointInScreen.Y - 1);
                 }
-                if (dbFullScreenOpRes != DBOperationType.NoError)
+                if (dbFullScreenOpRes != DBOperationType.Success)
                 {
                     ReadCoefsError readErr = DBErrorToReadError(dbFullScreenOpRes);
                     OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(readErr, null, null));
@@ -809,7 +809,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             if (isDataBase)
             {
-                if ((AccessDatabaseType)this.label_databaseType.Tag == AccessDatabaseType.CabinetAccessorDatabase)
+                if ((AccessDatabaseType)this.label_databaseType.Tag == AccessDatabaseType.Cabinet)
                 {
                     // A cabinet database needs a cabinet, either picked in the combo box or given
                     // by an ID file.
@@ -901,13 +901,13 @@ namespace SyveTra.GigabitSystem.UI
                     comboBox_cabinetID.Tag = cabinetList;
                     textBox_databaseName.Tag = dlg.FileName;
                     comboBox_CoefType.Items.Clear();
-                    DatabaseCoefType databaseHiLow = new DatabaseCoefType(Common.CoefType.HIGH);
+                    DatabaseCoefType databaseHiLow = new DatabaseCoefType(Common.CoefType.common);
                     comboBox_CoefType.Items.Add(databaseHiLow);
                     // The low-luminance option is offered only when the file stores it and
                     // IsShowLowLum allows it. High is always offered.
                     if (hasLowlumCoef && isShowLowLum)
                     {
-                        databaseHiLow = new DatabaseCoefType(Common.CoefType.LOW);
+                        databaseHiLow = new DatabaseCoefType(Common.CoefType.lowlum);
                         comboBox_CoefType.Items.Add(databaseHiLow);
                     }
                     comboBox_CoefType.ValueMember = "CurCoefType";
@@ -943,7 +943,7 @@ namespace SyveTra.GigabitSystem.UI
             string description;
             AccessDatabaseType dataType;
             CabinetDBOperateResType retValue = _cabinetScreenAccssor.LoadDatabase(textBox_databaseName.Tag.ToString(), _dataBasePassWord, out description, out pixelCols, out pixelRows, out dataType);
-            if (retValue != CabinetDBOperateResType.No_Error)
+            if (retValue != CabinetDBOperateResType.Success)
             {
                 // A reload failure here is reported through the coefficient completion event, just
                 // like a failed read.
@@ -1102,11 +1102,11 @@ namespace SyveTra.GigabitSystem.UI
             DatabaseCoefType curCoefType = (DatabaseCoefType)comboBox_CoefType.SelectedItem;
             switch (curCoefType.CurCoefType)
             {
-                case Common.CoefType.HIGH:
-                    _curcoeftype = Common.CoefType.HIGH;
+                case Common.CoefType.common:
+                    _curcoeftype = Common.CoefType.common;
                     break;
-                case Common.CoefType.LOW:
-                    _curcoeftype = Common.CoefType.LOW;
+                case Common.CoefType.lowlum:
+                    _curcoeftype = Common.CoefType.lowlum;
                     break;
             }
         }

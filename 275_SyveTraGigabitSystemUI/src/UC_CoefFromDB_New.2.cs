@@ -54,11 +54,11 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     return (AccessDatabaseType)this.label_databaseType.Tag;
                 }
-                return AccessDatabaseType.SCREEN_DB_TYPE;
+                return AccessDatabaseType.Screen;
             }
         }
 
-        private CoefType _curcoeftype = CoefType.COMMON_CORRECTION_COEF;
+        private CoefType _curcoeftype = CoefType.common;
         public CoefType CurCoefType
         {
             get
@@ -290,7 +290,7 @@ namespace SyveTra.GigabitSystem.UI
             description = "";
             pixelCols = 0;
             pixelRows = 0;
-            databaseType = AccessDatabaseType.SCREEN_DB_TYPE;
+            databaseType = AccessDatabaseType.Screen;
             hasLowlumCoef = false;
             #region 获取文件类型
 
@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.UI
             #region 打开数据库
 
             DBOperationType res = CorrectionDataManagerApiLayer.LoadDatabase(DbType.SqlLite, fileName, password, out description, out pixelCols, out pixelRows, out databaseType);
-            if (res != DBOperationType.NoError)
+            if (res != DBOperationType.Success)
             {
                 return false;
             }
@@ -345,13 +345,13 @@ namespace SyveTra.GigabitSystem.UI
                 hasLowlumCoef = true;
             }
 
-            if (databaseType == AccessDatabaseType.CABINET_DB_TYPE)
+            if (databaseType == AccessDatabaseType.Cabinet)
             {
                 // The full-screen handle is closed before the file is reopened as a cabinet
                 // database.
                 CloseFullScreenDB(false);
                 CabinetDBOperateResType resCabinet = CorrectionDataManagerApiLayer.LoadDatabase_CabinetSqlLite(fileName, password, out description, out pixelCols, out pixelRows, out databaseType);
-                if (resCabinet != CabinetDBOperateResType.NoError)
+                if (resCabinet != CabinetDBOperateResType.Success)
                 {
                     CloseDatabase(false);
                     return false;
@@ -398,7 +398,7 @@ namespace SyveTra.GigabitSystem.UI
             if (this.label_databaseType.Tag != null)
             {
                 AccessDatabaseType DBtype = (AccessDatabaseType)this.label_databaseType.Tag;
-                if (DBtype == AccessDatabaseType.SCREEN_DB_TYPE)         //全屏类型
+                if (DBtype == AccessDatabaseType.Screen)         //全屏类型
                 {
                     if (!CustomTransform.GetLanguageString("ScreenDataBase", Frm_CorrectionConfig.HsLangTable, out DBType))
                     {
@@ -407,7 +407,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The cabinet ID choice is enabled only for cabinet databases.
                     comboBox_cabinetID.Enabled = false;
                 }
-                else if (DBtype == AccessDatabaseType.CABINET_DB_TYPE)//箱体类型
+                else if (DBtype == AccessDatabaseType.Cabinet)//箱体类型
                 {
                     if (!CustomTransform.GetLanguageString("CabinetDataBase", Frm_CorrectionConfig.HsLangTable, out DBType))
                     {
@@ -517,7 +517,7 @@ namespace SyveTra.GigabitSystem.UI
             #region
             // This assumes a database has been loaded. If the Tag is null, the cast throws.
             AccessDatabaseType accesstype = (AccessDatabaseType)this.label_databaseType.Tag;
-            if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+            if (accesstype == AccessDatabaseType.Screen)
             {
                 GetFullScreenCoefs(fileName, selectScanbdAreaInfo, CurCoefType);
             }
@@ -588,10 +588,10 @@ namespace SyveTra.GigabitSystem.UI
             long dataBasePixelCols = 0;
             long dataBasePixelRows = 0;
             string dataBaseDescription = string.Empty;
-            AccessDatabaseType dataBaseType = AccessDatabaseType.SCREEN_DB_TYPE;
+            AccessDatabaseType dataBaseType = AccessDatabaseType.Screen;
             DBOperationType resDb = _fullScreenAccessor.LoadDatabase(fileName, _dataBasePassWord,
                 out dataBaseDescription, out dataBasePixelCols, out dataBasePixelRows, out dataBaseType);
-            if (resDb != DBOperationType.NoError)
+            if (resDb != DBOperationType.Success)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -612,9 +612,9 @@ namespace SyveTra.GigabitSystem.UI
             //获取选中区域的传送坐标
             Point sbPosInScreen = _readSbSelectedAreaList[0].SelectedSbPosInScreen;
             //默认值为切换服务端不成功
-            DBOperationType resCoef = DBOperationType.SelectScreenFailed;
+            DBOperationType resCoef = DBOperationType.DB_OTHERS;
             //用来标识提取低亮还是高亮的系数
-            if (CurCoefType == CoefType.COMMON_CORRECTION_COEF)
+            if (CurCoefType == CoefType.common)
             {
                 _isReadLowLum = false;
                 // The end coordinates are inclusive. For example, a rect at X 0 with width 64 on a
@@ -622,7 +622,7 @@ namespace SyveTra.GigabitSystem.UI
                 resCoef = _fullScreenAccessor.ReadCoefficients(readRect.X + sbPosInScreen.X,
                 readRect.Y + sbPosInScreen.Y, readRect.Width + readRect.X + sbPosInScreen.X - 1, readRect.Height + readRect.Y + sbPosInScreen.Y - 1);
             }
-            else if (CurCoefType == CoefType.LOW_2COEF)
+            else if (CurCoefType == CoefType.lowlum)
             {
                 // A low-gray read is attempted only if the file contains that coefficient type.
                 // Otherwise the caller gets DB_CANNOTOPEN together with the two empty lists.
@@ -643,7 +643,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             //读取有误
-            if (resCoef != DBOperationType.NoError)
+            if (resCoef != DBOperationType.Success)
             {
                 ReadCoefsError error = DBErrorToReadError(resCoef);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(error, null, null));
@@ -665,10 +665,10 @@ namespace SyveTra.GigabitSystem.UI
             long dataBasePixelCols = 0;
             long dataBasePixelRows = 0;
             string dataBaseDescription = string.Empty;
-            AccessDatabaseType dataBaseType = AccessDatabaseType.SCREEN_DB_TYPE;
+            AccessDatabaseType dataBaseType = AccessDatabaseType.Screen;
             DBOperationType resDb = _cabinetScreenAccssor.LoadDatabase(fileName, _dataBasePassWord,
                 out dataBaseDescription, out dataBasePixelCols, out dataBasePixelRows, out dataBaseType);
-            if (resDb != DBOperationType.NoError)
+            if (resDb != DBOperationType.Success)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -700,7 +700,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Only the first rectangle of each area is read; any further rectangles in
                 // SelectedRectInSB are ignored.
                 Rectangle readRect = _readSbSelectedAreaList[startIndex].SelectedRectInSB[0];
-                CabinetDBOperateResType resCoef = CabinetDBOperateResType.NoError;
+                CabinetDBOperateResType resCoef = CabinetDBOperateResType.Success;
 
                 Point sbPosInScreen = _readSbSelectedAreaList[startIndex].SelectedSbPosInScreen;
 
@@ -709,7 +709,7 @@ namespace SyveTra.GigabitSystem.UI
                 var areaRect = new Rectangle(sbPosInScreen.X + readRect.X, sbPosInScreen.Y + readRect.Y,
                         readRect.Width, readRect.Height);
 
-                if (coefType == CoefType.COMMON_CORRECTION_COEF)
+                if (coefType == CoefType.common)
                 {
                     //读取第N个选中区域内的系数。
                     resCoef = _cabinetScreenAccssor.ReadCoefficients(_cabinetID, readRect.X,
@@ -724,7 +724,7 @@ namespace SyveTra.GigabitSystem.UI
                     writeCoefficientInfo.EnptyCoefsPoint = emptyList;
                     _readCoefsInfoList.Add(writeCoefficientInfo);
                 }
-                else if (CurCoefType == CoefType.LOW_2COEF)
+                else if (CurCoefType == CoefType.lowlum)
                 {
                     // The low-gray type is checked again for every area, before each area is read.
                     if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.ENUM_COEF_TYPE_LOW2COEF))
@@ -732,7 +732,7 @@ namespace SyveTra.GigabitSystem.UI
                         resCoef = _cabinetScreenAccssor.ReadCoefficientsLowLum(_cabinetID, readRect.X,
                             readRect.Y, readRect.Width + readRect.X - 1, readRect.Height + readRect.Y - 1, out coefsInfo,
                             out emptyList);
-                        if (resCoef != CabinetDBOperateResType.NoError)
+                        if (resCoef != CabinetDBOperateResType.Success)
                         {
                             ReadCoefsError error1 = CabinetErrorToReadError(resCoef);
                             var Arg = new CompletedCoefsEventArgs(error1, null, null);
@@ -760,7 +760,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 //读取有误
-                if (resCoef != CabinetDBOperateResType.NoError)
+                if (resCoef != CabinetDBOperateResType.Success)
                 {
                     ReadCoefsError error = CabinetErrorToReadError(resCoef);
                     var Arg = new CompletedCoefsEventArgs(error, null, null);
@@ -860,7 +860,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="Args"></param>
         private void OnFullScreenReadCoefsCompletedEvent(object sender, ReadCoefsCompletedEventArgs Args)
         {
-            if (Args.ReadCoefsRes != DBOperationType.NoError)
+            if (Args.ReadCoefsRes != DBOperationType.Success)
             {
                 ReadCoefsError error = DBErrorToReadError(Args.ReadCoefsRes);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(error, null, null));
@@ -904,11 +904,11 @@ namespace SyveTra.GigabitSystem.UI
                 var readCompletedEventArgs = new CompletedCoefsEventArgs(ReadCoefsError.SUCCEED, _readCoefsInfoList,_readLowLumCoefsInfoList);
                 if (_isReadLowLum)
                 {
-                    readCompletedEventArgs.CoefType = CoefType.LOW_2COEF;
+                    readCompletedEventArgs.CoefType = CoefType.lowlum;
                 }
                 else
                 {
-                    readCompletedEventArgs.CoefType = CoefType.COMMON_CORRECTION_COEF;
+                    readCompletedEventArgs.CoefType = CoefType.common;
                 }
                 OnCompletedGetCoefsEvent(this, readCompletedEventArgs);
                 // The database is closed after the final event. OnCompletedGetCoefsEvent also
@@ -918,7 +918,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 //默认值为切换服务端不成功
-                DBOperationType resCoef = DBOperationType.SelectScreenFailed;
+                DBOperationType resCoef = DBOperationType.DB_OTHERS;
                 //读取下一个选中区域
                 var readRectTmp = _readSbSelectedAreaList[_currentReadIndex].SelectedRectInSB[0];
                 var sbPosInScreenTmp = _readSbSelectedAreaList[_currentReadIndex].SelectedSbPosInScreen;
@@ -935,7 +935,7 @@ namespace SyveTra.GigabitSystem.UI
                         readRectTmp.Height + readRectTmp.Y + sbPosInScreenTmp.Y - 1);
                 }
                 //读取有误
-                if (resCoef != DBOperationType.NoError)
+                if (resCoef != DBOperationType.Success)
                 {
                     ReadCoefsError error = DBErrorToReadError(resCoef);
                     // A failure to start the next area ends the chain with an error. Areas already
@@ -1057,7 +1057,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // Low-gray coefficients are refused for a combination-screen parent.
             if (CorrectionGlobal.CorrectionCoefType == CoefType2.LowLumCorrection &&
-                CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.CombinationScreenParent)
+                CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 if (!CustomTransform.GetLanguageString("NotSupportLowLum", Frm_CorrectionConfig.HsLangTable, out error))
                 {
@@ -1068,7 +1068,7 @@ namespace SyveTra.GigabitSystem.UI
             //系数数据库模式时，箱体数据库勾选，并且数据库类型为箱体数据库时，则检测是否已选择箱体ID
             if (CorrectionGlobal.DataFileType == DataFileType.CorrectionDb & Issure == true)
                 if (this.label_databaseType.Tag != null &&
-                (AccessDatabaseType)this.label_databaseType.Tag == AccessDatabaseType.CABINET_DB_TYPE)
+                (AccessDatabaseType)this.label_databaseType.Tag == AccessDatabaseType.Cabinet)
                 {
                     if (comboBox_cabinetID.SelectedIndex == -1)
                     {
@@ -1198,7 +1198,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // This assumes a database has been loaded. If the Tag is null, the cast throws.
             AccessDatabaseType accesstype = (AccessDatabaseType)this.label_databaseType.Tag;
-            if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+            if (accesstype == AccessDatabaseType.Screen)
             {
                 // The handler is attached only for the duration of one wait and removed
                 // afterwards, so each wait sees a single completion.
@@ -1240,7 +1240,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // This starts as failure, so any path that leaves early without setting a result
             // reports SelectScreenFailed.
-            DBOperationType res = DBOperationType.SelectScreenFailed;
+            DBOperationType res = DBOperationType.DB_OTHERS;
             coefArray = null;
             emptyList = new List<Point>();
 
@@ -1265,7 +1265,7 @@ namespace SyveTra.GigabitSystem.UI
                 // If the query returns no rows, the method returns immediately. The reader is not
                 // closed on this path, and coefArray stays null.
                 if (!reader.HasRows)
-                    return DBOperationType.SelectCoefficientFailed;
+                    return DBOperationType.DB_NOFOUND_SPECIFIEDDATA;
 
                 BindingSource content = new BindingSource();
                 content.DataSource = (object)reader;
@@ -1289,11 +1289,11 @@ namespace SyveTra.GigabitSystem.UI
                 // to emptyList. Too many records aborts the read without an array.
                 if (readRows < numTotal)
                 {
-                    res = DBOperationType.SelectCoefficientFailed_part;
+                    res = DBOperationType.DB_DATALACK;
                 }
                 else if (readRows > numTotal)
                 {
-                    return DBOperationType.SelectCoefficientFailed_Many;
+                    return DBOperationType.DB_OVERFLOW;
                 }
                 // indexTemp maps each pixel position in the area to the position of its record in
                 // the result list. A value of 0 means either "record 0" or "no record"; the
@@ -1320,7 +1320,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // The empty-pixel scan runs only when fewer records than pixels were read. With a
                 // full record count, every zero in indexTemp is taken as record 0.
-                if (res == DBOperationType.SelectCoefficientFailed_part)
+                if (res == DBOperationType.DB_DATALACK)
                 {
                     int curColTmp = 0;
                     int curRowTmp = 0;
@@ -1387,16 +1387,16 @@ namespace SyveTra.GigabitSystem.UI
 
                 // A partial read keeps its partial status even though coefArray is filled. Callers
                 // that test only coefArray for null still use the area.
-                if (res != DBOperationType.SelectCoefficientFailed_part)
+                if (res != DBOperationType.DB_DATALACK)
                 {
-                    res = DBOperationType.NoError;
+                    res = DBOperationType.Success;
                 }
             }
             catch (Exception)
             {
                 // Any exception discards the work and reports SelectScreenFailed, with coefArray
                 // null.
-                res = DBOperationType.SelectScreenFailed;
+                res = DBOperationType.DB_OTHERS;
             }
             #endregion
             return res;
@@ -1438,7 +1438,7 @@ namespace SyveTra.GigabitSystem.UI
            Int64 width, Int64 height, out ushort[] coefArray, out List<Point> emptyList)
         {
             // This starts as failure, as in the normal-coefficient Access reader.
-            DBOperationType res = DBOperationType.SelectScreenFailed;
+            DBOperationType res = DBOperationType.DB_OTHERS;
             coefArray = null;
             emptyList = new List<Point>();
 
@@ -1459,7 +1459,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 var reader = DbHelperFactory.GetDb(DbType.Access).ExecuteReader(connectString, CommandType.Text, strCmd) as System.Data.OleDb.OleDbDataReader;
                 if (!reader.HasRows)
-                    return DBOperationType.SelectCoefficientFailed;
+                    return DBOperationType.DB_NOFOUND_SPECIFIEDDATA;
 
                 BindingSource content = new BindingSource();
                 content.DataSource = (object)reader;
@@ -1483,11 +1483,11 @@ namespace SyveTra.GigabitSystem.UI
                 // tolerated as partial, more records abort.
                 if (readRows < numTotal)
                 {
-                    res = DBOperationType.SelectCoefficientFailed_part;
+                    res = DBOperationType.DB_DATALACK;
                 }
                 else if (readRows > numTotal)
                 {
-                    return DBOperationType.SelectCoefficientFailed_Many;
+                    return DBOperationType.DB_OVERFLOW;
                 }
                 int[] indexTemp = new int[numTotal];
                 Int64 curCol = 0;
@@ -1506,7 +1506,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // The same empty-pixel scan applies, which excludes the position of record 0
                 // because it also stores 0 in indexTemp.
-                if (res == DBOperationType.SelectCoefficientFailed_part)
+                if (res == DBOperationType.DB_DATALACK)
                 {
                     int curColTmp = 0;
                     int curRowTmp = 0;
@@ -1558,14 +1558,14 @@ namespace SyveTra.GigabitSystem.UI
                 reader.Dispose();
                 coefArray = coefTemp;
 
-                if (res != DBOperationType.SelectCoefficientFailed_part)
+                if (res != DBOperationType.DB_DATALACK)
                 {
-                    res = DBOperationType.NoError;
+                    res = DBOperationType.Success;
                 }
             }
             catch (Exception)
             {
-                res = DBOperationType.SelectScreenFailed;
+                res = DBOperationType.DB_OTHERS;
             }
             #endregion
             return res;
@@ -1652,12 +1652,12 @@ namespace SyveTra.GigabitSystem.UI
                 //判断是否数据库记录数据少于读取的数据
                 if (readRows < numTotal)
                 {
-                    return DBOperationType.SelectCoefficientFailed_part;
+                    return DBOperationType.DB_DATALACK;
                 }
                 //判断是否数据库记录数据多于读取的数据
                 if (readRows > numTotal)
                 {
-                    return DBOperationType.SelectCoefficientFailed_Many;
+                    return DBOperationType.DB_OVERFLOW;
                 }
 
                 // coefArray is assigned only on an exact record count. Every other return leaves
@@ -1666,11 +1666,11 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception)
             {
-                return DBOperationType.SelectScreenFailed;
+                return DBOperationType.DB_OTHERS;
             }
             #endregion
 
-            return DBOperationType.NoError;
+            return DBOperationType.Success;
         }
 
         /// <summary>
@@ -1747,23 +1747,23 @@ namespace SyveTra.GigabitSystem.UI
                 //判断是否数据库记录数据少于读取的数据
                 if (readRows < numTotal)
                 {
-                    return DBOperationType.SelectCoefficientFailed_part;
+                    return DBOperationType.DB_DATALACK;
                 }
                 //判断是否数据库记录数据多于读取的数据
                 if (readRows > numTotal)
                 {
-                    return DBOperationType.SelectCoefficientFailed_Many;
+                    return DBOperationType.DB_OVERFLOW;
                 }
 
                 coefArray = coefTemp;
             }
             catch (Exception)
             {
-                return DBOperationType.SelectScreenFailed;
+                return DBOperationType.DB_OTHERS;
             }
             #endregion
 
-            return DBOperationType.NoError;
+            return DBOperationType.Success;
         }
 
         /// <summary>
@@ -1902,7 +1902,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // This assumes a database has been loaded. If the Tag is null, the cast throws.
             AccessDatabaseType accesstype = (AccessDatabaseType)this.label_databaseType.Tag;
-            if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+            if (accesstype == AccessDatabaseType.Screen)
             {
                 // The handler is attached and detached around a single wait of up to 5 minutes, as
                 // in the normal-coefficient reader.
@@ -2069,17 +2069,17 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns></returns>
         private CommonCorrectionCoef GetCommonCorrectionCoefsFromFile(string filePath, List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo)
         {
-            DBOperationType res = DBOperationType.SelectScreenFailed;
+            DBOperationType res = DBOperationType.DB_OTHERS;
             long dataBasePixelCols = 0;
             long dataBasePixelRows = 0;
             string dataBaseDescription = string.Empty;
             AccessDatabaseType accesstype = (AccessDatabaseType)this.label_databaseType.Tag;
-            if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+            if (accesstype == AccessDatabaseType.Screen)
             {
                 CreateFullScreenAccessor();
                 res = this._fullScreenAccessor2.LoadDatabase(filePath, _dataBasePassWord,
                     out dataBaseDescription, out dataBasePixelCols, out dataBasePixelRows, out accesstype);
-                if (res != DBOperationType.NoError)
+                if (res != DBOperationType.Success)
                 {
                     // Full-screen open failures return null without raising an event, unlike the
                     // cabinet branch below.
@@ -2093,7 +2093,7 @@ namespace SyveTra.GigabitSystem.UI
                 CreateCabinetScreenAccessor();
                 res = this._cabinetScreenAccssor2.LoadDatabase(filePath, _dataBasePassWord,
                 out dataBaseDescription, out dataBasePixelCols, out dataBasePixelRows, out accesstype);
-                if (res != DBOperationType.NoError)
+                if (res != DBOperationType.Success)
                 {
                     OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                     return null;
@@ -2140,9 +2140,9 @@ namespace SyveTra.GigabitSystem.UI
                 long height = readInfo.SelectedRectInSB[0].Height;
                 // Full-screen files are read directly by file type. The two checks are identical,
                 // so the inner one always passes.
-                if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+                if (accesstype == AccessDatabaseType.Screen)
                 {
-                    if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+                    if (accesstype == AccessDatabaseType.Screen)
                     {
                         if (this._fileType == EnumFileType.ENUM_TYPE_COEF)
                         {
@@ -2174,7 +2174,7 @@ namespace SyveTra.GigabitSystem.UI
             commonCorrectionCoef.LedScreenInfo = ledScreenInfo;
 
             // Only the accessor that was opened for this read is released.
-            if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+            if (accesstype == AccessDatabaseType.Screen)
             {
                 FreeFullScreenAccessor();//关掉资源读取文件
             }
@@ -2230,17 +2230,17 @@ namespace SyveTra.GigabitSystem.UI
         private LowLumCorrectionCoef GetLowLumCorrectionCoefsFromFile(string filePath, List<ScanBoardSelectedAreaInfo> selectScanbdAreaInfos, LedScreenInfo ledScreenInfo)
         {
             // This starts as failure until an accessor loads the file.
-            DBOperationType res=DBOperationType.SelectScreenFailed;
+            DBOperationType res=DBOperationType.DB_OTHERS;
             long dataBasePixelCols = 0;
             long dataBasePixelRows = 0;
             string dataBaseDescription = string.Empty;
             AccessDatabaseType accesstype = (AccessDatabaseType)this.label_databaseType.Tag;
-            if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+            if (accesstype == AccessDatabaseType.Screen)
             {
                 CreateFullScreenAccessor();
                 res = this._fullScreenAccessor2.LoadDatabase(filePath, _dataBasePassWord,
                     out dataBaseDescription, out dataBasePixelCols, out dataBasePixelRows, out accesstype);
-                if (res != DBOperationType.NoError)
+                if (res != DBOperationType.Success)
                 {
                     // Full-screen open failures return null without raising an event.
                     return null;
@@ -2252,7 +2252,7 @@ namespace SyveTra.GigabitSystem.UI
                 res = this._cabinetScreenAccssor2.LoadDatabase(filePath, _dataBasePassWord,
                 out dataBaseDescription, out dataBasePixelCols, out dataBasePixelRows, out accesstype);
                 // A cabinet open failure raises DB_CANNOTOPEN and returns null.
-                if (res != DBOperationType.NoError)
+                if (res != DBOperationType.Success)
                 {
                     OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                     return null;
@@ -2289,7 +2289,7 @@ namespace SyveTra.GigabitSystem.UI
                 long startY = readInfo.SelectedRectInSB[0].Y + readInfo.SelectedSbPosInScreen.Y - startPoint.Y;
                 long width = readInfo.SelectedRectInSB[0].Width;
                 long height = readInfo.SelectedRectInSB[0].Height;
-                if (accesstype == AccessDatabaseType.SCREEN_DB_TYPE)
+                if (accesstype == AccessDatabaseType.Screen)
                 {
                     if (this._fileType == EnumFileType.ENUM_TYPE_COEF)
                     {
@@ -2365,12 +2365,12 @@ namespace SyveTra.GigabitSystem.UI
             long dataBasePixelCols = 0;
             long dataBasePixelRows = 0;
             string dataBaseDescription = string.Empty;
-            AccessDatabaseType dataBaseType = AccessDatabaseType.SCREEN_DB_TYPE;
+            AccessDatabaseType dataBaseType = AccessDatabaseType.Screen;
             // This uses the UI accessor, so its completion handler fills _readCoefsInfoList. The
             // wait below depends on CommonCoefReadEvent being set elsewhere.
             DBOperationType resDb = this._fullScreenAccessor.LoadDatabase(fileName, _dataBasePassWord,
             out dataBaseDescription, out dataBasePixelCols, out dataBasePixelRows, out dataBaseType);
-            if (resDb != DBOperationType.NoError)
+            if (resDb != DBOperationType.Success)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return null;
@@ -2391,7 +2391,7 @@ namespace SyveTra.GigabitSystem.UI
             DBOperationType resCoef = this._fullScreenAccessor.ReadCoefficients(readRect.X + sbPosInScreen.X, readRect.Y + sbPosInScreen.Y,
                     readRect.Width + readRect.X + sbPosInScreen.X - 1, readRect.Height + readRect.Y + sbPosInScreen.Y - 1);
             //读取有误
-            if (resCoef != DBOperationType.NoError)
+            if (resCoef != DBOperationType.Success)
             {
                 ReadCoefsError error = DBErrorToReadError(resCoef);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(error, null, null));
@@ -2692,7 +2692,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     // Four Parent levels up must be a UC_UploadCoef; otherwise the cast gives null
                     // and this throws.
-                    var ledDisplayInfo = CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.CombinationScreenParent
+                    var ledDisplayInfo = CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb
                         ? (Parent.Parent.Parent.Parent as UC_UploadCoef).PhyDisplayInfo.LedInfoDic.Values.ElementAt(0)[0]
                         : (Parent.Parent.Parent.Parent as UC_UploadCoef).LEDDisplayInfo;
                     var UploadLayerNum = CorrectionGlobal.GetUploadLayer((Parent.Parent.Parent.Parent as UC_UploadCoef).ServerProxy,
@@ -2770,7 +2770,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     // Cabinet databases are refused in combination-screen parent mode, before any
                     // state is changed.
-                    if (databaseType == AccessDatabaseType.CABINET_DB_TYPE && CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.CombinationScreenParent)
+                    if (databaseType == AccessDatabaseType.Cabinet && CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                     {
                         ShowCustomMessageBox(ParentForm, "组合屏模式下不支持箱体数据库！", String.Empty, MessageBoxButtons.OK, MessageBoxIconType.Exclamation);
                         return;
@@ -2792,12 +2792,12 @@ namespace SyveTra.GigabitSystem.UI
 
                     this.comboBox_CoefType.Items.Clear();
                     //全灰阶系数
-                    var coefType = new DatabaseCoefType(CoefType.COMMON_CORRECTION_COEF);
+                    var coefType = new DatabaseCoefType(CoefType.common);
                     this.comboBox_CoefType.Items.Add(coefType);
                     //是否有低灰库
                     if (hasLowlumCoefs && isShowLowLum)
                     {
-                        coefType = new DatabaseCoefType(CoefType.LOW_2COEF);
+                        coefType = new DatabaseCoefType(CoefType.lowlum);
                         this.comboBox_CoefType.Items.Add(coefType);
                     }
                     this.comboBox_CoefType.ValueMember = "CurCoefType";
@@ -2836,7 +2836,7 @@ namespace SyveTra.GigabitSystem.UI
             // handle stays open between changes.
             DBOperationType resDb = this._cabinetScreenAccssor.LoadDatabase(this.textBox_databaseName.Tag.ToString(), this._dataBasePassWord,
             out dataBaseDescription, out dataBasePixelCols, out dataBasePixelRows, out dataBaseType);
-            if (resDb != DBOperationType.NoError)
+            if (resDb != DBOperationType.Success)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -2875,15 +2875,15 @@ namespace SyveTra.GigabitSystem.UI
             var coefType = (DatabaseCoefType)this.comboBox_CoefType.SelectedItem;
             switch (coefType.CurCoefType)
             {
-                case CoefType.COMMON_CORRECTION_COEF:
-                    _curcoeftype = CoefType.COMMON_CORRECTION_COEF;
+                case CoefType.common:
+                    _curcoeftype = CoefType.common;
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
                     // Low-gray coefficients can use serial-port upload only; the normal type
                     // allows DVI too.
                     SetUploadMode(true);
                     break;
-                case CoefType.LOW_2COEF:
-                    _curcoeftype = CoefType.LOW_2COEF;
+                case CoefType.lowlum:
+                    _curcoeftype = CoefType.lowlum;
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
                     SetUploadMode(false);
                     break;

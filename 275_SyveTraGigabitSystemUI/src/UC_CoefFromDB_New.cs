@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 显示当前发送的系数类型
         /// </summary>
-        private SyveTra.GigabitSystem.Common.CoefType _curcoeftype = SyveTra.GigabitSystem.Common.CoefType.NormalData;
+        private SyveTra.GigabitSystem.Common.CoefType _curcoeftype = SyveTra.GigabitSystem.Common.CoefType.common;
 
         /// <summary>
         /// 当前发送的系数image可见性
@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Set by GetDatabaseInfo from the file header. Reader and password selection for the DVI
         /// path depend on it.
         /// </summary>
-        private EnumFileType _fileType = EnumFileType.SQLLITE;
+        private EnumFileType _fileType = EnumFileType.Sqlite;
 
         /// <summary>
         /// Chooses which list OnFullScreenReadCoefsCompletedEvent fills for the whole read chain.
@@ -205,7 +205,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    return Database.AccessDatabaseType.FullScreenAccessDatebase;
+                    return Database.AccessDatabaseType.Screen;
                 }
             }
         }
@@ -224,7 +224,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    return Database.AccessDatabaseType.FullScreenAccessDatebase;
+                    return Database.AccessDatabaseType.Screen;
                 }
             }
         }
@@ -261,19 +261,19 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns></returns>
         private EnumFileType GetFileType(string strFile)
         {
-            EnumFileType eType = EnumFileType.Unknow;
+            EnumFileType eType = EnumFileType.Err;
             // The key is the first two bytes printed in decimal and joined without a separator.
             // For example, bytes 7 and 200 give "7200". Only the listed keys are recognised;
             // everything else is Unknow.
             switch (strFile)
             {
                 case "01":
-                    eType = EnumFileType.MDB;
+                    eType = EnumFileType.Access;
                     break;
                 case "173188":
                 case "8381":
                 case "13393":
-                    eType = EnumFileType.SQLLITE;
+                    eType = EnumFileType.Sqlite;
                     break;
 
                 default:
@@ -313,11 +313,11 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (IOException)
             {
-                return EnumFileType.FAILED_OPEN;
+                return EnumFileType.Err;
             }
             catch (System.Exception)
             {
-                return EnumFileType.Unknow;
+                return EnumFileType.Err;
             }
         }
 
@@ -339,7 +339,7 @@ namespace SyveTra.GigabitSystem.UI
             description = "";
             pixelCols = 0;
             pixelRows = 0;
-            databaseType = Database.AccessDatabaseType.FullScreenAccessDatebase;
+            databaseType = Database.AccessDatabaseType.Screen;
             hasLowlumCoef = false;
 
             // The detected type is kept in _fileType. GetCoefComm, GetCoefLum and the
@@ -348,20 +348,20 @@ namespace SyveTra.GigabitSystem.UI
             EnumFileType eType = IsAllowedExtension(fileName);
             _fileType = eType;
 
-            if (eType == EnumFileType.Unknow || eType == EnumFileType.FAILED_OPEN)
+            if (eType == EnumFileType.Err || eType == EnumFileType.Err)
             {
                 return false;
             }
             else
             {
-                if (eType == EnumFileType.SQLLITE)
+                if (eType == EnumFileType.Sqlite)
                 {
                     // Every later LoadDatabase call and connection string reuses
                     // _dataBasePassWord, so the password passed in by the caller is replaced at
                     // 335.
                     _dataBasePassWord = "<sqlite-password>";
                 }
-                else if (eType == EnumFileType.MDB)
+                else if (eType == EnumFileType.Access)
                 {
                     // MDB files are rejected here: false is returned before any accessor is
                     // created and before _fullScreenAccessor is touched.
@@ -380,7 +380,7 @@ namespace SyveTra.GigabitSystem.UI
                     return false;
                 }
 
-                if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_FullScreenSqlLite(Database.CoefType.LowLumData, fileName, password))
+                if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_FullScreenSqlLite(Database.CoefType.lowlum, fileName, password))
                 {
                     hasLowlumCoef = true;
                 }
@@ -388,21 +388,21 @@ namespace SyveTra.GigabitSystem.UI
                 // The file is first opened as a full-screen database to learn its type. A cabinet
                 // file is then reopened through the cabinet loader, which overwrites description,
                 // pixelCols, pixelRows and databaseType.
-                if (databaseType == Database.AccessDatabaseType.CabinetAccessDatebase)
+                if (databaseType == Database.AccessDatabaseType.Cabinet)
                 {
                     //关闭数据库
                     CloseFullScreenDB(false);
 
                     //打开箱体数据文件
                     Database.CabinetDBOperateResType operateCabinetRes = CorrectionDataManagerApiLayer.LoadDatabase_CabinetSqlLite(fileName, password, out description, out pixelCols, out pixelRows, out databaseType);
-                    if (operateCabinetRes != Database.CabinetDBOperateResType.OPERATE_SUCCESS)
+                    if (operateCabinetRes != Database.CabinetDBOperateResType.Success)
                     {
                         CloseDatabase(false);
                         return false;
                     }
 
                     //箱体数据库查询是否存在低灰数据
-                    if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_CabinetSqlLite(Database.CoefType.LowLumData, fileName, password))
+                    if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_CabinetSqlLite(Database.CoefType.lowlum, fileName, password))
                     {
                         hasLowlumCoef = true;
                     }
@@ -444,12 +444,12 @@ namespace SyveTra.GigabitSystem.UI
                 if (this.label_databaseType.Tag != null)
                 {
                     Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_databaseType.Tag;
-                    if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                    if (eType == Database.AccessDatabaseType.Screen)
                     {
                         strFull = GetLanguageTip("ScreenDataBase", "全屏数据库");
                         this.comboBox_cabinetID.Enabled = false;
                     }
-                    else if (eType == Database.AccessDatabaseType.CabinetAccessDatebase)
+                    else if (eType == Database.AccessDatabaseType.Cabinet)
                     {
                         strFull = GetLanguageTip("CabinetDataBase", "箱体数据库");
                         if (CorrectionGlobal.IsModuleCoefUpload)
@@ -563,7 +563,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Requires a loaded database: unboxing a null Tag throws NullReferenceException.
                 Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_databaseType.Tag;
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     GetFullScreenCoefs(fileName, selectScanbdAreaInfo, CurCoefType);
                 }
@@ -590,7 +590,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // NormalData and LowLumData are the only types read here. An unsupported type, no
             // current screen/cabinet ID, or a failed open all report DB_NOTSELECTCABINETID.
-            if ((CurCoefType != SyveTra.GigabitSystem.Common.CoefType.NormalData && CurCoefType != SyveTra.GigabitSystem.Common.CoefType.LowLumData) || string.IsNullOrEmpty(CorrectionGlobal.CurrentScreenOrCabID) || !CorrectionV4DBOperation.OpenDB(fileName))
+            if ((CurCoefType != SyveTra.GigabitSystem.Common.CoefType.common && CurCoefType != SyveTra.GigabitSystem.Common.CoefType.lowlum) || string.IsNullOrEmpty(CorrectionGlobal.CurrentScreenOrCabID) || !CorrectionV4DBOperation.OpenDB(fileName))
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_NOTSELECTCABINETID, null, null));
                 return;
@@ -642,7 +642,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The V4 reader reports no empty points, so each entry gets an empty list
                     // rather than null.
                     CoefficientInfo.EnptyCoefsPoint = new List<Point>();
-                    if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.NormalData)
+                    if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
                     {
                         // Each entry goes into the list that matches the requested type. The other
                         // list is returned empty.
@@ -755,8 +755,8 @@ namespace SyveTra.GigabitSystem.UI
             this._currentReadIndex = 0;
             Rectangle selectedRectInSB = this._readSbSelectedAreaList[0].SelectedRectInSB[0];
             Point pointSBInScreen = this._readSbSelectedAreaList[0].SelectedSbPosInScreen;
-            Database.DBOperationType res = Database.DBOperationType.UNKNOW;
-            if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.NormalData)
+            Database.DBOperationType res = Database.DBOperationType.DB_OTHERS;
+            if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
             {
                 this._isReadLowLum = false;
                 // Full-screen reads use screen coordinates with inclusive end corners. For
@@ -766,9 +766,9 @@ namespace SyveTra.GigabitSystem.UI
                     selectedRectInSB.Width + selectedRectInSB.X + pointSBInScreen.X - 1,
                     selectedRectInSB.Height + selectedRectInSB.Y + pointSBInScreen.Y - 1);
             }
-            else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.LowLumData)
+            else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
             {
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Database.CoefType.LowLumData))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Database.CoefType.lowlum))
                 {
                     this._isReadLowLum = true;
                     res = _fullScreenAccessor.ReadCoefficientsLowLum(selectedRectInSB.X + pointSBInScreen.X, selectedRectInSB.Y + pointSBInScreen.Y,
@@ -843,13 +843,13 @@ namespace SyveTra.GigabitSystem.UI
                 // the screen position.
                 Rectangle selectedRectInSB = this._readSbSelectedAreaList[i].SelectedRectInSB[0];
 
-                Database.CabinetDBOperateResType res = Database.CabinetDBOperateResType.OPERATE_SUCCESS;
+                Database.CabinetDBOperateResType res = Database.CabinetDBOperateResType.Success;
 
                 Point pointSBInScreen = this._readSbSelectedAreaList[i].SelectedSbPosInScreen;
                 //区域位置为选择的区域坐标与判断出来的SB坐标相累加
                 Rectangle reformedSelectedRectangle = new Rectangle(pointSBInScreen.X + selectedRectInSB.X, pointSBInScreen.Y + selectedRectInSB.Y, selectedRectInSB.Width, selectedRectInSB.Height);
 
-                if (coefType == SyveTra.GigabitSystem.Common.CoefType.NormalData)
+                if (coefType == SyveTra.GigabitSystem.Common.CoefType.common)
                 {
                     // Runs on a thread-pool thread. Each area is read in turn, and the first
                     // failure ends the loop with a single error report.
@@ -868,9 +868,9 @@ namespace SyveTra.GigabitSystem.UI
 
                     _readCoefsInfoList.Add(CoefficientInfo);
                 }
-                else if (this.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.LowLumData)
+                else if (this.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
                 {
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Database.CoefType.LowLumData))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Database.CoefType.lowlum))
                     {
 
                         res = _cabinetScreenAccssor.ReadCoefficientsLowLum(this._cabinetID,
@@ -878,7 +878,7 @@ namespace SyveTra.GigabitSystem.UI
                             selectedRectInSB.Width + selectedRectInSB.X - 1,
                             selectedRectInSB.Height + selectedRectInSB.Y - 1,
                             out coefInfo, out emptyCoefList);
-                        if (res != Database.CabinetDBOperateResType.OPERATE_SUCCESS)
+                        if (res != Database.CabinetDBOperateResType.Success)
                         {
                             ReadCoefsError error = this.CabinetErrorToReadError(res);
                             CompletedCoefsEventArgs argRe = new CompletedCoefsEventArgs(error, null, null);
@@ -907,7 +907,7 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
-                if (res != Database.CabinetDBOperateResType.OPERATE_SUCCESS)
+                if (res != Database.CabinetDBOperateResType.Success)
                 {
                     ReadCoefsError error = this.CabinetErrorToReadError(res);
                     CompletedCoefsEventArgs argRe = new CompletedCoefsEventArgs(error, null, null);
@@ -970,14 +970,14 @@ namespace SyveTra.GigabitSystem.UI
             CloseDatabase(true);
 
             //创建文件管理对象
-            if (dbType == EnumFileType.MDB)
+            if (dbType == EnumFileType.Access)
             {
                 _fullScreenAccessor = new FullScreenAccessor();
                 _cabinetScreenAccssor = new CabinetScreenAccessor();
             }
             // Only MDB and SQLLITE create accessors. Any other value leaves _fullScreenAccessor
             // null, and the subscription below then throws NullReferenceException.
-            if (dbType == EnumFileType.SQLLITE)
+            if (dbType == EnumFileType.Sqlite)
             {
                 _fullScreenAccessor = new FullScreenSqliteHandler();
                 _cabinetScreenAccssor = new CabinetSqliteHandler();
@@ -1028,11 +1028,11 @@ namespace SyveTra.GigabitSystem.UI
                     CompletedCoefsEventArgs arg = new CompletedCoefsEventArgs(ReadCoefsError.SUCCEED, _readCoefsInfoList, _readLowLumCoefsInfoList);
                     if (this._isReadLowLum)
                     {
-                        arg.CoefType = SyveTra.GigabitSystem.Common.CoefType.LowLumData;
+                        arg.CoefType = SyveTra.GigabitSystem.Common.CoefType.lowlum;
                     }
                     else
                     {
-                        arg.CoefType = SyveTra.GigabitSystem.Common.CoefType.NormalData;
+                        arg.CoefType = SyveTra.GigabitSystem.Common.CoefType.common;
                     }
                     OnCompletedGetCoefsEvent(this, arg);
 
@@ -1168,7 +1168,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (CorrectionGlobal.DataFileType == DataFileType.CorrectionDb & isDB2)
                 {
                     //数据库是箱体数据库
-					if (this.label_databaseType.Tag != null && (Database.AccessDatabaseType)this.label_databaseType.Tag == Database.AccessDatabaseType.CabinetAccessDatebase)
+					if (this.label_databaseType.Tag != null && (Database.AccessDatabaseType)this.label_databaseType.Tag == Database.AccessDatabaseType.Cabinet)
 					{
 						if (this.comboBox_cabinetID.SelectedIndex == -1)
 						{
@@ -1217,7 +1217,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                if (CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.CombinedScreen)
+                if (CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.Comb)
                 {
                     this.radioButton_dviUpload.Enabled = false;
                 }
@@ -1363,7 +1363,7 @@ namespace SyveTra.GigabitSystem.UI
                 CorrectionGlobal.CurrentScreenOrCabID = commonDBInfo.ScreenList[0];
                 // V4 files describe themselves as Screen or Cabinet. Anything that is not Screen
                 // is handled as a cabinet database.
-                var dbType = commonDBInfo.DatabaseDBType == DatabaseDBType.Screen ? Database.AccessDatabaseType.FullScreenAccessDatebase : Database.AccessDatabaseType.CabinetAccessDatebase;
+                var dbType = commonDBInfo.DatabaseDBType == DatabaseDBType.Screen ? Database.AccessDatabaseType.Screen : Database.AccessDatabaseType.Cabinet;
                 CorrectionGlobal.AccessDbType = dbType;
 
 				if (commonDBInfo.DatabaseDBType == DatabaseDBType.Cabinet)
@@ -1511,12 +1511,12 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string strType = string.Empty;
                 Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_MulitTypeTip.Tag;
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     strType = GetLanguageTip("ScreenDataBase", "全屏数据库");
                     this.comboBoxWithTooltip_MulitScreenID.Enabled = false;
                 }
-                else if (eType == Database.AccessDatabaseType.CabinetAccessDatebase)
+                else if (eType == Database.AccessDatabaseType.Cabinet)
                 {
                     strType = GetLanguageTip("CabinetDataBase", "箱体数据库");
                     if (CorrectionGlobal.IsModuleCoefUpload)
@@ -1591,8 +1591,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             // Cabinet databases are refused in combined-screen mode after the file has already
             // been read. No Tag or CorrectionGlobal value has been changed at that point.
-            if (databaseType == Database.AccessDatabaseType.CabinetAccessDatebase
-                && CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.CombinedScreen)
+            if (databaseType == Database.AccessDatabaseType.Cabinet
+                && CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.Comb)
             {
                 ShowCustomMessageBox(this.ParentForm, "组合屏模式下不支持箱体数据库！", custommessageboxicontype: MessageBoxIconType.Error);
                 return;
@@ -1611,12 +1611,12 @@ namespace SyveTra.GigabitSystem.UI
 
             //下拉框选择曲线选择
             this.comboBox_CoefType.Items.Clear();
-            DatabaseCoefType tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.NormalData);
+            DatabaseCoefType tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.common);
             this.comboBox_CoefType.Items.Add(tmpCoef);
             // Low-gray data is offered only when the file has it and IsShowLowLum is on.
             if (hasLowlumCoef && isShowLowLum)
             {
-                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.LowLumData);
+                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.lowlum);
                 this.comboBox_CoefType.Items.Add(tmpCoef);
             }
             this.comboBox_CoefType.ValueMember = "CurCoefType";
@@ -1832,15 +1832,15 @@ namespace SyveTra.GigabitSystem.UI
             // NormalData is added first, so index 0 is NormalData whenever both types exist. A
             // list with neither type leaves the box empty and CorrectionCoefType unchanged. A null
             // list throws.
-            if (listType.Contains(SyveTra.GigabitSystem.Common.CoefType.NormalData))
+            if (listType.Contains(SyveTra.GigabitSystem.Common.CoefType.common))
             {
-                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.NormalData);
+                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.common);
                 this.comboBox_CoefType.Items.Add(tmpCoef);
                 CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
             }
-            if (listType.Contains(SyveTra.GigabitSystem.Common.CoefType.LowLumData))
+            if (listType.Contains(SyveTra.GigabitSystem.Common.CoefType.lowlum))
             {
-                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.LowLumData);
+                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.lowlum);
                 this.comboBox_CoefType.Items.Add(tmpCoef);
                 CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
             }
@@ -1961,15 +1961,15 @@ namespace SyveTra.GigabitSystem.UI
             DatabaseCoefType tmp = (DatabaseCoefType)this.comboBox_CoefType.SelectedItem;
             switch (tmp.CurCoefType)
             {
-                case SyveTra.GigabitSystem.Common.CoefType.NormalData:
-                    this._curcoeftype = SyveTra.GigabitSystem.Common.CoefType.NormalData;
+                case SyveTra.GigabitSystem.Common.CoefType.common:
+                    this._curcoeftype = SyveTra.GigabitSystem.Common.CoefType.common;
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
                     // Normal data permits the DVI radio button; low-gray data allows only the
                     // serial port (SetUploadMode(false)).
                     SetUploadMode(true);
                     break;
-                case SyveTra.GigabitSystem.Common.CoefType.LowLumData:
-                    this._curcoeftype = SyveTra.GigabitSystem.Common.CoefType.LowLumData;
+                case SyveTra.GigabitSystem.Common.CoefType.lowlum:
+                    this._curcoeftype = SyveTra.GigabitSystem.Common.CoefType.lowlum;
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
                     SetUploadMode(false);
                     break;
@@ -2112,12 +2112,12 @@ namespace SyveTra.GigabitSystem.UI
             FreeFullScreenAccessor();
 
             //创建文件管理对象
-            if (_fileType == EnumFileType.MDB)
+            if (_fileType == EnumFileType.Access)
             {
                 _fullScreenAccessor2 = new FullScreenAccessor();
                 _dataBasePassWord = "<mdb-password>";
             }
-            if (_fileType == EnumFileType.SQLLITE)
+            if (_fileType == EnumFileType.Sqlite)
             {
                 _fullScreenAccessor2 = new FullScreenSqliteHandler();
                 _dataBasePassWord = "<sqlite-password>";
@@ -2138,12 +2138,12 @@ namespace SyveTra.GigabitSystem.UI
             // Same rules as CreateFullScreenAccessor, for the cabinet accessor.
             FreeCabinetScreenAccessor();
 
-            if (_fileType == EnumFileType.MDB)
+            if (_fileType == EnumFileType.Access)
             {
                 _cabinetScreenAccssor2 = new CabinetScreenAccessor();
                 _dataBasePassWord = "<mdb-password>";
             }
-            if (_fileType == EnumFileType.SQLLITE)
+            if (_fileType == EnumFileType.Sqlite)
             {
                 _cabinetScreenAccssor2 = new CabinetSqliteHandler();
                 _dataBasePassWord = "<sqlite-password>";
@@ -2237,7 +2237,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadCommonCorrectionCoefFromFile(long startX, long startY, long width, long height, out ushort[] coefArray, out List<Point> emptyList)
         {
             Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_databaseType.Tag;
-            if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+            if (eType == Database.AccessDatabaseType.Screen)
             {
                 _fullScreenAccessor2.ReadCoefsCompletedEvent += new Database.ReadCoefsCompletedEventHandler(FullScreenAccessor_ReadCoefsCompletedEvent);
                 // Waits up to 5 × 60 × 1000 = 300000 ms for
@@ -2278,7 +2278,7 @@ namespace SyveTra.GigabitSystem.UI
             // placed by its own PixelCol/PixelRow. The slot index is (row - startY) * width + (col
             // - startX). With startX 10, startY 20 and width 4, pixel (12,21) lands at index 6,
             // coefficients 54..62.
-            Database.DBOperationType res = Database.DBOperationType.UNKNOW;
+            Database.DBOperationType res = Database.DBOperationType.DB_OTHERS;
 
             coefArray = null;
             emptyList = new List<Point>();
@@ -2304,7 +2304,7 @@ namespace SyveTra.GigabitSystem.UI
                 OleDbDataReader dataReader = DbHelperFactory.GetDb(Lx.CSharp.Common.Other.Enum.DbType.SqlServer).ExecuteReader(strCon, CommandType.Text, strSelect) as OleDbDataReader;
                 if (!dataReader.HasRows)
                 {
-                    return Database.DBOperationType.NoDataReaded;
+                    return Database.DBOperationType.DB_NOFOUND_SPECIFIEDDATA;
                 }
 
                 //将读取到的数据绑定到一个BindingSource上,其中包含的将是一个DbDataRecord数组集合.
@@ -2338,14 +2338,14 @@ namespace SyveTra.GigabitSystem.UI
                 //如果测量点不够，需要查找出测量点不够
                 if (rowCount < cnt)
                 {
-                    res = Database.DBOperationType.FewColRow;
+                    res = Database.DBOperationType.DB_DATALACK;
                 }
 
                 //如果大于那么报错
                 if (rowCount > cnt)
                 {
                     //rowCount大于实际数据点数（测试点不存在，非法）
-                    return Database.DBOperationType.MoreColRow;
+                    return Database.DBOperationType.DB_OVERFLOW;
                 }
 
                 // A slot value of 0 means either "record 0" or "no record". When rows are missing,
@@ -2372,7 +2372,7 @@ namespace SyveTra.GigabitSystem.UI
                     CoefFlag[index] = i;
                 }
 
-                if (res == Database.DBOperationType.FewColRow)
+                if (res == Database.DBOperationType.DB_DATALACK)
                 {
                     //获取填充模板系数
                     int colTemp = 0;
@@ -2442,14 +2442,14 @@ namespace SyveTra.GigabitSystem.UI
                 // Callers must check emptyList, not only whether coefArray is null.
                 coefArray = readedCoefArray;
 
-                if (res != Database.DBOperationType.FewColRow)
+                if (res != Database.DBOperationType.DB_DATALACK)
                 {
                     res = Database.DBOperationType.Success;
                 }
             }
             catch (System.Exception)
             {
-                res = Database.DBOperationType.UNKNOW;
+                res = Database.DBOperationType.DB_OTHERS;
             }
 
             return res;
@@ -2492,7 +2492,7 @@ namespace SyveTra.GigabitSystem.UI
             // Same rules as ReadCoficients_access, but reads the CoefficientsLowLum table. Records
             // are placed by PixelCol/PixelRow, and missing points go to emptyList with zero
             // values.
-            Database.DBOperationType res = Database.DBOperationType.UNKNOW;
+            Database.DBOperationType res = Database.DBOperationType.DB_OTHERS;
 
             coefArray = null;
             emptyList = new List<Point>();
@@ -2514,7 +2514,7 @@ namespace SyveTra.GigabitSystem.UI
                 OleDbDataReader dataReader = DbHelperFactory.GetDb(Lx.CSharp.Common.Other.Enum.DbType.SqlServer).ExecuteReader(strCon, CommandType.Text, strSelect) as OleDbDataReader;
                 if (!dataReader.HasRows)
                 {
-                    return Database.DBOperationType.NoDataReaded;
+                    return Database.DBOperationType.DB_NOFOUND_SPECIFIEDDATA;
                 }
 
                 //将读取到的数据绑定到一个BindingSource上,其中包含的将是一个DbDataRecord数组集合.
@@ -2542,14 +2542,14 @@ namespace SyveTra.GigabitSystem.UI
                 //如果测量点不够，需要查找出测量点不够
                 if (rowCount < cnt)
                 {
-                    res = Database.DBOperationType.FewColRow;
+                    res = Database.DBOperationType.DB_DATALACK;
                 }
 
                 //如果大于那么报错
                 if (rowCount > cnt)
                 {
                     //rowCount大于实际数据点数（测试点不存在，非法）
-                    return Database.DBOperationType.MoreColRow;
+                    return Database.DBOperationType.DB_OVERFLOW;
                 }
 
                 int[] CoefFlag = new int[cnt];
@@ -2573,7 +2573,7 @@ namespace SyveTra.GigabitSystem.UI
                     CoefFlag[index] = i;
                 }
 
-                if (res == Database.DBOperationType.FewColRow)
+                if (res == Database.DBOperationType.DB_DATALACK)
                 {
                     //获取填充模板系数
                     int colTemp = 0;
@@ -2635,14 +2635,14 @@ namespace SyveTra.GigabitSystem.UI
 
                 coefArray = readedCoefArray;
 
-                if (res != Database.DBOperationType.FewColRow)
+                if (res != Database.DBOperationType.DB_DATALACK)
                 {
                     res = Database.DBOperationType.Success;
                 }
             }
             catch (System.Exception)
             {
-                res = Database.DBOperationType.UNKNOW;
+                res = Database.DBOperationType.DB_OTHERS;
             }
 
             return res;
@@ -2720,11 +2720,11 @@ namespace SyveTra.GigabitSystem.UI
                 // catch as UNKNOW.
                 if (index < cnt)
                 {
-                    return Database.DBOperationType.FewColRow;
+                    return Database.DBOperationType.DB_DATALACK;
                 }
                 if (index > cnt)
                 {
-                    return Database.DBOperationType.MoreColRow;
+                    return Database.DBOperationType.DB_OVERFLOW;
                 }
 
                 coefArray = readedCoefArray;
@@ -2733,7 +2733,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (System.Exception)
             {
-                return Database.DBOperationType.UNKNOW;
+                return Database.DBOperationType.DB_OTHERS;
             }
         }
 
@@ -2789,11 +2789,11 @@ namespace SyveTra.GigabitSystem.UI
 
                 if (index < cnt)
                 {
-                    return Database.DBOperationType.FewColRow;
+                    return Database.DBOperationType.DB_DATALACK;
                 }
                 if (index > cnt)
                 {
-                    return Database.DBOperationType.MoreColRow;
+                    return Database.DBOperationType.DB_OVERFLOW;
                 }
 
                 coefArray = readedCoefArray;
@@ -2802,7 +2802,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (System.Exception)
             {
-                return Database.DBOperationType.UNKNOW;
+                return Database.DBOperationType.DB_OTHERS;
             }
         }
 
@@ -2920,7 +2920,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadLowLumCorrectionCoefFromFile(long startX, long startY, long width, long height, out ushort[] coefArray, out List<Point> emptyList)
         {
             Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_databaseType.Tag;
-            if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+            if (eType == Database.AccessDatabaseType.Screen)
             {
 
                 _fullScreenAccessor2.ReadCoefsCompletedEvent += new Database.ReadCoefsCompletedEventHandler(FullScreenAccessor_ReadCoefsCompletedEvent);
@@ -2966,7 +2966,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!CorrectionGlobal.IsV4DB)
             {
                 //打开全屏校正数据文件
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     CreateFullScreenAccessor();
                     long pixCols, pixRows;
@@ -3029,7 +3029,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (CorrectionGlobal.IsV4DB)
                 {
                     emptyList = new List<Point>();
-                    if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                    if (eType == Database.AccessDatabaseType.Screen)
                     {
                         // This overload receives width and height themselves, not end coordinates
                         // as in ReadCoefCallBackNew. For cabinet V4 files the read always starts
@@ -3043,7 +3043,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                    if (eType == Database.AccessDatabaseType.Screen)
                     {
                         GetCoefComm(filePath, ref coefArray, ref emptyList, siwthX2, switchY2, width, height);
 
@@ -3069,7 +3069,7 @@ namespace SyveTra.GigabitSystem.UI
             comCorCoef.LedScreenInfo = ledScreenInfo;
             if (!CorrectionGlobal.IsV4DB)
             {
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     FreeFullScreenAccessor();
                 }
@@ -3091,11 +3091,11 @@ namespace SyveTra.GigabitSystem.UI
             // Picks the reader from _fileType, as set by GetDatabaseInfo. Any other type leaves
             // coefArray and emptyList unchanged. The reader's result code is not returned to the
             // caller.
-            if (_fileType == EnumFileType.MDB)
+            if (_fileType == EnumFileType.Access)
             {
                 ReadCoficients_access(filePath, startX, startY, width, height, out coefArray, out emptyList);
             }
-            else if (_fileType == EnumFileType.SQLLITE)
+            else if (_fileType == EnumFileType.Sqlite)
             {
                 ReadCoficients(filePath, startX, startY, width, height, out coefArray, out emptyList);
             }
@@ -3129,7 +3129,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!CorrectionGlobal.IsV4DB)
             {
                 //打开全屏校正数据文件
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     CreateFullScreenAccessor();
                     long pixCols, pixRows;
@@ -3195,7 +3195,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                    if (eType == Database.AccessDatabaseType.Screen)
                     {
                         GetCoefLum(filePath, ref coefArray, ref emptyList, switchX2, switchY2, width, height);
                     }
@@ -3221,7 +3221,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     FreeFullScreenAccessor();
                 }
@@ -3236,11 +3236,11 @@ namespace SyveTra.GigabitSystem.UI
         void GetCoefLum(string filePath, ref ushort[] coefArray, ref List<Point> emptyList, long startX, long startY, long width, long height)
         {
             // Same dispatch as GetCoefComm, but for the low-gray tables.
-            if (_fileType == EnumFileType.MDB)
+            if (_fileType == EnumFileType.Access)
             {
                 ReadCoficientsLowLum_access(filePath, startX, startY, width, height, out coefArray, out emptyList);
             }
-            else if (_fileType == EnumFileType.SQLLITE)
+            else if (_fileType == EnumFileType.Sqlite)
             {
                 ReadCoficientsLowLum(filePath, startX, startY, width, height, out coefArray, out emptyList);
             }
@@ -3395,7 +3395,7 @@ namespace SyveTra.GigabitSystem.UI
             // way.
             this._uploadMode = CorrectionGlobal.CoefUploadMode = UploadMode.SerialPort;
             UpdateDviUploadButtonVisibility(this.radioButton_dviUpload, this.radioButton_serPortUpload);
-            if (CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.CombinedScreen)
+            if (CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.Comb)
             {
                 this.radioButton_dviUpload.Enabled = false;
             }

@@ -256,7 +256,7 @@ namespace SyveTra.GigabitSystem.UI
             // In combined mode, every control except the header panel is disabled. The switch link
             // and the multi-layer threshold link and its separator are also hidden. The remaining
             // controls stay visible but cannot be clicked.
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Supper)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 for (int i = 0; i < this.groupBox_operationSelect.Controls.Count; i++)
                 {
@@ -619,14 +619,14 @@ namespace SyveTra.GigabitSystem.UI
             // In combined-screen mode, the null and empty checks come first.
             // IsCombScreenHasComplexSubScreen and IsRectangleCombScreen dereference
             // _phyDisplayInfo and its screen list without checking them.
-            if ((CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Supper)
+            if ((CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
                 && (this._phyDisplayInfo == null || this._phyDisplayInfo.ScreenCombineInfo == null || this._phyDisplayInfo.ScreenCombineInfo.LedScreenInfoList == null || this._phyDisplayInfo.ScreenCombineInfo.LedScreenInfoList.Count == 0)
                 )
             {
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, Frm_CorrectionConfig.GetLanguageInfo("CombScreenInfoIsNull")+"！", "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
-            else if ((CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Supper)
+            else if ((CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
                 && (IsCombScreenHasComplexSubScreen() || !IsRectangleCombScreen()))
             {
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, Frm_CorrectionConfig.GetLanguageInfo("RegularRectangleVerifyFailedInfo") + "！", "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
@@ -647,7 +647,7 @@ namespace SyveTra.GigabitSystem.UI
                 _uploadCoef.LEDDisplayInfo = _ledDisplayInfo;
                 _uploadCoef.PhyDisplayInfo = null;
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Supper)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 _uploadCoef.PhyDisplayInfo = _phyDisplayInfo;
                 _uploadCoef.LEDDisplayInfo = null;

@@ -11,6 +11,7 @@ using SyveTra.GigabitSystem.DataClass;
 using Nova.Resource.Language;
 using Nova.Database;
 using System.Threading;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 using Windows = Nova.Windows;
 
 namespace SyveTra.GigabitSystem.UI
@@ -116,7 +117,7 @@ namespace SyveTra.GigabitSystem.UI
             base.RequestComplete(packageRes, comRes, ackType, strTag, request);
             // Success needs all three results to be OK. The success message is tied only to the
             // _Complete tag, which is sent for the last port.
-            if ((ackType == AckResults.OK) && (comRes == CommResults.OK) && (packageRes == PackageResults.SUCCESS))
+            if ((ackType == AckResults.OK) && (comRes == CommResults.OK) && (packageRes == PackageResults.ok))
             {
                 if (strTag == "SetCoefficientStore2SpiFlash_Complete")
                 {
@@ -249,28 +250,28 @@ namespace SyveTra.GigabitSystem.UI
             string strInfo = string.Empty;
             switch (operationRes)
             {
-                case DBOperationType.DB_DATA_MISSING:
+                case DBOperationType.DB_DATALACK:
                     strInfo = "数据库错误：数据库数据有缺失！";
                     break;
-                case DBOperationType.DB_INVALID_DATA:
+                case DBOperationType.DB_INVALID_PARAS:
                     strInfo = "数据库错误：数据库参数无效！";
                     break;
                 case DBOperationType.DB_INVALID_PASSWORD:
                     strInfo = "数据库错误：数据库密码无效！";
                     break;
-                case DBOperationType.DB_NOT_CONNECT:
+                case DBOperationType.DB_NOCONNECTION:
                     strInfo = "数据库错误：没有与数据库建立连接！";
                     break;
-                case DBOperationType.DB_NOT_FIND:
+                case DBOperationType.DB_NOFOUND_SPECIFIEDDATA:
                     strInfo = "数据库错误：在数据库中没有找到对应数据！";
                     break;
-                case DBOperationType.DB_OPERATE_OBJECT_IS_BUSY:
+                case DBOperationType.DB_OCCUPY:
                     strInfo = "数据库错误：数据库操作对象正被占用！";
                     break;
-                case DBOperationType.DB_OPERATION_UNEXPECTEDLY:
+                case DBOperationType.DB_OTHERS:
                     strInfo = "数据库错误：数据库发生未知错误！";
                     break;
-                case DBOperationType.DB_OUT_OF_RANGE:
+                case DBOperationType.DB_OVERFLOW:
                     strInfo = "数据库错误：数据溢出！";
                     break;
                 default:

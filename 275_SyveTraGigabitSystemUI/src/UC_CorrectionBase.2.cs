@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private NSCardType _nsCardType = NSCardType.Invalid;
 
-        private SyveTra.GigabitSystem.Common.CoefType m_CoefType = CoefType.Common;
+        private SyveTra.GigabitSystem.Common.CoefType m_CoefType = CoefType.common;
 #endif
 
         #region //回读单块校正系数
@@ -383,28 +383,28 @@ namespace SyveTra.GigabitSystem.UI
             ReadCoefsError errType = ReadCoefsError.DB_OTHERS;
             switch (operationRes)
             {
-                case DBOperationType.DATALACK:
+                case DBOperationType.DB_DATALACK:
                     errType = ReadCoefsError.DB_DATALACK;
                     break;
-                case DBOperationType.InvalidParameter:
+                case DBOperationType.DB_INVALID_PARAS:
                     errType = ReadCoefsError.DB_INVALID_PARAS;
                     break;
-                case DBOperationType.InvalidPassword:
+                case DBOperationType.DB_INVALID_PASSWORD:
                     errType = ReadCoefsError.DB_INVALID_PASSWORD;
                     break;
-                case DBOperationType.NoConnection:
+                case DBOperationType.DB_NOCONNECTION:
                     errType = ReadCoefsError.DB_NOCONNECTION;
                     break;
-                case DBOperationType.NoFoundSpecifiedData:
+                case DBOperationType.DB_NOFOUND_SPECIFIEDDATA:
                     errType = ReadCoefsError.DB_NOFOUND_SPECIFIEDDATA;
                     break;
-                case DBOperationType.OCCUPY:
+                case DBOperationType.DB_OCCUPY:
                     errType = ReadCoefsError.DB_OCCUPY;
                     break;
-                case DBOperationType.Other:
+                case DBOperationType.DB_OTHERS:
                     errType = ReadCoefsError.DB_OTHERS;
                     break;
-                case DBOperationType.OVERFLOW:
+                case DBOperationType.DB_OVERFLOW:
                     errType = ReadCoefsError.DB_OVERFLOW;
                     break;
                 default:
@@ -425,37 +425,37 @@ namespace SyveTra.GigabitSystem.UI
             ReadCoefsError errType = ReadCoefsError.DB_OTHERS;
             switch (res)
             {
-                case CabinetDBOperateResType.InvalidPassword:
+                case CabinetDBOperateResType.DB_INVALID_PASSWORD:
                     errType = ReadCoefsError.DB_INVALID_PASSWORD;
                     break;
-                case CabinetDBOperateResType.NoFoundSpecifiedData:
+                case CabinetDBOperateResType.DB_NOFOUND_SPECIFIEDDATA:
                     errType = ReadCoefsError.DB_NOFOUND_SPECIFIEDDATA;
                     break;
-                case CabinetDBOperateResType.OperateFailForExistAreaFullFill:
+                case CabinetDBOperateResType.DB_EXISTED_FULLFILL:
                     errType = ReadCoefsError.DB_EXISTED_FULLFILL;
                     break;
-                case CabinetDBOperateResType.OperateFailForExistPartAreaFill:
+                case CabinetDBOperateResType.DB_EXISTED_PARTFILL:
                     errType = ReadCoefsError.DB_EXISTED_PARTFILL;
                     break;
-                case CabinetDBOperateResType.OperateFailForNoMajorChannel:
+                case CabinetDBOperateResType.DB_NOMAJORRECORD:
                     errType = ReadCoefsError.DB_NOMAJORRECORD;
                     break;
-                case CabinetDBOperateResType.DATALACK:
+                case CabinetDBOperateResType.DB_DATALACK:
                     errType = ReadCoefsError.DB_DATALACK;
                     break;
-                case CabinetDBOperateResType.OVERFLOW:
+                case CabinetDBOperateResType.DB_OVERFLOW:
                     errType = ReadCoefsError.DB_OVERFLOW;
                     break;
-                case CabinetDBOperateResType.InvalidParameter:
+                case CabinetDBOperateResType.DB_INVALID_PARAS:
                     errType = ReadCoefsError.DB_INVALID_PARAS;
                     break;
-                case CabinetDBOperateResType.NoConnection:
+                case CabinetDBOperateResType.DB_NOCONNECTION:
                     errType = ReadCoefsError.DB_NOCONNECTION;
                     break;
-                case CabinetDBOperateResType.OCCUPY:
+                case CabinetDBOperateResType.DB_OCCUPY:
                     errType = ReadCoefsError.DB_OCCUPY;
                     break;
-                case CabinetDBOperateResType.Other:
+                case CabinetDBOperateResType.DB_OTHERS:
                     errType = ReadCoefsError.DB_OTHERS;
                     break;
                 default:
@@ -1172,7 +1172,7 @@ namespace SyveTra.GigabitSystem.UI
             // Any non-OK ack, comm result or package result counts as failure. This clears
             // isSuccess, which stays false until a full set of SetAreaAdjustMatrix replies resets
             // it.
-            if (!(ackType == AckResults.Ok && comRes == Nova.IO.Port.CommResults.OK && packageRes == PackageResults.Successful))
+            if (!(ackType == AckResults.ok && comRes == Nova.IO.Port.CommResults.OK && packageRes == PackageResults.ok))
             {
                 isSuccess = false;
                 if (strTag == "ReadCoefficient")
@@ -1195,7 +1195,7 @@ namespace SyveTra.GigabitSystem.UI
                     _scanBoardCurrent++;
                     if (_scanBoardCurrent == _scanBoardCount && !isSuccess)
                     {
-                        SendParametersCompleted(WriteConfigRes.ERROR);
+                        SendParametersCompleted(WriteConfigRes.CommunicateError);
                         _scanBoardCurrent = 0;
                         isSuccess = true;
                     }
@@ -1282,7 +1282,7 @@ namespace SyveTra.GigabitSystem.UI
                                         tmpWCInfo.BaseY = offsetY;
                                         Rectangle rctSB = _sbCoefReadList[i].ScanBoardPartInfoList[j].SanBoardPart;
                                         tmpWCInfo.areaRect = new Rectangle(rctSB.X + offsetX, rctSB.Y + offsetY, rctSB.Width, rctSB.Height);
-                                        if (CoefType.Lowlum == m_CoefType)
+                                        if (CoefType.lowlum == m_CoefType)
                                         {
                                             bres = CustomTransform.ToLowlumSoftCoefs(_sbCoefReadList[i].ScanBoardPartInfoList[j].Coefs, out tmpWCInfo.Coefficient);
                                         }
@@ -1514,7 +1514,7 @@ namespace SyveTra.GigabitSystem.UI
         private int GetPointByte()
         {
             int pointToBytes = 0;
-            if (CoefType.Lowlum == m_CoefType)
+            if (CoefType.lowlum == m_CoefType)
             {
                 if (ConstValue.CorrectionCoefsBitLength == 16)
                 {
@@ -1555,7 +1555,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             _isBusyReadingCoef = true;
             PackageRequestReadFile prrf = null;
-            if (CoefType.Lowlum == m_CoefType)
+            if (CoefType.lowlum == m_CoefType)
             {
                 prrf = TGProtocolParser.ReadLowlumCoefficientByOffset(serPortName, senderIndex, portIndex, connectIndex,
                        CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadCoefficient", dataStartAddr, dataLen, ConstValue.READ_COEFFICIENT_FILEPATH,
@@ -1600,7 +1600,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 读取回读亮区域的平均系数
         /// </summary>
 #if UC_CORRECTIONBASE_COPY // repeats members that UC_CorrectionBase.cs holds fuller
-        protected virtual void ReadCoefsAverageMatrix(int areaID, List<ScanBoardSelectedAreaInfo> scanBoardAreaInfoList, CoefType selectCoefType = CoefType.Common)
+        protected virtual void ReadCoefsAverageMatrix(int areaID, List<ScanBoardSelectedAreaInfo> scanBoardAreaInfoList, CoefType selectCoefType = CoefType.common)
         {
             _readAverMatrixList = scanBoardAreaInfoList;
             _notifyAverMatrixList = new List<WriteCoefficientInfo>();
@@ -1961,7 +1961,7 @@ namespace SyveTra.GigabitSystem.UI
             public int screenIndex;
             public List<WriteCoefficientInfo> coefficientInfo;
             public List<WriteCoefficientInfo> lowlumcoefficientInfo;
-            public CoefType CurrCoefType = CoefType.Common;
+            public CoefType CurrCoefType = CoefType.common;
             public bool IsShowProcessBar = true;
             public bool IsShowCancelButton = false;
         }
@@ -1974,10 +1974,10 @@ namespace SyveTra.GigabitSystem.UI
             cInfo = new List<WriteCoefficientInfo>();
             switch (paras.CurrCoefType)
             {
-                case CoefType.Common:
+                case CoefType.common:
                     cInfo = paras.coefficientInfo;
                     break;
-                case CoefType.Lowlum:
+                case CoefType.lowlum:
                     cInfo = paras.lowlumcoefficientInfo;
                     break;
                 default:
@@ -2362,7 +2362,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         protected bool IsCompleteOK(PackageBase pack)
         {
-            return pack.PackResult == PackageResults.Successful && pack.CommResult == Nova.IO.Port.CommResults.OK && pack.AckCode == (ushort)AckResults.Ok;
+            return pack.PackResult == PackageResults.ok && pack.CommResult == Nova.IO.Port.CommResults.OK && pack.AckCode == (ushort)AckResults.ok;
         }
 #endif
         #endregion

@@ -71,7 +71,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 #endif
 
-        private CoefType m_CoefType = CoefType.Original; //系数类型，这在校正配置与修改使用，而多层的系数比例相差大，需要动态调节
+        private CoefType m_CoefType = CoefType.common; //系数类型，这在校正配置与修改使用，而多层的系数比例相差大，需要动态调节
 
         /// <summary>
         /// Keep this fixed from ReadScannerRectCoef until OnCompleteReadCoefs, because the point
@@ -313,35 +313,35 @@ namespace SyveTra.GigabitSystem.UI
             var readError = ReadCoefsError.DB_OTHERS;
             switch (operationRes)
             {
-                case DBOperationType.DataLack:
+                case DBOperationType.DB_DATALACK:
                     readError = ReadCoefsError.DB_DATALACK;
                     break;
 
-                case DBOperationType.InvalidParas:
+                case DBOperationType.DB_INVALID_PARAS:
                     readError = ReadCoefsError.DB_INVALID_PARAS;
                     break;
 
-                case DBOperationType.InvalidPassword:
+                case DBOperationType.DB_INVALID_PASSWORD:
                     readError = ReadCoefsError.DB_INVALID_PASSWORD;
                     break;
 
-                case DBOperationType.NoConnection:
+                case DBOperationType.DB_NOCONNECTION:
                     readError = ReadCoefsError.DB_NOCONNECTION;
                     break;
 
-                case DBOperationType.NoFoundSpecifiedData:
+                case DBOperationType.DB_NOFOUND_SPECIFIEDDATA:
                     readError = ReadCoefsError.DB_NOFOUND_SPECIFIEDDATA;
                     break;
 
-                case DBOperationType.Occupy:
+                case DBOperationType.DB_OCCUPY:
                     readError = ReadCoefsError.DB_OCCUPY;
                     break;
 
-                case DBOperationType.Others:
+                case DBOperationType.DB_OTHERS:
                     readError = ReadCoefsError.DB_OTHERS;
                     break;
 
-                case DBOperationType.Overflow:
+                case DBOperationType.DB_OVERFLOW:
                     readError = ReadCoefsError.DB_OVERFLOW;
                     break;
 
@@ -361,47 +361,47 @@ namespace SyveTra.GigabitSystem.UI
             var readError = ReadCoefsError.DB_OTHERS;
             switch (res)
             {
-                case CabinetDBOperateResType.InvalidPassword:
+                case CabinetDBOperateResType.DB_INVALID_PASSWORD:
                     readError = ReadCoefsError.DB_INVALID_PASSWORD;
                     break;
 
-                case CabinetDBOperateResType.NoFoundSpecifiedData:
+                case CabinetDBOperateResType.DB_NOFOUND_SPECIFIEDDATA:
                     readError = ReadCoefsError.DB_NOFOUND_SPECIFIEDDATA;
                     break;
 
-                case CabinetDBOperateResType.ExistedSpecifiedDataFullFill:
+                case CabinetDBOperateResType.DB_EXISTED_FULLFILL:
                     readError = ReadCoefsError.DB_EXISTED_FULLFILL;
                     break;
 
-                case CabinetDBOperateResType.ExistedSpecifiedDataPartFill:
+                case CabinetDBOperateResType.DB_EXISTED_PARTFILL:
                     readError = ReadCoefsError.DB_EXISTED_PARTFILL;
                     break;
 
-                case CabinetDBOperateResType.NoMajorRecord:
+                case CabinetDBOperateResType.DB_NOMAJORRECORD:
                     readError = ReadCoefsError.DB_NOMAJORRECORD;
                     break;
 
-                case CabinetDBOperateResType.DataLack:
+                case CabinetDBOperateResType.DB_DATALACK:
                     readError = ReadCoefsError.DB_DATALACK;
                     break;
 
-                case CabinetDBOperateResType.Overflow:
+                case CabinetDBOperateResType.DB_OVERFLOW:
                     readError = ReadCoefsError.DB_OVERFLOW;
                     break;
 
-                case CabinetDBOperateResType.InvalidPars:
+                case CabinetDBOperateResType.DB_INVALID_PARAS:
                     readError = ReadCoefsError.DB_INVALID_PARAS;
                     break;
 
-                case CabinetDBOperateResType.NoConnection:
+                case CabinetDBOperateResType.DB_NOCONNECTION:
                     readError = ReadCoefsError.DB_NOCONNECTION;
                     break;
 
-                case CabinetDBOperateResType.Occupy:
+                case CabinetDBOperateResType.DB_OCCUPY:
                     readError = ReadCoefsError.DB_OCCUPY;
                     break;
 
-                case CabinetDBOperateResType.Others:
+                case CabinetDBOperateResType.DB_OTHERS:
                     readError = ReadCoefsError.DB_OTHERS;
                     break;
             }
@@ -1244,12 +1244,12 @@ namespace SyveTra.GigabitSystem.UI
             passWord = "<cabinet-coef-password>";
             switch (fileType)
             {
-                case EnumFileType.DeviceFile:
+                case EnumFileType.Access:
                     dBOperate = new CabinetScreenAccessor();
                     passWord = "<cabinet-coef-password>";
                     break;
 
-                case EnumFileType.BoardFile:
+                case EnumFileType.Sqlite:
                     dBOperate = new CabinetSqliteHandler();
                     passWord = "<board-coef-password>";
                     break;
@@ -1308,7 +1308,7 @@ namespace SyveTra.GigabitSystem.UI
             // reaching the count here always reports WriteConfigRes.Error and then resets the
             // counter and the flag.
             if ((ackType != AckResults.Succeed) || (comRes != CommResults.Succeed) ||
-                (packageRes != PackageResults.Succeed))
+                (packageRes != PackageResults.ok))
             {
                 isSuccess = false;
                 if (strTag == "ReadCoefficient")
@@ -1428,7 +1428,7 @@ namespace SyveTra.GigabitSystem.UI
                                     // and the read command chosen in SendCmdReadCoefficient, and
                                     // all three branch on m_CoefType. AdaptiveCoefs without
                                     // adaptive support falls through to the plain conversion here.
-                                    if (CoefType.Lowlum == m_CoefType)
+                                    if (CoefType.lowlum == m_CoefType)
                                     {
                                         bSucc = CustomTransform.ToLowlumSoftCoefs(
                                             _sbCoefReadList[i].ScanBoardPartInfoList[j].Coefs,
@@ -1440,7 +1440,7 @@ namespace SyveTra.GigabitSystem.UI
                                             _sbCoefReadList[i].ScanBoardPartInfoList[j].Coefs,
                                             out ci.Coefficient);
                                     }
-                                    else if ((CoefType.AdaptiveCoefs == m_CoefType) && CorrectionGlobal.AdaptiveCorrectionIsSupport)
+                                    else if ((CoefType.SelfAdaption == m_CoefType) && CorrectionGlobal.AdaptiveCorrectionIsSupport)
                                     {
                                         bSucc = CustomTransform.DecompressionelfAdaption(
                                             _sbCoefReadList[i].ScanBoardPartInfoList[j].Coefs,
@@ -1605,7 +1605,7 @@ namespace SyveTra.GigabitSystem.UI
         private int GetPointByte()
         {
             int pointByte;
-            if (CoefType.Lowlum == m_CoefType)
+            if (CoefType.lowlum == m_CoefType)
             {
                 if (ConstValue.CorrectionCoefsBitLength == 16)
                 {
@@ -1619,13 +1619,13 @@ namespace SyveTra.GigabitSystem.UI
             {
                 pointByte = 4 * CorrectionGlobal.MultiLightLayers_scan;
             }
-            else if ((CoefType.AdaptiveCoefs == m_CoefType) && CorrectionGlobal.AdaptiveCorrectionIsSupport)
+            else if ((CoefType.SelfAdaption == m_CoefType) && CorrectionGlobal.AdaptiveCorrectionIsSupport)
             {
                 // Adaptive support is tested before dynamic support, so with both supported the
                 // per-layer size applies.
                 pointByte = 4 * CorrectionGlobal.MultiLightLayers_scan;
             }
-            else if ((CoefType.AdaptiveCoefs == m_CoefType) && CorrectionGlobal.DynamicCorrectionIsSupport)
+            else if ((CoefType.SelfAdaption == m_CoefType) && CorrectionGlobal.DynamicCorrectionIsSupport)
             {
                 pointByte = 20;
             }
@@ -1676,7 +1676,7 @@ namespace SyveTra.GigabitSystem.UI
             _isBusyReadingCoef = true;
             PackageRequestReadFile request = null;
 
-            if (CoefType.Lowlum == m_CoefType)
+            if (CoefType.lowlum == m_CoefType)
             {
                 request = TGProtocolParser.ReadLowlumCoefficientByOffset(
                     serPortName,
@@ -1706,7 +1706,7 @@ namespace SyveTra.GigabitSystem.UI
                     null,
                     CompleteRequestDealing);
             }
-            else if (CoefType.AdaptiveCoefs == m_CoefType)
+            else if (CoefType.SelfAdaption == m_CoefType)
             {
                 request = TGProtocolParser.ReadDynamicCoefficientByOffset(
                     serPortName,
@@ -1765,7 +1765,7 @@ namespace SyveTra.GigabitSystem.UI
         protected virtual void ReadCoefsAverageMatrix(
             int areaID,
             List<ScanBoardSelectedAreaInfo> scanBoardAreaInfoList,
-            CoefType selectCoefType = CoefType.Original)
+            CoefType selectCoefType = CoefType.common)
         {
             _readAverMatrixList = scanBoardAreaInfoList;
             _notifyAverMatrixList = new List<WriteCoefficientInfo>();
@@ -2205,7 +2205,7 @@ namespace SyveTra.GigabitSystem.UI
                 CloseProcessForm(DialogResult.OK);
 
                 var result = string.Empty;
-                if (e.Result != PackageResults.Succeed)
+                if (e.Result != PackageResults.ok)
                 {
                     result = Frm_CorrectionConfig.GetLanguageInfo(SetProcessForm.CofeLoadFail.ToString());
                 }
@@ -2260,11 +2260,11 @@ namespace SyveTra.GigabitSystem.UI
             cInfo = new List<WriteCoefficientInfo>();
             switch (paras.CurrCoefType)
             {
-                case CoefType.Original:
+                case CoefType.common:
                     cInfo = paras.coefficientInfo;
                     break;
 
-                case CoefType.Lowlum:
+                case CoefType.lowlum:
                     cInfo = paras.lowlumcoefficientInfo;
                     break;
             }
@@ -2382,7 +2382,7 @@ namespace SyveTra.GigabitSystem.UI
             /// <summary>
             ///     指示当前上传的系数是正常点校正还是低亮度校正
             /// </summary>
-            public CoefType CurrCoefType = CoefType.Original;
+            public CoefType CurrCoefType = CoefType.common;
 
             /// <summary>
             ///     标记当前是否需要显示进度条，默认为true
@@ -2467,7 +2467,7 @@ namespace SyveTra.GigabitSystem.UI
 
         protected bool IsCompleteOK(PackageBase pack)
         {
-            if ((pack.PackResult != PackageResults.Succeed) ||
+            if ((pack.PackResult != PackageResults.ok) ||
                 (pack.CommResult != CommResults.Succeed) ||
                 (pack.AckCode != (ushort) AckResults.Succeed))
             {

@@ -279,7 +279,7 @@ namespace SyveTra.GigabitSystem.UI
             SystemLogCtrl.Info($"RequestComplete[{packageRes}]:{comRes},CommResults:{ackType},AckResults:{strTag}");
             // Any failed acknowledge, transport or package result ends a coefficient read as
             // failed. Other tags are ignored.
-            if (ackType != AckResults.OK || comRes != Nova.IO.Port.CommResults.Success || packageRes != PackageResults.Success)
+            if (ackType != AckResults.OK || comRes != Nova.IO.Port.CommResults.Success || packageRes != PackageResults.ok)
             {
                 if (strTag == "ReadCoefficient")
                 {

@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // Any failed reply with one of the four SPI tags clears _isEraseOK for the whole run.
             // IIC-tagged failures are logged but do not change the reported result.
-            if ((packageRes != PackageResults.SUCCESSFUL || comRes != CommResults.OK || ackType != AckResults.OK))
+            if ((packageRes != PackageResults.ok || comRes != CommResults.OK || ackType != AckResults.OK))
             {
                 SystemLogCtrl.Info(string.Format("RequestComplete Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
 
@@ -887,7 +887,7 @@ namespace SyveTra.GigabitSystem.UI
                 // After the erase, the free check uses the TBS command timeout. After the save it
                 // uses the longer-named solid timeout. Both pass 100 and 500 as the remaining
                 // polling arguments.
-                if (resultdata2.ReplyPackageResult != ReplyPackageResult.SUCCESSFUL)
+                if (resultdata2.ReplyPackageResult != ReplyPackageResult.Success)
                 {
                     return false;
                 }
@@ -918,7 +918,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 //检查接收卡是否空闲
                 ResultData resultdata2 = CorrectionGlobal.CheckScannerIsFree(_serverProxy, com, send, port, scannerId, CommandTimeOut.SENDER_TBSSOLIDCOMMAND_TIMEOUT, 100, 500);
-                if (resultdata2.ReplyPackageResult != ReplyPackageResult.SUCCESSFUL)
+                if (resultdata2.ReplyPackageResult != ReplyPackageResult.Success)
                 {
                     return false;
                 }
@@ -963,7 +963,7 @@ namespace SyveTra.GigabitSystem.UI
                 50)
                 .Then(ren =>
                 {
-                    if (ren != CheckResult.Nomal)
+                    if (ren != CheckResult.Success)
                     {
                         res = false;
                     }
@@ -980,7 +980,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // A request counts as successful only when the ack code is 0, the comm result is OK
             // and the package result is SUCCESSFUL. Any one of these failing makes it a failure.
-            if (request.AckCode != 0 || request.CommResult != CommResults.OK || request.PackResult != PackageResults.SUCCESSFUL)
+            if (request.AckCode != 0 || request.CommResult != CommResults.OK || request.PackResult != PackageResults.ok)
             {
                 return false;
             }
@@ -1127,7 +1127,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ResultHandle(ResultData result)
         {
             CloseProcessForm();
-            ShowCustomMessageBox(ParentForm, result.ResultMsg, "", MessageBoxButtons.OK, result.ReplyPackageResult == ReplyPackageResult.SUCCESSFUL ? Windows.Forms.MessageBoxIconType.Comment : Windows.Forms.MessageBoxIconType.Error);
+            ShowCustomMessageBox(ParentForm, result.ResultMsg, "", MessageBoxButtons.OK, result.ReplyPackageResult == ReplyPackageResult.Success ? Windows.Forms.MessageBoxIconType.Comment : Windows.Forms.MessageBoxIconType.Error);
         }
 		#endregion
 

@@ -103,10 +103,10 @@ namespace SyveTra.GigabitSystem.UI
             InitializeComponent();
             comboBox_CoefType.Items.Clear();
             // Only the LOW entry and the HIGH entry are added, in that order, so index 0 is LOW.
-            DatabaseCoefType newDatabaseCoefType = new DatabaseCoefType(CoefType.HIGH);
-            newDatabaseCoefType = new DatabaseCoefType(CoefType.LOW);
+            DatabaseCoefType newDatabaseCoefType = new DatabaseCoefType(CoefType.common);
+            newDatabaseCoefType = new DatabaseCoefType(CoefType.lowlum);
             comboBox_CoefType.Items.Add(newDatabaseCoefType);
-            newDatabaseCoefType = new DatabaseCoefType(CoefType.HIGH);
+            newDatabaseCoefType = new DatabaseCoefType(CoefType.common);
             comboBox_CoefType.Items.Add(newDatabaseCoefType);
             comboBox_CoefType.ValueMember = "CurCoefType";
             comboBox_CoefType.DisplayMember = "CurCoefMes";
@@ -262,11 +262,11 @@ namespace SyveTra.GigabitSystem.UI
             description = "";
             pixelCols = 0;
             pixelRows = 0;
-            databaseType = AccessDatabaseType.FULLSCREEN;
+            databaseType = AccessDatabaseType.Screen;
             hasLowlumCoef = false;
 
             EnumFileType fileType = FileProperty.IsAllowedExtension(fileName);
-            if (fileType == EnumFileType.NOTVALIDATE)
+            if (fileType == EnumFileType.Err)
             {
                 return false;
             }
@@ -274,13 +274,13 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return false;
             }
-            else if (fileType == EnumFileType.COEF)
+            else if (fileType == EnumFileType.Sqlite)
             {
                 // Each file type carries its own password in _dataBasePassWord, and the later
                 // LoadDatabase calls reuse it.
                 _dataBasePassWord = "<COEF_PASSWORD>";
             }
-            else if (fileType == EnumFileType.DB)
+            else if (fileType == EnumFileType.Access)
             {
                 // DB files are rejected, so only COEF files reach the loading block below.
                 _dataBasePassWord = "<DB_PASSWORD>";
@@ -294,16 +294,16 @@ namespace SyveTra.GigabitSystem.UI
                 CreateDBObject(fileType);
                 DBOperationType retType = _fullScreenAccessor.LoadDatabase(fileName, testDataBasePwd, out description, out pixelCols, out pixelRows,
                     out databaseType);
-                if (retType != DBOperationType.DB_OK)
+                if (retType != DBOperationType.Success)
                 {
                     return false;
                 }
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LOW))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
                 {
                     hasLowlumCoef = true;
                 }
                 //箱体可能有低灰系数
-                if (databaseType == AccessDatabaseType.CABINET)
+                if (databaseType == AccessDatabaseType.Cabinet)
                 {
                     // A cabinet database is reopened through the cabinet accessor to get its
                     // cabinet list and its low-luminance check. The full-screen accessor is closed
@@ -311,11 +311,11 @@ namespace SyveTra.GigabitSystem.UI
                     CloseFullScreenDB(false);
                     CabinetDBOperateResType retCbType = _cabinetScreenAccssor.LoadDatabase(fileName, testDataBasePwd, out description, out pixelCols, out pixelRows,
                         out databaseType);
-                    if(retCbType != CabinetDBOperateResType.CBDB_OK)
+                    if(retCbType != CabinetDBOperateResType.Success)
                     {
                         return false;
                     }
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LOW))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
                     {
                         hasLowlumCoef = true;
                     }
@@ -336,12 +336,12 @@ namespace SyveTra.GigabitSystem.UI
             // Passing true also unsubscribes ReadCoefsCompletedEvent from the old full-screen
             // accessor, so handlers do not pile up over repeated loads.
             CloseDatabase(true);
-            if (dbType == EnumFileType.DB)
+            if (dbType == EnumFileType.Access)
             {
                 _fullScreenAccessor = new FullScreenAccessor();
                 _cabinetScreenAccssor = new CabinetScreenAccessor();
             }
-            else if (dbType == EnumFileType.COEF)
+            else if (dbType == EnumFileType.Sqlite)
             {
                 _fullScreenAccessor = new FullScreenSqliteHandler();
                 _cabinetScreenAccssor = new CabinetSqliteHandler();
@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     ShowCustomMessageBox(this.ParentForm, msg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 }
-                else if ( dbtype == AccessDatabaseType.FULLSCREEN)
+                else if ( dbtype == AccessDatabaseType.Screen)
                 {
                     if (!CustomTransform.GetLanguageString("ScreenDataBase", Frm_CorrectionConfig.HsLangTable, out msg))
                     {
@@ -458,7 +458,7 @@ namespace SyveTra.GigabitSystem.UI
                     CabinetDBOperateResType retopen=_cabinetScreenAccssor.LoadDatabase(fileName, _dataBasePassWord,
                          out desc, out col, out row,
                         out dbtype); 
-                    if (retopen != CabinetDBOperateResType.CBDB_OK)
+                    if (retopen != CabinetDBOperateResType.Success)
                     {
                         OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null)); 
                     }
@@ -518,7 +518,7 @@ namespace SyveTra.GigabitSystem.UI
                     OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_NOTSELECTCABINETID, null, null));
                     return;
                 }
-                CabinetDBOperateResType dbResult = CabinetDBOperateResType.CBDB_OK;
+                CabinetDBOperateResType dbResult = CabinetDBOperateResType.Success;
 
                 Point scanStartPoint = _SelectedAreaInfo[i].SelectedSbPosInScreen;
 
@@ -527,7 +527,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The HIGH branch checks the parameter curType, but the LOW branch reads the
                 // CurCoefType property instead.
-                if (curType == CoefType.HIGH)
+                if (curType == CoefType.common)
                 {
                     // The cabinet read covers the board's whole correction area (end = start +
                     // size - 1, both inclusive), while screenSelect indexes it with the selected
@@ -540,10 +540,10 @@ namespace SyveTra.GigabitSystem.UI
                     , out emptyCoefsPointList);
                   
                 }
-                else if (CurCoefType == CoefType.LOW)
+                else if (CurCoefType == CoefType.lowlum)
                 {
 
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LOW))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
                     {
                         dbResult = _cabinetScreenAccssor.ReadCoefficientsLowLum(cabinetName, sacnInfo.CabinetCorrectLocationSize.StartCol,
                                             sacnInfo.CabinetCorrectLocationSize.StartRow,
@@ -551,7 +551,7 @@ namespace SyveTra.GigabitSystem.UI
                                             (sacnInfo.CabinetCorrectLocationSize.StartRow + sacnInfo.CabinetCorrectLocationSize.Height - 1),
                                             out cabinetCoefs
                                             , out emptyCoefsPointList);
-                        if (dbResult != CabinetDBOperateResType.CBDB_OK)
+                        if (dbResult != CabinetDBOperateResType.Success)
                         {
                             SystemLogCtrl.Info(string.Format("读取数据库a失败,{0}", dbResult));
                             ReadCoefsError readError = CabinetErrorToReadError(dbResult);
@@ -569,7 +569,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     }
                 }
-                if (dbResult != CabinetDBOperateResType.CBDB_OK)
+                if (dbResult != CabinetDBOperateResType.Success)
                 {
                     SystemLogCtrl.Info(string.Format("读取数据库b失败,{0}", dbResult));
                     ReadCoefsError readError = CabinetErrorToReadError(dbResult);
@@ -610,7 +610,7 @@ namespace SyveTra.GigabitSystem.UI
             string desc;
             DBOperationType openResult=_fullScreenAccessor.LoadDatabase(fileName, _dataBasePassWord,
                 out desc, out col, out row, out dbtype);
-            if (openResult!= DBOperationType.DB_OK)
+            if (openResult!= DBOperationType.Success)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -621,16 +621,16 @@ namespace SyveTra.GigabitSystem.UI
             // selection's screen offset.
             long endPixelColumn = _Rdata.GetLength(1) - 1;
             long endPixelRow = _Rdata.GetLength(0) - 1;
-            DBOperationType readResult = DBOperationType.DB_READFAIL;
-            if (CurCoefType == CoefType.HIGH)
+            DBOperationType readResult = DBOperationType.ReadFail;
+            if (CurCoefType == CoefType.common)
             {  
                 readResult = _fullScreenAccessor.ReadCoefficients(beginPixelColumn, beginPixelRow, endPixelColumn, endPixelRow);
                
             }
-            else if (CurCoefType == CoefType.LOW)
+            else if (CurCoefType == CoefType.lowlum)
             {
 
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LOW))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
                 {   
                     readResult = _fullScreenAccessor.ReadCoefficientsLowLum(beginPixelColumn, beginPixelRow, endPixelColumn, endPixelRow);
                 }
@@ -643,7 +643,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
             
-            if (readResult != DBOperationType.DB_OK)
+            if (readResult != DBOperationType.Success)
             {
                 ReadCoefsError errLoad= DBErrorToReadError(readResult);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(errLoad, null, null));
@@ -656,7 +656,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="Args"></param>
         private void OnFullScreenReadCoefsCompletedEvent(object sender, ReadCoefsCompletedEventArgs Args)
         {
-            if (Args.ReadCoefsRes != DBOperationType.DB_OK)
+            if (Args.ReadCoefsRes != DBOperationType.Success)
             {   
                 ReadCoefsError errLoad = DBErrorToReadError(Args.ReadCoefsRes);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(errLoad, null, null));
@@ -732,7 +732,7 @@ namespace SyveTra.GigabitSystem.UI
         private int GetMaxValue(CoefType type)
         {
             int retnum;
-            if (type == CoefType.HIGH)
+            if (type == CoefType.common)
             {
                 retnum = 2048;
             }

@@ -120,9 +120,9 @@ namespace SyveTra.GigabitSystem.UI
             DatabaseCoefType coef = new DatabaseCoefType(CoefType.DatabaseCoefficient);
             coef = new DatabaseCoefType(CoefType.DatabaseCoefficient);
             comboBox_CoefType.Items.Add(coef);
-            coef = new DatabaseCoefType(CoefType.LOW_LUM_COEF);
+            coef = new DatabaseCoefType(CoefType.lowlum);
             comboBox_CoefType.Items.Add(coef);
-            coef = new DatabaseCoefType(CoefType.MULTILAYER_COEF);
+            coef = new DatabaseCoefType(CoefType.MultiLayer);
             comboBox_CoefType.Items.Add(coef);
             comboBox_CoefType.ValueMember = "CurCoefType";
             comboBox_CoefType.DisplayMember = "CurCoefMes";
@@ -339,7 +339,7 @@ namespace SyveTra.GigabitSystem.UI
                     ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                     return;
                 }
-                if (coef.CurCoefType == CoefType.MULTILAYER_COEF)
+                if (coef.CurCoefType == CoefType.MultiLayer)
                 {
                     if (!CheckScannerIsFree(scanBdPosList.Last()))
                     {
@@ -393,7 +393,7 @@ namespace SyveTra.GigabitSystem.UI
                     ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                     return;
                 }
-                if (coef.CurCoefType == CoefType.MULTILAYER_COEF)
+                if (coef.CurCoefType == CoefType.MultiLayer)
                 {
                     if (!CheckScannerIsFree(scanBdPosList.Last()))
                     {
@@ -440,7 +440,7 @@ namespace SyveTra.GigabitSystem.UI
             DatabaseCoefType coef = (DatabaseCoefType)comboBox_CoefType.SelectedItem;
             // Multilayer saves to the board write the multilayer coefficients first and then the
             // common ones. The database and low-luminance types each write a single set.
-            if (coef.CurCoefType == CoefType.MULTILAYER_COEF)
+            if (coef.CurCoefType == CoefType.MultiLayer)
             {
                 funs = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>>() { CorrectionGlobal.SaveMultiLayerCorrectionCoefsToFlash_Module, CorrectionGlobal.SaveCommonCorrectionCoefsToFlash_Module };
             }
@@ -448,7 +448,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 funs = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>>() { CorrectionGlobal.SaveCommonCorrectionCoefsToFlash_Module };
             }
-            else if (coef.CurCoefType == CoefType.LOW_LUM_COEF)
+            else if (coef.CurCoefType == CoefType.lowlum)
             {
                 funs = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>>() { CorrectionGlobal.SaveLowlumCorrectionCoefsToFlash_Module };
             }
@@ -506,7 +506,7 @@ namespace SyveTra.GigabitSystem.UI
                     ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                     return;
                 }
-                if (coef.CurCoefType == CoefType.MULTILAYER_COEF)
+                if (coef.CurCoefType == CoefType.MultiLayer)
                 {
                     if (!CheckScannerIsFree(scanBdPosList.Last()))
                     {
@@ -525,7 +525,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowRes(scanBdPosList.Last(), errorMsg, okMsg);
                     });
                 }
-                else if (coef.CurCoefType == CoefType.LOW_LUM_COEF)
+                else if (coef.CurCoefType == CoefType.lowlum)
                 {
                     if (!CheckScannerIsFree(scanBdPosList.Last()))
                     {
@@ -871,7 +871,7 @@ namespace SyveTra.GigabitSystem.UI
             string msg = string.Empty;
 
             if (ackType != AckResults.Success ||
-            comRes != Nova.IO.Port.CommResults.Success || packageRes != Nova.Message.Common.PackageResults.Success)
+            comRes != Nova.IO.Port.CommResults.Success || packageRes != Nova.Message.Common.PackageResults.ok)
             {
                 SystemLogCtrl.Info(string.Format("Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
                 // Only the "SaveParams" tag produces a message. On failure the text is built but

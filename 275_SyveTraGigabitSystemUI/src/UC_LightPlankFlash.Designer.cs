@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_ScreenAreaAcquirer_scanBDSelect.Location = new System.Drawing.Point(0, 0);
             this.uC_ScreenAreaAcquirer_scanBDSelect.Name = "uC_ScreenAreaAcquirer_scanBDSelect";
             this.uC_ScreenAreaAcquirer_scanBDSelect.PhysicalDisplayInfoList = null;
-            this.uC_ScreenAreaAcquirer_scanBDSelect.ScreenOperationMode = SyveTra.CorrectionProtocol.ScreenOperationMode.Invalid;
+            this.uC_ScreenAreaAcquirer_scanBDSelect.ScreenOperationMode = SyveTra.CorrectionProtocol.ScreenOperationMode.Unknown;
             this.uC_ScreenAreaAcquirer_scanBDSelect.SelectByPixelsEnable = true;
             this.uC_ScreenAreaAcquirer_scanBDSelect.SelectedPixelHeight = 10;
             this.uC_ScreenAreaAcquirer_scanBDSelect.SelectedPixelStartX = 0;

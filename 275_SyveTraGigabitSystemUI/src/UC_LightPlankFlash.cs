@@ -137,9 +137,9 @@ namespace SyveTra.GigabitSystem.UI
             comboBox_CoefType.Items.Add(coef);
             coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.lowlum);
             comboBox_CoefType.Items.Add(coef);
-            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.full);
+            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.DynamicData);
             comboBox_CoefType.Items.Add(coef);
-            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.multiLayer);
+            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.MultiLayer);
             comboBox_CoefType.Items.Add(coef);
 
             comboBox_CoefType.ValueMember = "CurCoefType";
@@ -456,7 +456,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             // full and multiLayer need a second pass for CoefType.common. The
                             // other types report success right away without polling.
-                            if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.multiLayer || coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.full)
+                            if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.MultiLayer || coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.DynamicData)
                             {
                                 var time = this.GetMutiCoefLoadFlashDelayTime();
                                 // This wait runs before the second command is issued, so the first
@@ -532,7 +532,7 @@ namespace SyveTra.GigabitSystem.UI
                                             MessageBoxButtons.OK, MessageBoxIconType.Error);
                                 return;
                             }
-                            if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.multiLayer || coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.full)
+                            if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.MultiLayer || coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.DynamicData)
                             {
                                 var time = this.GetMutiCoefSaveScanDelayTime();
                                 CustomTransform.Delay(time, 2);
@@ -567,7 +567,7 @@ namespace SyveTra.GigabitSystem.UI
             this.CloseProcessForm();
             this.ShowCustomMessageBox(this.ParentForm, result.ResultMsg, string.Empty,
                 MessageBoxButtons.OK,
-                result.ReplyPackageResult == ReplyPackageResult.SUCCESS ? MessageBoxIconType.Information : MessageBoxIconType.Error);
+                result.ReplyPackageResult == ReplyPackageResult.Success ? MessageBoxIconType.Information : MessageBoxIconType.Error);
         }
 
         // 固化校正系数to灯板按钮事件处理函数
@@ -590,7 +590,7 @@ namespace SyveTra.GigabitSystem.UI
                 DatabaseCoefType coef = (DatabaseCoefType)this.comboBox_CoefType.SelectedItem;
                 // full and multiLayer save the multi-layer data and then the common data. The
                 // other types save one kind only.
-                if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.multiLayer || coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.full)
+                if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.MultiLayer || coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.DynamicData)
                 {
                     time = this.GetMutiCoefSaveFlashDelayTime();
                     writeDataBackToUI = new List<Func<ILCTServerBaseProxy, string, byte, byte, UInt16, bool, object[], bool>> {
@@ -636,7 +636,7 @@ namespace SyveTra.GigabitSystem.UI
                 (int)(ushort)realIndex.ScanBdIndex, 480000, 500, 900);
             // Only SUCCESS counts as free. Timeouts and other replies are reported as errors by
             // the callers.
-            return res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.SUCCESS;
+            return res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success;
         }
         private void ShowRes(ScanBoardPosition scanBoardPosition, String errorMsg, String okMsg)
         {
@@ -692,7 +692,7 @@ namespace SyveTra.GigabitSystem.UI
                         // full and multiLayer re-read common after the load delay. lowlum re-reads
                         // common with the last argument true and no delay. common only waits for
                         // the card.
-                        if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.multiLayer || coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.full)
+                        if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.MultiLayer || coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.DynamicData)
                         {
                             if (!this.CheckScannerIsFree(scanBdPosList.Last()))
                             {
@@ -1455,15 +1455,15 @@ namespace SyveTra.GigabitSystem.UI
             // CorrectNotSupported.
             switch (t)
             {
-                case FlashCheckErrorType.Communication:
+                case FlashCheckErrorType.CommunicationError:
                     presence = CoefPresence.CommunicationFault;
                     save = CoefSaveIntegrity.SaveCommunicationFault;
                     break;
-                case FlashCheckErrorType.Topology:
+                case FlashCheckErrorType.FlashTopologyError:
                     presence = CoefPresence.TopologyFault;
                     save = CoefSaveIntegrity.SaveTopologyFault;
                     break;
-                case FlashCheckErrorType.Hardware:
+                case FlashCheckErrorType.HardwareError:
                     presence = CoefPresence.FlashAbnormal;
                     save = CoefSaveIntegrity.HardwareFault;
                     break;
@@ -1735,22 +1735,22 @@ namespace SyveTra.GigabitSystem.UI
         {
             switch (type)
             {
-                case FlashCheckErrorType.Communication:
+                case FlashCheckErrorType.CommunicationError:
                 {
                     return this.GetMessageBoxValue("FlashCheckErrorType_Communication", "通讯异常");
                 }
 
-                case FlashCheckErrorType.Hardware:
+                case FlashCheckErrorType.HardwareError:
                 {
                     return this.GetMessageBoxValue("FlashCheckErrorType_Hardware", "Flash 异常");
                 }
 
-                case FlashCheckErrorType.CorrectionCode:
+                case FlashCheckErrorType.CorrectionCodeError:
                 {
                     return this.GetMessageBoxValue("FlashCheckErrorType_CorrectionCode", "校正码错误");
                 }
 
-                case FlashCheckErrorType.Topology:
+                case FlashCheckErrorType.FlashTopologyError:
                 {
                     return this.GetMessageBoxValue("FlashCheckErrorType_Topology", "Flash 排布异常");
                 }
@@ -1888,7 +1888,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // All three results must succeed. Any failure is logged and ends here with no message
             // shown.
-            if (ackType != AckResults.SUCCESS || comRes != CommResults.RS_OK || (packageRes != PackageResults.SUCCESS))
+            if (ackType != AckResults.SUCCESS || comRes != CommResults.RS_OK || (packageRes != PackageResults.ok))
             {
                 SystemLogCtrl.Info(string.Format("Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
                 if (strTag.Equals("SaveParams"))
@@ -2090,7 +2090,7 @@ namespace SyveTra.GigabitSystem.UI
         }
         private void CompletedReadScanBdProperty(SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo info)
         {
-            if (info.ReadRes == SyveTra.GigabitSystem.HWConfigAccessor.ReadConfigRes.Successed)
+            if (info.ReadRes == SyveTra.GigabitSystem.HWConfigAccessor.ReadConfigRes.Succeed)
             {
                 if (info.ScanBdProperty.IsConnectSmartModule)
                 {

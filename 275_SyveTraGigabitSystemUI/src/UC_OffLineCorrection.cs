@@ -377,7 +377,7 @@ namespace SyveTra.GigabitSystem.UI
             foreach( ZoneDisplayType typeItem in Enum.GetValues( typeof( ZoneDisplayType ) ) )
             {
                 //只显示单区域  隔行隔列显示     棋盘型显示
-                if( typeItem == ZoneDisplayType.Grid_Col ) continue;
+                if( typeItem == ZoneDisplayType.Unkown ) continue;
                 comboBox_displayMode.Items.Add( typeItem );
             }
             // Assumes the enum has at least one value besides Grid_Col; with none, setting index 0
@@ -639,7 +639,7 @@ namespace SyveTra.GigabitSystem.UI
             string result = "";
             MessageBoxIconType type = MessageBoxIconType.Info;
             msg += "----";
-            if( coefsParams.ReadRes != ReadConfigRes.Success )
+            if( coefsParams.ReadRes != ReadConfigRes.Succeed )
             {
                 type = MessageBoxIconType.Warning;
                 result = Frm_CorrectionConfig.GetLanguageInfo( "GetSpecifiedRectAverCoefsFault" );
@@ -650,7 +650,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             msg += result;
 
-            if( coefsParams.ReadRes == ReadConfigRes.Success )
+            if( coefsParams.ReadRes == ReadConfigRes.Succeed )
             {
                 // Coefficients are only written on success, so a failed read leaves the previous
                 // values on screen.

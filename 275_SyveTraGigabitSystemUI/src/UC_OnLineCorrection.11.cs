@@ -25,6 +25,7 @@ using SyveTra.GigabitSystem.Log;
 using Nova.SiteManager;
 using SyveTra.CorrectionProtocol;
 using SyveTra.Message.Client;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -55,7 +56,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // Independent mode reads one coefficient set for the current screen. Group-screen mode
             // reads one set per LED screen of the physical display and tags each with its screen.
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Independent)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 #region 国产化修改
                 //计算选中的屏或区域横纵扫描板信息
@@ -73,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI
                     readAreaCoefFromFile));
                 #endregion
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.GroupScreen)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 #region 国产化修改
                 Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> groupScreenAreaInfos = null;
@@ -107,7 +108,7 @@ namespace SyveTra.GigabitSystem.UI
             // As in GetCoefs, this is empty in any other mode. No file path or reader is passed
             // here.
             Lazy<List<BaseCoef>> coefInfos = new Lazy<List<BaseCoef>>();
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Independent)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 #region 国产化修改
                 //计算选中的屏或区域横纵扫描板信息
@@ -125,7 +126,7 @@ namespace SyveTra.GigabitSystem.UI
                     }));
                 #endregion
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.GroupScreen)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 #region 国产化修改
                 Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> groupScreenAreaInfos = null;
@@ -149,7 +150,7 @@ namespace SyveTra.GigabitSystem.UI
         private void _CorrectionTransactor_cancelBrightDarkLineFixCoefUploadEvent(object sender, CancelBrightDarkLineFixCoefUploadEventArgs e)
         {
             this.UpdateRecv(GetLanguageString("BrightDarkLineFixCoefUploadCanceling"));//正在取消系数上传...
-            ReplyPackageResult result = ReplyPackageResult.Unknown;
+            ReplyPackageResult result = ReplyPackageResult.Failed;
             try
             {
                 // Any exception while stopping the upload is reported to the client as
@@ -159,7 +160,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch
             {
-                result = ReplyPackageResult.DataProcessingException;
+                result = ReplyPackageResult.ExceptionIn;
             }
             this._CorrectionTransactor.ReturnResultForBrightDarkLine(result, LCTCommands.CancelBrightDarkLineFixCoefUpload);
             this.UpdateRecv(GetLanguageString("BrightDarkLineFixCoefUploadCancelled"));//系数上传取消完成！
@@ -194,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     ILEDDisplayInfo ledDispInfo;
-                    if (_screenOperationMode == ScreenOperationMode.GroupScreen)
+                    if (_screenOperationMode == ScreenOperationMode.Comb)
                     {
                         // In group mode the first display of the first physical entry is taken. An
                         // empty LedInfoDic throws here.
@@ -210,7 +211,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (!CorrectionGlobal.IsSupportNew(ScannerFunctionList.SetBrightDarkLineFixState))
                     {
                         //声明不支持 SetBrightDarkLineFixState
-                        this._setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.NotSupportCommand;
+                        this._setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.Illegal;
                         this.UpdateRecv(GetLanguageString("DoNotSupportSetBrightDarkLineFixState") + "！");
                         isSupported = false;
                     }
@@ -230,7 +231,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Waits up to 5 seconds for SetBrightDarkLineFixStateResultHandle to set the
                     // event. If no answer arrives in that time the result becomes Overtime, even
                     // if the card replies later.
-                    if (!this._autoResetEvent_setBrightDarkLineFixState.WaitOne(5000)) this._setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.Overtime; //5s应答等待
+                    if (!this._autoResetEvent_setBrightDarkLineFixState.WaitOne(5000)) this._setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.Timeout; //5s应答等待
                     try
                     {
                         if (this._setBrightDarkLineFixStateEventArgs.EventRes == ReplyPackageResult.Success)
@@ -240,7 +241,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     catch
                     {
-                        this._setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.DataProcessingException;
+                        this._setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.ExceptionIn;
                     }
                 }
                 // Sent only when the request arrived as Success. Otherwise the client gets no
@@ -422,7 +423,7 @@ namespace SyveTra.GigabitSystem.UI
                     bool isXbitEffectOpen = CorrectionGlobal.CheckRandomScannerIsFree(this._serverProxy, portName, scanBoardPos);
                     if (!isXbitEffectOpen)
                     {
-                        args.EventRes = ReplyPackageResult.Busy;
+                        args.EventRes = ReplyPackageResult.Failed;
                         SystemLogCtrl.Info("轮询失败：接收卡忙绿 ");
                         isScannerBusy = true;
                     }
@@ -453,7 +454,7 @@ namespace SyveTra.GigabitSystem.UI
                         isXbitEffectOpen = CorrectionGlobal.CheckRandomScannerIsFree(this._serverProxy, portName, scanBoardPos);
                         if (!isXbitEffectOpen)
                         {
-                            args.EventRes = ReplyPackageResult.Busy;
+                            args.EventRes = ReplyPackageResult.Failed;
                             SystemLogCtrl.Info("轮询失败：接收卡忙绿 ");
                             isScannerBusy = true;
                         }
@@ -482,7 +483,7 @@ namespace SyveTra.GigabitSystem.UI
                             isXbitEffectOpen = CorrectionGlobal.CheckRandomScannerIsFree(this._serverProxy, portName, scanBoardPos);
                             if (!isXbitEffectOpen)
                             {
-                                args.EventRes = ReplyPackageResult.Busy;
+                                args.EventRes = ReplyPackageResult.Failed;
                                 SystemLogCtrl.Info("轮询失败：接收卡忙绿 ");
                                 isScannerBusy = true;
                             }
@@ -538,12 +539,12 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            args.resultJsonStr += ReplyPackageResult.ReadWriteRequestFailure.ToString() + "\"}";
+                            args.resultJsonStr += ReplyPackageResult.Failed.ToString() + "\"}";
                         }
                     }
                     catch
                     {
-                        args.resultJsonStr += ReplyPackageResult.DataProcessingException.ToString() + "\"}";
+                        args.resultJsonStr += ReplyPackageResult.ExceptionIn.ToString() + "\"}";
                     }
                 }
             }
@@ -589,7 +590,7 @@ namespace SyveTra.GigabitSystem.UI
                 info += displayColorType.ToString();
                 this.UpdateRecv(info);
                 info = Frm_CorrectionConfig.GetLanguageInfo("Pattern");
-                info += ZoneDisplayType.Area.GetHashCode().ToString();
+                info += ZoneDisplayType.All.GetHashCode().ToString();
                 this.UpdateRecv(info);
             #endregion
 
@@ -599,7 +600,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!CheckRequsetAreaValid(begPixCol, begPixRow, endPixCol, endPixRow, this._currentScreenIndex))
                 {
                     SystemLogCtrl.Debug("CheckRequsetAreaValid = false");
-                    e.EventRes = ReplyPackageResult.DataBeyondRange;
+                    e.EventRes = ReplyPackageResult.ParameterError;
                 }
                 #endregion
                 else
@@ -607,7 +608,7 @@ namespace SyveTra.GigabitSystem.UI
                     #region 红黑测试 
                     ColorZoneInfo colorZoneInfo = new ColorZoneInfo();
                     colorZoneInfo.IsShowZoneEdgeLine = false; //不显示边缘黄白线
-                    colorZoneInfo.DisplayMode = NetLocalDataChange.DisplayModeNetToZone(PatternType.Zone);
+                    colorZoneInfo.DisplayMode = NetLocalDataChange.DisplayModeNetToZone(PatternType.all);
                     colorZoneInfo.Location = new Point(begPixCol, begPixRow);
                     // The edges are inclusive. Columns 10 to 19 give a width of 10.
                     colorZoneInfo.Size = new Size(endPixCol - begPixCol + 1, endPixRow - begPixRow + 1);

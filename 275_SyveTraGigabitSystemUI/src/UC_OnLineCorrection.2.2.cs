@@ -41,7 +41,7 @@ namespace SyveTra.GigabitSystem.UI
             bool isNeedReadback = false;
 
             //发送多层级灰度点亮信息
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OperationSingle)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 List<ScanBoardSelectedAreaInfo> areaInfos = null;
                 CorrectionGlobal.GetAllSBSelectedAreaInfo(multiLayerAreaCoefFileHeader.PixelArea, _ledDisplayList[_currentScreenIndex], out areaInfos, out ifSuccess);
@@ -57,7 +57,7 @@ namespace SyveTra.GigabitSystem.UI
                                                       _autoResetEvent_multiLayerCorrectionCoefUpload.Set();
                                                   }, GetLanguageString("UploadGrayDcaleGrayscale"));
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OperationCombine)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> dicArea = null;
                 CorrectionGlobal.GetAllSBSelectedAreaInfo(multiLayerAreaCoefFileHeader.PixelArea, _phyDisplayInfo, out dicArea, out ifSuccess);
@@ -238,7 +238,7 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     ILEDDisplayInfo ledic = null;
-                    if (_screenOperationMode == ScreenOperationMode.OperationCombine)
+                    if (_screenOperationMode == ScreenOperationMode.Comb)
                     {
                         // In combine mode the first display of the first port stands for the whole
                         // combination. ledic is assigned here and not read later in this method.
@@ -410,7 +410,7 @@ namespace SyveTra.GigabitSystem.UI
                     Dictionary<ScannerFunctionList, bool> supportedFunction = null;
                     bool isSupport18BitGamma = false;
 
-                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OperationSingle)
+                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                     {
                         scanBoardLinkTemp = CorrectionGlobal.GetScanBoardLink(_serverProxy, _selectedPortName, _ledDisplayList[_currentScreenIndex]);
                         supportedFunction = CorrectionGlobal.GetScanFunction(_serverProxy, _selectedPortName, _ledDisplayList[_currentScreenIndex]);
@@ -424,7 +424,7 @@ namespace SyveTra.GigabitSystem.UI
                         else
                             eventRes = ReplyPackageResult.UnknownError;
                     }
-                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OperationCombine)
+                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                     {
                         foreach (var combineInfo in _phyDisplayInfo.ScreenCombineInfo.LedScreenInfoList)
                         {

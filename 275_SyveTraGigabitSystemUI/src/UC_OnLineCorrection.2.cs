@@ -17,6 +17,7 @@ using Nova.Coefficient;
 using SyveTra.Message.Client;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -107,7 +108,7 @@ namespace SyveTra.GigabitSystem.UI
                 _multiLayerBrightCoefUpload = new CompositeCoefUpload();
                 if (_multiLayerBrightCoefUpload == null)
                 {
-                    _multiLayerCorrectionCoefUploadEventArgs.EventRes = ReplyPackageResult.Notsupport;
+                    _multiLayerCorrectionCoefUploadEventArgs.EventRes = ReplyPackageResult.Illegal;
                     UpdateRecv(FullGrayScale + Frm_CorrectionConfig.GetLanguageInfo("CorrectionFactorNotUploadMode") + ": : " + _uploadMode.ToString() + "！");
                 }
                 else
@@ -249,7 +250,7 @@ namespace SyveTra.GigabitSystem.UI
                 // so the wait below returns at once and the reply is Other.
                 if (!CorrectionGlobal.GetSendCurrentSceenPartAddrInfo(_screenOperationMode, _ledDisplayList, _phyDisplayInfoList, _currentScreenIndex, _selectedPortName, out sendPartAddr))
                 {
-                    SetMultiLayerCorrectionStateResultHandle(new ResultData() { ReplyPackageResult = ReplyPackageResult.Other });
+                    SetMultiLayerCorrectionStateResultHandle(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed });
                     SyveTra.GigabitSystem.Log.SystemLogCtrl.Info("CP_SET_MULTILAYER_CORRECTION_STATE：获取屏体信息失败！ ");
 
                     // The timeout is 20 * 1000 ms = 20 s.
@@ -259,7 +260,7 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     ILEDDisplayInfo ledDisplayInfo;
-                    if (_screenOperationMode == ScreenOperationMode.MultipleScreenMode)
+                    if (_screenOperationMode == ScreenOperationMode.Comb)
                     {
                         ledDisplayInfo = _phyDisplayInfo.LedInfoDic.Values.ElementAt(0)[0];
                     }
@@ -272,7 +273,7 @@ namespace SyveTra.GigabitSystem.UI
                     // a valid screen selection.
                     if (!CorrectionGlobal.IsSupportNew(ScannerFunctionList.MultiLayerCorrection))
                     {
-                        _setMultiLayerCorrectionStateEventArgs.EventRes = ReplyPackageResult.Notsupport;
+                        _setMultiLayerCorrectionStateEventArgs.EventRes = ReplyPackageResult.Illegal;
                         UpdateRecv(Frm_CorrectionConfig.GetLanguageInfo("DoNotSupportSetMultiLayerCorrectionState") + "！");
                         SyveTra.GigabitSystem.Log.SystemLogCtrl.Info("CP_SET_MULTILAYER_CORRECTION_STATE：设置多层校正开关不支持！ ");
                     }
@@ -399,7 +400,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Every SetEffectSwitch call overwrites r. The reply to the client therefore
                 // reflects only the last subpixel, and in multi-screen mode only the last port
                 // handled.
-                ReplyPackageResult r = ReplyPackageResult.Other;
+                ReplyPackageResult r = ReplyPackageResult.Failed;
                 int state = (int)args.State;
                 UpdateRecv("SetEffectSwitchState: " + state);
                 // This guards the index into _lastInfoList. This path replies Other and skips the
@@ -426,7 +427,7 @@ namespace SyveTra.GigabitSystem.UI
                     // A switch is on only when every bit of its value is set in state. With a
                     // value of 4, a state of 6 turns it on and a state of 2 turns it off.
                     bool flag = (effectSwitchType & state) == effectSwitchType;
-                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.UniqueScreenMode)
+                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                     {
                         if (CorrectionGlobal.SetEffectSwitch(_serverProxy, subpixel, flag, _selectedPortName, _ledDisplayList[_currentScreenIndex],
                             _lastInfoList[_currentScreenIndex]))
@@ -435,10 +436,10 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            r = ReplyPackageResult.Other;
+                            r = ReplyPackageResult.Failed;
                         }
                     }
-                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreenMode)
+                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                     {
                         // portList is rebuilt for each switch type, so each port is written once
                         // per type. Further screens on a port already written are skipped.
@@ -461,7 +462,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             else
                             {
-                                r = ReplyPackageResult.Other;
+                                r = ReplyPackageResult.Failed;
                             }
                         }
                     }
@@ -523,14 +524,14 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
-                        args.EventRes = ReplyPackageResult.Notsupport;
+                        args.EventRes = ReplyPackageResult.Illegal;
                     }
                 }
                 else
                 {
                     str = Frm_CorrectionConfig.GetLanguageInfo("ReturnParaError");
                     UpdateRecv(str);
-                    args.EventRes = ReplyPackageResult.Parameter;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                 }
             }
             else
@@ -561,7 +562,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                args.EventRes = ReplyPackageResult.Error;
+                args.EventRes = ReplyPackageResult.Failed;
             }
         }
 

@@ -41,7 +41,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                args.EventRes = ReplyPackageResult.Ng;
+                args.EventRes = ReplyPackageResult.Failed;
             }
         }
         /// <summary>
@@ -167,7 +167,7 @@ namespace SyveTra.GigabitSystem.UI
                         else
                         {
                             SystemLogCtrl.Info("False");
-                            args.EventRes = ReplyPackageResult.Ng;
+                            args.EventRes = ReplyPackageResult.Failed;
                         }
                     }
                     strRes = ResponseInfo + "ChessboardScreenDisplayEvent" + ChangeCommuResultToString(args.EventRes);
@@ -274,9 +274,9 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     ILEDDisplayInfo ledDisplayInfo = null;
-                    if (_screenOperationMode == ScreenOperationMode.PANEL)
+                    if (_screenOperationMode == ScreenOperationMode.Comb)
                         ledDisplayInfo = _phyDisplayInfoList[_currentScreenIndex].LedInfoDic.Values.ElementAt(0).ElementAt(0);
-                    if (_screenOperationMode == ScreenOperationMode.LED)
+                    if (_screenOperationMode == ScreenOperationMode.Single)
                         ledDisplayInfo = LEDDisplayInfoList[_currentScreenIndex];
                     if (ledDisplayInfo == null)
                     {
@@ -350,7 +350,7 @@ namespace SyveTra.GigabitSystem.UI
                 catch (Exception ex)
                 {
                     SystemLogCtrl.Error(ex.ToString());
-                    args.EventRes = ReplyPackageResult.ErrParam;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                 }
                 // This reads args.sT_SubPixInfo even after an exception, so it must not be null at
                 // this point.

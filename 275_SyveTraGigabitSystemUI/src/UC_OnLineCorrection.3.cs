@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.UI
                 UpdateRecv(info);
 
                 // Only a request that arrived successfully is acted on and answered.
-                if (args.EventRes == ReplyPackageResult.ID_Success)
+                if (args.EventRes == ReplyPackageResult.Success)
                 {      
                     //1.隐藏全屏用于亮色校正的界面
                     Rectangle rec = new Rectangle(args.ParameterTemp.ChessboardParameter.SelectArea.BegPixelCol,
@@ -101,12 +101,12 @@ namespace SyveTra.GigabitSystem.UI
                             SendHWScreenParam(senderScreenInfoList);
 
                             //4.修改命令返回结果
-                            args.EventRes = ReplyPackageResult.ID_Success;
+                            args.EventRes = ReplyPackageResult.Success;
                         }
                         else
                         {
                             SystemLogCtrl.Info("False");
-                            args.EventRes = ReplyPackageResult.ID_Failure;
+                            args.EventRes = ReplyPackageResult.Failed;
                         }
                     }
                    
@@ -201,7 +201,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateRecv(info);
             SystemLogCtrl.Info("Start");
             // Requests that did not arrive successfully are neither processed nor answered.
-            if (args.EventRes == ReplyPackageResult.ID_Success)
+            if (args.EventRes == ReplyPackageResult.Success)
             {
                 info = ResponseInfo + "GetCorrectionST_SubPixInfEvent" + ChangeCommuResultToString(args.EventRes);
                 UpdateRecv(info);
@@ -210,14 +210,14 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     ILEDDisplayInfo ledDisplayInfo = null;
-                    if (_screenOperationMode == ScreenOperationMode.PhysicalScreen)
+                    if (_screenOperationMode == ScreenOperationMode.Comb)
                     {
                         // For a physical screen, the first LED display of the first entry stands
                         // for the whole screen. An empty collection throws and is answered with
                         // ID_Other_Excepton.
                         ledDisplayInfo = _phyDisplayInfoList[_currentScreenIndex].LedInfoDic.Values.ElementAt(0)[0];
                     }
-                    if (_screenOperationMode == ScreenOperationMode.LogicScreen)
+                    if (_screenOperationMode == ScreenOperationMode.Single)
                     {
                         ledDisplayInfo = LEDDisplayInfoList[_currentScreenIndex];
                     }
@@ -240,7 +240,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SystemLogCtrl.Info("SubpixelLightPointMode = SubpixelLightPointMode.unknow || VirtualMapNew = 0");
                         tstSubPixInfo.is_SubPix = 0;
-                        args.EventRes = ReplyPackageResult.ID_Success;
+                        args.EventRes = ReplyPackageResult.Success;
                     }
                     else
                     {
@@ -249,7 +249,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SystemLogCtrl.Info("发送卡设备类型不支持！！！");
                             tstSubPixInfo.is_SubPix = 2;
-                            args.EventRes = ReplyPackageResult.ID_Success;
+                            args.EventRes = ReplyPackageResult.Success;
                         }
                         else
                         {
@@ -268,21 +268,21 @@ namespace SyveTra.GigabitSystem.UI
                                 tstSubPixInfo.is_SubPix = (virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.unknow ? 0 : 1);
                                 // Sets the number of light points per subpixel group. Modes not
                                 // listed here leave SubLightNum at its default.
-                                if (virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.AinGinRin_ccrr ||
-                                   virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.AinGinRin_rrcc
+                                if (virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.Light_Three_Mode1 ||
+                                   virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.Light_Three_Mode2
                                    )
                                 {
-                                    tstSubPixInfo.SubLightNum = SubPixLightNum.SubPixLightNum1;
+                                    tstSubPixInfo.SubLightNum = SubPixLightNum.enThree;
                                 }
-                                else if (virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.BoutGboutRin_rbg ||
-                                           virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.BoutRinGin_gbr
+                                else if (virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.Light_Six_Mode1 ||
+                                           virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.Light_Six_Mode2
                                            )
                                 {
-                                    tstSubPixInfo.SubLightNum = SubPixLightNum.SubPixLightNum3;//发光点三颗取值3
+                                    tstSubPixInfo.SubLightNum = SubPixLightNum.enSix;//发光点三颗取值3
                                 }
-                                else if (virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.AoutAin_cr)
+                                else if (virtualModeParam.SubpixelLightPointMode == SubpixelLightPointMode.Light_Four_Mode)
                                 {
-                                    tstSubPixInfo.SubLightNum = SubPixLightNum.SubPixLightNum2;//发光点一颗取值2
+                                    tstSubPixInfo.SubLightNum = SubPixLightNum.enFour;//发光点一颗取值2
                                 }
                                 tstSubPixInfo.SubpixelLightPointMode = virtualModeParam.SubpixelLightPointMode;
                                 tstSubPixInfo.SubPixLightLoc = SubPixLightLoc.None;
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.UI
                 catch (Exception e)
                 {
                     SystemLogCtrl.Error(e.ToString());
-                    args.EventRes = ReplyPackageResult.ID_Other_Excepton;
+                    args.EventRes = ReplyPackageResult.ExceptionIn;
                 }
 
                 //返回画面校正客户端
@@ -323,23 +323,23 @@ namespace SyveTra.GigabitSystem.UI
            var castingFuction=  new Dictionary<SubpixelLightPointMode,Func<Tuple<Rectangle,int,int>>>()
            {
                {
-                   SubpixelLightPointMode.AoutAin_cr,
+                   SubpixelLightPointMode.Light_Four_Mode,
                    ()=>new Tuple<Rectangle, int, int>(new Rectangle(hWDisplaySubPixelParameter.DisplayRectInfo.X*2,hWDisplaySubPixelParameter.DisplayRectInfo.Y*2,hWDisplaySubPixelParameter.DisplayRectInfo.Width*2,hWDisplaySubPixelParameter.DisplayRectInfo.Height*2),hWDisplaySubPixelParameter.IntervalPixelsX,hWDisplaySubPixelParameter.IntervalPixelsY)
                },
                {
-                   SubpixelLightPointMode.AinGinRin_ccrr,
+                   SubpixelLightPointMode.Light_Three_Mode1,
                    ()=>new Tuple<Rectangle, int, int>(new Rectangle(hWDisplaySubPixelParameter.DisplayRectInfo.X*2,hWDisplaySubPixelParameter.DisplayRectInfo.Y,hWDisplaySubPixelParameter.DisplayRectInfo.Width*2,hWDisplaySubPixelParameter.DisplayRectInfo.Height),hWDisplaySubPixelParameter.IntervalPixelsX*2,hWDisplaySubPixelParameter.IntervalPixelsY)
                },
                {
-                   SubpixelLightPointMode.AinGinRin_rrcc,
+                   SubpixelLightPointMode.Light_Three_Mode2,
                    ()=>new Tuple<Rectangle, int, int>(new Rectangle(hWDisplaySubPixelParameter.DisplayRectInfo.X,hWDisplaySubPixelParameter.DisplayRectInfo.Y*2,hWDisplaySubPixelParameter.DisplayRectInfo.Width,hWDisplaySubPixelParameter.DisplayRectInfo.Height*2),hWDisplaySubPixelParameter.IntervalPixelsX,hWDisplaySubPixelParameter.IntervalPixelsY*2)
                },
                 {
-                   SubpixelLightPointMode.BoutGboutRin_rbg ,
+                   SubpixelLightPointMode.Light_Six_Mode1 ,
                    ()=>new Tuple<Rectangle, int, int>(new Rectangle(hWDisplaySubPixelParameter.DisplayRectInfo.X*2,(int)Math.Ceiling(hWDisplaySubPixelParameter.DisplayRectInfo.Y*3.0D/2),hWDisplaySubPixelParameter.DisplayRectInfo.Width*2,(int)Math.Ceiling(hWDisplaySubPixelParameter.DisplayRectInfo.Height*3.0D/2)),hWDisplaySubPixelParameter.IntervalPixelsX*2,Convert.ToInt32(Math.Ceiling(hWDisplaySubPixelParameter.IntervalPixelsY*3.0D/2)))
                },
                 {
-                   SubpixelLightPointMode.BoutRinGin_gbr,
+                   SubpixelLightPointMode.Light_Six_Mode2,
                    ()=>new Tuple<Rectangle, int, int>(new Rectangle(hWDisplaySubPixelParameter.DisplayRectInfo.X,hWDisplaySubPixelParameter.DisplayRectInfo.Y*3,hWDisplaySubPixelParameter.DisplayRectInfo.Width,hWDisplaySubPixelParameter.DisplayRectInfo.Height*3),hWDisplaySubPixelParameter.IntervalPixelsX,hWDisplaySubPixelParameter.IntervalPixelsY*3)
                }
 

@@ -13,6 +13,7 @@ using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.Correction;
 using Nova.SiteManager;
 using Newtonsoft.Json;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
@@ -197,7 +198,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Either failure reports Failure to the client.
                     if (type == CoefType.COEFTYPE_WHOLE) //整屏修正系数保存时，也保存平坦化修正系数，平坦化修正系数复用亮度修正系数
                     {
-                        res = ConsolidationFlash(CoefType.COEFTYPE_BRIGHTNESS, screenPortInfos);
+                        res = ConsolidationFlash(CoefType.common, screenPortInfos);
                         if (!res)
                         {
                             args.EventRes = ReplyPackageResult.Failure;
@@ -227,7 +228,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 flashAddr = 0x10000B9;
             }
-            else if (coefModel == CoefType.COEFTYPE_CHROMA)
+            else if (coefModel == CoefType.Chroma)
             {
                 data = new byte[] { 0x05 };
             }
@@ -542,7 +543,7 @@ namespace SyveTra.GigabitSystem.UI
                 if ((flashTopo.ThisFlashExist && item.FlashCheckResult != 0x05) ||
                     ((!flashTopo.ThisFlashExist) && (item.FlashCheckResult != 3)))
                 {
-                    AddErrorScanInfo(scanBoardPosition, FlashCheckErrorType.NoFlashError, flashTopo.StartXOfThisFlash, flashTopo.StartYOfThisFlash,
+                    AddErrorScanInfo(scanBoardPosition, FlashCheckErrorType.FlashTopologyError, flashTopo.StartXOfThisFlash, flashTopo.StartYOfThisFlash,
                         flashTopo.PixelColsOfThisFlash, flashTopo.PixelRowsOfThisFlash);
                     return;
                 }

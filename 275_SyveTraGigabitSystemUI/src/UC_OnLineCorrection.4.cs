@@ -35,7 +35,7 @@ namespace SyveTra.GigabitSystem.UI
 
             if (resultIndex == ScreenGetPortEnum.IndexOut)
             {
-                args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                args.EventRes = ReplyPackageResult.ParameterError;
                 var tempTxt = Frm_CorrectionConfig.GetLanguageInfo("ScanBdInfoFailed") + "！";
                 showInfo = "GetNcpIsAvailEvent：" + tempTxt;
                 this.UpdateRecv(showInfo);
@@ -54,7 +54,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                 }
             }
 
@@ -141,11 +141,11 @@ namespace SyveTra.GigabitSystem.UI
 
             if (sendRes == ScreenGetPortEnum.IndexOut)
             {
-                args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                args.EventRes = ReplyPackageResult.ParameterError;
                 args.isConsist = 0;
 
                 var tempTxt = Frm_CorrectionConfig.GetLanguageInfo("ScanBdInfoFailed") + "！";
-                showInfo = "CheckNcpFileEvent：" + ChangeCommuResultToString(ReplyPackageResult.InvalidCorrectionTarget) + "(" + tempTxt + ")";
+                showInfo = "CheckNcpFileEvent：" + ChangeCommuResultToString(ReplyPackageResult.ParameterError) + "(" + tempTxt + ")";
                 this.UpdateRecv(showInfo);
             }
             else
@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
-                        args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                        args.EventRes = ReplyPackageResult.ParameterError;
                         args.isConsist = 0;
 
                         showInfo = Frm_CorrectionConfig.GetLanguageInfo("ReadCabinetIDFaild");
@@ -197,7 +197,7 @@ namespace SyveTra.GigabitSystem.UI
                         "从文件解析箱体信息失败！");
                     UpdateRecv(parseWrong);
 
-                    args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                     args.isConsist = 0;
                 }
             }
@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI
 
             if (string.IsNullOrEmpty(CorrectionGlobal.NcpFilePath))
             {
-                args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;                
+                args.EventRes = ReplyPackageResult.ParameterError;                
             }
             else
             {
@@ -315,7 +315,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                     var parseWrong = CustomTransform.GetLanguageStringDefault("ParseNcpFileFault", Frm_CorrectionConfig.HsLangTable, "从文件解析箱体信息失败！");
                     UpdateRecv(parseWrong);
                 }                
@@ -376,7 +376,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (sendRes == ScreenGetPortEnum.IndexOut)
                 {
                     var tempTxt = Frm_CorrectionConfig.GetLanguageInfo("ScanBdInfoFailed") + "！";
-                    showInfo = "SendNcpFileEven：" + ChangeCommuResultToString(ReplyPackageResult.InvalidCorrectionTarget) + "(" + tempTxt + ")";
+                    showInfo = "SendNcpFileEven：" + ChangeCommuResultToString(ReplyPackageResult.ParameterError) + "(" + tempTxt + ")";
                     this.UpdateRecv(showInfo);
 
                     sendRustlt = false;
@@ -417,7 +417,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                args.EventRes = ReplyPackageResult.ParameterError;
 
                 _CorrectionTransactor.NotifyScanPdPropSendResult(-5);
             }
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.UI
             if (sendRes == ScreenGetPortEnum.IndexOut)
             {
                 var tempTxt = Frm_CorrectionConfig.GetLanguageInfo("ScanBdInfoFailed") + "！";
-                args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                args.EventRes = ReplyPackageResult.ParameterError;
                 showInfo = "ImagEngiIsDoneEvent：" + tempTxt;
                 this.UpdateRecv(showInfo);
             }
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                 }
             }
 
@@ -535,7 +535,7 @@ namespace SyveTra.GigabitSystem.UI
             if (sendRes == ScreenGetPortEnum.IndexOut)
             {
                 var tempTxt = Frm_CorrectionConfig.GetLanguageInfo("ScanBdInfoFailed") + "！";
-                args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                args.EventRes = ReplyPackageResult.ParameterError;
                 showInfo = "GetImagEngiSwitch：" + tempTxt;
                 this.UpdateRecv(showInfo);
             }
@@ -549,7 +549,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 if (!readRes)
                 {
-                    args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                 }
             }
 
@@ -578,7 +578,7 @@ namespace SyveTra.GigabitSystem.UI
             Dictionary<string, List<ScreenPortAddrInfo>> dictSendAddressInfos = null;
             if (!CorrectionGlobal.GetSendCurrentSceenPartAddrInfo(_screenOperationMode, _ledDisplayList, _phyDisplayInfoList, _currentScreenIndex, _selectedPortName, out dictSendAddressInfos))
             {
-                args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                args.EventRes = ReplyPackageResult.ParameterError;
                 SystemLogCtrl.Info("_CorrectionTransactor_coefSolidToFlashEvent：获取屏体信息失败！ ");
             }
             else
@@ -594,13 +594,13 @@ namespace SyveTra.GigabitSystem.UI
                         result = ConsolidationFlash(CoefType.AUTO_DG_AS_WELL, dictSendAddressInfos);
                         if (!result)
                         {
-                             args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                             args.EventRes = ReplyPackageResult.ParameterError;
                         }
                     }
                 }
                 else
                 {
-                    args.EventRes = ReplyPackageResult.InvalidCorrectionTarget;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                 }
             }
             showInfo = ResponseInfo + "CoefSolidToFlashEvent" + ChangeCommuResultToString(args.EventRes);

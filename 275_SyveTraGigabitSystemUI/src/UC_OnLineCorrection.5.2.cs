@@ -38,7 +38,7 @@ namespace SyveTra.GigabitSystem.UI
             string recvInfo = RecvInfo + " GetModuleTopologyInfoEvent " + ChangeCommuResultToString(args.EventRes);
             UpdateRecv(recvInfo);
             List<ModuleTopologyInfo> moduleTopologyInfos = new List<ModuleTopologyInfo>();
-            if (_screenOperationMode == ScreenOperationMode.SingleScreen)
+            if (_screenOperationMode == ScreenOperationMode.Single)
             {
                 // In demo mode a fixed 2-by-3 grid of 120x90 modules is returned without touching
                 // hardware. The x origin steps by 0/120 and the y origin by 0/90/180, covering
@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
                     
                 }
             }
-            else if (_screenOperationMode == ScreenOperationMode.MultiScreen) //多屏模式
+            else if (_screenOperationMode == ScreenOperationMode.Comb) //多屏模式
             {
                 foreach (var phyDisplayInfo in _phyDisplayInfoList)
                 {
@@ -163,7 +163,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="recvRequestEventArgs"></param>
         private void _CorrectionTransactor_GetIsModuleFlashSupportEvent(object sender, GetIsModuleFlashSupportEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
         {
-            if (_screenOperationMode == ScreenOperationMode.SingleScreen)
+            if (_screenOperationMode == ScreenOperationMode.Single)
             {
                 List<ScanBoardRegionInfo> scannerRegionList;
                 CorrectionGlobal.GetOneScreenScanners(_ledDisplayList[_currentScreenIndex], out scannerRegionList);
@@ -217,7 +217,7 @@ namespace SyveTra.GigabitSystem.UI
         private void CorrectionTransactor_SetCorrectionModeSwitchEvent(object sender, SetCorrectionModeEventArgs e)
         {
             List<string> comList = new List<string>();
-            if (_screenOperationMode == ScreenOperationMode.MultiScreen)
+            if (_screenOperationMode == ScreenOperationMode.Comb)
             {
                 // If the combine info is null, comList stays empty and no device is switched, yet
                 // the reply below is still OK.
@@ -271,7 +271,7 @@ namespace SyveTra.GigabitSystem.UI
             // A short fixed delay after sending lets the devices apply the mode before OK is
             // returned. The result is OK regardless of whether the writes succeeded.
             CustomTransform.Delay(50, 10);
-            e.EventRes = ReplyPackageResult.OK;
+            e.EventRes = ReplyPackageResult.Success;
         }
        
         /// <summary>
@@ -281,16 +281,16 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="args"></param>
         private void _CorrectionTransactor_GetDeviceWaitTimeEvent(object sender, GetDeviceWaitTimeEventArgs args)
         {
-                if (args.EventRes == ReplyPackageResult.OK)
+                if (args.EventRes == ReplyPackageResult.Success)
                     args.WaitTime = WaitTime;
         }
 
 
         private void OnCorrectionTransactor_GetDeviceTypeEvent(object sender, GetDeviceTypeEventArgs args)
         {
-                if (args.EventRes == ReplyPackageResult.OK)
+                if (args.EventRes == ReplyPackageResult.Success)
                 {
-                    if (_screenOperationMode == ScreenOperationMode.SingleScreen)
+                    if (_screenOperationMode == ScreenOperationMode.Single)
                     {
                         // The connection type is only decided for a known port in single-screen
                         // mode. A device counts as asynchronous only if its module ID is
@@ -342,7 +342,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 string recvInfo = RecvInfo + "SetDisplaySectionRGBByPixel" + ChangeCommuResultToString(e.EventRes);
                 UpdateRecv(recvInfo);
-                if (e.EventRes == ReplyPackageResult.OK)
+                if (e.EventRes == ReplyPackageResult.Success)
                 {
                     DisplayScreenTextInfo pack = e.ScreenTextInfo;
                     // Other overlay displays are hidden first so that the text form is the only
@@ -416,14 +416,14 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void OnGetDisplayComPort(object sender, GetDisplayComPortEventArgs e)
         {
-                if (e.EventRes == ReplyPackageResult.OK)
+                if (e.EventRes == ReplyPackageResult.Success)
                 {
                     // The check is greater-than, not greater-or-equal, so an index equal to the
                     // screen count still passes. Multi-screen mode is always rejected because a
                     // single selected port cannot describe several screens.
-                    if (_screenOperationMode == ScreenOperationMode.MultiScreen || e.ScreenIndex > _ledDisplayList.Count)
+                    if (_screenOperationMode == ScreenOperationMode.Comb || e.ScreenIndex > _ledDisplayList.Count)
                     {
-                        e.EventRes = ReplyPackageResult.ScreenInfoError;
+                        e.EventRes = ReplyPackageResult.ParameterError;
                     }                    
                     else
                         e.ComPort = _selectedPortName;
@@ -466,7 +466,7 @@ namespace SyveTra.GigabitSystem.UI
             // marks the relay as failed. The result is only reported when the completed request's
             // tag matches the pack serial number, so completions for other requests are logged but
             // never forwarded.
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0x00)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0x00)
             {
                 SystemLogCtrl.Info($"Error!!!e.Request.PackResult：{e.Request.PackResult}，e.Request.CommResult：{e.Request.CommResult}，e.Request.AckCode：{e.Request.AckCode}");
                 // A mismatched tag on a failure is logged above but produces no notification, so
@@ -514,7 +514,7 @@ namespace SyveTra.GigabitSystem.UI
             PackageRequestReadData request = e.Request as PackageRequestReadData;
             PassthroughPack pPack = request.UserToken as PassthroughPack;
             string tag = pPack.PackSN;
-            if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0x00)
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != 0x00)
             {
                 SystemLogCtrl.Info($"Error!!!e.Request.PackResult：{e.Request.PackResult}，e.Request.CommResult：{e.Request.CommResult}，e.Request.AckCode：{e.Request.AckCode}");
                 if (e.Request.Tag == tag)
@@ -691,19 +691,19 @@ namespace SyveTra.GigabitSystem.UI
         private string ChangeCommuResultToString(ReplyPackageResult Res)
         {
             string info = "";
-            if (Res == ReplyPackageResult.OK)
+            if (Res == ReplyPackageResult.Success)
             {
                 info = "成功!";
             }
-            else if (Res == ReplyPackageResult.DataAreLost)
+            else if (Res == ReplyPackageResult.DataParsingFailure)
             {
                 info = "失败: 数据不足或CRC校验错误!";
             }
-            else if (Res == ReplyPackageResult.FileCrcError)
+            else if (Res == ReplyPackageResult.DataParsingFailure)
             {
                 info = "失败: 文件CRC校验错误!";
             }
-            else if (Res == ReplyPackageResult.OperationHardwareError)
+            else if (Res == ReplyPackageResult.Failed)
             {
                 info = "失败: 硬件操作失败!";
             }
@@ -711,7 +711,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 info = "失败: 超时!";
             }
-            else if (Res == ReplyPackageResult.ScreenInfoError)
+            else if (Res == ReplyPackageResult.ParameterError)
             {
                 info = "失败: 屏幕信息错误!";
             }

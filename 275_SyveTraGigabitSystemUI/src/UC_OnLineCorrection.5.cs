@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateRecv(info);
             // Only a request that parsed successfully is acted on. Otherwise the parse result is
             // sent back unchanged.
-            if (args.EventRes == ReplyPackageResult.Sucess)
+            if (args.EventRes == ReplyPackageResult.Success)
             {
                 CoefType coefType = (CoefType)args.CoefType;
                 FlashModel flashType = (FlashModel)args.FlashType;
@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (commandData == null)
                     {
                         UpdateRecv("CoefEraseByFlashEvent:This coefficient type is not supported");
-                        args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                        args.EventRes = ReplyPackageResult.DataParsingFailure;
                     }
                     else
                     {
@@ -58,14 +58,14 @@ namespace SyveTra.GigabitSystem.UI
                         UpdateRecv("CoefEraseByFlashEvent: result - " + ress.ToString());
                         if (!ress)
                         {
-                            args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                            args.EventRes = ReplyPackageResult.DataParsingFailure;
                             SystemLogCtrl.Error("_CorrectionTransactor_coefEraseByFlashEvent：擦除Flash系数轮训失败！ ");
                         }
                     }
                 }
                 else
                 {
-                    args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                    args.EventRes = ReplyPackageResult.DataParsingFailure;
                     SystemLogCtrl.Error("_CorrectionTransactor_coefEraseByFlashEvent：获取屏体信息失败！ ");
                 }
             }
@@ -87,7 +87,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateRecv(info);
 
             List<ScannerModuleTopologyInfo> scannerModuleTopologys = new List<ScannerModuleTopologyInfo>();
-            if (_screenOperationMode == ScreenOperationMode.OneScreenOperationMode)
+            if (_screenOperationMode == ScreenOperationMode.Single)
             {
                 List<ScanBoardRegionInfo> scanCols = null;
                 CorrectionGlobal.GetOneScreenScannersNew(_ledDisplayList[_currentScreenIndex], out scanCols);
@@ -95,10 +95,10 @@ namespace SyveTra.GigabitSystem.UI
                 if (!GetModuleTopologyInfo(_selectedPortName, scanCols, ref scannerModuleTopologys))
                 {
                     UpdateRecv("GetModelTopologyEvent: Acquisition failed");
-                    args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                    args.EventRes = ReplyPackageResult.DataParsingFailure;
                 }
             }
-            else if (_screenOperationMode == ScreenOperationMode.SuperDisplayMode)
+            else if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 foreach (OneScreenInfoOfSupperDisplay item in _phyDisplayInfo.ScreenCombineInfo.LedScreenInfoList)
                 {
@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (!GetModuleTopologyInfo(item.CommPortName, scanCols, ref scannerModuleTopologys))
                     {
                         UpdateRecv("GetModelTopologyEvent: Acquisition failed");
-                        args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                        args.EventRes = ReplyPackageResult.DataParsingFailure;
                         // The loop stops at the first failed screen. Topology already collected is
                         // not sent, because the result is no longer Sucess.
                         break;
@@ -125,7 +125,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // The topology is serialized only on success with at least one entry. Any other mode
             // leaves the list empty, so ModelTopology keeps its incoming value.
-            if (args.EventRes == ReplyPackageResult.Sucess)
+            if (args.EventRes == ReplyPackageResult.Success)
             {
                 if (scannerModuleTopologys.Count > 0)
                 {
@@ -186,7 +186,7 @@ namespace SyveTra.GigabitSystem.UI
             // coefficient type returns null, which the caller reports as unsupported.
             switch (coefModel)
             {
-                case CoefType.BrightAccCoef:
+                case CoefType.common:
                     if (flashType == FlashModel.FlashModel_1)
                     {
                         data = new byte[] { (byte)1 };
@@ -196,7 +196,7 @@ namespace SyveTra.GigabitSystem.UI
                         data = new byte[] { (byte)2 };
                     }
                     break;
-                case CoefType.ChromAccCoef:
+                case CoefType.Chroma:
                     if (flashType == FlashModel.FlashModel_1)
                     {
                         data = new byte[] { (byte)3 };
@@ -229,7 +229,7 @@ namespace SyveTra.GigabitSystem.UI
             byte[] data = new byte[] { 0x00 };
             // ChromAccCoef changes only the command address. AccComp keeps the default address and
             // changes only the data byte. Every other type uses the defaults.
-            if (coefModel == CoefType.ChromAccCoef)
+            if (coefModel == CoefType.Chroma)
             {
                 commandAddrValue = 0x010000B9;
             }
@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.UI
             // Sender and port indexes are cast to byte, so values above 255 wrap.
             Nova.Lct.Framework.Common.ResultData resultData = CommonMarsTransportOperate.CheckScannerIsFree(_serverProxy,
      _selectedPortName, (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex, scanBoardPosition.ScanBdIndex, 300000, 1000, 300);
-            if (resultData.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Sucess)
+            if (resultData.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success)
             {
                 // After a successful poll, the method waits another 500 ms before returning.
                 Thread.Sleep(500);
@@ -366,8 +366,8 @@ namespace SyveTra.GigabitSystem.UI
                 //设置硬件为写flash状态
                 if (!SetHWWriteFlash(curScreenPos, commPort))
                 {
-                    AddErrorScanInfo(curScreenPos, FlashCheckErrorType.SendModuleCommandFailure, 0, 0, 0, 0);
-                    args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                    AddErrorScanInfo(curScreenPos, FlashCheckErrorType.CommunicationError, 0, 0, 0, 0);
+                    args.EventRes = ReplyPackageResult.DataParsingFailure;
 
                     SystemLogCtrl.Info("下发指令失败！ ");
                 }
@@ -379,9 +379,9 @@ namespace SyveTra.GigabitSystem.UI
                     ResultData rd = CorrectionGlobal.CheckScannerIsFree(_serverProxy, commPort, (byte)curScreenPos.SenderIndex, (byte)curScreenPos.PortIndex, curScreenPos.ScanBdIndex, 10000, 500, 20);
                     // A busy receiver card marks the reply invalid, but the topology and check
                     // reads below still run.
-                    if (rd.ReplyPackageResult != ReplyPackageResult.Sucess)
+                    if (rd.ReplyPackageResult != ReplyPackageResult.Success)
                     {
-                        args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                        args.EventRes = ReplyPackageResult.DataParsingFailure;
 
                         SystemLogCtrl.Info("接收卡忙碌 ");
                     }
@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.UI
                         // and may then throw at the dictionary lookup.
                         if (_dicFlashTop == null || _dicFlashTop.Count == 0)
                         {
-                            AddErrorScanInfo(curScreenPos, FlashCheckErrorType.TopologyReadFailure, 0, 0, 0, 0);
+                            AddErrorScanInfo(curScreenPos, FlashCheckErrorType.FlashTopologyError, 0, 0, 0, 0);
                         }
                         //读取硬件flash核查信息
                         byte[] bLightPlankFlashCheck = ReceiveFlashTopology(FlashCheck, _flashRows * _flashCols * 4, "RecLightPlankFlashCheck", curScreenPos, commPort);
@@ -410,18 +410,18 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                            args.EventRes = ReplyPackageResult.DataParsingFailure;
                         }
                     }
                     else
                     {
-                        args.EventRes = ReplyPackageResult.CorretionDataInvalid;
+                        args.EventRes = ReplyPackageResult.DataParsingFailure;
                     }
                 }
             }
             catch (Exception ex)
             {
-                args.EventRes = ReplyPackageResult.CommuError;
+                args.EventRes = ReplyPackageResult.Failed;
                 SystemLogCtrl.Error("_CorrectionTransactor_IsSupportFlashEvent >> 出现异常 :" + ex.Message);
             }
 
@@ -626,7 +626,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateRecv(info);
 
             List<ModuleTopologyInfo> moduleTopologys = new List<ModuleTopologyInfo>();
-            if (_screenOperationMode == ScreenOperationMode.OneScreenOperationMode)
+            if (_screenOperationMode == ScreenOperationMode.Single)
             {
                 if (SyveTra.LctCommon.Global.IsDemoMode)
                 {
@@ -658,7 +658,7 @@ namespace SyveTra.GigabitSystem.UI
                     GetModuleTopo(scanCols, ref moduleTopologys);
                 }
             }
-            else if (_screenOperationMode == ScreenOperationMode.SuperDisplayMode)
+            else if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 //大屏拼接
                 foreach (PhysicalDisplayInfo phyDisplayInfo in _phyDisplayInfoList)

@@ -749,7 +749,7 @@ namespace SyveTra.GigabitSystem.UI
                     int correctionScreenIndex = _phyDisplayInfoList.FindIndex(a => string.Compare(e.CorrectionScreenName, a.PhysicalScreenName, true) == 0);
                     if (correctionScreenIndex <= -1)
                     {
-                        e.EventRes = ReplyPackageResult.NoScreen;
+                        e.EventRes = ReplyPackageResult.ParameterError;
                         recvStr = Frm_CorrectionConfig.GetLanguageInfo("SetCorrScreenIndexOut") + _ledDisplayList.Count.ToString();
                         UpdateRecv(recvStr);
                         return;
@@ -761,7 +761,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    e.EventRes = ReplyPackageResult.NoScreen;
+                    e.EventRes = ReplyPackageResult.ParameterError;
                     return;
                 }
                 // Correction is left on all screens before the chosen one is entered, so only one

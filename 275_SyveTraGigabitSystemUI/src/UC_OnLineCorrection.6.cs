@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.UI
 
             List<string> comlist = new List<string>();
 
-            if (_screenOperationMode == ScreenOperationMode.MODE_SUPERDISPLAY)
+            if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 if (PhyDisplayInfoList[_currentScreenIndex].ScreenCombineInfo != null)
                 {
@@ -437,10 +437,10 @@ namespace SyveTra.GigabitSystem.UI
                 // Super display mode is refused because its screens can span several ports, so no
                 // single port can be returned. The index check rejects only values above the
                 // screen count.
-                if (_screenOperationMode == ScreenOperationMode.MODE_SUPERDISPLAY
+                if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet
                     || (e.ScreenIndex > _ledDisplayList.Count))
                 {
-                    e.EventRes = ReplyPackageResult.SegScreenInfoError;
+                    e.EventRes = ReplyPackageResult.ParameterError;
                 }
                 else
                     e.ComPort = _selectedPortName;
@@ -489,7 +489,7 @@ namespace SyveTra.GigabitSystem.UI
             string packSN = info.PackSN;
             // The write counts as failed if any one of the pack, communication or ack results is
             // not successful.
-            if ((e.Request.PackResult != PackageResults.Successful ||
+            if ((e.Request.PackResult != PackageResults.ok ||
                 e.Request.CommResult != CommResults.Successful) ||
                 (e.Request.AckCode != (uint)AckCodes.Succeed))
             {
@@ -546,7 +546,7 @@ namespace SyveTra.GigabitSystem.UI
             PassthroughPack info = request.UserToken as PassthroughPack;
 
             string packSN = info.PackSN;
-            if ((e.Request.PackResult != PackageResults.Successful ||
+            if ((e.Request.PackResult != PackageResults.ok ||
                 e.Request.CommResult != CommResults.Successful) ||
                 (e.Request.AckCode != (uint)AckCodes.Succeed))
             {
@@ -760,7 +760,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // In super display mode the lock switch is sent to every physical display before
                 // any coefficients go out. The first failure aborts the whole upload.
-                if (this._screenOperationMode == ScreenOperationMode.MODE_SUPERDISPLAY)
+                if (this._screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
                 {
                     //超级屏先调试锁和开关
                     foreach (PhysicalDisplayInfo phy in this._phyDisplayInfoList)
@@ -792,7 +792,7 @@ namespace SyveTra.GigabitSystem.UI
                 foreach (UpdateCoefParams UpdateParam in parameter.WriteCoefsInfos)
                 {
                     LineCount--;
-                    if (_screenOperationMode == ScreenOperationMode.MODE_SUPERDISPLAY)
+                    if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
                     {
                         string RecvInfo = string.Empty;
                         Rectangle wholerc = new Rectangle(UpdateParam.LedInfo.GetScreenPosition(), UpdateParam.LedInfo.GetScreenSize());

@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.UI
                 // indexed by the same value and is assumed to be at least as long.
                 if (this._ledDisplayList == null || this._ledDisplayList.Count <= this._currentScreenIndex)
                 {
-                    e.EventRes = ReplyPackageResult.IndexOut;
+                    e.EventRes = ReplyPackageResult.ParameterError;
                 }
                 else
                 {
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         // A size mismatch is reported as IndexOut, the same code as a missing
                         // screen.
-                        e.EventRes = ReplyPackageResult.IndexOut;
+                        e.EventRes = ReplyPackageResult.ParameterError;
                     }
                 }
                 info = Frm_CorrectionConfig.GetLanguageInfo("CheckScreenInfo") + ChangeCommuResultToString(e.EventRes);
@@ -398,7 +398,7 @@ namespace SyveTra.GigabitSystem.UI
             string info = string.Empty;
             if (!this.InvokeRequired)
             {
-                if (e.Request.PackResult != PackageResults.Success || e.Request.CommResult != CommResults.Success || e.Request.AckCode != (byte)0)
+                if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != CommResults.Success || e.Request.AckCode != (byte)0)
                 {
                     Log.SystemLogCtrl.Error(string.Format("Error!!!e.Request.PackResult：{0}，e.Request.CommResult：{1}，e.Request.AckCode：{2}", e.Request.PackResult, e.Request.CommResult, e.Request.AckCode));
                     // Failures on ports other than the last are logged only; the tool hears of
@@ -423,7 +423,7 @@ namespace SyveTra.GigabitSystem.UI
                                  new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor(_serverProxy);
                             scanAccessor.CheckOneScreenScannerState(_selectedPortName, 0, 200, 50, this._ledDisplayList[_currentScreenIndex]).Then(p =>
                             {
-                                if (p == PollingScannerRegister.CheckResult.Normal)
+                                if (p == PollingScannerRegister.CheckResult.Success)
                                 {
                                     this._CorrectionTransactor.NotifySolidScanActionRes("0");
                                     info = Frm_CorrectionConfig.GetLanguageInfo("ScanSolidifySuccess");
@@ -578,7 +578,7 @@ namespace SyveTra.GigabitSystem.UI
             // 0..height-1.
             if (this._ledDisplayList == null || this._ledDisplayList.Count <= this._currentScreenIndex)
             {
-                e.EventRes = ReplyPackageResult.IndexOut;
+                e.EventRes = ReplyPackageResult.ParameterError;
             }
             else
             {
@@ -705,7 +705,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (this._ledDisplayList == null || this._ledDisplayList.Count <= this._currentScreenIndex)
             {
-                e.EventRes = ReplyPackageResult.IndexOut;
+                e.EventRes = ReplyPackageResult.ParameterError;
             }
             else
             {
@@ -795,7 +795,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     Log.SystemLogCtrl.Debug("CheckRequsetAreaValid = false");
 
-                    e.EventRes = ReplyPackageResult.IndexOut;
+                    e.EventRes = ReplyPackageResult.ParameterError;
                 }
                 else
                 {

@@ -441,19 +441,19 @@ namespace SyveTra.GigabitSystem.UI
             // successful switch.
             WriteRecvLogToUI(e.EventRes);
 
-            if (e.EventRes == ReplyPackageResult._OK)
+            if (e.EventRes == ReplyPackageResult.Success)
             {
                 string msg = Frm_CorrectionConfig.GetLanguageInfo("SetCorrScreenName") + e.CorrectionScreenName;
                 UpdateRecv(msg);
 
-                if (_screenOperationMode == ScreenOperationMode.LogicalScreens)
+                if (_screenOperationMode == ScreenOperationMode.Single)
                 {
                     // Screen names are matched case-insensitively. If none matches, the request is
                     // answered with a bad parameter and nothing else changes.
                     int sameScreenIndex = _phyDisplayInfoList.FindIndex(a => string.Compare(e.CorrectionScreenName, a.PhysicalScreenName, true) == 0);
                     if (sameScreenIndex <= -1)
                     {
-                        e.EventRes = ReplyPackageResult._BadProparmater;
+                        e.EventRes = ReplyPackageResult.ParameterError;
                         UpdateRecv(Frm_CorrectionConfig.GetLanguageInfo("SetCorrScreenIndexOut") + _ledDisplayList.Count.ToString());
                         return;
                     }
@@ -466,7 +466,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // A screen name can be resolved only in logical-screens mode; every other mode
                     // is rejected.
-                    e.EventRes = ReplyPackageResult._BadProparmater;
+                    e.EventRes = ReplyPackageResult.ParameterError;
                     return;
                 }
 
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 ScreenIndexChangingNotify(this, new ScreenIndexChangingEventArgs(_currentScreenIndex));
-                e.EventRes = ReplyPackageResult._OK;
+                e.EventRes = ReplyPackageResult.Success;
                 WriteResponseLogToUI(e.EventRes);
             }
         }
@@ -568,7 +568,7 @@ namespace SyveTra.GigabitSystem.UI
             string msg = string.Empty;
             msg = RecvInfo + "OnNotifyHWDisplayScreenEvent" + ChangeCommuResultToString(args.EventRes);
             UpdateRecv(msg);
-            if (args.EventRes == ReplyPackageResult._OK)
+            if (args.EventRes == ReplyPackageResult.Success)
             {
                 bool res = true;
                 // With DVI in use, true is reported without querying the hardware and no response
@@ -688,7 +688,7 @@ namespace SyveTra.GigabitSystem.UI
             newInfo.SenderIndex = e.Request.DesAddr;
             // A reply counts as valid only when the package, the communication and the ack code
             // all succeed. Anything else is recorded as no DVI.
-            if (e.Request.PackResult == PackageResults._OK && e.Request.CommResult == Nova.IO.Port.CommResults._OK
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults._OK
                 && e.Request.AckCode == 0x00)
             {
                 bool isExsitDVI = false;

@@ -21,6 +21,7 @@ namespace SyveTra.GigabitSystem.UI
     using System.Windows.Forms;
     using System.Xml;
     using System.Xml.Serialization;
+    using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
     public partial class UC_OnLineCorrection : UC_CorrectionUIBase
     {
@@ -108,7 +109,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                         false, 0, (BeginPackageRequestEventHandler)null, new CompletePackageRequestEventHandler(CompleteRequestDealing));
                 }
             }
-            else if (Ct == CoefType.Normal)
+            else if (Ct == CoefType.common)
             {
                 // The normal save gets three times the usual command timeout. A FlashType that
                 // matches neither branch leaves the command null, which reports failure below.
@@ -195,11 +196,11 @@ namespace SyveTra.GigabitSystem.UI
                     // the signal.
                     if (_waitForScanFileMetux.WaitOne(DefaultWaitScanFileTimeOut, false)) //设置延时防止等待软件保存构造文件接收卡配置文件
                     {
-                        if (_readScanPropertyRes == ReadConfigRes.Success)
+                        if (_readScanPropertyRes == ReadConfigRes.Succeed)
                         {
                             if (!File.Exists(ConstValue.TEMP_SCANNER_PROPERTY_FILE))
                             {
-                                e.EventRes = ReplyPackageResult.Reply_FileNotExist;
+                                e.EventRes = ReplyPackageResult.ServerReadFileError;
                                 SystemLogCtrl.Info("Error: TEMP_SCANNER_PROPERTY_FILE File not Exists");
                                 return;
                             }
@@ -208,28 +209,28 @@ namespace SyveTra.GigabitSystem.UI
                             // may set ChipTypeName, which the ReBuildXml step below depends on.
                             if (!ChangeMrvFileGammaInfo(ConstValue.TEMP_SCANNER_PROPERTY_FILE))
                             {
-                                e.EventRes = ReplyPackageResult.Reply_ChangeFileFormatFail;
+                                e.EventRes = ReplyPackageResult.DataParsingFailure;
                                 SystemLogCtrl.Info("Error: change File gamma was faild");
                                 return;
                             }
                             if (!string.IsNullOrEmpty(ChipTypeName) && !ReBuildXml(ConstValue.TEMP_SCANNER_PROPERTY_FILE, ChipTypeName))
                             {
-                                e.EventRes = ReplyPackageResult.Reply_ChangeFileFormatFail;
+                                e.EventRes = ReplyPackageResult.DataParsingFailure;
                                 SystemLogCtrl.Info("Error: change File format was faild");
                                 return;
                             }
-                            e.EventRes = ReplyPackageResult.Reply_Success;
+                            e.EventRes = ReplyPackageResult.Success;
                             e.FilePath = ConstValue.TEMP_SCANNER_PROPERTY_FILE;
                         }
                         else
                         {
-                            e.EventRes = ReplyPackageResult.Reply_GetFileFail;
+                            e.EventRes = ReplyPackageResult.Failed;
                             SystemLogCtrl.Info("Error: get TEMP_SCANNER_PROPERTY_FILE File faild");
                         }
                     }
                     else
                     {
-                        e.EventRes = ReplyPackageResult.Reply_GetFileTimeOut;
+                        e.EventRes = ReplyPackageResult.Timeout;
                         SystemLogCtrl.Info("Error: get TEMP_SCANNER_PROPERTY_FILE File timeout");
                     }
                 }
@@ -241,11 +242,11 @@ namespace SyveTra.GigabitSystem.UI
                     this.GetScannerProperty(e.AddInfo, reader);
                     if (_waitForScanFileMetux.WaitOne(DefaultWaitScanFileTimeOut, false)) //设置延时防止等待软件保存构造文件接收卡配置文件
                     {
-                        if (_readScanPropertyRes == ReadConfigRes.Success)
+                        if (_readScanPropertyRes == ReadConfigRes.Succeed)
                         {
                             if (!File.Exists(ConstValue.TEMP_SCANNER_PROPERTY_FILE))
                             {
-                                e.EventRes = ReplyPackageResult.Reply_FileNotExist;
+                                e.EventRes = ReplyPackageResult.ServerReadFileError;
                                 SystemLogCtrl.Info("Error: TEMP_SCANNER_PROPERTY_FILE File not Exists");
                                 return;
                             }
@@ -254,22 +255,22 @@ namespace SyveTra.GigabitSystem.UI
                             // skipped.
                             if (!string.IsNullOrEmpty(ChipTypeName) && !ReBuildXml(ConstValue.TEMP_SCANNER_PROPERTY_FILE, ChipTypeName))
                             {
-                                e.EventRes = ReplyPackageResult.Reply_ChangeFileFormatFail;
+                                e.EventRes = ReplyPackageResult.DataParsingFailure;
                                 SystemLogCtrl.Info("Error: change File format was faild");
                                 return;
                             }
-                            e.EventRes = ReplyPackageResult.Reply_Success;
+                            e.EventRes = ReplyPackageResult.Success;
                             e.FilePath = ConstValue.TEMP_SCANNER_PROPERTY_FILE;
                         }
                         else
                         {
-                            e.EventRes = ReplyPackageResult.Reply_GetFileFail;
+                            e.EventRes = ReplyPackageResult.Failed;
                             SystemLogCtrl.Info("Error: get TEMP_SCANNER_PROPERTY_FILE File faild");
                         }
                     }
                     else
                     {
-                        e.EventRes = ReplyPackageResult.Reply_GetFileTimeOut;
+                        e.EventRes = ReplyPackageResult.Timeout;
                         SystemLogCtrl.Info("Error: get TEMP_SCANNER_PROPERTY_FILE File timeout");
                     }
                 }
@@ -287,7 +288,7 @@ namespace SyveTra.GigabitSystem.UI
             scanBdPos.ScanBdIndex = 0;
             // The result starts as success. A failed read is seen only when the completion
             // callback changes it.
-            _readScanPropertyRes = ReadConfigRes.Success; //初始是成功的
+            _readScanPropertyRes = ReadConfigRes.Succeed; //初始是成功的
             if (!string.IsNullOrEmpty(AddInfo))
             {
                 try
@@ -410,18 +411,18 @@ namespace SyveTra.GigabitSystem.UI
                     bool res = CustomSerialDeserial.DeserialLowGrayMatrix(e.AddInfo, out beginPos);
                     if (!res)
                     {
-                        e.EventRes = ReplyPackageResult.Reply_dataAddInfoAcquireFailed;
+                        e.EventRes = ReplyPackageResult.Failed;
                         return;
                     }
                     LowGrayPackageData lowGrayPackageData = new LowGrayPackageData();
                     res = lowGrayPackageData.FromByte(e.Data);
                     if (!res)
                     {
-                        e.EventRes = ReplyPackageResult.Reply_dataAddInfoAcquireFailed;
+                        e.EventRes = ReplyPackageResult.Failed;
                         return;
                     }
                     SendLowGrayMatrix(this._currentScreenIndex, lowGrayPackageData.LowGrayMatrixInfo);
-                    e.EventRes = ReplyPackageResult.Reply_Success;
+                    e.EventRes = ReplyPackageResult.Success;
                 }
             }
         }
@@ -453,7 +454,7 @@ namespace SyveTra.GigabitSystem.UI
                         res = rect2.Contains(scrnRlt);
                         if (!res)
                         {
-                            e.EventRes = ReplyPackageResult.Reply_dataAreaError;
+                            e.EventRes = ReplyPackageResult.ParameterError;
                             return;
                         }
                         this.ReadCoefsFromHW(this._ledDisplayList, this._currentScreenIndex, scrnRlt);
@@ -463,7 +464,7 @@ namespace SyveTra.GigabitSystem.UI
                         this._waitRequestCoefMetux.Reset(); 
                         if (!this._waitRequestCoefMetux.WaitOne(3000, false))
                         {
-                            e.EventRes = ReplyPackageResult.Reply_dataAcquireFailed;
+                            e.EventRes = ReplyPackageResult.Failed;
                         }
                         else
                         {
@@ -479,7 +480,7 @@ namespace SyveTra.GigabitSystem.UI
                                 // error.
                                 if (!res)
                                 {
-                                    e.EventRes = ReplyPackageResult.Reply_dataError;
+                                    e.EventRes = ReplyPackageResult.DataParsingFailure;
                                 }
                                 else
                                 {
@@ -492,7 +493,7 @@ namespace SyveTra.GigabitSystem.UI
                                     // needs 72 values.
                                     if (length != scanBdRect.Width * scanBdRect.Height * 9)
                                     {
-                                        e.EventRes = ReplyPackageResult.Reply_dataError;
+                                        e.EventRes = ReplyPackageResult.DataParsingFailure;
                                         return;
                                     }
                                     for (int j = 0; j < scanBdRect.Height; j++)
@@ -526,12 +527,12 @@ namespace SyveTra.GigabitSystem.UI
                             // sorted with RequestCoefsSoft before serializing.
                             outPackage.PixelCoefsMatrixList.Sort(new Comparison<PixelCoefsMatrixInfo>(this.RequestCoefsSoft));
                             e.Data = outPackage.ToByte();
-                            e.EventRes = ReplyPackageResult.Reply_Success;
+                            e.EventRes = ReplyPackageResult.Success;
                         }
                     }
                     else
                     {
-                        e.EventRes = ReplyPackageResult.Reply_dataAddInfoAcquireFailed;
+                        e.EventRes = ReplyPackageResult.Failed;
                     }
                 }
             }
@@ -540,7 +541,7 @@ namespace SyveTra.GigabitSystem.UI
         private void OnSetUploadCoefsEvent(object sender, SetUploadCoefsModeEventArgs e)
         {
             string infoTemp = Frm_CorrectionConfig.GetLanguageInfo("SetUploadCoefsMode");
-            if (e.EventRes == ReplyPackageResult.Reply_Success)
+            if (e.EventRes == ReplyPackageResult.Success)
             {
                 // An undefined mode number is turned into a failure result, and the current upload
                 // mode is left as it is.
@@ -552,7 +553,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    e.EventRes = ReplyPackageResult.Reply_ChangeFileFormatFail;
+                    e.EventRes = ReplyPackageResult.DataParsingFailure;
                 }
             }
             infoTemp = infoTemp + "--" + e.EventRes.ToString();
@@ -570,12 +571,12 @@ namespace SyveTra.GigabitSystem.UI
             bool flag = CustomTransform.GetProductInfo(Frm_CorrectionConfig.PRODUCT_INFOFILE, out lctVersion,out lctSoftware,out garyBindingApp,out leyer2FileName);
             if (flag)
             {
-                e.EventRes = ReplyPackageResult.Reply_Success;
+                e.EventRes = ReplyPackageResult.Success;
                 e.ControllerVersion = lctVersion;
             }
             else
             {
-                e.EventRes = ReplyPackageResult.Reply_GetVerionFail;
+                e.EventRes = ReplyPackageResult.Failed;
             }
             string infoTemp = Frm_CorrectionConfig.GetLanguageInfo("GetLCTVersion");
             infoTemp += ChangeCommuResultToString(e.EventRes);
@@ -598,7 +599,7 @@ namespace SyveTra.GigabitSystem.UI
             // value.
             if (e.Index >= this._ledDisplayList.Count)
             {
-                e.EventRes = ReplyPackageResult.Reply_ScreenIndexError;
+                e.EventRes = ReplyPackageResult.ParameterError;
                 string infoTemp = Frm_CorrectionConfig.GetLanguageInfo("DelayTime") + e.DelayTime.ToString() + Frm_CorrectionConfig.GetLanguageInfo("Millisecond");
                 infoTemp += ChangeCommuResultToString(e.EventRes);
                 UpdateRecv(infoTemp);
@@ -681,7 +682,7 @@ namespace SyveTra.GigabitSystem.UI
             // The reported delay is the computed flash time plus a fixed 15000 + 2000 ms. Example:
             // the 4000 ms floor is reported as 21000 ms.
             e.DelayTime = ti4FlashDelayTime + 15000 + 2000;
-            e.EventRes = ReplyPackageResult.Reply_Success;
+            e.EventRes = ReplyPackageResult.Success;
             backInfo = Frm_CorrectionConfig.GetLanguageInfo("DelayTime") + e.DelayTime.ToString() + Frm_CorrectionConfig.GetLanguageInfo("Millisecond");
             backInfo += ChangeCommuResultToString(e.EventRes);
             UpdateRecv(backInfo);
@@ -696,7 +697,7 @@ namespace SyveTra.GigabitSystem.UI
             bool flag = !CheckRequsetAreaValid(drawArea.X, drawArea.Y, drawArea.X + drawArea.Width - 1, drawArea.Y + drawArea.Height - 1,this._currentScreenIndex);
             if (flag)
             {
-                e.EventRes = ReplyPackageResult.Reply_dataAreaError;
+                e.EventRes = ReplyPackageResult.ParameterError;
                 res = NetFreamResults.NetFrame_UpLoad_OutIndex;
             }
             else
@@ -729,11 +730,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         info2.DrawBitMap.Dispose();
                     }
-                    e.EventRes = ReplyPackageResult.Reply_Success;
+                    e.EventRes = ReplyPackageResult.Success;
                 }
                 else
                 {
-                    e.EventRes = ReplyPackageResult.Reply_dataDrawErrorByBitmap;
+                    e.EventRes = ReplyPackageResult.DataParsingFailure;
                     res = NetFreamResults.NetFrame_UpLoad_DrawErrorByBitmap;
                 }
                 // A short pause after drawing, before the result is reported and the transactor is

@@ -15,6 +15,7 @@ using System.Text.RegularExpressions;
 using SyveTra.GigabitSystem.UI;
 using System.Linq;
 using SyveTra.GigabitSystem.PollingScannerRegister;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -141,7 +142,7 @@ namespace SyveTra.GigabitSystem.UI
             if (screenAreas == null || screenAreas.Count == 0)
             {
                 //节省代码，使用该回调函数
-                OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams((ushort[])null, ReadConfigRes.Failure));
+                OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams((ushort[])null, ReadConfigRes.ParseDataError));
             }
             else
             {
@@ -162,7 +163,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         if (_isLastRectAverCoefs)
                         {
-                            OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams((ushort[])null, ReadConfigRes.Failure));
+                            OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams((ushort[])null, ReadConfigRes.ParseDataError));
                         }
                         else
                         {
@@ -184,7 +185,7 @@ namespace SyveTra.GigabitSystem.UI
             string sMsg = Frm_CorrectionConfig.GetLanguageInfo("GetSpecifiedRectAverCoefs");
             string str = "";
             sMsg += "----";
-            if (coefsParams.ReadRes != ReadConfigRes.Success)
+            if (coefsParams.ReadRes != ReadConfigRes.Succeed)
             {
                 str = Frm_CorrectionConfig.GetLanguageInfo("GetSpecifiedRectAverCoefsFault");
                if (_isLastRectAverCoefs)
@@ -228,7 +229,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 UpdateRecv(sMsg + str);
 
-                if (coefsParams.ReadRes == ReadConfigRes.Success)//当读取的数据成功时，才打印日志
+                if (coefsParams.ReadRes == ReadConfigRes.Succeed)//当读取的数据成功时，才打印日志
                 {
                     string strMsg = "";
                     // CoefsData must hold at least nine values. They are printed three per line.
@@ -267,12 +268,12 @@ namespace SyveTra.GigabitSystem.UI
             this._readScanPropertyRes = info.ReadRes;
 
             //保存读取的曲线属性
-            if (info.ReadRes == ReadConfigRes.Success)
+            if (info.ReadRes == ReadConfigRes.Succeed)
             {
                 if (!CustomTransform.SaveScanProFile(ConstValue.TEMP_SCANNER_PROPERTY_FILE, info.ScanBdProperty))
                 {
                     // A read that succeeded but could not be saved is reported as a failure.
-                    this._readScanPropertyRes = ReadConfigRes.Failure;//保存曲线属性失败
+                    this._readScanPropertyRes = ReadConfigRes.ParseDataError;//保存曲线属性失败
                 }
             }
 
@@ -443,7 +444,7 @@ namespace SyveTra.GigabitSystem.UI
             if(userToken == null)
             {
                 newParams = new ModuleFlashNotifyParams();
-                newParams.Result = ModuleFlashOperationRes.Success;
+                newParams.Result = ModuleFlashOperationRes.Ok;
             }
             else
             {
@@ -468,16 +469,16 @@ namespace SyveTra.GigabitSystem.UI
                     switch (errInfo.ErrorType)
                     {
                         case FlashCheckErrorType.IcCountErr:
-                            opRes = ModuleFlashOperationRes.IcCountError;
+                            opRes = ModuleFlashOperationRes.Loss;
                             break;
                         case FlashCheckErrorType.WriteDataErr:
-                            opRes = ModuleFlashOperationRes.WriteDataError;
+                            opRes = ModuleFlashOperationRes.WriteCoef;
                             break;
                         case FlashCheckErrorType.VerifyErr:
-                            opRes = ModuleFlashOperationRes.VerifyError;
+                            opRes = ModuleFlashOperationRes.Diff;
                             break;
                         case FlashCheckErrorType.SizeError:
-                            opRes = ModuleFlashOperationRes.SizeError;
+                            opRes = ModuleFlashOperationRes.Excessive;
                             break;
                     }
 
@@ -544,21 +545,21 @@ namespace SyveTra.GigabitSystem.UI
 
                     // An error type not listed below leaves this entry as Success. SizeError maps
                     // to DataSizeError here, not to SizeError as in OnFlashCheckCallback.
-                    ModuleFlashOperationRes opRes = ModuleFlashOperationRes.Success;
+                    ModuleFlashOperationRes opRes = ModuleFlashOperationRes.Ok;
 
                     switch (errInfo.ErrorType)
                     {
                         case FlashCheckErrorType.IcCountErr:
-                            opRes = ModuleFlashOperationRes.IcCountError;
+                            opRes = ModuleFlashOperationRes.Loss;
                             break;
                         case FlashCheckErrorType.WriteDataErr:
-                            opRes = ModuleFlashOperationRes.WriteDataError;
+                            opRes = ModuleFlashOperationRes.WriteCoef;
                             break;
                         case FlashCheckErrorType.VerifyErr:
-                            opRes = ModuleFlashOperationRes.VerifyError;
+                            opRes = ModuleFlashOperationRes.Diff;
                             break;
                         case FlashCheckErrorType.SizeError:
-                            opRes = ModuleFlashOperationRes.DataSizeError;
+                            opRes = ModuleFlashOperationRes.Excessive;
                             break;
                     }
 

@@ -691,7 +691,7 @@ namespace SyveTra.GigabitSystem.UI
             SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor r = new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor(_serverProxy);
             r.CheckOneScreenScannerState(_selectedPortName,0, 100, 10, _ledDisplayList[_currentScreenIndex]).Then((l) =>
             {
-                if (l != PollingScannerRegister.CheckResult.Ok)
+                if (l != PollingScannerRegister.CheckResult.Success)
                 {
                     SystemLogCtrl.Info("写入箱体ID时，轮询失败！");
                 }

@@ -231,7 +231,7 @@ namespace SyveTra.GigabitSystem.UI
             if (data == null || data.Length != TGDataManager.AddressMappingScanner.Scanner_LowMode_2260_length) 
             {
                 UpdateRecv("SetLowCorrectionMode-ReadLowModeValue Error!");
-                ReturnResultForClient(ReplyPackageResult.RecvFailure, recvRequestEventArgs, "SetLowCorrectionModeEvent");
+                ReturnResultForClient(ReplyPackageResult.Failed, recvRequestEventArgs, "SetLowCorrectionModeEvent");
                 return false;
             }
 
@@ -505,7 +505,7 @@ namespace SyveTra.GigabitSystem.UI
             if (data == null || data.Length != replyLen)
             {
                 UpdateRecv("SetLowAshuniformity-ReadLowModeValue Error!");
-                ReturnResultForClient(ReplyPackageResult.RecvFailure, recvRequestEventArgs, "SetLowAshuniformityEvent");
+                ReturnResultForClient(ReplyPackageResult.Failed, recvRequestEventArgs, "SetLowAshuniformityEvent");
                 return false;
             }
 

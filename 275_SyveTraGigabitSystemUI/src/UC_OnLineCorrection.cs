@@ -36,7 +36,7 @@ namespace SyveTra.GigabitSystem.UI
             // Value, so when the mode is neither single nor super screen an empty list comes back,
             // never null, and isFullScreenSelected stays false.
             Lazy<List<BaseCoef>> list = new Lazy<List<BaseCoef>>();
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SingleScreen)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 List<ScanBoardSelectedAreaInfo> sBSelectedAreaInfo = null;
                 CorrectionGlobal.GetAllSBSelectedAreaInfo(header, _ledDisplayList[_currentScreenIndex], out sBSelectedAreaInfo, out isFullScreenSelected);
@@ -44,7 +44,7 @@ namespace SyveTra.GigabitSystem.UI
                     new LedScreenInfo { lEDDisplayInfo = _ledDisplayList[_currentScreenIndex], screen = new OneScreenInfoOfSupperDisplay { CommPortName = _selectedPortName } }
                     , readAreaCoefFromFile));
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperScreen)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> selectedAreaDic = null;
                 CorrectionGlobal.GetAllSBSelectedAreaInfo(header, _phyDisplayInfo, out selectedAreaDic, out isFullScreenSelected);
@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             isFullScreenSelected = false;
             Lazy<List<BaseCoef>> list = new Lazy<List<BaseCoef>>();
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SingleScreen)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 List<ScanBoardSelectedAreaInfo> sBSelectedAreaInfo = null;
                 CorrectionGlobal.GetAllSBSelectedAreaInfo(header, _ledDisplayList[_currentScreenIndex], out sBSelectedAreaInfo, out isFullScreenSelected);
@@ -77,7 +77,7 @@ namespace SyveTra.GigabitSystem.UI
                     new LedScreenInfo { lEDDisplayInfo = _ledDisplayList[_currentScreenIndex], screen = new OneScreenInfoOfSupperDisplay { CommPortName = _selectedPortName } }
                     ));
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperScreen)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> selectedAreaDic = null;
                 CorrectionGlobal.GetAllSBSelectedAreaInfo(header, _phyDisplayInfo, out selectedAreaDic, out isFullScreenSelected);
@@ -97,7 +97,7 @@ namespace SyveTra.GigabitSystem.UI
         private void _CorrectionTransactor_cancelBrightDarkLineFixCoefUploadEvent(object sender, CancelBrightDarkLineFixCoefUploadEventArgs e)
         {
             UpdateRecv(GetLanguageString("BrightDarkLineFixCoefUploadCanceling"));
-            ReplyPackageResult eventRes = ReplyPackageResult.NoReply;
+            ReplyPackageResult eventRes = ReplyPackageResult.Timeout;
             try
             {
                 // Any exception from ExitUpload is answered as UnKnownError; the reply is sent
@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch
             {
-                eventRes = ReplyPackageResult.UnKnownError;
+                eventRes = ReplyPackageResult.Failed;
             }
             _CorrectionTransactor.ReturnResultForBrightDarkLine(eventRes, LCTCommands.CancelBrightDarkLineFixCoefUpload);
             UpdateRecv(GetLanguageString("BrightDarkLineFixCoefUploadCancelled"));
@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     ILEDDisplayInfo ledDisplayInfo;
-                    if (_screenOperationMode == ScreenOperationMode.SuperScreen)
+                    if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
                     {
                         ledDisplayInfo = _phyDisplayInfo.LedInfoDic.Values.ElementAt(0)[0];
                     }
@@ -150,7 +150,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     if (!CorrectionGlobal.IsSupportNew(ScannerFunctionList.SetBrightDarkLineFixState))
                     {
-                        _setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.SetBrightDarkLineFixStateNotSupport;
+                        _setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.Illegal;
                         UpdateRecv(GetLanguageString("DoNotSupportSetBrightDarkLineFixState") + "！");
                         // Skips the wait and the switch control update, and tells the client the
                         // command is not supported.
@@ -163,7 +163,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 //4.wait signal
                 if (!this._autoResetEvent_setBrightDarkLineFixState.WaitOne(5000))
-                    _setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.TransOut;
+                    _setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.Timeout;
                 //5.restore control to its reality state
                 try
                 {
@@ -177,7 +177,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 catch
                 {
-                    _setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.UnKnownError;
+                    _setBrightDarkLineFixStateEventArgs.EventRes = ReplyPackageResult.Failed;
                 }
             // Only requests that arrived with Success reach this reply; all others are logged and
             // get no answer.
@@ -337,7 +337,7 @@ namespace SyveTra.GigabitSystem.UI
                     bool blScan = CorrectionGlobal.CheckRandomScannerIsFree(this._serverProxy, commPort, scanBDPosition, 60 * 1000);
                     if (!blScan)
                     {
-                        args.EventRes = ReplyPackageResult.ReaceiveCardBusy;
+                        args.EventRes = ReplyPackageResult.Failed;
                         SystemLogCtrl.Info("轮询失败：接收卡忙绿 ");
                         goto ReturnResult;
                     }
@@ -371,7 +371,7 @@ namespace SyveTra.GigabitSystem.UI
                     blScan = CorrectionGlobal.CheckRandomScannerIsFree(this._serverProxy, commPort, scanBDPosition, 60 * 1000);
                     if (!blScan)
                     {
-                        args.EventRes = ReplyPackageResult.ReaceiveCardBusy;
+                        args.EventRes = ReplyPackageResult.Failed;
                         SystemLogCtrl.Info("轮询失败：接收卡忙绿 ");
                         goto ReturnResult;
                     }
@@ -402,7 +402,7 @@ namespace SyveTra.GigabitSystem.UI
                     blScan = CorrectionGlobal.CheckRandomScannerIsFree(this._serverProxy, commPort, scanBDPosition, 60 * 1000);
                     if (!blScan)
                     {
-                        args.EventRes = ReplyPackageResult.ReaceiveCardBusy;
+                        args.EventRes = ReplyPackageResult.Failed;
                         SystemLogCtrl.Info("轮询失败：接收卡忙绿 ");
                         goto ReturnResult;
                     }
@@ -455,12 +455,12 @@ namespace SyveTra.GigabitSystem.UI
                         // Any non-success code is written into the JSON as WriteLedException. The
                         // actual code still reaches the client as the first argument of
                         // ReturnResultForMultiLayer.
-                        args.resultJsonStr += ReplyPackageResult.WriteLedException.ToString() + "\"}";
+                        args.resultJsonStr += ReplyPackageResult.ExceptionIn.ToString() + "\"}";
                     }
                 }
                 catch
                 {
-                    args.resultJsonStr += ReplyPackageResult.UnKnownError.ToString() + "\"}";
+                    args.resultJsonStr += ReplyPackageResult.Failed.ToString() + "\"}";
                 }
             }
 
@@ -512,7 +512,7 @@ namespace SyveTra.GigabitSystem.UI
                 str = Frm_CorrectionConfig.GetLanguageInfo("Pattern");
                 // GetHashCode on an enum returns its underlying value, so the log shows the Gray
                 // pattern's number rather than its name.
-                str += ZoneDisplayType.Gray.GetHashCode().ToString();
+                str += ZoneDisplayType.All.GetHashCode().ToString();
                 UpdateRecv(str);
 
                 // An area outside the current screen is answered with AreaBeyond, and nothing is
@@ -520,7 +520,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!CheckRequsetAreaValid(begPixCol, begPixRow, endPixCol, endPixRow, this._currentScreenIndex))
                 {
                     SystemLogCtrl.Debug("CheckRequsetAreaValid = false");
-                    e.EventRes = ReplyPackageResult.AreaBeyond;
+                    e.EventRes = ReplyPackageResult.ParameterError;
                 }
                 else
                 {

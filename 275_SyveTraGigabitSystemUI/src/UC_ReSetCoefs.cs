@@ -377,10 +377,10 @@ namespace SyveTra.GigabitSystem.UI
                     PollingScannerRegisterAccessor registerAccessor = new PollingScannerRegisterAccessor(_serverProxy);
 
                     // 240 is passed to the state check as given; the promise resolves true only
-                    // for CheckResult.Ok.
+                    // for CheckResult.Success.
                     registerAccessor.CheckOneScreenScannerState(_selectedPortName, ledDisplayInfo, 240).Then((re) =>
                     {
-                        if (re != CheckResult.Ok)
+                        if (re != CheckResult.Success)
                         {
                             resolver(false);
                         }
@@ -562,7 +562,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 base.RequestComplete(packageRes, comRes, ackType, strTag, request);
-                if (packageRes != PackageResults.Success || comRes != CommResults.OK || ackType != AckResults.OK)
+                if (packageRes != PackageResults.ok || comRes != CommResults.OK || ackType != AckResults.OK)
                 {
                     SystemLogCtrl.Info
                         (string.Format("RequestComplete Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));

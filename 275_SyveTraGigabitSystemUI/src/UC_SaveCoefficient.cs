@@ -147,28 +147,28 @@ namespace SyveTra.GigabitSystem.UI
             // listed here.
             switch (operationRes)	//数据库操作结果错误
             {
-                case DBOperationType.NotEnoughData:
+                case DBOperationType.DB_DATALACK:
                     value = "数据库错误：数据库数据有缺失！";
                     break;
-                case DBOperationType.InvalidPara:
+                case DBOperationType.DB_INVALID_PARAS:
                     value = "数据库错误：数据库参数无效！";
                     break;
-                case DBOperationType.InvalidPassword:
+                case DBOperationType.DB_INVALID_PASSWORD:
                     value = "数据库错误：数据库密码无效！";
                     break;
-                case DBOperationType.NoConnection:
+                case DBOperationType.DB_NOCONNECTION:
                     value = "数据库错误：没有与数据库建立连接！";
                     break;
-                case DBOperationType.NoDataFind:
+                case DBOperationType.DB_NOFOUND_SPECIFIEDDATA:
                     value = "数据库错误：在数据库中没有找到对应数据！";
                     break;
-                case DBOperationType.OperationBusy:
+                case DBOperationType.DB_OCCUPY:
                     value = "数据库错误：数据库操作对象正被占用！";
                     break;
-                case DBOperationType.Unkown:
+                case DBOperationType.DB_OTHERS:
                     value = "数据库错误：数据库发生未知错误！";
                     break;
-                case DBOperationType.OverRange:
+                case DBOperationType.DB_OVERFLOW:
                     value = "数据库错误：数据溢出！";
                     break;
                 default:
@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.UI
             string errorString = string.Empty;
             string dataBaseDescri = string.Empty;
             long pixelRows = 0, pixelCols = 0;
-            AccessDatabaseType databaseType = AccessDatabaseType.CabinetData;
+            AccessDatabaseType databaseType = AccessDatabaseType.Cabinet;
 
            if (radioButton_cabinet.Checked)
            {
@@ -436,8 +436,8 @@ namespace SyveTra.GigabitSystem.UI
             }
 
 
-            DBOperationType operationRes = DBOperationType.Unkown;                       //数据库操作结果
-            CabinetDBOperateResType cabinetOperationRes = CabinetDBOperateResType.Unknown;  //箱体数据库操作结果
+            DBOperationType operationRes = DBOperationType.DB_OTHERS;                       //数据库操作结果
+            CabinetDBOperateResType cabinetOperationRes = CabinetDBOperateResType.DB_OTHERS;  //箱体数据库操作结果
 
             if (openFlag)
             {
@@ -451,7 +451,7 @@ namespace SyveTra.GigabitSystem.UI
                         operationRes = _fullScreenAccessor.CreatDatabase(_dbSaveFileName,
                             _dataBasePassWord, "", screenSize.Width, screenSize.Height, AccessDatabaseType.Screen);
 
-                        if (operationRes != DBOperationType.OK)
+                        if (operationRes != DBOperationType.Success)
                         {
                             str = DatabaseErrorToString(operationRes);
                             ShowCustomMessageBox(this.ParentForm, str, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.Warning);
@@ -463,7 +463,7 @@ namespace SyveTra.GigabitSystem.UI
                     operationRes = _fullScreenAccessor.LoadDatabase(_dbSaveFileName, _dataBasePassWord, ref dataBaseDescri,
                         ref pixelCols, ref pixelRows, ref databaseType);
 
-                    if (operationRes != DBOperationType.OK)
+                    if (operationRes != DBOperationType.Success)
                     {
                         str = DatabaseErrorToString(operationRes);
                         ShowCustomMessageBox(this.ParentForm, str, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.Warning);
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.UI
                         beginMes = str;
 
 
-                        if (databaseType == AccessDatabaseType.CabinetData)
+                        if (databaseType == AccessDatabaseType.Cabinet)
                         {
                             str = Frm_CorrectionConfig.GetLanguageInfo("CabinetDataBase");
                             if (str == string.Empty)
@@ -513,9 +513,9 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         cabinetOperationRes = _cabinetScreenAccessor.CreatDatabase(_dbSaveFileName,
                             _dataBasePassWord, "", screenSize.Width, 
-                            screenSize.Height, 0, AccessDatabaseType.CabinetData);
+                            screenSize.Height, 0, AccessDatabaseType.Cabinet);
 
-                        if (cabinetOperationRes != CabinetDBOperateResType.OK)
+                        if (cabinetOperationRes != CabinetDBOperateResType.Success)
                         {
                             str = DatabaseErrorToString(operationRes);
                             ShowCustomMessageBox(this.ParentForm, str, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.Warning);
@@ -527,7 +527,7 @@ namespace SyveTra.GigabitSystem.UI
                     cabinetOperationRes = _cabinetScreenAccessor.LoadDatabase(_dbSaveFileName, _dataBasePassWord, ref dataBaseDescri,
                         ref pixelCols, ref pixelRows, ref databaseType);
 
-                    if (cabinetOperationRes != CabinetDBOperateResType.OK)
+                    if (cabinetOperationRes != CabinetDBOperateResType.Success)
                     {
                         str = DatabaseErrorToString(operationRes);
                         ShowCustomMessageBox(this.ParentForm, str, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.Warning);
@@ -537,7 +537,7 @@ namespace SyveTra.GigabitSystem.UI
                     string beginMes = string.Empty;
                     // This is the cabinet counterpart of the type check. A full-screen file cannot
                     // be opened as a cabinet database.
-                    if (databaseType != AccessDatabaseType.CabinetData)
+                    if (databaseType != AccessDatabaseType.Cabinet)
                     {
                         //关闭数据库
                         _cabinetScreenAccessor.CloseDatabase();    //数据库文件错误
@@ -577,7 +577,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 label_databaseType.Text = Frm_CorrectionConfig.GetLanguageInfo("ScreenDataBase");
             }
-            else if (databaseType == AccessDatabaseType.CabinetData)       //注意这里的类型是由数据库内容决定
+            else if (databaseType == AccessDatabaseType.Cabinet)       //注意这里的类型是由数据库内容决定
             {
                 label_databaseType.Text = Frm_CorrectionConfig.GetLanguageInfo("CabinetDataBase");
             }
@@ -601,7 +601,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     Rectangle areaInfo = UC_CoefMananger.DestCoefficientInfoList[index].areaRect;
                     ushort[] writeCoefs = UC_CoefMananger.DestCoefficientInfoList[index].Coefficient;
-                    DBOperationType res = DBOperationType.OK;
+                    DBOperationType res = DBOperationType.Success;
 
                     // End coordinates are inclusive, so the last column is X + Width - 1. For
                     // example, X = 10 and Width = 64 write columns 10 through 73. Rows follow the
@@ -612,7 +612,7 @@ namespace SyveTra.GigabitSystem.UI
                     // A write rejected at once closes the progress form and the database here.
                     // Blocks already accepted before it may still report through the completion
                     // event.
-                    if (res != DBOperationType.OK)
+                    if (res != DBOperationType.Success)
                     {
                         CloseProcessForm();       //关闭对话框
                         //关闭数据库
@@ -667,7 +667,7 @@ namespace SyveTra.GigabitSystem.UI
                     areaInfo.X, areaInfo.Y,
                     areaInfo.X + areaInfo.Width - 1, areaInfo.Y + areaInfo.Height - 1, UC_CoefMananger.DestCoefficientInfoList[0].Coefficient);
 
-                if (cabinetOperationRes != CabinetDBOperateResType.OK)
+                if (cabinetOperationRes != CabinetDBOperateResType.Success)
                 {
                     //关闭数据库
                     _cabinetScreenAccessor.CloseDatabase();
@@ -722,7 +722,7 @@ namespace SyveTra.GigabitSystem.UI
             // One failed block cancels the writes still pending on the full-screen accessor. The
             // database is then closed, so later completions for this save do not reach the success
             // branch.
-            if (e.WriteRes != DBOperationType.OK)
+            if (e.WriteRes != DBOperationType.Success)
             {
                 CloseProcessForm();         //关闭对话框
                 //写数据库失败，终止本次写数据库操作
@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.UI
             // The progress form is closed on both outcomes. A cabinet save is a single write, so
             // there is no count to check.
             CloseProcessForm();           //关闭对话框
-            if (e.WriteRes != CabinetDBOperateResType.OK)
+            if (e.WriteRes != CabinetDBOperateResType.Success)
             {
                 string str = GetLanguageString("SaveCofeFail");
                 if (str == string.Empty)

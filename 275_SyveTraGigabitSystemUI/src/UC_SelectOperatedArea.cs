@@ -278,7 +278,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreenOperation)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 List<ScanBoardSelectedAreaInfo> selectedList;
                 GetSelectedArea(out selectedList);
@@ -349,7 +349,7 @@ namespace SyveTra.GigabitSystem.UI
                 // selection in single-screen mode.
                 return true;
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreenOperation)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 Dictionary<LctCommon.LedScreenInfo, List<ScanBoardSelectedAreaInfo>> selectedDic;
                 GetSelectedArea(out selectedDic);

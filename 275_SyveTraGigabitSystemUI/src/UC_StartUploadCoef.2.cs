@@ -472,7 +472,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // A request counts as failed if any of the three results is not OK. Each failure
                 // is logged with all three values before the tag-specific handling runs.
-                if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.OK)         // 请求出错
+                if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)         // 请求出错
                 {
                     SystemLogCtrl.Info(string.Format("RequestComplete Error!!!ackType：{0}，comRes：{1}，packageRes：{2}",
                         ackType, comRes, packageRes));
@@ -560,7 +560,7 @@ namespace SyveTra.GigabitSystem.UI
                                     // An OK acknowledgement combined with a failed scanner check
                                     // leaves _isSaveComplete false and raises FinishCoefSaveEvent
                                     // with Fail.
-                                    if (s != CheckResult.OK)
+                                    if (s != CheckResult.Success)
                                     {
                                         messageBoxIconType = MessageBoxIconType.Information;
                                         _isSaveComplete = false;
@@ -609,7 +609,7 @@ namespace SyveTra.GigabitSystem.UI
                                
                             })).ContinueWith((t) =>
                             {
-                                if (CurcoefType == CoefType.LowLumCorrection)
+                                if (CurcoefType == CoefType.lowlum)
                                 {
                                     SendRestartCmdForLuwlumCoefficient(LEDDisplayInfo);
                                 }
@@ -736,7 +736,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ShowResultHandle(ResultData result)
         {
             CloseProcessForm();
-            ShowCustomMessageBox(ParentForm, result.ResultMsg, "", MessageBoxButtons.OK, result.ReplyPackageResult == ReplyPackageResult.OK ? MessageBoxIconType.OK : MessageBoxIconType.Information);
+            ShowCustomMessageBox(ParentForm, result.ResultMsg, "", MessageBoxButtons.OK, result.ReplyPackageResult == ReplyPackageResult.Success ? MessageBoxIconType.OK : MessageBoxIconType.Information);
         }
 #endif
 
@@ -1012,7 +1012,7 @@ namespace SyveTra.GigabitSystem.UI
 
             CloseProcessForm();
 
-            ShowCustomMessageBox(ParentForm, resultData.ResultMsg, "", MessageBoxButtons.OK, resultData.ReplyPackageResult == ReplyPackageResult.OK ? MessageBoxIconType.OK : MessageBoxIconType.Information);
+            ShowCustomMessageBox(ParentForm, resultData.ResultMsg, "", MessageBoxButtons.OK, resultData.ReplyPackageResult == ReplyPackageResult.Success ? MessageBoxIconType.OK : MessageBoxIconType.Information);
         }
 
         private void CoefUploadResultHandleNew(ResultData resultData)
@@ -1024,9 +1024,9 @@ namespace SyveTra.GigabitSystem.UI
             CloseProcessForm();
             // In sub-area uploads, a success message is shown only after the last sub-area, when
             // the index equals the total. A failure is shown at once.
-            if (!resultData.ReplyPackageResult.Equals(ReplyPackageResult.OK) || _totalSubAreaCount.Equals(_nowSubAreaIndex))
+            if (!resultData.ReplyPackageResult.Equals(ReplyPackageResult.Success) || _totalSubAreaCount.Equals(_nowSubAreaIndex))
             {
-                ShowCustomMessageBox(ParentForm, resultData.ResultMsg, "", MessageBoxButtons.OK, resultData.ReplyPackageResult.Equals(ReplyPackageResult.OK) ? MessageBoxIconType.OK : MessageBoxIconType.Information);
+                ShowCustomMessageBox(ParentForm, resultData.ResultMsg, "", MessageBoxButtons.OK, resultData.ReplyPackageResult.Equals(ReplyPackageResult.Success) ? MessageBoxIconType.OK : MessageBoxIconType.Information);
             }
         }
 
@@ -1065,7 +1065,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (CorrectionGlobal.CorrectionCoefType == CoefType2.MultiLayerBrightCorrection)
                 {
                     bool isKeepConsis = false;
-                    ReplyPackageResult uploadGrayRes = ReplyPackageResult.UploadTGParseError;
+                    ReplyPackageResult uploadGrayRes = ReplyPackageResult.DataParsingFailure;
                     // _upLoadScanBdInfoDic must not be null in this branch, because Count is read
                     // without a check.
                     for (int i = 0; i < _upLoadScanBdInfoDic.Count; i++) //按屏id遍历
@@ -1096,7 +1096,7 @@ namespace SyveTra.GigabitSystem.UI
                     // it once the progress form has returned. The callbacks close that form, so
                     // this line is where the method waits for them.
                     ShowProcessForm(Frm_CorrectionConfig.GetLanguageInfo("UploadGrayDcaleGrayscalePleaseWait"), true);
-                    if (uploadGrayRes != ReplyPackageResult.OK)
+                    if (uploadGrayRes != ReplyPackageResult.Success)
                     {
                         ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("UploadGrayDcaleGrayscaleError") + uploadGrayRes.ToString(), string.Empty, MessageBoxButtons.OK, MessageBoxIconType.Information);
                         return;

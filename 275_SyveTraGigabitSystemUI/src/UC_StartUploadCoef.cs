@@ -425,7 +425,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.Success)
+                if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
                 {
                     SystemLogCtrl.Info(string.Format("RequestComplete Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
 
@@ -511,7 +511,7 @@ namespace SyveTra.GigabitSystem.UI
                                 MessageBoxIconType iconType = MessageBoxIconType.OK;
                                 // Success is decided by the scanner state check, not by the store
                                 // request's acknowledgement alone.
-                                if (s != CheckResult.OK)
+                                if (s != CheckResult.Success)
                                 {
                                     iconType = MessageBoxIconType.Error;
                                     _isSaveComplete = false;    //固化还是失败了
@@ -924,7 +924,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private bool SendGrayDcaleGrayscaleInf(object[] exArgs, Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool> sendFunc)
         {
-            ReplyPackageResult uploadResult = ReplyPackageResult.Unknow;
+            ReplyPackageResult uploadResult = ReplyPackageResult.Failed;
             CorrectionGlobal.CommonSend(_serverProxy, CorrectionGlobal.ScreenOperationMode, new List<ILEDDisplayInfo> { _ledDisplayInfo },
              new List<PhysicalDisplayInfo> { _phyDisplayInfo }, 0, _selectedPortName,
              sendFunc,
@@ -939,7 +939,7 @@ namespace SyveTra.GigabitSystem.UI
             ShowProcessForm(Frm_CorrectionConfig.GetLanguageInfo("UploadGrayDcaleGrayscalePleaseWait"), true);
             // The result is read after ShowProcessForm returns. If the callback has not set it by
             // then, Unknow counts as a failure and the upload is abandoned.
-            if (uploadResult != ReplyPackageResult.OK)
+            if (uploadResult != ReplyPackageResult.Success)
             {
                 ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("UploadGrayDcaleGrayscaleError") + uploadResult.ToString(),
                     string.Empty, MessageBoxButtons.OK, MessageBoxIconType.Error);
@@ -1139,9 +1139,9 @@ namespace SyveTra.GigabitSystem.UI
             // When uploading in batches, a message appears only on a failure or when the last
             // batch finishes. For example, with 3 batches, successful batches 1 and 2 stay silent
             // and batch 3 reports.
-            if (!resultData.ReplyPackageResult.Equals(ReplyPackageResult.OK) || _totalSubAreaCount.Equals(_nowSubAreaIndex))
+            if (!resultData.ReplyPackageResult.Equals(ReplyPackageResult.Success) || _totalSubAreaCount.Equals(_nowSubAreaIndex))
             {
-                ShowCustomMessageBox(ParentForm, resultData.ResultMsg, "", MessageBoxButtons.OK, resultData.ReplyPackageResult.Equals(ReplyPackageResult.OK) ? MessageBoxIconType.OK : MessageBoxIconType.Error);
+                ShowCustomMessageBox(ParentForm, resultData.ResultMsg, "", MessageBoxButtons.OK, resultData.ReplyPackageResult.Equals(ReplyPackageResult.Success) ? MessageBoxIconType.OK : MessageBoxIconType.Error);
             }
         }
 

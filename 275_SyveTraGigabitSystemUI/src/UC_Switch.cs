@@ -185,7 +185,7 @@ namespace SyveTra.GigabitSystem.UI
             // communication result, or a nonzero acknowledgement code. The failure is only written
             // to the system log, so the checkbox keeps its new state even when the screen did not
             // switch.
-            if (e.Request.PackResult != Nova.Message.Common.PackageResults.Success || e.Request.CommResult != Nova.IO.Port.CommResults.Succeed || e.Request.AckCode != 0)
+            if (e.Request.PackResult != Nova.Message.Common.PackageResults.ok || e.Request.CommResult != Nova.IO.Port.CommResults.Succeed || e.Request.AckCode != 0)
             {
                 SyveTra.GigabitSystem.Log.SystemLogCtrl.Info(string.Format("Error!!!e.Request.PackResult：{0}，e.Request.CommResult：{1}，e.Request.AckCode：{2}", e.Request.PackResult, 
                                                                                                                                    e.Request.CommResult, 

@@ -24,6 +24,7 @@ using Nova.Correct.CommonEnum;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using Nova.Message.Common;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -149,31 +150,31 @@ namespace SyveTra.GigabitSystem.UI
             string result = string.Empty;
             switch (operationRes)
             {
-                case DBOperationType.DB_DATA_MISSING:
+                case DBOperationType.DB_DATALACK:
 
                     result = "数据库错误：数据库数据有缺失！";
                     break;
-                case DBOperationType.DB_PARAM_INVALID:
+                case DBOperationType.DB_INVALID_PARAS:
 
                     result = "数据库错误：数据库参数无效！";
                     break;
-                case DBOperationType.DB_PASSWARD_INVALID:
+                case DBOperationType.DB_INVALID_PASSWORD:
 
                     result = "数据库错误：数据库密码无效！";
                     break;
-                case DBOperationType.DB_UNCONNECTED:
+                case DBOperationType.DB_NOCONNECTION:
 
                     result = "数据库错误：没有与数据库建立连接！";
                     break;
-                case DBOperationType.DB_NO_FOUND:
+                case DBOperationType.DB_NOFOUND_SPECIFIEDDATA:
 
                     result = "数据库错误：在数据库中没有找到对应数据！";
                     break;
-                case DBOperationType.DB_RESOURCE_BUSY:
+                case DBOperationType.DB_OCCUPY:
 
                     result = "数据库错误：数据库操作对象正被占用！";
                     break;
-                case DBOperationType.DB_UNKNOW:
+                case DBOperationType.DB_OTHERS:
 
                     result = "数据库错误：数据库发生未知错误！";
                     break;
@@ -691,7 +692,7 @@ namespace SyveTra.GigabitSystem.UI
             // communication succeeded and the package result is Ok. Any other combination takes
             // the failure branch, which closes the progress form and returns before the buttons
             // are touched.
-            bool isSucceed = ackType == AckResults.Ok && comRes == CommResults.Success && packageRes == PackageResults.Ok;
+            bool isSucceed = ackType == AckResults.ok && comRes == CommResults.Success && packageRes == PackageResults.ok;
             if (!isSucceed)
             {
                 SyveTra.GigabitSystem.Log.SystemLogCtrl.Info(string.Format("{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));

@@ -286,11 +286,11 @@ namespace SyveTra.GigabitSystem.UI
                     uc_StartUploadCoef.IsUseExtendScreen = CorrectionGlobal.IsUseExtendScreen = this._isUseExtendScreen;
                     uc_StartUploadCoef.CurcoefType = uc_CoefsSource.CurCoefType;
                     #region 解决导出一个项目中不同屏体系数报错
-                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreen)
+                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                     {
                         uc_StartUploadCoef.SetUpLoadScanBdInfoDic(new Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>>() { { new LedScreenInfo() { lEDDisplayInfo = this._ledDisplayInfo }, UpLoadScanBdInfo } });
                     }
-                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreen)
+                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                     {
                         uc_StartUploadCoef.SetUpLoadScanBdInfoDic(UpLoadScanBdInfoDic);
                     }
@@ -343,12 +343,12 @@ namespace SyveTra.GigabitSystem.UI
             _residueMemory = MemoryAnalyzer.GetResidueMemory() / 1048576;
 
             int tempPixelCount = 0;//记录所有被选择区域的像素点数量
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreen)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfo);//获取当前选择区域
                 tempPixelCount = CorrectionGlobal.GetSelectAreaPixelCount(UpLoadScanBdInfo);
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreen)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfoDic);
                 for (int i = 0; i < UpLoadScanBdInfoDic.Count; i++)
@@ -492,11 +492,11 @@ namespace SyveTra.GigabitSystem.UI
                         uc_StartUploadCoef.SetMultiLayerAreaCoefFileHeader(_multiLayerAreaCoefFileHeader);
                     }
                     #region 解决导出一个项目中不同屏体系数报错
-                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreen)
+                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                     {
                         uc_StartUploadCoef.SetUpLoadScanBdInfoDic(new Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>>() { { new LedScreenInfo() { lEDDisplayInfo = this._ledDisplayInfo }, UpLoadScanBdInfo } });
                     }
-                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreen)
+                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                     {
                         uc_StartUploadCoef.SetUpLoadScanBdInfoDic(UpLoadScanBdInfoDic);
                     }
@@ -574,13 +574,13 @@ namespace SyveTra.GigabitSystem.UI
                 // splitting throws. The null check in the completion handler therefore only
                 // catches the case where this worker never ran.
                 _subAreaForLargestMemoryListDic = new Dictionary<LedScreenInfo, List<List<ScanBoardSelectedAreaInfo>>>();
-                if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreen)
+                if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                 {
                     List<List<ScanBoardSelectedAreaInfo>> subAreaForLargestMemoryList = GetSubAreaForLargestMemoryListForOneScreen(UpLoadScanBdInfo);
 
                     _subAreaForLargestMemoryListDic.Add(new LedScreenInfo() { lEDDisplayInfo = this._ledDisplayInfo, screen = new OneScreenInfoOfSupperDisplay() { CommPortName = this._selectedPortName, } }, subAreaForLargestMemoryList);
                 }
-                else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreen)
+                else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                 {
                     for (int i = 0; i < UpLoadScanBdInfoDic.Count; i++)
                     {
@@ -730,11 +730,11 @@ namespace SyveTra.GigabitSystem.UI
                         uc_StartUploadCoef.SetMultiLayerAreaCoefFileHeader(_multiLayerAreaCoefFileHeader);
                     }
                     #region 解决导出一个项目中不同屏体系数报错
-                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreen)
+                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                     {
                         uc_StartUploadCoef.SetUpLoadScanBdInfoDic(new Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>>() { { new LedScreenInfo() { lEDDisplayInfo = this._ledDisplayInfo }, UpLoadScanBdInfo } });
                     }
-                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreen)
+                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                     {
                         uc_StartUploadCoef.SetUpLoadScanBdInfoDic(UpLoadScanBdInfoDic);
                     }
@@ -835,7 +835,7 @@ namespace SyveTra.GigabitSystem.UI
             // filled in.
             if (CorrectionGlobal.CorrectionCoefType == CoefType2.BrightDarkLineDoc)
             {
-                if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreen)
+                if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                 {
                     uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfo);
                     uc_CoefsSource.GetDatabaseCoefs(UpLoadScanBdInfo);//为了更新亮暗线批量导出Excel格式，里面提取文件名
@@ -865,12 +865,12 @@ namespace SyveTra.GigabitSystem.UI
             // Lazy creates the list on first use, and the return line uses it too, so the result
             // is an empty list rather than null when neither screen mode matches.
             Lazy<List<BaseCoef>> retCoefSttCodeList = new Lazy<List<BaseCoef>>();
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreen)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfo);
                 retCoefSttCodeList.Value.Add(tempFunc(0, UpLoadScanBdInfo, new LedScreenInfo() { lEDDisplayInfo = this._ledDisplayInfo, screen = new OneScreenInfoOfSupperDisplay() { CommPortName = this._selectedPortName } }));
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreen)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfoDic);
                 // The multi-screen path returns one coefficient object per screen, in the
@@ -898,7 +898,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLayerAreaCoefFileHeader multiLayerAreaCoefFileHeader = new MultiLayerAreaCoefFileHeader();
             Lazy<List<BaseCoef>> retCoefSttCodeBrightList = new Lazy<List<BaseCoef>>();
             Lazy<List<BaseCoef>> retCoefSttCodeList = new Lazy<List<BaseCoef>>();
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.OneScreen)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfo);
                 CommonCorrectionCoef commonCorrectionCoef = new CommonCorrectionCoef();
@@ -913,7 +913,7 @@ namespace SyveTra.GigabitSystem.UI
                     retCoefSttCodeList.Value.Add(commonCorrectionCoef);
                 }
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreen)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfoDic);
                 // The first non-zero result stops the loop. The screens already read stay in the

@@ -258,7 +258,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             Size size = new Size() { Width = 0, Height = 0 };
             //异型屏用此方法
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SupperDisplay)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 Point begPos = new Point() { X = -1, Y = -1 };
                 int maxX = -1;
@@ -450,7 +450,7 @@ namespace SyveTra.GigabitSystem.UI
                         uc_StartUploadCoef.IsUseExtendScreen = CorrectionGlobal.IsUseExtendScreen = _isUseExtendScreen;
                         //当校正上传方式或是处理器不支持沉浸时，子区域系数会被发送（这里重新赋值一遍类型）
                         uc_StartUploadCoef.CurcoefType = uc_CoefsSource.CurCoefType;
-                        if (CorrectionGlobal.ScreenOperationMode==ScreenOperationMode.Screen)
+                        if (CorrectionGlobal.ScreenOperationMode==ScreenOperationMode.Single)
                         {
                             // Screen mode wraps the single selection in a one-entry dictionary.
                             // The upload control then receives the same shape as in SupperDisplay
@@ -459,7 +459,7 @@ namespace SyveTra.GigabitSystem.UI
                                {{new LedScreenInfo(){lEDDisplayInfo=_ledDisplayInfo},UpLoadScanBdInfo}});
                         }
                         //算大屏传给上传界面子屏和子屏选区的字典
-                        else if (CorrectionGlobal.ScreenOperationMode==ScreenOperationMode.SupperDisplay)
+                        else if (CorrectionGlobal.ScreenOperationMode==ScreenOperationMode.SuperDisplayBaseSet)
                         {
                             uc_StartUploadCoef.SetUpLoadScanBdInfoDic(UpLoadScanBdInfoDic);
                         }
@@ -619,13 +619,13 @@ namespace SyveTra.GigabitSystem.UI
                         uc_StartUploadCoef.SetDynamciAreaCoefFileHeader(_dynamicAreaCoefFileHeader);
                     }
 
-                    if (CorrectionGlobal.ScreenOperationMode==ScreenOperationMode.Screen)
+                    if (CorrectionGlobal.ScreenOperationMode==ScreenOperationMode.Single)
                     {
                         uc_StartUploadCoef.SetUpLoadScanBdInfoDic(new Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>>() 
                                {{new LedScreenInfo(){lEDDisplayInfo=_ledDisplayInfo},UpLoadScanBdInfo}});
                     }
                     //算大屏传给上传界面子屏和子屏选区的字典
-                    else if (CorrectionGlobal.ScreenOperationMode==ScreenOperationMode.SupperDisplay)
+                    else if (CorrectionGlobal.ScreenOperationMode==ScreenOperationMode.SuperDisplayBaseSet)
                     {
                         uc_StartUploadCoef.SetUpLoadScanBdInfoDic(UpLoadScanBdInfoDic);
                     }
@@ -744,7 +744,7 @@ namespace SyveTra.GigabitSystem.UI
             if (CorrectionGlobal.CorrectionCoefType == CoefType2.BrightDarkLineDoc)//读取数据库 明暗线比例系数
             {
                 //只有异型屏时才从数据库里读取系数
-                if (CorrectionGlobal.ScreenOperationMode ==ScreenOperationMode.Screen)
+                if (CorrectionGlobal.ScreenOperationMode ==ScreenOperationMode.Single)
                 {
                     uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfo);
                     uc_CoefsSource.GetDatabaseCoefs(UpLoadScanBdInfo);
@@ -774,13 +774,13 @@ namespace SyveTra.GigabitSystem.UI
                     return correctionCoefList; 
                 }
                 //大屏操作（模组精度）
-                if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Screen)
+                if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                 {
                     uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfo);
                     correctionCoefList.Add(coefGetMethod(0, UpLoadScanBdInfo, new LedScreenInfo() { lEDDisplayInfo=_ledDisplayInfo,screen=new OneScreenInfoOfSupperDisplay(){ CommPortName=_selectedPortName} }));
                 }
                 //算大屏操作（单片机精度）因此要注明匹配箱体（对算大屏根据醒目找到配置文件，然后找到该醒目最近的通信卡，就是知道了该区域是哪一个箱体）
-                else if (CorrectionGlobal.ScreenOperationMode ==ScreenOperationMode.SupperDisplay)
+                else if (CorrectionGlobal.ScreenOperationMode ==ScreenOperationMode.SuperDisplayBaseSet)
                 {
                     uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfoDic);
 
@@ -811,7 +811,7 @@ namespace SyveTra.GigabitSystem.UI
             List<BaseCoef>  commonCorrectionCoefList = new List<BaseCoef>();
             //取对应的混合系数
             //大屏操作（模组精度）
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Screen)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfo);
                 CommonCorrectionCoef commonCorrectionCoef = new CommonCorrectionCoef();
@@ -829,7 +829,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
                 //算大屏操作（单片机精度）因此要注明匹配箱体（对算大屏根据醒目找到配置文件，然后找到该醒目最近的通信卡，就是知道了该区域是哪一个箱体）
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SupperDisplay)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfoDic);
 
@@ -877,7 +877,7 @@ namespace SyveTra.GigabitSystem.UI
             List<BaseCoef> commonCorrectionCoefList = new List<BaseCoef>();
             
             //大屏操作（模组精度）
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Screen)
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfo);
                 CommonCorrectionCoef commonCorrectionCoef = new CommonCorrectionCoef();
@@ -893,7 +893,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
             //算大屏操作（单片机精度）因此要注明匹配箱体（对算大屏根据醒目找到配置文件，然后找到该醒目最近的通信卡，就是知道了该区域是哪一个箱体）
-            else if (CorrectionGlobal.ScreenOperationMode ==ScreenOperationMode.SupperDisplay)
+            else if (CorrectionGlobal.ScreenOperationMode ==ScreenOperationMode.SuperDisplayBaseSet)
             {
                 uc_DestSelect.GetSelectedArea(out UpLoadScanBdInfoDic);
 

@@ -613,7 +613,7 @@ namespace SyveTra.GigabitSystem.UI
                     new object[]{FlashType.SPIFlash },
                 };
             }
-            else if (CurCoefType == CoefType.LowLum)//低亮度
+            else if (CurCoefType == CoefType.lowlum)//低亮度
             {
                 str = Frm_CorrectionConfig.GetLanguageInfo("LowLumCorrectionCoefSaving");
                 // For low luminance the coefficients are saved and then the low-luminance enable

@@ -167,7 +167,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             var result = this.SendGrayScaleByMulit(grayScaleList, grayIntervalList, new Action(() => this.CloseProcessForm()));
 
-            if (result != ReplyPackageResult.Successed)
+            if (result != ReplyPackageResult.Success)
             {
                 ShowCustomMessageBox(this.ParentForm, Frm_CorrectionConfig.GetLanguageInfo("UploadGrayDcaleGrayscaleError") + result.ToString(), string.Empty, MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Warning);
 
@@ -183,7 +183,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private ReplyPackageResult SendGrayScaleByMulit(uint[] grayScaleList, byte[] grayIntervalList, Action closeFrom)
         {
-            ReplyPackageResult resu = ReplyPackageResult.NotSucceed;
+            ReplyPackageResult resu = ReplyPackageResult.Failed;
             CorrectionGlobal.CommonSend(this._serverProxy, CorrectionGlobal.ScreenOperationMode, new List<Common.ILEDDisplayInfo>() { this._ledDisplayInfo }, new List<Common.PhysicalDisplayInfo>() { PhysicalScreenInfo }, 0, this._selectedPortName,
                 CorrectionGlobal.UploadGaryInfo, new object[] { grayScaleList, grayIntervalList }, result =>
                 {
@@ -620,7 +620,7 @@ namespace SyveTra.GigabitSystem.UI
                 return baseCoef.Value;
             }
             // Outside Phylum mode the list stays empty.
-            if (CorrectionGlobal.ScreenOperationMode == CorrectionProtocol.ScreenOperationMode.Phylum)
+            if (CorrectionGlobal.ScreenOperationMode == CorrectionProtocol.ScreenOperationMode.Comb)
             {
                 baseCoef.Value.Add(Get(upLoadScanBdInfo, new LedScreenInfo { lEDDisplayInfo = _ledDisplayInfo, screen = new OneScreenInfoOfSupperDisplay { CommPortName = _selectedPortName } }));
             }

@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.UI
             // or the lists were null.
             ResultData r = new ResultData()
             {
-                ReplyPackageResult = ReplyPackageResult.OK,
+                ReplyPackageResult = ReplyPackageResult.Success,
                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Complete") + "！"
             };
             return r;
@@ -211,7 +211,7 @@ namespace SyveTra.GigabitSystem.UI
             ExitCoefUpload();
             switch (resultData.ReplyPackageResult)
             {
-                case ReplyPackageResult.OK:
+                case ReplyPackageResult.Success:
                     // On the module tab the success box appears only for fast upload. On the other
                     // tab it always appears.
                     if ((_isSelectModuleTabPage && radioButton_FastModuleUpload.Checked)
@@ -325,13 +325,13 @@ namespace SyveTra.GigabitSystem.UI
             CurCoefType = coefType.CurCoefType;
             switch (CurCoefType)
             {
-                case CoefType.CommonCorrection:
+                case CoefType.common:
                     divButton.Enabled = true;
                     break;
                 // Low and multi-layer correction cannot use DVI upload, so serial upload is
                 // forced.
-                case CoefType.LowCorrection:
-                case CoefType.MultiCorrection:
+                case CoefType.lowlum:
+                case CoefType.MultiLayer:
                     divButton.Enabled = false;
                     serPortButton.Checked = true;
                     break;
@@ -346,13 +346,13 @@ namespace SyveTra.GigabitSystem.UI
             CurCoefType = coefType.CurCoefType;
             switch (CurCoefType)
             {
-                case CoefType.CommonCorrection:
+                case CoefType.common:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
                     break;
-                case CoefType.LowCorrection:
+                case CoefType.lowlum:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
                     break;
-                case CoefType.MultiCorrection:
+                case CoefType.MultiLayer:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.MultiLayerBrightCorrection;
                     break;
             }

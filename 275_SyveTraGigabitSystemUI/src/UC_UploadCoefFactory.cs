@@ -488,10 +488,10 @@ namespace SyveTra.GigabitSystem.UI
 
                     // A file of no known type, or a file that no longer exists, is ignored without
                     // a message.
-                    if (strExt == Nova.Database.EnumFileType.NotFileType || strExt == Nova.Database.EnumFileType.FileNotExist)
+                    if (strExt == Nova.Database.EnumFileType.Err || strExt == Nova.Database.EnumFileType.Err)
                         return;
 
-                    if (strExt == Nova.Database.EnumFileType.NotAccessDataBaseType)
+                    if (strExt == Nova.Database.EnumFileType.CSV)
                     {
                         if (!CustomTransform.GetLanguageString("OpenDataBaseFail", Frm_CorrectionConfig.HsLangTable, out LangContent))
                         {

@@ -56,7 +56,7 @@ namespace SyveTra.GigabitSystem.UI
         private CoefOperationResult _result = CoefOperationResult.Unknown;
         private bool _isSupportNewHWCoefs = false;
         private bool _isSupportCompressCoefs = false;
-        private CoefType _coefType = CoefType.HighBrightness;
+        private CoefType _coefType = CoefType.common;
         private UploadMode _uploadMode = UploadMode.SerialPort;
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// The constructor always replaces this default, so it never reaches CurCoefType.
         /// </summary>
-        private CoefType curcoeftype = CoefType.HighBrightness;
+        private CoefType curcoeftype = CoefType.common;
 
         /// <summary>
         ///  较正数据库类型初始化

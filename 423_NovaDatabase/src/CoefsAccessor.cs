@@ -128,6 +128,11 @@ namespace Nova.Database
 		FullScreen = 2,
 		// The correction helpers' (025) default: the full-screen database
 		Default = Screen,
+		// Sources the correction UI (275) tells apart: an external and an internal coefficient database, and a
+		// database without real full-screen data; no code for them in the tree (numbered apart).
+		External = 0x430B,
+		Internal = 0x430C,
+		Unreal = 0x430D,
 	}
 	/// <summary>
 	/// 箱体数据枚举
@@ -336,6 +341,9 @@ namespace Nova.Database
 		CSV = 0x2000,
 		NJZ = 0x2001,
 		CLB_COEF = 0x2002,
+		// File types the correction UI (275) rejects by name: a cabinet SQLite coefficient file and an adjustment file; no code for them in the tree (numbered apart).
+		SqlCabinetCoef = 0x430E,
+		ADJ = 0x430F,
 	}
 	/// <summary>
 	/// 便于Report相关类取用

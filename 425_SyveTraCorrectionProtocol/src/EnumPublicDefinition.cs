@@ -117,6 +117,13 @@ namespace SyveTra.CorrectionProtocol
         RGB_VIR_BMW_B = 0x83,
         RGB_VIR_BWM_B = 0x84,
         RGB_VIR_BWM_R = 0x85,
+        // Four-point layouts the three-point screen printing of the correction UI (275) tells apart; no code for them
+        // in the tree, so they are numbered apart (0x4300 block).
+        layoutGRBR = 0x431B,
+        layoutGBRB = 0x431C,
+        layoutRGBR = 0x431D,
+        layoutRBGB = 0x431E,
+        layoutBGRG = 0x431F,
     }
 
     /// <summary>
@@ -131,6 +138,8 @@ namespace SyveTra.CorrectionProtocol
         En_AllLight = 16777215,
         En_Loc1 = 2,
         En_Loc2 = 4,
+        // No particular light location (the correction UI, 275); no code in the tree (numbered apart).
+        None = 0x4320,
     }
 
     /// <summary>

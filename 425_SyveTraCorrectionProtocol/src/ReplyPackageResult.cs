@@ -108,5 +108,7 @@ namespace SyveTra.CorrectionProtocol
         CoordinateNotSet = ParameterError,
         Stopped = CorrectionCancelled,
         ResultOkAndReturnMessageNotProcessed = 0x100,
+        // The area-coefficient page (275) ends a read silently on this result: no module of the 3155 kind to send to; no code in the tree (numbered apart).
+        No3155ModuleSend = 0x4300,
     }
 }

@@ -40,5 +40,19 @@ namespace SyveTra.CorrectionProtocol
         LianJi = Comb,
         PhysicsDisplay = Comb,
         Boadcast = Comb,
+        // Modes the correction UI (275) tells apart: asynchronous and ZigBee systems, screen segments, whole-screen and
+        // grid selection, the card-synchronous double screen, multi-layer, quick online maintenance, selection by module
+        // or by pixel and point-to-point mode; no codes were found for them, so they are numbered apart (0x4300 block).
+        Asynchronous = 0x4310,
+        Zigbee = 0x4311,
+        MODE_SCREENSEG = 0x4312,
+        WholeScreenSelect = 0x4313,
+        GridScreenSelect = 0x4314,
+        CardSynDoubleScreen = 0x4315,
+        MultiLayerMode = 0x4316,
+        QuickMaintenanceOnline = 0x4317,
+        ModeByModule = 0x4318,
+        ModeByPixel = 0x4319,
+        InPointMode = 0x431A,
     }
 }

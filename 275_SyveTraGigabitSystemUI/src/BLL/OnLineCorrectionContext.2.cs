@@ -358,7 +358,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             List<SenderHWScreenParam> senderHWScreenParams;
             // The parameters are built with subpixel locate-light-point closed. If building them
             // fails, nothing is sent.
-            bool result = HardwareScreen.Instance.GetSelectDisplayInfoSendParameter(screenOperationMode, hWDisplayParameter, out senderHWScreenParams,SubpixelLightPointMode.SubpixelCloseLocateLightPoint);
+            bool result = HardwareScreen.Instance.GetSelectDisplayInfoSendParameter(screenOperationMode, hWDisplayParameter, out senderHWScreenParams,SubpixelLightPointMode.unknow);
             if (result)
             {
                 // The sends are fire-and-forget requests, so true means only that they were
@@ -682,7 +682,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 case CoefType.EnumDynamicCoefTypeSingleRB:
                 case CoefType.EnumStaticCoefTypeSingleRB:
                 case CoefType.EnumStaticCoefTypeSingle: return SetLowLumCorrectionSwitch(serverProxy, comPort, screenPortAddrInfo, data, ISlow, linkScanBoard);
-                case CoefType.EnumSelfAdaptiveCoefType: return SetSelfAdaptionCorrectionSwitch(serverProxy, comPort, screenPortAddrInfo, ISlow, linkScanBoard);
+                case CoefType.SelfAdaption: return SetSelfAdaptionCorrectionSwitch(serverProxy, comPort, screenPortAddrInfo, ISlow, linkScanBoard);
                 default:
                     SystemLogCtrl.Error("CorrectionGlobal >> SetSelfAdaptionCorrectionSwitch >> 开启校正系数失败【不支持此系数类型】");
                     return false;
@@ -830,7 +830,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
                     address = 0x01000004;
                     data = new byte[] { 0xa2 };
                     break;
-                case CoefType.EnumSelfAdaptiveCoefType:
+                case CoefType.SelfAdaption:
                     address = 0x010000B0;
                     data = new byte[] { 0x01 };
                     break;

@@ -200,14 +200,14 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                         {
                             this._resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.回复功能错误,
+                                ReplyPackageResult = ReplyPackageResult.ClientProtocolError,
                                 ResultMsg = readFaild
                             };
                         }
 
                         // A cancel leaves 功能码不支持 in the result, and the final 100 % is not
                         // reported.
-                        if (this._resultData.ReplyPackageResult != ReplyPackageResult.功能码不支持)
+                        if (this._resultData.ReplyPackageResult != ReplyPackageResult.ClientProtocolError)
                         {
                             this.OnCoefGetPercentChanged(this, new CoefGetPercentChangedEventArgs(100));
                         }
@@ -221,7 +221,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                 SystemLogCtrl.Error(e.Message);
                 this._resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.回复功能错误,
+                    ReplyPackageResult = ReplyPackageResult.ClientProtocolError,
                     ResultMsg = e.Message
                 };
             }
@@ -266,7 +266,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
 
             // 功能码不支持 is the status GetFromSource sets on cancel. In that case the 100 % report is
             // skipped.
-            if (this._resultData.ReplyPackageResult != ReplyPackageResult.功能码不支持)
+            if (this._resultData.ReplyPackageResult != ReplyPackageResult.ClientProtocolError)
             {
                 this.OnCoefGetPercentChanged(this, new CoefGetPercentChangedEventArgs(100));
             }
@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                 {
                     this._resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.功能码不支持,
+                        ReplyPackageResult = ReplyPackageResult.ClientProtocolError,
                         ResultMsg = cancelSuccess
                     };
                     return new Tuple<bool, BaseCoef>(false, null);
@@ -361,11 +361,11 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                         startAddr, "ReloadCoef", coefTypeBytes);
 
                     var checkStauts = CorrectionGlobal.CheckScannerIsFree(this._serverProxy, this._commPort, tempScanBoardAreaInfo.ScanBoardInfo, 25000, 500, 50);
-                    if (checkStauts.ReplyPackageResult != ReplyPackageResult.成功)
+                    if (checkStauts.ReplyPackageResult != ReplyPackageResult.Success)
                     {
                         this._resultData = new ResultData()
                         {
-                            ReplyPackageResult = ReplyPackageResult.回复功能错误,
+                            ReplyPackageResult = ReplyPackageResult.ClientProtocolError,
                             ResultMsg = readFaild
                         };
                         return new Tuple<bool, BaseCoef>(false, null);
@@ -383,11 +383,11 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                         startAddr, "ReloadCoef", coefTypeBytes);
 
                         checkStauts = CorrectionGlobal.CheckScannerIsFree(this._serverProxy, this._commPort, tempScanBoardAreaInfo.ScanBoardInfo, 25000, 500, 50);
-                        if (checkStauts.ReplyPackageResult != ReplyPackageResult.成功)
+                        if (checkStauts.ReplyPackageResult != ReplyPackageResult.Success)
                         {
                             this._resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.回复功能错误,
+                                ReplyPackageResult = ReplyPackageResult.ClientProtocolError,
                                 ResultMsg = readFaild
                             };
                             return new Tuple<bool, BaseCoef>(false, null);
@@ -409,7 +409,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                     rpr = this.ReadCoefFromScannerFlash(tempScanBoardAreaInfo.ScanBoardInfo,
                         tempScanBoardAreaInfo.SelectedRectInSB[j].X, tempScanBoardAreaInfo.SelectedRectInSB[j].Y,
                         tempScanBoardAreaInfo.SelectedRectInSB[j].Width, tempScanBoardAreaInfo.SelectedRectInSB[j].Height, out coefArray);
-                    if (rpr != ReplyPackageResult.成功)
+                    if (rpr != ReplyPackageResult.Success)
                     {
                         this._resultData = new ResultData()
                         {
@@ -442,7 +442,7 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
 
             this._resultData = new ResultData()
             {
-                ReplyPackageResult = ReplyPackageResult.成功,
+                ReplyPackageResult = ReplyPackageResult.Success,
                 ResultMsg = readSuccess
             };
             return new Tuple<bool, BaseCoef>(true, sbCoefs);
@@ -476,12 +476,12 @@ namespace SyveTra.GigabitSystem.UI.CoefGetNew
                     }
                 }
                 coefArray = coefByteList.Value.ToArray();
-                return ReplyPackageResult.成功;
+                return ReplyPackageResult.Success;
             }
             catch (Exception err)
             {
                 SystemLogCtrl.Error(err.Message);
-                return ReplyPackageResult.回复功能错误;
+                return ReplyPackageResult.ClientProtocolError;
             }
         }
 

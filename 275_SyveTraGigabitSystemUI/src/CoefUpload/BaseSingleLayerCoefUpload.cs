@@ -185,7 +185,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
                         return;
                 }
                 // 百分比，100%
-                if (_useSelfPercentInfo && _resultData.ReplyPackageResult!=ReplyPackageResult.User_Cancel)
+                if (_useSelfPercentInfo && _resultData.ReplyPackageResult!=ReplyPackageResult.CorrectionCancelled)
                     OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(100));
 
                 // Elapsed time uses TickCount, which wraps about every 24.9 days. The subtraction
@@ -197,7 +197,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
             catch (Exception ex)
             {
                 Log.LogException(ex);
-                _resultData = new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionOccurs, ResultMsg = ex.Message };
+                _resultData = new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = ex.Message };
             }
             finally
             {

@@ -89,7 +89,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
                 else
                 {
                     // 百分比，100%
-                    if(_resultData.ReplyPackageResult != ReplyPackageResult.User_Cancel)
+                    if(_resultData.ReplyPackageResult != ReplyPackageResult.CorrectionCancelled)
                         OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(100));
                     int tick1 = Environment.TickCount;
                     OnCoefUploadProcessingInfo(this, new CoefUploadProcessingInfoEventArgs("本次稳定上传共耗时:" + (tick1 - tick0).ToString() + "毫秒"));

@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
             // of one.
             if(_isStopped)
             {
-                _resultData = new ResultData(){ReplyPackageResult = ReplyPackageResult.User_Cancel, ResultMsg=Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled")+"！" };
+                _resultData = new ResultData(){ReplyPackageResult = ReplyPackageResult.CorrectionCancelled, ResultMsg=Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled")+"！" };
                 _uploadEvent.Set();
                 return;
             }
@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
         /// </summary>
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase request)
         {
-            if (ackType != AckResults.ok || comRes != CommResults.OK || packageRes != PackageResults.SUCCESS)
+            if (ackType != AckResults.ok || comRes != CommResults.OK || packageRes != PackageResults.ok)
             {
                 //失败
                 _resultData = new ResultData() { ReplyPackageResult = FailedReplyResult, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" };

@@ -280,7 +280,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
 
                 // _resultData is read here without a null check; it must have been set by the last
                 // Upload.
-                if (_useSelfPercentInfo && _resultData.ReplyPackageResult != ReplyPackageResult.Cancel)
+                if (_useSelfPercentInfo && _resultData.ReplyPackageResult != ReplyPackageResult.CorrectionCancelled)
                 {
                     OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(100));
                 }
@@ -296,7 +296,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 SystemLogCtrl.Error(ex.Message);
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.Invalid,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = ex.Message
                 };
             }
@@ -370,7 +370,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 // numbers are passed as is to CheckScannerIsFree.
                 ResultData checkDataRest = CorrectionGlobal.CheckScannerIsFree(ServerProxy, _commPort,
                     selectedAreaCoefs[0].ScanBdInfo, 60000, 100, 500);
-                if (ReplyPackageResult.Complete != checkDataRest.ReplyPackageResult)
+                if (ReplyPackageResult.Success != checkDataRest.ReplyPackageResult)
                 {
                     _resultData = checkDataRest;
                     _uploadEvent.Set();
@@ -422,7 +422,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 SystemLogCtrl.Error(ex.Message);
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.Invalid,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + 
                     "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };

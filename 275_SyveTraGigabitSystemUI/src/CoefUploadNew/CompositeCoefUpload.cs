@@ -168,7 +168,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 // Any result other than Complete ends the chain: the caller gets it at once and
                 // the remaining children are never started. Exceptions thrown by the callback here
                 // are swallowed, and the chain then carries on.
-                if (_resultFunc != null && _resultData.ReplyPackageResult != ReplyPackageResult.Complete)
+                if (_resultFunc != null && _resultData.ReplyPackageResult != ReplyPackageResult.Success)
                 {
                     _resultFunc(_resultData);
                     return;
@@ -185,7 +185,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 // 100 percent is reported only when the run was not cancelled; the elapsed time is
                 // reported either way.
                 if (_resultData != null &&
-                    _resultData.ReplyPackageResult != ReplyPackageResult.Cancel)
+                    _resultData.ReplyPackageResult != ReplyPackageResult.CorrectionCancelled)
                 {
                     OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(100));
                 }

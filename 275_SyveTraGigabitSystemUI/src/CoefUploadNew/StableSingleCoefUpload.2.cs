@@ -136,12 +136,12 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                                 this,
                                 new ResumeChangedEventArgs(
                                     _successData, _failDataDictionary, _serverProxy, this, _uploadTypeImp, _uploadStrategy));
-                            if(_resultData.ReplyPackageResult == ReplyPackageResult.OK)
+                            if(_resultData.ReplyPackageResult == ReplyPackageResult.Success)
                             {
                                 // After a successful resume, the last failed board is probed for
                                 // idle.
                                 ResultData checkScannerIsFreeResultData = CheckScannerIsFreeOne((_failDataDictionary.Keys.ToList())[_failDataDictionary.Keys.ToList().Count - 1]);
-                                if (checkScannerIsFreeResultData.ReplyPackageResult != ReplyPackageResult.OK)
+                                if (checkScannerIsFreeResultData.ReplyPackageResult != ReplyPackageResult.Success)
                                 {
                                     _resultData = checkScannerIsFreeResultData;
                                     _uploadEvent.Set();
@@ -155,7 +155,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         {
                             _resultData = new ResultData
                             {
-                                ReplyPackageResult = ReplyPackageResult.UploadCoefFailure,
+                                ReplyPackageResult = ReplyPackageResult.Failed,
                                 ResultMsg = GetFailedWhy()
                             };
                             _uploadReturnFlag = false;
@@ -168,7 +168,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         // With no failures, the last successful board must report idle before OK
                         // is returned.
                         ResultData checkScannerIsFreeResultData = CheckScannerIsFreeOne(_successData[_successData.Count - 1]);
-                        if (checkScannerIsFreeResultData.ReplyPackageResult != ReplyPackageResult.OK)
+                        if (checkScannerIsFreeResultData.ReplyPackageResult != ReplyPackageResult.Success)
                         {
                             _resultData = checkScannerIsFreeResultData;
                             _uploadEvent.Set();
@@ -176,7 +176,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         }
                         _resultData = new ResultData
                         {
-                            ReplyPackageResult = ReplyPackageResult.OK,
+                            ReplyPackageResult = ReplyPackageResult.Success,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Complete") + "！"
                         };
                         _uploadReturnFlag = true;
@@ -193,7 +193,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             {
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.Other,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 _uploadEvent.Set();

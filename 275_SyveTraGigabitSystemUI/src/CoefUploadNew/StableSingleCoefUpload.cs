@@ -168,10 +168,10 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                             // scanner check runs only when it returns OK, and only on the last
                             // failed key.
                             _resultData = OnResumeChanged(this, new ResumeChangedEventArgs(_successData, _failDataDictionary, _serverProxy, this, _uploadTypeImp, _uploadStrategy));
-                            if (_resultData.ReplyPackageResult == ReplyPackageResult.OK)
+                            if (_resultData.ReplyPackageResult == ReplyPackageResult.Success)
                             {
                                 ResultData tmp = CheckScannerIsFreeOne(_failDataDictionary.Keys.ToList()[_failDataDictionary.Keys.ToList().Count - 1]);
-                                if (tmp.ReplyPackageResult != ReplyPackageResult.OK)
+                                if (tmp.ReplyPackageResult != ReplyPackageResult.Success)
                                 {
                                     _resultData = tmp;
                                     _uploadEvent.Set();
@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                             // failed key with its notes.
                             _resultData = new ResultData
                             {
-                                ReplyPackageResult = ReplyPackageResult.Error,
+                                ReplyPackageResult = ReplyPackageResult.Failed,
                                 ResultMsg = GetFailedWhy()
                             };
                             _uploadReturnFlag = false;
@@ -202,7 +202,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         // With no failures, only the last successful scanning card is checked. An
                         // empty or null success list throws here and is reported as an exception.
                         ResultData tmp= CheckScannerIsFreeOne(_successData[_successData.Count - 1]);
-                        if (tmp.ReplyPackageResult!=ReplyPackageResult.OK)
+                        if (tmp.ReplyPackageResult!=ReplyPackageResult.Success)
                         {
                             _resultData = tmp;
                             _uploadEvent.Set();
@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         }
                         _resultData = new ResultData
                         {
-                            ReplyPackageResult = ReplyPackageResult.OK,
+                            ReplyPackageResult = ReplyPackageResult.Success,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Complete") + "！"
                         };
                         _uploadReturnFlag = true;
@@ -228,7 +228,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             {
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.Exception,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 _uploadEvent.Set();

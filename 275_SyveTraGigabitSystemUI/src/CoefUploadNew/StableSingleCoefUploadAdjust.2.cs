@@ -229,7 +229,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             {
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.NullData,
+                    ReplyPackageResult = ReplyPackageResult.DataParsingFailure,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefIsNull") + "！[" +
                          Frm_CorrectionConfig.GetLanguageInfo("CoefficientType") + " : " +
                         _coefType.ToString() + "]",
@@ -260,7 +260,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 {
                     _resultData = new ResultData
                     {
-                        ReplyPackageResult = ReplyPackageResult.Cancel,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                     };
                     _uploadEvent.Set();
@@ -339,7 +339,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             // success.
             ResultData checkDataRest = CorrectionGlobal.CheckScannerIsFree(ServerProxy, _commPort,
                     _curScanBdInfo, 60000, 100, 500);
-            if (ReplyPackageResult.Complete != checkDataRest.ReplyPackageResult)
+            if (ReplyPackageResult.Success != checkDataRest.ReplyPackageResult)
             {
                 _resultData = checkDataRest;
                 _uploadEvent.Set();
@@ -347,7 +347,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             }
             _resultData = new ResultData
             {
-                ReplyPackageResult = ReplyPackageResult.Complete,
+                ReplyPackageResult = ReplyPackageResult.Success,
                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + 
                     Frm_CorrectionConfig.GetLanguageInfo("Complete") + "！",
             };

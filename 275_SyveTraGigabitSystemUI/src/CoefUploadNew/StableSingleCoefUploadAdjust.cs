@@ -155,7 +155,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 //数据处理过后跳过校正，系数为空不应该在此弹窗，应该在之前弹出检测
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.DataRejected,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefIsNull") + "！[" + Frm_CorrectionConfig.GetLanguageInfo("CoefficientType") + " : " + _coefType + "]"
                 };
                 // Releases the waiter on _uploadEvent, as every exit of this upload does.
@@ -240,7 +240,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 {
                     _resultData = new ResultData
                     {
-                        ReplyPackageResult = ReplyPackageResult.Cancel,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
                     };
                     _uploadEvent.Set();
@@ -265,7 +265,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 {
                     _resultData = new ResultData
                     {
-                        ReplyPackageResult = ReplyPackageResult.Error,
+                        ReplyPackageResult = ReplyPackageResult.Failed,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！"
                     };
                     _uploadEvent.Set();
@@ -302,7 +302,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             // 所有系数文件写入成功
             _resultData = new ResultData
             {
-                ReplyPackageResult = ReplyPackageResult.OK,
+                ReplyPackageResult = ReplyPackageResult.Success,
                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Complete") + "！"
             };
             // In this class the return flag is set only here, after every part was written.

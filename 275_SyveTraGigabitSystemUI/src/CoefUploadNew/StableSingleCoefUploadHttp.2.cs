@@ -119,7 +119,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             {
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.UploadCoefFailure,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") +
                                             Frm_CorrectionConfig.GetLanguageInfo("Failure")
                 };
@@ -153,7 +153,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                     {
                         _resultData = new ResultData
                         {
-                            ReplyPackageResult = ReplyPackageResult.UploadCoefFailure,
+                            ReplyPackageResult = ReplyPackageResult.Failed,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") +
                                                     Frm_CorrectionConfig.GetLanguageInfo("Failure") + "《" + Frm_CorrectionConfig.GetLanguageInfo("PollingSendingCardFailed") + "》！"
                         };
@@ -185,7 +185,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                             OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(100));
                             _resultData = new ResultData
                             {
-                                ReplyPackageResult = ReplyPackageResult.OK,
+                                ReplyPackageResult = ReplyPackageResult.Success,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") +
                                                         Frm_CorrectionConfig.GetLanguageInfo("Complete") + "！"
                             };
@@ -208,7 +208,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             {
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.Other,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" +
                                             Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };

@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             {
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.Error,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure")
                 };
                 _uploadEvent.Set();
@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                         {
                             _resultData = new ResultData
                             {
-                                ReplyPackageResult = ReplyPackageResult.Error,
+                                ReplyPackageResult = ReplyPackageResult.Failed,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "《" + Frm_CorrectionConfig.GetLanguageInfo("PollingSendingCardFailed") + "》！"
                             };
                             _uploadEvent.Set();
@@ -194,7 +194,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                                 //全部写入成功
                                 _resultData = new ResultData
                                 {
-                                    ReplyPackageResult = ReplyPackageResult.OK,
+                                    ReplyPackageResult = ReplyPackageResult.Success,
                                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Complete") + "！"
                                 };
                                 _uploadReturnFlag = true;
@@ -217,7 +217,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 {
                     _resultData = new ResultData
                     {
-                        ReplyPackageResult = ReplyPackageResult.Exception,
+                        ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                     };
                     _uploadEvent.Set();

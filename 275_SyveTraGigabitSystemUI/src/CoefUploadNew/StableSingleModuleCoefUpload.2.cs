@@ -119,7 +119,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                     this._resultData = OnResumeChangedForModule(this, new ResumeChangedForModuelEventArgs(null, null));
                     this._resultData = new ResultData
                     {
-                        ReplyPackageResult = ReplyPackageResult.EquipmentReject,
+                        ReplyPackageResult = ReplyPackageResult.Failed,
                         ResultMsg = $"{Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException")}！({Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog")})"
                     };
                     _uploadReturnFlag = false;
@@ -172,7 +172,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             {
                 _resultData = new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.EquipmentReject,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = $"{Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException")}！({Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog")})"
                 };
                 this._uploadEvent.Set();
@@ -193,7 +193,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
             {
                 AfterWriteAction(keys);
                 ResultData resultData = CheckScannerIsFreeOne(keys[keys.Count - 1]);
-                if (resultData.ReplyPackageResult != ReplyPackageResult.ReplyPackSucceed)
+                if (resultData.ReplyPackageResult != ReplyPackageResult.Success)
                 {
                     _resultData = resultData;
                     this._uploadEvent.Set();
@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 // 更改进度条信息
                 this.OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(100));
                 ResultData resultData = CheckScannerIsFreeOne(keys[keys.Count - 1]);
-                if (resultData.ReplyPackageResult != ReplyPackageResult.ReplyPackSucceed)
+                if (resultData.ReplyPackageResult != ReplyPackageResult.Success)
                 {
                     _resultData = resultData;
                     this._uploadEvent.Set();

@@ -115,7 +115,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                     _resultData = this.OnResumeChangedForModule(this, new ResumeChangedForModuelEventArgs(null, null));
                     _resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.Error,
+                        ReplyPackageResult = ReplyPackageResult.Failed,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo(
                        "UploadCoefException") + @"！(" + Frm_CorrectionConfig.GetLanguageInfo(
                        "ViewSystemLog") + @")"
@@ -174,7 +174,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 // Exceptions still store an error result and set _uploadEvent before logging.
                 _resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.Error,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo(
                    "UploadCoefException") + @"！(" + Frm_CorrectionConfig.GetLanguageInfo(
                    "ViewSystemLog") + @")"

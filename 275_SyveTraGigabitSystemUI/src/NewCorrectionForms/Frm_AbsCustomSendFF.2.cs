@@ -19,6 +19,7 @@ using SyveTra.GigabitSystem.Log;
 using Nova.Database;
 using SyveTra.Message.Client;
 using Nova.Control;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
 {
@@ -155,7 +156,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
         {
             // On any failure the completion event carries the mapped error with no data, and the
             // chain stops; later boards are not read.
-            if (Args.ReadCoefsRes != DBOperationType.SUCCESS)
+            if (Args.ReadCoefsRes != DBOperationType.Success)
             {
                 //解释读取系数失败的原因,显示到UI上
                 ReadCoefsError readError = DBErrorToReadError(Args.ReadCoefsRes);
@@ -197,11 +198,11 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                    _readCoefsInfoList, _readLowLumCoefsInfoList);
                 if (_isReadLowLum)
                 {
-                    CompletedArgs.CoefType = CoefType.CAB_COEF_LOW;
+                    CompletedArgs.CoefType = CoefType.lowlum;
                 }
                 else
                 {
-                    CompletedArgs.CoefType = CoefType.CAB_COEF;
+                    CompletedArgs.CoefType = CoefType.common;
                 }
                 OnCompletedGetCoefsEvent(this, CompletedArgs);
                 _fullScreenAccessor.CloseDatabase();
@@ -233,7 +234,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                             areaBehindRect.Height + areaBehindRect.Y + currentSbPoint.Y - 1);
                 }
 
-                if (openRes != DBOperationType.SUCCESS)
+                if (openRes != DBOperationType.Success)
                 {
                     //解释读取系数失败的原因,显示到UI上
 
@@ -413,7 +414,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             string Description;
             AccessDatabaseType databaseType;
             var loadRst = _cabinetScreenAccssor.LoadDatabase(textBox_databaseName.Tag.ToString(), _dataBasePassWord, out Description, out pixelCols, out pixelRows, out databaseType);
-            if (loadRst != DBOperationType.SUCCESS)
+            if (loadRst != DBOperationType.Success)
             {//如果加载数据库没成功则请求失败，不然则open数据库开始请求数据
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -890,7 +891,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                             _cabinetId = cabinetList[0];
                             SystemLogCtrl.Info($"载入的数据库文件${openFileDlg.FileName}，{openDatabaseType.ToString()},${cabinetList.Count}");
                         }
-                        if (openDatabaseType == AccessDatabaseType.CABINET && CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.COMBINATION)
+                        if (openDatabaseType == AccessDatabaseType.Cabinet && CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                         {
                             ShowCustomMessageBox(this.ParentForm, "组合屏模式下不支持箱体数据库！", "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                             return;
@@ -1220,28 +1221,28 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             ReadCoefsError readError;
             switch (operationRes)
             {
-                case DBOperationType.DATALACK:
+                case DBOperationType.DB_DATALACK:
                     readError = ReadCoefsError.DB_DATALACK;
                     break;
-                case DBOperationType.INVALID_PARAS:
+                case DBOperationType.DB_INVALID_PARAS:
                     readError = ReadCoefsError.DB_INVALID_PARAS;
                     break;
-                case DBOperationType.INVALID_PASSWORD:
+                case DBOperationType.DB_INVALID_PASSWORD:
                     readError = ReadCoefsError.DB_INVALID_PASSWORD;
                     break;
-                case DBOperationType.NOCONNECTION:
+                case DBOperationType.DB_NOCONNECTION:
                     readError = ReadCoefsError.DB_NOCONNECTION;
                     break;
-                case DBOperationType.NOFOUND_SPECIFIEDDATA:
+                case DBOperationType.DB_NOFOUND_SPECIFIEDDATA:
                     readError = ReadCoefsError.DB_NOFOUND_SPECIFIEDDATA;
                     break;
-                case DBOperationType.OCCUPY:
+                case DBOperationType.DB_OCCUPY:
                     readError = ReadCoefsError.DB_OCCUPY;
                     break;
-                case DBOperationType.OTHERS:
+                case DBOperationType.DB_OTHERS:
                     readError = ReadCoefsError.DB_OTHERS;
                     break;
-                case DBOperationType.OVERFLOW:
+                case DBOperationType.DB_OVERFLOW:
                     readError = ReadCoefsError.DB_OVERFLOW;
                     break;
                 default:
@@ -1269,15 +1270,15 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             // from 0,0 with the given width and height. Unknown or unopenable files, Access files
             // and files with no corrected cabinet give null.
             string password = string.Empty;
-            if (fileType == EnumFileType.FILETYPE_UNKNOWN || fileType == EnumFileType.FILE_OPEN_FAIL)
+            if (fileType == EnumFileType.Err || fileType == EnumFileType.Err)
             {
                 return null;
             }
-            if (fileType == EnumFileType.FILETYPE_SQLITE)
+            if (fileType == EnumFileType.Sqlite)
             {
                 password = "<SQLITE_DB_PASSWORD>";
             }
-            else if (fileType == EnumFileType.FILETYPE_ACCESS)
+            else if (fileType == EnumFileType.Access)
             {
                 password = "<ACCESS_DB_PASSWORD>";
             }
@@ -1288,11 +1289,11 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             }
             ushort[] coefs = null;
             List<Point> emptyCoefsPoints = null;
-            if (fileType == EnumFileType.FILETYPE_ACCESS)
+            if (fileType == EnumFileType.Access)
             {
                 return null;
             }
-            if (fileType == EnumFileType.FILETYPE_SQLITE)
+            if (fileType == EnumFileType.Sqlite)
             {
                 CorrectionDataManagerApiLayer.ReadCabinetCoefficients_sqlLite(filePath, password, cabinetNames[0], 0, 0, width, height, out coefs, out emptyCoefsPoints);
             }
@@ -1373,7 +1374,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             }
             return flag;
         }
-        private EnumFileType _fileType = EnumFileType.FILETYPE_SQLITE;
+        private EnumFileType _fileType = EnumFileType.Sqlite;
 
 
 
@@ -1386,16 +1387,16 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
         private EnumFileType GetFileType(string strFile)
         {
             // Any string not listed gives FILETYPE_UNKNOWN, which callers treat as unreadable.
-            EnumFileType type = EnumFileType.FILETYPE_UNKNOWN;
+            EnumFileType type = EnumFileType.Err;
             switch (strFile)
             {
                 case "01":
-                    type = EnumFileType.FILETYPE_ACCESS;
+                    type = EnumFileType.Access;
                     break;
                 case "173188":
                 case "8381":
                 case "13393":
-                    type = EnumFileType.FILETYPE_SQLITE;
+                    type = EnumFileType.Sqlite;
                     break;
                 default:
                     break;
@@ -1440,12 +1441,12 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             catch (IOException exp)
             {
                 SystemLogCtrl.Error(exp.ToString());
-                return EnumFileType.FILE_OPEN_FAIL;
+                return EnumFileType.Err;
             }
             catch (Exception e)
             {
                 SystemLogCtrl.Error(e.ToString());
-                return EnumFileType.FILETYPE_UNKNOWN;
+                return EnumFileType.Err;
             }
         }
         /// <summary>
@@ -1461,20 +1462,20 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             description = "";
             pixelCols = 0;
             pixelRows = 0;
-            databaseType = AccessDatabaseType.FULLSCREEN;
+            databaseType = AccessDatabaseType.Screen;
             var type = IsAllowedExtension(fileName);
             _fileType = type;
-            if (type == EnumFileType.FILETYPE_UNKNOWN || type == EnumFileType.FILE_OPEN_FAIL)
+            if (type == EnumFileType.Err || type == EnumFileType.Err)
             {
                 return false;
             }
             else
             {
-                if (type == EnumFileType.FILETYPE_SQLITE)
+                if (type == EnumFileType.Sqlite)
                 {
                     _dataBasePassWord = "<SQLITE_DB_PASSWORD>";
                 }
-                else if (type == EnumFileType.FILETYPE_ACCESS)
+                else if (type == EnumFileType.Access)
                 {
                     _dataBasePassWord = "<ACCESS_DB_PASSWORD>";
                     return false;
@@ -1484,19 +1485,19 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                 var loadRst =
                     CorrectionDataManagerApiLayer.LoadDatabase(Lx.CSharp.Common.Other.Enum.DbType.COEF_SQLITEDB, fileName, password, out description,
                         out pixelCols, out pixelRows, out databaseType);
-                if (loadRst != DBOperationType.SUCCESS)
+                if (loadRst != DBOperationType.Success)
                 {
                     return false;
                 }
 
-                if (databaseType == AccessDatabaseType.CABINET)
+                if (databaseType == AccessDatabaseType.Cabinet)
                 {
                     CloseFullScreenDB(false); //无法确定哪两个为空！此处可能关闭新建的箱体sqlite数据库
                     CloseCabinetDB(false);
                     var cabLoadRst = CorrectionDataManagerApiLayer.LoadDatabase_CabinetSqlLite(fileName, password,
                         out description,
                         out pixelCols, out pixelRows, out databaseType);
-                    if (cabLoadRst != CabinetDBOperateResType.SUCCESS)
+                    if (cabLoadRst != CabinetDBOperateResType.Success)
                     {
                         return false;
                     }
@@ -1546,12 +1547,12 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
         private void CreateDBObject(EnumFileType dbType)
         {
             CloseDatabase(true);
-            if (dbType == EnumFileType.FILETYPE_ACCESS)
+            if (dbType == EnumFileType.Access)
             {
                 _fullScreenAccessor = new FullScreenAccessor();
                 _cabinetScreenAccssor = new CabinetScreenAccessor();
             }
-            if (dbType == EnumFileType.FILETYPE_SQLITE)
+            if (dbType == EnumFileType.Sqlite)
             {
                 _fullScreenAccessor = new FullScreenSqliteHandler();
                 _cabinetScreenAccssor = new CabinetSqliteHandler();

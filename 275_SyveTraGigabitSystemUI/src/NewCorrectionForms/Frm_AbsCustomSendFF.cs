@@ -188,7 +188,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
         private void OnFullScreenReadCoefsCompletedEvent(Object sender, ReadCoefsCompletedEventArgs Args)
         {
             //说明：全屏读取系数时，不支持校正区域超过单个箱体的大小，所以不需要做相关判断
-            if (DBOperationType.SUCCEED != Args.ReadCoefsRes)//数据库操作结果
+            if (DBOperationType.Success != Args.ReadCoefsRes)//数据库操作结果
             {
                 ReadCoefsError readCoefsError = DBErrorToReadError(Args.ReadCoefsRes);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(readCoefsError, null, null));
@@ -227,11 +227,11 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                     CompletedCoefsEventArgs args = new CompletedCoefsEventArgs(ReadCoefsError.SUCCEED, _readCoefsInfoList, _readLowLumCoefsInfoList);
                     if (_isReadLowLum)
                     {
-                        args.CoefType = CoefType.LOWBROCOEF;
+                        args.CoefType = CoefType.lowlum;
                     }
                     else
                     {
-                        args.CoefType = CoefType.COMMONCOEF;
+                        args.CoefType = CoefType.common;
                     }
                     OnCompletedGetCoefsEvent(this, args);
 
@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                         readRect.Width + readRect.X + selectSbPos.X - 1,
                         readRect.Height + readRect.Y + selectSbPos.Y - 1);
                     }
-                    if (DBOperationType.SUCCEED != ret)
+                    if (DBOperationType.Success != ret)
                     {
                         ReadCoefsError readCoefsError = DBErrorToReadError(ret);
                         OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(readCoefsError, null, null));
@@ -535,7 +535,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                             SystemLogCtrl.Info(string.Format("载入的数据库文件${0}，{1},${2}", openFileDlg.FileName, dataType.ToString(), cabinetList.Count));
                         }
                         //如果是箱体数据库，且组合模式为组合屏模式下，给出提示
-                        if (dataType == AccessDatabaseType.CABINET && CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.MultiScreenMode)
+                        if (dataType == AccessDatabaseType.Cabinet && CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.Comb)
                         {
                             this.ShowCustomMessageBox(this.ParentForm, "组合屏模式下不支持箱体数据库！", "", MessageBoxButtons.OK, MessageBoxIconType.WARNING);
                             return;
@@ -1061,7 +1061,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
                 long descriptionStrLen, pwdStrLen;
             string description;
             AccessDatabaseType dataType;
-            if (DBOperationType.SUCCEED != _cabinetScreenAccssor.LoadDatabase(this.textBox_databaseName.Tag.ToString(), _dataBasePassWord, out description, out descriptionStrLen, out pwdStrLen, out dataType))
+            if (DBOperationType.Success != _cabinetScreenAccssor.LoadDatabase(this.textBox_databaseName.Tag.ToString(), _dataBasePassWord, out description, out descriptionStrLen, out pwdStrLen, out dataType))
             {
                 // The error event also queues CloseDatabase, so both accessors are closed after a
                 // failed load.
@@ -1364,7 +1364,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             description = "";
             pixelCols = 0;
             pixelRows = 0;
-            databaseType = AccessDatabaseType.FULLSCREEN;
+            databaseType = AccessDatabaseType.Screen;
 
             // The type comes from the file's first two bytes, not its extension. It also sets
             // _fileType and the password, which later coefficient reads reuse.
@@ -1391,17 +1391,17 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
 
             DBOperationType ret = DataManager.CorrectionDataManagerApiLayer.LoadDatabase(Lx.CSharp.Common.Other.Enum.DbType.NOVA_SCREEN, fileName, password, out description, out pixelCols, out pixelRows, out databaseType);
 
-            if (ret != DBOperationType.SUCCEED)
+            if (ret != DBOperationType.Success)
             {
                 return false;
             }
             //判断，如果加载的数据库是箱体数据库，则再次做处理
-            if (databaseType == AccessDatabaseType.CABINET)
+            if (databaseType == AccessDatabaseType.Cabinet)
             {
                 CloseFullScreenDB(false);
                 CloseCabinetDB(false);
                 CabinetDBOperateResType retCab = DataManager.CorrectionDataManagerApiLayer.LoadDatabase_CabinetSqlLite(fileName, password, out description, out pixelCols, out pixelRows, out databaseType);
-                if (retCab != CabinetDBOperateResType.SUCCESS)
+                if (retCab != CabinetDBOperateResType.Success)
                 {
                     return false;
                 }
@@ -1446,28 +1446,28 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             // failures.
             switch (operationRes)
             {
-                case Nova.Database.DBOperationType.DATALACK:
+                case Nova.Database.DBOperationType.DB_DATALACK:
                     res = ReadCoefsError.DB_DATALACK;
                     break;
-                case Nova.Database.DBOperationType.INVALIDPARAMS:
+                case Nova.Database.DBOperationType.DB_INVALID_PARAS:
                     res = ReadCoefsError.DB_INVALID_PARAS;
                     break;
-                case Nova.Database.DBOperationType.INVALIDPASSWORD:
+                case Nova.Database.DBOperationType.DB_INVALID_PASSWORD:
                     res = ReadCoefsError.DB_INVALID_PASSWORD;
                     break;
-                case Nova.Database.DBOperationType.NOCONNECTION:
+                case Nova.Database.DBOperationType.DB_NOCONNECTION:
                     res = ReadCoefsError.DB_NOCONNECTION;
                     break;
-                case Nova.Database.DBOperationType.NOFOUND_SPECIFIEDDATA:
+                case Nova.Database.DBOperationType.DB_NOFOUND_SPECIFIEDDATA:
                     res = ReadCoefsError.DB_NOFOUND_SPECIFIEDDATA;
                     break;
-                case Nova.Database.DBOperationType.OCCUPY:
+                case Nova.Database.DBOperationType.DB_OCCUPY:
                     res = ReadCoefsError.DB_OCCUPY;
                     break;
-                case Nova.Database.DBOperationType.OTHERS:
+                case Nova.Database.DBOperationType.DB_OTHERS:
                     res = ReadCoefsError.DB_OTHERS;
                     break;
-                case Nova.Database.DBOperationType.OVERFLOW:
+                case Nova.Database.DBOperationType.DB_OVERFLOW:
                     res = ReadCoefsError.DB_OVERFLOW;
                     break;
                 default:

@@ -52,14 +52,14 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting
                 // Only Six, Four and Three have a handler here.
                 switch (subPixLight)
                 {
-                    case SubPixLightNum.Six://6点混合
+                    case SubPixLightNum.enSix://6点混合
 
                         subLightModeBase = new SubSixLightModeImpl();
                         break;
-                    case SubPixLightNum.Four://四点混合
+                    case SubPixLightNum.enFour://四点混合
                         subLightModeBase = new SubFourLightModeImpl();
                         break;
-                    case SubPixLightNum.Three://三点混合
+                    case SubPixLightNum.enThree://三点混合
                         subLightModeBase = new SubThreeLightModeImpl();
                         break;
                     default:

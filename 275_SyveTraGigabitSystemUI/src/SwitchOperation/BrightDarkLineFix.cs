@@ -81,7 +81,7 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                                 // were already written keep the new value.
                                 if (!CorrectionGlobal.SetCorrectionStateByteToHW(serverProxy, caseName, portList[k].SenderIndex, portList[k].PortIndex, correctionRestore))
                                 {
-                                    ResultData resultTemp = new ResultData() { ReplyPackageResult = ReplyPackageResult.WriteFailure, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("Failure") };
+                                    ResultData resultTemp = new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("Failure") };
                                     resultAction(resultTemp);
                                     return;
                                 }
@@ -110,22 +110,22 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
           if (!isSuccess || pollResult!= CheckResult.Success || !string.IsNullOrEmpty(exMessage))
           {
             string resultMessage = string.Empty;
-            ReplyPackageResult result = ReplyPackageResult.RaiseAnException;
+            ReplyPackageResult result = ReplyPackageResult.ExceptionIn;
             string key = string.Empty;
             // A rejected promise takes precedence over any poll result.
             if (!string.IsNullOrEmpty(exMessage))
             {
-              result = ReplyPackageResult.RaiseAnException;
+              result = ReplyPackageResult.ExceptionIn;
             }
             else
             {
               if (pollResult == CheckResult.CaseError)
               {
-                result = ReplyPackageResult.HardWareNotSupport;//硬件不支持
+                result = ReplyPackageResult.Illegal;//硬件不支持
               }
               else
               {
-                result = ReplyPackageResult.HardwareTimeOut;//硬件响应超时
+                result = ReplyPackageResult.Timeout;//硬件响应超时
                 key = "HardWareTimeout";
               }
             }
@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                 Log.SystemLogCtrl.Error(ex.Message);
                 ResultData resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.RaiseAnException,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("SetBrightDarkLineFixState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！"
                 };
                 resultAction(resultData);

@@ -86,7 +86,7 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                                 {
                                     ResultData resultData = new ResultData()
                                     {
-                                        ReplyPackageResult = ReplyPackageResult.UnknownError,
+                                        ReplyPackageResult = ReplyPackageResult.Failed,
                                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("Failure"),
                                     };
                                     resultAction(resultData);
@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                     AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);
                     // This starts as success, so a wait that times out before any callback runs is
                     // caught only by the WaitOne result.
-                    var pollCheckResult = CheckResult.CheckSuccess;
+                    var pollCheckResult = CheckResult.Success;
                     var exMessage = string.Empty;
                     var iPollingScannerRegisterAccessor = new PollingScannerRegisterAccessor(serverProxy);
                     var iPollState = iPollingScannerRegisterAccessor.CheckOneScreenScannerState(curCp, curLedDisplayInfo, 200);
@@ -114,24 +114,24 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                     // Wait up to 50 s. The call fails if the wait times out, the check result is
                     // not success, or the check raised an error.
                     if (!(pollAutoResetEvent.WaitOne(50000, false) &&
-                        pollCheckResult == CheckResult.CheckSuccess) || !string.IsNullOrEmpty(exMessage))
+                        pollCheckResult == CheckResult.Success) || !string.IsNullOrEmpty(exMessage))
                     {
                         ReplyPackageResult ret;
                         var msg = string.Empty;
                         var faultReasonKey = string.Empty;
                         if (!string.IsNullOrEmpty(exMessage))
                         {
-                            ret = ReplyPackageResult.RaisedException;
+                            ret = ReplyPackageResult.ExceptionIn;
                         }
-                        else if (pollCheckResult == CheckResult.CheckDifference)
+                        else if (pollCheckResult == CheckResult.DataError)
                         {
-                            ret = ReplyPackageResult.ScannerOffsetInconsistentError;
+                            ret = ReplyPackageResult.DataParsingFailure;
                         }
                         else
                         {
                             // A timeout, and any result other than CheckDifference, both map to
                             // HardWareTimeout.
-                            ret = ReplyPackageResult.HardWareTimeout;
+                            ret = ReplyPackageResult.Timeout;
                             faultReasonKey = "HardWareTimeout";
                         }
                         if (string.IsNullOrEmpty(faultReasonKey)) faultReasonKey = ret.ToString();
@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                 SystemLogCtrl.Error(ex.Message);
                 ResultData resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.RaisedException,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！"
                 };
                 resultAction.Invoke(resultData);

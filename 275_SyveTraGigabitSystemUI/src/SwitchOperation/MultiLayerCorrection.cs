@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                                 if (!CorrectionGlobal.SetCorrectionStateByteToHW(serverProxy, key, portAddrs[j1].SenderIndex, portAddrs[j1].PortIndex, readState))
                                 {
                                     ResultData ret1 = new ResultData();
-                                    ret1.ReplyPackageResult = (ReplyPackageResult)(ReplyPackageResult.UnknowErr);
+                                    ret1.ReplyPackageResult = (ReplyPackageResult)(ReplyPackageResult.Failed);
                                     ret1.ResultMsg = (Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("Failure"));
                                     resultAction.Invoke(ret1);
                                     return;
@@ -137,27 +137,27 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                     });
 
                     //等待超时或者事件触发
-                    if ((!pollAutoResetEvent.WaitOne(50000)) || pollResult != CheckResult.CheckSuccess || (!string.IsNullOrEmpty(exMessage)))
+                    if ((!pollAutoResetEvent.WaitOne(50000)) || pollResult != CheckResult.Success || (!string.IsNullOrEmpty(exMessage)))
                     {
                         //发送下发失败结果
-                        ReplyPackageResult ret = ReplyPackageResult.UnknowErr;
+                        ReplyPackageResult ret = ReplyPackageResult.Failed;
                         string msg = string.Empty;
                         string keyWord = string.Empty;
                         // An exception message takes precedence over the poll result in the
                         // reported code.
                         if (!string.IsNullOrEmpty(exMessage))
                         {
-                            ret = ReplyPackageResult.RaiseAnException;
+                            ret = ReplyPackageResult.ExceptionIn;
                         }
                         else
                         {
-                            if (pollResult == CheckResult.CheckFail)
+                            if (pollResult == CheckResult.DataError)
                             {
-                                ret = ReplyPackageResult.SenderCardScannerStopFailed;
+                                ret = ReplyPackageResult.Failed;
                             }
                             else
                             {
-                                ret = ReplyPackageResult.UnknowErr;
+                                ret = ReplyPackageResult.Failed;
                                 // Any non-success result other than CheckFail is reported as a
                                 // hardware timeout. This includes a wait that timed out while
                                 // pollResult still held its initial value.
@@ -198,7 +198,7 @@ namespace SyveTra.GigabitSystem.UI.SwitchOperation
                 // do not arrive here.
                 SystemLogCtrl.Error("CP_SET_MULTILAYER_CORRECTION_STATE：多层校正开关状态设置出现异常！");
                 SystemLogCtrl.Error(ex.Message);
-                resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.RaiseAnException, ResultMsg = (Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！") });
+                resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = (Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionState") + Frm_CorrectionConfig.GetLanguageInfo("RaiseAnException") + "！") });
             }
         }
 

@@ -1143,6 +1143,11 @@ namespace SyveTra.GigabitSystem.Common
         // Names the flash check (025) uses
         HardWareError = HardwareError,
         CheckError = CorrectionCodeError,
+        // Module flash errors the correction UI (275) tells apart (IC count, write, verify, size); no code in the tree (numbered apart).
+        IcCountErr = 0x4321,
+        WriteDataErr = 0x4322,
+        VerifyErr = 0x4323,
+        SizeError = 0x4324,
     }
 
     /// <summary>

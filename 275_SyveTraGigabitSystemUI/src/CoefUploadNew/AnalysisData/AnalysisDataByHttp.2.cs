@@ -15,6 +15,7 @@ using SyveTra.GigabitSystem.UI.Model;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
@@ -277,7 +278,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.SendToAssemblyProtocolFailed,
+                        ReplyPackageResult = ReplyPackageResult.Failed,
                         ResultMsg = _resultMsg,
                     };
                     ThreadStop();
@@ -288,7 +289,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             {
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.Unknow,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")",
                 };
                 SystemLogCtrl.Error(ex.Message);
@@ -350,7 +351,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                     {
                         resultData = new ResultData()
                          {
-                             ReplyPackageResult = ReplyPackageResult.ExitUpload,
+                             ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                              ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                          };
                         return false;
@@ -444,7 +445,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         {
                             resultData = new ResultData()
                              {
-                                 ReplyPackageResult = ReplyPackageResult.ExitUpload,
+                                 ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                  ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                              };
                             return false;
@@ -515,7 +516,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 multiCoefFile.CloseDataBase();
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.Unknow,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")",
                 };
                 SystemLogCtrl.Error(ex.Message);
@@ -569,7 +570,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                             {
                                 resultData = new ResultData()
                                  {
-                                     ReplyPackageResult = ReplyPackageResult.ExitUpload,
+                                     ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                      ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                                  };
                                 return false;
@@ -640,7 +641,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                             {
                                 resultData = new ResultData()
                                 {
-                                    ReplyPackageResult = ReplyPackageResult.ExitUpload,
+                                    ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                                 };
                                 return false;
@@ -705,7 +706,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             if (coefArray == null || coefArray.Length == 0)
             {
                 ResultData data = new ResultData();
-                data.ReplyPackageResult = ReplyPackageResult.PackageFailed;
+                data.ReplyPackageResult = ReplyPackageResult.Failed;
                 data.ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！<<" +
                     Frm_CorrectionConfig.GetLanguageInfo("CoefficientIsNull") + ">>" + 
                     String.Format("({0}-{1}-{2})",selectedAreaCoef.ScanBdInfo.SenderIndex,selectedAreaCoef.ScanBdInfo.PortIndex,selectedAreaCoef.ScanBdInfo.ConnectIndex);

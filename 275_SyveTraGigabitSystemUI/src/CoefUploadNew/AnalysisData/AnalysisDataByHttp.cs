@@ -16,6 +16,7 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
 using Nova.Lct.Framework.Common;
 using System.Linq;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {
@@ -287,7 +288,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         }
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.Exception,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = _resultMsg
         };
         ThreadStop();
@@ -297,7 +298,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
       {
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.AnalysisFileException,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
         };
         SystemLogCtrl.Error(ex.Message);
@@ -345,7 +346,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           {
             resultData = new ResultData
             {
-              ReplyPackageResult = ReplyPackageResult.Cancel,
+              ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
             return false;
@@ -414,7 +415,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         multiAryCopy.CloseDataBase();
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.AnalysisFileException,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
         };
         SystemLogCtrl.Error(ex.Message);
@@ -459,7 +460,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           {
             resultData = new ResultData
             {
-              ReplyPackageResult = ReplyPackageResult.Cancel,
+              ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
             return false;
@@ -535,7 +536,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
       {
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.AnalysisFileException,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
         };
         SystemLogCtrl.Error(ex.Message);
@@ -568,7 +569,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           {
             resultData = new ResultData
             {
-              ReplyPackageResult = ReplyPackageResult.Cancel,
+              ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
             return false;
@@ -639,7 +640,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
               {
                 resultData = new ResultData
                 {
-                  ReplyPackageResult = ReplyPackageResult.Cancel,
+                  ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                   ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
                 };
                 return false;
@@ -721,7 +722,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
               {
                 resultData = new ResultData
                 {
-                  ReplyPackageResult = ReplyPackageResult.Cancel,
+                  ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                   ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
                 };
                 return false;
@@ -799,7 +800,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           {
             resultData = new ResultData
             {
-              ReplyPackageResult = ReplyPackageResult.Cancel,
+              ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
             return false;
@@ -887,7 +888,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
       {
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.Exception,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！<<" + Frm_CorrectionConfig.GetLanguageInfo("CoefficientIsNull") + ">>" + string.Format("({0}-{1}-{2})", selectedAreaCoef.ScanBdInfo.SenderIndex, selectedAreaCoef.ScanBdInfo.PortIndex, selectedAreaCoef.ScanBdInfo.ConnectIndex)
         };
         return false;

@@ -14,6 +14,7 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefCompressStrategy;
 using SyveTra.CorrectionProtocol;
 using Nova.Lct.Framework.Common;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {
@@ -339,7 +340,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.Error,
+                        ReplyPackageResult = ReplyPackageResult.Failed,
                         ResultMsg = _resultMsg
                     };
                     ThreadStop();
@@ -353,7 +354,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 // Only the message is logged; the stack trace is not kept.
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.Exception,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 SyveTra.GigabitSystem.Log.SystemLogCtrl.Error(e.Message);
@@ -575,7 +576,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 multiLayerCorrectionFileOperate.CloseDataBase();
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.Exception,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
 
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
@@ -763,7 +764,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             resultData = new ResultData();
             if (null == coefArray || 0 == coefArray.Length)
             {
-                ResultData resultDataTemp = new ResultData() { ReplyPackageResult = ReplyPackageResult.Error, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" + "<<" + Frm_CorrectionConfig.GetLanguageInfo("CoefficientIsNull") + ">>" + string.Format("({0}-{1}-{2})", selectedAreaCoef.ScanBdInfo.SenderIndex, selectedAreaCoef.ScanBdInfo.PortIndex, selectedAreaCoef.ScanBdInfo.ConnectIndex) };
+                ResultData resultDataTemp = new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" + "<<" + Frm_CorrectionConfig.GetLanguageInfo("CoefficientIsNull") + ">>" + string.Format("({0}-{1}-{2})", selectedAreaCoef.ScanBdInfo.SenderIndex, selectedAreaCoef.ScanBdInfo.PortIndex, selectedAreaCoef.ScanBdInfo.ConnectIndex) };
                 resultData = resultDataTemp;
                 return false;
             }

@@ -16,6 +16,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 using System.Threading;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {
@@ -290,7 +291,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                     // wait stays signalled, so an early result is not lost.
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.FUNC_TIMEOUT,
+                        ReplyPackageResult = ReplyPackageResult.Timeout,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefWaitTimeout") + "！"//"上传系数发送数据包等待超时"
                     };
                     ThreadStop();
@@ -304,7 +305,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 }
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.FAILURE,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = _resultMsg
                 };
                 ThreadStop();
@@ -316,7 +317,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 // the send thread.
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.BUS_EXCEPTION,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 //写日志
@@ -367,7 +368,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                     };
                     return false;
@@ -447,7 +448,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         multiLayerFileOperate.CloseDataBase();
                         resultData = new ResultData()
                         {
-                            ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                            ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                         };
                         return false;
@@ -550,7 +551,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 multiLayerFileOperate.CloseDataBase();
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.BUS_EXCEPTION,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 //记录日志
@@ -588,7 +589,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                     {
                         resultData = new ResultData()
                         {
-                            ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                            ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                         };
                         return false;
@@ -626,7 +627,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             {
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.BUS_EXCEPTION,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 //记录日志
@@ -679,7 +680,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         {
                             resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                                ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                             };
                             return false;
@@ -768,7 +769,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         {
                             resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                                ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                             };
                             return false;
@@ -847,7 +848,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                     };
                     return false;
@@ -926,7 +927,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             {
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.FAILURE,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！<<" + Frm_CorrectionConfig.GetLanguageInfo("CoefficientIsNull") + ">>" + string.Format("({0}-{1}-{2})", selectedAreaCoef.ScanBdInfo.SenderIndex, selectedAreaCoef.ScanBdInfo.PortIndex, selectedAreaCoef.ScanBdInfo.ConnectIndex)
                 };
                 return false;

@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                     {
                         resultData = new ResultData()
                         {
-                            ReplyPackageResult = ReplyPackageResult.ServerConnectionRebootFail,
+                            ReplyPackageResult = ReplyPackageResult.Failed,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefWaitTimeout") + "！",// "发送超时！"
                         };
                         ThreadStop();
@@ -243,7 +243,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             {
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.AnalysisDataException,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") +
                                 "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
@@ -304,7 +304,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 coefFileOperate.CloseDataBase();
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.AnalysisDataException,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") +
                                 "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")",
                 };
@@ -351,7 +351,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.ManualClose,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                     };
                     return false;
@@ -391,7 +391,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         {
                             resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.ManualClose,
+                                ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                             };
                             return false;

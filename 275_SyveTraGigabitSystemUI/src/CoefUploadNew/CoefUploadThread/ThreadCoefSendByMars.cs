@@ -278,14 +278,14 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                 note += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFail") + ":";
                 switch ((AckResults)package.AckCode)
                 {
-                    case AckResults.OutTime:
+                    case AckResults.timeout:
                         note += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailTimeOut");
                         break;
-                    case AckResults.Crc:
-                    case AckResults.ParamterCrc:
+                    case AckResults.replyCrcErr:
+                    case AckResults.requestCrcErr:
                         note += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailCrcErr");
                         break;
-                    case AckResults.UnknowsCmd:
+                    case AckResults.unknownCmd:
                         note += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailUnknownCmd");
                         break;
                 }

@@ -368,7 +368,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                 e.Request.ScanBoardAddr, info[2]);                //扫描板位置与坐标都要保留
             // Any one of a bad pack result, a bad comm result or a non-zero ack code counts as
             // failure.
-            if (e.Request.PackResult != PackageResults.Succeed || e.Request.CommResult != Nova.IO.Port.CommResults.Succeed
+            if (e.Request.PackResult != PackageResults.ok || e.Request.CommResult != Nova.IO.Port.CommResults.Succeed
                                                                 || e.Request.AckCode != 0)
             {
                 string failWhy = string.Empty;
@@ -377,14 +377,14 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                     failWhy += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFail") + ":";
                     switch ((AckResults) e.Request.AckCode)
                     {
-                        case AckResults.AckResult_TimeOut:
+                        case AckResults.timeout:
                             failWhy += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailTimeOut");
                             break;
-                        case AckResults.AckResult_CRCError_CMD:
-                        case AckResults.AckResult_CRCError_Data_CutOut_Over:
+                        case AckResults.requestCrcErr:
+                        case AckResults.replyCrcErr:
                             failWhy += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailCrcErr");
                             break;
-                        case AckResults.AckResult_Undefined_Cmd:
+                        case AckResults.unknownCmd:
                             failWhy += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailUnknownCmd");
                             break;
                     }

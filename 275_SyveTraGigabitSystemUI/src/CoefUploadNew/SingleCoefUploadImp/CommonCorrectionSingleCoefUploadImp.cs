@@ -367,7 +367,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                         {
                             if (e.Request.AckCode == AckResults.OK.GetHashCode()
                                 && e.Request.CommResult == CommResults.OK
-                                && e.Request.PackResult == PackageResults.Success)
+                                && e.Request.PackResult == PackageResults.ok)
                             {
                                 (baseCoefUpload as FastSingleCoefUpload).AutoResetEvent.Set();
                             }
@@ -528,7 +528,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
 
                 (baseSingleCoefUpload as FastSingleCoefUpload).ScannerRegisterAcc.CheckOneScreenScannerState(baseSingleCoefUpload.CommPort, 9, 200, 50, _lEDDisplay).Then((r) =>
                 {
-                    result = r == CheckResult.OK;
+                    result = r == CheckResult.Success;
                     locker.Set();
                 });
                 if (!locker.WaitOne(25000, false))

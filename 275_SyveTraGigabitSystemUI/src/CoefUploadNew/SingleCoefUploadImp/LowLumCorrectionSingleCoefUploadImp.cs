@@ -55,7 +55,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                 var rsp = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex, 
                     (int)scanBoardRegionInfo.ConnectIndex, 1000 * 60, 100, 500);
 
-                if (rsp.ReplyPackageResult != SyveTra.GigabitSystem.Common.AckResults.Ack)
+                if (rsp.ReplyPackageResult != SyveTra.GigabitSystem.Common.AckResults.ok)
                 {
                     return false;
                 }
@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                 {
                     var rsp = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort,selectedArea.ScanBdInfo ,1000 * 60, 100, 500);
 
-                    if (rsp.ReplyPackageResult != SyveTra.GigabitSystem.Common.AckResults.Ack)
+                    if (rsp.ReplyPackageResult != SyveTra.GigabitSystem.Common.AckResults.ok)
                     {
                         return false;
                     }
@@ -413,7 +413,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                     .CheckOneScreenScannerState(baseSingleCoefUpload.CommPort, (byte)(9), 200, 50, displayInfo)
                     .Then(ren =>
                       {
-                          flag = ren == CheckResult.Ok;
+                          flag = ren == CheckResult.Success;
                           locker.Set();
 
                       });
@@ -447,7 +447,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                     {
                         completeCallBack = (object sender, CompletePackageRequestEventArgs e) =>
                         {
-                            if (e.Request.AckCode == SyveTra.GigabitSystem.Common.AckResults.Ack.GetHashCode() && e.Request.CommResult == Nova.IO.Port.CommResults.OK && e.Request.PackResult == PackageResults.RequestOk)
+                            if (e.Request.AckCode == SyveTra.GigabitSystem.Common.AckResults.ok.GetHashCode() && e.Request.CommResult == Nova.IO.Port.CommResults.OK && e.Request.PackResult == PackageResults.ok)
                             {
                                 (baseCoefUpload as FastSingleCoefUpload).AutoResetEvent.Set();
                             }

@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             // Loc1 is the result for layouts other than Layout3 to Layout6, and for All_OFF or any
             // colour not handled below.
             Sub_RGGBLightingLoc lightingLoc = Sub_RGGBLightingLoc.Loc1;
-            if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.Layout3)
+            if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.RGGB)
             {
                 switch (signColor)
                 {
@@ -150,7 +150,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                     case RGBLighting.G_Lighting:
                         // Only G1 takes the first green corner; any other SubPixLightLoc value
                         // takes the second.
-                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.G1)
+                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.En_Loc1)
                         {
                             lightingLoc = Sub_RGGBLightingLoc.Loc2;
                         }
@@ -165,7 +165,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                     default:
                         break;
                 }
-            }else if(sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.Layout4)
+            }else if(sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.BGGR)
             {
                 switch (signColor)
                 {
@@ -173,7 +173,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         lightingLoc = Sub_RGGBLightingLoc.Loc4;
                         break;
                     case RGBLighting.G_Lighting:
-                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.G1)
+                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.En_Loc1)
                         {
                             lightingLoc = Sub_RGGBLightingLoc.Loc2;
                         }
@@ -188,7 +188,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                     default:
                         break;
                 }
-            } else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.Layout5)
+            } else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.GRBG)
             {
                 switch (signColor)
                 {
@@ -196,7 +196,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         lightingLoc = Sub_RGGBLightingLoc.Loc3;
                         break;
                     case RGBLighting.G_Lighting:
-                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.G1)
+                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.En_Loc1)
                         {
                             lightingLoc = Sub_RGGBLightingLoc.Loc1;
                         }
@@ -211,7 +211,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                     default:
                         break;
                 }
-            } else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.Layout6)
+            } else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.GBRG)
             {
                 switch (signColor)
                 {
@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         lightingLoc = Sub_RGGBLightingLoc.Loc2;
                         break;
                     case RGBLighting.G_Lighting:
-                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.G1)
+                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.En_Loc1)
                         {
                             lightingLoc = Sub_RGGBLightingLoc.Loc1;
                         }

@@ -160,7 +160,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
         {
             // Layouts other than 7, 8, 9 and 10, and colors without a case, keep Loc1.
             Sub_RGGBLightingLoc retLoc = Sub_RGGBLightingLoc.Loc1;
-            if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.LightPointLayout7)
+            if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.RGGB)
             {
                 switch (signColor)
                 {
@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                     case RGBLighting.G_Lighting:
                         // Green is the only color with two possible LEDs. Position_2 selects one
                         // of them, and any other SubPixLightLoc value selects the other.
-                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.Position_2)
+                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.En_Loc2)
                         {
                             retLoc = Sub_RGGBLightingLoc.Loc2;
                         }
@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         break;
                 }
             }
-            else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.LightPointLayout8)//RGRB
+            else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.BGGR)//RGRB
             {
                 // Compared with layout 7, red and blue swap places and green is unchanged.
                 switch (signColor)
@@ -193,7 +193,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         retLoc = Sub_RGGBLightingLoc.Loc4;
                         break;
                     case RGBLighting.G_Lighting:
-                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.Position_2)
+                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.En_Loc2)
                         {
                             retLoc = Sub_RGGBLightingLoc.Loc2;
                         }
@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         break;
                 }
             }
-            else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.LightPointLayout10)//GBGR
+            else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.GBRG)//GBGR
             {
                 // Here green sits at Loc1 or Loc4, red at Loc3 and blue at Loc2.
                 switch (signColor)
@@ -216,7 +216,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         retLoc = Sub_RGGBLightingLoc.Loc3;
                         break;
                     case RGBLighting.G_Lighting:
-                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.Position_2)
+                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.En_Loc2)
                         {
                             retLoc = Sub_RGGBLightingLoc.Loc1;
                         }
@@ -230,7 +230,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         break;
                 }
             }
-            else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.LightPointLayout9)//BGBR
+            else if (sT_SubPixInfo.LightPointLayout == SubpixelLightPointLayout.GRBG)//BGBR
             {
                 // Same green positions as layout 10, with red and blue swapped.
                 switch (signColor)
@@ -239,7 +239,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                         retLoc = Sub_RGGBLightingLoc.Loc2;
                         break;
                     case RGBLighting.G_Lighting:
-                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.Position_2)
+                        if (sT_SubPixInfo.SubPixLightLoc == SubPixLightLoc.En_Loc2)
                         {
                             retLoc = Sub_RGGBLightingLoc.Loc1;
                         }

@@ -23,14 +23,14 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             switch (lightPointMode)
             {
                 //亚像素亮点模式1
-                case SubpixelLightPointMode.SubpixelMode1:
-                case SubpixelLightPointMode.SubpixelMode3:
-                case SubpixelLightPointMode.SubpixelMode5:
+                case SubpixelLightPointMode.Light_Three_Mode1:
+                case SubpixelLightPointMode.Light_Six_Mode1:
+                case SubpixelLightPointMode.Light_Four_Mode:
                     subpixelParameterPattern = GetLightMode1Info(tempHWdisplayInfo);
                     break;
                 //亚像素亮点模式2
-                case SubpixelLightPointMode.SubpixelMode2:
-                case SubpixelLightPointMode.SubpixelMode4:
+                case SubpixelLightPointMode.Light_Three_Mode2:
+                case SubpixelLightPointMode.Light_Six_Mode2:
                     subpixelParameterPattern = GetLightMode2Info(tempHWdisplayInfo);
                     break;
             }
@@ -55,14 +55,14 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             switch (lightPointMode)
             {
                 //亚像素亮点模式1
-                case SubpixelLightPointMode.SubpixelMode1:
-                case SubpixelLightPointMode.SubpixelMode3:
-                case SubpixelLightPointMode.SubpixelMode5:
+                case SubpixelLightPointMode.Light_Three_Mode1:
+                case SubpixelLightPointMode.Light_Six_Mode1:
+                case SubpixelLightPointMode.Light_Four_Mode:
                     subpixelParameterPattern = GetLightMode1Info(tempHWdisplayInfo);
                     break;
                 //亚像素亮点模式2
-                case SubpixelLightPointMode.SubpixelMode2:
-                case SubpixelLightPointMode.SubpixelMode4:
+                case SubpixelLightPointMode.Light_Three_Mode2:
+                case SubpixelLightPointMode.Light_Six_Mode2:
                     subpixelParameterPattern = GetLightMode2Info(tempHWdisplayInfo);
                     break;
             }

@@ -119,10 +119,10 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
        private int GetHeriWidth(SubpixelLightPointMode lightPointMode, int heroW)
        {
            int tempWidth = heroW;
-           if (lightPointMode == SubpixelLightPointMode.SubpixelMode3)
+           if (lightPointMode == SubpixelLightPointMode.Light_Six_Mode1)
            {
                tempWidth = heroW * 2;
-           }else if (lightPointMode == SubpixelLightPointMode.SubpixelMode4)
+           }else if (lightPointMode == SubpixelLightPointMode.Light_Six_Mode2)
            {
                tempWidth = heroW;
            }
@@ -138,13 +138,13 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
        private int GetHeriHight(SubpixelLightPointMode lightPointMode, int heroH)
        {
            int tempHeight = heroH;
-           if (lightPointMode == SubpixelLightPointMode.SubpixelMode3)
+           if (lightPointMode == SubpixelLightPointMode.Light_Six_Mode1)
            {
                // Dividing by 2.0 keeps the half, so the ceiling rounds odd results up instead of
                // truncating them.
                tempHeight = Convert.ToInt32(Math.Ceiling(heroH * 3 / 2.0));
            }
-           else if (lightPointMode == SubpixelLightPointMode.SubpixelMode4)
+           else if (lightPointMode == SubpixelLightPointMode.Light_Six_Mode2)
            {
                tempHeight = heroH * 3;
            }
@@ -160,7 +160,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
        private Rectangle GetHeroRect(SubpixelLightPointMode lightPointMode, Rectangle heroRec)
        {
            Rectangle tempRe = heroRec;
-           if (lightPointMode == SubpixelLightPointMode.SubpixelMode3)
+           if (lightPointMode == SubpixelLightPointMode.Light_Six_Mode1)
            {
                tempRe = new Rectangle(
                    heroRec.X * 2,
@@ -168,7 +168,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                    heroRec.Width * 2,
                    (int)Math.Ceiling(heroRec.Height * 3 / 2.0));
            }
-           else if (lightPointMode == SubpixelLightPointMode.SubpixelMode4)
+           else if (lightPointMode == SubpixelLightPointMode.Light_Six_Mode2)
            {
                tempRe = new Rectangle(
                    heroRec.X,
@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
         {
             Point tempRe = heroLoc;
             //六灯逐点打屏模式1，四灯的信息还原
-            if (lightPointMode == SubpixelLightPointMode.SubpixelMode3)
+            if (lightPointMode == SubpixelLightPointMode.Light_Six_Mode1)
             {
                 //像素点ROW[1-n] IS 单数
                 if (heroLoc.Y % 2 == 0)
@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                 }
 
             }//六灯隔点打屏模式１，四灯的信息还原
-            else if (lightPointMode == SubpixelLightPointMode.SubpixelMode4)
+            else if (lightPointMode == SubpixelLightPointMode.Light_Six_Mode2)
             {
                 // Mode 4 gives each source row three lamp rows, Y*3 to Y*3+2; Loc1 keeps X while
                 // Loc2 and Loc3 double it.

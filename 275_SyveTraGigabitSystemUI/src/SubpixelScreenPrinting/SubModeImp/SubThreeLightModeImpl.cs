@@ -137,11 +137,11 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             // Horizontal mode packs two sub-pixel columns into one logical column, so panel width
             // is twice the logical width: 16 becomes 32. Vertical mode and any other mode leave
             // the width as it is.
-            if (lightPointMode == SubpixelLightPointMode.horizierMode)
+            if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode1)
             {
                 GetHeriW = heroW * 2;
             }
-            else if (lightPointMode == SubpixelLightPointMode.perpendicularMode)
+            else if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode2)
             {
                 GetHeriW = heroW;
             }
@@ -159,11 +159,11 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             int GetHeriH = heroH;
             // This mirrors GetHeriWidth: only vertical mode doubles the height, for example 8
             // becomes 16. Any other mode returns the input unchanged.
-            if (lightPointMode == SubpixelLightPointMode.horizierMode)
+            if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode1)
             {
                 GetHeriH = heroH;
             }
-            else if (lightPointMode == SubpixelLightPointMode.perpendicularMode)
+            else if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode2)
             {
                 GetHeriH = heroH * 2;
             }
@@ -181,11 +181,11 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             Rectangle GetHeriRec = heroRec;
             // Position and size are doubled on the same axis, so a rectangle (3,4,5,6) in
             // horizontal mode becomes (6,4,10,6) and still covers the same logical pixels.
-            if (lightPointMode == SubpixelLightPointMode.horizierMode)
+            if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode1)
             {
                 GetHeriRec = new Rectangle(heroRec.X * 2, heroRec.Y, heroRec.Width * 2, heroRec.Height);
             }
-            else if (lightPointMode == SubpixelLightPointMode.perpendicularMode)
+            else if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode2)
             {
                 GetHeriRec = new Rectangle(heroRec.X, heroRec.Y * 2, heroRec.Width, heroRec.Height * 2);
             }
@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             // the even slot on odd rows. Example: X=3, Y=2 with a lone light gives (7,2); Y=3
             // gives (6,3). Negative odd coordinates give a remainder of -1, so they take the
             // odd-row branch.
-            if (lightPointMode == SubpixelLightPointMode.horizierMode)
+            if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode1)
             {
                 if (heroLoc.Y % 2 == 0)
                 {
@@ -220,7 +220,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
                             : new Point(heroLoc.X * 2 + 1, heroLoc.Y);
                 }
             }
-            else if (lightPointMode == SubpixelLightPointMode.perpendicularMode)
+            else if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode2)
             {
                 // Vertical mode is the same with the axes swapped, keyed on column parity.
                 // Example: X=2, Y=3 with a lone light gives (2,6); X=1 gives (1,7).
@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             RGBLighting colorType = signColor;
             if (colorType == RGBLighting.R_Lighting)///红灯的情况
             {
-                if (lightPointMode == SubpixelLightPointMode.horizierMode)//水平亚像素点
+                if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode1)//水平亚像素点
                 {
                     if (lightPointLayout == SubpixelLightPointLayout.layoutGRBR ||
                         lightPointLayout == SubpixelLightPointLayout.layoutGBRB )
@@ -267,7 +267,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
 
                     return false;
                 }
-                else if (lightPointMode == SubpixelLightPointMode.perpendicularMode)//垂直亚像素点
+                else if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode2)//垂直亚像素点
                 {
                     if (lightPointLayout == SubpixelLightPointLayout.layoutRGBR || //red
                         lightPointLayout == SubpixelLightPointLayout.layoutRBGB )
@@ -280,7 +280,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             }
             else if (colorType == RGBLighting.G_Lighting)///绿灯的情况
             {
-                if (lightPointMode == SubpixelLightPointMode.horizierMode)//水平亚像素点
+                if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode1)//水平亚像素点
                 {
                     if (lightPointLayout == SubpixelLightPointLayout.layoutBGRG ||
                         lightPointLayout == SubpixelLightPointLayout.layoutRGBR)
@@ -290,10 +290,10 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
 
                     return false;
                 }
-                else if (lightPointMode == SubpixelLightPointMode.perpendicularMode)//垂直亚像素点
+                else if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode2)//垂直亚像素点
                 {
                     if (lightPointLayout == SubpixelLightPointLayout.layoutGRBR ||
-                        lightPointLayout == SubpixelLightPointLayout.layoutGRBG)
+                        lightPointLayout == SubpixelLightPointLayout.GRBG)
                     {
                         return true;
                     }
@@ -303,17 +303,17 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             }
             else if (colorType == RGBLighting.B_Lighting)///蓝灯的情况
             {
-                if (lightPointMode == SubpixelLightPointMode.horizierMode)//水平亚像素点
+                if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode1)//水平亚像素点
                 {
                     if (lightPointLayout == SubpixelLightPointLayout.layoutRBGB ||
-                        lightPointLayout == SubpixelLightPointLayout.layoutGRBG)
+                        lightPointLayout == SubpixelLightPointLayout.GRBG)
                     {
                         return true;
                     }
 
                     return false;
                 }
-                else if (lightPointMode == SubpixelLightPointMode.perpendicularMode)//垂直亚像素点
+                else if (lightPointMode == SubpixelLightPointMode.Light_Three_Mode2)//垂直亚像素点
                 {
                     if (lightPointLayout == SubpixelLightPointLayout.layoutBGRG ||
                         lightPointLayout == SubpixelLightPointLayout.layoutGBRB)

@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
                     report.Errors.Add(CreateError(
                         scanBoard,
                         request.ScreenOrigin,
-                         FlashCheckErrorType.ControlBoxError,
+                         FlashCheckErrorType.CommunicationError,
                         true,
                         new System.Drawing.Rectangle(0, 0, 0, 0)));
                     SystemLogCtrl.Error("下发0x01000074指令失败！");
@@ -326,7 +326,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
                     report.Errors.Add(CreateError(
                         scanBoard,
                         request.ScreenOrigin,
-                        FlashCheckErrorType.ControlBoxError,
+                        FlashCheckErrorType.CommunicationError,
                         true,
                         new System.Drawing.Rectangle(0, 0, 0, 0)));
                     SystemLogCtrl.Error("Flash数据校验错误！");
@@ -346,7 +346,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
                     report.Errors.Add(CreateError(
                         scanBoard,
                         request.ScreenOrigin,
-                        FlashCheckErrorType.DataError,
+                        FlashCheckErrorType.CorrectionCodeError,
                         true,
                         new System.Drawing.Rectangle(0, 0, 0, 0)));
                     SystemLogCtrl.Error("ParseCheckResults Flash校验结果数据解析异常！");
@@ -456,7 +456,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
                 context.Report.Errors.Add(CreateError(
                     card,
                     context.ScreenOrigin,
-                    FlashCheckErrorType.ControlBoxError,
+                    FlashCheckErrorType.CommunicationError,
                     true,
                     new System.Drawing.Rectangle(0, 0, 0, 0)));
 
@@ -473,7 +473,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
                 context.Report.Errors.Add(CreateError(
                     card,
                     context.ScreenOrigin,
-                    FlashCheckErrorType.FlashError,
+                    FlashCheckErrorType.FlashTopologyError,
                     true,
                     new System.Drawing.Rectangle(0, 0, 0, 0)));
 
@@ -563,7 +563,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
                 report.Errors.Add(CreateError(
                     appendix.ScanBoard,
                     screenOrigin,
-                    FlashCheckErrorType.ControlBoxError,
+                    FlashCheckErrorType.CommunicationError,
                     true,
                     new System.Drawing.Rectangle(0, 0, 0, 0)));
                 SystemLogCtrl.Error("系数有无读数据失败！");
@@ -610,7 +610,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
                 report.Errors.Add(CreateError(
                     appendix.ScanBoard,
                     screenOrigin,
-                    FlashCheckErrorType.ControlBoxError,
+                    FlashCheckErrorType.CommunicationError,
                     true,
                     new System.Drawing.Rectangle(0, 0, 0, 0)));
                 SystemLogCtrl.Error("系数正确性读数据失败！");

@@ -324,7 +324,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Infrastructure
                 if (!topology.TryGetValue(key, out info))
                 {
                     //1-1
-                    errors.Add(CreateError(scanBoard, screenOrigin, FlashCheckErrorType.RelationLost, false, new Rectangle(0, 0, 0, 0)));
+                    errors.Add(CreateError(scanBoard, screenOrigin, FlashCheckErrorType.FlashTopologyError, false, new Rectangle(0, 0, 0, 0)));
                     continue;
                 }
 
@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Infrastructure
                 if (supportTrue || supportFalse)
                 {
                     //检测结果与拓扑不一致那么拓扑矩阵的硬件配置就不一样
-                    errors.Add(CreateError(scanBoard, screenOrigin, FlashCheckErrorType.TopologyInconsistent, false, new Rectangle(info.StartXOfThisFlash, info.StartYOfThisFlash, info.PixelColsOfThisFlash, info.PixelRowsOfThisFlash)));
+                    errors.Add(CreateError(scanBoard, screenOrigin, FlashCheckErrorType.FlashTopologyError, false, new Rectangle(info.StartXOfThisFlash, info.StartYOfThisFlash, info.PixelColsOfThisFlash, info.PixelRowsOfThisFlash)));
                 }
             }
 

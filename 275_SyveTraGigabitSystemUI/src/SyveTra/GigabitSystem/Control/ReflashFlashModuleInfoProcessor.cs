@@ -7,6 +7,8 @@ using Nova.Lct.Framework.Common.Other;
 using Nova.Equipment.Protocol;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.HWConfigAccessor;
+using ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult;
+using ResultData = Nova.Lct.Framework.Common.ResultData;
 using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.Control
@@ -70,7 +72,7 @@ namespace SyveTra.GigabitSystem.Control
                 ResultData resultData = CommonMarsTransportOperate.CheckScannerIsFree(_serverProxy, _commPort, tempInfo.SenderIndex, tempInfo.PortIndex, tempInfo.ConnectIndex, 60000, 100, 500);
                 if (ReplyPackageResult.Success != resultData.ReplyPackageResult)
                 {
-                    _resultData = new ResultData() { ReplyPackageResult = ReplyPackageResult.ReadFailed, ResultMsg = "ReadNextOneScanBd: CheckScannerIsFree" + ReplyPackageResult.ReadFailed.ToString() };
+                    _resultData = new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "ReadNextOneScanBd: CheckScannerIsFree" + ReplyPackageResult.Failed.ToString() };
                     // A board that is not free still gets a callback, with null data, so it
                     // reaches ReadCompleteDataFault.
                     CompleteReadData(readData, tempInfo, i);
