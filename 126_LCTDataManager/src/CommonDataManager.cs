@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.Threading;
 using LCT.DataManager.TGDataManager;
 using LCT.Utils.Models;
 using SyveTra.Message.Client;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
 
 namespace LCT.DataManager
 {
@@ -71,6 +73,63 @@ namespace LCT.DataManager
                     }
                 }
                 return linkList;
+            }
+
+            /// <summary>
+            /// 在给定的发送卡中依次找第一个已连接网口，给出其上第一块接收卡的位置；都没有已连接的网口时返回false，位置不变。
+            /// </summary>
+            public bool GetFirstLinkScanBdPosNew(ILCTServerBaseProxy serverProxy, string portName, List<byte> senderList, ref ScanBoardPositionNew position)
+            {
+                foreach (byte senderIndex in senderList)
+                {
+                    int portIndex = GetSenderLink(serverProxy, portName, senderIndex);
+                    if (portIndex >= 0)
+                    {
+                        position = new ScanBoardPositionNew()
+                        {
+                            SelectedPortName = portName,
+                            SenderIndex = senderIndex,
+                            PortIndex = portIndex,
+                            ScanBdIndex = 0,
+                        };
+                        return true;
+                    }
+                }
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 轮询接收卡是否空闲（同 PollingScannerRegisterAccessor.ExcuteCheck）：每 interval ms 查一次，最多 excutCount 次，
+        /// 总共等待不超过 timeout ms；查到空闲为true，超时、数据错误或异常为false。
+        /// </summary>
+        public static class HardwarePoll
+        {
+            public static bool CheckScannerIsFree(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew position, int timeout, int interval, int excutCount)
+            {
+                AutoResetEvent done = new AutoResetEvent(false);
+                CheckResult pollResult = CheckResult.Success;
+                string exMessage = string.Empty;
+                new PollingScannerRegisterAccessor(serverProxy).ExcuteCheck(serverProxy,
+                    new PollingScannerRegisterAccessor.PackInfo()
+                    {
+                        Com = position.SelectedPortName,
+                        Sender = (byte)position.SenderIndex,
+                        Port = (byte)position.PortIndex,
+                        Scanner = (ushort)position.ScanBdIndex,
+                    },
+                    interval, excutCount)
+                    .Then(result =>
+                    {
+                        pollResult = result;
+                        done.Set();
+                    })
+                    .Catch(ex =>
+                    {
+                        exMessage = ex.Message;
+                        done.Set();
+                    });
+                return done.WaitOne(timeout, false) && pollResult == CheckResult.Success && string.IsNullOrEmpty(exMessage);
             }
         }
     }

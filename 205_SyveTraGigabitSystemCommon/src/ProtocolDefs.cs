@@ -605,6 +605,8 @@ namespace SyveTra.GigabitSystem.Common
         AccComp = 0x4308,
         COEFTYPE_WHOLE = 0x4309,
         YAdjFactor = 0x430A,
+        // The micro coefficients the correction UI (275) saves to SPI or IIC flash; no code in the tree (numbered apart).
+        Mirco = 0x4325,
     }
 
     [Serializable]
@@ -889,6 +891,10 @@ namespace SyveTra.GigabitSystem.Common
         LowBrightnessCorrect = 0x15,
         // Correction switched off, as 025 sets it; no code in the tree (numbered apart)
         Off = 0x2000,
+        // Correction types the correction UI (275) names: the special upload correction, pre-correction and direct auto-correction; no code in the tree (numbered apart).
+        SpecialUploadCorrection = 0x4326,
+        预矫正 = 0x4327,
+        AUTO_COR_DIRECT = 0x4328,
     }
 
     [Serializable]

@@ -26,7 +26,10 @@ namespace SyveTra.GigabitSystem.Common
 	{
 		Screen = 1,
 		Cabinet,
-		Module
+		Module,
+		// Database kinds the coefficient analysis of the correction UI (275) tells apart: the DCS database (rows not cut) and the SQLite 2 database (read from the origin); no code in the tree (numbered apart).
+		DCS_DB = 0x4333,
+		SQLite2 = 0x4334,
 	}
 
 	[Serializable]

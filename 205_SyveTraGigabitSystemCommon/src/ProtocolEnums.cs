@@ -922,6 +922,8 @@ namespace SyveTra.GigabitSystem.Common
         Screen = Scanner,
         // Name the DP5125H extend page (069) sends its register writes to: the receiving card.
         LedDisplayer = Scanner,
+        // The module (light plank) below the receiving card that the correction UI (275) sends its flash commands to; no code in the tree (numbered apart).
+        Module = 0x432B,
     }
 
     /// <summary>
@@ -4018,6 +4020,9 @@ namespace SyveTra.GigabitSystem.Common
         HD_ENABLE_MODE_5 = 0x3C80,
         // The gamma version the DP5125H chip part (069) builds its tables for; no code for it in the tree (0x3D00 block).
         Ver5_X = 0x3D0B,
+        // Modes the correction UI (275) names: the default of the last sent board and all of red, green and blue working; no code in the tree (numbered apart).
+        HDM5 = 0x4331,
+        RedGreenBlueAllWork = 0x4332,
     }
 
     /// <summary>

@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
                 }
-                else if (lEDDisplayInfo.Type == LEDDisplyType.STANDARD)
+                else if (lEDDisplayInfo.Type == LEDDisplyType.StandardType)
                 {
                     StandardLEDDisplayInfo sd_simpleLedDisplayInfo = (StandardLEDDisplayInfo)lEDDisplayInfo;
                     //在点对点矫正窗口中只要选中的区域即可，并不需要其它的空扫描板信息
@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
                 }
-                else if (lEDDisplayInfo.Type == LEDDisplyType.SIMPLE)
+                else if (lEDDisplayInfo.Type == LEDDisplyType.SimpleSingleType)
                 {
                     SimpleLEDDisplayInfo pd_simpleLedDisplayInfo = (SimpleLEDDisplayInfo)lEDDisplayInfo;
                     //在点对点矫正窗口中只要选中的区域即可，并不需要其它的空扫描板信息
@@ -272,7 +272,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                 }
             }
-            else if (ledDisplayInfo.Type == LEDDisplyType.STANDARD)
+            else if (ledDisplayInfo.Type == LEDDisplyType.StandardType)
             {
                 StandardLEDDisplayInfo sd_simpleLedDisplayInfo = (StandardLEDDisplayInfo)ledDisplayInfo;
                 //在点对点矫正窗口中只要选中的区域即可，并不需要其它的空扫描板信息
@@ -295,7 +295,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                 }
             }
-            else if (ledDisplayInfo.Type == LEDDisplyType.SIMPLE)
+            else if (ledDisplayInfo.Type == LEDDisplyType.SimpleSingleType)
             {
                 SimpleLEDDisplayInfo pd_simpleLedDisplayInfo = (SimpleLEDDisplayInfo)ledDisplayInfo;
                 //在点对点矫正窗口中只要选中的区域即可，并不需要其它的空扫描板信息

@@ -119,7 +119,7 @@ namespace SyveTra.GigabitSystem.UI
             ushort funcCode = 0x200;
             ushort cmdCode = 0x51;
 
-            PackageRequestWriteData request = new PackageRequestWriteData(commPort, (byte)MessageSourceDef.SCREENCORRECTSERVICE_SOURCECODE,
+            PackageRequestWriteData request = new PackageRequestWriteData(commPort, SystemAddress.TERMINAL_DEVICE_ADDRESS,
                 senderIndex, 1, portIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, funcCode, cmdCode, (byte)0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetCorrectionStateByteToHW", false, data, data.Length, null,
                  new CompletePackageRequestEventHandler((sender, readResult) =>
@@ -211,7 +211,7 @@ namespace SyveTra.GigabitSystem.UI
                 value[0] = 0x00;
             }
 
-            PackageRequestWriteData request = new PackageRequestWriteData(selectedPortName, (byte)MessageSourceDef.SCREENCORRECTSERVICE_SOURCECODE,
+            PackageRequestWriteData request = new PackageRequestWriteData(selectedPortName, SystemAddress.TERMINAL_DEVICE_ADDRESS,
                 scanBoardRegionInfo.SenderIndex, 1, scanBoardRegionInfo.PortIndex, scanBoardRegionInfo.ConnectIndex,
                 AddrHi, AddrLo, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendDown" + type.ToString() + "ReceiveCmd", false, value, 1, null,
                  new CompletePackageRequestEventHandler((sender, readResult) =>
@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.UI
             ushort funcCode = 0x200;
             ushort cmdCode = 0x1E9;
 
-            PackageRequestWriteData request = new PackageRequestWriteData(commPort, (byte)MessageSourceDef.SCREENCORRECTSERVICE_SOURCECODE,
+            PackageRequestWriteData request = new PackageRequestWriteData(commPort, SystemAddress.TERMINAL_DEVICE_ADDRESS,
                 addr, 0, 0, 0x0, funcCode, cmdCode, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, String.Empty, false, data, data.Length, null,
                  new CompletePackageRequestEventHandler((sender, readResult) =>
                  {
@@ -417,7 +417,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // The 0x100/0xB5 register pair is the target. The full data array is sent as given,
             // and a null data throws here through data.Length.
-            PackageRequestWriteData request = new PackageRequestWriteData(portName, (byte)MessageSourceDef.SCREENCORRECTSERVICE_SOURCECODE, Sender,
+            PackageRequestWriteData request = new PackageRequestWriteData(portName, SystemAddress.TERMINAL_DEVICE_ADDRESS, Sender,
                 (byte)1, portAddr, scanBoardAddr, register, addr, (byte)0, timeout, tag, bBroadcast, data, data.Length, beginRequestEvent, recvReplyEvent);
             return request;
         }
@@ -436,7 +436,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // Sender-level write with port and scanner both zero, carrying a single info byte to
             // register 0x283, address 0x05.
-            PackageRequestWriteData request = new PackageRequestWriteData(portName, (byte)MessageSourceDef.SCREENCORRECTSERVICE_SOURCECODE, addr,
+            PackageRequestWriteData request = new PackageRequestWriteData(portName, SystemAddress.TERMINAL_DEVICE_ADDRESS, addr,
                  0, 0x0, 0x0, register, dataAddr, (byte)0, timeout, tag, bBroadcast, message, message.Length, beginRequestEvent, recvReplyEvent);
             return request;
         }
@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Success needs all three conditions: the package built, the port transfer
                     // succeeded, and the ack code is zero. Any one of them failing makes the
                     // switch report false.
-                    res = (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == IO.Port.CommResults.Success && e.Request.AckCode == 0);
+                    res = (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.AckCode == 0);
                     waitEvent.Set();
                 });
                 if (type == 0)
@@ -547,7 +547,7 @@ namespace SyveTra.GigabitSystem.UI
                 int[] gammaTable = null;
                 // The chip-aware 18-bit gamma is tried first. If it fails, a generic curve is
                 // calculated and logged, so a table is always produced before upload.
-                if (!GammaDealCore.OnlineCorrectSend18bit(ref gammaTable, lastInfoList?.ScanBdProp, IsSupport18BitGamma))
+                if (!GammaDealCore.OnlineCorrectSend18bit(out gammaTable, lastInfoList?.ScanBdProp, IsSupport18BitGamma))
                 {
                     SystemLogCtrl.Info("新方法获取gamma失败");
                     GammaFileCreator.CountGammaCurve(out gammaTable);

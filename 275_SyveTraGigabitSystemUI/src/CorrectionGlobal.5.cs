@@ -41,14 +41,14 @@ namespace SyveTra.GigabitSystem.UI
         internal static bool EraseCommonCorrectionCoefs(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex, ushort scanBdIndex, bool isLast, params object[] exArgs)
         {
             return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
-                (int) TGProtocol.AddressMapping.CoefficientInSpiFlashEraseAddr,
+                (int) AddressMapping.CoefficientInSpiFlashEraseAddr,
                 isLast ? "SetCommonCorrectionCoefsErase_Complete" : "SetCommonCorrectionCoefsErase", new byte[]{0x00});
         }
 
         internal static bool ReloadCommonCorrectionCoefs(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex, ushort scanBdIndex, bool isLast, params object[] exArgs)
         {
             return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
-                (int) TGProtocol.AddressMapping.CoefficientReloadFromSpiFlashAddr,
+                (int) AddressMapping.CoefficientReloadFromSpiFlashAddr,
                 isLast ? "ReloadCommonCorrectionCoefs_Complete" : "ReloadCommonCorrectionCoefs", new byte[]{0x00});
         }
 
@@ -366,8 +366,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             // The tag embeds the type name; for example, Prepare gives
             // "SendDownPrepareReceiveCmd".
-            PackageRequestWriteData request = new PackageRequestWriteData(selectedPortName, TGProtocol.PROTOCOL_VERSION,
-                scanBoardRegionInfo.SenderIndex, TGProtocol.BOARD_STYLE_TARGET_RECV_SCAN, scanBoardRegionInfo.PortIndex, scanBoardRegionInfo.ConnectIndex,
+            PackageRequestWriteData request = new PackageRequestWriteData(selectedPortName, SystemAddress.TERMINAL_DEVICE_ADDRESS,
+                scanBoardRegionInfo.SenderIndex, (byte)DeviceTypes.Scanner, scanBoardRegionInfo.PortIndex, scanBoardRegionInfo.ConnectIndex,
                 addrh, addrl, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, string.Format("SendDown{0}ReceiveCmd", type), false, stateBytes, 1,
                 null, (sender, readResult) =>
                 {
@@ -395,7 +395,7 @@ namespace SyveTra.GigabitSystem.UI
             // data bytes are passed as given.
             bool res = CommonMarsTransportOperate.CommonSendCommand(serverProxy,
                 selectedPortName,
-                DeviceTypes.SCANNER,
+                DeviceTypes.Scanner,
                 scanBoardPosition, addr,
                 "SetFlagOpen",
                 data);
@@ -571,7 +571,7 @@ namespace SyveTra.GigabitSystem.UI
                 // entry in the address table. Index 0 is the first layer.
                 if (!CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
                     CorrectionConstants.C_THIRD_MULTILAYERCORRECTION_LAYER_GRAYSCALELIST_ADDRS[index],
-                    isLast ? "UploadGrayScaleList_Complete" : "UploadGrayScaleList", Lct.Framework.Common.CommonHelper.UintToBytes(grayValue)))
+                    isLast ? "UploadGrayScaleList_Complete" : "UploadGrayScaleList", Nova.Lct.Framework.Common.CommonHelper.UintToBytes(grayValue)))
                 {
                     return false;
                 }

@@ -205,7 +205,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Polls with timeout 60000, interval 100 and count 500. The argument meanings follow
             // CheckScannerIsFree's parameters.
-            ScannerLockCmd scannerLockCmd = CheckScannerIsFree(serverProxy, commPort, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex, scanBoardRegionInfo.ConnectIndex, 60000, 100, 500);
+            ResultData scannerLockCmd = CheckScannerIsFree(serverProxy, commPort, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex, scanBoardRegionInfo.ConnectIndex, 60000, 100, 500);
             if (scannerLockCmd.ReplyPackageResult != ReplyPackageResult.Success)
             {
                 return false;
@@ -220,7 +220,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns></returns>
         internal static bool CheckRandomScannerIsFree(ILCTServerBaseProxy serverProxy, string commPort, ScanBoardPosition scanBoardPosition)
         {
-            ScannerLockCmd scannerLockCmd = CheckScannerIsFree(serverProxy, commPort, (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex, scanBoardPosition.ScanBdIndex, 60000, 100, 500);
+            ResultData scannerLockCmd = CheckScannerIsFree(serverProxy, commPort, (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex, scanBoardPosition.ScanBdIndex, 60000, 100, 500);
             if (scannerLockCmd.ReplyPackageResult != ReplyPackageResult.Success)
             {
                 return false;

@@ -39,7 +39,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Success needs all three at once: PackResult NA, CommResult OK and AckCode
                 // NoError. Any other combination leaves bRe false.
-                bRe = e.Request.PackResult == PackageResults.ok&&e.Request.CommResult==CommResults.OK&&e.Request.AckCode==NotificationErrorCode.NoError;
+                bRe = e.Request.PackResult == PackageResults.ok&&e.Request.CommResult==CommResults.OK&&e.Request.AckCode==AckCodes.OK;
                 waitEvent.Set();
             };
 

@@ -419,7 +419,7 @@ namespace SyveTra.GigabitSystem.UI
          0x02000509, "GetScanBoardHardwareID", 1);
             if (wNVData == null || wNVData.Length != 1) return string.Empty;
 
-            var nvScanHardwareID = CommonHelper.GetNVScanHardwareID(wNVData[0]);
+            var nvScanHardwareID = Nova.Lct.Framework.Common.CommonHelper.GetNVScanHardwareID(wNVData[0]);
             //读取软件版本号
             byte[] wScanSoftVer = new byte[sizeof(int)];
             // Bytes 4 to 7 of the 256-byte block hold the software version, and bytes 8 to 129
@@ -491,7 +491,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // For these module IDs the hardware ID must also match, and a mismatch keeps
                     // the search going. Other IDs take the first entry with that module ID.
-                    if (CommonHelper.NVScanBordMouleID(moduleID))
+                    if (Nova.Lct.Framework.Common.CommonHelper.NVScanBordMouleID(moduleID))
                     {
                         if (info.HardWareID == scanHardwareID)
                         {
@@ -588,7 +588,7 @@ namespace SyveTra.GigabitSystem.UI
                     continue;
                 }
                 CommonSendCommand(serverProxy, commPort, screenPortInfos[i].SenderIndex, 255,
-                                                    0xFFFF, (int)Equipment.Protocol.TGProtocol.AddressMapping.LowlumCorrectionOnAddr,
+                                                    0xFFFF, (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.LowlumCorrectionOnAddr,
                                                     "LowBrightSwitch", new byte[] { 0 });
 
                 senderList.Add(screenPortInfos[i].SenderIndex);
@@ -758,7 +758,7 @@ namespace SyveTra.GigabitSystem.UI
 #if CORRECTIONGLOBAL_COPY // repeats members that CorrectionGlobal.8.cs holds fuller
         internal static int GetBrightModel(ILCTServerBaseProxy serverProxy,  ScanBoardPosition scanBoardPosition, string selectedPortName)
         {
-            byte[] data = GetBrightModel(serverProxy, selectedPortName, scanBoardPosition, true, (int)Equipment.Protocol.TGProtocol.AddressMapping.LowCorrectionModeAddr, 1);
+            byte[] data = GetBrightModel(serverProxy, selectedPortName, scanBoardPosition, true, (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.LowCorrectionModeAddr, 1);
 
             if (data == null || data.Length == 0)
             {
@@ -808,7 +808,7 @@ namespace SyveTra.GigabitSystem.UI
         internal static byte GetBrightRegValue(ILCTServerBaseProxy serverProxy, ScanBoardPosition scanBoardPosition, string selectedPortName, int brightMode)
         {
             byte[] resultBuffer = GetBrightModel(serverProxy, selectedPortName, scanBoardPosition, true,
-                (int)Equipment.Protocol.TGProtocol.AddressMapping.LowCorrectionModeAddr, 1);
+                (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.LowCorrectionModeAddr, 1);
             resultBuffer[0] &= 0x0F;
 
             byte brightValue;
@@ -849,7 +849,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // When isLast is true the tag gets the "_Complete" suffix. The three colour writes
             // below follow the same rule.
-            return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex, (int)Equipment.Protocol.TGProtocol.AddressMapping.LowCorrectionModeAddr,
+            return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex, (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.LowCorrectionModeAddr,
                         isLast == false ? "BrightMode" : "BrightMode_Complete", data);
         }
 
@@ -861,7 +861,7 @@ namespace SyveTra.GigabitSystem.UI
             ushort scanBdIndex, bool isLast, byte[] data)
         {
             return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
-                (int)Equipment.Protocol.TGProtocol.AddressMapping.Scanner_GrayScaleRedAddr, isLast == false ? "RedGamma" : "RedGamma_Complete", data);
+                (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.Scanner_GrayScaleRedAddr, isLast == false ? "RedGamma" : "RedGamma_Complete", data);
         }
         /// <summary>
         /// 下载绿色寄存器
@@ -871,7 +871,7 @@ namespace SyveTra.GigabitSystem.UI
         {
 
             return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
-                (int)Equipment.Protocol.TGProtocol.AddressMapping.Scanner_GrayScaleGreenAddr, isLast == false ? "GreenGamma" : "GreenGamma_Complete", data);
+                (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.Scanner_GrayScaleGreenAddr, isLast == false ? "GreenGamma" : "GreenGamma_Complete", data);
         }
         /// <summary>
         /// 下载蓝色寄存器
@@ -880,7 +880,7 @@ namespace SyveTra.GigabitSystem.UI
             ushort scanBdIndex, bool isLast, byte[] data)
         {
             return CommonSendCommand(serverProxy, commPort, senderIndex, portIndex, scanBdIndex,
-                (int)Equipment.Protocol.TGProtocol.AddressMapping.Scanner_GrayScaleBlueAddr, isLast == false ? "BlueGamma" : "BlueGamma_Complete", data);
+                (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.Scanner_GrayScaleBlueAddr, isLast == false ? "BlueGamma" : "BlueGamma_Complete", data);
         }
 #endif
 

@@ -179,8 +179,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // All three layers must succeed: package handling, port communication and the hardware
             // acknowledgement.
-            return (pack.PackResult == PackageResults.ok) && (pack.CommResult == IO.Port.CommResults.Successful) &&
-                    (pack.AckCode == AckType.ACK_SUCCESS);
+            return (pack.PackResult == PackageResults.ok) && (pack.CommResult == Nova.IO.Port.CommResults.Successful) &&
+                    (pack.AckCode == AckCodes.OK);
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace SyveTra.GigabitSystem.UI
         /// IsEnable is fixed at construction. CorrectionMode, IsChromaCorrentionLowGray and the
         /// three flags below have public setters that handlers may use.
         /// </summary>
-        private CorrectType _correctionMode = CorrectType.CorrectByRealTimeMode;
+        private CorrectType _correctionMode = CorrectType.Online;
         private bool _isChromaCorrentionLowGray = true;
 
         /// <summary>

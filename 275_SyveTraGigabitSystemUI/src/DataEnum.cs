@@ -355,6 +355,9 @@ namespace SyveTra.GigabitSystem.UI
         /// features should take 48 onward.
         /// </summary>
         UnKnow = 0xffff,
+        // Functions the correction UI tests for (flash dot screen, automatic hot-correction light upload); no index for them in the tree (numbered apart).
+        IsSupportFlashDotScr = 0x432F,
+        AutoHotCorrectLightUploadIsSupport = 0x4330,
     }
 
     /// <summary>

@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 虚拟模式类型
         /// </summary>
-        public VirtualModeType virModeType = VirtualModeType.NoneVM;
+        public VirtualModeType virModeType = VirtualModeType.None;
 
         /// <summary>
         /// 网格列索引

@@ -253,8 +253,8 @@ namespace SyveTra.GigabitSystem.UI
                 // Only this normal path refreshes these two flags. The grey and blue-white paths
                 // report whatever values the last normal upload left. If no scanner function list
                 // is returned, both keep their earlier values.
-                _isSupportNewHWCoefs = scannerFunctionDic[ScannerFunctionListEnum.NewCorrectionCoeficient];   //新旧方案
-                _isSupportCompressCoefs = scannerFunctionDic[ScannerFunctionListEnum.CompressCoefs];           //是否支持压缩系数
+                _isSupportNewHWCoefs = scannerFunctionDic[ScannerFunctionListEnum.CorrectionMode];   //新旧方案
+                _isSupportCompressCoefs = scannerFunctionDic[ScannerFunctionListEnum.CorrectionCoefCompress];           //是否支持压缩系数
             }
             #endregion
 
@@ -452,7 +452,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (result)
                     {
                         if (info.ScannerFunctionDic?.Keys.Count > 0
-                            && info.ScannerFunctionDic.ContainsKey(ScannerFunctionListEnum.IsExistedFanFromRect))
+                            && info.ScannerFunctionDic.ContainsKey(ScannerFunctionListEnum.SupportFan))
                         {
                             func = info.ScannerFunctionDic;
                         }

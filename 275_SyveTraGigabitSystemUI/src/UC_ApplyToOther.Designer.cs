@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_SelectOperatedArea_selArea.LEDDisplayInfo = null;
             this.uC_SelectOperatedArea_selArea.Location = new System.Drawing.Point(0, 0);
             this.uC_SelectOperatedArea_selArea.Name = "uC_SelectOperatedArea_selArea";
-            this.uC_SelectOperatedArea_selArea.NsCardType = SyveTra.GigabitSystem.Common.NSCardType.NSCardUndefined;
+            this.uC_SelectOperatedArea_selArea.NsCardType = SyveTra.GigabitSystem.Common.NSCardType.Unknown;
             this.uC_SelectOperatedArea_selArea.SelectedPortName = "";
             this.uC_SelectOperatedArea_selArea.ServerProxy = null;
             this.uC_SelectOperatedArea_selArea.Size = new System.Drawing.Size(645, 359);

@@ -176,7 +176,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                 {
                     hasLowlumCoef = true;
                 }
@@ -189,7 +189,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         return false;
                     }
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                     {
                         hasLowlumCoef = true;
                     }
@@ -442,7 +442,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (CurCoefType == Common.CoefType.lowlum)
             {
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                 {
                     _isReadLowLum = true;
                     dbFullScreenOpRes = _fullScreenAccessor.ReadCoefficientsLowLum(tempRect.X + startPointInScreen.X, tempRect.Y + startPointInScreen.Y, tempRect.Width + tempRect.X + startPointInScreen.X - 1, tempRect.Height + tempRect.Y + startPointInScreen.Y - 1);
@@ -530,7 +530,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (curCoefType == Common.CoefType.lowlum)
                 {
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                     {
                         retValue = _cabinetScreenAccssor.ReadCoefficientsLowLum(_cabinetID, tempRect.X, tempRect.Y, tempRect.Width + tempRect.X - 1, tempRect.Height + tempRect.Y - 1, out  lowCoefInfo, out EmptyCoefsPoint);
                         if (retValue != CabinetDBOperateResType.Success)

@@ -380,7 +380,7 @@ namespace SyveTra.GigabitSystem.UI
                     return false;
                 }
 
-                if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_FullScreenSqlLite(Database.CoefType.lowlum, fileName, password))
+                if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_FullScreenSqlLite(Database.CoefType.LowLumCoeff, fileName, password))
                 {
                     hasLowlumCoef = true;
                 }
@@ -402,7 +402,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
 
                     //箱体数据库查询是否存在低灰数据
-                    if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_CabinetSqlLite(Database.CoefType.lowlum, fileName, password))
+                    if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_CabinetSqlLite(Database.CoefType.LowLumCoeff, fileName, password))
                     {
                         hasLowlumCoef = true;
                     }
@@ -768,7 +768,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
             {
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Database.CoefType.lowlum))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Database.CoefType.LowLumCoeff))
                 {
                     this._isReadLowLum = true;
                     res = _fullScreenAccessor.ReadCoefficientsLowLum(selectedRectInSB.X + pointSBInScreen.X, selectedRectInSB.Y + pointSBInScreen.Y,
@@ -870,7 +870,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (this.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
                 {
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Database.CoefType.lowlum))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Database.CoefType.LowLumCoeff))
                     {
 
                         res = _cabinetScreenAccssor.ReadCoefficientsLowLum(this._cabinetID,

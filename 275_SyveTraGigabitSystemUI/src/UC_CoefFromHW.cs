@@ -84,7 +84,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 当前屏的硬件类型【给topology测试时候用】
         /// </summary>
-        private NSCardType _nsCardType = NSCardType.NotDefine;
+        private NSCardType _nsCardType = NSCardType.Unknown;
 
         /// <summary>
         /// 选择的框选区域信息(根据动态,如果动态增加或删除后,要重新赋值)

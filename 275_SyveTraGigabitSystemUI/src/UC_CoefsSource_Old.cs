@@ -24,7 +24,7 @@ namespace SyveTra.GigabitSystem.UI
         private ILEDDisplayInfo                         _ledDisplayInfo = null;
         private PhysicalDisplayInfo                     _phyDisplayInfo = null;
         private bool                                    _IsShowSelectCaseidFromFile = false;
-        private NSCardType                              _nsCardTpye = NSCardType.CT_Unknown;
+        private NSCardType                              _nsCardTpye = NSCardType.Unknown;
         /// <summary>
         /// Written by SetNearScanBdMap and SetNearModuleMap, and read by the GetChanged and
         /// GetChange methods when the database source is chosen.

@@ -300,7 +300,7 @@ namespace SyveTra.GigabitSystem.UI
                 OnBeginUploadCoefsEvent(this, EventArgs.Empty);
 
                 UploadCoefParas paras = (UploadCoefParas)customObj;
-                _uploader.StartUpload(paras.LedDisplayList, paras.ScreenIndex, paras.CoefficientInfo, CoefType.PixelCoef);
+                _uploader.StartUpload(paras.LedDisplayList, paras.ScreenIndex, paras.CoefficientInfo, CoefType.common);
             }
         }
 

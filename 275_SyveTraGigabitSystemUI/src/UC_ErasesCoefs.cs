@@ -87,7 +87,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (_serverProxy.EquipmentTable != null)
                     {
-                        NSCardType port_cardType = NSCardType.INVALID_CRADTYPE;
+                        NSCardType port_cardType = NSCardType.Unknown;
                         // The card type is pushed to the selector only when the port name is in
                         // the equipment table. Otherwise the selector keeps its previous type. The
                         // SelectedPortName setter does the same, so the two can be set in either
@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (_serverProxy.EquipmentTable != null)
                     {
-                        NSCardType port_cardType = NSCardType.INVALID_CRADTYPE;
+                        NSCardType port_cardType = NSCardType.Unknown;
                         if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
                         {
                             int port_cardTypeId = _serverProxy.EquipmentTable[_selectedPortName].ModuleID;
@@ -1165,7 +1165,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_SelectOperatedArea_erasesCoefs.LEDDisplayInfo = null;
             this.uC_SelectOperatedArea_erasesCoefs.Location = new System.Drawing.Point(3, 3);
             this.uC_SelectOperatedArea_erasesCoefs.Name = "uC_SelectOperatedArea_erasesCoefs";
-            this.uC_SelectOperatedArea_erasesCoefs.NsCardType = NSCardType.INVALID_CRADTYPE;
+            this.uC_SelectOperatedArea_erasesCoefs.NsCardType = NSCardType.Unknown;
             this.uC_SelectOperatedArea_erasesCoefs.PhyDisplayInfo = null;
             this.uC_SelectOperatedArea_erasesCoefs.SelectByPixelsEnable = true;
             this.uC_SelectOperatedArea_erasesCoefs.SelectedPortName = "";

@@ -298,7 +298,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     return false;
                 }
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                 {
                     hasLowlumCoef = true;
                 }
@@ -315,7 +315,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         return false;
                     }
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                     {
                         hasLowlumCoef = true;
                     }
@@ -543,7 +543,7 @@ namespace SyveTra.GigabitSystem.UI
                 else if (CurCoefType == CoefType.lowlum)
                 {
 
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                     {
                         dbResult = _cabinetScreenAccssor.ReadCoefficientsLowLum(cabinetName, sacnInfo.CabinetCorrectLocationSize.StartCol,
                                             sacnInfo.CabinetCorrectLocationSize.StartRow,
@@ -630,7 +630,7 @@ namespace SyveTra.GigabitSystem.UI
             else if (CurCoefType == CoefType.lowlum)
             {
 
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.lowlum))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                 {   
                     readResult = _fullScreenAccessor.ReadCoefficientsLowLum(beginPixelColumn, beginPixelRow, endPixelColumn, endPixelRow);
                 }
@@ -876,7 +876,7 @@ namespace SyveTra.GigabitSystem.UI
 
             if (sender == button_mul)
             {
-                oper = Operator.MUL;
+                oper = Operator.Muliply;
             }
             else if (sender == button_add)
             {
@@ -884,20 +884,20 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // val + 1 is the growth factor for the percentage step.
                     val = val + 1;
-                    oper = Operator.MUL;
+                    oper = Operator.Muliply;
                 }
                 else
-                    oper = Operator.ADD;
+                    oper = Operator.Add;
             }
             else
             {
                 if (coefbit14)
                 {
                     val = 1 - val;
-                    oper = Operator.MUL;
+                    oper = Operator.Muliply;
                 }
                 else
-                    oper = Operator.SUB;
+                    oper = Operator.Substract;
             }
         }
 

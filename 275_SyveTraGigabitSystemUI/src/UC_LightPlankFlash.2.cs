@@ -1288,7 +1288,7 @@ namespace SyveTra.GigabitSystem.UI
         private void SetHWCorrectionSwitchState()
         {
             //SetCorrectionOn
-            SetHWCorrectionSwitchState(true, CorrectType.CommonCorrect); //默认打开常规校正
+            SetHWCorrectionSwitchState(true, CorrectType.BrightCorrection); //默认打开常规校正
         }
 
         //设置硬件校正开关

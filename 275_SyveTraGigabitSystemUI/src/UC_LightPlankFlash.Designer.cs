@@ -265,9 +265,9 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.uC_ScreenAreaAcquirer_scanBDSelect.BackColor = System.Drawing.Color.AliceBlue;
             this.uC_ScreenAreaAcquirer_scanBDSelect.CurrentScreenIndex = 0;
-            this.uC_ScreenAreaAcquirer_scanBDSelect.CurSelectType = UC_ScreenAreaAcquirer.AreaSelectType.ScanbdSizeSel;
+            this.uC_ScreenAreaAcquirer_scanBDSelect.CurSelectType = UC_ScreenAreaAcquirer.AreaSelectType.ScanBoard;
             this.uC_ScreenAreaAcquirer_scanBDSelect.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uC_ScreenAreaAcquirer_scanBDSelect.HWCardType = SyveTra.GigabitSystem.Common.NSCardType.UnknownCard;
+            this.uC_ScreenAreaAcquirer_scanBDSelect.HWCardType = SyveTra.GigabitSystem.Common.NSCardType.Unknown;
             this.uC_ScreenAreaAcquirer_scanBDSelect.IsCtrlUse = true;
             this.uC_ScreenAreaAcquirer_scanBDSelect.LEDDisplayInfoList = null;
             this.uC_ScreenAreaAcquirer_scanBDSelect.Location = new System.Drawing.Point(0, 0);

@@ -1888,7 +1888,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // All three results must succeed. Any failure is logged and ends here with no message
             // shown.
-            if (ackType != AckResults.SUCCESS || comRes != CommResults.RS_OK || (packageRes != PackageResults.ok))
+            if (ackType != AckResults.SUCCESS || comRes != CommResults.Ok || (packageRes != PackageResults.ok))
             {
                 SystemLogCtrl.Info(string.Format("Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
                 if (strTag.Equals("SaveParams"))

@@ -438,7 +438,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SystemLogCtrl.Info("读取gamma表：ReadRedGammaTable: 读取失败，返回标准gamma2.8");
                             int[] totalData;
-                            GammaFileCreator.CountGammaCurve(out totalData, 2.8f, 18, 1.0, false, false, LowGrayQueryMode.Default, GrayRealizeType.Normal, 262143, 256);
+                            GammaFileCreator.CountGammaCurve(out totalData, 2.8f, 18, 1.0, false, false, LowGrayQueryMode.None, GrayRealizeType.Normal, 262143, 256);
                             gammaTableRead1 = GetGammaTable(totalData);
                         }
                         else

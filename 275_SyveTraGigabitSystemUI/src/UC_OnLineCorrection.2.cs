@@ -204,13 +204,13 @@ namespace SyveTra.GigabitSystem.UI
             string stateInfo = string.Empty;
 
             stateInfo += "[" + Frm_CorrectionConfig.GetLanguageInfo("Brightness") + "]" +
-                    (((state & (int)MultiLayerSwitchType.BrightSwitch) == ((int)MultiLayerSwitchType.BrightSwitch)) ?
+                    (((state & (int)MultiLayerSwitchType.Bright) == ((int)MultiLayerSwitchType.Bright)) ?
                      GetLanguageString("Opened") : GetLanguageString("Closed"));
 
             stateInfo += " ";
 
             stateInfo += "[" + Frm_CorrectionConfig.GetLanguageInfo("Chroma") + "]" +
-                    (((state & (int)MultiLayerSwitchType.ChromaSwitch) == ((int)MultiLayerSwitchType.ChromaSwitch)) ?
+                    (((state & (int)MultiLayerSwitchType.Chorma) == ((int)MultiLayerSwitchType.Chorma)) ?
                      GetLanguageString("Opened") : GetLanguageString("Closed"));
 
             return stateInfo;

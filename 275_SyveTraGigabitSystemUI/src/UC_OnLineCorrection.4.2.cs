@@ -251,7 +251,7 @@ namespace SyveTra.GigabitSystem.UI
                     bool IsComplete = IsSendBroad && i == screenPortInfos.Count - 1;
                     scanBoardPosition.SenderIndex = screenPortAddrInfos[j].SenderIndex;
                     scanBoardPosition.PortIndex = screenPortAddrInfos[j].PortIndex;
-                    res = CommonMarsTransportOperate.CommonSendCommand(_serverProxy, screenPortInfos.Keys.ElementAt(i), DeviceTypes.DEVTYPE_SCAN,
+                    res = CommonMarsTransportOperate.CommonSendCommand(_serverProxy, screenPortInfos.Keys.ElementAt(i), DeviceTypes.Scanner,
                        scanBoardPosition, flashAddr, IsSendBroad ?
                         tagCorrectionCtrl.SaveCoefsToFlash_Module_Complete : tagCorrectionCtrl.SaveCoefsToFlash_Module, data);
                     if (!res)
@@ -423,7 +423,7 @@ namespace SyveTra.GigabitSystem.UI
         private bool SetHWWriteFlash(ScanBoardPosition scanBoardPosition)
         {
             return CorrectionGlobal.CommonSendCommand(_serverProxy,
-                 _selectedPortName, DeviceTypes.DEVTYPE_SCAN,
+                 _selectedPortName, DeviceTypes.Scanner,
                (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex,
                (ushort)scanBoardPosition.ScanBdIndex, WriteFlash,
                tagCorrectionCtrl.SendFlashCheck, new byte[] { 0x04 });

@@ -187,7 +187,7 @@ namespace SyveTra.GigabitSystem.UI
             switch (coefModel)
             {
                 case CoefType.common:
-                    if (flashType == FlashModel.FlashModel_1)
+                    if (flashType == FlashModel.User)
                     {
                         data = new byte[] { (byte)1 };
                     }
@@ -197,7 +197,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     break;
                 case CoefType.Chroma:
-                    if (flashType == FlashModel.FlashModel_1)
+                    if (flashType == FlashModel.User)
                     {
                         data = new byte[] { (byte)3 };
                     }

@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.UI
             foreach (string com in comlist)
             {
                 #region 按成员设置发送方校正模式
-                if (e.Devicetype == DeviceType.Sender || e.Devicetype == DeviceType.SenderAndScanCard)
+                if (e.Devicetype == DeviceType.Sender || e.Devicetype == DeviceType.Both)
                 {
                     PackageRequestWriteData request = TGProtocolParser.SetSenderConrectionMode(
                         com,
@@ -236,7 +236,7 @@ namespace SyveTra.GigabitSystem.UI
                 #endregion
 
                 #region 按成员设置扫描板校正模式
-                if (e.Devicetype == DeviceType.ScanCard || e.Devicetype == DeviceType.SenderAndScanCard)
+                if (e.Devicetype == DeviceType.Scan || e.Devicetype == DeviceType.Both)
                 {
                     bool bIsLastCom = false;
 
@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI
                             && //不是Mee机型
                             CustomTransform.IsMeeASync(CustomTransform.ModelIdToNSCarType(modelid)) == false;
 
-                        args.ConType = bisasync ? DeviceConnectionType.Asyn : DeviceConnectionType.Chn;
+                        args.ConType = bisasync ? DeviceConnectionType.AsyncModle : DeviceConnectionType.ChronousModle;
                     }
                     else
                     {
@@ -322,10 +322,10 @@ namespace SyveTra.GigabitSystem.UI
             string RecvInfoTemp = string.Empty;
             switch (args.ConType)
             {
-                case DeviceConnectionType.Chn:
+                case DeviceConnectionType.ChronousModle:
                     RecvInfoTemp = Frm_CorrectionConfig.GetLanguageInfo("DeviceType") + Frm_CorrectionConfig.GetLanguageInfo("Chronous");
                     break;
-                case DeviceConnectionType.Asyn:
+                case DeviceConnectionType.AsyncModle:
                     RecvInfoTemp = Frm_CorrectionConfig.GetLanguageInfo("DeviceType") + Frm_CorrectionConfig.GetLanguageInfo("Async");
                     break;
                 default:
@@ -491,7 +491,7 @@ namespace SyveTra.GigabitSystem.UI
             // not successful.
             if ((e.Request.PackResult != PackageResults.ok ||
                 e.Request.CommResult != CommResults.Successful) ||
-                (e.Request.AckCode != (uint)AckCodes.Succeed))
+                (e.Request.AckCode != (uint)AckCodes.OK))
             {
                 SystemLogCtrl.Info(string.Format("Error!!!e.Request.PackResult：{0}，e.Request.CommResult：{1}，e.Request.AckCode：{2}", e.Request.PackResult, e.Request.CommResult, e.Request.AckCode));
 
@@ -548,7 +548,7 @@ namespace SyveTra.GigabitSystem.UI
             string packSN = info.PackSN;
             if ((e.Request.PackResult != PackageResults.ok ||
                 e.Request.CommResult != CommResults.Successful) ||
-                (e.Request.AckCode != (uint)AckCodes.Succeed))
+                (e.Request.AckCode != (uint)AckCodes.OK))
             {
                 SystemLogCtrl.Info(string.Format("Error!!!e.Request.PackResult：{0}，e.Request.CommResult：{1}，e.Request.AckCode：{2}", e.Request.PackResult, e.Request.CommResult, e.Request.AckCode));
                 if (e.Request.Tag == packSN)

@@ -688,7 +688,7 @@ namespace SyveTra.GigabitSystem.UI
             newInfo.SenderIndex = e.Request.DesAddr;
             // A reply counts as valid only when the package, the communication and the ack code
             // all succeed. Anything else is recorded as no DVI.
-            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults._OK
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
                 && e.Request.AckCode == 0x00)
             {
                 bool isExsitDVI = false;

@@ -343,7 +343,7 @@ namespace SyveTra.GigabitSystem.UI
                 sr = new System.IO.StreamReader(fileName);
                 SyveTra.GigabitSystem.Common.ScanBoardProperty newScanBdProperty = (SyveTra.GigabitSystem.Common.ScanBoardProperty)this._xmls.Deserialize(sr);
                 SyveTra.GigabitSystem.Common.ChipType driverChip;
-                driverChip = SyveTra.GigabitSystem.Common.ChipType.UnKnown;
+                driverChip = SyveTra.GigabitSystem.Common.ChipType.Unknown;
                 // The driver chip type is read straight from the raw file and copied to the
                 // standard module and to every module in an irregular cabinet, so they all match.
                 bool successBeforeChangeChipType = SyveTra.GigabitSystem.Common.Chip.ChipTypeCompatible.GetChipType(fileName, "DriverChipType", out driverChip);
@@ -359,7 +359,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Only chip types below INTERNAL_TYPE_SPLITTER get a name, and only a named chip
                 // triggers the XML rebuild.
-                if (newScanBdProperty.StandardLedModuleProp.DriverChipType < ChipType.INTERNAL_TYPE_SPLITTER)
+                if (newScanBdProperty.StandardLedModuleProp.DriverChipType < ChipType.Unknown)
                 {
                     ChipTypeName = SyveTra.GigabitSystem.Common.ChipTypeHelper.ChipName(newScanBdProperty.StandardLedModuleProp.DriverChipType);
                 }

@@ -83,7 +83,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The flag is set before the switch state is sent.
                 CorrectionGlobal.IsOnlineCorrectionSwitch = true;
 
-                CorrectType eCorrectType = CorrectType.Chroma;
+                CorrectType eCorrectType = CorrectType.ChromaCorrection;
                 bool isLowGrayChroma = e.IsChromaCorrentionLowGray;
                 sMsg = Frm_CorrectionConfig.GetLanguageInfo("SetCorrectionModePixel");
                 if (e.IsEnableCorrect)//打开校正
@@ -93,12 +93,12 @@ namespace SyveTra.GigabitSystem.UI
                     if (e.CorrectMode == 0)
                     {
                         sMsg += Frm_CorrectionConfig.GetLanguageInfo("ChromaCorrection");
-                        eCorrectType = CorrectType.Chroma;
+                        eCorrectType = CorrectType.ChromaCorrection;
                     }
                     else
                     {
                         sMsg += Frm_CorrectionConfig.GetLanguageInfo("BrightCorrection");
-                        eCorrectType = CorrectType.Bright;
+                        eCorrectType = CorrectType.BrightCorrection;
                     }
                 }
                 else//关闭校正
@@ -410,11 +410,11 @@ namespace SyveTra.GigabitSystem.UI
 
             int nType = 0;
             // Any type other than G maps to 0, the same as R.
-            if (type == CoefType.R)
+            if (type == CoefType.common)
             {
                 nType = 0;
             }
-            else if (type == CoefType.G)
+            else if (type == CoefType.AccComp)
             {
                 nType = 5;
             }

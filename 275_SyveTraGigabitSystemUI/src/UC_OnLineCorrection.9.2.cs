@@ -57,7 +57,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 SystemLogCtrl.Info("CP_SETCORRECTMODE_PIXEL：开始 ");
                 CorrectionGlobal.IsOnlineCorrectionSwitch = true;
-                CorrectType correctType = CorrectType.Chroma;
+                CorrectType correctType = CorrectType.ChromaCorrection;
                 var IsChromaCorrentionLowGray = e.IsChromaCorrentionLowGray;
                 strRes = Frm_CorrectionConfig.GetLanguageInfo("SetCorrectionModePixel");
                 if (e.IsEnableCorrect == true)
@@ -65,12 +65,12 @@ namespace SyveTra.GigabitSystem.UI
                     if (e.CorrectMode == 0) //色度校正
                     {
                         strRes += Frm_CorrectionConfig.GetLanguageInfo("ChromaCorrection");
-                        correctType = CorrectType.Chroma;
+                        correctType = CorrectType.ChromaCorrection;
                     }
                     else
                     {
                         strRes += Frm_CorrectionConfig.GetLanguageInfo("BrightCorrection"); //亮度校正
-                        correctType = CorrectType.Bright;
+                        correctType = CorrectType.BrightCorrection;
                     }
                 }
                 else

@@ -91,9 +91,9 @@ namespace SyveTra.GigabitSystem.UI
 
                     // The same two bytes go to the R, G and B tables at the same offset, so all
                     // three channels get one gamma value.
-                    TGDataManager.MarsDataSend.SendCommandByScanner(_serverProxy, position, (uint)(TGDataManager.AddressMappingScanner.Scanner_GammaBase_R_Addr + offset), string.Empty, bytes);
-                    TGDataManager.MarsDataSend.SendCommandByScanner(_serverProxy, position, (uint)(TGDataManager.AddressMappingScanner.Scanner_GammaBase_G_Addr + offset), string.Empty, bytes);
-                    TGDataManager.MarsDataSend.SendCommandByScanner(_serverProxy, position, (uint)(TGDataManager.AddressMappingScanner.Scanner_GammaBase_B_Addr + offset), string.Empty, bytes);
+                    TGDataManager.MarsDataSend.SendCommandByScanner(_serverProxy, position, (uint)(TGDataManager.AddressMappingScanner.Scanner_RedGammaTableAddr + offset), string.Empty, bytes);
+                    TGDataManager.MarsDataSend.SendCommandByScanner(_serverProxy, position, (uint)(TGDataManager.AddressMappingScanner.Scanner_GreenGammaTableAddr + offset), string.Empty, bytes);
+                    TGDataManager.MarsDataSend.SendCommandByScanner(_serverProxy, position, (uint)(TGDataManager.AddressMappingScanner.Scanner_BlueGammaTableAddr + offset), string.Empty, bytes);
                 }
             }
         }

@@ -77,7 +77,7 @@ namespace SyveTra.GigabitSystem.UI
                 // property is assigned last.
                 if (_serverProxy != null && _serverProxy.EquipmentTable != null)
                 {
-                    NSCardType cardType = NSCardType.eNSUnknown;
+                    NSCardType cardType = NSCardType.Unknown;
                     if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
                     {
                         int modelId = _serverProxy.EquipmentTable[_selectedPortName].ModuleID;
@@ -104,7 +104,7 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName = value;
                 if (_serverProxy != null && _serverProxy.EquipmentTable != null)
                 {
-                    NSCardType cardType = NSCardType.eNSUnknown;
+                    NSCardType cardType = NSCardType.Unknown;
                     if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
                     {
                         int modelId = _serverProxy.EquipmentTable[_selectedPortName].ModuleID;
@@ -706,7 +706,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_SelectOperatedArea_reSetCoefs.LEDDisplayInfo = null;
             this.uC_SelectOperatedArea_reSetCoefs.Location = new Point(1, 9);
             this.uC_SelectOperatedArea_reSetCoefs.Name = "uC_SelectOperatedArea_reSetCoefs";
-            this.uC_SelectOperatedArea_reSetCoefs.NsCardType = NSCardType.eNSUnknown;
+            this.uC_SelectOperatedArea_reSetCoefs.NsCardType = NSCardType.Unknown;
             this.uC_SelectOperatedArea_reSetCoefs.SelectByPixelsEnable = true;
             this.uC_SelectOperatedArea_reSetCoefs.SelectedPortName = "";
             this.uC_SelectOperatedArea_reSetCoefs.ServerProxy = null;

@@ -812,7 +812,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uc_CoefsSource.LEDDisplayInfo = null;
             this.uc_CoefsSource.Location = new System.Drawing.Point(22, 20);
             this.uc_CoefsSource.Name = "uc_CoefsSource";
-            this.uc_CoefsSource.NsCardType = SyveTra.GigabitSystem.Common.NSCardType.NS_None;
+            this.uc_CoefsSource.NsCardType = SyveTra.GigabitSystem.Common.NSCardType.Unknown;
             this.uc_CoefsSource.PhyDisplayInfo = null;
             this.uc_CoefsSource.SelectedPortName = "";
             this.uc_CoefsSource.ServerProxy = null;

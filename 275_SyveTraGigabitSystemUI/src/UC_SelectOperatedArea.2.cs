@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.UI
             // seperatePanel_headText
             // 
             this.seperatePanel_headText.BackColor = System.Drawing.Color.AliceBlue;
-            this.seperatePanel_headText.ColorGradualType = Nova.Control.Panel.GradualColorPanel.GradualType.LeftRight;
+            this.seperatePanel_headText.ColorGradualType = Nova.Control.Panel.GradualColorPanel.GradualType.Horizontal;
             this.seperatePanel_headText.Dock = System.Windows.Forms.DockStyle.Top;
             this.seperatePanel_headText.GradualStartColor = System.Drawing.Color.Blue;
             this.seperatePanel_headText.GradualStopColor = System.Drawing.Color.LightBlue;
@@ -483,7 +483,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.uC_ScreenAreaAcquirer_screenArea.BackColor = System.Drawing.Color.AliceBlue;
             this.uC_ScreenAreaAcquirer_screenArea.CurrentScreenIndex = 0;
-            this.uC_ScreenAreaAcquirer_screenArea.CurSelectType = SyveTra.GigabitSystem.UI.UC_ScreenAreaAcquirer.AreaSelectType.CabinetSelect;
+            this.uC_ScreenAreaAcquirer_screenArea.CurSelectType = SyveTra.GigabitSystem.UI.UC_ScreenAreaAcquirer.AreaSelectType.ScanBoard;
             this.uC_ScreenAreaAcquirer_screenArea.Dock = System.Windows.Forms.DockStyle.Fill;
             this.uC_ScreenAreaAcquirer_screenArea.HWCardType = ((SyveTra.GigabitSystem.Common.NSCardType)(65535));
             this.uC_ScreenAreaAcquirer_screenArea.IsCtrlUse = true;

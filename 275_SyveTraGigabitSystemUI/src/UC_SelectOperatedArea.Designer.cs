@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_ScreenAreaAcquirer_screenArea.CurrentScreenIndex = 0;
             this.uC_ScreenAreaAcquirer_screenArea.CurSelectType = SyveTra.GigabitSystem.UI.UC_ScreenAreaAcquirer.AreaSelectType.ScreenSelect;
             this.uC_ScreenAreaAcquirer_screenArea.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.uC_ScreenAreaAcquirer_screenArea.HWCardType = SyveTra.GigabitSystem.Common.NSCardType.CardUnknown;
+            this.uC_ScreenAreaAcquirer_screenArea.HWCardType = SyveTra.GigabitSystem.Common.NSCardType.Unknown;
             this.uC_ScreenAreaAcquirer_screenArea.IsCtrlUse = true;
             this.uC_ScreenAreaAcquirer_screenArea.LEDDisplayInfoList = null;
             this.uC_ScreenAreaAcquirer_screenArea.Location = new System.Drawing.Point(0, 19);

@@ -18,7 +18,7 @@ namespace SyveTra.GigabitSystem.UI
         private ILEDDisplayInfo _ledDisplayInfo = null;
         private PhysicalDisplayInfo _phyDisplayInfo = null;
 
-        private NSCardType _nsCardTpye = NSCardType.CardUnknown;
+        private NSCardType _nsCardTpye = NSCardType.Unknown;
 
         #endregion
 

@@ -1286,7 +1286,7 @@ namespace SyveTra.GigabitSystem.UI
                             scanBdCoefficients[i].ScanBdInfo.PortIndex,
                             scanBdCoefficients[i].ScanBdInfo.ConnectIndex,
                             CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false,
-                            true, CorrectType.LowlumensCorrect, null, null);
+                            true, CorrectType.LowBrightnessCorrect, null, null);
                         _serverProxy.SendRequestWriteData(tempWriteData);
                     }
                 }

@@ -45,7 +45,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // seperatePanel_startUpload
             // 
-            this.seperatePanel_startUpload.ColorGradualType = Nova.Control.Panel.GradualColorPanel.GradualType.vertical;
+            this.seperatePanel_startUpload.ColorGradualType = Nova.Control.Panel.GradualColorPanel.GradualType.Vertical;
             this.seperatePanel_startUpload.Dock = System.Windows.Forms.DockStyle.Top;
             this.seperatePanel_startUpload.GradualStartColor = System.Drawing.Color.Blue;
             this.seperatePanel_startUpload.GradualStopColor = System.Drawing.Color.LightBlue;

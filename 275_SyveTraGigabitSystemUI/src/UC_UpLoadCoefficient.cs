@@ -273,14 +273,14 @@ namespace SyveTra.GigabitSystem.UI
                     string error = Frm_CorrectionConfig.GetLanguageInfo(((CoefOperationResult)System.Enum.Parse(typeof(CoefOperationResult),
                         args.Reply.Res.ToString())).ToString());
                     // 校正模块升级错误信息可能为空
-                    if (args.Reply.Res == (byte)CoefOperationResult.UpdateFail)
+                    if (args.Reply.Res == (byte)CoefOperationResult.Unknown)
                     {
                         info += error;
                     }// 屏体没接校正模块
-                    else if (args.Reply.Res == (byte)CoefOperationResult.NoConnectedCabinet || args.Reply.Res == (byte)CoefOperationResult.ScanBoardError)
+                    else if (args.Reply.Res == (byte)CoefOperationResult.NoScreenInfo || args.Reply.Res == (byte)CoefOperationResult.CommunicationError)
                     {
                         info += error;
-                    }else if (args.Reply.Res == (byte)CoefOperationResult.CoefTeamNOMuchError)//B板超容量
+                    }else if (args.Reply.Res == (byte)CoefOperationResult.SizeError)//B板超容量
                     {
                         info += error;
                     }

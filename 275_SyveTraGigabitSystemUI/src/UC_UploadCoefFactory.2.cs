@@ -396,7 +396,7 @@ namespace SyveTra.GigabitSystem.UI
                 PortIndex = SystemAddress.PORT_BROADCAST_ADDRESS,
                 ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
-            return CommonMarsTransportOperate.CommonSendCommand(_serverProxy, _selectedPortName, DeviceTypes.LightPlank, scanBoardPositionData, (int)AddressMapping.ModuleOperCmdAddr, "ModuleOperCmd", sendDatas);
+            return CommonMarsTransportOperate.CommonSendCommand(_serverProxy, _selectedPortName, DeviceTypes.Module, scanBoardPositionData, (int)AddressMapping.ModuleOperCmdAddr, "ModuleOperCmd", sendDatas);
 
         }
 

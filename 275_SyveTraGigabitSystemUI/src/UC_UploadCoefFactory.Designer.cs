@@ -760,7 +760,7 @@ namespace SyveTra.GigabitSystem.UI
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.uC_ScreenAreaAcquirer.BackColor = System.Drawing.Color.AliceBlue;
 			this.uC_ScreenAreaAcquirer.CurrentScreenIndex = 0;
-			this.uC_ScreenAreaAcquirer.CurSelectType = SyveTra.GigabitSystem.UI.UC_ScreenAreaAcquirer.AreaSelectType.Receiver;
+			this.uC_ScreenAreaAcquirer.CurSelectType = SyveTra.GigabitSystem.UI.UC_ScreenAreaAcquirer.AreaSelectType.ScanBoard;
 			this.uC_ScreenAreaAcquirer.HWCardType = ((SyveTra.GigabitSystem.Common.NSCardType)(65535));
 			this.uC_ScreenAreaAcquirer.IsCtrlUse = true;
 			this.uC_ScreenAreaAcquirer.LEDDisplayInfoList = null;

@@ -18,6 +18,8 @@ namespace SyveTra.CorrectionProtocol
         /// <summary>
         /// 发送卡和接收卡
         /// </summary>
-        Both
+        Both,
+        // No device (the correction UI, 275, reports it when the link is gone); no code in the tree (numbered apart).
+        Null = 0x432C,
     }
 }

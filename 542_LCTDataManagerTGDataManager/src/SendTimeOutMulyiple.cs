@@ -14,5 +14,8 @@ namespace LCT.DataManager.TGDataManager
         /// 十倍超时
         /// </summary>
         public const int TIMEOUT_MULTIPLE_TEN = 10;
+
+        // The three-fold timeout the online correction context of the correction UI (275) sends with.
+        public const int TIMEOUT_MULTIPLE_THREE = 3;
     }
 }

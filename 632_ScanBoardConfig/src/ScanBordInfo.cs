@@ -26,5 +26,10 @@ namespace ScanBoardConfig
         public bool IsSupportGammaTable { get; set; }
 
         public bool IsSupportFunctionTable { get; set; }
+
+        /// <summary>
+        /// 硬件ID (the correction UI, 275, tells boards of one module ID apart by it)
+        /// </summary>
+        public int HardWareID { get; set; }
     }
 }

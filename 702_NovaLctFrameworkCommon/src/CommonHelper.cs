@@ -115,5 +115,60 @@ namespace Nova.Lct.Framework.Common
                 Marshal.FreeHGlobal(ptr);
             }
         }
+        // Members the correction UI (275) calls.
+
+        /// <summary>
+        /// 每3个字节（低字节在前）转为一个 UInt32；不足3字节的尾部舍去。例如 {0x01,0x02,0x03} 为 0x030201
+        /// </summary>
+        public static uint[] ByteArrayToUintArray3(byte[] bytes)
+        {
+            uint[] values = new uint[bytes.Length / 3];
+            for (int i = 0; i < values.Length; i++)
+            {
+                values[i] = (uint)(bytes[3 * i] | (bytes[3 * i + 1] << 8) | (bytes[3 * i + 2] << 16));
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// 字节数组转为以空格分隔的十六进制文本（用于日志），例如 {0x5A,0x01} 为 "5A 01"；null 为空串
+        /// </summary>
+        public static string ByteArrayToStringNew(byte[] bytes)
+        {
+            if (bytes == null)
+            {
+                return string.Empty;
+            }
+            return BitConverter.ToString(bytes).Replace("-", " ");
+        }
+
+        /// <summary>
+        /// 把数值限制在控件的 [Minimum, Maximum] 内再赋值（越界赋值会抛异常），并刷新显示文本
+        /// </summary>
+        public static void SetNumericUpDownControlValue(System.Windows.Forms.NumericUpDown control, int realValue)
+        {
+            decimal value = Math.Min(Math.Max(realValue, control.Minimum), control.Maximum);
+            control.Value = value;
+            control.Text = control.Value.ToString();
+        }
+
+        /// <summary>
+        /// 接收卡硬件ID寄存器（一个字节）的值即硬件ID
+        /// </summary>
+        public static int GetNVScanHardwareID(byte data)
+        {
+            return data;
+        }
+
+        /// <summary>
+        /// NV 系列扫描板的模组ID：这些模组ID还要按硬件ID区分扫描板型号。The tree names no such module
+        /// ID, so the list is a placeholder (empty: each module ID names its board by itself).
+        /// </summary>
+        public static readonly int[] NVScanBoardModuleIDs = new int[0];
+
+        public static bool NVScanBordMouleID(int moduleID)
+        {
+            return Array.IndexOf(NVScanBoardModuleIDs, moduleID) >= 0;
+        }
     }
 }

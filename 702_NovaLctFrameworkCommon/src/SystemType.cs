@@ -17,5 +17,7 @@ namespace Nova.Lct.Framework.Common
         Asynchronous = 1,
         DynamicNew = 2,
         Interface = 3,
+        // The ZigBee system the correction UI (275) tells apart; no code in the tree (numbered apart).
+        ZigBee = 0x4335,
     }
 }

@@ -288,8 +288,8 @@ namespace SyveTra.GigabitSystem.UI.BLL
             List<byte> dataThreshold = new List<byte>();
             // The order matters: the down threshold is written first and the up threshold second,
             // each as the bytes from UintToBytes.
-            dataThreshold.AddRange(CorrectionGlobal.UintToBytes((uint) downThreshold));
-            dataThreshold.AddRange(CorrectionGlobal.UintToBytes((uint) upThreshold));
+            dataThreshold.AddRange(CommonHelper.UintToBytes((uint) downThreshold));
+            dataThreshold.AddRange(CommonHelper.UintToBytes((uint) upThreshold));
             ScanBoardPositionNew scanBoardPos = new ScanBoardPositionNew();
             // Both writes are broadcast to every board behind each sender port. The board index
             // never changes inside the loops.
@@ -469,11 +469,11 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 chipType == ChipType.Chip_SCL8081L || chipType == ChipType.Chip_SCL8110G ||
                 chipType == ChipType.Chip_XM10480G || chipType == ChipType.Chip_SCL8110L)
             {
-                return LowModel.EnumLowModeNone;
+                return LowModel.ModelOne;
             }
             if (chipType == ChipType.Chip_TBS5367)
             {
-                return LowModel.EnumLowModeLed;
+                return LowModel.ModelTWO;
             }
             // Any other chip needs a 512-byte read from the link board. A short or failed read is
             // reported as Invalid.
@@ -482,16 +482,16 @@ namespace SyveTra.GigabitSystem.UI.BLL
             if (data == null || data.Length != 512)
             {
                 SystemLogCtrl.Error("OnLineCorrectionContext >> 获取软件空间参数失败！");
-                return LowModel.EnumLowModeInvalid;
+                return LowModel.ModelThree;
             }
             // Only when both marker bytes match is the chip flagged special. Any other content is
             // also reported as Invalid.
             if (data[0] == 0x5a && data[477]==0x85)
             {
                 IsSpecialChip = true;
-                return LowModel.EnumLowModeNone;
+                return LowModel.ModelOne;
             }
-            return LowModel.EnumLowModeInvalid;
+            return LowModel.ModelThree;
         }
 
 

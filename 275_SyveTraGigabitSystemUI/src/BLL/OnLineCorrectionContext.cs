@@ -443,8 +443,8 @@ namespace SyveTra.GigabitSystem.UI.BLL
             List<byte> thresholdList = new List<byte>();
             // The payload is the down threshold first, then the up threshold, both at the
             // white-threshold address.
-            thresholdList.AddRange(CorrectionGlobal.UintToBytes((uint)downThreshold));
-            thresholdList.AddRange(CorrectionGlobal.UintToBytes((uint)upThreshold));
+            thresholdList.AddRange(CommonHelper.UintToBytes((uint)downThreshold));
+            thresholdList.AddRange(CommonHelper.UintToBytes((uint)upThreshold));
 
             // One position object is reused for every send; only the port name, sender and port
             // index change per loop.

@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
         {
             // The strategy is chosen again on every call, so a port or proxy change between
             // uploads takes effect.
-            FastSingleCoefUploadStrategyType fastUploadStrategyType = IsAsyncDevice()?FastSingleCoefUploadStrategyType.AsyncDevice: FastSingleCoefUploadStrategyType.Common;
+            FastSingleCoefUploadStrategyType fastUploadStrategyType = IsAsyncDevice()?FastSingleCoefUploadStrategyType.Async: FastSingleCoefUploadStrategyType.Sync;
             AbstractSingleCoefUploadStrategyFactory factory = SingleCoefUploadStrategyFactoryCreator.GetFactory(_uploadMode);
             return factory.GetFastUploadStrategy(_coefType, fastUploadStrategyType);
         }

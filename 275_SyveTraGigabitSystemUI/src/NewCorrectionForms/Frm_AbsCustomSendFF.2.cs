@@ -122,7 +122,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
 
         private Hashtable _hsLangTable = null;
 
-        private NSCardType _nsCardType = NSCardType.NOVASTAR_UNKNOW;
+        private NSCardType _nsCardType = NSCardType.Unknown;
         ushort[] InCoefs;
         byte[] OutCoefs;
         byte[] OutCoefsNew;

@@ -62,6 +62,9 @@ namespace SyveTra.GigabitSystem.Common
         ComplexPanel = ComplexType,
         VirtualType = 0x2000,
         LED_Display_Standard = StandardType,
-        LED_Display_Complex = ComplexType
+        LED_Display_Complex = ComplexType,
+        // Display types the correction UI (275) tests for (an ARG display, a module group of 1x1 equal to the LED screen); no code in the tree (numbered apart).
+        ARG = 0x4329,
+        ModuleGroup_11EqualsLed = 0x432A,
     }
 }

@@ -51,5 +51,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 获取到屏上排布图信息（参数：排布图）.
         /// </summary>
         GAIN_DISPLAYINFO = 102,
+        // The on-screen selection box message of the correction UI (275); no code in the tree (numbered apart).
+        Box = 0x4336,
     }
 }

@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadTypeImp
         public bool AfterWriteCoefs(BaseSingleLayerCoefUpload baseCoefUpload, ScanBoardRegionInfo scanBoardRegionInfo)
         {
             // After writing, the board is told to take up the common-correction coefficients.
-            return CorrectionGlobal.SetUpdateCorrectionCoefficientCmd(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, scanBoardRegionInfo, (byte)CorrectType.CommonCorrection);
+            return CorrectionGlobal.SetUpdateCorrectionCoefficientCmd(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, scanBoardRegionInfo, (byte)CorrectType.BrightCorrection);
         }
 
         public bool BeforeWriteCoefs(BaseSingleLayerCoefUpload baseCoefUpload, List<ScreenPortAddrInfo> screenPortInfos)

@@ -58,7 +58,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload.UploadTypeImp
             selectedAreaCoefsList.ForEach(area =>
             {
                 //发送扫描卡加载低亮系数命令
-                Nova.Message.Common.PackageRequestWriteData req = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetCoefficientReloadFromSpiFlash(baseCoefUpload.CommPort, area.ScanBdInfo.SenderIndex, area.ScanBdInfo.PortIndex, area.ScanBdInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, string.Empty, false, (byte)CorrectType.LowBrightCorrection, null, null);
+                Nova.Message.Common.PackageRequestWriteData req = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetCoefficientReloadFromSpiFlash(baseCoefUpload.CommPort, area.ScanBdInfo.SenderIndex, area.ScanBdInfo.PortIndex, area.ScanBdInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, string.Empty, false, (byte)CorrectType.LowBrightnessCorrect, null, null);
                 baseCoefUpload.ServerProxy.SendRequestWriteData(req);
                 //delay after reloaded some coefs
                 System.Threading.Thread.Sleep(area.ScanBdInfo.Width * area.ScanBdInfo.Height /256);

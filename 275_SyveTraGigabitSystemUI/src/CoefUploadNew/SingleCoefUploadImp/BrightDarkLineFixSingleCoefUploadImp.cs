@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         #region 下面的一些接口都是在上传系数位置不一致时生效，所以对于亮暗线模组显示屏来说可以不管
         public StableSingleCoefUploadStrategyType GetStableSingleCoefUploadStrategyType(BaseSingleCoefUpload baseCoefUpload, ILEDDisplayInfo lEDDisplay)
         {
-            return CorrectionGlobal.IsSupportNew(ScannerFunctionList.BrightDarkLineFixCoefUploadSpeedUp) ? StableSingleCoefUploadStrategyType.FastSingleCoefUploadStrategy : StableSingleCoefUploadStrategyType.StableSingleCoefUploadStrategy;
+            return CorrectionGlobal.IsSupportNew(ScannerFunctionList.BrightDarkLineFixCoefUploadSpeedUp) ? StableSingleCoefUploadStrategyType.SpeedUp : StableSingleCoefUploadStrategyType.Common;
         }
 
         public SingleCoefCompressStrategyType GetStableSingleCoefCompressStrategyType(BaseSingleCoefUpload baseCoefUpload, ILEDDisplayInfo lEDDisplay)

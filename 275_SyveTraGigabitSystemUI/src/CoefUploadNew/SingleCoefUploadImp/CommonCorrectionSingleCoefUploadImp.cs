@@ -311,7 +311,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         public virtual StableSingleCoefUploadStrategyType GetStableSingleCoefUploadStrategyType(BaseSingleCoefUpload baseCoefUpload, ILEDDisplayInfo lEDDisplay)
         {
             // Fast upload is used only when the scanner reports UpLoadCorrectionCofeSpeedUp.
-            return CorrectionGlobal.IsSupportNew(ScannerFunctionList.UpLoadCorrectionCofeSpeedUp) ? StableSingleCoefUploadStrategyType.FastSingleCoefUploadStrategy : StableSingleCoefUploadStrategyType.StableSingleCoefUploadStrategy;
+            return CorrectionGlobal.IsSupportNew(ScannerFunctionList.UpLoadCorrectionCofeSpeedUp) ? StableSingleCoefUploadStrategyType.SpeedUp : StableSingleCoefUploadStrategyType.Common;
         }
 
         public virtual SingleCoefCompressStrategyType GetStableSingleCoefCompressStrategyType(BaseSingleCoefUpload baseCoefUpload,ILEDDisplayInfo lEDDisplay)

@@ -313,7 +313,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
             // Uses the MultiWind upload strategy only when the card supports faster coefficient
             // upload. Otherwise Common is used.
             return CorrectionGlobal.IsSupportNew(ScannerFunctionList.UpLoadCorrectionCofeSpeedUp)
-                ? StableSingleCoefUploadStrategyType.MultiWind
+                ? StableSingleCoefUploadStrategyType.SpeedUp
                 : StableSingleCoefUploadStrategyType.Common;
         }
 

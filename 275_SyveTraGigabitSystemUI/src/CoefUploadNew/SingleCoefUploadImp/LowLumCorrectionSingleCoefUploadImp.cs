@@ -255,8 +255,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         public StableSingleCoefUploadStrategyType GetStableSingleCoefUploadStrategyType(BaseSingleCoefUpload baseCoefUpload, ILEDDisplayInfo lEDDisplay)
         {
             return CorrectionGlobal.IsSupportNew(ScannerFunctionList.UpLoadCorrectionCofeSpeedUp)
-                ? StableSingleCoefUploadStrategyType.FastDDRIntempFlash
-                : StableSingleCoefUploadStrategyType.FastDDRInDVI;
+                ? StableSingleCoefUploadStrategyType.SpeedUp
+                : StableSingleCoefUploadStrategyType.Common;
         }
 
         public SingleCoefCompressStrategyType GetStableSingleCoefCompressStrategyType(BaseSingleCoefUpload baseCoefUpload, ILEDDisplayInfo lEDDisplay)

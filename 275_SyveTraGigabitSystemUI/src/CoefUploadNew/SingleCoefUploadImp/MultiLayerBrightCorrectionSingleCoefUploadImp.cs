@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
         /// <returns></returns>
         public StableSingleCoefUploadStrategyType GetStableSingleCoefUploadStrategyType(BaseSingleCoefUpload baseCoefUpload, ILEDDisplayInfo lEDDisplay)
         {
-            return CorrectionGlobal.IsSupportNew(ScannerFunctionList.UpLoadCorrectionCofeSpeedUp) ? StableSingleCoefUploadStrategyType.CommonEx : StableSingleCoefUploadStrategyType.Common;
+            return CorrectionGlobal.IsSupportNew(ScannerFunctionList.UpLoadCorrectionCofeSpeedUp) ? StableSingleCoefUploadStrategyType.SpeedUp : StableSingleCoefUploadStrategyType.Common;
         }
         /// <summary>
         /// 获取稳定压缩策略  由子类实现

@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             {
                 return hWDisplaySubPixelParameter.RedBrightValue != 0 ? RGBLighting.R_Lighting
                     : hWDisplaySubPixelParameter.GreenBrightValue != 0 ? RGBLighting.G_Lighting
-                    : hWDisplaySubPixelParameter.BlueBrightValue != 0 ? RGBLighting.B_Lighting : RGBLighting.All_OFF;
+                    : hWDisplaySubPixelParameter.BlueBrightValue != 0 ? RGBLighting.B_Lighting : RGBLighting.unknow;
             };
             // The corner offset is added to the doubled original position, so this must read
             // Position before anything else overwrites it.

@@ -75,7 +75,7 @@ namespace SyveTra.GigabitSystem.UI.SubpixelScreenPrinting.SubModeImp
             // Unknown, and the lone-light lookup then returns false.
             Func<RGBLighting> computerColor = () => hWDisplaySubPixelParameter.RedBrightValue != 0 ? RGBLighting.R_Lighting 
                                                                           : hWDisplaySubPixelParameter.GreenBrightValue != 0 ? RGBLighting.G_Lighting 
-                                                                          : hWDisplaySubPixelParameter.BlueBrightValue != 0 ? RGBLighting.B_Lighting : RGBLighting.Unknown;
+                                                                          : hWDisplaySubPixelParameter.BlueBrightValue != 0 ? RGBLighting.B_Lighting : RGBLighting.unknow;
             //计算亚像素单点打屏位置（X、Y坐标）
             hWDisplaySubPixelParameter.Position = GetHeroLightPos(hWDisplaySubPixelParameter.Position, GetHeroLightLoc(lightPointLayout, computerColor(), lightPointMode), lightPointMode);
 

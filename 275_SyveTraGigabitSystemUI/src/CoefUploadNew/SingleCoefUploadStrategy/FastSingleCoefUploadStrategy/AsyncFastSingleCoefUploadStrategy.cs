@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadStrategy.FastSi
                      AsyncCorrectionHelper.ShowDisplay(sn, dviInfo, dviRes =>
                      {
                          // The result is computed but never passed on.
-                         CoefOperationResult res = dviRes.IsSucess ? CoefOperationResult.OK : CoefOperationResult.SYSTEM_ERROR;
+                         CoefOperationResult res = dviRes.IsSucess ? CoefOperationResult.Succeed : CoefOperationResult.Unknown;
                      });
                  });
              });

@@ -206,7 +206,7 @@ namespace SyveTra.GigabitSystem.UI.Services.FlashCheck.Application
             TransportOptions transportReadOption = new TransportOptions
             {
                 Timeout = Common.CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT,
-                TimeoutMultiple = TGDataManager.SendTimeOutMulyiple.TIMEOUT_MULTIPLE_TWO
+                TimeoutMultiple = TGDataManager.SendTimeOutMulyiple.TIMEOUT_MULTIPLE
             };
             // The retry count times the interval matches the timeout: 100 × 300 ms = 30 000 ms.
             // These options are used both for the wait on the last card and for the per-card
