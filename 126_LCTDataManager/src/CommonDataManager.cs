@@ -3,7 +3,7 @@ using System.Threading;
 using LCT.DataManager.TGDataManager;
 using LCT.Utils.Models;
 using SyveTra.Message.Client;
-using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
+using SyveTra.GigabitSystem.PollingScannerRegister;
 
 namespace LCT.DataManager
 {

@@ -25,7 +25,7 @@ namespace LCT.DataManager.TGDataManager
         public static readonly uint Scanner_Dynamic_ReadyOrderAddr = 0x01004304;
         public static readonly uint Scanner_Dynamic_SolidifyCoefAddr = 0x01004305;
         public static readonly uint Scanner_Dynamic_UploadPrepareAddr = 0x01004306;
-        public static readonly uint Scanner_Dynamic_UploadCoefAddr = 0x01004307;
+        public static readonly uint Scanner_Dynamic_UploadCoefAddr = AddressMapping.DynamicCoefficientAddr;
         public static readonly uint Scanner_DynamicBaseShiftAddr = 0x01004308;
         public static readonly uint Scanner_MultiLayerBaseShiftAddr = 0x01004309;
 

@@ -85,5 +85,16 @@ namespace Nova.Lct.Framework.Common.Other
             }
             thread.Join();
         }
+
+        /// <summary>
+        /// 串口名（the processors of the correction UI, 275, and of 302 send on it）
+        /// </summary>
+        protected string _commPort;
+
+        public string CommPort
+        {
+            get { return _commPort; }
+            set { _commPort = value; }
+        }
     }
 }

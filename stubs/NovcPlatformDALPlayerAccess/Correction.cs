@@ -84,6 +84,8 @@ namespace Novc.Platform.DAL.Player.Access.SyveTra.Correction
     public enum DviDisplayType
     {
         Image,
+        // A region filled with its colour and brightness (the correction UI, 275, sends every zone that is not a bitmap so).
+        Color,
     }
 }
 
