@@ -56,6 +56,34 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
+        /// 同上，但每个串口下按逻辑屏分开列出端口地址（不排序、不去重）。
+        /// </summary>
+        internal static ScreenGetPortEnum ScreenPortProcess(ScreenOperationMode screenOperationMode, int screenIndex, string commPort,
+            List<ILEDDisplayInfo> ledList, List<PhysicalDisplayInfo> phyList,
+            out Dictionary<string, Dictionary<ILEDDisplayInfo, List<ScreenPortAddrInfo>>> screenPortInfos)
+        {
+            screenPortInfos = new Dictionary<string, Dictionary<ILEDDisplayInfo, List<ScreenPortAddrInfo>>>();
+            Dictionary<string, List<ILEDDisplayInfo>> screens;
+            if (!GetCurruntScreen(screenOperationMode, screenIndex, commPort, ledList, phyList, out screens))
+            {
+                return ScreenGetPortEnum.IndexOut;
+            }
+            foreach (KeyValuePair<string, List<ILEDDisplayInfo>> kvp in screens)
+            {
+                Dictionary<ILEDDisplayInfo, List<ScreenPortAddrInfo>> ledPortInfos = new Dictionary<ILEDDisplayInfo, List<ScreenPortAddrInfo>>();
+                foreach (ILEDDisplayInfo led in kvp.Value)
+                {
+                    List<ScreenPortAddrInfo> ledPorts;
+                    led.GetScreenPortAddrInfo(out ledPorts);
+                    // A logic screen listed twice under one port keeps its later list.
+                    ledPortInfos[led] = ledPorts;
+                }
+                screenPortInfos.Add(kvp.Key, ledPortInfos);
+            }
+            return ScreenGetPortEnum.OK;
+        }
+
+        /// <summary>
         /// 当前屏的逻辑屏，按串口分组：单屏为所选串口下的该逻辑屏，组合屏为物理屏的 LedInfoDic。无此屏时为false。
         /// </summary>
         internal static bool GetCurruntScreen(ScreenOperationMode screenOperationMode, int screenIndex, string commPort,
