@@ -892,7 +892,8 @@ namespace SyveTra.GigabitSystem.Common
         // Correction switched off, as 025 sets it; no code in the tree (numbered apart)
         Off = 0x2000,
         // Correction types the correction UI (275) names: the special upload correction, pre-correction and direct auto-correction; no code in the tree (numbered apart).
-        SpecialUploadCorrection = 0x4326,
+        // (SpecialUploadCorrection goes out as one byte: 0x43, the 0x4300 block's byte.)
+        SpecialUploadCorrection = 0x43,
         预矫正 = 0x4327,
         AUTO_COR_DIRECT = 0x4328,
     }

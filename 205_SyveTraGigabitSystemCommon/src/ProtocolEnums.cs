@@ -922,8 +922,9 @@ namespace SyveTra.GigabitSystem.Common
         Screen = Scanner,
         // Name the DP5125H extend page (069) sends its register writes to: the receiving card.
         LedDisplayer = Scanner,
-        // The module (light plank) below the receiving card that the correction UI (275) sends its flash commands to; no code in the tree (numbered apart).
-        Module = 0x432B,
+        // The module (light plank) below the receiving card that the correction UI (275) sends its flash commands to; no code in the
+        // tree, numbered apart: 0x43 (the 0x4300 block's byte, since the device type goes out as one byte).
+        Module = 0x43,
     }
 
     /// <summary>
@@ -4020,8 +4021,7 @@ namespace SyveTra.GigabitSystem.Common
         HD_ENABLE_MODE_5 = 0x3C80,
         // The gamma version the DP5125H chip part (069) builds its tables for; no code for it in the tree (0x3D00 block).
         Ver5_X = 0x3D0B,
-        // Modes the correction UI (275) names: the default of the last sent board and all of red, green and blue working; no code in the tree (numbered apart).
-        HDM5 = 0x4331,
+        // The mode the correction UI (275) enters correction with: red, green and blue all working; no code in the tree (numbered apart).
         RedGreenBlueAllWork = 0x4332,
     }
 

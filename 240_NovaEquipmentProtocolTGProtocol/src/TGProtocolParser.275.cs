@@ -13,7 +13,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         /// 写发送卡异型屏硬件屏显参数
         /// </summary>
         public static PackageRequestWriteData WriteSender_HWScreenDisplayInfoYXP(string portName, byte addr, int timeout, string tag, bool bBoradcast,
-            byte[] data, BeginPackageRequestEventHandler beginRequestEvent, CompletePackageRequestEventHandler recvReplyEvent)
+            byte[] data, BeginPackageRequestEventHandler beginRequestEvent = null, CompletePackageRequestEventHandler recvReplyEvent = null)
         {
             return WriteSenderRegister(portName, addr, AddressMapping.Sender_HWScreenDisplayYXPInfoAddr, timeout, tag, bBoradcast, data, beginRequestEvent, recvReplyEvent);
         }

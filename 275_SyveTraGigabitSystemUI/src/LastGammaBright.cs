@@ -49,7 +49,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 上次发送的板子的高清模式。
         /// </summary>
-        public HDEnableMode HDMode = HDEnableMode.HDM5;
+        public HDEnableMode HDMode = HDEnableMode.HD_ENABLE_MODE_5;
 
         /// <summary>
         /// Empty constructor. Each instance relies on the field initializers, including its own

@@ -533,7 +533,7 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
 
-                if (GetCoefType() == CoefType.common)
+                if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.common)
                 {
                     HideAllCtrl();
                     uc_AdjustMode.Visible = true;
@@ -542,7 +542,7 @@ namespace SyveTra.GigabitSystem.UI
                     CurStep = AdjustCoefsStep.GetCoefs;
                 }
                 //多层校正步骤
-                else if (GetCoefType() == CoefType.MultiLayer)
+                else if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.MultiLayer)
                 {
                     CorrectionGlobal.SelectAdjustCoefType = SelectAdjustCoefType.MultiCoefType;
                     HideAllCtrl();
@@ -587,7 +587,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (CurStep == AdjustCoefsStep.GetCoefs)
             {
-                if (GetCoefType() == CoefType.common)
+                if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.common)
                 {
                     //得到区域调整信息
                     List<ScanBoardSelectedAreaInfo> listAdjustInfo = null;
@@ -630,7 +630,7 @@ namespace SyveTra.GigabitSystem.UI
                         uc_StartUploadCoefs.OutputCoefficientList = new List<OutputCoefficientInfo>();
 
                         uc_StartUploadCoefs.CurcoefType = uc_FinetuningCoef.CurCoefType;
-                        if (uc_FinetuningCoef.CurCoefType == CoefType.common)
+                        if (uc_FinetuningCoef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
                         {
                             uc_StartUploadCoefs.UploadCoefsInfoList = uc_FinetuningCoef.GetData();
                         }
@@ -646,7 +646,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else if (CurStep == AdjustCoefsStep.Adjust)
             {
-                if (GetCoefType() == CoefType.MultiLayer)
+                if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.MultiLayer)
                 {
                     OnCompleteSettingEvent(this, EventArgs.Empty);
                     return;
@@ -688,16 +688,16 @@ namespace SyveTra.GigabitSystem.UI
             // the view at once.
             if (CurStep == AdjustCoefsStep.Apply)
             {
-                if (GetCoefType() == CoefType.common)
+                if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.common)
                 {
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
-                    uc_StartUploadCoefs.CurcoefType = CoefType.common;
+                    uc_StartUploadCoefs.CurcoefType = SyveTra.GigabitSystem.Common.CoefType.common;
                     crystalButton_nextStep.Text = finishStr;
                 }
                 else//低灰调节
                 {
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
-                    uc_StartUploadCoefs.CurcoefType = CoefType.lowlum;
+                    uc_StartUploadCoefs.CurcoefType = SyveTra.GigabitSystem.Common.CoefType.lowlum;
                     ShowOnlyOne(uc_StartUploadCoefs);
                     uc_StartUploadCoefs.CloseScreenTopologyFrm();
                     OnCompleteSettingEvent(this, EventArgs.Empty);
@@ -1043,7 +1043,7 @@ namespace SyveTra.GigabitSystem.UI
             if (CurStep == AdjustCoefsStep.Apply)
             {
                 crystalButton_nextStep.Text = nextStep;
-                if (GetCoefType() == CoefType.common)
+                if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.common)
                 {
                     uc_CoefsAdjust.Visible = true;
                     CurStep = AdjustCoefsStep.Adjust;
@@ -1057,7 +1057,7 @@ namespace SyveTra.GigabitSystem.UI
             else if (CurStep == AdjustCoefsStep.Adjust)
             {
                 //多层校正调整，切换到选择区域
-                if (GetCoefType() == CoefType.MultiLayer)
+                if (GetCoefType() == SyveTra.GigabitSystem.Common.CoefType.MultiLayer)
                 {
                     crystalButton_nextStep.Text = nextStep;
                     crystalButton_lastStep.Visible = false;

@@ -2205,7 +2205,7 @@ namespace SyveTra.GigabitSystem.UI
                 CloseProcessForm(DialogResult.OK);
 
                 var result = string.Empty;
-                if (e.Result != PackageResults.ok)
+                if (e.Result != CoefOperationResult.Succeed)
                 {
                     result = Frm_CorrectionConfig.GetLanguageInfo(SetProcessForm.CofeLoadFail.ToString());
                 }

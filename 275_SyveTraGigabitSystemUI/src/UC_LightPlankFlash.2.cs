@@ -120,9 +120,9 @@ namespace SyveTra.GigabitSystem.UI
             DatabaseCoefType coef = new DatabaseCoefType(CoefType.DatabaseCoefficient);
             coef = new DatabaseCoefType(CoefType.DatabaseCoefficient);
             comboBox_CoefType.Items.Add(coef);
-            coef = new DatabaseCoefType(CoefType.lowlum);
+            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.lowlum);
             comboBox_CoefType.Items.Add(coef);
-            coef = new DatabaseCoefType(CoefType.MultiLayer);
+            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.MultiLayer);
             comboBox_CoefType.Items.Add(coef);
             comboBox_CoefType.ValueMember = "CurCoefType";
             comboBox_CoefType.DisplayMember = "CurCoefMes";

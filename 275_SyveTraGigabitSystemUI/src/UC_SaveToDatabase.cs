@@ -131,7 +131,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     CheckIsReadDataList();
                     _electAreaMultiLayerCount++;
-                    uc_CoefsToDB.CoefType = CoefType.MultiLayer;
+                    uc_CoefsToDB.CoefType = SyveTra.GigabitSystem.Common.CoefType.MultiLayer;
                     uc_CoefsSource.GetHWCoefs(this.uc_CoefsToDB.CoefType, false, uc_CoefsToDB);
                     // Restart the area count so the second read is measured from zero, as the
                     // first was.

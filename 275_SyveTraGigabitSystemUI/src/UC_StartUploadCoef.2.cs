@@ -609,7 +609,7 @@ namespace SyveTra.GigabitSystem.UI
                                
                             })).ContinueWith((t) =>
                             {
-                                if (CurcoefType == CoefType.lowlum)
+                                if (CurcoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
                                 {
                                     SendRestartCmdForLuwlumCoefficient(LEDDisplayInfo);
                                 }

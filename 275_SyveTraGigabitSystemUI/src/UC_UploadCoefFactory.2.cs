@@ -584,7 +584,7 @@ namespace SyveTra.GigabitSystem.UI
             List<Func<ILCTServerBaseProxy, string, byte, byte, ushort,bool, object[], bool>> funcList = null;
             List<object[]> argsList = null;
             Action<ResultData> resultFunc = ShowResultHandle;
-            if (CurCoefType == CoefType.MultiLayer)
+            if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.MultiLayer)
             {
                 str = Frm_CorrectionConfig.GetLanguageInfo("MultiLayerBrightCorrectionCoefSaving");
                 // Functions run in list order, and argsList is matched to them position by
@@ -613,7 +613,7 @@ namespace SyveTra.GigabitSystem.UI
                     new object[]{FlashType.SPIFlash },
                 };
             }
-            else if (CurCoefType == CoefType.lowlum)//低亮度
+            else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)//低亮度
             {
                 str = Frm_CorrectionConfig.GetLanguageInfo("LowLumCorrectionCoefSaving");
                 // For low luminance the coefficients are saved and then the low-luminance enable

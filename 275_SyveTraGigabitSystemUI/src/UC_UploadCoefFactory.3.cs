@@ -15,7 +15,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CorrectionCoefAnalysis = SyveTra.Correction.CorrectionCoefAnalysis;
 using Windows = Nova.Windows;
-using ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
 {

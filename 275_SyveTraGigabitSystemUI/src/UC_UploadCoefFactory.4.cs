@@ -325,13 +325,13 @@ namespace SyveTra.GigabitSystem.UI
             CurCoefType = coefType.CurCoefType;
             switch (CurCoefType)
             {
-                case CoefType.common:
+                case SyveTra.GigabitSystem.Common.CoefType.common:
                     divButton.Enabled = true;
                     break;
                 // Low and multi-layer correction cannot use DVI upload, so serial upload is
                 // forced.
-                case CoefType.lowlum:
-                case CoefType.MultiLayer:
+                case SyveTra.GigabitSystem.Common.CoefType.lowlum:
+                case SyveTra.GigabitSystem.Common.CoefType.MultiLayer:
                     divButton.Enabled = false;
                     serPortButton.Checked = true;
                     break;
@@ -346,13 +346,13 @@ namespace SyveTra.GigabitSystem.UI
             CurCoefType = coefType.CurCoefType;
             switch (CurCoefType)
             {
-                case CoefType.common:
+                case SyveTra.GigabitSystem.Common.CoefType.common:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
                     break;
-                case CoefType.lowlum:
+                case SyveTra.GigabitSystem.Common.CoefType.lowlum:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
                     break;
-                case CoefType.MultiLayer:
+                case SyveTra.GigabitSystem.Common.CoefType.MultiLayer:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.MultiLayerBrightCorrection;
                     break;
             }

@@ -414,7 +414,7 @@ namespace SyveTra.GigabitSystem.UI.NewCorrectionForms
             string Description;
             AccessDatabaseType databaseType;
             var loadRst = _cabinetScreenAccssor.LoadDatabase(textBox_databaseName.Tag.ToString(), _dataBasePassWord, out Description, out pixelCols, out pixelRows, out databaseType);
-            if (loadRst != DBOperationType.Success)
+            if (loadRst != CabinetDBOperateResType.Success)
             {//如果加载数据库没成功则请求失败，不然则open数据库开始请求数据
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;

@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
             // Waits up to 120000 ms for the scan board to report idle, polling every 200 ms; a
             // non-Ack reply aborts before any region data is written.
             var rsp = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy,baseCoefUpload.CommPort,scanBoardRegionInfo, 120000, 200, 600);
-            if (rsp.ReplyPackageResult != SyveTra.GigabitSystem.Common.AckResults.ok)
+            if (rsp.ReplyPackageResult != SyveTra.CorrectionProtocol.ReplyPackageResult.Success)
             {
                 return false;
             }

@@ -55,7 +55,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                 var rsp = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, scanBoardRegionInfo.SenderIndex, scanBoardRegionInfo.PortIndex, 
                     (int)scanBoardRegionInfo.ConnectIndex, 1000 * 60, 100, 500);
 
-                if (rsp.ReplyPackageResult != SyveTra.GigabitSystem.Common.AckResults.ok)
+                if (rsp.ReplyPackageResult != SyveTra.CorrectionProtocol.ReplyPackageResult.Success)
                 {
                     return false;
                 }
@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                 {
                     var rsp = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort,selectedArea.ScanBdInfo ,1000 * 60, 100, 500);
 
-                    if (rsp.ReplyPackageResult != SyveTra.GigabitSystem.Common.AckResults.ok)
+                    if (rsp.ReplyPackageResult != SyveTra.CorrectionProtocol.ReplyPackageResult.Success)
                     {
                         return false;
                     }

@@ -26,7 +26,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
             // with the two polling values 200 and 600; any reply other than Success aborts without
             // sending the rotation command.
             ResultData wResult = CorrectionGlobal.CheckScannerIsFree(baseCoefUpload.ServerProxy, baseCoefUpload.CommPort, scanBoardRegionInfo, 120000, 200, 600);
-            if (wResult.ReplyPackageResult != ReplyPackageResult.Success)
+            if (wResult.ReplyPackageResult != SyveTra.CorrectionProtocol.ReplyPackageResult.Success)
             {
                 return false;
             }
