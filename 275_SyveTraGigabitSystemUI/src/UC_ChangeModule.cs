@@ -306,7 +306,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.UploadMode = this.uc_CoefsSource.UploadMode;
                 // Low-luminance coefficients and the coefficient type for the upload control are
                 // passed on only for MTP.
-                if (e.CoefType == CoefType.MTP)
+                if (e.CoefType == SyveTra.GigabitSystem.Common.CoefType.ChipLowlum)
                 {
                     param.lowlumcoefficientInfo = e.LowLumCoefsInfoList;
                     this.uc_StartUploadCoef.CurcoefType = e.CoefType;

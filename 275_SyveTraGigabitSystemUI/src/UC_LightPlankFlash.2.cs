@@ -19,6 +19,7 @@ using SyveTra.GigabitSystem.Log;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
 using Nova.Drawing;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -117,8 +118,8 @@ namespace SyveTra.GigabitSystem.UI
             CurrentScreenIndex = currentScreenIndex;
             Disposed += new EventHandler(UC_LightPlankFlash_Disposed);
             comboBox_CoefType.Items.Clear();
-            DatabaseCoefType coef = new DatabaseCoefType(CoefType.DatabaseCoefficient);
-            coef = new DatabaseCoefType(CoefType.DatabaseCoefficient);
+            DatabaseCoefType coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.common);
+            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.common);
             comboBox_CoefType.Items.Add(coef);
             coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.lowlum);
             comboBox_CoefType.Items.Add(coef);
@@ -347,7 +348,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                         return;
                     }
-                    coefManager.SendModuleCoefCheckCmd(_selectedPortName, scanBdPosList, CoefType.DatabaseCoefficient).Then(s =>
+                    coefManager.SendModuleCoefCheckCmd(_selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common).Then(s =>
                     {
                         if (!s)
                         {
@@ -401,7 +402,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                         return;
                     }
-                    coefManager.SendScannerCoefSaveCmd(_selectedPortName, scanBdPosList, CoefType.DatabaseCoefficient).Then(s =>
+                    coefManager.SendScannerCoefSaveCmd(_selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common).Then(s =>
                     {
                         if (!s)
                         {
@@ -444,7 +445,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 funs = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>>() { CorrectionGlobal.SaveMultiLayerCorrectionCoefsToFlash_Module, CorrectionGlobal.SaveCommonCorrectionCoefsToFlash_Module };
             }
-            else if (coef.CurCoefType == CoefType.DatabaseCoefficient)
+            else if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
             {
                 funs = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>>() { CorrectionGlobal.SaveCommonCorrectionCoefsToFlash_Module };
             }
@@ -514,7 +515,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                         return;
                     }
-                    coefManager.SendScannerCoefCheckCmd(_selectedPortName, scanBdPosList, CoefType.DatabaseCoefficient, false).Then(s =>
+                    coefManager.SendScannerCoefCheckCmd(_selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common, false).Then(s =>
                     {
                         if (!s)
                         {
@@ -533,7 +534,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                         return;
                     }
-                    coefManager.SendScannerCoefCheckCmd(_selectedPortName, scanBdPosList, CoefType.DatabaseCoefficient, true).Then(s =>
+                    coefManager.SendScannerCoefCheckCmd(_selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common, true).Then(s =>
                     {
                         if (!s)
                         {

@@ -462,7 +462,7 @@ namespace SyveTra.GigabitSystem.UI
                                 // This wait runs before the second command is issued, so the first
                                 // transfer can finish.
                                 CustomTransform.Delay(time, 2);
-                                coefManager.SendModuleCoefCheckCmd(this._selectedPortName, scanBdPosList, CoefType.common).Then((s) =>
+                                coefManager.SendModuleCoefCheckCmd(this._selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common).Then((s) =>
                                 {
                                     if (!s)
                                     {
@@ -536,7 +536,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 var time = this.GetMutiCoefSaveScanDelayTime();
                                 CustomTransform.Delay(time, 2);
-                                coefManager.SendScannerCoefSaveCmd(this._selectedPortName, scanBdPosList, CoefType.common).Then((s) =>
+                                coefManager.SendScannerCoefSaveCmd(this._selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common).Then((s) =>
                                 {
                                     if (!s)
                                     {
@@ -704,7 +704,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             var time = this.GetMutiCoefLoadScanDelayTime();
                             CustomTransform.Delay(time, 2);
-                            coefManager.SendScannerCoefCheckCmd(this._selectedPortName, scanBdPosList, CoefType.common, false).Then((s) =>
+                            coefManager.SendScannerCoefCheckCmd(this._selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common, false).Then((s) =>
                             {
                                 if (!s)
                                 {
@@ -731,7 +731,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             // For lowlum the follow-up read uses true as the last argument, unlike
                             // the full and multiLayer path.
-                            coefManager.SendScannerCoefCheckCmd(this._selectedPortName, scanBdPosList, CoefType.common, true).Then((s) =>
+                            coefManager.SendScannerCoefCheckCmd(this._selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common, true).Then((s) =>
                             {
                                 if (!s)
                                 {
@@ -2366,7 +2366,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // 加载多语言的KeyValue
             Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(langFileName,
-                proxyLangName, ref HsLangTable);
+                proxyLangName, out HsLangTable);
 
             // HsLangTable is static, so loading one language replaces the table for every
             // instance.

@@ -275,7 +275,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // The area ID is always 0. OnCompleteReadAverageMatrix ignores areaID, so the value
             // has no effect.
-            ReadCoefsAverageMatrix(0, nearSelScanBdList, CoefType.ByCoefType);
+            ReadCoefsAverageMatrix(0, nearSelScanBdList, CoefType);
         }
 
         /// <summary>

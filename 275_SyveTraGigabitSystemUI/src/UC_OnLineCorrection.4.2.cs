@@ -15,6 +15,7 @@ using Nova.SiteManager;
 using Newtonsoft.Json;
 using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
+using SyveTra.GigabitSystem.UI.NcpFileModel;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -562,7 +562,7 @@ namespace SyveTra.GigabitSystem.UI
                                 WaitAfterSaveCoef();
                             }).ContinueWith(t =>
                             {
-                                if (CurcoefType == CoefType.LowLumPercent)
+                                if (CurcoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
                                 {
                                     SendRestartCmdForLuwlumCoefficient(this.LEDDisplayInfo);
                                 }
@@ -724,12 +724,12 @@ namespace SyveTra.GigabitSystem.UI
                 stp.screenIndex = 0;
                 switch (CurcoefType)
                 {
-                    case CoefType.BrightnessPercent:
-                        stp.CurrCoefType = CoefType.BrightnessPercent;
+                    case SyveTra.GigabitSystem.Common.CoefType.common:
+                        stp.CurrCoefType = SyveTra.GigabitSystem.Common.CoefType.common;
                         stp.coefficientInfo = _uploadCoefsInfoList;
                         break;
-                    case CoefType.LowLumPercent:
-                        stp.CurrCoefType = CoefType.LowLumPercent;
+                    case SyveTra.GigabitSystem.Common.CoefType.lowlum:
+                        stp.CurrCoefType = SyveTra.GigabitSystem.Common.CoefType.lowlum;
                         stp.lowlumcoefficientInfo = UploadLowLumCoefsInfoList;
                         break;
                 }
@@ -994,15 +994,15 @@ namespace SyveTra.GigabitSystem.UI
 
             if (CorrectionGlobal.CorrectionCoefType == CoefType2.MultiLayerBrightCorrection)
             {
-                var temp = SingleCoefUploadImp.SingleCoefUploadImpFactory.GetImplement(coefDic[0][0].GetCoefType(), CustomType.NotCustom)
-                    as SingleCoefUploadImp.MultiLayerBrightCorrectionSingleCoefUploadImp;
+                var temp = CoefUploadNew.SingleCoefUploadImp.SingleCoefUploadImpFactory.GetImplement(coefDic[0][0].GetCoefType(), CustomType.NotCustom)
+                    as CoefUploadNew.SingleCoefUploadImp.MultiLayerBrightCorrectionSingleCoefUploadImp;
                 temp.MultiLayerCorrectionLayerCount =
                     CorrectionGlobal.GetMultiLayerCorrectionLayerCount(_multiLayerAreaCoefFileHeader.GrayScaleList);
             }
             else if (CorrectionGlobal.CorrectionCoefType == CoefType2.DynamicCorrection)
             {
-                var temp = SingleCoefUploadImp.SingleCoefUploadImpFactory.GetImplement(coefDic[0][0].GetCoefType(), CustomType.NotCustom)
-                    as SingleCoefUploadImp.DynamicCorrectionSingleCoefUploadImp;
+                var temp = CoefUploadNew.SingleCoefUploadImp.SingleCoefUploadImpFactory.GetImplement(coefDic[0][0].GetCoefType(), CustomType.NotCustom)
+                    as CoefUploadNew.SingleCoefUploadImp.DynamicCorrectionSingleCoefUploadImp;
                 temp.DynamicNum = _dynamicAreaCoefFileHeader.DynamicNumber;
                 temp.MultiLayerNum = _dynamicAreaCoefFileHeader.MultiLayerNumber;
             }

@@ -21,6 +21,8 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using static SyveTra.GigabitSystem.UI.CorrectionDelegate;
 using SyveTra.GigabitSystem.UI;
 using Nova.Drawing;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -541,8 +543,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                _uploadMode = UploadMode.NetPort;
-                CorrectionGlobal.CoefUploadMode = UploadMode.NetPort;
+                _uploadMode = UploadMode.DVI;
+                CorrectionGlobal.CoefUploadMode = UploadMode.DVI;
             }
         }
 
@@ -601,7 +603,7 @@ namespace SyveTra.GigabitSystem.UI
                     new object[]{FlashType.SPIFlash },
                 };
             }
-            else if (CurCoefType == CoefType.NormolLayer)
+            else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
             {
                 str = Frm_CorrectionConfig.GetLanguageInfo("CommonCorrectionCoefSaving");
                 funcList = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort,bool, object[], bool>> ()

@@ -87,10 +87,13 @@ namespace Nova.Lct.Framework.Common.Other
         }
 
         /// <summary>
-        /// 串口名（the processors of the correction UI, 275, and of 302 send on it）
+        /// 通信口
         /// </summary>
         protected string _commPort;
 
+        /// <summary>
+        /// 通信口
+        /// </summary>
         public string CommPort
         {
             get { return _commPort; }

@@ -16,6 +16,8 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 using System.Threading;
+using Torlero.CSharp.Common.Helper;
+using CorrectionCoefAnalysis = SyveTra.Correction.CorrectionCoefAnalysis;
 using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
