@@ -578,7 +578,6 @@ namespace SyveTra.GigabitSystem.Common
         lowlum = 2,
         MultiLayer = 4,
         SelfAdaption = 7,
-        Normal = 0x7001, Original = 0x7002, // TEMPORARY placeholder values: hF settles them
         TBSLowlum = 8,
 
         // Names and codes that the protocol parser (240) reads and writes.
@@ -593,6 +592,21 @@ namespace SyveTra.GigabitSystem.Common
         BYLUMINANCE = common,
         LOWLUM = lowlum,
         MULTILAYER = MultiLayer,
+        // The correction UI (275): full-grey-scale (dynamic) coefficients, the low-grey correction switch types and
+        // solidify commands of its online correction, chroma, accurate-compensation and whole-screen coefficients;
+        // no code for them in the tree, so they are numbered apart (0x4300 block).
+        DynamicData = 0x4301,
+        TworTime = 0x4302,
+        FullScreenLowLumBrightLine = 0x4303,
+        Solid = 0x4304,
+        Newlinecoefficient = 0x4305,
+        NewLineCoefficientSolidFlash = 0x4306,
+        Chroma = 0x4307,
+        AccComp = 0x4308,
+        COEFTYPE_WHOLE = 0x4309,
+        YAdjFactor = 0x430A,
+        // The micro coefficients the correction UI (275) saves to SPI or IIC flash; no code in the tree (numbered apart).
+        Mirco = 0x4325,
     }
 
     [Serializable]
@@ -877,6 +891,11 @@ namespace SyveTra.GigabitSystem.Common
         LowBrightnessCorrect = 0x15,
         // Correction switched off, as 025 sets it; no code in the tree (numbered apart)
         Off = 0x2000,
+        // Correction types the correction UI (275) names: the special upload correction, pre-correction and direct auto-correction; no code in the tree (numbered apart).
+        // (SpecialUploadCorrection goes out as one byte: 0x43, the 0x4300 block's byte.)
+        SpecialUploadCorrection = 0x43,
+        预矫正 = 0x4327,
+        AUTO_COR_DIRECT = 0x4328,
     }
 
     [Serializable]

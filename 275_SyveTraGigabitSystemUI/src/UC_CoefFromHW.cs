@@ -84,7 +84,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 当前屏的硬件类型【给topology测试时候用】
         /// </summary>
-        private NSCardType _nsCardType = NSCardType.NotDefine;
+        private NSCardType _nsCardType = NSCardType.Unknown;
 
         /// <summary>
         /// 选择的框选区域信息(根据动态,如果动态增加或删除后,要重新赋值)
@@ -347,7 +347,7 @@ namespace SyveTra.GigabitSystem.UI
             // Dynamic-layer preparation runs only for bin coefficients, with a UC_CoefToDB given,
             // and only while _readOrderByDyanmic is 0. Shown code only ever increments the
             // counter, so later calls skip this step.
-            if (uC_CoefToDB != null && uC_CoefToDB.IsDynamicLayer && coefType == CoefType.BinCoef && !(this._readOrderByDyanmic>0))
+            if (uC_CoefToDB != null && uC_CoefToDB.IsDynamicLayer && coefType == SyveTra.GigabitSystem.Common.CoefType.DynamicData && !(this._readOrderByDyanmic>0))
             {
                 res = uC_CoefToDB.SetDynamicAndMultiReadyBefore();
                 // If preparation is refused, warn and stop before any read command is sent,

@@ -24,7 +24,7 @@ namespace SyveTra.GigabitSystem.UI
         private ILEDDisplayInfo                         _ledDisplayInfo = null;
         private PhysicalDisplayInfo                     _phyDisplayInfo = null;
         private bool                                    _IsShowSelectCaseidFromFile = false;
-        private NSCardType                              _nsCardTpye = NSCardType.CT_Unknown;
+        private NSCardType                              _nsCardTpye = NSCardType.Unknown;
         /// <summary>
         /// Written by SetNearScanBdMap and SetNearModuleMap, and read by the GetChanged and
         /// GetChange methods when the database source is chosen.
@@ -424,7 +424,7 @@ namespace SyveTra.GigabitSystem.UI
                 scanbdInfoList.Add(_changeScanBdInfo);
                 // Always loads the adjustment coefficient type, whatever type the database panel
                 // currently has selected.
-                uC_CoefFromDB_coef.GetCoefs(scanbdInfoList, CoefType.CoefType_Adjust);
+                uC_CoefFromDB_coef.GetCoefs(scanbdInfoList, SyveTra.GigabitSystem.Common.CoefType.common);
             }
             else if (radioButton_nearSbAv.Checked)
             {                               

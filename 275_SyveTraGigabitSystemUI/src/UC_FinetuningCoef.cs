@@ -104,10 +104,10 @@ namespace SyveTra.GigabitSystem.UI
             InitializeComponent();
             comboBox_CoefType.Items.Clear();
             // Only the LOW entry and the HIGH entry are added, in that order, so index 0 is LOW.
-            DatabaseCoefType newDatabaseCoefType = new DatabaseCoefType(CoefType.HIGH);
-            newDatabaseCoefType = new DatabaseCoefType(CoefType.LOW);
+            DatabaseCoefType newDatabaseCoefType = new DatabaseCoefType(CoefType.common);
+            newDatabaseCoefType = new DatabaseCoefType(CoefType.lowlum);
             comboBox_CoefType.Items.Add(newDatabaseCoefType);
-            newDatabaseCoefType = new DatabaseCoefType(CoefType.HIGH);
+            newDatabaseCoefType = new DatabaseCoefType(CoefType.common);
             comboBox_CoefType.Items.Add(newDatabaseCoefType);
             comboBox_CoefType.ValueMember = "CurCoefType";
             comboBox_CoefType.DisplayMember = "CurCoefMes";
@@ -263,11 +263,11 @@ namespace SyveTra.GigabitSystem.UI
             description = "";
             pixelCols = 0;
             pixelRows = 0;
-            databaseType = AccessDatabaseType.FULLSCREEN;
+            databaseType = AccessDatabaseType.Screen;
             hasLowlumCoef = false;
 
             EnumFileType fileType = FileProperty.IsAllowedExtension(fileName);
-            if (fileType == EnumFileType.NOTVALIDATE)
+            if (fileType == EnumFileType.Err)
             {
                 return false;
             }
@@ -275,13 +275,13 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return false;
             }
-            else if (fileType == EnumFileType.COEF)
+            else if (fileType == EnumFileType.Sqlite)
             {
                 // Each file type carries its own password in _dataBasePassWord, and the later
                 // LoadDatabase calls reuse it.
                 _dataBasePassWord = "<COEF_PASSWORD>";
             }
-            else if (fileType == EnumFileType.DB)
+            else if (fileType == EnumFileType.Access)
             {
                 // DB files are rejected, so only COEF files reach the loading block below.
                 _dataBasePassWord = "<DB_PASSWORD>";
@@ -295,16 +295,16 @@ namespace SyveTra.GigabitSystem.UI
                 CreateDBObject(fileType);
                 DBOperationType retType = _fullScreenAccessor.LoadDatabase(fileName, testDataBasePwd, out description, out pixelCols, out pixelRows,
                     out databaseType);
-                if (retType != DBOperationType.DB_OK)
+                if (retType != DBOperationType.Success)
                 {
                     return false;
                 }
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LOW))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                 {
                     hasLowlumCoef = true;
                 }
                 //箱体可能有低灰系数
-                if (databaseType == AccessDatabaseType.CABINET)
+                if (databaseType == AccessDatabaseType.Cabinet)
                 {
                     // A cabinet database is reopened through the cabinet accessor to get its
                     // cabinet list and its low-luminance check. The full-screen accessor is closed
@@ -312,11 +312,11 @@ namespace SyveTra.GigabitSystem.UI
                     CloseFullScreenDB(false);
                     CabinetDBOperateResType retCbType = _cabinetScreenAccssor.LoadDatabase(fileName, testDataBasePwd, out description, out pixelCols, out pixelRows,
                         out databaseType);
-                    if(retCbType != CabinetDBOperateResType.CBDB_OK)
+                    if(retCbType != CabinetDBOperateResType.Success)
                     {
                         return false;
                     }
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LOW))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                     {
                         hasLowlumCoef = true;
                     }
@@ -337,12 +337,12 @@ namespace SyveTra.GigabitSystem.UI
             // Passing true also unsubscribes ReadCoefsCompletedEvent from the old full-screen
             // accessor, so handlers do not pile up over repeated loads.
             CloseDatabase(true);
-            if (dbType == EnumFileType.DB)
+            if (dbType == EnumFileType.Access)
             {
                 _fullScreenAccessor = new FullScreenAccessor();
                 _cabinetScreenAccssor = new CabinetScreenAccessor();
             }
-            else if (dbType == EnumFileType.COEF)
+            else if (dbType == EnumFileType.Sqlite)
             {
                 _fullScreenAccessor = new FullScreenSqliteHandler();
                 _cabinetScreenAccssor = new CabinetSqliteHandler();
@@ -432,7 +432,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     ShowCustomMessageBox(this.ParentForm, msg, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 }
-                else if ( dbtype == AccessDatabaseType.FULLSCREEN)
+                else if ( dbtype == AccessDatabaseType.Screen)
                 {
                     if (!CustomTransform.GetLanguageString("ScreenDataBase", Frm_CorrectionConfig.HsLangTable, out msg))
                     {
@@ -459,7 +459,7 @@ namespace SyveTra.GigabitSystem.UI
                     CabinetDBOperateResType retopen=_cabinetScreenAccssor.LoadDatabase(fileName, _dataBasePassWord,
                          out desc, out col, out row,
                         out dbtype); 
-                    if (retopen != CabinetDBOperateResType.CBDB_OK)
+                    if (retopen != CabinetDBOperateResType.Success)
                     {
                         OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null)); 
                     }
@@ -519,7 +519,7 @@ namespace SyveTra.GigabitSystem.UI
                     OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_NOTSELECTCABINETID, null, null));
                     return;
                 }
-                CabinetDBOperateResType dbResult = CabinetDBOperateResType.CBDB_OK;
+                CabinetDBOperateResType dbResult = CabinetDBOperateResType.Success;
 
                 Point scanStartPoint = _SelectedAreaInfo[i].SelectedSbPosInScreen;
 
@@ -528,7 +528,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The HIGH branch checks the parameter curType, but the LOW branch reads the
                 // CurCoefType property instead.
-                if (curType == CoefType.HIGH)
+                if (curType == CoefType.common)
                 {
                     // The cabinet read covers the board's whole correction area (end = start +
                     // size - 1, both inclusive), while screenSelect indexes it with the selected
@@ -541,10 +541,10 @@ namespace SyveTra.GigabitSystem.UI
                     , out emptyCoefsPointList);
                   
                 }
-                else if (CurCoefType == CoefType.LOW)
+                else if (CurCoefType == CoefType.lowlum)
                 {
 
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LOW))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                     {
                         dbResult = _cabinetScreenAccssor.ReadCoefficientsLowLum(cabinetName, sacnInfo.CabinetCorrectLocationSize.StartCol,
                                             sacnInfo.CabinetCorrectLocationSize.StartRow,
@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.UI
                                             (sacnInfo.CabinetCorrectLocationSize.StartRow + sacnInfo.CabinetCorrectLocationSize.Height - 1),
                                             out cabinetCoefs
                                             , out emptyCoefsPointList);
-                        if (dbResult != CabinetDBOperateResType.CBDB_OK)
+                        if (dbResult != CabinetDBOperateResType.Success)
                         {
                             SystemLogCtrl.Info(string.Format("读取数据库a失败,{0}", dbResult));
                             ReadCoefsError readError = CabinetErrorToReadError(dbResult);
@@ -570,7 +570,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     }
                 }
-                if (dbResult != CabinetDBOperateResType.CBDB_OK)
+                if (dbResult != CabinetDBOperateResType.Success)
                 {
                     SystemLogCtrl.Info(string.Format("读取数据库b失败,{0}", dbResult));
                     ReadCoefsError readError = CabinetErrorToReadError(dbResult);
@@ -611,7 +611,7 @@ namespace SyveTra.GigabitSystem.UI
             string desc;
             DBOperationType openResult=_fullScreenAccessor.LoadDatabase(fileName, _dataBasePassWord,
                 out desc, out col, out row, out dbtype);
-            if (openResult!= DBOperationType.DB_OK)
+            if (openResult!= DBOperationType.Success)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -622,16 +622,16 @@ namespace SyveTra.GigabitSystem.UI
             // selection's screen offset.
             long endPixelColumn = _Rdata.GetLength(1) - 1;
             long endPixelRow = _Rdata.GetLength(0) - 1;
-            DBOperationType readResult = DBOperationType.DB_READFAIL;
-            if (CurCoefType == CoefType.HIGH)
+            DBOperationType readResult = DBOperationType.ReadFail;
+            if (CurCoefType == CoefType.common)
             {  
                 readResult = _fullScreenAccessor.ReadCoefficients(beginPixelColumn, beginPixelRow, endPixelColumn, endPixelRow);
                
             }
-            else if (CurCoefType == CoefType.LOW)
+            else if (CurCoefType == CoefType.lowlum)
             {
 
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LOW))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Nova.Database.CoefType.LowLumCoeff))
                 {   
                     readResult = _fullScreenAccessor.ReadCoefficientsLowLum(beginPixelColumn, beginPixelRow, endPixelColumn, endPixelRow);
                 }
@@ -644,7 +644,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
             
-            if (readResult != DBOperationType.DB_OK)
+            if (readResult != DBOperationType.Success)
             {
                 ReadCoefsError errLoad= DBErrorToReadError(readResult);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(errLoad, null, null));
@@ -657,7 +657,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="Args"></param>
         private void OnFullScreenReadCoefsCompletedEvent(object sender, ReadCoefsCompletedEventArgs Args)
         {
-            if (Args.ReadCoefsRes != DBOperationType.DB_OK)
+            if (Args.ReadCoefsRes != DBOperationType.Success)
             {   
                 ReadCoefsError errLoad = DBErrorToReadError(Args.ReadCoefsRes);
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(errLoad, null, null));
@@ -733,7 +733,7 @@ namespace SyveTra.GigabitSystem.UI
         private int GetMaxValue(CoefType type)
         {
             int retnum;
-            if (type == CoefType.HIGH)
+            if (type == CoefType.common)
             {
                 retnum = 2048;
             }
@@ -877,7 +877,7 @@ namespace SyveTra.GigabitSystem.UI
 
             if (sender == button_mul)
             {
-                oper = Operator.MUL;
+                oper = Operator.Muliply;
             }
             else if (sender == button_add)
             {
@@ -885,20 +885,20 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // val + 1 is the growth factor for the percentage step.
                     val = val + 1;
-                    oper = Operator.MUL;
+                    oper = Operator.Muliply;
                 }
                 else
-                    oper = Operator.ADD;
+                    oper = Operator.Add;
             }
             else
             {
                 if (coefbit14)
                 {
                     val = 1 - val;
-                    oper = Operator.MUL;
+                    oper = Operator.Muliply;
                 }
                 else
-                    oper = Operator.SUB;
+                    oper = Operator.Substract;
             }
         }
 

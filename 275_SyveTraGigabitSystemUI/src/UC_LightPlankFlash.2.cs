@@ -118,12 +118,12 @@ namespace SyveTra.GigabitSystem.UI
             CurrentScreenIndex = currentScreenIndex;
             Disposed += new EventHandler(UC_LightPlankFlash_Disposed);
             comboBox_CoefType.Items.Clear();
-            DatabaseCoefType coef = new DatabaseCoefType(CoefType.DatabaseCoefficient);
-            coef = new DatabaseCoefType(CoefType.DatabaseCoefficient);
+            DatabaseCoefType coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.common);
+            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.common);
             comboBox_CoefType.Items.Add(coef);
-            coef = new DatabaseCoefType(CoefType.LOW_LUM_COEF);
+            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.lowlum);
             comboBox_CoefType.Items.Add(coef);
-            coef = new DatabaseCoefType(CoefType.MULTILAYER_COEF);
+            coef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.MultiLayer);
             comboBox_CoefType.Items.Add(coef);
             comboBox_CoefType.ValueMember = "CurCoefType";
             comboBox_CoefType.DisplayMember = "CurCoefMes";
@@ -340,7 +340,7 @@ namespace SyveTra.GigabitSystem.UI
                     ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                     return;
                 }
-                if (coef.CurCoefType == CoefType.MULTILAYER_COEF)
+                if (coef.CurCoefType == CoefType.MultiLayer)
                 {
                     if (!CheckScannerIsFree(scanBdPosList.Last()))
                     {
@@ -348,7 +348,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                         return;
                     }
-                    coefManager.SendModuleCoefCheckCmd(_selectedPortName, scanBdPosList, CoefType.DatabaseCoefficient).Then(s =>
+                    coefManager.SendModuleCoefCheckCmd(_selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common).Then(s =>
                     {
                         if (!s)
                         {
@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.UI
                     ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                     return;
                 }
-                if (coef.CurCoefType == CoefType.MULTILAYER_COEF)
+                if (coef.CurCoefType == CoefType.MultiLayer)
                 {
                     if (!CheckScannerIsFree(scanBdPosList.Last()))
                     {
@@ -402,7 +402,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                         return;
                     }
-                    coefManager.SendScannerCoefSaveCmd(_selectedPortName, scanBdPosList, CoefType.DatabaseCoefficient).Then(s =>
+                    coefManager.SendScannerCoefSaveCmd(_selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common).Then(s =>
                     {
                         if (!s)
                         {
@@ -441,15 +441,15 @@ namespace SyveTra.GigabitSystem.UI
             DatabaseCoefType coef = (DatabaseCoefType)comboBox_CoefType.SelectedItem;
             // Multilayer saves to the board write the multilayer coefficients first and then the
             // common ones. The database and low-luminance types each write a single set.
-            if (coef.CurCoefType == CoefType.MULTILAYER_COEF)
+            if (coef.CurCoefType == CoefType.MultiLayer)
             {
                 funs = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>>() { CorrectionGlobal.SaveMultiLayerCorrectionCoefsToFlash_Module, CorrectionGlobal.SaveCommonCorrectionCoefsToFlash_Module };
             }
-            else if (coef.CurCoefType == CoefType.DatabaseCoefficient)
+            else if (coef.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
             {
                 funs = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>>() { CorrectionGlobal.SaveCommonCorrectionCoefsToFlash_Module };
             }
-            else if (coef.CurCoefType == CoefType.LOW_LUM_COEF)
+            else if (coef.CurCoefType == CoefType.lowlum)
             {
                 funs = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort, bool, object[], bool>>() { CorrectionGlobal.SaveLowlumCorrectionCoefsToFlash_Module };
             }
@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.UI
                     ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                     return;
                 }
-                if (coef.CurCoefType == CoefType.MULTILAYER_COEF)
+                if (coef.CurCoefType == CoefType.MultiLayer)
                 {
                     if (!CheckScannerIsFree(scanBdPosList.Last()))
                     {
@@ -515,7 +515,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                         return;
                     }
-                    coefManager.SendScannerCoefCheckCmd(_selectedPortName, scanBdPosList, CoefType.DatabaseCoefficient, false).Then(s =>
+                    coefManager.SendScannerCoefCheckCmd(_selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common, false).Then(s =>
                     {
                         if (!s)
                         {
@@ -526,7 +526,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowRes(scanBdPosList.Last(), errorMsg, okMsg);
                     });
                 }
-                else if (coef.CurCoefType == CoefType.LOW_LUM_COEF)
+                else if (coef.CurCoefType == CoefType.lowlum)
                 {
                     if (!CheckScannerIsFree(scanBdPosList.Last()))
                     {
@@ -534,7 +534,7 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessageBox(this.FindForm(), errorMsg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                         return;
                     }
-                    coefManager.SendScannerCoefCheckCmd(_selectedPortName, scanBdPosList, CoefType.DatabaseCoefficient, true).Then(s =>
+                    coefManager.SendScannerCoefCheckCmd(_selectedPortName, scanBdPosList, SyveTra.GigabitSystem.Common.CoefType.common, true).Then(s =>
                     {
                         if (!s)
                         {
@@ -872,7 +872,7 @@ namespace SyveTra.GigabitSystem.UI
             string msg = string.Empty;
 
             if (ackType != AckResults.Success ||
-            comRes != Nova.IO.Port.CommResults.Success || packageRes != Nova.Message.Common.PackageResults.Success)
+            comRes != Nova.IO.Port.CommResults.Success || packageRes != Nova.Message.Common.PackageResults.ok)
             {
                 SystemLogCtrl.Info(string.Format("Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
                 // Only the "SaveParams" tag produces a message. On failure the text is built but
@@ -1289,7 +1289,7 @@ namespace SyveTra.GigabitSystem.UI
         private void SetHWCorrectionSwitchState()
         {
             //SetCorrectionOn
-            SetHWCorrectionSwitchState(true, CorrectType.CommonCorrect); //默认打开常规校正
+            SetHWCorrectionSwitchState(true, CorrectType.BrightCorrection); //默认打开常规校正
         }
 
         //设置硬件校正开关

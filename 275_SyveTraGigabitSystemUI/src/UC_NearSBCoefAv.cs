@@ -251,7 +251,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
 
-            ReadCoefsAverageMatrix(0, selectAreaList, CoefType.ByCoefType);
+            ReadCoefsAverageMatrix(0, selectAreaList, CoefType);
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ using SyveTra.Message.Client;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SenderHWScreenParam = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.SenderHWScreenParam;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -108,7 +109,7 @@ namespace SyveTra.GigabitSystem.UI
                 _multiLayerBrightCoefUpload = new CompositeCoefUpload();
                 if (_multiLayerBrightCoefUpload == null)
                 {
-                    _multiLayerCorrectionCoefUploadEventArgs.EventRes = ReplyPackageResult.Notsupport;
+                    _multiLayerCorrectionCoefUploadEventArgs.EventRes = ReplyPackageResult.Illegal;
                     UpdateRecv(FullGrayScale + Frm_CorrectionConfig.GetLanguageInfo("CorrectionFactorNotUploadMode") + ": : " + _uploadMode.ToString() + "！");
                 }
                 else
@@ -204,13 +205,13 @@ namespace SyveTra.GigabitSystem.UI
             string stateInfo = string.Empty;
 
             stateInfo += "[" + Frm_CorrectionConfig.GetLanguageInfo("Brightness") + "]" +
-                    (((state & (int)MultiLayerSwitchType.BrightSwitch) == ((int)MultiLayerSwitchType.BrightSwitch)) ?
+                    (((state & (int)MultiLayerSwitchType.Bright) == ((int)MultiLayerSwitchType.Bright)) ?
                      GetLanguageString("Opened") : GetLanguageString("Closed"));
 
             stateInfo += " ";
 
             stateInfo += "[" + Frm_CorrectionConfig.GetLanguageInfo("Chroma") + "]" +
-                    (((state & (int)MultiLayerSwitchType.ChromaSwitch) == ((int)MultiLayerSwitchType.ChromaSwitch)) ?
+                    (((state & (int)MultiLayerSwitchType.Chorma) == ((int)MultiLayerSwitchType.Chorma)) ?
                      GetLanguageString("Opened") : GetLanguageString("Closed"));
 
             return stateInfo;
@@ -250,7 +251,7 @@ namespace SyveTra.GigabitSystem.UI
                 // so the wait below returns at once and the reply is Other.
                 if (!CorrectionGlobal.GetSendCurrentSceenPartAddrInfo(_screenOperationMode, _ledDisplayList, _phyDisplayInfoList, _currentScreenIndex, _selectedPortName, out sendPartAddr))
                 {
-                    SetMultiLayerCorrectionStateResultHandle(new ResultData() { ReplyPackageResult = ReplyPackageResult.Other });
+                    SetMultiLayerCorrectionStateResultHandle(new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed });
                     SyveTra.GigabitSystem.Log.SystemLogCtrl.Info("CP_SET_MULTILAYER_CORRECTION_STATE：获取屏体信息失败！ ");
 
                     // The timeout is 20 * 1000 ms = 20 s.
@@ -260,7 +261,7 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     ILEDDisplayInfo ledDisplayInfo;
-                    if (_screenOperationMode == ScreenOperationMode.MultipleScreenMode)
+                    if (_screenOperationMode == ScreenOperationMode.Comb)
                     {
                         ledDisplayInfo = _phyDisplayInfo.LedInfoDic.Values.ElementAt(0)[0];
                     }
@@ -273,7 +274,7 @@ namespace SyveTra.GigabitSystem.UI
                     // a valid screen selection.
                     if (!CorrectionGlobal.IsSupportNew(ScannerFunctionList.MultiLayerCorrection))
                     {
-                        _setMultiLayerCorrectionStateEventArgs.EventRes = ReplyPackageResult.Notsupport;
+                        _setMultiLayerCorrectionStateEventArgs.EventRes = ReplyPackageResult.Illegal;
                         UpdateRecv(Frm_CorrectionConfig.GetLanguageInfo("DoNotSupportSetMultiLayerCorrectionState") + "！");
                         SyveTra.GigabitSystem.Log.SystemLogCtrl.Info("CP_SET_MULTILAYER_CORRECTION_STATE：设置多层校正开关不支持！ ");
                     }
@@ -400,7 +401,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Every SetEffectSwitch call overwrites r. The reply to the client therefore
                 // reflects only the last subpixel, and in multi-screen mode only the last port
                 // handled.
-                ReplyPackageResult r = ReplyPackageResult.Other;
+                ReplyPackageResult r = ReplyPackageResult.Failed;
                 int state = (int)args.State;
                 UpdateRecv("SetEffectSwitchState: " + state);
                 // This guards the index into _lastInfoList. This path replies Other and skips the
@@ -427,7 +428,7 @@ namespace SyveTra.GigabitSystem.UI
                     // A switch is on only when every bit of its value is set in state. With a
                     // value of 4, a state of 6 turns it on and a state of 2 turns it off.
                     bool flag = (effectSwitchType & state) == effectSwitchType;
-                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.UniqueScreenMode)
+                    if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                     {
                         if (CorrectionGlobal.SetEffectSwitch(_serverProxy, subpixel, flag, _selectedPortName, _ledDisplayList[_currentScreenIndex],
                             _lastInfoList[_currentScreenIndex]))
@@ -436,10 +437,10 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            r = ReplyPackageResult.Other;
+                            r = ReplyPackageResult.Failed;
                         }
                     }
-                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.MultipleScreenMode)
+                    else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                     {
                         // portList is rebuilt for each switch type, so each port is written once
                         // per type. Further screens on a port already written are skipped.
@@ -462,7 +463,7 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             else
                             {
-                                r = ReplyPackageResult.Other;
+                                r = ReplyPackageResult.Failed;
                             }
                         }
                     }
@@ -524,14 +525,14 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else
                     {
-                        args.EventRes = ReplyPackageResult.Notsupport;
+                        args.EventRes = ReplyPackageResult.Illegal;
                     }
                 }
                 else
                 {
                     str = Frm_CorrectionConfig.GetLanguageInfo("ReturnParaError");
                     UpdateRecv(str);
-                    args.EventRes = ReplyPackageResult.Parameter;
+                    args.EventRes = ReplyPackageResult.ParameterError;
                 }
             }
             else
@@ -562,7 +563,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                args.EventRes = ReplyPackageResult.Error;
+                args.EventRes = ReplyPackageResult.Failed;
             }
         }
 

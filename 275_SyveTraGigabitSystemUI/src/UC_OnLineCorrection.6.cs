@@ -184,7 +184,7 @@ namespace SyveTra.GigabitSystem.UI
 
             List<string> comlist = new List<string>();
 
-            if (_screenOperationMode == ScreenOperationMode.MODE_SUPERDISPLAY)
+            if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
             {
                 if (PhyDisplayInfoList[_currentScreenIndex].ScreenCombineInfo != null)
                 {
@@ -207,7 +207,7 @@ namespace SyveTra.GigabitSystem.UI
             foreach (string com in comlist)
             {
                 #region 按成员设置发送方校正模式
-                if (e.Devicetype == DeviceType.Sender || e.Devicetype == DeviceType.SenderAndScanCard)
+                if (e.Devicetype == DeviceType.Sender || e.Devicetype == DeviceType.Both)
                 {
                     PackageRequestWriteData request = TGProtocolParser.SetSenderConrectionMode(
                         com,
@@ -236,7 +236,7 @@ namespace SyveTra.GigabitSystem.UI
                 #endregion
 
                 #region 按成员设置扫描板校正模式
-                if (e.Devicetype == DeviceType.ScanCard || e.Devicetype == DeviceType.SenderAndScanCard)
+                if (e.Devicetype == DeviceType.Scan || e.Devicetype == DeviceType.Both)
                 {
                     bool bIsLastCom = false;
 
@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI
                             && //不是Mee机型
                             CustomTransform.IsMeeASync(CustomTransform.ModelIdToNSCarType(modelid)) == false;
 
-                        args.ConType = bisasync ? DeviceConnectionType.Asyn : DeviceConnectionType.Chn;
+                        args.ConType = bisasync ? DeviceConnectionType.AsyncModle : DeviceConnectionType.ChronousModle;
                     }
                     else
                     {
@@ -322,10 +322,10 @@ namespace SyveTra.GigabitSystem.UI
             string RecvInfoTemp = string.Empty;
             switch (args.ConType)
             {
-                case DeviceConnectionType.Chn:
+                case DeviceConnectionType.ChronousModle:
                     RecvInfoTemp = Frm_CorrectionConfig.GetLanguageInfo("DeviceType") + Frm_CorrectionConfig.GetLanguageInfo("Chronous");
                     break;
-                case DeviceConnectionType.Asyn:
+                case DeviceConnectionType.AsyncModle:
                     RecvInfoTemp = Frm_CorrectionConfig.GetLanguageInfo("DeviceType") + Frm_CorrectionConfig.GetLanguageInfo("Async");
                     break;
                 default:
@@ -437,10 +437,10 @@ namespace SyveTra.GigabitSystem.UI
                 // Super display mode is refused because its screens can span several ports, so no
                 // single port can be returned. The index check rejects only values above the
                 // screen count.
-                if (_screenOperationMode == ScreenOperationMode.MODE_SUPERDISPLAY
+                if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet
                     || (e.ScreenIndex > _ledDisplayList.Count))
                 {
-                    e.EventRes = ReplyPackageResult.SegScreenInfoError;
+                    e.EventRes = ReplyPackageResult.ParameterError;
                 }
                 else
                     e.ComPort = _selectedPortName;
@@ -489,9 +489,9 @@ namespace SyveTra.GigabitSystem.UI
             string packSN = info.PackSN;
             // The write counts as failed if any one of the pack, communication or ack results is
             // not successful.
-            if ((e.Request.PackResult != PackageResults.Successful ||
+            if ((e.Request.PackResult != PackageResults.ok ||
                 e.Request.CommResult != CommResults.Successful) ||
-                (e.Request.AckCode != (uint)AckCodes.Succeed))
+                (e.Request.AckCode != (uint)AckCodes.OK))
             {
                 SystemLogCtrl.Info(string.Format("Error!!!e.Request.PackResult：{0}，e.Request.CommResult：{1}，e.Request.AckCode：{2}", e.Request.PackResult, e.Request.CommResult, e.Request.AckCode));
 
@@ -546,9 +546,9 @@ namespace SyveTra.GigabitSystem.UI
             PassthroughPack info = request.UserToken as PassthroughPack;
 
             string packSN = info.PackSN;
-            if ((e.Request.PackResult != PackageResults.Successful ||
+            if ((e.Request.PackResult != PackageResults.ok ||
                 e.Request.CommResult != CommResults.Successful) ||
-                (e.Request.AckCode != (uint)AckCodes.Succeed))
+                (e.Request.AckCode != (uint)AckCodes.OK))
             {
                 SystemLogCtrl.Info(string.Format("Error!!!e.Request.PackResult：{0}，e.Request.CommResult：{1}，e.Request.AckCode：{2}", e.Request.PackResult, e.Request.CommResult, e.Request.AckCode));
                 if (e.Request.Tag == packSN)
@@ -760,7 +760,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // In super display mode the lock switch is sent to every physical display before
                 // any coefficients go out. The first failure aborts the whole upload.
-                if (this._screenOperationMode == ScreenOperationMode.MODE_SUPERDISPLAY)
+                if (this._screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
                 {
                     //超级屏先调试锁和开关
                     foreach (PhysicalDisplayInfo phy in this._phyDisplayInfoList)
@@ -792,7 +792,7 @@ namespace SyveTra.GigabitSystem.UI
                 foreach (UpdateCoefParams UpdateParam in parameter.WriteCoefsInfos)
                 {
                     LineCount--;
-                    if (_screenOperationMode == ScreenOperationMode.MODE_SUPERDISPLAY)
+                    if (_screenOperationMode == ScreenOperationMode.SuperDisplayBaseSet)
                     {
                         string RecvInfo = string.Empty;
                         Rectangle wholerc = new Rectangle(UpdateParam.LedInfo.GetScreenPosition(), UpdateParam.LedInfo.GetScreenSize());

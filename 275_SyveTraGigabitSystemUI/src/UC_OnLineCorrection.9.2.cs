@@ -57,7 +57,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 SystemLogCtrl.Info("CP_SETCORRECTMODE_PIXEL：开始 ");
                 CorrectionGlobal.IsOnlineCorrectionSwitch = true;
-                CorrectType correctType = CorrectType.Chroma;
+                CorrectType correctType = CorrectType.ChromaCorrection;
                 var IsChromaCorrentionLowGray = e.IsChromaCorrentionLowGray;
                 strRes = Frm_CorrectionConfig.GetLanguageInfo("SetCorrectionModePixel");
                 if (e.IsEnableCorrect == true)
@@ -65,12 +65,12 @@ namespace SyveTra.GigabitSystem.UI
                     if (e.CorrectMode == 0) //色度校正
                     {
                         strRes += Frm_CorrectionConfig.GetLanguageInfo("ChromaCorrection");
-                        correctType = CorrectType.Chroma;
+                        correctType = CorrectType.ChromaCorrection;
                     }
                     else
                     {
                         strRes += Frm_CorrectionConfig.GetLanguageInfo("BrightCorrection"); //亮度校正
-                        correctType = CorrectType.Bright;
+                        correctType = CorrectType.BrightCorrection;
                     }
                 }
                 else
@@ -691,7 +691,7 @@ namespace SyveTra.GigabitSystem.UI
             SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor r = new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor(_serverProxy);
             r.CheckOneScreenScannerState(_selectedPortName,0, 100, 10, _ledDisplayList[_currentScreenIndex]).Then((l) =>
             {
-                if (l != PollingScannerRegister.CheckResult.Ok)
+                if (l != PollingScannerRegister.CheckResult.Success)
                 {
                     SystemLogCtrl.Info("写入箱体ID时，轮询失败！");
                 }

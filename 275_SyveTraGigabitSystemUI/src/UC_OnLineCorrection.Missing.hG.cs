@@ -475,7 +475,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>开关校正（像素级点屏后的遮挡）</summary>
         private void EnableCorrectionCallback(object sender, EnableCorrectionEventArgs e)
         {
-            SendHWCorrectionSwitchState(e.EnableCorrection, CorrectType.Chroma, false);
+            SendHWCorrectionSwitchState(e.EnableCorrection, CorrectType.ChromaCorrection, false);
             e.EventRes = ReplyPackageResult.Success;
         }
 
@@ -484,7 +484,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (!CheckRequsetAreaValid(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol, e.EndPixelRow, _currentScreenIndex))
             {
-                e.EventRes = ReplyPackageResult.IndexOut;
+                e.EventRes = ReplyPackageResult.ParameterError;
                 return;
             }
             ColorZoneInfo zoneInfo = new ColorZoneInfo();
@@ -506,7 +506,7 @@ namespace SyveTra.GigabitSystem.UI
             if (_serUploader == null || _ledDisplayList == null || _currentScreenIndex >= _ledDisplayList.Count
                 || !CheckRequsetAreaValid(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol, e.EndPixelRow, _currentScreenIndex))
             {
-                e.EventRes = ReplyPackageResult.IndexOut;
+                e.EventRes = ReplyPackageResult.ParameterError;
                 _waitForCoefsCompletedMetux.Set();
                 return;
             }
@@ -531,14 +531,14 @@ namespace SyveTra.GigabitSystem.UI
             if (_ledDisplayList == null || _currentScreenIndex >= _ledDisplayList.Count
                 || !CheckRequsetAreaValid(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol, e.EndPixelRow, _currentScreenIndex))
             {
-                e.EventRes = ReplyPackageResult.IndexOut;
+                e.EventRes = ReplyPackageResult.ParameterError;
                 return;
             }
             Rectangle area = new Rectangle(e.BegPixelCol, e.BegPixelRow, e.EndPixelCol - e.BegPixelCol + 1, e.EndPixelRow - e.BegPixelRow + 1);
             List<ScanBoardRegionInfo> scanBoards = _ledDisplayList[_currentScreenIndex].GetAreaScanBdList(area);
             if (scanBoards == null || scanBoards.Count == 0)
             {
-                e.EventRes = ReplyPackageResult.IndexOut;
+                e.EventRes = ReplyPackageResult.ParameterError;
                 return;
             }
             foreach (ScanBoardRegionInfo scanBoard in scanBoards)
@@ -658,7 +658,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             SetCorrectionModeEventArgs e = new SetCorrectionModeEventArgs(ReplyPackageResult.Success);
             e.IsOpen = isOpen;
-            e.Devicetype = DeviceType.SenderAndScanCard;
+            e.Devicetype = DeviceType.Both;
             CorrectionTransactor_SetCorrectionModeSwitchEvent(this, e);
         }
 

@@ -77,7 +77,7 @@ namespace SyveTra.GigabitSystem.UI
                 // property is assigned last.
                 if (_serverProxy != null && _serverProxy.EquipmentTable != null)
                 {
-                    NSCardType cardType = NSCardType.eNSUnknown;
+                    NSCardType cardType = NSCardType.Unknown;
                     if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
                     {
                         int modelId = _serverProxy.EquipmentTable[_selectedPortName].ModuleID;
@@ -104,7 +104,7 @@ namespace SyveTra.GigabitSystem.UI
                 _selectedPortName = value;
                 if (_serverProxy != null && _serverProxy.EquipmentTable != null)
                 {
-                    NSCardType cardType = NSCardType.eNSUnknown;
+                    NSCardType cardType = NSCardType.Unknown;
                     if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
                     {
                         int modelId = _serverProxy.EquipmentTable[_selectedPortName].ModuleID;
@@ -377,10 +377,10 @@ namespace SyveTra.GigabitSystem.UI
                     PollingScannerRegisterAccessor registerAccessor = new PollingScannerRegisterAccessor(_serverProxy);
 
                     // 240 is passed to the state check as given; the promise resolves true only
-                    // for CheckResult.Ok.
+                    // for CheckResult.Success.
                     registerAccessor.CheckOneScreenScannerState(_selectedPortName, ledDisplayInfo, 240).Then((re) =>
                     {
-                        if (re != CheckResult.Ok)
+                        if (re != CheckResult.Success)
                         {
                             resolver(false);
                         }
@@ -562,7 +562,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 base.RequestComplete(packageRes, comRes, ackType, strTag, request);
-                if (packageRes != PackageResults.Success || comRes != CommResults.OK || ackType != AckResults.OK)
+                if (packageRes != PackageResults.ok || comRes != CommResults.OK || ackType != AckResults.OK)
                 {
                     SystemLogCtrl.Info
                         (string.Format("RequestComplete Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
@@ -706,7 +706,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_SelectOperatedArea_reSetCoefs.LEDDisplayInfo = null;
             this.uC_SelectOperatedArea_reSetCoefs.Location = new Point(1, 9);
             this.uC_SelectOperatedArea_reSetCoefs.Name = "uC_SelectOperatedArea_reSetCoefs";
-            this.uC_SelectOperatedArea_reSetCoefs.NsCardType = NSCardType.eNSUnknown;
+            this.uC_SelectOperatedArea_reSetCoefs.NsCardType = NSCardType.Unknown;
             this.uC_SelectOperatedArea_reSetCoefs.SelectByPixelsEnable = true;
             this.uC_SelectOperatedArea_reSetCoefs.SelectedPortName = "";
             this.uC_SelectOperatedArea_reSetCoefs.ServerProxy = null;

@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     CheckIsReadDataList();
                     _electAreaMultiLayerCount++;
-                    uc_CoefsToDB.CoefType = CoefType.MultiLayer;
+                    uc_CoefsToDB.CoefType = SyveTra.GigabitSystem.Common.CoefType.MultiLayer;
                     uc_CoefsSource.GetHWCoefs(this.uc_CoefsToDB.CoefType, false, uc_CoefsToDB);
                     // Restart the area count so the second read is measured from zero, as the
                     // first was.
@@ -404,11 +404,11 @@ namespace SyveTra.GigabitSystem.UI
                                
                 if (uc_CoefsToDB.IsMultiLayer)
                 {
-                    this.uc_CoefsToDB.CoefType = CoefType.MultileDisorder;
+                    this.uc_CoefsToDB.CoefType = SyveTra.GigabitSystem.Common.CoefType.MultiLayer;
                 }
                 else if (uc_CoefsToDB.IsDynamicLayer)
                 {
-                    this.uc_CoefsToDB.CoefType = CoefType.TheDynamic;
+                    this.uc_CoefsToDB.CoefType = SyveTra.GigabitSystem.Common.CoefType.DynamicData;
                 }
                 this._electAreaMultiLayerCount = 0;
                 this.uc_CoefsSource.GetHWCoefs(this.uc_CoefsToDB.CoefType, true, uc_CoefsToDB);
@@ -813,7 +813,7 @@ namespace SyveTra.GigabitSystem.UI
             this.uc_CoefsSource.LEDDisplayInfo = null;
             this.uc_CoefsSource.Location = new System.Drawing.Point(22, 20);
             this.uc_CoefsSource.Name = "uc_CoefsSource";
-            this.uc_CoefsSource.NsCardType = SyveTra.GigabitSystem.Common.NSCardType.NS_None;
+            this.uc_CoefsSource.NsCardType = SyveTra.GigabitSystem.Common.NSCardType.Unknown;
             this.uc_CoefsSource.PhyDisplayInfo = null;
             this.uc_CoefsSource.SelectedPortName = "";
             this.uc_CoefsSource.ServerProxy = null;

@@ -18,6 +18,7 @@ using System.Runtime.Serialization.Json;
 using System.Threading;
 using Torlero.CSharp.Common.Helper;
 using CorrectionCoefAnalysis = SyveTra.Correction.CorrectionCoefAnalysis;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {
@@ -292,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                     // wait stays signalled, so an early result is not lost.
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.FUNC_TIMEOUT,
+                        ReplyPackageResult = ReplyPackageResult.Timeout,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefWaitTimeout") + "！"//"上传系数发送数据包等待超时"
                     };
                     ThreadStop();
@@ -306,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 }
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.FAILURE,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = _resultMsg
                 };
                 ThreadStop();
@@ -318,7 +319,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 // the send thread.
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.BUS_EXCEPTION,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 //写日志
@@ -369,7 +370,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                     };
                     return false;
@@ -449,7 +450,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         multiLayerFileOperate.CloseDataBase();
                         resultData = new ResultData()
                         {
-                            ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                            ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                         };
                         return false;
@@ -552,7 +553,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 multiLayerFileOperate.CloseDataBase();
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.BUS_EXCEPTION,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 //记录日志
@@ -590,7 +591,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                     {
                         resultData = new ResultData()
                         {
-                            ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                            ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                         };
                         return false;
@@ -628,7 +629,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             {
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.BUS_EXCEPTION,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
                 //记录日志
@@ -681,7 +682,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         {
                             resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                                ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                             };
                             return false;
@@ -770,7 +771,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         {
                             resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                                ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                             };
                             return false;
@@ -849,7 +850,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.CABINET_FUNC_STOP,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"//上传中断
                     };
                     return false;
@@ -928,7 +929,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             {
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.FAILURE,
+                    ReplyPackageResult = ReplyPackageResult.Failed,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！<<" + Frm_CorrectionConfig.GetLanguageInfo("CoefficientIsNull") + ">>" + string.Format("({0}-{1}-{2})", selectedAreaCoef.ScanBdInfo.SenderIndex, selectedAreaCoef.ScanBdInfo.PortIndex, selectedAreaCoef.ScanBdInfo.ConnectIndex)
                 };
                 return false;

@@ -211,7 +211,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                     {
                         resultData = new ResultData()
                         {
-                            ReplyPackageResult = ReplyPackageResult.ServerConnectionRebootFail,
+                            ReplyPackageResult = ReplyPackageResult.Failed,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefWaitTimeout") + "！",// "发送超时！"
                         };
                         ThreadStop();
@@ -244,7 +244,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             {
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.AnalysisDataException,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") +
                                 "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
@@ -305,7 +305,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 coefFileOperate.CloseDataBase();
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.AnalysisDataException,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") +
                                 "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")",
                 };
@@ -352,7 +352,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.ManualClose,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                     };
                     return false;
@@ -392,7 +392,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         {
                             resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.ManualClose,
+                                ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                             };
                             return false;
