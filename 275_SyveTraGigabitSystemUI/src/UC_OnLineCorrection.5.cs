@@ -464,7 +464,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             return CorrectionGlobal.CommonSendCommand(_serverProxy, commPort, DeviceTypes.Module,
             (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex,
-            scanBoardPosition.ScanBdIndex, WriteFlash, "SendFlashCheck",
+            (ushort)scanBoardPosition.ScanBdIndex, WriteFlash, "SendFlashCheck",
             new byte[] { 0x04 });
         }
         /// <summary>
