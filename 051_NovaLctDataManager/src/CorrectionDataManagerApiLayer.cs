@@ -291,6 +291,14 @@ namespace Nova.Lct.DataManager
         /// <returns>是否成功读取</returns>
         public static CabinetDBOperateResType ReadCabinetCoefficients_sqlLite(string filePath, string dataBasePassWord, string cabinetName, long startX, long startY, long width, long height, out ushort[] coefArray, out List<Point> emptyList)
         {
+            return ReadCabinetCoefficients_sqlLite("Coefficients", filePath, dataBasePassWord, cabinetName, startX, startY, width, height, out coefArray, out emptyList);
+        }
+
+        /// <summary>
+        /// 同上，从指定的系数表读取（Coefficients 或低亮系数表 CoefficientsLowLum，两表列相同）
+        /// </summary>
+        public static CabinetDBOperateResType ReadCabinetCoefficients_sqlLite(string coefTableName, string filePath, string dataBasePassWord, string cabinetName, long startX, long startY, long width, long height, out ushort[] coefArray, out List<Point> emptyList)
+        {
             coefArray = null;
             emptyList = new List<Point>();
 
@@ -340,7 +348,7 @@ namespace Nova.Lct.DataManager
 
                 // The name is quoted with doubled single quotes, and the bounds are numbers
                 // formatted into the query text.
-                string cmdText1 = "select * from Coefficients where  PixelRow >=" + startY2.ToString()
+                string cmdText1 = "select * from " + coefTableName + " where  PixelRow >=" + startY2.ToString()
                                   + " and  PixelRow <=" + endY.ToString()
                                   + " and PixelCol >=" + startX2.ToString()
                                   + " and PixelCol <= " + endX.ToString()
