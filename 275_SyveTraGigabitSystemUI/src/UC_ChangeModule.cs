@@ -306,7 +306,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.UploadMode = this.uc_CoefsSource.UploadMode;
                 // Low-luminance coefficients and the coefficient type for the upload control are
                 // passed on only for MTP.
-                if (e.CoefType == CoefType.MTP)
+                if (e.CoefType == SyveTra.GigabitSystem.Common.CoefType.ChipLowlum)
                 {
                     param.lowlumcoefficientInfo = e.LowLumCoefsInfoList;
                     this.uc_StartUploadCoef.CurcoefType = e.CoefType;
@@ -502,7 +502,7 @@ namespace SyveTra.GigabitSystem.UI
             base.RequestComplete(packageRes, comRes, ackType, strTag, request);
             // A request counts as failed unless the ack succeeded, the communication result is OK
             // and the package result is successful. All three must hold.
-            if (!(ackType == AckResults.Success && comRes == Nova.IO.Port.CommResults.RES_OK) || packageRes != Nova.Message.Common.PackageResults.PR_SUCCESSFUL)
+            if (!(ackType == AckResults.Success && comRes == Nova.IO.Port.CommResults.RES_OK) || packageRes != Nova.Message.Common.PackageResults.ok)
             {
                 SyveTra.GigabitSystem.Log.SystemLogCtrl.Info(string.Format("RequestComplete Error!!!ackType：{0}，comRes：{1}，packageRes：{2}", ackType, comRes, packageRes));
                 // Only the two coefficient-writing tags raise a user-facing failure. Other failed

@@ -21,6 +21,7 @@ using Nova.Lct.Framework.Global;
 using SyveTra.LctCommon;
 using SyveTra.GigabitSystem.Log;
 using Nova.Database;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 using Nova.Drawing;
 using Nova.Windows.Forms;
 using Lx.CSharp.Common.Database;
@@ -50,7 +51,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 显示当前发送的系数类型
         /// </summary>
-        private SyveTra.GigabitSystem.Common.CoefType _curcoeftype = SyveTra.GigabitSystem.Common.CoefType.NormalData;
+        private SyveTra.GigabitSystem.Common.CoefType _curcoeftype = SyveTra.GigabitSystem.Common.CoefType.common;
 
         /// <summary>
         /// 当前发送的系数image可见性
@@ -144,7 +145,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Set by GetDatabaseInfo from the file header. Reader and password selection for the DVI
         /// path depend on it.
         /// </summary>
-        private EnumFileType _fileType = EnumFileType.SQLLITE;
+        private EnumFileType _fileType = EnumFileType.Sqlite;
 
         /// <summary>
         /// Chooses which list OnFullScreenReadCoefsCompletedEvent fills for the whole read chain.
@@ -205,7 +206,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    return Database.AccessDatabaseType.FullScreenAccessDatebase;
+                    return Database.AccessDatabaseType.Screen;
                 }
             }
         }
@@ -224,7 +225,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    return Database.AccessDatabaseType.FullScreenAccessDatebase;
+                    return Database.AccessDatabaseType.Screen;
                 }
             }
         }
@@ -261,19 +262,19 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns></returns>
         private EnumFileType GetFileType(string strFile)
         {
-            EnumFileType eType = EnumFileType.Unknow;
+            EnumFileType eType = EnumFileType.Err;
             // The key is the first two bytes printed in decimal and joined without a separator.
             // For example, bytes 7 and 200 give "7200". Only the listed keys are recognised;
             // everything else is Unknow.
             switch (strFile)
             {
                 case "01":
-                    eType = EnumFileType.MDB;
+                    eType = EnumFileType.Access;
                     break;
                 case "173188":
                 case "8381":
                 case "13393":
-                    eType = EnumFileType.SQLLITE;
+                    eType = EnumFileType.Sqlite;
                     break;
 
                 default:
@@ -313,11 +314,11 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (IOException)
             {
-                return EnumFileType.FAILED_OPEN;
+                return EnumFileType.Err;
             }
             catch (System.Exception)
             {
-                return EnumFileType.Unknow;
+                return EnumFileType.Err;
             }
         }
 
@@ -339,7 +340,7 @@ namespace SyveTra.GigabitSystem.UI
             description = "";
             pixelCols = 0;
             pixelRows = 0;
-            databaseType = Database.AccessDatabaseType.FullScreenAccessDatebase;
+            databaseType = Database.AccessDatabaseType.Screen;
             hasLowlumCoef = false;
 
             // The detected type is kept in _fileType. GetCoefComm, GetCoefLum and the
@@ -348,20 +349,20 @@ namespace SyveTra.GigabitSystem.UI
             EnumFileType eType = IsAllowedExtension(fileName);
             _fileType = eType;
 
-            if (eType == EnumFileType.Unknow || eType == EnumFileType.FAILED_OPEN)
+            if (eType == EnumFileType.Err || eType == EnumFileType.Err)
             {
                 return false;
             }
             else
             {
-                if (eType == EnumFileType.SQLLITE)
+                if (eType == EnumFileType.Sqlite)
                 {
                     // Every later LoadDatabase call and connection string reuses
                     // _dataBasePassWord, so the password passed in by the caller is replaced at
                     // 335.
                     _dataBasePassWord = "<sqlite-password>";
                 }
-                else if (eType == EnumFileType.MDB)
+                else if (eType == EnumFileType.Access)
                 {
                     // MDB files are rejected here: false is returned before any accessor is
                     // created and before _fullScreenAccessor is touched.
@@ -380,7 +381,7 @@ namespace SyveTra.GigabitSystem.UI
                     return false;
                 }
 
-                if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_FullScreenSqlLite(Database.CoefType.LowLumData, fileName, password))
+                if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_FullScreenSqlLite(Database.CoefType.LowLumCoeff, fileName, password))
                 {
                     hasLowlumCoef = true;
                 }
@@ -388,21 +389,21 @@ namespace SyveTra.GigabitSystem.UI
                 // The file is first opened as a full-screen database to learn its type. A cabinet
                 // file is then reopened through the cabinet loader, which overwrites description,
                 // pixelCols, pixelRows and databaseType.
-                if (databaseType == Database.AccessDatabaseType.CabinetAccessDatebase)
+                if (databaseType == Database.AccessDatabaseType.Cabinet)
                 {
                     //关闭数据库
                     CloseFullScreenDB(false);
 
                     //打开箱体数据文件
                     Database.CabinetDBOperateResType operateCabinetRes = CorrectionDataManagerApiLayer.LoadDatabase_CabinetSqlLite(fileName, password, out description, out pixelCols, out pixelRows, out databaseType);
-                    if (operateCabinetRes != Database.CabinetDBOperateResType.OPERATE_SUCCESS)
+                    if (operateCabinetRes != Database.CabinetDBOperateResType.Success)
                     {
                         CloseDatabase(false);
                         return false;
                     }
 
                     //箱体数据库查询是否存在低灰数据
-                    if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_CabinetSqlLite(Database.CoefType.LowLumData, fileName, password))
+                    if (CorrectionDataManagerApiLayer.ValidateCoefTypeExist_CabinetSqlLite(Database.CoefType.LowLumCoeff, fileName, password))
                     {
                         hasLowlumCoef = true;
                     }
@@ -444,12 +445,12 @@ namespace SyveTra.GigabitSystem.UI
                 if (this.label_databaseType.Tag != null)
                 {
                     Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_databaseType.Tag;
-                    if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                    if (eType == Database.AccessDatabaseType.Screen)
                     {
                         strFull = GetLanguageTip("ScreenDataBase", "全屏数据库");
                         this.comboBox_cabinetID.Enabled = false;
                     }
-                    else if (eType == Database.AccessDatabaseType.CabinetAccessDatebase)
+                    else if (eType == Database.AccessDatabaseType.Cabinet)
                     {
                         strFull = GetLanguageTip("CabinetDataBase", "箱体数据库");
                         if (CorrectionGlobal.IsModuleCoefUpload)
@@ -563,7 +564,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Requires a loaded database: unboxing a null Tag throws NullReferenceException.
                 Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_databaseType.Tag;
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     GetFullScreenCoefs(fileName, selectScanbdAreaInfo, CurCoefType);
                 }
@@ -590,7 +591,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // NormalData and LowLumData are the only types read here. An unsupported type, no
             // current screen/cabinet ID, or a failed open all report DB_NOTSELECTCABINETID.
-            if ((CurCoefType != SyveTra.GigabitSystem.Common.CoefType.NormalData && CurCoefType != SyveTra.GigabitSystem.Common.CoefType.LowLumData) || string.IsNullOrEmpty(CorrectionGlobal.CurrentScreenOrCabID) || !CorrectionV4DBOperation.OpenDB(fileName))
+            if ((CurCoefType != SyveTra.GigabitSystem.Common.CoefType.common && CurCoefType != SyveTra.GigabitSystem.Common.CoefType.lowlum) || string.IsNullOrEmpty(CorrectionGlobal.CurrentScreenOrCabID) || !CorrectionV4DBOperation.OpenDB(fileName))
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_NOTSELECTCABINETID, null, null));
                 return;
@@ -642,7 +643,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The V4 reader reports no empty points, so each entry gets an empty list
                     // rather than null.
                     CoefficientInfo.EnptyCoefsPoint = new List<Point>();
-                    if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.NormalData)
+                    if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
                     {
                         // Each entry goes into the list that matches the requested type. The other
                         // list is returned empty.
@@ -755,8 +756,8 @@ namespace SyveTra.GigabitSystem.UI
             this._currentReadIndex = 0;
             Rectangle selectedRectInSB = this._readSbSelectedAreaList[0].SelectedRectInSB[0];
             Point pointSBInScreen = this._readSbSelectedAreaList[0].SelectedSbPosInScreen;
-            Database.DBOperationType res = Database.DBOperationType.UNKNOW;
-            if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.NormalData)
+            Database.DBOperationType res = Database.DBOperationType.DB_OTHERS;
+            if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
             {
                 this._isReadLowLum = false;
                 // Full-screen reads use screen coordinates with inclusive end corners. For
@@ -766,9 +767,9 @@ namespace SyveTra.GigabitSystem.UI
                     selectedRectInSB.Width + selectedRectInSB.X + pointSBInScreen.X - 1,
                     selectedRectInSB.Height + selectedRectInSB.Y + pointSBInScreen.Y - 1);
             }
-            else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.LowLumData)
+            else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
             {
-                if (_fullScreenAccessor.ValidateCoefTypeExist(Database.CoefType.LowLumData))
+                if (_fullScreenAccessor.ValidateCoefTypeExist(Database.CoefType.LowLumCoeff))
                 {
                     this._isReadLowLum = true;
                     res = _fullScreenAccessor.ReadCoefficientsLowLum(selectedRectInSB.X + pointSBInScreen.X, selectedRectInSB.Y + pointSBInScreen.Y,
@@ -808,8 +809,8 @@ namespace SyveTra.GigabitSystem.UI
             long pixCols, pixRows;
             string strDescription;
             Database.AccessDatabaseType eType;
-            Database.DBOperationType operateRes = _cabinetScreenAccssor.LoadDatabase(fileName, _dataBasePassWord, out strDescription, out pixCols, out pixRows, out eType);
-            if (operateRes != Database.DBOperationType.Success)
+            Database.CabinetDBOperateResType operateRes = _cabinetScreenAccssor.LoadDatabase(fileName, _dataBasePassWord, out strDescription, out pixCols, out pixRows, out eType);
+            if (operateRes != Database.CabinetDBOperateResType.DB_SUCCESS)
             {
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
@@ -843,13 +844,13 @@ namespace SyveTra.GigabitSystem.UI
                 // the screen position.
                 Rectangle selectedRectInSB = this._readSbSelectedAreaList[i].SelectedRectInSB[0];
 
-                Database.CabinetDBOperateResType res = Database.CabinetDBOperateResType.OPERATE_SUCCESS;
+                Database.CabinetDBOperateResType res = Database.CabinetDBOperateResType.Success;
 
                 Point pointSBInScreen = this._readSbSelectedAreaList[i].SelectedSbPosInScreen;
                 //区域位置为选择的区域坐标与判断出来的SB坐标相累加
                 Rectangle reformedSelectedRectangle = new Rectangle(pointSBInScreen.X + selectedRectInSB.X, pointSBInScreen.Y + selectedRectInSB.Y, selectedRectInSB.Width, selectedRectInSB.Height);
 
-                if (coefType == SyveTra.GigabitSystem.Common.CoefType.NormalData)
+                if (coefType == SyveTra.GigabitSystem.Common.CoefType.common)
                 {
                     // Runs on a thread-pool thread. Each area is read in turn, and the first
                     // failure ends the loop with a single error report.
@@ -868,9 +869,9 @@ namespace SyveTra.GigabitSystem.UI
 
                     _readCoefsInfoList.Add(CoefficientInfo);
                 }
-                else if (this.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.LowLumData)
+                else if (this.CurCoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)
                 {
-                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Database.CoefType.LowLumData))
+                    if (_cabinetScreenAccssor.ValidateCoefTypeExist(Database.CoefType.LowLumCoeff))
                     {
 
                         res = _cabinetScreenAccssor.ReadCoefficientsLowLum(this._cabinetID,
@@ -878,7 +879,7 @@ namespace SyveTra.GigabitSystem.UI
                             selectedRectInSB.Width + selectedRectInSB.X - 1,
                             selectedRectInSB.Height + selectedRectInSB.Y - 1,
                             out coefInfo, out emptyCoefList);
-                        if (res != Database.CabinetDBOperateResType.OPERATE_SUCCESS)
+                        if (res != Database.CabinetDBOperateResType.Success)
                         {
                             ReadCoefsError error = this.CabinetErrorToReadError(res);
                             CompletedCoefsEventArgs argRe = new CompletedCoefsEventArgs(error, null, null);
@@ -907,7 +908,7 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
-                if (res != Database.CabinetDBOperateResType.OPERATE_SUCCESS)
+                if (res != Database.CabinetDBOperateResType.Success)
                 {
                     ReadCoefsError error = this.CabinetErrorToReadError(res);
                     CompletedCoefsEventArgs argRe = new CompletedCoefsEventArgs(error, null, null);
@@ -970,14 +971,14 @@ namespace SyveTra.GigabitSystem.UI
             CloseDatabase(true);
 
             //创建文件管理对象
-            if (dbType == EnumFileType.MDB)
+            if (dbType == EnumFileType.Access)
             {
                 _fullScreenAccessor = new FullScreenAccessor();
                 _cabinetScreenAccssor = new CabinetScreenAccessor();
             }
             // Only MDB and SQLLITE create accessors. Any other value leaves _fullScreenAccessor
             // null, and the subscription below then throws NullReferenceException.
-            if (dbType == EnumFileType.SQLLITE)
+            if (dbType == EnumFileType.Sqlite)
             {
                 _fullScreenAccessor = new FullScreenSqliteHandler();
                 _cabinetScreenAccssor = new CabinetSqliteHandler();
@@ -1028,11 +1029,11 @@ namespace SyveTra.GigabitSystem.UI
                     CompletedCoefsEventArgs arg = new CompletedCoefsEventArgs(ReadCoefsError.SUCCEED, _readCoefsInfoList, _readLowLumCoefsInfoList);
                     if (this._isReadLowLum)
                     {
-                        arg.CoefType = SyveTra.GigabitSystem.Common.CoefType.LowLumData;
+                        arg.CoefType = SyveTra.GigabitSystem.Common.CoefType.lowlum;
                     }
                     else
                     {
-                        arg.CoefType = SyveTra.GigabitSystem.Common.CoefType.NormalData;
+                        arg.CoefType = SyveTra.GigabitSystem.Common.CoefType.common;
                     }
                     OnCompletedGetCoefsEvent(this, arg);
 
@@ -1168,7 +1169,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (CorrectionGlobal.DataFileType == DataFileType.CorrectionDb & isDB2)
                 {
                     //数据库是箱体数据库
-					if (this.label_databaseType.Tag != null && (Database.AccessDatabaseType)this.label_databaseType.Tag == Database.AccessDatabaseType.CabinetAccessDatebase)
+					if (this.label_databaseType.Tag != null && (Database.AccessDatabaseType)this.label_databaseType.Tag == Database.AccessDatabaseType.Cabinet)
 					{
 						if (this.comboBox_cabinetID.SelectedIndex == -1)
 						{
@@ -1217,7 +1218,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                if (CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.CombinedScreen)
+                if (CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.Comb)
                 {
                     this.radioButton_dviUpload.Enabled = false;
                 }
@@ -1272,7 +1273,7 @@ namespace SyveTra.GigabitSystem.UI
 
             if (string.IsNullOrEmpty(path))
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("SelectDBPathFail", "获取选择路径失败!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("SelectDBPathFail", "获取选择路径失败!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1299,7 +1300,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Full-gray-scale 2.0 is available only from V4 files.
                 SystemLogCtrl.Error("radioButton_DynamicCorrection：当前不是V4数据库！");
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
             }
             else
             {
@@ -1351,7 +1352,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (radioButton_BrightDarkLineDb.Checked || !CorrectionV4DBOperation.OpenDB(path) || !CorrectionV4DBOperation.GetDBInfo(out commonDBInfo, string.Empty) || commonDBInfo == null)
                 {
                     SystemLogCtrl.Error("ImportV4DB - 获取数据库信息异常1！");
-                    ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                     return;
                 }
                 var typeString = commonDBInfo.TypeList == null ? "null" : string.Join(",", commonDBInfo.TypeList.Select(item => item.ToString()).ToArray());
@@ -1363,7 +1364,7 @@ namespace SyveTra.GigabitSystem.UI
                 CorrectionGlobal.CurrentScreenOrCabID = commonDBInfo.ScreenList[0];
                 // V4 files describe themselves as Screen or Cabinet. Anything that is not Screen
                 // is handled as a cabinet database.
-                var dbType = commonDBInfo.DatabaseDBType == DatabaseDBType.Screen ? Database.AccessDatabaseType.FullScreenAccessDatebase : Database.AccessDatabaseType.CabinetAccessDatebase;
+                var dbType = commonDBInfo.DatabaseDBType == DatabaseDBType.Screen ? Database.AccessDatabaseType.Screen : Database.AccessDatabaseType.Cabinet;
                 CorrectionGlobal.AccessDbType = dbType;
 
 				if (commonDBInfo.DatabaseDBType == DatabaseDBType.Cabinet)
@@ -1390,7 +1391,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (CorrectionGlobal.DatabaseDBType != DatabaseDBType.Screen || !commonDBInfo.TypeList.Contains(SyveTra.GigabitSystem.Common.CoefType.DynamicData))
                     {
                         SystemLogCtrl.Error("ImportV4DB - 获取数据库信息异常2！");
-                        ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                        CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                         return;
                     }
                     // Full-gray-scale 2.0 checks the sum of both interval lengths. For example, 2
@@ -1425,7 +1426,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception ex)
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 SystemLogCtrl.Error("ImportV4DB - 获取数据库信息异常Exception：" + ex.Message);
             }
             finally
@@ -1479,7 +1480,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!CorrectionV4DBOperation.OpenDB(textBox_databaseName.Tag.ToString()))
             {
                 //打开数据库方式不对
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1489,7 +1490,7 @@ namespace SyveTra.GigabitSystem.UI
             // CorrectionGlobal values are left as they were.
             if (!IsSuccess || commonDBInfo == null || !CorrectionV4DBOperation.CloseDB())
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
             //这里的值会影响到CorrectionUploadController的VerifyCoefParams校验是否成功
@@ -1511,12 +1512,12 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string strType = string.Empty;
                 Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_MulitTypeTip.Tag;
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     strType = GetLanguageTip("ScreenDataBase", "全屏数据库");
                     this.comboBoxWithTooltip_MulitScreenID.Enabled = false;
                 }
-                else if (eType == Database.AccessDatabaseType.CabinetAccessDatebase)
+                else if (eType == Database.AccessDatabaseType.Cabinet)
                 {
                     strType = GetLanguageTip("CabinetDataBase", "箱体数据库");
                     if (CorrectionGlobal.IsModuleCoefUpload)
@@ -1586,15 +1587,15 @@ namespace SyveTra.GigabitSystem.UI
             bool isGetCabinetRes = GetDatabaseInfo(path, _dataBasePassWord, out strRemark, out pixelCols, out pixelRows, out databaseType, out cabinetIDList, out hasLowlumCoef);
             if (!isGetCabinetRes)
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenDataBaseFail", "打开数据库失败！"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenDataBaseFail", "打开数据库失败！"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
             // Cabinet databases are refused in combined-screen mode after the file has already
             // been read. No Tag or CorrectionGlobal value has been changed at that point.
-            if (databaseType == Database.AccessDatabaseType.CabinetAccessDatebase
-                && CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.CombinedScreen)
+            if (databaseType == Database.AccessDatabaseType.Cabinet
+                && CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.Comb)
             {
-                ShowCustomMessageBox(this.ParentForm, "组合屏模式下不支持箱体数据库！", custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, "组合屏模式下不支持箱体数据库！", custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1611,12 +1612,12 @@ namespace SyveTra.GigabitSystem.UI
 
             //下拉框选择曲线选择
             this.comboBox_CoefType.Items.Clear();
-            DatabaseCoefType tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.NormalData);
+            DatabaseCoefType tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.common);
             this.comboBox_CoefType.Items.Add(tmpCoef);
             // Low-gray data is offered only when the file has it and IsShowLowLum is on.
             if (hasLowlumCoef && isShowLowLum)
             {
-                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.LowLumData);
+                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.lowlum);
                 this.comboBox_CoefType.Items.Add(tmpCoef);
             }
             this.comboBox_CoefType.ValueMember = "CurCoefType";
@@ -1648,7 +1649,7 @@ namespace SyveTra.GigabitSystem.UI
             bool Iscogreinfo = coefFileOperate.ReadScreenInfo(path, ref pixelColumns, ref pixelRows);//获取宽高
             if (!Iscogreinfo)
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenDataBaseFail", "打开数据库失败！"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenDataBaseFail", "打开数据库失败！"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1658,7 +1659,7 @@ namespace SyveTra.GigabitSystem.UI
             bool IslayerGet = coefFileOperate.GetUploadLayer(path, ref uploadLayers_db);
             if (!IslayerGet)
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetUploadLayerFail", "获取多层校正层数失败！"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetUploadLayerFail", "获取多层校正层数失败！"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
 
@@ -1701,7 +1702,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 CorrectionGlobal.FilePath = path;
                 CorrectionGlobal.CorrectionCoefType = CoefType2.BrightDarkLineDoc;
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenAdjustLineFileFail", strRemark), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenAdjustLineFileFail", strRemark), custommessageboxicontype: MessageBoxIconType.Error);
             }
             else
             {
@@ -1721,13 +1722,13 @@ namespace SyveTra.GigabitSystem.UI
                         isSuccess = coefFileOperate.BrightDarkLineFileDecryption(path, out decodeFile);
                         if (!isSuccess)
                         {
-                            ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenBrightDarkLineFixCoefFileFailed", "文件解密失败！"), custommessageboxicontype: MessageBoxIconType.Error);
+                            CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenBrightDarkLineFixCoefFileFailed", "文件解密失败！"), custommessageboxicontype: MessageBoxIconType.Error);
                             return;
                         }
                         isSuccess = coefFileOperate.CheckCoefFileHeader(decodeFile);
                         if (!isSuccess)
                         {
-                            ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenBrightDarkLineFixCoefFileFailed", "文件错误,请核对文件！"), custommessageboxicontype: MessageBoxIconType.Error);
+                            CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenBrightDarkLineFixCoefFileFailed", "文件错误,请核对文件！"), custommessageboxicontype: MessageBoxIconType.Error);
                             return;
                         }
                         // From here on the decrypted file is read and stored as
@@ -1753,7 +1754,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 if (!isSuccess)
                 {
-                    ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenAdjustLineFileFail", strRemark), custommessageboxicontype: MessageBoxIconType.Error);
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("OpenAdjustLineFileFail", strRemark), custommessageboxicontype: MessageBoxIconType.Error);
                 }
                 else
                 {
@@ -1803,7 +1804,7 @@ namespace SyveTra.GigabitSystem.UI
                     var pleaseCheck = GetLanguageTip("PleaseCheck", "请核对！");
                     // {0} is the database layer count and {1} is the card's.
                     var finaltip = String.Format(totalMulitCodeTip, uploadLayers_db.ToString(), uploadLayers_scan.ToString()) + pleaseCheck;
-                    ShowCustomMessageBox(this.ParentForm, finaltip, custommessageboxicontype: MessageBoxIconType.Error);
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, finaltip, custommessageboxicontype: MessageBoxIconType.Error);
                     return false;
                 }
             }
@@ -1832,15 +1833,15 @@ namespace SyveTra.GigabitSystem.UI
             // NormalData is added first, so index 0 is NormalData whenever both types exist. A
             // list with neither type leaves the box empty and CorrectionCoefType unchanged. A null
             // list throws.
-            if (listType.Contains(SyveTra.GigabitSystem.Common.CoefType.NormalData))
+            if (listType.Contains(SyveTra.GigabitSystem.Common.CoefType.common))
             {
-                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.NormalData);
+                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.common);
                 this.comboBox_CoefType.Items.Add(tmpCoef);
                 CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
             }
-            if (listType.Contains(SyveTra.GigabitSystem.Common.CoefType.LowLumData))
+            if (listType.Contains(SyveTra.GigabitSystem.Common.CoefType.lowlum))
             {
-                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.LowLumData);
+                tmpCoef = new DatabaseCoefType(SyveTra.GigabitSystem.Common.CoefType.lowlum);
                 this.comboBox_CoefType.Items.Add(tmpCoef);
                 CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
             }
@@ -1879,14 +1880,14 @@ namespace SyveTra.GigabitSystem.UI
             // path. GetCabinetID returns "" when nothing is selected.
             if (!CorrectionV4DBOperation.OpenDB(textBox_databaseName.Tag.ToString()))
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
             CommonDBInfo commonDBInfo;
             bool IsSuccess = CorrectionV4DBOperation.GetDBInfo(out commonDBInfo, GetCabinetID());
             if (!IsSuccess || commonDBInfo == null || !CorrectionV4DBOperation.CloseDB())
             {
-                ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, GetLanguageTip("GetDBInfoEx", "获取数据库信息异常!"), custommessageboxicontype: MessageBoxIconType.Error);
                 return;
             }
             label_pixelCols.Tag = commonDBInfo.Width;
@@ -1921,8 +1922,8 @@ namespace SyveTra.GigabitSystem.UI
             long pixCols, pixRows;
             string strDescription;
             Database.AccessDatabaseType eType;
-            Database.DBOperationType operateRes = _cabinetScreenAccssor.LoadDatabase(textBox_databaseName.Tag.ToString(), _dataBasePassWord, out strDescription, out pixCols, out pixRows, out eType);
-            if (operateRes != Database.DBOperationType.Success)
+            Database.CabinetDBOperateResType operateRes = _cabinetScreenAccssor.LoadDatabase(textBox_databaseName.Tag.ToString(), _dataBasePassWord, out strDescription, out pixCols, out pixRows, out eType);
+            if (operateRes != Database.CabinetDBOperateResType.DB_SUCCESS)
             {
                 // A failed open is reported through the coefficient completion event, even though
                 // no read was requested.
@@ -1961,15 +1962,15 @@ namespace SyveTra.GigabitSystem.UI
             DatabaseCoefType tmp = (DatabaseCoefType)this.comboBox_CoefType.SelectedItem;
             switch (tmp.CurCoefType)
             {
-                case SyveTra.GigabitSystem.Common.CoefType.NormalData:
-                    this._curcoeftype = SyveTra.GigabitSystem.Common.CoefType.NormalData;
+                case SyveTra.GigabitSystem.Common.CoefType.common:
+                    this._curcoeftype = SyveTra.GigabitSystem.Common.CoefType.common;
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
                     // Normal data permits the DVI radio button; low-gray data allows only the
                     // serial port (SetUploadMode(false)).
                     SetUploadMode(true);
                     break;
-                case SyveTra.GigabitSystem.Common.CoefType.LowLumData:
-                    this._curcoeftype = SyveTra.GigabitSystem.Common.CoefType.LowLumData;
+                case SyveTra.GigabitSystem.Common.CoefType.lowlum:
+                    this._curcoeftype = SyveTra.GigabitSystem.Common.CoefType.lowlum;
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
                     SetUploadMode(false);
                     break;
@@ -2112,12 +2113,12 @@ namespace SyveTra.GigabitSystem.UI
             FreeFullScreenAccessor();
 
             //创建文件管理对象
-            if (_fileType == EnumFileType.MDB)
+            if (_fileType == EnumFileType.Access)
             {
                 _fullScreenAccessor2 = new FullScreenAccessor();
                 _dataBasePassWord = "<mdb-password>";
             }
-            if (_fileType == EnumFileType.SQLLITE)
+            if (_fileType == EnumFileType.Sqlite)
             {
                 _fullScreenAccessor2 = new FullScreenSqliteHandler();
                 _dataBasePassWord = "<sqlite-password>";
@@ -2138,12 +2139,12 @@ namespace SyveTra.GigabitSystem.UI
             // Same rules as CreateFullScreenAccessor, for the cabinet accessor.
             FreeCabinetScreenAccessor();
 
-            if (_fileType == EnumFileType.MDB)
+            if (_fileType == EnumFileType.Access)
             {
                 _cabinetScreenAccssor2 = new CabinetScreenAccessor();
                 _dataBasePassWord = "<mdb-password>";
             }
-            if (_fileType == EnumFileType.SQLLITE)
+            if (_fileType == EnumFileType.Sqlite)
             {
                 _cabinetScreenAccssor2 = new CabinetSqliteHandler();
                 _dataBasePassWord = "<sqlite-password>";
@@ -2237,7 +2238,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadCommonCorrectionCoefFromFile(long startX, long startY, long width, long height, out ushort[] coefArray, out List<Point> emptyList)
         {
             Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_databaseType.Tag;
-            if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+            if (eType == Database.AccessDatabaseType.Screen)
             {
                 _fullScreenAccessor2.ReadCoefsCompletedEvent += new Database.ReadCoefsCompletedEventHandler(FullScreenAccessor_ReadCoefsCompletedEvent);
                 // Waits up to 5 × 60 × 1000 = 300000 ms for
@@ -2278,7 +2279,7 @@ namespace SyveTra.GigabitSystem.UI
             // placed by its own PixelCol/PixelRow. The slot index is (row - startY) * width + (col
             // - startX). With startX 10, startY 20 and width 4, pixel (12,21) lands at index 6,
             // coefficients 54..62.
-            Database.DBOperationType res = Database.DBOperationType.UNKNOW;
+            Database.DBOperationType res = Database.DBOperationType.DB_OTHERS;
 
             coefArray = null;
             emptyList = new List<Point>();
@@ -2304,7 +2305,7 @@ namespace SyveTra.GigabitSystem.UI
                 OleDbDataReader dataReader = DbHelperFactory.GetDb(Lx.CSharp.Common.Other.Enum.DbType.SqlServer).ExecuteReader(strCon, CommandType.Text, strSelect) as OleDbDataReader;
                 if (!dataReader.HasRows)
                 {
-                    return Database.DBOperationType.NoDataReaded;
+                    return Database.DBOperationType.DB_NOFOUND_SPECIFIEDDATA;
                 }
 
                 //将读取到的数据绑定到一个BindingSource上,其中包含的将是一个DbDataRecord数组集合.
@@ -2338,14 +2339,14 @@ namespace SyveTra.GigabitSystem.UI
                 //如果测量点不够，需要查找出测量点不够
                 if (rowCount < cnt)
                 {
-                    res = Database.DBOperationType.FewColRow;
+                    res = Database.DBOperationType.DB_DATALACK;
                 }
 
                 //如果大于那么报错
                 if (rowCount > cnt)
                 {
                     //rowCount大于实际数据点数（测试点不存在，非法）
-                    return Database.DBOperationType.MoreColRow;
+                    return Database.DBOperationType.DB_OVERFLOW;
                 }
 
                 // A slot value of 0 means either "record 0" or "no record". When rows are missing,
@@ -2372,7 +2373,7 @@ namespace SyveTra.GigabitSystem.UI
                     CoefFlag[index] = i;
                 }
 
-                if (res == Database.DBOperationType.FewColRow)
+                if (res == Database.DBOperationType.DB_DATALACK)
                 {
                     //获取填充模板系数
                     int colTemp = 0;
@@ -2442,14 +2443,14 @@ namespace SyveTra.GigabitSystem.UI
                 // Callers must check emptyList, not only whether coefArray is null.
                 coefArray = readedCoefArray;
 
-                if (res != Database.DBOperationType.FewColRow)
+                if (res != Database.DBOperationType.DB_DATALACK)
                 {
                     res = Database.DBOperationType.Success;
                 }
             }
             catch (System.Exception)
             {
-                res = Database.DBOperationType.UNKNOW;
+                res = Database.DBOperationType.DB_OTHERS;
             }
 
             return res;
@@ -2492,7 +2493,7 @@ namespace SyveTra.GigabitSystem.UI
             // Same rules as ReadCoficients_access, but reads the CoefficientsLowLum table. Records
             // are placed by PixelCol/PixelRow, and missing points go to emptyList with zero
             // values.
-            Database.DBOperationType res = Database.DBOperationType.UNKNOW;
+            Database.DBOperationType res = Database.DBOperationType.DB_OTHERS;
 
             coefArray = null;
             emptyList = new List<Point>();
@@ -2514,7 +2515,7 @@ namespace SyveTra.GigabitSystem.UI
                 OleDbDataReader dataReader = DbHelperFactory.GetDb(Lx.CSharp.Common.Other.Enum.DbType.SqlServer).ExecuteReader(strCon, CommandType.Text, strSelect) as OleDbDataReader;
                 if (!dataReader.HasRows)
                 {
-                    return Database.DBOperationType.NoDataReaded;
+                    return Database.DBOperationType.DB_NOFOUND_SPECIFIEDDATA;
                 }
 
                 //将读取到的数据绑定到一个BindingSource上,其中包含的将是一个DbDataRecord数组集合.
@@ -2542,14 +2543,14 @@ namespace SyveTra.GigabitSystem.UI
                 //如果测量点不够，需要查找出测量点不够
                 if (rowCount < cnt)
                 {
-                    res = Database.DBOperationType.FewColRow;
+                    res = Database.DBOperationType.DB_DATALACK;
                 }
 
                 //如果大于那么报错
                 if (rowCount > cnt)
                 {
                     //rowCount大于实际数据点数（测试点不存在，非法）
-                    return Database.DBOperationType.MoreColRow;
+                    return Database.DBOperationType.DB_OVERFLOW;
                 }
 
                 int[] CoefFlag = new int[cnt];
@@ -2573,7 +2574,7 @@ namespace SyveTra.GigabitSystem.UI
                     CoefFlag[index] = i;
                 }
 
-                if (res == Database.DBOperationType.FewColRow)
+                if (res == Database.DBOperationType.DB_DATALACK)
                 {
                     //获取填充模板系数
                     int colTemp = 0;
@@ -2635,14 +2636,14 @@ namespace SyveTra.GigabitSystem.UI
 
                 coefArray = readedCoefArray;
 
-                if (res != Database.DBOperationType.FewColRow)
+                if (res != Database.DBOperationType.DB_DATALACK)
                 {
                     res = Database.DBOperationType.Success;
                 }
             }
             catch (System.Exception)
             {
-                res = Database.DBOperationType.UNKNOW;
+                res = Database.DBOperationType.DB_OTHERS;
             }
 
             return res;
@@ -2720,11 +2721,11 @@ namespace SyveTra.GigabitSystem.UI
                 // catch as UNKNOW.
                 if (index < cnt)
                 {
-                    return Database.DBOperationType.FewColRow;
+                    return Database.DBOperationType.DB_DATALACK;
                 }
                 if (index > cnt)
                 {
-                    return Database.DBOperationType.MoreColRow;
+                    return Database.DBOperationType.DB_OVERFLOW;
                 }
 
                 coefArray = readedCoefArray;
@@ -2733,7 +2734,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (System.Exception)
             {
-                return Database.DBOperationType.UNKNOW;
+                return Database.DBOperationType.DB_OTHERS;
             }
         }
 
@@ -2789,11 +2790,11 @@ namespace SyveTra.GigabitSystem.UI
 
                 if (index < cnt)
                 {
-                    return Database.DBOperationType.FewColRow;
+                    return Database.DBOperationType.DB_DATALACK;
                 }
                 if (index > cnt)
                 {
-                    return Database.DBOperationType.MoreColRow;
+                    return Database.DBOperationType.DB_OVERFLOW;
                 }
 
                 coefArray = readedCoefArray;
@@ -2802,7 +2803,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (System.Exception)
             {
-                return Database.DBOperationType.UNKNOW;
+                return Database.DBOperationType.DB_OTHERS;
             }
         }
 
@@ -2920,7 +2921,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ReadLowLumCorrectionCoefFromFile(long startX, long startY, long width, long height, out ushort[] coefArray, out List<Point> emptyList)
         {
             Database.AccessDatabaseType eType = (Database.AccessDatabaseType)this.label_databaseType.Tag;
-            if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+            if (eType == Database.AccessDatabaseType.Screen)
             {
 
                 _fullScreenAccessor2.ReadCoefsCompletedEvent += new Database.ReadCoefsCompletedEventHandler(FullScreenAccessor_ReadCoefsCompletedEvent);
@@ -2966,7 +2967,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!CorrectionGlobal.IsV4DB)
             {
                 //打开全屏校正数据文件
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     CreateFullScreenAccessor();
                     long pixCols, pixRows;
@@ -2983,8 +2984,8 @@ namespace SyveTra.GigabitSystem.UI
                     CreateCabinetScreenAccessor();
                     long pixCols, pixRows;
                     string strDescription;
-                    Database.DBOperationType operateRes = _cabinetScreenAccssor2.LoadDatabase(filePath, this._dataBasePassWord, out strDescription, out pixRows, out pixCols, out eType);
-                    if (operateRes != Database.DBOperationType.Success)
+                    Database.CabinetDBOperateResType operateRes = _cabinetScreenAccssor2.LoadDatabase(filePath, this._dataBasePassWord, out strDescription, out pixRows, out pixCols, out eType);
+                    if (operateRes != Database.CabinetDBOperateResType.DB_SUCCESS)
                     {
                         OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                         return null;
@@ -3029,7 +3030,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (CorrectionGlobal.IsV4DB)
                 {
                     emptyList = new List<Point>();
-                    if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                    if (eType == Database.AccessDatabaseType.Screen)
                     {
                         // This overload receives width and height themselves, not end coordinates
                         // as in ReadCoefCallBackNew. For cabinet V4 files the read always starts
@@ -3043,7 +3044,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                    if (eType == Database.AccessDatabaseType.Screen)
                     {
                         GetCoefComm(filePath, ref coefArray, ref emptyList, siwthX2, switchY2, width, height);
 
@@ -3069,7 +3070,7 @@ namespace SyveTra.GigabitSystem.UI
             comCorCoef.LedScreenInfo = ledScreenInfo;
             if (!CorrectionGlobal.IsV4DB)
             {
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     FreeFullScreenAccessor();
                 }
@@ -3091,11 +3092,11 @@ namespace SyveTra.GigabitSystem.UI
             // Picks the reader from _fileType, as set by GetDatabaseInfo. Any other type leaves
             // coefArray and emptyList unchanged. The reader's result code is not returned to the
             // caller.
-            if (_fileType == EnumFileType.MDB)
+            if (_fileType == EnumFileType.Access)
             {
                 ReadCoficients_access(filePath, startX, startY, width, height, out coefArray, out emptyList);
             }
-            else if (_fileType == EnumFileType.SQLLITE)
+            else if (_fileType == EnumFileType.Sqlite)
             {
                 ReadCoficients(filePath, startX, startY, width, height, out coefArray, out emptyList);
             }
@@ -3129,7 +3130,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!CorrectionGlobal.IsV4DB)
             {
                 //打开全屏校正数据文件
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     CreateFullScreenAccessor();
                     long pixCols, pixRows;
@@ -3145,8 +3146,8 @@ namespace SyveTra.GigabitSystem.UI
                     CreateCabinetScreenAccessor();
                     long pixCols, pixRows;
                     string strDescription;
-                    Database.DBOperationType operateRes = _cabinetScreenAccssor2.LoadDatabase(filePath, this._dataBasePassWord, out strDescription, out pixRows, out pixCols, out eType);
-                    if (operateRes != Database.DBOperationType.Success)
+                    Database.CabinetDBOperateResType operateRes = _cabinetScreenAccssor2.LoadDatabase(filePath, this._dataBasePassWord, out strDescription, out pixRows, out pixCols, out eType);
+                    if (operateRes != Database.CabinetDBOperateResType.DB_SUCCESS)
                     {
                         OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                         return null;
@@ -3195,7 +3196,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                    if (eType == Database.AccessDatabaseType.Screen)
                     {
                         GetCoefLum(filePath, ref coefArray, ref emptyList, switchX2, switchY2, width, height);
                     }
@@ -3221,7 +3222,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                if (eType == Database.AccessDatabaseType.FullScreenAccessDatebase)
+                if (eType == Database.AccessDatabaseType.Screen)
                 {
                     FreeFullScreenAccessor();
                 }
@@ -3236,11 +3237,11 @@ namespace SyveTra.GigabitSystem.UI
         void GetCoefLum(string filePath, ref ushort[] coefArray, ref List<Point> emptyList, long startX, long startY, long width, long height)
         {
             // Same dispatch as GetCoefComm, but for the low-gray tables.
-            if (_fileType == EnumFileType.MDB)
+            if (_fileType == EnumFileType.Access)
             {
                 ReadCoficientsLowLum_access(filePath, startX, startY, width, height, out coefArray, out emptyList);
             }
-            else if (_fileType == EnumFileType.SQLLITE)
+            else if (_fileType == EnumFileType.Sqlite)
             {
                 ReadCoficientsLowLum(filePath, startX, startY, width, height, out coefArray, out emptyList);
             }
@@ -3395,7 +3396,7 @@ namespace SyveTra.GigabitSystem.UI
             // way.
             this._uploadMode = CorrectionGlobal.CoefUploadMode = UploadMode.SerialPort;
             UpdateDviUploadButtonVisibility(this.radioButton_dviUpload, this.radioButton_serPortUpload);
-            if (CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.CombinedScreen)
+            if (CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.Comb)
             {
                 this.radioButton_dviUpload.Enabled = false;
             }

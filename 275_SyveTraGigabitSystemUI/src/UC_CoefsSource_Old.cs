@@ -24,7 +24,7 @@ namespace SyveTra.GigabitSystem.UI
         private ILEDDisplayInfo                         _ledDisplayInfo = null;
         private PhysicalDisplayInfo                     _phyDisplayInfo = null;
         private bool                                    _IsShowSelectCaseidFromFile = false;
-        private NSCardType                              _nsCardTpye = NSCardType.CT_Unknown;
+        private NSCardType                              _nsCardTpye = NSCardType.Unknown;
         /// <summary>
         /// Written by SetNearScanBdMap and SetNearModuleMap, and read by the GetChanged and
         /// GetChange methods when the database source is chosen.
@@ -188,6 +188,7 @@ namespace SyveTra.GigabitSystem.UI
         public UploadMode UploadMode
         {
             get { return uC_CoefFromDB_coef.UploadMode; }
+            set { uC_CoefFromDB_coef.UploadMode = value; }
         }
 
         /// <summary>
@@ -344,9 +345,9 @@ namespace SyveTra.GigabitSystem.UI
         /// 设置从硬件中获取系数时的参数
         /// </summary>
         /// <param name="coefType">系数类型</param>
-        public void GetHWCoefs(Common.CoefType coefType, bool IsMultiLayerOne)
+        public void GetHWCoefs(Common.CoefType coefType, bool IsMultiLayerOne, UC_CoefToDB uC_CoefToDB = null)
         {
-            uC_CoefFromHW_coef.GetCoefs(coefType, IsMultiLayerOne);
+            uC_CoefFromHW_coef.GetCoefs(coefType, IsMultiLayerOne, uC_CoefToDB);
         }
 
         /// <summary>
@@ -423,7 +424,7 @@ namespace SyveTra.GigabitSystem.UI
                 scanbdInfoList.Add(_changeScanBdInfo);
                 // Always loads the adjustment coefficient type, whatever type the database panel
                 // currently has selected.
-                uC_CoefFromDB_coef.GetCoefs(scanbdInfoList, CoefType.CoefType_Adjust);
+                uC_CoefFromDB_coef.GetCoefs(scanbdInfoList, SyveTra.GigabitSystem.Common.CoefType.common);
             }
             else if (radioButton_nearSbAv.Checked)
             {                               

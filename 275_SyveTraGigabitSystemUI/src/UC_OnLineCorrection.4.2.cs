@@ -13,7 +13,9 @@ using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.Correction;
 using Nova.SiteManager;
 using Newtonsoft.Json;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
+using SyveTra.GigabitSystem.UI.NcpFileModel;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -197,7 +199,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Either failure reports Failure to the client.
                     if (type == CoefType.COEFTYPE_WHOLE) //整屏修正系数保存时，也保存平坦化修正系数，平坦化修正系数复用亮度修正系数
                     {
-                        res = ConsolidationFlash(CoefType.COEFTYPE_BRIGHTNESS, screenPortInfos);
+                        res = ConsolidationFlash(CoefType.common, screenPortInfos);
                         if (!res)
                         {
                             args.EventRes = ReplyPackageResult.Failure;
@@ -227,7 +229,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 flashAddr = 0x10000B9;
             }
-            else if (coefModel == CoefType.COEFTYPE_CHROMA)
+            else if (coefModel == CoefType.Chroma)
             {
                 data = new byte[] { 0x05 };
             }
@@ -250,7 +252,7 @@ namespace SyveTra.GigabitSystem.UI
                     bool IsComplete = IsSendBroad && i == screenPortInfos.Count - 1;
                     scanBoardPosition.SenderIndex = screenPortAddrInfos[j].SenderIndex;
                     scanBoardPosition.PortIndex = screenPortAddrInfos[j].PortIndex;
-                    res = CommonMarsTransportOperate.CommonSendCommand(_serverProxy, screenPortInfos.Keys.ElementAt(i), DeviceTypes.DEVTYPE_SCAN,
+                    res = CommonMarsTransportOperate.CommonSendCommand(_serverProxy, screenPortInfos.Keys.ElementAt(i), DeviceTypes.Scanner,
                        scanBoardPosition, flashAddr, IsSendBroad ?
                         tagCorrectionCtrl.SaveCoefsToFlash_Module_Complete : tagCorrectionCtrl.SaveCoefsToFlash_Module, data);
                     if (!res)
@@ -422,7 +424,7 @@ namespace SyveTra.GigabitSystem.UI
         private bool SetHWWriteFlash(ScanBoardPosition scanBoardPosition)
         {
             return CorrectionGlobal.CommonSendCommand(_serverProxy,
-                 _selectedPortName, DeviceTypes.DEVTYPE_SCAN,
+                 _selectedPortName, DeviceTypes.Scanner,
                (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex,
                (ushort)scanBoardPosition.ScanBdIndex, WriteFlash,
                tagCorrectionCtrl.SendFlashCheck, new byte[] { 0x04 });
@@ -542,7 +544,7 @@ namespace SyveTra.GigabitSystem.UI
                 if ((flashTopo.ThisFlashExist && item.FlashCheckResult != 0x05) ||
                     ((!flashTopo.ThisFlashExist) && (item.FlashCheckResult != 3)))
                 {
-                    AddErrorScanInfo(scanBoardPosition, FlashCheckErrorType.NoFlashError, flashTopo.StartXOfThisFlash, flashTopo.StartYOfThisFlash,
+                    AddErrorScanInfo(scanBoardPosition, FlashCheckErrorType.FlashTopologyError, flashTopo.StartXOfThisFlash, flashTopo.StartYOfThisFlash,
                         flashTopo.PixelColsOfThisFlash, flashTopo.PixelRowsOfThisFlash);
                     return;
                 }

@@ -21,6 +21,8 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using static SyveTra.GigabitSystem.UI.CorrectionDelegate;
 using SyveTra.GigabitSystem.UI;
 using Nova.Drawing;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -396,7 +398,7 @@ namespace SyveTra.GigabitSystem.UI
                 PortIndex = SystemAddress.PORT_BROADCAST_ADDRESS,
                 ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
             };
-            return CommonMarsTransportOperate.CommonSendCommand(_serverProxy, _selectedPortName, DeviceTypes.LightPlank, scanBoardPositionData, (int)AddressMapping.ModuleOperCmdAddr, "ModuleOperCmd", sendDatas);
+            return CommonMarsTransportOperate.CommonSendCommand(_serverProxy, _selectedPortName, DeviceTypes.Module, scanBoardPositionData, (int)AddressMapping.ModuleOperCmdAddr, "ModuleOperCmd", sendDatas);
 
         }
 
@@ -541,8 +543,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                _uploadMode = UploadMode.NetPort;
-                CorrectionGlobal.CoefUploadMode = UploadMode.NetPort;
+                _uploadMode = UploadMode.DVI;
+                CorrectionGlobal.CoefUploadMode = UploadMode.DVI;
             }
         }
 
@@ -584,7 +586,7 @@ namespace SyveTra.GigabitSystem.UI
             List<Func<ILCTServerBaseProxy, string, byte, byte, ushort,bool, object[], bool>> funcList = null;
             List<object[]> argsList = null;
             Action<ResultData> resultFunc = ShowResultHandle;
-            if (CurCoefType == CoefType.MultiLayer)
+            if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.MultiLayer)
             {
                 str = Frm_CorrectionConfig.GetLanguageInfo("MultiLayerBrightCorrectionCoefSaving");
                 // Functions run in list order, and argsList is matched to them position by
@@ -601,7 +603,7 @@ namespace SyveTra.GigabitSystem.UI
                     new object[]{FlashType.SPIFlash },
                 };
             }
-            else if (CurCoefType == CoefType.NormolLayer)
+            else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.common)
             {
                 str = Frm_CorrectionConfig.GetLanguageInfo("CommonCorrectionCoefSaving");
                 funcList = new List<Func<ILCTServerBaseProxy, string, byte, byte, ushort,bool, object[], bool>> ()
@@ -613,7 +615,7 @@ namespace SyveTra.GigabitSystem.UI
                     new object[]{FlashType.SPIFlash },
                 };
             }
-            else if (CurCoefType == CoefType.LowLum)//低亮度
+            else if (CurCoefType == SyveTra.GigabitSystem.Common.CoefType.lowlum)//低亮度
             {
                 str = Frm_CorrectionConfig.GetLanguageInfo("LowLumCorrectionCoefSaving");
                 // For low luminance the coefficients are saved and then the low-luminance enable

@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew;
 using SyveTra.GigabitSystem.UI.NewCorrectionForms;
 using Nova.Windows.Forms;
 using SyveTra.LctCommon;
+using CoefType = SyveTra.GigabitSystem.Common.CoefType;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_UploadCoefFactory: UC_CorrectionBase
@@ -66,7 +67,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Serial-port upload of common correction switches every port without a support
                 // check. Every other combination switches only the ports that report support, with
                 // a pause before each switch.
-                if (CorrectionGlobal.CoefUploadMode == CoefUploadMode.SerportUpload && CorrectionGlobal.CorrectionCoefType == CoefType2.CommonCorrection)
+                if (CorrectionGlobal.CoefUploadMode == UploadMode.SerialPort && CorrectionGlobal.CorrectionCoefType == CoefType2.CommonCorrection)
                 {
                     foreach (string commPort in CommPorts)
                     {
@@ -189,7 +190,7 @@ namespace SyveTra.GigabitSystem.UI
             // or the lists were null.
             ResultData r = new ResultData()
             {
-                ReplyPackageResult = ReplyPackageResult.OK,
+                ReplyPackageResult = ReplyPackageResult.Success,
                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Complete") + "！"
             };
             return r;
@@ -211,7 +212,7 @@ namespace SyveTra.GigabitSystem.UI
             ExitCoefUpload();
             switch (resultData.ReplyPackageResult)
             {
-                case ReplyPackageResult.OK:
+                case ReplyPackageResult.Success:
                     // On the module tab the success box appears only for fast upload. On the other
                     // tab it always appears.
                     if ((_isSelectModuleTabPage && radioButton_FastModuleUpload.Checked)
@@ -325,13 +326,13 @@ namespace SyveTra.GigabitSystem.UI
             CurCoefType = coefType.CurCoefType;
             switch (CurCoefType)
             {
-                case CoefType.CommonCorrection:
+                case SyveTra.GigabitSystem.Common.CoefType.common:
                     divButton.Enabled = true;
                     break;
                 // Low and multi-layer correction cannot use DVI upload, so serial upload is
                 // forced.
-                case CoefType.LowCorrection:
-                case CoefType.MultiCorrection:
+                case SyveTra.GigabitSystem.Common.CoefType.lowlum:
+                case SyveTra.GigabitSystem.Common.CoefType.MultiLayer:
                     divButton.Enabled = false;
                     serPortButton.Checked = true;
                     break;
@@ -346,13 +347,13 @@ namespace SyveTra.GigabitSystem.UI
             CurCoefType = coefType.CurCoefType;
             switch (CurCoefType)
             {
-                case CoefType.CommonCorrection:
+                case SyveTra.GigabitSystem.Common.CoefType.common:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
                     break;
-                case CoefType.LowCorrection:
+                case SyveTra.GigabitSystem.Common.CoefType.lowlum:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.LowLumCorrection;
                     break;
-                case CoefType.MultiCorrection:
+                case SyveTra.GigabitSystem.Common.CoefType.MultiLayer:
                     CorrectionGlobal.CorrectionCoefType = CoefType2.MultiLayerBrightCorrection;
                     break;
             }

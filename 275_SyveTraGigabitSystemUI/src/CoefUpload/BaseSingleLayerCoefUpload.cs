@@ -9,6 +9,9 @@ using System.Threading;
 
 namespace SyveTra.GigabitSystem.UI.CoefUpload
 {
+    // The enclosing namespace SyveTra.GigabitSystem.Log would otherwise hide the log class.
+    using Log = BrightDarkLineFileOperate.Log.Log;
+
     #region BaseSingleLayerCoefUpload
     /// <summary>
     /// 系数上传基类
@@ -185,7 +188,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
                         return;
                 }
                 // 百分比，100%
-                if (_useSelfPercentInfo && _resultData.ReplyPackageResult!=ReplyPackageResult.User_Cancel)
+                if (_useSelfPercentInfo && _resultData.ReplyPackageResult!=ReplyPackageResult.CorrectionCancelled)
                     OnCoefUploadPercentChanged(this, new CoefUploadPercentChangedEventArgs(100));
 
                 // Elapsed time uses TickCount, which wraps about every 24.9 days. The subtraction
@@ -197,7 +200,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUpload
             catch (Exception ex)
             {
                 Log.LogException(ex);
-                _resultData = new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionOccurs, ResultMsg = ex.Message };
+                _resultData = new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = ex.Message };
             }
             finally
             {

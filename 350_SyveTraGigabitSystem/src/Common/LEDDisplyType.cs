@@ -65,5 +65,8 @@ namespace SyveTra.GigabitSystem.Common
         LED_Display_Complex = ComplexType,
         // Name the monitor screen manager (398) uses
         ComplexLEDDisplay = ComplexType,
+        // Display types the correction UI (275) tests for (an ARG display, a module group of 1x1 equal to the LED screen); no code in the tree (numbered apart).
+        ARG = 0x4329,
+        ModuleGroup_11EqualsLed = 0x432A,
     }
 }

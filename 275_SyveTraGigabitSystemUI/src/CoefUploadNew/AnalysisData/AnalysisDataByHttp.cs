@@ -16,6 +16,8 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
 using Nova.Lct.Framework.Common;
 using System.Linq;
+using SyveTra.Correction.CorrectionCoefAnalysis;
+using ReplyPackageResult = SyveTra.CorrectionProtocol.ReplyPackageResult;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
 {
@@ -287,7 +289,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         }
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.Exception,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = _resultMsg
         };
         ThreadStop();
@@ -297,7 +299,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
       {
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.AnalysisFileException,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
         };
         SystemLogCtrl.Error(ex.Message);
@@ -345,7 +347,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           {
             resultData = new ResultData
             {
-              ReplyPackageResult = ReplyPackageResult.Cancel,
+              ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
             return false;
@@ -414,7 +416,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         multiAryCopy.CloseDataBase();
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.AnalysisFileException,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
         };
         SystemLogCtrl.Error(ex.Message);
@@ -459,7 +461,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           {
             resultData = new ResultData
             {
-              ReplyPackageResult = ReplyPackageResult.Cancel,
+              ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
             return false;
@@ -535,7 +537,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
       {
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.AnalysisFileException,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") + "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
         };
         SystemLogCtrl.Error(ex.Message);
@@ -568,7 +570,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           {
             resultData = new ResultData
             {
-              ReplyPackageResult = ReplyPackageResult.Cancel,
+              ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
             return false;
@@ -639,7 +641,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
               {
                 resultData = new ResultData
                 {
-                  ReplyPackageResult = ReplyPackageResult.Cancel,
+                  ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                   ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
                 };
                 return false;
@@ -721,7 +723,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
               {
                 resultData = new ResultData
                 {
-                  ReplyPackageResult = ReplyPackageResult.Cancel,
+                  ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                   ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
                 };
                 return false;
@@ -799,7 +801,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
           {
             resultData = new ResultData
             {
-              ReplyPackageResult = ReplyPackageResult.Cancel,
+              ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
               ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！"
             };
             return false;
@@ -887,7 +889,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
       {
         resultData = new ResultData
         {
-          ReplyPackageResult = ReplyPackageResult.Exception,
+          ReplyPackageResult = ReplyPackageResult.ExceptionIn,
           ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("Upload") + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！<<" + Frm_CorrectionConfig.GetLanguageInfo("CoefficientIsNull") + ">>" + string.Format("({0}-{1}-{2})", selectedAreaCoef.ScanBdInfo.SenderIndex, selectedAreaCoef.ScanBdInfo.PortIndex, selectedAreaCoef.ScanBdInfo.ConnectIndex)
         };
         return false;

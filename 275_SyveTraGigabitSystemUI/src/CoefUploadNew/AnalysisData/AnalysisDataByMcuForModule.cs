@@ -12,6 +12,7 @@ using SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp;
 using SyveTra.GigabitSystem.UI.Model;
 using SyveTra.GigabitSystem.UI.Service;
 using SyveTra.Message.Client;
+using SyveTra.Correction.CorrectionCoefAnalysis;
 using Nova.Lct.Framework.Common.Config;
 
 namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
@@ -210,7 +211,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                     {
                         resultData = new ResultData()
                         {
-                            ReplyPackageResult = ReplyPackageResult.ServerConnectionRebootFail,
+                            ReplyPackageResult = ReplyPackageResult.Failed,
                             ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefWaitTimeout") + "！",// "发送超时！"
                         };
                         ThreadStop();
@@ -243,7 +244,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
             {
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.AnalysisDataException,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") +
                                 "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")"
                 };
@@ -304,7 +305,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 coefFileOperate.CloseDataBase();
                 resultData = new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.AnalysisDataException,
+                    ReplyPackageResult = ReplyPackageResult.ExceptionIn,
                     ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCoefException") +
                                 "！(" + Frm_CorrectionConfig.GetLanguageInfo("ViewSystemLog") + ")",
                 };
@@ -351,7 +352,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                 {
                     resultData = new ResultData()
                     {
-                        ReplyPackageResult = ReplyPackageResult.ManualClose,
+                        ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                         ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                     };
                     return false;
@@ -391,7 +392,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
                         {
                             resultData = new ResultData()
                             {
-                                ReplyPackageResult = ReplyPackageResult.ManualClose,
+                                ReplyPackageResult = ReplyPackageResult.CorrectionCancelled,
                                 ResultMsg = Frm_CorrectionConfig.GetLanguageInfo("UploadCancelled") + "！",
                             };
                             return false;

@@ -247,7 +247,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             {
                 // Success needs all three: AckCode 0, CommResult Successful and PackResult
                 // Successful.
-                if (package.AckCode != 0 || package.CommResult != CommResults.Successful || package.PackResult != PackResults.Successful)
+                if (package.AckCode != 0 || package.CommResult != CommResults.Successful || package.PackResult != PackageResults.ok)
                 {
                     result = false;
                     // The reason is stored on the card's entry, which stays in the dictionary and
@@ -278,14 +278,14 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
                 note += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFail") + ":";
                 switch ((AckResults)package.AckCode)
                 {
-                    case AckResults.OutTime:
+                    case AckResults.timeout:
                         note += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailTimeOut");
                         break;
-                    case AckResults.Crc:
-                    case AckResults.ParamterCrc:
+                    case AckResults.replyCrcErr:
+                    case AckResults.requestCrcErr:
                         note += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailCrcErr");
                         break;
-                    case AckResults.UnknowsCmd:
+                    case AckResults.unknownCmd:
                         note += Frm_CorrectionConfig.GetLanguageInfo("HardwarePacketFailUnknownCmd");
                         break;
                 }
@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
             else
             {
                 //自定义强制取消
-                if (package.PackResult != PackResults.Successful)
+                if (package.PackResult != PackageResults.ok)
                 {
                     note += Frm_CorrectionConfig.GetLanguageInfo("CustomeForcedCancel") + "！";
                 }
