@@ -40,7 +40,7 @@ namespace BRARARIO.ControllerMode.XxController
         /// Properties have private setters, so values are fixed here; only Address, SubCardId and
         /// SubCardIndex can be changed afterwards.
         /// </summary>
-        public SelfTestReadRequestV1(int outputIndex, int cardIndex, uint address, int dataLen, int offset,int subcardid = 0,int subCardIndex = 0)
+        public SelfTestReadRequestV1(int outputIndex, int cardIndex, uint address, int dataLen, int offset = 0,int subcardid = 0,int subCardIndex = 0)
         {
             this.OutputIndex = outputIndex;
             this.CardIndex = cardIndex;
@@ -90,7 +90,7 @@ namespace BRARARIO.ControllerMode.XxController
         [JsonProperty(PropertyName = "subCardId")]
         public int SubCardId { get; set; } = 0;
 
-        public SelfTestWriteRequestV1(int outputIndex, int cardIndex, uint address, byte[] dataArr, int offset, bool isBroadcast, int subCardId = 0)
+        public SelfTestWriteRequestV1(int outputIndex, int cardIndex, uint address, byte[] dataArr, int offset = 0, bool isBroadcast = false, int subCardId = 0)
         {
             this.OutputIndex = outputIndex;
             this.CardIndex = cardIndex;

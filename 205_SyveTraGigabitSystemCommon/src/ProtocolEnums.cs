@@ -922,6 +922,8 @@ namespace SyveTra.GigabitSystem.Common
         Screen = Scanner,
         // Name the DP5125H extend page (069) sends its register writes to: the receiving card.
         LedDisplayer = Scanner,
+        // Name the device manager's update progress (374) shows the receiving cards (or hubs) under.
+        ScannerOrHub = Scanner,
     }
 
     /// <summary>

@@ -101,6 +101,27 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// 开始重载
         /// </summary>
         Step_BeginDeviceReload,
+        // Second names the device manager (374) uses: each Step_X also as X.
+        Complete = Step_Complete,
+        CompleteEx = Step_CompleteEx,
+        Fail = Step_Fail,
+        Going = Step_Going,
+        NoFile = Step_NoFile,
+        ParseFileError = Step_ParseFileError,
+        DecryptError = Step_DecryptError,
+        HaveNoneEquipment = Step_HaveNoneEquipment,
+        StartUpdate = Step_StartUpdate,
+        CreateStepError = Step_CreateStepError,
+        ServerEixt = Step_ServerEixt,
+        PortConfilError = Step_PortConfilError,
+        MatchingSenderModuleIDError = Step_MatchingSenderModuleIDError,
+        Mismatching = Step_Mismatching,
+        BeginMatch = Step_BeginMatch,
+        TurnToStartUpdate = Step_TurnToStartUpdate,
+        BeginSoftwareHandshake = Step_BeginSoftwareHandshake,
+        BeginDeviceSave = Step_BeginDeviceSave,
+        BeginDeviceRestart = Step_BeginDeviceRestart,
+        BeginDeviceReload = Step_BeginDeviceReload,
     }
 
     /// <summary>

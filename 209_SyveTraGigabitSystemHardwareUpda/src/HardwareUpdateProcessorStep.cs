@@ -565,12 +565,30 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
                 return true;
             }
 
+            if (_presetDeviceAddr != null)
+            {
+                deviceAddr = _presetDeviceAddr;
+                return true;
+            }
             SelectIndexEventArgs t_Arg = new SelectIndexEventArgs();            
             deviceAddr.PortName = _portName;
             t_Arg.DeviceTypes = device;
             t_Arg.ScannerInfo = deviceAddr;
             return SelectDeviceAddrEvent(this, t_Arg);
             
+        }
+
+        private ScannerInfo _presetDeviceAddr;
+
+        /// <summary>
+        /// Starts the update for the device at addr (the device manager's chosen card, or the
+        /// all-devices address): the address is taken from addr instead of being asked through
+        /// SelectDeviceAddrEvent. Senders are still addressed as all senders.
+        /// </summary>
+        public void StartUpdateStep(Object parameter, HardwareUpdateCompeletCallBack callBack, ScannerInfo addr)
+        {
+            _presetDeviceAddr = addr;
+            StartUpdateStep(parameter, callBack);
         }
 
         #endregion 

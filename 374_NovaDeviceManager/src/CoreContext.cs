@@ -29,7 +29,7 @@ namespace Nova.DeviceManager
         {
             // Must run before any save or load, since every cache call goes through
             // ObjectCacheManager.
-            ObjectCacheManager.Instance.Init(ApplicationCoreWrapper.Instance.GetConfig("CacheDatabaseName"), ApplicationCoreWrapper.Instance.GetConfig("CacheTableName"));
+            ObjectCacheManager.Instance.Init(ApplicationCoreWrapper.Instance.GetConfig("CacheDatabaseName") as string, ApplicationCoreWrapper.Instance.GetConfig("CacheTableName") as string);
         }
 
         /// <summary>

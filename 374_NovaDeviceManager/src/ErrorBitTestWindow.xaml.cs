@@ -7,33 +7,18 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using Nova.DeviceManager.MVVM;
 using Nova.DeviceManager.Model;
-using SyveTra.GigabitSystem.Interface;
 using Nova.DMLayer;
-using Nova.SampleFrameWork.Common.Log;
-using Nova.DeviceManager.common;
 using BRARARIO.MarsProxy;
-using Nova.SILayer.AdvanceScreenManage;
 using System.Windows.Threading;
 using BRARARIO.ControllerMode.Equipment;
-using NovaBasedOnRPRSDKLibForCSharp;
 using BRARARIO.ControllerMode;
 using Common.Controls;
-using Nova.SampleFrameWork.Common;
-using Common.Lang.LangStr;
-using Common.Utilities.Log;
-using Model;
 using Singleton;
-using BRARARIO.ControllerNetworkLayer.Accessor;
-using Nova.DeviceManager.Model.ConcretModel;
 using System.Windows.Media.Animation;
-using Nova.DeviceManager.Utilities;
-using LibManage.ILibraryUpdate;
-using SyveTra.GigabitSystem.Interface.Channel;
 using SyveTra.GigabitSystem;
 using Nova.DMLayer.Object;
 using LangStrResource;
 using ProgramInfo;
-using Nova.SampleFrameWork.ApplicationCore.Utility;
 
 namespace Nova.DeviceManager
 {

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Common.Lang.LangStr;
 using LangStrResource;
 using Nova.DeviceManager.Model;
 using Singleton;

@@ -1,15 +1,10 @@
-using ControllerParamOperate;
 using Controls.MessageBox;
-using Discovery;
 using FrameWork.GlobalCommon;
 using LangStrResource;
 using Nova.Base.SplashToWPF;
 using Nova.DeviceManager.Comm;
-using Nova.DeviceManager.Converter;
 using Nova.DeviceManager.MVVM;
-using Nova.DeviceManager.Resources;
 using Nova.DeviceManager.Upgrade;
-using Nova.DMLayer.Common.CommManager;
 using Nova.DMLayer.Object.ScanBoard;
 using SyveTra.GigabitSystem.HardwareUpdate;
 using Nova.SampleFrameWork.Common;
@@ -20,13 +15,13 @@ using PDLayer.License;
 using ProgramInfo;
 using ProgramInfo.Entity;
 using ProtocalLibComomon;
-using ProtocalLibComomon.Logic;
 using ScanBoardAccessor;
 using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
 using BRARARIO.ControllerNetworkLayer;
 using BRARARIO.MarsProxy;
 using System;
+using PollingScannerLogic = Nova.SILayer.HardwareWrapper.HWConfigAccessor.PollingScannerAccessor;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
@@ -39,16 +34,14 @@ using System.Windows.Media;
 using System.Xml.Linq;
 using ThirdGenProtocolLib;
 using Application = System.Windows.Application;
-using Common.Controls.Theme;
 using Common.Log;
 using Common.Public.Models;
 using SyveTra.GigabitSystem.Device;
-using SyveTra.LCTServerBaseProxy;
 using Color = System.Windows.Media.Color;
 using Common.Controls;
-using Common.Controls.BaseWindow;
 using System.Windows.Threading;
 using System.Diagnostics;
+using CommonApplication = FrameWork.GlobalCommon.CommonApplication;
 
 namespace Nova.DeviceManager
 {

@@ -54,5 +54,38 @@ namespace BRARARIO.ControllerMode.Equipment
         {
             return Id.ToString();
         }
+
+        /// <summary>
+        /// Cumulative error rate the card last reported.
+        /// </summary>
+        public int CumulativeErrorRate { get; set; }
+
+        public string FPGAVersion { get; set; }
+
+        public string FPGANote { get; set; }
+
+        public string MCUVersion { get; set; }
+
+        public string MCUNote { get; set; }
+
+        /// <summary>
+        /// Model name of the receiving card.
+        /// </summary>
+        public string ReceiverCardModel { get; set; }
+
+        /// <summary>
+        /// Firmware version the card reports.
+        /// </summary>
+        public string FirmwareVersion { get; set; }
+
+        /// <summary>
+        /// Whether the card supports module flash; null while unknown.
+        /// </summary>
+        public bool? IsSupportModuleFlash { get; set; }
+
+        /// <summary>
+        /// Maker of the card.
+        /// </summary>
+        public string Manufactor { get; set; }
     }
 }

@@ -17,6 +17,8 @@ namespace BRARARIO.ControllerMode.Equipment
             Id = cabinetInfo.ID;
             OutputId = cabinetInfo.OutputId;
             Index = (int)cabinetInfo.Index;
+            ReceiverCardModel = cabinetInfo.RvCardName;
+            Manufactor = cabinetInfo.Manufacture;
         }
 
         public XxControllerInfo ControllerInfo { get; private set; }
@@ -24,21 +26,8 @@ namespace BRARARIO.ControllerMode.Equipment
         public JsonCabinetInfo CabinetInfo { get; private set; }
 
         /// <summary>
-        /// Cumulative error rate the card last reported.
-        /// </summary>
-        public int CumulativeErrorRate { get; set; }
-
-        /// <summary>
         /// The card's program versions, as last read from it (null until read).
         /// </summary>
         public ProgramVerInfo ProgramInfo { get; set; }
-
-        public string FPGAVersion { get; set; }
-
-        public string FPGANote { get; set; }
-
-        public string MCUVersion { get; set; }
-
-        public string MCUNote { get; set; }
     }
 }

@@ -36,11 +36,13 @@ namespace BRARARIO.ControllerMode.Equipment
         public string LastSelectConnectionDevice { get; set; }
 
         /// <summary>
-        /// The connection device that commands go through: the one last chosen.
+        /// The connection device that commands go through: the one last chosen (setting it
+        /// chooses it).
         /// </summary>
         public string ConnectionDevice
         {
             get { return LastSelectConnectionDevice; }
+            set { LastSelectConnectionDevice = value; }
         }
 
         /// <summary>

@@ -117,5 +117,100 @@ namespace BRARARIO.ControllerMode
             }
             return dic;
         }
+
+        /// <summary>
+        /// Records a controller that a scan found, with one receiving card for each cabinet of
+        /// its CabinetInfoList; what was known under its address before is replaced.
+        /// </summary>
+        public void AddMxController(XxControllerInfo controllerInfo)
+        {
+            if (controllerInfo == null || controllerInfo.ControllerInfo == null)
+            {
+                return;
+            }
+            string ip = controllerInfo.ControllerInfo.IpAddress;
+            lock (_lock)
+            {
+                ReplaceController(controllerInfo);
+                if (controllerInfo.CabinetInfoList != null)
+                {
+                    foreach (JsonCabinetInfo cabinetInfo in controllerInfo.CabinetInfoList)
+                    {
+                        _equipmentList.Add(new MxControllerEquipment(controllerInfo, cabinetInfo));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Records a CX controller: its info and cabinets have the same form as an MX
+        /// controller's, so it is recorded the same way.
+        /// </summary>
+        public void AddCxController(XxControllerInfo controllerInfo)
+        {
+            AddMxController(controllerInfo);
+        }
+
+        /// <summary>
+        /// Records a controller reached through the local control service (its info and the
+        /// cards read from it, as 225's GetMarsControllerHwInfo gives them).
+        /// </summary>
+        public void AddMarsController(System.ValueTuple<XxControllerInfo, List<MarsControllerEquipment>> controller)
+        {
+            if (controller.Item1 == null || controller.Item1.ControllerInfo == null)
+            {
+                return;
+            }
+            lock (_lock)
+            {
+                ReplaceController(controller.Item1);
+                if (controller.Item2 != null)
+                {
+                    _equipmentList.AddRange(controller.Item2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Forgets the controllers reached through the local control service and their cards.
+        /// </summary>
+        public void ClearControllerReceiverCardMars()
+        {
+            lock (_lock)
+            {
+                _equipmentList.RemoveAll(r => r is MarsControllerEquipment);
+                ControllerInfoList.RemoveAll(r => r != null && r.ConnectionMode == EquipmentConnectionMode.MarsPro);
+            }
+        }
+
+        /// <summary>
+        /// The equipment of the controller at ip that hangs on its output card cardId.
+        /// </summary>
+        public List<AbstractEquipment> GetEquipmentListByIpAndCardId(string ip, int cardId)
+        {
+            lock (_lock)
+            {
+                return _equipmentList.Where(r => r.IpAddress == ip && CabinetOf(r) != null && CabinetOf(r).OutputCardID == cardId).ToList();
+            }
+        }
+
+        private static JsonCabinetInfo CabinetOf(AbstractEquipment equipment)
+        {
+            var mx = equipment as MxControllerEquipment;
+            if (mx != null)
+            {
+                return mx.CabinetInfo;
+            }
+            var mars = equipment as MarsControllerEquipment;
+            return mars == null ? null : mars.CabinetInfo;
+        }
+
+        private void ReplaceController(XxControllerInfo controllerInfo)
+        {
+            string ip = controllerInfo.ControllerInfo.IpAddress;
+            ControllerInfoList.RemoveAll(r => r != null && r.ControllerInfo != null && r.ControllerInfo.IpAddress == ip);
+            ControllerInfoList.Add(controllerInfo);
+            _equipmentList.RemoveAll(r => r.IpAddress == ip);
+        }
     }
 }

@@ -30,5 +30,8 @@ namespace FrameWork.GlobalCommon.CommonApplication
 
         /// <summary> 临时二进制文件</summary>
         public static string TEMP_BIN_FILE => global::Nova.DMLayer.Common.ApplicationConstants.TEMP_BIN_FILE;
+
+        /// <summary> 临时文件夹</summary>
+        public static string TEMP_FOLDER => global::Nova.DMLayer.Common.ApplicationConstants.TEMP_FOLDER;
     }
 }

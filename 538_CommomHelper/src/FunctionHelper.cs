@@ -30,5 +30,31 @@ namespace Commom.Helper
                     return string.Empty;
             }
         }
+
+        /// <summary>
+        /// Fills ConstFunctionList from the function list the receiver card returns (64 bytes from
+        /// 0x2000220). PLACEHOLDER layout, as the tree gives none: one bit a function, LSB first
+        /// from byte 0, in the order ConstFunctionList declares them; byte 2 is the image link.
+        /// A shorter list leaves the functions it does not hold unsupported.
+        /// </summary>
+        public static void ConvertToFunctionByByte(byte[] data)
+        {
+            ConstFunctionList list = ConstFunctionList.Instance;
+            System.Func<int, bool> bit = i => data != null && i / 8 < data.Length && (data[i / 8] & (1 << (i % 8))) != 0;
+            list.IsMutiFreDecodeParam = bit(0);
+            list.IsBPDataGroupExtend = bit(1);
+            list.IsSupportScanCbb = bit(2);
+            list.IsSupportScanP615 = bit(3);
+            list.IsSupportMultiMode = bit(4);
+            list.IsMultiModeHighBitGamma = bit(5);
+            list.IsSupportMG20 = bit(6);
+            list.IsSupportLumUpSC = bit(7);
+            list.IsSupportHighBitDepth = bit(8);
+            list.FineGrayScale3 = bit(9);
+            list.ColorControl2 = bit(10);
+            list.Low_effect = bit(11);
+            list.LowLatencyEnabled = bit(12);
+            list.ImageLink = data != null && data.Length > 2 ? data[2] : 0;
+        }
     }
 }

@@ -58,5 +58,24 @@ namespace Commom.Helper
                 return null;
             }
         }
+
+        /// <summary>
+        /// 将 JSON 文本写入文件（目录不存在时创建），成功返回 true
+        /// </summary>
+        public static bool ToSaveFromJson(string json, string path)
+        {
+            try
+            {
+                string folder = System.IO.Path.GetDirectoryName(path);
+                if (!string.IsNullOrEmpty(folder) && !System.IO.Directory.Exists(folder))
+                    System.IO.Directory.CreateDirectory(folder);
+                System.IO.File.WriteAllText(path, json ?? string.Empty, System.Text.Encoding.UTF8);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
     }
 }

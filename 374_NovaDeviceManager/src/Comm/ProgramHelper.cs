@@ -1,13 +1,13 @@
 using Commom.Helper;
 using Common.Log;
-using Nova.DeviceManager.Controls;
 using Nova.DeviceManager.Model;
 using Nova.DeviceManager.Upgrade;
 using Nova.DMLayer.Common;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.Utilities;
+using Nova.SampleFrameWork.Utilities.Helper;
+using SyveTra.GigabitSystem.HardwareUpdate;
 using BRARARIO.ControllerMode.Equipment;
-using BRARARIO.ControllerMode.RequestResponse;
 using BRARARIO.ControllerNetworkLayer;
 using System;
 using System.Collections.Generic;

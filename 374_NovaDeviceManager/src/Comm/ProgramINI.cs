@@ -5,12 +5,12 @@ using Nova.SampleFrameWork.Log;
 using Nova.SampleFrameWork.Utilities;
 using Nova.SILayer.HardwareWrapper.HWConfigAccessor;
 using ProtocalLibComomon;
-using ProtocalLibComomon.Logic;
 using ScanBoardAccessor;
 using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
 using BRARARIO.ControllerNetworkLayer;
 using System;
+using PollingScannerLogic = Nova.SILayer.HardwareWrapper.HWConfigAccessor.PollingScannerAccessor;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
@@ -168,7 +168,7 @@ namespace Nova.DeviceManager.Comm
                                 tmpEquip = SelectedEquipmentManager.Instance.SelectedEquipmentList[0];
                                 ret = new Upgrade.Upgrade().UpdgradeProgram(file,
                                     SelectedEquipmentManager.Instance.SelectedEquipmentList, isPublic: isPublic,
-                                    isUpdateAll: SelectedEquipmentManager.Instance.IsBroadcast);
+                                    isBoardcast: SelectedEquipmentManager.Instance.IsBroadcast);
                             }
                             else
                             {
@@ -178,7 +178,7 @@ namespace Nova.DeviceManager.Comm
                                     isPortMode
                                         ? new List<AbstractEquipment>() { equipments[0] }
                                         : equipments, isPublic: isPublic,
-                                    isUpdateAll: SelectedEquipmentManager.Instance.IsBroadcast);
+                                    isBoardcast: SelectedEquipmentManager.Instance.IsBroadcast);
                                 tmpEquip = equipments[0];
                             }
 

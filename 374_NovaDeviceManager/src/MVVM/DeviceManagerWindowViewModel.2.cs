@@ -1,4 +1,5 @@
 using System;
+using Authorizing = Nova.DMLayer.Object.Model.Authorizing;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -12,8 +13,6 @@ using BRARARIO.ControllerMode.XxController;
 using GalaSoft.MvvmLight;
 using Common.Controls;
 using Singleton;
-using FrameWork.GlobalCommon.CommonMode.AuthorizeHelper;
-using FrameWork.GlobalCommon.CommonClass.Authorize;
 using LangStrResource;
 using Common.Log;
 using Nova.Base.SplashToWPF;

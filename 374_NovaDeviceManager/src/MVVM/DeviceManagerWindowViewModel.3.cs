@@ -7,13 +7,9 @@ using Common.Log;
 using Common.Params;
 
 using Common.Public;
-using ControllerParamOperate;
-using Discovery.Common.SearchDeviceInfoConvert;
-using FormatBrush;
 
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using ImageQuality;
 using LiveCharts.Helpers;
 using Nova.DeviceManager.Model;
 using Nova.DMLayer.Common;
@@ -30,7 +26,6 @@ using BRARARIO.ControllerNetworkLayer;
 using Commom.Helper;
 
 using ConstFunctionList = Common.Params.ConstFunctionList;
-using PanelInfo = BRARARIO.ControllerMode.XxController.PanelInfo;
 
 namespace Nova.DeviceManager.MVVM {
     public partial class DeviceManagerWindowViewModel : ViewModelBase {
@@ -406,7 +401,7 @@ namespace Nova.DeviceManager.MVVM {
                             r.Ip.Equals(_equipmentManagerModel.SelectConnectionDeviceUIModel.Info));
                     if (resInfo2 != null) {
                         XxControllerInfoManagerService.Instance.GetXxControllerHwInfo(resInfo2,
-                            ref controllerInfo,
+                            out controllerInfo,
                             true);
                         // Assumes the reread filled controllerInfo; if it stays null this throws.
                         _equipmentManagerModel.SelectConnectionDeviceUIModel.Locked =
@@ -422,7 +417,7 @@ namespace Nova.DeviceManager.MVVM {
                     XxDeviceInfo resInfo2 =
                         XxDeviceInfoManagerService.Instance.DeviceInfoList.Find(r =>
                             r.Ip.Equals(_equipmentManagerModel.SelectConnectionDeviceUIModel.Info));
-                    XxControllerInfoManagerService.Instance.GetXxControllerHwInfo(resInfo2, ref controllerInfo,
+                    XxControllerInfoManagerService.Instance.GetXxControllerHwInfo(resInfo2, out controllerInfo,
                         true);
                 }
             }
@@ -595,7 +590,7 @@ namespace Nova.DeviceManager.MVVM {
         public RelayCommand SelectConnectionDeviceCommand {
             get {
                 if (_selectConnectionDeviceCommand == null) {
-                    _selectConnectionDeviceCommand = new RelayCommand(SelectDevice);
+                    _selectConnectionDeviceCommand = new RelayCommand(SelectConnectionDeviceCommandExecute);
                 }
 
                 return _selectConnectionDeviceCommand;

@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using BRARARIO.ControllerMode;
-using BRARARIO.ControllerMode.BusinessEnum;
 using BRARARIO.ControllerMode.Equipment;
 using BRARARIO.ControllerMode.XxController;
 using System;
@@ -15,11 +14,9 @@ using System.Windows.Controls;
 using ModeBase = Nova.Base.SplashToWPF.Splasher;
 using Controls.MessageBox;
 using Common.Controls;
-using Nova.DMLayer.Service;
 using PDLayer.LibManage;
 using System.Timers;
 using SyveTra.GigabitSystem.HardwareUpdate;
-using Nova.SILayer.HardwareWrapper.BusinessHandle.XXController;
 using ThirdGenProtocolLib;
 using ProtocalLibComomon;
 using Common.Public;
@@ -28,20 +25,13 @@ using Common.Params;
 using ProgramInfo;
 using BRARARIO.ControllerNetworkLayer;
 using System.Net.NetworkInformation;
-using Discovery;
 using BRARARIO.MarsProxy;
-using PresentationFramework.ApplicationLayer.LayerCommon;
-using PresentationFramework.ApplicationLayer.MVVM;
 using static LangStrResource.ModeBase;
 using LangStrResource;
 using Nova.DMLayer.Object;
-using FormatBrush;
-using XxControllerUpload;
 using MessageBox = Controls.MessageBox.NovaMessageBox;
 using MessageBoxButton = System.Windows.MessageBoxButton;
-using MessageBoxButton1 = Commom.Helper.MessageBoxButton;
 using MessageBoxImage = Controls.MessageBox.NovaMessageBoxImage;
-using Nova.DMLayer.Tool;
 using Nova.DeviceManager.Model;
 
 namespace Nova.DeviceManager.MVVM
@@ -324,7 +314,7 @@ namespace Nova.DeviceManager.MVVM
                         // splash is closed once ReadData returns.
                         Task.Run(() =>
                         {
-                            ModeBase.Status = $"{GetLangStrEx("正在读取", "SelfTest_Reading")}...";
+                            ModeBase.Status = $"{LangStrResource.ModeBase.GetLangStrEx("正在读取", "SelfTest_Reading")}...";
                             ModeBase.Show(typeof(Nova.Base.SplashToWPF.WaitWindow), false, null);
                                 packages = FormatBrush.BrushCommon.Instance.FormatBrush.ReadData(equipmentUIModel.equipment as AbstractEquipment, (double val, bool isSuccess) =>
                                     {
@@ -344,7 +334,7 @@ namespace Nova.DeviceManager.MVVM
                                                 BrushStartBtnEnable = false;
                                                 IsBrushReadComplete = true;
                                                 equipmentUIModel.IsBrushOriginCab = true;
-                                                equipmentUIModel.BrushReadState = GetLangStrEx("回读完成", "Burn_ReadComp");
+                                                equipmentUIModel.BrushReadState = LangStrResource.ModeBase.GetLangStrEx("回读完成", "Burn_ReadComp");
                                                 IsRefreshingButtonEnable = true;
                                                 IsControllerListComboxEnable = true;
                                                 IsCancelEnable = true;
@@ -364,7 +354,7 @@ namespace Nova.DeviceManager.MVVM
                                             }
                                             else
                                             {
-                                                equipmentUIModel.BrushReadState = GetLangStrEx("回读中", "Device_Reading");
+                                                equipmentUIModel.BrushReadState = LangStrResource.ModeBase.GetLangStrEx("回读中", "Device_Reading");
                                             }
                                         }));
                                     });
@@ -464,7 +454,7 @@ namespace Nova.DeviceManager.MVVM
                                 // error is shown and nothing is written.
                                 if (result.Data[0] == 5 && (packages.FirstOrDefault(r => (r as ThirdGenProtocolLib.PackageRequestV3).ScanboardAddr == 0x01000082 || (r as ThirdGenProtocolLib.PackageRequestV3).ScanboardAddr == 0x0100000C) as ThirdGenProtocolLib.PackageRequestV3).DataThree.Length != 5)
                                 {
-                                    MessageBox.Show(GetLangStrEx("升级", "Device_Update"), GetLangStrEx("固件程序包错误", "Device_ProgramError"), MessageBoxButton.OK, MessageBoxImage.Error);
+                                    MessageBox.Show(LangStrResource.ModeBase.GetLangStrEx("升级", "Device_Update"), LangStrResource.ModeBase.GetLangStrEx("固件程序包错误", "Device_ProgramError"), MessageBoxButton.OK, MessageBoxImage.Error);
                                     return;
                                 }
                             }
@@ -475,7 +465,7 @@ namespace Nova.DeviceManager.MVVM
                         IsCancelEnable = false;
                         Task.Run(() =>
                         {
-                            ModeBase.Status = $"{GetLangStrEx("正在下发", "SelfTest_Sending")}...";
+                            ModeBase.Status = $"{LangStrResource.ModeBase.GetLangStrEx("正在下发", "SelfTest_Sending")}...";
                             ModeBase.Show(typeof(Nova.Base.SplashToWPF.WaitWindow), false, null);
                             FormatBrush.BrushCommon.Instance.FormatBrush.BrushData(packages, selectList, false, (double val, bool isSuccess) =>
                             {
@@ -494,11 +484,11 @@ namespace Nova.DeviceManager.MVVM
                                         {
                                             if (isSuccess)
                                             {
-                                                ui.BrushState = GetLangStrEx("成功", "Device_Succeed");
+                                                ui.BrushState = LangStrResource.ModeBase.GetLangStrEx("成功", "Device_Succeed");
                                             }
                                             else
                                             {
-                                                ui.BrushState = GetLangStrEx("失败", "Device_Failed");
+                                                ui.BrushState = LangStrResource.ModeBase.GetLangStrEx("失败", "Device_Failed");
                                             }
                                             BrushStartBtnEnable = true;
                                             IsCancelEnable = true;

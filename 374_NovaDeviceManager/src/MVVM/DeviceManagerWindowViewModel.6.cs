@@ -1,4 +1,5 @@
 using System;
+using PollingScannerLogic = Nova.SILayer.HardwareWrapper.HWConfigAccessor.PollingScannerAccessor;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,24 +13,19 @@ using FourthGenProtocolLib;
 using FourthGenProtocolLib.Common;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using Nova.DeviceManager.Helpers;
 using Nova.SampleFrameWork.Utilities;
 using Nova.SILayer.HardwareWrapper.HWConfigAccessor;
-using Nova.SILayer.HardwareWrapper.SoftwareOption;
 using PDLayer.LibManage.ScanProvider;
 using ProgramInfo.Entity;
 using ProtocalLibComomon;
 using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
 using Nova.SampleFrameWork.Common;
-using SyveTra.GigabitSystem.CommonSrc.OperationGlobal;
-using ProtocalLibComomon.Logic;
 using BRARARIO.ControllerMode.XxController;
 using BRARARIO.ControllerNetworkLayer;
 using LangStrResource;
 using Nova.DeviceManager.Model;
 using ThirdGenProtocolLib;
-using SyveTra.GigabitSystem.HardwareUpdate.Main.ScanBoard;
 using Nova.Base.SplashToWPF;
 
 namespace Nova.DeviceManager.MVVM
@@ -305,7 +301,7 @@ namespace Nova.DeviceManager.MVVM
             {
                 case EquipmentConnectionMode.Xx:
                 case EquipmentConnectionMode.XxMrv200C:
-                    selectProgram = new SelectProgram(programList, _equipmentManagerModel.SelectConnectionDeviceUIModel.Info, DirectConnectionMode, selectEquipment.Index, selectEquipment, (percent, isSuccess) =>
+                    selectProgram = new SelectProgram(programList, _equipmentManagerModel.SelectConnectionDeviceUIModel.Info, DirectConnectionMode, (ulong)selectEquipment.Index, selectEquipment, (percent, isSuccess) =>
                     {
                         DeviceManagerWindow.Instance.Dispatcher.Invoke(() =>
                         {
@@ -390,7 +386,7 @@ namespace Nova.DeviceManager.MVVM
             {
                 case EquipmentConnectionMode.Xx:
                 case EquipmentConnectionMode.XxMrv200C:
-                    selectProgram = new SelectProgram(programList, _equipmentManagerModel.SelectConnectionDeviceUIModel.Info, DirectConnectionMode, equipmentList[0].Index, equipmentList[0], (percent, isSuccess) =>
+                    selectProgram = new SelectProgram(programList, _equipmentManagerModel.SelectConnectionDeviceUIModel.Info, DirectConnectionMode, (ulong)equipmentList[0].Index, equipmentList[0], (percent, isSuccess) =>
                     {
                         DeviceManagerWindow.Instance.Dispatcher.Invoke(() =>
                         {
@@ -399,7 +395,7 @@ namespace Nova.DeviceManager.MVVM
                             equipmentUIModel.IsSuccess = isSuccess;
                             equipmentUIModel.Percent = percent;
                         });
-                    }, isPort: true, equipmentList: equipmentList);
+                    }, isPortMode: true, equipments: equipmentList);
                     break;
                 case EquipmentConnectionMode.XxMrv35:
                 case EquipmentConnectionMode.MarsV3:
@@ -410,7 +406,7 @@ namespace Nova.DeviceManager.MVVM
                             equipmentUIModel.IsSuccess = isSuccess;
                             equipmentUIModel.Percent = percent;
                         });
-                    }, isPort: true, equipmentList: equipmentList);
+                    }, isPortMode: true, equipments: equipmentList);
                     break;
             }
             try
@@ -785,7 +781,7 @@ namespace Nova.DeviceManager.MVVM
                                                            // Mapping off for XxMrv200C writes a fixed payload
                                                            // to tag 0x007A, addressed by the first selected
                                                            // card's output and index.
-                                                           selfTestWriteRequest = new XxController.SelfTestWriteRequestV1((int)equipment.OutputId, (int)equipment.Index, 0x007A, new byte[] { 0, 1, 0, 0, 0xFF, 0, 0xFF, 0, 0xFF, 0 }, -1, Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.IsBroadcast, 0);
+                                                           selfTestWriteRequest = new BRARARIO.ControllerMode.XxController.SelfTestWriteRequestV1((int)equipment.OutputId, (int)equipment.Index, 0x007A, new byte[] { 0, 1, 0, 0, 0xFF, 0, 0xFF, 0, 0xFF, 0 }, -1, Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.IsBroadcast, 0);
                                                            Singleton.NormalSingleton<XxControllerSelfTestToolController>.Instance.WriteV1(Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.ConnectionDevice, selfTestWriteRequest);
                                                            break;
                                                        case EquipmentConnectionMode.XxMrv35:

@@ -11,7 +11,6 @@ using BRARARIO.ControllerMode.XxController;
 using Commom.Helper;
 using Common.Public.Models;
 using GalaSoft.MvvmLight;
-using Discovery;
 using Nova.Base.SplashToWPF;
 using Nova.DeviceManager.Comm;
 using Nova.DeviceManager.Model;
@@ -19,6 +18,7 @@ using Nova.DMLayer.Object;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.Utilities;
 using PDLayer.LibManage;
+using Nova.DMLayer.Common.Tools;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,6 +38,8 @@ using System.Collections.ObjectModel;
 using FrameWork.GlobalCommon;
 using GalaSoft.MvvmLight.Command;
 using BRARARIO.ControllerMode.Equipment;
+using FileHelper = Nova.SampleFrameWork.Utilities.Helper.FileHelper;
+using ScanProvider = PDLayer.LibManage.ScanProvider;
 
 #endregion using
 

@@ -1,4 +1,5 @@
 using System;
+using Authorizing = Nova.DMLayer.Object.Model.Authorizing;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -17,8 +18,6 @@ using ProtocalLibComomon;
 using ThirdGenProtocolLib;
 using Common.Log;
 using Common.Params;
-using FrameWork.GlobalCommon.CommonClass.Authorize;
-using FrameWork.GlobalCommon.CommonMode.AuthorizeHelper;
 using Controls.MessageBox;
 
 namespace Nova.DeviceManager.MVVM
@@ -73,7 +72,7 @@ namespace Nova.DeviceManager.MVVM
                 // The coefficient struct starts at its default so any array the loader does not
                 // fill stays null and is skipped by the checks below.
                 PreciseGrayscaleCoef preciseGrayscaleCoef = default(PreciseGrayscaleCoef);
-                if (ImageQualityHelper.LoadImageQualityFile(ofd.FileName, ref preciseGrayscaleCoef))
+                if (ImageQualityHelper.LoadImageQualityFile(ofd.FileName, out preciseGrayscaleCoef))
                 {
                     Splasher.Show(typeof(WaitWindow));
                     Splasher.Status = LangStrResource.ModeBase.GetLangStrEx("正在下发画质文件文件", "Device_Send_ImageFile");

@@ -9,17 +9,11 @@ using Nova.Base.SplashToWPF;
 using Nova.DeviceManager.Model;
 using Nova.SampleFrameWork.Log;
 using Common.Log;
-using Common.Public.Func.FileImport;
-using FrameWork.ThreeGenProtocolLib;
-using FrameWork.ThreeGenProtocolLib.Module.MsgResolver;
-using FrameWork.ThreeGenProtocolLib.Module.Package;
 using ProtocalLibComomon;
 using Singleton;
 using BRARARIO.ControllerMode.Enum;
 using BRARARIO.ControllerNetworkLayer;
-using BRARARIO.ControllerNetworkLayer.Localization;
 using BRARARIO.ControllerMode.Equipment;
-using BRARARIO.ControllerMode.ScreenUpd;
 using BRARARIO.ControllerMode.XxController;
 using BRARARIO.ControllerMode.XxController.UServer;
 using BRARARIO.ControllerNetworkLayer.UServer;
@@ -28,25 +22,13 @@ using System.Windows.Controls;
 using System.Windows;
 using Common.Params;
 using BRARARIO.ControllerMode;
-using LCTProtocal.Interface.Receive.Module;
 using Nova.SampleFrameWork.Utilities;
-using BRARARIO.ControllerMode.EventArgs;
 using EquipmentUIModel = Nova.DeviceManager.Model.EquipmentUIModel;
-using Nova.SampleFrameWork.Common.Helper;
-using BRARARIO.MarsProxy.Enum;
 using BRARARIO.MarsProxy.Mars;
-using Nova.SampleFrameWork.UI.Wpf.Extension;
 using BRARARIO.MarsProxy.Mode;
 using Nova.DeviceManager;
 using Frame.CustomCommon;
-using Nova.PDLayer.Plugins.ChipCommon.ViewModel;
 using SyveTra.GigabitSystem.Device;
-using SyveTra.GigabitSystem.HardwareUpdate.Core;
-using LangStrResource = Nova.SampleFrameWork.Common.LangStrResource;
-using Nova.Base.SplashToWPF.Helper;
-using ImageQuality.Model;
-using BackUpRestoreAccessor;
-using ControllerParamOperate;
 
 namespace Nova.DeviceManager.MVVM
 {
@@ -192,7 +174,7 @@ namespace Nova.DeviceManager.MVVM
                                 controllerInfo = null;
 
                                 var deviceInfo = NormalSingleton<XxDeviceInfoManagerService>.Instance.DeviceInfoList.Find(r => r.Ip.Equals(connectionMode));
-                                NormalSingleton<XxControllerInfoManagerService>.Instance.GetXxControllerHwInfo(deviceInfo, ref controllerInfo,true);
+                                NormalSingleton<XxControllerInfoManagerService>.Instance.GetXxControllerHwInfo(deviceInfo, out controllerInfo,true);
                                 // Copies the lock state that was just read so the UI can show who
                                 // holds the lock.
                                 _equipmentManagerModel.SelectConnectionDeviceUIModel.Locked = controllerInfo.LockState.Locked;

@@ -1,4 +1,6 @@
 using System;
+using GalaSoft.MvvmLight;
+using ProtocalLibComomon;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
@@ -11,42 +13,24 @@ using Nova.DeviceManager.Model;
 using Common.Controls;
 using BRARARIO.ControllerMode.Equipment;
 using BRARARIO.ControllerMode.XxController;
-using BRARARIO.ControllerMode.XxController.Monitor;
-using BRARARIO.ControllerMode.MarsController;
-using SI.ControllerReadWriteAccess;
-using BRARARIO.ControllerMode.Plugins;
 using BRARARIO.ControllerMode.Enum;
-using Nova.Base.WaitingWindow;
 using Common.Log;
 using GalaSoft.MvvmLight.Command;
 using BRARARIO.ControllerMode.Event;
 using Common.Public;
 using SyveTra.GigabitSystem.HardwareUpdate;
-using ControllerParamOperate;
-using Nova.SampleFrameWork.ApplicationCore.MVVM;
 using ScanBoardAccessor;
 using Singleton;
-using SyveTra.GigabitSystem.HardwareUpdate.HardwareUpdateMVVM;
 using Nova.Base.SplashToWPF;
-using SyveTra.GigabitSystem.DeviceVisitor;
 using Controls.MessageBox;
 using PropertyTypeEnum = Common.Params.ConstValue.PropertyTypeEnum;
 using ReceiveCardTypeEnum = Common.Params.ConstValue.ReceiveCardTypeEnum;
-using BackUpRestoreAccessor.BackUpRestoreMVVM;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Device;
-using Nova.Base.EquipmentOperatingProgress;
-using Common.FileOperator;
-using FormatBrush.Util;
-using FormatBrush.Window.ViewMode;
 using Nova.SampleFrameWork.Log;
-using ImageQualityManager;
 using Nova.SampleFrameWork.ApplicationCore;
 using Newtonsoft.Json.Linq;
 using LangStrResource;
-using PDLayer.LibManage.Common;
-using SyveTra.LCTServerMessageProxy;
-using SyveTra.LCTServerBaseProxy.MessageData;
 using Nova.DMLayer.Object;
 using Nova.SampleFrameWork.Cache;
 using ProgramInfo;
@@ -240,7 +224,7 @@ namespace Nova.DeviceManager.MVVM
 
 		private RelayCommand _refreshNetworkEquipemntDiscoverCommand;
 		public RelayCommand RefreshNetworkEquipemntDiscoverCommand => _refreshNetworkEquipemntDiscoverCommand
-			?? (_refreshNetworkEquipemntDiscoverCommand = new RelayCommand(ck, false));
+			?? (_refreshNetworkEquipemntDiscoverCommand = new RelayCommand(DoScan, false));
 
 
 		private bool _isControllerListComboxEnable = false;
@@ -372,7 +356,7 @@ namespace Nova.DeviceManager.MVVM
 				// One port entry is made for each distinct OutputId in order of first appearance.
 				// Entries are numbered from 1 and labelled one-based, so OutputId 0 shows as "P1".
 				// CardCount is the number of devices on that port.
-				List<short> erpors = EquipsAll.Select(r => r.OutputId).Distinct().ToList();
+				List<short> erpors = EquipsAll.Select(r => (short)r.OutputId).Distinct().ToList();
 				int number = 1;
 				foreach (var port in erpors)
 				{

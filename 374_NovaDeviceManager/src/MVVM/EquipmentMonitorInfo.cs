@@ -3,6 +3,7 @@ using Nova.SampleFrameWork.Common;
 using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
 using BRARARIO.ControllerMode.NetWork;
+using ProtocalLibComomon;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

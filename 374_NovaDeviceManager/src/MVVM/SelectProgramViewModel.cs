@@ -2,7 +2,6 @@ using Nova.DMLayer.Common;
 using Nova.DMLayer.Object.ScanBoard;
 using Nova.DeviceManager.Comm;
 using Nova.DeviceManager.Model;
-using Nova.DeviceManager.V7;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.Utilities;
 using BRARARIO.ControllerMode;

@@ -51,8 +51,8 @@ namespace Nova.DeviceManager.Model
         /// <param name="desc"></param>
         /// <param name="info"></param>
         public ConnectionDeviceUIModel(EquipmentConnectionMode connectionMode, string desc, string info
-            , byte locked
-            ,string lockedIp)
+            , byte locked = 0
+            ,string lockedIp = null)
         {
             ConnectionMode = connectionMode;
             Desc = desc;

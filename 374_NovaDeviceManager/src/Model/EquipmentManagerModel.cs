@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight;
 using Nova.DeviceManager.MVVM;
-using Nova.Lct.Framework.Common.Helper;
 using Nova.SampleFrameWork.UI.Wpf.Controls;
+using Nova.Lct.Framework.Common.Helper;
 using BRARARIO.ControllerMode.NetWork;
 using BRARARIO.ControllerMode.XxController;
 using BRARARIO.ControllerNetworkLayer;

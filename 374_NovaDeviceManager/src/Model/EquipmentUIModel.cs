@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight;
-using ScanBoardAccessor.Miscellaneous;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,7 +1,9 @@
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Device;
 using SyveTra.GigabitSystem.Device.Property;
+using DeviceTypes = SyveTra.GigabitSystem.Common.DeviceTypes;
 using SyveTra.GigabitSystem.HardwareUpdate;
 using SyveTra.Message.Client;
 using BRARARIO.MarsProxy.Mars;

@@ -1,10 +1,10 @@
 using BRARARIO.ControllerMode.Equipment;
+using SyveTra.GigabitSystem.HardwareUpdate;
 using BRARARIO.MarsProxy.Mars;
 using Nova.Base.SplashToWPF;
 using Nova.DMLayer.Common;
 using Nova.DMLayer.Object.ScanBoard;
 using Nova.SampleFrameWork.Utilities;
-using Mars;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;

@@ -36,5 +36,13 @@ namespace FourthGenProtocolLib.Common
         {
             return new PackageRequestV4 { DataFour = GetTlvBinPage(packages), Offset = -1 };
         }
+
+        /// <summary>
+        /// One request that carries the TLV page of a single request, for SendBinData.
+        /// </summary>
+        public static PackageRequestV4 ToBinPackage(this PackageRequestV4 package)
+        {
+            return new List<PackageRequestV4> { package }.ToBinPackage();
+        }
     }
 }
