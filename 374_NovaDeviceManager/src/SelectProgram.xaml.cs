@@ -1,4 +1,6 @@
+using ControllerParamOperate;
 using Controls.MessageBox;
+using Discovery;
 using FrameWork.GlobalCommon;
 using LangStrResource;
 using Nova.Base.SplashToWPF;

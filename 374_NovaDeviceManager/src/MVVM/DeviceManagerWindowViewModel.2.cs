@@ -13,6 +13,7 @@ using BRARARIO.ControllerMode.XxController;
 using GalaSoft.MvvmLight;
 using Common.Controls;
 using Singleton;
+using FrameWork.GlobalCommon.CommonMode.AuthorizeHelper;
 using LangStrResource;
 using Common.Log;
 using Nova.Base.SplashToWPF;

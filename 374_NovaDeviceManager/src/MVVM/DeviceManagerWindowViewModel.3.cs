@@ -7,9 +7,12 @@ using Common.Log;
 using Common.Params;
 
 using Common.Public;
+using ControllerParamOperate;
+using FormatBrush;
 
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
+using ImageQuality;
 using LiveCharts.Helpers;
 using Nova.DeviceManager.Model;
 using Nova.DMLayer.Common;

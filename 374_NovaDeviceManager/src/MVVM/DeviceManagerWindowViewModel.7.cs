@@ -11,6 +11,7 @@ using BRARARIO.ControllerMode.XxController;
 using Commom.Helper;
 using Common.Public.Models;
 using GalaSoft.MvvmLight;
+using Discovery;
 using Nova.Base.SplashToWPF;
 using Nova.DeviceManager.Comm;
 using Nova.DeviceManager.Model;

@@ -18,6 +18,7 @@ using ProtocalLibComomon;
 using ThirdGenProtocolLib;
 using Common.Log;
 using Common.Params;
+using FrameWork.GlobalCommon.CommonMode.AuthorizeHelper;
 using Controls.MessageBox;
 
 namespace Nova.DeviceManager.MVVM

@@ -29,6 +29,8 @@ using BRARARIO.MarsProxy.Mode;
 using Nova.DeviceManager;
 using Frame.CustomCommon;
 using SyveTra.GigabitSystem.Device;
+using BackUpRestoreAccessor;
+using ControllerParamOperate;
 
 namespace Nova.DeviceManager.MVVM
 {

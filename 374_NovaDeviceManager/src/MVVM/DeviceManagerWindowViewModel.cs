@@ -19,6 +19,7 @@ using GalaSoft.MvvmLight.Command;
 using BRARARIO.ControllerMode.Event;
 using Common.Public;
 using SyveTra.GigabitSystem.HardwareUpdate;
+using ControllerParamOperate;
 using ScanBoardAccessor;
 using Singleton;
 using Nova.Base.SplashToWPF;
