@@ -944,6 +944,8 @@ namespace SyveTra.GigabitSystem.Common
         // The module (light plank) below the receiving card that the correction UI (275) sends its flash commands to; no code in the
         // tree, numbered apart: 0x43 (the 0x4300 block's byte, since the device type goes out as one byte).
         Module = 0x43,
+        // Name the device manager's update progress (374) shows the receiving cards (or hubs) under.
+        ScannerOrHub = Scanner,
     }
 
     /// <summary>

@@ -103,6 +103,9 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         Step_BeginDeviceReload,
         // Names the firmware-update assistant (438) maps its step-result handlers under.
         Complete = Step_Complete,
+        // Second names the device manager (374) uses: each Step_X also as X.
+        Complete = Step_Complete,
+        CompleteEx = Step_CompleteEx,
         Fail = Step_Fail,
         Going = Step_Going,
         NoFile = Step_NoFile,
@@ -121,6 +124,10 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         UpdateDeviceSave = Step_BeginDeviceSave,
         UpdateDeviceRestart = Step_BeginDeviceRestart,
         UpdateDeviceReload = Step_BeginDeviceReload,
+        BeginSoftwareHandshake = Step_BeginSoftwareHandshake,
+        BeginDeviceSave = Step_BeginDeviceSave,
+        BeginDeviceRestart = Step_BeginDeviceRestart,
+        BeginDeviceReload = Step_BeginDeviceReload,
     }
 
     /// <summary>

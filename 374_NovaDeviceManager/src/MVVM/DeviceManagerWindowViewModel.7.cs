@@ -19,6 +19,7 @@ using Nova.DMLayer.Object;
 using Nova.SampleFrameWork.Common;
 using Nova.SampleFrameWork.Utilities;
 using PDLayer.LibManage;
+using Nova.DMLayer.Common.Tools;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,6 +39,8 @@ using System.Collections.ObjectModel;
 using FrameWork.GlobalCommon;
 using GalaSoft.MvvmLight.Command;
 using BRARARIO.ControllerMode.Equipment;
+using FileHelper = Nova.SampleFrameWork.Utilities.Helper.FileHelper;
+using ScanProvider = PDLayer.LibManage.ScanProvider;
 
 #endregion using
 
