@@ -101,9 +101,8 @@ namespace SyveTra.GigabitSystem.HardwareUpdate
         /// 开始重载
         /// </summary>
         Step_BeginDeviceReload,
-        // Names the firmware-update assistant (438) maps its step-result handlers under.
-        Complete = Step_Complete,
-        // Second names the device manager (374) uses: each Step_X also as X.
+        // Names the firmware-update assistant (438) maps its step-result handlers under, and the
+        // device manager (374) uses: each Step_X also as X.
         Complete = Step_Complete,
         CompleteEx = Step_CompleteEx,
         Fail = Step_Fail,
