@@ -83,6 +83,26 @@ namespace Tests.CorrectionCoefAnalysis
             Assert.False(CorrectionV4DBOperation.ReadCoefs("CAB1", StoredKind.LowLumCorrection, 0, 0, 1, 1, out area));
         }
 
+        [Fact]
+        public void V4DBInfoDescribesTheFirstIdAndItsCoefficientTypes()
+        {
+            // What the coefficient-source page shows when a V4 database is imported.
+            CreateDb(Tuple.Create("CAB1", "common", Bytes(new ushort[] { 1 })),
+                     Tuple.Create("CAB1", CorrectionV4DBOperation.WidthName, BitConverter.GetBytes(4)),
+                     Tuple.Create("CAB1", CoefAnalysis.HeightName, BitConverter.GetBytes(2)),
+                     Tuple.Create("CAB1", CorrectionV4DBOperation.DatabaseDBTypeName, BitConverter.GetBytes(2)),
+                     Tuple.Create("CAB2", "lowlum", Bytes(new ushort[] { 1 })));
+            Assert.False(CorrectionV4DBOperation.GetDBInfo(out CommonDBInfo info, string.Empty));
+            Assert.True(CorrectionV4DBOperation.OpenDB(_path));
+
+            Assert.True(CorrectionV4DBOperation.GetDBInfo(out info, string.Empty));
+            Assert.Equal(new[] { "CAB1", "CAB2" }, info.ScreenList);
+            Assert.Equal(SyveTra.GigabitSystem.Common.DatabaseDBType.Cabinet, info.DatabaseDBType);
+            Assert.Equal(SyveTra.GigabitSystem.Common.CoefType.common, Assert.Single(info.TypeList));
+            Assert.Equal(4, info.Width);
+            Assert.Equal(2, info.Height);
+        }
+
         private enum StoredKind { CommonCorrection, LowLumCorrection }
     }
 }

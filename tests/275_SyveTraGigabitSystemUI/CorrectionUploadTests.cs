@@ -1,0 +1,70 @@
+extern alias UI275;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using SyveTra.CorrectionProtocol;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
+using SyveTra.GigabitSystem.UI;
+using UI275::SyveTra.GigabitSystem.UI;
+using Xunit;
+
+namespace Tests.SyveTraGigabitSystemUI275
+{
+    public class CorrectionUploadTests
+    {
+        [Fact]
+        public void UploadSplitsACoefficientAreaOverTheScanBoardsItCovers()
+        {
+            // Two 4 x 2 boards side by side; the area covers columns 2..5, 9 coefficients a pixel.
+            var display = new StandardLEDDisplayInfo
+            {
+                ScanBoardCols = 2,
+                ScanBoardRows = 1,
+                ScannerRegionList = new List<ScanBoardRegionInfo>
+                {
+                    new ScanBoardRegionInfo { SenderIndex = 0, X = 0, Y = 0, Width = 4, Height = 2 },
+                    new ScanBoardRegionInfo { SenderIndex = 0, ConnectIndex = 1, X = 4, Y = 0, Width = 4, Height = 2 }
+                }
+            };
+            ushort[] coefs = Enumerable.Range(0, 4 * 2 * 9).Select(i => (ushort)i).ToArray();
+            var area = new WriteCoefficientInfo { areaRect = new Rectangle(2, 0, 4, 2), Coefficient = coefs };
+            var result = new List<SelectedAreaCoefs>();
+
+            SerialPortUploadCoefs.GetUploadScanBdCoefs(display, new List<WriteCoefficientInfo> { area }, ref result);
+
+            Assert.Equal(2, result.Count);
+            Assert.Equal(new Rectangle(2, 0, 2, 2), result[0].SelectedRectInScanBd);
+            Assert.Equal(new Rectangle(0, 0, 2, 2), result[1].SelectedRectInScanBd);
+            // The second board starts at the area's third column: coefficient (0 * 4 + 2) * 9.
+            Assert.Equal(18, result[1].SelectedRectCoefs[0]);
+            Assert.Equal(2 * 2 * 9, result[1].SelectedRectCoefs.Length);
+        }
+
+        [Fact]
+        public void HardwarePatternGoesToEverySenderWithADviInput()
+        {
+            HardwareScreen.Instance.CurruntRectDVIRectInfoList = new List<SenderDVIRectInfo>
+            {
+                new SenderDVIRectInfo { ComPort = "COM1", SenderIndex = 0, isExsitDVI = true },
+                new SenderDVIRectInfo { ComPort = "COM1", SenderIndex = 1, isExsitDVI = false }
+            };
+            var block = new HWDisplayParameterTemp
+            {
+                PatternType = DisplayPatternType.Block,
+                BlockParameter = new HWDisplayParameterBlock { DisplayRectInfo = new Rectangle(8, 4, 16, 16), RedBrightValue = 255 }
+            };
+
+            Assert.True(HardwareScreen.Instance.GetSelectDisplayInfoSendParameter(ScreenOperationMode.Normal, block, out List<SenderHWScreenParam> sent));
+            SenderHWScreenParam param = Assert.Single(sent);
+            Assert.Equal(0, param.senderIndex);
+            Assert.Equal(DisplayPatternType.DotCorrectionPattern, param.PatternType);
+            Assert.Equal(new byte[] { 0xA8, (byte)DisplayPatternType.Block, 8, 0, 0, 0, 4 }, param.DotScreenYXPParamData.Take(7));
+
+            // A pattern without its parameters is not sent.
+            Assert.False(HardwareScreen.Instance.GetSelectDisplayInfoSendParameter(ScreenOperationMode.Normal,
+                new HWDisplayParameterTemp { PatternType = DisplayPatternType.Pattern }, out sent));
+            HardwareScreen.Instance.CurruntRectDVIRectInfoList = null;
+        }
+    }
+}
