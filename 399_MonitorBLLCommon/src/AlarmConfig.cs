@@ -199,7 +199,11 @@ namespace Monitor.BLL.Common {
             Normal = 2,//正常、未处理
             Warning = 3,
             Error = 4,
-            Fatal = 5
+            Fatal = 5,
+            // Names the services (401) use for the level of a reading that is fine.
+            LevelNormal = Normal,
+            Notlce = Normal,
+            AL_LEV_INFO = Normal,
         }
         #endregion
     }

@@ -35,5 +35,7 @@ namespace Monitor.BLL.Common
         Trouble = Error,
         ReadUnknow = Unknown,
         NotConnect = 0x3E25,
+        // The strategy engine's (401) name of a back-power entry that is off line.
+        OffLine = Error,
     }
 }

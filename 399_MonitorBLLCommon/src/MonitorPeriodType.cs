@@ -16,7 +16,17 @@ namespace Monitor.BLL.Common
         /// <summary>
         /// 定时模式
         /// </summary>
-        Timing
+        Timing,
+        // Second names under which the services (401) and the views (414) name the modes. In
+        // manual mode no cycle job is kept (None), so the read engine reads each screen once
+        // itself (Real) at start and on each manual read.
+        None = Manual,
+        UNCYCLE = Manual,
+        Real = Manual,
+        SecCycle = Cycle,
+        PATROL = Cycle,
+        SpecialCycle = Timing,
+        BATCH = Timing
     }
 
     /// <summary>
@@ -44,5 +54,7 @@ namespace Monitor.BLL.Common
         /// 重复周期
         /// </summary>
         Repeat=4,
+        // A spot check started at once, not on a time (401); no code in the tree (0x4A00 block).
+        Immediatelly = 0x4A10,
     }
 }

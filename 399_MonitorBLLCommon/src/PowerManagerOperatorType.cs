@@ -16,6 +16,9 @@ namespace Monitor.BLL.Common
         /// <summary>
         /// 保持状态
         /// </summary>
-        KeepState
+        KeepState,
+        // Names the power action (401) uses; a reboot has no code in the tree (0x4A00 block).
+        On = Open,
+        Reboot = 0x4A0F,
     }
 }

@@ -16,6 +16,10 @@ namespace Monitor.BLL.Common
         /// <summary>
         /// 读取失败
         /// </summary>
-        ReadFail
+        ReadFail,
+        // Names the services (401) use.
+        None = NoRead,
+        Success = ReadComplate,
+        Fail = ReadFail,
     }
 }

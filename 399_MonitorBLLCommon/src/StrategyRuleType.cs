@@ -12,6 +12,11 @@ namespace Monitor.BLL.Common
         TemperatureAve,TemperatureMax,Smoke,BackPower,
         // The alarm stages the display converter (411) shows as 0 to 3; no code for them was found,
         // so they are numbered apart.
-        FirAlarm = 0x2700, SecAlarm, ThirdAlarm, After
+        FirAlarm = 0x2700, SecAlarm, ThirdAlarm, After,
+        // Names the strategy engine (401) uses.
+        TemperatureAveValue = TemperatureAve,
+        TemperatureMaxValue = TemperatureMax,
+        SmokeAlarmValue = Smoke,
+        BackPowerValue = BackPower,
     }
 }

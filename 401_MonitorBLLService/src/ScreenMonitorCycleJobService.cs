@@ -71,7 +71,7 @@ namespace Monitor.BLL.Service
                 if (_spotScheduler == null)
                 {
                     ISchedulerFactory factory = new StdSchedulerFactory();
-                    _spotScheduler = factory.GetScheduler();
+                    _spotScheduler = factory.GetScheduler().GetAwaiter().GetResult();
                 }
                 ITrigger trigger = null;
                 trigger = trigger = TriggerBuilder.Create().StartNow().WithSimpleSchedule(x => x.WithIntervalInSeconds(sec).RepeatForever()).Build();
@@ -80,7 +80,7 @@ namespace Monitor.BLL.Service
 
                 if (_spotJobTable.ContainsKey("ScreenFixInfoCycleReader_ALL"))
                 {
-                    if (_spotScheduler.DeleteJob(new JobKey("ScreenFixInfoCycleReader_ALL")))
+                    if (_spotScheduler.DeleteJob(new JobKey("ScreenFixInfoCycleReader_ALL")).GetAwaiter().GetResult())
                     {
                         _spotJobTable["ScreenFixInfoCycleReader_ALL"] = new List<IJobDetail>() { job };
 
@@ -91,10 +91,10 @@ namespace Monitor.BLL.Service
                     _spotJobTable.Add("ScreenFixInfoCycleReader_ALL", new List<IJobDetail>() { job });
                 }
 
-                _spotScheduler.ScheduleJob(job, trigger);
+                _spotScheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                 if (!_spotScheduler.IsShutdown)
                 {
-                    _spotScheduler.Start();
+                    _spotScheduler.Start().GetAwaiter().GetResult();
                 }
             }
         }
@@ -140,7 +140,7 @@ namespace Monitor.BLL.Service
                     if (_spotScheduler == null)
                     {
                         ISchedulerFactory factory = new StdSchedulerFactory();
-                        _spotScheduler = factory.GetScheduler();
+                        _spotScheduler = factory.GetScheduler().GetAwaiter().GetResult();
                     }
 
                     trigger = null;
@@ -163,7 +163,7 @@ namespace Monitor.BLL.Service
                             _spotJobTable.Add(config.Address.SN, new List<IJobDetail>() { job });
                         }
 
-                        _spotScheduler.ScheduleJob(job, trigger);
+                        _spotScheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                     }
                     else if (config.PeriodConfig.PeriodType == MonitorPeriodType.SpecialCycle)
                     {
@@ -190,7 +190,7 @@ namespace Monitor.BLL.Service
                                     _spotJobTable.Add(config.Address.SN, new List<IJobDetail>() { job });
                                 }
 
-                                _spotScheduler.ScheduleJob(job, trigger);
+                                _spotScheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                             }
                             else {
                                 foreach (var sign in item.Sign)
@@ -224,7 +224,7 @@ namespace Monitor.BLL.Service
                                         _spotJobTable.Add(config.Address.SN, new List<IJobDetail>() { job });
                                     }
 
-                                    _spotScheduler.ScheduleJob(job, trigger);
+                                    _spotScheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                                 }
                             
                             }
@@ -232,7 +232,7 @@ namespace Monitor.BLL.Service
                     }
                     if (!_spotScheduler.IsShutdown)
                     {
-                        _spotScheduler.Start();
+                        _spotScheduler.Start().GetAwaiter().GetResult();
                     }
                 }
             }
@@ -248,17 +248,17 @@ namespace Monitor.BLL.Service
                 if (_spotScheduler == null)
                 {
                     ISchedulerFactory factory = new StdSchedulerFactory();
-                    _spotScheduler = factory.GetScheduler();
+                    _spotScheduler = factory.GetScheduler().GetAwaiter().GetResult();
                 }
                 ITrigger trigger = null;
 
                 trigger = trigger = TriggerBuilder.Create().StartNow().WithSimpleSchedule(x => x.WithIntervalInSeconds(1).WithRepeatCount(0)).Build();
                 IJobDetail job = JobBuilder.Create<ScreenMonitorCycleReader>().WithIdentity(config.Address.SN+"  OnceCycle").Build();
-                if (!_spotScheduler.CheckExists(job.Key))
+                if (!_spotScheduler.CheckExists(job.Key).GetAwaiter().GetResult())
                 {
                     job.JobDataMap.Put(ScreenMonitorCycleConfig.ScreenCycleConfigTag, config);
-                    _spotScheduler.ScheduleJob(job, trigger);
-                    _spotScheduler.TriggerJob(job.Key);
+                    _spotScheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
+                    _spotScheduler.TriggerJob(job.Key).GetAwaiter().GetResult();
                 }
                 else
                 {
@@ -319,12 +319,12 @@ namespace Monitor.BLL.Service
         {
             if (_spotScheduler != null)
             {
-                var trigger = _spotScheduler.GetTriggersOfJob(key);
+                var trigger = _spotScheduler.GetTriggersOfJob(key).GetAwaiter().GetResult();
                 if (trigger != null && trigger.Count > 0)
                 {
-                    _spotScheduler.UnscheduleJobs(trigger.Select(a => a.Key).ToList());
+                    _spotScheduler.UnscheduleJobs(trigger.Select(a => a.Key).ToList()).GetAwaiter().GetResult();
                 }
-                _spotScheduler.DeleteJob(key);
+                _spotScheduler.DeleteJob(key).GetAwaiter().GetResult();
             }
 
         }
@@ -343,7 +343,7 @@ namespace Monitor.BLL.Service
                     {
                         if (keyvaluepair.Value.Any(a=>a.Key.Name.StartsWith(key)))
                         {
-                            _spotScheduler.TriggerJob(keyvaluepair.Value[0].Key);
+                            _spotScheduler.TriggerJob(keyvaluepair.Value[0].Key).GetAwaiter().GetResult();
                             return;
                         }
                     }
@@ -365,7 +365,7 @@ namespace Monitor.BLL.Service
                     {
                         foreach (var job in keyvalue.Value)
                         {
-                            _spotScheduler.TriggerJob(job.Key);
+                            _spotScheduler.TriggerJob(job.Key).GetAwaiter().GetResult();
                         }
                     }
                 }

@@ -4,7 +4,6 @@ using Monitor.BLL.Service.Config;
 using Monitor.BLL.Service.Message;
 using Monitor.BLL.Service.Notify;
 using Monitor.HWAccesser.Common;
-using Monitor.HWAccesser.SDK;
 using Monitor.Ioc;
 
 namespace Monitor.BLL.Service

@@ -3,7 +3,6 @@ using Monitor.BLL.Service.Config;
 using Monitor.BLL.Service.CycleJobService;
 using Monitor.BLL.Service.SpotCheak;
 using Monitor.HWAccesser.Common;
-using Monitor.HWAccesser.SDK;
 using Monitor.Ioc;
 using Quartz;
 using Quartz.Impl;

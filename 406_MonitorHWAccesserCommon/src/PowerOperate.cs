@@ -16,5 +16,8 @@ namespace Monitor.HWAccesser.Common
         Stop = 1,
         // Name the function-card accesser (405) uses
         PowerOff = Stop,
+        // Names the power action (401) uses.
+        On = Start,
+        Off = Stop,
     }
 }

@@ -46,6 +46,8 @@ namespace Monitor.Persistance.Core
             types.Add(typeof(IUIRealTimeConfigRepository), typeof(UIRealTimeConfigRepository));
             types.Add(typeof(Shared.Contracts.ISpotCheckConfigRepository), typeof(Implements.SpotCheckConfigRepository));
             types.Add(typeof(IKeyValueRepository), typeof(KeyValueRepository));
+            types.Add(typeof(Shared.Contracts.IEmailConfigRepository), typeof(Implements.EmailConfigRepository));
+            types.Add(typeof(Shared.Contracts.INovaICareConfigRepository), typeof(Implements.NovaICareConfigRepository));
             return types;
         }
     }

@@ -29,5 +29,8 @@ namespace Monitor.Rule
         CustomVerify,
         // The monitor readings' (399) name for a check by their own method (CustomVerifyName).
         SitutVerification = CustomVerify,
+        // Names the brightness action (401) uses.
+        Greater = GreaterThan,
+        Less = LessThan,
     }
 }

@@ -8,5 +8,17 @@ namespace Monitor.Persistance.Shared
         public string Key { get; set; }
 
         public string Value { get; set; }
+
+        public KeyValueDTO()
+        {
+        }
+
+        /// <summary>
+        /// The row of the key (as the monitor database service (401) makes it).
+        /// </summary>
+        public KeyValueDTO(string key)
+        {
+            Key = key;
+        }
     }
 }

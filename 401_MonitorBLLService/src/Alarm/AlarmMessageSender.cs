@@ -1,7 +1,6 @@
 using Monitor.BLL.Common;
 using Monitor.BLL.Service.ConfigCenter;
 using Monitor.BLL.Service.Email;
-using Monitor.BLL.Service.Sms;
 using Monitor.Ioc;
 using System.Collections.Generic;
 

@@ -2,10 +2,8 @@ using log4net;
 using Monitor.BLL.Common;
 using Monitor.BLL.Service.Message;
 using Monitor.BLL.Service.Notify;
-using Monitor.Core.Utilities;
 using Monitor.HWAccesser.Common;
 using Monitor.Ioc;
-using Monitor.Log;
 
 namespace Monitor.BLL.Service.Alarm
 {

@@ -2,7 +2,6 @@ using log4net;
 using Monitor.BLL.Service.Notify;
 using Monitor.BLL.Service.ScreenMonitor;
 using Monitor.Ioc;
-using Monitor.Log;
 
 namespace Monitor.BLL.Service.Alarm
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Monitor.BLL.Common;
-using Monitor.BLL.Common.AlarmConfig;
+using static Monitor.BLL.Common.AlarmConfig;
 using Monitor.HWAccesser.Common;
 
 namespace Monitor.BLL.Service.Alarm

@@ -1,5 +1,5 @@
 using Monitor.BLL.Common;
-using Monitor.BLL.Common.AlarmConfig;
+using static Monitor.BLL.Common.AlarmConfig;
 
 namespace Monitor.BLL.Service.Alarm
 {

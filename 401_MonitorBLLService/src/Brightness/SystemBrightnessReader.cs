@@ -4,6 +4,7 @@ using Monitor.BLL.Common;
 using Monitor.BLL.Service.Config;
 using Monitor.BLL.Service.Message;
 using Monitor.BLL.Service.Smart;
+using Monitor.BLL.Service.SmartBright;
 using Monitor.HWAccesser;
 using Monitor.HWAccesser.Common.SmartBright;
 using Monitor.Ioc;
@@ -114,7 +115,7 @@ namespace Monitor.BLL.Service.Brightness
                                 FuncCardIndex = v.FuncCardIndex,
                                 IsEnable = v.IsEable,
                                 IsHasRedu = false,
-                                LocationType = v.SensorType,
+                                LocationType = (SensorLocationType)v.SensorType,
                                 PortIndex = v.PortIndex
                             };
                             locations.Add(s);

@@ -4,7 +4,6 @@ using Monitor.BLL.Common;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using Monitor.Persistance;
-using Monitor.AppService;
 using Monitor.Ioc;
 using MonitorCommon;
 using Log4NetLibrary;

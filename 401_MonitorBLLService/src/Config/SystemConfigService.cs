@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Monitor.AppService;
 using Monitor.BLL.Common;
-using Monitor.BLL.ConfigCenter;
 using Monitor.BLL.Service.ConfigCenter;
 using Monitor.Common;
 using Monitor.BLL.DefineConfig;

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Threading.Tasks;
 using Monitor.BLL.Common;
 using Monitor.Ioc;
 using Quartz;
@@ -16,7 +17,7 @@ namespace Monitor.BLL.Service.Cycle
         /// 执行
         /// </summary>
         /// <param name="context"></param>
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
 
 
@@ -48,6 +49,7 @@ namespace Monitor.BLL.Service.Cycle
             {
                 DoException(e, ref token);
             }
+            return Task.CompletedTask;
         }
 
 

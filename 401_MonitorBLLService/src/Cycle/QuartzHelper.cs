@@ -15,7 +15,7 @@ namespace Monitor.BLL.Service.Cycle
                 foreach(var key in jobkeyMap)
                 {
                     // Fires every tracked job once now, in addition to its regular schedule.
-                    key.Value.JobScheduler.TriggerJob(key.Value.Key);
+                    key.Value.JobScheduler.TriggerJob(key.Value.Key).GetAwaiter().GetResult();
                 }
             }
             public static void ExecuteInterval<T>(int seconds) where T : IJob
@@ -23,7 +23,7 @@ namespace Monitor.BLL.Service.Cycle
                 // Each call builds its own factory and asks it for a scheduler; the map below
                 // records which scheduler owns each job so later calls reach the right one.
                 ISchedulerFactory sf = new StdSchedulerFactory();
-                IScheduler scheduler = sf.GetScheduler();
+                IScheduler scheduler = sf.GetScheduler().GetAwaiter().GetResult();
              
                 IJobDetail job = JobBuilder.Create<T>().Build(); ;//创建一个作业
                 ITrigger trigger = TriggerBuilder.Create()
@@ -32,15 +32,15 @@ namespace Monitor.BLL.Service.Cycle
                     .Build();
                 // The new job is scheduled and started before any older job of the same type is
                 // removed, so the two may overlap briefly.
-                scheduler.ScheduleJob(job, trigger);
-                scheduler.Start();
+                scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
+                scheduler.Start().GetAwaiter().GetResult();
 
                 var typeStr = typeof(T).ToString();
                 if (jobkeyMap.ContainsKey(typeStr))
                 {
                     // Replacing a type deletes its previous job through the new scheduler, not the
                     // one stored with the old entry.
-                    scheduler.DeleteJob(jobkeyMap[typeStr].Key);
+                    scheduler.DeleteJob(jobkeyMap[typeStr].Key).GetAwaiter().GetResult();
                     jobkeyMap[typeStr] = new JobInfo() { Key = job.Key, JobScheduler = scheduler };
                 }
                 else
@@ -62,8 +62,8 @@ namespace Monitor.BLL.Service.Cycle
                 {
                     // Pause, then delete, then drop the map entry, so the key is not used again
                     // after the job is gone.
-                    jobkeyMap[typeStr].JobScheduler.PauseJob(jobkeyMap[typeStr].Key);
-                    jobkeyMap[typeStr].JobScheduler.DeleteJob(jobkeyMap[typeStr].Key);
+                    jobkeyMap[typeStr].JobScheduler.PauseJob(jobkeyMap[typeStr].Key).GetAwaiter().GetResult();
+                    jobkeyMap[typeStr].JobScheduler.DeleteJob(jobkeyMap[typeStr].Key).GetAwaiter().GetResult();
                     jobkeyMap.Remove(typeStr);
                 }
             }
@@ -86,15 +86,15 @@ namespace Monitor.BLL.Service.Cycle
             public static void ExecuteByCron<T>(string cornExpression) where T : IJob
             {
                 ISchedulerFactory sf = new StdSchedulerFactory();
-                IScheduler scheduler = sf.GetScheduler();
+                IScheduler scheduler = sf.GetScheduler().GetAwaiter().GetResult();
                 // Jobs scheduled by cron are not added to the job map, so TriggerJobAll and
                 // DelectJob never reach them.
                 IJobDetail job = JobBuilder.Create<T>().Build();
                 ICronTrigger trigger = (ICronTrigger)TriggerBuilder.Create()
                     .WithCronSchedule(cornExpression).Build();
 
-                scheduler.ScheduleJob(job,trigger );
-                scheduler.Start();
+                scheduler.ScheduleJob(job,trigger ).GetAwaiter().GetResult();
+                scheduler.Start().GetAwaiter().GetResult();
                
             }
         }

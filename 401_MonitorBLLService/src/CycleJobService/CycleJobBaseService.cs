@@ -30,7 +30,7 @@ namespace Monitor.BLL.Service.CycleJobService
                 {
                     if (_spotScheduler != null)
                     {
-                        _spotScheduler.DeleteJob(_spotJobTable[screenSN]);
+                        _spotScheduler.DeleteJob(_spotJobTable[screenSN]).GetAwaiter().GetResult();
                     }
                     _spotJobTable.Remove(screenSN);
                 }
@@ -50,7 +50,7 @@ namespace Monitor.BLL.Service.CycleJobService
                     {
                         if (_spotScheduler != null)
                         {
-                            _spotScheduler.DeleteJob(kv.Value);
+                            _spotScheduler.DeleteJob(kv.Value).GetAwaiter().GetResult();
                         }
                     }
                 }
@@ -81,7 +81,7 @@ namespace Monitor.BLL.Service.CycleJobService
                     // The scheduler is created lazily on first add, so the remove methods do
                     // nothing before that.
                     ISchedulerFactory _ifactory = new StdSchedulerFactory();
-                    _spotScheduler = _ifactory.GetScheduler();
+                    _spotScheduler = _ifactory.GetScheduler().GetAwaiter().GetResult();
                 }
 
                 var jobkey = GetJobKey(screenSN);
@@ -94,7 +94,7 @@ namespace Monitor.BLL.Service.CycleJobService
                 addJobDataMap(job.JobDataMap);
 
 
-                var triggers = new Quartz.Collection.HashSet<ITrigger>();
+                var triggers = new System.Collections.Generic.HashSet<ITrigger>();
 
                 foreach (var one in cycleConfigs)
                 {
@@ -131,17 +131,17 @@ namespace Monitor.BLL.Service.CycleJobService
 
                 // Deletes any earlier job for this SN first, so re-adding replaces its triggers
                 // rather than stacking them.
-                _spotScheduler.DeleteJob(jobkey);
+                _spotScheduler.DeleteJob(jobkey).GetAwaiter().GetResult();
 
                 if (triggers.Count > 0)
                 {
                     //配置
-                    _spotScheduler.ScheduleJob(job, triggers, true);
+                    _spotScheduler.ScheduleJob(job, triggers, true).GetAwaiter().GetResult();
                 }
 
 
                 //启动监听
-                _spotScheduler.Start();
+                _spotScheduler.Start().GetAwaiter().GetResult();
             }
         }
 

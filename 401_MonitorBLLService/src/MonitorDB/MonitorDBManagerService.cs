@@ -56,6 +56,9 @@ namespace Monitor.BLL.Service.MonitorDB
             _dbService = Ioc.Ioc.Get<IMonitorDBService>();
             _hwService = Ioc.Ioc.Get<OtherHWService>();
             _log = Ioc.Ioc.Get<LogFactory>().CreateLog("MonitorDBService");
+            // Nothing else registers the service, and the views only follow its events: it
+            // registers itself, as the alarm statistics and alarm content services do.
+            RegisterService();
         }
 
         #region 事件

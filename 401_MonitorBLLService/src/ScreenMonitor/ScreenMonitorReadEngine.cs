@@ -7,12 +7,10 @@ using Monitor.BLL.BaseService;
 using Monitor.BLL.Common;
 using Monitor.BLL.Service.Alarm;
 using Monitor.BLL.Service.Config;
-using Monitor.BLL.Service.DataService;
 using Monitor.BLL.Service.Message;
 using Monitor.BLL.Service.Notify;
 using Monitor.HWAccesser.Common;
 using Monitor.Persistance.Core;
-using Monitor.Persistance.Shared.Entities;
 
 namespace Monitor.BLL.Service.ScreenMonitor
 {

@@ -1,3 +1,4 @@
+using Monitor.BLL.Service.SmartBright;
 using Monitor.Ioc;
 using System;
 

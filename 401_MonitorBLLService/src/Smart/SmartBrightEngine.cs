@@ -6,7 +6,6 @@ using Monitor.BLL.Service.Cycle;
 using Monitor.BLL.Service.SmartBright;
 using Monitor.HWAccesser.Common;
 using Monitor.Ioc;
-using Monitor.Log4NetHelper;
 using System;
 using System.Collections.Generic;
 

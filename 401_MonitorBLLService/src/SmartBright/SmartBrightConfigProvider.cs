@@ -5,7 +5,6 @@ using Monitor.BLL.Service.Config;
 using Monitor.BLL.Service.ConfigCenter;
 using Monitor.BLL.Service.Smart;
 using Monitor.Ioc;
-using Monitor.Log4NetHelper;
 using System;
 using System.Collections.Generic;
 namespace Monitor.BLL.Service.SmartBright

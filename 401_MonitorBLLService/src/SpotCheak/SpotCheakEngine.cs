@@ -1,3 +1,4 @@
+using Monitor.BLL.Common;
 using Monitor.BLL.Service.Config;
 using Monitor.Ioc;
 using System;

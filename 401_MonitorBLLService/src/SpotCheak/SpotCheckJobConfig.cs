@@ -1,12 +1,9 @@
 using Log4NetLibrary;
 using Monitor.BLL.Common;
 using Monitor.BLL.DefineConfig;
-using Monitor.BLL.Service.Config.SpotCheak;
 using Monitor.BLL.Service.MonitorDB;
 using Monitor.BLL.Service.Notify;
-using Monitor.BLL.Service.ScreenStatus;
 using Monitor.Common;
-using Monitor.Common.Helpers;
 using Monitor.HWAccesser.Common;
 using Monitor.Ioc;
 using Monitor.Rule;

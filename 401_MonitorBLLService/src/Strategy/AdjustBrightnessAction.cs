@@ -1,7 +1,6 @@
 using Monitor.BLL.Common;
 using Monitor.BLL.Service.Smart;
 using Monitor.HWAccesser.Common;
-using Monitor.HWAccesser.SDK;
 using Monitor.Ioc;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using Monitor.BLL.BaseService;
 using Monitor.BLL.Common;
 using Monitor.HWAccesser.Common;
-using Monitor.HWAccesser.SDK;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

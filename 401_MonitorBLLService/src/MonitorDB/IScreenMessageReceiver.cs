@@ -1,0 +1,9 @@
+namespace Monitor.BLL.Service.MonitorDB
+{
+    /// <summary>
+    /// 屏体消息接收
+    /// </summary>
+    public interface IScreenMessageReceiver
+    {
+    }
+}

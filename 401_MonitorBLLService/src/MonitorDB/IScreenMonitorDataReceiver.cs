@@ -1,0 +1,9 @@
+namespace Monitor.BLL.Service.MonitorDB
+{
+    /// <summary>
+    /// 屏体监视数据接收
+    /// </summary>
+    public interface IScreenMonitorDataReceiver
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using Monitor.BLL.Common;
+
+namespace Monitor.BLL.Service.Smart
+{
+    /// <summary>
+    /// 智能亮度硬件操作
+    /// </summary>
+    public interface ISmartBrightHWOperate
+    {
+        void ElapsedHandler();
+
+        void SetAlarmBrightRange(ScreenAddress screenAddress, float maxBrightPercent, float minBrightPercent);
+    }
+}
