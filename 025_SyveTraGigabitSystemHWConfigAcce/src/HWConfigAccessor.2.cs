@@ -538,7 +538,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <summary>
         /// 固化成功
         /// </summary>
-        Solidify_Success
+        Solidify_Success,
+        // Names 283's cabinet maintenance uses for the mapping switch
+        OpenMapFailed = Open_TimeOut,
+        OpenMapOk = Open_Success,
+        CloseMapFailed = Close_TimeOut,
+        CloseMapOk = Close_Success,
     }
 
     /// <summary>

@@ -97,6 +97,27 @@ namespace LCT.DataManager
                 }
                 return false;
             }
+
+            /// <summary>
+            /// 屏上第一块在线的接收卡（PollingScannerRegisterAccessor.GetFirstAliveScan，同步等待最多20秒）；
+            /// 端口名为空、屏为空或超时返回null。
+            /// </summary>
+            public static PollingScannerRegisterAccessor.PackInfo GetAliveScan(ILCTServerBaseProxy serverProxy, string selectedPortName, SyveTra.GigabitSystem.Common.ILEDDisplayInfo ledDisplay)
+            {
+                if (string.IsNullOrEmpty(selectedPortName) || ledDisplay == null)
+                {
+                    return null;
+                }
+                AutoResetEvent locker = new AutoResetEvent(false);
+                PollingScannerRegisterAccessor.PackInfo linkInfo = null;
+                new PollingScannerRegisterAccessor(serverProxy).GetFirstAliveScan(selectedPortName, ledDisplay).Then((ren) =>
+                {
+                    linkInfo = ren;
+                    locker.Set();
+                });
+                locker.WaitOne(20 * 1000, false);
+                return linkInfo;
+            }
         }
 
         /// <summary>

@@ -96,5 +96,15 @@ namespace SyveTra.GigabitSystem.UI
             return cloneObj;
         }
         #endregion
+
+        /// <summary>
+        /// 模组显示颜色 (283's cabinet maintenance: green open, red closed)
+        /// </summary>
+        public System.Drawing.Color BackColor = System.Drawing.Color.Empty;
+
+        /// <summary>
+        /// 模组所在总线上级联的模组数
+        /// </summary>
+        public int NumsInBus = 0;
     }
 }

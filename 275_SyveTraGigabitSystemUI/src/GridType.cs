@@ -11,6 +11,7 @@ namespace SyveTra.GigabitSystem.UI
         ScanBoardGird,//扫描板
         ComplexScreenGrid,//复合屏
         ScreenGrid,//屏级别
+        Module = 0x4C06,//模组 (283's module cells)
         
     }
 }

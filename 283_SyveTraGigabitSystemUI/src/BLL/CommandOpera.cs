@@ -6,11 +6,13 @@ using Nova.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
+using TGDataManager = LCT.DataManager.TGDataManager;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.UI.BLL
 {
+    using ScanBoardGridBindObj = Nova.Control.ScanBoardGridBindObj;//模组网格 (275's class of that name is the card cell)
     public class CommandOpera
     {
         /// <summary>
@@ -60,7 +62,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             ScannerPropertyReader scannerPropReader = new ScannerPropertyReader(_serverProxy, _selectedPortName);
             scannerPropReader.ReadScanBdInfo(scanBoardPosition, (CompletedReadScanBdPropInfo Info) =>
             {
-                if (Info.ReadRes == ReadConfigRes.Success)
+                if (Info.ReadRes == ReadConfigRes.Succeed)
                 {
                     scanboardPro = Info.ScanBdProperty;
                 }

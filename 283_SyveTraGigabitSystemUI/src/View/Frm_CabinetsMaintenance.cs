@@ -9,11 +9,8 @@ using System.Drawing.Imaging;
 using Nova.Control;
 using Nova.Drawing;
 using Nova.Resource.Language;
-using Nova.Lct.Framework.Global.UI;
 using SyveTra.GigabitSystem.UI.BLL;
 using Nova.Windows.Forms;
-using Nova.Control.Properties;
-using Nova.Convert;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
@@ -88,7 +85,7 @@ namespace SyveTra.GigabitSystem.UI.View
         {
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
 
-            DataDefaultOper.ReadLanguageResource(langFileName, "Frm_CabinetsMaintenance_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_CabinetsMaintenance_String", out _hsLangTable);
 
             return true;
         }
@@ -368,8 +365,8 @@ namespace SyveTra.GigabitSystem.UI.View
                     {
                         _scanBdInfoAndTopList.ScanBdInfoAndTopDic.Add(new ScanBdInfoAndTop
                         {
-                            ScanBdPro = this._scanboardPro,
-                            ScanBdRegionInfo = senderAreaInfo.ScannerRegionList[i],
+                            scanBdPro = this._scanboardPro,
+                            scanBdRegionInfo = senderAreaInfo.ScannerRegionList[i],
                             CommPort = _selectedPortName,
                             IsViaid = true
                         });

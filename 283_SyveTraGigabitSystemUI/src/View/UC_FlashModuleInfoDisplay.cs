@@ -6,12 +6,12 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Nova.Control;
-using Nova.Convert;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 
 namespace SyveTra.GigabitSystem.UI.View
 {
+    using ScanBoardGridBindObj = Nova.Control.ScanBoardGridBindObj;//模组网格 (275's class of that name is the card cell)
     public partial class UC_FlashModuleInfoDisplay : UserControl
     {
         private readonly object _configCurScreenObj = new object();
@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.UI.View
                     curScanBoardAndModuleInfo.ModuleData.BackColor = Color.FromArgb(255, 208, 206);
                     curScanBoardAndModuleInfo.ModuleData.ModuleMsg = "";
                 }
-                curScanBoardAndModuleInfo.ModuleData.IsValid = ReadTimeValid.Valid;
+                curScanBoardAndModuleInfo.ModuleData.IsValid = ReadTimeValid.Ok;
                 curScanBoardAndModuleInfo.ModuleData.ConnectFlashIndex = flashIndex;
                 curScanBoardAndModuleInfo.ModuleData.BusIndex = busIndex;
                 curScanBoardAndModuleInfo.ModuleData.NumsInBus = numsInBus;
@@ -359,7 +359,7 @@ namespace SyveTra.GigabitSystem.UI.View
                     return;
                 }
 
-                bool isVirtualMode = _ledDisplayInfo.VirtualMode;
+                bool isVirtualMode = _ledDisplayInfo.VirtualMode != VirtualModeType.Disable;
 
                 screenRect = _curAllLedScreenRectDic[_selectedPortName][0].ScreenRect;
                 byte screenIndex = _curAllLedScreenRectDic[_selectedPortName][0].ScreenIndex;
@@ -529,22 +529,22 @@ namespace SyveTra.GigabitSystem.UI.View
                 }
 
                 //当前配置的接收卡还没有获取到拓朴关系
-                if (tempInfo[i].ScanBdPro == null
-                    || tempInfo[i].ScanBdPro.FlashPTopology == null
-                    || tempInfo[i].ScanBdRegionInfo == null)
+                if (tempInfo[i].scanBdPro == null
+                    || tempInfo[i].scanBdPro.FlashPTopology == null
+                    || tempInfo[i].scanBdRegionInfo == null)
                 {
                     continue;
                 }
 
                 //获取出当前接收卡信息
-                _tempScanBoardInfo = tempInfo[i].ScanBdRegionInfo.Clone() as ScanBoardRegionInfo;
+                _tempScanBoardInfo = tempInfo[i].scanBdRegionInfo.Clone() as ScanBoardRegionInfo;
 
                 if (_tempScanBoardInfo.SenderIndex == 0xFF)
                 {
                     continue;
                 }
 
-                FlashTopology tempFlashTopology = tempInfo[i].ScanBdPro.FlashPTopology;
+                FlashTopology tempFlashTopology = tempInfo[i].scanBdPro.FlashPTopology;
 
                 GetRectangleInfos(ref key, ref rectTemp, ref screenRect, ref screenOffset, ref scanBoardGridObj, tempFlashTopology);
 
@@ -593,7 +593,7 @@ namespace SyveTra.GigabitSystem.UI.View
                     scanBoardGridObj.ScanBoardAndModuleInfo.ScanBordInfo = _tempScanBoardInfo;
                     scanBoardGridObj.ScanBoardAndModuleInfo.SBAddress = GetScanBoardKey(_tempScanBoardInfo.SenderIndex, _tempScanBoardInfo.PortIndex, _tempScanBoardInfo.ConnectIndex);
                     scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData = new FlashRunTimeInfo();
-                    scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.IsValid = ReadTimeValid.Valid;
+                    scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.IsValid = ReadTimeValid.Ok;
                     scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.ConnectFlashIndex = tempFlashTopology.FlashTopologyAndMeaasges[i].FlashSerialNumOnThisBus;
                     scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.BusIndex = tempFlashTopology.FlashTopologyAndMeaasges[i].SerialNumOfThisBus;
                     scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.NumsInBus = tempFlashTopology.FlashTopologyAndMeaasges[i].TotalFlashCascadedOnThisBus;
@@ -681,7 +681,7 @@ namespace SyveTra.GigabitSystem.UI.View
         {
             // The completion event arrives on a thread-pool thread. The handler re-posts itself to
             // the UI thread before touching the indicator.
-            if (this is Control && ((Control)this).InvokeRequired)
+            if (this is System.Windows.Forms.Control && ((System.Windows.Forms.Control)this).InvokeRequired)
             {
                 EventHandler a = new EventHandler(MarsScreenMonitorDataViewer_CompeleteConfigScanBoardDisplayEvent);
 
