@@ -946,6 +946,9 @@ namespace SyveTra.GigabitSystem.Common
         Module = 0x43,
         // Name the device manager's update progress (374) shows the receiving cards (or hubs) under.
         ScannerOrHub = Scanner,
+        // Name the module-ID pages (302) read and write the module flash IDs under: 240's own
+        // ReadModuleConfigInfo sends that address (ModuleConfigInfoAddr) to device type 1.
+        FLASHBOX = Scanner,
     }
 
     /// <summary>

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
+using SyveTra.GigabitSystem.UI;
 namespace SyveTra.GigabitSystem.Control
 {
     /// <summary>

@@ -1,6 +1,9 @@
+using SyveTra.GigabitSystem.UI;
+
 namespace SyveTra.GigabitSystem.Control
 {
     using Nova.Equipment.Protocol;
+    using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.HWConfigAccessor;
     using Nova.Lct.Framework.Common;

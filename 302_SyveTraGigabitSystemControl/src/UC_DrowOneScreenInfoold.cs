@@ -1,6 +1,6 @@
-using Nova.Convert.ColorGradePartition;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
+using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.Message.Client;
@@ -383,7 +383,7 @@ namespace SyveTra.GigabitSystem.Control
 
             if (this.InvokeRequired == false)
             {
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // This tag must be built exactly like the one in SetModuleConfigInfo. A match
                     // means the data for this card arrived, so the module write command follows.
@@ -603,7 +603,7 @@ namespace SyveTra.GigabitSystem.Control
                 {
                     return;
                 }
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
 
                     if (e.Request.Tag == "ReadModuleConfigInfo")
@@ -991,7 +991,7 @@ namespace SyveTra.GigabitSystem.Control
 
             if (this.InvokeRequired == false)
             {
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the data reply for this card, tagged as in SetModuleClearTime, triggers
                     // the follow-up command.

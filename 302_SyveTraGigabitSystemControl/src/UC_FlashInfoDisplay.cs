@@ -11,6 +11,7 @@ using Nova.Message.Common;
 using Nova.Windows.Forms;
 using ProgressControls;
 
+using SyveTra.GigabitSystem.UI;
 namespace SyveTra.GigabitSystem.Control
 {
     /// <summary>
@@ -116,7 +117,7 @@ namespace SyveTra.GigabitSystem.Control
         /// </summary>
         private void UpdateDataGridViewComplexHeaderText()
         {
-            if (_ledDisplyType != LEDDisplyType.LD_ComplexModuleScan)
+            if (_ledDisplyType != LEDDisplyType.ComplexType)
             {
                 return;
             }
@@ -511,7 +512,7 @@ namespace SyveTra.GigabitSystem.Control
             // must therefore hold at least one port whose first entry is not null. Only the
             // complex module type builds the table.
             _ledDisplyType = _physicalScreenInfo.LedInfoDic.Values.First()[0].Type;
-            if (_ledDisplyType == LEDDisplyType.LD_ComplexModuleScan)
+            if (_ledDisplyType == LEDDisplyType.ComplexType)
             {
                 InitFormControl();
             }
@@ -781,7 +782,7 @@ namespace SyveTra.GigabitSystem.Control
                         screenRect = _curAllLedScreenRectDic[commPort][i].ScreenRect;
                         currentScreenIndex = _curAllLedScreenRectDic[commPort][i].ScreenIndex;
                         curScreenPosition = _physicalScreenInfo.LedInfoDic[commPort][i].GetScreenPosition();
-                        if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.LD_SimpleLedDisplay)
+                        if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.SimpleSingleType)
                         {
                             // The lock guards only the swap of the shared screen field. The lock
                             // below serialises adding rectangles.
@@ -858,7 +859,7 @@ namespace SyveTra.GigabitSystem.Control
                                 }
                             }
                         }
-                        else if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.LD_StandardLedDisplay)
+                        else if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.StandardType)
                         {
                             lock (_curScreenInfoChangedObj)
                             {
@@ -958,7 +959,7 @@ namespace SyveTra.GigabitSystem.Control
                         curScreenPosition = _physicalScreenInfo.LedInfoDic[commPort][i].GetScreenPosition();
                         screenRect = _curAllLedScreenRectDic[commPort][i].ScreenRect;
 
-                        if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.LD_SimpleLedDisplay)
+                        if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.SimpleSingleType)
                         {
                             lock (_curScreenInfoChangedObj)
                             {
@@ -1005,7 +1006,7 @@ namespace SyveTra.GigabitSystem.Control
                             }
                             continue;
                         }
-                        if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.LD_StandardLedDisplay)
+                        if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.StandardType)
                         {
                             lock (_curScreenInfoChangedObj)
                             {
@@ -1038,7 +1039,7 @@ namespace SyveTra.GigabitSystem.Control
                             }
                             continue;
                         }
-                        if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.LD_ComplexModuleScan)
+                        if (_physicalScreenInfo.LedInfoDic[commPort][i].Type == LEDDisplyType.ComplexType)
                         {
                             lock (_curScreenInfoChangedObj)
                             {
@@ -1306,7 +1307,7 @@ namespace SyveTra.GigabitSystem.Control
                 ScanBoardGridBindObj scanBoardGridBind = e.GridInfo.CustomObj as ScanBoardGridBindObj;
                 // Double-click editing depends on the static CanSetFlashID switch and works only
                 // on flash rectangles.
-                if (scanBoardGridBind==null|| (!UC_DrowOneScreenInfo.CanSetFlashID))
+                if (scanBoardGridBind==null|| (!UC_DrowOneScreenInfoold.CanSetFlashID))
                 {
                     return;
                 }
@@ -1548,7 +1549,7 @@ namespace SyveTra.GigabitSystem.Control
                 // Every rectangle is expected to carry an IGridBiningObject. Only scan board flash
                 // rectangles are updated.
                 exGirdObj = (IGridBiningObject)uC_StatusRectangleLayout_Draw[key].CustomObj;
-                if (exGirdObj.Type != RectangleGridBindType.ScanBoardGrid)
+                if (exGirdObj.Type != GridType.ScanBoardGird)
                     continue;
                 sbGridObj = (ScanBoardGridBindObj)exGirdObj;
                 GetOneScanBoardStatisticsInfo(key, sbGridObj.ScanBoardAndMonitorInfo);

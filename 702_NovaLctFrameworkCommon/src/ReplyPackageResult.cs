@@ -119,5 +119,7 @@ namespace Nova.Lct.Framework.Common
         // Names the DP5125H extend page (069) uses.
         ReplyAck = Success,
         ReplyError = Failure,
+        // Name the module-ID pages (302) report a busy or unread receiving card under.
+        FAILURE_OTHERS = OtherError,
     }
 }
