@@ -8,7 +8,11 @@ namespace Monitor.View.Mode
         Box,
         ReceivingCard,
         Module,
-        Network
+        Network,
+        /// <summary>
+        /// Second name of Box (416's topology tool tips).
+        /// </summary>
+        BoxModel = Box
     }
    
     /// <summary>
@@ -29,7 +33,11 @@ namespace Monitor.View.Mode
         RealMonitor = 0,
         ExceptionSummary = 1,
         MonitorLog = 2,
-        BrightHistoryInfo = 3
+        BrightHistoryInfo = 3,
+        /// <summary>
+        /// Key under which 414's MenuOperation stores the menu configuration (no number in the tree).
+        /// </summary>
+        StatusCard = 0x4D00
     }
 
     /// <summary>

@@ -19,7 +19,17 @@ namespace Monitor.View.Mode.Configure
         /// <summary>
         /// 定时刷新
         /// </summary>
-        Refresh_Time
+        Refresh_Time,
+        /// <summary>
+        /// Second names: 413's strategy page (Manual/Cycle/Timing refresh) and 414's conversion to
+        /// MonitorPeriodType (UNCYCLE = None, PATROL = Self, BATCH = Group).
+        /// </summary>
+        ManualRefresh = Refresh_Manual,
+        CycleRefresh = Refresh_Cycle,
+        TimingRefresh = Refresh_Time,
+        None = Refresh_Manual,
+        Self = Refresh_Cycle,
+        Group = Refresh_Time
     }
 
     /// <summary>
