@@ -204,6 +204,9 @@ namespace Monitor.BLL.Common {
             LevelNormal = Normal,
             Notlce = Normal,
             AL_LEV_INFO = Normal,
+            // The bounds of 400's LCT summary: faults from Fatal to OutRange, alarms from Normal to Low.
+            OutRange = Fatal,
+            Low = Warning,
         }
         #endregion
     }

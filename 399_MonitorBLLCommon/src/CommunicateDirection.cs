@@ -13,5 +13,9 @@ namespace Monitor.BLL.Common
         /// 发送到Lct系统
         /// </summary>
         ToLCT,
+        /// <summary>
+        /// From the LCT down to the monitoring program (400's heartbeat params): = ToMonitor.
+        /// </summary>
+        UpToDown = ToMonitor,
     }
 }

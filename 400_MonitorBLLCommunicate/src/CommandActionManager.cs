@@ -1,4 +1,5 @@
 using Log4NetLibrary;
+using Monitor.BLL.Common;
 using Monitor.BLL.Communicate.Commands;
 using Monitor.Ioc;
 using Nova.Monitoring.Common;
@@ -42,6 +43,9 @@ namespace Monitor.BLL.Communicate
             dic.Add(CommandCode.ResumeMonitorDataSend, _actionManager.ResumeMonitorDataSendAction);
             dic.Add(CommandCode.StopMonitorDataSend, _actionManager.StopMonitorDataSendAction);
             dic.Add(CommandCode.SystemUpdate, _actionManager.UpdateSystemAction);
+            // The LCT's monitor client (101) turns a screen's smart brightness on and off with "SN|...".
+            dic.Add(CommandCode.SetStartSmartBright, _actionManager.StartSmartBrightnessAction);
+            dic.Add(CommandCode.SetStopSmartBright, _actionManager.StopSmartBrightnessAction);
             return dic;
         }
 

@@ -1,4 +1,5 @@
 using Log4NetLibrary;
+using Monitor.BLL.BaseService;
 using Monitor.BLL.Common;
 using Monitor.Ioc;
 using Nova.Monitoring.Common;
@@ -30,6 +31,13 @@ namespace Monitor.BLL.Communicate
             // handled twice.
             _lctCommandCommands.OnReceiveCommand -= _communicate_OnReceiveCommand;
             _lctCommandCommands.OnReceiveCommand += _communicate_OnReceiveCommand;
+            // What the monitoring services send through MonitorCommandSender goes on to the LCT.
+            MonitorCommandSender.Current.OnReceiveMonitorCommand -= Current_OnReceiveMonitorCommand;
+            MonitorCommandSender.Current.OnReceiveMonitorCommand += Current_OnReceiveMonitorCommand;
+            MonitorCommandSender.Current.OnReceiveMonitorCommandParams -= _monitorCommandReceive_OnReceiveMonitorCommandParams;
+            MonitorCommandSender.Current.OnReceiveMonitorCommandParams += _monitorCommandReceive_OnReceiveMonitorCommandParams;
+            MonitorCommandSender.Current.OnSendData -= Current_OnSendData;
+            MonitorCommandSender.Current.OnSendData += Current_OnSendData;
         }
         private void Current_OnSendData(string key, object data)
         {

@@ -2,8 +2,6 @@ using Log4NetLibrary;
 using Monitor.BLL.Communicate;
 using Monitor.RPC.MonitorOldWCF;
 using Monitor.RPC.MonitorOldWCF.Factory;
-using Monitor.RPC.MonitorOldWCF.Protocol;
-using SyveTra.GigabitSystem.LEDConfig;
 using Nova.Monitoring.Common;
 using System;
 using System.ComponentModel;

@@ -50,6 +50,8 @@ namespace SyveTra.GigabitSystem.UI
         public bool IsUpdateGeneralStatus = false;
         public bool IsUpdateSenderDVI = false;
         public bool IsUpdateSmartModule = false;
+        public bool IsUpdateBackPower = false;
+        public bool IsUpdateMSRvCard = false;
     }
 
     /// <summary>

@@ -32,5 +32,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// 低亮表
         /// </summary>
         LowBrightTable = 5,
+        /// <summary>
+        /// Second name of AutoBright (400's brightness config save).
+        /// </summary>
+        Auto = AutoBright,
     }
 }

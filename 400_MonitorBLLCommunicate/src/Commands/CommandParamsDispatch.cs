@@ -20,7 +20,8 @@ using Nova.Monitoring.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ServerProxy.ServiceProxyManager;
+using BrightnessHWExecType = Monitor.HWAccesser.Common.SmartBright.BrightnessHWExecType;
+using static ServerProxy.ServiceProxyManager;
 
 
 namespace Monitor.BLL.Communicate.Commands

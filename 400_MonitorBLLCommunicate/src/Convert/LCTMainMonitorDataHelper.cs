@@ -4,6 +4,7 @@ using Monitor.BLL.Common;
 using Monitor.BLL.Service.Alarm;
 using Nova.Monitoring.Common;
 using Nova.Xml.Serialization;
+using SyveTra.GigabitSystem.UI;
 
 namespace Monitor.BLL.Communicate.Convert
 {

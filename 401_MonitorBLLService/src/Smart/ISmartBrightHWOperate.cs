@@ -10,5 +10,10 @@ namespace Monitor.BLL.Service.Smart
         void ElapsedHandler();
 
         void SetAlarmBrightRange(ScreenAddress screenAddress, float maxBrightPercent, float minBrightPercent);
+
+        /// <summary>
+        /// Turns the screen's smart brightness on or off (400's start/stop commands).
+        /// </summary>
+        void SetSmartBrightEnable(ScreenAddress screenAddress, bool isEnable);
     }
 }

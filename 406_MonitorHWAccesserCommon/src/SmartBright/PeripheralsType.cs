@@ -45,5 +45,9 @@ namespace Monitor.HWAccesser.Common.SmartBright
         // no code in the tree (numbered apart, 0x3E00 block).
         Default = 0x3E43,
         Led = Default,
+        // Names 400 stores for the LCT's adjust types: automatic brightness run by the monitor
+        // (the exec type its smart brightness runs under) and every other type (software/manual control).
+        Auto = Default,
+        Manual = MannualControl,
     }
 }
