@@ -303,5 +303,20 @@ namespace SyveTra.GigabitSystem.Files
             CountGammaCurve(out gammaArray, scanBdProp.GammaValue / 10.0, grayscale, 1, false, false, scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, maxGammaY, GAMMA_POINT_COUNT);
             return gammaArray != null;
         }
+
+        /// <summary>
+        /// ICND2055 的伽玛曲线，按给定伽玛值（十倍存储）而非扫描板属性的伽玛值：22 位模式时为 22 位曲线，否则为 18 位曲线。
+        /// </summary>
+        public static bool Generate2055GammaTable(ScanBoardProperty scanBdProp, byte gammaValue, out int[] gammaArray, bool is22BitMode, HDEnableMode hdMode)
+        {
+            gammaArray = null;
+            if (scanBdProp == null || gammaValue == 0)
+            {
+                return false;
+            }
+            CountGammaCurve(out gammaArray, gammaValue / 10.0, is22BitMode ? 22 : 18, 1, false, false, scanBdProp.LowGrayQuery, scanBdProp.GrayRealize,
+                is22BitMode ? MAX_GAMMA_22BIT : MAX_GAMMA_18BIT, GAMMA_POINT_COUNT);
+            return gammaArray != null;
+        }
     }
 }

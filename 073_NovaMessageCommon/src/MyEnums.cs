@@ -74,7 +74,9 @@ namespace Nova.Message.Common
         fileDeleteErr = 3,
         memErr = 2,
         fileErr = 1,
-        ok = 0
+        ok = 0,
+        // Second name the light-spot correction tool (184) reads.
+        OK = ok
     }
 
     public enum PackTypes

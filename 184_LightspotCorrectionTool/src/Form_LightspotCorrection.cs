@@ -5,36 +5,17 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.IO;
 
-using RCP = Nova.Correct.CorrectProtocol;
-using RCC = Nova.Correct.CorrectControl;
-using SyveTra.GigabitSystem.SoftwareUnlock;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
-using LedCalCommon = Nova.LEDOptimization.Common;
-using SyveTra.GigabitSystem.LedOptimization;
-using ColorConvert;
 using Nova.Resource.Language;
-using Common = SyveTra.GigabitSystem.Common;
 using Common_Correct = SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.UI.MessageTip;
-using Nova.Database.ExceptionLog;
-using SyveTra.Gateway;
 
-using SyveTra.Common.UI;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.Controls;
 using Nova.Equipment.Protocol;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.UI.Res;
-using SyveTra.Common.DataBase;
-using SyveTra.OutPutDll.CorrectFile;
-using SyveTra.Common.OutPutDll.CorrectControl;
-using LightspotCorrection.Common;
-using SyveTra.GigabitSystem.LedOptimization.AutoCorrect.UI;
-using SyveTra.GigabitSystem.SystemLogControl;
 using Nova.Lct.Framework.Common.Log;
 
 namespace LightspotCorrectionTool
@@ -263,37 +244,37 @@ namespace LightspotCorrectionTool
                 return;
             }
             //发送获取gamma表并赋值给亮度gamma值对象属性
-            PackageRequestReadFile reqGetGammaReadFile = TGProtocolParser.ReadRedGammaTable(portName, (ushort)(firstScanInfo.SenderIndex),
+            PackageRequestReadFile reqGetGammaReadFile = TGProtocolParser.ReadRedGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
                       (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadRedGammaTable",
                       ConstValue.TEMP_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadRedGammaTable:" + ConstValue.TEMP_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadGreenGammaTable(portName, (ushort)(firstScanInfo.SenderIndex),
+            reqGetGammaReadFile = TGProtocolParser.ReadGreenGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
                                   (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadGreenGammaTable",
                                   ConstValue.TEMP_GREEN_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadGreendGammaTable:" + ConstValue.TEMP_GREEN_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadBlueGammaTable(portName, (ushort)(firstScanInfo.SenderIndex),
+            reqGetGammaReadFile = TGProtocolParser.ReadBlueGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
                       (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadBlueGammaTable",
                       ConstValue.TEMP_BLUE_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadBlueRedGammaTable:" + ConstValue.TEMP_BLUE_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadExtendRedGammaTable(portName, (ushort)(firstScanInfo.SenderIndex),
+            reqGetGammaReadFile = TGProtocolParser.ReadExtendRedGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
                     (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendRedGammaTable",
                     ConstValue.TEMP_EXTEND_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadGreendGammaTable:" + ConstValue.TEMP_EXTEND_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadExtendGreenGammaTable(portName, (ushort)(firstScanInfo.SenderIndex),
+            reqGetGammaReadFile = TGProtocolParser.ReadExtendGreenGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
                                   (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendGreenGammaTable",
                                   ConstValue.TEMP_EXTEND_GREEN_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
             Log.LogDebug("读取gamma表：ReadGreendGammaTable:" + ConstValue.TEMP_EXTEND_GREEN_GAMMA_FILE);
 
-            reqGetGammaReadFile = TGProtocolParser.ReadExtendBlueGammaTable(portName, (ushort)(firstScanInfo.SenderIndex),
+            reqGetGammaReadFile = TGProtocolParser.ReadExtendBlueGammaTable(portName, (byte)(firstScanInfo.SenderIndex),
                       (byte)firstScanInfo.PortIndex, firstScanInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadExtendBlueGammaTable",
                       ConstValue.TEMP_EXTEND_BLUE_GAMMA_FILE, null, CompleteRequestDealing, false);
             _proxy.SendRequestReadFile(reqGetGammaReadFile);
@@ -301,7 +282,7 @@ namespace LightspotCorrectionTool
 
 
             //读硬件高低刷
-            PackageRequestReadData reqGetHDEnableBright = TGProtocolParser.ReadHDEnable(portName, firstScanInfo.SenderIndex, Common.CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+            PackageRequestReadData reqGetHDEnableBright = TGProtocolParser.ReadHDEnable(portName, firstScanInfo.SenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                                                                                         "ReadHDEnable", null, CompleteRequestDealing);
             _proxy.SendRequestReadData(reqGetHDEnableBright);
             //读扫描板参数表

@@ -115,5 +115,11 @@ namespace SyveTra.GigabitSystem.Correction
                 });
             });
         }
+
+        /// <summary>The server proxy every command goes through (the light-spot correction tool (184) reads the receiving card over it).</summary>
+        public ILCTServerBaseProxy Proxy
+        {
+            get { return _proxy; }
+        }
     }
 }

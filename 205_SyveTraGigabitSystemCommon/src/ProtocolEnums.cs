@@ -1732,6 +1732,8 @@ namespace SyveTra.GigabitSystem.Common
         TwoFourDotScan = 0x3E30,
         TwoFiveDotScan = 0x3E31,
         USERDEF = 0x3E32,
+        // The scan type whose refresh rate the light-spot correction tool (184) takes from the GCLK rate; no code in the tree (0x4B00 block).
+        Contral = 0x4B03,
     };
 
     /// <summary>
@@ -4104,6 +4106,8 @@ namespace SyveTra.GigabitSystem.Common
         Ver5_X = 0x3D0B,
         // The mode the correction UI (275) enters correction with: red, green and blue all working; no code in the tree (numbered apart).
         RedGreenBlueAllWork = 0x4332,
+        // The mode the light-spot correction tool (184) sends with its custom gamma table; no code in the tree (0x4B00 block).
+        Arith5 = 0x4B02,
     }
 
     /// <summary>

@@ -298,5 +298,33 @@ namespace SyveTra.GigabitSystem.UI
                 return Convert.ToBase64String(stream.ToArray());
             }
         }
+
+        /// <summary>
+        /// 当前屏第一个逻辑屏的第一块接收卡与其串口；无此屏时为 IndexOut，屏上无接收卡时 scanBdInfo 为 null。
+        /// </summary>
+        internal static ScreenGetPortEnum GetFirstScanBoardInList(ScreenOperationMode screenOperationMode, int screenIndex, string commPort,
+            List<ILEDDisplayInfo> ledList, List<PhysicalDisplayInfo> phyList, out string portName, out ScanBoardRegionInfo scanBdInfo)
+        {
+            portName = string.Empty;
+            scanBdInfo = null;
+            Dictionary<string, List<ILEDDisplayInfo>> screens;
+            if (!GetCurruntScreen(screenOperationMode, screenIndex, commPort, ledList, phyList, out screens))
+            {
+                return ScreenGetPortEnum.IndexOut;
+            }
+            foreach (KeyValuePair<string, List<ILEDDisplayInfo>> kvp in screens)
+            {
+                foreach (ILEDDisplayInfo led in kvp.Value)
+                {
+                    if (led != null && led.GetFirstScanBoardInList(out scanBdInfo) >= 0 && scanBdInfo != null)
+                    {
+                        portName = kvp.Key;
+                        return ScreenGetPortEnum.OK;
+                    }
+                }
+            }
+            scanBdInfo = null;
+            return ScreenGetPortEnum.OK;
+        }
     }
 }

@@ -71,6 +71,10 @@ namespace SyveTra.GigabitSystem.UI
         public byte[] Red8BitGamma { get; set; }
 
         public bool IsNeedSetGammaTable { get; set; }
+        /// <summary>接收卡参数表解析后的扫描板属性（光点校正工具读回）；无时为 null。</summary>
+        public ScanBoardProperty ScanBdProp { get; set; }
+        /// <summary>LS99XX 系列驱动芯片的 PM 数据（光点校正工具读回）；无时为 null。</summary>
+        public byte[] LS99XXChipPmData { get; set; }
     }
 
     /// <summary>

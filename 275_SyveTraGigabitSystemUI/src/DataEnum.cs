@@ -49,7 +49,9 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         SetGamma_ExitLast = 0,
         SetGamma_Currunt = 1,
-        NoExit = 2
+        NoExit = 2,
+        // The custom gamma table the light-spot correction tool (184) sends; no code in the tree (0x4B00 block).
+        Custom = 0x4B01
     }
 
     /// <summary>
@@ -372,7 +374,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 正常
         /// </summary>
-        OK = 2
+        OK = 2,
+        // The light-spot correction tool's (184) "no port found"; no code in the tree (0x4B00 block).
+        Fail = 0x4B00
     }
 
     /// <summary>

@@ -54,5 +54,7 @@ namespace SyveTra.CorrectionProtocol
         ModeByModule = 0x4318,
         ModeByPixel = 0x4319,
         InPointMode = 0x431A,
+        // The light-spot correction tool (184) works on the one specified logic screen.
+        SpecifiedMode = Single,
     }
 }
