@@ -41,7 +41,11 @@ namespace SyveTra.GigabitSystem.UI
             /// <summary>
             /// 接收卡（the multi-batch page's (291) name for the layout selection）
             /// </summary>
-            ScanBoard = Topology
+            ScanBoard = Topology,
+            /// <summary>
+            /// 按箱体（接收卡）选择：the thermal-compensation topology page's (335) name for the layout selection
+            /// </summary>
+            BaseOnAdjustBox = Topology
         }
 
 

@@ -95,6 +95,10 @@ namespace HardwareFunctionManager.Mode
         // Names the hardware-config accessors (025) use: the 18-bit 2.0 model is the 18-bit gamma V2; the custom-gamma function has no index in the tree (numbered apart)
         Scanner_18bit2_0_Model_Enable = IsSupport18BitGammaV2,
         ScanCode1 = 0x2000,
+        // Names the thermal-compensation page (335) reads; V2.1 has no byte or bit in the tree (0x4B00 block), so it stays false.
+        heat_compensation_v2 = HeatCompensationV2,
+        heat_compensation_v3 = HeatCompensationV3,
+        heat_compensation_v2_1 = 0x4B04,
        
     }
 

@@ -139,7 +139,7 @@ namespace SyveTra.GigabitSystem.UI
             grpMainTuoPu.Controls.Add(uC_ScreenAreaAcquirer_scanBDSelect);
             uC_ScreenAreaAcquirer_scanBDSelect.BackColor = Color.AliceBlue;
             uC_ScreenAreaAcquirer_scanBDSelect.CurrentScreenIndex = 0;
-            uC_ScreenAreaAcquirer_scanBDSelect.CurSelectType = AreaSelectType.BaseOnAdjustBox;
+            uC_ScreenAreaAcquirer_scanBDSelect.CurSelectType = UC_ScreenAreaAcquirer.AreaSelectType.BaseOnAdjustBox;
             uC_ScreenAreaAcquirer_scanBDSelect.Dock = DockStyle.Fill;
             uC_ScreenAreaAcquirer_scanBDSelect.IsCtrlUse = true;
             // The acquirer has no screens until SetScreen hands it the list.
@@ -173,8 +173,8 @@ namespace SyveTra.GigabitSystem.UI
             keyValues.Clear();
             uC_ScreenAreaAcquirer_scanBDSelect.LEDDisplayInfoList = _ledDisplayInfoList;
             uC_ScreenAreaAcquirer_scanBDSelect.CurrentScreenIndex = 0;
-            uC_ScreenAreaAcquirer_scanBDSelect.EnableTopolopyMultiple(bEnableMulSelect: true);
-            uC_ScreenAreaAcquirer_scanBDSelect.EnableModPixelMode(flag: false);
+            uC_ScreenAreaAcquirer_scanBDSelect.EnableTopolopyMultiple(true);
+            uC_ScreenAreaAcquirer_scanBDSelect.EnableModPixelMode(false);
             List<int> list = new List<int>();
             if (_ledDisplayInfoList != null && _ledDisplayInfoList.Count > 0)
             {
@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.UI
                     CustomMessageBox.ShowCustomMessageBox(base.ParentForm, langString, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return false;
                 }
-                uC_ScreenAreaAcquirer_scanBDSelect.GetAllSBSelectedAreaInfo(out var selectedTotalInfo);
+                uC_ScreenAreaAcquirer_scanBDSelect.GetAllSBSelectedAreaInfo(out List<ScanBoardSelectedAreaInfo> selectedTotalInfo);
                 // The topology selection is read only when exactly one screen is checked. Zero or
                 // several checked screens go to the else branch, and with zero checked it adds
                 // nothing.
