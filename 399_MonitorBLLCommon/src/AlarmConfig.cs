@@ -207,6 +207,18 @@ namespace Monitor.BLL.Common {
             // The bounds of 400's LCT summary: faults from Fatal to OutRange, alarms from Normal to Low.
             OutRange = Fatal,
             Low = Warning,
+            // Names the monitoring views (414) use: levels by number, thresholds, device-like states.
+            AlarmLevel0 = Default,
+            AlarmLevel2 = Normal,
+            AlarmLevel3 = Warning,
+            Unknown = Default,
+            Unknow = Default,
+            OK = Normal,
+            God = 0x4E03,
+            LOW = Warning,
+            Alarm = Error,
+            HIGH = Fatal,
+            CommunicationError = 0x4E02,
         }
         #endregion
     }

@@ -37,5 +37,7 @@ namespace Monitor.BLL.Common
         NotConnect = 0x3E25,
         // The strategy engine's (401) name of a back-power entry that is off line.
         OffLine = Error,
+        // The monitoring views' (414) name.
+        Unkown = Unknown,
     }
 }

@@ -79,6 +79,10 @@ namespace Monitor.BLL.Common {
             不启用扩展 = NoneExtendedMode,
             统一扩展参数 = GeneralExtendedMode,
             NewModel = AdvanceExtendedMode,
+            // Names the monitoring views (414) use: one count for all (general), per card (advanced), none.
+            QuantityMode = GeneralExtendedMode,
+            AdvanceMode = AdvanceExtendedMode,
+            Other = NoneExtendedMode,
         }
 
         /// <summary>

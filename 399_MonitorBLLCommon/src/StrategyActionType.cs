@@ -9,6 +9,8 @@ namespace Monitor.BLL.Common
         /// The action type tells which parameter subclass to expect; order sets the numbers.
         /// </summary>
         AdjustBrightness,
-        PowerManagement
+        PowerManagement,
+        // The monitoring views' (414) name.
+        Power = PowerManagement,
     }
 }

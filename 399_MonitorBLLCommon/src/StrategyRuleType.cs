@@ -18,5 +18,10 @@ namespace Monitor.BLL.Common
         TemperatureMaxValue = TemperatureMax,
         SmokeAlarmValue = Smoke,
         BackPowerValue = BackPower,
+        // The monitoring views' (414) rules, no code in the tree (0x4E00 block).
+        RcvTemperatureRule = 0x4E10,
+        LedTemperatureRule = 0x4E11,
+        TimingRule = 0x4E12,
+        TimersRule = 0x4E13,
     }
 }

@@ -20,6 +20,10 @@ namespace Monitor.BLL.Common
         /// <summary>
         /// 后备电源策略
         /// </summary>
-        BackPowerStrategy
+        BackPowerStrategy,
+        // The monitoring views' (414) names; the timer switches have no code in the tree (0x4E00 block).
+        Brigntness = LightStrategy,
+        TimingSwitch = 0x4E14,
+        TimersSwitch = 0x4E15,
     }
 }

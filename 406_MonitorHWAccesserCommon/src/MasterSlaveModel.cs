@@ -22,5 +22,8 @@ namespace Monitor.HWAccesser.Common
         // Names the screen and sender services (398) use
         Both = MasterANDSlave,
         MasterAndSlave = MasterANDSlave,
+        // Names the monitoring views (414) use
+        MasterModel = Master,
+        SlaveModel = Slave,
     }
 }

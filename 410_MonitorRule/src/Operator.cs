@@ -32,5 +32,9 @@ namespace Monitor.Rule
         // Names the brightness action (401) uses.
         Greater = GreaterThan,
         Less = LessThan,
+        // Names the monitoring views (414) use.
+        GreaterOrEqualThan = GreaterThanOrEqual,
+        GreaterThanEqual = GreaterThanOrEqual,
+        LessThanEqual = LessThanOrEqual,
     }
 }

@@ -1,5 +1,7 @@
 using Monitor.BLL.Common;
 using Monitor.View.Utilities.ViewMode;
+using Nova.Monitoring.UI.ScannerStatusDisplay;
+using MuduleRowLineStatus = SyveTra.GigabitSystem.Monitor.OneModuleErrorInfo;
 using System;
 using System.Collections.Generic;
 

@@ -1,3 +1,4 @@
+using Monitor.BLL.Service.Config;
 using Monitor.BLL.Service.ConfigCenter;
 using System;
 using System.Collections.Generic;
@@ -12,9 +13,9 @@ namespace Monitor.View.DataConvert.Config
     /// </summary>
     public class AlarmDataCovert
     {
-        private IAlarmConfigGet GetManagerService()
+        private SystemConfigService GetManagerService()
         {
-            return Ioc.Ioc.Get<IAlarmConfigGet>();
+            return Ioc.Ioc.Get<SystemConfigService>();
         }
 
         /// <summary>

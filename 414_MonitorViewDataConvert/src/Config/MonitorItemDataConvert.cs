@@ -1,3 +1,4 @@
+using Monitor.BLL.Service.Config;
 using Monitor.BLL.Common;
 using Monitor.BLL.Service.ConfigCenter;
 using Monitor.Common;
@@ -20,9 +21,9 @@ namespace Monitor.View.DataConvert.Config
         /// Resolved on every call, so each read or save goes through whatever instance the
         /// container returns at that moment.
         /// </summary>
-        private IMonitorReadTypeConfigGet GetManagerService()
+        private SystemConfigService GetManagerService()
         {
-            return Ioc.Ioc.Get<IMonitorReadTypeConfigGet>();
+            return Ioc.Ioc.Get<SystemConfigService>();
         }
         /// <summary>
         /// 获取监控配置信息数据

@@ -1,3 +1,4 @@
+using Monitor.BLL.Service.Config;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,11 +19,11 @@ namespace Monitor.View.DataConvert.Config
         /// 获取配置服务
         /// </summary>
         /// <returns></returns>
-        private IStrategyConfigGet GetManagerService()
+        private SystemConfigService GetManagerService()
         {
             // The service is resolved from the container on every call instead of being held by
             // this class.
-            return Monitor.Ioc.Ioc.Get<IStrategyConfigGet>();
+            return Monitor.Ioc.Ioc.Get<SystemConfigService>();
         }
         /// <summary>
         /// 获取对应的策略信息
