@@ -219,6 +219,12 @@ namespace Monitor.BLL.Common {
             Alarm = Error,
             HIGH = Fatal,
             CommunicationError = 0x4E02,
+            // The status bars (419): no reading, normal, warning, error as gray/green/yellow/red.
+            None = Default,
+            Gray = Default,
+            Green = Normal,
+            Yellow = Warning,
+            Red = Error,
         }
         #endregion
     }

@@ -22,7 +22,10 @@ namespace Monitor.View.DataConvert
         /// <summary>
         /// 副环接
         /// </summary>
-        ReduLoopSendCard
+        ReduLoopSendCard,
+        // The screen part's (419) names.
+        SenCardMaster = MasterSendCard,
+        SendCardRedu = ReduSendCard,
     }
 
    

@@ -11,6 +11,8 @@ namespace Monitor.View.TotalStateControls.BasicsControls
         {
             // Loads the XAML layout; it must run before any child element is used.
             this.InitializeComponent();
+            // ScreenPartViewMode reads its SendCardStatusBarViewMode from the DataContext; nothing set it.
+            this.DataContext = new SendCardStatusBarViewMode();
         }
     }
 }

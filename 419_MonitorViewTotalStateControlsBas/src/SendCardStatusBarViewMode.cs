@@ -4,7 +4,7 @@ using System;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using System.Collections.Generic;
-using Monitor.BLL.Common.AlarmConfig;
+using static Monitor.BLL.Common.AlarmConfig;
 
 namespace Monitor.View.TotalStateControls.BasicsControls
 {
