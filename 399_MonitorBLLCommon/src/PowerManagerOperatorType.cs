@@ -20,5 +20,8 @@ namespace Monitor.BLL.Common
         // Names the power action (401) uses; a reboot has no code in the tree (0x4A00 block).
         On = Open,
         Reboot = 0x4A0F,
+        // Names the power page (413) uses.
+        BootUp = Open,
+        Shutdown = Close,
     }
 }

@@ -23,5 +23,13 @@ namespace Monitor.BLL.Common
         LedTemperatureRule = 0x4E11,
         TimingRule = 0x4E12,
         TimersRule = 0x4E13,
+        // The configure views' (413) names: second names of the four rules; And/Or join rules,
+        // no code in the tree (0x4F00 block).
+        AverageTemperatureName = TemperatureAve,
+        HighestTemperatureName = TemperatureMax,
+        SmokeWarningNumberName = Smoke,
+        BackupPowerNumberName = BackPower,
+        And = 0x4F10,
+        Or = 0x4F11,
     }
 }

@@ -332,5 +332,14 @@ namespace Monitor.BLL.Common
         SdrCTI = 0x4E46,
         SdrChip = 0x4E47,
         SdrLoop = 0x4E48,
+        // The configure views' (413) hardware items, no code in the tree (0x4F00 block).
+        Const_MonitorCard = 0x4F00,
+        Const_Fan = 0x4F01,
+        Const_Network = 0x4F02,
+        Const_ExternalFanTray = 0x4F03,
+        PowerSupplyArray = 0x4F04,
+        FanArray = 0x4F05,
+        SwitchTopology = 0x4F06,
+        FloorSet = 0x4F07,
     }
 }

@@ -58,7 +58,12 @@ namespace Monitor.BLL.SpotCheckConfigFileService
 
         Grade3 = 3,
 
-        Grade4 = 4
+        Grade4 = 4,
+        // Names the point-detect page (413) uses.
+        Threshold1 = Grade1,
+        Threshold2 = Grade2,
+        Threshold3 = Grade3,
+        Threshold4 = Grade4
 
     }
 

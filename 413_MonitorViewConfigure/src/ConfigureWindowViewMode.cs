@@ -12,9 +12,6 @@ using Monitor.View.Utilities.Command;
 using Monitor.View.Utilities.ViewMode;
 using Monitor.View.DataConvert.Config;
 using Monitor.View.Configure.UC_Config;
-using Monitor.View.DataConvert.Realtime;
-using Monitor.View.DataConvert.Statistics;
-using Monitor.View.DataConvert.Log;
 using Monitor.BLL.Service.MonitorDB;
 using Monitor.View.Configure.UC_Config.Common;
 
