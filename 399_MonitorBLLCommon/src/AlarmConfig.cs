@@ -225,6 +225,8 @@ namespace Monitor.BLL.Common {
             Green = Normal,
             Yellow = Warning,
             Red = Error,
+            // The topology (416): a cell or module to which the chosen reading does not apply.
+            Invalid = 0x5000,
         }
         #endregion
     }

@@ -48,7 +48,7 @@ namespace Monitor.View.RealtimeMonitor
 
 
         /// <summary>
-        /// Starts from white and zeroes each failed channel. RedError with GreenError gives
+        /// Starts from white and zeroes each failed channel. RedA with Green gives
         /// (0,0,255), all three give black, and no flags stay white.
         /// </summary>
         private Color GetPointColors(SpotCheakColorType spotCheakColorType)
@@ -56,15 +56,15 @@ namespace Monitor.View.RealtimeMonitor
             // Color is a struct, so zeroing channels changes this copy only and not Colors.White.
             Color color = Colors.White;
             // Each flag is tested on its own, so combined errors clear several channels.
-            if ((spotCheakColorType & SpotCheakColorType.RedError ) == SpotCheakColorType.RedError )
+            if ((spotCheakColorType & SpotCheakColorType.RedA ) == SpotCheakColorType.RedA )
             {
                 color.R =0;
             }
-            if ((spotCheakColorType & SpotCheakColorType.GreenError) == SpotCheakColorType.GreenError )
+            if ((spotCheakColorType & SpotCheakColorType.Green) == SpotCheakColorType.Green )
             {
                 color.G = 0;
             }
-            if ((spotCheakColorType & SpotCheakColorType.BlueError) == SpotCheakColorType.BlueError )
+            if ((spotCheakColorType & SpotCheakColorType.Blue) == SpotCheakColorType.Blue )
             {
                 color.B = 0;
             }

@@ -11,6 +11,8 @@ namespace Monitor.View.RealtimeMonitor.Control
         {
             // Loads the markup from PopupControl.xaml, which defines no child content.
             InitializeComponent();
+            // UC_SendingCard casts the DataContext to PopupControlViewMode; nothing set it.
+            DataContext = new PopupControlViewMode();
         }
     }
 }

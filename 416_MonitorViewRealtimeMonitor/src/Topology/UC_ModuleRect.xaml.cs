@@ -10,6 +10,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         public UC_ModuleRect()
         {
             InitializeComponent();
+            // The panel reads the module's UC_ModuleRectViewModel from the DataContext; nothing set it.
+            DataContext = new UC_ModuleRectViewModel();
         }
 
 

@@ -1,4 +1,4 @@
-using Monitor.BLL.Common.AlarmConfig;
+using static Monitor.BLL.Common.AlarmConfig;
 using Monitor.View.Utilities.ViewMode;
 
 

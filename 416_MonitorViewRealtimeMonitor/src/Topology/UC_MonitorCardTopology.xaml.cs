@@ -1,4 +1,3 @@
-using Monitor.View.Mode.Service.Structure;
 using System.Windows;
 using System.Windows.Controls;
 

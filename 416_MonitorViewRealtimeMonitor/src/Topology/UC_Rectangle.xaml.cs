@@ -1,4 +1,3 @@
-using Monitor.View.Mode.Service.Structure;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -48,6 +47,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         public UC_Rectangle()
         {
             InitializeComponent();
+            // The panel and the cache read the cell's UC_RectengleViewModel from the DataContext; nothing set it.
+            DataContext = new UC_RectengleViewModel();
             // Module clicks bubbling up through this rectangle are re-raised with this rectangle's
             // sender, port and connect indexes.
             AddHandler(UC_ModuleRect.ModelRectengClickRoutedEvent, new RoutedEventHandler(UC_ModuleRectClickRouted));

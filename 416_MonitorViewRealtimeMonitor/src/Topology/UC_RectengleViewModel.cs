@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using Monitor.BLL.Common;
-using Monitor.BLL.Common.AlarmConfig;
+using static Monitor.BLL.Common.AlarmConfig;
 using Monitor.BLL.Communicate.Commands;
 using Monitor.BLL.Service;
 using Monitor.View.Mode;
@@ -206,8 +206,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         {
             { AlarmConfig.AlarmLevel.Unknown ,_BoxDoorGray},
             { AlarmConfig.AlarmLevel.Normal ,_BoxDoorGreen},
-            { AlarmConfig.AlarmLevel.Exception ,_BoxDoorRed},
-            { AlarmConfig.AlarmLevel.Alarm ,_BoxDoorYellow},
+            { AlarmConfig.AlarmLevel.Error ,_BoxDoorRed},
+            { AlarmConfig.AlarmLevel.Warning ,_BoxDoorYellow},
         };
 
         public BitmapImage FansImage
@@ -229,8 +229,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         {
             { AlarmConfig.AlarmLevel.Unknown ,_FansGray},
             { AlarmConfig.AlarmLevel.Normal ,_FansGreen},
-            { AlarmConfig.AlarmLevel.Exception ,_FansRed},
-            { AlarmConfig.AlarmLevel.Alarm ,_FansYellow},
+            { AlarmConfig.AlarmLevel.Error ,_FansRed},
+            { AlarmConfig.AlarmLevel.Warning ,_FansYellow},
         };
 
         /// <summary>
@@ -266,8 +266,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         {
             { AlarmConfig.AlarmLevel.Unknown ,_VoltageGray},
             { AlarmConfig.AlarmLevel.Normal ,_VoltageGreen},
-            { AlarmConfig.AlarmLevel.Exception ,_VoltageRed},
-            { AlarmConfig.AlarmLevel.Alarm ,_VoltageYellow},
+            { AlarmConfig.AlarmLevel.Error ,_VoltageRed},
+            { AlarmConfig.AlarmLevel.Warning ,_VoltageYellow},
         };
         /// <summary>
         /// 烟雾传感
@@ -292,8 +292,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         {
             { AlarmConfig.AlarmLevel.Unknown ,_SmogGray},
             { AlarmConfig.AlarmLevel.Normal ,_SmogGreen},
-            { AlarmConfig.AlarmLevel.Exception ,_SmogRed},
-            { AlarmConfig.AlarmLevel.Alarm ,_SmogYellow},
+            { AlarmConfig.AlarmLevel.Error ,_SmogRed},
+            { AlarmConfig.AlarmLevel.Warning ,_SmogYellow},
         };
 
         /// <summary>
@@ -318,8 +318,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         {
             { AlarmConfig.AlarmLevel.Unknown ,_tempuratureGray},
             { AlarmConfig.AlarmLevel.Normal ,_tempuratureGreen},
-            { AlarmConfig.AlarmLevel.Exception ,_tempuratureRed},
-            { AlarmConfig.AlarmLevel.Alarm ,_tempuratureYellow},
+            { AlarmConfig.AlarmLevel.Error ,_tempuratureRed},
+            { AlarmConfig.AlarmLevel.Warning ,_tempuratureYellow},
         };
         /// <summary>
         /// 接收卡电压

@@ -9,7 +9,6 @@ using Monitor.View.RealtimeMonitor.Control;
 using Monitor.Ioc;
 using Monitor.BLL.Service;
 
-using Monitor.BLL.Common.Enum;
 using Monitor.View.Mode;
 
 namespace Monitor.View.RealtimeMonitor.Topology
@@ -22,6 +21,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         public UC_SendingCard()
         {
             InitializeComponent();
+            // The panel and Image_MouseEnter cast the DataContext to UC_SendingCardViewModel; nothing set it.
+            DataContext = new UC_SendingCardViewModel();
         }
         private void Image_MouseEnter(object sender, MouseEventArgs e)
         {

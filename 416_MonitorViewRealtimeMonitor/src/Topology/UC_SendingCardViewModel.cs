@@ -24,9 +24,9 @@ namespace Monitor.View.RealtimeMonitor.Topology
         //网络资料
         public static Dictionary<AlarmConfig.AlarmLevel, BitmapImage> NetResources = new Dictionary<AlarmConfig.AlarmLevel, BitmapImage>()
         {
-            { AlarmConfig.AlarmLevel.NotGet,NetDefault},
+            { AlarmConfig.AlarmLevel.Default,NetDefault},
             { AlarmConfig.AlarmLevel.Normal,NetGreen},
-            { AlarmConfig.AlarmLevel.Alert,NetYellow},
+            { AlarmConfig.AlarmLevel.Warning,NetYellow},
             { AlarmConfig.AlarmLevel.Error,NetRed}
         };
 
@@ -43,9 +43,9 @@ namespace Monitor.View.RealtimeMonitor.Topology
         //温度资料
         public static Dictionary<AlarmConfig.AlarmLevel, BitmapImage> TempuratureResources = new Dictionary<AlarmConfig.AlarmLevel, BitmapImage>()
         {
-            { AlarmConfig.AlarmLevel.NotGet,TempDefault},
+            { AlarmConfig.AlarmLevel.Default,TempDefault},
             { AlarmConfig.AlarmLevel.Normal,TempGreen},
-            { AlarmConfig.AlarmLevel.Alert,TempYellow},
+            { AlarmConfig.AlarmLevel.Warning,TempYellow},
             { AlarmConfig.AlarmLevel.Error,TempRed}
         };
 
@@ -57,9 +57,9 @@ namespace Monitor.View.RealtimeMonitor.Topology
         //电压资料
         public static Dictionary<AlarmConfig.AlarmLevel, BitmapImage> VoltageResources = new Dictionary<AlarmConfig.AlarmLevel, BitmapImage>()
         {
-            { AlarmConfig.AlarmLevel.NotGet,VoltageDefault},
+            { AlarmConfig.AlarmLevel.Default,VoltageDefault},
             { AlarmConfig.AlarmLevel.Normal,VoltageGreen},
-            { AlarmConfig.AlarmLevel.Alert,VoltageYellow},
+            { AlarmConfig.AlarmLevel.Warning,VoltageYellow},
             { AlarmConfig.AlarmLevel.Error,VoltageRed}
         };
 
@@ -71,9 +71,9 @@ namespace Monitor.View.RealtimeMonitor.Topology
         //风扇资料
         public static Dictionary<AlarmConfig.AlarmLevel, BitmapImage> FanResources = new Dictionary<AlarmConfig.AlarmLevel, BitmapImage>()
         {
-            { AlarmConfig.AlarmLevel.NotGet,FanDefault},
+            { AlarmConfig.AlarmLevel.Default,FanDefault},
             { AlarmConfig.AlarmLevel.Normal,FanGreen},
-            { AlarmConfig.AlarmLevel.Alert,FanYellow},
+            { AlarmConfig.AlarmLevel.Warning,FanYellow},
             { AlarmConfig.AlarmLevel.Error,FanRed}
         };
 
@@ -85,9 +85,9 @@ namespace Monitor.View.RealtimeMonitor.Topology
         //DVI资料
         public static Dictionary<AlarmConfig.AlarmLevel, BitmapImage> DVIResources = new Dictionary<AlarmConfig.AlarmLevel, BitmapImage>()
         {
-            { AlarmConfig.AlarmLevel.NotGet,DVIDefault},
+            { AlarmConfig.AlarmLevel.Default,DVIDefault},
             { AlarmConfig.AlarmLevel.Normal,DVIGreen},
-            { AlarmConfig.AlarmLevel.Alert,DVIYellow},
+            { AlarmConfig.AlarmLevel.Warning,DVIYellow},
             { AlarmConfig.AlarmLevel.Error,DVIRed}
         };
         #endregion

@@ -5,11 +5,9 @@ using System.Windows.Resources;
 using Monitor.BLL.Common;
 using Monitor.View.RealtimeMonitor.Topology;
 using Monitor.View.Utilities;
-using Monitor.BLL.Communicate.Enum;
 using Monitor.View.RealtimeMonitor.Control;
 using Monitor.View.Mode;
 using Monitor.View.Utilities.ViewMode;
-using Monitor.View.Utilities.Enum.Device;
 
 namespace Monitor.View.RealtimeMonitor.Topology
 {

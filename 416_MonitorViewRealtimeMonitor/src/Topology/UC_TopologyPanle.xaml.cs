@@ -13,6 +13,8 @@ namespace Monitor.View.RealtimeMonitor.Topology
         public UC_TopologyPanle()
         {
             InitializeComponent();
+            // 408's UC_ScreenTabViewMode reads its UC_TopologyPanleViewMode from the DataContext; nothing set it.
+            DataContext = new UC_TopologyPanleViewMode();
             
             // Catches rectangle clicks routed through this panel, so every nested UC_Rectangle
             // reports to one handler.

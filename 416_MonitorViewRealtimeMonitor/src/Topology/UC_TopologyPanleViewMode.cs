@@ -342,7 +342,7 @@ namespace Monitor.View.RealtimeMonitor.Topology
 
                     }
                     NormalNum = TopoList.CanvasDataList.Count(r => (r.DataContext as UC_RectengleViewModel).ErrorRateAlarm == AlarmConfig.AlarmLevel.Normal);
-                    WarnningNum = TopoList.CanvasDataList.Count(r => (r.DataContext as UC_RectengleViewModel).ErrorRateAlarm == AlarmConfig.AlarmLevel.Warnning);
+                    WarnningNum = TopoList.CanvasDataList.Count(r => (r.DataContext as UC_RectengleViewModel).ErrorRateAlarm == AlarmConfig.AlarmLevel.Warning);
                     ErrorNum = TopoList.CanvasDataList.Count(r => (r.DataContext as UC_RectengleViewModel).ErrorRateAlarm == AlarmConfig.AlarmLevel.Error);
                     SummaryStr = GetResource("ErrorRate", "误码率");
                     break;
@@ -603,7 +603,7 @@ namespace Monitor.View.RealtimeMonitor.Topology
         {
             SummaryStr = summeryStr;
             NormalNum = TopoList.CanvasDataList.Count(r => (r.DataContext as UC_RectengleViewModel).TopologyAlarmLevel == AlarmConfig.AlarmLevel.Normal);
-            WarnningNum = TopoList.CanvasDataList.Count(r => (r.DataContext as UC_RectengleViewModel).TopologyAlarmLevel == AlarmConfig.AlarmLevel.Warnning);
+            WarnningNum = TopoList.CanvasDataList.Count(r => (r.DataContext as UC_RectengleViewModel).TopologyAlarmLevel == AlarmConfig.AlarmLevel.Warning);
             ErrorNum = TopoList.CanvasDataList.Count(r => (r.DataContext as UC_RectengleViewModel).TopologyAlarmLevel == AlarmConfig.AlarmLevel.Error);
 
         }
