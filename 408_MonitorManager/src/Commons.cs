@@ -2,7 +2,6 @@ using Monitor.BLL.BaseService;
 using Monitor.BLL.Common;
 using Monitor.BLL.Communicate;
 using Monitor.HWAccesser.Common;
-using Monitor.IocInject;
 using Monitor.Manager.BasicsControls;
 using Monitor.View.Configure;
 using System.Windows;

@@ -119,6 +119,8 @@ namespace Monitor.Manager
             // taskbar.
             this.MaxWidth = rect.Width;
             this.MaxHeight = rect.Height;
+            // The view model's Loaded command builds the page frame; the markup bound none.
+            ((MainWindowViewMode)DataContext).Loaded.Execute(this);
         }
     }
 }

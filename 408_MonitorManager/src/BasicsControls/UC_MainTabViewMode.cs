@@ -309,7 +309,7 @@ namespace Monitor.Manager.BasicsControls
             {
                 MenuOperation.AddScreenConfig(opreate.ID, card);
             }
-            else if (opreate.OpreateType == Opreate.Delete)
+            else if (opreate.OpreateType == Opreate.Remove)
             {
                 MenuOperation.RemoveScreenConfig(opreate.ID, card);
             }

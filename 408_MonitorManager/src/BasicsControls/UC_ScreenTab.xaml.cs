@@ -14,6 +14,8 @@ namespace Monitor.Manager.BasicsControls
         public UC_ScreenTab()
         {
             InitializeComponent();
+            // FramNavigationViewMode reads its UC_ScreenTabViewMode from the DataContext; nothing set it.
+            DataContext = new UC_ScreenTabViewMode();
         }
     }
 }
