@@ -364,7 +364,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             _langFileName = langFileName;
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_HWInfo_String", ref HsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_HWInfo_String", out HsLangTable);
 
             string str = "";
             if (CustomTransform.GetLanguageString("SerialNum", HsLangTable, out str))
@@ -614,13 +614,13 @@ namespace SyveTra.GigabitSystem.UI
             AuthorizeInfo authorInfo = new AuthorizeInfo();
             if (authorizateType == AuthorizateType.Encryption)
             {
-                authorInfo.AuthorizeType = AuthorizeType.Valid;
-                authorInfo.PasswordType = PasswordType.Valid;
+                authorInfo.AuthorizeType = AuthorizeType.Timing;
+                authorInfo.PasswordType = PasswordType.Normal;
             }
             else
             {
                 authorInfo.PasswordType = PasswordType.Invalid;
-                authorInfo.AuthorizeType = AuthorizeType.Invalid;
+                authorInfo.AuthorizeType = AuthorizeType.Forever;
             }
 
             authorInfo.MaxTime = DateTime.ParseExact(_encryptionFile.EncryptEndTime, "MM-dd-yyyy HH:mm:ss", null);
@@ -701,7 +701,7 @@ namespace SyveTra.GigabitSystem.UI
         private void OnCompletedSetScanCardData(object sender, CompletePackageRequestEventArgs e)
         {
             string str = "";
-            if (e.Request.PackResult != PackageResults.SUCCESS
+            if (e.Request.PackResult != PackageResults.ok
             && e.Request.CommResult != CommResults.SUCCESS
             && e.Request.AckCode != (byte)AckResults.SUCCESS)
             {
@@ -836,7 +836,7 @@ namespace SyveTra.GigabitSystem.UI
         private void OnCompletedWriteEncryptAndDecrypt(object sender, CompletePackageRequestEventArgs e)
         {
             string str = "";
-            if (e.Request.PackResult != PackageResults.SUCCESS
+            if (e.Request.PackResult != PackageResults.ok
             && e.Request.CommResult != CommResults.SUCCESS
             && e.Request.AckCode != (byte)AckResults.SUCCESS)
             {
@@ -991,7 +991,7 @@ namespace SyveTra.GigabitSystem.UI
             string str = "";
             if (!(ackType == AckResults.SUCCESS &&
                          comRes == CommResults.SUCCESS &&
-                         packageRes == PackageResults.SUCCESS))
+                         packageRes == PackageResults.ok))
             {
                 if (strTag == "SetParameterStore2SpiFlash")
                 {
@@ -1074,7 +1074,7 @@ namespace SyveTra.GigabitSystem.UI
             foreach (int sender1 in _senderSnMapInfoDict.Keys)
             {
                 label_SNInfo.Text = _senderSnMapInfoDict[sender1].SenderSN;
-                if (_senderSnMapInfoDict[sender1].AuthorizedInfo.AuthorizeType == AuthorizeType.Invalid)
+                if (_senderSnMapInfoDict[sender1].AuthorizedInfo.AuthorizeType == AuthorizeType.Forever)
                 {
                     string authorString = "永久授权";
                     CustomTransform.GetLanguageString("AuthorizedForever", HsLangTable, out authorString);
@@ -1181,8 +1181,8 @@ namespace SyveTra.GigabitSystem.UI
                     // Stored in a field because later callbacks in the chain reuse the same zeroed
                     // key for the send card and the scan card.
                     _decryptData = GetDecryptData();
-                    // The mapping carries Invalid authorization and password types, which Load and
-                    // ReadFileData treat as permanent authorization.
+                    // The mapping carries Forever authorization (and an Invalid password type),
+                    // which Load and ReadFileData show as permanent authorization.
                     if (!_authorAccessor.SetAuthorzation(GetSenderSNMapping(AuthorizateType.None),
                        new CompleteWriteAuthorizationConfig(CompletedWriteForeverAuthorization), AuthorizateType.Encryption))
                     {

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using Nova.Control;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
+using SyveTra.GigabitSystem.HWConfigAccessor;
+using NVCodec = Nova.NVCodec;
 
 namespace SyveTra.GigabitSystem.UI
 {
