@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests reach the chip's internal calculator.
+[assembly: InternalsVisibleTo("Tests")]
