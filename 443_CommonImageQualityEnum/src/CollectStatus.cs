@@ -24,5 +24,9 @@ namespace Common.ImageQuality.Enum
         /// 中断
         /// </summary>
         中断,
+        // Second names the engine's collectors use: None is 未采集, Stop and Stoped are 中断.
+        None = 未采集,
+        Stop = 中断,
+        Stoped = 中断,
     }
 }

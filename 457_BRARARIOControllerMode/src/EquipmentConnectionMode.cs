@@ -109,5 +109,10 @@ namespace BRARARIO.ControllerMode
         Xx = 0x3F1A,
         XxMrv200C = 0x3F1B,
         XxMrv35 = 0x3F1C,
+        // Names the image-quality engine (171) picks its speed-up colour-temperature item by: a
+        // serial port reached over a socket and a CDU's socket; no code in the tree opens them, so
+        // they are numbered apart.
+        SerialPortSocket = 0x5200,
+        CDUSocket = 0x5201,
     }
 }

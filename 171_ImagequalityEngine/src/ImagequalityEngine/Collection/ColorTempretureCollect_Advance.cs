@@ -9,8 +9,6 @@ using Nova.DMLayer.Object;
 using static Nova.DMLayer.Common.ApplicationConstants;
 using Common.ImageQuality.Enum;
 using System.Windows.Media.Media3D;
-using Nova.DMLayer.ObjectDataFactory.Factory;
-using Nova.DMLayer.ObjectDataFactory.Data;
 
 namespace ImageQualityEngine.Collection
 {

@@ -11,6 +11,7 @@ using System.Text;
 using System.Threading;
 using Nova.SampleFrameWork.Utilities;
 using CA410;
+using Nova.SampleFrameWork.Utilities.Helper;
 using System.IO;
 using Common.ImageQuality.Enum;
 using Common.Log;
@@ -202,7 +203,7 @@ namespace ImageQualityEngine.Collection
         Thread.Sleep(ImageQualityConstConfigValue.Instance.ColorGamutCollectThreadTime);
         Tuple<double, double, double> datalight = null;
         //精细灰度上面3级8bit灰阶
-        ImageQualityCommon.Instance.ImageQualityCommand.ColorTemptureCollectionHitScreen(this.bindGrayCollect[this.bind_grarSize - 1]);
+        ImageQualityCommon.Instance.ImageQualityCommand.ColorTemptureCollectionHitScreen((int)this.bindGrayCollect[this.bind_grarSize - 1]);
 
         Thread.Sleep(ImageQualityConstConfigValue.Instance.LightGunThreadTime);
         if (LightGunCommon.Instance.LightGunCommand.Read(out datalight))
@@ -246,7 +247,7 @@ namespace ImageQualityEngine.Collection
           }
           // Checked before every level, so the Stop button takes effect within one measurement.
           CheckCollectStatus();
-          ImageQualityCommon.Instance.ImageQualityCommand.ColorTemptureCollectionHitScreen(this.bindGrayCollect[j]);
+          ImageQualityCommon.Instance.ImageQualityCommand.ColorTemptureCollectionHitScreen((int)this.bindGrayCollect[j]);
           Thread.Sleep(ImageQualityConstConfigValue.Instance.LightGunThreadTime);
           datalight = null;
           if (LightGunCommon.Instance.LightGunCommand.Read(out datalight))

@@ -58,7 +58,7 @@ namespace ImageQualityEngine.Collection
                     ColorTempOverwriteCollection overCollectInfo = new ColorTempOverwriteCollection();
                     // pars must hold at least two values convertible to double, used as the white
                     // target's X and Y.
-                    overCollectInfo.WhiteOverData = new CommonData.MeasureInfo() { X = Convert.ToDouble(pars[0]), Y = Convert.ToDouble(pars[1]) };
+                    overCollectInfo.WhiteOverData = new CA410.MeasureInfo() { X = Convert.ToDouble(pars[0]), Y = Convert.ToDouble(pars[1]) };
                     Collectables.Add(overCollectInfo);
                     return true;
 
@@ -66,7 +66,7 @@ namespace ImageQualityEngine.Collection
                     ColorGamutCollect colorGamutCollect = new ColorGamutCollect();
                     // With no parameters, the colour gamut item keeps its default LED gamut.
                     if (pars != null && pars.Length > 0)
-                        colorGamutCollect._colorGamutInfo.LEDColorGamnut = pars[0] as CommonData.ColorGamut;
+                        colorGamutCollect._colorGamutInfo.LEDColorGamnut = pars[0] as Nova.DMLayer.Object.ColorGamut;
                     Collectables.Add(colorGamutCollect);
                     return true;
                 case CollectTypeEnum.灰阶:

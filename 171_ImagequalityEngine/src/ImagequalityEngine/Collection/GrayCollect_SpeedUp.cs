@@ -5,28 +5,16 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Runtime.InteropServices;
 using ProtocalLibComomon;
-using ImageQuality.CommonData;
-using ImageQualityEngine.Helper;
 using Common.Log;
-using ProtocalLibComomon.ResponsePeriodical;
 using Commom.Helper;
-using Common.ImageQuality.Utility;
 using Common.Params;
 using Common.ImageQuality.CommonData;
 using Common.ImageQuality.Enum;
 using Common.ImageQuality.Interface;
-using myMeasureCarema;
 using ThirdGenProtocolLib;
-using myProtocol;
-using Nova.Codec.KeyCodec;
-using Common.ImageQuality.Common;
-using ThirdGenProtocal;
-using videoCard;
-using InteractiveDataDisplay.WPF;
 using BRARARIO.ControllerNetworkLayer;
 using BRARARIO.ControllerMode;
 using ScanBoardAccessor;
-using Nova.Codec.KeyCodec.DataFileKeyCodec;
 using Nova.SampleFrameWork.Utilities;
 using System.IO;
 using System.IO.Ports;
@@ -40,6 +28,8 @@ using System.Windows;
 using Common.Public;
 using TBSGamma;
 using CA410;
+using Helper = CA410.Helper;
+using Nova.SampleFrameWork.Utilities.Helper;
 
 namespace ImageQualityEngine.Collection
 {
