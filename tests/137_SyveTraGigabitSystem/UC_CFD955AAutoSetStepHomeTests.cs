@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Tests.CFD955AAutoSetStepHome
 {
+    [Collection("WinForms")]
     public class UC_CFD955AAutoSetStepHomeTests
     {
         private static void AnswerChannelDialog(DialogResult answer, Action show)
