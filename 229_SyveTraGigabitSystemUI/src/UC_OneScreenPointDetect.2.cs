@@ -3,13 +3,7 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.UI;
-using Equipment;
-using Add_Info;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.Resource.Language;
-using Global;
-using Nova.GigabitController.ProgramInnerData;
-using SyveTra.GigabitSystem.Model;
 using Nova.Windows.Forms;
 using Nova.Drawing;
 using System.Xml.XPath;
@@ -104,6 +98,7 @@ namespace SyveTra.GigabitSystem.UI
                 tableLayoutPanel1.RowStyles[rowIndex].Height = 0f;
             }
         }
+#if UC_ONESCREENPOINTDETECT_DISPOSE_COPY // repeats Dispose of UC_OneScreenPointDetect.Designer.cs, which is built
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -112,5 +107,6 @@ namespace SyveTra.GigabitSystem.UI
             }
             base.Dispose(disposing);
         }
+#endif
     }
 }

@@ -8,13 +8,8 @@ using System.Windows.Forms;
 using Nova.Control;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DisplayPointDetect;
 using SyveTra.GigabitSystem.HWPointDetect;
-using SyveTra.GigabitSystem.MonitorLayoutControl;
-using SyveTra.GigabitSystem.ModuleLayoutControl;
-using SyveTra.GigabitSystem.UserManagement;
 
-using Nova.Control.StatusView.ModulePointStatusView;
 
 namespace SyveTra.GigabitSystem.UI
 {
