@@ -63,7 +63,7 @@ namespace SyveTra.GigabitSystem.UI
             // 点检时间
             dateTimePicker_Time.Value = _timePointDetectInfo.PointDetectTime;
             // 错点阈值类型
-            if (_timePointDetectInfo.ErrPointPersentType == ErrPointSendMailType.Persent)
+            if (_timePointDetectInfo.ErrPointPersentType == ErrPointSendMailType.ErrPersent)
             {
                 checkBox_Persent.Checked = true;
                 checkBox_ErrCount.Checked = false;
@@ -144,7 +144,7 @@ namespace SyveTra.GigabitSystem.UI
             if (checkBox_ErrCount.Checked)
                 _timePointDetectInfo.ErrPointPersentType = ErrPointSendMailType.ErrCount;
             else
-                _timePointDetectInfo.ErrPointPersentType = ErrPointSendMailType.Persent;
+                _timePointDetectInfo.ErrPointPersentType = ErrPointSendMailType.ErrPersent;
             // Every field is written back from the controls, including the ones that do not apply
             // to the chosen mode.
             TimePointDetectInfo.SaveXmlFile(FILENAME, _timePointDetectInfo);
@@ -192,14 +192,14 @@ namespace SyveTra.GigabitSystem.UI
             if (_isInital)
                 return;
             else
-                 SetTimeModleSelete(TimePointDetectModel.Week);
+                 SetTimeModleSelete(TimePointDetectModel.EveryWeek);
         }
         private void radioButton_mouth_CheckedChanged(object sender, EventArgs e)
         {
             if (_isInital)
                 return;
             else
-                SetTimeModleSelete(TimePointDetectModel.Day);
+                SetTimeModleSelete(TimePointDetectModel.EveryMouth);
         }
         private void radioButton_Monday_CheckedChanged(object sender, EventArgs e)
         {
@@ -296,7 +296,7 @@ namespace SyveTra.GigabitSystem.UI
                 panel_Week.Enabled = false;
                 panel_day.Enabled = false;
             }
-            else if (timeType == TimePointDetectModel.Day)
+            else if (timeType == TimePointDetectModel.EveryMouth)
             {
                 radioButton_everyDay.Checked = false;
                 radioButton_week.Checked = false;

@@ -4,6 +4,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -126,7 +127,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Reads dataLength bytes from the card at the given address. The caller treats a null
             // or short result as a failed read.
-            return CommonMarsTransportOperate.CommonReceiveCommand(this._proxy, this._portName, DeviceTypes.CARD, scanBoardPosition, addr, tag, dataLength);
+            return CommonMarsTransportOperate.CommonReceiveCommand(this._proxy, this._portName, DeviceTypes.Scanner, scanBoardPosition, addr, tag, dataLength);
         }
     }
 }

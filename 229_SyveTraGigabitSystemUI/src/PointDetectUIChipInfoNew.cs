@@ -126,14 +126,14 @@ namespace SyveTra.GigabitSystem.UI
         {
             get
             {
-                // Falls back to BT when detection or its parameters are absent.
+                // Falls back to None when detection or its parameters are absent.
                 if (_chipPointDetect != null && _chipPointDetect.PointDetectParameter != null)
                 {
                     return _chipPointDetect.PointDetectParameter.DetectType;
                 }
                 else
                 {
-                    return Common.DetectPointType.BT;
+                    return Common.DetectPointType.None;
                 }
             }
             // The value is dropped when point detection is unsupported.

@@ -71,11 +71,10 @@ namespace SyveTra.GigabitSystem.UI
 
         public void GetGainRange(out float maxGain, out float minGain)
         {
-            // Zeroing here is required because GetGainRange takes ref arguments, which must be
-            // definitely assigned.
+            // Both start at 0; the chip's GetGainRange sets them.
             maxGain = 0;
             minGain = 0;
-            _chipInfoOld.GetGainRange(ref maxGain, ref minGain);
+            _chipInfoOld.GetGainRange(out maxGain, out minGain);
         }
         #endregion
 
@@ -189,7 +188,7 @@ namespace SyveTra.GigabitSystem.UI
         private bool _isSupportCurrentGain = false;
         private ChipInfo _chipInfoOld = null;
         private ChipRegistorConfigBase _chipRegistorOld = null;
-        private DetectPointType _chipDetectPointType = DetectPointType.BT;
+        private DetectPointType _chipDetectPointType = DetectPointType.None;
         private bool _isUseThreshold = false;
         private bool _isUseThresholdRange = false;
         private int _thresholdGradeCount = 0;

@@ -1343,5 +1343,10 @@ namespace SyveTra.GigabitSystem.UI
         private System.Windows.Forms.Panel panel_operateButton;
         private Nova.Control.CrystalButton crystalButton_SaveDetectCfig;
         private Nova.Control.CrystalButton crystalButton_ExtrendSet;
+        private System.Windows.Forms.RadioButton radioButton_EarlyDeath;
+        private System.Windows.Forms.RadioButton radioButton_openAndShortCircuit;
+        private System.Windows.Forms.RadioButton radioButton_shortAndOpenCircuit;
+        private System.Windows.Forms.RadioButton radioButton_openCircuit;
+        private System.Windows.Forms.RadioButton radioButton_shortCircuit;
     }
 }

@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // On an irregular (complex) screen the progress rectangle is a grid cell. On a spliced
             // screen it is that card's region in the topology drawing.
-            if (_ledDisplayInfo.Type == LEDDisplyType.LEDComplex)
+            if (_ledDisplayInfo.Type == LEDDisplyType.ComplexType)
             {
                 int rowIndex = 0;
                 for (int i = 0; i < _complexScreenBinding.Count; i++)
@@ -107,7 +107,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Checked is set only in the single-mode branches. For open-and-short, all-fault
                 // and real-time the radio checked before stays checked.
-                if (chipDetectPointType == DetectPointType.OnlyDetetOpenPoint)
+                if (chipDetectPointType == DetectPointType.OpenCircuit)
                 {
                     panel_openAndShort.Visible = false;
                     panel_detectTypeSelect.Visible = true;
@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.UI
                     radioButton_LowElectricity.Visible = false;
                     radioButton_RealTime.Visible = false;
                 }
-                else if (chipDetectPointType == DetectPointType.OnlyDetectShortPoint)
+                else if (chipDetectPointType == DetectPointType.ShortCircuit)
                 {
                     panel_openAndShort.Visible = false;
                     panel_detectTypeSelect.Visible = true;
@@ -291,7 +291,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                _pointDetectConfig.DetectType = DetectPointType.OnlyDetetOpenPoint;
+                _pointDetectConfig.DetectType = DetectPointType.OpenCircuit;
             }
 
             int defaultGainStep = 0;
@@ -304,7 +304,7 @@ namespace SyveTra.GigabitSystem.UI
             _pointDetectConfig.DetectBlueGainStep = defaultGainStep;
 
             // The default grade radio is picked by name. For example, ThresholdGradeCount 4 gives
-            // "radioButton_current4", which InitUI tags Threshold3. If no radio has that name,
+            // "radioButton_current4", which InitUI tags Grade4. If no radio has that name,
             // DetectThreshold is not set here.
             string defaultThreRadioCtrlName = @"radioButton_current" + chipDecorator.ThresholdGradeCount.ToString();
             foreach (Control radioCtrl in panel_MBI5036Threshold.Controls)
@@ -352,20 +352,20 @@ namespace SyveTra.GigabitSystem.UI
             // Each branch also needs its radio to be visible. If none matches, the radio already
             // checked stays checked. For non-cabinet chips both alternate radios are hidden, so
             // alternate types are never restored there.
-            if (_pointDetectConfig.DetectType == DetectPointType.OnlyDetetOpenPoint && radioButton_openCircuit.Visible)
+            if (_pointDetectConfig.DetectType == DetectPointType.OpenCircuit && radioButton_openCircuit.Visible)
             {
                 radioButton_openCircuit.Checked = true;
             }
-            else if (_pointDetectConfig.DetectType == DetectPointType.OnlyDetectShortPoint && radioButton_shortCircuit.Visible)
+            else if (_pointDetectConfig.DetectType == DetectPointType.ShortCircuit && radioButton_shortCircuit.Visible)
             {
                 radioButton_shortCircuit.Checked = true;
             }
-            else if (_pointDetectConfig.DetectType == DetectPointType.DetectShortAndOpenAlternate && radioButton_shortAndOpenCircuit.Visible)
+            else if (_pointDetectConfig.DetectType == DetectPointType.ShortAndOpenCircuit && radioButton_shortAndOpenCircuit.Visible)
             {//add radioButton_shortAndOpenCircuit by 2017.4.10
 
                 radioButton_shortAndOpenCircuit.Checked = true;
             }
-            else if (_pointDetectConfig.DetectType == DetectPointType.DetectOpenAndShortAlternate && radioButton_openAndShortCircuit.Visible)
+            else if (_pointDetectConfig.DetectType == DetectPointType.OpenAndShortCircuit && radioButton_openAndShortCircuit.Visible)
             {//add radioButton_shortAndOpenCircuit by 2017.4.10
 
                 radioButton_openAndShortCircuit.Checked = true;
@@ -374,37 +374,37 @@ namespace SyveTra.GigabitSystem.UI
 
         private void ApplyThresholdGradeRadiosFromConfig()
         {
-            // radioButton_currentN maps to ThresholdN-1, matching the Tags set in InitUI. Any
-            // other value falls back to current4, and Threshold3 is written back into the config.
+            // radioButton_currentN maps to GradeN, matching the Tags set in InitUI. Any
+            // other value falls back to current4, and Grade4 is written back into the config.
             switch (_pointDetectConfig.DetectThreshold)
             {
-                case ThresholdType.Threshold0:
+                case ThresholdType.Grade1:
                     radioButton_current1.Checked = true;
                     break;
-                case ThresholdType.Threshold1:
+                case ThresholdType.Grade2:
                     radioButton_current2.Checked = true;
                     break;
-                case ThresholdType.Threshold2:
+                case ThresholdType.Grade3:
                     radioButton_current3.Checked = true;
                     break;
-                case ThresholdType.Threshold3:
+                case ThresholdType.Grade4:
                     radioButton_current4.Checked = true;
                     break;
-                case ThresholdType.Threshold4:
+                case ThresholdType.Grade5:
                     radioButton_current5.Checked = true;
                     break;
-                case ThresholdType.Threshold5:
+                case ThresholdType.Grade6:
                     radioButton_current6.Checked = true;
                     break;
-                case ThresholdType.Threshold6:
+                case ThresholdType.Grade7:
                     radioButton_current7.Checked = true;
                     break;
-                case ThresholdType.Threshold7:
+                case ThresholdType.Grade8:
                     radioButton_current8.Checked = true;
                     break;
                 default:
                     radioButton_current4.Checked = true;
-                    _pointDetectConfig.DetectThreshold = ThresholdType.Threshold3;
+                    _pointDetectConfig.DetectThreshold = ThresholdType.Grade4;
                     break;
             }
         }
@@ -531,15 +531,15 @@ namespace SyveTra.GigabitSystem.UI
         {
             switch (detectType)
             {
-                case DetectPointType.OnlyDetetOpenPoint:
+                case DetectPointType.OpenCircuit:
                     return radioButton_openCircuit;
-                case DetectPointType.OnlyDetectShortPoint:
+                case DetectPointType.ShortCircuit:
                     return radioButton_shortCircuit;
-                case DetectPointType.DetectShortAndOpenAlternate:
+                case DetectPointType.ShortAndOpenCircuit:
                     return radioButton_shortAndOpenCircuit;
-                case DetectPointType.DetectOpenAndShortAlternate:
+                case DetectPointType.OpenAndShortCircuit:
                     return radioButton_openAndShortCircuit;
-                case DetectPointType.DetectEarlyDeath:
+                case DetectPointType.EarlyDeath:
                     return radioButton_EarlyDeath;
                 default:
                     return null;
@@ -591,24 +591,24 @@ namespace SyveTra.GigabitSystem.UI
 
             // These Tags must be set before any threshold code runs, because the radios are read
             // back by casting Tag to ThresholdType.
-            this.radioButton_current1.Tag = ThresholdType.Threshold0;
-            this.radioButton_current2.Tag = ThresholdType.Threshold1;
-            this.radioButton_current3.Tag = ThresholdType.Threshold2;
-            this.radioButton_current4.Tag = ThresholdType.Threshold3;
-            this.radioButton_current5.Tag = ThresholdType.Threshold4;
-            this.radioButton_current6.Tag = ThresholdType.Threshold5;
-            this.radioButton_current7.Tag = ThresholdType.Threshold6;
-            this.radioButton_current8.Tag = ThresholdType.Threshold7;
+            this.radioButton_current1.Tag = ThresholdType.Grade1;
+            this.radioButton_current2.Tag = ThresholdType.Grade2;
+            this.radioButton_current3.Tag = ThresholdType.Grade3;
+            this.radioButton_current4.Tag = ThresholdType.Grade4;
+            this.radioButton_current5.Tag = ThresholdType.Grade5;
+            this.radioButton_current6.Tag = ThresholdType.Grade6;
+            this.radioButton_current7.Tag = ThresholdType.Grade7;
+            this.radioButton_current8.Tag = ThresholdType.Grade8;
 
-            this.radioButton_openCircuit.Tag = DetectPointType.OnlyDetetOpenPoint;
-            this.radioButton_shortCircuit.Tag = DetectPointType.OnlyDetectShortPoint;
-            this.radioButton_shortAndOpenCircuit.Tag = DetectPointType.DetectShortAndOpenAlternate;
-            this.radioButton_openAndShortCircuit.Tag = DetectPointType.DetectOpenAndShortAlternate;
-            this.radioButton_EarlyDeath.Tag = DetectPointType.DetectEarlyDeath;
+            this.radioButton_openCircuit.Tag = DetectPointType.OpenCircuit;
+            this.radioButton_shortCircuit.Tag = DetectPointType.ShortCircuit;
+            this.radioButton_shortAndOpenCircuit.Tag = DetectPointType.ShortAndOpenCircuit;
+            this.radioButton_openAndShortCircuit.Tag = DetectPointType.OpenAndShortCircuit;
+            this.radioButton_EarlyDeath.Tag = DetectPointType.EarlyDeath;
             this.radioButton_LowElectricity.Tag = 3;
             this.radioButton_OverTemperature.Tag = 4;
             this.radioButton_RealTime.Tag = 5;
-            this.crystalButton_pause.Tag = DetectStatus.Pause;
+            this.crystalButton_pause.Tag = DetectStatus.Paused;
         }
 
         /// <summary>
@@ -692,28 +692,28 @@ namespace SyveTra.GigabitSystem.UI
         {
             string strOtherDTErr = "";
             // An OtherDetectErr value not listed here yields an empty string.
-            if (otherErr == OtherDetectErr.ModIsShapecCabinet)
+            if (otherErr == OtherDetectErr.IrrCabinetStepOver)
             {
                 if (!CustomTransform.GetLanguageString("IrrCabinetNoDetect", FrmPointDetect.HsLangTable, out strOtherDTErr))
                 {
                     strOtherDTErr = "异型箱不支持点检";
                 }
             }
-            else if (otherErr == OtherDetectErr.ScanParamsError)
+            else if (otherErr == OtherDetectErr.ScannerInfoError)
             {
                 if (!CustomTransform.GetLanguageString("ScannerParamsError", FrmPointDetect.HsLangTable, out strOtherDTErr))
                 {
                     strOtherDTErr = "接收卡参数错误";
                 }
             }
-            else if (otherErr == OtherDetectErr.MonitorNoConnect)
+            else if (otherErr == OtherDetectErr.NoMonitorBoard)
             {
                 if (!CustomTransform.GetLanguageString("MonitorBoardNotConnect", FrmPointDetect.HsLangTable, out strOtherDTErr))
                 {
                     strOtherDTErr = "监控卡未连接";
                 }
             }
-            else if (otherErr == OtherDetectErr.NoFlashCfg)
+            else if (otherErr == OtherDetectErr.NoFlashMode)
             {
                 if (!CustomTransform.GetLanguageString("NoFlashMode", FrmPointDetect.HsLangTable, out strOtherDTErr))
                 {
@@ -768,13 +768,13 @@ namespace SyveTra.GigabitSystem.UI
             // Steps other than these four leave the step text empty.
             switch (hwErrNotify.CurErrorStep)
             {
-                case ErrorStep.SendDTCmd:
+                case ErrorStep.SendDTCommand:
                     if (!CustomTransform.GetLanguageString("SendDTCommand", FrmPointDetect.HsLangTable, out strErrorStep))
                     {
                         strErrorStep = "发送点检指令";
                     }
                     break;
-                case ErrorStep.ReadScanParams:
+                case ErrorStep.ReadParams:
                     if (!CustomTransform.GetLanguageString("ReadScannerParams", FrmPointDetect.HsLangTable, out strErrorStep))
                     {
                         strErrorStep = "读取接收卡参数";
@@ -786,7 +786,7 @@ namespace SyveTra.GigabitSystem.UI
                         strErrorStep = "读灯板走线表";
                     }
                     break;
-                case ErrorStep.CheckResult:
+                case ErrorStep.ReadDTData:
                     if (!CustomTransform.GetLanguageString("ReadDetectRes", FrmPointDetect.HsLangTable, out strErrorStep))
                     {
                         strErrorStep = "读点检结果";
@@ -810,26 +810,26 @@ namespace SyveTra.GigabitSystem.UI
                     errString = "失败！";
                 }
             }
-            else if (hwErrNotify.packageRes != PackageResult.OkPackage)
+            else if (hwErrNotify.packageRes != Nova.Message.Common.PackageResults.ok)
             {
                 if (!CustomTransform.GetLanguageString(hwErrNotify.packageRes.ToString(), FrmPointDetect.HsPackageResults, out errString))
                 {
                     errString = "失败！";
                 }
             }
-            else if (hwErrNotify.OtherDTErr == OtherDetectErr.ModIsShapecCabinet)
+            else if (hwErrNotify.OtherDTErr == OtherDetectErr.IrrCabinetStepOver)
             {
                 errString = strError + GetOtherDTErrString(hwErrNotify.OtherDTErr);
             }
-            else if (hwErrNotify.OtherDTErr == OtherDetectErr.ScanParamsError)
+            else if (hwErrNotify.OtherDTErr == OtherDetectErr.ScannerInfoError)
             {
                 errString = strError + GetOtherDTErrString(hwErrNotify.OtherDTErr);
             }
-            else if (hwErrNotify.OtherDTErr == OtherDetectErr.MonitorNoConnect)
+            else if (hwErrNotify.OtherDTErr == OtherDetectErr.NoMonitorBoard)
             {
                 errString = strError + GetOtherDTErrString(hwErrNotify.OtherDTErr);
             }
-            else if (hwErrNotify.OtherDTErr == OtherDetectErr.NoFlashCfg)
+            else if (hwErrNotify.OtherDTErr == OtherDetectErr.NoFlashMode)
             {
                 errString = strError + GetOtherDTErrString(hwErrNotify.OtherDTErr);
             }
@@ -848,7 +848,7 @@ namespace SyveTra.GigabitSystem.UI
             string strString = "";
 
             // Any status other than Stop is reported as a pause.
-            if (curDetectStatus == DetectStatus.Stop)
+            if (curDetectStatus == DetectStatus.Stoped)
             {
                 if (curOperater == Operater.User)
                 {

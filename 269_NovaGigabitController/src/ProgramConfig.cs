@@ -54,5 +54,26 @@ namespace Nova.GigabitController
                 }
             }
         }
+
+        /// <summary>
+        /// Writes the config as XML (what LoadConfigFile reads back); false when it cannot be written.
+        /// </summary>
+        public static bool SaveConfigFile(string saveFileName, ProgramConfig config)
+        {
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(ProgramConfig));
+                using (StreamWriter writer = new StreamWriter(saveFileName))
+                {
+                    serializer.Serialize(writer, config);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                SystemLogCtrl.Error(ex.ToString());
+                return false;
+            }
+        }
     }
 }

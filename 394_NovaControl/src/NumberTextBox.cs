@@ -33,5 +33,19 @@ namespace Nova.Control
             }
             base.OnTextChanged(e);
         }
+
+        /// <summary>
+        /// 在输入框中按下回车 (the point-detect gain dialog's resistor boxes), as FloatNumberTextbox does
+        /// </summary>
+        public event KeyEventHandler EnterKeyDownEvent;
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Enter && EnterKeyDownEvent != null)
+            {
+                EnterKeyDownEvent(this, e);
+            }
+        }
     }
 }

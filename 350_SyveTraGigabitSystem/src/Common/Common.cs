@@ -1133,6 +1133,11 @@ namespace SyveTra.GigabitSystem.Common
         OpenAndShortCheck = 0x4104,
         OpenAndShortLedDriver = 0x4105,
         OpenAndShortMyLEDDriver = 0x4106,
+        // What the point-detect page (229) offers for a chip: open or short chosen by the user; open, short,
+        // over-temperature and low current; the same in real time. No code in the tree (0x5500 block).
+        DetectOpenAndShort = 0x5500,
+        DetectAllFault = 0x5501,
+        DetectRealTimes = 0x5502,
     }
 
     /// <summary>
