@@ -482,5 +482,26 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         #endregion
+        private System.Windows.Forms.TabControl tabControl_LEDSCreenConfig;
+        private System.Windows.Forms.TabPage tabPage_SendCard;
+        private SyveTra.GigabitSystem.UI.UC_SendCard UC_SendCardConfig;
+        private System.Windows.Forms.TabPage tabPage_ReceiveCard;
+        private SyveTra.GigabitSystem.UI.UC_ScanBoard UC_ScanBoardConfig;
+        private System.Windows.Forms.TabPage tabPage_LEDScreen;
+        private SyveTra.GigabitSystem.UI.UC_LEDScreen_Multiply UC_LEDScreenConfig_Multiply;
+        private Nova.Control.CrystalButton crystalButton_saveToHW;
+        private Nova.Control.CrystalButton crystalButton_returnFactory;
+        private System.Windows.Forms.Panel panel_container;
+        private System.Windows.Forms.Label label_ncpTip;
+        private Nova.Control.CrystalButton crystalButton_saveSysConfig;
+        private Nova.Control.CrystalButton crystalButton_exportScreenConfig;
+        private Nova.Control.CrystalButton crystalButton_recoverScreen;
+        private Nova.Control.CrystalButton crystalButton_recoverSystemConfig;
+        private Nova.Control.CrystalButton crystalButton_backUpSystemConfig;
+        private Nova.Control.CrystalButton crystalButton_closeFrm;
+        private Nova.Control.CrystalButton crystalButton_NcpManager;
+        private NewNcpSend.UC_NcpManager UC_NcpManager;
+        private System.Windows.Forms.Panel panel_rcfgx;
+        private System.Windows.Forms.Panel panel_ncp;
     }
 }

@@ -624,5 +624,39 @@ namespace SyveTra.GigabitSystem.UI
 
         }
         #endregion
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label label_screenCount;
+        private Nova.Control.CrystalButton crystalButton_Update;
+        private System.Windows.Forms.TabControl tabControl_LEDDisplay;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.Label label_NoScreen;
+        private Nova.Control.CrystalButton crystalButton_LoadFromFile;
+        private Nova.Control.CrystalButton crystalButton_SaveToFile;
+        private Nova.Control.CrystalButton crystalButton_SendToScanBd;
+        private Nova.Control.CrystalButton crystalButton_lastSetting;
+        private System.Windows.Forms.Panel panel_SendGroup;
+        private System.Windows.Forms.CheckBox checkBox_SendCurrentScreen;
+        private System.Windows.Forms.ToolTip toolTip_SendCurrentScreen;
+        private Nova.Control.ComboBoxWithTooltip comboBox_LEDDisplayCount;
+        private Nova.Control.CrystalButton crystalButton_checkCommunicationState;
+        private Nova.Control.ComboBoxWithTooltip comboBox_CapScreenCount;
+        private System.Windows.Forms.Label label_CaptureScreenInSec;
+        private System.Windows.Forms.Label label_ReadFrameRateRet;
+        private Nova.Control.CrystalButton crystalButton_Mapping;
+        private Nova.Control.CrystalButton crystalButton_ExportTopology;
+        private Nova.Control.CrystalButton crystalButton_GetScandCount;
+        private Nova.Control.CrystalButton crystalButtonTest;
+        private Nova.Control.CrystalButton crystalButtonAddTo;
+        private System.Windows.Forms.CheckBox checkBox_OnlySender;
+        private System.Windows.Forms.PictureBox pictureBox_OnlySenderTips;
+        private System.Windows.Forms.ToolTip toolTip_OnlySenderTips;
+        private System.Windows.Forms.Label label_discription;
+        private System.Windows.Forms.Panel panel_ScreenHost;
+        private System.Windows.Forms.Panel panel_ScreenTabBar;
+        private Nova.Control.CrystalButton crystalButton_TabPageFirst;
+        private Nova.Control.CrystalButton crystalButton_TabScrollPrev;
+        private System.Windows.Forms.Panel panel_ScreenTabStrip;
+        private Nova.Control.CrystalButton crystalButton_TabScrollNext;
+        private Nova.Control.CrystalButton crystalButton_TabPageLast;
     }
 }
