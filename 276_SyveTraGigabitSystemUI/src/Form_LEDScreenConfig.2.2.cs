@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using SyveTra.GigabitSystem.CloudServerManager;
-using Pathype = Evtavo.Platform.DAL.Player.Access.SyveTra.RecoverScreen.Pathype;
+using Pathype = Novc.Platform.DAL.Player.Access.SyveTra.RecoverScreen.Pathype;
 using ScanBdShowType = SyveTra.Ncp.Manager.NcpFileModel.ScanBdShowType;
 
 namespace SyveTra.GigabitSystem.UI
@@ -486,7 +486,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 GetRegisterScreenInfo(true);
                 List<ServerScreenInfo> serverScreens = new List<ServerScreenInfo>();
-                if (GetBackupData(createCareParam(), ref serverScreens))
+                if (Form_SaveBackUpToICare.GetBackupData(createCareParam(), ref serverScreens))
                 {
                     SaveBackUpToCare(serverScreens, false);
                     return;

@@ -11,7 +11,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
-using static SyveTra.GigabitSystem.CommonInfoAccessor.AudioTransferFileInfoAccessor;
 using SyveTra.Message.Client;
 using Newtonsoft.Json.Linq;
 using System.Diagnostics.CodeAnalysis;
@@ -81,7 +80,7 @@ namespace SyveTra.GigabitSystem.UI
             // whichever finishes second, sees the other flag set and sends the save command.
             lock (_isReduOrScreenInfoCpMetuc)
             {
-                if (args.Result != CommonInfoCompeleteResult.CommonInfoSuccessful)
+                if (args.Result != CommonInfoCompeleteResult.Success)
                 {
                     // A failed save still counts as complete, so the save command is still sent;
                     // the failure travels only through _isSaveToHWSuccessful.
@@ -113,7 +112,7 @@ namespace SyveTra.GigabitSystem.UI
                 // done.
                 if (UC_LEDScreenConfig_Multiply.SenderModulationInfoList == null)
                 {
-                    SendSaveParams(CommonInfoCompeleteResult.CommonInfoSuccessful);
+                    SendSaveParams(CommonInfoCompeleteResult.Success);
                 }
             }
         }
@@ -127,7 +126,7 @@ namespace SyveTra.GigabitSystem.UI
 
             lock (_isReduOrScreenInfoCpMetuc)
             {
-                if (args.Result != CommonInfoCompeleteResult.CommonInfoSuccessful)
+                if (args.Result != CommonInfoCompeleteResult.Success)
                 {
                     _isSaveToHWSuccessful = false;
                     SystemLogCtrl.Error("屏体信息保存错误！");
@@ -158,7 +157,7 @@ namespace SyveTra.GigabitSystem.UI
             SystemLogCtrl.Info(string.Format("[SaveToHW] 屏体回调 Result={0},SendParams={1}", args.Result, isSendParams));
             if (isSendParams)
             {
-                SendSaveParams(CommonInfoCompeleteResult.CommonInfoSuccessful);
+                SendSaveParams(CommonInfoCompeleteResult.Success);
             }
         }
 
@@ -171,7 +170,7 @@ namespace SyveTra.GigabitSystem.UI
 
             lock (_isReduOrScreenInfoCpMetuc)
             {
-                if (args.Result != CommonInfoCompeleteResult.CommonInfoSuccessful)
+                if (args.Result != CommonInfoCompeleteResult.Success)
                 {
                     _isSaveToHWSuccessful = false;
                     SystemLogCtrl.Error("发送卡特性信息保存错误！");
@@ -198,7 +197,7 @@ namespace SyveTra.GigabitSystem.UI
                 // save command, so only one path sends it.
                 if (!UC_LEDScreenConfig_Multiply.IsSentScreenInfo)
                 { 
-                    SendSaveParams(CommonInfoCompeleteResult.CommonInfoSuccessful);
+                    SendSaveParams(CommonInfoCompeleteResult.Success);
                 }
             }
         }
@@ -212,7 +211,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void OnClearReduInfoComplete(object sender, CommonInfoAccessor.CommonInfoCompeleteArgs args)
         {
-            if (args.Result != CommonInfoCompeleteResult.CommonInfoSuccessful)
+            if (args.Result != CommonInfoCompeleteResult.Success)
             {
                 CloseProcessForm();
                 string str1 = "";
@@ -229,7 +228,7 @@ namespace SyveTra.GigabitSystem.UI
             ScreenInfoAccessor theHWAccessor = new ScreenInfoAccessor(_serverProxy, _hwCardType, _selectedPortName);
             // The broadcast address makes every sender clear its screen info, not just one.
             HWSoftwareSpaceRes theRes = theHWAccessor.ClearHWScreenInfo(SystemAddress.SENDER_BROADCAST_ADDRESS, OnClearScreenInfoComplete);
-            if (theRes != HWSoftwareSpaceRes.WriteOK)
+            if (theRes != HWSoftwareSpaceRes.OK)
             {
                 CloseProcessForm();
                 string str1 = "";
@@ -245,7 +244,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void OnClearScreenInfoComplete(object sender, CommonInfoAccessor.CommonInfoCompeleteArgs args)
         {
-            if (args.Result != CommonInfoCompeleteResult.CommonInfoSuccessful)
+            if (args.Result != CommonInfoCompeleteResult.Success)
             {
                 CloseProcessForm();
                 string str = "";
@@ -264,7 +263,7 @@ namespace SyveTra.GigabitSystem.UI
             // A non-WriteOK result means the request never started, so no callback will come and
             // the error has to be reported here.
             HWSoftwareSpaceRes theRes =  theHWSendAccessor.ClearHWSenderModulationInfo(OnClearHWSenderModulationInfoComplete);
-            if (theRes != HWSoftwareSpaceRes.WriteOK)
+            if (theRes != HWSoftwareSpaceRes.OK)
             {
                 CloseProcessForm();
                 string str = "";
@@ -280,7 +279,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void OnClearHWSenderModulationInfoComplete(object sender, CommonInfoAccessor.CommonInfoCompeleteArgs args)
         {
-            if (args.Result != CommonInfoCompeleteResult.CommonInfoSuccessful)
+            if (args.Result != CommonInfoCompeleteResult.Success)
             {
                 CloseProcessForm();
                 string str = "";

@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.UI
             ProgressState requestPackageProgressState = args.RequestPackageProgressState;
             switch (requestPackageProgressState)
             {
-                case ProgressState.NoCommunication:
+                case ProgressState.NoScander:
                     if (!CustomTransform.GetLanguageString("NoScanderUnderSender", HsLangTable, out info))
                     {
                         info = "发送卡下未检测到接收卡，请检查设备连接！";
@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.UI
                         _isStopMonitor = false;
                     }
                     break;
-                case ProgressState.ReadHwStatu:
+                case ProgressState.PrepareDataFinish:
                     if (!CustomTransform.GetLanguageString("PrepareDataFinish", HsLangTable, out info))
                     {
                         info = "发送卡准备完备份数据！";
@@ -116,21 +116,21 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 // Intermediate states only refresh the dialog text and progress. Monitoring stays
                 // paused.
-                case ProgressState.ReadBackParam:
+                case ProgressState.Read_BackUp_FileParam:
                     if (!CustomTransform.GetLanguageString("ReadingAndSaveBackUpParam", HsLangTable, out info))
                     {
                         info = "正在获取并保存备份数据...";
                     }
                     ShowReadBackUpProcessInfo(progress, info);
                     return;
-                case ProgressState.NoStatu:
+                case ProgressState.PrepareBackUpData:
                     if (!CustomTransform.GetLanguageString("RequestBackUpData", HsLangTable, out info))
                     {
                         info = "正在请求备份数据...";
                     }
                     ShowReadBackUpProcessInfo(progress, info);
                     return;
-                case ProgressState.Completed:
+                case ProgressState.BackAllSuceed:
                     if (!CustomTransform.GetLanguageString("BackUpFinished", HsLangTable, out info))
                     {
                         info = "备份系统参数成功！";
@@ -150,7 +150,7 @@ namespace SyveTra.GigabitSystem.UI
                         _isStopMonitor = false;
                     }
                     break;
-                case ProgressState.NoCheckout:
+                case ProgressState.CheckOutFail:
                     if (!CustomTransform.GetLanguageString("CheckOutFail", HsLangTable, out info))
                     {
                         info = "备份参数校验失败！";

@@ -56,20 +56,20 @@ namespace SyveTra.GigabitSystem.UI
 			// calling the method a second time would fail on the first Add.
 			_retoreSateFuncMapping.Clear();
 			_retoreSateFuncMapping.Add(RestoreRes.CheckOutFileFail, Step_CheckFileFail);
-			_retoreSateFuncMapping.Add(RestoreRes.RecoverScaner, Step_RestoreScanConfig);
-			_retoreSateFuncMapping.Add(RestoreRes.ScanRecoverFail, Step_RestoreScanFail);
-			_retoreSateFuncMapping.Add(RestoreRes.ScanRecoverSuceed, Step_RestoreScanSuceed);
-			_retoreSateFuncMapping.Add(RestoreRes.RecoverSernder, Step_RestoreSenderConfig);
-			_retoreSateFuncMapping.Add(RestoreRes.SenderRecoverFail, Step_RestoreSenderFail);
-			_retoreSateFuncMapping.Add(RestoreRes.SenderRecoverSuceed, Step_RestoreSenderSuceed);
-			_retoreSateFuncMapping.Add(RestoreRes.FailReadScanModuleID, Step_ReadScanModuleIDFail);
-			_retoreSateFuncMapping.Add(RestoreRes.FileCheckOutSuceed, Step_CheckOutFileSuceed);
-			_retoreSateFuncMapping.Add(RestoreRes.SenModuleIDCheckOutFail, Step_CheckOutSenModuleIDFail);
-			_retoreSateFuncMapping.Add(RestoreRes.ScaModuleIDCheckOutFail, Step_CheckOutScanModuleIDFail);
-			_retoreSateFuncMapping.Add(RestoreRes.SenIntegrityCheckOutFail, Step_CheckOutScaIntegrityFail);
-			_retoreSateFuncMapping.Add(RestoreRes.ScaIntegrityCheckOutFail, Step_CheckOutSenIntegrityFail);
-			_retoreSateFuncMapping.Add(RestoreRes.RecoverSysCfgSuceed, Step_RestoreSystemConfigSuceed);
-			_retoreSateFuncMapping.Add(RestoreRes.RecoverHWCheckOutFail, Step_HWCheckOutFail);
+			_retoreSateFuncMapping.Add(RestoreRes.RestoreScanBegin, Step_RestoreScanConfig);
+			_retoreSateFuncMapping.Add(RestoreRes.RestoreScanFail, Step_RestoreScanFail);
+			_retoreSateFuncMapping.Add(RestoreRes.RestoreScanSuceed, Step_RestoreScanSuceed);
+			_retoreSateFuncMapping.Add(RestoreRes.RestoreSenderBegin, Step_RestoreSenderConfig);
+			_retoreSateFuncMapping.Add(RestoreRes.RestoreSenderFail, Step_RestoreSenderFail);
+			_retoreSateFuncMapping.Add(RestoreRes.RestoreSenderSuceed, Step_RestoreSenderSuceed);
+			_retoreSateFuncMapping.Add(RestoreRes.ReadScanModuleIDFail, Step_ReadScanModuleIDFail);
+			_retoreSateFuncMapping.Add(RestoreRes.CheckOutFileSuceed, Step_CheckOutFileSuceed);
+			_retoreSateFuncMapping.Add(RestoreRes.CheckOutSenModuleIDFail, Step_CheckOutSenModuleIDFail);
+			_retoreSateFuncMapping.Add(RestoreRes.CheckOutScanModuleIDFail, Step_CheckOutScanModuleIDFail);
+			_retoreSateFuncMapping.Add(RestoreRes.CheckOutSenIntegrityFail, Step_CheckOutScaIntegrityFail);
+			_retoreSateFuncMapping.Add(RestoreRes.CheckOutScaIntegrityFail, Step_CheckOutSenIntegrityFail);
+			_retoreSateFuncMapping.Add(RestoreRes.RestoreSystemCongigSuceed, Step_RestoreSystemConfigSuceed);
+			_retoreSateFuncMapping.Add(RestoreRes.HWCheckOutFail, Step_HWCheckOutFail);
 		}
 
 		private void Step_CheckFileFail(RestoreRes res)

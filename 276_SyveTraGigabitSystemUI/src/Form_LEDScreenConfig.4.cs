@@ -9,7 +9,6 @@ using Nova.Message;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using Nova.Message.Common;
 using Nova.Control.ModuleCabinetControl;
-using static SyveTra.GigabitSystem.UI.Function;
 using SyveTra.GigabitSystem.DataClass;
 
 namespace SyveTra.GigabitSystem.UI
@@ -165,11 +164,11 @@ namespace SyveTra.GigabitSystem.UI
             if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName))
             {
 
-                // The device's module ID is mapped to a card type, and only the NovaStarDxW22 and
-                // NovaStarDxW23 models get the backup and restore buttons.
+                // The device's module ID is mapped to a card type, and only the MCTRL660_Pro (0x1107) and
+                // E510 (0x1308) models get the backup and restore buttons.
                 var nscardType = CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[_selectedPortName].ModuleID);
-                if (nscardType == NSCardType.NovaStarDxW22
-                    || nscardType == NSCardType.NovaStarDxW23)
+                if (nscardType == NSCardType.MCTRL660_Pro
+                    || nscardType == NSCardType.E510)
                 {
                     crystalButton_backUpSystemConfig.Visible = true;
                     crystalButton_recoverSystemConfig.Visible = true;

@@ -259,7 +259,7 @@ namespace SyveTra.GigabitSystem.UI
                     // If the clear request is not accepted, the flow stops with an error before
                     // the sender card panel is reset.
                     if (redundancyInfoAccessor.ClearHWReduInfo(
-                                                OnClearReduInfoComplete) != HWSoftwareSpaceRes.REQUEST_SUCCEED)
+                                                OnClearReduInfoComplete) != HWSoftwareSpaceRes.OK)
                     {
                         CloseProcessForm();
                         string msg = "";

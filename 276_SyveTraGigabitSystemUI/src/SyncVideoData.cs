@@ -5,7 +5,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// Video-sync settings for one sending unit, with its rectangle in the total screen.
     /// </summary>
-    internal class SyncVideoData
+    public class SyncVideoData
     {
         internal byte senderIndex { get; set; }
         internal bool IsSync { get; set; }
