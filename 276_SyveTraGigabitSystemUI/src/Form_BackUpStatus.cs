@@ -42,7 +42,7 @@ namespace SyveTra.GigabitSystem.UI
             _buttonCancel.Enabled = false;
             _buttonCancel.SetBounds(308, 90, 80, 28);
             _buttonCancel.Click += (s, e) => Close();
-            Controls.AddRange(new Control[] { _labelProcess, _progressBar, _buttonSave, _buttonCancel });
+            Controls.AddRange(new System.Windows.Forms.Control[] { _labelProcess, _progressBar, _buttonSave, _buttonCancel });
         }
 
         /// <summary>备份的发送卡序号</summary>

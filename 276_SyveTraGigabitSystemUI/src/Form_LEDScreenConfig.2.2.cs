@@ -17,7 +17,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using SyveTra.GigabitSystem.CloudServerManager;
 using Pathype = Novc.Platform.DAL.Player.Access.SyveTra.RecoverScreen.Pathype;
-using ScanBdShowType = SyveTra.Ncp.Manager.NcpFileModel.ScanBdShowType;
+using NcpScanBdShowType = SyveTra.Ncp.Manager.NcpFileModel.ScanBdShowType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // The tab Tag holds a TableType value, not a page index, so tabs are told apart by Tag
             // and not by position.
-            if ((int)tabControl_LEDSCreenConfig.SelectedTab.Tag != (int)CustomTransform.TableType.TableLedScreen)
+            if ((int)tabControl_LEDSCreenConfig.SelectedTab.Tag != (int)tabPage_ReceiveCard.Tag)
             {
                 crystalButton_NcpManager.Visible = false;
                 #region 其他的就按照正常显示
@@ -155,8 +155,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 // The NCP manager replaces the receiving-card view only when scan board loading is
                 // None or unlocked and the current board is NCP; ncpshow repeats this same rule.
-                if (ScanBdShow == ScanBdShowType.None
-                    || ScanBdShow == ScanBdShowType.InConnection_Unlock)
+                if (ScanBdShow == NcpScanBdShowType.None
+                    || ScanBdShow == NcpScanBdShowType.InConnection_Unlock)
                 {
                     if (_curScanBdIsNcp)
                     {
@@ -176,11 +176,11 @@ namespace SyveTra.GigabitSystem.UI
                         panel_rcfgx.Visible = true;
                         UC_ScanBoardConfig.Visible = true;
                         ConComButtonDisplay(true);
-                        if (ScanBdShow == ScanBdShowType.InConnection)
+                        if (ScanBdShow == NcpScanBdShowType.InConnection)
                         {
                             crystalButton_NcpManager.Visible = false;
                         }
-                        else if (ScanBdShow == ScanBdShowType.InConnection_UnknowZipType || ScanBdShow == ScanBdShowType.ReadFileFailed)
+                        else if (ScanBdShow == NcpScanBdShowType.InConnection_UnknowZipType || ScanBdShow == NcpScanBdShowType.ReadFileFailed)
                         {
                             crystalButton_NcpManager.Visible = true;
                         }
@@ -223,8 +223,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void ncpshow()
         {
-            if ((ScanBdShow == ScanBdShowType.None
-            || ScanBdShow == ScanBdShowType.InConnection_Unlock) && _curScanBdIsNcp)
+            if ((ScanBdShow == NcpScanBdShowType.None
+            || ScanBdShow == NcpScanBdShowType.InConnection_Unlock) && _curScanBdIsNcp)
             {
                 ConComButtonDisplay(false);
                 UC_NcpManager.Visible = true;
@@ -242,11 +242,11 @@ namespace SyveTra.GigabitSystem.UI
                 panel_rcfgx.Visible = true;
                 UC_ScanBoardConfig.Visible = true;
                 ConComButtonDisplay(true);
-                if (ScanBdShow == ScanBdShowType.InConnection)
+                if (ScanBdShow == NcpScanBdShowType.InConnection)
                 {
                     crystalButton_NcpManager.Visible = false;
                 }
-                else if (ScanBdShow == ScanBdShowType.InConnection_UnknowZipType || ScanBdShow == ScanBdShowType.ReadFileFailed)
+                else if (ScanBdShow == NcpScanBdShowType.InConnection_UnknowZipType || ScanBdShow == NcpScanBdShowType.ReadFileFailed)
                 {
                     crystalButton_NcpManager.Visible = true;
                 }
@@ -484,7 +484,6 @@ namespace SyveTra.GigabitSystem.UI
             // local save; the local file is written only when no backup data is available.
             if (SystemConfigHelper.EnablePBWhenSaveFileFirst)
             {
-                GetRegisterScreenInfo(true);
                 List<ServerScreenInfo> serverScreens = new List<ServerScreenInfo>();
                 if (Form_SaveBackUpToICare.GetBackupData(createCareParam(), ref serverScreens))
                 {

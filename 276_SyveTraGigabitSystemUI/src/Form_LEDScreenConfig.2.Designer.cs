@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.UI
             this.UC_ScanBoardConfig.BackColor = System.Drawing.Color.AliceBlue;
             this.UC_ScanBoardConfig.ChipBuildInAttributeDict = null;
             this.UC_ScanBoardConfig.CurLangFlag = "zh-CN";
-            this.UC_ScanBoardConfig.HWCardType = SyveTra.GigabitSystem.Common.NSCardType.NS_RCVCARD;
+            this.UC_ScanBoardConfig.HWCardType = SyveTra.GigabitSystem.Common.NSCardType.NS_RECEICE_CARD;
             this.UC_ScanBoardConfig.ImeMode = System.Windows.Forms.ImeMode.KatakanaHalf;
             this.UC_ScanBoardConfig.IsDemoMode = false;
             this.UC_ScanBoardConfig.IsTestMode = false;
@@ -161,11 +161,11 @@ namespace SyveTra.GigabitSystem.UI
             this.UC_LEDScreenConfig_Multiply.Dock = System.Windows.Forms.DockStyle.Fill;
             this.UC_LEDScreenConfig_Multiply.FrameRate = 30;
             this.UC_LEDScreenConfig_Multiply.GraphicsDVIInfo = null;
-            this.UC_LEDScreenConfig_Multiply.HWDeviceType = SyveTra.GigabitSystem.Common.NSCardType.NS_RCVCARD;
+            this.UC_LEDScreenConfig_Multiply.HWDeviceType = SyveTra.GigabitSystem.Common.NSCardType.NS_RECEICE_CARD;
             this.UC_LEDScreenConfig_Multiply.ImeMode = System.Windows.Forms.ImeMode.KatakanaHalf;
             this.UC_LEDScreenConfig_Multiply.IsSentScreenInfo = false;
             this.UC_LEDScreenConfig_Multiply.LedDisplayList = null;
-            this.UC_LEDScreenConfig_Multiply.LEDDisplayType = SyveTra.GigabitSystem.Common.LEDDisplyType.NormalType;
+            this.UC_LEDScreenConfig_Multiply.LEDDisplayType = SyveTra.GigabitSystem.Common.LEDDisplyType.StandardType;
             this.UC_LEDScreenConfig_Multiply.Location = new System.Drawing.Point(0, 0);
             this.UC_LEDScreenConfig_Multiply.Name = "UC_LEDScreenConfig_Multiply";
             this.UC_LEDScreenConfig_Multiply.SaveDataToHW = null;

@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.UI
                     // An illegal response packet sends the save command at once with that error
                     // result and returns inside the lock, leaving _isScreenInfoComplete unset, so
                     // the redundancy callback will not send a second save command for this round.
-                    if(args.Result == CommonInfoCompeleteResult.PkgRspIllegal)
+                    if(args.Result == CommonInfoCompeleteResult.PROTOCOL_ERROR)
                     {
                         SendSaveParams(args.Result);
                         return;
@@ -605,9 +605,9 @@ namespace SyveTra.GigabitSystem.UI
                 var _senderFunctionDic = ComPortData.Instance.ScanBoardInfo.SenderInfo.SenderFunctionDic;
                 // Factory reset is offered only when the sender reports the Feature function; with
                 // no such entry the button stays hidden.
-                if (_senderFunctionDic.ContainsKey(HardwareFunctionManager.Mode.SendFunction.Feature))
+                if (_senderFunctionDic.ContainsKey(HardwareFunctionManager.Mode.SendFunction.ReturnFactory))
                 {
-                    crystalButton_returnFactory.Visible = _senderFunctionDic[HardwareFunctionManager.Mode.SendFunction.Feature];
+                    crystalButton_returnFactory.Visible = _senderFunctionDic[HardwareFunctionManager.Mode.SendFunction.ReturnFactory];
                 }
                 this.Size = new System.Drawing.Size(1024, 720);
             }

@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Opening the backup form is modal, so this call returns only once that form has
                 // closed.
-                case ShowType.IsOpenProcessFrm:
+                case ShowType.IsShow:
                     msg = GetLanguageInfo(info);
                     ShowBackUpProcessForm(msg, false);
                     break;

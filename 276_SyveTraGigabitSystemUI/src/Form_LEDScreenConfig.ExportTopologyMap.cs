@@ -228,7 +228,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // Standard screens use the raw rule, which reports unconfigured only when no cabinet
             // is configured.
-            if (display.Type == LEDDisplyType.TalreRexLEDDisplayInfo)
+            if (display.Type == LEDDisplyType.StandardType)
             {
                 return HasAnyUnconfiguredCabinetOnStandard(display);
             }
@@ -372,12 +372,12 @@ namespace SyveTra.GigabitSystem.UI
                 return Lang("Unknown", "未知");
             }
 
-            if (display.Type == LEDDisplyType.TalreRexLEDDisplayInfo)
+            if (display.Type == LEDDisplyType.StandardType)
             {
                 return Lang("Complex_ScreenType_Standard", "标准屏");
             }
 
-            if (display.Type == LEDDisplyType.ComplexLEDDisplayInfo)
+            if (display.Type == LEDDisplyType.ComplexType)
             {
                 return Lang("Complex_ScreenType_Complex", "复杂屏");
             }

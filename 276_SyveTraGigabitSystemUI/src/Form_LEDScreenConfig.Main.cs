@@ -15,7 +15,6 @@ using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
-using ScanBdShowType = SyveTra.Ncp.Manager.NcpFileModel.ScanBdShowType;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -67,7 +66,7 @@ namespace SyveTra.GigabitSystem.UI
         private SaveDataToHWInfo _saveDataToHWInfo;
         private bool _isDemoMode;
         private bool _isTestMode;
-        private ScanBdShowType _scanBdShow;
+        private SyveTra.Ncp.Manager.NcpFileModel.ScanBdShowType _scanBdShow;
         private string _password = "";
         private string _refreshIsValid = "刷新率超出驱动芯片支持的范围！";
         private string _refreshIsValidAlert = "";
@@ -238,7 +237,7 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>扫描板（NCP）连接显示状态</summary>
-        public ScanBdShowType ScanBdShow
+        public SyveTra.Ncp.Manager.NcpFileModel.ScanBdShowType ScanBdShow
         {
             get { return _scanBdShow; }
             set

@@ -52,8 +52,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Failure is any of the three results not being OK, so a request that was acked with a
             // denial or timed out through the package layer still lands here.
-            if (ackType != AckResults.OK || comRes != CommResults.Acked ||
-                packageRes != PackageResults.ACK_OK)
+            if (ackType != AckResults.OK || comRes != CommResults.Ack ||
+                packageRes != PackageResults.ok)
             {
                 SystemLogCtrl.Info(new StringBuilder().AppendFormat("Tag:{0},ACK:{1},PackageRes:{2},ComRes:{3}",
                      strTag,
@@ -279,7 +279,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // Redundancy data is written only on cards with more than four ports, and only
                     // when the request carried it as a byte array.
-                    if (CustomTransform.GetPortNumber(HWCardType) > (int)HardPortNumber.FOUR
+                    if (CustomTransform.GetPortNumber(HWCardType) > 4
                         && null != userToken
                         && userToken is byte[])
                     {
@@ -308,7 +308,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Asynchronous modules are notified directly. TU and Mee-async cards need a
                     // connection and login first.
                     if (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName) &&
-                        HardwareInfo.HardwareInfoList.IsAsynchronous(
+                        Common.HardwareInfo.HardwareInfoList.IsAsynchronous(
                             (int)_serverProxy.EquipmentTable[_selectedPortName].ModuleID))
                     {
                         AsyncNotifyScreenConfig.NotifyScreenConfig(SenderProp.SN, null);
@@ -461,7 +461,7 @@ namespace SyveTra.GigabitSystem.UI
             // error.
             if (!_isSaveToHWSuccessful)
             {
-                if (result == CommonInfoCompeleteResult.UnCompressionError)
+                if (result == CommonInfoCompeleteResult.LZMAError)
                 {
                     if (!CustomTransform.GetLanguageString("CuringCompressionErrorTip", HsLangTable, out msg))
                     {

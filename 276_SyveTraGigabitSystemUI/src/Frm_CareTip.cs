@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.UI
             _buttonCancel.Text = "取消";
             _buttonCancel.DialogResult = DialogResult.Cancel;
             _buttonCancel.SetBounds(288, 90, 80, 28);
-            Controls.AddRange(new Control[] { _labelTip, _buttonOK, _buttonCancel });
+            Controls.AddRange(new System.Windows.Forms.Control[] { _labelTip, _buttonOK, _buttonCancel });
             AcceptButton = _buttonOK;
             CancelButton = _buttonCancel;
         }

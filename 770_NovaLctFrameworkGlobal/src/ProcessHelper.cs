@@ -44,5 +44,34 @@ namespace Nova.Lct.Framework.Global
                 form.Close();
             }
         }
+
+        /// <summary>
+        /// 处理中提示是否正在显示
+        /// </summary>
+        public static bool IsProcessFormVisible
+        {
+            get
+            {
+                Form form = _processForm;
+                return form != null && !form.IsDisposed && form.Visible;
+            }
+        }
+
+        /// <summary>
+        /// 更换正在显示的处理中提示的文字
+        /// </summary>
+        public static void ResetProcessFormText(string message)
+        {
+            Form form = _processForm;
+            if (form == null || form.IsDisposed)
+            {
+                return;
+            }
+            form.Text = message;
+            foreach (Control control in form.Controls)
+            {
+                control.Text = message;
+            }
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using SyveTra.Ncp.Manager.NcpFileModel;
 
 namespace SyveTra.GigabitSystem.UI.NewNcpSend
 {
@@ -21,7 +20,7 @@ namespace SyveTra.GigabitSystem.UI.NewNcpSend
 
         public string PortName { get; set; }
 
-        public ScanBdShowType ScanBdShow { get; set; }
+        public SyveTra.Ncp.Manager.NcpFileModel.ScanBdShowType ScanBdShow { get; set; }
 
         public ScanBoardProperty ScanBoardProperty { get; set; }
 

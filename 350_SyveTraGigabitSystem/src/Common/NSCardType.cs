@@ -740,5 +740,21 @@ namespace SyveTra.GigabitSystem.Common
         SCT3 = 0x4201,
         SCT3_2E = 0x4202,
         SCTEN = 0x4203,
+        // Card models the screen-config form (276) tests for; the tree gives them no code, so they
+        // are numbered apart (0x5340 up).
+        CT_H2 = 0x5340,
+        CT_H2S_L = 0x5341,
+        CT_H2S_E = 0x5342,
+        CT_H2U = 0x5343,
+        CT_H2US = 0x5344,
+        CT_H2UB = 0x5345,
+        CT_A3E_Plus = 0x5346,
+        CT_TU9B = 0x5347,
+        CT_TU15MP05_2ASyn = 0x5348,
+        CT_TU15_2ASyn = 0x5349,
+        CT_A3U5 = 0x534A,
+        DBCard = 0x534B,
+        MRV320 = 0x534C,
+        CAS320M = 0x534D,
     }
 }
