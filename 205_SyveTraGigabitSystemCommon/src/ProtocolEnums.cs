@@ -3660,6 +3660,9 @@ namespace SyveTra.GigabitSystem.Common
         InitBrightness = 0x2030,
         DisplayModeControl = 0x2031,
         EveryDotAdjustment = 0x2032,
+        // The timed-brightness switch the screen-config form (276) tests for; no code in the tree
+        // (numbered apart).
+        TimerSwitch = 0x5352,
     }
 
     /// <summary>

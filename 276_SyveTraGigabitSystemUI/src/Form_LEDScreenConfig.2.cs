@@ -602,13 +602,9 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 crystalButton_returnFactory.Visible = false;
-                var _senderFunctionDic = ComPortData.Instance.ScanBoardInfo.SenderInfo.SenderFunctionDic;
-                // Factory reset is offered only when the sender reports the Feature function; with
-                // no such entry the button stays hidden.
-                if (_senderFunctionDic.ContainsKey(HardwareFunctionManager.Mode.SendFunction.ReturnFactory))
-                {
-                    crystalButton_returnFactory.Visible = _senderFunctionDic[HardwareFunctionManager.Mode.SendFunction.ReturnFactory];
-                }
+                // Factory reset is offered only when the sender reports the return-factory
+                // function; otherwise the button stays hidden.
+                crystalButton_returnFactory.Visible = HWConfigAccessor.Accessors.FunctionListAccessor.IsSenderFunctionSupport(SenderFunctionListEnum.ReturnFactory, _selectedPortName, 0);
                 this.Size = new System.Drawing.Size(1024, 720);
             }
 
