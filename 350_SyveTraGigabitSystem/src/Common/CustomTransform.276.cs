@@ -1,23 +1,59 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
 namespace SyveTra.GigabitSystem.Common
 {
-    /// <summary>
-    /// The member of CustomTransform that the screen-config pages (276) call (written for the build:
-    /// the tree does not hold it).
-    /// </summary>
     public static partial class CustomTransform
     {
         /// <summary>
-        /// 可同步视频的发送卡。PLACEHOLDER: no file in the tree lists the cards that support video
-        /// sync, so the list is empty and no card is treated as syncable.
+        /// Reads the brightness-mode mapping file (binary, as its .bin name says); false, with
+        /// mappings null, when the file is missing or unreadable.
         /// </summary>
-        private static readonly NSCardType[] SyncSupportCards = new NSCardType[0];
+        public static bool LoadBrightModeFile(string fileName, out BrightModeMappings mappings)
+        {
+            mappings = null;
+            if (!File.Exists(fileName))
+            {
+                return false;
+            }
+            try
+            {
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                {
+                    mappings = new BinaryFormatter().Deserialize(fs) as BrightModeMappings;
+                }
+            }
+            catch (Exception)
+            {
+                mappings = null;
+            }
+            return mappings != null;
+        }
 
         /// <summary>
-        /// 发送卡是否支持视频同步
+        /// Writes the brightness-mode mapping file, creating its folder; false when it cannot be
+        /// written.
         /// </summary>
-        public static bool IsSupportSync(NSCardType cardType)
+        public static bool SaveBrightModeFile(string fileName, BrightModeMappings mappings)
         {
-            return System.Array.IndexOf(SyncSupportCards, cardType) >= 0;
+            try
+            {
+                string dir = Path.GetDirectoryName(fileName);
+                if (!string.IsNullOrEmpty(dir))
+                {
+                    Directory.CreateDirectory(dir);
+                }
+                using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.Write))
+                {
+                    new BinaryFormatter().Serialize(fs, mappings);
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
     }
 }
