@@ -94,6 +94,7 @@ namespace SyveTra.GigabitSystem.UI
 
         public event ReturnToQuickConfigModeEventHandler ReturnToQuickConfigModeEvent;
         public event SenderModulationInfoChangedEventHandler SenderModulationInfoChangedEvent;
+        public event ScreenInfoChangedEventHandler ScreenInfoChangedEvent;
 
         public Form_LEDScreenConfig(ILCTServerBaseProxy serverProxy, SenderProperty senderProp, ScanBoardProperty scanBoardProp,
             ModuleCabinetDataBase moduleCabinetDB, GraphicsDVIPortInfo graphicsDVIInfo, List<ILEDDisplayInfo> ledDisplayInfo,
@@ -118,11 +119,18 @@ namespace SyveTra.GigabitSystem.UI
 
             InitializeComponent();
             UC_LEDScreenConfig_Multiply.SenderModulationInfoChangedEvent += OnSenderModulationInfoChanged;
+            UC_LEDScreenConfig_Multiply.ScreenInfoChangedEvent += (sender, e) =>
+            {
+                if (ScreenInfoChangedEvent != null)
+                {
+                    ScreenInfoChangedEvent(this, e);
+                }
+            };
         }
 
         #region 属性
         /// <summary>是否异步卡</summary>
-        public bool isTheAsynchronous { get; private set; }
+        public bool isTheAsynchronous { get; set; }
 
         public ILCTServerBaseProxy ServerProxy
         {
@@ -251,6 +259,13 @@ namespace SyveTra.GigabitSystem.UI
         {
             get { return UC_NcpManager.NCPLangFileName; }
             set { UC_NcpManager.NCPLangFileName = value; }
+        }
+
+        /// <summary>冗余信息已发送到硬件，等待固化</summary>
+        public bool IsSentReduInfo
+        {
+            get { return UC_SendCardConfig.IsSentReduInfo; }
+            set { UC_SendCardConfig.IsSentReduInfo = value; }
         }
 
         /// <summary>配置由文件加载（不显示NCP管理按钮）</summary>

@@ -79,11 +79,11 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// 关闭前清除固件升级信息
+        /// 关闭前清除固件升级信息：the page's firmware-update part is not in the tree, so it holds
+        /// no update info and there is nothing to clear.
         /// </summary>
         public void DeleteUpdateFirmwareInfo()
         {
-            ScanBoardProgramVerInfo = null;
         }
 
         /// <summary>
