@@ -66,8 +66,8 @@ namespace SyveTra.GigabitSystem.UI
 			_retoreSateFuncMapping.Add(RestoreRes.CheckOutFileSuceed, Step_CheckOutFileSuceed);
 			_retoreSateFuncMapping.Add(RestoreRes.CheckOutSenModuleIDFail, Step_CheckOutSenModuleIDFail);
 			_retoreSateFuncMapping.Add(RestoreRes.CheckOutScanModuleIDFail, Step_CheckOutScanModuleIDFail);
-			_retoreSateFuncMapping.Add(RestoreRes.CheckOutSenIntegrityFail, Step_CheckOutScaIntegrityFail);
-			_retoreSateFuncMapping.Add(RestoreRes.CheckOutScaIntegrityFail, Step_CheckOutSenIntegrityFail);
+			_retoreSateFuncMapping.Add(RestoreRes.CheckOutScaIntegrityFail, Step_CheckOutScaIntegrityFail);
+			_retoreSateFuncMapping.Add(RestoreRes.CheckOutSenIntegrityFail, Step_CheckOutSenIntegrityFail);
 			_retoreSateFuncMapping.Add(RestoreRes.RestoreSystemCongigSuceed, Step_RestoreSystemConfigSuceed);
 			_retoreSateFuncMapping.Add(RestoreRes.HWCheckOutFail, Step_HWCheckOutFail);
 		}

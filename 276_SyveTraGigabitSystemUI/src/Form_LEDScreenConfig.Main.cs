@@ -452,7 +452,26 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             string msg;
-            if (_serverProxy == null)
+            // A write that cannot start (no server, data that does not convert) never calls back,
+            // so the save stops here instead of waiting for it.
+            HWSoftwareSpaceRes res = HWSoftwareSpaceRes.NoServerObject;
+            if (_serverProxy != null)
+            {
+                List<SenderModulationInfo> modulationList = UC_LEDScreenConfig_Multiply.SenderModulationInfoList;
+                if (modulationList != null)
+                {
+                    new SenderModulationInfoAccessor(_serverProxy, _hwCardType, _selectedPortName)
+                        .SaveSenderModulationInfoToHW(modulationList, OnSaveSenderModulationInfoCompelete);
+                }
+                res = new RedundancyInfoAccessor(_serverProxy, _hwCardType, _selectedPortName)
+                    .SaveReduInfoToHW(_senderReduInfoList ?? new List<SenderRedundancyInfo>(), OnSaveReduInfoComplete);
+            }
+            if (res == HWSoftwareSpaceRes.OK)
+            {
+                res = new ScreenInfoAccessor(_serverProxy, _hwCardType, _selectedPortName)
+                    .SaveDviScreenInfoToHW(_graphicsDVIInfo, UC_LEDScreenConfig_Multiply.LedDisplayList, OnSaveScreenInfoCompelete);
+            }
+            if (res != HWSoftwareSpaceRes.OK)
             {
                 saveToHWResult = false;
                 if (!CustomTransform.GetLanguageString("SaveFullParamsError", HsLangTable, out msg))
@@ -462,17 +481,6 @@ namespace SyveTra.GigabitSystem.UI
                 ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                 return;
             }
-
-            List<SenderModulationInfo> modulationList = UC_LEDScreenConfig_Multiply.SenderModulationInfoList;
-            if (modulationList != null)
-            {
-                new SenderModulationInfoAccessor(_serverProxy, _hwCardType, _selectedPortName)
-                    .SaveSenderModulationInfoToHW(modulationList, OnSaveSenderModulationInfoCompelete);
-            }
-            new RedundancyInfoAccessor(_serverProxy, _hwCardType, _selectedPortName)
-                .SaveReduInfoToHW(_senderReduInfoList ?? new List<SenderRedundancyInfo>(), OnSaveReduInfoComplete);
-            new ScreenInfoAccessor(_serverProxy, _hwCardType, _selectedPortName)
-                .SaveDviScreenInfoToHW(_graphicsDVIInfo, UC_LEDScreenConfig_Multiply.LedDisplayList, OnSaveScreenInfoCompelete);
 
             if (!CustomTransform.GetLanguageString("ServerSavingParams", HsLangTable, out msg))
             {
