@@ -375,15 +375,16 @@ namespace SyveTra.GigabitSystem.UI
             UC_NcpManager.PortName = _selectedPortName;
             UC_NcpManager.ScanBoardProperty = _scanBdProperty;
             UC_NcpManager.LEDDisplayInfo = _ledDisplayInfo;
-
-            tabControl_LEDSCreenConfig_SelectedIndexChanged(tabControl_LEDSCreenConfig, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// 每次显示时按当前页重新布置按钮和窗体大小（窗体关闭后可再次显示）
+        /// </summary>
         private void Form_LEDScreenConfig_VisibleChanged(object sender, EventArgs e)
         {
             if (Visible)
             {
-                RecoverVisible();
+                tabControl_LEDSCreenConfig_SelectedIndexChanged(tabControl_LEDSCreenConfig, EventArgs.Empty);
             }
         }
 
