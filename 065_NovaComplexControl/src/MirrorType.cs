@@ -14,6 +14,8 @@ namespace Nova.ComplexControl
         RightLeftMirror = 0,
 
         [Description("上下镜像")]
-        UpDownMirror = 1
+        UpDownMirror = 1,
+        // No mirroring, which the common irregular screen page of 276 sets; no code in the tree (numbered apart).
+        NONE = 0x5380,
     }
 }

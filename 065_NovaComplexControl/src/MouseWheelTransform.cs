@@ -58,6 +58,8 @@ namespace Nova.ComplexControl
         RightTransform = 0,
 
         [Description("左旋转")]
-        LeftTransform = 1
+        LeftTransform = 1,
+        // No rotation, which the common irregular screen page of 276 sets; no code in the tree (numbered apart).
+        Normal = 0x5380,
     }
 }

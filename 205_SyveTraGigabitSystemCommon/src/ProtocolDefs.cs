@@ -945,6 +945,10 @@ namespace SyveTra.GigabitSystem.Common
         // Names and codes that the protocol parser (240) reads and writes.
         NoSignal = 0xA8,
         Auto = 0xFF,
+        // The video and picture 3D modes the sending-card presenter of 276 filters its inputs by; no codes
+        // in the tree (numbered apart).
+        视频 = 0x5380,
+        图片 = 0x5381,
     }
 
     [Serializable]

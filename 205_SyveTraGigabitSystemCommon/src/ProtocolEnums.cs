@@ -771,6 +771,21 @@ namespace SyveTra.GigabitSystem.Common
         NONE = Disable,
         Blue = 0x3E06,
         USERDEF = 0x3E07,
+        // Virtual-pixel modes the screen pages of 276 offer; no codes for them in the tree, so they are
+        // numbered apart (0x5380 up).
+        CommonWithOne = 0x5380,
+        CommonWith2PColorSMDOfNormalDoubleVirtual = 0x5381,
+        CommonWith2PColorSMDVirtualOfNewMode1 = 0x5382,
+        CommonWith2PColorSMDVirtualOfNewMode2 = 0x5383,
+        Mode4Alternat = 0x5384,
+        Mode4Orig = 0x5385,
+        ModeOneCol = 0x5386,
+        ModeOneRow = 0x5387,
+        NoVirtualWithoutColor = 0x5388,
+        NonStandard = 0x5389,
+        NonStandardX = 0x538A,
+        NonStandardX_2 = 0x538B,
+        VirtualX = 0x538C,
     }
 
     /// <summary>
@@ -3932,7 +3947,19 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
-        DVI_0 = DVI
+        DVI_0 = DVI,
+        // Inputs the sending-card presenter and the complex screen page of 276 offer; no codes for
+        // them in the tree, so they are numbered apart (0x5380 up).
+        Loop = 0x5380,
+        DVI_SL1 = 0x5381,
+        DVI_Sl2 = 0x5382,
+        DVI_L8 = 0x5383,
+        HDMI_L8 = 0x5384,
+        Loop_PC = 0x5385,
+        ANDROID = 0x5386,
+        DVIOneWithNormal = 0x5387,
+        DVITwoWithNormal = 0x5388,
+        ON = 0x5389,
     }
 
     /// <summary>
@@ -4111,6 +4138,8 @@ namespace SyveTra.GigabitSystem.Common
         RedGreenBlueAllWork = 0x4332,
         // The mode the light-spot correction tool (184) sends with its custom gamma table; no code in the tree (0x4B00 block).
         Arith5 = 0x4B02,
+        // 16-bit depth that the sending-card presenter of 276 offers; no code in the tree (numbered apart).
+        Depth16 = 0x5380,
     }
 
     /// <summary>
@@ -4150,6 +4179,10 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         ReloadProcedureSelectLoadMode = 0xFF,
+        // Load modes the sending-card presenter of 276 lists; no codes for them in the tree, so they
+        // are numbered apart (0x5380 up).
+        Default = 0x5380,
+        Single_DVI = 0x5381,
     }
 
     /// <summary>
@@ -4223,7 +4256,21 @@ namespace SyveTra.GigabitSystem.Common
         EXSOURCE_A4 = 0xA4,
         EXSOURCE_A5 = 0xA5,
         EXSOURCE_A6 = 0xA6,
-        EXSOURCE_A8 = 0xA8
+        EXSOURCE_A8 = 0xA8,
+        // Sources the sending-card presenter of 276 offers; no codes for them in the tree, so they are
+        // numbered apart (0x5380 up).
+        DVI_SL1 = 0x5380,
+        LOOP = 0x5381,
+        LOOP2 = 0x5382,
+        HDMI1 = 0x5383,
+        HDMI2 = 0x5384,
+        HDMI_3840 = 0x5385,
+        HDMI_L8 = 0x5386,
+        P3D_59 = 0x5387,
+        Freq_dividion = 0x5388,
+        VIDEO_F3 = 0x5389,
+        VIDEO_F4 = 0x538A,
+        VIDEO_F7 = 0x538B,
     }
 
     /// <summary>
@@ -4271,6 +4318,8 @@ namespace SyveTra.GigabitSystem.Common
         NO_ZOOM = None,
         ZoomType_Ordinary = None,
         NotReverse = None,
+        // The standard screen page of 276 zooms an axis out by a scale of 2; no code in the tree (numbered apart).
+        ZoomTypeZoomOut = 0x5380,
     }
 
     /// <summary>
@@ -4290,6 +4339,10 @@ namespace SyveTra.GigabitSystem.Common
         DVIHalfResolution = 90,
         // The HD DVI input the sender accessor (025) tests; no code in the tree (numbered apart)
         HD_DVI = 0x2000,
+        // Video modes the sending-card presenter of 276 switches between; no codes for them in the
+        // tree, so they are numbered apart (0x5380 up).
+        _24Bit = 0x5380,
+        Frequency = 0x5381,
     }
 
     /// <summary>

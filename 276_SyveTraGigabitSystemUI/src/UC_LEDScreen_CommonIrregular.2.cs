@@ -278,8 +278,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (m_alienScreen)
             {
-                this.cmbTransform.SelectedIndex = (int)TransformType.Clockwise;
-                this.cmbMirror.SelectedIndex = (int)MirrorType.Horizontal;
+                this.cmbTransform.SelectedIndex = (int)TransformType.RightTransform;
+                this.cmbMirror.SelectedIndex = (int)MirrorType.RightLeftMirror;
                 this.rdoTransform.Checked = true;
                 this.chkLine.Checked = true;
                 this.chkBorder.Checked = true;
@@ -345,7 +345,7 @@ namespace SyveTra.GigabitSystem.UI
                                 TransformType tt = CommonHelper.GetEnum<TransformType>(cmbTransFormIndex);
                                 // Counter-clockwise is expressed as a clockwise turn by 360 minus
                                 // the angle, e.g. 90 becomes 270.
-                                angle = tt.Equals(TransformType.Clockwise) ? angle : 360 - angle;
+                                angle = tt.Equals(TransformType.RightTransform) ? angle : 360 - angle;
 
                                 // If the angle text does not parse, the cabinet is skipped
                                 // silently in both passes.
@@ -355,14 +355,14 @@ namespace SyveTra.GigabitSystem.UI
                         if (rdoMirror.Checked)//镜像
                         {
                             int mirrorTypeIndex = cmbMirrorIndex;
-                            MirrorType mType = MirrorType.Horizontal;
+                            MirrorType mType = MirrorType.RightLeftMirror;
                             switch (mirrorTypeIndex)
                             {
-                                case (int)MirrorType.Horizontal:
-                                    mType = MirrorType.Horizontal;
+                                case (int)MirrorType.RightLeftMirror:
+                                    mType = MirrorType.RightLeftMirror;
                                     break;
-                                case (int)MirrorType.Vertical:
-                                    mType = MirrorType.Vertical;
+                                case (int)MirrorType.UpDownMirror:
+                                    mType = MirrorType.UpDownMirror;
                                     break;
                                 default: break;
                             }
@@ -403,7 +403,7 @@ namespace SyveTra.GigabitSystem.UI
                             if (double.TryParse(txtAngle.Text, out angle))
                             {
                                 TransformType tt = CommonHelper.GetEnum<TransformType>(cmbTransFormIndex);
-                                angle = tt.Equals(TransformType.Clockwise) ? angle : 360 - angle;
+                                angle = tt.Equals(TransformType.RightTransform) ? angle : 360 - angle;
 
                                 PixelTransform.GetInstance.TransformAngle(tempGridInfo, tt, angle, pointCenter, false);
                             }
@@ -411,14 +411,14 @@ namespace SyveTra.GigabitSystem.UI
                         if (rdoMirror.Checked)//镜像
                         {
                             int mirrorTypeIndex = cmbMirrorIndex;
-                            MirrorType mType = MirrorType.Horizontal;
+                            MirrorType mType = MirrorType.RightLeftMirror;
                             switch (mirrorTypeIndex)
                             {
-                                case (int)MirrorType.Horizontal:
-                                    mType = MirrorType.Horizontal;
+                                case (int)MirrorType.RightLeftMirror:
+                                    mType = MirrorType.RightLeftMirror;
                                     break;
-                                case (int)MirrorType.Vertical:
-                                    mType = MirrorType.Vertical;
+                                case (int)MirrorType.UpDownMirror:
+                                    mType = MirrorType.UpDownMirror;
                                     break;
                                 default: break;
                             }

@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.UI
         private void RequestComplete(PackageResults packageRes, CommResults comRes, AckResults ackType, string strTag, PackageBase pack)
         {
             // 1.回包合法性验证
-            if (ackType != AckResults.Successful || comRes != CommResults.Successful || packageRes != PackageResults.Successful)
+            if (ackType != AckResults.Successful || comRes != CommResults.Successful || packageRes != PackageResults.ok)
             {
                 // Any failed send, transport or ack result ends the refresh cycle and resets the
                 // retry count. Skipping this would leave the auto-refresh waiting for good.
@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.UI
                                 transform = TransformType.Normal;
                                 break;
                             case 1:
-                                transform = TransformType.ClockWise;
+                                transform = TransformType.RightTransform;
                                 break;
                             default:
                                 transform = TransformType.Normal;
@@ -296,7 +296,7 @@ namespace SyveTra.GigabitSystem.UI
                                 mirror = MirrorType.NONE;
                                 break;
                             case 1:
-                                mirror = MirrorType.Horizontal;
+                                mirror = MirrorType.RightLeftMirror;
                                 break;
                             default:
                                 mirror = MirrorType.NONE;

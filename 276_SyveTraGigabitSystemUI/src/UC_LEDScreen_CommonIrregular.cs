@@ -369,7 +369,7 @@ namespace SyveTra.GigabitSystem.UI
             // A sender and port already configured as the slave of a redundancy pair cannot be
             // edited.
             CommonCaculator.ScrNetPortValidType check = CommonCaculator.CheckNetPortForScrCfg(senderIndex, portIndex, SenderReduInfoList, out redundInfo);
-            if (check != CommonCaculator.ScrNetPortValidType.None)
+            if (check != CommonCaculator.ScrNetPortValidType.Valid)
             {
 
                 string strSender = "";

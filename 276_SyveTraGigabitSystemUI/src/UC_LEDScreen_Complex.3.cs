@@ -21,17 +21,17 @@ namespace SyveTra.GigabitSystem.UI
             if (this != null && !IsHasContent)
             {
                 ILEDDisplayInfo lastScreenInfo = null;
-                if (ledDisplayTypeLast == LEDDisplyType.LEDDisplay_Conventional)
+                if (ledDisplayTypeLast == LEDDisplyType.StandardType)
                 {//当上个界面屏幕信息为简单箱，且为退出修改模式时。可进行
                     (this.Parent.Parent as UC_LEDScreen).UcLedScreenDic.Value[ledDisplayTypeLast].UpdateValueToLedInfo();
                     lastScreenInfo = (this.Parent.Parent as UC_LEDScreen).UcLedScreenDic.Value[ledDisplayTypeLast].LEDDisplayInf;
                 }
 
                 // Coming from the multi-cabinet type, nothing is carried over.
-                if (ledDisplayTypeLast != LEDDisplyType.LEDDisplay_MultiCabinet)
+                if (ledDisplayTypeLast != LEDDisplyType.CommonIrregularType)
                 {
                     ComplexLEDDisplayInfo preScreenInfo = new ComplexLEDDisplayInfo();
-                    if (ledDisplayTypeLast == LEDDisplyType.LEDDisplay_Conventional)
+                    if (ledDisplayTypeLast == LEDDisplyType.StandardType)
                     {
                         foreach (KeyValuePair<string,ScanBoardRegionInfo> kv in ((this.Parent.Parent as UC_LEDScreen).UcLedScreenDic.Value[ledDisplayTypeLast] as UC_LEDScreen_Standard).FindAllScanerInfoList())
                         {
@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.UI
                             preScreenInfo.ScanBoardRegionInfoList.Add(kv.Value.Clone() as ScanBoardRegionInfo);
                         }
                     }
-                    else if (ledDisplayTypeLast == LEDDisplyType.LEDDisplay_Complex)
+                    else if (ledDisplayTypeLast == LEDDisplyType.ComplexType)
                     {
                         for (int i = 0; i < lastScreenInfo.ScannerCount; i++)
                         {

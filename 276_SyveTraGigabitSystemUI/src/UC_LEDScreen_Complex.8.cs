@@ -99,7 +99,7 @@ namespace SyveTra.GigabitSystem.UI
             NSCardType t = _hwDeviceType;
             // A 1600-family card shows the panel only in Dual or None mode, and None hides DVI3/4.
             // In any other mode the panel stays hidden.
-            if (Is1600FamilyDviCard(t) && (mode == DviSelectMode.Dual || mode == DviSelectMode.None))
+            if (Is1600FamilyDviCard(t) && (mode == DviSelectMode.Dual_DVI || mode == DviSelectMode.None))
             {
                 show = true;
                 show34 = mode != DviSelectMode.None;

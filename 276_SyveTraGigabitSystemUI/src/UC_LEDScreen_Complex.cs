@@ -285,7 +285,7 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         public Dictionary<int, int> PortDic { get; set; }
-        private NSCardType _hwDeviceType = NSCardType.NCardNone;
+        private NSCardType _hwDeviceType = NSCardType.NoCard;
         private ComplexLEDDisplayInfo _ledDisplayInfo = new ComplexLEDDisplayInfo();
         private BindingSource _dgvSource = new BindingSource();
         private bool _isDistribute = false;
@@ -493,7 +493,7 @@ namespace SyveTra.GigabitSystem.UI
             string text = "";
             switch (virtualMode)
             {
-                case VirtualModeType.VirtualNot:
+                case VirtualModeType.Disable:
                     text = _strVirtualMode[0];
                     break;
                 case VirtualModeType.Led3:

@@ -1145,7 +1145,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             SenderRedundancyInfo temp;
             if (CommonCaculator.CheckNetPortForScrCfg(senderIndex, portIndex, SenderReduInfoList, out temp) !=
-                 CommonCaculator.ScrNetPortValidType.SCRVALID)
+                 CommonCaculator.ScrNetPortValidType.Valid)
             {     
                 string strSenderIdx = "";
                 if (!CustomTransform.GetLanguageString("SenderIndex", _hsLangTable, out strSenderIdx))

@@ -2720,7 +2720,7 @@ namespace SyveTra.GigabitSystem.UI
             this.scannerDataGridView_scannerCollection.ScannerGridHeight = 80;
             this.scannerDataGridView_scannerCollection.ScannerGridWidth = 95;
             this.scannerDataGridView_scannerCollection.ScannerRows = 0;
-            this.scannerDataGridView_scannerCollection.ScreenModel = SyveTra.GigabitSystem.Control.ScreenConfigModle.各个屏的扫描方式和行列数都不同;
+            this.scannerDataGridView_scannerCollection.ScreenModel = SyveTra.GigabitSystem.Control.ScreenConfigModle.Normal;
             this.scannerDataGridView_scannerCollection.SelectCellBorderColor = System.Drawing.Color.Transparent;
             this.scannerDataGridView_scannerCollection.SelectCellHeaderColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(196)))), ((int)(((byte)(123)))));
             this.scannerDataGridView_scannerCollection.SelectCellLineWidth = 3;

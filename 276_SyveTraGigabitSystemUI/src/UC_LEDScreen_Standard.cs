@@ -67,7 +67,7 @@ namespace SyveTra.GigabitSystem.UI
                 (toolTip1 as ToolTip).SetToolTip(lb_ScreenTotalSize, strLangValue);
             }
             // A virtual sender uses its own keys for the two buttons.
-            if (_hwDeviceType == NSCardType.NSCardTypeVirtual)
+            if (_hwDeviceType == NSCardType.VirtualSender)
             {
                 if (CustomTransform.GetLanguageString("crystalButton_ClearPortAllScanInVirtualSender", _hsLangTable, out strLangValue))
                 {
@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    this._ledDisplayInfo.ScrAdjustParams.ScreenXZoomType = ZoomType.ZoomTypeNormal;
+                    this._ledDisplayInfo.ScrAdjustParams.ScreenXZoomType = ZoomType.None;
                     this._ledDisplayInfo.ScrAdjustParams.ScreenXScale = 1;
                 }
                 if (this.checkBox_scaleY != null && this.checkBox_scaleY.Checked)
@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
-                    this._ledDisplayInfo.ScrAdjustParams.ScreenYZoomType = ZoomType.ZoomTypeNormal;
+                    this._ledDisplayInfo.ScrAdjustParams.ScreenYZoomType = ZoomType.None;
                     this._ledDisplayInfo.ScrAdjustParams.ScreenYScale = 1;
                 }
                 #endregion
@@ -333,13 +333,13 @@ namespace SyveTra.GigabitSystem.UI
                 case VirtualModeType.None://无虚拟像素
                     text=_strVirtualMode[0];
                     break;
-                case VirtualModeType.ThreeLight://1个虚拟3个灯
+                case VirtualModeType.Led3://1个虚拟3个灯
                     text = _strVirtualMode[1];
                     break;
-                case VirtualModeType.FourLightType1://1个虚拟4个灯方式1
+                case VirtualModeType.Led4Mode1://1个虚拟4个灯方式1
                     text = _strVirtualMode[2];
                     break;
-                case VirtualModeType.FourLightType2://1个虚拟4个灯方式2
+                case VirtualModeType.Led4Mode2://1个虚拟4个灯方式2
                     text = _strVirtualMode[3];
                     break;
                 default:

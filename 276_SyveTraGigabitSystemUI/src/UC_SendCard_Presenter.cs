@@ -20,15 +20,15 @@ namespace SyveTra.GigabitSystem.UI
         private VedioSelectMode _vedioSelect = VedioSelectMode._24Bit;
         private bool _checkedVedioMode = true;
         private bool _panelHdmiEnabled = true;
-        private AudioControlMode _audionControl = AudioControlMode.Audio_Interface;
+        private AudioControlMode _audionControl = AudioControlMode.HDMI;
         private DviSelectMode _dviSelect = DviSelectMode.Loop;
         private SourceSelectMode _sourceSelect = SourceSelectMode.LOOP;
         private SourceSelectLoadMode _sourceLoadMode = SourceSelectLoadMode.Default;
 
         private List<ComboBoxDataSet> _sourceArrangement = new List<ComboBoxDataSet>();
         private int _sourceArrange = 0;
-        private HDEnableMode _hdEnableType = HDEnableMode.Depth12;
-        private HDEnableMode _mee200HDEnableType = HDEnableMode._Disable;
+        private HDEnableMode _hdEnableType = HDEnableMode.Bit12;
+        private HDEnableMode _mee200HDEnableType = HDEnableMode.Disable;
 
         private System.Windows.Forms.Control _uiControl;
 
@@ -356,9 +356,9 @@ namespace SyveTra.GigabitSystem.UI
         {
             try
             {
-                // The ReadConfigRes.OK status is needed only by the constructor. All four current
+                // The ReadConfigRes.Succeed status is needed only by the constructor. All four current
                 // values are sent on every write, whichever one changed.
-                HDMIConfigCallBackInfo info = new HDMIConfigCallBackInfo(ReadConfigRes.OK);
+                HDMIConfigCallBackInfo info = new HDMIConfigCallBackInfo(ReadConfigRes.Succeed);
 
                 info.AudioControl = AudioControl;
                 info.DviSelected = DviSelect;
@@ -383,7 +383,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             try
             {
-                HDMIConfigCallBackInfo info = new HDMIConfigCallBackInfo(ReadConfigRes.OK);
+                HDMIConfigCallBackInfo info = new HDMIConfigCallBackInfo(ReadConfigRes.Succeed);
 
                 info.AudioControl = AudioControl;
                 info.DviSelected = DviSelect;
@@ -405,7 +405,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             try
             {
-                HDMIConfigCallBackInfo info = new HDMIConfigCallBackInfo(ReadConfigRes.OK);
+                HDMIConfigCallBackInfo info = new HDMIConfigCallBackInfo(ReadConfigRes.Succeed);
 
                 info.AudioControl = AudioControl;
                 info.DviSelected = DviSelect;
@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
 
-                HDMIConfigCallBackInfo info = new HDMIConfigCallBackInfo(ReadConfigRes.OK);
+                HDMIConfigCallBackInfo info = new HDMIConfigCallBackInfo(ReadConfigRes.Succeed);
 
                 info.AudioControl = AudioControl;
                 info.DviSelected = DviSelect;
@@ -454,7 +454,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public void CompleteWriteHDMI(WriteConfigRes res, object userToken)
         {
-            if (res != WriteConfigRes.OK)
+            if (res != WriteConfigRes.Succeed)
             {
                 string errorInfo = "";
                 // Localized text is looked up by key, and the built-in text is used when the key
@@ -487,7 +487,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public void CompleteReadHDMI(HDMIConfigCallBackInfo info, object userToken)
         {
-            if (info.ReadRes != ReadConfigRes.OK)
+            if (info.ReadRes != ReadConfigRes.Succeed)
             {
                 string errorInfo = "";
                 if (!CustomTransform.GetLanguageString("RefreshError", HsLangTable, out errorInfo))
@@ -532,7 +532,7 @@ namespace SyveTra.GigabitSystem.UI
                 // NS400 offers only Independent_audio.
                 if (hwType == NSCardType.NS400)
                 {
-                    if (audioControl == AudioControlMode.Independent_audio)
+                    if (audioControl == AudioControlMode.External)
                     {
                         string strTmp = "";
                         if (!CustomTransform.GetLanguageString(audioControl.ToString(), HsLangTable, out strTmp))
@@ -547,7 +547,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // On N2 and N3, Audio_Interface is shown under the label held in Interanl. The
                     // stored value remains Audio_Interface.
-                    if (audioControl == AudioControlMode.Audio_Interface)
+                    if (audioControl == AudioControlMode.HDMI)
                     {
                         string strTmp = "";
                         if (!CustomTransform.GetLanguageString(Interanl, HsLangTable, out strTmp))
@@ -1533,7 +1533,7 @@ namespace SyveTra.GigabitSystem.UI
                 // NS400 offers only _Disable, whatever the configuration says.
                 if (hwType == NSCardType.NS400)
                 {
-                    if (hdEnable == HDEnableMode._Disable)
+                    if (hdEnable == HDEnableMode.Disable)
                     {
                         string strTmp = "";
                         if (!CustomTransform.GetLanguageString(hdEnable.ToString(), HsLangTable, out strTmp))
@@ -1547,11 +1547,11 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     //某些型号的卡不支持12位。
-                    if (hdEnable == HDEnableMode.Depth12 && hwType == NSCardType.NS300)
+                    if (hdEnable == HDEnableMode.Bit12 && hwType == NSCardType.NS300)
                     {
                         return cbList;
                     }
-                    else if (hdEnable == HDEnableMode.Depth12 && isNotSupport12bit(hwType))
+                    else if (hdEnable == HDEnableMode.Bit12 && isNotSupport12bit(hwType))
                     {
                         continue;
                     }

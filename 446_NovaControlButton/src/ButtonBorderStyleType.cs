@@ -88,6 +88,8 @@ namespace Nova.Control.Button
         // Names the irregular-cabinet editor (027) uses: the chosen HUB button pressed, the others and the previous one raised.
         RightButtonBorder = Groove,
         LetfButtonBorder = Raise,
-        Thin = Raise
+        Thin = Raise,
+        // The coloured border the standard screen page of 276 gives its port buttons; no code in the tree (numbered apart).
+        Colored = 0x5380,
     }
 }
