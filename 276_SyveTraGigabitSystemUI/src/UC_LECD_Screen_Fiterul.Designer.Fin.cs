@@ -158,12 +158,12 @@ namespace SyveTra.GigabitSystem.UI
                         rcfgxName = info.RcfgxName;
 
                     dragRectangleGridLayout_Screen.AddGridNew(rcfgxName, info.SenderIndex, info.PortIndex,
-                        info.ConnectIndex, info.TagInfo, info.TagInfoColor, rect, tag: null,
-                        customColor: null, allowUserMove: null,
-                        moduleInfoList: null, defaultVectorList: null,
-                        islastAdd: true, isOperateBox: false,
-                        coordinate: info.ScreenPointList,
-                        cabinetJsonStr: info.ScanBoardProperty.CoordinateForCabinetJsonStr, needAdjust: true,
+                        info.ConnectIndex, info.TagInfo, info.TagInfoColor, rect, customObj: null,
+                        backgroundColor: null, isShowModle: null,
+                        moduleInfos: null, screenPoint: null,
+                        isAlienScreen: true, isShowPortIndex: false,
+                        vectorList: info.ScreenPointList,
+                        coordinateForCabinetJsonStr: info.ScanBoardProperty.CoordinateForCabinetJsonStr, isBox: true,
                         scanBoardProperty: info.ScanBoardProperty);
                 }
             }
@@ -350,9 +350,9 @@ namespace SyveTra.GigabitSystem.UI
                 dragRectangleGridLayout_Screen.LengthForOnePixel = hScrollBar1.Value / 100.0f;
                 dragRectangleGridLayout_Screen.AddGrid(nameStr, tempScanBoardInfo.SenderIndex,
                     tempScanBoardInfo.PortIndex, tempScanBoardInfo.ConnectIndex, tempScanBoardInfo.TagInfo,
-                    tempScanBoardInfo.TagInfoColor, rect, tag: null, customColor: null, allowUserMove: null,
-                    moduleInfoList: null, defaultVectorList: null, islastAdd: false, isOperateBox: false,
-                    coordinate: null, needAdjust: false, scanBoardProperty: null);
+                    tempScanBoardInfo.TagInfoColor, rect, customObj: null, backgroundColor: null, isShowModle: null,
+                    moduleInfos: null, screenPoint: null, isAlienScreen: false, isShowPortIndex: false,
+                    vectorList: null, isBox: false, scanBoardProperty: null);
             }
             else
             {

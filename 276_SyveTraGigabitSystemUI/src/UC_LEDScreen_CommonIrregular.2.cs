@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.UI
                         // before any rotate or mirror, not the previous step.
                         if (!sourceDragRectGridInfoDict.ContainsKey(tempGridInfo.Id))
                         {
-                            sourceDragRectGridInfoDict.Add(tempGridInfo.Id,tempGridInfo.Clone() as DragRectGridInfo);
+                            sourceDragRectGridInfoDict.Add(tempGridInfo.Id,tempGridInfo.Clone() as Nova.ComplexControl.DragRectGridInfo);
                         }
 
                         if (rdoTransform.Checked)//旋转
@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     for (var i = 0; i < dragRectangleGridLayout_Screen.CurSelectedGridInfoList.Count; i++)
                     {
-                        DragRectGridInfo tempGridInfo = dragRectangleGridLayout_Screen.CurSelectedGridInfoList[i];
+                        Nova.ComplexControl.DragRectGridInfo tempGridInfo = dragRectangleGridLayout_Screen.CurSelectedGridInfoList[i];
                         ResetProcessFormText(string.Format(strMessage, ++handleIndex));
 
                         if (rdoTransform.Checked)//旋转
@@ -499,7 +499,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (sourceDragRectGridInfoDict.ContainsKey(tempGridInfo.Id))
                 {
-                    DragRectGridInfo dragRectGridInfo = sourceDragRectGridInfoDict[tempGridInfo.Id];
+                    Nova.ComplexControl.DragRectGridInfo dragRectGridInfo = sourceDragRectGridInfoDict[tempGridInfo.Id];
                     tempGridInfo.Region.Width=dragRectGridInfo.Region.Width;
                     tempGridInfo.Region.Height=dragRectGridInfo.Region.Height;
                     tempGridInfo.ScreenVectorList = dragRectGridInfo.ScreenVectorList;
@@ -710,7 +710,7 @@ namespace SyveTra.GigabitSystem.UI
             if (dragRectangleGridLayout_Screen.CurGridInfoList != null && dragRectangleGridLayout_Screen.CurGridInfoList.Count > 0)
             {
                 int curGridCount = dragRectangleGridLayout_Screen.CurGridInfoList.Count;
-                DragRectGridInfo lastGridInfo = dragRectangleGridLayout_Screen.CurGridInfoList[curGridCount - 1];
+                Nova.ComplexControl.DragRectGridInfo lastGridInfo = dragRectangleGridLayout_Screen.CurGridInfoList[curGridCount - 1];
                 sBdInfo.SenderIndex = lastGridInfo.SenderIndex;
 
                 sBdInfo.PortIndex = lastGridInfo.PortIndex;

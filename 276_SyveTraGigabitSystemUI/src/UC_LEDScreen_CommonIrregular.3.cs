@@ -10,6 +10,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using Nova.Lct.Framework.Common;
 using MathNet.Numerics.LinearAlgebra;
+using Nova.SampleFrameWork.Utilities.Helper;
 using Nova.ComplexControl;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.DataClass;
@@ -44,7 +45,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             SystemLogCtrl.Info("tsbAdd_Click 1: " + CommonHelper.GetCurrentProcessMemory());
             // 添加
-            if (args.SettingType == ComplexSetting_SettingTypeEnum.Add)
+            if (args.SettingType == Frm_ComplexSetting_CommonIrregular.ComplexSettingType.Add)
             {
                 // With Number of zero or less nothing is built, but the list is still re-sorted
                 // and rebound below.
@@ -88,7 +89,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The file's JSON is read as row to column to point list; the transform
                     // returns one matrix of 2-element vectors per block, where element 0 is the
                     // column (X) and element 1 the row (Y).
-                    List<Vector<double>[,]> boxCoordList = WinterOlympicsOperate.ConcreteOperate.CoordinateConstructTransform(
+                    List<Vector<double>[,]> boxCoordList = ConcreteOperate.CoordinateConstructTransform(
                     JsonConvert.DeserializeObject<Dictionary<int, Dictionary<int, List<Point>>>>(jsonStrInfo));
 
                     List<Point> coordinateList = new List<Point>();

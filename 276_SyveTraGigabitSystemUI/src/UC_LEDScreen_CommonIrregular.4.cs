@@ -117,7 +117,7 @@ namespace SyveTra.GigabitSystem.UI
                 CurrentRefreshCount = 0;
                 if (_frm_ComplexScanBoardList != null)
                 {
-                    _frm_ComplexScanBoardList.InitGridData(_portListInfo, LastAutoRefreshScanCardFinishDate);
+                    _frm_ComplexScanBoardList.InitGridData(_portListInfo, LastAutoRefreshScanCardFinishDate.Value);
                 }
                 // Sends the next count request straight away, so the count keeps refreshing while
                 // replies keep passing the checks above.

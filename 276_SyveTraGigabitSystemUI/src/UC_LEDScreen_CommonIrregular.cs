@@ -19,6 +19,7 @@ using SyveTra.GigabitSystem.Log;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.UI.Properties;
 using MathNet.Numerics.LinearAlgebra;
+using Nova.SampleFrameWork.Utilities.Helper;
 using Newtonsoft.Json;
 using Nova.ComplexControl;
 
@@ -296,7 +297,7 @@ namespace SyveTra.GigabitSystem.UI
             // of this control.
             MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_LEDScreenConfig_String", out _hsLangTable);
             MultiLanguageUtils.ReadLanguageResource(proxyLangName, "ProtocolEnum_Interface", out _hsProtocalTable);
-            return UpdateLanguage(_hsLangTable, _hsProtocalTable, langFileName, proxyLangName);
+            return UpdateLanguage(_hsLangTable, _hsProtocalTable);
         }
 
         bool I_UC_LEDScreen.IsDemoMode

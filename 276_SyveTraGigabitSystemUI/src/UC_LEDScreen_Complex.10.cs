@@ -58,7 +58,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // A plain wheel is passed on so the grid still scrolls. Only Ctrl+wheel over
                     // the grid zooms.
-                    if ((Control.ModifierKeys & Keys.Control) != Keys.Control)
+                    if ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) != Keys.Control)
                         return false;
 
                     if (!_host.IsPointerOverTopologyArea())
@@ -88,10 +88,10 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 // Alt+arrow is left to the system and menus.
-                if ((Control.ModifierKeys & Keys.Alt) == Keys.Alt)
+                if ((System.Windows.Forms.Control.ModifierKeys & Keys.Alt) == Keys.Alt)
                     return false;
 
-                if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
+                if ((System.Windows.Forms.Control.ModifierKeys & Keys.Control) == Keys.Control)
                 {
                     // Ctrl+arrow inside an editable input stays with that input, for example to
                     // move by word.
@@ -118,7 +118,7 @@ namespace SyveTra.GigabitSystem.UI
                     return null;
                 // The panel is read through a cached field handle. Any failure is logged and
                 // treated as no panel.
-                return _topologyDrawPanelField.GetValue(dragRectangleGridLayout_Screen) as Control;
+                return _topologyDrawPanelField.GetValue(dragRectangleGridLayout_Screen) as System.Windows.Forms.Control;
             }
             catch (Exception ex)
             {

@@ -609,12 +609,12 @@ namespace SyveTra.GigabitSystem.UI
 
             // Controls are copied to a list first, because removing them while enumerating
             // groupBox_scannerSettingCP.Controls would break the enumeration.
-            List<Control> listOld = new List<Control>();
-            foreach (Control c in groupBox_scannerSettingCP.Controls)
+            List<System.Windows.Forms.Control> listOld = new List<System.Windows.Forms.Control>();
+            foreach (System.Windows.Forms.Control c in groupBox_scannerSettingCP.Controls)
             {
                 listOld.Add(c);
             }
-            foreach (Control c in listOld)
+            foreach (System.Windows.Forms.Control c in listOld)
             {
                 c.Visible = false;
                 groupBox_scannerSettingCP.Controls.Remove(c);
@@ -654,7 +654,7 @@ namespace SyveTra.GigabitSystem.UI
             RefreshAllCabinetDisplayNames();
             // Selection is cleared after the display names are refreshed, so no cabinet starts
             // selected.
-            ClearTopologySelection(clearSelectedIndex: true);
+            ClearTopologySelection(true);
             FocusTopologyAfterCabinetSync();
 
             if (checkBox_Distribute != null)
@@ -847,8 +847,8 @@ namespace SyveTra.GigabitSystem.UI
 
             if (linkLabel1 != null && _groupBoxScreenInfo != null)
             {
-                // Port-load link is hidden for NS1 hardware.
-                linkLabel1.Visible = _hwDeviceType != HardwareType.NS1;
+                // Port-load link is hidden for B40S hardware, as in the legacy layout.
+                linkLabel1.Visible = _hwDeviceType != NSCardType.B40S;
             }
 
             EnsureDviOffsetLinkInScreenInfo();

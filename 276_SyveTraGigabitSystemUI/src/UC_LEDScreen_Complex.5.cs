@@ -306,7 +306,7 @@ namespace SyveTra.GigabitSystem.UI
             // cursor hit test. If it does not resolve, the cursor result stands. gridIndex is only
             // meaningful when hit is true, which is why -1 is stored otherwise.
             if (dragRectangleGridLayout_Screen != null
-                && dragRectangleGridLayout_Screen.TryGetLastRightClickPixel(ref pRight)
+                && dragRectangleGridLayout_Screen.TryGetLastRightClickPixel(out pRight)
                 && dragRectangleGridLayout_Screen.TryGetGridIndexAtPixel(pRight.X, pRight.Y, out gridFromCtx))
             {
                 hit = true;

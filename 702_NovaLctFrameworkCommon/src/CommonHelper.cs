@@ -187,5 +187,17 @@ namespace Nova.Lct.Framework.Common
             }
             return values;
         }
+
+        /// <summary>
+        /// The memory this process uses (its working set), as text in MB for the log lines that trace
+        /// memory through a long operation, e.g. "123.45MB".
+        /// </summary>
+        public static string GetCurrentProcessMemory()
+        {
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.GetCurrentProcess())
+            {
+                return (process.WorkingSet64 / 1024.0 / 1024.0).ToString("0.00") + "MB";
+            }
+        }
     }
 }
