@@ -537,10 +537,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 comboBox_tag.SelectedIndex = 0;
             }
-            int senderCount = IsDemoMode ? Form_LEDScreenConfig.HWSenderCount : Math.Max(Form_LEDScreenConfig.HWSenderCount, 1);
+            // One sender button per sender of the hardware (at least one).
+            int senderCount = Math.Max(Form_LEDScreenConfig.HWSenderCount, 1);
             foreach (PopButton button in _senderButtons)
             {
-                button.Visible = TagOf(button) <= Math.Max(senderCount, 1);
+                button.Visible = TagOf(button) <= senderCount;
             }
             HidePortPopButton(GetPortCount(_selectSenderIndex));
             SetSenderPopButtionStyle(_selectSenderIndex);
