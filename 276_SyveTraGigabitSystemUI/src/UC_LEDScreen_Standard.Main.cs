@@ -635,7 +635,7 @@ namespace SyveTra.GigabitSystem.UI
             if (e.Button == MouseButtons.Right)
             {
                 SelectCell(e.ColumnIndex, e.RowIndex);
-                contextMenuStrip.Show(scannerDataGridView_scannerCollection, e.Location);
+                contextMenuStrip.Show(Cursor.Position);
                 return;
             }
             if (e.Button == MouseButtons.Left && scannerDataGridView_scannerCollection.GetCellCount(DataGridViewElementStates.Selected) == 1)
