@@ -21,17 +21,17 @@ namespace SyveTra.GigabitSystem.UI
             if (this != null && !IsHasContent)
             {
                 ILEDDisplayInfo lastScreenInfo = null;
-                if (ledDisplayTypeLast == LEDDisplyType.LEDDisplay_Conventional)
+                if (ledDisplayTypeLast == LEDDisplyType.StandardType)
                 {//当上个界面屏幕信息为简单箱，且为退出修改模式时。可进行
                     (this.Parent.Parent as UC_LEDScreen).UcLedScreenDic.Value[ledDisplayTypeLast].UpdateValueToLedInfo();
                     lastScreenInfo = (this.Parent.Parent as UC_LEDScreen).UcLedScreenDic.Value[ledDisplayTypeLast].LEDDisplayInf;
                 }
 
                 // Coming from the multi-cabinet type, nothing is carried over.
-                if (ledDisplayTypeLast != LEDDisplyType.LEDDisplay_MultiCabinet)
+                if (ledDisplayTypeLast != LEDDisplyType.CommonIrregularType)
                 {
                     ComplexLEDDisplayInfo preScreenInfo = new ComplexLEDDisplayInfo();
-                    if (ledDisplayTypeLast == LEDDisplyType.LEDDisplay_Conventional)
+                    if (ledDisplayTypeLast == LEDDisplyType.StandardType)
                     {
                         foreach (KeyValuePair<string,ScanBoardRegionInfo> kv in ((this.Parent.Parent as UC_LEDScreen).UcLedScreenDic.Value[ledDisplayTypeLast] as UC_LEDScreen_Standard).FindAllScanerInfoList())
                         {
@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.UI
                             preScreenInfo.ScanBoardRegionInfoList.Add(kv.Value.Clone() as ScanBoardRegionInfo);
                         }
                     }
-                    else if (ledDisplayTypeLast == LEDDisplyType.LEDDisplay_Complex)
+                    else if (ledDisplayTypeLast == LEDDisplyType.ComplexType)
                     {
                         for (int i = 0; i < lastScreenInfo.ScannerCount; i++)
                         {
@@ -609,12 +609,12 @@ namespace SyveTra.GigabitSystem.UI
 
             // Controls are copied to a list first, because removing them while enumerating
             // groupBox_scannerSettingCP.Controls would break the enumeration.
-            List<Control> listOld = new List<Control>();
-            foreach (Control c in groupBox_scannerSettingCP.Controls)
+            List<System.Windows.Forms.Control> listOld = new List<System.Windows.Forms.Control>();
+            foreach (System.Windows.Forms.Control c in groupBox_scannerSettingCP.Controls)
             {
                 listOld.Add(c);
             }
-            foreach (Control c in listOld)
+            foreach (System.Windows.Forms.Control c in listOld)
             {
                 c.Visible = false;
                 groupBox_scannerSettingCP.Controls.Remove(c);
@@ -654,7 +654,7 @@ namespace SyveTra.GigabitSystem.UI
             RefreshAllCabinetDisplayNames();
             // Selection is cleared after the display names are refreshed, so no cabinet starts
             // selected.
-            ClearTopologySelection(clearSelectedIndex: true);
+            ClearTopologySelection(true);
             FocusTopologyAfterCabinetSync();
 
             if (checkBox_Distribute != null)
@@ -847,8 +847,8 @@ namespace SyveTra.GigabitSystem.UI
 
             if (linkLabel1 != null && _groupBoxScreenInfo != null)
             {
-                // Port-load link is hidden for NS1 hardware.
-                linkLabel1.Visible = _hwDeviceType != HardwareType.NS1;
+                // Port-load link is hidden for B40S hardware, as in the legacy layout.
+                linkLabel1.Visible = _hwDeviceType != NSCardType.B40S;
             }
 
             EnsureDviOffsetLinkInScreenInfo();
