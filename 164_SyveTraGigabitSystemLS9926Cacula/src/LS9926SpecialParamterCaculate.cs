@@ -1111,5 +1111,1161 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
             return pTemp;
         }
         #endregion
+
+        #region the page calls (276's LS9926 capability and extend pages), after the LS9929 twin (117)
+
+        [DllImport("configDLL6619.dll")]
+        public static extern unsafe Int32 GetDefaultDeltaK9929(double* val);
+        [DllImport("configDLL6619.dll")]
+        public static extern unsafe Int32 GetDefaultGammaPara(Int32* nStart, Int32* nStep);
+        [DllImport("configDLL6619.dll")]
+        public static extern unsafe Int32 GetDefaultPhase9929(Int32* val);
+        [DllImport("configDLL6619.dll")]
+        public static extern unsafe Int32 GetDefaultRowPhase9929(Int32* val);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 Set3DPara(Int32 val);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetFlashIndex(Int32 nSelIndex);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetHighBitsNum(Int32 nHighBitsNum);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetJianMode(Int32 val);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetRGBSeq9929(RGBSEQ rgbSeq);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetRefreshRate6619(Int32 nRefreshRate);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetStartRefreshRate(Int32 nStartRefreshRate);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetGrayIndex(Int32 nSelIndex);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetLeakageIndex(Int32 nSelIndex);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetPCBVersion(Int32 nVersion);
+        [DllImport("configDLL6619.dll")]
+        public static extern unsafe Int32 SetTestData(char* strFilePath);
+        [DllImport("configDLL6619.dll")]
+        public static extern Int32 SetTotalLine(Int32 val);
+
+         public int GetDefaultClock()
+         {
+             if (_ls9926Data == null)
+             {
+                 return 0;
+             }
+             int val;
+             GetDefaultPhase9929(&val);
+             return val;
+         }
+
+        public int UpdateShiftLength(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            if (val % 16 != 0)
+            {
+                val = (val / 16 + 1) * 16;
+            }
+            _ls9926Data.ShiftLenth = val;
+            int retVal = SetShiftLen6619(val);
+            GetRefreshData();
+            Int32 nHightBits, nCoverBits, nRestBits, nLoops;
+            GetControlInfor(&nHightBits, &nCoverBits, &nRestBits, &nLoops);
+            _ls9926Data.PositiveScan = nHightBits + nCoverBits;
+            _ls9926Data.NegetiveScan = nRestBits;
+            return retVal;
+        }
+
+        public double GetDefaultConpensate()
+        {
+            double retNumVal = 0;
+            if (_ls9926Data == null)
+            {
+                return retNumVal;
+            }
+            GetDefaultDeltaK9929(&retNumVal);
+            _ls9926Data.CompensateValue = retNumVal;
+            return retNumVal;
+        }
+
+         public int UpdateStartRefresh(int startRefresh)
+         {
+             if (_ls9926Data == null)
+             {
+                 return 0;
+             }
+             int retVal = SetStartRefreshRate(startRefresh);
+             _ls9926Data.StarRefreshRate = startRefresh;
+             return retVal;
+         }
+
+        public int UpdateShiftClock(double val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ShiftClock = val;
+            int retVal = SetShiftClock6619(val);
+            GetRefreshData();
+            return retVal;
+        }
+
+        public int UpdateOELoLevel(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.OELoLevel = val;
+             SetOELoLevel(val);
+            double retVal0, retVal1, retVal2, retVal3;
+            GetError(0, &retVal0, &retVal1, &retVal2, &retVal3);
+            GetError(1, &retVal0, &retVal1, &retVal2, &retVal3);
+            GetError(2, &retVal0, &retVal1, &retVal2, &retVal3);
+            Int32 nTemp = 0;
+            GetRowPhase(&nTemp);
+            _ls9926Data.LineClockPhase = nTemp;
+            return 1;
+        }
+
+        public int UpdateOEHiLevel(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.OEHiLevel = val;
+            SetOEHiLevel(val);
+            Int32 nTemp = 0;
+            
+            GetRowPhase(&nTemp);
+            _ls9926Data.LineClockPhase = nTemp;
+            return 1;
+        }
+
+         public int UpdateMaxRefresh(int maxRefresh)
+         {
+             if (_ls9926Data == null)
+             {
+                 return 0;
+             }
+             int retVal = SetRefreshRate6619(maxRefresh);
+             _ls9926Data.MaxRefreshRate = maxRefresh;
+
+             if (_ls9926Data.HighNumberList != null && _ls9926Data.HighNumberList.Count > 0)
+             {
+                 _ls9926Data.HighNumberList.Clear();
+             }
+             int defaultVal, num;
+
+             int[] pHighNumber = new int[100];
+             fixed (int* p = &pHighNumber[0])
+             {
+                 GetHighBitsNumList(p, &defaultVal, &num);
+             }
+             for (int i = 0; i < num; i++)
+             {
+                 _ls9926Data.HighNumberList.Add(pHighNumber[i]);
+             }
+             SetHighBitsNum(defaultVal);
+
+             _ls9926Data.HighNumber = defaultVal;
+
+             if (_ls9926Data.StarRefreshRateList != null && _ls9926Data.StarRefreshRateList.Count > 0)
+             {
+                 _ls9926Data.StarRefreshRateList.Clear();
+             }
+
+             int[] pStartRefresh = new int[100];
+             fixed (int* p = &pStartRefresh[0])
+             {
+                 GetStartRefreshRateList(p, &defaultVal, &num);
+             }
+             for (int i = 0; i < num; i++)
+             {
+                 _ls9926Data.StarRefreshRateList.Add(pStartRefresh[i]);
+             }
+             SetStartRefreshRate(defaultVal);
+             _ls9926Data.StarRefreshRate = defaultVal;
+
+             int nDefaultVal;
+
+             GetGammaMax6619(&nDefaultVal);
+             _ls9926Data.GammaMaxValue = nDefaultVal;
+
+             GetContrastness6619(&nDefaultVal);
+             _ls9926Data.ContrastValue = nDefaultVal;
+
+             GetBrightUtilization6619(&nDefaultVal);
+             _ls9926Data.BrightnessEfficiency = nDefaultVal;
+
+             return retVal;
+         }
+
+        public int UpdateMaxBright(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.MaxBrightness = val;
+            return SetBrightBF(val);
+        }
+
+         public int UpdateHighNumber(int highNum)
+         {
+             if (_ls9926Data == null)
+             {
+                 return 0;
+             }
+             int retVal = SetHighBitsNum(highNum);
+             _ls9926Data.HighNumber = highNum;
+             if (_ls9926Data.StarRefreshRateList != null && _ls9926Data.StarRefreshRateList.Count > 0)
+             {
+                 _ls9926Data.StarRefreshRateList.Clear();
+             }
+             int defaultVal,num;
+             int[] pStartRefresh = new int[100];
+             fixed (int* p = &pStartRefresh[0])
+             {
+                 GetStartRefreshRateList(p, &defaultVal, &num);
+             }
+             for (int i = 0; i < num; i++)
+             {
+                 _ls9926Data.StarRefreshRateList.Add(pStartRefresh[i]);
+             }
+             SetStartRefreshRate(defaultVal);
+             _ls9926Data.StarRefreshRate = defaultVal;
+
+             int nDefaultVal;
+
+             GetGammaMax6619(&nDefaultVal);
+             _ls9926Data.GammaMaxValue = nDefaultVal;
+
+             GetContrastness6619(&nDefaultVal);
+             _ls9926Data.ContrastValue = nDefaultVal;
+
+             GetBrightUtilization6619(&nDefaultVal);
+             _ls9926Data.BrightnessEfficiency = nDefaultVal;
+
+             int nHightBits, nCoverBits, nRestBits, nLoops;
+             GetControlInfor(&nHightBits, &nCoverBits, &nRestBits, &nLoops);
+             _ls9926Data.PositiveScan = nHightBits + nCoverBits;
+             _ls9926Data.NegetiveScan = nRestBits;
+             
+
+             return retVal;
+         }
+
+        public int UpdateHighFrequenceStatus(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.HighFrequenceStatus = val;
+            int retVal= SetHighFrequenceStatus(val);
+            GetRefreshData();
+            return retVal;
+        }
+
+        public int UpdateClockPhase(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ClockPhase = val;
+            return SetClockPhase6619(val);
+        }
+
+        public int UpdataSetRGBSeq9926(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            int retVal=SetRGBSeq9929((RGBSEQ)val);
+            int nRed, nGreen, nBlue,nThree;
+            GetStartColor(&nRed, &nGreen, &nBlue, &nThree);
+            _ls9926Data.StartColorOne = nRed;
+            _ls9926Data.StartColorTwo = nGreen;
+            _ls9926Data.StartColorThree = nBlue;
+            _ls9926Data.StartColorFour =nThree;
+            GetStartScan(&nRed, &nGreen, &nBlue, &nThree);
+            _ls9926Data.StartScanOne = nRed;
+            _ls9926Data.StartScanTwo = nGreen;
+            _ls9926Data.StartScanThree = nBlue;
+            _ls9926Data.StartScanFour = nThree;            
+            return retVal;
+        }
+
+        public int UpDate3DParam(Int32 nValue3D)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.Value3D = nValue3D;
+            int nVal= Set3DPara(nValue3D);
+            double retval = 0;
+            GetDeltaK(&retval);
+            _ls9926Data.CompensateValue = retval;
+            return nVal;
+        }
+
+        public void SetJianMode(bool isStreamline)
+        {
+            int nVal = 0;
+            if (isStreamline)
+            {
+                nVal = 1;
+            }
+            else
+            {
+                nVal = 0;
+            }
+            int retVal = SetJianMode(nVal);
+            double db = 0;
+            GetDefaultDeltaK9929(&db);
+            _ls9926Data.CompensateValue = db;
+        }
+
+        public int SetCurFlashIndex(int curSelectIndex) 
+        {
+            Int32 retVal= 0;
+            retVal = SetFlashIndex(curSelectIndex);
+            return retVal;
+        }
+
+        public int GetRowDefaultClock()
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            int val;
+            GetDefaultRowPhase9929(&val);
+            return val;
+        }
+
+        public int[] GetNewGammaTable(double dGammaPara, int nStart, int nStep, int nMaxVal, int nZeroNum)
+        {
+            int[] gammaArray = new int[256];
+            if (dGammaPara < 1.0 || dGammaPara > 4.0)
+            {
+                dGammaPara = 2.8f;
+            }
+            fixed (int* p=&gammaArray[0])
+            {
+                int retVal= CreateGammaTable6619(dGammaPara, nStart, nStep, nMaxVal, nZeroNum, p);
+                for (int i = 0; i < gammaArray.Length; i++)
+                {
+                    gammaArray[i] = gammaArray[i] * retVal;
+                }
+            }
+            return gammaArray;
+        }
+
+         public int GetGammaDefaultClock(out int nStart,out int nStep)
+         {
+             nStart = 0;
+             nStep = 0;
+             if (_ls9926Data == null)
+             {
+                 return 0;
+             }
+             int val0,val1;
+             int retVal = GetDefaultGammaPara(&val0,&val1);
+             nStart = val0;
+             nStep = val1;
+             return retVal;
+         }
+
+        private void GetRefreshData()
+        {
+            if (_ls9926Data.ShiftClockList != null && _ls9926Data.ShiftClockList.Count > 0)
+            {
+                _ls9926Data.ShiftClockList.Clear();
+            }
+            double[] shiftClockList = new double[100];
+            int nNum;
+            double db;
+            int defaultVal, num;
+            int[] pRefreshRateList, pHighNumber, pStartRefresh;
+            fixed (double* p0 = &shiftClockList[0])
+            {
+                GetShiftClockList6619(p0, &nNum);
+            }
+            for (int i = 0; i < nNum; i++)
+            {
+                _ls9926Data.ShiftClockList.Add(shiftClockList[i]);
+            }
+            GetShiftClock6619(&db);
+            _ls9926Data.ShiftClock = Convert.ToDouble(db);
+
+            if (_ls9926Data.MaxRefreshRateList != null && _ls9926Data.MaxRefreshRateList.Count > 0)
+            {
+                _ls9926Data.MaxRefreshRateList.Clear();
+            }
+            pRefreshRateList = new int[100];
+            fixed (int* p = &pRefreshRateList[0])
+            {
+                GetRefreshRateList6619(p, &defaultVal, &num);
+            }
+            for (int i = 0; i < num; i++)
+            {
+                _ls9926Data.MaxRefreshRateList.Add(pRefreshRateList[i]);
+            }
+            _ls9926Data.MaxRefreshRate = defaultVal;
+            if (_ls9926Data.HighNumberList != null && _ls9926Data.HighNumberList.Count > 0)
+            {
+                _ls9926Data.HighNumberList.Clear();
+            }
+            pHighNumber = new int[100];
+            fixed (int* p = &pHighNumber[0])
+            {
+                GetHighBitsNumList(p, &defaultVal, &num);
+            }
+            for (int i = 0; i < num; i++)
+            {
+                _ls9926Data.HighNumberList.Add(pHighNumber[i]);
+            }
+            _ls9926Data.HighNumber = defaultVal;
+            if (_ls9926Data.StarRefreshRateList != null && _ls9926Data.StarRefreshRateList.Count > 0)
+            {
+                _ls9926Data.StarRefreshRateList.Clear();
+            }
+            pStartRefresh = new int[100];
+            fixed (int* p = &pStartRefresh[0])
+            {
+                GetStartRefreshRateList(p, &defaultVal, &num);
+            }
+            for (int i = 0; i < num; i++)
+            {
+                _ls9926Data.StarRefreshRateList.Add(pStartRefresh[i]);
+            }
+            _ls9926Data.StarRefreshRate = defaultVal;
+        }
+
+        public void FixedJump(int flag,double val1,double val2,double val3,double val4)
+        {
+            if (_ls9926Data == null)
+            {
+                return;
+            }
+            if (flag == 0)
+            {                
+                _ls9926Data.RedJumpOne =val4;
+                _ls9926Data.RedJumpTwo = val1;
+                _ls9926Data.RedJumpThree = val2;
+                _ls9926Data.RedJumpFour = val3;
+                SetError(3, 0, val1, val2, val3,val4);
+            }
+            else if (flag == 1)
+            {
+                _ls9926Data.GreenJumpOne = val4;
+                _ls9926Data.GreenJumpTwo = val1;
+                _ls9926Data.GreenJumpThree = val2;
+                _ls9926Data.GreenJumpFour = val3;
+                SetError(3, 1, val1, val2, val3,val4);
+            }
+            else
+            {
+                _ls9926Data.BlueJumpOne = val4;
+                _ls9926Data.BlueJumpTwo = val1;
+                _ls9926Data.BlueJumpThree = val2;
+                _ls9926Data.BlueJumpFour = val3;
+                SetError(3, 2, val1, val2, val3,val4);
+            }
+            int[] parameterlen = new int[4];
+            int nParaCount = 0;
+            fixed (int* p = &parameterlen[0])
+            {
+                GetGenParamBufLen6619(4, p, &nParaCount);
+            }
+            int nTotalBytes = 0;
+            for (int i = 0; i < nParaCount; i++)
+            {
+                nTotalBytes += parameterlen[i];
+            }
+            if (nTotalBytes == 0)
+            {
+                return;
+            }
+            _ls9926Data.PmData = GetDataFrom9926IC(parameterlen, nTotalBytes, 0, 0, PmPath);
+        }
+
+        public  void LoadTestMode(string path)
+        {
+            char[] temp=path.ToCharArray();
+            if (_ls9926Data == null)
+            {
+                return;
+            }
+            fixed (char* p=&temp[0])
+            {
+                SetTestData(p);
+            }
+            UpdateParamaters(true);
+        }
+
+        public int SetCurGrayIndex(int curGrayIndex)
+        {
+            Int32 retVal = 0;
+            retVal = SetGrayIndex(curGrayIndex);
+            Int32 blBankVoltage, blCtrlVoltage;
+            Int32 start;
+            GetBlSel(&blBankVoltage, &blCtrlVoltage, &start);
+            _ls9926Data.ColUpVoltageOne = blBankVoltage;
+            _ls9926Data.ColUpVoltageTwo = blCtrlVoltage;
+            _ls9926Data.ColUpVoltageThree = start;
+
+            Int32 lineCharge;
+            GetColBankingTime(&lineCharge);
+            _ls9926Data.LineCharge = lineCharge;
+
+            Int32 rowShadow;
+            GetRowDownTime(&rowShadow);
+            _ls9926Data.RowShadow = rowShadow;
+
+            GetRowBankingMode(&blBankVoltage, &blCtrlVoltage, &start);
+            _ls9926Data.RowEliminateModeOne = blBankVoltage;
+            _ls9926Data.RowEliminateModeTwo = blCtrlVoltage;
+            _ls9926Data.RowEliminateModeThree = start;
+
+            double deltaK;
+            GetDeltaK(&deltaK);
+            _ls9926Data.CompensateValue = deltaK;
+
+            Int32 luminancyUsage;
+            GetBrightUtilization6619(&luminancyUsage);
+            _ls9926Data.BrightnessEfficiency = luminancyUsage;
+
+            double val0, val1, val2, val3;
+            GetError(0, &val0, &val1, &val2, &val3);
+            _ls9926Data.RedJumpOne = val3;
+            _ls9926Data.RedJumpTwo = val0;
+            _ls9926Data.RedJumpThree = val1;
+            _ls9926Data.RedJumpFour = val2;
+            GetError(1, &val0, &val1, &val2, &val3);
+            _ls9926Data.GreenJumpOne = val3;
+            _ls9926Data.GreenJumpTwo = val0;
+            _ls9926Data.GreenJumpThree = val1;
+            _ls9926Data.GreenJumpFour = val2;
+            GetError(2, &val0, &val1, &val2, &val3);
+            _ls9926Data.BlueJumpOne = val3;
+            _ls9926Data.BlueJumpTwo = val0;
+            _ls9926Data.BlueJumpThree = val1;
+            _ls9926Data.BlueJumpFour = val2;
+            return retVal;
+        }
+
+        public int SetCurLeakageIndex(int curSelectIndex)
+        {
+            Int32 retVal = 0;
+            retVal = SetLeakageIndex(curSelectIndex);
+            Int32 blBankVoltage, blCtrlVoltage; 
+            Int32 start;
+            GetBlSel(&blBankVoltage, &blCtrlVoltage, &start);
+            _ls9926Data.ColUpVoltageOne = blBankVoltage;
+            _ls9926Data.ColUpVoltageTwo = blCtrlVoltage;
+            _ls9926Data.ColUpVoltageThree = start;
+
+            Int32 lineCharge;
+            GetColBankingTime(&lineCharge);
+            _ls9926Data.LineCharge = lineCharge;
+
+            Int32 rowShadow;
+            GetRowDownTime(&rowShadow);
+            _ls9926Data.RowShadow = rowShadow;
+
+            GetRowBankingMode(&blBankVoltage, &blCtrlVoltage, &start);
+            _ls9926Data.RowEliminateModeOne = blBankVoltage;
+            _ls9926Data.RowEliminateModeTwo = blCtrlVoltage;
+            _ls9926Data.RowEliminateModeThree = start;
+
+            double deltaK;
+            GetDeltaK(&deltaK);
+            _ls9926Data.CompensateValue = deltaK;
+
+            Int32 luminancyUsage;
+            GetBrightUtilization6619(&luminancyUsage);
+            _ls9926Data.BrightnessEfficiency = luminancyUsage;
+            return retVal;
+        }
+
+        public void SetNewPcbVersion(bool isNewPcbVerssion)
+        {
+            int nVal=0;
+            if (isNewPcbVerssion)
+            {
+                nVal = 1;
+            }
+            else
+            {
+                nVal = 0;
+            }
+            int val = SetPCBVersion(nVal);
+        }
+
+        public int UpDateShadowZoneVal(int val0, int val1, int val2)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ShadowZeroVal0 = val0;
+            _ls9926Data.ShadowZeroVal1 = val1;
+            _ls9926Data.ShadowZeroVal2 = val2;
+            return Set9930SetValue(val0, val1, val2);
+        }
+
+        public int Update32Port(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.Select32Port = val;
+            return Set32Port(_ls9926Data.Select32Port);
+        }
+
+        public int UpdateBankPreset(string bankStr,int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            int nVal = 0;
+            if (bankStr!=null && bankStr!="")
+            {
+                _ls9926Data.BankPresetStr = bankStr;
+                _ls9926Data.BankPreset = val;
+                byte[] buffer = System.Text.Encoding.GetEncoding("gb2312").GetBytes(_ls9926Data.BankPresetStr);
+                Char[] chars = System.Text.Encoding.Default.GetChars(buffer);
+                SetPreSet9929(chars, val);
+            }
+            else
+            {
+                SetPreSet9929(null, val);                
+            }
+            return nVal;
+        }
+
+        public int UpdateColEliminateUpPoint(int valOne, int valTwo, int valThree)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ColEliminateUpPointOne = valOne;
+            _ls9926Data.ColEliminateUpPointTwo = valTwo;
+            _ls9926Data.ColEliminateUpPointThree = valThree;
+            return SetMCup(valOne, valTwo, valThree);
+        }
+
+        public int UpdateColUpDrive(int valOne, int valTwo, int valThree)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ColUpDriveOne = valOne;
+            _ls9926Data.ColUpDriveTwo = valTwo;
+            _ls9926Data.ColUpDriveThree = valThree;
+            return SetIges(valOne, valTwo, valThree);
+        }
+
+        public int UpdateColUpVoltage(int valOne, int valTwo, int valThree)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ColUpVoltageOne = valOne;
+            _ls9926Data.ColUpVoltageTwo = valTwo;
+            _ls9926Data.ColUpVoltageThree = valThree;
+            return SetBlSel(valOne, valTwo, valThree);
+        }
+
+        public int UpdateConpensate(double val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.CompensateValue = val;
+            return SetDeltaK(val);
+        }
+
+        public int UpdateCurrent(int valR, int valG, int valB)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.CurrentRed = valR;
+            _ls9926Data.CurrentGreen = valG;
+            _ls9926Data.CurrentBlue = valB;
+
+            return SetCurrent6619(valR, valG, valB);
+        }
+
+        public int UpdateCurrentThresholdVoltate(int valOne, int valTwo, int valThree)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.CurrentThresholdVoltateOne = valOne;
+            _ls9926Data.CurrentThresholdVoltateTwo = valTwo;
+            _ls9926Data.CurrentThresholdVoltateThree = valThree;
+            return SetSelVds(valOne, valTwo, valThree);
+        }
+
+        public int UpdateDataPhase(int rval, int gval, int bval)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.RDataPhase = rval;
+            _ls9926Data.GDataPhase = gval;
+            _ls9926Data.BDataPhase = bval;
+            return SetDataPhase(rval, gval, bval);
+        }
+
+        public int UpdateDutyRation(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.DutyRation = val;
+
+            return SetDutyRation(val);
+        }
+
+        public int UpdateErrorBegin(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ErrorBegin = val;
+            int nVal= SetErrorBegin9929(val);
+            double retval = 0;
+            GetDeltaK(&retval);
+            _ls9926Data.CompensateValue = retval;
+
+            Int32 value3D = 0;
+            Int32 value3DMax = 0;
+            Get3DPara(&value3D, &value3DMax);
+            _ls9926Data.Value3D = value3D;
+            _ls9926Data.Value3DMax = value3DMax;
+            return nVal;
+        }
+
+        public int UpdateFieldFrequency(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.FriedFreuquance = val;
+            int retVal = SetFieldFrequence6619(val);
+            GetRefreshData();
+            return retVal;
+        }
+
+        public int UpdateFirstLine(int valR, int valG, int valB)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.FirstLineRed = valR;
+            _ls9926Data.FirstLineGreen = valG;
+            _ls9926Data.FirstLineBlue = valB;
+
+            return SetFirstLine9929(valR, valG, valB);
+        }
+
+        public int UpdateFixvalueAndROScale(int fixVal,double roscale)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.FixValue = fixVal;
+            _ls9926Data.ROScale = roscale;
+
+            int nVal = SetFixValue(fixVal, roscale);
+            double retVal = 0;
+            GetDeltaK(&retVal);
+            _ls9926Data.CompensateValue = retVal;
+
+            Int32 value3D = 0;
+            Int32 value3DMax = 0;
+            Get3DPara(&value3D, &value3DMax);
+            _ls9926Data.Value3D = value3D;
+            _ls9926Data.Value3DMax = value3DMax;
+
+            return nVal;
+        }
+
+        public int UpdateGammaLengthValue(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.GammaShift = val;
+            return SetGammaStep6619(val);
+        }
+
+        public int UpdateGammaStartValue(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.GammaStartValue = val;
+            return SetGammaStart6619(val);
+        }
+
+        public int UpdateIsRowSwitch(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.SelectRowSwitch = val;            
+            int nVal= SetColBlankingStatus6619(_ls9926Data.SelectRowSwitch);
+            int value;
+            GetColBankingTime(&value);
+            _ls9926Data.LineCharge = value;
+
+            int valOne, valTwo, valThree;
+            GetMCup(&valOne, &valTwo, &valThree);
+            _ls9926Data.ColEliminateUpPointOne = valOne;
+            _ls9926Data.ColEliminateUpPointTwo = valTwo;
+            _ls9926Data.ColEliminateUpPointThree = valThree;
+
+            GetBlSel(&valOne, &valTwo, &valThree);
+            _ls9926Data.ColUpVoltageOne = valOne;
+            _ls9926Data.ColUpVoltageTwo = valTwo;
+            _ls9926Data.ColUpVoltageThree = valThree;
+            return nVal;
+        }
+
+        public int UpdateLineCharge(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.LineCharge = val;
+            return SetColBankingTime(val);
+        }
+
+        public int UpdateLineClockPhase(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.LineClockPhase = val;
+
+            return SetRowPhase(val);
+        }
+
+        public int UpdateLineDutyRation(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.LineDutyCycle = val;
+            return SetRowDutyRation(val);
+        }
+
+        public int UpdateMinPlus(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.MinWidth = val;
+            int nVal= SetMinPulse(val);
+           
+            double retVal = 0;
+            GetDeltaK(&retVal);
+            _ls9926Data.CompensateValue = retVal;
+
+            Int32 value3D = 0;
+            Int32 value3DMax = 0;
+            Get3DPara(&value3D, &value3DMax);
+            _ls9926Data.Value3D = value3D;
+            _ls9926Data.Value3DMax = value3DMax;
+            
+            return  nVal;
+        }
+
+        public int UpdateModePinControl(int valOne, int valTwo, int valThree)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ModePinControlOne = valOne;
+            _ls9926Data.ModePinControlTwo = valTwo;
+            _ls9926Data.ModePinControlThree = valThree;
+            return SetMPad(valOne, valTwo, valThree);
+        }
+
+        public int UpdatePassThrough(bool val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            int nVal = 0;
+            if (val)
+            {
+                nVal = 1;
+            }
+            _ls9926Data.PassThroughMode = nVal;
+            return Set16to16Mode(nVal);
+        }
+
+        public int UpdateRowDownVoltageClampPoint(int valOne, int valTwo, int valThree)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.RowDownVoltageClampPointOne = valOne;
+            _ls9926Data.RowDownVoltageClampPointTwo = valTwo;
+            _ls9926Data.RowDownVoltageClampPointThree = valThree;
+            return SetRowPullVoltageCut(valOne, valTwo, valThree);
+        }
+
+        public int UpdateRowDownVoltagePoint(int valOne, int valTwo, int valThree)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.RowDownVoltagePointOne = valOne;
+            _ls9926Data.RowDownVoltagePointTwo = valTwo;
+            _ls9926Data.RowDownVoltagePointThree = valThree;
+            return SetRowPullVoltage(valOne, valTwo, valThree);
+        }
+
+        public int UpdateRowEliminateMode(int valOne, int valTwo, int valThree)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.RowEliminateModeOne = valOne;
+            _ls9926Data.RowEliminateModeTwo = valTwo;
+            _ls9926Data.RowEliminateModeThree = valThree;
+            return SetRowBankingMode(valOne, valTwo, valThree);
+        }      
+
+        public int UpdateRowJiangPing(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.RowJiangPing = val;
+
+            return SetRowJiangPing(val);
+        }
+
+        public int UpdateRowMergeMode(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.RowMergeMode = val;
+            return SetRowMode(val);
+        }
+
+        public int UpdateRowOEDelay(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.LineOutPutDalay = val;
+            return SetRowOEDelay(val);
+        }
+
+        public int UpdateRowShadow(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.RowShadow = val;
+            return SetRowDownTime(val);
+        }
+
+        public void UpdateSetError(int flag, double val1, double val2, double val3, double val4)
+        {
+            if (_ls9926Data == null)
+            {
+                return;
+            }
+            if (flag == 0)
+            {
+                _ls9926Data.RedJumpOne = val1;
+                _ls9926Data.RedJumpTwo = val2;
+                _ls9926Data.RedJumpThree = val3;
+                _ls9926Data.RedJumpFour = val4;
+                SetError(0, 0, val2, val3, val4,val1);
+            }
+            else if (flag == 1)
+            {
+                _ls9926Data.GreenJumpOne = val1;
+                _ls9926Data.GreenJumpTwo = val2;
+                _ls9926Data.GreenJumpThree = val3;
+                _ls9926Data.GreenJumpFour = val4;
+                SetError(1, 1, val2, val3, val4, val1);
+            }
+            else
+            {
+                _ls9926Data.BlueJumpOne = val1;
+                _ls9926Data.BlueJumpTwo = val2;
+                _ls9926Data.BlueJumpThree = val3;
+                _ls9926Data.BlueJumpFour = val4;
+                SetError(2, 2, val2, val3, val4, val1);
+            }
+
+            int GammaStartValue;
+            int GammaShift;
+            GetDefaultGammaPara(&GammaStartValue, &GammaShift);
+            _ls9926Data.GammaStartValue = GammaStartValue;
+            _ls9926Data.GammaShift = GammaShift;
+
+            int GammaMaxValue;
+            GetGammaMax6619(&GammaMaxValue);
+            _ls9926Data.GammaMaxValue = GammaMaxValue;
+
+            GetGammaStep6619(&GammaMaxValue);
+            _ls9926Data.GammaShift = GammaMaxValue;
+
+            int ContrastValue;
+            GetContrastness6619(&ContrastValue);
+            _ls9926Data.ContrastValue = ContrastValue;
+
+            double valT0, valT1, valT2, valT3;
+            GetError(0, &valT0, &valT1, &valT2, &valT3);
+            _ls9926Data.RedJumpOne = valT3;
+            _ls9926Data.RedJumpTwo = valT0;
+            _ls9926Data.RedJumpThree = valT1;
+            _ls9926Data.RedJumpFour = valT2;
+            GetError(1, &valT0, &valT1, &valT2, &valT3);
+            _ls9926Data.GreenJumpOne = valT3;
+            _ls9926Data.GreenJumpTwo = valT0;
+            _ls9926Data.GreenJumpThree = valT1;
+            _ls9926Data.GreenJumpFour = valT2;
+            GetError(2, &valT0, &valT1, &valT2, &valT3);
+            _ls9926Data.BlueJumpOne = valT3;
+            _ls9926Data.BlueJumpTwo = valT0;
+            _ls9926Data.BlueJumpThree = valT1;
+            _ls9926Data.BlueJumpFour = valT2;
+            
+            
+            GetGamaTable(_ls9926Data.GammaValue,_ls9926Data.GammaStartValue, _ls9926Data.GammaShift, (int)(_ls9926Data.GammaMaxValue * _ls9926Data.MaxBrightness / 100f));
+        }
+
+        public int UpdateShadowThree(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ShadowThree = val;
+            int nVal= SetColReleaseTime(val);
+            double retVal = 0;
+            GetDeltaK(&retVal);
+            _ls9926Data.CompensateValue = retVal;
+
+            Int32 value3D = 0;
+            Int32 value3DMax = 0;
+            Get3DPara(&value3D, &value3DMax);
+            _ls9926Data.Value3D = value3D;
+            _ls9926Data.Value3DMax = value3DMax;
+
+            return nVal;
+        }
+
+        public int UpdateShadowZone(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.ShadowZone = val;
+            int nVal= SetColBankingWaitingTime(val);
+            double retVal = 0;
+            GetDeltaK(&retVal);
+            _ls9926Data.CompensateValue = retVal;
+
+            Int32 value3D = 0;
+            Int32 value3DMax = 0;
+            Get3DPara(&value3D, &value3DMax);
+            _ls9926Data.Value3D = value3D;
+            _ls9926Data.Value3DMax = value3DMax;
+
+            return nVal;
+        }
+
+        public int UpdateStartColor(int valOne, int valTwo, int valThree, int valFour)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.StartColorOne = valOne;
+            _ls9926Data.StartColorTwo = valTwo;
+            _ls9926Data.StartColorThree = valThree;
+            _ls9926Data.StartColorFour = valFour;
+            return SetStartColor(valOne, valTwo, valThree, valFour);
+        }
+
+        public int UpdateStartScan(int valOne, int valTwo, int valThree, int valFour)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.StartScanOne = valOne;
+            _ls9926Data.StartScanTwo = valTwo;
+            _ls9926Data.StartScanThree = valThree;
+            _ls9926Data.StartScanFour = valFour;
+            return SetStartScan(valOne, valTwo, valThree, valFour);
+        }
+
+        public int UpdateTotalLine(int val)
+        {
+            if (_ls9926Data == null)
+            {
+                return 0;
+            }
+            _ls9926Data.TotalNumber = val;
+            return SetTotalLine(val);
+        }
+        #endregion
     }
 }

@@ -1115,5 +1115,7 @@ namespace SyveTra.GigabitSystem.Common
         PARALLEL_DECODE = 0x3A00,
         // The decode the DP5125H chip part (069) tests for (its own ABCD codes); no code in the tree (0x3D00 block, no second names).
         Decode3 = 0x3D0D,
+        // The 1/16-scan decoding that the SUM2030 capability page (276) names beside dec_1_32_84; no code in the tree (0x53C0 block).
+        dec_1_16_62 = 0x53C1,
     }
 }

@@ -717,6 +717,8 @@ namespace SyveTra.GigabitSystem.Common
         EMBAddGray = Lowlight,
         EMBAddBright = Highlight,
         EMBMixed = LowerLowLight,
+        // The bit-serial gray mode the 9868A capability page (276) sets; no code in the tree (0x53C0 block).
+        BIT_SERIAL_NORMAL = 0x53CB,
     }
 
     /// <summary>
@@ -1737,6 +1739,10 @@ namespace SyveTra.GigabitSystem.Common
         USERDEF = 0x3E32,
         // The scan type whose refresh rate the light-spot correction tool (184) takes from the GCLK rate; no code in the tree (0x4B00 block).
         Contral = 0x4B03,
+        // The PWM-driven scan whose refresh rate the SUM2030 capability page (276) takes from the GCLK rate; no code in the tree (0x53C0 block).
+        ScanType_NormalPWM = 0x53C0,
+        // The single-line 2012 decoder scan the ICN capability page (276) fixes to 5 blank units; no code in the tree (0x53C0 block).
+        SCANTYPE_2012 = 0x53CD,
     };
 
     /// <summary>
@@ -3031,6 +3037,16 @@ namespace SyveTra.GigabitSystem.Common
         STC_SPI = 0x3D08,
         STC_SPIDivide = 0x3D09,
         SelfAdapt = 0x3D0A,
+        // The gray realizations the 9868A capability page (276) offers (multiple GCLK, multiple line, PWM with multiple line, its types 2 and 9, rectangle, subfield, binary bits, double buffer); no code in the tree (0x53C0 block).
+        GrayRealize_MultipleGCLK = 0x53C2,
+        GrayRealize_MultipleLine = 0x53C3,
+        GrayRealize_PWMAndMultipleLine = 0x53C4,
+        Type2 = 0x53C5,
+        Type9 = 0x53C6,
+        RECT = 0x53C7,
+        SUB_FIELD = 0x53C8,
+        Gray_Realize_BINARY_BITS = 0x53C9,
+        Gray_Realize_DOUBLE_BUFFER = 0x53CA,
     }
 
     /// <summary>
@@ -4609,6 +4625,8 @@ namespace SyveTra.GigabitSystem.Common
         QuickType = Fast,
         // Name the MBI5253NewB chip part (356) uses for the standard speed.
         StandSpeed = Normal,
+        // The speed the MY9266 extend page (276) starts each colour at; no code in the tree (0x53C0 block).
+        SPEED_UNIFORM = 0x53CC,
     }
 
     /// <summary>

@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 GrayLightScale mg = null;
                 ComboBoxDataSet dataSet = null;
-                mg = new GrayLightScale(GrayModeType.GRAY_Range, (byte)i);
+                mg = new GrayLightScale(GrayModeType.Normallight, (byte)i);
                 dataSet = new ComboBoxDataSet(GetGrayScaleDisplayString(mg.GrayMode, mg.GrayBit), mg);
                 _grayScaleDs.Add(dataSet);
             }
@@ -318,19 +318,19 @@ namespace SyveTra.GigabitSystem.UI
         private string GetGrayScaleDisplayString(GrayModeType grayMode, byte grayBit)
         {
             string grayName = "";
-            if (grayMode == GrayModeType.GRAYMODE_65536)
+            if (grayMode == GrayModeType.LowerLowLight)
             {
                 grayName = GrayModeName[3];
             }
-            else if (grayMode == GrayModeType.GRAYMODE_256)
+            else if (grayMode == GrayModeType.Lowlight)
             {
                 grayName = GrayModeName[0];
             }
-            else if (grayMode == GrayModeType.GRAY_Range)
+            else if (grayMode == GrayModeType.Normallight)
             {
                 grayName = GrayModeName[1];
             }
-            else if (grayMode == GrayModeType.GRAYMODE_AM154)
+            else if (grayMode == GrayModeType.Highlight)
             {
                 grayName = GrayModeName[2];
             }
@@ -511,7 +511,7 @@ namespace SyveTra.GigabitSystem.UI
             // The 16-scan layout is fixed: 5 blank units, end point 4 and row change 3. These
             // controls are then locked. The blank units are written again after validation so that
             // 5 is kept even if validation altered the property.
-            if (_scanBdProperty.StandardLedModuleProp.ScanType == ScanType.Scan_16S)
+            if (_scanBdProperty.StandardLedModuleProp.ScanType == ScanType.SCAN_16S)
             {
                 //消隐时间.
                 _scanBdProperty.BlankUnitNumPerScan = 5;

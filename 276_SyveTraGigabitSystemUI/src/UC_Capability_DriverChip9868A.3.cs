@@ -422,7 +422,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
                 // The low gray query is only checked when a mode other than LGQM_00 is set. An
                 // unsupported combination marks the field invalid and returns before anything is
                 // saved.
-                if (this._scanBdProperty.LowGrayQuery != SyveTra.GigabitSystem.Common.LowGrayQueryMode.LGQM_00)
+                if (this._scanBdProperty.LowGrayQuery != SyveTra.GigabitSystem.Common.LowGrayQueryMode.None)
                 {
                     if (!this.IsSupportLowGrayQuery())
                     {
@@ -486,7 +486,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
             {
                 e.Cancel = true;
                 string str;
-                if (!CustomTransform.GetLanguageString("OccupyMustBeInt", m_LanguageSource, out str))
+                if (!CustomTransform.GetLanguageString("OccupyMustBeInt", _hsTable, out str))
                 {
                     str = "占空比必须为整数！";
                 }
@@ -496,7 +496,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
             {
                 e.Cancel = true;
                 string str2;
-                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", m_LanguageSource, out str2))
+                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", _hsTable, out str2))
                 {
                     str2 = "占空比必须在25-75之间！";
                 }

@@ -374,7 +374,7 @@ namespace SyveTra.GigabitSystem.UI
             UpdateCapability();
 
             // 如果设置了低灰但是不支持，标记为不合法
-            if (_scanBdProperty.LowGrayQuery != LowGrayQueryMode.Off && !IsSupportLowGrayQuery())
+            if (_scanBdProperty.LowGrayQuery != LowGrayQueryMode.OFF && !IsSupportLowGrayQuery())
             {
                 // An unsupported low-gray mode is still stored but marked invalid. The localized
                 // message is looked up here but not shown.
@@ -382,7 +382,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 string str = "";
                 // If no localized string is found, the built-in Chinese text is used instead.
-                if (!CustomTransform.GetLanguageString("GrayScaleUnGrayEnhance", qs, out str))
+                if (!CustomTransform.GetLanguageString("GrayScaleUnGrayEnhance", _hsTable, out str))
                 {
                     str = "所选的灰度级数不支持当前选择的灰度增强模式";
                 }
@@ -603,7 +603,7 @@ namespace SyveTra.GigabitSystem.UI
         private string GrayScaleToString()
         {
             string text = string.Empty;
-            if (!CustomTransform.GetLanguageString("BitsOfGray", qs, out text))
+            if (!CustomTransform.GetLanguageString("BitsOfGray", _hsTable, out text))
             {
                 text = "位灰度";
             }

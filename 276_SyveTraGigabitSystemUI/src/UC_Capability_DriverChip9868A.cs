@@ -102,7 +102,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 扫描板能力接口
         /// </summary>
         private IScanBoardCapability _scanBdCapability = new ScanBoard9868ACapability();
-        private GrayModeType _grayMode = GrayModeType.Fix;
+        private GrayModeType _grayMode = GrayModeType.Fixed;
         private byte _grayBits = 8;
         private GrayRealizeType _grayRealizeType = GrayRealizeType.Type2;
         private ToolTip toolTip;

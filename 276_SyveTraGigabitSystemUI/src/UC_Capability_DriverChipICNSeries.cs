@@ -308,32 +308,32 @@ namespace SyveTra.GigabitSystem.UI
             BindData();
             InitControl();
             string content = "";
-            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale1", qs, out content) )
+            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale1", _hsTable, out content) )
             {
                 content = "预设A";
             }
             numTextBox_GrayScaleStr[0] = content;
-            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale2", qs, out content))
+            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale2", _hsTable, out content))
             {
                 content = "预设B";
             }
             numTextBox_GrayScaleStr[1] = content;
-            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale3", qs, out content))
+            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale3", _hsTable, out content))
             {
                 content = "预设C";
             }
             numTextBox_GrayScaleStr[2] = content;
-            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale4", qs, out content))
+            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale4", _hsTable, out content))
             {
                 content = "预设D";
             }
             numTextBox_GrayScaleStr[3] = content;
-            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale5", qs, out content))
+            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale5", _hsTable, out content))
             {
                 content = "预设E";
             }
             numTextBox_GrayScaleStr[4] = content;
-            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale6", qs, out content))
+            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale6", _hsTable, out content))
             {
                 content = "其他";
             }
@@ -655,12 +655,12 @@ namespace SyveTra.GigabitSystem.UI
         private string GrayScale2055ToString(byte reg0x3, byte reg0x7)
         {
             string strText = string.Empty;
-            if (!CustomTransform.GetLanguageString("BitsOfGray", qs, out strText))
+            if (!CustomTransform.GetLanguageString("BitsOfGray", _hsTable, out strText))
             {
                 strText = "位灰度";
             }
             string numGrayScale = "预设A";
-            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale1", qs, out numGrayScale))
+            if (!CustomTransform.GetLanguageString("numTextBox_GrayScale1", _hsTable, out numGrayScale))
             {
                 numGrayScale = "预设A";
             }
@@ -672,7 +672,7 @@ namespace SyveTra.GigabitSystem.UI
                 // depth keeps the preset A text set above.
                 case 12:
                     {
-                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale1", qs, out numGrayScale))
+                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale1", _hsTable, out numGrayScale))
                         {
                             numGrayScale = "预设A";
                         }
@@ -680,7 +680,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 case 13:
                     {
-                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale2", qs, out numGrayScale))
+                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale2", _hsTable, out numGrayScale))
                         {
                             numGrayScale = "预设B";
                         }
@@ -688,7 +688,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 case 14:
                     {
-                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale3", qs, out numGrayScale))
+                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale3", _hsTable, out numGrayScale))
                         {
 
                             numGrayScale = "预设C";
@@ -697,7 +697,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 case 15:
                     {
-                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale4", qs, out numGrayScale))
+                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale4", _hsTable, out numGrayScale))
                         {
                             numGrayScale = "预设D";
                         }
@@ -705,14 +705,14 @@ namespace SyveTra.GigabitSystem.UI
 
                 case 16:
                     {
-                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale5", qs, out numGrayScale))
+                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale5", _hsTable, out numGrayScale))
                         {
                             numGrayScale = "预设E";
                         }
                     } break;
                 case 0:
                     {
-                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale6", qs, out numGrayScale))
+                        if (!CustomTransform.GetLanguageString("numTextBox_GrayScale6", _hsTable, out numGrayScale))
                         {
                             numGrayScale = "自定义";
                         }
@@ -916,7 +916,7 @@ namespace SyveTra.GigabitSystem.UI
                 e.Cancel = true;
 
                 string strText = " ";
-                if (!CustomTransform.GetLanguageString("OccupyMustBeInt", qs, out strText))
+                if (!CustomTransform.GetLanguageString("OccupyMustBeInt", _hsTable, out strText))
                 {
                     strText = "占空比必须为整数！";
                 }
@@ -926,7 +926,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 e.Cancel = true;
                 string strText = " ";
-                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", qs, out strText))
+                if (!CustomTransform.GetLanguageString("OccupyMustBe20T75", _hsTable, out strText))
                 {
                     strText = "占空比必须在25-75之间！";
                 }             

@@ -10,7 +10,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 更新LineScanTime.
         /// </summary>
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.cs holds fuller
+#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.cs holds fuller (its InitTinyAfterglowMomentAndTinyLineFeedMoment names the DecodeType members that exist: RUN_Plus1/SHIFT_Plus1)
         private void UpdateLineScanTime()
         {
             if (_scanBdProperty.StandardLedModuleProp.DecType == Common.DecodeType.Normal_SM5266EC)
@@ -58,7 +58,6 @@ namespace SyveTra.GigabitSystem.UI
                 this.label_TDelayNum.Visible = false;
             }
         }
-#endif
 
         /// <summary>
         /// Initialize Tiny afterglow moment and tiny line feed moment at first.
@@ -99,7 +98,6 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 更新Capability.
         /// </summary>
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.cs holds fuller
         public virtual void UpdateCapability()
         {
             if (_scanBdProperty != null && _senderProperty != null)

@@ -23,7 +23,7 @@ namespace SyveTra.GigabitSystem.UI
 #if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.4.cs holds fuller
         private void InitRefreshRateControl(int partNum)
         {
-            if ((_scanBdProperty.StandardLedModuleProp.ScanType == ScanType.DualScan) &&
+            if ((_scanBdProperty.StandardLedModuleProp.ScanType == ScanType.DoubleScan) &&
                 _scanBdProperty.StandardLedModuleProp.DriverChipType != ChipType.Chip_ICN2053 &&
                 _scanBdProperty.StandardLedModuleProp.DriverChipType != ChipType.Chip_ICN2050)
             {
@@ -226,14 +226,14 @@ namespace SyveTra.GigabitSystem.UI
                 int index = 0;
                 temp = 4;
                 int maxValue = 32;
-                switch (this._scanBdProperty.StandardLedModuleProp.DriverChipType)
+                switch ((OldChipType)(int)this._scanBdProperty.StandardLedModuleProp.DriverChipType)
                 {
-                    case ChipType.Chip_MBI5052:
-                    case ChipType.Chip_MBI5053:
-                    case ChipType.Chip_SM16158:
-                    case ChipType.Chip_TLC5958:
-                    case ChipType.Chip_TLC59581:
-                    case ChipType.Chip_MBI5152:
+                    case OldChipType.Chip_MBI5052:
+                    case OldChipType.Chip_MBI5053:
+                    case OldChipType.Chip_SM16158:
+                    case OldChipType.Chip_TLC5958:
+                    case OldChipType.Chip_TLC59581:
+                    case OldChipType.Chip_MBI5152:
                         {
                             // With more subfields these chips cannot use dividers below 7, which
                             // caps the GCLK at 125 / 7, shown as "17.9".
@@ -243,8 +243,8 @@ namespace SyveTra.GigabitSystem.UI
                             }
                             break;
                         }
-                    case ChipType.Chip_MBI5051:
-                    case ChipType.Chip_MBI5151:
+                    case OldChipType.Chip_MBI5051:
+                    case OldChipType.Chip_MBI5151:
                         {
                             if (this._scanBdProperty.SubFields >= 2)
                             {
@@ -335,7 +335,7 @@ namespace SyveTra.GigabitSystem.UI
             ShowtoolTipBlankTime();
 
 
-            if (ScanType.DualScan == this._scanBdProperty.StandardLedModuleProp.ScanType)
+            if (ScanType.DoubleScan == this._scanBdProperty.StandardLedModuleProp.ScanType)
             {
                 Boolean isvalid = true;
                 // Dual scan forces blank 5, control end 4 and row change 3, then locks every

@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.UI
         private void ShowtoolTipBlankTime()
         {
             string tipString;
-            if (!CustomTransform.GetLanguageString("BlankTimeTip", errInfos, out tipString))
+            if (!CustomTransform.GetLanguageString("BlankTimeTip", _hsTable, out tipString))
             {
                 // This fallback text is used when no localized string is found.
                 tipString = "提升亮度率有效率，可将此参数减小至0.3~0.7us";

@@ -78,7 +78,6 @@ namespace SyveTra.GigabitSystem.UI
         /// Only RUN_Plus1 and SHIFT_Plus1 show the second set of line-change and end-point
         /// controls. Visible and Enabled are switched together.
         /// </summary>
-#if UC_CAPABILITY_SUM2030_COPY // repeats members that UC_Capability_Sum2030.2.Designer.cs holds fuller
         private void InitTinyAfterglowMomentAndTinyLineFeedMoment()
         {
 
@@ -110,7 +109,6 @@ namespace SyveTra.GigabitSystem.UI
                 this.label_ctrlEndPointMax1.Enabled = false;
             }
         }
-#endif
 
         /// <summary>
         /// Rebuilds the capability object for the current driver chip and refreshes every derived
@@ -429,8 +427,8 @@ namespace SyveTra.GigabitSystem.UI
             // The displayed multiplier is the field from RedRegValueConfigFirst shifted left two
             // bits, ORed with the field from RedRegValueConfigSecond, plus one, capped at 8.
             // Fields 1 and 1 give 5 and display 6; a raw 9 displays 8.
-            ushort blackVal = UShortOperation.GetBitsValue(chip.RedRegValueConfigFirst, 7, 6);
-            ushort StartVal = UShortOperation.GetBitsValue(chip.RedRegValueConfigSecond, 10, 10);
+            ushort blackVal = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(chip.RedRegValueConfigFirst, 7, 6);
+            ushort StartVal = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(chip.RedRegValueConfigSecond, 10, 10);
             var MultipleVal = (blackVal << 2) | StartVal;
             numericUpDown_MultiFreq_MBI5051B.Value = ((MultipleVal + 1) > 8 ? 8 : MultipleVal + 1);
         }

@@ -727,7 +727,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string mLanguageString = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success
-                    && e.Request.PackResult == PackageResults.Success)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     // A success message appears only for the third write's reply. A failure reply
                     // from any of the three writes shows a failure message.
@@ -847,7 +847,7 @@ namespace SyveTra.GigabitSystem.UI
                 string mLanguageString = string.Empty;
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == CommResults.Success &&
-                    e.Request.PackResult == PackageResults.Success)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterData2")
                     {

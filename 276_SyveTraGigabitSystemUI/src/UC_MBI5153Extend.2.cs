@@ -400,7 +400,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A step counts as successful only when the ack code is zero and both the
                 // communication result and the package result report success. Anything else shows
                 // the failure message and ends the chain.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Sucess) && (e.Request.PackResult == PackageResults.Success))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                     if (e.Request.Tag == "SetConfigRegisterData2")
                     {
@@ -581,12 +581,12 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void AllowSenderSingleRidge(PopButton popButton)
         {
-            this.popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.NoBorder;
-            this.popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.NoBorder;
-            this.popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.NoBorder;
-            this.popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.NoBorder;
-            this.popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.NoBorder;
-            popButton.ButtonBorderStyle = ButtonBorderStyleType.FlatBorder;
+            this.popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            this.popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            this.popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            this.popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            this.popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Flat;
             this._popButton = popButton;
         }
 

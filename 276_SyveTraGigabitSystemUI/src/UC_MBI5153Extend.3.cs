@@ -230,9 +230,9 @@ namespace SyveTra.GigabitSystem.UI
             Global.AsyncCommandTemplateMethod(
                 new object[]
                 {
-                    new List<Func<object[], ResultData>>() { SendData },
+                    new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>() { SendData },
                     new List<string>() { string.Empty },
-                    new Func<ResultData, object[]>((res) =>
+                    new Func<Nova.Lct.Framework.Common.ResultData, object[]>((res) =>
                     {
                         return new object[] { res.ReplyPackageResult == ReplyPackageResult.Ok };
                     }),
@@ -243,14 +243,14 @@ namespace SyveTra.GigabitSystem.UI
                 AsyncCommandType.SendCommand
                 );
         }
-        private ResultData SendData(object[] args)
+        private Nova.Lct.Framework.Common.ResultData SendData(object[] args)
         {
             int Addr = (int)args[2];
             string Tag = (string)args[3];
             Byte[] Data = (Byte[])args[4];
             // Any send failure is reported as a scan board reply timeout, whatever the real cause
             // was.
-            if (CommonMarsTransportOperate.CommonSendCommand(ServerProxy, SelectedPortName, DeviceTypes.Card,
+            if (CommonMarsTransportOperate.CommonSendCommand(ServerProxy, SelectedPortName, DeviceTypes.SCANBOARD,
                 new ScanBoardPosition()
                 {
                     SenderIndex = SystemAddress.SENDER_BROADCAST_ADDRESS,
@@ -258,13 +258,13 @@ namespace SyveTra.GigabitSystem.UI
                     ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS
                 }, Addr, Tag, Data) == false)
             {
-                return new ResultData()
+                return new Nova.Lct.Framework.Common.ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.ScanBoardReplyTimeout,
-                    ResultMsg = Tag + ReplyPackageResult.ScanBoardReplyTimeout.ToString()
+                    ReplyPackageResult = ReplyPackageResult.TimeOut,
+                    ResultMsg = Tag + ReplyPackageResult.TimeOut.ToString()
                 };
             }
-            return new ResultData()
+            return new Nova.Lct.Framework.Common.ResultData()
             {
                 ReplyPackageResult = ReplyPackageResult.Ok,
                 ResultMsg = "SendData  " + Tag + " success: " + ReplyPackageResult.Ok.ToString()
@@ -292,7 +292,7 @@ namespace SyveTra.GigabitSystem.UI
             //成功
             if (e.Request.AckCode == 0
                 && e.Request.CommResult == CommResults.Success
-                && e.Request.PackResult == PackageResults.Success)
+                && e.Request.PackResult == PackageResults.ok)
             {
                 // Every queued packet completes here. Success is shown only for the gamma table
                 // packet, so one send gives one success box, but each failed packet shows its own

@@ -149,8 +149,8 @@ namespace SyveTra.GigabitSystem.UI
                 // A command counts as successful only when the ack code is zero and both the comm
                 // result and the package result report no error.
                 if ((e.Request.AckCode == 0)
-                    && (e.Request.CommResult == CommResults.NO_ERROR)
-                    && (e.Request.PackResult == PackageResults.NO_ERROR))
+                    && (e.Request.CommResult == CommResults.Ok)
+                    && (e.Request.PackResult == PackageResults.ok))
                 {
                     // Restoration holds success texts at 0 to 2 and the matching failure texts at
                     // 3 to 5, in the order manual reset, auto reset, auto reset time.

@@ -222,13 +222,13 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Acts as a radio group: it clears every border, highlights only the chosen button and
             // remembers it in _popButton.
-            this.popButton_AType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Empty;
-            this.popButton_BType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Empty;
-            this.popButton_CType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Empty;
-            this.popButton_DType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Empty;
-            this.popButton_ManuallySet.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Empty;
+            this.popButton_AType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
+            this.popButton_BType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
+            this.popButton_CType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
+            this.popButton_DType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
+            this.popButton_ManuallySet.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
 
-            popButton.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.CornerArcOrHeterotype;
+            popButton.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             _popButton = popButton;
 
         }

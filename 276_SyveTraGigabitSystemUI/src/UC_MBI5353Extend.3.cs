@@ -81,7 +81,7 @@ namespace SyveTra.GigabitSystem.UI
                 ScanBdProp.IsStarSwipPoint = this.checkBox_SetConfig.Checked;
                 if (e.Request.AckCode == AcknowledgeCode.ACK
                     && e.Request.CommResult == Nova.IO.Port.CommResults.Successful
-                    && e.Request.PackResult == PackageResults.Successful) //通讯发送成功
+                    && e.Request.PackResult == PackageResults.ok) //通讯发送成功
                 {
                     // The completion handler works as a chain of steps keyed by tag. A Write0
                     // reply starts the Write1 send, and a Write1 reply finishes the chain with a
@@ -460,7 +460,7 @@ namespace SyveTra.GigabitSystem.UI
                 failureMessage = string.Empty;
                 if (e.Request.AckCode == AcknowledgeCode.ACK
                     && e.Request.CommResult == Nova.IO.Port.CommResults.Successful
-                    && e.Request.PackResult == PackageResults.Successful) //通讯发送成功
+                    && e.Request.PackResult == PackageResults.ok) //通讯发送成功
                 {
                     // Only the gamma-table file request shows a success box, because it is the
                     // last request queued in SendExtendData. Every other request that fails shows

@@ -1268,7 +1268,7 @@ namespace SyveTra.GigabitSystem.UI
                 string lanStr = string.Empty;
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == Nova.IO.Port.CommResults.Successful &&
-                    e.Request.PackResult == PackageResults.Successful)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     // Success is shown only for the value request, so one send gives one success
                     // message. A failure of either request shows its own error, so a send can show

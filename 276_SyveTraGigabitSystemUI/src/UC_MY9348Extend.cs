@@ -756,10 +756,10 @@ namespace SyveTra.GigabitSystem.UI
         {
             Global.AsyncCommandTemplateMethod(
              new object[]{
-                    new List<Func<object[], ResultData>>(){SendData},
+                    new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>(){SendData},
                     new List<String>(){string.Empty},
-                    new Func<ResultData,object[]>(
-                        (ResultData res)=> {
+                    new Func<Nova.Lct.Framework.Common.ResultData,object[]>(
+                        (Nova.Lct.Framework.Common.ResultData res)=> {
                             return new object[] { res.ReplyPackageResult==ReplyPackageResult.Success };
                         }
                         ),
@@ -769,12 +769,12 @@ namespace SyveTra.GigabitSystem.UI
                 false//不显示进度条
                 
              },
-             AsyncCommandType.SendRegister
+             AsyncCommandType.SendCommand
              );
 
         }
 
-        private ResultData SendData(object[] args)
+        private Nova.Lct.Framework.Common.ResultData SendData(object[] args)
         {
             // The arguments are read by position. Index 2 is the address, 3 the tag and 4 the
             // payload, matching the array built in SendRegDataToScanBoard.
@@ -787,9 +787,9 @@ namespace SyveTra.GigabitSystem.UI
                     new ScanBoardPosition() { SenderIndex = SystemAddress.SENDER_BROADCAST_ADDRESS, PortIndex = SystemAddress.PORT_BROADCAST_ADDRESS, ScanBdIndex = SystemAddress.SCANBOARD_BROADCAST_ADDRESS }, 
                     Addr, Token, Data))
             {
-                return new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = Token + ReplyPackageResult.Failed.ToString() };
+                return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = Token + ReplyPackageResult.Failed.ToString() };
             }
-            return new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = "SendData  " + Token + " success: " + ReplyPackageResult.Success.ToString() };
+            return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = "SendData  " + Token + " success: " + ReplyPackageResult.Success.ToString() };
         }
 
         /// <summary>
@@ -1592,7 +1592,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 string strHint = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Successed && e.Request.PackResult == PackageResults.Successed)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Successed && e.Request.PackResult == PackageResults.ok)
                 {
                     // Each failed reply shows its own error box and does not count, so a single
                     // failure means the success box never appears.

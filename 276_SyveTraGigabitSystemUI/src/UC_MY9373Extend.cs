@@ -1085,7 +1085,7 @@ namespace SyveTra.GigabitSystem.UI
                 // communication and package results are Success.
                 if (e.Request.AckCode == 0 &&
                    e.Request.CommResult == CommResults.Success &&
-                    e.Request.PackResult == PackageResults.Success)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the last of the three writes shows the success message. Success on the
                     // first two is silent, while failure of any of them shows the error.

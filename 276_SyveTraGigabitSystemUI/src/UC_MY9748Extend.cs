@@ -802,7 +802,7 @@ namespace SyveTra.GigabitSystem.UI
                 new Func<Nova.Lct.Framework.Common.ResultData, object[]>(res=>new object[] { res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success }),
                 new object[]{_serverProxy,_selectedPortName ,Addr,Tag,Data}, 
                 this.ParentForm, false },
-                        Nova.Lct.Framework.Common.AsyncCommandType.BlockAsync);
+                        Nova.Lct.Framework.Common.AsyncCommandType.WithWaitForm);
         }
 
         private Nova.Lct.Framework.Common.ResultData SendData(object[] args)
@@ -1582,7 +1582,7 @@ namespace SyveTra.GigabitSystem.UI
                 // pack results report success. Every failing request shows its own error box.
                 if (e.Request.AckCode == 0x00
                     && e.Request.CommResult == Nova.IO.Port.CommResults.Success
-                    && e.Request.PackResult == Nova.Message.Common.PackageResults.Success)
+                    && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     _iSendSuccessCount++;
                     // Equality, not >=, so the success box appears at most once per send, and only

@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Rising time starts at slowest; current range starts at the enum's zero value. Either can
         /// be overwritten through the properties before the panel loads.
         /// </summary>
-        private ChipCfgCurrentRisingTime _currentRisingTime = ChipCfgCurrentRisingTime.slowest;
+        private ChipCfgCurrentRisingTime _currentRisingTime = ChipCfgCurrentRisingTime.Time_20525ns;
 
         private BindingSource _curRisingTimeBs = new BindingSource();
         private BindingSource _curRangeBs = new BindingSource();

@@ -441,7 +441,7 @@ namespace SyveTra.GigabitSystem.UI
                 string lang = string.Empty;
                 if ((e.Request.AckCode == 0) &&
                     (e.Request.CommResult == Nova.IO.Port.CommResults.Succeed) &&
-                    (e.Request.PackResult == PackageResults.Succeed))
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     // The open-circuit cross removal is a chain of replies keyed by Tag: Write0
                     // leads to Write1, then to Data0, then to Data1 only while removal is on, then
@@ -595,7 +595,7 @@ namespace SyveTra.GigabitSystem.UI
                 string lang = string.Empty;
                 if ((e.Request.AckCode != 0) || 
                     (e.Request.CommResult != Nova.IO.Port.CommResults.Succeed) ||
-                    (e.Request.PackResult != PackageResults.Succeed))
+                    (e.Request.PackResult != PackageResults.ok))
                 {
                     if (!CustomTransform.GetLanguageString("SetDataFault", _hsTable, out lang))
                     {
@@ -688,7 +688,7 @@ namespace SyveTra.GigabitSystem.UI
             popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Static;
             // All six buttons are reset first, so exactly one stays sunk. _popButton remembers it
             // for a cancelled manual edit.
-            popButton.ButtonBorderStyle = ButtonBorderStyleType.Sink;
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Sunken;
             _popButton = popButton;
         }
 
@@ -977,7 +977,7 @@ namespace SyveTra.GigabitSystem.UI
                 string lang = string.Empty;
                 if ((e.Request.AckCode == 0) &&
                     (e.Request.CommResult == Nova.IO.Port.CommResults.Succeed) &&
-                    (e.Request.PackResult == PackageResults.Succeed))
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     if (e.Request.Tag == "SetRedGammaTable")
                     {

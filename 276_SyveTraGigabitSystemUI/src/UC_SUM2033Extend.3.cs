@@ -54,17 +54,17 @@ namespace SyveTra.GigabitSystem.UI
             // from indexes 2, 3 and 4 of the last object array.
             Global.AsyncCommandTemplateMethod(new object[]
                 {
-                    new List<Func<object[], ResultData>>() { SendData },
+                    new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>() { SendData },
                     new List<string>() { string.Empty },
-                    new Func<ResultData, object[]>(data => new object[] { data.ReplyPackageResult == ReplyPackageResult.SUCCEED }),
+                    new Func<Nova.Lct.Framework.Common.ResultData, object[]>(data => new object[] { data.ReplyPackageResult == ReplyPackageResult.Succeed }),
                     new object[] { ServerProxy, SelectedPortName, Addr, Tag, Data },
                     this.ParentForm,
                     false
                 },
-                AsyncCommandType.TemplateMethod);
+                AsyncCommandType.CommandTemplate);
         }
 
-        private ResultData SendData(object[] args)
+        private Nova.Lct.Framework.Common.ResultData SendData(object[] args)
         {
             // The indexes match the object array built in SendRegDataToScanBoard: proxy, port,
             // address, tag, data.
@@ -83,17 +83,17 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // On failure the message is the tag followed by "FAILED". The tag is empty from
                 // SendRegDataTo1B00, so only the result word appears.
-                return new ResultData()
+                return new Nova.Lct.Framework.Common.ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.FAILED,
-                    ResultMsg = Tag + ReplyPackageResult.FAILED.ToString()
+                    ReplyPackageResult = ReplyPackageResult.Failed,
+                    ResultMsg = Tag + ReplyPackageResult.Failed.ToString()
                 };
             }
 
-            return new ResultData()
+            return new Nova.Lct.Framework.Common.ResultData()
             {
-                ReplyPackageResult = ReplyPackageResult.SUCCEED,
-                ResultMsg = "SendData  " + Tag + " success: " + ReplyPackageResult.SUCCEED.ToString()
+                ReplyPackageResult = ReplyPackageResult.Succeed,
+                ResultMsg = "SendData  " + Tag + " success: " + ReplyPackageResult.Succeed.ToString()
             };
         }
 
@@ -332,7 +332,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A request succeeds only when AckCode is 0 and both the communication and package
                 // results are SUCCEED. Any failure shows an error box, so several failures can
                 // show several boxes.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCEED && e.Request.PackResult == PackageResults.SUCCEED)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the Write4 reply shows the success box, so one send shows a single
                     // success message.
@@ -429,7 +429,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCEED && e.Request.PackResult == PackageResults.SUCCEED)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // While _isFirstSend is set, a successful SetConfigRegister shows no box.
                     // Failures always show one.

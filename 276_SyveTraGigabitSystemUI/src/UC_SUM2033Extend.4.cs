@@ -361,7 +361,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (e.Request.AckCode == 0
                     && e.Request.CommResult == Nova.IO.Port.CommResults.Success
-                    && e.Request.PackResult == PackageResults.Success)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
 
                     // Only a successful read of the gamma switch state triggers a write-back. It

@@ -524,7 +524,7 @@ namespace SyveTra.GigabitSystem.UI
                 string message = string.Empty;
                 // A request counts as successful only if the ack code is 0 and there is neither a
                 // communication error nor a package error.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.NoneCommError) && (e.Request.PackResult == PackageResults.NoneError))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Ok) && (e.Request.PackResult == PackageResults.ok))
                 {
                    if (e.Request.Tag == "SetGammaTable")
                     {

@@ -729,8 +729,8 @@ namespace SyveTra.GigabitSystem.UI
                 String strRes = String.Empty;
 
                 if (e.Request.AckCode == 0
-                    && e.Request.CommResult == CommResults.COMM_SUCCESSFUL
-                    && e.Request.PackResult == PackageResults.SUCCESSFUL)
+                    && e.Request.CommResult == CommResults.Ok
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     // The tag names the step that just succeeded. Step 2's success ends the chain
                     // with the dead-pixel removal request.
@@ -917,11 +917,11 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="popButton"></param>
         private void AllowSenderSingleRidge(PopButton popButton)
         {
-            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.Single;
-            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.Single;
-            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.Single;
-            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.Single;
-            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Single;
+            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.Groove;
+            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.Groove;
+            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.Groove;
+            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.Groove;
+            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Groove;
             // Exactly one preset button is drawn with a double border. _popButton remembers it so
             // a cancelled manual dialog can restore it.
             popButton.ButtonBorderStyle = ButtonBorderStyleType.Double;
@@ -1050,8 +1050,8 @@ namespace SyveTra.GigabitSystem.UI
                 // A reply counts as success only when all three checks pass. Success tags other
                 // than "SetRedGammaTable" are accepted silently.
                 if (e.Request.AckCode == 0
-                    && e.Request.CommResult == CommResults.COMM_SUCCESSFUL
-                    && e.Request.PackResult == PackageResults.SUCCESSFUL)
+                    && e.Request.CommResult == CommResults.Ok
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetRedGammaTable")//预设Gamma成功
                     {

@@ -522,9 +522,9 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
 
         private void IntialSimplyStatus()
         {
-            if (_scannerFunctionDic != null && _scannerFunctionDic.ContainsKey(ScannerFunctionListEnum.basDrv5026_Is9929Simplied))
+            if (_scannerFunctionDic != null && _scannerFunctionDic.ContainsKey(ScannerFunctionListEnum.ProgramIsSimplyVersion))
             {
-                checkBox_Is9929Simplied.Checked = _scannerFunctionDic[ScannerFunctionListEnum.basDrv5026_Is9929Simplied];
+                checkBox_Is9929Simplied.Checked = _scannerFunctionDic[ScannerFunctionListEnum.ProgramIsSimplyVersion];
             }
             else
             {

@@ -445,13 +445,13 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                     this.comboBox_RowEliminateModeThree.SelectedIndex = _scanBdProperty.LS9929Data.RowEliminateModeThree;
 
                     //行消影电位
-                    SetNumericUpDownValue(this.numericUpDown_RowDownVoltagePointOne, _scanBdProperty.LS9929Data.RowDownVoltagePointOne);
-                    SetNumericUpDownValue(this.numericUpDown_RowDownVoltagePointTwo, _scanBdProperty.LS9929Data.RowDownVoltagePointTwo);
-                    SetNumericUpDownValue(this.numericUpDown_RowDownVoltagePointThree, _scanBdProperty.LS9929Data.RowDownVoltagePointThree);
+                    SetNumericUpDownControlValue(this.numericUpDown_RowDownVoltagePointOne, _scanBdProperty.LS9929Data.RowDownVoltagePointOne);
+                    SetNumericUpDownControlValue(this.numericUpDown_RowDownVoltagePointTwo, _scanBdProperty.LS9929Data.RowDownVoltagePointTwo);
+                    SetNumericUpDownControlValue(this.numericUpDown_RowDownVoltagePointThree, _scanBdProperty.LS9929Data.RowDownVoltagePointThree);
                     //行消影钳位
-                    SetNumericUpDownValue(this.numericUpDown_RowDownClampOne, _scanBdProperty.LS9929Data.RowDownVoltageClampPointOne);
-                    SetNumericUpDownValue(this.numericUpDown_RowDownClampTwo, _scanBdProperty.LS9929Data.RowDownVoltageClampPointTwo);
-                    SetNumericUpDownValue(this.numericUpDown_RowDownClampThree, _scanBdProperty.LS9929Data.RowDownVoltageClampPointThree);
+                    SetNumericUpDownControlValue(this.numericUpDown_RowDownClampOne, _scanBdProperty.LS9929Data.RowDownVoltageClampPointOne);
+                    SetNumericUpDownControlValue(this.numericUpDown_RowDownClampTwo, _scanBdProperty.LS9929Data.RowDownVoltageClampPointTwo);
+                    SetNumericUpDownControlValue(this.numericUpDown_RowDownClampThree, _scanBdProperty.LS9929Data.RowDownVoltageClampPointThree);
                     //余辉面积
                     //shadow=oe高电平+oe低电平
                     if (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.LINE_2_2)
@@ -464,10 +464,10 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                     }
                     label_ShadowThreeArange.Text = "( >=" + numericUpDown_ShadowThree.Minimum + ")";
 
-                    SetNumericUpDownValue(this.numericUpDown_ShadowThree, _scanBdProperty.LS9929Data.ShadowThree);
-                    SetNumericUpDownValue(this.numericUpDown_shadow, _scanBdProperty.LS9929Data.ShadowZone);
+                    SetNumericUpDownControlValue(this.numericUpDown_ShadowThree, _scanBdProperty.LS9929Data.ShadowThree);
+                    SetNumericUpDownControlValue(this.numericUpDown_shadow, _scanBdProperty.LS9929Data.ShadowZone);
                     //行消影时间
-                    SetNumericUpDownValue(this.numericUpDown_LineShadow, _scanBdProperty.LS9929Data.RowShadow);
+                    SetNumericUpDownControlValue(this.numericUpDown_LineShadow, _scanBdProperty.LS9929Data.RowShadow);
                  
                 }
                 _isChange = false;

@@ -1239,9 +1239,9 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
         private void IntialSimplyStatus()
         {
             _isChange = true;
-            if (_scannerFunctionDic != null && _scannerFunctionDic.ContainsKey(ScannerFunctionListEnum.SupportIsSimplied))
+            if (_scannerFunctionDic != null && _scannerFunctionDic.ContainsKey(ScannerFunctionListEnum.ProgramIsSimplyVersion))
             {
-                checkBox_Is9929Simplied.Checked = _scannerFunctionDic[ScannerFunctionListEnum.SupportIsSimplied];
+                checkBox_Is9929Simplied.Checked = _scannerFunctionDic[ScannerFunctionListEnum.ProgramIsSimplyVersion];
             }
             else
             {

@@ -389,13 +389,13 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 comboBox_RowEliminateModeTwo.SelectedIndex = _scanBdProperty.LS9935Data.RowEliminateModeTwo;
                 comboBox_RowEliminateModeThree.SelectedIndex = _scanBdProperty.LS9935Data.RowEliminateModeThree;
 
-                SetNumericUpDownValue(numericUpDown_RowDownVoltagePointOne, _scanBdProperty.LS9935Data.RowDownVoltagePointOne);
-                SetNumericUpDownValue(numericUpDown_RowDownVoltagePointTwo, _scanBdProperty.LS9935Data.RowDownVoltagePointTwo);
-                SetNumericUpDownValue(numericUpDown_RowDownVoltagePointThree, _scanBdProperty.LS9935Data.RowDownVoltagePointThree);
+                SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointOne, _scanBdProperty.LS9935Data.RowDownVoltagePointOne);
+                SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointTwo, _scanBdProperty.LS9935Data.RowDownVoltagePointTwo);
+                SetNumericUpDownControlValue(numericUpDown_RowDownVoltagePointThree, _scanBdProperty.LS9935Data.RowDownVoltagePointThree);
 
-                SetNumericUpDownValue(numericUpDown_RowDownClampOne, _scanBdProperty.LS9935Data.RowDownVoltageClampPointOne);
-                SetNumericUpDownValue(numericUpDown_RowDownClampTwo, _scanBdProperty.LS9935Data.RowDownVoltageClampPointTwo);
-                SetNumericUpDownValue(numericUpDown_RowDownClampThree, _scanBdProperty.LS9935Data.RowDownVoltageClampPointThree);
+                SetNumericUpDownControlValue(numericUpDown_RowDownClampOne, _scanBdProperty.LS9935Data.RowDownVoltageClampPointOne);
+                SetNumericUpDownControlValue(numericUpDown_RowDownClampTwo, _scanBdProperty.LS9935Data.RowDownVoltageClampPointTwo);
+                SetNumericUpDownControlValue(numericUpDown_RowDownClampThree, _scanBdProperty.LS9935Data.RowDownVoltageClampPointThree);
 
                 // For 6865ZK the lower limit of the changeover time depends only on the high pulse
                 // width plus 2. For example, high 5 gives 7. Other types use high plus low, so 5
@@ -409,9 +409,9 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                     numericUpDown_ShadowThree.Minimum = _scanBdProperty.LS9935Data.OEHiLevel + _scanBdProperty.LS9935Data.OELoLevel;
                 }
                 label_ShadowThreeArange.Text = "( >=" + numericUpDown_ShadowThree.Minimum.ToString() + ")";
-                SetNumericUpDownValue(numericUpDown_ShadowThree, _scanBdProperty.LS9935Data.ShadowThree);
-                SetNumericUpDownValue(numericUpDown_shadow, _scanBdProperty.LS9935Data.ShadowZone);
-                SetNumericUpDownValue(numericUpDown_LineShadow, _scanBdProperty.LS9935Data.RowShadow);
+                SetNumericUpDownControlValue(numericUpDown_ShadowThree, _scanBdProperty.LS9935Data.ShadowThree);
+                SetNumericUpDownControlValue(numericUpDown_shadow, _scanBdProperty.LS9935Data.ShadowZone);
+                SetNumericUpDownControlValue(numericUpDown_LineShadow, _scanBdProperty.LS9935Data.RowShadow);
 
             }
             // The flag is reset only when no exception is thrown. The catch block below does not
