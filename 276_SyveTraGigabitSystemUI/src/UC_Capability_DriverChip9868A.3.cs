@@ -288,7 +288,7 @@ using UC_Capability_Base = SyveTra.GigabitSystem.UI.NewChip.UC_Capability_Base;
         {
             SyveTra.GigabitSystem.Files.OEDiscriptionItem item;
             SyveTra.GigabitSystem.Files.FindOEDiscriptionItemParams findParams = new SyveTra.GigabitSystem.Files.FindOEDiscriptionItemParams(grayRealize, grayBit, grayMode);
-            SyveTra.GigabitSystem.Files.OEFileCreator.GetSpecifyDiscriptionItem(Form_LEDScreenConfig.OEDiscriptionItemList, findParams, out item);
+            SyveTra.GigabitSystem.Files.OEFileCreator.GetSpecifyDiscriptionItem(OEDiscriptionItemList, findParams, out item);
             // No matching OE description item gives 0 subfields, not an error.
             if (item == null)
             {

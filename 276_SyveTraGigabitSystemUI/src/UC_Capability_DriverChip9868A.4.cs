@@ -295,7 +295,7 @@ namespace SyveTra.GigabitSystem.UI
 
             List<byte> partlist;
             OEFileCreator.DivideSubFieldNumPerRef(ScanBoard5036Capability.GetSubFieldNumPerRef((int)this._scanBdProperty.GrayDepth, this._scanBdProperty.GrayMode, 
-                this._scanBdProperty.GrayRealize, this._scanBdProperty.LowGrayQuery, Form_LEDScreenConfig.OEDiscriptionItemList), selectedValue, out partlist);
+                this._scanBdProperty.GrayRealize, this._scanBdProperty.LowGrayQuery, OEDiscriptionItemList), selectedValue, out partlist);
 
             // Old entries are zeroed first so that no value from an earlier, longer split remains
             // beyond the new count.

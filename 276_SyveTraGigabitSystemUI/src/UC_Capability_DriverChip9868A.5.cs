@@ -49,14 +49,14 @@ namespace SyveTra.GigabitSystem.UI
                 bool isValidate = false;
                 //定位列值范围
                 SetValidateControl(numericUpDown_ctrlEndPoint, 1, _scanBdProperty.BlankUnitNumPerScan - 1,
-                    _scanBdProperty.CtrlEndPoint, out isValidate);
+                    _scanBdProperty.CtrlEndPoint, ref isValidate);
                 // The column must lie in 1 .. BlankUnitNumPerScan - 1, so it always ends before
                 // the end of the blanking period.
                 SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint, isValidate);
 
                 //换行时刻范围
                 SetValidateControl(numericUpDown_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1,
-                    _scanBdProperty.RowChangePoint, out isValidate);
+                    _scanBdProperty.RowChangePoint, ref isValidate);
                 SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation, isValidate);
 
                 // For these chips with these two decode types, the fine afterglow and line-feed
@@ -86,13 +86,13 @@ namespace SyveTra.GigabitSystem.UI
                     //定位列值范围
                     SetValidateControl(numericUpDown_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.GCLKDuty
                         - _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty,
-                        _scanBdProperty.TinyAfterglowMoment, out isValidate1);
+                        _scanBdProperty.TinyAfterglowMoment, ref isValidate1);
                     SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint1, isValidate1);
 
                     //换行时刻范围
                     SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty
                         + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.GCLKDuty,
-                        _scanBdProperty.TinyLineFeedMoment, out isValidate1);
+                        _scanBdProperty.TinyLineFeedMoment, ref isValidate1);
                     SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation1, isValidate1);
                 }
                 else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5124
@@ -134,13 +134,13 @@ namespace SyveTra.GigabitSystem.UI
                         //定位列值范围
                         SetValidateControl(numericUpDown_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.DclkUnitCycle
                             - _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle,
-                            _scanBdProperty.TinyAfterglowMoment, out isValidate1);
+                            _scanBdProperty.TinyAfterglowMoment, ref isValidate1);
                         SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint1, isValidate1);
 
                         //换行时刻范围
                         SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle
                             + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle,
-                            _scanBdProperty.TinyLineFeedMoment, out isValidate1);
+                            _scanBdProperty.TinyLineFeedMoment, ref isValidate1);
                         SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation1, isValidate1);
                     }
                 }
@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.UI
             bool isValidate = false;
             // Only the control's limits are changed here. NumericUpDown clamps its value into the
             // new range, and the clamped value is read back below.
-            SetControlValueRange(numericUpDown_lineBlank, minBlank, minLineBlank, _scanBdProperty.BlankUnitNumPerScan, out isValidate);
+            SetControlValueRange(numericUpDown_lineBlank, minBlank, minLineBlank, _scanBdProperty.BlankUnitNumPerScan, ref isValidate);
             SetParametesValid(SBCapNameType.BlankTime, numericUpDown_lineBlank, isValidate);
             // The stored blanking is taken from the control after clamping, so it always lies
             // within the range set above.
@@ -194,7 +194,7 @@ namespace SyveTra.GigabitSystem.UI
             // If the stored column lies outside the range, SetValidateControl widens the range to
             // include it and marks it red instead of moving the value.
             SetValidateControl(numericUpDown_ctrlEndPoint, minEndPoint, maxEndPoint,
-                _scanBdProperty.CtrlEndPoint, out isValidate);
+                _scanBdProperty.CtrlEndPoint, ref isValidate);
             SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_lineBlank, isValidate);
             // The label is built from the control's actual limits, so after an out-of-range value
             // has widened them it shows the widened range.
@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.UI
             // NumericUpDown's clamping, so an out-of-range moment is corrected rather than shown
             // in red.
             SetControlValueRange(numericUpDown_lineOccation, minPoint, maxPoint,
-                _scanBdProperty.RowChangePoint, out isValidate);
+                _scanBdProperty.RowChangePoint, ref isValidate);
             // The stored moment is pulled into [minPoint, maxPoint] here. maxPoint itself is not
             // raised to 0 the way the control's limit was, so a negative maxPoint is stored as it
             // is.
@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="realValue">实际值</param>
 		/// <param name="isValidate">实际值是否合法</param>
 		private void SetControlValueRange(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue,
-		                                  out bool isValidate)
+		                                  ref bool isValidate)
 		{
             isValidate = true;
 			// Controls that are not NumericUpDown are ignored, and the result is always reported
@@ -297,7 +297,7 @@ namespace SyveTra.GigabitSystem.UI
 			// Low-gray compensation is valid in 0..32; anything outside that range is shown in red
 			// and reported as invalid.
 			SetValidateControl(numericUpDown_lowGrayCompensation,
-			                   0, 32, _scanBdProperty.LowGrayCompensation, out isValidate);
+			                   0, 32, _scanBdProperty.LowGrayCompensation, ref isValidate);
 			SetParametesValid(SBCapNameType.LowGrayCompensation, numericUpDown_lowGrayCompensation, isValidate);
 		}
 
@@ -308,7 +308,7 @@ namespace SyveTra.GigabitSystem.UI
 		/// <param name="realValue">实际值</param>
 		/// <param name="isValidate">实际值是否合法</param>
         private void SetValidateControl(System.Windows.Forms.Control ctrl, int minValue, int maxValue, int realValue,
-            out bool isValidate)
+            ref bool isValidate)
         {
             isValidate = true;
             // Controls that are not NumericUpDown are ignored, and the result is always reported
@@ -447,13 +447,13 @@ namespace SyveTra.GigabitSystem.UI
                 //定位列值范围
                 SetValidateControl(numericUpDown_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.GCLKDuty
                     - _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty,
-                    _scanBdProperty.TinyAfterglowMoment, out isValidate1);
+                    _scanBdProperty.TinyAfterglowMoment, ref isValidate1);
                 SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint1, isValidate1);
 
                 //换行时刻范围
                 SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty
                     + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.GCLKDuty,
-                    _scanBdProperty.TinyLineFeedMoment, out isValidate1);
+                    _scanBdProperty.TinyLineFeedMoment, ref isValidate1);
                 SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation1, isValidate1);
             }
             else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5124
@@ -487,13 +487,13 @@ namespace SyveTra.GigabitSystem.UI
                     //定位列值范围
                     SetValidateControl(numericUpDown_ctrlEndPoint1, 0, _scanBdProperty.BlankUnitNumPerScan * _scanBdProperty.DclkUnitCycle
                         - _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle,
-                        _scanBdProperty.TinyAfterglowMoment, out isValidate1);
+                        _scanBdProperty.TinyAfterglowMoment, ref isValidate1);
                     SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint1, isValidate1);
 
                     //换行时刻范围
                     SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle
                         + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle,
-                        _scanBdProperty.TinyLineFeedMoment, out isValidate1);
+                        _scanBdProperty.TinyLineFeedMoment, ref isValidate1);
                     SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation1, isValidate1);
                 }
             }
@@ -531,7 +531,7 @@ namespace SyveTra.GigabitSystem.UI
                 //换行时刻范围
                 SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty
                     + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.GCLKDuty,
-                    _scanBdProperty.TinyLineFeedMoment, out isValidate);
+                    _scanBdProperty.TinyLineFeedMoment, ref isValidate);
                 _scanBdProperty.TinyLineFeedMoment = (int)numericUpDown_lineOccation1.Value;
 
                 SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation1, isValidate);
@@ -561,7 +561,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle
                             + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle,
-                            _scanBdProperty.TinyLineFeedMoment, out isValidate);
+                            _scanBdProperty.TinyLineFeedMoment, ref isValidate);
                     _scanBdProperty.TinyLineFeedMoment = (int)numericUpDown_lineOccation1.Value;
 
                     SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation1, isValidate);

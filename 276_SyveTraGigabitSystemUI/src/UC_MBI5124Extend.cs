@@ -255,7 +255,7 @@ namespace SyveTra.GigabitSystem.UI
             // built from the clone reflects the choices on screen.
             _extendProperty.CopyTo(ScanBdProp.ChipPropey as Chip5124RGBVExtendPropey);
             ChipRegistorConfigBase registorConfig = ChipRegistorConfigFactory
-                .GetChipRegistorConfig(ScanBdProp.Clone());
+                .GetChipRegistorConfig((ScanBoardProperty)ScanBdProp.Clone());
             byte[] firstRegData;
             registorConfig.GetMask(out firstRegData);
 
@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.UI
             // A fresh register config parses the bytes, and its extend property is copied back
             // into the working copy.
             ChipRegistorConfigBase registorConfig = ChipRegistorConfigFactory
-                .GetChipRegistorConfig(ScanBdProp.Clone());
+                .GetChipRegistorConfig((ScanBoardProperty)ScanBdProp.Clone());
             registorConfig.FromBytes(firstRegDatas);
 
             ChipMBI5124RegistorConfig reg = registorConfig as ChipMBI5124RegistorConfig;

@@ -63,7 +63,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 记录箱体Gain信息
         /// </summary>
-        public GainInfo _sendGainInfo = null;
+        public GainInfo _sendGainInfo;
         /// <summary>
         /// 改变是否为发送
         /// </summary>

@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.UI
                 // IsStarSwipPoint is taken from the checkbox at the start of every reply, before
                 // the tag is checked. The Write0 branch then sets it again explicitly.
                 ScanBdProp.IsStarSwipPoint = this.checkBox_SetConfig.Checked;
-                if (e.Request.AckCode == AcknowledgeCode.ACK
+                if (e.Request.AckCode == AckCodes.OK
                     && e.Request.CommResult == Nova.IO.Port.CommResults.Successful
                     && e.Request.PackResult == PackageResults.ok) //通讯发送成功
                 {
@@ -458,7 +458,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.InvokeRequired)
             {
                 failureMessage = string.Empty;
-                if (e.Request.AckCode == AcknowledgeCode.ACK
+                if (e.Request.AckCode == AckCodes.OK
                     && e.Request.CommResult == Nova.IO.Port.CommResults.Successful
                     && e.Request.PackResult == PackageResults.ok) //通讯发送成功
                 {

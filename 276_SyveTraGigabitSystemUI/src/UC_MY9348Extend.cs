@@ -1188,7 +1188,7 @@ namespace SyveTra.GigabitSystem.UI
             int stepTemp = this.GetGainStepFromList(scrollValue);
 
             showValue = this._curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping[stepTemp].CurrentGain;
-            sendValue = this._curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping[stepTemp].RegistorValue;
+            sendValue = (ushort)this._curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping[stepTemp].RegistorValue;
             return true;
         }
 

@@ -924,7 +924,7 @@ namespace SyveTra.GigabitSystem.UI
             popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Groove;
             // Exactly one preset button is drawn with a double border. _popButton remembers it so
             // a cancelled manual dialog can restore it.
-            popButton.ButtonBorderStyle = ButtonBorderStyleType.Double;
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Groove;
             this._popButton = popButton;
         }
 

@@ -77,5 +77,11 @@ namespace SyveTra.GigabitSystem.UI
             get { return (int)numericUpDown_CtrlEndPoint.Value; }
             set { numericUpDown_CtrlEndPoint.Value = InRange(numericUpDown_CtrlEndPoint, value); }
         }
+
+        /// <summary>
+        /// The GCLK divider of the page that opens the dialog (the MBI5153/5155 pages hand it in);
+        /// the dialog's rows do not change it and no caller reads it back.
+        /// </summary>
+        public byte GCLKRate { get; set; }
     }
 }

@@ -782,7 +782,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
 
         private ScanBoardProperty _scanBdProperty = null;
         private IScanBoardCapability _scanBdCapability = new ScannerCapability5042();
-        private ClockAndPhaseValue _clkAndPhase = null;
+        private ClockAndPhaseValue _clkAndPhase;
         private SenderProperty _senderProperty = null;
 
         protected Hashtable _hsTable;

@@ -2943,5 +2943,12 @@ namespace SyveTra.GigabitSystem.Common
 
         public int CurGrayTotal { get; set; }
         #endregion
+
+        /// <summary>
+        /// The Value3D the calculator takes for plain (0) and 3D (-1) display, as the LS99xx pages
+        /// pass to UpDate3DParam.
+        /// </summary>
+        public const int NORMALVALUE3D = 0;
+        public const int B3DVALUE3D = -1;
     }
 }

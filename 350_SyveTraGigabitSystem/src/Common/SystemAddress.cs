@@ -36,5 +36,11 @@ namespace SyveTra.GigabitSystem.Common
         /// addresses use)
         /// </summary>
         public static readonly byte GLOBAL_BROADCAST_ADDRESS = (byte)0xFF;
+
+        /// <summary>
+        /// The tag (request label) of the MY9348 virtual-chip extended register write (0x1B000000)
+        /// that the MY9348 extend page sends; the tree gives no other text for it.
+        /// </summary>
+        public const string RECV_CARD_SPEC_TAG_4_MY9348_VIRTUAL_CHIP_EXTENDED_REGISTER = "RECV_CARD_SPEC_TAG_4_MY9348_VIRTUAL_CHIP_EXTENDED_REGISTER";
     }
 }
