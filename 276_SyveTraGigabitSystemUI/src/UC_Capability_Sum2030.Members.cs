@@ -104,7 +104,6 @@ namespace SyveTra.GigabitSystem.UI
             SetNumericUpDownControlValue(numericUpDown_DHT, _scanBdProperty.MBI515xDhT);
             SetNumericUpDownControlValue(numericUpDown_ctrlEndPoint1, _scanBdProperty.TinyAfterglowMoment);
             SetNumericUpDownControlValue(numericUpDown_lineOccation1, _scanBdProperty.TinyLineFeedMoment);
-            UpdateControlState();
             _bInitControl = false;
             UpdateCapability();
             InitRefreshRateControl(_scanBdProperty.SubFields);
@@ -136,15 +135,12 @@ namespace SyveTra.GigabitSystem.UI
         #region 刷新控件
         private void UpdateShiftClock()
         {
-            bool isDefined = false;
-            foreach (ShiftClockMapTable map in stc_ShiftClockUnitCycle)
+            // The clock list and its combo items are filled in the same order.
+            int index = stc_ShiftClockUnitCycle.FindIndex(map => map.Value == _scanBdProperty.DclkUnitCycle);
+            bool isDefined = index >= 0 && index < comboBox_ShiftClock.Items.Count;
+            if (isDefined)
             {
-                if (map.Value == _scanBdProperty.DclkUnitCycle)
-                {
-                    comboBox_ShiftClock.SelectedItem = comboBox_ShiftClock.Items[stc_ShiftClockUnitCycle.IndexOf(map)];
-                    isDefined = true;
-                    break;
-                }
+                comboBox_ShiftClock.SelectedIndex = index;
             }
             if (!isDefined && _scanBdProperty.DclkUnitCycle > 0)
             {
