@@ -1303,7 +1303,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 string str = string.Empty;
                 // A write counts as successful only when the ack code is 0 and both the
                 // communication and packaging results are Success.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetFirstConfigRegister" || e.Request.Tag == "SetFirstTempConfigRegister")
                     { }

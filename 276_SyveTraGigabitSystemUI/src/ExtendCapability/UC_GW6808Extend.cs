@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 String returnString = string.Empty;
                 // A reply counts as success only when the ack code is 0 and both the communication
                 // and package results are SUCCEED.
-                if ((e.Request.AckCode == 0) && e.Request.CommResult == CommResults.SUCCEED && e.Request.PackResult == PackageResults.SUCCEED)
+                if ((e.Request.AckCode == 0) && e.Request.CommResult == Nova.IO.Port.CommResults.Succeed && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegister")
                     {

@@ -465,7 +465,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             textBox_blueHighRegSecond.Text = "0";
             textBox_blueLowRegSecond.Text = "60";
             // Click raises the control's Click event after the defaults are in place.
-            Click();
+            OnClick(EventArgs.Empty);
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         new object[] { ServerProxy, SelectedPortName, Addr, Tag, Data }, 
                         ParentForm,false
                     }, 
-                Nova.Lct.Framework.Common.AsyncCommandType.ByPath);
+                Nova.Lct.Framework.Common.AsyncCommandType.WithWaitForm);
         }
 
         Nova.Lct.Framework.Common.ResultData SendData(object[] args)
@@ -657,7 +657,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // OK and the package result is Successful.
                 if (((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.AckCode == 0
                     && ((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.OK
-                    && ((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.PackResult == Nova.Message.Common.PackageResults.Successful)
+                    && ((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     //只有SetConfigRegisterWrite3的返回值正确时才提示发送成功
                     if (((Nova.Message.Common.RecvedPackageRequestEventArgs)e).Request.Tag == "SetConfigRegisterWrite3")
@@ -838,7 +838,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     textBox_blueLowRegSecond.Text = "28";
                 }
                 // Click raises the control's Click event once the preset is applied.
-                Click();
+                OnClick(EventArgs.Empty);
             }
         }
 

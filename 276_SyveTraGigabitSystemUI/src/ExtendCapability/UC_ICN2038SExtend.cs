@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 string s = string.Empty;
                 // A step counts as done only if all three results agree. Any failure ends the
                 // chain, because no further request is sent, and re-enables the controls.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.NoError && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.NoError && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == regTag1)
                     {

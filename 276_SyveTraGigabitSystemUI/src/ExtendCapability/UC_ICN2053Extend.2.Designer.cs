@@ -62,13 +62,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             groupBox_Gain = new System.Windows.Forms.GroupBox();
             checkBox_GainSynchronous = new System.Windows.Forms.CheckBox();
 
-            crystalButton_DefaultCurrent = new Control.CrystalButton();
+            crystalButton_DefaultCurrent = new Nova.Control.CrystalButton();
             label_BGainUnit = new System.Windows.Forms.Label();
             label_GGainUnit = new System.Windows.Forms.Label();
             label_RGainUnit = new System.Windows.Forms.Label();
-            floatNumberTextbox_BlueGain = new Control.FloatNumberTextbox();
-            floatNumberTextbox_GreenGain = new Control.FloatNumberTextbox();
-            floatNumberTextbox_RedGain = new Control.FloatNumberTextbox();
+            floatNumberTextbox_BlueGain = new Nova.Control.FloatNumberTextbox();
+            floatNumberTextbox_GreenGain = new Nova.Control.FloatNumberTextbox();
+            floatNumberTextbox_RedGain = new Nova.Control.FloatNumberTextbox();
             label_BGain = new System.Windows.Forms.Label();
             label_GGain = new System.Windows.Forms.Label();
             label_RGain = new System.Windows.Forms.Label();
@@ -76,27 +76,27 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             hScrollBar_GGain = new System.Windows.Forms.HScrollBar();
             hScrollBar_RGain = new System.Windows.Forms.HScrollBar();
             panel_EnhancedMode = new System.Windows.Forms.Panel();
-            crystalButton_Switch = new Control.CrystalButton();
-            crystalButton_EnhancedMode1 = new Control.Button.PopButton();
-            crystalButton_EnhancedMode2 = new Control.Button.PopButton();
-            crystalButton_EnhancedMode3 = new Control.Button.PopButton();
-            crystalButton_EnhancedMode4 = new Control.Button.PopButton();
+            crystalButton_Switch = new Nova.Control.CrystalButton();
+            crystalButton_EnhancedMode1 = new Nova.Control.Button.PopButton();
+            crystalButton_EnhancedMode2 = new Nova.Control.Button.PopButton();
+            crystalButton_EnhancedMode3 = new Nova.Control.Button.PopButton();
+            crystalButton_EnhancedMode4 = new Nova.Control.Button.PopButton();
             checkBox_Gain = new System.Windows.Forms.CheckBox();
 
-            crystalButton_expert = new Control.CrystalButton();
-            crystalButton_SewndData = new Control.CrystalButton();
+            crystalButton_expert = new Nova.Control.CrystalButton();
+            crystalButton_SewndData = new Nova.Control.CrystalButton();
             label_GammaAdjust = new System.Windows.Forms.Label();
             panel1 = new System.Windows.Forms.Panel();
             comboBox_BColorAdjust = new System.Windows.Forms.ComboBox();
             comboBox_GColorAdjust = new System.Windows.Forms.ComboBox();
             comboBox_RColorAdjust = new System.Windows.Forms.ComboBox();
-            popButton_3840 = new Control.Button.PopButton();
+            popButton_3840 = new Nova.Control.Button.PopButton();
             checkBox_blueLGC1 = new System.Windows.Forms.CheckBox();
-            popButton_ManuallySet = new Control.Button.PopButton();
+            popButton_ManuallySet = new Nova.Control.Button.PopButton();
             checkBox_greenLGC1 = new System.Windows.Forms.CheckBox();
-            popButton_2880 = new Control.Button.PopButton();
+            popButton_2880 = new Nova.Control.Button.PopButton();
             numericUpDown_BUnderEliminateGhost = new System.Windows.Forms.NumericUpDown();
-            popButton_1920 = new Control.Button.PopButton();
+            popButton_1920 = new Nova.Control.Button.PopButton();
             numericUpDown_GUnderEliminateGhost = new System.Windows.Forms.NumericUpDown();
             numericUpDown_RUnderEliminateGhost = new System.Windows.Forms.NumericUpDown();
             numericUpDown_BLowAshPitsImprove = new System.Windows.Forms.NumericUpDown();
@@ -112,7 +112,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             label_blankingSetting = new System.Windows.Forms.Label();
             checkBox_redLGC1 = new System.Windows.Forms.CheckBox();
             label_PwmOptions = new System.Windows.Forms.Label();
-            popButton_38402 = new Control.Button.PopButton();
+            popButton_38402 = new Nova.Control.Button.PopButton();
             checkBox_BAberrationOptimize = new System.Windows.Forms.CheckBox();
             checkBox_RAberrationOptimize = new System.Windows.Forms.CheckBox();
             checkBox_GAberrationOptimize = new System.Windows.Forms.CheckBox();
@@ -128,7 +128,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             checkBox_rShadowEliminationEnhanced = new System.Windows.Forms.CheckBox();
             checkBox_gShadowEliminationEnhanced = new System.Windows.Forms.CheckBox();
             checkBox_bShadowEliminationEnhanced = new System.Windows.Forms.CheckBox();
-            crystalButton_DefalutValue = new Control.CrystalButton();
+            crystalButton_DefalutValue = new Nova.Control.CrystalButton();
             groupBox_SerCong = new System.Windows.Forms.GroupBox();
             groupBox1 = new System.Windows.Forms.GroupBox();
             checkBox_EnableEnhancedMode = new System.Windows.Forms.CheckBox();
@@ -136,24 +136,24 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             labelB = new System.Windows.Forms.Label();
             labelG = new System.Windows.Forms.Label();
             labelR = new System.Windows.Forms.Label();
-            crystalButton_custom = new Control.CrystalButton();
-            floatNumberTextbox_B = new Control.FloatNumberTextbox();
-            floatNumberTextbox_G = new Control.FloatNumberTextbox();
-            floatNumberTextbox_R = new Control.FloatNumberTextbox();
+            crystalButton_custom = new Nova.Control.CrystalButton();
+            floatNumberTextbox_B = new Nova.Control.FloatNumberTextbox();
+            floatNumberTextbox_G = new Nova.Control.FloatNumberTextbox();
+            floatNumberTextbox_R = new Nova.Control.FloatNumberTextbox();
             label_BColor = new System.Windows.Forms.Label();
             label_GColor = new System.Windows.Forms.Label();
             label_RColor = new System.Windows.Forms.Label();
             hScrollBar_B = new System.Windows.Forms.HScrollBar();
             hScrollBar_G = new System.Windows.Forms.HScrollBar();
             hScrollBar_R = new System.Windows.Forms.HScrollBar();
-            crystalButton_SetConfig = new Control.CrystalButton();
+            crystalButton_SetConfig = new Nova.Control.CrystalButton();
             label_Prompt = new System.Windows.Forms.Label();
             checkBox_SetConfig = new System.Windows.Forms.CheckBox();
             label_DeltaT = new System.Windows.Forms.Label();
             numericUpDown_DeltaT = new System.Windows.Forms.NumericUpDown();
             label_DhT = new System.Windows.Forms.Label();
             numericUpDown_DhT = new System.Windows.Forms.NumericUpDown();
-            popButton_28802 = new Control.Button.PopButton();
+            popButton_28802 = new Nova.Control.Button.PopButton();
             panel_expert.SuspendLayout();
             groupBox_FourReg.SuspendLayout();
             groupBox_third.SuspendLayout();
@@ -880,7 +880,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             crystalButton_EnhancedMode1.AutoEllipsis = true;
             crystalButton_EnhancedMode1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode1.BackgroundImage")));
             crystalButton_EnhancedMode1.BorderLineWidth = 4;
-            crystalButton_EnhancedMode1.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            crystalButton_EnhancedMode1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             crystalButton_EnhancedMode1.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             crystalButton_EnhancedMode1.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             crystalButton_EnhancedMode1.FlatAppearance.BorderSize = 0;
@@ -901,7 +901,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             crystalButton_EnhancedMode2.AutoEllipsis = true;
             crystalButton_EnhancedMode2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode2.BackgroundImage")));
             crystalButton_EnhancedMode2.BorderLineWidth = 4;
-            crystalButton_EnhancedMode2.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            crystalButton_EnhancedMode2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             crystalButton_EnhancedMode2.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             crystalButton_EnhancedMode2.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             crystalButton_EnhancedMode2.FlatAppearance.BorderSize = 0;
@@ -922,7 +922,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             crystalButton_EnhancedMode3.AutoEllipsis = true;
             crystalButton_EnhancedMode3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode3.BackgroundImage")));
             crystalButton_EnhancedMode3.BorderLineWidth = 4;
-            crystalButton_EnhancedMode3.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            crystalButton_EnhancedMode3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             crystalButton_EnhancedMode3.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             crystalButton_EnhancedMode3.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             crystalButton_EnhancedMode3.FlatAppearance.BorderSize = 0;
@@ -943,7 +943,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             crystalButton_EnhancedMode4.AutoEllipsis = true;
             crystalButton_EnhancedMode4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode4.BackgroundImage")));
             crystalButton_EnhancedMode4.BorderLineWidth = 4;
-            crystalButton_EnhancedMode4.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            crystalButton_EnhancedMode4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             crystalButton_EnhancedMode4.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             crystalButton_EnhancedMode4.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             crystalButton_EnhancedMode4.FlatAppearance.BorderSize = 0;
@@ -1105,7 +1105,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             popButton_3840.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_3840.BackgroundImage")));
             popButton_3840.BorderLineWidth = 4;
-            popButton_3840.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            popButton_3840.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             popButton_3840.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             popButton_3840.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             popButton_3840.Enabled = false;
@@ -1140,7 +1140,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             popButton_ManuallySet.AutoEllipsis = true;
             popButton_ManuallySet.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_ManuallySet.BackgroundImage")));
             popButton_ManuallySet.BorderLineWidth = 4;
-            popButton_ManuallySet.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            popButton_ManuallySet.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             popButton_ManuallySet.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             popButton_ManuallySet.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             popButton_ManuallySet.FlatAppearance.BorderSize = 0;
@@ -1172,7 +1172,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             popButton_2880.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_2880.BackgroundImage")));
             popButton_2880.BorderLineWidth = 4;
-            popButton_2880.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            popButton_2880.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             popButton_2880.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             popButton_2880.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             popButton_2880.Enabled = false;
@@ -1203,7 +1203,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             popButton_1920.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_1920.BackgroundImage")));
             popButton_1920.BorderLineWidth = 4;
-            popButton_1920.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            popButton_1920.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             popButton_1920.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             popButton_1920.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             popButton_1920.Enabled = false;
@@ -1374,7 +1374,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             popButton_38402.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_38402.BackgroundImage")));
             popButton_38402.BorderLineWidth = 4;
-            popButton_38402.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            popButton_38402.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             popButton_38402.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             popButton_38402.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             popButton_38402.Enabled = false;
@@ -1863,7 +1863,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             popButton_28802.AutoEllipsis = true;
             popButton_28802.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_28802.BackgroundImage")));
             popButton_28802.BorderLineWidth = 4;
-            popButton_28802.ButtonBorderStyle = Control.Button.ButtonBorderStyleType.RaisedInner;
+            popButton_28802.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             popButton_28802.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             popButton_28802.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             popButton_28802.Enabled = false;
@@ -1937,7 +1937,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         #region Model
 
 #if UC_ICN2053EXTEND_COPY // repeats members that UC_ICN2053Extend.cs holds fuller
-        private Control.CrystalButton crystalButton_DefaultCurrent;
+        private Nova.Control.CrystalButton crystalButton_DefaultCurrent;
         private System.Windows.Forms.Panel panel_expert;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.GroupBox groupBox_Gain;
@@ -1949,30 +1949,30 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Panel panel_RGB;
         private System.Windows.Forms.Panel panel_EnhancedMode;
-        private Control.FloatNumberTextbox floatNumberTextbox_BlueGain;
-        private Control.FloatNumberTextbox floatNumberTextbox_GreenGain;
-        private Control.FloatNumberTextbox floatNumberTextbox_RedGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_BlueGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_GreenGain;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_RedGain;
         private System.Windows.Forms.Label label_BGain;
         private System.Windows.Forms.Label label_GGain;
         private System.Windows.Forms.Label label_RGain;
         private System.Windows.Forms.HScrollBar hScrollBar_BGain;
         private System.Windows.Forms.HScrollBar hScrollBar_GGain;
         private System.Windows.Forms.HScrollBar hScrollBar_RGain;
-        private Control.CrystalButton crystalButton_Switch;
+        private Nova.Control.CrystalButton crystalButton_Switch;
         private System.Windows.Forms.CheckBox checkBox_GainSynchronous;
-        private Control.Button.PopButton crystalButton_EnhancedMode4;
-        private Control.Button.PopButton crystalButton_EnhancedMode3;
-        private Control.Button.PopButton crystalButton_EnhancedMode2;
-        private Control.Button.PopButton crystalButton_EnhancedMode1;
+        private Nova.Control.Button.PopButton crystalButton_EnhancedMode4;
+        private Nova.Control.Button.PopButton crystalButton_EnhancedMode3;
+        private Nova.Control.Button.PopButton crystalButton_EnhancedMode2;
+        private Nova.Control.Button.PopButton crystalButton_EnhancedMode1;
         private System.Windows.Forms.CheckBox checkBox_SetConfig;
-        private Control.CrystalButton crystalButton_SetConfig;
-        private Control.CrystalButton crystalButton_custom;
+        private Nova.Control.CrystalButton crystalButton_SetConfig;
+        private Nova.Control.CrystalButton crystalButton_custom;
         private System.Windows.Forms.Label labelB;
         private System.Windows.Forms.Label labelG;
         private System.Windows.Forms.Label labelR;
-        private Control.FloatNumberTextbox floatNumberTextbox_B;
-        private Control.FloatNumberTextbox floatNumberTextbox_G;
-        private Control.FloatNumberTextbox floatNumberTextbox_R;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_B;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_G;
+        private Nova.Control.FloatNumberTextbox floatNumberTextbox_R;
         private System.Windows.Forms.Label label_BColor;
         private System.Windows.Forms.Label label_GColor;
         private System.Windows.Forms.Label label_RColor;
@@ -2043,7 +2043,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.NumericUpDown numericUpDown_RUnderEliminateGhost;
         private System.Windows.Forms.NumericUpDown numericUpDown_GUnderEliminateGhost;
         private System.Windows.Forms.NumericUpDown numericUpDown_BUnderEliminateGhost;
-        private Control.CrystalButton crystalButton_DefalutValue;
+        private Nova.Control.CrystalButton crystalButton_DefalutValue;
         private System.Windows.Forms.CheckBox checkBox_rShadowEliminationEnhanced;
         private System.Windows.Forms.CheckBox checkBox_gShadowEliminationEnhanced;
         private System.Windows.Forms.CheckBox checkBox_bShadowEliminationEnhanced;
@@ -2058,18 +2058,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.ComboBox comboBox_rFirstLineSlantsDarkOptimization;
         private System.Windows.Forms.Label label_firstLineCompensation;
         private System.Windows.Forms.Label label3;
-        private Control.CrystalButton crystalButton_SewndData;
-        private Control.CrystalButton crystalButton_expert;
+        private Nova.Control.CrystalButton crystalButton_SewndData;
+        private Nova.Control.CrystalButton crystalButton_expert;
         private System.Windows.Forms.CheckBox checkBox_Gain;
         private System.Windows.Forms.Label label_TheBrightness;
         private System.Windows.Forms.Label label_DeltaT;
         private System.Windows.Forms.NumericUpDown numericUpDown_DeltaT;
         private System.Windows.Forms.Label label_DhT;
         private System.Windows.Forms.NumericUpDown numericUpDown_DhT;
-        private Control.Button.PopButton popButton_ManuallySet;
-        private Control.Button.PopButton popButton_2880;
-        private Control.Button.PopButton popButton_1920;
-        private Control.Button.PopButton popButton_3840;
+        private Nova.Control.Button.PopButton popButton_ManuallySet;
+        private Nova.Control.Button.PopButton popButton_2880;
+        private Nova.Control.Button.PopButton popButton_1920;
+        private Nova.Control.Button.PopButton popButton_3840;
         private System.Windows.Forms.Label label_GammaAdjust;
         private System.Windows.Forms.ComboBox comboBox_BColorAdjust;
         private System.Windows.Forms.ComboBox comboBox_GColorAdjust;
@@ -2086,8 +2086,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private System.Windows.Forms.Label labelU6;
 
 #if UC_ICN2053EXTEND_COPY // repeats members that UC_ICN2053Extend.cs holds fuller
-        private Control.Button.PopButton popButton_38402;
-        private Control.Button.PopButton popButton_28802;
+        private Nova.Control.Button.PopButton popButton_38402;
+        private Nova.Control.Button.PopButton popButton_28802;
 #endif
         #endregion
 

@@ -23,6 +23,8 @@ using Nova.Lct.Framework.Common;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
+    // The command template (Global.AsyncCommandTemplateMethod) takes Nova.Lct.Framework.Common results, not the correction ResultData of SyveTra.GigabitSystem.UI.
+    using ResultData = Nova.Lct.Framework.Common.ResultData;
     /// <summary>
     /// 2053扫描板扩展功能
     /// </summary>
@@ -38,7 +40,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             byte[] bytes = (byte[])args[4];
             // The command goes to the broadcast sender, port and card address, so every connected
             // receiving card gets the same bytes.
-            if (!HWConfigAccessor.CommonMarsTransportOperate.CommonSendCommand(ServerProxy, SelectedPortName, DeviceTypes.Device_ScanBoard,
+            if (!HWConfigAccessor.CommonMarsTransportOperate.CommonSendCommand(ServerProxy, SelectedPortName, DeviceTypes.Scanner,
                new ScanBoardPosition()
                {
                    SenderIndex = SystemAddress.SENDER_BROADCAST_ADDRESS,
@@ -50,14 +52,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // send did not go out and says nothing about the cards' replies.
                 return new ResultData()
                 {
-                    ReplyPackageResult = ReplyPackageResult.发送失败,
-                    ResultMsg = msg + ReplyPackageResult.发送失败.ToString()
+                    ReplyPackageResult = ReplyPackageResult.Fail,
+                    ResultMsg = msg + ReplyPackageResult.Fail.ToString()
                 };
             }
             return new ResultData()
             {
-                ReplyPackageResult = ReplyPackageResult.发送成功,
-                ResultMsg = "SendData  " + msg + " success: " + ReplyPackageResult.发送成功.ToString()
+                ReplyPackageResult = ReplyPackageResult.Success,
+                ResultMsg = "SendData  " + msg + " success: " + ReplyPackageResult.Success.ToString()
             };
         }
         
@@ -322,8 +324,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 string sLanguage = string.Empty;
                 // A packet counts as successful only when the ACK code, communication result and
                 // package result all report success.
-                if (e.Request.AckCode == (byte)PackageResults.Success && e.Request.CommResult == CommResults.Success &&
-                    e.Request.PackResult == PackageResults.Success)//返回ACK成功认为成功
+                if (e.Request.AckCode == (byte)PackageResults.ok && e.Request.CommResult == CommResults.Success &&
+                    e.Request.PackResult == PackageResults.ok)//返回ACK成功认为成功
                 {
                     if (e.Request.Tag == "SetGammaTable")
                     {

@@ -629,11 +629,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // If the dialog is cancelled, the previous highlight is restored and _gammaTable is
             // left unchanged. The table is replaced only on OK.
-            using (var ocForm = new Frm_Set2053GammaTable())
+            using (var ocForm = new NewChip.Frm_SetCustomGammaTable())
             {
                 ocForm.GammaTable = _scanBdProp.RedGammaTable;
-                ocForm.ServerProxy = ServerProxy;
-                ocForm.SelectedPortName = SelectedPortName;
                 ocForm.IsEnable = true;
                 // This later assignment is the one the dialog receives, because it overwrites the
                 // red table set above.
@@ -666,14 +664,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Every button is reset to gray before one is marked, so at most one button is
             // highlighted at a time. The chosen button is remembered so the manual dialog can
             // restore it on cancel.
-            popButton_3840.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_2880.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_1920.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_38402.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_28802.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Gray;
+            popButton_3840.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_2880.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_1920.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_38402.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_28802.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Raise;
             // A null argument throws here after all the buttons have already been reset.
-            popButton.ButtonBorderStyle = ButtonBorderStyleType.Custom;
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Groove;
             _popButton = popButton;
         }
 
@@ -685,12 +683,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // This clears the highlight but leaves _popButton as it was, so a cancelled manual
             // edit can still bring back the earlier highlight.
-            popButton_3840.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_2880.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_1920.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_38402.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_28802.ButtonBorderStyle = ButtonBorderStyleType.Gray;
-            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Gray;
+            popButton_3840.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_2880.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_1920.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_38402.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_28802.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Raise;
         }
 
 

@@ -249,9 +249,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 if (InvokeRequired == false)
                 {
                     var txtHint = string.Empty;
-                    if (e.Request.AckCode == (int)AckResults.ACK_RESULT_CORRECT
-                        && e.Request.CommResult == CommResults.RES_RST_OK
-                        && e.Request.PackResult == PackageResults.PkResult_SUCCESS)
+                    if (e.Request.AckCode == (int)AckResults.ok
+                        && e.Request.CommResult == CommResults.Ok
+                        && e.Request.PackResult == PackageResults.ok)
                     {
 
                         if (e.Request.Tag == "SetGainConfig")
@@ -570,7 +570,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             crystalButton_EnhancedMode2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Default;
             crystalButton_EnhancedMode3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Default;
             crystalButton_EnhancedMode4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Default;
-            popButton.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.UnPressed;
+            popButton.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Groove;
         }
 
         private void EnableEnhancedMode(bool enhancedmodeswitch, byte enhancedmode)
@@ -677,7 +677,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // pressed, the last preset (79.69) is used.
             if (panel_EnhancedMode.Visible)
             {
-                if (crystalButton_EnhancedMode1.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.UnPressed)
+                if (crystalButton_EnhancedMode1.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
                     // The preset percentage is turned into a RAM gain step and applied equally to
                     // all three colours.
@@ -689,7 +689,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     info.GreenGain = (ushort)ramGain;
                     info.BlueGain = (ushort)ramGain;
                 }
-                else if (crystalButton_EnhancedMode2.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.UnPressed)
+                else if (crystalButton_EnhancedMode2.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
                     var guiGain = 39.84f;
                     int ramGain;
@@ -699,7 +699,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     info.GreenGain = (ushort)ramGain;
                     info.BlueGain = (ushort)ramGain;
                 }
-                else if (crystalButton_EnhancedMode3.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.UnPressed)
+                else if (crystalButton_EnhancedMode3.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
                     var guiGain = 60.16f;
                     int ramGain;

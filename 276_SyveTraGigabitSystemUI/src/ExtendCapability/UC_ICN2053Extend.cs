@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void SendRegDataToScanBoard(int Addr, string Tag, byte[] Data)
         {
-            Nova.Lct.Framework.Global.Global.AsyncCommandTemplateMethod(new object[] { new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>() { SendData }, new List<string>() { string.Empty }, new Func<Nova.Lct.Framework.Common.ResultData, object[]>((res) => new object[] { res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success }), new object[] { this.ServerProxy, this.SelectedPortName, Addr, Tag, Data }, this.ParentForm, false }, Nova.Lct.Framework.Common.AsyncCommandType.Send);
+            Nova.Lct.Framework.Global.Global.AsyncCommandTemplateMethod(new object[] { new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>() { SendData }, new List<string>() { string.Empty }, new Func<Nova.Lct.Framework.Common.ResultData, object[]>((res) => new object[] { res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success }), new object[] { this.ServerProxy, this.SelectedPortName, Addr, Tag, Data }, this.ParentForm, false }, Nova.Lct.Framework.Common.AsyncCommandType.WithWaitForm);
         }
 
         #region 界面属性更新
@@ -630,7 +630,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 // A failed ack, communication result or package result falls back to 100 percent,
                 // not to the previous value.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == Nova.Message.Common.PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Success && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     if (e.Request.Tag == "ReadGammaMaxValue2053")
                     {

@@ -108,7 +108,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                               "TheFirstLineSlantsDarkCompensationTime","LowAshColorCompensation",
                               "CouplingToAdjust","EnableCouplingToAdjust","CrossCouplingToAdjust"
                               };
-            Control[] controls ={numericUpDown_RShadowEliminationLevel,numericUpDown_GShadowEliminationLevel,numericUpDown_BShadowEliminationLevel,
+            System.Windows.Forms.Control[] controls ={numericUpDown_RShadowEliminationLevel,numericUpDown_GShadowEliminationLevel,numericUpDown_BShadowEliminationLevel,
                              numericUpDown_RShadowEliminationTime,numericUpDown_GShadowEliminationTime,numericUpDown_BShadowEliminationTime,
                              numericUpDown_RTheFirstSweepDarkCompensation,numericUpDown_GTheFirstSweepDarkCompensation,numericUpDown_BTheFirstSweepDarkCompensation,
                              checkBox_RFineTuningTheFirstSweepDarkCompensation,checkBox_GFineTuningTheFirstSweepDarkCompensation,checkBox_BFineTuningTheFirstSweepDarkCompensation,
@@ -256,7 +256,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     // 1. So group 1 maps to regvalue[0], and a group named outside 1..RegLength
                     // would index out of range.
                     int index = GetRegGroupNum(modegroup) - 1;
-                    foreach (Control control in panel_expert.Controls[i].Controls)
+                    foreach (System.Windows.Forms.Control control in panel_expert.Controls[i].Controls)
                     {
                         if (control is TextBox)
                         {

@@ -130,7 +130,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // are left untouched.
             for (int i = 0; i < panel_expert.Controls.Count; i++)
             {
-                foreach (Control ctrlObj in panel_expert.Controls[i].Controls)
+                foreach (System.Windows.Forms.Control ctrlObj in panel_expert.Controls[i].Controls)
                 {
                     if (ctrlObj is TextBox && string.IsNullOrEmpty(ctrlObj.Text))
                     {
@@ -167,7 +167,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     int regGroup = GetRegGroupNum(spig) - 1;
                     //芯片类型
                     regData[i][0] = (byte)ScanBdProp.StandardLedModuleProp.DriverChipType;
-                    foreach (Control c in panel_expert.Controls[i].Controls)
+                    foreach (System.Windows.Forms.Control c in panel_expert.Controls[i].Controls)
                     {
                         if (c is TextBox)
                         {

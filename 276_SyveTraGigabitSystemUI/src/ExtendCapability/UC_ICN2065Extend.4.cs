@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 string mssage = string.Empty;
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == Nova.IO.Port.CommResults.CR_SUCCESS &&
-                    e.Request.PackResult == PackageResults.SUCCESS)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     // A successful reply with an unknown tag still shows a message box, with an
                     // empty message.

@@ -215,7 +215,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             else
             {
                 string retInfo = String.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.COMM_SUCCESSFUL && e.Request.PackResult == Nova.Message.Common.PackageResults.SUCCESSFUL)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Successful && e.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                 {
                     // Several requests end in this callback, but success is reported only once,
                     // for the gamma table; any failed request shows the failure message.

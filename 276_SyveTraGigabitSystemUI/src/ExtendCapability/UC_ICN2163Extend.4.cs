@@ -199,7 +199,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     // A step only counts as done when the ack code is zero and both the
                     // communication and the packaging succeed. Anything else goes to the failure
                     // branch.
-                    if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Success) && (e.Request.PackResult == PackageResults.Success))
+                    if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Success) && (e.Request.PackResult == PackageResults.ok))
                     {
                         if (e.Request.Tag == "SetGainConfig")
                         {
@@ -369,14 +369,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <summary>
         /// Sets all three channel gains to one step derived from the selected level: 20.00, 39.84,
         /// 60.16 or 79.69. The fourth level applies whenever none of the first three buttons shows
-        /// the Single border.
+        /// the Groove border.
         /// </summary>
         private ChipRegistorConfigBase GetEnhancedMode(ChipRegistorConfigBase info)
         {
             // When the level panel is hidden, the custom RAM gains are used instead.
             if (panel_EnhancedMode.Visible)
             {
-                if (crystalButton_EnhancedMode1.ButtonBorderStyle == ButtonBorderStyleType.Single)
+                if (crystalButton_EnhancedMode1.ButtonBorderStyle == ButtonBorderStyleType.Groove)
                 {
                     float f1 = 20.00f;
                     int step1 = 0;
@@ -386,7 +386,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     info.GreenGain = (ushort)step1;
                     info.BlueGain = (ushort)step1;
                 }
-                else if (crystalButton_EnhancedMode2.ButtonBorderStyle == ButtonBorderStyleType.Single)
+                else if (crystalButton_EnhancedMode2.ButtonBorderStyle == ButtonBorderStyleType.Groove)
                 {
                     float f1 = 39.84f;
                     int step1 = 0;
@@ -396,7 +396,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     info.GreenGain = (ushort)step1;
                     info.BlueGain = (ushort)step1;
                 }
-                else if (crystalButton_EnhancedMode3.ButtonBorderStyle == ButtonBorderStyleType.Single)
+                else if (crystalButton_EnhancedMode3.ButtonBorderStyle == ButtonBorderStyleType.Groove)
                 {
                     float f1 = 60.16f;
                     int step1 = 0;
@@ -478,7 +478,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
         }
         /// <summary>
-        /// Leaves exactly one level button with the Single border. GetEnhancedMode reads that
+        /// Leaves exactly one level button with the Groove border. GetEnhancedMode reads that
         /// border to decide which gain level to send.
         /// </summary>
         private void EnhancedModeSingleRidge(PopButton popButton)
@@ -487,7 +487,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             crystalButton_EnhancedMode2.ButtonBorderStyle = ButtonBorderStyleType.Flat;
             crystalButton_EnhancedMode3.ButtonBorderStyle = ButtonBorderStyleType.Flat;
             crystalButton_EnhancedMode4.ButtonBorderStyle = ButtonBorderStyleType.Flat;
-            popButton.ButtonBorderStyle = ButtonBorderStyleType.Single;
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Groove;
         }
 
         /// <summary>

@@ -1424,7 +1424,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             this.crystalButton_EnhancedMode1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode1.BackgroundImage")));
             this.crystalButton_EnhancedMode1.BorderLineWidth = 4;
-            this.crystalButton_EnhancedMode1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.LightShadow;
+            this.crystalButton_EnhancedMode1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.crystalButton_EnhancedMode1.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.crystalButton_EnhancedMode1.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.crystalButton_EnhancedMode1.FlatAppearance.BorderSize = 0;
@@ -1445,7 +1445,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             this.crystalButton_EnhancedMode2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode2.BackgroundImage")));
             this.crystalButton_EnhancedMode2.BorderLineWidth = 4;
-            this.crystalButton_EnhancedMode2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.LightShadow;
+            this.crystalButton_EnhancedMode2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.crystalButton_EnhancedMode2.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.crystalButton_EnhancedMode2.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.crystalButton_EnhancedMode2.FlatAppearance.BorderSize = 0;
@@ -1466,7 +1466,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             this.crystalButton_EnhancedMode3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode3.BackgroundImage")));
             this.crystalButton_EnhancedMode3.BorderLineWidth = 4;
-            this.crystalButton_EnhancedMode3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.LightShadow;
+            this.crystalButton_EnhancedMode3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.crystalButton_EnhancedMode3.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.crystalButton_EnhancedMode3.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.crystalButton_EnhancedMode3.FlatAppearance.BorderSize = 0;
@@ -1487,7 +1487,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             this.crystalButton_EnhancedMode4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode4.BackgroundImage")));
             this.crystalButton_EnhancedMode4.BorderLineWidth = 4;
-            this.crystalButton_EnhancedMode4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.LightShadow;
+            this.crystalButton_EnhancedMode4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.crystalButton_EnhancedMode4.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.crystalButton_EnhancedMode4.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.crystalButton_EnhancedMode4.FlatAppearance.BorderSize = 0;

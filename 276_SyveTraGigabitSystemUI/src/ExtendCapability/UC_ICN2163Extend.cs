@@ -367,13 +367,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 // A reply counts only when the ack, the communication result and the package
                 // result all report success. Any other reply sets the value to 100.
-                if (e.Request.AckCode == ReplyPackageResult.Ok && e.Request.CommResult == CommResults.Successful && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Successful && e.Request.PackResult == PackageResults.ok)
                 {
                     // A successful reply with any other tag leaves the control unchanged.
                     if (e.Request.Tag == "ReadGammaMaxValue2053")
                     {
                         float readValue = 5;
-                        Equipment.Protocol.TGProtocol.TGProtocolParser.ParseGammaMaxValue((PackageRequestReadData)e.Request, out readValue);
+                        Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ParseGammaMaxValue((PackageRequestReadData)e.Request, out readValue);
                         if (readValue > 0)
                         {
                             // Converts the raw 16-bit maximum to a percentage. For example, 32767
@@ -549,7 +549,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 {
                     ServerProxy,SelectedPortName,Addr,Tag,Data
                 }, ParentForm, false
-           }, Nova.Lct.Framework.Common.AsyncCommandType.AsyncCommand);
+           }, Nova.Lct.Framework.Common.AsyncCommandType.WithWaitForm);
         }
 
         /// <summary>

@@ -170,7 +170,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // baseParControl holds three controls (R, G, B) per name in baseParStr and in the same
             // order, so name i maps to controls 3i, 3i+1 and 3i+2. Both arrays must grow together
             // or the loop will bind the wrong controls or run past the end.
-            Control[] baseParControl = {
+            System.Windows.Forms.Control[] baseParControl = {
                                            this.numericUpDown_RShadowEliminationLevel, this.numericUpDown_GShadowEliminationLevel,this.numericUpDown_BShadowEliminationLevel,
 
                                            this.numericUpDown_RShadowEliminationTime,  this.numericUpDown_GShadowEliminationTime,  this.numericUpDown_BShadowEliminationTime,
@@ -409,7 +409,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     // one turns it into the 0-based index into RegValue and regvalue. A box whose
                     // name yields 0 would give -1 and throw when indexed.
                     int regGroupNum = this.GetRegGroupNum(regGroupStr) - 1;
-                    foreach (Control item in panel_expert.Controls[i].Controls)
+                    foreach (System.Windows.Forms.Control item in panel_expert.Controls[i].Controls)
                     {
                         if (item is TextBox)
                         {
@@ -674,48 +674,48 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             chipReg.GetMaskFiveReg(out regData[4]);
             chipReg.GetMaskSixReg(out regData[5]);
 
-            chipReg.GetMaskSevenReg(ref regData[6]);
-            chipReg.GetMaskEightReg(ref regData[7]);
-            chipReg.GetMaskNineReg(ref regData[8]);
-            chipReg.GetMaskTenReg(ref regData[9]);
-            chipReg.GetMaskElevenReg(ref regData[10]);
-            chipReg.GetMaskTwelveReg(ref regData[11]);
-            chipReg.GetMaskThirteenReg(ref regData[12]);
-            chipReg.GetMaskForteenReg(ref regData[13]);
+            chipReg.GetMaskSevenReg(out regData[6]);
+            chipReg.GetMaskEightReg(out regData[7]);
+            chipReg.GetMaskNineReg(out regData[8]);
+            chipReg.GetMaskTenReg(out regData[9]);
+            chipReg.GetMaskElevenReg(out regData[10]);
+            chipReg.GetMaskTwelveReg(out regData[11]);
+            chipReg.GetMaskThirteenReg(out regData[12]);
+            chipReg.GetMaskForteenReg(out regData[13]);
 
-            chipReg.GetMaskFifteenReg(ref regData[14]);
-            chipReg.GetMaskSixteenReg(ref regData[15]);
-            chipReg.GetMaskSeveteenReg(ref regData[16]);
-            chipReg.GetMaskEighteenReg(ref regData[17]);
-            chipReg.GetMaskNineteenReg(ref regData[18]);
-            chipReg.GetMaskTwentyReg(ref regData[19]);
-            chipReg.GetMaskTwentyOneReg(ref regData[20]);
-            chipReg.GetMaskTwentyTwoReg(ref regData[21]);
-            chipReg.GetMaskTwentyThreeReg(ref regData[22]);
-            chipReg.GetMaskTwentyFourReg(ref regData[23]);
-            chipReg.GetMaskTwentyFiveReg(ref regData[24]);
-            chipReg.GetMaskTwentySixReg(ref regData[25]);
-            chipReg.GetMaskTwentySevenReg(ref regData[26]);
-            chipReg.GetMaskTwentyEightReg(ref regData[27]);
-            chipReg.GetMaskTwentyNineReg(ref regData[28]);
-            chipReg.GetMaskThirtyReg(ref regData[29]);
-            chipReg.GetMaskThirtyOneReg(ref regData[30]);
-            chipReg.GetMaskThirtyTwoReg(ref regData[31]);
-            chipReg.GetMaskThirtyThreeReg(ref regData[32]);
-            chipReg.GetMaskThirtyFourReg(ref regData[33]);
-            chipReg.GetMaskThirtyFiveReg(ref regData[34]);
-            chipReg.GetMaskThirtySixReg(ref regData[35]);
-            chipReg.GetMaskThirtySevenReg(ref regData[36]);
-            chipReg.GetMaskThirtyEightReg(ref regData[37]);
-            chipReg.GetMaskThirtyNineReg(ref regData[38]);
-            chipReg.GetMaskFortyReg(ref regData[39]);
-            chipReg.GetMaskFortyOneReg(ref regData[40]);
-            chipReg.GetMaskFortyTwoReg(ref regData[41]);
-            chipReg.GetMaskFortyThreeReg(ref regData[42]);
-            chipReg.GetMaskFortyFourReg(ref regData[43]);
-            chipReg.GetMaskFortyFiveReg(ref regData[44]);
-            chipReg.GetMaskFortySixReg(ref regData[45]);
-            chipReg.GetMaskFortySevenReg(ref regData[46]);
+            chipReg.GetMaskFifteenReg(out regData[14]);
+            chipReg.GetMaskSixteenReg(out regData[15]);
+            chipReg.GetMaskSeveteenReg(out regData[16]);
+            chipReg.GetMaskEighteenReg(out regData[17]);
+            chipReg.GetMaskNineteenReg(out regData[18]);
+            chipReg.GetMaskTwentyReg(out regData[19]);
+            chipReg.GetMaskTwentyOneReg(out regData[20]);
+            chipReg.GetMaskTwentyTwoReg(out regData[21]);
+            chipReg.GetMaskTwentyThreeReg(out regData[22]);
+            chipReg.GetMaskTwentyFourReg(out regData[23]);
+            chipReg.GetMaskTwentyFiveReg(out regData[24]);
+            chipReg.GetMaskTwentySixReg(out regData[25]);
+            chipReg.GetMaskTwentySevenReg(out regData[26]);
+            chipReg.GetMaskTwentyEightReg(out regData[27]);
+            chipReg.GetMaskTwentyNineReg(out regData[28]);
+            chipReg.GetMaskThirtyReg(out regData[29]);
+            chipReg.GetMaskThirtyOneReg(out regData[30]);
+            chipReg.GetMaskThirtyTwoReg(out regData[31]);
+            chipReg.GetMaskThirtyThreeReg(out regData[32]);
+            chipReg.GetMaskThirtyFourReg(out regData[33]);
+            chipReg.GetMaskThirtyFiveReg(out regData[34]);
+            chipReg.GetMaskThirtySixReg(out regData[35]);
+            chipReg.GetMaskThirtySevenReg(out regData[36]);
+            chipReg.GetMaskThirtyEightReg(out regData[37]);
+            chipReg.GetMaskThirtyNineReg(out regData[38]);
+            chipReg.GetMaskFortyReg(out regData[39]);
+            chipReg.GetMaskFortyOneReg(out regData[40]);
+            chipReg.GetMaskFortyTwoReg(out regData[41]);
+            chipReg.GetMaskFortyThreeReg(out regData[42]);
+            chipReg.GetMaskFortyFourReg(out regData[43]);
+            chipReg.GetMaskFortyFiveReg(out regData[44]);
+            chipReg.GetMaskFortySixReg(out regData[45]);
+            chipReg.GetMaskFortySevenReg(out regData[46]);
         }
 
         void SetChipValueByByte(byte[][] regData, ref ChipRegistorConfigBase chipReg)

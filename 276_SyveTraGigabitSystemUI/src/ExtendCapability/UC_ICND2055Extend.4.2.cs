@@ -16,6 +16,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
     /// </summary>
     public partial class UC_ICND2055Extend : UserControl
     {
+        // Bytes of one chip register slot (R, G, B, V words) in the register buffer, as the hardware writer (025) lays it out: RegLength * 8.
+        private const int ByteLength8 = 8;
         #region EventHandle
         /// <summary>
         /// 去除坏点按钮单击事件处理函数。
@@ -29,7 +31,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             byte[] yDatas = new byte[8];
             // This copies out just the dead-pixel register's slot, starting at its index times the
             // slot size.
-            Array.Copy(regValue, ChipICND2055ExtendProperty.EnableToRemoveBadPointsReg * RegisterAddress.ByteLength8,
+            Array.Copy(regValue, ChipICND2055ExtendProperty.EnableToRemoveBadPointsReg * ByteLength8,
                 yDatas, 0, yDatas.Length);
             PackageRequestWriteData request = TGProtocolParser.Set2055UnitRegisterWrite(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "GetRidOfTheBadPoints", false, yDatas, ChipICND2055ExtendProperty.EnableToRemoveBadPointsReg, null, new CompletePackageRequestEventHandler(CompleteRequestSendExtendData));
 
@@ -63,7 +65,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // register is sent, so other registers on the cards are not rewritten.
                 Chip2055RegValueSetting(_extendRGBVProperty, out regValue);
                 byte[] enableRemoveDatas = new byte[8];
-                Array.Copy(regValue, ChipICND2055ExtendProperty.EnableToRemoveBadPointsReg * RegisterAddress.ByteLength8,
+                Array.Copy(regValue, ChipICND2055ExtendProperty.EnableToRemoveBadPointsReg * ByteLength8,
                     enableRemoveDatas, 0, enableRemoveDatas.Length);
                 // The removal button stays disabled until the reply handler confirms the enable
                 // state.
@@ -111,19 +113,19 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Each chip register takes one slot of ByteLength8 bytes, so the buffer is RegLength
             // slots laid end to end. Register i starts at byte i * ByteLength8. With a slot size
             // of 8, register 24 starts at byte 192.
-            regvalue = new byte[ChipICND2055ExtendProperty.RegLength * RegisterAddress.ByteLength8];
+            regvalue = new byte[ChipICND2055ExtendProperty.RegLength * ByteLength8];
             for (int i = 0; i < ChipICND2055ExtendProperty.RegLength; i++)
             {
                 // Within a slot the order is R, G, B, V, each as low byte then high byte. For
                 // example, a red value of 0x1234 gives byte 0x34 at offset 0 and 0x12 at offset 1.
-                regvalue[i * RegisterAddress.ByteLength8] = (byte)extend.RedProperty.RegValue[i];          //R[7~0]
-                regvalue[i * RegisterAddress.ByteLength8 + 1] = (byte)(extend.RedProperty.RegValue[i] >> 8);   //R[15~8]
-                regvalue[i * RegisterAddress.ByteLength8 + 2] = (byte)extend.GreenProperty.RegValue[i];                   //G[7~0]
-                regvalue[i * RegisterAddress.ByteLength8 + 3] = (byte)(extend.GreenProperty.RegValue[i] >> 8);    //G[15~8]
-                regvalue[i * RegisterAddress.ByteLength8 + 4] = (byte)extend.BlueProperty.RegValue[i];
-                regvalue[i * RegisterAddress.ByteLength8 + 5] = (byte)(extend.BlueProperty.RegValue[i] >> 8);
-                regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)extend.VRedProperty.RegValue[i];      //寄存器值的低字节（[7~0]）。
-                regvalue[i * RegisterAddress.ByteLength8 + 7] = (byte)(extend.VRedProperty.RegValue[i] >> 8);    //寄存器值的高字节（[15~8]）。
+                regvalue[i * ByteLength8] = (byte)extend.RedProperty.RegValue[i];          //R[7~0]
+                regvalue[i * ByteLength8 + 1] = (byte)(extend.RedProperty.RegValue[i] >> 8);   //R[15~8]
+                regvalue[i * ByteLength8 + 2] = (byte)extend.GreenProperty.RegValue[i];                   //G[7~0]
+                regvalue[i * ByteLength8 + 3] = (byte)(extend.GreenProperty.RegValue[i] >> 8);    //G[15~8]
+                regvalue[i * ByteLength8 + 4] = (byte)extend.BlueProperty.RegValue[i];
+                regvalue[i * ByteLength8 + 5] = (byte)(extend.BlueProperty.RegValue[i] >> 8);
+                regvalue[i * ByteLength8 + 6] = (byte)extend.VRedProperty.RegValue[i];      //寄存器值的低字节（[7~0]）。
+                regvalue[i * ByteLength8 + 7] = (byte)(extend.VRedProperty.RegValue[i] >> 8);    //寄存器值的高字节（[15~8]）。
                 // Registers 24 to 26 carry each colour's first-line dark compensation fine-tune
                 // switch in bit 1 of the V low byte. That bit is forced here from the channel
                 // flag, whatever RegValue held.
@@ -133,35 +135,35 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     {
                         // Clearing bit 1 with 0xfd and then OR-ing 0x02 sets only that bit. For
                         // example, 0x35 becomes 0x37 and 0x37 stays 0x37.
-                        regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)((regvalue[i * RegisterAddress.ByteLength8 + 6] & 0xfd) | 0x02);
+                        regvalue[i * ByteLength8 + 6] = (byte)((regvalue[i * ByteLength8 + 6] & 0xfd) | 0x02);
                     }
                     else
                     {
                         // Masking with 0xfd clears bit 1 and leaves the other seven bits as they
                         // were. For example, 0x37 becomes 0x35.
-                        regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)(regvalue[i * RegisterAddress.ByteLength8 + 6] & 0xfd);
+                        regvalue[i * ByteLength8 + 6] = (byte)(regvalue[i * ByteLength8 + 6] & 0xfd);
                     }
                 }
                 if (i == 25)
                 {
                     if (extend.GreenProperty.FineTuningTheFirstSweepDarkCompensationEnable)
                     {
-                        regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)((regvalue[i * RegisterAddress.ByteLength8 + 6] & 0xfd) | 0x02);
+                        regvalue[i * ByteLength8 + 6] = (byte)((regvalue[i * ByteLength8 + 6] & 0xfd) | 0x02);
                     }
                     else
                     {
-                        regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)(regvalue[i * RegisterAddress.ByteLength8 + 6] & 0xfd);
+                        regvalue[i * ByteLength8 + 6] = (byte)(regvalue[i * ByteLength8 + 6] & 0xfd);
                     }
                 }
                 if (i == 26)
                 {
                     if (extend.BlueProperty.FineTuningTheFirstSweepDarkCompensationEnable)
                     {
-                        regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)((regvalue[i * RegisterAddress.ByteLength8 + 6] & 0xfd) | 0x02);
+                        regvalue[i * ByteLength8 + 6] = (byte)((regvalue[i * ByteLength8 + 6] & 0xfd) | 0x02);
                     }
                     else
                     {
-                        regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)(regvalue[i * RegisterAddress.ByteLength8 + 6] & 0xfd);
+                        regvalue[i * ByteLength8 + 6] = (byte)(regvalue[i * ByteLength8 + 6] & 0xfd);
                     }
                 }
                 // Register 27 takes the advanced-mode switch from the red channel only, in bit 0
@@ -171,11 +173,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 {
                     if (extend.RedProperty.IsAdvancedMode)
                     {
-                        regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)((regvalue[i * RegisterAddress.ByteLength8 + 6] & 0xfe) | 0x01);
+                        regvalue[i * ByteLength8 + 6] = (byte)((regvalue[i * ByteLength8 + 6] & 0xfe) | 0x01);
                     }
                     else
                     {
-                        regvalue[i * RegisterAddress.ByteLength8 + 6] = (byte)(regvalue[i * RegisterAddress.ByteLength8 + 6] & 0xfe);
+                        regvalue[i * ByteLength8 + 6] = (byte)(regvalue[i * ByteLength8 + 6] & 0xfe);
                     }
                 }
             }
@@ -384,7 +386,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // Only the R, G and B byte pairs are filled. The last two bytes of the 8-byte slot
             // stay zero because the array is freshly allocated.
-            data = new byte[RegisterAddress.ByteLength8];
+            data = new byte[ByteLength8];
             // The low bytes are held back because they still need the energy bits merged in below.
             // The high bytes go straight into their slot positions.
             byte redLow = (byte)((this.ScanBdProp.ChipPropey as ChipICND2055RGBVExtendProperty).RedProperty.TwentyRegValue);

@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 string resultString = string.Empty;
                 //发送成功
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RECV_OK && e.Request.PackResult == PackageResults.SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     // A successful reply with any other tag leaves the result label unchanged.
                     if (e.Request.Tag == "SetConfigRegister")

@@ -263,8 +263,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 string message = string.Empty;
                 if (e.Request.AckCode == 0
-                    && e.Request.CommResult == CommResults.COMMRESULTS_OK
-                    && e.Request.PackResult == PackageResults.PACKAGERESULTS_OK)
+                    && e.Request.CommResult == CommResults.Ok
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     // A successful reply carrying any other tag shows nothing, while any failure
                     // shows the warning whatever its tag.

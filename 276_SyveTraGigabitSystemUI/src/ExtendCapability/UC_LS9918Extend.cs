@@ -356,7 +356,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // the communication and the package results report success; anything else shows
                 // the failure message.
                 if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Successful) &&
-                    (e.Request.PackResult == PackageResults.Successful))
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     switch (e.Request.Tag)
                     {

@@ -148,7 +148,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 }
 
                 numericUpDown_FixValue.Value = _scanBdProp.LS9926Data.FixValue;
-                numericUpDown_ROScale.Value = _scanBdProp.LS9926Data.ROScale;
+                numericUpDown_ROScale.Value = (decimal)_scanBdProp.LS9926Data.ROScale;
                 numericUpDown_ColEliminateUpPointOne.Value = _scanBdProp.LS9926Data.ColEliminateUpPointOne;
                 numericUpDown_ColEliminateUpPointTwo.Value = _scanBdProp.LS9926Data.ColEliminateUpPointTwo;
                 numericUpDown_ColEliminateUpPointThree.Value = _scanBdProp.LS9926Data.ColEliminateUpPointThree;

@@ -237,7 +237,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // result and a successful pack result.
                 if ((e.Request.AckCode == 0)
                     && (e.Request.CommResult == Nova.IO.Port.CommResults.Success)
-                    && (e.Request.PackResult == PackageResults.Success))
+                    && (e.Request.PackResult == PackageResults.ok))
                 {
                     // Only the "SendScanner_PM" tag shows a success box. Because every packet in
                     // SendScanner_PM shares the tag, a single send can open several success boxes,

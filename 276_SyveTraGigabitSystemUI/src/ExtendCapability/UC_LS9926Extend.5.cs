@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Success needs all three: zero ack code, an acked transfer and a successful package.
             // Any other combination counts as a failure and shows the error box, whatever the
             // request tag.
-            if (e.Request.AckCode == 0  && e.Request.CommResult == CommResults.Acked && e.Request.PackResult == PackageResults.Success)
+            if (e.Request.AckCode == 0  && e.Request.CommResult == CommResults.Ack && e.Request.PackResult == PackageResults.ok)
             {
                 // Only the request tagged "SetRedGammaTable" shows a success box, so other
                 // successful requests close the progress form silently.

@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // package. Any other combination shows the failure message.
                 if ((e.Request.AckCode == 0x00)
                     && (e.Request.CommResult == Nova.IO.Port.CommResults.Normal)
-                    && (e.Request.PackResult == Nova.Message.Common.PackageResults.Success))
+                    && (e.Request.PackResult == Nova.Message.Common.PackageResults.ok))
                 {
                     // Only requests tagged "SendScanner_PM" show a success box; other successful
                     // requests stay silent.

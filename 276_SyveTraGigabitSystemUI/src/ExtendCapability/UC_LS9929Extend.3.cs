@@ -92,7 +92,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
                 // Empty input is the one case that reports failure; the caller must keep its old
                 // value when false comes back.
-                CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm,strValue, "", System.Windows.Forms.MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Warning);
+                CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm,strValue, "", System.Windows.Forms.MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
                 return false;
             }
 

@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // reported success and the package completed.
                 if (e.Request.AckCode == 0
                     && e.Request.CommResult == Nova.IO.Port.CommResults.Succeed
-                    && e.Request.PackResult == PackageResults.Successful)
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetScanner_OE")
                     {

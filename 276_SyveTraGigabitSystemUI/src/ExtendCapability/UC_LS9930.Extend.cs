@@ -138,7 +138,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // result and a successful package result. Any other combination counts as a
                 // failure, whatever the request tag.
                 if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.SUCCESS) 
-                    && (e.Request.PackResult == PackageResults.SUCCESS))
+                    && (e.Request.PackResult == PackageResults.ok))
                 {
                     // Only the "SendScanner_PM" request shows a success box. Other requests that
                     // succeed complete without any message, while every failure shows the error

@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
 
                 this.numericUpDown_FixValue.Value = this._scanBdProp.LS9930Data.FixValue;
-                this.numericUpDown_ROScale.Value = this._scanBdProp.LS9930Data.ROScale;
+                this.numericUpDown_ROScale.Value = (decimal)this._scanBdProp.LS9930Data.ROScale;
                 this.numericUpDown_ColEliminateUpPointOne.Value = this._scanBdProp.LS9930Data.ColEliminateUpPointOne;
                 this.numericUpDown_ColEliminateUpPointTwo.Value = this._scanBdProp.LS9930Data.ColEliminateUpPointTwo;
                 this.numericUpDown_ColEliminateUpPointThree.Value = this._scanBdProp.LS9930Data.ColEliminateUpPointThree;

@@ -976,7 +976,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // is OK and the package result is SUCCESS. Any other combination shows the failure
                 // message.
                 if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK) &&
-                    (e.Request.PackResult == PackageResults.SUCCESS))
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     // Only the gamma-table write, which is the last request queued, shows the
                     // success message. Earlier successful writes stay quiet, but every callback

@@ -529,7 +529,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 //获取下发结果，并做相应的弹出提示
                 if (e.Request.CommResult == CommResults.OK &&
                     e.Request.AckCode == 0 &&
-                    e.Request.PackResult == PackageResults.Success)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     // Success is shown only for the "SendScanner_PM" request. A failure is
                     // reported for any request tag.

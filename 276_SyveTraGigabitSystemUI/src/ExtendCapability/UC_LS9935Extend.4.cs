@@ -283,7 +283,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // result and a package result of SucceedNoPendingError. Any other combination is
                 // reported as a failure.
                 if (0 == e.Request.AckCode && CommResults.OK == e.Request.CommResult &&
-                    PackageResults.SucceedNoPendingError == e.Request.PackResult)
+                    PackageResults.ok == e.Request.PackResult)
                 {
                     // Only the request tagged "SetScanner_OE" shows a success box, so one send
                     // produces at most one success message. Every request that carries this

@@ -253,7 +253,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 // The second argument picks the direction: true for a forward jump and false for a
                 // reverse jump.
-                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.RED, true);
+                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.red, true);
                 // A jump is broadcast as soon as it is computed, using the whole PmData block.
                 this.SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "SetJump");
             }
@@ -270,7 +270,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (_ls9960Secial != null)
             {
-                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.RED, false);
+                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.red, false);
                 this.SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "SetJump");
             }
             this.textBox_redJump.Text = _ls9960Secial?.LS9960Data.RedJump.ToString();
@@ -285,7 +285,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (_ls9960Secial != null)
             {
-                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.GREEN, true);
+                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.green, true);
                 this.SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "SetJump");
             }
            this.textBox_greenJump.Text = _ls9960Secial?.LS9960Data.GreenJump.ToString();
@@ -300,7 +300,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (_ls9960Secial != null)
             {
-                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.GREEN, false);
+                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.green, false);
                 this.SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "SetJump");
             }
             this.textBox_greenJump.Text = _ls9960Secial?.LS9960Data.GreenJump.ToString();
@@ -315,7 +315,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (_ls9960Secial != null)
             {
-                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.BLUE, true);
+                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.blue, true);
                 SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "SetJump");
             }
             this.textBox_blueJump.Text = _ls9960Secial?.LS9960Data.BlueJump.ToString();
@@ -330,7 +330,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (_ls9960Secial != null)
             {
-                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.BLUE, false);
+                _ls9960Secial.FixedJump(LS9960SpecialParamterCaculate.RGBJump.blue, false);
                 SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "SetJump");
             }
             this.textBox_blueJump.Text = _ls9960Secial?.LS9960Data.BlueJump.ToString();
@@ -651,7 +651,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 // The phase is 0 to 3 by the designer limits, so the conversion to Int16 cannot
                 // overflow.
-                _ls9960Secial.UpdateColPhase(System.Convert.ToInt16(numericUpDown_Rcol.Value), LS9960SpecialParamterCaculate.ColPhaseColor.COLOR_RED);
+                _ls9960Secial.UpdateColPhase(System.Convert.ToInt16(numericUpDown_Rcol.Value), LS9960SpecialParamterCaculate.ColPhaseColor.red);
                 SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "ColPahse");
             }
 
@@ -670,7 +670,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             if (_ls9960Secial != null)
             {
-                _ls9960Secial.UpdateColPhase(System.Convert.ToInt16(numericUpDown_Gcol.Value), LS9960SpecialParamterCaculate.ColPhaseColor.COLOR_GREEN);
+                _ls9960Secial.UpdateColPhase(System.Convert.ToInt16(numericUpDown_Gcol.Value), LS9960SpecialParamterCaculate.ColPhaseColor.green);
                 SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "ColPahse");
             }
         }
@@ -689,7 +689,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             if (_ls9960Secial != null)
             {
-                _ls9960Secial.UpdateColPhase(System.Convert.ToInt16(numericUpDown_Bcol.Value), LS9960SpecialParamterCaculate.ColPhaseColor.COLOR_BLUE);
+                _ls9960Secial.UpdateColPhase(System.Convert.ToInt16(numericUpDown_Bcol.Value), LS9960SpecialParamterCaculate.ColPhaseColor.blue);
                 SendScanner_PM(_ls9960Secial.LS9960Data.PmData, "ColPahse");
             }
         }

@@ -493,7 +493,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 string info = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Successful &&
-                    e.Request.PackResult == PackageResults.Successful)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterWrite3")
                     {

@@ -291,7 +291,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 string str = string.Empty;
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == CommResults.NoError &&
-                    e.Request.PackResult == PackageResults.PackageNoError)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the reply tagged "SetGammaTable" (the red gamma table) shows the
                     // success box. Every other successful request is silent. Renaming that tag at

@@ -14,6 +14,8 @@ using Nova.IO.Port;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
+    // The command template (Global.AsyncCommandTemplateMethod) takes Nova.Lct.Framework.Common results, not the correction ResultData of SyveTra.GigabitSystem.UI.
+    using ResultData = Nova.Lct.Framework.Common.ResultData;
     public partial class UC_MBI5253BExtend : UserControl
     {
         
@@ -185,12 +187,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             var _sendArgs = new List<Func<object[], ResultData>>() { SendData };
             var _msgIndentities = new List<string>() { string.Empty };
-            // The async template treats only TRANSMIT_SUCCESS as success.
-            Func<ResultData, object[]> enable = result => new object[] { result.ReplyPackageResult == ReplyPackageResult.TRANSMIT_SUCCESS };
+            // The async template treats only Success as success.
+            Func<ResultData, object[]> enable = result => new object[] { result.ReplyPackageResult == ReplyPackageResult.Success };
             // The argument order must match the indexes SendData reads: 2 is the address, 3 the
             // tag and 4 the data.
             object[] _Parameters = new object[] { ServerProxy, SelectedPortName, Addr, Tag, Data };
-            Global.AsyncCommandTemplateMethod(new object[] { _sendArgs, _msgIndentities, enable, _Parameters, ParentForm, false }, AsyncCommandType.GENERAL);
+            Global.AsyncCommandTemplateMethod(new object[] { _sendArgs, _msgIndentities, enable, _Parameters, ParentForm, false }, AsyncCommandType.WithWaitForm);
         }
 
         private ResultData SendData(Object[] args)
@@ -214,13 +216,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return new ResultData
                 {
-                    ReplyPackageResult = ReplyPackageResult.COMMAND_PARAMERTERS_ERROR,
-                    ResultMsg = Tag + ReplyPackageResult.COMMAND_PARAMERTERS_ERROR
+                    ReplyPackageResult = ReplyPackageResult.ParaErr,
+                    ResultMsg = Tag + ReplyPackageResult.ParaErr
                 };
             }
             else
             {
-                return new ResultData() { ReplyPackageResult = ReplyPackageResult.TRANSMIT_SUCCESS, ResultMsg = "SendData  " + Tag + " success: " + ReplyPackageResult.TRANSMIT_SUCCESS.ToString() };
+                return new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = "SendData  " + Tag + " success: " + ReplyPackageResult.Success.ToString() };
             }
         }
 
@@ -473,7 +475,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // A step counts as done only when the ack code is zero, data came back and the
                 // package succeeded. Any other outcome ends the chain with the failure message and
                 // re-enables the button so the user can retry.
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_HAS_DATA_RETURN && e.Request.PackResult == PackageResults.RESULT_SUCCESS)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterData2")
                     {
@@ -697,7 +699,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="e"></param>
         private void popButton_ManuallySet_Click(object sender, EventArgs e)
         {
-            using (Frm_Set5253BGammaTable frmSetGamma = new Frm_Set5253BGammaTable())
+            using (NewChip.Frm_SetCustomGammaTable frmSetGamma = new NewChip.Frm_SetCustomGammaTable())
             {
                 frmSetGamma.StartPosition = FormStartPosition.CenterScreen;
                 frmSetGamma.GammaTable = _gammaTable;

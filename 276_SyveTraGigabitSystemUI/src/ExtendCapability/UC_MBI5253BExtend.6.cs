@@ -108,12 +108,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // Exactly one of the five buttons shows the highlight line. _popButton records which
             // one is selected.
-            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.FLAT;
-            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.FLAT;
-            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.FLAT;
-            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.FLAT;
-            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.FLAT;
-            popButton.ButtonBorderStyle = ButtonBorderStyleType.HIGHLIGHT_LINE;
+            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Flat;
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Groove;
             _popButton = popButton;
         }
 
@@ -485,7 +485,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
               string getString = string.Empty;
               // A result counts as success only when the ack code is 0, the port result is SUCCEED
               // and the package result is SUCCESS. Anything else takes the failure path.
-              if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.SUCCEED && e.Request.PackResult == PackageResults.SUCCESS)
+              if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.SUCCEED && e.Request.PackResult == PackageResults.ok)
               {
                   if (e.Request.Tag == "ReseterMBI5252state")
                   {

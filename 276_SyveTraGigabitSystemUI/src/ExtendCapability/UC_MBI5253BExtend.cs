@@ -58,10 +58,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         //增益值造成的亮度和色温计算值
         private ColorTempBrightInfo _colorTempBrightInfo = new ColorTempBrightInfo();
         /// <summary>
-        /// Stays null until something assigns it. SendGainInfo exposes it without a setter, so
-        /// readers must handle null.
+        /// A struct: all gains 0 until the gain scroll bars fill it. SendGainInfo exposes it without a setter.
         /// </summary>
-        private GainInfo _sendGainInfo = null;                         //编辑框增益数据
+        private GainInfo _sendGainInfo;                         //编辑框增益数据
 
         /// <summary>
         /// Each colour gets its own BindingSource. Combo boxes bound to one shared BindingSource

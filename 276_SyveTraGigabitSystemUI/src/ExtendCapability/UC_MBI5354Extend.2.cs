@@ -211,13 +211,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="popButton"></param>
         private void AllowSenderSingleRidge(PopButton popButton)
         {
-            // Every button is reset to the flat style first, so only the chosen one shows the
+            // Every button is reset to the designer's Rectangle style first, so only the chosen one shows the
             // Normal border. _popButton records the current selection.
-            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.FlatTopRight;
-            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.FlatTopRight;
-            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.FlatTopRight;
-            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.FlatTopRight;
-            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.FlatTopRight;
+            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.Rectangle;
+            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.Rectangle;
+            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.Rectangle;
+            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.Rectangle;
+            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Rectangle;
             popButton.ButtonBorderStyle = ButtonBorderStyleType.Normal;
             _popButton = popButton;
         }

@@ -15,6 +15,8 @@ using Nova.Message.Common;
 using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability {
+	// The command template (Global.AsyncCommandTemplateMethod) takes Nova.Lct.Framework.Common results, not the correction ResultData of SyveTra.GigabitSystem.UI.
+	using ResultData = Nova.Lct.Framework.Common.ResultData;
 	public partial class UC_MBI5354Extend : UserControl {
 		/// <summary>
 		/// 写扫描板寄存器数据的方式消息.  
@@ -243,7 +245,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 		{
 			// Cancelling the dialog restores the highlight on the last chosen gamma button when
 			// there is one, and leaves _gammaTable as it was.
-			using (Frm_SetGammaTable frm = new Frm_SetGammaTable()) {
+			using (NewChip.Frm_SetCustomGammaTable frm = new NewChip.Frm_SetCustomGammaTable { GammaTable = _gammaTable }) {
 				//字体显示在中间
 				frm.StartPosition = FormStartPosition.CenterScreen;
 
@@ -327,7 +329,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 				Tag,
 				Data
 			};
-			Global.AsyncCommandTemplateMethod(new object[] { funcList, messageList, func, el, this.ParentForm, false }, AsyncCommandType.Single);
+			Global.AsyncCommandTemplateMethod(new object[] { funcList, messageList, func, el, this.ParentForm, false }, AsyncCommandType.WithWaitForm);
 		}
 		private ResultData SendData(object[] args)
 		{

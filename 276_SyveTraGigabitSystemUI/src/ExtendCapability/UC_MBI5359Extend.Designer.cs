@@ -334,9 +334,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.label_BGainUnit = new System.Windows.Forms.Label();
             this.label_GGainUnit = new System.Windows.Forms.Label();
             this.label_RGainUnit = new System.Windows.Forms.Label();
-            this.floatNumberTextbox_BlueGain = new Control.FloatNumberTextbox();
-            this.floatNumberTextbox_GreenGain = new Control.FloatNumberTextbox();
-            this.floatNumberTextbox_RedGain = new Control.FloatNumberTextbox();
+            this.floatNumberTextbox_BlueGain = new Nova.Control.FloatNumberTextbox();
+            this.floatNumberTextbox_GreenGain = new Nova.Control.FloatNumberTextbox();
+            this.floatNumberTextbox_RedGain = new Nova.Control.FloatNumberTextbox();
             this.label_BGain = new System.Windows.Forms.Label();
             this.label_GGain = new System.Windows.Forms.Label();
             this.label_RGain = new System.Windows.Forms.Label();
@@ -346,9 +346,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.groupBox_SerCong = new System.Windows.Forms.GroupBox();
             this.label_Prompt = new System.Windows.Forms.Label();
             this.checkBox_SetConfig = new System.Windows.Forms.CheckBox();
-            this.crystalButton_SetConfig = new Control.CrystalButton();
-            this.crystalButton_Advance = new Control.CrystalButton();
-            this.crystalButton_SendData = new Control.CrystalButton();
+            this.crystalButton_SetConfig = new Nova.Control.CrystalButton();
+            this.crystalButton_Advance = new Nova.Control.CrystalButton();
+            this.crystalButton_SendData = new Nova.Control.CrystalButton();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.checkBox_IsSavePowerPlus = new System.Windows.Forms.CheckBox();
 			this.groupBox1.SuspendLayout();

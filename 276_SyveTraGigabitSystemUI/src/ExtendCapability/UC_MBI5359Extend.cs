@@ -542,7 +542,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 string strPrompt = string.Empty;
                 if (0 == e.Request.AckCode && Nova.IO.Port.CommResults.Success == e.Request.CommResult &&
-                 PackageResults.Success == e.Request.PackResult)
+                 PackageResults.ok == e.Request.PackResult)
                 {
                     if (e.Request.Tag == "SetConfigRegister")
                     {
@@ -618,7 +618,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             else
             {
                 string promptMessage = string.Empty;
-                if (e.Request.AckCode == 0 && Nova.IO.Port.CommResults.Success == e.Request.CommResult && PackageResults.Success == e.Request.PackResult)
+                if (e.Request.AckCode == 0 && Nova.IO.Port.CommResults.Success == e.Request.CommResult && PackageResults.ok == e.Request.PackResult)
                 {
                     if (e.Request.Tag == "SetGlobal1_Reg1High")
                     {

@@ -456,7 +456,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (!this.InvokeRequired)
             {
                 str = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.Ok)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Ok && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterWriteType2")
                     {

@@ -305,12 +305,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void AllowSenderSingleRidge(PopButton popButton)
         {
-            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.FULL;
-            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.FULL;
-            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.FULL;
-            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.FULL;
-            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.FULL;
-            popButton.ButtonBorderStyle = ButtonBorderStyleType.NOT_FULL;
+            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Raise;
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Groove;
             _popButton = popButton;
         }
         /// <summary>
@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void SendExtendData()
         {
-            ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (ushort)_scanBdProp.GrayDepth, _extendProperty);
+            ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (byte)_scanBdProp.GrayDepth, _extendProperty);
 
             byte[] mask;
             byte[] maskSecond;
@@ -358,7 +358,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (this.InvokeRequired == false)
             {
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_OK && e.Request.PackResult == PackageResults.RESULT_OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_OK && e.Request.PackResult == PackageResults.ok)
                 {
                     // The three requests share this callback. Success is reported only for the
                     // last one, and any failed reply shows an error.
@@ -651,7 +651,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // A cancelled dialog leaves the tables unchanged and restores the previously chosen
             // button's highlight.
-            using (Frm_SetGammaTable frmSetGamma = new Frm_SetGammaTable())
+            using (NewChip.Frm_SetCustomGammaTable frmSetGamma = new NewChip.Frm_SetCustomGammaTable { GammaTable = _gammaTable })
             {
                 frmSetGamma.StartPosition = FormStartPosition.CenterScreen;
                 frmSetGamma.GammaType =_gammaType;
@@ -716,15 +716,15 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             Nova.Lct.Framework.Global.Global.AsyncCommandTemplateMethod(new object[] { 
                 funcs,//主体方法
                 FuncDescription,//主体方法描述
-                (Func<Nova.Lct.Framework.Common.ResultData, object[]>)((res) =>{return new object[] { res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.SenderReceived }; }),
+                (Func<Nova.Lct.Framework.Common.ResultData, object[]>)((res) =>{return new object[] { res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success }; }),
                 new object[] { _serverProxy, _selectedPortName, Addr, Tag, Data },
                 ParentForm,
                 false
-            }, Nova.Lct.Framework.Common.AsyncCommandType.Custom);
+            }, Nova.Lct.Framework.Common.AsyncCommandType.WithWaitForm);
         }
         /// <summary>
         /// The args layout is fixed by SendRegDataToScanBoard: [2] is the address, [3] the tag, [4]
-        /// the data. Any send failure is reported as TIMEOUT.
+        /// the data. Any send failure is reported as TimeOut.
         /// </summary>
         private Nova.Lct.Framework.Common.ResultData SendData(object[] args)
         {
@@ -740,14 +740,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return new Nova.Lct.Framework.Common.ResultData()
                 {
-                    ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.TIMEOUT,
-                    ResultMsg = tag + ((Nova.Lct.Framework.Common.ReplyPackageResult)(Nova.Lct.Framework.Common.ReplyPackageResult.TIMEOUT)).ToString()
+                    ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.TimeOut,
+                    ResultMsg = tag + ((Nova.Lct.Framework.Common.ReplyPackageResult)(Nova.Lct.Framework.Common.ReplyPackageResult.TimeOut)).ToString()
                 };
             }
             return new Nova.Lct.Framework.Common.ResultData()
             {
-                ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.SenderReceived,
-                ResultMsg = "SendData  " + tag + " success: " + ((Nova.Lct.Framework.Common.ReplyPackageResult)(Nova.Lct.Framework.Common.ReplyPackageResult.SenderReceived)).ToString()
+                ReplyPackageResult = Nova.Lct.Framework.Common.ReplyPackageResult.Success,
+                ResultMsg = "SendData  " + tag + " success: " + ((Nova.Lct.Framework.Common.ReplyPackageResult)(Nova.Lct.Framework.Common.ReplyPackageResult.Success)).ToString()
             };
         }
         /// <summary>
@@ -872,7 +872,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     {
                         // This anonymous callback is not marshalled to the UI thread, unlike
                         // CompleteRequestDealing.
-                        if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_OK && e.Request.PackResult == PackageResults.RESULT_OK)
+                        if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_OK && e.Request.PackResult == PackageResults.ok)
                         {
                             byte[] data = new byte[1];
                             data[0] = 0x00;
@@ -944,7 +944,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (this.InvokeRequired == false)
             {
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_OK && e.Request.PackResult == PackageResults.RESULT_OK)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.RESULT_OK && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigSwipErrorPointWrite0")
                     {
@@ -970,7 +970,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
                     else if (e.Request.Tag == "SetConfigSwipErrorPointWrite1")
                     {
-                        ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (ushort)_scanBdProp.GrayDepth, _extendProperty);
+                        ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (byte)_scanBdProp.GrayDepth, _extendProperty);
 
                         byte[] maskSecond;
                         chip16169sReg.GetMaskSecondReg(out maskSecond);
@@ -993,7 +993,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                             Thread.Sleep(50);
                             //将状态恢复原始状态
                             _scanBdProp.IsStarSwipPoint = false;
-                            ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (ushort)_scanBdProp.GrayDepth, _extendProperty);
+                            ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (byte)_scanBdProp.GrayDepth, _extendProperty);
 
                             byte[] maskSecond;
                             chip16169sReg.GetMaskSecondReg(out maskSecond);
@@ -1026,7 +1026,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         Thread.Sleep(50);
                         //将状态恢复原始状态
                         _scanBdProp.IsStarSwipPoint = false;
-                        ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (ushort)_scanBdProp.GrayDepth, _extendProperty);
+                        ChipSM16169sRegistorConfig chip16169sReg = new ChipSM16169sRegistorConfig(_scanBdProp.StandardLedModuleProp.ScanType, _scanBdProp.SubFields, (byte)_scanBdProp.GrayDepth, _extendProperty);
 
                         byte[] maskSecond;
                         chip16169sReg.GetMaskSecondReg(out maskSecond);
@@ -2095,7 +2095,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_BType.AutoEllipsis = true;
             this.popButton_BType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_BType.BackgroundImage")));
             this.popButton_BType.BorderLineWidth = 4;
-            this.popButton_BType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.FULL;
+            this.popButton_BType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.popButton_BType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_BType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_BType.FlatAppearance.BorderSize = 0;
@@ -2117,7 +2117,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_AType.AutoEllipsis = true;
             this.popButton_AType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_AType.BackgroundImage")));
             this.popButton_AType.BorderLineWidth = 4;
-            this.popButton_AType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.FULL;
+            this.popButton_AType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.popButton_AType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_AType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_AType.FlatAppearance.BorderSize = 0;
@@ -2139,7 +2139,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_ManuallySet.AutoEllipsis = true;
             this.popButton_ManuallySet.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_ManuallySet.BackgroundImage")));
             this.popButton_ManuallySet.BorderLineWidth = 4;
-            this.popButton_ManuallySet.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.FULL;
+            this.popButton_ManuallySet.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.popButton_ManuallySet.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_ManuallySet.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_ManuallySet.FlatAppearance.BorderSize = 0;
@@ -2161,7 +2161,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_DType.AutoEllipsis = true;
             this.popButton_DType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_DType.BackgroundImage")));
             this.popButton_DType.BorderLineWidth = 4;
-            this.popButton_DType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.FULL;
+            this.popButton_DType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.popButton_DType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_DType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_DType.FlatAppearance.BorderSize = 0;
@@ -2192,7 +2192,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_CType.AutoEllipsis = true;
             this.popButton_CType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_CType.BackgroundImage")));
             this.popButton_CType.BorderLineWidth = 4;
-            this.popButton_CType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.FULL;
+            this.popButton_CType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.popButton_CType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_CType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_CType.FlatAppearance.BorderSize = 0;

@@ -470,7 +470,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
 				// Success requires all three results at once: a zero ack code, a successful
 				// communication and a successful package. Anything else shows the failure message.
-				if((e.Request.AckCode == 0x00) && (e.Request.CommResult == Nova.IO.Port.CommResults.Success) &&(e.Request.PackResult==PackageResults.Success))
+				if((e.Request.AckCode == 0x00) && (e.Request.CommResult == Nova.IO.Port.CommResults.Success) &&(e.Request.PackResult==PackageResults.ok))
 				{
 					// A success message appears only for requests tagged "SetConfigRegister". A
 					// successful reply with another tag shows nothing.

@@ -241,7 +241,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             validData[10] = Convert.ToByte(textBox_redHighReg.Text, 16);
             // The config is built on a clone of the scan board properties. Only the gains it
             // decodes are copied back, at the end of this method.
-            ChipRegistorConfigBase chipConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp.Clone());
+            ChipRegistorConfigBase chipConfig = ChipRegistorConfigFactory.GetChipRegistorConfig((ScanBoardProperty)ScanBdProp.Clone());
             chipConfig.FromBytes(validData);
             if (chipConfig is ChipSM16227RegistorConfig)
             {
@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             else
             {
                 string temp = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.Successful)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Success && e.Request.PackResult == PackageResults.ok)
                 {
                     // Only the reply to the second write shows the success box, so a fully
                     // successful send shows one message. Any failed reply, from either write,
@@ -459,7 +459,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void SetCurrrentValue()
         {
-            ChipSM16227RegistorConfig chipConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(ScanBdProp.Clone()) as ChipSM16227RegistorConfig;
+            ChipSM16227RegistorConfig chipConfig = ChipRegistorConfigFactory.GetChipRegistorConfig((ScanBoardProperty)ScanBdProp.Clone()) as ChipSM16227RegistorConfig;
 
             // All sliders are reset to 0 first, so a channel whose stored gain falls outside the
             // slider range stays at 0.

@@ -16,6 +16,8 @@ using Nova.Lct.Framework.Global;
 
 namespace SyveTra.GigabitSystem.UI.ExtendCapability
 {
+    // The command template (Global.AsyncCommandTemplateMethod) takes Nova.Lct.Framework.Common results, not the correction ResultData of SyveTra.GigabitSystem.UI.
+    using ResultData = Nova.Lct.Framework.Common.ResultData;
     public class UC_SM16237Extend : UserControl
     {
         /// <summary>
@@ -457,8 +459,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (!this.InvokeRequired)
             {
                 string msgText = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Send
-                    && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     #region setconfigration
                     if (e.Request.Tag == "SetGainConfig")
@@ -616,8 +618,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (!this.InvokeRequired)
             {
                 string msgText = string.Empty;
-                if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Send
-                    && e.Request.PackResult == PackageResults.Success)
+                if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
+                    && e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigRegisterWrite3")
                     {
@@ -1136,13 +1138,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
         private void EnhancedModeSingleRidge(Nova.Control.Button.PopButton popButton)
         {
-            this.crystalButton_EnhancedMode1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_SingleBorder;
-            this.crystalButton_EnhancedMode2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_SingleBorder;
-            this.crystalButton_EnhancedMode3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_SingleBorder;
-            this.crystalButton_EnhancedMode4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_SingleBorder;
+            this.crystalButton_EnhancedMode1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
+            this.crystalButton_EnhancedMode2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
+            this.crystalButton_EnhancedMode3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
+            this.crystalButton_EnhancedMode4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             if (null != popButton)
             {
-                popButton.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_Normal;
+                popButton.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Groove;
             }
         }
 
@@ -1215,19 +1217,19 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             if (panel_EnhancedMode.Visible)
             {
-                if (crystalButton_EnhancedMode1.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Style_Normal)
+                if (crystalButton_EnhancedMode1.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
                     info.RedGain = (ushort)7;
                     info.GreenGain = (ushort)7;
                     info.BlueGain = (ushort)7;
                 }
-                else if (crystalButton_EnhancedMode2.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Style_Normal)
+                else if (crystalButton_EnhancedMode2.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
                     info.RedGain = (ushort)30;
                     info.GreenGain = (ushort)30;
                     info.BlueGain = (ushort)30;
                 }
-                else if (crystalButton_EnhancedMode3.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Style_Normal)
+                else if (crystalButton_EnhancedMode3.ButtonBorderStyle == Nova.Control.Button.ButtonBorderStyleType.Groove)
                 {
                     info.RedGain = (ushort)4;
                     info.GreenGain = (ushort)4;
@@ -2161,7 +2163,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_EnhancedMode1.AutoEllipsis = true;
             this.crystalButton_EnhancedMode1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode1.BackgroundImage")));
             this.crystalButton_EnhancedMode1.BorderLineWidth = 4;
-            this.crystalButton_EnhancedMode1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_SingleBorder;
+            this.crystalButton_EnhancedMode1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.crystalButton_EnhancedMode1.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.crystalButton_EnhancedMode1.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.crystalButton_EnhancedMode1.FlatAppearance.BorderSize = 0;
@@ -2182,7 +2184,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_EnhancedMode2.AutoEllipsis = true;
             this.crystalButton_EnhancedMode2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode2.BackgroundImage")));
             this.crystalButton_EnhancedMode2.BorderLineWidth = 4;
-            this.crystalButton_EnhancedMode2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_SingleBorder;
+            this.crystalButton_EnhancedMode2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.crystalButton_EnhancedMode2.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.crystalButton_EnhancedMode2.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.crystalButton_EnhancedMode2.FlatAppearance.BorderSize = 0;
@@ -2203,7 +2205,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_EnhancedMode3.AutoEllipsis = true;
             this.crystalButton_EnhancedMode3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode3.BackgroundImage")));
             this.crystalButton_EnhancedMode3.BorderLineWidth = 4;
-            this.crystalButton_EnhancedMode3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_SingleBorder;
+            this.crystalButton_EnhancedMode3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.crystalButton_EnhancedMode3.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.crystalButton_EnhancedMode3.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.crystalButton_EnhancedMode3.FlatAppearance.BorderSize = 0;
@@ -2224,7 +2226,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_EnhancedMode4.AutoEllipsis = true;
             this.crystalButton_EnhancedMode4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("crystalButton_EnhancedMode4.BackgroundImage")));
             this.crystalButton_EnhancedMode4.BorderLineWidth = 4;
-            this.crystalButton_EnhancedMode4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Style_SingleBorder;
+            this.crystalButton_EnhancedMode4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Raise;
             this.crystalButton_EnhancedMode4.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.crystalButton_EnhancedMode4.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.crystalButton_EnhancedMode4.FlatAppearance.BorderSize = 0;

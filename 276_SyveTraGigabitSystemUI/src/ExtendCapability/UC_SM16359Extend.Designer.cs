@@ -572,7 +572,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_BType.AutoEllipsis = true;
             this.popButton_BType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_BType.BackgroundImage")));
             this.popButton_BType.BorderLineWidth = 4;
-            this.popButton_BType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.UP;
+            this.popButton_BType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Up;
             this.popButton_BType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_BType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_BType.FlatAppearance.BorderSize = 0;
@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_AType.AutoEllipsis = true;
             this.popButton_AType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_AType.BackgroundImage")));
             this.popButton_AType.BorderLineWidth = 4;
-            this.popButton_AType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.UP;
+            this.popButton_AType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Up;
             this.popButton_AType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_AType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_AType.FlatAppearance.BorderSize = 0;
@@ -794,7 +794,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_ManuallySet.AutoEllipsis = true;
             this.popButton_ManuallySet.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_ManuallySet.BackgroundImage")));
             this.popButton_ManuallySet.BorderLineWidth = 4;
-            this.popButton_ManuallySet.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.UP;
+            this.popButton_ManuallySet.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Up;
             this.popButton_ManuallySet.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_ManuallySet.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_ManuallySet.FlatAppearance.BorderSize = 0;
@@ -816,7 +816,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_DType.AutoEllipsis = true;
             this.popButton_DType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_DType.BackgroundImage")));
             this.popButton_DType.BorderLineWidth = 4;
-            this.popButton_DType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.UP;
+            this.popButton_DType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Up;
             this.popButton_DType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_DType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_DType.FlatAppearance.BorderSize = 0;
@@ -838,7 +838,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_DefaultType.AutoEllipsis = true;
             this.popButton_DefaultType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_DefaultType.BackgroundImage")));
             this.popButton_DefaultType.BorderLineWidth = 4;
-            this.popButton_DefaultType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.UP;
+            this.popButton_DefaultType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Up;
             this.popButton_DefaultType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_DefaultType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_DefaultType.FlatAppearance.BorderSize = 0;
@@ -871,7 +871,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.popButton_CType.AutoEllipsis = true;
             this.popButton_CType.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_CType.BackgroundImage")));
             this.popButton_CType.BorderLineWidth = 4;
-            this.popButton_CType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.UP;
+            this.popButton_CType.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Up;
             this.popButton_CType.DarkShadowColor = System.Drawing.SystemColors.ActiveCaption;
             this.popButton_CType.DownStyleBackColor = System.Drawing.Color.ForestGreen;
             this.popButton_CType.FlatAppearance.BorderSize = 0;

@@ -903,8 +903,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 string ReadLanguageString = String.Empty;
 
                 // Success needs a zero ack, XON received and a successful package together.
-                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.XON_RECEIVED) &&
-                    (e.Request.PackResult == PackageResults.SUCCESSFUL))
+                if ((e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.Ok) &&
+                    (e.Request.PackResult == PackageResults.ok))
                 {
                     if (e.Request.Tag == "SetRedGammaTable")
                     {
@@ -998,7 +998,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // If the dialog is cancelled, the previously pressed preset is shown pressed again and
             // the tables stay unchanged.
-            using (Frm_SetGammaTable frmGammaTableSetting = new Frm_SetGammaTable())
+            using (NewChip.Frm_SetCustomGammaTable frmGammaTableSetting = new NewChip.Frm_SetCustomGammaTable { GammaTable = _gammaTable })
             {
                 frmGammaTableSetting.StartPosition = FormStartPosition.CenterScreen;
                 if (DialogResult.OK != frmGammaTableSetting.ShowDialog())
@@ -1022,13 +1022,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="popButton">操作控件</param>
         private void AllowSenderSingleRidge(PopButton popButton)
         {
-            popButton_DefaultType.ButtonBorderStyle = ButtonBorderStyleType.UP;
-            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.UP;
-            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.UP;
-            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.UP;
-            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.UP;
-            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.UP;
-            popButton.ButtonBorderStyle = ButtonBorderStyleType.DOWN;
+            popButton_DefaultType.ButtonBorderStyle = ButtonBorderStyleType.Up;
+            popButton_AType.ButtonBorderStyle = ButtonBorderStyleType.Up;
+            popButton_BType.ButtonBorderStyle = ButtonBorderStyleType.Up;
+            popButton_CType.ButtonBorderStyle = ButtonBorderStyleType.Up;
+            popButton_DType.ButtonBorderStyle = ButtonBorderStyleType.Up;
+            popButton_ManuallySet.ButtonBorderStyle = ButtonBorderStyleType.Up;
+            popButton.ButtonBorderStyle = ButtonBorderStyleType.Down;
             _popButton = popButton;
         }
 
@@ -1571,8 +1571,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             if (!InvokeRequired)
             {
                 string ReadLanguageString = string.Empty;
-                if ((0 == e.Request.AckCode) && (CommResults.XON_RECEIVED == e.Request.CommResult) &&
-                    (PackageResults.SUCCESSFUL == e.Request.PackResult))
+                if ((0 == e.Request.AckCode) && (CommResults.Ok == e.Request.CommResult) &&
+                    (PackageResults.ok == e.Request.PackResult))
                 {
                     if (e.Request.Tag == "SendConfigReg1")
                     {

@@ -319,7 +319,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 // Success is reported only for the matching tag.
                 if (e.Request.AckCode == 0 &&
                     e.Request.CommResult == Nova.IO.Port.CommResults.SUCCESS &&
-                    e.Request.PackResult == PackageResults.SUCCESS)
+                    e.Request.PackResult == PackageResults.ok)
                 {
                     if (e.Request.Tag == "SetConfigFirstRegister")
                     {
