@@ -1115,5 +1115,7 @@ namespace SyveTra.GigabitSystem.Common
         PARALLEL_DECODE = 0x3A00,
         // The decode the DP5125H chip part (069) tests for (its own ABCD codes); no code in the tree (0x3D00 block, no second names).
         Decode3 = 0x3D0D,
+        // The decode the LS9930 extend page (276) gives the LS9811 (a lower ShadowThree limit); no code in the tree (0x5400 block, no second names).
+        LS9811 = 0x5400,
     }
 }

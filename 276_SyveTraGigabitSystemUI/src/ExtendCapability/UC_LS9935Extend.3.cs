@@ -575,7 +575,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             // The selected combo index is stored and sent directly as the duty cycle code, so the
             // item order in the list must match the codes.
-            int curValue = base.comboBoxWithTooltip_LineDutyCycle.SelectedIndex;
+            int curValue = this.comboBoxWithTooltip_LineDutyCycle.SelectedIndex;
             this._ls9935Secial.ls9935Data.LineDutyCycle = curValue;
             this._ls9935Secial.UpdateLineDutyRation(curValue);
         }

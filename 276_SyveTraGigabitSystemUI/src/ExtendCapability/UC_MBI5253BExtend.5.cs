@@ -320,7 +320,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // Command frame for the dead-pixel enable step. Its completion also comes back through
             // CompleteRequestDealing.
-            PackageRequestWriteData frame = TGProtocol.TGProtocolParser.SetEnSwipErrorPoint(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            PackageRequestWriteData frame = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetEnSwipErrorPoint(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                 SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, tag, false, data,
                 null, CompleteRequestDealing);
             _serverProxy.SendRequestWriteData(frame);
@@ -361,7 +361,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // copies only 6 bytes and touches one channel byte fewer.
             Array.Copy(mask,3,data,0,8);
 
-            PackageRequestWriteData frame = TGProtocol.TGProtocolParser.SetConfigRegisterWrite4(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            PackageRequestWriteData frame = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetConfigRegisterWrite4(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                 SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, tag, false, data,
                 null, CompleteRequestDealing);
             if (_serverProxy != null)
@@ -399,7 +399,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             byte[] data = new byte[6];
             Array.Copy(mask, 3, data, 0, 6);
 
-            PackageRequestWriteData frame = TGProtocol.TGProtocolParser.SetConfigSpecialRegisterWrite(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            PackageRequestWriteData frame = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetConfigSpecialRegisterWrite(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                 SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, tag, false, data,
                 null, CompleteRequestDealing);
             if (_serverProxy != null)
@@ -449,7 +449,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="tag"></param>
         private void SendData(byte[] data, string tag)
         {
-            PackageRequestWriteData frame = TGProtocol.TGProtocolParser.SetConfigRegister(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
+            PackageRequestWriteData frame = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetConfigRegister(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS,
                 SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, tag, false, data,
                 null, CompleteRequestDealing);
             if (_serverProxy != null)
@@ -705,7 +705,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 frmSetGamma.GammaTable = _gammaTable;
 
                 frmSetGamma.ScanBoardProp = this._scanBdProp;
-                frmSetGamma.GammaType = this._gammaType;
+                frmSetGamma.GammaType = (NewChip.DefaultGammaType)this._gammaType;
                 // On cancel, the highlight returns to the last selected preset button, if there is
                 // one, and the table is left unchanged.
                 if (frmSetGamma.ShowDialog() != DialogResult.OK)

@@ -485,7 +485,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
               string getString = string.Empty;
               // A result counts as success only when the ack code is 0, the port result is SUCCEED
               // and the package result is SUCCESS. Anything else takes the failure path.
-              if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.SUCCEED && e.Request.PackResult == PackageResults.ok)
+              if (e.Request.AckCode == 0 && e.Request.CommResult == Nova.IO.Port.CommResults.Succeed && e.Request.PackResult == PackageResults.ok)
               {
                   if (e.Request.Tag == "ReseterMBI5252state")
                   {

@@ -654,7 +654,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             using (NewChip.Frm_SetCustomGammaTable frmSetGamma = new NewChip.Frm_SetCustomGammaTable { GammaTable = _gammaTable })
             {
                 frmSetGamma.StartPosition = FormStartPosition.CenterScreen;
-                frmSetGamma.GammaType =_gammaType;
+                frmSetGamma.GammaType =(NewChip.DefaultGammaType)_gammaType;
                 if (frmSetGamma.ShowDialog() == DialogResult.OK)
                 {
                     _gammaTable = frmSetGamma.GammaTable;
