@@ -661,7 +661,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="popButton"></param>
         private void AllowSenderSingleRidge(PopButton popButton)
         {
-            // Every button is reset to gray before one is marked, so at most one button is
+            // Every button is reset to raised before one is marked (pressed), so at most one button is
             // highlighted at a time. The chosen button is remembered so the manual dialog can
             // restore it on cancel.
             popButton_3840.ButtonBorderStyle = ButtonBorderStyleType.Raise;

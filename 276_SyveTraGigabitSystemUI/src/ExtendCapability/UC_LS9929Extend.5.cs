@@ -9,7 +9,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// The page's designer code is not in the tree (UC_LS9929Extend.Designer.cs holds only the
         /// fields): built from the sibling LS9935 page's InitializeComponent (UC_LS9935Extend.5.cs),
         /// which has 152 of this page's 165 controls with the same names and types, without the
-        /// LS9935-only controls and handlers; the rest as noted below. PLACEHOLDER layout.
+        /// LS9935-only controls and handlers; the controls that page keeps in a hidden holder box or
+        /// lacks are placed as the LS9926 page places them. PLACEHOLDER layout.
         /// </summary>
         private void InitializeComponent()
         {
@@ -552,7 +553,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // numericUpDown_FixValue
             // 
-            this.numericUpDown_FixValue.Location = new System.Drawing.Point(87, 71);
             this.numericUpDown_FixValue.Name = "numericUpDown_FixValue";
             this.numericUpDown_FixValue.Size = new System.Drawing.Size(76, 21);
             this.numericUpDown_FixValue.TabIndex = 215;
@@ -561,7 +561,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // label_FixValue
             // 
             this.label_FixValue.AutoEllipsis = true;
-            this.label_FixValue.Location = new System.Drawing.Point(5, 70);
             this.label_FixValue.Name = "label_FixValue";
             this.label_FixValue.Size = new System.Drawing.Size(77, 23);
             this.label_FixValue.TabIndex = 214;
@@ -995,7 +994,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             this.label_3dRange.AutoEllipsis = true;
             this.label_3dRange.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.label_3dRange.Location = new System.Drawing.Point(188, 20);
             this.label_3dRange.Name = "label_3dRange";
             this.label_3dRange.Size = new System.Drawing.Size(54, 20);
             this.label_3dRange.TabIndex = 340;
@@ -1005,7 +1003,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // numericUpDown_3DParam
             // 
-            this.numericUpDown_3DParam.Location = new System.Drawing.Point(88, 20);
             this.numericUpDown_3DParam.Maximum = new decimal(new int[] {
             8191,
             0,
@@ -1020,7 +1017,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // label_3DParam
             // 
             this.label_3DParam.AutoEllipsis = true;
-            this.label_3DParam.Location = new System.Drawing.Point(5, 20);
             this.label_3DParam.Name = "label_3DParam";
             this.label_3DParam.Size = new System.Drawing.Size(77, 20);
             this.label_3DParam.TabIndex = 338;
@@ -1169,7 +1165,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             // numericUpDown_ErrorBegin
             // 
-            this.numericUpDown_ErrorBegin.Location = new System.Drawing.Point(87, 47);
             this.numericUpDown_ErrorBegin.Maximum = new decimal(new int[] {
             8191,
             0,
@@ -2149,7 +2144,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // 
             this.label_ErrorBegin.AutoEllipsis = true;
             this.label_ErrorBegin.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.label_ErrorBegin.Location = new System.Drawing.Point(169, 47);
             this.label_ErrorBegin.Name = "label_ErrorBegin";
             this.label_ErrorBegin.Size = new System.Drawing.Size(63, 20);
             this.label_ErrorBegin.TabIndex = 329;
@@ -2159,7 +2153,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // label_ErrorStartValue
             // 
             this.label_ErrorStartValue.AutoEllipsis = true;
-            this.label_ErrorStartValue.Location = new System.Drawing.Point(5, 47);
             this.label_ErrorStartValue.Name = "label_ErrorStartValue";
             this.label_ErrorStartValue.Size = new System.Drawing.Size(77, 20);
             this.label_ErrorStartValue.TabIndex = 328;
@@ -2200,34 +2193,34 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.Load += new System.EventHandler(this.UC_LS9929Extend_Load);
             // The controls the LS9935 page lacks, as the LS9926 page sets them, placed by a neighbour both pages share (PLACEHOLDER layout)
             this.label_HighGrayCompsention.AutoEllipsis = true;
-            this.label_HighGrayCompsention.Location = new System.Drawing.Point(3, -16);
+            this.label_HighGrayCompsention.Location = new System.Drawing.Point(3, 15);
             this.label_HighGrayCompsention.Name = "label_HighGrayCompsention";
             this.label_HighGrayCompsention.Size = new System.Drawing.Size(77, 12);
             this.label_HighGrayCompsention.TabIndex = 237;
             this.label_HighGrayCompsention.Text = "高灰灰阶补偿";
             this.panel_GammaParan.Controls.Add(this.label_HighGrayCompsention);
             this.label_LowGrayCompsention.AutoEllipsis = true;
-            this.label_LowGrayCompsention.Location = new System.Drawing.Point(3, -46);
+            this.label_LowGrayCompsention.Location = new System.Drawing.Point(3, 15);
             this.label_LowGrayCompsention.Name = "label_LowGrayCompsention";
             this.label_LowGrayCompsention.Size = new System.Drawing.Size(77, 12);
             this.label_LowGrayCompsention.TabIndex = 236;
             this.label_LowGrayCompsention.Text = "低灰灰阶补偿";
             this.panel_GammaParan.Controls.Add(this.label_LowGrayCompsention);
-            this.textBox_redJumpThree.Location = new System.Drawing.Point(298, -43);
+            this.textBox_redJumpThree.Location = new System.Drawing.Point(280, 29);
             this.textBox_redJumpThree.Name = "textBox_redJumpThree";
             this.textBox_redJumpThree.Size = new System.Drawing.Size(39, 21);
             this.textBox_redJumpThree.TabIndex = 222;
             this.textBox_redJumpThree.Visible = false;
             this.textBox_redJumpThree.TextChanged += new System.EventHandler(this.textBox_redJumpThree_TextChanged);
             this.groupBox_NormalSet.Controls.Add(this.textBox_redJumpThree);
-            this.textBox_greenJumpThree.Location = new System.Drawing.Point(298, -44);
+            this.textBox_greenJumpThree.Location = new System.Drawing.Point(285, 29);
             this.textBox_greenJumpThree.Name = "textBox_greenJumpThree";
             this.textBox_greenJumpThree.Size = new System.Drawing.Size(39, 21);
             this.textBox_greenJumpThree.TabIndex = 225;
             this.textBox_greenJumpThree.Visible = false;
             this.textBox_greenJumpThree.TextChanged += new System.EventHandler(this.textBox_greenJumpThree_TextChanged);
             this.groupBox_NormalSet.Controls.Add(this.textBox_greenJumpThree);
-            this.textBox_blueJumpThree.Location = new System.Drawing.Point(298, -44);
+            this.textBox_blueJumpThree.Location = new System.Drawing.Point(294, 28);
             this.textBox_blueJumpThree.Name = "textBox_blueJumpThree";
             this.textBox_blueJumpThree.Size = new System.Drawing.Size(39, 21);
             this.textBox_blueJumpThree.TabIndex = 228;
@@ -2277,12 +2270,28 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.textBox_greenJumpOne.TabIndex = 111;
             this.textBox_greenJumpOne.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.groupBox_NormalSet.Controls.Add(this.textBox_greenJumpOne);
-            this.textBox_blueJumpOne.Location = new System.Drawing.Point(239, 50);
+            this.textBox_blueJumpOne.Location = new System.Drawing.Point(239, 120);
             this.textBox_blueJumpOne.Name = "textBox_blueJumpOne";
             this.textBox_blueJumpOne.Size = new System.Drawing.Size(39, 21);
             this.textBox_blueJumpOne.TabIndex = 113;
             this.textBox_blueJumpOne.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.groupBox_NormalSet.Controls.Add(this.textBox_blueJumpOne);
+            this.label_3dRange.Location = new System.Drawing.Point(168, 237);
+            this.groupBox_AnotherConfig.Controls.Add(this.label_3dRange);
+            this.numericUpDown_3DParam.Location = new System.Drawing.Point(95, 237);
+            this.groupBox_AnotherConfig.Controls.Add(this.numericUpDown_3DParam);
+            this.label_3DParam.Location = new System.Drawing.Point(14, 238);
+            this.groupBox_AnotherConfig.Controls.Add(this.label_3DParam);
+            this.label_ErrorBegin.Location = new System.Drawing.Point(177, 37);
+            this.groupBox_AnotherConfig.Controls.Add(this.label_ErrorBegin);
+            this.label_ErrorStartValue.Location = new System.Drawing.Point(13, 37);
+            this.groupBox_AnotherConfig.Controls.Add(this.label_ErrorStartValue);
+            this.numericUpDown_ErrorBegin.Location = new System.Drawing.Point(95, 37);
+            this.groupBox_AnotherConfig.Controls.Add(this.numericUpDown_ErrorBegin);
+            this.numericUpDown_FixValue.Location = new System.Drawing.Point(95, 61);
+            this.groupBox_AnotherConfig.Controls.Add(this.numericUpDown_FixValue);
+            this.label_FixValue.Location = new System.Drawing.Point(13, 60);
+            this.groupBox_AnotherConfig.Controls.Add(this.label_FixValue);
             // handlers wired by their names (the LS9935 and LS9926 designers do not wire them)
             this.checkBox_Is9929Simplied.CheckedChanged += new System.EventHandler(this.checkBox_Is9929Simplied_CheckedChanged);
             this.comboBox_GraySelect.DropDownClosed += new System.EventHandler(this.comboBox_GraySelect_DropDownClosed);
