@@ -230,38 +230,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_CourrentThresholdVoltageOne)).BeginInit();
             this.groupBox_AnotherConfig.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // label_ConpenSation
-            // 
-            this.label_ConpenSation.AutoEllipsis = true;
             this.label_ConpenSation.Location = new System.Drawing.Point(12, 278);
             this.label_ConpenSation.Name = "label_ConpenSation";
             this.label_ConpenSation.Size = new System.Drawing.Size(77, 18);
-            this.label_ConpenSation.TabIndex = 119;
             this.label_ConpenSation.Text = "补偿";
             this.label_ConpenSation.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // textBox_Conpensate
-            // 
             this.textBox_Conpensate.Location = new System.Drawing.Point(124, 279);
             this.textBox_Conpensate.Name = "textBox_Conpensate";
             this.textBox_Conpensate.Size = new System.Drawing.Size(76, 21);
-            this.textBox_Conpensate.TabIndex = 120;
             this.textBox_Conpensate.TextChanged += new System.EventHandler(this.textBox_Conpensate_TextChanged);
-            // 
-            // label_LineCharge9929
-            // 
-            this.label_LineCharge9929.AutoEllipsis = true;
-            this.label_LineCharge9929.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_LineCharge9929.Location = new System.Drawing.Point(186, 50);
             this.label_LineCharge9929.Name = "label_LineCharge9929";
             this.label_LineCharge9929.Size = new System.Drawing.Size(55, 20);
-            this.label_LineCharge9929.TabIndex = 135;
             this.label_LineCharge9929.Text = "(0~7)";
             this.label_LineCharge9929.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_LineCharge
-            // 
             this.numericUpDown_LineCharge.Location = new System.Drawing.Point(94, 50);
             this.numericUpDown_LineCharge.Maximum = new decimal(new int[] {
             65535,
@@ -270,29 +252,16 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_LineCharge.Name = "numericUpDown_LineCharge";
             this.numericUpDown_LineCharge.Size = new System.Drawing.Size(76, 21);
-            this.numericUpDown_LineCharge.TabIndex = 134;
             this.numericUpDown_LineCharge.ValueChanged += new System.EventHandler(this.numericUpDown_LineCharge_ValueChanged);
-            // 
-            // label_LineChargeval
-            // 
-            this.label_LineChargeval.AutoEllipsis = true;
             this.label_LineChargeval.Location = new System.Drawing.Point(7, 51);
             this.label_LineChargeval.Name = "label_LineChargeval";
             this.label_LineChargeval.Size = new System.Drawing.Size(78, 18);
-            this.label_LineChargeval.TabIndex = 133;
             this.label_LineChargeval.Text = "列消影时间";
             this.label_LineChargeval.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_EliminateModle
-            // 
             this.label_EliminateModle.Location = new System.Drawing.Point(6, 24);
             this.label_EliminateModle.Name = "label_EliminateModle";
             this.label_EliminateModle.Size = new System.Drawing.Size(74, 18);
-            this.label_EliminateModle.TabIndex = 185;
             this.label_EliminateModle.Text = "列消影模式";
-            // 
-            // comboBoxWithTooltip_EliminateModle
-            // 
             this.comboBoxWithTooltip_EliminateModle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxWithTooltip_EliminateModle.FormattingEnabled = true;
             this.comboBoxWithTooltip_EliminateModle.Items.AddRange(new object[] {
@@ -309,21 +278,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.comboBoxWithTooltip_EliminateModle.MaxDropDownItems = 60;
             this.comboBoxWithTooltip_EliminateModle.Name = "comboBoxWithTooltip_EliminateModle";
             this.comboBoxWithTooltip_EliminateModle.Size = new System.Drawing.Size(76, 20);
-            this.comboBoxWithTooltip_EliminateModle.TabIndex = 186;
             this.comboBoxWithTooltip_EliminateModle.SelectedIndexChanged += new System.EventHandler(this.comboBoxWithTooltip_label_EliminateModle_SelectedIndexChanged);
-            // 
-            // checkBox_32Port9929
-            // 
             this.checkBox_32Port9929.Location = new System.Drawing.Point(14, 435);
             this.checkBox_32Port9929.Name = "checkBox_32Port9929";
             this.checkBox_32Port9929.Size = new System.Drawing.Size(89, 18);
-            this.checkBox_32Port9929.TabIndex = 187;
             this.checkBox_32Port9929.Text = "32端口扩展";
-            this.checkBox_32Port9929.UseVisualStyleBackColor = true;
             this.checkBox_32Port9929.CheckedChanged += new System.EventHandler(this.checkBox_32Port_CheckedChanged);
-            // 
-            // numericUpDown_FirstLineBlue
-            // 
             this.numericUpDown_FirstLineBlue.Location = new System.Drawing.Point(239, 20);
             this.numericUpDown_FirstLineBlue.Maximum = new decimal(new int[] {
             15,
@@ -332,22 +292,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_FirstLineBlue.Name = "numericUpDown_FirstLineBlue";
             this.numericUpDown_FirstLineBlue.Size = new System.Drawing.Size(46, 21);
-            this.numericUpDown_FirstLineBlue.TabIndex = 189;
             this.numericUpDown_FirstLineBlue.ValueChanged += new System.EventHandler(this.numericUpDown_FirstLineBlue_ValueChanged);
-            // 
-            // label_FirstLineRedL
-            // 
-            this.label_FirstLineRedL.AutoEllipsis = true;
-            this.label_FirstLineRedL.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_FirstLineRedL.Location = new System.Drawing.Point(288, 20);
             this.label_FirstLineRedL.Name = "label_FirstLineRedL";
             this.label_FirstLineRedL.Size = new System.Drawing.Size(41, 20);
-            this.label_FirstLineRedL.TabIndex = 206;
             this.label_FirstLineRedL.Text = "(0~15)";
             this.label_FirstLineRedL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_FirstLineRed
-            // 
             this.numericUpDown_FirstLineRed.Location = new System.Drawing.Point(135, 20);
             this.numericUpDown_FirstLineRed.Maximum = new decimal(new int[] {
             15,
@@ -356,11 +306,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_FirstLineRed.Name = "numericUpDown_FirstLineRed";
             this.numericUpDown_FirstLineRed.Size = new System.Drawing.Size(44, 21);
-            this.numericUpDown_FirstLineRed.TabIndex = 205;
             this.numericUpDown_FirstLineRed.ValueChanged += new System.EventHandler(this.numericUpDown_FirstLineRed_ValueChanged);
-            // 
-            // numericUpDown_FirstLineGreen
-            // 
             this.numericUpDown_FirstLineGreen.Location = new System.Drawing.Point(185, 20);
             this.numericUpDown_FirstLineGreen.Maximum = new decimal(new int[] {
             15,
@@ -369,11 +315,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_FirstLineGreen.Name = "numericUpDown_FirstLineGreen";
             this.numericUpDown_FirstLineGreen.Size = new System.Drawing.Size(46, 21);
-            this.numericUpDown_FirstLineGreen.TabIndex = 208;
             this.numericUpDown_FirstLineGreen.ValueChanged += new System.EventHandler(this.numericUpDown_FirstLineGreen_ValueChanged);
-            // 
-            // groupBox_Gain
-            // 
             this.groupBox_Gain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBox_Gain.Controls.Add(this.label_BGainUnit);
@@ -392,146 +334,93 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.groupBox_Gain.Location = new System.Drawing.Point(8, 356);
             this.groupBox_Gain.Name = "groupBox_Gain";
             this.groupBox_Gain.Size = new System.Drawing.Size(678, 113);
-            this.groupBox_Gain.TabIndex = 211;
             this.groupBox_Gain.TabStop = false;
             this.groupBox_Gain.Text = "电流增益";
-            // 
-            // label_BGainUnit
-            // 
             this.label_BGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label_BGainUnit.AutoSize = true;
             this.label_BGainUnit.Location = new System.Drawing.Point(658, 83);
             this.label_BGainUnit.Name = "label_BGainUnit";
             this.label_BGainUnit.Size = new System.Drawing.Size(11, 12);
-            this.label_BGainUnit.TabIndex = 35;
             this.label_BGainUnit.Text = "%";
-            // 
-            // label_GGainUnit
-            // 
             this.label_GGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label_GGainUnit.AutoSize = true;
             this.label_GGainUnit.Location = new System.Drawing.Point(658, 55);
             this.label_GGainUnit.Name = "label_GGainUnit";
             this.label_GGainUnit.Size = new System.Drawing.Size(11, 12);
-            this.label_GGainUnit.TabIndex = 35;
             this.label_GGainUnit.Text = "%";
-            // 
-            // label_RGainUnit
-            // 
             this.label_RGainUnit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label_RGainUnit.AutoSize = true;
             this.label_RGainUnit.Location = new System.Drawing.Point(658, 23);
             this.label_RGainUnit.Name = "label_RGainUnit";
             this.label_RGainUnit.Size = new System.Drawing.Size(11, 12);
-            this.label_RGainUnit.TabIndex = 35;
             this.label_RGainUnit.Text = "%";
-            // 
-            // floatNumberTextbox_BlueGain
-            // 
             this.floatNumberTextbox_BlueGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.floatNumberTextbox_BlueGain.Location = new System.Drawing.Point(608, 78);
             this.floatNumberTextbox_BlueGain.Name = "floatNumberTextbox_BlueGain";
             this.floatNumberTextbox_BlueGain.Size = new System.Drawing.Size(44, 21);
-            this.floatNumberTextbox_BlueGain.TabIndex = 8;
             this.floatNumberTextbox_BlueGain.Text = "100";
             this.floatNumberTextbox_BlueGain.EnterKeyDownEvent += new System.Windows.Forms.KeyEventHandler(this.floatNumberTextbox_BlueGain_EnterKeyDownEvent);
             this.floatNumberTextbox_BlueGain.TextChanged += new System.EventHandler(this.floatNumberTextbox_BlueGain_TextChanged);
-            // 
-            // floatNumberTextbox_GreenGain
-            // 
             this.floatNumberTextbox_GreenGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.floatNumberTextbox_GreenGain.Location = new System.Drawing.Point(607, 49);
             this.floatNumberTextbox_GreenGain.Name = "floatNumberTextbox_GreenGain";
             this.floatNumberTextbox_GreenGain.Size = new System.Drawing.Size(45, 21);
-            this.floatNumberTextbox_GreenGain.TabIndex = 5;
             this.floatNumberTextbox_GreenGain.Text = "100";
             this.floatNumberTextbox_GreenGain.EnterKeyDownEvent += new System.Windows.Forms.KeyEventHandler(this.floatNumberTextbox_GreenGain_EnterKeyDownEvent);
             this.floatNumberTextbox_GreenGain.TextChanged += new System.EventHandler(this.floatNumberTextbox_GreenGain_TextChanged);
-            // 
-            // floatNumberTextbox_RedGain
-            // 
             this.floatNumberTextbox_RedGain.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.floatNumberTextbox_RedGain.Location = new System.Drawing.Point(608, 21);
             this.floatNumberTextbox_RedGain.Name = "floatNumberTextbox_RedGain";
             this.floatNumberTextbox_RedGain.Size = new System.Drawing.Size(44, 21);
-            this.floatNumberTextbox_RedGain.TabIndex = 2;
             this.floatNumberTextbox_RedGain.Text = "100";
             this.floatNumberTextbox_RedGain.EnterKeyDownEvent += new System.Windows.Forms.KeyEventHandler(this.floatNumberTextbox_RedGain_EnterKeyDownEvent);
             this.floatNumberTextbox_RedGain.TextChanged += new System.EventHandler(this.floatNumberTextbox_RedGain_TextChanged);
-            // 
-            // label_BGain
-            // 
             this.label_BGain.BackColor = System.Drawing.Color.DodgerBlue;
             this.label_BGain.Location = new System.Drawing.Point(8, 75);
             this.label_BGain.Name = "label_BGain";
             this.label_BGain.Size = new System.Drawing.Size(21, 25);
-            this.label_BGain.TabIndex = 11;
             this.label_BGain.Tag = "";
             this.label_BGain.Text = "B";
             this.label_BGain.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // label_GGain
-            // 
             this.label_GGain.BackColor = System.Drawing.Color.LimeGreen;
             this.label_GGain.Location = new System.Drawing.Point(8, 47);
             this.label_GGain.Name = "label_GGain";
             this.label_GGain.Size = new System.Drawing.Size(21, 25);
-            this.label_GGain.TabIndex = 10;
             this.label_GGain.Tag = "";
             this.label_GGain.Text = "G";
             this.label_GGain.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // label_RGain
-            // 
             this.label_RGain.BackColor = System.Drawing.Color.Red;
             this.label_RGain.Location = new System.Drawing.Point(8, 17);
             this.label_RGain.Name = "label_RGain";
             this.label_RGain.Size = new System.Drawing.Size(21, 25);
-            this.label_RGain.TabIndex = 9;
             this.label_RGain.Tag = "";
             this.label_RGain.Text = "R";
             this.label_RGain.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // hScrollBar_BGain
-            // 
             this.hScrollBar_BGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.hScrollBar_BGain.LargeChange = 1;
             this.hScrollBar_BGain.Location = new System.Drawing.Point(40, 78);
             this.hScrollBar_BGain.Name = "hScrollBar_BGain";
             this.hScrollBar_BGain.Size = new System.Drawing.Size(564, 20);
-            this.hScrollBar_BGain.TabIndex = 7;
             this.hScrollBar_BGain.TabStop = true;
             this.hScrollBar_BGain.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBar_BGain_Scroll);
-            // 
-            // hScrollBar_GGain
-            // 
             this.hScrollBar_GGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.hScrollBar_GGain.LargeChange = 1;
             this.hScrollBar_GGain.Location = new System.Drawing.Point(40, 50);
             this.hScrollBar_GGain.Name = "hScrollBar_GGain";
             this.hScrollBar_GGain.Size = new System.Drawing.Size(564, 20);
-            this.hScrollBar_GGain.TabIndex = 4;
             this.hScrollBar_GGain.TabStop = true;
             this.hScrollBar_GGain.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBar_GGain_Scroll);
-            // 
-            // hScrollBar_RGain
-            // 
             this.hScrollBar_RGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.hScrollBar_RGain.LargeChange = 1;
             this.hScrollBar_RGain.Location = new System.Drawing.Point(40, 20);
             this.hScrollBar_RGain.Name = "hScrollBar_RGain";
             this.hScrollBar_RGain.Size = new System.Drawing.Size(565, 20);
-            this.hScrollBar_RGain.TabIndex = 1;
             this.hScrollBar_RGain.TabStop = true;
             this.hScrollBar_RGain.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBar_RGain_Scroll);
-            // 
-            // crystalButton_LoadTestData
-            // 
             this.crystalButton_LoadTestData.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.crystalButton_LoadTestData.AutoEllipsis = true;
             this.crystalButton_LoadTestData.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_LoadTestData.BottonActivatedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_LoadTestData.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
@@ -540,35 +429,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_LoadTestData.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_LoadTestData.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_LoadTestData.ForeColor = System.Drawing.Color.Black;
-            this.crystalButton_LoadTestData.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_LoadTestData.IsButtonFoucs = false;
             this.crystalButton_LoadTestData.Location = new System.Drawing.Point(286, 428);
             this.crystalButton_LoadTestData.Name = "crystalButton_LoadTestData";
             this.crystalButton_LoadTestData.Size = new System.Drawing.Size(68, 25);
-            this.crystalButton_LoadTestData.TabIndex = 213;
             this.crystalButton_LoadTestData.Text = "Load Data";
             this.crystalButton_LoadTestData.Transparency = 50;
-            this.crystalButton_LoadTestData.UseVisualStyleBackColor = false;
             this.crystalButton_LoadTestData.Click += new System.EventHandler(this.crystalButton_LoadTestData_Click);
-            // 
-            // numericUpDown_FixValue
-            // 
             this.numericUpDown_FixValue.Name = "numericUpDown_FixValue";
             this.numericUpDown_FixValue.Size = new System.Drawing.Size(76, 21);
-            this.numericUpDown_FixValue.TabIndex = 215;
             this.numericUpDown_FixValue.ValueChanged += new System.EventHandler(this.numericUpDown_FixValue_ValueChanged);
-            // 
-            // label_FixValue
-            // 
-            this.label_FixValue.AutoEllipsis = true;
             this.label_FixValue.Name = "label_FixValue";
             this.label_FixValue.Size = new System.Drawing.Size(77, 23);
-            this.label_FixValue.TabIndex = 214;
             this.label_FixValue.Text = "修正值";
             this.label_FixValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_ROScale
-            // 
             this.numericUpDown_ROScale.Location = new System.Drawing.Point(124, 24);
             this.numericUpDown_ROScale.Maximum = new decimal(new int[] {
             2,
@@ -577,21 +451,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ROScale.Name = "numericUpDown_ROScale";
             this.numericUpDown_ROScale.Size = new System.Drawing.Size(76, 21);
-            this.numericUpDown_ROScale.TabIndex = 217;
             this.numericUpDown_ROScale.ValueChanged += new System.EventHandler(this.numericUpDown_ROScale_ValueChanged);
-            // 
-            // label_ROScale
-            // 
-            this.label_ROScale.AutoEllipsis = true;
             this.label_ROScale.Location = new System.Drawing.Point(12, 26);
             this.label_ROScale.Name = "label_ROScale";
             this.label_ROScale.Size = new System.Drawing.Size(77, 19);
-            this.label_ROScale.TabIndex = 216;
             this.label_ROScale.Text = "小脉宽增益";
             this.label_ROScale.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // groupBox_RowConfig
-            // 
             this.groupBox_RowConfig.Controls.Add(this.label_TotalNumberRange);
             this.groupBox_RowConfig.Controls.Add(this.crystalButton_LineClockPhaseDefual);
             this.groupBox_RowConfig.Controls.Add(this.numericUpDown_TotalNumber);
@@ -624,24 +489,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.groupBox_RowConfig.Location = new System.Drawing.Point(6, 215);
             this.groupBox_RowConfig.Name = "groupBox_RowConfig";
             this.groupBox_RowConfig.Size = new System.Drawing.Size(318, 256);
-            this.groupBox_RowConfig.TabIndex = 218;
             this.groupBox_RowConfig.TabStop = false;
             this.groupBox_RowConfig.Text = "其他行配置";
-            // 
-            // label_TotalNumberRange
-            // 
-            this.label_TotalNumberRange.AutoEllipsis = true;
-            this.label_TotalNumberRange.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_TotalNumberRange.Location = new System.Drawing.Point(156, 182);
             this.label_TotalNumberRange.Name = "label_TotalNumberRange";
             this.label_TotalNumberRange.Size = new System.Drawing.Size(54, 20);
-            this.label_TotalNumberRange.TabIndex = 314;
             this.label_TotalNumberRange.Text = "(0~3)";
             this.label_TotalNumberRange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // crystalButton_LineClockPhaseDefual
-            // 
-            this.crystalButton_LineClockPhaseDefual.AutoEllipsis = true;
             this.crystalButton_LineClockPhaseDefual.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_LineClockPhaseDefual.BottonActivatedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_LineClockPhaseDefual.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
@@ -650,19 +504,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_LineClockPhaseDefual.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_LineClockPhaseDefual.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_LineClockPhaseDefual.ForeColor = System.Drawing.Color.Black;
-            this.crystalButton_LineClockPhaseDefual.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_LineClockPhaseDefual.IsButtonFoucs = false;
             this.crystalButton_LineClockPhaseDefual.Location = new System.Drawing.Point(197, 120);
             this.crystalButton_LineClockPhaseDefual.Name = "crystalButton_LineClockPhaseDefual";
             this.crystalButton_LineClockPhaseDefual.Size = new System.Drawing.Size(43, 20);
-            this.crystalButton_LineClockPhaseDefual.TabIndex = 312;
             this.crystalButton_LineClockPhaseDefual.Text = "默认";
             this.crystalButton_LineClockPhaseDefual.Transparency = 50;
-            this.crystalButton_LineClockPhaseDefual.UseVisualStyleBackColor = false;
             this.crystalButton_LineClockPhaseDefual.Click += new System.EventHandler(this.crystalButton_LineClockPhaseDefual_Click);
-            // 
-            // numericUpDown_TotalNumber
-            // 
             this.numericUpDown_TotalNumber.Location = new System.Drawing.Point(98, 181);
             this.numericUpDown_TotalNumber.Maximum = new decimal(new int[] {
             65535,
@@ -671,33 +519,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_TotalNumber.Name = "numericUpDown_TotalNumber";
             this.numericUpDown_TotalNumber.Size = new System.Drawing.Size(52, 21);
-            this.numericUpDown_TotalNumber.TabIndex = 264;
             this.numericUpDown_TotalNumber.ValueChanged += new System.EventHandler(this.numericUpDown_TotalNumber_ValueChanged);
-            // 
-            // label_TotalNumber
-            // 
-            this.label_TotalNumber.AutoEllipsis = true;
             this.label_TotalNumber.Location = new System.Drawing.Point(7, 182);
             this.label_TotalNumber.Name = "label_TotalNumber";
             this.label_TotalNumber.Size = new System.Drawing.Size(78, 20);
-            this.label_TotalNumber.TabIndex = 263;
             this.label_TotalNumber.Text = "总行数：";
             this.label_TotalNumber.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_TotalNumber.TextChanged += new System.EventHandler(this.label_TotalNumber_TextChanged);
-            // 
-            // label_LineOutPutDalayLimit
-            // 
-            this.label_LineOutPutDalayLimit.AutoEllipsis = true;
-            this.label_LineOutPutDalayLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_LineOutPutDalayLimit.Location = new System.Drawing.Point(151, 213);
             this.label_LineOutPutDalayLimit.Name = "label_LineOutPutDalayLimit";
             this.label_LineOutPutDalayLimit.Size = new System.Drawing.Size(42, 20);
-            this.label_LineOutPutDalayLimit.TabIndex = 262;
             this.label_LineOutPutDalayLimit.Text = "(0~3)";
             this.label_LineOutPutDalayLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_LineOutPutDalay
-            // 
             this.numericUpDown_LineOutPutDalay.Location = new System.Drawing.Point(98, 212);
             this.numericUpDown_LineOutPutDalay.Maximum = new decimal(new int[] {
             3,
@@ -706,40 +539,21 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_LineOutPutDalay.Name = "numericUpDown_LineOutPutDalay";
             this.numericUpDown_LineOutPutDalay.Size = new System.Drawing.Size(51, 21);
-            this.numericUpDown_LineOutPutDalay.TabIndex = 261;
             this.numericUpDown_LineOutPutDalay.ValueChanged += new System.EventHandler(this.numericUpDown_LineOutPutDalay_ValueChanged);
-            // 
-            // label_LineOutPutDalay
-            // 
-            this.label_LineOutPutDalay.AutoEllipsis = true;
             this.label_LineOutPutDalay.Location = new System.Drawing.Point(6, 212);
             this.label_LineOutPutDalay.Name = "label_LineOutPutDalay";
             this.label_LineOutPutDalay.Size = new System.Drawing.Size(78, 20);
-            this.label_LineOutPutDalay.TabIndex = 260;
             this.label_LineOutPutDalay.Text = "行输出延时";
             this.label_LineOutPutDalay.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_LineDutyCycleLimit
-            // 
-            this.label_LineDutyCycleLimit.AutoEllipsis = true;
-            this.label_LineDutyCycleLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_LineDutyCycleLimit.Location = new System.Drawing.Point(152, 151);
             this.label_LineDutyCycleLimit.Name = "label_LineDutyCycleLimit";
             this.label_LineDutyCycleLimit.Size = new System.Drawing.Size(20, 20);
-            this.label_LineDutyCycleLimit.TabIndex = 259;
             this.label_LineDutyCycleLimit.Text = "%";
             this.label_LineDutyCycleLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_LineDutyCycle
-            // 
             this.label_LineDutyCycle.Location = new System.Drawing.Point(6, 152);
             this.label_LineDutyCycle.Name = "label_LineDutyCycle";
             this.label_LineDutyCycle.Size = new System.Drawing.Size(65, 19);
-            this.label_LineDutyCycle.TabIndex = 257;
             this.label_LineDutyCycle.Text = "行占空比";
-            // 
-            // comboBoxWithTooltip_LineDutyCycle
-            // 
             this.comboBoxWithTooltip_LineDutyCycle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxWithTooltip_LineDutyCycle.FormattingEnabled = true;
             this.comboBoxWithTooltip_LineDutyCycle.Items.AddRange(new object[] {
@@ -756,22 +570,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.comboBoxWithTooltip_LineDutyCycle.MaxDropDownItems = 60;
             this.comboBoxWithTooltip_LineDutyCycle.Name = "comboBoxWithTooltip_LineDutyCycle";
             this.comboBoxWithTooltip_LineDutyCycle.Size = new System.Drawing.Size(52, 20);
-            this.comboBoxWithTooltip_LineDutyCycle.TabIndex = 258;
             this.comboBoxWithTooltip_LineDutyCycle.SelectedIndexChanged += new System.EventHandler(this.comboBoxWithTooltip_LineDutyCycle_SelectedIndexChanged);
-            // 
-            // label_LineClockPhaseLimit
-            // 
-            this.label_LineClockPhaseLimit.AutoEllipsis = true;
-            this.label_LineClockPhaseLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_LineClockPhaseLimit.Location = new System.Drawing.Point(152, 120);
             this.label_LineClockPhaseLimit.Name = "label_LineClockPhaseLimit";
             this.label_LineClockPhaseLimit.Size = new System.Drawing.Size(42, 20);
-            this.label_LineClockPhaseLimit.TabIndex = 256;
             this.label_LineClockPhaseLimit.Text = "(0~63)";
             this.label_LineClockPhaseLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_LineClockPhase
-            // 
             this.numericUpDown_LineClockPhase.Location = new System.Drawing.Point(98, 120);
             this.numericUpDown_LineClockPhase.Maximum = new decimal(new int[] {
             63,
@@ -780,32 +584,17 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_LineClockPhase.Name = "numericUpDown_LineClockPhase";
             this.numericUpDown_LineClockPhase.Size = new System.Drawing.Size(51, 21);
-            this.numericUpDown_LineClockPhase.TabIndex = 255;
             this.numericUpDown_LineClockPhase.ValueChanged += new System.EventHandler(this.numericUpDown_LineClockPhase_ValueChanged);
-            // 
-            // label_LineClockPhase
-            // 
-            this.label_LineClockPhase.AutoEllipsis = true;
             this.label_LineClockPhase.Location = new System.Drawing.Point(6, 120);
             this.label_LineClockPhase.Name = "label_LineClockPhase";
             this.label_LineClockPhase.Size = new System.Drawing.Size(78, 20);
-            this.label_LineClockPhase.TabIndex = 254;
             this.label_LineClockPhase.Text = "行时钟相位";
             this.label_LineClockPhase.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_RowMergeModeLimit
-            // 
-            this.label_RowMergeModeLimit.AutoEllipsis = true;
-            this.label_RowMergeModeLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_RowMergeModeLimit.Location = new System.Drawing.Point(152, 90);
             this.label_RowMergeModeLimit.Name = "label_RowMergeModeLimit";
             this.label_RowMergeModeLimit.Size = new System.Drawing.Size(42, 20);
-            this.label_RowMergeModeLimit.TabIndex = 242;
             this.label_RowMergeModeLimit.Text = "(0~3)";
             this.label_RowMergeModeLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_RowMergeMode
-            // 
             this.numericUpDown_RowMergeMode.Location = new System.Drawing.Point(98, 90);
             this.numericUpDown_RowMergeMode.Maximum = new decimal(new int[] {
             3,
@@ -814,21 +603,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_RowMergeMode.Name = "numericUpDown_RowMergeMode";
             this.numericUpDown_RowMergeMode.Size = new System.Drawing.Size(51, 21);
-            this.numericUpDown_RowMergeMode.TabIndex = 241;
             this.numericUpDown_RowMergeMode.ValueChanged += new System.EventHandler(this.numericUpDown_RowMergeMode_ValueChanged);
-            // 
-            // label_RowMergeMode
-            // 
-            this.label_RowMergeMode.AutoEllipsis = true;
             this.label_RowMergeMode.Location = new System.Drawing.Point(6, 90);
             this.label_RowMergeMode.Name = "label_RowMergeMode";
             this.label_RowMergeMode.Size = new System.Drawing.Size(78, 20);
-            this.label_RowMergeMode.TabIndex = 240;
             this.label_RowMergeMode.Text = "行合并模式";
             this.label_RowMergeMode.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_StartScanFour
-            // 
             this.numericUpDown_StartScanFour.Location = new System.Drawing.Point(232, 61);
             this.numericUpDown_StartScanFour.Maximum = new decimal(new int[] {
             128,
@@ -837,11 +617,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_StartScanFour.Name = "numericUpDown_StartScanFour";
             this.numericUpDown_StartScanFour.Size = new System.Drawing.Size(35, 21);
-            this.numericUpDown_StartScanFour.TabIndex = 239;
             this.numericUpDown_StartScanFour.ValueChanged += new System.EventHandler(this.numericUpDown_StartScanFour_ValueChanged);
-            // 
-            // numericUpDown_StartColorFour
-            // 
             this.numericUpDown_StartColorFour.Location = new System.Drawing.Point(232, 31);
             this.numericUpDown_StartColorFour.Maximum = new decimal(new int[] {
             3,
@@ -850,22 +626,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_StartColorFour.Name = "numericUpDown_StartColorFour";
             this.numericUpDown_StartColorFour.Size = new System.Drawing.Size(35, 21);
-            this.numericUpDown_StartColorFour.TabIndex = 238;
             this.numericUpDown_StartColorFour.ValueChanged += new System.EventHandler(this.numericUpDown_StartColorFour_ValueChanged);
-            // 
-            // label_StartScanLimit
-            // 
-            this.label_StartScanLimit.AutoEllipsis = true;
-            this.label_StartScanLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_StartScanLimit.Location = new System.Drawing.Point(267, 61);
             this.label_StartScanLimit.Name = "label_StartScanLimit";
             this.label_StartScanLimit.Size = new System.Drawing.Size(50, 20);
-            this.label_StartScanLimit.TabIndex = 237;
             this.label_StartScanLimit.Text = "(0~128)";
             this.label_StartScanLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_StartScanThree
-            // 
             this.numericUpDown_StartScanThree.Location = new System.Drawing.Point(190, 61);
             this.numericUpDown_StartScanThree.Maximum = new decimal(new int[] {
             128,
@@ -874,11 +640,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_StartScanThree.Name = "numericUpDown_StartScanThree";
             this.numericUpDown_StartScanThree.Size = new System.Drawing.Size(35, 21);
-            this.numericUpDown_StartScanThree.TabIndex = 236;
             this.numericUpDown_StartScanThree.ValueChanged += new System.EventHandler(this.numericUpDown_StartScanThree_ValueChanged);
-            // 
-            // numericUpDown_StartScanTwo
-            // 
             this.numericUpDown_StartScanTwo.Location = new System.Drawing.Point(143, 61);
             this.numericUpDown_StartScanTwo.Maximum = new decimal(new int[] {
             128,
@@ -887,11 +649,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_StartScanTwo.Name = "numericUpDown_StartScanTwo";
             this.numericUpDown_StartScanTwo.Size = new System.Drawing.Size(35, 21);
-            this.numericUpDown_StartScanTwo.TabIndex = 235;
             this.numericUpDown_StartScanTwo.ValueChanged += new System.EventHandler(this.numericUpDown_StartScanTwo_ValueChanged);
-            // 
-            // numericUpDown_StartScanOne
-            // 
             this.numericUpDown_StartScanOne.Location = new System.Drawing.Point(98, 61);
             this.numericUpDown_StartScanOne.Maximum = new decimal(new int[] {
             128,
@@ -900,32 +658,17 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_StartScanOne.Name = "numericUpDown_StartScanOne";
             this.numericUpDown_StartScanOne.Size = new System.Drawing.Size(35, 21);
-            this.numericUpDown_StartScanOne.TabIndex = 234;
             this.numericUpDown_StartScanOne.ValueChanged += new System.EventHandler(this.numericUpDown_StartScanOne_ValueChanged);
-            // 
-            // label_StartScan
-            // 
-            this.label_StartScan.AutoEllipsis = true;
             this.label_StartScan.Location = new System.Drawing.Point(6, 61);
             this.label_StartScan.Name = "label_StartScan";
             this.label_StartScan.Size = new System.Drawing.Size(87, 20);
-            this.label_StartScan.TabIndex = 233;
             this.label_StartScan.Text = "起始扫描";
             this.label_StartScan.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_StartColorLimit
-            // 
-            this.label_StartColorLimit.AutoEllipsis = true;
-            this.label_StartColorLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_StartColorLimit.Location = new System.Drawing.Point(267, 31);
             this.label_StartColorLimit.Name = "label_StartColorLimit";
             this.label_StartColorLimit.Size = new System.Drawing.Size(50, 20);
-            this.label_StartColorLimit.TabIndex = 232;
             this.label_StartColorLimit.Text = "(0~3)";
             this.label_StartColorLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_StartColorThree
-            // 
             this.numericUpDown_StartColorThree.Location = new System.Drawing.Point(190, 31);
             this.numericUpDown_StartColorThree.Maximum = new decimal(new int[] {
             3,
@@ -934,11 +677,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_StartColorThree.Name = "numericUpDown_StartColorThree";
             this.numericUpDown_StartColorThree.Size = new System.Drawing.Size(35, 21);
-            this.numericUpDown_StartColorThree.TabIndex = 231;
             this.numericUpDown_StartColorThree.ValueChanged += new System.EventHandler(this.numericUpDown_StartColorThree_ValueChanged);
-            // 
-            // numericUpDown_StartColorTwo
-            // 
             this.numericUpDown_StartColorTwo.Location = new System.Drawing.Point(143, 31);
             this.numericUpDown_StartColorTwo.Maximum = new decimal(new int[] {
             3,
@@ -947,11 +686,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_StartColorTwo.Name = "numericUpDown_StartColorTwo";
             this.numericUpDown_StartColorTwo.Size = new System.Drawing.Size(35, 21);
-            this.numericUpDown_StartColorTwo.TabIndex = 230;
             this.numericUpDown_StartColorTwo.ValueChanged += new System.EventHandler(this.numericUpDown_StartColorTwo_ValueChanged);
-            // 
-            // numericUpDown_StartColorOne
-            // 
             this.numericUpDown_StartColorOne.Location = new System.Drawing.Point(98, 31);
             this.numericUpDown_StartColorOne.Maximum = new decimal(new int[] {
             3,
@@ -960,49 +695,22 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_StartColorOne.Name = "numericUpDown_StartColorOne";
             this.numericUpDown_StartColorOne.Size = new System.Drawing.Size(35, 21);
-            this.numericUpDown_StartColorOne.TabIndex = 229;
             this.numericUpDown_StartColorOne.ValueChanged += new System.EventHandler(this.numericUpDown_StartColorOne_ValueChanged);
-            // 
-            // label_StartColor
-            // 
-            this.label_StartColor.AutoEllipsis = true;
             this.label_StartColor.Location = new System.Drawing.Point(6, 31);
             this.label_StartColor.Name = "label_StartColor";
             this.label_StartColor.Size = new System.Drawing.Size(87, 20);
-            this.label_StartColor.TabIndex = 228;
             this.label_StartColor.Text = "起始颜色";
             this.label_StartColor.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // checkBox_RowJiangPing
-            // 
-            this.checkBox_RowJiangPing.AutoEllipsis = true;
             this.checkBox_RowJiangPing.Location = new System.Drawing.Point(214, 214);
             this.checkBox_RowJiangPing.Name = "checkBox_RowJiangPing";
             this.checkBox_RowJiangPing.Size = new System.Drawing.Size(73, 21);
-            this.checkBox_RowJiangPing.TabIndex = 242;
             this.checkBox_RowJiangPing.Text = "行降频";
-            this.checkBox_RowJiangPing.UseVisualStyleBackColor = true;
             this.checkBox_RowJiangPing.CheckedChanged += new System.EventHandler(this.checkBox_RowJiangPing_CheckedChanged);
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // label_3dRange
-            // 
-            this.label_3dRange.AutoEllipsis = true;
-            this.label_3dRange.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_3dRange.Name = "label_3dRange";
             this.label_3dRange.Size = new System.Drawing.Size(54, 20);
-            this.label_3dRange.TabIndex = 340;
             this.label_3dRange.Text = "(0~4559)";
             this.label_3dRange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_3dRange.Visible = false;
-            // 
-            // numericUpDown_3DParam
-            // 
             this.numericUpDown_3DParam.Maximum = new decimal(new int[] {
             8191,
             0,
@@ -1010,22 +718,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_3DParam.Name = "numericUpDown_3DParam";
             this.numericUpDown_3DParam.Size = new System.Drawing.Size(67, 21);
-            this.numericUpDown_3DParam.TabIndex = 339;
             this.numericUpDown_3DParam.Visible = false;
             this.numericUpDown_3DParam.ValueChanged += new System.EventHandler(this.numericUpDown_3DParam_ValueChanged);
-            // 
-            // label_3DParam
-            // 
-            this.label_3DParam.AutoEllipsis = true;
             this.label_3DParam.Name = "label_3DParam";
             this.label_3DParam.Size = new System.Drawing.Size(77, 20);
-            this.label_3DParam.TabIndex = 338;
             this.label_3DParam.Text = "3D参数";
             this.label_3DParam.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_3DParam.Visible = false;
-            // 
-            // numericUpDown_ColUpVoltateOne
-            // 
             this.numericUpDown_ColUpVoltateOne.Location = new System.Drawing.Point(135, 86);
             this.numericUpDown_ColUpVoltateOne.Maximum = new decimal(new int[] {
             15,
@@ -1034,11 +733,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColUpVoltateOne.Name = "numericUpDown_ColUpVoltateOne";
             this.numericUpDown_ColUpVoltateOne.Size = new System.Drawing.Size(44, 21);
-            this.numericUpDown_ColUpVoltateOne.TabIndex = 224;
             this.numericUpDown_ColUpVoltateOne.ValueChanged += new System.EventHandler(this.numericUpDown_ColUpVoltateOne_ValueChanged);
-            // 
-            // numericUpDown_ColUpVoltateTwo
-            // 
             this.numericUpDown_ColUpVoltateTwo.Location = new System.Drawing.Point(185, 86);
             this.numericUpDown_ColUpVoltateTwo.Maximum = new decimal(new int[] {
             15,
@@ -1047,11 +742,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColUpVoltateTwo.Name = "numericUpDown_ColUpVoltateTwo";
             this.numericUpDown_ColUpVoltateTwo.Size = new System.Drawing.Size(46, 21);
-            this.numericUpDown_ColUpVoltateTwo.TabIndex = 225;
             this.numericUpDown_ColUpVoltateTwo.ValueChanged += new System.EventHandler(this.numericUpDown_ColUpVoltateTwo_ValueChanged);
-            // 
-            // numericUpDown_ColUpVoltateThree
-            // 
             this.numericUpDown_ColUpVoltateThree.Location = new System.Drawing.Point(239, 87);
             this.numericUpDown_ColUpVoltateThree.Maximum = new decimal(new int[] {
             15,
@@ -1060,33 +751,17 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColUpVoltateThree.Name = "numericUpDown_ColUpVoltateThree";
             this.numericUpDown_ColUpVoltateThree.Size = new System.Drawing.Size(46, 21);
-            this.numericUpDown_ColUpVoltateThree.TabIndex = 226;
             this.numericUpDown_ColUpVoltateThree.ValueChanged += new System.EventHandler(this.numericUpDown_ColUpVoltateThree_ValueChanged);
-            // 
-            // label__ColUpVoltateLimit
-            // 
-            this.label__ColUpVoltateLimit.AutoEllipsis = true;
-            this.label__ColUpVoltateLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label__ColUpVoltateLimit.Location = new System.Drawing.Point(288, 86);
             this.label__ColUpVoltateLimit.Name = "label__ColUpVoltateLimit";
             this.label__ColUpVoltateLimit.Size = new System.Drawing.Size(42, 20);
-            this.label__ColUpVoltateLimit.TabIndex = 227;
             this.label__ColUpVoltateLimit.Text = "(0~15)";
             this.label__ColUpVoltateLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_ColEliminateUpPointLimit
-            // 
-            this.label_ColEliminateUpPointLimit.AutoEllipsis = true;
-            this.label_ColEliminateUpPointLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_ColEliminateUpPointLimit.Location = new System.Drawing.Point(291, 117);
             this.label_ColEliminateUpPointLimit.Name = "label_ColEliminateUpPointLimit";
             this.label_ColEliminateUpPointLimit.Size = new System.Drawing.Size(42, 20);
-            this.label_ColEliminateUpPointLimit.TabIndex = 222;
             this.label_ColEliminateUpPointLimit.Text = "(0~7)";
             this.label_ColEliminateUpPointLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_ColEliminateUpPointThree
-            // 
             this.numericUpDown_ColEliminateUpPointThree.Location = new System.Drawing.Point(240, 117);
             this.numericUpDown_ColEliminateUpPointThree.Maximum = new decimal(new int[] {
             7,
@@ -1095,11 +770,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColEliminateUpPointThree.Name = "numericUpDown_ColEliminateUpPointThree";
             this.numericUpDown_ColEliminateUpPointThree.Size = new System.Drawing.Size(45, 21);
-            this.numericUpDown_ColEliminateUpPointThree.TabIndex = 221;
             this.numericUpDown_ColEliminateUpPointThree.ValueChanged += new System.EventHandler(this.numericUpDown_ColEliminateUpPointThree_ValueChanged);
-            // 
-            // numericUpDown_ColEliminateUpPointTwo
-            // 
             this.numericUpDown_ColEliminateUpPointTwo.Location = new System.Drawing.Point(186, 116);
             this.numericUpDown_ColEliminateUpPointTwo.Maximum = new decimal(new int[] {
             7,
@@ -1108,11 +779,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColEliminateUpPointTwo.Name = "numericUpDown_ColEliminateUpPointTwo";
             this.numericUpDown_ColEliminateUpPointTwo.Size = new System.Drawing.Size(46, 21);
-            this.numericUpDown_ColEliminateUpPointTwo.TabIndex = 220;
             this.numericUpDown_ColEliminateUpPointTwo.ValueChanged += new System.EventHandler(this.numericUpDown_ColEliminateUpPointTwo_ValueChanged);
-            // 
-            // numericUpDown_ColEliminateUpPointOne
-            // 
             this.numericUpDown_ColEliminateUpPointOne.Location = new System.Drawing.Point(134, 116);
             this.numericUpDown_ColEliminateUpPointOne.Maximum = new decimal(new int[] {
             7,
@@ -1121,11 +788,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColEliminateUpPointOne.Name = "numericUpDown_ColEliminateUpPointOne";
             this.numericUpDown_ColEliminateUpPointOne.Size = new System.Drawing.Size(44, 21);
-            this.numericUpDown_ColEliminateUpPointOne.TabIndex = 219;
             this.numericUpDown_ColEliminateUpPointOne.ValueChanged += new System.EventHandler(this.numericUpDown_ColEliminateUpPointOne_ValueChanged);
-            // 
-            // numericUpDownVal2
-            // 
             this.numericUpDownVal2.Location = new System.Drawing.Point(222, 55);
             this.numericUpDownVal2.Maximum = new decimal(new int[] {
             3,
@@ -1134,11 +797,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDownVal2.Name = "numericUpDownVal2";
             this.numericUpDownVal2.Size = new System.Drawing.Size(46, 21);
-            this.numericUpDownVal2.TabIndex = 316;
             this.numericUpDownVal2.ValueChanged += new System.EventHandler(this.numericUpDownVal_ValueChanged);
-            // 
-            // numericUpDownVal1
-            // 
             this.numericUpDownVal1.Location = new System.Drawing.Point(173, 55);
             this.numericUpDownVal1.Maximum = new decimal(new int[] {
             3,
@@ -1147,11 +806,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDownVal1.Name = "numericUpDownVal1";
             this.numericUpDownVal1.Size = new System.Drawing.Size(43, 21);
-            this.numericUpDownVal1.TabIndex = 315;
             this.numericUpDownVal1.ValueChanged += new System.EventHandler(this.numericUpDownVal_ValueChanged);
-            // 
-            // numericUpDownVal0
-            // 
             this.numericUpDownVal0.Location = new System.Drawing.Point(124, 55);
             this.numericUpDownVal0.Maximum = new decimal(new int[] {
             3,
@@ -1160,11 +815,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDownVal0.Name = "numericUpDownVal0";
             this.numericUpDownVal0.Size = new System.Drawing.Size(44, 21);
-            this.numericUpDownVal0.TabIndex = 314;
             this.numericUpDownVal0.ValueChanged += new System.EventHandler(this.numericUpDownVal_ValueChanged);
-            // 
-            // numericUpDown_ErrorBegin
-            // 
             this.numericUpDown_ErrorBegin.Maximum = new decimal(new int[] {
             8191,
             0,
@@ -1172,89 +823,47 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ErrorBegin.Name = "numericUpDown_ErrorBegin";
             this.numericUpDown_ErrorBegin.Size = new System.Drawing.Size(76, 21);
-            this.numericUpDown_ErrorBegin.TabIndex = 313;
             this.numericUpDown_ErrorBegin.ValueChanged += new System.EventHandler(this.numericUpDown_ErrorBegin_ValueChanged);
-            // 
-            // checkBox_PassThrough
-            // 
-            this.checkBox_PassThrough.AutoEllipsis = true;
             this.checkBox_PassThrough.Location = new System.Drawing.Point(14, 401);
             this.checkBox_PassThrough.Name = "checkBox_PassThrough";
             this.checkBox_PassThrough.Size = new System.Drawing.Size(68, 18);
-            this.checkBox_PassThrough.TabIndex = 220;
             this.checkBox_PassThrough.Text = "直通";
-            this.checkBox_PassThrough.UseVisualStyleBackColor = true;
             this.checkBox_PassThrough.CheckedChanged += new System.EventHandler(this.checkBox_PassThrough_CheckedChanged);
-            // 
-            // textBox_redJumpTwo
-            // 
             this.textBox_redJumpTwo.Location = new System.Drawing.Point(135, 152);
             this.textBox_redJumpTwo.Name = "textBox_redJumpTwo";
             this.textBox_redJumpTwo.Size = new System.Drawing.Size(39, 21);
-            this.textBox_redJumpTwo.TabIndex = 221;
             this.textBox_redJumpTwo.TextChanged += new System.EventHandler(this.textBox_redJumpTwo_TextChanged);
             this.textBox_redJumpTwo.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_redJumpTwo_Validating);
-            // 
-            // textBox_redJumpFour
-            // 
             this.textBox_redJumpFour.Location = new System.Drawing.Point(124, 251);
             this.textBox_redJumpFour.Name = "textBox_redJumpFour";
             this.textBox_redJumpFour.Size = new System.Drawing.Size(43, 21);
-            this.textBox_redJumpFour.TabIndex = 223;
             this.textBox_redJumpFour.TextChanged += new System.EventHandler(this.textBox_redJumpFour_TextChanged);
             this.textBox_redJumpFour.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_redJumpTwo_Validating);
-            // 
-            // textBox_greenJumpTwo
-            // 
             this.textBox_greenJumpTwo.Location = new System.Drawing.Point(185, 153);
             this.textBox_greenJumpTwo.Name = "textBox_greenJumpTwo";
             this.textBox_greenJumpTwo.Size = new System.Drawing.Size(44, 21);
-            this.textBox_greenJumpTwo.TabIndex = 224;
             this.textBox_greenJumpTwo.TextChanged += new System.EventHandler(this.textBox_greenJumpTwo_TextChanged);
             this.textBox_greenJumpTwo.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_redJumpTwo_Validating);
-            // 
-            // textBox_greenJumpFour
-            // 
             this.textBox_greenJumpFour.Location = new System.Drawing.Point(178, 252);
             this.textBox_greenJumpFour.Name = "textBox_greenJumpFour";
             this.textBox_greenJumpFour.Size = new System.Drawing.Size(44, 21);
-            this.textBox_greenJumpFour.TabIndex = 226;
             this.textBox_greenJumpFour.TextChanged += new System.EventHandler(this.textBox_greenJumpFour_TextChanged);
             this.textBox_greenJumpFour.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_redJumpTwo_Validating);
-            // 
-            // textBox_blueJumpTwo
-            // 
             this.textBox_blueJumpTwo.Location = new System.Drawing.Point(239, 152);
             this.textBox_blueJumpTwo.Name = "textBox_blueJumpTwo";
             this.textBox_blueJumpTwo.Size = new System.Drawing.Size(39, 21);
-            this.textBox_blueJumpTwo.TabIndex = 227;
             this.textBox_blueJumpTwo.TextChanged += new System.EventHandler(this.textBox_blueJumpTwo_TextChanged);
             this.textBox_blueJumpTwo.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_redJumpTwo_Validating);
-            // 
-            // textBox_blueJumpFour
-            // 
             this.textBox_blueJumpFour.Location = new System.Drawing.Point(232, 253);
             this.textBox_blueJumpFour.Name = "textBox_blueJumpFour";
             this.textBox_blueJumpFour.Size = new System.Drawing.Size(39, 21);
-            this.textBox_blueJumpFour.TabIndex = 229;
             this.textBox_blueJumpFour.TextChanged += new System.EventHandler(this.textBox_blueJumpFour_TextChanged);
             this.textBox_blueJumpFour.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_redJumpTwo_Validating);
-            // 
-            // 
-            // 
-            // label_RedDataPhaseLimit
-            // 
-            this.label_RedDataPhaseLimit.AutoEllipsis = true;
-            this.label_RedDataPhaseLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_RedDataPhaseLimit.Location = new System.Drawing.Point(170, 82);
             this.label_RedDataPhaseLimit.Name = "label_RedDataPhaseLimit";
             this.label_RedDataPhaseLimit.Size = new System.Drawing.Size(54, 20);
-            this.label_RedDataPhaseLimit.TabIndex = 238;
             this.label_RedDataPhaseLimit.Text = "(0~3)";
             this.label_RedDataPhaseLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_RedDataPhase
-            // 
             this.numericUpDown_RedDataPhase.Location = new System.Drawing.Point(124, 81);
             this.numericUpDown_RedDataPhase.Maximum = new decimal(new int[] {
             3,
@@ -1263,11 +872,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_RedDataPhase.Name = "numericUpDown_RedDataPhase";
             this.numericUpDown_RedDataPhase.Size = new System.Drawing.Size(40, 21);
-            this.numericUpDown_RedDataPhase.TabIndex = 237;
             this.numericUpDown_RedDataPhase.ValueChanged += new System.EventHandler(this.numericUpDown_RedDataPhase_ValueChanged);
-            // 
-            // numericUpDown_GreenDataPhase
-            // 
             this.numericUpDown_GreenDataPhase.Location = new System.Drawing.Point(222, 78);
             this.numericUpDown_GreenDataPhase.Maximum = new decimal(new int[] {
             1,
@@ -1276,22 +881,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_GreenDataPhase.Name = "numericUpDown_GreenDataPhase";
             this.numericUpDown_GreenDataPhase.Size = new System.Drawing.Size(44, 21);
-            this.numericUpDown_GreenDataPhase.TabIndex = 240;
             this.numericUpDown_GreenDataPhase.ValueChanged += new System.EventHandler(this.numericUpDown_GreenDataPhase_ValueChanged);
-            // 
-            // label_GreenDataPhase
-            // 
-            this.label_GreenDataPhase.AutoEllipsis = true;
             this.label_GreenDataPhase.Location = new System.Drawing.Point(12, 79);
             this.label_GreenDataPhase.Name = "label_GreenDataPhase";
             this.label_GreenDataPhase.Size = new System.Drawing.Size(77, 20);
-            this.label_GreenDataPhase.TabIndex = 239;
             this.label_GreenDataPhase.Text = "数据相位";
             this.label_GreenDataPhase.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // crystalButton_Conpensate
-            // 
-            this.crystalButton_Conpensate.AutoEllipsis = true;
             this.crystalButton_Conpensate.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_Conpensate.BottonActivatedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_Conpensate.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
@@ -1300,41 +895,26 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_Conpensate.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_Conpensate.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_Conpensate.ForeColor = System.Drawing.Color.Black;
-            this.crystalButton_Conpensate.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_Conpensate.IsButtonFoucs = false;
             this.crystalButton_Conpensate.Location = new System.Drawing.Point(219, 277);
             this.crystalButton_Conpensate.Name = "crystalButton_Conpensate";
             this.crystalButton_Conpensate.Size = new System.Drawing.Size(43, 20);
-            this.crystalButton_Conpensate.TabIndex = 311;
             this.crystalButton_Conpensate.Text = "默认";
             this.crystalButton_Conpensate.Transparency = 50;
-            this.crystalButton_Conpensate.UseVisualStyleBackColor = false;
             this.crystalButton_Conpensate.Click += new System.EventHandler(this.crystalButton_Conpensate_Click);
-            // 
-            // tabControl_Extend
-            // 
             this.tabControl_Extend.Controls.Add(this.tabPage_Common);
             this.tabControl_Extend.Controls.Add(this.tabPage_Extend);
             this.tabControl_Extend.Location = new System.Drawing.Point(14, 9);
             this.tabControl_Extend.Name = "tabControl_Extend";
             this.tabControl_Extend.SelectedIndex = 0;
             this.tabControl_Extend.Size = new System.Drawing.Size(718, 515);
-            this.tabControl_Extend.TabIndex = 312;
-            // 
-            // tabPage_Common
-            // 
             this.tabPage_Common.Controls.Add(this.groupBox_NormalSet);
             this.tabPage_Common.Controls.Add(this.groupBox_Gain);
             this.tabPage_Common.Location = new System.Drawing.Point(4, 22);
             this.tabPage_Common.Name = "tabPage_Common";
             this.tabPage_Common.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage_Common.Size = new System.Drawing.Size(710, 489);
-            this.tabPage_Common.TabIndex = 0;
             this.tabPage_Common.Text = "常规";
-            this.tabPage_Common.UseVisualStyleBackColor = true;
-            // 
-            // groupBox_NormalSet
-            // 
             this.groupBox_NormalSet.Controls.Add(this.panel_GammaParan);
             this.groupBox_NormalSet.Controls.Add(this.numericUpDown_maxBrightValue);
             this.groupBox_NormalSet.Controls.Add(this.checkBox_GammaParameter);
@@ -1366,11 +946,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.groupBox_NormalSet.Location = new System.Drawing.Point(6, 8);
             this.groupBox_NormalSet.Name = "groupBox_NormalSet";
             this.groupBox_NormalSet.Size = new System.Drawing.Size(685, 329);
-            this.groupBox_NormalSet.TabIndex = 252;
             this.groupBox_NormalSet.TabStop = false;
-            // 
-            // panel_GammaParan
-            // 
             this.panel_GammaParan.Controls.Add(this.label_minGama);
             this.panel_GammaParan.Controls.Add(this.textBox_minGama);
             this.panel_GammaParan.Controls.Add(this.textBox_MaxGama);
@@ -1383,53 +959,26 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.panel_GammaParan.Location = new System.Drawing.Point(385, 161);
             this.panel_GammaParan.Name = "panel_GammaParan";
             this.panel_GammaParan.Size = new System.Drawing.Size(285, 127);
-            this.panel_GammaParan.TabIndex = 366;
-            // 
-            // label_minGama
-            // 
-            this.label_minGama.AutoEllipsis = true;
             this.label_minGama.Location = new System.Drawing.Point(3, 14);
             this.label_minGama.Name = "label_minGama";
             this.label_minGama.Size = new System.Drawing.Size(83, 20);
-            this.label_minGama.TabIndex = 350;
             this.label_minGama.Text = "Gamma起辉值:";
-            // 
-            // textBox_minGama
-            // 
             this.textBox_minGama.Location = new System.Drawing.Point(98, 12);
             this.textBox_minGama.Name = "textBox_minGama";
             this.textBox_minGama.Size = new System.Drawing.Size(96, 21);
-            this.textBox_minGama.TabIndex = 349;
             this.textBox_minGama.TextChanged += new System.EventHandler(this.textBox_minGama_TextChanged);
-            // 
-            // textBox_MaxGama
-            // 
             this.textBox_MaxGama.Enabled = false;
             this.textBox_MaxGama.Location = new System.Drawing.Point(98, 39);
             this.textBox_MaxGama.Name = "textBox_MaxGama";
             this.textBox_MaxGama.Size = new System.Drawing.Size(96, 21);
-            this.textBox_MaxGama.TabIndex = 351;
-            // 
-            // label_MaxGama
-            // 
-            this.label_MaxGama.AutoEllipsis = true;
             this.label_MaxGama.Location = new System.Drawing.Point(3, 42);
             this.label_MaxGama.Name = "label_MaxGama";
             this.label_MaxGama.Size = new System.Drawing.Size(83, 20);
-            this.label_MaxGama.TabIndex = 352;
             this.label_MaxGama.Text = "Gamma最大值:";
-            // 
-            // label_GammaStep
-            // 
-            this.label_GammaStep.AutoEllipsis = true;
             this.label_GammaStep.Location = new System.Drawing.Point(4, 70);
             this.label_GammaStep.Name = "label_GammaStep";
             this.label_GammaStep.Size = new System.Drawing.Size(82, 18);
-            this.label_GammaStep.TabIndex = 353;
             this.label_GammaStep.Text = "Gamma步长：";
-            // 
-            // textBox_GammaStep
-            // 
             this.textBox_GammaStep.Location = new System.Drawing.Point(98, 65);
             this.textBox_GammaStep.Maximum = new decimal(new int[] {
             9999,
@@ -1443,34 +992,20 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.textBox_GammaStep.Name = "textBox_GammaStep";
             this.textBox_GammaStep.Size = new System.Drawing.Size(96, 21);
-            this.textBox_GammaStep.TabIndex = 354;
             this.textBox_GammaStep.Value = new decimal(new int[] {
             1,
             0,
             0,
             0});
             this.textBox_GammaStep.ValueChanged += new System.EventHandler(this.textBox_GammaStep_ValueChanged);
-            // 
-            // textBox_contrast
-            // 
             this.textBox_contrast.Enabled = false;
             this.textBox_contrast.Location = new System.Drawing.Point(98, 93);
             this.textBox_contrast.Name = "textBox_contrast";
             this.textBox_contrast.Size = new System.Drawing.Size(96, 21);
-            this.textBox_contrast.TabIndex = 355;
-            // 
-            // label_contrast
-            // 
-            this.label_contrast.AutoEllipsis = true;
             this.label_contrast.Location = new System.Drawing.Point(4, 95);
             this.label_contrast.Name = "label_contrast";
             this.label_contrast.Size = new System.Drawing.Size(71, 20);
-            this.label_contrast.TabIndex = 356;
             this.label_contrast.Text = "对比度:";
-            // 
-            // crystalButton_DefaultGamma
-            // 
-            this.crystalButton_DefaultGamma.AutoEllipsis = true;
             this.crystalButton_DefaultGamma.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_DefaultGamma.BottonActivatedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_DefaultGamma.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
@@ -1479,47 +1014,27 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_DefaultGamma.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_DefaultGamma.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_DefaultGamma.ForeColor = System.Drawing.Color.Black;
-            this.crystalButton_DefaultGamma.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_DefaultGamma.IsButtonFoucs = false;
             this.crystalButton_DefaultGamma.Location = new System.Drawing.Point(215, 11);
             this.crystalButton_DefaultGamma.Name = "crystalButton_DefaultGamma";
             this.crystalButton_DefaultGamma.Size = new System.Drawing.Size(43, 20);
-            this.crystalButton_DefaultGamma.TabIndex = 357;
             this.crystalButton_DefaultGamma.Text = "默认";
             this.crystalButton_DefaultGamma.Transparency = 50;
-            this.crystalButton_DefaultGamma.UseVisualStyleBackColor = false;
             this.crystalButton_DefaultGamma.Click += new System.EventHandler(this.crystalButton_DefaultGamma_Click);
-            // 
-            // numericUpDown_maxBrightValue
-            // 
             this.numericUpDown_maxBrightValue.Location = new System.Drawing.Point(135, 185);
             this.numericUpDown_maxBrightValue.Name = "numericUpDown_maxBrightValue";
             this.numericUpDown_maxBrightValue.Size = new System.Drawing.Size(57, 21);
-            this.numericUpDown_maxBrightValue.TabIndex = 362;
             this.numericUpDown_maxBrightValue.ValueChanged += new System.EventHandler(this.numericUpDown_maxBrightValue_ValueChanged);
-            // 
-            // checkBox_GammaParameter
-            // 
             this.checkBox_GammaParameter.AutoSize = true;
             this.checkBox_GammaParameter.Location = new System.Drawing.Point(391, 141);
             this.checkBox_GammaParameter.Name = "checkBox_GammaParameter";
             this.checkBox_GammaParameter.Size = new System.Drawing.Size(72, 16);
-            this.checkBox_GammaParameter.TabIndex = 365;
             this.checkBox_GammaParameter.Text = "伽马参数";
-            this.checkBox_GammaParameter.UseVisualStyleBackColor = true;
             this.checkBox_GammaParameter.CheckedChanged += new System.EventHandler(this.checkBox_GammaParameter_CheckedChanged);
-            // 
-            // label14
-            // 
-            this.label14.AutoEllipsis = true;
             this.label14.Location = new System.Drawing.Point(200, 190);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(32, 18);
-            this.label14.TabIndex = 361;
             this.label14.Text = "%";
-            // 
-            // comboBox_GraySelect
-            // 
             this.comboBox_GraySelect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_GraySelect.FormattingEnabled = true;
             this.comboBox_GraySelect.Items.AddRange(new object[] {
@@ -1532,31 +1047,15 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.comboBox_GraySelect.Location = new System.Drawing.Point(498, 44);
             this.comboBox_GraySelect.Name = "comboBox_GraySelect";
             this.comboBox_GraySelect.Size = new System.Drawing.Size(75, 20);
-            this.comboBox_GraySelect.TabIndex = 337;
-            // 
-            // 
-            // 
-            // label_GrayIndex
-            // 
-            this.label_GrayIndex.AutoEllipsis = true;
             this.label_GrayIndex.Location = new System.Drawing.Point(387, 47);
             this.label_GrayIndex.Name = "label_GrayIndex";
             this.label_GrayIndex.Size = new System.Drawing.Size(77, 20);
-            this.label_GrayIndex.TabIndex = 336;
             this.label_GrayIndex.Text = "灰阶调节";
             this.label_GrayIndex.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_maxBrightValue
-            // 
-            this.label_maxBrightValue.AutoEllipsis = true;
             this.label_maxBrightValue.Location = new System.Drawing.Point(8, 190);
             this.label_maxBrightValue.Name = "label_maxBrightValue";
             this.label_maxBrightValue.Size = new System.Drawing.Size(85, 20);
-            this.label_maxBrightValue.TabIndex = 360;
             this.label_maxBrightValue.Text = "最大亮度：";
-            // 
-            // comboBox_LeakageTotal
-            // 
             this.comboBox_LeakageTotal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_LeakageTotal.FormattingEnabled = true;
             this.comboBox_LeakageTotal.Items.AddRange(new object[] {
@@ -1569,81 +1068,31 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.comboBox_LeakageTotal.Location = new System.Drawing.Point(498, 14);
             this.comboBox_LeakageTotal.Name = "comboBox_LeakageTotal";
             this.comboBox_LeakageTotal.Size = new System.Drawing.Size(75, 20);
-            this.comboBox_LeakageTotal.TabIndex = 341;
-            // 
-            // label_EliminateTheWordGhost
-            // 
-            this.label_EliminateTheWordGhost.AutoEllipsis = true;
             this.label_EliminateTheWordGhost.Location = new System.Drawing.Point(4, 117);
             this.label_EliminateTheWordGhost.Name = "label_EliminateTheWordGhost";
             this.label_EliminateTheWordGhost.Size = new System.Drawing.Size(124, 20);
-            this.label_EliminateTheWordGhost.TabIndex = 338;
             this.label_EliminateTheWordGhost.Text = "消除文字鬼影等级";
             this.label_EliminateTheWordGhost.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_LeakageTotal
-            // 
-            this.label_LeakageTotal.AutoEllipsis = true;
             this.label_LeakageTotal.Location = new System.Drawing.Point(387, 17);
             this.label_LeakageTotal.Name = "label_LeakageTotal";
             this.label_LeakageTotal.Size = new System.Drawing.Size(76, 20);
-            this.label_LeakageTotal.TabIndex = 340;
             this.label_LeakageTotal.Text = "漏电检测";
             this.label_LeakageTotal.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // label_UnderEliminateGhosting
-            // 
-            this.label_UnderEliminateGhosting.AutoEllipsis = true;
             this.label_UnderEliminateGhosting.Location = new System.Drawing.Point(6, 88);
             this.label_UnderEliminateGhosting.Name = "label_UnderEliminateGhosting";
             this.label_UnderEliminateGhosting.Size = new System.Drawing.Size(123, 20);
-            this.label_UnderEliminateGhosting.TabIndex = 342;
             this.label_UnderEliminateGhosting.Text = "下鬼影消除等级";
             this.label_UnderEliminateGhosting.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // label_FirstCompsation
-            // 
-            this.label_FirstCompsation.AutoEllipsis = true;
             this.label_FirstCompsation.Location = new System.Drawing.Point(9, 21);
             this.label_FirstCompsation.Name = "label_FirstCompsation";
             this.label_FirstCompsation.Size = new System.Drawing.Size(96, 20);
-            this.label_FirstCompsation.TabIndex = 339;
             this.label_FirstCompsation.Text = "第一扫偏暗补偿";
             this.label_FirstCompsation.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // 
-            // 
-            // label_lowGrayOffsetCompsentionRange
-            // 
-            this.label_lowGrayOffsetCompsentionRange.AutoEllipsis = true;
-            this.label_lowGrayOffsetCompsentionRange.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_lowGrayOffsetCompsentionRange.Location = new System.Drawing.Point(282, 151);
             this.label_lowGrayOffsetCompsentionRange.Name = "label_lowGrayOffsetCompsentionRange";
             this.label_lowGrayOffsetCompsentionRange.Size = new System.Drawing.Size(77, 21);
-            this.label_lowGrayOffsetCompsentionRange.TabIndex = 359;
             this.label_lowGrayOffsetCompsentionRange.Text = "(-64.0~64.0)";
             this.label_lowGrayOffsetCompsentionRange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // 
-            // 
-            // tabPage_Extend
-            // 
             this.tabPage_Extend.Controls.Add(this.groupBox_AnotherShadow);
             this.tabPage_Extend.Controls.Add(this.groupBox_AnotherConfig);
             this.tabPage_Extend.Controls.Add(this.groupBox_RowConfig);
@@ -1651,12 +1100,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.tabPage_Extend.Name = "tabPage_Extend";
             this.tabPage_Extend.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage_Extend.Size = new System.Drawing.Size(710, 489);
-            this.tabPage_Extend.TabIndex = 1;
             this.tabPage_Extend.Text = "高级";
-            this.tabPage_Extend.UseVisualStyleBackColor = true;
-            // 
-            // groupBox_AnotherShadow
-            // 
             this.groupBox_AnotherShadow.Controls.Add(this.label_ColUpDriveLimit);
             this.groupBox_AnotherShadow.Controls.Add(this.numericUpDown_ColUpDriveThree);
             this.groupBox_AnotherShadow.Controls.Add(this.numericUpDown_ColUpDriveTwo);
@@ -1680,23 +1124,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.groupBox_AnotherShadow.Location = new System.Drawing.Point(4, 9);
             this.groupBox_AnotherShadow.Name = "groupBox_AnotherShadow";
             this.groupBox_AnotherShadow.Size = new System.Drawing.Size(317, 189);
-            this.groupBox_AnotherShadow.TabIndex = 313;
             this.groupBox_AnotherShadow.TabStop = false;
             this.groupBox_AnotherShadow.Text = "其它消影";
-            // 
-            // label_ColUpDriveLimit
-            // 
-            this.label_ColUpDriveLimit.AutoEllipsis = true;
-            this.label_ColUpDriveLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_ColUpDriveLimit.Location = new System.Drawing.Point(247, 137);
             this.label_ColUpDriveLimit.Name = "label_ColUpDriveLimit";
             this.label_ColUpDriveLimit.Size = new System.Drawing.Size(42, 20);
-            this.label_ColUpDriveLimit.TabIndex = 337;
             this.label_ColUpDriveLimit.Text = "(0~3)";
             this.label_ColUpDriveLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_ColUpDriveThree
-            // 
             this.numericUpDown_ColUpDriveThree.Location = new System.Drawing.Point(196, 137);
             this.numericUpDown_ColUpDriveThree.Maximum = new decimal(new int[] {
             3,
@@ -1705,11 +1139,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColUpDriveThree.Name = "numericUpDown_ColUpDriveThree";
             this.numericUpDown_ColUpDriveThree.Size = new System.Drawing.Size(45, 21);
-            this.numericUpDown_ColUpDriveThree.TabIndex = 336;
             this.numericUpDown_ColUpDriveThree.ValueChanged += new System.EventHandler(this.numericUpDown_ColUpDriveThree_ValueChanged);
-            // 
-            // numericUpDown_ColUpDriveTwo
-            // 
             this.numericUpDown_ColUpDriveTwo.Location = new System.Drawing.Point(145, 137);
             this.numericUpDown_ColUpDriveTwo.Maximum = new decimal(new int[] {
             3,
@@ -1718,11 +1148,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColUpDriveTwo.Name = "numericUpDown_ColUpDriveTwo";
             this.numericUpDown_ColUpDriveTwo.Size = new System.Drawing.Size(45, 21);
-            this.numericUpDown_ColUpDriveTwo.TabIndex = 335;
             this.numericUpDown_ColUpDriveTwo.ValueChanged += new System.EventHandler(this.numericUpDown_ColUpDriveTwo_ValueChanged);
-            // 
-            // numericUpDown_ColUpDriveOne
-            // 
             this.numericUpDown_ColUpDriveOne.Location = new System.Drawing.Point(97, 137);
             this.numericUpDown_ColUpDriveOne.Maximum = new decimal(new int[] {
             3,
@@ -1731,32 +1157,17 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ColUpDriveOne.Name = "numericUpDown_ColUpDriveOne";
             this.numericUpDown_ColUpDriveOne.Size = new System.Drawing.Size(44, 21);
-            this.numericUpDown_ColUpDriveOne.TabIndex = 334;
             this.numericUpDown_ColUpDriveOne.ValueChanged += new System.EventHandler(this.numericUpDown_ColUpDriveOne_ValueChanged);
-            // 
-            // label_ColUpDrive
-            // 
-            this.label_ColUpDrive.AutoEllipsis = true;
             this.label_ColUpDrive.Location = new System.Drawing.Point(6, 138);
             this.label_ColUpDrive.Name = "label_ColUpDrive";
             this.label_ColUpDrive.Size = new System.Drawing.Size(83, 20);
-            this.label_ColUpDrive.TabIndex = 333;
             this.label_ColUpDrive.Text = "列消影驱动";
             this.label_ColUpDrive.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label15
-            // 
-            this.label15.AutoEllipsis = true;
-            this.label15.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label15.Location = new System.Drawing.Point(246, 106);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(42, 20);
-            this.label15.TabIndex = 326;
             this.label15.Text = "(0~3)";
             this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_ModePinControlThree
-            // 
             this.numericUpDown_ModePinControlThree.Location = new System.Drawing.Point(195, 106);
             this.numericUpDown_ModePinControlThree.Maximum = new decimal(new int[] {
             3,
@@ -1765,11 +1176,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ModePinControlThree.Name = "numericUpDown_ModePinControlThree";
             this.numericUpDown_ModePinControlThree.Size = new System.Drawing.Size(45, 21);
-            this.numericUpDown_ModePinControlThree.TabIndex = 325;
             this.numericUpDown_ModePinControlThree.ValueChanged += new System.EventHandler(this.numericUpDown_ModePinControlThree_ValueChanged);
-            // 
-            // numericUpDown_ModePinControlTwo
-            // 
             this.numericUpDown_ModePinControlTwo.Location = new System.Drawing.Point(144, 106);
             this.numericUpDown_ModePinControlTwo.Maximum = new decimal(new int[] {
             3,
@@ -1778,11 +1185,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ModePinControlTwo.Name = "numericUpDown_ModePinControlTwo";
             this.numericUpDown_ModePinControlTwo.Size = new System.Drawing.Size(46, 21);
-            this.numericUpDown_ModePinControlTwo.TabIndex = 324;
             this.numericUpDown_ModePinControlTwo.ValueChanged += new System.EventHandler(this.numericUpDown_ModePinControlTwo_ValueChanged);
-            // 
-            // numericUpDown_ModePinControlOne
-            // 
             this.numericUpDown_ModePinControlOne.Location = new System.Drawing.Point(96, 106);
             this.numericUpDown_ModePinControlOne.Maximum = new decimal(new int[] {
             3,
@@ -1791,32 +1194,17 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_ModePinControlOne.Name = "numericUpDown_ModePinControlOne";
             this.numericUpDown_ModePinControlOne.Size = new System.Drawing.Size(44, 21);
-            this.numericUpDown_ModePinControlOne.TabIndex = 323;
             this.numericUpDown_ModePinControlOne.ValueChanged += new System.EventHandler(this.numericUpDown_ModePinControlOne_ValueChanged);
-            // 
-            // label_ModePinControl
-            // 
-            this.label_ModePinControl.AutoEllipsis = true;
             this.label_ModePinControl.Location = new System.Drawing.Point(5, 108);
             this.label_ModePinControl.Name = "label_ModePinControl";
             this.label_ModePinControl.Size = new System.Drawing.Size(83, 20);
-            this.label_ModePinControl.TabIndex = 322;
             this.label_ModePinControl.Text = "模式管脚控制";
             this.label_ModePinControl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_CourrentThresholdVoltageLimit
-            // 
-            this.label_CourrentThresholdVoltageLimit.AutoEllipsis = true;
-            this.label_CourrentThresholdVoltageLimit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_CourrentThresholdVoltageLimit.Location = new System.Drawing.Point(244, 77);
             this.label_CourrentThresholdVoltageLimit.Name = "label_CourrentThresholdVoltageLimit";
             this.label_CourrentThresholdVoltageLimit.Size = new System.Drawing.Size(42, 20);
-            this.label_CourrentThresholdVoltageLimit.TabIndex = 321;
             this.label_CourrentThresholdVoltageLimit.Text = "(0~3)";
             this.label_CourrentThresholdVoltageLimit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_CourrentThresholdVoltageThree
-            // 
             this.numericUpDown_CourrentThresholdVoltageThree.Location = new System.Drawing.Point(193, 77);
             this.numericUpDown_CourrentThresholdVoltageThree.Maximum = new decimal(new int[] {
             3,
@@ -1825,11 +1213,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_CourrentThresholdVoltageThree.Name = "numericUpDown_CourrentThresholdVoltageThree";
             this.numericUpDown_CourrentThresholdVoltageThree.Size = new System.Drawing.Size(45, 21);
-            this.numericUpDown_CourrentThresholdVoltageThree.TabIndex = 320;
             this.numericUpDown_CourrentThresholdVoltageThree.ValueChanged += new System.EventHandler(this.numericUpDown_CourrentThresholdVoltageThree_ValueChanged);
-            // 
-            // numericUpDown_CourrentThresholdVoltageTwo
-            // 
             this.numericUpDown_CourrentThresholdVoltageTwo.Location = new System.Drawing.Point(143, 77);
             this.numericUpDown_CourrentThresholdVoltageTwo.Maximum = new decimal(new int[] {
             3,
@@ -1838,21 +1222,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_CourrentThresholdVoltageTwo.Name = "numericUpDown_CourrentThresholdVoltageTwo";
             this.numericUpDown_CourrentThresholdVoltageTwo.Size = new System.Drawing.Size(46, 21);
-            this.numericUpDown_CourrentThresholdVoltageTwo.TabIndex = 319;
             this.numericUpDown_CourrentThresholdVoltageTwo.ValueChanged += new System.EventHandler(this.numericUpDown_CourrentThresholdVoltageTwo_ValueChanged);
-            // 
-            // label_CourrentThresholdVoltage
-            // 
-            this.label_CourrentThresholdVoltage.AutoEllipsis = true;
             this.label_CourrentThresholdVoltage.Location = new System.Drawing.Point(6, 78);
             this.label_CourrentThresholdVoltage.Name = "label_CourrentThresholdVoltage";
             this.label_CourrentThresholdVoltage.Size = new System.Drawing.Size(83, 20);
-            this.label_CourrentThresholdVoltage.TabIndex = 317;
             this.label_CourrentThresholdVoltage.Text = "恒流阈值电压";
             this.label_CourrentThresholdVoltage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // numericUpDown_CourrentThresholdVoltageOne
-            // 
             this.numericUpDown_CourrentThresholdVoltageOne.Location = new System.Drawing.Point(95, 77);
             this.numericUpDown_CourrentThresholdVoltageOne.Maximum = new decimal(new int[] {
             3,
@@ -1861,11 +1236,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             0});
             this.numericUpDown_CourrentThresholdVoltageOne.Name = "numericUpDown_CourrentThresholdVoltageOne";
             this.numericUpDown_CourrentThresholdVoltageOne.Size = new System.Drawing.Size(44, 21);
-            this.numericUpDown_CourrentThresholdVoltageOne.TabIndex = 318;
             this.numericUpDown_CourrentThresholdVoltageOne.ValueChanged += new System.EventHandler(this.numericUpDown_CourrentThresholdVoltageOne_ValueChanged);
-            // 
-            // groupBox_AnotherConfig
-            // 
             this.groupBox_AnotherConfig.Controls.Add(this.checkBox_Is9929Simplied);
             this.groupBox_AnotherConfig.Controls.Add(this.checkBox_HighFrequence);
             this.groupBox_AnotherConfig.Controls.Add(this.label_HighGrayRange);
@@ -1907,155 +1278,68 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.groupBox_AnotherConfig.Location = new System.Drawing.Point(340, 9);
             this.groupBox_AnotherConfig.Name = "groupBox_AnotherConfig";
             this.groupBox_AnotherConfig.Size = new System.Drawing.Size(366, 462);
-            this.groupBox_AnotherConfig.TabIndex = 314;
             this.groupBox_AnotherConfig.TabStop = false;
             this.groupBox_AnotherConfig.Text = "其它配置";
-            // 
-            // checkBox_Is9929Simplied
-            // 
-            this.checkBox_Is9929Simplied.AutoEllipsis = true;
             this.checkBox_Is9929Simplied.Location = new System.Drawing.Point(120, 434);
             this.checkBox_Is9929Simplied.Name = "checkBox_Is9929Simplied";
             this.checkBox_Is9929Simplied.Size = new System.Drawing.Size(60, 20);
-            this.checkBox_Is9929Simplied.TabIndex = 380;
             this.checkBox_Is9929Simplied.Text = "简化模式";
-            this.checkBox_Is9929Simplied.UseVisualStyleBackColor = true;
-            // 
-            // checkBox_HighFrequence
-            // 
-            this.checkBox_HighFrequence.AutoEllipsis = true;
             this.checkBox_HighFrequence.Location = new System.Drawing.Point(120, 404);
             this.checkBox_HighFrequence.Name = "checkBox_HighFrequence";
             this.checkBox_HighFrequence.Size = new System.Drawing.Size(60, 18);
-            this.checkBox_HighFrequence.TabIndex = 379;
             this.checkBox_HighFrequence.Text = "降频";
-            this.checkBox_HighFrequence.UseVisualStyleBackColor = true;
             this.checkBox_HighFrequence.CheckedChanged += new System.EventHandler(this.checkBox_HighFrequence_CheckedChanged);
-            // 
-            // label_HighGrayRange
-            // 
-            this.label_HighGrayRange.AutoEllipsis = true;
-            this.label_HighGrayRange.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_HighGrayRange.Location = new System.Drawing.Point(275, 251);
             this.label_HighGrayRange.Name = "label_HighGrayRange";
             this.label_HighGrayRange.Size = new System.Drawing.Size(77, 21);
-            this.label_HighGrayRange.TabIndex = 361;
             this.label_HighGrayRange.Text = "(-64.0~64.0)";
             this.label_HighGrayRange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // comboBox_StartRefresh
-            // 
             this.comboBox_StartRefresh.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_StartRefresh.FormattingEnabled = true;
             this.comboBox_StartRefresh.Location = new System.Drawing.Point(124, 193);
             this.comboBox_StartRefresh.MaxDropDownItems = 60;
             this.comboBox_StartRefresh.Name = "comboBox_StartRefresh";
             this.comboBox_StartRefresh.Size = new System.Drawing.Size(76, 20);
-            this.comboBox_StartRefresh.TabIndex = 378;
             this.comboBox_StartRefresh.SelectedIndexChanged += new System.EventHandler(this.comboBox_StartRefresh_SelectedIndexChanged);
-            // 
-            // comboBox_highNumber
-            // 
             this.comboBox_highNumber.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_highNumber.FormattingEnabled = true;
             this.comboBox_highNumber.Location = new System.Drawing.Point(124, 165);
             this.comboBox_highNumber.MaxDropDownItems = 60;
             this.comboBox_highNumber.Name = "comboBox_highNumber";
             this.comboBox_highNumber.Size = new System.Drawing.Size(75, 20);
-            this.comboBox_highNumber.TabIndex = 377;
             this.comboBox_highNumber.SelectedIndexChanged += new System.EventHandler(this.comboBox_highNumber_SelectedIndexChanged);
-            // 
-            // label_highNumber
-            // 
-            this.label_highNumber.AutoEllipsis = true;
             this.label_highNumber.Location = new System.Drawing.Point(12, 166);
             this.label_highNumber.Name = "label_highNumber";
             this.label_highNumber.Size = new System.Drawing.Size(91, 20);
-            this.label_highNumber.TabIndex = 376;
             this.label_highNumber.Text = "模式:";
             this.label_highNumber.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_Hz
-            // 
-            this.label_Hz.AutoEllipsis = true;
             this.label_Hz.Location = new System.Drawing.Point(211, 195);
             this.label_Hz.Name = "label_Hz";
             this.label_Hz.Size = new System.Drawing.Size(33, 20);
-            this.label_Hz.TabIndex = 375;
             this.label_Hz.Text = "Hz";
-            // 
-            // label_StartRefresh
-            // 
-            this.label_StartRefresh.AutoEllipsis = true;
             this.label_StartRefresh.Location = new System.Drawing.Point(12, 194);
             this.label_StartRefresh.Name = "label_StartRefresh";
             this.label_StartRefresh.Size = new System.Drawing.Size(81, 20);
-            this.label_StartRefresh.TabIndex = 374;
             this.label_StartRefresh.Text = "起辉刷新率:";
             this.label_StartRefresh.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // textBox_sysClkAndPhase
-            // 
             this.textBox_sysClkAndPhase.Location = new System.Drawing.Point(124, 138);
             this.textBox_sysClkAndPhase.Name = "textBox_sysClkAndPhase";
             this.textBox_sysClkAndPhase.Size = new System.Drawing.Size(76, 21);
-            this.textBox_sysClkAndPhase.TabIndex = 372;
             this.textBox_sysClkAndPhase.TextChanged += new System.EventHandler(this.textBox_sysClkAndPhase_TextChanged);
-            // 
-            // label_LowGrayRange
-            // 
-            this.label_LowGrayRange.AutoEllipsis = true;
-            this.label_LowGrayRange.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_LowGrayRange.Location = new System.Drawing.Point(273, 222);
             this.label_LowGrayRange.Name = "label_LowGrayRange";
             this.label_LowGrayRange.Size = new System.Drawing.Size(79, 21);
-            this.label_LowGrayRange.TabIndex = 360;
             this.label_LowGrayRange.Text = "(-64.0~64.0)";
             this.label_LowGrayRange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_sysClkAndPhase
-            // 
-            this.label_sysClkAndPhase.AutoEllipsis = true;
             this.label_sysClkAndPhase.Location = new System.Drawing.Point(12, 138);
             this.label_sysClkAndPhase.Name = "label_sysClkAndPhase";
             this.label_sysClkAndPhase.Size = new System.Drawing.Size(65, 20);
-            this.label_sysClkAndPhase.TabIndex = 371;
             this.label_sysClkAndPhase.Text = "系统时钟:";
             this.label_sysClkAndPhase.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_MHz
-            // 
-            this.label_MHz.AutoEllipsis = true;
             this.label_MHz.Location = new System.Drawing.Point(206, 141);
             this.label_MHz.Name = "label_MHz";
             this.label_MHz.Size = new System.Drawing.Size(33, 20);
-            this.label_MHz.TabIndex = 373;
             this.label_MHz.Text = "MHz";
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // 
-            // comboBox_RGBSort
-            // 
             this.comboBox_RGBSort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_RGBSort.FormattingEnabled = true;
             this.comboBox_RGBSort.Items.AddRange(new object[] {
@@ -2068,100 +1352,47 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.comboBox_RGBSort.Location = new System.Drawing.Point(124, 309);
             this.comboBox_RGBSort.Name = "comboBox_RGBSort";
             this.comboBox_RGBSort.Size = new System.Drawing.Size(76, 20);
-            this.comboBox_RGBSort.TabIndex = 350;
             this.comboBox_RGBSort.SelectedIndexChanged += new System.EventHandler(this.comboBox_RGBSort_SelectedIndexChanged);
-            // 
-            // label_RGBSort
-            // 
             this.label_RGBSort.Location = new System.Drawing.Point(12, 310);
             this.label_RGBSort.Name = "label_RGBSort";
             this.label_RGBSort.Size = new System.Drawing.Size(64, 18);
-            this.label_RGBSort.TabIndex = 349;
             this.label_RGBSort.Text = "RGB顺序:";
-            // 
-            // 
-            // 
-            // label_Frequence
-            // 
-            this.label_Frequence.AutoEllipsis = true;
             this.label_Frequence.Location = new System.Drawing.Point(210, 108);
             this.label_Frequence.Name = "label_Frequence";
             this.label_Frequence.Size = new System.Drawing.Size(33, 20);
-            this.label_Frequence.TabIndex = 348;
             this.label_Frequence.Text = "Hz";
-            // 
-            // textBox_Frame
-            // 
             this.textBox_Frame.Location = new System.Drawing.Point(124, 107);
             this.textBox_Frame.Name = "textBox_Frame";
             this.textBox_Frame.Size = new System.Drawing.Size(76, 21);
-            this.textBox_Frame.TabIndex = 347;
             this.textBox_Frame.TextChanged += new System.EventHandler(this.textBox_Frame_TextChanged);
-            // 
-            // label_Frame
-            // 
-            this.label_Frame.AutoEllipsis = true;
             this.label_Frame.Location = new System.Drawing.Point(12, 107);
             this.label_Frame.Name = "label_Frame";
             this.label_Frame.Size = new System.Drawing.Size(47, 20);
-            this.label_Frame.TabIndex = 346;
             this.label_Frame.Text = "场频:";
             this.label_Frame.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // checkBox_IsNewPcbVersion
-            // 
-            this.checkBox_IsNewPcbVersion.AutoEllipsis = true;
             this.checkBox_IsNewPcbVersion.Location = new System.Drawing.Point(205, 401);
             this.checkBox_IsNewPcbVersion.Name = "checkBox_IsNewPcbVersion";
             this.checkBox_IsNewPcbVersion.Size = new System.Drawing.Size(77, 21);
-            this.checkBox_IsNewPcbVersion.TabIndex = 333;
             this.checkBox_IsNewPcbVersion.Text = "新版PCB";
-            this.checkBox_IsNewPcbVersion.UseVisualStyleBackColor = true;
             this.checkBox_IsNewPcbVersion.CheckedChanged += new System.EventHandler(this.checkBox_IsNewPcbVersion_CheckedChanged);
-            // 
-            // label_PrePullParameterArange
-            // 
-            this.label_PrePullParameterArange.AutoEllipsis = true;
-            this.label_PrePullParameterArange.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_PrePullParameterArange.Location = new System.Drawing.Point(273, 55);
             this.label_PrePullParameterArange.Name = "label_PrePullParameterArange";
             this.label_PrePullParameterArange.Size = new System.Drawing.Size(52, 20);
-            this.label_PrePullParameterArange.TabIndex = 330;
             this.label_PrePullParameterArange.Text = "(0~3)";
             this.label_PrePullParameterArange.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_PrePullParameter
-            // 
-            this.label_PrePullParameter.AutoEllipsis = true;
             this.label_PrePullParameter.Location = new System.Drawing.Point(12, 55);
             this.label_PrePullParameter.Name = "label_PrePullParameter";
             this.label_PrePullParameter.Size = new System.Drawing.Size(77, 20);
-            this.label_PrePullParameter.TabIndex = 327;
             this.label_PrePullParameter.Text = "预下拉参数";
             this.label_PrePullParameter.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_ErrorBegin
-            // 
-            this.label_ErrorBegin.AutoEllipsis = true;
-            this.label_ErrorBegin.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label_ErrorBegin.Name = "label_ErrorBegin";
             this.label_ErrorBegin.Size = new System.Drawing.Size(63, 20);
-            this.label_ErrorBegin.TabIndex = 329;
             this.label_ErrorBegin.Text = "(>=7)";
             this.label_ErrorBegin.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // label_ErrorStartValue
-            // 
-            this.label_ErrorStartValue.AutoEllipsis = true;
             this.label_ErrorStartValue.Name = "label_ErrorStartValue";
             this.label_ErrorStartValue.Size = new System.Drawing.Size(77, 20);
-            this.label_ErrorStartValue.TabIndex = 328;
             this.label_ErrorStartValue.Text = "误差启动值";
             this.label_ErrorStartValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // crystalButton_SewndData
-            // 
-            this.crystalButton_SewndData.AutoEllipsis = true;
             this.crystalButton_SewndData.BackColor = System.Drawing.Color.DodgerBlue;
             this.crystalButton_SewndData.BottonActivatedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_SewndData.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
@@ -2170,21 +1401,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.crystalButton_SewndData.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
             this.crystalButton_SewndData.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
             this.crystalButton_SewndData.ForeColor = System.Drawing.Color.Black;
-            this.crystalButton_SewndData.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.crystalButton_SewndData.IsButtonFoucs = false;
             this.crystalButton_SewndData.Location = new System.Drawing.Point(624, 530);
             this.crystalButton_SewndData.Name = "crystalButton_SewndData";
             this.crystalButton_SewndData.Size = new System.Drawing.Size(85, 28);
-            this.crystalButton_SewndData.TabIndex = 314;
             this.crystalButton_SewndData.Text = "发送";
             this.crystalButton_SewndData.Transparency = 50;
-            this.crystalButton_SewndData.UseVisualStyleBackColor = false;
             this.crystalButton_SewndData.Click += new System.EventHandler(this.crystalButton_SewndData_Click);
-            // 
-            // 
-            // 
-            // UC_LS9929Extend
-            // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.crystalButton_SewndData);
             this.Controls.Add(this.tabControl_Extend);
@@ -2192,38 +1415,31 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.Size = new System.Drawing.Size(752, 575);
             this.Load += new System.EventHandler(this.UC_LS9929Extend_Load);
             // The controls the LS9935 page lacks, as the LS9926 page sets them, placed by a neighbour both pages share (PLACEHOLDER layout)
-            this.label_HighGrayCompsention.AutoEllipsis = true;
             this.label_HighGrayCompsention.Location = new System.Drawing.Point(3, 15);
             this.label_HighGrayCompsention.Name = "label_HighGrayCompsention";
             this.label_HighGrayCompsention.Size = new System.Drawing.Size(77, 12);
-            this.label_HighGrayCompsention.TabIndex = 237;
             this.label_HighGrayCompsention.Text = "高灰灰阶补偿";
             this.panel_GammaParan.Controls.Add(this.label_HighGrayCompsention);
-            this.label_LowGrayCompsention.AutoEllipsis = true;
             this.label_LowGrayCompsention.Location = new System.Drawing.Point(3, 15);
             this.label_LowGrayCompsention.Name = "label_LowGrayCompsention";
             this.label_LowGrayCompsention.Size = new System.Drawing.Size(77, 12);
-            this.label_LowGrayCompsention.TabIndex = 236;
             this.label_LowGrayCompsention.Text = "低灰灰阶补偿";
             this.panel_GammaParan.Controls.Add(this.label_LowGrayCompsention);
             this.textBox_redJumpThree.Location = new System.Drawing.Point(280, 29);
             this.textBox_redJumpThree.Name = "textBox_redJumpThree";
             this.textBox_redJumpThree.Size = new System.Drawing.Size(39, 21);
-            this.textBox_redJumpThree.TabIndex = 222;
             this.textBox_redJumpThree.Visible = false;
             this.textBox_redJumpThree.TextChanged += new System.EventHandler(this.textBox_redJumpThree_TextChanged);
             this.groupBox_NormalSet.Controls.Add(this.textBox_redJumpThree);
             this.textBox_greenJumpThree.Location = new System.Drawing.Point(285, 29);
             this.textBox_greenJumpThree.Name = "textBox_greenJumpThree";
             this.textBox_greenJumpThree.Size = new System.Drawing.Size(39, 21);
-            this.textBox_greenJumpThree.TabIndex = 225;
             this.textBox_greenJumpThree.Visible = false;
             this.textBox_greenJumpThree.TextChanged += new System.EventHandler(this.textBox_greenJumpThree_TextChanged);
             this.groupBox_NormalSet.Controls.Add(this.textBox_greenJumpThree);
             this.textBox_blueJumpThree.Location = new System.Drawing.Point(294, 28);
             this.textBox_blueJumpThree.Name = "textBox_blueJumpThree";
             this.textBox_blueJumpThree.Size = new System.Drawing.Size(39, 21);
-            this.textBox_blueJumpThree.TabIndex = 228;
             this.textBox_blueJumpThree.Visible = false;
             this.textBox_blueJumpThree.TextChanged += new System.EventHandler(this.textBox_blueJumpThree_TextChanged);
             this.groupBox_NormalSet.Controls.Add(this.textBox_blueJumpThree);
@@ -2241,39 +1457,32 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this.comboBoxWithTooltip_BankPreset.MaxDropDownItems = 60;
             this.comboBoxWithTooltip_BankPreset.Name = "comboBoxWithTooltip_BankPreset";
             this.comboBoxWithTooltip_BankPreset.Size = new System.Drawing.Size(76, 20);
-            this.comboBoxWithTooltip_BankPreset.TabIndex = 236;
             this.comboBoxWithTooltip_BankPreset.SelectedIndexChanged += new System.EventHandler(this.comboBoxWithTooltip_BankPreset_SelectedIndexChanged);
             this.groupBox_AnotherShadow.Controls.Add(this.comboBoxWithTooltip_BankPreset);
             this.label_BankPreset.Location = new System.Drawing.Point(6, 52);
             this.label_BankPreset.Name = "label_BankPreset";
             this.label_BankPreset.Size = new System.Drawing.Size(83, 12);
-            this.label_BankPreset.TabIndex = 235;
             this.label_BankPreset.Text = "消影预设";
             this.groupBox_AnotherShadow.Controls.Add(this.label_BankPreset);
-            this.label_LowGrayOffsetCompsention.AutoEllipsis = true;
             this.label_LowGrayOffsetCompsention.Location = new System.Drawing.Point(389, 113);
             this.label_LowGrayOffsetCompsention.Name = "label_LowGrayOffsetCompsention";
             this.label_LowGrayOffsetCompsention.Size = new System.Drawing.Size(77, 12);
-            this.label_LowGrayOffsetCompsention.TabIndex = 235;
             this.label_LowGrayOffsetCompsention.Text = "低灰偏色补偿";
             this.groupBox_NormalSet.Controls.Add(this.label_LowGrayOffsetCompsention);
             this.textBox_redJumpOne.Location = new System.Drawing.Point(135, 121);
             this.textBox_redJumpOne.Name = "textBox_redJumpOne";
             this.textBox_redJumpOne.Size = new System.Drawing.Size(39, 21);
-            this.textBox_redJumpOne.TabIndex = 109;
             this.textBox_redJumpOne.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.groupBox_NormalSet.Controls.Add(this.textBox_redJumpOne);
             this.textBox_greenJumpOne.AcceptsReturn = true;
             this.textBox_greenJumpOne.Location = new System.Drawing.Point(185, 122);
             this.textBox_greenJumpOne.Name = "textBox_greenJumpOne";
             this.textBox_greenJumpOne.Size = new System.Drawing.Size(39, 21);
-            this.textBox_greenJumpOne.TabIndex = 111;
             this.textBox_greenJumpOne.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.groupBox_NormalSet.Controls.Add(this.textBox_greenJumpOne);
             this.textBox_blueJumpOne.Location = new System.Drawing.Point(239, 120);
             this.textBox_blueJumpOne.Name = "textBox_blueJumpOne";
             this.textBox_blueJumpOne.Size = new System.Drawing.Size(39, 21);
-            this.textBox_blueJumpOne.TabIndex = 113;
             this.textBox_blueJumpOne.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_Validating);
             this.groupBox_NormalSet.Controls.Add(this.textBox_blueJumpOne);
             this.label_3dRange.Location = new System.Drawing.Point(168, 237);
