@@ -32,6 +32,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             Bind(checkBox_RAMSignalSelect, "Checked", "RAMSignalSelect");
             Bind(checkBox_GAMSignalSelect, "Checked", "GAMSignalSelect");
             Bind(checkBox_BAMSignalSelect, "Checked", "BAMSignalSelect");
+            hScrollBar_RWhiteBalance_Scroll(null, null);
+            hScrollBar_GWhiteBalance_Scroll(null, null);
+            hScrollBar_BWhiteBalance_Scroll(null, null);
+            hScrollBar_RConstantCurrent_Scroll(null, null);
+            hScrollBar_GConstantCurrent_Scroll(null, null);
+            hScrollBar_BConstantCurrent_Scroll(null, null);
             ShowGains();
             Initialize(null, null);
             checkBox_HandUpdata.Checked = ExtendProperty.HandUpdata;
@@ -64,7 +70,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void crystalButton_expert_Click(object sender, EventArgs e)
         {
-            _isClick = true;
             ExtendProperty.IsAdvancedMode = !ExtendProperty.IsAdvancedMode;
             if (ExtendProperty.IsAdvancedMode)
             {
