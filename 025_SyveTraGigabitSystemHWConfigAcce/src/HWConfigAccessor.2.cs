@@ -1264,6 +1264,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         Success = Succeed,
         // Second name of success, used by 192's sender-660 settings page
         SUCCESS = Succeed,
+        // The backup's result before a write has answered (276); no code in the tree (0x5480 block).
+        Unknow = 0x548D,
     }
     #endregion
 

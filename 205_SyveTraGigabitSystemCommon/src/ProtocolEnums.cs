@@ -4111,6 +4111,10 @@ namespace SyveTra.GigabitSystem.Common
         RedGreenBlueAllWork = 0x4332,
         // The mode the light-spot correction tool (184) sends with its custom gamma table; no code in the tree (0x4B00 block).
         Arith5 = 0x4B02,
+        // The HDR10 modes the port-load computation (276) weighs at three quarters; no code in the tree (0x5480 block).
+        Hdr10Enable = 0x5480,
+        Hdr10_1dot07 = 0x5481,
+        Hdr10_2dot4gamma = 0x5482,
     }
 
     /// <summary>

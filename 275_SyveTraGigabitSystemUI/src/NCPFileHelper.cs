@@ -356,5 +356,32 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         #endregion
+
+        #region 模组调参（276 NcpArgsAdjustHelper）
+
+        /// <summary>
+        /// 写一个接收卡的寄存器：data 从 offset 起 length 个字节写到 registerAddress，写成功后等 waitTime 毫秒；
+        /// pollingTime 非 0 时再轮询到接收卡空闲（同箱体 bin 的下发）。
+        /// </summary>
+        public static bool WriteParamFromScanBorad(ILCTServerBaseProxy proxy, string comPort, byte sender, byte port, ushort scanIndex,
+            uint registerAddress, byte[] data, int length, int offset, int waitTime, int pollingTime)
+        {
+            byte[] payload = new byte[length];
+            Array.Copy(data, offset, payload, 0, length);
+            return new NcpSendHelper(proxy, comPort, null, null).WriteData(sender, port, scanIndex,
+                new NcpWritePackage(registerAddress, payload, waitTime, pollingTime));
+        }
+
+        /// <summary>
+        /// 同上，数据取自文件（从 offset 起到文件尾）。
+        /// </summary>
+        public static bool WriteParamFromScanBorad_File(ILCTServerBaseProxy proxy, string comPort, byte sender, byte port, ushort scanIndex,
+            uint registerAddress, string filePath, int offset, int waitTime, int pollingTime)
+        {
+            byte[] data = File.ReadAllBytes(filePath);
+            return WriteParamFromScanBorad(proxy, comPort, sender, port, scanIndex, registerAddress, data, data.Length - offset, offset, waitTime, pollingTime);
+        }
+
+        #endregion
     }
 }

@@ -240,7 +240,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 写一包，等应答；成功后按包头延时，有忙查询时长时再等接收卡空闲。
         /// </summary>
-        private bool WriteData(byte sender, byte port, ushort scanBd, NcpWritePackage package)
+        internal bool WriteData(byte sender, byte port, ushort scanBd, NcpWritePackage package)
         {
             bool res = false;
             AutoResetEvent locker = new AutoResetEvent(false);

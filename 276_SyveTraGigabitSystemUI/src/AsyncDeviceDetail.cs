@@ -16,6 +16,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Drawing.Imaging;
+using Evtavo.Platform.DAL.Player.Access.SysOuter;
 
 namespace SyveTra.GigabitSystem.UI
 {

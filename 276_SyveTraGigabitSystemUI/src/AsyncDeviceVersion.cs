@@ -6,6 +6,7 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Common;
 using System.Net.NetworkInformation;
+using SyveTra.GigabitSystem.Log;
 
 namespace SyveTra.GigabitSystem.UI
 {

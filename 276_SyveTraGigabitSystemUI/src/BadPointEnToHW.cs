@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
             byte[] data = new byte[] { ScanBdProp.BadPointEn };
             PackageRequestWriteData req = new PackageRequestWriteData(SelectedPortName,
                 0xFE, 0xFF, 0x01, 0xFF, 0xFFFF,
-                (ushort)(BadPointEnAddr >> 16), (ushort)BadPointEnAddr, 0,
+                (ushort)(BadPointEnAddr >> 16), unchecked((ushort)BadPointEnAddr), 0,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
                 "", false, data, data.Length, null, null);
             ServerProxy.SendRequestWriteData(req);

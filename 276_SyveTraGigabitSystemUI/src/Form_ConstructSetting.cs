@@ -281,7 +281,7 @@ namespace SyveTra.GigabitSystem.UI
 
         public void UpdateLanguage()
         {
-            Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, this);
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, this);
         }
 
         private void textBox_weight_Leave(object sender, EventArgs e)

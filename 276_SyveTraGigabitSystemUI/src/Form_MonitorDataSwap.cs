@@ -255,8 +255,8 @@ namespace SyveTra.GigabitSystem.UI
 
             // Any failed pack, uncertain communication or non-zero ack marks the whole operation
             // failed. The flag stays false until the next send or reset sets it back to true.
-            if (e.Request.PackResult != PackageResults.Successful ||
-                e.Request.CommResult != Nova.IO.Port.CommResults.Certain ||
+            if (e.Request.PackResult != PackageResults.ok ||
+                e.Request.CommResult != Nova.IO.Port.CommResults.Ok ||
                 e.Request.AckCode != 0)
             {
                 _isAllRequestOK = false;

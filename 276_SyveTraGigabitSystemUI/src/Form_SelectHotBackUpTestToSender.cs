@@ -214,7 +214,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             //判断是否响应成功
-            if ((e.Request.PackResult != PackageResults.Success) ||
+            if ((e.Request.PackResult != PackageResults.ok) ||
                 (e.Request.CommResult != CommResults.Success) ||
                 (e.Request.AckCode != 0))
             {

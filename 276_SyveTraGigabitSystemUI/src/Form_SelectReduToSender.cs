@@ -140,7 +140,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.Invoke(new MethodInvoker(() => this.CompleteReceveReply(sender, e)));
                 return;
             }
-            if (e.Request.PackResult == PackageResults.EA_SUCCESS && e.Request.CommResult == CommResults.CR_SUCCESS
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults.Ok
                 && e.Request.AckCode == 0)
             {
                 GetPackageData(e);
@@ -152,20 +152,20 @@ namespace SyveTra.GigabitSystem.UI
         private void GetPackageData(CompletePackageRequestEventArgs e)
         {
             PackageRequestReadData requestPacket = e.Request as PackageRequestReadData;
-            DeviceStateTypes deviceType = DeviceStateTypes.UnKnown;
+            DeviceStateTypes deviceType = DeviceStateTypes.Other;
             if (TGProtocolParser.ParseSender_MasterOrSlaveState(requestPacket, out deviceType))
             {
                 // A read state of Master checks the row, so pressing the button at once writes
                 // back the current primary cards. Slave or any other state leaves the row
                 // unchecked, and the other state gets its own icon.
-                if (deviceType == DeviceStateTypes.Master)
+                if (deviceType == DeviceStateTypes.master)
                 {
                     // DesAddr is the sender index the request was made for, and it indexes the row
                     // lists built in SenderPanel_Load.
                     pictureBoxList[(int)e.Request.DesAddr].Image = Properties.Resources.icn_primary;
                     checkBoxList[(int)e.Request.DesAddr].Checked = true;
                 }
-                else if (deviceType == DeviceStateTypes.Slave)
+                else if (deviceType == DeviceStateTypes.slave)
                 {
                     pictureBoxList[(int)e.Request.DesAddr].Image = Properties.Resources.icn_backup;
                     checkBoxList[(int)e.Request.DesAddr].Checked = false;
@@ -420,7 +420,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 //设置主备状态
                 packageWrite = TGProtocolParser.SetMasterOrSlaveState(_selectedPortName, (byte)senderList[i].SenderIndex,
-                                             3000, "", isRedu ? DeviceStateTypes.Slave : DeviceStateTypes.Master,
+                                             3000, "", isRedu ? DeviceStateTypes.slave : DeviceStateTypes.master,
                                               null,
                                               (object sender, CompletePackageRequestEventArgs e) =>
                                               {
@@ -529,8 +529,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // AckCode is not checked here, unlike the read path, so a write counts as done on
             // package and transport success alone.
-            if (requestpack.PackResult == PackageResults.EA_SUCCESS
-                && requestpack.CommResult == CommResults.CR_SUCCESS)
+            if (requestpack.PackResult == PackageResults.ok
+                && requestpack.CommResult == Nova.IO.Port.CommResults.Ok)
             {
                 return true;
             }

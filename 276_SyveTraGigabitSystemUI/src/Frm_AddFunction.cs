@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.UI
         /// This must not be null: Load and ChangePara dereference it.
         /// </summary>
         private ScanBoardProperty _scanBoardProp = null;
-        private ScanBoardPosition scanBd = null;
+        private ScanBoardPosition scanBd;
         protected bool _bWriteFailed = false;
 
         public ILCTServerBaseProxy serverProxy
@@ -168,7 +168,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // The request counts as a success only when the package, the communication and the
                 // ack are all OK. Anything else takes the error branch.
-                if ((e.Request.PackResult == PackageResults.DataOk) && (e.Request.CommResult == Nova.IO.Port.CommResults.OK) && (e.Request.AckCode == CommandAck.OK))//成功
+                if ((e.Request.PackResult == PackageResults.ok) && (e.Request.CommResult == Nova.IO.Port.CommResults.OK) && (e.Request.AckCode == 0))//成功
                 {
                   
                     if (e.Request.Tag == "IOExtendFunc")

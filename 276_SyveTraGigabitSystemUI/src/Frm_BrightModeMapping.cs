@@ -375,16 +375,16 @@ namespace SyveTra.GigabitSystem.UI
                 // and result stays true.
                 if (strExtension == "bin" && strNextExtension == "xml")
                 {
-                    result = CustomTransform.LoadScanProFileBySuffix(rcfgxExtractfiles[1], "rcfgx", ref scanBdProp, true);
+                    result = SyveTra.GigabitSystem.Files.RcfgxXml.LoadScanProFileBySuffix(rcfgxExtractfiles[1], "rcfgx", ref scanBdProp);
                 }
                 else if (strExtension == "xml" && strNextExtension == "bin")
                 {
-                    result = CustomTransform.LoadScanProFileBySuffix(rcfgxExtractfiles[1], "rcfgx", ref scanBdProp, true);
+                    result = SyveTra.GigabitSystem.Files.RcfgxXml.LoadScanProFileBySuffix(rcfgxExtractfiles[1], "rcfgx", ref scanBdProp);
                 }
             }
             else if (Path.GetExtension(openFileName) == ".rcfg")
             {
-                result = CustomTransform.LoadScanProFileBySuffix(openFileName, "rcfg", ref scanBdProp, true);
+                result = SyveTra.GigabitSystem.Files.RcfgxXml.LoadScanProFileBySuffix(openFileName, "rcfg", ref scanBdProp);
             }
             // The method returns false only on an extraction exception, a wrong file count, or a
             // failed load.
@@ -483,7 +483,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             _langFileName = langFileName;
             //更新所有语言
-            Resource.Language.MultiLanguageUtils.UpdateLanguage(langFileName, this);
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(langFileName, this);
             return true;
         }
     }

@@ -87,7 +87,7 @@ namespace SyveTra.GigabitSystem.UI
         public int CabCol = 1;//模组的列数
         public int OneGroupWidth = 32;//一个控件的宽
         public int OneGroupHeight = 8;//一个控件的高
-        public ModuleCascadeDiretion ModuleDiretion = ModuleCascadeDiretion.Vertically;//箱体级联方向
+        public ModuleCascadeDiretion ModuleDiretion = ModuleCascadeDiretion.UpDown;//箱体级联方向
         public int PhysicalDataGroupNum = 1;//物理数据组的个数
         public int PhyCabRow = 1;//物理箱体的行数
         public int PhyCabCol = 1;//物理箱体的列数

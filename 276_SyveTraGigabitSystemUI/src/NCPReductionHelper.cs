@@ -181,7 +181,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Reads dataLength bytes at addr from the receiving card at scanBoardPosition; tag
             // only labels the request.
-            return CommonMarsTransportOperate.CommonReceiveCommand(serverProxy, commPort, DeviceTypes.PollingScan, scanBoardPosition, addr, tag, dataLength);
+            return CommonMarsTransportOperate.CommonReceiveCommand(serverProxy, commPort, DeviceTypes.Scanner, scanBoardPosition, addr, tag, dataLength);
         }
     }
 }

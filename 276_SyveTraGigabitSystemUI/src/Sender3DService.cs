@@ -512,7 +512,7 @@ namespace SyveTra.GigabitSystem.UI
         private bool VerifyRequestPackageIsOk(Nova.Message.Common.PackageBase requestpack)
         {
             // 读返回帧
-            if (requestpack.PackResult == Nova.Message.Common.PackageResults.Success &&
+            if (requestpack.PackResult == Nova.Message.Common.PackageResults.ok &&
                 requestpack.CommResult == Nova.IO.Port.CommResults.Success)
             {
                 return true;
@@ -570,7 +570,7 @@ namespace SyveTra.GigabitSystem.UI
             // units, about 134 ms, and a larger value loses its top bits.
             var 写值 = new Byte[] { (Byte)(delaytime / 65536), (Byte)(delaytime % 65536 / 256), (Byte)(delaytime % 256) };
             // Reversed so the low byte goes first: {0x48, 0xE8, 0x01}.
-            写值 = 写值.Reverse<byte>().ToArray();
+            写值 = Enumerable.Reverse(写值).ToArray();
             return SetWriteEmtData(address, 写值);
         }
 

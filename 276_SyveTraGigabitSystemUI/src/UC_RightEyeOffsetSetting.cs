@@ -865,7 +865,7 @@ namespace SyveTra.GigabitSystem.UI
                 );
 
             string msg = GetLang("ReadingSenderParams", "正在读取发送卡，请稍后...");
-            ProcessHelper.ShowProcessForm1(FindForm(), msg, false);
+            ProcessHelper.ShowProcessForm(FindForm(), msg, false);
         }
 
         private void CompleteReadPerCard(List<List<int>> matrix)

@@ -123,7 +123,7 @@ namespace SyveTra.GigabitSystem.UI
     /// </summary>
     internal class GrayLightScale : NotificationObject
     {
-        GrayModeType _grayMode = GrayModeType.OriginalGray;
+        GrayModeType _grayMode = GrayModeType.Normallight;
         byte _grayBit = 8;
 
         public GrayModeType GrayMode

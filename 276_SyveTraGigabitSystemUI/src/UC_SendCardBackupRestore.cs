@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.UI {
         private BindingSource _reduInfoBinding = new BindingSource();
         
         SenderSaveConfig _senderSaveConfig;
-        private NSCardType _hwCardType = NSCardType.CARD_R;
+        private NSCardType _hwCardType = NSCardType.Sender;
 
         private ILCTServerBaseProxy _serverProxy = null;
 
@@ -232,7 +232,7 @@ namespace SyveTra.GigabitSystem.UI {
         private void SendMasterPortFlag(int portIndex)
         {
             PackageRequestWriteData packageRequest =
-               TGProtocolParser.SetMasterOrSlave(_selectedPortName, 255, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteMasterFlagComplete", false, portIndex);
+               TGProtocolParser.SetMasterOrSlave(_selectedPortName, 255, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteMasterFlagComplete", false, portIndex, true, null, null);
             _serverProxy.SendRequestWriteData(packageRequest);
 
             CustomTransform.Delay(10);
@@ -240,7 +240,7 @@ namespace SyveTra.GigabitSystem.UI {
 
         private void SendReduInfoCompletedCallBack(WriteConfigRes res)
         {
-            if (res == WriteConfigRes.WRITE_SUCCESS)
+            if (res == WriteConfigRes.Succeed)
             {
                 SaveToHardware();
             }

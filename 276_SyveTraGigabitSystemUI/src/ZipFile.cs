@@ -102,7 +102,7 @@ namespace SyveTra.GigabitSystem.UI
                             do
                             {
                                 count = stream2.Read(this._buffer, 0, 0x1000);
-                                crc.Update(this._buffer, 0, count);
+                                crc.Update(new ArraySegment<byte>(this._buffer, 0, count));
                                 stream.Write(this._buffer, 0, count);
                             }
                             while (count > 0);

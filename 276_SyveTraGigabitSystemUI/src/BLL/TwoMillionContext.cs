@@ -3,6 +3,7 @@ using LCT.Global;
 using LCT.Utils.Models;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
+using TGDataManager = LCT.DataManager.TGDataManager;
 
 namespace SyveTra.GigabitSystem.UI.BLL
 {
@@ -94,7 +95,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             };
 
             // Uses double the simple-command timeout, and the reply is not checked.
-            TGDataManager.MarsDataSend.SendCommandBySender(ServerProxy, position, 0x1300002C, "SetSendCard", value, TGDataManager.SendTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, TGDataManager.SendTimeOutMulyiple.TIMEOUT_MULTIPLE_TWO);
+            TGDataManager.MarsDataSend.SendCommandBySender(ServerProxy, position, 0x1300002C, "SetSendCard", value, TGDataManager.SendTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, TGDataManager.SendTimeOutMulyiple.TIMEOUT_MULTIPLE);
         }
     }
 }

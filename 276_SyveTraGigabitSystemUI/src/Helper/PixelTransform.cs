@@ -4,6 +4,7 @@ using MathNet.Numerics.LinearAlgebra.Double;
 using Newtonsoft.Json;
 using Nova.ComplexControl;
 using SyveTra.GigabitSystem.UI.Custom;
+using Nova.SampleFrameWork.Utilities.Helper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -90,7 +91,7 @@ namespace SyveTra.GigabitSystem.UI.Helper
         public string CalculateMirrorNegative(DragRectGridInfo rec, MirrorType type, Point? centerPoint = null, bool isOrigin = false)
         {
             // A horizontal mirror is passed on as angle 90, and any other mirror type as 0.
-            double calcAngle = (type == MirrorType.HorizontalMirror) ? Convert.ToDouble(90) : 0;
+            double calcAngle = (type == MirrorType.RightLeftMirror) ? Convert.ToDouble(90) : 0;
             // Without a centre point, the region centre uses integer division, e.g. X 10 and Width
             // 5 give 12.
             int calcX = centerPoint == null ? rec.Region.X + rec.Region.Width / 2 : centerPoint.Value.X;
@@ -216,7 +217,7 @@ namespace SyveTra.GigabitSystem.UI.Helper
         {
             // Same angle and centre rules as CalculateMirrorNegative, but the result replaces
             // rec's region, point list and stored coordinates.
-            double calcAngle = (type == MirrorType.HorizontalMirror) ? Convert.ToDouble(90) : 0;
+            double calcAngle = (type == MirrorType.RightLeftMirror) ? Convert.ToDouble(90) : 0;
             int calcX = centerPoint == null ? rec.Region.X + rec.Region.Width / 2 : centerPoint.Value.X;
             int calcY = centerPoint == null ? rec.Region.Y + rec.Region.Height / 2 : centerPoint.Value.Y;
             var calculatedRec = ConcreteOperate.CoordinateMirror(ConcreteOperate.CoordinateConstructTransform(JsonConvert.DeserializeObject<Dictionary<int, Dictionary<int, List<Point>>>>(rec.CoordinateForCabinetJsonStr)),

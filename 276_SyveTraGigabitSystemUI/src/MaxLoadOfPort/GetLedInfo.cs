@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.UI.MaxLoadOfPort
             {
                 tempMaxLoad = tempMaxLoad * 0.5;
             }    //3d带宽模式
-            else if (_senderProp.ModalID == 0x1306 && _senderProp.HDEnable == HDEnableMode.RgbHDEnable)
+            else if (_senderProp.ModalID == 0x1306 && _senderProp.HDEnable == HDEnableMode.HD)
             {
                 tempMaxLoad = 480000;
             }
@@ -173,7 +173,7 @@ namespace SyveTra.GigabitSystem.UI.MaxLoadOfPort
             {
                 tempMaxLoad = tempMaxLoad * 0.75;
             }
-            else if (_senderProp.HDEnable != HDEnableMode.SdrEnable)
+            else if (_senderProp.HDEnable != HDEnableMode.SD)
             {
                 tempMaxLoad = tempMaxLoad / 2; //取一半
             }

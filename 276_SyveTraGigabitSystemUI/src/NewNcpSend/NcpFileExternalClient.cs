@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI.NewNcpSend
         }
 
         public DownFileResult DownloadFile(string saveFilePath, string downloadUrl) {
-            return DownLoadFile(saveFilePath, downloadUrl);
+            return new SyveTra.GigabitSystem.CloudServerManager.Service.RcfgxHttpClientV2().DownLoadFile(saveFilePath, downloadUrl);
         }
 
         private static string BuildSearchApiPath(string keyword) {

@@ -99,6 +99,8 @@ namespace HardwareFunctionManager.Mode
         heat_compensation_v2 = HeatCompensationV2,
         heat_compensation_v3 = HeatCompensationV3,
         heat_compensation_v2_1 = 0x4B04,
+        // The backup's read of a receiving card (276) asks whether the card unpacks its info by communication; no byte or bit in the tree (0x5480 block), so it stays false.
+        UnpackScanBoardInfoByCommunication = 0x548C,
        
     }
 

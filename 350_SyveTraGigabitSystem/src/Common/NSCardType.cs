@@ -740,5 +740,15 @@ namespace SyveTra.GigabitSystem.Common
         SCT3 = 0x4201,
         SCT3_2E = 0x4202,
         SCTEN = 0x4203,
+        // The card types 276 names with no code in the tree (numbered apart, 0x5480 up): the fibre devices whose DP label the
+        // DP model control blanks, and the two kinds of card the load-from-scan-board dialog addresses (by sender, port and
+        // card, or the backup card by its card number alone).
+        NstarF600 = 0x5484,
+        NstarB2 = 0x5485,
+        NstarF8 = 0x5486,
+        NstarE3 = 0x5487,
+        NstarEP61_A2 = 0x5488,
+        NS_CARD = 0x5489,
+        NS_BACKUP_CARD = 0x548A,
     }
 }
