@@ -5,12 +5,12 @@ namespace LCT.DataManager.TGDataManager
     /// </summary>
     public static class SendSystemAddress
     {
-        /// <summary>接收卡广播地址</summary>
         // The sender and port broadcast addresses (0xFF, as Common.SystemAddress), for the broadcasts of 276 and 061.
         public const byte SENDER_BROADCAST_ADDRESS = 0xFF;
 
         public const byte PORT_BROADCAST_ADDRESS = 0xFF;
 
+        /// <summary>接收卡广播地址</summary>
         public const ushort SCANBOARD_BROADCAST_ADDRESS = 0xFFFF;
     }
 }
