@@ -1,5 +1,9 @@
 using Newtonsoft.Json.Linq;
 using System;
+using LCT.DataManager.XcenterBusiness.Model;
+using Novc.Platform.DAL.Player.Access.Common;
+using Novc.Platform.DAL.Player.Access.Model;
+using Novc.Platform.DAL.Player.Access.Version;
 using System.Collections.Generic;
 using System.Collections;
 using System.IO;

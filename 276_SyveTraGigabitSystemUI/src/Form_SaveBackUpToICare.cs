@@ -12,6 +12,8 @@ using Nova.Resource.Language;
 using Nova.Windows.Forms;
 using RSG;
 using System;
+using LCT.DataManager.XcenterBusiness;
+using LCT.DataManager.XcenterBusiness.Model;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;

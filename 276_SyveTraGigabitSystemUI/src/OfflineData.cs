@@ -1,4 +1,5 @@
 using System;
+using LCT.DataManager.XcenterBusiness.Model;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Nova.IO;

@@ -220,7 +220,7 @@ namespace SyveTra.GigabitSystem.UI
                 Directory.CreateDirectory(ConstValue.SCANNER_FILE_DOWNLOAD);
             }
             _rcfgxclient = new RcfgxHttpClient();
-            if (_rcfgxclient.DownLoadFile(info.FileName, ConstValue.SCANNER_FILE_DOWNLOAD, info.DownLoadUrl) == DownFileResult.Succeed)
+            if (_rcfgxclient.DownLoadFile(info.FileName, ConstValue.SCANNER_FILE_DOWNLOAD, info.DownLoadUrl) == DownFileResult.Success)
             {
                 {
                     if (SetRcfgxPath != null)
