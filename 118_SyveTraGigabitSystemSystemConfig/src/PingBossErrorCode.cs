@@ -398,5 +398,10 @@ namespace SyveTra.GigabitSystem.SystemConfig
 
 
 
+        /// <summary>
+        /// Xcenter云平台: 显示屏绑定失败 / 等待屏体信息超时 (numbered apart: team block 0x5440)
+        /// </summary>
+        HttpFileXC_Scans_Upload = 0x5440,
+        Timeout_Xcenter_Get_Screen_Status = 0x5441,
     }
 }

@@ -309,8 +309,8 @@ namespace SyveTra.GigabitSystem.UI
                         // propMap.
                         failRead.Remove(pos);
                         propMap.Remove(pos);
-                        if (e.Request.PackResult != PackageResults.Success
-                            || e.Request.CommResult != Nova.IO.Port.CommResults.CommOK
+                        if (e.Request.PackResult != PackageResults.ok
+                            || e.Request.CommResult != Nova.IO.Port.CommResults.Ok
                             || e.Request.AckCode != (byte)0)
                         {
                             failRead.Add(pos);
@@ -611,7 +611,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!result1)
                 {
                     errMsg = "保存文件[screen.scr]失败";
-                    errCode = PingBossErrorCode.SCR_SAVE_FAIL;
+                    errCode = PingBossErrorCode.SaveOscfgFile_BackUp_ScreenScr_Error;
                     return false;
                 }
 
@@ -627,7 +627,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!resulted2)
                 {
                     errMsg = "保存文件[sender.cfg]失败";
-                    errCode = PingBossErrorCode.SENDER_SAVE_FAIL;
+                    errCode = PingBossErrorCode.SaveOscfgFile_BackUp_SenderCfg_Error;
                     return false;
                 }
 
@@ -664,7 +664,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!result3)
                 {
                     errMsg = "保存文件[version.cfg]失败";
-                    errCode = PingBossErrorCode.VERSION_SAVE_FAIL;
+                    errCode = PingBossErrorCode.SaveOscfgFile_BackUp_VersionCfg_Error;
                     return false;
                 }
 
@@ -677,7 +677,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!result4)
                 {
                     errMsg = "保存文件[selfloader.rcfgx]失败";
-                    errCode = PingBossErrorCode.SELFLOADER_SAVE_FAIL;
+                    errCode = PingBossErrorCode.SaveOscfgFile_BackUp_SelfloaderRcfgx_Error;
                     return false;
                 }
 
@@ -697,7 +697,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (!result)
                     {
                         errMsg = "保存文件[" + filename + "]失败";
-                        errCode = PingBossErrorCode.RCFGX_SAVE_FAIL;
+                        errCode = PingBossErrorCode.SaveOscfgFile_BackUp_X_X_X_Rcfgx_Error;
                         return false;
                     }
                     // The name-to-positions map must be filled before scrgxmap.map is written
@@ -712,7 +712,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!result6)
                 {
                     errMsg = "保存文件[scrgxmap.map]失败";
-                    errCode = PingBossErrorCode.MAP_SAVE_FAIL;
+                    errCode = PingBossErrorCode.SaveOscfgFile_BackUp_ScrgxmapMap_Error;
                     return false;
                 }
 
@@ -1154,7 +1154,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (sn == string.Empty)
                 {
                     errMsg = "获取SN为空";
-                    errCode = PingBossErrorCode.GET_SN_NULL;
+                    errCode = PingBossErrorCode.SaveOscfgFile_MonitorFail_NotGetSN;
                     return false;
                 }
 
@@ -1186,7 +1186,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!finished)
                 {
                     errMsg = "2Min仍未获取到监控数据";
-                    errCode = PingBossErrorCode.GET_MONITOR_TIMEOUT;
+                    errCode = PingBossErrorCode.SaveOscfgFile_MonitorFail_Overtime2Min;
                     return false;
                 }
 
@@ -1195,7 +1195,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (_RetSN.Contains("Error"))
                 {
                     errMsg = "上传拓扑信息失败";
-                    errCode = PingBossErrorCode.UPLOAD_TOPOLOGY_FAIL;
+                    errCode = PingBossErrorCode.SaveOscfgFile_MonitorFail_UploadTopologyFail;
                     return false;
                 }
 
@@ -1261,7 +1261,7 @@ namespace SyveTra.GigabitSystem.UI
                         // In async mode a missing rcdeviceInfo.json is a hard failure, unlike
                         // updateConf.json, which is rewritten only if present.
                         errMsg = "rcdeviceInfo.json不存在";
-                        errCode = PingBossErrorCode.RC_REGIST_NOT_EXISTS;
+                        errCode = PingBossErrorCode.SaveOscfgFile_MonitorFail_RcdeviceInfoJsonNotExist;
                         _result.Type = ExportResultType.FAILED;
                         _result.FilePath = string.Empty;
                         // There is no dialog in the online check, and CloseProcessForm only closes
@@ -1285,7 +1285,7 @@ namespace SyveTra.GigabitSystem.UI
                     catch (Exception)
                     {
                         errMsg = "register.json保存失败";
-                        errCode = PingBossErrorCode.REGISTER_NOT_EXISTS;
+                        errCode = PingBossErrorCode.SaveOscfgFile_MonitoryFail_RegisterJsonSaveFail;
                         return false;
                     }
 
@@ -1316,7 +1316,7 @@ namespace SyveTra.GigabitSystem.UI
                     catch (Exception)
                     {
                         errMsg = "updateConf.json保存失败";
-                        errCode = PingBossErrorCode.UPDATE_CONF_SAVE_FAIL;
+                        errCode = PingBossErrorCode.SaveOscfgFile_MonitorFail_UpdateCofgJsonSaveFail;
                         return false;
                     }
 
@@ -1380,7 +1380,7 @@ namespace SyveTra.GigabitSystem.UI
                         catch (Exception)
                         {
                             errMsg = "monitorData.json保存失败";
-                            errCode = PingBossErrorCode.MULIT_SAVE_FAIL;
+                            errCode = PingBossErrorCode.SaveOscfgFile_MonitorFail_monitorDataJsonSaveFail;
                             return false;
                         }
                     }
@@ -1391,7 +1391,7 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception ex)
             {
                 errMsg = ex.Message;
-                errCode = PingBossErrorCode.LCT_SAVE_FAIL;
+                errCode = PingBossErrorCode.SaveOscfgFile_UnknowError;
                 SystemLogCtrl.Error(string.Format("SaveScreenParams Error: {0} ", ex.ToString()));
                 return false;
             }
@@ -1596,7 +1596,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (!saveJsonFile(backupDir, monitorDir, checkFile))
                     {
                         errMsg2 = "保存文件[checklist.json]失败";
-                        errCode2 = PingBossErrorCode.JSON_SAVE_FAIL;
+                        errCode2 = PingBossErrorCode.SaveOscfgFile_SaveCheckListJson_Error;
                         _result.Type = ExportResultType.FAILED;
                         _result.FilePath = string.Empty;
                         ProcessFormEvent(false, "", true);
@@ -1611,7 +1611,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (!folderCompressFlag)
                     {
                         errMsg2 = "保存文件[XXX.Oscfg]失败";
-                        errCode2 = PingBossErrorCode.OIFLPACK_FAIL;
+                        errCode2 = PingBossErrorCode.SaveOscfgFile_CreateZip_Error;
                         _result.Type = ExportResultType.FAILED;
                         _result.FilePath = string.Empty;
                         ProcessFormEvent(false, "", true);
@@ -1642,7 +1642,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     SystemLogCtrl.Error(string.Format("SaveScreenParams Error: {0} ", ex.ToString()));
                     errMsg2 = ex.Message;
-                    errCode2 = PingBossErrorCode.LCT_SAVE_FAIL;
+                    errCode2 = PingBossErrorCode.SaveOscfgFile_UnknowError;
                     _result.Type = ExportResultType.FAILED;
                     _result.FilePath = string.Empty;
                     ProcessFormEvent(false, "", true);

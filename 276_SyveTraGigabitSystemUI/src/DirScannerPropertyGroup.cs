@@ -26,7 +26,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 本次扫描得到的，相同属性的扫描板数量
         /// </summary>
         [XmlIgnore()]
-        public Dictionary<ScanBoardProperty, List<ScanBoardPosition>> SucessScanBoadMap { get; set; }
+        public Dictionary<CabinetFileInfo, List<ScanBoardPosition>> SucessScanBoadMap { get; set; }
 
         /// <summary>
         /// All collections start empty instead of null, so callers can add to them straight after
@@ -36,7 +36,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             this.ReadFail = new List<ScanBoardPosition>();
             this.SucessScanMarkMap = new SerializableDictionary<string, List<ScanBoardPosition>>();
-            this.SucessScanBoadMap = new Dictionary<ScanBoardProperty, List<ScanBoardPosition>>();
+            this.SucessScanBoadMap = new Dictionary<CabinetFileInfo, List<ScanBoardPosition>>();
         }
 
     }

@@ -452,7 +452,7 @@ namespace SyveTra.GigabitSystem.UI
             //当前标签显示屏配置和用户结果
             RegisterUserResult data = null;
             string errMsg = "";
-            PingBossErrorCode errCode = PingBossErrorCode.Normal;
+            PingBossErrorCode errCode = PingBossErrorCode.Success;
             // Every exception in the body becomes an ErrorCode, so t.Result in the continuation
             // returns a code instead of throwing. Cancellation becomes ErrorCode.Cancel.
             Task<ErrorCode> result = new Task<ErrorCode>(() =>
@@ -529,13 +529,13 @@ namespace SyveTra.GigabitSystem.UI
                             lang = ConstValue.LangType,
                             sn = _firstSn
                         };
-                        string loginJson = ColudJsonHelper.SerializeObject(loginData);
+                        string loginJson = Newtonsoft.Json.JsonConvert.SerializeObject(loginData);
                         MonitorClient.Instance().ExecuteCommand(55, loginJson);//下发注册消息
                     }
 
                     if (SystemConfigHelper.PingBossPrivatizationSwitch && register == ErrorCode.RegisterSucess)
                     {
-                        MonitorClientManager.MonitorClient.Instance().SendCommand(2, "Update");//云端绑定完成后清除lct状态
+                        MonitorClientManager.MonitorClient.Instance().SendCommand(2, "Update", null);//云端绑定完成后清除lct状态
                         // Polls every 500 ms with no time limit. It stops on cancel, or when the
                         // reply parses as true. It also stops with Error once no EquipmentTable
                         // entry has _firstSn as its first sender SN, or the table is empty.
@@ -744,7 +744,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             result = new RegisterUserResult();
             errMsg = "";
-            errCode = PingBossErrorCode.Normal;
+            errCode = PingBossErrorCode.Success;
 
             SystemLogCtrl.Info(string.Format("RegisterUserMessage {0} ", "保存文件参数"));
             string filesavepath;
@@ -828,11 +828,11 @@ namespace SyveTra.GigabitSystem.UI
 
                 switch (ret)
                 {
-                    case RegisterCode.SaveSucess://注册成功
+                    case RegisterCode.Sucess://注册成功
                         // The MAC is stored only on a SaveSucess result.
                         SaveRegisterMac(GetMACAddress(""));
                         return ErrorCode.RegisterSucess;
-                    case RegisterCode.CodeError://验证码获取失败
+                    case RegisterCode.PhoneCodeError://验证码获取失败
                         return ErrorCode.PhoneCodeError;
                     case RegisterCode.ProtcolError://协议处理失败
                         return ErrorCode.ProtcolError;
@@ -878,7 +878,7 @@ namespace SyveTra.GigabitSystem.UI
             List<string> screennames, out string errMsg, out PingBossErrorCode errCode, Form_ProcessingEx processForm = null)
         {
             errMsg = "";
-            errCode = PingBossErrorCode.Normal;
+            errCode = PingBossErrorCode.Success;
 
             SystemLogCtrl.Error(string.Format("RegisterUserMessageXC {0} ", "保存文件参数"));
             if (processForm != null)
@@ -946,7 +946,7 @@ namespace SyveTra.GigabitSystem.UI
             SystemLogCtrl.Error(string.Format("RegisterUserMessageXC {0} {1} {2}", "文件上传云平台", retUpFile.ToString(), filesavepath));
             if (!retUpFile)
             {
-                errCode = PingBossErrorCode.SaveScreenParams_BackUp_Zip;
+                errCode = PingBossErrorCode.Reg_BackUp_Sync_BackupZip_Error;
                 return ErrorCode.UpLoadError;
             }
 
@@ -1015,7 +1015,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 filesavepath = string.Empty;
                 errMsg = string.Empty;
-                errCode = PingBossErrorCode.Normal;
+                errCode = PingBossErrorCode.Success;
                 SystemLogCtrl.Error("SaveConfigFile error：" + ex.Message);
                 SystemLogCtrl.Error("SaveConfigFile StackTrace：" + ex.StackTrace);
             }
@@ -1485,7 +1485,7 @@ namespace SyveTra.GigabitSystem.UI
         private string SaveScreenParams(BackUpFromParam upFromParam, out string errMsg, out PingBossErrorCode errCode, Form_ProcessingEx processForm = null)
         {
             errMsg = "";
-            errCode = PingBossErrorCode.Normal;
+            errCode = PingBossErrorCode.Success;
             //创建临时文件夹
             CancellationToken token = _cancellationTokenSource.Token;
             // The token is checked here and inside the per-cabinet loops. The exception it throws
@@ -1529,7 +1529,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!retscr)
             {
                 errMsg = "保存文件[screen.scr]失败";
-                errCode = PingBossErrorCode.SaveScreenParams_Screen_scr;
+                errCode = PingBossErrorCode.Reg_BackUp_Sync_ScreenScr_Error;
                 SystemLogCtrl.Info(string.Format("SaveScreenParams 保存{0}失败 ", "screen.scr"));
                 return string.Empty;
             }
@@ -1540,7 +1540,7 @@ namespace SyveTra.GigabitSystem.UI
                 UpdateProcessFormText(processForm, GetLangTextFromLangAdjustTable("SavingRedundancyConfig", "正在保存冗余配置..."));
             }
 
-            SyveTra.GigabitSystem.SystemConfig.BackUpFileSaver saver = new SyveTra.GigabitSystem.SystemConfig.BackUpFileSaver();
+            BackUpFileSaver saver = new BackUpFileSaver();
             SenderSaveConfig sender = new SenderSaveConfig()
             {
                 SenderType = upFromParam.SenderType,
@@ -1554,7 +1554,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!retsendercfg)
             {
                 errMsg = "保存文件[sender.cfg]失败";
-                errCode = PingBossErrorCode.SaveScreenParams_Sender_cfg;
+                errCode = PingBossErrorCode.Reg_BackUp_Sync_SenderCfg_Error;
                 SystemLogCtrl.Info(string.Format("SaveScreenParams {0} ", "保存sender.cfg失败"));
                 return string.Empty;
             }
@@ -1595,7 +1595,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!retconfigInfo)
             {
                 errMsg = "保存文件[version.cfg]失败";
-                errCode = PingBossErrorCode.SaveScreenParams_Version_cfg;
+                errCode = PingBossErrorCode.Reg_BackUp_Sync_VersionCfg_Error;
                 SystemLogCtrl.Info(string.Format("SaveScreenParams {0} ", "保存version.cfg失败"));
                 return string.Empty;
             }
@@ -1612,7 +1612,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!retself)
             {
                 errMsg = "保存文件" + "[selfloader.rcfgx]" + "失败";
-                errCode = PingBossErrorCode.SaveScreenParams_SelfLoader_rcfgx;
+                errCode = PingBossErrorCode.Reg_BackUp_Sync_SelfloaderRcfgx_Error;
                 SystemLogCtrl.Error(string.Format("SaveScreenParams {0} ", "保存selfloader.cfg失败"));
                 return string.Empty;
             }
@@ -1635,7 +1635,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 SystemLogCtrl.Error("GetDiffScanBoardProperty 警告：SucessScanBoadMap为空，将导致SucessScanMarkMap也为空，最终scrgxmap.map文件内容可能为空");
                 errMsg = "";
-                errCode = PingBossErrorCode.SaveScreenParams_ScannerFile;
+                errCode = PingBossErrorCode.Reg_BackUp_Sync_X_X_X_Rcfgx_Error;
                 return string.Empty;
             }
 
@@ -1678,7 +1678,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!retfilepath)
                 {
                     errMsg = "保存文件" + "[" + fileIndexName + "]" + "失败";
-                    errCode = PingBossErrorCode.SaveScreenParams_ScannerFile;
+                    errCode = PingBossErrorCode.Reg_BackUp_Sync_X_X_X_Rcfgx_Error;
                     SystemLogCtrl.Error("SaveScreenParams 保存" + fileIndexName + "失败");
                     return string.Empty;
                 }
@@ -1708,7 +1708,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!saver.SaveObjToXmlFile(einfo: diffProp, file: scrgxmapfile))
             {
                 errMsg = "保存文件[scrgxmap.map]失败";
-                errCode = PingBossErrorCode.SaveScreenParams_ScannerMap_scn;
+                errCode = PingBossErrorCode.Reg_BackUp_Sync_ScrgxmapMap_Error;
                 SystemLogCtrl.Error(string.Format("SaveScreenParams 保存scrgxmap.map失败 - SucessScanMarkMap数量：{0}，ReadFail数量：{1}", sucessCount, failureCount));
                 return string.Empty;
             }
@@ -1729,7 +1729,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!ret)
             {
                 errMsg = "保存文件[backup.zip]失败";
-                errCode = PingBossErrorCode.SaveScreenParams_BackUp_Zip;
+                errCode = PingBossErrorCode.Reg_BackUp_Sync_BackupZip_Error;
                 SystemLogCtrl.Error("SaveScreenParams 最终文件压缩失败 ");
                 return string.Empty;
             }

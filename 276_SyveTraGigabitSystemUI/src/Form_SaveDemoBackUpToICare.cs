@@ -657,7 +657,7 @@ namespace SyveTra.GigabitSystem.UI
                 var tempfileName = string.Format("{0}_{1}_{2}.rcfgx", pos.SenderIndex, pos.PortIndex, pos.ScanBdIndex);
                 string tempscanBoardPath = Path.Combine(pathDir, tempfileName);
                 var tempResult = fileSaver.
-                    SaveScanBoardPropertyToFile(kv.Key, tempscanBoardPath, upFromParam.SelectCOM, upFromParam.Proxy, upFromParam.ChipMap);
+                    SaveScanBoardPropertyToFile(kv.Key.ScanBoardProperty, tempscanBoardPath, upFromParam.SelectCOM, upFromParam.Proxy, upFromParam.ChipMap);
                 if (!tempResult) { return string.Empty; }
                 dirGroup.SucessScanMarkMap.Add(tempfileName, kv.Value);
                 SystemLogCtrl.Info($"SucessScanMarkMap：{_watcher.ElapsedMilliseconds}");
@@ -713,7 +713,7 @@ namespace SyveTra.GigabitSystem.UI
                 pos.ScanBdIndex = item.ConnectIndex;
                 bool readresult = false;
                 evt.Reset();
-                var packageTmp = TGProtocol.TGProtocolParser.ReadOnePackageSBParameters(_backUpFrom.SelectCOM, item.SenderIndex, item.PortIndex, item.ConnectIndex,
+                var packageTmp = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadOnePackageSBParameters(_backUpFrom.SelectCOM, item.SenderIndex, item.PortIndex, item.ConnectIndex,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, string.Empty, null, (sendr, args) =>
                     {
                         if (!(args.Request.PackResult == Nova.Message.Common.PackageResults.Success && args.Request.CommResult == Nova.IO.Port.CommResults.RX_OK && args.Request.AckCode == 0))
@@ -746,7 +746,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             evt.Dispose();
             result.ReadFail = new List<ScanBoardPosition>();
-            result.SucessScanBoadMap = new Dictionary<ScanBoardProperty, List<ScanBoardPosition>>();
+            result.SucessScanBoadMap = new Dictionary<CabinetFileInfo, List<ScanBoardPosition>>();
             result.ReadFail.AddRange(failList);
             // 验证是否相同
             foreach (var kv in sucessScanBoadPropertyMap)
@@ -775,7 +775,7 @@ namespace SyveTra.GigabitSystem.UI
             foreach (var kv in dir)
             {
                 _cancellationTokenSource.Token.ThrowIfCancellationRequested();
-                result.SucessScanBoadMap.Add(kv.Value.Item1, kv.Value.Item2);
+                result.SucessScanBoadMap.Add(new CabinetFileInfo { ScanBoardProperty = kv.Value.Item1 }, kv.Value.Item2);
             }
             SystemLogCtrl.Info($"GetDiffScanBoardProperty {"数据整理比对返回"} ");
             return result;

@@ -112,6 +112,11 @@ using Nova.Windows.Forms;
         /// </summary>
         Cancel = 10,
         Error = 11,
+        /// <summary>
+        /// 登录方式已锁定 / 屏体未初始化完成 (Xcenter binding; numbered apart: team block 0x5440)
+        /// </summary>
+        Locked = 0x5442,
+        ScreenNot = 0x5443,
     }
 
     /// <summary>

@@ -20,6 +20,11 @@ namespace Novc.Platform.DAL.Player.Access.Model
         public string Sn { get; set; }
 
         public string Ip { get; set; }
+
+        /// <summary>The screen size the device reports (read by 276's DataExportor).</summary>
+        public int ScreenWidth { get; set; }
+
+        public int ScreenHeight { get; set; }
     }
 
     public enum LoginType
