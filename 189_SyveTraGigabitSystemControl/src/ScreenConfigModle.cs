@@ -9,6 +9,8 @@ namespace SyveTra.GigabitSystem.Control
         Normal,
         TwoInFour,
         OneInEight,
-        VirtualSender
+        VirtualSender,
+        // The scan-board connection view of 276's backup page (numbered apart: team block 0x5440)
+        ScanBrdConnect = 0x544F
     }
 }

@@ -3932,7 +3932,10 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
-        DVI_0 = DVI
+        DVI_0 = DVI,
+        // The large-screen (visual) and small-screen display modes 276's backup page tests; no code in the tree (numbered apart: team block 0x5440)
+        Visual = 0x544D,
+        Small = 0x544E
     }
 
     /// <summary>

@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.UI
             // A new progress window is created only when none exists or the old one was disposed.
             if (_processForm == null || _processForm.IsDisposed)
             {
-                _processForm = new Form_AddColsRowsProcessing();
+                _processForm = new Form_Processing();
             }
             else
             {

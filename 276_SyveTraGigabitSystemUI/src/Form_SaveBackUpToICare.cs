@@ -1549,7 +1549,7 @@ namespace SyveTra.GigabitSystem.UI
             };
             string filesendercfg = Path.Combine(backuppath, "sender.cfg");//发送卡
 
-            bool retsendercfg = saver.SaveObjToXmlFile(einfo: sender, file: filesendercfg);
+            bool retsendercfg = saver.SaveObjToXmlFile(sender, filesendercfg);
             SystemLogCtrl.Info(string.Format("SaveScreenParams {0} ", "保存sender.cfg"));
             if (!retsendercfg)
             {
@@ -1590,7 +1590,7 @@ namespace SyveTra.GigabitSystem.UI
                 };
             }
             string configInfoFile = Path.Combine(backuppath, "version.cfg");
-            bool retconfigInfo = saver.SaveObjToXmlFile(einfo: configInfo, file: configInfoFile);
+            bool retconfigInfo = saver.SaveObjToXmlFile(configInfo, configInfoFile);
             SystemLogCtrl.Info(string.Format("SaveScreenParams {0} ", "保存version.cfg"));
             if (!retconfigInfo)
             {
@@ -1705,7 +1705,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             
             string scrgxmapfile = Path.Combine(backuppath, "scrgxmap.map");//map
-            if (!saver.SaveObjToXmlFile(einfo: diffProp, file: scrgxmapfile))
+            if (!saver.SaveObjToXmlFile(diffProp, scrgxmapfile))
             {
                 errMsg = "保存文件[scrgxmap.map]失败";
                 errCode = PingBossErrorCode.Reg_BackUp_Sync_ScrgxmapMap_Error;

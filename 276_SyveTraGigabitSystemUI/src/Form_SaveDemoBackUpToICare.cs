@@ -716,7 +716,7 @@ namespace SyveTra.GigabitSystem.UI
                 var packageTmp = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadOnePackageSBParameters(_backUpFrom.SelectCOM, item.SenderIndex, item.PortIndex, item.ConnectIndex,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, string.Empty, null, (sendr, args) =>
                     {
-                        if (!(args.Request.PackResult == Nova.Message.Common.PackageResults.Success && args.Request.CommResult == Nova.IO.Port.CommResults.RX_OK && args.Request.AckCode == 0))
+                        if (!(args.Request.PackResult == Nova.Message.Common.PackageResults.ok && args.Request.CommResult == Nova.IO.Port.CommResults.Ok && args.Request.AckCode == 0))
                         {
                             failList.Add(pos);
                             readresult = false;
@@ -724,7 +724,7 @@ namespace SyveTra.GigabitSystem.UI
                         else
                         {
                             byte[] buffer;
-                            bool parseret = TGProtocol.TGProtocolParser.ParseOnePackageSBParameters(args.Request as Nova.Message.Common.PackageRequestReadData, out buffer);
+                            bool parseret = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ParseOnePackageSBParameters(args.Request as Nova.Message.Common.PackageRequestReadData, out buffer);
                             if (parseret)
                             {
                                 ScanBoardProperty scanBoardProperty = new ScanBoardProperty();

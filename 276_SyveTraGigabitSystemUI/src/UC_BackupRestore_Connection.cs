@@ -183,7 +183,7 @@ namespace SyveTra.GigabitSystem.UI
             if ((((HwDeviceType == NSCardType.Mercury_B) || (HwDeviceType == NSCardType.Mercury_Q) || (HwDeviceType == NSCardType.Gemini_B) || (HwDeviceType == NSCardType.Gemini_Q) || (HwDeviceType == NSCardType.Mercury_Q_II))
                && (_senderProp.DviSelect == DviSelectMode.Visual))
                 || ((((HwDeviceType == NSCardType.Mercury_B) || (HwDeviceType == NSCardType.Mercury_Q) || (HwDeviceType == NSCardType.Gemini_B) || (HwDeviceType == NSCardType.Gemini_Q) || (HwDeviceType == NSCardType.Mercury_Q_II))
-               && (_senderProp.DviSelect == DviSelectMode.Small)) || (HwDeviceType == NSCardType.NovaPro_UHD_Jr || HwDeviceType == NSCardType.NovaPro_HD || HwDeviceType == NSCardType.Nova_PRO_500)))//当设备为星光、单灵、双灵和单灵II时并且可视模式为大显或小显模式，或设备为Pro系列时该组件才不能直接选中
+               && (_senderProp.DviSelect == DviSelectMode.Small)) || (HwDeviceType == NSCardType.ProUHD_Jr || HwDeviceType == NSCardType.NovaProHD || HwDeviceType == NSCardType.Nova_PRO_500)))//当设备为星光、单灵、双灵和单灵II时并且可视模式为大显或小显模式，或设备为Pro系列时该组件才不能直接选中
             {
                 if (scannerDataGridView_scannerCollection.Is1600AndDP)
                 {
@@ -265,7 +265,7 @@ namespace SyveTra.GigabitSystem.UI
             if ((((HwDeviceType == NSCardType.Mercury_B) || (HwDeviceType == NSCardType.Mercury_Q) || (HwDeviceType == NSCardType.Gemini_B) || (HwDeviceType == NSCardType.Gemini_Q) || (HwDeviceType == NSCardType.Mercury_Q_II))
                && (_senderProp.DviSelect == DviSelectMode.Visual))
                 || ((((HwDeviceType == NSCardType.Mercury_B) || (HwDeviceType == NSCardType.Mercury_Q) || (HwDeviceType == NSCardType.Gemini_B) || (HwDeviceType == NSCardType.Gemini_Q) || (HwDeviceType == NSCardType.Mercury_Q_II))
-               && (_senderProp.DviSelect == DviSelectMode.Small)) || (HwDeviceType == NSCardType.NovaPro_UHD_Jr || HwDeviceType == NSCardType.NovaPro_HD || HwDeviceType == NSCardType.Nova_PRO_500)))
+               && (_senderProp.DviSelect == DviSelectMode.Small)) || (HwDeviceType == NSCardType.ProUHD_Jr || HwDeviceType == NSCardType.NovaProHD || HwDeviceType == NSCardType.Nova_PRO_500)))
             {
                 // The offsets are set up again only for the same device and mode group as above.
                 SetDVIPoint(ledDisplayInfo, _selectedDVIIndex);

@@ -3,5 +3,3 @@ namespace SyveTra.GigabitSystem.UI
 {
     public class UCSendCardPingBoss : System.Windows.Forms.UserControl { } public class UCScanBoardPingBoss : System.Windows.Forms.UserControl { }
 }
-namespace SyveTra.GigabitSystem.UI.ScanBoardSender { public class ConfigBuilder { } }
-namespace SyveTra.GigabitSystem.Control { public class FlashTopDataGridView : System.Windows.Forms.DataGridView { } }

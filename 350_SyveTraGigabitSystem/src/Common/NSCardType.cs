@@ -740,5 +740,16 @@ namespace SyveTra.GigabitSystem.Common
         SCT3 = 0x4201,
         SCT3_2E = 0x4202,
         SCTEN = 0x4203,
+        // Card types that 276's backup and reload pages name; the tree gives them no code, so
+        // they are numbered apart (team block 0x5440 up).
+        A8N = 0x5444,
+        CVNA2S = 0x5445,
+        Gemini_B = 0x5446,
+        Gemini_Q = 0x5447,
+        Mercury_B = 0x5448,
+        Mercury_Q = 0x5449,
+        Mercury_Q_II = 0x544A,
+        Nova_PRO_500 = 0x544B,
+        TalreRex_X180_Sender_Of_AM335x = 0x544C,
     }
 }
