@@ -593,7 +593,7 @@ namespace SyveTra.GigabitSystem.UI
             // those buttons. The chosen button gets no border to mark it as selected.
             foreach (var item in groupBox_Bus.Controls)
             {
-                (item as PopButton).ButtonBorderStyle = ButtonBorderStyleType.Edge;
+                (item as PopButton).ButtonBorderStyle = ButtonBorderStyleType.Groove;
             }
             popButton.ButtonBorderStyle = ButtonBorderStyleType.None;
 

@@ -712,7 +712,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus29.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus29.BackgroundImage")));
             this.popButton_Bus29.BorderLineWidth = 4;
-            this.popButton_Bus29.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus29.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus29.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus29.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus29.FlatAppearance.BorderSize = 0;
@@ -736,7 +736,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus24.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus24.BackgroundImage")));
             this.popButton_Bus24.BorderLineWidth = 4;
-            this.popButton_Bus24.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus24.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus24.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus24.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus24.FlatAppearance.BorderSize = 0;
@@ -760,7 +760,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus19.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus19.BackgroundImage")));
             this.popButton_Bus19.BorderLineWidth = 4;
-            this.popButton_Bus19.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus19.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus19.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus19.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus19.FlatAppearance.BorderSize = 0;
@@ -784,7 +784,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus14.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus14.BackgroundImage")));
             this.popButton_Bus14.BorderLineWidth = 4;
-            this.popButton_Bus14.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus14.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus14.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus14.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus14.FlatAppearance.BorderSize = 0;
@@ -808,7 +808,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus9.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus9.BackgroundImage")));
             this.popButton_Bus9.BorderLineWidth = 4;
-            this.popButton_Bus9.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus9.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus9.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus9.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus9.FlatAppearance.BorderSize = 0;
@@ -832,7 +832,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus4.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus4.BackgroundImage")));
             this.popButton_Bus4.BorderLineWidth = 4;
-            this.popButton_Bus4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus4.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus4.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus4.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus4.FlatAppearance.BorderSize = 0;
@@ -856,7 +856,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus28.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus28.BackgroundImage")));
             this.popButton_Bus28.BorderLineWidth = 4;
-            this.popButton_Bus28.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus28.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus28.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus28.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus28.FlatAppearance.BorderSize = 0;
@@ -880,7 +880,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus23.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus23.BackgroundImage")));
             this.popButton_Bus23.BorderLineWidth = 4;
-            this.popButton_Bus23.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus23.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus23.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus23.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus23.FlatAppearance.BorderSize = 0;
@@ -904,7 +904,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus18.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus18.BackgroundImage")));
             this.popButton_Bus18.BorderLineWidth = 4;
-            this.popButton_Bus18.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus18.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus18.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus18.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus18.FlatAppearance.BorderSize = 0;
@@ -928,7 +928,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus13.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus13.BackgroundImage")));
             this.popButton_Bus13.BorderLineWidth = 4;
-            this.popButton_Bus13.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus13.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus13.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus13.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus13.FlatAppearance.BorderSize = 0;
@@ -952,7 +952,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus8.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus8.BackgroundImage")));
             this.popButton_Bus8.BorderLineWidth = 4;
-            this.popButton_Bus8.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus8.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus8.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus8.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus8.FlatAppearance.BorderSize = 0;
@@ -976,7 +976,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus3.BackgroundImage")));
             this.popButton_Bus3.BorderLineWidth = 4;
-            this.popButton_Bus3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus3.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus3.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus3.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus3.FlatAppearance.BorderSize = 0;
@@ -999,7 +999,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus32.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus32.BackgroundImage")));
             this.popButton_Bus32.BorderLineWidth = 4;
-            this.popButton_Bus32.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus32.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus32.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus32.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus32.FlatAppearance.BorderSize = 0;
@@ -1023,7 +1023,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus27.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus27.BackgroundImage")));
             this.popButton_Bus27.BorderLineWidth = 4;
-            this.popButton_Bus27.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus27.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus27.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus27.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus27.FlatAppearance.BorderSize = 0;
@@ -1047,7 +1047,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus22.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus22.BackgroundImage")));
             this.popButton_Bus22.BorderLineWidth = 4;
-            this.popButton_Bus22.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus22.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus22.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus22.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus22.FlatAppearance.BorderSize = 0;
@@ -1071,7 +1071,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus17.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus17.BackgroundImage")));
             this.popButton_Bus17.BorderLineWidth = 4;
-            this.popButton_Bus17.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus17.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus17.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus17.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus17.FlatAppearance.BorderSize = 0;
@@ -1095,7 +1095,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus12.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus12.BackgroundImage")));
             this.popButton_Bus12.BorderLineWidth = 4;
-            this.popButton_Bus12.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus12.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus12.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus12.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus12.FlatAppearance.BorderSize = 0;
@@ -1119,7 +1119,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus7.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus7.BackgroundImage")));
             this.popButton_Bus7.BorderLineWidth = 4;
-            this.popButton_Bus7.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus7.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus7.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus7.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus7.FlatAppearance.BorderSize = 0;
@@ -1143,7 +1143,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus2.BackgroundImage")));
             this.popButton_Bus2.BorderLineWidth = 4;
-            this.popButton_Bus2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus2.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus2.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus2.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus2.FlatAppearance.BorderSize = 0;
@@ -1167,7 +1167,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus30.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus30.BackgroundImage")));
             this.popButton_Bus30.BorderLineWidth = 4;
-            this.popButton_Bus30.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus30.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus30.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus30.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus30.FlatAppearance.BorderSize = 0;
@@ -1191,7 +1191,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus25.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus25.BackgroundImage")));
             this.popButton_Bus25.BorderLineWidth = 4;
-            this.popButton_Bus25.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus25.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus25.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus25.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus25.FlatAppearance.BorderSize = 0;
@@ -1215,7 +1215,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus20.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus20.BackgroundImage")));
             this.popButton_Bus20.BorderLineWidth = 4;
-            this.popButton_Bus20.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus20.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus20.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus20.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus20.FlatAppearance.BorderSize = 0;
@@ -1239,7 +1239,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus15.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus15.BackgroundImage")));
             this.popButton_Bus15.BorderLineWidth = 4;
-            this.popButton_Bus15.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus15.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus15.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus15.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus15.FlatAppearance.BorderSize = 0;
@@ -1263,7 +1263,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus10.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus10.BackgroundImage")));
             this.popButton_Bus10.BorderLineWidth = 4;
-            this.popButton_Bus10.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus10.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus10.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus10.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus10.FlatAppearance.BorderSize = 0;
@@ -1287,7 +1287,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus5.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus5.BackgroundImage")));
             this.popButton_Bus5.BorderLineWidth = 4;
-            this.popButton_Bus5.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus5.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus5.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus5.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus5.FlatAppearance.BorderSize = 0;
@@ -1311,7 +1311,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus31.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus31.BackgroundImage")));
             this.popButton_Bus31.BorderLineWidth = 4;
-            this.popButton_Bus31.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus31.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus31.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus31.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus31.FlatAppearance.BorderSize = 0;
@@ -1335,7 +1335,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus26.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus26.BackgroundImage")));
             this.popButton_Bus26.BorderLineWidth = 4;
-            this.popButton_Bus26.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus26.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus26.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus26.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus26.FlatAppearance.BorderSize = 0;
@@ -1359,7 +1359,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus21.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus21.BackgroundImage")));
             this.popButton_Bus21.BorderLineWidth = 4;
-            this.popButton_Bus21.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus21.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus21.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus21.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus21.FlatAppearance.BorderSize = 0;
@@ -1383,7 +1383,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus16.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus16.BackgroundImage")));
             this.popButton_Bus16.BorderLineWidth = 4;
-            this.popButton_Bus16.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus16.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus16.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus16.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus16.FlatAppearance.BorderSize = 0;
@@ -1407,7 +1407,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus11.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus11.BackgroundImage")));
             this.popButton_Bus11.BorderLineWidth = 4;
-            this.popButton_Bus11.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus11.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus11.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus11.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus11.FlatAppearance.BorderSize = 0;
@@ -1431,7 +1431,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus6.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus6.BackgroundImage")));
             this.popButton_Bus6.BorderLineWidth = 4;
-            this.popButton_Bus6.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus6.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus6.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus6.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus6.FlatAppearance.BorderSize = 0;
@@ -1455,7 +1455,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.popButton_Bus1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("popButton_Bus1.BackgroundImage")));
             this.popButton_Bus1.BorderLineWidth = 4;
-            this.popButton_Bus1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.SystemIndependentBorderStyle;
+            this.popButton_Bus1.ButtonBorderStyle = Nova.Control.Button.ButtonBorderStyleType.Flat;
             this.popButton_Bus1.DarkShadowColor = System.Drawing.SystemColors.ControlDarkDark;
             this.popButton_Bus1.DownStyleBackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.popButton_Bus1.FlatAppearance.BorderSize = 0;

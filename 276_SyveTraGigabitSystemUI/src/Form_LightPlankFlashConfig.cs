@@ -597,7 +597,7 @@ namespace SyveTra.GigabitSystem.UI
                 string strRevecedMessage = string.Empty;
                 if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.SUCCESS)
                 {
-                    string strResult = e.Request.PackResult;
+                    string strResult = e.Request.PackResult.ToString();
                 }
             }
         }

@@ -113,8 +113,8 @@ namespace SyveTra.GigabitSystem.UI
                 // Asynchronous card types without a sender form get no send card page. The
                 // Contains check makes a second assignment of the same type a no-op rather than a
                 // failed removal, but a page once removed is never added back by this setter.
-                if (HardwareInfo.HardwareInfoList.IsAsynchronous(Convert.ToInt32(_hwCardType))
-                    && !HardwareInfo.HardwareInfoList.HasSenderForm(_hwCardType)
+                if (SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.IsAsynchronous(Convert.ToInt32(_hwCardType))
+                    && !SyveTra.GigabitSystem.Common.HardwareInfo.HardwareInfoList.HasSenderForm(_hwCardType)
                     && this.tabControl_LEDSCreenReload.TabPages.Contains(tabPage_SendCard))
                 {
                     this.tabControl_LEDSCreenReload.TabPages.Remove(tabPage_SendCard);
@@ -338,8 +338,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // The child controls are created before InitializeComponent and added to the pages
             // afterwards, because the designer code does not create them.
-            ucScanBoardConfig = new ChipCommonUI.UCScanBoardPingBoss();
-            ucSendCardConfig = new ChipCommonUI.UCSendCardPingBoss();
+            ucScanBoardConfig = new UCScanBoardPingBoss();
+            ucSendCardConfig = new UCSendCardPingBoss();
             // The screen control is built with true here, and the language files for it are loaded
             // separately in UpdateLanguage.
             ucScreenConfig = new UC_LEDScreen_Multiply(true);
