@@ -3660,6 +3660,8 @@ namespace SyveTra.GigabitSystem.Common
         InitBrightness = 0x2030,
         DisplayModeControl = 0x2031,
         EveryDotAdjustment = 0x2032,
+        // Redundancy version sync, which 276's screen sender asks the sender function list about; no bit in the tree (numbered apart: team block 0x5440)
+        RedundancyVerSync = 0x5450,
     }
 
     /// <summary>

@@ -23,7 +23,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 还原类型
         /// </summary>
-        private Common.RestoreType _restoreType = Common.RestoreType.ENUM_RESTORE_SYSTEMPARAMETER;
+        private Common.RestoreType _restoreType = Common.RestoreType.AllSystem;
 
         /// <summary>
         /// 备份文件名
@@ -88,9 +88,9 @@ namespace SyveTra.GigabitSystem.UI
 
         public void UpdateLanguage()
         {
-            Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, this);
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, this);
 
-            Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_LEDScreenConfig.LanguageFileName, "Form_LEDScreenConfig_String", out this._hsTable);
+            Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(Form_LEDScreenConfig.LanguageFileName, "Form_LEDScreenConfig_String", out this._hsTable);
         }
 
         public void UpdateFont()
@@ -116,19 +116,19 @@ namespace SyveTra.GigabitSystem.UI
         {
             switch (type)
             {
-                case Common.RestoreType.ENUM_RESTORE_SENDER:
+                case Common.RestoreType.Sender:
                     this.radioButton_RecoverSender.Checked = true;
                     this.radioButton_RecoverScan.Checked = false;
                     this.radioButton_RecoverSystem.Checked = false;
                     break;
 
-                case Common.RestoreType.ENUM_RESTORE_RECEIVE_SCAN:
+                case Common.RestoreType.Scander:
                     this.radioButton_RecoverSender.Checked = false;
                     this.radioButton_RecoverScan.Checked = true;
                     this.radioButton_RecoverSystem.Checked = false;
                     break;
 
-                case Common.RestoreType.ENUM_RESTORE_SYSTEMPARAMETER:
+                case Common.RestoreType.AllSystem:
                     this.radioButton_RecoverSender.Checked = false;
                     this.radioButton_RecoverScan.Checked = false;
                     this.radioButton_RecoverSystem.Checked = true;
@@ -153,15 +153,15 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (this.radioButton_RecoverSystem.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_SYSTEMPARAMETER;
+                this._restoreType = Common.RestoreType.AllSystem;
             }
             else if (this.radioButton_RecoverSender.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_SENDER;
+                this._restoreType = Common.RestoreType.Sender;
             }
             else if (this.radioButton_RecoverScan.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_RECEIVE_SCAN;
+                this._restoreType = Common.RestoreType.Scander;
             }
         }
 
@@ -169,15 +169,15 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (this.radioButton_RecoverSystem.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_SYSTEMPARAMETER;
+                this._restoreType = Common.RestoreType.AllSystem;
             }
             else if (this.radioButton_RecoverSender.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_SENDER;
+                this._restoreType = Common.RestoreType.Sender;
             }
             else if (this.radioButton_RecoverScan.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_RECEIVE_SCAN;
+                this._restoreType = Common.RestoreType.Scander;
             }
         }
 
@@ -185,15 +185,15 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (this.radioButton_RecoverSystem.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_SYSTEMPARAMETER;
+                this._restoreType = Common.RestoreType.AllSystem;
             }
             else if (this.radioButton_RecoverSender.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_SENDER;
+                this._restoreType = Common.RestoreType.Sender;
             }
             else if (this.radioButton_RecoverScan.Checked)
             {
-                this._restoreType = Common.RestoreType.ENUM_RESTORE_RECEIVE_SCAN;
+                this._restoreType = Common.RestoreType.Scander;
             }
         }
 
@@ -257,7 +257,7 @@ namespace SyveTra.GigabitSystem.UI
                     strTitle = "请选择备份文件！";
                 }
 
-                Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strTitle, "", MessageBoxButtons.OK);
+                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strTitle, "", MessageBoxButtons.OK);
                 return;
             }
             

@@ -31,11 +31,11 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 返回结果
         /// </summary>
-        protected ResultData _resultData;
+        protected Nova.Lct.Framework.Common.ResultData _resultData;
         /// <summary>
         /// 返回结果时的事件
         /// </summary>
-        protected Action<object, ResultData> _resultFunc;
+        protected Action<object, Nova.Lct.Framework.Common.ResultData> _resultFunc;
         public event ProcessingInfoEventHandler ProcessingInfo;
 
         public delegate void ProcessingInfoEventHandler(object sender, ProcessingInfoEventArgs e);
@@ -47,7 +47,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        public Action<object, ResultData> ResultFunc
+        public Action<object, Nova.Lct.Framework.Common.ResultData> ResultFunc
         {
             get
             {
@@ -117,7 +117,7 @@ namespace SyveTra.GigabitSystem.UI
             this._serverProxy = serverProxy;
             this._commPort = selectedPortName;
             // The default result is Ok. The send path itself always returns its own ResultData.
-            this._resultData = new ResultData() { ReplyPackageResult = ReplyPackageResult.Ok, ResultMsg = _tag + ReplyPackageResult.Ok.ToString() };
+            this._resultData = new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = ReplyPackageResult.Ok, ResultMsg = _tag + ReplyPackageResult.Ok.ToString() };
         }
 
         internal string SelectedPortName
@@ -807,7 +807,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置发送卡信息到硬件
         /// </summary>
-        private ResultData SendScreenInfoToHW()
+        private Nova.Lct.Framework.Common.ResultData SendScreenInfoToHW()
         {
             SystemLogCtrl.Info("SendScreenInfoToHW开始");
             Dictionary<byte, SyncVideoData> isSupportSyncs;
@@ -818,7 +818,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!this.SendScreenInfoToHWAux(out isSupportSyncs, out dviRegionList, out realDviRegionList, out portRegionList, out scanBdRegionList))
             {
                 SystemLogCtrl.Info("SendScreenInfoToHW失败");
-                return new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHWAux" + ReplyPackageResult.Failed.ToString() };
+                return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHWAux" + ReplyPackageResult.Failed.ToString() };
             }
 
             for (int screenIndex = 0; screenIndex < scanBdRegionList.Count; screenIndex++)
@@ -838,7 +838,7 @@ namespace SyveTra.GigabitSystem.UI
                     sendError += (scanBdRegionList[screenIndex].SenderIndex + 1).ToString();
                     SystemLogCtrl.Info("SendScreenInfoToHW：" + sendError);
                     _showCustomMessage(this._parentForm, sendError, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
-                    return new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHW" + ReplyPackageResult.Failed.ToString() };
+                    return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHW" + ReplyPackageResult.Failed.ToString() };
                 }
             }
 
@@ -861,7 +861,7 @@ namespace SyveTra.GigabitSystem.UI
                 DialogResult dr = _showCustomMessage(this._parentForm, msg, "", MessageBoxButtons.YesNo, MessageBoxIconType.Question);
                 if (dr != DialogResult.Yes)
                 {
-                    return new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHW" + ReplyPackageResult.Failed.ToString() };
+                    return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHW" + ReplyPackageResult.Failed.ToString() };
                 }
                 // Reached only after the user answers Yes. Any other answer returns Failed before
                 // anything is written.
@@ -910,7 +910,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!SendMasterPortFlag(i, true))
                 {
                     SystemLogCtrl.Info("SendScreenInfoToHW：!SendMasterPortFlag(i, true)");
-                    return new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHW" + ReplyPackageResult.Failed.ToString() };
+                    return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHW" + ReplyPackageResult.Failed.ToString() };
                 }
             }
 
@@ -924,7 +924,7 @@ namespace SyveTra.GigabitSystem.UI
                                        "SpecialDeviceSendMessage20220516_S1", new byte[] { 0x01 }))
                 {
                     SystemLogCtrl.Info("SendScreenInfoToHW：!SendMasterPortFlag(i, true)");
-                    return new ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHW" + ReplyPackageResult.Failed.ToString() };
+                    return new Nova.Lct.Framework.Common.ResultData() { ReplyPackageResult = ReplyPackageResult.Failed, ResultMsg = "SendScreenInfoToHW" + ReplyPackageResult.Failed.ToString() };
                 }
             }
 
