@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.UI
     /// 其后全部字节的 16 位累加和），其后每包 = 4 字节包长 + 32 字节包头（6..9 接收卡地址，14..15 写后
     /// 延时，16..17 忙查询时长，18..19 等待时间）+ 数据。模组 bin 不覆写接收卡上由用户调过的参数。
     /// </summary>
-    public class NcpSendHelper
+    public partial class NcpSendHelper
     {
         private const int FileHeadLength = 64;
         private const int PackageHeadLength = 32;
