@@ -3694,6 +3694,8 @@ namespace SyveTra.GigabitSystem.Common
         // The timed-brightness switch the screen-config form (276) tests for; no code in the tree
         // (numbered apart).
         TimerSwitch = 0x5352,
+        // Redundancy version sync, which 276's screen sender asks the sender function list about; no bit in the tree (numbered apart: team block 0x5440)
+        RedundancyVerSync = 0x5450,
     }
 
     /// <summary>
@@ -3979,6 +3981,9 @@ namespace SyveTra.GigabitSystem.Common
         DVIOneWithNormal = 0x5387,
         DVITwoWithNormal = 0x5388,
         ON = 0x5389,
+        // The large-screen (visual) and small-screen display modes 276's backup page tests; no code in the tree (numbered apart: team block 0x5440)
+        Visual = 0x544D,
+        Small = 0x544E
     }
 
     /// <summary>

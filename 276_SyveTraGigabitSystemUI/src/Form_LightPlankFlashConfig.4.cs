@@ -593,7 +593,7 @@ namespace SyveTra.GigabitSystem.UI
             // those buttons. The chosen button gets no border to mark it as selected.
             foreach (var item in groupBox_Bus.Controls)
             {
-                (item as PopButton).ButtonBorderStyle = ButtonBorderStyleType.Edge;
+                (item as PopButton).ButtonBorderStyle = ButtonBorderStyleType.Groove;
             }
             popButton.ButtonBorderStyle = ButtonBorderStyleType.None;
 
@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.UI
             // A new progress window is created only when none exists or the old one was disposed.
             if (_processForm == null || _processForm.IsDisposed)
             {
-                _processForm = new Form_AddColsRowsProcessing();
+                _processForm = new Form_Processing();
             }
             else
             {
