@@ -186,7 +186,7 @@ namespace SyveTra.GigabitSystem.UI
             string ERRmsg = "";
             // The code shown in brackets on failure is this value cast to int. It stays None if
             // the call throws before setting it.
-            PingBossErrorCode errCode = PingBossErrorCode.None;
+            PingBossErrorCode errCode = PingBossErrorCode.CommonError_Defulat;
             // Clearing Result first stops a sign-in that succeeded earlier from being taken as
             // success after this attempt throws.
             Result = null;
