@@ -24,13 +24,13 @@ namespace SyveTra.GigabitSystem.UI
             I_UC_LEDScreen uC_LEDScreen = null;
             switch (ledDisplayType)
             {
-                case LEDDisplyType.GENERAL:
+                case LEDDisplyType.StandardType:
                     uC_LEDScreen = new UC_LEDScreen_Standard(ledDisplayType);
                     break;
                 case LEDDisplyType.COMPLEX:
                     uC_LEDScreen = new UC_LEDScreen_Complex(ledDisplayType);
                     break;
-                case LEDDisplyType.COMMON_IRREGULAR:
+                case LEDDisplyType.CommonIrregularType:
                     uC_LEDScreen = new UC_LEDScreen_CommonIrregular(ledDisplayType);
                     break;
                 default:

@@ -35,6 +35,7 @@ using SyveTra.GigabitSystem.DataClass;
 using Newtonsoft.Json;
 using Global = Nova.Lct.Framework.Global;
 using PollingScannerRegister = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
+using WinterOlympicsOperate = Nova.SampleFrameWork.Utilities.Helper;
 #endregion
 
 namespace SyveTra.GigabitSystem.UI
@@ -69,13 +70,13 @@ namespace SyveTra.GigabitSystem.UI
                 ComplexLEDDisplayInfo _displayInfo = new ComplexLEDDisplayInfo();
                 // Only 特殊异形屏 displays are sent; any other type is skipped. The index i is also
                 // used into _ledScreenList, so both lists must stay aligned by position.
-                if (_displayList[i].Type == LEDDisplyType.特殊异形屏)
+                if (_displayList[i].Type == LEDDisplyType.CommonIrregularType)
                 {
                     _displayInfo = (ComplexLEDDisplayInfo)_displayList[i];
                     #region 发送箱体
                     // Every early return below gives null rather than false, so the caller can
                     // tell an input problem shown to the user from a hardware failure.
-                    if ((_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                    if ((_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                         .dragRectangleGridLayout_Screen
                         .CurGridInfoList.Count < 1)
                     {
@@ -89,7 +90,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
 
                     //全局是否出现走线项
-                    DragRectGridInfo dragRectGridInfo = (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                    DragRectGridInfo dragRectGridInfo = (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                         .dragRectangleGridLayout_Screen
                         .CurGridInfoList.Find(c => (c.SenderIndex == 0xff) || (c.PortIndex == 0xff) || (c.ConnectIndex == 0xff));
                     // 0xff in SenderIndex, PortIndex or ConnectIndex marks a cabinet whose wiring
@@ -103,12 +104,12 @@ namespace SyveTra.GigabitSystem.UI
                         ShowCustomMessage(this.ParentForm, s11, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
                         return null;
                     }
-                    List<DragRectGridInfo> allGridInfoList = (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                    List<DragRectGridInfo> allGridInfoList = (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                         .dragRectangleGridLayout_Screen
                         .CurGridInfoList.FindAll(c => (c.ScreenVectorList is object) && (c.ScreenVectorList.Count != 0));   //至少1个箱体
                     // If any cabinet has a null or empty ScreenVectorList, the counts differ and
                     // the send is refused.
-                    if (allGridInfoList.Count != (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                    if (allGridInfoList.Count != (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                         .dragRectangleGridLayout_Screen
                         .CurGridInfoList.Count)
                     {
@@ -129,27 +130,27 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         rInfoList = new List<ScanBoardRegionInfo>();
                         //选中的箱体
-                        for (int r = 0; r < (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                        for (int r = 0; r < (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                             .dragRectangleGridLayout_Screen
                             .CurSelectedGridInfoList.Count; r++)
                         {
                             ScanBoardRegionInfo sbInfo = new ScanBoardRegionInfo() { ScanBoardProperty = null };
-                            sbInfo.ScanBoardProperty = (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                            sbInfo.ScanBoardProperty = (_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                                 .dragRectangleGridLayout_Screen
                                 .CurSelectedGridInfoList[r].ScanBoardProperty;
 
                             // Grid indices start at 1 and board indices start at 0, hence the -1
                             // here. The lookup inside the task adds the 1 back. An index of 0
                             // would wrap to 255 after the byte cast.
-                            sbInfo.SenderIndex = (byte)((_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                            sbInfo.SenderIndex = (byte)((_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                                 .dragRectangleGridLayout_Screen
                                 .CurSelectedGridInfoList[r].SenderIndex - 1);
-                            sbInfo.PortIndex = (byte)((_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                            sbInfo.PortIndex = (byte)((_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                                 .dragRectangleGridLayout_Screen
                                 .CurSelectedGridInfoList[r].PortIndex - 1);
                             // For example, grid ConnectIndex 3 becomes ConnectIndex 2 on the
                             // board.
-                            sbInfo.ConnectIndex = (ushort)((_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.套箱体)] as UC_LEDScreen_CommonIrregular)
+                            sbInfo.ConnectIndex = (ushort)((_ledScreenList[i].UcLedScreenDic.Value[(LEDDisplyType.CommonIrregularType)] as UC_LEDScreen_CommonIrregular)
                                 .dragRectangleGridLayout_Screen
                                 .CurSelectedGridInfoList[r].ConnectIndex - 1);
                             rInfoList.Add(sbInfo);
@@ -171,7 +172,7 @@ namespace SyveTra.GigabitSystem.UI
                         // In the 套箱体 mode the display's own list is used directly, so the Sort
                         // below reorders it in place. Otherwise a shallow copy is sorted, and the
                         // items themselves are still shared.
-                        if (Global.Global.LedDisplyTypeValue == (int)LEDDisplyType.套箱体)
+                        if (Global.Global.LedDisplyTypeValue == (int)LEDDisplyType.CommonIrregularType)
                         {
                             rInfoList = _displayInfo.ScanBoardRegionInfoList;
                         }

@@ -614,9 +614,9 @@ namespace SyveTra.GigabitSystem.UI
                 ILEDDisplayInfo displayInfo = null;
                 bool isFromScreen = false;
                 var ledScreen = TryGetLedScreen(screenIndex);
-                if (ledScreen != null && ledScreen.UcLedScreenDic.Value.ContainsKey(LEDDisplyType.RoundOrRectangular))
+                if (ledScreen != null && ledScreen.UcLedScreenDic.Value.ContainsKey(LEDDisplyType.StandardType))
                 {
-                    var ucScreen = ledScreen.UcLedScreenDic.Value[LEDDisplyType.RoundOrRectangular] as UC_LEDScreen_Standard;
+                    var ucScreen = ledScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard;
                     if (ucScreen != null)
                     {
                         ucScreen.GetIsUseVirtual();

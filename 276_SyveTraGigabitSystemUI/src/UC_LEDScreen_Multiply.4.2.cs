@@ -19,6 +19,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using Nova.Equipment.Protocol.TGProtocol;
 using MathNet.Numerics.LinearAlgebra;
+using WinterOlympicsOperate = Nova.SampleFrameWork.Utilities.Helper;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -157,9 +158,9 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         foreach (var LedScreen in _ledScreenList)
                         {
-                            if (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardLEDDisplay] is UC_LEDScreen_Standard)
+                            if (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] is UC_LEDScreen_Standard)
                             {
-                                (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardLEDDisplay] as UC_LEDScreen_Standard).ClearPortToolTip();
+                                (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard).ClearPortToolTip();
                             }
                         }
                     }

@@ -44,5 +44,26 @@ namespace Nova.Lct.Framework.Global
                 form.Close();
             }
         }
+
+        /// <summary>
+        /// 显示不阻塞调用方的处理中提示（ShowProcessForm 的提示本就不阻塞）
+        /// </summary>
+        public static void ShowProcessFormNonModal(Form owner, string message, bool canClose)
+        {
+            ShowProcessForm(owner, message, canClose);
+        }
+
+        /// <summary>
+        /// 更新处理中提示的文字（没有提示时不做任何事）
+        /// </summary>
+        public static void ResetProcessFormText(string message)
+        {
+            Form form = _processForm;
+            if (form != null && !form.IsDisposed)
+            {
+                form.Text = message;
+                form.Controls[0].Text = message;
+            }
+        }
     }
 }

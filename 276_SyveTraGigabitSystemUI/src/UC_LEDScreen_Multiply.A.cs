@@ -1,0 +1,429 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew;
+
+namespace SyveTra.GigabitSystem.UI
+{
+    /// <summary>
+    /// The fields and the screen-UI bookkeeping of the multi-screen page that the other pieces use
+    /// (its main file is not in the tree). Only the current screen has a live UC_LEDScreen in
+    /// panel_ScreenHost; the other screens live as display infos in _oldDisplayList.
+    /// </summary>
+    public partial class UC_LEDScreen_Multiply
+    {
+        // Tab bar sizes of the designer (UC_LEDScreen_Multiply.5.cs): the buttons are 90×28, the
+        // tab strip 26 high.
+        private const int ScreenTabItemMinWidth = 90;
+        private const int ScreenTabItemPadding = 28;
+        private const int ScreenTabItemHeight = 24;
+        // PLACEHOLDER: width of the "more" block after the last tab; nobody in the tree gives it.
+        private const int ScreenTabMoreWidth = 40;
+        private const int DefaultMaxLEDDisplayCount = 64;
+
+        private SyveTra.Message.Client.ILCTServerBaseProxy _serverProxy;
+        private SenderProperty _senderProp;
+        private ScanBoardProperty _scanBoardProp;
+        private GraphicsDVIPortInfo _graphicsDviInf;
+        private HardwareDistributionCaculator _ledDisplayCaculator;
+        private SaveDataToHWInfo _saveDataToHWInfo;
+        private ThreadSend _threadSend;
+        private Form_ProcessingEx _processForm;
+        private Task getIpsTask;
+        private VideoSourceType _videotype3D1600 = VideoSourceType.LeftRightType;
+        private List<SenderLowDelayValid> _senderLowDelayValidList;
+        private List<EquipmentStateInfo> portListInfo = new List<EquipmentStateInfo>();
+
+        private int _screenCount;
+        private int _currentScreenIndex;
+        private int _tabWindowStart;
+        private List<ILEDDisplayInfo> _hwSendDisplayList;
+        private List<int> _hwSendScreenIndices;
+        private bool _hwSendCurrentOnly;
+
+        private bool _bClickUpdata;
+        private bool _isCancelChecking;
+        private bool _isDemoMode;
+        private bool _isTestMode;
+        private bool _isFreeRouting;
+        private bool _isLowDelay;
+        private bool _readLowDelayFail;
+        private bool _isSentScreenInfo;
+        private bool _isSwitchingScreen;
+        private bool _suppressCurrentScreenChanged;
+        private bool _supportHDR10ScanGamma;
+        private bool _supportScanHDR10BitGamma;
+
+        private Panel _screenTabChrome;
+        private Button _screenTabMoreButton;
+        private ToolTip _screenTabMoreTip;
+
+        // The large-load (K16) controls of the older layout (UC_LEDScreen_Multiply.5.2.cs); the
+        // built layout does not place them, so they stay hidden.
+        private CheckBox checkBox_IsSupportHigh = new CheckBox() { Visible = false };
+        private Label label_MaxLoad = new Label() { Visible = false };
+        private Nova.Control.ComboBoxWithTooltip cbm_OnePortMaxLoad = new Nova.Control.ComboBoxWithTooltip() { Visible = false };
+
+        /// <summary>Shown inside the reload dialog: editing and sending controls are hidden.</summary>
+        public bool IsPingBossReloadShow { get; set; }
+
+        public event Action<Hashtable> ScreenShenCeAction;
+
+        private ScreenInfoAccessor _screenInfoAccessor
+        {
+            get { return new ScreenInfoAccessor(_serverProxy, _hwDeviceType, _selectedPortName); }
+        }
+
+        #region 处理中提示
+        private void ShowProcessForm(string message, bool canClose)
+        {
+            Nova.Lct.Framework.Global.ProcessHelper.ShowProcessForm(ParentForm, message, canClose);
+        }
+
+        private void ShowProcessFormNonModal(string message, bool canClose)
+        {
+            Nova.Lct.Framework.Global.ProcessHelper.ShowProcessFormNonModal(ParentForm, message, canClose);
+        }
+
+        private void ResetProcessFormText(string message)
+        {
+            Nova.Lct.Framework.Global.ProcessHelper.ResetProcessFormText(message);
+        }
+
+        private void CloseProcessForm()
+        {
+            Nova.Lct.Framework.Global.ProcessHelper.CloseProcessForm();
+        }
+        #endregion
+
+        #region 页签
+        private int GetScreenTabItemWidth()
+        {
+            return ScreenTabItemMinWidth;
+        }
+
+        /// <summary>How many tabs fit in the strip besides the "more" block; at least 1.</summary>
+        private int GetVisibleTabCapacity()
+        {
+            int pitch = GetScreenTabItemWidth() + 2;
+            int capacity = (panel_ScreenTabStrip.Width - ScreenTabMoreWidth) / pitch;
+            return Math.Max(1, capacity);
+        }
+
+        private bool CanScrollTabWindowNext()
+        {
+            return _tabWindowStart + GetVisibleTabCapacity() < _screenCount;
+        }
+
+        private string GetScreenTitle(int screenIndex)
+        {
+            string title;
+            if (!CustomTransform.GetLanguageString("Screen", _hsLangTable, out title) || string.IsNullOrEmpty(title))
+            {
+                title = "屏";
+            }
+            return title + (screenIndex + 1).ToString();
+        }
+
+        private void EnsureScreenTabMoreButton()
+        {
+            if (_screenTabChrome != null)
+            {
+                return;
+            }
+            _screenTabChrome = new Panel() { Visible = false, BackColor = ScreenTabNormalBack };
+            _screenTabMoreButton = new Button() { Text = "...", Dock = DockStyle.Fill, FlatStyle = FlatStyle.Flat, Font = ScreenTabArrowFont };
+            _screenTabMoreButton.Click += ScreenTabMoreButton_Click;
+            _screenTabMoreTip = new ToolTip();
+            _screenTabChrome.Controls.Add(_screenTabMoreButton);
+            panel_ScreenTabStrip.Controls.Add(_screenTabChrome);
+        }
+        #endregion
+
+        #region 屏体控件
+        /// <summary>The live screen control of the index, or null when it has none.</summary>
+        private UC_LEDScreen TryGetLedScreen(int screenIndex)
+        {
+            if (screenIndex < 0 || screenIndex >= _ledScreenList.Count)
+            {
+                return null;
+            }
+            UC_LEDScreen screen = _ledScreenList[screenIndex];
+            return screen == null || screen.IsDisposed ? null : screen;
+        }
+
+        /// <summary>Any live screen control, whatever its slot.</summary>
+        private UC_LEDScreen FindLivingScreenUi()
+        {
+            return _ledScreenList.Find(screen => screen != null && !screen.IsDisposed);
+        }
+
+        /// <summary>The stored display info of a screen, or null when it has none.</summary>
+        private ILEDDisplayInfo GetCachedDisplayInfo(int screenIndex)
+        {
+            if (_oldDisplayList == null || screenIndex < 0 || screenIndex >= _oldDisplayList.Count)
+            {
+                return null;
+            }
+            return _oldDisplayList[screenIndex];
+        }
+
+        /// <summary>Pads _oldDisplayList with nulls so that the index can be assigned.</summary>
+        private void EnsureOldDisplayListSlot(int screenIndex)
+        {
+            while (_oldDisplayList.Count <= screenIndex)
+            {
+                _oldDisplayList.Add(null);
+            }
+        }
+
+        private void EnsureLedScreenSlot(int screenIndex)
+        {
+            while (_ledScreenList.Count <= screenIndex)
+            {
+                _ledScreenList.Add(null);
+            }
+        }
+
+        /// <summary>A copy of the display info where it can be cloned, else the same object.</summary>
+        private static ILEDDisplayInfo CloneDisplayInfoOrSame(ILEDDisplayInfo displayInfo)
+        {
+            ICloneable cloneable = displayInfo as ICloneable;
+            return cloneable == null ? displayInfo : (ILEDDisplayInfo)cloneable.Clone();
+        }
+
+        /// <summary>
+        /// After a full send has emptied _oldDisplayList, it again holds copies of the screens just
+        /// sent, so the page keeps showing them.
+        /// </summary>
+        private void RestoreOldDisplayListAfterCommitClear()
+        {
+            if (_ledDisplayList == null)
+            {
+                return;
+            }
+            foreach (ILEDDisplayInfo info in _ledDisplayList)
+            {
+                _oldDisplayList.Add(CloneDisplayInfoOrSame(info));
+            }
+        }
+
+        /// <summary>
+        /// Takes the current screen's edits into its slot of _oldDisplayList; false when the inputs
+        /// are not valid and strict is asked.
+        /// </summary>
+        private bool FlushActiveScreenToOldList(bool strict)
+        {
+            UC_LEDScreen screen = TryGetLedScreen(_currentScreenIndex);
+            if (screen == null)
+            {
+                return true;
+            }
+            bool checkPass;
+            ILEDDisplayInfo info = screen.GetLedDisplayInfoAndSend(out checkPass);
+            if (!checkPass)
+            {
+                return !strict;
+            }
+            EnsureOldDisplayListSlot(_currentScreenIndex);
+            _oldDisplayList[_currentScreenIndex] = CloneDisplayInfoOrSame(info);
+            return true;
+        }
+
+        private static void ClearActiveScreenUndoHistory(UC_LEDScreen screen)
+        {
+            if (screen == null)
+            {
+                return;
+            }
+            UC_LEDScreen_Complex complex = screen.UcLedScreenDic.Value[LEDDisplyType.ComplexType] as UC_LEDScreen_Complex;
+            if (complex != null)
+            {
+                complex.ClearUndoHistory();
+            }
+        }
+
+        /// <summary>Hands the page-wide settings to a screen control.</summary>
+        private void BindScreenSettings(UC_LEDScreen screen)
+        {
+            screen.HWDeviceType = _hwDeviceType;
+            screen.IsDemoMode = _isDemoMode;
+            screen.SenderProp = _senderProp;
+            screen.GraphicsDviInf = _graphicsDviInf;
+            screen.SenderReduInfoList = _senderReduInfoList;
+        }
+
+        /// <summary>Moves the screen control into the host panel and into the slot of the index.</summary>
+        private void PlaceSharedScreenUiAt(int screenIndex, UC_LEDScreen screen)
+        {
+            int oldSlot = _ledScreenList.IndexOf(screen);
+            if (oldSlot >= 0)
+            {
+                _ledScreenList[oldSlot] = null;
+            }
+            EnsureLedScreenSlot(screenIndex);
+            _ledScreenList[screenIndex] = screen;
+            if (screen.Parent != panel_ScreenHost)
+            {
+                panel_ScreenHost.Controls.Add(screen);
+            }
+            screen.BringToFront();
+        }
+
+        /// <summary>Shows the stored screen of the index in the control; false when that fails.</summary>
+        private bool TryAttachCachedScreen(UC_LEDScreen screen, int screenIndex, bool bindSettings)
+        {
+            try
+            {
+                if (bindSettings)
+                {
+                    BindScreenSettings(screen);
+                }
+                ILEDDisplayInfo cached = GetCachedDisplayInfo(screenIndex);
+                if (cached != null)
+                {
+                    screen.SetLedDisplayInfoNew(cached);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Log.SystemLogCtrl.Error("UC_LEDScreen_Multiply >> TryAttachCachedScreen >> " + ex);
+                return false;
+            }
+        }
+
+        /// <summary>Removes a control that could not be rebound and frees its slot.</summary>
+        private void DiscardDeadScreenUi(int screenIndex, UC_LEDScreen screen)
+        {
+            int slot = _ledScreenList.IndexOf(screen);
+            if (slot >= 0)
+            {
+                _ledScreenList[slot] = null;
+            }
+            if (!screen.IsDisposed)
+            {
+                screen.Dispose();
+            }
+        }
+
+        /// <summary>Builds (or reuses) the control of the index and shows its stored screen.</summary>
+        private void EnsureScreenUiAt(int screenIndex, bool bindSettings)
+        {
+            UC_LEDScreen screen = TryGetLedScreen(screenIndex);
+            if (screen == null)
+            {
+                screen = new UC_LEDScreen();
+                PlaceSharedScreenUiAt(screenIndex, screen);
+                TryAttachCachedScreen(screen, screenIndex, true);
+                return;
+            }
+            PlaceSharedScreenUiAt(screenIndex, screen);
+            TryAttachCachedScreen(screen, screenIndex, bindSettings);
+        }
+
+        /// <summary>Destroys the control of the index (its screen stays in _oldDisplayList).</summary>
+        private void DestroyScreenUiAt(int screenIndex)
+        {
+            UC_LEDScreen screen = TryGetLedScreen(screenIndex);
+            if (screen != null)
+            {
+                DiscardDeadScreenUi(screenIndex, screen);
+            }
+        }
+
+        /// <summary>Destroys every screen control but those of the two indices.</summary>
+        private void EvictScreenUiExcept(int keepIndex, int keepIndex2)
+        {
+            for (int i = 0; i < _ledScreenList.Count; i++)
+            {
+                if (i != keepIndex && i != keepIndex2)
+                {
+                    DestroyScreenUiAt(i);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the screen count (1 to the maximum) after taking in the current screen's edits,
+        /// keeps the stored screens that still fit, shows the current screen and redraws the tab
+        /// bar; rebuild hands the page settings to the shown control again.
+        /// </summary>
+        private void UpdateLEDDisplayInfo(int count, bool rebuild = false)
+        {
+            FlushActiveScreenToOldList(false);
+            ShowScreens(count, rebuild);
+        }
+
+        private void ShowScreens(int count, bool rebuild)
+        {
+            count = Math.Max(1, Math.Min(count, _maxLEDDisplayCount));
+            for (int i = count; i < _ledScreenList.Count; i++)
+            {
+                DestroyScreenUiAt(i);
+            }
+            if (_ledScreenList.Count > count)
+            {
+                _ledScreenList.RemoveRange(count, _ledScreenList.Count - count);
+            }
+            _screenCount = count;
+            if (_currentScreenIndex >= _screenCount)
+            {
+                _currentScreenIndex = _screenCount - 1;
+            }
+            EnsureScreenUiAt(_currentScreenIndex, rebuild);
+            EvictScreenUiExcept(_currentScreenIndex, -1);
+            RefreshScreenTabBar(true);
+        }
+
+        /// <summary>The count typed in the combo, clamped to 1..maximum (1 when it is not a number).</summary>
+        private int ParseAndClampLEDDisplayCount(bool logInvalid)
+        {
+            int count;
+            if (!int.TryParse(comboBox_LEDDisplayCount.Text, out count))
+            {
+                if (logInvalid)
+                {
+                    Log.SystemLogCtrl.Warn("UC_LEDScreen_Multiply >> invalid screen count: " + comboBox_LEDDisplayCount.Text);
+                }
+                count = 1;
+            }
+            return Math.Max(1, Math.Min(count, _maxLEDDisplayCount));
+        }
+
+        private void SyncLEDDisplayCountCombo(int count)
+        {
+            if (count >= 1 && count <= comboBox_LEDDisplayCount.Items.Count)
+            {
+                comboBox_LEDDisplayCount.SelectedIndex = count - 1;
+            }
+        }
+
+        /// <summary>Redraws the page from _oldDisplayList (one empty screen when it holds none).</summary>
+        private void RefreshUI()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new RefreshUIDele(RefreshUI));
+                return;
+            }
+            int count = _oldDisplayList == null || _oldDisplayList.Count == 0 ? 1 : _oldDisplayList.Count;
+            SyncLEDDisplayCountCombo(count);
+            ShowScreens(count, true);
+        }
+
+        /// <summary>Gives the screen of the index a UUID when it has none.</summary>
+        private static void SetUUID(ILEDDisplayInfo info, int screenIndex)
+        {
+            if (info != null && string.IsNullOrEmpty(info.UUID))
+            {
+                info.UUID = Guid.NewGuid().ToString();
+            }
+        }
+        #endregion
+    }
+}
