@@ -356,7 +356,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             _ledDisplayType = type;
-            Control control = (Control)panel;
+            System.Windows.Forms.Control control = (System.Windows.Forms.Control)panel;
             if (control.Parent != panel_Host)
             {
                 panel_Host.Controls.Clear();

@@ -36,6 +36,7 @@ using Newtonsoft.Json;
 using Global = Nova.Lct.Framework.Global;
 using PollingScannerRegister = SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegister;
 using WinterOlympicsOperate = Nova.SampleFrameWork.Utilities.Helper;
+using DragRectGridInfo = Nova.ComplexControl.DragRectGridInfo;
 #endregion
 
 namespace SyveTra.GigabitSystem.UI
@@ -297,7 +298,7 @@ namespace SyveTra.GigabitSystem.UI
                                     // flag is overwritten by each board's result, so only the last
                                     // result survives. It is then replaced by the recalculation
                                     // result further down.
-                                    flag = (res1 == WriteConfigRes.Ok);
+                                    flag = (res1 == WriteConfigRes.Succeed);
                                     locker.Set();
                                     // Once the callback count reaches the total, the progress form
                                     // closes. If a board was skipped, the count never reaches the
@@ -525,7 +526,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // All three must hold: the package result, the communication result and the device ack
             // code.
-            if (pack.PackResult == PackageResults.Success && pack.CommResult == CommResults.COMM_SUCCESS &&
+            if (pack.PackResult == PackageResults.ok && pack.CommResult == CommResults.COMM_SUCCESS &&
                 pack.AckCode == (byte)AckCodes.Successed)
             {
                 return true;

@@ -576,7 +576,7 @@ namespace SyveTra.GigabitSystem.UI
                 // A failure here is reported to the callback as Failed, so progress tracking ends.
                 if (!SendPostScreenParameters())// 5.8.1.8-保存屏体至硬件配置进度（Task342704）
                 {
-                    SendVideoSyncDataCallBack(HWConfigAccessor.WriteConfigRes.Failed);
+                    SendVideoSyncDataCallBack(HWConfigAccessor.WriteConfigRes.CommunicateError);
                     return;
                 }
 

@@ -763,13 +763,13 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Info($"!SetScreenALLWidth()");
                 // After a failed width or backup write, the sync callback is told the hardware
                 // enable failed.
-                SendVideoSyncDataCallBack(WriteConfigRes.EnableHWFail);
+                SendVideoSyncDataCallBack(WriteConfigRes.CommunicateError);
                 return;
             }
             if (!SetReduInfos())
             {
                 SystemLogCtrl.Info($"!SetReduInfos()");
-                SendVideoSyncDataCallBack(WriteConfigRes.EnableHWFail);
+                SendVideoSyncDataCallBack(WriteConfigRes.CommunicateError);
                 return;
             }
             if (_saveDataToHWInfo != null)

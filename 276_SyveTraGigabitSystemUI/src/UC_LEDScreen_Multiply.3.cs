@@ -416,8 +416,8 @@ namespace SyveTra.GigabitSystem.UI
 
             // A reply counts as failed if packing fails, communication fails, or the ack code is
             // nonzero.
-            if (e.Request.PackResult != PackageResults.Sucess
-                || e.Request.CommResult != Nova.IO.Port.CommResults.Sucess
+            if (e.Request.PackResult != PackageResults.ok
+                || e.Request.CommResult != Nova.IO.Port.CommResults.Success
                 || e.Request.AckCode != 0)
             {
                 if (e.Request.Tag == "ReadLowDelay")
@@ -455,7 +455,7 @@ namespace SyveTra.GigabitSystem.UI
                     bool isSucess = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ParseSenderLowDelayMode((PackageRequestReadData)e.Request, out res);
                     // Only a parsed Low result changes state. _isLowDelay is only ever set to true
                     // in this handler, never reset.
-                    if (isSucess && res == LowDelayMode.Low)
+                    if (isSucess && res == LowDelayMode.LowDelay)
                     {
                         var senderLowDelayValid = (SenderLowDelayValid)e.Request.UserToken;
                         // Find returns null if the sender has no entry in
@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     LowDelayMode res;
                     bool isSucess = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ParseSenderLowDelayMode((PackageRequestReadData)e.Request, out res);
-                    if (isSucess && res == LowDelayMode.Low)
+                    if (isSucess && res == LowDelayMode.LowDelay)
                     {
                         var senderLowDelayValid = (SenderLowDelayValid)e.Request.UserToken;
                         this._senderLowDelayValidList.Find(c => c.SenderIndex == senderLowDelayValid.SenderIndex).IsLowState = true;
@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     // A sender in low-delay mode is only reported, and automatic screen setup is
                     // not run for it.
-                    if (res == LowDelayMode.Low)
+                    if (res == LowDelayMode.LowDelay)
                     {
                         string prompt = string.Empty;
                         if (!CustomTransform.GetLanguageString("lowDelaySenderTip", _hsLangTable, out prompt))

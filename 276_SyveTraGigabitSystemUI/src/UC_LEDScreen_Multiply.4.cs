@@ -22,6 +22,7 @@ using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using Nova.Windows.Forms;
 using Point = System.Drawing.Point;
+using WinterOlympicsOperate = Nova.SampleFrameWork.Utilities.Helper;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_LEDScreen_Multiply : UC_ScreenConfigBase

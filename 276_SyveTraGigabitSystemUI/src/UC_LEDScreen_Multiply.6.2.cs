@@ -376,7 +376,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // A redundancy failure skips the sync data and goes straight to the failure
                 // dialog.
-                SendVideoSyncDataCallBack_PingBoss(WriteConfigRes.Fail);
+                SendVideoSyncDataCallBack_PingBoss(WriteConfigRes.CommunicateError);
             }
         }
 

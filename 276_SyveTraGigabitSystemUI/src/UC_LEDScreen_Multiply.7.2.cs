@@ -381,7 +381,7 @@ namespace SyveTra.GigabitSystem.UI
             // never turned back into success here.
             lock (_isReduOrScreenInfoCpMetuc)
             {
-                if (args.Result != CommonInfoCompeleteResult.Successful)
+                if (args.Result != CommonInfoCompeleteResult.Success)
                 {
                     _isSaveToHWSuccessful = false;
                 }
@@ -396,7 +396,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             lock (_isReduOrScreenInfoCpMetuc)
             {
-                if (args.Result != CommonInfoCompeleteResult.Successful)
+                if (args.Result != CommonInfoCompeleteResult.Success)
                 {
                     _isSaveToHWSuccessful = false;
                 }
@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (ackType != AckResults.Success ||
                 comRes != CommResults.Successful ||
-                packageRes != PackageResults.Successful)
+                packageRes != PackageResults.ok)
             {
                 // Whether or not the master/slave flag write succeeded, the screen save still
                 // runs. It runs on a task so the UI thread is not blocked while

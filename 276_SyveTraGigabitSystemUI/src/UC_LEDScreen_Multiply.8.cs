@@ -26,6 +26,7 @@ using Nova.Lct.Framework.Global;
 using Nova.Lct.Framework.Common;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
+using ConcreteOperate = Nova.SampleFrameWork.Utilities.Helper.ConcreteOperate;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -182,7 +183,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             ProcessHelper.CloseProcessForm();
             CommonInfoAccessor.ScreenDviInfoObj screenInfoObj = null;
-            if (result.ReplyPackageResult == ReplyPackageResult.Sucess)
+            if (result.ReplyPackageResult == ReplyPackageResult.Success)
             {
                 screenInfoObj = result.GetDataObject as CommonInfoAccessor.ScreenDviInfoObj;
                 if (screenInfoObj != null)

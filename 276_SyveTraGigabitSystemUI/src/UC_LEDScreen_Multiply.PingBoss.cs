@@ -314,7 +314,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // A redundancy failure skips the sync step and goes straight to the final failure
                 // report.
-                SendVideoSyncDataCallBack_PingBoss(WriteConfigRes.Fail);
+                SendVideoSyncDataCallBack_PingBoss(WriteConfigRes.CommunicateError);
                 return;
             }
             if (CustomTransform.IsSupportSync(this._hwDeviceType))
