@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.UI
         private readonly Panel panel_Type = new Panel();
         private readonly Panel panel_Host = new Panel();
         private LEDDisplyType _ledDisplayType = LEDDisplyType.StandardType;
-        private NSCardType _hwDeviceType = NSCardType.NCardNone;
+        private NSCardType _hwDeviceType = NSCardType.NoCard;
         private bool _isDemoMode;
         private SenderProperty _senderProp;
         private GraphicsDVIPortInfo _graphicsDviInf;

@@ -154,7 +154,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_LoadFromFile.Text = "导入";
             this.crystalButton_LoadFromFile.Transparency = 50;
             this.crystalButton_LoadFromFile.UseVisualStyleBackColor = false;
-            this.crystalButton_LoadFromFile.Click += new System.EventHandler(this.crystalButton_LoadFromFile_Click);
+            this.crystalButton_LoadFromFile.Click += new System.EventHandler(this.crystalButton1Open_Click);
             // 
             // crystalButton_SaveToFile
             // 

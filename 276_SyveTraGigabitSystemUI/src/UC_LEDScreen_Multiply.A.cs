@@ -403,6 +403,21 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+        /// <summary>The screen count box takes digits only.</summary>
+        private void comboBox_LEDDisplayCount_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>A typed count outside 1..maximum is put back into range on leaving the box.</summary>
+        private void comboBox_LEDDisplayCount_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            SyncLEDDisplayCountCombo(ParseAndClampLEDDisplayCount(false));
+        }
+
         /// <summary>Redraws the page from _oldDisplayList (one empty screen when it holds none).</summary>
         private void RefreshUI()
         {
