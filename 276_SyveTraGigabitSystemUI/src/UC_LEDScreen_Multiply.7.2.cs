@@ -406,7 +406,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void SendMasterPortFlag_PingBoss(bool isMaster)
         {
-            int PortNumber = _hwDeviceType.GetPortNumber();
+            int PortNumber = CustomTransform.GetPortNumber(_hwDeviceType);
 
             // At least four port values are always built, even for devices that report fewer
             // ports.
@@ -419,7 +419,7 @@ namespace SyveTra.GigabitSystem.UI
             // four applied above.
             if (_senderProp.IsSerdes)
             {
-                PortNumber = _hwDeviceType.GetSerdesNumber();
+                PortNumber = CustomTransform.GetSerdesNumber(_hwDeviceType);
             }
 
             // The first four ports go in this request, and any ports past four travel in
@@ -519,7 +519,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The extra port bytes carried in UserToken are written as redundancy data
                     // only after a successful flag write, and only when the device reports more
                     // than four ports.
-                    if (_hwDeviceType.GetPortNumber() > 4)
+                    if (CustomTransform.GetPortNumber(_hwDeviceType) > 4)
                     {
                         if (userToken != null)
                         {

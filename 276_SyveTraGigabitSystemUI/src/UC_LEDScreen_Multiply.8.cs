@@ -446,7 +446,7 @@ namespace SyveTra.GigabitSystem.UI
                 // These MCTRL models in LVDS blank mode, and all MRV400/412/416 cards, cannot have
                 // receiving-card positions left blank automatically, so configuring stops with an
                 // error asking for source-blank cabinets.
-                if ((((_hwDeviceType == NSCardType.NS_MCTRL300) ||
+                if ((((_hwDeviceType == NSCardType.MCTRL300) ||
                     (_hwDeviceType == NSCardType.NS_MCTRL600) ||
                     (_hwDeviceType == NSCardType.NS_MCTRLR5PRO) ||
                     (_hwDeviceType == NSCardType.NS_MCTRLR5S) ||
@@ -854,6 +854,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Merges, across all screens except the current one, the largest and smallest connect
         /// index per key; on a tie the later screen's value is taken, which is the same number.
         /// </summary>
+#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.cs holds fuller (it skips screens without a live control, whose slots are empty, and counts their stored screens)
         private void GetMaxConnectIndex(int currentScreenIndex, out Dictionary<string, int> maxConnectIndexList,
             out Dictionary<string, int> minConnectIndexList)
         {
@@ -909,6 +910,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
         /// <summary>
         /// 更新按钮单击事件
         /// </summary>

@@ -3,7 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Nova.Equipment.Protocol.TGProtocol;
+using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew;
 
@@ -429,6 +432,87 @@ namespace SyveTra.GigabitSystem.UI
             int count = _oldDisplayList == null || _oldDisplayList.Count == 0 ? 1 : _oldDisplayList.Count;
             SyncLEDDisplayCountCombo(count);
             ShowScreens(count, true);
+        }
+
+        /// <summary>
+        /// Merges a stored screen's connect indices into the per "sender-port" maximum and minimum.
+        /// The stored screen counts from 0 while the complex panel counts from 1, so each index is
+        /// raised by one (as the panel does when it takes over a complex screen); cabinets without
+        /// a sender (0xff) are left out.
+        /// </summary>
+        private static void MergeConnectIndexFromDisplayInfo(ILEDDisplayInfo info, Dictionary<string, int> maxConnectIndexList,
+            Dictionary<string, int> minConnectIndexList)
+        {
+            Dictionary<string, int> max = new Dictionary<string, int>();
+            Dictionary<string, int> min = new Dictionary<string, int>();
+            for (int i = 0; i < info.ScannerCount; i++)
+            {
+                ScanBoardRegionInfo region = info[i];
+                if (region == null || region.SenderIndex == 0xff)
+                {
+                    continue;
+                }
+                string key = (region.SenderIndex + 1) + "-" + (region.PortIndex + 1);
+                int connectIndex = region.ConnectIndex + 1;
+                MergeConnectIndexDict(new Dictionary<string, int> { { key, connectIndex } }, max, true);
+                MergeConnectIndexDict(new Dictionary<string, int> { { key, connectIndex } }, min, false);
+            }
+            MergeConnectIndexDict(max, maxConnectIndexList, true);
+            MergeConnectIndexDict(min, minConnectIndexList, false);
+        }
+
+        /// <summary>
+        /// The complex panel of the current screen starts its connect indices after those the
+        /// other screens already use.
+        /// </summary>
+        private void ApplyConnectIndexForCurrentScreen()
+        {
+            UC_LEDScreen screen = TryGetLedScreen(_currentScreenIndex);
+            UC_LEDScreen_Complex complex = screen == null ? null : screen.UcLedScreenDic.Value[LEDDisplyType.ComplexType] as UC_LEDScreen_Complex;
+            if (complex == null)
+            {
+                return;
+            }
+            Dictionary<string, int> maxConnectIndexList;
+            Dictionary<string, int> minConnectIndexList;
+            GetMaxConnectIndex(_currentScreenIndex, out maxConnectIndexList, out minConnectIndexList);
+            complex.SetStartConnectIndexInCurrentScreen(maxConnectIndexList, minConnectIndexList);
+        }
+
+        /// <summary>Writes the master (or backup) flag of one output port to every sender.</summary>
+        private void SendMasterPortFlag(int portIndex, bool isMaster)
+        {
+            PackageRequestWriteData requestWriteDataElement = TGProtocolParser.SetMasterOrSlave(_selectedPortName, (byte)0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                "WriteMasterFlagComplete", false, portIndex, isMaster, null, null, false, "MasterOrBackUpSateConfig");
+            _serverProxy.SendRequestWriteData(requestWriteDataElement);
+            CustomTransform.Delay(10, 1);
+        }
+
+        /// <summary>
+        /// End of a screen send: monitoring resumes, the progress form closes and the outcome is
+        /// reported; a failure is also shown.
+        /// </summary>
+        private void SendVideoSyncDataCallBack(WriteConfigRes res)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<WriteConfigRes>(SendVideoSyncDataCallBack), res);
+                return;
+            }
+            SyveTra.GigabitSystem.MonitorClientManager.MonitorClient.
+                Instance().ResumeMonitorDataSend("UC_LEDScreen_Multiply_SendScreenIfoCallBack");
+            bool success = res == WriteConfigRes.Succeed;
+            ReportShenceData("发送到屏体", success);
+            CloseProcessForm();
+            if (!success)
+            {
+                string info;
+                if (!CustomTransform.GetLanguageString("SenderScreenInfoFault", _hsLangTable, out info))
+                {
+                    info = "发送屏体信息失败！";
+                }
+                ShowCustomMessage(ParentForm, info, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
+            }
         }
 
         /// <summary>Gives the screen of the index a UUID when it has none.</summary>

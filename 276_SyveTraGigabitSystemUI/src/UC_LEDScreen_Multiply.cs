@@ -410,7 +410,6 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="currentScreenIndex">当前显示屏</param>
         /// <param name="maxConnectIndexList">返回此值，端口 对应的 连接序号最大值，列表</param>
         /// <param name="minConnectIndexList">返回此值，端口 对应的 连接序号最小值，列表</param>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
         private void GetMaxConnectIndex(int currentScreenIndex, out Dictionary<string, int> maxConnectIndexList, out Dictionary<string, int> minConnectIndexList)
         {
             maxConnectIndexList = new Dictionary<string, int>();
@@ -440,7 +439,6 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
-#endif
 
         /// <summary>合并端口连接序号：大值取 max，小值取 min</summary>
         private static void MergeConnectIndexDict(Dictionary<string, int> source, Dictionary<string, int> target, bool isMax)
