@@ -52,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI
             List<SenderModulationInfo> list = new List<SenderModulationInfo>();
             
                 if (!
-                    _screenInfoAccessor.LoadDviScreenInfoFromFile(openFileDialog.FileName, ref _oldDisplayList, ref graphicsResoureceInfo, ref list))
+                    screenInfoAccessor.LoadDviScreenInfoFromFile(openFileDialog.FileName, ref _oldDisplayList, ref graphicsResoureceInfo, ref list))
                 {
                     if (!CustomTransform.GetLanguageString("LoadScreenInfoFault", _hsLangTable, out result))
                     {

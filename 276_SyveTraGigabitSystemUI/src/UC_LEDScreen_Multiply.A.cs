@@ -76,11 +76,6 @@ namespace SyveTra.GigabitSystem.UI
 
         public event Action<Hashtable> ScreenShenCeAction;
 
-        private ScreenInfoAccessor _screenInfoAccessor
-        {
-            get { return new ScreenInfoAccessor(_serverProxy, _hwDeviceType, _selectedPortName); }
-        }
-
         #region 处理中提示
         private void ShowProcessForm(string message, bool canClose)
         {
@@ -512,6 +507,43 @@ namespace SyveTra.GigabitSystem.UI
                     info = "发送屏体信息失败！";
                 }
                 ShowCustomMessage(ParentForm, info, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
+            }
+        }
+
+        /// <summary>The hidden tab control of the older layout: its page index is the screen index.</summary>
+        private void tabControl_LEDDisplay_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SwitchToScreen(tabControl_LEDDisplay.SelectedIndex);
+        }
+
+        /// <summary>Saves every screen (with the current screen's edits) to a screen file (*.scr).</summary>
+        private void crystalButton_SaveToFile_Click(object sender, EventArgs e)
+        {
+            string result;
+            if (!CustomTransform.GetLanguageString("ScreenConfigFile", _hsLangTable, out result))
+            {
+                result = "屏体信息文件";
+            }
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+            {
+                saveFileDialog.Filter = result + "(*.scr)|*.scr";
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                if (!FlushActiveScreenToOldList(true))
+                {
+                    return;
+                }
+                ScreenInfoAccessor screenInfoAccessor = new ScreenInfoAccessor(_serverProxy, _hwDeviceType, _selectedPortName);
+                if (!screenInfoAccessor.SaveDviScreenInfoToFile(saveFileDialog.FileName, _graphicsDviInf, _oldDisplayList))
+                {
+                    if (!CustomTransform.GetLanguageString("SaveScreenInfoFault", _hsLangTable, out result))
+                    {
+                        result = "保存屏体信息文件失败！";
+                    }
+                    ShowCustomMessage(ParentForm, result, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
+                }
             }
         }
 
