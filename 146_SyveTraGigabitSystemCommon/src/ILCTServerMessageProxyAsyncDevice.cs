@@ -83,5 +83,10 @@ namespace SyveTra.GigabitSystem.Common
         /// Always returns false.
         /// </summary>
         bool VerifyPackage(string sn, string data);
+        /// <summary>
+        /// Sends the screen resolution to the asynchronous device; the result comes back through
+        /// resultAction.
+        /// </summary>
+        bool SendResolutionConfig(string sn, Novc.Platform.DAL.Player.Access.SyveTra.ScreenResolution.Resolution rconfig, Action<SetScreenConfigResult> resultAction);
     }
 }

@@ -841,5 +841,14 @@ namespace SyveTra.GigabitSystem.Common
             Novc.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor tm = new Novc.Platform.DAL.Player.Access.TerminalMonitor.TerminalMonitor();
             tm.GetTerminalDiskSize(sn, onSucess, onError);
         }
+
+        /// <summary>
+        /// 发送配屏分辨率
+        /// </summary>
+        public bool SendResolutionConfig(string sn, Novc.Platform.DAL.Player.Access.SyveTra.ScreenResolution.Resolution rconfig, Action<SetScreenConfigResult> resultAction)
+        {
+            AsyncSetConfig.SetScreenResolution(sn, rconfig, resultAction);
+            return true;
+        }
     }
 }

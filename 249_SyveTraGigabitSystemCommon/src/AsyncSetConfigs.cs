@@ -356,6 +356,14 @@ namespace SyveTra.GigabitSystem.Common
             get;
             set;
         }
+
+        // Status values (ResolutionStatus) the multi-screen page of 276 tells apart: over the total
+        // load, over the clock, over the input resolution, outside the limit width/height.
+        // PLACEHOLDER codes: nobody in the tree gives them (numbered apart, 0x5300 up).
+        public const int ExceedLoading = 0x5300;
+        public const int SuperClock = 0x5301;
+        public const int SuperInputResolution = 0x5302;
+        public const int ExceedingLimit = 0x5303;
     }
 
     public class GetSenderModeResult : ResultBase

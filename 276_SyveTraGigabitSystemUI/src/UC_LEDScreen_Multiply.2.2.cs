@@ -398,7 +398,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         for (int j = 0; j < _scanBdPosAllLists.Count; j++)
                         {
-                            res = SendRequest_writeData8(_serverProxy, _selectedPortName, DeviceTypes.SCANNER
+                            res = SendRequest_writeData8(_serverProxy, _selectedPortName, DeviceTypes.Scanner
                                 , _scanBdPosAllLists[j],
                                AddressMapping.RecaculateParameterAddr, strTag, data);
                             if (!res)
@@ -443,7 +443,7 @@ namespace SyveTra.GigabitSystem.UI
                     // 255/255/65535 addresses all boards at once, which is used when all cabinets
                     // are sent.
                     sbp.SenderIndex = 255; sbp.PortIndex = 255; sbp.ScanBdIndex = 65535;
-                    res = SendRequest_writeData8(_serverProxy, _selectedPortName, DeviceTypes.SCANNER, sbp,
+                    res = SendRequest_writeData8(_serverProxy, _selectedPortName, DeviceTypes.Scanner, sbp,
                                AddressMapping.RecaculateParameterAddr, strTag, data);
                     if (!res)
                     {

@@ -22,6 +22,7 @@ using Nova.Windows.Forms;
 using static SyveTra.GigabitSystem.UI.BLL.DemoModeContext;
 using Label = System.Windows.Forms.Label;
 using CheckBox = System.Windows.Forms.CheckBox;
+using Resolution = Novc.Platform.DAL.Player.Access.SyveTra.ScreenResolution.Resolution;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -634,7 +635,7 @@ namespace SyveTra.GigabitSystem.UI
                 result = info;
                 waitEvent.Set();
             };
-            var supportResolution = GetIsSupportFunction(HardwareFunctionManager.Mode.SendFunction.AsyTypeScreenResolution);
+            var supportResolution = GetIsSupportFunction(HardwareFunctionManager.Mode.SendFunction.ResolutionRatio);
             SystemLogCtrl.Info(string.Format("SendAsyTypeScreenRs-supportResolution:{0}", supportResolution));
             if (supportResolution)
             {

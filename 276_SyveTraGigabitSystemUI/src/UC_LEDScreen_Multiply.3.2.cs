@@ -70,7 +70,7 @@ namespace SyveTra.GigabitSystem.UI
                 // 以同步卡为基准 异步设备有一半的帯载限制
                 if (!HardwareInfoList.IsAsynchronous(SenderProp.ModalID))
                 {
-                    if (_senderProp.HDEnable == HDEnableMode.MapHD120 || _senderProp.HDEnable == HDEnableMode.MapHD90)
+                    if (_senderProp.HDEnable == HDEnableMode.BitMode120 || _senderProp.HDEnable == HDEnableMode.BitMode90)
                     {
                         maxLoad = (maxLoad / 2);
                     }
@@ -86,7 +86,7 @@ namespace SyveTra.GigabitSystem.UI
                     // which overload message is shown further down, so keep the two lists in step.
                     maxLoad = (maxLoad / 2);
                 }
-                else if (_senderProp.ModalID == (int)NSCardType.MRV360 && _senderProp.HDEnable == HDEnableMode.MapHD90)
+                else if (_senderProp.ModalID == (int)NSCardType.MRV360 && _senderProp.HDEnable == HDEnableMode.BitMode90)
                 {
                     // This branch is only reached when the 3D halving above did not apply. A fixed
                     // value here also overrides the HD halving.
@@ -277,18 +277,18 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 bool isSend = true;
-                ScanBoardDataType sendScanBoardDataType = ScanBoardDataType.PositionAndParaData;
+                ScanBoardDataType sendScanBoardDataType = ScanBoardDataType.All;
                 if (sendHardWare.checkBox_positionChecked && sendHardWare.checkBox_scanerConfigDataChecked)
                 {
-                    sendScanBoardDataType = ScanBoardDataType.PositionAndParaData;
+                    sendScanBoardDataType = ScanBoardDataType.All;
                 }
                 else if (sendHardWare.checkBox_positionChecked && !sendHardWare.checkBox_scanerConfigDataChecked)
                 {
-                    sendScanBoardDataType = ScanBoardDataType.PositionData;
+                    sendScanBoardDataType = ScanBoardDataType.Position;
                 }
                 else if (!sendHardWare.checkBox_positionChecked && sendHardWare.checkBox_scanerConfigDataChecked)
                 {
-                    sendScanBoardDataType = ScanBoardDataType.ParaData;
+                    sendScanBoardDataType = ScanBoardDataType.Configuration;
                 }
                 else
                 {

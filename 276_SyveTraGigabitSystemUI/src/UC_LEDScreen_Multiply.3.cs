@@ -359,7 +359,7 @@ namespace SyveTra.GigabitSystem.UI
                                 {
                                     // One card that read successfully and is in photoelectric mode
                                     // is enough to trigger the prompt; failed reads are ignored.
-                                    if (item.ReadResult && item.workMode == WorkModeEnum.PhotoelectricControlCard)
+                                    if (item.ReadResult && item.workMode == WorkModeEnum.PhotoelectricMode)
                                     {
                                         isPhotoeletric = true;
                                     }
@@ -382,7 +382,7 @@ namespace SyveTra.GigabitSystem.UI
                                     {
                                         //修改工作模式
                                         var packageRequestWriteData = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.
-                                            SetWorkModeIn660Pro(_selectedPortName, 0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, 0);
+                                            SetWorkModeIn660Pro(_selectedPortName, 0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, 0, null, null);
                                         _serverProxy.SendRequestWriteData(packageRequestWriteData);
                                     }
                                 }

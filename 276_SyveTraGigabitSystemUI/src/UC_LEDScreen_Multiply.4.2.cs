@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.UI
             // card that failed to answer is taken as one past the last card on that port. So on
             // failure, ScanBoardAddr holds the number of cards found there, and zero means the
             // port is empty. On success the walk moves on to the next card on the same port.
-            if (ackType != AckResults.Confirm || comRes != CommResults.OK || packageRes != PackageResults.ok)
+            if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
             {
 
                         //加入列表

@@ -214,7 +214,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         foreach (HWConfigAccessor.Accessors.SenderWorkMode item in res)
                         {
-                            if (item.ReadResult && item.workMode == WorkModeEnum.Photoelectric)
+                            if (item.ReadResult && item.workMode == WorkModeEnum.PhotoelectricMode)
                             {
                                 isPhotoeletric = true;
                             }
@@ -230,7 +230,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 return;
                             }
-                            PackageRequestWriteData packetReqWriteData = TGProtocolParser.SetWorkModeIn660Pro(_selectedPortName, (byte)0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false);
+                            PackageRequestWriteData packetReqWriteData = TGProtocolParser.SetWorkModeIn660Pro(_selectedPortName, (byte)0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, 0, null, null);
                             _serverProxy.SendRequestWriteData(packetReqWriteData);
                         }
                     }

@@ -483,10 +483,10 @@ namespace SyveTra.GigabitSystem.UI
                 // 仅在服务端返回过功能集合时显示「只发送屏幕」；未连接/未读功能时保持 Designer 默认隐藏，避免串口断开后仍残留显示
                 this.checkBox_OnlySender.Visible = this.pictureBox_OnlySenderTips.Visible = false;
                 // Both controls stay hidden unless the sender function list exists, contains
-                // SyncScrOnlyNotCfg, and that entry is true.
-                if (SenderFunctionList != null && SenderFunctionList.ContainsKey(HardwareFunctionManager.Mode.SendFunction.SyncScrOnlyNotCfg))
+                // OnlySenderMode, and that entry is true.
+                if (SenderFunctionList != null && SenderFunctionList.ContainsKey(HardwareFunctionManager.Mode.SendFunction.OnlySenderMode))
                 {
-                    this.checkBox_OnlySender.Visible = this.pictureBox_OnlySenderTips.Visible = SenderFunctionList[HardwareFunctionManager.Mode.SendFunction.SyncScrOnlyNotCfg];
+                    this.checkBox_OnlySender.Visible = this.pictureBox_OnlySenderTips.Visible = SenderFunctionList[HardwareFunctionManager.Mode.SendFunction.OnlySenderMode];
                 }
             }
         }
@@ -519,8 +519,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void ReadSenderModeParameter()
         {
-            // The sender mode is read only when SyncScrOnlyNotCfg is supported and enabled.
-            if (this.SenderFunctionList != null && this.SenderFunctionList.ContainsKey(HardwareFunctionManager.Mode.SendFunction.SyncScrOnlyNotCfg) && this.SenderFunctionList[HardwareFunctionManager.Mode.SendFunction.SyncScrOnlyNotCfg])
+            // The sender mode is read only when OnlySenderMode is supported and enabled.
+            if (this.SenderFunctionList != null && this.SenderFunctionList.ContainsKey(HardwareFunctionManager.Mode.SendFunction.OnlySenderMode) && this.SenderFunctionList[HardwareFunctionManager.Mode.SendFunction.OnlySenderMode])
             {
                 this.ReadSenderMode();
             }

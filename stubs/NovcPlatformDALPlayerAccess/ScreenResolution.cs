@@ -14,6 +14,9 @@ namespace Novc.Platform.DAL.Player.Access.SyveTra.ScreenResolution
 
     public class Resolution
     {
+        public int width;
+
+        public int height;
     }
 
     public class ResolutionResult
@@ -25,10 +28,11 @@ namespace Novc.Platform.DAL.Player.Access.SyveTra.ScreenResolution
         public string Message { get; set; }
     }
 
+    /// <summary>The allowed width and height ranges: [0] the smallest, [1] the largest.</summary>
     public class Side
     {
-        public int Width { get; set; }
+        public int[] Width { get; set; }
 
-        public int Height { get; set; }
+        public int[] Height { get; set; }
     }
 }
