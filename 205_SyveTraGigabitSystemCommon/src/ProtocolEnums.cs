@@ -3660,6 +3660,9 @@ namespace SyveTra.GigabitSystem.Common
         InitBrightness = 0x2030,
         DisplayModeControl = 0x2031,
         EveryDotAdjustment = 0x2032,
+        // Redundancy-backup support, which 276's multi-screen page asks before it weighs a port's
+        // free-routed load; no bit in the tree (numbered apart: team block 0x5300)
+        ReduandancyBackupSupport = 0x5300,
     }
 
     /// <summary>
@@ -3932,7 +3935,11 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
-        DVI_0 = DVI
+        DVI_0 = DVI,
+        // The LVDS inputs with blanked receiving-card positions that 276's multi-screen page tests;
+        // no code in the tree (numbered apart: team block 0x5300)
+        TS_LVDS_BLANK_MODE = 0x5300,
+        TS_LVDSP_BLANK_MODE = 0x5301,
     }
 
     /// <summary>

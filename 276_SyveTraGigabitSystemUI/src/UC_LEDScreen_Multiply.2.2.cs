@@ -527,7 +527,7 @@ namespace SyveTra.GigabitSystem.UI
             // All three must hold: the package result, the communication result and the device ack
             // code.
             if (pack.PackResult == PackageResults.ok && pack.CommResult == CommResults.COMM_SUCCESS &&
-                pack.AckCode == (byte)AckCodes.Successed)
+                pack.AckCode == (byte)AckCodes.OK)
             {
                 return true;
             }

@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.UI
         private bool IsSupportLoad()
         {
             // Only sender index 0 on the selected port is asked whether it supports this function.
-            return SyveTra.GigabitSystem.HWConfigAccessor.Accessors.FunctionListAccessor.IsSenderFunctionSupport(SenderFunctionListEnum.IsSupportLMBaseOnMars, this._selectedPortName, (byte)0);
+            return SyveTra.GigabitSystem.HWConfigAccessor.Accessors.FunctionListAccessor.IsSenderFunctionSupport(SenderFunctionListEnum.BiggerLoad, this._selectedPortName, (byte)0);
         }
 
         private void VisibK16(bool visibFalse)

@@ -169,7 +169,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        private void OnReadScreenInfoFromHW(ResultData result)
+        private void OnReadScreenInfoFromHW(Nova.Lct.Framework.Common.ResultData result)
         {
             try
             {

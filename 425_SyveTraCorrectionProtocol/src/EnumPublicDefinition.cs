@@ -83,6 +83,9 @@ namespace SyveTra.CorrectionProtocol
         EIGHT_POINT_THREE_LIGHT = 0x200A,
         BOARD_CONVERT_EIGHT_POINT_TWO_LIGHT = 0x200B,
         BOARD_CONVERT_EIGHT_POINT_THREE_LIGHT = 0x200C,
+        // Name 276's multi-screen page gives mode 0 when it compares sub-pixel modes: with no
+        // defined mode a screen cycles per module (0).
+        PerModule = unknow,
     }
 
     /// <summary>

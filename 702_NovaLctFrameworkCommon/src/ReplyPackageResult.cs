@@ -121,5 +121,8 @@ namespace Nova.Lct.Framework.Common
         ReplyError = Failure,
         // Name the module-ID pages (302) report a busy or unread receiving card under.
         FAILURE_OTHERS = OtherError,
+        // The hardware holds no screen information (276's multi-screen page reads it back and asks
+        // for a screen to be set up); no code in the tree (numbered apart: team block 0x5300).
+        NoScreenInfo = 0x5300,
     }
 }
