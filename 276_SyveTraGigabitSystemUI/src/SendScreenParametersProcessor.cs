@@ -942,7 +942,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置所有屏中发送卡最大的宽高
         /// </summary>
-        private bool SetScreenALLWidth()
+        internal bool SetScreenALLWidth()
         {
             List<ScreenMaxInfo> screenMaxInfos = new List<ScreenMaxInfo>();
             foreach (ILEDDisplayInfo screen in _ledDisplayList)
@@ -1025,7 +1025,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 设置冗余信息到发送卡
         /// </summary>
-        private bool SetReduInfos()
+        internal bool SetReduInfos()
         {
             // Redundancy info is skipped for this model, but the sync check below still runs for
             // it.

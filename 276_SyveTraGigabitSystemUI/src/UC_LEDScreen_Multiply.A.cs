@@ -253,6 +253,12 @@ namespace SyveTra.GigabitSystem.UI
             screen.SenderProp = _senderProp;
             screen.GraphicsDviInf = _graphicsDviInf;
             screen.SenderReduInfoList = _senderReduInfoList;
+            UC_LEDScreen_Complex complex = screen.UcLedScreenDic.Value[LEDDisplyType.ComplexType] as UC_LEDScreen_Complex;
+            if (complex != null)
+            {
+                complex.SupportHDR10ScanGamma = _supportHDR10ScanGamma;
+                complex.SupportScanHDR10BitGamma = _supportScanHDR10BitGamma;
+            }
         }
 
         /// <summary>Moves the screen control into the host panel and into the slot of the index.</summary>
@@ -545,6 +551,78 @@ namespace SyveTra.GigabitSystem.UI
                     ShowCustomMessage(ParentForm, result, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
                 }
             }
+        }
+
+        /// <summary>
+        /// Before a save every screen needs a configured topology for the export; unconfigured
+        /// names the screens that have none.
+        /// </summary>
+        private bool TryValidateExportTopologyConfigured(List<ILEDDisplayInfo> displayList, out List<string> unconfigured)
+        {
+            unconfigured = new List<string>();
+            for (int i = 0; i < displayList.Count; i++)
+            {
+                if (displayList[i] == null
+                    || !ScreenTopologyExportHelper.HasConfiguredTopology(ScreenTopologyExportHelper.ExtractCabinets(displayList[i])))
+                {
+                    unconfigured.Add(GetScreenTitle(i));
+                }
+            }
+            return unconfigured.Count == 0;
+        }
+
+        /// <summary>The HDR10 gamma support of the scan boards goes on to the complex panels.</summary>
+        private void UploadScanHDR10Support()
+        {
+            foreach (UC_LEDScreen screen in _ledScreenList)
+            {
+                UC_LEDScreen_Complex complex = screen == null ? null : screen.UcLedScreenDic.Value[LEDDisplyType.ComplexType] as UC_LEDScreen_Complex;
+                if (complex != null)
+                {
+                    complex.SupportHDR10ScanGamma = _supportHDR10ScanGamma;
+                }
+            }
+        }
+
+        /// <summary>The 10-bit HDR10 gamma support of the senders goes on to the complex panels.</summary>
+        private void UploadSenderHDR10Support()
+        {
+            foreach (UC_LEDScreen screen in _ledScreenList)
+            {
+                UC_LEDScreen_Complex complex = screen == null ? null : screen.UcLedScreenDic.Value[LEDDisplyType.ComplexType] as UC_LEDScreen_Complex;
+                if (complex != null)
+                {
+                    complex.SupportScanHDR10BitGamma = _supportScanHDR10BitGamma;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The writes after a screen send (largest screen size per sender, redundancy and video
+        /// sync) are held by the send processor; it gets the sent screens.
+        /// </summary>
+        private SendScreenParametersProcessor CreateSendProcessor()
+        {
+            return new SendScreenParametersProcessor(_serverProxy, _selectedPortName)
+            {
+                SelectedPortName = _selectedPortName,
+                ModelId = _hwDeviceType.GetHashCode(),
+                SyncVideoData = _syncVideoData,
+                OldDisplayList = HwSendDisplayList,
+                LedDisplayList = _ledDisplayList,
+                SenderReduInfoList = _senderReduInfoList,
+                SenderProp = _senderProp,
+            };
+        }
+
+        private bool SetScreenALLWidth()
+        {
+            return CreateSendProcessor().SetScreenALLWidth();
+        }
+
+        private bool SetReduInfos()
+        {
+            return CreateSendProcessor().SetReduInfos();
         }
 
         /// <summary>Gives the screen of the index a UUID when it has none.</summary>
