@@ -158,7 +158,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         foreach (var LedScreen in _ledScreenList)
                         {
-                            if (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] is UC_LEDScreen_Standard)
+                            if (LedScreen != null && LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] is UC_LEDScreen_Standard)
                             {
                                 (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard).ClearPortToolTip();
                             }

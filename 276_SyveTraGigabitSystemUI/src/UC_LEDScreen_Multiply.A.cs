@@ -625,6 +625,29 @@ namespace SyveTra.GigabitSystem.UI
             return CreateSendProcessor().SetReduInfos();
         }
 
+        /// <summary>The chosen capture rate (screens per second) is written to the sender as its virtual frame rate.</summary>
+        private void comboBox_CapScreenCount_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int frameRate;
+            if (int.TryParse(comboBox_CapScreenCount.Text, out frameRate))
+            {
+                SendSetVirtualFrameRateRequest(frameRate);
+            }
+        }
+
+        /// <summary>
+        /// Counts the receiving cards behind every sender port: the walk starts at sender 0, port
+        /// 0, card 0, RequestInfoComplete goes on from each reply and ends with the count dialog.
+        /// </summary>
+        private void crystalButtonGetScandCount_Click(object sender, EventArgs e)
+        {
+            portListInfo.Clear();
+            ShowProcessForm(CustomTransform.GetLanguageStringDefault("ReadingScanerCount", _hsLangTable, "正在读取接收卡数量，请稍候..."), false);
+            PackageRequestReadData request = TGProtocolParser.ReadGamma(_selectedPortName, 0, 0, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ScandBordWorkState", null, CompleteRequestinfo);
+            request.UserToken = Form_LEDScreenConfig.HWSenderCount + "," + GetPortCount(_hwDeviceType);
+            _serverProxy.SendRequestReadData(request);
+        }
+
         /// <summary>Gives the screen of the index a UUID when it has none.</summary>
         private static void SetUUID(ILEDDisplayInfo info, int screenIndex)
         {
