@@ -66,6 +66,11 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     complex.HwDeviceType = value;
                 }
+                UC_LEDScreen_Standard standard = UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard;
+                if (standard != null)
+                {
+                    standard.HwDeviceType = value;
+                }
             }
         }
 
@@ -102,6 +107,11 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     irregular.SenderProp = value;
                 }
+                UC_LEDScreen_Standard standard = UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard;
+                if (standard != null)
+                {
+                    standard.SenderProp = value;
+                }
             }
         }
 
@@ -130,6 +140,11 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     irregular.SenderReduInfoList = value;
                 }
+                UC_LEDScreen_Standard standard = UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard;
+                if (standard != null)
+                {
+                    standard.SenderReduInfoList = value;
+                }
             }
         }
 
@@ -150,6 +165,11 @@ namespace SyveTra.GigabitSystem.UI
                 if (irregular != null)
                 {
                     irregular.PortDic = value;
+                }
+                UC_LEDScreen_Standard standard = UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard;
+                if (standard != null)
+                {
+                    standard.PortDic = value;
                 }
             }
         }
@@ -231,8 +251,8 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// The video sync setting of the screen: only the complex panel has one; otherwise no sync
-        /// over the graphics size.
+        /// The video sync setting of the screen: the complex panel has its own total size; the
+        /// standard panel syncs over the graphics size, the irregular one does not sync.
         /// </summary>
         public void ReadSyncDataInfo(out bool isSync, out int totalScreenWidth, out int totalScreenHeight)
         {
@@ -244,7 +264,8 @@ namespace SyveTra.GigabitSystem.UI
                 totalScreenHeight = complex.VideoTotalScreenHeight;
                 return;
             }
-            isSync = false;
+            UC_LEDScreen_Standard standard = CurrentPanel as UC_LEDScreen_Standard;
+            isSync = standard != null && standard.IsVideoSync;
             totalScreenWidth = _graphicsDviInf == null ? 0 : _graphicsDviInf.GraphicsWidth;
             totalScreenHeight = _graphicsDviInf == null ? 0 : _graphicsDviInf.GraphicsHeight;
         }
