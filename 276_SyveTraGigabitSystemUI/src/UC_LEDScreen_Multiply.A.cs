@@ -648,6 +648,59 @@ namespace SyveTra.GigabitSystem.UI
             _serverProxy.SendRequestReadData(request);
         }
 
+        /// <summary>
+        /// Exports the topology of every screen (with the current screen's edits): PNG images in
+        /// a ZIP or one PDF page per screen. A screen without a configured topology stops it.
+        /// </summary>
+        private void crystalButton_ExportTopology_Click(object sender, EventArgs e)
+        {
+            if (!FlushActiveScreenToOldList(true))
+            {
+                return;
+            }
+            List<string> unconfigured;
+            if (_oldDisplayList.Count == 0 || !TryValidateExportTopologyConfigured(_oldDisplayList, out unconfigured))
+            {
+                ShowCustomMessage(ParentForm, CustomTransform.GetLanguageStringDefault("HaveNoConfigScreen", _hsLangTable, "存在没配置的显示屏！"),
+                    "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
+                return;
+            }
+            Frm_ExportTopologyFormat.ExportFormatKind format;
+            if (!Frm_ExportTopologyFormat.TrySelect(ParentForm, out format))
+            {
+                return;
+            }
+            bool isPdf = format == Frm_ExportTopologyFormat.ExportFormatKind.Pdf;
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+            {
+                saveFileDialog.Filter = isPdf ? "PDF(*.pdf)|*.pdf" : "ZIP(*.zip)|*.zip";
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                List<ScreenTopologyExportHelper.ScreenExportItem> screens = new List<ScreenTopologyExportHelper.ScreenExportItem>();
+                for (int i = 0; i < _oldDisplayList.Count; i++)
+                {
+                    ILEDDisplayInfo display = _oldDisplayList[i];
+                    screens.Add(new ScreenTopologyExportHelper.ScreenExportItem()
+                    {
+                        ScreenIndex = i,
+                        ScreenName = GetScreenTitle(i),
+                        DisplayTypeName = ScreenTopologyExportHelper.GetDisplayTypeName(display),
+                        Cabinets = ScreenTopologyExportHelper.ExtractCabinets(display),
+                        ScreenSize = display.GetScreenSize(),
+                    });
+                }
+                string error;
+                bool exported = isPdf ? ScreenTopologyExportHelper.ExportToPdf(screens, saveFileDialog.FileName, out error)
+                    : ScreenTopologyExportHelper.ExportToZip(screens, saveFileDialog.FileName, out error);
+                if (!exported)
+                {
+                    ShowCustomMessage(ParentForm, error, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error);
+                }
+            }
+        }
+
         /// <summary>Gives the screen of the index a UUID when it has none.</summary>
         private static void SetUUID(ILEDDisplayInfo info, int screenIndex)
         {
