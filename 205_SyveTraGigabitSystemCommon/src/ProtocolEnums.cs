@@ -3696,6 +3696,9 @@ namespace SyveTra.GigabitSystem.Common
         TimerSwitch = 0x5352,
         // Redundancy version sync, which 276's screen sender asks the sender function list about; no bit in the tree (numbered apart: team block 0x5440)
         RedundancyVerSync = 0x5450,
+        // Redundancy-backup support, which 276's multi-screen page asks before it weighs a port's
+        // free-routed load; no bit in the tree (numbered apart: team block 0x5300)
+        ReduandancyBackupSupport = 0x5300,
     }
 
     /// <summary>
@@ -3984,6 +3987,10 @@ namespace SyveTra.GigabitSystem.Common
         // The large-screen (visual) and small-screen display modes 276's backup page tests; no code in the tree (numbered apart: team block 0x5440)
         Visual = 0x544D,
         Small = 0x544E
+        // The LVDS inputs with blanked receiving-card positions that 276's multi-screen page tests;
+        // no code in the tree (numbered apart: team block 0x5300)
+        TS_LVDS_BLANK_MODE = 0x5300,
+        TS_LVDSP_BLANK_MODE = 0x5301,
     }
 
     /// <summary>

@@ -22,6 +22,7 @@ using SyveTra.LctCommon;
 using SyveTra.Message.Client;
 using Nova.Windows.Forms;
 using Point = System.Drawing.Point;
+using WinterOlympicsOperate = Nova.SampleFrameWork.Utilities.Helper;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_LEDScreen_Multiply : UC_ScreenConfigBase
@@ -51,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI
             List<SenderModulationInfo> list = new List<SenderModulationInfo>();
             
                 if (!
-                    _screenInfoAccessor.LoadDviScreenInfoFromFile(openFileDialog.FileName, ref _oldDisplayList, ref graphicsResoureceInfo, ref list))
+                    screenInfoAccessor.LoadDviScreenInfoFromFile(openFileDialog.FileName, ref _oldDisplayList, ref graphicsResoureceInfo, ref list))
                 {
                     if (!CustomTransform.GetLanguageString("LoadScreenInfoFault", _hsLangTable, out result))
                     {

@@ -410,7 +410,6 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="currentScreenIndex">当前显示屏</param>
         /// <param name="maxConnectIndexList">返回此值，端口 对应的 连接序号最大值，列表</param>
         /// <param name="minConnectIndexList">返回此值，端口 对应的 连接序号最小值，列表</param>
-#if UC_LEDSCREEN_MULTIPLY_COPY // repeats members that UC_LEDScreen_Multiply.8.cs holds fuller
         private void GetMaxConnectIndex(int currentScreenIndex, out Dictionary<string, int> maxConnectIndexList, out Dictionary<string, int> minConnectIndexList)
         {
             maxConnectIndexList = new Dictionary<string, int>();
@@ -440,7 +439,6 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
-#endif
 
         /// <summary>合并端口连接序号：大值取 max，小值取 min</summary>
         private static void MergeConnectIndexDict(Dictionary<string, int> source, Dictionary<string, int> target, bool isMax)
@@ -485,10 +483,10 @@ namespace SyveTra.GigabitSystem.UI
                 // 仅在服务端返回过功能集合时显示「只发送屏幕」；未连接/未读功能时保持 Designer 默认隐藏，避免串口断开后仍残留显示
                 this.checkBox_OnlySender.Visible = this.pictureBox_OnlySenderTips.Visible = false;
                 // Both controls stay hidden unless the sender function list exists, contains
-                // SyncScrOnlyNotCfg, and that entry is true.
-                if (SenderFunctionList != null && SenderFunctionList.ContainsKey(HardwareFunctionManager.Mode.SendFunction.SyncScrOnlyNotCfg))
+                // OnlySenderMode, and that entry is true.
+                if (SenderFunctionList != null && SenderFunctionList.ContainsKey(HardwareFunctionManager.Mode.SendFunction.OnlySenderMode))
                 {
-                    this.checkBox_OnlySender.Visible = this.pictureBox_OnlySenderTips.Visible = SenderFunctionList[HardwareFunctionManager.Mode.SendFunction.SyncScrOnlyNotCfg];
+                    this.checkBox_OnlySender.Visible = this.pictureBox_OnlySenderTips.Visible = SenderFunctionList[HardwareFunctionManager.Mode.SendFunction.OnlySenderMode];
                 }
             }
         }
@@ -521,8 +519,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void ReadSenderModeParameter()
         {
-            // The sender mode is read only when SyncScrOnlyNotCfg is supported and enabled.
-            if (this.SenderFunctionList != null && this.SenderFunctionList.ContainsKey(HardwareFunctionManager.Mode.SendFunction.SyncScrOnlyNotCfg) && this.SenderFunctionList[HardwareFunctionManager.Mode.SendFunction.SyncScrOnlyNotCfg])
+            // The sender mode is read only when OnlySenderMode is supported and enabled.
+            if (this.SenderFunctionList != null && this.SenderFunctionList.ContainsKey(HardwareFunctionManager.Mode.SendFunction.OnlySenderMode) && this.SenderFunctionList[HardwareFunctionManager.Mode.SendFunction.OnlySenderMode])
             {
                 this.ReadSenderMode();
             }
