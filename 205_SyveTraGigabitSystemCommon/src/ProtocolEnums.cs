@@ -3986,7 +3986,7 @@ namespace SyveTra.GigabitSystem.Common
         ON = 0x5389,
         // The large-screen (visual) and small-screen display modes 276's backup page tests; no code in the tree (numbered apart: team block 0x5440)
         Visual = 0x544D,
-        Small = 0x544E
+        Small = 0x544E,
         // The LVDS inputs with blanked receiving-card positions that 276's multi-screen page tests;
         // no code in the tree (numbered apart: team block 0x5300)
         TS_LVDS_BLANK_MODE = 0x5300,

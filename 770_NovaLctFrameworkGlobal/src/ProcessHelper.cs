@@ -58,7 +58,6 @@ namespace Nova.Lct.Framework.Global
         }
 
         /// <summary>
-        /// 更换正在显示的处理中提示的文字
         /// 显示不阻塞调用方的处理中提示（ShowProcessForm 的提示本就不阻塞）
         /// </summary>
         public static void ShowProcessFormNonModal(Form owner, string message, bool canClose)
@@ -67,7 +66,7 @@ namespace Nova.Lct.Framework.Global
         }
 
         /// <summary>
-        /// 更新处理中提示的文字（没有提示时不做任何事）
+        /// 更换正在显示的处理中提示的文字（没有提示时不做任何事）
         /// </summary>
         public static void ResetProcessFormText(string message)
         {
@@ -80,10 +79,6 @@ namespace Nova.Lct.Framework.Global
             foreach (Control control in form.Controls)
             {
                 control.Text = message;
-            if (form != null && !form.IsDisposed)
-            {
-                form.Text = message;
-                form.Controls[0].Text = message;
             }
         }
     }
