@@ -754,7 +754,6 @@ namespace SyveTra.GigabitSystem.Common
         CT_TU15_2ASyn = 0x5349,
         CT_A3U5 = 0x534A,
         DBCard = 0x534B,
-        MRV320 = 0x534C,
         CAS320M = 0x534D,
         // Card types the screen pages of 276 (sending-card presenter, standard/complex/irregular screens) tell
         // apart; no codes for them in the tree, so they are numbered apart (0x5380 up).
