@@ -701,6 +701,31 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+        /// <summary>
+        /// Saves the sent screens into the hardware after the reload send: the ports' master flags
+        /// are written first, and their completion (RequestComplete_HW2) goes on to
+        /// SaveToHardware_PingBoss.
+        /// </summary>
+        private void SaveToHW2_PingBoss()
+        {
+            SendMasterPortFlag_PingBoss(true);
+        }
+
+        /// <summary>
+        /// Reads the screens back from the hardware ("回读"): the read runs off the UI thread and
+        /// OnReadScreenInfoFromHW takes its result on the UI thread.
+        /// </summary>
+        private void crystalButton_lastSetting_Click(object sender, EventArgs e)
+        {
+            ShowProcessFormNonModal(CustomTransform.GetLanguageStringDefault("OnReadingScreenInfo", _hsLangTable, "正在读取屏体信息，请稍后..."), false);
+            ScreenInfoAccessorNew accessor = new ScreenInfoAccessorNew(_serverProxy, (int)_hwDeviceType, _selectedPortName);
+            Task.Factory.StartNew(() =>
+            {
+                Nova.Lct.Framework.Common.ResultData result = accessor.LoadDviScreenInfoFromHW((object[])null);
+                BeginInvoke(new Action(() => OnReadScreenInfoFromHW(result)));
+            });
+        }
+
         /// <summary>Gives the screen of the index a UUID when it has none.</summary>
         private static void SetUUID(ILEDDisplayInfo info, int screenIndex)
         {
