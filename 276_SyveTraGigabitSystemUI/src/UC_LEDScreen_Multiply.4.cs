@@ -23,6 +23,7 @@ using SyveTra.Message.Client;
 using Nova.Windows.Forms;
 using Point = System.Drawing.Point;
 using WinterOlympicsOperate = Nova.SampleFrameWork.Utilities.Helper;
+using SenderModeInfo = Novc.Platform.DAL.Player.Access.SyveTra.SenderMode.SenderModeInfo;
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_LEDScreen_Multiply : UC_ScreenConfigBase

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -73,6 +74,31 @@ namespace SyveTra.GigabitSystem.Common
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// Output ports per sender on the serial port, keyed by the zero-based sender index: each
+        /// sender's own module ID, the port's where the sender has none; empty when the port has
+        /// no devices.
+        /// </summary>
+        public static Dictionary<int, int> GetSelectPortCount(ILCTServerBaseProxy serverProxy, string portName)
+        {
+            Dictionary<int, int> portDic = new Dictionary<int, int>();
+            if (serverProxy == null || serverProxy.EquipmentTable == null || !serverProxy.EquipmentTable.ContainsKey(portName))
+            {
+                return portDic;
+            }
+            EquipmentInfo port = serverProxy.EquipmentTable[portName];
+            for (int i = 0; i < port.EquipmentInfoList.Count; i++)
+            {
+                ushort moduleID = port.EquipmentInfoList[i].ModuleID;
+                if (moduleID == EquipmentInfo.INVALID_EQUIPTYPE)
+                {
+                    moduleID = port.ModuleID;
+                }
+                portDic[i] = GetPortNumber((int)moduleID);
+            }
+            return portDic;
         }
     }
 }
