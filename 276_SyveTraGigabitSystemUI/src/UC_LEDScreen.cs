@@ -270,6 +270,24 @@ namespace SyveTra.GigabitSystem.UI
             totalScreenHeight = _graphicsDviInf == null ? 0 : _graphicsDviInf.GraphicsHeight;
         }
 
+        /// <summary>The sync setting read back from the sender goes into the shown panel.</summary>
+        public void SetSyncDataInfo(bool isSync, int totalScreenWidth, int totalScreenHeight)
+        {
+            UC_LEDScreen_Complex complex = CurrentPanel as UC_LEDScreen_Complex;
+            if (complex != null)
+            {
+                complex.IsVideoSync = isSync;
+                complex.VideoTotalScreenWidth = totalScreenWidth;
+                complex.VideoTotalScreenHeight = totalScreenHeight;
+                return;
+            }
+            UC_LEDScreen_Standard standard = CurrentPanel as UC_LEDScreen_Standard;
+            if (standard != null)
+            {
+                standard.IsVideoSync = isSync;
+            }
+        }
+
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
             bool result = true;

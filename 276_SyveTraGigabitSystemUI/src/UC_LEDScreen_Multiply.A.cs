@@ -726,6 +726,74 @@ namespace SyveTra.GigabitSystem.UI
             });
         }
 
+        /// <summary>Notes the screen under each of its senders, whose sync setting is read back.</summary>
+        private void IsReadVideoSyncData(UC_LEDScreen screen, ILEDDisplayInfo displayInfo)
+        {
+            if (screen == null || displayInfo == null)
+            {
+                return;
+            }
+            List<ScreenSenderAddrInfo> senderList;
+            displayInfo.GetScreenSenderAddrInfo(out senderList);
+            if (senderList == null)
+            {
+                return;
+            }
+            foreach (ScreenSenderAddrInfo senderInfo in senderList)
+            {
+                List<UC_LEDScreen> screens;
+                if (!_readVideoData.TryGetValue(senderInfo.SenderIndex, out screens))
+                {
+                    screens = new List<UC_LEDScreen>();
+                    _readVideoData.Add(senderInfo.SenderIndex, screens);
+                }
+                if (!screens.Contains(screen))
+                {
+                    screens.Add(screen);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads the sync setting (on/off and the total size) of every noted sender; each reply
+        /// goes to the screens noted under that sender.
+        /// </summary>
+        private void ReadVideoSyncData()
+        {
+            foreach (KeyValuePair<byte, List<UC_LEDScreen>> item in _readVideoData)
+            {
+                PackageRequestReadData request = TGProtocolParser.ReadSender_EnableSyncAndTotalData(_selectedPortName, item.Key,
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadVideoSyncData", null, ReadVideoSyncDataComplete);
+                request.UserToken = item.Value;
+                _serverProxy.SendRequestReadData(request);
+            }
+        }
+
+        /// <summary>
+        /// The reply holds the sync flag, then the total width and height low byte first (as
+        /// SendVideoSyncData writes them); a short or failed reply changes nothing.
+        /// </summary>
+        private void ReadVideoSyncDataComplete(object sender, CompletePackageRequestEventArgs e)
+        {
+            PackageRequestReadData pack = e.Request as PackageRequestReadData;
+            byte[] data;
+            if (pack == null || !TGProtocolParser.ParseReadSender_EnableSyncAndTotalData(pack, out data) || data == null || data.Length < 5)
+            {
+                return;
+            }
+            List<UC_LEDScreen> screens = pack.UserToken as List<UC_LEDScreen>;
+            BeginInvoke(new Action(() =>
+            {
+                foreach (UC_LEDScreen screen in screens)
+                {
+                    if (!screen.IsDisposed)
+                    {
+                        screen.SetSyncDataInfo(data[0] == 0x01, data[1] | (data[2] << 8), data[3] | (data[4] << 8));
+                    }
+                }
+            }));
+        }
+
         /// <summary>Gives the screen of the index a UUID when it has none.</summary>
         private static void SetUUID(ILEDDisplayInfo info, int screenIndex)
         {
