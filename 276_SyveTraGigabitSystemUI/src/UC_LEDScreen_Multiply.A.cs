@@ -794,6 +794,47 @@ namespace SyveTra.GigabitSystem.UI
             }));
         }
 
+        /// <summary>
+        /// Completion of the page's single requests, told apart by their tag: the last video-sync
+        /// write of the reload send ends that send; a read virtual frame rate is selected in the
+        /// capture box (without writing it back); a failed read or write of it is shown beside
+        /// the box.
+        /// </summary>
+        private void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new CompletePackageRequestEventHandler(CompleteRequestDealing), sender, e);
+                return;
+            }
+            PackageBase pack = e.Request;
+            bool success = pack != null && IsCompleteOK(pack);
+            string tag = pack == null ? string.Empty : pack.Tag;
+            if (tag == "SendVideoSyncData_Complete")
+            {
+                SendVideoSyncDataCallBack_PingBoss(success ? WriteConfigRes.Success : WriteConfigRes.CommunicateError);
+            }
+            else if (tag == CONNECTION_READFRAMERATE)
+            {
+                int frameRate;
+                if (success && TGProtocolParser.ParseVirtualFrameRate((PackageRequestReadData)pack, out frameRate))
+                {
+                    comboBox_CapScreenCount.SelectedIndexChanged -= comboBox_CapScreenCount_SelectedIndexChanged;
+                    comboBox_CapScreenCount.SelectedItem = frameRate.ToString();
+                    comboBox_CapScreenCount.SelectedIndexChanged += comboBox_CapScreenCount_SelectedIndexChanged;
+                    label_ReadFrameRateRet.Text = string.Empty;
+                }
+                else
+                {
+                    label_ReadFrameRateRet.Text = CustomTransform.GetLanguageStringDefault("ReadFrameRateFail", _hsLangTable, "读取失败");
+                }
+            }
+            else if (tag == CONNECTION_SETFRAMERATE)
+            {
+                label_ReadFrameRateRet.Text = success ? string.Empty : CustomTransform.GetLanguageStringDefault("SetFrameRateFail", _hsLangTable, "设置失败");
+            }
+        }
+
         /// <summary>Gives the screen of the index a UUID when it has none.</summary>
         private static void SetUUID(ILEDDisplayInfo info, int screenIndex)
         {
