@@ -701,6 +701,140 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+        /// <summary>
+        /// Saves the sent screens into the hardware after the reload send: the ports' master flags
+        /// are written first, and their completion (RequestComplete_HW2) goes on to
+        /// SaveToHardware_PingBoss.
+        /// </summary>
+        private void SaveToHW2_PingBoss()
+        {
+            SendMasterPortFlag_PingBoss(true);
+        }
+
+        /// <summary>
+        /// Reads the screens back from the hardware ("回读"): the read runs off the UI thread and
+        /// OnReadScreenInfoFromHW takes its result on the UI thread.
+        /// </summary>
+        private void crystalButton_lastSetting_Click(object sender, EventArgs e)
+        {
+            ShowProcessFormNonModal(CustomTransform.GetLanguageStringDefault("OnReadingScreenInfo", _hsLangTable, "正在读取屏体信息，请稍后..."), false);
+            ScreenInfoAccessorNew accessor = new ScreenInfoAccessorNew(_serverProxy, (int)_hwDeviceType, _selectedPortName);
+            Task.Factory.StartNew(() =>
+            {
+                Nova.Lct.Framework.Common.ResultData result = accessor.LoadDviScreenInfoFromHW((object[])null);
+                BeginInvoke(new Action(() => OnReadScreenInfoFromHW(result)));
+            });
+        }
+
+        /// <summary>Notes the screen under each of its senders, whose sync setting is read back.</summary>
+        private void IsReadVideoSyncData(UC_LEDScreen screen, ILEDDisplayInfo displayInfo)
+        {
+            if (screen == null || displayInfo == null)
+            {
+                return;
+            }
+            List<ScreenSenderAddrInfo> senderList;
+            displayInfo.GetScreenSenderAddrInfo(out senderList);
+            if (senderList == null)
+            {
+                return;
+            }
+            foreach (ScreenSenderAddrInfo senderInfo in senderList)
+            {
+                List<UC_LEDScreen> screens;
+                if (!_readVideoData.TryGetValue(senderInfo.SenderIndex, out screens))
+                {
+                    screens = new List<UC_LEDScreen>();
+                    _readVideoData.Add(senderInfo.SenderIndex, screens);
+                }
+                if (!screens.Contains(screen))
+                {
+                    screens.Add(screen);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads the sync setting (on/off and the total size) of every noted sender; each reply
+        /// goes to the screens noted under that sender.
+        /// </summary>
+        private void ReadVideoSyncData()
+        {
+            foreach (KeyValuePair<byte, List<UC_LEDScreen>> item in _readVideoData)
+            {
+                PackageRequestReadData request = TGProtocolParser.ReadSender_EnableSyncAndTotalData(_selectedPortName, item.Key,
+                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadVideoSyncData", null, ReadVideoSyncDataComplete);
+                request.UserToken = item.Value;
+                _serverProxy.SendRequestReadData(request);
+            }
+        }
+
+        /// <summary>
+        /// The reply holds the sync flag, then the total width and height low byte first (as
+        /// SendVideoSyncData writes them); a short or failed reply changes nothing.
+        /// </summary>
+        private void ReadVideoSyncDataComplete(object sender, CompletePackageRequestEventArgs e)
+        {
+            PackageRequestReadData pack = e.Request as PackageRequestReadData;
+            byte[] data;
+            if (pack == null || !TGProtocolParser.ParseReadSender_EnableSyncAndTotalData(pack, out data) || data == null || data.Length < 5)
+            {
+                return;
+            }
+            List<UC_LEDScreen> screens = pack.UserToken as List<UC_LEDScreen>;
+            BeginInvoke(new Action(() =>
+            {
+                foreach (UC_LEDScreen screen in screens)
+                {
+                    if (!screen.IsDisposed)
+                    {
+                        screen.SetSyncDataInfo(data[0] == 0x01, data[1] | (data[2] << 8), data[3] | (data[4] << 8));
+                    }
+                }
+            }));
+        }
+
+        /// <summary>
+        /// Completion of the page's single requests, told apart by their tag: the last video-sync
+        /// write of the reload send ends that send; a read virtual frame rate is selected in the
+        /// capture box (without writing it back); a failed read or write of it is shown beside
+        /// the box.
+        /// </summary>
+        private void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new CompletePackageRequestEventHandler(CompleteRequestDealing), sender, e);
+                return;
+            }
+            PackageBase pack = e.Request;
+            bool success = pack != null && IsCompleteOK(pack);
+            string tag = pack == null ? string.Empty : pack.Tag;
+            if (tag == "SendVideoSyncData_Complete")
+            {
+                SendVideoSyncDataCallBack_PingBoss(success ? WriteConfigRes.Success : WriteConfigRes.CommunicateError);
+            }
+            else if (tag == CONNECTION_READFRAMERATE)
+            {
+                int frameRate;
+                if (success && TGProtocolParser.ParseVirtualFrameRate((PackageRequestReadData)pack, out frameRate))
+                {
+                    comboBox_CapScreenCount.SelectedIndexChanged -= comboBox_CapScreenCount_SelectedIndexChanged;
+                    comboBox_CapScreenCount.SelectedItem = frameRate.ToString();
+                    comboBox_CapScreenCount.SelectedIndexChanged += comboBox_CapScreenCount_SelectedIndexChanged;
+                    label_ReadFrameRateRet.Text = string.Empty;
+                }
+                else
+                {
+                    label_ReadFrameRateRet.Text = CustomTransform.GetLanguageStringDefault("ReadFrameRateFail", _hsLangTable, "读取失败");
+                }
+            }
+            else if (tag == CONNECTION_SETFRAMERATE)
+            {
+                label_ReadFrameRateRet.Text = success ? string.Empty : CustomTransform.GetLanguageStringDefault("SetFrameRateFail", _hsLangTable, "设置失败");
+            }
+        }
+
         /// <summary>Gives the screen of the index a UUID when it has none.</summary>
         private static void SetUUID(ILEDDisplayInfo info, int screenIndex)
         {
