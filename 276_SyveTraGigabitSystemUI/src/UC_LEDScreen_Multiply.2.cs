@@ -23,6 +23,7 @@ using static SyveTra.GigabitSystem.UI.BLL.DemoModeContext;
 using Label = System.Windows.Forms.Label;
 using CheckBox = System.Windows.Forms.CheckBox;
 using Resolution = Novc.Platform.DAL.Player.Access.SyveTra.ScreenResolution.Resolution;
+using BaseDataManager;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.UI
             // send.
             SyveTra.GigabitSystem.MonitorClientManager.MonitorClient.
                 Instance().StopMonitorDataSend("UC_LEDScreen_Multiply_SendScreenIfoCallBack");
-            if (!SendScreenInfoToHW(true, true))
+            if (!SendScreenInfoToHW_PingBoss(true, true))
             {
                 // Monitoring is resumed here only on failure; the success path does not resume it
                 // in this method.

@@ -5,12 +5,14 @@ using HardwareFunctionManager.Scanborad;
 namespace BaseDataManager
 {
     /// <summary>
-    /// The receiving cards' side of ComPortData: which functions they support.
+    /// The cards on the port: which functions the receiving cards support, and the senders' side.
     /// </summary>
     public class ScanBoardInfo
     {
         public ScanFunctionListInfo ScanFunctionList { get; } = new ScanFunctionListInfo();
 
         public Dictionary<ScanFunction, bool> ScanFunctionDic => ScanFunctionList.ScannerFunctionDictionary;
+
+        public SenderInfo SenderInfo { get; } = new SenderInfo();
     }
 }

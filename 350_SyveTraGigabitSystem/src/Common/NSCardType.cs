@@ -831,6 +831,19 @@ namespace SyveTra.GigabitSystem.Common
         NstarEP61_A2 = 0x5488,
         NS_CARD = 0x5489,
         NS_BACKUP_CARD = 0x548A,
+        // More asynchronous models the multi-screen page of 276 warns about; no code in the tree (0x548E up).
+        HD_S26S_Lite = 0x548E,
+        MX6_Pro = 0x548F,
+        MX10 = 0x5490,
+        A30_Duet = 0x5491,
+        MX10_Plus = 0x5492,
+        MX6_Plus = 0x5493,
+        A10s_Pro_Plus_IM08 = 0x5494,
+        A10s_Plus_IM08 = 0x5495,
+        A10s_Pro_IM16 = 0x5496,
+        A10s_Plus_IM16 = 0x5497,
+        A10s_Pro_Plus_IM16 = 0x5498,
+        A10s_Pro_IM08 = 0x5499,
         // Card types that 276's backup and reload pages name; the tree gives them no code, so
         // they are numbered apart (team block 0x5440 up).
         A8N = 0x5444,
