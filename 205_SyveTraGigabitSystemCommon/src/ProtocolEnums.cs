@@ -717,6 +717,8 @@ namespace SyveTra.GigabitSystem.Common
         EMBAddGray = Lowlight,
         EMBAddBright = Highlight,
         EMBMixed = LowerLowLight,
+        // The bit-serial gray mode the 9868A capability page (276) sets; no code in the tree (0x53C0 block).
+        BIT_SERIAL_NORMAL = 0x53CB,
     }
 
     /// <summary>
@@ -771,6 +773,21 @@ namespace SyveTra.GigabitSystem.Common
         NONE = Disable,
         Blue = 0x3E06,
         USERDEF = 0x3E07,
+        // Virtual-pixel modes the screen pages of 276 offer; no codes for them in the tree, so they are
+        // numbered apart (0x5380 up).
+        CommonWithOne = 0x5380,
+        CommonWith2PColorSMDOfNormalDoubleVirtual = 0x5381,
+        CommonWith2PColorSMDVirtualOfNewMode1 = 0x5382,
+        CommonWith2PColorSMDVirtualOfNewMode2 = 0x5383,
+        Mode4Alternat = 0x5384,
+        Mode4Orig = 0x5385,
+        ModeOneCol = 0x5386,
+        ModeOneRow = 0x5387,
+        NoVirtualWithoutColor = 0x5388,
+        NonStandard = 0x5389,
+        NonStandardX = 0x538A,
+        NonStandardX_2 = 0x538B,
+        VirtualX = 0x538C,
     }
 
     /// <summary>
@@ -1737,6 +1754,10 @@ namespace SyveTra.GigabitSystem.Common
         USERDEF = 0x3E32,
         // The scan type whose refresh rate the light-spot correction tool (184) takes from the GCLK rate; no code in the tree (0x4B00 block).
         Contral = 0x4B03,
+        // The PWM-driven scan whose refresh rate the SUM2030 capability page (276) takes from the GCLK rate; no code in the tree (0x53C0 block).
+        ScanType_NormalPWM = 0x53C0,
+        // The single-line 2012 decoder scan the ICN capability page (276) fixes to 5 blank units; no code in the tree (0x53C0 block).
+        SCANTYPE_2012 = 0x53CD,
     };
 
     /// <summary>
@@ -3031,6 +3052,16 @@ namespace SyveTra.GigabitSystem.Common
         STC_SPI = 0x3D08,
         STC_SPIDivide = 0x3D09,
         SelfAdapt = 0x3D0A,
+        // The gray realizations the 9868A capability page (276) offers (multiple GCLK, multiple line, PWM with multiple line, its types 2 and 9, rectangle, subfield, binary bits, double buffer); no code in the tree (0x53C0 block).
+        GrayRealize_MultipleGCLK = 0x53C2,
+        GrayRealize_MultipleLine = 0x53C3,
+        GrayRealize_PWMAndMultipleLine = 0x53C4,
+        Type2 = 0x53C5,
+        Type9 = 0x53C6,
+        RECT = 0x53C7,
+        SUB_FIELD = 0x53C8,
+        Gray_Realize_BINARY_BITS = 0x53C9,
+        Gray_Realize_DOUBLE_BUFFER = 0x53CA,
     }
 
     /// <summary>
@@ -3660,6 +3691,14 @@ namespace SyveTra.GigabitSystem.Common
         InitBrightness = 0x2030,
         DisplayModeControl = 0x2031,
         EveryDotAdjustment = 0x2032,
+        // The timed-brightness switch the screen-config form (276) tests for; no code in the tree
+        // (numbered apart).
+        TimerSwitch = 0x5352,
+        // Redundancy version sync, which 276's screen sender asks the sender function list about; no bit in the tree (numbered apart: team block 0x5440)
+        RedundancyVerSync = 0x5450,
+        // Redundancy-backup support, which 276's multi-screen page asks before it weighs a port's
+        // free-routed load; no bit in the tree (numbered apart: team block 0x5300)
+        ReduandancyBackupSupport = 0x5300,
     }
 
     /// <summary>
@@ -3932,7 +3971,26 @@ namespace SyveTra.GigabitSystem.Common
         Internal = 0x2000,
         External = 0x2001,
         ExchangeOutput = 0x2002,
-        DVI_0 = DVI
+        DVI_0 = DVI,
+        // Inputs the sending-card presenter and the complex screen page of 276 offer; no codes for
+        // them in the tree, so they are numbered apart (0x5380 up).
+        Loop = 0x5380,
+        DVI_SL1 = 0x5381,
+        DVI_Sl2 = 0x5382,
+        DVI_L8 = 0x5383,
+        HDMI_L8 = 0x5384,
+        Loop_PC = 0x5385,
+        ANDROID = 0x5386,
+        DVIOneWithNormal = 0x5387,
+        DVITwoWithNormal = 0x5388,
+        ON = 0x5389,
+        // The large-screen (visual) and small-screen display modes 276's backup page tests; no code in the tree (numbered apart: team block 0x5440)
+        Visual = 0x544D,
+        Small = 0x544E,
+        // The LVDS inputs with blanked receiving-card positions that 276's multi-screen page tests;
+        // no code in the tree (numbered apart: team block 0x5300)
+        TS_LVDS_BLANK_MODE = 0x5300,
+        TS_LVDSP_BLANK_MODE = 0x5301,
     }
 
     /// <summary>
@@ -4111,6 +4169,12 @@ namespace SyveTra.GigabitSystem.Common
         RedGreenBlueAllWork = 0x4332,
         // The mode the light-spot correction tool (184) sends with its custom gamma table; no code in the tree (0x4B00 block).
         Arith5 = 0x4B02,
+        // 16-bit depth that the sending-card presenter of 276 offers; no code in the tree (numbered apart).
+        Depth16 = 0x5380,
+        // The HDR10 modes the port-load computation (276) weighs at three quarters; no code in the tree (0x5480 block).
+        Hdr10Enable = 0x5480,
+        Hdr10_1dot07 = 0x5481,
+        Hdr10_2dot4gamma = 0x5482,
     }
 
     /// <summary>
@@ -4150,6 +4214,10 @@ namespace SyveTra.GigabitSystem.Common
 
         // Names and codes that the protocol parser (240) reads and writes.
         ReloadProcedureSelectLoadMode = 0xFF,
+        // Load modes the sending-card presenter of 276 lists; no codes for them in the tree, so they
+        // are numbered apart (0x5380 up).
+        Default = 0x5380,
+        Single_DVI = 0x5381,
     }
 
     /// <summary>
@@ -4223,7 +4291,21 @@ namespace SyveTra.GigabitSystem.Common
         EXSOURCE_A4 = 0xA4,
         EXSOURCE_A5 = 0xA5,
         EXSOURCE_A6 = 0xA6,
-        EXSOURCE_A8 = 0xA8
+        EXSOURCE_A8 = 0xA8,
+        // Sources the sending-card presenter of 276 offers; no codes for them in the tree, so they are
+        // numbered apart (0x5380 up).
+        DVI_SL1 = 0x5380,
+        LOOP = 0x5381,
+        LOOP2 = 0x5382,
+        HDMI1 = 0x5383,
+        HDMI2 = 0x5384,
+        HDMI_3840 = 0x5385,
+        HDMI_L8 = 0x5386,
+        P3D_59 = 0x5387,
+        Freq_dividion = 0x5388,
+        VIDEO_F3 = 0x5389,
+        VIDEO_F4 = 0x538A,
+        VIDEO_F7 = 0x538B,
     }
 
     /// <summary>
@@ -4271,6 +4353,8 @@ namespace SyveTra.GigabitSystem.Common
         NO_ZOOM = None,
         ZoomType_Ordinary = None,
         NotReverse = None,
+        // The standard screen page of 276 zooms an axis out by a scale of 2; no code in the tree (numbered apart).
+        ZoomTypeZoomOut = 0x5380,
     }
 
     /// <summary>
@@ -4290,6 +4374,10 @@ namespace SyveTra.GigabitSystem.Common
         DVIHalfResolution = 90,
         // The HD DVI input the sender accessor (025) tests; no code in the tree (numbered apart)
         HD_DVI = 0x2000,
+        // Video modes the sending-card presenter of 276 switches between; no codes for them in the
+        // tree, so they are numbered apart (0x5380 up).
+        _24Bit = 0x5380,
+        Frequency = 0x5381,
     }
 
     /// <summary>
@@ -4609,6 +4697,8 @@ namespace SyveTra.GigabitSystem.Common
         QuickType = Fast,
         // Name the MBI5253NewB chip part (356) uses for the standard speed.
         StandSpeed = Normal,
+        // The speed the MY9266 extend page (276) starts each colour at; no code in the tree (0x53C0 block).
+        SPEED_UNIFORM = 0x53CC,
     }
 
     /// <summary>

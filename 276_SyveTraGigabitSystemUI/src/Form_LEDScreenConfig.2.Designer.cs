@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.UI
             this.UC_ScanBoardConfig.BackColor = System.Drawing.Color.AliceBlue;
             this.UC_ScanBoardConfig.ChipBuildInAttributeDict = null;
             this.UC_ScanBoardConfig.CurLangFlag = "zh-CN";
-            this.UC_ScanBoardConfig.HWCardType = SyveTra.GigabitSystem.Common.NSCardType.NS_RCVCARD;
+            this.UC_ScanBoardConfig.HWCardType = SyveTra.GigabitSystem.Common.NSCardType.NS_RECEICE_CARD;
             this.UC_ScanBoardConfig.ImeMode = System.Windows.Forms.ImeMode.KatakanaHalf;
             this.UC_ScanBoardConfig.IsDemoMode = false;
             this.UC_ScanBoardConfig.IsTestMode = false;
@@ -161,11 +161,11 @@ namespace SyveTra.GigabitSystem.UI
             this.UC_LEDScreenConfig_Multiply.Dock = System.Windows.Forms.DockStyle.Fill;
             this.UC_LEDScreenConfig_Multiply.FrameRate = 30;
             this.UC_LEDScreenConfig_Multiply.GraphicsDVIInfo = null;
-            this.UC_LEDScreenConfig_Multiply.HWDeviceType = SyveTra.GigabitSystem.Common.NSCardType.NS_RCVCARD;
+            this.UC_LEDScreenConfig_Multiply.HWDeviceType = SyveTra.GigabitSystem.Common.NSCardType.NS_RECEICE_CARD;
             this.UC_LEDScreenConfig_Multiply.ImeMode = System.Windows.Forms.ImeMode.KatakanaHalf;
             this.UC_LEDScreenConfig_Multiply.IsSentScreenInfo = false;
             this.UC_LEDScreenConfig_Multiply.LedDisplayList = null;
-            this.UC_LEDScreenConfig_Multiply.LEDDisplayType = SyveTra.GigabitSystem.Common.LEDDisplyType.NormalType;
+            this.UC_LEDScreenConfig_Multiply.LEDDisplayType = SyveTra.GigabitSystem.Common.LEDDisplyType.StandardType;
             this.UC_LEDScreenConfig_Multiply.Location = new System.Drawing.Point(0, 0);
             this.UC_LEDScreenConfig_Multiply.Name = "UC_LEDScreenConfig_Multiply";
             this.UC_LEDScreenConfig_Multiply.SaveDataToHW = null;
@@ -482,5 +482,26 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         #endregion
+        private System.Windows.Forms.TabControl tabControl_LEDSCreenConfig;
+        private System.Windows.Forms.TabPage tabPage_SendCard;
+        private SyveTra.GigabitSystem.UI.UC_SendCard UC_SendCardConfig;
+        private System.Windows.Forms.TabPage tabPage_ReceiveCard;
+        private SyveTra.GigabitSystem.UI.UC_ScanBoard UC_ScanBoardConfig;
+        private System.Windows.Forms.TabPage tabPage_LEDScreen;
+        private SyveTra.GigabitSystem.UI.UC_LEDScreen_Multiply UC_LEDScreenConfig_Multiply;
+        private Nova.Control.CrystalButton crystalButton_saveToHW;
+        private Nova.Control.CrystalButton crystalButton_returnFactory;
+        private System.Windows.Forms.Panel panel_container;
+        private System.Windows.Forms.Label label_ncpTip;
+        private Nova.Control.CrystalButton crystalButton_saveSysConfig;
+        private Nova.Control.CrystalButton crystalButton_exportScreenConfig;
+        private Nova.Control.CrystalButton crystalButton_recoverScreen;
+        private Nova.Control.CrystalButton crystalButton_recoverSystemConfig;
+        private Nova.Control.CrystalButton crystalButton_backUpSystemConfig;
+        private Nova.Control.CrystalButton crystalButton_closeFrm;
+        private Nova.Control.CrystalButton crystalButton_NcpManager;
+        private NewNcpSend.UC_NcpManager UC_NcpManager;
+        private System.Windows.Forms.Panel panel_rcfgx;
+        private System.Windows.Forms.Panel panel_ncp;
     }
 }

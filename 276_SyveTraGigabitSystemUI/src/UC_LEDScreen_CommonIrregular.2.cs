@@ -278,8 +278,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (m_alienScreen)
             {
-                this.cmbTransform.SelectedIndex = (int)TransformType.Clockwise;
-                this.cmbMirror.SelectedIndex = (int)MirrorType.Horizontal;
+                this.cmbTransform.SelectedIndex = (int)TransformType.RightTransform;
+                this.cmbMirror.SelectedIndex = (int)MirrorType.RightLeftMirror;
                 this.rdoTransform.Checked = true;
                 this.chkLine.Checked = true;
                 this.chkBorder.Checked = true;
@@ -334,7 +334,7 @@ namespace SyveTra.GigabitSystem.UI
                         // before any rotate or mirror, not the previous step.
                         if (!sourceDragRectGridInfoDict.ContainsKey(tempGridInfo.Id))
                         {
-                            sourceDragRectGridInfoDict.Add(tempGridInfo.Id,tempGridInfo.Clone() as DragRectGridInfo);
+                            sourceDragRectGridInfoDict.Add(tempGridInfo.Id,tempGridInfo.Clone() as Nova.ComplexControl.DragRectGridInfo);
                         }
 
                         if (rdoTransform.Checked)//旋转
@@ -345,7 +345,7 @@ namespace SyveTra.GigabitSystem.UI
                                 TransformType tt = CommonHelper.GetEnum<TransformType>(cmbTransFormIndex);
                                 // Counter-clockwise is expressed as a clockwise turn by 360 minus
                                 // the angle, e.g. 90 becomes 270.
-                                angle = tt.Equals(TransformType.Clockwise) ? angle : 360 - angle;
+                                angle = tt.Equals(TransformType.RightTransform) ? angle : 360 - angle;
 
                                 // If the angle text does not parse, the cabinet is skipped
                                 // silently in both passes.
@@ -355,14 +355,14 @@ namespace SyveTra.GigabitSystem.UI
                         if (rdoMirror.Checked)//镜像
                         {
                             int mirrorTypeIndex = cmbMirrorIndex;
-                            MirrorType mType = MirrorType.Horizontal;
+                            MirrorType mType = MirrorType.RightLeftMirror;
                             switch (mirrorTypeIndex)
                             {
-                                case (int)MirrorType.Horizontal:
-                                    mType = MirrorType.Horizontal;
+                                case (int)MirrorType.RightLeftMirror:
+                                    mType = MirrorType.RightLeftMirror;
                                     break;
-                                case (int)MirrorType.Vertical:
-                                    mType = MirrorType.Vertical;
+                                case (int)MirrorType.UpDownMirror:
+                                    mType = MirrorType.UpDownMirror;
                                     break;
                                 default: break;
                             }
@@ -394,7 +394,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     for (var i = 0; i < dragRectangleGridLayout_Screen.CurSelectedGridInfoList.Count; i++)
                     {
-                        DragRectGridInfo tempGridInfo = dragRectangleGridLayout_Screen.CurSelectedGridInfoList[i];
+                        Nova.ComplexControl.DragRectGridInfo tempGridInfo = dragRectangleGridLayout_Screen.CurSelectedGridInfoList[i];
                         ResetProcessFormText(string.Format(strMessage, ++handleIndex));
 
                         if (rdoTransform.Checked)//旋转
@@ -403,7 +403,7 @@ namespace SyveTra.GigabitSystem.UI
                             if (double.TryParse(txtAngle.Text, out angle))
                             {
                                 TransformType tt = CommonHelper.GetEnum<TransformType>(cmbTransFormIndex);
-                                angle = tt.Equals(TransformType.Clockwise) ? angle : 360 - angle;
+                                angle = tt.Equals(TransformType.RightTransform) ? angle : 360 - angle;
 
                                 PixelTransform.GetInstance.TransformAngle(tempGridInfo, tt, angle, pointCenter, false);
                             }
@@ -411,14 +411,14 @@ namespace SyveTra.GigabitSystem.UI
                         if (rdoMirror.Checked)//镜像
                         {
                             int mirrorTypeIndex = cmbMirrorIndex;
-                            MirrorType mType = MirrorType.Horizontal;
+                            MirrorType mType = MirrorType.RightLeftMirror;
                             switch (mirrorTypeIndex)
                             {
-                                case (int)MirrorType.Horizontal:
-                                    mType = MirrorType.Horizontal;
+                                case (int)MirrorType.RightLeftMirror:
+                                    mType = MirrorType.RightLeftMirror;
                                     break;
-                                case (int)MirrorType.Vertical:
-                                    mType = MirrorType.Vertical;
+                                case (int)MirrorType.UpDownMirror:
+                                    mType = MirrorType.UpDownMirror;
                                     break;
                                 default: break;
                             }
@@ -499,7 +499,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (sourceDragRectGridInfoDict.ContainsKey(tempGridInfo.Id))
                 {
-                    DragRectGridInfo dragRectGridInfo = sourceDragRectGridInfoDict[tempGridInfo.Id];
+                    Nova.ComplexControl.DragRectGridInfo dragRectGridInfo = sourceDragRectGridInfoDict[tempGridInfo.Id];
                     tempGridInfo.Region.Width=dragRectGridInfo.Region.Width;
                     tempGridInfo.Region.Height=dragRectGridInfo.Region.Height;
                     tempGridInfo.ScreenVectorList = dragRectGridInfo.ScreenVectorList;
@@ -710,7 +710,7 @@ namespace SyveTra.GigabitSystem.UI
             if (dragRectangleGridLayout_Screen.CurGridInfoList != null && dragRectangleGridLayout_Screen.CurGridInfoList.Count > 0)
             {
                 int curGridCount = dragRectangleGridLayout_Screen.CurGridInfoList.Count;
-                DragRectGridInfo lastGridInfo = dragRectangleGridLayout_Screen.CurGridInfoList[curGridCount - 1];
+                Nova.ComplexControl.DragRectGridInfo lastGridInfo = dragRectangleGridLayout_Screen.CurGridInfoList[curGridCount - 1];
                 sBdInfo.SenderIndex = lastGridInfo.SenderIndex;
 
                 sBdInfo.PortIndex = lastGridInfo.PortIndex;

@@ -359,7 +359,7 @@ namespace SyveTra.GigabitSystem.UI
                                 {
                                     // One card that read successfully and is in photoelectric mode
                                     // is enough to trigger the prompt; failed reads are ignored.
-                                    if (item.ReadResult && item.workMode == WorkModeEnum.PhotoelectricControlCard)
+                                    if (item.ReadResult && item.workMode == WorkModeEnum.PhotoelectricMode)
                                     {
                                         isPhotoeletric = true;
                                     }
@@ -382,7 +382,7 @@ namespace SyveTra.GigabitSystem.UI
                                     {
                                         //修改工作模式
                                         var packageRequestWriteData = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.
-                                            SetWorkModeIn660Pro(_selectedPortName, 0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, 0);
+                                            SetWorkModeIn660Pro(_selectedPortName, 0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, 0, null, null);
                                         _serverProxy.SendRequestWriteData(packageRequestWriteData);
                                     }
                                 }
@@ -416,8 +416,8 @@ namespace SyveTra.GigabitSystem.UI
 
             // A reply counts as failed if packing fails, communication fails, or the ack code is
             // nonzero.
-            if (e.Request.PackResult != PackageResults.Sucess
-                || e.Request.CommResult != Nova.IO.Port.CommResults.Sucess
+            if (e.Request.PackResult != PackageResults.ok
+                || e.Request.CommResult != Nova.IO.Port.CommResults.Success
                 || e.Request.AckCode != 0)
             {
                 if (e.Request.Tag == "ReadLowDelay")
@@ -455,7 +455,7 @@ namespace SyveTra.GigabitSystem.UI
                     bool isSucess = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ParseSenderLowDelayMode((PackageRequestReadData)e.Request, out res);
                     // Only a parsed Low result changes state. _isLowDelay is only ever set to true
                     // in this handler, never reset.
-                    if (isSucess && res == LowDelayMode.Low)
+                    if (isSucess && res == LowDelayMode.LowDelay)
                     {
                         var senderLowDelayValid = (SenderLowDelayValid)e.Request.UserToken;
                         // Find returns null if the sender has no entry in
@@ -468,7 +468,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     LowDelayMode res;
                     bool isSucess = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ParseSenderLowDelayMode((PackageRequestReadData)e.Request, out res);
-                    if (isSucess && res == LowDelayMode.Low)
+                    if (isSucess && res == LowDelayMode.LowDelay)
                     {
                         var senderLowDelayValid = (SenderLowDelayValid)e.Request.UserToken;
                         this._senderLowDelayValidList.Find(c => c.SenderIndex == senderLowDelayValid.SenderIndex).IsLowState = true;
@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     // A sender in low-delay mode is only reported, and automatic screen setup is
                     // not run for it.
-                    if (res == LowDelayMode.Low)
+                    if (res == LowDelayMode.LowDelay)
                     {
                         string prompt = string.Empty;
                         if (!CustomTransform.GetLanguageString("lowDelaySenderTip", _hsLangTable, out prompt))
@@ -614,9 +614,9 @@ namespace SyveTra.GigabitSystem.UI
                 ILEDDisplayInfo displayInfo = null;
                 bool isFromScreen = false;
                 var ledScreen = TryGetLedScreen(screenIndex);
-                if (ledScreen != null && ledScreen.UcLedScreenDic.Value.ContainsKey(LEDDisplyType.RoundOrRectangular))
+                if (ledScreen != null && ledScreen.UcLedScreenDic.Value.ContainsKey(LEDDisplyType.StandardType))
                 {
-                    var ucScreen = ledScreen.UcLedScreenDic.Value[LEDDisplyType.RoundOrRectangular] as UC_LEDScreen_Standard;
+                    var ucScreen = ledScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard;
                     if (ucScreen != null)
                     {
                         ucScreen.GetIsUseVirtual();
@@ -772,7 +772,7 @@ namespace SyveTra.GigabitSystem.UI
             // send.
             SyveTra.GigabitSystem.MonitorClientManager.MonitorClient.
                 Instance().StopMonitorDataSend("UC_LEDScreen_Multiply_SendScreenIfoCallBack");
-            if (!SendScreenInfoToHW(true, true))
+            if (!SendScreenInfoToHW_PingBoss(true, true))
             {
                 // Monitoring is resumed here only on failure; the success path does not resume it
                 // in this method.

@@ -19,6 +19,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using Nova.Equipment.Protocol.TGProtocol;
 using MathNet.Numerics.LinearAlgebra;
+using WinterOlympicsOperate = Nova.SampleFrameWork.Utilities.Helper;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -78,7 +79,7 @@ namespace SyveTra.GigabitSystem.UI
             // card that failed to answer is taken as one past the last card on that port. So on
             // failure, ScanBoardAddr holds the number of cards found there, and zero means the
             // port is empty. On success the walk moves on to the next card on the same port.
-            if (ackType != AckResults.Confirm || comRes != CommResults.OK || packageRes != PackageResults.Success)
+            if (ackType != AckResults.OK || comRes != CommResults.OK || packageRes != PackageResults.ok)
             {
 
                         //加入列表
@@ -157,9 +158,9 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         foreach (var LedScreen in _ledScreenList)
                         {
-                            if (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardLEDDisplay] is UC_LEDScreen_Standard)
+                            if (LedScreen != null && LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] is UC_LEDScreen_Standard)
                             {
-                                (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardLEDDisplay] as UC_LEDScreen_Standard).ClearPortToolTip();
+                                (LedScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard).ClearPortToolTip();
                             }
                         }
                     }
@@ -466,7 +467,7 @@ namespace SyveTra.GigabitSystem.UI
         private bool IsSupportLoad()
         {
             // Only sender index 0 on the selected port is asked whether it supports this function.
-            return SyveTra.GigabitSystem.HWConfigAccessor.Accessors.FunctionListAccessor.IsSenderFunctionSupport(SenderFunctionListEnum.IsSupportLMBaseOnMars, this._selectedPortName, (byte)0);
+            return SyveTra.GigabitSystem.HWConfigAccessor.Accessors.FunctionListAccessor.IsSenderFunctionSupport(SenderFunctionListEnum.BiggerLoad, this._selectedPortName, (byte)0);
         }
 
         private void VisibK16(bool visibFalse)

@@ -214,7 +214,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         foreach (HWConfigAccessor.Accessors.SenderWorkMode item in res)
                         {
-                            if (item.ReadResult && item.workMode == WorkModeEnum.Photoelectric)
+                            if (item.ReadResult && item.workMode == WorkModeEnum.PhotoelectricMode)
                             {
                                 isPhotoeletric = true;
                             }
@@ -230,7 +230,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 return;
                             }
-                            PackageRequestWriteData packetReqWriteData = TGProtocolParser.SetWorkModeIn660Pro(_selectedPortName, (byte)0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false);
+                            PackageRequestWriteData packetReqWriteData = TGProtocolParser.SetWorkModeIn660Pro(_selectedPortName, (byte)0xFF, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "", false, 0, null, null);
                             _serverProxy.SendRequestWriteData(packetReqWriteData);
                         }
                     }
@@ -381,7 +381,7 @@ namespace SyveTra.GigabitSystem.UI
             // never turned back into success here.
             lock (_isReduOrScreenInfoCpMetuc)
             {
-                if (args.Result != CommonInfoCompeleteResult.Successful)
+                if (args.Result != CommonInfoCompeleteResult.Success)
                 {
                     _isSaveToHWSuccessful = false;
                 }
@@ -396,7 +396,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             lock (_isReduOrScreenInfoCpMetuc)
             {
-                if (args.Result != CommonInfoCompeleteResult.Successful)
+                if (args.Result != CommonInfoCompeleteResult.Success)
                 {
                     _isSaveToHWSuccessful = false;
                 }
@@ -406,7 +406,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void SendMasterPortFlag_PingBoss(bool isMaster)
         {
-            int PortNumber = _hwDeviceType.GetPortNumber();
+            int PortNumber = CustomTransform.GetPortNumber(_hwDeviceType);
 
             // At least four port values are always built, even for devices that report fewer
             // ports.
@@ -419,7 +419,7 @@ namespace SyveTra.GigabitSystem.UI
             // four applied above.
             if (_senderProp.IsSerdes)
             {
-                PortNumber = _hwDeviceType.GetSerdesNumber();
+                PortNumber = CustomTransform.GetSerdesNumber(_hwDeviceType);
             }
 
             // The first four ports go in this request, and any ports past four travel in
@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (ackType != AckResults.Success ||
                 comRes != CommResults.Successful ||
-                packageRes != PackageResults.Successful)
+                packageRes != PackageResults.ok)
             {
                 // Whether or not the master/slave flag write succeeded, the screen save still
                 // runs. It runs on a task so the UI thread is not blocked while
@@ -519,7 +519,7 @@ namespace SyveTra.GigabitSystem.UI
                     // The extra port bytes carried in UserToken are written as redundancy data
                     // only after a successful flag write, and only when the device reports more
                     // than four ports.
-                    if (_hwDeviceType.GetPortNumber() > 4)
+                    if (CustomTransform.GetPortNumber(_hwDeviceType) > 4)
                     {
                         if (userToken != null)
                         {

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using HardwareFunctionManager.Mode;
+using HardwareFunctionManager.Scanborad;
+
+namespace BaseDataManager
+{
+    /// <summary>
+    /// The cards on the port: which functions the receiving cards support, and the senders' side.
+    /// </summary>
+    public class ScanBoardInfo
+    {
+        public ScanFunctionListInfo ScanFunctionList { get; } = new ScanFunctionListInfo();
+
+        public Dictionary<ScanFunction, bool> ScanFunctionDic => ScanFunctionList.ScannerFunctionDictionary;
+
+        public SenderInfo SenderInfo { get; } = new SenderInfo();
+    }
+}
