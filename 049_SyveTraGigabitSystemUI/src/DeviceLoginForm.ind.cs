@@ -1,11 +1,9 @@
 using System.Windows.Forms;
-using IPAddressControlLib;
-using Nova.Control.CrystalButton;
+using Nova.Control;
 using SyveTra.GigabitSystem.DataClass;
-using Nova.Windows.Forms.CustomMessageBox;
-using Nova.Resource.Language.MultiLanguageUtils;
+using Nova.Windows.Forms;
+using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 
 namespace SyveTra.GigabitSystem.UI
 {

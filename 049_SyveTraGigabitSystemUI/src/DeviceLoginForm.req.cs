@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 
 namespace SyveTra.GigabitSystem.UI
 {

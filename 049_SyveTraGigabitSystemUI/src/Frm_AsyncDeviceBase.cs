@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections;
-using Nova.Resource.Language.MultiLanguageUtils;
+using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using SyveTra.Message.Client;

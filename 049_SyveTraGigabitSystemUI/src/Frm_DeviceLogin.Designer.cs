@@ -108,7 +108,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // bindingSource1
             // 
-            this.bindingSource1.DataSource = typeof(SyveTra.GigabitSystem.DataClass.AsyncLoginInfo);
+            this.bindingSource1.DataSource = typeof(AsyncLoginInfo);
             // 
             // tableLayoutPanel2
             // 

@@ -232,7 +232,7 @@ namespace SyveTra.GigabitSystem.UI
                         SystemLogCtrl.Info($"isOk={isOk}");
                         if (isOk)
                         {
-                            SystemLogCtrl.Info($"result={searchResult.ToJson()}");
+                            SystemLogCtrl.Info($"result={JSONHelper.ToJson(searchResult)}");
                             AsyncDeviceVersion.Instance().setSystemFtpPort(searchResult.SyssetFtpPort.ToString());
                             AsyncDeviceVersion.Instance().setFtpPassword(GetFTPPassword(_loginInfo.Sn));
                             AsyncDeviceVersion.Instance().setIntSn(searchResult.Sn);
@@ -440,7 +440,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
             // Loads the per-form string table into _hsLangTable. All message lookups in this form
             // read from it.
-            MultiLanguageUtils.ReadLanguageResource(langFileName, string.Format(this.Name), ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, string.Format(this.Name), out _hsLangTable);
             string langValue = string.Empty;
             if (CustomTransform.GetLanguageString(this.label_UserName.Name, _hsLangTable, out langValue))
             {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
-using Nova.Resource.Language.MultiLanguageUtils;
+using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.AsyncDeviceMessageProxy;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -38,5 +38,35 @@ namespace SyveTra.Message.Client
             Owner = parent;
             Show();
         }
+
+        private Timer _timeOutTimer;
+
+        /// <summary>
+        /// Seconds the window may stay shown before OnTimeOut is raised; below 0, never (049's
+        /// Frm_AsyncDeviceBase sets it before each show).
+        /// </summary>
+        public int TimeOut { get; set; } = -1;
+
+        /// <summary>
+        /// Raised once on the UI thread when the window has been shown for TimeOut seconds.
+        /// </summary>
+        public event System.EventHandler OnTimeOut;
+
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            _timeOutTimer?.Dispose();
+            _timeOutTimer = null;
+            if (Visible && TimeOut >= 0)
+            {
+                _timeOutTimer = new Timer { Interval = System.Math.Max(1, TimeOut * 1000) };
+                _timeOutTimer.Tick += (s, a) =>
+                {
+                    _timeOutTimer.Stop();
+                    OnTimeOut?.Invoke(this, System.EventArgs.Empty);
+                };
+                _timeOutTimer.Start();
+            }
+        }
     }
 }

@@ -25,6 +25,11 @@ namespace Novc.Platform.DAL.Player.Access.Model
         public int ScreenWidth { get; set; }
 
         public int ScreenHeight { get; set; }
+
+        /// <summary>The device's system-settings FTP port and its platform name (read by 049's login dialog).</summary>
+        public int SyssetFtpPort { get; set; }
+
+        public string platform { get; set; }
     }
 
     public enum LoginType
