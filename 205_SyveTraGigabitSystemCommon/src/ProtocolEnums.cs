@@ -1758,6 +1758,8 @@ namespace SyveTra.GigabitSystem.Common
         ScanType_NormalPWM = 0x53C0,
         // The single-line 2012 decoder scan the ICN capability page (276) fixes to 5 blank units; no code in the tree (0x53C0 block).
         SCANTYPE_2012 = 0x53CD,
+        // The scan whose refresh rate the MBI5850 capability page (092) takes from the GCLK rate and PartNumPerRAS; no code in the tree (0x5540 block).
+        VS = 0x5540,
     };
 
     /// <summary>

@@ -91,5 +91,8 @@ namespace Nova.Control.Button
         Thin = Raise,
         // The coloured border the standard screen page of 276 gives its port buttons; no code in the tree (numbered apart).
         Colored = 0x5380,
+        // Names the MBI5850 extend page (092) uses: the white-balance buttons as designed and reset (pressed, Sunken), the chosen one raised.
+        FadeInType = Groove,
+        Escape = Raise,
     }
 }

@@ -429,7 +429,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_Capability_DriverChip5850()
         {
             InitializeComponent();
-            ChipType = ChipType.MBI5850;
+            ChipType = ChipType.Chip_MBI5850;
             _chipInfo = new ChipMBI5850Info();
         }
 
@@ -522,7 +522,7 @@ namespace SyveTra.GigabitSystem.UI
                 int gclkNumPerPart = 0;
                 int PartNumPerRAS = 0;
                 int gclkNumPerRef = 0;
-                commonCaculator.GetGclkInfoByPartNumPerRef(_scanBdProperty, ref gclkNumPerPart, ref PartNumPerRAS, ref gclkNumPerRef);
+                commonCaculator.GetGclkInfoByPartNumPerRef(_scanBdProperty, out gclkNumPerPart, out PartNumPerRAS, out gclkNumPerRef);
                 // In VS mode the rate is 125 / GCLKRate × 1,000,000 / PartNumPerRAS. For example,
                 // GCLKRate 10 with PartNumPerRAS 250 gives 50000.
                 numTextBox_RefreshRateValue = (125.0f / (_scanBdProperty.GCLKRate) * 1000000 / (PartNumPerRAS));
@@ -1248,7 +1248,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="sBCapNameType">条件名字</param>
         /// <param name="control">控件</param>
         /// <param name="isValid">是否满足爆表</param>
-        private void SetParametesValid5850(SBCapNameType sBCapNameType, Control control, bool isValid)
+        private void SetParametesValid5850(SBCapNameType sBCapNameType, System.Windows.Forms.Control control, bool isValid)
         {
             // One change can bring the whole M/N/Div/DCLK combination back into range, so a pass
             // clears all four markers. A failure marks only the control that was edited.

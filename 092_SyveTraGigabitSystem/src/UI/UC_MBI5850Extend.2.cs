@@ -1,3 +1,4 @@
+extern alias UI276;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +10,8 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI.NewChip;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
+using Frm_SetGammaTable = UI276::SyveTra.GigabitSystem.UI.Frm_SetGammaTable;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -302,7 +305,7 @@ namespace SyveTra.GigabitSystem.UI
             // Success needs all three results: a zero ack code, a successful communication result
             // and a successful package result.
             if (e.Request.AckCode == 0 && e.Request.CommResult == CommResults.Succeed
-                && e.Request.PackResult == PackageResults.Succeed)
+                && e.Request.PackResult == PackageResults.ok)
             {
                 // The success message is tied to the register tag, while any failing request that
                 // reaches this handler shows the failure message.

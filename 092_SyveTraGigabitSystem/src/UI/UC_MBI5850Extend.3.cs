@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="comRes">串口返回数据为Response的CommRes</param>
         /// <param name="ackType">异步发送返回ResponseType或者同步发送响应的ackType</param>
         /// <param name="strTag">传入标志</param>
-        protected override void RequestComplete(Message.Common.PackageResults packageRes, IO.Port.CommResults comRes, AckResults ackType, string strTag)
+        protected override void RequestComplete(Nova.Message.Common.PackageResults packageRes, Nova.IO.Port.CommResults comRes, AckResults ackType, string strTag)
         {
             // The callback may arrive off the UI thread, so it is re-run through Invoke before any
             // control is touched.
@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // If any of the three results is not OK, an error is shown and no tag-specific
                 // step runs, including the reset command.
-                if (ackType != AckResults.OK || comRes != IO.Port.CommResults.OK || packageRes != Message.Common.PackageResults.OK)
+                if (ackType != AckResults.OK || comRes != Nova.IO.Port.CommResults.OK || packageRes != Nova.Message.Common.PackageResults.OK)
                 {
                     // Falls back to built-in text when the language table has no entry.
                     if (!CustomTransform.GetLanguageString("SendExtendDataFault", this.LanguageTable, out var)) var = "发送失败！";

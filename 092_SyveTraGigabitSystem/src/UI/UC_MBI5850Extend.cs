@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.UI.Common;
 using SyveTra.GigabitSystem.Common;
 using System.ComponentModel.Composition;
 using SyveTra.GigabitSystem.UI.NewChip;
@@ -297,7 +296,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // The chip type is set before InitializeComponent, so it is already in place when the
             // designer-created controls are built.
-            this.ChipType = ChipType.chip59803;
+            this.ChipType = ChipType.Chip_MBI5850;
             InitializeComponent();
         }
         /// <summary>
