@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
-using Nova.Windows.Forms.CustomMessageBox;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
@@ -164,7 +163,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // The base class uses the chip type and library version to identify which chip this
             // panel serves.
-            this.ChipType = ChipType.YY6018;
+            this.ChipType = ChipType.Chip_YY6018;
             this.ChipLibVersion = 0;
 
             // ScanBdCapability reads from this instance, so it is available right after

@@ -101,7 +101,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_YY6018Extend()
         {
             InitializeComponent();
-            base.ChipType = ChipType.YY6018;
+            base.ChipType = ChipType.Chip_YY6018;
             base.ChipLibVersion = 0;
             _scanCapability = new ChipYY6018ScannerCapability();
            // Called in the constructor, before Load runs Translate, so the items are built from
