@@ -30,6 +30,9 @@ namespace Novc.Platform.DAL.Player.Access.Model
     public enum LoginType
     {
         Local,
-        DeviceLogin
+        DeviceLogin,
+
+        /// <summary>Whatever type the device's session was signed in with (165's online check).</summary>
+        SetNowLoginType = 0x5580
     }
 }

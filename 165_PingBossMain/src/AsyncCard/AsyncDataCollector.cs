@@ -204,9 +204,9 @@ namespace PingBossMain.AsyncCard
                 case "10001-0011":
                     var resolutionRatio_ = JSONHelper.JsonToEntity<ResolutionRatio>(t.ToString());
                     var value            = resolutionRatio_.value;
-                    var temp             = value.Split('p');
-                    var temp2            = temp[0].Split('x');
-                    resolutionRatio = temp2;
+                    var parts            = value.Split('p');
+                    var size             = parts[0].Split('x');
+                    resolutionRatio = size;
                     return t;
                 case "0000-9999":
                     try

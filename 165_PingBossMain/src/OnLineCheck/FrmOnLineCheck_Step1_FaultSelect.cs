@@ -298,7 +298,7 @@ namespace PingBossMain.OnLineCheck
                         //导出的文件默认保存路径
                         string saveFolder = Path.Combine(ConstValue.TEMP_FOLDER, "OnLineCheck\\offlinedata");
                         // Looked up before the async branch replaces it, so a port missing from
-                        // EquipmentTable throws here and ends as ExpostCheckData_Unknow even for
+                        // EquipmentTable throws here and ends as offlineOtherError even for
                         // async cards.
                         string curSn = ServerProxy.EquipmentTable[SelectCom].FirstSenderSN;
 
@@ -355,7 +355,7 @@ namespace PingBossMain.OnLineCheck
                                     LogHelper.WriteLog("[通知获取监控数据] OnlineCheckFaile:Error：" + ex.ToString(), "PingBossOnLineCheck");
                                 }
 
-                                OfflineExpostFaile(PingBossErrorCode.ExpostCheckData_ResultEmpty_Sync);
+                                OfflineExpostFaile(PingBossErrorCode.offlineSyncJsongExportError);
 
                                 return;
                             }
@@ -381,7 +381,7 @@ namespace PingBossMain.OnLineCheck
                             {
                                 LogHelper.WriteLog($"【离线 {curSelectItem.Key}】 保存 SN.json 文件失败，获取的 checkResultStr 为空！！！", "PingBossOnLineCheck");
 
-                                OfflineExpostFaile(PingBossErrorCode.ExpostCheckData_ResultEmpty_Async);
+                                OfflineExpostFaile(PingBossErrorCode.offlineAsyncJsongExportError);
 
                                 return;
                             }
@@ -391,7 +391,7 @@ namespace PingBossMain.OnLineCheck
                         // before any zip is created.
                         if (!OfflineSsaveOscfgFile())
                         {
-                            OfflineExpostFaile(PingBossErrorCode.ExpostCheckData_ReqTimeOut_Oscfg);
+                            OfflineExpostFaile(PingBossErrorCode.offlineOscfgExportError);
 
                             return;
                         }
@@ -407,7 +407,7 @@ namespace PingBossMain.OnLineCheck
                         {
                             LogHelper.WriteLog($"[导出诊断数据] CreateZip : 失败", "PingBossOnLineCheck");
 
-                            OfflineExpostFaile(PingBossErrorCode.ExpostCheckData_CreatZip);
+                            OfflineExpostFaile(PingBossErrorCode.offlineCreateZipError);
 
                             return;
                         }
@@ -418,7 +418,7 @@ namespace PingBossMain.OnLineCheck
                     {
                         LogHelper.WriteLog($"[导出诊断数据] btnExportCheckData_Click:Error：{ex.ToString()}", "PingBossOnLineCheck");
 
-                        OfflineExpostFaile(PingBossErrorCode.ExpostCheckData_Unknow);
+                        OfflineExpostFaile(PingBossErrorCode.offlineOtherError);
                     }
                 });
                 // The task runs on a pool thread; every UI update from it goes through BeginInvoke
@@ -516,7 +516,7 @@ namespace PingBossMain.OnLineCheck
                 }
 
                 // A device lost between attempts ends the loop with an exception instead of false.
-                // The export task's catch then reports ExpostCheckData_Unknow, not the Oscfg
+                // The export task's catch then reports offlineOtherError, not the Oscfg
                 // timeout code.
                 if (!CheckEquipConnected(SelectCom))
                 {

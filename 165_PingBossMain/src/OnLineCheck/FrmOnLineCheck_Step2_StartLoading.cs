@@ -4,7 +4,6 @@ using Nova.Control;
 using Nova.Control.Panel;
 using SyveTra.GigabitSystem.CloudServerManager;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Database.ScreenConfig.Parse;
 using SyveTra.GigabitSystem.MonitorClientManager;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.GigabitSystem.UI;
@@ -131,8 +130,8 @@ namespace PingBossMain.OnLineCheck
             }
             catch (Exception ex)
             {
-                // Any exception during load is reported as Fault_Initialize.
-                OnlineCheckFaile("读取屏体信息失败，请重试", "初始化", PingBossErrorCode.Fault_Initialize);
+                // Any exception during load is reported as onlineCheckLoadError.
+                OnlineCheckFaile("读取屏体信息失败，请重试", "初始化", PingBossErrorCode.onlineCheckLoadError);
                 LogHelper.WriteLog($"【在线诊断】FrmOnLineCheck_Step2_StartLoading_Load Error：{ex}", "PingBossOnLineCheck");
             }
         }
@@ -178,7 +177,7 @@ namespace PingBossMain.OnLineCheck
                     // ReportDataHelper.OnLineCheckHost.
                     if (!CheckScreenHasResisterWithSsaveOscfgFile(firstSendSN, filePath, false, out macAddr, out errCheckMsg, out errorCheckCode))
                     {
-                        OnlineCheckFaile("读取屏体信息失败，请重试", "检查是否已注册并保存oscfg文件", PingBossErrorCode.Fault_ReadingScreen1);
+                        OnlineCheckFaile("读取屏体信息失败，请重试", "检查是否已注册并保存oscfg文件", PingBossErrorCode.onlineCheckRegisterError);
                         return;
                     }
 
@@ -188,7 +187,7 @@ namespace PingBossMain.OnLineCheck
                     LoginResult = backupRestoreHttpClient.Login(ReportDataHelper.StaticRegisterAccount, ReportDataHelper.StaticRegisterAccountPwd, ReportDataHelper.OnLineCheckHost, out errMsg, out errCode);
                     if (LoginResult == null)
                     {
-                        OnlineCheckFaile("读取屏体信息失败，请重试", "账户登录", PingBossErrorCode.Fault_ReadingScreen2);
+                        OnlineCheckFaile("读取屏体信息失败，请重试", "账户登录", PingBossErrorCode.onlineLoginError);
                         return;
                     }
                     LogHelper.WriteLog($"【在线 {curFaultSelected.Key}】登录结果：uid={LoginResult.calrano_user.uid}", "PingBossOnLineCheck");
@@ -210,7 +209,7 @@ namespace PingBossMain.OnLineCheck
                         // onlineModelList[0].sn.
                         if (onlineModelList == null || onlineModelList.Count == 0)
                         {
-                            OnlineCheckFaile("读取屏体信息失败，请重试", "获取数据失败", PingBossErrorCode.Fault_ReadingScreen3);
+                            OnlineCheckFaile("读取屏体信息失败，请重试", "获取数据失败", PingBossErrorCode.onlineSyncCollectDataError);
                             return;
                         }
 
@@ -230,14 +229,14 @@ namespace PingBossMain.OnLineCheck
                         LogHelper.WriteLog($"【在线 {curFaultSelected.Key}】 sequenceNo={sequenceNo}", "PingBossOnLineCheck");
                         if (string.IsNullOrEmpty(sequenceNo))
                         {
-                            OnlineCheckFaile("读取屏体信息失败，请重试", "获取服务端检测流水号", PingBossErrorCode.Fault_ReadingScreen4);
+                            OnlineCheckFaile("读取屏体信息失败，请重试", "获取服务端检测流水号", PingBossErrorCode.onlineSyncExecuteError);
                             return;
                         }
 
                         RefreshProcess(40);
                         if (!UploadCheckData(sequenceNo))
                         {
-                            OnlineCheckFaile("读取屏体信息失败，请重试", "上报数据 ", PingBossErrorCode.Fault_ReadingScreen5);
+                            OnlineCheckFaile("读取屏体信息失败，请重试", "上报数据 ", PingBossErrorCode.onlineSyncReportDataError);
                             return;
                         }
 
@@ -245,7 +244,7 @@ namespace PingBossMain.OnLineCheck
                         RefreshProcess(50);
                         if (!WaitCheckResult(sn, sequenceNo, true))
                         {
-                            OnlineCheckFaile("读取屏体信息失败，请重试", "等待诊断结果", PingBossErrorCode.Fault_ReadingScreen6);
+                            OnlineCheckFaile("读取屏体信息失败，请重试", "等待诊断结果", PingBossErrorCode.onlineSyncCheckResultError);
                             return;
                         }
 
@@ -264,7 +263,7 @@ namespace PingBossMain.OnLineCheck
 
                         if (string.IsNullOrEmpty(checkResultStr))
                         {
-                            OnlineCheckFaile("读取屏体信息失败，请重试", "获取数据失败", PingBossErrorCode.Fault_ASyncReadingScreen1);
+                            OnlineCheckFaile("读取屏体信息失败，请重试", "获取数据失败", PingBossErrorCode.onlineAsyncCollectDataError);
                             return;
                         }
 
@@ -276,14 +275,14 @@ namespace PingBossMain.OnLineCheck
                         // issued.
                         if (sequenceNo < 1)
                         {
-                            OnlineCheckFaile("读取屏体信息失败，请重试", "获取服务端检测流水号", PingBossErrorCode.Fault_ASyncReadingScreen2);
+                            OnlineCheckFaile("读取屏体信息失败，请重试", "获取服务端检测流水号", PingBossErrorCode.onlineAsyncyncExecuteError);
                             return;
                         }
 
                         RefreshProcess(50);
                         if (!WaitCheckResult(sn, sequenceNo.ToString(), false))
                         {
-                            OnlineCheckFaile("读取屏体信息失败，请重试", "等待诊断结果", PingBossErrorCode.Fault_ASyncReadingScreen4);
+                            OnlineCheckFaile("读取屏体信息失败，请重试", "等待诊断结果", PingBossErrorCode.onlineAsyncyncCheckResultError);
                             return;
                         }
 
@@ -293,7 +292,7 @@ namespace PingBossMain.OnLineCheck
                 catch (Exception ex)
                 {
                     // Also catches exceptions thrown by the oscfg export retry loop.
-                    OnlineCheckFaile("读取屏体信息失败，请重试", ex.ToString(), PingBossErrorCode.Fault_ReadingScreenException);
+                    OnlineCheckFaile("读取屏体信息失败，请重试", ex.ToString(), PingBossErrorCode.onlineOtherError);
                 }
             });
         }
@@ -619,7 +618,7 @@ namespace PingBossMain.OnLineCheck
             List<string> nodeList = new List<string>();
             macInfo = "";
             errMsg = "";
-            errCode = PingBossErrorCode.Fault_Success;
+            errCode = PingBossErrorCode.Success;
             if (!FrmOnLineCheck_Step2_StartLoading.isAsyncCard)
             {
                 List<string> nodeIdList = OnLineCheckCfg_SyncCardArgs.GetCurScreenIDList(firstSN);
@@ -706,8 +705,8 @@ namespace PingBossMain.OnLineCheck
                         LogHelper.WriteLog(tmpStr, "PingBossOnLineCheck");
                         // The post-decrement lets four save attempts through. With 3, 2, 1 and 0
                         // left, the fourth timeout throws. The exception reaches the task's catch
-                        // and is reported as Fault_ReadingScreenException, not
-                        // Fault_ReadingScreen1.
+                        // and is reported as onlineOtherError, not
+                        // onlineCheckRegisterError.
                         if (TestMoreCount-- <= 0)
                         {
                             throw new Exception(tmpStr);
