@@ -171,6 +171,10 @@ namespace SyveTra.GigabitSystem.BurningPackage
 		/// </summary>
 		SoftWareTablePack_Save_Success = 33,
 		SoftWareTablePack_Save_Fail = 34,
+		// The NCP manager's (212) failures to open the package file, build its tree and send the read request; no reader here raises them (0x55C0 block).
+		OpenFileFailure = 0x55C0,
+		CreateTreeFailure = 0x55C1,
+		SendRequestFailure = 0x55C2,
 
 	}
 }

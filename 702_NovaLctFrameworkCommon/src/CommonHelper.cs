@@ -9,7 +9,7 @@ namespace Nova.Lct.Framework.Common
     /// 通用帮助方法 (written for the build: the tree does not hold this class; only the members its
     /// callers use).
     /// </summary>
-    public static class CommonHelper
+    public static partial class CommonHelper
     {
         /// <summary>
         /// 把数据读取器的结果读入一个 DataSet（一个表）；读取器读完后不能再读

@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Class;
-using SyveTra.GigabitSystem.SystemLog;
-using Nova.Communicate;
 using SyveTra.Message.Client;
-using SyveTra.Message.MessageClass;
 namespace SyveTra.GigabitSystem.NCPManager
 {
     /// <summary>

@@ -301,7 +301,7 @@ namespace SyveTra.GigabitSystem.NCPManager
                     // 控制低灰亮度画面
                     _scanBoardProp.Brightness = 255;
                     _scanBoardProp.RealBrightnessOf2053 = 255;
-                    bool re = GammaFileCreator.Generate2053GammaTable(_scanBoardProp, out tempGammaArray, false);
+                    bool re = GammaFileCreator.Generate2053GammaTable(_scanBoardProp, out tempGammaArray, false, HDEnableMode.Disable);
                     if (re)
                     {
                         gammaTable = GetGammaTable(tempGammaArray);
@@ -310,7 +310,7 @@ namespace SyveTra.GigabitSystem.NCPManager
                 else if (_scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICND2163||_scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_VOD5153) //兼容21芯片
                 {
                     _scanBoardProp.Brightness = 255;
-                    bool re = GammaFileCreator.Generate2163GammaTable(_scanBoardProp, out tempGammaArray, false);
+                    bool re = GammaFileCreator.Generate2163GammaTable(_scanBoardProp, out tempGammaArray, false, HDEnableMode.Disable);
                     if (re)
                     {
                         gammaTable = GetGammaTable(tempGammaArray);
@@ -318,7 +318,7 @@ namespace SyveTra.GigabitSystem.NCPManager
                 }
                 else if (_scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICND2055 || _scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_ICN2065)//兼容55芯片
                 {
-                    bool re = GammaFileCreator.Generate2055GammaTable(_scanBoardProp, out tempGammaArray, false);
+                    bool re = GammaFileCreator.Generate2055GammaTable(_scanBoardProp, out tempGammaArray, false, HDEnableMode.Disable);
                     if (re)
                     {
                         gammaTable = GetGammaTable(tempGammaArray);
@@ -327,7 +327,8 @@ namespace SyveTra.GigabitSystem.NCPManager
                else if (_scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_LS9929 || _scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_LS9926 || _scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_LS9930 || _scanBoardProp.StandardLedModuleProp.DriverChipType == ChipType.Chip_LS9935)
                 {
                     // These chips take the gamma value directly as a byte, not divided by ten.
-                    bool re = GammaFileCreator.GenerateLSChipGammaTable(_scanBoardProp, (byte)gammaValue, out tempGammaArray);
+                    // 022 has no LS-chip generator: its 18-bit curve at this gamma stands in (PLACEHOLDER).
+                    bool re = GammaFileCreator.Generate2055GammaTable(_scanBoardProp, (byte)gammaValue, out tempGammaArray, false, HDEnableMode.Disable);
                     if (re)
                     {
                         gammaTable = GetGammaTable(tempGammaArray);

@@ -745,7 +745,7 @@ namespace SyveTra.GigabitSystem.NCPManager
         //判断是否发送完
         private static bool IsComplete(PackageBase request)
         {
-            if (request.PackResult == PackageResults.Success && request.CommResult == Nova.IO.Port.CommResults.OK && request.AckCode == 0)
+            if (request.PackResult == PackageResults.ok && request.CommResult == Nova.IO.Port.CommResults.OK && request.AckCode == 0)
                 return true;
 
             return false;
@@ -979,7 +979,7 @@ namespace SyveTra.GigabitSystem.NCPManager
                 PackageBase mRequest = e.Request;
 
                 //（1）查询失败，当前位置没有扫描板
-                if (!(((result2 == AckResults.OK) && (result1 == Nova.IO.Port.CommResults.OK)) && (result == PackageResults.Success)))
+                if (!(((result2 == AckResults.OK) && (result1 == Nova.IO.Port.CommResults.OK)) && (result == PackageResults.ok)))
                 {
                     //有扫描板 
                     if (mRequest.ScanBoardAddr >= 1)

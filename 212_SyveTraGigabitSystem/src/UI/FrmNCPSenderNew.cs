@@ -9,14 +9,7 @@ using Nova.Windows.Forms;  // 全局消息MessageBox
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.PortConnection;
-using SyveTra.GigabitSystem.ScreenBase;
-using SyveTra.GigabitSystem.Class;
-using SyveTra.GigabitSystem.RecevieCardFirmware;
-using SyveTra.GigabitSystem.ConfigFile;
-using SyveTra.GigabitSystem.LoadProgramsControl;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using SyveTra.Message.Client;
 namespace SyveTra.GigabitSystem.UI
 {

@@ -923,5 +923,7 @@ namespace SyveTra.GigabitSystem.Common
         HD_S26 = 0x533F,
         // The same receiving card under its prefixed name.
         NS_MRV412 = MRV412,
+        // The old controller type that the NCP manager (212) cannot read firmware packages back from; no code for it in the tree: PLACEHOLDER 0x55C3.
+        EDCardType = 0x55C3,
     }
 }

@@ -17,7 +17,7 @@ using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
-    public class UC_TopologicalTransmission : UserControl
+    public partial class UC_TopologicalTransmission : UserControl
     {
         private bool _isHasScreenInfo;
 
