@@ -57,19 +57,6 @@ namespace SyveTra.GigabitSystem.UI
     }
 
     /// <summary>
-    /// 消息的等级
-    /// </summary>
-    public enum MessageLevel
-    {
-        /// <summary>
-        /// Values are explicit, so casts to or from int keep this mapping even if the members are
-        /// reordered.
-        /// </summary>
-        Error = 0,
-        Alarm = 1,
-    }
-
-    /// <summary>
     /// 屏体状态
     /// </summary>
     public enum ScreenIsValidForDisplay

@@ -1450,7 +1450,7 @@ namespace SyveTra.GigabitSystem.UI
             // ProtocalLangParser is static, so replacing it affects every instance of this form.
             ProtocalLangParser = new ProtocalLanguageParser(proxyLangName);
             // Frm_ProfessorSetting_String 写到 Windows语言资源中了。
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ProfessorSetting_String", ref HsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ProfessorSetting_String", out HsLangTable);
 
             string scrText = "";
             if (false == CustomTransform.GetLanguageString("Screen", HsLangTable, out scrText))
@@ -1968,7 +1968,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             UC_AdjustColor uc_adjsutColor = new UC_AdjustColor();
             uc_adjsutColor.ServerProxy = _serverProxy;
-            uc_adjsutColor.ScrName = dispalyInfo.GetPhysicalName(GetLangControlText("Screen", "屏"));
+            uc_adjsutColor.ScrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(dispalyInfo, GetLangControlText("Screen", "屏"));
             uc_adjsutColor.SenderRedundancyDic = _senderRedundancyDic;
             uc_adjsutColor.PhyDisplayInfo = dispalyInfo;
 
@@ -2051,7 +2051,7 @@ namespace SyveTra.GigabitSystem.UI
             scrUI.ServerProxy = _serverProxy;
             scrUI.ReadChipSuccAndSuppGain = _curDisplayChipInfo.ReadChipSucAndSupportGain;
 
-            scrUI.ScrName = dispalyInfo.GetPhysicalName(GetLangControlText("Screen", "屏"));
+            scrUI.ScrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(dispalyInfo, GetLangControlText("Screen", "屏"));
             scrUI.ScreenGainStepInfoDict = _screenGainStepInfoDict;
             scrUI.CurChipInfo = _curDisplayChipInfo.DriverChipInfo;
             scrUI.CurDisplayChipInfo = _curDisplayChipInfo;
@@ -2106,7 +2106,7 @@ namespace SyveTra.GigabitSystem.UI
             uc_colorRestore.VMCommunicateMsgEvent += new OutPutCommunicateInfoEventHandler(uc_colorRestore_VMCommunicateMsgEvent);
             uc_colorRestore.PALAndNTSCSaveCfgEvent += new System.EventHandler(ucOneScr_ColorRestore_PALAndNTSCSaveCfgEvent);          // 显示界面加载出厂设置信息需要
 
-            uc_colorRestore.ScrName = dispalyInfo.GetPhysicalName(GetLangControlText("Screen", "屏"));
+            uc_colorRestore.ScrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(dispalyInfo, GetLangControlText("Screen", "屏"));
             uc_colorRestore.Dock = System.Windows.Forms.DockStyle.Fill;
             uc_colorRestore.ServerProxy = _serverProxy;
             uc_colorRestore.SelectedProtName = _selectedPortName;
@@ -2316,7 +2316,7 @@ namespace SyveTra.GigabitSystem.UI
             ucColorTemp.CurChipInfo = _curDisplayChipInfo.DriverChipInfo;
             ucColorTemp.CurChipInfoAll = _curDisplayChipInfo;
             ucColorTemp.ReadChipSuccAndSuppGain = _curDisplayChipInfo.ReadChipSucAndSupportGain;
-            ucColorTemp.ScrName = dispalyInfo.GetPhysicalName(GetLangControlText("Screen", "屏"));
+            ucColorTemp.ScrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(dispalyInfo, GetLangControlText("Screen", "屏"));
             ucColorTemp.PhsicalDisplaySN = dispalyInfo.PhysicalScreenSN;
             ucColorTemp.Dock = System.Windows.Forms.DockStyle.Fill;
 

@@ -48,12 +48,12 @@ namespace SyveTra.GigabitSystem.UI
             get { return _targetRGBCIE; }
         }
 
-        private Control _ctrl;
+        private System.Windows.Forms.Control _ctrl;
   
         /// <summary>
         /// Only the control is kept here, so OriganalRGBCIE stays null until a caller sets it.
         /// </summary>
-        public Frm_ColorRestore_VM(Control ctrl)
+        public Frm_ColorRestore_VM(System.Windows.Forms.Control ctrl)
         {
             _ctrl = ctrl;
   

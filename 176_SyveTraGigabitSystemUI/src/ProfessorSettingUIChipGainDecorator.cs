@@ -4,7 +4,6 @@ using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.WorkService;
 using System.Collections.Generic;
 
 #endregion using

@@ -15,7 +15,7 @@ using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.MonitorClientManager;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
-using Nova.Xml.XmlFile;
+using static Nova.Xml.XmlFile;
 
 #endregion
 
@@ -236,7 +236,7 @@ namespace SyveTra.GigabitSystem.UI
             //判断标定文件是否存在，不能存在则生成
             StaticFunction.DetectDirectoryAndCreadte(_colorTempTableFilePath);
             //查看色温文件是否存在
-            _colorTempTableFile = new ColorTempTableXml(_colorTempTableFilePath, XmlFileFlag.XmlFileReader, out _bColorTempTableSuccess);
+            _colorTempTableFile = new ColorTempTableXml(_colorTempTableFilePath, XmlFileFlag.ReadOnly, out _bColorTempTableSuccess);
             // The table is read even if opening the file failed. A null result is replaced with an
             // empty table in InitColorTempControl.
             _colorTempTableFile.GetColorTempTableInfo(out _colorTempTable);
@@ -281,7 +281,7 @@ namespace SyveTra.GigabitSystem.UI
             bool bGetTable;
             // The current table is replaced only when the file could be opened. Otherwise the
             // table already in memory is shown again.
-            ColorTempTableXml clrTable = new ColorTempTableXml(_colorTempTableFilePath, XmlFileFlag.XmlFileReader, out bGetTable);
+            ColorTempTableXml clrTable = new ColorTempTableXml(_colorTempTableFilePath, XmlFileFlag.ReadOnly, out bGetTable);
             ColorTempTable clrTableTemp = null;
             if (bGetTable)
             {
@@ -1085,7 +1085,7 @@ namespace SyveTra.GigabitSystem.UI
         public void SaveTempTable()
         {
             _colorTempTable = ColorTempTableList;
-            _colorTempTableFile = new ColorTempTableXml(_colorTempTableFilePath, XmlFileFlag.XmlFileWriter, out _bColorTempTableSuccess);
+            _colorTempTableFile = new ColorTempTableXml(_colorTempTableFilePath, XmlFileFlag.Overwrite, out _bColorTempTableSuccess);
             MonitorClient monitorClient = MonitorClient.Instance();
             if (null != _colorTempTable && null != _colorTempTable.ColorTempSegmentList)
             {

@@ -15,7 +15,6 @@ using Nova.Message.Common;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.UI.ColorCorrect;
 using System.Reflection;
 using System.ComponentModel;
 using SyveTra.Message.Client;
@@ -524,8 +523,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void _viewModel_VMCommunicateMsgEvent(object sender, OutPutCommunicateInfoEventArgs e)
         {
-            // The screen name is prefixed into e in place, before it is forwarded.
-            e.Msg = ScrName + " " + e.Msg;
+            // The screen name is prefixed to the message before it is forwarded.
+            e = new OutPutCommunicateInfoEventArgs(ScrName + " " + e.Msg, e.MsgLevel);
             NotifyCommunicateMsg(this, e);
 
             // Each message can change the save state, so the button states are refreshed.

@@ -1,7 +1,6 @@
 #region using
 
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.WorkService;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -8,7 +8,6 @@ using Nova.Drawing;
 using Nova.Correct.ComputeCommon;
 using Nova.Control.ColorGamut;
 using SyveTra.Message.Client;
-using Matrix;
 using Nova.Windows.Forms;
 namespace SyveTra.GigabitSystem.UI
 {
@@ -123,7 +122,7 @@ namespace SyveTra.GigabitSystem.UI
         void _viewModel_VMCommunicateMsgEvent(object sender, OutPutCommunicateInfoEventArgs e)
         {
             //加入用户界面的提示信息
-            e.Msg = DateTime.Now.ToString() + " " + this.SelectedProtName + "-" + this.ScrName + " " + e.Msg;
+            e = new OutPutCommunicateInfoEventArgs(DateTime.Now.ToString() + " " + this.SelectedProtName + "-" + this.ScrName + " " + e.Msg, e.MsgLevel);
             // The forwarded event carries this control as its sender, not the view model.
             NotifyCommunicateMsg(this, e);
         }
@@ -290,19 +289,19 @@ namespace SyveTra.GigabitSystem.UI
             string sGreen = "Green";
             string sBlue = "Blue";
             string sWhite = "White";
-            if (CustomTransform.GetLanguageString("dgv_red", hsTable, ref strValue))
+            if (CustomTransform.GetLanguageString("dgv_red", hsTable, out strValue))
             {
                 sRed = strValue;
             }
-            if (CustomTransform.GetLanguageString("dgv_green", hsTable, ref strValue))
+            if (CustomTransform.GetLanguageString("dgv_green", hsTable, out strValue))
             {
                 sGreen = strValue;
             }
-            if (CustomTransform.GetLanguageString("dgv_blue", hsTable, ref strValue))
+            if (CustomTransform.GetLanguageString("dgv_blue", hsTable, out strValue))
             {
                 sBlue = strValue;
             }
-            if (CustomTransform.GetLanguageString("dgv_white", hsTable, ref strValue))
+            if (CustomTransform.GetLanguageString("dgv_white", hsTable, out strValue))
             {
                 sWhite = strValue;
             }
@@ -389,7 +388,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 string strInfo = "";
-                if (!CustomTransform.GetLanguageString("CR_TargetTooLarge", _viewModel.HsTable, ref strInfo))
+                if (!CustomTransform.GetLanguageString("CR_TargetTooLarge", _viewModel.HsTable, out strInfo))
                     strInfo = "目标色域超出原始色域的范围，请在色域控件上拖动调整目标色域的范围！";
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
             }
