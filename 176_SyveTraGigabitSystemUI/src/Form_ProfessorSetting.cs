@@ -370,8 +370,8 @@ namespace SyveTra.GigabitSystem.UI
                     ScanBdIndex = scanBoardInfo.ConnectIndex
                 };
                 var desReceievFunction = (new ScanFunctionList()).GetRvCardFunction(_serverProxy, scanPos);
-                _isSupportColorAdjustV2 = desReceievFunction[ScanFunction.ColorAdjustV2];
-                _isSupportScanCBB = desReceievFunction[ScanFunction.ScanCBB];
+                _isSupportColorAdjustV2 = desReceievFunction[ScanFunction.IsSupportColorAdjustV2];
+                _isSupportScanCBB = desReceievFunction[ScanFunction.IsSupportScanCBB];
 
                 var retData = MarsDataSend.ReceiveCommandByScanner(_serverProxy, scanPos, AddressMappingScanner.Scanner_WhiteBrightAddr, "", AddressMappingScanner.Scanner_WhiteBrightAddr_length);
                 if (retData != null && retData.Length > 0)
@@ -543,7 +543,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void CompeletRequest(object sender, CompletePackageRequestEventArgs e)
         {
-            if ((e.Request.PackResult == PackageResults.Successful) && (e.Request.AckCode == ErrorCodeInfo.OK) && (e.Request.CommResult == CommResults.OK))
+            if ((e.Request.PackResult == PackageResults.ok) && (e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK))
             {
                 UpdateAdjustColor(e);
             }
@@ -841,7 +841,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (this.InvokeRequired == false)
                 {
                     string tag = e.Request.Tag;
-                    if ((e.Request.PackResult != PackageResults.Successful) || (e.Request.CommResult != CommResults.OK) || (e.Request.AckCode != ErrorCodeInfo.OK))
+                    if ((e.Request.PackResult != PackageResults.ok) || (e.Request.CommResult != CommResults.OK) || (e.Request.AckCode != 0))
                     {
                         if (null != scanProp.StandardLedModuleProp)
                         {
@@ -1075,7 +1075,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     for (int i = 0; i < _physicalDisplayInfoList.Count; i++)
                     {
-                        comboBox_ScreenList.Items.Add(_physicalDisplayInfoList[i].GetPhysicalName(scrText));
+                        comboBox_ScreenList.Items.Add(ConstructPhysicalDisplaynInfo.GetPhysicalName(_physicalDisplayInfoList[i], scrText));
                     }
 
                     if (comboBox_ScreenList.Items.Count > 0)
@@ -1313,7 +1313,7 @@ namespace SyveTra.GigabitSystem.UI
                     string resultStr = "";
                     EnableProcessTimer(true);
                     string protocalResult = ProtocalLangParser.GetPackageResultInfo(e.Request);
-                    if ((e.Request.PackResult == PackageResults.Successful) && (e.Request.CommResult == CommResults.OK) && (e.Request.AckCode == ErrorCodeInfo.OK))
+                    if ((e.Request.PackResult == PackageResults.ok) && (e.Request.CommResult == CommResults.OK) && (e.Request.AckCode == 0))
                     {
                         isSuccess = true;
                         resultStr = GetLangControlText("Successed", "成功!");
@@ -1594,7 +1594,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (comboBox_ScreenList.Items.Count > 0 && _ucColorRestoreDic.ContainsKey(comboBox_ScreenList.SelectedItem.ToString()))
                 {
-                    _ucColorRestoreDic[comboBox_ScreenList.SelectedItem.ToString()].crystalButton_refresh_Click(null, null);
+                    _ucColorRestoreDic[comboBox_ScreenList.SelectedItem.ToString()].GetColorRestoreInfo();
                 }
             }
             else
@@ -2245,7 +2245,7 @@ namespace SyveTra.GigabitSystem.UI
             string temp = string.Empty;
             if (!_isSaveColorRestoreFile)
             {
-                if (operateInfo == ColorRestoreOperate.AddColorRestore)
+                if (operateInfo == ColorRestoreOperate.Add)
                 {
                     if (!CustomTransform.GetLanguageString("AddColorResoteError", HsLangTable, out temp))
                     {

@@ -9,7 +9,7 @@ namespace SyveTra.GigabitSystem.UI
     /// </summary>
     public class RGBCIETypeChangedEventArgs : EventArgs
     {
-        private RGBCIEType _newRGBCIEType = RGBCIEType.B;
+        private RGBCIEType _newRGBCIEType;
 
         public RGBCIEType NewRGBCIEType
         {

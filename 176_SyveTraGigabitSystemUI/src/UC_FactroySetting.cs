@@ -2248,7 +2248,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!this.InvokeRequired)
                 {
                     // 如果执行成功
-                    if (e.Request.PackResult == PackageResults.Succeed &&
+                    if (e.Request.PackResult == PackageResults.ok &&
                         e.Request.CommResult == CommResults.Succeed &&
                         e.Request.AckCode == 0)
                     {
@@ -2258,12 +2258,12 @@ namespace SyveTra.GigabitSystem.UI
                         PackageRequestWriteData writeRequest = (PackageRequestWriteData)e.Request;
                         if (writeRequest.bBroadcast)
                         {
-                            DisplaySendInfo("广播发送数据成功====", e.Request.Tag, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, Converts.ByteArrayToHexString(writeRequest.Data == null ? new byte[0] : writeRequest.Data));
+                            DisplaySendInfo("广播发送数据成功====", e.Request.Tag, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, Nova.Converts.ByteArrayToHexString(writeRequest.Data == null ? new byte[0] : writeRequest.Data));
 
                         }
                         else
                         {
-                            DisplaySendInfo("非广播发送数据成功====", e.Request.Tag, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, Converts.ByteArrayToHexString(writeRequest.Data == null ? new byte[0] : writeRequest.Data));
+                            DisplaySendInfo("非广播发送数据成功====", e.Request.Tag, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, Nova.Converts.ByteArrayToHexString(writeRequest.Data == null ? new byte[0] : writeRequest.Data));
                         }
                     }
                     else

@@ -25,7 +25,7 @@ namespace SyveTra.GigabitSystem.UI
             set
             {
                 _displayInfo = value;
-                _viewModel.DisplayInfo = this._displayInfo;
+                _viewModel.DisplayInfo = new System.Collections.Generic.List<ILEDDisplayInfo> { this._displayInfo };
             }
             get
             {
@@ -834,7 +834,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // colorGamut_colorAdjust
             // 
-            this.colorGamut_colorAdjust.DragType = Nova.Control.ColorGamut.ColorGamut.ControlDragType.CONTROL_DEFAULT;
+            this.colorGamut_colorAdjust.DragType = Nova.Control.ColorGamut.ColorGamut.ControlDragType.None;
             this.colorGamut_colorAdjust.IsDrawColorTempertureValue = true;
             this.colorGamut_colorAdjust.Location = new System.Drawing.Point(3, 33);
             this.colorGamut_colorAdjust.MouserHoverColor = System.Drawing.Color.White;

@@ -88,7 +88,7 @@ namespace SyveTra.GigabitSystem.UI
                 case RGBCIEType.NTSC:
                     rb_NTSC.Checked = true;
                     break;
-                case RGBCIEType.CUSTOM:
+                case RGBCIEType.Custom:
                     rb_Custom.Checked = true;
                     break;
             }
@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Only the red, green and blue Cx/Cy boxes are toggled. The luminance boxes stay
             // disabled as set in the designer, and the white Cx/Cy boxes are not changed here.
-            if (rgbCieType != RGBCIEType.CUSTOM)
+            if (rgbCieType != RGBCIEType.Custom)
             {
                 tb_tg_red_cx.Enabled = false;
                 tb_tg_red_cy.Enabled = false;
@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI
             // wired to that handler without a Tag would make the cast throw.
             rb_PAL.Tag = RGBCIEType.PAL;//制式类型设置为PAL
             rb_NTSC.Tag = RGBCIEType.NTSC;//Tag表示Rb对应的值
-            rb_Custom.Tag = RGBCIEType.CUSTOM;
+            rb_Custom.Tag = RGBCIEType.Custom;
         }
         #endregion
 
@@ -261,8 +261,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Languages are loaded before the first refresh so that messages from the view model
             // during the read already use the current table.
-            UpdateLanguage(Frm_ColorRestore.HsLangTable, Frm_ColorRestore.HsProxyTable);
-            if (!CustomTransform.GetIsInDesignMode())
+            UpdateLanguage(HsTable, HsProxyTable);
+            if (!DesignMode)
             {
                 // Reading from the hardware is skipped in the designer and until DisplayInfo has
                 // been set.
@@ -329,7 +329,7 @@ namespace SyveTra.GigabitSystem.UI
             _viewModel.SetTargetType((RGBCIEType)rb.Tag);
             SetNoCustomTypeReadOnly((RGBCIEType)rb.Tag);
             ResetColorGamut();
-            _viewModel.SetInfoToHW(true);
+            _viewModel.SetInfoToHW(true, true);
         }
         #endregion
         #region 发送数据
@@ -340,7 +340,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void crystalButton_send_Click(object sender, EventArgs e)
         {
-            _viewModel.SetInfoToHW(true);
+            _viewModel.SetInfoToHW(true, false);
         }
         #endregion
         #region 发送保存
@@ -383,7 +383,7 @@ namespace SyveTra.GigabitSystem.UI
                         new CIEValue(obj.Triangle.GreenLum, obj.Triangle.Green.X, obj.Triangle.Green.Y),
                         new CIEValue(obj.Triangle.BlueLum, obj.Triangle.Blue.X, obj.Triangle.Blue.Y),
                         new CIEValue(obj.Triangle.WhiteLum, obj.Triangle.Whihte.X, obj.Triangle.Whihte.Y)));
-                _viewModel.SetInfoToHW(false);
+                _viewModel.SetInfoToHW(false, false);
             }
             else
             {

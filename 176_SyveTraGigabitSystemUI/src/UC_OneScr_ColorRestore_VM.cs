@@ -1153,7 +1153,7 @@ namespace SyveTra.GigabitSystem.UI
             if (e.PropertyName == "Y")
             {
                 double tempWhite = _organalRGBCIE.WLed.Y;
-                if (_lastRGBType != RGBCIEType.Custum)
+                if (_lastRGBType != RGBCIEType.Custom)
                 {
                     RGBCIE tempRGBCIE = null;
                     for (int i = 0; i < 15; i++)
@@ -1232,7 +1232,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // When switching to Custom, the current target is copied into _customRGBCIE before the
             // target is replaced.
-            if (_lastRGBType == RGBCIEType.Custum)
+            if (_lastRGBType == RGBCIEType.Custom)
             {
                 _targetRGBCIE.CopyTo(_customRGBCIE);
             }
@@ -1243,11 +1243,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 SetTargetRGBCIE(_customRGBCIE);
             }
-            else if (rgbCieType == RGBCIEType.Custum&&_customRGBCIE!=null)
+            else if (rgbCieType == RGBCIEType.Custom&&_customRGBCIE!=null)
             {
                 SetTargetRGBCIE(_customRGBCIE);
             }
-            else if (rgbCieType == RGBCIEType.Custum && _customRGBCIE == null)
+            else if (rgbCieType == RGBCIEType.Custom && _customRGBCIE == null)
             {
                 _customRGBCIE = rgbcie;
                 SetTargetRGBCIE(rgbcie);
@@ -1413,7 +1413,7 @@ namespace SyveTra.GigabitSystem.UI
             info.AdjustMatrix[info.AdjustMatrix.Length - 1] = info.AdjustMatrix[0];
             // Kept in a field so every module in the chained write receives the same computed
             // payload.
-            _args = new CompletedReadSBColorRestoreArgs(ReadConfigRes.Success, _isUseWhenPWOn, info, IsEnableChromaCorrection);
+            _args = new CompletedReadSBColorRestoreArgs(ReadConfigRes.Succeed, _isUseWhenPWOn, info, IsEnableChromaCorrection);
 
            //原本的执行写入操作
             bool haveDisplayInfo = false;
@@ -1589,7 +1589,7 @@ namespace SyveTra.GigabitSystem.UI
         private void CompleteReadScrColorRestore(object sender, CompletedReadSBColorRestoreArgs args)
         {
             
-            if (args.Result == ReadConfigRes.Success)
+            if (args.Result == ReadConfigRes.Succeed)
             {
                 Action<object> action = (obj) =>
                 {
@@ -1602,7 +1602,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         // The custom gamut takes the target object read from hardware, with no
                         // copy made.
-                        if (args.ColorRestore.TagetCIEType == RGBCIEType.Custum)
+                        if (args.ColorRestore.TagetCIEType == RGBCIEType.Custom)
                         {
                             _customRGBCIE = args.ColorRestore.TagetCIE;
                         }

@@ -114,5 +114,7 @@ namespace SyveTra.GigabitSystem.Common
 		// Field frequencies 025 sets for cabinet-tool chips; no code in the tree (numbered apart)
 		Frequency60 = 0x2000,
 		Frequency65 = 0x2001,
+		// The expert settings' (176) type that needs no second frequency block; no code in the tree (PLACEHOLDER, numbered apart)
+		Normal = 0x5641,
 	}
 }

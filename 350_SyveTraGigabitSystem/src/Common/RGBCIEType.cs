@@ -14,5 +14,7 @@ namespace SyveTra.GigabitSystem.Common
         Custom = 0,
         PAL = 1,
         NTSC = 2,
+        // The colour-restore view model's (176) gamut of no chosen standard; no code in the tree (numbered apart)
+        Static = 0x5640,
     }
 }
