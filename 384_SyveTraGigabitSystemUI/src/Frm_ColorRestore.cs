@@ -10,7 +10,6 @@ using SyveTra.Message.Client;
 using Nova.Windows.Forms;
 using DevComponents.DotNetBar;
 using Nova.Control;
-using SyveTra.GigabitSystem.ColorRestore;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -194,7 +193,7 @@ namespace SyveTra.GigabitSystem.UI
 		private void CreateScreenPage(int scrIndex,ILEDDisplayInfo dispalyInfo)
 		{
 			string strTmp = "";
-			if (!CustomTransform.GetLanguageString("Screen", HsLangTable, ref strTmp))
+			if (!CustomTransform.GetLanguageString("Screen", HsLangTable, out strTmp))
 			{
 				strTmp = "屏";
 			}
@@ -205,6 +204,9 @@ namespace SyveTra.GigabitSystem.UI
 			UC_OneScr_ColorRestore ctr = new UC_OneScr_ColorRestore();
 			ctr.VMCommunicateMsgEvent += new OutPutCommunicateInfoEventHandler(uc_colorRestore_VMCommunicateMsgEvent);
 			ctr.ScrName = tabName;
+			// The page (now in 176) reads its language tables from its host when it loads.
+			ctr.HsTable = HsLangTable;
+			ctr.HsProxyTable = HsProxyTable;
 			ctr.Dock = DockStyle.Fill;
 			ctr.ServerProxy = _serverProxy;
 			ctr.SelectedProtName = this._selectedPortName;
@@ -350,11 +352,11 @@ namespace SyveTra.GigabitSystem.UI
 			MultiLanguageUtils.ReadLanguageResource(
                 langFileName,
                 "Frm_ColorRestore_String",
-				ref HsLangTable);
+				out HsLangTable);
 
 			//更新标签文字
 			string strTmp = "";
-			if (!CustomTransform.GetLanguageString("Screen", HsLangTable, ref strTmp))
+			if (!CustomTransform.GetLanguageString("Screen", HsLangTable, out strTmp))
 			{
 				strTmp = "屏";
 			}
