@@ -11,7 +11,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipTypeHelper
     /// control; the members the expert settings form uses). Moving a bar sends the value to every
     /// sending card of the screen (TGProtocolParser SetToneValue/SetContrastValue/SetSaturationValue);
     /// the form writes values read back from the hardware into ColorAdjustInfo and calls
-    /// RefreshAdjustColorValue.
+    /// RefreshAdjustColorValue. Contrast and saturation run 0..100 (one unsigned byte each, which the
+    /// form caps at 100); PLACEHOLDER: the tone range (a signed value) is nowhere in the tree, -100..100.
     /// </summary>
     public class UC_AdjustColor : UserControl
     {
@@ -35,7 +36,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipTypeHelper
         public UC_AdjustColor()
         {
             Dock = DockStyle.Fill;
-            AddBar("色调", _tone, -180, 180, 0);
+            AddBar("色调", _tone, -100, 100, 0);
             AddBar("对比度", _contrast, 0, 100, 1);
             AddBar("饱和度", _saturation, 0, 100, 2);
             _tone.Scroll += (s, e) => { _colorAdjustInfo.ToneValue = _tone.Value; Send(0, _tone.Value); };
