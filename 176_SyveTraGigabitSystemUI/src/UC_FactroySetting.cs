@@ -15,7 +15,6 @@ using Nova.Message.Common;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.ChipDataClass;
-using SyveTra.GigabitSystem.UI.ColorCorrect;
 using System.Reflection;
 using System.ComponentModel;
 using SyveTra.Message.Client;
@@ -524,8 +523,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void _viewModel_VMCommunicateMsgEvent(object sender, OutPutCommunicateInfoEventArgs e)
         {
-            // The screen name is prefixed into e in place, before it is forwarded.
-            e.Msg = ScrName + " " + e.Msg;
+            // The screen name is prefixed to the message before it is forwarded.
+            e = new OutPutCommunicateInfoEventArgs(ScrName + " " + e.Msg, e.MsgLevel);
             NotifyCommunicateMsg(this, e);
 
             // Each message can change the save state, so the button states are refreshed.
@@ -2249,7 +2248,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (!this.InvokeRequired)
                 {
                     // 如果执行成功
-                    if (e.Request.PackResult == PackageResults.Succeed &&
+                    if (e.Request.PackResult == PackageResults.ok &&
                         e.Request.CommResult == CommResults.Succeed &&
                         e.Request.AckCode == 0)
                     {
@@ -2259,12 +2258,12 @@ namespace SyveTra.GigabitSystem.UI
                         PackageRequestWriteData writeRequest = (PackageRequestWriteData)e.Request;
                         if (writeRequest.bBroadcast)
                         {
-                            DisplaySendInfo("广播发送数据成功====", e.Request.Tag, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, Converts.ByteArrayToHexString(writeRequest.Data == null ? new byte[0] : writeRequest.Data));
+                            DisplaySendInfo("广播发送数据成功====", e.Request.Tag, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, Nova.Converts.ByteArrayToHexString(writeRequest.Data == null ? new byte[0] : writeRequest.Data));
 
                         }
                         else
                         {
-                            DisplaySendInfo("非广播发送数据成功====", e.Request.Tag, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, Converts.ByteArrayToHexString(writeRequest.Data == null ? new byte[0] : writeRequest.Data));
+                            DisplaySendInfo("非广播发送数据成功====", e.Request.Tag, e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, Nova.Converts.ByteArrayToHexString(writeRequest.Data == null ? new byte[0] : writeRequest.Data));
                         }
                     }
                     else

@@ -8,7 +8,6 @@ using Nova.Drawing;
 using Nova.Correct.ComputeCommon;
 using Nova.Control.ColorGamut;
 using SyveTra.Message.Client;
-using Matrix;
 using Nova.Windows.Forms;
 namespace SyveTra.GigabitSystem.UI
 {
@@ -89,7 +88,7 @@ namespace SyveTra.GigabitSystem.UI
                 case RGBCIEType.NTSC:
                     rb_NTSC.Checked = true;
                     break;
-                case RGBCIEType.CUSTOM:
+                case RGBCIEType.Custom:
                     rb_Custom.Checked = true;
                     break;
             }
@@ -123,7 +122,7 @@ namespace SyveTra.GigabitSystem.UI
         void _viewModel_VMCommunicateMsgEvent(object sender, OutPutCommunicateInfoEventArgs e)
         {
             //加入用户界面的提示信息
-            e.Msg = DateTime.Now.ToString() + " " + this.SelectedProtName + "-" + this.ScrName + " " + e.Msg;
+            e = new OutPutCommunicateInfoEventArgs(DateTime.Now.ToString() + " " + this.SelectedProtName + "-" + this.ScrName + " " + e.Msg, e.MsgLevel);
             // The forwarded event carries this control as its sender, not the view model.
             NotifyCommunicateMsg(this, e);
         }
@@ -135,7 +134,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Only the red, green and blue Cx/Cy boxes are toggled. The luminance boxes stay
             // disabled as set in the designer, and the white Cx/Cy boxes are not changed here.
-            if (rgbCieType != RGBCIEType.CUSTOM)
+            if (rgbCieType != RGBCIEType.Custom)
             {
                 tb_tg_red_cx.Enabled = false;
                 tb_tg_red_cy.Enabled = false;
@@ -196,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI
             // wired to that handler without a Tag would make the cast throw.
             rb_PAL.Tag = RGBCIEType.PAL;//制式类型设置为PAL
             rb_NTSC.Tag = RGBCIEType.NTSC;//Tag表示Rb对应的值
-            rb_Custom.Tag = RGBCIEType.CUSTOM;
+            rb_Custom.Tag = RGBCIEType.Custom;
         }
         #endregion
 
@@ -262,8 +261,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Languages are loaded before the first refresh so that messages from the view model
             // during the read already use the current table.
-            UpdateLanguage(Frm_ColorRestore.HsLangTable, Frm_ColorRestore.HsProxyTable);
-            if (!CustomTransform.GetIsInDesignMode())
+            UpdateLanguage(HsTable, HsProxyTable);
+            if (!DesignMode)
             {
                 // Reading from the hardware is skipped in the designer and until DisplayInfo has
                 // been set.
@@ -290,19 +289,19 @@ namespace SyveTra.GigabitSystem.UI
             string sGreen = "Green";
             string sBlue = "Blue";
             string sWhite = "White";
-            if (CustomTransform.GetLanguageString("dgv_red", hsTable, ref strValue))
+            if (CustomTransform.GetLanguageString("dgv_red", hsTable, out strValue))
             {
                 sRed = strValue;
             }
-            if (CustomTransform.GetLanguageString("dgv_green", hsTable, ref strValue))
+            if (CustomTransform.GetLanguageString("dgv_green", hsTable, out strValue))
             {
                 sGreen = strValue;
             }
-            if (CustomTransform.GetLanguageString("dgv_blue", hsTable, ref strValue))
+            if (CustomTransform.GetLanguageString("dgv_blue", hsTable, out strValue))
             {
                 sBlue = strValue;
             }
-            if (CustomTransform.GetLanguageString("dgv_white", hsTable, ref strValue))
+            if (CustomTransform.GetLanguageString("dgv_white", hsTable, out strValue))
             {
                 sWhite = strValue;
             }
@@ -330,7 +329,7 @@ namespace SyveTra.GigabitSystem.UI
             _viewModel.SetTargetType((RGBCIEType)rb.Tag);
             SetNoCustomTypeReadOnly((RGBCIEType)rb.Tag);
             ResetColorGamut();
-            _viewModel.SetInfoToHW(true);
+            _viewModel.SetInfoToHW(true, true);
         }
         #endregion
         #region 发送数据
@@ -341,7 +340,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void crystalButton_send_Click(object sender, EventArgs e)
         {
-            _viewModel.SetInfoToHW(true);
+            _viewModel.SetInfoToHW(true, false);
         }
         #endregion
         #region 发送保存
@@ -384,12 +383,12 @@ namespace SyveTra.GigabitSystem.UI
                         new CIEValue(obj.Triangle.GreenLum, obj.Triangle.Green.X, obj.Triangle.Green.Y),
                         new CIEValue(obj.Triangle.BlueLum, obj.Triangle.Blue.X, obj.Triangle.Blue.Y),
                         new CIEValue(obj.Triangle.WhiteLum, obj.Triangle.Whihte.X, obj.Triangle.Whihte.Y)));
-                _viewModel.SetInfoToHW(false);
+                _viewModel.SetInfoToHW(false, false);
             }
             else
             {
                 string strInfo = "";
-                if (!CustomTransform.GetLanguageString("CR_TargetTooLarge", _viewModel.HsTable, ref strInfo))
+                if (!CustomTransform.GetLanguageString("CR_TargetTooLarge", _viewModel.HsTable, out strInfo))
                     strInfo = "目标色域超出原始色域的范围，请在色域控件上拖动调整目标色域的范围！";
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
             }
