@@ -4467,7 +4467,10 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// HLG模式
         /// </summary>
-        HLG = 0x78
+        HLG = 0x78,
+
+        // Written when HDR is off (the effect-adjust page, 234); no code in the tree (0x5680 block, placeholder).
+        SDR = 0x5680
     }
 
     /// <summary>

@@ -58,7 +58,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             _langFileName = langFileName;
             MultiLanguageUtils.UpdateLanguage(langFileName, this);
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_ScreenEffectAdjust_String", ref _hsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Form_ScreenEffectAdjust_String", out _hsLangTable);
 
             return true;
         }

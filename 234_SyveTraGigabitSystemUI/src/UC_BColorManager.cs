@@ -112,7 +112,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 色温计算操作类
         /// </summary>
-        private CommonMethod _calColorTemp = new CommonMethod();
+        private Nova.Correct.ComputeCommon.CommonMethod _calColorTemp = new Nova.Correct.ComputeCommon.CommonMethod();
 
         /// <summary>
         /// 定制化界面
@@ -271,7 +271,7 @@ namespace SyveTra.GigabitSystem.UI
             // INCORRECT_STATE.
             if (_commandCommander == null || _scanBoardProp == null)
             {
-                completeOrderEventHandler(OrderResults.INCORRECT_STATE);
+                completeOrderEventHandler(OrderResults.Fail);
                 return;
             }
             _commandCommander.SendRGBVGain(_scanBoardProp, rgbGainInfo, completeOrderEventHandler);
@@ -282,7 +282,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="res"></param>
         private void CompleteReadColorRestoreHandler(ColorRestoreArgs res)
         {
-            if (res.Results == OrderResults.SUCCESS)
+            if (res.Results == OrderResults.Success)
             {
                 NotifyCommInfoDeleToForm(true, s_readColorRestoreSuccess);
                 // The matrix read from the cards goes into bytes 0–8 and is passed to listeners
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="res"></param>
         private void CompleteReadSBEventHandler(ReadSBArgs res)
         {
-            if (res.Results == OrderResults.SUCCESS)
+            if (res.Results == OrderResults.Success)
             {
                 NotifyCommInfoDeleToForm(true, s_readSBSuccess);
                 _scanBoardProp = res.ScanBoardProperty;
@@ -597,7 +597,7 @@ namespace SyveTra.GigabitSystem.UI
                     var rgbvBrightData = ClcRGBValueByForm(colorTempValue, _colorTempList);
                     _commandCommander.SendRGBVBright(rgbvBrightData, (res) =>
                     {
-                        if (res == OrderResults.SUCCESS)
+                        if (res == OrderResults.Success)
                         {
                             // Only red, green and blue are stored here. Slot 3 of the sent data
                             // repeats red, and the stored global brightness is left as it was.
@@ -709,7 +709,7 @@ namespace SyveTra.GigabitSystem.UI
             if (System.IO.File.Exists(_colorTempTableFilePath))
             {
                 bool tmpret;
-                var colorTempTableFile = new Files.ColorTempTableXml(_colorTempTableFilePath, Xml.XmlFile.XmlFileFlag.LoadFromFile, out tmpret);
+                var colorTempTableFile = new Files.ColorTempTableXml(_colorTempTableFilePath, Nova.Xml.XmlFile.XmlFileFlag.ReadOnly, out tmpret);
                 if (tmpret)
                 {
                     colorTempTableFile.GetColorTempTableInfo(out tmpColorTempTable);
@@ -741,7 +741,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             _commandCommander.SendGRGBVBrightAndGain(colorTempBrightInfo, _scanBoardProp, (res) =>
                 {
-                    if (res == OrderResults.SUCCESS)
+                    if (res == OrderResults.Success)
                     {
                         _bColorData.Updata(colorTempBrightInfo);
                         CompleteOrderEventHandlerFunc(_bColorData);
@@ -1047,7 +1047,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _commandCommander.SendScreenRestoreEnable(false , res =>
                 {
-                    if (res == OrderResults.SUCCESS)
+                    if (res == OrderResults.Success)
                     {
                         // Disabling sends the unity matrix with type 0. This is the only path that
                         // raises the gamut-mode event.
@@ -1068,7 +1068,7 @@ namespace SyveTra.GigabitSystem.UI
 
             _commandCommander.SendScreenRestoreInfo(new ColorRestoreComand(true, colorRestoreInfo), res =>
             {
-                if (res == OrderResults.SUCCESS)
+                if (res == OrderResults.Success)
                 {
                     _bColorData.Updata(colorRestoreInfo.AdjustMatrix);
                     _bColorData.UpdateType(0x1);

@@ -1,11 +1,8 @@
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using Nova.Resource.Language.MultiLanguageUtils;
-using Helpers;
 using Nova.Control;
 
 namespace SyveTra.GigabitSystem.UI

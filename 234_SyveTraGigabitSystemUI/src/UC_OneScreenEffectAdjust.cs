@@ -4,21 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.IService;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Log;
 using Nova.Xml;
 using HardwareFunctionManager;
-using SyveTra.GigabitSystem.UI.ManualAdjust;
 using SyveTra.GigabitSystem.HardwareFiles;
-using nova.LCT.GigabitSystem.UI.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
-using SyveTra.GigabitSystem.CommunicationMessageForm;
 using ColorMessageCommon;
 using System.Collections;
-using Nova.Communication;
-using SyveTra.GigabitSystem.AccessService.SimpleDataClass;
-using SyveTra.GigabitSystem.AccessService;
 using SyveTra.LCTCommandManager;
 namespace SyveTra.GigabitSystem.UI
 {
@@ -723,9 +715,9 @@ namespace SyveTra.GigabitSystem.UI
                 if (this.panel_HLG.Enabled)
                 {
                     // SetRadioButton only raises CheckedChanged, and so only sends the HLG model,
-                    // when How14 was not already selected. Restoring while How14 is checked sends
+                    // when HLG_14 was not already selected. Restoring while HLG_14 is checked sends
                     // nothing.
-                    SetRadioButton(HLGModel.How14);
+                    SetRadioButton(HLGModel.HLG_14);
                 }
             }
         }
@@ -814,25 +806,25 @@ namespace SyveTra.GigabitSystem.UI
         {
             switch (hLGModel)
             {
-                case HLGModel.How10:
+                case HLGModel.HLG_10:
                     radioButton_HLG_10.Checked = true;
                     break;
-                case HLGModel.How11:
+                case HLGModel.HLG_11:
                     radioButton_HLG_11.Checked = true;
                     break;
-                case HLGModel.How12:
+                case HLGModel.HLG_12:
                     radioButton_HLG_12.Checked = true;
                     break;
-                case HLGModel.How13:
+                case HLGModel.HLG_13:
                     radioButton_HLG_13.Checked = true;
                     break;
-                case HLGModel.How14:
+                case HLGModel.HLG_14:
                     radioButton_HLG_14.Checked = true;
                     break;
-                case HLGModel.How15:
+                case HLGModel.HLG_15:
                     radioButton_HLG_15.Checked = true;
                     break;
-                case HLGModel.How16:
+                case HLGModel.HLG_16:
                     radioButton_HLG_16.Checked = true;
                     break;
                 default:
@@ -863,30 +855,30 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return;
             }
-            // If a radio button name has no match, How14 is sent.
-            HLGModel hLGModel = HLGModel.How14;
+            // If a radio button name has no match, HLG_14 is sent.
+            HLGModel hLGModel = HLGModel.HLG_14;
             switch (((RadioButton)sender).Name)
             {
                 case "radioButton_HLG_10":
-                    hLGModel = HLGModel.How10;
+                    hLGModel = HLGModel.HLG_10;
                     break;
                 case "radioButton_HLG_11":
-                    hLGModel = HLGModel.How11;
+                    hLGModel = HLGModel.HLG_11;
                     break;
                 case "radioButton_HLG_12":
-                    hLGModel = HLGModel.How12;
+                    hLGModel = HLGModel.HLG_12;
                     break;
                 case "radioButton_HLG_13":
-                    hLGModel = HLGModel.How13;
+                    hLGModel = HLGModel.HLG_13;
                     break;
                 case "radioButton_HLG_14":
-                    hLGModel = HLGModel.How14;
+                    hLGModel = HLGModel.HLG_14;
                     break;
                 case "radioButton_HLG_15":
-                    hLGModel = HLGModel.How15;
+                    hLGModel = HLGModel.HLG_15;
                     break;
                 case "radioButton_HLG_16":
-                    hLGModel = HLGModel.How16;
+                    hLGModel = HLGModel.HLG_16;
                     break;
                 default:
                     break;

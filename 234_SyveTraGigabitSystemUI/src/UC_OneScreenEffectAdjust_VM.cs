@@ -178,7 +178,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        private ViderTyp _videoMode = ViderTyp.LeftRightPresent; //$"左右分离[上下压扁]"
+        private ViderTyp _videoMode = ViderTyp.None; //$"左右分离[上下压扁]"
 
         public ViderTyp VideoMode
         {
@@ -229,15 +229,15 @@ namespace SyveTra.GigabitSystem.UI
             }
             if (data[1] == 0x08)
             {
-                VideoMode = ViderTyp.LeftPresent;
+                VideoMode = ViderTyp.UpAndDown;
             }
             else if (data[1] == 0x18)
             {
-                VideoMode = ViderTyp.UpAndDownPresent;
+                VideoMode = ViderTyp.FramePacking;
             }
             else
             {
-                VideoMode = ViderTyp.LeftRightPresent;
+                VideoMode = ViderTyp.None;
             }
         }
 
@@ -428,7 +428,7 @@ namespace SyveTra.GigabitSystem.UI
             // The setting holds comma-separated hex module IDs, for example "1A,2B". A true result
             // means the first screen's module is in that list, which marks the feature as
             // unsupported.
-            noFunctionSupportString = Lct.Framework.Common.Config.Config.GetSetting("NoScreenEffectAdjustSupport");
+            noFunctionSupportString = Nova.Lct.Framework.Common.Config.Config.GetSetting("NoScreenEffectAdjustSupport");
             if (!String.IsNullOrEmpty(commPort) && _serverProxy.EquipmentTable.ContainsKey(commPort) && !String.IsNullOrEmpty(noFunctionSupportString))
             {
                 var modeId = _serverProxy.EquipmentTable[commPort].ModuleID;
@@ -1124,7 +1124,7 @@ namespace SyveTra.GigabitSystem.UI
             ScreenHDREffectInfo info = new ScreenHDREffectInfo()
             {
                 HLGModel = hLGModel,
-                WriteHDRtypeInfo = WriteHDRtype.HDR_HLG_Select
+                WriteHDRtypeInfo = WriteHDRtype.HLGModle
             };
             this._effectAccessor.SetScreenHLGModel(this._physicalDisplayInfo.LedInfoDic, info, OnCompleteSetHDRType);
         }
@@ -1137,11 +1137,11 @@ namespace SyveTra.GigabitSystem.UI
             string opeatorTip = "";
             if (res)
             {
-                if (info.WriteHDRtypeInfo == WriteHDRtype.HDR_HLG_Select)
+                if (info.WriteHDRtypeInfo == WriteHDRtype.HLGModle)
                 {
                     opeatorTip = string.Format(GetLangText("SetHLGModleSuccess", "{0}模式设置成功!"), GetHLGModelStr(info.HLGModel));
                 }
-                else if (info.WriteHDRtypeInfo == WriteHDRtype.HDR_type_Select)
+                else if (info.WriteHDRtypeInfo == WriteHDRtype.HDRType)
                 {
                     opeatorTip = string.Format(GetLangText("SetHDRTypeSuccess", "{0}类型设置成功!"), info.HDRSelectType);
                 }
@@ -1150,11 +1150,11 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                if (info.WriteHDRtypeInfo == WriteHDRtype.HDR_HLG_Select)
+                if (info.WriteHDRtypeInfo == WriteHDRtype.HLGModle)
                 {
                     opeatorTip = string.Format(GetLangText("SetHLGModleFail", "{0}模式设置失败!"), GetHLGModelStr(info.HLGModel));
                 }
-                else if (info.WriteHDRtypeInfo == WriteHDRtype.HDR_type_Select)
+                else if (info.WriteHDRtypeInfo == WriteHDRtype.HDRType)
                 {
                     opeatorTip = string.Format(GetLangText("SetHDRTypeFail", "{0}类型设置失败!"), info.HDRSelectType);
                 }
@@ -1549,7 +1549,7 @@ namespace SyveTra.GigabitSystem.UI
             ScreenHDREffectInfo info = new ScreenHDREffectInfo()
             {
                 EnableHDRState = HDRState,
-                WriteHDRtypeInfo = WriteHDRtype.HDR_State_Select
+                WriteHDRtypeInfo = WriteHDRtype.HDRState
             };
             // Turning HDR on while SDR is selected is written as HDR10, and the UI selection is
             // moved to HDR10 to match. Turning HDR off always writes SDR.
@@ -1581,7 +1581,7 @@ namespace SyveTra.GigabitSystem.UI
             ScreenHDREffectInfo info = new ScreenHDREffectInfo()
             {
                 AmbientLightValue = _ambientLight,
-                WriteHDRtypeInfo = WriteHDRtype.HDR_AmbientLight
+                WriteHDRtypeInfo = WriteHDRtype.AmbientLight
             };
             this._effectAccessor.SetAmbientLight(this._physicalDisplayInfo.LedInfoDic, info, OnCompleteWriteHDRInfo);
         }
@@ -1594,7 +1594,7 @@ namespace SyveTra.GigabitSystem.UI
             ScreenHDREffectInfo info = new ScreenHDREffectInfo()
             {
                 ScreenPeakLightValue = _screenPeakLight,
-                WriteHDRtypeInfo = WriteHDRtype.HDR_ScreenPeakLight
+                WriteHDRtypeInfo = WriteHDRtype.ScreenPeakLight
             };
             this._effectAccessor.SetScreenPeakLight(this._physicalDisplayInfo.LedInfoDic, info, OnCompleteWriteHDRInfo);
         }
@@ -1607,7 +1607,7 @@ namespace SyveTra.GigabitSystem.UI
             ScreenHDREffectInfo info = new ScreenHDREffectInfo()
             {
                 LowAshEffect = _lowAshEffect,
-                WriteHDRtypeInfo = WriteHDRtype.HDR10_MinLum
+                WriteHDRtypeInfo = WriteHDRtype.HDR10MinLum
             };
             this._effectAccessor.SetHDR10MinLum(this._physicalDisplayInfo.LedInfoDic, info, OnCompleteWriteHDRInfo);
         }
@@ -1626,27 +1626,27 @@ namespace SyveTra.GigabitSystem.UI
                     string opeatorTip = "";
                     switch (info.WriteHDRtypeInfo)
                     {
-                        case WriteHDRtype.HDR_State_Select:
+                        case WriteHDRtype.HDRState:
                             opeatorTip = GetLangText("SetHDREnableSuccess", "HDR操作设置成功!");
                             if (this._senderProperty != null)
                             {
                                 if (info.EnableHDRState)
                                 {
-                                    _senderProperty.HDEnable = HDEnableMode.HDR;
+                                    _senderProperty.HDEnable = HDEnableMode.Hdr10Enable;
                                 }
                                 else
                                 {
-                                    _senderProperty.HDEnable = HDEnableMode.Normal;
+                                    _senderProperty.HDEnable = HDEnableMode.SD;
                                 }
                             }
                             break;
-                        case WriteHDRtype.HDR_AmbientLight:
+                        case WriteHDRtype.AmbientLight:
                             opeatorTip = GetLangText("SetAmbientLightSuccess", "环境亮度操作设置成功!");
                             break;
-                        case WriteHDRtype.HDR_ScreenPeakLight:
+                        case WriteHDRtype.ScreenPeakLight:
                             opeatorTip = GetLangText("SetScreenPeakLightSuccess", "屏体峰值亮度操作设置成功!");
                             break;
-                        case WriteHDRtype.HDR10_MinLum:
+                        case WriteHDRtype.HDR10MinLum:
                             opeatorTip = GetLangText("SetScreenHDR10MinLumSucces", "低灰模式操作设置成功!");
                             break;
                     }
@@ -1657,16 +1657,16 @@ namespace SyveTra.GigabitSystem.UI
                     string opeatorTip = "";
                     switch (info.WriteHDRtypeInfo)
                     {
-                        case WriteHDRtype.HDR_State_Select:
+                        case WriteHDRtype.HDRState:
                             opeatorTip = GetLangText("SetHDREnableFail", "HDR模式设置失败!");
                             break;
-                        case WriteHDRtype.HDR_AmbientLight:
+                        case WriteHDRtype.AmbientLight:
                             opeatorTip = GetLangText("SetAmbientLightFail", "环境亮度操作设置失败!");
                             break;
-                        case WriteHDRtype.HDR_ScreenPeakLight:
+                        case WriteHDRtype.ScreenPeakLight:
                             opeatorTip = GetLangText("SetScreenPeakLightFail", "屏体峰值亮度操作设置失败!");
                             break;
-                        case WriteHDRtype.HDR10_MinLum:
+                        case WriteHDRtype.HDR10MinLum:
                             opeatorTip = GetLangText("SetScreenHDR10MinLumFail", "低灰模式操作设置失败!");
                             break;
                     }
@@ -1727,7 +1727,7 @@ namespace SyveTra.GigabitSystem.UI
             ScreenHDREffectInfo effInfo = new ScreenHDREffectInfo()
             {
                 HDRSelectType = SelectItem,
-                WriteHDRtypeInfo = WriteHDRtype.HDR_type_Select,
+                WriteHDRtypeInfo = WriteHDRtype.HDRType,
                 GrayDepth = 0,
                 Gray18BitEn = false
             };
@@ -2061,19 +2061,19 @@ namespace SyveTra.GigabitSystem.UI
         {
             switch (hLGModel)
             {
-                case HLGModel.HLG1:
+                case HLGModel.HLG_10:
                     return "HLG1(300nits)";
-                case HLGModel.HLG2:
+                case HLGModel.HLG_11:
                     return "HLG2(450nits)";
-                case HLGModel.HLG3:
+                case HLGModel.HLG_12:
                     return "HLG3(600nits)";
-                case HLGModel.HLG4:
+                case HLGModel.HLG_13:
                     return "HLG4(750nits)";
-                case HLGModel.HLG5:
+                case HLGModel.HLG_14:
                     return "HLG5(1000nits)";
-                case HLGModel.HLG6:
+                case HLGModel.HLG_15:
                     return "HLG6(1300nits)";
-                case HLGModel.HLG7:
+                case HLGModel.HLG_16:
                     return "HLG7(1700nits)";
                 default:
                     return "HLG5(1000nits)";

@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ColorMessageCommon;
+using HardwareFunctionManager.Mode;
+
+namespace SyveTra.GigabitSystem.UI
+{
+    /// <summary>
+    /// The page's handlers that the tree does not hold (written for the build): the gamut section's
+    /// state from the VM, the B-mode coefficients, the support checks and the new HDR and dynamic
+    /// engine reads on load.
+    /// </summary>
+    public partial class UC_OneScreenEffectAdjust
+    {
+        /// <summary>
+        /// Gamut states the scanner reports and takes. 0xFF (closed) is the accessor's; the codes of
+        /// the standard gamuts and the custom one are PLACEHOLDERS (nobody in the tree names them).
+        /// </summary>
+        private const byte ColorClose = 0xFF;
+        private const byte ColorBT709 = 0x00;
+        private const byte ColorBT2020 = 0x01;
+        private const byte ColorCustom = 0x02;
+        private const byte ColorDCI = 0x03;
+
+        /// <summary>The gamut state read from the screen: its radio button and coefficients.</summary>
+        private void ReadColorUIByVM(byte data, byte[] coefData)
+        {
+            _coefData = coefData;
+            radioButton_AMode.Checked = true;
+            radioButton_close.Checked = data == ColorClose;
+            radioButton_bt709.Checked = data == ColorBT709;
+            radioButton_bt2020.Checked = data == ColorBT2020;
+            radioButton_custom.Checked = data == ColorCustom;
+            radioButton_DCI.Checked = data == ColorDCI;
+        }
+
+        /// <summary>Coefficients are on the screen: they may be saved now.</summary>
+        private void OpreationBTEnable()
+        {
+            crystalButton_Save.Enabled = true;
+        }
+
+        private void CloseProcessWindow()
+        {
+            if (_processForm != null && !_processForm.IsDisposed)
+            {
+                _processForm.Close();
+            }
+            _processForm = null;
+        }
+
+        /// <summary>The screen has no colour management: the standard-gamut panel is off.</summary>
+        private void UpdatePanelA()
+        {
+            panelA.Enabled = false;
+        }
+
+        /// <summary>The source hint under the gamut choice is shown while HDR is on.</summary>
+        private void SetDviStr(bool hdrState)
+        {
+            label_DVI.Visible = hdrState;
+        }
+
+        /// <summary>The save button is off while the VM saves to the hardware.</summary>
+        private void SetSaveByVM(bool enable)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new SetSaveByVMDel(SetSaveByVM), enable);
+                return;
+            }
+            crystalButto_save.Enabled = enable;
+        }
+
+        /// <summary>The colour page's B-mode coefficients (its own task): sent to the screen.</summary>
+        private void SetBModeData(byte[] bColorData)
+        {
+            bMata = bColorData;
+            _isBNoStart = false;
+            _vm.CmdUpLoadCoef(bColorData);
+        }
+
+        /// <summary>The colour page switched gamut restore off.</summary>
+        private void isBNoStart()
+        {
+            _isBNoStart = true;
+        }
+
+        /// <summary>The colour-management tool changed the gamut: the page reads the screen again.</summary>
+        private void SetColorGamutType(ColorGamut colorType)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new SetColorGamutTypeDel(SetColorGamutType), colorType);
+                return;
+            }
+            CmdReadScreenEffect(Isshow3DMode);
+        }
+
+        private void SetColorGamutEnable(ColorEnable colorEnable)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new SetColorGamutEnableDele(SetColorGamutEnable), colorEnable);
+                return;
+            }
+            CmdReadScreenEffect(Isshow3DMode);
+        }
+
+        /// <summary>
+        /// The new HDR page needs the scanner's HDR mode, the dynamic engine (ABL) both cards' ABL.
+        /// </summary>
+        private void FunctionSupportJudge()
+        {
+            Dictionary<SendFunction, bool> senderFunctions;
+            Dictionary<ScanFunction, bool> scannerFunctions;
+            _vm.ReadSenderFunctionSupport(out senderFunctions);
+            _vm.ReadScannerFunctionSupport(out scannerFunctions);
+            bool support;
+            _isSupportNewHDR = scannerFunctions.TryGetValue(ScanFunction.HDRMode, out support) && support;
+            _isSupportABL = senderFunctions.TryGetValue(SendFunction.ABL, out support) && support
+                && scannerFunctions.TryGetValue(ScanFunction.ABL, out support) && support;
+        }
+
+        private void ReadScanBdParam()
+        {
+            _vm.ReadScanBdParam();
+        }
+
+        /// <summary>The new HDR page's parameters read back from the sender and the scanner.</summary>
+        private void InitHDRParameter()
+        {
+            if (!_isSupportNewHDR)
+            {
+                return;
+            }
+            hDRSenderParameter = _vm.ReadHDRSenderParameter();
+            hDRScanParameter = _vm.ReadHDRScannerParameter();
+            hDRUIParameter.HDRSenderParam = hDRSenderParameter;
+            hDRUIParameter.HDRScanParam = hDRScanParameter;
+            SetNumeric(numericUpDown_peakBrightness, hDRScanParameter.ScreenMaxBright);
+            checkBox_peakBrightnessOverwrite.Checked = hDRScanParameter.IsReWriteScreenMaxBright;
+            SetNumeric(numericUpDown_contentMaxBrightness, hDRSenderParameter.SourceMaxBright);
+            checkBox_contentMaxBrightness.Checked = hDRSenderParameter.IsReWriteSourceMaxBright;
+            SetNumeric(numericUpDown_lowGrayCompensation, hDRScanParameter.LowPayValue);
+            SetNumeric(numericUpDown_lightCompensation, hDRScanParameter.SurroundLightingValue);
+            SetNumeric(numericUpDown_clipLevel, hDRScanParameter.ClipLevel);
+        }
+
+        /// <summary>
+        /// The dynamic engine's peak and maximum brightness and its state. PLACEHOLDER layout: peak
+        /// in data[0], maximum in data[1], on when status[0] is not 0.
+        /// </summary>
+        private void ReadPeakBrightness()
+        {
+            byte[] data;
+            byte[] status;
+            if (!_vm.ReadPeakBrightnessToHW(out data, out status) || data == null || data.Length < 2)
+            {
+                return;
+            }
+            numericUpDown_Peak.Value = data[0];
+            numericUpDown_Max.Value = data[1];
+            checkBox_DynamicEngine.Checked = status != null && status.Length > 0 && status[0] != 0;
+        }
+
+        /// <summary>HDR read back: the type and HLG level it holds are shown.</summary>
+        private void EventBinding(object sender, EventArgs e)
+        {
+            comboBox_HDRType.SelectedValue = _vm.HDRSelectType;
+            SetRadioButton(_vm.hLGModel);
+        }
+
+        private void SetHlgRadioButtonEnable(bool enable)
+        {
+            panel1.Enabled = enable;
+        }
+
+        private static void SetNumeric(NumericUpDown box, decimal value)
+        {
+            box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, value));
+        }
+    }
+}
