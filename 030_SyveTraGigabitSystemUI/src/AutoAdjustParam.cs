@@ -1,4 +1,3 @@
-using SyveTra.GigabitSystem.BrightAdjustProtocol;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -1,5 +1,4 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataEntity;
 using System;
 using System.Windows.Forms;
 using Nova.Windows.Forms;

@@ -7,7 +7,6 @@ using SyveTra.GigabitSystem.Control;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using System.IO;
-using SyveTra.GigabitSystem.UI11;
 using System.Diagnostics;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.Message.Client;

@@ -1,7 +1,6 @@
 using SyveTra.GigabitSystem.Common;
 
 using System;
-using SyveTra.GigabitSystem.ViewModel;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.Statics;
 using SyveTra.GigabitSystem.UI;
 
 namespace SyveTra.GigabitSystem.UI

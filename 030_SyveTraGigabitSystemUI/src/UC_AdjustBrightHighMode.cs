@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.Statics;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -1,42 +1,17 @@
 using log4net;
-using Nova.Animations;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.Excel;
-using Nova.FuncCard.ConfigFiles;
 using Nova.IO;
 using Nova.IO.Port;
-using Nova.Java.File;
-using SyveTra.Common;
 using SyveTra.Common.Gamma;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ConstructColorTemperature;
-using SyveTra.GigabitSystem.DriverChip;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.LS9926Caculater;
 using SyveTra.GigabitSystem.LS9929Caculater;
 using SyveTra.GigabitSystem.LS9930Caculater;
-using SyveTra.GigabitSystem.LSDriverChipCaculate;
-using SyveTra.GigabitSystem.LSDriverChipCaculate.Model;
-using SyveTra.GigabitSystem.Model;
-using SyveTra.GigabitSystem.MonitorClientAgent;
-using SyveTra.GigabitSystem.MonitorClientAgent.ClientAccper;
-using SyveTra.GigabitSystem.ProtocalLanguage;
-using SyveTra.GigabitSystem.ReadSBParameters;
 using SyveTra.GigabitSystem.UI.Common;
-using SyveTra.GigabitSystem.UI.common;
-using SyveTra.GigabitSystem.Winform;
-using SyveTra.GigabitSystem.Winform.ClientOperationCallBack;
-using SyveTra.LCTServerNetProxy;
 using Nova.Message.Common;
-using Nova.Resource.Language.Parser;
-using Nova.Resource.Language.Utils;
 using Nova.Windows.Forms;
 using Nova.Xml;
-using Nova.Xml.Message;
-using Nova.Xml.Message.V2;
-using Nova.Xml.Message.V3;
-using Nova.Xml.Serial;
-using Nova.Xml.V3;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,6 +22,7 @@ namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_MannualAdjust : UserControl
     {
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// Copies the chip's gain description from _screenGainStepInfoDict. Gain is marked as
         /// supported only when the chip says so and also provides step info. Returns false only
@@ -76,6 +52,8 @@ namespace SyveTra.GigabitSystem.UI
                 return false;
             }
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         private void UpDateDriverChipNew()
         {
             _curDisplayChipInfo.ChipType = _newChipSystem.ChipType;
@@ -98,7 +76,9 @@ namespace SyveTra.GigabitSystem.UI
             // through the SetColorBrightInfo setter.
             SetColorBrightInfo = this._colorTempBrightInfo;
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// Resolves gain support for a legacy chip. On a failed read, an unknown chip or a missing
         /// register config, this leaves ReadChipSucAndSupportGain false and ChipType set to
@@ -135,6 +115,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             SetColorBrightInfo = this._colorTempBrightInfo;
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         private void ConstructChipRegistorInfo(ChipType chipType)
         {
             this._chipRegistorInfo = ChipRegistorConfigFactory.GetChipRegistorConfig(chipType);
@@ -144,6 +126,8 @@ namespace SyveTra.GigabitSystem.UI
                 _curDisplayChipInfo.ChipType = ChipType.Unknown;
             }
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// For new-chip systems, support is ultimately decided by the decorator's own
         /// ReadChipSucAndSupportGain, not by IsSupportCurrentGain alone.
@@ -156,6 +140,8 @@ namespace SyveTra.GigabitSystem.UI
                 _curDisplayChipInfo.ChipType = ChipType.Unknown;
             }
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         private bool GetDefaulCurrentGainStepNew()
         {
             int redGainValue = 0, blueGainValue = 0;
@@ -175,6 +161,8 @@ namespace SyveTra.GigabitSystem.UI
                 return false;
             }
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         private bool GetDefaulCurrentGainStep(ChipType getChipType)
         {
             int redGainValue = 0;
@@ -191,7 +179,9 @@ namespace SyveTra.GigabitSystem.UI
             }
             return false;
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 点击了刷新按钮
         /// </summary>
@@ -209,7 +199,9 @@ namespace SyveTra.GigabitSystem.UI
             _curReadSBReason = ReadSBPropertyReason.ClickRefreshButton;
             RefreshSBParametersInfo();
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 刷新接收卡信息
         /// </summary>
@@ -245,6 +237,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 刷新时，开始处理一发数据，刷新亮度
         /// </summary>
@@ -260,6 +254,8 @@ namespace SyveTra.GigabitSystem.UI
 
             ReadAllParameters(e.CommPort, e.SenderIndex, e.PortIndex, e.ScanBoardIndex, e.ReadOneScanBoardCompleteEvent);
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 一路接收卡数据接收完成后，显示在界面上
         /// </summary>
@@ -588,6 +584,7 @@ namespace SyveTra.GigabitSystem.UI
                 _closeMsgFrm(true);
             }
         }
+#endif
 
         /// <summary>
         /// 读一个接收卡的参数信息
@@ -620,6 +617,7 @@ namespace SyveTra.GigabitSystem.UI
             _isRefreshBrightness = isSendSucc;
         }
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 获取发送卡冗余的信息字典
         /// </summary>
@@ -666,7 +664,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 设置亮度信息前，先做些常规检查
         /// </summary>
@@ -697,7 +697,9 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 设置亮度信息前，先检查一下亮度调节所需要的屏有效信息
         /// </summary>
@@ -744,7 +746,9 @@ namespace SyveTra.GigabitSystem.UI
             }
             return true;
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 设置红的亮度
         /// </summary>
@@ -812,7 +816,9 @@ namespace SyveTra.GigabitSystem.UI
                 _saveDataToHWInfo.IsSaveBrightAdjustInfo = true;
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
         /// <summary>
         /// 设置绿的亮度，向所有端口发送这个命令
         /// </summary>
@@ -863,5 +869,6 @@ namespace SyveTra.GigabitSystem.UI
                 _saveDataToHWInfo.IsSaveBrightAdjustInfo = true;
             }
         }
+#endif
     }
 }

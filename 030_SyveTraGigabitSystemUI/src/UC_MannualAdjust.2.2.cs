@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Resources;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataAccessor;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.Log;
 using Nova.Control.GammaAdjust;
 using Nova.Control;
-using SyveTra.GigabitSystem.ProtocalLanguageParser;
-using SyveTra.GigabitSystem.DisplayAdjustment;
 using Nova.Resource.Language;
 using Nova.Message.Common;
 using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
@@ -27,6 +24,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region Private Methods
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
         /// <summary>
         /// 发送蓝亮度调节
         /// </summary>
@@ -95,7 +93,9 @@ namespace SyveTra.GigabitSystem.UI
                 this._saveDataToHWInfo.IsSaveBrightAdjustInfo = true;
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
         /// <summary>
         /// 发送全局亮度调节
         /// </summary>
@@ -193,7 +193,9 @@ namespace SyveTra.GigabitSystem.UI
                 this._saveDataToHWInfo.IsSaveBrightAdjustInfo = true;
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
         /// <summary>
         /// 发送自适应四系统所需参数
         /// </summary>
@@ -217,7 +219,9 @@ namespace SyveTra.GigabitSystem.UI
 
             this._serverProxy.SendRequestWriteData(tmpPackageRequestWriteData);
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.2.cs holds
         /// <summary>
         /// 发送亮度灰度
         /// </summary>
@@ -345,7 +349,9 @@ namespace SyveTra.GigabitSystem.UI
             float showpecent = sendData * 100 / 255.0f;
             this.label_curBrightGrayValue.Text = showpecent.ToString("f2") + "%";
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.cs holds
         /// <summary>
         /// 新发送配置帧的方法
         /// </summary>
@@ -639,6 +645,7 @@ namespace SyveTra.GigabitSystem.UI
                 this._saveDataToHWInfo.IsSaveBrightAdjustInfo = true;
             }
         }
+#endif
         #endregion
     }
 }

@@ -1,11 +1,6 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Components;
-using SyveTra.GigabitSystem.DataClass.SocketMonitorDataClass;
-using SyveTra.GigabitSystem.Display;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.Resource;
-using SyveTra.GigabitSystem.ScanBoardCapability;
-using SyveTra.GigabitSystem.SystemType;
 using Nova.Message.Common;
 using System;
 using System.Collections.Generic;

@@ -8,10 +8,8 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipInterface;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
-using SyveTra.GigabitSystem.DataClass.ChipBase;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Hardwares;
 using SyveTra.GigabitSystem.UI;
 
 namespace SyveTra.GigabitSystem.UI

@@ -3,7 +3,6 @@ using Nova.Control.Button;
 using Nova.Correct.ComputeCommon;
 using SyveTra.Common.Gamma;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DisplayAdjustment.ViewModel;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;

@@ -1,18 +1,10 @@
 using LCT.DataManager;
-using LCT.ViewManager.Language;
-using LCT.Utils.DAO.DataStruct;
 using LCT.Utils.Models;
-using LedInfoCaculator;
-using LedInfoCaculator.Coefficient;
 using Newtonsoft.Json;
-using Nova.Communication.Contract;
-using Nova.Equipment.Protocol;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Configurations;
 using SyveTra.GigabitSystem.DataClass;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ManufactureProcess.Professor;
 using SyveTra.GigabitSystem.PollingScannerRegister;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
@@ -27,6 +19,7 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region 发送数据到硬件
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.2.cs holds
         /// <summary>
         /// 发送配置增益到所有接收卡
         /// </summary>
@@ -303,7 +296,9 @@ namespace SyveTra.GigabitSystem.UI
                 _saveDataToHWInfo.IsSaveBrightAdjustInfo = true;
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.2.cs holds
         /// <summary>
         /// 保存数据到硬件
         /// 2020/11/13  逻辑变更
@@ -397,6 +392,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         /// <summary>
         /// 用来说明请求正在处理
@@ -514,6 +510,7 @@ namespace SyveTra.GigabitSystem.UI
             return scanBoardPositionNew;
         }
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.2.cs holds
         /// <summary>
         /// 保存数据到硬件完成
         /// </summary>
@@ -629,6 +626,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
         }
+#endif
 
         private int GetDelayTime()
         {
@@ -725,6 +723,7 @@ namespace SyveTra.GigabitSystem.UI
         #region 事件
 
         //高级设置页切换
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.3.2.cs holds
         private void button_AdvanceClick(object sender, EventArgs e)
         {
             // The sender must be a Button. Any other type throws InvalidCastException.
@@ -752,6 +751,7 @@ namespace SyveTra.GigabitSystem.UI
             // page unchanged.
             button_SwitchFontColorAndSwitchICON(btn);
         }
+#endif
 
         #endregion
 

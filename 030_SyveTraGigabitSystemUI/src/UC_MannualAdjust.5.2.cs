@@ -8,32 +8,20 @@ using System.Windows.Forms;
 using Nova.Control;
 using Nova.Control.Button;
 using Nova.Drawing;
-using Nova.FuncCard.ConfigFiles;
-using Nova.FuncCard.MCU;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataAccess;
-using SyveTra.GigabitSystem.Export;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.Monitor;
-using SyveTra.GigabitSystem.Properties;
-using SyveTra.GigabitSystem.Source;
 using SyveTra.GigabitSystem.UI.Properties;
-using SyveTra.GigabitSystem.UserControls;
-using SyveTra.GigabitSystem.HardwareCaculator;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
-using Nova.Resource.Language.LanguageConvert;
 
 using Newtonsoft.Json;
 using Nova.Correct.ComputeCommon;
-using SyveTra.GigabitSystem.Assist.PollingScannerRegisters;
-using SyveTra.GigabitSystem.Export.HardwareOperationProc;
 using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.ProtocalLanguageParser;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 
 
 namespace SyveTra.GigabitSystem.UI

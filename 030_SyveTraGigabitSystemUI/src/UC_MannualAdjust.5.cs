@@ -1,9 +1,5 @@
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.CommonApi;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.Monitor.UI;
-using SyveTra.GigabitSystem.Protocol.TG;
-using SyveTra.GigabitSystem.ReadSBParameters;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

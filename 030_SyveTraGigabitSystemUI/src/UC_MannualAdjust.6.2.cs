@@ -2,16 +2,8 @@ using GammaCoreProcess;
 using Newtonsoft.Json;
 using Nova.Control.DoubleBufferControl;
 using Nova.Control.GammaAdjust;
-using Nova.Data;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.GammaDistribute.DataStruct;
-using SyveTra.GigabitSystem.GammaDistribute.File;
-using SyveTra.GigabitSystem.GammaDistribute.Match;
-using SyveTra.GigabitSystem.GammaDistribute.Modules;
-using SyveTra.GigabitSystem.GammaDistributeDll;
 using SyveTra.GigabitSystem.LS9929Caculater;
-using SyveTra.GigabitSystem.Lux;
-using SyveTra.GigabitSystem.TCPCalCoef;
 using Nova.Monitoring;
 using Nova.Windows.Forms;
 using System;
@@ -19,19 +11,14 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SyveTra.Message.Client;
-using Nova.Data.Cache;
-using Nova.Equipment.Device.Scaner;
-using Nova.FuncCard.ConfigFiles;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.SystemfileCfg;
 using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
 using static SyveTra.GigabitSystem.GammaDistribute.Match.TbsApplyMatch;
 using System.Text;
 using static SyveTra.GigabitSystem.LS9929Caculater.GammaLuxConverter;
 using static SyveTra.GigabitSystem.GammaDistribute.DataStruct.LtGammaTable;
-using SyveTra.GigabitSystem.GammaDistribute.Calculate;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -6,42 +6,27 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using NPOI.SS.UserModel;
-using Nova.CorrectionFiles;
-using Nova.ClientEnum;
-using Nova.Common;
 using Nova.Control;
-using Nova.Equipment.Protocol;
-using Nova.FuncCard.ConfigFiles;
-using SyveTra.LCTServerMessageProxy;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.FrmUtil;
-using SyveTra.GigabitSystem.MessageProcessor;
-using SyveTra.GigabitSystem.Protocol;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ScanBoardCapability;
 using SyveTra.GigabitSystem.UI;
 using Nova.Lct.Framework.Common;
-using Nova.Math;
 using Nova.Message.Common;
 using Nova.Message.Data;
 using Nova.Resource.Language;
-using Nova.Runtime.Serialization.DataAccessor.Xml;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.MonitorClientManager;
 using SyveTra.Common.Gamma;
 using GammaCoreProcess;
 using SyveTra.GigabitSystem;
-using Matrix;
 using PelriVia;
 using Newtonsoft.Json;
 using SyveTra.GigabitSystem.HardwareFiles;
 using System.Collections.Concurrent;
 using static SyveTra.GigabitSystem.Common.Constants;
-using OpenPerformanceModule.Codes.CalcGammaCore;
-using Nova.ColorTemperatureXML;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -55,6 +40,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 是否每个网口都有发送Gamma值数据
         /// </summary>
         bool _bGammaSend = false;
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 更新TBSGammaUI界面
         /// </summary>
@@ -110,8 +96,10 @@ namespace SyveTra.GigabitSystem.UI
                   }
             }
         }
+#endif
 
         TBSGammaOperateProcessor tbsGammaOperateProcessor = null;
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         void BeginTbsGammaOperate()
         {
             //TBSGamma参数
@@ -155,6 +143,8 @@ namespace SyveTra.GigabitSystem.UI
             hScrollBar_LowGreyPull.Enabled = false;
             tbsGammaOperateProcessor.Start();
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
        /// <summary>
        /// Maps slider grade 0–6 to a label in sixths (grade 2 → 33.3%). It must stay aligned with
        /// ConvertLowGreyPullGrade, and out-of-range grades show the grade 2 label.
@@ -196,6 +186,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             return percent;
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
        /// <summary>
        /// Grade n ≥ 1 gives 2^(n-6), so grade 3 → 0.125. Out-of-range grades fall back to the grade
        /// 2 value, 0.0625.
@@ -237,7 +229,9 @@ namespace SyveTra.GigabitSystem.UI
             }
             return percent;
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 将自定义gamma表输出到文档上
         /// </summary>
@@ -289,6 +283,8 @@ namespace SyveTra.GigabitSystem.UI
             writer.Close();
             writer.Dispose();
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 将自定义Gamma表（int类型）写在文档上
         /// </summary>
@@ -330,6 +326,8 @@ namespace SyveTra.GigabitSystem.UI
             writer.Close();
             writer.Dispose();
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 获得当前模组计算Gamma值的高位深
         /// </summary>
@@ -357,6 +355,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             return -1;
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         public int GetPanel_Bit_Depth22bitOpen()
         {
             byte[] data;
@@ -381,7 +381,9 @@ namespace SyveTra.GigabitSystem.UI
             }
             return -1;
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         void Commpleted_Gamma(object e, ResultData resultData)
         {
             SystemLogCtrl.Info("发送TBSGamma完成！");
@@ -414,6 +416,8 @@ namespace SyveTra.GigabitSystem.UI
                 hScrollBar_LowGreyPull.Enabled = true;
             }
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 获得筛选屏功能列表
         /// </summary>
@@ -442,6 +446,8 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 通用接受指令请求（半同步）
         /// </summary>
@@ -494,12 +500,14 @@ namespace SyveTra.GigabitSystem.UI
             locker.WaitOne();
             return recvdata;
         }
+#endif
 
         /// <summary>
         /// 获取gamma相关地址信息
         /// </summary>
         /// <returns></returns>
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         List<Tuple<int, int, int, int>> GetCustomGammaAdd()
         {
             var list = new List<Tuple<int, int, int, int>>();
@@ -555,6 +563,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             return list;
         }
+#endif
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 获取视频源与Gamma位深
         /// </summary>
@@ -596,9 +606,11 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
 
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 获取低灰斜率
         /// </summary>
@@ -634,7 +646,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.9.cs holds
         /// <summary>
         /// 回读Gamma模组的Gamma表，通过封装固件内部转换，解决高位深问题
         /// </summary>
@@ -717,6 +731,7 @@ namespace SyveTra.GigabitSystem.UI
                 return null;
             }
         }
+#endif
         static List<string> ReadGammaMaxLOG = new List<string>();
         /// <summary>
         /// 转换Gamma表至int范围

@@ -5,53 +5,27 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CommonDataManager;
 using GammaCoreProcess;
-using Helpers;
 using Models;
 using Newtonsoft.Json;
 using Nova.Control;
 using Nova.Control.Button;
-using Nova.Control.Misc;
-using Nova.FuncCard;
-using Nova.FuncCard.ConfigFiles;
-using SyveTra.AppLog;
 using SyveTra.Common.Gamma;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataConfig;
-using SyveTra.GigabitSystem.DataType;
-using SyveTra.GigabitSystem.EnableBindingData;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.FirstExamination;
 using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.LowAdjustCore;
-using SyveTra.GigabitSystem.LowBrightness;
-using SyveTra.GigabitSystem.Model;
-using SyveTra.GigabitSystem.SmartConfig;
-using SyveTra.GigabitSystem.SystemSet;
-using SyveTra.GigabitSystem.SystemSet.Model;
-using SyveTra.GigabitSystem.UC_GammaAdjustment;
-using SyveTra.GigabitSystem.UI.ControlManager;
-using SyveTra.GigabitSystem.UI.Corridor;
 using SyveTra.GigabitSystem.UI.Properties;
-using Nova.ParameterObject;
-using Nova.VideoProcessorUnit;
 using Nova.Windows.Forms;
-using Nova.Windows.Forms.BindingMapper;
-using Nova.Xml.XmlFile;
 using Application = System.Windows.Forms.Application;
 using ButtonBorderStyleType = Nova.Control.Button.ButtonBorderStyleType;
 using LightMode = SyveTra.GigabitSystem.Common.LightMode;
 using SystemLogCtrl = SyveTra.GigabitSystem.Log.SystemLogCtrl;
-using SyveTraSystem.ServerProxy;
-using SyveTraSystem;
-using SyveTra.LCTServerNetProxy.Monitor;
-using SyveTra.GigabitSystem.UC_Receiver;
 
 namespace SyveTra.GigabitSystem.UI
 {
     public partial class UC_MannualAdjust : UserControl
     {
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         /// <summary>
         /// With a working link, this rebuilds the colour temperature board from the table file. If
         /// the file is missing or unreadable, the selection is cleared and an empty table is used.
@@ -147,7 +121,9 @@ namespace SyveTra.GigabitSystem.UI
             _curReadSBReason = ReadSBPropertyReason.FrmVisibleIsChanged;
             RefreshSBParametersInfo();
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void SetSelectClrTempIsEmpty()
         {
             _selectedColorTempIndex = -1;
@@ -163,7 +139,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         /// <summary>
         /// Clears the same selection fields as SetSelectClrTempIsEmpty, but resets the borders on
         /// popButtonBoard_LayoutTable.
@@ -183,7 +161,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void LoadTheColorTempFile()
         {
             _colorTempList.Clear();
@@ -205,7 +185,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         /// <summary>
         /// Sends per-colour gains and brightness for the selected colour temperature, if any, then
         /// always sends global brightness and notifies listeners.
@@ -262,7 +244,9 @@ namespace SyveTra.GigabitSystem.UI
             SendBrightness(_globalBright);
             if (RefreshSBParametersInfoEvent != null) RefreshSBParametersInfoEvent(EventArgs.Empty, EventArgs.Empty);
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         /// <summary>
         /// Returns false when there is no table, the index is -1 or past the end, or the segment
         /// has no brightness list. Otherwise it fills per-colour brightness and gains from the
@@ -351,7 +335,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void popButtonBoard_LayoutColorTempTable_PopButtonClick(object serder, PopButtonClickEventArgs e)
         {
             if (popButtonBoard_LayoutColorTempTable.PopButtonCount == e.Index + 1)//点击从色温表弹出窗口的添加按钮
@@ -395,7 +381,9 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Info("选中的色温值为空,默认选中当前点击的色温：索引为：" + _selectedColorTempIndex);
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void button_AddColorTemp_Click(object sender, EventArgs e)
         {
             // The dialog is built and configured only when none exists or the old one was
@@ -427,7 +415,9 @@ namespace SyveTra.GigabitSystem.UI
             SetCommunicateResultWithBT(true);
             popButtonBoard_LayoutColorTempTable.GetPopButton(popButtonBoard_LayoutColorTempTable.PopButtonCount - 1).BackgroundImage = Resources.brightness_gamut_add_normalEx;
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         public GammaAdjustmentType GammaAdjustType
         {
             get
@@ -440,7 +430,9 @@ namespace SyveTra.GigabitSystem.UI
                 SetRadioButton_GammaAdjustChecked(value);
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         /// <summary>
         /// This and the five table properties below store a copy on set, so later changes to the
         /// caller's array do not reach the stored table. A null value leaves the current table in
@@ -464,7 +456,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         public byte[] GreenGammaTable
         {
             get
@@ -483,7 +477,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         public byte[] BlueGammaTable
         {
             get
@@ -502,7 +498,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         public byte[] ExtendGammaTable
         {
             get
@@ -521,7 +519,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         public byte[] ExtendGreenGammaTable
         {
             get
@@ -540,7 +540,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         public byte[] ExtendBlueGammaTable
         {
             get
@@ -559,7 +561,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         public byte GammaValue
         {
             get
@@ -587,7 +591,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         /// <summary>
         /// true shows the custom gamma controls and the last button of each board, and false hides
         /// them.
@@ -610,6 +616,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
         }
+#endif
 
         private void radioButton_CurveAdjust_Click(object sender, EventArgs e)
         {
@@ -657,6 +664,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void crystalButton_CustomConfig_Click(object sender, EventArgs e)
         {
             SystemLogCtrl.Info("自定义gamma 打开配置！");
@@ -716,7 +724,9 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Info("自定义Gamma模块异常！！！\nException ex：" + ex);
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void FrmCustomGamma_SendGammaTableToHW(object sender, EventArgs e)
         {
             // When called from another thread, the call is re-run on the UI thread through Invoke,
@@ -832,14 +842,18 @@ namespace SyveTra.GigabitSystem.UI
                 this.Invoke(d, new object[] { sender, e });
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void hScrollBar_GammaValue_Scroll(object sender, ScrollEventArgs e)
         {
             // The bar holds gamma times ten, so 22 shows as 2.2.
             label_GammaValue.Text = ((float)hScrollBar_GammaValue.Value / 10).ToString();
             HScrollBarAction_Gamma(sender, e);
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void HScrollBarAction_Gamma(object sender, ScrollEventArgs e)
         {
             // RealGammaValue follows the bar even in custom mode, where GammaValue stays at 0xfe.
@@ -865,7 +879,9 @@ namespace SyveTra.GigabitSystem.UI
                 AdjustGamma();
             }
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.5.2.cs holds
         private void radioButton_Soft_Click(object sender, EventArgs e)
         {
             if (radioButton_Soft.Checked)
@@ -896,5 +912,6 @@ namespace SyveTra.GigabitSystem.UI
                 _readScanBoardParameter.IsNeedReadGammaTable = true; //重新读取gamma表
             }
         }
+#endif
     }
 }

@@ -6,41 +6,18 @@ using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using ColorSensorModule;
-using LCT.Global;
 using LCT.DataManager;
 using LCT.DataManager.TGDataManager;
-using LCT.GammaFastAdjust.Model;
-using LCT.GammaFastAdjust.UI.Adjust.BQA;
-using LCT.Utils;
 using LCT.Utils.Models;
 using Nova.Control.GammaAdjust;
-using Nova.Control.GammaAdjust.Configs;
-using Nova.Control.GammaAdjust.Envs;
-using Nova.Control.GammaAdjust.Events;
-using Nova.Control.GammaAdjust.Gamma;
-using SyveTra.AccessPlatform;
 using SyveTra.Common.Gamma;
-using SyveTra.DisyFrame.Common.PublicForm;
-using SyveTra.Equipment;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommonUnit;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.Monitor;
-using SyveTra.GigabitSystem.ProtocalDataCenter;
-using SyveTra.GigabitSystem.ShowName;
-using SyveTra.GigabitSystem.UI.FileExport;
-using SyveTra.GigabitSystem.VideoForm;
 using SyveTra.Message.Client;
-using SyveTra.Message.Common;
 using Nova.Message.Common;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Common.Other;
-using SyveTra.Message.CustomPackage;
-using SyveTra.AccessPlatform.Common;
-using TGDataManager;
-using Nova.Equipment.Control.HardwareManagement.Common;
-using SyveTra.GigabitSystem.Resources;
 using Nova.Equipment.Protocol.TGProtocol;
 
 namespace SyveTra.GigabitSystem.UI
@@ -48,6 +25,7 @@ namespace SyveTra.GigabitSystem.UI
     public partial class UC_MannualAdjust : UserControl
     {
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.6.2.cs holds
         /// <summary>
         ///     根据帧率设置调节Gamm的模式
         /// </summary>
@@ -68,7 +46,9 @@ namespace SyveTra.GigabitSystem.UI
 
             GammaCurve.AdjustGammaMode = GammaMode.Normal;   //调18bitGamma
         }
+#endif
 
+#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.6.2.cs holds
         private void checkBox_GammaBright_MouseHover(object sender, EventArgs e)
         {
             // The tooltip text is looked up again from the language resources on each hover.
@@ -76,6 +56,7 @@ namespace SyveTra.GigabitSystem.UI
 
             toolTip_ShowOperate.SetToolTip(checkBox_GammaBright, text);
         }
+#endif
 
         /// <summary>
         /// 更新UI界面上tbsGamma相关属性

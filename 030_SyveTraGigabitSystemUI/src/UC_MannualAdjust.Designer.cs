@@ -3,7 +3,6 @@ using Nova.Control;
 using Nova.Control.DoubleBufferControl;
 using Nova.Drawing;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Model;
 using Nova.Resource.Language;
 
 namespace SyveTra.GigabitSystem.UI

@@ -2,31 +2,13 @@ namespace SyveTra.GigabitSystem.UI
 {
     using global::LCT.DataManager;
     using global::LCT.Utils.Helpers;
-    using Nova.Adjustment.GammaCoreProcess;
-    using Nova.Common.Log;
-    using Nova.Common.MergeScreenHelper;
     using Nova.Control;
-    using Nova.Control.Gamma;
     using Nova.Control.GammaAdjust;
-    using Nova.Drawing.FontAdjuster;
     using Nova.Equipment.Protocol.TGProtocol;
-    using Nova.FuncCard.ConfigFiles;
-    using SyveTra.Common.Configrature;
-    using SyveTra.ColorTemperatureXML;
-    using SyveTra.Gamma;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.DataClass;
-    using SyveTra.GigabitSystem.GammaIncrement;
-    using SyveTra.LCTServerNetProxy;
-    using SyveTra.GigabitSystem.Firmware.DataClass;
-    using SyveTra.GigabitSystem.Firmware;
-    using SyveTra.GigabitSystem.Firmware.Common;
-    using SyveTra.GigabitSystem.Gamma;
     using SyveTra.GigabitSystem.Log;
     using SyveTra.GigabitSystem.ProtocolEnum;
-    using SyveTra.GigabitSystem.Setting;
-    using SyveTra.GigabitSystem.UI.Forms;
-    using Nova.Runtime.Serialization.DataAccessor;
     using Nova.Windows.Forms;
     using System;
     using System.Collections.Generic;
@@ -35,28 +17,10 @@ namespace SyveTra.GigabitSystem.UI
     using global::LCT.Utils.Models;
     using Nova.Equipment.Protocol.TGProtocol;    
     using HardwareFunctionManager;
-    using SyveTra.DisplayCompensation.Models;
-    using TGDataManager.MsgDataClass;
-    using SyveTra.GigabitSystem.Common.Protocol.Check;
-    using SyveTra.ScreenCorrect.ConstructLedCorrectTable;
-    using SyveTra.LCTServerNetProxy;
     using SyveTra.GigabitSystem.UI;
     using SyveTra.GigabitSystem.UI.Common;
     using System.Linq;
-    using SyveTra.GigabitSystem.CorrectMethodInterface;
-    using MetroFramework.M_Forms;
-    using SyveTra.GigabitSystem.UI.Common.ScreenPreview;
-    using SyveTra.Optimize;
-    using SyveTra.GigabitSystem.LEDAccessor;
-    using SyveTra.GigabitSystem.DataClass.LEDConfigAccessor.ModuleProperties;
-    using SyveTra.GigabitSystem.DataClass.LEDConfigAccessor;
-    using SyveTra.GigabitSystem.Tools;
-    using SyveTra.GigabitSystem.UI.Modules.MergeScreen;
-    using Matrix;
-    using MetroFramework.Controls;
-	using SyveTra.GigabitSystem.DataClass.Hardware.RegisterModuleEntryClass;
 	using System.Linq.Expressions;
-    using TGInterface.VideoControl.ProgramPlayback;
 
     public partial class UC_MannualAdjust : UserControl
     {
