@@ -215,7 +215,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Reads the two-byte block written by GetBytes, so data must hold at least two bytes. Any
         /// phase byte other than 0x32 reads as false, and any unrecognised mode byte falls back to
-        /// LeftRightPresent.
+        /// None (side by side).
         /// </summary>
         public void FormToByte(byte[] data)
         {
