@@ -1,7 +1,4 @@
-using SyveTra.GigabitSystem.AsyncDeviceControl;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.DataHelper;
-using SyveTra.GigabitSystem.DataMsg;
 using Nova.Message.Common;
 
 namespace Nova.GigabitController

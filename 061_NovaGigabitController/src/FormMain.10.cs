@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Nova.ASync.Util;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Assistant;
@@ -174,7 +173,9 @@ namespace Nova.GigabitController
         public static uint SWP_SHOWWINDOW = 64u;
         public static uint SWP_HIDEWINDOW = 128u;
         public static uint SWP_NOZORDER = 4u;
+#if FORMMAIN_COPY // repeats FormMain.2.cs's field (with its initial list)
         private static List<OEDiscriptionItem> _oeDiscriptionItemList = null;
+#endif
         private static readonly object _imagequalityObj = new object();
         public static int GammaBrightMinValueFor2053 = 13;
         public static byte GammaBrightMinValuePercentFor2053 = 5;

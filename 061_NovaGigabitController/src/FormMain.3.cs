@@ -14,17 +14,12 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Control;
-using SyveTra.GigabitSystem.FuncCard;
-using SyveTra.GigabitSystem.Common.SendCfgParaChanged;
-using SyveTra.GigabitSystem.Common.LoginDataStructDefine;
 using Nova.Message.Common;
-using SyveTra.Ncp.Manager;
 using Nova.Lct.Framework.Global;
 using Nova.Lct.Framework.Common.Helper;
 using ThreadState = System.Threading.ThreadState;
 using LctFormsLib = Nova.Lct.Framework.Common.UIModal.LctFormsLib;
 using ControlsLib = Nova.Lct.Framework.UIModal;
-using LCTServerBaseProxy;
 using LCT.Utils.Models;
 
 

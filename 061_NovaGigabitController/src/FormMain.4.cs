@@ -1,6 +1,3 @@
-using CloudBuryPointManager;
-using CloudBuryPointManager.Command;
-using CloudBuryPointManager.Helper;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Common.HardwareInfo;

@@ -15,22 +15,14 @@ using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.DataBase;
 using Nova.Windows.Forms;
-using Nova.Equipment.Protocol;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.MonitorClientManager;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
-using SyveTra.GigabitSystem.Control.FlashRunInfoDisplay;
-using SyveTra.BlackScreenSleep;
 using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.Tools;
 using Nova.Lct.Framework.Common;
-using SyveTra.GigabitSystem.UI.ScreenEffectAdjust;
-using SyveTra.GigabitSystem.LightspotCorrectionTool;
-using SyveTra.GigabitSystem.BoxDehumidification;
 
 namespace Nova.GigabitController
 {

@@ -11,14 +11,9 @@ namespace Nova.GigabitController
     using System.Threading.Tasks;
     using System.Windows.Forms;
     using global::LCT.Utils.Helpers;
-    using Nova.Drawing.FontAdjuster;
-    using Nova.FuncCard.Management;
-    using SyveTra.Commom;
     using SyveTra.GigabitSystem.Common;
-    using SyveTra.GigabitSystem.GammaAlgorithm;
     using SyveTra.GigabitSystem.HWConfigAccessor;
     using SyveTra.GigabitSystem.Log;
-    using SyveTra.GigabitSystem.MonitorServiceMessageProtocal;
     using SyveTra.GigabitSystem.SystemConfig;
     using SyveTra.GigabitSystem.UI;
     using SyveTra.GigabitSystem.UI.src.service;
@@ -26,9 +21,7 @@ namespace Nova.GigabitController
     using SyveTra.GigabitSystem.UI.View;
     using SyveTra.Message.Client;
     using Nova.LCTTest.Engine;
-    using Nova.Xml.XmlFile;
     using Nova.Windows.Forms;
-    using SyveTra.GigabitSystem.Control.FlashRunInfoDisplay;
     public partial class FormMain : System.Windows.Forms.Form, SyveTra.GigabitSystem.Common.ILCTFunctionForm
     {
         /// <summary>

@@ -1,6 +1,5 @@
 #region 引用包
 
-using BaseDataManager.Mode.ScanBorad;
 using DistributeLoadProgram;
 using ImagequalityEngine;
 using LCT.Utils.Helpers;
@@ -20,7 +19,6 @@ using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.UI.BitErrorRateDetection;
 using SyveTra.GigabitSystem.UI.src.service;
 using SyveTra.Message.Client;
-using SyveTra.Ncp.Manager;
 using System;
 using System.Collections;
 using System.Collections.Generic;

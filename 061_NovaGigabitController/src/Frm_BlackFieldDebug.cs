@@ -4,13 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control;
-using Nova.Controls.LightSpotControl;
 using Nova.GigabitController.Bll;
 using Nova.GigabitController.Mode;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.LoadProgramsControl;
-using SyveTra.SendTaskManager;
-using ArithTool.Framework.UI.LanguageControls;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
 
