@@ -16,6 +16,7 @@ using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 #endregion

@@ -91,7 +91,7 @@ namespace Nova.GigabitController
 
         private GraphicsDVIPortInfo _graphicsDVIPortInfo = new GraphicsDVIPortInfo();
         private string _serverVersion = "";
-        private List<Process> _myStartProcessList = new List<Process>();//启动工程列表        
+        private List<System.Diagnostics.Process> _myStartProcessList = new List<System.Diagnostics.Process>();//启动工程列表        
         private string _lastDeviceSN = "SS";
         private string _curDeviceSN = string.Empty;
 

@@ -18,8 +18,6 @@ using Nova.Message.Common;
 using Nova.Lct.Framework.Global;
 using Nova.Lct.Framework.Common.Helper;
 using ThreadState = System.Threading.ThreadState;
-using LctFormsLib = Nova.Lct.Framework.Common.UIModal.LctFormsLib;
-using ControlsLib = Nova.Lct.Framework.UIModal;
 using LCT.Utils.Models;
 
 

@@ -23,6 +23,7 @@ using Nova.Message.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
 using SyveTra.GigabitSystem.HardwareFiles;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 
 namespace Nova.GigabitController
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using LCT.Global.Global;
 using LCT.Utils.Helpers;
 using LCT.Utils.Models;
+using Newtonsoft.Json;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using Nova.Resource.Language;

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 
 namespace Nova.GigabitController.Mode
 {
