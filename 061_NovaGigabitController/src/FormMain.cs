@@ -17,6 +17,7 @@ using SyveTra.GigabitSystem.EDID;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.GigabitSystem.UI;
+using SyveTra.GigabitSystem.UI.NewNcpSend;
 using SyveTra.GigabitSystem.UI.BitErrorRateDetection;
 using SyveTra.GigabitSystem.UI.src.service;
 using SyveTra.Message.Client;
