@@ -370,8 +370,8 @@ namespace SyveTra.GigabitSystem.UI
                     ScanBdIndex = scanBoardInfo.ConnectIndex
                 };
                 var desReceievFunction = (new ScanFunctionList()).GetRvCardFunction(_serverProxy, scanPos);
-                _isSupportColorAdjustV2 = desReceievFunction[ScanFunction.ColorAdjustV2];
-                _isSupportScanCBB = desReceievFunction[ScanFunction.ScanCBB];
+                _isSupportColorAdjustV2 = desReceievFunction[ScanFunction.IsSupportColorAdjustV2];
+                _isSupportScanCBB = desReceievFunction[ScanFunction.IsSupportScanCBB];
 
                 var retData = MarsDataSend.ReceiveCommandByScanner(_serverProxy, scanPos, AddressMappingScanner.Scanner_WhiteBrightAddr, "", AddressMappingScanner.Scanner_WhiteBrightAddr_length);
                 if (retData != null && retData.Length > 0)
@@ -543,7 +543,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void CompeletRequest(object sender, CompletePackageRequestEventArgs e)
         {
-            if ((e.Request.PackResult == PackageResults.Successful) && (e.Request.AckCode == ErrorCodeInfo.OK) && (e.Request.CommResult == CommResults.OK))
+            if ((e.Request.PackResult == PackageResults.ok) && (e.Request.AckCode == 0) && (e.Request.CommResult == CommResults.OK))
             {
                 UpdateAdjustColor(e);
             }
@@ -841,7 +841,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (this.InvokeRequired == false)
                 {
                     string tag = e.Request.Tag;
-                    if ((e.Request.PackResult != PackageResults.Successful) || (e.Request.CommResult != CommResults.OK) || (e.Request.AckCode != ErrorCodeInfo.OK))
+                    if ((e.Request.PackResult != PackageResults.ok) || (e.Request.CommResult != CommResults.OK) || (e.Request.AckCode != 0))
                     {
                         if (null != scanProp.StandardLedModuleProp)
                         {
@@ -1075,7 +1075,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     for (int i = 0; i < _physicalDisplayInfoList.Count; i++)
                     {
-                        comboBox_ScreenList.Items.Add(_physicalDisplayInfoList[i].GetPhysicalName(scrText));
+                        comboBox_ScreenList.Items.Add(ConstructPhysicalDisplaynInfo.GetPhysicalName(_physicalDisplayInfoList[i], scrText));
                     }
 
                     if (comboBox_ScreenList.Items.Count > 0)
@@ -1313,7 +1313,7 @@ namespace SyveTra.GigabitSystem.UI
                     string resultStr = "";
                     EnableProcessTimer(true);
                     string protocalResult = ProtocalLangParser.GetPackageResultInfo(e.Request);
-                    if ((e.Request.PackResult == PackageResults.Successful) && (e.Request.CommResult == CommResults.OK) && (e.Request.AckCode == ErrorCodeInfo.OK))
+                    if ((e.Request.PackResult == PackageResults.ok) && (e.Request.CommResult == CommResults.OK) && (e.Request.AckCode == 0))
                     {
                         isSuccess = true;
                         resultStr = GetLangControlText("Successed", "成功!");
@@ -1450,7 +1450,7 @@ namespace SyveTra.GigabitSystem.UI
             // ProtocalLangParser is static, so replacing it affects every instance of this form.
             ProtocalLangParser = new ProtocalLanguageParser(proxyLangName);
             // Frm_ProfessorSetting_String 写到 Windows语言资源中了。
-            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ProfessorSetting_String", ref HsLangTable);
+            MultiLanguageUtils.ReadLanguageResource(langFileName, "Frm_ProfessorSetting_String", out HsLangTable);
 
             string scrText = "";
             if (false == CustomTransform.GetLanguageString("Screen", HsLangTable, out scrText))
@@ -1594,7 +1594,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (comboBox_ScreenList.Items.Count > 0 && _ucColorRestoreDic.ContainsKey(comboBox_ScreenList.SelectedItem.ToString()))
                 {
-                    _ucColorRestoreDic[comboBox_ScreenList.SelectedItem.ToString()].crystalButton_refresh_Click(null, null);
+                    _ucColorRestoreDic[comboBox_ScreenList.SelectedItem.ToString()].GetColorRestoreInfo();
                 }
             }
             else
@@ -1968,7 +1968,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             UC_AdjustColor uc_adjsutColor = new UC_AdjustColor();
             uc_adjsutColor.ServerProxy = _serverProxy;
-            uc_adjsutColor.ScrName = dispalyInfo.GetPhysicalName(GetLangControlText("Screen", "屏"));
+            uc_adjsutColor.ScrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(dispalyInfo, GetLangControlText("Screen", "屏"));
             uc_adjsutColor.SenderRedundancyDic = _senderRedundancyDic;
             uc_adjsutColor.PhyDisplayInfo = dispalyInfo;
 
@@ -2051,7 +2051,7 @@ namespace SyveTra.GigabitSystem.UI
             scrUI.ServerProxy = _serverProxy;
             scrUI.ReadChipSuccAndSuppGain = _curDisplayChipInfo.ReadChipSucAndSupportGain;
 
-            scrUI.ScrName = dispalyInfo.GetPhysicalName(GetLangControlText("Screen", "屏"));
+            scrUI.ScrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(dispalyInfo, GetLangControlText("Screen", "屏"));
             scrUI.ScreenGainStepInfoDict = _screenGainStepInfoDict;
             scrUI.CurChipInfo = _curDisplayChipInfo.DriverChipInfo;
             scrUI.CurDisplayChipInfo = _curDisplayChipInfo;
@@ -2106,7 +2106,7 @@ namespace SyveTra.GigabitSystem.UI
             uc_colorRestore.VMCommunicateMsgEvent += new OutPutCommunicateInfoEventHandler(uc_colorRestore_VMCommunicateMsgEvent);
             uc_colorRestore.PALAndNTSCSaveCfgEvent += new System.EventHandler(ucOneScr_ColorRestore_PALAndNTSCSaveCfgEvent);          // 显示界面加载出厂设置信息需要
 
-            uc_colorRestore.ScrName = dispalyInfo.GetPhysicalName(GetLangControlText("Screen", "屏"));
+            uc_colorRestore.ScrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(dispalyInfo, GetLangControlText("Screen", "屏"));
             uc_colorRestore.Dock = System.Windows.Forms.DockStyle.Fill;
             uc_colorRestore.ServerProxy = _serverProxy;
             uc_colorRestore.SelectedProtName = _selectedPortName;
@@ -2245,7 +2245,7 @@ namespace SyveTra.GigabitSystem.UI
             string temp = string.Empty;
             if (!_isSaveColorRestoreFile)
             {
-                if (operateInfo == ColorRestoreOperate.AddColorRestore)
+                if (operateInfo == ColorRestoreOperate.Add)
                 {
                     if (!CustomTransform.GetLanguageString("AddColorResoteError", HsLangTable, out temp))
                     {
@@ -2316,7 +2316,7 @@ namespace SyveTra.GigabitSystem.UI
             ucColorTemp.CurChipInfo = _curDisplayChipInfo.DriverChipInfo;
             ucColorTemp.CurChipInfoAll = _curDisplayChipInfo;
             ucColorTemp.ReadChipSuccAndSuppGain = _curDisplayChipInfo.ReadChipSucAndSupportGain;
-            ucColorTemp.ScrName = dispalyInfo.GetPhysicalName(GetLangControlText("Screen", "屏"));
+            ucColorTemp.ScrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(dispalyInfo, GetLangControlText("Screen", "屏"));
             ucColorTemp.PhsicalDisplaySN = dispalyInfo.PhysicalScreenSN;
             ucColorTemp.Dock = System.Windows.Forms.DockStyle.Fill;
 
