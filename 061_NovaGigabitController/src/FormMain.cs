@@ -36,7 +36,7 @@ namespace Nova.GigabitController
 {
     public partial class FormMain : Form, ILCTFunctionForm
     {
-        private BaseDataManager.Mode.ScanBorad.ScanBoardCardVer scanBoardCardVer;
+        private SyveTra.GigabitSystem.HWConfigAccessor.ScanBoardProgramVersion scanBoardCardVer;
 
         private const int DELAYTIME = 500;
         private const int DELAYCYCTIME = 30;
@@ -226,7 +226,7 @@ namespace Nova.GigabitController
         /// </summary>
         private Dictionary<string, List<SenderModulationInfo>> _tempSenderModulationDict;
 
-        private ScanBoardCardVer _scanBoardVersionInfo;
+        private SyveTra.GigabitSystem.HWConfigAccessor.ScanBoardProgramVersion _scanBoardVersionInfo;
 
         private List<ReadSysCOMInfo> _sysCOMReadList;
 
@@ -619,7 +619,7 @@ namespace Nova.GigabitController
         /// This wraps _scanBoardVersionInfo only. The scanBoardCardVer field of the same type is
         /// separate and is neither read nor set through this property.
         /// </summary>
-        public ScanBoardCardVer ScanBoardVersionInfo
+        public SyveTra.GigabitSystem.HWConfigAccessor.ScanBoardProgramVersion ScanBoardVersionInfo
         {
             get { return _scanBoardVersionInfo; }
             set { _scanBoardVersionInfo = value; }
