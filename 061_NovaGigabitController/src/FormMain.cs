@@ -1,7 +1,9 @@
 #region 引用包
 
 using DistributeLoadProgram;
+#if IMAGEQUALITY_EDIT // 171's ImagequalityEdit is out of its part's build (its state and designer are in no file)
 using ImagequalityEngine;
+#endif
 using LCT.Utils.Helpers;
 using LightspotCorrectionTool;
 using Nova.Control.ModuleCabinetControl;
@@ -403,7 +405,9 @@ namespace Nova.GigabitController
         /// </summary>
         private UC_HWVersionInfo uC_HWInfo;
 
+#if IMAGEQUALITY_EDIT // no code of FormMain uses this field; 171's ImagequalityEdit is out of its part's build
         private ImagequalityEdit Imagequality;
+#endif
 
         /// <summary>
         ///     消息框是否显示

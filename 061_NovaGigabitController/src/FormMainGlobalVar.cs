@@ -1,4 +1,5 @@
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.PD;

@@ -1,48 +1,20 @@
-using BaseDataManager.Mode.ScanBorad;
-using DataBaseModels;
-using KT8RelaySwitch;
 using LightspotCorrectionTool;
-using NcpManager;
 using Nova.Control.ModuleCabinetControl;
-using Nova.Drawing.FontAdjuster;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.Equipment.Protocol.TGProtocol.XmlConfig;
-using Nova.Filesystem.Disk;
-using Nova.GigabitController.StateSetting;
 using Nova.IO;
 using Nova.IO.Port;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
-using Nova.Lct.Framework.Interface;
-using Nova.Lct.Framework.XmlHandle;
-using SyveTra.BlackScreenSleep.Common;
-using SyveTra.BlackScreenSleep.Log;
-using SyveTra.BlackScreenSleep.Tools;
 using SyveTra.GigabitSystem;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
-using SyveTra.GigabitSystem.CombineDisplayFileWatcher;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Control.FlashRunInfoDisplay;
-using SyveTra.GigabitSystem.DHCPServer;
-using SyveTra.GigabitSystem.FontConfig;
 using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.HWPointDetect;
-using SyveTra.GigabitSystem.ImageProcess;
-using SyveTra.GigabitSystem.Languages;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.MonitorClientManager;
-using SyveTra.GigabitSystem.MonitorClientManager.Monitor;
-using SyveTra.GigabitSystem.SuperDisplayConstruct;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.LoadPrograms;
-using SyveTra.LoadPrograms.CommonBusinessController;
-using SyveTra.LoadPrograms.CommonBusinessController.ProfessorManage;
 using Nova.Message.Common;
 using Nova.Monitoring.Common;
-using Nova.Monitoring.Common.FileSystem;
-using Nova.Monitoring.Common.Hardware;
-using Nova.Net.Mail.MailSender;
 using Nova.Windows.Forms;
 using System;
 using System.Collections.Generic;
@@ -53,13 +25,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using BaseProtocalLayer.DataClass;
-using SyveTra.GigabitSystem.ProtocolConvert;
-using Nova.Lct.Framework.License;
 using System.Diagnostics;
-using Nova.Lct.Framework.FuncCardConfig.Utils;
-using SyveTra.GigabitSystem.DataClass.InteractionData;
-using SyveTra.GigabitSystem.UI.CorCfg;
 
 
 namespace Nova.GigabitController
@@ -75,7 +41,7 @@ namespace Nova.GigabitController
         /// <param name="selectPortName"></param>
         /// <param name="scanBoardVersionInfo"></param>
 
-        private void CreateQuickScreenConfigDialog(List<ILEDDisplayInfo> ledDisplayInfoList, List<SenderRedundancyInfo> senderReduList, string selectPortName, ScanBoardCardVer scanBoardVersionInfo, bool isAsynchronous)
+        private void CreateQuickScreenConfigDialog(List<ILEDDisplayInfo> ledDisplayInfoList, List<SenderRedundancyInfo> senderReduList, string selectPortName, SyveTra.GigabitSystem.HWConfigAccessor.ScanBoardProgramVersion scanBoardVersionInfo, bool isAsynchronous)
         {
             _quickScreenConfig = new Frm_SmartConfigScreen(_proxy, _senderProp, _scanBoardProp, _moduleCabinetDB, _chipInherentPropertyDict, _hwCardType, selectPortName, _programConfig, isAsynchronous);
             _quickScreenConfig.UpdateLanguage(_ledScreenConfigLangFile, _protocalLangFile);
