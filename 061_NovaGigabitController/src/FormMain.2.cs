@@ -23,6 +23,7 @@ using SyveTra.GigabitSystem.DataBase;
 using Nova.Lct.Framework.Common.Config;
 using SyveTra.GigabitSystem.Control;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using System.Threading;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.MonitorClientManager;

@@ -7,6 +7,7 @@ using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -19,6 +19,7 @@ using SyveTra.GigabitSystem.ProtocolEnum;
 
 using SyveTra.GigabitSystem;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using Nova.Lct.Framework.Common.Config;
 using Nova.Lct.Framework.Global;
 using Nova.Windows.Forms;

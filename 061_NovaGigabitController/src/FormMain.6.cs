@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Nova.Lct.Framework.Global;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using System.Collections.Generic;
 using System.Drawing.Text;
 using SyveTra.Message.Client;
@@ -143,8 +144,8 @@ namespace Nova.GigabitController
         {
             try
             {
-                Process[] pros = Process.GetProcesses();
-                foreach (Process p in pros)
+                System.Diagnostics.Process[] pros = System.Diagnostics.Process.GetProcesses();
+                foreach (System.Diagnostics.Process p in pros)
                 {
                     if (p.ProcessName == "ImageQualityWindow")
                     {

@@ -307,7 +307,7 @@ namespace Nova.GigabitController
         private void ToolStripMenuItem_caculator_Click(object sender, EventArgs e)
         {
             //启动计算器程序
-            Process process;
+            System.Diagnostics.Process process;
             if (!System.IO.File.Exists(CACULATOR_PATH))
             {
                 string szLanguage = string.Empty;

@@ -781,7 +781,7 @@ namespace Nova.GigabitController
         /// _reRegisterTimer callbacks run on a pool thread and must marshal to the form before
         /// touching controls.
         /// </summary>
-        private Timer timer_countDown;
+        private System.Windows.Forms.Timer timer_countDown;
         private Label label_ControlSystem;
         private Label label_ControlSystemCount;
         private Label label_OtherDevice;
@@ -840,7 +840,7 @@ namespace Nova.GigabitController
         private ToolStripMenuItem ToolStripMenuItem_SetStart;
         private ToolStripMenuItem ToolStripMenuItem_ConfigImpExp;
         private ToolStripMenuItem ToolStripMenuItem_Demo;
-        private Timer timer_PointCheck;
+        private System.Windows.Forms.Timer timer_PointCheck;
         private ToolStripMenuItem ToolStripMenuItem_UpdatePassWord;
         private ToolStripMenuItem ToolStripMenuItem_QuicklyAdjustLines;
         private ToolStripMenuItem ToolStripMenuItem_VideoControl;
@@ -861,7 +861,7 @@ namespace Nova.GigabitController
         private ToolStripSeparator toolStripSeparator10;
         private ToolStripMenuItem ToolStripMenuItem_screenEffectAdjust;
         private ToolStripMenuItem ToolStripMenuItem_MouduelId;
-        private Timer timer_heartbitWithMonitor;
+        private System.Windows.Forms.Timer timer_heartbitWithMonitor;
         private ToolStripMenuItem ToolStripMenuItem_LoginAsynDevice;
         private ToolStripMenuItem ToolStripMenuItem_testTool;
         private ToolStripMenuItem ToolStripMenuItem_More;
@@ -902,7 +902,7 @@ namespace Nova.GigabitController
         private ToolStripButton toolStripButton_selfTest;
         private ToolStrip toolStrip_Main;
         private ToolStripMenuItem ToolStripMenuItem_HWSaveCfg;
-        private Timer timerRefrshScanCard;
+        private System.Windows.Forms.Timer timerRefrshScanCard;
         private ToolStripSeparator toolStripSeparator_CareRegistration;
         private ToolStripMenuItem SmartAIToolStripMenuItem;
         private ToolStripMenuItem ToolStripMenuItem_GreenUpdate;

@@ -173,7 +173,7 @@ namespace Nova.GigabitController
 
             // Process.Start opens the file with its associated program. The process is tracked so
             // it can be dealt with later.
-            Process _process = System.Diagnostics.Process.Start(strPath);
+            System.Diagnostics.Process _process = System.Diagnostics.Process.Start(strPath);
             _myStartProcessList.Add(_process);
         }
         #endregion
@@ -530,8 +530,8 @@ namespace Nova.GigabitController
         {
             // ProcessName has no ".exe" suffix and is compared case-sensitively. Only the first
             // match is killed.
-            Process[] _processArr = Process.GetProcesses();
-            foreach (Process process in _processArr)
+            System.Diagnostics.Process[] _processArr = System.Diagnostics.Process.GetProcesses();
+            foreach (System.Diagnostics.Process process in _processArr)
             {
                 if (process.ProcessName == "ImageQualityWindow")
                 {

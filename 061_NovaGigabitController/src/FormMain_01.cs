@@ -4,6 +4,7 @@ using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO;
 using Nova.IO.Port;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using Nova.Lct.Framework.Global;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;

@@ -32,7 +32,7 @@ namespace Nova.GigabitController
             this.InitializeComponent();
             // Loads text from Lang\<LangType>\AllPingBoss2022.<LangType>.resources under the
             // program folder.
-            MultiLanguageUtils.UpdateLanguage(AppDomain.CurrentDomain.BaseDirectory + "\\Lang\\" + ConstValue.LangType + "\\AllPingBoss2022." + ConstValue.LangType + ".resources", (Control)this);
+            MultiLanguageUtils.UpdateLanguage(AppDomain.CurrentDomain.BaseDirectory + "\\Lang\\" + ConstValue.LangType + "\\AllPingBoss2022." + ConstValue.LangType + ".resources", (System.Windows.Forms.Control)this);
         }
 
         private void FrmPingBossServerCfg_Load(object sender, EventArgs e)
@@ -145,7 +145,7 @@ namespace Nova.GigabitController
 
         public bool UpdateLanguage(string langFileName, string proxyLangName)
         {
-            MultiLanguageUtils.UpdateLanguage(AppDomain.CurrentDomain.BaseDirectory + "\\Lang\\" + ConstValue.LangType + "\\AllPingBoss2022." + ConstValue.LangType + ".resources", (Control)this);
+            MultiLanguageUtils.UpdateLanguage(AppDomain.CurrentDomain.BaseDirectory + "\\Lang\\" + ConstValue.LangType + "\\AllPingBoss2022." + ConstValue.LangType + ".resources", (System.Windows.Forms.Control)this);
             return true;
         }
 
@@ -243,12 +243,12 @@ namespace Nova.GigabitController
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.AliceBlue;
             this.ClientSize = new Size(487, 247);
-            this.Controls.Add((Control)this.lblTitle);
-            this.Controls.Add((Control)this.rdoCommon);
-            this.Controls.Add((Control)this.txtServerAddr);
-            this.Controls.Add((Control)this.rdoPrivatization);
-            this.Controls.Add((Control)this.btnCancel);
-            this.Controls.Add((Control)this.btnOK);
+            this.Controls.Add((System.Windows.Forms.Control)this.lblTitle);
+            this.Controls.Add((System.Windows.Forms.Control)this.rdoCommon);
+            this.Controls.Add((System.Windows.Forms.Control)this.txtServerAddr);
+            this.Controls.Add((System.Windows.Forms.Control)this.rdoPrivatization);
+            this.Controls.Add((System.Windows.Forms.Control)this.btnCancel);
+            this.Controls.Add((System.Windows.Forms.Control)this.btnOK);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Resource.Language;
@@ -17,6 +18,8 @@ namespace Nova.GigabitController
         public ILCTServerBaseProxy ServerProxy { get; set; }
         public ScanBoardProperty ScanBoardProp { get; set; }
         public string SelectedPortName { get; set; }
+        public List<ILEDDisplayInfo> LEDDisplayInfo { get; set; }
+        public List<SenderRedundancyInfo> SenderReduInfoList { get; set; }
 
         public Frm_SmartConfigScreen()
         {

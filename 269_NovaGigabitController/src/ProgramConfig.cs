@@ -75,5 +75,10 @@ namespace Nova.GigabitController
                 return false;
             }
         }
+        /// <summary>The language tag of the last session (zh-CN, en ...), which FormMain selects at start.</summary>
+        public string LastLangExtern { get; set; } = "zh-CN";
+
+        /// <summary>The picture-prestore settings keyed by screen, which the store-setting window edits.</summary>
+        public SerializableDictionary<string, PicturePrestoreConfig> PicturePrestoreConfigDict { get; set; }
     }
 }

@@ -56,5 +56,13 @@ namespace Nova.GigabitController.Properties
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
-    }
+            internal static global::System.Drawing.Bitmap littleYellowPoint
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("littleYellowPoint", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+}
 }
