@@ -181,7 +181,6 @@ namespace Nova.GigabitController
             this.toolStripMenuItem_Reconnect.Text = "Reconnect";
             this.toolStripMenuItem_CommuMessageList.Name = "toolStripMenuItem_CommuMessageList";
             this.toolStripMenuItem_CommuMessageList.Text = "CommuMessageList";
-            this.timer_countDown.Name = "timer_countDown";
             this.label_ControlSystem.Name = "label_ControlSystem";
             this.label_ControlSystem.Text = "ControlSystem";
             this.label_ControlSystem.AutoSize = true;
@@ -314,7 +313,6 @@ namespace Nova.GigabitController
             this.ToolStripMenuItem_ConfigImpExp.Text = "ConfigImpExp";
             this.ToolStripMenuItem_Demo.Name = "ToolStripMenuItem_Demo";
             this.ToolStripMenuItem_Demo.Text = "Demo";
-            this.timer_PointCheck.Name = "timer_PointCheck";
             this.ToolStripMenuItem_UpdatePassWord.Name = "ToolStripMenuItem_UpdatePassWord";
             this.ToolStripMenuItem_UpdatePassWord.Text = "UpdatePassWord";
             this.ToolStripMenuItem_QuicklyAdjustLines.Name = "ToolStripMenuItem_QuicklyAdjustLines";
@@ -352,7 +350,6 @@ namespace Nova.GigabitController
             this.ToolStripMenuItem_screenEffectAdjust.Text = "screenEffectAdjust";
             this.ToolStripMenuItem_MouduelId.Name = "ToolStripMenuItem_MouduelId";
             this.ToolStripMenuItem_MouduelId.Text = "MouduelId";
-            this.timer_heartbitWithMonitor.Name = "timer_heartbitWithMonitor";
             this.ToolStripMenuItem_LoginAsynDevice.Name = "ToolStripMenuItem_LoginAsynDevice";
             this.ToolStripMenuItem_LoginAsynDevice.Text = "LoginAsynDevice";
             this.ToolStripMenuItem_testTool.Name = "ToolStripMenuItem_testTool";
@@ -423,7 +420,6 @@ namespace Nova.GigabitController
             this.toolStrip_Main.Name = "toolStrip_Main";
             this.ToolStripMenuItem_HWSaveCfg.Name = "ToolStripMenuItem_HWSaveCfg";
             this.ToolStripMenuItem_HWSaveCfg.Text = "HWSaveCfg";
-            this.timerRefrshScanCard.Name = "timerRefrshScanCard";
             this.toolStripSeparator_CareRegistration.Name = "toolStripSeparator_CareRegistration";
             this.SmartAIToolStripMenuItem.Name = "SmartAIToolStripMenuItem";
             this.SmartAIToolStripMenuItem.Text = "SmartAI";

@@ -39,6 +39,15 @@ namespace Nova.GigabitController.Properties
         /// <summary>
         /// 工具栏背景
         /// </summary>
+        /// <summary>The build's version text (a PLACEHOLDER: no file of the tree gives it).</summary>
+        internal static string BUILD_VERSION
+        {
+            get
+            {
+                return ResourceManager.GetString("BUILD_VERSION", resourceCulture);
+            }
+        }
+
         internal static global::System.Drawing.Bitmap 注册
         {
             get
