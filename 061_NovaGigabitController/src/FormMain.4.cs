@@ -15,6 +15,7 @@ using System.Configuration;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using CloudServerManager = SyveTra.GigabitSystem.CloudServerManager;
 
 namespace Nova.GigabitController
 {
@@ -113,16 +114,16 @@ namespace Nova.GigabitController
                             }
                             var start = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 snListVar = snlist,
                                 modelidListVar = modeidlist,
                                 snListNodeVar= snList,
                                 modelNameListVar = modelnamelist,
                                 playerTypeListVar = playertypelist
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_start", new List<object> { start });
+                            ShenceDataReport.getInstance().dataReport("lct_start", new List<object> { start });
                             _bIsFirstDataCome = false;
                         }
                     }
@@ -136,9 +137,9 @@ namespace Nova.GigabitController
                             // every branch uses this rule.
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                                 snVar = cureSentCardSnVar,
                                 lctSnVar = CloudServerManager.CurCare._sn,
@@ -153,7 +154,7 @@ namespace Nova.GigabitController
                                 heightListVar = heightlist,
                                 combitionListVar = combitionlist
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_config_file", new List<object> { data_field });
+                            ShenceDataReport.getInstance().dataReport("lct_config_file", new List<object> { data_field });
                         }
                     }
                     else if (key == "云端加载" || key == "后门云端加载")
@@ -162,9 +163,9 @@ namespace Nova.GigabitController
                         {
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                                 snVar = cureSentCardSnVar,
                                 lctSnVar = CloudServerManager.CurCare._sn,
@@ -177,7 +178,7 @@ namespace Nova.GigabitController
                                 heightListVar = heightlist,
                                 combitionListVar = combitionlist
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_config_file", new List<object> { data_field });
+                            ShenceDataReport.getInstance().dataReport("lct_config_file", new List<object> { data_field });
                         }
                     }
                     else if (key == "批量下载" || key == "后门批量下载")
@@ -186,9 +187,9 @@ namespace Nova.GigabitController
                         {
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                                 snVar = cureSentCardSnVar,
                                 lctSnVar = CloudServerManager.CurCare._sn,
@@ -202,7 +203,7 @@ namespace Nova.GigabitController
                                 heightListVar = heightlist,
                                 combitionListVar = combitionlist
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_config_file", new List<object> { data_field });
+                            ShenceDataReport.getInstance().dataReport("lct_config_file", new List<object> { data_field });
                         }
                     }
                     else if (key == "本地加载" || key == "后门本地加载")
@@ -211,9 +212,9 @@ namespace Nova.GigabitController
                         {
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                                 snVar = cureSentCardSnVar,
                                 lctSnVar = CloudServerManager.CurCare._sn,
@@ -225,16 +226,16 @@ namespace Nova.GigabitController
                                 heightListVar = heightlist,
                                 combitionListVar = combitionlist
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_config_file", new List<object> { data_field });
+                            ShenceDataReport.getInstance().dataReport("lct_config_file", new List<object> { data_field });
                         }
                     }
                     else if (key == "接收卡从文件载入")
                     {
                         var data_field = new
                         {
-                            macVar = ShenceDataConfig.Instance().GetMac(),
-                            osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                            versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                            macVar = ShenceDataConfig.Instance().getMac(),
+                            osVar = ShenceDataConfig.Instance().getOSVersion(),
+                            versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                             isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                             snVar = cureSentCardSnVar,
                             lctSnVar = CloudServerManager.CurCare._sn,
@@ -246,7 +247,7 @@ namespace Nova.GigabitController
                             heightListVar = heightlist,
                             combitionListVar = combitionlist
                         };
-                        var result = ShenceDataReport.GetInstance().DataReport("lct_screen_config_page_click", new List<object> { data_field });
+                        ShenceDataReport.getInstance().dataReport("lct_screen_config_page_click", new List<object> { data_field });
                     }
                     else if (key == "云端配置文件搜索")
                     {
@@ -255,9 +256,9 @@ namespace Nova.GigabitController
                         // is sent.
                         var data_field = new CloudBuryPointManager.Mode.SeacrhRcfgx()
                         {
-                            MacVar = ShenceDataConfig.Instance().GetMac(),
-                            OsVar = ShenceDataConfig.Instance().GetOSVersion(),
-                            VersionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                            MacVar = ShenceDataConfig.Instance().getMac(),
+                            OsVar = ShenceDataConfig.Instance().getOSVersion(),
+                            VersionVar = ShenceDataConfig.Instance().getLCTVersion(),
                             IsDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                             SnVar = cureSentCardSnVar,
                             LctSnVar = CloudServerManager.CurCare._sn,
@@ -271,7 +272,7 @@ namespace Nova.GigabitController
                             ValueVar = tableData["value"].ToString(),
                             ResultVar=tableData["result_var"].ToString()
                         };
-                        var result = ShenceDataReport.GetInstance().DataReport("lct_config_search", new List<object> { data_field });
+                        ShenceDataReport.getInstance().dataReport("lct_config_search", new List<object> { data_field });
                     }
                     else if (key == "云端载入" || key == "本地载入")
                     {
@@ -279,9 +280,9 @@ namespace Nova.GigabitController
                         // is sent even when some keys are absent.
                         var data_field = new CloudBuryPointManager.Mode.SCConfigFile()
                         {
-                            MacVar = ShenceDataConfig.Instance().GetMac(),
-                            OsVar = ShenceDataConfig.Instance().GetOSVersion(),
-                            VersionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                            MacVar = ShenceDataConfig.Instance().getMac(),
+                            OsVar = ShenceDataConfig.Instance().getOSVersion(),
+                            VersionVar = ShenceDataConfig.Instance().getLCTVersion(),
                             IsDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                             SnVar = cureSentCardSnVar,
                             OperationVar = key,
@@ -298,7 +299,7 @@ namespace Nova.GigabitController
                             ValueVar = tableData["value"]?.ToString(),
                             SearchTypeVar = tableData["search_type_var"]?.ToString()
                         };
-                        var result = ShenceDataReport.GetInstance().DataReport("lct_config_file", new List<object> { data_field });
+                        ShenceDataReport.getInstance().dataReport("lct_config_file", new List<object> { data_field });
                     }
                     else if (key == "离线文件导出")
                     {
@@ -306,9 +307,9 @@ namespace Nova.GigabitController
                         {
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                                 snVar = cureSentCardSnVar,
                                 lctSnVar = CloudServerManager.CurCare._sn,
@@ -321,7 +322,7 @@ namespace Nova.GigabitController
                                 heightListVar = heightlist,
                                 combitionListVar = combitionlist
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_screen_config_page_click", new List<object> { data_field });
+                            ShenceDataReport.getInstance().dataReport("lct_screen_config_page_click", new List<object> { data_field });
                         }
                     }
                     else if (key == "显示屏配置" || key == "一键配置"|| key == "屏老板/屏博士" || key == "亮度" || key == "校正" || key == "画面控制" || key == "监控" || key == "多功能卡" || key == "测试工具" || key == "画质引擎" || key == "重新连接" || key == "多屏管理" || key == "硬件信息" || key == "预存画面" || key == "高级颜色配置" || key == "显示屏效果调节" || key == "点检" || key == "多批次调节" || key == "控制器箱体配置文件导入" || key == "调节亮暗线"|| key == "灯板ID设置"|| key == "亮点修正" || key == "液晶清零"|| key == "误码率检测"|| key == "本地备份文件")
@@ -330,13 +331,13 @@ namespace Nova.GigabitController
                         // no card or screen lists.
                         var data_field = new
                         {
-                            macVar = ShenceDataConfig.Instance().GetMac(),
-                            osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                            versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                            macVar = ShenceDataConfig.Instance().getMac(),
+                            osVar = ShenceDataConfig.Instance().getOSVersion(),
+                            versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                             isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                             operationVar = key
                         };
-                        var result = ShenceDataReport.GetInstance().DataReport("lct_home_page_click", new List<object> { data_field });
+                        ShenceDataReport.getInstance().dataReport("lct_home_page_click", new List<object> { data_field });
                     }
                     else if (key == "备份绑定")
                     {
@@ -344,9 +345,9 @@ namespace Nova.GigabitController
                         {
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                                 snVar = cureSentCardSnVar,
                                 lctSnVar = CloudServerManager.CurCare._sn,
@@ -363,7 +364,7 @@ namespace Nova.GigabitController
                                 combitionListVar = combitionlist,
                                 lctNodeVar = tableData["lct_node_var"]
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_bind_screen", new List<object> { data_field });
+                            ShenceDataReport.getInstance().dataReport("lct_bind_screen", new List<object> { data_field });
                         }
                     }
                     else if (key == "注册绑定")
@@ -379,9 +380,9 @@ namespace Nova.GigabitController
                             // GetRegisterScreensSnType.
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                                 snVar = tableData["sn_list"],
                                 lctSnVar = tableData["sn_list"],
@@ -395,7 +396,7 @@ namespace Nova.GigabitController
                                 heightListVar = tableData["hight_list"],
                                 combitionListVar = GetRegisterScreensType(tableData["port_list"].ToString())
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_bind_screen", new List<object> { data_field });
+                            ShenceDataReport.getInstance().dataReport("lct_bind_screen", new List<object> { data_field });
                         }
                     }
                     else if (key == "延迟备份绑定")
@@ -404,9 +405,9 @@ namespace Nova.GigabitController
                         {
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 isDemoVar = _curSystemType == SystemType.SendCard ? "是" : "否",
                                 operationVar = key,
                                 modelId = CloudServerManager.CurCare._moduleID,
@@ -415,16 +416,16 @@ namespace Nova.GigabitController
                                 contextVar = tableData["context"],
                                 resultVar = tableData["result_var"]
                             };
-                            var result = ShenceDataReport.GetInstance().DataReport("lct_bind_screen", new List<object> { data_field });
+                            ShenceDataReport.getInstance().dataReport("lct_bind_screen", new List<object> { data_field });
                         }
                     }
                     else if (key == "点屏固化成功" || key == "确认备份" || key == "取消备份" || key == "发送"|| key == "发送到硬件" || key == "发送到接收卡")
                     {
                         var data_field = new
                         {
-                            macVar = ShenceDataConfig.Instance().GetMac(),
-                            osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                            versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                            macVar = ShenceDataConfig.Instance().getMac(),
+                            osVar = ShenceDataConfig.Instance().getOSVersion(),
+                            versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                             operationVar = key,
                             snVar = cureSentCardSnVar,
                             lctSnVar = CloudServerManager.CurCare._sn,
@@ -448,9 +449,9 @@ namespace Nova.GigabitController
                         {
                             var data_field = new
                             {
-                                macVar = ShenceDataConfig.Instance().GetMac(),
-                                osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                                versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                                macVar = ShenceDataConfig.Instance().getMac(),
+                                osVar = ShenceDataConfig.Instance().getOSVersion(),
+                                versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                                 operationVar = key,
                                 snVar = cureSentCardSnVar,
                                 lctSnVar = CloudServerManager.CurCare._sn,
@@ -475,9 +476,9 @@ namespace Nova.GigabitController
                         // becomes a null field and the event is still sent.
                         var data_field = new
                         {
-                            macVar = ShenceDataConfig.Instance().GetMac(),
-                            osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                            versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                            macVar = ShenceDataConfig.Instance().getMac(),
+                            osVar = ShenceDataConfig.Instance().getOSVersion(),
+                            versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                             operationVar = key,
                             snVar = cureSentCardSnVar,
                             lctSnVar = CloudServerManager.CurCare._sn,
@@ -696,9 +697,9 @@ namespace Nova.GigabitController
                     ShenceDataHelper.SetConfigValue("FirstLaunch", "false");
                     var data_field = new
                     {
-                        macVar = ShenceDataConfig.Instance().GetMac(),
-                        osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                        versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                        macVar = ShenceDataConfig.Instance().getMac(),
+                        osVar = ShenceDataConfig.Instance().getOSVersion(),
+                        versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                         operationVar = "安装",
                         snVar = "",
                         lctSnVar = "",
@@ -727,9 +728,9 @@ namespace Nova.GigabitController
                         // is not a defined member.
                         var data_field = new
                         {
-                            macVar = ShenceDataConfig.Instance().GetMac(),
-                            osVar = ShenceDataConfig.Instance().GetOSVersion(),
-                            versionVar = ShenceDataConfig.Instance().GetLCTVersion(),
+                            macVar = ShenceDataConfig.Instance().getMac(),
+                            osVar = ShenceDataConfig.Instance().getOSVersion(),
+                            versionVar = ShenceDataConfig.Instance().getLCTVersion(),
                             operationVar = "连屏",
                             playerTypeVar = "同步",
                             snVar = tempInfo.FirstSenderSN,

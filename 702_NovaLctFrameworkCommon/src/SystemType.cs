@@ -19,10 +19,14 @@ namespace Nova.Lct.Framework.Common
         Interface = 3,
         // The ZigBee system the correction UI (275) tells apart; no code in the tree (numbered apart).
         ZigBee = 0x4335,
-        // The systems 061's FormMain registers to the message server as (numbered apart).
+        // The systems 061's FormMain registers to the message server as and tells apart (numbered apart).
         Local_System = 0x56C0,
         FrameGrabber = 0x56C1,
         NetWork = 0x56C2,
         DemoSystem = 0x56C3,
+        SendCard = 0x56C4,
+        Test = 0x56C5,
+        Gigabit = 0x56C6,
+        Talrerex = 0x56C7,
     }
 }
