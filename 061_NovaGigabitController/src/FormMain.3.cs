@@ -1,4 +1,5 @@
 using System;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;

@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.UI;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using System;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;

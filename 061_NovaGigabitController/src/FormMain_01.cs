@@ -18,6 +18,7 @@ using Nova.Message.Common;
 using Nova.Monitoring.Common;
 using Nova.Windows.Forms;
 using System;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;

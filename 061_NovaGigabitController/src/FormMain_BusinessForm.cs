@@ -9,66 +9,24 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Nova.CommonInConvert.Engine.Core.Common;
-using Nova.CommonInConvert.Engine.HDR.Data;
-using Nova.Drawing.FontAdjuster;
 using Nova.IO.Port;
 using Nova.Lct.Framework.Common;
 using Nova.Lct.Framework.Global;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
-using SyveTra.GigabitSystem.BlackScreenSleep;
-using SyveTra.GigabitSystem.BrightValueAccessor;
-using SyveTra.GigabitSystem.BusinessModel;
-using SyveTra.GigabitSystem.BusinessService;
 using SyveTra.GigabitSystem.CloudServerManager;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Common.NCard.Sender;
-using SyveTra.GigabitSystem.ConfigDisplay;
-using SyveTra.GigabitSystem.ControlSystemLib.BigDataSaveManager;
-using SyveTra.GigabitSystem.ControlSystemLib.DataProvider.ScreenEffectClassificationSetting;
-using SyveTra.GigabitSystem.CorrectionConfig;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DHCPServer;
-using SyveTra.GigabitSystem.DHCPServerNS;
-using SyveTra.GigabitSystem.DisplayAdjustment;
-using SyveTra.GigabitSystem.EDIDGenerator;
-using SyveTra.GigabitSystem.Engine.BodyLibrary;
 using SyveTra.GigabitSystem.Files;
-using SyveTra.GigabitSystem.GammaManager;
 using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.HWPointDetect;
-using SyveTra.GigabitSystem.ImagequalityEngine;
-using SyveTra.GigabitSystem.Language.GlobalCache;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.LEDScreenConfig;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.ModuleCabinetControl;
-using SyveTra.GigabitSystem.ModuleCabinetControl.MonitorClientManagerNameSpace;
 using SyveTra.GigabitSystem.MonitorClientManager;
-using SyveTra.GigabitSystem.MonitorErrDisplay;
-using SyveTra.GigabitSystem.MonitorMessage;
-using SyveTra.GigabitSystem.PhysicalMemoryDataMgr;
-using SyveTra.GigabitSystem.PicturePrestore;
-using SyveTra.GigabitSystem.ProductPowerOnFile;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ProtocolMessageHandle;
-using SyveTra.GigabitSystem.RemoteController;
-using SyveTra.GigabitSystem.ReturnError;
-using SyveTra.GigabitSystem.ScreenControl;
-using SyveTra.GigabitSystem.SendPro;
-using SyveTra.GigabitSystem.SerialPortMatch;
-using SyveTra.GigabitSystem.ShenceCloudServerControl;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.UI.NewLct;
-using SyveTra.GigabitSystem.UI.ScanBoardCorrection;
-using SyveTra.GigabitSystem.UI.ScreenFlashTest;
-using Nova.LCTTest;
 using Nova.Message.Common;
 using Nova.Monitoring.Common;
 using Nova.Windows.Forms;
-using ShenceLed;
 
 
 namespace Nova.GigabitController
@@ -358,11 +316,14 @@ namespace Nova.GigabitController
                 toolStripButton_ImagequalityEngine.Visible = false;
             }
         }
+#if FORMMAIN_COPY // repeats FormMain.2.cs's SetAutoUpgradeEnable; built from there
         private void SetAutoUpgradeEnable()
         {
             ToolStripMenuItem_AutoUpdate.Visible = IsSupportOnlineUpgrade();
         }
+#endif
 
+#if FORMMAIN_COPY // repeats FormMain.2.cs's IsSupportOnlineUpgrade; built from there
         /// <summary>
         /// Returns true only when the SupportOnlineUpgrader key exists and parses as a boolean
         /// "true" in any letter case. A missing key or an unparsable value both give false.
@@ -381,10 +342,12 @@ namespace Nova.GigabitController
             }
             return false;
         }
+#endif
         #endregion
 
         #region 任务函数
 
+#if FORMMAIN_COPY // repeats FormMain.2.cs's FormMain_Load_AsyncBusiness_MarsStart; built from there
         /// <summary>
         /// 异步处理Mars服务
         /// </summary>
@@ -457,7 +420,9 @@ namespace Nova.GigabitController
                 }
             });
         }
+#endif
 
+#if FORMMAIN_COPY // repeats FormMain.2.cs's FormMain_Load_AsyncBusiness_Chip; built from there
         private void FormMain_Load_AsyncBusiness_Chip()
         {
             //扫描卡配置信息文件读取
@@ -506,6 +471,7 @@ namespace Nova.GigabitController
                 }
             });
         }
+#endif
 
         private void FormMain_Load_AsyncBusiness_Common()
         {

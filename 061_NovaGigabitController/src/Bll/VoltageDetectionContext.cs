@@ -10,6 +10,7 @@ using global::LCT.Utils.Helpers;
 using global::LCT.Utils.Models;
 using HardwareFunctionManager.Mode;
 using LCT.DataManager;
+using TGDataManager = LCT.DataManager.TGDataManager;
 using Newtonsoft.Json;
 using Nova.GigabitController.Mode;
 using SyveTra.GigabitSystem.Common;
