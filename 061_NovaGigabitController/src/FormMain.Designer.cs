@@ -540,6 +540,8 @@ namespace Nova.GigabitController
             this.toolStripMenuItem_Reconnect.Click += this.toolStripMenuItem_Reconnect_Click;
             this.toolStripMenuItem_logExport.Click += this.toolStripMenuItem_logExport_Click;
             this.toolStripMenuItem_plugIn.Click += this.toolStripMenuItem_plugIn_Click;
+            this.toolStripButton_functionCard.Click += this.toolStripButton_functionCard_Click;
+            this.toolStripButton_sysMonitor.Click += this.toolStripButton_sysMonitor_Click;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 520);
             this.Controls.Add(this.panel_Syn);
