@@ -8,7 +8,7 @@ namespace SyveTra.GigabitSystem.UI
     /// 硬件信息窗口: the main program (061) opens it and it opens this part's authorisation
     /// dialogs. Written for the build (no file holds it): only what the dialogs read from it.
     /// </summary>
-    public class Frm_HWInfo : Form
+    public partial class Frm_HWInfo : Form
     {
         /// <summary>
         /// 语言文件
