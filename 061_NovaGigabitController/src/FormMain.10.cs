@@ -472,7 +472,7 @@ namespace Nova.GigabitController
             }
             // A package counts as good only when it was sent, acknowledged, and carries ack code
             // 0.
-            if (package.PackResult == PackageResults.Successful && package.CommResult == CommResults.Ack
+            if (package.PackResult == PackageResults.ok && package.CommResult == CommResults.Ack
                 && package.AckCode == 0)
             {
                 return true;

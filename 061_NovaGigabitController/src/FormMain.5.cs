@@ -533,7 +533,7 @@ namespace Nova.GigabitController
             // port. Otherwise the cast or the lookup throws.
             String portName = (String)userToken;
 
-            if (info.ReadRes == ReadConfigRes.Success)
+            if (info.ReadRes == ReadConfigRes.Succeed)
             {
                 SenderProperty tempSenderProp = _sysCOMSenderDict[portName];
                 tempSenderProp.CompanyID = info.CompanyID;
@@ -548,7 +548,7 @@ namespace Nova.GigabitController
         /// </summary>
         private void OnCompleteReadHDMISetting(HDMIConfigCallBackInfo info, object userToken)
         {
-            if (info.ReadRes == ReadConfigRes.Success)
+            if (info.ReadRes == ReadConfigRes.Succeed)
             {
                 String portName = (String)userToken;
 

@@ -362,7 +362,7 @@ namespace Nova.GigabitController
         {
             // The request counts as failed if any one of the ack, communication or package results
             // is not success.
-            if (ackType != AckResults.SUCCESS || comRes != Nova.IO.Port.CommResults.RESULT_OK || packageRes != PackageResults.SUCCESS)
+            if (ackType != AckResults.SUCCESS || comRes != Nova.IO.Port.CommResults.RESULT_OK || packageRes != PackageResults.ok)
             {
                 if (strTag == "SetSender_SoftwareSpace")
                 {

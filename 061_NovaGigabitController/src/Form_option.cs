@@ -223,7 +223,7 @@ namespace Nova.GigabitController
         {
             string strRecordTimeSet = string.Empty;
 
-            if (ackType != AckResults.NONE || comRes != CommResults.COMPLETE || packageRes != PackageResults.SUCCESS)
+            if (ackType != AckResults.NONE || comRes != CommResults.COMPLETE || packageRes != PackageResults.ok)
             {
                 if (strTag == "ReadScannerRecordTime") // 读取雾航记录时间
                 {
