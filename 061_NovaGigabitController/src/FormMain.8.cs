@@ -353,13 +353,13 @@ namespace Nova.GigabitController
             AsyncDeviceDetail.IsLogined = false;
             DeviceDetail.IsSyncDevice = false;
             SyveTra.LctCommon.Global.IsDemoMode = false;
-            if (_userLoginInfo.UserLoginType == UserLoginType.Device_Login && _proxy is LCTServerMessageProxyAsyncDevice)
+            if (_userLoginInfo.UserLoginType == UserLoginType.AsyncLogin && _proxy is LCTServerMessageProxyAsyncDevice)
             {
                 (_proxy as LCTServerMessageProxyAsyncDevice).LogOut();
             }
             // The login type is reset to Start before the tool strip and functions are refreshed,
             // so they reflect the logged-out state.
-            _userLoginInfo.UserLoginType = UserLoginType.Start;
+            _userLoginInfo.UserLoginType = UserLoginType.UnLogin;
             this.ChangeToolStripStatus(_userLoginInfo.UserLoginType);
 
             this.EnableFunction();
@@ -524,7 +524,7 @@ namespace Nova.GigabitController
                 {
                     // Advanced login forces the default system type, so a demo system type is
                     // replaced here.
-                    this._userLoginInfo.UserLoginType = UserLoginType.Advanced_Login;
+                    this._userLoginInfo.UserLoginType = UserLoginType.Admin;
                     this._curSystemType = SystemType.DefaultSystem;
                     this.ChangeToolStripStatus(this._userLoginInfo.UserLoginType);
                     if (_displayAdjustment != null)
@@ -645,7 +645,7 @@ namespace Nova.GigabitController
                 if (frmUserLogin.ShowDialog(this) == DialogResult.OK)
                 {
                     // Debugger login leaves the system type unchanged.
-                    this._userLoginInfo.UserLoginType = UserLoginType.Debuger_Login;
+                    this._userLoginInfo.UserLoginType = UserLoginType.Debuger;
                     this.ChangeToolStripStatus(this._userLoginInfo.UserLoginType);
                     // 更新屏参设置界面的用户登录类型
                     if (this._ledScreenConfig != null && !this._ledScreenConfig.IsDisposed)
