@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Nova.ASync.Util;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Assistant;
@@ -17,6 +16,7 @@ using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.Message.Client;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 #endregion
@@ -174,7 +174,9 @@ namespace Nova.GigabitController
         public static uint SWP_SHOWWINDOW = 64u;
         public static uint SWP_HIDEWINDOW = 128u;
         public static uint SWP_NOZORDER = 4u;
+#if FORMMAIN_COPY // repeats FormMain.2.cs's field (with its initial list)
         private static List<OEDiscriptionItem> _oeDiscriptionItemList = null;
+#endif
         private static readonly object _imagequalityObj = new object();
         public static int GammaBrightMinValueFor2053 = 13;
         public static byte GammaBrightMinValuePercentFor2053 = 5;
@@ -470,7 +472,7 @@ namespace Nova.GigabitController
             }
             // A package counts as good only when it was sent, acknowledged, and carries ack code
             // 0.
-            if (package.PackResult == PackageResults.Successful && package.CommResult == CommResults.Ack
+            if (package.PackResult == PackageResults.ok && package.CommResult == CommResults.Ack
                 && package.AckCode == 0)
             {
                 return true;

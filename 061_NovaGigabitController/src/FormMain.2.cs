@@ -1,4 +1,5 @@
 using System;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -14,34 +15,16 @@ using System.Threading.Tasks;
 using SyveTra.GigabitSystem;
 using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
-using Nova.Lct.Client.PluginInfoManager;
 using SyveTra.GigabitSystem.ChipMaker;
-using Nova.Lct.Server.DataModel;
-using SyveTra.GigabitSystem.IPScanner;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.HWPointDetect;
-using Nova.Lct.Client;
-using Nova.GigabitController.Helpers;
 using Nova.GigabitController.Properties;
-using Nova.GigabitController.Service;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.AutoUpdater;
-using SyveTra.GigabitSystem.SN;
 using SyveTra.GigabitSystem.DataBase;
-using SyveTra.GigabitSystem.DisplaySet;
-using SyveTra.GigabitSystem.ForStockManagement;
-using SyveTra.GigabitSystem.SocketUpdatedSoftware;
-using SyveTra.GigabitSystem.License;
 using Nova.Lct.Framework.Common.Config;
 using SyveTra.GigabitSystem.Control;
 using Nova.Lct.Framework.Common;
-using SyveTra.GigabitSystem.TestTool;
-using SyveTra.GigabitSystem.UI.MultiProductTest;
-using SyveTra.GigabitSystem.Control.PortInfoDisplay;
-using SyveTra.GigabitSystem.CloseToScreenFitting;
-using Nova.Windows.Forms.CloseToScreenFitting;
-using SyveTra.GigabitSystem.NTP;
-using SyveTra.Brand;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using System.Threading;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.MonitorClientManager;
@@ -110,7 +93,7 @@ namespace Nova.GigabitController
 
         private GraphicsDVIPortInfo _graphicsDVIPortInfo = new GraphicsDVIPortInfo();
         private string _serverVersion = "";
-        private List<Process> _myStartProcessList = new List<Process>();//启动工程列表        
+        private List<System.Diagnostics.Process> _myStartProcessList = new List<System.Diagnostics.Process>();//启动工程列表        
         private string _lastDeviceSN = "SS";
         private string _curDeviceSN = string.Empty;
 

@@ -5,50 +5,23 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Nova.Diagnostics;
-using SyveTra.GigabitSystem.AsyncDeviceLogin;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
-using SyveTra.GigabitSystem.BlackScreenSleep;
-using SyveTra.GigabitSystem.BoxDehumidification;
-using SyveTra.GigabitSystem.BrightnessConfig;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ConfigDisplay;
 using SyveTra.GigabitSystem.Control;
-using SyveTra.GigabitSystem.ControllerHardwareInfo;
-using SyveTra.GigabitSystem.CorrectionConfig;
-using SyveTra.GigabitSystem.DHCPServer;
-using SyveTra.GigabitSystem.DisplayAdjustment;
 using System.Diagnostics;
-using SyveTra.GigabitSystem.DisplayPointDetect;
-using SyveTra.GigabitSystem.EDIDGenerator;
-using SyveTra.GigabitSystem.GlobalSetting;
 using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.HWPointDetect;
-using SyveTra.GigabitSystem.HWVersionAccessor;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.MonitorClientManager;
-using SyveTra.GigabitSystem.MonitorErrDisplay;
-using SyveTra.GigabitSystem.PicturePrestore;
-using SyveTra.GigabitSystem.ProfessorCfg;
-using SyveTra.GigabitSystem.ScreenControl;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.Utils;
 using SyveTra.GigabitSystem.ProtocolEnum;
 
-using SyveTra;
 using SyveTra.GigabitSystem;
 using Nova.Lct.Framework.Common;
-using Nova.Lct.Framework.Compatibility;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using Nova.Lct.Framework.Common.Config;
-using Nova.Lct.Framework.Common.Server;
 using Nova.Lct.Framework.Global;
-using SyveTra.GigabitSystem.LedScreenFile;
-using SyveTra.GigabitSystem.ScreenConfigData;
-using SyveTra.GigabitSystem.VideoAccessor;
-using SyveTra.GigabitSystem.VideoDAC;
-using SyveTra.GigabitSystem.BitErrorRateDetection;
-using SyveTra.GigabitSystem.Frames;
 using Nova.Windows.Forms;
 namespace Nova.GigabitController
 {
@@ -560,7 +533,7 @@ namespace Nova.GigabitController
             // port. Otherwise the cast or the lookup throws.
             String portName = (String)userToken;
 
-            if (info.ReadRes == ReadConfigRes.Success)
+            if (info.ReadRes == ReadConfigRes.Succeed)
             {
                 SenderProperty tempSenderProp = _sysCOMSenderDict[portName];
                 tempSenderProp.CompanyID = info.CompanyID;
@@ -575,7 +548,7 @@ namespace Nova.GigabitController
         /// </summary>
         private void OnCompleteReadHDMISetting(HDMIConfigCallBackInfo info, object userToken)
         {
-            if (info.ReadRes == ReadConfigRes.Success)
+            if (info.ReadRes == ReadConfigRes.Succeed)
             {
                 String portName = (String)userToken;
 

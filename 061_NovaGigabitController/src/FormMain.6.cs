@@ -2,62 +2,27 @@ using System;
 using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Nova.Net.Mail.MailSender;
 using Nova.Lct.Framework.Global;
-using Nova.Lct.Framework.LogInfo;
 using Nova.Lct.Framework.Common;
-using Nova.Xml.XmlFile;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using System.Collections.Generic;
 using System.Drawing.Text;
 using SyveTra.Message.Client;
-using SyveTra.Message.Model;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.Interface;
-using Nova.GigabitController.ProgramInnerData;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.MonitorClientManager;
-using SyveTra.GigabitSystem.ConfigDisplay;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.GigabitSystem.DataClass;
 using Color = System.Drawing.Color;
 using System.IO.Ports;
-using SendCardBrightness;
-using SyveTra.GigabitSystem.DataClass.LEDScreenConfig;
-using SyveTra.GigabitSystem.DataClass.LogicDataClass;
-using Nova.GigabitSystem.PowerManager;
 using SyveTra.GigabitSystem.UI.BitErrorRateDetection;
-using SyveTra.GigabitSystem.UI.StreamMonitoring;
-using SyveTra.GigabitSystem.Distributor;
-using SyveTra.GigabitSystem.DistributeLoadProgram;
-using Nova.GigabitController.ControllerProgram;
-using SyveTra.GigabitSystem.UI.ScanBdRelay;
-using SyveTra.GigabitSystem.UI.Sender660Setting;
 using Nova.FuncCard.UI;
-using SyveTra.GigabitSystem.LoadProgramsControl;
-using Nova.Diagnostics.ExceptionHandle.Global;
-using SyveTra.GigabitSystem.LEDConfig.Global;
 using Nova.Monitoring.Common;
 using Nova.Windows.Forms;
 using System.Linq;
-using SyveTra.GigabitSystem.UI.QuicklyAdjustLines;
-using SyveTra.Message.Model.ScaleMsg;
-using SyveTra.GigabitSystem.AsyncDeviceLogin;
-using SyveTra.GigabitSystem.ScreenControl;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.MonitorErrDisplay;
-using SyveTra.GigabitSystem.DisplayAdjustment;
-using LCTServerBaseProxy;
-using Nova.lctStatus;
-using Nova.Lct.Framework.Config;
-using SyveTra.GigabitSystem.PerDataTransmit;
-using CommonBusinessController;
 using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.PowerPanel;
-using SyveTra.GigabitSystem.BoxDehumidification;
-using SyveTra.GigabitSystem.BlackScreenSleep;
-using SyveTra.GigabitSystem.CommunicationMessageControl;
-using SyveTra.GigabitSystem.UI.ScreenEffectAdjust;
 using Nova.Resource.Language;
 using Nova.GigabitController;
 
@@ -179,8 +144,8 @@ namespace Nova.GigabitController
         {
             try
             {
-                Process[] pros = Process.GetProcesses();
-                foreach (Process p in pros)
+                System.Diagnostics.Process[] pros = System.Diagnostics.Process.GetProcesses();
+                foreach (System.Diagnostics.Process p in pros)
                 {
                     if (p.ProcessName == "ImageQualityWindow")
                     {

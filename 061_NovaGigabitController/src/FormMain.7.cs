@@ -15,22 +15,15 @@ using SyveTra.GigabitSystem.CommonInfoAccessor;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.DataBase;
 using Nova.Windows.Forms;
-using Nova.Equipment.Protocol;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.MonitorClientManager;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.LEDConfigAccessor;
-using SyveTra.GigabitSystem.ModuleCabinetDataBase;
-using SyveTra.GigabitSystem.Control.FlashRunInfoDisplay;
-using SyveTra.BlackScreenSleep;
 using SyveTra.GigabitSystem.HardwareFiles;
-using SyveTra.GigabitSystem.Tools;
 using Nova.Lct.Framework.Common;
-using SyveTra.GigabitSystem.UI.ScreenEffectAdjust;
-using SyveTra.GigabitSystem.LightspotCorrectionTool;
-using SyveTra.GigabitSystem.BoxDehumidification;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 
 namespace Nova.GigabitController
 {
@@ -369,7 +362,7 @@ namespace Nova.GigabitController
         {
             // The request counts as failed if any one of the ack, communication or package results
             // is not success.
-            if (ackType != AckResults.SUCCESS || comRes != Nova.IO.Port.CommResults.RESULT_OK || packageRes != PackageResults.SUCCESS)
+            if (ackType != AckResults.SUCCESS || comRes != Nova.IO.Port.CommResults.RESULT_OK || packageRes != PackageResults.ok)
             {
                 if (strTag == "SetSender_SoftwareSpace")
                 {

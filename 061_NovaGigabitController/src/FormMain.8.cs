@@ -10,20 +10,12 @@ using SyveTra.GigabitSystem.DataClass;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.UI;
-using SyveTra.GigabitSystem.DataCommunication;
 using System.Net.Sockets;
-using SyveTra.GigabitSystem.CommunicateBetweenFormsData;
-using SyveTra.GigabitSystem.DAO;
 using System.Drawing;
 using System.Diagnostics;
 using Nova.Control.ModuleCabinetControl;
-using Subway.FuntionCard;
 using System.Net.NetworkInformation;
-using SyveTra.GigabitSystem.BaseDataManager.Common;
 using BaseDataManager;
-using SyveTra.GigabitSystem.Control.FlashRunInfoDisplay;
-using SyveTra.GigabitSystem.UI.ScreenSleep;
-using SyveTra.GigabitSystem.UI.DHCPServer;
 using Nova.Xml.Serialization;
 using SystemType = Nova.Lct.Framework.Common.SystemType;
 using EquipmentInfo = SyveTra.Message.Client.EquipmentInfo;
@@ -315,7 +307,7 @@ namespace Nova.GigabitController
         private void ToolStripMenuItem_caculator_Click(object sender, EventArgs e)
         {
             //启动计算器程序
-            Process process;
+            System.Diagnostics.Process process;
             if (!System.IO.File.Exists(CACULATOR_PATH))
             {
                 string szLanguage = string.Empty;
@@ -361,13 +353,13 @@ namespace Nova.GigabitController
             AsyncDeviceDetail.IsLogined = false;
             DeviceDetail.IsSyncDevice = false;
             SyveTra.LctCommon.Global.IsDemoMode = false;
-            if (_userLoginInfo.UserLoginType == UserLoginType.Device_Login && _proxy is LCTServerMessageProxyAsyncDevice)
+            if (_userLoginInfo.UserLoginType == UserLoginType.AsyncLogin && _proxy is LCTServerMessageProxyAsyncDevice)
             {
                 (_proxy as LCTServerMessageProxyAsyncDevice).LogOut();
             }
             // The login type is reset to Start before the tool strip and functions are refreshed,
             // so they reflect the logged-out state.
-            _userLoginInfo.UserLoginType = UserLoginType.Start;
+            _userLoginInfo.UserLoginType = UserLoginType.UnLogin;
             this.ChangeToolStripStatus(_userLoginInfo.UserLoginType);
 
             this.EnableFunction();
@@ -532,7 +524,7 @@ namespace Nova.GigabitController
                 {
                     // Advanced login forces the default system type, so a demo system type is
                     // replaced here.
-                    this._userLoginInfo.UserLoginType = UserLoginType.Advanced_Login;
+                    this._userLoginInfo.UserLoginType = UserLoginType.Admin;
                     this._curSystemType = SystemType.DefaultSystem;
                     this.ChangeToolStripStatus(this._userLoginInfo.UserLoginType);
                     if (_displayAdjustment != null)
@@ -653,7 +645,7 @@ namespace Nova.GigabitController
                 if (frmUserLogin.ShowDialog(this) == DialogResult.OK)
                 {
                     // Debugger login leaves the system type unchanged.
-                    this._userLoginInfo.UserLoginType = UserLoginType.Debuger_Login;
+                    this._userLoginInfo.UserLoginType = UserLoginType.Debuger;
                     this.ChangeToolStripStatus(this._userLoginInfo.UserLoginType);
                     // 更新屏参设置界面的用户登录类型
                     if (this._ledScreenConfig != null && !this._ledScreenConfig.IsDisposed)

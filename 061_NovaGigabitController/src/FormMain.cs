@@ -1,13 +1,15 @@
 #region 引用包
 
-using BaseDataManager.Mode.ScanBorad;
 using DistributeLoadProgram;
+#if IMAGEQUALITY_EDIT // 171's ImagequalityEdit is out of its part's build (its state and designer are in no file)
 using ImagequalityEngine;
+#endif
 using LCT.Utils.Helpers;
 using LightspotCorrectionTool;
 using Nova.Control.ModuleCabinetControl;
 using Nova.FuncCard.UI;
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Common.HardwareInfo;
 using SyveTra.GigabitSystem.CommonInfoAccessor;
@@ -17,10 +19,10 @@ using SyveTra.GigabitSystem.EDID;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.SystemConfig;
 using SyveTra.GigabitSystem.UI;
+using SyveTra.GigabitSystem.UI.NewNcpSend;
 using SyveTra.GigabitSystem.UI.BitErrorRateDetection;
 using SyveTra.GigabitSystem.UI.src.service;
 using SyveTra.Message.Client;
-using SyveTra.Ncp.Manager;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,7 +38,7 @@ namespace Nova.GigabitController
 {
     public partial class FormMain : Form, ILCTFunctionForm
     {
-        private BaseDataManager.Mode.ScanBorad.ScanBoardCardVer scanBoardCardVer;
+        private SyveTra.GigabitSystem.HWConfigAccessor.ScanBoardProgramVersion scanBoardCardVer;
 
         private const int DELAYTIME = 500;
         private const int DELAYCYCTIME = 30;
@@ -226,7 +228,7 @@ namespace Nova.GigabitController
         /// </summary>
         private Dictionary<string, List<SenderModulationInfo>> _tempSenderModulationDict;
 
-        private ScanBoardCardVer _scanBoardVersionInfo;
+        private SyveTra.GigabitSystem.HWConfigAccessor.ScanBoardProgramVersion _scanBoardVersionInfo;
 
         private List<ReadSysCOMInfo> _sysCOMReadList;
 
@@ -403,7 +405,9 @@ namespace Nova.GigabitController
         /// </summary>
         private UC_HWVersionInfo uC_HWInfo;
 
+#if IMAGEQUALITY_EDIT // no code of FormMain uses this field; 171's ImagequalityEdit is out of its part's build
         private ImagequalityEdit Imagequality;
+#endif
 
         /// <summary>
         ///     消息框是否显示
@@ -619,7 +623,7 @@ namespace Nova.GigabitController
         /// This wraps _scanBoardVersionInfo only. The scanBoardCardVer field of the same type is
         /// separate and is neither read nor set through this property.
         /// </summary>
-        public ScanBoardCardVer ScanBoardVersionInfo
+        public SyveTra.GigabitSystem.HWConfigAccessor.ScanBoardProgramVersion ScanBoardVersionInfo
         {
             get { return _scanBoardVersionInfo; }
             set { _scanBoardVersionInfo = value; }
@@ -777,7 +781,7 @@ namespace Nova.GigabitController
         /// _reRegisterTimer callbacks run on a pool thread and must marshal to the form before
         /// touching controls.
         /// </summary>
-        private Timer timer_countDown;
+        private System.Windows.Forms.Timer timer_countDown;
         private Label label_ControlSystem;
         private Label label_ControlSystemCount;
         private Label label_OtherDevice;
@@ -836,7 +840,7 @@ namespace Nova.GigabitController
         private ToolStripMenuItem ToolStripMenuItem_SetStart;
         private ToolStripMenuItem ToolStripMenuItem_ConfigImpExp;
         private ToolStripMenuItem ToolStripMenuItem_Demo;
-        private Timer timer_PointCheck;
+        private System.Windows.Forms.Timer timer_PointCheck;
         private ToolStripMenuItem ToolStripMenuItem_UpdatePassWord;
         private ToolStripMenuItem ToolStripMenuItem_QuicklyAdjustLines;
         private ToolStripMenuItem ToolStripMenuItem_VideoControl;
@@ -857,7 +861,7 @@ namespace Nova.GigabitController
         private ToolStripSeparator toolStripSeparator10;
         private ToolStripMenuItem ToolStripMenuItem_screenEffectAdjust;
         private ToolStripMenuItem ToolStripMenuItem_MouduelId;
-        private Timer timer_heartbitWithMonitor;
+        private System.Windows.Forms.Timer timer_heartbitWithMonitor;
         private ToolStripMenuItem ToolStripMenuItem_LoginAsynDevice;
         private ToolStripMenuItem ToolStripMenuItem_testTool;
         private ToolStripMenuItem ToolStripMenuItem_More;
@@ -898,7 +902,7 @@ namespace Nova.GigabitController
         private ToolStripButton toolStripButton_selfTest;
         private ToolStrip toolStrip_Main;
         private ToolStripMenuItem ToolStripMenuItem_HWSaveCfg;
-        private Timer timerRefrshScanCard;
+        private System.Windows.Forms.Timer timerRefrshScanCard;
         private ToolStripSeparator toolStripSeparator_CareRegistration;
         private ToolStripMenuItem SmartAIToolStripMenuItem;
         private ToolStripMenuItem ToolStripMenuItem_GreenUpdate;

@@ -1,4 +1,5 @@
 using Nova.Lct.Framework.Common;
+using SystemType = Nova.Lct.Framework.Common.SystemType;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.PD;
@@ -9,6 +10,7 @@ using SyveTra.GigabitSystem.UI;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using System;
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -172,7 +174,7 @@ namespace Nova.GigabitController
 
             // Process.Start opens the file with its associated program. The process is tracked so
             // it can be dealt with later.
-            Process _process = System.Diagnostics.Process.Start(strPath);
+            System.Diagnostics.Process _process = System.Diagnostics.Process.Start(strPath);
             _myStartProcessList.Add(_process);
         }
         #endregion
@@ -529,8 +531,8 @@ namespace Nova.GigabitController
         {
             // ProcessName has no ".exe" suffix and is compared case-sensitively. Only the first
             // match is killed.
-            Process[] _processArr = Process.GetProcesses();
-            foreach (Process process in _processArr)
+            System.Diagnostics.Process[] _processArr = System.Diagnostics.Process.GetProcesses();
+            foreach (System.Diagnostics.Process process in _processArr)
             {
                 if (process.ProcessName == "ImageQualityWindow")
                 {
