@@ -16,4 +16,6 @@ namespace SyveTra.GigabitSystem.UI
             _emailNotifyConfig = (EMailNotifyConfig)emailConfigInfo.Clone();
         }
     }
+
+    public delegate void EmailNotifyConfigChangedEventHandler(object sender, EmailNotifyConfigChangedEventArgs e);
 }

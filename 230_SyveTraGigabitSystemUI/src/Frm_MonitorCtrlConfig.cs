@@ -4,7 +4,6 @@ using System.Drawing;
 using Nova.Control;
 using Nova.Control.Panel;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.UI.ScreenMonitorDataViewer;
 using Nova.Windows.Forms;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;

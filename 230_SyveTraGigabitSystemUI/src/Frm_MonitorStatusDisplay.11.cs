@@ -150,6 +150,7 @@ namespace SyveTra.GigabitSystem.UI
             NoChange = 2
         }
 
+#if FRM_MONITORSTATUSDISPLAY_COPY // repeats TimerRunType of .8.cs (which also has RunNothing); built from there
         /// <summary>
         /// 定时器定义的任务类型
         /// </summary>
@@ -164,6 +165,7 @@ namespace SyveTra.GigabitSystem.UI
             /// </summary>
             DisplayNextRefreshTime = 1
         }
+#endif
 
         #endregion
     }

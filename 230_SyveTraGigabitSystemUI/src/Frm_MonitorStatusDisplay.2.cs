@@ -7,17 +7,11 @@ using System.Xml.Serialization;
 using SyveTra.GigabitSystem.Common;
 using Nova.IO.Port;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.Run;
 using SyveTra.GigabitSystem.Monitor;
-using SyveTra.GigabitSystem.Sender;
-using SyveTra.GigabitSystem.DataStruct;
-using Messir.Windows.TabStrips;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Language;
 using Nova.Resource.Language;
-using Nova.Equipment.Protocol;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.Definition;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -36,7 +30,7 @@ namespace SyveTra.GigabitSystem.UI
             LanFileName = langFileName;
 
             _protocalFileName = proxyLangName;
-            _protocalLangParser = new ProtocalLanguageParser(proxyLangName);
+            _protocalLangParser = new SyveTra.GigabitSystem.Language.ProtocalLanguageParser(proxyLangName);
             MultiLanguageUtils.ReadLanguageResource(proxyLangName, "Protocol_Interface", ref ProtocalHashTable);
             MultiLanguageUtils.UpdateLanguage(LanFileName, this);
 

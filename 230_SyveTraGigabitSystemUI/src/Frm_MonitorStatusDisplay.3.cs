@@ -3,16 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Nova.Xml.XmlFile;
 using Nova.Runtime.Serialization;
 using Nova.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Media;
-using SyveTra.GigabitSystem.ReadSenderDVI;
-using SyveTra.GigabitSystem.ReadSBParameters;
 using Nova.Control;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using Nova.Resource.Language.MultiLanguageUtils;
 
 using SyveTra.Message.Client;
 

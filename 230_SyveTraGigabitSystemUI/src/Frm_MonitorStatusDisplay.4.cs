@@ -6,8 +6,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using System.IO;
 using Nova.Xml.Serialization;
-using Nova.Net.Mail;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -2,22 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using Nova.Resource.Language.MultiLanguageUtils;
 using System.Net.NetworkInformation;
-using Nova.Net.Mail;
 using System.Net.Mail;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using System.Xml.Serialization;
-using SyveTra.GigabitSystem.MonitorSetting;
-using SyveTra.GigabitSystem.MonitorErrDisplay;
-using SyveTra.GigabitSystem.MonitorSettingConstruct;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.ProtocalLanguageParser;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.LCTServerMessageProxy;
 using SyveTra.Message.Client;
-using SyveTra.SerialPortMatch;
 using Nova.Xml;
 
 namespace SyveTra.GigabitSystem.UI

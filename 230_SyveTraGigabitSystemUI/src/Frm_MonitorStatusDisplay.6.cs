@@ -7,34 +7,10 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Nova.Control;
 using Nova.Equipment.Protocol.TGProtocol;
-using Nova.FuncCard.ConfigFiles;
-using Nova.GigabitController.ProgramInnerData;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.CommunUI;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataClass.LedConfigDAL.RelayControl;
-using SyveTra.GigabitSystem.DataClass.LedNetwork;
-using SyveTra.GigabitSystem.DataClass.SupperDisplayConstruct;
-using SyveTra.GigabitSystem.DataClass.XmlConfigureClass.ProgramInnerData;
-using SyveTra.GigabitSystem.DataClass.XmlConfigureClass.Util;
-using SyveTra.GigabitSystem.DataClass.XmlConfigureClass.VideoProcess;
-using SyveTra.GigabitSystem.MonitorSetting;
-using SyveTra.GigabitSystem.ReadSBParameters;
-using SyveTra.GigabitSystem.SerialPortMatch;
-using SyveTra.GigabitSystem.UI.BrightAdjustProtocol;
-using SyveTra.GigabitSystem.UI.ScreenMonitorDataViewer;
-using SyveTra.GigabitSystem.HWStatusMonitor;
-using SyveTra.GigabitSystem.HWMonitorDisplay;
-using SyveTra.GigabitSystem.SenderStatusDisplay;
-using SyveTra.GigabitSystem.MonitorErrDisplay;
-using SyveTra.GigabitSystem.ReadSenderDVI;
-using SyveTra.GigabitSystem.UI.Monitor;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
 using Nova.Message.Common;
-using SyveTra.LCTServerMessageProxy;
 using System.Xml;
-using SyveTra.GigabitSystem.DataClass.XmlConfigureClass.BasicHardwareRun;
-using SyveTra.GigabitSystem.DataClass.XmlConfigureClass;
 
 namespace SyveTra.GigabitSystem.UI
 {

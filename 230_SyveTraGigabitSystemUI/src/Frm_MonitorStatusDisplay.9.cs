@@ -3,29 +3,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using Nova.Control.Button;
 using Nova.Control.DoubleBufferControl;
-using Nova.GigabitController.ProgramInnerData;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.BrightAdjustProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
-using SyveTra.GigabitSystem.DataClass.DisplaySystem;
 using SyveTra.GigabitSystem.Monitor;
-using SyveTra.GigabitSystem.ProtocalLanguageParser;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using SyveTra.GigabitSystem.ReadSBParameters;
-using SyveTra.GigabitSystem.ReadSenderDVI;
-using SyveTra.GigabitSystem.SenderStatusDisplay;
-using SyveTra.GigabitSystem.SerialPortMatch;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
-using SyveTra.GigabitSystem.UI.ScreenMonitorDataViewer;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
-using Nova.Net.Mail;
-using Nova.Resource.Language.MultiLanguageUtils;
 using Nova.Windows.Forms;
 using Nova.Xml;
 using Nova.Xml.Serialization;
-using Messir.Windows.Forms;
 namespace SyveTra.GigabitSystem.UI
 {
 	public partial class Frm_MonitorStatusDisplay : Form, ILCTFunctionForm

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Threading;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Messir.Windows.Forms;
 using SyveTra.Message.Client;
 using SyveTra.GigabitSystem.Common;
 using Nova.Xml.Serialization;
@@ -12,14 +11,9 @@ using Nova.Runtime.Serialization;
 using SyveTra.GigabitSystem.UI;
 using SyveTra.GigabitSystem.Monitor;
 using SyveTra.GigabitSystem.Language;
-using SyveTra.GigabitSystem.DeviceCard;
-using SyveTra.GigabitSystem.ProtocolData;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using Nova.Net.Mail;
 using Nova.Windows.Forms;
 using Nova.Control.DoubleBufferControl;
-using SyveTra.GigabitSystem.SupperDisplayConstruct;
-using Microsoft.Office.Interop.Excel;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -136,7 +130,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 协议解析类，只有当配置文件发生改变的时候  再重新加载   2014-5-14
         /// </summary>
-        private ProtocalLanguageParser _protocalLangParser = new ProtocalLanguageParser("");
+        private SyveTra.GigabitSystem.Language.ProtocalLanguageParser _protocalLangParser = new SyveTra.GigabitSystem.Language.ProtocalLanguageParser("");
         /// <summary>
         /// 协议文件信息
         /// </summary>

@@ -34,4 +34,6 @@ namespace SyveTra.GigabitSystem.UI
             _ctrlResDic = ctrlResDic;
         }
     }
+
+    public delegate void MonitorControlEventHandler(object sender, MonitorContrlInfoArgs e);
 }

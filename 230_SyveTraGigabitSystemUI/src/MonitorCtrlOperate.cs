@@ -5,11 +5,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Nova.FuncCard.Files;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass.Common;
 using SyveTra.Message.Client;
-using Nova.Manager;
 using Nova.Message.Common;
 
 using Nova.Equipment.Protocol.TGProtocol;

@@ -49,4 +49,6 @@ namespace SyveTra.GigabitSystem.UI
             _monitorValidInfo = validInfo;
         }
     }
+
+    public delegate void MonitorErrNotifyEventHandler(object sender, MonitorFaultAndAlarmInfoNotifyArgs e);
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.ProtocalLanguageParser;
-using SyveTra.GigabitSystem.DataClass.Common;
 
 namespace SyveTra.GigabitSystem.UI
 {

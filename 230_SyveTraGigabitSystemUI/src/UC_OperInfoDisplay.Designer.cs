@@ -101,6 +101,6 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         private System.Windows.Forms.Button button_ClearList;
-        private Control.DoubleBufferControl.DoublebufferDataGridView doublebufferDataGridView_NetInfo;
+        private Nova.Control.DoubleBufferControl.DoublebufferDataGridView doublebufferDataGridView_NetInfo;
     }
 }
