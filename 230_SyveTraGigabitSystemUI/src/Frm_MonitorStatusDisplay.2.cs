@@ -541,7 +541,7 @@ namespace SyveTra.GigabitSystem.UI
             // A request counts as successful only when all three results are clean. Every request
             // is shown on the status strip, but only failed ones are written to the operation log.
             if (e.Request.PackResult == default(PackageResults) &&
-                e.Request.CommResult == CommResults.CommSuccess && e.Request.AckCode == 0)
+                e.Request.CommResult == CommResults.Ok && e.Request.AckCode == 0)
             {
                 infoColor = Color.Black;
             }
@@ -661,7 +661,7 @@ namespace SyveTra.GigabitSystem.UI
             Color infoColor;
 
             if (e.Request.PackResult == default(PackageResults) &&
-                e.Request.CommResult == CommResults.CommSuccess && e.Request.AckCode == 0)
+                e.Request.CommResult == CommResults.Ok && e.Request.AckCode == 0)
             {
                 infoColor = Color.Black;
             }

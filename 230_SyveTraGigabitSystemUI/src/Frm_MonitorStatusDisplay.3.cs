@@ -100,7 +100,7 @@ namespace SyveTra.GigabitSystem.UI
                 bool blockedByOtherProcess = false;
                 // The file is opened read-only. After return _ctrlConfigInfo and its
                 // MonitorCtrlInfoList are non-null, also when loading fails or throws.
-                this._ctrlConfigFile = new MonitorCtrlConfigFile(this._ctrlFileName, XmlFileFlag.ReadOnly, out blockedByOtherProcess);
+                this._ctrlConfigFile = new MonitorCtrlConfigFile(this._ctrlFileName, Nova.Xml.XmlFile.XmlFileFlag.ReadOnly, out blockedByOtherProcess);
                 bool result = this._ctrlConfigFile.LoadCtrlConfigInfo(out this._ctrlConfigInfo);
                 if (!result || this._ctrlConfigInfo == null)
                 {
@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 bool blockedByOtherProcess = false;
                 // Overwrite replaces the file content with the current _ctrlConfigInfo.
-                this._ctrlConfigFile = new MonitorCtrlConfigFile(this._ctrlFileName, XmlFileFlag.Overwrite, out blockedByOtherProcess);
+                this._ctrlConfigFile = new MonitorCtrlConfigFile(this._ctrlFileName, Nova.Xml.XmlFile.XmlFileFlag.Overwrite, out blockedByOtherProcess);
                 this._ctrlConfigFile.SaveCtrlConfigInfo(this._ctrlConfigInfo);
             }
             catch (Exception)

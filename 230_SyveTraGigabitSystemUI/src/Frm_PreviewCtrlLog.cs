@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 bool isSucceed = false;
-                _logInfoFile = new MonitorControlLogFile(logFileName, Nova.Xml.XmlFile.XmlFileFlag.ReadOnlyFromFile, out isSucceed);
+                _logInfoFile = new MonitorControlLogFile(logFileName, Nova.Xml.XmlFile.XmlFileFlag.ReadOnly, out isSucceed);
                 // LoadAllLogInfo runs only when the file object was built successfully. Either
                 // failure shows the same warning.
                 if (isSucceed && _logInfoFile.LoadAllLogInfo( out _curSelectLogInfo))

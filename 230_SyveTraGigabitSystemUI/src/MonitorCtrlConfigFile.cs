@@ -39,6 +39,16 @@ namespace SyveTra.GigabitSystem.UI
         private static string CTRLINFO_TYPE = "Type";
         #endregion
 
+        /// <summary>
+        /// 当前读写节点的各级索引(根, 1级, 2级)
+        /// </summary>
+        private int[] _scaleIndex = new int[3];
+
+        public MonitorCtrlConfigFile(string fileName, XmlFileFlag flag, out bool isSucceed)
+            : base(fileName, flag, ROOT_NAME, out isSucceed)
+        {
+        }
+
         #region 公布方法
         public bool SaveCtrlConfigInfo(MonitorCtrlConfigInfo info)
         {

@@ -109,7 +109,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Target state for the output in progress. ReadDataCompleteRequest sends it once manual
         /// mode is confirmed.
         /// </summary>
-        private PowerOperateType _curPowerCtrlStatus = PowerOperateType.PowerOff;
+        private PowerOperateType _curPowerCtrlStatus = PowerOperateType.Stop;
         private List<OnePowerCtrlRes> _powerCtrlResList = new List<OnePowerCtrlRes>();
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
             // waiting on an empty queue.
             lock (_waitCtrlObj)
             {
-                Monitor.Pulse(_waitCtrlObj);
+                System.Threading.Monitor.Pulse(_waitCtrlObj);
             }
             return true;
         }
@@ -492,7 +492,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                          (byte)_curCtrlPowerAddr.FCAddrInfo.FuncCardAddr,
 
                                                                              CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, SetPowerCtrlModeTag, false,
-                                                                         PowerCtrlMode.ManualMode, null,
+                                                                         PowerCtrlMode.Mannual, null,
                                                                          WriteDataCompleteRequest
                         );
                 }
@@ -504,7 +504,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                          _curCtrlPowerAddr.FCAddrInfo.FuncCardAddr,
 
                                                                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, SetPowerCtrlModeTag, false,
-                                                                       PowerCtrlMode.ManualMode, null,
+                                                                       PowerCtrlMode.Mannual, null,
                                                                        WriteDataCompleteRequest
                       );
                 }
@@ -519,7 +519,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputDebugInfo("发送控制一个电源状态为:" + operateType.ToString() + "成功，进入Wait!");
-                        Monitor.Wait(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Wait(_setOnePowerStatusObj);
                     }
                 }
                 else
@@ -741,7 +741,7 @@ namespace SyveTra.GigabitSystem.UI
                              lock (_sendOnePortBrightObj)
                              {
                                  OutputDebugInfo("调用发送接口发送网口的亮度成功,进入Wait");
-                                 Monitor.Wait(_sendOnePortBrightObj); 
+                                 System.Threading.Monitor.Wait(_sendOnePortBrightObj); 
                              }
 
                          }
@@ -776,7 +776,7 @@ namespace SyveTra.GigabitSystem.UI
                                      lock (_sendOnePortBrightObj)
                                      {
                                          OutputDebugInfo("调用发送接口发送网口的冗余口亮度成功,进入Wait");
-                                         Monitor.Wait(_sendOnePortBrightObj);
+                                         System.Threading.Monitor.Wait(_sendOnePortBrightObj);
                                      }
                                  }
                                  else
@@ -853,7 +853,7 @@ namespace SyveTra.GigabitSystem.UI
                 return false;
             }
             OutputDebugInfo("找到合理的可以读显示屏亮度的显示屏信息");
-            if (_readSBParameter.BeginReadScanBoardParamters() != ReadScanBoardParametersResult.Succeed)
+            if (_readSBParameter.BeginReadScanBoardParamters() != ReadScanBoardParametersResult.OK)
             {
                 OutputDebugInfo("调用接口开始读显示屏亮度失败,直接返回false");
                 return false;
@@ -919,7 +919,7 @@ namespace SyveTra.GigabitSystem.UI
             lock (_readScreenBrightObj)
             {
                 OutputDebugInfo("进入读显示屏亮度完成的事件,Pulse等待回读亮度完成的锁");
-                Monitor.Pulse(_readScreenBrightObj);
+                System.Threading.Monitor.Pulse(_readScreenBrightObj);
 
             }
         }
@@ -939,7 +939,7 @@ namespace SyveTra.GigabitSystem.UI
                 lock (_readScreenBrightObj)
                 {
                     OutputDebugInfo("进入读显示屏亮度开始的事件，调用读显示屏亮度的接口失败,Pulse等待回读亮度完成的锁");
-                    Monitor.Pulse(_readScreenBrightObj);
+                    System.Threading.Monitor.Pulse(_readScreenBrightObj);
                 }
             }
         }
@@ -1168,7 +1168,7 @@ namespace SyveTra.GigabitSystem.UI
                     // 0 and relies on that pulse having added an item.
                     lock (_waitCtrlObj)
                     {
-                        Monitor.Wait(_waitCtrlObj, -1);
+                        System.Threading.Monitor.Wait(_waitCtrlObj, -1);
                     }
                 }
 
@@ -1196,7 +1196,7 @@ namespace SyveTra.GigabitSystem.UI
                             lock (_readScreenBrightObj)
                             {
                                 OutputDebugInfo("CtrlThread-控制线程中，wait起来等待回读显示屏亮度完成");
-                                Monitor.Wait(_readScreenBrightObj);
+                                System.Threading.Monitor.Wait(_readScreenBrightObj);
                             }
                         }
                         OutputDebugInfo("CtrlThread-控制线程中，回读显示屏亮度的接口是否成功的结果为:" + _isSendDataSucceed);
@@ -1233,7 +1233,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (_curAllCtrlList[0].ICtrlInfo.CtrlMonitorReason == ControlReasonType.TemperatureDecrease)
                     {
                         _closeCoolingDevice = (CloseCoolingConfigInfo)_curAllCtrlList[0].ICtrlInfo;
-                        if (!CtrlSelectPower(_closeCoolingDevice.CtrlPowerList, PowerOperateType.PowerOff))
+                        if (!CtrlSelectPower(_closeCoolingDevice.CtrlPowerList, PowerOperateType.Stop))
                         {
                             OutputDebugInfo("CtrlThread-控制线程中，调用控制电源关闭的接口失败");
                             _isSendDataSucceed = false;
@@ -1245,7 +1245,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
 
                         _ctrlPowerOff = (CtrlPowerOffConfigInfo)_curAllCtrlList[0].ICtrlInfo;
-                        if (!CtrlSelectPower(_ctrlPowerOff.CtrlPowerList, PowerOperateType.PowerOff))
+                        if (!CtrlSelectPower(_ctrlPowerOff.CtrlPowerList, PowerOperateType.Stop))
                         {
                             OutputDebugInfo("CtrlThread-控制线程中，调用控制电源关闭的接口失败");
                             _isSendDataSucceed = false;
@@ -1261,7 +1261,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     _powerCtrlResList.Clear();
                     _ctrlPowerOn = (CtrlPowerOnConfigInfo)_curAllCtrlList[0].ICtrlInfo;
-                    if (!CtrlSelectPower(_ctrlPowerOn.CtrlPowerList, PowerOperateType.PowerOn))
+                    if (!CtrlSelectPower(_ctrlPowerOn.CtrlPowerList, PowerOperateType.Start))
                     {
                         OutputDebugInfo("CtrlThread-控制线程中，调用控制电源开启的接口失败");
                         _isSendDataSucceed = false;
@@ -1371,7 +1371,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (GetClassNameFromTag(e.Request.Tag) != ClassName)
                 return;
-            if (e.Request.PackResult == PackageResults.Succeed && e.Request.CommResult == CommResults.Succeed && e.Request.AckCode == 0x00)
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Ok && e.Request.AckCode == 0x00)
             {
                 // Manual mode was accepted, but the waiting thread is not released yet. After 100
                 // ms the mode is read back, and only a failed read request pulses here.
@@ -1384,7 +1384,7 @@ namespace SyveTra.GigabitSystem.UI
                         lock (_setOnePowerStatusObj)
                         {
                             OutputTraceInfo("设置电源控制模式为手动后，调用回读控制模式的接口失败，Pulse控制一路电源的锁");
-                            Monitor.Pulse(_setOnePowerStatusObj);
+                            System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                         }
                     }
                 }
@@ -1394,7 +1394,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputTraceInfo(_curPowerCtrlStatus.ToString() + " 某一路电源的状态成功，Pulse控制一路电源的锁");
-                        Monitor.Pulse(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                     }
                 }
                 else if (e.Request.Tag == SetScreenBrightTag)
@@ -1402,7 +1402,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_sendOnePortBrightObj)
                     {
                         OutputTraceInfo("发送一个网口的亮度信息成功，Pulse发送一个网口亮度的锁");
-                        Monitor.Pulse(_sendOnePortBrightObj);
+                        System.Threading.Monitor.Pulse(_sendOnePortBrightObj);
                     }
                 }
             }
@@ -1414,7 +1414,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputTraceInfo("设置电源控制模式失败，Pulse控制一路电源的锁");
-                        Monitor.Pulse(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                     }
                 }
                 else if (e.Request.Tag == SetPowerStatusTag)
@@ -1423,7 +1423,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputTraceInfo(_curPowerCtrlStatus.ToString() + " 某一路电源的状态失败，Pulse控制一路电源的锁");
-                        Monitor.Pulse(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                     }
                 }
                 else if (e.Request.Tag == SetScreenBrightTag)
@@ -1431,7 +1431,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_sendOnePortBrightObj)
                     {
                         OutputTraceInfo("发送一个网口的亮度信息失败，Pulse发送一个网口亮度的锁");
-                        Monitor.Pulse(_sendOnePortBrightObj);
+                        System.Threading.Monitor.Pulse(_sendOnePortBrightObj);
                     }
                 }
             }
@@ -1447,12 +1447,12 @@ namespace SyveTra.GigabitSystem.UI
             PowerCtrlMode pwrCtrlMode;
             if (GetClassNameFromTag(e.Request.Tag) != ClassName)
                 return;
-            if (e.Request.PackResult == PackageResults.Succeed && e.Request.CommResult == CommResults.Succeed && e.Request.AckCode == 0x00)
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Ok && e.Request.AckCode == 0x00)
             {
                 if (e.Request.Tag == ReadPowerCtrlModeTag)
                 {
                     res = (PackageRequestReadData)e.Request;
-                    pwrCtrlMode = PowerCtrlMode.ManualMode;
+                    pwrCtrlMode = PowerCtrlMode.Mannual;
                     _isSendDataSucceed = TGProtocolParser.FuncCard_ParsePowerCtrlMode(res, out pwrCtrlMode);
                     if (_isSendDataSucceed)
                     {
@@ -1460,7 +1460,7 @@ namespace SyveTra.GigabitSystem.UI
                         // Only a confirmed manual mode lets the on/off command go out, and its
                         // completion then releases the control thread. Any other mode counts as a
                         // failure.
-                        if (pwrCtrlMode==PowerCtrlMode.ManualMode)
+                        if (pwrCtrlMode==PowerCtrlMode.Mannual)
                         {
                             _isSendDataSucceed=SetPowerStatus(_curCtrlPowerAddr, _curPowerCtrlStatus);
                         }
@@ -1475,7 +1475,7 @@ namespace SyveTra.GigabitSystem.UI
                         lock (_setOnePowerStatusObj)
                         {
                             OutputTraceInfo("解析读到的电源控制模式失败或模式不为手动，Pulse控制一路电源的锁");
-                            Monitor.Pulse(_setOnePowerStatusObj);
+                            System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                         }
                     }
                 }
@@ -1494,7 +1494,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputTraceInfo("回读电源控制模式失败，Pulse控制一路电源的锁");
-                        Monitor.Pulse(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                     }
                 }
                 else if (e.Request.Tag == ReadPowerStartDelayTag)

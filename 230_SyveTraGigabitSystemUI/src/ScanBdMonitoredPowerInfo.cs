@@ -22,7 +22,11 @@ namespace SyveTra.GigabitSystem.UI
         public object Clone()
         {
             ScanBdMonitoredPowerInfo info = (ScanBdMonitoredPowerInfo)MemberwiseClone();
-            info.CountDicOfScanBd = CountDicOfScanBd == null ? null : new SerializableDictionary<string, byte>(CountDicOfScanBd);
+            if (CountDicOfScanBd != null)
+            {
+                info.CountDicOfScanBd = new SerializableDictionary<string, byte>();
+                foreach (var pair in CountDicOfScanBd) info.CountDicOfScanBd.Add(pair.Key, pair.Value);
+            }
             return info;
         }
     }

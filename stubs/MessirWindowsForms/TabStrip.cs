@@ -14,6 +14,12 @@ namespace Messir.Windows.Forms
 
         public bool UseVisualStyles { get; set; }
 
+        public ToolStripRenderMode RenderStyle
+        {
+            get { return RenderMode; }
+            set { RenderMode = value; }
+        }
+
         /// <summary>The selected tab; null selects none.</summary>
         public TabStripButton SelectedTab
         {
