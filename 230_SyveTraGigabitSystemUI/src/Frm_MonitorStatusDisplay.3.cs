@@ -3,16 +3,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Nova.Xml.XmlFile;
 using Nova.Runtime.Serialization;
 using Nova.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Media;
-using SyveTra.GigabitSystem.ReadSenderDVI;
-using SyveTra.GigabitSystem.ReadSBParameters;
 using Nova.Control;
 using SyveTra.GigabitSystem.ProtocolEnum;
-using Nova.Resource.Language.MultiLanguageUtils;
 
 using SyveTra.Message.Client;
 
@@ -104,7 +100,7 @@ namespace SyveTra.GigabitSystem.UI
                 bool blockedByOtherProcess = false;
                 // The file is opened read-only. After return _ctrlConfigInfo and its
                 // MonitorCtrlInfoList are non-null, also when loading fails or throws.
-                this._ctrlConfigFile = new MonitorCtrlConfigFile(this._ctrlFileName, XmlFileFlag.ReadOnly, out blockedByOtherProcess);
+                this._ctrlConfigFile = new MonitorCtrlConfigFile(this._ctrlFileName, Nova.Xml.XmlFile.XmlFileFlag.ReadOnly, out blockedByOtherProcess);
                 bool result = this._ctrlConfigFile.LoadCtrlConfigInfo(out this._ctrlConfigInfo);
                 if (!result || this._ctrlConfigInfo == null)
                 {
@@ -136,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 bool blockedByOtherProcess = false;
                 // Overwrite replaces the file content with the current _ctrlConfigInfo.
-                this._ctrlConfigFile = new MonitorCtrlConfigFile(this._ctrlFileName, XmlFileFlag.Overwrite, out blockedByOtherProcess);
+                this._ctrlConfigFile = new MonitorCtrlConfigFile(this._ctrlFileName, Nova.Xml.XmlFile.XmlFileFlag.Overwrite, out blockedByOtherProcess);
                 this._ctrlConfigFile.SaveCtrlConfigInfo(this._ctrlConfigInfo);
             }
             catch (Exception)

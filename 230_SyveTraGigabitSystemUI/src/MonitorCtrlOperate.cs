@@ -5,11 +5,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Nova.FuncCard.Files;
 using Nova.IO.Port;
-using SyveTra.GigabitSystem.BrightAdjustTool;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.DataClass.Common;
 using SyveTra.Message.Client;
-using Nova.Manager;
 using Nova.Message.Common;
 
 using Nova.Equipment.Protocol.TGProtocol;
@@ -112,7 +109,7 @@ namespace SyveTra.GigabitSystem.UI
         /// Target state for the output in progress. ReadDataCompleteRequest sends it once manual
         /// mode is confirmed.
         /// </summary>
-        private PowerOperateType _curPowerCtrlStatus = PowerOperateType.PowerOff;
+        private PowerOperateType _curPowerCtrlStatus = PowerOperateType.Stop;
         private List<OnePowerCtrlRes> _powerCtrlResList = new List<OnePowerCtrlRes>();
 
         /// <summary>
@@ -310,7 +307,7 @@ namespace SyveTra.GigabitSystem.UI
             // waiting on an empty queue.
             lock (_waitCtrlObj)
             {
-                Monitor.Pulse(_waitCtrlObj);
+                System.Threading.Monitor.Pulse(_waitCtrlObj);
             }
             return true;
         }
@@ -495,7 +492,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                          (byte)_curCtrlPowerAddr.FCAddrInfo.FuncCardAddr,
 
                                                                              CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, SetPowerCtrlModeTag, false,
-                                                                         PowerCtrlMode.ManualMode, null,
+                                                                         PowerCtrlMode.Mannual, null,
                                                                          WriteDataCompleteRequest
                         );
                 }
@@ -507,7 +504,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                          _curCtrlPowerAddr.FCAddrInfo.FuncCardAddr,
 
                                                                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, SetPowerCtrlModeTag, false,
-                                                                       PowerCtrlMode.ManualMode, null,
+                                                                       PowerCtrlMode.Mannual, null,
                                                                        WriteDataCompleteRequest
                       );
                 }
@@ -522,7 +519,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputDebugInfo("发送控制一个电源状态为:" + operateType.ToString() + "成功，进入Wait!");
-                        Monitor.Wait(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Wait(_setOnePowerStatusObj);
                     }
                 }
                 else
@@ -744,7 +741,7 @@ namespace SyveTra.GigabitSystem.UI
                              lock (_sendOnePortBrightObj)
                              {
                                  OutputDebugInfo("调用发送接口发送网口的亮度成功,进入Wait");
-                                 Monitor.Wait(_sendOnePortBrightObj); 
+                                 System.Threading.Monitor.Wait(_sendOnePortBrightObj); 
                              }
 
                          }
@@ -779,7 +776,7 @@ namespace SyveTra.GigabitSystem.UI
                                      lock (_sendOnePortBrightObj)
                                      {
                                          OutputDebugInfo("调用发送接口发送网口的冗余口亮度成功,进入Wait");
-                                         Monitor.Wait(_sendOnePortBrightObj);
+                                         System.Threading.Monitor.Wait(_sendOnePortBrightObj);
                                      }
                                  }
                                  else
@@ -856,7 +853,7 @@ namespace SyveTra.GigabitSystem.UI
                 return false;
             }
             OutputDebugInfo("找到合理的可以读显示屏亮度的显示屏信息");
-            if (_readSBParameter.BeginReadScanBoardParamters() != ReadScanBoardParametersResult.Succeed)
+            if (_readSBParameter.BeginReadScanBoardParamters() != ReadScanBoardParametersResult.OK)
             {
                 OutputDebugInfo("调用接口开始读显示屏亮度失败,直接返回false");
                 return false;
@@ -922,7 +919,7 @@ namespace SyveTra.GigabitSystem.UI
             lock (_readScreenBrightObj)
             {
                 OutputDebugInfo("进入读显示屏亮度完成的事件,Pulse等待回读亮度完成的锁");
-                Monitor.Pulse(_readScreenBrightObj);
+                System.Threading.Monitor.Pulse(_readScreenBrightObj);
 
             }
         }
@@ -942,7 +939,7 @@ namespace SyveTra.GigabitSystem.UI
                 lock (_readScreenBrightObj)
                 {
                     OutputDebugInfo("进入读显示屏亮度开始的事件，调用读显示屏亮度的接口失败,Pulse等待回读亮度完成的锁");
-                    Monitor.Pulse(_readScreenBrightObj);
+                    System.Threading.Monitor.Pulse(_readScreenBrightObj);
                 }
             }
         }
@@ -1171,7 +1168,7 @@ namespace SyveTra.GigabitSystem.UI
                     // 0 and relies on that pulse having added an item.
                     lock (_waitCtrlObj)
                     {
-                        Monitor.Wait(_waitCtrlObj, -1);
+                        System.Threading.Monitor.Wait(_waitCtrlObj, -1);
                     }
                 }
 
@@ -1199,7 +1196,7 @@ namespace SyveTra.GigabitSystem.UI
                             lock (_readScreenBrightObj)
                             {
                                 OutputDebugInfo("CtrlThread-控制线程中，wait起来等待回读显示屏亮度完成");
-                                Monitor.Wait(_readScreenBrightObj);
+                                System.Threading.Monitor.Wait(_readScreenBrightObj);
                             }
                         }
                         OutputDebugInfo("CtrlThread-控制线程中，回读显示屏亮度的接口是否成功的结果为:" + _isSendDataSucceed);
@@ -1236,7 +1233,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (_curAllCtrlList[0].ICtrlInfo.CtrlMonitorReason == ControlReasonType.TemperatureDecrease)
                     {
                         _closeCoolingDevice = (CloseCoolingConfigInfo)_curAllCtrlList[0].ICtrlInfo;
-                        if (!CtrlSelectPower(_closeCoolingDevice.CtrlPowerList, PowerOperateType.PowerOff))
+                        if (!CtrlSelectPower(_closeCoolingDevice.CtrlPowerList, PowerOperateType.Stop))
                         {
                             OutputDebugInfo("CtrlThread-控制线程中，调用控制电源关闭的接口失败");
                             _isSendDataSucceed = false;
@@ -1248,7 +1245,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
 
                         _ctrlPowerOff = (CtrlPowerOffConfigInfo)_curAllCtrlList[0].ICtrlInfo;
-                        if (!CtrlSelectPower(_ctrlPowerOff.CtrlPowerList, PowerOperateType.PowerOff))
+                        if (!CtrlSelectPower(_ctrlPowerOff.CtrlPowerList, PowerOperateType.Stop))
                         {
                             OutputDebugInfo("CtrlThread-控制线程中，调用控制电源关闭的接口失败");
                             _isSendDataSucceed = false;
@@ -1264,7 +1261,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     _powerCtrlResList.Clear();
                     _ctrlPowerOn = (CtrlPowerOnConfigInfo)_curAllCtrlList[0].ICtrlInfo;
-                    if (!CtrlSelectPower(_ctrlPowerOn.CtrlPowerList, PowerOperateType.PowerOn))
+                    if (!CtrlSelectPower(_ctrlPowerOn.CtrlPowerList, PowerOperateType.Start))
                     {
                         OutputDebugInfo("CtrlThread-控制线程中，调用控制电源开启的接口失败");
                         _isSendDataSucceed = false;
@@ -1374,7 +1371,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (GetClassNameFromTag(e.Request.Tag) != ClassName)
                 return;
-            if (e.Request.PackResult == PackageResults.Succeed && e.Request.CommResult == CommResults.Succeed && e.Request.AckCode == 0x00)
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Ok && e.Request.AckCode == 0x00)
             {
                 // Manual mode was accepted, but the waiting thread is not released yet. After 100
                 // ms the mode is read back, and only a failed read request pulses here.
@@ -1387,7 +1384,7 @@ namespace SyveTra.GigabitSystem.UI
                         lock (_setOnePowerStatusObj)
                         {
                             OutputTraceInfo("设置电源控制模式为手动后，调用回读控制模式的接口失败，Pulse控制一路电源的锁");
-                            Monitor.Pulse(_setOnePowerStatusObj);
+                            System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                         }
                     }
                 }
@@ -1397,7 +1394,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputTraceInfo(_curPowerCtrlStatus.ToString() + " 某一路电源的状态成功，Pulse控制一路电源的锁");
-                        Monitor.Pulse(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                     }
                 }
                 else if (e.Request.Tag == SetScreenBrightTag)
@@ -1405,7 +1402,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_sendOnePortBrightObj)
                     {
                         OutputTraceInfo("发送一个网口的亮度信息成功，Pulse发送一个网口亮度的锁");
-                        Monitor.Pulse(_sendOnePortBrightObj);
+                        System.Threading.Monitor.Pulse(_sendOnePortBrightObj);
                     }
                 }
             }
@@ -1417,7 +1414,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputTraceInfo("设置电源控制模式失败，Pulse控制一路电源的锁");
-                        Monitor.Pulse(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                     }
                 }
                 else if (e.Request.Tag == SetPowerStatusTag)
@@ -1426,7 +1423,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputTraceInfo(_curPowerCtrlStatus.ToString() + " 某一路电源的状态失败，Pulse控制一路电源的锁");
-                        Monitor.Pulse(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                     }
                 }
                 else if (e.Request.Tag == SetScreenBrightTag)
@@ -1434,7 +1431,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_sendOnePortBrightObj)
                     {
                         OutputTraceInfo("发送一个网口的亮度信息失败，Pulse发送一个网口亮度的锁");
-                        Monitor.Pulse(_sendOnePortBrightObj);
+                        System.Threading.Monitor.Pulse(_sendOnePortBrightObj);
                     }
                 }
             }
@@ -1450,12 +1447,12 @@ namespace SyveTra.GigabitSystem.UI
             PowerCtrlMode pwrCtrlMode;
             if (GetClassNameFromTag(e.Request.Tag) != ClassName)
                 return;
-            if (e.Request.PackResult == PackageResults.Succeed && e.Request.CommResult == CommResults.Succeed && e.Request.AckCode == 0x00)
+            if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == CommResults.Ok && e.Request.AckCode == 0x00)
             {
                 if (e.Request.Tag == ReadPowerCtrlModeTag)
                 {
                     res = (PackageRequestReadData)e.Request;
-                    pwrCtrlMode = PowerCtrlMode.ManualMode;
+                    pwrCtrlMode = PowerCtrlMode.Mannual;
                     _isSendDataSucceed = TGProtocolParser.FuncCard_ParsePowerCtrlMode(res, out pwrCtrlMode);
                     if (_isSendDataSucceed)
                     {
@@ -1463,7 +1460,7 @@ namespace SyveTra.GigabitSystem.UI
                         // Only a confirmed manual mode lets the on/off command go out, and its
                         // completion then releases the control thread. Any other mode counts as a
                         // failure.
-                        if (pwrCtrlMode==PowerCtrlMode.ManualMode)
+                        if (pwrCtrlMode==PowerCtrlMode.Mannual)
                         {
                             _isSendDataSucceed=SetPowerStatus(_curCtrlPowerAddr, _curPowerCtrlStatus);
                         }
@@ -1478,7 +1475,7 @@ namespace SyveTra.GigabitSystem.UI
                         lock (_setOnePowerStatusObj)
                         {
                             OutputTraceInfo("解析读到的电源控制模式失败或模式不为手动，Pulse控制一路电源的锁");
-                            Monitor.Pulse(_setOnePowerStatusObj);
+                            System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                         }
                     }
                 }
@@ -1497,7 +1494,7 @@ namespace SyveTra.GigabitSystem.UI
                     lock (_setOnePowerStatusObj)
                     {
                         OutputTraceInfo("回读电源控制模式失败，Pulse控制一路电源的锁");
-                        Monitor.Pulse(_setOnePowerStatusObj);
+                        System.Threading.Monitor.Pulse(_setOnePowerStatusObj);
                     }
                 }
                 else if (e.Request.Tag == ReadPowerStartDelayTag)
