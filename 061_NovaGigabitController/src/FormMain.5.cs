@@ -719,7 +719,7 @@ namespace Nova.GigabitController
 
                 // Runs after the no-hardware title, so in the demo system type the demo title
                 // replaces it.
-                if (_curSystemType == SystemType.DemoType)
+                if (_curSystemType == SystemType.DemoSystem)
                 {
                     String strDemoSystem = "";
                     if (!CustomTransform.GetLanguageString("DisplayDemoMode", _hsLangTable, out strDemoSystem))

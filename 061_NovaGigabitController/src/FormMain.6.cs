@@ -202,7 +202,7 @@ namespace Nova.GigabitController
             {
                 _controlSystemCount = 0;
                 _otherDeviceCount = 0;
-                if (_curSystemType == SystemType.GENERAL || _curSystemType == SystemType.SIMULATION)
+                if (_curSystemType == SystemType.Local_System || _curSystemType == SystemType.DemoSystem)
                 {
                     // The port-to-sender-SN map is rebuilt from scratch, so ports missing from the
                     // new table drop out.
@@ -318,7 +318,7 @@ namespace Nova.GigabitController
             string sCardType = string.Empty;
             switch (cardType)
             {
-                case NSCardType.CONTROLLER_SYSTEM://控制系统
+                case NSCardType.Controller://控制系统
                 case NSCardType.CONTROLLER_SYSTEM_1://控制系统
                 case NSCardType.CONTROLLER_SYSTEM_2://控制系统
                     {
@@ -332,7 +332,7 @@ namespace Nova.GigabitController
                         }
                     }
                     break;
-                case NSCardType.TV_CARD://电视卡
+                case NSCardType.TVCard://电视卡
                     {
                         if (CustomTransform.GetLanguageString("TVCard", _hsLangTable, out sCardType))
                         {
@@ -344,7 +344,7 @@ namespace Nova.GigabitController
                         }
                     }
                     break;
-                case NSCardType.FUNCTION_CARD://多功能卡
+                case NSCardType.FunctionCard://多功能卡
                     {
                         if (CustomTransform.GetLanguageString("FunctionCard", _hsLangTable, out sCardType))
                         {
@@ -887,7 +887,7 @@ namespace Nova.GigabitController
                 Text = _windowsName;
             }
 
-            if (this._curSystemType == SystemType.SIMULATION)//演示模式
+            if (this._curSystemType == SystemType.DemoSystem)//演示模式
             {
                 string strDemoMode = "";
                 if (CustomTransform.GetLanguageString("DisplayDemoMode", _hsLangTable, out strDemoMode))

@@ -265,7 +265,7 @@ namespace Nova.GigabitController
                         {
                             DeviceInfo aDev = _proxy.EquipmentTable[portName];
                             NSCardType aCardType = CustomTransform.ModelIdToNSCarType((int)aDev.ModuleID);
-                            if (CustomTransform.IsSystemController(aCardType))
+                            if (CustomTransform.IsSystemController((int)aCardType))
                             {
                                 _sysCOMReadList.Add(new ReadSysCOMInfo(portName, aCardType));
                                 // Ports are keys of the equipment table, so each name is added at
@@ -404,7 +404,7 @@ namespace Nova.GigabitController
 
                     HWCardType = CustomTransform.ModelIdToNSCarType(modelID);
                     SystemLogCtrl.Info("读取到设备类型:" + _hwCardType.ToString());
-                    if (_hwCardType == NSCardType.UNKNOWN)
+                    if (_hwCardType == NSCardType.Unknown)
                     {
                         string strTip = string.Empty;
                         if (!SyveTra.GigabitSystem.Common.CustomTransform.GetLanguageString("NoModuleID", _hsLangTable, out strTip))
@@ -714,7 +714,7 @@ namespace Nova.GigabitController
         private void toolStripButton_Brightness_Click(object sender, EventArgs e)
         {
             SyveTra.GigabitSystem.CloudServerManager.ShenceDataTransfer.TransferData("亮度", new Hashtable());
-            if (CustomTransform.IsSystemController(_hwCardType))
+            if (CustomTransform.IsSystemController((int)_hwCardType))
             {
                 if (Interlocked.Exchange(ref _stripBtLockState, 1) == 0)
                 {
@@ -748,7 +748,7 @@ namespace Nova.GigabitController
                     Interlocked.Exchange(ref _stripBtLockState, 0);
                 }
             }
-            else if (_hwCardType == NSCardType.MCTRL600)
+            else if (_hwCardType == NSCardType.NS_MCTRL600)
             {
                 // MCTRL600 gets a modal form created for this click only. It does not use the
                 // toolbar lock.

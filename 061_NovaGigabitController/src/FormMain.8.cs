@@ -125,7 +125,7 @@ namespace Nova.GigabitController
             SyveTra.GigabitSystem.CloudServerManager.ShenceDataTransfer.TransferData("画面控制", new Hashtable());
             // Screen control opens only for system controller card types. Because of
             // short-circuiting, the lock is taken only when the card type qualifies.
-            if (!(SyveTra.GigabitSystem.Common.CustomTransform.IsSystemController(_hwCardType) && (Interlocked.Exchange(ref _stripBtLockState, 1) == 0)))
+            if (!(SyveTra.GigabitSystem.Common.CustomTransform.IsSystemController((int)_hwCardType) && (Interlocked.Exchange(ref _stripBtLockState, 1) == 0)))
                 return;
             if (_screenCtrl == null || _screenCtrl.IsDisposed)
             {

@@ -219,7 +219,7 @@ namespace Nova.GigabitController
             {
                 SyveTra.GigabitSystem.CloudServerManager.ShenceDataTransfer.TransferData("箱体除湿", new Hashtable());
                 // Does nothing for card types that are not system controllers.
-                if (CustomTransform.IsSystemController(_hwCardType))
+                if (CustomTransform.IsSystemController((int)_hwCardType))
                 {               
                     bool result = this.HideOtherModules(CurDisplayModule.BoxDehumid);
                     // When the flag is not true, this click only sets it to true and returns; no

@@ -75,7 +75,7 @@ namespace Nova.GigabitController
 
         private void ShowAdvancedConfigUI()
         {
-            if (CustomTransform.IsSystemController(_hwCardType))
+            if (CustomTransform.IsSystemController((int)_hwCardType))
             {
                 if ((int)_hwCardType == 12545)
                 {
@@ -215,7 +215,7 @@ namespace Nova.GigabitController
 
         private void ShowQuickConfigUI()
         {
-            if (CustomTransform.IsSystemController(_hwCardType))
+            if (CustomTransform.IsSystemController((int)_hwCardType))
             {
                 // A call made while the quick form is being rebuilt is dropped, not queued.
                 if (Interlocked.Exchange(ref _stripBtLockState, 1) == 0)

@@ -377,7 +377,7 @@ namespace Nova.GigabitController
         private bool GetSenderFunctionList(string commPort)
         {
             // Reads from sender 0, port 0, scan board 0 of the given communication port.
-            byte[] data = this.CommonReceiveCommand(ServerProxy, commPort, DeviceTypes.SenderBox, new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SenderFunctionAddr, "GetSenderFunctionList", (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SenderFunctionOccupancy);
+            byte[] data = this.CommonReceiveCommand(ServerProxy, commPort, DeviceTypes.SendingBox, new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SenderFunctionAddr, "GetSenderFunctionList", (int)Nova.Equipment.Protocol.TGProtocol.AddressMapping.SenderFunctionOccupancy);
             if (data != null && data.Length > 0)
             {
                 // Capability is read from the high bit (0x80) of the fifth reply byte.
@@ -442,7 +442,7 @@ namespace Nova.GigabitController
         {
             // Only the true payload is sent from this form.
             byte[] data = flag ? new byte[] { 168 } : new byte[] { 138 };
-            return CommonSendCommand(ServerProxy, commPort, DeviceTypes.SenderBox, new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, _takeOverFlag, "SendTakeOverFlag", data);
+            return CommonSendCommand(ServerProxy, commPort, DeviceTypes.SendingBox, new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, _takeOverFlag, "SendTakeOverFlag", data);
         }
         /// <summary>
         /// 执行发送请求的公共接口

@@ -135,6 +135,13 @@ namespace SyveTra.GigabitSystem.UI
         public ILCTServerBaseProxy ServerProxy
         {
             get { return _serverProxy; }
+            set
+            {
+                _serverProxy = value;
+                UC_ScanBoardConfig.ServerProxy = value;
+                UC_LEDScreenConfig_Multiply.ServerProxy = value;
+                UC_NcpManager.LCTServerProxy = value;
+            }
         }
 
         public string SelectedPortName
@@ -175,11 +182,23 @@ namespace SyveTra.GigabitSystem.UI
         public List<ILEDDisplayInfo> LEDDisplayInfo
         {
             get { return _ledDisplayInfo; }
+            set
+            {
+                _ledDisplayInfo = value;
+                UC_ScanBoardConfig.LedDisplayInfoList = value;
+                UC_LEDScreenConfig_Multiply.LedDisplayList = value;
+                UC_NcpManager.LEDDisplayInfo = value;
+            }
         }
 
         public ModuleCabinetDataBase ModuleCabinetDB
         {
             get { return _moduleCabinetDB; }
+            set
+            {
+                _moduleCabinetDB = value;
+                UC_ScanBoardConfig.ModuleCabinetDB = value;
+            }
         }
 
         /// <summary>接收卡程序版本信息</summary>

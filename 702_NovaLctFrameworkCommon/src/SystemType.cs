@@ -28,5 +28,9 @@ namespace Nova.Lct.Framework.Common
         Test = 0x56C5,
         Gigabit = 0x56C6,
         Talrerex = 0x56C7,
+        // The system names 061's FormMain sends the monitor as text (the process kill on a fault, the return to
+        // the LCT system); no code in the tree (numbered apart).
+        AdvancedType = 0x5794,
+        LCT = 0x5795,
     }
 }

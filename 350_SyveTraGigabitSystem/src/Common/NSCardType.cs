@@ -925,5 +925,22 @@ namespace SyveTra.GigabitSystem.Common
         NS_MRV412 = MRV412,
         // The old controller type that the NCP manager (212) cannot read firmware packages back from; no code for it in the tree: PLACEHOLDER 0x55C3.
         EDCardType = 0x55C3,
+        // Card types the main program (061) names with no code in the tree (numbered apart, 0x5780 up): its default
+        // hardware type, the MRV352A receiving card, the two further controller-system kinds, and the demo-mode models.
+        GCT570_CardType = 0x5780,
+        MRV352A = 0x5781,
+        CONTROLLER_SYSTEM_1 = 0x5782,
+        CONTROLLER_SYSTEM_2 = 0x5783,
+        LCT_CTRL_DXSX = 0x5784,
+        LCT_ISTAR12 = 0x5785,
+        LCT_RACHOLPO = 0x5786,
+        LCT_SIF = 0x5787,
+        LCT_HUIYUAN = 0x5788,
+        LCT_RCVI7 = 0x5789,
+        LCT_BARS4 = 0x578A,
+        LCT_BARS14 = 0x578B,
+        LCT_PROMPORE = 0x578C,
+        LCT_CTRL_6226 = 0x578D,
+        LCT_CTRL_6204 = 0x578E,
     }
 }

@@ -14,5 +14,7 @@ namespace SyveTra.GigabitSystem.Common
         UserParamsEditLog = 3,
         OperateLog = 4,
         OpenLog = 5,
+        // The log the main program (061) keys the LED screen parameters' password entries by; no code in the tree (numbered apart).
+        LED_SCREEN_PARAMETER = 0x5793,
     }
 }

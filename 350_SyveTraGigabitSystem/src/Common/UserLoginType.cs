@@ -28,6 +28,11 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// Continues the sequence at 0x5. UnLogin is 0, so a default value means not logged in.
         /// </summary>
-        PingDrLogin = 0x5
+        PingDrLogin = 0x5,
+        // Login kinds the main program (061) tells apart (the professional user, the frame-grabber
+        // system's login, the consumer who is not logged in to adjust); no code in the tree (numbered apart).
+        Professional = 0x5790,
+        FrameGrabber = 0x5791,
+        Consumer = 0x5792
     }
 }
