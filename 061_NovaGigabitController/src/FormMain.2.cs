@@ -676,7 +676,7 @@ namespace Nova.GigabitController
                 {
                     if (File.Exists(SERVER_PATH))
                     {
-                        Process.Start(SERVER_PATH);
+                        System.Diagnostics.Process.Start(SERVER_PATH);
                         // Gives the freshly started server 1500 ms before the monitor client
                         // connects and the proxy is created.
                         CustomTransform.Delay(1500, 10);

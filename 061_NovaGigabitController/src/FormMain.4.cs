@@ -16,6 +16,7 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CloudServerManager = SyveTra.GigabitSystem.CloudServerManager;
+using CloudBuryPointManager;
 
 namespace Nova.GigabitController
 {
@@ -694,7 +695,7 @@ namespace Nova.GigabitController
                 {
                     // The flag is written back before sending, so the install event goes out at
                     // most once even if the send fails.
-                    ShenceDataHelper.SetConfigValue("FirstLaunch", "false");
+                    AppConfigSetting.SetConfigValue("FirstLaunch", "false");
                     var data_field = new
                     {
                         macVar = ShenceDataConfig.Instance().getMac(),

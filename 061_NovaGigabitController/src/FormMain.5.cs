@@ -605,7 +605,7 @@ namespace Nova.GigabitController
             {
                 MonitorClient.Instance().SendCommand((int)CommandType.KILLPROCESS, SystemType.AdvancedType.ToString(), null);
                 FinallyClearResource();
-                Process.GetCurrentProcess().Kill();
+                System.Diagnostics.Process.GetCurrentProcess().Kill();
             }
         }
 

@@ -555,7 +555,7 @@ namespace Nova.GigabitController
                         }
                     }
                 }
-                KillProcess(NEWPLUGNAME);
+                KillProgramProc(NEWPLUGNAME);
 
                 if (_frmPointDetect != null && !_frmPointDetect.IsDisposed)
                 {

@@ -231,9 +231,9 @@ namespace Nova.GigabitController
                 CloudBuryPointManager.Mode.FixedConfig mode =
                     new CloudBuryPointManager.Mode.FixedConfig();
 
-                mode.MacVar = CloudBuryPointManager.ShenceDataConfig.Instance().GetMac();
-                mode.OsVar = CloudBuryPointManager.ShenceDataConfig.Instance().GetOSVersion();
-                mode.VersionVar = CloudBuryPointManager.ShenceDataConfig.Instance().GetLCTVersion();
+                mode.MacVar = ShenceDataConfig.Instance().getMac();
+                mode.OsVar = ShenceDataConfig.Instance().getOSVersion();
+                mode.VersionVar = ShenceDataConfig.Instance().getLCTVersion();
                 // The demo flag is sent as "是" only for the demo system type and as "否" for every
                 // other type.
                 mode.IsDemoVar = _curSystemType == SystemType.DemoSystem ? "是" : "否";
@@ -769,7 +769,7 @@ namespace Nova.GigabitController
                     this._frm_ComplexScanBoardList.BringToFront();
                     this._frm_ComplexScanBoardList.Activate();
                     this._frm_ComplexScanBoardList.SetFrmRegion();
-                    this._frm_ComplexScanBoardList.InitGridData(this._portListInfo, FormMain.LastAutoRefreshScanCardFinishDate);
+                    this._frm_ComplexScanBoardList.InitGridData(this._portListInfo, this.LastAutoRefreshScanCardFinishDate.GetValueOrDefault());
                     this._frm_ComplexScanBoardList.Show();
                 }
             }
@@ -780,8 +780,8 @@ namespace Nova.GigabitController
             // Closing the list stops the timer and resets the shared refresh state, so the next
             // opening starts counting from zero.
             this.timerRefrshScanCard.Stop();
-            FormMain.AutoRefreshIsFinish = true;
-            FormMain.CurrentRefreshCount = 0;
+            this.AutoRefreshIsFinish = true;
+            this.CurrentRefreshCount = 0;
         }
         #endregion
 
@@ -814,7 +814,7 @@ namespace Nova.GigabitController
                 // form receives it, so neither holds null.
                 if (_programConfig.PicturePrestoreConfigDict == null)
                 {
-                    _programConfig.PicturePrestoreConfigDict = new SerializableDictionary<string, PicturePrestoreConfig>();
+                    _programConfig.PicturePrestoreConfigDict = new Nova.Xml.Serialization.SerializableDictionary<string, PicturePrestoreConfig>();
                 }
                 _frmStroeSetting.PicturePrestoreConfigDict = _programConfig.PicturePrestoreConfigDict;
 

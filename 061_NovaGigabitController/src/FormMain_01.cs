@@ -480,7 +480,7 @@ namespace Nova.GigabitController
                 CurrentRefreshCount = 0;
                 if (_frm_ComplexScanBoardList != null)
                 {
-                    _frm_ComplexScanBoardList.InitGridData(_portListInfo, LastAutoRefreshScanCardFinishDate);
+                    _frm_ComplexScanBoardList.InitGridData(_portListInfo, LastAutoRefreshScanCardFinishDate.Value);
                 }
                 WriteSenderCardToGetScanerCount();
             }

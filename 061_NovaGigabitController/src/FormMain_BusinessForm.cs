@@ -99,8 +99,8 @@ namespace Nova.GigabitController
 
                 Version programVersion = new Version(Application.ProductVersion);
 
-                FormMain.PRODUCT_INFOFILE = Application.StartupPath + "\\Resource\\CopyRight.xml";
-                FormMain.ABOUT_BOX_PIC = Application.StartupPath + "\\Resource\\AboutImage_Lite.png";
+                this.PRODUCT_INFOFILE = Application.StartupPath + "\\Resource\\CopyRight.xml";
+                this.ABOUT_BOX_PIC = Application.StartupPath + "\\Resource\\AboutImage_Lite.png";
                 this._windowsName = this.Text + " Ver" + programVersion.Major.ToString() + "." + programVersion.Minor.ToString();
                 //开启Server软件
                 SERVER_PATH = Application.StartupPath + "\\MarsServerProvider\\" + SERVER_NAME + ".exe";
@@ -573,7 +573,7 @@ namespace Nova.GigabitController
                     this._frmMainLangFile = langPath + STR_FORMMAIN + "." + curLang + ".resources";
                     Nova.Resource.Language.MultiLanguageUtils.ReadLanguageResource(_frmMainLangFile, STR_FORMMAIN + "_String",
                         out this._hsLangTable);
-                    this.SaveLanguageTag(curLang);
+                    FormMain.SaveLanguageTag(curLang);
 
                     //获取文件生成的所有产品信息
                     this.LoadProductInfo();
@@ -622,7 +622,7 @@ namespace Nova.GigabitController
                     {
                         tmpItemList = new List<OEDiscriptionItem>();
                     }
-                    this.OEDiscriptionItemList = tmpItemList;
+                    FormMain.OEDiscriptionItemList = tmpItemList;
                 }
                 catch (Exception exp)
                 {
@@ -643,7 +643,7 @@ namespace Nova.GigabitController
             {
                 try
                 {
-                    FormMain.UserDefinedInit();
+                    this.UserDefinedInit();
                 }
                 catch (Exception exp)
                 {
@@ -791,8 +791,8 @@ namespace Nova.GigabitController
             System.Diagnostics.Process[] myProcess = null;
             try
             {
-                myProcess = Process.GetProcessesByName(programName);
-                foreach (Process pp in myProcess)
+                myProcess = System.Diagnostics.Process.GetProcessesByName(programName);
+                foreach (System.Diagnostics.Process pp in myProcess)
                 {
                     TerminateProcess(int.Parse(pp.Handle.ToString()), 0);
                 }

@@ -203,7 +203,7 @@ namespace Nova.GigabitController
             // The anonymous property names become the JSON keys, giving {"identify":...,
             // "password":...}.
             var postData = JsonConvert.SerializeObject(new { identify = name, password = password });
-            var result = HttpHelper.Post(_pingDrUrl, postData, "");
+            var result = new LCT.Utils.Helpers.HTTP.HttpClientHelper().Post(_pingDrUrl, postData, "");
             if (string.IsNullOrEmpty(result))
                 return false;
             

@@ -378,10 +378,10 @@ namespace Nova.GigabitController
                 {
                     // The same reset goes to the backup sender and port paired with this main
                     // sender, if the port has one.
-                    var sender = redundancyList.FirstOrDefault(a => a.MasterSenderIndex == addrinfo.SenderIndex && a.MasterPortIndex == addrinfo.PortIndex);
-                    if (sender != null)
+                    var slaveSender = redundancyList.FirstOrDefault(a => a.MasterSenderIndex == addrinfo.SenderIndex && a.MasterPortIndex == addrinfo.PortIndex);
+                    if (slaveSender != null)
                     {
-                        PackageRequestWriteData packageRequestWrite = TGProtocolParser.SetScannerRecordTime(this._selectedPortName, sender.SlaveSenderIndex, sender.SlavePortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                        PackageRequestWriteData packageRequestWrite = TGProtocolParser.SetScannerRecordTime(this._selectedPortName, slaveSender.SlaveSenderIndex, slaveSender.SlavePortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                             CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetScannerRecordTime", false, null, CompleteRequestDealing);
                         if (!_serverProxy.SendRequestWriteData(packageRequestWrite))
                         {

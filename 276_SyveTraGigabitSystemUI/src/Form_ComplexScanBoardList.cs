@@ -42,5 +42,24 @@ namespace SyveTra.GigabitSystem.UI
             }
             _labelTime.Text = refreshFinishDate.ToString("yyyy-MM-dd HH:mm:ss");
         }
+
+        public bool UpdateLanguage(string langFileName, string proxyLangName)
+        {
+            Nova.Resource.Language.MultiLanguageUtils.UpdateLanguage(langFileName, this);
+            return true;
+        }
+
+        /// <summary>设置窗口区域: a rounded rectangle (10-pixel corner arcs) the size of the form, as FrmConnectInfo's popup.</summary>
+        public void SetFrmRegion()
+        {
+            const int arc = 10;
+            System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
+            path.AddArc(0, 0, arc, arc, 180, 90);
+            path.AddArc(Width - arc, 0, arc, arc, 270f, 90f);
+            path.AddArc(Width - arc, Height - arc, arc, arc, 0f, 90f);
+            path.AddArc(0, Height - arc, arc, arc, 90f, 90f);
+            path.CloseFigure();
+            Region = new System.Drawing.Region(path);
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// 超级屏配置界面：here only the language text that its combined-screen panels read.
     /// </summary>
-    public class Frm_ConfigCombineDisplay : Form
+    public partial class Frm_ConfigCombineDisplay : Form
     {
         /// <summary>
         /// 多语言表（键为小写的控件名/文本名）
