@@ -1,4 +1,5 @@
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -15,6 +15,7 @@ using SyveTra.GigabitSystem.LS9929Caculater;
 using SyveTra.GigabitSystem.LS9930Caculater;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -53,7 +54,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // The table is rebuilt from the grid on every read so hand edits in the grid are
                 // included. A clone is returned so callers cannot change the stored bytes.
-                this._gammaTable = StaticFunction.GetGammaTable(this.gammaDataGridView_GammaTable.GetAllValue());
+                this._gammaTable = CorrectionGlobal.GetGammaTable(this.gammaDataGridView_GammaTable.GetAllValue());
                 return (byte[])this._gammaTable.Clone();
             }
             set
@@ -387,7 +388,7 @@ namespace SyveTra.GigabitSystem.UI
                 this._gammaTable = this._scanBoardProp.RedGammaTable;
                 // The grid is filled from the red gamma table. The same array is also kept as the
                 // current table until something regenerates it.
-                int[] gammaArray = StaticFunction.GetArrayFromGammaTable(this._gammaTable);
+                int[] gammaArray = new SyveTra.Common.Gamma.GammaCommon().GetArrayFromGammaTable(this._gammaTable);
                 this.gammaDataGridView_GammaTable.SetAllValue(gammaArray);
                 this.SetGammaTableLine();
 
@@ -575,7 +576,7 @@ namespace SyveTra.GigabitSystem.UI
                         this._gammaValue = gammaValue;
                         this.label_gama.Text = (this._gammaValue / 10f).ToString();
 
-                        this._gammaTable = StaticFunction.GetGammaTable(controlPointGammatable);
+                        this._gammaTable = CorrectionGlobal.GetGammaTable(controlPointGammatable);
                         this.gammaDataGridView_GammaTable.SetAllValue(controlPointGammatable);
                         this.SetGammaTableLine();
 
@@ -831,7 +832,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The grid and curve are then redrawn from it.
                 this._gammaTable = this._ls9929Special.ls9929Data.GameTable;
 
-                int[] gammaArray = StaticFunction.GetArrayFromGammaTable(this._gammaTable);
+                int[] gammaArray = new SyveTra.Common.Gamma.GammaCommon().GetArrayFromGammaTable(this._gammaTable);
                 this.gammaDataGridView_GammaTable.SetAllValue(gammaArray);
                 this.SetGammaTableLine();
             }
@@ -850,7 +851,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 this._gammaTable = this._ls9926Special.ls9926Data.GameTable;
 
-                int[] gammaArray = StaticFunction.GetArrayFromGammaTable(this._gammaTable);
+                int[] gammaArray = new SyveTra.Common.Gamma.GammaCommon().GetArrayFromGammaTable(this._gammaTable);
                 this.gammaDataGridView_GammaTable.SetAllValue(gammaArray);
                 this.SetGammaTableLine();
             }
@@ -871,7 +872,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 this._gammaTable = this._ls9930Special.ls9930Data.GameTable;
 
-                int[] gammaArray = StaticFunction.GetArrayFromGammaTable(this._gammaTable);
+                int[] gammaArray = new SyveTra.Common.Gamma.GammaCommon().GetArrayFromGammaTable(this._gammaTable);
                 this.gammaDataGridView_GammaTable.SetAllValue(gammaArray);
                 this.SetGammaTableLine();
             }

@@ -1,6 +1,7 @@
 using SyveTra.GigabitSystem.Common;
 
 using System;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -8,7 +8,6 @@ using SyveTra.GigabitSystem.Log;
 using SyveTra.GigabitSystem.LS9926Caculater;
 using SyveTra.GigabitSystem.LS9929Caculater;
 using SyveTra.GigabitSystem.LS9930Caculater;
-using SyveTra.GigabitSystem.UI.Common;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 using Nova.Xml;
@@ -584,7 +583,6 @@ namespace SyveTra.GigabitSystem.UI
                 _closeMsgFrm(true);
             }
         }
-#endif
 
         /// <summary>
         /// 读一个接收卡的参数信息
@@ -617,7 +615,6 @@ namespace SyveTra.GigabitSystem.UI
             _isRefreshBrightness = isSendSucc;
         }
 
-#if UC_MANNUALADJUST_COPY // repeats a member that UC_MannualAdjust.cs holds
         /// <summary>
         /// 获取发送卡冗余的信息字典
         /// </summary>

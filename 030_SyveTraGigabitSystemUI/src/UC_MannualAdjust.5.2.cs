@@ -13,7 +13,6 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataAccess;
 using SyveTra.GigabitSystem.Files;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Monitor;
 using SyveTra.GigabitSystem.UI.Properties;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
@@ -22,6 +21,7 @@ using Newtonsoft.Json;
 using Nova.Correct.ComputeCommon;
 using SyveTra.GigabitSystem.HardwareFiles;
 using SyveTra.GigabitSystem.ProtocolEnum;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 
 
 namespace SyveTra.GigabitSystem.UI

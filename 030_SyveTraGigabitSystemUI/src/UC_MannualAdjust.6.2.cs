@@ -15,10 +15,8 @@ using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
-using static SyveTra.GigabitSystem.GammaDistribute.Match.TbsApplyMatch;
 using System.Text;
-using static SyveTra.GigabitSystem.LS9929Caculater.GammaLuxConverter;
-using static SyveTra.GigabitSystem.GammaDistribute.DataStruct.LtGammaTable;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -436,27 +434,27 @@ namespace SyveTra.GigabitSystem.UI
                     // when 22-bit is on, and they are then saved and copied in the same condition.
                     if (_curGammaAdjustInfo.HDMode == HDEnableMode.DisEnable)
                     {
-                        _curGammaAdjustInfo.Gamma8BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.GreenGamma8BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.BlueGamma8BitTable = StaticFunction.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.Gamma8BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.GreenGamma8BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.BlueGamma8BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
                         if (_IsOpen22Bit)
                         {
-                            _curGammaAdjustInfo.ExtendGamma8BitTable = StaticFunction.GetExtendGammaTable(gammaTable);
-                            _curGammaAdjustInfo.ExtendGreenGamma8BitTable = StaticFunction.GetExtendGammaTable(gammaTable);
-                            _curGammaAdjustInfo.ExtendBlueGamma8BitTable = StaticFunction.GetExtendGammaTable(gammaTable);
+                            _curGammaAdjustInfo.ExtendGamma8BitTable = CorrectionGlobal.GetExtendGammaTable(gammaTable);
+                            _curGammaAdjustInfo.ExtendGreenGamma8BitTable = CorrectionGlobal.GetExtendGammaTable(gammaTable);
+                            _curGammaAdjustInfo.ExtendBlueGamma8BitTable = CorrectionGlobal.GetExtendGammaTable(gammaTable);
                         }
                     }
                     else if (_curGammaAdjustInfo.HDMode == HDEnableMode.TenModeEabled)
                     {
-                        _curGammaAdjustInfo.Gamma10BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.GreenGamma10BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.BlueGamma10BitTable = StaticFunction.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.Gamma10BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.GreenGamma10BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.BlueGamma10BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
                     }
                     else if (_curGammaAdjustInfo.HDMode == HDEnableMode.TwelveModeEabled)
                     {
-                        _curGammaAdjustInfo.Gamma12BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.GreenGamma12BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.BlueGamma12BitTable = StaticFunction.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.Gamma12BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.GreenGamma12BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.BlueGamma12BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
                     }
                     // The tables are written to the temp files before sending, so the send step
                     // can read them from those files.

@@ -26,7 +26,6 @@ using PelriVia;
 using Newtonsoft.Json;
 using SyveTra.GigabitSystem.HardwareFiles;
 using System.Collections.Concurrent;
-using static SyveTra.GigabitSystem.Common.Constants;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -18,7 +18,6 @@ using SyveTra.GigabitSystem.UI.Properties;
 using Nova.Windows.Forms;
 using Application = System.Windows.Forms.Application;
 using ButtonBorderStyleType = Nova.Control.Button.ButtonBorderStyleType;
-using LightMode = SyveTra.GigabitSystem.Common.LightMode;
 using SystemLogCtrl = SyveTra.GigabitSystem.Log.SystemLogCtrl;
 
 namespace SyveTra.GigabitSystem.UI

@@ -13,7 +13,6 @@ using Nova.Control.GammaAdjust;
 using SyveTra.Common.Gamma;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.Monitor;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Lct.Framework.Common;

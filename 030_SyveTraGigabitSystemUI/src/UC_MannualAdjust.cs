@@ -4,6 +4,7 @@ namespace SyveTra.GigabitSystem.UI
     using global::LCT.Utils.Helpers;
     using Nova.Control;
     using Nova.Control.GammaAdjust;
+    using Nova.Message.Common;
     using Nova.Equipment.Protocol.TGProtocol;
     using SyveTra.GigabitSystem.Common;
     using SyveTra.GigabitSystem.DataClass;
@@ -18,7 +19,6 @@ namespace SyveTra.GigabitSystem.UI
     using Nova.Equipment.Protocol.TGProtocol;    
     using HardwareFunctionManager;
     using SyveTra.GigabitSystem.UI;
-    using SyveTra.GigabitSystem.UI.Common;
     using System.Linq;
 	using System.Linq.Expressions;
 

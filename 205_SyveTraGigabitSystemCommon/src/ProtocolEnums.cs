@@ -4177,6 +4177,19 @@ namespace SyveTra.GigabitSystem.Common
         Hdr10Enable = 0x5480,
         Hdr10_1dot07 = 0x5481,
         Hdr10_2dot4gamma = 0x5482,
+        // Names the display-adjustment part (030) uses for the 8-, 10- and 12-bit gamma modes (the 256-, 1024- and 4096-entry tables).
+        DisEnable = Bit8,
+        TenModeEabled = Bit10,
+        TwelveModeEabled = Bit12,
+        V8BitGammaOpen = Bit8,
+        V10BitGammaOpen = Bit10,
+        V12BitGammaOpen = Bit12,
+        tB10Bit = Bit10,
+        tB12Bit = Bit12,
+        // The 16-bit mode of the LS99XX custom gamma form (030); no code in the tree (numbered apart).
+        tB16Bit = 0x5740,
+        // The default mode of the custom gamma config (030), its extended table; no code in the tree (numbered apart).
+        Extend = 0x5741,
     }
 
     /// <summary>

@@ -94,5 +94,10 @@ namespace Nova.Control.Button
         // Names the MBI5850 extend page (092) uses: the white-balance buttons as designed and reset (pressed, Sunken), the chosen one raised.
         FadeInType = Groove,
         Escape = Raise,
+        // Names the display-adjustment page (030) uses: the unselected colour-temperature and gamut buttons raised, the chosen one pressed.
+        Empty = Raise,
+        NoBorder = Raise,
+        ContourLine = Groove,
+        FullBorder = Groove,
     }
 }
