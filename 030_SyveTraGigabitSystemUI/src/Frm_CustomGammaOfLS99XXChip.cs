@@ -1,3 +1,4 @@
+extern alias UI275;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -290,9 +291,9 @@ namespace SyveTra.GigabitSystem.UI
             this.IntialUIShow();
             this.UpdateLanguage(FrmMain_DisplayAdjustment.LanFileName);
             FrmMain_DisplayAdjustment.AdjusterFontObj.Attach(this);
-            this.crystalButton_OK.Text = StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[0];
-            this.crystalButton_Cancel.Text = StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[1];
-            this.Text = StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[2];
+            this.crystalButton_OK.Text = UI275::SyveTra.GigabitSystem.UI.StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[0];
+            this.crystalButton_Cancel.Text = UI275::SyveTra.GigabitSystem.UI.StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[1];
+            this.Text = UI275::SyveTra.GigabitSystem.UI.StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[2];
         }
 
         //更新语言

@@ -1,3 +1,4 @@
+extern alias UI275;
 using System;
 
 namespace SyveTra.GigabitSystem.UI
@@ -68,7 +69,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 // The GrayRealize enum value is used directly as an index into GrayRealizeName, so
                 // the two must stay in the same order.
-                return StaticValue.GrayRealizeName[(int)_lowBrightInfo.ScanBoardProp.GrayRealize];
+                return UI275::SyveTra.GigabitSystem.UI.StaticValue.GrayRealizeName[(int)_lowBrightInfo.ScanBoardProp.GrayRealize];
             }
         }
 

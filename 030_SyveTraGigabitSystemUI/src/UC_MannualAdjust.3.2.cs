@@ -516,9 +516,9 @@ namespace SyveTra.GigabitSystem.UI
                     // A reply counts as a failure if any one of the packing result, the
                     // communication result or the ack code is not successful. One failure anywhere
                     // marks the whole save as failed.
-                    if ((e.Request.PackResult != PackageResults.Successful) ||
+                    if ((e.Request.PackResult != PackageResults.ok) ||
                         (e.Request.CommResult != CommResults.Successful) ||
-                        (e.Request.AckCode != (int)AckResults.AckResult_Succeed))
+                        (e.Request.AckCode != (int)AckResults.ok))
                     {
                         _isSaveDataSuccess = false;
                         string failReason = "PackResult:" + e.Request.PackResult + ",CommResult:" + e.Request.CommResult +

@@ -171,7 +171,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // A reply that fails at the package, communication or ack level is ignored, so the
             // controls keep their previous state.
-            if (pack.PackResult == PackageResults.SUCCESS && pack.CommResult == CommResults.SUCCESSFUL && pack.AckCode == (byte)AckResults.OK)
+            if (pack.PackResult == PackageResults.ok && pack.CommResult == Nova.IO.Port.CommResults.Ok && pack.AckCode == (byte)AckResults.OK)
             {
                 // An extended gamma value changes nothing in the UI. Only the custom code and
                 // plain values update the controls, and plain values keep their low 6 bits.
@@ -573,7 +573,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     string message = "";
                     //非广播且成功
-                    if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.SUCCESS && ((RecvedPackageRequestEventArgs)e).Request.CommResult == CommResults.SUCCESSFUL
+                    if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok && ((RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.Ok
                             && ((RecvedPackageRequestEventArgs)e).Request.AckCode == (byte)AckResults.OK)
                     {
                         // Only the end-of-table package shows a message, and only in custom mode.
@@ -648,7 +648,7 @@ namespace SyveTra.GigabitSystem.UI
                         ((RecvedPackageRequestEventArgs)e).Request.Tag == SetGreenGammaTableTag ||
                         ((RecvedPackageRequestEventArgs)e).Request.Tag == SetBlueGammaTableTag)
                     {
-                        if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.SUCCESS && ((RecvedPackageRequestEventArgs)e).Request.CommResult == CommResults.SUCCESSFUL
+                        if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok && ((RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.Ok
                                 && ((RecvedPackageRequestEventArgs)e).Request.AckCode == (byte)AckResults.OK)
                         {
                             // The cast with as assumes a gamma-tagged request is always a

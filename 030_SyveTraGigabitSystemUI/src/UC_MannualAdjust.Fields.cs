@@ -86,5 +86,6 @@ namespace SyveTra.GigabitSystem.UI
         private string _strGBright = "";
         private string _strBBright = "";
         private string _strGain = "";
+        public string SelectedColorGamutValue { get; set; } = "";
     }
 }
