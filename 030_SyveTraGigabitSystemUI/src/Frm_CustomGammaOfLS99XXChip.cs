@@ -1,3 +1,4 @@
+extern alias UI275;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ using SyveTra.GigabitSystem.LS9929Caculater;
 using SyveTra.GigabitSystem.LS9930Caculater;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -53,7 +55,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // The table is rebuilt from the grid on every read so hand edits in the grid are
                 // included. A clone is returned so callers cannot change the stored bytes.
-                this._gammaTable = StaticFunction.GetGammaTable(this.gammaDataGridView_GammaTable.GetAllValue());
+                this._gammaTable = CorrectionGlobal.GetGammaTable(this.gammaDataGridView_GammaTable.GetAllValue());
                 return (byte[])this._gammaTable.Clone();
             }
             set
@@ -289,9 +291,9 @@ namespace SyveTra.GigabitSystem.UI
             this.IntialUIShow();
             this.UpdateLanguage(FrmMain_DisplayAdjustment.LanFileName);
             FrmMain_DisplayAdjustment.AdjusterFontObj.Attach(this);
-            this.crystalButton_OK.Text = StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[0];
-            this.crystalButton_Cancel.Text = StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[1];
-            this.Text = StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[2];
+            this.crystalButton_OK.Text = UI275::SyveTra.GigabitSystem.UI.StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[0];
+            this.crystalButton_Cancel.Text = UI275::SyveTra.GigabitSystem.UI.StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[1];
+            this.Text = UI275::SyveTra.GigabitSystem.UI.StaticValue.AddSchedualOrCustomAdjust.CustomGammaAdjustText[2];
         }
 
         //更新语言
@@ -387,7 +389,7 @@ namespace SyveTra.GigabitSystem.UI
                 this._gammaTable = this._scanBoardProp.RedGammaTable;
                 // The grid is filled from the red gamma table. The same array is also kept as the
                 // current table until something regenerates it.
-                int[] gammaArray = StaticFunction.GetArrayFromGammaTable(this._gammaTable);
+                int[] gammaArray = new SyveTra.Common.Gamma.GammaCommon().GetArrayFromGammaTable(this._gammaTable);
                 this.gammaDataGridView_GammaTable.SetAllValue(gammaArray);
                 this.SetGammaTableLine();
 
@@ -575,7 +577,7 @@ namespace SyveTra.GigabitSystem.UI
                         this._gammaValue = gammaValue;
                         this.label_gama.Text = (this._gammaValue / 10f).ToString();
 
-                        this._gammaTable = StaticFunction.GetGammaTable(controlPointGammatable);
+                        this._gammaTable = CorrectionGlobal.GetGammaTable(controlPointGammatable);
                         this.gammaDataGridView_GammaTable.SetAllValue(controlPointGammatable);
                         this.SetGammaTableLine();
 
@@ -831,7 +833,7 @@ namespace SyveTra.GigabitSystem.UI
                 // The grid and curve are then redrawn from it.
                 this._gammaTable = this._ls9929Special.ls9929Data.GameTable;
 
-                int[] gammaArray = StaticFunction.GetArrayFromGammaTable(this._gammaTable);
+                int[] gammaArray = new SyveTra.Common.Gamma.GammaCommon().GetArrayFromGammaTable(this._gammaTable);
                 this.gammaDataGridView_GammaTable.SetAllValue(gammaArray);
                 this.SetGammaTableLine();
             }
@@ -850,7 +852,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 this._gammaTable = this._ls9926Special.ls9926Data.GameTable;
 
-                int[] gammaArray = StaticFunction.GetArrayFromGammaTable(this._gammaTable);
+                int[] gammaArray = new SyveTra.Common.Gamma.GammaCommon().GetArrayFromGammaTable(this._gammaTable);
                 this.gammaDataGridView_GammaTable.SetAllValue(gammaArray);
                 this.SetGammaTableLine();
             }
@@ -871,7 +873,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 this._gammaTable = this._ls9930Special.ls9930Data.GameTable;
 
-                int[] gammaArray = StaticFunction.GetArrayFromGammaTable(this._gammaTable);
+                int[] gammaArray = new SyveTra.Common.Gamma.GammaCommon().GetArrayFromGammaTable(this._gammaTable);
                 this.gammaDataGridView_GammaTable.SetAllValue(gammaArray);
                 this.SetGammaTableLine();
             }

@@ -15,10 +15,8 @@ using SyveTra.GigabitSystem.LEDConfigAccessor;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
-using static SyveTra.GigabitSystem.GammaDistribute.Match.TbsApplyMatch;
 using System.Text;
-using static SyveTra.GigabitSystem.LS9929Caculater.GammaLuxConverter;
-using static SyveTra.GigabitSystem.GammaDistribute.DataStruct.LtGammaTable;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -173,7 +171,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // A reply that fails at the package, communication or ack level is ignored, so the
             // controls keep their previous state.
-            if (pack.PackResult == PackageResults.SUCCESS && pack.CommResult == CommResults.SUCCESSFUL && pack.AckCode == (byte)AckResults.OK)
+            if (pack.PackResult == PackageResults.ok && pack.CommResult == Nova.IO.Port.CommResults.Ok && pack.AckCode == (byte)AckResults.OK)
             {
                 // An extended gamma value changes nothing in the UI. Only the custom code and
                 // plain values update the controls, and plain values keep their low 6 bits.
@@ -436,27 +434,27 @@ namespace SyveTra.GigabitSystem.UI
                     // when 22-bit is on, and they are then saved and copied in the same condition.
                     if (_curGammaAdjustInfo.HDMode == HDEnableMode.DisEnable)
                     {
-                        _curGammaAdjustInfo.Gamma8BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.GreenGamma8BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.BlueGamma8BitTable = StaticFunction.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.Gamma8BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.GreenGamma8BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.BlueGamma8BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
                         if (_IsOpen22Bit)
                         {
-                            _curGammaAdjustInfo.ExtendGamma8BitTable = StaticFunction.GetExtendGammaTable(gammaTable);
-                            _curGammaAdjustInfo.ExtendGreenGamma8BitTable = StaticFunction.GetExtendGammaTable(gammaTable);
-                            _curGammaAdjustInfo.ExtendBlueGamma8BitTable = StaticFunction.GetExtendGammaTable(gammaTable);
+                            _curGammaAdjustInfo.ExtendGamma8BitTable = CorrectionGlobal.GetExtendGammaTable(gammaTable);
+                            _curGammaAdjustInfo.ExtendGreenGamma8BitTable = CorrectionGlobal.GetExtendGammaTable(gammaTable);
+                            _curGammaAdjustInfo.ExtendBlueGamma8BitTable = CorrectionGlobal.GetExtendGammaTable(gammaTable);
                         }
                     }
                     else if (_curGammaAdjustInfo.HDMode == HDEnableMode.TenModeEabled)
                     {
-                        _curGammaAdjustInfo.Gamma10BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.GreenGamma10BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.BlueGamma10BitTable = StaticFunction.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.Gamma10BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.GreenGamma10BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.BlueGamma10BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
                     }
                     else if (_curGammaAdjustInfo.HDMode == HDEnableMode.TwelveModeEabled)
                     {
-                        _curGammaAdjustInfo.Gamma12BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.GreenGamma12BitTable = StaticFunction.GetGammaTable(gammaTable);
-                        _curGammaAdjustInfo.BlueGamma12BitTable = StaticFunction.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.Gamma12BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.GreenGamma12BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
+                        _curGammaAdjustInfo.BlueGamma12BitTable = CorrectionGlobal.GetGammaTable(gammaTable);
                     }
                     // The tables are written to the temp files before sending, so the send step
                     // can read them from those files.
@@ -575,7 +573,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     string message = "";
                     //非广播且成功
-                    if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.SUCCESS && ((RecvedPackageRequestEventArgs)e).Request.CommResult == CommResults.SUCCESSFUL
+                    if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok && ((RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.Ok
                             && ((RecvedPackageRequestEventArgs)e).Request.AckCode == (byte)AckResults.OK)
                     {
                         // Only the end-of-table package shows a message, and only in custom mode.
@@ -650,7 +648,7 @@ namespace SyveTra.GigabitSystem.UI
                         ((RecvedPackageRequestEventArgs)e).Request.Tag == SetGreenGammaTableTag ||
                         ((RecvedPackageRequestEventArgs)e).Request.Tag == SetBlueGammaTableTag)
                     {
-                        if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.SUCCESS && ((RecvedPackageRequestEventArgs)e).Request.CommResult == CommResults.SUCCESSFUL
+                        if (((RecvedPackageRequestEventArgs)e).Request.PackResult == PackageResults.ok && ((RecvedPackageRequestEventArgs)e).Request.CommResult == Nova.IO.Port.CommResults.Ok
                                 && ((RecvedPackageRequestEventArgs)e).Request.AckCode == (byte)AckResults.OK)
                         {
                             // The cast with as assumes a gamma-tagged request is always a
