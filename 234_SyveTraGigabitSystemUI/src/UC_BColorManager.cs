@@ -18,6 +18,7 @@ using SyveTra.GigabitSystem.DataClass;
 using Matrix = MatrixEx.Matrix;
 using System.Threading.Tasks;
 using ColorTemperatureXML;
+using Nova.ColorTemperatureXML;
 
 namespace SyveTra.GigabitSystem.UI
 {

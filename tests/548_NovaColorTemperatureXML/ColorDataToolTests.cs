@@ -1,9 +1,9 @@
 using System;
 using System.IO;
-using ColorTemperatureXML;
+using Nova.ColorTemperatureXML;
 using Xunit;
 
-namespace Tests.ColorTemperatureXML554
+namespace Tests.NovaColorTemperatureXML548
 {
     public class ColorDataToolTests : IDisposable
     {
