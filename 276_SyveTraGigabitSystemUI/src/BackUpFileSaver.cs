@@ -414,7 +414,7 @@ namespace SyveTra.GigabitSystem.UI
             // The CRC covers only the record area, from offset 64 to the end (184 bytes in the
             // example above), with 0x5555 passed as the start value. The header itself is not
             // covered, so the length and type can be written after it.
-            ushort crc = PDLayer.Bin.BinParamAccessor.CaculateCRC(binArr, FILE_HEAD_LEN, lenth - FILE_HEAD_LEN, 0x5555);
+            ushort crc = CustomTransform.CaculateCRC(binArr, FILE_HEAD_LEN, lenth - FILE_HEAD_LEN, 0x5555);
             binArr[8] = (byte)(crc);
             binArr[9] = (byte)(crc >> 8);
 

@@ -5,9 +5,9 @@ namespace SyveTra.GigabitSystem.Common
     public static partial class CustomTransform
     {
         /// <summary>
-        /// 16 位累加和：array 从 offset 起 count 个字节之和（按 65536 回绕）；越界时为 0。
+        /// 16 位累加和：array 从 offset 起 count 个字节之和再加 extenal（按 65536 回绕）；越界时为 0。
         /// </summary>
-        public static ushort CaculateCRC(byte[] array, int offset, int count)
+        public static ushort CaculateCRC(byte[] array, int offset, int count, ushort extenal = 0)
         {
             ushort result = 0;
             if (offset + count > array.Length)
@@ -18,6 +18,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 result += array[offset + i];
             }
+            result += extenal;
             return result;
         }
 
