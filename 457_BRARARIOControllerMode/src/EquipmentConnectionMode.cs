@@ -114,5 +114,8 @@ namespace BRARARIO.ControllerMode
         // they are numbered apart.
         SerialPortSocket = 0x5200,
         CDUSocket = 0x5201,
+        // The name the image-quality panel (171) refuses speed-up for besides Unknown: an older
+        // (pre-third-generation) link; no code in the tree opens one, so it is numbered apart.
+        Old = 0x59C0,
     }
 }

@@ -167,5 +167,50 @@ namespace ImageQuality
         {
             return Write(ThirdGenerationAddressMappingScanBoard.SelfTestModeAddr, new byte[] { GrayScreenTestMode, (byte)gray });
         }
+
+        /// <summary>
+        /// PLACEHOLDER: the tree names no register for the colour temperature (K, two bytes,
+        /// low byte first) nor for the dynamic engine strength (one byte).
+        /// </summary>
+        public const uint ColorTemperatureAddr = ThirdGenerationAddressMappingScanBoard.Scanner_parameterBase + 0x017D;
+
+        public const uint DynamicEngineStrengthAddr = ThirdGenerationAddressMappingScanBoard.Scanner_parameterBase + 0x017F;
+
+        /// <summary>
+        /// Writes the switches that GetScannerXBitEN, GetGrayCoefficientEN and Read18bitSwitc
+        /// read (1 on, 0 off).
+        /// </summary>
+        public PackageResult SetScannerXBitEN(bool on)
+        {
+            return Write(ThirdGenerationAddressMappingScanBoard.Scanner22bitEnableAddr, new byte[] { (byte)(on ? 1 : 0) });
+        }
+
+        public PackageResult SetGrayCoefficientEN(bool on)
+        {
+            return Write(ThirdGenerationAddressMappingScanBoard.GrayCoefficientENAddr, new byte[] { (byte)(on ? 1 : 0) });
+        }
+
+        public PackageResult Write18bitSwitch(bool on)
+        {
+            return Write(ThirdGenerationAddressMappingScanBoard.Scanner18BitEnableAddr, new byte[] { (byte)(on ? 1 : 0) });
+        }
+
+        public PackageResult SendColorTemperature(int kelvin)
+        {
+            return Write(ColorTemperatureAddr, BitConverter.GetBytes((ushort)kelvin));
+        }
+
+        public PackageResult SendDynamicEngineStrength(int level)
+        {
+            return Write(DynamicEngineStrengthAddr, new byte[] { (byte)level });
+        }
+
+        /// <summary>
+        /// Writes the colour gamut index that ReadColorGamutIndex reads.
+        /// </summary>
+        public PackageResult WriteColorGamutIndex(byte index)
+        {
+            return Write(ColorGamutIndexAddr, new byte[] { index });
+        }
     }
 }

@@ -24,6 +24,7 @@ using System.Threading;
 using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
 using ChipCommon.Model;
+using KeyAndValue = Common.Public.Models.KeyAndValue;
 
 namespace ImageQualityEngine
 {
