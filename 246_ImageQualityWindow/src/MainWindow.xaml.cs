@@ -20,7 +20,6 @@ using ImageQuality;
 using Common.Log;
 using System.Collections.ObjectModel;
 using Common.Public;
-using Language.WPF;
 using CommonApplication = Frame.CustomCommon.CommonApplication;
 using Common.Controls;
 using Controls.MessageBox;
@@ -734,7 +733,7 @@ namespace ImageQualityWindow
 
                     // UTF-8 entry names match the SharpZipLib code page set in the constructor.
                     byte[] dataCompressed = ZipUtils.CompressionData(dicData, null, 0, Encoding.UTF8);
-                    FileHelper.WriteFileFromBytes(path, dataCompressed);
+                    Nova.SampleFrameWork.Utilities.Helper.FileHelper.WriteFileFromBytes(path, dataCompressed);
                     Nova.Base.SplashToWPF.Splasher.Close();
                     NovaMessageBox.Show(LangStrResource.ModeBase.GetLangStrEx("导出完成。", "exportexcel_finish"), NovaMessageBoxImage.Information);
                 }

@@ -28,5 +28,7 @@ namespace Common.ImageQuality.Enum
         None = 未采集,
         Stop = 中断,
         Stoped = 中断,
+        // The image-quality window's (246) name for a run that is not going on (stopped).
+        StopCollect = 中断,
     }
 }

@@ -137,5 +137,10 @@ namespace Common.Params
         public enum ReceiveCardTypeEnum
         {
         }
+
+        /// <summary>
+        /// The tool's settings as read from ConstPathValue.APPLICATION_CONFIG_FILE.
+        /// </summary>
+        public static ToolConfig ProgramConfig = new ToolConfig();
     }
 }

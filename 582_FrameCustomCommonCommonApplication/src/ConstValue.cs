@@ -20,5 +20,10 @@ namespace Frame.CustomCommon.CommonApplication
         /// LCT指定的设备名称（端口名）；空表示未指定
         /// </summary>
         public static string DeviceName { get; set; } = "";
+
+        /// <summary>
+        /// 演示模式：不连接设备，发送与固化只报成功
+        /// </summary>
+        public static bool IsDemoTest { get; set; }
     }
 }
