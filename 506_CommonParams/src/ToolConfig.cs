@@ -24,7 +24,8 @@ namespace Common.Params
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ToolConfig));
-                using (XmlReader xmlReader = XmlReader.Create(new StreamReader(openFileName)))
+                using (StreamReader reader = new StreamReader(openFileName))
+                using (XmlReader xmlReader = XmlReader.Create(reader))
                 {
                     if (!serializer.CanDeserialize(xmlReader))
                     {
