@@ -151,7 +151,8 @@ namespace ImageQualityEngine.MVVM
             var model = SelectCollectModel;
             Task.Run(() => _dispatch.StartCollect((item, result, msg) =>
             {
-                right.ReturnResurt(item, result, msg);
+                // The panel's lists are bound: they change on its own thread.
+                model.UserControl.Dispatcher.Invoke(() => right.ReturnResurt(item, result, msg));
                 CollectResultAction?.Invoke((int)item.CollectTypeEnum, result);
             }, ok =>
             {
