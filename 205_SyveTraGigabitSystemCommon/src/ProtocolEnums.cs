@@ -55,6 +55,12 @@ namespace SyveTra.GigabitSystem.Common
         // Names the light-sensor readers of 025 use for the brightness sensor
         BSensor = LightSensor,
         OUTDEVICE_SENSOR = LightSensor,
+        // Peripheral types 062's automatic power page sends in place of the scanning ones (a scanning
+        // blue or green device goes as blue or red); no code for them in the tree (numbered apart).
+        Blue = 0x5800,
+        Red = 0x5801,
+        ScaningBlue = 0x5802,
+        ScaningGreen = 0x5803,
     }
 
     /// <summary>

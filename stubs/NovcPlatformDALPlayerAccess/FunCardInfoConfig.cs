@@ -25,5 +25,24 @@ namespace Novc.Platform.DAL.Player.Access.SyveTra.FunCardInfoConfig
 
     public class FunCardInfo
     {
+        // What 062's function-card pages send and read back: the card's sender port and place on it,
+        // its power outputs and its peripherals.
+        public int PortIndex { get; set; }
+        public int ConnectIndex { get; set; }
+        public List<PowerBeanInfo> PowerBeanList { get; set; }
+        public List<ExDeviceBeanInfo> ExDeviceBeanList { get; set; }
+    }
+
+    public class PowerBeanInfo
+    {
+        public int PowerIndex { get; set; }
+        public string PowerType { get; set; }
+        public int PowerState { get; set; }
+    }
+
+    public class ExDeviceBeanInfo
+    {
+        public int DeviceIndex { get; set; }
+        public int DeviceType { get; set; }
     }
 }

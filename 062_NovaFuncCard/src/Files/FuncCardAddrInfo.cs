@@ -39,5 +39,20 @@ namespace Nova.FuncCard.Files
         {
             return (FuncCardAddrInfo)this.MemberwiseClone();
         }
+
+        /// <summary>
+        /// 同一地址（串口、发送卡、网口、功能卡地址和连接方式都相同）即相等：AddrList.Contains/IndexOf 按地址查找
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            FuncCardAddrInfo other = obj as FuncCardAddrInfo;
+            return other != null && other.PortName == PortName && other.SenderAddr == SenderAddr && other.PortAddr == PortAddr
+                && other.FuncCardAddr == FuncCardAddr && other.IsDirectConnectPort == IsDirectConnectPort;
+        }
+
+        public override int GetHashCode()
+        {
+            return (PortName ?? "").GetHashCode() ^ (SenderAddr << 24) ^ (PortAddr << 16) ^ FuncCardAddr;
+        }
     }
 }

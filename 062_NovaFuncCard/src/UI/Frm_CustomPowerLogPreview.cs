@@ -10,9 +10,7 @@ using Nova.Control;
 using Nova.Control.DoubleBufferControl;
 using System.Collections.Generic;
 using System.IO;
-using SyveTra.Access;
 using Nova.Windows.Forms;
-using Nova.Xml.XmlFile;
 using SyveTra.Message.Client;
 using Nova.Resource.Language;
 
@@ -223,7 +221,7 @@ namespace Nova.FuncCard.UI
             _selectLogIndex = comboBox_LogList.SelectedIndex;
             // A new file object is built for each selection; _bScuse reports whether opening it
             // worked, and only then is the log read.
-            _logFiles = new FCCustomPowerOperLogFiles(_fileNames[_selectLogIndex].FullName , XmlFileFlag.xffCrypto, out _bScuse);
+            _logFiles = new FCCustomPowerOperLogFiles(_fileNames[_selectLogIndex].FullName , Nova.Xml.XmlFile.XmlFileFlag.ReadOnly, out _bScuse);
             if (_bScuse)
             {
                 if (_logFiles.LoadAllOperLogInfoInfo(out _operList))
@@ -253,7 +251,7 @@ namespace Nova.FuncCard.UI
                         {
                             // An address whose port is not in EquipmentTable keeps NS_Card_Invalid
                             // as its type.
-                            NSCardType kkType = NSCardType.NS_Card_Invalid;
+                            NSCardType kkType = NSCardType.Unknown;
                             if (_serverProxy.EquipmentTable.ContainsKey(_operList[i].AddrInfo.PortName))
                             {
                                 int infoModelid = _serverProxy.EquipmentTable[_operList[i].AddrInfo.PortName].ModuleID;

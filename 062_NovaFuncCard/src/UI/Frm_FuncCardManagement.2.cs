@@ -4,11 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Nova.FuncCard.Files;
-using Nova.Xml.XmlFileOperator;
 using SyveTra.GigabitSystem.Common;
-using SyveTra.GigabitSystem.Monitor;
-using Nova.FuncCard.Version;
-using SyveTra.GigabitSystem.Core;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 
@@ -232,7 +228,7 @@ namespace Nova.FuncCard.UI
                 {
                     // Each recorded count is written to its sending card, including the zero
                     // counts for ports that became direct connections.
-                    this.SetSendingBoardLoadCount(_onePortLoadCnt[i].PortName, _onePortLoadCnt[i].SenderAddr, _onePortLoadCnt[i].PortAddr, SyveTra.GigabitSystem.Common.CardType.SendingCard, _onePortLoadCnt[i].FuncCardCnt);
+                    this.SetSendingBoardLoadCount(_onePortLoadCnt[i].PortName, _onePortLoadCnt[i].SenderAddr, _onePortLoadCnt[i].PortAddr, SyveTra.GigabitSystem.Common.CardType.FunctionCard_1, _onePortLoadCnt[i].FuncCardCnt);  // PLACEHOLDER: the count slot of the function cards on a sender port (type 1, the HUB75-class card SetSendingBoardLoadCount's notes name); no code for SendingCard in the tree
                 }
             }
         }

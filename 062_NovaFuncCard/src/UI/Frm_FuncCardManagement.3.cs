@@ -3,24 +3,18 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.FunCardInfoConfig;
+using Novc.Platform.DAL.Player.Access.SyveTra.FunCardInfoConfig;
 using Nova.FuncCard.Files;
-using Nova.FuncCard.ConfigFiles;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
 using Nova.Equipment.Protocol.TGProtocol;
-using SyveTra.GigabitSystem.SerialPortMatch;
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.Task;
-using Nova.Converts;
 using Newtonsoft.Json;
-using SyveTra.GigabitSystem.DataClass;
 using Nova.Windows.Forms;
 
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.GigabitSystem.ProtocalLanguageParser;
-using SyveTra.GigabitSystem.MonitorClientManager;
 
 namespace Nova.FuncCard.UI
 {
@@ -67,7 +61,7 @@ namespace Nova.FuncCard.UI
                         // A reply counts only when packing, transport and the device
                         // acknowledgement all succeed; anything else is treated as "no function
                         // card".
-                        if (e.Request.PackResult == PackageResults.Success && e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
+                        if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
                             e.Request.AckCode == 0)
                         {
                             PackageRequestReadData readData = (PackageRequestReadData)e.Request;
@@ -77,7 +71,7 @@ namespace Nova.FuncCard.UI
                                 NSCardType cardType = CustomTransform.ModelIdToNSCarType(modelId);
                                 // Only an MFN300 model counts as a function card; any other parsed
                                 // model falls through to the not-connected path.
-                                if (cardType == NSCardType.MFN300)
+                                if (cardType == NSCardType.FunctionCard)
                                 {
                                     isFuncCardExist = true;
                                     // UpdateInfo walks every known address one by one; the other
@@ -309,7 +303,7 @@ namespace Nova.FuncCard.UI
             {
                 if (e.Request.Tag == StaticTag.FuncCardManageFrm_SetSendingBoardLoadCnt)
                 {
-                    if (e.Request.PackResult == PackageResults.Success && e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
+                    if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
                         e.Request.AckCode == 0)
                     {
                         OutputDebugInfoStr(false, "设置串口" + e.Request.PortName + ",发送卡:" + e.Request.DesAddr.ToString() + ",网口:" + e.Request.PortAddr.ToString() + ",多功能卡数量成功!");
@@ -342,7 +336,7 @@ namespace Nova.FuncCard.UI
                 {
                     // Reading the entry at i throws if fewer states were collected than there are
                     // cards.
-                    if (_powerEmergencyStopList[i] == PowerOperateType.EmergencyStop)
+                    if (_powerEmergencyStopList[i] == PowerOperateType.PowerDown)
                     {
                         //急停状态，将定制控制按键置灰
                         this.SysData.PowerConfigInfo[i].CurPLCCustomOperInfo.IsEnable = false;
@@ -409,7 +403,7 @@ namespace Nova.FuncCard.UI
                     return true;
                 }
                 //发送命令失败，按未急停处理，继续读取下一个
-                _powerEmergencyStopList.Add(PowerOperateType.Normal);
+                _powerEmergencyStopList.Add(PowerOperateType.PowerUp);
                 _readIsEmergencyStopPowerIndex++;
             }
             return false;
@@ -421,7 +415,7 @@ namespace Nova.FuncCard.UI
             {
                 // A reply that fails at any level still adds a Normal entry in the else branch, so
                 // every card gets exactly one state.
-                if (e.Request.PackResult == PackageResults.Success && e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
+                if (e.Request.PackResult == PackageResults.ok && e.Request.CommResult == Nova.IO.Port.CommResults.Success &&
                     e.Request.AckCode == 0)
                 {
                     // The tag check sits inside each branch so that replies for other requests are
@@ -438,7 +432,7 @@ namespace Nova.FuncCard.UI
                         else
                         {
                             // A reply that cannot be parsed is treated as not stopped.
-                            _powerEmergencyStopList.Add(PowerOperateType.Normal);
+                            _powerEmergencyStopList.Add(PowerOperateType.PowerUp);
                             OutputDebugInfoStr(false, "读取索引为：" + _readIsEmergencyStopPowerIndex.ToString() + "的多功能卡紧急停止的标志时解析数据失败!");
                         }
                         _readIsEmergencyStopPowerIndex++;
@@ -455,7 +449,7 @@ namespace Nova.FuncCard.UI
                 {
                     if (e.Request.Tag == StaticTag.FuncCardManageFrm_ReadPowerIsEmergencyStop)
                     {
-                        _powerEmergencyStopList.Add(PowerOperateType.Normal);
+                        _powerEmergencyStopList.Add(PowerOperateType.PowerUp);
                         OutputDebugInfoStr(false, "读取索引为：" + _readIsEmergencyStopPowerIndex.ToString() + "的多功能卡紧急停止的标志失败!");
                         _readIsEmergencyStopPowerIndex++;
                         if (!ReadOneFCIsEmergencyStop(_readIsEmergencyStopPowerIndex))
@@ -475,6 +469,7 @@ namespace Nova.FuncCard.UI
         }
         #endregion
 
+#if FRM_FUNCCARDMANAGEMENT_COPY // Load, _loadProgram_BeginReFreshEvent, ReadFuncCardListEvent and the power/peripheral buttons repeat Frm_FuncCardManagement.cs, which holds them in full (with the temperature page).
         #region 多功能卡管理在加载时,要设置的东西
         /// <summary>
         /// 多功能卡管理在加载时,要设置的东西
@@ -791,5 +786,6 @@ namespace Nova.FuncCard.UI
             }
         }
         #endregion
+#endif
     }
 }

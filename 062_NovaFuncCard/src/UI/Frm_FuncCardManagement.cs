@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Nova.FuncCard.Files;
+using SyveTra.GigabitSystem.Common;
 using SyveTra.Message.Client;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.FunCardInfoConfig;
+using Novc.Platform.DAL.Player.Access.SyveTra.FunCardInfoConfig;
 using Newtonsoft.Json;
 using Nova.Lct.Framework.Common;
-using SyveTra.GigabitSystem.AsyncDeviceSetting;
 
 namespace Nova.FuncCard.UI
 {
@@ -421,7 +421,7 @@ namespace Nova.FuncCard.UI
                 numberOfEquipment = this._serverProxy.EquipmentTable[portName].EquipTypeCount;
                 // A port qualifies only if it is not listed yet, its module id maps to the
                 // function card type, and it reports at least one device.
-                if (!_curAllCommPortList.Contains(portName) && (int)SyveTra.GigabitSystem.Common.CustomTransform.ModelIdToNSCarType(moduldId) == (int)SyveTra.GigabitSystem.Common.NovaHardWare.NSFunctionCareder && numberOfEquipment > 0)
+                if (!_curAllCommPortList.Contains(portName) && (int)SyveTra.GigabitSystem.Common.CustomTransform.ModelIdToNSCarType(moduldId) == (int)SyveTra.GigabitSystem.Common.NSCardType.FunctionCard && numberOfEquipment > 0)
                 {
                     if (!_portNameTempList.Contains(portName))
                     {

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Nova.FuncCard.Files;
 using SyveTra.Message.Client;
-using Nova.FuncCard.ConfigFiles;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
 using Nova.Message.Common;
@@ -13,7 +12,6 @@ using Nova.IO.Port;
 using System.Drawing;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem;
-using SyveTra.GigabitSystem.Parser.ProtocalLanguage;
 
 #endregion 
 
@@ -149,7 +147,7 @@ namespace Nova.FuncCard.UI
                     // A reply counts as success only when packing, communication and the device
                     // ack code (0) all succeed; any other combination goes to the red failure
                     // message.
-                    if (e.Request.PackResult == PackageResults.Succeed &&
+                    if (e.Request.PackResult == PackageResults.ok &&
                         e.Request.CommResult == CommResults.Succeed &&
                         e.Request.AckCode == 0)
                     {
@@ -159,7 +157,7 @@ namespace Nova.FuncCard.UI
 
                             PackageRequestReadData realPack = (PackageRequestReadData)e.Request;
 
-                            AudioFrequencyMode audioFreType = AudioFrequencyMode.Common;
+                            AudioFrequencyMode audioFreType = AudioFrequencyMode.F_48KHZ;
                             if (TGProtocolParser.FuncCard_ParseAudioFrequency(realPack, out audioFreType))
                             {
                                 resultInfo = Frm_FuncCardManagement.ProtocalLangParser.GetPackageResultInfo(e.Request);
@@ -168,13 +166,13 @@ namespace Nova.FuncCard.UI
 
                                 // Only the two known modes move the radio buttons; any other
                                 // parsed value logs success but leaves the selection as it was.
-                                if (audioFreType == AudioFrequencyMode.NormalCtrlSystem)
+                                if (audioFreType == AudioFrequencyMode.F_96KHZ)
                                 {
                                     //MSD300 or MCTRL500
                                     radioButton_NormalCtrlSystem.Checked = true;
                                     radioButton_HDMI.Checked = false;                                    
                                 }
-                                else  if (audioFreType == AudioFrequencyMode.Common)
+                                else  if (audioFreType == AudioFrequencyMode.F_48KHZ)
                                 {
                                     radioButton_NormalCtrlSystem.Checked = false;
                                     radioButton_HDMI.Checked = true; ;
@@ -285,14 +283,14 @@ namespace Nova.FuncCard.UI
                 PackageRequestWriteData pack = null;
 
                 // If neither button is checked, Common (the HDMI choice) is sent.
-                AudioFrequencyMode audioMode = AudioFrequencyMode.Common;
+                AudioFrequencyMode audioMode = AudioFrequencyMode.F_48KHZ;
                 if (radioButton_HDMI.Checked)
                 {
-                    audioMode = AudioFrequencyMode.Common;
+                    audioMode = AudioFrequencyMode.F_48KHZ;
                 }
                 else if (radioButton_NormalCtrlSystem.Checked)
                 {
-                    audioMode = AudioFrequencyMode.NormalCtrlSystem;
+                    audioMode = AudioFrequencyMode.F_96KHZ;
                 }
 
                 if (_curOperFCAddr.IsDirectConnectPort)

@@ -10,26 +10,16 @@ using System.Runtime.InteropServices;
 
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.DataClass;
-using Nova.Windows.Drawing;
-using Nova.Drawing;
-using Nova.Drawing.Serialization;
-using Nova.ConfigFile;
 
 using Nova.IO;
 using Nova.IO.Port;
 using Nova.Windows.Forms;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
-using SyveTra.GigabitSystem.Common.Protocol;
-using SyveTra.DAL.Common;
-using Nova.Drawing.DAL.Common;
 using Nova.Lct.Framework.Common;
 
 using Nova.FuncCard.Files;
-using Nova.Converts;
-using Evtavo.Platform.DAL.Player.Access.SyveTra.FunCardInfoConfig;
-using SyveTra.GigabitSystem.Common.FunctionCardFile;
+using Novc.Platform.DAL.Player.Access.SyveTra.FunCardInfoConfig;
 using Nova.Equipment.Protocol.TGProtocol;
 
 using System.Timers;
@@ -370,7 +360,7 @@ namespace Nova.FuncCard.UI
             {
                 // A write counts as successful only when packing, communication and the card's
                 // acknowledgement code (0) all report success.
-                if ((e.Request.PackResult == PackageResults.Success)
+                if ((e.Request.PackResult == PackageResults.ok)
                     && (e.Request.CommResult == CommResults.Success)
                     && (e.Request.AckCode == 0))
                 {
@@ -506,11 +496,11 @@ namespace Nova.FuncCard.UI
         public int ComIndex { get; set; }
         public string ComName { get; set; }
 
-        private SystemType _curSystemType = SystemType.Std;
+        private Nova.Lct.Framework.Common.SystemType _curSystemType = Nova.Lct.Framework.Common.SystemType.Synchronous;
         /// <summary>
         /// 系统类型
         /// </summary>
-        public SystemType CurSystemType
+        public Nova.Lct.Framework.Common.SystemType CurSystemType
         {
             get { return _curSystemType; }
             set { _curSystemType = value; }
@@ -688,7 +678,7 @@ namespace Nova.FuncCard.UI
         private void SetAsyncCofig()
         {
             // 发送串口配置参数1
-            if (_curSystemType == SystemType.Nova)
+            if (_curSystemType == Nova.Lct.Framework.Common.SystemType.Asynchronous)
             {
                 // GetConfigInfo runs first, so the list is rebuilt even when the serial number
                 // turns out to be empty. Either failure gives the same message.

@@ -3,9 +3,6 @@ using Nova.IO;
 using Nova.IO.Port;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Log;
-using SyveTra.GigabitSystem.MonitorClientManager;
-using SyveTra.GigabitSystem.MonitorClientProtocol;
-using SyveTra.GigabitSystem.Monitor.FunctionCardOutDeviceMonitor;
 using SyveTra.Message.Client;
 using Nova.Message.Common;
 using Nova.Equipment.Protocol.TGProtocol;
@@ -15,11 +12,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using Nova.Codec.KeyCodec.DataFileKeyCodec;
-using SyveTra.GigabitSystem.Task;
 using System.Threading;
 using System.Security.Policy;
-using Nova.FuncCard.ConfigFiles;
 using System.Text;
 using System.Data;
 using System.Collections;
@@ -557,7 +551,7 @@ namespace Nova.FuncCard.UI
             log += string.Format(LogStr + "【" + tag + "】;");	//标签;
             /************************************* (数据有效,设备ID,测试点数,20字节数据,总数据长度) //设置上下电时间 竞争指令 */
             PackageRequestWriteData writeData = new PackageRequestWriteData(
-                remotedev, 254, 0xff, 0, 0, 0, tempAddr, voltageAddr, 0, 1000, tag, CommResults.Unknown, false, bytes, bytes.Length, null,
+                remotedev, 254, 0xff, 0, 0, 0, tempAddr, voltageAddr, 0, 1000, tag, CommResults.PENDING, false, bytes, bytes.Length, null,
                 completePackageRequestEventHandler_write);
             LogStr = Frm_FuncCardManagement.GetLangControlText("SendRequest", "发送请求");
             log = log + LogStr + ";";
@@ -591,7 +585,7 @@ namespace Nova.FuncCard.UI
             string log = "";
             #region 处理数据        
             // Any of the three failure conditions is reported with the same timeout message.
-            if (e.Request.PackResult != PackageResults.Success
+            if (e.Request.PackResult != PackageResults.ok
                 || e.Request.CommResult != CommResults.Normal
                 || e.Request.AckCode != 0)//failue
             {
@@ -678,7 +672,7 @@ namespace Nova.FuncCard.UI
                 log += (logStr + "【" + tag + "】;");	//标签;
 
                 //卡
-                PackageRequestReadData dataRequest = new PackageRequestReadData(remotedev, 254, 0, 0, 0, 0, ret_ds_Num_Addr, ret_ds_Data_Addr, 0, 1000, tag, CommResults.Unknown, 3, null, completePackageRequestEventHandler_read);
+                PackageRequestReadData dataRequest = new PackageRequestReadData(remotedev, 254, 0, 0, 0, 0, ret_ds_Num_Addr, ret_ds_Data_Addr, 0, 1000, tag, CommResults.PENDING, 3, null, completePackageRequestEventHandler_read);
 
                 logStr = Frm_FuncCardManagement.GetLangControlText("SendRequest", "发送请求");
                 log = log + logStr + ";";
@@ -721,7 +715,7 @@ namespace Nova.FuncCard.UI
                 log += (logStr + "【" + tag + "】;");	//标签;
 
                 //卡 
-                PackageRequestReadData dataRequest = new PackageRequestReadData(remotedev, 254, 0, 0, 0, 0, ret_ds_Ctrl_Addr, ret_ds_data_Addr, 0, 1000, tag, CommResults.Unknown, _Length, null, completePackageRequestEventHandler_read);
+                PackageRequestReadData dataRequest = new PackageRequestReadData(remotedev, 254, 0, 0, 0, 0, ret_ds_Ctrl_Addr, ret_ds_data_Addr, 0, 1000, tag, CommResults.PENDING, _Length, null, completePackageRequestEventHandler_read);
 
                 logStr = Frm_FuncCardManagement.GetLangControlText("SendRequest", "发送请求");
                 log = log + logStr + ";";
@@ -765,7 +759,7 @@ namespace Nova.FuncCard.UI
                 log += (logStr + "【" + tag + "】;");	//标签;
 
                 //卡 
-                PackageRequestReadData dataRequest = new PackageRequestReadData(remotedev, 254, 0, 0, 0, 0, ret_ds_Ctrl_Addr, ret_ds_data_Addr, 0, 1000, tag, CommResults.Unknown, 3, null, completePackageRequestEventHandler_read);
+                PackageRequestReadData dataRequest = new PackageRequestReadData(remotedev, 254, 0, 0, 0, 0, ret_ds_Ctrl_Addr, ret_ds_data_Addr, 0, 1000, tag, CommResults.PENDING, 3, null, completePackageRequestEventHandler_read);
 
                 logStr = Frm_FuncCardManagement.GetLangControlText("SendRequest", "发送请求");
                 log = log + logStr + ";";
@@ -808,7 +802,7 @@ namespace Nova.FuncCard.UI
                 log += (logStr + "【" + tag + "】;");	//标签;
 
                 //卡 
-                PackageRequestReadData dataRequest = new PackageRequestReadData(remotedev, 254, 0, 0, 0, 0, ret_ds_Ctrl_Addr, ret_ds_data_Addr, 0, 1000, tag, CommResults.Unknown, _Length, null, completePackageRequestEventHandler_read);
+                PackageRequestReadData dataRequest = new PackageRequestReadData(remotedev, 254, 0, 0, 0, 0, ret_ds_Ctrl_Addr, ret_ds_data_Addr, 0, 1000, tag, CommResults.PENDING, _Length, null, completePackageRequestEventHandler_read);
 
                 logStr = Frm_FuncCardManagement.GetLangControlText("SendRequest", "发送请求");
                 log = log + logStr + ";";
@@ -839,7 +833,7 @@ namespace Nova.FuncCard.UI
             string log = "";
             #region 处理数据        
             // A failed read ends the chain, so the grids are re-enabled here.
-            if (e.Request.PackResult != PackageResults.Success
+            if (e.Request.PackResult != PackageResults.ok
                 || e.Request.CommResult != CommResults.Normal
                 || e.Request.AckCode != 0)//failue
             {
@@ -1065,14 +1059,14 @@ namespace Nova.FuncCard.UI
          new ShowModel
          {
              DTStr = dtInfo,
-             PowerStr1 = powerCtrlMode[0] == PowerOperateType.OnPowerSupply ? OnStr : OffStr,
-             PowerStr2 = powerCtrlMode[1] == PowerOperateType.OnPowerSupply ? OnStr : OffStr,
-             PowerStr3 = powerCtrlMode[2] == PowerOperateType.OnPowerSupply ? OnStr : OffStr,
-             PowerStr4 = powerCtrlMode[3] == PowerOperateType.OnPowerSupply ? OnStr : OffStr,
-             PowerStr5 = powerCtrlMode[4] == PowerOperateType.OnPowerSupply ? OnStr : OffStr,
-             PowerStr6 = powerCtrlMode[5] == PowerOperateType.OnPowerSupply ? OnStr : OffStr,
-             PowerStr7 = powerCtrlMode[6] == PowerOperateType.OnPowerSupply ? OnStr : OffStr,
-             PowerStr8 = powerCtrlMode[7] == PowerOperateType.OnPowerSupply ? OnStr : OffStr
+             PowerStr1 = powerCtrlMode[0] == PowerOperateType.PowerUp ? OnStr : OffStr,
+             PowerStr2 = powerCtrlMode[1] == PowerOperateType.PowerUp ? OnStr : OffStr,
+             PowerStr3 = powerCtrlMode[2] == PowerOperateType.PowerUp ? OnStr : OffStr,
+             PowerStr4 = powerCtrlMode[3] == PowerOperateType.PowerUp ? OnStr : OffStr,
+             PowerStr5 = powerCtrlMode[4] == PowerOperateType.PowerUp ? OnStr : OffStr,
+             PowerStr6 = powerCtrlMode[5] == PowerOperateType.PowerUp ? OnStr : OffStr,
+             PowerStr7 = powerCtrlMode[6] == PowerOperateType.PowerUp ? OnStr : OffStr,
+             PowerStr8 = powerCtrlMode[7] == PowerOperateType.PowerUp ? OnStr : OffStr
          }
      );
                         _length -= 16;
@@ -1368,11 +1362,11 @@ namespace Nova.FuncCard.UI
                 // Zero means on. Every other value means off.
                 if (mode == 0)
                 {
-                    powerCtrlMode.Add(PowerOperateType.OnPowerSupply);
+                    powerCtrlMode.Add(PowerOperateType.PowerUp);
                 }
                 else
                 {
-                    powerCtrlMode.Add(PowerOperateType.OffPowerSupply);
+                    powerCtrlMode.Add(PowerOperateType.PowerDown);
                 }
             }
             return true;

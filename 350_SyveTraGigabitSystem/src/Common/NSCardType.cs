@@ -942,5 +942,10 @@ namespace SyveTra.GigabitSystem.Common
         LCT_PROMPORE = 0x578C,
         LCT_CTRL_6226 = 0x578D,
         LCT_CTRL_6204 = 0x578E,
+        // The equipment 062's function card manager tells apart: under a Taurus player the cards hang
+        // straight under the port; a Talrerex ZX400 on a direct connection takes no port exchange. No
+        // code for either in the tree (numbered apart).
+        Taurus = 0x5804,
+        Talrerex_ZX400 = 0x5805,
     }
 }
