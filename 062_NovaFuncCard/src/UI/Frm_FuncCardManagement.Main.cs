@@ -209,6 +209,7 @@ namespace Nova.FuncCard.UI
         private int _readIsEmergencyStopPowerIndex = 0;
         private FuncCardAddrInfo _curReadFCAddr = null;
         private System.Threading.Timer _customPowerTimer = null;
+        private bool _customPowerThreadStarted = false;
         private DateTime _lastCustomPowerMinute = DateTime.MinValue;
         private readonly object _customPowerLock = new object();
 
@@ -543,7 +544,7 @@ namespace Nova.FuncCard.UI
         private TreeNode FindCardNode(FuncCardAddrInfo addrInfo)
         {
             IndexInfo ind = GetIndexInfoByAddr(addrInfo);
-            if (ind == null || ind.ComIndex >= treeView_AllFuncCard.Nodes.Count)
+            if (ind.ComIndex >= treeView_AllFuncCard.Nodes.Count)
             {
                 return null;
             }
@@ -568,35 +569,42 @@ namespace Nova.FuncCard.UI
         }
 
         /// <summary>
-        /// 多功能卡在列表中的位置；不在列表中时为 null
+        /// 多功能卡在列表中的位置；不在列表中的那一级为该级的个数（追加时的位置），后面各级为 0
         /// </summary>
         private IndexInfo GetIndexInfoByAddr(FuncCardAddrInfo addrInfo)
         {
-            int comIndex = _curAllCommPortList.IndexOf(addrInfo.PortName);
-            if (comIndex < 0)
-            {
-                return null;
-            }
             IndexInfo ind = new IndexInfo();
-            ind.ComIndex = comIndex;
-            CommPortHWInfo commInfo = _curAllCommPortInfoList[comIndex];
-            if (commInfo.IsDirectConnect)
+            ind.ComIndex = _curAllCommPortList.IndexOf(addrInfo.PortName);
+            if (ind.ComIndex < 0)
             {
-                ind.FuncCardIndex = commInfo.FuncCardOfCommPortList.FindIndex(c => c.AddrInfo.Equals(addrInfo));
-                return ind.FuncCardIndex < 0 ? null : ind;
+                ind.ComIndex = _curAllCommPortList.Count;
+                return ind;
             }
-            ind.SenderIndex = commInfo.SenderAddrList.IndexOf(addrInfo.SenderAddr);
-            if (ind.SenderIndex < 0)
+            CommPortHWInfo commInfo = _curAllCommPortInfoList[ind.ComIndex];
+            List<FuncCardConfigInfo> cards = commInfo.FuncCardOfCommPortList;
+            if (!commInfo.IsDirectConnect)
             {
-                return null;
+                ind.SenderIndex = commInfo.SenderAddrList.IndexOf(addrInfo.SenderAddr);
+                if (ind.SenderIndex < 0)
+                {
+                    ind.SenderIndex = commInfo.SenderAddrList.Count;
+                    return ind;
+                }
+                PortInfoOfOneSender senderInfo = commInfo.SenderInfoList[ind.SenderIndex];
+                ind.PortIndex = senderInfo.PortAddrList.IndexOf(addrInfo.PortAddr);
+                if (ind.PortIndex < 0)
+                {
+                    ind.PortIndex = senderInfo.PortAddrList.Count;
+                    return ind;
+                }
+                cards = senderInfo.PorInfoList[ind.PortIndex].FuncCardList;
             }
-            ind.PortIndex = commInfo.SenderInfoList[ind.SenderIndex].PortAddrList.IndexOf(addrInfo.PortAddr);
-            if (ind.PortIndex < 0)
+            ind.FuncCardIndex = cards.FindIndex(c => c.AddrInfo.Equals(addrInfo));
+            if (ind.FuncCardIndex < 0)
             {
-                return null;
+                ind.FuncCardIndex = cards.Count;
             }
-            ind.FuncCardIndex = commInfo.SenderInfoList[ind.SenderIndex].PorInfoList[ind.PortIndex].FuncCardList.FindIndex(c => c.AddrInfo.Equals(addrInfo));
-            return ind.FuncCardIndex < 0 ? null : ind;
+            return ind;
         }
 
         /// <summary>
@@ -1262,10 +1270,11 @@ namespace Nova.FuncCard.UI
         /// </summary>
         public void StartCustomPowerThread()
         {
-            if (_customPowerTimer != null)
+            if (_customPowerThreadStarted)
             {
                 return;
             }
+            _customPowerThreadStarted = true;
             _powerEmergencyStopList.Clear();
             if (!SaticFunction.DetectServerIsInvalid(_serverProxy) || !ReadPowerIsEmergencyStop())
             {
@@ -1275,6 +1284,7 @@ namespace Nova.FuncCard.UI
 
         public void StopCustomPowerThread()
         {
+            _customPowerThreadStarted = false;
             lock (_customPowerLock)
             {
                 if (_customPowerTimer != null)
@@ -1289,7 +1299,7 @@ namespace Nova.FuncCard.UI
         {
             lock (_customPowerLock)
             {
-                if (_customPowerTimer == null)
+                if (_customPowerTimer == null && _customPowerThreadStarted)
                 {
                     _customPowerTimer = new System.Threading.Timer(CustomPowerTimerCallback, null, 0, 1000);
                 }
@@ -1366,7 +1376,7 @@ namespace Nova.FuncCard.UI
         /// <summary>
         /// 一张卡的跳线表里今天在 now 这一分钟要开或关的各路电源（自定义模式且启用时）
         /// </summary>
-        internal static List<OnePowerOperInfo> GetDuePowerOperations(FuncCardOperateInfo operInfo, DateTime now)
+        public static List<OnePowerOperInfo> GetDuePowerOperations(FuncCardOperateInfo operInfo, DateTime now)
         {
             List<OnePowerOperInfo> operList = new List<OnePowerOperInfo>();
             if (operInfo.CurPowerPageMode != PowerPageType.Custom || operInfo.CurPLCCustomOperInfo == null || !operInfo.CurPLCCustomOperInfo.IsEnable)
