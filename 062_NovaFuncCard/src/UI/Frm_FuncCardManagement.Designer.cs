@@ -114,10 +114,15 @@ namespace Nova.FuncCard.UI
             this.ToolStripMenuItem_ExchangeCommStrip.Text = "互换串口";
             this.ToolStripMenuItem_ExchangeCommStrip.Click += new System.EventHandler(this.ToolStripMenuItem_ExchangeCommStrip_Click);
             // 
-            // imageList_Tree (blank: the node images are placeholders)
+            // imageList_Tree
             // 
             this.imageList_Tree.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
             this.imageList_Tree.ImageSize = new System.Drawing.Size(16, 16);
+            // Blank placeholders for the seven node icons (ImageIndex: sender, port, card, error, player, comm port, comm port error).
+            for (int i = 0; i < 7; i++)
+            {
+                this.imageList_Tree.Images.Add(new System.Drawing.Bitmap(16, 16));
+            }
             // 
             // contextMenuStrip_Tree
             // 
