@@ -696,6 +696,11 @@ namespace Nova.FuncCard.UI
             {
                 return;
             }
+            FuncCardOperateInfo operInfo = GetSysDataOf(card.AddrInfo);
+            if (operInfo != null)
+            {
+                _monitorInfo.SetPowerAndFanCnt(operInfo.MonitorPowerCnt, operInfo.MonitorFanCnt);
+            }
             switch (_curOperType)
             {
                 case OperPageType.PowerManage:

@@ -19,6 +19,7 @@ namespace Nova.FuncCard.UI
     {
         private LCTServerMessageProxy _serverProxy = null;
         private bool _isValidAddr = false;
+        private bool _isSettingCnt = false;
 
         public event ModifyPowerAndFanCntDel ModifyPowerAndFanCntEvent;
 
@@ -112,9 +113,20 @@ namespace Nova.FuncCard.UI
             return value.IsValid ? value.Value.ToString("0.#") + unit : StaticValueInfo.InvalidStr;
         }
 
+        /// <summary>
+        /// 显示保存过的电源路数和风扇个数（不触发修改事件）
+        /// </summary>
+        public void SetPowerAndFanCnt(int powerCnt, int fanCnt)
+        {
+            _isSettingCnt = true;
+            numericUpDown_PowerCnt.Value = Math.Max(0, Math.Min(powerCnt, StaticValueInfo.PowerMaxCount));
+            numericUpDown_FanCnt.Value = Math.Max(0, Math.Min(fanCnt, StaticValueInfo.FanMaxCount));
+            _isSettingCnt = false;
+        }
+
         private void numericUpDown_Cnt_ValueChanged(object sender, EventArgs e)
         {
-            if (CurCardConfigInfo != null && ModifyPowerAndFanCntEvent != null)
+            if (!_isSettingCnt && CurCardConfigInfo != null && ModifyPowerAndFanCntEvent != null)
             {
                 ModifyPowerAndFanCntEvent(CurCardConfigInfo.AddrInfo, (int)numericUpDown_PowerCnt.Value, (int)numericUpDown_FanCnt.Value);
             }
