@@ -37,5 +37,12 @@ namespace SyveTra.GigabitSystem.UI
         /// 监控显示项名称（同监控故障显示的各项）
         /// </summary>
         public static string[] DisplayTypeStr = { "发送卡", "接收卡状态", "温度", "监控卡状态", "湿度", "烟雾", "风扇", "电源", "箱体状态", "箱门状态", "发送卡DVI", "外置设备", "智能模组" };
+
+        /// <summary>
+        /// 温度单位：摄氏度、华氏度
+        /// </summary>
+        public static string CelsiusUnit = "℃";
+
+        public static string FahrenheitUnit = "℉";
     }
 }
