@@ -31,12 +31,12 @@ namespace SyveTra.GigabitSystem.UI
 
             _protocalFileName = proxyLangName;
             _protocalLangParser = new SyveTra.GigabitSystem.Language.ProtocalLanguageParser(proxyLangName);
-            MultiLanguageUtils.ReadLanguageResource(proxyLangName, "Protocol_Interface", ref ProtocalHashTable);
+            MultiLanguageUtils.ReadLanguageResource(proxyLangName, "Protocol_Interface", out ProtocalHashTable);
             MultiLanguageUtils.UpdateLanguage(LanFileName, this);
 
             // LangHashTable must be loaded before the first GetLangControlText call below, or
             // every lookup falls back to its built-in default text.
-            MultiLanguageUtils.ReadLanguageResource(LanFileName, "Frm_MonitorStatusDisplayInfo", ref LangHashTable);
+            MultiLanguageUtils.ReadLanguageResource(LanFileName, "Frm_MonitorStatusDisplayInfo", out LangHashTable);
 
 
             StaticValueInfo.MonitorFrmText = GetLangControlText("FrmText", StaticValueInfo.MonitorFrmText);

@@ -182,7 +182,7 @@ namespace SyveTra.GigabitSystem.UI
             bool result = this.SaveEMailSettingConfigFile(this._saveFileName, config, out errMsg);
             if (!result)
             {
-                CustomTransform.GetLanguageString("ApplyEmailCfgFailed_Tip", LangHashTable, ref errMsg);
+                CustomTransform.GetLanguageString("ApplyEmailCfgFailed_Tip", LangHashTable, out errMsg);
                 // Falls back to a built-in message when no localized text is found.
                 if (string.IsNullOrEmpty(errMsg))
                 {

@@ -46,7 +46,7 @@ namespace SyveTra.GigabitSystem.UI
             string infoMsg = "";
             string alarmTitle = "";
             //故障信息
-            if (CustomTransform.GetLanguageString("EmailErrorInfo", LangHashTable, ref alarmTitle) == false)
+            if (CustomTransform.GetLanguageString("EmailErrorInfo", LangHashTable, out alarmTitle) == false)
             {
                 alarmTitle = "故障信息:";
             }
@@ -62,7 +62,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (tmpData.SenderDviExceptionCnt != 0x00)
                     {
 
-                        if (CustomTransform.GetLanguageString("EmailSenderDviError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailSenderDviError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "发送卡DVI异常：";
                         }
@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.SBStatusErrCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailScannerError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailScannerError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "接收卡故障：";
                         }
@@ -86,7 +86,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.TemperatureAlarmCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailTemperatureError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailTemperatureError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "温度故障：";
                         }
@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.HumidityAlarmCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailHumidityError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailHumidityError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "湿度故障：";
                         }
@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.SmokeAlarmCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailSmokeError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailSmokeError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "烟雾故障：";
                         }
@@ -122,7 +122,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.FanAlarmSwitchCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailFanError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailFanError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "风扇故障：";
                         }
@@ -135,7 +135,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.PowerAlarmSwitchCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailPowerError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailPowerError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "电源故障：";
                         }
@@ -148,7 +148,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.MCStatusErrCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailMCCardError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailMCCardError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "监控卡故障：";
                         }
@@ -161,7 +161,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.SoketAlarmCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailFlatCableError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailFlatCableError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "箱体故障：";
                         }
@@ -174,7 +174,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.GeneralSwitchErrCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailCableDoorError", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailCableDoorError", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "箱门故障：";
                         }
@@ -210,7 +210,7 @@ namespace SyveTra.GigabitSystem.UI
 
             errStrMsg = "";
             string faultMsg = "";
-            if (CustomTransform.GetLanguageString("EmailAlarmInfo", LangHashTable, ref alarmTitle) == false)
+            if (CustomTransform.GetLanguageString("EmailAlarmInfo", LangHashTable, out alarmTitle) == false)
             {
                 alarmTitle = "告警信息:";
             }
@@ -225,7 +225,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.SBStatusErrCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailScannerAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailScannerAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "接收卡告警：";
                         }
@@ -237,7 +237,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.TemperatureAlarmCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailTemperatureAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailTemperatureAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "温度告警：";
                         }
@@ -249,7 +249,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.HumidityAlarmCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailHumidityAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailHumidityAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "湿度告警：";
                         }
@@ -261,7 +261,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.SmokeAlarmCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailSmokeAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailSmokeAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "烟雾告警：";
                         }
@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.FanAlarmSwitchCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailFanAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailFanAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "风扇告警：";
                         }
@@ -286,7 +286,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.PowerAlarmSwitchCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailPowerAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailPowerAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "电源告警：";
                         }
@@ -299,7 +299,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.MCStatusErrCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailMCCardAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailMCCardAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "监控卡告警：";
                         }
@@ -312,7 +312,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.SoketAlarmCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailFlatCableAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailFlatCableAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "箱体告警：";
                         }
@@ -325,7 +325,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (tmpData.GeneralSwitchErrCount != 0)
                     {
-                        if (CustomTransform.GetLanguageString("EmailCableDoorAlarm", LangHashTable, ref remarkMsg) == false)
+                        if (CustomTransform.GetLanguageString("EmailCableDoorAlarm", LangHashTable, out remarkMsg) == false)
                         {
                             remarkMsg = "开启的箱门：";
                         }
@@ -383,7 +383,7 @@ namespace SyveTra.GigabitSystem.UI
             string allMsgStr = infoMsg + "\t" + faultMsg;
             if (screenNames != "")
             {
-                if (CustomTransform.GetLanguageString("EmailGreetings", LangHashTable, ref remarkMsg) == false)
+                if (CustomTransform.GetLanguageString("EmailGreetings", LangHashTable, out remarkMsg) == false)
                 {
                     remarkMsg = "您好：";
                 }
@@ -391,7 +391,7 @@ namespace SyveTra.GigabitSystem.UI
                 remarkMsg += "\t" + titleMsg + "!\r\n";
                 allMsgStr = remarkMsg + "\t" + allMsgStr;
 
-                if (CustomTransform.GetLanguageString("EmailAlarmDealWith", LangHashTable, ref remarkMsg) == false)
+                if (CustomTransform.GetLanguageString("EmailAlarmDealWith", LangHashTable, out remarkMsg) == false)
                 {
                     remarkMsg = "请及时到现场处理故障或告警！";
                 }
@@ -400,11 +400,11 @@ namespace SyveTra.GigabitSystem.UI
 
                 string remarkMsg1 = "";
                 string remarkMsg2 = "";
-                if (CustomTransform.GetLanguageString("CurNotifyTimes", LangHashTable, ref remarkMsg1) == false)
+                if (CustomTransform.GetLanguageString("CurNotifyTimes", LangHashTable, out remarkMsg1) == false)
                 {
                     remarkMsg1 = "当前故障通知次数:";
                 }
-                if (CustomTransform.GetLanguageString("MaxNotifyTimes", LangHashTable, ref remarkMsg2) == false)
+                if (CustomTransform.GetLanguageString("MaxNotifyTimes", LangHashTable, out remarkMsg2) == false)
                 {
                     remarkMsg2 = "最多通知次数:";
                 }
@@ -469,7 +469,7 @@ namespace SyveTra.GigabitSystem.UI
                     // count was just reset, so this is always the first mail of a new run. When
                     // result is false, repeats stop once three have gone out.
                     string CurTitle = "";
-                    if (CustomTransform.GetLanguageString("MonitorErrorNotification", LangHashTable, ref CurTitle) == false)
+                    if (CustomTransform.GetLanguageString("MonitorErrorNotification", LangHashTable, out CurTitle) == false)
                     {
                         CurTitle = "监控故障通知";
                     }
@@ -511,7 +511,7 @@ namespace SyveTra.GigabitSystem.UI
             // The recovery notice lists no screens and carries no counter. It goes to the same
             // daily log file as the fault notices.
             string CurTitle = "";
-            if (CustomTransform.GetLanguageString("MonitorSytstemRecoverNotification", LangHashTable, ref CurTitle) == false)
+            if (CustomTransform.GetLanguageString("MonitorSytstemRecoverNotification", LangHashTable, out CurTitle) == false)
             {
                 CurTitle = "监控系统恢复通知";
             }
@@ -519,7 +519,7 @@ namespace SyveTra.GigabitSystem.UI
 
             string remarkMsg = "";
             string allMsgStr = "";
-            if (CustomTransform.GetLanguageString("EmailGreetings", LangHashTable, ref remarkMsg) == false)
+            if (CustomTransform.GetLanguageString("EmailGreetings", LangHashTable, out remarkMsg) == false)
             {
                 remarkMsg = " 您好：";
             }
@@ -527,7 +527,7 @@ namespace SyveTra.GigabitSystem.UI
             allMsgStr = allMsgStr + CurTitle + "\r\n\t";
 
             string msgStr = "";
-            if (CustomTransform.GetLanguageString("MonitorMessageNotification", LangHashTable, ref msgStr) == false)
+            if (CustomTransform.GetLanguageString("MonitorMessageNotification", LangHashTable, out msgStr) == false)
             {
                 msgStr = "系统已恢复正常！";
             }
@@ -700,7 +700,7 @@ namespace SyveTra.GigabitSystem.UI
         private bool CreateExcelFile()
         {            
             string msg = "";
-            if (CustomTransform.GetLanguageString("DataName", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("DataName", LangHashTable, out msg) == false)
             {
                 msg = "名称";
             }
@@ -709,7 +709,7 @@ namespace SyveTra.GigabitSystem.UI
             DataTable dt = new DataTable("Datas");
             dt.Columns.Add(msg, Type.GetType("System.String"));
                     
-            if (CustomTransform.GetLanguageString("DataTime", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("DataTime", LangHashTable, out msg) == false)
             {
                 msg = "次数";
             }
@@ -717,13 +717,13 @@ namespace SyveTra.GigabitSystem.UI
 
             // msg is reused for every label. Each lookup either overwrites it or the fallback
             // does.
-            if (CustomTransform.GetLanguageString("SystemRefeshIndex", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("SystemRefeshIndex", LangHashTable, out msg) == false)
             {
                 msg = "系统刷新";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.SystemRefeshIndex);
 
-            if (CustomTransform.GetLanguageString("SenderErrCount", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("SenderErrCount", LangHashTable, out msg) == false)
             {
                 msg = "发送卡故障";
             }
@@ -731,55 +731,55 @@ namespace SyveTra.GigabitSystem.UI
 
             // Row labels reuse the e-mail translation keys. Only some fallbacks differ from the
             // e-mail wording.
-            if (CustomTransform.GetLanguageString("EmailScannerError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailScannerError", LangHashTable, out msg) == false)
             {
                 msg = "接收卡故障";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.ReceiveCardErroeIndex);
 
-            if (CustomTransform.GetLanguageString("EmailMCCardError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailMCCardError", LangHashTable, out msg) == false)
             {
                 msg = "监控卡故障";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.MCStatusErrCount);
 
-            if (CustomTransform.GetLanguageString("EmailTemperatureError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailTemperatureError", LangHashTable, out msg) == false)
             {
                 msg = "温度告警";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.TemperatureMonitorErrorIndex);
 
-            if (CustomTransform.GetLanguageString("EmailSmokeError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailSmokeError", LangHashTable, out msg) == false)
             {
                 msg = "烟雾告警";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.SmokeMonitorErrorIndex);
 
-            if (CustomTransform.GetLanguageString("EmailHumidityError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailHumidityError", LangHashTable, out msg) == false)
             {
                 msg = "湿度告警";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.HumidityAlarmCount);
 
-            if (CustomTransform.GetLanguageString("EmailFlatCableError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailFlatCableError", LangHashTable, out msg) == false)
             {
                 msg = "箱体告警";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.CabinetMonitorIndex);
 
-            if (CustomTransform.GetLanguageString("EmailPowerError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailPowerError", LangHashTable, out msg) == false)
             {
                 msg = "电源告警";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.PowerAlarmSwitchCount);
 
-            if (CustomTransform.GetLanguageString("EmailCableDoorError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailCableDoorError", LangHashTable, out msg) == false)
             {
                 msg = "箱门告警";
             }
             dt.Rows.Add(msg, this._systemRunRecordData.CabinetDoorMonitorIndex);
 
-            if (CustomTransform.GetLanguageString("EmailFanError", LangHashTable, ref msg) == false)
+            if (CustomTransform.GetLanguageString("EmailFanError", LangHashTable, out msg) == false)
             {
                 msg = "风扇告警";
             }

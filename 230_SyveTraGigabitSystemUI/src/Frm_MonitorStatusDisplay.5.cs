@@ -131,7 +131,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 DateTime now = DateTime.Now;
                 string msgInfo = "";
-                bool isTranslated = CustomTransform.GetLanguageString("SystemRefreshRecord", LangHashTable, ref msgInfo);
+                bool isTranslated = CustomTransform.GetLanguageString("SystemRefreshRecord", LangHashTable, out msgInfo);
 
                 if (!isTranslated)
                 {
@@ -986,9 +986,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void CtrlOperater_SetPowerPageIsManualEvent(object sender, SetPowerModeIsManualEventArgs e)
         {
-            if (f != null)
+            if (SetPowerPageIsManualEvent != null)
             {
-                f(sender, e);
+                SetPowerPageIsManualEvent(sender, e);
             }
         }
     }

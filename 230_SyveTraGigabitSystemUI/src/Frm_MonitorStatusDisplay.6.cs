@@ -223,7 +223,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 Directory.CreateDirectory(logFolder);
             }
-            MonitorControlLogFile ctrlLogFile = new MonitorControlLogFile(logFileName, Nova.Xml.XmlFile.XmlFileFlag.Normal, out isSucceed);
+            MonitorControlLogFile ctrlLogFile = new MonitorControlLogFile(logFileName, Nova.Xml.XmlFile.XmlFileFlag.AutoCreate, out isSucceed);
             //增加记录信息
             bool isAddSucceed = ctrlLogFile.AddCtrlLogInfoInfo(ctrlInfo);
         }
@@ -698,7 +698,7 @@ namespace SyveTra.GigabitSystem.UI
             _senderStatusUC.CustomToolTipFont = CurrentFont;
             _senderStatusUC.CommPortFont = CurrentFont;
             _senderStatusUC.SenderNumFont = CurrentFont;
-            _senderStatusUC.UpdateLanguage(this.LangHashTable);
+            _senderStatusUC.UpdateLanguage(LangHashTable);
 
             //清空页面
             tabControl_ScreenLayout.TabPages.Clear();
@@ -767,7 +767,7 @@ namespace SyveTra.GigabitSystem.UI
                     this._marsMonitorDisplayList[screenIndex].CustomToolTipFont = CurrentFont;
                     this._marsMonitorDisplayList[screenIndex].SimpleOrStandardScreenFont = CurrentFont;
                     this._marsMonitorDisplayList[screenIndex].ComplexScreenFont = CurrentFont;
-                    this._marsMonitorDisplayList[screenIndex].UpdateLanguage(this.LangHashTable);
+                    this._marsMonitorDisplayList[screenIndex].UpdateLanguage(LangHashTable);
                     
                     // Cached monitor data is pushed into a new viewer only after a refresh has
                     // completed. Only senders that have both cached data and a successful read

@@ -85,12 +85,12 @@ namespace SyveTra.GigabitSystem.UI
                     for (int i = 0; i < _senderStatusDic[monitorKey].Count; i++)
                     {
                         // 未检测状态
-                        if (WorkStatusType.MonitorStatusCountReset == _senderStatusDic[monitorKey][i])
+                        if (WorkStatusType.Unknown == _senderStatusDic[monitorKey][i])
                         {
                             continue;
                         }
                         _curMonitorValidInfo.IsSenderDVIValid = true;
-                        if (WorkStatusType.MonitorStatusCountOne == _senderStatusDic[monitorKey][i])
+                        if (WorkStatusType.Error == _senderStatusDic[monitorKey][i])
                         {
                             curFaultInfo.SenderDviExceptionCnt++;
                         }
@@ -179,7 +179,7 @@ namespace SyveTra.GigabitSystem.UI
                 String curOnlyMonitorKey = "";
                 Boolean isSetFanAlarm = false;
                 UInt32 curSetFanAlarmCnt = 0;
-                ScanBoardRowLineStatus curRowLineStatus = null;
+                ScanBdAllModuleRowLineStatus curRowLineStatus = null;
                 List<Boolean> generalStatusList = null;
                 VirtualModeType realModeType = VirtualModeType.Unknown;
                 MonitorInfoResult monitorInfoResult = MonitorInfoResult.InfoNormal;
@@ -290,7 +290,7 @@ namespace SyveTra.GigabitSystem.UI
 
                                     // 统计温湿度
                                     StatisticsMonitorInfo.CaculateTempStatisticsInfo(curSmdMohitorData, displayMonitorSysData.TemperatureThreshold,
-                                       out tempCompareResult, out monitorInfoResult, out curStatiTempAndhumiInfo);
+                                       out tempCompareResult, out monitorInfoResult, ref curStatiTempAndhumiInfo);
 
                                     if (displayMonitorSysData.IsUpdateTemperature)
                                     {
@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.UI
                                         _curMonitorTypeInfo.IsUpdateRowLine = true;
                                         if (curSmdMohitorData.IsConnectMC)
                                         {
-                                            if (ParseRowLineData.ParseScanBoardRowLineData(curSmdMohitorData.ModuleStatusBytes, curSmdMohitorData.IsConnectMC,
+                                            if (ParseModuleRowLineData.ParseScanBoardRowLineData(curSmdMohitorData,
                                                 realModeType, out curRowLineStatus))
                                             {
                                                 StatisticsMonitorInfo.GetRowLineFaultInfo(curSmdMohitorData, curRowLineStatus, out monitorInfoResult);
@@ -560,7 +560,7 @@ namespace SyveTra.GigabitSystem.UI
                     // call itself.
                     if (_frmIsLoaded || bInFrmLoad)
                     {
-                        ErrInfoUC.UpdateCurErrInfo(_curFaultInfoDic, _curAlarmInfoDic, _curMonitorTypeInfo, _curMonitorValidInfo);
+                        ErrInfoUC.UpdateCurErrInfo(_curFaultInfoDic, _curAlarmInfoDic, _curMonitorTypeInfo, _curMonitorValidInfo, null);
                     }
                     // During load, only listeners and the panel are updated. The refresh, email
                     // and forwarding steps run only on later calls.

@@ -565,7 +565,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
 
                     // Only system controllers get an entry, with one state per equipment type. For
-                    // example, EquipTypeCount 4 gives four WorkStatus_Cannot_Read values until the
+                    // example, EquipTypeCount 4 gives four Unknown values until the
                     // first read replaces them.
                     if (CustomTransform.IsSystemController(equipInfo.ModuleID))
                     {
@@ -573,7 +573,7 @@ namespace SyveTra.GigabitSystem.UI
                         tempStatuskindList = new List<WorkStatusType>();
                         for (int i = 0; i < equipInfo.EquipTypeCount; i++)
                         {
-                            tempStatuskindList.Add(WorkStatusType.WorkStatus_Cannot_Read);
+                            tempStatuskindList.Add(WorkStatusType.Unknown);
                         }
 
                         // Keys come from the table's own key set, so each is added at most once.

@@ -158,7 +158,7 @@ namespace SyveTra.GigabitSystem.UI
 			bool flag = !this.DetectServerIsValid();
 			if (flag)
 			{
-				string langControlText = this.GetLangControlText("NotConnectSystem", "当前未连接诶到控制系统!");
+				string langControlText = GetLangControlText("NotConnectSystem", "当前未连接诶到控制系统!");
 				CustomMessageBox.ShowTopMostCustomMessageBox(this, langControlText, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
 			}
 			else

@@ -199,11 +199,11 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 保存每60次刷新的  机柜+单元板的故障信息
         /// </summary>
-        private Dictionary<string, MonitorErrData> _curFaultInfoDic = null;
+        private Nova.Xml.Serialization.SerializableDictionary<string, MonitorErrData> _curFaultInfoDic = null;
         /// <summary>
         /// 保存每60次刷新的  机柜+单元板的告警信息
         /// </summary>
-        private Dictionary<string, MonitorErrData> _curAlarmInfoDic = null;
+        private Nova.Xml.Serialization.SerializableDictionary<string, MonitorErrData> _curAlarmInfoDic = null;
 
 		/// <summary>
 		/// 监控所有的状态信息  2014-9-3
@@ -339,8 +339,8 @@ namespace SyveTra.GigabitSystem.UI
             this._monitorDataDicDic = new Dictionary<string, Dictionary<string, ScannerMonitorData>>();
             this._monitorResInfDic = new Dictionary<string, ReadOneCommPortStatusResInfo>();
             this._senderStatusDic = new Dictionary<string, List<WorkStatusType>>();
-            this._curFaultInfoDic = new Dictionary<string, MonitorErrData>();
-            this._curAlarmInfoDic = new Dictionary<string, MonitorErrData>();
+            this._curFaultInfoDic = new Nova.Xml.Serialization.SerializableDictionary<string, MonitorErrData>();
+            this._curAlarmInfoDic = new Nova.Xml.Serialization.SerializableDictionary<string, MonitorErrData>();
             this._lastFaultInfoDic = new Dictionary<string, MonitorErrData>();
             this._lastAlarmInfoDic = new Dictionary<string, MonitorErrData>();
 
