@@ -11,6 +11,7 @@ using Nova.Control;
 using SyveTra.GigabitSystem.ProtocolEnum;
 
 using SyveTra.Message.Client;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -6,6 +6,7 @@ using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using System.IO;
 using Nova.Xml.Serialization;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -11,6 +11,7 @@ using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.Message.Client;
 using Nova.Xml;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {

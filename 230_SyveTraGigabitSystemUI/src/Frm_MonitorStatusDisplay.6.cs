@@ -223,7 +223,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 Directory.CreateDirectory(logFolder);
             }
-            MonitorControlLogFile ctrlLogFile = new MonitorControlLogFile(logFileName, Nova.Xml.XmlFile.XmlFileFlag.AutoCreate, out isSucceed);
+            MonitorControlLogFile ctrlLogFile = new MonitorControlLogFile(logFileName, Nova.Xml.XmlFile.XmlFileFlag.Normal, out isSucceed);
             //增加记录信息
             bool isAddSucceed = ctrlLogFile.AddCtrlLogInfoInfo(ctrlInfo);
         }

@@ -13,6 +13,7 @@ using Nova.Message.Common;
 using Nova.Windows.Forms;
 using Nova.Xml;
 using Nova.Xml.Serialization;
+using Nova.Net.Mail;
 namespace SyveTra.GigabitSystem.UI
 {
 	public partial class Frm_MonitorStatusDisplay : Form, ILCTFunctionForm

@@ -14,6 +14,7 @@ using SyveTra.GigabitSystem.Language;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using Nova.Windows.Forms;
 using Nova.Control.DoubleBufferControl;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {
