@@ -588,9 +588,9 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="displayName">子屏名称。</param>
         /// <param name="curType">监控类型。</param>
-        private void OneErrInfoFrm_ClickErrInfoEvent(String displayName, MonitorDisplayType curType)
+        private void OneErrInfoFrm_ClickErrInfoEvent(String displayName, SyveTra.GigabitSystem.Common.MonitorDisplayType curType)
         {
-            SetDisplayPagesAndType(displayName, curType);
+            SetDisplayPagesAndType(displayName, (MonitorDisplayType)curType);
         }
         #endregion
         #region 控制屏界面
