@@ -1,4 +1,5 @@
 using System;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {

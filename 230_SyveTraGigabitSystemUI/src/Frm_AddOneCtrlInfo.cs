@@ -8,6 +8,7 @@ using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.DataClass;
 using Nova.Control.DoubleBufferControl;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {

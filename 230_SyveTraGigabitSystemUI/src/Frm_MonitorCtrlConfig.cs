@@ -8,6 +8,7 @@ using Nova.Windows.Forms;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
 using Nova.FuncCard.Files;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -712,9 +712,9 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (displayInfo.LedInfoDic[commPortStr][j] == null)
                         continue;
-                    // GetScreenPortAddrInfo fills portAddrList by ref. A null or empty list means
+                    // GetScreenPortAddrInfo fills portAddrList as an out argument. A null or empty list means
                     // this entry is skipped.
-                    displayInfo.LedInfoDic[commPortStr][j].GetScreenPortAddrInfo(ref portAddrList);
+                    displayInfo.LedInfoDic[commPortStr][j].GetScreenPortAddrInfo(out portAddrList);
                     if (portAddrList == null || portAddrList.Count == 0)
                     {
                         continue;
@@ -899,7 +899,7 @@ namespace SyveTra.GigabitSystem.UI
                 OutputDebugInfo("进入读显示屏亮度完成的事件,读显示屏亮度成功");
                 PackageRequestReadData readRequest = (PackageRequestReadData)e.Request;
                 // Stores the raw 0–255 value from which the reduced brightness is computed.
-                if (TGProtocolParser.ParseGlobalBrightness(readRequest, ref _curDisplayLastBright))
+                if (TGProtocolParser.ParseGlobalBrightness(readRequest, out _curDisplayLastBright))
                 {
                     OutputDebugInfo("进入读显示屏亮度完成的事件,解析显示屏亮度成功，结果为："+ _curDisplayLastBright.ToString());
                     _isReadBrightSucceed = true;

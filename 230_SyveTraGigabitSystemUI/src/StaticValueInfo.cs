@@ -1,4 +1,5 @@
 using Nova.FuncCard.Files;
+using Nova.Net.Mail;
 using System.Collections.Generic;
 
 namespace SyveTra.GigabitSystem.UI

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Nova.Windows.Forms;
+using Nova.Net.Mail;
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.DataClass;
 using Nova.Windows.Forms;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {

@@ -29,6 +29,8 @@ namespace Nova.Xml
             save = Overwrite,
             // Second name the smart-brightness reader (025) uses.
             Read = ReadOnly,
+            // Second name the monitor control log (230) appends with: open or create, write back.
+            Normal = AutoCreate,
         }
 
         /// <summary>
