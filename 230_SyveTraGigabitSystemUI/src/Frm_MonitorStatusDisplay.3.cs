@@ -11,6 +11,7 @@ using Nova.Control;
 using SyveTra.GigabitSystem.ProtocolEnum;
 
 using SyveTra.Message.Client;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -182,7 +183,7 @@ namespace SyveTra.GigabitSystem.UI
             bool result = this.SaveEMailSettingConfigFile(this._saveFileName, config, out errMsg);
             if (!result)
             {
-                CustomTransform.GetLanguageString("ApplyEmailCfgFailed_Tip", LangHashTable, ref errMsg);
+                CustomTransform.GetLanguageString("ApplyEmailCfgFailed_Tip", LangHashTable, out errMsg);
                 // Falls back to a built-in message when no localized text is found.
                 if (string.IsNullOrEmpty(errMsg))
                 {

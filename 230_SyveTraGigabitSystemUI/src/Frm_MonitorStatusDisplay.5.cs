@@ -11,6 +11,7 @@ using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.ProtocolEnum;
 using SyveTra.Message.Client;
 using Nova.Xml;
+using Nova.Net.Mail;
 
 namespace SyveTra.GigabitSystem.UI
 {
@@ -131,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 DateTime now = DateTime.Now;
                 string msgInfo = "";
-                bool isTranslated = CustomTransform.GetLanguageString("SystemRefreshRecord", LangHashTable, ref msgInfo);
+                bool isTranslated = CustomTransform.GetLanguageString("SystemRefreshRecord", LangHashTable, out msgInfo);
 
                 if (!isTranslated)
                 {
@@ -986,9 +987,9 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         private void CtrlOperater_SetPowerPageIsManualEvent(object sender, SetPowerModeIsManualEventArgs e)
         {
-            if (f != null)
+            if (SetPowerPageIsManualEvent != null)
             {
-                f(sender, e);
+                SetPowerPageIsManualEvent(sender, e);
             }
         }
     }

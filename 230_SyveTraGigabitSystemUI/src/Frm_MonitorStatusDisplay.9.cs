@@ -13,6 +13,7 @@ using Nova.Message.Common;
 using Nova.Windows.Forms;
 using Nova.Xml;
 using Nova.Xml.Serialization;
+using Nova.Net.Mail;
 namespace SyveTra.GigabitSystem.UI
 {
 	public partial class Frm_MonitorStatusDisplay : Form, ILCTFunctionForm
@@ -158,7 +159,7 @@ namespace SyveTra.GigabitSystem.UI
 			bool flag = !this.DetectServerIsValid();
 			if (flag)
 			{
-				string langControlText = this.GetLangControlText("NotConnectSystem", "当前未连接诶到控制系统!");
+				string langControlText = GetLangControlText("NotConnectSystem", "当前未连接诶到控制系统!");
 				CustomMessageBox.ShowTopMostCustomMessageBox(this, langControlText, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
 			}
 			else
