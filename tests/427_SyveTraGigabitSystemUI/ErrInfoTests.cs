@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SerializableDictionaryMonitor = Nova.Xml.Serialization.SerializableDictionary<string, SyveTra.GigabitSystem.Common.MonitorErrData>;
 using SyveTra.GigabitSystem.Common;
+using MonitorDisplayType = SyveTra.GigabitSystem.Common.MonitorDisplayType;
 using SyveTra.GigabitSystem.UI;
 using Xunit;
 
