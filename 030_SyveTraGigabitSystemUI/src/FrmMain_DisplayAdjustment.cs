@@ -82,6 +82,37 @@ namespace SyveTra.GigabitSystem.UI
         public void HideCustomGamma(bool isHide)
         {
             IsHideCustomGamma = isHide;
+            foreach (UC_MannualAdjust page in _adjustPages)
+            {
+                // The page's setter shows the custom gamma controls for true.
+                page.IsHideCustomGamma = !isHide;
+            }
+        }
+
+        private readonly TabControl tabControl_Screens = new TabControl { Dock = DockStyle.Fill };
+        private readonly List<UC_MannualAdjust> _adjustPages = new List<UC_MannualAdjust>();
+
+        /// <summary>
+        /// One manual-adjust page for each physical screen (its tab named as the screen); the pages
+        /// read their screen's parameters when they show.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            string screenText = GetLangControlText("Screen", "屏");
+            for (int i = 0; _physicalDisplayInfoList != null && i < _physicalDisplayInfoList.Count; i++)
+            {
+                UC_MannualAdjust page = new UC_MannualAdjust(_serverProxy, _physicalDisplayInfoList[i], i, _scanBoardProp, _chipInherentPropertyDict, _senderRedundancyDic, SaveDataToHW)
+                {
+                    Dock = DockStyle.Fill,
+                    IsHideCustomGamma = !IsHideCustomGamma,
+                };
+                TabPage tab = new TabPage(ConstructPhysicalDisplaynInfo.GetPhysicalName(_physicalDisplayInfoList[i], screenText));
+                tab.Controls.Add(page);
+                tabControl_Screens.TabPages.Add(tab);
+                _adjustPages.Add(page);
+            }
+            Controls.Add(tabControl_Screens);
         }
 
         /// <summary>

@@ -907,7 +907,7 @@ namespace SyveTra.GigabitSystem.UI
 
                             reader.ReadScanBdInfo(scanBoardInfo, (info) =>
                             {
-                                if (info.ReadRes == ReadConfigRes.Success)
+                                if (info.ReadRes == ReadConfigRes.Succeed)
                                 {
                                     // The form is reinitialised only after a successful read.
                                     // Failed reads leave the current values in place.

@@ -537,12 +537,12 @@ namespace SyveTra.GigabitSystem.UI
                             // The data is logged as hex only when present, because the save
                             // requests are built with null data.
                             SystemLogCtrl.Info("广播发送数据成功====" + e.Request.Tag + e.Request.DesAddr + e.Request.PortAddr +
-                                            e.Request.ScanBoardAddr + (writeReq.Data == null ? "" : Converts.ByteArrayToHexString(writeReq.Data)));
+                                            e.Request.ScanBoardAddr + (writeReq.Data == null ? "" : Nova.Converts.ByteArrayToHexString(writeReq.Data)));
                         }
                         else
                         {
                             SystemLogCtrl.Info("非广播发送数据成功====" + e.Request.Tag + e.Request.DesAddr + e.Request.PortAddr +
-                                            e.Request.ScanBoardAddr + (writeReq.Data == null ? "" : Converts.ByteArrayToHexString(writeReq.Data)));
+                                            e.Request.ScanBoardAddr + (writeReq.Data == null ? "" : Nova.Converts.ByteArrayToHexString(writeReq.Data)));
                         }
                     }
 

@@ -65,7 +65,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // Each entry pairs a register group with the bytes to write; the group decides which
             // protocol call carries it.
-            List<RegisterCmdInfo> registerCmdInfoList = _newChipSystem.GetRegistersNew();
+            List<RegisterCmdInfo> registerCmdInfoList = _newChipSystem.GetCurrentGainParam();
             // A null or empty register list returns before logging and before the begin event, so
             // listeners only hear of sends that happen.
             if (registerCmdInfoList == null || !(registerCmdInfoList.Count > 0))

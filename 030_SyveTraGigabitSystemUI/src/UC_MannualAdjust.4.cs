@@ -9,6 +9,7 @@ using SyveTra.GigabitSystem.PollingScannerRegister;
 using Nova.Message.Common;
 using Nova.Windows.Forms;
 using System;
+using SyveTra.Message.Client;
 using System.Configuration;
 using System.Threading;
 using System.Windows.Forms;

@@ -720,7 +720,7 @@ namespace SyveTra.GigabitSystem.UI
         private void checkBox_GammaBright_MouseHover(object sender, EventArgs e)
         {
             string tips = FrmMain_DisplayAdjustment.GetLangControlText("toolTipGammaLink", "");
-            this.toolTip_ShowOperate.SetToolTip((Control)this.checkBox_GammaBright, tips);
+            this.toolTip_ShowOperate.SetToolTip((System.Windows.Forms.Control)this.checkBox_GammaBright, tips);
         }
     }
 }

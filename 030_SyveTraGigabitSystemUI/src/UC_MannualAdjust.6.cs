@@ -1,4 +1,5 @@
 using System;
+using ColorTemperatureXML = Nova.ColorTemperatureXML;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
@@ -21,7 +22,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _scrName = ConstructPhysicalDisplaynInfo.GetPhysicalName(_physicalDisplayInfo, lctScreenInfo);
             }
-            e.Msg = _scrName + " " + e.Msg;
+            e = new OutPutCommunicateInfoEventArgs(_scrName + " " + e.Msg, e.MsgLevel);
             this.VMCommunicateMsgEvent?.Invoke(this, e);
         }
 
@@ -259,7 +260,7 @@ namespace SyveTra.GigabitSystem.UI
                         if (_colorRestoreAddInfoList != null && _colorRestoreAddInfoList.Count > 0)
                         {
                             _viewModel.OriganalRGBCIE = _colorRestoreAddInfoList[e.Index].OriganalCIE;
-                            _viewModel.TargetRGBCIE = _colorRestoreAddInfoList[e.Index].TagetCIE;
+                            _colorRestoreAddInfoList[e.Index].TagetCIE.CopyTo(_viewModel.TargetRGBCIE);
                         }
 
                         _selectedPopButtonIndex = e.Index;
@@ -270,8 +271,8 @@ namespace SyveTra.GigabitSystem.UI
 
                         _viewModel.IsUseWhenPWOn = true;
 
-                        // Hardware is written only once the view model is initialised; before that
-                        // the values are only stored.
+                        // While the view model initialises, IsUseWhenPWOn's setter writes nothing, so the
+                        // values are written here; otherwise the setter has written them.
                         if (_viewModel.IsInit)
                             _viewModel.SetInfoToHW(true, true);
                     }
@@ -738,10 +739,10 @@ namespace SyveTra.GigabitSystem.UI
 
                 //读取自定义的三基色坐标
                 string colorDatafilePath = ConstValue.COMMONDATA_PATH + "ColorData.txt";
-                ColorTemperatureXML.ColorData colorData;
+                ColorTemperatureXML.ColorData colorData = null;
                 // A readable ColorData.txt overrides all nine coordinates and luminances,
                 // whichever source was used above.
-                if (ColorTemperatureXML.ColorDataTool.LoadColorDataFromFile(colorDatafilePath, out colorData))
+                if (ColorTemperatureXML.ColorDataTool.LoadColorDataFromFile(colorDatafilePath, ref colorData))
                 {
                     originalRGBCie.RLed.Cx = colorData.RedCx;
                     originalRGBCie.RLed.Cy = colorData.RedCy;

@@ -1,4 +1,5 @@
 using System;
+using TGProtocol = Nova.Equipment.Protocol.TGProtocol;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;

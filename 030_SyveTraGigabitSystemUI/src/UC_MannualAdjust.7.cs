@@ -1,4 +1,5 @@
 using System;
+using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;

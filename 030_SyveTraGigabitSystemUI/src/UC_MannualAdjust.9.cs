@@ -1,4 +1,5 @@
 using System;
+using Global = LCT.Global.Global;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -479,9 +480,9 @@ namespace SyveTra.GigabitSystem.UI
             ushort addrLo = (ushort)(addr >> 16);
             ushort addrHi = (ushort)(addr & 0xFFFF);
             byte[] data = null;
-            var pkgReadData = new PackageRequestReadData(commPort, (byte)ProtocalLanguage.TGProtocanInternal,
-                senderIndex, (byte)CardType.CarReceiving, portIndex, scanBdIndex, addrLo, addrHi,
-                DataType.Decimal, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, replayDataLen, null,
+            var pkgReadData = new PackageRequestReadData(commPort, 0xFE,
+                senderIndex, (byte)DeviceTypes.Scanner, portIndex, scanBdIndex, addrLo, addrHi,
+                0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, replayDataLen, null,
                 (sender, readResult) =>
                 {
                     data = (readResult.Request as PackageRequestReadData)?.Data;

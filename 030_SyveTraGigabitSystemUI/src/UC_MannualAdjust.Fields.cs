@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.UI
         private List<AddColorRestoreInfo> _colorRestoreAddInfoList = new List<AddColorRestoreInfo>();
         private string _colorRestoreFilePath = "";
         private List<ColorRestoreInfoList> _colorRestoreInfoList = new List<ColorRestoreInfoList>();
-        private List<ColorRestoreInfoList> _defaultRestoreInfo = new List<ColorRestoreInfoList>();
+        private ColorRestoreInfo _defaultRestoreInfo;
         private List<ColorRestoreInfoList> _defaultRestoreInfoList = new List<ColorRestoreInfoList>();
         private ColorTempBrightInfo _colorTempBrightInfo = new ColorTempBrightInfo();
         private Dictionary<int, ColorTempRGBMapping> _colorTempList = new Dictionary<int, ColorTempRGBMapping>();
@@ -43,7 +43,7 @@ namespace SyveTra.GigabitSystem.UI
         private GammaTableType _gammaTableType = GammaTableType.GammaTable;
         private bool _isContinueWhenSomeScreenInvalid = false;
         private PhysicalDisplayInfo _physicalDisplayInfo;
-        private ReadScanBoardParametersNew _readScanBoardParameter;
+        private ReadScanBoardParameters _readScanBoardParameter;
         private Dictionary<string, Dictionary<string, SenderRedundancyInfo>> _redundancyInfoDicDic;
         private object _redundancyInfoObj = new object();
         private SaveDataToHWInfo _saveDataToHWInfo;

@@ -427,11 +427,11 @@ namespace SyveTra.GigabitSystem.UI
                                 // contrast priority.
                                 if (scanBoardData[369] == 0x55)
                                 {
-                                    _priorityMode = PriorityMode.GrayPriority;
+                                    _priorityMode = PriorityMode.Graylevel;
                                 }
                                 else
                                 {
-                                    _priorityMode = PriorityMode.ContrastPriority;
+                                    _priorityMode = PriorityMode.Contrast;
                                 }
 
                                 // Only these listed values of byte 304 disable the gamut mode;
@@ -460,7 +460,7 @@ namespace SyveTra.GigabitSystem.UI
                             // Otherwise the previous instance is kept.
                             if (null != _scanBoardProp && null != _scanBoardProp.StandardLedModuleProp)
                             {
-                                _newChipSystem = new DisplayAdjustChipGainDecorator(_scanBoardProp);
+                                _newChipSystem = new ProfessorSettingUIChipGainDecorator(_scanBoardProp);
                             }
 
                             // 得到芯片类型SUM2033，更新控件的可编辑属性
@@ -487,7 +487,7 @@ namespace SyveTra.GigabitSystem.UI
                         // parsed.
                         if (isDetectInfo)
                         {
-                            if (_priorityMode == PriorityMode.GrayPriority)
+                            if (_priorityMode == PriorityMode.Graylevel)
                             {
                                 radioButton_graylevel1.Checked = true;
                                 radioButton_contrast1.Checked = false;
@@ -613,7 +613,7 @@ namespace SyveTra.GigabitSystem.UI
                         // IsSetLowEffectGamma forces the All effect type regardless of chip.
                         if (_scanBoardProp.IsSetLowEffectGamma)
                         {
-                            chipType = ChipEffectiveType.All;
+                            chipType = (ChipEffectiveType)2; // All: the low-effect method 2 (CustomGammaConfig.LowEffect's default)
                         }
                         else
                         {
@@ -705,7 +705,7 @@ namespace SyveTra.GigabitSystem.UI
                 byte[] obj = global::LCT.DataManager.TGDataManager.MarsDataSend.ReceiveCommandBySender(_serverProxy, scanBoardPost, 0x02200140u, "GetSendCardPQMode", 1);
                 if (null != obj && 0 != obj.Length)
                 {
-                    _pQMode = CommonHelper.GetPQMode(obj[0]);
+                    _pQMode = Nova.Lct.Framework.Common.CommonHelper.GetPQMode(obj[0]);
                     return;
                 }
             }

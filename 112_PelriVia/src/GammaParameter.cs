@@ -3,7 +3,7 @@ namespace PelriVia
     /// <summary>
     /// Value type: assigning or passing it copies all fields, so edits to a copy aren't shared.
     /// </summary>
-    public struct GammaParameter
+    public partial struct GammaParameter
     {
         public double gammaValue;
         public int input_source_bit;

@@ -13,7 +13,7 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
     /// (configDLL6619.dll, opened for the LS9926 with chip ID 10), the LS9926 twin of the LS9929
     /// calculator; chip ID and default PM files as ChipLS9926ExtendProperty gives them.
     /// </summary>
-    public unsafe class LS9926SpecialParamterCaculate
+    public unsafe partial class LS9926SpecialParamterCaculate
     {
         #region private  member
         /// <summary>

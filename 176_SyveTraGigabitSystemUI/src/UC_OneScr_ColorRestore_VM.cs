@@ -1904,5 +1904,11 @@ namespace SyveTra.GigabitSystem.UI
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// True while the gamuts are set up (IsUseWhenPWOn then writes nothing to the hardware); the
+        /// display adjustment page (030) writes itself then.
+        /// </summary>
+        public bool IsInit { get { return _isInit; } }
     }
 }

@@ -4190,6 +4190,8 @@ namespace SyveTra.GigabitSystem.Common
         tB16Bit = 0x5740,
         // The default mode of the custom gamma config (030), its extended table; no code in the tree (numbered apart).
         Extend = 0x5741,
+        // The default mode of 030's GammaAdjust; no code in the tree (0x58C0 block).
+        RGB = 0x58C4,
     }
 
     /// <summary>
@@ -4578,6 +4580,13 @@ namespace SyveTra.GigabitSystem.Common
         HDRVIDEOSOURCE = Bit10,
         CHAOKONG = Bit10HDR,
         NULL = unkown,
+        // Names the display-adjustment part (030) uses; GammaShiftDataFile (a shift data file as source) has no
+        // code in the tree (0x58C0 block).
+        BitVideoSource = Bit8,
+        Bit10VideoSource = Bit10,
+        Bit10HDRVideoSource = Bit10HDR,
+        Unknown = unkown,
+        GammaShiftDataFile = 0x58C0,
     }
 
     /// <summary>
@@ -4608,6 +4617,16 @@ namespace SyveTra.GigabitSystem.Common
         // with 24-bit tables (its old and new data paths).
         LED = Support18BitGamma,
         Local = MultimodeHighDepth,
+        // Names the display-adjustment part (030) uses, as its scanner function list reads them: Normal the
+        // 18-bit distributed gamma (TBS, byte 4 bit 0), Second the multimode high depth (byte 8 bit 0x10, which
+        // FastMode's gamma-bright path needs), Third and NonDistrubuted neither.
+        Normal = Support18BitGamma,
+        Second = MultimodeHighDepth,
+        Third = unkown,
+        NonDistrubuted = unkown,
+        FastMode = MultimodeHighDepth,
+        Distruted = Support18BitGamma,
+        TbsModel = Support18BitGamma,
     }
 
     /// <summary>

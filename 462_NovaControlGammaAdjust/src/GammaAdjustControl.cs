@@ -8,7 +8,7 @@ namespace Nova.Control.GammaAdjust
     /// GammaAll when GammaAllEnabled, else it is linear (gamma 1). The monitor's smart brightness
     /// (398's GammaService) reads Yall for the inputs X1 to X2.
     /// </summary>
-    public class GammaAdjustControl
+    public partial class GammaAdjustControl
     {
         public int X1 { get; set; }
 

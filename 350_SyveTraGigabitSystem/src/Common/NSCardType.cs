@@ -942,5 +942,9 @@ namespace SyveTra.GigabitSystem.Common
         LCT_PROMPORE = 0x578C,
         LCT_CTRL_6226 = 0x578D,
         LCT_CTRL_6204 = 0x578E,
+        // Card types the display-adjustment part (030) tests for broadcast register sends; no code in the tree
+        // (PLACEHOLDER codes, 0x58C0 block).
+        GalaxyTalreRex = 0x58C2,
+        NS_CARD_TYPE_COLUMN_DATA = 0x58C3,
     }
 }

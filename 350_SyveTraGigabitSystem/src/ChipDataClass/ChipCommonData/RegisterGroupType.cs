@@ -218,5 +218,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
         ExtSpecialGroup = SpecialGroup,
         // The group the DP5125H chip part (069) writes its four channel words in at once; no code in the tree (0x3D00 block).
         MultiChipGroup = 0x3D14,
+        // Names the display-adjustment part (030) uses: registers 0-15 go with SetConfigRegister (the first group),
+        // 16-25 with SetConfigRegisterWrite3 (the third), 50-55 with Write4 (the fourth), page 1 at 0x1B00/0 (the
+        // special group); 64-69 (Write5) has no group in the tree (0x58C0 block).
+        ScanBoardRegister_0_15 = FirstGroup,
+        ScanBoardRegister_16_25 = ThirdGroup,
+        ScanBoardRegister_50_55 = FourthGroup,
+        AllRegWithPage1 = SpecialGroup,
+        ScanBoardRegister_64_69 = 0x58C1,
     }
 }
