@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI
         public CustomGammaInfo CustomGammaInfo { get; set; }
 
         /// <summary>
-        /// 强弱色度开关 (the strong/soft gamma choice).
+        /// 强弱色度开关: true checks the strong mode; false turns the switch off (neither mode checked).
         /// </summary>
         public bool IsContrastStrength
         {
@@ -83,7 +83,10 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _isContrastStrength = value;
                 radioButton_Strengthen.Checked = value;
-                radioButton_Soft.Checked = !value;
+                if (!value)
+                {
+                    radioButton_Soft.Checked = false;
+                }
             }
         }
 
@@ -277,27 +280,40 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+        /// <summary>
+        /// A typed brightness in range goes through the brightness bar's send path (as the colour
+        /// temperature box does); one out of range puts the bar's value back.
+        /// </summary>
         private void numberTextBox_Bright_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            numberTextBox_Bright_Leave(sender, e);
+            int number = Convert.ToInt32(numberTextBox_Bright.Text);
+            if (number > hScrollBar_BrightValue.Maximum || number < hScrollBar_BrightValue.Minimum)
+            {
+                numberTextBox_Bright.Text = hScrollBar_BrightValue.Value.ToString();
+                return;
+            }
+            hScrollBar_BrightValue.Value = number;
+            hScrollBar_BrightValue_Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, number));
         }
 
         private void numberTextBox_Bright_TextChanged(object sender, EventArgs e)
         {
-            int value;
-            if (int.TryParse(numberTextBox_Bright.Text, out value) && value >= hScrollBar_BrightValue.Minimum && value <= hScrollBar_BrightValue.Maximum)
+            if (string.IsNullOrEmpty(numberTextBox_Bright.Text))
             {
-                hScrollBar_BrightValue.Value = value;
+                numberTextBox_Bright.Text = "0";
             }
         }
 
         /// <summary>
-        /// The typed brightness is sent as a finished scroll of the brightness bar.
+        /// Leaving the box only range-checks it; nothing is sent until Enter or the end of a scroll.
         /// </summary>
         private void numberTextBox_Bright_Leave(object sender, EventArgs e)
         {
-            numberTextBox_Bright_TextChanged(sender, e);
-            hScrollBar_BrightValue_Scroll(hScrollBar_BrightValue, new ScrollEventArgs(ScrollEventType.EndScroll, hScrollBar_BrightValue.Value));
+            int number = Convert.ToInt32(numberTextBox_Bright.Text);
+            if (number > hScrollBar_BrightValue.Maximum || number < hScrollBar_BrightValue.Minimum)
+            {
+                numberTextBox_Bright.Text = hScrollBar_BrightValue.Value.ToString();
+            }
         }
 
         /// <summary>
