@@ -947,5 +947,9 @@ namespace SyveTra.GigabitSystem.Common
         // code for either in the tree (numbered apart).
         Taurus = 0x5804,
         Talrerex_ZX400 = 0x5805,
+        // Card types the display-adjustment part (030) tests for broadcast register sends; no code in the tree
+        // (PLACEHOLDER codes, 0x58C0 block).
+        GalaxyTalreRex = 0x58C2,
+        NS_CARD_TYPE_COLUMN_DATA = 0x58C3,
     }
 }
