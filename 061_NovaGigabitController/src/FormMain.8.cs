@@ -362,11 +362,11 @@ namespace Nova.GigabitController
             _userLoginInfo.UserLoginType = UserLoginType.UnLogin;
             this.ChangeToolStripStatus(_userLoginInfo.UserLoginType);
 
-            this.EnableFunction();
+            this.Hide1600ProConfigFunction();
             // 如果是退出演示模式的，会退出到正常模式
             if (_curSystemType == SystemType.DemoSystem)
             {
-                this.ToolStripMenuItem_Demo_Click(null, null);
+                this.ToolStripMenuItem_enterDemo_Click(null, null);
             }
 
             if (_displayAdjustment != null)

@@ -268,7 +268,7 @@ namespace Nova.GigabitController
                     // known sender SN.
                     if (HardwareInfo.HardwareInfoList.IsAsynchronous(moduleId) && !string.IsNullOrEmpty(sn))
                     {
-                        AsyncProgramUpdateHelper.StartScanBoardProgramUpdate(sn);
+                        AsyncProgramUpdateHelper.StartScanBoardProgramUpdate(sn, null);
                     }
                 }
             }           
@@ -289,7 +289,7 @@ namespace Nova.GigabitController
                     string sn = _proxy.EquipmentTable[e.Comport].FirstSenderSN;
                     if (HardwareInfo.HardwareInfoList.IsAsynchronous(moduleId) && !string.IsNullOrEmpty(sn))
                     {
-                        AsyncProgramUpdateHelper.EndScanBoardProgramUpdate(sn);
+                        AsyncProgramUpdateHelper.EndScanBoardProgramUpdate(sn, null);
                     }
                 }
             }
@@ -860,7 +860,7 @@ namespace Nova.GigabitController
             }
             else if (sysType == SystemType.Test)
             {
-                Proxy = new LCT.GigabitSystem.Test.LCTServerProxyTest();
+                Proxy = new SyveTra.GigabitSystem.Test.LCTServerProxyTest();
                 _curSystemType = SystemType.Test;
             }
             Nova.Lct.Framework.Global.Global.G_SystemType = _curSystemType;

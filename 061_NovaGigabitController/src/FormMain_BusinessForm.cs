@@ -1,3 +1,4 @@
+using HardwareInfo = SyveTra.GigabitSystem.Common.HardwareInfo;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -310,7 +311,7 @@ namespace Nova.GigabitController
             //副调模式需放开扫描卡校正功能
             if (Global.G_ProductType == ProductType.ADJUSTMENTLITE)
             {
-                toolStripButton_ScanBoard.Visible = true;
+                toolStripButton_correction.Visible = true;
                 toolStripButton_functionCard.Visible = false;
                 ToolStripMenuItem_userDocument.Visible = false;
                 toolStripButton_ImagequalityEngine.Visible = false;

@@ -22,5 +22,18 @@ namespace SyveTra.GigabitSystem.UI
             }
             return defaultText;
         }
+
+        /// <summary>
+        /// 电视卡配屏 (the main program opens it for a port whose one screen is a complex screen): the TV card's
+        /// capability page on the port's chip table and field rate.
+        /// </summary>
+        public Frm_TVScreenConfig(string commPort, SyveTra.Message.Client.ILCTServerBaseProxy proxy, Common.ComplexLEDDisplayInfo displayInfo,
+            System.Collections.Generic.Dictionary<Common.ChipType, Common.ChipInfo> chipInfoDict, int fieldFrequence)
+        {
+            Name = "Frm_TVScreenConfig";
+            UC_TVCardCapability page = new UC_TVCardCapability(chipInfoDict, fieldFrequence) { Dock = DockStyle.Fill };
+            ClientSize = page.Size;
+            Controls.Add(page);
+        }
     }
 }

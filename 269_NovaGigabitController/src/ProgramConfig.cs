@@ -80,5 +80,19 @@ namespace Nova.GigabitController
 
         /// <summary>The picture-prestore settings keyed by screen, which the store-setting window edits.</summary>
         public SerializableDictionary<string, PicturePrestoreConfig> PicturePrestoreConfigDict { get; set; }
+
+        /// <summary>The DVI resolutions offered (FormMain resets a saved list whose length differs from the defaults).</summary>
+        public System.Collections.Generic.List<DviResolutionInfo> DviResolutionInfoList { get; set; } = new System.Collections.Generic.List<DviResolutionInfo>();
+
+        /// <summary>
+        /// Puts back the default resolution list. PLACEHOLDER: no part names the defaults; common VESA/HD modes.
+        /// </summary>
+        public void SetDefaultResolution()
+        {
+            DviResolutionInfoList = new System.Collections.Generic.List<DviResolutionInfo>
+            {
+                new DviResolutionInfo(1024, 768), new DviResolutionInfo(1280, 1024), new DviResolutionInfo(1920, 1080)
+            };
+        }
     }
 }
