@@ -728,7 +728,7 @@ namespace Nova.GigabitController
                     // driver chip type is unsupported. Either case resets _scanBoardProp through
                     // InitScanBDProp. b is evaluated even after a failed load, so it reads
                     // whatever the load left in _scanBoardProp.
-                    bool a = !CustomTransform.LoadScanProFileBySuffix(ConstValue.SCANNER_PAGE_CONFIG_FILE, null, ref _scanBoardProp);
+                    bool a = !RcfgxXml.LoadScanProFileBySuffix(ConstValue.SCANNER_PAGE_CONFIG_FILE, null, ref _scanBoardProp);
                     bool b = !ChipInherentProperty.IsSupport(_scanBoardProp.StandardLedModuleProp.DriverChipType);
                     if (a||b)//判断芯片是否支持
                     {

@@ -20,6 +20,7 @@ using Nova.Lct.Framework.Global;
 using Nova.Lct.Framework.Common.Helper;
 using ThreadState = System.Threading.ThreadState;
 using LCT.Utils.Models;
+using SyveTra.GigabitSystem.UI.NewNcpSend;
 
 
 namespace Nova.GigabitController
@@ -281,7 +282,7 @@ namespace Nova.GigabitController
                 }
                 else
                 {
-                    _curScanBdState = NcpFileModel.ScanBdShowType.NoShow;
+                    _curScanBdState = SyveTra.Ncp.Manager.NcpFileModel.ScanBdShowType.NoShow;
                 }
                 #endregion
 
@@ -320,7 +321,7 @@ namespace Nova.GigabitController
                     Directory.CreateDirectory(ConstValue.User_Defined);
                 }
                 List<string> tempPath = new List<string>();
-                FileHelper.GetPathFiles(ConstValue.User_Defined, ref tempPath);
+                LED.Common.Helpers.FileHelper.GetPathFiles(ConstValue.User_Defined, ref tempPath);
                 if (tempPath != null && tempPath.Count > 0)
                 {
                     if (ToolStripMenuItem_Information != null)

@@ -40,7 +40,7 @@ namespace Nova.GigabitController
             scanBDProp.GreenBright = 120;
             scanBDProp.BlueBright = 120;
             scanBDProp.VRedBright = 120;
-            scanBDProp.StandardLedModuleProp.DataDirectType = DataDirectionType.DataDirection_Left_Right;
+            scanBDProp.StandardLedModuleProp.DataDirectType = DataDirectionType.Horizontal;
             scanBDProp.StandardLedModuleProp.ModulePixelCols = 32;
             scanBDProp.StandardLedModuleProp.ModulePixelRows = 16;
             scanBDProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_CommonBase;
@@ -59,7 +59,7 @@ namespace Nova.GigabitController
             scanBDProp.Width = scanBDProp.StandardLedModuleProp.ModulePixelCols;
             scanBDProp.Height = scanBDProp.StandardLedModuleProp.ModulePixelRows;
             scanBDProp.PhysicalDataGroupNum = 2;
-            scanBDProp.ModCascadeType = ModuleCascadeDiretion.ModuleCascade_Left_Right;
+            scanBDProp.ModCascadeType = ModuleCascadeDiretion.LeftRight;
             scanBDProp.StandardLedModuleProp.TotalPointInTable = 128;
             scanBDProp.PointNumberPerDriver = 128;
             scanBDProp.IsIrRegular = false;
@@ -116,8 +116,8 @@ namespace Nova.GigabitController
 
             scanBDProp.TotalGclkUnitNumPerScan = 4096;
             scanBDProp.IsEnableCalibration = false;
-            scanBDProp.CoefSourceType = CoefficientSourceType.FromHW;
-            scanBDProp.OfflineFrame = ShowTypeWhenPortDisconnected.UnclosedInLastFrame;
+            scanBDProp.CoefSourceType = CoefficientSourceType.ScanBoardFlash;
+            scanBDProp.OfflineFrame = ShowTypeWhenPortDisconnected.LastFrame;
 
             // At most the first 8 entries are set, to 0 through 7. Any later entries keep their
             // old values.
@@ -157,11 +157,11 @@ namespace Nova.GigabitController
             }
 
          
-            scanBDProp.SmartSetMode = SmartSetMode.Manual;
+            scanBDProp.SmartSetMode = SmartSetMode.ManualMode;
             scanBDProp.X = 0;
             scanBDProp.Y = 0;
             scanBDProp.LowGrayCompensation = 0;
-            scanBDProp.LowGrayQuery = LowGrayQueryMode.Off;
+            scanBDProp.LowGrayQuery = LowGrayQueryMode.None;
             scanBDProp.AddrExtend = 5;
             scanBDProp.TwentyDataGroupEnable = false;
             scanBDProp.GroupSwapEnable = false;
@@ -603,7 +603,7 @@ namespace Nova.GigabitController
             // are cleared, and the current process is killed, so nothing after this runs.
             if (dlgErrorNotice.ShowDialog(this) == DialogResult.Abort)
             {
-                MonitorClient.Instance().SendCommand((int)CommandType.KILLPROCESS, SystemType.AdvancedType.ToString(), null);
+                MonitorClient.Instance().SendCommand((int)Nova.Monitoring.Common.CommandCode.KILLPROCESS, SystemType.AdvancedType.ToString(), null);
                 FinallyClearResource();
                 System.Diagnostics.Process.GetCurrentProcess().Kill();
             }
@@ -620,7 +620,7 @@ namespace Nova.GigabitController
 
             // Unlike the UI variant, the kill command is sent every time, before the dialog is
             // shown, and no matter which button the user presses.
-            MonitorClient.Instance().SendCommand((int)CommandType.KILLPROCESS, SystemType.AdvancedType.ToString(), null);
+            MonitorClient.Instance().SendCommand((int)Nova.Monitoring.Common.CommandCode.KILLPROCESS, SystemType.AdvancedType.ToString(), null);
 
             SystemLogCtrl.Error("Error:" + ex.ToString());
 

@@ -136,6 +136,14 @@ namespace Nova.GigabitController
         }
 
         /// <summary>
+        /// 写调试信息到日志
+        /// </summary>
+        private void WriteText(string text)
+        {
+            SystemLogCtrl.Debug(text);
+        }
+
+        /// <summary>
         /// Handles only the first process named "ImageQualityWindow"; ProcessName carries no ".exe"
         /// suffix. Returns false if the user declines or any step throws. Returns true after the
         /// process exits, or when no such process exists.
@@ -173,7 +181,9 @@ namespace Nova.GigabitController
                             if (IsCloseImagequality())
                             {
                                 //进程关闭掉了，Imagequality置空
+#if IMAGEQUALITY_EDIT // the field is built only with 171's ImagequalityEdit
                                 Imagequality = null;
+#endif
                                 break;
                             }
 

@@ -258,12 +258,12 @@ namespace Nova.GigabitController
 
                     // The equipment table is iterated while holding the proxy's equipment lock, so
                     // it is not walked while another holder of that lock changes it.
-                    lock (_proxy.EquimentObject())
+                    lock (_proxy.EquimentObject)
                     {
                         //发送消息前，获取这些系统控制器的哪些属性
                         foreach (string portName in _proxy.EquipmentTable.Keys)
                         {
-                            DeviceInfo aDev = _proxy.EquipmentTable[portName];
+                            EquipmentInfo aDev = _proxy.EquipmentTable[portName];
                             NSCardType aCardType = CustomTransform.ModelIdToNSCarType((int)aDev.ModuleID);
                             if (CustomTransform.IsSystemController((int)aCardType))
                             {
@@ -606,7 +606,7 @@ namespace Nova.GigabitController
                     CustomTransform.Delay(1000, 20);
                     Action requestStatus = () =>
                     {
-                        MonitorClient.Instance().SendCommand((int)LCTMonitorCommands.LCT_RequestSpecialStatus, "Update");
+                        MonitorClient.Instance().SendCommand((int)LCTMonitorCommands.LCT_RequestSpecialStatus, "Update", null);
                     };
                     // EndInvoke blocks until the command has been sent. The UI thread therefore
                     // waits, and any exception from SendCommand is rethrown here and caught below.
@@ -703,6 +703,26 @@ namespace Nova.GigabitController
                     }
                 }
                 Interlocked.Exchange(ref _stripBtLockState, 0);
+            }
+        }
+
+        /// <summary>
+        /// 选择并打开模组箱体库：false when the user cancels or the library cannot be opened.
+        /// </summary>
+        private bool SelectDataBase(Frm_SelectDataBase.CreateType createType)
+        {
+            using (Frm_SelectDataBase frm = new Frm_SelectDataBase(createType))
+            {
+                frm.Font = _softwareFont;
+                if (frm.ShowDialog(this) != DialogResult.OK)
+                {
+                    return false;
+                }
+                if (_moduleCabinetDB == null)
+                {
+                    _moduleCabinetDB = new ModuleCabinetDataBase();
+                }
+                return _moduleCabinetDB.Open(frm.DataBaseName, frm.DataBaseFileMode);
             }
         }
 

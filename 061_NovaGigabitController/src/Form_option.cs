@@ -209,7 +209,7 @@ namespace Nova.GigabitController
             if (!this.InvokeRequired)
             {
                 string strTag = e.Request.Tag;
-                ReadReadHwDisplayFlagCompleteRequest(e.Request.PackResult, e.Request.CommResult, e.Request.AckCode, strTag, e.Request);
+                ReadReadHwDisplayFlagCompleteRequest(e.Request.PackResult, e.Request.CommResult, (AckResults)e.Request.AckCode, strTag, e.Request);
             }
             else
             {
@@ -223,7 +223,7 @@ namespace Nova.GigabitController
         {
             string strRecordTimeSet = string.Empty;
 
-            if (ackType != AckResults.NONE || comRes != CommResults.COMPLETE || packageRes != PackageResults.ok)
+            if (ackType != AckResults.ok || comRes != CommResults.Ok || packageRes != PackageResults.ok)
             {
                 if (strTag == "ReadScannerRecordTime") // 读取雾航记录时间
                 {

@@ -11,7 +11,7 @@ namespace Nova.GigabitController
     /// The self-test window FormMain's tool bar opens for the selected port (434's SelfTest_VM is
     /// its view model); in demo mode it sends nothing. The screens of every port are listed one a row.
     /// </summary>
-    public class SelfTest : Form, ILCTFunctionForm
+    public partial class SelfTest : Form, ILCTFunctionForm
     {
         private readonly string _selectedPortName;
         private readonly bool _isDemoMode;

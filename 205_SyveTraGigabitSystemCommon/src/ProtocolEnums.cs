@@ -719,6 +719,8 @@ namespace SyveTra.GigabitSystem.Common
         EMBMixed = LowerLowLight,
         // The bit-serial gray mode the 9868A capability page (276) sets; no code in the tree (0x53C0 block).
         BIT_SERIAL_NORMAL = 0x53CB,
+        // The default gray mode the main program (061) gives a new receiver setup; no code in the tree (0x5840 block).
+        Gray_BL = 0x5844,
     }
 
     /// <summary>
@@ -3064,6 +3066,8 @@ namespace SyveTra.GigabitSystem.Common
         SUB_FIELD = 0x53C8,
         Gray_Realize_BINARY_BITS = 0x53C9,
         Gray_Realize_DOUBLE_BUFFER = 0x53CA,
+        // The default realize type the main program (061) gives a new receiver setup; no code in the tree (0x5840 block).
+        Gray_LS = 0x5845,
     }
 
     /// <summary>

@@ -16,5 +16,15 @@ namespace SyveTra.Message.Client
         {
             get { return _ServerVer; }
         }
+
+        /// <summary>
+        /// 按地址和端口注册到网络服务 (the main program's network system, 061). The network server's
+        /// registration exchange is in no part of the tree: nothing is sent, the proxy stays
+        /// unregistered and false is returned.
+        /// </summary>
+        public bool Register(string serverIP, int serverPort)
+        {
+            return false;
+        }
     }
 }

@@ -62,6 +62,9 @@ namespace Nova.Monitoring.Common
         RefreshQuickBrightList,
         QuickBrightListToLCT,
         SendColorTempListCode,
-        UpdateColorTempTable
+        UpdateColorTempTable,
+        // The main program (061) tells the monitor it kills itself after a fault (text: the system's name); no code
+        // in the tree (0x5840 block).
+        KILLPROCESS = 0x5842
     }
 }

@@ -14,5 +14,10 @@ namespace BaseDataManager
         public Dictionary<ScanFunction, bool> ScanFunctionDic => ScanFunctionList.ScannerFunctionDictionary;
 
         public SenderInfo SenderInfo { get; } = new SenderInfo();
+
+        /// <summary>
+        /// Whether the last read of the receiving card's function table succeeded (061's DeviceConfigManager).
+        /// </summary>
+        public bool ScanFuncSuccess { get; set; }
     }
 }

@@ -12,5 +12,10 @@ namespace BaseDataManager
         public SenderFunctionListInfo SenderFunctionList { get; } = new SenderFunctionListInfo();
 
         public Dictionary<SendFunction, bool> SenderFunctionDic => SenderFunctionList.SenderFunctionDictionary;
+
+        /// <summary>
+        /// Whether the last read of the sender's function table succeeded (061's DeviceConfigManager).
+        /// </summary>
+        public bool SenderFunctionSuccess { get; set; }
     }
 }

@@ -52,5 +52,13 @@ namespace Nova.Lct.Framework.Common.Config
             {
             }
         }
+
+        /// <summary>
+        /// Reads the program's .exe.config again, so values changed in the file show (061's test-tool window).
+        /// </summary>
+        public static void RefreshConifgs()
+        {
+            ConfigurationManager.RefreshSection("appSettings");
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 using BaseDataManager;
+using BaseDataManager.DataManager;
 using DistributeLoadProgram;
 using global::LCT.Utils.Helpers;
 using global::LCT.Utils.Models;

@@ -11,7 +11,7 @@ using SyveTra.GigabitSystem;
 
 namespace SyveTra.GigabitSystem.UI.NewNcpSend
 {
-    public class DataFromScannerForNcp
+    public partial class DataFromScannerForNcp
     {
         public ILCTServerBaseProxy _proxy { get; set; }
 

@@ -101,6 +101,9 @@ namespace HardwareFunctionManager.Mode
         heat_compensation_v2_1 = 0x4B04,
         // The backup's read of a receiving card (276) asks whether the card unpacks its info by communication; no byte or bit in the tree (0x5480 block), so it stays false.
         UnpackScanBoardInfoByCommunication = 0x548C,
+        // The voltage-detection/black-field window of the main program (061) asks whether the card takes the black-field
+        // parameters; no byte or bit in the tree (0x5840 block), so it stays false.
+        BlackFieldParamets = 0x5840,
        
     }
 
@@ -126,5 +129,8 @@ namespace HardwareFunctionManager.Mode
         /// UnKnow gets a false entry in the sender dictionary too and is never set from data.
         /// </summary>
         UnKnow = 0xFFFF,
+        // The main program (061) reads whether the sender drives two screens from one card (单启双显); no byte or bit
+        // in the tree (0x5840 block), so it stays false.
+        SingleCardDuaScreen = 0x5841,
     }
 }
