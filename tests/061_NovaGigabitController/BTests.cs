@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Nova.GigabitController;
+using Nova.Lct.Framework.Common.Config;
+using SyveTra.GigabitSystem.Common;
+using Xunit;
+
+namespace Tests.NovaGigabitController.B
+{
+    /// <summary>
+    /// The main program as Program.Main starts it (on the test's own thread), with the files its load
+    /// reads from the program folder in the form 061's project ships them into out/.
+    /// </summary>
+    public class FormMainStartTests
+    {
+        private static readonly string LangDir = AppDomain.CurrentDomain.BaseDirectory + "Lang";
+
+        private static ToolStripMenuItem LanguageMenu(FormMain main)
+        {
+            MenuStrip menu = main.Controls.OfType<MenuStrip>().Single();
+            return menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "ToolStripMenuItem_language");
+        }
+
+        [Fact]
+        public void ProgramMain_ShowsFormMainWithItsMenus_AndKeepsItsLanguage()
+        {
+            Directory.CreateDirectory(Path.Combine(LangDir, "zh-CN"));
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "config"));
+            File.WriteAllText(Path.Combine(Application.StartupPath, "config", "HardwareInfo.xml"), "<ArrayOfHardwareInfo />");
+            Config.SetSetting("MonitorCallbackTime", "30");
+            string[] menus = null;
+            string[] checkedLanguages = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                FormMain main = Application.OpenForms.OfType<FormMain>().FirstOrDefault(f => f.Visible);
+                if (main == null)
+                {
+                    return;
+                }
+                Application.Idle -= idle;
+                menus = main.Controls.OfType<MenuStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                checkedLanguages = LanguageMenu(main).DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Checked).Select(i => (string)i.Tag).ToArray();
+                main.Close();
+            };
+            Application.Idle += idle;
+
+            typeof(FormMain).Assembly.GetType("Nova.GigabitController.Program")
+                .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+
+            Assert.Equal(new[] { "system", "control", "setting", "user", "language", "plugIn", "help" }, menus);
+            Assert.Equal(new[] { "zh-CN" }, checkedLanguages);
+            Assert.Equal("zh-CN", File.ReadAllText(ConstValue.CONFIG_FOLDER + "Lang.txt"));
+        }
+
+        [Fact]
+        public void LiteLanguageMenu_OffersOnlyChineseAndEnglish()
+        {
+            foreach (string lang in new[] { "zh-CN", "en", "ko-KR" })
+            {
+                Directory.CreateDirectory(Path.Combine(LangDir, lang));
+            }
+            using (FormMain main = new FormMain())
+            {
+                typeof(FormMain).GetMethod("AddLaguaageItemLite", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+
+                Assert.Equal(new[] { "en", "zh-CN" }, LanguageMenu(main).DropDownItems.Cast<ToolStripItem>().Select(i => (string)i.Tag).OrderBy(t => t));
+            }
+            Directory.Delete(Path.Combine(LangDir, "ko-KR"));
+        }
+    }
+}
