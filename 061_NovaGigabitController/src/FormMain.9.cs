@@ -22,6 +22,7 @@ namespace Nova.GigabitController
     using SyveTra.Message.Client;
     using Nova.LCTTest.Engine;
     using Nova.Windows.Forms;
+    using Commom.Helper;
     public partial class FormMain : System.Windows.Forms.Form, SyveTra.GigabitSystem.Common.ILCTFunctionForm
     {
         /// <summary>
