@@ -82,6 +82,16 @@ namespace Tests.NovaGigabitController.A
         }
 
         [Fact]
+        public void SupportIsAskedOfTheLinkedCardsFunctionTableAndNotOfAPortWithoutDevice()
+        {
+            Assert.False(_context.IsSupport()); // the black-field function has no bit in the tree
+            Assert.True(BaseDataManager.ComPortData.Instance.ScanBoardInfo.ScanFuncSuccess);
+
+            _context.SelectedPortName = "COM9";
+            Assert.False(_context.IsSupport());
+        }
+
+        [Fact]
         public void VoltageSwitchChangesOnlyBit4OfTheValueReadBack()
         {
             _context.IsSupport();
