@@ -495,6 +495,8 @@ namespace Nova.GigabitController
             this.panel_noScreenInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_noScreenInfo.Visible = false;
             this.Load += new System.EventHandler(this.FormMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
+            this.Click += new System.EventHandler(this.FormMain_Click);
             this.ToolStripMenuItem_AdvanceLogin.Click += this.ToolStripMenuItem_AdvanceLogin_Click;
             this.ToolStripMenuItem_AdvanceLogout.Click += this.ToolStripMenuItem_AdvanceLogout_Click;
             this.ToolStripMenuItem_BlackScreen.Click += this.ToolStripMenuItem_BlackScreen_Click;

@@ -57,7 +57,9 @@ namespace Tests.NovaGigabitController.B
                 watch.Stop();
                 menus = main.Controls.OfType<MenuStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
                 checkedLanguages = LanguageMenu(main).DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Checked).Select(i => (string)i.Tag).ToArray();
-                main.Close();
+                // Close would run FormMain_FormClosing, which ends the process (Environment.Exit); disposing
+                // the main form ends Program.Main's message loop without it.
+                main.Dispose();
             };
             watch.Start();
             try
