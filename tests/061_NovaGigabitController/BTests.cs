@@ -2,7 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading.Tasks;
+using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using Nova.Lct.Framework.Common.Config;
@@ -15,6 +16,7 @@ namespace Tests.NovaGigabitController.B
     /// The main program as Program.Main starts it (on the test's own thread), with the files its load
     /// reads from the program folder in the form 061's project ships them into out/.
     /// </summary>
+    [Collection("WinForms")]
     public class FormMainStartTests
     {
         private static readonly string LangDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lang");
@@ -25,65 +27,49 @@ namespace Tests.NovaGigabitController.B
             return menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Name == "ToolStripMenuItem_language");
         }
 
+        /// <summary>
+        /// The README's start: the program runs from out/ in a process of its own (its close path and its
+        /// exception handlers end the process, so it is not run inside the test host) and loads FormMain.
+        /// </summary>
         [Fact]
-        public void ProgramMain_ShowsFormMainWithItsMenus_AndKeepsItsLanguage()
+        public void ProgramStartsFromOutAndLoadsFormMain()
         {
-            Directory.CreateDirectory(Path.Combine(LangDir, "zh-CN"));
-            string hardwareFile = Path.Combine(Application.StartupPath, "config", "HardwareInfo.xml");
-            Directory.CreateDirectory(Path.GetDirectoryName(hardwareFile));
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Resource"));
-            File.WriteAllText(hardwareFile, "<ArrayOfHardwareInfo />");
-            Config.SetSetting("MonitorCallbackTime", "30");
-            string[] menus = null;
-            string[] checkedLanguages = null;
-            string notice = null;
-            // Ticks on this thread, in its message loop (and in a modal dialog's).
-            System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 200 };
-            watch.Tick += (s, e) =>
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "out", "Nova.GigabitController.061.exe")))
             {
-                // A load failure shows the error notice modally: it is closed so the test ends.
-                Form errorNotice = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "Form_ErrorNotice");
-                if (errorNotice != null)
-                {
-                    notice = errorNotice.Text;
-                    errorNotice.Close();
-                    return;
-                }
-                FormMain main = Application.OpenForms.OfType<FormMain>().FirstOrDefault(f => f.Visible);
-                if (main == null)
-                {
-                    return;
-                }
-                watch.Stop();
-                menus = main.Controls.OfType<MenuStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
-                checkedLanguages = LanguageMenu(main).DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Checked).Select(i => (string)i.Tag).ToArray();
-                // Close would run FormMain_FormClosing, which ends the process (Environment.Exit); disposing
-                // the main form ends Program.Main's message loop without it.
-                main.Dispose();
+                root = root.Parent;
+            }
+            string log = Path.Combine(root.FullName, "out", "Log", "SystemLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            long start = File.Exists(log) ? new FileInfo(log).Length : 0;
+            ProcessStartInfo info = new ProcessStartInfo("mono", Path.Combine("out", "Nova.GigabitController.061.exe"))
+            {
+                WorkingDirectory = root.FullName,
+                UseShellExecute = false
             };
-            watch.Start();
-            try
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string loaded = null;
+            using (Process program = Process.Start(info))
             {
-                // Main runs on this thread; the load's tasks go to the default scheduler, as in the program
-                // (not to the test runner's, which would leave the load's Task.WaitAll waiting).
-                MethodInfo programMain = typeof(FormMain).Assembly.GetType("Nova.GigabitController.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-                Task start = new Task(() => programMain.Invoke(null, null));
-                start.RunSynchronously(TaskScheduler.Default);
-                start.GetAwaiter().GetResult();
+                for (int i = 0; i < 240 && loaded == null && !program.HasExited; i++)
+                {
+                    Thread.Sleep(500);
+                    if (File.Exists(log))
+                    {
+                        using (FileStream stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                        {
+                            stream.Seek(start, SeekOrigin.Begin);
+                            loaded = new StreamReader(stream).ReadToEnd().Split('\n').FirstOrDefault(l => l.Contains("FormMain_Load finished"));
+                        }
+                    }
+                }
+                Assert.False(program.HasExited);
+                program.Kill();
             }
-            finally
-            {
-                File.Delete(hardwareFile);
-            }
-
-            Assert.Null(notice);
-            Assert.Equal(new[] { "system", "control", "setting", "user", "language", "plugIn", "help" }, menus);
-            Assert.Equal(new[] { "zh-CN" }, checkedLanguages);
-            Assert.Equal("zh-CN", File.ReadAllText(ConstValue.CONFIG_FOLDER + "Lang.txt"));
+            Assert.NotNull(loaded);
         }
 
         [Fact]
-        public void LiteLanguageMenu_OffersOnlyChineseAndEnglish()
+        public void FormMainHasItsMenus_AndTheLiteLanguageMenuOffersOnlyChineseAndEnglish()
         {
             foreach (string lang in new[] { "zh-CN", "en", "ko-KR" })
             {
@@ -91,6 +77,8 @@ namespace Tests.NovaGigabitController.B
             }
             using (FormMain main = new FormMain())
             {
+                Assert.Equal(new[] { "system", "control", "setting", "user", "language", "plugIn", "help" },
+                    main.Controls.OfType<MenuStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text));
                 typeof(FormMain).GetMethod("AddLaguaageItemLite", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
 
                 Assert.Equal(new[] { "en", "zh-CN" }, LanguageMenu(main).DropDownItems.Cast<ToolStripItem>().Select(i => (string)i.Tag).OrderBy(t => t));

@@ -7,6 +7,8 @@ using Xunit;
 
 namespace Tests.NovaFuncCard
 {
+    // WinForms under Mono is not safe to use from parallel test threads.
+    [Collection("WinForms")]
     public class OperInfoDisplayTests
     {
         // The text a row is bound to (the grid's StrNetInfo column).

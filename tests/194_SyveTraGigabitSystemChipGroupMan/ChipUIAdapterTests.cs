@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipGroupManager;
+using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
 using Xunit;
 
@@ -36,6 +38,10 @@ namespace Tests.ChipGroupManager
                     File.Copy(Path.Combine(outChipLib, name), copy, true);
                     copies.Add(copy);
                 }
+                // ChipUIMaker scans ChipLib once, when first used (a test that builds the main window may have
+                // done so before the copies were placed): it scans again here.
+                FieldInfo scan = typeof(ChipUIMaker).GetField("_chipReverberator", BindingFlags.NonPublic | BindingFlags.Static);
+                scan.SetValue(null, Activator.CreateInstance(scan.FieldType, true));
 
                 UserControl capability = ChipUIAdapter.Instance.ControlReflectionByChipId<UserControl>(ChipType.Chip_TLC5945, EnumReflectChipControlTypes.Capability);
                 UserControl autoSet = ChipUIAdapter.Instance.ControlReflectionByChipId<UserControl>(ChipType.QS2633, EnumReflectChipControlTypes.AutoSetting);
