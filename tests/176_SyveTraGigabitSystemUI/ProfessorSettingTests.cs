@@ -56,3 +56,33 @@ namespace Tests.SyveTraGigabitSystemUI176
         }
     }
 }
+
+namespace Tests.SyveTraGigabitSystemUI176
+{
+    public class ColorRestoreDefaultTests
+    {
+        /// <summary>
+        /// The colour-restore page's model reads the default block that 350 ships into the program folder
+        /// (CommonData\DefaultRGBCIE.bin, a block never set), as it does when the display adjustment opens.
+        /// </summary>
+        [Fact]
+        public void ColorRestoreModelStartsFromTheShippedDefaultBlock()
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin");
+            string used = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(Path.GetDirectoryName(used));
+            File.Copy(shipped, used, true);
+            try
+            {
+                UC_OneScr_ColorRestore_VM model = new UC_OneScr_ColorRestore_VM(action => action(null));
+
+                Assert.Equal(0, model.OriganalRGBCIE.RLed.Cx);
+                Assert.Equal(0.3127, model.TargetRGBCIE.WLed.Cx, 4);
+            }
+            finally
+            {
+                File.Delete(used);
+            }
+        }
+    }
+}
