@@ -9,6 +9,7 @@ using LightspotCorrectionTool;
 using Nova.Control.ModuleCabinetControl;
 using Nova.FuncCard.UI;
 using Nova.Lct.Framework.Common;
+using Nova.Net.Mail;
 using SystemType = Nova.Lct.Framework.Common.SystemType;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Common.HardwareInfo;
