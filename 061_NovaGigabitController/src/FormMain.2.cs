@@ -461,7 +461,7 @@ namespace Nova.GigabitController
 
                 #region 运行前相关路径处理
                 
-                SERVER_PATH = System.Windows.Forms.Application.StartupPath + "\\MarsServerProvider\\" + SERVER_NAME + ".exe";
+                SERVER_PATH = Path.Combine(System.Windows.Forms.Application.StartupPath, "MarsServerProvider", SERVER_NAME + ".exe");
                 PLUG_IN_PATH = System.Windows.Forms.Application.StartupPath + "\\NovaTestTool\\" + PLUG_IN_NAME;
                 NEWPLUG_IN_PATH_64 = System.Windows.Forms.Application.StartupPath + "\\TestTool_64\\" + NEWPLUG_IN_NAME;
                 NEWPLUG_IN_PATH_32 = System.Windows.Forms.Application.StartupPath + "\\TestTool_32\\" + NEWPLUG_IN_NAME;

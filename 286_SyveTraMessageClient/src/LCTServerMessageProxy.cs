@@ -458,7 +458,10 @@ namespace SyveTra.Message.Client
         {
             //根据传参 判断是否需要为通信端口名称前缀 添加生产线标识，多条生产线共用一台lct_505a
             string devIndex = serverWndName.Replace("A7F89E4D-04F4-46a6-9754-A334B3E8FEE5", "");
-            serverWndName = serverWndName.Replace(devIndex, "");
+            if (devIndex.Length > 0)
+            {
+                serverWndName = serverWndName.Replace(devIndex, "");
+            }
             LogStackTrace(string.Format("{0},{1}", "Register", "开始"));
             if (_bRegisted)
             {

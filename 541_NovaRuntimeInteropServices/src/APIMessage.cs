@@ -14,10 +14,38 @@ namespace Nova.Runtime.InteropServices
         public const int WM_COPYDATA = 0x004A;
 
         [DllImport("User32.dll", EntryPoint = "FindWindow")]
-        public static extern int FindWindow(string lpClassName, string lpWindowName);
+        private static extern int FindWindowNative(string lpClassName, string lpWindowName);
 
         [DllImport("User32.dll", EntryPoint = "IsWindow")]
-        public static extern int IsWindow(int hWnd);
+        private static extern int IsWindowNative(int hWnd);
+
+        /// <summary>
+        /// The window titled lpWindowName; 0 when there is none, as on a system without user32
+        /// (Mono), where no window can be reached by title.
+        /// </summary>
+        public static int FindWindow(string lpClassName, string lpWindowName)
+        {
+            try
+            {
+                return FindWindowNative(lpClassName, lpWindowName);
+            }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+                return 0;
+            }
+        }
+
+        public static int IsWindow(int hWnd)
+        {
+            try
+            {
+                return IsWindowNative(hWnd);
+            }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+                return 0;
+            }
+        }
 
         [DllImport("User32.dll", EntryPoint = "SendMessage")]
         private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref COPYDATASTRUCT lParam);

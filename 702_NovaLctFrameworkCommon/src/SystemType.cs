@@ -19,14 +19,17 @@ namespace Nova.Lct.Framework.Common
         Interface = 3,
         // The ZigBee system the correction UI (275) tells apart; no code in the tree (numbered apart).
         ZigBee = 0x4335,
-        // The systems 061's FormMain registers to the message server as and tells apart (numbered apart).
-        Local_System = 0x56C0,
-        FrameGrabber = 0x56C1,
-        NetWork = 0x56C2,
+        // The systems 061's FormMain registers to the message server as and tells apart: the local
+        // system is the synchronous one under its other names, the demo system (the test proxy, which
+        // FormMain registers as FrameGrabber and marks as demo by SendCard) one value under its names;
+        // the others are numbered apart.
+        Local_System = Synchronous,
+        Gigabit = Synchronous,
         DemoSystem = 0x56C3,
-        SendCard = 0x56C4,
-        Test = 0x56C5,
-        Gigabit = 0x56C6,
+        Test = DemoSystem,
+        FrameGrabber = DemoSystem,
+        SendCard = DemoSystem,
+        NetWork = 0x56C2,
         Talrerex = 0x56C7,
         // The system names 061's FormMain sends the monitor as text (the process kill on a fault, the return to
         // the LCT system); no code in the tree (numbered apart).

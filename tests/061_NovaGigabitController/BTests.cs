@@ -44,12 +44,18 @@ namespace Tests.NovaGigabitController.B
             ProcessStartInfo info = new ProcessStartInfo("mono", Path.Combine("out", "Nova.GigabitController.061.exe"))
             {
                 WorkingDirectory = root.FullName,
-                UseShellExecute = false
+                UseShellExecute = false,
+                // The program starts the message server (and the monitor) as processes of their own,
+                // which outlive the kill below: they write to this pipe, not to the test runner's.
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             string loaded = null;
             using (Process program = Process.Start(info))
             {
+                program.BeginOutputReadLine();
+                program.BeginErrorReadLine();
                 for (int i = 0; i < 240 && loaded == null && !program.HasExited; i++)
                 {
                     Thread.Sleep(500);
@@ -66,6 +72,35 @@ namespace Tests.NovaGigabitController.B
                 program.Kill();
             }
             Assert.NotNull(loaded);
+        }
+
+        /// <summary>
+        /// system → 进入演示模式: the menu item's own handler replaces the proxy by the demo system's
+        /// (175's LCTServerProxyTest), registers it, and its controller COM99 is in the equipment table.
+        /// The load creates the re-register timer beside the server it starts; the test host has no
+        /// server folder, so the test creates that timer as the load does.
+        /// </summary>
+        [Fact]
+        public void EnteringDemoModeRegistersTheDemoProxyWithItsController()
+        {
+            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
+            }
+            using (FormMain main = new FormMain())
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(FormMain).GetField("_reRegisterTimer", flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
+                MethodInfo enterDemo = typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", flags);
+                enterDemo.Invoke(main, new object[] { null, EventArgs.Empty });
+
+                var demo = Assert.IsType<SyveTra.GigabitSystem.Test.LCTServerProxyTest>(main.Proxy);
+                Assert.True(demo.IsRegisted);
+                Assert.True(demo.EquipmentTable.ContainsKey("COM99"));
+                Assert.Equal(Nova.Lct.Framework.Common.SystemType.DemoSystem, typeof(FormMain).GetField("_curSystemType", flags).GetValue(main));
+                demo.Terminate();
+            }
         }
 
         [Fact]
