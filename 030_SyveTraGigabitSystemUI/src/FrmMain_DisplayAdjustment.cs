@@ -153,7 +153,7 @@ namespace SyveTra.GigabitSystem.UI
             base.OnFormClosed(e);
             if (ColseDisplayAdjustFormEvent != null)
             {
-                ColseDisplayAdjustFormEvent(this, EventArgs.Empty);
+                ColseDisplayAdjustFormEvent(true, EventArgs.Empty);
             }
         }
     }

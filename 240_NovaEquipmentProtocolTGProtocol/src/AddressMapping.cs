@@ -1311,7 +1311,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint SenderFunctionAddr = 0x002EC000;
         public static readonly int SenderFunctionOccupancy = 64; // the 64-byte table SenderFunction (350) requires before it parses
         public static readonly uint SenderIPAddr = 0x002ED000;
-        public static readonly int SenderIPAddrOccupancy = 0x00000001;
+        public static readonly int SenderIPAddrOccupancy = 12; // address, mask and gateway, 4 bytes each, as 093 Frm_IpSetting reads them
         public static readonly uint SenderLevelAddr = 0x002EE000;
         public static readonly uint SenderPortCardsAddr = 0x002EF000;
         public static readonly uint SenderSaturationResultAddr = 0x002F0000;
