@@ -35,8 +35,13 @@ namespace ImageQuality
         /// <summary>
         /// Chooses the accessor as the scan-board parameters (211's SendScanBoardParameters) do:
         /// fourth generation over USB and UDP, third generation over fiber or Ethernet (the
-        /// multi-card accessor for the new XServer protocol) and the 5088 module. Other
-        /// connection modes keep the accessor chosen before.
+        /// multi-card accessor for the new XServer protocol) and the 5088 module. The modes that
+        /// the device manager selects by: a controller of the local Mars service through the
+        /// service (MarsDataAccessor); a controller reached over its web interface (MX) and a
+        /// 5GbE adapter (ClassicDirectConnect) through the fourth-generation accessor, the one
+        /// whose hardware wrapper routes those modes (its packages carry tags, so the
+        /// third-generation register packages of ImageQualityCommand are refused there).
+        /// Other connection modes (Unknown: nothing selected) keep the accessor chosen before.
         /// </summary>
         public void SetCommand()
         {
@@ -54,6 +59,13 @@ namespace ImageQuality
                     break;
                 case EquipmentConnectionMode.Modle5088:
                     SetAccessor(new ThirdGenProtocolLib.DataAccessor(), false);
+                    break;
+                case EquipmentConnectionMode.MarsPro:
+                    SetAccessor(new MarsDataAccessor(), false);
+                    break;
+                case EquipmentConnectionMode.MX:
+                case EquipmentConnectionMode.ClassicDirectConnect:
+                    SetAccessor(new FourthGenProtocolLib.DataAccessor(), true);
                     break;
             }
         }
