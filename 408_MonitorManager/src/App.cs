@@ -1,3 +1,4 @@
+using Monitor.Language;
 using System;
 using System.Windows;
 
@@ -13,6 +14,9 @@ namespace Monitor.Manager
         public static void Main()
         {
             Application app = new Application();
+            // The texts of the default culture (zh-CN), which the views read from the application
+            // resources; LanguageHelper swaps this dictionary when the language changes.
+            app.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = new Uri(LanguageHelper.langbase + "zh-CN/LangXml.zh-CN.xaml", UriKind.Absolute) });
             app.Run(MainWindow.Instance(true));
         }
     }
