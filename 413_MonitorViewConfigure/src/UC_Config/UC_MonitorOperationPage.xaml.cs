@@ -1,6 +1,8 @@
 #region namespace
 
+using System.Windows;
 using System.Windows.Controls;
+using Monitor.View.Configure.UC_Config.Common;
 
 #endregion
 
@@ -15,6 +17,18 @@ namespace Monitor.View.Configure.UC_Config
         {
             // Loads the markup; code touching named controls must come after this.
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// A rule type chosen in an open row resets that row's limits through its
+        /// SelectedChangedCommand; the first selection, made as the row is shown, changes nothing.
+        /// </summary>
+        private void StrategyType_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (e.RemovedItems.Count > 0)
+            {
+                ((OperationMode)((FrameworkElement)sender).DataContext).SelectedChangedCommand.Execute(null);
+            }
         }
     }
 }
