@@ -1,4 +1,8 @@
+using Monitor.View.Configure;
+using Monitor.View.Utilities.Command;
 using Monitor.View.Utilities.ViewMode;
+using System.Windows;
+using System.Windows.Input;
 
 namespace Monitor.Manager
 {
@@ -11,9 +15,28 @@ namespace Monitor.Manager
 
         /// <summary>
         /// The monitoring settings were changed; the overview rebuilds its cards from the config.
-        /// Nothing raises it yet: the settings window it follows is not in the tree (413 holds
-        /// only its view model).
+        /// Raised when the settings window (413's ConfigureWindow) closes.
         /// </summary>
         public event SetCofigHandle SetCofigEvent;
+
+        /// <summary>
+        /// The menu's settings item.
+        /// </summary>
+        public ICommand SetCofigCommand
+        {
+            get { return new RelayCommand<object>(OnSetCofig); }
+        }
+
+        /// <summary>
+        /// Opens the settings window over the main window and, once it is closed, tells the
+        /// overview to take up the saved settings.
+        /// </summary>
+        private void OnSetCofig(object obj)
+        {
+            ConfigureWindow configureWindow = new ConfigureWindow();
+            configureWindow.Owner = Application.Current.MainWindow;
+            configureWindow.ShowDialog();
+            SetCofigEvent?.Invoke();
+        }
     }
 }
