@@ -526,6 +526,11 @@ namespace SyveTra.Message.Client
             while (!_registerOverEvent.WaitOne(50, false))
             {
                 Application.DoEvents();
+                // DoEvents may run a handler that terminates this proxy (its window is gone then).
+                if (_msgRecvFrm == null)
+                {
+                    return false;
+                }
                 if (retry >= retryCount)
                 {
                     _msgRecvFrm.ReceiveMessage -= OnReceiveMessage;
