@@ -5,7 +5,9 @@ namespace SyveTra.GigabitSystem.Log
 {
     /// <summary>
     /// The program's system log: each call adds one line with its time and level to the day's file
-    /// Log\SystemLog_yyyy-MM-dd.log under the program folder, while LogEnable is set.
+    /// SystemLog_yyyy-MM-dd.log in the user's log folder %AppData%\SyveTra 2012\Config\LogInfo (the
+    /// folder that the main program's log export and the correction's helper files use), while
+    /// LogEnable is set.
     /// </summary>
     public static class SystemLogCtrl
     {
@@ -13,7 +15,7 @@ namespace SyveTra.GigabitSystem.Log
 
         public static bool LogEnable { get; set; } = true;
 
-        private static readonly string LogFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
+        private static readonly string LogFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SyveTra 2012", "Config", "LogInfo");
 
         public static void Debug(object message)
         {

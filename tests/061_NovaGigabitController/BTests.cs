@@ -39,7 +39,7 @@ namespace Tests.NovaGigabitController.B
             {
                 root = root.Parent;
             }
-            string log = Path.Combine(root.FullName, "out", "Log", "SystemLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SyveTra 2012", "Config", "LogInfo", "SystemLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
             long start = File.Exists(log) ? new FileInfo(log).Length : 0;
             ProcessStartInfo info = new ProcessStartInfo("mono", Path.Combine("out", "Nova.GigabitController.061.exe"))
             {

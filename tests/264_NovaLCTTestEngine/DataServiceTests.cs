@@ -12,7 +12,7 @@ namespace Tests.LCTTestEngine
     {
         private static string LogText(DateTime day)
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "SystemLog_" + day.ToString("yyyy-MM-dd") + ".log");
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SyveTra 2012", "Config", "LogInfo", "SystemLog_" + day.ToString("yyyy-MM-dd") + ".log");
             if (!File.Exists(file))
                 return "";
             using (var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
