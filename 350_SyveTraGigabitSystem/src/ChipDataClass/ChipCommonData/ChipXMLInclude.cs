@@ -58,7 +58,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             try
             {
                 Type tmpType = null;
-                tmpType = System.Type.GetTypeFromHandle(System.Type.GetTypeHandle(ChipDataMaker.GetDecodeChipParamBase(decodeType)));
+                DecodeChipParamBase decodeParam = ChipDataMaker.GetDecodeChipParamBase(decodeType);
+                // A code that no loaded class declares includes the fallback or the base class itself, never null.
+                tmpType = decodeParam == null ? type ?? typeof(DecodeChipParamBase) : System.Type.GetTypeFromHandle(System.Type.GetTypeHandle(decodeParam));
                 this.Type = tmpType;
             }
             catch (Exception ex)
@@ -93,7 +95,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipCommonData
             {
                 Type tmpType = null;
                 // Any int is cast unchecked to ChipType; the log shows the raw number.
-                tmpType = System.Type.GetTypeFromHandle(System.Type.GetTypeHandle(ChipDataMaker.GetChipAutoRefreshRateParamProperty((ChipType)chipType)));
+                ChipAutoAdjustRefreshRateParamBase refreshRateParam = ChipDataMaker.GetChipAutoRefreshRateParamProperty((ChipType)chipType);
+                // A chip that no loaded class declares includes the fallback or the base class itself, never null.
+                tmpType = refreshRateParam == null ? type ?? typeof(ChipAutoAdjustRefreshRateParamBase) : System.Type.GetTypeFromHandle(System.Type.GetTypeHandle(refreshRateParam));
                 this.Type = tmpType;
             }
             catch (Exception ex)
