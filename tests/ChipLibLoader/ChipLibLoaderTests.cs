@@ -59,14 +59,18 @@ namespace Tests.ChipLibLoader
         }
 
         /// <summary>
+        /// 094's ChipUIReverberator over ChipLib, built once for the page tests (it makes one page of each class).
+        /// </summary>
+        private static readonly Lazy<object> PageLoader = new Lazy<object>(() => LoadChipLib(
+            typeof(SyveTra.GigabitSystem.UI.NewChip.UC_DecodeMode_Base).Assembly.GetType("SyveTra.GigabitSystem.ChipMaker.ChipUIReverberator", true)));
+
+        /// <summary>
         /// 094's ChipUIReverberator finds the chip pages that the plug-ins in ChipLib export.
         /// </summary>
         [Fact]
         public void ChipPagesAreFoundInChipLib()
         {
-            Type uiLoader = typeof(SyveTra.GigabitSystem.UI.NewChip.UC_DecodeMode_Base).Assembly
-                .GetType("SyveTra.GigabitSystem.ChipMaker.ChipUIReverberator", true);
-            object loader = LoadChipLib(uiLoader);
+            object loader = PageLoader.Value;
 
             using (var extend = Call<Control>(loader, "GetChipExtendUserControl", ChipType.Chip_CFD435A))
             using (var capability = Call<Control>(loader, "GetChipCapabilityUserControl", ChipType.Chip_CFD435A))
@@ -75,6 +79,23 @@ namespace Tests.ChipLibLoader
                 Assert.Equal("UC_CFD435AExtend", extend.GetType().Name);
                 Assert.Equal("UC_Capability_ChipCFD435A", capability.GetType().Name);
                 Assert.Equal("UC_FM6518AutoSetStepHome", wizard.GetType().Name);
+            }
+        }
+
+        /// <summary>
+        /// Pages whose designer code reads resources (a decode chip type, button images) find them shipped, and
+        /// a page beside them in the same plug-in (MBI5264's capability page) is not lost.
+        /// </summary>
+        [Fact]
+        public void ChipPagesReadTheirResources()
+        {
+            using (var capability = Call<Control>(PageLoader.Value, "GetChipCapabilityUserControl", ChipType.Chip_MBI5754B))
+            using (var extend = Call<Control>(PageLoader.Value, "GetChipExtendUserControl", ChipType.Chip_MBI5264))
+            using (var beside = Call<Control>(PageLoader.Value, "GetChipCapabilityUserControl", ChipType.Chip_MBI5264))
+            {
+                Assert.Equal("UC_Capability_ChipMBI5754B", capability.GetType().Name);
+                Assert.Equal("UC_MBI5264Extend", extend.GetType().Name);
+                Assert.Equal("UC_Capability_ChipMBI5264", beside.GetType().Name);
             }
         }
 

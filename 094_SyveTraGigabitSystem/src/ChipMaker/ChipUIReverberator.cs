@@ -75,7 +75,8 @@ namespace SyveTra.GigabitSystem.ChipMaker
                         }
                         catch (Exception ex)
                         {
-                            SystemLogCtrl.Error(string.Format("ChipUIReverberator Composite chip UI failure : {0}", ex.Message));
+                            // A page's constructor fails inside Activator.CreateInstance: the inner exception says why.
+                            SystemLogCtrl.Error(string.Format("ChipUIReverberator Composite chip UI failure : {0}", ex.InnerException ?? ex));
                         }
                     });
             }
