@@ -83,6 +83,20 @@ namespace Tests.ChipLibLoader
         }
 
         /// <summary>
+        /// Pages are taken by base type, as 350's loader takes its classes: pages that carry no [Export] are found too.
+        /// </summary>
+        [Fact]
+        public void ChipPagesWithoutExportAreFound()
+        {
+            using (var extend = Call<Control>(PageLoader.Value, "GetChipExtendUserControl", ChipType.Chip_ICND2165))
+            using (var wizard = Call<Control>(PageLoader.Value, "GetAutoSetStepHomeBaseControl", ChipType.Chip_ICND1068))
+            {
+                Assert.Equal("UC_ICND2165Extend", extend.GetType().Name);
+                Assert.Equal("UC_ICND1068AutoSetStepHome", wizard.GetType().Name);
+            }
+        }
+
+        /// <summary>
         /// Pages whose designer code reads resources (a decode chip type, button images) find them shipped, and
         /// a page beside them in the same plug-in (MBI5264's capability page) is not lost.
         /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel.Composition;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,8 +13,8 @@ namespace SyveTra.GigabitSystem.ChipMaker
 {
     /// <summary>
     /// 不同芯片的"不同UI"产生者.
-    /// Built once. The constructor scans the ChipLib folder for the pages that the chip plug-ins
-    /// export ([Export(typeof(UC_ChipExtendBase))] and so on) and keeps one prototype of each.
+    /// Built once. The constructor scans the ChipLib folder for the chip plug-ins' pages, taken by base
+    /// type (UC_ChipExtendBase and so on) as 350's ChipDataReverberator takes its classes, and keeps one prototype of each.
     /// A lookup finds the first prototype of the chip type (and version) and returns a new page
     /// of the same class, made by its parameterless constructor.
     /// </summary>
@@ -87,12 +86,12 @@ namespace SyveTra.GigabitSystem.ChipMaker
         }
 
         /// <summary>
-        /// 收集导出的页面原型
+        /// 收集页面原型
         /// </summary>
         private static void AddExports<TControl>(List<Type> typeList, List<TControl> list) where TControl : UserControl
         {
             foreach (var type in typeList.Where(m => typeof(TControl).IsAssignableFrom(m) && !m.IsAbstract
-                && m.IsDefined(typeof(ExportAttribute), false) && m.GetConstructor(Type.EmptyTypes) != null))
+                && m.GetConstructor(Type.EmptyTypes) != null))
             {
                 list.Add((TControl)Activator.CreateInstance(type));
             }
