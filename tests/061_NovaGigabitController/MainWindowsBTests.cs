@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Nova.GigabitController;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.SystemConfig;
+using SyveTra.GigabitSystem.UI;
+using Xunit;
+
+namespace Tests.NovaGigabitController.MainWindowsB
+{
+    /// <summary>
+    /// Windows FormMain opens from its menus and tool bar, each through FormMain's own handler, in demo
+    /// mode (175's LCTServerProxyTest, controller COM99).
+    /// </summary>
+    [Collection("WinForms")]
+    public class MainWindowsBTests
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>FormMain in demo mode, entered through its own menu handler (as BTests does).</summary>
+        private static FormMain DemoMain()
+        {
+            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
+            }
+            FormMain main = new FormMain();
+            Assert.NotEqual(IntPtr.Zero, main.Handle);
+            typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
+            Invoke(main, "ToolStripMenuItem_enterDemo_Click");
+            // What FormMain's load sets before any module window is shown: the message list and the font.
+            typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(main.Proxy));
+            typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
+            return main;
+        }
+
+        private static void Invoke(FormMain main, string handler)
+        {
+            typeof(FormMain).GetMethod(handler, Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Runs act once a visible form of type T is open (also inside a modal loop).</summary>
+        private static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    act(form);
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// tool bar → OEM配置 (PingBoss Config): the dialog shows the switches of PingBossHWConfig.json and
+        /// saves what the user sets, which the switches' readers (SystemConfigHelper) then answer.
+        /// </summary>
+        [Fact]
+        public void PingBossConfig_SavesTheSwitchesTheUserSets()
+        {
+            string file = Path.Combine(ConstValue.TEMP_FOLDER, "PingBossHWConfig.json");
+            Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
+            string before = File.Exists(file) ? File.ReadAllText(file) : null;
+            try
+            {
+                using (FormMain main = DemoMain())
+                {
+                    WhenShown<FrmPingBossHWConfig>(dialog =>
+                    {
+                        Find<ComboBox>(dialog, "comboBox_EnableSaveBackUpAfterToHW").SelectedItem = "AND";
+                        Find<Button>(dialog, "button_Save").PerformClick();
+                    });
+                    Invoke(main, "toolStripButton_selfConfig_Click");
+
+                    Assert.True(SystemConfigHelper.EnableSaveBackUpAfterToHW_AND);
+                    Assert.Contains("\"EnableSaveBackUpAfterToHW\":\"AND\"", File.ReadAllText(file));
+                    ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
+                }
+            }
+            finally
+            {
+                if (before == null) File.Delete(file); else File.WriteAllText(file, before);
+                typeof(SystemConfigHelper).Assembly.GetType("SyveTra.GigabitSystem.SystemConfig.SystemConfigOpt")
+                    .GetMethod("LoadConfigFile").Invoke(null, null);
+            }
+        }
+
+        /// <summary>
+        /// control → 预存画面: one page per screen of the port; its function settings (start picture)
+        /// go to the demo cards, and once they answer the setting is kept in the program config under
+        /// the screen's key. The screen stands in for one the screen configuration (issue 44) would make.
+        /// </summary>
+        [Fact]
+        public void PrestorePicture_SendsAScreensStartPictureSetting_AndKeepsIt()
+        {
+            using (FormMain main = DemoMain())
+            {
+                SimpleLEDDisplayInfo screen = new SimpleLEDDisplayInfo { ScanBdCols = 1, ScanBdRows = 1 };
+                screen.SetPortColsAndRows(1, 1);
+                main.AllCommPortLedDisplayDic["COM99"] = new List<ILEDDisplayInfo> { screen };
+                ProgramConfig config = new ProgramConfig();
+                typeof(FormMain).GetField("_programConfig", Flags).SetValue(main, config);
+
+                Invoke(main, "ToolStripMenuItem_prestorePicture_Click");
+                FrmStoreSetting window = Application.OpenForms.OfType<FrmStoreSetting>().Single();
+                UC_EffectSetting page = Find<TabControl>(window, "tabControl_LedScreenInfo").TabPages[0].Controls.OfType<UC_EffectSetting>().Single();
+                Find<CheckBox>(page, "checkBox_isStartPicture").Checked = true;
+                WhenShown<Nova.Windows.Forms.CustomMessageBox>(box => box.Close());
+                Find<Nova.Control.CrystalButton>(page, "crystalButton_sendNoSignalMode").PerformClick();
+                PicturePrestoreConfig stored = config.PicturePrestoreConfigDict[PicturePrestoreConfig.GetKey("COM99", 0)];
+                for (int i = 0; i < 100 && !stored.IsUseStartPicture; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+
+                Assert.True(stored.IsUseStartPicture);
+                window.Close();
+                ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
+            }
+        }
+    }
+}
