@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
-    /// 超级屏配置界面：here only the language text that its combined-screen panels read.
+    /// 超级屏配置界面：the language text that it and its combined-screen panels read.
     /// </summary>
     public partial class Frm_ConfigCombineDisplay : Form
     {

@@ -12,6 +12,7 @@ namespace Nova.Control
     {
         private readonly HashSet<string> _selectedScreens = new HashSet<string>();
         private readonly Button button_Remove = new Button();
+        private readonly ListBox listBox_Screen = new ListBox();
 
         /// <summary>
         /// 选中的格子当前绑定的屏：-1 with an empty key when none.
@@ -51,6 +52,44 @@ namespace Nova.Control
                 Hide();
             };
             Controls.Add(button_Remove);
+            listBox_Screen.Name = "listBox_Screen";
+            listBox_Screen.Dock = DockStyle.Fill;
+            // A screen already placed on another grid is not picked again.
+            listBox_Screen.Click += (sender, e) =>
+            {
+                ScreenItem item = listBox_Screen.SelectedItem as ScreenItem;
+                if (item == null || (_selectedScreens.Contains(item.ToString()) && item.ToString() != _boundScreenKey))
+                {
+                    return;
+                }
+                if (ClickSetScreenInfoEvent != null)
+                {
+                    ClickSetScreenInfoEvent(item.CommPort, item.ScreenIndex, item.SenderSN, item.ScreenSize);
+                }
+            };
+            Controls.Add(listBox_Screen);
+            listBox_Screen.BringToFront();
+        }
+
+        /// <summary>
+        /// 添加一个可选的屏 (the window that owns the list hands it the screens of the system)
+        /// </summary>
+        public void AddScreenInfo(string commPort, byte screenIndex, string senderSN, Size screenSize)
+        {
+            listBox_Screen.Items.Add(new ScreenItem { CommPort = commPort, ScreenIndex = screenIndex, SenderSN = senderSN, ScreenSize = screenSize });
+        }
+
+        private class ScreenItem
+        {
+            public string CommPort;
+            public byte ScreenIndex;
+            public string SenderSN;
+            public Size ScreenSize;
+
+            public override string ToString()
+            {
+                return StasticFunction.GetScreenGridName(CommPort, ScreenIndex);
+            }
         }
 
         /// <summary>

@@ -134,5 +134,44 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
             }
         }
+
+        /// <summary>
+        /// control → 多屏管理: the window lists the screens a grid may take (here the stand-in screen of
+        /// COM99), a combined screen is added and named, and saving writes it to the combined-screen file.
+        /// </summary>
+        [Fact]
+        public void CombineManager_SavesAnAddedCombinedScreenToItsFile()
+        {
+            string file = ConfigFile.SUPPERDISPLAY_CONFIGSNFILE;
+            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            try
+            {
+                using (FormMain main = DemoMain())
+                {
+                    main.AllCommPortLedDisplayDic["COM99"] = new List<ILEDDisplayInfo> { new SimpleLEDDisplayInfo { ScanBdCols = 1, ScanBdRows = 1 } };
+                    Invoke(main, "ToolStripMenuItem_combineManager_Click");
+                    Frm_ConfigCombineDisplay window = Application.OpenForms.OfType<Frm_ConfigCombineDisplay>().Single();
+                    Form screenList = (Form)typeof(Frm_ConfigCombineDisplay).GetField("_screenListFrm", Flags).GetValue(window);
+                    Assert.Equal(new[] { "COM99-0" }, Find<ListBox>(screenList, "listBox_Screen").Items.Cast<object>().Select(i => i.ToString()));
+
+                    Find<Nova.Control.CrystalButton>(window, "crystalButton_Add").PerformClick();
+                    TabControl pages = Find<TabControl>(window, "tabControl_SupperDisplay");
+                    Find<TextBox>(pages.SelectedTab, "textBox_Name").Text = "Wall";
+                    WhenShown<Nova.Windows.Forms.CustomMessageBox>(box => box.Close());
+                    Find<Nova.Control.CrystalButton>(window, "crystalButton_Save").PerformClick();
+
+                    Assert.Equal("Wall", pages.SelectedTab.Text);
+                    List<SupperDisplayInfo> saved;
+                    Assert.True(SupperDisplayConfigFile.LoadAllSupperDisplayInfo(file, out saved));
+                    Assert.Equal("Wall", saved.Last().SupperDisplayName);
+                    window.Close();
+                    ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
+                }
+            }
+            finally
+            {
+                if (before == null) File.Delete(file); else File.WriteAllBytes(file, before);
+            }
+        }
     }
 }
