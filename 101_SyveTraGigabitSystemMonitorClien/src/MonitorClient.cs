@@ -1237,6 +1237,23 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
         {
             // Any running process with this name counts, whatever its path.
             Process[] proc = Process.GetProcessesByName(_monitorName);
+            if (proc.Length == 0 && File.Exists("/proc/self/cmdline"))
+            {
+                // Under Mono a managed program's process bears the runtime's name (mono-sgen): the
+                // monitor is the mono process whose command line runs NovaMonitorManager.exe.
+                proc = Process.GetProcesses().Where(p =>
+                {
+                    try
+                    {
+                        string[] args = File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0');
+                        return Path.GetFileName(args[0]).StartsWith("mono") && args.Any(a => Path.GetFileName(a.Replace('\\', '/')) == _monitorName + ".exe");
+                    }
+                    catch (Exception)
+                    {
+                        return false;
+                    }
+                }).ToArray();
+            }
             if (null == proc || proc.Length == 0)
             {
                 SystemLogCtrl.Info($@"MonitorClient->IsExistMonitor:监控软件是否已经启动  未启动");
@@ -1255,7 +1272,9 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
             try
             {
                 Process newProcess = new Process();
-                newProcess.StartInfo.FileName = _monitorRunPath;
+                // Mono takes the monitor's program folder from the path as given: the Windows
+                // separators become this system's.
+                newProcess.StartInfo.FileName = _monitorRunPath.Replace('\\', Path.DirectorySeparatorChar);
                 newProcess.StartInfo.Arguments = displayFlag;
                 bool result = newProcess.Start();
                 if (result)

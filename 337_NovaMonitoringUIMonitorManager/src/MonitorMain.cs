@@ -52,6 +52,9 @@ namespace Nova.Monitoring.UI.MonitorManager
 
             _reader.Start();
             _log.Info("PhysicalScreenDataReader started over the message server, registered=" + _reader.ServerProxy.IsRegisted);
+            // A background start never shows the window, so its handle is made here: the commands
+            // reach it through BeginInvoke.
+            CreateHandle();
             _dataClient.CommandReceived += OnCommandReceived;
             _dataClient.Login("MonitorDataAcquisition");
             if (_dataClient.IsLogin)
