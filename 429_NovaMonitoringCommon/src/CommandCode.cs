@@ -10,8 +10,9 @@ namespace Nova.Monitoring.Common
         StopMonitor,
         HeartBits,
         MonitorHeartBits,
-        LCTExit,
-        AsyncDeviceLogin,
+        // The main program sends 47 as LCTExit as it closes (FormMain_FormClosing).
+        LCTExit = 47,
+        AsyncDeviceLogin = 6,
         AsyncDeviceLogOut,
         SystemUpdate,
         SystemDemoChange,
@@ -52,8 +53,9 @@ namespace Nova.Monitoring.Common
         SetStopSmartBright,
         ConfigSmartBright,
         ConfigSmartBrightEnable,
-        GetSmartLightConfigInfo,
-        Cmd_SetManualBrightInitValue,
+        // Takes the 5 that LCTExit left; the codes around it keep their numbers.
+        GetSmartLightConfigInfo = 5,
+        Cmd_SetManualBrightInitValue = 48,
         Cmd_SetSmartBrightCode,
         Cmd_StartSmartAutoAdjustCode,
         Cmd_StopSmartAutoAdjustCode,

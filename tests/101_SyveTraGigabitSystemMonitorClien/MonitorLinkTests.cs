@@ -1,0 +1,107 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using Nova.Lct.Framework.Common.Config;
+using Nova.Monitoring.Common;
+using SyveTra.GigabitSystem.MonitorClientManager;
+using Xunit;
+
+namespace Tests.MonitorClientManager
+{
+    [Collection("WinForms")]
+    public class MonitorLinkTests
+    {
+        private static string Read(string file)
+        {
+            if (!File.Exists(file))
+            {
+                return string.Empty;
+            }
+            using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                return new StreamReader(stream).ReadToEnd();
+            }
+        }
+
+        private static bool WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 240 && !done(); i++)
+            {
+                Thread.Sleep(250);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// The monitor program from out/MonitorManager/ in a process of its own, on a port of its own:
+        /// the controller's monitoring client (a MonitorClient of its own) joins it as OpenMonitor does,
+        /// its command reaches the monitor's handler, its export request is answered, and the code the
+        /// main program sends as it closes (47, LCTExit) ends the monitor.
+        /// </summary>
+        [Fact]
+        public void MonitorTakesTheControllersCommand_AnswersTheExport_AndEndsOnLCTExit()
+        {
+            Config.SetSetting("MonitorCallbackTime", "30");
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe")))
+            {
+                root = root.Parent;
+            }
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
+            free.Stop();
+            string folder = Path.Combine(Path.GetTempPath(), "MonitorLink" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string log = Path.Combine(folder, "Log", "Monitor_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe") + "\" False")
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["MONITORING_SERVER_PORT"] = port;
+            using (Process monitor = Process.Start(info))
+            {
+                try
+                {
+                    Assert.True(WaitFor(() => Read(log).Contains("monitoring client login=True")), Read(log));
+
+                    Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", port);
+                    MonitorClient client;
+                    try
+                    {
+                        client = (MonitorClient)Activator.CreateInstance(typeof(MonitorClient), true);
+                        client.OpenMonitor(false);
+                    }
+                    finally
+                    {
+                        Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", null);
+                    }
+
+                    Assert.True(client.SendCommand((int)CommandCode.StopMonitorDataSend, string.Empty, null));
+                    Assert.True(WaitFor(() => Read(log).Contains("Command received: StopMonitorDataSend")), Read(log));
+
+                    string export = client.ExecuteCommand((int)CommandCode.ExportMonitorDataToLCT, string.Empty);
+                    Assert.NotNull(JObject.Parse(export)["topologyData"]);
+
+                    client.SendCommand(47, string.Empty, null);
+                    Assert.True(monitor.WaitForExit(60000), Read(log));
+                }
+                finally
+                {
+                    if (!monitor.HasExited)
+                    {
+                        monitor.Kill();
+                        monitor.WaitForExit();
+                    }
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+    }
+}
