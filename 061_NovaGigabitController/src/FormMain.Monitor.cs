@@ -53,7 +53,8 @@ namespace Nova.GigabitController
         /// </summary>
         private void AsyscOpenMonitor(bool isDisplay, string commandText)
         {
-            AsyscOpenMonitorDel openMonitor = (display, text) => MonitorClient.Instance().OpenMonitorFunc(display, 0, text, null, 8000);
+            // Shown: the monitor shows its window for ViewMonitoringUI ("OpenMonitoring|<screen>,<type>").
+            AsyscOpenMonitorDel openMonitor = (display, text) => MonitorClient.Instance().OpenMonitorFunc(display, display ? (int)Nova.Monitoring.Common.CommandCode.ViewMonitoringUI : 0, text, null, 8000);
             openMonitor.BeginInvoke(isDisplay, commandText, null, null);
         }
 

@@ -71,6 +71,24 @@ namespace Tests.NovaGigabitController.B
                 Assert.False(program.HasExited);
                 program.Kill();
             }
+            // The server and the monitor that the start path runs from out/ end with the test too.
+            foreach (string proc in Directory.GetDirectories("/proc"))
+            {
+                int pid;
+                try
+                {
+                    string cmdline = File.ReadAllText(Path.Combine(proc, "cmdline"));
+                    if (int.TryParse(Path.GetFileName(proc), out pid)
+                        && new[] { "MarsServerProvider", "MonitorManager" }.Any(d => cmdline.Contains(Path.Combine(root.FullName, "out", d))))
+                    {
+                        Process.GetProcessById(pid).Kill();
+                    }
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is InvalidOperationException)
+                {
+                    // gone meanwhile, or not a process
+                }
+            }
             Assert.NotNull(loaded);
         }
 
