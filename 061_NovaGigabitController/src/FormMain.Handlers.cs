@@ -1,5 +1,4 @@
 using System;
-using SyveTra.GigabitSystem.MonitorClientManager;
 
 namespace Nova.GigabitController
 {
@@ -15,11 +14,12 @@ namespace Nova.GigabitController
 
         /// <summary>
         /// 监控 (tool bar; the menu item calls it too): 101's monitoring client starts the monitor
-        /// program shown, or asks the running one for its screens.
+        /// program shown, or asks the running one to show its window (ViewMonitoringUI), as the fault
+        /// list's click does with its screen.
         /// </summary>
         private void toolStripButton_sysMonitor_Click(object sender, EventArgs e)
         {
-            MonitorClient.Instance().OpenMonitor(true);
+            AsyscOpenMonitor(true, "OpenMonitoring");
         }
     }
 }
