@@ -1,49 +1,151 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
+using Nova.Equipment.Protocol.TGProtocol;
+using Nova.Message.Common;
 using Nova.Resource.Language;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Correction;
 using SyveTra.Message.Client;
 
 namespace Nova.GigabitController
 {
     /// <summary>
-    /// The screen-control window FormMain's tool bar opens over the physical screens it read:
-    /// the screens are listed one a row; ReLoadUI lists them again.
+    /// 画面控制: the screen-control window FormMain's tool bar opens over the physical screens it read.
+    /// The screens are listed one a row (ReLoadUI lists them again); the selected screen is switched
+    /// to normal display, black (display off) or locked through 204's screen operations (kill mode
+    /// and lock mode of its receiving cards), and shows a test pattern through the cards' self-test
+    /// mode, written to each port of the screen as the effect settings (056) write it.
     /// </summary>
-    public class Frm_ScreenCtrl : Form, ILCTFunctionForm
+    public partial class Frm_ScreenCtrl : Form, ILCTFunctionForm
     {
         private readonly ILCTServerBaseProxy _proxy;
         private readonly NSCardType _hwCardType;
         private readonly Dictionary<string, List<SenderRedundancyInfo>> _senderRedundancyDic;
-        private readonly ListBox _listBoxScreens = new ListBox { Dock = DockStyle.Fill, Name = "listBox_Screens" };
 
         public List<PhysicalDisplayInfo> PhysicalDisplayInfoList { get; set; }
 
         public Frm_ScreenCtrl(ILCTServerBaseProxy proxy, NSCardType hwCardType, List<PhysicalDisplayInfo> phyDisplayInfoList,
             Dictionary<string, List<SenderRedundancyInfo>> senderRedundancyDic)
         {
+            InitializeComponent();
             _proxy = proxy;
             _hwCardType = hwCardType;
             PhysicalDisplayInfoList = phyDisplayInfoList;
             _senderRedundancyDic = senderRedundancyDic;
-            Name = "Frm_ScreenCtrl";
-            Text = "Frm_ScreenCtrl";
-            ClientSize = new Size(480, 320);
-            Controls.Add(_listBoxScreens);
+            // 测试画面: no pattern, then the cards' colour and line patterns (TestMode 0x02-0x0A).
+            comboBox_TestMode.DisplayMember = "Name";
+            comboBox_TestMode.Items.AddRange(new object[]
+            {
+                new ComboBoxDataSet("正常显示", TestMode.Reserved1_Mode),
+                new ComboBoxDataSet("红屏", TestMode.Red_Mode),
+                new ComboBoxDataSet("绿屏", TestMode.Green_Mode),
+                new ComboBoxDataSet("蓝屏", TestMode.Blue_Mode),
+                new ComboBoxDataSet("白屏", TestMode.White_Mode),
+                new ComboBoxDataSet("横线", TestMode.HorizonLine_Mode),
+                new ComboBoxDataSet("竖线", TestMode.VerticalLine_Mode),
+                new ComboBoxDataSet("斜线", TestMode.InclineLine_Mode),
+                new ComboBoxDataSet("灰度递减", TestMode.GrayIncrease_Mode),
+                new ComboBoxDataSet("老化模式", TestMode.Age_Mode)
+            });
+            comboBox_TestMode.SelectedIndex = 0;
             ReLoadUI();
         }
 
         public void ReLoadUI()
         {
-            _listBoxScreens.Items.Clear();
+            listBox_Screens.Items.Clear();
             if (PhysicalDisplayInfoList == null)
             {
                 return;
             }
             foreach (PhysicalDisplayInfo info in PhysicalDisplayInfoList)
             {
-                _listBoxScreens.Items.Add(info);
+                listBox_Screens.Items.Add(string.IsNullOrEmpty(info.PhysicalScreenName) ? info.PhysicalScreenSN : info.PhysicalScreenName);
+            }
+            if (listBox_Screens.Items.Count > 0)
+            {
+                listBox_Screens.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// The screens of the selected row, by port; null when no screen is selected.
+        /// </summary>
+        private Dictionary<string, List<ILEDDisplayInfo>> SelectedScreens()
+        {
+            int index = listBox_Screens.SelectedIndex;
+            if (PhysicalDisplayInfoList == null || index < 0 || index >= PhysicalDisplayInfoList.Count)
+            {
+                return null;
+            }
+            return PhysicalDisplayInfoList[index].LedInfoDic;
+        }
+
+        /// <summary>
+        /// Runs a screen operation off the window's thread (204's operations wait for each reply) and
+        /// shows whether it succeeded.
+        /// </summary>
+        private void RunOperation(Func<CorrectionManager, Dictionary<string, List<ILEDDisplayInfo>>, bool> operation)
+        {
+            Dictionary<string, List<ILEDDisplayInfo>> screens = SelectedScreens();
+            if (screens == null)
+            {
+                return;
+            }
+            label_State.Text = string.Empty;
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                bool ok = operation(new CorrectionManager(_proxy), screens);
+                if (IsDisposed)
+                {
+                    return;
+                }
+                BeginInvoke(new MethodInvoker(() => label_State.Text = ok ? "设置成功" : "设置失败"));
+            });
+        }
+
+        private void crystalButton_Normal_Click(object sender, EventArgs e)
+        {
+            RunOperation((manager, screens) => manager.SendAllScreenDisplaySwitchCmd(true, 0, screens)
+                                               && manager.SendAllScreenLockSwitchCmd(false, 0, screens));
+        }
+
+        private void crystalButton_Black_Click(object sender, EventArgs e)
+        {
+            RunOperation((manager, screens) => manager.SendAllScreenDisplaySwitchCmd(false, 0, screens));
+        }
+
+        private void crystalButton_Lock_Click(object sender, EventArgs e)
+        {
+            RunOperation((manager, screens) => manager.SendAllScreenLockSwitchCmd(true, 0, screens));
+        }
+
+        private void crystalButton_SendTestMode_Click(object sender, EventArgs e)
+        {
+            Dictionary<string, List<ILEDDisplayInfo>> screens = SelectedScreens();
+            ComboBoxDataSet item = comboBox_TestMode.SelectedItem as ComboBoxDataSet;
+            if (screens == null || item == null)
+            {
+                return;
+            }
+            TestMode testMode = (TestMode)item.Data;
+            foreach (KeyValuePair<string, List<ILEDDisplayInfo>> port in screens)
+            {
+                foreach (ILEDDisplayInfo screen in port.Value)
+                {
+                    List<ScreenPortAddrInfo> portAddrList;
+                    screen.GetScreenPortAddrInfo(out portAddrList);
+                    foreach (ScreenPortAddrInfo portAddr in portAddrList)
+                    {
+                        PackageRequestWriteData request = TGProtocolParser.SetSelfTestMode(port.Key, portAddr.SenderIndex, portAddr.PortIndex,
+                            SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetSelfTestMode", false,
+                            testMode, null, null);
+                        _proxy.SendRequestWriteData(request);
+                    }
+                }
             }
         }
 

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Nova.Equipment.Protocol.TGProtocol;
+using Nova.GigabitController;
+using Nova.Message.Common;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.Message.Client;
+using Xunit;
+
+namespace Tests.NovaGigabitController.MainWindowsA
+{
+    /// <summary>
+    /// The windows FormMain opens, in demo mode entered through its own handler (175's simulated
+    /// controller COM99), each opened through FormMain's own handler and run on the demo cards.
+    /// </summary>
+    [Collection("WinForms")]
+    public class MainWindowsATests
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// FormMain with the re-register timer and the message window its load creates (the test host
+        /// starts no server), switched to demo mode by its own menu handler.
+        /// </summary>
+        private static FormMain EnterDemoMode()
+        {
+            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
+            }
+            FormMain main = new FormMain();
+            Assert.NotEqual(IntPtr.Zero, main.Handle);
+            typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
+            typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(main.Proxy));
+            Click(main, "ToolStripMenuItem_enterDemo_Click");
+            return main;
+        }
+
+        private static void Click(object window, string handler)
+        {
+            window.GetType().GetMethod(handler, Flags).Invoke(window, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T Field<T>(object window, string name)
+        {
+            return (T)window.GetType().GetField(name, Flags).GetValue(window);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 250 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// The demo receiving cards keep register writes only in a flash file that exists (175 updates
+        /// existing files only, and ships none): a blank (erased) block 0x0200xxxx for the run.
+        /// </summary>
+        private static string BlankScannerFlash()
+        {
+            string file = SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH + "Scanner\\200";
+            byte[] erased = new byte[0x400];
+            for (int i = 0; i < erased.Length; i++)
+            {
+                erased[i] = 0xFF;
+            }
+            File.WriteAllBytes(file, erased);
+            return file;
+        }
+
+        /// <summary>The first byte read back from the receiving card at sender 0, port 0, card 0.</summary>
+        private static int ReadScanner(ILCTServerBaseProxy proxy, Func<CompletePackageRequestEventHandler, PackageRequestReadData> read)
+        {
+            AutoResetEvent replied = new AutoResetEvent(false);
+            PackageRequestReadData pack = read((s, e) => replied.Set());
+            proxy.SendRequestReadData(pack);
+            Assert.True(replied.WaitOne(5000));
+            return pack.Data[0];
+        }
+
+        /// <summary>
+        /// 画面控制 (screen-control tool bar button) over one configured screen on COM99:
+        /// normal display, black screen, lock and a red test pattern reach the screen's receiving cards.
+        /// </summary>
+        [Fact]
+        public void ScreenControlBlacksLocksAndShowsATestPatternOnTheScreensCards()
+        {
+            using (FormMain main = EnterDemoMode())
+            {
+                ILCTServerBaseProxy proxy = main.Proxy;
+                string flash = BlankScannerFlash();
+                var screen = new StandardLEDDisplayInfo
+                {
+                    ScannerRegionList = new List<ScanBoardRegionInfo> { new ScanBoardRegionInfo { SenderIndex = 0, PortIndex = 0, ConnectIndex = 0, Width = 64, Height = 32 } }
+                };
+                main.PhyDisplayInfoList = new List<PhysicalDisplayInfo>
+                {
+                    new PhysicalDisplayInfo { PhysicalScreenName = "Screen 1", LedInfoDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } } }
+                };
+                Click(main, "toolStripButton_screenCotrol_Click");
+                Frm_ScreenCtrl ctrl = Field<Frm_ScreenCtrl>(main, "_screenCtrl");
+                Label state = Field<Label>(ctrl, "label_State");
+                Func<string, string> press = button =>
+                {
+                    Click(ctrl, button);
+                    WaitFor(() => state.Text != string.Empty);
+                    return state.Text;
+                };
+
+                Assert.Equal("设置成功", press("crystalButton_Normal_Click"));
+                Assert.Equal(0, ReadScanner(proxy, h => TGProtocolParser.ReadKillMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                Assert.Equal(0, ReadScanner(proxy, h => TGProtocolParser.ReadLockMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                Assert.Equal("设置成功", press("crystalButton_Black_Click"));
+                Assert.Equal(255, ReadScanner(proxy, h => TGProtocolParser.ReadKillMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                Assert.Equal("设置成功", press("crystalButton_Lock_Click"));
+                Assert.Equal(0xFF, ReadScanner(proxy, h => TGProtocolParser.ReadLockMode("COM99", 0, 0, 0, 1000, "", null, h)));
+
+                Field<ComboBox>(ctrl, "comboBox_TestMode").SelectedIndex = 1;
+                Click(ctrl, "crystalButton_SendTestMode_Click");
+                Assert.Equal((int)TestMode.Red_Mode, ReadScanner(proxy, h => TGProtocolParser.ReadSelfTestMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                ctrl.Close();
+                proxy.Terminate();
+                File.Delete(flash);
+            }
+        }
+    }
+}
