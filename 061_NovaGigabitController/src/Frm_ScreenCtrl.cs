@@ -14,10 +14,11 @@ namespace Nova.GigabitController
 {
     /// <summary>
     /// 画面控制: the screen-control window FormMain's tool bar opens over the physical screens it read.
-    /// The screens are listed one a row (ReLoadUI lists them again); the selected screen is switched
-    /// to normal display, black (display off) or locked through 204's screen operations (kill mode
-    /// and lock mode of its receiving cards), and shows a test pattern through the cards' self-test
-    /// mode, written to each port of the screen as the effect settings (056) write it.
+    /// The screens are listed one a row (again when FormMain hands them again, and on ReLoadUI); the
+    /// selected screen is switched to normal display, black (display off) or locked through 204's
+    /// screen operations (kill mode and lock mode of its receiving cards), and shows a test pattern
+    /// through the cards' self-test mode, written to each port of the screen as the effect settings
+    /// (056) write it.
     /// </summary>
     public partial class Frm_ScreenCtrl : Form, ILCTFunctionForm
     {
@@ -25,7 +26,18 @@ namespace Nova.GigabitController
         private readonly NSCardType _hwCardType;
         private readonly Dictionary<string, List<SenderRedundancyInfo>> _senderRedundancyDic;
 
-        public List<PhysicalDisplayInfo> PhysicalDisplayInfoList { get; set; }
+        private List<PhysicalDisplayInfo> _physicalDisplayInfoList;
+
+        /// <summary>The screens listed; FormMain hands the screens it read again here.</summary>
+        public List<PhysicalDisplayInfo> PhysicalDisplayInfoList
+        {
+            get { return _physicalDisplayInfoList; }
+            set
+            {
+                _physicalDisplayInfoList = value;
+                ReLoadUI();
+            }
+        }
 
         public Frm_ScreenCtrl(ILCTServerBaseProxy proxy, NSCardType hwCardType, List<PhysicalDisplayInfo> phyDisplayInfoList,
             Dictionary<string, List<SenderRedundancyInfo>> senderRedundancyDic)
@@ -33,7 +45,6 @@ namespace Nova.GigabitController
             InitializeComponent();
             _proxy = proxy;
             _hwCardType = hwCardType;
-            PhysicalDisplayInfoList = phyDisplayInfoList;
             _senderRedundancyDic = senderRedundancyDic;
             // 测试画面: no pattern, then the cards' colour and line patterns (TestMode 0x02-0x0A).
             comboBox_TestMode.DisplayMember = "Name";
@@ -51,7 +62,7 @@ namespace Nova.GigabitController
                 new ComboBoxDataSet("老化模式", TestMode.Age_Mode)
             });
             comboBox_TestMode.SelectedIndex = 0;
-            ReLoadUI();
+            PhysicalDisplayInfoList = phyDisplayInfoList;
         }
 
         public void ReLoadUI()

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 
@@ -61,13 +63,16 @@ namespace Nova.GigabitController
         public static BindingSource GetDeviceTypesBs()
         {
             BindingSource tempBs = new BindingSource();
-            // Enum.GetValues yields members ordered by value, and each item's text is the enum
-            // name. ServerSDevice is never offered.
-            foreach (DeviceTypes deviceType in Enum.GetValues(typeof(DeviceTypes)))
+            // Each device type once, in declaration order, under its first name: DeviceTypes also
+            // carries second names of the same codes. ServerSDevice is never offered.
+            List<DeviceTypes> added = new List<DeviceTypes>();
+            foreach (FieldInfo field in typeof(DeviceTypes).GetFields(BindingFlags.Public | BindingFlags.Static))
             {
-                if (deviceType != DeviceTypes.ServerSDevice)
+                DeviceTypes deviceType = (DeviceTypes)field.GetValue(null);
+                if (deviceType != DeviceTypes.ServerSDevice && !added.Contains(deviceType))
                 {
-                    tempBs.Add(new ComboBoxDataSet(deviceType.ToString(), deviceType));
+                    added.Add(deviceType);
+                    tempBs.Add(new ComboBoxDataSet(field.Name, deviceType));
                 }
             }
             return tempBs;

@@ -24,7 +24,8 @@ namespace Tests.NovaGigabitController.MainWindowsA
 
         /// <summary>
         /// FormMain with the re-register timer and the message window its load creates (the test host
-        /// starts no server), switched to demo mode by its own menu handler.
+        /// starts no server), switched to demo mode by its own menu handler; returned once it has
+        /// published the screens it read from the demo cards (none: no screen is configured there).
         /// </summary>
         private static FormMain EnterDemoMode()
         {
@@ -37,6 +38,19 @@ namespace Tests.NovaGigabitController.MainWindowsA
             typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
             typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(main.Proxy));
             Click(main, "ToolStripMenuItem_enterDemo_Click");
+            // Entering demo mode reads the cards twice (its reconnect and its own equipment change):
+            // the screens are taken as read once the published dictionary stays the same for 0.5 s.
+            object read = null;
+            DateTime since = DateTime.Now;
+            WaitFor(() =>
+            {
+                if (!ReferenceEquals(read, main.AllCommPortLedDisplayDic))
+                {
+                    read = main.AllCommPortLedDisplayDic;
+                    since = DateTime.Now;
+                }
+                return read != null && DateTime.Now - since > TimeSpan.FromMilliseconds(500);
+            });
             return main;
         }
 
@@ -100,10 +114,7 @@ namespace Tests.NovaGigabitController.MainWindowsA
                 {
                     ScannerRegionList = new List<ScanBoardRegionInfo> { new ScanBoardRegionInfo { SenderIndex = 0, PortIndex = 0, ConnectIndex = 0, Width = 64, Height = 32 } }
                 };
-                main.PhyDisplayInfoList = new List<PhysicalDisplayInfo>
-                {
-                    new PhysicalDisplayInfo { PhysicalScreenName = "Screen 1", LedInfoDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } } }
-                };
+                main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
                 Click(main, "toolStripButton_screenCotrol_Click");
                 Frm_ScreenCtrl ctrl = Field<Frm_ScreenCtrl>(main, "_screenCtrl");
                 Label state = Field<Label>(ctrl, "label_State");
@@ -130,5 +141,42 @@ namespace Tests.NovaGigabitController.MainWindowsA
                 File.Delete(flash);
             }
         }
-    }
+    
+        /// <summary>
+        /// 自检 (self-test tool bar button): a byte written at a register of COM99's receiving card
+        /// is read back, and the card is put into a self-test pattern.
+        /// </summary>
+        [Fact]
+        public void SelfTestWritesAndReadsBackAReceivingCardRegisterAndSetsItsSelfTestPattern()
+        {
+            using (FormMain main = EnterDemoMode())
+            {
+                ILCTServerBaseProxy proxy = main.Proxy;
+                string flash = BlankScannerFlash();
+                Click(main, "toolStripButton_selfTest_Click");
+                SelfTest selfTest = Field<SelfTest>(main, "_selfTestFrm");
+                Label state = Field<Label>(selfTest, "label_State");
+                TextBox data = Field<TextBox>(selfTest, "textBox_Data");
+                Assert.Equal("COM99", Field<ComboBox>(selfTest, "comboBox_Port").Text);
+                Assert.Equal(DeviceTypes.Receiver, selfTest.ViewModel.SelectedDeviceType);
+                Field<TextBox>(selfTest, "textBox_Addr").Text = "0x02000104";
+                data.Text = "5A";
+
+                Click(selfTest, "crystalButton_Write_Click");
+                WaitFor(() => state.Text != string.Empty);
+                Assert.Equal("写入成功", state.Text);
+                data.Text = string.Empty;
+                Click(selfTest, "crystalButton_Read_Click");
+                WaitFor(() => data.Text != string.Empty);
+                Assert.Equal("5A", data.Text);
+
+                Field<ComboBox>(selfTest, "comboBox_TestMode").SelectedIndex = 4;
+                Click(selfTest, "crystalButton_SendTestMode_Click");
+                Assert.Equal((int)TestMode.White_Mode, ReadScanner(proxy, h => TGProtocolParser.ReadSelfTestMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                selfTest.Close();
+                proxy.Terminate();
+                File.Delete(flash);
+            }
+        }
+}
 }

@@ -28,6 +28,9 @@ namespace Tests.GigabitController
             var items = SelfTest_VM.GetDeviceTypesBs().Cast<ComboBoxDataSet>().ToList();
             Assert.DoesNotContain(items, i => (DeviceTypes)i.Data == DeviceTypes.ServerSDevice);
             Assert.Contains(items, i => (DeviceTypes)i.Data == DeviceTypes.Scanner);
+            // Each type once, under its first name (not under the second names of the same code).
+            Assert.Equal(new[] { "FirstScaleDevice", "Scanner" }, items.Take(2).Select(i => i.Name));
+            Assert.Equal(items.Count, items.Select(i => i.Data).Distinct().Count());
         }
 
         [Fact]
