@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -176,6 +177,53 @@ namespace Tests.NovaGigabitController.MainWindowsA
                 selfTest.Close();
                 proxy.Terminate();
                 File.Delete(flash);
+            }
+        }
+
+        /// <summary>
+        /// 硬件信息 (hardware-information menu item, a dialog): 读取 lists the program versions read
+        /// from COM99's first sending and receiving card and the sending card's function table.
+        /// </summary>
+        [Fact]
+        public void HardwareInfoReadsTheVersionsAndFunctionTableOfThePortsSendingCard()
+        {
+            using (FormMain main = EnterDemoMode())
+            {
+                SyveTra.GigabitSystem.UI.Frm_HWInfo window = null;
+                string[] versions = null, functions = null;
+                string state = null;
+                DateTime readAt = DateTime.MaxValue;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    window = Field<SyveTra.GigabitSystem.UI.Frm_HWInfo>(main, "_frmHwInfo");
+                    if (window == null || !window.Visible)
+                    {
+                        return;
+                    }
+                    if (readAt == DateTime.MaxValue)
+                    {
+                        readAt = DateTime.Now;
+                        Click(window, "crystalButton_Read_Click");
+                        return;
+                    }
+                    state = Field<Label>(window, "label_State").Text;
+                    if (state == "读取完成" || DateTime.Now - readAt > TimeSpan.FromSeconds(20))
+                    {
+                        timer.Stop();
+                        versions = Field<ListView>(window, "listView_Version").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
+                        functions = Field<ListView>(window, "listView_Function").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
+                        window.Close();
+                    }
+                };
+                timer.Start();
+                Click(main, "ToolStripMenuItem_hwInfo_Click");
+                Assert.Equal("读取完成", state);
+                // The chosen card (sender 1, port 1, receiving card 1); an erased demo card reads as 0xFF.
+                Assert.Equal(new[] { "Sender", "ScannerFPGA", "ScannerMCU", "Sender3DFPGA", "Sender3DMCU" }, versions.Select(v => v.Split('|')[3]));
+                Assert.StartsWith("1|1|1|ScannerFPGA|FF.FF.FF.FF", versions[1]);
+                Assert.Contains("1|ABL|支持", functions);
+                main.Proxy.Terminate();
             }
         }
 }
