@@ -226,5 +226,26 @@ namespace Tests.NovaGigabitController.MainWindowsA
                 main.Proxy.Terminate();
             }
         }
+
+        /// <summary>
+        /// 通讯信息 (communication-message menu item): the window lists the packages the demo
+        /// controller answered while FormMain read its cards on entering demo mode.
+        /// </summary>
+        [Fact]
+        public void CommunicationMessagesListThePackagesTheDemoControllerAnswered()
+        {
+            using (FormMain main = EnterDemoMode())
+            {
+                Click(main, "toolStripMenuItem_CommuMessageList_Click");
+                Form_CommunicationMessage window = Field<Form_CommunicationMessage>(main, "_commuMessageForm");
+                ListView messages = Field<ListView>(window, "listView_Message");
+                WaitFor(() => messages.Items.Count > 0);
+
+                Assert.True(window.Visible);
+                Assert.Contains(messages.Items.Cast<ListViewItem>(), row => row.SubItems[1].Text == "COM99" && row.SubItems[2].Text.StartsWith("read 设备0 发送卡0"));
+                window.Hide();
+                main.Proxy.Terminate();
+            }
+        }
 }
 }
