@@ -111,35 +111,41 @@ namespace Tests.NovaGigabitController.MainWindowsA
             {
                 ILCTServerBaseProxy proxy = main.Proxy;
                 string flash = BlankScannerFlash();
-                var screen = new StandardLEDDisplayInfo
+                try
                 {
-                    ScannerRegionList = new List<ScanBoardRegionInfo> { new ScanBoardRegionInfo { SenderIndex = 0, PortIndex = 0, ConnectIndex = 0, Width = 64, Height = 32 } }
-                };
-                main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
-                Click(main, "toolStripButton_screenCotrol_Click");
-                Frm_ScreenCtrl ctrl = Field<Frm_ScreenCtrl>(main, "_screenCtrl");
-                Label state = Field<Label>(ctrl, "label_State");
-                Func<string, string> press = button =>
+                    var screen = new StandardLEDDisplayInfo
+                    {
+                        ScannerRegionList = new List<ScanBoardRegionInfo> { new ScanBoardRegionInfo { SenderIndex = 0, PortIndex = 0, ConnectIndex = 0, Width = 64, Height = 32 } }
+                    };
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
+                    Click(main, "toolStripButton_screenCotrol_Click");
+                    Frm_ScreenCtrl ctrl = Field<Frm_ScreenCtrl>(main, "_screenCtrl");
+                    Label state = Field<Label>(ctrl, "label_State");
+                    Func<string, string> press = button =>
+                    {
+                        Click(ctrl, button);
+                        WaitFor(() => state.Text != string.Empty);
+                        return state.Text;
+                    };
+
+                    Assert.Equal("设置成功", press("crystalButton_Normal_Click"));
+                    Assert.Equal(0, ReadScanner(proxy, h => TGProtocolParser.ReadKillMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                    Assert.Equal(0, ReadScanner(proxy, h => TGProtocolParser.ReadLockMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                    Assert.Equal("设置成功", press("crystalButton_Black_Click"));
+                    Assert.Equal(255, ReadScanner(proxy, h => TGProtocolParser.ReadKillMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                    Assert.Equal("设置成功", press("crystalButton_Lock_Click"));
+                    Assert.Equal(0xFF, ReadScanner(proxy, h => TGProtocolParser.ReadLockMode("COM99", 0, 0, 0, 1000, "", null, h)));
+
+                    Field<ComboBox>(ctrl, "comboBox_TestMode").SelectedIndex = 1;
+                    Click(ctrl, "crystalButton_SendTestMode_Click");
+                    Assert.Equal((int)TestMode.Red_Mode, ReadScanner(proxy, h => TGProtocolParser.ReadSelfTestMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                    ctrl.Close();
+                    proxy.Terminate();
+                }
+                finally
                 {
-                    Click(ctrl, button);
-                    WaitFor(() => state.Text != string.Empty);
-                    return state.Text;
-                };
-
-                Assert.Equal("设置成功", press("crystalButton_Normal_Click"));
-                Assert.Equal(0, ReadScanner(proxy, h => TGProtocolParser.ReadKillMode("COM99", 0, 0, 0, 1000, "", null, h)));
-                Assert.Equal(0, ReadScanner(proxy, h => TGProtocolParser.ReadLockMode("COM99", 0, 0, 0, 1000, "", null, h)));
-                Assert.Equal("设置成功", press("crystalButton_Black_Click"));
-                Assert.Equal(255, ReadScanner(proxy, h => TGProtocolParser.ReadKillMode("COM99", 0, 0, 0, 1000, "", null, h)));
-                Assert.Equal("设置成功", press("crystalButton_Lock_Click"));
-                Assert.Equal(0xFF, ReadScanner(proxy, h => TGProtocolParser.ReadLockMode("COM99", 0, 0, 0, 1000, "", null, h)));
-
-                Field<ComboBox>(ctrl, "comboBox_TestMode").SelectedIndex = 1;
-                Click(ctrl, "crystalButton_SendTestMode_Click");
-                Assert.Equal((int)TestMode.Red_Mode, ReadScanner(proxy, h => TGProtocolParser.ReadSelfTestMode("COM99", 0, 0, 0, 1000, "", null, h)));
-                ctrl.Close();
-                proxy.Terminate();
-                File.Delete(flash);
+                    File.Delete(flash);
+                }
             }
         }
     
@@ -154,29 +160,35 @@ namespace Tests.NovaGigabitController.MainWindowsA
             {
                 ILCTServerBaseProxy proxy = main.Proxy;
                 string flash = BlankScannerFlash();
-                Click(main, "toolStripButton_selfTest_Click");
-                SelfTest selfTest = Field<SelfTest>(main, "_selfTestFrm");
-                Label state = Field<Label>(selfTest, "label_State");
-                TextBox data = Field<TextBox>(selfTest, "textBox_Data");
-                Assert.Equal("COM99", Field<ComboBox>(selfTest, "comboBox_Port").Text);
-                Assert.Equal(DeviceTypes.Receiver, selfTest.ViewModel.SelectedDeviceType);
-                Field<TextBox>(selfTest, "textBox_Addr").Text = "0x02000104";
-                data.Text = "5A";
+                try
+                {
+                    Click(main, "toolStripButton_selfTest_Click");
+                    SelfTest selfTest = Field<SelfTest>(main, "_selfTestFrm");
+                    Label state = Field<Label>(selfTest, "label_State");
+                    TextBox data = Field<TextBox>(selfTest, "textBox_Data");
+                    Assert.Equal("COM99", Field<ComboBox>(selfTest, "comboBox_Port").Text);
+                    Assert.Equal(DeviceTypes.Receiver, selfTest.ViewModel.SelectedDeviceType);
+                    Field<TextBox>(selfTest, "textBox_Addr").Text = "0x02000104";
+                    data.Text = "5A";
 
-                Click(selfTest, "crystalButton_Write_Click");
-                WaitFor(() => state.Text != string.Empty);
-                Assert.Equal("写入成功", state.Text);
-                data.Text = string.Empty;
-                Click(selfTest, "crystalButton_Read_Click");
-                WaitFor(() => data.Text != string.Empty);
-                Assert.Equal("5A", data.Text);
+                    Click(selfTest, "crystalButton_Write_Click");
+                    WaitFor(() => state.Text != string.Empty);
+                    Assert.Equal("写入成功", state.Text);
+                    data.Text = string.Empty;
+                    Click(selfTest, "crystalButton_Read_Click");
+                    WaitFor(() => data.Text != string.Empty);
+                    Assert.Equal("5A", data.Text);
 
-                Field<ComboBox>(selfTest, "comboBox_TestMode").SelectedIndex = 4;
-                Click(selfTest, "crystalButton_SendTestMode_Click");
-                Assert.Equal((int)TestMode.White_Mode, ReadScanner(proxy, h => TGProtocolParser.ReadSelfTestMode("COM99", 0, 0, 0, 1000, "", null, h)));
-                selfTest.Close();
-                proxy.Terminate();
-                File.Delete(flash);
+                    Field<ComboBox>(selfTest, "comboBox_TestMode").SelectedIndex = 4;
+                    Click(selfTest, "crystalButton_SendTestMode_Click");
+                    Assert.Equal((int)TestMode.White_Mode, ReadScanner(proxy, h => TGProtocolParser.ReadSelfTestMode("COM99", 0, 0, 0, 1000, "", null, h)));
+                    selfTest.Close();
+                    proxy.Terminate();
+                }
+                finally
+                {
+                    File.Delete(flash);
+                }
             }
         }
 
