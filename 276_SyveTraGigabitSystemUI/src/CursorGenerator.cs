@@ -27,14 +27,24 @@ namespace SyveTra.GigabitSystem.UI
         [DllImport("user32.dll")]
         private static extern IntPtr CreateIconIndirect(ref IconInfo icon);
 
+        /// <summary>
+        /// Where user32 is missing (Mono) the page keeps the default cursor.
+        /// </summary>
         public static Cursor CreateCursor(Bitmap bmp, int xHotSpot, int yHotSpot)
         {
             IconInfo info = new IconInfo();
-            GetIconInfo(bmp.GetHicon(), ref info);
-            info.fIcon = false;
-            info.xHotspot = xHotSpot;
-            info.yHotspot = yHotSpot;
-            return new Cursor(CreateIconIndirect(ref info));
+            try
+            {
+                GetIconInfo(bmp.GetHicon(), ref info);
+                info.fIcon = false;
+                info.xHotspot = xHotSpot;
+                info.yHotspot = yHotSpot;
+                return new Cursor(CreateIconIndirect(ref info));
+            }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+            {
+                return Cursors.Default;
+            }
         }
     }
 }
