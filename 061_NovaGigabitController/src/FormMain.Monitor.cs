@@ -19,7 +19,7 @@ namespace Nova.GigabitController
             {
                 return;
             }
-            using (FrmSysConfigMode frmConfig = new FrmSysConfigMode() { ServerProxy = _proxy, SenderProp = _senderProp, SenderReduInfoDic = _senderRedundancyDic })
+            using (FrmSysConfigMode frmConfig = new FrmSysConfigMode() { ServerProxy = _proxy, SenderProp = _senderProp, GraphicsDVIInfo = _graphicsDVIPortInfo, SenderReduInfoDic = _senderRedundancyDic })
             {
                 ReadRxCfgxAndInitFrm(frmConfig, frmConfig.ShowDialog(this));
             }

@@ -143,7 +143,13 @@ namespace Nova.GigabitController
             if (args.Result == CommonInfoCompeleteResult.SUCCESS && args.SoftwareSpaceObj is ScreenDviInfoObj)
             {
                 LEDDisplayInfo = (args.SoftwareSpaceObj as ScreenDviInfoObj).DisplayInfoList;
-                GraphicsDVIInfo = (args.SoftwareSpaceObj as ScreenDviInfoObj).GraphicsDviInfo;
+                // The DVI info read goes into the object the caller handed in (the one its
+                // screen-config window shows), as SenderProp takes the port's SN.
+                GraphicsDVIPortInfo dviInfo = (args.SoftwareSpaceObj as ScreenDviInfoObj).GraphicsDviInfo;
+                if (dviInfo != null && (GraphicsDVIInfo == null || !dviInfo.CopyTo(GraphicsDVIInfo)))
+                {
+                    GraphicsDVIInfo = dviInfo;
+                }
             }
             else
             {

@@ -1,16 +1,25 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using SyveTra.GigabitSystem.ChipGroupManager;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.DataBase;
+using SyveTra.GigabitSystem.Log;
+using SyveTra.GigabitSystem.UI.NewChip;
 using SyveTra.Message.Client;
+using Nova.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
-    /// 接收卡页：the receiving-card (rcfgx) tab of Form_LEDScreenConfig. The tree holds only the
-    /// state the form hands it and reads back for backups.
+    /// 接收卡页：the receiving-card (rcfgx) tab of Form_LEDScreenConfig. It shows the receiving card's
+    /// module size, driver chip and cabinet size from ScanBoardProp, read from the first receiving card
+    /// each time the window opens (ScannerPropertyReader); 发送 sends them to all receiving cards
+    /// (ScannerPropertyAccessor), which the window's save to hardware then makes permanent. Below them
+    /// the chosen driver chip's extend page (ChipLib through 194's ChipUIAdapter) edits the same
+    /// ScanBoardProp.
     /// </summary>
     public class UC_ScanBoard : UserControl
     {
@@ -23,11 +32,96 @@ namespace SyveTra.GigabitSystem.UI
         private readonly RadioButton _radioButtonIrregular = new RadioButton();
         private bool _isQuickConfigButtonVisible = true;
 
+        private readonly GroupBox groupBox_Module = new GroupBox();
+        private readonly Label label_ModuleWidth = new Label();
+        private readonly Label label_ModuleHeight = new Label();
+        private readonly Label label_DriverChip = new Label();
+        private readonly Label label_CabinetWidth = new Label();
+        private readonly Label label_CabinetHeight = new Label();
+        private readonly NumericUpDown numericUpDown_ModuleWidth = new NumericUpDown();
+        private readonly NumericUpDown numericUpDown_ModuleHeight = new NumericUpDown();
+        private readonly NumericUpDown numericUpDown_CabinetWidth = new NumericUpDown();
+        private readonly NumericUpDown numericUpDown_CabinetHeight = new NumericUpDown();
+        private readonly ComboBox comboBox_DriverChip = new ComboBox();
+        private readonly Button button_ReadFromHW = new Button();
+        private readonly Button button_SendToHW = new Button();
+        private readonly Label label_Result = new Label();
+        private readonly Panel panel_ChipPage = new Panel();
+        private ScanBoardProperty _scanBoardProp;
+        private bool _isRefreshing;
+
+        public UC_ScanBoard()
+        {
+            groupBox_Module.Name = "groupBox_Module";
+            groupBox_Module.Text = "模组信息";
+            groupBox_Module.Location = new System.Drawing.Point(10, 10);
+            groupBox_Module.Size = new System.Drawing.Size(560, 110);
+            AddField(label_ModuleWidth, "label_ModuleWidth", "模组宽度:", numericUpDown_ModuleWidth, "numericUpDown_ModuleWidth", 15, 25);
+            AddField(label_ModuleHeight, "label_ModuleHeight", "模组高度:", numericUpDown_ModuleHeight, "numericUpDown_ModuleHeight", 15, 55);
+            AddField(label_CabinetWidth, "label_CabinetWidth", "接收卡宽度:", numericUpDown_CabinetWidth, "numericUpDown_CabinetWidth", 290, 25);
+            AddField(label_CabinetHeight, "label_CabinetHeight", "接收卡高度:", numericUpDown_CabinetHeight, "numericUpDown_CabinetHeight", 290, 55);
+            label_DriverChip.Name = "label_DriverChip";
+            label_DriverChip.Text = "驱动芯片:";
+            label_DriverChip.AutoSize = true;
+            label_DriverChip.Location = new System.Drawing.Point(15, 85);
+            comboBox_DriverChip.Name = "comboBox_DriverChip";
+            comboBox_DriverChip.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBox_DriverChip.Location = new System.Drawing.Point(100, 82);
+            comboBox_DriverChip.Size = new System.Drawing.Size(180, 20);
+            comboBox_DriverChip.SelectedIndexChanged += comboBox_DriverChip_SelectedIndexChanged;
+            groupBox_Module.Controls.AddRange(new System.Windows.Forms.Control[] { label_DriverChip, comboBox_DriverChip });
+
+            button_ReadFromHW.Name = "button_ReadFromHW";
+            button_ReadFromHW.Text = "从接收卡读取";
+            button_ReadFromHW.Location = new System.Drawing.Point(580, 20);
+            button_ReadFromHW.Size = new System.Drawing.Size(110, 28);
+            button_ReadFromHW.Click += (sender, e) => ReadFromHW();
+            button_SendToHW.Name = "button_SendToHW";
+            button_SendToHW.Text = "发送";
+            button_SendToHW.Location = new System.Drawing.Point(580, 55);
+            button_SendToHW.Size = new System.Drawing.Size(110, 28);
+            button_SendToHW.Click += button_SendToHW_Click;
+            label_Result.Name = "label_Result";
+            label_Result.Location = new System.Drawing.Point(580, 90);
+            label_Result.Size = new System.Drawing.Size(200, 20);
+
+            panel_ChipPage.Name = "panel_ChipPage";
+            panel_ChipPage.AutoScroll = true;
+            panel_ChipPage.Location = new System.Drawing.Point(10, 125);
+            panel_ChipPage.Size = new System.Drawing.Size(780, 490);
+            panel_ChipPage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+
+            Controls.AddRange(new System.Windows.Forms.Control[] { groupBox_Module, button_ReadFromHW, button_SendToHW, label_Result, panel_ChipPage });
+        }
+
+        private void AddField(Label label, string labelName, string text, NumericUpDown number, string numberName, int x, int y)
+        {
+            label.Name = labelName;
+            label.Text = text;
+            label.AutoSize = true;
+            label.Location = new System.Drawing.Point(x, y + 3);
+            number.Name = numberName;
+            number.Minimum = 1;
+            number.Maximum = ushort.MaxValue;
+            number.Location = new System.Drawing.Point(x + 85, y);
+            number.Size = new System.Drawing.Size(100, 21);
+            number.ValueChanged += numericUpDown_ValueChanged;
+            groupBox_Module.Controls.AddRange(new System.Windows.Forms.Control[] { label, number });
+        }
+
         public ILCTServerBaseProxy ServerProxy { get; set; }
 
         public SenderProperty SenderProp { get; set; }
 
-        public ScanBoardProperty ScanBoardProp { get; set; }
+        public ScanBoardProperty ScanBoardProp
+        {
+            get { return _scanBoardProp; }
+            set
+            {
+                _scanBoardProp = value;
+                RefreshPage();
+            }
+        }
 
         public ScanBoardProgramVersion ScanBoardProgramVerInfo { get; set; }
 
@@ -37,7 +131,16 @@ namespace SyveTra.GigabitSystem.UI
 
         public List<ILEDDisplayInfo> LedDisplayInfoList { get; set; }
 
-        public Dictionary<ChipType, ChipInfo> ChipBuildInAttributeDict { get; set; }
+        public Dictionary<ChipType, ChipInfo> ChipBuildInAttributeDict
+        {
+            get { return _chipBuildInAttributeDict; }
+            set
+            {
+                _chipBuildInAttributeDict = value;
+                RefreshPage();
+            }
+        }
+        private Dictionary<ChipType, ChipInfo> _chipBuildInAttributeDict;
 
         public NSCardType HWCardType { get; set; }
 
@@ -98,5 +201,200 @@ namespace SyveTra.GigabitSystem.UI
                 complete(string.Empty);
             }
         }
+
+        #region 页面
+        /// <summary>
+        /// 显示 ScanBoardProp 的模组、接收卡大小和驱动芯片（芯片表取 ChipBuildInAttributeDict），以及该芯片的扩展页
+        /// </summary>
+        private void RefreshPage()
+        {
+            groupBox_Module.Enabled = _scanBoardProp != null;
+            button_SendToHW.Enabled = _scanBoardProp != null;
+            if (_scanBoardProp == null)
+            {
+                return;
+            }
+            _isRefreshing = true;
+            numericUpDown_ModuleWidth.Value = Math.Max(1, _scanBoardProp.StandardLedModuleProp.ModulePixelCols);
+            numericUpDown_ModuleHeight.Value = Math.Max(1, _scanBoardProp.StandardLedModuleProp.ModulePixelRows);
+            numericUpDown_CabinetWidth.Value = Math.Max(1, _scanBoardProp.Width);
+            numericUpDown_CabinetHeight.Value = Math.Max(1, _scanBoardProp.Height);
+            comboBox_DriverChip.Items.Clear();
+            if (_chipBuildInAttributeDict != null)
+            {
+                comboBox_DriverChip.Items.AddRange(_chipBuildInAttributeDict.Keys.OrderBy(c => c.ToString()).Cast<object>().ToArray());
+            }
+            if (!comboBox_DriverChip.Items.Contains(_scanBoardProp.StandardLedModuleProp.DriverChipType))
+            {
+                comboBox_DriverChip.Items.Add(_scanBoardProp.StandardLedModuleProp.DriverChipType);
+            }
+            comboBox_DriverChip.SelectedItem = _scanBoardProp.StandardLedModuleProp.DriverChipType;
+            _isRefreshing = false;
+            ShowChipPage();
+        }
+
+        private void numericUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            if (_isRefreshing || _scanBoardProp == null)
+            {
+                return;
+            }
+            _scanBoardProp.StandardLedModuleProp.ModulePixelCols = (int)numericUpDown_ModuleWidth.Value;
+            _scanBoardProp.StandardLedModuleProp.ModulePixelRows = (int)numericUpDown_ModuleHeight.Value;
+            _scanBoardProp.Width = (int)numericUpDown_CabinetWidth.Value;
+            _scanBoardProp.Height = (int)numericUpDown_CabinetHeight.Value;
+        }
+
+        /// <summary>
+        /// 换驱动芯片：ScanBoardProp 随芯片换扩展属性（DriverChipType 的变更通知），芯片库版本取该芯片的最新版本
+        /// </summary>
+        private void comboBox_DriverChip_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (_isRefreshing || _scanBoardProp == null || !(comboBox_DriverChip.SelectedItem is ChipType))
+            {
+                return;
+            }
+            ChipType chipType = (ChipType)comboBox_DriverChip.SelectedItem;
+            byte chipLibVersion;
+            ChipVersionManagement.GetLatestChipLibVersion(chipType, out chipLibVersion);
+            _scanBoardProp.ConfigFileVersion.ChipLibVersion = chipLibVersion;
+            _scanBoardProp.StandardLedModuleProp.DriverChipType = chipType;
+            ShowChipPage();
+        }
+
+        /// <summary>
+        /// 当前驱动芯片的扩展页（芯片库中导出的页面）；芯片库没有该芯片的页面时不显示
+        /// </summary>
+        private void ShowChipPage()
+        {
+            foreach (System.Windows.Forms.Control old in panel_ChipPage.Controls.Cast<System.Windows.Forms.Control>().ToList())
+            {
+                panel_ChipPage.Controls.Remove(old);
+                old.Dispose();
+            }
+            if (_scanBoardProp == null)
+            {
+                return;
+            }
+            try
+            {
+                UC_ChipExtendBase page = ChipUIAdapter.Instance.ControlReflectionByChipId<UC_ChipExtendBase>(
+                    _scanBoardProp.StandardLedModuleProp.DriverChipType, EnumReflectChipControlTypes.ExtendProperties,
+                    _scanBoardProp.ConfigFileVersion.ChipLibVersion);
+                if (page == null)
+                {
+                    return;
+                }
+                page.ServerProxy = ServerProxy;
+                page.SelectedPortName = SelectedPortName;
+                page.SenderProperty = SenderProp;
+                page.ScanBdProp = _scanBoardProp;
+                page.Location = new System.Drawing.Point(0, 0);
+                panel_ChipPage.Controls.Add(page);
+                page.UpdateDataParam();
+            }
+            catch (Exception ex)
+            {
+                SystemLogCtrl.Error("UC_ScanBoard chip page: " + ex);
+            }
+        }
+        #endregion
+
+        #region 接收卡读写
+        /// <summary>
+        /// 窗口每次打开时从第一张接收卡读取接收卡参数
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Form form = FindForm();
+            if (form != null)
+            {
+                form.VisibleChanged -= ParentForm_VisibleChanged;
+                form.VisibleChanged += ParentForm_VisibleChanged;
+                // The tab's controls are made when it is first shown, after the window opened.
+                ParentForm_VisibleChanged(form, e);
+            }
+        }
+
+        private void ParentForm_VisibleChanged(object sender, EventArgs e)
+        {
+            if (((Form)sender).Visible && !IsDemoMode)
+            {
+                ReadFromHW();
+            }
+        }
+
+        /// <summary>
+        /// 从接收卡读取：第一个发送卡、网口的第一张接收卡
+        /// </summary>
+        private void ReadFromHW()
+        {
+            if (ServerProxy == null || string.IsNullOrEmpty(SelectedPortName))
+            {
+                return;
+            }
+            label_Result.Text = "正在读取接收卡参数...";
+            ScannerPropertyReader reader = new ScannerPropertyReader(ServerProxy, SelectedPortName);
+            reader.ReadScanBdInfo(new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, OnCompletedReadScanBdProperty);
+        }
+
+        private void OnCompletedReadScanBdProperty(CompletedReadScanBdPropInfo info)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new CompletedReadScanBdProperty(OnCompletedReadScanBdProperty), info);
+                return;
+            }
+            if (info.ReadRes == ReadConfigRes.Succeed && info.ScanBdProperty != null)
+            {
+                label_Result.Text = "";
+                if (_scanBoardProp == null || !info.ScanBdProperty.CopyTo(_scanBoardProp))
+                {
+                    _scanBoardProp = info.ScanBdProperty;
+                }
+                RefreshPage();
+            }
+            else
+            {
+                label_Result.Text = "读取接收卡参数失败！";
+                SystemLogCtrl.Info("UC_ScanBoard read: " + info.ReadRes);
+            }
+        }
+
+        /// <summary>
+        /// 发送：当前参数发送到该通信口的所有接收卡
+        /// </summary>
+        private void button_SendToHW_Click(object sender, EventArgs e)
+        {
+            if (IsDemoMode)
+            {
+                Form_LEDScreenConfig.ShowDemoModeMsg();
+                return;
+            }
+            if (ServerProxy == null || _scanBoardProp == null)
+            {
+                return;
+            }
+            button_SendToHW.Enabled = false;
+            label_Result.Text = "正在发送接收卡参数...";
+            List<ScanBoardPosition> allScanBoards = new List<ScanBoardPosition>() { new ScanBoardPosition() { SenderIndex = 0xFF, PortIndex = 0xFF, ScanBdIndex = 0xFFFF } };
+            ScannerPropertyAccessor accessor = new ScannerPropertyAccessor(ServerProxy, _scanBoardProp, SelectedPortName, MinOE2038S,
+                _chipBuildInAttributeDict, _scanBoardProp.IsIrRegular, _scanBoardProp.IrCabinetProp, OnCompleteWriteScanBdProperty, false);
+            accessor.IsTestMode = IsTestMode;
+            accessor.SendParametersToAllScanBd(false, allScanBoards, false);
+        }
+
+        private void OnCompleteWriteScanBdProperty(WriteConfigRes res)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new CompleteWriteConfig(OnCompleteWriteScanBdProperty), res);
+                return;
+            }
+            button_SendToHW.Enabled = true;
+            label_Result.Text = res == WriteConfigRes.Succeed ? "发送成功！" : "发送失败！";
+        }
+        #endregion
     }
 }
