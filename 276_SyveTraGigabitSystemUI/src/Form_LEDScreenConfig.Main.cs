@@ -138,6 +138,7 @@ namespace SyveTra.GigabitSystem.UI
             set
             {
                 _serverProxy = value;
+                UC_SendCardConfig.ServerProxy = value;
                 UC_ScanBoardConfig.ServerProxy = value;
                 UC_LEDScreenConfig_Multiply.ServerProxy = value;
                 UC_NcpManager.LCTServerProxy = value;
@@ -368,6 +369,7 @@ namespace SyveTra.GigabitSystem.UI
         #region 窗体事件
         private void Form_LEDScreenConfig_Load(object sender, EventArgs e)
         {
+            UC_SendCardConfig.ServerProxy = _serverProxy;
             UC_SendCardConfig.SelectedPortName = _selectedPortName;
             UC_SendCardConfig.SenderProp = _senderProp;
             UC_SendCardConfig.ScanBoardProp = _scanBdProperty;

@@ -15,8 +15,8 @@ namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// 接收卡页：the receiving-card (rcfgx) tab of Form_LEDScreenConfig. It shows the receiving card's
-    /// module size, driver chip and cabinet size from ScanBoardProp, read from the first receiving card
-    /// each time the window opens (ScannerPropertyReader); 发送 sends them to all receiving cards
+    /// module size, driver chip and cabinet size from the ScanBoardProp it is handed; 从接收卡读取 reads
+    /// them from the first receiving card (ScannerPropertyReader), 发送 sends them to all receiving cards
     /// (ScannerPropertyAccessor), which the window's save to hardware then makes permanent. Below them
     /// the chosen driver chip's extend page (ChipLib through 194's ChipUIAdapter) edits the same
     /// ScanBoardProp.
@@ -301,30 +301,6 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         #region 接收卡读写
-        /// <summary>
-        /// 窗口每次打开时从第一张接收卡读取接收卡参数
-        /// </summary>
-        protected override void OnHandleCreated(EventArgs e)
-        {
-            base.OnHandleCreated(e);
-            Form form = FindForm();
-            if (form != null)
-            {
-                form.VisibleChanged -= ParentForm_VisibleChanged;
-                form.VisibleChanged += ParentForm_VisibleChanged;
-                // The tab's controls are made when it is first shown, after the window opened.
-                ParentForm_VisibleChanged(form, e);
-            }
-        }
-
-        private void ParentForm_VisibleChanged(object sender, EventArgs e)
-        {
-            if (((Form)sender).Visible && !IsDemoMode)
-            {
-                ReadFromHW();
-            }
-        }
-
         /// <summary>
         /// 从接收卡读取：第一个发送卡、网口的第一张接收卡
         /// </summary>

@@ -1,97 +1,225 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
-    /// 发送卡页：the sending-card tab of Form_LEDScreenConfig. It shows the graphics (DVI) resolution
-    /// the form hands it (GraphicsDVIInfo, read from the sending card with the screen info) and writes
-    /// a change back into it, which the form's save to hardware sends with the screen info.
+    /// 发送卡页：the sending-card tab of Form_LEDScreenConfig. Through 276's UC_SendCard_Presenter it shows
+    /// the sending card's input (DVI) selection, reads it from the card (刷新) and sets it on every
+    /// sending card of the port (设置); the presenter's messages show below. Under it the port backups
+    /// (SenderReduInfoList, the list the window's save to hardware sends): a backup pairs a master
+    /// sending card's port with a slave one; 添加 and 删除 edit the list.
     /// </summary>
     public class UC_SendCard : UserControl
     {
-        private readonly GroupBox groupBox_Resolution = new GroupBox();
-        private readonly Label label_Width = new Label();
-        private readonly Label label_Height = new Label();
-        private readonly NumericUpDown numericUpDown_Width = new NumericUpDown();
-        private readonly NumericUpDown numericUpDown_Height = new NumericUpDown();
-        private GraphicsDVIPortInfo _graphicsDVIInfo;
-        private bool _isRefreshing;
+        private readonly GroupBox groupBox_Input = new GroupBox();
+        private readonly Label label_DviSelect = new Label();
+        private readonly ComboBox comboBox_DviSelect = new ComboBox();
+        private readonly Button button_Refresh = new Button();
+        private readonly Button button_Set = new Button();
+        private readonly Label label_Message = new Label();
+        private readonly GroupBox groupBox_Redundancy = new GroupBox();
+        private readonly ListBox listBox_Redundancy = new ListBox();
+        private readonly NumericUpDown[] numericUpDown_Redundancy = new NumericUpDown[4];
+        private readonly Button button_AddRedundancy = new Button();
+        private readonly Button button_DeleteRedundancy = new Button();
+        private List<SenderRedundancyInfo> _senderReduInfoList;
+        private UC_SendCard_Presenter _presenter;
+        private ILCTServerBaseProxy _serverProxy;
+        private string _selectedPortName;
+        private SenderProperty _senderProp;
 
         public UC_SendCard()
         {
-            groupBox_Resolution.Name = "groupBox_Resolution";
-            groupBox_Resolution.Text = "分辨率";
-            groupBox_Resolution.Location = new System.Drawing.Point(10, 10);
-            groupBox_Resolution.Size = new System.Drawing.Size(300, 90);
-            label_Width.Name = "label_Width";
-            label_Width.Text = "宽度:";
-            label_Width.Location = new System.Drawing.Point(15, 28);
-            label_Width.AutoSize = true;
-            numericUpDown_Width.Name = "numericUpDown_Width";
-            numericUpDown_Width.Location = new System.Drawing.Point(90, 25);
-            label_Height.Name = "label_Height";
-            label_Height.Text = "高度:";
-            label_Height.Location = new System.Drawing.Point(15, 58);
-            label_Height.AutoSize = true;
-            numericUpDown_Height.Name = "numericUpDown_Height";
-            numericUpDown_Height.Location = new System.Drawing.Point(90, 55);
-            foreach (NumericUpDown n in new[] { numericUpDown_Width, numericUpDown_Height })
+            groupBox_Input.Name = "groupBox_Input";
+            groupBox_Input.Text = "输入源";
+            groupBox_Input.Location = new System.Drawing.Point(10, 10);
+            groupBox_Input.Size = new System.Drawing.Size(420, 95);
+            label_DviSelect.Name = "label_DviSelect";
+            label_DviSelect.Text = "DVI选择:";
+            label_DviSelect.AutoSize = true;
+            label_DviSelect.Location = new System.Drawing.Point(15, 28);
+            comboBox_DviSelect.Name = "comboBox_DviSelect";
+            comboBox_DviSelect.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBox_DviSelect.DisplayMember = "Name";
+            comboBox_DviSelect.Location = new System.Drawing.Point(100, 25);
+            comboBox_DviSelect.Size = new System.Drawing.Size(180, 20);
+            button_Refresh.Name = "button_Refresh";
+            button_Refresh.Text = "刷新";
+            button_Refresh.Location = new System.Drawing.Point(100, 58);
+            button_Refresh.Size = new System.Drawing.Size(80, 26);
+            button_Refresh.Click += (sender, e) => { if (Presenter != null) Presenter.RefreshHDMISetting(); };
+            button_Set.Name = "button_Set";
+            button_Set.Text = "设置";
+            button_Set.Location = new System.Drawing.Point(200, 58);
+            button_Set.Size = new System.Drawing.Size(80, 26);
+            button_Set.Click += button_Set_Click;
+            label_Message.Name = "label_Message";
+            label_Message.AutoSize = true;
+            label_Message.Location = new System.Drawing.Point(15, 115);
+            groupBox_Input.Controls.AddRange(new System.Windows.Forms.Control[] { label_DviSelect, comboBox_DviSelect, button_Refresh, button_Set });
+
+            groupBox_Redundancy.Name = "groupBox_Redundancy";
+            groupBox_Redundancy.Text = "网口备份";
+            groupBox_Redundancy.Location = new System.Drawing.Point(10, 140);
+            groupBox_Redundancy.Size = new System.Drawing.Size(560, 230);
+            listBox_Redundancy.Name = "listBox_Redundancy";
+            listBox_Redundancy.Location = new System.Drawing.Point(15, 25);
+            listBox_Redundancy.Size = new System.Drawing.Size(530, 130);
+            string[] titles = { "主发送卡:", "主网口:", "备发送卡:", "备网口:" };
+            for (int i = 0; i < numericUpDown_Redundancy.Length; i++)
             {
-                n.Minimum = 0;
-                n.Maximum = ushort.MaxValue;
-                n.Size = new System.Drawing.Size(120, 21);
-                n.ValueChanged += numericUpDown_Resolution_ValueChanged;
+                Label title = new Label() { Text = titles[i], AutoSize = true, Location = new System.Drawing.Point(15 + i * 130, 168) };
+                numericUpDown_Redundancy[i] = new NumericUpDown()
+                {
+                    Name = "numericUpDown_Redundancy" + i,
+                    Minimum = 1,
+                    Maximum = 255,
+                    Location = new System.Drawing.Point(80 + i * 130, 165),
+                    Size = new System.Drawing.Size(55, 21)
+                };
+                groupBox_Redundancy.Controls.AddRange(new System.Windows.Forms.Control[] { title, numericUpDown_Redundancy[i] });
             }
-            groupBox_Resolution.Controls.AddRange(new System.Windows.Forms.Control[] { label_Width, numericUpDown_Width, label_Height, numericUpDown_Height });
-            Controls.Add(groupBox_Resolution);
+            button_AddRedundancy.Name = "button_AddRedundancy";
+            button_AddRedundancy.Text = "添加";
+            button_AddRedundancy.Location = new System.Drawing.Point(15, 195);
+            button_AddRedundancy.Size = new System.Drawing.Size(80, 26);
+            button_AddRedundancy.Click += button_AddRedundancy_Click;
+            button_DeleteRedundancy.Name = "button_DeleteRedundancy";
+            button_DeleteRedundancy.Text = "删除";
+            button_DeleteRedundancy.Location = new System.Drawing.Point(110, 195);
+            button_DeleteRedundancy.Size = new System.Drawing.Size(80, 26);
+            button_DeleteRedundancy.Click += button_DeleteRedundancy_Click;
+            groupBox_Redundancy.Controls.AddRange(new System.Windows.Forms.Control[] { listBox_Redundancy, button_AddRedundancy, button_DeleteRedundancy });
+            Controls.AddRange(new System.Windows.Forms.Control[] { groupBox_Input, label_Message, groupBox_Redundancy });
         }
 
-        public bool CanProccessChangedEvent { get; set; }
-
-        public GraphicsDVIPortInfo GraphicsDVIInfo
+        #region 网口备份
+        private static string RedundancyText(SenderRedundancyInfo info)
         {
-            get { return _graphicsDVIInfo; }
-            set
+            return string.Format("发送卡{0}-网口{1} → 发送卡{2}-网口{3}", info.MasterSenderIndex + 1, info.MasterPortIndex + 1,
+                info.SlaveSenderIndex + 1, info.SlavePortIndex + 1);
+        }
+
+        private void ShowRedundancy()
+        {
+            listBox_Redundancy.Items.Clear();
+            if (_senderReduInfoList != null)
             {
-                _graphicsDVIInfo = value;
-                RefreshResolution();
+                listBox_Redundancy.Items.AddRange(_senderReduInfoList.Select(RedundancyText).Cast<object>().ToArray());
             }
         }
 
         /// <summary>
-        /// 显示当前DVI分辨率
+        /// 添加：a backup of the master port by the slave port (numbers from 1), unless the list holds it
+        /// already; the window's save to hardware sends the list.
         /// </summary>
-        private void RefreshResolution()
+        private void button_AddRedundancy_Click(object sender, EventArgs e)
         {
-            groupBox_Resolution.Enabled = _graphicsDVIInfo != null;
-            if (_graphicsDVIInfo == null)
+            if (_senderReduInfoList == null)
             {
                 return;
             }
-            _isRefreshing = true;
-            numericUpDown_Width.Value = _graphicsDVIInfo.GraphicsWidth;
-            numericUpDown_Height.Value = _graphicsDVIInfo.GraphicsHeight;
-            _isRefreshing = false;
+            SenderRedundancyInfo info = new SenderRedundancyInfo((byte)(numericUpDown_Redundancy[0].Value - 1), (byte)(numericUpDown_Redundancy[1].Value - 1),
+                (byte)(numericUpDown_Redundancy[2].Value - 1), (byte)(numericUpDown_Redundancy[3].Value - 1));
+            if (!_senderReduInfoList.Contains(info))
+            {
+                _senderReduInfoList.Add(info);
+            }
+            ShowRedundancy();
         }
 
-        private void numericUpDown_Resolution_ValueChanged(object sender, System.EventArgs e)
+        private void button_DeleteRedundancy_Click(object sender, EventArgs e)
         {
-            if (_isRefreshing || _graphicsDVIInfo == null)
+            if (_senderReduInfoList == null || listBox_Redundancy.SelectedIndex < 0)
             {
                 return;
             }
-            _graphicsDVIInfo.GraphicsWidth = (ushort)numericUpDown_Width.Value;
-            _graphicsDVIInfo.GraphicsHeight = (ushort)numericUpDown_Height.Value;
+            _senderReduInfoList.RemoveAt(listBox_Redundancy.SelectedIndex);
+            ShowRedundancy();
+        }
+        #endregion
+
+        public bool CanProccessChangedEvent { get; set; }
+
+        public GraphicsDVIPortInfo GraphicsDVIInfo { get; set; }
+
+        public ILCTServerBaseProxy ServerProxy
+        {
+            get { return _serverProxy; }
+            set
+            {
+                _serverProxy = value;
+                _presenter = null;
+            }
         }
 
-        protected override void OnVisibleChanged(System.EventArgs e)
+        /// <summary>
+        /// 发送卡页的控制器：made for the port and proxy the form hands the page.
+        /// </summary>
+        private UC_SendCard_Presenter Presenter
+        {
+            get
+            {
+                if (_presenter == null && _serverProxy != null && !string.IsNullOrEmpty(_selectedPortName))
+                {
+                    _presenter = new UC_SendCard_Presenter(_serverProxy, _selectedPortName, this);
+                    _presenter.MessageOccurEvent += (sender, e) => ShowMessage(e.Message);
+                    _presenter.PropertyChanged += (sender, e) => ShowDviSelect();
+                    _presenter.SenderProp = _senderProp;
+                    comboBox_DviSelect.Items.Clear();
+                    comboBox_DviSelect.Items.AddRange(_presenter.GetDviSelectedModeList().Cast<object>().ToArray());
+                    ShowDviSelect();
+                }
+                return _presenter;
+            }
+        }
+
+        private void ShowDviSelect()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(ShowDviSelect));
+                return;
+            }
+            comboBox_DviSelect.SelectedItem = comboBox_DviSelect.Items.Cast<ComboBoxDataSet>().FirstOrDefault(i => Equals(i.Data, _presenter.DviSelect));
+        }
+
+        private void ShowMessage(string message)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<string>(ShowMessage), message);
+                return;
+            }
+            label_Message.Text = message;
+        }
+
+        /// <summary>
+        /// 设置：the chosen input is sent to the port's sending cards.
+        /// </summary>
+        private void button_Set_Click(object sender, EventArgs e)
+        {
+            ComboBoxDataSet item = comboBox_DviSelect.SelectedItem as ComboBoxDataSet;
+            if (Presenter == null || item == null)
+            {
+                return;
+            }
+            label_Message.Text = "";
+            Presenter.DviSelect = (DviSelectMode)item.Data;
+            Presenter.SendHDMISetting();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            if (Visible)
+            if (Visible && Presenter != null)
             {
-                RefreshResolution();
+                ShowDviSelect();
             }
         }
 
@@ -104,13 +232,40 @@ namespace SyveTra.GigabitSystem.UI
 
         public ScanBoardProperty ScanBoardProp { get; set; }
 
-        public string SelectedPortName { get; set; }
+        public string SelectedPortName
+        {
+            get { return _selectedPortName; }
+            set
+            {
+                _selectedPortName = value;
+                _presenter = null;
+            }
+        }
 
         public string SenderFrame { get; set; }
 
-        public SenderProperty SenderProp { get; set; }
+        public SenderProperty SenderProp
+        {
+            get { return _senderProp; }
+            set
+            {
+                _senderProp = value;
+                if (_presenter != null)
+                {
+                    _presenter.SenderProp = value;
+                }
+            }
+        }
 
-        public List<SenderRedundancyInfo> SenderReduInfoList { get; set; }
+        public List<SenderRedundancyInfo> SenderReduInfoList
+        {
+            get { return _senderReduInfoList; }
+            set
+            {
+                _senderReduInfoList = value;
+                ShowRedundancy();
+            }
+        }
 
         public Dictionary<byte, bool> SenderSerdesPortInfoDic { get; set; }
 
@@ -133,6 +288,7 @@ namespace SyveTra.GigabitSystem.UI
                 SenderReduInfoList.Clear();
             }
             IsSentReduInfo = false;
+            ShowRedundancy();
         }
 
         /// <summary>

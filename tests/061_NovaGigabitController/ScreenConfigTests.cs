@@ -1,0 +1,143 @@
+extern alias UI276;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Nova.GigabitController;
+using Nova.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
+using UI276::SyveTra.GigabitSystem.UI;
+using Xunit;
+
+namespace Tests.NovaGigabitController.ScreenConfig
+{
+    /// <summary>
+    /// control → screenConfig in demo mode: FormMain's own handler opens the port dialog, whose Next opens
+    /// the screen configuration; what is changed there and saved to the demo cards reads back when the
+    /// window is opened again.
+    /// </summary>
+    [Collection("WinForms")]
+    public class ScreenConfigTests
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Flags | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 400 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+        }
+
+        /// <summary>FormMain's LED handler; a timer presses the port dialog's Next once it is shown.</summary>
+        private static Form_LEDScreenConfig OpenScreenConfig(FormMain main)
+        {
+            using (System.Windows.Forms.Timer next = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                next.Tick += (s, e) =>
+                {
+                    FrmSysConfigMode dialog = Application.OpenForms.OfType<FrmSysConfigMode>().FirstOrDefault();
+                    if (dialog != null && dialog.Visible)
+                    {
+                        next.Stop();
+                        Field<Button>(dialog, "crystalButton_NextStep").PerformClick();
+                    }
+                };
+                next.Start();
+                typeof(FormMain).GetMethod("ToolStripMenuItem_screenConfig_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+            }
+            return Field<Form_LEDScreenConfig>(main, "_ledScreenConfig");
+        }
+
+        [Fact]
+        public void ScreenConfigOpensThroughThePortDialog_AndWhatIsSavedToTheDemoCardsReadsBack()
+        {
+            // The demo cards keep what is written only in flash files that exist (175 ships them empty).
+            foreach (string file in new[] { @"Sender\500", @"Scanner\200", @"Scanner\300" })
+            {
+                string path = Path.Combine(SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH, file);
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                if (!File.Exists(path))
+                {
+                    File.WriteAllBytes(path, new byte[0]);
+                }
+            }
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                // What FormMain's load sets up beside the window: the re-register timer, the receiving
+                // card's properties, the chip table and the message window.
+                typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
+                typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, new ScanBoardProperty());
+                typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);
+                typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+                var demo = Assert.IsType<SyveTra.GigabitSystem.Test.LCTServerProxyTest>(main.Proxy);
+                typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(demo));
+                // The save's questions (back up the configuration?) are answered no.
+                boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
+                boxes.Start();
+                try
+                {
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    Assert.True(config.Visible);
+                    Assert.Equal("COM99", config.SelectedPortName);
+
+                    // Screen: one screen of 2 x 1 receiving cards on port 1.
+                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+                    screen.SetScreenSbColsAndRows(2, 1);
+                    for (ushort i = 0; i < 2; i++)
+                    {
+                        screen.ScannerRegionList[i].ConnectIndex = i;
+                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
+                        screen.ScannerRegionList[i].Width = 128;
+                        screen.ScannerRegionList[i].Height = 64;
+                    }
+                    config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
+                    // Receiving card: the module size, sent to the cards with the page's own button.
+                    TabControl tabs = Field<TabControl>(config, "tabControl_LEDSCreenConfig");
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
+                    UC_ScanBoard scanBoard = Field<UC_ScanBoard>(config, "UC_ScanBoardConfig");
+                    Label sendResult = Field<Label>(scanBoard, "label_Result");
+                    Field<NumericUpDown>(scanBoard, "numericUpDown_ModuleWidth").Value = 64;
+                    Field<NumericUpDown>(scanBoard, "numericUpDown_ModuleHeight").Value = 32;
+                    Field<Button>(scanBoard, "button_SendToHW").PerformClick();
+                    WaitFor(() => sendResult.Text.StartsWith("发送"));
+                    Assert.Equal("发送成功！", sendResult.Text);
+
+                    Field<Button>(config, "crystalButton_saveToHW").PerformClick();
+                    Field<Button>(config, "crystalButton_closeFrm").PerformClick();
+                    Assert.False(config.Visible);
+
+                    // FormMain's copies are put back to other values: what shows again is read from the cards.
+                    config.LEDDisplayInfo = new List<ILEDDisplayInfo>();
+                    scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelCols = 1;
+                    config = OpenScreenConfig(main);
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
+                    Field<Button>(scanBoard, "button_ReadFromHW").PerformClick();
+                    WaitFor(() => !sendResult.Text.StartsWith("正在"));
+
+                    StandardLEDDisplayInfo read = Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(config.LEDDisplayInfo));
+                    Assert.Equal((ushort)2, read.ScanBoardCols);
+                    Assert.Equal(64, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelCols);
+                    Assert.Equal(32, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelRows);
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
+    }
+}
