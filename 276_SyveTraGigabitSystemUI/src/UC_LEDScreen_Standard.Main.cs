@@ -201,6 +201,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         continue;
                     }
+                    info = ToGridRegionInfo(info);
                     scannerDataGridView_scannerCollection.SetScannerRegionInfo(i, j, GetScannerClrKey(info.SenderIndex, info.PortIndex), info);
                     if (info.TagInfo)
                     {
@@ -261,7 +262,28 @@ namespace SyveTra.GigabitSystem.UI
             if (scanBoardRegion != null && scannerDataGridView_scannerCollection.GetScannerRegionInfo(col, row, ref gridInfo))
             {
                 gridInfo.CopyTo(scanBoardRegion);
+                // The grid numbers senders, ports and cards from 1 (0: not wired; sender 255: blank), the
+                // screen info from 0 (an unwired card wraps to 255 / 65535, as the complex page stores it).
+                if (scanBoardRegion.SenderIndex != CommonDefine.CONST_NULL_INDEX)
+                {
+                    scanBoardRegion.SenderIndex = (byte)(scanBoardRegion.SenderIndex - 1);
+                }
+                scanBoardRegion.PortIndex = (byte)(scanBoardRegion.PortIndex - 1);
+                scanBoardRegion.ConnectIndex = (ushort)(scanBoardRegion.ConnectIndex - 1);
             }
+        }
+
+        /// <summary>A card of the screen info as the grid numbers it (from 1; see ApplyGridRegionInfoToBusiness).</summary>
+        private static ScanBoardRegionInfo ToGridRegionInfo(ScanBoardRegionInfo info)
+        {
+            ScanBoardRegionInfo gridInfo = (ScanBoardRegionInfo)info.Clone();
+            if (info.SenderIndex != CommonDefine.CONST_NULL_INDEX || CustomTransform.IsDefaultScanRegion(info))
+            {
+                gridInfo.SenderIndex = (byte)(info.SenderIndex + 1);
+            }
+            gridInfo.PortIndex = (byte)(info.PortIndex + 1);
+            gridInfo.ConnectIndex = (ushort)(info.ConnectIndex + 1);
+            return gridInfo;
         }
 
         /// <summary>Moves every card by the offset of its DVI; a card that would pass 65535 keeps its place and is logged.</summary>
