@@ -556,6 +556,8 @@ namespace Nova.GigabitController
                     langSelected = (string)zhcn.Tag;
                 }
                 UpdateLanguage(langSelected);
+                AddHelpDoctumentItem();
+                ChangeToolStripStatus(_userLoginInfo.UserLoginType);
                 #endregion
                 #region 初始化PB面板
                 if (!ConstValue.LangType.Equals(STR_LANG_ZHCN))
