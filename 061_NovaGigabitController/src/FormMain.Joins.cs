@@ -83,8 +83,9 @@ namespace Nova.GigabitController
         {
             using (VideoControl frmVideo = new VideoControl(_proxy, _allCommPortLedDisplayDic))
             {
+                // No UpdateFont: the re-layout it causes moves the cut area, whose handler reads hardware
+                // values the window only has once a screen is read (NullReferenceException before that).
                 frmVideo.UpdateLanguage(_frm_VideoControl, _protocalLangFile);
-                frmVideo.UpdateFont(_softwareFont);
                 frmVideo.StartPosition = FormStartPosition.CenterParent;
                 frmVideo.ShowDialog(this);
             }
@@ -111,6 +112,12 @@ namespace Nova.GigabitController
             if (_frm_DisplayModuleId == null || _frm_DisplayModuleId.IsDisposed)
             {
                 PhysicalDisplayInfo phyDisplay = _phyDisplayInfoList?.Find(p => p.LedInfoDic != null && p.LedInfoDic.ContainsKey(_selectedPortName));
+                // The module-ID map is laid out from a screen; without one there is nothing to show.
+                if (phyDisplay == null)
+                {
+                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this, CustomTransform.GetLanguageStringDefault("NoScreenInfo", _hsLangTable, "无屏体信息！"));
+                    return;
+                }
                 ScanBdInfoAndTopList scanBdList = new ScanBdInfoAndTopList();
                 foreach (ILEDDisplayInfo led in _ledDisplayInfoList ?? new System.Collections.Generic.List<ILEDDisplayInfo>())
                 {
@@ -228,7 +235,15 @@ namespace Nova.GigabitController
         /// <summary>快速调线</summary>
         private void ToolStripMenuItem_QuicklyAdjustLines_Click(object sender, EventArgs e)
         {
-            _newAdjustLines.RunNewAdjust();
+            // As with the test tool, a failure to start the external program is logged, not raised to the main form.
+            try
+            {
+                _newAdjustLines.RunNewAdjust();
+            }
+            catch (Exception ex)
+            {
+                SyveTra.GigabitSystem.Log.SystemLogCtrl.Error("Exception----ToolStripMenuItem_QuicklyAdjustLines_Click:" + ex.Message + ":" + ex.StackTrace);
+            }
         }
     }
 }
