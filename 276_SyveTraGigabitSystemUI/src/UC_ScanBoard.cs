@@ -45,6 +45,7 @@ namespace SyveTra.GigabitSystem.UI
         private readonly ComboBox comboBox_DriverChip = new ComboBox();
         private readonly Button button_ReadFromHW = new Button();
         private readonly Button button_SendToHW = new Button();
+        private readonly Button button_SmartSetting = new Button();
         private readonly Label label_Result = new Label();
         private readonly Panel panel_ChipPage = new Panel();
         private ScanBoardProperty _scanBoardProp;
@@ -81,6 +82,11 @@ namespace SyveTra.GigabitSystem.UI
             button_SendToHW.Location = new System.Drawing.Point(580, 55);
             button_SendToHW.Size = new System.Drawing.Size(110, 28);
             button_SendToHW.Click += button_SendToHW_Click;
+            button_SmartSetting.Name = "button_SmartSetting";
+            button_SmartSetting.Text = "智能设置";
+            button_SmartSetting.Location = new System.Drawing.Point(700, 20);
+            button_SmartSetting.Size = new System.Drawing.Size(90, 28);
+            button_SmartSetting.Click += button_SmartSetting_Click;
             label_Result.Name = "label_Result";
             label_Result.Location = new System.Drawing.Point(580, 90);
             label_Result.Size = new System.Drawing.Size(200, 20);
@@ -91,7 +97,7 @@ namespace SyveTra.GigabitSystem.UI
             panel_ChipPage.Size = new System.Drawing.Size(780, 490);
             panel_ChipPage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
-            Controls.AddRange(new System.Windows.Forms.Control[] { groupBox_Module, button_ReadFromHW, button_SendToHW, label_Result, panel_ChipPage });
+            Controls.AddRange(new System.Windows.Forms.Control[] { groupBox_Module, button_ReadFromHW, button_SendToHW, button_SmartSetting, label_Result, panel_ChipPage });
         }
 
         private void AddField(Label label, string labelName, string text, NumericUpDown number, string numberName, int x, int y)
@@ -210,6 +216,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             groupBox_Module.Enabled = _scanBoardProp != null;
             button_SendToHW.Enabled = _scanBoardProp != null;
+            button_SmartSetting.Enabled = _scanBoardProp != null;
             if (_scanBoardProp == null)
             {
                 return;
@@ -296,6 +303,50 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception ex)
             {
                 SystemLogCtrl.Error("UC_ScanBoard chip page: " + ex);
+            }
+        }
+
+        /// <summary>
+        /// 智能设置：the driver chip's step-by-step setting page (ChipLib's auto-set page) in a window of its
+        /// own; 确定 takes what it set into ScanBoardProp. A chip without such a page says so.
+        /// </summary>
+        private void button_SmartSetting_Click(object sender, EventArgs e)
+        {
+            if (_scanBoardProp == null)
+            {
+                return;
+            }
+            UC_AutoSetStepHomeBase page = null;
+            try
+            {
+                page = ChipUIAdapter.Instance.ControlReflectionByChipId<UC_AutoSetStepHomeBase>(
+                    _scanBoardProp.StandardLedModuleProp.DriverChipType, EnumReflectChipControlTypes.AutoSetting,
+                    _scanBoardProp.ConfigFileVersion.ChipLibVersion);
+            }
+            catch (Exception ex)
+            {
+                SystemLogCtrl.Error("UC_ScanBoard smart setting page: " + ex);
+            }
+            if (page == null)
+            {
+                CustomMessageBox.ShowCustomMessageBox(FindForm(), "当前驱动芯片没有智能设置！", "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                return;
+            }
+            using (Form wizard = new Form() { Text = "智能设置", StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
+            {
+                Button ok = new Button() { Name = "button_OK", Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                wizard.ClientSize = new System.Drawing.Size(page.Width, page.Height + ok.Height);
+                page.Dock = DockStyle.Fill;
+                page.ScanBoardProp = _scanBoardProp;
+                page.ExtendUIInit(_scanBoardProp);
+                wizard.Controls.Add(page);
+                wizard.Controls.Add(ok);
+                wizard.AcceptButton = ok;
+                if (wizard.ShowDialog(FindForm()) == DialogResult.OK && page.CheckParamtersValid() && page.UpdateScanBoardProperty())
+                {
+                    page.ExtendParam(_scanBoardProp);
+                    RefreshPage();
+                }
             }
         }
         #endregion
