@@ -1,0 +1,246 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Nova.GigabitController;
+using SyveTra.GigabitSystem.Common;
+using Xunit;
+
+namespace Tests.NovaGigabitController.MenuJoins
+{
+    /// <summary>
+    /// The menu items and tool-bar buttons joined to the windows built elsewhere, each through FormMain's own
+    /// click handler in demo mode (175's demo controller COM99, entered through the menu's own handler as
+    /// BTests does). The load's language step and message window are set as the load sets them. A window
+    /// shown modally is taken and closed by a timer running in its message loop; a modeless one is closed here.
+    /// </summary>
+    [Collection("WinForms")]
+    public class MenuJoinTests : IDisposable
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly FormMain _main;
+
+        public MenuJoinTests()
+        {
+            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
+            }
+            // The program folder's files that windows read as they open (the test host's folder is not out/).
+            foreach (string file in new[] { Path.Combine("config", "CloudServerConfig.xml"), Path.Combine("CommonData", "VideoConfig", "videoSource.xml") })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Application.StartupPath, file)));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
+            }
+            _main = new FormMain();
+            Assert.NotEqual(IntPtr.Zero, _main.Handle);
+            Set("_reRegisterTimer", new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
+            Handler("ToolStripMenuItem_enterDemo_Click");
+            Set("_commuMessageForm", new Form_CommunicationMessage(_main.Proxy));
+            typeof(FormMain).GetMethod("UpdateLanguage", Flags, null, new[] { typeof(string) }, null).Invoke(_main, new object[] { "zh-CN" });
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _main).ToList())
+            {
+                form.Close();
+            }
+            _main.Proxy.Terminate();
+            _main.Dispose();
+        }
+
+        private void Set(string field, object value)
+        {
+            typeof(FormMain).GetField(field, Flags).SetValue(_main, value);
+        }
+
+        private object Get(string field)
+        {
+            return typeof(FormMain).GetField(field, Flags).GetValue(_main);
+        }
+
+        private void Handler(string name)
+        {
+            typeof(FormMain).GetMethod(name, Flags).Invoke(_main, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the handler. A modal window of the type is handed to inWindow inside its own message loop (then
+        /// closed, if inWindow left it open); any other modal window shown meanwhile (a message box) is closed.
+        /// Returns the window, or a modeless one the handler left open.
+        /// </summary>
+        private Form Open(string handler, string windowType, Action<Form> inWindow = null)
+        {
+            Form window = null;
+            bool acted = false;
+            bool inside = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form other = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.GetType().Name != windowType);
+                Form target = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.GetType().Name == windowType);
+                if (other != null)
+                {
+                    other.Close();
+                }
+                else if (target != null && !acted)
+                {
+                    acted = true;
+                    window = target;
+                    inside = true;
+                    inWindow?.Invoke(target);
+                    inside = false;
+                }
+                else if (target != null && !inside)
+                {
+                    target.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                Handler(handler);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return window ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == windowType);
+        }
+
+        private static T Find<T>(Form form, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 50 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void EquiSetListsTheDemoController()
+        {
+            string[] row = null;
+            Open("EquiSetToolStripMenuItem_Click", "SenderStateForm", f =>
+                row = Find<DataGridView>(f, "dataGridView_Sender").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray());
+            Assert.Equal("COM99", row[0]);
+            Assert.Equal("1", row[2]);
+        }
+
+        [Fact]
+        public void LightReadsTheControlLightOfTheDemoController()
+        {
+            string result = null;
+            Open("LightToolStripMenuItem_Click", "LightForm", f =>
+            {
+                Label label = Find<Label>(f, "label_Result");
+                WaitFor(() => label.Text != "");
+                result = label.Text;
+                Assert.Equal("COM99", Find<ComboBox>(f, "comboBox_Port").Text);
+            });
+            Assert.Equal("读取成功", result);
+        }
+
+        [Fact]
+        public void ThresholdSetsTheTemperatureThresholdOfTheDemoController()
+        {
+            string result = null;
+            Open("ThresholdToolStripMenuItem_Click", "ThresholdtForm", f =>
+            {
+                Label label = Find<Label>(f, "label_Result");
+                WaitFor(() => label.Text != "");
+                Find<Button>(f, "button_Set").PerformClick();
+                WaitFor(() => label.Text != "");
+                result = label.Text;
+            });
+            Assert.Equal("设置成功", result);
+        }
+
+        [Fact]
+        public void AdvancedLoginAcceptsOnlyThePasswordTheMainFormHolds()
+        {
+            Set("ADVANCED_USER_PW", "pw");
+            Open("ToolStripMenuItem_AdvanceLogin_Click", "Frm_UserLogin", f =>
+            {
+                Find<TextBox>(f, "textBox_PassWord").Text = "wrong";
+                // After this tick: the message box it shows is closed by the next one (Mono's timer does not
+                // tick again inside its own Tick).
+                f.BeginInvoke(new Action(() => Find<Button>(f, "button_OK").PerformClick()));
+            });
+            Assert.Equal(UserLoginType.UnLogin, ((UserLoginInfo)Get("_userLoginInfo")).UserLoginType);
+
+            Open("ToolStripMenuItem_AdvanceLogin_Click", "Frm_UserLogin", f =>
+            {
+                Find<TextBox>(f, "textBox_PassWord").Text = "pw";
+                Find<Button>(f, "button_OK").PerformClick();
+            });
+            Assert.Equal(UserLoginType.Admin, ((UserLoginInfo)Get("_userLoginInfo")).UserLoginType);
+        }
+
+        [Fact]
+        public void PasswordUpdateHandsBackTheNewPasswordTypedTwice()
+        {
+            Set("ADVANCED_USER_PW", "pw");
+            Open("ToolStripMenuItem_UpdatePassWord_Click", "Frm_UserPwdUpdate", f =>
+            {
+                Find<TextBox>(f, "textBox_OldPassWord").Text = "pw";
+                Find<TextBox>(f, "textBox_NewPassWord").Text = "new";
+                Find<TextBox>(f, "textBox_ConfirmPassWord").Text = "new";
+                Find<Button>(f, "button_OK").PerformClick();
+            });
+            Assert.Equal("new", Get("ADVANCED_USER_PW"));
+        }
+
+        [Theory]
+        [InlineData("ToolStripMenuItem_expertConfigure_Click", "Form_ProfessorSetting")]
+        [InlineData("ToolStripMenuItem_settingSender660_Click", "Frm_Sender660Setting")]
+        [InlineData("ToolStripMenuItem_ScanBoardRelay_Click", "Frm_ScanBdRelay")]
+        [InlineData("ToolStripMenuItem_LightspotCorrection_Click", "Form_LightspotCorrection")]
+        [InlineData("ToolStripMenuItem_ERB_Click", "Form_BitErrorRateMain")]
+        [InlineData("toolStripButton_pointDetect_Click", "FrmPointDetect")]
+        public void ModelessWindowOpens(string handler, string windowType)
+        {
+            Form window = Open(handler, windowType);
+            Assert.NotNull(window);
+            Assert.True(window.Visible);
+            window.Close();
+        }
+
+        [Theory]
+        [InlineData("ToolStripMenuItem_screenEffectAdjust_Click", "Form_ScreenEffectAdjust")]
+        [InlineData("ToolStripMenuItem_VideoControl_Click", "VideoControl")]
+        [InlineData("toolStripButton_NCPSender_Click", "FrmNCPSenderNew")]
+        [InlineData("ToolStripMenuItem_NovaiCare_Click", "Form_Binding_Login")]
+        [InlineData("toolStripButton_LED_Click", "FrmSysConfigMode")]
+        public void ModalWindowOpens(string handler, string windowType)
+        {
+            Assert.NotNull(Open(handler, windowType));
+        }
+
+        [Fact]
+        public void AsyncDeviceLoginCancelledLeavesTheLoginAsItWas()
+        {
+            Assert.NotNull(Open("ToolStripMenuItem_LoginAsynDevice_Click", "Frm_DeviceLogin"));
+            Assert.Equal(UserLoginType.UnLogin, ((UserLoginInfo)Get("_userLoginInfo")).UserLoginType);
+        }
+
+        /// <summary>
+        /// Demo mode has no screen yet: the multi-batch window says so and closes, the module-ID item opens nothing.
+        /// </summary>
+        [Fact]
+        public void WithoutAScreenMultiBatchClosesAndModuleIdOpensNothing()
+        {
+            Form multiBatch = Open("MultiBatch_ToolStripMenuItem_Click", "Frm_MultiBatchControl");
+            Assert.True(multiBatch == null || !multiBatch.Visible);
+            Assert.Null(Open("ToolStripMenuItem_MouduelId_Click", "Frm_DisplayModuleID"));
+        }
+    }
+}
