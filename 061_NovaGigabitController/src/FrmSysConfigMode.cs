@@ -21,7 +21,8 @@ namespace Nova.GigabitController
     /// <summary>
     /// 屏体配置入口：选择当前操作的通信口（系统控制器），下一步读取该通信口的屏体信息和冗余信息，
     /// 以 DialogResult.Yes 关闭，FormMain（ReadRxCfgxAndInitFrm）随后打开屏体配置窗口；关闭按钮返回 Cancel。
-    /// The members FormMain reads back after the PingBoss reload (OK) stay as the callers set them.
+    /// The members FormMain reads on its OK branch (a system configuration sent, the PingBoss reload) are set by no
+    /// code in the tree, which writes that archive but never reads it back; the dialog never closes with OK.
     /// </summary>
     public class FrmSysConfigMode : Form
     {
