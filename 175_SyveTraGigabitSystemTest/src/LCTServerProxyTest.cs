@@ -1047,6 +1047,11 @@ namespace SyveTra.GigabitSystem.Test
             {
                 fileSubName = "0000";
             }
+            // 240's sender registers in their 4 KB slots from 0x00100000: a file for each high address
+            else if ((regHigh >= 0x10) && (regHigh < 0x200))
+            {
+                fileSubName = regHigh.ToString("x4");
+            }
             #region 发送卡9
             else if (((regHigh >= 0x200) && (regHigh < 0x220)) || ((regHigh >= 0x230) && (regHigh < 0x300)))
             {

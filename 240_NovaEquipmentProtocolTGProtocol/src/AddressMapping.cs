@@ -179,6 +179,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint SelfTestModeAddr = 0x02000101;
         public static readonly int SelfTestModeOccupancy = 1;
         public static readonly int Sender_HWAutoBrightOccupancy = 129;
+        public static readonly uint Sender_SoftwareSpaceAddr = 0x05000000;
         public static readonly uint SeventhGroupRegistorGainAddr = 0x0200015E;
         public static readonly int SeventhGroupRegistorGainOccupancy = 6;
         public static readonly uint SixthGroupRegistorGainAddr = 0x02000158;
@@ -1257,7 +1258,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int Sender_ScreenConfigSpaceOccupancy = 1;
         public static readonly int Sender_SDATransmitState = 1;
         public static readonly uint Sender_SetFlagForRemove3SecondAddr = 0x00341000;
-        public static readonly uint Sender_SoftwareSpaceAddr = 0x00342000;
         public static readonly int Sender_TableDataType = 1;
         public static readonly uint Sender_UnLockAddr = 0x00343000;
         public static readonly int Sender_UnLockOccupancy = 1;
