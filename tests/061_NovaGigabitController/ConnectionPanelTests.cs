@@ -1,0 +1,112 @@
+extern alias UI276;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Nova.GigabitController;
+using Nova.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
+using UI276::SyveTra.GigabitSystem.UI;
+using Xunit;
+
+namespace Tests.NovaGigabitController.ConnectionPanel
+{
+    /// <summary>
+    /// FormMain's connection panel in demo mode: a screen configured on the screen page and sent there
+    /// (FormMain's LED handler, the port dialog's Next, the page's own send button) reaches FormMain through
+    /// the window's ScreenInfoChangedEvent, and the panel shows it instead of the "no screen" panel.
+    /// </summary>
+    [Collection("WinForms")]
+    public class ConnectionPanelTests
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Flags | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 400 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+        }
+
+        [Fact]
+        public void AScreenSentOnTheScreenPage_ShowsInFormMainsConnectionPanel()
+        {
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                // Shown without its load (which starts the server programs), so the panels' visibility is the user's.
+                main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(FormMain).GetMethod("FormMain_Load", Flags));
+                main.Show();
+                typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
+                typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, new ScanBoardProperty());
+                typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);
+                typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+                var demo = Assert.IsType<SyveTra.GigabitSystem.Test.LCTServerProxyTest>(main.Proxy);
+                typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(demo));
+                boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
+                boxes.Start();
+                Panel noScreen = Field<Panel>(main, "panel_noScreenInfo");
+                try
+                {
+                    // The fresh demo card holds no screen: "no screen, please design" covers the connection panel.
+                    Assert.True(noScreen.Visible);
+                    Form_LEDScreenConfig config = ScreenConfigOpen(main);
+                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+                    screen.SetScreenSbColsAndRows(2, 1);
+                    for (ushort i = 0; i < 2; i++)
+                    {
+                        screen.ScannerRegionList[i].ConnectIndex = i;
+                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
+                        screen.ScannerRegionList[i].Width = 128;
+                        screen.ScannerRegionList[i].Height = 128;
+                    }
+                    config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
+                    TabControl tabs = Field<TabControl>(config, "tabControl_LEDSCreenConfig");
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    UC_LEDScreen_Multiply page = Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply");
+                    Field<Button>(page, "crystalButton_SendToScanBd").PerformClick();
+                    WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
+                    Field<Button>(config, "crystalButton_saveToHW").PerformClick();
+                    Field<Button>(config, "crystalButton_closeFrm").PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal((ushort)2, Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(main.AllCommPortLedDisplayDic["COM99"])).ScanBoardCols);
+                    Assert.False(noScreen.Visible);
+                    Assert.True(Field<Panel>(main, "panel_Syn").Visible);
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
+
+        private static Form_LEDScreenConfig ScreenConfigOpen(FormMain main)
+        {
+            using (System.Windows.Forms.Timer next = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                next.Tick += (s, e) =>
+                {
+                    FrmSysConfigMode dialog = Application.OpenForms.OfType<FrmSysConfigMode>().FirstOrDefault();
+                    if (dialog != null && dialog.Visible)
+                    {
+                        next.Stop();
+                        Field<Button>(dialog, "crystalButton_NextStep").PerformClick();
+                    }
+                };
+                next.Start();
+                typeof(FormMain).GetMethod("toolStripButton_LED_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+            }
+            return Field<Form_LEDScreenConfig>(main, "_ledScreenConfig");
+        }
+    }
+}
