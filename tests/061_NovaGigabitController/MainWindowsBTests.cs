@@ -95,8 +95,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
             finally
             {
                 if (before == null) File.Delete(file); else File.WriteAllText(file, before);
-                typeof(SystemConfigHelper).Assembly.GetType("SyveTra.GigabitSystem.SystemConfig.SystemConfigOpt")
-                    .GetMethod("LoadConfigFile").Invoke(null, null);
+                // Without a file LoadConfigFile keeps the model it has: the defaults are put back first.
+                Type opt = typeof(SystemConfigHelper).Assembly.GetType("SyveTra.GigabitSystem.SystemConfig.SystemConfigOpt");
+                opt.GetField("configModel").SetValue(null, Activator.CreateInstance(opt.GetField("configModel").FieldType));
+                opt.GetMethod("LoadConfigFile").Invoke(null, null);
             }
         }
 
