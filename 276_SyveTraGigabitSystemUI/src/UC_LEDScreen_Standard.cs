@@ -230,6 +230,9 @@ namespace SyveTra.GigabitSystem.UI
                             // Height read below for the next Y is whatever this cell holds after
                             // this call.
                             ApplyGridRegionInfoToBusiness(scanBoardRegion, i, j);
+                            // The cell's place in the grid, by which the saved screen is read back.
+                            scanBoardRegion.ColIndexInScreen = i;
+                            scanBoardRegion.RowIndexInScreen = j;
 
                             // Positions are summed as int so they cannot wrap. A value above 65535
                             // is refused here because Convert.ToUInt16 would throw an

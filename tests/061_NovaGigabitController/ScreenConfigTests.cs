@@ -103,8 +103,12 @@ namespace Tests.NovaGigabitController.ScreenConfig
                         screen.ScannerRegionList[i].Height = 64;
                     }
                     config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
-                    // Receiving card: the module size, sent to the cards with the page's own button.
+                    // Sent from the screen page, which takes the screen from its grid.
                     TabControl tabs = Field<TabControl>(config, "tabControl_LEDSCreenConfig");
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_SendToScanBd").PerformClick();
+                    WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
+                    // Receiving card: the module size, sent to the cards with the page's own button.
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
                     UC_ScanBoard scanBoard = Field<UC_ScanBoard>(config, "UC_ScanBoardConfig");
                     Label sendResult = Field<Label>(scanBoard, "label_Result");
@@ -120,6 +124,7 @@ namespace Tests.NovaGigabitController.ScreenConfig
 
                     // FormMain's copies are put back to other values: what shows again is read from the cards.
                     config.LEDDisplayInfo = new List<ILEDDisplayInfo>();
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
                     scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelCols = 1;
                     config = OpenScreenConfig(main);
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
@@ -128,6 +133,8 @@ namespace Tests.NovaGigabitController.ScreenConfig
 
                     StandardLEDDisplayInfo read = Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(config.LEDDisplayInfo));
                     Assert.Equal((ushort)2, read.ScanBoardCols);
+                    // Each cabinet back in its own cell (X, Width).
+                    Assert.Equal(new ushort[] { 0, 128, 128, 128 }, new[] { read[0, 0].X, read[0, 0].Width, read[1, 0].X, read[1, 0].Width });
                     Assert.Equal(64, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelCols);
                     Assert.Equal(32, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelRows);
                     config.Close();
