@@ -526,6 +526,8 @@ namespace Nova.GigabitController
             this.ToolStripMenuItem_testTool.Click += this.ToolStripMenuItem_testTool_Click;
             this.linkLabel_DetailInfo.LinkClicked += this.linkLabel_DetailInfo_LinkClicked;
             this.linkLabel_LastCtrlInfo.LinkClicked += this.linkLabel_LastCtrlInfo_LinkClicked;
+            // The no-screen link is enabled and disabled with the LED button (Hide1600ProConfigFunction): it opens the screen configuration.
+            this.label_noScreenInfo.LinkClicked += this.ToolStripMenuItem_screenConfig_Click;
             this.menuStrip_Main.MouseMove += this.menuStrip_Main_MouseMove;
             this.timer_countDown.Tick += this.timer_countDown_Tick;
             this.toolStripButton_Brightness.Click += this.toolStripButton_Brightness_Click;

@@ -104,7 +104,9 @@ namespace Tests.NovaGigabitController.ConnectionPanel
                     }
                 };
                 next.Start();
-                typeof(FormMain).GetMethod("toolStripButton_LED_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+                // The no-screen panel's link, the way in it offers.
+                LinkLabel link = Field<LinkLabel>(main, "label_noScreenInfo");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", Flags).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
             }
             return Field<Form_LEDScreenConfig>(main, "_ledScreenConfig");
         }
