@@ -923,7 +923,9 @@ namespace SyveTra.GigabitSystem.Common
         Scan = Scanner,
         SCANBD = Scanner,
         ReceiveCard = Scanner,
-        RECEIVING_CARD = Scanner,
+        // The name 025's NewSoftSpaceBasicAccessor reads the sending card's software space under (0x05000000, which its
+        // own writes send to device 0; its twins, 125's and NewSoftSpaceBasicAccessor.2.cs, read it from device 0/SenderCard).
+        RECEIVING_CARD = FirstScaleDevice,
         DEVICE_TYPE_SCANBOARD = Scanner,
         SEND_DEVICE_SCANMODULE = Scanner,
         // Name the ICND3065 extend page (195) addresses its register commands with: the receiving cards, device type 1 as the chip pages' own writes give.

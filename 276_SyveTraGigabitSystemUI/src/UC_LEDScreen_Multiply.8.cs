@@ -182,10 +182,11 @@ namespace SyveTra.GigabitSystem.UI
                 SystemLogCtrl.Error(ex.Message);
             }
             ProcessHelper.CloseProcessForm();
-            CommonInfoAccessor.ScreenDviInfoObj screenInfoObj = null;
+            // The object 025's ScreenInfoAccessorNew reads into (125's namespace CommonInfoAccessor, nearer here, has one too).
+            HWConfigAccessor.Accessors.CommonInfoAccessor.ScreenDviInfoObj screenInfoObj = null;
             if (result.ReplyPackageResult == ReplyPackageResult.Success)
             {
-                screenInfoObj = result.GetDataObject as CommonInfoAccessor.ScreenDviInfoObj;
+                screenInfoObj = result.GetDataObject as HWConfigAccessor.Accessors.CommonInfoAccessor.ScreenDviInfoObj;
                 if (screenInfoObj != null)
                 {
                     _oldDisplayList = screenInfoObj.DisplayInfoList;

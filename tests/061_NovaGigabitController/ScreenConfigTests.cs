@@ -119,6 +119,12 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Assert.Equal("发送成功！", sendResult.Text);
 
                     Field<Button>(config, "crystalButton_saveToHW").PerformClick();
+                    // 回读 on the screen page reads the saved screen back from the cards (025 ScreenInfoAccessorNew).
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
+                    Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_lastSetting").PerformClick();
+                    WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
+                    Assert.Equal((ushort)2, Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(main.AllCommPortLedDisplayDic["COM99"])).ScanBoardCols);
                     Field<Button>(config, "crystalButton_closeFrm").PerformClick();
                     Assert.False(config.Visible);
 
