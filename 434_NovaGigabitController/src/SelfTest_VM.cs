@@ -78,6 +78,26 @@ namespace Nova.GigabitController
             return tempBs;
         }
 
+        /// <summary>
+        /// 自检/测试画面 (SelfTest, Frm_ScreenCtrl): no pattern, then the cards' colour and line patterns (TestMode 0x02-0x0A).
+        /// </summary>
+        public static object[] GetTestModes()
+        {
+            return new object[]
+            {
+                new ComboBoxDataSet("正常显示", TestMode.Reserved1_Mode),
+                new ComboBoxDataSet("红屏", TestMode.Red_Mode),
+                new ComboBoxDataSet("绿屏", TestMode.Green_Mode),
+                new ComboBoxDataSet("蓝屏", TestMode.Blue_Mode),
+                new ComboBoxDataSet("白屏", TestMode.White_Mode),
+                new ComboBoxDataSet("横线", TestMode.HorizonLine_Mode),
+                new ComboBoxDataSet("竖线", TestMode.VerticalLine_Mode),
+                new ComboBoxDataSet("斜线", TestMode.InclineLine_Mode),
+                new ComboBoxDataSet("灰度递减", TestMode.GrayIncrease_Mode),
+                new ComboBoxDataSet("老化模式", TestMode.Age_Mode)
+            };
+        }
+
         /// <summary> 
         /// 获取读取格式的下拉框数据集 
         /// </summary> 
