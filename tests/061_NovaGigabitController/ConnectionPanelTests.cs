@@ -10,6 +10,7 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
+using static Tests.NovaGigabitController.DemoScreenConfig;
 
 namespace Tests.NovaGigabitController.ConnectionPanel
 {
@@ -21,22 +22,6 @@ namespace Tests.NovaGigabitController.ConnectionPanel
     [Collection("WinForms")]
     public class ConnectionPanelTests
     {
-        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Flags | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 400 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(25);
-            }
-        }
-
         [Fact]
         public void AScreenSentOnTheScreenPage_ShowsInFormMainsConnectionPanel()
         {
@@ -46,20 +31,16 @@ namespace Tests.NovaGigabitController.ConnectionPanel
                 // Shown without its load (which starts the server programs), so the panels' visibility is the user's.
                 main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(FormMain).GetMethod("FormMain_Load", Flags));
                 main.Show();
-                typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
-                typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, new ScanBoardProperty());
-                typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);
-                typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-                var demo = Assert.IsType<SyveTra.GigabitSystem.Test.LCTServerProxyTest>(main.Proxy);
-                typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(demo));
-                boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
-                boxes.Start();
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
                 Panel noScreen = Field<Panel>(main, "panel_noScreenInfo");
                 try
                 {
                     // The fresh demo card holds no screen: "no screen, please design" covers the connection panel.
                     Assert.True(noScreen.Visible);
-                    Form_LEDScreenConfig config = ScreenConfigOpen(main);
+                    // The no-screen panel's link, the way in it offers.
+                    LinkLabel link = Field<LinkLabel>(main, "label_noScreenInfo");
+                    Form_LEDScreenConfig config = OpenScreenConfig(main, () => typeof(LinkLabel).GetMethod("OnLinkClicked", Flags).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
                     StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
                     screen.SetScreenSbColsAndRows(2, 1);
                     for (ushort i = 0; i < 2; i++)
@@ -88,27 +69,6 @@ namespace Tests.NovaGigabitController.ConnectionPanel
                     demo.Terminate();
                 }
             }
-        }
-
-        private static Form_LEDScreenConfig ScreenConfigOpen(FormMain main)
-        {
-            using (System.Windows.Forms.Timer next = new System.Windows.Forms.Timer() { Interval = 100 })
-            {
-                next.Tick += (s, e) =>
-                {
-                    FrmSysConfigMode dialog = Application.OpenForms.OfType<FrmSysConfigMode>().FirstOrDefault();
-                    if (dialog != null && dialog.Visible)
-                    {
-                        next.Stop();
-                        Field<Button>(dialog, "crystalButton_NextStep").PerformClick();
-                    }
-                };
-                next.Start();
-                // The no-screen panel's link, the way in it offers.
-                LinkLabel link = Field<LinkLabel>(main, "label_noScreenInfo");
-                typeof(LinkLabel).GetMethod("OnLinkClicked", Flags).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-            }
-            return Field<Form_LEDScreenConfig>(main, "_ledScreenConfig");
         }
     }
 }

@@ -11,6 +11,7 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
+using static Tests.NovaGigabitController.DemoScreenConfig;
 
 namespace Tests.NovaGigabitController.QuickConfig
 {
@@ -22,22 +23,6 @@ namespace Tests.NovaGigabitController.QuickConfig
     [Collection("WinForms")]
     public class QuickConfigTests
     {
-        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Flags | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 600 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(25);
-            }
-        }
-
         /// <summary>A timer presses the accept button of the first modal window the action shows.</summary>
         private static void AcceptModal(Action open)
         {
@@ -61,15 +46,7 @@ namespace Tests.NovaGigabitController.QuickConfig
         [Fact]
         public void QuickConfigLoadsTheCardFile_SendsTheCabinetScreen_AndTheScreenConfigReadsItBack()
         {
-            foreach (string file in new[] { @"Sender\500", @"Scanner\200", @"Scanner\300" })
-            {
-                string path = Path.Combine(SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH, file);
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                if (!File.Exists(path))
-                {
-                    File.WriteAllBytes(path, new byte[0]);
-                }
-            }
+            CreateFlashFiles();
             // A receiving-card configuration file of 128 x 64 pixels (the archive names its parts by the last '\').
             Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
             string rcfgx = Path.Combine(Path.GetTempPath(), "quick" + Guid.NewGuid().ToString("N") + ".rcfgx").Replace('/', '\\');
@@ -78,14 +55,8 @@ namespace Tests.NovaGigabitController.QuickConfig
             using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
             {
                 Assert.NotEqual(IntPtr.Zero, main.Handle);
-                typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
-                typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, new ScanBoardProperty());
-                typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);
-                typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-                var demo = Assert.IsType<SyveTra.GigabitSystem.Test.LCTServerProxyTest>(main.Proxy);
-                typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(demo));
-                boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
-                boxes.Start();
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
                 try
                 {
                     // The port the connection panel selects.
@@ -102,7 +73,7 @@ namespace Tests.NovaGigabitController.QuickConfig
                     Field<NumericUpDown>(quick, "numericUpDown_Rows").Value = 2;
                     Label result = Field<Label>(quick, "label_Result");
                     Field<Button>(quick, "crystalButton_Send").PerformClick();
-                    WaitFor(() => !result.Text.StartsWith("正在"));
+                    WaitFor(() => !result.Text.StartsWith("正在"), 600);
                     Assert.Equal("发送成功！", result.Text);
 
                     // 高级设置: FormMain takes the loaded card and opens the full window.
@@ -115,21 +86,7 @@ namespace Tests.NovaGigabitController.QuickConfig
 
                     // The screen configuration entered anew reads the screen from the demo cards.
                     config.LEDDisplayInfo = new List<ILEDDisplayInfo>();
-                    using (System.Windows.Forms.Timer next = new System.Windows.Forms.Timer() { Interval = 100 })
-                    {
-                        next.Tick += (s, e) =>
-                        {
-                            FrmSysConfigMode dialog = Application.OpenForms.OfType<FrmSysConfigMode>().FirstOrDefault();
-                            if (dialog != null && dialog.Visible)
-                            {
-                                next.Stop();
-                                Field<Button>(dialog, "crystalButton_NextStep").PerformClick();
-                            }
-                        };
-                        next.Start();
-                        typeof(FormMain).GetMethod("ToolStripMenuItem_screenConfig_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-                    }
-                    StandardLEDDisplayInfo read = Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(Field<Form_LEDScreenConfig>(main, "_ledScreenConfig").LEDDisplayInfo));
+                    StandardLEDDisplayInfo read = Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(OpenScreenConfig(main).LEDDisplayInfo));
                     Assert.Equal((ushort)3, read.ScanBoardCols);
                     Assert.Equal((ushort)2, read.ScanBoardRows);
                     // Row by row from the top left, the second row back from the right.

@@ -11,6 +11,7 @@ using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
+using static Tests.NovaGigabitController.DemoScreenConfig;
 
 namespace Tests.NovaGigabitController.ScreenConfig
 {
@@ -22,70 +23,16 @@ namespace Tests.NovaGigabitController.ScreenConfig
     [Collection("WinForms")]
     public class ScreenConfigTests
     {
-        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Flags | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 400 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(25);
-            }
-        }
-
-        /// <summary>FormMain's LED handler; a timer presses the port dialog's Next once it is shown.</summary>
-        private static Form_LEDScreenConfig OpenScreenConfig(FormMain main)
-        {
-            using (System.Windows.Forms.Timer next = new System.Windows.Forms.Timer() { Interval = 100 })
-            {
-                next.Tick += (s, e) =>
-                {
-                    FrmSysConfigMode dialog = Application.OpenForms.OfType<FrmSysConfigMode>().FirstOrDefault();
-                    if (dialog != null && dialog.Visible)
-                    {
-                        next.Stop();
-                        Field<Button>(dialog, "crystalButton_NextStep").PerformClick();
-                    }
-                };
-                next.Start();
-                typeof(FormMain).GetMethod("ToolStripMenuItem_screenConfig_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-            }
-            return Field<Form_LEDScreenConfig>(main, "_ledScreenConfig");
-        }
-
         [Fact]
         public void ScreenConfigOpensThroughThePortDialog_AndWhatIsSavedToTheDemoCardsReadsBack()
         {
-            // The demo cards keep what is written only in flash files that exist (175 ships them empty).
-            foreach (string file in new[] { @"Sender\500", @"Scanner\200", @"Scanner\300" })
-            {
-                string path = Path.Combine(SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH, file);
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                if (!File.Exists(path))
-                {
-                    File.WriteAllBytes(path, new byte[0]);
-                }
-            }
+            CreateFlashFiles();
             using (FormMain main = new FormMain())
             using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
             {
                 Assert.NotEqual(IntPtr.Zero, main.Handle);
-                // What FormMain's load sets up beside the window: the re-register timer, the receiving
-                // card's properties, the chip table and the message window.
-                typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
-                typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, new ScanBoardProperty());
-                typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);
-                typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-                var demo = Assert.IsType<SyveTra.GigabitSystem.Test.LCTServerProxyTest>(main.Proxy);
-                typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(demo));
-                // The save's questions (back up the configuration?) are answered no.
-                boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
-                boxes.Start();
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
                 try
                 {
                     Form_LEDScreenConfig config = OpenScreenConfig(main);
