@@ -17,6 +17,8 @@ namespace Monitor.Manager
             // The texts of the default culture (zh-CN), which the views read from the application
             // resources; LanguageHelper swaps this dictionary when the language changes.
             app.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = new Uri(LanguageHelper.langbase + "zh-CN/LangXml.zh-CN.xaml", UriKind.Absolute) });
+            // The brushes the views read from the application resources (411's Brushes.xaml).
+            app.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = new Uri("pack://application:,,,/Monitor.Styles;component/Brushes.xaml", UriKind.Absolute) });
             app.Run(MainWindow.Instance(true));
         }
     }
