@@ -11,10 +11,13 @@ namespace Monitor.View.TimeControl
     {
         private ObservableCollection<RefreshOnDemandItem> _refreshOnDemandItems = new ObservableCollection<RefreshOnDemandItem>();
 
+        /// <summary>
+        /// A screen with no timed refreshes saved hands in none: the editor then starts an empty list, so the first can be added.
+        /// </summary>
         public ObservableCollection<RefreshOnDemandItem> RefreshOnDemandItems
         {
             get { return _refreshOnDemandItems; }
-            set { SetProperty(ref _refreshOnDemandItems, value); }
+            set { SetProperty(ref _refreshOnDemandItems, value ?? new ObservableCollection<RefreshOnDemandItem>()); }
         }
 
         /// <summary>
@@ -22,7 +25,7 @@ namespace Monitor.View.TimeControl
         /// </summary>
         public bool IsEdit()
         {
-            return RefreshOnDemandItems == null || !RefreshOnDemandItems.Any(i => i.IsEditing);
+            return !RefreshOnDemandItems.Any(i => i.IsEditing);
         }
     }
 }
