@@ -8,9 +8,9 @@ namespace SyveTra.GigabitSystem.SystemConfig
 {
     /// <summary>
     /// The PingBoss hardware-config dialog FormMain shows (OEM配置 / "PingBoss Config"): the switches of
-    /// SystemConfigEntity, read from and saved to PingBossHWConfig.json through SystemConfigOpt. Before it
-    /// reports a configuration event FormMain reads PiontHashtable, which holds the event's
-    /// operation_type_var and result_var.
+    /// SystemConfigEntity, read from and saved to PingBossHWConfig.json through SystemConfigOpt. Once it is
+    /// closed FormMain reports PiontHashtable: null while nothing was done (Cancel), else the operation done
+    /// (operation_type_var, the save) and its result (result_var, 成功 or 失败).
     /// </summary>
     public class FrmPingBossHWConfig : Form
     {
@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.SystemConfig
         private Button button_Save;
         private Button button_Cancel;
 
-        public Hashtable PiontHashtable { get; } = new Hashtable { { "operation_type_var", string.Empty }, { "result_var", string.Empty } };
+        public Hashtable PiontHashtable { get; private set; }
 
         public FrmPingBossHWConfig()
         {
@@ -73,7 +73,19 @@ namespace SyveTra.GigabitSystem.SystemConfig
             {
                 model.EnableSaveBackUpAfterToHW = (string)this.comboBox_EnableSaveBackUpAfterToHW.SelectedItem;
             }
-            SystemConfigOpt.SaveConfigFile();
+            try
+            {
+                SystemConfigOpt.SaveConfigFile();
+            }
+            catch (Exception ex)
+            {
+                // The dialog stays open on what the user set; the failed save is what is reported.
+                this.PiontHashtable = new Hashtable { { "operation_type_var", "保存" }, { "result_var", "失败" } };
+                LogHelper.WriteLog("FrmPingBossHWConfig Save Error:" + ex.ToString(), "SystemConfigOpt");
+                MessageBox.Show(this, ex.Message, this.Text);
+                return;
+            }
+            this.PiontHashtable = new Hashtable { { "operation_type_var", "保存" }, { "result_var", "成功" } };
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
