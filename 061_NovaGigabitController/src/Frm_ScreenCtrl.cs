@@ -23,8 +23,6 @@ namespace Nova.GigabitController
     public partial class Frm_ScreenCtrl : Form, ILCTFunctionForm
     {
         private readonly ILCTServerBaseProxy _proxy;
-        private readonly NSCardType _hwCardType;
-        private readonly Dictionary<string, List<SenderRedundancyInfo>> _senderRedundancyDic;
 
         private List<PhysicalDisplayInfo> _physicalDisplayInfoList;
 
@@ -44,8 +42,6 @@ namespace Nova.GigabitController
         {
             InitializeComponent();
             _proxy = proxy;
-            _hwCardType = hwCardType;
-            _senderRedundancyDic = senderRedundancyDic;
             comboBox_TestMode.DisplayMember = "Name";
             comboBox_TestMode.Items.AddRange(SelfTest_VM.GetTestModes());
             comboBox_TestMode.SelectedIndex = 0;

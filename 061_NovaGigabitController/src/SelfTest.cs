@@ -23,7 +23,6 @@ namespace Nova.GigabitController
     public partial class SelfTest : Form, ILCTFunctionForm
     {
         private readonly string _selectedPortName;
-        private readonly bool _isDemoMode;
         private Dictionary<string, List<ILEDDisplayInfo>> _allLedDisplayDic;
         // The port and screen of each row of the screen list.
         private readonly List<KeyValuePair<string, ILEDDisplayInfo>> _screenRows = new List<KeyValuePair<string, ILEDDisplayInfo>>();
@@ -59,7 +58,6 @@ namespace Nova.GigabitController
             InitializeComponent();
             ServerProxy = proxy;
             _selectedPortName = selectedPortName;
-            _isDemoMode = isDemoMode;
 
             if (proxy != null)
             {
