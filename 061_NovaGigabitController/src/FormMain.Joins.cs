@@ -96,7 +96,7 @@ namespace Nova.GigabitController
         {
             if (_frmScanBdRelay == null || _frmScanBdRelay.IsDisposed)
             {
-                _frmScanBdRelay = new Frm_ScanBdRelay() { ServerProxy = _proxy, AllCommPortLedDisplayDic = _allCommPortLedDisplayDic };
+                _frmScanBdRelay = new Frm_ScanBdRelay() { AllCommPortLedDisplayDic = _allCommPortLedDisplayDic, ServerProxy = _proxy };
             }
             _frmScanBdRelay.UpdateLanguage(_frmScanBdRelayLangFile, _protocalLangFile);
             _frmScanBdRelay.UpdateFont(_softwareFont);
