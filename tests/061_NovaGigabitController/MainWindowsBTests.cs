@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.SystemConfig;
+using SyveTra.GigabitSystem.Test;
 using SyveTra.GigabitSystem.UI;
 using Xunit;
 
@@ -88,6 +89,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                     Invoke(main, "toolStripButton_selfConfig_Click");
 
                     Assert.True(SystemConfigHelper.EnableSaveBackUpAfterToHW_AND);
+                    Assert.Equal("成功", ((FrmPingBossHWConfig)typeof(FormMain).GetField("_PingBossConfig", Flags).GetValue(main)).PiontHashtable["result_var"]);
                     Assert.Contains("\"EnableSaveBackUpAfterToHW\":\"AND\"", File.ReadAllText(file));
                     ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
                 }
@@ -99,6 +101,86 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 Type opt = typeof(SystemConfigHelper).Assembly.GetType("SyveTra.GigabitSystem.SystemConfig.SystemConfigOpt");
                 opt.GetField("configModel").SetValue(null, Activator.CreateInstance(opt.GetField("configModel").FieldType));
                 opt.GetMethod("LoadConfigFile").Invoke(null, null);
+            }
+        }
+
+        /// <summary>
+        /// tool bar → OEM配置 closed with Cancel: the dialog did nothing, so FormMain has nothing to report.
+        /// </summary>
+        [Fact]
+        public void PingBossConfig_CancelledReportsNothing()
+        {
+            using (FormMain main = DemoMain())
+            {
+                WhenShown<FrmPingBossHWConfig>(dialog => Find<Button>(dialog, "button_Cancel").PerformClick());
+                Invoke(main, "toolStripButton_selfConfig_Click");
+
+                Assert.Null(((FrmPingBossHWConfig)typeof(FormMain).GetField("_PingBossConfig", Flags).GetValue(main)).PiontHashtable);
+                ((LCTServerProxyTest)main.Proxy).Terminate();
+            }
+        }
+
+        /// <summary>
+        /// plug-in → EquiSet (发送卡状态): the network ports of the demo sending card as its link register
+        /// answers them (here ports 1 and 3 of the first group linked).
+        /// </summary>
+        [Fact]
+        public void SenderState_ListsThePortLinksTheSendingCardAnswers()
+        {
+            string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\200");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            byte[] link = new byte[512];
+            link[0x1F] = 0x05;
+            File.WriteAllBytes(file, link);
+            try
+            {
+                using (FormMain main = DemoMain())
+                {
+                    string[][] rows = null;
+                    WhenShown<SenderStateForm>(window =>
+                    {
+                        Label result = Find<Label>(window, "label_Result");
+                        for (int i = 0; i < 100 && result.Text == ""; i++)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(50);
+                        }
+                        rows = Find<DataGridView>(window, "dataGridView_Sender").Rows.Cast<DataGridViewRow>()
+                            .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
+                        window.Close();
+                    });
+                    Invoke(main, "EquiSetToolStripMenuItem_Click");
+
+                    Assert.Equal(new[] { "COM99", "1", "1", "已连接" }, rows[0]);
+                    Assert.Equal(new[] { "COM99", "1", "2", "未连接" }, rows[1]);
+                    Assert.Equal("已连接", rows[2][3]);
+                    ((LCTServerProxyTest)main.Proxy).Terminate();
+                }
+            }
+            finally
+            {
+                if (before == null) File.Delete(file); else File.WriteAllBytes(file, before);
+            }
+        }
+
+        /// <summary>
+        /// plug-in → 扫描板总控 with a screen on COM99: the window opens on the port's screen, one page each.
+        /// </summary>
+        [Fact]
+        public void ScanBoardRelay_ShowsTheScreensOfThePort()
+        {
+            using (FormMain main = DemoMain())
+            {
+                main.AllCommPortLedDisplayDic["COM99"] = new List<ILEDDisplayInfo> { new SimpleLEDDisplayInfo { ScanBdCols = 2, ScanBdRows = 1 } };
+                Invoke(main, "ToolStripMenuItem_ScanBoardRelay_Click");
+                Frm_ScanBdRelay window = Application.OpenForms.OfType<Frm_ScanBdRelay>().Single();
+
+                TabControl pages = Find<TabControl>(window, "tabControl_LedScreenInfo");
+                Assert.True(pages.Visible);
+                Assert.IsType<UC_OneScreenScanBdRelay>(Assert.Single(pages.TabPages.Cast<TabPage>()).Controls[0]);
+                window.Close();
+                ((LCTServerProxyTest)main.Proxy).Terminate();
             }
         }
 
