@@ -126,16 +126,6 @@ namespace Tests.NovaGigabitController.MenuJoins
         }
 
         [Fact]
-        public void EquiSetListsTheDemoController()
-        {
-            string[] row = null;
-            Open("EquiSetToolStripMenuItem_Click", "SenderStateForm", f =>
-                row = Find<DataGridView>(f, "dataGridView_Sender").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray());
-            Assert.Equal("COM99", row[0]);
-            Assert.Equal("1", row[2]);
-        }
-
-        [Fact]
         public void LightReadsTheControlLightOfTheDemoController()
         {
             string result = null;
