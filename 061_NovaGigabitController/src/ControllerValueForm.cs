@@ -13,7 +13,7 @@ namespace Nova.GigabitController
     /// <summary>
     /// The plug-in menu's one-value tools of the selected controller (LightForm, ThresholdtForm): the port list, one
     /// value read back when the window opens and on 读取, written on 设置, through the proxy; each tool gives its
-    /// requests. The first sending card of the port (address 0) is the one addressed.
+    /// requests, which address the first receiving card (card 0) on port 0 of the first sending card (address 0).
     /// </summary>
     public abstract class ControllerValueForm : Form
     {

@@ -11,7 +11,7 @@ namespace Nova.GigabitController
     /// when the window opens and on 读取, written on 设置, through the proxy with 240's 温控设置 requests
     /// (Read5pinControlLight, Parse5pinControlLight, Set5pinControlLight). The window is in no part; which
     /// register it sets is an inference from that protocol group, which nothing else in the tree uses. The
-    /// first sending card of the port (address 0) is the one addressed.
+    /// requests address a receiving card: the first one (card 0) on port 0 of the first sending card (address 0).
     /// </summary>
     public class LightForm : ControllerValueForm
     {

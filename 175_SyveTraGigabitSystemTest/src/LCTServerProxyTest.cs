@@ -1033,6 +1033,11 @@ namespace SyveTra.GigabitSystem.Test
             {
                 fileSubName = "1b00";
             }
+            // 240's receiving-card registers in their 4 KB slots from 0x00100000: a file for each high address
+            else if ((regHigh >= 0x10) && (regHigh < 0x200))
+            {
+                fileSubName = regHigh.ToString("x4");
+            }
 
             return fileSubName;
         }

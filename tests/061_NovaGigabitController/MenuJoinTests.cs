@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Test;
 using Xunit;
 
 namespace Tests.NovaGigabitController.MenuJoins
@@ -138,30 +139,47 @@ namespace Tests.NovaGigabitController.MenuJoins
         [Fact]
         public void LightReadsTheControlLightOfTheDemoController()
         {
-            string result = null;
-            Open("LightToolStripMenuItem_Click", "LightForm", f =>
-            {
-                Label label = Find<Label>(f, "label_Result");
-                WaitFor(() => label.Text != "");
-                result = label.Text;
-                Assert.Equal("COM99", Find<ComboBox>(f, "comboBox_Port").Text);
-            });
-            Assert.Equal("读取成功", result);
+            Assert.Equal("COM99 设置成功 读取成功 37", SetAndReadBack("LightToolStripMenuItem_Click", "LightForm", "0013", 37));
         }
 
         [Fact]
-        public void ThresholdSetsTheTemperatureThresholdOfTheDemoController()
+        public void ThresholdSetsTheThresholdOfTheDemoController()
         {
+            Assert.Equal("COM99 设置成功 读取成功 60", SetAndReadBack("ThresholdToolStripMenuItem_Click", "ThresholdtForm", "0038", 60));
+        }
+
+        /// <summary>
+        /// The window's 设置 with the value, then its 读取: the port, both results and the value read back from the demo
+        /// controller's receiving card, whose register keeps it in the flash file of its slot (175 ships it empty).
+        /// </summary>
+        private string SetAndReadBack(string handler, string windowType, string flashFile, int value)
+        {
+            string file = LCTServerProxyTest.APPDATA_PATH + "Scanner\\" + flashFile;
+            Directory.CreateDirectory(LCTServerProxyTest.APPDATA_PATH + "Scanner");
+            File.WriteAllBytes(file, new byte[0]);
             string result = null;
-            Open("ThresholdToolStripMenuItem_Click", "ThresholdtForm", f =>
+            try
             {
-                Label label = Find<Label>(f, "label_Result");
-                WaitFor(() => label.Text != "");
-                Find<Button>(f, "button_Set").PerformClick();
-                WaitFor(() => label.Text != "");
-                result = label.Text;
-            });
-            Assert.Equal("设置成功", result);
+                Open(handler, windowType, f =>
+                {
+                    Label label = Find<Label>(f, "label_Result");
+                    NumericUpDown number = f.Controls.OfType<NumericUpDown>().Single();
+                    WaitFor(() => label.Text != "");
+                    number.Value = value;
+                    Find<Button>(f, "button_Set").PerformClick();
+                    WaitFor(() => label.Text != "");
+                    result = Find<ComboBox>(f, "comboBox_Port").Text + " " + label.Text;
+                    number.Value = 0;
+                    Find<Button>(f, "button_Read").PerformClick();
+                    WaitFor(() => label.Text != "");
+                    result += " " + label.Text + " " + number.Value;
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            return result;
         }
 
         [Fact]
