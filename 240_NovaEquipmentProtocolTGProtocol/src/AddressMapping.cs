@@ -74,6 +74,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int FourthGroupRegistorGainOccupancy = 6;
         public static readonly uint GenLinearScanBoardRunLineTableAddr = 0x01000013;
         public static readonly int GenLinearScanBoardRunLineTableOccupancy = 1;
+        // The receiving card's global brightness: byte 1 of its parameter table (ScannerParamAddr 0x02000000, as
+        // ScanBoardProperty.ToArray writes it and FromArray reads it back), the only place the code gives it.
+        public static readonly uint GlobalBrightnessAddr = 0x02000001;
+        public static readonly int GlobalBrightnessOccupancy = 1;
         public static readonly uint GrayCoefficientENAddr = 0x02000172;
         public static readonly int GrayCoefficientENAddrOccupancy = 0x00000001;
         public static readonly uint GreenGammaTableAddr = 0x05000200;
@@ -644,8 +648,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int GgainOccupancy = 1;
         public static readonly uint GhostRemoveModeAddr = 0x001D3000;
         public static readonly int GhostRemoveModeOccupancy = 1;
-        public static readonly uint GlobalBrightnessAddr = 0x001D4000;
-        public static readonly int GlobalBrightnessOccupancy = 1921024;
         public static readonly uint GlobalBrightnessOf2053Addr = 0x001D6000;
         public static readonly int GlobalBrightnessOf2053Occupancy = 1;
         public static readonly uint GrayBitAddr = 0x001D7000;
