@@ -480,35 +480,40 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
                 _scanBdProp = info.ScanBdProperty;
-                bool isNcpFile, enablePointDetect;
-                byte detectType, detectMode;
-                PointDetectNcpCapabilityHelper ncpHelper = new PointDetectNcpCapabilityHelper(_serverProxy, _selectedPortName);
-                bool isRead = ncpHelper.TryReadNcpPointDetectCapability(pos, out isNcpFile, out enablePointDetect, out detectType, out detectMode);
-                Invoke(new MethodInvoker(delegate
+                // The reader answers on the proxy's reply thread, and the NCP read waits for a reply of its own: it
+                // runs on a pool thread, as on the reply thread it would wait for itself until its time-out.
+                System.Threading.ThreadPool.QueueUserWorkItem(delegate
                 {
-                    // The layout is restored before the chip sets its radios.
-                    if (!(isRead && isNcpFile))
+                    bool isNcpFile, enablePointDetect;
+                    byte detectType, detectMode;
+                    PointDetectNcpCapabilityHelper ncpHelper = new PointDetectNcpCapabilityHelper(_serverProxy, _selectedPortName);
+                    bool isRead = ncpHelper.TryReadNcpPointDetectCapability(pos, out isNcpFile, out enablePointDetect, out detectType, out detectMode);
+                    Invoke(new MethodInvoker(delegate
                     {
-                        ResetNcpPointDetectUi();
-                    }
-                    UpdateUIByDriverType(_scanBdProp.StandardLedModuleProp.DriverChipType);
-                    // A card with an NCP file decides itself: no detection when it is off, else the
-                    // file's detect type replaces the page's type, threshold, gain and blue rows
-                    // (the rows ResetNcpPointDetectUi shows again).
-                    if (isRead && isNcpFile && !enablePointDetect)
-                    {
-                        ShowNcpNotSupportPointDetect();
-                    }
-                    else if (isRead && isNcpFile)
-                    {
-                        _isNcpPointDetectMode = true;
-                        _ncpDetectType = detectType;
-                        SetDetectTypeSelectRadiosEnabled(false);
-                        SetTableLayoutRowVisible(1, panel_thresholdShow, false);
-                        SetTableLayoutRowVisible(2, panel5, false);
-                        SetTableLayoutRowVisible(3, panel10, false);
-                    }
-                }));
+                        // The layout is restored before the chip sets its radios.
+                        if (!(isRead && isNcpFile))
+                        {
+                            ResetNcpPointDetectUi();
+                        }
+                        UpdateUIByDriverType(_scanBdProp.StandardLedModuleProp.DriverChipType);
+                        // A card with an NCP file decides itself: no detection when it is off, else the
+                        // file's detect type replaces the page's type, threshold, gain and blue rows
+                        // (the rows ResetNcpPointDetectUi shows again).
+                        if (isRead && isNcpFile && !enablePointDetect)
+                        {
+                            ShowNcpNotSupportPointDetect();
+                        }
+                        else if (isRead && isNcpFile)
+                        {
+                            _isNcpPointDetectMode = true;
+                            _ncpDetectType = detectType;
+                            SetDetectTypeSelectRadiosEnabled(false);
+                            SetTableLayoutRowVisible(1, panel_thresholdShow, false);
+                            SetTableLayoutRowVisible(2, panel5, false);
+                            SetTableLayoutRowVisible(3, panel10, false);
+                        }
+                    }));
+                });
             });
         }
 
