@@ -6,17 +6,19 @@ namespace ImageQualityWindow
 {
     /// <summary>
     /// The image-quality window's program: reads the tool's settings and shows the window. LCT
-    /// starts it with the port name of the device to work on.
+    /// starts it as "LCT &lt;tag or language&gt; &lt;port&gt; &lt;Demo or blank&gt;" (061's tool button, 171's
+    /// IsRestartImageQuality): the port of the device to work on, and "Demo" on the demo screen.
     /// </summary>
     public class App : Application
     {
         [STAThread]
         public static void Main(string[] args)
         {
-            if (args.Length > 0 && !string.IsNullOrEmpty(args[0]))
+            if (args.Length > 2 && !string.IsNullOrEmpty(args[2]))
             {
                 CommonApplication.ConstValue.isLCTStartImage = true;
-                CommonApplication.ConstValue.DeviceName = args[0];
+                CommonApplication.ConstValue.DeviceName = args[2];
+                CommonApplication.ConstValue.IsDemoTest = args.Length > 3 && args[3] == "Demo";
             }
             ImageQualityWindow.MainWindow.ReadConfigFile();
             var app = new App();
