@@ -15,8 +15,10 @@ namespace Monitor.Manager
         {
             Application app = new Application();
             // The texts of the default culture (zh-CN), which the views read from the application
-            // resources; LanguageHelper swaps this dictionary when the language changes.
+            // resources; LanguageHelper swaps this dictionary for the language in LCT's Lang.txt,
+            // at start and whenever LCT changes it.
             app.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = new Uri(LanguageHelper.langbase + "zh-CN/LangXml.zh-CN.xaml", UriKind.Absolute) });
+            LanguageHelper.StartWatch();
             app.Run(MainWindow.Instance(true));
         }
     }
