@@ -4,18 +4,22 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using Monitor.BLL.Common;
+using Monitor.View.ComponentAdd;
 using Monitor.View.DataConvert;
 using Monitor.View.Mode;
 using Monitor.View.TotalStateControls.BasicsControls;
+using Monitor.View.Utilities.Command;
 using Monitor.View.Utilities.ViewMode;
 
 namespace Monitor.View.TotalStateControls
 {
     /// <summary>
     /// View model of one overview tab: a card per screen placed on the tab, filled from the
-    /// screen's equipment and refreshed from screen reads and live monitor data. Closing a card
-    /// asks the owner (EditCarEvent) to remove it from the saved menu.
+    /// screen's equipment and refreshed from screen reads and live monitor data. Adding a card
+    /// (412's screen picker) or closing one asks the owner (EditCarEvent) to store or remove it
+    /// in the saved menu.
     /// </summary>
     public class UC_MointorRealStateViewMode : ViewModelBase
     {
@@ -58,6 +62,37 @@ namespace Monitor.View.TotalStateControls
             part.ScreenDetailEvent += addr => ShowScreenDetailEvent?.Invoke(addr);
             part.OnControlClosed += OnPartClosed;
             PartList.Add(part);
+        }
+
+        /// <summary>
+        /// The tab's add-card button.
+        /// </summary>
+        public ICommand AddCardCommand
+        {
+            get { return new RelayCommand<object>(OnAddCard); }
+        }
+
+        /// <summary>
+        /// Opens the screen picker over the main window; on OK the picked screen is stored as a
+        /// card of this tab and shown.
+        /// </summary>
+        private void OnAddCard(object obj)
+        {
+            AddScreenWindow window = new AddScreenWindow();
+            window.Owner = Application.Current.MainWindow;
+            if (window.ShowDialog() != true)
+            {
+                return;
+            }
+            ScreenAddress screen = ((UC_TabScreenListViewModel)window.DataContext).MainScreenAddr;
+            EditCarEvent?.Invoke(new OpreationCard
+            {
+                OpreateType = Opreate.Add,
+                ID = VMGuid,
+                CardType = MainCardType.RealMonitor,
+                Screen = screen
+            });
+            InitCard(new MonitorInfo { Address = screen, Cofing = ScreenCollectInfo.GetScreenConfig(screen) });
         }
 
         private void OnPartClosed(object sender, EventArgs e)
