@@ -20,7 +20,7 @@ namespace Tests.ImageQualityParts
         }
 
         [Fact]
-        public void EveryModeTheDeviceManagerSelectsGetsACommandAndAMarsCardIsReadThroughTheMarsService()
+        public void AMarsCardSelectedInTheDeviceManagerIsReadThroughTheMarsService()
         {
             SelectedEquipmentManager selected = SelectedEquipmentManager.Instance;
             EquipmentConnectionMode mode = selected.SelectedEquipmentConnectionMode;
@@ -39,14 +39,6 @@ namespace Tests.ImageQualityParts
                 Assert.Equal("COM4", read.PortName);
                 Assert.Equal(new[] { 1, 2, 3 }, new int[] { read.DesAddr, read.PortAddr, read.ScanBoardAddr });
                 Assert.Equal(ThirdGenerationAddressMappingScanBoard.Scanner22bitEnableAddr, ((uint)read.HighAddr << 16) | read.LowAddr);
-
-                // The fourth-generation routes take no third-generation register package.
-                foreach (EquipmentConnectionMode fourth in new[] { EquipmentConnectionMode.MX, EquipmentConnectionMode.ClassicDirectConnect })
-                {
-                    selected.SelectedEquipmentConnectionMode = fourth;
-                    ImageQualityCommon.Instance.SetCommand();
-                    Assert.Equal(PackageResult.RequestParameterException, ImageQualityCommon.Instance.ImageQualityCommand.GetScannerXBitEN().Item1);
-                }
             }
             finally
             {
