@@ -14,11 +14,12 @@ namespace ImageQualityWindow
         [STAThread]
         public static void Main(string[] args)
         {
-            if (args.Length > 2 && !string.IsNullOrEmpty(args[2]))
+            if (args.Length > 2)
             {
                 CommonApplication.ConstValue.isLCTStartImage = true;
-                CommonApplication.ConstValue.DeviceName = args[2];
-                CommonApplication.ConstValue.IsDemoTest = args.Length > 3 && args[3] == "Demo";
+                // With no port chosen in LCT its empty argument drops out: "LCT <tag> Demo".
+                CommonApplication.ConstValue.IsDemoTest = args[args.Length - 1] == "Demo";
+                CommonApplication.ConstValue.DeviceName = args.Length > 3 || !CommonApplication.ConstValue.IsDemoTest ? args[2] : "";
             }
             ImageQualityWindow.MainWindow.ReadConfigFile();
             var app = new App();
