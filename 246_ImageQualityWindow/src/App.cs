@@ -6,17 +6,20 @@ namespace ImageQualityWindow
 {
     /// <summary>
     /// The image-quality window's program: reads the tool's settings and shows the window. LCT
-    /// starts it with the port name of the device to work on.
+    /// starts it as "LCT &lt;tag or language&gt; &lt;port&gt; &lt;Demo or blank&gt;" (061's tool button, 171's
+    /// IsRestartImageQuality): the port of the device to work on, and "Demo" on the demo screen.
     /// </summary>
     public class App : Application
     {
         [STAThread]
         public static void Main(string[] args)
         {
-            if (args.Length > 0 && !string.IsNullOrEmpty(args[0]))
+            if (args.Length > 2)
             {
                 CommonApplication.ConstValue.isLCTStartImage = true;
-                CommonApplication.ConstValue.DeviceName = args[0];
+                // With no port chosen in LCT its empty argument drops out: "LCT <tag> Demo".
+                CommonApplication.ConstValue.IsDemoTest = args[args.Length - 1] == "Demo";
+                CommonApplication.ConstValue.DeviceName = args.Length > 3 || !CommonApplication.ConstValue.IsDemoTest ? args[2] : "";
             }
             ImageQualityWindow.MainWindow.ReadConfigFile();
             var app = new App();

@@ -15,10 +15,12 @@ namespace Monitor.Manager
         {
             Application app = new Application();
             // The texts of the default culture (zh-CN), which the views read from the application
-            // resources; LanguageHelper swaps this dictionary when the language changes.
+            // resources; LanguageHelper swaps this dictionary for the language in LCT's Lang.txt,
+            // at start and whenever LCT changes it.
             app.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = new Uri(LanguageHelper.langbase + "zh-CN/LangXml.zh-CN.xaml", UriKind.Absolute) });
             // The brushes the views read from the application resources (411's Brushes.xaml).
             app.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = new Uri("pack://application:,,,/Monitor.Styles;component/Brushes.xaml", UriKind.Absolute) });
+            LanguageHelper.StartWatch();
             app.Run(MainWindow.Instance(true));
         }
     }
