@@ -576,7 +576,7 @@ namespace Nova.GigabitController
             // The setting is a comma-separated list of exact stack-trace texts to leave unalerted.
             // An exception that was never thrown has a null StackTrace, which matches no entry, so
             // it still alerts.
-            string[] strTemp = Config.GetSetting("NeedShowContinueRunExMessage").Split(',');
+            string[] strTemp = (Config.GetSetting("NeedShowContinueRunExMessage") ?? string.Empty).Split(',');
             return !strTemp.Contains(ex.StackTrace);
         }
 

@@ -455,12 +455,12 @@ namespace SyveTra.GigabitSystem.UI
             // and 1024, a raw value of 0 shows as 0.7500 and a raw value of 256 shows as 1.0000.
             // An empty setting selects the default, but a non-numeric setting makes int.Parse or
             // float.Parse throw.
-            int TemperatureRedOffset = Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureRed") == "" ? 768 : int.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureRed"));
-            int TemperatureGreenOffset = Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureGreen") == "" ? 768 : int.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureGreen"));
-            int TemperatureBlueOffset =  Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureBlue") == "" ? 768 : int.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureBlue"));
-            float TemperatureDivisorRed = Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorRed") == "" ? 1024F : float.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorRed"));
-            float TemperatureDivisorGreen = Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorGreen") == "" ? 1024F : float.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorGreen"));
-            float TemperatureDivisorBlue = Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorBlue") == "" ? 1024F : float.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorBlue"));
+            int TemperatureRedOffset = string.IsNullOrEmpty(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureRed")) ? 768 : int.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureRed"));
+            int TemperatureGreenOffset = string.IsNullOrEmpty(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureGreen")) ? 768 : int.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureGreen"));
+            int TemperatureBlueOffset =  string.IsNullOrEmpty(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureBlue")) ? 768 : int.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureBlue"));
+            float TemperatureDivisorRed = string.IsNullOrEmpty(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorRed")) ? 1024F : float.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorRed"));
+            float TemperatureDivisorGreen = string.IsNullOrEmpty(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorGreen")) ? 1024F : float.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorGreen"));
+            float TemperatureDivisorBlue = string.IsNullOrEmpty(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorBlue")) ? 1024F : float.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("TemperatureDivisorBlue"));
 
             for (int i = 0; i < height; i++)
 	        {

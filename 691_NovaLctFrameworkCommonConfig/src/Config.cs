@@ -5,7 +5,7 @@ namespace Nova.Lct.Framework.Common.Config
 {
     /// <summary>
     /// The program's settings: the appSettings of its .exe.config. A key that is not there reads
-    /// as an empty string.
+    /// as null.
     /// </summary>
     public static class Config
     {
@@ -22,7 +22,7 @@ namespace Nova.Lct.Framework.Common.Config
                     return value;
                 }
             }
-            return ConfigurationManager.AppSettings[key] ?? string.Empty;
+            return ConfigurationManager.AppSettings[key];
         }
 
         /// <summary>

@@ -175,5 +175,51 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 if (before == null) File.Delete(file); else File.WriteAllBytes(file, before);
             }
         }
+
+        /// <summary>
+        /// plug-ins → TestToolSet on a program config without its setting (as shipped): the window opens on
+        /// the new tool, and the old one saved there is what it opens on next.
+        /// </summary>
+        [Fact]
+        public void TestToolSet_OpensOnTheNewToolWithoutASetting_AndOnTheOneSaved()
+        {
+            IDictionary<string, string> changed = (IDictionary<string, string>)typeof(Nova.Lct.Framework.Common.Config.Config).GetField("changed", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Action fresh = () =>
+            {
+                changed.Remove("TestToolType");
+                System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+                config.AppSettings.Settings.Remove("TestToolType");
+                config.Save(System.Configuration.ConfigurationSaveMode.Full);
+            };
+            fresh();
+            try
+            {
+                using (FormMain main = new FormMain())
+                {
+                    bool opensNew = false;
+                    WhenShown<Frm_TestToolSet>(window =>
+                    {
+                        opensNew = Find<RadioButton>(window, "radioButton_new").Checked;
+                        Find<RadioButton>(window, "radioButton_old").Checked = true;
+                        Find<Nova.Control.CrystalButton>(window, "crystalButton_save").PerformClick();
+                    });
+                    Invoke(main, "ToolStripMenuItem_TestToolSet_Click");
+                    bool saved = false;
+                    WhenShown<Frm_TestToolSet>(window =>
+                    {
+                        saved = Find<RadioButton>(window, "radioButton_old").Checked;
+                        window.Close();
+                    });
+                    Invoke(main, "ToolStripMenuItem_TestToolSet_Click");
+
+                    Assert.True(opensNew);
+                    Assert.True(saved);
+                }
+            }
+            finally
+            {
+                fresh();
+            }
+        }
     }
 }

@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
         /// <summary>
         /// 发送卡轮询查询时间
         /// </summary>
-        private int _maxPollTimeSender = Nova.Lct.Framework.Common.Config.Config.GetSetting("MaxPollTimeSender") == "" ? 600 : int.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("MaxPollTimeSender"));
+        private int _maxPollTimeSender = string.IsNullOrEmpty(Nova.Lct.Framework.Common.Config.Config.GetSetting("MaxPollTimeSender")) ? 600 : int.Parse(Nova.Lct.Framework.Common.Config.Config.GetSetting("MaxPollTimeSender"));
 
         /// <summary>
         /// 构造函数

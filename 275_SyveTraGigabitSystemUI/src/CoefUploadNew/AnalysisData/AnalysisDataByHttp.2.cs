@@ -34,7 +34,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.AnalysisData
         /// <summary>
         /// 为了报文压缩节约时间，将需要发送的数据分批发送
         /// </summary>
-        private int everyLength = Config.GetSetting("EveryScanBdCount") == "" ? 10 : int.Parse(Config.GetSetting("EveryScanBdCount"));
+        private int everyLength = string.IsNullOrEmpty(Config.GetSetting("EveryScanBdCount")) ? 10 : int.Parse(Config.GetSetting("EveryScanBdCount"));
         private bool _result = false;
         private bool _resultPackage = true;
         private bool _resultEncapsulation = true;

@@ -339,7 +339,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
         /// <summary>
         /// 一个接收卡可接入的长度byte
         /// </summary>
-        private int _oneConnectAbility = Config.GetSetting("OneConnectAbility") == "" ? 512 : int.Parse(Config.GetSetting("OneConnectAbility"));
+        private int _oneConnectAbility = string.IsNullOrEmpty(Config.GetSetting("OneConnectAbility")) ? 512 : int.Parse(Config.GetSetting("OneConnectAbility"));
 
         /// <summary>
         /// 队列标识

@@ -205,7 +205,7 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.CoefUploadThread
         /// An empty setting or 1 turns deletion on, and any other integer turns it off. A value
         /// that is not an integer throws when the thread object is created.
         /// </summary>
-        private bool _isDeleteTemFile = Config.GetSetting("IsDeleteTemCoefFile") == "" || int.Parse(Config.GetSetting("IsDeleteTemCoefFile")) == 1;
+        private bool _isDeleteTemFile = string.IsNullOrEmpty(Config.GetSetting("IsDeleteTemCoefFile")) || int.Parse(Config.GetSetting("IsDeleteTemCoefFile")) == 1;
         #endregion Field
     }
 }
