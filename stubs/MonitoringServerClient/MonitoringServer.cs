@@ -3,7 +3,8 @@
 // setting MonitoringServerPort gives (the environment variable MONITORING_SERVER_PORT first, then
 // the program's appSettings; 18600 when neither is set), one line of JSON per frame. Commands go to
 // every other client that has registered; an executed command is answered by the count of clients
-// it went to, then by one Done per client once it has handled it.
+// it went to, then by one Done per client once it has handled it. A client's login is announced to
+// the other logged-in clients (Online), and so is its logout or dropped link (Offline).
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -152,6 +153,27 @@ namespace Nova.Monitoring.Common
                 _sessions.Remove(session);
             }
             tcp.Close();
+            Announce(session, "Offline");
+        }
+
+        /// <summary>
+        /// Tells the other logged-in clients that this one has logged in or gone.
+        /// </summary>
+        private static void Announce(Session session, string op)
+        {
+            List<Session> others;
+            lock (_lock)
+            {
+                if (session.Name == null)
+                {
+                    return;
+                }
+                others = _sessions.FindAll(s => s != session && s.Name != null);
+            }
+            foreach (Session other in others)
+            {
+                other.Send(new Frame { Op = op, Name = session.Name });
+            }
         }
 
         private static void Handle(Session session, Frame frame)
@@ -163,6 +185,7 @@ namespace Nova.Monitoring.Common
                 {
                     case "Login":
                         session.Name = frame.Name;
+                        Announce(session, "Online");
                         return;
                     case "Register":
                         session.Registered = true;

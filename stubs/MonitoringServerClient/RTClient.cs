@@ -4,7 +4,12 @@
 // starts it in its own process. Login gives the broker the client's name, Register subscribes the
 // client to the commands that the other clients send, Hello answers true while the broker is up.
 // ExecuteCommand sends the command to the other subscribed clients and returns what they send back
-// with the same code while handling it (empty when none does).
+// with the same code while handling it (empty when none does); a command that is no such reply is
+// raised as CommandReceived and its text as DataReceived under the command's code. Another client's
+// login raises OnlineAnnouncementReceived, its logout or dropped link OfflineAnnouncementReceived.
+// When the process that runs the broker ends, the other clients log in again on its port (the first
+// to find none starts it anew), as they would stay linked to a server that runs on its own, and raise
+// OfflineAnnouncementReceived for the client that went.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,6 +40,8 @@ namespace Nova.Monitoring.Common
         private readonly Dictionary<string, PendingCall> _calls = new Dictionary<string, PendingCall>();
         private TcpClient _tcp;
         private StreamWriter _writer;
+        private string _key;
+        private int _port;
 
         private class PendingCall
         {
@@ -70,9 +77,14 @@ namespace Nova.Monitoring.Common
         /// </summary>
         public void Login(string name)
         {
+            Login(name, MonitoringServer.Port);
+        }
+
+        private void Login(string name, int port)
+        {
             Name = name;
+            _port = port;
             Close(DataClientState.Closed);
-            int port = MonitoringServer.Port;
             TcpClient tcp = Connect(port);
             if (tcp == null)
             {
@@ -101,6 +113,7 @@ namespace Nova.Monitoring.Common
         /// </summary>
         public void Register(string key)
         {
+            _key = key;
             IsRegister = IsLogin && Send(new MonitoringServer.Frame { Op = "Register", Name = key });
         }
 
@@ -267,13 +280,19 @@ namespace Nova.Monitoring.Common
             {
                 return;
             }
+            bool registered = IsRegister;
             Close(DataClientState.Faulted);
             foreach (PendingCall call in calls)
             {
                 call.Failed = true;
                 call.Finished.Set();
             }
-            OfflineAnnouncementReceived?.Invoke(this, EventArgs.Empty);
+            Login(Name, _port);
+            if (registered)
+            {
+                Register(_key);
+            }
+            Raise(() => OfflineAnnouncementReceived?.Invoke(this, EventArgs.Empty));
         }
 
         private void Receive(MonitoringServer.Frame frame)
@@ -304,10 +323,17 @@ namespace Nova.Monitoring.Common
                     call?.Finished.Set();
                     break;
                 case "Command":
-                    Raise(frame.Command);
+                    Raise(() => CommandReceived?.Invoke(frame.Command));
+                    Raise(() => DataReceived?.Invoke(frame.Command.Code.ToString(), frame.Command.CommandText));
+                    break;
+                case "Online":
+                    Raise(() => OnlineAnnouncementReceived?.Invoke(this, EventArgs.Empty));
+                    break;
+                case "Offline":
+                    Raise(() => OfflineAnnouncementReceived?.Invoke(this, EventArgs.Empty));
                     break;
                 case "Execute":
-                    Raise(frame.Command);
+                    Raise(() => CommandReceived?.Invoke(frame.Command));
                     Send(new MonitoringServer.Frame { Op = "Done", Id = frame.Command.Id });
                     break;
                 case "Sent":
@@ -334,11 +360,11 @@ namespace Nova.Monitoring.Common
             }
         }
 
-        private void Raise(Command command)
+        private void Raise(Action raise)
         {
             try
             {
-                CommandReceived?.Invoke(command);
+                raise();
             }
             catch (Exception ex)
             {

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using Nova.Lct.Framework.Common.Config;
@@ -37,6 +38,56 @@ namespace Tests.MonitorClientManager
         }
 
         /// <summary>
+        /// The monitor program from out/MonitorManager/ in a process of its own, in the folder given (its log
+        /// there), on the monitoring server's port given.
+        /// </summary>
+        private static Process StartMonitor(string folder, string port)
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe")))
+            {
+                root = root.Parent;
+            }
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe") + "\" False")
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["MONITORING_SERVER_PORT"] = port;
+            return Process.Start(info);
+        }
+
+        private static string FreePort()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
+            free.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// The controller's monitoring client (a MonitorClient of its own) joins the monitor on the port given as
+        /// OpenMonitor does.
+        /// </summary>
+        private static MonitorClient Join(string port)
+        {
+            string previous = Environment.GetEnvironmentVariable("MONITORING_SERVER_PORT");
+            Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", port);
+            try
+            {
+                MonitorClient client = (MonitorClient)Activator.CreateInstance(typeof(MonitorClient), true);
+                client.OpenMonitor(false);
+                return client;
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", previous);
+            }
+        }
+
+        /// <summary>
         /// The monitor program from out/MonitorManager/ in a process of its own, on a port of its own:
         /// the controller's monitoring client (a MonitorClient of its own) joins it as OpenMonitor does,
         /// its command reaches the monitor's handler, its export request is answered, and the code the
@@ -46,42 +97,16 @@ namespace Tests.MonitorClientManager
         public void MonitorTakesTheControllersCommand_AnswersTheExport_AndEndsOnLCTExit()
         {
             Config.SetSetting("MonitorCallbackTime", "30");
-            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe")))
-            {
-                root = root.Parent;
-            }
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
-            free.Stop();
+            string port = FreePort();
             string folder = Path.Combine(Path.GetTempPath(), "MonitorLink" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string log = Path.Combine(folder, "Log", "Monitor_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe") + "\" False")
-            {
-                WorkingDirectory = folder,
-                UseShellExecute = false
-            };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            info.EnvironmentVariables["MONITORING_SERVER_PORT"] = port;
-            using (Process monitor = Process.Start(info))
+            using (Process monitor = StartMonitor(folder, port))
             {
                 try
                 {
                     Assert.True(WaitFor(() => Read(log).Contains("monitoring client login=True")), Read(log));
-
-                    Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", port);
-                    MonitorClient client;
-                    try
-                    {
-                        client = (MonitorClient)Activator.CreateInstance(typeof(MonitorClient), true);
-                        client.OpenMonitor(false);
-                    }
-                    finally
-                    {
-                        Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", null);
-                    }
+                    MonitorClient client = Join(port);
 
                     Assert.True(client.SendCommand((int)CommandCode.StopMonitorDataSend, string.Empty, null));
                     Assert.True(WaitFor(() => Read(log).Contains("Command received: StopMonitorDataSend")), Read(log));
@@ -101,6 +126,47 @@ namespace Tests.MonitorClientManager
                     }
                     Directory.Delete(folder, true);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The monitor ended (its process killed) and started again while the controller's monitoring client
+        /// is linked, without the user opening it: the client hears it come back (Online) and its commands
+        /// reach the new monitor.
+        /// </summary>
+        [Fact]
+        public void MonitorEndedAndStartedAgain_IsFoundAgainWithoutOpeningIt()
+        {
+            Config.SetSetting("MonitorCallbackTime", "30");
+            string port = FreePort();
+            string folder = Path.Combine(Path.GetTempPath(), "MonitorLink" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string log = Path.Combine(folder, "Log", "Monitor_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
+            Process monitor = StartMonitor(folder, port);
+            try
+            {
+                Assert.True(WaitFor(() => Read(log).Contains("monitoring client login=True")), Read(log));
+                MonitorClient client = Join(port);
+                FieldInfo back = typeof(MonitorClient).GetField("_isNotifySystemDemo", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                monitor.Kill();
+                monitor.WaitForExit();
+                monitor.Dispose();
+                monitor = StartMonitor(folder, port);
+
+                Assert.True(WaitFor(() => (bool)back.GetValue(client)));
+                Assert.True(client.SendCommand((int)CommandCode.StopMonitorDataSend, string.Empty, null));
+                Assert.True(WaitFor(() => Read(log).Contains("Command received: StopMonitorDataSend")), Read(log));
+            }
+            finally
+            {
+                if (!monitor.HasExited)
+                {
+                    monitor.Kill();
+                    monitor.WaitForExit();
+                }
+                monitor.Dispose();
+                Directory.Delete(folder, true);
             }
         }
     }
