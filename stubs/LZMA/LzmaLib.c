@@ -5,7 +5,8 @@
  * Built on the system's liblzma (xz-utils): raw LZMA1 data, with the 5 property bytes handed
  * back separately as LzmaLib does. The lengths are 32-bit, as those callers declare them.
  * Returns 0 (SZ_OK) on success; 1 (SZ_ERROR_DATA) when the data does not decode,
- * 7 (SZ_ERROR_OUTPUT_EOF) when the output does not fit, 5 (SZ_ERROR_PARAM) for bad arguments.
+ * 7 (SZ_ERROR_OUTPUT_EOF) when the output does not fit, 5 (SZ_ERROR_PARAM) for bad arguments,
+ * 6 (SZ_ERROR_INPUT_EOF) when the input ends before the output is full and no end mark was seen.
  */
 #include <lzma.h>
 #include <stddef.h>
@@ -15,6 +16,7 @@
 #define SZ_OK 0
 #define SZ_ERROR_DATA 1
 #define SZ_ERROR_PARAM 5
+#define SZ_ERROR_INPUT_EOF 6
 #define SZ_ERROR_OUTPUT_EOF 7
 #define LZMA_PROPS_SIZE 5
 
@@ -101,5 +103,5 @@ int LzmaUncompress(unsigned char *dest, int *destLen, const unsigned char *src, 
     }
     *destLen = (int)strm.total_out;
     *srcLen = (int)strm.total_in;
-    return SZ_OK;
+    return ret == LZMA_OK && strm.avail_out != 0 ? SZ_ERROR_INPUT_EOF : SZ_OK;
 }

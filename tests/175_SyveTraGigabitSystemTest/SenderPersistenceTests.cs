@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
@@ -60,6 +61,55 @@ namespace Tests.SyveTraGigabitSystemTest
                 {
                     File.Delete(LCTServerProxyTest.APPDATA_PATH + "Sender\\" + name);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A package in the sending card's software space (125's NewSoftSpaceBasicAccessor, packed with LZMA)
+        /// whose file list was cut short, its lengths and checksums made to match: unpacking it fails, and the
+        /// accessor's own error path logs the data and refuses the read.
+        /// </summary>
+        [Fact]
+        public void ATruncatedSoftSpacePackageIsRefused()
+        {
+            string file = LCTServerProxyTest.APPDATA_PATH + "Sender\\500";
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SyveTra 2012", "Config", "LogInfo", "SystemLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+            Directory.CreateDirectory(LCTServerProxyTest.APPDATA_PATH + "Sender");
+            File.WriteAllBytes(file, new byte[0]);
+            LCTServerProxyTest demo = new LCTServerProxyTest(false, Path.GetTempPath());
+            demo.Initalize();
+            try
+            {
+                AutoResetEvent done = new AutoResetEvent(false);
+                NewSoftSpaceBasicAccessor space = new NewSoftSpaceBasicAccessor(demo, new DeviceBaseInfo("COM99", 0));
+                Assert.True(space.AddNewFileInfo(new FileObject { FileType = "ScreenDataType", Version = "1001", Data = new byte[600] }));
+                CommonInfoCompeleteArgs result = null;
+                space.BeginWriteSoftSpaceData((s, args) => { result = args; done.Set(); });
+                Assert.True(done.WaitOne(5000));
+                Assert.Equal(CommonInfoCompeleteResult.Success, result.Result);
+
+                byte[] card = File.ReadAllBytes(file);
+                int cut = BitConverter.ToInt32(card, 12) / 2;
+                ushort sum = 0x55AA;
+                for (int i = 0; i < cut; i++) sum += card[0x400 + i];
+                BitConverter.GetBytes(cut).CopyTo(card, 12);
+                BitConverter.GetBytes(sum).CopyTo(card, 20);
+                sum = 0x55AA;
+                for (int i = 6; i < 0x200; i++) sum += card[i];
+                BitConverter.GetBytes(sum).CopyTo(card, 4);
+                File.WriteAllBytes(file, card);
+                long logged = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+
+                space.BeginReadSoftSpaceData((s, args) => { result = args; done.Set(); });
+                Assert.True(done.WaitOne(5000));
+
+                Assert.Equal(CommonInfoCompeleteResult.ParseFileFaild, result.Result);
+                Assert.Contains("数据 srcDataPtr:", File.ReadAllText(log).Substring((int)logged));
+            }
+            finally
+            {
+                demo.Terminate();
+                File.Delete(file);
             }
         }
     }
