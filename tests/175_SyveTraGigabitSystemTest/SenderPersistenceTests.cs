@@ -98,6 +98,8 @@ namespace Tests.SyveTraGigabitSystemTest
                 for (int i = 6; i < 0x200; i++) sum += card[i];
                 BitConverter.GetBytes(sum).CopyTo(card, 4);
                 File.WriteAllBytes(file, card);
+                // 437's LCTServerCacheProxy, built by another test, turns the system log off.
+                SyveTra.GigabitSystem.Log.SystemLogCtrl.LogEnable = true;
                 long logged = File.Exists(log) ? File.ReadAllText(log).Length : 0;
 
                 space.BeginReadSoftSpaceData((s, args) => { result = args; done.Set(); });
