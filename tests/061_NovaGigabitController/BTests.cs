@@ -41,21 +41,19 @@ namespace Tests.NovaGigabitController.B
             }
             string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SyveTra 2012", "Config", "LogInfo", "SystemLog_" + DateTime.Now.ToString("yyyy-MM-dd") + ".log");
             long start = File.Exists(log) ? new FileInfo(log).Length : 0;
-            ProcessStartInfo info = new ProcessStartInfo("mono", Path.Combine("out", "Nova.GigabitController.061.exe"))
+            // The program starts the message server (and the monitor) as processes of their own, which outlive the
+            // kill below: they write to /dev/null, not to the test runner's pipe. Nor to a pipe of the test host's:
+            // Mono's reader of it, still reading once the process is disposed, reads from the next file opened under
+            // the pipe's number (the next test's FormMain then read a torn machine.config).
+            ProcessStartInfo info = new ProcessStartInfo("sh", "-c \"exec mono out/Nova.GigabitController.061.exe >/dev/null 2>&1\"")
             {
                 WorkingDirectory = root.FullName,
-                UseShellExecute = false,
-                // The program starts the message server (and the monitor) as processes of their own,
-                // which outlive the kill below: they write to this pipe, not to the test runner's.
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
+                UseShellExecute = false
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             string loaded = null;
             using (Process program = Process.Start(info))
             {
-                program.BeginOutputReadLine();
-                program.BeginErrorReadLine();
                 for (int i = 0; i < 240 && loaded == null && !program.HasExited; i++)
                 {
                     Thread.Sleep(500);
