@@ -11,8 +11,6 @@ using Xunit;
 
 namespace Tests.MonitorClientManager
 {
-    // It saves the test host's config file, which FormMain's tests (WinForms) open meanwhile: run with them, not beside them.
-    [Collection("WinForms")]
     public class MonitorClientTests
     {
         static MonitorClientTests()

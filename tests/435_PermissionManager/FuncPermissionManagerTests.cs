@@ -15,8 +15,6 @@ namespace Tests.PermissionManager
     /// FuncPermissionManager is one instance per process, so every test of it sits in this class
     /// (xunit runs one class's tests one after another).
     /// </summary>
-    // It saves the test host's config file, which FormMain's tests (WinForms) open meanwhile: run with them, not beside them.
-    [Collection("WinForms")]
     public class FuncPermissionManagerTests : IDisposable
     {
         private const string Roles = @"[
