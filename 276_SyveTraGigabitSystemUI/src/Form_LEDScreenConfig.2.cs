@@ -437,26 +437,25 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         protected virtual void CloseProcessForm()
         {
+            // The close has to run on the thread that owns the progress form; the invoked call
+            // then also closes the helper form and restores the foreground, so this call
+            // returns straight away. This form is asked, not the progress form: a fast reply can
+            // end the save before the progress form has its handle (or is made), and then the
+            // close would dispose it under the ShowDialog that is about to show it (or miss it).
+            if (InvokeRequired)
+            {
+                CloseProcessFormDele theDele = new CloseProcessFormDele(CloseProcessForm);
+                Invoke(theDele);
+                return;
+            }
             if (_processForm != null)
             {
                 SystemLogCtrl.Info("[SaveToHW] CloseProcessForm");
-                // The close has to run on the thread that owns the progress form; the invoked call
-                // then also closes the helper form and restores the foreground, so this call
-                // returns straight away.
-                if (_processForm.InvokeRequired)
+                if ((_processForm != null) && (!_processForm.IsDisposed))
                 {
-                    CloseProcessFormDele theDele = new CloseProcessFormDele(CloseProcessForm);
-                    _processForm.Invoke(theDele);
-                    return;
-                }
-                else
-                {
-                    if ((_processForm != null) && (!_processForm.IsDisposed))
-                    {
-                        _processForm.Close();
-                        _processForm.Dispose();
-                        _processForm = null;
-                    }
+                    _processForm.Close();
+                    _processForm.Dispose();
+                    _processForm = null;
                 }
             }
 
