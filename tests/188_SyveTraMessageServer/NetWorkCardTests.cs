@@ -1,7 +1,7 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using LCTServerProvider;
-using SyveTra.Message.Server;
 using Xunit;
 
 namespace Tests.SyveTraMessageServer
@@ -11,8 +11,8 @@ namespace Tests.SyveTraMessageServer
     {
         /// <summary>
         /// The server's "Select NetWork Card" dialog lists each of this machine's Ethernet interfaces
-        /// (EthernetDeviceEnumerator.GetValidInterface) that the capture library (SharpPcap over
-        /// libpcap) names.
+        /// (under /sys/class/net: type 1, not wireless; the loopback is type 772) that the capture library
+        /// (SharpPcap over libpcap) names: without libpcap the list is empty.
         /// </summary>
         [Fact]
         public void SelectNetWorkCardListsTheMachinesEthernetInterfaces()
@@ -21,8 +21,8 @@ namespace Tests.SyveTraMessageServer
             {
                 frm.Show();
                 var cards = frm.Controls.OfType<ComboBox>().Single();
-                Assert.Equal(EthernetDeviceEnumerator.GetValidInterface().Select(i => i.Description).OrderBy(d => d),
-                    cards.Items.Cast<string>().OrderBy(d => d));
+                var ethernet = Directory.GetDirectories("/sys/class/net").Where(d => File.ReadAllText(Path.Combine(d, "type")).Trim() == "1" && !Directory.Exists(Path.Combine(d, "wireless")));
+                Assert.Equal(ethernet.Select(Path.GetFileName).OrderBy(d => d), cards.Items.Cast<string>().OrderBy(d => d));
             }
         }
     }
