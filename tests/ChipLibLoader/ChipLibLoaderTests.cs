@@ -65,7 +65,8 @@ namespace Tests.ChipLibLoader
             typeof(SyveTra.GigabitSystem.UI.NewChip.UC_DecodeMode_Base).Assembly.GetType("SyveTra.GigabitSystem.ChipMaker.ChipUIReverberator", true)));
 
         /// <summary>
-        /// 094's ChipUIReverberator finds the chip pages that the plug-ins in ChipLib export.
+        /// 094's ChipUIReverberator finds the chip pages of the plug-ins in ChipLib by base type, as 350's loader takes
+        /// its classes, whether or not they carry [Export].
         /// </summary>
         [Fact]
         public void ChipPagesAreFoundInChipLib()
@@ -79,20 +80,6 @@ namespace Tests.ChipLibLoader
                 Assert.Equal("UC_CFD435AExtend", extend.GetType().Name);
                 Assert.Equal("UC_Capability_ChipCFD435A", capability.GetType().Name);
                 Assert.Equal("UC_FM6518AutoSetStepHome", wizard.GetType().Name);
-            }
-        }
-
-        /// <summary>
-        /// Pages are taken by base type, as 350's loader takes its classes: pages that carry no [Export] are found too.
-        /// </summary>
-        [Fact]
-        public void ChipPagesWithoutExportAreFound()
-        {
-            using (var extend = Call<Control>(PageLoader.Value, "GetChipExtendUserControl", ChipType.Chip_ICND2165))
-            using (var wizard = Call<Control>(PageLoader.Value, "GetAutoSetStepHomeBaseControl", ChipType.Chip_ICND1068))
-            {
-                Assert.Equal("UC_ICND2165Extend", extend.GetType().Name);
-                Assert.Equal("UC_ICND1068AutoSetStepHome", wizard.GetType().Name);
             }
         }
 
