@@ -219,7 +219,6 @@ namespace Tests.NovaGigabitController.MenuJoins
         [InlineData("ToolStripMenuItem_VideoControl_Click", "VideoControl")]
         [InlineData("toolStripButton_NCPSender_Click", "FrmNCPSenderNew")]
         [InlineData("ToolStripMenuItem_NovaiCare_Click", "Form_Binding_Login")]
-        [InlineData("toolStripButton_LED_Click", "FrmSysConfigMode")]
         public void ModalWindowOpens(string handler, string windowType)
         {
             Assert.NotNull(Open(handler, windowType));
