@@ -185,6 +185,38 @@ namespace Tests.NovaGigabitController.MainWindowsB
         }
 
         /// <summary>
+        /// control → screenEffectAdjust with a 2 x 1 screen on COM99 (handed to FormMain as the screen
+        /// configuration's save hands it): the window takes its page's size, the tab control's 1284 less the
+        /// sections the screen does not show, and the page shows its sections whole.
+        /// </summary>
+        [Fact]
+        public void ScreenEffectAdjust_OpensAtThePagesSize()
+        {
+            using (FormMain main = DemoMain())
+            {
+                StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+                screen.SetScreenSbColsAndRows(2, 1);
+                main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
+                int clientHeight = 0, room = 0;
+                Dictionary<string, int> bottoms = null;
+                WhenShown<Form_ScreenEffectAdjust>(window =>
+                {
+                    clientHeight = window.ClientSize.Height;
+                    Panel sections = Find<Panel>(window, "panel_ParameterSetting");
+                    room = sections.ClientSize.Height;
+                    bottoms = sections.Controls.Cast<Control>().Where(c => c.Visible).ToDictionary(c => c.Name, c => c.Bottom);
+                    window.Close();
+                });
+                Invoke(main, "ToolStripMenuItem_screenEffectAdjust_Click");
+
+                Assert.InRange(clientHeight, 1, 900);
+                Assert.Contains("groupBox_Info", bottoms.Keys);
+                Assert.All(bottoms.Values, bottom => Assert.InRange(bottom, 1, room));
+                ((LCTServerProxyTest)main.Proxy).Terminate();
+            }
+        }
+
+        /// <summary>
         /// control → 预存画面: one page per screen of the port; its function settings (start picture)
         /// go to the demo cards, and once they answer the setting is kept in the program config under
         /// the screen's key. The screen stands in for one the screen configuration (issue 44) would make.
