@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipGroupManager;
+using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.DataBase;
@@ -15,7 +17,8 @@ namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// 接收卡页：the receiving-card (rcfgx) tab of Form_LEDScreenConfig. It shows the receiving card's
-    /// module size, driver chip and cabinet size from the ScanBoardProp it is handed; 从接收卡读取 reads
+    /// module size, driver chip, regular or irregular cabinet and cabinet size from the ScanBoardProp it
+    /// is handed; 从接收卡读取 reads
     /// them from the first receiving card (ScannerPropertyReader), 发送 sends them to all receiving cards
     /// (ScannerPropertyAccessor), which the window's save to hardware then makes permanent. Below them
     /// the chosen driver chip's extend page (ChipLib through 194's ChipUIAdapter) edits the same
@@ -29,8 +32,8 @@ namespace SyveTra.GigabitSystem.UI
         public int iDelayData_width;
         public int iDelayData_height;
 
+        private readonly RadioButton _radioButtonRegular = new RadioButton();
         private readonly RadioButton _radioButtonIrregular = new RadioButton();
-        private bool _isQuickConfigButtonVisible = true;
 
         private readonly GroupBox groupBox_Module = new GroupBox();
         private readonly Label label_ModuleWidth = new Label();
@@ -70,7 +73,16 @@ namespace SyveTra.GigabitSystem.UI
             comboBox_DriverChip.Location = new System.Drawing.Point(100, 82);
             comboBox_DriverChip.Size = new System.Drawing.Size(180, 20);
             comboBox_DriverChip.SelectedIndexChanged += comboBox_DriverChip_SelectedIndexChanged;
-            groupBox_Module.Controls.AddRange(new System.Windows.Forms.Control[] { label_DriverChip, comboBox_DriverChip });
+            _radioButtonRegular.Name = "radioButton_Regular";
+            _radioButtonRegular.Text = "常规箱体";
+            _radioButtonRegular.AutoSize = true;
+            _radioButtonRegular.Location = new System.Drawing.Point(300, 84);
+            _radioButtonIrregular.Name = "radioButton_Irregular";
+            _radioButtonIrregular.Text = "异形箱体";
+            _radioButtonIrregular.AutoSize = true;
+            _radioButtonIrregular.Location = new System.Drawing.Point(390, 84);
+            _radioButtonIrregular.CheckedChanged += radioButton_Irregular_CheckedChanged;
+            groupBox_Module.Controls.AddRange(new System.Windows.Forms.Control[] { label_DriverChip, comboBox_DriverChip, _radioButtonRegular, _radioButtonIrregular });
 
             button_ReadFromHW.Name = "button_ReadFromHW";
             button_ReadFromHW.Text = "从接收卡读取";
@@ -180,11 +192,10 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// 进入/退出快速配置按钮可见性
+        /// 进入/退出快速配置按钮可见性：the page has no such button (nothing raises ReturnToQuickConfigModeEvent).
         /// </summary>
         public void SetQuickConfigButtonVisible(bool isVisible)
         {
-            _isQuickConfigButtonVisible = isVisible;
         }
 
         /// <summary>
@@ -196,21 +207,24 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// 生成接收卡配置临时文件（rcfgx），完成后以文件路径回调；an empty path reports a failure.
+        /// 生成接收卡配置临时文件（rcfgx）：ScanBoardProp written by RcfgxOperation to the temp folder under
+        /// the name the window's clean-up removes, then the path handed on; an empty path reports a failure.
         /// </summary>
         public void GetRCFGXTempFile(CompleteSaveRCFGX complete)
         {
-            // No rcfgx writer for this page is in the tree, so no file is made and the caller is
-            // told it failed.
+            string path = ConstValue.TEMP_FOLDER + ConstValue.TEMP_ASYFILENAME + ".rcfgx";
+            Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
+            bool isSaved = RcfgxOperation.SaveScanProToFile(path, _scanBoardProp);
             if (complete != null)
             {
-                complete(string.Empty);
+                complete(isSaved ? path : string.Empty);
             }
         }
 
         #region 页面
         /// <summary>
-        /// 显示 ScanBoardProp 的模组、接收卡大小和驱动芯片（芯片表取 ChipBuildInAttributeDict），以及该芯片的扩展页
+        /// 显示 ScanBoardProp 的模组、接收卡大小、驱动芯片和箱体（常规/异形），以及该芯片的扩展页。芯片表如 180 的芯片选择窗体：
+        /// ChipBuildInAttributeDict 的内置芯片、芯片组（194）的芯片和 ChipLib 插件带来的芯片（ChipDataMaker）
         /// </summary>
         private void RefreshPage()
         {
@@ -227,15 +241,20 @@ namespace SyveTra.GigabitSystem.UI
             numericUpDown_CabinetWidth.Value = Math.Max(1, _scanBoardProp.Width);
             numericUpDown_CabinetHeight.Value = Math.Max(1, _scanBoardProp.Height);
             comboBox_DriverChip.Items.Clear();
+            IEnumerable<ChipType> chips = ChipGroupManagerCore.GetChipMembers().Select(m => m.ChipId)
+                .Concat(ChipDataMaker.GetChipInfoBaseList().Select(c => c.ChipType).Where(c => c > ChipType.Unknown));
             if (_chipBuildInAttributeDict != null)
             {
-                comboBox_DriverChip.Items.AddRange(_chipBuildInAttributeDict.Keys.OrderBy(c => c.ToString()).Cast<object>().ToArray());
+                chips = chips.Concat(_chipBuildInAttributeDict.Keys);
             }
+            comboBox_DriverChip.Items.AddRange(chips.Distinct().OrderBy(c => c.ToString()).Cast<object>().ToArray());
             if (!comboBox_DriverChip.Items.Contains(_scanBoardProp.StandardLedModuleProp.DriverChipType))
             {
                 comboBox_DriverChip.Items.Add(_scanBoardProp.StandardLedModuleProp.DriverChipType);
             }
             comboBox_DriverChip.SelectedItem = _scanBoardProp.StandardLedModuleProp.DriverChipType;
+            _radioButtonRegular.Checked = !_scanBoardProp.IsIrRegular;
+            _radioButtonIrregular.Checked = _scanBoardProp.IsIrRegular;
             _isRefreshing = false;
             ShowChipPage();
         }
@@ -250,6 +269,14 @@ namespace SyveTra.GigabitSystem.UI
             _scanBoardProp.StandardLedModuleProp.ModulePixelRows = (int)numericUpDown_ModuleHeight.Value;
             _scanBoardProp.Width = (int)numericUpDown_CabinetWidth.Value;
             _scanBoardProp.Height = (int)numericUpDown_CabinetHeight.Value;
+        }
+
+        private void radioButton_Irregular_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!_isRefreshing && _scanBoardProp != null)
+            {
+                _scanBoardProp.IsIrRegular = _radioButtonIrregular.Checked;
+            }
         }
 
         /// <summary>

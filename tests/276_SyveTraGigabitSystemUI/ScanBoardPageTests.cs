@@ -1,27 +1,59 @@
 extern alias UI276;
 using System;
-using System.Collections.Generic;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Nova.GigabitController;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
+using static Tests.NovaGigabitController.DemoScreenConfig;
 
 namespace Tests.SyveTraGigabitSystemUI276
 {
     /// <summary>
-    /// The receiving-card page shows the extend page of the driver chip chosen in its chip list, from the
-    /// plug-ins of out/ChipLib (copied into the program folder's ChipLib under names of this test's own,
-    /// removed afterwards).
+    /// The receiving-card tab of the screen configuration, opened in demo mode through FormMain's own handler and
+    /// the port dialog: its chip list, its regular/irregular choice and the window's 恢复屏体 that writes its
+    /// receiving card to a temp .rcfgx.
     /// </summary>
     [Collection("WinForms")]
     public class ScanBoardPageTests
     {
+        /// <summary>Opens the window as the user does and hands it and its receiving-card page on.</summary>
+        private static void OnReceivingCardTab(Action<FormMain> before, Action<Form_LEDScreenConfig, UC_ScanBoard> use)
+        {
+            CreateFlashFiles();
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
+                try
+                {
+                    before(main);
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
+                    use(config, Field<UC_ScanBoard>(config, "UC_ScanBoardConfig"));
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
+
+        /// <summary>
+        /// ICND2165 is not in the built-in chip table FormMain hands the window: its data and page come from its
+        /// plug-in in ChipLib (out/ChipLib's copied into the program folder under a name of this test's own).
+        /// </summary>
         [Fact]
-        public void ChoosingADriverChipShowsThatChipsExtendPage()
+        public void APlugInChipPickedInTheChipList_ShowsItsExtendPage()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "out", "ChipLib")))
@@ -30,44 +62,75 @@ namespace Tests.SyveTraGigabitSystemUI276
             }
             Assert.NotNull(dir);
             string chipLib = Path.Combine(Application.StartupPath, "ChipLib");
-            var copies = new List<string>();
+            string copy = Path.Combine(chipLib, "UiTest276.SyveTra.GigabitSystem.ChipDataClass.311.dll");
             try
             {
                 Directory.CreateDirectory(chipLib);
-                foreach (string name in new[] { "SyveTra.GigabitSystem.ChipDataClass.058.dll", "SyveTra.GigabitSystem.ChipDataClass.336.dll" })
+                File.Copy(Path.Combine(dir.FullName, "out", "ChipLib", "SyveTra.GigabitSystem.ChipDataClass.311.dll"), copy, true);
+                // The chip data and chip page makers scan ChipLib once, when first used: they scan again with the copy in place.
+                foreach (Type maker in new[] { typeof(ChipDataMaker), typeof(ChipUIMaker) })
                 {
-                    string copy = Path.Combine(chipLib, "UiTest276." + name);
-                    File.Copy(Path.Combine(dir.FullName, "out", "ChipLib", name), copy, true);
-                    copies.Add(copy);
+                    FieldInfo scan = maker.GetField("_chipReverberator", BindingFlags.NonPublic | BindingFlags.Static);
+                    scan.SetValue(null, Activator.CreateInstance(scan.FieldType, true));
                 }
-                // ChipUIMaker scans ChipLib once, when first used: it scans again with the copies in place.
-                FieldInfo scan = typeof(ChipUIMaker).GetField("_chipReverberator", BindingFlags.NonPublic | BindingFlags.Static);
-                scan.SetValue(null, Activator.CreateInstance(scan.FieldType, true));
 
-                using (Form form = new Form())
+                OnReceivingCardTab(main => { }, (config, page) =>
                 {
-                    UC_ScanBoard page = new UC_ScanBoard();
-                    form.Controls.Add(page);
-                    page.ChipBuildInAttributeDict = new Dictionary<ChipType, ChipInfo>()
-                    {
-                        { ChipType.Chip_SM16380, null }, { ChipType.Chip_LS9935, null }, { ChipType.Chip_MBI5036, null }
-                    };
-                    page.ScanBoardProp = new ScanBoardProperty();
-                    ComboBox chips = (ComboBox)page.Controls.Find("comboBox_DriverChip", true).Single();
-                    Panel chipPage = (Panel)page.Controls.Find("panel_ChipPage", true).Single();
-
-                    chips.SelectedItem = ChipType.Chip_SM16380;
-                    Assert.Equal("UC_SM16380Extend", Assert.Single(chipPage.Controls.Cast<Control>()).GetType().Name);
-                    Assert.Equal(ChipType.Chip_SM16380, page.ScanBoardProp.StandardLedModuleProp.DriverChipType);
-
-                    chips.SelectedItem = ChipType.Chip_LS9935;
-                    Assert.Equal("UC_LS9935Extend", Assert.Single(chipPage.Controls.Cast<Control>()).GetType().Name);
-                }
+                    Assert.DoesNotContain(ChipType.Chip_ICND2165, config.ChipBuildInAttributeDict.Keys);
+                    Field<ComboBox>(page, "comboBox_DriverChip").SelectedItem = ChipType.Chip_ICND2165;
+                    Assert.Equal(ChipType.Chip_ICND2165, config.ScanBoardProp.StandardLedModuleProp.DriverChipType);
+                    Assert.Equal("UC_ICND2165Extend", Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>()).GetType().Name);
+                });
             }
             finally
             {
-                copies.ForEach(File.Delete);
+                File.Delete(copy);
             }
+        }
+
+        /// <summary>
+        /// The page shows the receiving card's irregular flag, and what is chosen there is what the window's backup
+        /// records (createCareParam's ScannerData).
+        /// </summary>
+        [Fact]
+        public void TheCabinetChoice_IsWhatTheWindowsBackupRecords()
+        {
+            OnReceivingCardTab(main => Field<ScanBoardProperty>(main, "_scanBoardProp").IsIrRegular = true, (config, page) =>
+            {
+                Func<bool> recorded = () => ((BackUpFromParam)typeof(Form_LEDScreenConfig).GetMethod("createCareParam", Flags).Invoke(config, null)).ScannerData.RadioButton_IrregularChecked;
+                Assert.True(Field<RadioButton>(page, "_radioButtonIrregular").Checked);
+                Assert.True(recorded());
+
+                Field<RadioButton>(page, "_radioButtonRegular").PerformClick();
+                Assert.False(config.ScanBoardProp.IsIrRegular);
+                Assert.False(recorded());
+            });
+        }
+
+        /// <summary>
+        /// 恢复屏体 (a button the window keeps hidden; its handler): once confirmed, the page's receiving card is written
+        /// to the temp .rcfgx that the window then uploads to the terminal (the player stand-in refuses, which it reports).
+        /// </summary>
+        [Fact]
+        public void RecoverScreen_WritesThePagesReceivingCardForItsUpload()
+        {
+            string rcfgx = ConstValue.TEMP_FOLDER + ConstValue.TEMP_ASYFILENAME + ".rcfgx";
+            File.Delete(rcfgx);
+            OnReceivingCardTab(main => { }, (config, page) =>
+            {
+                Field<NumericUpDown>(page, "numericUpDown_ModuleWidth").Value = 48;
+                using (System.Windows.Forms.Timer confirm = new System.Windows.Forms.Timer() { Interval = 100 })
+                {
+                    confirm.Tick += (s, e) => Application.OpenForms.OfType<Form_RecoverScreen>().ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                    confirm.Start();
+                    typeof(Form_LEDScreenConfig).GetMethod("crystalButton_recoverScreen_Click", Flags).Invoke(config, new object[] { null, EventArgs.Empty });
+                }
+            });
+
+            string msg;
+            ScanBoardProperty written;
+            Assert.True(RcfgxOperation.GetScanBordInfo(rcfgx, new Hashtable(), out msg, out written));
+            Assert.Equal(48, written.StandardLedModuleProp.ModulePixelCols);
         }
     }
 }
