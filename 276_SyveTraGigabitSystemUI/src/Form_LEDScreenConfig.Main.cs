@@ -172,7 +172,11 @@ namespace SyveTra.GigabitSystem.UI
         public GraphicsDVIPortInfo GraphicsDVIInfo
         {
             get { return _graphicsDVIInfo; }
-            set { _graphicsDVIInfo = value; }
+            set
+            {
+                _graphicsDVIInfo = value;
+                UC_SendCardConfig.GraphicsDVIInfo = value;
+            }
         }
 
         public Dictionary<ChipType, ChipInfo> ChipBuildInAttributeDict
@@ -372,7 +376,6 @@ namespace SyveTra.GigabitSystem.UI
             UC_SendCardConfig.ServerProxy = _serverProxy;
             UC_SendCardConfig.SelectedPortName = _selectedPortName;
             UC_SendCardConfig.SenderProp = _senderProp;
-            UC_SendCardConfig.ScanBoardProp = _scanBdProperty;
             UC_SendCardConfig.GraphicsDVIInfo = _graphicsDVIInfo;
 
             UC_ScanBoardConfig.ServerProxy = _serverProxy;

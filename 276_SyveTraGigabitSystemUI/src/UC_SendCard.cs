@@ -10,7 +10,8 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// 发送卡页：the sending-card tab of Form_LEDScreenConfig. Through 276's UC_SendCard_Presenter it shows
     /// the sending card's input (DVI) selection, reads it from the card (刷新) and sets it on every
-    /// sending card of the port (设置); the presenter's messages show below. Under it the port backups
+    /// sending card of the port (设置); the presenter's messages show below. Beside it the DVI size
+    /// (GraphicsDVIInfo, the object the window saves with the screens). Under it the port backups
     /// (SenderReduInfoList, the list the window's save to hardware sends): a backup pairs a master
     /// sending card's port with a slave one; 添加 and 删除 edit the list.
     /// </summary>
@@ -22,6 +23,11 @@ namespace SyveTra.GigabitSystem.UI
         private readonly Button button_Refresh = new Button();
         private readonly Button button_Set = new Button();
         private readonly Label label_Message = new Label();
+        private readonly GroupBox groupBox_Dvi = new GroupBox();
+        private readonly NumericUpDown numericUpDown_DviWidth = new NumericUpDown();
+        private readonly NumericUpDown numericUpDown_DviHeight = new NumericUpDown();
+        private GraphicsDVIPortInfo _graphicsDVIInfo;
+        private bool _isShowingDvi;
         private readonly GroupBox groupBox_Redundancy = new GroupBox();
         private readonly ListBox listBox_Redundancy = new ListBox();
         private readonly NumericUpDown[] numericUpDown_Redundancy = new NumericUpDown[4];
@@ -62,6 +68,21 @@ namespace SyveTra.GigabitSystem.UI
             label_Message.AutoSize = true;
             label_Message.Location = new System.Drawing.Point(15, 115);
             groupBox_Input.Controls.AddRange(new System.Windows.Forms.Control[] { label_DviSelect, comboBox_DviSelect, button_Refresh, button_Set });
+            groupBox_Dvi.Name = "groupBox_Dvi";
+            groupBox_Dvi.Text = "DVI信息";
+            groupBox_Dvi.Location = new System.Drawing.Point(440, 10);
+            groupBox_Dvi.Size = new System.Drawing.Size(230, 95);
+            string[] dviTitles = { "宽度:", "高度:" };
+            NumericUpDown[] dviSizes = { numericUpDown_DviWidth, numericUpDown_DviHeight };
+            for (int i = 0; i < dviSizes.Length; i++)
+            {
+                dviSizes[i].Name = i == 0 ? "numericUpDown_DviWidth" : "numericUpDown_DviHeight";
+                dviSizes[i].Maximum = ushort.MaxValue;
+                dviSizes[i].Location = new System.Drawing.Point(70, 25 + i * 33);
+                dviSizes[i].Size = new System.Drawing.Size(80, 21);
+                dviSizes[i].ValueChanged += numericUpDown_Dvi_ValueChanged;
+                groupBox_Dvi.Controls.AddRange(new System.Windows.Forms.Control[] { new Label() { Text = dviTitles[i], AutoSize = true, Location = new System.Drawing.Point(15, 28 + i * 33) }, dviSizes[i] });
+            }
 
             groupBox_Redundancy.Name = "groupBox_Redundancy";
             groupBox_Redundancy.Text = "网口备份";
@@ -95,8 +116,39 @@ namespace SyveTra.GigabitSystem.UI
             button_DeleteRedundancy.Size = new System.Drawing.Size(80, 26);
             button_DeleteRedundancy.Click += button_DeleteRedundancy_Click;
             groupBox_Redundancy.Controls.AddRange(new System.Windows.Forms.Control[] { listBox_Redundancy, button_AddRedundancy, button_DeleteRedundancy });
-            Controls.AddRange(new System.Windows.Forms.Control[] { groupBox_Input, label_Message, groupBox_Redundancy });
+            Controls.AddRange(new System.Windows.Forms.Control[] { groupBox_Input, groupBox_Dvi, label_Message, groupBox_Redundancy });
         }
+
+        #region DVI信息
+        /// <summary>
+        /// The DVI size of GraphicsDVIInfo; none handed in leaves the group disabled.
+        /// </summary>
+        private void ShowDviInfo()
+        {
+            groupBox_Dvi.Enabled = _graphicsDVIInfo != null;
+            if (_graphicsDVIInfo == null)
+            {
+                return;
+            }
+            _isShowingDvi = true;
+            numericUpDown_DviWidth.Value = _graphicsDVIInfo.GraphicsWidth;
+            numericUpDown_DviHeight.Value = _graphicsDVIInfo.GraphicsHeight;
+            _isShowingDvi = false;
+        }
+
+        /// <summary>
+        /// The size edited goes into GraphicsDVIInfo, which the window's save to hardware writes.
+        /// </summary>
+        private void numericUpDown_Dvi_ValueChanged(object sender, EventArgs e)
+        {
+            if (_isShowingDvi || _graphicsDVIInfo == null)
+            {
+                return;
+            }
+            _graphicsDVIInfo.GraphicsWidth = (ushort)numericUpDown_DviWidth.Value;
+            _graphicsDVIInfo.GraphicsHeight = (ushort)numericUpDown_DviHeight.Value;
+        }
+        #endregion
 
         #region 网口备份
         private static string RedundancyText(SenderRedundancyInfo info)
@@ -146,7 +198,15 @@ namespace SyveTra.GigabitSystem.UI
 
         public bool CanProccessChangedEvent { get; set; }
 
-        public GraphicsDVIPortInfo GraphicsDVIInfo { get; set; }
+        public GraphicsDVIPortInfo GraphicsDVIInfo
+        {
+            get { return _graphicsDVIInfo; }
+            set
+            {
+                _graphicsDVIInfo = value;
+                ShowDviInfo();
+            }
+        }
 
         public ILCTServerBaseProxy ServerProxy
         {
@@ -228,10 +288,6 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public bool IsSentReduInfo { get; set; }
 
-        public ProRudeSetType ProRudeSetTypes { get; set; }
-
-        public ScanBoardProperty ScanBoardProp { get; set; }
-
         public string SelectedPortName
         {
             get { return _selectedPortName; }
@@ -241,8 +297,6 @@ namespace SyveTra.GigabitSystem.UI
                 _presenter = null;
             }
         }
-
-        public string SenderFrame { get; set; }
 
         public SenderProperty SenderProp
         {
@@ -267,8 +321,6 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
-        public Dictionary<byte, bool> SenderSerdesPortInfoDic { get; set; }
-
         /// <summary>
         /// 返回出厂设置已被硬件接受：the page's sender values no longer match the hardware
         /// until they are read again, and nothing is waiting to be saved.
@@ -292,11 +344,12 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// 刷新音频界面：redraws the page when it is shown again.
+        /// 刷新音频界面：called as the tab is shown, so the page shows the DVI info as it is now (the port
+        /// dialog reads it from the card into the same object) rather than as it was handed in.
         /// </summary>
         public void AudioUIRefresh()
         {
-            Refresh();
+            ShowDviInfo();
         }
     }
 }

@@ -99,5 +99,45 @@ namespace Tests.NovaGigabitController.ScreenConfig
                 }
             }
         }
+
+        /// <summary>
+        /// The sending-card tab shows the DVI size the window holds (FormMain's, which the port dialog reads from the
+        /// card) as it is when the tab is shown; the size edited there is the one the window's backup takes
+        /// (createCareParam) and FormMain keeps.
+        /// </summary>
+        [Fact]
+        public void TheSendingCardTabEditsTheDviSizeTheWindowSaves()
+        {
+            CreateFlashFiles();
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
+                try
+                {
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    TabControl tabs = Field<TabControl>(config, "tabControl_LEDSCreenConfig");
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
+                    // As a port dialog's read on the next opening does: the tab shows the size as it is when shown.
+                    config.GraphicsDVIInfo.GraphicsWidth = 1280;
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_SendCard");
+                    NumericUpDown width = Field<NumericUpDown>(Field<UC_SendCard>(config, "UC_SendCardConfig"), "numericUpDown_DviWidth");
+                    Assert.Equal(1280m, width.Value);
+
+                    width.Value = 1920;
+                    BackUpFromParam backup = (BackUpFromParam)typeof(Form_LEDScreenConfig).GetMethod("createCareParam", Flags).Invoke(config, null);
+                    Assert.Equal(1920, backup.GraphicsDVI.GraphicsWidth);
+                    Assert.Equal(1920, Field<GraphicsDVIPortInfo>(main, "_graphicsDVIPortInfo").GraphicsWidth);
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
     }
 }
