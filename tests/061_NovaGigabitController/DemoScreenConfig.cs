@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests.NovaGigabitController
 {
     /// <summary>
-    /// What the screen-configuration tests (ScreenConfig, QuickConfig, ConnectionPanel) share: FormMain put in
+    /// What the screen-configuration tests (ScreenConfig, QuickConfig, 276 ScanBoardPage) share: FormMain put in
     /// demo mode beside its load, the port dialog passed with its own Next, the questions answered no.
     /// </summary>
     internal static class DemoScreenConfig

@@ -16,9 +16,10 @@ using static Tests.NovaGigabitController.DemoScreenConfig;
 namespace Tests.NovaGigabitController.ScreenConfig
 {
     /// <summary>
-    /// control → screenConfig in demo mode: FormMain's own handler opens the port dialog, whose Next opens
-    /// the screen configuration; what is changed there and saved to the demo cards reads back when the
-    /// window is opened again.
+    /// control → screenConfig (or the "no screen" panel's link) in demo mode: FormMain's own handler opens
+    /// the port dialog, whose Next opens the screen configuration; what is changed there and saved to the
+    /// demo cards reads back when the window is opened again. The screen sent switches FormMain's "no
+    /// screen" panel to the connection panel.
     /// </summary>
     [Collection("WinForms")]
     public class ScreenConfigTests
@@ -30,12 +31,19 @@ namespace Tests.NovaGigabitController.ScreenConfig
             using (FormMain main = new FormMain())
             using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
             {
-                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                // Shown without its load (which starts the server programs), so the panels' visibility is the user's.
+                main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, typeof(FormMain).GetMethod("FormMain_Load", Flags));
+                main.Show();
                 var demo = EnterDemo(main);
                 AnswerNo(boxes);
+                Panel noScreen = Field<Panel>(main, "panel_noScreenInfo");
                 try
                 {
-                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    // The fresh demo card holds no screen: "no screen, please design" covers the connection panel.
+                    Assert.True(noScreen.Visible);
+                    // In through the way that panel offers, its link; the second time through the control menu's item.
+                    LinkLabel link = Field<LinkLabel>(main, "label_noScreenInfo");
+                    Form_LEDScreenConfig config = OpenScreenConfig(main, () => typeof(LinkLabel).GetMethod("OnLinkClicked", Flags).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
                     Assert.True(config.Visible);
                     Assert.Equal("COM99", config.SelectedPortName);
 
@@ -74,6 +82,8 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Assert.Equal((ushort)2, Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(main.AllCommPortLedDisplayDic["COM99"])).ScanBoardCols);
                     Field<Button>(config, "crystalButton_closeFrm").PerformClick();
                     Assert.False(config.Visible);
+                    Assert.False(noScreen.Visible);
+                    Assert.True(Field<Panel>(main, "panel_Syn").Visible);
 
                     // FormMain's copies are put back to other values: what shows again is read from the cards.
                     config.LEDDisplayInfo = new List<ILEDDisplayInfo>();
