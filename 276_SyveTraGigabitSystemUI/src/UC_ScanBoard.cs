@@ -80,7 +80,7 @@ namespace SyveTra.GigabitSystem.UI
             _radioButtonIrregular.Name = "radioButton_Irregular";
             _radioButtonIrregular.Text = "异形箱体";
             _radioButtonIrregular.AutoSize = true;
-            _radioButtonIrregular.Location = new System.Drawing.Point(390, 84);
+            _radioButtonIrregular.Location = new System.Drawing.Point(405, 84);
             _radioButtonIrregular.CheckedChanged += radioButton_Irregular_CheckedChanged;
             groupBox_Module.Controls.AddRange(new System.Windows.Forms.Control[] { label_DriverChip, comboBox_DriverChip, _radioButtonRegular, _radioButtonIrregular });
 
