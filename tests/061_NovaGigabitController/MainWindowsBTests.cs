@@ -49,8 +49,11 @@ namespace Tests.NovaGigabitController.MainWindowsB
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Runs act once a visible form of type T is open (also inside a modal loop).</summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
+        /// <summary>
+        /// Runs act once a visible form of type T is open (also inside a modal loop); disposing the timer it gives
+        /// stops the wait, so none is left to act on a later test's form.
+        /// </summary>
+        private static System.Windows.Forms.Timer WhenShown<T>(Action<T> act) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -64,6 +67,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 }
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>
@@ -122,13 +126,16 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 FrmStoreSetting window = Application.OpenForms.OfType<FrmStoreSetting>().Single();
                 UC_EffectSetting page = Find<TabControl>(window, "tabControl_LedScreenInfo").TabPages[0].Controls.OfType<UC_EffectSetting>().Single();
                 Find<CheckBox>(page, "checkBox_isStartPicture").Checked = true;
-                WhenShown<Nova.Windows.Forms.CustomMessageBox>(box => box.Close());
-                Find<Nova.Control.CrystalButton>(page, "crystalButton_sendNoSignalMode").PerformClick();
-                PicturePrestoreConfig stored = config.PicturePrestoreConfigDict[PicturePrestoreConfig.GetKey("COM99", 0)];
-                for (int i = 0; i < 100 && !stored.IsUseStartPicture; i++)
+                PicturePrestoreConfig stored;
+                using (WhenShown<Nova.Windows.Forms.CustomMessageBox>(box => box.Close()))
                 {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
+                    Find<Nova.Control.CrystalButton>(page, "crystalButton_sendNoSignalMode").PerformClick();
+                    stored = config.PicturePrestoreConfigDict[PicturePrestoreConfig.GetKey("COM99", 0)];
+                    for (int i = 0; i < 100 && !stored.IsUseStartPicture; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
                 }
 
                 Assert.True(stored.IsUseStartPicture);
@@ -159,8 +166,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
                     Find<Nova.Control.CrystalButton>(window, "crystalButton_Add").PerformClick();
                     TabControl pages = Find<TabControl>(window, "tabControl_SupperDisplay");
                     Find<TextBox>(pages.SelectedTab, "textBox_Name").Text = "Wall";
-                    WhenShown<Nova.Windows.Forms.CustomMessageBox>(box => box.Close());
-                    Find<Nova.Control.CrystalButton>(window, "crystalButton_Save").PerformClick();
+                    using (WhenShown<Nova.Windows.Forms.CustomMessageBox>(box => box.Close()))
+                    {
+                        Find<Nova.Control.CrystalButton>(window, "crystalButton_Save").PerformClick();
+                    }
 
                     Assert.Equal("Wall", pages.SelectedTab.Text);
                     List<SupperDisplayInfo> saved;

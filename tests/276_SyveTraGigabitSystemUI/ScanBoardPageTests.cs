@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Nova.GigabitController;
+using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.ChipMaker;
 using SyveTra.GigabitSystem.Common;
 using UI276::SyveTra.GigabitSystem.UI;
@@ -22,8 +23,11 @@ namespace Tests.SyveTraGigabitSystemUI276
     [Collection("WinForms")]
     public class ScanBoardPageTests
     {
-        /// <summary>Opens the window as the user does and hands it and its receiving-card page on.</summary>
-        private static void OnReceivingCardTab(Action<FormMain> before, Action<Form_LEDScreenConfig, UC_ScanBoard> use)
+        /// <summary>
+        /// Opens the window as the user does and hands it and its receiving-card page on; the dialogs are answered
+        /// by answer, else the message boxes no.
+        /// </summary>
+        private static void OnReceivingCardTab(Action<FormMain> before, Action<Form_LEDScreenConfig, UC_ScanBoard> use, EventHandler answer = null)
         {
             CreateFlashFiles();
             using (FormMain main = new FormMain())
@@ -31,7 +35,15 @@ namespace Tests.SyveTraGigabitSystemUI276
             {
                 Assert.NotEqual(IntPtr.Zero, main.Handle);
                 var demo = EnterDemo(main);
-                AnswerNo(boxes);
+                if (answer == null)
+                {
+                    AnswerNo(boxes);
+                }
+                else
+                {
+                    boxes.Tick += answer;
+                    boxes.Start();
+                }
                 try
                 {
                     before(main);
@@ -116,14 +128,21 @@ namespace Tests.SyveTraGigabitSystemUI276
         {
             string rcfgx = ConstValue.TEMP_FOLDER + ConstValue.TEMP_ASYFILENAME + ".rcfgx";
             File.Delete(rcfgx);
+            bool refused = false;
             OnReceivingCardTab(main => { }, (config, page) =>
             {
                 Field<NumericUpDown>(page, "numericUpDown_ModuleWidth").Value = 48;
-                using (System.Windows.Forms.Timer confirm = new System.Windows.Forms.Timer() { Interval = 100 })
+                typeof(Form_LEDScreenConfig).GetMethod("crystalButton_recoverScreen_Click", Flags).Invoke(config, new object[] { null, EventArgs.Empty });
+                // The refusal comes from the upload's worker once the handler is back: nothing of it is left for a later test.
+                WaitFor(() => refused);
+                Assert.True(refused);
+            }, (s, e) =>
+            {
+                Application.OpenForms.OfType<Form_RecoverScreen>().ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                foreach (CustomMessageBox box in Application.OpenForms.OfType<CustomMessageBox>().ToList())
                 {
-                    confirm.Tick += (s, e) => Application.OpenForms.OfType<Form_RecoverScreen>().ToList().ForEach(f => f.DialogResult = DialogResult.OK);
-                    confirm.Start();
-                    typeof(Form_LEDScreenConfig).GetMethod("crystalButton_recoverScreen_Click", Flags).Invoke(config, new object[] { null, EventArgs.Empty });
+                    refused = true;
+                    box.DialogResult = DialogResult.Cancel;
                 }
             });
 
