@@ -181,14 +181,14 @@ namespace Tests.NovaGigabitController.MenuJoins
                 Find<TextBox>(f, "textBox_PassWord").Text = "wrong";
                 // After this tick: the message box it shows is closed by the next one (Mono's timer does not
                 // tick again inside its own Tick).
-                f.BeginInvoke(new Action(() => Find<Button>(f, "button_OK").PerformClick()));
+                f.BeginInvoke(new Action(() => Find<Button>(f, "crystalButton_OK").PerformClick()));
             });
             Assert.Equal(UserLoginType.UnLogin, ((UserLoginInfo)Get("_userLoginInfo")).UserLoginType);
 
             Open("ToolStripMenuItem_AdvanceLogin_Click", "Frm_UserLogin", f =>
             {
                 Find<TextBox>(f, "textBox_PassWord").Text = "pw";
-                Find<Button>(f, "button_OK").PerformClick();
+                Find<Button>(f, "crystalButton_OK").PerformClick();
             });
             Assert.Equal(UserLoginType.Admin, ((UserLoginInfo)Get("_userLoginInfo")).UserLoginType);
         }
@@ -202,7 +202,7 @@ namespace Tests.NovaGigabitController.MenuJoins
                 Find<TextBox>(f, "textBox_OldPassWord").Text = "pw";
                 Find<TextBox>(f, "textBox_NewPassWord").Text = "new";
                 Find<TextBox>(f, "textBox_ConfirmPassWord").Text = "new";
-                Find<Button>(f, "button_OK").PerformClick();
+                Find<Button>(f, "crystalButton_OK").PerformClick();
             });
             Assert.Equal("new", Get("ADVANCED_USER_PW"));
         }
