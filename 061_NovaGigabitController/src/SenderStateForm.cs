@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.Resource.Language;
@@ -27,7 +28,7 @@ namespace Nova.GigabitController
         private Hashtable _hsLangTable = new Hashtable();
 
         private DataGridView dataGridView_Sender;
-        private Button button_Read;
+        private Nova.Control.CrystalButton crystalButton_Read;
         private Label label_Result;
 
         public SenderStateForm(ILCTServerBaseProxy proxy)
@@ -40,34 +41,70 @@ namespace Nova.GigabitController
         private void InitializeComponent()
         {
             this.dataGridView_Sender = new DataGridView();
-            this.button_Read = new Button();
+            this.crystalButton_Read = new Nova.Control.CrystalButton();
             this.label_Result = new Label();
+            ((ISupportInitialize)(this.dataGridView_Sender)).BeginInit();
             this.SuspendLayout();
-            this.dataGridView_Sender.Name = "dataGridView_Sender";
+            // 
+            // dataGridView_Sender
+            // 
             this.dataGridView_Sender.AllowUserToAddRows = false;
-            this.dataGridView_Sender.ReadOnly = true;
-            this.dataGridView_Sender.RowHeadersVisible = false;
+            this.dataGridView_Sender.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
+            | AnchorStyles.Left)
+            | AnchorStyles.Right)));
             this.dataGridView_Sender.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView_Sender.Columns.Add("colPort", "串口");
             this.dataGridView_Sender.Columns.Add("colSender", "发送卡");
             this.dataGridView_Sender.Columns.Add("colNetPort", "网口");
             this.dataGridView_Sender.Columns.Add("colLinkState", "连接状态");
-            this.dataGridView_Sender.Dock = DockStyle.Fill;
-            this.button_Read.Name = "button_Read";
-            this.button_Read.Text = "读取";
-            this.button_Read.Dock = DockStyle.Bottom;
-            this.button_Read.Click += new EventHandler(this.button_Read_Click);
+            this.dataGridView_Sender.Location = new Point(12, 12);
+            this.dataGridView_Sender.Name = "dataGridView_Sender";
+            this.dataGridView_Sender.ReadOnly = true;
+            this.dataGridView_Sender.RowHeadersVisible = false;
+            this.dataGridView_Sender.Size = new Size(536, 198);
+            this.dataGridView_Sender.TabIndex = 0;
+            // 
+            // label_Result
+            // 
+            this.label_Result.Anchor = ((AnchorStyles)(((AnchorStyles.Bottom | AnchorStyles.Left)
+            | AnchorStyles.Right)));
+            this.label_Result.Location = new Point(12, 226);
             this.label_Result.Name = "label_Result";
-            this.label_Result.Text = "";
-            this.label_Result.Dock = DockStyle.Bottom;
-            this.Controls.Add(this.dataGridView_Sender);
-            this.Controls.Add(this.label_Result);
-            this.Controls.Add(this.button_Read);
+            this.label_Result.Size = new Size(440, 18);
+            this.label_Result.TabIndex = 1;
+            // 
+            // crystalButton_Read
+            // 
+            this.crystalButton_Read.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.crystalButton_Read.BackColor = Color.DodgerBlue;
+            this.crystalButton_Read.BottonActivatedColor = Color.LimeGreen;
+            this.crystalButton_Read.ButtonBusyBorderColor = Color.DimGray;
+            this.crystalButton_Read.ButtonClickColor = Color.Green;
+            this.crystalButton_Read.ButtonCornorRadius = 3;
+            this.crystalButton_Read.ButtonFreeBorderColor = Color.DimGray;
+            this.crystalButton_Read.ButtonSelectedColor = Color.LimeGreen;
+            this.crystalButton_Read.ForeColor = Color.MidnightBlue;
+            this.crystalButton_Read.IsButtonFoucs = false;
+            this.crystalButton_Read.Location = new Point(468, 220);
+            this.crystalButton_Read.Name = "crystalButton_Read";
+            this.crystalButton_Read.Size = new Size(80, 30);
+            this.crystalButton_Read.TabIndex = 2;
+            this.crystalButton_Read.Text = "读取";
+            this.crystalButton_Read.Transparency = 50;
+            this.crystalButton_Read.UseVisualStyleBackColor = false;
+            this.crystalButton_Read.Click += new EventHandler(this.crystalButton_Read_Click);
+            // 
+            // SenderStateForm
+            // 
             this.ClientSize = new Size(560, 260);
+            this.Controls.Add(this.crystalButton_Read);
+            this.Controls.Add(this.label_Result);
+            this.Controls.Add(this.dataGridView_Sender);
             this.MinimizeBox = false;
             this.Name = "SenderStateForm";
             this.Text = "发送卡状态";
-            this.Load += new EventHandler(this.button_Read_Click);
+            this.Load += new EventHandler(this.crystalButton_Read_Click);
+            ((ISupportInitialize)(this.dataGridView_Sender)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -82,7 +119,7 @@ namespace Nova.GigabitController
             MultiLanguageUtils.ReadLanguageResource(langFileName, "SenderStateForm_String", out _hsLangTable);
         }
 
-        private void button_Read_Click(object sender, EventArgs e)
+        private void crystalButton_Read_Click(object sender, EventArgs e)
         {
             ReadSenderState();
         }
