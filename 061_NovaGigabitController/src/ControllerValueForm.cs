@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Nova.IO.Port;
@@ -26,16 +27,19 @@ namespace Nova.GigabitController
 
         private Label label_Port;
         private ComboBox comboBox_Port;
-        private Label label_Value;
+        /// <summary>
+        /// The value's caption, which each tool's InitializeComponent gives.
+        /// </summary>
+        protected Label label_Value;
         private NumericUpDown numericUpDown_Value;
-        private Button button_Read;
-        private Button button_Set;
+        private Nova.Control.CrystalButton crystalButton_Read;
+        private Nova.Control.CrystalButton crystalButton_Set;
         private Label label_Result;
 
-        protected ControllerValueForm(ILCTServerBaseProxy proxy, string formName, string title, string valueName, string valueText)
+        protected ControllerValueForm(ILCTServerBaseProxy proxy)
         {
             _proxy = proxy;
-            InitializeComponent(formName, title, valueName, valueText);
+            InitializeComponent();
             foreach (string portName in _proxy.EquipmentTable.Keys)
             {
                 comboBox_Port.Items.Add(portName);
@@ -52,52 +56,113 @@ namespace Nova.GigabitController
 
         protected abstract bool ParseValue(PackageRequestReadData pack, out int value);
 
-        private void InitializeComponent(string formName, string title, string valueName, string valueText)
+        private void InitializeComponent()
         {
             this.label_Port = new Label();
             this.comboBox_Port = new ComboBox();
             this.label_Value = new Label();
             this.numericUpDown_Value = new NumericUpDown();
-            this.button_Read = new Button();
-            this.button_Set = new Button();
+            this.crystalButton_Read = new Nova.Control.CrystalButton();
+            this.crystalButton_Set = new Nova.Control.CrystalButton();
             this.label_Result = new Label();
+            ((ISupportInitialize)(this.numericUpDown_Value)).BeginInit();
             this.SuspendLayout();
-            this.label_Port.Name = "label_Port";
-            this.label_Port.Text = "串口：";
+            // 
+            // label_Port
+            // 
             this.label_Port.AutoSize = true;
             this.label_Port.Location = new Point(20, 24);
-            this.comboBox_Port.Name = "comboBox_Port";
+            this.label_Port.Name = "label_Port";
+            this.label_Port.Size = new Size(41, 12);
+            this.label_Port.TabIndex = 0;
+            this.label_Port.Text = "串口：";
+            // 
+            // comboBox_Port
+            // 
             this.comboBox_Port.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_Port.Location = new Point(110, 20);
+            this.comboBox_Port.Name = "comboBox_Port";
             this.comboBox_Port.Size = new Size(160, 21);
-            this.label_Value.Name = "label_" + valueName;
-            this.label_Value.Text = valueText;
+            this.comboBox_Port.TabIndex = 1;
+            // 
+            // label_Value
+            // 
             this.label_Value.AutoSize = true;
             this.label_Value.Location = new Point(20, 58);
-            this.numericUpDown_Value.Name = "numericUpDown_" + valueName;
-            this.numericUpDown_Value.Maximum = 255;
+            this.label_Value.Name = "label_Value";
+            this.label_Value.TabIndex = 2;
+            // 
+            // numericUpDown_Value
+            // 
             this.numericUpDown_Value.Location = new Point(110, 54);
+            this.numericUpDown_Value.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.numericUpDown_Value.Name = "numericUpDown_Value";
             this.numericUpDown_Value.Size = new Size(160, 21);
-            this.button_Read.Name = "button_Read";
-            this.button_Read.Text = "读取";
-            this.button_Read.Location = new Point(110, 92);
-            this.button_Read.Click += new EventHandler(this.button_Read_Click);
-            this.button_Set.Name = "button_Set";
-            this.button_Set.Text = "设置";
-            this.button_Set.Location = new Point(195, 92);
-            this.button_Set.Click += new EventHandler(this.button_Set_Click);
-            this.label_Result.Name = "label_Result";
-            this.label_Result.Text = "";
+            this.numericUpDown_Value.TabIndex = 3;
+            // 
+            // crystalButton_Read
+            // 
+            this.crystalButton_Read.BackColor = Color.DodgerBlue;
+            this.crystalButton_Read.BottonActivatedColor = Color.LimeGreen;
+            this.crystalButton_Read.ButtonBusyBorderColor = Color.DimGray;
+            this.crystalButton_Read.ButtonClickColor = Color.Green;
+            this.crystalButton_Read.ButtonCornorRadius = 3;
+            this.crystalButton_Read.ButtonFreeBorderColor = Color.DimGray;
+            this.crystalButton_Read.ButtonSelectedColor = Color.LimeGreen;
+            this.crystalButton_Read.ForeColor = Color.MidnightBlue;
+            this.crystalButton_Read.IsButtonFoucs = false;
+            this.crystalButton_Read.Location = new Point(110, 92);
+            this.crystalButton_Read.Name = "crystalButton_Read";
+            this.crystalButton_Read.Size = new Size(75, 30);
+            this.crystalButton_Read.TabIndex = 4;
+            this.crystalButton_Read.Text = "读取";
+            this.crystalButton_Read.Transparency = 50;
+            this.crystalButton_Read.UseVisualStyleBackColor = false;
+            this.crystalButton_Read.Click += new EventHandler(this.crystalButton_Read_Click);
+            // 
+            // crystalButton_Set
+            // 
+            this.crystalButton_Set.BackColor = Color.DodgerBlue;
+            this.crystalButton_Set.BottonActivatedColor = Color.LimeGreen;
+            this.crystalButton_Set.ButtonBusyBorderColor = Color.DimGray;
+            this.crystalButton_Set.ButtonClickColor = Color.Green;
+            this.crystalButton_Set.ButtonCornorRadius = 3;
+            this.crystalButton_Set.ButtonFreeBorderColor = Color.DimGray;
+            this.crystalButton_Set.ButtonSelectedColor = Color.LimeGreen;
+            this.crystalButton_Set.ForeColor = Color.MidnightBlue;
+            this.crystalButton_Set.IsButtonFoucs = false;
+            this.crystalButton_Set.Location = new Point(195, 92);
+            this.crystalButton_Set.Name = "crystalButton_Set";
+            this.crystalButton_Set.Size = new Size(75, 30);
+            this.crystalButton_Set.TabIndex = 5;
+            this.crystalButton_Set.Text = "设置";
+            this.crystalButton_Set.Transparency = 50;
+            this.crystalButton_Set.UseVisualStyleBackColor = false;
+            this.crystalButton_Set.Click += new EventHandler(this.crystalButton_Set_Click);
+            // 
+            // label_Result
+            // 
             this.label_Result.AutoSize = true;
             this.label_Result.Location = new Point(20, 130);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.label_Port, this.comboBox_Port, this.label_Value, this.numericUpDown_Value, this.button_Read, this.button_Set, this.label_Result });
+            this.label_Result.Name = "label_Result";
+            this.label_Result.TabIndex = 6;
+            // 
+            // ControllerValueForm
+            // 
             this.ClientSize = new Size(300, 160);
+            this.Controls.Add(this.label_Result);
+            this.Controls.Add(this.crystalButton_Set);
+            this.Controls.Add(this.crystalButton_Read);
+            this.Controls.Add(this.numericUpDown_Value);
+            this.Controls.Add(this.label_Value);
+            this.Controls.Add(this.comboBox_Port);
+            this.Controls.Add(this.label_Port);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = formName;
-            this.Text = title;
-            this.Load += new EventHandler(this.button_Read_Click);
+            this.Name = "ControllerValueForm";
+            this.Load += new EventHandler(this.crystalButton_Read_Click);
+            ((ISupportInitialize)(this.numericUpDown_Value)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -113,7 +178,7 @@ namespace Nova.GigabitController
             MultiLanguageUtils.ReadLanguageResource(langFileName, Name + "_String", out _hsLangTable);
         }
 
-        private void button_Read_Click(object sender, EventArgs e)
+        private void crystalButton_Read_Click(object sender, EventArgs e)
         {
             if (comboBox_Port.SelectedItem == null)
             {
@@ -123,7 +188,7 @@ namespace Nova.GigabitController
             _proxy.SendRequestReadData(CreateReadRequest((string)comboBox_Port.SelectedItem, OnReadCompleted));
         }
 
-        private void button_Set_Click(object sender, EventArgs e)
+        private void crystalButton_Set_Click(object sender, EventArgs e)
         {
             if (comboBox_Port.SelectedItem == null)
             {

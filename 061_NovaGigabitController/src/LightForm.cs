@@ -15,8 +15,9 @@ namespace Nova.GigabitController
     /// </summary>
     public class LightForm : ControllerValueForm
     {
-        public LightForm(ILCTServerBaseProxy proxy) : base(proxy, "LightForm", "灯光", "Light", "控制灯：")
+        public LightForm(ILCTServerBaseProxy proxy) : base(proxy)
         {
+            InitializeComponent();
         }
 
         protected override PackageRequestReadData CreateReadRequest(string portName, CompletePackageRequestEventHandler recvReplyEvent)
@@ -32,6 +33,22 @@ namespace Nova.GigabitController
         protected override bool ParseValue(PackageRequestReadData pack, out int value)
         {
             return TGProtocolParser.Parse5pinControlLight(pack, out value);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // label_Value
+            // 
+            this.label_Value.Text = "控制灯：";
+            // 
+            // LightForm
+            // 
+            this.Name = "LightForm";
+            this.Text = "灯光";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -14,8 +14,9 @@ namespace Nova.GigabitController
     /// </summary>
     public class ThresholdtForm : ControllerValueForm
     {
-        public ThresholdtForm(ILCTServerBaseProxy proxy) : base(proxy, "ThresholdtForm", "阈值", "Threshold", "阈值：")
+        public ThresholdtForm(ILCTServerBaseProxy proxy) : base(proxy)
         {
+            InitializeComponent();
         }
 
         protected override PackageRequestReadData CreateReadRequest(string portName, CompletePackageRequestEventHandler recvReplyEvent)
@@ -31,6 +32,22 @@ namespace Nova.GigabitController
         protected override bool ParseValue(PackageRequestReadData pack, out int value)
         {
             return TGProtocolParser.ParseThreshold(pack, out value);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // label_Value
+            // 
+            this.label_Value.Text = "阈值：";
+            // 
+            // ThresholdtForm
+            // 
+            this.Name = "ThresholdtForm";
+            this.Text = "阈值";
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -156,11 +156,11 @@ namespace Tests.NovaGigabitController.MenuJoins
                     NumericUpDown number = f.Controls.OfType<NumericUpDown>().Single();
                     WaitFor(() => label.Text != "");
                     number.Value = value;
-                    Find<Button>(f, "button_Set").PerformClick();
+                    Find<Button>(f, "crystalButton_Set").PerformClick();
                     WaitFor(() => label.Text != "");
                     result = Find<ComboBox>(f, "comboBox_Port").Text + " " + label.Text;
                     number.Value = 0;
-                    Find<Button>(f, "button_Read").PerformClick();
+                    Find<Button>(f, "crystalButton_Read").PerformClick();
                     WaitFor(() => label.Text != "");
                     result += " " + label.Text + " " + number.Value;
                 });
