@@ -247,22 +247,40 @@ namespace Nova.GigabitController
             // crystalButton_NextStep
             // 
             this.crystalButton_NextStep.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_NextStep.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_NextStep.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_NextStep.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_NextStep.ButtonCornorRadius = 3;
+            this.crystalButton_NextStep.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_NextStep.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_NextStep.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_NextStep.IsButtonFoucs = false;
             this.crystalButton_NextStep.Location = new System.Drawing.Point(58, 110);
             this.crystalButton_NextStep.Name = "crystalButton_NextStep";
             this.crystalButton_NextStep.Size = new System.Drawing.Size(90, 30);
             this.crystalButton_NextStep.TabIndex = 4;
             this.crystalButton_NextStep.Text = "下一步";
+            this.crystalButton_NextStep.Transparency = 50;
             this.crystalButton_NextStep.UseVisualStyleBackColor = false;
             this.crystalButton_NextStep.Click += new System.EventHandler(this.crystalButton_NextStep_Click);
             // 
             // crystalButton_cancel
             // 
             this.crystalButton_cancel.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_cancel.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_cancel.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_cancel.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_cancel.ButtonCornorRadius = 3;
+            this.crystalButton_cancel.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_cancel.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_cancel.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_cancel.IsButtonFoucs = false;
             this.crystalButton_cancel.Location = new System.Drawing.Point(269, 110);
             this.crystalButton_cancel.Name = "crystalButton_cancel";
             this.crystalButton_cancel.Size = new System.Drawing.Size(90, 30);
             this.crystalButton_cancel.TabIndex = 5;
             this.crystalButton_cancel.Text = "关闭";
+            this.crystalButton_cancel.Transparency = 50;
             this.crystalButton_cancel.UseVisualStyleBackColor = false;
             this.crystalButton_cancel.Click += new System.EventHandler(this.crystalButton_cancel_Click);
             // 
