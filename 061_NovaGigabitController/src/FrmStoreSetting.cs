@@ -20,7 +20,7 @@ namespace Nova.GigabitController
     /// </summary>
     public class FrmStoreSetting : Form, ILCTFunctionForm
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private Panel panel_serialPort;
         private Label label_serialPort;
         private ComboBox comboBox_serialPort;
@@ -152,27 +152,57 @@ namespace Nova.GigabitController
             this.label_noScreenInfo = new Label();
             this.panel_serialPort.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // panel_serialPort
+            // 
+            this.panel_serialPort.Controls.Add(this.label_serialPort);
+            this.panel_serialPort.Controls.Add(this.comboBox_serialPort);
+            this.panel_serialPort.Dock = DockStyle.Top;
+            this.panel_serialPort.Location = new Point(0, 0);
+            this.panel_serialPort.Name = "panel_serialPort";
+            this.panel_serialPort.Size = new Size(400, 38);
+            this.panel_serialPort.TabIndex = 0;
+            // 
+            // label_serialPort
+            // 
             this.label_serialPort.AutoSize = true;
             this.label_serialPort.Location = new Point(12, 12);
             this.label_serialPort.Name = "label_serialPort";
+            this.label_serialPort.Size = new Size(29, 12);
+            this.label_serialPort.TabIndex = 0;
             this.label_serialPort.Text = "串口";
+            // 
+            // comboBox_serialPort
+            // 
             this.comboBox_serialPort.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBox_serialPort.Location = new Point(80, 8);
             this.comboBox_serialPort.Name = "comboBox_serialPort";
             this.comboBox_serialPort.Size = new Size(140, 21);
+            this.comboBox_serialPort.TabIndex = 1;
             this.comboBox_serialPort.SelectedIndexChanged += new EventHandler(this.comboBox_serialPort_SelectedIndexChanged);
-            this.panel_serialPort.Controls.Add(this.label_serialPort);
-            this.panel_serialPort.Controls.Add(this.comboBox_serialPort);
-            this.panel_serialPort.Dock = DockStyle.Top;
-            this.panel_serialPort.Name = "panel_serialPort";
-            this.panel_serialPort.Size = new Size(400, 38);
+            // 
+            // tabControl_LedScreenInfo
+            // 
             this.tabControl_LedScreenInfo.Dock = DockStyle.Fill;
+            this.tabControl_LedScreenInfo.Location = new Point(0, 38);
             this.tabControl_LedScreenInfo.Name = "tabControl_LedScreenInfo";
+            this.tabControl_LedScreenInfo.SelectedIndex = 0;
+            this.tabControl_LedScreenInfo.Size = new Size(400, 502);
+            this.tabControl_LedScreenInfo.TabIndex = 1;
+            // 
+            // label_noScreenInfo
+            // 
             this.label_noScreenInfo.Dock = DockStyle.Fill;
+            this.label_noScreenInfo.Location = new Point(0, 38);
             this.label_noScreenInfo.Name = "label_noScreenInfo";
+            this.label_noScreenInfo.Size = new Size(400, 502);
+            this.label_noScreenInfo.TabIndex = 2;
             this.label_noScreenInfo.Text = "无屏体信息";
             this.label_noScreenInfo.TextAlign = ContentAlignment.MiddleCenter;
             this.label_noScreenInfo.Visible = false;
+            // 
+            // FrmStoreSetting
+            // 
             this.ClientSize = new Size(400, 540);
             this.Controls.Add(this.tabControl_LedScreenInfo);
             this.Controls.Add(this.label_noScreenInfo);
