@@ -84,7 +84,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                     WhenShown<FrmPingBossHWConfig>(dialog =>
                     {
                         Find<ComboBox>(dialog, "comboBox_EnableSaveBackUpAfterToHW").SelectedItem = "AND";
-                        Find<Button>(dialog, "button_Save").PerformClick();
+                        Find<Button>(dialog, "crystalButton_Save").PerformClick();
                     });
                     Invoke(main, "toolStripButton_selfConfig_Click");
 
@@ -112,7 +112,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
         {
             using (FormMain main = DemoMain())
             {
-                WhenShown<FrmPingBossHWConfig>(dialog => Find<Button>(dialog, "button_Cancel").PerformClick());
+                WhenShown<FrmPingBossHWConfig>(dialog => Find<Button>(dialog, "crystalButton_Cancel").PerformClick());
                 Invoke(main, "toolStripButton_selfConfig_Click");
 
                 Assert.Null(((FrmPingBossHWConfig)typeof(FormMain).GetField("_PingBossConfig", Flags).GetValue(main)).PiontHashtable);
