@@ -262,8 +262,10 @@ namespace SyveTra.GigabitSystem.ChipMaker
         /// <returns></returns>
         public static Type[] GetExtendPropertyTypeArr()
         {
-            // A new array is built on every call, so changing it does not affect the source list.
-            return _chipReverberator.GetExtendPropertyTypeList().ToArray();
+            // A new array is built on every call, so changing it does not affect the source list. Beside the
+            // plug-ins' types come the built-in ones that ScanBoardProperty gives a chip (e.g. ICN2053's).
+            return _chipReverberator.GetExtendPropertyTypeList().Concat(ChipTypeHelper.GetValues()
+                .Select(ScanBoardProperty.GetChipPropeyByChipType).Where(p => p != null).Select(p => p.GetType())).Distinct().ToArray();
         }
 
         #endregion
