@@ -56,6 +56,7 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 BackUpFromParam param = (BackUpFromParam)Invoke(new Func<BackUpFromParam>(createCareParam));
+                DeviceDetail.IsSyncDevice = !AsyncDeviceDetail.IsLogined;
                 if (!AsyncDeviceDetail.IsLogined)
                 {
                     DeviceDetail.LoginedDeviceSn = SenderProp.SN;

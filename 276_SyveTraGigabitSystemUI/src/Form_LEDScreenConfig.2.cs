@@ -835,6 +835,7 @@ namespace SyveTra.GigabitSystem.UI
             frm.StartPosition = FormStartPosition.CenterScreen;
             // With no async device logged in, the sync sender's SN is recorded as the logged-in
             // device before the export form opens.
+            DeviceDetail.IsSyncDevice = !AsyncDeviceDetail.IsLogined;
             if (!AsyncDeviceDetail.IsLogined)
             {
                 SystemLogCtrl.Info($"current logined is SyncDevice, sn: {SenderProp.SN}");

@@ -751,7 +751,8 @@ namespace SyveTra.GigabitSystem.UI
                                                             false,
                                                             "");
             // With no async device logged in, the sender's SN is recorded as the logged-in device
-            // so the export can target it.
+            // so the export can target it; that synchronous device is the sync device.
+            DeviceDetail.IsSyncDevice = !AsyncDeviceDetail.IsLogined;
             if (!AsyncDeviceDetail.IsLogined)
             {
                 SystemLogCtrl.Info(string.Format("crystalButton_exportScreenConfig_Click current logined is SyncDevice, sn: {0}", this.SenderProp.SN));

@@ -1,0 +1,108 @@
+extern alias UI276;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Nova.GigabitController;
+using Nova.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.MonitorClientManager;
+using UI276::SyveTra.GigabitSystem.UI;
+using Xunit;
+using static Tests.NovaGigabitController.DemoScreenConfig;
+
+namespace Tests.SyveTraGigabitSystemUI276
+{
+    /// <summary>
+    /// 固化 in demo mode, the backup question answered OK: the system configuration is written as a backup
+    /// archive, also with a driver chip whose extend property is a built-in one (ICN2053's), and the demo
+    /// (synchronous) device is not asked to release an asynchronous device's search. The backup takes its
+    /// monitoring part from out/'s monitor program, which runs beside on a port of its own, as FormMain's
+    /// start opens it.
+    /// </summary>
+    [Collection("WinForms")]
+    public class SaveToHWBackupTests
+    {
+        [Fact]
+        public void SaveToHWWritesTheBackupArchive_WithICN2053Chosen()
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe")))
+            {
+                root = root.Parent;
+            }
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
+            free.Stop();
+            string folder = Path.Combine(Path.GetTempPath(), "SaveToHW" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string log = Path.Combine(folder, "Log", "Monitor_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe") + "\" False")
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["MONITORING_SERVER_PORT"] = port;
+            CreateFlashFiles();
+            string backups = Path.Combine(ConstValue.TEMP_FOLDER, DataExportor.FOLDER);
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            bool saved = false;
+            string ownPort = Environment.GetEnvironmentVariable("MONITORING_SERVER_PORT");
+            using (Process monitor = Process.Start(info))
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var demo = EnterDemo(main);
+                boxes.Tick += (s, e) =>
+                {
+                    Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = b.Message.Contains("是否备份") ? DialogResult.OK : DialogResult.Cancel);
+                    Application.OpenForms.OfType<Form_SaveResultSucess_Solidify>().ToList().ForEach(f => { saved = true; f.DialogResult = DialogResult.OK; });
+                };
+                boxes.Start();
+                try
+                {
+                    WaitFor(() => File.Exists(log) && File.ReadAllText(log).Contains("monitoring client login=True"), 2400);
+                    Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", port);
+                    MonitorClient.Instance().OpenMonitor(false);
+                    Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", ownPort);
+
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+                    screen.SetScreenSbColsAndRows(1, 1);
+                    screen.ScannerRegionList[0].Width = 128;
+                    screen.ScannerRegionList[0].Height = 64;
+                    config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
+                    TabControl tabs = Field<TabControl>(config, "tabControl_LEDSCreenConfig");
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_SendToScanBd").PerformClick();
+                    WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
+                    Field<UC_ScanBoard>(config, "UC_ScanBoardConfig").ScanBoardProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_ICN2053;
+
+                    Field<Button>(config, "crystalButton_saveToHW").PerformClick();
+                    Assert.True(saved);
+                    Assert.Single(Directory.GetFiles(backups, "*.oscfg").Where(f => File.GetLastWriteTime(f) >= start));
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                    MonitorClient.Instance().Dispose();
+                    monitor.Kill();
+                    monitor.WaitForExit();
+                    Directory.Delete(folder, true);
+                    if (Directory.Exists(backups)) Directory.Delete(backups, true);
+                    Directory.Delete(SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH, true);
+                }
+            }
+        }
+    }
+}
