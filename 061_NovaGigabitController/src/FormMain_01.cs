@@ -49,6 +49,7 @@ namespace Nova.GigabitController
             _quickScreenConfig.UpdateLanguage(_ledScreenConfigLangFile, _protocalLangFile);
             _quickScreenConfig.UpdateFont(_softwareFont);
             _quickScreenConfig.SenderReduInfoList = senderReduList;
+            _quickScreenConfig.GraphicsDVIInfo = _graphicsDVIPortInfo;
             _quickScreenConfig.LEDDisplayInfo = ledDisplayInfoList;
             _quickScreenConfig.ScanBoardVersionInfo = scanBoardVersionInfo;
             _quickScreenConfig.VisibleChanged += new EventHandler(OnReShowMessageForm);

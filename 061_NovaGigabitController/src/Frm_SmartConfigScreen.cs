@@ -86,6 +86,7 @@ namespace Nova.GigabitController
             }
         }
         public List<SenderRedundancyInfo> SenderReduInfoList { get; set; }
+        public GraphicsDVIPortInfo GraphicsDVIInfo { get; set; }
         public NSCardType HWCardType { get; set; }
         public ScanBoardProgramVersion ScanBoardVersionInfo { get; set; }
 
@@ -224,10 +225,8 @@ namespace Nova.GigabitController
                 return;
             }
             label_Result.Text = "正在发送屏体信息，请稍后...";
-            // As FormMain's load sets it up: one DVI area of the primary screen's size.
-            GraphicsDVIPortInfo dviInfo = new GraphicsDVIPortInfo() { DviPortCols = 1, DviPortRows = 1 };
-            dviInfo.GraphicsWidth = (ushort)Screen.PrimaryScreen.Bounds.Width;
-            dviInfo.GraphicsHeight = (ushort)Screen.PrimaryScreen.Bounds.Height;
+            // The port's DVI info as FormMain holds it (read from the card, edited on the sending-card page).
+            GraphicsDVIPortInfo dviInfo = GraphicsDVIInfo;
             List<SenderRedundancyInfo> reduList = SenderReduInfoList ?? new List<SenderRedundancyInfo>();
             Task.Factory.StartNew(() =>
             {

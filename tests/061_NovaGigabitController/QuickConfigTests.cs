@@ -65,6 +65,8 @@ namespace Tests.NovaGigabitController.QuickConfig
                     Frm_SmartConfigScreen quick = Field<Frm_SmartConfigScreen>(main, "_quickScreenConfig");
                     Assert.True(quick.Visible);
                     Assert.Equal("COM99", quick.SelectedPortName);
+                    // The send takes the port's DVI info FormMain holds (read from the card, edited on the sending-card page).
+                    Assert.Same(Field<GraphicsDVIPortInfo>(main, "_graphicsDVIPortInfo"), quick.GraphicsDVIInfo);
 
                     Field<OpenFileDialog>(quick, "openFileDialog_ConfigFile").FileName = rcfgx;
                     AcceptModal(() => Field<Button>(quick, "crystalButton_LoadConfigFile").PerformClick());
