@@ -68,10 +68,13 @@ namespace Tests.SyveTraGigabitSystemUI276
                 boxes.Start();
                 try
                 {
-                    WaitFor(() => File.Exists(log) && File.ReadAllText(log).Contains("monitoring client login=True"), 2400);
+                    Func<bool> ready = () => File.Exists(log) && File.ReadAllText(log).Contains("monitoring client login=True");
+                    WaitFor(ready, 2400);
+                    Assert.True(ready());
+                    // The program's monitoring client, made anew, joins this monitor.
                     Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", port);
+                    MonitorClient.Instance().Dispose();
                     MonitorClient.Instance().OpenMonitor(false);
-                    Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", ownPort);
 
                     Form_LEDScreenConfig config = OpenScreenConfig(main);
                     StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
@@ -84,6 +87,7 @@ namespace Tests.SyveTraGigabitSystemUI276
                     Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_SendToScanBd").PerformClick();
                     WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
+                    // The receiving-card page's chip, as its chip choice sets it: ICN2053's extend property is a built-in one.
                     Field<UC_ScanBoard>(config, "UC_ScanBoardConfig").ScanBoardProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_ICN2053;
 
                     Field<Button>(config, "crystalButton_saveToHW").PerformClick();
@@ -96,6 +100,7 @@ namespace Tests.SyveTraGigabitSystemUI276
                     boxes.Stop();
                     demo.Terminate();
                     MonitorClient.Instance().Dispose();
+                    Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", ownPort);
                     monitor.Kill();
                     monitor.WaitForExit();
                     Directory.Delete(folder, true);
