@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // this control. The DP3265I strategy then makes _isChips false only for a DP3265I
             // driver name.
             ChipCoreDP3265I.CurrentChipIdPro = _scanBdProp.StandardLedModuleProp.DriverTypePro;
-            ChipGroupStrategy chipGroupStrategy = ChipCoreDP3265I.GetChipGroupStrategy((int)ChipType.Chip_DP3265I);
+            ChipGroupStrategy chipGroupStrategy = ChipCoreDP3265I.GetChipGroupStrategy((int)ChipType.ICTypeDP3265);
             string chipName = chipGroupStrategy.Order<IChipGroupMember, string>(this, EnumBehaviourType.DriverChipName).FirstOrDefault().Value;
             // _isChips decides the knee-voltage list, the output-range text, and whether main
             // gains are edited as step indices or as resistance.
