@@ -248,11 +248,12 @@ namespace SyveTra.GigabitSystem.UI
                 chips = chips.Concat(_chipBuildInAttributeDict.Keys);
             }
             comboBox_DriverChip.Items.AddRange(chips.Distinct().OrderBy(c => c.ToString()).Cast<object>().ToArray());
-            if (!comboBox_DriverChip.Items.Contains(_scanBoardProp.StandardLedModuleProp.DriverChipType))
+            ChipType driverChip = ChipGroupManagerCore.GetChipByIndex(_scanBoardProp.StandardLedModuleProp.DriverChipType, _scanBoardProp.StandardLedModuleProp.DriverTypePro) ?? _scanBoardProp.StandardLedModuleProp.DriverChipType;
+            if (!comboBox_DriverChip.Items.Contains(driverChip))
             {
-                comboBox_DriverChip.Items.Add(_scanBoardProp.StandardLedModuleProp.DriverChipType);
+                comboBox_DriverChip.Items.Add(driverChip);
             }
-            comboBox_DriverChip.SelectedItem = _scanBoardProp.StandardLedModuleProp.DriverChipType;
+            comboBox_DriverChip.SelectedItem = driverChip;
             _radioButtonRegular.Checked = !_scanBoardProp.IsIrRegular;
             _radioButtonIrregular.Checked = _scanBoardProp.IsIrRegular;
             _isRefreshing = false;
@@ -280,7 +281,8 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// 换驱动芯片：ScanBoardProp 随芯片换扩展属性（DriverChipType 的变更通知），芯片库版本取该芯片的最新版本
+        /// 换驱动芯片：ScanBoardProp 随芯片换扩展属性（DriverChipType 的变更通知），芯片库版本取该芯片的最新版本。
+        /// 芯片组（194）的芯片如卡上所存：组的主芯片（插件的数据与扩展属性所属），组内序号为 DriverTypePro
         /// </summary>
         private void comboBox_DriverChip_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -289,6 +291,11 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             ChipType chipType = (ChipType)comboBox_DriverChip.SelectedItem;
+            if (ChipGroupManagerCore.IsVaildGroupManagerChip(chipType))
+            {
+                _scanBoardProp.StandardLedModuleProp.DriverTypePro = (byte)ChipGroupManagerCore.GetChipIndex(chipType);
+                chipType = ChipGroupManagerCore.GetMainChipIfExisted(chipType);
+            }
             byte chipLibVersion;
             ChipVersionManagement.GetLatestChipLibVersion(chipType, out chipLibVersion);
             _scanBoardProp.ConfigFileVersion.ChipLibVersion = chipLibVersion;

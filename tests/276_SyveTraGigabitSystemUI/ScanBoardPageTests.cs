@@ -61,11 +61,9 @@ namespace Tests.SyveTraGigabitSystemUI276
         }
 
         /// <summary>
-        /// ICND2165 is not in the built-in chip table FormMain hands the window: its data and page come from its
-        /// plug-in in ChipLib (out/ChipLib's copied into the program folder under a name of this test's own).
+        /// Runs use with a plug-in of out/ChipLib copied into the program folder's ChipLib under a name of this test's own.
         /// </summary>
-        [Fact]
-        public void APlugInChipPickedInTheChipList_ShowsItsExtendPage()
+        private static void WithPlugIn(string plugIn, Action use)
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "out", "ChipLib")))
@@ -74,30 +72,63 @@ namespace Tests.SyveTraGigabitSystemUI276
             }
             Assert.NotNull(dir);
             string chipLib = Path.Combine(Application.StartupPath, "ChipLib");
-            string copy = Path.Combine(chipLib, "UiTest276.SyveTra.GigabitSystem.ChipDataClass.311.dll");
+            string copy = Path.Combine(chipLib, "UiTest276." + plugIn);
             try
             {
                 Directory.CreateDirectory(chipLib);
-                File.Copy(Path.Combine(dir.FullName, "out", "ChipLib", "SyveTra.GigabitSystem.ChipDataClass.311.dll"), copy, true);
+                File.Copy(Path.Combine(dir.FullName, "out", "ChipLib", plugIn), copy, true);
                 // The chip data and chip page makers scan ChipLib once, when first used: they scan again with the copy in place.
                 foreach (Type maker in new[] { typeof(ChipDataMaker), typeof(ChipUIMaker) })
                 {
                     FieldInfo scan = maker.GetField("_chipReverberator", BindingFlags.NonPublic | BindingFlags.Static);
                     scan.SetValue(null, Activator.CreateInstance(scan.FieldType, true));
                 }
-
-                OnReceivingCardTab(main => { }, (config, page) =>
-                {
-                    Assert.DoesNotContain(ChipType.Chip_ICND2165, config.ChipBuildInAttributeDict.Keys);
-                    Field<ComboBox>(page, "comboBox_DriverChip").SelectedItem = ChipType.Chip_ICND2165;
-                    Assert.Equal(ChipType.Chip_ICND2165, config.ScanBoardProp.StandardLedModuleProp.DriverChipType);
-                    Assert.Equal("UC_ICND2165Extend", Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>()).GetType().Name);
-                });
+                use();
             }
             finally
             {
                 File.Delete(copy);
             }
+        }
+
+        /// <summary>
+        /// ICND2165 is not in the built-in chip table FormMain hands the window: its data and page come from its
+        /// plug-in in ChipLib.
+        /// </summary>
+        [Fact]
+        public void APlugInChipPickedInTheChipList_ShowsItsExtendPage()
+        {
+            WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.311.dll", () => OnReceivingCardTab(main => { }, (config, page) =>
+            {
+                Assert.DoesNotContain(ChipType.Chip_ICND2165, config.ChipBuildInAttributeDict.Keys);
+                Field<ComboBox>(page, "comboBox_DriverChip").SelectedItem = ChipType.Chip_ICND2165;
+                Assert.Equal(ChipType.Chip_ICND2165, config.ScanBoardProp.StandardLedModuleProp.DriverChipType);
+                Assert.Equal("UC_ICND2165Extend", Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>()).GetType().Name);
+            }));
+        }
+
+        /// <summary>
+        /// DP3265I is a member of DP3265's chip group (194), whose plug-in (074) gives the data, extend property and
+        /// page of the group's main chip only: picked, it is kept as the card keeps it, DP3265 with the member's index
+        /// in the group, so the receiving card gets DP3265's extend property and the page, loaded, knows the member.
+        /// </summary>
+        [Fact]
+        public void AChipGroupMemberPicked_IsKeptAsItsGroupsMainChipAndIndex()
+        {
+            WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.074.dll", () => OnReceivingCardTab(main => { }, (config, page) =>
+            {
+                ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
+                chips.SelectedItem = ChipType.Chip_DP3265I;
+                Assert.Equal(ChipType.Chip_DP3265, config.ScanBoardProp.StandardLedModuleProp.DriverChipType);
+                Assert.Equal(1, config.ScanBoardProp.StandardLedModuleProp.DriverTypePro);
+                Assert.Equal("ChipDP3265RGBVExtendProperty", config.ScanBoardProp.ChipPropey.GetType().Name);
+                Control chipPage = Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>());
+                WaitFor(() => !Field<bool>(chipPage, "_isChips"));
+                Assert.False(Field<bool>(chipPage, "_isChips"));
+
+                page.ScanBoardProp = config.ScanBoardProp;
+                Assert.Equal(ChipType.Chip_DP3265I, chips.SelectedItem);
+            }));
         }
 
         /// <summary>
