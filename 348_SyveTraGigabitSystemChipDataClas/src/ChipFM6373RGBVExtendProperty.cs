@@ -6,6 +6,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// FM6373 RGBV扩展属性：红、绿、蓝、副红四个通道的寄存器（ChipFM6373ExtendProperty），
     /// 刷新簇数与子场数写入红绿蓝三个通道，读取红色通道（as its sibling FM6373C's RGBV property does).
     /// </summary>
+    [Common.ChipCommon.Reflection.NeedReflect]
     public class ChipFM6373RGBVExtendProperty : ChipBaseExtendPropey
     {
         public ChipFM6373ExtendProperty RedProperty { get; set; } = new ChipFM6373ExtendProperty();
