@@ -304,6 +304,8 @@ namespace Nova.GigabitController
             this.openFileDialog_ConfigFile = new System.Windows.Forms.OpenFileDialog();
             this.groupBox_ReceiveCard.SuspendLayout();
             this.groupBox_Screen.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Cols)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Rows)).BeginInit();
             this.SuspendLayout();
             // 
             // label_CurrentPort
@@ -311,6 +313,7 @@ namespace Nova.GigabitController
             this.label_CurrentPort.Location = new System.Drawing.Point(12, 12);
             this.label_CurrentPort.Name = "label_CurrentPort";
             this.label_CurrentPort.Size = new System.Drawing.Size(404, 18);
+            this.label_CurrentPort.TabIndex = 0;
             this.label_CurrentPort.Text = "当前操作通信口: ";
             // 
             // groupBox_ReceiveCard
@@ -320,6 +323,7 @@ namespace Nova.GigabitController
             this.groupBox_ReceiveCard.Location = new System.Drawing.Point(9, 36);
             this.groupBox_ReceiveCard.Name = "groupBox_ReceiveCard";
             this.groupBox_ReceiveCard.Size = new System.Drawing.Size(407, 68);
+            this.groupBox_ReceiveCard.TabIndex = 1;
             this.groupBox_ReceiveCard.TabStop = false;
             this.groupBox_ReceiveCard.Text = "接收卡";
             // 
@@ -328,14 +332,25 @@ namespace Nova.GigabitController
             this.label_ReceiveCardSize.Location = new System.Drawing.Point(12, 30);
             this.label_ReceiveCardSize.Name = "label_ReceiveCardSize";
             this.label_ReceiveCardSize.Size = new System.Drawing.Size(260, 20);
+            this.label_ReceiveCardSize.TabIndex = 0;
             // 
             // crystalButton_LoadConfigFile
             // 
             this.crystalButton_LoadConfigFile.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_LoadConfigFile.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_LoadConfigFile.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_LoadConfigFile.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_LoadConfigFile.ButtonCornorRadius = 3;
+            this.crystalButton_LoadConfigFile.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_LoadConfigFile.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_LoadConfigFile.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_LoadConfigFile.IsButtonFoucs = false;
             this.crystalButton_LoadConfigFile.Location = new System.Drawing.Point(283, 24);
             this.crystalButton_LoadConfigFile.Name = "crystalButton_LoadConfigFile";
             this.crystalButton_LoadConfigFile.Size = new System.Drawing.Size(110, 30);
+            this.crystalButton_LoadConfigFile.TabIndex = 1;
             this.crystalButton_LoadConfigFile.Text = "加载配置文件";
+            this.crystalButton_LoadConfigFile.Transparency = 50;
             this.crystalButton_LoadConfigFile.UseVisualStyleBackColor = false;
             this.crystalButton_LoadConfigFile.Click += new System.EventHandler(this.crystalButton_LoadConfigFile_Click);
             // 
@@ -348,6 +363,7 @@ namespace Nova.GigabitController
             this.groupBox_Screen.Location = new System.Drawing.Point(9, 110);
             this.groupBox_Screen.Name = "groupBox_Screen";
             this.groupBox_Screen.Size = new System.Drawing.Size(407, 68);
+            this.groupBox_Screen.TabIndex = 2;
             this.groupBox_Screen.TabStop = false;
             this.groupBox_Screen.Text = "屏体";
             // 
@@ -356,56 +372,81 @@ namespace Nova.GigabitController
             this.label_Cols.Location = new System.Drawing.Point(12, 32);
             this.label_Cols.Name = "label_Cols";
             this.label_Cols.Size = new System.Drawing.Size(80, 20);
+            this.label_Cols.TabIndex = 0;
             this.label_Cols.Text = "箱体列数:";
             // 
             // numericUpDown_Cols
             // 
             this.numericUpDown_Cols.Location = new System.Drawing.Point(95, 29);
-            this.numericUpDown_Cols.Minimum = 1;
-            this.numericUpDown_Cols.Maximum = 255;
+            this.numericUpDown_Cols.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.numericUpDown_Cols.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numericUpDown_Cols.Name = "numericUpDown_Cols";
             this.numericUpDown_Cols.Size = new System.Drawing.Size(90, 21);
-            this.numericUpDown_Cols.Value = 1;
+            this.numericUpDown_Cols.TabIndex = 1;
+            this.numericUpDown_Cols.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // label_Rows
             // 
             this.label_Rows.Location = new System.Drawing.Point(210, 32);
             this.label_Rows.Name = "label_Rows";
             this.label_Rows.Size = new System.Drawing.Size(80, 20);
+            this.label_Rows.TabIndex = 2;
             this.label_Rows.Text = "箱体行数:";
             // 
             // numericUpDown_Rows
             // 
             this.numericUpDown_Rows.Location = new System.Drawing.Point(293, 29);
-            this.numericUpDown_Rows.Minimum = 1;
-            this.numericUpDown_Rows.Maximum = 255;
+            this.numericUpDown_Rows.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
+            this.numericUpDown_Rows.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numericUpDown_Rows.Name = "numericUpDown_Rows";
             this.numericUpDown_Rows.Size = new System.Drawing.Size(90, 21);
-            this.numericUpDown_Rows.Value = 1;
+            this.numericUpDown_Rows.TabIndex = 3;
+            this.numericUpDown_Rows.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // label_Result
             // 
             this.label_Result.Location = new System.Drawing.Point(12, 186);
             this.label_Result.Name = "label_Result";
             this.label_Result.Size = new System.Drawing.Size(404, 18);
+            this.label_Result.TabIndex = 3;
             // 
             // crystalButton_Send
             // 
             this.crystalButton_Send.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_Send.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Send.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Send.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_Send.ButtonCornorRadius = 3;
+            this.crystalButton_Send.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Send.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Send.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_Send.IsButtonFoucs = false;
             this.crystalButton_Send.Location = new System.Drawing.Point(58, 210);
             this.crystalButton_Send.Name = "crystalButton_Send";
             this.crystalButton_Send.Size = new System.Drawing.Size(90, 30);
+            this.crystalButton_Send.TabIndex = 4;
             this.crystalButton_Send.Text = "发送";
+            this.crystalButton_Send.Transparency = 50;
             this.crystalButton_Send.UseVisualStyleBackColor = false;
             this.crystalButton_Send.Click += new System.EventHandler(this.crystalButton_Send_Click);
             // 
             // crystalButton_Advanced
             // 
             this.crystalButton_Advanced.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_Advanced.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Advanced.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Advanced.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_Advanced.ButtonCornorRadius = 3;
+            this.crystalButton_Advanced.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Advanced.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Advanced.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_Advanced.IsButtonFoucs = false;
             this.crystalButton_Advanced.Location = new System.Drawing.Point(269, 210);
             this.crystalButton_Advanced.Name = "crystalButton_Advanced";
             this.crystalButton_Advanced.Size = new System.Drawing.Size(90, 30);
+            this.crystalButton_Advanced.TabIndex = 5;
             this.crystalButton_Advanced.Text = "高级设置";
+            this.crystalButton_Advanced.Transparency = 50;
             this.crystalButton_Advanced.UseVisualStyleBackColor = false;
             this.crystalButton_Advanced.Click += new System.EventHandler(this.crystalButton_Advanced_Click);
             // 
@@ -430,6 +471,8 @@ namespace Nova.GigabitController
             this.Text = "快速配屏";
             this.groupBox_ReceiveCard.ResumeLayout(false);
             this.groupBox_Screen.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Cols)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_Rows)).EndInit();
             this.ResumeLayout(false);
         }
         #endregion
