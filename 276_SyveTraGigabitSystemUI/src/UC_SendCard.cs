@@ -15,24 +15,10 @@ namespace SyveTra.GigabitSystem.UI
     /// (SenderReduInfoList, the list the window's save to hardware sends): a backup pairs a master
     /// sending card's port with a slave one; 添加 and 删除 edit the list.
     /// </summary>
-    public class UC_SendCard : UserControl
+    public partial class UC_SendCard : UserControl
     {
-        private readonly GroupBox groupBox_Input = new GroupBox();
-        private readonly Label label_DviSelect = new Label();
-        private readonly ComboBox comboBox_DviSelect = new ComboBox();
-        private readonly Button button_Refresh = new Button();
-        private readonly Button button_Set = new Button();
-        private readonly Label label_Message = new Label();
-        private readonly GroupBox groupBox_Dvi = new GroupBox();
-        private readonly NumericUpDown numericUpDown_DviWidth = new NumericUpDown();
-        private readonly NumericUpDown numericUpDown_DviHeight = new NumericUpDown();
         private GraphicsDVIPortInfo _graphicsDVIInfo;
         private bool _isShowingDvi;
-        private readonly GroupBox groupBox_Redundancy = new GroupBox();
-        private readonly ListBox listBox_Redundancy = new ListBox();
-        private readonly NumericUpDown[] numericUpDown_Redundancy = new NumericUpDown[4];
-        private readonly Button button_AddRedundancy = new Button();
-        private readonly Button button_DeleteRedundancy = new Button();
         private List<SenderRedundancyInfo> _senderReduInfoList;
         private UC_SendCard_Presenter _presenter;
         private ILCTServerBaseProxy _serverProxy;
@@ -41,82 +27,7 @@ namespace SyveTra.GigabitSystem.UI
 
         public UC_SendCard()
         {
-            groupBox_Input.Name = "groupBox_Input";
-            groupBox_Input.Text = "输入源";
-            groupBox_Input.Location = new System.Drawing.Point(10, 10);
-            groupBox_Input.Size = new System.Drawing.Size(420, 95);
-            label_DviSelect.Name = "label_DviSelect";
-            label_DviSelect.Text = "DVI选择:";
-            label_DviSelect.AutoSize = true;
-            label_DviSelect.Location = new System.Drawing.Point(15, 28);
-            comboBox_DviSelect.Name = "comboBox_DviSelect";
-            comboBox_DviSelect.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox_DviSelect.DisplayMember = "Name";
-            comboBox_DviSelect.Location = new System.Drawing.Point(100, 25);
-            comboBox_DviSelect.Size = new System.Drawing.Size(180, 20);
-            button_Refresh.Name = "button_Refresh";
-            button_Refresh.Text = "刷新";
-            button_Refresh.Location = new System.Drawing.Point(100, 58);
-            button_Refresh.Size = new System.Drawing.Size(80, 26);
-            button_Refresh.Click += (sender, e) => { if (Presenter != null) Presenter.RefreshHDMISetting(); };
-            button_Set.Name = "button_Set";
-            button_Set.Text = "设置";
-            button_Set.Location = new System.Drawing.Point(200, 58);
-            button_Set.Size = new System.Drawing.Size(80, 26);
-            button_Set.Click += button_Set_Click;
-            label_Message.Name = "label_Message";
-            label_Message.AutoSize = true;
-            label_Message.Location = new System.Drawing.Point(15, 115);
-            groupBox_Input.Controls.AddRange(new System.Windows.Forms.Control[] { label_DviSelect, comboBox_DviSelect, button_Refresh, button_Set });
-            groupBox_Dvi.Name = "groupBox_Dvi";
-            groupBox_Dvi.Text = "DVI信息";
-            groupBox_Dvi.Location = new System.Drawing.Point(440, 10);
-            groupBox_Dvi.Size = new System.Drawing.Size(230, 95);
-            string[] dviTitles = { "宽度:", "高度:" };
-            NumericUpDown[] dviSizes = { numericUpDown_DviWidth, numericUpDown_DviHeight };
-            for (int i = 0; i < dviSizes.Length; i++)
-            {
-                dviSizes[i].Name = i == 0 ? "numericUpDown_DviWidth" : "numericUpDown_DviHeight";
-                dviSizes[i].Maximum = ushort.MaxValue;
-                dviSizes[i].Location = new System.Drawing.Point(70, 25 + i * 33);
-                dviSizes[i].Size = new System.Drawing.Size(80, 21);
-                dviSizes[i].ValueChanged += numericUpDown_Dvi_ValueChanged;
-                groupBox_Dvi.Controls.AddRange(new System.Windows.Forms.Control[] { new Label() { Text = dviTitles[i], AutoSize = true, Location = new System.Drawing.Point(15, 28 + i * 33) }, dviSizes[i] });
-            }
-
-            groupBox_Redundancy.Name = "groupBox_Redundancy";
-            groupBox_Redundancy.Text = "网口备份";
-            groupBox_Redundancy.Location = new System.Drawing.Point(10, 140);
-            groupBox_Redundancy.Size = new System.Drawing.Size(560, 230);
-            listBox_Redundancy.Name = "listBox_Redundancy";
-            listBox_Redundancy.Location = new System.Drawing.Point(15, 25);
-            listBox_Redundancy.Size = new System.Drawing.Size(530, 130);
-            string[] titles = { "主发送卡:", "主网口:", "备发送卡:", "备网口:" };
-            for (int i = 0; i < numericUpDown_Redundancy.Length; i++)
-            {
-                Label title = new Label() { Text = titles[i], AutoSize = true, Location = new System.Drawing.Point(15 + i * 130, 168) };
-                numericUpDown_Redundancy[i] = new NumericUpDown()
-                {
-                    Name = "numericUpDown_Redundancy" + i,
-                    Minimum = 1,
-                    Maximum = 255,
-                    Location = new System.Drawing.Point(80 + i * 130, 165),
-                    Size = new System.Drawing.Size(55, 21)
-                };
-                groupBox_Redundancy.Controls.AddRange(new System.Windows.Forms.Control[] { title, numericUpDown_Redundancy[i] });
-            }
-            button_AddRedundancy.Name = "button_AddRedundancy";
-            button_AddRedundancy.Text = "添加";
-            button_AddRedundancy.Location = new System.Drawing.Point(15, 195);
-            button_AddRedundancy.Size = new System.Drawing.Size(80, 26);
-            button_AddRedundancy.Click += button_AddRedundancy_Click;
-            button_DeleteRedundancy.Name = "button_DeleteRedundancy";
-            button_DeleteRedundancy.Text = "删除";
-            button_DeleteRedundancy.Location = new System.Drawing.Point(110, 195);
-            button_DeleteRedundancy.Size = new System.Drawing.Size(80, 26);
-            button_DeleteRedundancy.Click += button_DeleteRedundancy_Click;
-            groupBox_Redundancy.Controls.AddRange(new System.Windows.Forms.Control[] { listBox_Redundancy, button_AddRedundancy, button_DeleteRedundancy });
-            Controls.AddRange(new System.Windows.Forms.Control[] { groupBox_Input, groupBox_Dvi, label_Message, groupBox_Redundancy });
+            InitializeComponent();
         }
 
         #region DVI信息
@@ -170,14 +81,14 @@ namespace SyveTra.GigabitSystem.UI
         /// 添加：a backup of the master port by the slave port (numbers from 1), unless the list holds it
         /// already; the window's save to hardware sends the list.
         /// </summary>
-        private void button_AddRedundancy_Click(object sender, EventArgs e)
+        private void crystalButton_AddRedundancy_Click(object sender, EventArgs e)
         {
             if (_senderReduInfoList == null)
             {
                 return;
             }
-            SenderRedundancyInfo info = new SenderRedundancyInfo((byte)(numericUpDown_Redundancy[0].Value - 1), (byte)(numericUpDown_Redundancy[1].Value - 1),
-                (byte)(numericUpDown_Redundancy[2].Value - 1), (byte)(numericUpDown_Redundancy[3].Value - 1));
+            SenderRedundancyInfo info = new SenderRedundancyInfo((byte)(numericUpDown_MasterSender.Value - 1), (byte)(numericUpDown_MasterPort.Value - 1),
+                (byte)(numericUpDown_SlaveSender.Value - 1), (byte)(numericUpDown_SlavePort.Value - 1));
             if (!_senderReduInfoList.Contains(info))
             {
                 _senderReduInfoList.Add(info);
@@ -185,7 +96,7 @@ namespace SyveTra.GigabitSystem.UI
             ShowRedundancy();
         }
 
-        private void button_DeleteRedundancy_Click(object sender, EventArgs e)
+        private void crystalButton_DeleteRedundancy_Click(object sender, EventArgs e)
         {
             if (_senderReduInfoList == null || listBox_Redundancy.SelectedIndex < 0)
             {
@@ -260,9 +171,20 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
+        /// 刷新：the input selection is read from the port's sending cards.
+        /// </summary>
+        private void crystalButton_Refresh_Click(object sender, EventArgs e)
+        {
+            if (Presenter != null)
+            {
+                Presenter.RefreshHDMISetting();
+            }
+        }
+
+        /// <summary>
         /// 设置：the chosen input is sent to the port's sending cards.
         /// </summary>
-        private void button_Set_Click(object sender, EventArgs e)
+        private void crystalButton_Set_Click(object sender, EventArgs e)
         {
             ComboBoxDataSet item = comboBox_DviSelect.SelectedItem as ComboBoxDataSet;
             if (Presenter == null || item == null)
