@@ -24,7 +24,7 @@ namespace SyveTra.GigabitSystem.UI
     /// the chosen driver chip's extend page (ChipLib through 194's ChipUIAdapter) edits the same
     /// ScanBoardProp.
     /// </summary>
-    public class UC_ScanBoard : UserControl
+    public partial class UC_ScanBoard : UserControl
     {
         /// <summary>
         /// 接收卡带载宽高（像素），used to size the flash wait after a solidify; 0 when unknown.
@@ -32,99 +32,12 @@ namespace SyveTra.GigabitSystem.UI
         public int iDelayData_width;
         public int iDelayData_height;
 
-        private readonly RadioButton _radioButtonRegular = new RadioButton();
-        private readonly RadioButton _radioButtonIrregular = new RadioButton();
-
-        private readonly GroupBox groupBox_Module = new GroupBox();
-        private readonly Label label_ModuleWidth = new Label();
-        private readonly Label label_ModuleHeight = new Label();
-        private readonly Label label_DriverChip = new Label();
-        private readonly Label label_CabinetWidth = new Label();
-        private readonly Label label_CabinetHeight = new Label();
-        private readonly NumericUpDown numericUpDown_ModuleWidth = new NumericUpDown();
-        private readonly NumericUpDown numericUpDown_ModuleHeight = new NumericUpDown();
-        private readonly NumericUpDown numericUpDown_CabinetWidth = new NumericUpDown();
-        private readonly NumericUpDown numericUpDown_CabinetHeight = new NumericUpDown();
-        private readonly ComboBox comboBox_DriverChip = new ComboBox();
-        private readonly Button button_ReadFromHW = new Button();
-        private readonly Button button_SendToHW = new Button();
-        private readonly Button button_SmartSetting = new Button();
-        private readonly Label label_Result = new Label();
-        private readonly Panel panel_ChipPage = new Panel();
         private ScanBoardProperty _scanBoardProp;
         private bool _isRefreshing;
 
         public UC_ScanBoard()
         {
-            groupBox_Module.Name = "groupBox_Module";
-            groupBox_Module.Text = "模组信息";
-            groupBox_Module.Location = new System.Drawing.Point(10, 10);
-            groupBox_Module.Size = new System.Drawing.Size(560, 110);
-            AddField(label_ModuleWidth, "label_ModuleWidth", "模组宽度:", numericUpDown_ModuleWidth, "numericUpDown_ModuleWidth", 15, 25);
-            AddField(label_ModuleHeight, "label_ModuleHeight", "模组高度:", numericUpDown_ModuleHeight, "numericUpDown_ModuleHeight", 15, 55);
-            AddField(label_CabinetWidth, "label_CabinetWidth", "接收卡宽度:", numericUpDown_CabinetWidth, "numericUpDown_CabinetWidth", 290, 25);
-            AddField(label_CabinetHeight, "label_CabinetHeight", "接收卡高度:", numericUpDown_CabinetHeight, "numericUpDown_CabinetHeight", 290, 55);
-            label_DriverChip.Name = "label_DriverChip";
-            label_DriverChip.Text = "驱动芯片:";
-            label_DriverChip.AutoSize = true;
-            label_DriverChip.Location = new System.Drawing.Point(15, 85);
-            comboBox_DriverChip.Name = "comboBox_DriverChip";
-            comboBox_DriverChip.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox_DriverChip.Location = new System.Drawing.Point(100, 82);
-            comboBox_DriverChip.Size = new System.Drawing.Size(180, 20);
-            comboBox_DriverChip.SelectedIndexChanged += comboBox_DriverChip_SelectedIndexChanged;
-            _radioButtonRegular.Name = "radioButton_Regular";
-            _radioButtonRegular.Text = "常规箱体";
-            _radioButtonRegular.AutoSize = true;
-            _radioButtonRegular.Location = new System.Drawing.Point(300, 84);
-            _radioButtonIrregular.Name = "radioButton_Irregular";
-            _radioButtonIrregular.Text = "异形箱体";
-            _radioButtonIrregular.AutoSize = true;
-            _radioButtonIrregular.Location = new System.Drawing.Point(405, 84);
-            _radioButtonIrregular.CheckedChanged += radioButton_Irregular_CheckedChanged;
-            groupBox_Module.Controls.AddRange(new System.Windows.Forms.Control[] { label_DriverChip, comboBox_DriverChip, _radioButtonRegular, _radioButtonIrregular });
-
-            button_ReadFromHW.Name = "button_ReadFromHW";
-            button_ReadFromHW.Text = "从接收卡读取";
-            button_ReadFromHW.Location = new System.Drawing.Point(580, 20);
-            button_ReadFromHW.Size = new System.Drawing.Size(110, 28);
-            button_ReadFromHW.Click += (sender, e) => ReadFromHW();
-            button_SendToHW.Name = "button_SendToHW";
-            button_SendToHW.Text = "发送";
-            button_SendToHW.Location = new System.Drawing.Point(580, 55);
-            button_SendToHW.Size = new System.Drawing.Size(110, 28);
-            button_SendToHW.Click += button_SendToHW_Click;
-            button_SmartSetting.Name = "button_SmartSetting";
-            button_SmartSetting.Text = "智能设置";
-            button_SmartSetting.Location = new System.Drawing.Point(700, 20);
-            button_SmartSetting.Size = new System.Drawing.Size(90, 28);
-            button_SmartSetting.Click += button_SmartSetting_Click;
-            label_Result.Name = "label_Result";
-            label_Result.Location = new System.Drawing.Point(580, 90);
-            label_Result.Size = new System.Drawing.Size(200, 20);
-
-            panel_ChipPage.Name = "panel_ChipPage";
-            panel_ChipPage.AutoScroll = true;
-            panel_ChipPage.Location = new System.Drawing.Point(10, 125);
-            panel_ChipPage.Size = new System.Drawing.Size(780, 490);
-            panel_ChipPage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-
-            Controls.AddRange(new System.Windows.Forms.Control[] { groupBox_Module, button_ReadFromHW, button_SendToHW, button_SmartSetting, label_Result, panel_ChipPage });
-        }
-
-        private void AddField(Label label, string labelName, string text, NumericUpDown number, string numberName, int x, int y)
-        {
-            label.Name = labelName;
-            label.Text = text;
-            label.AutoSize = true;
-            label.Location = new System.Drawing.Point(x, y + 3);
-            number.Name = numberName;
-            number.Minimum = 1;
-            number.Maximum = ushort.MaxValue;
-            number.Location = new System.Drawing.Point(x + 85, y);
-            number.Size = new System.Drawing.Size(100, 21);
-            number.ValueChanged += numericUpDown_ValueChanged;
-            groupBox_Module.Controls.AddRange(new System.Windows.Forms.Control[] { label, number });
+            InitializeComponent();
         }
 
         public ILCTServerBaseProxy ServerProxy { get; set; }
@@ -188,7 +101,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public RadioButton RadioButton_Irregular
         {
-            get { return _radioButtonIrregular; }
+            get { return radioButton_Irregular; }
         }
 
         /// <summary>
@@ -229,8 +142,8 @@ namespace SyveTra.GigabitSystem.UI
         private void RefreshPage()
         {
             groupBox_Module.Enabled = _scanBoardProp != null;
-            button_SendToHW.Enabled = _scanBoardProp != null;
-            button_SmartSetting.Enabled = _scanBoardProp != null;
+            crystalButton_SendToHW.Enabled = _scanBoardProp != null;
+            crystalButton_SmartSetting.Enabled = _scanBoardProp != null;
             if (_scanBoardProp == null)
             {
                 return;
@@ -253,8 +166,8 @@ namespace SyveTra.GigabitSystem.UI
                 comboBox_DriverChip.Items.Add(_scanBoardProp.StandardLedModuleProp.DriverChipType);
             }
             comboBox_DriverChip.SelectedItem = _scanBoardProp.StandardLedModuleProp.DriverChipType;
-            _radioButtonRegular.Checked = !_scanBoardProp.IsIrRegular;
-            _radioButtonIrregular.Checked = _scanBoardProp.IsIrRegular;
+            radioButton_Regular.Checked = !_scanBoardProp.IsIrRegular;
+            radioButton_Irregular.Checked = _scanBoardProp.IsIrRegular;
             _isRefreshing = false;
             ShowChipPage();
         }
@@ -275,7 +188,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (!_isRefreshing && _scanBoardProp != null)
             {
-                _scanBoardProp.IsIrRegular = _radioButtonIrregular.Checked;
+                _scanBoardProp.IsIrRegular = radioButton_Irregular.Checked;
             }
         }
 
@@ -337,7 +250,7 @@ namespace SyveTra.GigabitSystem.UI
         /// 智能设置：the driver chip's step-by-step setting page (ChipLib's auto-set page) in a window of its
         /// own; 确定 takes what it set into ScanBoardProp. A chip without such a page says so.
         /// </summary>
-        private void button_SmartSetting_Click(object sender, EventArgs e)
+        private void crystalButton_SmartSetting_Click(object sender, EventArgs e)
         {
             if (_scanBoardProp == null)
             {
@@ -361,7 +274,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             using (Form wizard = new Form() { Text = "智能设置", StartPosition = FormStartPosition.CenterParent, ShowInTaskbar = false })
             {
-                Button ok = new Button() { Name = "button_OK", Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                Nova.Control.CrystalButton ok = new Nova.Control.CrystalButton() { Name = "crystalButton_OK", Text = "确定", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom,
+                    AutoEllipsis = true, BackColor = System.Drawing.Color.DodgerBlue, BottonActivatedColor = System.Drawing.Color.LimeGreen, ButtonBusyBorderColor = System.Drawing.Color.DimGray,
+                    ButtonClickColor = System.Drawing.Color.Green, ButtonCornorRadius = 5, ButtonFreeBorderColor = System.Drawing.Color.DimGray, ButtonSelectedColor = System.Drawing.Color.LimeGreen,
+                    ForeColor = System.Drawing.Color.Black, IsButtonFoucs = false, Transparency = 50, UseVisualStyleBackColor = false };
                 wizard.ClientSize = new System.Drawing.Size(page.Width, page.Height + ok.Height);
                 page.Dock = DockStyle.Fill;
                 page.ScanBoardProp = _scanBoardProp;
@@ -382,7 +298,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 从接收卡读取：第一个发送卡、网口的第一张接收卡
         /// </summary>
-        private void ReadFromHW()
+        private void crystalButton_ReadFromHW_Click(object sender, EventArgs e)
         {
             if (ServerProxy == null || string.IsNullOrEmpty(SelectedPortName))
             {
@@ -419,7 +335,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 发送：当前参数发送到该通信口的所有接收卡
         /// </summary>
-        private void button_SendToHW_Click(object sender, EventArgs e)
+        private void crystalButton_SendToHW_Click(object sender, EventArgs e)
         {
             if (IsDemoMode)
             {
@@ -430,7 +346,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 return;
             }
-            button_SendToHW.Enabled = false;
+            crystalButton_SendToHW.Enabled = false;
             label_Result.Text = "正在发送接收卡参数...";
             List<ScanBoardPosition> allScanBoards = new List<ScanBoardPosition>() { new ScanBoardPosition() { SenderIndex = 0xFF, PortIndex = 0xFF, ScanBdIndex = 0xFFFF } };
             ScannerPropertyAccessor accessor = new ScannerPropertyAccessor(ServerProxy, _scanBoardProp, SelectedPortName, MinOE2038S,
@@ -446,7 +362,7 @@ namespace SyveTra.GigabitSystem.UI
                 BeginInvoke(new CompleteWriteConfig(OnCompleteWriteScanBdProperty), res);
                 return;
             }
-            button_SendToHW.Enabled = true;
+            crystalButton_SendToHW.Enabled = true;
             label_Result.Text = res == WriteConfigRes.Succeed ? "发送成功！" : "发送失败！";
         }
         #endregion

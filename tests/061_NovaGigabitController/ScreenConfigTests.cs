@@ -69,7 +69,7 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Label sendResult = Field<Label>(scanBoard, "label_Result");
                     Field<NumericUpDown>(scanBoard, "numericUpDown_ModuleWidth").Value = 64;
                     Field<NumericUpDown>(scanBoard, "numericUpDown_ModuleHeight").Value = 32;
-                    Field<Button>(scanBoard, "button_SendToHW").PerformClick();
+                    Field<Button>(scanBoard, "crystalButton_SendToHW").PerformClick();
                     WaitFor(() => sendResult.Text.StartsWith("发送"));
                     Assert.Equal("发送成功！", sendResult.Text);
 
@@ -91,7 +91,7 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelCols = 1;
                     config = OpenScreenConfig(main);
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
-                    Field<Button>(scanBoard, "button_ReadFromHW").PerformClick();
+                    Field<Button>(scanBoard, "crystalButton_ReadFromHW").PerformClick();
                     WaitFor(() => !sendResult.Text.StartsWith("正在"));
 
                     StandardLEDDisplayInfo read = Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(config.LEDDisplayInfo));

@@ -110,10 +110,10 @@ namespace Tests.SyveTraGigabitSystemUI276
             OnReceivingCardTab(main => Field<ScanBoardProperty>(main, "_scanBoardProp").IsIrRegular = true, (config, page) =>
             {
                 Func<bool> recorded = () => ((BackUpFromParam)typeof(Form_LEDScreenConfig).GetMethod("createCareParam", Flags).Invoke(config, null)).ScannerData.RadioButton_IrregularChecked;
-                Assert.True(Field<RadioButton>(page, "_radioButtonIrregular").Checked);
+                Assert.True(Field<RadioButton>(page, "radioButton_Irregular").Checked);
                 Assert.True(recorded());
 
-                Field<RadioButton>(page, "_radioButtonRegular").PerformClick();
+                Field<RadioButton>(page, "radioButton_Regular").PerformClick();
                 Assert.False(config.ScanBoardProp.IsIrRegular);
                 Assert.False(recorded());
             });
