@@ -22,7 +22,7 @@ namespace Tests.SyveTraGigabitSystemUI276
     /// archive, also with a driver chip whose extend property is a built-in one (ICN2053's), and the demo
     /// (synchronous) device is not asked to release an asynchronous device's search. The backup takes its
     /// monitoring part from out/'s monitor program, which runs beside on a port of its own, as FormMain's
-    /// start opens it.
+    /// start opens it. The demo cards' flash is the one the program ships.
     /// </summary>
     [Collection("WinForms")]
     public class SaveToHWBackupTests
@@ -49,7 +49,14 @@ namespace Tests.SyveTraGigabitSystemUI276
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             info.EnvironmentVariables["MONITORING_SERVER_PORT"] = port;
-            CreateFlashFiles();
+            // The demo cards' flash as the program ships it (the demo start copies it to %AppData%).
+            string shipped = Path.Combine(root.FullName, "out", "CommonData", "Demonstrate");
+            foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH, file.Substring(shipped.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to, true);
+            }
             string backups = Path.Combine(ConstValue.TEMP_FOLDER, DataExportor.FOLDER);
             DateTime start = DateTime.Now.AddSeconds(-1);
             bool saved = false;
@@ -87,8 +94,14 @@ namespace Tests.SyveTraGigabitSystemUI276
                     Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_SendToScanBd").PerformClick();
                     WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
+                    // The page reads the first card whole after the screen send: the demo card answers that read
+                    // and every later one (a zero-length read ended its reply thread).
+                    UC_ScanBoard page = Field<UC_ScanBoard>(config, "UC_ScanBoardConfig");
+                    Field<Button>(page, "crystalButton_ReadFromHW").PerformClick();
+                    WaitFor(() => Field<Label>(page, "label_Result").Text == "");
+                    Assert.Equal("", Field<Label>(page, "label_Result").Text);
                     // The receiving-card page's chip, as its chip choice sets it: ICN2053's extend property is a built-in one.
-                    Field<UC_ScanBoard>(config, "UC_ScanBoardConfig").ScanBoardProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_ICN2053;
+                    page.ScanBoardProp.StandardLedModuleProp.DriverChipType = ChipType.Chip_ICN2053;
 
                     Field<Button>(config, "crystalButton_saveToHW").PerformClick();
                     Assert.True(saved);
