@@ -6,7 +6,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     /// <summary>
     /// LS9004 芯片扩展属性 (written for the build: the LS9004 part (395) uses the LS hub's property, 128's
     /// ChipLSExtendProperty, under this chip's type, as its LS siblings do). Its gain page reads a 0-100 step
-    /// table; the tree gives none for this chip, so it takes the LS9903's (gain = step / 50, placeholder).
+    /// table; the tree gives none for this chip, so it takes the LS9903's (gain = step / 50, placeholder). Its
+    /// compensation starts at 0 as the LS9903's property does (the chip library's default needs configDLL6619.dll):
+    /// the hub's 10000 lies outside its page's 0-9999 box.
     /// </summary>
     [Export(typeof(ChipBaseExtendPropey))]
     public class ChipLS9004ExtendProperty : ChipLSExtendProperty
@@ -18,6 +20,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             : base()
         {
             ChipType = ChipType.LS9004;
+            CompensateValue = 0;
         }
 
         /// <summary>
