@@ -1,9 +1,11 @@
 extern alias UI276;
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using Nova.Windows.Forms;
@@ -129,6 +131,42 @@ namespace Tests.SyveTraGigabitSystemUI276
                 page.ScanBoardProp = config.ScanBoardProp;
                 Assert.Equal(ChipType.Chip_DP3265I, chips.SelectedItem);
             }));
+        }
+
+        /// <summary>
+        /// A picked chip's extend page loads without an exception dialog: ICND1065's page reads its preset gamma
+        /// tables from the program folder's CommonData (GAMA1-4.gamdat, shipped by 350), LS9004's shows its
+        /// property's compensation in a 0-9999 box.
+        /// </summary>
+        [Theory]
+        [InlineData("SyveTra.GigabitSystem.ChipDataClass.381.dll", "Chip_ICND1065", "UC_ICND1065Extend")]
+        [InlineData("SyveTra.GigabitSystem.ChipDataClass.395.dll", "LS9004", "UC_LS9004Extend")]
+        public void APickedChipsExtendPage_LoadsWithoutAnException(string plugIn, string chip, string pageName)
+        {
+            // The program folder's gamma tables (the test host's folder is not out/).
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData"));
+            foreach (string table in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData"), "*.gamdat"))
+            {
+                File.Copy(table, Path.Combine(Application.StartupPath, "CommonData", Path.GetFileName(table)), true);
+            }
+            var thrown = new List<Exception>();
+            ThreadExceptionEventHandler record = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += record;
+            try
+            {
+                WithPlugIn(plugIn, () => OnReceivingCardTab(main => { }, (config, page) =>
+                {
+                    ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
+                    chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == chip);
+                    Assert.Equal(pageName, Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>()).GetType().Name);
+                    WaitFor(() => thrown.Count > 0, 20);
+                }));
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            Assert.Empty(thrown);
         }
 
         /// <summary>
