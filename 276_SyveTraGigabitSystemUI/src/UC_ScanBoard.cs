@@ -255,7 +255,7 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// 智能设置：the driver chip's step-by-step setting page (ChipLib's auto-set page) in a window of its
-        /// own; 确定 takes what it set into ScanBoardProp. A chip without such a page says so.
+        /// own, in the screen configuration's language (the page fills its lists from it); 确定 takes what it set into ScanBoardProp. A chip without such a page says so.
         /// </summary>
         private void crystalButton_SmartSetting_Click(object sender, EventArgs e)
         {
@@ -288,6 +288,7 @@ namespace SyveTra.GigabitSystem.UI
                 wizard.ClientSize = new System.Drawing.Size(page.Width, page.Height + ok.Height);
                 page.Dock = DockStyle.Fill;
                 page.ScanBoardProp = _scanBoardProp;
+                page.UpdateLanguage(Form_LEDScreenConfig.LanguageFileName, Form_LEDScreenConfig.ProxyLangName);
                 page.ExtendUIInit(_scanBoardProp);
                 wizard.Controls.Add(page);
                 wizard.Controls.Add(ok);

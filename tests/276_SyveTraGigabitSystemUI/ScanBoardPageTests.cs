@@ -170,6 +170,43 @@ namespace Tests.SyveTraGigabitSystemUI276
         }
 
         /// <summary>
+        /// 智能设置 opens the picked chip's auto-set page in the screen configuration's language: ICND1068's page
+        /// fills its single/double-edge list from it as it loads (left empty, its Load threw).
+        /// </summary>
+        [Fact]
+        public void SmartSetting_OpensThePickedChipsAutoSetPage()
+        {
+            var thrown = new List<Exception>();
+            ThreadExceptionEventHandler record = (s, e) => thrown.Add(e.Exception);
+            int edges = -1;
+            Application.ThreadException += record;
+            try
+            {
+                WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.306.dll", () => OnReceivingCardTab(main => { }, (config, page) =>
+                {
+                    ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
+                    chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == "Chip_ICND1068");
+                    Field<Button>(page, "crystalButton_SmartSetting").PerformClick();
+                }, (s, e) =>
+                {
+                    Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
+                    foreach (Form wizard in Application.OpenForms.Cast<Form>().Where(f => f.Text == "智能设置").ToList())
+                    {
+                        Control autoSet = wizard.Controls.Cast<Control>().Single(c => c.GetType().Name == "UC_ICND1068AutoSetStepHome");
+                        edges = Field<ComboBox>(autoSet, "comboBox_SingleOrDoubleEdge").Items.Count;
+                        wizard.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            Assert.Empty(thrown);
+            Assert.Equal(2, edges);
+        }
+
+        /// <summary>
         /// The page shows the receiving card's irregular flag, and what is chosen there is what the window's backup
         /// records (createCareParam's ScannerData).
         /// </summary>
