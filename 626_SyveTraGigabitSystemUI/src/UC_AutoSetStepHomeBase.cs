@@ -116,6 +116,8 @@ namespace SyveTra.GigabitSystem.UI
             InitializeModuleControls();
             InitializeRemoveChannelButton();
             this.Name = "UC_AutoSetStepHomeBase";
+            // The pages' own designers give about 510 x 354 (the LS pages exactly); a page whose designer gives none keeps this.
+            this.Size = new System.Drawing.Size(510, 354);
             this.ResumeLayout(false);
         }
     }
