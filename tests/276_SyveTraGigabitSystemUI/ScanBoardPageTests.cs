@@ -1,9 +1,11 @@
 extern alias UI276;
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using Nova.Windows.Forms;
@@ -129,6 +131,79 @@ namespace Tests.SyveTraGigabitSystemUI276
                 page.ScanBoardProp = config.ScanBoardProp;
                 Assert.Equal(ChipType.Chip_DP3265I, chips.SelectedItem);
             }));
+        }
+
+        /// <summary>
+        /// A picked chip's extend page loads without an exception dialog: ICND1065's page reads its preset gamma
+        /// tables from the program folder's CommonData (GAMA1-4.gamdat, shipped by 350), LS9004's shows its
+        /// property's compensation in a 0-9999 box.
+        /// </summary>
+        [Theory]
+        [InlineData("SyveTra.GigabitSystem.ChipDataClass.381.dll", "Chip_ICND1065", "UC_ICND1065Extend")]
+        [InlineData("SyveTra.GigabitSystem.ChipDataClass.395.dll", "LS9004", "UC_LS9004Extend")]
+        public void APickedChipsExtendPage_LoadsWithoutAnException(string plugIn, string chip, string pageName)
+        {
+            // The program folder's gamma tables (the test host's folder is not out/).
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData"));
+            foreach (string table in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData"), "*.gamdat"))
+            {
+                File.Copy(table, Path.Combine(Application.StartupPath, "CommonData", Path.GetFileName(table)), true);
+            }
+            var thrown = new List<Exception>();
+            ThreadExceptionEventHandler record = (s, e) => thrown.Add(e.Exception);
+            Application.ThreadException += record;
+            try
+            {
+                WithPlugIn(plugIn, () => OnReceivingCardTab(main => { }, (config, page) =>
+                {
+                    ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
+                    chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == chip);
+                    Assert.Equal(pageName, Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>()).GetType().Name);
+                    WaitFor(() => thrown.Count > 0, 20);
+                }));
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            Assert.Empty(thrown);
+        }
+
+        /// <summary>
+        /// 智能设置 opens the picked chip's auto-set page in the screen configuration's language: ICND1068's page
+        /// fills its single/double-edge list from it as it loads (left empty, its Load threw).
+        /// </summary>
+        [Fact]
+        public void SmartSetting_OpensThePickedChipsAutoSetPage()
+        {
+            var thrown = new List<Exception>();
+            ThreadExceptionEventHandler record = (s, e) => thrown.Add(e.Exception);
+            int edges = -1;
+            Application.ThreadException += record;
+            try
+            {
+                WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.306.dll", () => OnReceivingCardTab(main => { }, (config, page) =>
+                {
+                    ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
+                    chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == "Chip_ICND1068");
+                    Field<Button>(page, "crystalButton_SmartSetting").PerformClick();
+                }, (s, e) =>
+                {
+                    Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
+                    foreach (Form wizard in Application.OpenForms.Cast<Form>().Where(f => f.Text == "智能设置").ToList())
+                    {
+                        Control autoSet = wizard.Controls.Cast<Control>().Single(c => c.GetType().Name == "UC_ICND1068AutoSetStepHome");
+                        edges = Field<ComboBox>(autoSet, "comboBox_SingleOrDoubleEdge").Items.Count;
+                        wizard.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            Assert.Empty(thrown);
+            Assert.Equal(2, edges);
         }
 
         /// <summary>
