@@ -47,6 +47,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     continue;
                 }
+                if (pack.Tag == "SetSelfTestMode_Complete")
+                {
+                    // The completion recalculates on these cards (OnWriteCompleteRequest), as part 354's work-mode package carries them.
+                    pack.UserToken = accessParam.ScanBdPosList;
+                }
                 SendRequestWritePack(pack, 0, accessParam.IsRecordNoSend);
                 retList.Add(pack);
             }
