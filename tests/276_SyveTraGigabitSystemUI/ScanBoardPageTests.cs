@@ -132,6 +132,36 @@ namespace Tests.SyveTraGigabitSystemUI276
         }
 
         /// <summary>
+        /// 发送 on the tab with a plug-in chip picked: 025's sender builds the card's packages, and the completion of
+        /// the last self-test write recalculates on the cards it carries (the reply thread threw when it carried none).
+        /// </summary>
+        [Fact]
+        public void APlugInChipSent_RecalculatesOnTheCardsAndSucceeds()
+        {
+            WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.311.dll", () => OnReceivingCardTab(main => { }, (config, page) => SendsWith(page, ChipType.Chip_ICND2165)));
+        }
+
+        /// <summary>
+        /// CFD535A, the member of CFD555B's chip group, sends: the sender looks up 134's scanner configuration of CFD555B.
+        /// </summary>
+        [Fact]
+        public void CFD555BsGroupMemberSent_Succeeds()
+        {
+            WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.134.dll", () => OnReceivingCardTab(main => { }, (config, page) => SendsWith(page, ChipType.Chip_CFD535A)));
+        }
+
+        private static void SendsWith(UC_ScanBoard page, ChipType chip)
+        {
+            // The program's temp folder, where the sender writes the card's run-line table.
+            Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
+            Label result = Field<Label>(page, "label_Result");
+            Field<ComboBox>(page, "comboBox_DriverChip").SelectedItem = chip;
+            Field<Button>(page, "crystalButton_SendToHW").PerformClick();
+            WaitFor(() => result.Text.StartsWith("发送"));
+            Assert.Equal("发送成功！", result.Text);
+        }
+
+        /// <summary>
         /// The page shows the receiving card's irregular flag, and what is chosen there is what the window's backup
         /// records (createCareParam's ScannerData).
         /// </summary>
