@@ -10,7 +10,7 @@ namespace SyveTra.GigabitSystem.Common
     /// field (a plug-in chip) is still a valid chip type: ChipTypeHelper keeps its name.
     /// </summary>
     [Serializable]
-    public class ChipType
+    public class ChipType : IConvertible
     {
         /// <summary>
         /// Leaves ChipCode at 0, so an object made this way equals Chip_CommonBase.
@@ -1079,6 +1079,25 @@ namespace SyveTra.GigabitSystem.Common
         {
             return ChipTypeHelper.FieldName(this.ChipCode) ?? this.ChipCode.ToString();
         }
+
+        // The conversions of IConvertible give the code, as 350's register configurations read it (Convert.ToByte(chip)); as text the chip is its name.
+        TypeCode IConvertible.GetTypeCode() { return TypeCode.Object; }
+        bool IConvertible.ToBoolean(IFormatProvider provider) { return Convert.ToBoolean(ChipCode, provider); }
+        byte IConvertible.ToByte(IFormatProvider provider) { return Convert.ToByte(ChipCode, provider); }
+        char IConvertible.ToChar(IFormatProvider provider) { return Convert.ToChar(ChipCode, provider); }
+        DateTime IConvertible.ToDateTime(IFormatProvider provider) { return Convert.ToDateTime(ChipCode, provider); }
+        decimal IConvertible.ToDecimal(IFormatProvider provider) { return Convert.ToDecimal(ChipCode, provider); }
+        double IConvertible.ToDouble(IFormatProvider provider) { return Convert.ToDouble(ChipCode, provider); }
+        short IConvertible.ToInt16(IFormatProvider provider) { return Convert.ToInt16(ChipCode, provider); }
+        int IConvertible.ToInt32(IFormatProvider provider) { return ChipCode; }
+        long IConvertible.ToInt64(IFormatProvider provider) { return ChipCode; }
+        sbyte IConvertible.ToSByte(IFormatProvider provider) { return Convert.ToSByte(ChipCode, provider); }
+        float IConvertible.ToSingle(IFormatProvider provider) { return ChipCode; }
+        string IConvertible.ToString(IFormatProvider provider) { return ToString(); }
+        object IConvertible.ToType(Type conversionType, IFormatProvider provider) { return Convert.ChangeType(ChipCode, conversionType, provider); }
+        ushort IConvertible.ToUInt16(IFormatProvider provider) { return Convert.ToUInt16(ChipCode, provider); }
+        uint IConvertible.ToUInt32(IFormatProvider provider) { return Convert.ToUInt32(ChipCode, provider); }
+        ulong IConvertible.ToUInt64(IFormatProvider provider) { return Convert.ToUInt64(ChipCode, provider); }
 
         #endregion
         // Names the ICND2112 chip part (138) uses for the chip.

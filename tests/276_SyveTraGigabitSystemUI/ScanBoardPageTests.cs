@@ -225,6 +225,16 @@ namespace Tests.SyveTraGigabitSystemUI276
             WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.134.dll", () => OnReceivingCardTab(main => { }, (config, page) => SendsWith(page, ChipType.Chip_CFD535A)));
         }
 
+        /// <summary>
+        /// MBI5039, a built-in chip with a register configuration, sends: 350's configuration writes the chip's code as
+        /// its first byte (Convert.ToByte of the chip type).
+        /// </summary>
+        [Fact]
+        public void ARegisterConfiguredChipSent_Succeeds()
+        {
+            OnReceivingCardTab(main => { }, (config, page) => SendsWith(page, ChipType.Chip_MBI5039));
+        }
+
         private static void SendsWith(UC_ScanBoard page, ChipType chip)
         {
             // The program's temp folder, where the sender writes the card's run-line table.
