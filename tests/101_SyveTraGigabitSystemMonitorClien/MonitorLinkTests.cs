@@ -41,7 +41,7 @@ namespace Tests.MonitorClientManager
         /// The monitor program from out/MonitorManager/ in a process of its own, in the folder given (its log
         /// there), on the monitoring server's port given.
         /// </summary>
-        private static Process StartMonitor(string folder, string port)
+        internal static Process StartMonitor(string folder, string port)
         {
             DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe")))
@@ -58,7 +58,7 @@ namespace Tests.MonitorClientManager
             return Process.Start(info);
         }
 
-        private static string FreePort()
+        internal static string FreePort()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();

@@ -4,13 +4,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.MonitorClientManager;
+using Tests.MonitorClientManager;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
 using static Tests.NovaGigabitController.DemoScreenConfig;
@@ -35,20 +34,10 @@ namespace Tests.SyveTraGigabitSystemUI276
             {
                 root = root.Parent;
             }
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string port = ((IPEndPoint)free.LocalEndpoint).Port.ToString();
-            free.Stop();
+            string port = MonitorLinkTests.FreePort();
             string folder = Path.Combine(Path.GetTempPath(), "SaveToHW" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string log = Path.Combine(folder, "Log", "Monitor_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(root.FullName, "out", "MonitorManager", "NovaMonitorManager.exe") + "\" False")
-            {
-                WorkingDirectory = folder,
-                UseShellExecute = false
-            };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
-            info.EnvironmentVariables["MONITORING_SERVER_PORT"] = port;
             // The demo cards' flash as the program ships it (the demo start copies it to %AppData%).
             string shipped = Path.Combine(root.FullName, "out", "CommonData", "Demonstrate");
             foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
@@ -61,7 +50,7 @@ namespace Tests.SyveTraGigabitSystemUI276
             DateTime start = DateTime.Now.AddSeconds(-1);
             bool saved = false;
             string ownPort = Environment.GetEnvironmentVariable("MONITORING_SERVER_PORT");
-            using (Process monitor = Process.Start(info))
+            using (Process monitor = MonitorLinkTests.StartMonitor(folder, port))
             using (FormMain main = new FormMain())
             using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
             {

@@ -149,24 +149,13 @@ namespace Tests.SyveTraGigabitSystemUI276
             {
                 File.Copy(table, Path.Combine(Application.StartupPath, "CommonData", Path.GetFileName(table)), true);
             }
-            var thrown = new List<Exception>();
-            ThreadExceptionEventHandler record = (s, e) => thrown.Add(e.Exception);
-            Application.ThreadException += record;
-            try
+            Assert.Empty(ThreadExceptionsDuring(thrown => WithPlugIn(plugIn, () => OnReceivingCardTab(main => { }, (config, page) =>
             {
-                WithPlugIn(plugIn, () => OnReceivingCardTab(main => { }, (config, page) =>
-                {
-                    ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
-                    chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == chip);
-                    Assert.Equal(pageName, Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>()).GetType().Name);
-                    WaitFor(() => thrown.Count > 0, 20);
-                }));
-            }
-            finally
-            {
-                Application.ThreadException -= record;
-            }
-            Assert.Empty(thrown);
+                ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
+                chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == chip);
+                Assert.Equal(pageName, Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>()).GetType().Name);
+                WaitFor(() => thrown.Count > 0, 20);
+            }))));
         }
 
         /// <summary>
@@ -176,34 +165,43 @@ namespace Tests.SyveTraGigabitSystemUI276
         [Fact]
         public void SmartSetting_OpensThePickedChipsAutoSetPage()
         {
+            int edges = -1;
+            Assert.Empty(ThreadExceptionsDuring(thrown => WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.306.dll", () => OnReceivingCardTab(main => { }, (config, page) =>
+            {
+                ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
+                chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == "Chip_ICND1068");
+                Field<Button>(page, "crystalButton_SmartSetting").PerformClick();
+            }, (s, e) =>
+            {
+                Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
+                foreach (Form wizard in Application.OpenForms.Cast<Form>().Where(f => f.Text == "智能设置").ToList())
+                {
+                    Control autoSet = wizard.Controls.Cast<Control>().Single(c => c.GetType().Name == "UC_ICND1068AutoSetStepHome");
+                    edges = Field<ComboBox>(autoSet, "comboBox_SingleOrDoubleEdge").Items.Count;
+                    wizard.DialogResult = DialogResult.Cancel;
+                }
+            }))));
+            Assert.Equal(2, edges);
+        }
+
+        /// <summary>
+        /// The exceptions that reach Application.ThreadException (the program's exception dialog) while act runs;
+        /// act is handed the list as it fills.
+        /// </summary>
+        private static List<Exception> ThreadExceptionsDuring(Action<List<Exception>> act)
+        {
             var thrown = new List<Exception>();
             ThreadExceptionEventHandler record = (s, e) => thrown.Add(e.Exception);
-            int edges = -1;
             Application.ThreadException += record;
             try
             {
-                WithPlugIn("SyveTra.GigabitSystem.ChipDataClass.306.dll", () => OnReceivingCardTab(main => { }, (config, page) =>
-                {
-                    ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
-                    chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == "Chip_ICND1068");
-                    Field<Button>(page, "crystalButton_SmartSetting").PerformClick();
-                }, (s, e) =>
-                {
-                    Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = DialogResult.Cancel);
-                    foreach (Form wizard in Application.OpenForms.Cast<Form>().Where(f => f.Text == "智能设置").ToList())
-                    {
-                        Control autoSet = wizard.Controls.Cast<Control>().Single(c => c.GetType().Name == "UC_ICND1068AutoSetStepHome");
-                        edges = Field<ComboBox>(autoSet, "comboBox_SingleOrDoubleEdge").Items.Count;
-                        wizard.DialogResult = DialogResult.Cancel;
-                    }
-                }));
+                act(thrown);
             }
             finally
             {
                 Application.ThreadException -= record;
             }
-            Assert.Empty(thrown);
-            Assert.Equal(2, edges);
+            return thrown;
         }
 
         /// <summary>
