@@ -86,9 +86,13 @@ namespace SyveTra.GigabitSystem.UI
             this.UC_SendCardConfig.IsSentReduInfo = false;
             this.UC_SendCardConfig.Location = new System.Drawing.Point(3, 3);
             this.UC_SendCardConfig.Name = "UC_SendCardConfig";
+            this.UC_SendCardConfig.ProRudeSetTypes = ProRudeSetType.IsMixType;
+            this.UC_SendCardConfig.ScanBoardProp = null;
             this.UC_SendCardConfig.SelectedPortName = "";
+            this.UC_SendCardConfig.SenderFrame = "";
             this.UC_SendCardConfig.SenderProp = null;
             this.UC_SendCardConfig.SenderReduInfoList = ((System.Collections.Generic.List<Common.SenderRedundancyInfo>)(resources.GetObject("UC_SendCardConfig.SenderReduInfoList")));
+            this.UC_SendCardConfig.SenderSerdesPortInfoDic = ((System.Collections.Generic.Dictionary<byte, bool>)(resources.GetObject("UC_SendCardConfig.SenderSerdesPortInfoDic")));
             this.UC_SendCardConfig.Size = new System.Drawing.Size(788, 727);
             this.UC_SendCardConfig.TabIndex = 0;
             // 

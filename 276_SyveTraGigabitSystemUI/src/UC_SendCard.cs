@@ -210,6 +210,10 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public bool IsSentReduInfo { get; set; }
 
+        public ProRudeSetType ProRudeSetTypes { get; set; }
+
+        public ScanBoardProperty ScanBoardProp { get; set; }
+
         public string SelectedPortName
         {
             get { return _selectedPortName; }
@@ -219,6 +223,8 @@ namespace SyveTra.GigabitSystem.UI
                 _presenter = null;
             }
         }
+
+        public string SenderFrame { get; set; }
 
         public SenderProperty SenderProp
         {
@@ -242,6 +248,8 @@ namespace SyveTra.GigabitSystem.UI
                 ShowRedundancy();
             }
         }
+
+        public Dictionary<byte, bool> SenderSerdesPortInfoDic { get; set; }
 
         /// <summary>
         /// 返回出厂设置已被硬件接受：the page's sender values no longer match the hardware
