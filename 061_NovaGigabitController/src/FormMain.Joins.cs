@@ -167,12 +167,14 @@ namespace Nova.GigabitController
             }
         }
 
-        /// <summary>NCP下发 on the selected port</summary>
+        /// <summary>NCP下发 on the selected port, over its screens and the receiving card</summary>
         private void toolStripButton_NCPSender_Click(object sender, EventArgs e)
         {
             using (FrmNCPSenderNew frmNcp = new FrmNCPSenderNew(_proxy, _selectedPortName))
             {
                 frmNcp.CurSenderRedundancyDic = _senderRedundancyDic;
+                frmNcp.LEDDisplayInfo = _allCommPortLedDisplayDic.ContainsKey(_selectedPortName) ? _allCommPortLedDisplayDic[_selectedPortName] : null;
+                frmNcp.scanBoardProperty = _scanBoardProp;
                 frmNcp.UpdateLanguage(_proHDLangFile, _protocalLangFile);
                 frmNcp.UpdateFont(_softwareFont);
                 frmNcp.StartPosition = FormStartPosition.CenterParent;
