@@ -60,28 +60,58 @@ namespace Nova.GigabitController
             // 
             // crystalButton_Normal
             // 
+            this.crystalButton_Normal.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_Normal.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Normal.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Normal.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_Normal.ButtonCornorRadius = 3;
+            this.crystalButton_Normal.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Normal.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Normal.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_Normal.IsButtonFoucs = false;
             this.crystalButton_Normal.Location = new System.Drawing.Point(16, 24);
             this.crystalButton_Normal.Name = "crystalButton_Normal";
             this.crystalButton_Normal.Size = new System.Drawing.Size(90, 28);
             this.crystalButton_Normal.Text = "正常显示";
+            this.crystalButton_Normal.Transparency = 50;
             this.crystalButton_Normal.UseVisualStyleBackColor = false;
             this.crystalButton_Normal.Click += new System.EventHandler(this.crystalButton_Normal_Click);
             // 
             // crystalButton_Black
             // 
+            this.crystalButton_Black.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_Black.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Black.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Black.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_Black.ButtonCornorRadius = 3;
+            this.crystalButton_Black.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Black.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Black.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_Black.IsButtonFoucs = false;
             this.crystalButton_Black.Location = new System.Drawing.Point(112, 24);
             this.crystalButton_Black.Name = "crystalButton_Black";
             this.crystalButton_Black.Size = new System.Drawing.Size(90, 28);
             this.crystalButton_Black.Text = "黑屏";
+            this.crystalButton_Black.Transparency = 50;
             this.crystalButton_Black.UseVisualStyleBackColor = false;
             this.crystalButton_Black.Click += new System.EventHandler(this.crystalButton_Black_Click);
             // 
             // crystalButton_Lock
             // 
+            this.crystalButton_Lock.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_Lock.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Lock.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Lock.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_Lock.ButtonCornorRadius = 3;
+            this.crystalButton_Lock.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_Lock.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_Lock.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_Lock.IsButtonFoucs = false;
             this.crystalButton_Lock.Location = new System.Drawing.Point(208, 24);
             this.crystalButton_Lock.Name = "crystalButton_Lock";
             this.crystalButton_Lock.Size = new System.Drawing.Size(90, 28);
             this.crystalButton_Lock.Text = "锁屏";
+            this.crystalButton_Lock.Transparency = 50;
             this.crystalButton_Lock.UseVisualStyleBackColor = false;
             this.crystalButton_Lock.Click += new System.EventHandler(this.crystalButton_Lock_Click);
             // 
@@ -106,10 +136,20 @@ namespace Nova.GigabitController
             // 
             // crystalButton_SendTestMode
             // 
+            this.crystalButton_SendTestMode.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_SendTestMode.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_SendTestMode.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_SendTestMode.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_SendTestMode.ButtonCornorRadius = 3;
+            this.crystalButton_SendTestMode.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_SendTestMode.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_SendTestMode.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.crystalButton_SendTestMode.IsButtonFoucs = false;
             this.crystalButton_SendTestMode.Location = new System.Drawing.Point(208, 24);
             this.crystalButton_SendTestMode.Name = "crystalButton_SendTestMode";
             this.crystalButton_SendTestMode.Size = new System.Drawing.Size(90, 28);
             this.crystalButton_SendTestMode.Text = "发送";
+            this.crystalButton_SendTestMode.Transparency = 50;
             this.crystalButton_SendTestMode.UseVisualStyleBackColor = false;
             this.crystalButton_SendTestMode.Click += new System.EventHandler(this.crystalButton_SendTestMode_Click);
             // 

@@ -7,7 +7,7 @@ namespace SyveTra.GigabitSystem.UI
         /// panel_ParameterSetting, its controls side by side in rows; the VM's states bound as the page's
         /// code reads them back, and the page's handlers wired. The sections' heights together (1250)
         /// fit the form's tab page (tab control 1284 high), from which UpdataFormSize takes off those
-        /// not shown.
+        /// not shown. The CrystalButtons take 061's colours, corner, focus and transparency.
         /// </summary>
         private void InitializeComponent()
         {
@@ -684,6 +684,20 @@ namespace SyveTra.GigabitSystem.UI
             this.hScrollBar_peakBrightness.Maximum = 10009;
             this.comboBox_HDRType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_VideoMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            foreach (Nova.Control.CrystalButton button in new Nova.Control.CrystalButton[] { this.crystalButton_SendConfig, this.RecoverycrystalButton, this.crystalButto_save, this.crystalButton_Save, this.crystalButton_advanced, this.crystalButton_Import, this.Button_Clear, this.crystalButton_solidify, this.crystalButton_hdrSend, this.crystalButton_restore })
+            {
+                button.BackColor = System.Drawing.Color.DodgerBlue;
+                button.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+                button.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+                button.ButtonClickColor = System.Drawing.Color.Green;
+                button.ButtonCornorRadius = 3;
+                button.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+                button.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+                button.ForeColor = System.Drawing.Color.MidnightBlue;
+                button.IsButtonFoucs = false;
+                button.Transparency = 50;
+                button.UseVisualStyleBackColor = false;
+            }
             this.groupBox_Info.Size = new System.Drawing.Size(540, 86);
             this.groupBox_Info.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_ParameterSetting.Controls.Add(this.groupBox_Info);
