@@ -119,6 +119,7 @@ namespace SyveTra.GigabitSystem.UI
 
             InitializeComponent();
             UC_LEDScreenConfig_Multiply.SenderModulationInfoChangedEvent += OnSenderModulationInfoChanged;
+            UC_ScanBoardConfig.ReturnToQuickConfigModeEvent += UC_ScanBoardConfig_ReturnToQuickConfig;
             UC_LEDScreenConfig_Multiply.ScreenInfoChangedEvent += (sender, e) =>
             {
                 if (ScreenInfoChangedEvent != null)

@@ -44,6 +44,7 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_ReadFromHW = new Nova.Control.CrystalButton();
             this.crystalButton_SendToHW = new Nova.Control.CrystalButton();
             this.crystalButton_SmartSetting = new Nova.Control.CrystalButton();
+            this.crystalButton_ReturnToQuickConfig = new Nova.Control.CrystalButton();
             this.label_Result = new System.Windows.Forms.Label();
             this.panel_ChipPage = new System.Windows.Forms.Panel();
             this.groupBox_Module.SuspendLayout();
@@ -214,11 +215,13 @@ namespace SyveTra.GigabitSystem.UI
             // comboBox_DriverChip
             // 
             this.comboBox_DriverChip.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_DriverChip.FormattingEnabled = true;
             this.comboBox_DriverChip.Location = new System.Drawing.Point(100, 82);
             this.comboBox_DriverChip.Name = "comboBox_DriverChip";
             this.comboBox_DriverChip.Size = new System.Drawing.Size(180, 20);
             this.comboBox_DriverChip.TabIndex = 9;
             this.comboBox_DriverChip.SelectedIndexChanged += new System.EventHandler(this.comboBox_DriverChip_SelectedIndexChanged);
+            this.comboBox_DriverChip.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.comboBox_DriverChip_Format);
             // 
             // radioButton_Regular
             // 
@@ -309,6 +312,29 @@ namespace SyveTra.GigabitSystem.UI
             this.crystalButton_SmartSetting.UseVisualStyleBackColor = false;
             this.crystalButton_SmartSetting.Click += new System.EventHandler(this.crystalButton_SmartSetting_Click);
             // 
+            // crystalButton_ReturnToQuickConfig
+            // 
+            this.crystalButton_ReturnToQuickConfig.AutoEllipsis = true;
+            this.crystalButton_ReturnToQuickConfig.BackColor = System.Drawing.Color.DodgerBlue;
+            this.crystalButton_ReturnToQuickConfig.BottonActivatedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_ReturnToQuickConfig.ButtonBusyBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_ReturnToQuickConfig.ButtonClickColor = System.Drawing.Color.Green;
+            this.crystalButton_ReturnToQuickConfig.ButtonCornorRadius = 5;
+            this.crystalButton_ReturnToQuickConfig.ButtonFreeBorderColor = System.Drawing.Color.DimGray;
+            this.crystalButton_ReturnToQuickConfig.ButtonSelectedColor = System.Drawing.Color.LimeGreen;
+            this.crystalButton_ReturnToQuickConfig.ForeColor = System.Drawing.Color.Black;
+            this.crystalButton_ReturnToQuickConfig.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.crystalButton_ReturnToQuickConfig.IsButtonFoucs = false;
+            this.crystalButton_ReturnToQuickConfig.Location = new System.Drawing.Point(700, 55);
+            this.crystalButton_ReturnToQuickConfig.Name = "crystalButton_ReturnToQuickConfig";
+            this.crystalButton_ReturnToQuickConfig.Size = new System.Drawing.Size(90, 28);
+            this.crystalButton_ReturnToQuickConfig.TabIndex = 6;
+            this.crystalButton_ReturnToQuickConfig.Text = "快速配屏";
+            this.crystalButton_ReturnToQuickConfig.Transparency = 50;
+            this.crystalButton_ReturnToQuickConfig.UseVisualStyleBackColor = false;
+            this.crystalButton_ReturnToQuickConfig.Visible = false;
+            this.crystalButton_ReturnToQuickConfig.Click += new System.EventHandler(this.crystalButton_ReturnToQuickConfig_Click);
+            // 
             // label_Result
             // 
             this.label_Result.Location = new System.Drawing.Point(580, 90);
@@ -329,6 +355,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             // UC_ScanBoard
             // 
+            this.Controls.Add(this.crystalButton_ReturnToQuickConfig);
             this.Controls.Add(this.panel_ChipPage);
             this.Controls.Add(this.label_Result);
             this.Controls.Add(this.crystalButton_SmartSetting);
@@ -367,6 +394,7 @@ namespace SyveTra.GigabitSystem.UI
         private Nova.Control.CrystalButton crystalButton_ReadFromHW;
         private Nova.Control.CrystalButton crystalButton_SendToHW;
         private Nova.Control.CrystalButton crystalButton_SmartSetting;
+        private Nova.Control.CrystalButton crystalButton_ReturnToQuickConfig;
         private System.Windows.Forms.Label label_Result;
         private System.Windows.Forms.Panel panel_ChipPage;
 

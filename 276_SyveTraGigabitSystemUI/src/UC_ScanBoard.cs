@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipGroupManager;
 using SyveTra.GigabitSystem.ChipMaker;
+using SyveTra.GigabitSystem.ChipToolChainML;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
 using SyveTra.GigabitSystem.DataBase;
@@ -105,10 +106,24 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// 进入/退出快速配置按钮可见性：the page has no such button (nothing raises ReturnToQuickConfigModeEvent).
+        /// 返回快速配屏：the button shown when the window was opened from quick configuration hands back the page's receiving card.
+        /// </summary>
+        public event ReturnToQuickConfigModeEventHandler ReturnToQuickConfigModeEvent;
+
+        /// <summary>
+        /// 进入/退出快速配置按钮可见性：shown when 高级设置 of quick configuration opened the window, hidden otherwise.
         /// </summary>
         public void SetQuickConfigButtonVisible(bool isVisible)
         {
+            crystalButton_ReturnToQuickConfig.Visible = isVisible;
+        }
+
+        private void crystalButton_ReturnToQuickConfig_Click(object sender, EventArgs e)
+        {
+            if (ReturnToQuickConfigModeEvent != null)
+            {
+                ReturnToQuickConfigModeEvent(this, _scanBoardProp);
+            }
         }
 
         /// <summary>
@@ -160,7 +175,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 chips = chips.Concat(_chipBuildInAttributeDict.Keys);
             }
-            comboBox_DriverChip.Items.AddRange(chips.Distinct().OrderBy(c => c.ToString()).Cast<object>().ToArray());
+            comboBox_DriverChip.Items.AddRange(chips.Distinct().OrderBy(ChipName).Cast<object>().ToArray());
             ChipType driverChip = ChipGroupManagerCore.GetChipByIndex(_scanBoardProp.StandardLedModuleProp.DriverChipType, _scanBoardProp.StandardLedModuleProp.DriverTypePro) ?? _scanBoardProp.StandardLedModuleProp.DriverChipType;
             if (!comboBox_DriverChip.Items.Contains(driverChip))
             {
@@ -171,6 +186,30 @@ namespace SyveTra.GigabitSystem.UI
             radioButton_Irregular.Checked = _scanBoardProp.IsIrRegular;
             _isRefreshing = false;
             ShowChipPage();
+        }
+
+        /// <summary>
+        /// 芯片在列表中的名称，如 180 的芯片选择窗体（From_ChooseLEDChipType.GetChipType）所名：具名芯片取语言表或芯片库（MLCore）的名称，
+        /// 其余取芯片组成员名称最后一个 '_' 之后的部分、芯片库的名称或插件的 ChipName；都没有时为 ToString
+        /// </summary>
+        private static string ChipName(ChipType chip)
+        {
+            string name;
+            if (ChipTypeHelper.GetValues().Contains(chip)
+                && (CustomTransform.GetLanguageString(chip.ToString(), Form_LEDScreenConfig.HsProtocalTable, out name) || MLCore.GetChipName((int)chip, out name)))
+            {
+                return name;
+            }
+            var member = ChipGroupManagerCore.GetChipMembers().FirstOrDefault(m => m.ChipId == chip);
+            var plugIn = ChipDataMaker.GetChipInfoBaseList().FirstOrDefault(c => c.ChipType == chip);
+            return member != null ? member.ChipName.Split('_').Last()
+                : MLCore.GetChipName((int)chip, out name) ? name
+                : plugIn?.ChipName ?? chip.ToString();
+        }
+
+        private void comboBox_DriverChip_Format(object sender, ListControlConvertEventArgs e)
+        {
+            e.Value = ChipName((ChipType)e.ListItem);
         }
 
         private void numericUpDown_ValueChanged(object sender, EventArgs e)
@@ -195,7 +234,7 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// 换驱动芯片：ScanBoardProp 随芯片换扩展属性（DriverChipType 的变更通知），芯片库版本取该芯片的最新版本。
-        /// 芯片组（194）的芯片如卡上所存：组的主芯片（插件的数据与扩展属性所属），组内序号为 DriverTypePro
+        /// 芯片组（194）的芯片如卡上所存：组的主芯片（插件的数据与扩展属性所属），组内序号为 DriverTypePro；组外的芯片 DriverTypePro 为 0
         /// </summary>
         private void comboBox_DriverChip_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -204,6 +243,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             ChipType chipType = (ChipType)comboBox_DriverChip.SelectedItem;
+            _scanBoardProp.StandardLedModuleProp.DriverTypePro = 0;
             if (ChipGroupManagerCore.IsVaildGroupManagerChip(chipType))
             {
                 _scanBoardProp.StandardLedModuleProp.DriverTypePro = (byte)ChipGroupManagerCore.GetChipIndex(chipType);

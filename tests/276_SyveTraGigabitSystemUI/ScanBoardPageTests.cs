@@ -112,7 +112,9 @@ namespace Tests.SyveTraGigabitSystemUI276
         /// <summary>
         /// DP3265I is a member of DP3265's chip group (194), whose plug-in (074) gives the data, extend property and
         /// page of the group's main chip only: picked, it is kept as the card keeps it, DP3265 with the member's index
-        /// in the group, so the receiving card gets DP3265's extend property and the page, loaded, knows the member.
+        /// in the group, so the receiving card gets DP3265's extend property and the page, loaded, knows the member;
+        /// a chip outside a group picked next is kept in mode 0. The list names each chip as 180's chooser does: the
+        /// group members without a ChipType field (769, DP5125h) not by their code.
         /// </summary>
         [Fact]
         public void AChipGroupMemberPicked_IsKeptAsItsGroupsMainChipAndIndex()
@@ -130,6 +132,10 @@ namespace Tests.SyveTraGigabitSystemUI276
 
                 page.ScanBoardProp = config.ScanBoardProp;
                 Assert.Equal(ChipType.Chip_DP3265I, chips.SelectedItem);
+                Assert.DoesNotContain(chips.Items.Cast<object>(), c => chips.GetItemText(c).All(char.IsDigit));
+
+                chips.SelectedItem = ChipType.Chip_MBI5039;
+                Assert.Equal(0, config.ScanBoardProp.StandardLedModuleProp.DriverTypePro);
             }));
         }
 
