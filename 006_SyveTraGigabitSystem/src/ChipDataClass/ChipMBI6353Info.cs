@@ -19,6 +19,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.CommonSetting
 
         public override ChipType ChipType => new ChipType(GlobalEnum.LcdType.MBI6353);
 
+        public override string ChipName => "MBI6353";
+
         public override bool IsPWMChip => true;
 
         public override byte ChannelNumPerChip { get; set; } = 16;
