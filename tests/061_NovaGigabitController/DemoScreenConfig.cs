@@ -27,14 +27,21 @@ namespace Tests.NovaGigabitController
             return (T)owner.GetType().GetField(name, Flags | BindingFlags.Public).GetValue(owner);
         }
 
-        /// <summary>Pumps the window messages until done, at most tries x 25 ms.</summary>
-        internal static void WaitFor(Func<bool> done, int tries = 400)
+        /// <summary>Pumps the window messages until done, at most tries x 25 ms; whether it is done.</summary>
+        internal static bool Pump(Func<bool> done, int tries)
         {
             for (int i = 0; i < tries && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(25);
             }
+            return done();
+        }
+
+        /// <summary>Pumps the window messages until done, at most tries x 25 ms; fails the test when it is not done by then.</summary>
+        internal static void WaitFor(Func<bool> done, int tries = 400)
+        {
+            Assert.True(Pump(done, tries), "not done after " + tries * 25 + " ms");
         }
 
         /// <summary>The demo cards keep what is written only in flash files that exist (175 ships them empty).</summary>
@@ -53,7 +60,9 @@ namespace Tests.NovaGigabitController
 
         /// <summary>
         /// What FormMain's load sets up beside the window (the re-register timer, the receiving card's properties,
-        /// the chip table), then FormMain's own demo entry and the message window on the demo controller.
+        /// the chip table), then FormMain's own demo entry and the message window on the demo controller; returned
+        /// once the entry's read of the cards has published the dictionary it filled (a later answer would put
+        /// back what the cards held before the test's sends).
         /// </summary>
         internal static LCTServerProxyTest EnterDemo(FormMain main)
         {
@@ -63,6 +72,7 @@ namespace Tests.NovaGigabitController
             typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
             LCTServerProxyTest demo = Assert.IsType<LCTServerProxyTest>(main.Proxy);
             typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(demo));
+            WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, Field<object>(main, "_tempCommPortLedDisplayDict")));
             return demo;
         }
 

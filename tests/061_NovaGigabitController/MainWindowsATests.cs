@@ -39,19 +39,9 @@ namespace Tests.NovaGigabitController.MainWindowsA
             typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
             typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(main.Proxy));
             Click(main, "ToolStripMenuItem_enterDemo_Click");
-            // Entering demo mode reads the cards twice (its reconnect and its own equipment change):
-            // the screens are taken as read once the published dictionary stays the same for 0.5 s.
-            object read = null;
-            DateTime since = DateTime.Now;
-            WaitFor(() =>
-            {
-                if (!ReferenceEquals(read, main.AllCommPortLedDisplayDic))
-                {
-                    read = main.AllCommPortLedDisplayDic;
-                    since = DateTime.Now;
-                }
-                return read != null && DateTime.Now - since > TimeSpan.FromMilliseconds(500);
-            });
+            // Entering demo mode reads the cards (its own equipment change); once that read's last answer has
+            // published the dictionary it filled, it no longer replaces the screens a test sets.
+            WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, Field<object>(main, "_tempCommPortLedDisplayDict")));
             return main;
         }
 
@@ -65,12 +55,35 @@ namespace Tests.NovaGigabitController.MainWindowsA
             return (T)window.GetType().GetField(name, Flags).GetValue(window);
         }
 
+        /// <summary>Pumps the window messages until done, at most 250 x 20 ms; fails the test when it is not done by then.</summary>
         private static void WaitFor(Func<bool> done)
         {
             for (int i = 0; i < 250 && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
+            }
+            Assert.True(done(), "not done after 5 s");
+        }
+
+        /// <summary>
+        /// The window's send, and then the demo controller's answer to its package of that tag (the window
+        /// itself waits for none): what is read back after it was written.
+        /// </summary>
+        private static void Answered(ILCTServerBaseProxy proxy, string tag, Action send)
+        {
+            SyveTra.GigabitSystem.Test.LCTServerProxyTest demo = Assert.IsType<SyveTra.GigabitSystem.Test.LCTServerProxyTest>(proxy);
+            bool answered = false;
+            CompletePackageRequestEventHandler seen = (s, e) => answered |= e.Request.Tag == tag;
+            demo.BroadcastRecvedReplyEvent1 += seen;
+            try
+            {
+                send();
+                WaitFor(() => answered);
+            }
+            finally
+            {
+                demo.BroadcastRecvedReplyEvent1 -= seen;
             }
         }
 
@@ -93,10 +106,11 @@ namespace Tests.NovaGigabitController.MainWindowsA
         /// <summary>The first byte read back from the receiving card at sender 0, port 0, card 0.</summary>
         private static int ReadScanner(ILCTServerBaseProxy proxy, Func<CompletePackageRequestEventHandler, PackageRequestReadData> read)
         {
-            AutoResetEvent replied = new AutoResetEvent(false);
-            PackageRequestReadData pack = read((s, e) => replied.Set());
+            bool replied = false;
+            PackageRequestReadData pack = read((s, e) => replied = true);
             proxy.SendRequestReadData(pack);
-            Assert.True(replied.WaitOne(5000));
+            // Pumped: an answer queued before it may be handed to the window thread (FormMain's own reads).
+            WaitFor(() => replied);
             return pack.Data[0];
         }
 
@@ -124,6 +138,8 @@ namespace Tests.NovaGigabitController.MainWindowsA
                     Func<string, string> press = button =>
                     {
                         Click(ctrl, button);
+                        // The operation began (it clears the state it shows on its answer).
+                        Assert.Equal(string.Empty, state.Text);
                         WaitFor(() => state.Text != string.Empty);
                         return state.Text;
                     };
@@ -137,7 +153,7 @@ namespace Tests.NovaGigabitController.MainWindowsA
                     Assert.Equal(0xFF, ReadScanner(proxy, h => TGProtocolParser.ReadLockMode("COM99", 0, 0, 0, 1000, "", null, h)));
 
                     Field<ComboBox>(ctrl, "comboBox_TestMode").SelectedIndex = 1;
-                    Click(ctrl, "crystalButton_SendTestMode_Click");
+                    Answered(proxy, "SetSelfTestMode", () => Click(ctrl, "crystalButton_SendTestMode_Click"));
                     Assert.Equal((int)TestMode.Red_Mode, ReadScanner(proxy, h => TGProtocolParser.ReadSelfTestMode("COM99", 0, 0, 0, 1000, "", null, h)));
                     ctrl.Close();
                     proxy.Terminate();
@@ -180,7 +196,7 @@ namespace Tests.NovaGigabitController.MainWindowsA
                     Assert.Equal("5A", data.Text);
 
                     Field<ComboBox>(selfTest, "comboBox_TestMode").SelectedIndex = 4;
-                    Click(selfTest, "crystalButton_SendTestMode_Click");
+                    Answered(proxy, "SetSelfTestMode", () => Click(selfTest, "crystalButton_SendTestMode_Click"));
                     Assert.Equal((int)TestMode.White_Mode, ReadScanner(proxy, h => TGProtocolParser.ReadSelfTestMode("COM99", 0, 0, 0, 1000, "", null, h)));
                     selfTest.Close();
                     proxy.Terminate();

@@ -61,6 +61,8 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     // Sent from the screen page, which takes the screen from its grid.
                     TabControl tabs = Field<TabControl>(config, "tabControl_LEDSCreenConfig");
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    // FormMain takes the port's screens once the send is answered.
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
                     Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_SendToScanBd").PerformClick();
                     WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
                     // Receiving card: the module size, sent to the cards with the page's own button.
@@ -92,6 +94,8 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     config = OpenScreenConfig(main);
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_ReceiveCard");
                     Field<Button>(scanBoard, "crystalButton_ReadFromHW").PerformClick();
+                    // The read began (正在读取…); its answer puts the page's result in place of that text.
+                    Assert.StartsWith("正在", sendResult.Text);
                     WaitFor(() => !sendResult.Text.StartsWith("正在"));
 
                     StandardLEDDisplayInfo read = Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(config.LEDDisplayInfo));

@@ -154,7 +154,7 @@ namespace Tests.SyveTraGigabitSystemUI276
                 ComboBox chips = Field<ComboBox>(page, "comboBox_DriverChip");
                 chips.SelectedItem = chips.Items.Cast<object>().Single(c => c.ToString() == chip);
                 Assert.Equal(pageName, Assert.Single(Field<Panel>(page, "panel_ChipPage").Controls.Cast<Control>()).GetType().Name);
-                WaitFor(() => thrown.Count > 0, 20);
+                Pump(() => thrown.Count > 0, 20);
             }))));
         }
 
