@@ -12,6 +12,11 @@ namespace Nova.Lct.Framework.Global
         private static Form _processForm;
 
         /// <summary>
+        /// 提示所在的窗口：其他线程（回复的回调）关闭提示时，在它的线程上关闭
+        /// </summary>
+        private static Form _owner;
+
+        /// <summary>
         /// 显示处理中提示；已有提示时先关闭它
         /// </summary>
         public static void ShowProcessForm(Form owner, string message, bool canClose)
@@ -28,6 +33,7 @@ namespace Nova.Lct.Framework.Global
                 Height = 100,
             };
             form.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
+            _owner = owner;
             _processForm = form;
             form.Show(owner);
         }
@@ -38,10 +44,20 @@ namespace Nova.Lct.Framework.Global
         public static void CloseProcessForm()
         {
             Form form = _processForm;
+            Form owner = _owner;
             _processForm = null;
             if (form != null && !form.IsDisposed)
             {
-                form.Close();
+                // A reply that comes late closes the tip then shown, perhaps still being made: closed on
+                // the reply's thread, it was disposed under its Show, which waited for its window for ever.
+                if (owner != null && owner.IsHandleCreated && owner.InvokeRequired)
+                {
+                    owner.BeginInvoke(new MethodInvoker(form.Close));
+                }
+                else
+                {
+                    form.Close();
+                }
             }
         }
 
