@@ -11,6 +11,9 @@ namespace Nova.Lct.Framework.Global
     {
         private static Form _processForm;
 
+        /// <summary>The tip window whose Show is running (Mono pumps this thread's messages inside it).</summary>
+        private static Form _showingForm;
+
         /// <summary>
         /// 显示处理中提示；已有提示时先关闭它
         /// </summary>
@@ -29,7 +32,15 @@ namespace Nova.Lct.Framework.Global
             };
             form.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
             _processForm = form;
+            Form showing = _showingForm;
+            _showingForm = form;
             form.Show(owner);
+            _showingForm = showing;
+            // The work ended while the window was being shown (its close ran inside Show): it is closed now.
+            if (_processForm != form)
+            {
+                form.Close();
+            }
         }
 
         /// <summary>
@@ -39,7 +50,9 @@ namespace Nova.Lct.Framework.Global
         {
             Form form = _processForm;
             _processForm = null;
-            if (form != null && !form.IsDisposed)
+            // A window still being shown is closed by ShowProcessForm once its Show returns: closed inside it,
+            // it is disposed before it is mapped, and Mono waits for its WM_SHOWWINDOW for ever.
+            if (form != null && form != _showingForm && !form.IsDisposed)
             {
                 form.Close();
             }
