@@ -27,16 +27,12 @@ namespace Tests.ChipGroupManager
             }
             Assert.NotNull(dir);
             string outChipLib = Path.Combine(dir.FullName, "out", "ChipLib");
-            string chipLib = Path.Combine(Application.StartupPath, "ChipLib");
             var copies = new List<string>();
             try
             {
-                Directory.CreateDirectory(chipLib);
                 foreach (string name in new[] { "SyveTra.GigabitSystem.ChipDataClass.196.dll", "SyveTra.GigabitSystem.ChipDataClass.257.dll" })
                 {
-                    string copy = Path.Combine(chipLib, "UiTest194." + name);
-                    File.Copy(Path.Combine(outChipLib, name), copy, true);
-                    copies.Add(copy);
+                    copies.Add(Tests.ChipLibLoader.ChipLibFiles.Copy(Path.Combine(outChipLib, name), "UiTest194." + name));
                 }
                 // ChipUIMaker scans ChipLib once, when first used (a test that builds the main window may have
                 // done so before the copies were placed): it scans again here.

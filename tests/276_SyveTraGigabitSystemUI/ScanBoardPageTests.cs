@@ -73,12 +73,9 @@ namespace Tests.SyveTraGigabitSystemUI276
                 dir = dir.Parent;
             }
             Assert.NotNull(dir);
-            string chipLib = Path.Combine(Application.StartupPath, "ChipLib");
-            string copy = Path.Combine(chipLib, "UiTest276." + plugIn);
+            string copy = Tests.ChipLibLoader.ChipLibFiles.Copy(Path.Combine(dir.FullName, "out", "ChipLib", plugIn), "UiTest276." + plugIn);
             try
             {
-                Directory.CreateDirectory(chipLib);
-                File.Copy(Path.Combine(dir.FullName, "out", "ChipLib", plugIn), copy, true);
                 // The chip data and chip page makers scan ChipLib once, when first used: they scan again with the copy in place.
                 foreach (Type maker in new[] { typeof(ChipDataMaker), typeof(ChipUIMaker) })
                 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Microsoft.CSharp;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
+using Tests.ChipLibLoader;
 using Xunit;
 
 namespace Tests.GigabitSystemHub
@@ -54,21 +55,21 @@ namespace LoaderTestChip
         [Fact]
         public void TheLoaderFindsAChipAssemblyPlacedInChipLib()
         {
-            string chipLib = Path.Combine(Application.StartupPath, "ChipLib");
-            bool made = !Directory.Exists(chipLib);
-            string dll = Path.Combine(chipLib, "SyveTra.GigabitSystem.ChipDataClass.LoaderTest" + Guid.NewGuid().ToString("N") + ".dll");
-            Directory.CreateDirectory(chipLib);
+            string name = "SyveTra.GigabitSystem.ChipDataClass.LoaderTest" + Guid.NewGuid().ToString("N") + ".dll";
+            string output = Path.Combine(Path.GetTempPath(), name);
+            string dll = null, broken = null;
             try
             {
-                var options = new CompilerParameters { OutputAssembly = dll, GenerateInMemory = false };
+                var options = new CompilerParameters { OutputAssembly = output, GenerateInMemory = false };
                 options.ReferencedAssemblies.Add("System.dll");
                 options.ReferencedAssemblies.Add(typeof(ChipInfoBase).Assembly.Location);
                 options.ReferencedAssemblies.Add(typeof(ChipType).Assembly.Location);
                 CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(options, ChipSource);
                 Assert.False(built.Errors.HasErrors, built.Errors.Count > 0 ? built.Errors[0].ToString() : "");
 
+                dll = ChipLibFiles.Copy(output, name);
                 // A damaged chip file beside it is skipped; the good one still loads.
-                File.WriteAllText(Path.Combine(chipLib, "Broken" + Guid.NewGuid().ToString("N") + "Chip.dll"), "not an assembly");
+                broken = ChipLibFiles.Place("BrokenChip.dll", part => File.WriteAllText(part, "not an assembly"));
 
                 object loader = NewLoader();
                 ChipType chip = new ChipType(TestChipCode);
@@ -91,12 +92,9 @@ namespace LoaderTestChip
             }
             finally
             {
-                if (made) Directory.Delete(chipLib, true);
-                else
-                {
-                    File.Delete(dll);
-                    foreach (string broken in Directory.GetFiles(chipLib, "Broken*Chip.dll")) File.Delete(broken);
-                }
+                File.Delete(output);
+                if (dll != null) File.Delete(dll);
+                if (broken != null) File.Delete(broken);
             }
         }
     }

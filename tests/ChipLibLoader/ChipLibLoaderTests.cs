@@ -23,27 +23,18 @@ namespace Tests.ChipLibLoader
         {
             // The loader reads <program folder>\ChipLib; the copies are removed again afterwards.
             string outChipLib = FindOutChipLib();
-            string chipLib = Path.Combine(Application.StartupPath, "ChipLib");
-            bool made = !Directory.Exists(chipLib);
-            Directory.CreateDirectory(chipLib);
             var copies = new List<string>();
             try
             {
                 foreach (string dll in Directory.GetFiles(outChipLib, "*Chip*.dll"))
                 {
-                    string copy = Path.Combine(chipLib, Path.GetFileName(dll));
-                    File.Copy(dll, copy, true);
-                    copies.Add(copy);
+                    copies.Add(ChipLibFiles.Copy(dll, Path.GetFileName(dll)));
                 }
                 return Activator.CreateInstance(loader, true);
             }
             finally
             {
                 copies.ForEach(File.Delete);
-                if (made && Directory.GetFileSystemEntries(chipLib).Length == 0)
-                {
-                    Directory.Delete(chipLib);
-                }
             }
         }
 
