@@ -21,10 +21,17 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public static void Delay(int milliseconds, int interval)
         {
+            // Messages are pumped only on a thread that shows windows (it holds the WinForms synchronization
+            // context): on a worker thread Mono's DoEvents paints the windows that thread made earlier (a pool
+            // thread that ran a window before), beside the UI thread, and two threads in GDI+ corrupt its heap.
+            bool pump = SynchronizationContext.Current is WindowsFormsSynchronizationContext;
             Stopwatch watch = Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < milliseconds)
             {
-                Application.DoEvents();
+                if (pump)
+                {
+                    Application.DoEvents();
+                }
                 Thread.Sleep(interval);
             }
         }
