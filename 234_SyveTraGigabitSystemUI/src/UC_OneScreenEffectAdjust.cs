@@ -157,6 +157,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_OneScreenEffectAdjust(ILCTServerBaseProxy serverProxy, PhysicalDisplayInfo physicalDisplayInfo, bool isShow3D, SenderProperty senderProperty, OperationMessageForm oper)
         {
             InitializeComponent();
+            _uiThread = System.Threading.Thread.CurrentThread;
             _oper = oper;
             _vm.Initialize(serverProxy, physicalDisplayInfo, this);
             //接收信息回调函数
@@ -248,6 +249,8 @@ namespace SyveTra.GigabitSystem.UI
             dataGridView_NetInfo.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
 
+        private readonly System.Threading.Thread _uiThread;
+
         /// <summary>
         /// 写网络信息到窗体中
         /// </summary>
@@ -255,7 +258,10 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="infoClr">网络状态颜色</param>
         private void WriteNetInfoToList(string strInfo, System.Drawing.Color infoClr)
         {
-            if (!this.InvokeRequired)
+            // Written on the thread that built the page: Mono's InvokeRequired stays false until the page's own handle
+            // exists, so replies that came before the window was shown wrote to the grid on the reply thread and made
+            // its handles there, beside the UI thread.
+            if (System.Threading.Thread.CurrentThread == _uiThread)
             {
                 try
                 {
@@ -295,6 +301,14 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 NotifyCommInfoDele dec = WriteNetInfoToList;
+                if (!IsHandleCreated && (TopLevelControl == null || !TopLevelControl.IsHandleCreated))
+                {
+                    // No window to invoke on yet: the entry is written on the page's thread once the page has its handle.
+                    EventHandler created = null;
+                    created = (s, e) => { HandleCreated -= created; BeginInvoke(dec, strInfo, infoClr); };
+                    HandleCreated += created;
+                    return;
+                }
                 this.Invoke(dec, new object[] { strInfo, infoClr });
             }
         }
