@@ -11,6 +11,9 @@ namespace Nova.Lct.Framework.Global
     {
         private static Form _processForm;
 
+        /// <summary>The tip window whose Show is running (Mono pumps this thread's messages inside it).</summary>
+        private static Form _showingForm;
+
         /// <summary>
         /// 提示所在的窗口：其他线程（回复的回调）关闭提示时，在它的线程上关闭
         /// </summary>
@@ -35,7 +38,15 @@ namespace Nova.Lct.Framework.Global
             form.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
             _owner = owner;
             _processForm = form;
+            Form showing = _showingForm;
+            _showingForm = form;
             form.Show(owner);
+            _showingForm = showing;
+            // The work ended while the window was being shown (its close ran inside Show): it is closed now.
+            if (_processForm != form)
+            {
+                form.Close();
+            }
         }
 
         /// <summary>
@@ -46,7 +57,9 @@ namespace Nova.Lct.Framework.Global
             Form form = _processForm;
             Form owner = _owner;
             _processForm = null;
-            if (form != null && !form.IsDisposed)
+            // A window still being shown is closed by ShowProcessForm once its Show returns: closed inside it,
+            // it is disposed before it is mapped, and Mono waits for its WM_SHOWWINDOW for ever.
+            if (form != null && form != _showingForm && !form.IsDisposed)
             {
                 // A reply that comes late closes the tip then shown, perhaps still being made: closed on
                 // the reply's thread, it was disposed under its Show, which waited for its window for ever.
