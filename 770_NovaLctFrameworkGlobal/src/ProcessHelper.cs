@@ -37,9 +37,9 @@ namespace Nova.Lct.Framework.Global
             };
             form.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter });
             _owner = owner;
-            _processForm = form;
             Form showing = _showingForm;
             _showingForm = form;
+            _processForm = form;
             form.Show(owner);
             _showingForm = showing;
             // The work ended while the window was being shown (its close ran inside Show): it is closed now.
@@ -57,20 +57,31 @@ namespace Nova.Lct.Framework.Global
             Form form = _processForm;
             Form owner = _owner;
             _processForm = null;
-            // A window still being shown is closed by ShowProcessForm once its Show returns: closed inside it,
-            // it is disposed before it is mapped, and Mono waits for its WM_SHOWWINDOW for ever.
-            if (form != null && form != _showingForm && !form.IsDisposed)
+            if (form == null)
             {
-                // A reply that comes late closes the tip then shown, perhaps still being made: closed on
-                // the reply's thread, it was disposed under its Show, which waited for its window for ever.
-                if (owner != null && owner.IsHandleCreated && owner.InvokeRequired)
-                {
-                    owner.BeginInvoke(new MethodInvoker(form.Close));
-                }
-                else
-                {
-                    form.Close();
-                }
+                return;
+            }
+            // A reply that comes late closes the tip then shown, perhaps still being made: closed on
+            // the reply's thread, it was disposed under its Show, which waited for its window for ever.
+            if (owner != null && owner.IsHandleCreated && owner.InvokeRequired)
+            {
+                owner.BeginInvoke(new MethodInvoker(() => Close(form)));
+            }
+            else
+            {
+                Close(form);
+            }
+        }
+
+        /// <summary>
+        /// A window still being shown is closed by ShowProcessForm once its Show returns: closed inside it,
+        /// it is disposed before it is mapped, and Mono waits for its WM_SHOWWINDOW for ever.
+        /// </summary>
+        private static void Close(Form form)
+        {
+            if (form != _showingForm && !form.IsDisposed)
+            {
+                form.Close();
             }
         }
 
