@@ -258,10 +258,12 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="infoClr">网络状态颜色</param>
         private void WriteNetInfoToList(string strInfo, System.Drawing.Color infoClr)
         {
-            // Written on the thread that built the page: Mono's InvokeRequired stays false until the page's own handle
-            // exists, so replies that came before the window was shown wrote to the grid on the reply thread and made
-            // its handles there, beside the UI thread.
-            if (System.Threading.Thread.CurrentThread == _uiThread)
+            // Written on the thread of the page's window (its own handle, else its form's; before either exists, the
+            // thread that built the page): Mono's InvokeRequired stays false until the page's own handle exists, so
+            // replies that came before the window was shown wrote to the grid on the reply thread and made its handles
+            // there, beside the UI thread; and Mono's Invoke on a page without a handle runs on the calling thread.
+            System.Windows.Forms.Control owner = IsHandleCreated || TopLevelControl == null ? this : TopLevelControl;
+            if (owner.IsHandleCreated ? !owner.InvokeRequired : System.Threading.Thread.CurrentThread == _uiThread)
             {
                 try
                 {
@@ -301,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 NotifyCommInfoDele dec = WriteNetInfoToList;
-                if (!IsHandleCreated && (TopLevelControl == null || !TopLevelControl.IsHandleCreated))
+                if (!owner.IsHandleCreated)
                 {
                     // No window to invoke on yet: the entry is written on the page's thread once the page has its handle.
                     EventHandler created = null;
@@ -309,7 +311,7 @@ namespace SyveTra.GigabitSystem.UI
                     HandleCreated += created;
                     return;
                 }
-                this.Invoke(dec, new object[] { strInfo, infoClr });
+                owner.Invoke(dec, new object[] { strInfo, infoClr });
             }
         }
 
