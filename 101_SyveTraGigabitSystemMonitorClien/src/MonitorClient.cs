@@ -1623,6 +1623,9 @@ namespace SyveTra.GigabitSystem.MonitorClientManager
                 // 以下2行代码必须，且先后顺序
                 _clientConnTimer.Change(-1, -1);
                 _clientConnTimer.Dispose();
+                // The liveness timer and the save watchdog end with the client; Instance() builds the next one with its own.
+                _monitorAliveTimer.Dispose();
+                _timer.Dispose();
 
                 if (null != _dataClient)
                 {

@@ -11,12 +11,18 @@ using Xunit;
 
 namespace Tests.MonitorClientManager
 {
-    public class MonitorClientTests
+    public class MonitorClientTests : IDisposable
     {
         static MonitorClientTests()
         {
             // The client's liveness timer reads this setting every 3 s.
             Config.SetSetting("MonitorCallbackTime", "30");
+        }
+
+        /// <summary>The client a test made (its reconnect and liveness timers, a save's watchdog) ends with the test.</summary>
+        public void Dispose()
+        {
+            MonitorClient.Instance().Dispose();
         }
 
         // Hands a command to the client as the monitor would send it.
