@@ -110,6 +110,7 @@ namespace Tests.NovaGigabitController.B
                 typeof(FormMain).GetField("_reRegisterTimer", flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
                 MethodInfo enterDemo = typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", flags);
                 enterDemo.Invoke(main, new object[] { null, EventArgs.Empty });
+                DemoScreenConfig.EndWith(main);
 
                 var demo = Assert.IsType<SyveTra.GigabitSystem.Test.LCTServerProxyTest>(main.Proxy);
                 Assert.True(demo.IsRegisted);

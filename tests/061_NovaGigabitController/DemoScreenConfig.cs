@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Nova.GigabitController;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.MonitorClientManager;
 using SyveTra.GigabitSystem.Test;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
@@ -72,8 +73,24 @@ namespace Tests.NovaGigabitController
             typeof(FormMain).GetMethod("ToolStripMenuItem_enterDemo_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
             LCTServerProxyTest demo = Assert.IsType<LCTServerProxyTest>(main.Proxy);
             typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(demo));
+            EndWith(main);
             WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, Field<object>(main, "_tempCommPortLedDisplayDict")));
             return demo;
+        }
+
+        /// <summary>
+        /// What a test starts beside FormMain in demo mode ends when the test disposes FormMain, also after a failure:
+        /// the demo controller's reply thread, the message window the test made, and the monitoring client that
+        /// FormMain's handlers made (FormMain's closing ends it, which the test does not run).
+        /// </summary>
+        internal static void EndWith(FormMain main)
+        {
+            main.Disposed += (s, e) =>
+            {
+                main.Proxy.Terminate();
+                Field<Form>(main, "_commuMessageForm")?.Dispose();
+                MonitorClient.Instance().Dispose();
+            };
         }
 
         /// <summary>From now on the timer answers the message boxes (e.g. the save's "back up the configuration?") no.</summary>

@@ -35,14 +35,23 @@ namespace Tests.NovaGigabitController.MainWindowsA
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
             }
             FormMain main = new FormMain();
-            Assert.NotEqual(IntPtr.Zero, main.Handle);
-            typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
-            typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(main.Proxy));
-            Click(main, "ToolStripMenuItem_enterDemo_Click");
-            // Entering demo mode reads the cards (its own equipment change); once that read's last answer has
-            // published the dictionary it filled, it no longer replaces the screens a test sets.
-            WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, Field<object>(main, "_tempCommPortLedDisplayDict")));
-            return main;
+            try
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
+                typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(main.Proxy));
+                Click(main, "ToolStripMenuItem_enterDemo_Click");
+                DemoScreenConfig.EndWith(main);
+                // Entering demo mode reads the cards (its own equipment change); once that read's last answer has
+                // published the dictionary it filled, it no longer replaces the screens a test sets.
+                WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, Field<object>(main, "_tempCommPortLedDisplayDict")));
+                return main;
+            }
+            catch
+            {
+                main.Dispose();
+                throw;
+            }
         }
 
         private static void Click(object window, string handler)
@@ -221,31 +230,33 @@ namespace Tests.NovaGigabitController.MainWindowsA
                 string[] versions = null, functions = null;
                 string state = null;
                 DateTime readAt = DateTime.MaxValue;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
                 {
-                    window = Field<SyveTra.GigabitSystem.UI.Frm_HWInfo>(main, "_frmHwInfo");
-                    if (window == null || !window.Visible)
+                    timer.Tick += (s, e) =>
                     {
-                        return;
-                    }
-                    if (readAt == DateTime.MaxValue)
-                    {
-                        readAt = DateTime.Now;
-                        Click(window, "crystalButton_Read_Click");
-                        return;
-                    }
-                    state = Field<Label>(window, "label_State").Text;
-                    if (state == "读取完成" || DateTime.Now - readAt > TimeSpan.FromSeconds(20))
-                    {
-                        timer.Stop();
-                        versions = Field<ListView>(window, "listView_Version").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
-                        functions = Field<ListView>(window, "listView_Function").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
-                        window.Close();
-                    }
-                };
-                timer.Start();
-                Click(main, "ToolStripMenuItem_hwInfo_Click");
+                        window = Field<SyveTra.GigabitSystem.UI.Frm_HWInfo>(main, "_frmHwInfo");
+                        if (window == null || !window.Visible)
+                        {
+                            return;
+                        }
+                        if (readAt == DateTime.MaxValue)
+                        {
+                            readAt = DateTime.Now;
+                            Click(window, "crystalButton_Read_Click");
+                            return;
+                        }
+                        state = Field<Label>(window, "label_State").Text;
+                        if (state == "读取完成" || DateTime.Now - readAt > TimeSpan.FromSeconds(20))
+                        {
+                            timer.Stop();
+                            versions = Field<ListView>(window, "listView_Version").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
+                            functions = Field<ListView>(window, "listView_Function").Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text))).ToArray();
+                            window.Close();
+                        }
+                    };
+                    timer.Start();
+                    Click(main, "ToolStripMenuItem_hwInfo_Click");
+                }
                 Assert.Equal("读取完成", state);
                 // The chosen card (sender 1, port 1, receiving card 1); an erased demo card reads as 0xFF.
                 Assert.Equal(new[] { "Sender", "ScannerFPGA", "ScannerMCU", "Sender3DFPGA", "Sender3DMCU" }, versions.Select(v => v.Split('|')[3]));

@@ -37,6 +37,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
             // What FormMain's load sets before any module window is shown: the message list and the font.
             typeof(FormMain).GetField("_commuMessageForm", Flags).SetValue(main, new Form_CommunicationMessage(main.Proxy));
             typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
+            DemoScreenConfig.EndWith(main);
             return main;
         }
 
@@ -85,12 +86,14 @@ namespace Tests.NovaGigabitController.MainWindowsB
             {
                 using (FormMain main = DemoMain())
                 {
-                    WhenShown<FrmPingBossHWConfig>(dialog =>
+                    using (WhenShown<FrmPingBossHWConfig>(dialog =>
                     {
                         Find<ComboBox>(dialog, "comboBox_EnableSaveBackUpAfterToHW").SelectedItem = "AND";
                         Find<Button>(dialog, "crystalButton_Save").PerformClick();
-                    });
-                    Invoke(main, "toolStripButton_selfConfig_Click");
+                    }))
+                    {
+                        Invoke(main, "toolStripButton_selfConfig_Click");
+                    }
 
                     Assert.True(SystemConfigHelper.EnableSaveBackUpAfterToHW_AND);
                     Assert.Equal("成功", ((FrmPingBossHWConfig)typeof(FormMain).GetField("_PingBossConfig", Flags).GetValue(main)).PiontHashtable["result_var"]);
@@ -116,8 +119,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
         {
             using (FormMain main = DemoMain())
             {
-                WhenShown<FrmPingBossHWConfig>(dialog => Find<Button>(dialog, "crystalButton_Cancel").PerformClick());
-                Invoke(main, "toolStripButton_selfConfig_Click");
+                using (WhenShown<FrmPingBossHWConfig>(dialog => Find<Button>(dialog, "crystalButton_Cancel").PerformClick()))
+                {
+                    Invoke(main, "toolStripButton_selfConfig_Click");
+                }
 
                 Assert.Null(((FrmPingBossHWConfig)typeof(FormMain).GetField("_PingBossConfig", Flags).GetValue(main)).PiontHashtable);
                 ((LCTServerProxyTest)main.Proxy).Terminate();
@@ -142,7 +147,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 using (FormMain main = DemoMain())
                 {
                     string[][] rows = null;
-                    WhenShown<SenderStateForm>(window =>
+                    using (WhenShown<SenderStateForm>(window =>
                     {
                         Label result = Find<Label>(window, "label_Result");
                         for (int i = 0; i < 100 && result.Text == ""; i++)
@@ -153,8 +158,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         rows = Find<DataGridView>(window, "dataGridView_Sender").Rows.Cast<DataGridViewRow>()
                             .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()).ToArray();
                         window.Close();
-                    });
-                    Invoke(main, "EquiSetToolStripMenuItem_Click");
+                    }))
+                    {
+                        Invoke(main, "EquiSetToolStripMenuItem_Click");
+                    }
 
                     Assert.Equal(new[] { "COM99", "1", "1", "已连接" }, rows[0]);
                     Assert.Equal(new[] { "COM99", "1", "2", "未连接" }, rows[1]);
@@ -203,15 +210,17 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
                 int clientHeight = 0, room = 0;
                 Dictionary<string, int> bottoms = null;
-                WhenShown<Form_ScreenEffectAdjust>(window =>
+                using (WhenShown<Form_ScreenEffectAdjust>(window =>
                 {
                     clientHeight = window.ClientSize.Height;
                     Panel sections = Find<Panel>(window, "panel_ParameterSetting");
                     room = sections.ClientSize.Height;
                     bottoms = sections.Controls.Cast<Control>().Where(c => c.Visible).ToDictionary(c => c.Name, c => c.Bottom);
                     window.Close();
-                });
-                Invoke(main, "ToolStripMenuItem_screenEffectAdjust_Click");
+                }))
+                {
+                    Invoke(main, "ToolStripMenuItem_screenEffectAdjust_Click");
+                }
 
                 Assert.InRange(clientHeight, 1, 900);
                 Assert.Contains("groupBox_Info", bottoms.Keys);
@@ -320,20 +329,24 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 using (FormMain main = new FormMain())
                 {
                     bool opensNew = false;
-                    WhenShown<Frm_TestToolSet>(window =>
+                    using (WhenShown<Frm_TestToolSet>(window =>
                     {
                         opensNew = Find<RadioButton>(window, "radioButton_new").Checked;
                         Find<RadioButton>(window, "radioButton_old").Checked = true;
                         Find<Nova.Control.CrystalButton>(window, "crystalButton_save").PerformClick();
-                    });
-                    Invoke(main, "ToolStripMenuItem_TestToolSet_Click");
+                    }))
+                    {
+                        Invoke(main, "ToolStripMenuItem_TestToolSet_Click");
+                    }
                     bool saved = false;
-                    WhenShown<Frm_TestToolSet>(window =>
+                    using (WhenShown<Frm_TestToolSet>(window =>
                     {
                         saved = Find<RadioButton>(window, "radioButton_old").Checked;
                         window.Close();
-                    });
-                    Invoke(main, "ToolStripMenuItem_TestToolSet_Click");
+                    }))
+                    {
+                        Invoke(main, "ToolStripMenuItem_TestToolSet_Click");
+                    }
 
                     Assert.True(opensNew);
                     Assert.True(saved);

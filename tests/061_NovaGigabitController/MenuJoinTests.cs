@@ -40,17 +40,24 @@ namespace Tests.NovaGigabitController.MenuJoins
             Set("_reRegisterTimer", new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
             Handler("ToolStripMenuItem_enterDemo_Click");
             Set("_commuMessageForm", new Form_CommunicationMessage(_main.Proxy));
+            DemoScreenConfig.EndWith(_main);
             typeof(FormMain).GetMethod("UpdateLanguage", Flags, null, new[] { typeof(string) }, null).Invoke(_main, new object[] { "zh-CN" });
         }
 
         public void Dispose()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _main).ToList())
+            try
             {
-                form.Close();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != _main).ToList())
+                {
+                    form.Close();
+                }
+                _main.Proxy.Terminate();
             }
-            _main.Proxy.Terminate();
-            _main.Dispose();
+            finally
+            {
+                _main.Dispose();
+            }
         }
 
         private void Set(string field, object value)

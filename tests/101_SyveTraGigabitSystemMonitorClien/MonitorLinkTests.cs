@@ -88,6 +88,18 @@ namespace Tests.MonitorClientManager
         }
 
         /// <summary>
+        /// Ends what a test's client leaves: the client (its timers and link), then the broker that it started in this
+        /// process when the monitor that ran it went (RTClient logs in again and, finding none, starts one).
+        /// </summary>
+        private static void End(MonitorClient client)
+        {
+            client?.Dispose();
+            FieldInfo listener = typeof(RTClient).Assembly.GetType("Nova.Monitoring.Common.MonitoringServer").GetField("_listener", BindingFlags.Static | BindingFlags.NonPublic);
+            ((TcpListener)listener.GetValue(null))?.Stop();
+            listener.SetValue(null, null);
+        }
+
+        /// <summary>
         /// The monitor program from out/MonitorManager/ in a process of its own, on a port of its own:
         /// the controller's monitoring client (a MonitorClient of its own) joins it as OpenMonitor does,
         /// its command reaches the monitor's handler, its export request is answered, and the code the
@@ -103,10 +115,11 @@ namespace Tests.MonitorClientManager
             string log = Path.Combine(folder, "Log", "Monitor_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
             using (Process monitor = StartMonitor(folder, port))
             {
+                MonitorClient client = null;
                 try
                 {
                     Assert.True(WaitFor(() => Read(log).Contains("monitoring client login=True")), Read(log));
-                    MonitorClient client = Join(port);
+                    client = Join(port);
 
                     Assert.True(client.SendCommand((int)CommandCode.StopMonitorDataSend, string.Empty, null));
                     Assert.True(WaitFor(() => Read(log).Contains("Command received: StopMonitorDataSend")), Read(log));
@@ -119,6 +132,7 @@ namespace Tests.MonitorClientManager
                 }
                 finally
                 {
+                    End(client);
                     if (!monitor.HasExited)
                     {
                         monitor.Kill();
@@ -143,10 +157,11 @@ namespace Tests.MonitorClientManager
             Directory.CreateDirectory(folder);
             string log = Path.Combine(folder, "Log", "Monitor_" + DateTime.Now.ToString("yyyyMMdd") + ".log");
             Process monitor = StartMonitor(folder, port);
+            MonitorClient client = null;
             try
             {
                 Assert.True(WaitFor(() => Read(log).Contains("monitoring client login=True")), Read(log));
-                MonitorClient client = Join(port);
+                client = Join(port);
                 FieldInfo back = typeof(MonitorClient).GetField("_isNotifySystemDemo", BindingFlags.Instance | BindingFlags.NonPublic);
 
                 monitor.Kill();
@@ -160,6 +175,7 @@ namespace Tests.MonitorClientManager
             }
             finally
             {
+                End(client);
                 if (!monitor.HasExited)
                 {
                     monitor.Kill();

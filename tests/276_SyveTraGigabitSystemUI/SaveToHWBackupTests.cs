@@ -54,16 +54,16 @@ namespace Tests.SyveTraGigabitSystemUI276
             using (FormMain main = new FormMain())
             using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
             {
-                Assert.NotEqual(IntPtr.Zero, main.Handle);
-                var demo = EnterDemo(main);
-                boxes.Tick += (s, e) =>
-                {
-                    Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = b.Message.Contains("是否备份") ? DialogResult.OK : DialogResult.Cancel);
-                    Application.OpenForms.OfType<Form_SaveResultSucess_Solidify>().ToList().ForEach(f => { saved = true; f.DialogResult = DialogResult.OK; });
-                };
-                boxes.Start();
                 try
                 {
+                    Assert.NotEqual(IntPtr.Zero, main.Handle);
+                    EnterDemo(main);
+                    boxes.Tick += (s, e) =>
+                    {
+                        Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(b => b.DialogResult = b.Message.Contains("是否备份") ? DialogResult.OK : DialogResult.Cancel);
+                        Application.OpenForms.OfType<Form_SaveResultSucess_Solidify>().ToList().ForEach(f => { saved = true; f.DialogResult = DialogResult.OK; });
+                    };
+                    boxes.Start();
                     Func<bool> ready = () => File.Exists(log) && File.ReadAllText(log).Contains("monitoring client login=True");
                     WaitFor(ready, 2400);
                     Assert.True(ready());
@@ -100,11 +100,14 @@ namespace Tests.SyveTraGigabitSystemUI276
                 finally
                 {
                     boxes.Stop();
-                    demo.Terminate();
+                    main.Proxy?.Terminate();
                     MonitorClient.Instance().Dispose();
                     Environment.SetEnvironmentVariable("MONITORING_SERVER_PORT", ownPort);
-                    monitor.Kill();
-                    monitor.WaitForExit();
+                    if (!monitor.HasExited)
+                    {
+                        monitor.Kill();
+                        monitor.WaitForExit();
+                    }
                     Directory.Delete(folder, true);
                     if (Directory.Exists(backups)) Directory.Delete(backups, true);
                     Directory.Delete(SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH, true);
