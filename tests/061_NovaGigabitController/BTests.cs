@@ -52,6 +52,7 @@ namespace Tests.NovaGigabitController.B
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             string loaded = null;
+            bool exited;
             using (Process program = Process.Start(info))
             {
                 for (int i = 0; i < 240 && loaded == null && !program.HasExited; i++)
@@ -66,8 +67,11 @@ namespace Tests.NovaGigabitController.B
                         }
                     }
                 }
-                Assert.False(program.HasExited);
-                program.Kill();
+                exited = program.HasExited;
+                if (!exited)
+                {
+                    program.Kill();
+                }
             }
             // The server and the monitor that the start path runs from out/ end with the test too.
             foreach (string proc in Directory.GetDirectories("/proc"))
@@ -87,6 +91,7 @@ namespace Tests.NovaGigabitController.B
                     // gone meanwhile, or not a process
                 }
             }
+            Assert.False(exited);
             Assert.NotNull(loaded);
         }
 
