@@ -34,11 +34,14 @@ namespace Tests.CombineDisplayWatch
                 Assert.True(changed.WaitOne(10000));
 
                 watcher.StopWatcher();
-                changed.Reset();
-                // A change that the file watcher still hands on after the stop is ignored.
+                // A change that the file watcher still hands on after the stop is ignored. (A notification of the
+                // write that was past the check before the stop may still be raised on the watcher's thread.)
+                Thread handedOn = Thread.CurrentThread;
+                bool raised = false;
+                watcher.CombineDisplayFileIsChangedEvent += (s, e) => raised |= Thread.CurrentThread == handedOn;
                 typeof(CombineDisplayFileWatcher).GetMethod("FileChangedWatch_FileIsChangedEvent", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(watcher, new object[] { null, new FileSystemEventArgs(WatcherChangeTypes.Changed, dir, "combine.xml") });
-                Assert.False(changed.WaitOne(0));
+                Assert.False(raised);
             }
             finally
             {
