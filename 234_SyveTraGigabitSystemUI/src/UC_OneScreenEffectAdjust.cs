@@ -158,7 +158,6 @@ namespace SyveTra.GigabitSystem.UI
         {
             InitializeComponent();
             _uiThread = System.Threading.Thread.CurrentThread;
-            HandleCreated += (s, e) => _uiThread = System.Threading.Thread.CurrentThread;
             _oper = oper;
             _vm.Initialize(serverProxy, physicalDisplayInfo, this);
             //接收信息回调函数
@@ -250,7 +249,7 @@ namespace SyveTra.GigabitSystem.UI
             dataGridView_NetInfo.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
 
-        private System.Threading.Thread _uiThread;
+        private readonly System.Threading.Thread _uiThread;
 
         /// <summary>
         /// 写网络信息到窗体中
@@ -259,13 +258,12 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="infoClr">网络状态颜色</param>
         private void WriteNetInfoToList(string strInfo, System.Drawing.Color infoClr)
         {
-            // Written on the thread that made the page's window (before it has one, the thread that built the page):
-            // Mono's InvokeRequired stays false until the page's own handle exists, so replies that came before the
-            // window was shown wrote to the grid on the reply thread and made its handles there, beside the UI thread;
-            // Mono's Invoke on a page without a handle runs on the calling thread; and while Mono is still making a
-            // window (its children's windows and Load included), its InvokeRequired is false on every thread.
+            // Written on the thread of the page's window (its own handle, else its form's; before either exists, the
+            // thread that built the page): Mono's InvokeRequired stays false until the page's own handle exists, so
+            // replies that came before the window was shown wrote to the grid on the reply thread and made its handles
+            // there, beside the UI thread; and Mono's Invoke on a page without a handle runs on the calling thread.
             System.Windows.Forms.Control owner = IsHandleCreated || TopLevelControl == null ? this : TopLevelControl;
-            if (System.Threading.Thread.CurrentThread == _uiThread)
+            if (owner.IsHandleCreated ? !owner.InvokeRequired : System.Threading.Thread.CurrentThread == _uiThread)
             {
                 try
                 {
@@ -313,13 +311,7 @@ namespace SyveTra.GigabitSystem.UI
                     HandleCreated += created;
                     return;
                 }
-                if (owner.InvokeRequired)
-                {
-                    owner.Invoke(dec, new object[] { strInfo, infoClr });
-                    return;
-                }
-                // The window is still being made: the entry is posted to the thread making it.
-                owner.BeginInvoke(dec, strInfo, infoClr);
+                owner.Invoke(dec, new object[] { strInfo, infoClr });
             }
         }
 
