@@ -201,10 +201,15 @@ namespace SyveTra.GigabitSystem.UI
                 return name;
             }
             var member = ChipGroupManagerCore.GetChipMembers().FirstOrDefault(m => m.ChipId == chip);
-            var plugIn = ChipDataMaker.GetChipInfoBaseList().FirstOrDefault(c => c.ChipType == chip);
-            return member != null ? member.ChipName.Split('_').Last()
-                : MLCore.GetChipName((int)chip, out name) ? name
-                : plugIn?.ChipName ?? chip.ToString();
+            if (member != null)
+            {
+                return member.ChipName.Split('_').Last();
+            }
+            if (MLCore.GetChipName((int)chip, out name))
+            {
+                return name;
+            }
+            return ChipDataMaker.GetChipInfoBaseList().FirstOrDefault(c => c.ChipType == chip)?.ChipName ?? chip.ToString();
         }
 
         private void comboBox_DriverChip_Format(object sender, ListControlConvertEventArgs e)
