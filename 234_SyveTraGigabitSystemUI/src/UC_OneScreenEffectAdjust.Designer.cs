@@ -136,6 +136,7 @@ namespace SyveTra.GigabitSystem.UI
             this.label_HDRMode = new System.Windows.Forms.Label();
             this.backgroundWorker2 = new System.ComponentModel.BackgroundWorker();
             this.uCOneScreenEffectAdjustVMBindingSource.DataSource = typeof(UC_OneScreenEffectAdjust_VM);
+            this._netInfoSource.DataSource = typeof(NetInfo);
             this.SuspendLayout();
             this.groupBox_VideoCfg.Location = new System.Drawing.Point(3, 3);
             this.groupBox_VideoCfg.Size = new System.Drawing.Size(510, 78);

@@ -198,7 +198,8 @@ namespace Tests.NovaGigabitController.MainWindowsB
         /// <summary>
         /// control → screenEffectAdjust with a 2 x 1 screen on COM99 (handed to FormMain as the screen
         /// configuration's save hands it): the window takes its page's size, the tab control's 1284 less the
-        /// sections the screen does not show, and the page shows its sections whole.
+        /// sections the screen does not show, and the page shows its sections whole and its first message in
+        /// the Info grid.
         /// </summary>
         [Fact]
         public void ScreenEffectAdjust_OpensAtThePagesSize()
@@ -210,12 +211,15 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
                 int clientHeight = 0, room = 0;
                 Dictionary<string, int> bottoms = null;
+                string firstInfo = null;
                 using (WhenShown<Form_ScreenEffectAdjust>(window =>
                 {
                     clientHeight = window.ClientSize.Height;
                     Panel sections = Find<Panel>(window, "panel_ParameterSetting");
                     room = sections.ClientSize.Height;
                     bottoms = sections.Controls.Cast<Control>().Where(c => c.Visible).ToDictionary(c => c.Name, c => c.Bottom);
+                    DataGridView info = Find<DataGridView>(window, "dataGridView_NetInfo");
+                    firstInfo = info.Rows.Count > 0 ? info[0, 0].FormattedValue as string : null;
                     window.Close();
                 }))
                 {
@@ -225,6 +229,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 Assert.InRange(clientHeight, 1, 900);
                 Assert.Contains("groupBox_Info", bottoms.Keys);
                 Assert.All(bottoms.Values, bottom => Assert.InRange(bottom, 1, room));
+                Assert.False(string.IsNullOrEmpty(firstInfo));
                 ((LCTServerProxyTest)main.Proxy).Terminate();
             }
         }
