@@ -463,8 +463,8 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// The complex panel of the current screen starts its connect indices after those the
-        /// other screens already use.
+        /// The complex and standard panels of the current screen start their connect indices after
+        /// those the other screens already use.
         /// </summary>
         private void ApplyConnectIndexForCurrentScreen()
         {
@@ -478,6 +478,11 @@ namespace SyveTra.GigabitSystem.UI
             Dictionary<string, int> minConnectIndexList;
             GetMaxConnectIndex(_currentScreenIndex, out maxConnectIndexList, out minConnectIndexList);
             complex.SetStartConnectIndexInCurrentScreen(maxConnectIndexList, minConnectIndexList);
+            UC_LEDScreen_Standard standard = screen.UcLedScreenDic.Value[LEDDisplyType.StandardType] as UC_LEDScreen_Standard;
+            if (standard != null)
+            {
+                standard.SetStartConnectIndexInCurrentScreen(maxConnectIndexList, minConnectIndexList);
+            }
         }
 
         /// <summary>Writes the master (or backup) flag of one output port to every sender.</summary>

@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.UI
         private int _selectSenderIndex = 1;
         private int _selectedPortIndex = 1;
         private int _selectedDVIIndex = 1;
-        /// <summary>Lowest and highest connect index of each sender-port key ("s-p") in the loaded screen.</summary>
+        /// <summary>Lowest and highest connect index of each sender-port key ("s-p") on the other screens (SetStartConnectIndexInCurrentScreen).</summary>
         private Dictionary<string, int> _minConnectIndex = new Dictionary<string, int>();
         private Dictionary<string, int> _maxConnectIndex = new Dictionary<string, int>();
         /// <summary>Cells marked with a tag colour, keyed "col-row".</summary>
@@ -161,6 +161,13 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+        /// <summary>The connect indices that the other screens use, per sender-port key; a port with no card in the grid numbers on after them.</summary>
+        public void SetStartConnectIndexInCurrentScreen(Dictionary<string, int> maxConnectIndex, Dictionary<string, int> minConnectIndexInfo)
+        {
+            _maxConnectIndex = maxConnectIndex;
+            _minConnectIndex = minConnectIndexInfo;
+        }
+
         /// <summary>Every card of the grid by "col-row", blank cells (sender 255) included.</summary>
         public Dictionary<string, ScanBoardRegionInfo> FindAllScanerInfoList()
         {
@@ -189,8 +196,6 @@ namespace SyveTra.GigabitSystem.UI
             numberTextBox_scannerRows.Text = scannerDataGridView_scannerCollection.ScannerRows.ToString();
             numberTextBox_screenX.Text = _ledDisplayInfo.X.ToString();
             numberTextBox_screenY.Text = _ledDisplayInfo.Y.ToString();
-            _minConnectIndex.Clear();
-            _maxConnectIndex.Clear();
             _signScanBoardRegionInfoMap.Clear();
             for (int i = 0; i < _ledDisplayInfo.ScanBoardCols; i++)
             {
@@ -207,14 +212,6 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         _signScanBoardRegionInfoMap[GetColRowStr(i, j)] = info;
                     }
-                    if (info.SenderIndex == 255 || info.ConnectIndex == 0)
-                    {
-                        continue;
-                    }
-                    string key = GetSenderPortStr(info.SenderIndex, info.PortIndex);
-                    int value;
-                    _minConnectIndex[key] = _minConnectIndex.TryGetValue(key, out value) ? Math.Min(value, info.ConnectIndex) : info.ConnectIndex;
-                    _maxConnectIndex[key] = _maxConnectIndex.TryGetValue(key, out value) ? Math.Max(value, info.ConnectIndex) : info.ConnectIndex;
                 }
             }
             checkBox_3DEnable.Checked = _ledDisplayInfo.ScrAdjustParams.ThreeD == 0xa8;
