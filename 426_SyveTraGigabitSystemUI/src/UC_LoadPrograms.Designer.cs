@@ -346,6 +346,7 @@ namespace SyveTra.GigabitSystem.UI
             this.radioButton_RefreshAll.Checked = true;
             this.dataGridView_NetInfo.AllowUserToAddRows = false;
             this.dataGridView_NetInfo.ReadOnly = true;
+            this._netInfoSource.DataSource = typeof(NetInfo);
             this.statusStrip_info.Items.AddRange(new ToolStripItem[] { this.StatusInfo, this.toolStripProgressBar });
             this.StatusInfo.Name = "StatusInfo";
             this.toolStripProgressBar.Name = "toolStripProgressBar";

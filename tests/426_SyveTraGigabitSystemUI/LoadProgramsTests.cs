@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.UI;
 using Tests.HWConfigAccessor;
+using Tests.NovaGigabitController;
 using Xunit;
 
 namespace Tests.LoadPrograms
@@ -29,7 +30,8 @@ namespace Tests.LoadPrograms
         }
 
         // The main form's program upgrade: the loader opens on the server's port with its card count
-        // and offers the programs that the chosen folder's LCTDictionary.xml names.
+        // and offers the programs that the chosen folder's LCTDictionary.xml names; a card's versions
+        // refreshed (单卡刷新) show in the Info log as lines of text.
         [Fact]
         public void LoaderShowsThePortAndTheProgramsOfTheFolder()
         {
@@ -47,6 +49,17 @@ namespace Tests.LoadPrograms
                 Assert.True(Field<CheckBox>(loader, "checkBox_ScanBoardFPGA").Checked);
                 Assert.False(Field<CheckBox>(loader, "checkBox_SenderMCU").Enabled);
                 Assert.Equal(0x1A, Field<int>(loader, "_scanCardModle"));
+
+                Field<RadioButton>(loader, "radioButton_RefreshSingle").Checked = true;
+                foreach (string box in new[] { "numericUpDown_SenderBo", "numericUpDown_Port", "numericUpDown_ScanerBo" })
+                {
+                    Field<NumericUpDown>(loader, box).Value = 1;
+                }
+                Field<Button>(loader, "button_RefreshVer").PerformClick();
+                DataGridView info = Field<DataGridView>(loader, "dataGridView_NetInfo");
+                // The receiving card's version, then its remarks: the last reply.
+                DemoScreenConfig.WaitFor(() => info.Rows.Count == 2);
+                Assert.NotEqual("", info.Rows[0].Cells[0].FormattedValue);
             }
         }
 
