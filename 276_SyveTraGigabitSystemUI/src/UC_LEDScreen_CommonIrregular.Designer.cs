@@ -145,6 +145,7 @@ namespace SyveTra.GigabitSystem.UI
             this.dataGridView_scanBdInfo.SetBounds(6, 18, 236, 160);
             this.dataGridView_scanBdInfo.ContextMenuStrip = this.contextMenuStrip;
             this.dataGridView_scanBdInfo.AllowUserToAddRows = false;
+            this._dgvSource.DataSource = typeof(SyveTra.GigabitSystem.Common.ScanBoardRegionInfo);
             this.crystalButton_addScanBoardCP.SetBounds(6, 184, 114, 24);
             this.crystalButton_addScanBoardCP.Text = "添加";
             this.crystalButton_editScanBoardCP.SetBounds(126, 184, 114, 24);

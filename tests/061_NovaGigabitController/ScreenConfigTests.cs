@@ -19,7 +19,7 @@ namespace Tests.NovaGigabitController.ScreenConfig
     /// control → screenConfig (or the "no screen" panel's link) in demo mode: FormMain's own handler opens
     /// the port dialog, whose Next opens the screen configuration; what is changed there and saved to the
     /// demo cards reads back when the window is opened again. The screen sent switches FormMain's "no
-    /// screen" panel to the connection panel.
+    /// screen" panel to the connection panel. The 通用异形屏 page lists the receiving cards added there.
     /// </summary>
     [Collection("WinForms")]
     public class ScreenConfigTests
@@ -104,6 +104,15 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Assert.Equal(new ushort[] { 0, 128, 128, 128 }, new[] { read[0, 0].X, read[0, 0].Width, read[1, 0].X, read[1, 0].Width });
                     Assert.Equal(64, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelCols);
                     Assert.Equal(32, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelRows);
+
+                    // 通用异形屏: a receiving card added through the page's dialog (its OK) is listed with its numbers.
+                    tabs.SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    UC_LEDScreen screenPage = Field<List<UC_LEDScreen>>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "_ledScreenList")[0];
+                    screenPage.RadioButtonDic.Value[LEDDisplyType.CommonIrregularType].Checked = true;
+                    object irregular = screenPage.UcLedScreenDic.Value[LEDDisplyType.CommonIrregularType];
+                    boxes.Tick += (s, e) => Application.OpenForms.OfType<Frm_ComplexSetting_CommonIrregular>().ToList().ForEach(f => f.AcceptButton.PerformClick());
+                    Field<Button>(irregular, "crystalButton_addScanBoardCP").PerformClick();
+                    Assert.Equal("1", Field<DataGridView>(irregular, "dataGridView_scanBdInfo").Rows[0].Cells["ConnectIndex"].FormattedValue);
                     config.Close();
                 }
                 finally
