@@ -265,41 +265,60 @@ namespace SyveTra.GigabitSystem.Test
 
         /// <summary>
         /// Every Send* method below only queues the package and reports success; the reply thread
-        /// does the work.
+        /// does the work. They are called from any thread, the reply thread's completion handlers
+        /// among them, so each adds under the queue's lock, as the reply loop takes under it.
         /// </summary>
         public override bool SendRequestReadData(PackageRequestReadData pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
             return true;
         }
 
         public override bool SendRequestReadFile(PackageRequestReadFile pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
             return true;
         }
 
         public override bool SendRequestReadMemData(PackageRequestReadMemData pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
             return true;
         }
 
         public override bool SendRequestWriteData(PackageRequestWriteData pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
             return true;
         }
 
         public override bool SendRequestWriteFile(PackageRequestWriteFile pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
             return true;
         }
 
         public override bool SendRequestWriteMemData(PackageRequestWriteMemData pack)
         {
-            _packageList.Add(pack);
+            lock (_packageList)
+            {
+                _packageList.Add(pack);
+            }
             return true;
         }
 
@@ -311,7 +330,10 @@ namespace SyveTra.GigabitSystem.Test
         {
             for (int i = 0; i < pack.PackageList.Count; i++)
             {
-                _packageList.Add(pack.PackageList[i] as PackageBase);
+                lock (_packageList)
+                {
+                    _packageList.Add(pack.PackageList[i] as PackageBase);
+                }
             }
             return true;
         }
@@ -379,8 +401,12 @@ namespace SyveTra.GigabitSystem.Test
             {
                 if (_packageList.Count > 0)
                 {
-                    PackageBase package = _packageList[0];
-                    _packageList.RemoveAt(0);
+                    PackageBase package;
+                    lock (_packageList)
+                    {
+                        package = _packageList[0];
+                        _packageList.RemoveAt(0);
+                    }
                     if (package == null)
                     {
                         continue;

@@ -142,6 +142,34 @@ namespace Tests.SyveTraGigabitSystemTest
         }
 
         [Fact]
+        public void WritesQueuedFromManyThreadsAtOnceAreEachAnswered()
+        {
+            // The program queues from its UI thread, its workers and, in completion handlers, the reply
+            // thread; here eight threads queue three writes each at the same moment.
+            CountdownEvent answered = new CountdownEvent(24);
+            Barrier start = new Barrier(8);
+            Thread[] senders = new Thread[8];
+            for (int t = 0; t < senders.Length; t++)
+            {
+                senders[t] = new Thread(() =>
+                {
+                    start.SignalAndWait();
+                    for (int i = 0; i < 3; i++)
+                    {
+                        _proxy.SendRequestWriteData(new PackageRequestWriteData("COM99", 0, 0, 2, 0, 0, 0x410, 2, 0, 1000, "w", false, new byte[] { 7, 8 }, 2, null, (s, e) => answered.Signal()));
+                    }
+                });
+                senders[t].Start();
+            }
+            foreach (Thread sender in senders)
+            {
+                sender.Join();
+            }
+
+            Assert.True(answered.Wait(10000), answered.CurrentCount + " of 24 writes never answered");
+        }
+
+        [Fact]
         public void ScannerConfigWriteMergesMaskedBitsIntoTheRedirectedRegister()
         {
             byte[] flash = new byte[141 + 8];
