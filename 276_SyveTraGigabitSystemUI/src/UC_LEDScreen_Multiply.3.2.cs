@@ -545,10 +545,9 @@ namespace SyveTra.GigabitSystem.UI
             if (Global.LedDisplyTypeValue != (int)LEDDisplyType.CommonIrregularType)
             {
                 SystemLogCtrl.Info($"Nova.Lct.Framework.Global.Global.LedDisplyTypeValue != LEDDisplyType.CommonIrregularType.GetHashCode()");
-                // The list is rebuilt from the UI on every send. Failure raises a
-                // screen-info-changed event with null data and then reports the error.
-                _oldDisplayList = new List<ILEDDisplayInfo>();
-                if (!GetLedDisplayInfoFromUIAndSend(ref _oldDisplayList))
+                // The list is rebuilt from the shown screen and the stored ones on every send. Failure
+                // raises a screen-info-changed event with null data and then reports the error.
+                if (!CollectLedDisplayInfoFromModel(ref _oldDisplayList, false))
                 {
                     OnScreenInfoChanged(this, new ScreenInfoChangedEventArgs(null, false, _selectedPortName));
                     string msg;

@@ -278,7 +278,7 @@ namespace SyveTra.GigabitSystem.UI
             screen.BringToFront();
         }
 
-        /// <summary>Shows the stored screen of the index in the control; false when that fails.</summary>
+        /// <summary>Shows the stored screen of the index (an empty one when none is stored) in the control; false when that fails.</summary>
         private bool TryAttachCachedScreen(UC_LEDScreen screen, int screenIndex, bool bindSettings)
         {
             try
@@ -287,11 +287,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     BindScreenSettings(screen);
                 }
-                ILEDDisplayInfo cached = GetCachedDisplayInfo(screenIndex);
-                if (cached != null)
-                {
-                    screen.SetLedDisplayInfoNew(cached);
-                }
+                screen.SetLedDisplayInfoNew(GetCachedDisplayInfo(screenIndex) ?? new StandardLEDDisplayInfo());
                 return true;
             }
             catch (Exception ex)

@@ -69,6 +69,8 @@ namespace SyveTra.GigabitSystem.UI
                 popButton_Port28, popButton_Port29, popButton_Port30, popButton_Port31, popButton_Port32, popButton_Port33, popButton_Port34,
                 popButton_Port35, popButton_Port36, popButton_Port37, popButton_Port38, popButton_Port39, popButton_Port40 };
             _dviButtons = new PopButton[] { popButton_DVI1, popButton_DVI2, popButton_DVI3, popButton_DVI4 };
+            // The colour of cleared cells ("0-0", ClearAllOperating), registered before any cell is cleared.
+            GetScannerClrKey(0, 0);
             UpdateLanguage(Form_LEDScreenConfig.HsLangTable, Form_LEDScreenConfig.HsProtocalTable);
         }
 
@@ -196,7 +198,7 @@ namespace SyveTra.GigabitSystem.UI
             numberTextBox_scannerRows.Text = scannerDataGridView_scannerCollection.ScannerRows.ToString();
             numberTextBox_screenX.Text = _ledDisplayInfo.X.ToString();
             numberTextBox_screenY.Text = _ledDisplayInfo.Y.ToString();
-            _signScanBoardRegionInfoMap.Clear();
+            ClearAllOperating();
             for (int i = 0; i < _ledDisplayInfo.ScanBoardCols; i++)
             {
                 for (int j = 0; j < _ledDisplayInfo.ScanBoardRows; j++)

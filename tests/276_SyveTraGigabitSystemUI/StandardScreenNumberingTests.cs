@@ -13,7 +13,7 @@ namespace Tests.SyveTraGigabitSystemUI276
 {
     /// <summary>
     /// The standard screen's grid in the screen configuration, opened in demo mode through FormMain's own handler:
-    /// a port with no card in the grid numbers its cards on after the port's other screens only.
+    /// a port with no card in the grid numbers its cards on after the port's other screens only, and the screens are sent together.
     /// </summary>
     [Collection("WinForms")]
     public class StandardScreenNumberingTests
@@ -61,6 +61,71 @@ namespace Tests.SyveTraGigabitSystemUI276
                         numbers.Add(info.ConnectIndex);
                     }
                     Assert.Equal(new ushort[] { 1, 2 }, numbers);
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
+
+        [Fact]
+        public void ASecondScreenOnThePortStartsEmptyNumbersOnAfterTheFirstAndIsSentWithIt()
+        {
+            CreateFlashFiles();
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
+                try
+                {
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    // 屏1: 2 x 1 cards on port 1, 1-1-1 and 1-1-2.
+                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+                    screen.SetScreenSbColsAndRows(2, 1);
+                    for (ushort i = 0; i < 2; i++)
+                    {
+                        screen.ScannerRegionList[i].ConnectIndex = i;
+                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
+                        screen.ScannerRegionList[i].Width = 128;
+                        screen.ScannerRegionList[i].Height = 64;
+                    }
+                    config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
+                    Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    UC_LEDScreen_Multiply multiply = Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply");
+
+                    // Two screens (the count box, 重新配屏), then 屏2's tab: a screen with nothing stored shows no card.
+                    Field<ComboBox>(multiply, "comboBox_LEDDisplayCount").SelectedIndex = 1;
+                    Field<Button>(multiply, "crystalButton_Update").PerformClick();
+                    Field<List<Button>>(multiply, "_screenTabButtons").Find(b => Equals(b.Tag, 1)).PerformClick();
+                    UC_LEDScreen ledScreen = (UC_LEDScreen)typeof(UC_LEDScreen_Multiply).GetMethod("TryGetLedScreen", Flags).Invoke(multiply, new object[] { 1 });
+                    UC_LEDScreen_Standard standard = (UC_LEDScreen_Standard)ledScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType];
+                    ScannerDataGridView grid = Field<ScannerDataGridView>(standard, "scannerDataGridView_scannerCollection");
+                    ScanBoardRegionInfo info = new ScanBoardRegionInfo();
+                    grid.GetScannerRegionInfo(0, 0, ref info);
+                    Assert.Equal(new[] { 1, 0 }, new int[] { grid.ScannerCols, info.ConnectIndex });
+
+                    // 2 columns, each cell clicked: the cards go on after 屏1's on port 1.
+                    Field<TextBox>(standard, "numberTextBox_scannerCols").Text = "2";
+                    typeof(Control).GetMethod("OnValidating", Flags).Invoke(Field<TextBox>(standard, "numberTextBox_scannerCols"), new object[] { new System.ComponentModel.CancelEventArgs() });
+                    for (int col = 0; col < 2; col++)
+                    {
+                        grid.ClearSelection();
+                        grid[col, 0].Selected = true;
+                        typeof(DataGridView).GetMethod("OnCellMouseClick", Flags).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                    }
+
+                    // 发送 with 屏2 shown: FormMain takes both screens once the send is answered.
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
+                    Field<Button>(multiply, "crystalButton_SendToScanBd").PerformClick();
+                    WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
+                    List<ILEDDisplayInfo> sent = main.AllCommPortLedDisplayDic["COM99"];
+                    Assert.Equal(2, sent.Count);
+                    Assert.Equal(new ushort[] { 0, 1, 2, 3 }, new[] { sent[0][0].ConnectIndex, sent[0][1].ConnectIndex, sent[1][0].ConnectIndex, sent[1][1].ConnectIndex });
                     config.Close();
                 }
                 finally
