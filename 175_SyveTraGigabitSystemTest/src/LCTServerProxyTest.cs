@@ -264,61 +264,54 @@ namespace SyveTra.GigabitSystem.Test
         }
 
         /// <summary>
-        /// Every Send* method below only queues the package and reports success; the reply thread
-        /// does the work. They are called from any thread, the reply thread's completion handlers
-        /// among them, so each adds under the queue's lock, as the reply loop takes under it.
+        /// Queues a package under the queue's lock, as the reply loop takes under it: the Send*
+        /// methods are called from any thread, the reply thread's completion handlers among them.
         /// </summary>
-        public override bool SendRequestReadData(PackageRequestReadData pack)
+        private void Enqueue(PackageBase package)
         {
             lock (_packageList)
             {
-                _packageList.Add(pack);
+                _packageList.Add(package);
             }
+        }
+
+        /// <summary>
+        /// Every Send* method below only queues the package and reports success; the reply thread
+        /// does the work.
+        /// </summary>
+        public override bool SendRequestReadData(PackageRequestReadData pack)
+        {
+            Enqueue(pack);
             return true;
         }
 
         public override bool SendRequestReadFile(PackageRequestReadFile pack)
         {
-            lock (_packageList)
-            {
-                _packageList.Add(pack);
-            }
+            Enqueue(pack);
             return true;
         }
 
         public override bool SendRequestReadMemData(PackageRequestReadMemData pack)
         {
-            lock (_packageList)
-            {
-                _packageList.Add(pack);
-            }
+            Enqueue(pack);
             return true;
         }
 
         public override bool SendRequestWriteData(PackageRequestWriteData pack)
         {
-            lock (_packageList)
-            {
-                _packageList.Add(pack);
-            }
+            Enqueue(pack);
             return true;
         }
 
         public override bool SendRequestWriteFile(PackageRequestWriteFile pack)
         {
-            lock (_packageList)
-            {
-                _packageList.Add(pack);
-            }
+            Enqueue(pack);
             return true;
         }
 
         public override bool SendRequestWriteMemData(PackageRequestWriteMemData pack)
         {
-            lock (_packageList)
-            {
-                _packageList.Add(pack);
-            }
+            Enqueue(pack);
             return true;
         }
 
@@ -330,10 +323,7 @@ namespace SyveTra.GigabitSystem.Test
         {
             for (int i = 0; i < pack.PackageList.Count; i++)
             {
-                lock (_packageList)
-                {
-                    _packageList.Add(pack.PackageList[i] as PackageBase);
-                }
+                Enqueue(pack.PackageList[i] as PackageBase);
             }
             return true;
         }

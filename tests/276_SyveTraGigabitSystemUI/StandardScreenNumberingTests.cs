@@ -31,31 +31,16 @@ namespace Tests.SyveTraGigabitSystemUI276
                 try
                 {
                     Form_LEDScreenConfig config = OpenScreenConfig(main);
-                    // One screen of 2 x 1 cards on port 1, numbered 1-1-1 and 1-1-2 in the grid.
-                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-                    screen.SetScreenSbColsAndRows(2, 1);
-                    for (ushort i = 0; i < 2; i++)
-                    {
-                        screen.ScannerRegionList[i].ConnectIndex = i;
-                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
-                        screen.ScannerRegionList[i].Width = 128;
-                        screen.ScannerRegionList[i].Height = 64;
-                    }
-                    config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
-                    Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
-                    UC_LEDScreen_Multiply multiply = Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply");
-                    UC_LEDScreen ledScreen = (UC_LEDScreen)typeof(UC_LEDScreen_Multiply).GetMethod("TryGetLedScreen", Flags).Invoke(multiply, new object[] { 0 });
-                    UC_LEDScreen_Standard standard = (UC_LEDScreen_Standard)ledScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType];
+                    UC_LEDScreen_Multiply multiply = ShowOneScreenOfTwoCards(config);
+                    UC_LEDScreen_Standard standard = StandardPage(multiply, 0);
                     ScannerDataGridView grid = Field<ScannerDataGridView>(standard, "scannerDataGridView_scannerCollection");
 
-                    // 全部重置, then each cell clicked as the user does (selected, then its click).
+                    // 全部重置, then each cell clicked.
                     Field<Button>(standard, "crystalButton_Clear").PerformClick();
                     List<ushort> numbers = new List<ushort>();
                     for (int col = 0; col < 2; col++)
                     {
-                        grid.ClearSelection();
-                        grid[col, 0].Selected = true;
-                        typeof(DataGridView).GetMethod("OnCellMouseClick", Flags).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                        ClickCell(grid, col);
                         ScanBoardRegionInfo info = new ScanBoardRegionInfo();
                         grid.GetScannerRegionInfo(col, 0, ref info);
                         numbers.Add(info.ConnectIndex);
@@ -85,25 +70,13 @@ namespace Tests.SyveTraGigabitSystemUI276
                 {
                     Form_LEDScreenConfig config = OpenScreenConfig(main);
                     // 屏1: 2 x 1 cards on port 1, 1-1-1 and 1-1-2.
-                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-                    screen.SetScreenSbColsAndRows(2, 1);
-                    for (ushort i = 0; i < 2; i++)
-                    {
-                        screen.ScannerRegionList[i].ConnectIndex = i;
-                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
-                        screen.ScannerRegionList[i].Width = 128;
-                        screen.ScannerRegionList[i].Height = 64;
-                    }
-                    config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
-                    Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
-                    UC_LEDScreen_Multiply multiply = Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply");
+                    UC_LEDScreen_Multiply multiply = ShowOneScreenOfTwoCards(config);
 
                     // Two screens (the count box, 重新配屏), then 屏2's tab: a screen with nothing stored shows no card.
                     Field<ComboBox>(multiply, "comboBox_LEDDisplayCount").SelectedIndex = 1;
                     Field<Button>(multiply, "crystalButton_Update").PerformClick();
                     Field<List<Button>>(multiply, "_screenTabButtons").Find(b => Equals(b.Tag, 1)).PerformClick();
-                    UC_LEDScreen ledScreen = (UC_LEDScreen)typeof(UC_LEDScreen_Multiply).GetMethod("TryGetLedScreen", Flags).Invoke(multiply, new object[] { 1 });
-                    UC_LEDScreen_Standard standard = (UC_LEDScreen_Standard)ledScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType];
+                    UC_LEDScreen_Standard standard = StandardPage(multiply, 1);
                     ScannerDataGridView grid = Field<ScannerDataGridView>(standard, "scannerDataGridView_scannerCollection");
                     ScanBoardRegionInfo info = new ScanBoardRegionInfo();
                     grid.GetScannerRegionInfo(0, 0, ref info);
@@ -114,9 +87,7 @@ namespace Tests.SyveTraGigabitSystemUI276
                     typeof(Control).GetMethod("OnValidating", Flags).Invoke(Field<TextBox>(standard, "numberTextBox_scannerCols"), new object[] { new System.ComponentModel.CancelEventArgs() });
                     for (int col = 0; col < 2; col++)
                     {
-                        grid.ClearSelection();
-                        grid[col, 0].Selected = true;
-                        typeof(DataGridView).GetMethod("OnCellMouseClick", Flags).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                        ClickCell(grid, col);
                     }
 
                     // 发送 with 屏2 shown: FormMain takes both screens once the send is answered.
@@ -134,6 +105,37 @@ namespace Tests.SyveTraGigabitSystemUI276
                     demo.Terminate();
                 }
             }
+        }
+
+        /// <summary>The screen page shows one screen of 2 x 1 cards on port 1, numbered 1-1-1 and 1-1-2 in the grid.</summary>
+        private static UC_LEDScreen_Multiply ShowOneScreenOfTwoCards(Form_LEDScreenConfig config)
+        {
+            StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+            screen.SetScreenSbColsAndRows(2, 1);
+            for (ushort i = 0; i < 2; i++)
+            {
+                screen.ScannerRegionList[i].ConnectIndex = i;
+                screen.ScannerRegionList[i].X = (ushort)(i * 128);
+                screen.ScannerRegionList[i].Width = 128;
+                screen.ScannerRegionList[i].Height = 64;
+            }
+            config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
+            Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+            return Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply");
+        }
+
+        private static UC_LEDScreen_Standard StandardPage(UC_LEDScreen_Multiply multiply, int screenIndex)
+        {
+            UC_LEDScreen ledScreen = (UC_LEDScreen)typeof(UC_LEDScreen_Multiply).GetMethod("TryGetLedScreen", Flags).Invoke(multiply, new object[] { screenIndex });
+            return (UC_LEDScreen_Standard)ledScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType];
+        }
+
+        /// <summary>A cell clicked as the user does: selected, then its click.</summary>
+        private static void ClickCell(ScannerDataGridView grid, int col)
+        {
+            grid.ClearSelection();
+            grid[col, 0].Selected = true;
+            typeof(DataGridView).GetMethod("OnCellMouseClick", Flags).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
         }
     }
 }
