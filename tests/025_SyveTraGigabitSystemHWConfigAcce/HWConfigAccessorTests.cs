@@ -26,6 +26,9 @@ namespace Tests.HWConfigAccessor
 
         private static byte[] ParameterFile()
         {
+            // The run-line table goes through a file in the program's temporary folder, which the program
+            // has made by the time it talks to a controller; on a fresh config only an earlier test would.
+            System.IO.Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
             var prop = new ScanBoardProperty { WhiteBright = 0x40 };
             return ScanBoradParamAccessor.ConvertToBin(prop, "COM1");
         }
