@@ -253,7 +253,10 @@ namespace SyveTra.GigabitSystem.UI
             screen.SenderProp = _senderProp;
             screen.GraphicsDviInf = _graphicsDviInf;
             screen.SenderReduInfoList = _senderReduInfoList;
-            screen.PortDic = CustomTransform.GetSelectPortCount(_serverProxy, _selectedPortName);
+            if (screen.HWDeviceType != PortDicSkipCardTypeA && screen.HWDeviceType != PortDicSkipCardTypeB)
+            {
+                screen.PortDic = CustomTransform.GetSelectPortCount(_serverProxy, _selectedPortName);
+            }
             UC_LEDScreen_Complex complex = screen.UcLedScreenDic.Value[LEDDisplyType.ComplexType] as UC_LEDScreen_Complex;
             if (complex != null)
             {

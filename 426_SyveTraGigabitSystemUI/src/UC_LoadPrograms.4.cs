@@ -134,6 +134,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="e"></param>
         void ReadBeginRequest(object sender, BeginPackageRequestEventArgs e)
         {
+            if (_bFormColse) return;
             if (true == this.InvokeRequired)
             {
                 BeginPackageRequestEventHandler begin = new BeginPackageRequestEventHandler(ReadBeginRequest);

@@ -263,6 +263,8 @@ namespace SyveTra.GigabitSystem.UI
             this.numericUpDown_SenderBo.Name = "numericUpDown_SenderBo";
             this.numericUpDown_SenderBo.Location = new Point(60, 46);
             this.numericUpDown_SenderBo.Size = new Size(50, 21);
+            this.numericUpDown_SenderBo.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown_SenderBo.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.groupBox_Info.Controls.Add(this.numericUpDown_SenderBo);
             this.label_Port.Name = "label_Port";
             this.label_Port.Text = "Port";
@@ -273,6 +275,8 @@ namespace SyveTra.GigabitSystem.UI
             this.numericUpDown_Port.Name = "numericUpDown_Port";
             this.numericUpDown_Port.Location = new Point(160, 46);
             this.numericUpDown_Port.Size = new Size(50, 21);
+            this.numericUpDown_Port.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown_Port.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.groupBox_Info.Controls.Add(this.numericUpDown_Port);
             this.label_ScanerBo.Name = "label_ScanerBo";
             this.label_ScanerBo.Text = "Scanner";
@@ -283,6 +287,8 @@ namespace SyveTra.GigabitSystem.UI
             this.numericUpDown_ScanerBo.Name = "numericUpDown_ScanerBo";
             this.numericUpDown_ScanerBo.Location = new Point(270, 46);
             this.numericUpDown_ScanerBo.Size = new Size(60, 21);
+            this.numericUpDown_ScanerBo.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDown_ScanerBo.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.groupBox_Info.Controls.Add(this.numericUpDown_ScanerBo);
             this.tabControl.Name = "tabControl";
             this.tabControl.Location = new Point(8, 75);

@@ -67,6 +67,11 @@ namespace Tests.NovaGigabitController
         /// </summary>
         internal static LCTServerProxyTest EnterDemo(FormMain main)
         {
+            // The demo cards' shipped data folders, which the demo controller lists as it starts (the build's out/ has them).
+            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
+            }
             typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
             typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, new ScanBoardProperty());
             typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);

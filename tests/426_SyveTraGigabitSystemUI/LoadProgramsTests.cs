@@ -50,11 +50,8 @@ namespace Tests.LoadPrograms
                 Assert.False(Field<CheckBox>(loader, "checkBox_SenderMCU").Enabled);
                 Assert.Equal(0x1A, Field<int>(loader, "_scanCardModle"));
 
+                // Sender, port and scanner as the window opens them.
                 Field<RadioButton>(loader, "radioButton_RefreshSingle").Checked = true;
-                foreach (string box in new[] { "numericUpDown_SenderBo", "numericUpDown_Port", "numericUpDown_ScanerBo" })
-                {
-                    Field<NumericUpDown>(loader, box).Value = 1;
-                }
                 Field<Button>(loader, "button_RefreshVer").PerformClick();
                 DataGridView info = Field<DataGridView>(loader, "dataGridView_NetInfo");
                 // The receiving card's version, then its remarks: the last reply.
