@@ -477,7 +477,7 @@ namespace SyveTra.GigabitSystem.UI
             return false;
         }
 
-        /// <summary>Chains the cells of the selected block on the chosen sender and port in the order of the fast line, after the port's last card.</summary>
+        /// <summary>Chains the cells of the selected block on the chosen sender and port in the order of the fast line, numbered on as a clicked cell.</summary>
         private void ApplyFastLine(FastLineType lineType)
         {
             int count = scannerDataGridView_scannerCollection.GetCellCount(DataGridViewElementStates.Selected);
@@ -519,7 +519,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             ScanBoardRegionInfo last;
             string colRow;
-            int index = FindMaxScanerConnectIndexBySenderAndPort(_selectSenderIndex, _selectedPortIndex, out last, out colRow) ? last.ConnectIndex : 0;
+            // As a clicked cell: after the port's last card, else (none in the grid) after the port's other screens when they start at 1.
+            string key = GetSenderPortStr(_selectSenderIndex, _selectedPortIndex);
+            int index = FindMaxScanerConnectIndexBySenderAndPort(_selectSenderIndex, _selectedPortIndex, out last, out colRow) ? last.ConnectIndex
+                : _minConnectIndex.ContainsKey(key) && _minConnectIndex[key] == 1 && _maxConnectIndex.ContainsKey(key) ? _maxConnectIndex[key] : 0;
             foreach (Point p in order)
             {
                 ScanBoardRegionInfo info = new ScanBoardRegionInfo();

@@ -2,6 +2,7 @@ extern alias UI276;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Nova.Control.PopButtonPannel;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Control;
@@ -85,6 +86,15 @@ namespace Tests.SyveTraGigabitSystemUI276
                     // 2 columns, each cell clicked: the cards go on after 屏1's on port 1.
                     Field<TextBox>(standard, "numberTextBox_scannerCols").Text = "2";
                     typeof(Control).GetMethod("OnValidating", Flags).Invoke(Field<TextBox>(standard, "numberTextBox_scannerCols"), new object[] { new System.ComponentModel.CancelEventArgs() });
+
+                    // 快速连线 over both cells goes on after 屏1's too; then 全部重置 for the clicks.
+                    grid.SelectAll();
+                    typeof(UC_LEDScreen_Standard).GetMethod("ponButtonPanel1_OnSelectChange", Flags).Invoke(standard, new object[] { null, new SelectFastLineEventArgs(PopType.PopType_FastLine, FastLineType.TopLeftRight) });
+                    ScanBoardRegionInfo second = new ScanBoardRegionInfo();
+                    grid.GetScannerRegionInfo(0, 0, ref info);
+                    grid.GetScannerRegionInfo(1, 0, ref second);
+                    Assert.Equal(new ushort[] { 3, 4 }, new[] { info.ConnectIndex, second.ConnectIndex });
+                    Field<Button>(standard, "crystalButton_Clear").PerformClick();
                     for (int col = 0; col < 2; col++)
                     {
                         ClickCell(grid, col);
