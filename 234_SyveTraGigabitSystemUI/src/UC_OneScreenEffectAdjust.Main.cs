@@ -41,8 +41,16 @@ namespace SyveTra.GigabitSystem.UI
             crystalButton_Save.Enabled = true;
         }
 
+        /// <summary>
+        /// The gamut save is done (the VM raises this on its reply thread): its progress box closes.
+        /// </summary>
         private void CloseProcessWindow()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new CloseProcessFormDele(CloseProcessWindow));
+                return;
+            }
             if (_processForm != null && !_processForm.IsDisposed)
             {
                 _processForm.Close();
@@ -106,6 +114,67 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             CmdReadScreenEffect(Isshow3DMode);
+        }
+
+        /// <summary>
+        /// A gamut chosen by the user goes to the screen. Click, not CheckedChanged: ReadColorUIByVM's
+        /// read-back sets Checked and sends nothing.
+        /// </summary>
+        private void radioButton_Color_Click(object sender, EventArgs e)
+        {
+            byte data = ColorClose;
+            switch (((RadioButton)sender).Name)
+            {
+                case "radioButton_bt709":
+                    data = ColorBT709;
+                    break;
+                case "radioButton_bt2020":
+                    data = ColorBT2020;
+                    break;
+                case "radioButton_DCI":
+                    data = ColorDCI;
+                    break;
+                case "radioButton_custom":
+                    data = ColorCustom;
+                    break;
+                default:
+                    break;
+            }
+            _vm.CmdSetColorState(data);
+        }
+
+        /// <summary>
+        /// 保存色域: the gamut is stored on the screen behind a progress box, which CloseProcessWindow
+        /// closes once the VM reports the save.
+        /// </summary>
+        private void crystalButton_Save_Click(object sender, EventArgs e)
+        {
+            _processForm = new Form_ProcessingEx();
+            _processForm.StartPosition = FormStartPosition.CenterParent;
+            _processForm.IsShowCancelButton = false;
+            _processForm.ProcessText = "正在保存色域...";
+            SendSaveColorManage();
+            _processForm.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// The colour-management tool (NICC, which the window ends as it closes) is started unless it
+        /// runs already. The tool is not in the tree: the failure to start it is logged.
+        /// </summary>
+        private void crystalButton_advanced_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (System.Diagnostics.Process.GetProcessesByName(NICCProcessName).Length == 0)
+                {
+                    System.Diagnostics.Process.Start(NICCEXEPath, Arguments);
+                }
+            }
+            catch (Exception ex)
+            {
+                SyveTra.GigabitSystem.Log.SystemLogCtrl.Error(ex.ToString());
+                WriteNetInfoToList(NICCEXEPath + ": " + ex.Message, System.Drawing.Color.Red);
+            }
         }
 
         /// <summary>
