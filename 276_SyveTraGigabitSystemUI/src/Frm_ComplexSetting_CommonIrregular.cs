@@ -9,7 +9,8 @@ namespace SyveTra.GigabitSystem.UI
     /// Edits one cabinet of the common irregular screen (sender, port, place in the port's chain,
     /// position and size). On Add a board file may be chosen with a count of rows and columns: the
     /// handler then lays out RowCount x ColCount cabinets of that board, starting at the position.
-    /// OK raises ComplexSettingCompelete; the dialog closes when the handler accepts the values.
+    /// OK raises ComplexSettingCompelete with the dialog's own copy of the cabinet, so the caller's
+    /// object changes only through the handler; the dialog closes when the handler accepts the values.
     /// </summary>
     public class Frm_ComplexSetting_CommonIrregular : Form
     {
@@ -75,7 +76,7 @@ namespace SyveTra.GigabitSystem.UI
 
         public Frm_ComplexSetting_CommonIrregular(ScanBoardRegionInfo scanBdRegionInfo, ComplexSettingType settingType, int settingRowIndex, SourceSelectLoadMode loadSelect)
         {
-            _info = scanBdRegionInfo;
+            _info = (ScanBoardRegionInfo)scanBdRegionInfo.Clone();
             _settingRowIndex = settingRowIndex;
             SettingType = settingType;
             LoadSelect = loadSelect;

@@ -105,14 +105,27 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Assert.Equal(64, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelCols);
                     Assert.Equal(32, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelRows);
 
-                    // 通用异形屏: a receiving card added through the page's dialog (its OK) is listed with its numbers.
+                    // 通用异形屏: receiving cards added through the page's dialog (its OK) are listed with their numbers; a
+                    // second card (connect index 2, X 128) is a row of its own and leaves the first as it was.
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
                     UC_LEDScreen screenPage = Field<List<UC_LEDScreen>>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "_ledScreenList")[0];
                     screenPage.RadioButtonDic.Value[LEDDisplyType.CommonIrregularType].Checked = true;
                     object irregular = screenPage.UcLedScreenDic.Value[LEDDisplyType.CommonIrregularType];
-                    boxes.Tick += (s, e) => Application.OpenForms.OfType<Frm_ComplexSetting_CommonIrregular>().ToList().ForEach(f => f.AcceptButton.PerformClick());
+                    Queue<int[]> typed = new Queue<int[]>(new[] { new[] { 1, 0 }, new[] { 2, 128 } });
+                    // Each dialog gets its connect index and X typed, then OK; one still open later (refused) is cancelled.
+                    boxes.Tick += (s, e) => Application.OpenForms.OfType<Frm_ComplexSetting_CommonIrregular>().ToList().ForEach(f =>
+                    {
+                        if (f.Tag != null) { f.CancelButton.PerformClick(); return; }
+                        f.Tag = typed.Dequeue();
+                        Field<NumericUpDown>(f, "_connect").Value = ((int[])f.Tag)[0];
+                        Field<NumericUpDown>(f, "_x").Value = ((int[])f.Tag)[1];
+                        // Pressed from the message loop, so this timer still answers a refusal's message box.
+                        f.BeginInvoke((Action)f.AcceptButton.PerformClick);
+                    });
                     Field<Button>(irregular, "crystalButton_addScanBoardCP").PerformClick();
-                    Assert.Equal("1", Field<DataGridView>(irregular, "dataGridView_scanBdInfo").Rows[0].Cells["ConnectIndex"].FormattedValue);
+                    Field<Button>(irregular, "crystalButton_addScanBoardCP").PerformClick();
+                    DataGridView cards = Field<DataGridView>(irregular, "dataGridView_scanBdInfo");
+                    Assert.Equal(new[] { "1", "1", "0", "1", "2", "128" }, cards.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["PortIndex"], r.Cells["ConnectIndex"], r.Cells["X"] }).Select(c => c.FormattedValue.ToString()));
                     config.Close();
                 }
                 finally
