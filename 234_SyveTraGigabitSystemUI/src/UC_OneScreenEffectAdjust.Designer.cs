@@ -385,6 +385,8 @@ namespace SyveTra.GigabitSystem.UI
             this.checkBox_ScanLowDelay.Location = new System.Drawing.Point(250, 18);
             this.checkBox_ScanLowDelay.Size = new System.Drawing.Size(230, 20);
             this.groupBox_LowDelay.Controls.Add(this.checkBox_ScanLowDelay);
+            this.checkBox_SenderLowDelay.Click += new System.EventHandler(this.checkBox_SenderLowDelay_Click);
+            this.checkBox_ScanLowDelay.Click += new System.EventHandler(this.checkBox_ScanLowDelay_Click);
             this.checkBox_DynamicEngine.Location = new System.Drawing.Point(10, 18);
             this.checkBox_DynamicEngine.Size = new System.Drawing.Size(150, 20);
             this.groupBox_DynamicEngine.Controls.Add(this.checkBox_DynamicEngine);
@@ -400,6 +402,9 @@ namespace SyveTra.GigabitSystem.UI
             this.numericUpDown_Max.Location = new System.Drawing.Point(400, 17);
             this.numericUpDown_Max.Size = new System.Drawing.Size(70, 20);
             this.groupBox_DynamicEngine.Controls.Add(this.numericUpDown_Max);
+            this.checkBox_DynamicEngine.Click += new System.EventHandler(this.checkBox_DynamicEngine_Click);
+            this.numericUpDown_Peak.ValueChanged += new System.EventHandler(this.numericUpDown_DynamicEngine_ValueChanged);
+            this.numericUpDown_Max.ValueChanged += new System.EventHandler(this.numericUpDown_DynamicEngine_ValueChanged);
             this.radioButton_AMode.Location = new System.Drawing.Point(10, 18);
             this.radioButton_AMode.Size = new System.Drawing.Size(120, 20);
             this.groupBox_color.Controls.Add(this.radioButton_AMode);

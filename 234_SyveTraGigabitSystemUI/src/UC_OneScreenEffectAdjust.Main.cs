@@ -150,7 +150,8 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// The dynamic engine's peak and maximum brightness and its state. PLACEHOLDER layout: peak
-        /// in data[0], maximum in data[1], on when status[0] is not 0.
+        /// in data[0], maximum in data[1]; on when status[0] is 0x01, the code OpenDynamicEngineToHW
+        /// writes to open it (0x05 closes it).
         /// </summary>
         private void ReadPeakBrightness()
         {
@@ -162,7 +163,40 @@ namespace SyveTra.GigabitSystem.UI
             }
             numericUpDown_Peak.Value = data[0];
             numericUpDown_Max.Value = data[1];
-            checkBox_DynamicEngine.Checked = status != null && status.Length > 0 && status[0] != 0;
+            checkBox_DynamicEngine.Checked = status != null && status.Length > 0 && status[0] == 0x01;
+        }
+
+        /// <summary>
+        /// Sender low delay clicked: the binding (OnPropertyChanged) has put the box's state in the VM's
+        /// EnableSenderLowDelay before Click, and the VM writes it to the sending cards.
+        /// </summary>
+        private void checkBox_SenderLowDelay_Click(object sender, EventArgs e)
+        {
+            _vm.CmdSetScreenSenderLowDelayEnable();
+        }
+
+        /// <summary>Receiving-card low delay clicked: EnableScannerLowDelay, bound as above, is written.</summary>
+        private void checkBox_ScanLowDelay_Click(object sender, EventArgs e)
+        {
+            _vm.CmdSetScreenScanLowDelayEnable();
+        }
+
+        /// <summary>
+        /// The dynamic engine switched: opened with the peak and maximum brightness in the layout
+        /// ReadPeakBrightness reads (peak in data[0], maximum in data[1]), or closed.
+        /// </summary>
+        private void checkBox_DynamicEngine_Click(object sender, EventArgs e)
+        {
+            _vm.OpenDynamicEngine(new byte[] { (byte)numericUpDown_Peak.Value, (byte)numericUpDown_Max.Value }, checkBox_DynamicEngine.Checked);
+        }
+
+        /// <summary>A brightness changed while the engine is on: sent again (the read on load sets them while it is off).</summary>
+        private void numericUpDown_DynamicEngine_ValueChanged(object sender, EventArgs e)
+        {
+            if (checkBox_DynamicEngine.Checked)
+            {
+                checkBox_DynamicEngine_Click(sender, e);
+            }
         }
 
         /// <summary>HDR read back: the type and HLG level it holds are shown.</summary>

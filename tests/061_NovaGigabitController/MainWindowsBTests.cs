@@ -199,7 +199,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
         /// control → screenEffectAdjust with a 2 x 1 screen on COM99 (handed to FormMain as the screen
         /// configuration's save hands it): the window takes its page's size, the tab control's 1284 less the
         /// sections the screen does not show, and the page shows its sections whole and its first message in
-        /// the Info grid.
+        /// the Info grid; a click on sender low delay reaches the demo sending card.
         /// </summary>
         [Fact]
         public void ScreenEffectAdjust_OpensAtThePagesSize()
@@ -209,6 +209,8 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
                 screen.SetScreenSbColsAndRows(2, 1);
                 main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
+                string lowDelay = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\0020");
+                File.WriteAllBytes(lowDelay, new byte[0]);
                 int clientHeight = 0, room = 0;
                 Dictionary<string, int> bottoms = null;
                 string firstInfo = null;
@@ -220,6 +222,12 @@ namespace Tests.NovaGigabitController.MainWindowsB
                     bottoms = sections.Controls.Cast<Control>().Where(c => c.Visible).ToDictionary(c => c.Name, c => c.Bottom);
                     DataGridView info = Find<DataGridView>(window, "dataGridView_NetInfo");
                     firstInfo = info.Rows.Count > 0 ? info[0, 0].FormattedValue as string : null;
+                    typeof(CheckBox).GetMethod("OnClick", Flags).Invoke(Find<CheckBox>(window, "checkBox_SenderLowDelay"), new object[] { EventArgs.Empty });
+                    for (int i = 0; i < 100 && new FileInfo(lowDelay).Length <= 0x3000; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
                     window.Close();
                 }))
                 {
@@ -230,6 +238,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 Assert.Contains("groupBox_Info", bottoms.Keys);
                 Assert.All(bottoms.Values, bottom => Assert.InRange(bottom, 1, room));
                 Assert.False(string.IsNullOrEmpty(firstInfo));
+                Assert.Equal((byte)LowDelayMode.LowDelay, File.ReadAllBytes(lowDelay).ElementAtOrDefault(0x3000));
                 ((LCTServerProxyTest)main.Proxy).Terminate();
             }
         }
