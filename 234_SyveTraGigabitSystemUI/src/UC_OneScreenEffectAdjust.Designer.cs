@@ -136,6 +136,7 @@ namespace SyveTra.GigabitSystem.UI
             this.label_HDRMode = new System.Windows.Forms.Label();
             this.backgroundWorker2 = new System.ComponentModel.BackgroundWorker();
             this.uCOneScreenEffectAdjustVMBindingSource.DataSource = typeof(UC_OneScreenEffectAdjust_VM);
+            this.uCOneScreenEffectAdjustVMBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.uCOneScreenEffectAdjustVMBindingSource_ListChanged);
             this._netInfoSource.DataSource = typeof(NetInfo);
             this.SuspendLayout();
             this.groupBox_VideoCfg.Location = new System.Drawing.Point(3, 3);

@@ -199,6 +199,20 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+        /// <summary>
+        /// A VM property changed (its NotifyPropertyChanged): every control bound to the VM takes the VM's
+        /// values again, as .NET's CurrencyManager does on ItemChanged. Mono's bindings do not follow
+        /// ItemChanged, so what the VM read back (low delay, HDR, 18 bit, the flags that enable the boxes)
+        /// never reached the page; a reset they follow.
+        /// </summary>
+        private void uCOneScreenEffectAdjustVMBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged)
+            {
+                uCOneScreenEffectAdjustVMBindingSource.ResetBindings(false);
+            }
+        }
+
         /// <summary>HDR read back: the type and HLG level it holds are shown.</summary>
         private void EventBinding(object sender, EventArgs e)
         {
