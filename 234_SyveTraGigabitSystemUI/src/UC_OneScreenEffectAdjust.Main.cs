@@ -149,6 +149,70 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
+        /// The new HDR page's boxes into the parameters read on load, sent to the sender and the scanner
+        /// with the HDR gamma table and the global brightness; the mode and PQ combo boxes hold no items
+        /// (the tree gives none), so both modes go back as read.
+        /// </summary>
+        private void crystalButton_hdrSend_Click(object sender, EventArgs e)
+        {
+            _vm.NotifyMessage(sending, "正在发送...", System.Drawing.Color.Green);
+            hDRScanParameter.ScreenMaxBright = (int)numericUpDown_peakBrightness.Value;
+            hDRScanParameter.IsReWriteScreenMaxBright = checkBox_peakBrightnessOverwrite.Checked;
+            hDRSenderParameter.SourceMaxBright = (int)numericUpDown_contentMaxBrightness.Value;
+            hDRSenderParameter.IsReWriteSourceMaxBright = checkBox_contentMaxBrightness.Checked;
+            hDRScanParameter.LowPayValue = (int)numericUpDown_lowGrayCompensation.Value;
+            hDRScanParameter.SurroundLightingValue = (int)numericUpDown_lightCompensation.Value;
+            hDRScanParameter.ClipLevel = (int)numericUpDown_clipLevel.Value;
+            if (_vm.SendHDRSenderParameter(hDRSenderParameter) && _vm.SendHDRScanParameter(hDRScanParameter)
+                && _vm.SendGammaTable(hDRUIParameter) && _vm.SendGlobalBrightness())
+            {
+                _vm.NotifyMessage(sendSuccess, "发送成功!", System.Drawing.Color.Green);
+            }
+            else
+            {
+                _vm.NotifyMessage(sendFail, "发送失败!", System.Drawing.Color.Red);
+            }
+        }
+
+        private void crystalButton_solidify_Click(object sender, EventArgs e)
+        {
+            _vm.NotifyMessage(solidify, "正在固化...", System.Drawing.Color.Green);
+            if (_vm.SendSolidify())
+            {
+                _vm.NotifyMessage(saveParamsSuccess, "固化成功!", System.Drawing.Color.Green);
+            }
+            else
+            {
+                _vm.NotifyMessage(saveParamsFail, "固化失败!", System.Drawing.Color.Red);
+            }
+        }
+
+        /// <summary>The brightness boxes back to brightDefaultValue, the others to defaultValue, and sent.</summary>
+        private void crystalButton_restore_Click(object sender, EventArgs e)
+        {
+            numericUpDown_peakBrightness.Value = brightDefaultValue;
+            numericUpDown_contentMaxBrightness.Value = brightDefaultValue;
+            numericUpDown_lowGrayCompensation.Value = defaultValue;
+            numericUpDown_lightCompensation.Value = defaultValue;
+            numericUpDown_clipLevel.Value = defaultValue;
+            crystalButton_hdrSend_Click(null, null);
+        }
+
+        /// <summary>Each new HDR box moves its scroll bar (same name after the prefix, same parent)...</summary>
+        private void numericUpDown_newHDR_ValueChanged(object sender, EventArgs e)
+        {
+            NumericUpDown box = (NumericUpDown)sender;
+            ((HScrollBar)box.Parent.Controls[box.Name.Replace("numericUpDown_", "hScrollBar_")]).Value = (int)box.Value;
+        }
+
+        /// <summary>...and each scroll bar its box.</summary>
+        private void hScrollBar_newHDR_Scroll(object sender, ScrollEventArgs e)
+        {
+            HScrollBar bar = (HScrollBar)sender;
+            SetNumeric((NumericUpDown)bar.Parent.Controls[bar.Name.Replace("hScrollBar_", "numericUpDown_")], e.NewValue);
+        }
+
+        /// <summary>
         /// The dynamic engine's peak and maximum brightness and its state. PLACEHOLDER layout: peak
         /// in data[0], maximum in data[1], on when status[0] is not 0.
         /// </summary>

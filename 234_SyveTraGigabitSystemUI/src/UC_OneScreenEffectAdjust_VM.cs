@@ -2134,7 +2134,7 @@ namespace SyveTra.GigabitSystem.UI
             return hdrSenderParameter;
         }
 
-        private void NotifyMessage(string tipStr, string msg, Color color)
+        public void NotifyMessage(string tipStr, string msg, Color color)
         {
             string opeatorTip = GetLangText(tipStr, msg);
             NotifyCommInfo(opeatorTip, color);

@@ -235,6 +235,61 @@ namespace Tests.NovaGigabitController.MainWindowsB
         }
 
         /// <summary>
+        /// control → screenEffectAdjust, its new HDR section (the demo receiving card reports HDR mode): a content
+        /// maximum brightness changed and sent with hdrSend is what the window reads back from the sending card
+        /// when it is opened again.
+        /// </summary>
+        [Fact]
+        public void ScreenEffectAdjust_NewHDRSend_ReadsTheContentMaxBrightnessBack()
+        {
+            // The sending card's flash as the program ships it (its demo start copies it from the program folder).
+            string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\220");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "Demonstrate", "Sender", "220"), file, true);
+            try
+            {
+                using (FormMain main = DemoMain())
+                {
+                    // The demo entry's read of the cards publishes what they hold (no screen) once it is answered.
+                    DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
+                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+                    screen.SetScreenSbColsAndRows(2, 1);
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
+                    decimal readBack = 0;
+                    using (WhenShown<Form_ScreenEffectAdjust>(window =>
+                    {
+                        // The window's own requests answered first (the demo card answers in turn, a send waits 2 s): none
+                        // queued for a second.
+                        int idle = 0;
+                        DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(main.Proxy, "_packageList").Count == 0 ? idle + 1 : 0) > 40);
+                        Find<NumericUpDown>(window, "numericUpDown_contentMaxBrightness").Value = 1234;
+                        Find<Nova.Control.CrystalButton>(window, "crystalButton_hdrSend").PerformClick();
+                        window.Close();
+                    }))
+                    {
+                        Invoke(main, "ToolStripMenuItem_screenEffectAdjust_Click");
+                    }
+                    using (WhenShown<Form_ScreenEffectAdjust>(window =>
+                    {
+                        readBack = Find<NumericUpDown>(window, "numericUpDown_contentMaxBrightness").Value;
+                        window.Close();
+                    }))
+                    {
+                        Invoke(main, "ToolStripMenuItem_screenEffectAdjust_Click");
+                    }
+
+                    Assert.Equal(1234, readBack);
+                    ((LCTServerProxyTest)main.Proxy).Terminate();
+                }
+            }
+            finally
+            {
+                if (before == null) File.Delete(file); else File.WriteAllBytes(file, before);
+            }
+        }
+
+        /// <summary>
         /// control → 预存画面: one page per screen of the port; its function settings (start picture)
         /// go to the demo cards, and once they answer the setting is kept in the program config under
         /// the screen's key. The screen stands in for one the screen configuration (issue 44) would make.
