@@ -88,9 +88,11 @@ namespace Nova.Lct.Framework.Common
         ResultOkAndReturnMessageNotProcessed = 0x101,
 
         /// <summary>
-        /// 继续 (a step done, more to come; not in the controller's code list)
+        /// 继续: a second name of success. 690's CommonMarsTransportOperate answers a free receiving card
+        /// (CheckScannerIsFree, CheckScannerNCPReduction, CheckOneComScannerIsFree) with it, and every
+        /// caller of those reads that answer as Success (SUCCESS, OK).
         /// </summary>
-        Continue = 0x102,
+        Continue = Success,
         // Further second names
         Successful = Success,
         SUCCESS = Success,
