@@ -104,10 +104,7 @@ namespace Tests.NovaGigabitController.B
         [Fact]
         public void EnteringDemoModeRegistersTheDemoProxyWithItsController()
         {
-            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
-            }
+            DemoScreenConfig.CreateDemoFolders();
             using (FormMain main = new FormMain())
             {
                 Assert.NotEqual(IntPtr.Zero, main.Handle);

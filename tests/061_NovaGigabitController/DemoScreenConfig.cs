@@ -45,6 +45,15 @@ namespace Tests.NovaGigabitController
             Assert.True(Pump(done, tries), "not done after " + tries * 25 + " ms");
         }
 
+        /// <summary>The demo cards' shipped data folders, which the demo controller lists as it starts (the build's out/ has them).</summary>
+        internal static void CreateDemoFolders()
+        {
+            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
+            }
+        }
+
         /// <summary>The demo cards keep what is written only in flash files that exist (175 ships them empty).</summary>
         internal static void CreateFlashFiles()
         {
@@ -67,11 +76,7 @@ namespace Tests.NovaGigabitController
         /// </summary>
         internal static LCTServerProxyTest EnterDemo(FormMain main)
         {
-            // The demo cards' shipped data folders, which the demo controller lists as it starts (the build's out/ has them).
-            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
-            }
+            CreateDemoFolders();
             typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));
             typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, new ScanBoardProperty());
             typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);

@@ -30,10 +30,7 @@ namespace Tests.NovaGigabitController.MainWindowsA
         /// </summary>
         private static FormMain EnterDemoMode()
         {
-            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
-            }
+            DemoScreenConfig.CreateDemoFolders();
             FormMain main = new FormMain();
             try
             {

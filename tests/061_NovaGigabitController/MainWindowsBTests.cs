@@ -26,10 +26,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
         /// <summary>FormMain in demo mode, entered through its own menu handler (as BTests does).</summary>
         private static FormMain DemoMain()
         {
-            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
-            }
+            DemoScreenConfig.CreateDemoFolders();
             FormMain main = new FormMain();
             Assert.NotEqual(IntPtr.Zero, main.Handle);
             typeof(FormMain).GetField("_reRegisterTimer", Flags).SetValue(main, new System.Threading.Timer(s => { }, null, Timeout.Infinite, Timeout.Infinite));

@@ -25,10 +25,7 @@ namespace Tests.NovaGigabitController.MenuJoins
 
         public MenuJoinTests()
         {
-            foreach (string card in new[] { "Scanner", "Sender", "FunCard" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "CommonData", "Demonstrate", card));
-            }
+            DemoScreenConfig.CreateDemoFolders();
             // The program folder's files that windows read as they open (the test host's folder is not out/).
             foreach (string file in new[] { Path.Combine("config", "CloudServerConfig.xml"), Path.Combine("CommonData", "VideoConfig", "videoSource.xml") })
             {
