@@ -336,14 +336,24 @@ namespace SyveTra.GigabitSystem.UI
         /// A VM property changed (its NotifyPropertyChanged): every control bound to the VM takes the VM's
         /// values again, as .NET's CurrencyManager does on ItemChanged. Mono's bindings do not follow
         /// ItemChanged, so what the VM read back (low delay, HDR, 18 bit, the flags that enable the boxes)
-        /// never reached the page; a reset they follow.
+        /// never reached the page; a reset they follow. A reply that sets the VM on its own thread (the VM's
+        /// InvokeRequired check is false there while Mono makes the window) has the reset done on the page's thread.
         /// </summary>
         private void uCOneScreenEffectAdjustVMBindingSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
-            if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged)
+            if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemChanged || IsDisposed)
             {
-                uCOneScreenEffectAdjustVMBindingSource.ResetBindings(false);
+                return;
             }
+            if (System.Threading.Thread.CurrentThread != _uiThread)
+            {
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new System.ComponentModel.ListChangedEventHandler(uCOneScreenEffectAdjustVMBindingSource_ListChanged), sender, e);
+                }
+                return;
+            }
+            uCOneScreenEffectAdjustVMBindingSource.ResetBindings(false);
         }
 
         /// <summary>HDR read back: the type and HLG level it holds are shown.</summary>

@@ -258,13 +258,19 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="infoClr">网络状态颜色</param>
         private void WriteNetInfoToList(string strInfo, System.Drawing.Color infoClr)
         {
-            // Written on the thread of the page's window (its own handle, else its form's; before either exists, the
-            // thread that built the page): Mono's InvokeRequired stays false until the page's own handle exists, so
-            // replies that came before the window was shown wrote to the grid on the reply thread and made its handles
-            // there, beside the UI thread; and Mono's Invoke on a page without a handle runs on the calling thread.
+            // Written on the thread that built the page (the program's UI thread, which makes its window): Mono's
+            // InvokeRequired stays false until the page's own handle exists, and while Mono makes a window (its
+            // children's windows and their Load included) it is false on every thread, so replies that came then
+            // wrote to the grid on the reply thread and made its handles there, beside the UI thread; and Mono's
+            // Invoke on a page without a handle runs on the calling thread.
             System.Windows.Forms.Control owner = IsHandleCreated || TopLevelControl == null ? this : TopLevelControl;
-            if (owner.IsHandleCreated ? !owner.InvokeRequired : System.Threading.Thread.CurrentThread == _uiThread)
+            if (System.Threading.Thread.CurrentThread == _uiThread)
             {
+                if (IsDisposed)
+                {
+                    // A posted entry that comes after the window closed.
+                    return;
+                }
                 try
                 {
                     NetInfo info = new NetInfo();
@@ -311,7 +317,13 @@ namespace SyveTra.GigabitSystem.UI
                     HandleCreated += created;
                     return;
                 }
-                owner.Invoke(dec, new object[] { strInfo, infoClr });
+                if (owner.InvokeRequired)
+                {
+                    owner.Invoke(dec, new object[] { strInfo, infoClr });
+                    return;
+                }
+                // The window is still being made: the entry is posted to the thread making it.
+                owner.BeginInvoke(dec, strInfo, infoClr);
             }
         }
 
