@@ -6,8 +6,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
     {
         /// <summary>
         /// PLACEHOLDER address: the adaptive fourth-system brightness block; no code in the tree names it.
+        /// A slot of its own, outside the demo card's flash files: no code fills the frame's data either
+        /// (030's fourthSystemBrightData), so its empty write is not kept there.
         /// </summary>
-        public static readonly uint AdaptiveFourSystemBrightnessAddr = 0x00298000;
+        public static readonly uint AdaptiveFourSystemBrightnessAddr = 0x003A2000;
 
         /// <summary>
         /// 自适应第四套系统亮度: writes data to the receiving cards as SetGlobalBrightness writes the

@@ -296,6 +296,84 @@ namespace Tests.NovaGigabitController.MainWindowsB
         }
 
         /// <summary>
+        /// tool bar → Brightness on a 2 x 1 screen, the demo cards' flash as the program ships it (175's files, among
+        /// them the receiving card's 0029) and the low-gray values written as the receiving cards' parameter send writes
+        /// them: the page's opening reads run to the super-drive row, and a brightness entered reaches the cards, whose
+        /// parameter table then reads it back (a fault on the demo controller's reply thread ends its answers).
+        /// </summary>
+        [Fact]
+        public void Brightness_OpensToTheSuperDriveRow_AndTheValueEnteredReadsBack()
+        {
+            // The program folder's default colour block, which the page's colour model reads as it is made.
+            string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
+            // The program folder the build makes (out/), from which demo mode copies the cards' flash.
+            string shipped = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out", "CommonData", "Demonstrate"));
+            Dictionary<string, byte[]> kept = new Dictionary<string, byte[]>();
+            foreach (string source in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+            {
+                string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, source.Substring(shipped.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                kept[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
+                File.Copy(source, file, true);
+            }
+            try
+            {
+                using (FormMain main = DemoMain())
+                {
+                    DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
+                    LCTServerProxyTest demo = (LCTServerProxyTest)main.Proxy;
+                    AutoResetEvent done = new AutoResetEvent(false);
+                    demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetLowGrayPull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowGrayPull", false, 2, null, null));
+                    demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetSoftSpacePull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowPayData", false, new byte[] { 0, 2, 0 }, null, (s, e) => done.Set()));
+                    Assert.True(done.WaitOne(5000));
+                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+                    screen.SetScreenSbColsAndRows(2, 1);
+                    for (ushort i = 0; i < 2; i++)
+                    {
+                        screen.ScannerRegionList[i].ConnectIndex = i;
+                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
+                        screen.ScannerRegionList[i].Width = 128;
+                        screen.ScannerRegionList[i].Height = 64;
+                    }
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
+
+                    Invoke(main, "toolStripButton_Brightness_Click");
+                    Form window = DemoScreenConfig.Field<Form>(main, "_displayAdjustment");
+                    Control page = window.Controls.Find("panel_abl", true).Single();
+                    while (page.GetType().Name != "UC_MannualAdjust")
+                    {
+                        page = page.Parent;
+                    }
+                    DemoScreenConfig.WaitFor(() => page.Controls.Find("panel_abl", true).Single().Visible);
+                    Control box = page.Controls.Find("numberTextBox_Bright", true).Single();
+                    box.Text = "128";
+                    page.GetType().GetMethod("numberTextBox_Bright_EnterKeyDownEvent", Flags).Invoke(page, new object[] { box, new KeyEventArgs(Keys.Enter) });
+                    int idle = 0;
+                    DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > 20);
+                    SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo read = null;
+                    new SyveTra.GigabitSystem.HWConfigAccessor.ScannerPropertyReader(demo, "COM99").ReadScanBd200ParasInfo(
+                        new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, info => { read = info; done.Set(); });
+                    DemoScreenConfig.WaitFor(() => read != null);
+                    Assert.Equal(128, read.ScanBdProperty.Brightness);
+                    window.Close();
+                    demo.Terminate();
+                }
+            }
+            finally
+            {
+                foreach (KeyValuePair<string, byte[]> file in kept)
+                {
+                    if (file.Value == null) File.Delete(file.Key); else File.WriteAllBytes(file.Key, file.Value);
+                }
+                File.Delete(colorRestore);
+            }
+        }
+
+        /// <summary>
         /// control → 预存画面: one page per screen of the port; its function settings (start picture)
         /// go to the demo cards, and once they answer the setting is kept in the program config under
         /// the screen's key. The screen stands in for one the screen configuration (issue 44) would make.
