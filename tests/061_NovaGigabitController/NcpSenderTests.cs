@@ -1,10 +1,12 @@
 extern alias UI276;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Test;
 using SyveTra.GigabitSystem.UI;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
@@ -17,12 +19,19 @@ namespace Tests.NovaGigabitController.NcpSender
     {
         /// <summary>
         /// NCP下发 (tool bar) in demo mode once a 2 x 1 screen is sent from the screen configuration: the modal
-        /// window lists the port's screen and holds the receiving card FormMain holds.
+        /// window lists the port's screen and holds the receiving card FormMain holds; 参数调节 with the receiving
+        /// card light off, sent card by card (按箱体选择) to the screen's cards, reaches the demo card.
         /// </summary>
         [Fact]
-        public void TheNcpWindowListsTheScreenSentOnThePort()
+        public void TheNcpWindowListsTheScreenSentOnThePortAndSendsToItsCards()
         {
             CreateFlashFiles();
+            string flash = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+            using (FileStream fs = new FileStream(flash, FileMode.Open))
+            {
+                fs.Seek(0x99, SeekOrigin.Begin);
+                fs.WriteByte(0);
+            }
             using (FormMain main = new FormMain())
             using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
             {
@@ -58,8 +67,13 @@ namespace Tests.NovaGigabitController.NcpSender
                             if (ncp != null)
                             {
                                 inspect.Stop();
-                                listed = new Dictionary<string, ILEDDisplayInfo>(Field<UC_TopologicalTransmission>(ncp.ncpSenderNew, "ucScannerSelect").KeyValues);
+                                UC_TopologicalTransmission select = Field<UC_TopologicalTransmission>(ncp.ncpSenderNew, "ucScannerSelect");
+                                listed = new Dictionary<string, ILEDDisplayInfo>(select.KeyValues);
                                 card = ncp.ncpSenderNew.scanBoardProperty;
+                                Field<RadioButton>(select, "rdbBox").Checked = true;
+                                Field<TabControl>(ncp.ncpSenderNew, "tabMenuSelect").SelectedIndex = 1;
+                                Field<CheckBox>(ncp.ncpSenderNew, "chkScannerLight").Checked = true;
+                                Field<Button>(ncp.ncpSenderNew, "btnSendToScanner").PerformClick();
                                 ncp.Close();
                             }
                         };
@@ -71,6 +85,7 @@ namespace Tests.NovaGigabitController.NcpSender
                     Assert.Equal("显示屏1", listedScreen.Key);
                     Assert.Equal((ushort)2, Assert.IsType<StandardLEDDisplayInfo>(listedScreen.Value).ScanBoardCols);
                     Assert.Same(Field<ScanBoardProperty>(main, "_scanBoardProp"), card);
+                    Assert.Equal(0xFE, File.ReadAllBytes(flash)[0x99]);
                 }
                 finally
                 {
