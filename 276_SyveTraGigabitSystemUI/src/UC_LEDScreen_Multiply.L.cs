@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using Nova.Windows.Forms;
 using Nova.Equipment.Protocol.TGProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
@@ -39,9 +41,10 @@ namespace SyveTra.GigabitSystem.UI
         private void InitMapping()
         {
             _screenMappingAccessor = new ScreenMappingAccessor(_serverProxy);
+            _screenMappingAccessor.MappingRequestResultEvent += MappingRequestResult;
         }
 
-        /// <summary>Opens or closes the receiving cards' mapping on the port, turn about.</summary>
+        /// <summary>Opens or closes the receiving cards' mapping on the port, turn about; the button waits for the answer.</summary>
         private void crystalButton_Mapping_Click(object sender, EventArgs e)
         {
             if (_screenMappingAccessor == null)
@@ -50,8 +53,38 @@ namespace SyveTra.GigabitSystem.UI
             }
             if (_screenMappingAccessor.SetMapping(_selectedPortName, _isMappingOpen))
             {
-                _isMappingOpen = !_isMappingOpen;
+                crystalButton_Mapping.Enabled = false;
             }
+        }
+
+        /// <summary>The cards' answer (on the reply thread): shown, then the button's text and the next turn follow it.</summary>
+        private void MappingRequestResult(object sender, MappingResultEventArgs args)
+        {
+            if (InvokeRequired)
+            {
+                // Posted, so the reply thread does not wait while the message is shown; a page already closed takes none.
+                if (IsHandleCreated && !IsDisposed)
+                {
+                    BeginInvoke(new MethodInvoker(() => MappingRequestResult(sender, args)));
+                }
+                return;
+            }
+            string[] info;
+            switch (args.MapResultType)
+            {
+                case MapResultType.Open_Success: info = new[] { "MappingOpenSuccess", "Mapping开启成功！" }; break;
+                case MapResultType.Open_TimeOut: info = new[] { "MappingOpenTimeOut", "Mapping开启失败！" }; break;
+                case MapResultType.Close_Success: info = new[] { "MappingCloseSuccess", "Mapping关闭成功！" }; break;
+                case MapResultType.Close_TimeOut: info = new[] { "MappingCloseTimeOut", "Mapping关闭失败！" }; break;
+                default: return;
+            }
+            // Mapping is on after an open that succeeded or a close that failed: the next click closes it.
+            bool open = args.MapResultType == MapResultType.Open_Success || args.MapResultType == MapResultType.Close_TimeOut;
+            ShowCustomMessage(ParentForm, CustomTransform.GetLanguageStringDefault(info[0], _hsLangTable, info[1]), "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+            _isMappingOpen = !open;
+            crystalButton_Mapping.Text = open ? CustomTransform.GetLanguageStringDefault("CloseMapping", _hsLangTable, "Mapping关")
+                : CustomTransform.GetLanguageStringDefault("OpenMapping", _hsLangTable, "Mapping开");
+            crystalButton_Mapping.Enabled = true;
         }
 
         /// <summary>A typed count within range selects that count.</summary>

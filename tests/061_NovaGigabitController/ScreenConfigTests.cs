@@ -137,6 +137,49 @@ namespace Tests.NovaGigabitController.ScreenConfig
         }
 
         /// <summary>
+        /// The screen page's Mapping开 opens the demo receiving cards' mapping; the answer is shown and the button turns
+        /// to close (Mapping关), whose click closes it again.
+        /// </summary>
+        [Fact]
+        public void MappingOpensThenClosesAndTheButtonFollowsTheCardsAnswer()
+        {
+            CreateFlashFiles();
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var demo = EnterDemo(main);
+                List<string> shown = new List<string>();
+                boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
+                {
+                    shown.Add(b.Controls.Find("lblMessage", true).Single().Text);
+                    b.DialogResult = DialogResult.Cancel;
+                });
+                boxes.Start();
+                try
+                {
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    Button mapping = Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_Mapping");
+                    mapping.PerformClick();
+                    Assert.False(mapping.Enabled);
+                    WaitFor(() => mapping.Enabled);
+                    Assert.Equal("Mapping关", mapping.Text);
+                    mapping.PerformClick();
+                    WaitFor(() => mapping.Enabled);
+                    Assert.Equal("Mapping开", mapping.Text);
+                    Assert.Equal(new[] { "Mapping开启成功！", "Mapping关闭成功！" }, shown);
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
+
+        /// <summary>
         /// The sending-card tab shows the DVI size the window holds (FormMain's, which the port dialog reads from the
         /// card) as it is when the tab is shown; the size edited there is the one the window's backup takes
         /// (createCareParam) and FormMain keeps.
