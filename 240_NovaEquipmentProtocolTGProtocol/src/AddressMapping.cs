@@ -725,7 +725,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int LocalStartXOccupancy = 1;
         public static readonly uint LocalStartYAddr = 0x001FC000;
         public static readonly int LocalStartYOccupancy = 1;
-        public static readonly uint LocateDeviceAddr = 0x001FD000;
+        public static readonly uint LocateDeviceAddr = 0x022000CD; // the sending card's locate flag, where 093 Frm_LanMode reads it back
         public static readonly uint LogicalTotalDataGroupNumAddr = 0x001FF000;
         public static readonly int LogicalTotalDataGroupNumOccupancy = 1;
         public static readonly uint LogicShiftUnitNumPerSubFieldAddr = 0x001FE000;
