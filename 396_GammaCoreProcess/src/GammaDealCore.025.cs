@@ -1,3 +1,4 @@
+using SyveTra.Common.Gamma;
 using SyveTra.GigabitSystem.Common;
 
 namespace GammaCoreProcess
@@ -36,16 +37,29 @@ namespace GammaCoreProcess
         }
 
         /// <summary>
-        /// HDR gamma 表的生成（HDR模式、屏体亮度、裁剪等级、环境光、流心值、片源最大亮度）。
-        /// PLACEHOLDER that refuses: the tree holds neither the HDR curve nor the library that
-        /// computes it, so no table is made (null) and false comes back; the caller then reports
-        /// that the HDR gamma could not be generated and sends nothing.
+        /// HDR gamma 表的生成（HDR模式、屏体亮度、裁剪等级、环境光、低灰补偿、片源最大亮度），by 237's
+        /// HDRGammaTable as GenerateGammaTable_Core uses GainGammaTable: param1 and param2 are the input
+        /// and output bit depths, param3 the gamma parameter, maxGammaValue the optical maximum.
         /// </summary>
         public static bool GenerateHDRGammaTable_Core(byte hdrEnableMode, ushort screenMaxBright, byte clipLevel, byte surroundLighting,
             byte lowPayValue, int sourceMaxBright, out int[] gammaArray, int param1, int param2, int param3, int maxGammaValue)
         {
-            gammaArray = null;
-            return false;
+            HDRGammaTable hdrGamma = new HDRGammaTable();
+            HdrCommonStruct hdr = default(HdrCommonStruct);
+            hdr.mode = hdrEnableMode;
+            hdr.peak_luminance = screenMaxBright;
+            hdr.high_light_ratio = clipLevel;
+            hdr.sce_ratio = surroundLighting;
+            hdr.dark_ratio = lowPayValue;
+            hdr.max_cll = sourceMaxBright;
+            hdr.bit_lens = (byte)param1;
+            hdr.out_bit_lens = (byte)param2;
+            hdr.gamma_rate = (ushort)param3;
+            hdr.optical_quan_max = maxGammaValue;
+            logger.InfoFormat("HDR Gamma生成时的入参:" + hdr.ToString());
+            bool result = hdrGamma.GetGammaTable(out gammaArray, ref hdr);
+            logger.InfoFormat("HDR Gamma表生成结果【{0}】数据【{1}】：", result, hdr.PrintGammaTable(gammaArray));
+            return result;
         }
     }
 }
