@@ -7,9 +7,11 @@ using HardwareFunctionManager.Mode;
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
-    /// The page's handlers that the tree does not hold (written for the build): the gamut section's
-    /// state from the VM, the B-mode coefficients, the support checks and the new HDR and dynamic
-    /// engine reads on load.
+    /// The page's handlers that the tree does not hold (written for the build), by section: colour
+    /// gamut (the state read back, a gamut clicked, Save behind its progress box, advanced, the
+    /// B-mode coefficients), the cards' function checks, new HDR (read on load, send with its
+    /// overwrite boxes, 固化, restore, the boxes and their scroll bars), low delay, the dynamic
+    /// engine (read on load, switch, brightness) and the VM binding reset.
     /// </summary>
     public partial class UC_OneScreenEffectAdjust
     {
@@ -208,9 +210,11 @@ namespace SyveTra.GigabitSystem.UI
             hDRScanParameter = _vm.ReadHDRScannerParameter();
             hDRUIParameter.HDRSenderParam = hDRSenderParameter;
             hDRUIParameter.HDRScanParam = hDRScanParameter;
-            SetNumeric(numericUpDown_peakBrightness, hDRScanParameter.ScreenMaxBright);
+            SetNumeric(numericUpDown_peakBrightness, hDRScanParameter.IsReWriteScreenMaxBright
+                ? hDRScanParameter.ReWriteScreenMaxBrightReWrite : hDRScanParameter.ScreenMaxBright);
             checkBox_peakBrightnessOverwrite.Checked = hDRScanParameter.IsReWriteScreenMaxBright;
-            SetNumeric(numericUpDown_contentMaxBrightness, hDRSenderParameter.SourceMaxBright);
+            SetNumeric(numericUpDown_contentMaxBrightness, hDRSenderParameter.IsReWriteSourceMaxBright
+                ? hDRSenderParameter.RewriteSourceMaxBright : hDRSenderParameter.SourceMaxBright);
             checkBox_contentMaxBrightness.Checked = hDRSenderParameter.IsReWriteSourceMaxBright;
             SetNumeric(numericUpDown_lowGrayCompensation, hDRScanParameter.LowPayValue);
             SetNumeric(numericUpDown_lightCompensation, hDRScanParameter.SurroundLightingValue);
@@ -225,10 +229,24 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_hdrSend_Click(object sender, EventArgs e)
         {
             _vm.NotifyMessage(sending, "正在发送...", System.Drawing.Color.Green);
-            hDRScanParameter.ScreenMaxBright = (int)numericUpDown_peakBrightness.Value;
             hDRScanParameter.IsReWriteScreenMaxBright = checkBox_peakBrightnessOverwrite.Checked;
-            hDRSenderParameter.SourceMaxBright = (int)numericUpDown_contentMaxBrightness.Value;
+            if (hDRScanParameter.IsReWriteScreenMaxBright)
+            {
+                hDRScanParameter.ReWriteScreenMaxBrightReWrite = (int)numericUpDown_peakBrightness.Value;
+            }
+            else
+            {
+                hDRScanParameter.ScreenMaxBright = (int)numericUpDown_peakBrightness.Value;
+            }
             hDRSenderParameter.IsReWriteSourceMaxBright = checkBox_contentMaxBrightness.Checked;
+            if (hDRSenderParameter.IsReWriteSourceMaxBright)
+            {
+                hDRSenderParameter.RewriteSourceMaxBright = (int)numericUpDown_contentMaxBrightness.Value;
+            }
+            else
+            {
+                hDRSenderParameter.SourceMaxBright = (int)numericUpDown_contentMaxBrightness.Value;
+            }
             hDRScanParameter.LowPayValue = (int)numericUpDown_lowGrayCompensation.Value;
             hDRScanParameter.SurroundLightingValue = (int)numericUpDown_lightCompensation.Value;
             hDRScanParameter.ClipLevel = (int)numericUpDown_clipLevel.Value;
