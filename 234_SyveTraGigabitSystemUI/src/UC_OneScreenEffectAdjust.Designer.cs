@@ -5,9 +5,10 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// The page's controls (its designer file is not in the tree): each section stacked in
         /// panel_ParameterSetting, its controls side by side in rows; the VM's states bound as the page's
-        /// code reads them back, and the page's handlers wired. The sections' heights together (1250)
-        /// fit the form's tab page (tab control 1284 high), from which UpdataFormSize takes off those
-        /// not shown. The CrystalButtons take 061's colours, corner, focus and transparency.
+        /// code reads them back, and the page's handlers wired. The sections' heights together (1259) fill
+        /// the form's tab page (tab control 1284 high, less its tab row), from which UpdataFormSize takes
+        /// off those not shown; the Info grid has what the others leave, three rows without its empty
+        /// header. The CrystalButtons take 061's colours, corner, focus and transparency.
         /// </summary>
         private void InitializeComponent()
         {
@@ -477,7 +478,8 @@ namespace SyveTra.GigabitSystem.UI
             this.uC_BColorManager1.Size = new System.Drawing.Size(448, 153);
             this.groupBoxB.Controls.Add(this.uC_BColorManager1);
             this.dataGridView_NetInfo.Location = new System.Drawing.Point(10, 18);
-            this.dataGridView_NetInfo.Size = new System.Drawing.Size(400, 62);
+            this.dataGridView_NetInfo.Size = new System.Drawing.Size(400, 71);
+            this.dataGridView_NetInfo.ColumnHeadersVisible = false;
             this.groupBox_Info.Controls.Add(this.dataGridView_NetInfo);
             this.Button_Clear.Location = new System.Drawing.Point(420, 18);
             this.Button_Clear.Size = new System.Drawing.Size(80, 25);
@@ -725,7 +727,7 @@ namespace SyveTra.GigabitSystem.UI
                 button.Transparency = 50;
                 button.UseVisualStyleBackColor = false;
             }
-            this.groupBox_Info.Size = new System.Drawing.Size(540, 86);
+            this.groupBox_Info.Size = new System.Drawing.Size(540, 95);
             this.groupBox_Info.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_ParameterSetting.Controls.Add(this.groupBox_Info);
             this.groupBox_color.Size = new System.Drawing.Size(540, 322);

@@ -928,7 +928,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint ScanCardCountOfSenderAddr = 0x0027B000;
         public static readonly int ScanCardCountOfSenderOccupancy = 1;
         public static readonly uint ScanCardFunctionAddr = 0x0027C000;
-        public static readonly int ScanCardFunctionOccupancy = 19;
+        // 256: the table 350's ScanBoardFunctionInfo parses (025's FunctionListAccessor takes 19 of its read)
+        public static readonly int ScanCardFunctionOccupancy = 256;
         public static readonly uint ScanCardGoldenFPGAProgramVerionAddr = 0x0027D000;
         public static readonly int ScanCardGoldenFPGAProgramVerionOccupancy = 1;
         public static readonly uint ScanCardModleAddr = 0x0027E000;

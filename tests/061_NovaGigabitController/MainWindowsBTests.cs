@@ -241,58 +241,121 @@ namespace Tests.NovaGigabitController.MainWindowsB
         }
 
         /// <summary>
+        /// Runs act with the demo cards' flash files named as the program ships them (its demo start copies
+        /// them from the program folder, and keeps a copy already there), then puts back what was there.
+        /// </summary>
+        private static void WithShippedFlash(Action act, params string[] files)
+        {
+            Dictionary<string, byte[]> before = new Dictionary<string, byte[]>();
+            foreach (string name in files)
+            {
+                string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, name);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                before[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "Demonstrate", name), file, true);
+            }
+            try
+            {
+                act();
+            }
+            finally
+            {
+                foreach (KeyValuePair<string, byte[]> file in before)
+                {
+                    if (file.Value == null) File.Delete(file.Key); else File.WriteAllBytes(file.Key, file.Value);
+                }
+            }
+        }
+
+        /// <summary>control → screenEffectAdjust on a 2 x 1 screen of COM99, its page answered before act runs.</summary>
+        private static void OnEffectPage(FormMain main, Action<Form_ScreenEffectAdjust> act)
+        {
+            StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+            screen.SetScreenSbColsAndRows(2, 1);
+            main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
+            using (WhenShown<Form_ScreenEffectAdjust>(window =>
+            {
+                // The window's own requests answered first (the demo card answers in turn, a send waits 2 s): none
+                // queued for a second.
+                int idle = 0;
+                DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(main.Proxy, "_packageList").Count == 0 ? idle + 1 : 0) > 40);
+                act(window);
+                window.Close();
+            }))
+            {
+                Invoke(main, "ToolStripMenuItem_screenEffectAdjust_Click");
+            }
+        }
+
+        /// <summary>
         /// control → screenEffectAdjust, its new HDR section (the demo receiving card reports HDR mode): a content
-        /// maximum brightness changed and sent with hdrSend is what the window reads back from the sending card
-        /// when it is opened again.
+        /// maximum brightness typed with its overwrite box ticked and sent with hdrSend is the rewrite value the
+        /// window reads back from the sending card when it is opened again; 固化 answers 固化成功!.
         /// </summary>
         [Fact]
         public void ScreenEffectAdjust_NewHDRSend_ReadsTheContentMaxBrightnessBack()
         {
-            // The sending card's flash as the program ships it (its demo start copies it from the program folder).
-            string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\220");
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "Demonstrate", "Sender", "220"), file, true);
-            try
+            WithShippedFlash(() =>
             {
                 using (FormMain main = DemoMain())
                 {
                     // The demo entry's read of the cards publishes what they hold (no screen) once it is answered.
                     DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
-                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-                    screen.SetScreenSbColsAndRows(2, 1);
-                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
                     decimal readBack = 0;
-                    using (WhenShown<Form_ScreenEffectAdjust>(window =>
+                    bool overwrite = false;
+                    List<string> info = new List<string>();
+                    OnEffectPage(main, window =>
                     {
-                        // The window's own requests answered first (the demo card answers in turn, a send waits 2 s): none
-                        // queued for a second.
-                        int idle = 0;
-                        DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(main.Proxy, "_packageList").Count == 0 ? idle + 1 : 0) > 40);
+                        Find<CheckBox>(window, "checkBox_contentMaxBrightness").Checked = true;
                         Find<NumericUpDown>(window, "numericUpDown_contentMaxBrightness").Value = 1234;
                         Find<Nova.Control.CrystalButton>(window, "crystalButton_hdrSend").PerformClick();
-                        window.Close();
-                    }))
-                    {
-                        Invoke(main, "ToolStripMenuItem_screenEffectAdjust_Click");
-                    }
-                    using (WhenShown<Form_ScreenEffectAdjust>(window =>
+                        Find<Nova.Control.CrystalButton>(window, "crystalButton_solidify").PerformClick();
+                        Application.DoEvents();
+                        info.AddRange(Find<DataGridView>(window, "dataGridView_NetInfo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue as string));
+                    });
+                    OnEffectPage(main, window =>
                     {
                         readBack = Find<NumericUpDown>(window, "numericUpDown_contentMaxBrightness").Value;
-                        window.Close();
-                    }))
-                    {
-                        Invoke(main, "ToolStripMenuItem_screenEffectAdjust_Click");
-                    }
+                        overwrite = Find<CheckBox>(window, "checkBox_contentMaxBrightness").Checked;
+                    });
 
                     Assert.Equal(1234, readBack);
+                    Assert.True(overwrite);
+                    Assert.Contains(info, text => text != null && text.Contains("固化成功!"));
                     ((LCTServerProxyTest)main.Proxy).Terminate();
                 }
-            }
-            finally
+            }, @"Sender\220", @"Sender\200", @"Scanner\0027", @"Scanner\0029");
+        }
+
+        /// <summary>
+        /// control → screenEffectAdjust, its colour gamut (the demo receiving card claims colour management): bt2020
+        /// clicked reaches the card (Scanner 0028 at 0xF000) and is what the window shows when it is opened again.
+        /// </summary>
+        [Fact]
+        public void ScreenEffectAdjust_AGamutClicked_ReachesTheCardAndReadsBack()
+        {
+            WithShippedFlash(() =>
             {
-                if (before == null) File.Delete(file); else File.WriteAllBytes(file, before);
-            }
+                using (FormMain main = DemoMain())
+                {
+                    DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
+                    string gamut = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\0028");
+                    bool enabled = false, readBack = false;
+                    OnEffectPage(main, window =>
+                    {
+                        RadioButton bt2020 = Find<RadioButton>(window, "radioButton_bt2020");
+                        enabled = bt2020.Enabled && Find<Panel>(window, "panelA").Enabled;
+                        typeof(RadioButton).GetMethod("OnClick", Flags).Invoke(bt2020, new object[] { EventArgs.Empty });
+                        DemoScreenConfig.Pump(() => File.ReadAllBytes(gamut)[0xF000] == 0x01, 100);
+                    });
+                    OnEffectPage(main, window => readBack = Find<RadioButton>(window, "radioButton_bt2020").Checked);
+
+                    Assert.True(enabled);
+                    Assert.Equal(0x01, File.ReadAllBytes(gamut)[0xF000]);
+                    Assert.True(readBack);
+                    ((LCTServerProxyTest)main.Proxy).Terminate();
+                }
+            }, @"Scanner\0027", @"Scanner\0028", @"Scanner\0029");
         }
 
         /// <summary>

@@ -110,6 +110,11 @@ namespace SyveTra.GigabitSystem.Common
             ScannerFunctionDictionary[ScannerFunctionListEnum.UTC_MIX_SET] = IsSupport(data[43], 5);
             ScannerFunctionDictionary[ScannerFunctionListEnum.SUPPORT_TEMPERATURE_NEW] = IsSupport(data[40], 4);
             ScannerFunctionDictionary[ScannerFunctionListEnum.SUPPORT_TEMPERATURE_OFFSET] = IsSupport(data[44], 5);
+            // The two functions 025's screen-effect reader asks this table for; the tree names no bit of
+            // the table for them: byte 42 bits 0 and 1 are PLACEHOLDERS (a byte neither copy of this
+            // parser reads).
+            ScannerFunctionDictionary[ScannerFunctionListEnum.Scanner_18BitModel] = IsSupport(data[42], 0);
+            ScannerFunctionDictionary[ScannerFunctionListEnum.ScannerFunctionData_ColorManageCoef] = IsSupport(data[42], 1);
 
             return true;
         }
