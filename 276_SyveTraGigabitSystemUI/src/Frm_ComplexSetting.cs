@@ -7,9 +7,8 @@ namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// Edits one cabinet of the complex screen: its sender, port and place in the port's chain,
-    /// and its position and size. OK writes the values into the dialog's own copy of the cabinet and
-    /// raises ComplexSettingCompelete, so the caller's object changes only through the handler; the
-    /// dialog closes only when the handler accepts them.
+    /// and its position and size. OK writes the values into the cabinet and raises
+    /// ComplexSettingCompelete; the dialog closes only when the handler accepts them.
     /// </summary>
     public class Frm_ComplexSetting : Form
     {
@@ -53,7 +52,7 @@ namespace SyveTra.GigabitSystem.UI
 
         public Frm_ComplexSetting(ScanBoardRegionInfo scanBdRegionInfo, ComplexSettingType settingType, int settingRowIndex, SourceSelectLoadMode loadSelect)
         {
-            _info = (ScanBoardRegionInfo)scanBdRegionInfo.Clone();
+            _info = scanBdRegionInfo;
             _settingRowIndex = settingRowIndex;
             SettingType = settingType;
             LoadSelect = loadSelect;
