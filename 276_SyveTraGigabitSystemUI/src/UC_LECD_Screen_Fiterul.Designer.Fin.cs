@@ -781,7 +781,7 @@ namespace SyveTra.GigabitSystem.UI
             // Images are disposed before Clear so their file handles are released; Image.FromFile
             // keeps the file locked while an image is alive.
             _imageList.Clear();
-            _pathName = _imagePath + "\\Refresh.png";
+            _pathName = System.IO.Path.Combine(_imagePath, "Refresh.png");
             for (int i = 0; i < displaySeriationList.Count; i++)
             {
                 switch (displaySeriationList[i])
@@ -789,16 +789,16 @@ namespace SyveTra.GigabitSystem.UI
                     case 0:
                         // Keys are the colour values themselves, so a list that repeats a value
                         // would throw on Add; values outside 0 to 3 add no image.
-                        _imageList.Add(0, Image.FromFile(_imagePath + "\\Red.png"));
+                        _imageList.Add(0, Image.FromFile(System.IO.Path.Combine(_imagePath, "Red.png")));
                         break;
                     case 1:
-                        _imageList.Add(1, Image.FromFile(_imagePath + "\\Green.png"));
+                        _imageList.Add(1, Image.FromFile(System.IO.Path.Combine(_imagePath, "Green.png")));
                         break;
                     case 2:
-                        _imageList.Add(2, Image.FromFile(_imagePath + "\\Blue.png"));
+                        _imageList.Add(2, Image.FromFile(System.IO.Path.Combine(_imagePath, "Blue.png")));
                         break;
                     case 3:
-                        _imageList.Add(3, Image.FromFile(_imagePath + "\\VRed.png"));
+                        _imageList.Add(3, Image.FromFile(System.IO.Path.Combine(_imagePath, "VRed.png")));
                         break;
                 }
             }

@@ -179,7 +179,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 虚实显示状态下的路径文件夹
         /// </summary>
-        string _imagePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "resource\\VirtualLed";
+        string _imagePath = System.IO.Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "resource", "VirtualLed");
 
         /// <summary>
         /// 改变位置后，显示的图片名称

@@ -572,25 +572,25 @@ namespace SyveTra.GigabitSystem.UI
 
             // The files are read with Image.FromFile, which keeps each file open until its image
             // is disposed. This is why the previous images are disposed first.
-            _pathName = _imagePath + @"\" + "Refresh.png";
+            _pathName = System.IO.Path.Combine(_imagePath, "Refresh.png");
             for (int i = 0; i < displaySeriationList.Count; i++)
             {
                 switch (displaySeriationList[i])
                 {
                     case 0:
-                        this._imageList.Add(0, (Image)Image.FromFile(_imagePath + @"\" + "Red.png"));
+                        this._imageList.Add(0, (Image)Image.FromFile(System.IO.Path.Combine(_imagePath, "Red.png")));
                         break;
 
                     case 1:
-                        this._imageList.Add(1, (Image)Image.FromFile(_imagePath + @"\" + "Green.png"));
+                        this._imageList.Add(1, (Image)Image.FromFile(System.IO.Path.Combine(_imagePath, "Green.png")));
                         break;
 
                     case 2:
-                        this._imageList.Add(2, (Image)Image.FromFile(_imagePath + @"\" + "Blue.png"));
+                        this._imageList.Add(2, (Image)Image.FromFile(System.IO.Path.Combine(_imagePath, "Blue.png")));
                         break;
 
                     case 3:
-                        this._imageList.Add(3, (Image)Image.FromFile(_imagePath + @"\" + "VRed.png"));
+                        this._imageList.Add(3, (Image)Image.FromFile(System.IO.Path.Combine(_imagePath, "VRed.png")));
                         break;
 
                     default:

@@ -197,7 +197,7 @@ namespace SyveTra.GigabitSystem.UI
         private string[] _strVirtualMode = new string[] { "不虚拟", "3灯虚拟", "4灯虚拟模式一", "4灯虚拟模式二", "未知" };
         private List<int> _displaySeriationList = new List<int>();
         private Dictionary<int, Image> _imageList = new Dictionary<int, Image>();
-        private string _imagePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "resource\\VirtualLed";
+        private string _imagePath = System.IO.Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "resource", "VirtualLed");
         private string _pathName = "";
         private int _hWPortCount = 4;
         private bool _adsorbEnabled = true;

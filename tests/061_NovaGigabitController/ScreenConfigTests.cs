@@ -1,6 +1,7 @@
 extern alias UI276;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -105,10 +106,14 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Assert.Equal(64, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelCols);
                     Assert.Equal(32, scanBoard.ScanBoardProp.StandardLedModuleProp.ModulePixelRows);
 
-                    // 通用异形屏: receiving cards added through the page's dialog (its OK) are listed with their numbers; a
-                    // second card (connect index 2, X 128) is a row of its own and leaves the first as it was.
+                    // 复杂屏 on this screen with cards opens with its virtual-pixel pictures (out/resource/VirtualLed).
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
                     UC_LEDScreen screenPage = Field<List<UC_LEDScreen>>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "_ledScreenList")[0];
+                    screenPage.RadioButtonDic.Value[LEDDisplyType.ComplexType].Checked = true;
+                    Assert.NotEmpty(Field<Dictionary<int, Image>>(screenPage.UcLedScreenDic.Value[LEDDisplyType.ComplexType], "_imageList"));
+
+                    // 通用异形屏: receiving cards added through the page's dialog (its OK) are listed with their numbers; a
+                    // second card (connect index 2, X 128) is a row of its own and leaves the first as it was.
                     screenPage.RadioButtonDic.Value[LEDDisplyType.CommonIrregularType].Checked = true;
                     object irregular = screenPage.UcLedScreenDic.Value[LEDDisplyType.CommonIrregularType];
                     Queue<int[]> typed = new Queue<int[]>(new[] { new[] { 1, 0 }, new[] { 2, 128 } });
