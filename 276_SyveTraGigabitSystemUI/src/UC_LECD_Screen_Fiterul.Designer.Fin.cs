@@ -368,9 +368,20 @@ namespace SyveTra.GigabitSystem.UI
                     return false;
                 }
                 ScanBoardRegionInfo curScanBoardInfo = ((ScanBoardRegionInfo) _dgvSource[rowIndex]);
+                // The row's drawn cabinet (same sender, port and connect index), which 发送 reads (UpdateValueToLedInfo).
+                var grid = dragRectangleGridLayout_Screen.CurGridInfoList.Find(g => g.SenderIndex == curScanBoardInfo.SenderIndex
+                    && g.PortIndex == curScanBoardInfo.PortIndex && g.ConnectIndex == curScanBoardInfo.ConnectIndex);
 
                 // 以下通过复制新值到源数据来刷新表格
                 args.ScanBdRegionInfo.CopyTo(curScanBoardInfo);
+                if (grid != null)
+                {
+                    dragRectangleGridLayout_Screen.UpdateGridInfo(grid, GetNameStr(curScanBoardInfo.SenderIndex, curScanBoardInfo.PortIndex,
+                        curScanBoardInfo.ConnectIndex, curScanBoardInfo.Width, curScanBoardInfo.Height), curScanBoardInfo.SenderIndex,
+                        curScanBoardInfo.PortIndex, curScanBoardInfo.ConnectIndex, curScanBoardInfo.X, curScanBoardInfo.Y,
+                        new Size(curScanBoardInfo.Width, curScanBoardInfo.Height), grid.CustomObj);
+                    dragRectangleGridLayout_Screen.InvallidateDraw(false);
+                }
             }
 
             SortTempList();

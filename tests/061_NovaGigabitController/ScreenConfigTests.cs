@@ -116,14 +116,15 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     // second card (connect index 2, X 128) is a row of its own and leaves the first as it was.
                     screenPage.RadioButtonDic.Value[LEDDisplyType.CommonIrregularType].Checked = true;
                     object irregular = screenPage.UcLedScreenDic.Value[LEDDisplyType.CommonIrregularType];
-                    Queue<int[]> typed = new Queue<int[]>(new[] { new[] { 1, 0 }, new[] { 2, 128 } });
-                    // Each dialog gets its connect index and X typed, then OK; one still open later (refused) is cancelled.
+                    Queue<int[]> typed = new Queue<int[]>(new[] { new[] { 1, 0 }, new[] { 2, 128 }, new[] { 1, 0, 64 } });
+                    // Each dialog gets its connect index and X (and a width, if given) typed, then OK; one still open later (refused) is cancelled.
                     boxes.Tick += (s, e) => Application.OpenForms.OfType<Frm_ComplexSetting_CommonIrregular>().ToList().ForEach(f =>
                     {
                         if (f.Tag != null) { f.CancelButton.PerformClick(); return; }
                         f.Tag = typed.Dequeue();
                         Field<NumericUpDown>(f, "_connect").Value = ((int[])f.Tag)[0];
                         Field<NumericUpDown>(f, "_x").Value = ((int[])f.Tag)[1];
+                        if (((int[])f.Tag).Length > 2) Field<NumericUpDown>(f, "_width").Value = ((int[])f.Tag)[2];
                         // Pressed from the message loop, so this timer still answers a refusal's message box.
                         f.BeginInvoke((Action)f.AcceptButton.PerformClick);
                     });
@@ -131,6 +132,11 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Field<Button>(irregular, "crystalButton_addScanBoardCP").PerformClick();
                     DataGridView cards = Field<DataGridView>(irregular, "dataGridView_scanBdInfo");
                     Assert.Equal(new[] { "1", "1", "0", "1", "2", "128" }, cards.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["PortIndex"], r.Cells["ConnectIndex"], r.Cells["X"] }).Select(c => c.FormattedValue.ToString()));
+                    // 编辑 of the first card to width 64: the page hands on to send what its drawing holds (UpdateValueToLedInfo).
+                    cards.CurrentCell = cards.Rows[0].Cells["X"];
+                    Field<Button>(irregular, "crystalButton_editScanBoardCP").PerformClick();
+                    Assert.True(((I_UC_LEDScreen)irregular).UpdateValueToLedInfo());
+                    Assert.Equal(64, ((I_UC_LEDScreen)irregular).LEDDisplayInf[0].Width);
                     config.Close();
                 }
                 finally
