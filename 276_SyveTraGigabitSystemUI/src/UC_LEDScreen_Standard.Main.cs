@@ -44,6 +44,11 @@ namespace SyveTra.GigabitSystem.UI
         private decimal _oldScannerWidth;
         private decimal _oldScannerHeight;
         private bool _isMouseDown;
+        /// <summary>The cell a left drag began on and the one it is over; the block between them is selected.</summary>
+        private Point _dragStartCell;
+        private Point _dragEndCell;
+        /// <summary>A fast line chosen with no block selected: it wires the next dragged block.</summary>
+        private FastLineType _armedFastLine = FastLineType.None;
         private PopButton[] _senderButtons;
         private PopButton[] _portButtons;
         private PopButton[] _dviButtons;
@@ -623,29 +628,57 @@ namespace SyveTra.GigabitSystem.UI
 
         private void ponButtonPanel1_OnSelectChange(object sender, SelectFastLineEventArgs e)
         {
+            _armedFastLine = FastLineType.None;
             if (e != null && e.PopType == PopType.PopType_FastLine && e.SelectType != FastLineType.None)
             {
-                ApplyFastLine(e.SelectType);
+                // As the complex page's quick wire: a selected block is wired at once, else the next drag.
+                if (scannerDataGridView_scannerCollection.GetCellCount(DataGridViewElementStates.Selected) > 1)
+                {
+                    ApplyFastLine(e.SelectType);
+                    ponButtonPanel1.ResetSelectLineType();
+                }
+                else
+                {
+                    _armedFastLine = e.SelectType;
+                }
             }
         }
 
         private void scannerDataGridView_scannerCollection_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             _isMouseDown = e.Button == MouseButtons.Left && e.ColumnIndex >= 0 && e.RowIndex >= 0;
+            _dragStartCell = _dragEndCell = new Point(e.ColumnIndex, e.RowIndex);
         }
 
         private void scannerDataGridView_scannerCollection_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Dragging with the left button held selects a block of cells (the grid does this); a
-            // fast line is then applied to it.
+            // Dragging with the left button held from one cell to another selects the block between
+            // them (the grid takes one cell at a time); a fast line is then applied to it.
             if (_isMouseDown && e.Button != MouseButtons.Left)
             {
                 _isMouseDown = false;
+            }
+            else if (_isMouseDown && e.ColumnIndex >= 0 && e.RowIndex >= 0 && new Point(e.ColumnIndex, e.RowIndex) != _dragEndCell)
+            {
+                _dragEndCell = new Point(e.ColumnIndex, e.RowIndex);
+                scannerDataGridView_scannerCollection.ClearSelection();
+                for (int col = Math.Min(_dragStartCell.X, e.ColumnIndex); col <= Math.Max(_dragStartCell.X, e.ColumnIndex); col++)
+                {
+                    for (int row = Math.Min(_dragStartCell.Y, e.RowIndex); row <= Math.Max(_dragStartCell.Y, e.RowIndex); row++)
+                    {
+                        scannerDataGridView_scannerCollection[col, row].Selected = true;
+                    }
+                }
             }
         }
 
         private void scannerDataGridView_scannerCollection_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (_isMouseDown && _dragEndCell != _dragStartCell && _armedFastLine != FastLineType.None)
+            {
+                ApplyFastLine(_armedFastLine);
+                ponButtonPanel1.ResetSelectLineType();
+            }
             _isMouseDown = false;
         }
 
@@ -671,7 +704,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void scannerDataGridView_scannerCollection_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
-            _isMouseDown = false;
+            // A drag goes on into the next cell; one whose button is up ends at the next move.
         }
 
         private void scannerDataGridView_scannerCollection_MouseDown(object sender, MouseEventArgs e)

@@ -87,8 +87,14 @@ namespace Tests.SyveTraGigabitSystemUI276
                     Field<TextBox>(standard, "numberTextBox_scannerCols").Text = "2";
                     typeof(Control).GetMethod("OnValidating", Flags).Invoke(Field<TextBox>(standard, "numberTextBox_scannerCols"), new object[] { new System.ComponentModel.CancelEventArgs() });
 
-                    // 快速连线 over both cells goes on after 屏1's too; then 全部重置 for the clicks.
-                    grid.SelectAll();
+                    // A left drag from the first cell to the second (its click included) selects both and chains no card;
+                    // 快速连线 then wires them on after 屏1's too; then 全部重置 for the clicks.
+                    CellMouse(grid, "OnCellMouseDown", 0);
+                    CellMouse(grid, "OnCellMouseMove", 1);
+                    CellMouse(grid, "OnCellMouseClick", 1);
+                    CellMouse(grid, "OnCellMouseUp", 1);
+                    grid.GetScannerRegionInfo(0, 0, ref info);
+                    Assert.Equal(new[] { 2, 0 }, new[] { grid.GetCellCount(DataGridViewElementStates.Selected), info.ConnectIndex });
                     typeof(UC_LEDScreen_Standard).GetMethod("ponButtonPanel1_OnSelectChange", Flags).Invoke(standard, new object[] { null, new SelectFastLineEventArgs(PopType.PopType_FastLine, FastLineType.TopLeftRight) });
                     ScanBoardRegionInfo second = new ScanBoardRegionInfo();
                     grid.GetScannerRegionInfo(0, 0, ref info);
@@ -145,7 +151,13 @@ namespace Tests.SyveTraGigabitSystemUI276
         {
             grid.ClearSelection();
             grid[col, 0].Selected = true;
-            typeof(DataGridView).GetMethod("OnCellMouseClick", Flags).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            CellMouse(grid, "OnCellMouseClick", col);
+        }
+
+        /// <summary>The grid's left-button mouse event (OnCellMouseDown, ...Move, ...Click, ...Up) over a cell of row 0.</summary>
+        private static void CellMouse(ScannerDataGridView grid, string on, int col)
+        {
+            typeof(DataGridView).GetMethod(on, Flags).Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
         }
     }
 }
