@@ -75,13 +75,16 @@ namespace Nova.Lct.Framework.Global
 
         /// <summary>
         /// A window still being shown is closed by ShowProcessForm once its Show returns: closed inside it,
-        /// it is disposed before it is mapped, and Mono waits for its WM_SHOWWINDOW for ever.
+        /// it is disposed before it is mapped, and Mono waits for its WM_SHOWWINDOW for ever. A tip under a
+        /// modal box is disabled, and Mono's Form drops WM_CLOSE to a disabled form: that tip, forgotten
+        /// here already, is disposed.
         /// </summary>
         private static void Close(Form form)
         {
             if (form != _showingForm && !form.IsDisposed)
             {
                 form.Close();
+                form.Dispose();
             }
         }
 
