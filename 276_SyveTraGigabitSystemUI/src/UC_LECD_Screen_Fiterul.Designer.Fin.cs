@@ -368,9 +368,20 @@ namespace SyveTra.GigabitSystem.UI
                     return false;
                 }
                 ScanBoardRegionInfo curScanBoardInfo = ((ScanBoardRegionInfo) _dgvSource[rowIndex]);
+                // The row's drawn cabinet (same sender, port and connect index), which 发送 reads (UpdateValueToLedInfo).
+                var grid = dragRectangleGridLayout_Screen.CurGridInfoList.Find(g => g.SenderIndex == curScanBoardInfo.SenderIndex
+                    && g.PortIndex == curScanBoardInfo.PortIndex && g.ConnectIndex == curScanBoardInfo.ConnectIndex);
 
                 // 以下通过复制新值到源数据来刷新表格
                 args.ScanBdRegionInfo.CopyTo(curScanBoardInfo);
+                if (grid != null)
+                {
+                    dragRectangleGridLayout_Screen.UpdateGridInfo(grid, GetNameStr(curScanBoardInfo.SenderIndex, curScanBoardInfo.PortIndex,
+                        curScanBoardInfo.ConnectIndex, curScanBoardInfo.Width, curScanBoardInfo.Height), curScanBoardInfo.SenderIndex,
+                        curScanBoardInfo.PortIndex, curScanBoardInfo.ConnectIndex, curScanBoardInfo.X, curScanBoardInfo.Y,
+                        new Size(curScanBoardInfo.Width, curScanBoardInfo.Height), grid.CustomObj);
+                    dragRectangleGridLayout_Screen.InvallidateDraw(false);
+                }
             }
 
             SortTempList();
@@ -781,7 +792,7 @@ namespace SyveTra.GigabitSystem.UI
             // Images are disposed before Clear so their file handles are released; Image.FromFile
             // keeps the file locked while an image is alive.
             _imageList.Clear();
-            _pathName = _imagePath + "\\Refresh.png";
+            _pathName = System.IO.Path.Combine(_imagePath, "Refresh.png");
             for (int i = 0; i < displaySeriationList.Count; i++)
             {
                 switch (displaySeriationList[i])
@@ -789,16 +800,16 @@ namespace SyveTra.GigabitSystem.UI
                     case 0:
                         // Keys are the colour values themselves, so a list that repeats a value
                         // would throw on Add; values outside 0 to 3 add no image.
-                        _imageList.Add(0, Image.FromFile(_imagePath + "\\Red.png"));
+                        _imageList.Add(0, Image.FromFile(System.IO.Path.Combine(_imagePath, "Red.png")));
                         break;
                     case 1:
-                        _imageList.Add(1, Image.FromFile(_imagePath + "\\Green.png"));
+                        _imageList.Add(1, Image.FromFile(System.IO.Path.Combine(_imagePath, "Green.png")));
                         break;
                     case 2:
-                        _imageList.Add(2, Image.FromFile(_imagePath + "\\Blue.png"));
+                        _imageList.Add(2, Image.FromFile(System.IO.Path.Combine(_imagePath, "Blue.png")));
                         break;
                     case 3:
-                        _imageList.Add(3, Image.FromFile(_imagePath + "\\VRed.png"));
+                        _imageList.Add(3, Image.FromFile(System.IO.Path.Combine(_imagePath, "VRed.png")));
                         break;
                 }
             }
