@@ -1054,6 +1054,11 @@ namespace SyveTra.GigabitSystem.Test
             {
                 fileSubName = regHigh.ToString("x4");
             }
+            // the dynamic engine's peak and maximum, which OpenDynamicEngineToHW writes through the sending card: its file
+            else if (regHigh == 0x8B00)
+            {
+                fileSubName = @"..\Sender\8b00";
+            }
 
             return fileSubName;
         }
@@ -1068,8 +1073,8 @@ namespace SyveTra.GigabitSystem.Test
             {
                 fileSubName = "0000";
             }
-            // 240's sender registers in their 4 KB slots from 0x00100000: a file for each high address
-            else if ((regHigh >= 0x10) && (regHigh < 0x200))
+            // 240's sender registers in their 4 KB slots from 0x00100000, and the dynamic engine's block: a file for each high address
+            else if (((regHigh >= 0x10) && (regHigh < 0x200)) || regHigh == 0x8B00)
             {
                 fileSubName = regHigh.ToString("x4");
             }

@@ -38,8 +38,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint WhiteBrightAddr = 0x00C01000;
         public static readonly int WhiteBrightOccupancy = 2;
 
-        /// <summary>动态引擎峰值亮度（接收卡）。PLACEHOLDER address; the size (a 16-bit value) is this map's choice.</summary>
-        public static readonly uint PeakBrightnessAddr = 0x00C02000;
+        /// <summary>动态引擎峰值亮度：where OpenDynamicEngineToHW writes the peak and maximum (2 bytes).</summary>
+        public static readonly uint PeakBrightnessAddr = 0x8B000026;
         public static readonly int PeakBrightnessOccupancy = 2;
 
         /// <summary>扫描板参数表：the 512-byte table that ScanBoardProperty.ToArray builds and FromArray reads.</summary>

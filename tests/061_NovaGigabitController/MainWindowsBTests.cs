@@ -329,7 +329,8 @@ namespace Tests.NovaGigabitController.MainWindowsB
 
         /// <summary>
         /// control → screenEffectAdjust, its colour gamut (the demo receiving card claims colour management): bt2020
-        /// clicked reaches the card (Scanner 0028 at 0xF000) and is what the window shows when it is opened again.
+        /// clicked reaches the card (Scanner 0028 at 0xF000) and is what the window shows when it is opened again; so
+        /// is the dynamic engine, switched on with a peak and maximum changed.
         /// </summary>
         [Fact]
         public void ScreenEffectAdjust_AGamutClicked_ReachesTheCardAndReadsBack()
@@ -340,22 +341,33 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 {
                     DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
                     string gamut = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\0028");
-                    bool enabled = false, readBack = false;
+                    string engineFile = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\8b00");
+                    bool enabled = false, readBack = false, engine = false;
                     OnEffectPage(main, window =>
                     {
+                        Find<NumericUpDown>(window, "numericUpDown_Peak").Value = 150;
+                        Find<NumericUpDown>(window, "numericUpDown_Max").Value = 120;
+                        typeof(CheckBox).GetMethod("OnClick", Flags).Invoke(Find<CheckBox>(window, "checkBox_DynamicEngine"), new object[] { EventArgs.Empty });
+                        DemoScreenConfig.Pump(() => File.ReadAllBytes(engineFile)[0x1A] == 0x01, 100);
                         RadioButton bt2020 = Find<RadioButton>(window, "radioButton_bt2020");
                         enabled = bt2020.Enabled && Find<Panel>(window, "panelA").Enabled;
                         typeof(RadioButton).GetMethod("OnClick", Flags).Invoke(bt2020, new object[] { EventArgs.Empty });
                         DemoScreenConfig.Pump(() => File.ReadAllBytes(gamut)[0xF000] == 0x01, 100);
                     });
-                    OnEffectPage(main, window => readBack = Find<RadioButton>(window, "radioButton_bt2020").Checked);
+                    OnEffectPage(main, window =>
+                    {
+                        readBack = Find<RadioButton>(window, "radioButton_bt2020").Checked;
+                        engine = Find<CheckBox>(window, "checkBox_DynamicEngine").Checked
+                            && Find<NumericUpDown>(window, "numericUpDown_Peak").Value == 150 && Find<NumericUpDown>(window, "numericUpDown_Max").Value == 120;
+                    });
 
                     Assert.True(enabled);
                     Assert.Equal(0x01, File.ReadAllBytes(gamut)[0xF000]);
                     Assert.True(readBack);
+                    Assert.True(engine);
                     ((LCTServerProxyTest)main.Proxy).Terminate();
                 }
-            }, @"Scanner\0027", @"Scanner\0028", @"Scanner\0029");
+            }, @"Scanner\0027", @"Scanner\0028", @"Scanner\0029", @"Sender\200", @"Sender\8b00");
         }
 
         /// <summary>
