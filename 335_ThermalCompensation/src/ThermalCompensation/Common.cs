@@ -30,12 +30,12 @@ namespace ThermalCompensation
         }
 
         /// <summary>
-        /// 读一块接收卡寄存器的 len 个字节；无回复为 null。
+        /// 读 len 个字节，从窗口写它们的设备（DeviceTypes.Sender，如 SendData 与固化）；无回复为 null。
         /// </summary>
         internal static byte[] CommonReceiveCommand(ILCTServerBaseProxy serverProxy, string commPort, byte senderIndex, byte portIndex,
             int scanBdIndex, int addr, string strTag, int len)
         {
-            return CommonMarsTransportOperate.CommonReceiveCommand(serverProxy, commPort, DeviceTypes.Scanner,
+            return CommonMarsTransportOperate.CommonReceiveCommand(serverProxy, commPort, DeviceTypes.Sender,
                 new ScanBoardPosition() { SenderIndex = senderIndex, PortIndex = portIndex, ScanBdIndex = scanBdIndex }, addr, strTag, len);
         }
     }
