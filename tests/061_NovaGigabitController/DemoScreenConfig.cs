@@ -54,6 +54,21 @@ namespace Tests.NovaGigabitController
             }
         }
 
+        /// <summary>One screen of 2 x 1 receiving cards, 128 x 64 each, connected in turn from the left.</summary>
+        internal static StandardLEDDisplayInfo TwoByOneScreen()
+        {
+            StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+            screen.SetScreenSbColsAndRows(2, 1);
+            for (ushort i = 0; i < 2; i++)
+            {
+                screen.ScannerRegionList[i].ConnectIndex = i;
+                screen.ScannerRegionList[i].X = (ushort)(i * 128);
+                screen.ScannerRegionList[i].Width = 128;
+                screen.ScannerRegionList[i].Height = 64;
+            }
+            return screen;
+        }
+
         /// <summary>The demo cards keep what is written only in flash files that exist (175 ships them empty).</summary>
         internal static void CreateFlashFiles()
         {

@@ -405,15 +405,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                     demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetSoftSpacePull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowPayData", false, new byte[] { 0, 2, 0 }, null, (s, e) => done.Set()));
                     Assert.True(done.WaitOne(5000));
-                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-                    screen.SetScreenSbColsAndRows(2, 1);
-                    for (ushort i = 0; i < 2; i++)
-                    {
-                        screen.ScannerRegionList[i].ConnectIndex = i;
-                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
-                        screen.ScannerRegionList[i].Width = 128;
-                        screen.ScannerRegionList[i].Height = 64;
-                    }
+                    StandardLEDDisplayInfo screen = DemoScreenConfig.TwoByOneScreen();
                     main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
 
                     Invoke(main, "toolStripButton_Brightness_Click");

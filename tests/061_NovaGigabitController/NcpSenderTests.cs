@@ -41,15 +41,7 @@ namespace Tests.NovaGigabitController.NcpSender
                 try
                 {
                     Form_LEDScreenConfig config = OpenScreenConfig(main);
-                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-                    screen.SetScreenSbColsAndRows(2, 1);
-                    for (ushort i = 0; i < 2; i++)
-                    {
-                        screen.ScannerRegionList[i].ConnectIndex = i;
-                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
-                        screen.ScannerRegionList[i].Width = 128;
-                        screen.ScannerRegionList[i].Height = 64;
-                    }
+                    StandardLEDDisplayInfo screen = TwoByOneScreen();
                     config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
                     Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
                     Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_SendToScanBd").PerformClick();

@@ -49,15 +49,7 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Assert.Equal("COM99", config.SelectedPortName);
 
                     // Screen: one screen of 2 x 1 receiving cards on port 1.
-                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-                    screen.SetScreenSbColsAndRows(2, 1);
-                    for (ushort i = 0; i < 2; i++)
-                    {
-                        screen.ScannerRegionList[i].ConnectIndex = i;
-                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
-                        screen.ScannerRegionList[i].Width = 128;
-                        screen.ScannerRegionList[i].Height = 64;
-                    }
+                    StandardLEDDisplayInfo screen = TwoByOneScreen();
                     config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
                     // Sent from the screen page, which takes the screen from its grid.
                     TabControl tabs = Field<TabControl>(config, "tabControl_LEDSCreenConfig");

@@ -31,15 +31,7 @@ namespace Tests.PointDetectUI229
                 LCTServerProxyTest demo = EnterDemo(main);
                 try
                 {
-                    StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-                    screen.SetScreenSbColsAndRows(2, 1);
-                    for (ushort i = 0; i < 2; i++)
-                    {
-                        screen.ScannerRegionList[i].ConnectIndex = i;
-                        screen.ScannerRegionList[i].X = (ushort)(i * 128);
-                        screen.ScannerRegionList[i].Width = 128;
-                        screen.ScannerRegionList[i].Height = 64;
-                    }
+                    StandardLEDDisplayInfo screen = TwoByOneScreen();
                     main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>() { { "COM99", new List<ILEDDisplayInfo>() { screen } } };
                     typeof(FormMain).GetMethod("toolStripButton_pointDetect_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
                     Form window = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FrmPointDetect");

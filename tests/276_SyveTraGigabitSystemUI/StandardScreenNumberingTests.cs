@@ -126,15 +126,7 @@ namespace Tests.SyveTraGigabitSystemUI276
         /// <summary>The screen page shows one screen of 2 x 1 cards on port 1, numbered 1-1-1 and 1-1-2 in the grid.</summary>
         private static UC_LEDScreen_Multiply ShowOneScreenOfTwoCards(Form_LEDScreenConfig config)
         {
-            StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-            screen.SetScreenSbColsAndRows(2, 1);
-            for (ushort i = 0; i < 2; i++)
-            {
-                screen.ScannerRegionList[i].ConnectIndex = i;
-                screen.ScannerRegionList[i].X = (ushort)(i * 128);
-                screen.ScannerRegionList[i].Width = 128;
-                screen.ScannerRegionList[i].Height = 64;
-            }
+            StandardLEDDisplayInfo screen = TwoByOneScreen();
             config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { screen };
             Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
             return Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply");
