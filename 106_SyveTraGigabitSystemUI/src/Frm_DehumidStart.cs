@@ -234,6 +234,10 @@ namespace SyveTra.GigabitSystem.UI
                 _sendDataToSenderService.SendControlStopReg(new byte[] { 1 });
                 SystemLogCtrl.Debug("通过退出按钮退出除湿发-除湿停止发01");
                 this.timer_Receive.Enabled = false;
+                // The form is disposed inside its own ShowDialog, so the Close below finds it gone.
+                // The result is set first: Mono re-enables the windows ShowDialog disabled only when
+                // the modal loop ends with a result, as Close would give a dialog.
+                this.DialogResult = DialogResult.Cancel;
                 base.Dispose();
                 this.Close();
             }
