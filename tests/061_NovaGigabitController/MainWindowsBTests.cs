@@ -242,17 +242,19 @@ namespace Tests.NovaGigabitController.MainWindowsB
 
         /// <summary>
         /// Runs act with the demo cards' flash files named as the program ships them (its demo start copies
-        /// them from the program folder, and keeps a copy already there), then puts back what was there.
+        /// them from the program folder the build makes, out/, and keeps a copy already there), then puts back
+        /// what was there.
         /// </summary>
         private static void WithShippedFlash(Action act, params string[] files)
         {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out", "CommonData", "Demonstrate");
             Dictionary<string, byte[]> before = new Dictionary<string, byte[]>();
             foreach (string name in files)
             {
                 string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, name);
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 before[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "Demonstrate", name), file, true);
+                File.Copy(Path.Combine(shipped, name), file, true);
             }
             try
             {
@@ -383,59 +385,48 @@ namespace Tests.NovaGigabitController.MainWindowsB
             string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
-            // The program folder the build makes (out/), from which demo mode copies the cards' flash.
-            string shipped = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out", "CommonData", "Demonstrate"));
-            Dictionary<string, byte[]> kept = new Dictionary<string, byte[]>();
-            foreach (string source in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
-            {
-                string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, source.Substring(shipped.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(file));
-                kept[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
-                File.Copy(source, file, true);
-            }
             try
             {
-                using (FormMain main = DemoMain())
+                WithShippedFlash(() =>
                 {
-                    DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
-                    LCTServerProxyTest demo = (LCTServerProxyTest)main.Proxy;
-                    AutoResetEvent done = new AutoResetEvent(false);
-                    demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetLowGrayPull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowGrayPull", false, 2, null, null));
-                    demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetSoftSpacePull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowPayData", false, new byte[] { 0, 2, 0 }, null, (s, e) => done.Set()));
-                    Assert.True(done.WaitOne(5000));
-                    StandardLEDDisplayInfo screen = DemoScreenConfig.TwoByOneScreen();
-                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
-
-                    Invoke(main, "toolStripButton_Brightness_Click");
-                    Form window = DemoScreenConfig.Field<Form>(main, "_displayAdjustment");
-                    Control page = window.Controls.Find("panel_abl", true).Single();
-                    while (page.GetType().Name != "UC_MannualAdjust")
+                    using (FormMain main = DemoMain())
                     {
-                        page = page.Parent;
+                        DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
+                        LCTServerProxyTest demo = (LCTServerProxyTest)main.Proxy;
+                        AutoResetEvent done = new AutoResetEvent(false);
+                        demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetLowGrayPull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                            CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowGrayPull", false, 2, null, null));
+                        demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetSoftSpacePull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                            CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowPayData", false, new byte[] { 0, 2, 0 }, null, (s, e) => done.Set()));
+                        Assert.True(done.WaitOne(5000));
+                        StandardLEDDisplayInfo screen = DemoScreenConfig.TwoByOneScreen();
+                        main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
+
+                        Invoke(main, "toolStripButton_Brightness_Click");
+                        Form window = DemoScreenConfig.Field<Form>(main, "_displayAdjustment");
+                        Control page = window.Controls.Find("panel_abl", true).Single();
+                        while (page.GetType().Name != "UC_MannualAdjust")
+                        {
+                            page = page.Parent;
+                        }
+                        DemoScreenConfig.WaitFor(() => page.Controls.Find("panel_abl", true).Single().Visible);
+                        Control box = page.Controls.Find("numberTextBox_Bright", true).Single();
+                        box.Text = "128";
+                        page.GetType().GetMethod("numberTextBox_Bright_EnterKeyDownEvent", Flags).Invoke(page, new object[] { box, new KeyEventArgs(Keys.Enter) });
+                        int idle = 0;
+                        DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > 20);
+                        SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo read = null;
+                        new SyveTra.GigabitSystem.HWConfigAccessor.ScannerPropertyReader(demo, "COM99").ReadScanBd200ParasInfo(
+                            new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, info => { read = info; done.Set(); });
+                        DemoScreenConfig.WaitFor(() => read != null);
+                        Assert.Equal(128, read.ScanBdProperty.Brightness);
+                        window.Close();
+                        demo.Terminate();
                     }
-                    DemoScreenConfig.WaitFor(() => page.Controls.Find("panel_abl", true).Single().Visible);
-                    Control box = page.Controls.Find("numberTextBox_Bright", true).Single();
-                    box.Text = "128";
-                    page.GetType().GetMethod("numberTextBox_Bright_EnterKeyDownEvent", Flags).Invoke(page, new object[] { box, new KeyEventArgs(Keys.Enter) });
-                    int idle = 0;
-                    DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > 20);
-                    SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo read = null;
-                    new SyveTra.GigabitSystem.HWConfigAccessor.ScannerPropertyReader(demo, "COM99").ReadScanBd200ParasInfo(
-                        new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, info => { read = info; done.Set(); });
-                    DemoScreenConfig.WaitFor(() => read != null);
-                    Assert.Equal(128, read.ScanBdProperty.Brightness);
-                    window.Close();
-                    demo.Terminate();
-                }
+                }, @"Scanner\0029", @"Scanner\200", @"Scanner\600", @"Sender\200");
             }
             finally
             {
-                foreach (KeyValuePair<string, byte[]> file in kept)
-                {
-                    if (file.Value == null) File.Delete(file.Key); else File.WriteAllBytes(file.Key, file.Value);
-                }
                 File.Delete(colorRestore);
             }
         }
