@@ -56,7 +56,7 @@ namespace GammaCoreProcess
             hdr.out_bit_lens = (byte)param2;
             hdr.gamma_rate = (ushort)param3;
             hdr.optical_quan_max = maxGammaValue;
-            logger.InfoFormat("HDR Gamma生成时的入参:" + hdr.ToString());
+            logger.InfoFormat("HDR Gamma生成时的入参:{0}", hdr);
             bool result = hdrGamma.GetGammaTable(out gammaArray, ref hdr);
             logger.InfoFormat("HDR Gamma表生成结果【{0}】数据【{1}】：", result, hdr.PrintGammaTable(gammaArray));
             return result;
