@@ -997,8 +997,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int Scanner_HumiOfMonitorCardOccupancy = 1;
         public static readonly int Scanner_HumiOfScanCardAddr = 0x002AF002;
         public static readonly int Scanner_HumiOfScanCardOccupancy = 1;
-        // LowPayXbitClose, LowGrayXbitOpen, LowPayXbitOpen: the software space from GammaLowParams' offset 1 on, where they are read.
-        public static readonly uint Scanner_LowPayValueAddr = 0x06000201;
+        // PLACEHOLDER: LowPayXbitClose, LowGrayXbitOpen, LowPayXbitOpen in the software space at GammaLowParams' offsets 0x1E1-0x1E3, where they are read.
+        public static readonly uint Scanner_LowPayValueAddr = 0x060003E1;
         public static readonly uint Scanner_LSGammatParameterAddr = 0x002C6000;
         public static readonly uint Scanner_McuProgramEditionAddr = 0x002C8000;
         public static readonly int Scanner_McuProgramEditionOccupancy = 1;
@@ -1067,8 +1067,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint ScannerLowDelayEnableAddr = 0x00296000;
         public static readonly int ScannerLowDelayEnableOccupancy = 1;
         public static readonly uint ScannerLowGrayAddr = 0x00297000;
-        // LowGrayXbitClose: the software space (ScannerSoftSpace) at GammaLowParams' offset 0, where it is read.
-        public static readonly uint ScannerLowGrayXbitCloseAddr = 0x06000200;
+        // PLACEHOLDER: LowGrayXbitClose in the software space (ScannerSoftSpace) at GammaLowParams' offset 0x1E0, where it is read.
+        public static readonly uint ScannerLowGrayXbitCloseAddr = 0x060003E0;
         public static readonly uint ScannerMappingAddr = 0x00299000;
         public static readonly int ScannerMappingOccupancy = 1;
         public static readonly int ScannerMoudleNumberOccupancy = 1;
