@@ -182,7 +182,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void UC_OneDisPlayAdjust_Load(object sender, EventArgs e)
         {
-            _curReadSBReason = ReadSBPropertyReason.FrmVisibleIsChanged;
+            // Reason 0, as on connecting: the completion handler shows what the cards hold only for 0 and 刷新.
+            _curReadSBReason = default(ReadSBPropertyReason);
             RefreshSBParametersInfo();
         }
 

@@ -374,9 +374,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
 
         /// <summary>
         /// tool bar → Brightness on a 2 x 1 screen, the demo cards' flash as the program ships it (175's files, among
-        /// them the receiving card's 0029) and the low-gray values written as the receiving cards' parameter send writes
-        /// them: the page's opening reads run to the super-drive row, and a brightness entered reaches the cards, whose
-        /// parameter table then reads it back (a fault on the demo controller's reply thread ends its answers).
+        /// them the receiving card's 0029) and the receiving card sent from the screen configuration's receiving-card
+        /// page (which writes the low-gray values the page reads): the page opens at the brightness the card holds,
+        /// its opening reads run to the super-drive row, and a brightness entered reaches the cards, whose parameter
+        /// table then reads it back (a fault on the demo controller's reply thread ends its answers).
         /// </summary>
         [Fact]
         public void Brightness_OpensToTheSuperDriveRow_AndTheValueEnteredReadsBack()
@@ -385,20 +386,44 @@ namespace Tests.NovaGigabitController.MainWindowsB
             string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
+            // The program's temp folder, where the receiving card's send writes the card's run-line table.
+            Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
             try
             {
                 WithShippedFlash(() =>
                 {
                     using (FormMain main = DemoMain())
+                    using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 })
                     {
                         DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
                         LCTServerProxyTest demo = (LCTServerProxyTest)main.Proxy;
-                        AutoResetEvent done = new AutoResetEvent(false);
-                        demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetLowGrayPull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                            CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowGrayPull", false, 2, null, null));
-                        demo.SendRequestWriteData(Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetSoftSpacePull("COM99", 0, 0, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
-                            CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetLowPayData", false, new byte[] { 0, 2, 0 }, null, (s, e) => done.Set()));
-                        Assert.True(done.WaitOne(5000));
+                        // What FormMain's load makes of the receiving card where no page file is saved, and its chip table.
+                        ScanBoardProperty card = new ScanBoardProperty();
+                        typeof(FormMain).GetMethod("InitScanBDProp", Flags).Invoke(main, new object[] { card });
+                        typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, card);
+                        typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);
+                        DemoScreenConfig.AnswerNo(boxes);
+                        Form config = DemoScreenConfig.OpenScreenConfig(main);
+                        DemoScreenConfig.Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = DemoScreenConfig.Field<TabPage>(config, "tabPage_ReceiveCard");
+                        Control cardPage = DemoScreenConfig.Field<Control>(config, "UC_ScanBoardConfig");
+                        Label sent = DemoScreenConfig.Field<Label>(cardPage, "label_Result");
+                        DemoScreenConfig.Field<Button>(cardPage, "crystalButton_SendToHW").PerformClick();
+                        DemoScreenConfig.WaitFor(() => sent.Text.StartsWith("发送"));
+                        Assert.Equal("发送成功！", sent.Text);
+                        config.Close();
+                        boxes.Stop();
+
+                        // The brightness the cards' parameter table holds (byte 1), as the program's reader reads it.
+                        SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo read = null;
+                        Func<int> held = () =>
+                        {
+                            read = null;
+                            new SyveTra.GigabitSystem.HWConfigAccessor.ScannerPropertyReader(demo, "COM99").ReadScanBd200ParasInfo(
+                                new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, info => read = info);
+                            DemoScreenConfig.WaitFor(() => read != null);
+                            return read.ScanBdProperty.Brightness;
+                        };
+                        int opening = held();
                         StandardLEDDisplayInfo screen = DemoScreenConfig.TwoByOneScreen();
                         main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
 
@@ -411,15 +436,16 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         }
                         DemoScreenConfig.WaitFor(() => page.Controls.Find("panel_abl", true).Single().Visible);
                         Control box = page.Controls.Find("numberTextBox_Bright", true).Single();
+                        // Not the designer's 255, which the page showed before its first read was taken in.
+                        Assert.NotEqual(255, opening);
+                        Assert.Equal(opening.ToString(), box.Text);
+                        Assert.Equal(opening, page.Controls.Find("hScrollBar_BrightValue", true).Cast<ScrollBar>().Single().Value);
+
                         box.Text = "128";
                         page.GetType().GetMethod("numberTextBox_Bright_EnterKeyDownEvent", Flags).Invoke(page, new object[] { box, new KeyEventArgs(Keys.Enter) });
                         int idle = 0;
                         DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > 20);
-                        SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo read = null;
-                        new SyveTra.GigabitSystem.HWConfigAccessor.ScannerPropertyReader(demo, "COM99").ReadScanBd200ParasInfo(
-                            new ScanBoardPosition() { SenderIndex = 0, PortIndex = 0, ScanBdIndex = 0 }, info => { read = info; done.Set(); });
-                        DemoScreenConfig.WaitFor(() => read != null);
-                        Assert.Equal(128, read.ScanBdProperty.Brightness);
+                        Assert.Equal(128, held());
                         window.Close();
                         demo.Terminate();
                     }
