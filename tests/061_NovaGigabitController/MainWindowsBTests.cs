@@ -330,6 +330,42 @@ namespace Tests.NovaGigabitController.MainWindowsB
         }
 
         /// <summary>
+        /// control → screenEffectAdjust, the colour gamut's Save, whose progress box is modal over the window until the
+        /// card has saved: the 18-bit and low-delay boxes are then enabled as the demo cards report them (Mono disables
+        /// the window's controls under a modal box, and a binding that wrote that into the VM kept them greyed).
+        /// </summary>
+        [Fact]
+        public void ScreenEffectAdjust_AModalBoxOverTheWindow_LeavesTheBoxesEnabledAsTheCardsReport()
+        {
+            WithShippedFlash(() =>
+            {
+                using (FormMain main = DemoMain())
+                {
+                    DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
+                    string[] names = { "checkBox_Enable18BitModel", "checkBox_SenderLowDelay", "checkBox_ScanLowDelay" };
+                    bool[] before = null, after = null;
+                    bool modal = false;
+                    OnEffectPage(main, window =>
+                    {
+                        before = names.Select(name => Find<CheckBox>(window, name).Enabled).ToArray();
+                        using (WhenShown<Form_ProcessingEx>(box => modal = !window.Enabled))
+                        {
+                            // ShowDialog returns once the card's answer closes the progress box.
+                            typeof(Control).GetMethod("OnClick", Flags).Invoke(Find<Nova.Control.CrystalButton>(window, "crystalButton_Save"), new object[] { EventArgs.Empty });
+                        }
+                        Application.DoEvents();
+                        after = names.Select(name => Find<CheckBox>(window, name).Enabled).ToArray();
+                    });
+
+                    Assert.Equal(new[] { true, true, true }, before);
+                    Assert.True(modal);
+                    Assert.Equal(before, after);
+                    ((LCTServerProxyTest)main.Proxy).Terminate();
+                }
+            }, @"Scanner\0027", @"Scanner\0028", @"Scanner\0029", @"Sender\200");
+        }
+
+        /// <summary>
         /// control → screenEffectAdjust, its colour gamut (the demo receiving card claims colour management): bt2020
         /// clicked reaches the card (Scanner 0028 at 0xF000) and is what the window shows when it is opened again; so
         /// is the dynamic engine, switched on with a peak and maximum changed.
