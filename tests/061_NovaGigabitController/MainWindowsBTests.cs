@@ -291,8 +291,9 @@ namespace Tests.NovaGigabitController.MainWindowsB
 
         /// <summary>
         /// control → screenEffectAdjust, its new HDR section (the demo receiving card reports HDR mode): a content
-        /// maximum brightness typed with its overwrite box ticked and sent with hdrSend is the rewrite value the
-        /// window reads back from the sending card when it is opened again; 固化 answers 固化成功!.
+        /// maximum brightness typed with its overwrite box ticked and sent with hdrSend goes to the sending card's
+        /// rewrite field, its plain field keeping what it held, and is the rewrite value the window reads back when it
+        /// is opened again; 固化 answers 固化成功!.
         /// </summary>
         [Fact]
         public void ScreenEffectAdjust_NewHDRSend_ReadsTheContentMaxBrightnessBack()
@@ -306,6 +307,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
                     decimal readBack = 0;
                     bool overwrite = false;
                     List<string> info = new List<string>();
+                    // The sending card's HDR block (Sender 220 at 0x140): content maximum brightness at 0x141, the
+                    // overwrite flag at 0x143 and its rewrite value at 0x144, each brightness low byte first.
+                    string senderFile = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\220");
+                    byte[] plainBefore = File.ReadAllBytes(senderFile).Skip(0x141).Take(2).ToArray();
                     OnEffectPage(main, window =>
                     {
                         Find<CheckBox>(window, "checkBox_contentMaxBrightness").Checked = true;
@@ -321,6 +326,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         overwrite = Find<CheckBox>(window, "checkBox_contentMaxBrightness").Checked;
                     });
 
+                    byte[] block = File.ReadAllBytes(senderFile);
+                    Assert.Equal(1234, block[0x144] | block[0x145] << 8);
+                    Assert.Equal(0x01, block[0x143]);
+                    Assert.Equal(plainBefore, block.Skip(0x141).Take(2).ToArray());
                     Assert.Equal(1234, readBack);
                     Assert.True(overwrite);
                     Assert.Contains(info, text => text != null && text.Contains("固化成功!"));
