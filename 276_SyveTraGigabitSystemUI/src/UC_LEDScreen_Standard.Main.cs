@@ -175,7 +175,10 @@ namespace SyveTra.GigabitSystem.UI
             _minConnectIndex = minConnectIndexInfo;
         }
 
-        /// <summary>Every card of the grid by "col-row", blank cells (sender 255) included.</summary>
+        /// <summary>
+        /// Every card of the grid by "col-row", blank cells (sender 255) included, at the place the
+        /// screen last taken from the grid (UpdateValueToLedInfo) gives it.
+        /// </summary>
         public Dictionary<string, ScanBoardRegionInfo> FindAllScanerInfoList()
         {
             Dictionary<string, ScanBoardRegionInfo> list = new Dictionary<string, ScanBoardRegionInfo>();
@@ -186,6 +189,8 @@ namespace SyveTra.GigabitSystem.UI
                     ScanBoardRegionInfo info = new ScanBoardRegionInfo();
                     if (scannerDataGridView_scannerCollection.GetScannerRegionInfo(i, j, ref info) && info.Width > 0 && info.Height > 0)
                     {
+                        info.X = _ledDisplayInfo[i, j] == null ? info.X : _ledDisplayInfo[i, j].X;
+                        info.Y = _ledDisplayInfo[i, j] == null ? info.Y : _ledDisplayInfo[i, j].Y;
                         list.Add(GetColRowStr(i, j), info);
                     }
                 }

@@ -10,8 +10,10 @@ using System.Windows.Forms;
 using Nova.GigabitController;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Control;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
+using Tests.SyveTraGigabitSystemUI276;
 using static Tests.NovaGigabitController.DemoScreenConfig;
 
 namespace Tests.NovaGigabitController.ScreenConfig
@@ -137,6 +139,57 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     demo.Terminate();
                 }
             }
+        }
+
+        /// <summary>
+        /// 复杂屏 takes over the standard screen's cabinets where that screen places them: 屏1's 2 x 1 cells, clicked
+        /// in as 1-1-1 and 1-1-2, at X 0 and 128.
+        /// </summary>
+        [Fact]
+        public void ComplexTakesOverTheCabinetsWhereTheStandardScreenPlacesThem_OnEachScreenItsOwn()
+        {
+            CreateFlashFiles();
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
+                try
+                {
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    StandardLEDDisplayInfo second = TwoByOneScreen();
+                    second[0].ConnectIndex = 2;
+                    second[1].ConnectIndex = 3;
+                    config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { TwoByOneScreen(), second };
+                    Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                    UC_LEDScreen_Multiply multiply = Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply");
+                    UC_LEDScreen screenPage = Field<List<UC_LEDScreen>>(multiply, "_ledScreenList")[0];
+                    UC_LEDScreen_Standard standard = (UC_LEDScreen_Standard)screenPage.UcLedScreenDic.Value[LEDDisplyType.StandardType];
+                    Field<Button>(standard, "crystalButton_Clear").PerformClick();
+                    for (int col = 0; col < 2; col++)
+                    {
+                        StandardScreenNumberingTests.ClickCell(Field<ScannerDataGridView>(standard, "scannerDataGridView_scannerCollection"), col);
+                    }
+                    screenPage.RadioButtonDic.Value[LEDDisplyType.ComplexType].Checked = true;
+                    Assert.Equal(new[] { "0@0", "1@128" }, ComplexCabinets(screenPage));
+
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
+
+        /// <summary>The connect index (from 0) and X of each cabinet that the screen's 复杂屏 page sends.</summary>
+        private static string[] ComplexCabinets(UC_LEDScreen screenPage)
+        {
+            I_UC_LEDScreen complex = screenPage.UcLedScreenDic.Value[LEDDisplyType.ComplexType];
+            Assert.True(complex.UpdateValueToLedInfo());
+            return ((ComplexLEDDisplayInfo)complex.LEDDisplayInf).ScanBoardRegionInfoList.Select(c => c.ConnectIndex + "@" + c.X).ToArray();
         }
 
         /// <summary>

@@ -139,7 +139,7 @@ namespace Tests.SyveTraGigabitSystemUI276
         }
 
         /// <summary>A cell clicked as the user does: selected, then its click.</summary>
-        private static void ClickCell(ScannerDataGridView grid, int col)
+        internal static void ClickCell(ScannerDataGridView grid, int col)
         {
             grid.ClearSelection();
             grid[col, 0].Selected = true;
