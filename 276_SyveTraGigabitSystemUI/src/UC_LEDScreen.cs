@@ -186,7 +186,9 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// Shows the screen in the panel of its type and checks that type's radio button.
+        /// Shows the screen in the panel of its type and checks that type's radio button. This
+        /// control serves every screen, so each panel is given this screen: the panel of its type
+        /// its cards, the others none (the complex page then takes over the shown one's anew).
         /// </summary>
         public void SetLedDisplayInfoNew(ILEDDisplayInfo displayInfo)
         {
@@ -195,19 +197,14 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             ShowPanel(displayInfo.Type);
-            I_UC_LEDScreen panel = CurrentPanel;
-            if (panel is UC_LEDScreen_Complex)
-            {
-                ((UC_LEDScreen_Complex)panel).LEDDisplayInf = displayInfo;
-            }
-            else if (panel is UC_LEDScreen_CommonIrregular)
-            {
-                ((UC_LEDScreen_CommonIrregular)panel).LEDDisplayInf = displayInfo;
-            }
-            else if (panel is UC_LEDScreen_Standard)
-            {
-                ((UC_LEDScreen_Standard)panel).LEDDisplayInf = displayInfo;
-            }
+            UC_LEDScreen_Complex complex = (UC_LEDScreen_Complex)UcLedScreenDic.Value[LEDDisplyType.ComplexType];
+            // A stored screen numbers from 0: the complex page shifts the load below to its view from 1.
+            complex.SetLedDisplayInfoAux(_graphicsDviInf, displayInfo);
+            complex.LEDDisplayInf = displayInfo.Type == LEDDisplyType.ComplexType ? displayInfo : new ComplexLEDDisplayInfo();
+            ((UC_LEDScreen_CommonIrregular)UcLedScreenDic.Value[LEDDisplyType.CommonIrregularType]).LEDDisplayInf =
+                displayInfo.Type == LEDDisplyType.CommonIrregularType ? displayInfo : new ComplexLEDDisplayInfo();
+            ((UC_LEDScreen_Standard)UcLedScreenDic.Value[LEDDisplyType.StandardType]).LEDDisplayInf =
+                displayInfo.Type == LEDDisplyType.StandardType ? displayInfo : new StandardLEDDisplayInfo();
         }
 
         /// <summary>

@@ -143,7 +143,8 @@ namespace Tests.NovaGigabitController.ScreenConfig
 
         /// <summary>
         /// 复杂屏 takes over the standard screen's cabinets where that screen places them: 屏1's 2 x 1 cells, clicked
-        /// in as 1-1-1 and 1-1-2, at X 0 and 128.
+        /// in as 1-1-1 and 1-1-2, at X 0 and 128. One control serves every screen of the page: 屏2's tab then shows
+        /// 屏2 (standard, 1-1-3 and 1-1-4) and its 复杂屏 takes over 屏2's cabinets only; back on 屏1, its 复杂屏 is as it was.
         /// </summary>
         [Fact]
         public void ComplexTakesOverTheCabinetsWhereTheStandardScreenPlacesThem_OnEachScreenItsOwn()
@@ -174,6 +175,14 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     screenPage.RadioButtonDic.Value[LEDDisplyType.ComplexType].Checked = true;
                     Assert.Equal(new[] { "0@0", "1@128" }, ComplexCabinets(screenPage));
 
+                    Field<List<Button>>(multiply, "_screenTabButtons").Find(b => Equals(b.Tag, 1)).PerformClick();
+                    Assert.Same(screenPage, Field<List<UC_LEDScreen>>(multiply, "_ledScreenList")[1]);
+                    Assert.Equal(LEDDisplyType.StandardType, screenPage.LEDDisplayType);
+                    screenPage.RadioButtonDic.Value[LEDDisplyType.ComplexType].Checked = true;
+                    Assert.Equal(new[] { "2@0", "3@128" }, ComplexCabinets(screenPage));
+
+                    Field<List<Button>>(multiply, "_screenTabButtons").Find(b => Equals(b.Tag, 0)).PerformClick();
+                    Assert.Equal(new[] { "0@0", "1@128" }, ComplexCabinets(screenPage));
                     config.Close();
                 }
                 finally
