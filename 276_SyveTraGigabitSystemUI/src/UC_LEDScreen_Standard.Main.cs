@@ -44,7 +44,11 @@ namespace SyveTra.GigabitSystem.UI
         private decimal _oldScannerWidth;
         private decimal _oldScannerHeight;
         private bool _isMouseDown;
-        /// <summary>The cell a left drag began on and the one it is over; the block between them is selected.</summary>
+        /// <summary>
+        /// The cell a left drag began on and the one it is over: the block between them, which the
+        /// page keeps (the grid holds one selected cell where its MultiSelect is off) for the fast
+        /// line. Equal when no block is dragged.
+        /// </summary>
         private Point _dragStartCell;
         private Point _dragEndCell;
         /// <summary>A fast line chosen with no block selected: it wires the next dragged block.</summary>
@@ -209,6 +213,7 @@ namespace SyveTra.GigabitSystem.UI
             numberTextBox_screenX.Text = _ledDisplayInfo.X.ToString();
             numberTextBox_screenY.Text = _ledDisplayInfo.Y.ToString();
             ClearAllOperating();
+            _dragEndCell = _dragStartCell;
             for (int i = 0; i < _ledDisplayInfo.ScanBoardCols; i++)
             {
                 for (int j = 0; j < _ledDisplayInfo.ScanBoardRows; j++)
@@ -478,6 +483,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 scannerDataGridView_scannerCollection.ScannerCols = cols;
                 scannerDataGridView_scannerCollection.ScannerRows = rows;
+                _dragEndCell = _dragStartCell;
                 scannerDataGridView_scannerCollection.Invalidate();
                 return true;
             }
@@ -487,22 +493,11 @@ namespace SyveTra.GigabitSystem.UI
             return false;
         }
 
-        /// <summary>Chains the cells of the selected block on the chosen sender and port in the order of the fast line, numbered on as a clicked cell.</summary>
+        /// <summary>Chains the cells of the dragged block on the chosen sender and port in the order of the fast line, numbered on as a clicked cell.</summary>
         private void ApplyFastLine(FastLineType lineType)
         {
-            int count = scannerDataGridView_scannerCollection.GetCellCount(DataGridViewElementStates.Selected);
-            if (count <= 0)
-            {
-                return;
-            }
-            int minCol = int.MaxValue, minRow = int.MaxValue, maxCol = -1, maxRow = -1;
-            foreach (DataGridViewCell cell in scannerDataGridView_scannerCollection.SelectedCells)
-            {
-                minCol = Math.Min(minCol, cell.ColumnIndex);
-                maxCol = Math.Max(maxCol, cell.ColumnIndex);
-                minRow = Math.Min(minRow, cell.RowIndex);
-                maxRow = Math.Max(maxRow, cell.RowIndex);
-            }
+            int minCol = Math.Min(_dragStartCell.X, _dragEndCell.X), maxCol = Math.Max(_dragStartCell.X, _dragEndCell.X);
+            int minRow = Math.Min(_dragStartCell.Y, _dragEndCell.Y), maxRow = Math.Max(_dragStartCell.Y, _dragEndCell.Y);
             List<Point> order = new List<Point>();
             bool byRows = lineType == FastLineType.TopLeftRight || lineType == FastLineType.BottomLeft2Right || lineType == FastLineType.BottomRight2Left;
             bool fromBottom = lineType == FastLineType.BottomLeft2Right || lineType == FastLineType.BottomRight2Left ||
@@ -636,8 +631,8 @@ namespace SyveTra.GigabitSystem.UI
             _armedFastLine = FastLineType.None;
             if (e != null && e.PopType == PopType.PopType_FastLine && e.SelectType != FastLineType.None)
             {
-                // As the complex page's quick wire: a selected block is wired at once, else the next drag.
-                if (scannerDataGridView_scannerCollection.GetCellCount(DataGridViewElementStates.Selected) > 1)
+                // As the complex page's quick wire: a dragged block is wired at once, else the next drag.
+                if (_dragEndCell != _dragStartCell)
                 {
                     ApplyFastLine(e.SelectType);
                     ponButtonPanel1.ResetSelectLineType();
@@ -700,7 +695,7 @@ namespace SyveTra.GigabitSystem.UI
                 contextMenuStrip.Show(Cursor.Position);
                 return;
             }
-            if (e.Button == MouseButtons.Left && scannerDataGridView_scannerCollection.GetCellCount(DataGridViewElementStates.Selected) == 1)
+            if (e.Button == MouseButtons.Left && _dragEndCell == _dragStartCell)
             {
                 UpdateDisplay(e.ColumnIndex, e.RowIndex);
                 scannerDataGridView_scannerCollection.Invalidate();
@@ -762,6 +757,7 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButton_Clear_Click(object sender, EventArgs e)
         {
             ClearAllOperating();
+            _dragEndCell = _dragStartCell;
             scannerDataGridView_scannerCollection.Invalidate();
         }
 

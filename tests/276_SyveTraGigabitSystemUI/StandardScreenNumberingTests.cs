@@ -87,16 +87,20 @@ namespace Tests.SyveTraGigabitSystemUI276
                     Field<TextBox>(standard, "numberTextBox_scannerCols").Text = "2";
                     typeof(Control).GetMethod("OnValidating", Flags).Invoke(Field<TextBox>(standard, "numberTextBox_scannerCols"), new object[] { new System.ComponentModel.CancelEventArgs() });
 
-                    // A left drag from the first cell to the second (its click included) selects both and chains no card;
-                    // 快速连线 then wires them on after 屏1's too; then 全部重置 for the clicks.
+                    // A left drag from the first cell to the second (its click included) chains no card; 快速连线 then wires
+                    // the block on after 屏1's too, whatever the grid holds selected (.NET's, MultiSelect off: the last cell
+                    // only); then 全部重置 for the clicks.
                     CellMouse(grid, "OnCellMouseDown", 0);
                     CellMouse(grid, "OnCellMouseMove", 1);
                     CellMouse(grid, "OnCellMouseClick", 1);
                     CellMouse(grid, "OnCellMouseUp", 1);
-                    grid.GetScannerRegionInfo(0, 0, ref info);
-                    Assert.Equal(new[] { 2, 0 }, new[] { grid.GetCellCount(DataGridViewElementStates.Selected), info.ConnectIndex });
-                    typeof(UC_LEDScreen_Standard).GetMethod("ponButtonPanel1_OnSelectChange", Flags).Invoke(standard, new object[] { null, new SelectFastLineEventArgs(PopType.PopType_FastLine, FastLineType.TopLeftRight) });
                     ScanBoardRegionInfo second = new ScanBoardRegionInfo();
+                    grid.GetScannerRegionInfo(0, 0, ref info);
+                    grid.GetScannerRegionInfo(1, 0, ref second);
+                    Assert.Equal(new ushort[] { 0, 0 }, new[] { info.ConnectIndex, second.ConnectIndex });
+                    grid.ClearSelection();
+                    grid[1, 0].Selected = true;
+                    typeof(UC_LEDScreen_Standard).GetMethod("ponButtonPanel1_OnSelectChange", Flags).Invoke(standard, new object[] { null, new SelectFastLineEventArgs(PopType.PopType_FastLine, FastLineType.TopLeftRight) });
                     grid.GetScannerRegionInfo(0, 0, ref info);
                     grid.GetScannerRegionInfo(1, 0, ref second);
                     Assert.Equal(new ushort[] { 3, 4 }, new[] { info.ConnectIndex, second.ConnectIndex });
