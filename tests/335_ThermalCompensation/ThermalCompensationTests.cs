@@ -1,24 +1,21 @@
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Nova.GigabitController;
+using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Test;
 using ThermalCompensation;
 using Xunit;
+using static Tests.NovaGigabitController.DemoScreenConfig;
 
 namespace Tests.ThermalCompensation
 {
     [Collection("WinForms")]
     public class ThermalCompensationTests
     {
-        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Flags).GetValue(o);
-        }
-
         [Fact]
         public void PercentStrengthIsMappedToTheRawValueTheCardsGet()
         {
@@ -37,42 +34,101 @@ namespace Tests.ThermalCompensation
         }
 
         /// <summary>
-        /// On a V2 card, the switch and strength the window sends (SendData, as its switch and 固化 send them) are what
-        /// it reads back from the demo cards when it opens (ControlButtonIsEnable): on, at the strength sent.
+        /// plugIn → 热力补偿 in demo mode (FormMain's handler) on a 2 x 1 screen, the demo cards' flash as the program
+        /// ships it: the window takes the card for V2 from the receiving card's function table, and a strength of 60
+        /// set in its box reaches the sending card (Sender 200 at 0x1FA: 0x99, 60 % of 255) with the switch on. Opened
+        /// again it shows 60 with the bar at 0x99, and its switch clicked off and on sends that strength again.
         /// </summary>
         [Fact]
-        public void TheSwitchAndStrengthSentAreWhatTheWindowReadsBack()
+        public void AStrengthSet_ShowsOnReopen_AndTheSwitchSendsItAgain()
         {
-            string flash = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\200");
-            Directory.CreateDirectory(Path.GetDirectoryName(flash));
-            byte[] kept = File.Exists(flash) ? File.ReadAllBytes(flash) : null;
-            File.WriteAllBytes(flash, new byte[0x200]);
-            LCTServerProxyTest demo = new LCTServerProxyTest(false, Path.GetTempPath());
-            demo.Initalize();
+            WithShippedFlash(() =>
+            {
+                using (FormMain main = new FormMain())
+                {
+                    Assert.NotEqual(IntPtr.Zero, main.Handle);
+                    LCTServerProxyTest demo = EnterDemo(main);
+                    List<ILEDDisplayInfo> screens = new List<ILEDDisplayInfo> { TwoByOneScreen() };
+                    main.LEDDisplayInfoList = screens;
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", screens } };
+                    string flash = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\200");
+
+                    OnWindow(main, window => Field<NumericUpDown>(window, "uC_PercentageNumericUpDown1").Value = 60);
+                    byte[] set = File.ReadAllBytes(flash).Skip(0x1F9).Take(2).ToArray();
+                    decimal shown = 0;
+                    int bar = 0;
+                    byte[] off = null;
+                    OnWindow(main, window =>
+                    {
+                        shown = Field<NumericUpDown>(window, "uC_PercentageNumericUpDown1").Value;
+                        bar = Field<HScrollBar>(window, "hScrollBar_BrightValue").Value;
+                        Button onOff = Field<Button>(window, "crystalButton_IsOpened");
+                        onOff.PerformClick();
+                        off = File.ReadAllBytes(flash).Skip(0x1F9).Take(2).ToArray();
+                        onOff.PerformClick();
+                    });
+
+                    Assert.Equal(new byte[] { 0x51, 0x99 }, set);
+                    Assert.Equal(60, shown);
+                    Assert.Equal(0x99, bar);
+                    Assert.Equal(new byte[] { 0x50, 0x99 }, off);
+                    Assert.Equal(new byte[] { 0x51, 0x99 }, File.ReadAllBytes(flash).Skip(0x1F9).Take(2).ToArray());
+                    demo.Terminate();
+                }
+            }, @"Sender\200", @"Scanner\0029");
+        }
+
+        /// <summary>The 热力补偿 window opened through FormMain's handler; act runs once it is shown, then it is closed.</summary>
+        private static void OnWindow(FormMain main, Action<Frm_ThermalCompensation> act)
+        {
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Frm_ThermalCompensation window = Application.OpenForms.OfType<Frm_ThermalCompensation>().FirstOrDefault(f => f.Visible);
+                    if (window != null)
+                    {
+                        timer.Stop();
+                        try
+                        {
+                            act(window);
+                        }
+                        finally
+                        {
+                            window.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                typeof(FormMain).GetMethod("ToolStripMenuItem_ThermalCompensation_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+            }
+        }
+
+        /// <summary>
+        /// Runs act with the demo cards' flash files named as the program ships them (its demo start copies them from
+        /// the program folder the build makes, out/), then puts back what was there, as MainWindowsBTests does.
+        /// </summary>
+        private static void WithShippedFlash(Action act, params string[] files)
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out", "CommonData", "Demonstrate");
+            Dictionary<string, byte[]> before = new Dictionary<string, byte[]>();
+            foreach (string name in files)
+            {
+                string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, name);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                before[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
+                File.Copy(Path.Combine(shipped, name), file, true);
+            }
             try
             {
-                using (var form = new Frm_ThermalCompensation())
-                {
-                    form.ServerProxy = demo;
-                    form.SelectedPortName = "COM99";
-                    form.GetType().GetField("_heatCompensationV2", Flags).SetValue(form, true);
-                    MethodInfo send = form.GetType().GetMethod("SendData", Flags);
-                    Type list = send.GetParameters()[0].ParameterType;
-                    IList cards = (IList)Activator.CreateInstance(list);
-                    cards.Add(Activator.CreateInstance(list.GetGenericArguments()[0]));
-                    Assert.True((bool)send.Invoke(form, new object[] { cards, new byte[] { 0x51 }, 0x020001F9 }));
-                    Assert.True((bool)send.Invoke(form, new object[] { cards, new byte[] { 153 }, 0x020001FA }));
-
-                    object[] read = { (byte)0, (byte)0, (byte)0, 0 };
-                    Assert.True((bool)form.GetType().GetMethod("ControlButtonIsEnable", Flags).Invoke(form, read));
-                    Assert.True(Field<bool>(form, "IsOpen"));
-                    Assert.Equal(153, read[3]);
-                }
+                act();
             }
             finally
             {
-                demo.Terminate();
-                if (kept == null) File.Delete(flash); else File.WriteAllBytes(flash, kept);
+                foreach (KeyValuePair<string, byte[]> file in before)
+                {
+                    if (file.Value == null) File.Delete(file.Key); else File.WriteAllBytes(file.Key, file.Value);
+                }
             }
         }
     }

@@ -13,5 +13,20 @@ namespace SyveTra.GigabitSystem.ThermalCompensation
             this.Maximum = 100;
             this.DecimalPlaces = 0;
         }
+
+        /// <summary>
+        /// A Text set becomes the Value (raising ValueChanged), as .NET's up-down does: it clears
+        /// ChangingText after each set. Mono's leaves it set when its own text write changes nothing,
+        /// and then takes the next Text set for its own: the text shows, the Value stays.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                this.ChangingText = false;
+            }
+        }
     }
 }
