@@ -20,6 +20,13 @@ namespace Nova.GigabitController
     /// </summary>
     public partial class Form_CommunicationMessage : Form, ILCTFunctionForm
     {
+        /// <summary>
+        /// The newest rows kept, the oldest dropped as one comes (Mono lays the whole list out again on
+        /// each add, hidden or not: a list that only grew took the UI thread whole within minutes of a
+        /// stream of answered packages).
+        /// </summary>
+        private const int MaxRows = 500;
+
         private ILCTServerBaseProxy _serverProxy;
 
         public ILCTServerBaseProxy ServerProxy
@@ -132,7 +139,16 @@ namespace Nova.GigabitController
                 return;
             }
             string time = DateTime.Now.ToString("HH:mm:ss.fff");
-            BeginInvoke(new MethodInvoker(() => listView_Message.Items.Add(new ListViewItem(new[] { time, portName, message }))));
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                listView_Message.BeginUpdate();
+                listView_Message.Items.Add(new ListViewItem(new[] { time, portName, message }));
+                if (listView_Message.Items.Count > MaxRows)
+                {
+                    listView_Message.Items.RemoveAt(0);
+                }
+                listView_Message.EndUpdate();
+            }));
         }
 
         /// <summary>Closing by the user hides the window, which FormMain shows again.</summary>
