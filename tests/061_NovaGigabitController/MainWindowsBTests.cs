@@ -245,7 +245,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
         /// them from the program folder the build makes, out/, and keeps a copy already there), then puts back
         /// what was there.
         /// </summary>
-        private static void WithShippedFlash(Action act, params string[] files)
+        internal static void WithShippedFlash(Action act, params string[] files)
         {
             string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out", "CommonData", "Demonstrate");
             Dictionary<string, byte[]> before = new Dictionary<string, byte[]>();

@@ -10,6 +10,7 @@ using SyveTra.GigabitSystem.Test;
 using ThermalCompensation;
 using Xunit;
 using static Tests.NovaGigabitController.DemoScreenConfig;
+using static Tests.NovaGigabitController.MainWindowsB.MainWindowsBTests;
 
 namespace Tests.ThermalCompensation
 {
@@ -101,34 +102,6 @@ namespace Tests.ThermalCompensation
                 };
                 timer.Start();
                 typeof(FormMain).GetMethod("ToolStripMenuItem_ThermalCompensation_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-            }
-        }
-
-        /// <summary>
-        /// Runs act with the demo cards' flash files named as the program ships them (its demo start copies them from
-        /// the program folder the build makes, out/), then puts back what was there, as MainWindowsBTests does.
-        /// </summary>
-        private static void WithShippedFlash(Action act, params string[] files)
-        {
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "out", "CommonData", "Demonstrate");
-            Dictionary<string, byte[]> before = new Dictionary<string, byte[]>();
-            foreach (string name in files)
-            {
-                string file = Path.Combine(LCTServerProxyTest.APPDATA_PATH, name);
-                Directory.CreateDirectory(Path.GetDirectoryName(file));
-                before[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
-                File.Copy(Path.Combine(shipped, name), file, true);
-            }
-            try
-            {
-                act();
-            }
-            finally
-            {
-                foreach (KeyValuePair<string, byte[]> file in before)
-                {
-                    if (file.Value == null) File.Delete(file.Key); else File.WriteAllBytes(file.Key, file.Value);
-                }
             }
         }
     }
