@@ -647,10 +647,11 @@ namespace SyveTra.GigabitSystem.UI
         private void crystalButtonGetScandCount_Click(object sender, EventArgs e)
         {
             portListInfo.Clear();
-            ShowProcessForm(CustomTransform.GetLanguageStringDefault("ReadingScanerCount", _hsLangTable, "正在读取接收卡数量，请稍候..."), false);
             PackageRequestReadData request = TGProtocolParser.ReadGamma(_selectedPortName, 0, 0, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ScandBordWorkState", null, CompleteRequestinfo);
             request.UserToken = Form_LEDScreenConfig.HWSenderCount + "," + GetPortCount(_hwDeviceType);
             _serverProxy.SendRequestReadData(request);
+            // The tip is modal: it is shown once the walk has begun, and its end closes it.
+            ShowProcessForm(CustomTransform.GetLanguageStringDefault("ReadingScanerCount", _hsLangTable, "正在读取接收卡数量，请稍候..."), false);
         }
 
         /// <summary>
