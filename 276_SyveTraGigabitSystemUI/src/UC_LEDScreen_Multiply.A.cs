@@ -650,8 +650,9 @@ namespace SyveTra.GigabitSystem.UI
             PackageRequestReadData request = TGProtocolParser.ReadGamma(_selectedPortName, 0, 0, 0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ScandBordWorkState", null, CompleteRequestinfo);
             request.UserToken = Form_LEDScreenConfig.HWSenderCount + "," + GetPortCount(_hwDeviceType);
             _serverProxy.SendRequestReadData(request);
-            // The tip is modal: it is shown once the walk has begun, and its end closes it.
-            ShowProcessForm(CustomTransform.GetLanguageStringDefault("ReadingScanerCount", _hsLangTable, "正在读取接收卡数量，请稍候..."), false);
+            // The tip is modal: it is shown once the walk has begun, and its end closes it. It has a close
+            // box: a controller that answers every card address (the demo one) never ends the walk.
+            ShowProcessForm(CustomTransform.GetLanguageStringDefault("ReadingScanerCount", _hsLangTable, "正在读取接收卡数量，请稍候..."), true);
         }
 
         /// <summary>
