@@ -457,6 +457,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         Assert.Equal("发送成功！", sent.Text);
                         config.Close();
                         boxes.Stop();
+                        // The window's closing has FormMain read the cards again, and the answer publishes the screens they
+                        // hold: the test's screen is given once the demo controller has gone quiet.
+                        int quiet = 0;
+                        DemoScreenConfig.WaitFor(() => (quiet = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? quiet + 1 : 0) > 20);
 
                         // The brightness the cards' parameter table holds (byte 1), as the program's reader reads it.
                         SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo read = null;
@@ -474,6 +478,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
 
                         Invoke(main, "toolStripButton_Brightness_Click");
                         Form window = DemoScreenConfig.Field<Form>(main, "_displayAdjustment");
+                        DemoScreenConfig.WaitFor(() => window.Controls.Find("panel_abl", true).Length > 0);
                         Control page = window.Controls.Find("panel_abl", true).Single();
                         while (page.GetType().Name != "UC_MannualAdjust")
                         {
