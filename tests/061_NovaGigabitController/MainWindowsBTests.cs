@@ -38,6 +38,13 @@ namespace Tests.NovaGigabitController.MainWindowsB
             return main;
         }
 
+        /// <summary>Pumps the window messages until the demo controller has had no request queued for more than polls polls.</summary>
+        private static void WaitForQuiet(object demo, int polls)
+        {
+            int idle = 0;
+            DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > polls);
+        }
+
         private static void Invoke(FormMain main, string handler)
         {
             typeof(FormMain).GetMethod(handler, Flags).Invoke(main, new object[] { null, EventArgs.Empty });
@@ -279,8 +286,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
             {
                 // The window's own requests answered first (the demo card answers in turn, a send waits 2 s): none
                 // queued for a second.
-                int idle = 0;
-                DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(main.Proxy, "_packageList").Count == 0 ? idle + 1 : 0) > 40);
+                WaitForQuiet(main.Proxy, 40);
                 act(window);
                 window.Close();
             }))
@@ -459,8 +465,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         boxes.Stop();
                         // The window's closing has FormMain read the cards again, and the answer publishes the screens they
                         // hold: the test's screen is given once the demo controller has gone quiet.
-                        int quiet = 0;
-                        DemoScreenConfig.WaitFor(() => (quiet = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? quiet + 1 : 0) > 20);
+                        WaitForQuiet(demo, 20);
 
                         // The brightness the cards' parameter table holds (byte 1), as the program's reader reads it.
                         SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo read = null;
@@ -493,8 +498,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
 
                         box.Text = "128";
                         page.GetType().GetMethod("numberTextBox_Bright_EnterKeyDownEvent", Flags).Invoke(page, new object[] { box, new KeyEventArgs(Keys.Enter) });
-                        int idle = 0;
-                        DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > 20);
+                        WaitForQuiet(demo, 20);
                         Assert.Equal(128, held());
                         window.Close();
                         demo.Terminate();
