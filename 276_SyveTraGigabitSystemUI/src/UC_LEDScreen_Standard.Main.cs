@@ -471,6 +471,7 @@ namespace SyveTra.GigabitSystem.UI
         private void SelectCell(int col, int row)
         {
             scannerDataGridView_scannerCollection.ClearSelection();
+            _dragEndCell = _dragStartCell;
             scannerDataGridView_scannerCollection[col, row].Selected = true;
         }
 
@@ -713,6 +714,7 @@ namespace SyveTra.GigabitSystem.UI
             if (scannerDataGridView_scannerCollection.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.None)
             {
                 scannerDataGridView_scannerCollection.ClearSelection();
+                _dragEndCell = _dragStartCell;
             }
         }
 

@@ -14,7 +14,8 @@ namespace Tests.SyveTraGigabitSystemUI276
 {
     /// <summary>
     /// The standard screen's grid in the screen configuration, opened in demo mode through FormMain's own handler:
-    /// a port with no card in the grid numbers its cards on after the port's other screens only, and the screens are sent together.
+    /// a port with no card in the grid numbers its cards on after the port's other screens only, and the screens are sent together;
+    /// a fast line wires a dragged block only while the grid still shows it.
     /// </summary>
     [Collection("WinForms")]
     public class StandardScreenNumberingTests
@@ -87,23 +88,16 @@ namespace Tests.SyveTraGigabitSystemUI276
                     Field<TextBox>(standard, "numberTextBox_scannerCols").Text = "2";
                     typeof(Control).GetMethod("OnValidating", Flags).Invoke(Field<TextBox>(standard, "numberTextBox_scannerCols"), new object[] { new System.ComponentModel.CancelEventArgs() });
 
-                    // A left drag from the first cell to the second (its click included) chains no card; 快速连线 then wires
-                    // the block on after 屏1's too, whatever the grid holds selected (.NET's, MultiSelect off: the last cell
-                    // only); then 全部重置 for the clicks.
-                    CellMouse(grid, "OnCellMouseDown", 0);
-                    CellMouse(grid, "OnCellMouseMove", 1);
-                    CellMouse(grid, "OnCellMouseClick", 1);
-                    CellMouse(grid, "OnCellMouseUp", 1);
-                    ScanBoardRegionInfo second = new ScanBoardRegionInfo();
-                    grid.GetScannerRegionInfo(0, 0, ref info);
-                    grid.GetScannerRegionInfo(1, 0, ref second);
-                    Assert.Equal(new ushort[] { 0, 0 }, new[] { info.ConnectIndex, second.ConnectIndex });
+                    // A left drag from the first cell to the second (its click included) selects both and chains no card;
+                    // 快速连线 then wires the block on after 屏1's too, whatever the grid holds selected (.NET's, MultiSelect
+                    // off: the last cell only); then 全部重置 for the clicks.
+                    Drag(grid);
+                    ushort[] dragged = RowOne(grid);
+                    Assert.Equal(new[] { 2, 0, 0 }, new int[] { grid.GetCellCount(DataGridViewElementStates.Selected), dragged[0], dragged[1] });
                     grid.ClearSelection();
                     grid[1, 0].Selected = true;
-                    typeof(UC_LEDScreen_Standard).GetMethod("ponButtonPanel1_OnSelectChange", Flags).Invoke(standard, new object[] { null, new SelectFastLineEventArgs(PopType.PopType_FastLine, FastLineType.TopLeftRight) });
-                    grid.GetScannerRegionInfo(0, 0, ref info);
-                    grid.GetScannerRegionInfo(1, 0, ref second);
-                    Assert.Equal(new ushort[] { 3, 4 }, new[] { info.ConnectIndex, second.ConnectIndex });
+                    ChooseFastLine(standard, FastLineType.TopLeftRight);
+                    Assert.Equal(new ushort[] { 3, 4 }, RowOne(grid));
                     Field<Button>(standard, "crystalButton_Clear").PerformClick();
                     for (int col = 0; col < 2; col++)
                     {
@@ -117,6 +111,51 @@ namespace Tests.SyveTraGigabitSystemUI276
                     List<ILEDDisplayInfo> sent = main.AllCommPortLedDisplayDic["COM99"];
                     Assert.Equal(2, sent.Count);
                     Assert.Equal(new ushort[] { 0, 1, 2, 3 }, new[] { sent[0][0].ConnectIndex, sent[0][1].ConnectIndex, sent[1][0].ConnectIndex, sent[1][1].ConnectIndex });
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnArrowStepOrAClickOnTheGridsEmptyAreaAfterADragLeavesTheFastLineForTheNextDrag()
+        {
+            CreateFlashFiles();
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
+                try
+                {
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    UC_LEDScreen_Standard standard = StandardPage(ShowOneScreenOfTwoCards(config), 0);
+                    ScannerDataGridView grid = Field<ScannerDataGridView>(standard, "scannerDataGridView_scannerCollection");
+
+                    // A 2 x 2 grid, 全部重置.
+                    Field<TextBox>(standard, "numberTextBox_scannerRows").Text = "2";
+                    typeof(Control).GetMethod("OnValidating", Flags).Invoke(Field<TextBox>(standard, "numberTextBox_scannerRows"), new object[] { new System.ComponentModel.CancelEventArgs() });
+                    Field<Button>(standard, "crystalButton_Clear").PerformClick();
+
+                    // Row 1 dragged, then 自动连屏's down arrow (a card in row 2, the only cell shown), then 快速连线:
+                    // row 1 is no longer held and is left unwired.
+                    Drag(grid);
+                    typeof(Control).GetMethod("OnClick", Flags).Invoke(Field<Button>(standard, "popButton_down"), new object[] { EventArgs.Empty });
+                    ChooseFastLine(standard, FastLineType.TopLeftRight);
+                    Assert.Equal(new ushort[] { 0, 0 }, RowOne(grid));
+
+                    // The fast line pressed again (none), row 1 dragged again, then a click on the grid's grey area (nothing
+                    // shown), then 快速连线: row 1 is left unwired again.
+                    ChooseFastLine(standard, FastLineType.None);
+                    Drag(grid);
+                    typeof(Control).GetMethod("OnMouseDown", Flags).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, grid.Width - 2, grid.Height - 2, 0) });
+                    ChooseFastLine(standard, FastLineType.TopLeftRight);
+                    Assert.Equal(new ushort[] { 0, 0 }, RowOne(grid));
                     config.Close();
                 }
                 finally
@@ -148,6 +187,30 @@ namespace Tests.SyveTraGigabitSystemUI276
             grid.ClearSelection();
             grid[col, 0].Selected = true;
             CellMouse(grid, "OnCellMouseClick", col);
+        }
+
+        /// <summary>A left drag from the first cell of row 0 to the second, its click included.</summary>
+        private static void Drag(ScannerDataGridView grid)
+        {
+            CellMouse(grid, "OnCellMouseDown", 0);
+            CellMouse(grid, "OnCellMouseMove", 1);
+            CellMouse(grid, "OnCellMouseClick", 1);
+            CellMouse(grid, "OnCellMouseUp", 1);
+        }
+
+        /// <summary>The card numbers of the first two cells of row 0.</summary>
+        private static ushort[] RowOne(ScannerDataGridView grid)
+        {
+            ScanBoardRegionInfo first = new ScanBoardRegionInfo(), second = new ScanBoardRegionInfo();
+            grid.GetScannerRegionInfo(0, 0, ref first);
+            grid.GetScannerRegionInfo(1, 0, ref second);
+            return new[] { first.ConnectIndex, second.ConnectIndex };
+        }
+
+        /// <summary>A direction chosen (None: taken back) on the 快速连线 panel.</summary>
+        private static void ChooseFastLine(UC_LEDScreen_Standard standard, FastLineType type)
+        {
+            typeof(UC_LEDScreen_Standard).GetMethod("ponButtonPanel1_OnSelectChange", Flags).Invoke(standard, new object[] { null, new SelectFastLineEventArgs(PopType.PopType_FastLine, type) });
         }
 
         /// <summary>The grid's left-button mouse event (OnCellMouseDown, ...Move, ...Click, ...Up) over a cell of row 0.</summary>
