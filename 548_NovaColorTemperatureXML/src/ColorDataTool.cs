@@ -5,8 +5,8 @@ using System.IO;
 namespace Nova.ColorTemperatureXML
 {
     /// <summary>
-    /// 读 ColorData.txt。PLACEHOLDER: the tree holds no such file; the layout taken here is one
-    /// "字段名=值" line per ColorData field (RedCx=0.69 ...).
+    /// 读 ColorData.txt。PLACEHOLDER: nothing in the tree gives its layout; the one taken here (and by
+    /// 350's shipped CommonData\ColorData.txt) is one "字段名=值" line per ColorData field (RedCx=0.69 ...).
     /// </summary>
     public static class ColorDataTool
     {
