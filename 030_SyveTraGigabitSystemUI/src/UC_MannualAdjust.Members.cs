@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using HardwareFunctionManager.Mode;
 using LCT.Utils.Models;
@@ -328,13 +329,23 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// The low-gray slope read back, shown on its bar.
+        /// The low-gray slope the cards hold, shown on its bar as UpdateTBSGammaUI shows it. Each read takes in a
+        /// new _scanBoardProp, whose slope no parameter read fills: on the first, the handler's one-time load then
+        /// reads the software space and shows it; on each later one (刷新) that space is read again here, off the
+        /// UI thread.
         /// </summary>
         private void InitJuJiChipBrightLowGray(ScanBoardProperty info)
         {
-            int lowGray = Math.Max(hScrollBar_LowGreyPull.Minimum, Math.Min(hScrollBar_LowGreyPull.Maximum, (int)info.LowGray));
-            hScrollBar_LowGreyPull.Value = lowGray;
-            label_LowGreyNum.Text = ConverthGradeToValue(lowGray);
+            if (InitCount == 0)
+            {
+                return;
+            }
+            Task.Factory.StartNew(() =>
+            {
+                GetLowGreySlopeValue();
+                int lowGray = Math.Max(hScrollBar_LowGreyPull.Minimum, Math.Min(hScrollBar_LowGreyPull.Maximum, (int)(_scanBoardProp.Enable22BitModel ? _scanBoardProp.LowGrayXbitOpen : _scanBoardProp.LowGrayXbitClose)));
+                BeginInvoke((MethodInvoker)(() => { hScrollBar_LowGreyPull.Value = lowGray; label_LowGreyNum.Text = ConverthGradeToValue(lowGray); }));
+            });
         }
 
         /// <summary>

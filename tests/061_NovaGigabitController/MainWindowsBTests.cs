@@ -428,7 +428,8 @@ namespace Tests.NovaGigabitController.MainWindowsB
         /// them the receiving card's 0029) and the receiving card sent from the screen configuration's receiving-card
         /// page (which writes the low-gray values the page reads): the page opens at the brightness the card holds,
         /// its opening reads run to the super-drive row, and a brightness entered reaches the cards, whose parameter
-        /// table then reads it back (a fault on the demo controller's reply thread ends its answers).
+        /// table then reads it back (a fault on the demo controller's reply thread ends its answers); a low-gray
+        /// slope set on the page reaches the cards, and 刷新 shows it.
         /// </summary>
         [Fact]
         public void Brightness_OpensToTheSuperDriveRow_AndTheValueEnteredReadsBack()
@@ -500,6 +501,20 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         page.GetType().GetMethod("numberTextBox_Bright_EnterKeyDownEvent", Flags).Invoke(page, new object[] { box, new KeyEventArgs(Keys.Enter) });
                         WaitForQuiet(demo, 20);
                         Assert.Equal(128, held());
+
+                        // The low-gray slope set on its bar (grade 4, 66.7 %) reaches the card's software space, and
+                        // 刷新 shows on the bar the slope the card holds, which the parameter table does not carry.
+                        ScrollBar slope = page.Controls.Find("hScrollBar_LowGreyPull", true).Cast<ScrollBar>().Single();
+                        Label slopeText = page.Controls.Find("label_LowGreyNum", true).Cast<Label>().Single();
+                        slope.Value = 4;
+                        page.GetType().GetMethod("hScrollBar_LowGreyPull_Scroll", Flags).Invoke(page, new object[] { slope, new ScrollEventArgs(ScrollEventType.EndScroll, 4) });
+                        WaitForQuiet(demo, 20);
+                        Assert.Equal(4, File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\600"))[0x3E0]);
+                        Find<Nova.Control.CrystalButton>(page, "crystalButton_Refresh").PerformClick();
+                        DemoScreenConfig.WaitFor(() => !DemoScreenConfig.Field<bool>(page, "_isRefreshBrightness"));
+                        WaitForQuiet(demo, 20);
+                        Assert.Equal(4, slope.Value);
+                        Assert.Equal("66.7%", slopeText.Text);
                         window.Close();
                         demo.Terminate();
                     }
