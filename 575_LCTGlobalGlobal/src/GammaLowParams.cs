@@ -5,9 +5,9 @@ namespace LCT.Global.Global
     /// space (written for the build: the tree does not hold this class; only the members its
     /// callers use). ToArray takes them from a block read back from that space.
     /// PLACEHOLDER layout: the tree gives no offsets; this class reads them from bytes 480-483
-    /// (0x1E0, 240's ScannerLowGrayXbitCloseAddr and Scanner_LowPayValueAddr), which no code of the
-    /// tree reads or writes, in the order the accessors send them (LowGray close, then LowPay close,
-    /// LowGray open, LowPay open). A shorter block leaves the missing values at 0.
+    /// (0x1E0, 240's ScannerLowGrayXbitCloseAddr and Scanner_LowPayValueAddr), to which no other code
+    /// of the tree gives a meaning, in the order the accessors send them (LowGray close, then LowPay
+    /// close, LowGray open, LowPay open). A shorter block leaves the missing values at 0.
     /// </summary>
     public class GammaLowParams
     {
