@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -44,39 +42,23 @@ namespace Tests.NovaGigabitController.ColorTemperature
                         Assert.NotEqual(IntPtr.Zero, main.Handle);
                         EnterDemo(main);
                         typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
-                        main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { TwoByOneScreen(), TwoByOneScreen() } } };
                         string flash = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
                         byte[] warm = null, neutral = null;
                         string stuck = null;
-                        using (System.Windows.Forms.Timer shown = new System.Windows.Forms.Timer { Interval = 100 })
+                        MainWindowsBTests.OnEffectPage(main, window =>
                         {
-                            shown.Tick += (s, e) =>
-                            {
-                                Form_ScreenEffectAdjust window = Application.OpenForms.OfType<Form_ScreenEffectAdjust>().FirstOrDefault(f => f.Visible);
-                                if (window == null)
-                                {
-                                    return;
-                                }
-                                shown.Stop();
-                                // The window's own requests answered first: none queued for a second.
-                                int idle = 0;
-                                WaitFor(() => (idle = Field<ICollection>(main.Proxy, "_packageList").Count == 0 ? idle + 1 : 0) > 40);
-                                TabControl screens = (TabControl)window.Controls.Find("tabControl_ScreenCtrl", true).Single();
-                                Control colour = screens.TabPages[0].Controls.Find("uC_BColorManager1", true).Single();
-                                Nova.Control.NumberTextBox box = (Nova.Control.NumberTextBox)colour.Controls.Find("numberTextBox_ColorTemp", true).Single();
-                                // The send runs on a task: each press waits until the card's bytes 2-5 change (at most 5 s).
-                                byte[] before = File.ReadAllBytes(flash).Skip(2).Take(4).ToArray();
-                                stuck = Enter(box, "6500");
-                                Pump(() => stuck != null || !File.ReadAllBytes(flash).Skip(2).Take(4).SequenceEqual(before), 200);
-                                neutral = File.ReadAllBytes(flash).Skip(2).Take(4).ToArray();
-                                stuck = stuck ?? Enter(box, "1700");
-                                Pump(() => stuck != null || !File.ReadAllBytes(flash).Skip(2).Take(4).SequenceEqual(neutral), 200);
-                                warm = File.ReadAllBytes(flash).Skip(2).Take(4).ToArray();
-                                window.Close();
-                            };
-                            shown.Start();
-                            typeof(FormMain).GetMethod("ToolStripMenuItem_screenEffectAdjust_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-                        }
+                            TabControl screens = (TabControl)window.Controls.Find("tabControl_ScreenCtrl", true).Single();
+                            Control colour = screens.TabPages[0].Controls.Find("uC_BColorManager1", true).Single();
+                            Nova.Control.NumberTextBox box = (Nova.Control.NumberTextBox)colour.Controls.Find("numberTextBox_ColorTemp", true).Single();
+                            // The send runs on a task: each press waits until the card's bytes 2-5 change (at most 5 s).
+                            byte[] before = File.ReadAllBytes(flash).Skip(2).Take(4).ToArray();
+                            stuck = Enter(box, "6500");
+                            Pump(() => stuck != null || !File.ReadAllBytes(flash).Skip(2).Take(4).SequenceEqual(before), 200);
+                            neutral = File.ReadAllBytes(flash).Skip(2).Take(4).ToArray();
+                            stuck = stuck ?? Enter(box, "1700");
+                            Pump(() => stuck != null || !File.ReadAllBytes(flash).Skip(2).Take(4).SequenceEqual(neutral), 200);
+                            warm = File.ReadAllBytes(flash).Skip(2).Take(4).ToArray();
+                        }, TwoByOneScreen(), TwoByOneScreen());
 
                         Assert.Null(stuck);
                         Assert.All(neutral.Take(3), b => Assert.InRange(b, 1, 254));

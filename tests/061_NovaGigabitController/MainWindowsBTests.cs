@@ -276,12 +276,16 @@ namespace Tests.NovaGigabitController.MainWindowsB
             }
         }
 
-        /// <summary>control → screenEffectAdjust on a 2 x 1 screen of COM99, its page answered before act runs.</summary>
-        private static void OnEffectPage(FormMain main, Action<Form_ScreenEffectAdjust> act)
+        /// <summary>control → screenEffectAdjust on the screens given of COM99 (a 2 x 1 screen where none is given), its page answered before act runs.</summary>
+        internal static void OnEffectPage(FormMain main, Action<Form_ScreenEffectAdjust> act, params ILEDDisplayInfo[] screens)
         {
-            StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-            screen.SetScreenSbColsAndRows(2, 1);
-            main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { screen } } };
+            if (screens.Length == 0)
+            {
+                StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
+                screen.SetScreenSbColsAndRows(2, 1);
+                screens = new ILEDDisplayInfo[] { screen };
+            }
+            main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo>(screens) } };
             using (WhenShown<Form_ScreenEffectAdjust>(window =>
             {
                 // The window's own requests answered first (the demo card answers in turn, a send waits 2 s): none
