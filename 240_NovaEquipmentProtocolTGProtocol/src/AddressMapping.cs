@@ -23,7 +23,14 @@ namespace Nova.Equipment.Protocol.TGProtocol
     {
         #region Registers whose address or size the scan board map or a caller gives
 
+        // Global brightness, then R, G, B, V brightness: parameter-table bytes 1-5, read in one (235 ColorTempManager's
+        // five-byte read at 0x02000001; 212 NCPFileHelper: 亮度 0x02000001-0x02000005).
+        public static readonly int AllBrightnessInfoAddr = 0x02000001;
+        public static readonly int AllBrightnessInfoOccupancy = 5;
         public static readonly uint AutoRefreshRateAddr = 0x03000800;
+        // Blue brightness: parameter-table byte 4, the third of ColorTempManager's R, G, B, V at 0x02000002.
+        public static readonly int BlueBrightnessAddr = 0x02000004;
+        public static readonly int BlueBrightnessOccupancy = 1;
         public static readonly uint BlueGammaTableAddr = 0x05000400;
         public static readonly uint BlueGammaTableAddr_22bit = 0x2A000400;
         public static readonly int BlueGammaTableOccupancy = 512;
@@ -80,6 +87,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int GlobalBrightnessOccupancy = 1;
         public static readonly uint GrayCoefficientENAddr = 0x02000172;
         public static readonly int GrayCoefficientENAddrOccupancy = 0x00000001;
+        // Green brightness: parameter-table byte 3, the second of ColorTempManager's R, G, B, V at 0x02000002.
+        public static readonly int GreenBrightnessAddr = 0x02000003;
+        public static readonly int GreenBrightnessOccupancy = 1;
         public static readonly uint GreenGammaTableAddr = 0x05000200;
         public static readonly uint GreenGammaTableAddr_22bit = 0x2A000200;
         public static readonly int GreenGammaTableOccupancy = 512;
@@ -126,10 +136,17 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint RealPhysicalGroupNumAddr = 0x020001D6;
         public static readonly uint RecaculateParameterAddr = 0x01000012;
         public static readonly int RecaculateParameterOccupancy = 1;
+        // Red brightness: parameter-table byte 2, the first of ColorTempManager's R, G, B, V at 0x02000002.
+        public static readonly int RedBrightnessAddr = 0x02000002;
+        public static readonly int RedBrightnessOccupancy = 1;
         public static readonly uint RedGammaTableAddr = 0x05000000;
         public static readonly uint RedGammaTableAddr_22bit = 0x2A000000;
         public static readonly int RedGammaTableOccupancy = 512;
         public static readonly uint Register5359Addres = 0x1B000000;
+        // R, G, B, V brightness: four bytes at 0x02000002 (235 ColorTempManager r_rgbvBrightnessAddr/Occupancy; 212
+        // NCPSenderNew: 0x2000002 色温设置, R, G, B, R).
+        public static readonly uint RGBBrightnessAddr = 0x02000002;
+        public static readonly int RGBBrightnessOccupancy = 4;
         public static readonly uint RowChangePointAddr = 0x0200002C;
         public static readonly int RowChangePointOccupancy = 2;
         public static readonly uint ScaleInfoAddr = 0x0200009A;
@@ -194,6 +211,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int StartAutoLinearTableOccupancy = 1;
         public static readonly uint ThirdGroupRegistorGainAddr = 0x02000071;
         public static readonly int ThirdGroupRegistorGainOccupancy = 8;
+        // VRed brightness: parameter-table byte 5, the fourth of ColorTempManager's R, G, B, V at 0x02000002.
+        public static readonly int VRedBrightnessAddr = 0x02000005;
+        public static readonly int VRedBrightnessOccupancy = 1;
         public static readonly uint WriteConfigRegisterAddr = 0x01000019;
         public static readonly uint WriteConfigRegisterAddrFor2200 = 0x1B000000;
         public static readonly int WriteConfigRegisterOccupancy = 11;
@@ -215,8 +235,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int ActiveSourceTypeOccupancy = 1;
         public static readonly uint AddrExtendAddr = 0x00105000;
         public static readonly int AddrExtendOccupancy = 0x00000001;
-        public static readonly int AllBrightnessInfoAddr = 0x00106000;
-        public static readonly int AllBrightnessInfoOccupancy = 1;
         public static readonly int AllScaleInfoAddr = 0x00107000;
         public static readonly int AllScaleInfoOccupancy = 1;
         public static readonly uint AreaCoefsOperateAddr = 0x00108000;
@@ -260,8 +278,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         // PLACEHOLDER slot (0x00514000), apart from the others: no file gives this register.
         public static readonly uint BlackScreenSleepParamAddr = 0x00514000;
         public static readonly int BlackScreenSleepParamOccupancy = 4;
-        public static readonly int BlueBrightnessAddr = 0x0011A000;
-        public static readonly int BlueBrightnessOccupancy = 1;
         public static readonly uint BrightDarkLineCoefsInSpiFlashEraseAddr = 0x0011B000;
         public static readonly int BrightDarkLineCoefsInSpiFlashEraseOccupancy = 1;
         public static readonly uint BrightDarkLineFixStateAddr = 0x0011C000;
@@ -656,8 +672,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int GrayDepthOccupancy = 1;
         public static readonly uint GrayModeAddr = 0x001D9000;
         public static readonly int GrayModeOccupancy = 1;
-        public static readonly int GreenBrightnessAddr = 0x001DA000;
-        public static readonly int GreenBrightnessOccupancy = 1;
         public static readonly uint GroupNumInModuleAddr = 0x001DB000;
         public static readonly int GroupNumInModuleOccupancy = 1;
         public static readonly uint GroupSwapEnAddr = 0x001DC000;
@@ -887,8 +901,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint RecaculateFreParameterAddr = 0x00263000;
         public static readonly uint RecoveryCoefficientStore2SpiFlashAddr = 0x00264000;
         public static readonly int RecoveryCoefficientStore2SpiFlashOccupancy = 1;
-        public static readonly int RedBrightnessAddr = 0x00265000;
-        public static readonly int RedBrightnessOccupancy = 1;
         public static readonly uint ReduceHighContrastAddr = 0x00266000;
         public static readonly int ReduceHighContrastOccupancy = 1;
         public static readonly uint RefNumPerVsAddr = 0x00267000;
@@ -902,8 +914,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int ReturnFactoryValuesOccupancy = 1;
         public static readonly uint RgainAddr = 0x0026B000;
         public static readonly int RgainOccupancy = 1;
-        public static readonly uint RGBBrightnessAddr = 0x0025A000;
-        public static readonly int RGBBrightnessOccupancy = 2469888;
         public static readonly uint RgbCodeAddr = 0x0026C000;
         public static readonly int RgbCodeOccupancy = 1;
         public static readonly uint RotateAngleAddr = 0x0026D000;
@@ -1456,8 +1466,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int VirtualSendEnableOccupancy = 1;
         public static readonly uint VirtualWindowBmpTimeoutSetAddr = 0x0039A000;
         public static readonly int VirtualWindowBmpTimeoutSetOccupancy = 1;
-        public static readonly int VRedBrightnessAddr = 0x0038C000;
-        public static readonly int VRedBrightnessOccupancy = 1;
         public static readonly uint VRgainAddr = 0x0038D000;
         public static readonly int VRgainOccupancy = 1;
         public static readonly uint WorkModeIn660ProAddr = 0x0039B000;

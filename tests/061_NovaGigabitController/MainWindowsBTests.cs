@@ -432,8 +432,9 @@ namespace Tests.NovaGigabitController.MainWindowsB
         /// them the receiving card's 0029) and the receiving card sent from the screen configuration's receiving-card
         /// page (which writes the low-gray values the page reads): the page opens at the brightness the card holds,
         /// its opening reads run to the super-drive row, and a brightness entered reaches the cards, whose parameter
-        /// table then reads it back (a fault on the demo controller's reply thread ends its answers); a low-gray
-        /// slope set on the page reaches the cards, and 刷新 shows it.
+        /// table then reads it back (a fault on the demo controller's reply thread ends its answers); a colour
+        /// temperature entered in 色温调节 reaches the cards' parameter table (bytes 2-5, R/G/B/V); a low-gray slope
+        /// set on the page reaches the cards, and 刷新 shows the slope the cards hold.
         /// </summary>
         [Fact]
         public void Brightness_OpensToTheSuperDriveRow_AndTheValueEnteredReadsBack()
@@ -442,6 +443,10 @@ namespace Tests.NovaGigabitController.MainWindowsB
             string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
+            // The program folder's LED primaries, from which the colour temperature's R/G/B are computed.
+            string colorData = (ConstValue.COMMONDATA_PATH + "ColorData.txt").Replace('\\', Path.DirectorySeparatorChar);
+            byte[] heldColorData = File.Exists(colorData) ? File.ReadAllBytes(colorData) : null;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "ColorData.txt"), colorData, true);
             // The program's temp folder, where the receiving card's send writes the card's run-line table.
             Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
             try
@@ -506,6 +511,16 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         WaitForQuiet(demo, 20);
                         Assert.Equal(128, held());
 
+                        // 色温调节 6500 + Enter: R, G, B, then V = R in bytes 2-5 of the parameter table, one channel at full.
+                        Control temperature = page.Controls.Find("numberTextBox_ColorTemp", true).Single();
+                        temperature.Text = "6500";
+                        typeof(Control).GetMethod("OnKeyDown", Flags).Invoke(temperature, new object[] { new KeyEventArgs(Keys.Enter) });
+                        WaitForQuiet(demo, 20);
+                        byte[] rgbv = File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200")).Skip(2).Take(4).ToArray();
+                        Assert.All(rgbv.Take(3), b => Assert.InRange(b, 1, 254));
+                        Assert.InRange(rgbv.Take(3).Max(), 250, 254);
+                        Assert.Equal(rgbv[0], rgbv[3]);
+
                         // The low-gray slope set on its bar (grade 4, 66.7 %) reaches the card's software space, and
                         // 刷新 shows on the bar the slope the card holds, which the parameter table does not carry.
                         ScrollBar slope = page.Controls.Find("hScrollBar_LowGreyPull", true).Cast<ScrollBar>().Single();
@@ -513,12 +528,17 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         slope.Value = 4;
                         page.GetType().GetMethod("hScrollBar_LowGreyPull_Scroll", Flags).Invoke(page, new object[] { slope, new ScrollEventArgs(ScrollEventType.EndScroll, 4) });
                         WaitForQuiet(demo, 20);
-                        Assert.Equal(4, File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\600"))[0x3E0]);
+                        string software = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\600");
+                        byte[] space = File.ReadAllBytes(software);
+                        Assert.Equal(4, space[0x3E0]);
+                        // Another slope (grade 5, 83.3 %) put into the cards behind the page: 刷新 shows it.
+                        space[0x3E0] = 5;
+                        File.WriteAllBytes(software, space);
                         Find<Nova.Control.CrystalButton>(page, "crystalButton_Refresh").PerformClick();
                         DemoScreenConfig.WaitFor(() => !DemoScreenConfig.Field<bool>(page, "_isRefreshBrightness"));
                         WaitForQuiet(demo, 20);
-                        Assert.Equal(4, slope.Value);
-                        Assert.Equal("66.7%", slopeText.Text);
+                        Assert.Equal(5, slope.Value);
+                        Assert.Equal("83.3%", slopeText.Text);
                         window.Close();
                         demo.Terminate();
                     }
@@ -527,6 +547,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
             finally
             {
                 File.Delete(colorRestore);
+                if (heldColorData == null) File.Delete(colorData); else File.WriteAllBytes(colorData, heldColorData);
             }
         }
 
