@@ -209,7 +209,9 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
 
-                    CloseProcessForm();
+                    // Handed to the UI thread, which runs it inside the tip's ShowDialog even when the load
+                    // ends before the tip is made (a small file): it closes this tip and no other.
+                    BeginInvoke(new MethodInvoker(CloseProcessForm));
 
                 });
                     if (!CustomTransform.GetLanguageString("pro_boxLoading", _hsLangTable, out result))

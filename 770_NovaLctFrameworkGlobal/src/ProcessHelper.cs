@@ -92,7 +92,7 @@ namespace Nova.Lct.Framework.Global
         }
 
         /// <summary>
-        /// 关闭处理中提示（没有提示时不做任何事；其他线程在提示做出前关闭时，由界面线程关闭它正要显示的提示）
+        /// 关闭处理中提示（没有提示时不做任何事）
         /// </summary>
         public static void CloseProcessForm()
         {
@@ -101,15 +101,6 @@ namespace Nova.Lct.Framework.Global
             _processForm = null;
             if (form == null)
             {
-                // Asked from another thread before the UI thread has made the tip of the same work (导入 of a
-                // small screen file): carried to the UI thread (its owner's, else the first open form's), it
-                // closes that tip once it is being shown. Only then: carried while a tip is up, a reply's close
-                // would take the next tip instead (the 3D read's, the low-delay read's tip of 发送).
-                Control ui = owner != null && owner.IsHandleCreated ? owner : Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-                if (ui != null && ui.InvokeRequired)
-                {
-                    ui.BeginInvoke(new MethodInvoker(CloseProcessForm));
-                }
                 return;
             }
             // A reply that comes late closes the tip then shown, perhaps still being made: closed on
