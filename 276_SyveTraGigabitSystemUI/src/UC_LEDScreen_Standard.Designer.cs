@@ -2735,6 +2735,7 @@ namespace SyveTra.GigabitSystem.UI
             this.scannerDataGridView_scannerCollection.Scroll += new System.Windows.Forms.ScrollEventHandler(this.scannerDataGridView_scannerCollection_Scroll);
             this.scannerDataGridView_scannerCollection.Paint += new System.Windows.Forms.PaintEventHandler(this.scannerDataGridView_scannerCollection_Paint);
             this.scannerDataGridView_scannerCollection.KeyDown += new System.Windows.Forms.KeyEventHandler(this.scannerDataGridView_scannerCollection_KeyDown);
+            this.scannerDataGridView_scannerCollection.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.scannerDataGridView_scannerCollection_PreviewKeyDown);
             this.scannerDataGridView_scannerCollection.MouseDown += new System.Windows.Forms.MouseEventHandler(this.scannerDataGridView_scannerCollection_MouseDown);
             // 
             // UC_LEDScreen_Standard

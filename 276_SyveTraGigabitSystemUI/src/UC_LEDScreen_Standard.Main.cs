@@ -718,6 +718,18 @@ namespace SyveTra.GigabitSystem.UI
             }
         }
 
+        /// <summary>
+        /// A key that moves the grid's selection to one cell drops the dragged block, as a click does: the arrows,
+        /// PageUp, PageDown, End, Home, Enter and Tab (which the grid takes as a dialog key, with no KeyDown).
+        /// </summary>
+        private void scannerDataGridView_scannerCollection_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if ((e.KeyCode >= Keys.PageUp && e.KeyCode <= Keys.Down) || e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
+            {
+                _dragEndCell = _dragStartCell;
+            }
+        }
+
         /// <summary>Delete clears the selected card; Ctrl+Z takes back the last card of the chosen port.</summary>
         private void scannerDataGridView_scannerCollection_KeyDown(object sender, KeyEventArgs e)
         {

@@ -122,7 +122,7 @@ namespace Tests.SyveTraGigabitSystemUI276
         }
 
         [Fact]
-        public void AnArrowStepOrAClickOnTheGridsEmptyAreaAfterADragLeavesTheFastLineForTheNextDrag()
+        public void AnArrowStepAKeyThatMovesTheGridsSelectionOrAClickOnTheGridsEmptyAreaAfterADragLeavesTheFastLineForTheNextDrag()
         {
             CreateFlashFiles();
             using (FormMain main = new FormMain())
@@ -149,8 +149,24 @@ namespace Tests.SyveTraGigabitSystemUI276
                     ChooseFastLine(standard, FastLineType.TopLeftRight);
                     Assert.Equal(new ushort[] { 0, 0 }, RowOne(grid));
 
-                    // The fast line pressed again (none), row 1 dragged again, then a click on the grid's grey area (nothing
-                    // shown), then 快速连线: row 1 is left unwired again.
+                    // The fast line pressed again (none), row 1 dragged again, then the grid's own Down key (a KeyDown) or
+                    // Tab (a dialog key), pressed as the message loop hands a key over, moves its selection to one cell, then
+                    // 快速连线: row 1 is left unwired again; likewise after a click on the grid's grey area (nothing shown).
+                    foreach (Keys key in new[] { Keys.Down, Keys.Tab })
+                    {
+                        ChooseFastLine(standard, FastLineType.None);
+                        grid.CurrentCell = grid[0, 0];
+                        Drag(grid);
+                        Message press = Message.Create(grid.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+                        if (grid.PreProcessControlMessage(ref press) != PreProcessControlState.MessageProcessed)
+                        {
+                            typeof(Control).GetMethod("WndProc", Flags).Invoke(grid, new object[] { press });
+                        }
+                        Assert.Equal(1, grid.GetCellCount(DataGridViewElementStates.Selected));
+                        Assert.NotEqual(grid[0, 0], grid.CurrentCell);
+                        ChooseFastLine(standard, FastLineType.TopLeftRight);
+                        Assert.Equal(new ushort[] { 0, 0 }, RowOne(grid));
+                    }
                     ChooseFastLine(standard, FastLineType.None);
                     Drag(grid);
                     typeof(Control).GetMethod("OnMouseDown", Flags).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, grid.Width - 2, grid.Height - 2, 0) });
