@@ -542,7 +542,8 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     return;
                 }
-                if (!FlushActiveScreenToOldList(true))
+                // After a failed 导入 there are no screens: the save below refuses them, as 发送 does.
+                if (_oldDisplayList != null && !FlushActiveScreenToOldList(true))
                 {
                     return;
                 }

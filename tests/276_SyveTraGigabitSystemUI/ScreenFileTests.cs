@@ -16,7 +16,7 @@ namespace Tests.SyveTraGigabitSystemUI276
     /// <summary>
     /// The screen page's 导出 saves the screens to a screen file; its 导入 loads the file behind the modal tip
     /// 正在加载箱体参数，请稍后……, which the load closes when it ends (also when it ends before the tip is made),
-    /// then says 加载屏体信息文件成功！.
+    /// then says 加载屏体信息文件成功！. A file that is no screen file is refused, and 导出 then refuses too.
     /// </summary>
     [Collection("WinForms")]
     public class ScreenFileTests
@@ -24,7 +24,7 @@ namespace Tests.SyveTraGigabitSystemUI276
         private const string Loading = "正在加载箱体参数，请稍后……";
 
         [Fact]
-        public void ImportOfAnExportedStandardScreenEndsItsTipByItself_ThreeLoadsInARow()
+        public void ImportOfAnExportedStandardScreenEndsItsTipByItself_ThreeLoadsInARow_AfterANonScreenFileExportIsRefused()
         {
             CreateFlashFiles();
             string file = Path.Combine(Path.GetTempPath(), "screen" + Guid.NewGuid().ToString("N") + ".scr");
@@ -80,8 +80,15 @@ namespace Tests.SyveTraGigabitSystemUI276
                         Assert.Equal((ushort)2, Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(Field<List<ILEDDisplayInfo>>(multiply, "_oldDisplayList"))).ScanBoardCols);
                     }
                     Assert.Equal(0, tipsLeft);
-                    Assert.Equal(Enumerable.Repeat("加载屏体信息文件成功！", 3), shown);
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == Loading && f.Visible);
+
+                    // A text file 导入ed holds no screens: 导出 then says so as 发送 does and writes no file.
+                    File.WriteAllText(file, "no screen file");
+                    Field<Button>(multiply, "crystalButton_LoadFromFile").PerformClick();
+                    File.Delete(file);
+                    Field<Button>(multiply, "crystalButton_SaveToFile").PerformClick();
+                    Assert.False(File.Exists(file));
+                    Assert.Equal(Enumerable.Repeat("加载屏体信息文件成功！", 3).Concat(new[] { "加载屏体信息文件失败！", "保存屏体信息文件失败！" }), shown);
                     config.Close();
                 }
                 finally
