@@ -1049,6 +1049,11 @@ namespace SyveTra.GigabitSystem.Test
             {
                 fileSubName = "1b00";
             }
+            // the receiving card's colour-restore block (240's ColorRestoreAddr, 0x12008000): its file
+            else if (regHigh == 0x1200)
+            {
+                fileSubName = "1200";
+            }
             // 240's receiving-card registers in their 4 KB slots from 0x00100000: a file for each high address
             else if ((regHigh >= 0x10) && (regHigh < 0x200))
             {

@@ -9,13 +9,13 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
 {
     /// <summary>
     /// 色彩还原的硬件读写 (written for the build: the tree does not hold this class; the members
-    /// 176's colour-restore page uses). It reads and writes the receiving cards' colour-restore
-    /// register (240's ReadScanner_ColorRestore/SetScanner_ColorRestore, one byte) through the
-    /// sending cards and ports of a screen.
-    /// PLACEHOLDER: the tree knows only that one byte; it is taken as the "use colour restore at
-    /// power-on" switch (CompletedReadSBColorRestoreArgs.IsUseColorRestorePWOn, non-zero = on). The
-    /// gamut (ColorRestoreInfo) is not read back (null), and the save-to-hardware step, whose command
-    /// the tree does not hold, reports the result of the last write.
+    /// 176's colour-restore page uses). Through the sending cards and ports of a screen it writes and
+    /// reads what 235's ColorRestoreManager keeps on the receiving cards: the colour-restore block
+    /// (ColorRestoreInfo, 256 bytes at 240's ColorRestoreAddr) and the "use colour restore at
+    /// power-on" switch (CompletedReadSBColorRestoreArgs.IsUseColorRestorePWOn) as the enable byte
+    /// at 0x02000130 (SetColorAdjustEnable: 0x02 on, 0xFF off).
+    /// PLACEHOLDER: the manager's nine matrix bytes after that enable byte are not written, and the
+    /// save-to-hardware step, whose command the tree does not hold, reports the result of the last write.
     /// </summary>
     public class ColorRestoreAccessor
     {
@@ -41,7 +41,7 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
             return ports ?? new List<ScreenPortAddrInfo>();
         }
 
-        /// <summary>读屏体第一个端口第一张接收卡的色彩还原</summary>
+        /// <summary>读屏体第一个端口第一张接收卡的色彩还原 (the switch, then the block)</summary>
         public void GetColorRestoreInfoFromHW(ILEDDisplayInfo displayInfo, CompletedReadScrColorRestoreDel completed)
         {
             List<ScreenPortAddrInfo> ports = GetPorts(displayInfo);
@@ -50,13 +50,25 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
                 completed?.Invoke(this, new CompletedReadSBColorRestoreArgs(ReadConfigRes.CommunicateError, false, null, false));
                 return;
             }
-            PackageRequestReadData request = TGProtocolParser.ReadScanner_ColorRestore(SelectedPortName, ports[0].SenderIndex, ports[0].PortIndex, 0,
-                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadColorRestore", null, (sender, e) =>
+            PackageRequestReadData request = TGProtocolParser.ReadColorAdjustEnable(SelectedPortName, ports[0].SenderIndex, ports[0].PortIndex, 0,
+                CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadColorRestoreEnable", null, (sender, e) =>
                 {
-                    byte[] data = null;
-                    bool ok = e.Request is PackageRequestReadData && TGProtocolParser.ParseScanner_ColorRestore((PackageRequestReadData)e.Request, out data) && data != null && data.Length > 0;
-                    completed?.Invoke(this, new CompletedReadSBColorRestoreArgs(ok ? ReadConfigRes.Succeed : ReadConfigRes.CommunicateError,
-                        ok && data[0] != 0, null, false));
+                    bool enable;
+                    if (!(e.Request is PackageRequestReadData) || !TGProtocolParser.ParseColorAdjustEnable((PackageRequestReadData)e.Request, out enable))
+                    {
+                        completed?.Invoke(this, new CompletedReadSBColorRestoreArgs(ReadConfigRes.CommunicateError, false, null, false));
+                        return;
+                    }
+                    PackageRequestReadData block = TGProtocolParser.ReadScanner_ColorRestore(SelectedPortName, ports[0].SenderIndex, ports[0].PortIndex, 0,
+                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadColorRestore", null, (s, r) =>
+                        {
+                            byte[] data = null;
+                            ColorRestoreInfo info = new ColorRestoreInfo();
+                            bool ok = r.Request is PackageRequestReadData && TGProtocolParser.ParseScanner_ColorRestore((PackageRequestReadData)r.Request, out data) && info.FormByte(data);
+                            completed?.Invoke(this, new CompletedReadSBColorRestoreArgs(ok ? ReadConfigRes.Succeed : ReadConfigRes.CommunicateError,
+                                ok && enable, ok ? info : null, false));
+                        });
+                    ServerProxy.SendRequestReadData(block);
                 });
             ServerProxy.SendRequestReadData(request);
         }
@@ -69,22 +81,24 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
             {
                 return false;
             }
-            int left = ports.Count;
+            int left = ports.Count * 2;
             bool allOk = true;
-            byte[] value = new byte[] { (byte)(args.IsUseColorRestorePWOn ? 1 : 0) };
+            byte[] value = args.ColorRestore.ToArray();
+            CompletePackageRequestEventHandler written = (sender, e) =>
+            {
+                allOk &= e.Request.CommResult == Nova.IO.Port.CommResults.Ok;
+                if (--left == 0)
+                {
+                    _lastWriteRes = allOk ? WriteConfigRes.Succeed : WriteConfigRes.CommunicateError;
+                    completed?.Invoke(this, new CompletedSetScrColorRestoreArgs(_lastWriteRes));
+                }
+            };
             foreach (ScreenPortAddrInfo port in ports)
             {
-                PackageRequestWriteData request = TGProtocolParser.SetScanner_ColorRestore(SelectedPortName, port.SenderIndex, port.PortIndex,
-                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetColorRestore", false, value, null, (sender, e) =>
-                    {
-                        allOk &= e.Request.CommResult == Nova.IO.Port.CommResults.Ok;
-                        if (--left == 0)
-                        {
-                            _lastWriteRes = allOk ? WriteConfigRes.Succeed : WriteConfigRes.CommunicateError;
-                            completed?.Invoke(this, new CompletedSetScrColorRestoreArgs(_lastWriteRes));
-                        }
-                    });
-                ServerProxy.SendRequestWriteData(request);
+                ServerProxy.SendRequestWriteData(TGProtocolParser.SetColorAdjustEnable(SelectedPortName, port.SenderIndex, port.PortIndex,
+                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetColorRestoreEnable", false, args.IsUseColorRestorePWOn, null, written));
+                ServerProxy.SendRequestWriteData(TGProtocolParser.SetScanner_ColorRestore(SelectedPortName, port.SenderIndex, port.PortIndex,
+                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetColorRestore", false, value, null, written));
             }
             return true;
         }

@@ -15,7 +15,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
     /// that the parsers read (at least 1).
     /// The monitoring blocks (the all-monitor data of a receiving card, the hub monitor, the function
     /// card's status and its monitor card) are laid out field after field from the start of their
-    /// block, one byte a reading and two for a temperature (valid flag, value), as their parsers
+    /// block (the receiving card's and the hub monitor's at 0x0A000000 and 0x0A100000, where the callers
+    /// give them), one byte a reading and two for a temperature (valid flag, value), as their parsers
     /// read them by offset; the counts of fans, voltages, analog inputs and module status bytes are
     /// this map's choice as well.
     /// </summary>
@@ -31,10 +32,17 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int CabinetOccupancy = 16;
         public static readonly uint CheckModuleFlashResultAddr = 0x03003000;
         public static readonly int CheckModuleFlashResultOccupancy = 15;
+        // The save of the coefficients to flash: 0x01000004, one byte (275 CorrectionGlobal.5.cs and 025 CorrectionGlobal.cs
+        // SaveCommonCorrectionCoefsToFlash; 275 OnLineCorrectionContext sends the same save there).
+        public static readonly uint CoefficientStore2SpiFlashAddr = 0x01000004;
+        public static readonly int CoefficientStore2SpiFlashOccupancy = 1;
         public static readonly uint ColorAdjustEnableAddr = 0x02000130;
         public static readonly int ColorAdjustEnableOccupancy = 1;
         public static readonly uint ColorAdjustMatrixAndEnableAddr = 0x02000130;
         public static readonly int ColorAdjustMatrixAndEnableOccupancy = 10;
+        // The colour-restore block: 256 bytes at 0x12008000 (235 ColorRestoreManager, which writes ColorRestoreInfo.ToArray there).
+        public static readonly uint ColorRestoreAddr = 0x12008000;
+        public static readonly int ColorRestoreOccupancy = 256;
         public static readonly uint Config2055RegisterAddr = 0x1B000000;
         public static readonly int Config2055RegisterOccupancy = 376;
         public static readonly int Config2055UnitRegisterOccupancy = 8;
@@ -72,6 +80,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int FlashCabinetOccupancy = 1;
         public static readonly uint FourthGroupRegistorGainAddr = 0x020000F5;
         public static readonly int FourthGroupRegistorGainOccupancy = 6;
+        // 0x37000000: 176 Form_ProfessorSetting logs "read 0x37000000 failed" for it; the scan board map's NewAutoFrequencyAddr.
+        public static readonly uint Frequency21ParamAddr = 0x37000000;
         public static readonly uint GenLinearScanBoardRunLineTableAddr = 0x01000013;
         public static readonly int GenLinearScanBoardRunLineTableOccupancy = 1;
         // The receiving card's global brightness: byte 1 of its parameter table (ScannerParamAddr 0x02000000, as
@@ -117,9 +127,18 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int OEHighTableOccupancy = 512;
         public static readonly uint OETableAddr = 0x06000000;
         public static readonly int OETableOccupancy = 512;
+        // Reload of the scan parameters from flash: 0x01000010 (211 ProtocolLibV3Command.ReloadScanParamFromSpiFlash).
+        public static readonly uint ParameterReloadFromSpiFlashAddr = 0x01000010;
+        public static readonly int ParameterReloadFromSpiFlashOccupancy = 1;
+        // Save of the parameters to flash (固化): 0x01000011, one byte (235 ParameterStoreManager.SendSaveParameters, 211
+        // ProtocolLibV3Command.SolidParam, 025 ScreenEffectAccessor).
+        public static readonly uint ParameterStore2SpiFlashAddr = 0x01000011;
+        public static readonly int ParameterStore2SpiFlashOccupancy = 1;
         public static readonly uint PhysicalTotalDataGroupNumAddr = 0x0200001B;
         public static readonly int PhysicalTotalDataGroupNumOccupancy = 1;
         public static readonly int PortOccupancy = 1;
+        // The power work state: 0x14000420 (301 ReaderScannerDataHelper.ReadOneScanBdBackPowerWork_0x14000420_Len8); its readers give the length.
+        public static readonly uint PowerWorkStateAddr = 0x14000420;
         public static readonly byte RcfgxKillModeValue = 0xFF;
         public static readonly uint ReadRT5958TinyAfterglowAddr = 0x02000165;
         public static readonly uint ReadRT5958TinyLineFeedAddr = 0x02000166;
@@ -137,6 +156,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint ScanBoardRunLineTableAddr = 0x003FFF00;
         public static readonly uint ScanBoardRunLineTableAddrNew = 0x1D000000;
         public static readonly int ScanBoardRunLineTableOccupancy = 2048;
+        // The receiving card's model: 0x00000000, two bytes (301 ReadScaner_ScanerID_0x00000000_len2; 275 CorrectionConstants
+        // C_SCANMODULEID_ADDR/LEN).
+        public static readonly uint ScanCardModleAddr = 0x00000000;
+        public static readonly int ScanCardModleOccupancy = 2;
         public static readonly uint ScannderDirectModeEnableAddr = 0x0200016F;
         public static readonly uint Scanner18BitEnableAddr = 0x0200019C;
         public static readonly int Scanner18BitEnableOccupancy = 1;
@@ -150,16 +173,36 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Scanner_9868APhotoBlankOptimizationLevelAddr1 = 0x0E000014;
         public static readonly uint Scanner_9868APhotoBlankOptimizationLevelAddr2 = 0x0F00002C;
         public static readonly uint Scanner_AccelerateReceiveRunLine = 0x0020004C;
+        // The receiving card's monitoring block: 82 bytes at 0x0A000000, its module status from 0x0A00000A (301
+        // ReaderScannerDataHelper: ReadOneScanBordStatus_0x0a000000_Len82/_Len10, ReadOneScanBordModuelStatus_0x0a00000a_LenX).
+        public static readonly int Scanner_AllMonitorDataAddr = 0x0A000000;
+        public static readonly int Scanner_AllMonitorDataOccupancy = 82;
+        public static readonly uint Scanner_AllMonitorModuelDataAddr = 0x0A00000A;
         public static readonly int Scanner_BlankOptimizationLevelOccupancy = 1;
         public static readonly uint Scanner_DmFirstAddr = 0x0F000000;
         public static readonly uint Scanner_DmPMAAddr = 0x0E000000;
         public static readonly uint Scanner_DmSecondAddr = 0x10000000;
         public static readonly uint Scanner_DmThirdAAddr = 0x11000000;
         public static readonly uint Scanner_DmWSPAAddr = 0x13000000;
+        // The FPGA program: its block at 0x08000000, 0x100 bytes, the version in bytes 4-7 (275 CorrectionConstants
+        // C_SCANVESSION_ADDR/LEN; 301 ReadScanner_FPGAProgramVerion_0x08000004_len4, whose parse needs the 4 bytes).
+        public static readonly uint Scanner_FPGAProgramEditionAddr = 0x08000004;
+        public static readonly int Scanner_FPGAProgramEditionOccupancy = 4;
+        public static readonly uint Scanner_FPGAProgramInfoAddr = 0x08000000;
+        public static readonly int Scanner_FPGAProgramInfoOccupancy = 256;
         public static readonly uint Scanner_FpgaAccelerateEnableRunLine = 0x00200007;
         public static readonly uint Scanner_GrayScaleBlueAddr = 0x23000000;
         public static readonly uint Scanner_GrayScaleGreenAddr = 0x22000000;
         public static readonly uint Scanner_GrayScaleRedAddr = 0x21000000;
+        // The hub monitor block: 64 bytes at 0x0A100000 (301 ReadOneHubMonitorStatusForMonitorCard_0x0a100000_64).
+        public static readonly int Scanner_HubMonitorAllDataAddr = 0x0A100000;
+        public static readonly int Scanner_HubMonitorDataOccupancy = 64;
+        // The MCU program: its block at 0x09000000, the version in bytes 4-7 (301 ReadScanner_MCUProgramVerion_0x09000004_len4,
+        // whose parse needs the 4 bytes). 130: the version reader (273) takes a 122-byte remark after the version.
+        public static readonly uint Scanner_McuProgramEditionAddr = 0x09000004;
+        public static readonly int Scanner_McuProgramEditionOccupancy = 4;
+        public static readonly uint Scanner_McuProgramInfoAddr = 0x09000000;
+        public static readonly int Scanner_McuProgramInfoOccupancy = 130;
         public static readonly uint Scanner_MutiChipRamAAddr = 0x0E000000;
         public static readonly uint Scanner_MutiChipRamBAddr = 0x0F000000;
         public static readonly uint Scanner_MutiChipRamCAddr = 0x10000000;
@@ -182,6 +225,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int SecondGroupRegistorRGBGainOccupancy = 6;
         public static readonly uint SelfTestModeAddr = 0x02000101;
         public static readonly int SelfTestModeOccupancy = 1;
+        // The sending card's function table: 64 bytes at 0x02020020 (342 HardwareFunctionOperate, 275 OnLineCorrectionContext,
+        // CorrectionConstants C_GET_ISSUPPORTPATTERN_ADDR); SenderFunction (350) requires the 64 bytes before it parses.
+        public static readonly uint SenderFunctionAddr = 0x02020020;
+        public static readonly int SenderFunctionOccupancy = 64;
         public static readonly int Sender_HWAutoBrightOccupancy = 129;
         public static readonly uint Sender_SoftwareSpaceAddr = 0x05000000;
         public static readonly uint SeventhGroupRegistorGainAddr = 0x0200015E;
@@ -222,7 +269,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint AreaCoefsOperateAddr = 0x00108000;
         // Operation byte, area (four 16-bit values) and 32 data bytes, the 41 bytes the multi-batch page (291) writes.
         public static readonly int AreaCoefsOperateOccupancy = 41;
-        public static readonly int AttachedMonitorCardExistAddr = 0x002AF004;
+        public static readonly int AttachedMonitorCardExistAddr = 0x0A000004;
         public static readonly int AttachedMonitorCardExistOccupancy = 1;
         public static readonly uint AttachedMonitorCardModleAddr = 0x0010A000;
         public static readonly int AttachedMonitorCardModleOccupancy = 1;
@@ -301,8 +348,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int CoefficientSourceOccupancy = 1;
         public static readonly uint CoefficientStore2IIcFlashAddr = 0x00131000;
         public static readonly int CoefficientStore2IIcFlashOccupancy = 1;
-        public static readonly uint CoefficientStore2SpiFlashAddr = 0x00132000;
-        public static readonly int CoefficientStore2SpiFlashOccupancy = 1;
         public static readonly uint CoefHighAddr = 0x00128000;
         public static readonly uint CoefLowAddr = 0x00129000;
         public static readonly uint ColorAdjustMatrixTypeAddr = 0x00134000;
@@ -311,8 +356,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint ColorMatrixAddr = 0x00136000;
         public static readonly int ColorMatrixNum = 1;
         public static readonly int ColorMatrixOccupancy = 1;
-        public static readonly uint ColorRestoreAddr = 0x00137000;
-        public static readonly int ColorRestoreOccupancy = 1;
         public static readonly int ColScaleParaAddr = 0x00133000;
         public static readonly int ColScaleParAOccupancy = 1;
         public static readonly uint CommunicationProtocolAddr = 0x00138000;
@@ -518,7 +561,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint FPGAWorkProgramStoreAddr = 0x0019B000;
         public static readonly int FPGAWorkProgramStoreOccupancy = 1;
         public static readonly uint FreeVirtualNetPortAddr = 0x0019E000;
-        public static readonly uint Frequency21ParamAddr = 0x0019F000;
         public static readonly uint Frequency21ParamICRegAddr = 0x001A0000;
         public static readonly int Frequency21ParamLenght = 1;
         public static readonly uint Frequency21RAM10Addr = 0x001A1000;
@@ -819,10 +861,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int OneNoCorrectionThresholdOccupancy = 1;
         public static readonly uint OpticalWorkModeAddr = 0x00233000;
         public static readonly int OpticalWorkModeOccupancy = 1;
-        public static readonly uint ParameterReloadFromSpiFlashAddr = 0x00235000;
-        public static readonly int ParameterReloadFromSpiFlashOccupancy = 1;
-        public static readonly uint ParameterStore2SpiFlashAddr = 0x00236000;
-        public static readonly int ParameterStore2SpiFlashOccupancy = 1;
         public static readonly int ParamRegLenght = 1;
         public static readonly uint PartNumPerRefAddr = 0x00237000;
         // The sub-field block as ParseSubField reads it and the callers of SetSubField pass it: a one-byte count, then
@@ -863,7 +901,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint PowerOnParamRegAddr = 0x00250000;
         public static readonly uint PowerOnRAMAAddr = 0x00251000;
         public static readonly uint PowerOnRAMBAddr = 0x00252000;
-        public static readonly uint PowerWorkStateAddr = 0x00253000;
         public static readonly int RAMALenght = 1;
         public static readonly int RAMBLenght = 1;
         public static readonly uint RBPointDecodeRAMAddr = 0x00254000;
@@ -932,8 +969,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int ScanCardFunctionOccupancy = 256;
         public static readonly uint ScanCardGoldenFPGAProgramVerionAddr = 0x0027D000;
         public static readonly int ScanCardGoldenFPGAProgramVerionOccupancy = 1;
-        public static readonly uint ScanCardModleAddr = 0x0027E000;
-        public static readonly int ScanCardModleOccupancy = 1;
         public static readonly uint Scaner_UnLockAddr = 0x00281000;
         public static readonly int Scaner_UnLockOccupancy = 1;
         public static readonly uint ScanModeAddr = 0x0027F000;
@@ -961,82 +996,67 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Scanner_18lowGrayScaleBlueAddr = 0x002AC000;
         public static readonly uint Scanner_18lowGrayScaleGreenAddr = 0x002AD000;
         public static readonly uint Scanner_18lowGrayScaleRedAddr = 0x002AE000;
-        public static readonly int Scanner_AllMonitorDataAddr = 0x002AF000;
-        public static readonly int Scanner_AllMonitorDataOccupancy = 66;
-        public static readonly uint Scanner_AllMonitorModuelDataAddr = 0x002B0000;
-        public static readonly int Scanner_AnalogInputOfMonitorCardAddr = 0x002AF017;
+        public static readonly int Scanner_AnalogInputOfMonitorCardAddr = 0x0A000017;
         public static readonly int Scanner_AnalogInputOfMonitorCardNum = 8;
         public static readonly uint Scanner_CloseThermalCompensationSwitchAddr = 0x002B2000;
-        public static readonly int Scanner_FanSpeedOfHubMonitorDataAddr = 0x002C2005;
+        public static readonly int Scanner_FanSpeedOfHubMonitorDataAddr = 0x0A100005;
         public static readonly int Scanner_FanSpeedOfHubMonitorNum = 4;
-        public static readonly int Scanner_FanSpeedOfMonitorCardAddr = 0x002AF009;
+        public static readonly int Scanner_FanSpeedOfMonitorCardAddr = 0x0A000009;
         public static readonly int Scanner_FanSpeedOfMonitorCardNum = 4;
         public static readonly int Scanner_FanSpeedOfMonitorCardOccupancy = 1;
-        public static readonly uint Scanner_FPGAProgramEditionAddr = 0x002B3000;
-        public static readonly int Scanner_FPGAProgramEditionOccupancy = 1;
-        public static readonly uint Scanner_FPGAProgramInfoAddr = 0x002B4000;
-        // 130: the version reader (273) takes the version from bytes 4-7 and a 122-byte remark after it.
-        public static readonly int Scanner_FPGAProgramInfoOccupancy = 130;
         public static readonly uint Scanner_FPGAProgramLengthAddr = 0x002B5000;
         public static readonly int Scanner_FPGAProgramLengthOccupancy = 1;
         public static readonly uint Scanner_FPGAProgramRemarksAddr = 0x002B6000;
         public static readonly int Scanner_FPGAProgramRemarksOccupancy = 1;
-        public static readonly int Scanner_GeneralStatusOfHubMonitorDataAddr = 0x002C2013;
-        public static readonly int Scanner_GeneralStatusOfMonitorCardAddr = 0x002AF01F;
+        public static readonly int Scanner_GeneralStatusOfHubMonitorDataAddr = 0x0A100013;
+        public static readonly int Scanner_GeneralStatusOfMonitorCardAddr = 0x0A00001F;
         public static readonly uint Scanner_GrayScale22BlueAddr = 0x002BB000;
         public static readonly uint Scanner_GrayScale22GreenAddr = 0x002BC000;
         public static readonly uint Scanner_GrayScale22RedAddr = 0x002BD000;
         public static readonly uint Scanner_GrayScaleBlueCoefAddr = 0x002BE000;
         public static readonly uint Scanner_GrayScaleGreenCoefAddr = 0x002BF000;
         public static readonly uint Scanner_GrayScaleRedCoefAddr = 0x002C0000;
-        public static readonly int Scanner_HubMCIsConnectDataAddr = 0x002C2000;
-        public static readonly int Scanner_HubMonitorAllDataAddr = 0x002C2000;
-        public static readonly int Scanner_HubMonitorDataOccupancy = 20;
-        public static readonly int Scanner_HumiOfHubMonitorDataAddr = 0x002C2003;
-        public static readonly int Scanner_HumiOfMonitorCardAddr = 0x002AF007;
+        public static readonly int Scanner_HubMCIsConnectDataAddr = 0x0A100000;
+        public static readonly int Scanner_HumiOfHubMonitorDataAddr = 0x0A100003;
+        public static readonly int Scanner_HumiOfMonitorCardAddr = 0x0A000007;
         public static readonly int Scanner_HumiOfMonitorCardOccupancy = 1;
-        public static readonly int Scanner_HumiOfScanCardAddr = 0x002AF002;
+        public static readonly int Scanner_HumiOfScanCardAddr = 0x0A000002;
         public static readonly int Scanner_HumiOfScanCardOccupancy = 1;
         // PLACEHOLDER: LowPayXbitClose, LowGrayXbitOpen, LowPayXbitOpen in the software space at GammaLowParams' offsets 0x1E1-0x1E3, where they are read.
         public static readonly uint Scanner_LowPayValueAddr = 0x060003E1;
         public static readonly uint Scanner_LSGammatParameterAddr = 0x002C6000;
-        public static readonly uint Scanner_McuProgramEditionAddr = 0x002C8000;
-        public static readonly int Scanner_McuProgramEditionOccupancy = 1;
-        public static readonly uint Scanner_McuProgramInfoAddr = 0x002C9000;
-        // 130: the version reader (273) takes the version from bytes 4-7 and a 122-byte remark after it.
-        public static readonly int Scanner_McuProgramInfoOccupancy = 130;
         public static readonly uint Scanner_McuProgramLengthAddr = 0x002CA000;
         public static readonly int Scanner_McuProgramLengthOccupancy = 1;
         public static readonly uint Scanner_McuProgramRemarksAddr = 0x002CB000;
         public static readonly int Scanner_McuProgramRemarksOccupancy = 1;
-        public static readonly int Scanner_ModuleStatusOfMonitorCardAddr = 0x002AF022;
+        public static readonly int Scanner_ModuleStatusOfMonitorCardAddr = 0x0A000022;
         public static readonly int Scanner_ModuleStatusOfMonitorCardBytesCnt = 32;
         public static readonly uint Scanner_MutiChipICRamAAddr = 0x002CD000;
         public static readonly uint Scanner_MutiChipICRamDAddr = 0x002CE000;
         public static readonly uint Scanner_MutiChipRamD_100Addr = 0x002CF000;
         public static readonly int Scanner_OEOccupancy = 1;
-        public static readonly int Scanner_RowLineRelatedInfoOfModuleStatusAddr = 0x002AF020;
+        public static readonly int Scanner_RowLineRelatedInfoOfModuleStatusAddr = 0x0A000020;
         public static readonly int Scanner_RowLineRelatedInfoOfModuleStatusOccupancy = 2;
-        public static readonly int Scanner_ScanCardAllStatusAddr = 0x002AF000;
+        public static readonly int Scanner_ScanCardAllStatusAddr = 0x0A000000;
         public static readonly int Scanner_ScanCardAllStatusOccupancy = 4;
-        public static readonly int Scanner_SmokeWarningOfHubMonitorDataAddr = 0x002C2004;
-        public static readonly int Scanner_SmokeWarningOfMonitorCardAddr = 0x002AF008;
+        public static readonly int Scanner_SmokeWarningOfHubMonitorDataAddr = 0x0A100004;
+        public static readonly int Scanner_SmokeWarningOfMonitorCardAddr = 0x0A000008;
         public static readonly int Scanner_SmokeWarningOfMonitorCardOccupancy = 1;
-        public static readonly int Scanner_TempInfoOfHubMonitorDataAddr = 0x002C2001;
-        public static readonly int Scanner_TempInfoOfMonitorCardAddr = 0x002AF005;
+        public static readonly int Scanner_TempInfoOfHubMonitorDataAddr = 0x0A100001;
+        public static readonly int Scanner_TempInfoOfMonitorCardAddr = 0x0A000005;
         public static readonly int Scanner_TempInfoOfMonitorCardOccupancy = 2;
-        public static readonly int Scanner_TempInfoOfScanCardhAddr = 0x002AF000;
+        public static readonly int Scanner_TempInfoOfScanCardhAddr = 0x0A000000;
         public static readonly int Scanner_TempInfoOfScanCardOccupancy = 1;
         public static readonly int Scanner_TempValidOfMonitorCardOccupancy = 1;
         public static readonly int Scanner_TempValidOfScanCardOccupancy = 1;
         public static readonly int Scanner_TempValueOfMonitorCardOccupancy = 1;
         public static readonly int Scanner_TempValueOfScanCardOccupancy = 1;
-        public static readonly int Scanner_VoltageOfHubMonitorDataAddr = 0x002C2009;
+        public static readonly int Scanner_VoltageOfHubMonitorDataAddr = 0x0A100009;
         public static readonly int Scanner_VoltageOfHubMonitorNum = 10;
-        public static readonly int Scanner_VoltageOfMonitorCardAddr = 0x002AF00D;
+        public static readonly int Scanner_VoltageOfMonitorCardAddr = 0x0A00000D;
         public static readonly int Scanner_VoltageOfMonitorCardNum = 10;
         public static readonly int Scanner_VoltageOfMonitorCardOccupancy = 1;
-        public static readonly int Scanner_VoltageOfScanCardAddr = 0x002AF003;
+        public static readonly int Scanner_VoltageOfScanCardAddr = 0x0A000003;
         public static readonly int Scanner_VoltageOfScanCardOccupancy = 1;
         public static readonly uint Scanner_WhiteGrayScaleBlueAddr = 0x002DA000;
         public static readonly uint Scanner_WhiteGrayScaleGreenAddr = 0x002DB000;
@@ -1313,8 +1333,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint SenderDhcpAddr = 0x002EA000;
         public static readonly uint SenderEDEOpreationAddr = 0x002EB000;
         public static readonly int SenderEDEOpreationOccupancy = 1;
-        public static readonly uint SenderFunctionAddr = 0x002EC000;
-        public static readonly int SenderFunctionOccupancy = 64; // the 64-byte table SenderFunction (350) requires before it parses
         public static readonly uint SenderIPAddr = 0x002ED000;
         public static readonly int SenderIPAddrOccupancy = 12; // address, mask and gateway, 4 bytes each, as 093 Frm_IpSetting reads them
         public static readonly uint SenderLevelAddr = 0x002EE000;

@@ -26,10 +26,10 @@ namespace LCT.DataManager.TGDataManager
         public static readonly uint SelfTestModeAddr = AddressMapping.SelfTestModeAddr;
 
         /// <summary>
-        /// 误码计数地址。PLACEHOLDER: the tree gives no address for this register; 0x00118000 is the
-        /// next block after the bit-error clear address (0x00117000) and must be replaced by the real one.
+        /// 误码计数地址。PLACEHOLDER: the tree gives no address for this register; 0x00C13000 (a slot of its own, above
+        /// every other map's) must be replaced by the real one.
         /// </summary>
-        public static readonly uint BitErrorRateCountAddr = 0x00118000;
+        public static readonly uint BitErrorRateCountAddr = 0x00C13000;
 
         /// <summary>
         /// 误码计数长度：the page reads the count from the first byte.
@@ -37,9 +37,10 @@ namespace LCT.DataManager.TGDataManager
         public static readonly int BitErrorRateCountOccupancy = 1;
 
         /// <summary>
-        /// 信噪比地址。PLACEHOLDER: the tree gives no address for this register; 0x00119000 must be replaced by the real one.
+        /// 信噪比地址。PLACEHOLDER: the tree gives no address for this register; 0x00C14000 (a slot of its own, above every
+        /// other map's) must be replaced by the real one.
         /// </summary>
-        public static readonly uint NoiseRatioCountAddr = 0x00119000;
+        public static readonly uint NoiseRatioCountAddr = 0x00C14000;
 
         /// <summary>
         /// 信噪比长度：eight 16-bit values, one per PHY channel (PHY1CH1..PHY2CH4), as the page decodes them.

@@ -283,5 +283,55 @@ namespace Tests.NovaGigabitController.ScreenConfig
                 }
             }
         }
+
+        /// <summary>
+        /// 发送 on the screen page asks the sending card whether it routes freely (its function table at 0x02020020,
+        /// byte 4 bit 6: the demo's Sender 200 from 0x20) and writes the screen's free-route areas to it only then:
+        /// the demo card as shipped offers it, and once the card's bit is cleared the next send writes none.
+        /// </summary>
+        [Fact]
+        public void TheScreenSendWritesFreeRouteAreasOnlyWhereTheSendingCardOffersFreeRoute()
+        {
+            MainWindowsB.MainWindowsBTests.WithShippedFlash(() =>
+            {
+                CreateFlashFiles();
+                using (FormMain main = new FormMain())
+                using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+                {
+                    Assert.NotEqual(IntPtr.Zero, main.Handle);
+                    var demo = EnterDemo(main);
+                    AnswerNo(boxes);
+                    List<string> answered = new List<string>();
+                    demo.BroadcastRecvedReplyEvent1 += (s, e) => { lock (answered) answered.Add(e.Request.Tag); };
+                    try
+                    {
+                        Form_LEDScreenConfig config = OpenScreenConfig(main);
+                        config.LEDDisplayInfo = new List<ILEDDisplayInfo>() { TwoByOneScreen() };
+                        Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = Field<TabPage>(config, "tabPage_LEDScreen");
+                        Func<int> send = () =>
+                        {
+                            lock (answered) answered.Clear();
+                            main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
+                            Field<Button>(Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply"), "crystalButton_SendToScanBd").PerformClick();
+                            WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
+                            lock (answered) return answered.Count(tag => tag == "SenderAreaFreeRout");
+                        };
+                        Assert.NotEqual(0, send());
+
+                        string flash = Path.Combine(SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH, @"Sender\200");
+                        byte[] card = File.ReadAllBytes(flash);
+                        card[0x24] &= 0xBF;
+                        File.WriteAllBytes(flash, card);
+                        Assert.Equal(0, send());
+                        config.Close();
+                    }
+                    finally
+                    {
+                        boxes.Stop();
+                        demo.Terminate();
+                    }
+                }
+            }, @"Sender\200");
+        }
     }
 }

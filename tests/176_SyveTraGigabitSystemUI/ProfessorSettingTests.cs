@@ -2,7 +2,11 @@ extern alias UI176;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Test;
+using Tests.NovaGigabitController;
+using Tests.NovaGigabitController.MainWindowsB;
 using UI176::SyveTra.GigabitSystem.UI;
 using Xunit;
 
@@ -68,16 +72,80 @@ namespace Tests.SyveTraGigabitSystemUI176
         [Fact]
         public void ColorRestoreModelStartsFromTheShippedDefaultBlock()
         {
+            WithShippedDefaultBlock(() =>
+            {
+                UC_OneScr_ColorRestore_VM model = new UC_OneScr_ColorRestore_VM(action => action(null));
+
+                Assert.Equal(0, model.OriganalRGBCIE.RLed.Cx);
+                Assert.Equal(0.3127, model.TargetRGBCIE.WLed.Cx, 4);
+            });
+        }
+
+        /// <summary>
+        /// The page's model on the demo controller: "use at power-on" ticked writes the gamut it holds (here a wide original
+        /// gamut and the PAL target) to the receiving cards' colour-restore block, 256 bytes at 0x12008000 (the demo
+        /// card's Scanner 1200 from 0x8000), and the page of a screen opened afresh reads them back from there.
+        /// </summary>
+        [Fact]
+        public void WhatThePageSetsIsKeptInTheColourRestoreBlockAndReadBack()
+        {
+            WithShippedDefaultBlock(() => MainWindowsBTests.WithShippedFlash(() =>
+            {
+                LCTServerProxyTest demo = new LCTServerProxyTest(false, Path.GetTempPath());
+                demo.Initalize();
+                try
+                {
+                    PhysicalDisplayInfo screen = new PhysicalDisplayInfo { LedInfoDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } } };
+                    AutoResetEvent said = new AutoResetEvent(false);
+                    string last = null;
+                    Func<UC_OneScr_ColorRestore_VM> page = () =>
+                    {
+                        UC_OneScr_ColorRestore_VM model = new UC_OneScr_ColorRestore_VM(action => action(null)) { ServerProxy = demo };
+                        model.PhyDisInfo = screen;
+                        model.VMCommunicateMsgEvent += (s, e) => { last = e.Msg; said.Set(); };
+                        return model;
+                    };
+                    RGBCIE original = new RGBCIE(new CIEValue(150, 0.72, 0.28), new CIEValue(400, 0.17, 0.8), new CIEValue(50, 0.13, 0.03), new CIEValue(600, 0.3127, 0.329));
+                    UC_OneScr_ColorRestore_VM set = page();
+                    set.SetOriginalRGBCIE(original);
+                    set.SetTargetType(RGBCIEType.PAL);
+                    set.IsUseWhenPWOn = true;
+                    Assert.True(said.WaitOne(5000));
+                    Assert.Equal("设置成功!", last);
+                    byte[] block = new byte[5];
+                    using (FileStream flash = File.OpenRead(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\1200")))
+                    {
+                        flash.Seek(0x8000, SeekOrigin.Begin);
+                        flash.Read(block, 0, block.Length);
+                    }
+                    Assert.Equal(new byte[] { 0x47, 0x63, 0x09, 0x6D, 0x00 }, block);
+
+                    UC_OneScr_ColorRestore_VM read = page();
+                    read.GetInfoFromHW();
+                    Assert.True(said.WaitOne(5000));
+                    Assert.Equal("刷新成功！", last);
+                    Assert.Equal(RGBCIEType.PAL, read.LastRGBType);
+                    Assert.True(read.IsUseWhenPWOn);
+                    Assert.Equal(0.72, read.OriganalRGBCIE.RLed.Cx, 4);
+                    Assert.Equal(0.8, read.OriganalRGBCIE.GLed.Cy, 4);
+                }
+                finally
+                {
+                    demo.Terminate();
+                }
+            }, @"Scanner\1200", @"Scanner\200"));
+        }
+
+        /// <summary>Runs act with 350's shipped default block (CommonData\DefaultRGBCIE.bin) where the page's model loads it.</summary>
+        private static void WithShippedDefaultBlock(Action act)
+        {
             string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin");
             string used = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Path.GetDirectoryName(used));
             File.Copy(shipped, used, true);
             try
             {
-                UC_OneScr_ColorRestore_VM model = new UC_OneScr_ColorRestore_VM(action => action(null));
-
-                Assert.Equal(0, model.OriganalRGBCIE.RLed.Cx);
-                Assert.Equal(0.3127, model.TargetRGBCIE.WLed.Cx, 4);
+                act();
             }
             finally
             {
