@@ -23,7 +23,18 @@ namespace Nova.Equipment.Protocol.TGProtocol
     {
         #region Registers whose address or size the scan board map or a caller gives
 
+        // The receiving card's 2.1 frequency block: the scan-board map's V21 block (321's Scanner_V21), where 176's
+        // Form_ProfessorSetting reads its 1024 bytes (MaxValue.MAX_AutobyteFrequency21_LEN) and logs "read 0x02000800 failed".
+        public static readonly uint AutobyteFrequency21Addr = 0x02000800;
+        // Byte 0x1D3 of the receiving card's parameter table, 自动加载校正系数开关 in 212's NCPFileHelper list of its bytes, where
+        // 350's ScanBoardProperty.ToArray writes AutoCorrectLightUpload as 0x55 on and 0x05 off, the codes SetAutoCorrectUpload writes.
+        public static readonly uint AutoCorrectUploadAddr = 0x020001D3;
+        public static readonly int AutoCorrectUploadOccupancy = 1;
         public static readonly uint AutoRefreshRateAddr = 0x03000800;
+        // Parameter-table bytes 0x14A-0x14C, 误码率参数和开关 (212's NCPFileHelper), which 374's EquipmentMonitorInfo reads as these
+        // parsers do: 0x05, then the count.
+        public static readonly uint BitErrorRateAddr = 0x0200014A;
+        public static readonly int BitErrorRateOccupancy = 3;
         public static readonly uint BlueGammaTableAddr = 0x05000400;
         public static readonly uint BlueGammaTableAddr_22bit = 0x2A000400;
         public static readonly int BlueGammaTableOccupancy = 512;
@@ -48,6 +59,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint ConfigRegisterWriteType2Addr = 0x0100004D;
         public static readonly int ConfigRegisterWriteType2Occupancy = 17;
         public static readonly uint ConfigSpecialRegisterAddr = 0x020000F5;
+        // Parameter-table byte 0x51, 校正开关 (212's NCPFileHelper), whose bit 0 ScanBoardProperty.ToArray writes as IsEnableCalibration
+        // (byte 81); 275's OnLineCorrectionContext reads it at 0x02000051 under ReadCorrectionState, 291's multi-batch window too.
+        public static readonly uint CorrectionOnAddr = 0x02000051;
+        public static readonly int CorrectionOnOccupancy = 1;
         public static readonly uint DelayTimeAddr = 0x0200016A;
         public static readonly int DelayTimeOccupancy = 1;
         public static readonly int DoubleLockPointOccupancy = 1;
@@ -113,10 +128,18 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint NewOETableAddr = 0x11000000;
         public static readonly int NewOETableOccupancy = 1024;
         public static readonly int NewPortOccupancy = 24;
+        // Parameter-table bytes 0xA5-0xAC and 0x9D-0xA4, 低灰校正系数衰减值 and 校正阈值 (212's NCPFileHelper): four channels of two
+        // bytes, as ScanBoardProperty.ToArray writes them from byte 165 and byte 157.
+        public static readonly uint NoCorrectionAttenuationAddr = 0x020000A5;
+        public static readonly int NoCorrectionAttenuationOccupancy = 8;
+        public static readonly uint NoCorrectionThresholdAddr = 0x0200009D;
+        public static readonly int NoCorrectionThresholdOccupancy = 8;
         public static readonly uint OEHighTableAddr = 0x06000200;
         public static readonly int OEHighTableOccupancy = 512;
         public static readonly uint OETableAddr = 0x06000000;
         public static readonly int OETableOccupancy = 512;
+        public static readonly int OneNoCorrectionAttenuationOccupancy = 2;
+        public static readonly int OneNoCorrectionThresholdOccupancy = 2;
         public static readonly uint PhysicalTotalDataGroupNumAddr = 0x0200001B;
         public static readonly int PhysicalTotalDataGroupNumOccupancy = 1;
         public static readonly int PortOccupancy = 1;
@@ -137,6 +160,11 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint ScanBoardRunLineTableAddr = 0x003FFF00;
         public static readonly uint ScanBoardRunLineTableAddrNew = 0x1D000000;
         public static readonly int ScanBoardRunLineTableOccupancy = 2048;
+        // The receiving card's function table, 0x02000220, where 025's FunctionListAccessor reads it under the tag that 030 and
+        // TGProtocolParser.38 use with ScannerFunctionTableAddr (275's CorrectionConstants too); 256 bytes as 350's ScanBoardFunctionInfo
+        // parses them, of which 030's brightness page and 342 read the first 64.
+        public static readonly uint ScanCardFunctionAddr = 0x02000220;
+        public static readonly int ScanCardFunctionOccupancy = 256;
         public static readonly uint ScannderDirectModeEnableAddr = 0x0200016F;
         public static readonly uint Scanner18BitEnableAddr = 0x0200019C;
         public static readonly int Scanner18BitEnableOccupancy = 1;
@@ -151,6 +179,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Scanner_9868APhotoBlankOptimizationLevelAddr2 = 0x0F00002C;
         public static readonly uint Scanner_AccelerateReceiveRunLine = 0x0020004C;
         public static readonly int Scanner_BlankOptimizationLevelOccupancy = 1;
+        // Parameter-table byte 0x1F9, 热力校正开关 (212's NCPFileHelper), which 044 and 335 switch with 0x51 on and 0x50 off.
+        public static readonly uint Scanner_CloseThermalCompensationSwitchAddr = 0x020001F9;
         public static readonly uint Scanner_DmFirstAddr = 0x0F000000;
         public static readonly uint Scanner_DmPMAAddr = 0x0E000000;
         public static readonly uint Scanner_DmSecondAddr = 0x10000000;
@@ -169,10 +199,21 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint ScannerCabinetCorrectLocationSizeAddr = 0x030006E0;
         public static readonly uint ScannerCabinetIDAddr = 0x03000680;
         public static readonly int ScannerCabinetIDOccupancy = 81;
+        // Parameter-table byte 0x1E7, 接收卡当前处于哪个色域 (212's NCPFileHelper).
+        public static readonly uint ScannerColorInfoAddr = 0x020001E7;
+        public static readonly int ScannerColorInfoOccupancy = 1;
         public static readonly int ScannerDirectModeEnableOccupancy = 1;
         public static readonly uint ScannerDoubleLockAddr = 0x0200016B;
+        // The function table (see ScanCardFunctionAddr), 64 bytes as 030 and 342 read it.
+        public static readonly uint ScannerFunctionTableAddr = 0x02000220;
+        public static readonly int ScannerFunctionTableOccupancy = 64;
+        public static readonly int ScannerFunctionTableOccupancy1 = 64;
         public static readonly uint ScannerIrCanbinetCfgAddr = 0x03004000;
         public static readonly int ScannerIrCanbinetCfgOccupancy = 4096;
+        // Parameter-table byte 0x1D5, 低延迟开关 (212's NCPFileHelper; ScanBoardProperty.ToArray writes byte 469); LowDelayAddr is the
+        // sending card's.
+        public static readonly uint ScannerLowDelayEnableAddr = 0x020001D5;
+        public static readonly int ScannerLowDelayEnableOccupancy = 1;
         public static readonly uint ScannerSpiSpeedAdjustAddr = 0x02000176;
         public static readonly int ScannerSpiSpeedAdjustOccupancy = 1;
         public static readonly uint ScannerxbitOptiAddr = 0x020001D9;
@@ -186,10 +227,16 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Sender_SoftwareSpaceAddr = 0x05000000;
         public static readonly uint SeventhGroupRegistorGainAddr = 0x0200015E;
         public static readonly int SeventhGroupRegistorGainOccupancy = 6;
+        // Parameter-table byte 0x53, 断网线或者段视频源设置 (212's NCPFileHelper), ScanBoardProperty.ToArray's OfflineFrame (byte 83).
+        public static readonly uint ShowLastFrameWhenCableNotConectedAddr = 0x02000053;
+        public static readonly int ShowLastFrameWhenCableNotConectedOccupancy = 1;
         public static readonly uint SixthGroupRegistorGainAddr = 0x02000158;
         public static readonly int SixthGroupRegistorGainOccupancy = 6;
         public static readonly uint SmartSetModeAddr = 0x02000104;
         public static readonly int SmartSetModeOccupancy = 1;
+        // Parameter-table byte 0x107, 校正加速标记 (212's NCPFileHelper).
+        public static readonly uint SoftwareCoefficientAccelerateFlag = 0x02000107;
+        public static readonly int SoftwareCoefficientOccupancy = 1;
         public static readonly uint StartAutoLinearTableAddr = 0x0200018E;
         public static readonly int StartAutoLinearTableOccupancy = 1;
         public static readonly uint ThirdGroupRegistorGainAddr = 0x02000071;
@@ -230,10 +277,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int AttachedMonitorCardProgramVersionOccupancy = 1;
         public static readonly uint AudioControlAddr = 0x0010C000;
         public static readonly int AudioControlOccupancy = 1;
-        public static readonly uint AutobyteFrequency21Addr = 0x0010F000;
         public static readonly int AutobyteFrequency21Length = 1;
-        public static readonly uint AutoCorrectUploadAddr = 0x0010D000;
-        public static readonly int AutoCorrectUploadOccupancy = 1;
         public static readonly uint AutoScreenSettingAddr = 0x0010E000;
         public static readonly int AutoScreenSettingOccupancy = 1;
         public static readonly uint AverMatrixAddr = 0x00110000;
@@ -248,10 +292,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int BackUpTestModeOccupancy = 1;
         public static readonly uint BgainAddr = 0x00115000;
         public static readonly int BgainOccupancy = 1;
-        public static readonly uint BitErrorRateAddr = 0x00116000;
         public static readonly uint BitErrorRateClearAddr = 0x00117000;
         public static readonly int BitErrorRateClearOccupancy = 1;
-        public static readonly int BitErrorRateOccupancy = 3;
         public static readonly uint BlankingTime5253Addr = 0x00119000;
         public static readonly int BlankingTime5253Occupancy = 1;
         public static readonly uint BlankUnitNumPerScanAddr = 0x00118000;
@@ -351,10 +393,8 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Correction_SolidificationAddr = 0x0014C000;
         public static readonly uint Correction_SolidificationAddr_MultiLayer = 0x0014D000;
         public static readonly int Correction_SolidificationOccupancy = 1;
-        public static readonly uint CorrectionOnAddr = 0x00144000;
         public static readonly uint CorrectionOnExAddr = 0x00145000;
         public static readonly int CorrectionOnExOccupancy = 1;
-        public static readonly int CorrectionOnOccupancy = 1;
         public static readonly uint CtrlEndPointAddr = 0x0014E000;
         public static readonly int CtrlEndPointOccupancy = 1;
         public static readonly uint CustomGammaConfigInfoAddr = 0x0014F000;
@@ -799,10 +839,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int NcpIsolateOccupancy = 1;
         public static readonly uint NewOERamEnableAddr = 0x00227000;
         public static readonly int NewOERamEnableOccupancy = 1;
-        public static readonly uint NoCorrectionAttenuationAddr = 0x00228000;
-        public static readonly int NoCorrectionAttenuationOccupancy = 1;
-        public static readonly uint NoCorrectionThresholdAddr = 0x00229000;
-        public static readonly int NoCorrectionThresholdOccupancy = 1;
         public static readonly uint NormalDecodeRAMAddr = 0x0022A000;
         public static readonly uint NormalICRegAddr = 0x0022B000;
         public static readonly uint NormalLatRamAddr = 0x0022C000;
@@ -815,8 +851,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int NumOfCardAndBoardInPortOccupancy = 1;
         public static readonly uint OEPorityAddr = 0x00232000;
         public static readonly int OEPorityOccupancy = 1;
-        public static readonly int OneNoCorrectionAttenuationOccupancy = 1;
-        public static readonly int OneNoCorrectionThresholdOccupancy = 1;
         public static readonly uint OpticalWorkModeAddr = 0x00233000;
         public static readonly int OpticalWorkModeOccupancy = 1;
         public static readonly uint ParameterReloadFromSpiFlashAddr = 0x00235000;
@@ -927,9 +961,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int ScanBoardFunctionConfigOccupancy = 1;
         public static readonly uint ScanCardCountOfSenderAddr = 0x0027B000;
         public static readonly int ScanCardCountOfSenderOccupancy = 1;
-        public static readonly uint ScanCardFunctionAddr = 0x0027C000;
-        // 256: the table 350's ScanBoardFunctionInfo parses (025's FunctionListAccessor takes 19 of its read)
-        public static readonly int ScanCardFunctionOccupancy = 256;
         public static readonly uint ScanCardGoldenFPGAProgramVerionAddr = 0x0027D000;
         public static readonly int ScanCardGoldenFPGAProgramVerionOccupancy = 1;
         public static readonly uint ScanCardModleAddr = 0x0027E000;
@@ -966,7 +997,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint Scanner_AllMonitorModuelDataAddr = 0x002B0000;
         public static readonly int Scanner_AnalogInputOfMonitorCardAddr = 0x002AF017;
         public static readonly int Scanner_AnalogInputOfMonitorCardNum = 8;
-        public static readonly uint Scanner_CloseThermalCompensationSwitchAddr = 0x002B2000;
         public static readonly int Scanner_FanSpeedOfHubMonitorDataAddr = 0x002C2005;
         public static readonly int Scanner_FanSpeedOfHubMonitorNum = 4;
         public static readonly int Scanner_FanSpeedOfMonitorCardAddr = 0x002AF009;
@@ -1047,8 +1077,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint ScannerClearViewAddr = 0x0028E000;
         public static readonly int ScannerClearViewEnable = 1;
         public static readonly int ScannerClearViewOccupancy = 3;
-        public static readonly uint ScannerColorInfoAddr = 0x0028F000;
-        public static readonly int ScannerColorInfoOccupancy = 1;
         public static readonly uint ScannerColorSupportInfoAddr = 0x00290000;
         public static readonly int ScannerColorSupportInfoOccupancy = 1;
         public static readonly uint ScannerConfigFileIDAddr = 0x00291000;
@@ -1057,15 +1085,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int ScannerCorrectionModeOccupancy = 1;
         public static readonly uint ScannerDigitalTubeSwitchAddr = 0x00293000;
         public static readonly int ScannerDigitalTubeSwitchOccupancy = 1;
-        public static readonly uint ScannerFunctionTableAddr = 0x00294000;
-        public static readonly int ScannerFunctionTableOccupancy = 1;
-        public static readonly int ScannerFunctionTableOccupancy1 = 1;
         public static readonly uint ScannerGammaMaxAddr = 0x00295000;
         public static readonly int ScannerGrayScaleBlueCoefOccupancy = 1;
         public static readonly int ScannerGrayScaleSeries22bitClose = 1;
         public static readonly int ScannerGrayScaleSeries22bitOpen = 1;
-        public static readonly uint ScannerLowDelayEnableAddr = 0x00296000;
-        public static readonly int ScannerLowDelayEnableOccupancy = 1;
         public static readonly uint ScannerLowGrayAddr = 0x00297000;
         // PLACEHOLDER: LowGrayXbitClose in the software space (ScannerSoftSpace) at GammaLowParams' offset 0x1E0, where it is read.
         public static readonly uint ScannerLowGrayXbitCloseAddr = 0x060003E0;
@@ -1343,16 +1366,12 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int SetSourceTypeAddrOccupancy = 0x00000001;
         public static readonly uint ShiftUnitNumPerSubFieldAddr = 0x0035E000;
         public static readonly int ShiftUnitNumPerSubFieldOccupancy = 1;
-        public static readonly uint ShowLastFrameWhenCableNotConectedAddr = 0x0035F000;
-        public static readonly int ShowLastFrameWhenCableNotConectedOccupancy = 1;
         public static readonly uint ShowNormalAddr = 0x00360000;
         public static readonly int ShowNormalOccupancy = 1;
         public static readonly uint SingleChipMicyocoSpaceAddr = 0x00361000;
         public static readonly uint SingleChipMicyocoSpaceAutoAddr = 0x00362000;
         public static readonly int SingleChipMicyocoSpaceAutoOccupancy = 3;
         public static readonly int SingleChipMicyocoSpaceOccupancy = 1;
-        public static readonly uint SoftwareCoefficientAccelerateFlag = 0x00363000;
-        public static readonly int SoftwareCoefficientOccupancy = 1;
         public static readonly uint SortOrderAddr = 0x00364000;
         public static readonly int SortOrderOccupancy = 1;
         public static readonly uint SourceBackupAddr = 0x00365000;

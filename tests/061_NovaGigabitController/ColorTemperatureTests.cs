@@ -67,7 +67,7 @@ namespace Tests.NovaGigabitController.ColorTemperature
                         Assert.InRange(warm[2], 0, neutral[2] - 1);
                         Assert.Equal(warm[0], warm[3]);
                     }
-                }, @"Scanner\200", @"Scanner\0027", @"Scanner\0028", @"Scanner\0029", @"Sender\200");
+                }, @"Scanner\200", @"Sender\200");
             }
             finally
             {

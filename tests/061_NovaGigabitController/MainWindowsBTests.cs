@@ -345,7 +345,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                     Assert.Contains(info, text => text != null && text.Contains("固化成功!"));
                     ((LCTServerProxyTest)main.Proxy).Terminate();
                 }
-            }, @"Sender\220", @"Sender\200", @"Scanner\0027", @"Scanner\0029");
+            }, @"Sender\220", @"Sender\200", @"Scanner\200");
         }
 
         /// <summary>
@@ -381,13 +381,14 @@ namespace Tests.NovaGigabitController.MainWindowsB
                     Assert.Equal(before, after);
                     ((LCTServerProxyTest)main.Proxy).Terminate();
                 }
-            }, @"Scanner\0027", @"Scanner\0028", @"Scanner\0029", @"Sender\200");
+            }, @"Scanner\200", @"Sender\200");
         }
 
         /// <summary>
         /// control → screenEffectAdjust, its colour gamut (the demo receiving card claims colour management): bt2020
-        /// clicked reaches the card (Scanner 0028 at 0xF000) and is what the window shows when it is opened again; so
-        /// is the dynamic engine, switched on with a peak and maximum changed.
+        /// clicked reaches the card (Scanner 200 at 0x1E7) and is what the window shows when it is opened again; so
+        /// is the dynamic engine, switched on with a peak and maximum changed, and the receiving cards' low delay (0x1D5),
+        /// switched on.
         /// </summary>
         [Fact]
         public void ScreenEffectAdjust_AGamutClicked_ReachesTheCardAndReadsBack()
@@ -397,9 +398,9 @@ namespace Tests.NovaGigabitController.MainWindowsB
                 using (FormMain main = DemoMain())
                 {
                     DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
-                    string gamut = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\0028");
+                    string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
                     string engineFile = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Sender\8b00");
-                    bool enabled = false, readBack = false, engine = false;
+                    bool enabled = false, readBack = false, engine = false, lowDelay = false;
                     OnEffectPage(main, window =>
                     {
                         Find<NumericUpDown>(window, "numericUpDown_Peak").Value = 150;
@@ -409,27 +410,32 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         RadioButton bt2020 = Find<RadioButton>(window, "radioButton_bt2020");
                         enabled = bt2020.Enabled && Find<Panel>(window, "panelA").Enabled;
                         typeof(RadioButton).GetMethod("OnClick", Flags).Invoke(bt2020, new object[] { EventArgs.Empty });
-                        DemoScreenConfig.Pump(() => File.ReadAllBytes(gamut)[0xF000] == 0x01, 100);
+                        DemoScreenConfig.Pump(() => File.ReadAllBytes(card)[0x1E7] == 0x01, 100);
+                        typeof(CheckBox).GetMethod("OnClick", Flags).Invoke(Find<CheckBox>(window, "checkBox_ScanLowDelay"), new object[] { EventArgs.Empty });
+                        DemoScreenConfig.Pump(() => File.ReadAllBytes(card)[0x1D5] == 0x55, 100);
                     });
                     OnEffectPage(main, window =>
                     {
                         readBack = Find<RadioButton>(window, "radioButton_bt2020").Checked;
                         engine = Find<CheckBox>(window, "checkBox_DynamicEngine").Checked
                             && Find<NumericUpDown>(window, "numericUpDown_Peak").Value == 150 && Find<NumericUpDown>(window, "numericUpDown_Max").Value == 120;
+                        lowDelay = Find<CheckBox>(window, "checkBox_ScanLowDelay").Checked;
                     });
 
                     Assert.True(enabled);
-                    Assert.Equal(0x01, File.ReadAllBytes(gamut)[0xF000]);
+                    Assert.Equal(0x01, File.ReadAllBytes(card)[0x1E7]);
                     Assert.True(readBack);
                     Assert.True(engine);
+                    Assert.Equal(0x55, File.ReadAllBytes(card)[0x1D5]);
+                    Assert.True(lowDelay);
                     ((LCTServerProxyTest)main.Proxy).Terminate();
                 }
-            }, @"Scanner\0027", @"Scanner\0028", @"Scanner\0029", @"Sender\200", @"Sender\8b00");
+            }, @"Scanner\200", @"Sender\200", @"Sender\8b00");
         }
 
         /// <summary>
         /// tool bar → Brightness on a 2 x 1 screen, the demo cards' flash as the program ships it (175's files, among
-        /// them the receiving card's 0029) and the receiving card sent from the screen configuration's receiving-card
+        /// them the receiving card's 200) and the receiving card sent from the screen configuration's receiving-card
         /// page (which writes the low-gray values the page reads): the page opens at the brightness the card holds,
         /// its opening reads run to the super-drive row, and a brightness entered reaches the cards, whose parameter
         /// table then reads it back (a fault on the demo controller's reply thread ends its answers); a low-gray
@@ -522,7 +528,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         window.Close();
                         demo.Terminate();
                     }
-                }, @"Scanner\0029", @"Scanner\200", @"Scanner\600", @"Sender\200");
+                }, @"Scanner\200", @"Scanner\600", @"Sender\200");
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -252,6 +253,44 @@ namespace Tests.NovaGigabitController.MenuJoins
             Form multiBatch = Open("MultiBatch_ToolStripMenuItem_Click", "Frm_MultiBatchControl");
             Assert.True(multiBatch == null || !multiBatch.Visible);
             Assert.Null(Open("ToolStripMenuItem_MouduelId_Click", "Frm_DisplayModuleID"));
+        }
+
+        /// <summary>
+        /// 批量控制 on a 2 x 1 screen of COM99: its 多批次 box switches the cards' correction, bit 0 of byte 0x51 of their
+        /// parameter table (the byte the window reads as it opens), on and off.
+        /// </summary>
+        [Fact]
+        public void MultiBatchBox_SwitchesTheCardsCorrection()
+        {
+            string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+            Func<int> correction = () => File.ReadAllBytes(card).ElementAtOrDefault(0x51) & 0x01;
+            _main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+            int on = 0, off = 1;
+            MainWindowsB.MainWindowsBTests.WithShippedFlash(() =>
+            {
+                Open("MultiBatch_ToolStripMenuItem_Click", "Frm_MultiBatchControl");
+                // The window this FormMain made (an earlier test's may still be listed among the open forms).
+                Form window = (Form)Get("_multiBatchControl");
+                try
+                {
+                    CheckBox box = Find<CheckBox>(window, "checkBox_MultiBatch");
+                    box.Checked = true;
+                    WaitFor(() => correction() == 1);
+                    on = correction();
+                    box.Checked = false;
+                    WaitFor(() => correction() == 0);
+                    off = correction();
+                }
+                finally
+                {
+                    // Closed as its own finish closes it, without the question a close box asks.
+                    window.GetType().GetField("_isCloseClickButton", Flags).SetValue(window, true);
+                    window.Close();
+                }
+            }, @"Scanner\200");
+
+            Assert.Equal(1, on);
+            Assert.Equal(0, off);
         }
     }
 }

@@ -69,6 +69,8 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     Field<Button>(scanBoard, "crystalButton_SendToHW").PerformClick();
                     WaitFor(() => sendResult.Text.StartsWith("发送"));
                     Assert.Equal("发送成功！", sendResult.Text);
+                    // The send switches the cards' thermal correction off: 0x50 in byte 0x1F9 of their parameter table.
+                    Assert.Equal(0x50, File.ReadAllBytes(Path.Combine(SyveTra.GigabitSystem.Test.LCTServerProxyTest.APPDATA_PATH, @"Scanner\200")).ElementAtOrDefault(0x1F9));
 
                     Field<Button>(config, "crystalButton_saveToHW").PerformClick();
                     // 回读 on the screen page reads the saved screen back from the cards (025 ScreenInfoAccessorNew).

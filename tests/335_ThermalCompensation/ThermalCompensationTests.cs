@@ -76,7 +76,7 @@ namespace Tests.ThermalCompensation
                     Assert.Equal(new byte[] { 0x51, 0x99 }, File.ReadAllBytes(flash).Skip(0x1F9).Take(2).ToArray());
                     demo.Terminate();
                 }
-            }, @"Sender\200", @"Scanner\0029");
+            }, @"Sender\200", @"Scanner\200");
         }
 
         /// <summary>The 热力补偿 window opened through FormMain's handler; act runs once it is shown, then it is closed.</summary>
