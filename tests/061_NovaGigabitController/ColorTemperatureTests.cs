@@ -27,13 +27,7 @@ namespace Tests.NovaGigabitController.ColorTemperature
         [Fact]
         public void ScreenEffectAdjust_AColourTemperatureEntered_SendsItsRGBVToTheCards()
         {
-            // The program folder's primaries, where the program reads them (the test host's folder is not out/).
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "ColorData.txt");
-            string used = Path.Combine(Application.StartupPath, "CommonData", "ColorData.txt");
-            Directory.CreateDirectory(Path.GetDirectoryName(used));
-            byte[] held = File.Exists(used) ? File.ReadAllBytes(used) : null;
-            if (File.Exists(shipped)) File.Copy(shipped, used, true); else File.Delete(used);
-            try
+            WithShippedColorData(() =>
             {
                 MainWindowsBTests.WithShippedFlash(() =>
                 {
@@ -68,6 +62,23 @@ namespace Tests.NovaGigabitController.ColorTemperature
                         Assert.Equal(warm[0], warm[3]);
                     }
                 }, @"Scanner\200", @"Sender\200");
+            });
+        }
+
+        /// <summary>
+        /// Runs act with the shipped LED primaries (CommonData\ColorData.txt) in the program folder, where the program reads
+        /// them (the test host's folder is not out/), or with none there where none ships; what was there is put back after.
+        /// </summary>
+        internal static void WithShippedColorData(Action act)
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "ColorData.txt");
+            string used = Path.Combine(Application.StartupPath, "CommonData", "ColorData.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(used));
+            byte[] held = File.Exists(used) ? File.ReadAllBytes(used) : null;
+            if (File.Exists(shipped)) File.Copy(shipped, used, true); else File.Delete(used);
+            try
+            {
+                act();
             }
             finally
             {

@@ -449,15 +449,12 @@ namespace Tests.NovaGigabitController.MainWindowsB
             string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
-            // The program folder's LED primaries, from which the colour temperature's R/G/B are computed.
-            string colorData = (ConstValue.COMMONDATA_PATH + "ColorData.txt").Replace('\\', Path.DirectorySeparatorChar);
-            byte[] heldColorData = File.Exists(colorData) ? File.ReadAllBytes(colorData) : null;
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "ColorData.txt"), colorData, true);
             // The program's temp folder, where the receiving card's send writes the card's run-line table.
             Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
             try
             {
-                WithShippedFlash(() =>
+                // The program folder's LED primaries, from which the colour temperature's R/G/B are computed.
+                ColorTemperature.ColorTemperatureTests.WithShippedColorData(() => WithShippedFlash(() =>
                 {
                     using (FormMain main = DemoMain())
                     using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 })
@@ -548,12 +545,11 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         window.Close();
                         demo.Terminate();
                     }
-                }, @"Scanner\200", @"Scanner\600", @"Sender\200");
+                }, @"Scanner\200", @"Scanner\600", @"Sender\200"));
             }
             finally
             {
                 File.Delete(colorRestore);
-                if (heldColorData == null) File.Delete(colorData); else File.WriteAllBytes(colorData, heldColorData);
             }
         }
 
