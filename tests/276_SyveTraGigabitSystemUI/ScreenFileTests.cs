@@ -16,7 +16,8 @@ namespace Tests.SyveTraGigabitSystemUI276
     /// <summary>
     /// The screen page's 导出 saves the screens to a screen file; its 导入 loads the file behind the modal tip
     /// 正在加载箱体参数，请稍后……, which the load closes when it ends (also when it ends before the tip is made),
-    /// then says 加载屏体信息文件成功！. A file that is no screen file is refused, and 导出 then refuses too.
+    /// then says 加载屏体信息文件成功！. A file that is no screen file is refused, and 导出 then refuses too; 重新配屏,
+    /// a screen switch and 生成连屏图 then find no screens.
     /// </summary>
     [Collection("WinForms")]
     public class ScreenFileTests
@@ -24,7 +25,7 @@ namespace Tests.SyveTraGigabitSystemUI276
         private const string Loading = "正在加载箱体参数，请稍后……";
 
         [Fact]
-        public void ImportOfAnExportedStandardScreenEndsItsTipByItself_ThreeLoadsInARow_AfterANonScreenFileExportIsRefused()
+        public void ImportOfAnExportedStandardScreenEndsItsTipByItself_ThreeLoadsInARow_AfterANonScreenFileExportIsRefusedAndTheScreenActionsFindNone()
         {
             CreateFlashFiles();
             string file = Path.Combine(Path.GetTempPath(), "screen" + Guid.NewGuid().ToString("N") + ".scr");
@@ -88,7 +89,13 @@ namespace Tests.SyveTraGigabitSystemUI276
                     File.Delete(file);
                     Field<Button>(multiply, "crystalButton_SaveToFile").PerformClick();
                     Assert.False(File.Exists(file));
-                    Assert.Equal(Enumerable.Repeat("加载屏体信息文件成功！", 3).Concat(new[] { "加载屏体信息文件失败！", "保存屏体信息文件失败！" }), shown);
+                    // 重新配屏 with 2 screens, 屏2 (`>`) and 生成连屏图 then go on as with no screens loaded.
+                    Field<ComboBox>(multiply, "comboBox_LEDDisplayCount").Text = "2";
+                    Field<Button>(multiply, "crystalButton_Update").PerformClick();
+                    Field<Button>(multiply, "crystalButton_TabScrollNext").PerformClick();
+                    Assert.Equal(1, Field<int>(multiply, "_currentScreenIndex"));
+                    Field<Button>(multiply, "crystalButton_ExportTopology").PerformClick();
+                    Assert.Equal(Enumerable.Repeat("加载屏体信息文件成功！", 3).Concat(new[] { "加载屏体信息文件失败！", "保存屏体信息文件失败！", "存在没配置的显示屏！" }), shown);
                     config.Close();
                 }
                 finally
