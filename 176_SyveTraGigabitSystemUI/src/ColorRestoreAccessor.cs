@@ -13,9 +13,10 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
     /// reads what 235's ColorRestoreManager keeps on the receiving cards: the colour-restore block
     /// (ColorRestoreInfo, 256 bytes at 240's ColorRestoreAddr) and the "use colour restore at
     /// power-on" switch (CompletedReadSBColorRestoreArgs.IsUseColorRestorePWOn) as the enable byte
-    /// at 0x02000130 (SetColorAdjustEnable: 0x02 on, 0xFF off).
-    /// PLACEHOLDER: the manager's nine matrix bytes after that enable byte are not written, and the
-    /// save-to-hardware step, whose command the tree does not hold, reports the result of the last write.
+    /// at 0x02000130 (0x02 on, 0xFF off), written as the manager writes it: 10 bytes, that byte and then
+    /// the low bytes of the block's AdjustMatrix words 0-2, 4-6 and 8-10 (SetColorAdjustMatrixAndEnable).
+    /// PLACEHOLDER: the save-to-hardware step, whose command the tree does not hold, reports the result
+    /// of the last write.
     /// </summary>
     public class ColorRestoreAccessor
     {
@@ -84,6 +85,15 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
             int left = ports.Count * 2;
             bool allOk = true;
             byte[] value = args.ColorRestore.ToArray();
+            // As 235's ColorRestoreManager.GetSetColorAdjustMatrixAndEnable: words 3 and 7 (and from 11 on) are skipped.
+            byte[] matrix = new byte[9];
+            for (int i = 0, j = 0; j < args.ColorRestore.AdjustMatrix.Length; j++)
+            {
+                if (j != 3 && j != 7 && j < 11)
+                {
+                    matrix[i++] = (byte)args.ColorRestore.AdjustMatrix[j];
+                }
+            }
             CompletePackageRequestEventHandler written = (sender, e) =>
             {
                 allOk &= e.Request.CommResult == Nova.IO.Port.CommResults.Ok;
@@ -95,8 +105,8 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
             };
             foreach (ScreenPortAddrInfo port in ports)
             {
-                ServerProxy.SendRequestWriteData(TGProtocolParser.SetColorAdjustEnable(SelectedPortName, port.SenderIndex, port.PortIndex,
-                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetColorRestoreEnable", false, args.IsUseColorRestorePWOn, null, written));
+                ServerProxy.SendRequestWriteData(TGProtocolParser.SetColorAdjustMatrixAndEnable(SelectedPortName, port.SenderIndex, port.PortIndex,
+                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetColorRestoreEnable", false, args.IsUseColorRestorePWOn, matrix, null, written));
                 ServerProxy.SendRequestWriteData(TGProtocolParser.SetScanner_ColorRestore(SelectedPortName, port.SenderIndex, port.PortIndex,
                     SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetColorRestore", false, value, null, written));
             }

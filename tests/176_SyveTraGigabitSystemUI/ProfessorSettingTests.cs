@@ -2,7 +2,11 @@ extern alias UI176;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Test;
 using Tests.NovaGigabitController;
@@ -63,11 +67,13 @@ namespace Tests.SyveTraGigabitSystemUI176
 
 namespace Tests.SyveTraGigabitSystemUI176
 {
+    [Collection("WinForms")]
     public class ColorRestoreDefaultTests
     {
         /// <summary>
         /// The colour-restore page's model reads the default block that 350 ships into the program folder
-        /// (CommonData\DefaultRGBCIE.bin, a block never set), as it does when the display adjustment opens.
+        /// (CommonData\DefaultRGBCIE.bin, a set block with ColorData.txt's placeholder primaries), as it does when the
+        /// display adjustment opens.
         /// </summary>
         [Fact]
         public void ColorRestoreModelStartsFromTheShippedDefaultBlock()
@@ -76,80 +82,146 @@ namespace Tests.SyveTraGigabitSystemUI176
             {
                 UC_OneScr_ColorRestore_VM model = new UC_OneScr_ColorRestore_VM(action => action(null));
 
-                Assert.Equal(0, model.OriganalRGBCIE.RLed.Cx);
+                Assert.Equal(0.69, model.OriganalRGBCIE.RLed.Cx, 3);
                 Assert.Equal(0.3127, model.TargetRGBCIE.WLed.Cx, 4);
             });
         }
 
         /// <summary>
-        /// The page's model on the demo controller: "use at power-on" ticked writes the gamut it holds (here a wide original
-        /// gamut and the PAL target) to the receiving cards' colour-restore block, 256 bytes at 0x12008000 (the demo
-        /// card's Scanner 1200 from 0x8000), and the page of a screen opened afresh reads them back from there.
+        /// setting → expertConfigure on a 2 x 1 screen of COM99 (the demo controller, the cards' flash as the program ships
+        /// it): 配置色域 shows the original gamut of the shipped default block (CommonData\DefaultRGBCIE.bin; the page is
+        /// made only where CommonData\DefaultColorRestore.bin is read); PAL chosen returns (bounded: with an all-zero
+        /// original its search never ended). Then a wide original gamut, "use at power-on" (ticked as the page opens) and 发送: the receiving
+        /// cards' colour-restore block (256 bytes at 0x12008000, the demo card's Scanner 1200 from 0x8000) holds the block
+        /// with its signature and PAL, and 0x02000130 (Scanner 200 from 0x130) the enable byte 0x02 and the low bytes of the
+        /// block's matrix words 0-2, 4-6 and 8-10 (235's ColorRestoreManager). The page of the window opened afresh reads
+        /// them back.
         /// </summary>
         [Fact]
         public void WhatThePageSetsIsKeptInTheColourRestoreBlockAndReadBack()
         {
             WithShippedDefaultBlock(() => MainWindowsBTests.WithShippedFlash(() =>
             {
-                LCTServerProxyTest demo = new LCTServerProxyTest(false, Path.GetTempPath());
-                demo.Initalize();
-                try
+                using (FormMain main = new FormMain())
                 {
-                    PhysicalDisplayInfo screen = new PhysicalDisplayInfo { LedInfoDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } } };
-                    AutoResetEvent said = new AutoResetEvent(false);
-                    string last = null;
-                    Func<UC_OneScr_ColorRestore_VM> page = () =>
-                    {
-                        UC_OneScr_ColorRestore_VM model = new UC_OneScr_ColorRestore_VM(action => action(null)) { ServerProxy = demo };
-                        model.PhyDisInfo = screen;
-                        model.VMCommunicateMsgEvent += (s, e) => { last = e.Msg; said.Set(); };
-                        return model;
-                    };
-                    RGBCIE original = new RGBCIE(new CIEValue(150, 0.72, 0.28), new CIEValue(400, 0.17, 0.8), new CIEValue(50, 0.13, 0.03), new CIEValue(600, 0.3127, 0.329));
-                    UC_OneScr_ColorRestore_VM set = page();
-                    set.SetOriginalRGBCIE(original);
-                    set.SetTargetType(RGBCIEType.PAL);
-                    set.IsUseWhenPWOn = true;
-                    Assert.True(said.WaitOne(5000));
-                    Assert.Equal("设置成功!", last);
-                    byte[] block = new byte[5];
-                    using (FileStream flash = File.OpenRead(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\1200")))
-                    {
-                        flash.Seek(0x8000, SeekOrigin.Begin);
-                        flash.Read(block, 0, block.Length);
-                    }
-                    Assert.Equal(new byte[] { 0x47, 0x63, 0x09, 0x6D, 0x00 }, block);
+                    Assert.NotEqual(IntPtr.Zero, main.Handle);
+                    DemoScreenConfig.EnterDemo(main);
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+                    List<string> said = new List<string>();
+                    Action<string, int> saidTimes = (msg, times) => Assert.True(DemoScreenConfig.Pump(() => { lock (said) return said.Count(m => m == msg) == times; }, 400),
+                        "said: " + string.Join(" | ", said));
 
-                    UC_OneScr_ColorRestore_VM read = page();
-                    read.GetInfoFromHW();
-                    Assert.True(said.WaitOne(5000));
-                    Assert.Equal("刷新成功！", last);
-                    Assert.Equal(RGBCIEType.PAL, read.LastRGBType);
-                    Assert.True(read.IsUseWhenPWOn);
-                    Assert.Equal(0.72, read.OriganalRGBCIE.RLed.Cx, 4);
-                    Assert.Equal(0.8, read.OriganalRGBCIE.GLed.Cy, 4);
-                }
-                finally
-                {
-                    demo.Terminate();
+                    UC_OneScr_ColorRestore page = OpenColourRestorePage(main, said);
+                    Assert.NotNull(page);
+                    Assert.Equal(0.69, page.ViewModel.OriganalRGBCIE.RLed.Cx, 3);
+                    Assert.Equal(0.72, page.ViewModel.OriganalRGBCIE.GLed.Cy, 3);
+                    Assert.Equal(100, page.ViewModel.OriganalRGBCIE.BLed.Y, 1);
+
+                    Assert.Null(Click(Find<RadioButton>(page, "rb_PAL")));
+                    saidTimes("设置成功!", 1);
+                    page.ViewModel.SetOriginalRGBCIE(new RGBCIE(new CIEValue(150, 0.72, 0.28), new CIEValue(400, 0.17, 0.8), new CIEValue(50, 0.13, 0.03), new CIEValue(600, 0.3127, 0.329)));
+                    Assert.True(Find<CheckBox>(page, "checkBox_enableColorRestore").Checked);
+                    Find<Nova.Control.CrystalButton>(page, "crystalButton_send").PerformClick();
+                    saidTimes("设置成功!", 2);
+
+                    byte[] block = File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\1200")).Skip(0x8000).Take(256).ToArray();
+                    Assert.Equal(new byte[] { 0x47, 0x63, 0x09, 0x6D, 0x00 }, block.Take(5).ToArray());
+                    byte[] matrix = new[] { 0, 1, 2, 4, 5, 6, 8, 9, 10 }.Select(j => block[64 + j * 2]).ToArray();
+                    Assert.Equal(new byte[] { 0x02 }.Concat(matrix).ToArray(), File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200")).Skip(0x130).Take(10).ToArray());
+
+                    DemoScreenConfig.Field<Form>(main, "_frmProfessor").Close();
+                    UC_OneScr_ColorRestore read = OpenColourRestorePage(main, said);
+                    saidTimes("刷新成功！", 1);
+                    Assert.Equal(RGBCIEType.PAL, read.ViewModel.LastRGBType);
+                    Assert.True(read.ViewModel.IsUseWhenPWOn);
+                    Assert.Equal(0.72, read.ViewModel.OriganalRGBCIE.RLed.Cx, 4);
+                    Assert.Equal(0.8, read.ViewModel.OriganalRGBCIE.GLed.Cy, 4);
+                    DemoScreenConfig.Field<Form>(main, "_frmProfessor").Close();
                 }
             }, @"Scanner\1200", @"Scanner\200"));
         }
 
-        /// <summary>Runs act with 350's shipped default block (CommonData\DefaultRGBCIE.bin) where the page's model loads it.</summary>
+        /// <summary>
+        /// FormMain's setting → expertConfigure, its 配置色域 tab chosen: the colour-restore page there (null when the window
+        /// made none), its messages kept in said.
+        /// </summary>
+        private static UC_OneScr_ColorRestore OpenColourRestorePage(FormMain main, List<string> said)
+        {
+            typeof(FormMain).GetMethod("ToolStripMenuItem_expertConfigure_Click", DemoScreenConfig.Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+            Form window = DemoScreenConfig.Field<Form>(main, "_frmProfessor");
+            Find<TabControl>(window, "tabControl").SelectedTab = Find<TabPage>(window, "tabPage_ColorRestore");
+            UC_OneScr_ColorRestore page = All(window).OfType<UC_OneScr_ColorRestore>().FirstOrDefault();
+            if (page != null)
+            {
+                page.ViewModel.VMCommunicateMsgEvent += (s, e) => { lock (said) said.Add(e.Msg); };
+            }
+            DemoScreenConfig.Pump(() => false, 40);
+            return page;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Clicks the radio button; null once its handler has returned, else (after 30 s, the handler stuck and its thread
+        /// aborted) what was stuck.
+        /// </summary>
+        private static string Click(RadioButton button)
+        {
+            Thread ui = Thread.CurrentThread;
+            object gate = new object();
+            bool clicking = true;
+            using (new System.Threading.Timer(s => { lock (gate) { if (clicking) ui.Abort(); } }, null, 30000, Timeout.Infinite))
+            {
+                try
+                {
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+                    lock (gate)
+                    {
+                        clicking = false;
+                    }
+                    return null;
+                }
+                catch (Exception) when ((ui.ThreadState & ThreadState.AbortRequested) != 0)
+                {
+                    Thread.ResetAbort();
+                    return button.Text + " had not returned after 30 s";
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs act with 350's shipped default block (CommonData\DefaultRGBCIE.bin) where the page's model loads it and its
+        /// shipped default list (CommonData\DefaultColorRestore.bin) where the expert settings load it; what was there is put
+        /// back after.
+        /// </summary>
         private static void WithShippedDefaultBlock(Action act)
         {
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin");
-            string used = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
-            Directory.CreateDirectory(Path.GetDirectoryName(used));
-            File.Copy(shipped, used, true);
+            Dictionary<string, byte[]> held = new Dictionary<string, byte[]>();
+            foreach (string name in new[] { ConstValue.COLOR_RESTORE_FILE_NAME, ConstValue.COLOR_RESTORE_DEFAULTFILE_NAME })
+            {
+                string used = name.Replace('\\', Path.DirectorySeparatorChar);
+                Directory.CreateDirectory(Path.GetDirectoryName(used));
+                held[used] = File.Exists(used) ? File.ReadAllBytes(used) : null;
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", Path.GetFileName(used)), used, true);
+            }
             try
             {
                 act();
             }
             finally
             {
-                File.Delete(used);
+                foreach (KeyValuePair<string, byte[]> file in held)
+                {
+                    if (file.Value == null) File.Delete(file.Key); else File.WriteAllBytes(file.Key, file.Value);
+                }
             }
         }
     }
