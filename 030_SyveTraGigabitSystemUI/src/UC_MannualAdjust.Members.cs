@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using HardwareFunctionManager.Mode;
@@ -183,6 +184,14 @@ namespace SyveTra.GigabitSystem.UI
 
         private void UC_OneDisPlayAdjust_Load(object sender, EventArgs e)
         {
+            // The boards the first commit's page leaves to its set-up: 色域 from the screen's colour-restore list (else
+            // CommonData\DefaultColorRestore.bin) and 色温 from the screen's table, the one 176's 色温表 saves in the same
+            // folder (UC_ConfigColorTempTable.CORTEMPFILENAME); each ends with its "+". The colour-temperature board's
+            // read is the one below (re-entry guard), which takes reason 0.
+            LoadAddColorRestoreListFromFile(_physicalDisplayInfo.PhysicalScreenSN);
+            InitColorRestoreInfoTable();
+            _colorTempTableFilePath = Path.Combine(_screenInfoPath, "ClrTempFile.clrtemp");
+            SetCommunicateResultWithBT(true);
             // Reason 0, as on connecting: the completion handler shows what the cards hold only for 0 and 刷新.
             _curReadSBReason = default(ReadSBPropertyReason);
             RefreshSBParametersInfo();
