@@ -884,10 +884,11 @@ namespace SyveTra.GigabitSystem.Common
         Dot_Correct = 0x10,
         Dot_Correct_And_Module_Correct = 0x11,
         Online = 0x12,
-        // Names the multi-batch pages (291) use: Brightness is the brightness correction; no code was
-        // found for the others, so they are numbered apart (None, NULL and CorrectionNull: no type).
+        // Names the multi-batch pages (291) use: Brightness is the brightness correction; None, NULL and
+        // CorrectionNull (no type) go out as type 0, as 240's SetCorrectionOn packs the type into bit 1 of
+        // the correction switch, where only 0 and 1 fit: their on writes 0x01 and off 0x00.
         Brightness = BrightCorrection,
-        None = 0x13,
+        None = 0,
         NULL = None,
         CorrectionNull = None,
         System = 0x14,

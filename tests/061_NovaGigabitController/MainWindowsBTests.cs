@@ -435,8 +435,8 @@ namespace Tests.NovaGigabitController.MainWindowsB
 
         /// <summary>
         /// tool bar → Brightness on a 2 x 1 screen, the demo cards' flash as the program ships it (175's files, among
-        /// them the receiving card's 200) and the receiving card sent from the screen configuration's receiving-card
-        /// page (which writes the low-gray values the page reads): the page opens at the brightness the card holds,
+        /// them the receiving card's 200 and its software space 600, whose low-gray values the page reads), nothing
+        /// sent to the cards first: the page opens at the brightness the card holds,
         /// its opening reads run to the super-drive row, and a brightness entered reaches the cards, whose parameter
         /// table then reads it back (a fault on the demo controller's reply thread ends its answers); a colour
         /// temperature entered in 色温调节 reaches the cards' parameter table (bytes 2-5, R/G/B/V); a low-gray slope
@@ -449,15 +449,12 @@ namespace Tests.NovaGigabitController.MainWindowsB
             string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
             Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
-            // The program's temp folder, where the receiving card's send writes the card's run-line table.
-            Directory.CreateDirectory(ConstValue.TEMP_FOLDER);
             try
             {
                 // The program folder's LED primaries, from which the colour temperature's R/G/B are computed.
                 ColorTemperature.ColorTemperatureTests.WithShippedColorData(() => WithShippedFlash(() =>
                 {
                     using (FormMain main = DemoMain())
-                    using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 })
                     {
                         DemoScreenConfig.WaitFor(() => ReferenceEquals(main.AllCommPortLedDisplayDic, DemoScreenConfig.Field<object>(main, "_tempCommPortLedDisplayDict")));
                         LCTServerProxyTest demo = (LCTServerProxyTest)main.Proxy;
@@ -466,19 +463,6 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         typeof(FormMain).GetMethod("InitScanBDProp", Flags).Invoke(main, new object[] { card });
                         typeof(FormMain).GetField("_scanBoardProp", Flags).SetValue(main, card);
                         typeof(FormMain).GetField("_chipInherentPropertyDict", Flags).SetValue(main, new ChipInherentProperty().ChipInherentPropertyDict);
-                        DemoScreenConfig.AnswerNo(boxes);
-                        Form config = DemoScreenConfig.OpenScreenConfig(main);
-                        DemoScreenConfig.Field<TabControl>(config, "tabControl_LEDSCreenConfig").SelectedTab = DemoScreenConfig.Field<TabPage>(config, "tabPage_ReceiveCard");
-                        Control cardPage = DemoScreenConfig.Field<Control>(config, "UC_ScanBoardConfig");
-                        Label sent = DemoScreenConfig.Field<Label>(cardPage, "label_Result");
-                        DemoScreenConfig.Field<Button>(cardPage, "crystalButton_SendToHW").PerformClick();
-                        DemoScreenConfig.WaitFor(() => sent.Text.StartsWith("发送"));
-                        Assert.Equal("发送成功！", sent.Text);
-                        config.Close();
-                        boxes.Stop();
-                        // The window's closing has FormMain read the cards again, and the answer publishes the screens they
-                        // hold: the test's screen is given once the demo controller has gone quiet.
-                        WaitForQuiet(demo, 20);
 
                         // The brightness the cards' parameter table holds (byte 1), as the program's reader reads it.
                         SyveTra.GigabitSystem.HWConfigAccessor.CompletedReadScanBdPropInfo read = null;

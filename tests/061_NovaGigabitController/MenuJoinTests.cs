@@ -256,41 +256,57 @@ namespace Tests.NovaGigabitController.MenuJoins
         }
 
         /// <summary>
-        /// 批量控制 on a 2 x 1 screen of COM99: its 多批次 box switches the cards' correction, bit 0 of byte 0x51 of their
-        /// parameter table (the byte the window reads as it opens), on and off.
+        /// 批量控制 on a 2 x 1 screen of COM99: its 多批次 box switches the cards' correction, byte 0x51 of their
+        /// parameter table (0x01 on, 0x00 off: the box gives no correction type), and the window shows the card's
+        /// state when it is opened again (it reads that byte as it opens: on only when it is 1).
         /// </summary>
         [Fact]
         public void MultiBatchBox_SwitchesTheCardsCorrection()
         {
             string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
-            Func<int> correction = () => File.ReadAllBytes(card).ElementAtOrDefault(0x51) & 0x01;
-            _main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
-            int on = 0, off = 1;
+            Func<byte> correction = () => File.ReadAllBytes(card).ElementAtOrDefault(0x51);
+            List<byte> written = new List<byte>();
+            List<bool> reopened = new List<bool>();
             MainWindowsB.MainWindowsBTests.WithShippedFlash(() =>
             {
-                Open("MultiBatch_ToolStripMenuItem_Click", "Frm_MultiBatchControl");
-                // The window this FormMain made (an earlier test's may still be listed among the open forms).
-                Form window = (Form)Get("_multiBatchControl");
-                try
+                foreach (bool on in new[] { true, false })
                 {
-                    CheckBox box = Find<CheckBox>(window, "checkBox_MultiBatch");
-                    box.Checked = true;
-                    WaitFor(() => correction() == 1);
-                    on = correction();
-                    box.Checked = false;
-                    WaitFor(() => correction() == 0);
-                    off = correction();
-                }
-                finally
-                {
-                    // Closed as its own finish closes it, without the question a close box asks.
-                    window.GetType().GetField("_isCloseClickButton", Flags).SetValue(window, true);
-                    window.Close();
+                    InMultiBatch(box =>
+                    {
+                        box.Checked = on;
+                        WaitFor(() => correction() == (on ? 0x01 : 0x00));
+                        written.Add(correction());
+                        return true;
+                    });
+                    reopened.Add(InMultiBatch(box => box.Checked));
                 }
             }, @"Scanner\200");
 
-            Assert.Equal(1, on);
-            Assert.Equal(0, off);
+            Assert.Equal(new byte[] { 0x01, 0x00 }, written);
+            Assert.Equal(new[] { true, false }, reopened);
+        }
+
+        private T InMultiBatch<T>(Func<CheckBox, T> act)
+        {
+            // The screen each time (a window's closing has FormMain read the demo cards' screens, none, again), on the
+            // port selected, from which the window reads the cards as it opens.
+            _main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+            Set("_selectedPortName", "COM99");
+            Open("MultiBatch_ToolStripMenuItem_Click", "Frm_MultiBatchControl");
+            // The window this FormMain made (an earlier test's may still be listed among the open forms).
+            Form window = (Form)Get("_multiBatchControl");
+            try
+            {
+                return act(Find<CheckBox>(window, "checkBox_MultiBatch"));
+            }
+            finally
+            {
+                // Closed as its own finish closes it, without the question a close box asks.
+                window.GetType().GetField("_isCloseClickButton", Flags).SetValue(window, true);
+                window.Close();
+                // Gone before the next click, which would otherwise show this window again.
+                WaitFor(() => window.IsDisposed);
+            }
         }
     }
 }

@@ -1,16 +1,23 @@
 extern alias UI275;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
+using SyveTra.GigabitSystem.Test;
 using SyveTra.GigabitSystem.UI;
 using UI275::SyveTra.GigabitSystem.UI;
+using Tests.NovaGigabitController;
+using Tests.NovaGigabitController.MainWindowsB;
 using Xunit;
 
 namespace Tests.SyveTraGigabitSystemUI275
 {
+    [Collection("WinForms")]
     public class CorrectionUploadTests
     {
         [Fact]
@@ -65,6 +72,41 @@ namespace Tests.SyveTraGigabitSystemUI275
             Assert.False(HardwareScreen.Instance.GetSelectDisplayInfoSendParameter(ScreenOperationMode.Normal,
                 new HWDisplayParameterTemp { PatternType = DisplayPatternType.Pattern }, out sent));
             HardwareScreen.Instance.CurruntRectDVIRectInfoList = null;
+        }
+
+        /// <summary>
+        /// The correction window's 从数据库 page, opened to resend coefficients, on the demo card (175's shipped
+        /// Scanner 200): the receiving card's function list as the window reads it (GetScanFunctionNew) offers
+        /// 亮暗线 and 多层校正, whose radios the page enables from it.
+        /// </summary>
+        [Fact]
+        public void FromDatabase_EnablesBrightDarkLineAndMultiLayer_OnTheDemoCard()
+        {
+            const BindingFlags Static = BindingFlags.Static | BindingFlags.NonPublic;
+            System.Type global = typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal");
+            LCTServerProxyTest demo = new LCTServerProxyTest(false, Path.GetTempPath());
+            demo.Initalize();
+            MainWindowsBTests.WithShippedFlash(() => global.GetMethod("GetScanFunctionNew", Static).Invoke(null, new object[]
+            {
+                demo, ScreenOperationMode.Normal, 0, "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() }, null
+            }), @"Scanner\200");
+            demo.Terminate();
+            global.GetProperty("IsResendCoefModuleClick", Static).SetValue(null, true);
+            try
+            {
+                using (Form form = new Form())
+                {
+                    UC_CoefFromDB_New page = new UC_CoefFromDB_New();
+                    form.Controls.Add(page);
+                    form.Show();
+                    Assert.True(page.Controls.Find("radioButton_BrightDarkLineDb", true).Single().Enabled);
+                    Assert.True(page.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single().Enabled);
+                }
+            }
+            finally
+            {
+                global.GetProperty("IsResendCoefModuleClick", Static).SetValue(null, false);
+            }
         }
     }
 }
