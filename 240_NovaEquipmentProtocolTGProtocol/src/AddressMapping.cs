@@ -43,9 +43,14 @@ namespace Nova.Equipment.Protocol.TGProtocol
         // Blue brightness: parameter-table byte 4, the third of ColorTempManager's R, G, B, V at 0x02000002.
         public static readonly int BlueBrightnessAddr = 0x02000004;
         public static readonly int BlueBrightnessOccupancy = 1;
+        // Blue brightness low byte (colour adjust V2): parameter-table byte 0x1E5, the third of 亮度参数低字节 0x020001E3-0x020001E6
+        // (212's NCPFileHelper), where 350's ScanBoardProperty.ToArray writes BlueBrightEx (byte 485).
+        public static readonly uint BlueBrightnessExAddr = 0x020001E5;
         public static readonly uint BlueGammaTableAddr = 0x05000400;
         public static readonly uint BlueGammaTableAddr_22bit = 0x2A000400;
         public static readonly int BlueGammaTableOccupancy = 512;
+        // One byte for each of the brightness low bytes (ScanBoardProperty.ToArray writes bytes 483, 484, 485).
+        public static readonly int BrightnessExOccupancy = 1;
         public static readonly uint CabinetAddr = 0x16000000;
         public static readonly int CabinetOccupancy = 16;
         public static readonly uint CheckModuleFlashResultAddr = 0x03003000;
@@ -115,6 +120,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         // Green brightness: parameter-table byte 3, the second of ColorTempManager's R, G, B, V at 0x02000002.
         public static readonly int GreenBrightnessAddr = 0x02000003;
         public static readonly int GreenBrightnessOccupancy = 1;
+        // Green brightness low byte (colour adjust V2): parameter-table byte 0x1E4, the second of 亮度参数低字节 (212's NCPFileHelper),
+        // where ScanBoardProperty.ToArray writes GreenBrightEx (byte 484).
+        public static readonly uint GreenBrightnessExAddr = 0x020001E4;
         public static readonly uint GreenGammaTableAddr = 0x05000200;
         public static readonly uint GreenGammaTableAddr_22bit = 0x2A000200;
         public static readonly int GreenGammaTableOccupancy = 512;
@@ -181,6 +189,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         // Red brightness: parameter-table byte 2, the first of ColorTempManager's R, G, B, V at 0x02000002.
         public static readonly int RedBrightnessAddr = 0x02000002;
         public static readonly int RedBrightnessOccupancy = 1;
+        // Red brightness low byte (colour adjust V2): parameter-table byte 0x1E3, the first of 亮度参数低字节 (212's NCPFileHelper),
+        // where ScanBoardProperty.ToArray writes RedBrightEx (byte 483).
+        public static readonly uint RedBrightnessExAddr = 0x020001E3;
         public static readonly uint RedGammaTableAddr = 0x05000000;
         public static readonly uint RedGammaTableAddr_22bit = 0x2A000000;
         public static readonly int RedGammaTableOccupancy = 512;

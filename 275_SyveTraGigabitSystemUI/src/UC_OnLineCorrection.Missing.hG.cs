@@ -666,12 +666,16 @@ namespace SyveTra.GigabitSystem.UI
 
         #region 低灰均匀性
 
-        // The tree names the registers but gives no addresses for them: placeholders. The lengths
+        // The tree names the registers but gives no addresses for them: placeholders, each in a slot of its own above
+        // every other map's (240's AddressMapping.cs header), as the registers the first commit gives do not tie to
+        // low-gray uniformity: 0x02000066 is the parameter table's byte 102, the low-gray compensation switch that
+        // ScanBoardProperty.ToArray writes (0xA0 / 0x00), 0x02000200 the register state that 025's PollingScannerParam
+        // polls (REGISTERSTATE_ADDR), 0x02000220 the receiving card's function table. The lengths
         // follow GetLowAshuniformityValue (one byte for the MBI chips, R/G/B at 10/16/22 for the MUL
         // and XM10480G layout, at 4/10/16 for XM11202G).
-        private const uint LowAshuniformityAddr_MBI = 0x02000066;
-        private const uint LowAshuniformityAddr_MUL = 0x02000200;
-        private const uint LowAshuniformityAddr_XM11202G = 0x02000220;
+        private const uint LowAshuniformityAddr_MBI = 0x00C15000;
+        private const uint LowAshuniformityAddr_MUL = 0x00C16000;
+        private const uint LowAshuniformityAddr_XM11202G = 0x00C17000;
 
         /// <summary>低灰均匀性寄存器地址与读回长度</summary>
         private uint GetLowAshuniformityAddr(ChipType chipType, out int replyLen)

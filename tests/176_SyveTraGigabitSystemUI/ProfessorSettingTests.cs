@@ -58,6 +58,67 @@ namespace Tests.SyveTraGigabitSystemUI176
             Assert.False(CustomTransform.LoadColorRestoreInfoListFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bin"), out read));
             Assert.Null(read);
         }
+
+        /// <summary>
+        /// setting → expertConfigure → 出厂设置 on a 2 x 1 screen of COM99 whose cards offer colour adjust V2 (bit 4 of
+        /// byte 16 of their function table, Scanner 200 at 0x230, set behind the page: the shipped demo card has it off).
+        /// R, G and B entered (12 bits) and sent: the high bytes go to the parameter table's bytes 2-4 (V = R at 5), the
+        /// low nibbles, shifted up, to its bytes 0x1E3-0x1E5 (212's 亮度参数低字节, ScanBoardProperty's RedBrightEx...).
+        /// </summary>
+        [Fact]
+        public void FactoryPageSendsTheBrightnessLowBytesToTheCards()
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+            // The colour-restore default block that 350 ships into the program folder, which the page's model reads.
+            string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
+            Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
+            try
+            {
+                MainWindowsBTests.WithShippedFlash(() =>
+                {
+                    byte[] flash = File.ReadAllBytes(card);
+                    flash[0x230] |= 0x10;
+                    File.WriteAllBytes(card, flash);
+                    using (Nova.GigabitController.FormMain main = new Nova.GigabitController.FormMain())
+                    {
+                        LCTServerProxyTest demo = DemoScreenConfig.EnterDemo(main);
+                        Action quiet = () =>
+                        {
+                            int idle = 0;
+                            DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > 20);
+                        };
+                        main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+                        typeof(Nova.GigabitController.FormMain).GetMethod("ToolStripMenuItem_expertConfigure_Click", flags).Invoke(main, new object[] { null, EventArgs.Empty });
+                        Form_ProfessorSetting window = DemoScreenConfig.Field<Form_ProfessorSetting>(main, "_frmProfessor");
+                        System.Windows.Forms.Control panel = window.Controls.Find("panel_FactroySetting", true)[0];
+                        DemoScreenConfig.WaitFor(() => panel.Controls.Count > 0 && panel.Controls[0] is UC_FactroySetting);
+                        UC_FactroySetting page = (UC_FactroySetting)panel.Controls[0];
+                        quiet();
+                        // The page took the cards' V2: its bars run to 4095.
+                        Assert.Equal(4095, ((System.Windows.Forms.ScrollBar)page.Controls.Find("hScrollBar_RBrightValue", true)[0]).Maximum);
+                        ((System.Windows.Forms.CheckBox)page.Controls.Find("checkBox_BrightSynchronous", true)[0]).Checked = false;
+                        foreach (KeyValuePair<string, int> colour in new Dictionary<string, int> { { "Red", 0xABC }, { "Green", 0x765 }, { "Blue", 0x321 } })
+                        {
+                            System.Windows.Forms.Control box = page.Controls.Find("numberTextBox_" + colour.Key + "Bright", true)[0];
+                            box.Text = colour.Value.ToString();
+                            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", flags).Invoke(box, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                            quiet();
+                        }
+                        window.Close();
+
+                        byte[] held = File.ReadAllBytes(card);
+                        Assert.Equal(new byte[] { 0xAB, 0x76, 0x32, 0xAB }, new[] { held[2], held[3], held[4], held[5] });
+                        Assert.Equal(new byte[] { 0xC0, 0x50, 0x10 }, new[] { held[0x1E3], held[0x1E4], held[0x1E5] });
+                    }
+                }, @"Scanner\200", @"Sender\200");
+            }
+            finally
+            {
+                File.Delete(colorRestore);
+            }
+        }
     }
 }
 
