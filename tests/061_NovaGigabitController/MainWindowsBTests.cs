@@ -445,13 +445,9 @@ namespace Tests.NovaGigabitController.MainWindowsB
         [Fact]
         public void Brightness_OpensToTheSuperDriveRow_AndTheValueEnteredReadsBack()
         {
-            // The program folder's default colour block, which the page's colour model reads as it is made.
-            string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
-            Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
-            try
-            {
-                // The program folder's LED primaries, from which the colour temperature's R/G/B are computed.
+            // The program folder's default colour block and colour-restore list, which the page reads as it is made, and its
+            // LED primaries, from which the colour temperature's R/G/B are computed.
+            Tests.SyveTraGigabitSystemUI176.ColorRestoreDefaultTests.WithShippedDefaultBlock(() =>
                 ColorTemperature.ColorTemperatureTests.WithShippedColorData(() => WithShippedFlash(() =>
                 {
                     using (FormMain main = DemoMain())
@@ -529,12 +525,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         window.Close();
                         demo.Terminate();
                     }
-                }, @"Scanner\200", @"Scanner\600", @"Sender\200"));
-            }
-            finally
-            {
-                File.Delete(colorRestore);
-            }
+                }, @"Scanner\200", @"Scanner\600", @"Sender\200")));
         }
 
         /// <summary>

@@ -75,12 +75,7 @@ namespace Tests.SyveTraGigabitSystemUI176
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
             // The colour-restore default block that 350 ships into the program folder, which the page's model reads.
-            string colorRestore = ConstValue.COLOR_RESTORE_FILE_NAME.Replace('\\', Path.DirectorySeparatorChar);
-            Directory.CreateDirectory(Path.GetDirectoryName(colorRestore));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonData", "DefaultRGBCIE.bin"), colorRestore, true);
-            try
-            {
-                MainWindowsBTests.WithShippedFlash(() =>
+            ColorRestoreDefaultTests.WithShippedDefaultBlock(() => MainWindowsBTests.WithShippedFlash(() =>
                 {
                     byte[] flash = File.ReadAllBytes(card);
                     flash[0x230] |= 0x10;
@@ -116,12 +111,7 @@ namespace Tests.SyveTraGigabitSystemUI176
                         Assert.Equal(new byte[] { 0xAB, 0x76, 0x32, 0xAB }, new[] { held[2], held[3], held[4], held[5] });
                         Assert.Equal(new byte[] { 0xC0, 0x50, 0x10 }, new[] { held[0x1E3], held[0x1E4], held[0x1E5] });
                     }
-                }, @"Scanner\200", @"Sender\200");
-            }
-            finally
-            {
-                File.Delete(colorRestore);
-            }
+                }, @"Scanner\200", @"Sender\200"));
         }
     }
 }
@@ -263,7 +253,7 @@ namespace Tests.SyveTraGigabitSystemUI176
         /// shipped default list (CommonData\DefaultColorRestore.bin) where the expert settings load it; what was there is put
         /// back after.
         /// </summary>
-        private static void WithShippedDefaultBlock(Action act)
+        internal static void WithShippedDefaultBlock(Action act)
         {
             Dictionary<string, byte[]> held = new Dictionary<string, byte[]>();
             foreach (string name in new[] { ConstValue.COLOR_RESTORE_FILE_NAME, ConstValue.COLOR_RESTORE_DEFAULTFILE_NAME })
