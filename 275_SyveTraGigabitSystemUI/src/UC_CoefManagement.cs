@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.UI
         protected bool _isUseExtendScreen = false;
 
         /// <summary>
-        /// Public and not read anywhere in this class.
+        /// The screen, among those of the selected port, whose function lists the Load reads.
         /// </summary>
         public int screenIndex = 0;
 
@@ -210,6 +210,9 @@ namespace SyveTra.GigabitSystem.UI
         private void UC_CoefManagement_Load(object sender, EventArgs e)
         {
             InitUI();
+            // 进入校正：读取当前屏（所选串口下第 screenIndex 块）接收卡和发送卡的功能列表，各页面据此启用功能
+            List<ILEDDisplayInfo> ledList = AllCommPortLedDisplayDic.ContainsKey(_selectedPortName) ? AllCommPortLedDisplayDic[_selectedPortName] : null;
+            System.Threading.Tasks.Task.Factory.StartNew(() => CorrectionGlobal.GetScanFunctionNew(_serverProxy, CorrectionGlobal.ScreenOperationMode, screenIndex, _selectedPortName, ledList, new List<PhysicalDisplayInfo> { _phyDisplayInfo }));
         }
 
         /// <summary>

@@ -1,14 +1,13 @@
 extern alias UI275;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Nova.GigabitController;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
-using SyveTra.GigabitSystem.Test;
 using SyveTra.GigabitSystem.UI;
 using UI275::SyveTra.GigabitSystem.UI;
 using Tests.NovaGigabitController;
@@ -75,38 +74,44 @@ namespace Tests.SyveTraGigabitSystemUI275
         }
 
         /// <summary>
-        /// The correction window's 从数据库 page, opened to resend coefficients, on the demo card (175's shipped
-        /// Scanner 200): the receiving card's function list as the window reads it (GetScanFunctionNew) offers
-        /// 亮暗线 and 多层校正, whose radios the page enables from it.
+        /// tool bar → correction in demo mode on a 2 x 1 screen of COM99, the demo card's flash as the program ships it
+        /// (175's Scanner 200): the window reads the cards' function lists as it opens, and 上传系数's 从数据库 page
+        /// enables 亮暗线 and 多层校正 from the receiving card's.
         /// </summary>
         [Fact]
         public void FromDatabase_EnablesBrightDarkLineAndMultiLayer_OnTheDemoCard()
         {
-            const BindingFlags Static = BindingFlags.Static | BindingFlags.NonPublic;
-            System.Type global = typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal");
-            LCTServerProxyTest demo = new LCTServerProxyTest(false, Path.GetTempPath());
-            demo.Initalize();
-            MainWindowsBTests.WithShippedFlash(() => global.GetMethod("GetScanFunctionNew", Static).Invoke(null, new object[]
+            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            // The receiving card's list as the program starts (empty), whatever an earlier test left.
+            FieldInfo scanner = typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal").GetField("FunctionListScanner", BindingFlags.Static | BindingFlags.NonPublic);
+            scanner.SetValue(null, System.Activator.CreateInstance(scanner.FieldType));
+            MainWindowsBTests.WithShippedFlash(() =>
             {
-                demo, ScreenOperationMode.Normal, 0, "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() }, null
-            }), @"Scanner\200");
-            demo.Terminate();
-            global.GetProperty("IsResendCoefModuleClick", Static).SetValue(null, true);
-            try
-            {
-                using (Form form = new Form())
+                using (FormMain main = new FormMain())
                 {
-                    UC_CoefFromDB_New page = new UC_CoefFromDB_New();
-                    form.Controls.Add(page);
-                    form.Show();
-                    Assert.True(page.Controls.Find("radioButton_BrightDarkLineDb", true).Single().Enabled);
-                    Assert.True(page.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single().Enabled);
+                    Assert.NotEqual(System.IntPtr.Zero, main.Handle);
+                    DemoScreenConfig.EnterDemo(main);
+                    typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+                    typeof(FormMain).GetField("_selectedPortName", Flags).SetValue(main, "COM99");
+                    typeof(FormMain).GetMethod("toolStripButton_correction_Click", Flags).Invoke(main, new object[] { null, System.EventArgs.Empty });
+                    Form window = DemoScreenConfig.Field<Form>(main, "_correctionFrm");
+                    try
+                    {
+                        // The lists are read off the window's thread; the user's click on 上传系数 comes once they are in.
+                        DemoScreenConfig.Pump(() => scanner.GetValue(null) is System.Collections.IDictionary list && list.Count > 0, 400);
+                        UC_CoefManagement page = window.Controls.OfType<UC_CoefManagement>().Single();
+                        typeof(UC_CoefManagement).GetMethod("linkLabel_resendCoef_LinkClicked", Flags).Invoke(page, new object[] { null, null });
+                        Application.DoEvents();
+                        Assert.True(window.Controls.Find("radioButton_BrightDarkLineDb", true).Single().Enabled);
+                        Assert.True(window.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single().Enabled);
+                    }
+                    finally
+                    {
+                        window.Close();
+                    }
                 }
-            }
-            finally
-            {
-                global.GetProperty("IsResendCoefModuleClick", Static).SetValue(null, false);
-            }
+            }, @"Scanner\200");
         }
     }
 }
