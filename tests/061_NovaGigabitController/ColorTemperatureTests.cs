@@ -93,24 +93,33 @@ namespace Tests.NovaGigabitController.ColorTemperature
         private static string Enter(Nova.Control.NumberTextBox box, string temperature)
         {
             box.Text = temperature;
+            return WithinThirtySeconds(() => typeof(Control).GetMethod("OnKeyDown", Flags).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) }),
+                temperature + " K + Enter had not ended after 30 s");
+        }
+
+        /// <summary>
+        /// Runs act on this (the UI) thread; null once it has returned, else stuck (after 30 s, the thread aborted).
+        /// </summary>
+        internal static string WithinThirtySeconds(Action act, string stuck)
+        {
             Thread ui = Thread.CurrentThread;
             object gate = new object();
-            bool pressing = true;
-            using (new System.Threading.Timer(s => { lock (gate) { if (pressing) ui.Abort(); } }, null, 30000, Timeout.Infinite))
+            bool running = true;
+            using (new System.Threading.Timer(s => { lock (gate) { if (running) ui.Abort(); } }, null, 30000, Timeout.Infinite))
             {
                 try
                 {
-                    typeof(Control).GetMethod("OnKeyDown", Flags).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                    act();
                     lock (gate)
                     {
-                        pressing = false;
+                        running = false;
                     }
                     return null;
                 }
                 catch (Exception) when ((ui.ThreadState & ThreadState.AbortRequested) != 0)
                 {
                     Thread.ResetAbort();
-                    return temperature + " K + Enter had not ended after 30 s";
+                    return stuck;
                 }
             }
         }

@@ -39,7 +39,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
         }
 
         /// <summary>Pumps the window messages until the demo controller has had no request queued for more than polls polls.</summary>
-        private static void WaitForQuiet(object demo, int polls)
+        internal static void WaitForQuiet(object demo, int polls)
         {
             int idle = 0;
             DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > polls);
@@ -50,7 +50,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
             typeof(FormMain).GetMethod(handler, Flags).Invoke(main, new object[] { null, EventArgs.Empty });
         }
 
-        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        internal static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
         {
             return (T)parent.Controls.Find(name, true).Single();
         }

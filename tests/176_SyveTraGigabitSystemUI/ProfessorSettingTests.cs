@@ -83,11 +83,7 @@ namespace Tests.SyveTraGigabitSystemUI176
                     using (Nova.GigabitController.FormMain main = new Nova.GigabitController.FormMain())
                     {
                         LCTServerProxyTest demo = DemoScreenConfig.EnterDemo(main);
-                        Action quiet = () =>
-                        {
-                            int idle = 0;
-                            DemoScreenConfig.WaitFor(() => (idle = DemoScreenConfig.Field<System.Collections.ICollection>(demo, "_packageList").Count == 0 ? idle + 1 : 0) > 20);
-                        };
+                        Action quiet = () => MainWindowsBTests.WaitForQuiet(demo, 20);
                         main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
                         typeof(Nova.GigabitController.FormMain).GetMethod("ToolStripMenuItem_expertConfigure_Click", flags).Invoke(main, new object[] { null, EventArgs.Empty });
                         Form_ProfessorSetting window = DemoScreenConfig.Field<Form_ProfessorSetting>(main, "_frmProfessor");
@@ -168,11 +164,11 @@ namespace Tests.SyveTraGigabitSystemUI176
                     Assert.Equal(0.72, page.ViewModel.OriganalRGBCIE.GLed.Cy, 3);
                     Assert.Equal(100, page.ViewModel.OriganalRGBCIE.BLed.Y, 1);
 
-                    Assert.Null(Click(Find<RadioButton>(page, "rb_PAL")));
+                    Assert.Null(Click(MainWindowsBTests.Find<RadioButton>(page, "rb_PAL")));
                     saidTimes("设置成功!", 1);
                     page.ViewModel.SetOriginalRGBCIE(new RGBCIE(new CIEValue(150, 0.72, 0.28), new CIEValue(400, 0.17, 0.8), new CIEValue(50, 0.13, 0.03), new CIEValue(600, 0.3127, 0.329)));
-                    Assert.True(Find<CheckBox>(page, "checkBox_enableColorRestore").Checked);
-                    Find<Nova.Control.CrystalButton>(page, "crystalButton_send").PerformClick();
+                    Assert.True(MainWindowsBTests.Find<CheckBox>(page, "checkBox_enableColorRestore").Checked);
+                    MainWindowsBTests.Find<Nova.Control.CrystalButton>(page, "crystalButton_send").PerformClick();
                     saidTimes("设置成功!", 2);
 
                     byte[] block = File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\1200")).Skip(0x8000).Take(256).ToArray();
@@ -200,7 +196,7 @@ namespace Tests.SyveTraGigabitSystemUI176
         {
             typeof(FormMain).GetMethod("ToolStripMenuItem_expertConfigure_Click", DemoScreenConfig.Flags).Invoke(main, new object[] { null, EventArgs.Empty });
             Form window = DemoScreenConfig.Field<Form>(main, "_frmProfessor");
-            Find<TabControl>(window, "tabControl").SelectedTab = Find<TabPage>(window, "tabPage_ColorRestore");
+            MainWindowsBTests.Find<TabControl>(window, "tabControl").SelectedTab = MainWindowsBTests.Find<TabPage>(window, "tabPage_ColorRestore");
             UC_OneScr_ColorRestore page = All(window).OfType<UC_OneScr_ColorRestore>().FirstOrDefault();
             if (page != null)
             {
@@ -215,37 +211,12 @@ namespace Tests.SyveTraGigabitSystemUI176
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>
-        /// Clicks the radio button; null once its handler has returned, else (after 30 s, the handler stuck and its thread
-        /// aborted) what was stuck.
-        /// </summary>
+        /// <summary>Clicks the radio button; null once its handler has returned, else (after 30 s) what was stuck.</summary>
         private static string Click(RadioButton button)
         {
-            Thread ui = Thread.CurrentThread;
-            object gate = new object();
-            bool clicking = true;
-            using (new System.Threading.Timer(s => { lock (gate) { if (clicking) ui.Abort(); } }, null, 30000, Timeout.Infinite))
-            {
-                try
-                {
-                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
-                    lock (gate)
-                    {
-                        clicking = false;
-                    }
-                    return null;
-                }
-                catch (Exception) when ((ui.ThreadState & ThreadState.AbortRequested) != 0)
-                {
-                    Thread.ResetAbort();
-                    return button.Text + " had not returned after 30 s";
-                }
-            }
+            return Tests.NovaGigabitController.ColorTemperature.ColorTemperatureTests.WithinThirtySeconds(
+                () => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty }),
+                button.Text + " had not returned after 30 s");
         }
 
         /// <summary>
