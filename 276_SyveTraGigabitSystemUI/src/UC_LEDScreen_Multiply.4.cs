@@ -55,6 +55,8 @@ namespace SyveTra.GigabitSystem.UI
                 if (!
                     screenInfoAccessor.LoadDviScreenInfoFromFile(openFileDialog.FileName, ref _oldDisplayList, ref graphicsResoureceInfo, ref list))
                 {
+                    // A file that is no screen file leaves no list: the page goes on with none loaded, as when it opens.
+                    _oldDisplayList = new List<ILEDDisplayInfo>();
                     if (!CustomTransform.GetLanguageString("LoadScreenInfoFault", _hsLangTable, out result))
                     {
                         result = "加载屏体信息文件失败！";

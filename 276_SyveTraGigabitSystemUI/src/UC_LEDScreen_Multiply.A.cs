@@ -212,12 +212,12 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// Takes the current screen's edits into its slot of _oldDisplayList; false when the inputs
-        /// are not valid and strict is asked. After a failed 导入 there is no list (no screens) to take them.
+        /// are not valid and strict is asked.
         /// </summary>
         private bool FlushActiveScreenToOldList(bool strict)
         {
             UC_LEDScreen screen = TryGetLedScreen(_currentScreenIndex);
-            if (screen == null || _oldDisplayList == null)
+            if (screen == null)
             {
                 return true;
             }
@@ -666,7 +666,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             List<string> unconfigured;
-            if (_oldDisplayList == null || _oldDisplayList.Count == 0 || !TryValidateExportTopologyConfigured(_oldDisplayList, out unconfigured))
+            if (_oldDisplayList.Count == 0 || !TryValidateExportTopologyConfigured(_oldDisplayList, out unconfigured))
             {
                 ShowCustomMessage(ParentForm, CustomTransform.GetLanguageStringDefault("HaveNoConfigScreen", _hsLangTable, "存在没配置的显示屏！"),
                     "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);

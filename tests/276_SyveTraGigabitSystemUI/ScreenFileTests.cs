@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Nova.GigabitController;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Control;
 using UI276::SyveTra.GigabitSystem.UI;
 using Xunit;
 using static Tests.NovaGigabitController.DemoScreenConfig;
@@ -16,8 +17,8 @@ namespace Tests.SyveTraGigabitSystemUI276
     /// <summary>
     /// The screen page's 导出 saves the screens to a screen file; its 导入 loads the file behind the modal tip
     /// 正在加载箱体参数，请稍后……, which the load closes when it ends (also when it ends before the tip is made),
-    /// then says 加载屏体信息文件成功！. A file that is no screen file is refused, and 导出 then refuses too; 重新配屏,
-    /// a screen switch and 生成连屏图 then find no screens.
+    /// then says 加载屏体信息文件成功！. A file that is no screen file is refused, and the page goes on with no screens
+    /// loaded: a screen made by hand is kept across a screen switch and sent.
     /// </summary>
     [Collection("WinForms")]
     public class ScreenFileTests
@@ -25,7 +26,7 @@ namespace Tests.SyveTraGigabitSystemUI276
         private const string Loading = "正在加载箱体参数，请稍后……";
 
         [Fact]
-        public void ImportOfAnExportedStandardScreenEndsItsTipByItself_ThreeLoadsInARow_AfterANonScreenFileExportIsRefusedAndTheScreenActionsFindNone()
+        public void ImportOfAnExportedStandardScreenEndsItsTipByItself_ThreeLoadsInARow_AfterANonScreenFileAScreenMadeByHandIsKeptAndSent()
         {
             CreateFlashFiles();
             string file = Path.Combine(Path.GetTempPath(), "screen" + Guid.NewGuid().ToString("N") + ".scr");
@@ -83,19 +84,29 @@ namespace Tests.SyveTraGigabitSystemUI276
                     Assert.Equal(0, tipsLeft);
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text == Loading && f.Visible);
 
-                    // A text file 导入ed holds no screens: 导出 then says so as 发送 does and writes no file.
+                    // A text file 导入ed holds no screens: the page goes on as when it opens with none. 屏1 made by hand
+                    // (全部重置, its first cell clicked: 1-1-1), 2 screens (重新配屏), `>` to 屏2: 生成连屏图 finds 屏2 unconfigured.
                     File.WriteAllText(file, "no screen file");
                     Field<Button>(multiply, "crystalButton_LoadFromFile").PerformClick();
-                    File.Delete(file);
-                    Field<Button>(multiply, "crystalButton_SaveToFile").PerformClick();
-                    Assert.False(File.Exists(file));
-                    // 重新配屏 with 2 screens, 屏2 (`>`) and 生成连屏图 then go on as with no screens loaded.
+                    Field<Button>(StandardScreenNumberingTests.StandardPage(multiply, 0), "crystalButton_Clear").PerformClick();
+                    StandardScreenNumberingTests.ClickCell(Grid(multiply), 0);
                     Field<ComboBox>(multiply, "comboBox_LEDDisplayCount").Text = "2";
                     Field<Button>(multiply, "crystalButton_Update").PerformClick();
                     Field<Button>(multiply, "crystalButton_TabScrollNext").PerformClick();
                     Assert.Equal(1, Field<int>(multiply, "_currentScreenIndex"));
                     Field<Button>(multiply, "crystalButton_ExportTopology").PerformClick();
-                    Assert.Equal(Enumerable.Repeat("加载屏体信息文件成功！", 3).Concat(new[] { "加载屏体信息文件失败！", "保存屏体信息文件失败！", "存在没配置的显示屏！" }), shown);
+                    Assert.Equal(Enumerable.Repeat("加载屏体信息文件成功！", 3).Concat(new[] { "加载屏体信息文件失败！", "存在没配置的显示屏！" }), shown);
+                    // `<`: 屏1 still holds its card; back to 1 screen, 发送 sends it (FormMain takes it once the send is answered).
+                    Field<Button>(multiply, "crystalButton_TabScrollPrev").PerformClick();
+                    ScanBoardRegionInfo cell = new ScanBoardRegionInfo();
+                    Grid(multiply).GetScannerRegionInfo(0, 0, ref cell);
+                    Assert.Equal(1, cell.ConnectIndex);
+                    Field<ComboBox>(multiply, "comboBox_LEDDisplayCount").Text = "1";
+                    Field<Button>(multiply, "crystalButton_Update").PerformClick();
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>>();
+                    Field<Button>(multiply, "crystalButton_SendToScanBd").PerformClick();
+                    WaitFor(() => main.AllCommPortLedDisplayDic.ContainsKey("COM99"));
+                    Assert.Equal(0, Assert.Single(main.AllCommPortLedDisplayDic["COM99"])[0].ConnectIndex);
                     config.Close();
                 }
                 finally
@@ -105,6 +116,11 @@ namespace Tests.SyveTraGigabitSystemUI276
                     File.Delete(file);
                 }
             }
+        }
+
+        private static ScannerDataGridView Grid(UC_LEDScreen_Multiply multiply)
+        {
+            return Field<ScannerDataGridView>(StandardScreenNumberingTests.StandardPage(multiply, 0), "scannerDataGridView_scannerCollection");
         }
     }
 }

@@ -191,7 +191,7 @@ namespace Tests.SyveTraGigabitSystemUI276
             return Field<UC_LEDScreen_Multiply>(config, "UC_LEDScreenConfig_Multiply");
         }
 
-        private static UC_LEDScreen_Standard StandardPage(UC_LEDScreen_Multiply multiply, int screenIndex)
+        internal static UC_LEDScreen_Standard StandardPage(UC_LEDScreen_Multiply multiply, int screenIndex)
         {
             UC_LEDScreen ledScreen = (UC_LEDScreen)typeof(UC_LEDScreen_Multiply).GetMethod("TryGetLedScreen", Flags).Invoke(multiply, new object[] { screenIndex });
             return (UC_LEDScreen_Standard)ledScreen.UcLedScreenDic.Value[LEDDisplyType.StandardType];
