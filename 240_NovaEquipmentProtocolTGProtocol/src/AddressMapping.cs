@@ -40,6 +40,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         // parsers do: 0x05, then the count.
         public static readonly uint BitErrorRateAddr = 0x0200014A;
         public static readonly int BitErrorRateOccupancy = 3;
+        // The clear writes the marker 0x05 (TGProtocolParser.WriteBitErrorRateClearData) to byte 0x14A, where the count's parser
+        // checks it.
+        public static readonly uint BitErrorRateClearAddr = 0x0200014A;
+        public static readonly int BitErrorRateClearOccupancy = 1;
         // Blue brightness: parameter-table byte 4, the third of ColorTempManager's R, G, B, V at 0x02000002.
         public static readonly int BlueBrightnessAddr = 0x02000004;
         public static readonly int BlueBrightnessOccupancy = 1;
@@ -368,8 +372,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int BackUpTestModeOccupancy = 1;
         public static readonly uint BgainAddr = 0x00115000;
         public static readonly int BgainOccupancy = 1;
-        public static readonly uint BitErrorRateClearAddr = 0x00117000;
-        public static readonly int BitErrorRateClearOccupancy = 1;
         public static readonly uint BlankingTime5253Addr = 0x00119000;
         public static readonly int BlankingTime5253Occupancy = 1;
         public static readonly uint BlankUnitNumPerScanAddr = 0x00118000;

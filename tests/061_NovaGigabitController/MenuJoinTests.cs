@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Nova.GigabitController;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Test;
+using SyveTra.GigabitSystem.UI.BitErrorRateDetection;
 using Xunit;
 
 namespace Tests.NovaGigabitController.MenuJoins
@@ -307,6 +308,41 @@ namespace Tests.NovaGigabitController.MenuJoins
                 // Gone before the next click, which would otherwise show this window again.
                 WaitFor(() => window.IsDisposed);
             }
+        }
+
+        /// <summary>
+        /// 误码率检测 on a 2 x 1 screen of COM99 with the shipped ErrorBitData.db beside the program: 清零误码 writes the
+        /// marker 0x05 to byte 0x14A of the cards' parameter table, which 手动刷新 reads before the count (0x14B-0x14C, none
+        /// on the shipped card), so each card shows a count, and each reading is kept in the database.
+        /// </summary>
+        [Fact]
+        public void BitErrorClearMarksTheCardsSoTheRefreshCountsAndKeepsTheReadings()
+        {
+            string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ErrorBitData.db"), Path.Combine(Application.StartupPath, "ErrorBitData.db"), true);
+            MainWindowsB.MainWindowsBTests.WithShippedFlash(() =>
+            {
+                _main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+                Form window = Open("ToolStripMenuItem_ERB_Click", "Form_BitErrorRateMain");
+                try
+                {
+                    Find<Button>(window, "button_Clear").PerformClick();
+                    WaitFor(() => File.ReadAllBytes(card)[0x14A] == 0x05);
+                    Assert.Equal(0x05, File.ReadAllBytes(card)[0x14A]);
+
+                    // Returns once the read's progress window closes.
+                    Find<Button>(window, "button_ManualFresh").PerformClick();
+                    List<ScanbdBitErrorInfo> rows = Find<DataGridView>(window, "dataGridView_BitErrorInfo").Rows.Cast<DataGridViewRow>()
+                        .Select(row => (ScanbdBitErrorInfo)row.DataBoundItem).ToList();
+                    Assert.Equal(2, rows.Count);
+                    Assert.All(rows, row => Assert.Equal(0, row.ErrorBitNum));
+                    Assert.All(rows, row => Assert.Equal(1, SqliteAccessor.GetCurScannerErrorBitInfo(row).Rows.Count));
+                }
+                finally
+                {
+                    window.Close();
+                }
+            }, @"Scanner\200");
         }
     }
 }
