@@ -847,10 +847,11 @@ namespace SyveTra.GigabitSystem.Common
         Black = 0x00,
         StopAtLastFrame = 0x01,
         SendLocalScreenFrame = 0x02,
-        // Names the effect-setting page (056) uses: black screen, last frame, and the prestored picture (logo).
+        // Names the effect-setting page (056) uses: black screen, last frame, and the prestored picture,
+        // which the parser packs as SendLocalScreenFrame.
         BLACK = BlackScreen,
         LAST_PIC = LastFrame,
-        INSIDE_LOGO = ShowLogo,
+        INSIDE_LOGO = SendLocalScreenFrame,
     }
     #endregion 映射关系
 

@@ -529,41 +529,53 @@ namespace Tests.NovaGigabitController.MainWindowsB
         }
 
         /// <summary>
-        /// control → 预存画面: one page per screen of the port; its function settings (start picture)
-        /// go to the demo cards, and once they answer the setting is kept in the program config under
-        /// the screen's key. The screen stands in for one the screen configuration (issue 44) would make.
+        /// control → 预存画面: one page per screen of the port; its function settings (start picture, the
+        /// no-signal modes) go to the demo cards, and once they answer the setting is kept in the program config
+        /// under the screen's key: 预存画面 for 网线断开 is 0x02 at Scanner 200 0x53, 显示上一帧画面 with 预存画面
+        /// for 无DVI信号 is 0x01 | 0x08. The screen stands in for one the screen configuration (issue 44) would make.
         /// </summary>
         [Fact]
         public void PrestorePicture_SendsAScreensStartPictureSetting_AndKeepsIt()
         {
-            using (FormMain main = DemoMain())
+            WithShippedFlash(() =>
             {
-                SimpleLEDDisplayInfo screen = new SimpleLEDDisplayInfo { ScanBdCols = 1, ScanBdRows = 1 };
-                screen.SetPortColsAndRows(1, 1);
-                main.AllCommPortLedDisplayDic["COM99"] = new List<ILEDDisplayInfo> { screen };
-                ProgramConfig config = new ProgramConfig();
-                typeof(FormMain).GetField("_programConfig", Flags).SetValue(main, config);
-
-                Invoke(main, "ToolStripMenuItem_prestorePicture_Click");
-                FrmStoreSetting window = Application.OpenForms.OfType<FrmStoreSetting>().Single();
-                UC_EffectSetting page = Find<TabControl>(window, "tabControl_LedScreenInfo").TabPages[0].Controls.OfType<UC_EffectSetting>().Single();
-                Find<CheckBox>(page, "checkBox_isStartPicture").Checked = true;
-                PicturePrestoreConfig stored;
-                using (WhenShown<Nova.Windows.Forms.CustomMessageBox>(box => box.Close()))
+                using (FormMain main = DemoMain())
                 {
-                    Find<Nova.Control.CrystalButton>(page, "crystalButton_sendNoSignalMode").PerformClick();
-                    stored = config.PicturePrestoreConfigDict[PicturePrestoreConfig.GetKey("COM99", 0)];
-                    for (int i = 0; i < 100 && !stored.IsUseStartPicture; i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
-                }
+                    SimpleLEDDisplayInfo screen = new SimpleLEDDisplayInfo { ScanBdCols = 1, ScanBdRows = 1 };
+                    screen.SetPortColsAndRows(1, 1);
+                    main.AllCommPortLedDisplayDic["COM99"] = new List<ILEDDisplayInfo> { screen };
+                    ProgramConfig config = new ProgramConfig();
+                    typeof(FormMain).GetField("_programConfig", Flags).SetValue(main, config);
+                    string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
 
-                Assert.True(stored.IsUseStartPicture);
-                window.Close();
-                ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
-            }
+                    Invoke(main, "ToolStripMenuItem_prestorePicture_Click");
+                    FrmStoreSetting window = Application.OpenForms.OfType<FrmStoreSetting>().Single();
+                    UC_EffectSetting page = Find<TabControl>(window, "tabControl_LedScreenInfo").TabPages[0].Controls.OfType<UC_EffectSetting>().Single();
+                    PicturePrestoreConfig stored = null;
+                    Func<Func<bool>, byte> send = (sent) =>
+                    {
+                        using (WhenShown<Nova.Windows.Forms.CustomMessageBox>(box => box.Close()))
+                        {
+                            Find<Nova.Control.CrystalButton>(page, "crystalButton_sendNoSignalMode").PerformClick();
+                            stored = config.PicturePrestoreConfigDict[PicturePrestoreConfig.GetKey("COM99", 0)];
+                            DemoScreenConfig.Pump(sent, 200);
+                        }
+                        return File.ReadAllBytes(card)[0x53];
+                    };
+                    Find<CheckBox>(page, "checkBox_isStartPicture").Checked = true;
+                    Find<RadioButton>(page, "radioButton_offlinePrestore").Checked = true;
+                    byte prestore = send(() => stored.IsUseStartPicture);
+                    Find<RadioButton>(page, "radioButton_offlineLastFrame").Checked = true;
+                    Find<RadioButton>(page, "radioButton_noSignalPrestore").Checked = true;
+                    byte lastFramePrestore = send(() => stored.NoDviMode == NoSignalMode.Prestore);
+
+                    Assert.True(stored.IsUseStartPicture);
+                    Assert.Equal(0x02, prestore);
+                    Assert.Equal(0x09, lastFramePrestore);
+                    window.Close();
+                    ((SyveTra.GigabitSystem.Test.LCTServerProxyTest)main.Proxy).Terminate();
+                }
+            }, @"Scanner\200");
         }
 
         /// <summary>
