@@ -143,7 +143,7 @@ namespace SyveTra.GigabitSystem.UI
                     _presenter.PropertyChanged += (sender, e) => ShowDviSelect();
                     _presenter.SenderProp = _senderProp;
                     comboBox_DviSelect.Items.Clear();
-                    comboBox_DviSelect.Items.AddRange(_presenter.GetDviSelectedModeList().Cast<object>().ToArray());
+                    comboBox_DviSelect.Items.AddRange(_presenter.GetDviSelectedModeList(CustomTransform.ModelIdToNSCarType(_senderProp.ModalID)).Cast<object>().ToArray());
                     ShowDviSelect();
                 }
                 return _presenter;

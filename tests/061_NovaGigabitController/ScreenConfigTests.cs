@@ -249,7 +249,9 @@ namespace Tests.NovaGigabitController.ScreenConfig
         /// <summary>
         /// The sending-card tab shows the DVI size the window holds (FormMain's, which the port dialog reads from the
         /// card) as it is when the tab is shown; the size edited there is the one the window's backup takes
-        /// (createCareParam) and FormMain keeps.
+        /// (createCareParam) and FormMain keeps. Its DVI选择 offers the inputs of the sending card's type alone: the
+        /// demo card's (MCTRL4K) has none in the presenter's card-type list, where every mode was offered (External
+        /// stored as 01 and read back as SDI).
         /// </summary>
         [Fact]
         public void TheSendingCardTabEditsTheDviSizeTheWindowSaves()
@@ -271,6 +273,7 @@ namespace Tests.NovaGigabitController.ScreenConfig
                     tabs.SelectedTab = Field<TabPage>(config, "tabPage_SendCard");
                     NumericUpDown width = Field<NumericUpDown>(Field<UC_SendCard>(config, "UC_SendCardConfig"), "numericUpDown_DviWidth");
                     Assert.Equal(1280m, width.Value);
+                    Assert.Empty(Field<ComboBox>(Field<UC_SendCard>(config, "UC_SendCardConfig"), "comboBox_DviSelect").Items);
 
                     width.Value = 1920;
                     BackUpFromParam backup = (BackUpFromParam)typeof(Form_LEDScreenConfig).GetMethod("createCareParam", Flags).Invoke(config, null);
