@@ -3,6 +3,7 @@ using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor;
+using SyveTra.GigabitSystem.UI;
 using SyveTra.Message.Client;
 
 namespace SyveTra.GigabitSystem.LEDScreenConfig
@@ -15,13 +16,11 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
     /// power-on" switch (CompletedReadSBColorRestoreArgs.IsUseColorRestorePWOn) as the enable byte
     /// at 0x02000130 (0x02 on, 0xFF off), written as the manager writes it: 10 bytes, that byte and then
     /// the low bytes of the block's AdjustMatrix words 0-2, 4-6 and 8-10 (SetColorAdjustMatrixAndEnable).
-    /// PLACEHOLDER: the save-to-hardware step, whose command the tree does not hold, reports the result
-    /// of the last write.
+    /// Save to hardware is the parameters' save to flash (SetParameterStore2SpiFlash) on each port, as
+    /// 030's brightness page saves, with StaticValue's save tags.
     /// </summary>
     public class ColorRestoreAccessor
     {
-        private WriteConfigRes _lastWriteRes = WriteConfigRes.CommunicateError;
-
         public ILCTServerBaseProxy ServerProxy { get; set; }
         public string SelectedPortName { get; set; }
         public Dictionary<string, Dictionary<string, SenderRedundancyInfo>> RedundancyInfoDicDic { get; set; }
@@ -99,8 +98,7 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
                 allOk &= e.Request.CommResult == Nova.IO.Port.CommResults.Ok;
                 if (--left == 0)
                 {
-                    _lastWriteRes = allOk ? WriteConfigRes.Succeed : WriteConfigRes.CommunicateError;
-                    completed?.Invoke(this, new CompletedSetScrColorRestoreArgs(_lastWriteRes));
+                    completed?.Invoke(this, new CompletedSetScrColorRestoreArgs(allOk ? WriteConfigRes.Succeed : WriteConfigRes.CommunicateError));
                 }
             };
             foreach (ScreenPortAddrInfo port in ports)
@@ -113,10 +111,31 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
             return true;
         }
 
-        /// <summary>保存到硬件 (PLACEHOLDER: reports the last write's result, see the class comment)</summary>
+        /// <summary>保存到硬件: 屏体各端口接收卡的参数存入 flash; 全部应答后报告结果</summary>
         public void SendSaveRestoreInfoToHW(ILEDDisplayInfo displayInfo, CompletedSendSaveRestoreInfoToHWDele completed)
         {
-            completed?.Invoke(this, new CompletedSendSaveRestoreInfoToHWArgs(_lastWriteRes));
+            List<ScreenPortAddrInfo> ports = GetPorts(displayInfo);
+            if (ServerProxy == null || ports.Count == 0)
+            {
+                completed?.Invoke(this, new CompletedSendSaveRestoreInfoToHWArgs(WriteConfigRes.CommunicateError));
+                return;
+            }
+            int left = ports.Count;
+            bool allOk = true;
+            CompletePackageRequestEventHandler saved = (sender, e) =>
+            {
+                allOk &= e.Request.CommResult == Nova.IO.Port.CommResults.Ok;
+                if (--left == 0)
+                {
+                    completed?.Invoke(this, new CompletedSendSaveRestoreInfoToHWArgs(allOk ? WriteConfigRes.Succeed : WriteConfigRes.CommunicateError));
+                }
+            };
+            for (int i = 0; i < ports.Count; i++)
+            {
+                ServerProxy.SendRequestWriteData(TGProtocolParser.SetParameterStore2SpiFlash(SelectedPortName, ports[i].SenderIndex, ports[i].PortIndex,
+                    SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,
+                    i == ports.Count - 1 ? StaticValue.SendSaveToHWEndTag : StaticValue.SendSaveToHWTag, false, 8, null, saved));
+            }
         }
     }
 }

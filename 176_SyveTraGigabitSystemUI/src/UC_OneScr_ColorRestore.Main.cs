@@ -82,10 +82,13 @@ namespace SyveTra.GigabitSystem.UI
             crystalButton_refresh_Click(null, null);
         }
 
-        /// <summary>按视图模型的值重新绑定原始与目标色域表</summary>
+        /// <summary>
+        /// 按列表重建色域项表: 030's namesake builds its board of entries from the list the host set. This page
+        /// shows no entries of its own, so the list the form has just set (ColorRestoreInfoList) is the table;
+        /// its gamut boxes keep the bindings the constructor made (Init), which a second Init would add again.
+        /// </summary>
         public void InitColorRestoreInfoTable()
         {
-            Init();
         }
 
         /// <summary>按当前值重画色域图</summary>

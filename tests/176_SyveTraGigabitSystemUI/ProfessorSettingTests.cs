@@ -101,13 +101,80 @@ namespace Tests.SyveTraGigabitSystemUI176
                             typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", flags).Invoke(box, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
                             quiet();
                         }
-                        window.Close();
-
                         byte[] held = File.ReadAllBytes(card);
                         Assert.Equal(new byte[] { 0xAB, 0x76, 0x32, 0xAB }, new[] { held[2], held[3], held[4], held[5] });
                         Assert.Equal(new byte[] { 0xC0, 0x50, 0x10 }, new[] { held[0x1E3], held[0x1E4], held[0x1E5] });
+
+                        // 保存到硬件 → Yes: the parameters' save to flash on each port, answered by the cards.
+                        List<string> said = new List<string>();
+                        ((UC_OneScr_ColorRestore_VM)typeof(UC_FactroySetting).GetField("_viewModel", flags).GetValue(page)).VMCommunicateMsgEvent += (s, e) => { lock (said) said.Add(e.Msg); };
+                        WithBoxesAnswered(null, new List<string>(), () => MainWindowsBTests.Find<Nova.Control.CrystalButton>(page, "crystalButton_saveToHW").PerformClick());
+                        Assert.True(DemoScreenConfig.Pump(() => { lock (said) return said.Contains("保存成功!") || said.Contains("保存失败!"); }, 800), "said: " + string.Join(" | ", said));
+                        Assert.Contains("保存成功!", said);
+                        window.Close();
                     }
                 }, @"Scanner\200", @"Sender\200"));
+        }
+
+        /// <summary>
+        /// setting → expertConfigure on a 2 x 1 screen of COM99: 导出 of a 色温表 with one segment, the segment deleted,
+        /// 导入 of that file (Yes) → 导入配置文件成功! and the segment's row back in the 色温表.
+        /// </summary>
+        [Fact]
+        public void ExportedSettingsImportBack()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "expert" + Guid.NewGuid().ToString("N") + ".fcg");
+            ColorRestoreDefaultTests.WithShippedDefaultBlock(() => MainWindowsBTests.WithShippedFlash(() =>
+            {
+                using (Nova.GigabitController.FormMain main = new Nova.GigabitController.FormMain())
+                {
+                    LCTServerProxyTest demo = DemoScreenConfig.EnterDemo(main);
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+                    typeof(Nova.GigabitController.FormMain).GetMethod("ToolStripMenuItem_expertConfigure_Click", DemoScreenConfig.Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Form_ProfessorSetting window = DemoScreenConfig.Field<Form_ProfessorSetting>(main, "_frmProfessor");
+                    MainWindowsBTests.Find<TabControl>(window, "tabControl").SelectedTab = MainWindowsBTests.Find<TabPage>(window, "tabPage_ColorRestore");
+                    DemoScreenConfig.Pump(() => false, 40);
+                    MainWindowsBTests.WaitForQuiet(demo, 20);
+                    UC_ConfigColorTempTable table = DemoScreenConfig.Field<Dictionary<string, UC_ConfigColorTempTable>>(window, "_ucColorTempDic").Values.Single();
+                    table.ColorTempTableList = new ColorTempTable { ColorTempSegmentList = new List<ColorTempSegment> { new ColorTempSegment { ColorTempValue = "6500",
+                        ColorTempBrighInfoList = new List<ColorTempBrightInfo> { new ColorTempBrightInfo { BrightValue = 190, RedBright = 200, GreenBright = 180, BlueBright = 160 } } } } };
+                    List<string> shown = new List<string>();
+                    WithBoxesAnswered(file, shown, () => MainWindowsBTests.Find<Nova.Control.CrystalButton>(window, "crystalButton_saveFile").PerformClick());
+                    Assert.Contains("保存配置文件成功!", shown);
+
+                    table.ColorTempTableList.ColorTempSegmentList.Clear();
+                    WithBoxesAnswered(file, shown, () => MainWindowsBTests.Find<Nova.Control.CrystalButton>(window, "crystalButton_LoadFile").PerformClick());
+                    Assert.Contains("导入配置文件成功!", shown);
+                    Assert.Equal("6500", table.ColorTempTableList.ColorTempSegmentList.Single().ColorTempValue);
+                    Assert.Equal(190, table.ColorTempTableList.ColorTempSegmentList[0].ColorTempBrighInfoList.Single().BrightValue);
+                    window.Close();
+                }
+            }, @"Scanner\200", @"Sender\200"));
+            File.Delete(file);
+        }
+
+        /// <summary>Runs act while a timer answers the message boxes Yes (their texts kept in shown) and Mono's file dialog with file.</summary>
+        private static void WithBoxesAnswered(string file, List<string> shown, Action act)
+        {
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList().ForEach(f =>
+                {
+                    if (f is Nova.Windows.Forms.CustomMessageBox)
+                    {
+                        shown.Add(((Nova.Windows.Forms.CustomMessageBox)f).Message);
+                        f.DialogResult = DialogResult.Yes;
+                    }
+                    else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                    {
+                        FileDialog dialog = (FileDialog)f.GetType().GetField("owner", DemoScreenConfig.Flags).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", DemoScreenConfig.Flags).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", DemoScreenConfig.Flags).GetValue(dialog)).PerformClick();
+                    }
+                });
+                boxes.Start();
+                act();
+            }
         }
     }
 }
