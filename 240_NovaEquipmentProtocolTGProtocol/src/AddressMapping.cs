@@ -1384,7 +1384,7 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly uint SenderSaturationResultAddr = 0x002F0000;
         public static readonly int SenderSaturationResultOccupancy = 1;
         public static readonly uint SenderToneResultddr = 0x002F1000;
-        public static readonly int SenderToneResultOccupancy = 1;
+        public static readonly int SenderToneResultOccupancy = 2; // signed 16-bit, as ParseToneValue reads it
         public static readonly uint SenderVideoEnclosingAddr = 0x002F2000;
         public static readonly int SenderVideoEnclosingAddrOccupancy = 0x00000004;
         public static readonly uint SerdesEnableAddr = 0x00356000;
