@@ -91,6 +91,8 @@ namespace ComputeCommon
 
         private void Confirm()
         {
+            // A cell still being edited takes its typed value before the rows are read.
+            _grid.EndEdit();
             string name = _textColorTemp.Text.Trim();
             if (name.Length == 0 || IsNameOfOtherSegment(name))
             {
