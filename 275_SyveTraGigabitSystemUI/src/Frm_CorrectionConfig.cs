@@ -96,11 +96,18 @@ namespace SyveTra.GigabitSystem.UI
             set { _coefManagement.ServerProxy = value; }
         }
 
-        /// <summary>各串口下的显示屏</summary>
+        /// <summary>各串口下的显示屏；系数管理页取所选串口下的第一块屏（序号 0），按单屏（逻辑屏）操作</summary>
         public Dictionary<string, List<ILEDDisplayInfo>> AllCommPortLedDisplayDic
         {
             get { return _coefManagement.AllCommPortLedDisplayDic; }
-            set { _coefManagement.AllCommPortLedDisplayDic = value; }
+            set
+            {
+                _coefManagement.AllCommPortLedDisplayDic = value;
+                List<ILEDDisplayInfo> ledList = value != null && value.ContainsKey(_coefManagement.SelectedPortName) ? value[_coefManagement.SelectedPortName] : null;
+                _coefManagement.screenIndex = 0;
+                _coefManagement.LEDDisplayInfo = ledList != null && ledList.Count > 0 ? ledList[0] : null;
+                CorrectionGlobal.ScreenOperationMode = SyveTra.CorrectionProtocol.ScreenOperationMode.Normal;
+            }
         }
 
         /// <summary>物理显示屏；第一块交给系数管理页</summary>

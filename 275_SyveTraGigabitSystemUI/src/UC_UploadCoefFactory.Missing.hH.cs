@@ -679,6 +679,7 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             uC_ScreenAreaAcquirer.LEDDisplayInfoList = new List<ILEDDisplayInfo> { _ledDisplayInfo };
+            uC_ScreenAreaAcquirer.CurrentScreenIndex = 0; // shows the screen (as UC_SelectOperatedArea.LEDDisplayInfo does)
             if (_uc_FlashInfoDisplay != null)
             {
                 panel_Rect.Controls.Remove(_uc_FlashInfoDisplay);

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Nova.GigabitController;
+using Nova.Windows.Forms;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
@@ -76,7 +77,7 @@ namespace Tests.SyveTraGigabitSystemUI275
         /// <summary>
         /// tool bar → correction in demo mode on a 2 x 1 screen of COM99, the demo card's flash as the program ships it
         /// (175's Scanner 200): the window reads the cards' function lists as it opens, and 上传系数's 从数据库 page
-        /// enables 亮暗线 and 多层校正 from the receiving card's.
+        /// enables 亮暗线 and 多层校正 from the receiving card's; the window's pages work on the selected port's screen.
         /// </summary>
         [Fact]
         public void FromDatabase_EnablesBrightDarkLineAndMultiLayer_OnTheDemoCard()
@@ -105,6 +106,25 @@ namespace Tests.SyveTraGigabitSystemUI275
                         Application.DoEvents();
                         Assert.True(window.Controls.Find("radioButton_BrightDarkLineDb", true).Single().Enabled);
                         Assert.True(window.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single().Enabled);
+
+                        // 擦除或重载校正系数: its picker shows the selected port's screen (256 x 64), and 重载全灰阶系数 reaches the cards.
+                        typeof(UC_CoefManagement).GetMethod("linkLabel_eraseCoefs_LinkClicked", Flags).Invoke(page, new object[] { null, null });
+                        Application.DoEvents();
+                        Control picker = window.Controls.Find("uC_SelectOperatedArea_erasesCoefs", true).Single();
+                        Assert.Contains("256W", picker.Controls.Find("label_screenSize", true).Single().Text);
+                        List<string> shown = new List<string>();
+                        using (Timer boxes = new Timer { Interval = 100 })
+                        {
+                            boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
+                            {
+                                shown.Add(b.Controls.Find("lblMessage", true).Single().Text);
+                                b.Close();
+                            });
+                            boxes.Start();
+                            ((Button)window.Controls.Find("crystalButton_ReloadMultiLayerCorrectionCoefs", true).Single()).PerformClick();
+                            DemoScreenConfig.WaitFor(() => shown.Count > 0, 1200);
+                        }
+                        Assert.DoesNotContain(Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed"), shown);
                     }
                     finally
                     {
