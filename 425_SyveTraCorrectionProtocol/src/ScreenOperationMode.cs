@@ -27,8 +27,8 @@ namespace SyveTra.CorrectionProtocol
         SuperDisplayBaseSet = 100,
         ScreenRectCorrect = 101,
         ScreenConnCorrect = 102,
-        // The multi-batch area picker's (291) mode; no code was found, numbered apart.
-        Correction = 103,
+        // The multi-batch area picker's (291) mode: it picks an area of the one logic screen it is handed, BaseSet to 034.
+        Correction = BaseSet,
 
         // The screen-operation names of 025 and 275 (单机/联机): one logic screen, the mode the pickers (034),
         // UC_CoefManagement and the light-spot tool (184) call Normal/BaseSet, or the combined physical screen

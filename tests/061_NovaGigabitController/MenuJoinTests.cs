@@ -258,7 +258,8 @@ namespace Tests.NovaGigabitController.MenuJoins
         /// <summary>
         /// 批量控制 on a 2 x 1 screen of COM99: its 多批次 box switches the cards' correction, byte 0x51 of their
         /// parameter table (0x01 on, 0x00 off: the box gives no correction type), and the window shows the card's
-        /// state when it is opened again (it reads that byte as it opens: on only when it is 1).
+        /// state when it is opened again (it reads that byte as it opens: on only when it is 1); the batch page's region
+        /// button opens the region picker (291 Frm_ScreenAreaAcquirer) on the screen.
         /// </summary>
         [Fact]
         public void MultiBatchBox_SwitchesTheCardsCorrection()
@@ -280,6 +281,27 @@ namespace Tests.NovaGigabitController.MenuJoins
                     });
                     reopened.Add(InMultiBatch(box => box.Checked));
                 }
+                // 下一步 to the batch page, whose region button (添加区域) opens the region picker on the screen (256 x 64).
+                Assert.Contains("256W", InMultiBatch(box =>
+                {
+                    Form window = (Form)Get("_multiBatchControl");
+                    try
+                    {
+                        window.GetType().GetMethod("crystalButton_Next_Click", Flags).Invoke(window, new object[] { null, EventArgs.Empty });
+                    }
+                    catch (TargetInvocationException e) when (e.InnerException is NullReferenceException)
+                    {
+                        // Mono's DataGridView enters a batch row before filling it (UC_BatchSetting's RowEnter; README).
+                    }
+                    Find<DataGridView>(window, "dataGridView_BatchName").Rows[0].Selected = true;
+                    Control page = Find<Control>(window, "uC_BatchSetting");
+                    page.GetType().GetMethod("crystalButton_Add_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+                    Form picker = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Frm_ScreenAreaAcquirer");
+                    Application.DoEvents();
+                    string header = Find<Label>(picker, "label_screenSize").Text;
+                    picker.Close();
+                    return header;
+                }));
             }, @"Scanner\200");
 
             Assert.Equal(new byte[] { 0x01, 0x00 }, written);
