@@ -27,16 +27,16 @@ namespace SyveTra.CorrectionProtocol
         SuperDisplayBaseSet = 100,
         ScreenRectCorrect = 101,
         ScreenConnCorrect = 102,
-        // The multi-batch area picker's (291) mode; no code was found, numbered apart.
-        Correction = 103,
+        // The multi-batch area picker's (291) mode: it picks an area of the one logic screen it is handed, BaseSet to 034.
+        Correction = BaseSet,
 
-        // The screen-operation names of 025 (单机/联机): one logic screen, or the combined
-        // physical screen whose logic screens are reached together (also in broadcast). No codes
-        // were found for them either, so they are numbered apart.
-        Single = 110,
+        // The screen-operation names of 025 and 275 (单机/联机): one logic screen, the mode the pickers (034),
+        // UC_CoefManagement and the light-spot tool (184) call Normal/BaseSet, or the combined physical screen
+        // whose logic screens are reached together (also in broadcast), their SuperDisplayBaseSet.
+        Single = Normal,
         SingleMachine = Single,
         LogicDisplay = Single,
-        Comb = 111,
+        Comb = SuperDisplayBaseSet,
         LianJi = Comb,
         PhysicsDisplay = Comb,
         Boadcast = Comb,
