@@ -30,13 +30,13 @@ namespace SyveTra.CorrectionProtocol
         // The multi-batch area picker's (291) mode; no code was found, numbered apart.
         Correction = 103,
 
-        // The screen-operation names of 025 (单机/联机): one logic screen, or the combined
-        // physical screen whose logic screens are reached together (also in broadcast). No codes
-        // were found for them either, so they are numbered apart.
-        Single = 110,
+        // The screen-operation names of 025 and 275 (单机/联机): one logic screen, the mode the pickers (034),
+        // UC_CoefManagement and the light-spot tool (184) call Normal/BaseSet, or the combined physical screen
+        // whose logic screens are reached together (also in broadcast), their SuperDisplayBaseSet.
+        Single = Normal,
         SingleMachine = Single,
         LogicDisplay = Single,
-        Comb = 111,
+        Comb = SuperDisplayBaseSet,
         LianJi = Comb,
         PhysicsDisplay = Comb,
         Boadcast = Comb,
