@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Lct.Framework.Common.Log;
@@ -106,6 +107,47 @@ namespace LightspotCorrectionTool
             this.Text = "光点校正";
             this.ClientSize = new Size(800, 500);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 打开后所选屏进入校正（处理框挡住窗口）：读回该屏的 Gamma 表、HD 模式与参数表（退出时据此还原），
+        /// 读完后以 Gamma 1.0（10）、亮度 255 进入，再打开该屏网口上的硬件校正开关；红色 Gamma 表读失败则不进入。
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (_proxy == null || _iSelectScreen < 0)
+            {
+                return;
+            }
+            int screen = _iSelectScreen;
+            var before = _lastInfoList[screen].ScanBdProp;
+            new Thread(() =>
+            {
+                ShowProcessingTextDialog(this.Text, false);
+                ReadGammaBright(screen);
+                // 参数表最后读，它的回复换掉该屏的扫描板属性
+                for (int i = 0; i < 200 && _isSetGammaSuccessFul && ReferenceEquals(before, _lastInfoList[screen].ScanBdProp); i++)
+                {
+                    Thread.Sleep(50);
+                }
+                if (_isSetGammaSuccessFul && SetGammaBright(screen, 10, true))
+                {
+                    setBrightCorrection();
+                }
+                CloseProcessingText();
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>关闭时已进入校正的屏退出：还原读回的 Gamma（亮度由主窗体还原），智能亮度重新打开。</summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (_iSelectScreen >= 0 && _lastInfoList[_iSelectScreen].IsEnterCorrenct)
+            {
+                SetGammaBright(_iSelectScreen, _lstGamma[_iSelectScreen], false);
+                SetIsEnableSmartBright(_iSelectScreen, true);
+            }
         }
 
         // 接口函数，主窗体更改多语言通知函数
