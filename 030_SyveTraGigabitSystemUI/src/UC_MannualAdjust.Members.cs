@@ -134,10 +134,14 @@ namespace SyveTra.GigabitSystem.UI
             GetSenderRedundancyInfoDic();
             _viewModel = new UC_OneScr_ColorRestore_VM(a => { if (InvokeRequired) Invoke(a, new object[] { null }); else a(null); });
             _viewModel.VMCommunicateMsgEvent += _viewModel_VMCommunicateMsgEvent;
+            // What its writes go through, as 176's UC_OneScr_ColorRestore gives its own: the proxy, the port (below) and the screen.
+            _viewModel.ServerProxy = serverProxy;
+            _viewModel.PhyDisInfo = physicalDisplayInfo;
             foreach (string commPort in _curAllScreenPortAddrDic.Keys)
             {
                 List<SenderRedundancyInfo> redundancy = null;
                 senderRedundancyDic?.TryGetValue(commPort, out redundancy);
+                _viewModel.SelectedPortName = commPort;
                 _readScanBoardParameter = new ReadScanBoardParameters(serverProxy, commPort, physicalDisplayInfo.LedInfoDic[commPort][0], redundancy);
                 _readScanBoardParameter.BeginReadScanBoardParamtersEvent += ReadScanBoardParameter_BeginReadParamtersEvent;
                 _readScanBoardParameter.CompleteScanBoardParamtersEvent += ReadScanBoardParameter_CompleteParamtersEvent;
@@ -187,7 +191,9 @@ namespace SyveTra.GigabitSystem.UI
             // The boards the first commit's page leaves to its set-up: 色域 from the screen's colour-restore list (else
             // CommonData\DefaultColorRestore.bin) and 色温 from the screen's table, the one 176's 色温表 saves in the same
             // folder (UC_ConfigColorTempTable.CORTEMPFILENAME); each ends with its "+". The colour-temperature board's
-            // read is the one below (re-entry guard), which takes reason 0.
+            // read is the one below (re-entry guard), which takes reason 0. The original-gamut board's one button, 不启用,
+            // comes first: the 色域 board's code reads it as its button 0.
+            popButtonBoard_Original.AddButton(FrmMain_DisplayAdjustment.GetLangControlText("Disable", "不启用"), "");
             LoadAddColorRestoreListFromFile(_physicalDisplayInfo.PhysicalScreenSN);
             InitColorRestoreInfoTable();
             _colorTempTableFilePath = Path.Combine(_screenInfoPath, "ClrTempFile.clrtemp");

@@ -48,6 +48,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipTypeHelper
         {
             Label label = new Label();
             label.Text = text;
+            // Black as the expert settings' other pages write: the panel it sits on writes AliceBlue on AliceBlue.
+            label.ForeColor = System.Drawing.Color.Black;
             label.SetBounds(10, 20 + row * 60, 80, 20);
             bar.Minimum = min;
             bar.Maximum = max;

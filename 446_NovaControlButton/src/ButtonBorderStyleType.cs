@@ -94,10 +94,12 @@ namespace Nova.Control.Button
         // Names the MBI5850 extend page (092) uses: the white-balance buttons as designed and reset (pressed, Sunken), the chosen one raised.
         FadeInType = Groove,
         Escape = Raise,
-        // Names the display-adjustment page (030) uses: the unselected colour-temperature and gamut buttons raised, the chosen one pressed.
+        // Names the display-adjustment page (030) uses: the unselected colour-temperature and gamut buttons raised, the chosen one pressed;
+        // ContourLine, its mark on 不启用 while a gamut preset is on, stands apart (drawn raised): its 不启用 handler reads a press as a
+        // choice of 不启用 only where the press is not that mark (UC_MannualAdjust popButtonBoard_Original_PopButtonClick).
         Empty = Raise,
         NoBorder = Raise,
-        ContourLine = Groove,
+        ContourLine = 0x5381,
         FullBorder = Groove,
     }
 }

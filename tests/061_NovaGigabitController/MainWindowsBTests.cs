@@ -440,7 +440,7 @@ namespace Tests.NovaGigabitController.MainWindowsB
         /// its opening reads run to the super-drive row, and a brightness entered reaches the cards, whose parameter
         /// table then reads it back (a fault on the demo controller's reply thread ends its answers); a colour
         /// temperature entered in 色温调节 reaches the cards' parameter table (bytes 2-5, R/G/B/V); a low-gray slope
-        /// set on the page reaches the cards, and 刷新 shows the slope the cards hold.
+        /// set on the page reaches the cards, and 刷新 shows the slope the cards hold; 色域调节's 不启用 turns colour restore off.
         /// </summary>
         [Fact]
         public void Brightness_OpensToTheSuperDriveRow_AndTheValueEnteredReadsBack()
@@ -522,10 +522,17 @@ namespace Tests.NovaGigabitController.MainWindowsB
                         WaitForQuiet(demo, 20);
                         Assert.Equal(5, slope.Value);
                         Assert.Equal("83.3%", slopeText.Text);
+
+                        // 色域调节: the original-gamut board holds 不启用, whose click turns colour restore off (0xFF at 0x130).
+                        Nova.Control.Button.PopButton disable = Find<Nova.Control.PopButtonBoard>(page, "popButtonBoard_Original").GetPopButton(0);
+                        Assert.Equal("不启用", disable?.Text);
+                        typeof(Control).GetMethod("OnClick", Flags).Invoke(disable, new object[] { EventArgs.Empty });
+                        WaitForQuiet(demo, 20);
+                        Assert.Equal(0xFF, File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200"))[0x130]);
                         window.Close();
                         demo.Terminate();
                     }
-                }, @"Scanner\200", @"Scanner\600", @"Sender\200")));
+                }, @"Scanner\200", @"Scanner\600", @"Scanner\1200", @"Sender\200")));
         }
 
         /// <summary>
