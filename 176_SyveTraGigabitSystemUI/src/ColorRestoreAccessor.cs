@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Nova.Equipment.Protocol.TGProtocol;
 using Nova.Message.Common;
@@ -41,6 +42,20 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
             return ports ?? new List<ScreenPortAddrInfo>();
         }
 
+        /// <summary>A reply handler for count requests: once all have answered, done gets Succeed when every one was Ok.</summary>
+        private static CompletePackageRequestEventHandler WhenAllAnswered(int count, Action<WriteConfigRes> done)
+        {
+            bool allOk = true;
+            return (sender, e) =>
+            {
+                allOk &= e.Request.CommResult == Nova.IO.Port.CommResults.Ok;
+                if (--count == 0)
+                {
+                    done(allOk ? WriteConfigRes.Succeed : WriteConfigRes.CommunicateError);
+                }
+            };
+        }
+
         /// <summary>读屏体第一个端口第一张接收卡的色彩还原 (the switch, then the block)</summary>
         public void GetColorRestoreInfoFromHW(ILEDDisplayInfo displayInfo, CompletedReadScrColorRestoreDel completed)
         {
@@ -81,8 +96,6 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
             {
                 return false;
             }
-            int left = ports.Count * 2;
-            bool allOk = true;
             byte[] value = args.ColorRestore.ToArray();
             // As 235's ColorRestoreManager.GetSetColorAdjustMatrixAndEnable: words 3 and 7 (and from 11 on) are skipped.
             byte[] matrix = new byte[9];
@@ -93,14 +106,7 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
                     matrix[i++] = (byte)args.ColorRestore.AdjustMatrix[j];
                 }
             }
-            CompletePackageRequestEventHandler written = (sender, e) =>
-            {
-                allOk &= e.Request.CommResult == Nova.IO.Port.CommResults.Ok;
-                if (--left == 0)
-                {
-                    completed?.Invoke(this, new CompletedSetScrColorRestoreArgs(allOk ? WriteConfigRes.Succeed : WriteConfigRes.CommunicateError));
-                }
-            };
+            CompletePackageRequestEventHandler written = WhenAllAnswered(ports.Count * 2, res => completed?.Invoke(this, new CompletedSetScrColorRestoreArgs(res)));
             foreach (ScreenPortAddrInfo port in ports)
             {
                 ServerProxy.SendRequestWriteData(TGProtocolParser.SetColorAdjustMatrixAndEnable(SelectedPortName, port.SenderIndex, port.PortIndex,
@@ -120,16 +126,7 @@ namespace SyveTra.GigabitSystem.LEDScreenConfig
                 completed?.Invoke(this, new CompletedSendSaveRestoreInfoToHWArgs(WriteConfigRes.CommunicateError));
                 return;
             }
-            int left = ports.Count;
-            bool allOk = true;
-            CompletePackageRequestEventHandler saved = (sender, e) =>
-            {
-                allOk &= e.Request.CommResult == Nova.IO.Port.CommResults.Ok;
-                if (--left == 0)
-                {
-                    completed?.Invoke(this, new CompletedSendSaveRestoreInfoToHWArgs(allOk ? WriteConfigRes.Succeed : WriteConfigRes.CommunicateError));
-                }
-            };
+            CompletePackageRequestEventHandler saved = WhenAllAnswered(ports.Count, res => completed?.Invoke(this, new CompletedSendSaveRestoreInfoToHWArgs(res)));
             for (int i = 0; i < ports.Count; i++)
             {
                 ServerProxy.SendRequestWriteData(TGProtocolParser.SetParameterStore2SpiFlash(SelectedPortName, ports[i].SenderIndex, ports[i].PortIndex,
