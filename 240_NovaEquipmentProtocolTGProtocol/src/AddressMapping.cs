@@ -28,6 +28,10 @@ namespace Nova.Equipment.Protocol.TGProtocol
         // five-byte read at 0x02000001; 212 NCPFileHelper: 亮度 0x02000001-0x02000005).
         public static readonly int AllBrightnessInfoAddr = 0x02000001;
         public static readonly int AllBrightnessInfoOccupancy = 5;
+        // The area operation: operation byte, area (four 16-bit values) and 32 data bytes, the 41 bytes the multi-batch page (291)
+        // writes; 275's UC_CorrectionBase sends the same block (operation 0, the average) to the receiving card at 0x01000024.
+        public static readonly uint AreaCoefsOperateAddr = 0x01000024;
+        public static readonly int AreaCoefsOperateOccupancy = 41;
         // The receiving card's 2.1 frequency block: the scan-board map's V21 block (321's Scanner_V21), where 176's
         // Form_ProfessorSetting reads its 1024 bytes (MaxValue.MAX_AutobyteFrequency21_LEN) and logs "read 0x02000800 failed".
         public static readonly uint AutobyteFrequency21Addr = 0x02000800;
@@ -346,9 +350,6 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int AddrExtendOccupancy = 0x00000001;
         public static readonly int AllScaleInfoAddr = 0x00107000;
         public static readonly int AllScaleInfoOccupancy = 1;
-        public static readonly uint AreaCoefsOperateAddr = 0x00108000;
-        // Operation byte, area (four 16-bit values) and 32 data bytes, the 41 bytes the multi-batch page (291) writes.
-        public static readonly int AreaCoefsOperateOccupancy = 41;
         public static readonly int AttachedMonitorCardExistAddr = Scanner_AllMonitorDataAddr + 0x04;
         public static readonly int AttachedMonitorCardExistOccupancy = 1;
         public static readonly uint AttachedMonitorCardModleAddr = 0x0010A000;
