@@ -312,8 +312,8 @@ namespace SyveTra.GigabitSystem.UI
         private void InitSaveToDatabase()
         {
             _saveToDb = new UC_SaveToDatabase();
-            _saveToDb.ServerProxy = _serverProxy;
             _saveToDb.SelectedPortName = _selectedPortName;
+            _saveToDb.ServerProxy = _serverProxy;
             _saveToDb.LEDDisplayInfo = _ledDisplayInfo;
             _saveToDb.Visible = false;
             _saveToDb.Parent = this;
