@@ -179,10 +179,11 @@ namespace SyveTra.GigabitSystem.UI
             // error is set to empty first so that every return path, including success, leaves the
             // out value assigned.
             error = "";
-            // Validation depends on the global operation mode. Module mode reads a flat list of
-            // scan board areas, and pixel mode reads them grouped per screen. Any other mode
-            // always fails and leaves error empty.
-            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.ModeByModule)
+            // Validation depends on the global operation mode. Module mode and the single logic
+            // screen read a flat list of scan board areas, pixel mode and the combined screen read
+            // them grouped per screen (as UC_SelectOperatedArea.cs's copy checks Single and Comb).
+            // Any other mode always fails and leaves error empty.
+            if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.ModeByModule || CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
             {
                 List<ScanBoardSelectedAreaInfo> selectList;
                 GetSelectedArea(out selectList);
@@ -289,7 +290,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 return true;
             }
-            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.ModeByPixel)
+            else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.ModeByPixel || CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
             {
                 Dictionary<LedScreenInfo, List<ScanBoardSelectedAreaInfo>> selectList;
                 GetSelectedArea(out selectList);
