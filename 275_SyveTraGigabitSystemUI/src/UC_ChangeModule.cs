@@ -53,6 +53,11 @@ namespace SyveTra.GigabitSystem.UI
         private ChangeModStep CurStep = ChangeModStep.GetDestArea;
 
         /// <summary>
+        /// 更换的是整张接收卡（设置新接收卡，UC_ChangeScanBD）：系数参考周围的接收卡
+        /// </summary>
+        protected bool _isChangeScanBd = false;
+
+        /// <summary>
         /// 构造函数
         /// </summary>
         public UC_ChangeModule()
@@ -213,8 +218,9 @@ namespace SyveTra.GigabitSystem.UI
             this.uc_DestSelect.Visible = true;
 
             this.uc_CoefsSource.Parent = this.groupBox_container;
-            // Shows only the first and fourth coefficient-source options.
-            this.uc_CoefsSource.SetSourceRadioVisible(true, false, false, true, false);
+            // Shows only the database and the neighbouring modules, or for a receiving card the
+            // neighbouring cards.
+            this.uc_CoefsSource.SetSourceRadioVisible(true, false, this._isChangeScanBd, !this._isChangeScanBd, false);
             this.uc_CoefsSource.CompletedGetCoefsEvent += new CompletedCoefsEventHandler(this.OnCompletedGetCoefsEvent);
             this.uc_CoefsSource.CompletedAdjustLineEvent += new CompletedAdjustLineEventHandler(this.uc_CoefsSource_CompletedAdjustLineEvent);
             this.uc_CoefsSource.CompletedGetAdjustMatrixEvent += new CompletedAdjustMatrixEventHandler(this.OnCompletedGetAdjustMatrixEvent);
@@ -564,6 +570,11 @@ namespace SyveTra.GigabitSystem.UI
                 strLanguageKey = "选择新灯板的位置";
             }
 
+            if (this._isChangeScanBd)
+            {
+                strLanguageKey = "选择新接收卡的位置";
+            }
+
             this.uc_DestSelect.HeadText = strLanguageKey;
             this.uc_DestSelect.UpdateLanguage(hsTable, hsProtocalTable);
 
@@ -652,7 +663,7 @@ namespace SyveTra.GigabitSystem.UI
                     this.ShowCustomMessageBox(this.ParentForm, strMessage, string.Empty, MessageBoxButtons.OK, Windows.Forms.MessageBoxIconType.Error);
                     return;
                 }
-                else if (scanBoardSelectedAreaInfoList[0].SelectedRectInSB[0].Equals(new Rectangle(0, 0, tempScanInfo.Width, tempScanInfo.Height)))
+                else if (!this._isChangeScanBd && scanBoardSelectedAreaInfoList[0].SelectedRectInSB[0].Equals(new Rectangle(0, 0, tempScanInfo.Width, tempScanInfo.Height)))
                 {
                     if (!CustomTransform.GetLanguageString("MustSelectedModule", Frm_CorrectionConfig.HsLangTable, out strMessage))
                     {
@@ -666,8 +677,15 @@ namespace SyveTra.GigabitSystem.UI
 
                 this._changedModAreaInfo = scanBoardSelectedAreaInfoList[0];
                 // The selection is handed to the coefficient source before the step changes, so
-                // that it can build the map of neighbouring modules.
-                this.uc_CoefsSource.SetNearModuleMap(scanBoardSelectedAreaInfoList[0]);
+                // that it can build the map of neighbouring modules (or receiving cards).
+                if (this._isChangeScanBd)
+                {
+                    this.uc_CoefsSource.SetNearScanBdMap(tempScanInfo);
+                }
+                else
+                {
+                    this.uc_CoefsSource.SetNearModuleMap(scanBoardSelectedAreaInfoList[0]);
+                }
                 this.uc_DestSelect.ShowLEDSelected(false);
                 this.uc_StartUploadCoef.ScanBoardSelectedInfo = scanBoardSelectedAreaInfoList;
                 this.HideAllCtrl();
@@ -694,7 +712,14 @@ namespace SyveTra.GigabitSystem.UI
                 this.SetProcCtrlEnable(true);
                 // Starts the asynchronous pre-processing. Its callbacks close the process form
                 // with OK or Cancel, and that result controls whether the wizard advances.
-                this.uc_CoefsSource.GetChangeModAdjustMatrix();
+                if (this._isChangeScanBd)
+                {
+                    this.uc_CoefsSource.GetChangeScanBdAdjustMatrix();
+                }
+                else
+                {
+                    this.uc_CoefsSource.GetChangeModAdjustMatrix();
+                }
                 if (!CustomTransform.GetLanguageString("BusyPreAdjustMod", Frm_CorrectionConfig.HsLangTable, out strMessage))
                 {
                     strMessage = "正在预处理更换灯板的校正数据，请稍后...";

@@ -4,14 +4,19 @@ namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
     /// 设置新接收卡 (written for the build: the coefficient-management page UC_CoefManagement opens it
-    /// and no file of the tree holds it). Replacing a receiving card takes the same steps as replacing
-    /// a module board (UC_ChangeModule): pick the new card's place on the screen, take coefficients
-    /// for it (from the neighbours or a file), fine-tune them and upload; this page runs those steps
-    /// under the receiving-card names the management page uses.
+    /// and no file of the tree holds it). Replacing a receiving card takes the steps of replacing a
+    /// module board (UC_ChangeModule) on the whole card: pick the new card on the screen, take its
+    /// coefficients from a file or from the neighbouring receiving cards (UC_CoefsSource's
+    /// SetNearScanBdMap and GetChangeScanBdAdjustMatrix, UC_NearSBCoefAv), fine-tune and save them.
     /// </summary>
     public class UC_ChangeScanBD : UC_ChangeModule
     {
         private string _headText = string.Empty;
+
+        public UC_ChangeScanBD()
+        {
+            this._isChangeScanBd = true;
+        }
 
         /// <summary>标题（区域选择的提示文字）</summary>
         public string HeadText
