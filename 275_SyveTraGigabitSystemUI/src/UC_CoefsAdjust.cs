@@ -15,10 +15,13 @@ namespace SyveTra.GigabitSystem.UI
     /// <summary>
     /// 系数微调 (written for the build: the area-adjust and module-change pages host it and no file of
     /// the tree holds it). Shows the coefficients of the area being adjusted in the colour manager
-    /// (HSI of the red, green and blue primaries); every change there gives the adjust matrix from
-    /// the coefficients as set to the coefficients as adjusted, kept in LastAdjustMatrix and raised
-    /// through AdjustMatrixChangedEvent. With reference coefficients the starting point is the
-    /// reference, so the first matrix already moves the area to it.
+    /// (HSI of the red, green and blue primaries); every change of a value there gives the adjust
+    /// matrix from the coefficients as set to the coefficients as adjusted, kept in LastAdjustMatrix,
+    /// raised through AdjustMatrixChangedEvent, and applies it: the coefficients handed in (the list the
+    /// host's upload step takes) become the set ones times the matrix, and each adjusted area
+    /// (SetAdjustArea, the i-th beside the i-th coefficients) gets its adjusted average through the
+    /// area operation 2, as 重设系数 (UC_ReSetCoefs) writes it. With reference coefficients the
+    /// starting point is the reference, so the first matrix already moves the area to it.
     /// </summary>
     public partial class UC_CoefsAdjust : UC_CorrectionBase
     {
@@ -31,7 +34,10 @@ namespace SyveTra.GigabitSystem.UI
         public UC_CoefsAdjust()
         {
             InitializeComponent();
-            this.colorManager.ColorChangedEvent += ColorManager_ColorChangedEvent;
+            // 亮度、饱和度、色调的改变由调色控件里的 HSI 控件（287 内部类型）发出 RGBHSIValueChangedEvent；
+            // 调色控件的 ColorChangedEvent 只是所选调节颜色的改变
+            System.Windows.Forms.Control hsi = this.colorManager.Controls[0];
+            hsi.GetType().GetEvent("RGBHSIValueChangedEvent").AddEventHandler(hsi, new global::MatrixLib.RGBHSIValueChangedEventHandler(HSIManager_RGBHSIValueChangedEvent));
         }
 
         /// <summary>调整矩阵改变</summary>
@@ -96,7 +102,7 @@ namespace SyveTra.GigabitSystem.UI
             this.colorManager.SetZoneCoefs(new List<UiZoneCoefs>());
         }
 
-        private void ColorManager_ColorChangedEvent(object sender, global::Nova.Correction.UI.ColorChangedEventArgs e)
+        private void HSIManager_RGBHSIValueChangedEvent(object sender, global::Nova.Correction.UI.RGBHSIValueChangedEventArgs e)
         {
             if (_originalZones == null || _originalZones.Count == 0)
             {
@@ -108,6 +114,7 @@ namespace SyveTra.GigabitSystem.UI
             if (this.colorManager.GetAdjustMatrix(_originalZones, adjusted, out matrix))
             {
                 SetAdjustMatrix(matrix);
+                ApplyAdjustMatrix(matrix);
             }
             else
             {
@@ -121,6 +128,44 @@ namespace SyveTra.GigabitSystem.UI
             if (AdjustMatrixChangedEvent != null)
             {
                 AdjustMatrixChangedEvent(this, matrix);
+            }
+        }
+
+        /// <summary>
+        /// 调整矩阵应用到系数：每点系数（原值）乘调整矩阵写回系数列表，并把各区域调整后的平均系数按区域操作设到接收卡
+        /// </summary>
+        private void ApplyAdjustMatrix(MatrixLibrary.Matrix matrix)
+        {
+            for (int i = 0; i < _originalZones.Count && i < _coefInfoList.Count; i++)
+            {
+                ushort[] c = _coefInfoList[i].Coefficient;
+                double[] sum = new double[9];
+                List<UiPixelCoefs> pixels = _originalZones[i].CoefsList;
+                for (int k = 0; k < pixels.Count; k++)
+                {
+                    UiPixelCoefs p = pixels[k];
+                    double[,] m = { { p.Rr, p.Rg, p.Rb }, { p.Gr, p.Gg, p.Gb }, { p.Br, p.Bg, p.Bb } };
+                    for (int j = 0; j < 9; j++)
+                    {
+                        double v = m[j / 3, 0] * matrix[0, j % 3] + m[j / 3, 1] * matrix[1, j % 3] + m[j / 3, 2] * matrix[2, j % 3];
+                        c[k * 9 + j] = (ushort)Math.Max(0, Math.Min(ushort.MaxValue, Math.Round(v)));
+                        sum[j] += c[k * 9 + j];
+                    }
+                }
+                if (_adjustAreaList != null && i < _adjustAreaList.Count && pixels.Count > 0)
+                {
+                    // 区域操作 2（同重设系数）：4x4 格，左上 3x3 为系数，第 4 行为 0、[0,1]、[0,2]、[0,0]
+                    byte[] data = new byte[32];
+                    for (int j = 0; j < 16; j++)
+                    {
+                        int r = j / 4, col = j % 4;
+                        double v = r < 3 && col < 3 ? sum[r * 3 + col] : (r == 3 && col > 0 ? sum[col % 3] : 0);
+                        ushort hw = (ushort)Math.Round(v / pixels.Count);
+                        data[j * 2] = (byte)hw;
+                        data[j * 2 + 1] = (byte)(hw >> 8);
+                    }
+                    SetAreaSpecifyCoefs(_adjustAreaList[i], data, "SetAreaSpecifyCoefs");
+                }
             }
         }
 
