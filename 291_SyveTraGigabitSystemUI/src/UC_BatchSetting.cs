@@ -624,7 +624,11 @@ namespace SyveTra.GigabitSystem.UI
                 dataGridView_BatchName.Rows.Clear();
                 foreach (string key in Frm_MultiBatchControl.CommonData.BatchSData.Keys)
                 {
-                    this.dataGridView_BatchName.Rows.Add(key);
+                    // Added filled: Mono's DataGridView enters a row (RowEnter) before it fills the
+                    // cells Rows.Add(key) gives it.
+                    DataGridViewRow row = new DataGridViewRow();
+                    row.CreateCells(this.dataGridView_BatchName, key);
+                    this.dataGridView_BatchName.Rows.Add(row);
                 }
 
                 if (dataGridView_BatchName.Rows.Count > 0)

@@ -52,6 +52,9 @@ namespace SyveTra.GigabitSystem.UI
 
         private Frm_ColorZoneDisplay _zoneDisplay;
         private Form_Processing _processForm;
+
+        /// <summary>The progress window whose ShowDialog is making it (not yet up).</summary>
+        private Form_Processing _showingForm;
         private Hashtable _langTable;
 
         public UC_Master()
@@ -168,7 +171,11 @@ namespace SyveTra.GigabitSystem.UI
             return (int)type + 1;
         }
 
-        /// <summary>显示进度窗口；isShowCancel 时可以取消（触发 _processForm_ExitEvent）。</summary>
+        /// <summary>
+        /// 显示进度窗口（模态）；isShowCancel 时可以取消（触发 _processForm_ExitEvent）。CloseProcessForm
+        /// 关闭它后才返回：调用方先启动工作线程，返回后再读工作的结果，工作（经 Invoke 回到本线程）在窗口的
+        /// 消息循环里运行。
+        /// </summary>
         protected void ShowProcessForm(string msg, bool isShowCancel)
         {
             if (this.InvokeRequired)
@@ -177,10 +184,30 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
             CloseProcessForm();
-            _processForm = new Form_Processing();
-            _processForm.IsShowCancelButton = isShowCancel;
-            _processForm.ExitEvent += _processForm_ExitEvent;
-            _processForm.ShowProcessText(this.ParentForm, msg);
+            Form_Processing form = new Form_Processing();
+            form.IsShowCancelButton = isShowCancel;
+            form.ExitEvent += _processForm_ExitEvent;
+            _processForm = form;
+            _showingForm = form;
+            // Up now: a close that came while ShowDialog was making it (the work runs in Mono's
+            // message pumping there) ends it at once; ended before it is up, Mono's loop would wait
+            // for ever.
+            form.Shown += (s, e) =>
+            {
+                _showingForm = null;
+                if (_processForm != form)
+                {
+                    EndProcessForm(form);
+                }
+            };
+            form.ShowProcessTextDialog(this.ParentForm, msg);
+            _showingForm = null;
+            if (_processForm == form)
+            {
+                _processForm = null;
+            }
+            form.ExitEvent -= _processForm_ExitEvent;
+            form.Dispose();
         }
 
         protected void CloseProcessForm()
@@ -190,12 +217,26 @@ namespace SyveTra.GigabitSystem.UI
                 this.Invoke(new Action(CloseProcessForm));
                 return;
             }
-            if (_processForm != null && !_processForm.IsDisposed)
-            {
-                _processForm.ExitEvent -= _processForm_ExitEvent;
-                _processForm.Close();
-            }
+            Form_Processing form = _processForm;
             _processForm = null;
+            if (form != null && form != _showingForm)
+            {
+                EndProcessForm(form);
+            }
+        }
+
+        /// <summary>
+        /// Ends the modal window with its result and hides it; ShowProcessForm disposes it once its
+        /// ShowDialog returns (Mono's Form drops WM_CLOSE to a form disabled under a message box, and
+        /// a form disposed inside its own modal loop leaves that loop waiting).
+        /// </summary>
+        private static void EndProcessForm(Form_Processing form)
+        {
+            if (!form.IsDisposed)
+            {
+                form.DialogResult = DialogResult.Cancel;
+                form.Hide();
+            }
         }
 
         #endregion
@@ -222,26 +263,27 @@ namespace SyveTra.GigabitSystem.UI
             return GetCurrentBatchNameIndex(data.StrTargetBatchName, data.CurrentBatchNum);
         }
 
-        /// <summary>各批次的测量色域（按批次号）；有批次缺少测量值时返回false。</summary>
+        /// <summary>
+        /// 各批次的测量色域（按批次号）：批次页记下的红、绿、蓝的亮度与色坐标（BatchSData 中批次第一个区域的
+        /// GunMPrecision，行 0、1、2；页面把同样的读数写到批次的每个区域）。有批次缺少测量值时返回false。
+        /// </summary>
         protected bool SetMeasureCG(out Dictionary<int, CGamut> measureCG)
         {
             measureCG = new Dictionary<int, CGamut>();
             CommonDataEx data = Frm_MultiBatchControl.CommonData;
-            if (data.MeasureCG == null)
-            {
-                return false;
-            }
             foreach (KeyValuePair<string, int> batch in data.CurrentBatchNum)
             {
-                ColorGamut cg;
-                if (!data.MeasureCG.TryGetValue(batch.Key, out cg) || cg == null)
+                List<BatchStateData> states;
+                if (!data.BatchSData.TryGetValue(batch.Key, out states) || states == null || states.Count == 0
+                    || states[0].GunMPrecision == null || states[0].GunMPrecision.Count < 3)
                 {
                     return false;
                 }
+                List<GunMeasurementPrecision> gun = states[0].GunMPrecision;
                 CGamut g = new CGamut();
-                g.RedCx = cg.RedCx; g.RedCy = cg.RedCy; g.RedLum = cg.RedLum;
-                g.GreenCx = cg.GreenCx; g.GreenCy = cg.GreenCy; g.GreenLum = cg.GreenLum;
-                g.BlueCx = cg.BlueCx; g.BlueCy = cg.BlueCy; g.BlueLum = cg.BlueLum;
+                g.RedLum = gun[0].Lum; g.RedCx = gun[0].Cx; g.RedCy = gun[0].Cy;
+                g.GreenLum = gun[1].Lum; g.GreenCx = gun[1].Cx; g.GreenCy = gun[1].Cy;
+                g.BlueLum = gun[2].Lum; g.BlueCx = gun[2].Cx; g.BlueCy = gun[2].Cy;
                 measureCG[batch.Value] = g;
             }
             return measureCG.Count > 0;

@@ -259,8 +259,9 @@ namespace Tests.NovaGigabitController.MenuJoins
         /// <summary>
         /// 批量控制 on a 2 x 1 screen of COM99: its 多批次 box switches the cards' correction, byte 0x51 of their
         /// parameter table (0x01 on, 0x00 off: the box gives no correction type), and the window shows the card's
-        /// state when it is opened again (it reads that byte as it opens: on only when it is 1); the batch page's region
-        /// button opens the region picker (291 Frm_ScreenAreaAcquirer) on the screen.
+        /// state when it is opened again (it reads that byte as it opens: on only when it is 1); 下一步 lists both batches,
+        /// the batch page's region button opens the region picker (291 Frm_ScreenAreaAcquirer) on the screen, and with a
+        /// card and readings per batch 下一步 reads the cards' average (its area operation reaches the card).
         /// </summary>
         [Fact]
         public void MultiBatchBox_SwitchesTheCardsCorrection()
@@ -269,6 +270,10 @@ namespace Tests.NovaGigabitController.MenuJoins
             Func<byte> correction = () => File.ReadAllBytes(card).ElementAtOrDefault(0x51);
             List<byte> written = new List<byte>();
             List<bool> reopened = new List<bool>();
+            string areas = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\0100");
+            List<string> headers = new List<string>();
+            List<string> batchNames = new List<string>();
+            byte[] areaOperation = null;
             MainWindowsB.MainWindowsBTests.WithShippedFlash(() =>
             {
                 foreach (bool on in new[] { true, false })
@@ -282,31 +287,55 @@ namespace Tests.NovaGigabitController.MenuJoins
                     });
                     reopened.Add(InMultiBatch(box => box.Checked));
                 }
-                // 下一步 to the batch page, whose region button (添加区域) opens the region picker on the screen (256 x 64).
-                Assert.Contains("256W", InMultiBatch(box =>
+                // 下一步 to the batch page lists both batches. Each gets a region through its region button (添加区域, the
+                // region picker on the screen, 256 x 64): a card each, (1,1) and (1,2); and readings typed. 下一步 then reads
+                // the cards' average behind its progress box: the area operation (average, the area) at the receiving
+                // card's 0x01000024 (Scanner 0100 at 0x24). The picker's 添加成功 and the page's answer to the average
+                // (the demo card computes none) are answered by the timer.
+                using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 })
                 {
-                    Form window = (Form)Get("_multiBatchControl");
-                    try
+                    DemoScreenConfig.AnswerNo(boxes);
+                    headers.Add(InMultiBatch(box =>
                     {
+                        Form window = (Form)Get("_multiBatchControl");
                         window.GetType().GetMethod("crystalButton_Next_Click", Flags).Invoke(window, new object[] { null, EventArgs.Empty });
-                    }
-                    catch (TargetInvocationException e) when (e.InnerException is NullReferenceException)
-                    {
-                        // Mono's DataGridView enters a batch row before filling it (UC_BatchSetting's RowEnter; README).
-                    }
-                    Find<DataGridView>(window, "dataGridView_BatchName").Rows[0].Selected = true;
-                    Control page = Find<Control>(window, "uC_BatchSetting");
-                    page.GetType().GetMethod("crystalButton_Add_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
-                    Form picker = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Frm_ScreenAreaAcquirer");
-                    Application.DoEvents();
-                    string header = Find<Label>(picker, "label_screenSize").Text;
-                    picker.Close();
-                    return header;
-                }));
-            }, @"Scanner\200");
+                        DataGridView batches = Find<DataGridView>(window, "dataGridView_BatchName");
+                        batchNames.AddRange(batches.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].Value));
+                        Control page = Find<Control>(window, "uC_BatchSetting");
+                        string header = null;
+                        for (int i = 0; i < batches.Rows.Count; i++)
+                        {
+                            batches.CurrentCell = batches.Rows[i].Cells[0];
+                            page.GetType().GetMethod("crystalButton_Add_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+                            Form picker = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Frm_ScreenAreaAcquirer");
+                            Application.DoEvents();
+                            header = Find<Label>(picker, "label_screenSize").Text;
+                            Find<Nova.Control.RectangularGridLayout>(picker, "rectangularGridLayout_scanBdLayout").SetSelectedGridList(new List<string> { "0-0-" + i });
+                            Find<Button>(picker, "crystalButton_AddRegion").PerformClick();
+                            picker.Close();
+                            string[] readings = { "200", "0.68", "0.31", "600", "0.2", "0.72", "80", "0.14", "0.05" };
+                            string[] boxNames = { "LumRed", "CxRed", "CyRed", "LumGreen", "CxGreen", "CyGreen", "LumBlue", "CxBlue", "CyBlue" };
+                            for (int k = 0; k < boxNames.Length; k++)
+                            {
+                                TextBox text = (TextBox)page.Controls.Find("textBox_" + boxNames[k], true).Single();
+                                text.Text = i == 0 ? readings[k] : (float.Parse(readings[k]) * 1.02f).ToString();
+                                page.GetType().GetMethod("textBox_GunValue_Validating", Flags).Invoke(page, new object[] { text, new System.ComponentModel.CancelEventArgs() });
+                            }
+                        }
+                        // Returns once the calculation has closed its progress box.
+                        window.GetType().GetMethod("crystalButton_Next_Click", Flags).Invoke(window, new object[] { null, EventArgs.Empty });
+                        areaOperation = File.ReadAllBytes(areas).Skip(0x24).Take(9).ToArray();
+                        return header;
+                    }));
+                }
+            }, @"Scanner\200", @"Scanner\0100");
 
             Assert.Equal(new byte[] { 0x01, 0x00 }, written);
             Assert.Equal(new[] { true, false }, reopened);
+            Assert.Equal(new[] { "样本批次1", "样本批次2" }, batchNames);
+            Assert.Contains("256W", Assert.Single(headers));
+            // Each batch's card, the whole card: operation 0 (the average), x 0, y 0, width 128, height 64, low byte first.
+            Assert.Equal(new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x80, 0x00, 0x40, 0x00 }, areaOperation);
         }
 
         private T InMultiBatch<T>(Func<CheckBox, T> act)
