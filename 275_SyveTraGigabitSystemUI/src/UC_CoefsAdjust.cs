@@ -34,10 +34,8 @@ namespace SyveTra.GigabitSystem.UI
         public UC_CoefsAdjust()
         {
             InitializeComponent();
-            // 亮度、饱和度、色调的改变由调色控件里的 HSI 控件（287 内部类型）发出 RGBHSIValueChangedEvent；
-            // 调色控件的 ColorChangedEvent 只是所选调节颜色的改变
-            System.Windows.Forms.Control hsi = this.colorManager.Controls[0];
-            hsi.GetType().GetEvent("RGBHSIValueChangedEvent").AddEventHandler(hsi, new global::MatrixLib.RGBHSIValueChangedEventHandler(HSIManager_RGBHSIValueChangedEvent));
+            // 亮度、饱和度、色调的改变（调色控件的 ColorChangedEvent 只是所选调节颜色的改变）
+            this.colorManager.RGBHSIValueChangedEvent += HSIManager_RGBHSIValueChangedEvent;
         }
 
         /// <summary>调整矩阵改变</summary>

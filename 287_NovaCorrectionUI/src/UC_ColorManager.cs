@@ -26,7 +26,21 @@ namespace Nova.Correction.UI
             _hsiManager.Dock = DockStyle.Fill;
             _hsiManager.ActionListlist = _actionList;
             _hsiManager.ColorChangedEvent += new ColorChangedEvenHandler(HSIManager_ColorChangedEvent);
+            _hsiManager.RGBHSIValueChangedEvent += new MatrixLib.RGBHSIValueChangedEventHandler(HSIManager_RGBHSIValueChangedEvent);
             this.Controls.Add(_hsiManager);
+        }
+
+        /// <summary>
+        /// 亮度、饱和度、色调的调节值改变
+        /// </summary>
+        public event MatrixLib.RGBHSIValueChangedEventHandler RGBHSIValueChangedEvent;
+
+        private void HSIManager_RGBHSIValueChangedEvent(object sender, RGBHSIValueChangedEventArgs e)
+        {
+            if (RGBHSIValueChangedEvent != null)
+            {
+                RGBHSIValueChangedEvent(this, e);
+            }
         }
 
         /// <summary>
