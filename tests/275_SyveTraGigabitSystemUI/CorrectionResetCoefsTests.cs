@@ -1,0 +1,93 @@
+extern alias UI275;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Nova.Control;
+using Nova.GigabitController;
+using Nova.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Test;
+using UI275::SyveTra.GigabitSystem.UI;
+using Tests.NovaGigabitController;
+using Tests.NovaGigabitController.MainWindowsB;
+using Xunit;
+
+namespace Tests.SyveTraGigabitSystemUI275
+{
+    [Collection("WinForms")]
+    public class CorrectionResetCoefsTests
+    {
+        /// <summary>
+        /// tool bar → correction → 重新设置校正系数 in demo mode on a 2 x 1 screen of COM99, one card picked, 固化: the
+        /// store reaches the cards (Scanner 0100 at 0x01000004, 0xFF as shipped, gets the value 0), the tip
+        /// 正在保存校正系数...... closes and 固化成功! or 固化失败! is shown. The click's modal tip must end: a loop
+        /// still running after 60 s is ended by a quit message, so the test fails in place of hanging.
+        /// </summary>
+        [Fact]
+        public void SaveToHardware_EndsWithItsMessage()
+        {
+            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            MainWindowsBTests.WithShippedFlash(() =>
+            {
+                using (FormMain main = new FormMain())
+                {
+                    Assert.NotEqual(IntPtr.Zero, main.Handle);
+                    DemoScreenConfig.EnterDemo(main);
+                    typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+                    typeof(FormMain).GetField("_selectedPortName", Flags).SetValue(main, "COM99");
+                    typeof(FormMain).GetMethod("toolStripButton_correction_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Form window = DemoScreenConfig.Field<Form>(main, "_correctionFrm");
+                    try
+                    {
+                        UC_CoefManagement page = window.Controls.OfType<UC_CoefManagement>().Single();
+                        typeof(UC_CoefManagement).GetMethod("linkLabel_ReSetCoefs_LinkClicked", Flags).Invoke(page, new object[] { null, null });
+                        Application.DoEvents();
+                        // 按排布图或列表选择, then the first card of the layout.
+                        Control picker = window.Controls.Find("uC_SelectOperatedArea_reSetCoefs", true).Single();
+                        ((RadioButton)picker.Controls.Find("radioButton_topology", true).Single()).PerformClick();
+                        RectangularGridLayout layout = picker.Controls.Find("rectangularGridLayout_scanBdLayout", true).OfType<RectangularGridLayout>().Single();
+                        Assert.True(layout.AddOneSelectedGrid(layout.GridDic.Keys.First()));
+
+                        List<string> shown = new List<string>();
+                        bool stuck = false;
+                        DateTime end = DateTime.Now.AddSeconds(60);
+                        using (Timer boxes = new Timer { Interval = 100 })
+                        {
+                            boxes.Tick += (s, e) =>
+                            {
+                                Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
+                                {
+                                    shown.Add(b.Message);
+                                    b.DialogResult = DialogResult.Cancel;
+                                });
+                                if (DateTime.Now > end && !stuck)
+                                {
+                                    // Mono's modal loop of a window disposed inside it runs on until a WM_QUIT comes: one is
+                                    // posted to FormMain, on this thread.
+                                    stuck = true;
+                                    Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+                                    typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                                        .Invoke(null, new object[] { main.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
+                                }
+                            };
+                            boxes.Start();
+                            ((Button)window.Controls.Find("crystalButton_saveHW", true).Single()).PerformClick();
+                            DemoScreenConfig.WaitFor(() => shown.Count > 0 || stuck, 2800);
+                        }
+                        Assert.False(stuck, "固化's tip never ended");
+                        Assert.Contains(Assert.Single(shown), new[] { "固化成功!", "固化失败!" });
+                        Assert.Equal(0, File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, "Scanner", "0100"))[4]);
+                    }
+                    finally
+                    {
+                        window.Close();
+                    }
+                }
+            }, @"Scanner\200", @"Scanner\0100");
+        }
+    }
+}
