@@ -465,6 +465,9 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
+                // The neighbours' average is of the common coefficients (the panel's CoefType is
+                // common), so 固化系数 saves those; the database page sets the type as it is chosen.
+                CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
                 uC_NearSBCoefAv_sbAv.GetChangedSbAdjustMatrix();
             }
         }
@@ -530,6 +533,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
+                // As for the neighbouring receiving cards: the common coefficients.
+                CorrectionGlobal.CorrectionCoefType = CoefType2.CommonCorrection;
                 uC_NearModCoefAv_modAv.GetChangedModAdjustMatrix();
             }
         }

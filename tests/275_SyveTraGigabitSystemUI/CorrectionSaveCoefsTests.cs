@@ -1,0 +1,117 @@
+extern alias UI275;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Nova.Control;
+using Nova.GigabitController;
+using Nova.Windows.Forms;
+using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.UI;
+using UI275::SyveTra.GigabitSystem.UI;
+using Tests.NovaGigabitController;
+using Tests.NovaGigabitController.MainWindowsB;
+using Xunit;
+
+namespace Tests.SyveTraGigabitSystemUI275
+{
+    [Collection("WinForms")]
+    public class CorrectionSaveCoefsTests
+    {
+        /// <summary>
+        /// tool bar → correction → 设置新灯板参数 in demo mode on a 2 x 1 screen of COM99: a 16 x 16 module of the first
+        /// card, 参考周围灯板 with one neighbour, 下一步 through 系数微调 to 保存校系数, then 固化系数: the save ends with
+        /// a message (the progress box no longer waits for ever).
+        /// </summary>
+        [Fact]
+        public void SaveCoefs_AfterNeighbourSource_EndsWithAMessage()
+        {
+            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            MainWindowsBTests.WithShippedFlash(() =>
+            {
+                using (FormMain main = new FormMain())
+                {
+                    Assert.NotEqual(System.IntPtr.Zero, main.Handle);
+                    DemoScreenConfig.EnterDemo(main);
+                    typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
+                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
+                    typeof(FormMain).GetField("_selectedPortName", Flags).SetValue(main, "COM99");
+                    typeof(FormMain).GetMethod("toolStripButton_correction_Click", Flags).Invoke(main, new object[] { null, System.EventArgs.Empty });
+                    Form window = DemoScreenConfig.Field<Form>(main, "_correctionFrm");
+                    List<string> shown = new List<string>();
+                    System.DateTime started = System.DateTime.Now;
+                    using (Timer boxes = new Timer { Interval = 100 })
+                    {
+                        // The message boxes are read and closed; a progress box still open a minute on (the save's, which
+                        // waited for ever) is closed, so the test fails instead of waiting with it.
+                        boxes.Tick += (s, e) =>
+                        {
+                            Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
+                            {
+                                shown.Add(b.Controls.Find("lblMessage", true).Single().Text);
+                                b.Close();
+                            });
+                            if (System.DateTime.Now - started > System.TimeSpan.FromSeconds(60))
+                            {
+                                Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "Form_ProcessingEx").ToList().ForEach(f => f.Close());
+                            }
+                        };
+                        boxes.Start();
+                        started = System.DateTime.Now;
+                        try
+                        {
+                            UC_CoefManagement page = window.Controls.OfType<UC_CoefManagement>().Single();
+                            typeof(UC_CoefManagement).GetMethod("linkLabel_changeModule_LinkClicked", Flags).Invoke(page, new object[] { null, null });
+                            Application.DoEvents();
+                            Control changeMode = DemoScreenConfig.Field<Control>(page, "_changeMode");
+                            Button next = (Button)changeMode.Controls.Find("crystalButton_nextStep", true).Single();
+
+                            // 选择新灯板的位置: by pixel area, a 16 x 16 module inside the first card.
+                            Control dest = changeMode.Controls.Find("uc_DestSelect", true).Single();
+                            ((RadioButton)dest.Controls.Find("radioButton_pixelArea", true).Single()).PerformClick();
+                            UC_PixelSelect pixels = (UC_PixelSelect)dest.Controls.Find("uC_PixelSelect_pixel", true).Single();
+                            pixels.SelectedStartX = 16;
+                            pixels.SelectedStartY = 16;
+                            pixels.SelectedWidth = 16;
+                            pixels.SelectedHeight = 16;
+                            next.PerformClick();
+
+                            // 选择系数来源: 参考周围灯板, one neighbour picked as a click on its grid would.
+                            ((RadioButton)changeMode.Controls.Find("radioButton_nearModules", true).Single()).PerformClick();
+                            Control near = changeMode.Controls.Find("uC_NearModCoefAv_modAv", true).Single();
+                            RectangularGridLayout grid = Descendants(near).OfType<RectangularGridLayout>().Single();
+                            grid.AddOneSelectedGrid(grid.GridDic.Values.First(g => g.GridIsValid).Key);
+                            next.PerformClick();    // the pre-processing's box is answered by the timer
+                            Assert.True(changeMode.Controls.Find("uc_CoefsAdjust", true).Single().Visible, string.Join(" | ", shown));
+                            next.PerformClick();    // 系数微调 → 保存校系数
+
+                            Control upload = changeMode.Controls.Find("uc_StartUploadCoef", true).Single();
+                            Assert.True(upload.Visible);
+                            int before = shown.Count;
+                            ((Button)upload.Controls.Find("crystalButton_saveCoefs", true).Single()).PerformClick();
+                            DemoScreenConfig.WaitFor(() => shown.Count > before, 400);
+                            Assert.Equal(Frm_CorrectionConfig.GetLanguageInfo("ButtonSave") + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！", shown.Last());
+                        }
+                        finally
+                        {
+                            boxes.Stop();
+                            window.Close();
+                        }
+                    }
+                }
+            }, @"Scanner\0100");
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+    }
+}
