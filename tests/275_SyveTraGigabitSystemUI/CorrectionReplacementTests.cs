@@ -3,12 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Nova.Control;
-using Nova.GigabitController;
-using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Test;
 using UI275::SyveTra.GigabitSystem.UI;
 using Tests.NovaGigabitController;
@@ -24,8 +20,6 @@ namespace Tests.SyveTraGigabitSystemUI275
     [Collection("WinForms")]
     public class CorrectionReplacementTests
     {
-        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-
         [Fact]
         public void NewReceivingCard_PickedWhole_GoesOnToItsNeighbouringCards()
         {
@@ -62,7 +56,7 @@ namespace Tests.SyveTraGigabitSystemUI275
                 OnNewReceivingCardPage((page, shown) =>
                 {
                     ((RadioButton)page.Controls.Find("radioButton_nearSbAv", true).Single()).Checked = true;
-                    RectangularGridLayout near = Descendants(page.Controls.Find("uC_NearSBCoefAv_sbAv", true).Single()).OfType<RectangularGridLayout>().Single();
+                    RectangularGridLayout near = CorrectionWindow.Descendants(page.Controls.Find("uC_NearSBCoefAv_sbAv", true).Single()).OfType<RectangularGridLayout>().Single();
                     near.AddOneSelectedGrid(near.GridDic.Values.Single(g => g.GridIsValid).Key);
                     ((Button)page.Controls.Find("crystalButton_nextStep", true).Single()).PerformClick();
                     DemoScreenConfig.WaitFor(() => page.Controls.Find("uc_CoefsAdjust", true).Single().Visible, 1200);
@@ -89,56 +83,22 @@ namespace Tests.SyveTraGigabitSystemUI275
         /// </summary>
         private static void OnNewReceivingCardPage(Action<UC_ChangeScanBD, List<string>> act)
         {
-            using (FormMain main = new FormMain())
+            CorrectionWindow.Open((main, window, management) =>
             {
-                Assert.NotEqual(IntPtr.Zero, main.Handle);
-                DemoScreenConfig.EnterDemo(main);
-                typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
-                main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
-                typeof(FormMain).GetField("_selectedPortName", Flags).SetValue(main, "COM99");
-                typeof(FormMain).GetMethod("toolStripButton_correction_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-                Form window = DemoScreenConfig.Field<Form>(main, "_correctionFrm");
                 List<string> shown = new List<string>();
-                using (Timer boxes = new Timer { Interval = 100 })
+                using (CorrectionWindow.AnsweringBoxes(shown))
                 {
-                    boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
-                    {
-                        shown.Add(b.Controls.Find("lblMessage", true).Single().Text);
-                        b.Close();
-                    });
-                    boxes.Start();
-                    try
-                    {
-                        // The window's own reads of the cards answered first.
-                        MainWindowsBTests.WaitForQuiet(main.Proxy, 40);
-                        UC_CoefManagement management = window.Controls.OfType<UC_CoefManagement>().Single();
-                        typeof(UC_CoefManagement).GetMethod("linkLabel_changeScanBD_LinkClicked", Flags).Invoke(management, new object[] { null, null });
-                        Application.DoEvents();
-                        UC_ChangeScanBD page = Descendants(window).OfType<UC_ChangeScanBD>().Single();
-                        RectangularGridLayout cards = (RectangularGridLayout)page.Controls.Find("uc_DestSelect", true).Single().Controls.Find("rectangularGridLayout_scanBdLayout", true).Single();
-                        cards.AddOneSelectedGrid(cards.GridDic.Values.Single(g => g.Region.X == 0).Key);
-                        ((Button)page.Controls.Find("crystalButton_nextStep", true).Single()).PerformClick();
-                        Application.DoEvents();
-                        act(page, shown);
-                    }
-                    finally
-                    {
-                        window.Close();
-                    }
+                    // The window's own reads of the cards answered first.
+                    MainWindowsBTests.WaitForQuiet(main.Proxy, 40);
+                    CorrectionWindow.Click(management, "linkLabel_changeScanBD_LinkClicked");
+                    UC_ChangeScanBD page = CorrectionWindow.Descendants(window).OfType<UC_ChangeScanBD>().Single();
+                    RectangularGridLayout cards = (RectangularGridLayout)page.Controls.Find("uc_DestSelect", true).Single().Controls.Find("rectangularGridLayout_scanBdLayout", true).Single();
+                    cards.AddOneSelectedGrid(cards.GridDic.Values.Single(g => g.Region.X == 0).Key);
+                    ((Button)page.Controls.Find("crystalButton_nextStep", true).Single()).PerformClick();
+                    Application.DoEvents();
+                    act(page, shown);
                 }
-            }
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in Descendants(child))
-                {
-                    yield return grandChild;
-                }
-            }
+            });
         }
     }
 }

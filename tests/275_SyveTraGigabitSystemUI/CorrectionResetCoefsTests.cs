@@ -8,11 +8,9 @@ using System.Windows.Forms;
 using Nova.Control;
 using Nova.GigabitController;
 using Nova.Windows.Forms;
-using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Test;
 using UI275::SyveTra.GigabitSystem.UI;
 using Tests.NovaGigabitController;
-using Tests.NovaGigabitController.MainWindowsB;
 using Xunit;
 
 namespace Tests.SyveTraGigabitSystemUI275
@@ -29,64 +27,44 @@ namespace Tests.SyveTraGigabitSystemUI275
         [Fact]
         public void SaveToHardware_EndsWithItsMessage()
         {
-            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            MainWindowsBTests.WithShippedFlash(() =>
+            CorrectionWindow.Open((main, window, page) =>
             {
-                using (FormMain main = new FormMain())
-                {
-                    Assert.NotEqual(IntPtr.Zero, main.Handle);
-                    DemoScreenConfig.EnterDemo(main);
-                    typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
-                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
-                    typeof(FormMain).GetField("_selectedPortName", Flags).SetValue(main, "COM99");
-                    typeof(FormMain).GetMethod("toolStripButton_correction_Click", Flags).Invoke(main, new object[] { null, EventArgs.Empty });
-                    Form window = DemoScreenConfig.Field<Form>(main, "_correctionFrm");
-                    try
-                    {
-                        UC_CoefManagement page = window.Controls.OfType<UC_CoefManagement>().Single();
-                        typeof(UC_CoefManagement).GetMethod("linkLabel_ReSetCoefs_LinkClicked", Flags).Invoke(page, new object[] { null, null });
-                        Application.DoEvents();
-                        // 按排布图或列表选择, then the first card of the layout.
-                        Control picker = window.Controls.Find("uC_SelectOperatedArea_reSetCoefs", true).Single();
-                        ((RadioButton)picker.Controls.Find("radioButton_topology", true).Single()).PerformClick();
-                        RectangularGridLayout layout = picker.Controls.Find("rectangularGridLayout_scanBdLayout", true).OfType<RectangularGridLayout>().Single();
-                        Assert.True(layout.AddOneSelectedGrid(layout.GridDic.Keys.First()));
+                CorrectionWindow.Click(page, "linkLabel_ReSetCoefs_LinkClicked");
+                // 按排布图或列表选择, then the first card of the layout.
+                Control picker = window.Controls.Find("uC_SelectOperatedArea_reSetCoefs", true).Single();
+                ((RadioButton)picker.Controls.Find("radioButton_topology", true).Single()).PerformClick();
+                RectangularGridLayout layout = picker.Controls.Find("rectangularGridLayout_scanBdLayout", true).OfType<RectangularGridLayout>().Single();
+                Assert.True(layout.AddOneSelectedGrid(layout.GridDic.Keys.First()));
 
-                        List<string> shown = new List<string>();
-                        bool stuck = false;
-                        DateTime end = DateTime.Now.AddSeconds(60);
-                        using (Timer boxes = new Timer { Interval = 100 })
-                        {
-                            boxes.Tick += (s, e) =>
-                            {
-                                Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
-                                {
-                                    shown.Add(b.Message);
-                                    b.DialogResult = DialogResult.Cancel;
-                                });
-                                if (DateTime.Now > end && !stuck)
-                                {
-                                    // Mono's modal loop of a window disposed inside it runs on until a WM_QUIT comes: one is
-                                    // posted to FormMain, on this thread.
-                                    stuck = true;
-                                    Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
-                                    typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-                                        .Invoke(null, new object[] { main.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
-                                }
-                            };
-                            boxes.Start();
-                            ((Button)window.Controls.Find("crystalButton_saveHW", true).Single()).PerformClick();
-                            DemoScreenConfig.WaitFor(() => shown.Count > 0 || stuck, 2800);
-                        }
-                        Assert.False(stuck, "固化's tip never ended");
-                        Assert.Contains(Assert.Single(shown), new[] { "固化成功!", "固化失败!" });
-                        Assert.Equal(0, File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, "Scanner", "0100"))[4]);
-                    }
-                    finally
+                List<string> shown = new List<string>();
+                bool stuck = false;
+                DateTime end = DateTime.Now.AddSeconds(60);
+                using (Timer boxes = new Timer { Interval = 100 })
+                {
+                    boxes.Tick += (s, e) =>
                     {
-                        window.Close();
-                    }
+                        Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
+                        {
+                            shown.Add(b.Message);
+                            b.DialogResult = DialogResult.Cancel;
+                        });
+                        if (DateTime.Now > end && !stuck)
+                        {
+                            // Mono's modal loop of a window disposed inside it runs on until a WM_QUIT comes: one is
+                            // posted to FormMain, on this thread.
+                            stuck = true;
+                            Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+                            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                                .Invoke(null, new object[] { main.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
+                        }
+                    };
+                    boxes.Start();
+                    ((Button)window.Controls.Find("crystalButton_saveHW", true).Single()).PerformClick();
+                    DemoScreenConfig.WaitFor(() => shown.Count > 0 || stuck, 2800);
                 }
+                Assert.False(stuck, "固化's tip never ended");
+                Assert.Contains(Assert.Single(shown), new[] { "固化成功!", "固化失败!" });
+                Assert.Equal(0, File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, "Scanner", "0100"))[4]);
             }, @"Scanner\200", @"Scanner\0100");
         }
     }

@@ -2,17 +2,13 @@ extern alias UI275;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Nova.GigabitController;
-using Nova.Windows.Forms;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
 using SyveTra.GigabitSystem.UI;
 using UI275::SyveTra.GigabitSystem.UI;
 using Tests.NovaGigabitController;
-using Tests.NovaGigabitController.MainWindowsB;
 using Xunit;
 
 namespace Tests.SyveTraGigabitSystemUI275
@@ -82,55 +78,24 @@ namespace Tests.SyveTraGigabitSystemUI275
         [Fact]
         public void FromDatabase_EnablesBrightDarkLineAndMultiLayer_OnTheDemoCard()
         {
-            const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
-            // The receiving card's list as the program starts (empty), whatever an earlier test left.
-            FieldInfo scanner = typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal").GetField("FunctionListScanner", BindingFlags.Static | BindingFlags.NonPublic);
-            scanner.SetValue(null, System.Activator.CreateInstance(scanner.FieldType));
-            MainWindowsBTests.WithShippedFlash(() =>
+            // The user's click on 上传系数 comes once the lists are in.
+            CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
             {
-                using (FormMain main = new FormMain())
-                {
-                    Assert.NotEqual(System.IntPtr.Zero, main.Handle);
-                    DemoScreenConfig.EnterDemo(main);
-                    typeof(FormMain).GetField("_softwareFont", Flags).SetValue(main, main.Font);
-                    main.AllCommPortLedDisplayDic = new Dictionary<string, List<ILEDDisplayInfo>> { { "COM99", new List<ILEDDisplayInfo> { DemoScreenConfig.TwoByOneScreen() } } };
-                    typeof(FormMain).GetField("_selectedPortName", Flags).SetValue(main, "COM99");
-                    typeof(FormMain).GetMethod("toolStripButton_correction_Click", Flags).Invoke(main, new object[] { null, System.EventArgs.Empty });
-                    Form window = DemoScreenConfig.Field<Form>(main, "_correctionFrm");
-                    try
-                    {
-                        // The lists are read off the window's thread; the user's click on 上传系数 comes once they are in.
-                        DemoScreenConfig.Pump(() => scanner.GetValue(null) is System.Collections.IDictionary list && list.Count > 0, 400);
-                        UC_CoefManagement page = window.Controls.OfType<UC_CoefManagement>().Single();
-                        typeof(UC_CoefManagement).GetMethod("linkLabel_resendCoef_LinkClicked", Flags).Invoke(page, new object[] { null, null });
-                        Application.DoEvents();
-                        Assert.True(window.Controls.Find("radioButton_BrightDarkLineDb", true).Single().Enabled);
-                        Assert.True(window.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single().Enabled);
+                CorrectionWindow.Click(page, "linkLabel_resendCoef_LinkClicked");
+                Assert.True(window.Controls.Find("radioButton_BrightDarkLineDb", true).Single().Enabled);
+                Assert.True(window.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single().Enabled);
 
-                        // 擦除或重载校正系数: its picker shows the selected port's screen (256 x 64), and 重载全灰阶系数 reaches the cards.
-                        typeof(UC_CoefManagement).GetMethod("linkLabel_eraseCoefs_LinkClicked", Flags).Invoke(page, new object[] { null, null });
-                        Application.DoEvents();
-                        Control picker = window.Controls.Find("uC_SelectOperatedArea_erasesCoefs", true).Single();
-                        Assert.Contains("256W", picker.Controls.Find("label_screenSize", true).Single().Text);
-                        List<string> shown = new List<string>();
-                        using (Timer boxes = new Timer { Interval = 100 })
-                        {
-                            boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
-                            {
-                                shown.Add(b.Controls.Find("lblMessage", true).Single().Text);
-                                b.Close();
-                            });
-                            boxes.Start();
-                            ((Button)window.Controls.Find("crystalButton_ReloadMultiLayerCorrectionCoefs", true).Single()).PerformClick();
-                            DemoScreenConfig.WaitFor(() => shown.Count > 0, 1200);
-                        }
-                        Assert.DoesNotContain(Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed"), shown);
-                    }
-                    finally
-                    {
-                        window.Close();
-                    }
+                // 擦除或重载校正系数: its picker shows the selected port's screen (256 x 64), and 重载全灰阶系数 reaches the cards.
+                CorrectionWindow.Click(page, "linkLabel_eraseCoefs_LinkClicked");
+                Control picker = window.Controls.Find("uC_SelectOperatedArea_erasesCoefs", true).Single();
+                Assert.Contains("256W", picker.Controls.Find("label_screenSize", true).Single().Text);
+                List<string> shown = new List<string>();
+                using (CorrectionWindow.AnsweringBoxes(shown))
+                {
+                    ((Button)window.Controls.Find("crystalButton_ReloadMultiLayerCorrectionCoefs", true).Single()).PerformClick();
+                    DemoScreenConfig.WaitFor(() => shown.Count > 0, 1200);
                 }
+                Assert.DoesNotContain(Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed"), shown);
             }, @"Scanner\200");
         }
     }
