@@ -289,7 +289,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Reads start at the cabinet's origin (0, 0). Only the rectangle's size is used
                 // here, not its X or Y inside the board.
-                readSucceed = CorrectionV4DBOperation.ReadCoefs(sb.MrvID, CoefType2.BrightCoefMultiLayer, 0, 0, selArea.SelectedRectInSB[0].Width,
+                readSucceed = CorrectionV4DBOperation.ReadCoefs(sb.MrvID, CoefType2.MultiLayerBrightCorrection, 0, 0, selArea.SelectedRectInSB[0].Width,
                     selArea.SelectedRectInSB[0].Height, out mutiCoef);
                 if (!readSucceed)
                 {
@@ -299,7 +299,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 ushort[] bright;
 
-                readSucceed = CorrectionV4DBOperation.ReadCoefs(sb.MrvID, CoefType2.BrightCoef, 0, 0, selArea.SelectedRectInSB[0].Width,
+                readSucceed = CorrectionV4DBOperation.ReadCoefs(sb.MrvID, CoefType2.CommonCorrection, 0, 0, selArea.SelectedRectInSB[0].Width,
                     selArea.SelectedRectInSB[0].Height, out bright);
                 if (!readSucceed)
                 {

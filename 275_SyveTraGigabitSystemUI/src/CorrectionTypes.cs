@@ -111,9 +111,6 @@ namespace SyveTra.GigabitSystem.UI
         /// 动态（自适应）校正；下一个编号
         /// </summary>
         DynamicCorrection = 9,
-        // Names the V4 coefficient database reads use for the brightness and multi-layer brightness coefficients.
-        BrightCoef = CommonCorrection,
-        BrightCoefMultiLayer = MultiLayerBrightCorrection,
     }
 
     public delegate void CoefTypeProcessingInfoEventHandler(object sender, CoefTypeProcessingInfoEventArgs e);

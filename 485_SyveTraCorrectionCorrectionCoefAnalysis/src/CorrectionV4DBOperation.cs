@@ -9,8 +9,8 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
 {
     /// <summary>
     /// V4 校正数据库（*.db）的操作：一次打开一个库，按屏/箱体ID读系数与多图层灰阶分层信息。
-    /// 库的格式与 CoefAnalysis 读的模组库相同（每个ID一张表，每行一类数据）；系数行以系数类型的名称命名，
-    /// 另有 "Width" 行（整数）给出该ID系数矩阵的宽度，每点的系数个数由数据量算出。
+    /// 库的格式与 CoefAnalysis 读的模组库相同（每个ID一张表，每行一类数据）；系数行以系数类型 CoefType 的名称命名，
+    /// 另有 "Width"、"Height" 行（整数）给出该ID系数矩阵的宽高，每点的系数个数由数据量除以宽×高算出。
     /// The layout is a placeholder, as in CoefAnalysis; so is the V4 test (a SQLite 3 file).
     /// </summary>
     public static class CorrectionV4DBOperation
@@ -25,6 +25,18 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
         private static readonly byte[] SQLiteHeader = Encoding.ASCII.GetBytes("SQLite format 3\0");
         private static readonly object s_lock = new object();
         private static CoefAnalysis s_db = null;
+
+        /// <summary>
+        /// The row GetDBInfo lists (under a CoefType name) for each CoefType2 (275) that is read; the page maps the
+        /// listed type to these (UC_CoefFromDB_New).
+        /// </summary>
+        private static readonly Dictionary<string, string> ListedRows = new Dictionary<string, string>
+        {
+            { "CommonCorrection", nameof(CoefType.common) },
+            { "LowLumCorrection", nameof(CoefType.lowlum) },
+            { "MultiLayerBrightCorrection", nameof(CoefType.MultiLayer) },
+            { "DynamicCorrection", nameof(CoefType.DynamicData) },
+        };
 
         /// <summary>
         /// 是否为V4数据库（SQLite 3 文件）
@@ -104,47 +116,28 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
                 {
                     return false;
                 }
-                ushort[] all = CoefAnalysis.ToUShorts(s_db.ReadBlob(id, coefType.ToString()));
-                int[] widthValue = CoefAnalysis.ToInts(s_db.ReadBlob(id, WidthName));
-                if (all == null || widthValue == null || widthValue.Length == 0 || widthValue[0] <= 0)
+                string row;
+                ushort[] all = CoefAnalysis.ToUShorts(s_db.ReadBlob(id, ListedRows.TryGetValue(coefType.ToString(), out row) ? row : coefType.ToString()));
+                long fullWidth = First(id, WidthName, 0);
+                long fullHeight = First(id, CoefAnalysis.HeightName, 0);
+                if (all == null || fullWidth <= 0 || fullHeight <= 0)
                 {
                     return false;
                 }
-                long fullWidth = widthValue[0];
-                return Crop(all, fullWidth, x, y, width, height, out coefs);
+                return Crop(all, fullWidth, fullHeight, x, y, width, height, out coefs);
             }
         }
 
         /// <summary>
-        /// 取出矩阵（宽 fullWidth，每点系数个数由数据量算出）中的一块区域
+        /// 取出矩阵（宽 fullWidth、高 fullHeight，每点系数个数由数据量算出）中的一块区域
         /// </summary>
-        internal static bool Crop(ushort[] all, long fullWidth, long x, long y, long width, long height, out ushort[] coefs)
+        internal static bool Crop(ushort[] all, long fullWidth, long fullHeight, long x, long y, long width, long height, out ushort[] coefs)
         {
             coefs = null;
-            if (x + width > fullWidth)
-            {
-                return false;
-            }
-            long pixelsPerRow = fullWidth;
-            long rows = all.Length == 0 ? 0 : all.Length / pixelsPerRow;
-            if (rows == 0)
-            {
-                return false;
-            }
-            // The coefficients per pixel follow from the data size; a matrix of one value per
-            // pixel gives 1, one of nine gives 9.
-            long fullHeight = 0;
-            long perPixel = 0;
-            for (long n = 1; n <= 64; n++)
-            {
-                if (all.Length % (fullWidth * n) == 0 && y + height <= all.Length / (fullWidth * n))
-                {
-                    perPixel = n;
-                    fullHeight = all.Length / (fullWidth * n);
-                    break;
-                }
-            }
-            if (perPixel == 0 || y + height > fullHeight)
+            // The coefficients per pixel follow from the data size and the matrix's size; a
+            // 256 x 128 matrix of nine values per pixel holds 256 x 128 x 9 values.
+            long perPixel = all.Length / (fullWidth * fullHeight);
+            if (x + width > fullWidth || y + height > fullHeight || perPixel == 0 || all.Length % (fullWidth * fullHeight) != 0)
             {
                 return false;
             }

@@ -71,8 +71,9 @@ namespace Tests.CorrectionCoefAnalysis
         public void V4ReadCoefsCutsTheAreaOutOfTheStoredMatrix()
         {
             // A 4 x 2 matrix with one value per pixel: row 0 is 0..3, row 1 is 10..13.
-            CreateDb(Tuple.Create("CAB1", "CommonCorrection", Bytes(new ushort[] { 0, 1, 2, 3, 10, 11, 12, 13 })),
-                     Tuple.Create("CAB1", CorrectionV4DBOperation.WidthName, BitConverter.GetBytes(4)));
+            CreateDb(Tuple.Create("CAB1", "common", Bytes(new ushort[] { 0, 1, 2, 3, 10, 11, 12, 13 })),
+                     Tuple.Create("CAB1", CorrectionV4DBOperation.WidthName, BitConverter.GetBytes(4)),
+                     Tuple.Create("CAB1", CoefAnalysis.HeightName, BitConverter.GetBytes(2)));
             Assert.True(CorrectionV4DBOperation.IsV4DB(_path));
             Assert.True(CorrectionV4DBOperation.OpenDB(_path));
 
