@@ -1,8 +1,12 @@
 extern alias UI275;
+using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Nova.Control;
 using SyveTra.CorrectionProtocol;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction;
@@ -97,6 +101,60 @@ namespace Tests.SyveTraGigabitSystemUI275
                 }
                 Assert.DoesNotContain(Frm_CorrectionConfig.GetLanguageInfo("GetScreenInfoFailed"), shown);
             }, @"Scanner\200");
+        }
+
+        /// <summary>
+        /// 上传系数 with a V4 coefficient database (a full-screen table, 256 x 64 pixels of 9 words, a 2047 diagonal, in
+        /// the layout 485's CorrectionV4DBOperation reads: rows Width, Height, DatabaseDBType and the coefficients under
+        /// the type's name the page lists, common), card (1,1) picked on the layout → 上传系数: the upload completes.
+        /// </summary>
+        [Fact]
+        public void V4Database_UploadsToCardOneOne()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "v4coefs_" + Guid.NewGuid().ToString("N") + ".db");
+            byte[] coefs = new byte[256 * 64 * 9 * 2];
+            for (int word = 0; word < coefs.Length / 2; word += word % 9 == 8 ? 1 : 4)
+            {
+                coefs[word * 2] = 0xFF;
+                coefs[word * 2 + 1] = 0x07;
+            }
+            using (var connection = new SQLiteConnection("Data Source=" + file))
+            {
+                connection.Open();
+                new SQLiteCommand("CREATE TABLE \"Screen1\" (Name TEXT, Data BLOB)", connection).ExecuteNonQuery();
+                foreach (var row in new[] { Tuple.Create("Width", BitConverter.GetBytes(256)), Tuple.Create("Height", BitConverter.GetBytes(64)),
+                    Tuple.Create("DatabaseDBType", BitConverter.GetBytes(1)), Tuple.Create("common", coefs) })
+                {
+                    var insert = new SQLiteCommand("INSERT INTO \"Screen1\" (Name, Data) VALUES (@n, @d)", connection);
+                    insert.Parameters.AddWithValue("@n", row.Item1);
+                    insert.Parameters.AddWithValue("@d", row.Item2);
+                    insert.ExecuteNonQuery();
+                }
+            }
+            SQLiteConnection.ClearAllPools();
+            CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
+            {
+                List<string> shown = new List<string>();
+                using (CorrectionWindow.AnsweringBoxes(shown))
+                {
+                    CorrectionWindow.Click(page, "linkLabel_resendCoef_LinkClicked");
+                    // 浏览 with the file picked: what crystalButton_openDB_Click does after its file dialog.
+                    UC_CoefFromDB_New source = CorrectionWindow.Descendants(window).OfType<UC_CoefFromDB_New>().Single();
+                    typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal").GetField("IsV4DB", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, true);
+                    typeof(UC_CoefFromDB_New).GetMethod("ImportV4DB", CorrectionWindow.Flags).Invoke(source, new object[] { file });
+                    Button next = (Button)window.Controls.Find("crystalButton_nextStep", true).Single(b => b.Parent is UC_UploadCoef);
+                    next.PerformClick();
+                    ((RadioButton)window.Controls.Find("radioButton_topology", true).Single(r => r.Visible)).Checked = true;
+                    RectangularGridLayout cards = CorrectionWindow.Descendants(window.Controls.Find("uc_DestSelect", true).Single()).OfType<RectangularGridLayout>().Single(c => c.Visible);
+                    cards.AddOneSelectedGrid(cards.GridDic.Values.Single(g => g.Region.X == 0).Key);
+                    next.PerformClick();
+                    DemoScreenConfig.WaitFor(() => window.Controls.Find("uc_StartUploadCoef", true).Single().Visible, 1200);
+                    ((Button)window.Controls.Find("crystalButton_uploadCoef", true).Single()).PerformClick();
+                    DemoScreenConfig.WaitFor(() => shown.Count > 0, 2400);
+                }
+                Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, shown);
+            }, @"Scanner\200");
+            File.Delete(file);
         }
     }
 }
