@@ -373,18 +373,22 @@ namespace SyveTra.GigabitSystem.UI
             var task = new System.Threading.Tasks.Task(() =>
             {
                 int readCount = 0;
-                foreach (ScanBoardRegionInfo sb in scanners)
+                ScanBoardRegionInfo sb;
+                // GetOneScreenScanners hands clones: the IDs go onto the screen's own cards (same index), and the picker is rebuilt from them.
+                for (int n = _ledDisplayInfo.GetFirstScanBoardInList(out sb); n != -1; n = _ledDisplayInfo.GetNextScanBoardInList(n, out sb))
                 {
                     Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo idInfo;
                     // A cabinet without a valid ID keeps what the display info had.
                     if (ReadCabinetIDFromHW(sb, out idInfo) && idInfo.IsValid)
                     {
+                        sb = _ledDisplayInfo[n];
                         sb.MrvID = idInfo.UserModeID;
                         sb.MrvIDObject = idInfo;
                         sb.IsHasMrvID = true;
                         readCount++;
                     }
                 }
+                ResetData();
                 this.Invoke(new Action(() => msgLabel.Text = readCount + "/" + scanners.Count));
                 CloseProcessForm(DialogResult.OK);
             });
