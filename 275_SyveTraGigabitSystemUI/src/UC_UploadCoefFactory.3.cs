@@ -129,7 +129,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
                 // Reads _correctionCoefDic[0][0], so key 0 must hold at least one BaseCoef.
-                // GetCoefs adds one only in Phylum operation mode.
+                // GetCoefs adds one only in Normal operation mode.
                 this.ConversionDIVModuleCoef();
             }
 
@@ -619,8 +619,8 @@ namespace SyveTra.GigabitSystem.UI
                 _isFastCoefNull = true;
                 return baseCoef.Value;
             }
-            // Outside Phylum mode the list stays empty.
-            if (CorrectionGlobal.ScreenOperationMode == CorrectionProtocol.ScreenOperationMode.Comb)
+            // Outside the mode the correction window sets (Normal) the list stays empty.
+            if (CorrectionGlobal.ScreenOperationMode == CorrectionProtocol.ScreenOperationMode.Normal)
             {
                 baseCoef.Value.Add(Get(upLoadScanBdInfo, new LedScreenInfo { lEDDisplayInfo = _ledDisplayInfo, screen = new OneScreenInfoOfSupperDisplay { CommPortName = _selectedPortName } }));
             }
