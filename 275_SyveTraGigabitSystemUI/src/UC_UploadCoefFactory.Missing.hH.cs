@@ -465,9 +465,81 @@ namespace SyveTra.GigabitSystem.UI
             ExportCabinetIDs(labMsg);
         }
 
+        /// <summary>
+        /// 导出全屏数据库文件：各箱体按其ID从箱体数据库（文件夹时为其中的“ID.db”）读整个箱体的系数，放在箱体在屏中的位置，
+        /// 写成一个全屏数据库（普通系数每个箱体都要有，低亮系数在每个箱体都有时写入）
+        /// </summary>
         private void crystalButton_ExportAllScreenData_Click(object sender, EventArgs e)
         {
-            ExportCabinetIDs(labMsgAllScreen);
+            List<ScanBoardRegionInfo> scanners;
+            if (!GetOneScreenScanners(_ledDisplayInfo, out scanners) || scanners.Count == 0)
+            {
+                ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("NotScreen"), "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                return;
+            }
+            string path = textBox_DbPathAllScreen.Text.Trim();
+            if (path.Length == 0)
+            {
+                ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("PleaseSelectModuleDBPath"), "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                return;
+            }
+            Point screenPos = _ledDisplayInfo.GetScreenPosition();
+            Size screenSize = _ledDisplayInfo.GetScreenSize();
+            var screenCoefs = new Dictionary<string, ushort[]>();
+            foreach (CoefType2 coefType in new[] { CoefType2.CommonCorrection, CoefType2.LowLumCorrection })
+            {
+                ushort[] screen = null;
+                foreach (ScanBoardRegionInfo sb in scanners)
+                {
+                    string file = checkBox_FolderAllScreen.Checked ? Path.Combine(path, sb.MrvID + ".db") : path;
+                    ushort[] coefs = ReadCabinetCoefs(file, sb.MrvID, coefType, new Rectangle(0, 0, sb.Width, sb.Height));
+                    if (coefs == null && coefType == CoefType2.CommonCorrection)
+                    {
+                        ShowCustomMessageBox(ParentForm, Frm_CorrectionConfig.GetLanguageInfo("GetDBFail") + " " + sb.MrvID, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                        return;
+                    }
+                    if (coefs == null)
+                    {
+                        screen = null;
+                        break;
+                    }
+                    int perPixel = coefs.Length / (sb.Width * sb.Height);
+                    screen = screen ?? new ushort[screenSize.Width * screenSize.Height * perPixel];
+                    for (int row = 0; row < sb.Height; row++)
+                    {
+                        Array.Copy(coefs, row * sb.Width * perPixel, screen, ((sb.Y - screenPos.Y + row) * screenSize.Width + sb.X - screenPos.X) * perPixel, sb.Width * perPixel);
+                    }
+                }
+                if (screen != null)
+                {
+                    screenCoefs.Add(coefType == CoefType2.CommonCorrection ? nameof(CoefType.common) : nameof(CoefType.lowlum), screen);
+                }
+            }
+            using (SaveFileDialog sfd = new SaveFileDialog())
+            {
+                string langContent;
+                if (!CustomTransform.GetLanguageString("AccessDatabase", Frm_CorrectionConfig.HsLangTable, out langContent))
+                {
+                    langContent = "校正数据库";
+                }
+                sfd.Filter = langContent + "|*.db";
+                if (sfd.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                bool res;
+                try
+                {
+                    CorrectionV4DBOperation.WriteScreenDB(sfd.FileName, Path.GetFileNameWithoutExtension(sfd.FileName), screenSize.Width, screenSize.Height, screenCoefs);
+                    res = true;
+                }
+                catch (Exception err)
+                {
+                    SystemLogCtrl.Error(err.Message);
+                    res = false;
+                }
+                labMsgAllScreen.Text = Frm_CorrectionConfig.GetLanguageInfo(res ? "ExportSuccess" : "ExportFail");
+            }
         }
 
         private void ExportCabinetIDs(Label msgLabel)

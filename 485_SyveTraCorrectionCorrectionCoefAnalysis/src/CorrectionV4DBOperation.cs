@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -221,6 +222,46 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
             {
                 s_db.CloseDataBase();
                 s_db = null;
+            }
+        }
+
+        /// <summary>
+        /// 写一个屏库（同名文件先删除）：一张以 id 为名的表，"DatabaseDBType" 行为 Screen，"Width"、"Height" 行与每类系数一行
+        /// （行名为 CoefType 名称，系数按行排列），即 GetDBInfo 与 ReadCoefs 读的格式
+        /// </summary>
+        public static void WriteScreenDB(string filePath, string id, int width, int height, Dictionary<string, ushort[]> coefs)
+        {
+            var rows = new Dictionary<string, byte[]>
+            {
+                { DatabaseDBTypeName, BitConverter.GetBytes((int)DatabaseDBType.Screen) },
+                { WidthName, BitConverter.GetBytes(width) },
+                { CoefAnalysis.HeightName, BitConverter.GetBytes(height) }
+            };
+            foreach (var coef in coefs)
+            {
+                byte[] data = new byte[coef.Value.Length * 2];
+                Buffer.BlockCopy(coef.Value, 0, data, 0, data.Length);
+                rows.Add(coef.Key, data);
+            }
+            File.Delete(filePath);
+            using (var connection = new SQLiteConnection(new SQLiteConnectionStringBuilder { DataSource = filePath }.ToString()))
+            {
+                connection.Open();
+                // The table name is an identifier, quoted as CoefAnalysis reads it; the values are parameters.
+                string table = "\"" + id.Replace("\"", "\"\"") + "\"";
+                using (var create = new SQLiteCommand("CREATE TABLE " + table + " (Name TEXT, Data BLOB)", connection))
+                {
+                    create.ExecuteNonQuery();
+                }
+                foreach (var row in rows)
+                {
+                    using (var insert = new SQLiteCommand("INSERT INTO " + table + " (Name, Data) VALUES (@name, @data)", connection))
+                    {
+                        insert.Parameters.AddWithValue("@name", row.Key);
+                        insert.Parameters.AddWithValue("@data", row.Value);
+                        insert.ExecuteNonQuery();
+                    }
+                }
             }
         }
     }
