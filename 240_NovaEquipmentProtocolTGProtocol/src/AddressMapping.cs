@@ -361,9 +361,9 @@ namespace Nova.Equipment.Protocol.TGProtocol
         public static readonly int AutobyteFrequency21Length = 1;
         public static readonly uint AutoScreenSettingAddr = 0x0010E000;
         public static readonly int AutoScreenSettingOccupancy = 1;
-        public static readonly uint AverMatrixAddr = 0x00110000;
-        // The averaged 3x3 matrix: nine 16-bit values, as the multi-batch page (291) reads it.
-        public static readonly int AverMatrixOccupancy = 18;
+        public static readonly uint AverMatrixAddr = 0x02000110;
+        // The area average: one pixel's 32 coefficient bytes, where 275's UC_CorrectionBase (first commit) reads it.
+        public static readonly int AverMatrixOccupancy = 32;
         public static readonly uint BackUpFileAddr = 0x00111000;
         public static readonly uint BackUpFileHeaderAddr = 0x00112000;
         public static readonly int BackUpFileHeaderAddrOccupancy = 0x00000001;

@@ -166,8 +166,8 @@ namespace SyveTra.GigabitSystem.UI
     {
         NormalRGBW,
         Balance,
-        // 视觉调节 (the pages' third algorithm; the enum's next value)
-        Visual,
+        // 视觉调节: the name the built adjust pages test for NormalRGBW
+        Visual = NormalRGBW,
     }
     public enum HelpLinkType
     {

@@ -715,7 +715,9 @@ namespace SyveTra.GigabitSystem.UI
                         Frm_MultiBatchControl.CommonData.StrTargetBatchName = cdex.StrTargetBatchName;
                         for (int i = 0; i < cdex.BatchNameList.Count; i++)
                         {
-                            dataGridView_BatchName.Rows.Add(cdex.BatchNameList[i]);
+                            DataGridViewRow row = new DataGridViewRow();
+                            row.CreateCells(dataGridView_BatchName, cdex.BatchNameList[i]);
+                            dataGridView_BatchName.Rows.Add(row);
                         }
                         if (dataGridView_BatchName.Rows.Count > 0)
                         {

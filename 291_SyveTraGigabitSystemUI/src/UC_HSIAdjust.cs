@@ -284,9 +284,6 @@ namespace SyveTra.GigabitSystem.UI
                 hsi.H = hScrollBar_RH.Value;
                 hsi.S = hScrollBar_RS.Value;
                 hsi.I = hScrollBar_RI.Value;
-                // Only Balance and Visual recompute the coefficients. Any other HsAdjustType
-                // accepts the value and updates label, box and stored value without touching
-                // _coef.
                 if (_hsAdjustType == HSAdjustType.Balance)
                 {
                     // On rejection the slider goes back to the last accepted value. That

@@ -423,8 +423,6 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
-                // When the adjust type is neither Balance nor Visual, no coefficient is recomputed
-                // but the new value is still accepted and shown.
                 label_RR.Text = hsBar.Value.ToString();
                 // The number box handler returns early here because _isChangeHscrollBar is set, so
                 // it neither writes back to the bar nor notifies.
