@@ -261,7 +261,9 @@ namespace Tests.NovaGigabitController.MenuJoins
         /// parameter table (0x01 on, 0x00 off: the box gives no correction type), and the window shows the card's
         /// state when it is opened again (it reads that byte as it opens: on only when it is 1); 下一步 lists both batches,
         /// the batch page's region button opens the region picker (291 Frm_ScreenAreaAcquirer) on the screen, and with a
-        /// card and readings per batch 下一步 reads the cards' average (its area operation reaches the card).
+        /// card and readings per batch 下一步 reads the cards' average and, with the one a card would give (2047 on the
+        /// diagonal at 0x02000110, Scanner 200's 0x110), sets each batch's matrix (area operation 1) and shows 观看初调效果;
+        /// the batches 导出 wrote are listed again by 导入 in a window opened afresh, with its one message (加载配置完成!).
         /// </summary>
         [Fact]
         public void MultiBatchBox_SwitchesTheCardsCorrection()
@@ -274,6 +276,10 @@ namespace Tests.NovaGigabitController.MenuJoins
             List<string> headers = new List<string>();
             List<string> batchNames = new List<string>();
             byte[] areaOperation = null;
+            bool viewShown = false;
+            string file = Path.Combine(Path.GetTempPath(), "MenuJoinTests_" + Guid.NewGuid().ToString("N") + ".xml");
+            List<string> boxesShown = new List<string>();
+            List<string> imported = new List<string>();
             MainWindowsB.MainWindowsBTests.WithShippedFlash(() =>
             {
                 foreach (bool on in new[] { true, false })
@@ -290,11 +296,32 @@ namespace Tests.NovaGigabitController.MenuJoins
                 // 下一步 to the batch page lists both batches. Each gets a region through its region button (添加区域, the
                 // region picker on the screen, 256 x 64): a card each, (1,1) and (1,2); and readings typed. 下一步 then reads
                 // the cards' average behind its progress box: the area operation (average, the area) at the receiving
-                // card's 0x01000024 (Scanner 0100 at 0x24). The picker's 添加成功 and the page's answer to the average
-                // (the demo card computes none) are answered by the timer.
+                // card's 0x01000024 (Scanner 0100 at 0x24); the demo card computes none, the test puts a card's there. The
+                // picker's 添加成功 is answered by the timer, which also names the file in 导出's and 导入's file dialog.
+                byte[] table = File.ReadAllBytes(card);
+                foreach (int cell in new[] { 0, 5, 10, 15 })
+                {
+                    table[0x110 + cell * 2] = 0xFF;
+                    table[0x110 + cell * 2 + 1] = 0x07;
+                }
+                File.WriteAllBytes(card, table);
                 using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 })
                 {
-                    DemoScreenConfig.AnswerNo(boxes);
+                    boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList().ForEach(f =>
+                    {
+                        if (f is Nova.Windows.Forms.CustomMessageBox)
+                        {
+                            boxesShown.Add(((Nova.Windows.Forms.CustomMessageBox)f).Message);
+                            f.DialogResult = DialogResult.Cancel;
+                        }
+                        else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                        {
+                            FileDialog dialog = (FileDialog)f.GetType().GetField("owner", Flags).GetValue(f);
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = file;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
+                        }
+                    });
+                    boxes.Start();
                     headers.Add(InMultiBatch(box =>
                     {
                         Form window = (Form)Get("_multiBatchControl");
@@ -322,20 +349,39 @@ namespace Tests.NovaGigabitController.MenuJoins
                                 page.GetType().GetMethod("textBox_GunValue_Validating", Flags).Invoke(page, new object[] { text, new System.ComponentModel.CancelEventArgs() });
                             }
                         }
+                        Control tool = Find<Control>(window, "uC_BatchSetting").Controls.Find("uC_ADEITool", true).Single();
+                        tool.GetType().GetMethod("toolStripButton_Export_Click", Flags).Invoke(tool, new object[] { null, EventArgs.Empty });
                         // Returns once the calculation has closed its progress box.
                         window.GetType().GetMethod("crystalButton_Next_Click", Flags).Invoke(window, new object[] { null, EventArgs.Empty });
+                        WaitFor(() => File.ReadAllBytes(areas)[0x24] == 0x01);
                         areaOperation = File.ReadAllBytes(areas).Skip(0x24).Take(9).ToArray();
+                        viewShown = Find<Control>(window, "uC_ViewInitResult").Visible;
                         return header;
                     }));
+                    InMultiBatch(box =>
+                    {
+                        Form window = (Form)Get("_multiBatchControl");
+                        window.GetType().GetMethod("crystalButton_Next_Click", Flags).Invoke(window, new object[] { null, EventArgs.Empty });
+                        boxesShown.Clear();
+                        Control tool = Find<Control>(window, "uC_BatchSetting").Controls.Find("uC_ADEITool", true).Single();
+                        tool.GetType().GetMethod("toolStripButton_Import_Click", Flags).Invoke(tool, new object[] { null, EventArgs.Empty });
+                        Application.DoEvents();
+                        imported.AddRange(Find<DataGridView>(window, "dataGridView_BatchName").Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].Value));
+                        return true;
+                    });
                 }
             }, @"Scanner\200", @"Scanner\0100");
+            File.Delete(file);
 
             Assert.Equal(new byte[] { 0x01, 0x00 }, written);
             Assert.Equal(new[] { true, false }, reopened);
             Assert.Equal(new[] { "样本批次1", "样本批次2" }, batchNames);
             Assert.Contains("256W", Assert.Single(headers));
-            // Each batch's card, the whole card: operation 0 (the average), x 0, y 0, width 128, height 64, low byte first.
-            Assert.Equal(new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x80, 0x00, 0x40, 0x00 }, areaOperation);
+            // Each batch's card, the whole card: operation 1 (its matrix), x 0, y 0, width 128, height 64, low byte first.
+            Assert.Equal(new byte[] { 0x01, 0x00, 0x00, 0x00, 0x00, 0x80, 0x00, 0x40, 0x00 }, areaOperation);
+            Assert.True(viewShown);
+            Assert.Equal(batchNames, imported);
+            Assert.Equal(new[] { "加载配置完成!" }, boxesShown);
         }
 
         private T InMultiBatch<T>(Func<CheckBox, T> act)

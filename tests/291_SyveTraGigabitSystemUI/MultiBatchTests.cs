@@ -103,9 +103,10 @@ namespace Tests.MultiBatch
         }
 
         [Fact]
-        public void RGBAdjust_VisualBar_RewritesThePrimarysDrive()
+        public void RGBAdjust_NormalRGBWBar_RewritesThePrimarysDrive()
         {
-            using (UC_RGBAdjust page = RgbPage(HSAdjustType.Visual, Unchanged()))
+            // NormalRGBW, as the batch adjustment page (UC_BatchNormalAdjust) sets it.
+            using (UC_RGBAdjust page = RgbPage(HSAdjustType.NormalRGBW, Unchanged()))
             {
                 Field<HScrollBar>(page, "hScrollBar_RG").Value = 300;
                 Assert.Equal(300, page.Coef.RedG);
