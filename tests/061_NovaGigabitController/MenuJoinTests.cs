@@ -298,12 +298,14 @@ namespace Tests.NovaGigabitController.MenuJoins
                 // the cards' average behind its progress box: the area operation (average, the area) at the receiving
                 // card's 0x01000024 (Scanner 0100 at 0x24); the demo card computes none, the test puts a card's there. The
                 // picker's 添加成功 is answered by the timer, which also names the file in 导出's and 导入's file dialog.
-                byte[] table = File.ReadAllBytes(card);
+                byte[] average = new byte[32];
                 foreach (int cell in new[] { 0, 5, 10, 15 })
                 {
-                    table[0x110 + cell * 2] = 0xFF;
-                    table[0x110 + cell * 2 + 1] = 0x07;
+                    average[cell * 2] = 0xFF;
+                    average[cell * 2 + 1] = 0x07;
                 }
+                byte[] table = File.ReadAllBytes(card);
+                Array.Copy(average, 0, table, 0x110, 32);
                 File.WriteAllBytes(card, table);
                 using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 })
                 {
