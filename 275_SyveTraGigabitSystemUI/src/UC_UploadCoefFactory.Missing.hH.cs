@@ -689,7 +689,10 @@ namespace SyveTra.GigabitSystem.UI
             _correctionCoefDic = new Dictionary<byte, List<BaseCoef>> { { 0, new List<BaseCoef> { coef } } };
 
             SetCorrectionModeSwitch(true);
+            // The coefficients read above go to the cards as they are (StableSingleCoefUploadAdjust), not read again from the database.
+            CorrectionGlobal.IsCorrectionCabinetUpload = true;
             CoefUpload(_correctionCoefDic, _coefUpload_CoefUploadPercentChanged, ResumeChanged, CoefUploadResultHandle, null);
+            CorrectionGlobal.IsCorrectionCabinetUpload = false;
             SetCorrectionModeSwitch(false);
         }
 
