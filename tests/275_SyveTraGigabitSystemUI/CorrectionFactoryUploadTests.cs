@@ -10,6 +10,7 @@ using Nova.Control;
 using SyveTra.GigabitSystem.Test;
 using UI275::SyveTra.GigabitSystem.UI;
 using Tests.NovaGigabitController;
+using Tests.NovaGigabitController.MainWindowsB;
 using Xunit;
 
 namespace Tests.SyveTraGigabitSystemUI275
@@ -19,8 +20,10 @@ namespace Tests.SyveTraGigabitSystemUI275
     {
         /// <summary>
         /// tool bar → correction → 上传系数(工厂使用) in demo mode on a 2 x 1 screen of COM99, a cabinet ID block in the
-        /// receiving card (Scanner 300 at 0x680: flag 05, a GUID, "CAB1" in UTF-16) and a cabinet database with table CAB1:
-        /// 回读全屏箱体ID, card (1,1), 上传系数 finds the card's coefficients by its ID and the upload ends with its message.
+        /// receiving card (Scanner 300 at 0x680: flag 05, a GUID, "CAB1" in UTF-16) and a cabinet database with table CAB1
+        /// in the layout 485's CorrectionV4DBOperation reads (rows common, 128 x 64 pixels of 9 words, Width and Height), the card's
+        /// 0x22A at 0x0F (uncompressed coefficients, base 0x07000000: Scanner 700): 回读全屏箱体ID, card (1,1), 上传系数
+        /// sends the coefficients read by the card's ID, and the upload ends with its success message.
         /// </summary>
         [Fact]
         public void UploadCoef_AfterReadingTheCabinetIDs_FindsTheCardsDatabase()
@@ -30,12 +33,8 @@ namespace Tests.SyveTraGigabitSystemUI275
             {
                 connection.Open();
                 new SQLiteCommand("CREATE TABLE CAB1 (Name TEXT, Data BLOB)", connection).ExecuteNonQuery();
-                // The reader names the row by the coefficient type (CoefType2's name; its aliases can give another).
-                var rows = new Dictionary<string, byte[]> { { "Width", BitConverter.GetBytes(128) } };
-                foreach (string name in new[] { "CommonCorrection", UI275::SyveTra.GigabitSystem.UI.CoefType2.CommonCorrection.ToString() })
-                {
-                    rows[name] = Enumerable.Repeat(new byte[] { 0x00, 0x10 }, 128 * 128).SelectMany(b => b).ToArray();
-                }
+                var rows = new Dictionary<string, byte[]> { { "Width", BitConverter.GetBytes(128) }, { "Height", BitConverter.GetBytes(64) },
+                    { "common", Enumerable.Repeat(new byte[] { 0x34, 0x02 }, 128 * 64 * 9).SelectMany(b => b).ToArray() } };
                 foreach (var row in rows)
                 {
                     var insert = new SQLiteCommand("INSERT INTO CAB1 (Name, Data) VALUES (@n, @d)", connection);
@@ -45,35 +44,41 @@ namespace Tests.SyveTraGigabitSystemUI275
                 }
             }
             SQLiteConnection.ClearAllPools();
+            string coefFlash = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\700");
             try
             {
-                CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
+                MainWindowsBTests.WithShippedFlash(() =>
                 {
-                    byte[] block = new byte[0x680 + 81];
-                    for (int i = 0; i < 0x680; i++) block[i] = 0xFF;
-                    block[0x680] = 0x05;
-                    Guid.NewGuid().ToByteArray().CopyTo(block, 0x681);
-                    Encoding.Unicode.GetBytes("CAB1").CopyTo(block, 0x691);
-                    File.WriteAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\300"), block);
-
-                    CorrectionWindow.Click(page, "linkLabel_FactoryUploadCoef_LinkClicked");
-                    Control factory = DemoScreenConfig.Field<Control>(page, "_ucUploadCoefFactory");
-                    List<string> shown = new List<string>();
-                    using (CorrectionWindow.AnsweringBoxes(shown))
+                    string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+                    byte[] parameters = File.ReadAllBytes(card);
+                    parameters[0x22A] = 0x0F;
+                    File.WriteAllBytes(card, parameters);
+                    CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
                     {
-                        ((Button)factory.Controls.Find("crystalButton_ReadMrvID", true).Single()).PerformClick();
-                        DemoScreenConfig.WaitFor(() => factory.Controls.Find("labMsg", true).Single().Text == "2/2");
-                        factory.Controls.Find("textBox_DbPath", true).Single().Text = db;
-                        RectangularGridLayout grid = CorrectionWindow.Descendants(factory).OfType<RectangularGridLayout>().First(g => g.Visible);
-                        grid.AddOneSelectedGrid(grid.GridDic.Values.Where(g => g.GridIsValid).OrderBy(g => g.Region.Y).ThenBy(g => g.Region.X).First().Key);
-                        ((Button)factory.Controls.Find("crystalButton_uploadCoef", true).Single()).PerformClick();
-                        DemoScreenConfig.WaitFor(() => shown.Count > 0, 1200);
-                    }
-                    // The upload's own end (CoefUploadResultHandle): success, or its failure box while the stable upload
-                    // still stops further on (issue 124's coefficient type names); not GetDBFail before it starts.
-                    string failed = Frm_CorrectionConfig.GetLanguageInfo("Upload") + " " + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "!";
-                    Assert.Contains(shown.Single(), new[] { Frm_CorrectionConfig.GetLanguageInfo("CofeLoadOK"), failed });
-                }, @"Scanner\200", @"Scanner\300");
+                        byte[] block = new byte[0x680 + 81];
+                        for (int i = 0; i < 0x680; i++) block[i] = 0xFF;
+                        block[0x680] = 0x05;
+                        Guid.NewGuid().ToByteArray().CopyTo(block, 0x681);
+                        Encoding.Unicode.GetBytes("CAB1").CopyTo(block, 0x691);
+                        File.WriteAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\300"), block);
+
+                        CorrectionWindow.Click(page, "linkLabel_FactoryUploadCoef_LinkClicked");
+                        Control factory = DemoScreenConfig.Field<Control>(page, "_ucUploadCoefFactory");
+                        List<string> shown = new List<string>();
+                        using (CorrectionWindow.AnsweringBoxes(shown))
+                        {
+                            ((Button)factory.Controls.Find("crystalButton_ReadMrvID", true).Single()).PerformClick();
+                            DemoScreenConfig.WaitFor(() => factory.Controls.Find("labMsg", true).Single().Text == "2/2");
+                            factory.Controls.Find("textBox_DbPath", true).Single().Text = db;
+                            RectangularGridLayout grid = CorrectionWindow.Descendants(factory).OfType<RectangularGridLayout>().First(g => g.Visible);
+                            grid.AddOneSelectedGrid(grid.GridDic.Values.Where(g => g.GridIsValid).OrderBy(g => g.Region.Y).ThenBy(g => g.Region.X).First().Key);
+                            ((Button)factory.Controls.Find("crystalButton_uploadCoef", true).Single()).PerformClick();
+                            DemoScreenConfig.WaitFor(() => shown.Count > 0, 1200);
+                        }
+                        Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("CofeLoadOK") }, shown);
+                        Assert.Contains((byte)0x34, File.ReadAllBytes(coefFlash));
+                    });
+                }, @"Scanner\200", @"Scanner\300", @"Scanner\700");
             }
             finally
             {
