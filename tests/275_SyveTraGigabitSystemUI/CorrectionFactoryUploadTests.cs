@@ -70,7 +70,8 @@ namespace Tests.SyveTraGigabitSystemUI275
                             ((Button)factory.Controls.Find("crystalButton_ReadMrvID", true).Single()).PerformClick();
                             DemoScreenConfig.WaitFor(() => factory.Controls.Find("labMsg", true).Single().Text == "2/2");
                             factory.Controls.Find("textBox_DbPath", true).Single().Text = db;
-                            RectangularGridLayout grid = CorrectionWindow.Descendants(factory).OfType<RectangularGridLayout>().First(g => g.Visible);
+                            ((RadioButton)factory.Controls.Find("radioButton_topology", true).Single()).Checked = true;
+                            RectangularGridLayout grid = CorrectionWindow.Descendants(factory).OfType<RectangularGridLayout>().Single(g => g.Visible);
                             grid.AddOneSelectedGrid(grid.GridDic.Values.Where(g => g.GridIsValid).OrderBy(g => g.Region.Y).ThenBy(g => g.Region.X).First().Key);
                             ((Button)factory.Controls.Find("crystalButton_uploadCoef", true).Single()).PerformClick();
                             DemoScreenConfig.WaitFor(() => shown.Count > 0, 1200);
