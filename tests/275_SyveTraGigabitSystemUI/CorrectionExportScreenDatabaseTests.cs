@@ -106,18 +106,7 @@ namespace Tests.SyveTraGigabitSystemUI275
         {
             byte[] data = new byte[coefs.Length * 2];
             Buffer.BlockCopy(coefs, 0, data, 0, data.Length);
-            using (var connection = new SQLiteConnection("Data Source=" + path))
-            {
-                connection.Open();
-                new SQLiteCommand("CREATE TABLE \"" + id + "\" (Name TEXT, Data BLOB)", connection).ExecuteNonQuery();
-                foreach (var row in new Dictionary<string, byte[]> { { "common", data }, { "Width", BitConverter.GetBytes(128) }, { "Height", BitConverter.GetBytes(128) } })
-                {
-                    var insert = new SQLiteCommand("INSERT INTO \"" + id + "\" (Name, Data) VALUES (@n, @d)", connection);
-                    insert.Parameters.AddWithValue("@n", row.Key);
-                    insert.Parameters.AddWithValue("@d", row.Value);
-                    insert.ExecuteNonQuery();
-                }
-            }
+            CorrectionWindow.WriteV4Table(path, id, new Dictionary<string, byte[]> { { "common", data }, { "Width", BitConverter.GetBytes(128) }, { "Height", BitConverter.GetBytes(128) } });
         }
     }
 }

@@ -1,7 +1,6 @@
 extern alias UI275;
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -29,21 +28,8 @@ namespace Tests.SyveTraGigabitSystemUI275
         public void UploadCoef_AfterReadingTheCabinetIDs_FindsTheCardsDatabase()
         {
             string db = Path.Combine(Path.GetTempPath(), "cabinet_" + Guid.NewGuid().ToString("N") + ".db");
-            using (var connection = new SQLiteConnection("Data Source=" + db))
-            {
-                connection.Open();
-                new SQLiteCommand("CREATE TABLE CAB1 (Name TEXT, Data BLOB)", connection).ExecuteNonQuery();
-                var rows = new Dictionary<string, byte[]> { { "Width", BitConverter.GetBytes(128) }, { "Height", BitConverter.GetBytes(64) },
-                    { "common", Enumerable.Repeat(new byte[] { 0x34, 0x02 }, 128 * 64 * 9).SelectMany(b => b).ToArray() } };
-                foreach (var row in rows)
-                {
-                    var insert = new SQLiteCommand("INSERT INTO CAB1 (Name, Data) VALUES (@n, @d)", connection);
-                    insert.Parameters.AddWithValue("@n", row.Key);
-                    insert.Parameters.AddWithValue("@d", row.Value);
-                    insert.ExecuteNonQuery();
-                }
-            }
-            SQLiteConnection.ClearAllPools();
+            CorrectionWindow.WriteV4Table(db, "CAB1", new Dictionary<string, byte[]> { { "Width", BitConverter.GetBytes(128) }, { "Height", BitConverter.GetBytes(64) },
+                { "common", Enumerable.Repeat(new byte[] { 0x34, 0x02 }, 128 * 64 * 9).SelectMany(b => b).ToArray() } });
             string coefFlash = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\700");
             try
             {

@@ -1,7 +1,6 @@
 extern alias UI275;
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -118,20 +117,8 @@ namespace Tests.SyveTraGigabitSystemUI275
                 coefs[word * 2] = 0xFF;
                 coefs[word * 2 + 1] = 0x07;
             }
-            using (var connection = new SQLiteConnection("Data Source=" + file))
-            {
-                connection.Open();
-                new SQLiteCommand("CREATE TABLE \"Screen1\" (Name TEXT, Data BLOB)", connection).ExecuteNonQuery();
-                foreach (var row in new[] { Tuple.Create("Width", BitConverter.GetBytes(256)), Tuple.Create("Height", BitConverter.GetBytes(64)),
-                    Tuple.Create("DatabaseDBType", BitConverter.GetBytes(1)), Tuple.Create("common", coefs) })
-                {
-                    var insert = new SQLiteCommand("INSERT INTO \"Screen1\" (Name, Data) VALUES (@n, @d)", connection);
-                    insert.Parameters.AddWithValue("@n", row.Item1);
-                    insert.Parameters.AddWithValue("@d", row.Item2);
-                    insert.ExecuteNonQuery();
-                }
-            }
-            SQLiteConnection.ClearAllPools();
+            CorrectionWindow.WriteV4Table(file, "Screen1", new Dictionary<string, byte[]> { { "Width", BitConverter.GetBytes(256) }, { "Height", BitConverter.GetBytes(64) },
+                { "DatabaseDBType", BitConverter.GetBytes(1) }, { "common", coefs } });
             CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
             {
                 List<string> shown = new List<string>();

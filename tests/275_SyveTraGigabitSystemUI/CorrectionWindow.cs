@@ -1,6 +1,7 @@
 extern alias UI275;
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -81,6 +82,24 @@ namespace Tests.SyveTraGigabitSystemUI275
             });
             boxes.Start();
             return boxes;
+        }
+
+        /// <summary>A V4 coefficient database in the layout 485's CorrectionV4DBOperation reads: one table, a row a name.</summary>
+        internal static void WriteV4Table(string path, string table, IEnumerable<KeyValuePair<string, byte[]>> rows)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + path))
+            {
+                connection.Open();
+                new SQLiteCommand("CREATE TABLE \"" + table + "\" (Name TEXT, Data BLOB)", connection).ExecuteNonQuery();
+                foreach (var row in rows)
+                {
+                    var insert = new SQLiteCommand("INSERT INTO \"" + table + "\" (Name, Data) VALUES (@n, @d)", connection);
+                    insert.Parameters.AddWithValue("@n", row.Key);
+                    insert.Parameters.AddWithValue("@d", row.Value);
+                    insert.ExecuteNonQuery();
+                }
+            }
+            SQLiteConnection.ClearAllPools();
         }
 
         internal static IEnumerable<Control> Descendants(Control parent)
