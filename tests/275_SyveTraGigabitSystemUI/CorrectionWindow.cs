@@ -26,6 +26,29 @@ namespace Tests.SyveTraGigabitSystemUI275
         /// <summary>Runs act on FormMain, the correction window and its coefficient page, then closes the window.</summary>
         internal static void Open(Action<FormMain, Form, UC_CoefManagement> act, params string[] shippedFlash)
         {
+            // Mono's WindowsFormsSynchronizationContext posts to one control, made on the first thread of the test host
+            // that made a control; a test run on another pool thread never gets those posts (a BackgroundWorker's
+            // completed handler, which closes 上传系数's fetch box). While the window is open they come to this thread, the
+            // program's one UI thread.
+            FieldInfo posts = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            object earlier = posts?.GetValue(null);
+            using (Control thisThread = new Control())
+            {
+                thisThread.CreateControl();
+                posts?.SetValue(null, thisThread);
+                try
+                {
+                    OpenOnThisThread(act, shippedFlash);
+                }
+                finally
+                {
+                    posts?.SetValue(null, earlier);
+                }
+            }
+        }
+
+        private static void OpenOnThisThread(Action<FormMain, Form, UC_CoefManagement> act, string[] shippedFlash)
+        {
             MainWindowsBTests.WithShippedFlash(() =>
             {
                 using (FormMain main = new FormMain())
