@@ -511,20 +511,22 @@ namespace SyveTra.GigabitSystem.UI
         private void bWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // The progress text and the disable are queued onto the control's thread with
-            // BeginInvoke before the fetch starts, so the completed handler's close is queued after
-            // the show (queued from a thread of its own, a quick fetch's close could come first and
-            // leave the dialog up for ever). BeginInvoke needs a created handle, so without one
+            // BeginInvoke, and this method does not wait for them. The fetch below can therefore
+            // start before the dialog is shown. BeginInvoke needs a created handle, so without one
             // the disable and dialog are skipped entirely.
-            if (this.IsHandleCreated)
+            new Thread(() =>
             {
-                this.BeginInvoke(new Action(() =>
+                if (this.IsHandleCreated)
                 {
-                    // The whole control is disabled during the fetch and re-enabled only by
-                    // the queued action in the completed handler.
-                    this.Enabled = false;
-                    SetProcCtrlText(Frm_CorrectionConfig.GetLanguageInfo("ObtainNow") + CorrectionGlobal.GetTipTag() + Frm_CorrectionConfig.GetLanguageInfo("CoefPleaseWait"));
-                }));
-            }
+                    this.BeginInvoke(new Action(() =>
+                    {
+                        // The whole control is disabled during the fetch and re-enabled only by
+                        // the queued action in the completed handler.
+                        this.Enabled = false;
+                        SetProcCtrlText(Frm_CorrectionConfig.GetLanguageInfo("ObtainNow") + CorrectionGlobal.GetTipTag() + Frm_CorrectionConfig.GetLanguageInfo("CoefPleaseWait"));
+                    }));
+                }
+            }).Start();
             try
             {
                 if (CorrectionGlobal.CorrectionCoefType == CoefType2.MultiLayerBrightCorrection)
