@@ -591,10 +591,6 @@ namespace SyveTra.GigabitSystem.Common
         SubPixel = 11,
         // Names the hub part (350) uses; no code for them was found, so they are numbered apart from the codes above.
         IntensityCorrectCoef = 0x10,
-        // Names the coefficient controller (204) uses: the luminance (common), low-luminance and multi-layer coefficients.
-        BYLUMINANCE = common,
-        LOWLUM = lowlum,
-        MULTILAYER = MultiLayer,
         // The correction UI (275): full-grey-scale (dynamic) coefficients, the low-grey correction switch types and
         // solidify commands of its online correction, chroma, accurate-compensation and whole-screen coefficients;
         // no code for them in the tree, so they are numbered apart (0x4300 block).

@@ -235,7 +235,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
                     }
                     // Low-luminance coefficients need an extra apply step after the reload has
                     // been sent to every board.
-                    if (coef == CoefType.LOWLUM)
+                    if (coef == CoefType.lowlum)
                     {
                         // Only the last board in the list is polled, on the assumption that once
                         // it is idle the earlier boards are idle too.
@@ -368,13 +368,13 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             byte[] commandData = null;
             // Any CoefType other than these three leaves commandData null, and CommonSendCommand
             // would then throw on data.Length.
-            if (coef == CoefType.BYLUMINANCE)
+            if (coef == CoefType.common)
             {
                 addr = SelectFlashCommonAddr;
                 strTag = SelectFlashCommonTag;
                 commandData = Command0;
             }
-            else if (coef == CoefType.LOWLUM)
+            else if (coef == CoefType.lowlum)
             {
                 // Low luminance uses the same address as common and is told apart only by the
                 // Command5 payload.
@@ -382,7 +382,7 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
                 strTag = SelectFlashLowlumTag;
                 commandData = Command5;
             }
-            else if (coef == CoefType.MULTILAYER)
+            else if (coef == CoefType.MultiLayer)
             {
                 addr = SelectFlashMultiLayerAddr;
                 strTag = SelectFlashMultiLayerTag;
@@ -402,20 +402,20 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             int addr = 0;
             string strTag = string.Empty;
             byte[] commandData = null;
-            if (coef == CoefType.BYLUMINANCE)
+            if (coef == CoefType.common)
             {
                 addr = SelectScannerCommonAddr;
                 strTag = SelectScannerCommonTag;
                 commandData = Command0;
             }
-            else if (coef == CoefType.LOWLUM)
+            else if (coef == CoefType.lowlum)
             {
                 // Same address as common; only the payload differs.
                 addr = SelectScannerLowlumAddr;
                 strTag = SelectScannerLowlumTag;
                 commandData = Command5;
             }
-            else if (coef == CoefType.MULTILAYER)
+            else if (coef == CoefType.MultiLayer)
             {
                 addr = SelectScannerMultiLayerAddr;
                 strTag = SelectScannerMultiLayerTag;
@@ -448,20 +448,20 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             int addr = 0;
             string strTag = string.Empty;
             byte[] commandData = null;
-            if (coef == CoefType.BYLUMINANCE)
+            if (coef == CoefType.common)
             {
                 addr = SaveFlashCommonAddr;
                 strTag = SaveFlashCommonTag;
                 commandData = Command0;
             }
-            else if (coef == CoefType.LOWLUM)
+            else if (coef == CoefType.lowlum)
             {
                 // Same address as common; the payload decides which coefficient set is written.
                 addr = SaveFlashLowlumAddr;
                 strTag = SaveFlashLowlumTag;
                 commandData = Command5;
             }
-            else if (coef == CoefType.MULTILAYER)
+            else if (coef == CoefType.MultiLayer)
             {
                 addr = SaveFlashMultiLayerAddr;
                 strTag = SaveFlashMultiLayerTag;
@@ -481,19 +481,19 @@ namespace SyveTra.GigabitSystem.Correction.CoefficientOperate
             int addr = 0;
             string strTag = string.Empty;
             byte[] commandData = null;
-            if (coef == CoefType.BYLUMINANCE)
+            if (coef == CoefType.common)
             {
                 addr = SaveScannerCommonAddr;
                 strTag = SaveScannerCommonTag;
                 commandData = Command0;
             }
-            else if (coef == CoefType.LOWLUM)
+            else if (coef == CoefType.lowlum)
             {
                 addr = SaveScannerLowlumAddr;
                 strTag = SaveScannerLowlumTag;
                 commandData = Command5;
             }
-            else if (coef == CoefType.MULTILAYER)
+            else if (coef == CoefType.MultiLayer)
             {
                 addr = SaveScannerMultiLayerAddr;
                 strTag = SaveScannerMultiLayerTag;
