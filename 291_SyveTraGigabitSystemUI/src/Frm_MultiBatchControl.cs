@@ -407,6 +407,11 @@ namespace SyveTra.GigabitSystem.UI
                     case OpreType.File:
                         {
                             // 拿文件的结果继续操作
+                            // The file's areas on the screen, as the batch page works them out.
+                            foreach (string batchName in CommonData.BatchSData.Keys)
+                            {
+                                uC_BatchSetting.RecomputeSSAinfo(new UC_PixelSelect(), batchName);
+                            }
                             this.uC_UsingAjustResult.Visible = true;
                             _currentViewType = CurrentViewType.UsingAdjustResult;
                             this.crystalButton_Back.Visible = true;

@@ -902,7 +902,8 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
                 string currentIndex = string.Empty;
-                // MultiSelect is off for this grid, so this loop handles at most one row.
+                // MultiSelect is off for this grid, yet under Mono the row the Remove makes current
+                // stays selected beside Rows[0], so the loop stops after the selected row.
                 for (int i = 0; i < dataGridView_BatchName.SelectedRows.Count; i++)
                 {
                     currentIndex = dataGridView_BatchName.SelectedRows[i].Cells["Column_Name"].Value.ToString();
@@ -962,6 +963,7 @@ namespace SyveTra.GigabitSystem.UI
                         Frm_MultiBatchControl.CommonData.StrTargetBatchName="";
                         Frm_MultiBatchControl.CommonData.IsHasTarget = false;
                     }
+                    break;
                 }
             }
         }
@@ -1386,7 +1388,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         /// <param name="uc_pixelSelect">UC_PixelSelect 用户控件</param>
         /// <param name="strSelectBatchName">批次名称</param>
-        private void RecomputeSSAinfo(UC_PixelSelect uc_pixelSelect, string strSelectBatchName)
+        internal void RecomputeSSAinfo(UC_PixelSelect uc_pixelSelect, string strSelectBatchName)
         {
             // Rebuilds the whole area list of the batch from every stored region, using one
             // UC_PixelSelect for all of them. The control is disposed at the end, so callers must

@@ -379,6 +379,11 @@ namespace SyveTra.GigabitSystem.UI
                 Frm_MultiBatchControl.CommonData.BatchNameList.Add(_colorGamutInfo.DicBatchName[nBatchNum]);
                 Frm_MultiBatchControl.CommonData.CurrentBatchNum.Add(_colorGamutInfo.DicBatchName[nBatchNum], nBatchNum);
             }
+            // Each batch's area as the file holds it, under the batch's name, for the result page.
+            foreach (int nBatchNum in _colorGamutInfo.BatchSData.Keys)
+            {
+                Frm_MultiBatchControl.CommonData.BatchSData[_colorGamutInfo.DicBatchName[nBatchNum]] = new List<BatchStateData> { _colorGamutInfo.BatchSData[nBatchNum] };
+            }
 
             Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef.Clear();
             Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef.Clear();

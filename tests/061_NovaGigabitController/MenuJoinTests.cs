@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Nova.GigabitController;
+using Nova.Message.Common;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.Test;
 using SyveTra.GigabitSystem.UI.BitErrorRateDetection;
@@ -307,23 +308,8 @@ namespace Tests.NovaGigabitController.MenuJoins
                 byte[] table = File.ReadAllBytes(card);
                 Array.Copy(average, 0, table, 0x110, 32);
                 File.WriteAllBytes(card, table);
-                using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 })
+                Answering(DialogResult.Cancel, file, boxesShown, () =>
                 {
-                    boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList().ForEach(f =>
-                    {
-                        if (f is Nova.Windows.Forms.CustomMessageBox)
-                        {
-                            boxesShown.Add(((Nova.Windows.Forms.CustomMessageBox)f).Message);
-                            f.DialogResult = DialogResult.Cancel;
-                        }
-                        else if (f.GetType().DeclaringType == typeof(CommonDialog))
-                        {
-                            FileDialog dialog = (FileDialog)f.GetType().GetField("owner", Flags).GetValue(f);
-                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = file;
-                            ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
-                        }
-                    });
-                    boxes.Start();
                     headers.Add(InMultiBatch(box =>
                     {
                         Form window = (Form)Get("_multiBatchControl");
@@ -371,7 +357,7 @@ namespace Tests.NovaGigabitController.MenuJoins
                         imported.AddRange(Find<DataGridView>(window, "dataGridView_BatchName").Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].Value));
                         return true;
                     });
-                }
+                });
             }, @"Scanner\200", @"Scanner\0100");
             File.Delete(file);
 
@@ -384,6 +370,108 @@ namespace Tests.NovaGigabitController.MenuJoins
             Assert.True(viewShown);
             Assert.Equal(batchNames, imported);
             Assert.Equal(new[] { "加载配置完成!" }, boxesShown);
+        }
+
+        /// <summary>
+        /// 应用调节文件 with a gamut file of two batches, the screen's two cards (an area and coefficients each): 下一步
+        /// goes to 调节结果应用, which writes each batch's matrix (area operation 1) to its card, Scanner 0100 at 0x24.
+        /// </summary>
+        [Fact]
+        public void MultiBatchFile_WritesEachBatchsMatrixToItsCard()
+        {
+            string areas = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\0100");
+            string file = Path.Combine(Path.GetTempPath(), "MenuJoinTests_" + Guid.NewGuid().ToString("N") + ".lxy");
+            Nova.Correct.ColorGamutInfo.ColorGamutInfo info = new Nova.Correct.ColorGamutInfo.ColorGamutInfo();
+            for (int i = 0; i < 2; i++)
+            {
+                info.DicBatchName[i] = "样本批次" + (i + 1);
+                info.ExtendCoefResult[i] = new CoefficientAdjustment.CommonData.Coefficient { redRCoef = 1000 + 500 * i, greenGCoef = 2048, blueBCoef = 2048 };
+                info.BatchSData[i] = new SyveTra.GigabitSystem.UI.BatchStateData
+                {
+                    SerialPort = "COM99", StartX = 128 * i, SelectWidth = 128, SelectHeight = 64, AllScreenSize = new System.Drawing.Size(256, 64),
+                };
+            }
+            using (FileStream stream = File.Create(file))
+            {
+                new System.Xml.Serialization.XmlSerializer(info.GetType()).Serialize(stream, info);
+            }
+            // The card's area operation before 下一步 and after each package the demo controller handles.
+            List<string> operations = new List<string>();
+            CompletePackageRequestEventHandler seen = (s, e) =>
+            {
+                string operation = BitConverter.ToString(File.ReadAllBytes(areas), 0x24, 13);
+                if (operations.LastOrDefault() != operation)
+                {
+                    operations.Add(operation);
+                }
+            };
+            MainWindowsB.MainWindowsBTests.WithShippedFlash(() => Answering(DialogResult.OK, file, new List<string>(), () => InMultiBatch(box =>
+            {
+                Form window = (Form)Get("_multiBatchControl");
+                Control page = Find<Control>(window, "uC_OpertionColorimiter");
+                Find<RadioButton>(window, "radioButton_ImpoutForFile").PerformClick();
+                page.GetType().GetMethod("crystalButton_ImputToFile_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+                seen(null, null);
+                ((LCTServerProxyTest)_main.Proxy).BroadcastRecvedReplyEvent1 += seen;
+                window.GetType().GetMethod("crystalButton_Next_Click", Flags).Invoke(window, new object[] { null, EventArgs.Empty });
+                WaitFor(() => operations.Count >= 3);
+                ((LCTServerProxyTest)_main.Proxy).BroadcastRecvedReplyEvent1 -= seen;
+                return true;
+            })), @"Scanner\0100");
+            File.Delete(file);
+
+            // Operation 1, x 0, y 0, width 128, height 64, then the red drive of batch 1 (1000), then of batch 2 (1500).
+            Assert.Equal(new[] { "01-00-00-00-00-80-00-40-00-E8-03-00-00", "01-00-00-00-00-80-00-40-00-DC-05-00-00" }, operations.Skip(1));
+        }
+
+        /// <summary>删除 on 添加样本批次 with 样本批次1, 2 and 3 (添加), 样本批次3 selected: the other two stay.</summary>
+        [Fact]
+        public void MultiBatchDelete_RemovesTheSelectedBatchOnly()
+        {
+            List<string> left = null;
+            Answering(DialogResult.OK, null, new List<string>(), () => left = InMultiBatch(box =>
+            {
+                Form window = (Form)Get("_multiBatchControl");
+                window.GetType().GetMethod("crystalButton_Next_Click", Flags).Invoke(window, new object[] { null, EventArgs.Empty });
+                DataGridView batches = Find<DataGridView>(window, "dataGridView_BatchName");
+                Control tool = Find<Control>(window, "uC_BatchSetting").Controls.Find("uC_ADEITool", true).Single();
+                tool.GetType().GetMethod("toolStripButton_Add_Click", Flags).Invoke(tool, new object[] { null, EventArgs.Empty });
+                batches.CurrentCell = batches.Rows[2].Cells[0];
+                tool.GetType().GetMethod("toolStripButtonDel_Click", Flags).Invoke(tool, new object[] { null, EventArgs.Empty });
+                return batches.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].Value).ToList();
+            }));
+            Assert.Equal(new[] { "样本批次1", "样本批次2" }, left);
+        }
+
+        /// <summary>
+        /// Runs act while a timer answers the dialogs it shows: a message box with answer (its text kept in shown), a
+        /// file dialog with file, 添加's name box with its OK.
+        /// </summary>
+        private static void Answering(DialogResult answer, string file, List<string> shown, Action act)
+        {
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                boxes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList().ForEach(f =>
+                {
+                    if (f is Nova.Windows.Forms.CustomMessageBox)
+                    {
+                        shown.Add(((Nova.Windows.Forms.CustomMessageBox)f).Message);
+                        f.DialogResult = answer;
+                    }
+                    else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                    {
+                        FileDialog dialog = (FileDialog)f.GetType().GetField("owner", Flags).GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
+                    }
+                    else if (f.GetType().Name == "Frm_Rename")
+                    {
+                        Find<Button>(f, "crystalButton_Ok").PerformClick();
+                    }
+                });
+                boxes.Start();
+                act();
+            }
         }
 
         private T InMultiBatch<T>(Func<CheckBox, T> act)
