@@ -827,7 +827,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         public void SetModuleValue(int width, int height)
         {
-            this.uC_TopologySelect_topo.ModuleSize = new Size(width, height);
+            this.uC_TopologySelect_topo.SetModuleValue(width, height);
         }
 
         /// <summary>

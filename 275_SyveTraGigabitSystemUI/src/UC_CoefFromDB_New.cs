@@ -1817,6 +1817,10 @@ namespace SyveTra.GigabitSystem.UI
         /// <returns>支持的全灰阶校正层数</returns>
         private int GetScanMulitLayer()
         {
+            // The card's count is read here, from the fourth parent up (a UC_UploadCoef), for every caller.
+            UC_UploadCoef uploadCoef = this.Parent.Parent.Parent.Parent as UC_UploadCoef;
+            CorrectionGlobal.MultiLightLayers_scan = CorrectionGlobal.GetUploadLayer(uploadCoef.ServerProxy, uploadCoef.SelectedPortName,
+                CorrectionGlobal.ScreenOperationMode == SyveTra.CorrectionProtocol.ScreenOperationMode.Comb ? uploadCoef.PhyDisplayInfo.LedInfoDic.Values.ElementAt(0)[0] : uploadCoef.LEDDisplayInfo);
             // A card reporting 3 layers is treated as 4; every other value is used as it stands (2
             // → 2, 4 → 4).
             return CorrectionGlobal.MultiLightLayers_scan == 3 ? 4 : CorrectionGlobal.MultiLightLayers_scan;

@@ -1,0 +1,66 @@
+extern alias UI275;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Nova.Control;
+using SyveTra.GigabitSystem.Test;
+using UI275::SyveTra.GigabitSystem.UI;
+using Tests.NovaGigabitController;
+using Xunit;
+
+namespace Tests.SyveTraGigabitSystemUI275
+{
+    [Collection("WinForms")]
+    public class CorrectionMultiLayerUploadTests
+    {
+        /// <summary>
+        /// 上传系数 with 全灰阶校正数据库 and a V4 database of 4 layers (rows Width, Height, DatabaseDBType, common,
+        /// GrayScaleList, GrayIntervalList, MultiLayer), the card set to 4 layers (Scanner/200 0x22A = 0x04): the page
+        /// reads the card's count before its check, the upload completes and the grey levels reach Scanner/200 0x1AA.
+        /// </summary>
+        [Fact]
+        public void FourLayerDatabase_UploadsToACardOfFourLayers()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "v4layers_" + Guid.NewGuid().ToString("N") + ".db");
+            int[] grey = { 16, 64, 256, 1024 };
+            byte[] levels = new byte[16];
+            Buffer.BlockCopy(grey, 0, levels, 0, 16);
+            CorrectionWindow.WriteV4Table(file, "Screen1", new Dictionary<string, byte[]> { { "Width", BitConverter.GetBytes(256) }, { "Height", BitConverter.GetBytes(64) },
+                { "DatabaseDBType", BitConverter.GetBytes(1) }, { "common", new byte[256 * 64 * 9 * 2] }, { "GrayScaleList", levels },
+                { "GrayIntervalList", new byte[] { 1, 2, 3, 4 } }, { "MultiLayer", new byte[256 * 64 * 8 * 2] } });
+            string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+            CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
+            {
+                byte[] flash = File.ReadAllBytes(card);
+                flash[0x22A] = 0x04;
+                File.WriteAllBytes(card, flash);
+                List<string> shown = new List<string>();
+                using (CorrectionWindow.AnsweringBoxes(shown))
+                {
+                    CorrectionWindow.Click(page, "linkLabel_resendCoef_LinkClicked");
+                    ((RadioButton)window.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single()).Checked = true;
+                    // 浏览 with the file picked: what crystalButton_openDB_Click does after its file dialog.
+                    UC_CoefFromDB_New source = CorrectionWindow.Descendants(window).OfType<UC_CoefFromDB_New>().Single();
+                    typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal").GetField("IsV4DB", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, true);
+                    typeof(UC_CoefFromDB_New).GetMethod("ImportV4DB", CorrectionWindow.Flags).Invoke(source, new object[] { file });
+                    Assert.Empty(shown);
+                    Button next = (Button)window.Controls.Find("crystalButton_nextStep", true).Single(b => b.Parent is UC_UploadCoef);
+                    next.PerformClick();
+                    ((RadioButton)window.Controls.Find("radioButton_topology", true).Single(r => r.Visible)).Checked = true;
+                    RectangularGridLayout cards = CorrectionWindow.Descendants(window.Controls.Find("uc_DestSelect", true).Single()).OfType<RectangularGridLayout>().Single(c => c.Visible);
+                    cards.AddOneSelectedGrid(cards.GridDic.Values.Single(g => g.Region.X == 0).Key);
+                    next.PerformClick();
+                    DemoScreenConfig.WaitFor(() => window.Controls.Find("uc_StartUploadCoef", true).Single().Visible, 1200);
+                    ((Button)window.Controls.Find("crystalButton_uploadCoef", true).Single()).PerformClick();
+                    DemoScreenConfig.WaitFor(() => shown.Count > 0, 2400);
+                }
+                Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, shown);
+                // Each level is written 4 bytes wide, 3 bytes apart; the intervals follow at 0x1B6.
+                Assert.Equal(new byte[] { 16, 0, 0, 64, 0, 0, 0, 1, 0, 0, 4, 0, 1, 2, 3, 4 }, File.ReadAllBytes(card).Skip(0x1AA).Take(16));
+            }, @"Scanner\200");
+            File.Delete(file);
+        }
+    }
+}
