@@ -621,10 +621,12 @@ namespace SyveTra.GigabitSystem.UI
                 ushort[] coefficientArray = null;
 
                 bool readSuccess = false;
-                // These coordinates stay inside the receiver card (no SelectedSbPosInScreen
-                // offset). The end corner is exclusive: X 0 with Width 64 passes 0 and 64. Only
-                // the first rectangle of each area, SelectedRectInSB[0], is read.
-                readSuccess = CorrectionV4DBOperation.ReadCoefs(CorrectionGlobal.CurrentScreenOrCabID, CurCoefType, selectedRectInSB.X, selectedRectInSB.Y, selectedRectInSB.Width + selectedRectInSB.X, selectedRectInSB.Height + selectedRectInSB.Y, out coefficientArray);
+                // A screen database is read at the area's place on the screen, a cabinet database
+                // at its place inside the receiver card, as GetFullScreenCoefs and
+                // ReadCabinetCoefsCallBack read theirs. The end corner is exclusive: X 0 with Width
+                // 64 passes 0 and 64. Only the first rectangle of each area, SelectedRectInSB[0], is read.
+                Rectangle readRect = CorrectionGlobal.DatabaseDBType == DatabaseDBType.Screen ? reformedSelectedRectangle : selectedRectInSB;
+                readSuccess = CorrectionV4DBOperation.ReadCoefs(CorrectionGlobal.CurrentScreenOrCabID, CurCoefType, readRect.X, readRect.Y, readRect.Width + readRect.X, readRect.Height + readRect.Y, out coefficientArray);
 
                 if (!readSuccess)
                 {

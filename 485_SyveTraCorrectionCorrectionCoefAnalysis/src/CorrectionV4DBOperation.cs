@@ -130,6 +130,15 @@ namespace SyveTra.Correction.CorrectionCoefAnalysis
         }
 
         /// <summary>
+        /// 读ID下某类系数（CoefType）中 (x1, y1) 起、到 (x2, y2)（不含）止的区域，按行排列：更换接收卡/灯板的读
+        /// （UC_CoefFromDB_New.ReadCoefCallBackNew）传终点坐标
+        /// </summary>
+        public static bool ReadCoefs(string id, CoefType coefType, long x1, long y1, long x2, long y2, out ushort[] coefs)
+        {
+            return ReadCoefs<CoefType>(id, coefType, x1, y1, x2 - x1, y2 - y1, out coefs);
+        }
+
+        /// <summary>
         /// 取出矩阵（宽 fullWidth、高 fullHeight，每点系数个数由数据量算出）中的一块区域
         /// </summary>
         internal static bool Crop(ushort[] all, long fullWidth, long fullHeight, long x, long y, long width, long height, out ushort[] coefs)

@@ -1,0 +1,76 @@
+extern alias UI275;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Nova.Control;
+using SyveTra.GigabitSystem.Test;
+using UI275::SyveTra.GigabitSystem.UI;
+using Tests.NovaGigabitController;
+using Tests.NovaGigabitController.MainWindowsB;
+using Xunit;
+
+namespace Tests.SyveTraGigabitSystemUI275
+{
+    [Collection("WinForms")]
+    public class CorrectionDatabasePlaceTests
+    {
+        /// <summary>
+        /// tool bar → correction in demo mode on a 2 x 1 screen of COM99 (128 x 64 cards, 0x22A at 0x0F: base 0x07000000,
+        /// Scanner 700) → 设置新接收卡参数, card (1,2) → 数据库 with a V4 screen database of 256 x 128 whose pixels' words
+        /// are their x → 下一步: the card gets the database's x 128-255, its own place on the screen.
+        /// </summary>
+        [Fact]
+        public void NewReceivingCard_FromAScreenDatabase_GetsItsOwnPlace()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "v4place_" + Guid.NewGuid().ToString("N") + ".db");
+            byte[] coefs = new byte[256 * 128 * 9 * 2];
+            for (int word = 0; word < coefs.Length / 2; word++)
+            {
+                coefs[word * 2] = (byte)(word / 9 % 256);
+            }
+            CorrectionWindow.WriteV4Table(file, "Screen1", new Dictionary<string, byte[]> { { "Width", BitConverter.GetBytes(256) }, { "Height", BitConverter.GetBytes(128) },
+                { "DatabaseDBType", BitConverter.GetBytes(1) }, { "common", coefs } });
+            string coefFlash = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\700");
+            try
+            {
+                MainWindowsBTests.WithShippedFlash(() =>
+                {
+                    string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+                    byte[] parameters = File.ReadAllBytes(card);
+                    parameters[0x22A] = 0x0F;
+                    File.WriteAllBytes(card, parameters);
+                    // The card writes go through files in Temp, which the screen's 发送 makes (Temp\IrrgularFile).
+                    Directory.CreateDirectory(SyveTra.GigabitSystem.Common.ConstValue.TEMP_FOLDER);
+                    CorrectionWindow.OpenOnceTheListsAreRead((main, window, management) =>
+                    {
+                        List<string> shown = new List<string>();
+                        using (CorrectionWindow.AnsweringBoxes(shown))
+                        {
+                            CorrectionWindow.Click(management, "linkLabel_changeScanBD_LinkClicked");
+                            UC_ChangeScanBD page = CorrectionWindow.Descendants(window).OfType<UC_ChangeScanBD>().Single();
+                            RectangularGridLayout cards = (RectangularGridLayout)page.Controls.Find("uc_DestSelect", true).Single().Controls.Find("rectangularGridLayout_scanBdLayout", true).Single();
+                            cards.AddOneSelectedGrid(cards.GridDic.Values.Single(g => g.Region.X == 128).Key);
+                            Button next = (Button)page.Controls.Find("crystalButton_nextStep", true).Single();
+                            next.PerformClick();
+                            // 浏览 with the file picked: what crystalButton_openDB_Click does after its file dialog.
+                            UC_CoefFromDB_New source = CorrectionWindow.Descendants(page).OfType<UC_CoefFromDB_New>().Single();
+                            typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal").GetField("IsV4DB", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, true);
+                            typeof(UC_CoefFromDB_New).GetMethod("ImportV4DB", CorrectionWindow.Flags).Invoke(source, new object[] { file });
+                            next.PerformClick();
+                            DemoScreenConfig.WaitFor(() => page.Controls.Find("uc_CoefsAdjust", true).Single().Visible, 1200);
+                        }
+                        byte[] written = File.ReadAllBytes(coefFlash);
+                        // The demo card's old scheme: 32 bytes a pixel, row by row, the first the low byte of word 0.
+                        Assert.Equal(Enumerable.Range(0, 128 * 64).Select(i => (byte)(128 + i % 128)), Enumerable.Range(0, 128 * 64).Select(i => written[i * 32]));
+                    });
+                }, @"Scanner\200", @"Scanner\700");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
