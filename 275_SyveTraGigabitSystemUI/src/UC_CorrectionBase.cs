@@ -2549,8 +2549,10 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if ((_processForm != null) && !_processForm.IsDisposed)
                 {
-                    _processForm.Close();
-                    _processForm.Dispose();
+                    // The box is modal: given its result and hidden, its ShowDialog ends; ShowProcessForm disposes it with
+                    // the next box. Disposed inside its ShowDialog, its Mono loop waited for a quit the next box took (134).
+                    _processForm.DialogResult = DialogResult.Cancel;
+                    _processForm.Hide();
                 }
             }
             else

@@ -1075,7 +1075,7 @@ namespace SyveTra.GigabitSystem.UI
                                           isFullScreenSelected,
                                           selectedAreas,
                                           ResultHandle,
-                                          Frm_CorrectionConfig.GetLanguageInfo("EraseBrightDarkLineFixCoef")
+                                          Frm_CorrectionConfig.GetLanguageInfo("EraseMultiLayerCorrectionCoef")
                                           );
             ShowProcessForm(Frm_CorrectionConfig.GetLanguageInfo("MultiLayerCorrectionCoefErasing"), false);
         }
