@@ -633,8 +633,9 @@ namespace SyveTra.GigabitSystem.UI
                     row.CreateCell(5 * c + 1).SetCellValue(sb.MrvID ?? "");
                     row.CreateCell(5 * c + 2).SetCellValue(size == null ? 0 : size.StartCol);
                     row.CreateCell(5 * c + 3).SetCellValue(size == null ? 0 : size.StartRow);
-                    row.CreateCell(5 * c + 4).SetCellValue(size == null || size.Width == 0 ? sb.Width : size.Width);
-                    row.CreateCell(5 * c + 5).SetCellValue(size == null || size.Height == 0 ? sb.Height : size.Height);
+                    // The sizes 导入箱体ID compares: the stored cabinet size for a card with an ID, the card's own for one without.
+                    row.CreateCell(5 * c + 4).SetCellValue(size == null || string.IsNullOrWhiteSpace(sb.MrvID) ? sb.Width : size.Width);
+                    row.CreateCell(5 * c + 5).SetCellValue(size == null || string.IsNullOrWhiteSpace(sb.MrvID) ? sb.Height : size.Height);
                 }
             }
             using (var stream = new FileStream(fileName, FileMode.Create, FileAccess.Write))

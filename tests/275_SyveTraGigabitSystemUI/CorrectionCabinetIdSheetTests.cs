@@ -1,0 +1,81 @@
+extern alias UI275;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using SyveTra.GigabitSystem.Test;
+using UI275::SyveTra.GigabitSystem.UI;
+using Tests.NovaGigabitController;
+using Xunit;
+
+namespace Tests.SyveTraGigabitSystemUI275
+{
+    [Collection("WinForms")]
+    public class CorrectionCabinetIdSheetTests
+    {
+        /// <summary>
+        /// tool bar → correction → 上传系数(工厂使用) in demo mode on the 2 x 1 screen of COM99, a cabinet ID block "CABX7" in
+        /// the receiving card (Scanner 300 at 0x680), tab 导出全屏数据库文件: 回读选中箱体ID, 导出全屏箱体ID文件, then 导入箱体ID
+        /// of that sheet unchanged → 导入成功! (no mismatch table).
+        /// </summary>
+        [Fact]
+        public void ImportCaseID_OfTheExportedSheet_Imports()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "cabinetIDs_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            bool mismatch = false;
+            try
+            {
+                CorrectionWindow.Open((main, window, page) =>
+                {
+                    byte[] block = new byte[0x680 + 81];
+                    for (int i = 0; i < 0x680; i++) block[i] = 0xFF;
+                    block[0x680] = 0x05;
+                    Guid.NewGuid().ToByteArray().CopyTo(block, 0x681);
+                    Encoding.Unicode.GetBytes("CABX7").CopyTo(block, 0x691);
+                    File.WriteAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\300"), block);
+
+                    CorrectionWindow.Click(page, "linkLabel_FactoryUploadCoef_LinkClicked");
+                    Control factory = DemoScreenConfig.Field<Control>(page, "_ucUploadCoefFactory");
+                    Func<string, Control> find = name => factory.Controls.Find(name, true).Single();
+                    ((TabControl)find("tabControl_UploadCoefs")).SelectedTab = (TabPage)find("tabPage_ExportFullScreanDB");
+                    ((RadioButton)find("radioButton_ReadcabinetIDAllScreen")).Checked = true;
+                    ((Button)find("Button_BackCaseIDAllScreen")).PerformClick();
+                    DemoScreenConfig.WaitFor(() => find("labMsgAllScreen").Text == "2/2");
+                    using (CorrectionWindow.AnsweringBoxes(new List<string>()))
+                    using (Timer answer = new Timer { Interval = 100 })
+                    {
+                        answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList().ForEach(f =>
+                        {
+                            if (f.Controls.OfType<UC_ChangeCoef_View>().Any())
+                            {
+                                mismatch = true;
+                                f.Close();
+                            }
+                            else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                            {
+                                // Mono's save and open dialogs: the file's name typed, then 保存 / 打开.
+                                FileDialog dialog = (FileDialog)f.GetType().GetField("owner", CorrectionWindow.Flags).GetValue(f);
+                                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", CorrectionWindow.Flags).GetValue(dialog)).Text = file;
+                                ((Button)typeof(FileDialog).GetField("openSaveButton", CorrectionWindow.Flags).GetValue(dialog)).PerformClick();
+                            }
+                        });
+                        answer.Start();
+                        ((Button)find("crystalButton_ExportIDToFile")).PerformClick();
+                        Assert.True(File.Exists(file));
+                        ((RadioButton)find("radioButton_ImportcabinetIDAllScreen")).Checked = true;
+                        ((Button)find("button_ImportCaseIDAllScreen")).PerformClick();
+                        DemoScreenConfig.WaitFor(() => find("labMsgAllScreen").Text.StartsWith("导入"));
+                    }
+                    Assert.False(mismatch);
+                    Assert.Equal("导入成功!", find("labMsgAllScreen").Text);
+                }, @"Scanner\300");
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
