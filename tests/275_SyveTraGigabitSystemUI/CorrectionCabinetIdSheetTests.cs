@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.Test;
 using UI275::SyveTra.GigabitSystem.UI;
@@ -29,12 +28,7 @@ namespace Tests.SyveTraGigabitSystemUI275
             {
                 CorrectionWindow.Open((main, window, page) =>
                 {
-                    byte[] block = new byte[0x680 + 81];
-                    for (int i = 0; i < 0x680; i++) block[i] = 0xFF;
-                    block[0x680] = 0x05;
-                    Guid.NewGuid().ToByteArray().CopyTo(block, 0x681);
-                    Encoding.Unicode.GetBytes("CABX7").CopyTo(block, 0x691);
-                    File.WriteAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\300"), block);
+                    CorrectionWindow.PutCabinetID("CABX7");
 
                     CorrectionWindow.Click(page, "linkLabel_FactoryUploadCoef_LinkClicked");
                     Control factory = DemoScreenConfig.Field<Control>(page, "_ucUploadCoefFactory");
@@ -53,12 +47,9 @@ namespace Tests.SyveTraGigabitSystemUI275
                                 mismatch = true;
                                 f.Close();
                             }
-                            else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                            else
                             {
-                                // Mono's save and open dialogs: the file's name typed, then 保存 / 打开.
-                                FileDialog dialog = (FileDialog)f.GetType().GetField("owner", CorrectionWindow.Flags).GetValue(f);
-                                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", CorrectionWindow.Flags).GetValue(dialog)).Text = file;
-                                ((Button)typeof(FileDialog).GetField("openSaveButton", CorrectionWindow.Flags).GetValue(dialog)).PerformClick();
+                                CorrectionWindow.AnswerFileDialog(f, file);
                             }
                         });
                         answer.Start();

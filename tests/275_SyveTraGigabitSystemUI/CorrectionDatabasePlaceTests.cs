@@ -19,7 +19,8 @@ namespace Tests.SyveTraGigabitSystemUI275
         /// <summary>
         /// tool bar → correction in demo mode on a 2 x 1 screen of COM99 (128 x 64 cards, 0x22A at 0x0F: base 0x07000000,
         /// Scanner 700) → 设置新接收卡参数, card (1,2) → 数据库 with a V4 screen database of 256 x 128 whose pixels' words
-        /// are their x → 下一步: the card gets the database's x 128-255, its own place on the screen.
+        /// are their x → 下一步: the common coefficients are read by their row's name (CofeLoadOK, then 预处理完成) and the
+        /// card gets the database's x 128-255, its own place on the screen.
         /// </summary>
         [Fact]
         public void NewReceivingCard_FromAScreenDatabase_GetsItsOwnPlace()
@@ -37,10 +38,7 @@ namespace Tests.SyveTraGigabitSystemUI275
             {
                 MainWindowsBTests.WithShippedFlash(() =>
                 {
-                    string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
-                    byte[] parameters = File.ReadAllBytes(card);
-                    parameters[0x22A] = 0x0F;
-                    File.WriteAllBytes(card, parameters);
+                    CorrectionWindow.SetCardByte(0x22A, 0x0F);
                     // The card writes go through files in Temp, which the screen's 发送 makes (Temp\IrrgularFile).
                     Directory.CreateDirectory(SyveTra.GigabitSystem.Common.ConstValue.TEMP_FOLDER);
                     CorrectionWindow.OpenOnceTheListsAreRead((main, window, management) =>
@@ -54,13 +52,11 @@ namespace Tests.SyveTraGigabitSystemUI275
                             cards.AddOneSelectedGrid(cards.GridDic.Values.Single(g => g.Region.X == 128).Key);
                             Button next = (Button)page.Controls.Find("crystalButton_nextStep", true).Single();
                             next.PerformClick();
-                            // 浏览 with the file picked: what crystalButton_openDB_Click does after its file dialog.
-                            UC_CoefFromDB_New source = CorrectionWindow.Descendants(page).OfType<UC_CoefFromDB_New>().Single();
-                            typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal").GetField("IsV4DB", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, true);
-                            typeof(UC_CoefFromDB_New).GetMethod("ImportV4DB", CorrectionWindow.Flags).Invoke(source, new object[] { file });
+                            CorrectionWindow.ImportV4(page, file);
                             next.PerformClick();
-                            DemoScreenConfig.WaitFor(() => page.Controls.Find("uc_CoefsAdjust", true).Single().Visible, 1200);
+                            DemoScreenConfig.Pump(() => shown.Count == 2 || shown.Any(text => text.Contains("失败")), 1200);
                         }
+                        Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("CofeLoadOK"), "更换的灯板区域系数预处理完成，可以在下一步进行微调！" }, shown);
                         byte[] written = File.ReadAllBytes(coefFlash);
                         // The demo card's old scheme: 32 bytes a pixel, row by row, the first the low byte of word 0.
                         Assert.Equal(Enumerable.Range(0, 128 * 64).Select(i => (byte)(128 + i % 128)), Enumerable.Range(0, 128 * 64).Select(i => written[i * 32]));

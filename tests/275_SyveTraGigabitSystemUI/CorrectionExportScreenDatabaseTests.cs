@@ -62,12 +62,9 @@ namespace Tests.SyveTraGigabitSystemUI275
                                 shown.Add(((CustomMessageBox)f).Message);
                                 f.Close();
                             }
-                            else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                            else
                             {
-                                // Mono's save dialog: the file's name typed, then 保存.
-                                FileDialog dialog = (FileDialog)f.GetType().GetField("owner", CorrectionWindow.Flags).GetValue(f);
-                                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", CorrectionWindow.Flags).GetValue(dialog)).Text = file;
-                                ((Button)typeof(FileDialog).GetField("openSaveButton", CorrectionWindow.Flags).GetValue(dialog)).PerformClick();
+                                CorrectionWindow.AnswerFileDialog(f, file);
                             }
                         });
                         answer.Start();

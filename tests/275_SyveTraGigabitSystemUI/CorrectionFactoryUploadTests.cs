@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Nova.Control;
 using SyveTra.GigabitSystem.Test;
@@ -35,18 +34,10 @@ namespace Tests.SyveTraGigabitSystemUI275
             {
                 MainWindowsBTests.WithShippedFlash(() =>
                 {
-                    string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
-                    byte[] parameters = File.ReadAllBytes(card);
-                    parameters[0x22A] = 0x0F;
-                    File.WriteAllBytes(card, parameters);
+                    CorrectionWindow.SetCardByte(0x22A, 0x0F);
                     CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
                     {
-                        byte[] block = new byte[0x680 + 81];
-                        for (int i = 0; i < 0x680; i++) block[i] = 0xFF;
-                        block[0x680] = 0x05;
-                        Guid.NewGuid().ToByteArray().CopyTo(block, 0x681);
-                        Encoding.Unicode.GetBytes("CAB1").CopyTo(block, 0x691);
-                        File.WriteAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\300"), block);
+                        CorrectionWindow.PutCabinetID("CAB1");
 
                         CorrectionWindow.Click(page, "linkLabel_FactoryUploadCoef_LinkClicked");
                         Control factory = DemoScreenConfig.Field<Control>(page, "_ucUploadCoefFactory");

@@ -2,7 +2,6 @@ extern alias UI275;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Nova.Windows.Forms;
 using UI275::SyveTra.GigabitSystem.UI;
@@ -31,28 +30,14 @@ namespace Tests.SyveTraGigabitSystemUI275
                 tabs.SelectedTab = tabs.TabPages["tabPage_topology"];
 
                 List<string> shown = new List<string>();
-                bool stuck = false;
-                DateTime end = DateTime.Now.AddSeconds(60);
-                using (Timer boxes = CorrectionWindow.AnsweringBoxes(shown))
-                using (Timer quit = new Timer { Interval = 500 })
+                var stuck = new CorrectionWindow.QuitAfter(main, 60);
+                using (stuck)
+                using (CorrectionWindow.AnsweringBoxes(shown))
                 {
-                    quit.Tick += (s, e) =>
-                    {
-                        if (DateTime.Now > end && !stuck)
-                        {
-                            // A modal loop whose form was disposed inside it runs on until a WM_QUIT comes: one is
-                            // posted to FormMain, on this thread.
-                            stuck = true;
-                            Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
-                            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-                                .Invoke(null, new object[] { main.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
-                        }
-                    };
-                    quit.Start();
                     ((Button)flash.Controls.Find("crystalButton_CheckCoef", true).Single()).PerformClick();
-                    DemoScreenConfig.WaitFor(() => shown.Count > 0 || stuck, 2800);
+                    DemoScreenConfig.WaitFor(() => shown.Count > 0 || stuck.Fired, 2800);
                 }
-                Assert.False(stuck, "Flash系数校验's tip never ended");
+                Assert.False(stuck.Fired, "Flash系数校验's tip never ended");
                 Assert.NotEmpty(Assert.Single(shown));
                 Assert.True(window.Enabled && Application.OpenForms.OfType<Form>().All(f => !f.Modal || !f.Visible), "the window stays disabled");
             });

@@ -33,28 +33,15 @@ namespace Tests.SyveTraGigabitSystemUI275
             string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
             CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
             {
-                byte[] flash = File.ReadAllBytes(card);
-                flash[0x22A] = 0x04;
-                File.WriteAllBytes(card, flash);
+                CorrectionWindow.SetCardByte(0x22A, 0x04);
                 List<string> shown = new List<string>();
                 using (CorrectionWindow.AnsweringBoxes(shown))
                 {
                     CorrectionWindow.Click(page, "linkLabel_resendCoef_LinkClicked");
                     ((RadioButton)window.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single()).Checked = true;
-                    // 浏览 with the file picked: what crystalButton_openDB_Click does after its file dialog.
-                    UC_CoefFromDB_New source = CorrectionWindow.Descendants(window).OfType<UC_CoefFromDB_New>().Single();
-                    typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal").GetField("IsV4DB", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, true);
-                    typeof(UC_CoefFromDB_New).GetMethod("ImportV4DB", CorrectionWindow.Flags).Invoke(source, new object[] { file });
+                    CorrectionWindow.ImportV4(window, file);
                     Assert.Empty(shown);
-                    Button next = (Button)window.Controls.Find("crystalButton_nextStep", true).Single(b => b.Parent is UC_UploadCoef);
-                    next.PerformClick();
-                    ((RadioButton)window.Controls.Find("radioButton_topology", true).Single(r => r.Visible)).Checked = true;
-                    RectangularGridLayout cards = CorrectionWindow.Descendants(window.Controls.Find("uc_DestSelect", true).Single()).OfType<RectangularGridLayout>().Single(c => c.Visible);
-                    cards.AddOneSelectedGrid(cards.GridDic.Values.Single(g => g.Region.X == 0).Key);
-                    next.PerformClick();
-                    DemoScreenConfig.WaitFor(() => window.Controls.Find("uc_StartUploadCoef", true).Single().Visible, 1200);
-                    ((Button)window.Controls.Find("crystalButton_uploadCoef", true).Single()).PerformClick();
-                    DemoScreenConfig.WaitFor(() => shown.Count > 0, 2400);
+                    CorrectionWindow.UploadToCardOneOne(window, shown);
                 }
                 Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, shown);
                 // Each level is written 4 bytes wide, 3 bytes apart; the intervals follow at 0x1B6.

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Nova.Control;
 using Nova.GigabitController;
@@ -37,32 +36,20 @@ namespace Tests.SyveTraGigabitSystemUI275
                 Assert.True(layout.AddOneSelectedGrid(layout.GridDic.Keys.First()));
 
                 List<string> shown = new List<string>();
-                bool stuck = false;
-                DateTime end = DateTime.Now.AddSeconds(60);
+                var stuck = new CorrectionWindow.QuitAfter(main, 60);
+                using (stuck)
                 using (Timer boxes = new Timer { Interval = 100 })
                 {
-                    boxes.Tick += (s, e) =>
+                    boxes.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
                     {
-                        Application.OpenForms.OfType<CustomMessageBox>().Where(b => b.Visible).ToList().ForEach(b =>
-                        {
-                            shown.Add(b.Message);
-                            b.DialogResult = DialogResult.Cancel;
-                        });
-                        if (DateTime.Now > end && !stuck)
-                        {
-                            // Mono's modal loop of a window disposed inside it runs on until a WM_QUIT comes: one is
-                            // posted to FormMain, on this thread.
-                            stuck = true;
-                            Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
-                            typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-                                .Invoke(null, new object[] { main.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
-                        }
-                    };
+                        shown.Add(b.Message);
+                        b.DialogResult = DialogResult.Cancel;
+                    });
                     boxes.Start();
                     ((Button)window.Controls.Find("crystalButton_saveHW", true).Single()).PerformClick();
-                    DemoScreenConfig.WaitFor(() => shown.Count > 0 || stuck, 2800);
+                    DemoScreenConfig.WaitFor(() => shown.Count > 0 || stuck.Fired, 2800);
                 }
-                Assert.False(stuck, "固化's tip never ended");
+                Assert.False(stuck.Fired, "固化's tip never ended");
                 Assert.Contains(Assert.Single(shown), new[] { "固化成功!", "固化失败!" });
                 Assert.Equal(0, File.ReadAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, "Scanner", "0100"))[4]);
             }, @"Scanner\200", @"Scanner\0100");

@@ -2,12 +2,16 @@ extern alias UI275;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using Nova.Control;
 using Nova.GigabitController;
 using Nova.Windows.Forms;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.Test;
 using UI275::SyveTra.GigabitSystem.UI;
 using Tests.NovaGigabitController;
 using Tests.NovaGigabitController.MainWindowsB;
@@ -123,6 +127,93 @@ namespace Tests.SyveTraGigabitSystemUI275
                 }
             }
             SQLiteConnection.ClearAllPools();
+        }
+
+        /// <summary>
+        /// Scanner 200's byte address set by hand, as a user does with the demo card's file: 0x22A gives the layers the card
+        /// takes and how its coefficients are packed (0x0F: uncompressed, base 0x07000000, Scanner 700).
+        /// </summary>
+        internal static void SetCardByte(int address, byte value)
+        {
+            string card = Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\200");
+            byte[] parameters = File.ReadAllBytes(card);
+            parameters[address] = value;
+            File.WriteAllBytes(card, parameters);
+        }
+
+        /// <summary>A cabinet ID block in the receiving card, where 回读箱体ID reads it (Scanner 300 at 0x680: flag 05, a GUID, the ID in UTF-16).</summary>
+        internal static void PutCabinetID(string id)
+        {
+            byte[] block = new byte[0x680 + 81];
+            for (int i = 0; i < 0x680; i++) block[i] = 0xFF;
+            block[0x680] = 0x05;
+            Guid.NewGuid().ToByteArray().CopyTo(block, 0x681);
+            Encoding.Unicode.GetBytes(id).CopyTo(block, 0x691);
+            File.WriteAllBytes(Path.Combine(LCTServerProxyTest.APPDATA_PATH, @"Scanner\300"), block);
+        }
+
+        /// <summary>浏览 of a database page with the file picked: what crystalButton_openDB_Click does after its file dialog for a V4 file.</summary>
+        internal static void ImportV4(Control page, string file)
+        {
+            UC_CoefFromDB_New source = Descendants(page).OfType<UC_CoefFromDB_New>().Single();
+            typeof(UC_CoefFromDB_New).Assembly.GetType("SyveTra.GigabitSystem.UI.CorrectionGlobal").GetField("IsV4DB", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
+            typeof(UC_CoefFromDB_New).GetMethod("ImportV4DB", Flags).Invoke(source, new object[] { file });
+        }
+
+        /// <summary>上传系数 once its database is imported: 下一步, card (1,1) on the layout, 下一步, 上传系数, until a box is shown.</summary>
+        internal static void UploadToCardOneOne(Form window, List<string> shown)
+        {
+            Button next = (Button)window.Controls.Find("crystalButton_nextStep", true).Single(b => b.Parent is UC_UploadCoef);
+            next.PerformClick();
+            ((RadioButton)window.Controls.Find("radioButton_topology", true).Single(r => r.Visible)).Checked = true;
+            RectangularGridLayout cards = Descendants(window.Controls.Find("uc_DestSelect", true).Single()).OfType<RectangularGridLayout>().Single(c => c.Visible);
+            cards.AddOneSelectedGrid(cards.GridDic.Values.Single(g => g.Region.X == 0).Key);
+            next.PerformClick();
+            DemoScreenConfig.WaitFor(() => window.Controls.Find("uc_StartUploadCoef", true).Single().Visible, 1200);
+            ((Button)window.Controls.Find("crystalButton_uploadCoef", true).Single()).PerformClick();
+            DemoScreenConfig.WaitFor(() => shown.Count > 0, 2400);
+        }
+
+        /// <summary>Mono's save or open dialog answered with file typed, then 保存 / 打开; false where form is no file dialog.</summary>
+        internal static bool AnswerFileDialog(Form form, string file)
+        {
+            if (form.GetType().DeclaringType != typeof(CommonDialog))
+            {
+                return false;
+            }
+            FileDialog dialog = (FileDialog)form.GetType().GetField("owner", Flags).GetValue(form);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dialog)).Text = file;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", Flags).GetValue(dialog)).PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// A started timer that, once seconds have passed, posts a quit message to main, on this thread: Mono's modal loop of a
+        /// window disposed inside it runs on until a WM_QUIT comes, so a test fails in place of hanging. Fired tells whether it came.
+        /// </summary>
+        internal sealed class QuitAfter : IDisposable
+        {
+            private readonly Timer _timer = new Timer { Interval = 500 };
+
+            internal QuitAfter(Form main, int seconds)
+            {
+                DateTime end = DateTime.Now.AddSeconds(seconds);
+                _timer.Tick += (s, e) =>
+                {
+                    if (DateTime.Now > end && !Fired)
+                    {
+                        Fired = true;
+                        Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+                        typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                            .Invoke(null, new object[] { main.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
+                    }
+                };
+                _timer.Start();
+            }
+
+            internal bool Fired { get; private set; }
+
+            public void Dispose() => _timer.Dispose();
         }
 
         internal static IEnumerable<Control> Descendants(Control parent)
