@@ -489,8 +489,8 @@ namespace SyveTra.GigabitSystem.UI
             byte portIndex,
             ushort scanBdIndex)
         {
-            // Asks for 19 bytes, but only bytes 2 to 14 are decoded. A non-empty reply shorter
-            // than 15 bytes throws at the indexing below.
+            // Asks for 19 bytes, but only bytes 2 to 17 are decoded. A non-empty reply shorter
+            // than 18 bytes throws at the indexing below.
             byte[] functionList = CorrectionGlobal.CommonReceiveCommand(serverProxy,
                     commPort,
                     (byte)senderIndex,
@@ -563,10 +563,12 @@ namespace SyveTra.GigabitSystem.UI
                 //注：因接收卡读出来的HDRMode为真时，mars基本功能不能用，所以特有支持判断HDR功能--ncp支持兼容Mars功能
                 isSupport.Add(ScannerFunctionList.IsSupportNcp, (functionList[14] & 0x10) == 0x10);
 
-                // Besides the returned dictionary, these two class-level flags are updated as a
+                // Besides the returned dictionary, these class-level flags are updated as a
                 // side effect of every successful read.
                 isSupportCorrectionThree = (functionList[10] & 0x80) == 0x80;
                 isSupportSubpxielCorrection = (functionList[12] & 0x40) == 0x40;
+                //自适应校正开关
+                AdaptiveCorrectionIsSupport = (functionList[17] & 0x01) == 0x01;
 
             }
             return isSupport;

@@ -55,6 +55,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew.SingleCoefUploadImp
                     case CoefType2.AdjustCommonCorrection:
                         implement = new CommonCorrectionAdjustSingleCoefUploadImp();
                         break;
+                    case CoefType2.DynamicCorrection:
+                        implement = new DynamicCorrectionSingleCoefUploadImp();
+                        break;
                     default:
                         break;
                 }
