@@ -35,16 +35,7 @@ namespace Tests.SyveTraGigabitSystemUI275
             CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
             {
                 CorrectionWindow.SetCardByte(0x22A, 0x04);
-                List<string> shown = new List<string>();
-                using (CorrectionWindow.AnsweringBoxes(shown))
-                {
-                    CorrectionWindow.Click(page, "linkLabel_resendCoef_LinkClicked");
-                    ((RadioButton)window.Controls.Find("radioButton_MultiLayerCorrectionDb", true).Single()).Checked = true;
-                    CorrectionWindow.ImportV4(window, file);
-                    Assert.Empty(shown);
-                    CorrectionWindow.UploadToCardOneOne(window, shown);
-                }
-                Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, shown);
+                Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, CorrectionWindow.UploadDatabase(window, page, file, "radioButton_MultiLayerCorrectionDb"));
                 // Each level is written 4 bytes wide, 3 bytes apart; the intervals follow at 0x1B6.
                 Assert.Equal(new byte[] { 16, 0, 0, 64, 0, 0, 0, 1, 0, 0, 4, 0, 1, 2, 3, 4 }, File.ReadAllBytes(card).Skip(0x1AA).Take(16));
             }, @"Scanner\200");
@@ -77,16 +68,7 @@ namespace Tests.SyveTraGigabitSystemUI275
                 CorrectionWindow.SetCardByte(0x231, 0x01);
                 CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
                 {
-                    List<string> shown = new List<string>();
-                    using (CorrectionWindow.AnsweringBoxes(shown))
-                    {
-                        CorrectionWindow.Click(page, "linkLabel_resendCoef_LinkClicked");
-                        ((RadioButton)window.Controls.Find("radioButton_DynamicCorrection", true).Single()).Checked = true;
-                        CorrectionWindow.ImportV4(window, file);
-                        Assert.Empty(shown);
-                        CorrectionWindow.UploadToCardOneOne(window, shown);
-                    }
-                    Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, shown);
+                    Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, CorrectionWindow.UploadDatabase(window, page, file, "radioButton_DynamicCorrection"));
                     // Card (1,1)'s 128 x 64 pixels, 16 bytes each, each led by the common row's first word (0x234).
                     byte[] flash = File.ReadAllBytes(coefficients);
                     Assert.Equal(128 * 64 * 16, flash.Length);

@@ -121,14 +121,7 @@ namespace Tests.SyveTraGigabitSystemUI275
                 { "DatabaseDBType", BitConverter.GetBytes(1) }, { "common", coefs } });
             CorrectionWindow.OpenOnceTheListsAreRead((main, window, page) =>
             {
-                List<string> shown = new List<string>();
-                using (CorrectionWindow.AnsweringBoxes(shown))
-                {
-                    CorrectionWindow.Click(page, "linkLabel_resendCoef_LinkClicked");
-                    CorrectionWindow.ImportV4(window, file);
-                    CorrectionWindow.UploadToCardOneOne(window, shown);
-                }
-                Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, shown);
+                Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("UploadComplete") + "！" }, CorrectionWindow.UploadDatabase(window, page, file));
             }, @"Scanner\200");
             File.Delete(file);
         }

@@ -174,6 +174,27 @@ namespace Tests.SyveTraGigabitSystemUI275
             DemoScreenConfig.WaitFor(() => shown.Count > 0, 2400);
         }
 
+        /// <summary>
+        /// 上传系数 → the database type typeRadio names (the page's own where null) → 浏览 with a V4 file → card (1,1): the
+        /// boxes shown, with none before the upload.
+        /// </summary>
+        internal static List<string> UploadDatabase(Form window, UC_CoefManagement page, string file, string typeRadio = null)
+        {
+            List<string> shown = new List<string>();
+            using (AnsweringBoxes(shown))
+            {
+                Click(page, "linkLabel_resendCoef_LinkClicked");
+                if (typeRadio != null)
+                {
+                    ((RadioButton)window.Controls.Find(typeRadio, true).Single()).Checked = true;
+                }
+                ImportV4(window, file);
+                Assert.Empty(shown);
+                UploadToCardOneOne(window, shown);
+            }
+            return shown;
+        }
+
         /// <summary>Mono's save or open dialog answered with file typed, then 保存 / 打开; false where form is no file dialog.</summary>
         internal static bool AnswerFileDialog(Form form, string file)
         {
