@@ -690,6 +690,7 @@ namespace SyveTra.GigabitSystem.UI
                 ea.CoefArray = e.CoefArray;
                 ea.EndPixelCol = e.EndPixelCol;
                 ea.EndPixelRow = e.EndPixelRow;
+                ea.CurrCoeftype = SyveTra.GigabitSystem.Common.CoefType.common;
                 this.WriteCoefsByPixelCallback(sender, ea);
                 //等待34命令
                 this._waitForCoefsCompletedMetux.WaitOne();

@@ -741,6 +741,7 @@ namespace SyveTra.GigabitSystem.UI
         public UC_OnLineCorrection()
         {
             this.Controls.Add(listBox_communication);
+            InitializeListenStrip();
             _displayHelp = new HWDisplayScreenHelp(_colorZoneFrm);
         }
 
