@@ -1016,7 +1016,7 @@ namespace Nova.Net.Tcp
                 {
                     System.Diagnostics.Debug.WriteLine(string.Format("#LD -> ParseCmd >> findPrivatePack && findPublicPack", new object[] { }));
 
-                    if (tempfindOffSetPublic < tempfindOffSetPrivate)
+                    if (tempfindOffSetPublic + tempfindDataGramPublic < tempfindOffSetPrivate + tempfindDataGramPrivate)
                     {
                         System.Diagnostics.Debug.WriteLine(string.Format("#LD -> ParseCmd >> tempFindOffSetPublic < tempFindOffSetPrivate", new object[] { }));
                         findOffSet = tempfindOffSetPublic;
