@@ -516,6 +516,49 @@ namespace SyveTra.Correction
                 SetMouduleIDToScannerEvent(sender, args, recvRequestEventArgs);
             }
         }
+        // The handlers of the six events below answer the client themselves, with the request args.
+        public event HW_SetCurrentIndexGammaEventHandler SetCurrentIndexGammaEvent = null;
+        private HWSetCurrentIndexGammaEventArgs _hWSetCurrentIndexGamma = new HWSetCurrentIndexGammaEventArgs(ReplyPackageResult.Successful);
+        private void OnSetCurrentIndexGamma(object sender, HWSetCurrentIndexGammaEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
+        {
+            if (this.SetCurrentIndexGammaEvent != null)
+                SetCurrentIndexGammaEvent(sender, args, recvRequestEventArgs);
+        }
+        public event HW_SetLowCorrectionModeEventHandler SetLowCorrectionModeEvent = null;
+        private HWSetLowCorrectionModeEventArgs _hWSetLowCorrectionMode = new HWSetLowCorrectionModeEventArgs(ReplyPackageResult.Successful);
+        private void OnSetLowCorrectionMode(object sender, HWSetLowCorrectionModeEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
+        {
+            if (this.SetLowCorrectionModeEvent != null)
+                SetLowCorrectionModeEvent(sender, args, recvRequestEventArgs);
+        }
+        public event HW_SetLowCorrectionStateEventHandler SetLowCorrectionStateEvent = null;
+        private HWSetLowCorrectionStateEventArgs _hWSetLowCorrectionState = new HWSetLowCorrectionStateEventArgs(ReplyPackageResult.Successful);
+        private void OnSetLowCorrectionState(object sender, HWSetLowCorrectionStateEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
+        {
+            if (this.SetLowCorrectionStateEvent != null)
+                SetLowCorrectionStateEvent(sender, args, recvRequestEventArgs);
+        }
+        public event HW_SetLowAshuniformityEventHandler SetLowAshuniformityEvent = null;
+        private HWSetLowAshuniformityEventArgs _hWSetLowAshuniformity = new HWSetLowAshuniformityEventArgs(ReplyPackageResult.Successful);
+        private void OnSetLowAshuniformity(object sender, HWSetLowAshuniformityEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
+        {
+            if (this.SetLowAshuniformityEvent != null)
+                SetLowAshuniformityEvent(sender, args, recvRequestEventArgs);
+        }
+        public event CoefEraseByFlashEventHandler coefEraseByFlashEvent = null;
+        private CoefEraseByFlashEventArgs _coefEraseByFlashEventArgs = new CoefEraseByFlashEventArgs(ReplyPackageResult.Successful);
+        private void OnCoefEraseByFlash(object sender, CoefEraseByFlashEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
+        {
+            if (this.coefEraseByFlashEvent != null)
+                coefEraseByFlashEvent(sender, args, recvRequestEventArgs);
+        }
+        public event GetModelTopologyEventHandler getModelTopologyEvent = null;
+        private GetModelTopologyEventArgs _getModelTopologyEventArgs = new GetModelTopologyEventArgs(ReplyPackageResult.Successful);
+        private void OnGetModelTopology(object sender, GetModelTopologyEventArgs args, RecvRequestEventArgs recvRequestEventArgs)
+        {
+            if (this.getModelTopologyEvent != null)
+                getModelTopologyEvent(sender, args, recvRequestEventArgs);
+        }
         #region image3.0显示获取伽马表
         public event GetGammaTableEventHandler getGammaTableEvent = null;
         private GetGammaTableEventArgs _getGammaTableEventArgs = new GetGammaTableEventArgs();
@@ -3045,6 +3088,47 @@ namespace SyveTra.Correction
                             _hWSetMouduleIDToScanner.EventRes = isParsed ? ReplyPackageResult.Successful : ReplyPackageResult.Failed;
                             SetMouduleIDToScanner(this, _hWSetMouduleIDToScanner, args);
                             break;
+                        // The gamma entry ({"Index":..,"Value":..}) and the low-grey uniformity
+                        // ({"RVal":..,"GVal":..,"BVal":..}) are JSON. Unreadable JSON still raises
+                        // the event, with ParamParsingFailure, which the handler sends back.
+                        case LCTCommands.HW_SetCurrentIndexGamma:
+                            _hWSetCurrentIndexGamma.CurrentGammaValuefo = _datagramCodec.GetDeJsonSerialization<CurrentGammaValueSetting>(args.Request.Data);
+                            _hWSetCurrentIndexGamma.EventRes = _hWSetCurrentIndexGamma.CurrentGammaValuefo != null ? ReplyPackageResult.Successful : ReplyPackageResult.ParamParsingFailure;
+                            OnSetCurrentIndexGamma(this, _hWSetCurrentIndexGamma, args);
+                            return;
+                        case LCTCommands.HW_SetLowAshuniformity:
+                            _hWSetLowAshuniformity.LowAsh = _datagramCodec.GetDeJsonSerialization<LowAshunformitySetting>(args.Request.Data);
+                            _hWSetLowAshuniformity.EventRes = _hWSetLowAshuniformity.LowAsh != null ? ReplyPackageResult.Successful : ReplyPackageResult.ParamParsingFailure;
+                            OnSetLowAshuniformity(this, _hWSetLowAshuniformity, args);
+                            return;
+                        // The low-grey mode is a number and the low-grey switch "true" or
+                        // "false"; other text is answered by OnRecvRequest.
+                        case LCTCommands.HW_SetLowCorrectionMode:
+                            _hWSetLowCorrectionMode.EventRes = 0;
+                            _hWSetLowCorrectionMode.ModeNum = Convert.ToInt32(args.Request.Data);
+                            OnSetLowCorrectionMode(this, _hWSetLowCorrectionMode, args);
+                            return;
+                        case LCTCommands.HW_SetLowCorrectionState:
+                            _hWSetLowCorrectionState.EventRes = 0;
+                            _hWSetLowCorrectionState.IsOpen = Boolean.Parse(args.Request.Data);
+                            OnSetLowCorrectionState(this, _hWSetLowCorrectionState, args);
+                            return;
+                        // The erase data is "coefType/flashType", for example "1/0" (common
+                        // coefficients, user flash), split as CorrectSwitch's.
+                        case LCTCommands.CoefEraseByFlash:
+                            _coefEraseByFlashEventArgs.EventRes = 0;
+                            string[] eraseInfo = args.Request.Data.Split('/');
+                            _coefEraseByFlashEventArgs.CoefType = Convert.ToInt32(eraseInfo[0]);
+                            _coefEraseByFlashEventArgs.FlashType = Convert.ToInt32(eraseInfo[1]);
+                            OnCoefEraseByFlash(this, _coefEraseByFlashEventArgs, args);
+                            return;
+                        // The handler sends ModelTopology as the reply body; it starts empty so
+                        // that a previous request's topology is not sent again.
+                        case LCTCommands.GetModelTopology:
+                            _getModelTopologyEventArgs.EventRes = 0;
+                            _getModelTopologyEventArgs.ModelTopology = string.Empty;
+                            OnGetModelTopology(this, _getModelTopologyEventArgs, args);
+                            return;
 
                         case LCTCommands.ImagEngiIsDone:
                             OnImagEngiIsDone(this, _imagEngiIsDoneEventArgs, args);

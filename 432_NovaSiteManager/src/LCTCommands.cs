@@ -125,6 +125,12 @@ namespace Nova.SiteManager
         GetImagEngiSwitch,
         GetModuleTopologyInfo,
         GetIsModuleFlashSupport,
-        GetIsSupportNewDecoder
+        GetIsSupportNewDecoder,
+        HW_SetCurrentIndexGamma,
+        HW_SetLowCorrectionMode,
+        HW_SetLowCorrectionState,
+        HW_SetLowAshuniformity,
+        CoefEraseByFlash,
+        GetModelTopology
     }
 }

@@ -123,6 +123,29 @@ namespace Tests.SyveTraCorrection
             Assert.False(raised);
         }
 
+        /// <summary>
+        /// The low-grey commands' handlers answer the request themselves, as the page's do, so the
+        /// client must get their result and no second reply from the transactor.
+        /// </summary>
+        [Fact]
+        public void LowGreyCommandsReachTheirHandlersWhichAnswerOnce()
+        {
+            Connect();
+            bool? isOpen = null;
+            _transactor.SetLowCorrectionStateEvent += (s, e, r) =>
+            {
+                isOpen = e.IsOpen;
+                _transactor.ReturnResultForMultiLayer(ReplyPackageResult.ServerError, "", r);
+            };
+            _transactor.SetLowAshuniformityEvent += (s, e, r) => _transactor.ReturnResultForMultiLayer(e.EventRes, "", r);
+
+            Assert.Equal((byte)ReplyPackageResult.ServerError, Ask(LCTCommands.HW_SetLowCorrectionState, "true").Res);
+            Assert.True(isOpen);
+            Assert.Equal((byte)ReplyPackageResult.ParamParsingFailure, Ask(LCTCommands.HW_SetLowAshuniformity, "RVal=3").Res);
+            string extra;
+            Assert.False(_lines.TryTake(out extra, 500), "second reply: " + extra);
+        }
+
         [Fact]
         public void NotificationsGoToTheConnectedClientOnly()
         {
