@@ -11,8 +11,10 @@ using SyveTra.Message.Client;
 namespace SyveTra.GigabitSystem.UI
 {
     /// <summary>
-    /// 校正主窗口（主程序的“校正”按钮打开）：承载系数管理页 UC_CoefManagement（开关、上传、读取、
-    /// 保存、擦除系数等操作），并为各校正页面保存语言表、字体调整器和主程序交来的芯片、发送卡属性。
+    /// 校正主窗口（主程序的“校正”按钮打开）：以选项卡承载系数管理页 UC_CoefManagement（开关、上传、读取、
+    /// 保存、擦除系数等操作）、在线校正页 UC_OnLineCorrection（校正客户端驱动）和离线校正页
+    /// UC_OffLineCorrection（手动打屏、读平均系数），并为各校正页面保存语言表、字体调整器和主程序交来的芯片、发送卡属性。
+    /// 在线校正页经 Parent.Parent.Parent.Parent 找到本窗口（页 → 选项卡页 → 选项卡 → 容器 → 窗口）。
     /// </summary>
     public partial class Frm_CorrectionConfig : Form
     {
@@ -58,6 +60,8 @@ namespace SyveTra.GigabitSystem.UI
         #endregion
 
         private readonly UC_CoefManagement _coefManagement = new UC_CoefManagement();
+        private readonly UC_OnLineCorrection _onLineCorrection = new UC_OnLineCorrection();
+        private readonly UC_OffLineCorrection _offLineCorrection = new UC_OffLineCorrection();
         private readonly NSCardType _hwCardType;
 
         /// <summary>开关校正（主程序订阅；本窗口的页面没有发出它）</summary>
@@ -82,7 +86,25 @@ namespace SyveTra.GigabitSystem.UI
                 _coefManagement.LEDDisplayInfo = ledDisplayList[0];
             }
             _coefManagement.AutoCorrectLightUploadEvent += (sender, args) => CorrectionAutoCorrectLightUploadEvent?.Invoke(this, args);
-            Controls.Add(_coefManagement);
+
+            // 在线校正页的 ServerProxy 按所选串口建立上传器，故先给串口
+            foreach (UC_CorrectionUIBase page in new UC_CorrectionUIBase[] { _onLineCorrection, _offLineCorrection })
+            {
+                page.Dock = DockStyle.Fill;
+                page.SelectedPortName = selectedPortName;
+                page.ServerProxy = serverProxy;
+                page.ScreenOperationModeOnline = SyveTra.CorrectionProtocol.ScreenOperationMode.Single;
+            }
+            SetPagesScreens(ledDisplayList);
+
+            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+            tabs.TabPages.Add(PageTab("系数管理", _coefManagement));
+            tabs.TabPages.Add(PageTab("在线校正", _onLineCorrection));
+            tabs.TabPages.Add(PageTab("离线校正", _offLineCorrection));
+            Panel pages = new Panel { Dock = DockStyle.Fill };
+            pages.Controls.Add(tabs);
+            Controls.Add(pages);
+            Controls.Add(SwitchStateStrip());
 
             KeyDown += (sender, e) => _coefManagement.UC_CoefManagement_KeyDown(sender, e);
             KeyUp += (sender, e) => _coefManagement.UC_CoefManagement_KeyUp(sender, e);
@@ -93,10 +115,15 @@ namespace SyveTra.GigabitSystem.UI
         public ILCTServerBaseProxy ServerProxy
         {
             get { return _coefManagement.ServerProxy; }
-            set { _coefManagement.ServerProxy = value; }
+            set
+            {
+                _coefManagement.ServerProxy = value;
+                _onLineCorrection.ServerProxy = value;
+                _offLineCorrection.ServerProxy = value;
+            }
         }
 
-        /// <summary>各串口下的显示屏；系数管理页取所选串口下的第一块屏（序号 0），按单屏（逻辑屏）操作</summary>
+        /// <summary>各串口下的显示屏；系数管理页取所选串口下的第一块屏（序号 0），按单屏（逻辑屏）操作；在线、离线校正页取所选串口的屏列表，当前屏为第一块</summary>
         public Dictionary<string, List<ILEDDisplayInfo>> AllCommPortLedDisplayDic
         {
             get { return _coefManagement.AllCommPortLedDisplayDic; }
@@ -106,17 +133,20 @@ namespace SyveTra.GigabitSystem.UI
                 List<ILEDDisplayInfo> ledList = value != null && value.ContainsKey(_coefManagement.SelectedPortName) ? value[_coefManagement.SelectedPortName] : null;
                 _coefManagement.screenIndex = 0;
                 _coefManagement.LEDDisplayInfo = ledList != null && ledList.Count > 0 ? ledList[0] : null;
+                SetPagesScreens(ledList);
                 CorrectionGlobal.ScreenOperationMode = SyveTra.CorrectionProtocol.ScreenOperationMode.Normal;
             }
         }
 
-        /// <summary>物理显示屏；第一块交给系数管理页</summary>
+        /// <summary>物理显示屏；第一块交给系数管理页，整个列表交给在线、离线校正页</summary>
         public List<PhysicalDisplayInfo> PhyDisplayInfoList
         {
             get { return _phyDisplayInfoList; }
             set
             {
                 _phyDisplayInfoList = value;
+                _onLineCorrection.PhyDisplayInfoList = value;
+                _offLineCorrection.PhyDisplayInfoList = value;
                 if (value != null && value.Count > 0)
                 {
                     _coefManagement.PhyDisplayInfo = value[0];
@@ -145,6 +175,7 @@ namespace SyveTra.GigabitSystem.UI
             MultiLanguageUtils.ReadLanguageResource(languageFileName, "Frm_CorrectionConfig", out HsLangTable);
             MultiLanguageUtils.ReadLanguageResource(proxyLangName, "ProtocolEnum_Interface", out HsProtocalTable);
             Text = GetLanguageInfo("Frm_CorrectionConfig");
+            _offLineCorrection.UpdateLanguage(HsLangTable, HsProtocalTable);
             return _coefManagement.UpdateLanguage(HsLangTable, HsProtocalTable);
         }
 
@@ -162,6 +193,23 @@ namespace SyveTra.GigabitSystem.UI
         public void InitialForm()
         {
             _coefManagement.InitUI();
+        }
+
+        /// <summary>在线、离线校正页的屏列表，当前屏为第一块（序号 0）</summary>
+        private void SetPagesScreens(List<ILEDDisplayInfo> ledList)
+        {
+            foreach (UC_CorrectionUIBase page in new UC_CorrectionUIBase[] { _onLineCorrection, _offLineCorrection })
+            {
+                page.CurrentScreenIndex = 0;
+                page.LEDDisplayInfoList = ledList;
+            }
+        }
+
+        private static TabPage PageTab(string text, UserControl page)
+        {
+            TabPage tab = new TabPage(text);
+            tab.Controls.Add(page);
+            return tab;
         }
     }
 }

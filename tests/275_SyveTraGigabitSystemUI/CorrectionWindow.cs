@@ -66,7 +66,7 @@ namespace Tests.SyveTraGigabitSystemUI275
                     Form window = DemoScreenConfig.Field<Form>(main, "_correctionFrm");
                     try
                     {
-                        act(main, window, window.Controls.OfType<UC_CoefManagement>().Single());
+                        act(main, window, Descendants(window).OfType<UC_CoefManagement>().Single());
                     }
                     finally
                     {
