@@ -333,6 +333,12 @@ namespace SyveTra.GigabitSystem.UI
                 t.chessboardScreenDisplayEvent += _CorrectionTransactor_ChessboardScreenDisplayEvent;
                 t.getSupportChessboardScreenDisplayEvent += _CorrectionTransactor_GetSupportChessboardScreenDisplayEvent;
                 t.sT_SubPixInfoEvent += _CorrectionTransactor_GetCorrectionST_SubPixInfEvent;
+                t.SetCurrentIndexGammaEvent += CorrectionTransactor_SetCurrentIndexGammaEvent;
+                t.SetLowCorrectionModeEvent += CorrectionTransactor_SetLowCorrectionModeEvent;
+                t.SetLowCorrectionStateEvent += CorrectionTransactor_SetLowCorrectionStateEvent;
+                t.SetLowAshuniformityEvent += CorrectionTransactor_SetLowAshuniformityEvent;
+                t.coefEraseByFlashEvent += _CorrectionTransactor_coefEraseByFlashEvent;
+                t.getModelTopologyEvent += _CorrectionTransactor_getModelTopologyEvent;
             }
             else
             {
@@ -407,6 +413,12 @@ namespace SyveTra.GigabitSystem.UI
                 t.chessboardScreenDisplayEvent -= _CorrectionTransactor_ChessboardScreenDisplayEvent;
                 t.getSupportChessboardScreenDisplayEvent -= _CorrectionTransactor_GetSupportChessboardScreenDisplayEvent;
                 t.sT_SubPixInfoEvent -= _CorrectionTransactor_GetCorrectionST_SubPixInfEvent;
+                t.SetCurrentIndexGammaEvent -= CorrectionTransactor_SetCurrentIndexGammaEvent;
+                t.SetLowCorrectionModeEvent -= CorrectionTransactor_SetLowCorrectionModeEvent;
+                t.SetLowCorrectionStateEvent -= CorrectionTransactor_SetLowCorrectionStateEvent;
+                t.SetLowAshuniformityEvent -= CorrectionTransactor_SetLowAshuniformityEvent;
+                t.coefEraseByFlashEvent -= _CorrectionTransactor_coefEraseByFlashEvent;
+                t.getModelTopologyEvent -= _CorrectionTransactor_getModelTopologyEvent;
             }
         }
 
