@@ -37,6 +37,21 @@ namespace Tests.SyveTraCorrection
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
+        /// <summary>
+        /// A port p with p, p+1 (first interface), p+1000 and p+1001 (second) free on loopback: what
+        /// the transactor listens on.
+        /// </summary>
+        internal static int FreeListenPort()
+        {
+            var rnd = new Random();
+            int port;
+            do
+            {
+                port = rnd.Next(20000, 50000);
+            } while (!(Free(port) && Free(port + 1) && Free(port + 1000) && Free(port + 1001)));
+            return port;
+        }
+
         private static bool Free(int port)
         {
             try
@@ -52,16 +67,9 @@ namespace Tests.SyveTraCorrection
             }
         }
 
-        /// <summary>
-        /// The transactor listens on p, p+1 (first interface) and p+1000, p+1001 (second).
-        /// </summary>
         private void Connect()
         {
-            var rnd = new Random();
-            do
-            {
-                _port = rnd.Next(20000, 50000);
-            } while (!(Free(_port) && Free(_port + 1) && Free(_port + 1000) && Free(_port + 1001)));
+            _port = FreeListenPort();
 
             var connected = new ManualResetEvent(false);
             _transactor.ConnectedEvent += (s, e) => connected.Set();

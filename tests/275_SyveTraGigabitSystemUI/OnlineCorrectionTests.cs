@@ -3,8 +3,6 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Nova.Data.Resolver;
@@ -89,12 +87,7 @@ namespace Tests.SyveTraGigabitSystemUI275
                 UC_OnLineCorrection page = CorrectionWindow.Descendants(window).OfType<UC_OnLineCorrection>().Single();
                 ((TabControl)page.Parent.Parent).SelectedTab = (TabPage)page.Parent;
                 Application.DoEvents();
-                int port;
-                Random random = new Random();
-                do
-                {
-                    port = random.Next(20000, 50000);
-                } while (!new[] { port, port + 1, port + 1000, port + 1001 }.All(Free));
+                int port = Tests.SyveTraCorrection.CorrectionTransactorTests.FreeListenPort();
                 page.Controls.Find("comboBox_localIP", true).Single().Text = "127.0.0.1";
                 ((NumericUpDown)page.Controls.Find("numericUpDown_port", true).Single()).Value = port;
                 ((Button)page.Controls.Find("button_startListen", true).Single()).PerformClick();
@@ -126,21 +119,6 @@ namespace Tests.SyveTraGigabitSystemUI275
                 }
             }, @"Scanner\200", @"Scanner\700");
             Directory.Delete(recv, true);
-        }
-
-        private static bool Free(int port)
-        {
-            try
-            {
-                TcpListener listener = new TcpListener(IPAddress.Loopback, port);
-                listener.Start();
-                listener.Stop();
-                return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
     }
 }
