@@ -1189,8 +1189,8 @@ namespace SyveTra.Correction
             _server.CancelFileTranEvent -= new FileTranCancelEventHandler(CancelFileTranEvent);
             _server.CancelFileTranEvent += new FileTranCancelEventHandler(CancelFileTranEvent);
             int result = 0;
-            // The first server's start result is overwritten by the second one's. Only the second
-            // server's result decides whether the started or the start-failed event fires.
+            // The started event fires only when both servers start; a failure of either fires the
+            // start-failed event, with the first server's result ahead of the second's.
             result = _server.Initalize(localIp, port, port + 1, 2, _recvPath);
 
 
@@ -1207,8 +1207,8 @@ namespace SyveTra.Correction
             // The second endpoint is fixed at 1000 above the first. A client of the second
             // interface must connect to that offset.
             port += 1000;
-            result = _serverNew.Initalize(localIp, port, port + 1, 2, _recvPath);
-            OnSiteServerStarted(result);
+            int resultNew = _serverNew.Initalize(localIp, port, port + 1, 2, _recvPath);
+            OnSiteServerStarted(result == (int)ServerStartResult.OK ? resultNew : result);
             // Always returns true. Start success or failure is reported only through
             // ServerStartedEvent and ServerStartedFailedEvent.
             return true;

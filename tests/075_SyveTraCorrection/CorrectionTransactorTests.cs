@@ -154,6 +154,31 @@ namespace Tests.SyveTraCorrection
             Assert.False(_lines.TryTake(out extra, 500), "second reply: " + extra);
         }
 
+        /// <summary>
+        /// The page's clients use the first interface (p, p+1): when p is held by another program,
+        /// the start must be reported failed even though the second interface starts.
+        /// </summary>
+        [Fact]
+        public void AHeldFirstPortIsReportedAsAFailedStart()
+        {
+            _port = FreeListenPort();
+            var holder = new TcpListener(IPAddress.Loopback, _port);
+            holder.Start();
+            try
+            {
+                bool started = false, failed = false;
+                _transactor.ServerStartedEvent += (s, e) => started = true;
+                _transactor.ServerStartedFailedEvent += (s, e) => failed = true;
+                Assert.True(_transactor.StartListen("127.0.0.1", _port));
+                Assert.True(failed);
+                Assert.False(started);
+            }
+            finally
+            {
+                holder.Stop();
+            }
+        }
+
         [Fact]
         public void NotificationsGoToTheConnectedClientOnly()
         {
