@@ -161,15 +161,15 @@ namespace Tests.SyveTraCorrection
         [Fact]
         public void AHeldFirstPortIsReportedAsAFailedStart()
         {
-            _port = FreeListenPort();
-            var holder = new TcpListener(IPAddress.Loopback, _port);
+            int port = FreeListenPort();
+            var holder = new TcpListener(IPAddress.Loopback, port);
             holder.Start();
             try
             {
                 bool started = false, failed = false;
                 _transactor.ServerStartedEvent += (s, e) => started = true;
                 _transactor.ServerStartedFailedEvent += (s, e) => failed = true;
-                Assert.True(_transactor.StartListen("127.0.0.1", _port));
+                Assert.True(_transactor.StartListen("127.0.0.1", port));
                 Assert.True(failed);
                 Assert.False(started);
             }
