@@ -39,6 +39,12 @@ namespace BrightDarkLineFileOperate
             _ivPtr = Marshal.AllocHGlobal(_key.Length);
         }
 
+        ~CoefFileOperate()
+        {
+            Marshal.FreeHGlobal(_keyPtr);
+            Marshal.FreeHGlobal(_ivPtr);
+        }
+
         /// <summary>
         /// 为每块系统区域初始化明暗线修正文件。默认初始化为：全亮度可见。
         /// </summary>
@@ -102,10 +108,16 @@ namespace BrightDarkLineFileOperate
                 if (needEncrypt)
                 {
                     //加密
-                    IntPtr filePtr = Marshal.AllocHGlobal(filePath.Length);
+                    IntPtr filePtr = Marshal.StringToHGlobalAnsi(filePath);
                     // The file is encrypted only after the using block has closed it, so the
                     // native call sees the finished contents.
-                    EncryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
+                    bool encrypted = EncryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
+                    Marshal.FreeHGlobal(filePtr);
+                    if (!encrypted)
+                    {
+                        FileOperateResult failed = FileOperateResult.RaiseAnException;
+                        return failed.GetHashCode();
+                    }
                 }
 
                 FileOperateResult result = FileOperateResult.Success;
@@ -151,7 +163,7 @@ namespace BrightDarkLineFileOperate
             if (needEncrypt)
             {
                 //解密
-                filePtr = Marshal.AllocHGlobal(filePath.Length);
+                filePtr = Marshal.StringToHGlobalAnsi(filePath);
                 DecryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
             }
 
@@ -169,6 +181,7 @@ namespace BrightDarkLineFileOperate
             {
                 //加密
                 EncryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
+                Marshal.FreeHGlobal(filePtr);
             }
 
             return Helper.BytesToStruct<CoefFileHeader>(headByteArray);
@@ -187,6 +200,7 @@ namespace BrightDarkLineFileOperate
         /// <returns></returns>
         public int WriteCoefToFile(string filePath, long startX, long startY, long width, long height, UInt16[] coefArray, bool needEncrypt = true)
         {
+            IntPtr filePtr = IntPtr.Zero;
             try
             {
                 // A missing file returns FileIsNotExist (-1) before any native call is made.
@@ -197,12 +211,17 @@ namespace BrightDarkLineFileOperate
                 }
 
                 //加密后路径会发生变化，要先解密
-                IntPtr filePtr = IntPtr.Zero;
                 if (needEncrypt)
                 {
                     //解密
-                    filePtr = Marshal.AllocHGlobal(filePath.Length);
-                    DecryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
+                    IntPtr decryptPtr = Marshal.StringToHGlobalAnsi(filePath);
+                    if (!DecryptFile(ref _keyPtr, ref _ivPtr, ref decryptPtr))
+                    {
+                        Marshal.FreeHGlobal(decryptPtr);
+                        FileOperateResult failed = FileOperateResult.RaiseAnException;
+                        return failed.GetHashCode();
+                    }
+                    filePtr = decryptPtr;
                 }
 
 
@@ -261,9 +280,11 @@ namespace BrightDarkLineFileOperate
                 //加密修正概要文件
                 if (needEncrypt)
                 {
-                    // The file is encrypted again only on the success path. Early returns and
-                    // exceptions skip this step.
+                    // The file is encrypted again here on the success path. Early returns and
+                    // exceptions encrypt it again in the finally block.
                     EncryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
+                    Marshal.FreeHGlobal(filePtr);
+                    filePtr = IntPtr.Zero;
                 }
 
 
@@ -275,6 +296,14 @@ namespace BrightDarkLineFileOperate
                 Log.Log.LogException(ex);
                 FileOperateResult result = FileOperateResult.RaiseAnException;
                 return result.GetHashCode();
+            }
+            finally
+            {
+                if (filePtr != IntPtr.Zero)
+                {
+                    EncryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
+                    Marshal.FreeHGlobal(filePtr);
+                }
             }
         }
 
@@ -381,6 +410,7 @@ namespace BrightDarkLineFileOperate
                 if (needEncrypt)
                 {
                     EncryptFile(ref _keyPtr, ref _ivPtr, ref filePtr);
+                    Marshal.FreeHGlobal(filePtr);
                 }
 
                 FileOperateResult result = FileOperateResult.Success;
