@@ -390,7 +390,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             var extItem = IsExternalResistorItem;
             IsExternalResistor_ItemSource.Clear();
             IsExternalResistor_ItemSource.Add(new KeyAndValue() { Key = 0, Value = "ExternalResistor", DispalyName = LangStrResource.ModeBase.GetLangStrEx("有外置电阻", "chip_ExternalResistor") });
-            IsExternalResistor_ItemSource.Add(new KeyAndValue() { Key = 1, Value = "NoExternalResistor", DispalyName = LangStrResource.ModeBase.GetLangStrEx("无外置之电阻", "chip_NoExternalResistor") });
+            IsExternalResistor_ItemSource.Add(new KeyAndValue() { Key = 1, Value = "NoExternalResistor", DispalyName = LangStrResource.ModeBase.GetLangStrEx("无外置电阻", "chip_NoExternalResistor") });
 
             _isExternalResistorItem = IsExternalResistor_ItemSource.FirstOrDefault(e => e.Key == extItem.Key);
             RaisePropertyChanged("IsExternalResistorItem");

@@ -377,7 +377,7 @@ namespace Nova.PDLayer.Plugins.ChipCommon.MVVM
             var tempSelect = this.IsExternalResistorItem;
             IsExternalResistor_ItemSource.Clear();
             IsExternalResistor_ItemSource.Add(new KeyAndValue() { Key = 0, Value = "ExternalResistor", DispalyName = ModeBase.GetLangStrEx("有外置电阻", "chip_ExternalResistor") });
-            IsExternalResistor_ItemSource.Add(new KeyAndValue() { Key = 1, Value = "NoExternalResistor", DispalyName = ModeBase.GetLangStrEx("无外置之电阻", "chip_NoExternalResistor") });
+            IsExternalResistor_ItemSource.Add(new KeyAndValue() { Key = 1, Value = "NoExternalResistor", DispalyName = ModeBase.GetLangStrEx("无外置电阻", "chip_NoExternalResistor") });
             IsExternalResistorItem = tempSelect;
         }
         /// <summary>
