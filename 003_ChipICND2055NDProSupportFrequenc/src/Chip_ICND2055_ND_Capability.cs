@@ -394,7 +394,7 @@ namespace Chip_ICND2055_ND_Pro.SupportFrequency
 
         private void UpdateLineStartTime()
         {
-            if (null == Registers || !(Registers.Count > 0))
+            if (null == _receiverCard || null == Registers || !(Registers.Count > 0))
                 return;
             LineStartTime = (int)UIntOperation.GetBitsValue(Registers[1].V, 15, 0);
         }
@@ -406,7 +406,7 @@ namespace Chip_ICND2055_ND_Pro.SupportFrequency
 
         private void SavePartNumPerRef()
         {
-            if (null == _receiverCard || null == Registers || Registers.Count <= 0)
+            if (null == _receiverCard || null == Registers || Registers.Count <= 0 || null == PartNumPerRef)
                 return;
             // Blue register 5 keeps the option key. Green registers 5 and 6 both get the GCLK
             // count for the chosen split count, or the custom value for key 6.
@@ -467,7 +467,7 @@ namespace Chip_ICND2055_ND_Pro.SupportFrequency
         // ReSharper disable once SuggestBaseTypeForParameter
         private void SavePMN()
         {
-            if (null == _receiverCard || null == Registers || Registers.Count <= 0)
+            if (null == _receiverCard || null == Registers || Registers.Count <= 0 || null == PMN)
                 return;
             // These defaults are written when no table row matches the selected ratio.
             byte p = 7, m = 1, n = 4;
