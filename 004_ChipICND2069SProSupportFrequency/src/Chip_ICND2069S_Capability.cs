@@ -445,6 +445,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             // On the first call this runs a second time, after DclkClock has been loaded. The
             // earlier call inside the if block returns an empty list while DclkClock is still
             // null.
+            UpdateDclkClock();
             InitPMNList();
 
             UpdateReceiverCardToUIParam();
@@ -517,7 +518,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             {
                 // Output clock in MHz = (125 / DclkUnitCycle) * P / (M * N). For example, with
                 // DclkUnitCycle 10, P 8, M 1 and N 4, this gives 12.5 * 2 = 25.00. A zero M or N
-                // in integer arithmetic throws DivideByZeroException, which is logged below.
+                // makes it infinite and the decimal cast throws OverflowException (logged below).
                 GclkClock =
                     (decimal)
                         Convert.ToDouble((125*1.0/receiverCard.ConstData.CapabilityParam.DclkUnitCycle*
@@ -538,6 +539,15 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
                 Set0x03ToGrayDepth();
             }
             catch (DivideByZeroException e)
+            {
+                LogHelper.WriteLog(new MsgInfo
+                {
+                    Caption = "计算参数错误",
+                    Content = "Function = UpdateCapability, Exception=" + e.StackTrace,
+                    ErrLevel = ErrLevel.Debug
+                });
+            }
+            catch (OverflowException e)
             {
                 LogHelper.WriteLog(new MsgInfo
                 {
@@ -669,12 +679,13 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
             }
             else
             {
-                // Every entry in this range gets Key 0. Because the PMN setter matches on Key,
-                // selecting any of them resolves to the first entry, 0.5.
+                // Each entry in this range gets its index as Key, because the PMN setter matches
+                // on Key.
                 var items = new[] {4/8f, 5/8f, 6/8f, 4/4f, 5/4f, 6/4f, 4/2f, 5/2f};
-                foreach (var val in items)
+                for (int i = 0; i < items.Length; i++)
                 {
-                    PMN_ItemSourse.Add(new KeyAndValue {Key = 0, Value = val, DispalyName = val.ToString()});
+                    var val = items[i];
+                    PMN_ItemSourse.Add(new KeyAndValue {Key = i, Value = val, DispalyName = val.ToString()});
                 }
             }
         }
@@ -1138,6 +1149,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
 
         public void Update(ReceiverCard receiver, AddFrequencyModel model)
         {
+            receiverCard = receiver;
             FrequencyModel = model;
             UpdateReceiverCardToUIParam();
             UpdateCapability();
