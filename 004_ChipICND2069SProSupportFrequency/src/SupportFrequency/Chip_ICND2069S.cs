@@ -18,7 +18,7 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
         AddFrequencyFullName = "Nova.PDLayer.Plugins.ChipCommonUI.dll,Nova.PDLayer.Plugins.ChipCommon.AddFrequencyUIs.AddFrequency_CPNZSY2")]
     public class Chip_ICND2069S : ChipAbstract2<Chip_ICND2069S_Capability>
     {
-        public override float VsFreqVersion => 2;
+        public override float VsFreqVersion => 2.1f;
 
         /// <summary>The chip's own calculator recomputes the capability (card, rate, flag).</summary>
         public override object UpdateCapability<T1>(params object[] param)

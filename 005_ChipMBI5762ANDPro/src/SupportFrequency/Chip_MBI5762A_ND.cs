@@ -36,7 +36,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
     {
         private ReceiverCard _receiverCard;
 
-        public override float VsFreqVersion => 2;
+        public override float VsFreqVersion => 2.1f;
 
         /// <summary>
         /// 清空CardParam的外部引用
