@@ -515,7 +515,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
 
             // The phase list is 0..DclkUnitCycle − 1. A stored phase beyond the new maximum is
             // reduced to that maximum before it is selected.
-            if ((DclkFreq_ItemSourse.Count > 0) && (dclkPhaseBefore > DclkPhase_ItemSourse[DclkPhase_ItemSourse.Count - 1]))
+            if ((DclkPhase_ItemSourse.Count > 0) && (dclkPhaseBefore > DclkPhase_ItemSourse[DclkPhase_ItemSourse.Count - 1]))
             {
                 dclkPhaseBefore = DclkPhase_ItemSourse[DclkPhase_ItemSourse.Count - 1];
             }
@@ -876,7 +876,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
             // log2 of 1, 2, 4 or 8 gives 0..3, which fits the two bits 3..2 written below.
             var value = (byte)Math.Log(PartNumPerRef, 2);
 
-            var DR = (byte)(Math.Log(PartNumPerRef, 2) - 4);
+            var DR = Math.Log(PartNumPerRef, 2) - 4;
 
             var exp = Math.Pow(2, DR);
 
@@ -1264,7 +1264,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
             var divComb = ExpandHelper.FindFrequencyControl("DIV", FreqyencyGroupEnum.FinallyCommon) as NovaComboBox;
 
             //控制当前dll是否超频
-            if (pComb != null)
+            if (pComb != null && _dllFreq != null)
             {
                 // 允许 28.8~400 MHz 区间
                 var p = _dllFreq.Substring(0, _dllFreq.Length - 3);
@@ -1279,7 +1279,7 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
                 var p = _gclkFreq.Substring(0, _gclkFreq.Length - 3);
                 var d = float.Parse(p);
 
-                pComb.IsError = d > 183;
+                if (pComb != null && d > 183) pComb.IsError = true;
                 // A GCLK frequency above 183 MHz marks both the M and DIV combo boxes red.
                 divComb.IsError = d > 183;
             }
