@@ -243,8 +243,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 InputCls input = new InputCls((int)_senderProperty.FieldRate, (int)comboBox_partNumPerRef.SelectedItem, _extendProp.ScanType);
                 ResultCls res = InitTable(input);
-                textBox_DM.Value = res.DM;
                 numTextBox_gclkFreq.Text = res.GCLK.ToString();
+                textBox_DM.Value = res.DM;
                 textBox_M.Value = res.M;
                 textBox_N.Value = res.N;
                 textBox_O.Value = res.O;
@@ -283,18 +283,18 @@ namespace SyveTra.GigabitSystem.UI
                 // GCLK shows 6 * M / (N * O * divider), using the values in the boxes at this
                 // point. For example, M = 16, N = 1, O = 2 and divider 4 gives 96 / 8 = 12. N, O
                 // and the divider must be nonzero, because this is decimal division.
-                numTextBox_gclkFreq.Text = (6 * textBox_M.Value / (textBox_N.Value * textBox_O.Value * (int)textBox_DIV.SelectedItem)).ToString();
-                textBox_DM.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).DummyTime;
                 textBox_M.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).M;
                 textBox_N.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).N;
                 textBox_O.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).O;
+                // Div is stored as an index into the list built in InitDIV, not as the divider
+                // itself. Reordering that list changes the meaning of saved values.
+                textBox_DIV.SelectedIndex = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).Div;
+                numTextBox_gclkFreq.Text = (6 * textBox_M.Value / (textBox_N.Value * textBox_O.Value * (int)textBox_DIV.SelectedItem)).ToString();
+                textBox_DM.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).DummyTime;
                 textBox_TLPD.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).TLPD;
                 textBox_TLDT.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).TLDT;
                 textBox_DT.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).DieTime;
                 textBox_TLDM.Value = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).TLDM;
-                // Div is stored as an index into the list built in InitDIV, not as the divider
-                // itself. Reordering that list changes the meaning of saved values.
-                textBox_DIV.SelectedIndex = (_scanBdProperty.ChipPropey as ChipMBI6353RGBVExtendProperty).Div;
             }
             foreach (Control control in controls)
             {
@@ -705,6 +705,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // SetParametes reloads the boxes first, so SaveParam writes the refreshed values.
             SetParametes();
+            if (!checkBox_GclkAuto.Checked) textBox_O.Enabled = false;
             SaveParam();
         }
 
