@@ -78,12 +78,9 @@ namespace Common.Mode
             currObj.IsHavePreciseGray = IsHavePreciseGray;
             currObj.IsOpenColorGamut = IsOpenColorGamut;
             
-            // An empty or null ColorManageData is not copied, so the target keeps whatever colour
-            // data it already held.
-            if (ColorManageData != null && ColorManageData.Length > 0)
-            {
-                currObj.ColorManageData = ColorManageData;
-            }
+            // An empty or null ColorManageData is copied as well, so the target's colour data
+            // always matches the copied flags.
+            currObj.ColorManageData = ColorManageData;
             return true;
         }
 

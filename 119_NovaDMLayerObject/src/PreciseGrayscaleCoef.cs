@@ -110,12 +110,9 @@ namespace Nova.DMLayer.Object
             desObj.IsHavePreciseGray = this.IsHavePreciseGray;
             desObj.IsOpenColorGamut = this.IsOpenColorGamut;
             desObj.LEDBrightInfo = this.LEDBrightInfo;
-            // An empty or null ColorManageData leaves the target's existing value in place instead
-            // of clearing it.
-            if (this.ColorManageData?.Length > 0)
-            {
-                desObj.ColorManageData = this.ColorManageData;
-            }
+            // An empty or null ColorManageData is copied as well, so the target's colour data
+            // always matches the copied flags.
+            desObj.ColorManageData = this.ColorManageData;
             // ColourGamut_ItemSource is not copied, so the target keeps its own collection.
             desObj.LEDColorGamnut = this.LEDColorGamnut;
             desObj.TargetColorGamnut = this.TargetColorGamnut;
