@@ -1228,18 +1228,17 @@ namespace SyveTra.GigabitSystem.LS9935Caculater
         /// <param name="path"></param>
         public unsafe void LoadTestMode(string path)
         {
-            // ToCharArray runs before the null check, so an empty path fails at
-            // &charArrayGlobal[0] and a null path throws at once.
-            char[] charArrayGlobal = path.ToCharArray();
+            // ToCharArray runs before the null check, so a null path throws at once.
+            byte[] charArrayGlobal = Encoding.Default.GetBytes(path.ToCharArray().Concat(new char[] { '\0' }).ToArray());
 
             if (_ls9935Data == null)
             {
                 return;
             }
 
-            fixed (char* pCharArrayGlobal = &charArrayGlobal[0])
+            fixed (byte* pCharArrayGlobal = &charArrayGlobal[0])
             {
-                SetTestData(pCharArrayGlobal);
+                SetTestData((char*)pCharArrayGlobal);
             }
 
             // The test data is loaded into the library, and then every cached setting is pushed
@@ -1291,6 +1290,7 @@ namespace SyveTra.GigabitSystem.LS9935Caculater
                 }
 
                 string ReadStr = reader.ReadToEnd();
+                reader.Close();
                 // Trimming and stripping CRLF pairs before the split means a token like
                 // "0x00AB\r\n" does not carry line breaks into Convert.ToInt32.
                 ReadStr = ReadStr.Trim();
@@ -1382,6 +1382,7 @@ namespace SyveTra.GigabitSystem.LS9935Caculater
                 }
 
                 string ReadStr = reader.ReadToEnd();
+                reader.Close();
                 ReadStr = ReadStr.Trim();
                 ReadStr = ReadStr.Replace("\r\n", "");
                 string[] strArray = ReadStr.Split(',');
@@ -2367,12 +2368,24 @@ namespace SyveTra.GigabitSystem.LS9935Caculater
 
             //获取红色跳点
             GetError((int)RGBJump.red, &val0, &val1, &val2, &val3);
+            _ls9935Data.RedJumpOne = val3;
+            _ls9935Data.RedJumpTwo = val0;
+            _ls9935Data.RedCompsentionOne = val1;
+            _ls9935Data.RedJumpFour = val2;
 
             //获取绿色跳点
             GetError((int)RGBJump.green, &val0, &val1, &val2, &val3);
+            _ls9935Data.GreenJumpOne = val3;
+            _ls9935Data.GreenJumpTwo = val0;
+            _ls9935Data.GreenCompsentionOne = val1;
+            _ls9935Data.GreenJumpFour = val2;
 
             //获取蓝色跳点
             GetError((int)RGBJump.blue, &val0, &val1, &val2, &val3);
+            _ls9935Data.BlueJumpOne = val3;
+            _ls9935Data.BlueJumpTwo = val0;
+            _ls9935Data.BlueCompsentionOne = val1;
+            _ls9935Data.BlueJumpFour = val2;
 
             //行输出时钟
             int nPhase;

@@ -1235,7 +1235,7 @@ namespace SyveTra.GigabitSystem.LS9930Caculater
         public unsafe void LoadTestMode(string path)
         {
             //先读一个数据文件到结构中  
-            char[] charTestData = path.ToCharArray();
+            byte[] charTestData = Encoding.Default.GetBytes(path + "\0");
 
             //若设置失败，则出错
             if (_ls9930Data == null)
@@ -1243,9 +1243,9 @@ namespace SyveTra.GigabitSystem.LS9930Caculater
                 return;
             }
             // 将数据文件设置为当前配置参数
-            fixed (char* temp = &charTestData[0])
+            fixed (byte* temp = &charTestData[0])
             {
-                SetTestData(temp);
+                SetTestData((char*)temp);
             }
             // true means the shift length from the test file is pushed as well.
             UpdateParamaters(true);
@@ -1296,6 +1296,7 @@ namespace SyveTra.GigabitSystem.LS9930Caculater
                 // removed. At least DataLength/2 = 1024 words are needed, otherwise pmStr[i]
                 // throws IndexOutOfRangeException. Extra words are ignored.
                 string s = sReader.ReadToEnd();
+                sReader.Close();
                 s = s.Trim();
                 s = s.Replace("\r\n", "");
                 string[] pmStr = s.Split(',');
@@ -1380,6 +1381,7 @@ namespace SyveTra.GigabitSystem.LS9930Caculater
                 }
 
                 string s = sReader.ReadToEnd();
+                sReader.Close();
                 s = s.Trim();
                 s = s.Replace("\r\n", "");
                 string[] pmStr = s.Split(',');

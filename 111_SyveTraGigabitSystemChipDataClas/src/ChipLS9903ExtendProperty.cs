@@ -2267,16 +2267,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         public unsafe void LoadTestMode(string path)
         {
-            char[] chars = path.ToCharArray();
+            byte[] chars = Encoding.Default.GetBytes(path + "\0");
             if (this == null)
             {
                 return;
             }
-            // A null path throws at ToCharArray and an empty one throws here, because chars[0]
-            // does not exist; either way the library is never called.
-            fixed (char* ptrPath = &chars[0])
+            // The path goes to the library as a null-terminated ANSI string.
+            fixed (byte* ptrPath = &chars[0])
             {
-                SetTestData(ptrPath);
+                SetTestData((char*)ptrPath);
             }
             // Afterwards every property is written back, shift length included, and the PM, DM and
             // gamma data are regenerated.
@@ -2298,6 +2297,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 StreamReader sr = null;
                 sr = File.OpenText(FirstPmOutPath);
                 string str = sr.ReadToEnd();
+                sr.Close();
                 str = str.Trim();
                 str = str.Replace("\r\n", "");
                 str = str.Replace(" ", "");
@@ -2355,6 +2355,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 SetIPVersion(chipIP, &isOld);
                 sr = File.OpenText(FirstPmOutPath);
                 string str = sr.ReadToEnd();
+                sr.Close();
                 str = str.Trim();
                 str = str.Replace("\r\n", "");
                 str = str.Replace(" ", "");

@@ -801,19 +801,19 @@ namespace SyveTra.GigabitSystem.LS9929Caculater
 
         /// <summary>
         /// SetTestData loads a test configuration into the library. UpdateParamaters(true) then
-        /// pushes the cached model over it and regenerates all files. An empty path string throws
-        /// when pinning temp[0].
+        /// pushes the cached model over it and regenerates all files. The path is passed as a
+        /// null-terminated ANSI string.
         /// </summary>
         public  void LoadTestMode(string path)
         {
-            char[] temp=path.ToCharArray();
+            byte[] temp=Encoding.Default.GetBytes(path + "\0");
             if (_ls9929Data == null)
             {
                 return;
             }
-            fixed (char* p=&temp[0])
+            fixed (byte* p=&temp[0])
             {
-                SetTestData(p);
+                SetTestData((char*)p);
             }
             UpdateParamaters(true);
         }
@@ -849,6 +849,7 @@ namespace SyveTra.GigabitSystem.LS9929Caculater
                     sr = File.OpenText(FirstPmOutPath);
                 }
                 string datastr = sr.ReadToEnd();
+                sr.Close();
                 datastr = datastr.Trim();
                 datastr = datastr.Replace("\r\n", "");
                 string[] allData = datastr.Split(new char[] { ',' });
@@ -948,6 +949,7 @@ namespace SyveTra.GigabitSystem.LS9929Caculater
                     sr = File.OpenText(FirstPmOutPath);
                 }
                 string datastr = sr.ReadToEnd();
+                sr.Close();
                 datastr = datastr.Trim();
                 datastr = datastr.Replace("\r\n", "");
                 string[] allData = datastr.Split(new char[] { ',' });

@@ -716,16 +716,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         /// <summary>
         /// Hands the file path to the SDK as a pinned char buffer, then reads the parameters again
-        /// so this object reflects the loaded test data. The SDK call must come first. An empty
-        /// path throws, because the first element is pinned.
+        /// so this object reflects the loaded test data. The SDK call must come first. The path
+        /// is passed as a null-terminated ANSI string.
         /// </summary>
         public unsafe void LoadTestMode(string path)
         {
-            char[] pathChars = path.ToCharArray();
+            byte[] pathChars = System.Text.Encoding.Default.GetBytes(path + "\0");
             // The fixed block keeps the array from moving only for the duration of the SDK call.
-            fixed (char* pPath = &pathChars[0])
+            fixed (byte* pPath = &pathChars[0])
             {
-                SDK.SetTestData(pPath);
+                SDK.SetTestData((char*)pPath);
             }
             UpdateParamaters(true);
         }

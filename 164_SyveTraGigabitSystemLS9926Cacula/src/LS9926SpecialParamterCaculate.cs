@@ -721,6 +721,7 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
                     sr = File.OpenText(FirstPmOutPath);
                 }
                 string datastr = sr.ReadToEnd();
+                sr.Close();
                 datastr = datastr.Trim();
                 datastr = datastr.Replace("\r\n", "");
                 string[] allData = datastr.Split(new char[] { ',' });
@@ -1601,14 +1602,14 @@ namespace SyveTra.GigabitSystem.LS9926Caculater
 
         public  void LoadTestMode(string path)
         {
-            char[] temp=path.ToCharArray();
+            byte[] temp=Encoding.Default.GetBytes(path + "\0");
             if (_ls9926Data == null)
             {
                 return;
             }
-            fixed (char* p=&temp[0])
+            fixed (byte* p=&temp[0])
             {
-                SetTestData(p);
+                SetTestData((char*)p);
             }
             UpdateParamaters(true);
         }

@@ -428,6 +428,7 @@ namespace SyveTra.GigabitSystem.LS9918Caculater
             {
                 StreamReader sr = File.OpenText(FirstPmOutPath);
                 string str = sr.ReadToEnd();
+                sr.Close();
                 str = str.Trim();
                 str = str.Replace("\r\n", "");
                 // The file is a comma-separated list of hex numbers, with line breaks removed. It

@@ -1679,20 +1679,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
-        /// The path is pinned as UTF-16 characters, exactly as ToCharArray returns them. An empty
-        /// path throws at &amp;pathChars[0]. The reload after SetTestData pulls the test
-        /// configuration into PM and DM data.
+        /// The path is pinned as a null-terminated ANSI string. The reload after SetTestData pulls
+        /// the test configuration into PM and DM data.
         /// </summary>
         public void LoadTestMode(string path)
         {
-            char[] pathChars = path.ToCharArray();
+            byte[] pathChars = Encoding.Default.GetBytes(path + "\0");
             if (this == null)
             {
                 return;
             }
-            fixed (char* lpPath = &pathChars[0])
+            fixed (byte* lpPath = &pathChars[0])
             {
-                SetTestData(lpPath);
+                SetTestData((char*)lpPath);
             }
             UpdateParamaters(true);
         }
@@ -1730,6 +1729,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // splitting. It must contain at least 1024 words for 2048 bytes, otherwise
                 // indexing past the array throws.
                 string tempStr = streamReader.ReadToEnd();
+                streamReader.Close();
                 tempStr = tempStr.Trim();
                 tempStr = tempStr.Replace("\r\n", "");
                 string[] tempStrArray = tempStr.Split(new char[] { ',' });
@@ -1795,6 +1795,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         break;
                 }
                 string tempStr = streamReader.ReadToEnd();
+                streamReader.Close();
                 tempStr = tempStr.Trim();
                 tempStr = tempStr.Replace("\r\n", "");
                 string[] tempStrArray = tempStr.Split(new char[] { ',' });
