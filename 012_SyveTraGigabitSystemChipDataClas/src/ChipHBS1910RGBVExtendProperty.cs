@@ -90,6 +90,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             target.RedGain = this.RedGain;
             target.BlueGain = this.BlueGain;
             target.GreenGain = this.GreenGain;
+            target.VRedGain = this.VRedGain;
 
             if( this.RedProperty.CopyTo(target.RedProperty) && 
                 this.GreenProperty.CopyTo(target.GreenProperty) &&
@@ -456,9 +457,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public float GetCurrentFromGain(float resitanceValue, float currentGain)
         {
             float Current = 0.0f;
-            // The result depends only on resitanceValue, for example 128 / 2 = 64. A resistance of
-            // 0 gives positive infinity, since float division does not throw.
-            Current = (float)(128 / resitanceValue);
+            // This is the inverse of GetGainFromCurrent. A resistance of 0 gives infinity or NaN,
+            // since float division does not throw.
+            Current = (float)(currentGain * 14400.001f / resitanceValue);
 
             return Current;
         }
