@@ -69,7 +69,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             InitDClockControl();
             UpdateDClock();
 
-            this.numTextBox_GrayScale.Text = _scanBdProperty.GrayDepth.ToString();
+            if (_scanBdProperty != null)
+                this.numTextBox_GrayScale.Text = _scanBdProperty.GrayDepth.ToString();
 
             // Runs last so the capability reflects the values just loaded into the controls.
             UpdateCapability();     // 输出属性需要根据设置参数计算一遍
