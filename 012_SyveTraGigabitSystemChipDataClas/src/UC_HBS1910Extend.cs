@@ -437,8 +437,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         isSuccess = false;
                         //发送结果判断
-                        if (obj.Request.AckCode == 0 ||
-                            obj.Request.CommResult == Nova.IO.Port.CommResults.Success ||
+                        if (obj.Request.AckCode == 0 &&
+                            obj.Request.CommResult == Nova.IO.Port.CommResults.Success &&
                             obj.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                         {
                             isSuccess = true;
