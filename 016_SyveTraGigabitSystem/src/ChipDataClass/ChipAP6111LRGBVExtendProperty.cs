@@ -390,7 +390,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            get { return CreateDefineCurrentGainStepInfo(); }
+            get { return _currentGainStepInfo; }
             set { _currentGainStepInfo = value; }
         }
 
@@ -446,7 +446,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             registorValue = 0;
             currentGain = 0.0f;
 
-            defalutStep = 16;
+            defalutStep = _currentGainStepInfo.TotalStep - 1;
             RegistorGainMapping gainMapping = _currentGainStepInfo.GainStepMapping[defalutStep];
             registorValue = gainMapping.RegistorValue;
             currentGain = gainMapping.CurrentGain;
