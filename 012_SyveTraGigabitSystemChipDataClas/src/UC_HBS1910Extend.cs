@@ -443,14 +443,25 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             isSuccess = true;
                         }
-                        requestCompletedEvent.Set();
+                        try
+                        {
+                            requestCompletedEvent.Set();
+                        }
+                        catch (ObjectDisposedException)
+                        {
+                        }
                     });
 
             // If the request is not accepted, return at once without waiting.
             if (!ServerProxy.SendRequestWriteData(request))
+            {
+                requestCompletedEvent.Dispose();
                 return false;
+            }
             //设置5s超时时间
-            if (!requestCompletedEvent.WaitOne(5 * 1000))
+            bool signaled = requestCompletedEvent.WaitOne(5 * 1000);
+            requestCompletedEvent.Dispose();
+            if (!signaled)
                 return false;
             // A callback arriving after the 5 s timeout no longer affects this result.
             return isSuccess;

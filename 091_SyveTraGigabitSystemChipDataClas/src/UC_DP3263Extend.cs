@@ -1241,11 +1241,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 null,
                 (sender, obj) =>
                 {
-                    // Any one of the three indicators being good counts as success here.
-                    // CompleteRequestSendExtendData instead requires all three.
+                    // All three indicators must be good for success, as in CompleteRequestSendExtendData.
                     isSuccess = false;
                     //判断通讯是否成功
-                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == CommResults.Success || obj.Request.PackResult == PackageResults.ok)
+                    if (obj.Request.AckCode == 0 && obj.Request.CommResult == CommResults.Success && obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

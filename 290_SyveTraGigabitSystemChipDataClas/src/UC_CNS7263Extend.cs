@@ -610,9 +610,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                  (object sender, CompletePackageRequestEventArgs obj) =>
                  {
                      isSuccess = false;
-                     // Any one of these three results counts as success.
-                     if (obj.Request.AckCode == 0 ||
-                        obj.Request.CommResult == CommResults.ERR_NONE ||
+                     // All three results must show success.
+                     if (obj.Request.AckCode == 0 &&
+                        obj.Request.CommResult == CommResults.ERR_NONE &&
                         obj.Request.PackResult == PackageResults.ok)
                      {
                          isSuccess = true;

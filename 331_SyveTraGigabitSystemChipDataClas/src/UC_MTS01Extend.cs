@@ -633,9 +633,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     isSuccess = false;
 
-                    // Any one of a zero ack code, a successful comm result or a successful package
-                    // result counts as success.
-                    if (s.Request.AckCode == 0 || s.Request.CommResult == CommResults.Ok ||
+                    // All three of a zero ack code, a successful comm result and a successful package
+                    // result are needed for success.
+                    if (s.Request.AckCode == 0 && s.Request.CommResult == CommResults.Ok &&
                         s.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;

@@ -420,9 +420,9 @@ namespace SyveTra.GigabitSystem.UI
                 (sender, obj) =>
                 {
                     isSuccess = false;
-                    // Any one of a zero ack code, a successful comm result or a successful pack
-                    // result counts as success.
-                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.Success || obj.Request.PackResult == PackageResults.ok)
+                    // All three of a zero ack code, a successful comm result and a successful pack
+                    // result are needed for success.
+                    if (obj.Request.AckCode == 0 && obj.Request.CommResult == Nova.IO.Port.CommResults.Success && obj.Request.PackResult == PackageResults.ok)
                     {
                         isSuccess = true;
                     }

@@ -401,25 +401,33 @@ namespace SyveTra.GigabitSystem.UI
             null, (sender, obj) =>
             {
                 isSuccess = false;
-                // Any one of the three indicators counts as success, so a zero ack code alone is
-                // enough.
-                if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.Suc
-                    || obj.Request.PackResult == PackageResults.ok)
+                // All three indicators must show success.
+                if (obj.Request.AckCode == 0 && obj.Request.CommResult == Nova.IO.Port.CommResults.Suc
+                    && obj.Request.PackResult == PackageResults.ok)
                 {
                     isSuccess = true;
                 }
-                _autoResetHandler.Set();
+                try
+                {
+                    _autoResetHandler.Set();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
             );
             // If the request is not queued, the callback never fires, so the method returns at
             // once instead of waiting.
             if (!ServerProxy.SendRequestWriteData(request))
             {
+                _autoResetHandler.Dispose();
                 return false;
             }
             else
             {
-                if (_autoResetHandler.WaitOne(5000))
+                bool signaled = _autoResetHandler.WaitOne(5000);
+                _autoResetHandler.Dispose();
+                if (signaled)
                     return isSuccess;
                 else
                     return false;

@@ -1207,10 +1207,8 @@ namespace SyveTra.GigabitSystem.UI
                                                                         (object obj, CompletePackageRequestEventArgs resultArgs) =>
                                                                         {
                                                                             isSuccess = false;
-                                                                            // Any one of these three results counts as success.
-                                                                            // This is looser than CompleteRequestSendExtendData,
-                                                                            // which needs both AckCode 0 and PackResult Success.
-                                                                            if (resultArgs.Request.AckCode == 0 || resultArgs.Request.CommResult == CommResults.Success || resultArgs.Request.PackResult == PackageResults.ok)
+                                                                            // All three results must show success.
+                                                                            if (resultArgs.Request.AckCode == 0 && resultArgs.Request.CommResult == CommResults.Success && resultArgs.Request.PackResult == PackageResults.ok)
                                                                             {
                                                                                 isSuccess = true;
                                                                             }

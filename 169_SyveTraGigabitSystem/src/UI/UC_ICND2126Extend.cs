@@ -458,11 +458,10 @@ namespace SyveTra.GigabitSystem.UI
                                                     {
                                                         isSuccess = false;
 
-                                                        // Any one of the three results counts as success: an
-                                                        // ack code of 0, a successful comm result, or a
-                                                        // successful pack result.
-                                                        if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.CR_SUCCESS
-                                                            || obj.Request.PackResult == PackageResults.ok)
+                                                        // All three results must show success: an ack code of 0, a
+                                                        // successful comm result and a successful pack result.
+                                                        if (obj.Request.AckCode == 0 && obj.Request.CommResult == Nova.IO.Port.CommResults.CR_SUCCESS
+                                                            && obj.Request.PackResult == PackageResults.ok)
                                                         {
                                                             isSuccess = true;
                                                         }

@@ -464,9 +464,8 @@ public override void SaveDataParam()
              delegate(object sender, Nova.Message.Common.CompletePackageRequestEventArgs obj)
              {
                  isSuccess = false;
-                 // Any one of AckCode 0, CommResult OK or PackResult OK counts as success, so all
-                 // three must be bad for a failure.
-                 if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.OK || obj.Request.PackResult == Nova.Message.Common.PackageResults.ok)
+                 // AckCode 0, CommResult OK and PackResult OK are all needed for success.
+                 if (obj.Request.AckCode == 0 && obj.Request.CommResult == Nova.IO.Port.CommResults.OK && obj.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                  {
                      isSuccess = true;
                  }

@@ -271,7 +271,7 @@ namespace SyveTra.GigabitSystem.UI
                                                                     , (object sender, CompletePackageRequestEventArgs obj) =>
                                                                     {
                                                                         isSuccess = false;
-                                                                        if ((obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.OK) ||
+                                                                        if ((obj.Request.AckCode == 0 && obj.Request.CommResult == Nova.IO.Port.CommResults.OK) &&
                                                                             obj.Request.PackResult == PackageResults.ok)
                                                                         {
                                                                             isSuccess = true;

@@ -909,7 +909,7 @@ namespace SyveTra.GigabitSystem.UI
                 (object sender, Nova.Message.Common.CompletePackageRequestEventArgs obj) =>
                 {
                     isSuccess = false;
-                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == Nova.IO.Port.CommResults.OK || obj.Request.PackResult == Nova.Message.Common.PackageResults.ok)
+                    if (obj.Request.AckCode == 0 && obj.Request.CommResult == Nova.IO.Port.CommResults.OK && obj.Request.PackResult == Nova.Message.Common.PackageResults.ok)
                     {
                         isSuccess = true;
                     }

@@ -571,10 +571,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                                                                 delegate(object sender, CompletePackageRequestEventArgs obj)
                                                                                 {
                                                                                     isSuccess = false;
-                                                                                    // Any one of a zero ack code, an Ok comm result or
-                                                                                    // an Ok pack result counts as success.
-                                                                                    if (obj.Request.AckCode == 0 || obj.Request.CommResult == CommResults.Ok
-                                                                                            || obj.Request.PackResult == PackageResults.ok)
+                                                                                    // All three of a zero ack code, an Ok comm result and
+                                                                                    // an Ok pack result are needed for success.
+                                                                                    if (obj.Request.AckCode == 0 && obj.Request.CommResult == CommResults.Ok
+                                                                                            && obj.Request.PackResult == PackageResults.ok)
                                                                                         isSuccess = true;
                                                                                     evt.Set();
                                                                                 });

@@ -888,7 +888,7 @@ namespace SyveTra.GigabitSystem.UI
             (UInt16)address, (byte)0, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, null, false, data, data.Length, null, delegate (object sender, CompletePackageRequestEventArgs obj)
             {
                 isSuccess = false;
-                if (obj.Request.AckCode == 0 || obj.Request.CommResult == CommResults.OK || obj.Request.PackResult == PackageResults.ok)
+                if (obj.Request.AckCode == 0 && obj.Request.CommResult == CommResults.OK && obj.Request.PackResult == PackageResults.ok)
                 {
                     isSuccess = true;
                 }
