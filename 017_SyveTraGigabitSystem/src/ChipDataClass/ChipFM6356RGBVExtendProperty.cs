@@ -399,7 +399,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public void GetStepCurrentGain(int registorValue, out int step, out float currentGain)
         {
-            int interval = 383 / _currentGainStepInfo.TotalStep;
+            int interval = 384 / _currentGainStepInfo.TotalStep;
             step = registorValue / interval;
             currentGain = _currentGainStepInfo.GainStepMapping[step].CurrentGain;
         }
@@ -782,6 +782,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             tg.RedGain = RedGain;
             tg.BlueGain = BlueGain;
             tg.GreenGain = GreenGain;
+            tg.VRedGain = VRedGain;
             
             if (!RedProperty.CopyTo(tg.RedProperty) || !GreenProperty.CopyTo(tg.GreenProperty) ||
                 !BlueProperty.CopyTo(tg.BlueProperty) || !VRedProperty.CopyTo(tg.VRedProperty))
