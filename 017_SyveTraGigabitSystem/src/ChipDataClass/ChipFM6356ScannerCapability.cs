@@ -333,10 +333,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this._refNumPerVs = Math.Max(0, this._refNumPerVs);
             refNumPerVs = this._refNumPerVs;
 
-            // With no ref fitting in the frame, the per-scan unit count, GCLK per ref, M2 and
-            // efficiency keep their previous values.
+            // With no ref fitting in the frame, the per-scan unit count, GCLK per ref and
+            // efficiency are cleared, and M2 stays at 3.
             if (this._refNumPerVs == 0)
+            {
+                this._totalGclkUintNumPerScan = 0;
+                this._gclkNumPerRef = 0;
+                this._brightEfficiency = 0;
                 return;
+            }
 
 
             //Ref中的内容
@@ -361,6 +366,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this._m2TranCntNum = (int)((totalGclk2 - startFieldTime1) / onceRefT1 - 2);
             // 3 is the lower limit, matching the value assumed in the calculation above.
             if (this._m2TranCntNum < 3) { this._m2TranCntNum = 3; }
+            if (this._m2TranCntNum > 31) { this._m2TranCntNum = 31; }
             // Brightness efficiency is the share of the frame after the start wait, scaled by
             // parts over units per scan, e.g. (16.67 - 0.1) / 16.67 * 64 / 128 gives about 0.497.
             this._brightEfficiency = (this._fieldPeriod - this._fieldWaitTime) / this._fieldPeriod * partNumPerRef / (this._totalGclkUintNumPerScan + this._blackingTime);
