@@ -758,7 +758,7 @@ namespace SyveTra.GigabitSystem.UI
                 int minValueTest = minValue + this._scanBdProperty.RowChangePoint; ;
                 bool notParameValid = false;
                 SetControlValueRange(this.numericUpDown_ctrlEndPoint, minValueTest, maxValue, this._scanBdProperty.CtrlEndPoint, out notParameValid);
-                SetParametesValid(SBCapNameType.SB_CAP_CTRLEND, this.numericUpDown_lineBlank, notParameValid);
+                SetParametesValid(SBCapNameType.SB_CAP_CTRLEND, this.numericUpDown_ctrlEndPoint, notParameValid);
                 // CtrlEndPoint is rewritten from the clamped control value, so later range
                 // calculations see the adjusted end point.
                 this._scanBdProperty.CtrlEndPoint = (int)this.numericUpDown_ctrlEndPoint.Value;
@@ -1439,7 +1439,7 @@ namespace SyveTra.GigabitSystem.UI
             // The row change range is 0..(CtrlEndPoint - 1). Static scan skips this because its
             // values are fixed.
             SetValidateControl(numericUpDown_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, out flag);
-            SetParametesValid(SBCapNameType.SB_CAP_ROW, numericUpDown_lineBlank, flag);
+            SetParametesValid(SBCapNameType.SB_CAP_ROW, numericUpDown_lineOccation, flag);
         }
 
         private void UpdateCtrlEndPoint()
@@ -1608,7 +1608,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 try
                 {
-                    if (comboBox_ShiftClock.SelectedIndex == -1)
+                    if (comboBox_gclkFreq.SelectedIndex == -1)
                         return;
                     if (_scanBdProperty != null)
                     {
