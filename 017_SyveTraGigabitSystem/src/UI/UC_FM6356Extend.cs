@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.UI
             uC_ChipExtendRegSecond.RegName = StrRegList[1];
             uC_ChipExtendRegThird.RegName = StrRegList[2];
             uC_ChipExtendRegFourth.RegName = StrRegList[3];
-            uC_ChipExtendRegFifth.RegName = StrRegList[3];
+            uC_ChipExtendRegFifth.RegName = StrRegList[4];
         }
 
         /// <summary>
