@@ -63,10 +63,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RegisterArray = new ushort[REG_LENGTH];
                 Array.Copy(tempArray, RegisterArray, tempArray.Length);
             }
-            // The array is replaced whenever it is a different object from this one's, so after a
+            // The array is replaced whenever the target is a different object from this one, so after a
             // copy the target always owns a fresh 34-element array and never shares storage with
             // the source.
-            if (null == instance.RegisterArray || instance.RegisterArray != this.RegisterArray)
+            if (null == instance.RegisterArray || !object.ReferenceEquals(instance, this))
             {
                 instance.RegisterArray = new ushort[REG_LENGTH];
             }
