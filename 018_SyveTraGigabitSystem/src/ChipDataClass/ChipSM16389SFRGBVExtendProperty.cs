@@ -734,11 +734,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Always returns a freshly built table, not the cached one. A value assigned through
-            // the setter affects the other gain methods but is never returned by this getter.
+            // Returns the cached table. A value assigned through the setter is used by the other
+            // gain methods and is returned by this getter.
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
