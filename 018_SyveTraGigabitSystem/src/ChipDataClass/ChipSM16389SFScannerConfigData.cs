@@ -139,11 +139,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     bGammaTable = GammaTableInfo.GetGammaTableValue(intResult);
                 }
-                // Not guarded by the result. If generation fails, bGammaTable is null and
-                // Array.Copy throws ArgumentNullException.
-                Array.Copy(bGammaTable, scanBoardProp.RedGammaTable, bGammaTable.Length);
-                Array.Copy(bGammaTable, scanBoardProp.GreenGammaTable, bGammaTable.Length);
-                Array.Copy(bGammaTable, scanBoardProp.BlueGammaTable, bGammaTable.Length);
+                // Copied only when generation succeeds; otherwise the board tables are left as
+                // they were and are still written below.
+                if (null != bGammaTable)
+                {
+                    Array.Copy(bGammaTable, scanBoardProp.RedGammaTable, bGammaTable.Length);
+                    Array.Copy(bGammaTable, scanBoardProp.GreenGammaTable, bGammaTable.Length);
+                    Array.Copy(bGammaTable, scanBoardProp.BlueGammaTable, bGammaTable.Length);
+                }
                 GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, scanBoardProp.RedGammaTable, true);
                 GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, scanBoardProp.GreenGammaTable, true);
                 GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, scanBoardProp.BlueGammaTable, true);
@@ -217,10 +220,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         bGammaTable = GammaTableInfo.GetGammaTableValue(intGamma);
                     }
-                    // Same unguarded copy as in smart mode; a failed generation throws here.
-                    Array.Copy(bGammaTable, scanBoardProp.RedGammaTable, bGammaTable.Length);
-                    Array.Copy(bGammaTable, scanBoardProp.GreenGammaTable, bGammaTable.Length);
-                    Array.Copy(bGammaTable, scanBoardProp.BlueGammaTable, bGammaTable.Length);
+                    // Same copy as in smart mode; skipped when generation fails.
+                    if (null != bGammaTable)
+                    {
+                        Array.Copy(bGammaTable, scanBoardProp.RedGammaTable, bGammaTable.Length);
+                        Array.Copy(bGammaTable, scanBoardProp.GreenGammaTable, bGammaTable.Length);
+                        Array.Copy(bGammaTable, scanBoardProp.BlueGammaTable, bGammaTable.Length);
+                    }
                 }
                 else
                 {
