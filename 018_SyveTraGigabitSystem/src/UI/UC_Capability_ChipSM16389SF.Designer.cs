@@ -617,6 +617,11 @@ namespace SyveTra.GigabitSystem.UI
                             this.SetParametesValid(SBCapNameType.Data_Clock_Duty, comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        this.SetParametesValid(SBCapNameType.Data_Clock_Duty, comboBox_Occupy, false);
+                        return;
+                    }
 
                     if (_scanBdProperty != null)
                     {
@@ -664,7 +669,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 FrequencyCoefficient = comboBox_FrequencyCoefficient.SelectedIndex;
             }
-            if (FrequencyCoefficient == 24)
+            if (FrequencyCoefficient == 24 || checkBox_FrequencyCoefficient.Checked)
             {
                 return;
             }
