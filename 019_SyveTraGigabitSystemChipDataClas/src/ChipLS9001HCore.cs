@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 // Line breaks are removed first so the values are split only on commas. Each value
                 // is parsed as hex.
-                string[] nums = File.OpenText(m_FirstPmOutPath).ReadToEnd().Trim().Replace("\r\n", "").Split(',');
+                string[] nums = File.ReadAllText(m_FirstPmOutPath).Trim().Replace("\r\n", "").Split(',');
                 pmBuffer = new byte[Constants.DataLength * 2];
                 int byteIndex = 0;
                 // Each value becomes two bytes, low byte first. For example, "1A2B" is stored as
