@@ -1158,7 +1158,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private int UpdateCurrentGain(FloatNumberTextbox textbox)
         {
-            int iValue = Convert.ToInt32(textbox.Text);
+            double dValue;
+            if (!double.TryParse(textbox.Text, out dValue))
+            {
+                // Text that is not a number keeps the bar's current value.
+                dValue = (textbox == floatNumberTextbox_RCurrentGain) ? hScrollBar_RCurrentGain.Value
+                    : (textbox == floatNumberTextbox_GCurrentGain) ? hScrollBar_GCurrentGain.Value
+                    : hScrollBar_BCurrentGain.Value;
+            }
+            int iValue = (int)Math.Max(0.0, Math.Min(1001.0, dValue));
 
             // The typed gain is clamped to 0..1001 before it reaches the scroll bar. For example,
             // -5 becomes 0, 1500 becomes 1001 and 250 stays 250.
