@@ -147,7 +147,7 @@ namespace Nova.Correct.QuickViewCorrect
                 // With the defaults and gamma 1, position 1024 gives 256 * 1024 / 2049 ≈ 127.94,
                 // which rounds to 128.
                 fGammaTable = (float)(iMinTargetBaseValue + ArrayLength * System.Math.Pow(((iPosition - iMinBaseValue) * 1.0 / GammaLength), (1 / fGammaValue)));
-                dicGamma.Add(iPosition, (int)(fGammaTable + 0.5));
+                dicGamma.Add(iPosition, System.Math.Min((int)(fGammaTable + 0.5), iMaxTargetBaseValue));
             }
             return dicGamma;
         }
