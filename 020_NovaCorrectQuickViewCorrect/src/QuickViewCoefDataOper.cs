@@ -33,8 +33,8 @@ namespace Nova.Correct.QuickViewCorrect
                     SaveCoefficients(coefs, strFileName);
                     //全局保存
                     ushort[] pTotal;
-                    // Screen size comes from the screen bounds, while the merge loop indexes with
-                    // absolute StartRow and StartCol. For example, with screen columns 0 to 99,
+                    // Screen size comes from the screen bounds, and the merge loop indexes relative
+                    // to StartScreenRow and StartScreenCol. For example, with screen columns 0 to 99,
                     // iTotalColumn is 100, and point (row 2, col 5) lands at (2*100+5)*9 = 1845.
                     int iTotalColumn = quickViewCorrectXMLFile.EndScreenCol - quickViewCorrectXMLFile.StartScreenCol + 1;//整个大屏的列数
                     int iTotalRow = quickViewCorrectXMLFile.EndScreenRow - quickViewCorrectXMLFile.StartScreenRow + 1;//整个大屏的行数
@@ -82,10 +82,10 @@ namespace Nova.Correct.QuickViewCorrect
                     {
                         for (int j = quickViewCorrectXMLFile.StartCol; j <= quickViewCorrectXMLFile.EndCol; j++)
                         {
-                            // Each point holds 9 ushort values; the full-screen index uses
-                            // absolute row and column, so area bounds must fall inside the screen
-                            // bounds.
-                            indexSave = (i * iTotalColumn + j) * 9;
+                            // Each point holds 9 ushort values; the full-screen index is
+                            // relative to the screen's start row and column, so area bounds must
+                            // fall inside the screen bounds.
+                            indexSave = ((i - quickViewCorrectXMLFile.StartScreenRow) * iTotalColumn + (j - quickViewCorrectXMLFile.StartScreenCol)) * 9;
                             // The area index is relative to the area's own top-left corner. For
                             // example, with StartRow 2, StartCol 5 and Area_Column 10, point (3,
                             // 7) maps to ((1*10)+2)*9 = 108.
