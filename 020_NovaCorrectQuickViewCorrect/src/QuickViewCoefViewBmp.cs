@@ -202,9 +202,11 @@ namespace Nova.Correct.QuickViewCorrect
             System.Drawing.Bitmap Bmp1 = new System.Drawing.Bitmap(tCols, tRows);
             System.Drawing.Graphics gt = System.Drawing.Graphics.FromImage(Bmp1);
             gt.FillRectangle(System.Drawing.Brushes.Black, new System.Drawing.Rectangle(0, 0, tCols, tRows));//对背景颜色进行赋值 把一张bitmap放置在另外一张bitmap上面
-            // The area is drawn at its StartCol and StartRow. The padding columns are drawn as
-            // well and, being black, blend into the background. gt is not disposed here.
-            gt.DrawImage(Bmp, quickViewCorrectXMLFile.StartCol, quickViewCorrectXMLFile.StartRow);
+            // The area is drawn at its StartCol and StartRow, taken relative to the screen's start
+            // column and row. The padding columns are drawn as well and, being black, blend into
+            // the background. gt is disposed after drawing.
+            gt.DrawImage(Bmp, quickViewCorrectXMLFile.StartCol - quickViewCorrectXMLFile.StartScreenCol, quickViewCorrectXMLFile.StartRow - quickViewCorrectXMLFile.StartScreenRow);
+            gt.Dispose();
 
             Bmp.Dispose();
 
@@ -393,9 +395,10 @@ namespace Nova.Correct.QuickViewCorrect
             System.Drawing.Bitmap Bmp1 = new System.Drawing.Bitmap(tCols, tRows);
             System.Drawing.Graphics gt = System.Drawing.Graphics.FromImage(Bmp1);
             gt.FillRectangle(System.Drawing.Brushes.Black, new System.Drawing.Rectangle(0, 0, tCols, tRows));//对背景颜色进行赋值 把一张bitmap放置在另外一张bitmap上面
-            // The padded image is drawn at the area's absolute start position on the black
-            // screen-sized canvas, and the temporary bitmap is then disposed.
-            gt.DrawImage(Bmp, quickViewCorrectXMLFile.StartCol, quickViewCorrectXMLFile.StartRow);
+            // The padded image is drawn at the area's start position relative to the screen's
+            // start on the black screen-sized canvas, and the temporary bitmap is then disposed.
+            gt.DrawImage(Bmp, quickViewCorrectXMLFile.StartCol - quickViewCorrectXMLFile.StartScreenCol, quickViewCorrectXMLFile.StartRow - quickViewCorrectXMLFile.StartScreenRow);
+            gt.Dispose();
 
             Bmp.Dispose();
 
