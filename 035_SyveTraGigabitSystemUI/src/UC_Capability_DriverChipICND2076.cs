@@ -1358,6 +1358,11 @@ namespace SyveTra.GigabitSystem.UI
                             SetParametesValid(SBCapNameType.ShiftClockDuty, this.comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.ShiftClockDuty, this.comboBox_Occupy, false);
+                        return;
+                    }
                     if (_scanBdProperty != null)
                     {
                         _scanBdProperty.DclkHighRatio = (byte)ratio;

@@ -2102,10 +2102,11 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 float value;
-                // If the text does not parse, value stays 0. DclkHighRatio and DclkHigh are then
-                // still written as 0.
+                // Text that does not parse is flagged invalid and nothing is stored.
                 if (!float.TryParse(comboBox_Occupy.Text, out value))
                 {
+                    SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, false);
+                    return;
                 }
                 else if (value > 75 || value < 25)
                 {

@@ -982,6 +982,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             SetParametesValid(SBCapNameType.DClockOccupyRate, comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DClockOccupyRate, comboBox_Occupy, false);
+                        return;
+                    }
                     if (_scanBdProperty != null)
                     {
                         _scanBdProperty.DclkHighRatio = (byte)iOccupyValue;
@@ -1020,7 +1025,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try
                 {
-                    if (comboBox_ShiftClock.SelectedIndex == -1)
+                    if (comboBox_gclkFreq.SelectedIndex == -1)
                         return;
                     if (_scanBdProperty != null)
                     {

@@ -1201,6 +1201,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             SetParametesValid(SBCapNameType.OccupyPercent, comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.OccupyPercent, comboBox_Occupy, false);
+                        return;
+                    }
                     if (_scanBdProperty != null)
                     {
                         _scanBdProperty.DclkHighRatio = (Byte)occupy;

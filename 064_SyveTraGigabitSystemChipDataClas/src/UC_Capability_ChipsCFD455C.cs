@@ -538,9 +538,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try
                 {
-                    // This guard checks the shift clock combo, not the GCLK combo, so GCLK is not
-                    // saved while the data clock has no selection.
-                    if (this.comboBox_ShiftClock.SelectedIndex == -1)
+                    if (this.comboBox_GCLKFreq.SelectedIndex == -1)
                     {
                         return;
                     }
@@ -664,8 +662,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(this.comboBox_DCLKOccupy.Text, out dutyRatio))
                     {
                         // An out-of-range duty is saved as 75 and the box is marked invalid, so
-                        // the stored value never leaves 25..75. If the text does not parse,
-                        // dutyRatio stays 0 and 0 is saved.
+                        // the stored value never leaves 25..75. Text that does not parse is flagged
+                        // invalid and nothing is stored.
                         if (dutyRatio > 75 || dutyRatio < 25)
                         {
                             dutyRatio = 75;
@@ -675,6 +673,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.Chip_ClockAndPhase_Occupy, comboBox_DCLKOccupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.Chip_ClockAndPhase_Occupy, comboBox_DCLKOccupy, false);
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {

@@ -660,6 +660,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         SetParametesValid(SBCapNameType.SBCap_ShiftClockHighRatio, this.comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.SBCap_ShiftClockHighRatio, this.comboBox_Occupy, false);
+                    return;
+                }
                 if (_scanBdProperty != null)
                 {
                     this._scanBdProperty.DclkHighRatio = (byte)highRato;

@@ -571,6 +571,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             this.SetParametesValid(UI.NewChip.UC_Capability_Base.SBCapNameType.DclkOccupyRatio, comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        this.SetParametesValid(UI.NewChip.UC_Capability_Base.SBCapNameType.DclkOccupyRatio, comboBox_Occupy, false);
+                        return;
+                    }
 
                     if (_scanBdProperty != null)
                     {

@@ -604,7 +604,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(comboBox_Occupy.Text, out i))
                     {
                         // An out-of-range duty is stored as 75 while the box is marked invalid.
-                        // Text that does not parse leaves i at 0.
+                        // Text that does not parse is flagged invalid and nothing is stored.
                         if (i > 75 || i < 25)
                         {
                             i = 75;
@@ -614,6 +614,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.SBCap_Occupy, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.SBCap_Occupy, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

@@ -685,6 +685,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, false);
+                    return;
+                }
 
                 if (_scanBdProperty != null)
                 {

@@ -685,6 +685,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             SetParametesValid(SBCapNameType.DclkHighRatio, this.cb_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DclkHighRatio, this.cb_Occupy, false);
+                        return;
+                    }
 
                     if (_scanBdProperty != null)
                     {

@@ -551,8 +551,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if(float.TryParse(comboBox_Occupy.Text, out percent))
                     {
                         // Values outside 25 to 75 are stored as 75 and the control is marked
-                        // invalid. If the text does not parse, percent stays 0, because TryParse
-                        // sets its out value to 0 on failure.
+                        // invalid. Text that does not parse is marked invalid and nothing is stored.
                         if (percent > 75 || percent < 25)
                         {
                             percent = 75;
@@ -562,6 +561,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             this.SetParametesValid(SBCapNameType.CN_SBClkHighRatio, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        this.SetParametesValid(SBCapNameType.CN_SBClkHighRatio, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

@@ -911,8 +911,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(cb_Occupy.Text, out value))
                     {
                         // Unlike the model loading path, a saved duty outside 25..75 is replaced
-                        // by 75 and flagged invalid. Unparsable text saves 0, the default of the
-                        // out parameter.
+                        // by 75 and flagged invalid. Unparsable text is flagged invalid and saves
+                        // nothing.
                         if ((value > 75) || (value < 25))
                         {
                             value = 75;
@@ -922,6 +922,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.ClockOccupy, cb_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.ClockOccupy, cb_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

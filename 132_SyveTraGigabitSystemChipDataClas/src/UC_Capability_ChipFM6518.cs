@@ -594,8 +594,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     float fTemp;
-                    // If the text does not parse, fTemp stays 0 and validity is left as it was.
-                    // Ratio and high count are then both written as 0.
+                    // Text that does not parse is flagged invalid and nothing is stored.
                     if (float.TryParse(comboBox_Occupy.Text, out fTemp))
                     {
                         if ((fTemp > 75) || (fTemp < 25))
@@ -609,6 +608,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.DclkRatio, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DclkRatio, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (null != _scanBdProperty)

@@ -604,7 +604,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(comboBox_Occupy.Text, out occupy))
                     {
                         // Out-of-range duty cycles are stored as 75 but flagged invalid.
-                        // Unparsable text leaves occupy at 0.
+                        // Unparsable text is flagged invalid and nothing is stored.
                         if (occupy > 75 || occupy < 25)
                         {
                             occupy = 75;
@@ -614,6 +614,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.iOccupySpace, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.iOccupySpace, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

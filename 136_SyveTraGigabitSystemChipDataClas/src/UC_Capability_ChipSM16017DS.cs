@@ -1075,6 +1075,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         SetParametesValid(SBCapNameType.SB_DATA_CLOCK_OCCUPY, comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.SB_DATA_CLOCK_OCCUPY, comboBox_Occupy, false);
+                    return;
+                }
 
                 if (_scanBdProperty != null)
                 {

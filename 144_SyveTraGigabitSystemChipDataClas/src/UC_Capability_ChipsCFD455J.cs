@@ -629,6 +629,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         SetParametesValid(SBCapNameType.DCLK_RATIO, comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.DCLK_RATIO, comboBox_Occupy, false);
+                    return;
+                }
 
                 if (_scanBdProperty != null)
                 {

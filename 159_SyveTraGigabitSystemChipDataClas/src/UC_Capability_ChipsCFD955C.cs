@@ -637,8 +637,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 float occupyValue;
-                // If the text is not a number, TryParse leaves occupyValue at 0 and no flag
-                // changes, so 0 is what reaches DclkHighRatio.
+                // If the text is not a number, the box is flagged invalid and nothing is
+                // stored.
                 if (float.TryParse(this.comboBox_Occupy.Text, out occupyValue))
                 {
                     if (occupyValue > 75.0 || occupyValue < 25.0)
@@ -652,6 +652,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         this.SetParametesValid(SBCapNameType.SB_CN_CLOCKOCCUPYRATE, this.comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    this.SetParametesValid(SBCapNameType.SB_CN_CLOCKOCCUPYRATE, this.comboBox_Occupy, false);
+                    return;
                 }
 
                 if (this._scanBdProperty != null)

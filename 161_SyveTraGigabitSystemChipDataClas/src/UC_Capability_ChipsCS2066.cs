@@ -573,11 +573,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     float occupy;
-                    // When the text does not parse, TryParse leaves occupy at 0, and that 0 goes
-                    // through the write below unchanged.
+                    // When the text does not parse, the box is flagged invalid and nothing is
+                    // stored.
                     if (!(float.TryParse(comboBox_Occupy.Text, out occupy)))
                     {
-
+                        SetParametesValid(SBCapNameType.sbcap_Ocupy, comboBox_Occupy, false);
+                        return;
                     }
                     //数据时钟规定为25%—75%-占空比
                     else if (occupy > 75 || occupy < 25)

@@ -557,7 +557,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             try
             {
-                if (comboBox_ShiftClock.SelectedIndex == -1)
+                if (comboBox_gclkFreq.SelectedIndex == -1)
                 {
                     return;
                 }
@@ -609,8 +609,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 float occupy;
-                // When the text does not parse, occupy is left at 0 by TryParse, and 0 is written
-                // to DclkHighRatio and DclkHigh below.
+                // When the text does not parse, the field is flagged invalid and nothing is
+                // written.
                 if (float.TryParse(comboBox_Occupy.Text, out occupy))
                 {
                     // Values outside 25–75 are replaced by 75 before being stored, and the field
@@ -624,6 +624,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         SetParametesValid(SBCapNameType.SBCapDclkRatio, comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.SBCapDclkRatio, comboBox_Occupy, false);
+                    return;
                 }
 
                 if (_scanBdProperty != null)

@@ -316,7 +316,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try
                 {
-                    if (this.comboBox_ShiftClock.SelectedIndex == -1)
+                    if (this.comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }

@@ -674,6 +674,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         SetParametesValid(SBCapNameType.Occupy, cb_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.Occupy, cb_Occupy, false);
+                    return;
+                }
 
                 if (_scanBdProperty != null)
                 {

@@ -681,6 +681,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     float percent;
                     if (!float.TryParse(this.comboBox_Occupy.Text, out percent))
                     {
+                        this.SetParametesValid(SBCapNameType.SBCapOccupy, this.comboBox_Occupy, false);
+                        return;
                     }
                     else if (percent > 75 || percent < 25)
                     {

@@ -405,8 +405,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try
                 {
-                    // If the text does not parse, floatDuty stays 0. That stores a ratio and high
-                    // time of 0 while leaving the validity mark unchanged.
+                    // If the text does not parse, the field is flagged invalid and nothing is
+                    // stored.
                     float floatDuty;
                     if (float.TryParse(comboBox_Occupy.Text, out floatDuty))
                     {
@@ -421,6 +421,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

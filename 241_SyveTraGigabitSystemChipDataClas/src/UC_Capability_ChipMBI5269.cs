@@ -846,6 +846,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             SetParametesValid(SBCapNameType.DClockHigh, comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DClockHigh, comboBox_Occupy, false);
+                        return;
+                    }
 
                     if (_scanBdProperty != null)
                     {

@@ -451,6 +451,11 @@ public class UC_Capability_ChipMBI5261 : UC_Capability_Base, ICapabilityUserCont
                         this.SetParametesValid(SBCapNameType.mmDCLKDuty, this.comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    this.SetParametesValid(SBCapNameType.mmDCLKDuty, this.comboBox_Occupy, false);
+                    return;
+                }
 
                 if (this._scanBdProperty != null)
                 {

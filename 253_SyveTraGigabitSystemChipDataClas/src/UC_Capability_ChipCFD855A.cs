@@ -174,7 +174,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try
                 {
-                    if (comboBox_ShiftClock.SelectedIndex == -1)
+                    if (comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }
@@ -698,6 +698,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.EN_SBDCLKDutyCycle, this.comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.EN_SBDCLKDutyCycle, this.comboBox_Occupy, false);
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {

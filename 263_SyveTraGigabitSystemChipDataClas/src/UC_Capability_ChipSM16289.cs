@@ -536,9 +536,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         bool bValid = !(fValue > 75f || fValue < 25f);
                         // An out-of-range value is stored as 75 and flagged invalid. If the text
-                        // does not parse, fValue is 0 and 0 is written below.
+                        // does not parse, it is flagged invalid and nothing is written.
                         fValue = !bValid ? 75f : fValue;
                         SetParametesValid(SBCapNameType.SCT_Occupy, comboBox_Occupy, (bValid ? true : false));
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.SCT_Occupy, comboBox_Occupy, false);
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {

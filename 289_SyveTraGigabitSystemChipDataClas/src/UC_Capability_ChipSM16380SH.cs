@@ -415,8 +415,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             try
             {
                 float inputValue;
-                // If the text does not parse, TryParse leaves inputValue at 0, and 0 is what gets
-                // stored below.
+                // If the text does not parse, it is flagged invalid and nothing is stored.
                 if (float.TryParse(this.comboBox_Occupy.Text, out inputValue))
                 {
                     // An out-of-range duty cycle is stored as 75 and flagged invalid.
@@ -430,6 +429,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         this.SetParametesValid(SBCapNameType.DutyCycle, this.comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    this.SetParametesValid(SBCapNameType.DutyCycle, this.comboBox_Occupy, false);
+                    return;
                 }
                 if (_scanBdProperty != null)
                 {

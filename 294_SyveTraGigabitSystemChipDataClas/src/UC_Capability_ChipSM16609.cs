@@ -467,7 +467,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(comboBox_Occupy.Text, out fUiValue))
                     {
                         // A typed value outside 25 to 75 is stored as 75 and the control is marked
-                        // invalid; text that does not parse leaves the value at 0.
+                        // invalid; text that does not parse is marked invalid and nothing is stored.
                         if ((fUiValue > 75) || (fUiValue < 25))
                         {
                             fUiValue = 75;
@@ -477,6 +477,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.eOccupyNameType, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.eOccupyNameType, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (null != _scanBdProperty)

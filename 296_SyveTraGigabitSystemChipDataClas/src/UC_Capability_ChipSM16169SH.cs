@@ -495,8 +495,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     float occupy;
 
                     #region 占空比控制
-                    // If parsing fails, occupy stays 0 and is still written below as ratio 0 with
-                    // DclkHigh 0, without a validity mark.
+                    // If parsing fails, the box is marked invalid and nothing is written.
                     if (float.TryParse(comboBox_Occupy.Text, out occupy))
                     {
                         if (occupy > 75 || occupy < 25) //大于75小于25的都为非法数值
@@ -510,6 +509,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             this.SetParametesValid(SBCapNameType.Duty, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        this.SetParametesValid(SBCapNameType.Duty, comboBox_Occupy, false);
+                        return;
                     }
                     #endregion
 

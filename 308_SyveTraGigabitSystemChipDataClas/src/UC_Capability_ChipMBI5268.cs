@@ -975,7 +975,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(comboBox_Occupy.Text, out val))
                     {
                         // An out-of-range duty is stored as 75 and the box is flagged. If the text
-                        // does not parse, TryParse leaves val at 0, and 0 is what gets stored.
+                        // does not parse, the box is flagged and nothing is stored.
                         if (val > 75 || val < 25)
                         {
                             val = 75;
@@ -985,6 +985,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.ClockOccupy, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.ClockOccupy, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

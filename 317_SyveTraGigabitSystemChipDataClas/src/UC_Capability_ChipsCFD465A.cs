@@ -546,7 +546,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     {
                         // Out-of-range text is stored as 75 and the control is flagged invalid, so
                         // DclkHighRatio always ends up between 25 and 75. Text that cannot be
-                        // parsed leaves fPercent at 0 and is written through unchanged.
+                        // parsed is flagged invalid and nothing is written.
                         if (fPercent > 75 || fPercent < 25)
                         {
                             fPercent = 75;
@@ -556,6 +556,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.ShiftOccupy, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.ShiftOccupy, comboBox_Occupy, false);
+                        return;
                     }
 
 
@@ -631,14 +636,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try
                 {
-                    if (comboBox_ShiftClock.SelectedIndex == -1)
+                    if (comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }
 
-                    // Only the DCLK combo box is checked for a selection before the GCLK list is
-                    // read; the GCLK combo box is a DropDownList filled in InitGclkClockControl,
-                    // so its text parses as one of the listed values.
+                    // The GCLK combo box is a DropDownList filled in InitGclkClockControl, so with a
+                    // selection its text parses as one of the listed values.
                     if (_scanBdProperty != null)
                     {
                         float fRefreshRate1 = float.Parse(comboBox_gclkFreq.Text);

@@ -589,8 +589,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     float uiValue;
-                    // Text that does not parse leaves uiValue at 0 from TryParse and the validity
-                    // flag unchanged. A value outside 25–75 is stored as 75 and flagged.
+                    // Text that does not parse is flagged invalid and nothing is stored. A value
+                    // outside 25–75 is stored as 75 and flagged.
                     if (float.TryParse(this.comboBox_Occupy.Text, out uiValue))
                     {
                         if ((uiValue > 75.0f) || (uiValue < 25.0f))
@@ -602,6 +602,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.CapDclkDutyCycle, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.CapDclkDutyCycle, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

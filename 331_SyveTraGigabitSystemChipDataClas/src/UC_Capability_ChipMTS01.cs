@@ -659,8 +659,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(comboBox_Occupy.Text, out ratio))
                     {
                         // Out-of-range text is marked invalid and saved as 75. Text that does not
-                        // parse leaves ratio at 0, which is still written to DclkHighRatio when
-                        // the property is set.
+                        // parse is marked invalid and nothing is written.
                         if ((ratio > 75) || (ratio < 25))
                         {
                             ratio = 75;
@@ -670,6 +669,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.ShiftClockRatio, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.ShiftClockRatio, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

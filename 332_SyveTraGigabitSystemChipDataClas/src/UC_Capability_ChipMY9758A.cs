@@ -445,7 +445,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 try
                 {
-                    if (comboBox_ShiftClock.SelectedIndex == -1)
+                    if (comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }

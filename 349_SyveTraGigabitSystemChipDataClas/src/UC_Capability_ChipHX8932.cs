@@ -477,6 +477,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             SetParametesValid(SBCapNameType.DclkHighRatio, this.cb_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DclkHighRatio, this.cb_Occupy, false);
+                        return;
+                    }
 
                     if (this._scanBdProperty != null)
                     {

@@ -948,6 +948,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                             SetParametesValid(SBCapNameType.DotClockHighRatio, comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DotClockHighRatio, comboBox_Occupy, false);
+                        return;
+                    }
                     if (null != _scanBdProperty)
                     {
                         _scanBdProperty.DclkHighRatio = (byte)newDotClockHighRatio;

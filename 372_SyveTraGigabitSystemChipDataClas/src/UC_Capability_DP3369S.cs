@@ -639,8 +639,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 float occupyValue;
                 if (float.TryParse(this.comboBox_Occupy.Text, out occupyValue))
                 {
-                    // An out-of-range duty is replaced by 75 and flagged. If the text does not
-                    // parse, TryParse leaves 0, which is stored as is.
+                    // An out-of-range duty is replaced by 75 and flagged. Text that does not
+                    // parse is flagged and nothing is stored.
                     if(occupyValue>75 || occupyValue <25)
                     {
                         occupyValue = 75;
@@ -651,6 +651,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         SetParametesValid(SBCapNameType.Occupy, this.comboBox_Occupy, true);
                     }
                     
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.Occupy, this.comboBox_Occupy, false);
+                    return;
                 }
                 if (_scanBdProperty!=null)
                 {

@@ -786,9 +786,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     bool isSuccess = float.TryParse(this.comboBox_Occupy.Text, out value);
                     if (isSuccess)
                     {
-                        // An out-of-range duty cycle is replaced with 75 before it is stored. If
-                        // the text does not parse, value stays 0 and 0 is written. The control is
-                        // only flagged invalid in the out-of-range case.
+                        // An out-of-range duty cycle is replaced with 75 before it is stored and is
+                        // flagged invalid. Text that does not parse is flagged invalid and nothing is
+                        // written.
                         if (value > 75 || value < 25)
                         {
                             value = 75;
@@ -798,6 +798,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

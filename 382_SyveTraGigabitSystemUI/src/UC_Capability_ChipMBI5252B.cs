@@ -870,7 +870,7 @@ namespace SyveTra.GigabitSystem.UI
 
             try
             {
-                if (comboBox_ShiftClock.SelectedIndex == -1)
+                if (comboBox_gclkFreq.SelectedIndex == -1)
                     return;
 
                 if (_scanBdProperty != null)
@@ -921,6 +921,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SetParametesValid(SBCapNameType.DclkHighRatio, comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.DclkHighRatio, comboBox_Occupy, false);
+                    return;
                 }
 
 

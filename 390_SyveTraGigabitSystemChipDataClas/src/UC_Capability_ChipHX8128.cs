@@ -439,8 +439,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(this.cb_Occupy.Text,out occ))
                     {
                         // An out-of-range duty cycle is stored as 75 and the box is marked
-                        // invalid. Text that does not parse leaves occ at 0, which is still
-                        // written below.
+                        // invalid. Text that does not parse is marked invalid and nothing is written.
                         if (occ > 75 || occ < 25)
                         {
                             occ = 75;
@@ -450,6 +449,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.DclkOccupy, this.cb_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DclkOccupy, this.cb_Occupy, false);
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {

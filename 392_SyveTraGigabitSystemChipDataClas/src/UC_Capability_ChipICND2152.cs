@@ -818,6 +818,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         SetParametesValid(SBCapNameType.DClockOccupy, this.comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.DClockOccupy, this.comboBox_Occupy, false);
+                    return;
+                }
 
                 if (_scanBdProperty != null)
                 {

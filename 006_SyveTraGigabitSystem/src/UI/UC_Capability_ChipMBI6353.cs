@@ -601,11 +601,12 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 float val2 = 0;
-                // Text that does not parse stores 0 without marking the box invalid. A value
+                // Text that does not parse is flagged invalid and nothing is stored. A value
                 // outside 25–75 stores 75 and marks it invalid.
                 if (!float.TryParse(this.comboBox_Occupy.Text, out val2))
                 {
-                    val2 = 0;
+                    SetParametesValid(SBCapNameType.DclkOccupy, this.comboBox_Occupy, false);
+                    return;
                 }
                 else if (val2 > 75 || val2 < 25)
                 {

@@ -1639,11 +1639,12 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     float occupy;
-                    // Text that does not parse stores a duty of 0 and leaves the valid flag
-                    // unchanged. A parsed value outside 25..75 stores 75 and is flagged invalid.
+                    // Text that does not parse is flagged invalid and nothing is stored. A parsed
+                    // value outside 25..75 stores 75 and is flagged invalid.
                     if (!float.TryParse(comboBox_Occupy.Text, out occupy))
                     {
-                        occupy = 0;
+                        SetParametesValid(SBCapNameType.SB_CAP_DCLKRATIO, comboBox_Occupy, false);
+                        return;
                     }
                     else if (occupy > 75 || occupy < 25)
                     {

@@ -1579,7 +1579,7 @@ namespace SyveTra.GigabitSystem.UI
             // Outside Z5266, row change runs 0..CtrlEndPoint-1 and CtrlEndPoint runs 1..blank-1,
             // which keeps RowChangePoint < CtrlEndPoint < BlankUnitNumPerScan.
             SetValidateControl(numericUpDown_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, out bValidation);
-            SetParametesValid(SBCapNameType.RowChangePoint, numericUpDown_lineBlank, bValidation);
+            SetParametesValid(SBCapNameType.RowChangePoint, numericUpDown_lineOccation, bValidation);
         }
 
         private void UpdateCtrlEndPoint()
@@ -1712,7 +1712,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 try
                 {
-                    if (comboBox_ShiftClock.SelectedIndex == -1)
+                    if (comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }
@@ -1762,6 +1762,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.DclkOccupy, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DclkOccupy, comboBox_Occupy, false);
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {

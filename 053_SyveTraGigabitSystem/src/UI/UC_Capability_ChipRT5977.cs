@@ -751,7 +751,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 try
                 {
-                    if (this.comboBox_ShiftClock.SelectedIndex == -1)
+                    if (this.comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }

@@ -760,7 +760,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 try
                 {
-                    if (comboBox_ShiftClock.SelectedIndex == -1)
+                    if (comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }
@@ -809,6 +809,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             this.SetParametesValid(SBCapNameType.KDuty, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        this.SetParametesValid(SBCapNameType.KDuty, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

@@ -849,7 +849,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (float.TryParse(comboBox_Occupy.Text, out occupy))
                 {
                     // Out-of-range duty is replaced with 75 and marked invalid. Text that cannot
-                    // be parsed leaves occupy at 0.
+                    // be parsed is marked invalid and nothing is stored.
                     if (occupy > 75 || occupy < 25)
                     {
                         occupy = 75;
@@ -859,6 +859,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SetParametesValid(SBCapNameType.SbDclkDutyRate, comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.SbDclkDutyRate, comboBox_Occupy, false);
+                    return;
                 }
                 if (_scanBdProperty != null)
                 {

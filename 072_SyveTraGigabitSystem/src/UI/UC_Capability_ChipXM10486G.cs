@@ -415,8 +415,11 @@ namespace SyveTra.GigabitSystem.UI
                             SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, true);
                         }
                     }
-                    // If the text is not a number, Occupy is left at 0 by TryParse and is still
-                    // written.
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, false);
+                        return;
+                    }
                     if (_scanBdProperty != null)
                     {
                         _scanBdProperty.DclkHighRatio = (byte)Occupy;

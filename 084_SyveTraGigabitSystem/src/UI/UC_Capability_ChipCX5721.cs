@@ -804,6 +804,11 @@ namespace SyveTra.GigabitSystem.UI
                             SetParametesValid(SBCapNameType.eDclkDuty, cb_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.eDclkDuty, cb_Occupy, false);
+                        return;
+                    }
                     if (_scanBdProperty != null)
                     {
                         _scanBdProperty.DclkHighRatio = (byte)temp;

@@ -579,6 +579,8 @@ namespace SyveTra.GigabitSystem.UI
                     if (!float.TryParse(this.comboBox_Occupy.Text, out numValue))
                     {
                         Console.WriteLine("error");
+                        SetParametesValid(SBCapNameType.DclkHigh, comboBox_Occupy, false);
+                        return;
                     }
                     else
                     {

@@ -963,6 +963,11 @@ namespace SyveTra.GigabitSystem.UI
                         SetParametesValid(SBCapNameType.SBCAP_HIGHLEVELPULSN, comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.SBCAP_HIGHLEVELPULSN, comboBox_Occupy, false);
+                    return;
+                }
 
                 if (_scanBdProperty != null)
                 {

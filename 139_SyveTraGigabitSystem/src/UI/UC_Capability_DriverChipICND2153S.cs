@@ -649,6 +649,11 @@ namespace SyveTra.GigabitSystem.UI
                             SetParametesValid(SBCapNameType.Sb_DataClockDuty, comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.Sb_DataClockDuty, comboBox_Occupy, false);
+                        return;
+                    }
                     if (_scanBdProperty != null)
                     {
                         _scanBdProperty.DclkHighRatio = (byte)occupy;

@@ -546,6 +546,8 @@ namespace SyveTra.GigabitSystem.UI
                     float value = 0;
                     if (!float.TryParse(comboBox_Occupy.Text, out value))
                     {
+                        SetParametesValid(SBCapNameType.DclkOccupy, comboBox_Occupy, false);
+                        return;
                     }
                     else if (value > 75 || value < 25)
                     {

@@ -646,7 +646,8 @@ namespace SyveTra.GigabitSystem.UI
                     if (float.TryParse(comboBox_Occupy.Text, out fValue))
                     {
                         // A typed duty value outside 25 to 75 is stored as 75 and the control is
-                        // marked invalid. Text that does not parse leaves fValue at 0.
+                        // marked invalid. Text that does not parse is flagged invalid and nothing is
+                        // stored.
                         if (fValue > 75 || fValue < 25)
                         {
                             fValue = 75;
@@ -656,6 +657,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.CapName_DCLKRatio, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.CapName_DCLKRatio, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

@@ -461,9 +461,8 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     float fRatio;
-                    // If the text is not a number, fRatio stays 0 from TryParse and is still
-                    // written below. The Validating handler is what keeps such text from being
-                    // left in the box.
+                    // Text that is not a number is flagged invalid and nothing is stored. The
+                    // Validating handler is what keeps such text from being left in the box.
                     if (float.TryParse(cb_Occupy.Text, out fRatio))
                     {
                         if (fRatio > 75f || fRatio < 25f)
@@ -477,6 +476,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.sbDClkOccupy, cb_Occupy, true); 
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.sbDClkOccupy, cb_Occupy, false);
+                        return;
                     }
 
 		    if (_scanBdProperty != null)

@@ -709,6 +709,11 @@ namespace SyveTra.GigabitSystem.UI
                         SetParametesValid(SBCapNameType.DCLKHighRatio, comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.DCLKHighRatio, comboBox_Occupy, false);
+                    return;
+                }
 
                 if (_scanBdProperty != null)
                 {

@@ -740,8 +740,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (float.TryParse(comboBox_Occupy.Text, out tmpOccupy))
                     {
                         // An out-of-range duty is flagged invalid but still saved as 75. When the
-                        // text does not parse, the duty stays 0 and 0 is saved without changing
-                        // the valid flag.
+                        // text does not parse, the duty is flagged invalid and nothing is saved.
                         if (tmpOccupy > 75 || tmpOccupy < 25)
                         {
                             tmpOccupy = 75;
@@ -751,6 +750,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.BCID_DCLKHigh, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.BCID_DCLKHigh, comboBox_Occupy, false);
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {

@@ -1779,7 +1779,11 @@ namespace SyveTra.GigabitSystem.UI
                             SetParametesValid(SBCapNameType.DclkHighRatio, this.comboBox_Occupy, true);
                         }
                     }
-                    // If the text did not parse, occupy is still 0 and is written as 0.
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DclkHighRatio, this.comboBox_Occupy, false);
+                        return;
+                    }
                     if (_scanBdProperty != null)
                     {
                         _scanBdProperty.DclkHighRatio =(byte)occupy;

@@ -731,8 +731,6 @@ namespace SyveTra.GigabitSystem.UI
                         fTempExcute < 25.0f)
                     {
                         // An out-of-range duty is stored as 75 and the control is flagged invalid.
-                        // Text that does not parse leaves fTempExcute at 0 from TryParse, and 0 is
-                        // what gets stored below.
                         fTempExcute = 75.0f;
 
                         SetParametesValid(SBCapNameType.Duty, this.comboBox_Occupy, false);
@@ -741,6 +739,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SetParametesValid(SBCapNameType.Duty, this.comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.Duty, this.comboBox_Occupy, false);
+                    return;
                 }
                 if (_scanBdProperty != null)
                 {

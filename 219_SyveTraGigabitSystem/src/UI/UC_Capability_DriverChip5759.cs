@@ -704,8 +704,8 @@ namespace SyveTra.GigabitSystem.UI
 				try
 				{
 					float nOccupy;
-					// If the text does not parse, nOccupy stays 0, so DclkHighRatio and DclkHigh
-					// both become 0.
+					// If the text does not parse, the field is flagged invalid and nothing is
+					// stored.
 					if (float.TryParse(comboBox_Occupy.Text, out nOccupy))
 					{
 						// Out-of-range input is flagged but saved as 75, not the typed value.
@@ -718,6 +718,11 @@ namespace SyveTra.GigabitSystem.UI
 						{
 						    SetParametesValid(SBCapNameType.OutputClockDuty, comboBox_Occupy, true);
 						}
+					}
+					else
+					{
+						SetParametesValid(SBCapNameType.OutputClockDuty, comboBox_Occupy, false);
+						return;
 					}
 
 					if (_scanBdProperty != null)
@@ -1108,7 +1113,7 @@ namespace SyveTra.GigabitSystem.UI
 			{
 				try
 				{
-					if (comboBox_ShiftClock.SelectedIndex == -1)
+					if (comboBox_gclkFreq.SelectedIndex == -1)
 					{
 						return;
 					}

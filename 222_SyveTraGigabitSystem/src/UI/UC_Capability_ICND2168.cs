@@ -828,8 +828,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     float DclkHighRatio;
 
-                    // If parsing fails, DclkHighRatio is 0. That 0 is then stored as the ratio and
-                    // gives a high time of 0.
+                    // If parsing fails, the field is flagged invalid and nothing is stored.
                     if (float.TryParse(this.comboBox_Occupy.Text, out DclkHighRatio))
 				    {
 					    if(DclkHighRatio > 75 || DclkHighRatio < 25)
@@ -843,6 +842,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.DclkHighRatio, this.comboBox_Occupy, true);
                         }
+				    }
+				    else
+				    {
+				    	SetParametesValid(SBCapNameType.DclkHighRatio, this.comboBox_Occupy, false);
+				    	return;
 				    }
 
                     if (_scanBdProperty != null)

@@ -516,6 +516,11 @@ namespace SyveTra.GigabitSystem.UI
                             SetParametesValid(SBCapNameType.Occupy, this.cb_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.Occupy, this.cb_Occupy, false);
+                        return;
+                    }
                     if (_scanBdProperty != null)
                     {
                         _scanBdProperty.DclkHighRatio = (byte)fValue;

@@ -457,6 +457,11 @@ namespace SyveTra.GigabitSystem.UI
                             SetParametesValid(SBCapNameType.DCLKDUTY, comboBox_Occupy, true);
                         }
                     }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DCLKDUTY, comboBox_Occupy, false);
+                        return;
+                    }
 
                     if (null != _scanBdProperty)
                     {

@@ -890,8 +890,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (value > 75 || value < 25)
                     {
-                        // An out-of-range duty is replaced by 75 and flagged invalid. If the text
-                        // does not parse, value stays 0 and is stored as is.
+                        // An out-of-range duty is replaced by 75 and flagged invalid.
                         value = 75;
                         SetParametesValid(SBCapNameType.DCLK_SHIFT_DUTY, this.comboBox_Occupy, false);
                     }
@@ -899,6 +898,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SetParametesValid(SBCapNameType.DCLK_SHIFT_DUTY, this.comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.DCLK_SHIFT_DUTY, this.comboBox_Occupy, false);
+                    return;
                 }
                 if (null != _scanBdProperty)
                 {

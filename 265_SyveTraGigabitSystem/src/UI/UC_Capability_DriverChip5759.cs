@@ -996,7 +996,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 try
                 {
-                    if (comboBox_ShiftClock.SelectedIndex == -1)
+                    if (comboBox_gclkFreq.SelectedIndex == -1)
                     {//组合框中不能识别的值，直接返回
                         return;
                     }
@@ -1046,6 +1046,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.NameType_DCLKDuty, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.NameType_DCLKDuty, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

@@ -677,9 +677,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 try
                 {
-                    // This tests the shift clock selection, not the GCLK selection, before reading
-                    // comboBox_gclkFreq.
-                    if (this.comboBox_ShiftClock.SelectedIndex == -1)
+                    if (this.comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }
@@ -718,8 +716,8 @@ namespace SyveTra.GigabitSystem.UI
                     if (float.TryParse(this.comboBox_Occupy.Text, out result))
                     {
                         // An out-of-range duty is stored as 75 while the field is still marked
-                        // invalid. When the text does not parse, result stays 0 and a ratio of 0
-                        // is written.
+                        // invalid. When the text does not parse, the field is marked invalid and
+                        // nothing is written.
                         if (result > 75 || result < 25)
                         {
                             result = 75;
@@ -730,6 +728,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             this.SetParametesValid(SBCapNameType.DCLKOccupyRatio, this.comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        this.SetParametesValid(SBCapNameType.DCLKOccupyRatio, this.comboBox_Occupy, false);
+                        return;
                     }
 
                     if (this._scanBdProperty != null)

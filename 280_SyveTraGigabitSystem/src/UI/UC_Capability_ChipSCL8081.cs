@@ -415,7 +415,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (float.TryParse(comboBox_Occupy.Text, out value))
                     {
                         // A duty value outside 25 to 75 is flagged invalid but is still stored, as
-                        // 75. Text that does not parse leaves value at 0, and 0 is stored.
+                        // 75. Text that does not parse is flagged invalid and nothing is stored.
                         if (value > 75 || value < 25)
                         {
                             value = 75;
@@ -425,6 +425,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.SBCAPNAME_DUTY, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.SBCAPNAME_DUTY, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (null != _scanBdProperty)

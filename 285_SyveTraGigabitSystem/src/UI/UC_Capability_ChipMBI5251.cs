@@ -1958,8 +1958,8 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 float val = 0.0f;
-                // When the text does not parse as a number, val stays 0 and that is what the block
-                // below writes.
+                // When the text does not parse as a number, it is flagged invalid and nothing
+                // is written.
                 if (float.TryParse(comboBox_Occupy.Text, out val))
                 {
                     //允许输入25-75之间整数
@@ -1972,6 +1972,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SetParametesValid(SBCapNameType.SBCAP_DCLKDuty, comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.SBCAP_DCLKDuty, comboBox_Occupy, false);
+                    return;
                 }
 
                 if (_scanBdProperty != null)

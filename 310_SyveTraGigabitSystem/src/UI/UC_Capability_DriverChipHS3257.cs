@@ -1343,11 +1343,13 @@ namespace SyveTra.GigabitSystem.UI
                     float nValue;
                     if (!float.TryParse(comboBox_Occupy.Text, out nValue))
                     {
+                        SetParametesValid(SBCapNameType.CAP_DCLKDUTY, comboBox_Occupy, false);
+                        return;
                     }
                     else if (nValue > 75 || nValue < 25)
                     {
-                        // An out-of-range duty is saved as 75. A failed parse keeps the default 0
-                        // and is not flagged.
+                        // An out-of-range duty is saved as 75. A failed parse is flagged and saves
+                        // nothing.
                         nValue = 75;
                         SetParametesValid(SBCapNameType.CAP_DCLKDUTY, comboBox_Occupy, false);
                     }

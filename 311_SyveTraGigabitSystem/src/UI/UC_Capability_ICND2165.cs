@@ -789,8 +789,7 @@ namespace SyveTra.GigabitSystem.UI
                         if (tmp > 75 || tmp < 25)
                         {
                             // A parsed value outside 25..75 is replaced by 75 and flagged invalid.
-                            // If the text does not parse, tmp is left at 0 by TryParse and is
-                            // still stored.
+                            // Text that does not parse is flagged invalid and nothing is stored.
                             tmp = 75;
                             this.SetParametesValid(SBCapNameType.DclkHighRatio, comboBox_Occupy, false);
                         }
@@ -798,6 +797,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             this.SetParametesValid(SBCapNameType.DclkHighRatio, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        this.SetParametesValid(SBCapNameType.DclkHighRatio, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (null != _scanBdProperty)

@@ -822,7 +822,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 try
                 {
                     float LenWidthDutyValue;
-                    // Text that is not a number leaves the duty at its initial 0.
+                    // Text that is not a number is flagged and nothing is stored.
                     if (float.TryParse(comboBox_Occupy.Text, out LenWidthDutyValue))
                     {
                         //范围校验已在合具体业务到保存
@@ -836,6 +836,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         {
                             SetParametesValid(SBCapNameType.SHIFT_CLOCK_OCCUPY, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.SHIFT_CLOCK_OCCUPY, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

@@ -532,8 +532,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (occupy > 75 || occupy < 25)
                     {
                         // An out-of-range duty is stored as 75 and the control is marked invalid.
-                        // If parsing fails, occupy stays 0 and 0 is written to DclkHighRatio and
-                        // DclkHigh.
+                        // If parsing fails, the control is marked invalid and nothing is written.
                         occupy = 75;
                         SetParametesValid(SBCapNameType.DutyRatio, comboBox_Occupy, false);
                     }
@@ -541,6 +540,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SetParametesValid(SBCapNameType.DutyRatio, comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.DutyRatio, comboBox_Occupy, false);
+                    return;
                 }
 
                 if (this._scanBdProperty != null)

@@ -443,6 +443,11 @@ namespace SyveTra.GigabitSystem.UI
                         SetParametesValid(SBCapNameType.DATA_CLOCK_DTY, comboBox_Occupy, true);
                     }
                 }
+                else if (!_bInitControl)
+                {
+                    SetParametesValid(SBCapNameType.DATA_CLOCK_DTY, comboBox_Occupy, false);
+                    return;
+                }
                 if (_scanBdProperty != null )
                 {
                     _scanBdProperty.DclkHighRatio = (byte)tempfValue;

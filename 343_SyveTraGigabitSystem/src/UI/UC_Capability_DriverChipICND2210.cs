@@ -350,6 +350,8 @@ namespace SyveTra.GigabitSystem.UI
                     float occupyPercent;
                     if (!float.TryParse(comboBox_Occupy.Text, out occupyPercent))
                     {
+                        SetParametesValid(SBCapNameType.SB_OCCUPY_E, comboBox_Occupy, false);
+                        return;
                     }
                     //修正界面设置占空比最大或最小值
                     else if ((occupyPercent > 75.0) || (occupyPercent < 25.0))

@@ -553,6 +553,11 @@ namespace SyveTra.GigabitSystem.UI
                         SetParametesValid(SBCapNameType.SBNTYPE_DDUTY, comboBox_Occupy, true);
                     }
                 }
+                else
+                {
+                    SetParametesValid(SBCapNameType.SBNTYPE_DDUTY, comboBox_Occupy, false);
+                    return;
+                }
 
                 if (_scanBdProperty != null)
                 {

@@ -2169,9 +2169,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 try
                 {
-                    // Checks the shift-clock box, not the GCLK box. Nothing is saved until a shift
-                    // clock is selected.
-                    if (this.comboBox_ShiftClock.SelectedIndex == -1)
+                    if (this.comboBox_gclkFreq.SelectedIndex == -1)
                     {
                         return;
                     }
@@ -2211,11 +2209,12 @@ namespace SyveTra.GigabitSystem.UI
                 try
                 {
                     float dutyV = 0;
-                    // Text that does not parse stores a duty of 0 and sets no validity flag. Text
+                    // Text that does not parse is marked invalid and nothing is stored. Text
                     // out of range stores 75 and is marked invalid.
                     if (!float.TryParse(comboBox_Occupy.Text, out dutyV))
                     {
-                        dutyV = 0;
+                        SetParametesValid(SBCapNameType.SB_CAP_DCLK_OCCUPANCY, this.comboBox_Occupy, false);
+                        return;
                     }
                     else if (dutyV > 75 || dutyV < 25)
                     {

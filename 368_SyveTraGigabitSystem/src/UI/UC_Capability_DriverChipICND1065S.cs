@@ -598,7 +598,6 @@ namespace SyveTra.GigabitSystem.UI
                         if (ratio > 75 || ratio < 25)
                         {
                             // An out-of-range duty cycle is stored as 75, not as the typed value.
-                            // If the text does not parse, ratio stays 0 and is still written.
                             ratio = 75;
                             SetParametesValid(SBCapNameType.DClkHighRatioValid, comboBox_Occupy, false);
                         }
@@ -606,6 +605,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.DClkHighRatioValid, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DClkHighRatioValid, comboBox_Occupy, false);
+                        return;
                     }
 
                     if (_scanBdProperty != null)

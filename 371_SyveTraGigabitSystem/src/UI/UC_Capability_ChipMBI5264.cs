@@ -1653,8 +1653,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (float.TryParse(this.comboBox_Occupy.Text, out selValue))
                     {
                         // Duty outside 25..75 is stored as 75 and marked invalid. Text that is not
-                        // a number leaves selValue at 0, so the stored ratio and DclkHigh become
-                        // 0.
+                        // a number is marked invalid and nothing is stored.
                         if (selValue > 75 || selValue < 25)
                         {
                             selValue = 75;
@@ -1664,6 +1663,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             SetParametesValid(SBCapNameType.DCLKHigh, comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        SetParametesValid(SBCapNameType.DCLKHigh, comboBox_Occupy, false);
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {

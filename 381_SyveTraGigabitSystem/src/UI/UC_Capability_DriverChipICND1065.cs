@@ -681,7 +681,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (float.TryParse(this.comboBox_Occupy.Text, out value))
                     {
                         // An out-of-range duty cycle is stored as 75 but still marked invalid. If
-                        // the text does not parse, value stays 0 and 0 is stored.
+                        // the text does not parse, it is marked invalid and nothing is stored.
                         if (value > 75 || value < 25)
                         {
                             value = 75;
@@ -691,6 +691,11 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             this.SetParametesValid(SBCapNameType.Occupy, this.comboBox_Occupy, true);
                         }
+                    }
+                    else
+                    {
+                        this.SetParametesValid(SBCapNameType.Occupy, this.comboBox_Occupy, false);
+                        return;
                     }
 
                     if (this._scanBdProperty != null)

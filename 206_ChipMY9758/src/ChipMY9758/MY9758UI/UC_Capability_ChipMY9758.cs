@@ -600,7 +600,7 @@ namespace ChipMY9758.MY9758UI
             {
                 try
                 {
-                    if (this.comboBox_ShiftClock.SelectedIndex == -1)
+                    if (this.comboBox_gclkFreq.SelectedIndex == -1)
                         return;
                     if (null != this._scanBdProperty)
                     {
@@ -724,6 +724,8 @@ namespace ChipMY9758.MY9758UI
                     float sucOccupy;
                     if (!float.TryParse(this.comboBox_Occupy.Text, out sucOccupy))
                     {
+                        this.SetParametesValid(SBCapNameType.DCLKOccupy, this.comboBox_Occupy, false);
+                        return;
                     }
                     else if ((sucOccupy > 75.0) || (sucOccupy < 25.0))
                     {
