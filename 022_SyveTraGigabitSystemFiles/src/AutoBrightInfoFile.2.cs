@@ -139,6 +139,12 @@ namespace SyveTra.GigabitSystem.Files
             {
                 endPos = sorXml.IndexOf('>', startPos);
 
+                // 节点带有文本内容时，把文本和结束标签一起取出
+                if ((endPos + 1 < sorXml.Length) && (sorXml[endPos + 1] != '<'))
+                {
+                    endPos = sorXml.IndexOf('>', sorXml.IndexOf('<', endPos + 1));
+                }
+
                 string rest = sorXml.Substring(startPos, endPos - startPos + 1);
 
                 //以 </ 结尾的，并且下一个存在 </ 结尾的
@@ -156,7 +162,7 @@ namespace SyveTra.GigabitSystem.Files
                     strBuild.AppendLine(rest);
                 }
                 //以 <xxxxx"</xxxxx"> 这种方式形成的， 或者 以<xxxxx/>形成的
-                else if ((sorXml.Substring(startPos, 2) == "</") || (sorXml.Substring(endPos - 1, 2) == "/>"))
+                else if ((sorXml.Substring(startPos, 2) == "</") || (sorXml.Substring(endPos - 1, 2) == "/>") || rest.Contains("</"))
                 {
                     strBuild.Append("".PadRight(indentationCount * indentationLength));
                     strBuild.AppendLine(rest);
