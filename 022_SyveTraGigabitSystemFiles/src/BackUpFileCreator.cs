@@ -18,8 +18,9 @@ namespace SyveTra.GigabitSystem.Files
         {
             try
             {
-                FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                BinaryReader reader = new BinaryReader(fs);
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                using (BinaryReader reader = new BinaryReader(fs))
+                {
 
                 // Seeking past the end of the file does not throw. Instead, the first ReadByte
                 // raises EndOfStreamException, and the method returns false.
@@ -37,11 +38,11 @@ namespace SyveTra.GigabitSystem.Files
                 }
 
                 writeData = outMs.ToArray();
-                // Streams are closed only on success. When an exception occurs, the handle is left
-                // open until finalization.
+                // The using blocks close the streams on both success and failure.
                 reader.Close();
                 fs.Close();
                 return true;
+                }
             }
             catch (Exception exc)
             {
@@ -86,8 +87,9 @@ namespace SyveTra.GigabitSystem.Files
 
             try
             {
-                FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-                BinaryReader reader = new BinaryReader(fs);
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                using (BinaryReader reader = new BinaryReader(fs))
+                {
 
                 fs.Seek(offset, SeekOrigin.Begin);
                 MemoryStream outMs = new MemoryStream();
@@ -106,6 +108,7 @@ namespace SyveTra.GigabitSystem.Files
                 fs.Close();
 
                 return readData;
+                }
             }
             catch (Exception exc)
             {
