@@ -362,7 +362,7 @@ namespace SyveTra.GigabitSystem.Files
                     continue;
                 }
 
-                if (brightValue >= proValue.Length - 5)
+                if (proValue.Length < 5)
                 {
                     return false;
                 }
@@ -378,7 +378,7 @@ namespace SyveTra.GigabitSystem.Files
                         return false;
                     }
 
-                    if (clrTempBrightInfo.Value == brightValue)
+                    if (clrTempBrightInfo.RangeBrightInfo[0] == brightValue)
                     {
                         break;
                     }
@@ -551,9 +551,9 @@ namespace SyveTra.GigabitSystem.Files
 
 
 
-            // Adds the new value to the end of the list in the first child of the first child. The
+            // Adds the new value to the end of the list in the second child. The
             // four named elements written below then overwrite any existing values.
-            colorTempSegmentNode.ChildNodes[0].ChildNodes[0].InnerText = colorTempSegmentNode.ChildNodes[0].ChildNodes[0].InnerText + "," + brightInfo.Value;
+            colorTempSegmentNode.ChildNodes[1].InnerText = colorTempSegmentNode.ChildNodes[1].InnerText + "," + brightInfo.Value;
 
             if (!XmlUtility.SetElementValue(colorTempSegmentNode, brightInfoName, brightInfoValue))
             {
@@ -682,7 +682,7 @@ namespace SyveTra.GigabitSystem.Files
             GetBrightProperty(brightInfo, ref brightInfoValue);
 
             // 在指定位置插入亮度值
-            List<string> tempInfoValue = new List<string>(colorTempNode.ChildNodes[0].ChildNodes[0].InnerText.Split(','));
+            List<string> tempInfoValue = new List<string>(colorTempNode.ChildNodes[1].InnerText.Split(','));
             // Allows colorTempBrightIndex + 1 to equal the count so the value can be appended at
             // the end. Anything larger is rejected before Insert would throw.
             if (colorTempBrightIndex + 1 > tempInfoValue.Count)
@@ -693,7 +693,7 @@ namespace SyveTra.GigabitSystem.Files
             // value. Inserting at index 0 of the ranges turns "50,10,20" into "50,v,10,20". An
             // index equal to the count appends.
             tempInfoValue.Insert(colorTempBrightIndex + 1, brightInfo.Value.ToString());
-            colorTempNode.ChildNodes[0].ChildNodes[0].InnerText = string.Join(",", tempInfoValue);
+            colorTempNode.ChildNodes[1].InnerText = string.Join(",", tempInfoValue);
 
             if (!XmlUtility.SetElementValue(colorTempNode, brightInfoName, brightInfoValue))
             {
@@ -774,13 +774,15 @@ namespace SyveTra.GigabitSystem.Files
             }
 
             // 获取指定的色温信息节点
-            XmlNode colorTempNode;
-            if (!XmlUtility.FindingNodeByName(colorTempAry[colorTempSegmentIndex], "ColorTemp", out colorTempNode, brightIndex))
+            XmlNode colorTempNode = colorTempAry[colorTempSegmentIndex];
+            List<string> tempInfoValue = new List<string>(colorTempNode.ChildNodes[1].InnerText.Split(','));
+            if (brightIndex + 1 >= tempInfoValue.Count)
             {
                 return false;
             }
 
-            colorTempNode.ParentNode.RemoveChild(colorTempNode);
+            tempInfoValue.RemoveAt(brightIndex + 1);
+            colorTempNode.ChildNodes[1].InnerText = string.Join(",", tempInfoValue);
             return true;
         }
 
@@ -838,6 +840,12 @@ namespace SyveTra.GigabitSystem.Files
                 return false;
             }
 
+            string[] itemValue = item.GetColorTempSegmentInformationValue();
+            for (int j = 0; j < item.BrightInfo.Count; j++)
+            {
+                itemValue[1] += Convert.ToString(",") + string.Join(",", item.BrightInfo[j].RangeBrightInfo);
+            }
+
             for (int i = 0; i < colorTempAry.Count; i++)
             {
                 string[] propValue;
@@ -852,7 +860,7 @@ namespace SyveTra.GigabitSystem.Files
                 // matches.
                 brightInfoList.Add(brightInfo);
 
-                if (propValue.IsEquals(item.GetColorTempSegmentInformationValue()) &&
+                if (propValue.IsEquals(itemValue) &&
                     brightInfoListEqual(brightInfoList, item.BrightInfo))
                 {
                     colorTempAry[i].ParentNode.RemoveChild(colorTempAry[i]);
