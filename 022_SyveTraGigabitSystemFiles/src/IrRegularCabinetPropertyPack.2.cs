@@ -16,8 +16,7 @@ namespace SyveTra.GigabitSystem.Files
     {
         /// <summary>
         /// Sep joins two integers, for example cols 64 and rows 32 give "64-32". A negative number
-        /// adds a second '-': -5 and 3 give "-5-3", which splits into three parts and fails to
-        /// decompose.
+        /// adds a second '-': -5 and 3 give "-5-3", which a plain Split breaks into three parts.
         /// </summary>
         private static char Sep = '-';
         private static char SepConnect = '*';
@@ -87,9 +86,14 @@ namespace SyveTra.GigabitSystem.Files
             {
                 return false;
             }
-            // Same rule as DecomposeModuleSize: exactly two '-'-separated integers, and outputs
-            // stay 0 on empty input.
-            string[] values = strValue.Split(Sep);
+            // Two integers joined by the first '-' after the leading character, so either value
+            // may be negative; outputs stay 0 on empty input.
+            int sepIndex = strValue.IndexOf(Sep, 1);
+            if (sepIndex < 0)
+            {
+                return false;
+            }
+            string[] values = { strValue.Substring(0, sepIndex), strValue.Substring(sepIndex + 1) };
             if (values.Length != 2)
             {
                 return false;
