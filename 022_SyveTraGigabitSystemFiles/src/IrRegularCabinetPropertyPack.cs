@@ -184,9 +184,8 @@ namespace SyveTra.GigabitSystem.Files
         /// <returns>合并的字符串</returns>
         private string CombinationModulePos(int locationX, int locationY)
         {
-            // Coordinates must not be negative to load back. X=-5, Y=3 gives "-5-3", which splits
-            // on '-' into "", "5" and "3", so DecomposeModulePos rejects it and both values stay
-            // 0.
+            // A negative coordinate adds a second '-': X=-5, Y=3 gives "-5-3", which
+            // DecomposeModulePos splits at the first '-' after the leading character.
             return locationX.ToString() + Sep + locationY.ToString();
         }
         /// <summary>
@@ -200,7 +199,9 @@ namespace SyveTra.GigabitSystem.Files
         {
             locationX = 0;
             locationY = 0;
-            string[] strInfo = strValue.Split(new char[] { Sep });
+            // Split at the first '-' after the leading character, so either value may be negative.
+            int sepIndex = strValue.Length > 1 ? strValue.IndexOf(Sep, 1) : -1;
+            string[] strInfo = sepIndex < 0 ? new string[] { strValue } : new string[] { strValue.Substring(0, sepIndex), strValue.Substring(sepIndex + 1) };
             try
             {
                 if (strInfo.Length != 2)
@@ -660,10 +661,9 @@ namespace SyveTra.GigabitSystem.Files
                     writer.WriteElementString("RowsCtrlByDataGroup", strData);
                     strData = CombinationConnectInfo(modInCab.GroupInfoInCabinet);
                     writer.WriteElementString("ModuleGroupInCabinet", strData);
-                    // ModuleSize is taken from the module's own pixel counts, but on load it fills
-                    // PixelColInCabinet and PixelRowInCabinet. After a round trip those two equal
-                    // ModulePixelCols and ModulePixelRows.
-                    strData = CombinationModuleSize(modInCab.ModuleProperty.ModulePixelCols, modInCab.ModuleProperty.ModulePixelRows);
+                    // ModuleSize is taken from PixelColInCabinet and PixelRowInCabinet, and on load
+                    // it fills those same two fields.
+                    strData = CombinationModuleSize(modInCab.PixelColInCabinet, modInCab.PixelRowInCabinet);
                     writer.WriteElementString("ModuleSize", strData);
                     strData = CombinationModulePos(modInCab.XInCabinet, modInCab.YInCabinet);
                     writer.WriteElementString("ModulePosition", strData);
