@@ -196,17 +196,13 @@ namespace SyveTra.GigabitSystem.Files
                 int type = Convert.ToInt32(nodes[i].Name.Substring(4), 16);
                 if ((type) == (itemInfo.Tag))
                 {
+                    XmlNode next = nodes[i].NextSibling;
                     root.RemoveChild(nodes[i]);
-                    if (i == (nodes.Count + 1) / 2 - 1)
+                    if (next != null && next.NodeType == XmlNodeType.Comment)
                     {
-                        root.RemoveChild(root.ChildNodes[0]);
+                        root.RemoveChild(next);
                     }
-                    else
-                    {
-                        root.RemoveChild(root.ChildNodes[i]);
-                    }
-                    Save();
-                    return true;
+                    return Save();
                 }
             }
             return false;
