@@ -244,7 +244,7 @@ namespace SyveTra.GigabitSystem.Files
                         return false;
                     }
                     // insertPos is matched against the decimal number in stored names, not a list
-                    // position. If no anchor matches, nothing is inserted but Save still runs.
+                    // position. If no anchor matches, nothing is inserted and false is returned.
                     if (index == insertPos)
                     {
                         for (int j = i + 1; j < root.ChildNodes.Count; ++j)
@@ -260,6 +260,10 @@ namespace SyveTra.GigabitSystem.Files
                         break;
                     }
                     ++i;
+                }
+                if (i >= nodes.Count)
+                {
+                    return false;
                 }
             }
             return Save();
@@ -296,16 +300,12 @@ namespace SyveTra.GigabitSystem.Files
             {
                 if (Convert.ToUInt32(nodes[i].Name.Substring(4)) == item.TypeIndex)
                 {
-                    // nodes is a live list. After RemoveChild, its Count is already one smaller
-                    // and later nodes have shifted down by one.
+                    // Only the entry and the comment written after it, if present, are removed.
+                    XmlNode next = nodes[i].NextSibling;
                     root.RemoveChild(nodes[i]);
-                    if (i == (nodes.Count + 1) / 2 - 1)
+                    if (next != null && next.NodeType == XmlNodeType.Comment)
                     {
-                        root.RemoveChild(root.ChildNodes[0]);
-                    }
-                    else
-                    {
-                        root.RemoveChild(root.ChildNodes[i]);
+                        root.RemoveChild(next);
                     }
                     return Save();
                 }
@@ -433,11 +433,14 @@ namespace SyveTra.GigabitSystem.Files
 
         public void ReadXml(XmlReader reader)
         {
-            // The reader must sit on a "Code<decimal>" element. Only TypeIndex is recovered, and
-            // Read advances past one node.
+            // The reader starts on the root element, whose first child is a "Code<decimal>"
+            // element. Only TypeIndex is recovered, and the whole root element is consumed.
+            reader.ReadStartElement();
+            reader.MoveToContent();
             int type = Convert.ToInt32(reader.Name.Substring(4)); 
             this.TypeIndex = (UInt32)type; 
-            reader.Read();
+            reader.Skip();
+            reader.ReadEndElement();
         }
 
         public void WriteXml(XmlWriter writer)
