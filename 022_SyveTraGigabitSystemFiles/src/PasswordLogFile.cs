@@ -53,9 +53,9 @@ namespace SyveTra.GigabitSystem.Files
             {
                 return false;
             }
-            // This handle is opened and never closed or used; the content is read by ReadAllText
-            // below.
-            File.Open(filePath, FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
+            // This handle is opened and closed at once without being used; the content is read by
+            // ReadAllText below.
+            File.Open(filePath, FileMode.Open,FileAccess.Read,FileShare.ReadWrite).Dispose();
 
             //解密
             string fileContent = File.ReadAllText(filePath);
