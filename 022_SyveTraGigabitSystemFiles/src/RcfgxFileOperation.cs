@@ -414,6 +414,9 @@ namespace SyveTra.GigabitSystem.Files
             // The caller passes 0, which means stored and uncompressed.
             ZipStream.SetLevel(compressLevel);
 
+            try
+            {
+
             foreach (string singlefile in allFiles)
             {
                 FileStream streamOriginal = System.IO.File.OpenRead(singlefile);
@@ -443,7 +446,11 @@ namespace SyveTra.GigabitSystem.Files
             // Finish writes the central directory; without it the archive could not be opened.
             // Close also closes the underlying FileStream.
             ZipStream.Finish();
-            ZipStream.Close();
+            }
+            finally
+            {
+                ZipStream.Close();
+            }
 	}
 
     private static void ZipFileFromDirectory2(List<string> files, string destinationPath, int compressLevel)
