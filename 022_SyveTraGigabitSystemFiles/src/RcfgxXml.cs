@@ -221,7 +221,7 @@ namespace SyveTra.GigabitSystem.Files
         {
             // 目录不存在则创建
             string fileDir = Path.GetDirectoryName(fileName);
-            if(!Directory.Exists(fileDir))
+            if(!string.IsNullOrEmpty(fileDir) && !Directory.Exists(fileDir))
             {
                 Directory.CreateDirectory(fileDir);
             }
