@@ -226,7 +226,7 @@ namespace SyveTra.GigabitSystem.Files
                 int i = 0;
                 // Nodes before the anchor are checked for a duplicate here, and nodes after it in
                 // the inner loop. A duplicate anywhere aborts without changes. If no anchor
-                // matches, nothing is inserted but Save still runs.
+                // matches, nothing is inserted and false is returned.
                 while (i < nodes.Count)
                 {
                     int index = Convert.ToInt32(nodes[i].Name.Substring(8), 16);
@@ -249,6 +249,10 @@ namespace SyveTra.GigabitSystem.Files
                         break;
                     }
                     ++i;
+                }
+                if (i == nodes.Count)
+                {
+                    return false;
                 }
             }
             return Save();
@@ -286,16 +290,12 @@ namespace SyveTra.GigabitSystem.Files
             {
                 if (Convert.ToInt32(schedual[i].Name.Substring(8), 16) == item.Index)
                 {
-                    // schedual is a live list. After RemoveChild, its Count is already one smaller
-                    // and later nodes have shifted down by one.
+                    // Only the entry and the comment written after it, if present, are removed.
+                    XmlNode next = schedual[i].NextSibling;
                     rootNode.RemoveChild(schedual[i]);
-                    if (i == (schedual.Count + 1) / 2 - 1)
+                    if (next != null && next.NodeType == XmlNodeType.Comment)
                     {
-                        rootNode.RemoveChild(rootNode.ChildNodes[0]);
-                    }
-                    else
-                    {
-                        rootNode.RemoveChild(rootNode.ChildNodes[i]);
+                        rootNode.RemoveChild(next);
                     }
                     return Save();
                 }
