@@ -405,6 +405,15 @@ namespace LED.Common.Helpers
             // Everything after the first line break is returned, which drops the header line that
             // ReadFileTitle reads and WriteFileTitle appends.
             int index = str.IndexOf(spril, StringComparison.CurrentCultureIgnoreCase);
+            if (index < 0)
+            {
+                spril = "\n";
+                index = str.IndexOf(spril, StringComparison.Ordinal);
+            }
+            if (index < 0)
+            {
+                return string.Empty;
+            }
             string newstr = str.Substring(index + spril.Length);
             return newstr;
         }
