@@ -359,9 +359,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter always builds a new default table. A table assigned through the
-                // setter is seen only by the mapping methods below, which read the field.
-                return CreateDefineCurrentGainStepInfo();
+                // Returns the same table that the mapping methods below read.
+                return _currentGainStepInfo;
             }
             set
             {
