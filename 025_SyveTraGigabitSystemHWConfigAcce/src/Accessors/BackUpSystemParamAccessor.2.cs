@@ -321,7 +321,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 }
             }
             else
-                return true;
+                return false;
         }
 
         /// <summary>
