@@ -342,7 +342,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                return true;
             }
 
-            return true;
+            return false;
         }
 
         private UInt16 GetCheckSum(string filePath, UInt32 startIndex, UInt32 readLen)
