@@ -104,8 +104,8 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         #endregion
 
         /// <summary>
-        /// GroupID is not copied, so a Clone or CopyTo target keeps its own GroupID (0 for a fresh
-        /// clone).
+        /// GroupID is copied along with the other fields, so a Clone or CopyTo target takes this
+        /// cabinet's GroupID.
         /// </summary>
         public bool CopyTo(object obj)
         {
@@ -124,6 +124,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             tempCabinetInfo.RowIndexInScreen = this.RowIndexInScreen;
             tempCabinetInfo.ColIndexInScreen = this.ColIndexInScreen;
             tempCabinetInfo.DviIndex = this.DviIndex;
+            tempCabinetInfo.GroupID = this.GroupID;
             return true;
         }
     }
