@@ -216,7 +216,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         {
             if (_loadCompleteCallBack != null)
             {
-                _loadCompleteCallBack.BeginInvoke(sender, args, null, null);
+                _loadCompleteCallBack.BeginInvoke(sender, args, callBack, @object);
             }
         }
         protected virtual void OnSaveComplete(object sender, CommonInfoCompeleteArgs args, AsyncCallback callBack, object @object)
