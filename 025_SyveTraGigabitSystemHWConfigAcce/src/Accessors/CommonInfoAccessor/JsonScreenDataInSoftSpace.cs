@@ -39,8 +39,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 tmpScreen.ScrType = LEDDisplyType.IrregularScreen;
                 tmpScreen.DviSelect = DviSelectMode.None;
                 tmpScreen.VirMode = VirtualModeType.None;
-                tmpScreen.ScrX = irScreen.Canvases[0].TopoStartPosition.X;
-                tmpScreen.ScrY = irScreen.Canvases[0].TopoStartPosition.Y;
+                var topoStart = irScreen.Canvases[0].TopoStartPosition;
+                tmpScreen.ScrX = topoStart == null ? 0 : topoStart.X;
+                tmpScreen.ScrY = topoStart == null ? 0 : topoStart.Y;
                 tmpScreen.CabinetCol = 0;
                 tmpScreen.CabinetCol = 0;
                 tmpScreen.PortCols = 0;
