@@ -416,6 +416,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     decompressProps[i] = (byte)array[i];
                 }
                 int result = LzmaUncompress(destData, ref srcLen, srcData, ref destLen, decompressProps, 5);
+                if (result != 0)
+                {
+                    _fileList[curFileIndex].Data = null;
+                    return false;
+                }
 
                 _fileList[curFileIndex].Data = new byte[srcLen];
                 Array.Copy(destData, _fileList[curFileIndex].Data, srcLen);
@@ -524,9 +529,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             foreach (FileObject file in _fileList)
             {
                 int srcLen = file.Data.Length;
-                int destLen = srcLen * 2;
+                int destLen = srcLen * 2 + 128;
                 byte[] srcData = file.Data;
-                byte[] destData = new byte[srcLen * 2];
+                byte[] destData = new byte[destLen];
                 byte[] compressProps = new byte[5];
                 int propsLen = 5;
                 int result = LzmaCompress(destData, ref destLen, srcData, srcLen,
@@ -1069,13 +1074,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             tScreenDataInSoftSpace.CabinetWidth = this.CabinetWidth;
             tScreenDataInSoftSpace.CabinetHeight = this.CabinetHeight;
             tScreenDataInSoftSpace.ScreenIndex = this.ScreenIndex;
-            tScreenDataInSoftSpace.DVIlist = this.DVIlist;  
+            tScreenDataInSoftSpace.DVIlist = this.DVIlist == null ? null : new Dictionary<int, System.Drawing.Point>(this.DVIlist);  
 
             tScreenDataInSoftSpace.OnePortLoadInfo = new List<OnePortLoadInfo>();
             foreach (OnePortLoadInfo temp in this.OnePortLoadInfo)
             {
 
-                tScreenDataInSoftSpace.OnePortLoadInfo.Add(temp);
+                tScreenDataInSoftSpace.OnePortLoadInfo.Add(temp == null ? null : (OnePortLoadInfo)temp.Clone());
             }
             tScreenDataInSoftSpace.CabinetInDevice = new List<CabinetInDevice>();
             foreach (CabinetInDevice temp in this.CabinetInDevice)
