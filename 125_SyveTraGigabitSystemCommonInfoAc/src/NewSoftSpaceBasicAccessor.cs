@@ -791,6 +791,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 decompressProps[i] = (byte)charArray[i];
             #endregion
 
+            int re0 = 0;
             unsafe
             {
                 fixed (byte* pDestData = &destData[0])
@@ -799,7 +800,6 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                     {
                         fixed (byte* pDecompressProps = &decompressProps[0])
                         {
-                            int re0;
                             re0 = LzmaUncompress(pDestData, ref destLen, pSrcData, ref srcLen, pDecompressProps, 5);
                             if (re0 != 0)
                             {
@@ -809,6 +809,12 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                         }
                     }
                 }
+            }
+            if (re0 != 0)
+            {
+                _fileList[readParam.CurReadFileIndex].Data = null;
+                NotifyReadResult(new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.ParseFileFaild), readParam.Callback);
+                return;
             }
             _fileList[readParam.CurReadFileIndex].Data = new byte[destLen];
 
@@ -1077,9 +1083,9 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 foreach (var item in _fileList)
                 {
                     int srcLen = item.Data.Length;
-                    int destLen = srcLen * 2;
+                    int destLen = srcLen * 2 + 128;
                     byte[] srcData = item.Data;
-                    byte[] destData = new byte[srcLen * 2];
+                    byte[] destData = new byte[destLen];
                     byte[] outProps = new byte[5];
                     int outPropsSize = 5;
                     int decompressPropsSize = 5;

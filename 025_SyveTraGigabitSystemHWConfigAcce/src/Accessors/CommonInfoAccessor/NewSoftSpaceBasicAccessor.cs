@@ -391,7 +391,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
 
             ClearSoftSpaceBuffer();
 
-            CompressFile();
+            if (!CompressFile())
+            {
+                this.NotifyWriteResult(new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.LZMAError), callBack);
+                return;
+            }
             CompressFileInfo();
             ConstructSpaceHeader();
 
@@ -662,7 +666,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 {
                     prop[i] = (byte)tmpProps[i];
                 }
-                LzmaUncompress(dest, ref uncompLen, source, ref compLen, prop, 5);
+                if (LzmaUncompress(dest, ref uncompLen, source, ref compLen, prop, 5) != 0)
+                {
+                    _fileList[curFileIndex].Data = null;
+                    return false;
+                }
 
                 _fileList[curFileIndex].Data = new byte[uncompLen];
                 Array.Copy(dest, _fileList[curFileIndex].Data, uncompLen);
@@ -774,18 +782,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         /// 压缩单个文件
         /// </summary>
         /// <returns></returns>
-        private void CompressFile()
+        private bool CompressFile()
         {
             foreach (FileObject cur in _fileList)
             {
                 int destLength = cur.Data.Length;
-                int srcLength = destLength * 2;
+                int srcLength = destLength * 2 + 128;
                 byte[] dest = cur.Data;
-                byte[] src = new byte[destLength * 2];
+                byte[] src = new byte[srcLength];
                 byte[] prop = new byte[5];
                 int propsize = 5;
 
-                LzmaCompress(src,
+                int compressResult = LzmaCompress(src,
                              ref srcLength,
                              dest,
                              destLength,
@@ -798,6 +806,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                              2,
                              32,
                              2);
+
+                if (compressResult != 0)
+                {
+                    return false;
+                }
 
                 byte[] resultTmp = new byte[srcLength];
                 Array.Copy(src, resultTmp, srcLength);
@@ -826,6 +839,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 _fileCompressDataArea.AddRange(resultTmp);
                 _fileInfoList.Add(tmpFileObject);
             }
+            return true;
         }
 
         /// <summary>
