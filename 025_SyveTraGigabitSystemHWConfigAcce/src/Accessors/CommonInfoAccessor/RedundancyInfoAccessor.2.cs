@@ -188,11 +188,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     FileStream file = null;
                     try
                     {
-                        // Path.GetDirectoryName returns an empty string for a bare file name, and
-                        // Directory.CreateDirectory throws on that; the exception lands in the
-                        // catch and the save is reported as failed.
+                        // Path.GetDirectoryName returns an empty string for a bare file name; no
+                        // directory is created then and the file goes to the current directory.
                         string DirPath = Path.GetDirectoryName(fileName);
-                        if (!Directory.Exists(DirPath))
+                        if (!string.IsNullOrEmpty(DirPath) && !Directory.Exists(DirPath))
                         {
                             Directory.CreateDirectory(DirPath);
                         }
