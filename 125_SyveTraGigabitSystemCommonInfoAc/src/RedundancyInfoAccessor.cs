@@ -230,7 +230,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                     {
                         string path = Path.GetDirectoryName(fileName);
 
-                        if (!Directory.Exists(path))     //如果目录不存在
+                        if (!string.IsNullOrEmpty(path) && !Directory.Exists(path))     //如果目录不存在
                         {
                             Directory.CreateDirectory(path);     //创建该目录
                         }

@@ -212,7 +212,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                     {
                         // Missing parent folders are created before the file is opened.
                         string folder = Path.GetDirectoryName(fileName);
-                        if (!Directory.Exists(folder))
+                        if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder))
                         {
                             Directory.CreateDirectory(folder);
                         }

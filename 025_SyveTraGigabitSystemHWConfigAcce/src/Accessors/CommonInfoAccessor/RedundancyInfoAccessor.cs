@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 {
                     string dir = Path.GetDirectoryName(fileName);
                     // Missing parent folders are created, so saving into a new directory works.
-                    if (!Directory.Exists(dir))
+                    if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                     {
                         Directory.CreateDirectory(dir);
                     }
