@@ -52,8 +52,9 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 tmpScreen.ScrType = LEDDisplyType.IrregularScreen;
                 tmpScreen.DviSelect = DviSelectMode.None;
                 tmpScreen.VirMode = VirtualModeType.Disable;
-                tmpScreen.ScrX = irScreen.Canvases[0].TopoStartPosition.X;
-                tmpScreen.ScrY = irScreen.Canvases[0].TopoStartPosition.Y;
+                var topoStart = irScreen.Canvases[0].TopoStartPosition;
+                tmpScreen.ScrX = topoStart == null ? 0 : topoStart.X;
+                tmpScreen.ScrY = topoStart == null ? 0 : topoStart.Y;
                 tmpScreen.CabinetCol = 0;
                 tmpScreen.CabinetCol = 0;
                 tmpScreen.PortCols = 0;
@@ -394,15 +395,14 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             cabinetInfo.CabinetWidth = this.CabinetWidth;
             cabinetInfo.CabinetHeight = this.CabinetHeight;
             cabinetInfo.ScreenIndex = this.ScreenIndex;
-            // The DVIlist dictionary is shared by reference, so changes made through the copy are
-            // seen by the source.
-            cabinetInfo.DVIlist = this.DVIlist;
-            // New lists are created, but the port and cabinet entries are the same objects, so
-            // editing a cabinet in the copy changes the original.
+            // The copy gets its own DVIlist dictionary and copied port entries.
+            cabinetInfo.DVIlist = this.DVIlist == null ? null : new Dictionary<int, Point>(this.DVIlist);
+            // New lists are created; the cabinet entries are the same objects, so editing a
+            // cabinet in the copy changes the original.
             cabinetInfo.OnePortLoadInfo = new List<OnePortLoadInfo>();
             foreach (OnePortLoadInfo OnePortInfo in this.OnePortLoadInfo)
             {
-                cabinetInfo.OnePortLoadInfo.Add(OnePortInfo);
+                cabinetInfo.OnePortLoadInfo.Add(OnePortInfo == null ? null : (OnePortLoadInfo)OnePortInfo.Clone());
             }
 
             cabinetInfo.CabinetInDevice = new List<CabinetInDevice>();

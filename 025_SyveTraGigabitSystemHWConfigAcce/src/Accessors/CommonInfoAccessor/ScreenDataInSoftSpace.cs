@@ -6,8 +6,8 @@ using System.Drawing;
 namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
 {
     /// <summary>
-    /// Serializable so a layout can be persisted as a whole. Clone and CopyTo give a new object and
-    /// new lists, but the list elements and the DVI dictionary are shared with the source.
+    /// Serializable so a layout can be persisted as a whole. Clone and CopyTo give a new object,
+    /// new lists, a new DVI dictionary and copied port entries; the cabinet entries are shared.
     /// </summary>
     [Serializable]
     public class ScreenDataInSoftSpace : ICloneable,
@@ -265,8 +265,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         }
 
         /// <summary>
-        /// Keyed by int with a Point value. CopyTo passes this same dictionary instance to the
-        /// copy, so an edit made through either object shows up in both.
+        /// Keyed by int with a Point value. CopyTo gives the copy its own dictionary with the same
+        /// entries.
         /// </summary>
         private Dictionary<int, Point> _dvilist = new Dictionary<int, Point>();
         public Dictionary<int, Point> DVIlist
@@ -321,20 +321,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             desObj.CabinetWidth = this.CabinetWidth;
             desObj.CabinetHeight = this.CabinetHeight;
             desObj.ScreenIndex = this.ScreenIndex;
-            // This assigns the reference, not a copy. The clone and the source keep pointing at
-            // one DVI dictionary.
-            desObj.DVIlist = this.DVIlist;
-            // A fresh list lets the copy add or remove entries without touching the source. The
-            // OnePortLoadInfo items themselves are the same objects, so changing one item's fields
-            // affects both.
+            // The copy gets its own DVI dictionary, so an edit through either object stays there.
+            desObj.DVIlist = this.DVIlist == null ? null : new Dictionary<int, Point>(this.DVIlist);
+            // A fresh list of copied OnePortLoadInfo items, so the copy's entries can change
+            // without touching the source.
             desObj.OnePortLoadInfo = new List<OnePortLoadInfo>();
             // This throws NullReferenceException if the source list was set to null through the
             // property setter. Both lists must be non-null before copying.
             foreach (OnePortLoadInfo portLoad in OnePortLoadInfo)
             {
-                desObj.OnePortLoadInfo.Add(portLoad);
+                desObj.OnePortLoadInfo.Add(portLoad == null ? null : (OnePortLoadInfo)portLoad.Clone());
             }
-            // Same rule as the port load list: new container, shared CabinetInDevice elements.
+            // New container, shared CabinetInDevice elements.
             desObj.CabinetInDevice = new List<CabinetInDevice>();
             foreach (CabinetInDevice cabInDevice in CabinetInDevice)
             {
@@ -605,6 +603,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             desObj.YPos = this.YPos;
             desObj.Width = this.Width;
             desObj.Height = this.Height;
+            desObj.GroupID = this.GroupID;
             desObj.RowIndexInScreen = this.RowIndexInScreen;
             desObj.ColIndexInScreen = this.ColIndexInScreen;
             desObj.DviIndex = this.DviIndex;
