@@ -76,13 +76,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         {
             // Returning here happens before the read lock is taken, so a missing port never leaves
             // the accessor stuck in the busy state.
-            if (!InitializeParams(_serverProxy))
+            if (_serverProxy == null || !InitializeParams(_serverProxy))
             {
                 return HWSoftwareSpaceRes.NoServerObject;
             }
             // Only one hardware read runs at a time. The flag goes from 1 to 0 here and back to 1
-            // only in OnLoadComplete, so every path of a read must end by calling OnLoadComplete
-            // or later reads return Busy for good.
+            // in OnLoadComplete (or at once for an unsupported device), so every path of a read
+            // must end by calling OnLoadComplete or later reads return Busy for good.
             if (Interlocked.Exchange(ref _readOnceMetux, 0) != 1)
             {
                 return HWSoftwareSpaceRes.Busy;
@@ -139,15 +139,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     int deviceCount = _serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount;
                     System.Diagnostics.Debug.WriteLine("需要读的TVCard的数量为： " + deviceCount.ToString());
 
-                    // With no cards, no request is sent and OnLoadComplete is never raised. The
-                    // busy flag therefore stays cleared after this call.
+                    // With no cards, no request is sent and the load ends at once with NoAnswer,
+                    // which also frees the busy flag.
                     if (deviceCount>0)
                         ReadTVCardScanbordInfo(0, ReadTVCardWidthTag);
+                    else
+                        OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.NoAnswer, null), null, null);
                 }
                 return HWSoftwareSpaceRes.OK;
             }
             else
             {
+                Interlocked.Exchange(ref _readOnceMetux, 1);
                 return HWSoftwareSpaceRes.NotSupportDevice;
             }
         }
@@ -412,10 +415,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     FileStream _filestream = null;
                     try
                     {
-                        // GetDirectoryName returns an empty string for a bare file name, and then
-                        // Directory.Exists is false.
+                        // GetDirectoryName returns an empty string for a bare file name; no folder
+                        // is created then and the file goes to the current directory.
                         string folder = Path.GetDirectoryName(fileName);
-                        if (!Directory.Exists(folder))
+                        if (!string.IsNullOrEmpty(folder) && !Directory.Exists(folder))
                         {
                             Directory.CreateDirectory(folder);
                         }
