@@ -138,7 +138,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         {
             // This returns false when the port is missing from the equipment table. Otherwise it
             // builds the per-device accessors and the read list that the callbacks use.
-            if (!InitializeParams(_serverProxy))
+            if (_serverProxy == null || !InitializeParams(_serverProxy))
             {
                 return HWSoftwareSpaceRes.NoServerObject;
             }
@@ -205,10 +205,15 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                         // starts the next card.
                         ReadTVCardScanbordInfo(0, ReadTVCardWidthTag);
                     }
+                    else
+                    {
+                        OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.READFAILED, null), null, null);
+                    }
                 }
                 return HWSoftwareSpaceRes.OK;
             }
 
+            Interlocked.Exchange(ref _readOnceMetux, 1);
             return HWSoftwareSpaceRes.NotSupportDevice;
         }
 

@@ -89,14 +89,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         /// <returns>请求结果</returns>
         public HWSoftwareSpaceRes LoadDviScreenInfoFromHW(LoadCommonInfoCompeleteCallBack callBack)
         {
-            if (!InitializeParams(_serverProxy))
+            if (_serverProxy == null || !InitializeParams(_serverProxy))
             {
                 return HWSoftwareSpaceRes.NoServerObject;
             }
 
 
             // Only one load may run at a time: 1 means free and 0 means busy. The flag goes back
-            // to 1 only in OnLoadComplete, so every path of a started load has to end there.
+            // to 1 in OnLoadComplete, so every path of a started load has to end there (an
+            // unsupported device frees it at once).
             if (Interlocked.Exchange(ref _readOnceMetux, 0) != 1)
             {
                 return HWSoftwareSpaceRes.Busy;
@@ -155,12 +156,21 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                         // RequestComplete.
                         ReadTVCardScanbordInfo(0, ReadTVCardWidthTag);
                     }
+                    else
+                    {
+                        OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.QueryHWFailed, null), null, null);
+                    }
+                }
+                else
+                {
+                    OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.QueryHWFailed, null), null, null);
                 }
                 return HWSoftwareSpaceRes.OK;
             }
             #endregion
             else
             {
+                Interlocked.Exchange(ref _readOnceMetux, 1);
                 return HWSoftwareSpaceRes.NotSupportDevice;
             }
         }
@@ -407,7 +417,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     try
                     {
                         string dirName = Path.GetDirectoryName(fileName);
-                        if (!Directory.Exists(dirName))
+                        if (!string.IsNullOrEmpty(dirName) && !Directory.Exists(dirName))
                         {
                             Directory.CreateDirectory(dirName);
                         }
@@ -677,8 +687,21 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 //从硬件获取条目
                 var deviceId = _deviceToReadList[_curSender];
 
-                this._deviceNewSoftSpaceDic[deviceId].BeginReadSoftSpaceData();
-
+                // The space is read with blocking requests, whose replies come on the thread this
+                // handler runs on; so the read and the step after it run on a pool thread.
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        this._deviceNewSoftSpaceDic[deviceId].BeginReadSoftSpaceData();
+                        NewSoftSpaceReadCompeleteCallBack(this, null);
+                    }
+                    catch (Exception ex)
+                    {
+                        OutputDebugInfo("屏体解析异常:" + ex.Message + ":" + ex.StackTrace);
+                        OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.QueryHWFailed, null), null, null);
+                    }
+                });
             }
             else if ("CABS" == typeStr)
             {
@@ -1388,6 +1411,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 var deviceId = _deviceToReadList[_curSender];
 
                 _deviceNewSoftSpaceDic[deviceId].BeginReadSoftSpaceData();
+                NewSoftSpaceReadCompeleteCallBack(this, null);
             }
             else
             {
