@@ -322,6 +322,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             var replyPackageResult = ReplyPackageResult.OK;
             string resultMsgTag = "LoadDviScreenInfoFromHW";
             object getDataobject = null;
+            bool isAcquired = false;
             if (!InitializeParams(_serverProxy))
             {
                 replyPackageResult = ReplyPackageResult.UnknowError;
@@ -334,6 +335,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             }
             else
             {
+                isAcquired = true;
                 int portModuleType = GetPortModulelID(_serverProxy, _selectedPortName);
                 _displayInfoList = new List<ILEDDisplayInfo>();
 
@@ -606,9 +608,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     {
                         if (_serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount > 0)
                         {
-                            // The loop runs to EquipTypeCount minus 1, so the last equipment entry
-                            // is not read here.
-                            for (Byte i = 0; i < (_serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount - 1); i++)
+                            // The loop reads every equipment entry.
+                            for (Byte i = 0; i < _serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount; i++)
                             {
                                 var item = new ScanBoardRegionInfo()
                                     {
@@ -737,6 +738,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 }
             }
         ReadFinished:
+            if (isAcquired)
+            {
+                Interlocked.Exchange(ref _readOnceMetux, 1);
+            }
             var resultData = new ResultData
                 {
                     ReplyPackageResult = replyPackageResult,
@@ -817,11 +822,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                             // RequestComplete starts the next field or the next card.
                             ReadTVCardScanbordInfo(0, ReadTVCardWidthTag);
                         }
+                        else
+                        {
+                            OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.OK,
+                                new ScreenDviInfoObj(_displayInfoList, _graphicsDviInfo)), null, null);
+                        }
                     }
                     return HWSoftwareSpaceRes.OK;
                 }
                 return HWSoftwareSpaceRes.NoServerObject;
             }
+            Interlocked.Exchange(ref _readOnceMetux, 1);
             return HWSoftwareSpaceRes.NotSupportDevice;
         }
 
@@ -1316,7 +1327,21 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 {
                     var senderindex = _deviceToReadList[_curSender];
                     var newSoftSpaceAccessor = _deviceNewSoftSpaceDic[senderindex];
-                    newSoftSpaceAccessor.BeginReadSoftSpaceData();
+                    // The space is read with blocking requests, whose replies come on the thread
+                    // this handler runs on; so the read and the step after it run on a pool thread.
+                    ThreadPool.QueueUserWorkItem(o =>
+                    {
+                        try
+                        {
+                            newSoftSpaceAccessor.BeginReadSoftSpaceData();
+                            NewSoftSpaceReadCompeleteCallBack(this, null);
+                        }
+                        catch (Exception ex)
+                        {
+                            OutputDebugInfo("屏体解析异常:" + ex.Message + ":" + ex.StackTrace);
+                            OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.READ_FAST, null), null, null);
+                        }
+                    });
                     //执行后续读取过程在NewSoftSpaceReadCompleteCallBack回调中
                 }
                 else if (flagArray[0] == 0 && flagArray[1] == 0 && flagArray[2] == 0 && flagArray[3] == 0)
@@ -1946,6 +1971,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 var senderIndex = _deviceToReadList[_curSender];
                 var newSoftSpaceAccessor = _deviceNewSoftSpaceDic[senderIndex];
                 newSoftSpaceAccessor.BeginReadSoftSpaceData();
+                NewSoftSpaceReadCompeleteCallBack(this, null);
             }
             else
             {
