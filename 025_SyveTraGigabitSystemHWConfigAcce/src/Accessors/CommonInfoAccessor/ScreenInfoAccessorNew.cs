@@ -406,6 +406,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         public ResultData LoadDviScreenInfoFromHW(object[] args)
         {
             ReplyPackageResult retLoadDviRes = ReplyPackageResult.Success; //操作结果
+            bool bFlagClaimed = false;
             string retResultMsgTag = "LoadDviScreenInfoFromHW";
             object retObj = null;
 
@@ -428,6 +429,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     break;
                 }
                 
+                bFlagClaimed = true;
                 int selectPortModuleID = GetPortModulelID(_serverProxy, _selectedPortName);
 
                 // SimpleLedHandle and the analyser add to this list, so it must exist before the
@@ -755,7 +757,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     {
                         if (_serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount > 0)
                         {
-                            for (byte i = 0; i < _serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount - 1; i++)
+                            for (byte i = 0; i < _serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount; i++)
                             {
                                 //先添加这个TVCard的信息
                                 var scanboardInfo = new ScanBoardRegionInfo
@@ -870,6 +872,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     retLoadDviRes = ReplyPackageResult.PortModuleNotSupported;
                 }
             } while (false);
+
+            if (bFlagClaimed)
+            {
+                Interlocked.Exchange(ref _readOnceMetux, 1);
+            }
 
             // ResultMsg is the tag followed by the result code's name. When the TV card port has
             // no equipment, this returns Success with no data object.
@@ -1046,6 +1053,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                             //循环读取New TVCard
                             ReadTVCardScanbordInfo(0, ReadTVCardWidthTag);
                         }
+                        else
+                        {
+                            OnLoadComplete(this,
+                                new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.CompeleteSuccessfully,
+                                new ScreenDviInfoObj(_displayInfoList, _graphicsDviInfo)), null, null);
+                        }
                     }
 
                     return HWSoftwareSpaceRes.OK;
@@ -1055,6 +1068,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             }
             else
             {
+                Interlocked.Exchange(ref _readOnceMetux, 1);
                 return HWSoftwareSpaceRes.NotSupportDevice;
             }
         }
@@ -1406,7 +1420,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     try
                     {
                         var directionPath = System.IO.Path.GetDirectoryName(fileName);
-                        if (!System.IO.Directory.Exists(directionPath))
+                        if (!string.IsNullOrEmpty(directionPath) && !System.IO.Directory.Exists(directionPath))
                         {
                             System.IO.Directory.CreateDirectory(directionPath);
                         }
@@ -1565,7 +1579,21 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             {
                 //读取新的软件空间
                 var senderIndex = _deviceToReadList[_curSender];
-                _deviceNewSoftSpaceDic[senderIndex].BeginReadSoftSpaceData();
+                // The space is read with blocking requests, whose replies come on the thread this
+                // handler runs on; so the read and the step after it run on a pool thread.
+                ThreadPool.QueueUserWorkItem(o =>
+                {
+                    try
+                    {
+                        _deviceNewSoftSpaceDic[senderIndex].BeginReadSoftSpaceData();
+                        NewSoftSpaceReadCompeleteCallBack(this, null);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        OutputDebugInfo("屏体解析异常:" + ex.Message + ":" + ex.StackTrace);
+                        OnLoadComplete(this, new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.ScreenDataParseFailure), null, null);
+                    }
+                });
             }
             else if (flag == "CABS")
             {
@@ -2209,6 +2237,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             {
                 var senderIndex = _deviceToReadList[_curSender];
                 _deviceNewSoftSpaceDic[senderIndex].BeginReadSoftSpaceData();
+                NewSoftSpaceReadCompeleteCallBack(this, null);
             }
             else
             {
