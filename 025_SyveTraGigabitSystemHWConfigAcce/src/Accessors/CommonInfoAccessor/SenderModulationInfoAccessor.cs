@@ -250,7 +250,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     try
                     {
                         string directoryName = Path.GetDirectoryName(fileName);
-                        if (!Directory.Exists(directoryName))
+                        if (!string.IsNullOrEmpty(directoryName) && !Directory.Exists(directoryName))
                         {
                             Directory.CreateDirectory(directoryName);
                         }
