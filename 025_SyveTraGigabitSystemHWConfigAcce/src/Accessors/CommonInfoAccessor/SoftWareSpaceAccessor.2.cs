@@ -48,6 +48,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 return;
             }
 
+            _isBusy = true;
+
             _readPortList = readPortList;
             _curReadPortIndex = 0;
 
@@ -228,6 +230,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
         /// <param name="args"> 参数 </param>
         private void NotifyReadPortSoftwareSpaceInfo(object sender, CompletedReadPortsSoftwareSpaceEventArgs args)
         {
+            _isBusy = false;
             if (_callBack != null)
             {
                 _callBack(sender, args);
