@@ -84,6 +84,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             {
                 return;
             }
+            _isBusy = true;
             _readPortList = readPortList;
             _curReadPortIndex = 0;
             _callBack = callBack;
@@ -267,6 +268,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
         /// <param name="args">触发参数</param>
         private void NotifyReadPortSoftwareSpaceInfo(object sender, CompletedReadPortsSoftwareSpaceEventArgs args)
         {
+            _isBusy = false;
             // With no callback set, the collected results are not delivered anywhere.
             if (_callBack != null)
             {

@@ -73,6 +73,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
 
         private void NotifyReadPortSoftwareSpaceInfo(object sender, CompletedReadPortsSoftwareSpaceEventArgs args)
         {
+            this._isBusy = false;
             if (this._callBack != null)
             {
                 this._callBack(sender, args);
@@ -190,6 +191,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 this._curReadPortIndex = 0;
                 this._callBack = callBack;
                 this._softwareTotalInfoDict = new Dictionary<string, SoftwareSpaceTotalInfo>();
+                this._isBusy = true;
                 this.ReadOnePortScreenDviInfo(this._readPortList[this._curReadPortIndex]);
             }
         }
