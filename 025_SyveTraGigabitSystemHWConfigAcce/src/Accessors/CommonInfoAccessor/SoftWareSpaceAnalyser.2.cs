@@ -611,11 +611,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                     OutPutDebugInfo("信息头不正确");
                     return false;
                 }
-                // The version reported here is taken with the bytes swapped, big-endian.
+                // The version reported here is read little-endian, as the writers store it.
                 // dataVersion on the next line is the little-endian reading that is actually used
-                // for dispatch. Both delegated parsers overwrite version, so this swapped value
+                // for dispatch. Both delegated parsers overwrite version, so this value
                 // reaches the caller only for the layout parsed in this method.
-                version = (ushort)((byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION] << 8) + byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1]);
+                version = (ushort)((byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1] << 8) + byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION]);
                 ushort dataVersion = (ushort)(byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION] + (byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1] << 8));
                 if (dataVersion == ScreenInfoAccessorNew.ScreenDataVer + 1)
                 {
@@ -809,9 +809,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             }
 
             version = (ushort)((byteAdjustInfo[1] << 8) + (byteAdjustInfo[0]));
-            // This value is never compared to anything, so corrupted scaling bytes are applied as
-            // they are.
-            int crc = (byteAdjustInfo[2] << 8) + byteAdjustInfo[0];
+            // The checksum covers bytes 4 to the end and is stored little-endian at bytes 2 and 3.
+            int crc = CaculateCRC(byteAdjustInfo, 4, byteAdjustInfo.Length - 4);
+            if (crc != (byteAdjustInfo[3] << 8) + byteAdjustInfo[2])
+            {
+                OutPutDebugInfo("校验码错误");
+                return false;
+            }
             int screenCount = byteAdjustInfo[132];
             int totalLen = 133 + screenCount * 40;
             if (byteAdjustInfo.Length != totalLen)
@@ -1039,6 +1043,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             int screenscaleinfolenth = (byteBasicInfo[15] << 8) + byteBasicInfo[14];
             if (screenscaleinfolenth != 0)
             {
+                if (byteInfo.Length < ScreenInfoAccessorNew.FileHeaderInfoLen + dviLen + scrLen + screenscaleinfolenth)
+                {
+                    OutPutDebugInfo("信息长度不正确");
+                    return false;
+                }
                 byte[] byteAdjinfo = new byte[screenscaleinfolenth];
                 Array.Copy(byteInfo, ScreenInfoAccessorNew.FileHeaderInfoLen + dviLen + scrLen, byteAdjinfo, 0, screenscaleinfolenth);
                 res = ArrayToScreenAdjustParams(byteAdjinfo, ref screenInfo ,out adjustIndoVersion);
