@@ -490,7 +490,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 }
 
                 //显示屏版本获取
-                version = (ushort)((byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1] << 8) + byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1]);
+                version = (ushort)((byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1] << 8) + byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION]);
 
                 byte screenCount = byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_SCREENCOUNT];
 
@@ -725,7 +725,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                 }
 
                 //显示屏版本获取
-                version = (ushort)((byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION] << 8) + byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1]);
+                version = (ushort)((byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1] << 8) + byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION]);
                 // info_ver reads the version little-endian, as the writers store it, and drives
                 // the dispatch below.
                 ushort info_ver = (ushort)(byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION] + (byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1] << 8));
@@ -984,6 +984,11 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             }
 
             version = (ushort)((byteAdjustInfo[1] << 8) + byteAdjustInfo[0]);
+            if (CaculateCRC(byteAdjustInfo, 4, byteAdjustInfo.Length - 4) != (byteAdjustInfo[3] << 8) + byteAdjustInfo[2])
+            {
+                OutPutDebugInfo("校验码错误");
+                return false;
+            }
 
             // The adjustment values are written into screens already parsed from the screen block.
             // That block must be read first and must hold the same number of screens; on a count
@@ -1239,6 +1244,11 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
 
             //获取矫正参数信息
             int adjustLen = (dataInfo[15] << 8) + (dataInfo[14]);
+            if (byteInfo.Length < ScreenInfoAccessor.FileHeaderInfoLen + dviLen + scrLen + adjustLen)
+            {
+                OutPutDebugInfo("矫正参数信息长度不正确！");
+                return false;
+            }
             // A zero adjustment length is valid and skips this step. The result of
             // ArrayToScreenAdjustParams is ignored, so a rejected adjustment block leaves each
             // screen's adjustment values untouched and the read still returns true.
