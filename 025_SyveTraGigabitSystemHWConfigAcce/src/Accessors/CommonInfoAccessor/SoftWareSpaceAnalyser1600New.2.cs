@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 }
 
                 // The version is read but not used afterwards.
-                ushort version = (ushort)((byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1] << 8) + byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1]);
+                ushort version = (ushort)((byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION + 1] << 8) + byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_VERSION]);
                 byte screenCount = byteScreenInfo[ScreenInfoRelativeAddress.SCREEN_HEADERINFO_SCREENCOUNT];
 
                 int nowLength = 0;
