@@ -414,6 +414,7 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                         regionInfo.RowIndexInScreen = cabinet.RowIndexInScreen;
                         regionInfo.ColIndexInScreen = cabinet.ColIndexInScreen;
                         regionInfo.DVIIndex = cabinet.DviIndex;
+                        regionInfo.DviSelect = screen.DviSelect;
                     }
 
                     screenDataInEditZoneList.Add(StandScrDispConfig);

@@ -505,6 +505,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                             cabinet.RowIndexInScreen = cabinetInDevice.RowIndexInScreen;
                             cabinet.ColIndexInScreen = cabinetInDevice.ColIndexInScreen;
                             cabinet.DVIIndex = cabinetInDevice.DviIndex;
+                            cabinet.DviSelect = screenDataInSoftSpace.DviSelect;
                         }
 
                         screenDataInEditZoneList.Add(screenDataInEditZone);

@@ -407,6 +407,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                         region.RowIndexInScreen = cabinet.RowIndexInScreen;
                         region.ColIndexInScreen = cabinet.ColIndexInScreen;
                         region.DVIIndex = cabinet.DviIndex;
+                        region.DviSelect = screenData.DviSelect;
                     }
                     info.UUID = screenData.UUID;
                     screenDataInEditZoneList.Add(info);
