@@ -502,6 +502,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                 // Fetched after the scanner check, so WriteCoefs sees the strategy for this area.
                 _compressStrategy = GetSingleCoefCompressStrategy();
 
+                _uploadEvent.Reset();
                 WriteCoefs(in coef);
 
                 // Waits at most 1,800,000 ms, which is 30 minutes. After a timeout,
