@@ -384,7 +384,9 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 _compressStrategy = this.GetSingleCoefCompressStrategy();
 
                 // WriteCoefs returns after sending; the result is signalled through _uploadEvent,
-                // set on completion, failure, cancel or empty data.
+                // set on completion, failure, cancel or empty data. A signal left by an earlier
+                // failed scanner check is cleared first.
+                _uploadEvent.Reset();
                 WriteCoefs(coef);
 
                 #endregion

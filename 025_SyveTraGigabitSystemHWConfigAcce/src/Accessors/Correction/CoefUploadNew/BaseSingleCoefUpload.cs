@@ -316,13 +316,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                 if (crt.ReplyPackageResult != ReplyPackageResult.Successful)
                 {
                     _resultData = crt;
-                    // Sets the event so that a stale signal is left for the next wait; the next
-                    // WaitOne may therefore return at once.
+                    // Sets the event; it is reset before the next write, so the next WaitOne
+                    // waits for that write.
                     _uploadEvent.Set();
                     return false;
                 }
 
                 _compressStrategy = GetSingleCoefCompressStrategy();
+                _uploadEvent.Reset();
                 WriteCoefs(in coef);
 
                 // The wait is 1800000 ms, which is 30 minutes. After a timeout the flag is forced
