@@ -309,13 +309,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                 {
                     Directory.CreateDirectory(filePath);
                 }
-                Image screenCapture = new Bitmap(cordSize.Width, cordSize.Height);
-                Graphics imgGraphics = Graphics.FromImage(screenCapture);
+                using (Image screenCapture = new Bitmap(cordSize.Width, cordSize.Height))
+                using (Graphics imgGraphics = Graphics.FromImage(screenCapture))
+                {
                 imgGraphics.CopyFromScreen(cordPoint, new Point(0, 0),
                     new Size(cordSize.Width, cordSize.Height));
                 // The capture of each step overwrites the file for the same step number on a later
                 // run.
                 screenCapture.Save(filePath + "\\" + currentCoefStep.ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                }
                 (baseSingleCoefUpload as FastSingleCoefUpload).ScannerRegisterAcc.CheckOneScreenScannerState(baseSingleCoefUpload.CommPort, 9, 200, 50, ledDisplay).Then(new Action<CheckResult>(
                     (ren) =>
                     {
