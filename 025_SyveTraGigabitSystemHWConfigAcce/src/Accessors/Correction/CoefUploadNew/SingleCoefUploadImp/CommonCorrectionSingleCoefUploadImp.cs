@@ -438,11 +438,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                         Directory.CreateDirectory(strPicPath);
                     }
 
-                    Bitmap bitSavePrimary = new Bitmap(showSize.Width, showSize.Height);
-                    Graphics memoryGrapPrimary = Graphics.FromImage(bitSavePrimary);
-                    memoryGrapPrimary.CopyFromScreen(showPoint, new Point(0, 0),
-                        new Size(showSize.Width, showSize.Height));
-                    bitSavePrimary.Save(strPicPath + "\\" + indexUploadCoef + ".bmp", ImageFormat.Bmp);
+                    using (Bitmap bitSavePrimary = new Bitmap(showSize.Width, showSize.Height))
+                    using (Graphics memoryGrapPrimary = Graphics.FromImage(bitSavePrimary))
+                    {
+                        memoryGrapPrimary.CopyFromScreen(showPoint, new Point(0, 0),
+                            new Size(showSize.Width, showSize.Height));
+                        bitSavePrimary.Save(strPicPath + "\\" + indexUploadCoef + ".bmp", ImageFormat.Bmp);
+                    }
                 }
 
                 (baseSingleCoefUpload as FastSingleCoefUpload).ScannerRegisterAcc.CheckOneScreenScannerState(baseSingleCoefUpload.CommPort, (byte) SubClassType.ST_SENDER_BOARD, scanTimeOut: 200, endDelay: 50, ledDisplay).Then((ren) =>
