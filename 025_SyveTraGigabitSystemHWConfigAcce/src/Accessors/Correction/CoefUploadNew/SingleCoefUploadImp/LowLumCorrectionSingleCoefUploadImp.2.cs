@@ -36,9 +36,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
 
         public bool BeforeWriteCoefs(BaseSingleCoefUpload baseCoefUpload, List<ScreenPortAddrInfo> screenPortInfos, List<SelectedAreaCoefs> selectedAreaCoefs = null)
         {
-            // selectedAreaCoefs must not be null here, because ReloadLowLumCoef calls ForEach on
-            // it.
-            ReloadLowLumCoef(baseCoefUpload, selectedAreaCoefs);
+            // The reload runs only when selectedAreaCoefs is given, because ReloadLowLumCoef calls
+            // ForEach on it.
+            if (selectedAreaCoefs != null)
+            {
+                ReloadLowLumCoef(baseCoefUpload, selectedAreaCoefs);
+            }
             return true;
         }
 

@@ -62,8 +62,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
       /// <returns>操作结果</returns>
       public bool BeforeWriteCoefs(BaseSingleCoefUpload baseCoefUpload, List<ScreenPortAddrInfo> screenPortInfos, List<SelectedAreaCoefs> selectedAreaCoefs = null)
       {
-         // Always returns true; the results of the sends are not checked.
-         ReloadLowLumCoef(baseCoefUpload, selectedAreaCoefs);
+         // Always returns true; the results of the sends are not checked. Without an area list
+         // nothing is reloaded.
+         if (selectedAreaCoefs != null)
+         {
+            ReloadLowLumCoef(baseCoefUpload, selectedAreaCoefs);
+         }
          return true;
       }
 
@@ -74,7 +78,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
       /// <param name="selectedAreaCoefsList">选中区域系数</param>
       private void ReloadLowLumCoef(BaseSingleCoefUpload baseCoefUpload, List<SelectedAreaCoefs> selectedAreaCoefsList)
       {
-         // Needs a non-null list. The default null for selectedAreaCoefs would throw here.
+         // Needs a non-null list; BeforeWriteCoefs skips the call for a null one.
          selectedAreaCoefsList.ForEach((area) =>
          {
             var writeData = TGProtocol.TGProtocolParser.SetCoefficientReloadFromSpiFlash(
