@@ -22,12 +22,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
         /// <returns>返回 得到系数上传的实现类</returns>
         internal static ISingleCoefUploadImp GetImplement(CoefType2 coefType, CustomType customType)
         {
-            // Instances are cached per coefficient type and shared. The first caller's customType
-            // stays fixed for that type from then on.
+            // Instances are cached per coefficient type and shared. Each call applies its
+            // customType to the instance.
             ISingleCoefUploadImp result = null;
             if (s_singleCoefUploadImp.Value.ContainsKey(coefType))
             {
                 result = s_singleCoefUploadImp.Value[coefType];
+                result.CustomType = customType;
             }
             else
             {

@@ -13,8 +13,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
 
         internal static ISingleCoefUploadImp GetImplement(CoefType2 coefType, CustomType customType)
         {
-            // The customType of later calls for a cached coefficient type is not applied. The
-            // instance keeps the value from its first creation.
+            // The customType of each call is applied to the instance for the coefficient type,
+            // whether it is newly created or taken from the cache.
             ISingleCoefUploadImp rst = null;
 
             //先从已有的对象当中获取,初始化过一次就不会再次初始化了
@@ -22,6 +22,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             {
                 #region 从已有存储中获取，以字典管理对象
                 rst = s_singleCoefUploadImp.Value[coefType];
+                rst.CustomType = customType;
                 #endregion
             }
             else
@@ -45,7 +46,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                         rst = new MultiLayerBrightCorrectionSingleCoefUploadImp();
                         break;
                 }
-                // Set only when the instance is created, before it is cached.
+                // Set when the instance is created, before it is cached.
                 rst.CustomType = customType;
                 s_singleCoefUploadImp.Value.Add(coefType, rst);
                 #endregion
