@@ -208,7 +208,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             ISingleCoefUploadStrategy uploadStrategy = GetSingleCoefUploadStrategy();
            
             IFastSingleCoefUploadStrategy fastUploadStrategy = uploadStrategy as IFastSingleCoefUploadStrategy;            
-            fastUploadStrategy.WriteCoefs(this, coef, _uploadTypeImp, _compressStrategy);
+            try
+            {
+                fastUploadStrategy.WriteCoefs(this, coef, _uploadTypeImp, _compressStrategy);
+            }
+            catch (System.Exception ex)
+            {
+                // A failed write is reported, and Upload still runs the after-write steps that
+                // restore the screen.
+                _resultData = new ResultData { ReplyPackageResult = ReplyPackageResult.OperatesFail, ResultMsg = ex.Message };
+                _uploadReturnFlag = false;
+                _uploadEvent.Set();
+                return;
+            }
             _resultData = new ResultData {
                 ReplyPackageResult = ReplyPackageResult.Complete_OK
             };

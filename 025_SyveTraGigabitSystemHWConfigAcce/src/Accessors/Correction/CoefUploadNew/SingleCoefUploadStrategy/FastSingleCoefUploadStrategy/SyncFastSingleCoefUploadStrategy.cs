@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             {
                 (baseSingleCoefUpload as FastSingleCoefUpload).WriteCoefficientFrm = new Frm_WriteCoefficient();
             }
-            // Exceptions from FastWriteCoefs are logged and not rethrown.
+            // Exceptions from FastWriteCoefs are logged and rethrown.
             try
             {
                 singleCoefUploadImp.FastWriteCoefs(baseSingleCoefUpload, this, coef, singleCoefCompressStrategy);
@@ -175,6 +175,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             catch (Exception ex)
             {
                 SyveTra.GigabitSystem.Log.SystemLogCtrl.Error(ex.ToString());
+                throw;
             }
 
         }
