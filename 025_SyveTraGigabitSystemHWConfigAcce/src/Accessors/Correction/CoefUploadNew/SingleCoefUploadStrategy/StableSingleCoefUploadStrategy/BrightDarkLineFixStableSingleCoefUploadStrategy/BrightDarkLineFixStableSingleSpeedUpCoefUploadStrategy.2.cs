@@ -152,6 +152,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
 
             //等待事件的完成
             locker.WaitOne();
+            locker.Dispose();
             return bRes;
 
         }
