@@ -124,6 +124,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
 
             // Returns only after the reply callback or a refused send has set the event.
             locker.WaitOne();
+            locker.Dispose();
             return bRes;
         }
         #endregion
