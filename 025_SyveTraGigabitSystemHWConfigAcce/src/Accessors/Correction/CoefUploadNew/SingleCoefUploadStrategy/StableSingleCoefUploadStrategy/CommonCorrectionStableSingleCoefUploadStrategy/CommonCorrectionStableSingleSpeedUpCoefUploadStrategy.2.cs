@@ -87,6 +87,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             }
 
             locker.WaitOne();
+            locker.Dispose();
             return bRes;
         }
     }

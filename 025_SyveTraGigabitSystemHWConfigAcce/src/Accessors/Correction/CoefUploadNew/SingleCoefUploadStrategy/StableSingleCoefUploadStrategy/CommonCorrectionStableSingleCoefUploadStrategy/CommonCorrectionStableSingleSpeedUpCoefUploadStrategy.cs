@@ -138,6 +138,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
       }
 
       locker.WaitOne();
+      locker.Dispose();
 
       return bRes;
     }
