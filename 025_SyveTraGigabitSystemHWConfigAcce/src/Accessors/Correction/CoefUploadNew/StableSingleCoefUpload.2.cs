@@ -138,8 +138,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
 
                         curKey = GetScanKey(coefRegion.ScanBdInfo);
                         // A whole-board region adds exactly one sub-part, so its last index is the
-                        // previous last index plus one; the first region gets 0.
-                        curKeyValue = i == 0 ? i : 1 + _scanCountDic.Value.Last().Value;
+                        // index of the sub-part just added.
+                        curKeyValue = _subPartCoefsList.Value.Count - 1;
                         if (_scanCountDic.Value.ContainsKey(curKey))
                         {
                             _scanCountDic.Value[curKey] = curKeyValue;
@@ -176,10 +176,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                         _totalUploadBytes += rowDataByArray.Length;
                     }
                     curKey = GetScanKey(coefRegion.ScanBdInfo);
-                    // Index of the last row sub-part for this card. For the first region (i is 0)
-                    // it is rowCount-1, for example 8 rows give 7; later regions add their row
-                    // count to the previous last index.
-                    curKeyValue = i == 0 ? (row - coefRegion.SelectedRectInScanBd.Y) * (i + 1) - 1 : row - coefRegion.SelectedRectInScanBd.Y + _scanCountDic.Value.Last().Value;
+                    // Index of the last row sub-part for this card, which is the index of the
+                    // sub-part just added.
+                    curKeyValue = _subPartCoefsList.Value.Count - 1;
                     if (_scanCountDic.Value.ContainsKey(curKey))
                     {
                         _scanCountDic.Value[curKey] = curKeyValue;
@@ -191,9 +190,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                 }
                 catch (Exception ex)
                 {
-                    // A failing region is only logged. Rows already queued for it stay in the list
-                    // and the next region is still processed.
+                    // A failing region is logged and the upload ends with InvalidData.
                     Nova.Lct.Framework.Common.Log.Log.LogError(ex.StackTrace);
+                    _resultData = new ResultData
+                    {
+                        ReplyPackageResult = ReplyPackageResult.InvalidData
+                    };
+                    _uploadEvent.Set();
+                    return;
                 }
             }
 
