@@ -163,9 +163,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
 
             scanKey = GetScanKey(areaCoefs.ScanBdInfo);
             // The value stored per board is the index of its last sub-part in _subPartCoefsList. A
-            // whole board adds one part, so the value is 0 for the first area and otherwise the
-            // last recorded index plus 1.
-            scanKeyValue = (i == 0) ? i : 1 + _scanCountDic.Value.Last().Value;
+            // whole board adds one part, so the value is the index of the part just added.
+            scanKeyValue = _subPartCoefsList.Value.Count - 1;
             if (_scanCountDic.Value.ContainsKey(scanKey))
             {
               _scanCountDic.Value[scanKey] = scanKeyValue;
@@ -203,7 +202,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             // After the loop, posIndex - Y is the row count. Example: a first area of 4 rows fills
             // parts 0..3 and stores 3. A following whole board stores 4. A 2-row area after that
             // adds parts 5 and 6 and stores 6.
-            scanKeyValue = (i == 0) ? (((posIndex - areaCoefs.SelectedRectInScanBd.Y) * (i + 1)) - 1) : (posIndex - areaCoefs.SelectedRectInScanBd.Y) + _scanCountDic.Value.Last().Value;
+            scanKeyValue = _subPartCoefsList.Value.Count - 1;
             if (_scanCountDic.Value.ContainsKey(scanKey))
             {
               _scanCountDic.Value[scanKey] = scanKeyValue;
@@ -216,9 +215,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
         }
         catch (Exception ex)
         {
-          // A failing area is logged and skipped while the rest still upload. If no area produced
-          // a sub-part, the result is CoordinateNotSet.
+          // A failing area is logged and the upload ends with CoordinateNotSet, as it does when
+          // no area produced a sub-part.
           SystemLogCtrl.Error(ex.StackTrace);
+          _resultData = new ResultData() { ReplyPackageResult = ReplyPackageResult.CoordinateNotSet };
+          _uploadEvent.Set();
+          return;
         }
       }
 
