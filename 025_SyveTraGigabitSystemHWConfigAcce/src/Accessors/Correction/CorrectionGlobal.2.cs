@@ -397,7 +397,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 }
                 // Reached after a successful poll or when no poll promise was made.
                 resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + "成功！" });
-            });
+            }).ContinueWith(t =>
+            {
+                Log.LogException(t.Exception);
+                resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + "失败！" });
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
        
 
@@ -896,9 +900,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 
                         for (int row = selectRectInScanBoard.Y; row < selectRectInScanBoard.Y + selectRectInScanBoard.Height; row++)
                         {
-                            int rowStart = row - selectRectInScanBoard.Y;//获取区域相对坐标
-                            int colStart = selectRectInScanBoard.X - selectRectInScanBoard.X;
-                            int sourceStartIndex = rowStart * selectRectInScanBoard.Width + colStart;
+                            int rowStart = row - item.SelectedRectInScanBd.Y;//获取区域相对坐标
+                            int colStart = selectRectInScanBoard.X - item.SelectedRectInScanBd.X;
+                            int sourceStartIndex = rowStart * item.SelectedRectInScanBd.Width + colStart;
                             int totalLength = selectRectInScanBoard.Width;
                             // Copies one overlap row at a time, width values per row.
                             System.Array.Copy(item.SelectedRectCoefs, sourceStartIndex, intersectRectCoefs, tempIndex, totalLength);
@@ -3159,7 +3163,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 AutoResetEvent locker = new AutoResetEvent(false);
                 ScannerPropertyReaderNew scannerP = new ScannerPropertyReaderNew(SoftwareSystemType.Talrerex, selectedPortName);
                 {
-                    scannerP.Pos = new ScanBoardPosition() { PortIndex = tempScanBoardInfo.SenderIndex, ScanBdIndex = tempScanBoardInfo.ConnectIndex, SenderIndex = tempScanBoardInfo.PortIndex };
+                    scannerP.Pos = new ScanBoardPosition() { PortIndex = tempScanBoardInfo.PortIndex, ScanBdIndex = tempScanBoardInfo.ConnectIndex, SenderIndex = tempScanBoardInfo.SenderIndex };
                     CommonAsyncCommand commonAsyncCommand = new CommonAsyncCommand(new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>() { scannerP.ReadScanBdInfo },
                      delegate (Nova.Lct.Framework.Common.ResultData result)
                      {
