@@ -244,6 +244,7 @@ namespace SyveTra.GigabitSystem.UI
                 byte rSender = 0;
                 byte rPort = 0;
                 ushort rScanner = 0;
+                string rCom = selectedPortName;
                 for (int j = 0; j < screenPortInfos.Count; j++)
                 {
                     // ElementAt on the dictionary's Values follows its current enumeration order.
@@ -259,6 +260,7 @@ namespace SyveTra.GigabitSystem.UI
                         bool alias = isLast && j == screenPortInfos.Count - 1;
                         if (alias)
                         {
+                            rCom = screenPortInfos.ElementAt(j).Key;
                             rSender = portInfoList[i].SenderIndex;
                             rPort = portInfoList[i].PortIndex;
                             // MaxConnectIndex is polled here, not the broadcast address, because a
@@ -272,7 +274,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             return;
                         }
-                        if (!sendFunc(serverProxy, selectedPortName, portInfoList[i].SenderIndex,
+                        if (!sendFunc(serverProxy, screenPortInfos.ElementAt(j).Key, portInfoList[i].SenderIndex,
                             portInfoList[i].PortIndex,
                             Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                             isLast, exArgs))
@@ -297,7 +299,7 @@ namespace SyveTra.GigabitSystem.UI
                 // success straight away.
                 Promise<CheckResult> promise = paccessor.ExcuteCheck(serverProxy, new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor.PackInfo
                 {
-                    Com = selectedPortName,
+                    Com = rCom,
                     Sender = (byte)rSender,
                     Port = (byte)rPort,
                     Scanner = (ushort)rScanner
@@ -363,7 +365,11 @@ namespace SyveTra.GigabitSystem.UI
                 // Success is reported both after a passed poll and when no promise was returned.
                 resultAction(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
 
-            });
+            }).ContinueWith(t =>
+            {
+                SystemLogCtrl.Error(t.Exception.ToString());
+                resultAction(new ResultData { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+            }, TaskContinuationOptions.OnlyOnFaulted);
 
         }
 
@@ -400,6 +406,7 @@ namespace SyveTra.GigabitSystem.UI
                     byte rSender = 0;
                     byte rPort = 0;
                     ushort rScanner = 0;
+                    string rCom = selectedPortName;
                     // In area mode, the outer loop runs exactly once, and selectAreaList supplies
                     // every target.
                     for (int j = 0; j < (isFullScreenSelected ? screenPortInfos.Count : 1); j++)//全屏时
@@ -411,6 +418,7 @@ namespace SyveTra.GigabitSystem.UI
                             bool alias = isLast && j == (isFullScreenSelected ? screenPortInfos.Count : 1) - 1;
                             if (alias)
                             {
+                                rCom = isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName;
                                 rSender = isFullScreenSelected ? portInfoList[i].SenderIndex : selectAreaList[i].ScanBoardInfo.SenderIndex;
                                 rPort = isFullScreenSelected ? portInfoList[i].PortIndex : selectAreaList[i].ScanBoardInfo.PortIndex;
                                 rScanner = isFullScreenSelected ? (ushort)portInfoList[i].MaxConnectIndex : selectAreaList[i].ScanBoardInfo.ConnectIndex;
@@ -422,7 +430,7 @@ namespace SyveTra.GigabitSystem.UI
                                 resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.ParameterError, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
                                 return;
                             }
-                            if (!sendFuncList[k](serverProxy, selectedPortName, (isFullScreenSelected ? portInfoList[i].SenderIndex : selectAreaList[i].ScanBoardInfo.SenderIndex),
+                            if (!sendFuncList[k](serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName, (isFullScreenSelected ? portInfoList[i].SenderIndex : selectAreaList[i].ScanBoardInfo.SenderIndex),
                                 (isFullScreenSelected ? portInfoList[i].PortIndex : selectAreaList[i].ScanBoardInfo.PortIndex),
                                 isFullScreenSelected ? Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[i].ScanBoardInfo.ConnectIndex, isLast, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[k] : null))
                             {
@@ -440,7 +448,7 @@ namespace SyveTra.GigabitSystem.UI
                          new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor(serverProxy);
                     Promise<CheckResult> promise = paccessor.ExcuteCheck(serverProxy, new SyveTra.GigabitSystem.PollingScannerRegister.PollingScannerRegisterAccessor.PackInfo
                     {
-                        Com = selectedPortName,
+                        Com = rCom,
                         Sender = (byte)rSender,
                         Port = (byte)rPort,
                         Scanner = (ushort)rScanner,
@@ -500,7 +508,11 @@ namespace SyveTra.GigabitSystem.UI
                     #endregion
                 }
                 resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
-            });
+            }).ContinueWith(t =>
+            {
+                SystemLogCtrl.Error(t.Exception.ToString());
+                resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+            }, TaskContinuationOptions.OnlyOnFaulted);
 
         }
         /// <summary>
@@ -664,7 +676,14 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
                 }
-            });
+            }).ContinueWith(t =>
+            {
+                SystemLogCtrl.Error(t.Exception.ToString());
+                if (resultActions != null)
+                {
+                    resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+                }
+            }, TaskContinuationOptions.OnlyOnFaulted);
 
         }
 

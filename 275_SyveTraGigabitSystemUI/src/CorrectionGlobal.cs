@@ -441,7 +441,11 @@ namespace SyveTra.GigabitSystem.UI
                       ReplyPackageResult.Success,
                     ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！"
                 });
-            });
+            }).ContinueWith(t =>
+            {
+                SystemLogCtrl.Error(t.Exception.ToString());
+                resultAction(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -743,7 +747,14 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
                 }
-            });
+            }).ContinueWith(t =>
+            {
+                SystemLogCtrl.Error(t.Exception.ToString());
+                if (resultActions != null)
+                {
+                    resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
+                }
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         #endregion

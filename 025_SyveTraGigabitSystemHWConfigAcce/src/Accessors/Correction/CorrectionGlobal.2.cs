@@ -294,6 +294,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 byte senderIndex = 0;
                 byte portIndex = 0;
                 ushort scanIndex = 0;
+                string sendPortName = selectedPortName;
                 bool isFinal = false;
                 //开线程发送数据                         
                 for (int i = 0; i < ((isFullScreenSelected) ? screenPortInfos.Count : 1); i++)
@@ -310,7 +311,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                         bool isLast = (isFinal && i == ((isFullScreenSelected) ? screenPortInfos.Count : 1) - 1);
                         if (isLast)
                         {
-
+                            sendPortName = isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName;
                             senderIndex = isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex;
                             portIndex = isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex;
                             // In full-screen mode the poll address is the port's highest connect
@@ -327,7 +328,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 
                         // Full screen writes to the scan-board broadcast address of each sender
                         // and port; a selection writes to each board's own connect index.
-                        bool bRes = sendFunc.Invoke(serverProxy, selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isFinal, exArgs);
+                        bool bRes = sendFunc.Invoke(serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isFinal, exArgs);
                         // The first failed send stops the whole run; boards already written keep
                         // the new data.
                         if (!bRes)
@@ -347,7 +348,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 PollingScannerRegisterAccessor m_PollingScannerRegAccessor = new PollingScannerRegisterAccessor(serverProxy);
                 // Polls the last board every 2000 ms, up to 500 tries, until it reports idle or a
                 // data error.
-                var promise = m_PollingScannerRegAccessor.ExcuteCheck(serverProxy, new PollingScannerRegisterAccessor.PackInfo() { Com = selectedPortName, Sender = senderIndex, Port = portIndex, Scanner = scanIndex }, 2000, 500);
+                var promise = m_PollingScannerRegAccessor.ExcuteCheck(serverProxy, new PollingScannerRegisterAccessor.PackInfo() { Com = sendPortName, Sender = senderIndex, Port = portIndex, Scanner = scanIndex }, 2000, 500);
                 // If no promise comes back the status check is skipped and the send is reported as
                 // a success.
                 if (promise != null)
@@ -439,6 +440,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                     byte senderIndex = 0;
                     byte portIndex = 0;
                     ushort scanIndex = 0;
+                    string sendPortName = selectedPortName;
 
                     for (int i = 0; i < ((isFullScreenSelected) ? screenPortInfos.Count : 1); i++)
                     {
@@ -449,7 +451,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                             bool isLast = (isFinal && i == ((isFullScreenSelected) ? screenPortInfos.Count : 1) - 1);
                             if (isLast)
                             {
-
+                                sendPortName = isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName;
                                 senderIndex = isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex;
                                 portIndex = isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex;
                                 scanIndex = isFullScreenSelected ? (ushort)screenPortInfo[k].MaxConnectIndex : selectAreaList[k].ScanBoardInfo.ConnectIndex;
@@ -464,7 +466,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                             // exArgsList is indexed like sendFuncList; when it is null or empty
                             // every function gets null arguments, and otherwise it needs one entry
                             // per function.
-                            bool bRes = sendFuncList[sendFuncIndex].Invoke(serverProxy, selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isFinal, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[sendFuncIndex] : null);
+                            bool bRes = sendFuncList[sendFuncIndex].Invoke(serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isFinal, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[sendFuncIndex] : null);
                             if (!bRes)
                             {
                                 // Failures go to the action with the same index as the function,
@@ -486,7 +488,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                     PollingScannerRegisterAccessor m_PollingScannerRegAccessor = new PollingScannerRegisterAccessor(serverProxy);
                     // Idle check after every function, using the same 2000 ms interval and 500
                     // tries as CommonSend.
-                    var promise = m_PollingScannerRegAccessor.ExcuteCheck(serverProxy, new PollingScannerRegisterAccessor.PackInfo() { Com = selectedPortName, Sender = senderIndex, Port = portIndex, Scanner = scanIndex }, 2000, 500);
+                    var promise = m_PollingScannerRegAccessor.ExcuteCheck(serverProxy, new PollingScannerRegisterAccessor.PackInfo() { Com = sendPortName, Sender = senderIndex, Port = portIndex, Scanner = scanIndex }, 2000, 500);
                     if (promise != null)
                     {
                         promise.Then(result =>
@@ -539,7 +541,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 {
                     resultActions[resultActions.Count - 1].Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + "成功！" });
                 }
-            });
+            }).ContinueWith(t =>
+            {
+                Log.LogException(t.Exception);
+                if (resultActions[resultActions.Count - 1] != null)
+                {
+                    resultActions[resultActions.Count - 1].Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + "失败！" });
+                }
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -563,6 +572,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                     byte senderIndex = 0;
                     byte portIndex = 0;
                     ushort scanIndex = 0;
+                    string sendPortName = selectedPortName;
 
                     for (int i = 0; i < ((isFullScreenSelected) ? screenPortInfos.Count : 1); i++)
                     {
@@ -573,7 +583,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                             bool isLast = (isFinal && i == ((isFullScreenSelected) ? screenPortInfos.Count : 1) - 1);
                             if (isLast)
                             {
-
+                                sendPortName = isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName;
                                 // The int fields of ScanBoardPosition are cut to byte and ushort;
                                 // a -1 becomes 0xFF or 0xFFFF.
                                 senderIndex = isFullScreenSelected ? screenPortInfo[k].SenderIndex : (byte)selectAreaList[k].SenderIndex;
@@ -587,7 +597,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                             }
                             // Same send as the other overload, with the position fields cut to the
                             // protocol widths.
-                            bool bRes = sendFuncList[sendFuncIndex].Invoke(serverProxy, selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : (byte)selectAreaList[k].SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : (byte)selectAreaList[k].PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : (ushort)selectAreaList[k].ScanBdIndex, isFinal, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[sendFuncIndex] : null);
+                            bool bRes = sendFuncList[sendFuncIndex].Invoke(serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : (byte)selectAreaList[k].SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : (byte)selectAreaList[k].PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : (ushort)selectAreaList[k].ScanBdIndex, isFinal, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[sendFuncIndex] : null);
                             if (!bRes)
                             {
                                 if (resultActions[sendFuncIndex] != null)
@@ -603,7 +613,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                     PollingScannerRegister.CheckResult pollResult = PollingScannerRegister.CheckResult.Success;
                     string exMessage = string.Empty;
                     PollingScannerRegisterAccessor m_PollingScannerRegAccessor = new PollingScannerRegisterAccessor(serverProxy);
-                    var promise = m_PollingScannerRegAccessor.ExcuteCheck(serverProxy, new PollingScannerRegisterAccessor.PackInfo() { Com = selectedPortName, Sender = senderIndex, Port = portIndex, Scanner = scanIndex }, 2000, 500);
+                    var promise = m_PollingScannerRegAccessor.ExcuteCheck(serverProxy, new PollingScannerRegisterAccessor.PackInfo() { Com = sendPortName, Sender = senderIndex, Port = portIndex, Scanner = scanIndex }, 2000, 500);
                     if (promise != null)
                     {
                         promise.Then(result =>
@@ -653,7 +663,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 {
                     resultActions[resultActions.Count - 1].Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + "成功！" });
                 }
-            });
+            }).ContinueWith(t =>
+            {
+                Log.LogException(t.Exception);
+                if (resultActions[resultActions.Count - 1] != null)
+                {
+                    resultActions[resultActions.Count - 1].Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + "失败！" });
+                }
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>

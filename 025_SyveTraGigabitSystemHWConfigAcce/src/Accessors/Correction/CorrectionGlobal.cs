@@ -452,7 +452,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 // selectAreaList. In that case the poll above targeted sender 0, port 0, board 0,
                 // the checkpoint's starting values.
                 resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + "成功！" });
-            });
+            }).ContinueWith(t =>
+            {
+                SyveTra.GigabitSystem.Log.SystemLogCtrl.Error(t.Exception.ToString());
+                resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.Fail, ResultMsg = tipStr + "失败！" });
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -3460,7 +3464,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
             {
                 locker = new AutoResetEvent(false);
                 ScannerPropertyReaderNew reader = new ScannerPropertyReaderNew(SoftwareSystemType.Lct, selectedPortName);
-                reader.Pos = new ScanBoardPosition() { PortIndex = (byte)tempScanBoardInfo.SenderIndex, ScanBdIndex = (ushort)tempScanBoardInfo.ConnectIndex, SenderIndex = (byte)tempScanBoardInfo.PortIndex };
+                reader.Pos = new ScanBoardPosition() { PortIndex = (byte)tempScanBoardInfo.PortIndex, ScanBdIndex = (ushort)tempScanBoardInfo.ConnectIndex, SenderIndex = (byte)tempScanBoardInfo.SenderIndex };
                 new Nova.Lct.Framework.Common.Other.AsyncCommand.CommonAsyncCommand(new List<Func<object[], Nova.Lct.Framework.Common.ResultData>>() { reader.ReadScanBdInfo }, (Nova.Lct.Framework.Common.ResultData result) =>
                 {
                     if (result.GetDataObject is SyveTra.GigabitSystem.Common.ScanBoardProperty)
