@@ -161,9 +161,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 scannerInfo.SenderAddr = (byte)scanBoardPosition.SenderIndex;
                 scannerInfo.PortAddr = (byte)scanBoardPosition.PortIndex;
-                // The scan board index is narrowed to a byte before widening, so indices above 255
-                // wrap.
-                scannerInfo.ScanBoardAddr = (ushort)(byte)scanBoardPosition.ScanBdIndex;
+                // The scan board index keeps the full width of the scan board address.
+                scannerInfo.ScanBoardAddr = (ushort)scanBoardPosition.ScanBdIndex;
             }
             readParamRequest.UserToken = scannerInfo;
             if (!_proxy.SendRequestWriteData(readParamRequest))
@@ -238,9 +237,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                     // The same ScannerInfo token is carried forward so the result event of the
                     // recalculate step still names the originating scanner.
                     writeRequest.UserToken = e.Request.UserToken;
-                    // The send result is ignored here; if this returns false, no success or
-                    // failure event is raised for the reload.
-                    _proxy.SendRequestWriteData(writeRequest);
+                    // If the send fails, the failure is reported for the reload.
+                    if (!_proxy.SendRequestWriteData(writeRequest))
+                    {
+                        DealWithFailureEvents("RecalculateParamsMaster", scanner);
+                    }
                 }
                 else
                 {
@@ -278,8 +279,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 setResult = SetScannerResultType.Master_FlashToSdram_Success;
             }
-            // Raised without a null check, so a listener must be attached before any request
-            // completes, or this throws NullReferenceException.
+            if (SetScannerDataResultEvent == null)
+            {
+                return;
+            }
             SetScannerDataResultEvent(this, new SetScannerResultEventArgs()
             {
                 Result = setResult,
@@ -288,8 +291,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         }
         private void DealWithFailureEvents(string tag, SyveTra.GigabitSystem.Common.ScannerInfo scanner)
         {
-            // A failed "RecalculateParamsMaster" request matches no branch below and is reported
-            // with result None.
+            // A failed "RecalculateParamsMaster" request is reported as a master reload failure.
             SetScannerResultType setResult = SetScannerResultType.None;
             if (tag == ScanerSlave_SdramToFlashTag)
             {
@@ -306,6 +308,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             else if (tag == ScanerMaster_FlashToSdramTag)
             {
                 setResult = SetScannerResultType.Master_FlashToSdram_Fail;
+            }
+            else if (tag == "RecalculateParamsMaster")
+            {
+                setResult = SetScannerResultType.Master_FlashToSdram_Fail;
+            }
+            if (SetScannerDataResultEvent == null)
+            {
+                return;
             }
             SetScannerDataResultEvent(this, new SetScannerResultEventArgs()
             {
