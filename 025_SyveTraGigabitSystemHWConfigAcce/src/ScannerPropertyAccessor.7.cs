@@ -387,7 +387,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 				PortName = this.SelectedPortName,
 				SenderAddr = (byte)this._scanerPosition.SenderIndex,
 				PortAddr = (byte)this._scanerPosition.PortIndex,
-				ScanBoardAddr = (byte)this._scanerPosition.ScanBdIndex
+				ScanBoardAddr = (ushort)this._scanerPosition.ScanBdIndex
 			};
 			this._pollingScannerRegisterAccessor.CheckOneScannerState(this.SelectedPortName, sacnnerInfo, 400, 20).Then(delegate (PollingResult ren)
 			{

@@ -178,13 +178,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             else
             {
-                // ScanBdIndex is cut to its low 8 bits before widening, so 0x0105 becomes 0x0005.
+                // ScanBdIndex is carried over in full as the board address.
                 ScannerInfo scanner = new ScannerInfo
                 {
                     PortName = _selectPortName,
                     SenderAddr = (byte)_scanerPosition.SenderIndex,
                     PortAddr = (byte)_scanerPosition.PortIndex,
-                    ScanBoardAddr = (UInt16)(byte)_scanerPosition.ScanBdIndex
+                    ScanBoardAddr = (UInt16)_scanerPosition.ScanBdIndex
                 };
                 // 轮询指定串口下的指定扫描板。
                 _pollingScannerRegisterAccessor.CheckOneScannerState(_selectPortName, scanner,

@@ -127,8 +127,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 scannerInfo.SenderAddr = (byte)scanBoardPosition.SenderIndex;
                 scannerInfo.PortAddr = (byte)scanBoardPosition.PortIndex;
-                // ScanBdIndex is cut to its low byte before widening, so 258 becomes 2.
-                scannerInfo.ScanBoardAddr = (ushort)(byte)scanBoardPosition.ScanBdIndex;
+                // ScanBdIndex is carried over in full as the board address.
+                scannerInfo.ScanBoardAddr = (ushort)scanBoardPosition.ScanBdIndex;
             }
             request.UserToken = scannerInfo;
             if (!_proxy.SendRequestWriteData(request))
@@ -187,7 +187,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                      e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr,
                     CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "RecalculateParamsMaster", false, 0, null, CompletePackageRequest);
                 request.UserToken = e.Request.UserToken;
-                _proxy.SendRequestWriteData(request);
+                if (!_proxy.SendRequestWriteData(request))
+                {
+                    OutputTraceInfo("重新计算参数失败！");
+                    DealWithFailureEvents("RecalculateParamsMaster", scanner);
+                }
             }
             else
             {
@@ -223,11 +227,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 val = SetScannerResultType.Master_FlashToSdram_Success;
             }
-            SetScannerDataResultEvent(this, new SetScannerResultEventArgs()
+            DoubleScannerProcRequestEventHandle handler = SetScannerDataResultEvent;
+            if (handler != null)
             {
-                Result = val,
-                ScannerInfo = scanner
-            });
+                handler(this, new SetScannerResultEventArgs()
+                {
+                    Result = val,
+                    ScannerInfo = scanner
+                });
+            }
         }
 
         private void DealWithFailureEvents(string tag, ScannerInfo scanner)
@@ -249,11 +257,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 val = SetScannerResultType.Master_FlashToSdram_Fail;
             }
-            SetScannerDataResultEvent(this, new SetScannerResultEventArgs()
+            else if (tag == "RecalculateParamsMaster")
             {
-                Result = val,
-                ScannerInfo = scanner
-            });
+                val = SetScannerResultType.Master_FlashToSdram_Fail;
+            }
+            DoubleScannerProcRequestEventHandle handler = SetScannerDataResultEvent;
+            if (handler != null)
+            {
+                handler(this, new SetScannerResultEventArgs()
+                {
+                    Result = val,
+                    ScannerInfo = scanner
+                });
+            }
         }
         private void OutputTraceInfo(string info)
         {
