@@ -80,10 +80,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         /// <returns></returns>
         public static bool IsSenderFunctionSupport(SenderFunctionListEnum senderFunctionListEnum, string comPort, byte senderIndex)
         {
-            // Value is never null, so this branch is always taken and the hardware is not queried
-            // here. The lookup sits outside the try, so an exception from the indexer reaches the
-            // caller. It expects GetSenderFunctionList to have run at least once beforehand.
-            if (SenderFunctionList != null && SenderFunctionList.Value != null)
+            // The cached value is used once GetSenderFunctionList has filled the cache. Until
+            // then, the hardware is queried in the branch below.
+            if (SenderFunctionList != null && SenderFunctionList.Value != null && SenderFunctionList.Value.ContainsKey(senderFunctionListEnum))
             {
                 return SenderFunctionList.Value[senderFunctionListEnum];
             }
@@ -242,10 +241,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             else
             {
                 // When no receiving card answered, the first scan board in the display's list is
-                // used instead. If the display has no board, scanBoardInfo is null and the
-                // property access throws.
+                // used instead. If the display has no board, null is returned.
                 ScanBoardRegionInfo scanBoardInfo = null;
                 ledDisplay.GetFirstScanBoardInList(out scanBoardInfo);
+                if (scanBoardInfo == null)
+                {
+                    return null;
+                }
                 FunctionInfoDic.Value.Add(ledDisplay, GetSannerFunctionList(serverProxy, selectedPortName, scanBoardInfo.SenderIndex, scanBoardInfo.PortIndex, scanBoardInfo.ConnectIndex));
                 return FunctionInfoDic.Value[ledDisplay];
             }
