@@ -185,9 +185,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 return FunctionInfoDic.Value[ledDisplay];
             }
             // No card answered, or the wait timed out, so this falls back to the first scan board
-            // the display lists; its ConnectIndex is used as the scan board index.
+            // the display lists; its ConnectIndex is used as the scan board index. A display with
+            // no board gives null.
             ScanBoardRegionInfo connectInfoTemp;
             ledDisplay.GetFirstScanBoardInList(out connectInfoTemp);
+            if (connectInfoTemp == null)
+            {
+                return null;
+            }
             FunctionInfoDic.Value.Add(ledDisplay,
                                       GetSannerFunctionList(serverProxy, selectedPortName, connectInfoTemp.SenderIndex,
                                                                                          connectInfoTemp.PortIndex,
@@ -293,7 +298,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
   
 
             Dictionary<ScannerFunctionListEnum, bool> temp = null;
-            // Null or empty replies give null; a non-empty reply is indexed up to data[12].
+            // Null or empty replies give null; data[12] is read only when the reply holds it.
             if (data != null && data.Length != 0)
             {
                 temp = new Dictionary<ScannerFunctionListEnum, bool>();
@@ -349,7 +354,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 temp.Add(ScannerFunctionListEnum.Pda5464S, (data[7] & 0x01) != 0);
                 temp.Add(ScannerFunctionListEnum.NotSupport, (data[7] & 0x02) != 0);
                 temp.Add(ScannerFunctionListEnum.CorrectCover, (data[7] & 0x04) != 0);
-                temp.Add(ScannerFunctionListEnum.SupportJ420_4824S, (data[12] & 0x04) != 0);
+                temp.Add(ScannerFunctionListEnum.SupportJ420_4824S, data.Length > 12 && (data[12] & 0x04) != 0);
 
             }
             return temp;
