@@ -521,6 +521,7 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
             // this method is only ever called from a worker task and never from a promise callback
             // directly.
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
@@ -563,6 +564,7 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
@@ -941,7 +943,11 @@ namespace SyveTra.GigabitSystem.PollingScannerRegister
                     // thread for one second.
                     System.Threading.Thread.Sleep(1000);
                     para.PollingTimes--;
-                    WheelReadingScannerRegister(para);
+                    // If the resend cannot be queued, a failure is raised for this run.
+                    if (!WheelReadingScannerRegister(para))
+                    {
+                        PollingAccessorResultEvent(this, new PollingTypeResultEventArgs { PollingResult = ScanerRegisterPollingType.Polling_Fail, PollingParameter = para });
+                    }
                 }
             }
             else

@@ -561,6 +561,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
             // event; there is no timeout here, so this relies on the request always completing.
             // Callers run it inside Task.Factory.StartNew so the promise caller is not blocked.
             locker.WaitOne();
+            locker.Dispose();
 
             return res;
         }
@@ -603,6 +604,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
             }
 
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
@@ -828,9 +830,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
                         Thread.Sleep(1000);
 
                         frameParams.PollingTimes--;
-                        // The resend result is not checked; if sending fails, no further event is
-                        // raised for this run.
-                        this.WheelReadingScannerRegister(frameParams);
+                        // If the resend cannot be queued, a failure is raised for this run.
+                        if (!this.WheelReadingScannerRegister(frameParams))
+                        {
+                            PollingAccessorResultEvent(this, new PollingTypeResultEventArgs() { PollingResult = ScanerRegisterPollingType.Polling_Fail, PollingParameter = frameParams });
+                        }
                     }
                 }
 

@@ -615,6 +615,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
             }
 
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
@@ -720,6 +721,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
             }
 
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
@@ -1029,7 +1031,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.PollingScannerRegiste
                     // sent.
                     Thread.Sleep(1000);
                     frameParams.PollingTimes--;
-                    WheelReadingScannerRegister(frameParams);
+                    // If the resend cannot be queued, a failure is raised for this run.
+                    if (!WheelReadingScannerRegister(frameParams))
+                    {
+                        PollingAccessorResultEvent(this, new PollingTypeResultEventArgs()
+                        {
+                            PollingResult = ScanerRegisterPollingType.Polling_Fail,
+                            PollingParameter = frameParams
+                        });
+                    }
                 }
 
                 return;
