@@ -249,6 +249,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             // sender checks and the start command.
             if(_restoreType == RestoreType.RESTORE_SENDAND_SCAN || _restoreType == RestoreType.RESTORE_SCAN)
             {
+                if (_restoreType == RestoreType.RESTORE_SENDAND_SCAN && !CheckOutSenderInfo())
+                {
+                    return;
+                }
                 ReadScanModuleID(_senderIndex, 0);
             }
             else
@@ -482,7 +486,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 // On a failed read the next port is tried, up to _portCount. Only when every port
                 // has been tried is ReadScanModuleIDFail reported.
-                if (e.Request.PortAddr < _portCount)
+                if (e.Request.PortAddr + 1 < _portCount)
                 {
                     _curPortIndex++;
 
@@ -514,7 +518,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 }
                 else
                 {
-                    if (e.Request.PortAddr < _portCount)
+                    if (e.Request.PortAddr + 1 < _portCount)
                     {
                         _curPortIndex++;
 
@@ -1035,6 +1039,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             else if (data == 129)
             {
                 InvokeCallBack(RestoreRes.HWCheckOutFail);
+            }
+            else
+            {
+                InvokeCallBack(RestoreRes.RestoreSenderFail);
             }
         }
 
