@@ -98,7 +98,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 // data is sent only after a port reports the module ID stored in the file.
                 if ((_restoreType == RestoreType.RestoreSysten)||(_restoreType== RestoreType.RestoreScan))
                 {
-                    ReadScanModuleID(_senderIndex, 0);
+                    if ((_restoreType == RestoreType.RestoreScan) || CheckOutSenderInfo())
+                    {
+                        ReadScanModuleID(_senderIndex, 0);
+                    }
                 }
                 else
                 {
@@ -292,9 +295,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         {
             if (!CheckResultOK(e))
             {
-                // A failed read moves on to the next port. Probing stops once the answering port
+                // A failed read moves on to the next port. Probing stops once the next port
                 // index is no longer below _portCount.
-                if (e.Request.PortAddr < _portCount)
+                if (e.Request.PortAddr + 1 < _portCount)
                 {
                     _curPortIndex++;
                     ReadScanModuleID(e.Request.DesAddr, _curPortIndex);
@@ -318,7 +321,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 }
                 else
                 {
-                    if (e.Request.PortAddr < _portCount)
+                    if (e.Request.PortAddr + 1 < _portCount)
                     {
                         _curPortIndex++;
                         // DesAddr is passed back as the sender index, so the probe stays on the
@@ -754,6 +757,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             else if (resutl == 0x81)
             {
                 InvokeCallBack(RestoreRes.HWCheckOutFail);
+            }
+            else
+            {
+                InvokeCallBack(RestoreRes.RestoreSenderFail);
             }
 
         }
