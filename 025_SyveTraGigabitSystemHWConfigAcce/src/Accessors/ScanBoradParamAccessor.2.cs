@@ -373,9 +373,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 return res;
             }
 
-            // A timeout leaves outArray null. If the callback signals with a failed result, res is
-            // overwritten by the wait result here.
-            res = locker.WaitOne(120000, false);
+            // A timeout leaves outArray null. A failed result from the callback also leaves it
+            // null.
+            res = locker.WaitOne(120000, false) && res;
 
             if (res)
             {
@@ -438,7 +438,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 return res;
             }
 
-            res = locker.WaitOne(500000, false);
+            res = locker.WaitOne(500000, false) && res;
 
             if (res)
             {
@@ -479,6 +479,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             byte[] Header1 = System.Text.Encoding.ASCII.GetBytes("RCCB");
             stream.Write(Header1, 0, Header1.Length);
 
+            stream.SetLength(64);
             stream.Seek(64, SeekOrigin.Begin);
 
             int RecordCount = scanBdRdNoSendParamsList.Count;
