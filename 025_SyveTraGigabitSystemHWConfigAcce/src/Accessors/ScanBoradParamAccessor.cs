@@ -428,7 +428,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 return bRes;
             }
-            bRes = notity.WaitOne(120000, false);
+            bRes = notity.WaitOne(120000, false) && returnData != null;
             if (bRes)
             {
                 outArray = returnData;
@@ -484,6 +484,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         private bool WriteParamWithDevice(WriteParamWithDeviceContext ctx)
         {
             bool bRes = false;
+            bool completed = false;
             if (string.IsNullOrWhiteSpace(ctx.Com) || ctx.Buffer == null)
             {
                 SystemLogCtrl.Error($"string.IsNullOrWhiteSpace(com):{string.IsNullOrWhiteSpace(ctx.Com)},buffer == null:{ctx.Buffer == null}");
@@ -501,7 +502,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 _lockID,
                 10000, "", false, ctx.Buffer, ctx.Buffer.Length, null, (sender, e) =>
                        {
-                           bRes = IsComplete(e.Request);
+                           completed = IsComplete(e.Request);
                            notity.Set();
                        });
             bRes = _proxy.SendRequestWriteData(request);
@@ -511,7 +512,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 return bRes;
             }
             // Waits up to 500 s. The per-record delay is applied only after a completed wait.
-            bRes = notity.WaitOne(5000 * 100, false);
+            bRes = notity.WaitOne(5000 * 100, false) && completed;
             if (bRes)
             {
                 Thread.Sleep(ctx.DelayTime);
@@ -589,6 +590,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             memory.Write(headerBytes, 0, headerBytes.Length);
             // Bytes 4–63 are left to be filled in once the total length is known. Writing past the
             // gap makes MemoryStream zero-fill it, so unused header bytes read back as 0.
+            memory.SetLength(64);
             memory.Seek(64, SeekOrigin.Begin);
             int scanderStatusCount = scanBdRdNoSendParamsList.Count;
             for (int i = 0; i < scanderStatusCount; i++)
