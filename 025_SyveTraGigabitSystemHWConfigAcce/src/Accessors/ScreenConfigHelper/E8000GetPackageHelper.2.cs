@@ -277,11 +277,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
         private List<Nova.Message.Common.PackageRequestWriteData> GetOneSenderDVIRegionWriteDatas(string com
             , byte senderIndex, RegionInfoUpdataBase.Region region, List<SenderRedundancyInfo> senderReduInfoList)
         {
-            // This returns null rather than an empty list when no redundancy list is given. The
-            // result is that sender width and height are written only when a redundancy list
-            // exists, even for senders that have no backup. Callers check for null.
-            if (senderIndex == 0xff
-                || senderReduInfoList == null || senderReduInfoList.Count == 0)
+            // This returns null rather than an empty list for a sender index of 0xff. Callers
+            // check for null.
+            if (senderIndex == 0xff)
             {
                 return null;
             }
