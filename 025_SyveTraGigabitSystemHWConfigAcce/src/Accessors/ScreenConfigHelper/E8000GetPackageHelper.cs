@@ -376,9 +376,20 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
             }
 
             // Reusing offestPackage does not affect the offset package already in the list. This
-            // size package is built for the master sender only.
+            // size package is mirrored to the slave sender as well, matched by master sender only.
             offestPackage = TGProtocolParser.WriteDVIWHOf1600Info(com, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteDVIWHOf1600Info", false, lowWidth, heigthWidth, dviIndex);
             packageForAll.Add(offestPackage);
+
+            if (null != senderReduInfoList && senderReduInfoList.Count != 0)
+            {
+                SyveTra.GigabitSystem.Common.SenderRedundancyInfo slaveWHRedundancyInfo = senderReduInfoList.Find(w => w.MasterSenderIndex == senderIndex);
+
+                if (null != slaveWHRedundancyInfo)
+                {
+                    PackageRequestWriteData slaveWHPackage = TGProtocolParser.WriteDVIWHOf1600Info(com, slaveWHRedundancyInfo.SlaveSenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteDVIWHOf1600Info", false, lowWidth, heigthWidth, dviIndex);
+                    packageForAll.Add(slaveWHPackage);
+                }
+            }
 
             return packageForAll;
         }
