@@ -172,6 +172,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
             {
                 // Any exception during building or sending is reported the same way as a rejected
                 // package: false, with no partial result.
+                System.Diagnostics.Trace.TraceError("SendScreenInfoToHW failed: " + ex.ToString());
                 return false;
             }
         }

@@ -101,8 +101,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                SyveTra.GigabitSystem.Log.SystemLogCtrl.Error(ex.ToString());
                 return false;
             }
             return true;
