@@ -130,7 +130,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             }
             else if (tag == SolidifyMappingFrontToScannerTag)
             {
-                MappingRequestResultEvent(this, new MappingResultEventArgs { MapResultType = MapResultType.Solidify_Success });
+                WriteMappingFrontToScanResultEvent(this, new MappingResultEventArgs { MapResultType = MapResultType.Solidify_Success });
             }
         }
 
