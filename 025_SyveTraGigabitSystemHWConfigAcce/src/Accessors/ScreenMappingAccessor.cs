@@ -80,7 +80,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 // The completion handler reads the board from UserToken so it can send the save
                 // request to the same board.
                 writeRequest.UserToken = scannerInfo;
-                this._proxy.SendRequestWriteData(writeRequest);
+                if (!this._proxy.SendRequestWriteData(writeRequest))
+                {
+                    this.OutputTraceInfo("发送写Mapping字模请求失败！");
+                    this.FailMappingRequest(WriteMappingFrontToScannerTag);
+                }
                 #endregion
             }
         }
@@ -148,18 +152,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         {
             if (tag == WriteScanerOpenMappingTag)
             {
-                this.MappingRequestResultEvent.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Open_Success });
+                this.MappingRequestResultEvent?.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Open_Success });
                 return;
             }
 
             if (tag == WriteScannerCloseMappingTag)
             {
-                this.MappingRequestResultEvent.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Close_Success });
+                this.MappingRequestResultEvent?.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Close_Success });
                 return;
             }
 
             // A successful glyph write raises no event. It only starts the save step, and the save
-            // result is reported through MappingRequestResultEvent.
+            // result is reported through WriteMappingFrontToScanResultEvent.
             if (tag == WriteMappingFrontToScannerTag)
             {
                 this.SolidifyMappingFrontToScan(scannerInfo);
@@ -168,7 +172,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
 
             if (tag == SolidifyMappingFrontToScannerTag)
             {
-                this.MappingRequestResultEvent.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Solidify_Success });
+                this.WriteMappingFrontToScanResultEvent?.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Solidify_Success });
             }
         }
         /// <summary>
@@ -179,13 +183,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         {
             if (tag == WriteScanerOpenMappingTag)
             {
-                this.MappingRequestResultEvent.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Open_TimeOut });
+                this.MappingRequestResultEvent?.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Open_TimeOut });
                 return;
             }
 
             if (tag == WriteScannerCloseMappingTag)
             {
-                this.MappingRequestResultEvent.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Close_TimeOut });
+                this.MappingRequestResultEvent?.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Close_TimeOut });
                 return;
             }
 
@@ -193,13 +197,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             // not to MappingRequestResultEvent.
             if (tag == WriteMappingFrontToScannerTag)
             {
-                this.WriteMappingFrontToScanResultEvent.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.WriteFront_TimeOut });
+                this.WriteMappingFrontToScanResultEvent?.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.WriteFront_TimeOut });
                 return;
             }
 
             if (tag == SolidifyMappingFrontToScannerTag)
             {
-                this.WriteMappingFrontToScanResultEvent.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Solidify_TimeOut });
+                this.WriteMappingFrontToScanResultEvent?.Invoke(this, new MappingResultEventArgs { MapResultType = MapResultType.Solidify_TimeOut });
             }
         }
 
@@ -234,6 +238,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
 
             using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
+                if (fileStream.Length > ushort.MaxValue)
+                {
+                    this.OutputTraceInfo("Mapping字模文件过大！");
+                    return false;
+                }
                 ushort fileSize = (ushort)fileStream.Length;
                 data = new byte[(int)fileSize];
                 fileStream.Read(data, 0, fileSize);
