@@ -136,6 +136,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Dispose();
 
             return res;
         }
@@ -190,6 +191,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             }
 
             locker.WaitOne();
+            locker.Dispose();
             return workResult;
         }
 
