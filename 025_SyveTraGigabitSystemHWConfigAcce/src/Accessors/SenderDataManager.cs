@@ -48,10 +48,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                         res = SendWorkModeIn660ProCmd(portName, senderindex,workMode);
                         if (res == false)
                         {
-                            // Resolving here and again after the loop is harmless because the
-                            // promise keeps only its first resolution.
+                            // Returning here keeps the resolve after the loop from running a
+                            // second time, which would throw.
                             resolver(res);
-                            break;
+                            return;
                         }
                     }
 

@@ -61,7 +61,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                         if (res == false)
                         {
                             resolver(res);
-                            break;
+                            return;
                         }
                     }
                     resolver(res);
@@ -149,6 +149,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
@@ -205,6 +206,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Dispose();
             return workResult;
         }
 
