@@ -47,9 +47,9 @@ public class ThreadSend
             //尚未开启线程的时候，才去开启线程
             if (_workThread.ThreadState == (System.Threading.ThreadState.Background | System.Threading.ThreadState.WaitSleepJoin))
             {
-                // A worker blocked in WaitOne is woken by Interrupt instead of Start, because
+                // A worker blocked in WaitOne is signalled instead of started, because
                 // calling Start on a thread that has already started throws.
-                _workThread.Interrupt();
+                _whCorrectionCofe.Set();
             }
             else
             {
@@ -151,7 +151,7 @@ public class ThreadSend
         //下发点入队null任务，让线程队列自己判断，而不是直接抛异常，
         EnqueueTask(null);
         //先销毁发送
-        _workThread.Join();
+        _workThread?.Join();
         //再销毁阻塞对象
         _whCorrectionCofe.Close();
     }
@@ -253,7 +253,12 @@ public class ThreadSend
             });
         // If the wait times out, pollResult still holds its starting value of Success. The WaitOne
         // result is what catches this case.
-        if (pollAutoResetEvent.WaitOne(timeout, false) && pollResult == CheckResult.Success && string.IsNullOrEmpty(exMessage))
+        bool signalled = pollAutoResetEvent.WaitOne(timeout, false);
+        if (signalled)
+        {
+            pollAutoResetEvent.Dispose();
+        }
+        if (signalled && pollResult == CheckResult.Success && string.IsNullOrEmpty(exMessage))
         {
             return true;
         }
@@ -289,7 +294,12 @@ public class ThreadSend
                 exMessage = ex.Message;
                 pollAutoResetEvent.Set();
             });
-        if (pollAutoResetEvent.WaitOne(timeout, false) && pollResult == CheckResult.Success && string.IsNullOrEmpty(exMessage))
+        bool signalled = pollAutoResetEvent.WaitOne(timeout, false);
+        if (signalled)
+        {
+            pollAutoResetEvent.Dispose();
+        }
+        if (signalled && pollResult == CheckResult.Success && string.IsNullOrEmpty(exMessage))
         {
             return true;
         }
@@ -306,7 +316,7 @@ public class ThreadSend
     private bool SendRequest_writeData(ModelSend modelSend)
     {
         bool bRes = false;
-        AutoResetEvent locker = new AutoResetEvent(false);
+        using AutoResetEvent locker = new AutoResetEvent(false);
         // Splits the 32-bit address into two 16-bit halves. For example, 0x12345678 gives addr_h
         // 0x1234 and addr_l 0x5678.
         ushort addr_h = (ushort)((modelSend.Addr & 0xFFFF0000) >> 16);
@@ -355,7 +365,7 @@ public class ThreadSend
     private bool SendRequest_writeFile(ModelSend modelSend)
     {
         bool bRes = false;
-        AutoResetEvent locker = new AutoResetEvent(false);
+        using AutoResetEvent locker = new AutoResetEvent(false);
         // This uses the same high/low split of Addr as the data write.
         ushort addr_h = (ushort)((modelSend.Addr & 0xFFFF0000) >> 16);
         ushort addr_l = (ushort)((modelSend.Addr & 0x0000FFFF));
