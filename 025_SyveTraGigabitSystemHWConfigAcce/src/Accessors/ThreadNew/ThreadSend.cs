@@ -55,20 +55,20 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
         /// </summary>
         public void Start()
         {
-            // The thread is created lazily. Stop sets it back to null, so the next Start builds a
-            // fresh thread, and items still queued are picked up by it.
-            if (_workThread == null)
+            // The thread is created lazily. Stop sets it back to null and an ended thread is
+            // replaced, so the next Start builds a fresh thread, and items still queued are picked up by it.
+            if (_workThread == null || (_workThread.ThreadState & ThreadState.Stopped) != 0)
             {
                 _workThread = new Thread(Run) { IsBackground = true };
             }
             // Background alone means running. Background with WaitSleepJoin means blocked in
-            // WaitOne, so Interrupt wakes it. That raises ThreadInterruptedException inside Run,
-            // whose catch reports it as a failed result before looping again.
+            // WaitOne, so setting the event wakes it when idle, while a send in progress is left
+            // to finish before the loop checks the queue again.
             if (_workThread.ThreadState != ThreadState.Background) //如果线程不是启动态
             {
                 if (_workThread.ThreadState == (ThreadState.WaitSleepJoin | ThreadState.Background))
                 {
-                    _workThread.Interrupt();
+                    _whCorrectionCofe.Set();
                 }
                 else
                 {
@@ -265,7 +265,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
                         exMessage = ex.Message;
                         pollAutoResetEvent.Set();
                     });
-            if (!pollAutoResetEvent.WaitOne(timeout, false) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
+            bool signalled = pollAutoResetEvent.WaitOne(timeout, false);
+            if (signalled)
+            {
+                pollAutoResetEvent.Close();
+            }
+            if (!signalled || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
             {
                 return false;
             }
@@ -297,7 +302,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
                         exMessage = ex.Message;
                         pollAutoResetEvent.Set();
                     });
-            if (!pollAutoResetEvent.WaitOne(timeout, false) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
+            bool signalled = pollAutoResetEvent.WaitOne(timeout, false);
+            if (signalled)
+            {
+                pollAutoResetEvent.Close();
+            }
+            if (!signalled || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
             {
                 return false;
             }
@@ -349,6 +359,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Close();
             return bRes;
         }
 
@@ -450,6 +461,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Close();
             return bRes;
         }
 
@@ -604,10 +616,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
             );
             if (!serverProxy.SendRequestWriteData(req))
             {
+                locker.Close();
                 return false;
             }
 
             locker.WaitOne();
+            locker.Close();
             return bRes;
         }
 
@@ -645,10 +659,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ThreadNew
             );
             if (!serverProxy.SendRequestWriteFile(req))
             {
+                locker.Close();
                 return false;
             }
 
             locker.WaitOne();
+            locker.Close();
             return bRes;
         }
         #endregion
