@@ -113,7 +113,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             // More entries than connected senders is rejected. Keys are sender addresses and are
             // sent as a byte.
-            if (senderSNMapDict == null || senderSNMapDict.Count > senderCount)
+            if (senderSNMapDict == null || senderSNMapDict.Count == 0 || senderSNMapDict.Count > senderCount)
             {
                 return false;
             }
