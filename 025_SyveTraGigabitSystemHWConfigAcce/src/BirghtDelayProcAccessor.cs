@@ -73,16 +73,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
         public void StartDelayProc(CompletedBrightDelayProc callBack,OnWriteLogHandler outputlog,BrightDelayProcParams param,object userToken)
         {
-            _userToken = userToken;
-            _callBack = callBack;
-            _outputLogEvent = outputlog;
             // Only one adjustment can run at a time. A second call while busy reports Busy at
             // once, and NotifyDelayProcRes clears the flag when the run ends.
             if (System.Threading.Interlocked.Exchange(ref _busyFlag, 1) != 0)
             {
-                NotifyDelayProcRes(BrightDelayProcResult.Busy, param.ScheduleType, 0);
+                if (callBack != null)
+                {
+                    callBack(new CompletedBrightDelayProcResult { Result = BrightDelayProcResult.Busy, ScheduleType = param.ScheduleType, BrightValue = 0, UserToken = userToken });
+                }
                 return;
             }
+            _userToken = userToken;
+            _callBack = callBack;
+            _outputLogEvent = outputlog;
 
             // The work runs on the thread pool, so the caller returns before any hardware traffic
             // happens. The result arrives only through the callback.
@@ -639,11 +642,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendConfigRegisterTag", false, cmd.RegisterData, null, OnWriteResultInfo);
 		                                break;
                                     case RegisterGroupType.Write_Register_Type3:
-                                        data = TGProtocolParser.SetConfigRegister(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                                        data = TGProtocolParser.SetConfigRegisterWrite3(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendConfigRegisterTag", false, cmd.RegisterData, null, OnWriteResultInfo);
                                         break;
                                     case RegisterGroupType.Write_Register_Type4:
-                                        data = TGProtocolParser.SetConfigRegister(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
+                                        data = TGProtocolParser.SetConfigRegisterWrite4(portName, addrInfo.SenderIndex, addrInfo.PortIndex, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                                         CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SendConfigRegisterTag", false, cmd.RegisterData, null, OnWriteResultInfo);
                                         break;
 		                            default:
