@@ -600,11 +600,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return null;
             }
 
-            // Then is given only a resolve handler. A rejected promise never sets the event, so
-            // the wait runs the full 20 seconds and null comes back.
+            // A rejected promise is logged and sets the event, so the wait ends at once and null
+            // comes back.
             asyncOperation.GetFirstAliveScan(selectedPortName, ledDisplay).Then((ren) =>   //function(p){}  p从外传进来 ，p方法的声明
             {
                 linkInfo = ren;
+                locker.Set();
+            })
+            .Catch((Exception ex) =>
+            {
+                SystemLogCtrl.Error("GetAliveScan >> " + ex.Message);
                 locker.Set();
             });
 

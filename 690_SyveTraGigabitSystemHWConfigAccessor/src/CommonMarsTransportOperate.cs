@@ -238,11 +238,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 SystemLogCtrl.Error(string.Format("#devuser >> FormMain >> GetScanFunction >> param is null,_selectedPortName：{0}", selectedPortName));
                 return null;
             }
-            // Only a success handler is attached. If the promise is rejected, the event is never
-            // set, so the wait below runs the full 20000 ms and null is returned.
+            // If the promise is rejected, the error is logged and the event is set, so the wait
+            // below ends at once and null is returned.
             pollingScanner.GetFirstAliveScan(selectedPortName, ledDisplay).Then(ren =>
             {
                 linkInfo = ren;
+                locker.Set();
+            })
+            .Catch((Exception ex) =>
+            {
+                SystemLogCtrl.Error("#devuser >> FormMain >> GetScanFunction >> " + ex.Message);
                 locker.Set();
             });
 

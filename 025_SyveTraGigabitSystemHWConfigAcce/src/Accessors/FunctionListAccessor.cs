@@ -367,8 +367,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         /// </summary>
         private static PollingScannerRegisterAccessor.PackInfo GetAliveScan(SyveTra.Message.Client.ILCTServerBaseProxy serverProxy,  string selectedPortName, ILEDDisplayInfo ledDisplay)
         {
-            // Set only by the success callback; a rejected promise never sets it, so that path
-            // waits the full 20 s.
+            // Set by the success callback, and by the error callback when the promise is rejected.
             AutoResetEvent locker = new AutoResetEvent(false);
             var pollAccessor = new PollingScannerRegisterAccessor(serverProxy);
             PollingScannerRegisterAccessor.PackInfo linkInfo = null;
@@ -383,6 +382,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 .Then(ren =>
                 {
                     linkInfo = ren;
+                    locker.Set();
+                })
+                .Catch((Exception ex) =>
+                {
+                    SystemLogCtrl.Error("#devuser >> FormMain >> GetScanFunction >> " + ex.Message);
                     locker.Set();
                 });
             // A timeout is only logged; linkInfo is still null then, and the caller falls back to
