@@ -378,7 +378,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     pollAutoResetEvent.Set();
                 });
 
-                if (!pollAutoResetEvent.WaitOne(300 * 1000, false) || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
+                bool pollSignaled = pollAutoResetEvent.WaitOne(300 * 1000, false);
+                // Once signaled, no callback touches the event again, so it can be released here.
+                // After a timeout a late callback may still set it, so finalization releases it.
+                if (pollSignaled)
+                {
+                    pollAutoResetEvent.Dispose();
+                }
+                if (!pollSignaled || pollResult != CheckResult.Success || !string.IsNullOrEmpty(exMessage))
                 {
                     ReplyPackageResult ret;
                     string retMsg = string.Empty;
@@ -404,6 +411,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     };
                 }
             }
+            pollAutoResetEvent.Dispose();
             return new ResultData()
             {
                 ReplyPackageResult = ReplyPackageResult.Success,
