@@ -352,6 +352,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             ushort sendChannel = 0;
             
 
+            string sendPortName = selectedPortName;
             //发送各个指定端口配置数据
             for (int i = 0; i < (isFullScreenSelected ? screenPortAddrInfo.Count : 1); i++)
             {
@@ -373,6 +374,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // MaxConnectIndex, because the data itself went to the broadcast address.
                     if (islastIndex && i == (isFullScreenSelected ? screenPortAddrInfo.Count : 1) - 1)
                     {
+                        sendPortName = isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Key : selectedPortName;
                         sendSenderIndex = isFullScreenSelected ? screenPortAddrList[j].SenderIndex : selectAreaList[j].ScanBoardInfo.SenderIndex;
                         sendPortIndex = isFullScreenSelected ? screenPortAddrList[j].PortIndex : selectAreaList[j].ScanBoardInfo.PortIndex;
                         sendChannel = isFullScreenSelected ? (ushort)screenPortAddrList[j].MaxConnectIndex : selectAreaList[j].ScanBoardInfo.ConnectIndex;
@@ -382,7 +384,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     {
                         return new ResultData { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = "sendFunc为空！" };
                     }
-                    if (!sendFunc(serverProxy, selectedPortName,
+                    if (!sendFunc(serverProxy, isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Key : selectedPortName,
                         isFullScreenSelected ? screenPortAddrList[j].SenderIndex : selectAreaList[j].ScanBoardInfo.SenderIndex,
                         isFullScreenSelected ? screenPortAddrList[j].PortIndex : selectAreaList[j].ScanBoardInfo.PortIndex,
                         isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[j].ScanBoardInfo.ConnectIndex,
@@ -400,7 +402,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             string exMessage = string.Empty;
 
             //发送查询消息
-            var promiseSend = serverProxy.PollingScanner(systemType, selectedPortName, sendSenderIndex, sendPortIndex, sendChannel, pollScannerInterval, pollScannerExecuteCount);
+            var promiseSend = serverProxy.PollingScanner(systemType, sendPortName, sendSenderIndex, sendPortIndex, sendChannel, pollScannerInterval, pollScannerExecuteCount);
 
             //处理返回值
             if (promiseSend != null)
@@ -508,6 +510,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             for (int indexSend = 0; indexSend < sendFuncList.Count;indexSend++)
             {
                 //需要轮询的对象
+                string sendPortName = selectedPortName;
                 byte sendSenderIndex = 0;
                 byte sendPortIndex = 0;
                 ushort sendChannel = 0;
@@ -524,6 +527,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         bool islastIndex = j == lastIndex - 1;
                         if (islastIndex && i == (isFullScreenSelected ? screenPortAddrInfo.Count : 1) - 1)
                         {
+                            sendPortName = isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Key : selectedPortName;
                             sendSenderIndex = isFullScreenSelected ? screenPortAddrList[j].SenderIndex : selectAreaList[j].ScanBoardInfo.SenderIndex;
                             sendPortIndex = isFullScreenSelected ? screenPortAddrList[j].PortIndex : selectAreaList[j].ScanBoardInfo.PortIndex;
                             sendChannel = isFullScreenSelected ? (ushort)screenPortAddrList[j].MaxConnectIndex : selectAreaList[j].ScanBoardInfo.ConnectIndex;
@@ -534,7 +538,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         {
                             return;
                         }
-                        if (!sendFuncList[indexSend](serverProxy, selectedPortName,
+                        if (!sendFuncList[indexSend](serverProxy, isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Key : selectedPortName,
                             isFullScreenSelected ? screenPortAddrList[j].SenderIndex : selectAreaList[j].ScanBoardInfo.SenderIndex,
                             isFullScreenSelected ? screenPortAddrList[j].PortIndex : selectAreaList[j].ScanBoardInfo.PortIndex,
                             isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[j].ScanBoardInfo.ConnectIndex,
@@ -559,7 +563,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 string exMessage = string.Empty;
 
                 //发送查询消息
-                var promiseSend = serverProxy.PollingScanner(systemType, selectedPortName, sendSenderIndex, sendPortIndex, sendChannel,
+                var promiseSend = serverProxy.PollingScanner(systemType, sendPortName, sendSenderIndex, sendPortIndex, sendChannel,
                     pollScannerInterval, pollScannerExecuteCount);
 
                 //处理返回值
