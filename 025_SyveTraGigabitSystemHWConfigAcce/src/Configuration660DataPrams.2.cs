@@ -95,6 +95,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 newObj.ConfigFileStatus = ConfigFileStatus;
                 newObj.ConfigFileName = ConfigFileName;
                 newObj.ParamsAddr = ParamsAddr;
+                newObj.ParamsDateLength = ParamsDateLength;
+                newObj.BrightDateLength = BrightDateLength;
                 // The scan-board property and the low-brightness table are cloned, so the target
                 // never shares these objects with the source. A null reference is copied as null.
                 newObj.UseableScanBdProp = UseableScanBdProp != null ? (ScanBoardProperty)UseableScanBdProp.Clone() : null;
