@@ -102,6 +102,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             destConfigData.ConfigFileStatus = ConfigFileStatus;
             destConfigData.ConfigFileName = ConfigFileName;
             destConfigData.ParamsAddr = ParamsAddr;
+            destConfigData.ParamsDateLength = ParamsDateLength;
+            destConfigData.BrightDateLength = BrightDateLength;
             // Both board property and low-brightness table must be non-null here, or the copy
             // throws a NullReferenceException. The destination receives the object returned by
             // Clone rather than a shared reference.
