@@ -186,9 +186,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 scannerInfo.SenderAddr = (byte)scanBoardPosition.SenderIndex;
                 scannerInfo.PortAddr = (byte)scanBoardPosition.PortIndex;
-                // The card index is cast to byte before widening to ushort, so any index above 255
-                // is truncated. For example, 300 becomes 44.
-                scannerInfo.ScanBoardAddr = (ushort)((byte)scanBoardPosition.ScanBdIndex);
+                // The card index is cast directly to ushort, so indexes above 255 are kept.
+                scannerInfo.ScanBoardAddr = (ushort)scanBoardPosition.ScanBdIndex;
             }
 
             pack.UserToken = scannerInfo;
@@ -376,14 +375,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
 
-            // Writes the rebuilt table to the temporary run-line file. SendScannerParam later
-            // sends this file only if it exists.
-            SavePointTableDataToFile(scanBoardProp);
+            // Writes the rebuilt table to the temporary run-line file. If the write fails the
+            // property is set to null so that SendScannerParam stops instead of sending the file.
+            if (!SavePointTableDataToFile(scanBoardProp))
+            {
+                scanBoardProp = null;
+            }
         }
 
         /// <summary>
-        /// Returns false for regular cabinets or when the write fails. The caller does not check
-        /// the result; it checks whether the file exists instead.
+        /// Returns false for regular cabinets or when the write fails. The caller sets the
+        /// property to null when the write fails.
         /// </summary>
         private bool SavePointTableDataToFile(ScanBoardProperty scanBoardProp)
         {
@@ -432,10 +434,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // match this card before they are sent.
             RecaculateScannerParam(ref scanBoardProp);
 
+            if (scanBoardProp == null)
+            {
+                OutputTraceInfo("写接收卡线表失败！");
+                SetScannerDataResult(new SetScannerResultEventArgs { Result = SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scannerInfo });
+                return false;
+            }
+
             if (scanBoardProp.IsIrRegular)
             {
-                // A table file left from an earlier irregular write could still be present if this
-                // run's write failed, and it would be sent here.
+                // The table file sent here was written by this run.
                 if (File.Exists(ConstValue.TEMP_SCANNER_RUNLINE_FILE))
                 {
                     //1、发送线表文件
@@ -608,9 +616,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                              0x00,
                              null, CompletePackageRequest);
                 pack.UserToken = e.Request.UserToken;
-                // The result of this send is not checked. If the send fails, no result event is
-                // raised for this operation.
-                _proxy.SendRequestWriteData(pack);
+                // If the send fails, the failure is reported for this operation.
+                if (!_proxy.SendRequestWriteData(pack))
+                {
+                    DealWithFailureEvents("RecalculateParamsMaster", scanner);
+                }
                 return;
             }
 
@@ -678,8 +688,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             else
                             {
                                 // A polling failure after a slave store is reported as a store
-                                // failure. Every other polling failure is reported as
-                                // WriteSdramData_Fail, whatever operation ran.
+                                // failure. Master store and reload report their own failure; every
+                                // other polling failure is reported as WriteSdramData_Fail.
                                 if (res == SetScannerResultType.Slave_SdramToFlash_Success)
                                 {
                                     SetScannerDataResult(new SetScannerResultEventArgs
@@ -693,7 +703,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                 {
                                     SetScannerDataResult(new SetScannerResultEventArgs
                                     {
-                                        Result = SetScannerResultType.WriteSdramData_Fail,
+                                        Result = res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
+                                            : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
+                                            : SetScannerResultType.WriteSdramData_Fail,
                                         ScannerInfo = scanner,
                                         IsPollingScannerParamSucceed = false
                                     });
@@ -733,7 +745,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                 {
                                     SetScannerDataResult(new SetScannerResultEventArgs
                                     {
-                                        Result = SetScannerResultType.WriteSdramData_Fail,
+                                        Result = res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
+                                            : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
+                                            : SetScannerResultType.WriteSdramData_Fail,
                                         ScannerInfo = scanner,
                                         IsPollingScannerParamSucceed = false
                                     });
