@@ -170,9 +170,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 // addresses after the call.
                 scannerInfo.SenderAddr = (byte)scanBoardPosition.SenderIndex;
                 scannerInfo.PortAddr = (byte)scanBoardPosition.PortIndex;
-                // The double cast keeps only the low 8 bits of the index. For example, 300 becomes
-                // 44.
-                scannerInfo.ScanBoardAddr = (ushort)(byte)scanBoardPosition.ScanBdIndex;
+                // The index is kept at the full 16-bit width of the card address.
+                scannerInfo.ScanBoardAddr = (ushort)scanBoardPosition.ScanBdIndex;
             }
 
             writeFlash2Sdram.UserToken = scannerInfo;
@@ -262,10 +261,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // For irregular cabinets this rebuilds PointTableData and rewrites the run-line file
             // checked below.
             RecaculateScannerParam(ref scanBoardProp);
+            if (scanBoardProp == null)
+            {
+                OutputTraceInfo("写接收卡线表失败！");
+                SetScannerResultEventArgs args = new SetScannerResultEventArgs() { Result = SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scannerInfo };
+                SetScannerDataResult(args);
+                return false;
+            }
             if (scanBoardProp.IsIrRegular)
             {
-                // RecaculateScannerParam has just rewritten this file. The send is skipped only if
-                // that write failed and no earlier file is left.
+                // RecaculateScannerParam has just rewritten this file.
                 if (File.Exists(ConstValue.TEMP_SCANNER_RUNLINE_FILE))//先下发大表文件，如果无文件代表未修改大表信息
                 {
                     // This and the other cabinet-specific requests carry no UserToken, and their
@@ -464,9 +469,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 scanBoardProp.PointTableData = scanBoardProp.IrCabinetProp.GetPointTable(irRegularCabinetPointTableProperty, scanBoardProp.IsSupportLowLatencyPointTable, false);
                 scanBoardProp.IrCabinetProp.RestoreModuleList(backupModuleList);
             }
-            // The return value is ignored. A failed write is only logged, and a file left from an
-            // earlier run may then be sent.
-            SavePointTableDataToFile(scanBoardProp);
+            // If the write fails, the property is set to null so that SendScannerParam stops
+            // instead of sending a file left from an earlier run.
+            if (!SavePointTableDataToFile(scanBoardProp))
+            {
+                scanBoardProp = null;
+            }
         }
 
         /// <summary>
@@ -524,9 +532,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         "RecalculateParamsMaster", false, 0, null, CompletePackageRequest);
                     recaculateCmd.UserToken = e.Request.UserToken;
 
-                    // The send result is not checked. If queuing fails, no event is raised for
-                    // this operation.
-                    _proxy.SendRequestWriteData(recaculateCmd);
+                    // If queuing fails, the operation is reported as failed.
+                    if (!_proxy.SendRequestWriteData(recaculateCmd))
+                    {
+                        OutputTraceInfo("下发重算指令失败！");
+                        DealWithFailureEvents(e.Request.Tag, scanner);
+                    }
                     return;
                 }
                 DealWithSuccessfulEvents(e.Request.Tag, scanner);
@@ -589,9 +600,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         }
                         else
                         {
-                            // Polling failure maps to Slave_SdramToFlash_Fail only for the slave
-                            // save. Every other polled operation, including the master save and
-                            // restore, reports WriteSdramData_Fail.
+                            // Polling failure maps to Slave_SdramToFlash_Fail for the slave save.
+                            // Master save and restore report their own failure; every other polled
+                            // operation reports WriteSdramData_Fail.
                             if (res == SetScannerResultType.Slave_SdramToFlash_Success)
                             {
                                 SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = SetScannerResultType.Slave_SdramToFlash_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
@@ -599,7 +610,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             }
                             else
                             {
-                                SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
+                                SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
+                                    : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
+                                    : SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
                                 SetScannerDataResult(args1);
                             }
                         }
@@ -623,7 +636,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                             }
                             else
                             {
-                                SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
+                                SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
+                                    : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
+                                    : SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
                                 SetScannerDataResult(args1);
                             }
                         }
