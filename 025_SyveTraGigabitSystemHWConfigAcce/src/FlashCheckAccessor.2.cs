@@ -127,6 +127,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             catch (Exception ex)
             {
                 WriteLog("FlashQuickCheck在XP下竟然有错？？太2了：" + ex.Message);
+                _isReading = false;
+                return false;
             }
             WriteLog("FlashQuickCheck开始异步调用完成，返回True!");
             return true;
@@ -185,6 +187,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             catch (Exception ex)
             {
                 WriteLog("FlashQuickCheck在XP下竟然有错？？太2了：" + ex.Message);
+                _isReading = false;
+                return false;
             }
             WriteLog("FlashQuickCheck开始异步调用完成，返回True!");
 
@@ -198,8 +202,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private bool ExcuteAfterIni(FlashCheckCallback callBack, object userToKen)
         {
             // Allows only one check at a time, and a second call while one is running returns
-            // false. _isReading is set back to false only on the early exits in the public
-            // methods, and never after ExcuteCheck completes.
+            // false. _isReading is set back to false on the early exits in the public
+            // methods, and after ExcuteCheck completes.
             if (_isReading)
             {
                 WriteLog("已经有数据在读取了：" + callBack.ToString());
@@ -336,6 +340,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             WriteLog(string.Format("ExcuteCheck执行的结果：{0},{1}", coefsParams.IsNoError, coefsParams.FlashErrorResults.Count));
             // Runs on the thread pool thread started by BeginInvoke, not on the UI thread.
             InvokeAverCoefsCallBack(coefsParams, userToKen);
+            _isReading = false;
         }
 
         /// <summary>
@@ -395,10 +400,21 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                        CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT,sendName,false,sendValue,
                        null, CompleteRequestDealing);
               
-                _serverProxy.SendRequestWriteData(request);
                 // Key format "sender-port-connect". A card that appears twice in the list makes
                 // Add throw.
-                _dicScan.Add(scanBdPos.SenderIndex.ToString()+"-"+scanBdPos.PortIndex.ToString()+"-"+scanBdPos.ConnectIndex.ToString(),scanBdPos);
+                lock (_dicScan)
+                {
+                    _dicScan.Add(scanBdPos.SenderIndex.ToString()+"-"+scanBdPos.PortIndex.ToString()+"-"+scanBdPos.ConnectIndex.ToString(),scanBdPos);
+                }
+                if (!_serverProxy.SendRequestWriteData(request))
+                {
+                    AddErrorScanInfo(request, FlashCheckErrorType.CommErr);
+                    _isModuleFlashSucceed = false;
+                    if (i == scanBdPosList.Count - 1)
+                    {
+                        _autoMetux.Set();
+                    }
+                }
             }
         }
 
@@ -414,7 +430,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 _selectedPortName, senderAddr, portAddr, scanBdAddr,
                 CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadLightPlankFlashTopology", null, CompleteRequestDealing
             );
-            _serverProxy.SendRequestReadData(request);
+            if (!_serverProxy.SendRequestReadData(request))
+            {
+                AddErrorScanInfo(request, FlashCheckErrorType.FlashTopologyError);
+                _autoMetux.Set();
+            }
         }
         /// <summary>
         /// 读取计算Flash值
@@ -425,7 +445,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 _selectedPortName, senderAddr, portAddr, scanBdAddr,
                 CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, checkType, dataLength, null, CompleteRequestDealing
             );
-            _serverProxy.SendRequestReadData(request);
+            if (!_serverProxy.SendRequestReadData(request))
+            {
+                AddErrorScanInfo(request, FlashCheckErrorType.CommErr);
+                _autoMetux.Set();
+            }
         }
 
         private void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
@@ -619,8 +643,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             flashCheckError.ErrorType = errorType;
             // The position is the card position relative to the screen origin, plus the flash
             // offset inside the card.
-            flashCheckError.StartX = _dicScan[senderIndex.ToString()+"-"+portIndex.ToString()+"-"+scannerIndex.ToString()].X - _srcposition.X + startX;
-            flashCheckError.StartY = _dicScan[senderIndex.ToString()+"-"+portIndex.ToString()+"-"+scannerIndex.ToString()].Y - _srcposition.Y + startY;
+            lock (_dicScan)
+            {
+                flashCheckError.StartX = _dicScan[senderIndex.ToString()+"-"+portIndex.ToString()+"-"+scannerIndex.ToString()].X - _srcposition.X + startX;
+                flashCheckError.StartY = _dicScan[senderIndex.ToString()+"-"+portIndex.ToString()+"-"+scannerIndex.ToString()].Y - _srcposition.Y + startY;
+            }
             flashCheckError.Width = width;
             flashCheckError.Height = height;
             _errorScanInfo.Add(flashCheckError);
@@ -698,13 +725,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
         /// <summary>
         /// Rebuilds the checksum for one flash from the source coefficients. The flash offset is
-        /// relative to its card, so the card position is added to get absolute coordinates before
+        /// relative to its card, so the card position relative to the screen origin is added before
         /// comparing with _rectangle. Pixels outside _rectangle add nothing to the sum.
         /// </summary>
         private ushort GetDataSourceValue(FlashTopologyAndMeaasge flash,int flashType, int scanX, int scanY)
         {
-            int startX = flash.StartXOfThisFlash + scanX;
-            int startY = flash.StartYOfThisFlash + scanY;
+            int startX = flash.StartXOfThisFlash + scanX - _srcposition.X;
+            int startY = flash.StartYOfThisFlash + scanY - _srcposition.Y;
             int colsCounts = flash.PixelColsOfThisFlash;
             int rowsCounts = flash.PixelRowsOfThisFlash;
             ushort sumResult = 0;
@@ -733,16 +760,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         }
 
         /// <summary>
-        /// Both edges are inclusive here, while Rectangle.Right and Bottom are one past the last
-        /// pixel. A point on the right or bottom edge is therefore accepted, and its index can run
-        /// past the end of _dataSource.
+        /// Rectangle.Right and Bottom are one past the last pixel, so those edges are exclusive
+        /// here and every accepted point lies inside the rectangle.
         /// </summary>
         private bool PointInRect(Point point, Rectangle rect)
         {
             if (point.X >= rect.Left
-                && point.X <= rect.Right
+                && point.X < rect.Right
                  && point.Y >= rect.Top
-                  && point.Y <= rect.Bottom)
+                  && point.Y < rect.Bottom)
             {
                 return true;
             }
