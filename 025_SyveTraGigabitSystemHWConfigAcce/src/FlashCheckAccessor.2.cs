@@ -242,9 +242,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             WriteLog("ExcuteCheck开始检验，检验方式：" + checkTypeValue.ToString());
             SetHWWriteFlash(scanBdPosList, checkTypeValue);
             
-            // Blocks until the reply tagged SetCheckModuleFlashCmd_Complete arrives. Only that
-            // tag, sent for the last card, signals _autoMetux. If that reply never arrives, this
-            // loop never ends.
+            // Blocks until the reply tagged SetCheckModuleFlashCmd_Complete arrives, or its send
+            // fails. Only that tag, sent for the last card, signals _autoMetux. If that reply never
+            // arrives, this loop never ends.
             while (!_autoMetux.WaitOne(200, false))
             {
             }

@@ -33,6 +33,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         Point _srcposition;
         bool _isSupportNewHWCoefs = false;
         bool _isSupportCompressCoefs = false;
+        bool _isDataSourceOutOfRange = false;
 
         #endregion
 
@@ -107,6 +108,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             catch (Exception ex)
             {
                 WriteLog("FlashQuickCheck在XP下竟然有错？？太2了："+ex.Message);
+                _isReading = false;
+                return false;
             }
             WriteLog("FlashQuickCheck开始异步调用完成，返回True!");
             return true;
@@ -157,6 +160,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             catch (Exception ex)
             {
                 WriteLog("FlashQuickCheck在XP下竟然有错？？太2了：" + ex.Message);
+                _isReading = false;
+                return false;
             }
             WriteLog("FlashQuickCheck开始异步调用完成，返回True!");
             return true;
@@ -232,6 +237,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 locker.WaitOne();
                 CustomTransform.Delay(200, 2);
             }
+            locker.Close();
 
         }
 
@@ -258,7 +264,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 // Waits in 200 ms slices until the completion handler signals. Only the last
                 // card's write reply, the one tagged _Complete, sets the event, whether it
-                // succeeded or not.
+                // succeeded or not, or SetHWWriteFlash when that write could not be sent.
                 isover = _autoMetux.WaitOne(200, false);
             } while (!isover);
             WriteLog("SetHWWriteFlash完成后开始轮询");
@@ -311,6 +317,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             flashCheckResult.FlashErrorResults = _errorScanInfo;
 
             WriteLog(string.Format("ExcuteCheck执行的结果：{0},{1}",flashCheckResult.IsNoError,flashCheckResult.FlashErrorResults.Count));
+            _isReading = false;
             InvokeAverCoefsCallBack(flashCheckResult, userToKen);
 
         }
@@ -359,20 +366,36 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 ScanBoardRegionInfo pos = scanBdPosList[i];
                 string str = "SetCheckModuleFlashCmd";
-                // Only the last card carries the _Complete tag, and only its reply releases the
-                // wait in ExcuteCheck. Failures on earlier cards only clear _isModuleFlashSucceed.
+                // Only the last card carries the _Complete tag, and only its reply, or its failed
+                // send, releases the wait in ExcuteCheck. Failures on earlier cards only clear
+                // _isModuleFlashSucceed.
                 if (i == scanBdPosList.Count - 1)
                 {
                     str = "SetCheckModuleFlashCmd_Complete";
                 }
                 WriteLog(string.Format("SetHWWriteFlash开始卡序号：{0}-{1}-{2}", pos.SenderIndex, pos.PortIndex, pos.ConnectIndex));
                 Nova.Message.Common.PackageRequestWriteData resultPackage = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.SetCheckModuleFlashCmd(_selectedPortName, pos.SenderIndex, pos.PortIndex, pos.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, str, false, sendValue, null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing));
-                _serverProxy.SendRequestWriteData(resultPackage);
-
                 // Keys are sender-port-connect in decimal. ExcuteCheck parses them back with
                 // byte.Parse, and AddErrorScanInfo and IsCheckHWFlash rebuild them in the same
-                // form. A card listed twice makes Add throw ArgumentException.
-                _dicScan.Add(pos.SenderIndex.ToString()+"-"+pos.PortIndex.ToString()+"-"+pos.ConnectIndex.ToString(), pos);
+                // form. A card listed twice makes Add throw ArgumentException. The key is added
+                // before sending, so an early error reply finds it.
+                lock (_dicScan)
+                {
+                    _dicScan.Add(pos.SenderIndex.ToString()+"-"+pos.PortIndex.ToString()+"-"+pos.ConnectIndex.ToString(), pos);
+                }
+                bool isSent = _serverProxy.SendRequestWriteData(resultPackage);
+                if (!isSent)
+                {
+                    AddErrorScanInfo(pos.SenderIndex, pos.PortIndex, pos.ConnectIndex, FlashCheckErrorType.CommunicationError, 0, 0, 0, 0);
+                    if (i == scanBdPosList.Count - 1)
+                    {
+                        _autoMetux.Set();
+                    }
+                    else
+                    {
+                        _isModuleFlashSucceed = false;
+                    }
+                }
             }
 
         }
@@ -385,7 +408,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             WriteLog(string.Format("ReadLightPlankFlashTopology开始读取Flash排布：{0}-{1}-{2},", senderAddr, portAddr, scanBdAddr));
             Nova.Message.Common.PackageRequestReadData resultPackage = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadLightPlankFlashTopology(_selectedPortName, senderAddr, portAddr, scanBdAddr, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, "ReadLightPlankFlashTopology", null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing));
-            _serverProxy.SendRequestReadData(resultPackage);
+            if (!_serverProxy.SendRequestReadData(resultPackage))
+            {
+                AddErrorScanInfo(resultPackage, FlashCheckErrorType.FlashTopologyError);
+                _autoMetux.Set();
+            }
         }
 
         /// <summary>
@@ -394,7 +421,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void ReadLightPlankFlashCheck(byte senderAddr, byte portAddr, ushort scanBdAddr, string checkType, int dataLength)
         {
             Nova.Message.Common.PackageRequestReadData resultPackage = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadCheckModuleFlashResult(_selectedPortName, senderAddr, portAddr, scanBdAddr, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, checkType, dataLength, null, new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing));
-            _serverProxy.SendRequestReadData(resultPackage);
+            if (!_serverProxy.SendRequestReadData(resultPackage))
+            {
+                AddErrorScanInfo(resultPackage, FlashCheckErrorType.CommunicationError);
+                _autoMetux.Set();
+            }
 
         }
 
@@ -442,7 +473,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         scaninfo.ConnectIndex = request.ScanBoardAddr;
                         // The retry runs on the thread pool so this handler can return. It doesn't
                         // set _autoMetux, so ExcuteCheck keeps waiting for the retried read unless
-                        // the retry throws.
+                        // the retry throws or its read cannot be sent.
                         System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback((state) =>
                         {
                             try
@@ -610,8 +641,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // The position is relative to the screen origin plus the flash offset. A card at X =
             // 500 on a screen at X = 100 with a flash at StartX = 64 gives 464. Whole-card errors
             // pass zero offset and zero size.
-            info.StartX = _dicScan[senderIndex.ToString() + "-" + portIndex.ToString() + "-" + scannerIndex.ToString()].X - _srcposition.X + startX;
-            info.StartY = _dicScan[senderIndex.ToString() + "-" + portIndex.ToString() + "-" + scannerIndex.ToString()].Y - _srcposition.Y + startY;
+            lock (_dicScan)
+            {
+                info.StartX = _dicScan[senderIndex.ToString() + "-" + portIndex.ToString() + "-" + scannerIndex.ToString()].X - _srcposition.X + startX;
+                info.StartY = _dicScan[senderIndex.ToString() + "-" + portIndex.ToString() + "-" + scannerIndex.ToString()].Y - _srcposition.Y + startY;
+            }
             info.Width = width;
             info.Height = height;
             _errorScanInfo.Add(info);
@@ -631,8 +665,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private void IsCheckHWFlash(int senderIndex, int portIndex, int scannerIndex,string checkType)
         {
             WriteLog(string.Format("IsCheckHWFlash开始了验证：{0}-{1}-{2}，验证的类型是：{3}",senderIndex,portIndex,scannerIndex,checkType));
-            int scanboardStartX = _dicScan[senderIndex.ToString() + "-" + portIndex.ToString() + "-" + scannerIndex.ToString()].X;
-            int scanboardStartY = _dicScan[senderIndex.ToString() + "-" + portIndex.ToString() + "-" + scannerIndex.ToString()].Y;
+            int scanboardStartX = _dicScan[senderIndex.ToString() + "-" + portIndex.ToString() + "-" + scannerIndex.ToString()].X - _srcposition.X;
+            int scanboardStartY = _dicScan[senderIndex.ToString() + "-" + portIndex.ToString() + "-" + scannerIndex.ToString()].Y - _srcposition.Y;
             // flashCheckResultInfos comes from the read just parsed for this card, and every row
             // and column it names has to exist in _dicFlashTop from the same card's topology.
             foreach (FlashCheckResultInfo item in flashCheckResultInfos)
@@ -650,8 +684,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 else if (item.FlashCheckResult == 0x05 && checkType=="quickCheck")
                 {
+                    _isDataSourceOutOfRange = false;
                     ushort newFlashValue = GetDataSourceValue(flash, item.FlashType, scanboardStartX, scanboardStartY);  //flashType == 5:芯片方式校验（3x3/4x4全动态/静态外加校正ID矩阵系数），flashType == 4:硬件方式校验（3x3/4x4矩阵系数）
-                    if (newFlashValue != item.CheckCodeValue)
+                    if (newFlashValue != item.CheckCodeValue || _isDataSourceOutOfRange)
                     {
                         SystemLogCtrl.Info(string.Format("FlashCheckAccessor >> QuickCheck: CheckCodeValue = {0} || SumResult = {1}", item.CheckCodeValue, newFlashValue));
                         WriteLog(string.Format("IsCheckHWFlash开始了验证：{0}-{1}-{2}，验证的类型是：{3}，报了检验错误，原因检验码硬件是：{4},软件计算值：{5}", senderIndex, portIndex, scannerIndex, checkType, item.CheckCodeValue, newFlashValue));
@@ -708,9 +743,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <returns>true属于矩形，false不属于</returns>
         private bool PointInRect(Point point, Rectangle rect)
         {
-            // Rectangle.Right and Bottom are X + Width and Y + Height, and both bounds are
-            // compared inclusively here.
-            if ((point.X >= rect.Left) && (point.X <= rect.Right) && (point.Y >= rect.Top) && (point.Y <= rect.Bottom))
+            // Rectangle.Right and Bottom are X + Width and Y + Height, so they are compared
+            // exclusively here.
+            if ((point.X >= rect.Left) && (point.X < rect.Right) && (point.Y >= rect.Top) && (point.Y < rect.Bottom))
             {
                 return true;
             }
@@ -768,6 +803,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             catch (Exception ex)
             {
+                _isDataSourceOutOfRange = true;
                 WriteLog(string.Format("得到数据出错范围：X={0},Y={1},reX={2},reY={3},Width={4},Height={5}:出错位置((point.Y - rect.Y) * rect.Width + point.X - rect.X) * 9:{6},异常：{7}",
                                                    point.X, point.Y, rect.X, rect.Y, rect.Width, rect.Height, cunNum, ex.Message));
             }
@@ -834,6 +870,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             catch (Exception ex)
             {
+                _isDataSourceOutOfRange = true;
                 WriteLog(string.Format("得到数据出错范围：X={0},Y={1},reX={2},reY={3},Width={4},Height={5}:出错位置((point.Y - rect.Y) * rect.Width + point.X - rect.X) * 9:{6},异常：{7}",
                                                   point.X, point.Y, rect.X, rect.Y, rect.Width, rect.Height, cunNum, ex.Message));
             }
