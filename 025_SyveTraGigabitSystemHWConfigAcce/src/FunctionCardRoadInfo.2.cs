@@ -70,8 +70,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 return false;
             }
             FunctionCardRoadInfo destObj = obj as FunctionCardRoadInfo;
-            // A null FunCardLocation throws here, even though ToString allows null.
-            destObj.FunCardLocation = this.FunCardLocation.Clone() as FunctionCardLocation;
+            // A null FunCardLocation is copied as null, as ToString allows null.
+            destObj.FunCardLocation = this.FunCardLocation == null ? null : this.FunCardLocation.Clone() as FunctionCardLocation;
             destObj.PowerIndex = this.PowerIndex;
             destObj.PowerAliaName = this.PowerAliaName;
             return true;
