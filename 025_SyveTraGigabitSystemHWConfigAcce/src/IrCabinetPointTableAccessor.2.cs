@@ -141,15 +141,22 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             //发送红外柜点对表
             byte[] dataSetBuff1 = ScannerPropertyDataProcess.Instance.GetIrData(ref _scanBdProperty);
           
-            // A null buffer or one larger than 4096 bytes is skipped silently. If that happens on
-            // the last position, the completion tag is never sent and the callback never fires.
+            // A null buffer or one larger than 4096 bytes is skipped. If that happens on the last
+            // position, WriteFileError is reported through the callback.
             if (dataSetBuff1 != null && dataSetBuff1.Length <= 4096)
             {
                 PackageRequestWriteData pack = TGProtocolParser.SetScannerIrCabientCfg(
                     _selectedPortName, senderAddr, portAddr, scanBdAddr,
                     CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, tag, false, dataSetBuff1,
                     null, OnWriteCompleteRequest);
-                SendRequestWritePack(pack, 0);
+                if (!SendRequestWritePack(pack, 0) && isLastOne)
+                {
+                    InvokeCallBack(WriteConfigRes.WriteFileError);
+                }
+            }
+            else if (isLastOne)
+            {
+                InvokeCallBack(WriteConfigRes.WriteFileError);
             }
         }
 
