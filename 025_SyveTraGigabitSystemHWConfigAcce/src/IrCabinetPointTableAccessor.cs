@@ -10,7 +10,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
     /// <summary>
     /// Writes the IR cabinet settings, and for IsIrRegular boards also the point table, to each
     /// listed receiving card position. The callback gets Succeed when the request tagged as
-    /// complete finishes, or WriteFileError on an exception.
+    /// complete finishes, or WriteFileError on an exception or when the last position's IR data
+    /// is missing, too large or cannot be sent.
     /// </summary>
     public  class IrCabinetPointTableAccessor : HWConfigAccessorBase
     {
@@ -114,11 +115,22 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 if (irData.Length > 4096)
                 {
                     System.Diagnostics.Debug.Assert(false, "irData.Length > 4096,应设置为16*256 = 4096");
+                    if (isLastOne)
+                    {
+                        InvokeCallBack(WriteConfigRes.WriteFileError);
+                    }
                     return;
                 }
 
                 PackageRequestWriteData runlineIrConfigPack = TGProtocolParser.SetScannerIrCabientCfg(_selectedPortName, senderAddr, portAddr, scanBdAddr, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, tag, false, irData, null, OnWriteCompleteRequest);
-                SendRequestWritePack(runlineIrConfigPack, 0);
+                if (!SendRequestWritePack(runlineIrConfigPack, 0) && isLastOne)
+                {
+                    InvokeCallBack(WriteConfigRes.WriteFileError);
+                }
+            }
+            else if (isLastOne)
+            {
+                InvokeCallBack(WriteConfigRes.WriteFileError);
             }
         }
 
