@@ -101,9 +101,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             catch (Exception ex)
             {
-                // Any exception ends the loop, and the caller then completes with what was read so
-                // far.
+                // An exception skips the current sensor, which keeps its invalid value, and the next
+                // one is tried; if no slot was added for it, the caller completes with what was read.
                 ex.ToString();
+                if (param.CurReadSenderIndex < param.Result.AllSensorData.Count)
+                {
+                    return ReadNextSensorBright(param);
+                }
                 return false;
             }
         }

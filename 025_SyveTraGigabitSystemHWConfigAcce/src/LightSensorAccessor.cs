@@ -125,9 +125,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             catch (Exception e)
             {
                 SystemLogCtrl.Error("ReadNextSensorBright Exception:" + e.ToString());
+                // A sensor whose dispatch throws keeps its empty value, and the next one is read.
+                if (param.CurReadSenderIndex < param.Result.AllSensorData.Count)
+                {
+                    return this.ReadNextSensorBright(param);
+                }
             }
-            // Returning false ends the chain. This happens when the list is exhausted or dispatch
-            // throws.
+            // Returning false ends the chain. This happens when the list is exhausted or the
+            // sensor's slot could not be added.
             return false;
         }
 
