@@ -281,9 +281,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 // A port that has left the shared table since the scan started records nothing,
                 // but sender iteration still continues.
-                if (_serverProxy.EquipmentTable.ContainsKey(e.Request.PortName))
+                bool portPresent = false;
+                int portModuleId = 0;
+                lock (_serverProxy.EquimentObject)
                 {
-                    NSCardType curCardType = CustomTransform.ModelIdToNSCarType((int)_serverProxy.EquipmentTable[e.Request.PortName].ModuleID);
+                    portPresent = _serverProxy.EquipmentTable.ContainsKey(e.Request.PortName);
+                    if (portPresent) { portModuleId = (int)_serverProxy.EquipmentTable[e.Request.PortName].ModuleID; }
+                }
+                if (portPresent)
+                {
+                    NSCardType curCardType = CustomTransform.ModelIdToNSCarType(portModuleId);
                     if (curCardType != NSCardType.NSArrayControllerCard)
                     {
                         ValueInfo valueInfo;
