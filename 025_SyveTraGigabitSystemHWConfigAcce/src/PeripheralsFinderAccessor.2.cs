@@ -507,7 +507,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             {
                 foreach (KeyValuePair<string, OneSerialPortInfo> oneInfo in allComDictionay)
                 {
-                    if (oneInfo.Value.FirstSenderSN.Equals(peripheralsLocation.FirstSenderSN)) { return oneInfo.Key; }
+                    if (peripheralsLocation.FirstSenderSN.Equals(oneInfo.Value.FirstSenderSN)) { return oneInfo.Key; }
                 }
 
                 return peripheralsLocation.CommPort;

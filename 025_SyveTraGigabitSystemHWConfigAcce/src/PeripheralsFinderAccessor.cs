@@ -314,20 +314,21 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             ReadPeripheralParams param = (ReadPeripheralParams)e.Request.UserToken;
             //不成功，继续下一个发送卡测试
-            if (e.Request.PackResult != PackageResults.MESSAGE_OK || e.Request.CommResult != CommResults.SUCCESS
-                || e.Request.AckCode != 0)
-            {
-                // A failed read on any sender stops the rest of this port, including its function
-                // card probe, and moves to the next port.
-                ReadFirstSenderSN(param);
-                return;
-            }
+            // A failed read on one sender records nothing for it, and the scan goes on with the
+            // next sender and then the function card probe of this port.
+            bool isReadOk = e.Request.PackResult == PackageResults.MESSAGE_OK && e.Request.CommResult == CommResults.SUCCESS
+                && e.Request.AckCode == 0;
             // This checks the live EquipmentTable rather than the snapshot. A port removed or
             // retyped since the snapshot records nothing here, but the sender loop still
             // continues.
-            if (this._serverProxy.EquipmentTable.ContainsKey(e.Request.PortName)
-                && CustomTransform.ModelIdToNSCarType((int)this._serverProxy.EquipmentTable[e.Request.PortName].ModuleID)
-                != NSCarType.NSCARDTYPE_SEND_CARD)
+            bool isNotSendCard = false;
+            lock (this._serverProxy.EquimentObject)
+            {
+                isNotSendCard = this._serverProxy.EquipmentTable.ContainsKey(e.Request.PortName)
+                    && CustomTransform.ModelIdToNSCarType((int)this._serverProxy.EquipmentTable[e.Request.PortName].ModuleID)
+                    != NSCarType.NSCARDTYPE_SEND_CARD;
+            }
+            if (isReadOk && isNotSendCard)
             {
                 ValueInfo sensorValue;
                 if (TGProtocolParser.ParseSenderBrightnessLux(e.Request, out sensorValue)
@@ -585,7 +586,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             foreach (KeyValuePair<string, OneSerialPortInfo> one in allComDictionay)
             {
-                if (one.Value.FirstSenderSN.Equals(peripheralsLocation.FirstSenderSN))
+                if (peripheralsLocation.FirstSenderSN.Equals(one.Value.FirstSenderSN))
                 {
                     return one.Key;
                 }
