@@ -134,8 +134,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         }
 
         /// <summary>
-        /// Skips the link lookup and reads at the given position directly. An index of -1 casts to
-        /// 0xFF, and ReadRegisterState maps that to 0.
+        /// Skips the link lookup and reads at the given position directly. A sender or port index
+        /// of -1 casts to 0xFF, a board index of -1 casts to 0xFFFF, and ReadRegisterState maps
+        /// those to 0.
         /// </summary>
         public Promise<PollingResult> CheckOneScannerState(string com, ScanBoardPosition scannerPosition, int interalTime, int excutCount)
         {
@@ -147,7 +148,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 else
                 {
-                    ScannerInfo scannerAdr = new ScannerInfo() { PortName = com, SenderAddr =(byte)scannerPosition.SenderIndex ,PortAddr=(byte)scannerPosition.PortIndex, ScanBoardAddr =(byte)scannerPosition.ScanBdIndex ,IsBroadcast=true};
+                    ScannerInfo scannerAdr = new ScannerInfo() { PortName = com, SenderAddr =(byte)scannerPosition.SenderIndex ,PortAddr=(byte)scannerPosition.PortIndex, ScanBoardAddr =(ushort)scannerPosition.ScanBdIndex ,IsBroadcast=true};
                     ExcuteCheck(scannerAdr, interalTime, excutCount).Then(re => resolver(re));
                 }
             });
@@ -369,6 +370,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // This waits with no timeout and relies on the request timeout to produce a reply
             // callback.
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
 
