@@ -358,6 +358,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Dispose();
             return res;
         }
         /// <summary>
