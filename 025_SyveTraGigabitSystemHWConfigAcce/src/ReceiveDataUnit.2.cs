@@ -112,9 +112,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             get
             {
-                // Unlike DataLengthByByte, this has no null check and throws
-                // NullReferenceException when Data is null.
-                _dataLengthByUInt32 = (uint)_data.Length;
+                // Like DataLengthByByte, this gives zero when Data is null.
+                _dataLengthByUInt32 = _data != null ? (uint)_data.Length : 0;
                 return _dataLengthByUInt32;
             }
         }

@@ -54,13 +54,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
     private uint _dataLengthByUInt32;
     /// <summary>
-    /// Unlike the byte form, this requires Data to be set.
+    /// Like the byte form, this gives zero when Data is null.
     /// </summary>
     public uint DataLengthByUInt32
     {
       get
       {
-        _dataLengthByUInt32 = (uint) _data.Length;
+        _dataLengthByUInt32 = _data != null ? (uint) _data.Length : 0;
         return _dataLengthByUInt32;
       }
     }
