@@ -270,6 +270,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         private Dictionary<byte, SenderHWInfo> _slaveSenderInfoDict = new Dictionary<byte, SenderHWInfo>();
         private List<SenderRedundancyInfo> _senderReduInfoList = null;
         private CompleteWriteConfig _callBack = null;
+        private bool _hasWriteError = false;
         bool _isFreeRouting = false;     // 是否是是freed标识
         //是否使用阀门状态
         private bool _isUseScreenState = false;
@@ -355,6 +356,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             // and the backup table step.
             _senderReduInfoList = reduInfoList;
             _callBack = callBack;
+            _hasWriteError = false;
 
             // An empty list reports success at once. No flags are written and no hardware is read.
             if (reduInfoList.Count == 0)
@@ -460,6 +462,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     strTag == _readFreedInfoTag1 ||
                     strTag == _readFreedInfoTag2 || strTag == _writeScreenWHTag)
                 {
+                    _hasWriteError = true;
                     InvokeCallBack(WriteConfigRes.CommunicateError);
                 }
             }
@@ -633,13 +636,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
                 else if (strTag == _writeReduComplete)
                 {
-                    // The success callback runs straight after the backup table is queued. The
-                    // backup table write carries _WriteHardWareBackupFlagComplete, whose
-                    // completion reports Succeed again, so the callback can be invoked more than
-                    // once.
+                    // The backup table write carries _WriteHardWareBackupFlagComplete, whose
+                    // completion reports the final result.
+                    if (_hasWriteError)
+                    {
+                        return;
+                    }
                     SendHareWareBackupInfos(_senderReduInfoList);
-                    // 回调完成结果。写冗余结束
-                    InvokeCallBack(WriteConfigRes.Succeed);
                 }
                 // 硬件备份信息值发送完成
                 else if (strTag == _WriteHardWareBackupFlagComplete)
@@ -753,8 +756,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                 _WriteHardWareBackupFlagComplete,
                                 false,
                                 requestParam,
-                                null,
-                                null);
+                                BeginRequestDealing,
+                                CompleteRequestDealing);
             this._serverProxy.SendRequestWriteData(req);
 
             if (_serverProxy != null
@@ -1990,7 +1993,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             Dictionary<SyveTra.GigabitSystem.Common.SenderFunctionListEnum, bool> senderFunctionDict = GetSenderFunction();
             if (senderFunctionDict!=null)
             {
-                if (senderFunctionDict[SenderFunctionListEnum.MasterFunctionUseFreedStyleLine])
+                if (senderFunctionDict.ContainsKey(SenderFunctionListEnum.MasterFunctionUseFreedStyleLine) && senderFunctionDict[SenderFunctionListEnum.MasterFunctionUseFreedStyleLine])
                 {
                     Isfreed = true;
                 }
