@@ -100,6 +100,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         List<SenderRedundancyInfo> _senderReduInfoList;
         //结束回调
         CompleteWriteConfig _callBack;
+        bool _hasWriteError = false;
 
         List<byte> _senderList = new List<byte>();
         Dictionary<byte, SenderHWInfo> _masterSenderInfoDict = new Dictionary<byte, SenderHWInfo>();
@@ -129,6 +130,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             _senderReduInfoList = reduInfoList;
             _callBack = callBack;
+            _hasWriteError = false;
 
             // An empty table reports success at once, without querying card functions or touching
             // any sender.
@@ -410,11 +412,16 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 else if (strTag == _writeReduComplete)
                 {
+                    // After a failed write the error has been reported, so no backup table
+                    // follows. Otherwise the backup table write, tagged
+                    // _WriteHardWareBackupFlagComplete, reports the final result.
+                    if (_hasWriteError)
+                    {
+                        return;
+                    }
                     // This sorts _senderReduInfoList itself in place, so its order changes after
                     // this call.
                     SendHareWareBackupInfos(_senderReduInfoList);
-
-                    InvokeCallBack(WriteConfigRes.Succeed);
                 }
                 else if (strTag == _WriteHardWareBackupFlagComplete)
                 {
@@ -433,6 +440,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 || (strTag == _writeVP4LightTag) || (strTag == _writeVP3LightTag) || (strTag == _writeVP6LightTag) || (strTag == _writeVP8LightTag))
             {
                 SystemLogCtrl.Error(string.Format("ReduCofigAccessor->RequestComplete->失败：AckResults：{0}，CommResults：{1}，PackageResults：{2}。Tag：{3}", ackType, comRes,packageRes, strTag));
+                _hasWriteError = true;
                 InvokeCallBack(WriteConfigRes.CommunicateError);
             }
         }
@@ -529,7 +537,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 SetReduInfoToData(countInfoList[i].SenderReduInfoList, ref allRedusInfoBase, ref allRedusInfos);
             }
 
-            PackageRequestWriteData request = TGProtocolParser.SetSender_HardWareBackupInfos(_selectedPortName, 255, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, _WriteHardWareBackupFlagComplete, false, allRedusInfos, null, null);
+            PackageRequestWriteData request = TGProtocolParser.SetSender_HardWareBackupInfos(_selectedPortName, 255, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, _WriteHardWareBackupFlagComplete, false, allRedusInfos, BeginRequestDealing, CompleteRequestDealing);
             _serverProxy.SendRequestWriteData(request);
 
             if ((_serverProxy != null) && (_serverProxy.EquipmentTable != null) && (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName)))
@@ -1374,6 +1382,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     case 0x7B46:
                     case 0x9046:
                     case 0x7B48:
+                    case 0x9048:
                     case 0x7505:
                     case 0x7647:
                     case 0x7648:
@@ -1519,9 +1528,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         bool GetFreedRouteState()
         {
             bool isFreedRouting = false;
-            // A null function list reads as no free routing. The dictionary is indexed directly,
-            // so it must contain this key whenever it is not null.
-            if ((_senderFunc != null) && (_senderFunc[SenderFunctionListEnum.Freedom_Enable_MsgId]))
+            // A null function list, or one without this key, reads as no free routing.
+            if ((_senderFunc != null) && _senderFunc.ContainsKey(SenderFunctionListEnum.Freedom_Enable_MsgId) && (_senderFunc[SenderFunctionListEnum.Freedom_Enable_MsgId]))
             {
                 isFreedRouting = true;
             }
@@ -1531,7 +1539,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         bool GetVirtualPixelState()
         {
             bool isVirtualPixelRouting = false;
-            if ((_senderFunc != null) && (_senderFunc[SenderFunctionListEnum.Virtual_Pixel_Enable_MsgId]))
+            if ((_senderFunc != null) && _senderFunc.ContainsKey(SenderFunctionListEnum.Virtual_Pixel_Enable_MsgId) && (_senderFunc[SenderFunctionListEnum.Virtual_Pixel_Enable_MsgId]))
             {
                 isVirtualPixelRouting = true;
             }
