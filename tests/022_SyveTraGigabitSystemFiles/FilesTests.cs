@@ -47,6 +47,23 @@ namespace Tests.GigabitSystemFiles
         }
 
         [Fact]
+        public void RemovingAVersionItemKeepsTheOthers()
+        {
+            string path = Path.Combine(_dir, "LCTDictionary.xml");
+            LCTDictionary dic = new LCTDictionary(path, XmlFile.XmlFileFlag.AutoCreate, out bool ok);
+            Assert.True(dic.AddVersionInfo(new VersionInfo("Sender FPGA", 7, "a.bin")));
+            Assert.True(dic.AddVersionInfo(new VersionInfo("Receiver MCU", 9, "mcu.bin")));
+            Assert.True(dic.AddVersionInfo(new VersionInfo("Font", 11, "font.bin")));
+
+            Assert.True(dic.RemoveVersionInfo(0));
+            dic.GetVersionInfoCount(out int count);
+            Assert.Equal(2, count);
+            VersionInfo info = null;
+            Assert.True(dic.GetVersionInfo(2, ref info));
+            Assert.True(dic.GetVersionInfo(4, ref info));
+        }
+
+        [Fact]
         public void ScheduleItemsAreWrittenAndReadBack()
         {
             string path = Path.Combine(_dir, "schedual.xml");
@@ -66,6 +83,23 @@ namespace Tests.GigabitSystemFiles
             Assert.Equal(item.EvenScanParam, read.EvenScanParam);
             Assert.Equal(item.OddScanParam, read.OddScanParam);
             Assert.False(file.GetTimeAdjustSchedualInfo(2, out read));
+        }
+
+        [Fact]
+        public void RemovingAScheduleItemKeepsTheOthers()
+        {
+            string path = Path.Combine(_dir, "remove.xml");
+            TimeAdjustSchedualConfigFile file = new TimeAdjustSchedualConfigFile(path, XmlFile.XmlFileFlag.AutoCreate, out bool ok);
+            for (int index = 1; index <= 3; index++)
+            {
+                Assert.True(file.AddTimeAdjustSchedualInfo(new TimeAdjustSchedualInfo { Index = index, ExpireDate = "2026-12-31" }));
+            }
+
+            Assert.True(file.RemoveTimeAdjustSchedualInfo(2));
+            Assert.True(file.GetTimeAdjustSchedualCount(out int count));
+            Assert.Equal(2, count);
+            Assert.True(file.GetTimeAdjustSchedualInfo(1, out TimeAdjustSchedualInfo read));
+            Assert.True(file.GetTimeAdjustSchedualInfo(3, out read));
         }
 
         [Fact]
@@ -149,6 +183,27 @@ namespace Tests.GigabitSystemFiles
             Assert.Equal(32, read.ModulePixelCols);
             Assert.Equal(module.PointTableData, read.PointTableData);
             Assert.Equal(module.DataGroupSequence, read.DataGroupSequence);
+        }
+
+        [Fact]
+        public void IrregularCabinetKeepsModuleSizeAndPositionInCabinet()
+        {
+            IrRegularCabinetProperty cabinet = new IrRegularCabinetProperty();
+            IrRegularCabinetProperty.ModuleInIrRegularCabinet module = new IrRegularCabinetProperty.ModuleInIrRegularCabinet { XInCabinet = -8, YInCabinet = 16, PixelColInCabinet = 24, PixelRowInCabinet = 8 };
+            module.ModuleProperty.ModulePixelCols = 32;
+            module.ModuleProperty.ModulePixelRows = 16;
+            cabinet.ModuleListInCabinet.Add(module);
+            XmlSerializer serializer = new XmlSerializer(typeof(IrRegularCabinetPropertyPack));
+            StringWriter writer = new StringWriter();
+            serializer.Serialize(writer, new IrRegularCabinetPropertyPack(cabinet));
+
+            IrRegularCabinetPropertyPack read = (IrRegularCabinetPropertyPack)serializer.Deserialize(new StringReader(writer.ToString()));
+            IrRegularCabinetProperty.ModuleInIrRegularCabinet back = read.ModuleListInCabinet[0];
+            Assert.Equal(32, back.ModuleProperty.ModulePixelCols);
+            Assert.Equal(24, back.PixelColInCabinet);
+            Assert.Equal(8, back.PixelRowInCabinet);
+            Assert.Equal(-8, back.XInCabinet);
+            Assert.Equal(16, back.YInCabinet);
         }
 
         [Fact]

@@ -47,5 +47,34 @@ namespace Tests.GigabitSystemFiles
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void RemovingAModuleKeepsTheOthers()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "modulexml_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                bool ok;
+                ModuleXml xml = new ModuleXml(file, XmlFile.XmlFileFlag.Overwrite, out ok);
+                for (uint type = 1; type <= 3; type++)
+                {
+                    LEDModuleProperty prop = new LEDModuleProperty();
+                    prop.TypeIndex = type;
+                    Assert.True(xml.AddModuleItem(prop));
+                }
+
+                Assert.True(xml.RemoveModuleItem(1));
+                int count;
+                xml.GetModuleCount(out count);
+                Assert.Equal(2, count);
+                LEDModuleProperty back = null;
+                Assert.True(xml.GetModuleItem(2, ref back));
+                Assert.True(xml.GetModuleItem(3, ref back));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
