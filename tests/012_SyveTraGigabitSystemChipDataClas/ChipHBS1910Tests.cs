@@ -1,10 +1,14 @@
+using System.Reflection;
+using Nova.Message.Common;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
+using Tests.GigabitSystemAssistant;
 using Xunit;
 
 namespace Tests.ChipHBS1910
 {
+    [Collection("WinForms")]
     public class ChipHBS1910Tests
     {
         [Fact]
@@ -51,6 +55,39 @@ namespace Tests.ChipHBS1910
             Assert.Equal(7, step);
             Assert.Equal(7, reg);
             Assert.Equal(720f * 20 / 14400.001f, chip.GetGainFromCurrent(720, 20), 3);
+        }
+
+        [Fact]
+        public void CurrentFollowsTheGain()
+        {
+            var chip = new ChipHBS1910RGBVExtendProperty();
+
+            Assert.Equal(20f, chip.GetCurrentFromGain(720, chip.GetGainFromCurrent(720, 20)), 3);
+            Assert.Equal(10f, chip.GetCurrentFromGain(720, 0.5f), 3);
+        }
+
+        [Fact]
+        public void CapabilityPageTakesTheSenderBeforeTheBoard()
+        {
+            using (var page = new UC_Capability_ChipHBS1910())
+            {
+                page.SenderProperty = new SenderProperty();
+                page.ScanBdProperty = new ScanBoardProperty { GrayDepth = 16 };
+            }
+        }
+
+        [Fact]
+        public void ExtendPageReportsATimedOutWriteAsFailed()
+        {
+            var proxy = new CardProxy { WriteResult = w => PackageResults.timeOut };
+            using (var page = new UC_HBS1910Extend { ServerProxy = proxy, SelectedPortName = "COM3" })
+            {
+                var send = typeof(UC_HBS1910Extend).GetMethod("SendSynchronizeCmd", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                Assert.False((bool)send.Invoke(page, new object[] { 0x0200008Du, new byte[8] }));
+                proxy.WriteResult = w => PackageResults.ok;
+                Assert.True((bool)send.Invoke(page, new object[] { 0x0200008Du, new byte[8] }));
+            }
         }
     }
 }

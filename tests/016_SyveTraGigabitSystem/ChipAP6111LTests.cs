@@ -3,7 +3,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
+using Nova.Message.Common;
 using SyveTra.GigabitSystem.UI;
+using Tests.GigabitSystemAssistant;
 using Xunit;
 
 namespace Tests.ChipAP6111L
@@ -44,6 +46,31 @@ namespace Tests.ChipAP6111L
             Assert.Equal(0.5882f, steps.GainStepMapping[8].CurrentGain, 4);
             Assert.Equal(14.4f, chip.GetCurrentFromGain(1000f, 1.0f), 3);
             Assert.Equal(0x0200, Assert.Single(chip.GetCurrentGainSendCmds()).Address.HightAddress);
+        }
+
+        [Fact]
+        public void DefaultGainIsTheTopStep()
+        {
+            var chip = new ChipAP6111LRGBVExtendProperty();
+
+            chip.GetDefaultGain(out int step, out int reg, out float gain);
+
+            Assert.Equal(15, step);
+            Assert.Equal(15, reg);
+            Assert.Equal(1.0f, gain, 4);
+        }
+
+        [Fact]
+        public void PageReportsATimedOutWriteAsFailed()
+        {
+            var proxy = new CardProxy { WriteResult = w => PackageResults.timeOut };
+            var page = new UC_AP6111LExtend { ServerProxy = proxy, SelectedPortName = "COM3" };
+            var send = typeof(UC_AP6111LExtend).GetMethod("SendSynchronizeCmd", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            Assert.False((bool)send.Invoke(page, new object[] { 0x0200008Du, new byte[8] }));
+            proxy.WriteResult = w => PackageResults.ok;
+            Assert.True((bool)send.Invoke(page, new object[] { 0x0200008Du, new byte[8] }));
+            page.Dispose();
         }
 
         [Fact]

@@ -60,6 +60,55 @@ namespace Tests.ChipFM6356
         }
 
         [Fact]
+        public void GainStepFollowsTheRegister()
+        {
+            var chip = Chip();
+            chip.CurrentGainStepInfo = chip.CurrentGainStepInfo;
+
+            chip.GetStepCurrentGain(100, out int step, out float gain);
+
+            Assert.Equal(100, step);
+            Assert.Equal(chip.CurrentGainStepInfo.GainStepMapping[100].CurrentGain, gain);
+        }
+
+        private static ScanBoardProperty Board()
+        {
+            var scan = new ScanBoardProperty { ChipPropey = Chip(), SubFields = 4, DclkUnitCycle = 4, GCLKRate = 8, BlankUnitNumPerScan = 10, Width = 128, Height = 64 };
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+            return scan;
+        }
+
+        [Fact]
+        public void CapabilityClearsTheRefWhenNoneFitsTheFrame()
+        {
+            var capability = new ChipFM6356ScannerCapability();
+            Assert.True(capability.UpdateParameters(Board(), 60f));
+
+            var tooFast = Board();
+            Assert.True(capability.UpdateParameters(tooFast, 5000f));
+
+            Assert.Equal(0, tooFast.RefNumPerVs);
+            Assert.Equal(0, tooFast.TotalGclkUnitNumPerScan);
+        }
+
+        [Fact]
+        public void CapabilityPageStoresTheGclkRateWithNoShiftClockSelected()
+        {
+            var scan = Board();
+            using (var page = new UC_Capability_ChipFM6356())
+            {
+                page.ScanBdProperty = scan;
+                page.SenderProperty = new SenderProperty { FieldRate = 60 };
+                var gclk = (ComboBox)page.GetType().GetField("comboBox_gclkFreq", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+                ((ComboBox)page.GetType().GetField("comboBox_ShiftClock", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).SelectedIndex = -1;
+
+                gclk.SelectedIndex = gclk.Items.IndexOf((125.0f / 16).ToString("f1"));
+
+                Assert.Equal(16, scan.GCLKRate);
+            }
+        }
+
+        [Fact]
         public void ExtendPageWritesTheFiveRegisterGroups()
         {
             var proxy = new RecordingProxy();
