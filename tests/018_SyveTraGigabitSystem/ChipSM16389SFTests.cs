@@ -62,5 +62,39 @@ namespace Tests.ChipSM16389SF
             var saved = (ChipSM16389SFRGBVExtendProperty)page.ScanBdProp.ChipPropey;
             Assert.Equal(saved.GetSpecialGroupBytes(), block.Data);
         }
+
+        [Fact]
+        public void CapabilitySaveKeepsACustomCoefficientAndADutyThatIsNotANumber()
+        {
+            var chip = Chip();
+            // 1 / (3 * 1) is not in the coefficient list.
+            chip.RefreshMagnificationP1 = 3;
+            chip.RefreshMagnificationP2 = 1;
+            var scan = new ScanBoardProperty { ChipPropey = chip, DclkUnitCycle = 4, DclkHighRatio = 50, DclkHigh = 2 };
+            using (var page = new UC_Capability_ChipSM16389SF())
+            {
+                page.SenderProperty = new SenderProperty { FieldRate = 60 };
+                page.ScanBdProperty = scan;
+                ((ComboBox)page.GetType().GetField("comboBox_Occupy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Text = "x";
+                page.SaveParameter();
+            }
+
+            Assert.Equal(3, chip.RefreshMagnificationP1);
+            Assert.Equal(1, chip.RefreshMagnificationP2);
+            Assert.Equal(50, scan.DclkHighRatio);
+            Assert.Equal(2, scan.DclkHigh);
+        }
+
+        [Fact]
+        public void RamDGainBlocksUseTheRegisterAddressesOfRamA()
+        {
+            // Part 177 carries a class of the same name, so this part's is taken from its own assembly.
+            var data = (ChipSpecialICDataBase)Activator.CreateInstance(typeof(ChipSM16389SFRGBVExtendProperty).Assembly.GetType("SyveTra.GigabitSystem.ChipDataClass.ChipSM16389SFSpecialICData"));
+            // Blocks 2..6 (8 bytes each): register address 0x808005, 09, 0A, 0B, 0C and its word.
+            for (int i = 2; i <= 6; i++)
+            {
+                Assert.Equal(data.RamAStr.Substring(i * 16 + 2, 14), data.RamDStr.Substring(i * 16 + 2, 14));
+            }
+        }
     }
 }

@@ -42,5 +42,22 @@ namespace Tests.ChipLS9001H
             Assert.Equal(2, proxy.Writes[4].Data[0]);
             Assert.Equal(0x5A, proxy.Writes[5].Data[0]);
         }
+
+        [Fact]
+        public void LeavingAnEmptyOrFractionalGainBoxKeepsOrCutsTheGain()
+        {
+            var page = new UC_LS9001HExtend { ServerProxy = new RecordingProxy(), SelectedPortName = "COM2" };
+            page.ScanBdProp = new ScanBoardProperty { ChipPropey = new ChipLS9001HExtendProperty(), GammaValue = 255 };
+            var leave = typeof(UC_LS9001HExtend).GetMethod("floatNumberTextbox_RCurrentGain_LostFocus", BindingFlags.Instance | BindingFlags.NonPublic);
+            page.hScrollBar_RCurrentGain.Value = 30;
+
+            page.floatNumberTextbox_RCurrentGain.Text = "";
+            leave.Invoke(page, new object[] { null, System.EventArgs.Empty });
+            Assert.Equal(30, page.hScrollBar_RCurrentGain.Value);
+
+            page.floatNumberTextbox_RCurrentGain.Text = "25.7";
+            leave.Invoke(page, new object[] { null, System.EventArgs.Empty });
+            Assert.Equal(25, page.hScrollBar_RCurrentGain.Value);
+        }
     }
 }

@@ -39,6 +39,15 @@ namespace Tests.QuickViewCorrect
             };
         }
 
+        // The same screen and area, moved to start at column 2 and row 1.
+        private static QuickViewCorrectXMLFile Shifted(QuickViewCorrectOperType type)
+        {
+            var xml = Area(type);
+            xml.StartCol += 2; xml.EndCol += 2; xml.StartScreenCol += 2; xml.EndScreenCol += 2;
+            xml.StartRow += 1; xml.EndRow += 1; xml.StartScreenRow += 1; xml.EndScreenRow += 1;
+            return xml;
+        }
+
         private string Request(QuickViewCorrectXMLFile xml, byte[] coefs)
         {
             string file = Path.Combine(_dir, "request" + (_requests++) + ".bin");
@@ -85,6 +94,32 @@ namespace Tests.QuickViewCorrect
             Assert.Equal(CommunicationFileFileOperResult.CheckFileOperSuccess, final.CommunicationFileFileOperResult);
             Assert.Equal(1, final.FileResultType);
             Assert.Equal(1, final.CanQuickState);
+        }
+
+        [Fact]
+        public void SaveRequest_PlacesTheAreaRelativeToAScreenThatDoesNotStartAtZero()
+        {
+            var correct = new CorrectQuickViewCorrect(_coefDir, _result);
+
+            Assert.Equal(CommunicationFileFileOperResult.CheckFileOperSuccess,
+                correct.QuickViewOper(Request(Shifted(QuickViewCorrectOperType.SaveAreaCoef), Coefs(72))));
+            byte[] screen = File.ReadAllBytes(Path.Combine(_coefDir, "-1"));
+            Assert.Equal(8 * 4 * 9 * 2, screen.Length);
+            Assert.Equal(1, BitConverter.ToUInt16(screen, (1 * 8 + 2) * 9 * 2));
+            Assert.Equal(72, BitConverter.ToUInt16(screen, ((2 * 8 + 5) * 9 + 8) * 2));
+        }
+
+        [Fact]
+        public void ViewRequest_DrawsTheAreaRelativeToAScreenThatDoesNotStartAtZero()
+        {
+            var correct = new CorrectQuickViewCorrect(_coefDir, _result);
+            correct.QuickViewOper(Request(Shifted(QuickViewCorrectOperType.SaveAreaCoef), Coefs(72)));
+            Bitmap shown = null;
+            correct.CorrectQuickViewEvent += (s, e) => { shown = e.ViewBmp; e.IsViewOk = true; };
+
+            correct.QuickViewOper(Request(Shifted(QuickViewCorrectOperType.ViewAreaCoef), null));
+            Assert.Equal(new Size(8, 4), shown.Size);
+            Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), shown.GetPixel(2, 1).ToArgb());
         }
 
         [Fact]

@@ -48,6 +48,14 @@ namespace Tests.QuickViewCorrect
         }
 
         [Fact]
+        public void ReverseGammaNew_StaysInsideTheOutputRange()
+        {
+            // 256 * (2048 / 2049)^(1 / 2.2) is 255.94, which must not round up to 256.
+            var table = GammaTable.ReverseGammaNew(2.2f, 0, 2048, 0, 255);
+            Assert.Equal(255, table[2048]);
+        }
+
+        [Fact]
         public void ChangeView_ListsTheValuesInKeyOrder()
         {
             var table = new SerializableQuickDictionary<int, int> { { 0, 7 }, { 1, 9 }, { 2, 4 } };

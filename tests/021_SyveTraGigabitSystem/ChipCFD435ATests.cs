@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.UI;
 using Tests.UINewChip094;
 using Xunit;
 
@@ -106,6 +107,28 @@ namespace Tests.ChipCFD435A
             Assert.False(read.FromArray(new byte[300], ref scan));
             var small = new byte[256];
             Assert.False(chip.ToArray(scan, ref small));
+        }
+
+        [Fact]
+        public void CapabilityStoresAPickedGclkAndKeepsADutyThatIsNotANumber()
+        {
+            var chip = new ChipCFD435ARGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            var board = Board(chip);
+            // Cycle 63 has no shift clock entry (its "2.0" belongs to cycle 64), so that box has no selection.
+            board.DclkUnitCycle = 63;
+            using (var page = new UC_Capability_ChipCFD435A())
+            {
+                page.ScanBdProperty = board;
+                page.SenderProperty = new SenderProperty { FieldRate = 60 };
+                Assert.Equal(-1, Field<ComboBox>(page, "comboBox_ShiftClock").SelectedIndex);
+
+                Field<ComboBox>(page, "comboBox_gclkFreq").SelectedIndex = 0;
+                Field<ComboBox>(page, "comboBox_Occupy").Text = "";
+            }
+
+            Assert.Equal(64, board.GCLKRate);
+            Assert.Equal(50, board.DclkHighRatio);
         }
 
         [Fact]
