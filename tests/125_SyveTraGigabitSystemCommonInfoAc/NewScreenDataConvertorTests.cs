@@ -83,5 +83,24 @@ namespace Tests.CommonInfoAccessor
             Assert.False(convertor.GetScreenDataInSoftSpace(null, out toDevices));
             Assert.Null(toDevices);
         }
+
+        [Fact]
+        public void AStandardScreensDviSelectionSurvivesTheSplitAndTheMerge()
+        {
+            StandardLEDDisplayInfo editScreen = new StandardLEDDisplayInfo();
+            editScreen.SetScreenSbColsAndRows(1, 1);
+            editScreen[0, 0].SenderIndex = 1;
+            editScreen[0, 0].Width = 64;
+            editScreen[0, 0].DviSelect = DviSelectMode.HDMI;
+            NewScreenDataConvertor convertor = new NewScreenDataConvertor();
+
+            Dictionary<byte, List<ScreenDataInSoftSpace>> toDevices;
+            Assert.True(convertor.GetScreenDataInSoftSpace(new List<ILEDDisplayInfo> { editScreen }, out toDevices));
+            List<ILEDDisplayInfo> screens;
+            Assert.True(convertor.GetScreenDataInEditZone(toDevices, out screens));
+
+            StandardLEDDisplayInfo screen = Assert.IsType<StandardLEDDisplayInfo>(Assert.Single(screens));
+            Assert.Equal(DviSelectMode.HDMI, screen[0, 0].DviSelect);
+        }
     }
 }
