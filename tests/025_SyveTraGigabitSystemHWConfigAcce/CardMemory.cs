@@ -12,8 +12,8 @@ namespace Tests.HWConfigAccessor
     /// <summary>
     /// Test double of the message server with the cards behind it: writes (data and files) go into
     /// a register memory, reads return it (unwritten bytes read as 0); every request completes with
-    /// PackResult ok and ack 0 on one reply thread, in the order the requests came, as the server's
-    /// port answers them. A sending card's registers
+    /// PackResult ok and ack AckCode (0 unless set) on one reply thread, in the order the requests
+    /// came, as the server's port answers them. A sending card's registers
     /// (device type 0) are kept by card and address, a receiving card's also by port and card index.
     /// </summary>
     public class CardMemory : ILCTServerBaseProxy
@@ -21,6 +21,8 @@ namespace Tests.HWConfigAccessor
         private readonly Dictionary<Tuple<byte, byte, ushort, uint>, byte> _memory = new Dictionary<Tuple<byte, byte, ushort, uint>, byte>();
         public readonly List<PackageRequestWrite> Writes = new List<PackageRequestWrite>();
         public readonly Dictionary<string, EquipmentInfo> Table = new Dictionary<string, EquipmentInfo>();
+        /// <summary>The ack code every reply carries (0: the card accepted the request).</summary>
+        public byte AckCode;
 
         public CardMemory(string port, int senderCount)
         {
@@ -90,7 +92,7 @@ namespace Tests.HWConfigAccessor
                         {
                             reply.PackResult = PackageResults.ok;
                             reply.CommResult = CommResults.Ok;
-                            reply.AckCode = 0;
+                            reply.AckCode = AckCode;
                             reply.OnCompletePackageRequest(this, new CompletePackageRequestEventArgs(reply));
                         }
                     }) { IsBackground = true };
