@@ -64,13 +64,14 @@ namespace Tests.ChipAP6111L
         public void PageReportsATimedOutWriteAsFailed()
         {
             var proxy = new CardProxy { WriteResult = w => PackageResults.timeOut };
-            var page = new UC_AP6111LExtend { ServerProxy = proxy, SelectedPortName = "COM3" };
-            var send = typeof(UC_AP6111LExtend).GetMethod("SendSynchronizeCmd", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (var page = new UC_AP6111LExtend { ServerProxy = proxy, SelectedPortName = "COM3" })
+            {
+                var send = typeof(UC_AP6111LExtend).GetMethod("SendSynchronizeCmd", BindingFlags.Instance | BindingFlags.NonPublic);
 
-            Assert.False((bool)send.Invoke(page, new object[] { 0x0200008Du, new byte[8] }));
-            proxy.WriteResult = w => PackageResults.ok;
-            Assert.True((bool)send.Invoke(page, new object[] { 0x0200008Du, new byte[8] }));
-            page.Dispose();
+                Assert.False((bool)send.Invoke(page, new object[] { 0x0200008Du, new byte[8] }));
+                proxy.WriteResult = w => PackageResults.ok;
+                Assert.True((bool)send.Invoke(page, new object[] { 0x0200008Du, new byte[8] }));
+            }
         }
 
         [Fact]

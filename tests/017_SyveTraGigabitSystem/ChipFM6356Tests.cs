@@ -47,8 +47,7 @@ namespace Tests.ChipFM6356
         [Fact]
         public void CapabilityFitsTheRefreshesIntoTheFrame()
         {
-            var scan = new ScanBoardProperty { ChipPropey = Chip(), SubFields = 4, DclkUnitCycle = 4, GCLKRate = 8, BlankUnitNumPerScan = 10, Width = 128, Height = 64 };
-            scan.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+            var scan = Board();
 
             Assert.True(new ChipFM6356ScannerCapability().UpdateParameters(scan, 60f));
 

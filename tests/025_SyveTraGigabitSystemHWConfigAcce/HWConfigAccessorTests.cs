@@ -267,16 +267,39 @@ namespace Tests.HWConfigAccessor
             card.Preset(0, 0, 0, AddressMapping.BrightnessAddr, new byte[] { 25, 0x80 });
             card.Preset(1, 0, 0, AddressMapping.BrightnessAddr, new byte[] { 100, 0x80 });
             card.Preset(2, 0, 0, AddressMapping.BrightnessAddr, new byte[] { 0xC2, 0x81 });
-            var sensors = Enumerable.Range(0, 3).Select(i => new PeripheralsLocation
-            {
-                FirstSenderSN = "SN1",
-                SensorType = PeripheralsType.SenderLightSensorPeripheral,
-                SenderIndex = i
-            }).ToList();
+            EnvironmentBrightResult result = ReadEnvironmentBright(card, AutoBrightCalcType.RemoveMaxAndMin, "SN1", "SN1", "SN1");
+
+            Assert.True(result.IsHaveOneOK);
+            Assert.Equal(200, result.EnvironmentBright);
+            Assert.Equal(40, result.ScreenBrighAdjustTo);
+        }
+
+        [Fact]
+        public void ReadEnvironmentBright_ASensorWithoutAFirstSenderSerialNumber_IsSkippedAndTheNextOneRead()
+        {
+            var card = new CardMemory("COM1", 2);
+            card.Preset(1, 0, 0, AddressMapping.BrightnessAddr, new byte[] { 100, 0x80 });
+
+            EnvironmentBrightResult result = ReadEnvironmentBright(card, AutoBrightCalcType.AllAverage, null, "SN1");
+
+            Assert.Equal(2, result.AllSensorData.Count);
+            Assert.True(result.IsHaveOneOK);
+            Assert.Equal(200, result.EnvironmentBright);
+        }
+
+        // Reads the sender light sensors, sender i with the first sender's serial number sns[i] (SN1 is COM1), and maps
+        // an environment of 100 to 20 and of 300 to 60.
+        private static EnvironmentBrightResult ReadEnvironmentBright(CardMemory card, AutoBrightCalcType calcType, params string[] sns)
+        {
             var extend = new AutoBrightExtendData
             {
-                CalcType = AutoBrightCalcType.RemoveMaxAndMin,
-                UseLightSensorList = sensors,
+                CalcType = calcType,
+                UseLightSensorList = sns.Select((sn, i) => new PeripheralsLocation
+                {
+                    FirstSenderSN = sn,
+                    SensorType = PeripheralsType.SenderLightSensorPeripheral,
+                    SenderIndex = i
+                }).ToList(),
                 AutoBrightMappingList = new List<DisplayAutoBrightMapping>
                 {
                     new DisplayAutoBrightMapping { EnvironmentBright = 100, DisplayBright = 20 },
@@ -290,9 +313,7 @@ namespace Tests.HWConfigAccessor
                 .ReadEnvironmentBright(extend, (res, token) => { result = res; done.Set(); }, null);
 
             Assert.True(done.WaitOne(10000));
-            Assert.True(result.IsHaveOneOK);
-            Assert.Equal(200, result.EnvironmentBright);
-            Assert.Equal(40, result.ScreenBrighAdjustTo);
+            return result;
         }
 
         [Fact]
@@ -353,7 +374,7 @@ namespace Tests.HWConfigAccessor
 
     public class SoftWareSpaceAnalyserTests
     {
-        private static byte[] Package(out int scaleOffset)
+        internal static byte[] Package(out int scaleOffset)
         {
             var screen = new StandardLEDDisplayInfo();
             screen.SetScreenSbColsAndRows(1, 1);
@@ -578,41 +599,6 @@ namespace Tests.HWConfigAccessor
             Assert.True(done.WaitOne(20000));
             Assert.Empty(result.FlashErrorResults);
             Assert.True(result.IsNoError);
-        }
-    }
-
-    public class LightSensorTests
-    {
-        [Fact]
-        public void ReadEnvironmentBright_ASensorWithoutAFirstSenderSerialNumber_IsSkippedAndTheNextOneRead()
-        {
-            var card = new CardMemory("COM1", 2);
-            card.Preset(1, 0, 0, AddressMapping.BrightnessAddr, new byte[] { 100, 0x80 });
-            var sensors = new List<PeripheralsLocation>
-            {
-                new PeripheralsLocation { FirstSenderSN = null, SensorType = PeripheralsType.SenderLightSensorPeripheral, SenderIndex = 0 },
-                new PeripheralsLocation { FirstSenderSN = "SN1", SensorType = PeripheralsType.SenderLightSensorPeripheral, SenderIndex = 1 },
-            };
-            var extend = new AutoBrightExtendData
-            {
-                CalcType = AutoBrightCalcType.AllAverage,
-                UseLightSensorList = sensors,
-                AutoBrightMappingList = new List<DisplayAutoBrightMapping>
-                {
-                    new DisplayAutoBrightMapping { EnvironmentBright = 100, DisplayBright = 20 },
-                    new DisplayAutoBrightMapping { EnvironmentBright = 300, DisplayBright = 60 },
-                }
-            };
-            var done = new AutoResetEvent(false);
-            EnvironmentBrightResult result = null;
-
-            new LightSensorAccessor(card, new Dictionary<string, string> { { "SN1", "COM1" } }, null)
-                .ReadEnvironmentBright(extend, (res, token) => { result = res; done.Set(); }, null);
-
-            Assert.True(done.WaitOne(10000));
-            Assert.Equal(2, result.AllSensorData.Count);
-            Assert.True(result.IsHaveOneOK);
-            Assert.Equal(200, result.EnvironmentBright);
         }
     }
 }

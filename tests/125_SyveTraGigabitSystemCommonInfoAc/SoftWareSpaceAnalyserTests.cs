@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using SyveTra.GigabitSystem.Common;
@@ -20,15 +19,9 @@ namespace Tests.CommonInfoAccessor
         [Fact]
         public void ScalingIsReadBackOnlyWhenItsChecksumHolds_AndACutPackageIsRefused()
         {
-            StandardLEDDisplayInfo screen = new StandardLEDDisplayInfo();
-            screen.SetScreenSbColsAndRows(1, 1);
-            screen[0, 0].Width = 64;
-            screen[0, 0].Height = 32;
-            screen.ScrAdjustParams.ScreenXScale = 3;
-            byte[] package;
-            Assert.True(SoftWareSpaceAnalyser.DviScreenInfoToArray(new GraphicsDVIPortInfo(), new List<ILEDDisplayInfo> { screen }, new List<SenderModulationInfo>(), out package));
-            // The scaling block follows the 54-byte header and the DVI and screen blocks; its first screen starts at 133.
-            int scaleOffset = 54 + BitConverter.ToInt32(package, 6) + BitConverter.ToInt32(package, 10) + 133;
+            // The package of 025's analyser test: the two analysers share the layout.
+            int scaleOffset;
+            byte[] package = Tests.HWConfigAccessor.SoftWareSpaceAnalyserTests.Package(out scaleOffset);
             List<ILEDDisplayInfo> screens;
 
             Assert.False(Parse(package.Take(scaleOffset).ToArray(), out screens));
