@@ -440,11 +440,8 @@ namespace Chip_ICND2069S_Pro.SupportFrequency
                 InitDclkClockItemSourse();
                 InitDclkPhaseItemSourse();
                 InitPartNumPerRefItemSourse();
-                InitPMNList();
             }
-            // On the first call this runs a second time, after DclkClock has been loaded. The
-            // earlier call inside the if block returns an empty list while DclkClock is still
-            // null.
+            // The ratio list depends on DclkClock, so it is built after DclkClock has been loaded.
             UpdateDclkClock();
             InitPMNList();
 

@@ -789,34 +789,7 @@ namespace SyveTra.GigabitSystem.LS9935Caculater
 
             _ls9935Data.RGBSQ = (int)rgbConfigValue;
 
-            double val0, val1, val2, val3;
-
-            //获取红色跳点
-            GetError((int)RGBJump.red, &val0, &val1, &val2, &val3);
-
-            // GetError returns the four values rotated relative to the field names. val3 is stored
-            // as JumpOne and val0 as JumpTwo. Every SetError call in this class uses the same
-            // rotation.
-            _ls9935Data.RedJumpOne = val3;
-            _ls9935Data.RedJumpTwo = val0;
-            _ls9935Data.RedCompsentionOne = val1;
-            _ls9935Data.RedJumpFour = val2;
-
-            //获取绿色跳点
-            GetError((int)RGBJump.green, &val0, &val1, &val2, &val3);
-
-            _ls9935Data.GreenJumpOne = val3;
-            _ls9935Data.GreenJumpTwo = val0;
-            _ls9935Data.GreenCompsentionOne = val1;
-            _ls9935Data.GreenJumpFour = val2;
-
-            //获取蓝色跳点
-            GetError((int)RGBJump.blue, &val0, &val1, &val2, &val3);
-
-            _ls9935Data.BlueJumpOne = val3;
-            _ls9935Data.BlueJumpTwo = val0;
-            _ls9935Data.BlueCompsentionOne = val1;
-            _ls9935Data.BlueJumpFour = val2;
+            ReadJumpPoints();
 
 
             GetMinPulse(&valGlobal);//最小脉冲宽度
@@ -2034,6 +2007,39 @@ namespace SyveTra.GigabitSystem.LS9935Caculater
         }
 
         /// <summary>
+        /// 读取红、绿、蓝跳点
+        /// </summary>
+        private unsafe void ReadJumpPoints()
+        {
+            double val0, val1, val2, val3;
+
+            //获取红色跳点
+            GetError((int)RGBJump.red, &val0, &val1, &val2, &val3);
+
+            // GetError returns the four values rotated relative to the field names. val3 is stored
+            // as JumpOne and val0 as JumpTwo. Every SetError call in this class uses the same
+            // rotation.
+            _ls9935Data.RedJumpOne = val3;
+            _ls9935Data.RedJumpTwo = val0;
+            _ls9935Data.RedCompsentionOne = val1;
+            _ls9935Data.RedJumpFour = val2;
+
+            //获取绿色跳点
+            GetError((int)RGBJump.green, &val0, &val1, &val2, &val3);
+            _ls9935Data.GreenJumpOne = val3;
+            _ls9935Data.GreenJumpTwo = val0;
+            _ls9935Data.GreenCompsentionOne = val1;
+            _ls9935Data.GreenJumpFour = val2;
+
+            //获取蓝色跳点
+            GetError((int)RGBJump.blue, &val0, &val1, &val2, &val3);
+            _ls9935Data.BlueJumpOne = val3;
+            _ls9935Data.BlueJumpTwo = val0;
+            _ls9935Data.BlueCompsentionOne = val1;
+            _ls9935Data.BlueJumpFour = val2;
+        }
+
+        /// <summary>
         /// 灰螺旋学习列表选项改变
         /// </summary>
         /// <param name="curGrayIndex">选择的值</param>
@@ -2071,28 +2077,7 @@ namespace SyveTra.GigabitSystem.LS9935Caculater
             GetBrightUtilization6619(&nValue);//亮度占比
             _ls9935Data.BrightnessEfficiency = nValue;
 
-            double val0, val1, val2, val3;
-
-            //红色跳点
-            GetError(0, &val0, &val1, &val2, &val3);
-            _ls9935Data.RedJumpOne = val3;
-            _ls9935Data.RedJumpTwo = val0;
-            _ls9935Data.RedCompsentionOne = val1;
-            _ls9935Data.RedJumpFour = val2;
-
-            //绿色跳点
-            GetError(1, &val0, &val1, &val2, &val3);
-            _ls9935Data.GreenJumpOne = val3;
-            _ls9935Data.GreenJumpTwo = val0;
-            _ls9935Data.GreenCompsentionOne = val1;
-            _ls9935Data.GreenJumpFour = val2;
-
-            //蓝色跳点
-            GetError(2, &val0, &val1, &val2, &val3);
-            _ls9935Data.BlueJumpOne = val3;
-            _ls9935Data.BlueJumpTwo = val0;
-            _ls9935Data.BlueCompsentionOne = val1;
-            _ls9935Data.BlueJumpFour = val2;
+            ReadJumpPoints();
 
             return nValueGlobal;
         }
@@ -2364,28 +2349,7 @@ namespace SyveTra.GigabitSystem.LS9935Caculater
             this._ls9935Data.OELoLevel = val;
             SetOELoLevel(val);
 
-            double val0, val1, val2, val3;
-
-            //获取红色跳点
-            GetError((int)RGBJump.red, &val0, &val1, &val2, &val3);
-            _ls9935Data.RedJumpOne = val3;
-            _ls9935Data.RedJumpTwo = val0;
-            _ls9935Data.RedCompsentionOne = val1;
-            _ls9935Data.RedJumpFour = val2;
-
-            //获取绿色跳点
-            GetError((int)RGBJump.green, &val0, &val1, &val2, &val3);
-            _ls9935Data.GreenJumpOne = val3;
-            _ls9935Data.GreenJumpTwo = val0;
-            _ls9935Data.GreenCompsentionOne = val1;
-            _ls9935Data.GreenJumpFour = val2;
-
-            //获取蓝色跳点
-            GetError((int)RGBJump.blue, &val0, &val1, &val2, &val3);
-            _ls9935Data.BlueJumpOne = val3;
-            _ls9935Data.BlueJumpTwo = val0;
-            _ls9935Data.BlueCompsentionOne = val1;
-            _ls9935Data.BlueJumpFour = val2;
+            ReadJumpPoints();
 
             //行输出时钟
             int nPhase;

@@ -162,7 +162,7 @@ namespace SyveTra.GigabitSystem.Files
                     strBuild.AppendLine(rest);
                 }
                 //以 <xxxxx"</xxxxx"> 这种方式形成的， 或者 以<xxxxx/>形成的
-                else if ((sorXml.Substring(startPos, 2) == "</") || (sorXml.Substring(endPos - 1, 2) == "/>") || rest.Contains("</"))
+                else if ((sorXml.Substring(endPos - 1, 2) == "/>") || rest.Contains("</"))
                 {
                     strBuild.Append("".PadRight(indentationCount * indentationLength));
                     strBuild.AppendLine(rest);

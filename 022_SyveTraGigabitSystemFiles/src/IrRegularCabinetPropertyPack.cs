@@ -201,15 +201,14 @@ namespace SyveTra.GigabitSystem.Files
             locationY = 0;
             // Split at the first '-' after the leading character, so either value may be negative.
             int sepIndex = strValue.Length > 1 ? strValue.IndexOf(Sep, 1) : -1;
-            string[] strInfo = sepIndex < 0 ? new string[] { strValue } : new string[] { strValue.Substring(0, sepIndex), strValue.Substring(sepIndex + 1) };
+            if (sepIndex < 0)
+            {
+                return false;
+            }
             try
             {
-                if (strInfo.Length != 2)
-                {
-                    return false;
-                }
-                locationX = int.Parse(strInfo[0]);
-                locationY = int.Parse(strInfo[1]);
+                locationX = int.Parse(strValue.Substring(0, sepIndex));
+                locationY = int.Parse(strValue.Substring(sepIndex + 1));
 
                 return true;
             }

@@ -196,12 +196,8 @@ namespace SyveTra.GigabitSystem.Files
                 int type = Convert.ToInt32(nodes[i].Name.Substring(4), 16);
                 if ((type) == (itemInfo.Tag))
                 {
-                    XmlNode next = nodes[i].NextSibling;
+                    // Load reads the file without its separator comments, so only the entry is removed.
                     root.RemoveChild(nodes[i]);
-                    if (next != null && next.NodeType == XmlNodeType.Comment)
-                    {
-                        root.RemoveChild(next);
-                    }
                     return Save();
                 }
             }

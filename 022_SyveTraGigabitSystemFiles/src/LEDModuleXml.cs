@@ -300,13 +300,8 @@ namespace SyveTra.GigabitSystem.Files
             {
                 if (Convert.ToUInt32(nodes[i].Name.Substring(4)) == item.TypeIndex)
                 {
-                    // Only the entry and the comment written after it, if present, are removed.
-                    XmlNode next = nodes[i].NextSibling;
+                    // Load reads the file without its separator comments, so only the entry is removed.
                     root.RemoveChild(nodes[i]);
-                    if (next != null && next.NodeType == XmlNodeType.Comment)
-                    {
-                        root.RemoveChild(next);
-                    }
                     return Save();
                 }
             }

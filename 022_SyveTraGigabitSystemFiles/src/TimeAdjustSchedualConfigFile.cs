@@ -290,13 +290,8 @@ namespace SyveTra.GigabitSystem.Files
             {
                 if (Convert.ToInt32(schedual[i].Name.Substring(8), 16) == item.Index)
                 {
-                    // Only the entry and the comment written after it, if present, are removed.
-                    XmlNode next = schedual[i].NextSibling;
+                    // Load reads the file without its separator comments, so only the entry is removed.
                     rootNode.RemoveChild(schedual[i]);
-                    if (next != null && next.NodeType == XmlNodeType.Comment)
-                    {
-                        rootNode.RemoveChild(next);
-                    }
                     return Save();
                 }
             }

@@ -356,8 +356,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             //发送各个指定端口配置数据
             for (int i = 0; i < (isFullScreenSelected ? screenPortAddrInfo.Count : 1); i++)
             {
-                List<ScreenPortAddrInfo> screenPortAddrList = 
-                    isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Value : null;
+                var portEntry = isFullScreenSelected ? screenPortAddrInfo.ElementAt(i) : new KeyValuePair<string, List<ScreenPortAddrInfo>>(selectedPortName, null);
+                List<ScreenPortAddrInfo> screenPortAddrList = portEntry.Value;
                 // Full-screen mode walks each port's address list; area mode walks selectAreaList
                 // once. With every list empty nothing is sent, and the poll still targets sender
                 // 0, port 0, channel 0.
@@ -374,7 +374,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     // MaxConnectIndex, because the data itself went to the broadcast address.
                     if (islastIndex && i == (isFullScreenSelected ? screenPortAddrInfo.Count : 1) - 1)
                     {
-                        sendPortName = isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Key : selectedPortName;
+                        sendPortName = portEntry.Key;
                         sendSenderIndex = isFullScreenSelected ? screenPortAddrList[j].SenderIndex : selectAreaList[j].ScanBoardInfo.SenderIndex;
                         sendPortIndex = isFullScreenSelected ? screenPortAddrList[j].PortIndex : selectAreaList[j].ScanBoardInfo.PortIndex;
                         sendChannel = isFullScreenSelected ? (ushort)screenPortAddrList[j].MaxConnectIndex : selectAreaList[j].ScanBoardInfo.ConnectIndex;
@@ -384,7 +384,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     {
                         return new ResultData { ReplyPackageResult = (ReplyPackageResult)(-1), ResultMsg = "sendFunc为空！" };
                     }
-                    if (!sendFunc(serverProxy, isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Key : selectedPortName,
+                    if (!sendFunc(serverProxy, portEntry.Key,
                         isFullScreenSelected ? screenPortAddrList[j].SenderIndex : selectAreaList[j].ScanBoardInfo.SenderIndex,
                         isFullScreenSelected ? screenPortAddrList[j].PortIndex : selectAreaList[j].ScanBoardInfo.PortIndex,
                         isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[j].ScanBoardInfo.ConnectIndex,
@@ -518,8 +518,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 //发送各个指定端口配置数据
                 for (int i = 0; i < (isFullScreenSelected ? screenPortAddrInfo.Count : 1); i++)
                 {
-                    List<ScreenPortAddrInfo> screenPortAddrList =
-                        isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Value : null;
+                    var portEntry = isFullScreenSelected ? screenPortAddrInfo.ElementAt(i) : new KeyValuePair<string, List<ScreenPortAddrInfo>>(selectedPortName, null);
+                    List<ScreenPortAddrInfo> screenPortAddrList = portEntry.Value;
                     var lastIndex = isFullScreenSelected ? screenPortAddrList.Count : selectAreaList.Count;
                     //发送指定端口屏号对应的数据
                     for (int j = 0; j < lastIndex; j++)
@@ -527,7 +527,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         bool islastIndex = j == lastIndex - 1;
                         if (islastIndex && i == (isFullScreenSelected ? screenPortAddrInfo.Count : 1) - 1)
                         {
-                            sendPortName = isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Key : selectedPortName;
+                            sendPortName = portEntry.Key;
                             sendSenderIndex = isFullScreenSelected ? screenPortAddrList[j].SenderIndex : selectAreaList[j].ScanBoardInfo.SenderIndex;
                             sendPortIndex = isFullScreenSelected ? screenPortAddrList[j].PortIndex : selectAreaList[j].ScanBoardInfo.PortIndex;
                             sendChannel = isFullScreenSelected ? (ushort)screenPortAddrList[j].MaxConnectIndex : selectAreaList[j].ScanBoardInfo.ConnectIndex;
@@ -538,7 +538,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                         {
                             return;
                         }
-                        if (!sendFuncList[indexSend](serverProxy, isFullScreenSelected ? screenPortAddrInfo.ElementAt(i).Key : selectedPortName,
+                        if (!sendFuncList[indexSend](serverProxy, portEntry.Key,
                             isFullScreenSelected ? screenPortAddrList[j].SenderIndex : selectAreaList[j].ScanBoardInfo.SenderIndex,
                             isFullScreenSelected ? screenPortAddrList[j].PortIndex : selectAreaList[j].ScanBoardInfo.PortIndex,
                             isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[j].ScanBoardInfo.ConnectIndex,

@@ -333,14 +333,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         }
 
         /// <summary>
-        /// Only irregular cabinets are recalculated. A null or regular property returns untouched,
-        /// and no table file is written for it.
+        /// Only irregular cabinets are recalculated. A null or regular property returns untouched
+        /// with true, and no table file is written for it. Returns false when the table file
+        /// could not be written.
         /// </summary>
-        private void RecaculateScannerParam(ref ScanBoardProperty scanBoardProp)
+        private bool RecaculateScannerParam(ScanBoardProperty scanBoardProp)
         {
             if (scanBoardProp == null || scanBoardProp.IsIrRegular == false)
             { 
-                return;
+                return true;
             }
 
             // Incomplete L and T cabinets get their point table from the common cabinet builder.
@@ -375,17 +376,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
 
-            // Writes the rebuilt table to the temporary run-line file. If the write fails the
-            // property is set to null so that SendScannerParam stops instead of sending the file.
-            if (!SavePointTableDataToFile(scanBoardProp))
-            {
-                scanBoardProp = null;
-            }
+            // Writes the rebuilt table to the temporary run-line file. A failed write returns false
+            // so that SendScannerParam stops instead of sending the file.
+            return SavePointTableDataToFile(scanBoardProp);
         }
 
         /// <summary>
-        /// Returns false for regular cabinets or when the write fails. The caller sets the
-        /// property to null when the write fails.
+        /// Returns false for regular cabinets or when the write fails. The caller stops the send
+        /// when the write fails.
         /// </summary>
         private bool SavePointTableDataToFile(ScanBoardProperty scanBoardProp)
         {
@@ -432,9 +430,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
 
             // Must run before the IsIrRegular branch so that the point table and the temp file
             // match this card before they are sent.
-            RecaculateScannerParam(ref scanBoardProp);
-
-            if (scanBoardProp == null)
+            if (!RecaculateScannerParam(scanBoardProp))
             {
                 OutputTraceInfo("写接收卡线表失败！");
                 SetScannerDataResult(new SetScannerResultEventArgs { Result = SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scannerInfo });
@@ -669,91 +665,29 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         {
             if (isNeedPollingScanner)
             {
+                // A failed poll reports the failure matching the polled operation.
+                Action<PollingResult> report = pollingRes =>
+                {
+                    bool succeed = pollingRes == PollingResult.Success;
+                    SetScannerDataResult(new SetScannerResultEventArgs
+                    {
+                        Result = succeed ? res : PollFail(res),
+                        ScannerInfo = scanner,
+                        IsPollingScannerParamSucceed = succeed
+                    });
+                };
                 // A null token or a broadcast target cannot be polled individually, so every card
                 // on the selected port is polled instead.
                 if (scanner == null || scanner.IsBroadcast)
                 {
-                    this._pollingScannerParam.CheckOneComScannerState(this.SelectedPortName, 500, 20)
-                        .Then(pollingRes =>
-                        {
-                            if (pollingRes == PollingResult.Success)
-                            {
-                                SetScannerDataResult(new SetScannerResultEventArgs
-                                {
-                                    Result = res,
-                                    ScannerInfo = scanner,
-                                    IsPollingScannerParamSucceed = true
-                                });
-                            }
-                            else
-                            {
-                                // A polling failure after a slave store is reported as a store
-                                // failure. Master store and reload report their own failure; every
-                                // other polling failure is reported as WriteSdramData_Fail.
-                                if (res == SetScannerResultType.Slave_SdramToFlash_Success)
-                                {
-                                    SetScannerDataResult(new SetScannerResultEventArgs
-                                    {
-                                        Result = SetScannerResultType.Slave_SdramToFlash_Fail,
-                                        ScannerInfo = scanner,
-                                        IsPollingScannerParamSucceed = false
-                                    });
-                                }
-                                else
-                                {
-                                    SetScannerDataResult(new SetScannerResultEventArgs
-                                    {
-                                        Result = res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
-                                            : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
-                                            : SetScannerResultType.WriteSdramData_Fail,
-                                        ScannerInfo = scanner,
-                                        IsPollingScannerParamSucceed = false
-                                    });
-                                }
-                            }
-                        });
+                    this._pollingScannerParam.CheckOneComScannerState(this.SelectedPortName, 500, 20).Then(report);
                 }
                 else
                 {
                     // Polls the single addressed card on SelectedPortName, not on
                     // scanner.PortName. The arguments are 500 and 20, the same as in the port-wide
                     // check.
-                    this._pollingScannerParam.CheckOneScannerState(this.SelectedPortName, scanner, 500, 20)
-                        .Then(pollingRes =>
-                        {
-                            if (pollingRes == PollingResult.Success)
-                            {
-                                SetScannerDataResult(new SetScannerResultEventArgs
-                                {
-                                    Result = res,
-                                    ScannerInfo = scanner,
-                                    IsPollingScannerParamSucceed = true
-                                });
-                            }
-                            else
-                            {
-                                if (res == SetScannerResultType.Slave_SdramToFlash_Success)
-                                {
-                                    SetScannerDataResult(new SetScannerResultEventArgs
-                                    {
-                                        Result = SetScannerResultType.Slave_SdramToFlash_Fail,
-                                        ScannerInfo = scanner,
-                                        IsPollingScannerParamSucceed = false
-                                    });
-                                }
-                                else
-                                {
-                                    SetScannerDataResult(new SetScannerResultEventArgs
-                                    {
-                                        Result = res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
-                                            : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
-                                            : SetScannerResultType.WriteSdramData_Fail,
-                                        ScannerInfo = scanner,
-                                        IsPollingScannerParamSucceed = false
-                                    });
-                                }
-                            }
-                        });
+                    this._pollingScannerParam.CheckOneScannerState(this.SelectedPortName, scanner, 500, 20).Then(report);
                 }
             }
             else
@@ -765,6 +699,19 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     IsPollingScannerParamSucceed = isNeedPollingScanner
                 });
             }
+        }
+
+        /// <summary>
+        /// Maps a polled result to the failure reported when its poll fails: a slave store, master
+        /// store and master reload report their own failure, every other operation reports
+        /// WriteSdramData_Fail.
+        /// </summary>
+        private static SetScannerResultType PollFail(SetScannerResultType res)
+        {
+            return res == SetScannerResultType.Slave_SdramToFlash_Success ? SetScannerResultType.Slave_SdramToFlash_Fail
+                : res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
+                : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
+                : SetScannerResultType.WriteSdramData_Fail;
         }
 
         private void DealWithFailureEvents(string tag, ScannerInfo scanner)

@@ -260,8 +260,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             // For irregular cabinets this rebuilds PointTableData and rewrites the run-line file
             // checked below.
-            RecaculateScannerParam(ref scanBoardProp);
-            if (scanBoardProp == null)
+            if (!RecaculateScannerParam(scanBoardProp))
             {
                 OutputTraceInfo("写接收卡线表失败！");
                 SetScannerResultEventArgs args = new SetScannerResultEventArgs() { Result = SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scannerInfo };
@@ -429,13 +428,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         }
         /// <summary>
         /// Only irregular cabinets are changed. The property object itself is modified, so the
-        /// caller's instance gets the new PointTableData.
+        /// caller's instance gets the new PointTableData. Returns false only when the rebuilt
+        /// table could not be written to the run-line file.
         /// </summary>
-        private void RecaculateScannerParam(ref ScanBoardProperty scanBoardProp)
+        private bool RecaculateScannerParam(ScanBoardProperty scanBoardProp)
         {
             if (scanBoardProp == null || !scanBoardProp.IsIrRegular)
             {
-                return;
+                return true;
             }
             if (scanBoardProp.CommonIrCabinetMode == CommonIrCabinetType.CommonIrCabinet3 || scanBoardProp.CommonIrCabinetMode == CommonIrCabinetType.CommonIrCabinet4)
             {
@@ -469,12 +469,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 scanBoardProp.PointTableData = scanBoardProp.IrCabinetProp.GetPointTable(irRegularCabinetPointTableProperty, scanBoardProp.IsSupportLowLatencyPointTable, false);
                 scanBoardProp.IrCabinetProp.RestoreModuleList(backupModuleList);
             }
-            // If the write fails, the property is set to null so that SendScannerParam stops
-            // instead of sending a file left from an earlier run.
-            if (!SavePointTableDataToFile(scanBoardProp))
-            {
-                scanBoardProp = null;
-            }
+            // A failed write returns false so that SendScannerParam stops instead of sending a
+            // file left from an earlier run.
+            return SavePointTableDataToFile(scanBoardProp);
         }
 
         /// <summary>
@@ -587,62 +584,22 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 {
                     pollingTimes = 60;
                 }
+                // A failed poll reports the failure matching the polled operation.
+                Action<PollingResult> report = pollingRes =>
+                {
+                    bool succeed = pollingRes == PollingResult.Success;
+                    SetScannerResultEventArgs args = new SetScannerResultEventArgs() { Result = succeed ? res : PollFail(res), ScannerInfo = scanner, IsPollingScannerParamSucceed = succeed };
+                    SetScannerDataResult(args);
+                };
                 // Broadcast targets are polled for the whole port, and single cards are polled by
                 // their own address.
                 if (scanner == null || scanner.IsBroadcast)
                 {
-                    _pollingScannerParam.CheckOneComScannerState(scanner.PortName, 500, pollingTimes).Then(pollingRes =>
-                    {
-                        if (pollingRes == PollingResult.Success)
-                        {
-                            SetScannerResultEventArgs args = new SetScannerResultEventArgs() { Result = res, ScannerInfo = scanner, IsPollingScannerParamSucceed = true };
-                            SetScannerDataResult(args);
-                        }
-                        else
-                        {
-                            // Polling failure maps to Slave_SdramToFlash_Fail for the slave save.
-                            // Master save and restore report their own failure; every other polled
-                            // operation reports WriteSdramData_Fail.
-                            if (res == SetScannerResultType.Slave_SdramToFlash_Success)
-                            {
-                                SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = SetScannerResultType.Slave_SdramToFlash_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
-                                SetScannerDataResult(args1);
-                            }
-                            else
-                            {
-                                SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
-                                    : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
-                                    : SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
-                                SetScannerDataResult(args1);
-                            }
-                        }
-                    });
+                    _pollingScannerParam.CheckOneComScannerState(scanner.PortName, 500, pollingTimes).Then(report);
                 }
                 else
                 {
-                    _pollingScannerParam.CheckOneScannerState(scanner.PortName, scanner, 500, pollingTimes).Then(pollingRes =>
-                    {
-                        if (pollingRes == PollingResult.Success)
-                        {
-                            SetScannerResultEventArgs args = new SetScannerResultEventArgs() { Result = res, ScannerInfo = scanner, IsPollingScannerParamSucceed = true };
-                            SetScannerDataResult(args);
-                        }
-                        else
-                        {
-                            if (res == SetScannerResultType.Slave_SdramToFlash_Success)
-                            {
-                                SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = SetScannerResultType.Slave_SdramToFlash_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
-                                SetScannerDataResult(args1);
-                            }
-                            else
-                            {
-                                SetScannerResultEventArgs args1 = new SetScannerResultEventArgs() { Result = res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
-                                    : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
-                                    : SetScannerResultType.WriteSdramData_Fail, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
-                                SetScannerDataResult(args1);
-                            }
-                        }
-                    });
+                    _pollingScannerParam.CheckOneScannerState(scanner.PortName, scanner, 500, pollingTimes).Then(report);
                 }
             }
             else
@@ -651,6 +608,18 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 SetScannerResultEventArgs args = new SetScannerResultEventArgs() { Result = res, ScannerInfo = scanner, IsPollingScannerParamSucceed = false };
                 SetScannerDataResult(args);
             }
+        }
+        /// <summary>
+        /// Maps a polled result to the failure reported when its poll fails: the slave save,
+        /// master save and master restore report their own failure, every other operation
+        /// reports WriteSdramData_Fail.
+        /// </summary>
+        private static SetScannerResultType PollFail(SetScannerResultType res)
+        {
+            return res == SetScannerResultType.Slave_SdramToFlash_Success ? SetScannerResultType.Slave_SdramToFlash_Fail
+                : res == SetScannerResultType.Master_SdramToFlash_Success ? SetScannerResultType.Master_SdramToFlash_Fail
+                : res == SetScannerResultType.Master_FlashToSdram_Success ? SetScannerResultType.Master_FlashToSdram_Fail
+                : SetScannerResultType.WriteSdramData_Fail;
         }
         /// <summary>
         /// Unknown tags, such as those of the intermediate cabinet requests, report None.

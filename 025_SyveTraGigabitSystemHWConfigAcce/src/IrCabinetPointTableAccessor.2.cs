@@ -142,19 +142,17 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             byte[] dataSetBuff1 = ScannerPropertyDataProcess.Instance.GetIrData(ref _scanBdProperty);
           
             // A null buffer or one larger than 4096 bytes is skipped. If that happens on the last
-            // position, WriteFileError is reported through the callback.
+            // position, or the send fails there, WriteFileError is reported through the callback.
+            bool sent = false;
             if (dataSetBuff1 != null && dataSetBuff1.Length <= 4096)
             {
                 PackageRequestWriteData pack = TGProtocolParser.SetScannerIrCabientCfg(
                     _selectedPortName, senderAddr, portAddr, scanBdAddr,
                     CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, tag, false, dataSetBuff1,
                     null, OnWriteCompleteRequest);
-                if (!SendRequestWritePack(pack, 0) && isLastOne)
-                {
-                    InvokeCallBack(WriteConfigRes.WriteFileError);
-                }
+                sent = SendRequestWritePack(pack, 0);
             }
-            else if (isLastOne)
+            if (!sent && isLastOne)
             {
                 InvokeCallBack(WriteConfigRes.WriteFileError);
             }

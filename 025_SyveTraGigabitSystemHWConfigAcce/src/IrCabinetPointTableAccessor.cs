@@ -109,26 +109,22 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 tag = BoardRunLineTableTagComplate;
             }
             byte[] irData = ScannerPropertyDataProcess.Instance.GetIrData(ref _scanBdProperty);
+            bool sent = false;
             if (irData != null)
             {
                 // The limit is 16*256 = 4096 bytes. Above it, nothing is sent for this position.
                 if (irData.Length > 4096)
                 {
                     System.Diagnostics.Debug.Assert(false, "irData.Length > 4096,应设置为16*256 = 4096");
-                    if (isLastOne)
-                    {
-                        InvokeCallBack(WriteConfigRes.WriteFileError);
-                    }
-                    return;
                 }
-
-                PackageRequestWriteData runlineIrConfigPack = TGProtocolParser.SetScannerIrCabientCfg(_selectedPortName, senderAddr, portAddr, scanBdAddr, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, tag, false, irData, null, OnWriteCompleteRequest);
-                if (!SendRequestWritePack(runlineIrConfigPack, 0) && isLastOne)
+                else
                 {
-                    InvokeCallBack(WriteConfigRes.WriteFileError);
+                    PackageRequestWriteData runlineIrConfigPack = TGProtocolParser.SetScannerIrCabientCfg(_selectedPortName, senderAddr, portAddr, scanBdAddr, CommandTimeOut.SENDER_SIMPLYFILE_TIMEOUT, tag, false, irData, null, OnWriteCompleteRequest);
+                    sent = SendRequestWritePack(runlineIrConfigPack, 0);
                 }
             }
-            else if (isLastOne)
+            // IR data that is missing, too large or not sent on the last position is reported here.
+            if (!sent && isLastOne)
             {
                 InvokeCallBack(WriteConfigRes.WriteFileError);
             }

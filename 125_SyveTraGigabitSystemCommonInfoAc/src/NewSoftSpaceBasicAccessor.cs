@@ -801,17 +801,14 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
                         fixed (byte* pDecompressProps = &decompressProps[0])
                         {
                             re0 = LzmaUncompress(pDestData, ref destLen, pSrcData, ref srcLen, pDecompressProps, 5);
-                            if (re0 != 0)
-                            {
-                                string strErr = "数据 srcDataPtr:" + byteArrayToHexString(srcData);
-                                SystemLogCtrl.Error(strErr);
-                            }
                         }
                     }
                 }
             }
             if (re0 != 0)
             {
+                string strErr = "数据 srcDataPtr:" + byteArrayToHexString(srcData);
+                SystemLogCtrl.Error(strErr);
                 _fileList[readParam.CurReadFileIndex].Data = null;
                 NotifyReadResult(new CommonInfoCompeleteArgs(CommonInfoCompeleteResult.ParseFileFaild), readParam.Callback);
                 return;

@@ -145,15 +145,11 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
 
             // Exchange stores 0 and returns the old value, so only the caller that sees 1 goes on.
             // OnLoadComplete puts 1 back, so every path of a started load has to end in
-            // OnLoadComplete, or later calls keep returning Busy.
+            // OnLoadComplete (an unsupported device frees it at once), or later calls keep
+            // returning Busy.
             if (Interlocked.Exchange(ref _readOnceMetux, 0) != 1)
             {
                 return HWSoftwareSpaceRes.Busy;
-            }
-
-            if (_serverProxy == null)
-            {
-                return HWSoftwareSpaceRes.NoServerObject;
             }
 
             _loadCompleteCallBack = callBack; // 读取屏体信息完毕后回调的函数

@@ -247,10 +247,11 @@ namespace SyveTra.GigabitSystem.UI
                 string rCom = selectedPortName;
                 for (int j = 0; j < screenPortInfos.Count; j++)
                 {
-                    // ElementAt on the dictionary's Values follows its current enumeration order.
+                    // ElementAt on the dictionary follows its current enumeration order.
                     // Sending and choosing the last target both depend on this order staying the
                     // same during the loop.
-                    List<ScreenPortAddrInfo> portInfoList = screenPortInfos.Values.ElementAt(j);
+                    var portEntry = screenPortInfos.ElementAt(j);
+                    List<ScreenPortAddrInfo> portInfoList = portEntry.Value;
                     for (int i = 0, count = portInfoList.Count; i < count; i++)
                     {
                         bool isLast = i == (count - 1);
@@ -260,7 +261,7 @@ namespace SyveTra.GigabitSystem.UI
                         bool alias = isLast && j == screenPortInfos.Count - 1;
                         if (alias)
                         {
-                            rCom = screenPortInfos.ElementAt(j).Key;
+                            rCom = portEntry.Key;
                             rSender = portInfoList[i].SenderIndex;
                             rPort = portInfoList[i].PortIndex;
                             // MaxConnectIndex is polled here, not the broadcast address, because a
@@ -274,7 +275,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             return;
                         }
-                        if (!sendFunc(serverProxy, screenPortInfos.ElementAt(j).Key, portInfoList[i].SenderIndex,
+                        if (!sendFunc(serverProxy, portEntry.Key, portInfoList[i].SenderIndex,
                             portInfoList[i].PortIndex,
                             Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                             isLast, exArgs))
@@ -365,11 +366,7 @@ namespace SyveTra.GigabitSystem.UI
                 // Success is reported both after a passed poll and when no promise was returned.
                 resultAction(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
 
-            }).ContinueWith(t =>
-            {
-                SystemLogCtrl.Error(t.Exception.ToString());
-                resultAction(new ResultData { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
-            }, TaskContinuationOptions.OnlyOnFaulted);
+            }).ContinueWith(t => resultAction(SendFaultResult(t, tipStr)), TaskContinuationOptions.OnlyOnFaulted);
 
         }
 
@@ -411,14 +408,15 @@ namespace SyveTra.GigabitSystem.UI
                     // every target.
                     for (int j = 0; j < (isFullScreenSelected ? screenPortInfos.Count : 1); j++)//全屏时
                     {
-                        List<ScreenPortAddrInfo> portInfoList = isFullScreenSelected ? screenPortInfos.Values.ElementAt(j) : null;
+                        var portEntry = isFullScreenSelected ? screenPortInfos.ElementAt(j) : new KeyValuePair<string, List<ScreenPortAddrInfo>>(selectedPortName, null);
+                        List<ScreenPortAddrInfo> portInfoList = portEntry.Value;
                         for (int i = 0, count = isFullScreenSelected ? portInfoList.Count : selectAreaList.Count; i < count; i++)
                         {
                             bool isLast = i == (count - 1);
                             bool alias = isLast && j == (isFullScreenSelected ? screenPortInfos.Count : 1) - 1;
                             if (alias)
                             {
-                                rCom = isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName;
+                                rCom = portEntry.Key;
                                 rSender = isFullScreenSelected ? portInfoList[i].SenderIndex : selectAreaList[i].ScanBoardInfo.SenderIndex;
                                 rPort = isFullScreenSelected ? portInfoList[i].PortIndex : selectAreaList[i].ScanBoardInfo.PortIndex;
                                 rScanner = isFullScreenSelected ? (ushort)portInfoList[i].MaxConnectIndex : selectAreaList[i].ScanBoardInfo.ConnectIndex;
@@ -430,7 +428,7 @@ namespace SyveTra.GigabitSystem.UI
                                 resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.ParameterError, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
                                 return;
                             }
-                            if (!sendFuncList[k](serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(j).Key : selectedPortName, (isFullScreenSelected ? portInfoList[i].SenderIndex : selectAreaList[i].ScanBoardInfo.SenderIndex),
+                            if (!sendFuncList[k](serverProxy, portEntry.Key, (isFullScreenSelected ? portInfoList[i].SenderIndex : selectAreaList[i].ScanBoardInfo.SenderIndex),
                                 (isFullScreenSelected ? portInfoList[i].PortIndex : selectAreaList[i].ScanBoardInfo.PortIndex),
                                 isFullScreenSelected ? Common.SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[i].ScanBoardInfo.ConnectIndex, isLast, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[k] : null))
                             {
@@ -508,11 +506,7 @@ namespace SyveTra.GigabitSystem.UI
                     #endregion
                 }
                 resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！" });
-            }).ContinueWith(t =>
-            {
-                SystemLogCtrl.Error(t.Exception.ToString());
-                resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
-            }, TaskContinuationOptions.OnlyOnFaulted);
+            }).ContinueWith(t => resultActions(SendFaultResult(t, tipStr)), TaskContinuationOptions.OnlyOnFaulted);
 
         }
         /// <summary>
@@ -678,11 +672,8 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }).ContinueWith(t =>
             {
-                SystemLogCtrl.Error(t.Exception.ToString());
-                if (resultActions != null)
-                {
-                    resultActions(new ResultData { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
-                }
+                ResultData fault = SendFaultResult(t, tipStr);
+                resultActions?.Invoke(fault);
             }, TaskContinuationOptions.OnlyOnFaulted);
 
         }

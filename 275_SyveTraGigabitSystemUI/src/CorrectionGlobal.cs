@@ -275,6 +275,15 @@ namespace SyveTra.GigabitSystem.UI
         #region 情景模式
 
         /// <summary>
+        /// Logs the exception of a faulted send task and returns the ExceptionIn result reported for it.
+        /// </summary>
+        private static ResultData SendFaultResult(Task t, string tipStr)
+        {
+            SystemLogCtrl.Error(t.Exception.ToString());
+            return new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" };
+        }
+
+        /// <summary>
         /// 情景模式下通用保存处理
         /// </summary>
         /// <param name="serverProxy"></param>
@@ -441,11 +450,7 @@ namespace SyveTra.GigabitSystem.UI
                       ReplyPackageResult.Success,
                     ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Success") + "！"
                 });
-            }).ContinueWith(t =>
-            {
-                SystemLogCtrl.Error(t.Exception.ToString());
-                resultAction(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
-            }, TaskContinuationOptions.OnlyOnFaulted);
+            }).ContinueWith(t => resultAction(SendFaultResult(t, tipStr)), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -749,11 +754,8 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }).ContinueWith(t =>
             {
-                SystemLogCtrl.Error(t.Exception.ToString());
-                if (resultActions != null)
-                {
-                    resultActions(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + Frm_CorrectionConfig.GetLanguageInfo("Failure") + "！" });
-                }
+                ResultData fault = SendFaultResult(t, tipStr);
+                resultActions?.Invoke(fault);
             }, TaskContinuationOptions.OnlyOnFaulted);
         }
 

@@ -874,9 +874,10 @@ namespace Chip_MBI5762A_ND_Pro.SupportFrequency
             _receiverCard.ConstData.CapabilityParam.SubFields = (uint)PartNumPerRef;
 
             // log2 of 1, 2, 4 or 8 gives 0..3, which fits the two bits 3..2 written below.
-            var value = (byte)Math.Log(PartNumPerRef, 2);
+            var log2 = Math.Log(PartNumPerRef, 2);
+            var value = (byte)log2;
 
-            var DR = Math.Log(PartNumPerRef, 2) - 4;
+            var DR = log2 - 4;
 
             var exp = Math.Pow(2, DR);
 

@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The array is replaced whenever the target is a different object from this one, so after a
             // copy the target always owns a fresh 34-element array and never shares storage with
             // the source.
-            if (null == instance.RegisterArray || !object.ReferenceEquals(instance, this))
+            if (!object.ReferenceEquals(instance, this))
             {
                 instance.RegisterArray = new ushort[REG_LENGTH];
             }

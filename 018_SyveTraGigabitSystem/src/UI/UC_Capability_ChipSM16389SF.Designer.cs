@@ -669,7 +669,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 FrequencyCoefficient = comboBox_FrequencyCoefficient.SelectedIndex;
             }
-            if (FrequencyCoefficient == 24 || checkBox_FrequencyCoefficient.Checked)
+            if (checkBox_FrequencyCoefficient.Checked)
             {
                 return;
             }

@@ -271,11 +271,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 setResult = SetScannerResultType.Master_SdramToFlash_Success;
             }
-            else if (tag == ScanerMaster_FlashToSdramTag)
-            {
-                setResult = SetScannerResultType.Master_FlashToSdram_Success;
-            }
-            else if (tag == "RecalculateParamsMaster")
+            else if (tag == ScanerMaster_FlashToSdramTag || tag == "RecalculateParamsMaster")
             {
                 setResult = SetScannerResultType.Master_FlashToSdram_Success;
             }
@@ -305,11 +301,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 setResult = SetScannerResultType.Master_SdramToFlash_Fail;
             }
-            else if (tag == ScanerMaster_FlashToSdramTag)
-            {
-                setResult = SetScannerResultType.Master_FlashToSdram_Fail;
-            }
-            else if (tag == "RecalculateParamsMaster")
+            else if (tag == ScanerMaster_FlashToSdramTag || tag == "RecalculateParamsMaster")
             {
                 setResult = SetScannerResultType.Master_FlashToSdram_Fail;
             }

@@ -219,11 +219,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 val = SetScannerResultType.Master_SdramToFlash_Success;
             }
-            else if (tag == ScanerMaster_FlashToSdramTag)
-            {
-                val = SetScannerResultType.Master_FlashToSdram_Success;
-            }
-            else if (tag == "RecalculateParamsMaster")
+            else if (tag == ScanerMaster_FlashToSdramTag || tag == "RecalculateParamsMaster")
             {
                 val = SetScannerResultType.Master_FlashToSdram_Success;
             }
@@ -253,11 +249,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 val = SetScannerResultType.Master_SdramToFlash_Fail;
             }
-            else if (tag == ScanerMaster_FlashToSdramTag)
-            {
-                val = SetScannerResultType.Master_FlashToSdram_Fail;
-            }
-            else if (tag == "RecalculateParamsMaster")
+            else if (tag == ScanerMaster_FlashToSdramTag || tag == "RecalculateParamsMaster")
             {
                 val = SetScannerResultType.Master_FlashToSdram_Fail;
             }

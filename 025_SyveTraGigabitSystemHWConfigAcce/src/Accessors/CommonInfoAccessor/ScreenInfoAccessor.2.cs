@@ -96,8 +96,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             int modelId = GetPortModulelID(_serverProxy, _selectedPortName);          
             if (CustomTransform.IsSystemController(modelId))//系统卡
             {
-                if (_serverProxy == null)
-                    return HWSoftwareSpaceRes.NoServerObject;
                 _curSender = 0;
 
                 //读取数据
@@ -120,9 +118,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             }
             else if (_modelId == NSCardType.NS_TV_CARD.GetHashCode())        // TVCard
             {
-                if (_serverProxy == null)
-                    return HWSoftwareSpaceRes.NoServerObject;
-
                 // A fresh TV card screen is built for each load. ReadTVCardScanbordInfo adds one
                 // region per card, and the later reads write into the region at the index of the
                 // card's address.

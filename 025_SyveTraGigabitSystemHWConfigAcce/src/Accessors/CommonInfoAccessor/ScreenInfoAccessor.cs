@@ -103,11 +103,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 return HWSoftwareSpaceRes.Busy;
             }
 
-            if (_serverProxy == null)
-            {
-                return HWSoftwareSpaceRes.NoServerObject;
-            }
-
             _loadCompleteCallBack = callBack;
 
             _displayInfoList = new List<ILEDDisplayInfo>();

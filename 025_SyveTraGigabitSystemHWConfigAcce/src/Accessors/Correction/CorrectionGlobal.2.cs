@@ -265,6 +265,14 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
             }
         }
 
+        /// <summary>
+        /// Logs the exception of a faulted send task and returns the ExceptionIn result reported for it.
+        /// </summary>
+        private static ResultData SendFaultResult(Task t, string tipStr)
+        {
+            Log.LogException(t.Exception);
+            return new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + "失败！" };
+        }
 
         /// <summary>
         /// 校正公共下载函数
@@ -299,7 +307,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 //开线程发送数据                         
                 for (int i = 0; i < ((isFullScreenSelected) ? screenPortInfos.Count : 1); i++)
                 {
-                    List<ScreenPortAddrInfo> screenPortInfo = isFullScreenSelected ? screenPortInfos.Values.ElementAt(i) : null;
+                    var portEntry = isFullScreenSelected ? screenPortInfos.ElementAt(i) : new KeyValuePair<string, List<ScreenPortAddrInfo>>(selectedPortName, null);
+                    List<ScreenPortAddrInfo> screenPortInfo = portEntry.Value;
                     // j is the number of targets in this pass and k walks them; j is fixed when
                     // the loop starts.
                     for (int j = (isFullScreenSelected) ? screenPortInfo.Count : selectAreaList.Count, k = 0; k < j; k++)
@@ -311,7 +320,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                         bool isLast = (isFinal && i == ((isFullScreenSelected) ? screenPortInfos.Count : 1) - 1);
                         if (isLast)
                         {
-                            sendPortName = isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName;
+                            sendPortName = portEntry.Key;
                             senderIndex = isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex;
                             portIndex = isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex;
                             // In full-screen mode the poll address is the port's highest connect
@@ -328,7 +337,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 
                         // Full screen writes to the scan-board broadcast address of each sender
                         // and port; a selection writes to each board's own connect index.
-                        bool bRes = sendFunc.Invoke(serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isFinal, exArgs);
+                        bool bRes = sendFunc.Invoke(serverProxy, portEntry.Key, isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isFinal, exArgs);
                         // The first failed send stops the whole run; boards already written keep
                         // the new data.
                         if (!bRes)
@@ -398,11 +407,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 }
                 // Reached after a successful poll or when no poll promise was made.
                 resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.Success, ResultMsg = tipStr + "成功！" });
-            }).ContinueWith(t =>
-            {
-                Log.LogException(t.Exception);
-                resultAction.Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + "失败！" });
-            }, TaskContinuationOptions.OnlyOnFaulted);
+            }).ContinueWith(t => resultAction.Invoke(SendFaultResult(t, tipStr)), TaskContinuationOptions.OnlyOnFaulted);
         }
        
 
@@ -444,14 +449,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 
                     for (int i = 0; i < ((isFullScreenSelected) ? screenPortInfos.Count : 1); i++)
                     {
-                        List<ScreenPortAddrInfo> screenPortInfo = isFullScreenSelected ? screenPortInfos.Values.ElementAt(i) : null;
+                        var portEntry = isFullScreenSelected ? screenPortInfos.ElementAt(i) : new KeyValuePair<string, List<ScreenPortAddrInfo>>(selectedPortName, null);
+                        List<ScreenPortAddrInfo> screenPortInfo = portEntry.Value;
                         for (int j = (isFullScreenSelected) ? screenPortInfo.Count : selectAreaList.Count, k = 0; k < j; k++)
                         {
                             isFinal = (k == j - 1);
                             bool isLast = (isFinal && i == ((isFullScreenSelected) ? screenPortInfos.Count : 1) - 1);
                             if (isLast)
                             {
-                                sendPortName = isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName;
+                                sendPortName = portEntry.Key;
                                 senderIndex = isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex;
                                 portIndex = isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex;
                                 scanIndex = isFullScreenSelected ? (ushort)screenPortInfo[k].MaxConnectIndex : selectAreaList[k].ScanBoardInfo.ConnectIndex;
@@ -466,7 +472,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                             // exArgsList is indexed like sendFuncList; when it is null or empty
                             // every function gets null arguments, and otherwise it needs one entry
                             // per function.
-                            bool bRes = sendFuncList[sendFuncIndex].Invoke(serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isFinal, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[sendFuncIndex] : null);
+                            bool bRes = sendFuncList[sendFuncIndex].Invoke(serverProxy, portEntry.Key, isFullScreenSelected ? screenPortInfo[k].SenderIndex : selectAreaList[k].ScanBoardInfo.SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : selectAreaList[k].ScanBoardInfo.PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : selectAreaList[k].ScanBoardInfo.ConnectIndex, isFinal, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[sendFuncIndex] : null);
                             if (!bRes)
                             {
                                 // Failures go to the action with the same index as the function,
@@ -543,11 +549,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 }
             }).ContinueWith(t =>
             {
-                Log.LogException(t.Exception);
-                if (resultActions[resultActions.Count - 1] != null)
-                {
-                    resultActions[resultActions.Count - 1].Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + "失败！" });
-                }
+                ResultData fault = SendFaultResult(t, tipStr);
+                resultActions[resultActions.Count - 1]?.Invoke(fault);
             }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
@@ -576,14 +579,15 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
 
                     for (int i = 0; i < ((isFullScreenSelected) ? screenPortInfos.Count : 1); i++)
                     {
-                        List<ScreenPortAddrInfo> screenPortInfo = isFullScreenSelected ? screenPortInfos.Values.ElementAt(i) : null;
+                        var portEntry = isFullScreenSelected ? screenPortInfos.ElementAt(i) : new KeyValuePair<string, List<ScreenPortAddrInfo>>(selectedPortName, null);
+                        List<ScreenPortAddrInfo> screenPortInfo = portEntry.Value;
                         for (int j = (isFullScreenSelected) ? screenPortInfo.Count : selectAreaList.Count, k = 0; k < j; k++)
                         {
                             isFinal = (k == j - 1);
                             bool isLast = (isFinal && i == ((isFullScreenSelected) ? screenPortInfos.Count : 1) - 1);
                             if (isLast)
                             {
-                                sendPortName = isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName;
+                                sendPortName = portEntry.Key;
                                 // The int fields of ScanBoardPosition are cut to byte and ushort;
                                 // a -1 becomes 0xFF or 0xFFFF.
                                 senderIndex = isFullScreenSelected ? screenPortInfo[k].SenderIndex : (byte)selectAreaList[k].SenderIndex;
@@ -597,7 +601,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                             }
                             // Same send as the other overload, with the position fields cut to the
                             // protocol widths.
-                            bool bRes = sendFuncList[sendFuncIndex].Invoke(serverProxy, isFullScreenSelected ? screenPortInfos.ElementAt(i).Key : selectedPortName, isFullScreenSelected ? screenPortInfo[k].SenderIndex : (byte)selectAreaList[k].SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : (byte)selectAreaList[k].PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : (ushort)selectAreaList[k].ScanBdIndex, isFinal, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[sendFuncIndex] : null);
+                            bool bRes = sendFuncList[sendFuncIndex].Invoke(serverProxy, portEntry.Key, isFullScreenSelected ? screenPortInfo[k].SenderIndex : (byte)selectAreaList[k].SenderIndex, isFullScreenSelected ? screenPortInfo[k].PortIndex : (byte)selectAreaList[k].PortIndex, isFullScreenSelected ? SystemAddress.SCANBOARD_BROADCAST_ADDRESS : (ushort)selectAreaList[k].ScanBdIndex, isFinal, (exArgsList != null && exArgsList.Count != 0) ? exArgsList[sendFuncIndex] : null);
                             if (!bRes)
                             {
                                 if (resultActions[sendFuncIndex] != null)
@@ -665,11 +669,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction
                 }
             }).ContinueWith(t =>
             {
-                Log.LogException(t.Exception);
-                if (resultActions[resultActions.Count - 1] != null)
-                {
-                    resultActions[resultActions.Count - 1].Invoke(new ResultData() { ReplyPackageResult = ReplyPackageResult.ExceptionIn, ResultMsg = tipStr + "失败！" });
-                }
+                ResultData fault = SendFaultResult(t, tipStr);
+                resultActions[resultActions.Count - 1]?.Invoke(fault);
             }, TaskContinuationOptions.OnlyOnFaulted);
         }
 

@@ -347,16 +347,13 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
             PackageRequestWriteData offestPackage = TGProtocolParser.WriteDviOf1600OffestInfo(com, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteDviOf1600OffestInfo", false, realStartH1600X, realStartH1600Y, dviIndex);
             packageForAll.Add(offestPackage);
 
-            // The offset is mirrored to the slave sender, matched by master sender only.
-            if (null != senderReduInfoList && senderReduInfoList.Count != 0)
+            // The offset and the size below are mirrored to the slave sender, matched by master
+            // sender only.
+            SyveTra.GigabitSystem.Common.SenderRedundancyInfo senderRedundancyInfo = senderReduInfoList?.Find(w => w.MasterSenderIndex == senderIndex);
+            if (null != senderRedundancyInfo)
             {
-                SyveTra.GigabitSystem.Common.SenderRedundancyInfo senderRedundancyInfo = senderReduInfoList.Find(w => w.MasterSenderIndex == senderIndex);
-
-                if (null != senderRedundancyInfo)
-                {
-                    PackageRequestWriteData slaveOffestPackage = TGProtocolParser.WriteDviOf1600OffestInfo(com, senderRedundancyInfo.SlaveSenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteDviOf1600OffestInfo", false, realStartH1600X, realStartH1600Y, dviIndex);
-                    packageForAll.Add(slaveOffestPackage);
-                }
+                PackageRequestWriteData slaveOffestPackage = TGProtocolParser.WriteDviOf1600OffestInfo(com, senderRedundancyInfo.SlaveSenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteDviOf1600OffestInfo", false, realStartH1600X, realStartH1600Y, dviIndex);
+                packageForAll.Add(slaveOffestPackage);
             }
 
             byte lowWidth;
@@ -380,15 +377,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.ScreenConfigHelper
             offestPackage = TGProtocolParser.WriteDVIWHOf1600Info(com, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteDVIWHOf1600Info", false, lowWidth, heigthWidth, dviIndex);
             packageForAll.Add(offestPackage);
 
-            if (null != senderReduInfoList && senderReduInfoList.Count != 0)
+            if (null != senderRedundancyInfo)
             {
-                SyveTra.GigabitSystem.Common.SenderRedundancyInfo slaveWHRedundancyInfo = senderReduInfoList.Find(w => w.MasterSenderIndex == senderIndex);
-
-                if (null != slaveWHRedundancyInfo)
-                {
-                    PackageRequestWriteData slaveWHPackage = TGProtocolParser.WriteDVIWHOf1600Info(com, slaveWHRedundancyInfo.SlaveSenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteDVIWHOf1600Info", false, lowWidth, heigthWidth, dviIndex);
-                    packageForAll.Add(slaveWHPackage);
-                }
+                PackageRequestWriteData slaveWHPackage = TGProtocolParser.WriteDVIWHOf1600Info(com, senderRedundancyInfo.SlaveSenderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "WriteDVIWHOf1600Info", false, lowWidth, heigthWidth, dviIndex);
+                packageForAll.Add(slaveWHPackage);
             }
 
             return packageForAll;

@@ -87,8 +87,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             //该次可能会上传多个区域，同头模式下可能会有宽度不一致的区域，Grid模式可能会有宽高不一致的坏点区域，需要根据各种策略分别下发
             List<SelectedAreaCoefs> coefRegions = coef.Coefs;
 
-            string curKey = string.Empty;
-            int curKeyValue = 0;
             _currentWritePart = 0;
 
             _scanCountDic.Value.Clear();
@@ -104,7 +102,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                 int coefsStorageBaseAddr = _uploadTypeImp.GetCoefsBaseAddr(_uploadStrategy, _nowUploadIndexForCompsite); //得到基地址
                 try
                 {
-                    int row;
                     // The selected rect matches the board size, so the whole board goes out as one
                     // contiguous block.
                     if (width.Equals((int)coefRegion.ScanBdInfo.Width) && height.Equals((int)coefRegion.ScanBdInfo.Height))
@@ -135,58 +132,37 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                         SubPartCoefsInfo subPartCoefsInfo = new SubPartCoefsInfo(coefRegion.ScanBdInfo, myBytesIndexInRow, rowDataByArray);
                         _subPartCoefsList.Value.Add(subPartCoefsInfo);
                         _totalUploadBytes += rowDataByArray.Length;
-
-                        curKey = GetScanKey(coefRegion.ScanBdInfo);
-                        // A whole-board region adds exactly one sub-part, so its last index is the
-                        // index of the sub-part just added.
-                        curKeyValue = _subPartCoefsList.Value.Count - 1;
-                        if (_scanCountDic.Value.ContainsKey(curKey))
-                        {
-                            _scanCountDic.Value[curKey] = curKeyValue;
-                        }
-                        else
-                        {
-                            _scanCountDic.Value.Add(curKey, curKeyValue);
-                        }
-                        continue;
-                    }
-
-                    row = 0;
-                    // Each row starts at row*boardWidth + X on the board, so rows of a partial
-                    // region are not contiguous in memory and must be written separately.
-                    for (row = coefRegion.SelectedRectInScanBd.Y; row < lastRow; row++)
-                    {
-                        //此处要计算从源数组哪个位置开始复制
-                        ushort[] dataBufferPerRow = new ushort[width * _uploadTypeImp.GetWidthRate()];
-
-                        // Source offset within the region's data: with Y=4, row 6, width 32 and
-                        // rate 1, copying starts at (6-4)*32 = 64.
-                        Array.Copy(coefRegion.SelectedRectCoefs, (row - coefRegion.SelectedRectInScanBd.Y) * width * _uploadTypeImp.GetWidthRate(), dataBufferPerRow, 0, dataBufferPerRow.Length);
-
-                        //下发系数
-                        //下发数据
-                        int startIndexInRow = row * coefRegion.ScanBdInfo.Width + coefRegion.SelectedRectInScanBd.X;
-                        int bytesIndexInRow = startIndexInRow * _uploadTypeImp.GetCoefSize(_compressStrategy, _nowUploadIndexForCompsite) * _uploadTypeImp.GetExtraRate() + coefsStorageBaseAddr;
-                        //调用方法，得到每行数据的字节数组
-                        byte[] rowDataByArray = _uploadTypeImp.CoefTransformHandle(_compressStrategy, dataBufferPerRow, _nowUploadIndexForCompsite);
-                        CommonHelper.Print(rowDataByArray);
-
-                        SubPartCoefsInfo subPartCoefsInfo = new SubPartCoefsInfo(coefRegion.ScanBdInfo, bytesIndexInRow, rowDataByArray);
-                        _subPartCoefsList.Value.Add(subPartCoefsInfo);
-                        _totalUploadBytes += rowDataByArray.Length;
-                    }
-                    curKey = GetScanKey(coefRegion.ScanBdInfo);
-                    // Index of the last row sub-part for this card, which is the index of the
-                    // sub-part just added.
-                    curKeyValue = _subPartCoefsList.Value.Count - 1;
-                    if (_scanCountDic.Value.ContainsKey(curKey))
-                    {
-                        _scanCountDic.Value[curKey] = curKeyValue;
                     }
                     else
                     {
-                        _scanCountDic.Value.Add(curKey, curKeyValue);
+                        // Each row starts at row*boardWidth + X on the board, so rows of a partial
+                        // region are not contiguous in memory and must be written separately.
+                        for (int row = coefRegion.SelectedRectInScanBd.Y; row < lastRow; row++)
+                        {
+                            //此处要计算从源数组哪个位置开始复制
+                            ushort[] dataBufferPerRow = new ushort[width * _uploadTypeImp.GetWidthRate()];
+
+                            // Source offset within the region's data: with Y=4, row 6, width 32 and
+                            // rate 1, copying starts at (6-4)*32 = 64.
+                            Array.Copy(coefRegion.SelectedRectCoefs, (row - coefRegion.SelectedRectInScanBd.Y) * width * _uploadTypeImp.GetWidthRate(), dataBufferPerRow, 0, dataBufferPerRow.Length);
+
+                            //下发系数
+                            //下发数据
+                            int startIndexInRow = row * coefRegion.ScanBdInfo.Width + coefRegion.SelectedRectInScanBd.X;
+                            int bytesIndexInRow = startIndexInRow * _uploadTypeImp.GetCoefSize(_compressStrategy, _nowUploadIndexForCompsite) * _uploadTypeImp.GetExtraRate() + coefsStorageBaseAddr;
+                            //调用方法，得到每行数据的字节数组
+                            byte[] rowDataByArray = _uploadTypeImp.CoefTransformHandle(_compressStrategy, dataBufferPerRow, _nowUploadIndexForCompsite);
+                            CommonHelper.Print(rowDataByArray);
+
+                            SubPartCoefsInfo subPartCoefsInfo = new SubPartCoefsInfo(coefRegion.ScanBdInfo, bytesIndexInRow, rowDataByArray);
+                            _subPartCoefsList.Value.Add(subPartCoefsInfo);
+                            _totalUploadBytes += rowDataByArray.Length;
+                        }
                     }
+
+                    // The value stored per card is the index of its last sub-part in _subPartCoefsList,
+                    // the sub-part just added.
+                    _scanCountDic.Value[GetScanKey(coefRegion.ScanBdInfo)] = _subPartCoefsList.Value.Count - 1;
                 }
                 catch (Exception ex)
                 {

@@ -103,10 +103,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
     protected override void WriteCoefs(in BaseCoef coef)
     {
       List<SelectedAreaCoefs> coefs = coef.Coefs;
-      //记录扫描板帧结束的次序
-      string scanKey = string.Empty;
-      int scanKeyValue = 0;
-
       // 反初始化
       _currentWritePart = 0;
       // Sub-parts and end-of-board markers are cleared on every call, so entries from an earlier
@@ -160,24 +156,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
             _subPartCoefsList.Value.Add(subPartCoefs);
 
             _totalUploadBytes += iCoefData.Length;
-
-            scanKey = GetScanKey(areaCoefs.ScanBdInfo);
-            // The value stored per board is the index of its last sub-part in _subPartCoefsList. A
-            // whole board adds one part, so the value is the index of the part just added.
-            scanKeyValue = _subPartCoefsList.Value.Count - 1;
-            if (_scanCountDic.Value.ContainsKey(scanKey))
-            {
-              _scanCountDic.Value[scanKey] = scanKeyValue;
-            }
-            else
-            {
-              _scanCountDic.Value.Add(scanKey, scanKeyValue);
-            }
           }
           else
           {
-            int posIndex;
-            for (posIndex = areaCoefs.SelectedRectInScanBd.Y; posIndex < endPos; posIndex++)
+            for (int posIndex = areaCoefs.SelectedRectInScanBd.Y; posIndex < endPos; posIndex++)
             {
               // 克隆数组
               ushort[] tempArray = new ushort[width * _uploadTypeImp.GetWidthRate()];
@@ -197,21 +179,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
 
               _totalUploadBytes += iCoefData.Length;
             }
-
-            scanKey = GetScanKey(areaCoefs.ScanBdInfo);
-            // After the loop, posIndex - Y is the row count. Example: a first area of 4 rows fills
-            // parts 0..3 and stores 3. A following whole board stores 4. A 2-row area after that
-            // adds parts 5 and 6 and stores 6.
-            scanKeyValue = _subPartCoefsList.Value.Count - 1;
-            if (_scanCountDic.Value.ContainsKey(scanKey))
-            {
-              _scanCountDic.Value[scanKey] = scanKeyValue;
-            }
-            else
-            {
-              _scanCountDic.Value.Add(scanKey, scanKeyValue);
-            }
           }
+
+          // The value stored per board is the index of its last sub-part in _subPartCoefsList,
+          // the part just added. Example: a first area of 4 rows fills parts 0..3 and stores 3. A
+          // following whole board stores 4. A 2-row area after that adds parts 5 and 6 and stores 6.
+          _scanCountDic.Value[GetScanKey(areaCoefs.ScanBdInfo)] = _subPartCoefsList.Value.Count - 1;
         }
         catch (Exception ex)
         {
