@@ -33,7 +33,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         Point _srcposition;
         bool _isSupportNewHWCoefs = false;
         bool _isSupportCompressCoefs = false;
-        bool _isDataSourceOutOfRange = false;
 
         #endregion
 
@@ -684,9 +683,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                 }
                 else if (item.FlashCheckResult == 0x05 && checkType=="quickCheck")
                 {
-                    _isDataSourceOutOfRange = false;
-                    ushort newFlashValue = GetDataSourceValue(flash, item.FlashType, scanboardStartX, scanboardStartY);  //flashType == 5:芯片方式校验（3x3/4x4全动态/静态外加校正ID矩阵系数），flashType == 4:硬件方式校验（3x3/4x4矩阵系数）
-                    if (newFlashValue != item.CheckCodeValue || _isDataSourceOutOfRange)
+                    ushort newFlashValue = GetDataSourceValue(flash, item.FlashType, scanboardStartX, scanboardStartY, out bool isDataSourceOutOfRange);  //flashType == 5:芯片方式校验（3x3/4x4全动态/静态外加校正ID矩阵系数），flashType == 4:硬件方式校验（3x3/4x4矩阵系数）
+                    if (newFlashValue != item.CheckCodeValue || isDataSourceOutOfRange)
                     {
                         SystemLogCtrl.Info(string.Format("FlashCheckAccessor >> QuickCheck: CheckCodeValue = {0} || SumResult = {1}", item.CheckCodeValue, newFlashValue));
                         WriteLog(string.Format("IsCheckHWFlash开始了验证：{0}-{1}-{2}，验证的类型是：{3}，报了检验错误，原因检验码硬件是：{4},软件计算值：{5}", senderIndex, portIndex, scannerIndex, checkType, item.CheckCodeValue, newFlashValue));
@@ -701,8 +699,9 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             WriteLog(string.Format("IsCheckHWFlash完成验证：{0}-{1}-{2}，验证的类型是：{3}", senderIndex, portIndex, scannerIndex, checkType));        
         }
 
-        private ushort GetDataSourceValue(FlashTopologyAndMeaasge flash, int flashType,int scanX ,int scanY)
+        private ushort GetDataSourceValue(FlashTopologyAndMeaasge flash, int flashType,int scanX ,int scanY, out bool isOutOfRange)
         {
+            isOutOfRange = false;
             int toRegreX = flash.StartXOfThisFlash + scanX;
             int toRegreY = flash.StartYOfThisFlash + scanY;
             int toRegreWidth = flash.PixelColsOfThisFlash;
@@ -723,12 +722,12 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                     {
                         if (_isSupportNewHWCoefs) //新版3x3(用16字节矩阵)
                         {
-                            SetUshortValueNew(new Point(x + toRegreX, y + toRegreY), _rectangle, _isSupportCompressCoefs, out newValueByte); //计算每个点这9个值                          
+                            isOutOfRange |= !SetUshortValueNew(new Point(x + toRegreX, y + toRegreY), _rectangle, _isSupportCompressCoefs, out newValueByte); //计算每个点这9个值                          
                             sumCheckValue += GetSumValueNew(newValueByte);  //取和
                         }
                         else  //老版4x4(用32字节矩阵)
                         {
-                            SetUshortValue(new Point(x + toRegreX, y + toRegreY), _rectangle, _isSupportCompressCoefs, out newvalue); //计算每个点这9个值
+                            isOutOfRange |= !SetUshortValue(new Point(x + toRegreX, y + toRegreY), _rectangle, _isSupportCompressCoefs, out newvalue); //计算每个点这9个值
                             sumCheckValue += GetSumValue(newvalue, flashType); //取和
                         }                        
                     }
@@ -760,7 +759,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <param name="point">当前点</param>
         /// <param name="rect">总范围</param>
         /// <param name="value">输出值</param>
-        private void SetUshortValue(Point point, Rectangle rect, bool isSupportCompressCoefs, out ushort[] value)
+        /// <returns>false when the point's data could not be read from _dataSource</returns>
+        private bool SetUshortValue(Point point, Rectangle rect, bool isSupportCompressCoefs, out ushort[] value)
         {
             value = new ushort[9];
             int num = 0;
@@ -803,11 +803,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             catch (Exception ex)
             {
-                _isDataSourceOutOfRange = true;
                 WriteLog(string.Format("得到数据出错范围：X={0},Y={1},reX={2},reY={3},Width={4},Height={5}:出错位置((point.Y - rect.Y) * rect.Width + point.X - rect.X) * 9:{6},异常：{7}",
                                                    point.X, point.Y, rect.X, rect.Y, rect.Width, rect.Height, cunNum, ex.Message));
+                return false;
             }
-
+            return true;
 
         }
         /// <summary>
@@ -817,7 +817,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
         /// <param name="point">当前点</param>
         /// <param name="rect">总范围</param>
         /// <param name="value">输出值</param>
-        private void SetUshortValueNew(Point point, Rectangle rect,bool isSupportCompressCoefs, out byte[] value)
+        /// <returns>false when the point's data could not be read from _dataSource</returns>
+        private bool SetUshortValueNew(Point point, Rectangle rect,bool isSupportCompressCoefs, out byte[] value)
         {
             value = new byte[16];
             int num = 0;
@@ -870,11 +871,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
             catch (Exception ex)
             {
-                _isDataSourceOutOfRange = true;
                 WriteLog(string.Format("得到数据出错范围：X={0},Y={1},reX={2},reY={3},Width={4},Height={5}:出错位置((point.Y - rect.Y) * rect.Width + point.X - rect.X) * 9:{6},异常：{7}",
                                                   point.X, point.Y, rect.X, rect.Y, rect.Width, rect.Height, cunNum, ex.Message));
+                return false;
             }
-
+            return true;
 
         }
 

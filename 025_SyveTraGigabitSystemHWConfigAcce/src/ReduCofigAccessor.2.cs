@@ -758,7 +758,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
                                 requestParam,
                                 BeginRequestDealing,
                                 CompleteRequestDealing);
-            this._serverProxy.SendRequestWriteData(req);
+            // A refused send gets no reply, so its failure is reported here.
+            if (!this._serverProxy.SendRequestWriteData(req))
+            {
+                InvokeCallBack(WriteConfigRes.CommunicateError);
+            }
 
             if (_serverProxy != null
                 && _serverProxy.EquipmentTable != null

@@ -538,7 +538,11 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor
             }
 
             PackageRequestWriteData request = TGProtocolParser.SetSender_HardWareBackupInfos(_selectedPortName, 255, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, _WriteHardWareBackupFlagComplete, false, allRedusInfos, BeginRequestDealing, CompleteRequestDealing);
-            _serverProxy.SendRequestWriteData(request);
+            // A refused send gets no reply, so its failure is reported here.
+            if (!_serverProxy.SendRequestWriteData(request))
+            {
+                InvokeCallBack(WriteConfigRes.CommunicateError);
+            }
 
             if ((_serverProxy != null) && (_serverProxy.EquipmentTable != null) && (_serverProxy.EquipmentTable.ContainsKey(_selectedPortName)))
             {

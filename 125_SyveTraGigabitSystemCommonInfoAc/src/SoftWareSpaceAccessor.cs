@@ -84,15 +84,17 @@ namespace SyveTra.GigabitSystem.CommonInfoAccessor
             {
                 return;
             }
-            _isBusy = true;
             _readPortList = readPortList;
             _curReadPortIndex = 0;
             _callBack = callBack;
             // Each run gets a new dictionary, so the one handed to an earlier callback is left as
             // it was.
             _softwareTotalInfoDict = new Dictionary<string, SoftwareSpaceTotalInfo>();
-            // The list must hold at least one port, because index 0 is read without a check.
-            ReadOnePortScreenDviInfo(_readPortList[_curReadPortIndex]);
+            // The list must hold at least one port, because index 0 is read without a check; it is
+            // read before the flag is set, so an empty list does not leave the accessor busy.
+            string firstPort = _readPortList[_curReadPortIndex];
+            _isBusy = true;
+            ReadOnePortScreenDviInfo(firstPort);
         }
 
         /// <summary>

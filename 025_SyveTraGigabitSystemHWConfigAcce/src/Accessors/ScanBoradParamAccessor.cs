@@ -393,6 +393,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
         public bool ReadParamFromScanBorad(string com, byte senderIndex, byte port, ushort scanIndex, uint addr, int len, out byte[] outArray)
         {
             bool bRes = false;
+            bool completed = false;
             byte[] returnData = null;
             outArray = null;
             if (string.IsNullOrWhiteSpace(com))
@@ -413,8 +414,8 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
                 10000, "", len, null, (sender, e) =>
                 {
                     PackageRequestReadData r = e.Request as PackageRequestReadData;
-                    bRes = IsComplete(e.Request);
-                    if (bRes)
+                    completed = IsComplete(e.Request);
+                    if (completed)
                     {
                         // Only DataLength bytes are copied, so outArray is sized to the reply
                         // rather than to the requested len.
@@ -428,7 +429,7 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors
             {
                 return bRes;
             }
-            bRes = notity.WaitOne(120000, false) && returnData != null;
+            bRes = notity.WaitOne(120000, false) && completed;
             if (bRes)
             {
                 outArray = returnData;

@@ -48,8 +48,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 return;
             }
 
-            _isBusy = true;
-
             _readPortList = readPortList;
             _curReadPortIndex = 0;
 
@@ -58,8 +56,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
             _softwareTotalInfoDict = new Dictionary<string,SoftwareSpaceTotalInfo>();
 
             // Ports are read one at a time, each read started from the previous one's completion;
-            // an empty list throws here.
-            ReadOnePortScreenDviInfo(_readPortList[_curReadPortIndex]);
+            // an empty list throws here, before the flag is set, so the accessor is not left busy.
+            string firstPort = _readPortList[_curReadPortIndex];
+            _isBusy = true;
+            ReadOnePortScreenDviInfo(firstPort);
         }
 
         /// <summary>按顺序读取一个端口的屏体信息和数字视频信息</summary>

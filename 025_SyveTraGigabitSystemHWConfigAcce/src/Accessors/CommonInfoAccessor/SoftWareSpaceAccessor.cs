@@ -191,8 +191,10 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor
                 this._curReadPortIndex = 0;
                 this._callBack = callBack;
                 this._softwareTotalInfoDict = new Dictionary<string, SoftwareSpaceTotalInfo>();
+                // Indexed before the flag is set, so an empty list does not leave the accessor busy.
+                string firstPort = this._readPortList[this._curReadPortIndex];
                 this._isBusy = true;
-                this.ReadOnePortScreenDviInfo(this._readPortList[this._curReadPortIndex]);
+                this.ReadOnePortScreenDviInfo(firstPort);
             }
         }
 
