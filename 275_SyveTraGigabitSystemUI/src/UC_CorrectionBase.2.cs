@@ -1178,6 +1178,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (strTag == "ReadCoefficient")
                 {
                     Log.SystemLogCtrl.Info("回读系数：硬件回包异常");
+                    _isReadingCoefComplete = true;
                     this.OnCompleteReadCoefs(false, null);
                 }
                 else if (strTag == READ_COEFS_AVER_MATRIX || strTag == "CaculateAreaCoefs")
@@ -1210,6 +1211,7 @@ namespace SyveTra.GigabitSystem.UI
                     // _isBusyReadingCoef stays set until a subclass resets it.
                     if (_isCancel)
                     {
+                        _isReadingCoefComplete = true;
                         OnCancelComplete();
                         return;
                     }
@@ -1218,6 +1220,7 @@ namespace SyveTra.GigabitSystem.UI
                     bool bres = TGProtocolParser.ParseCoefficientByOffset(request as PackageRequestReadFile, out fileName);
                     if (!bres)
                     {
+                        _isReadingCoefComplete = true;
                         OnCompleteReadCoefs(false, null);
                         return;
                     }
@@ -1422,9 +1425,8 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     else if (_scanBoardCurrent == _scanBoardCount && !isSuccess)
                     {
-                        // Both branches close the form without a message, so a failure seen
-                        // earlier only surfaces if the last reply itself failed.
-                        SendParametersCompleted();
+                        // An earlier reply failed: report it as the failure branch does.
+                        SendParametersCompleted(WriteConfigRes.CommunicateError);
                         _scanBoardCurrent = 0;
                         isSuccess = true;
                     }
@@ -1440,18 +1442,17 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="scanBoardRectList"></param>
         protected bool ReadScannerRectCoef(List<ScanBoardSelectedAreaInfo> scanBoardRectList)
         {
-            // Counters are reset before the busy check, so a rejected call still clears the
-            // progress of a read that is running.
-            this._totalCoefsBytes = 0;
-            this._curReadCoefsBytes = 0;
-            this._curReadCoefsPercent = 0;
-
-            // _isReadingCoefComplete is never set false in this class. The guard only blocks when
-            // a subclass clears it.
+            // The flag is cleared while a read chain runs and set again when it ends, so a
+            // second read is refused until then.
             if (!_isReadingCoefComplete)
             {
                 return false;
             }
+            _isReadingCoefComplete = false;
+
+            this._totalCoefsBytes = 0;
+            this._curReadCoefsBytes = 0;
+            this._curReadCoefsPercent = 0;
 
             _isCancel = false;
             _sbCoefReadList = new List<ScannerReadCoefInfo>();

@@ -749,8 +749,8 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
-            SetProcCtrlTextDele dele = SetProcCtrlText;
-            return (DialogResult) Invoke(dele, new object[] {text, showCancelButton});
+            Func<string, bool, Action<object, EventArgs>, DialogResult> dele = SetProcCtrlText;
+            return (DialogResult) Invoke(dele, new object[] {text, showCancelButton, cancelAction});
         }
 
         protected virtual void SetProcCtrlEnable(bool enable)
@@ -2531,8 +2531,8 @@ namespace SyveTra.GigabitSystem.UI
             }
             else
             {
-                ShowProcessFormDele dele = ShowProcessForm;
-                Invoke(dele, new object[] { msg, isShowCancelButton });
+                Action<string, bool, Action<object, EventArgs>> dele = ShowProcessForm;
+                Invoke(dele, new object[] { msg, isShowCancelButton, cancelAction });
             }
         }
 
