@@ -166,6 +166,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             // Clears any earlier cancel so a new read is not abandoned at its first reply.
             _isCancel = false;
+            _isReadingCoefComplete = false;
             _sbCoefReadList = new List<ScannerReadCoefInfo>();
             for (int i = 0; i < scanBoardRectList.Count; i++)
             {
@@ -252,8 +253,8 @@ namespace SyveTra.GigabitSystem.UI
         }
 
         /// <summary>
-        /// Reply callback for every request built in this class. A cast or handling error is only
-        /// logged, so the read chain stops without a completion callback.
+        /// Reply callback for every request built in this class. A cast or handling error is
+        /// logged and, while a coefficient read is in flight, ends that read as failed or cancelled.
         /// </summary>
         protected void CompleteRequestDealing(object sender, CompletePackageRequestEventArgs e)
         {
@@ -271,6 +272,17 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception excte)
             {
                 SystemLogCtrl.Error(excte.Message);
+                if (_isBusyReadingCoef)
+                {
+                    if (_isCancel)
+                    {
+                        OnCancelComplete();
+                    }
+                    else
+                    {
+                        OnCompleteReadCoefs(false, null);
+                    }
+                }
             }
         }
 
