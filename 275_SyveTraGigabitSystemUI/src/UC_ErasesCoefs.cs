@@ -287,7 +287,6 @@ namespace SyveTra.GigabitSystem.UI
                     _isEraseOK = false;
                 }
             }
-            else
             {               
                 // Only the final SPI reload reply shows a message. It reports success or failure
                 // for the whole run from _isEraseOK, worded by _erasesType.
@@ -632,9 +631,11 @@ namespace SyveTra.GigabitSystem.UI
                     data[2] = (byte)frm.green;
                     data[3] = (byte)frm.blue;
                 }
+                frm.Dispose();
             }
             else
             {
+                frm.Dispose();
                 return;
             }
 
@@ -853,7 +854,8 @@ namespace SyveTra.GigabitSystem.UI
             // used up by exactly one WaitOne, so each send is paired with one wait. Adding a send
             // without its wait, or a wait without a Set, would pair a later wait with the wrong
             // reply or block forever.
-            AutoResetEvent locker = new AutoResetEvent(false);
+            using (AutoResetEvent locker = new AutoResetEvent(false))
+            {
 
             // The low-grey erase is a fixed chain on one card or port: erase, wait for the ack,
             // poll the card, check it is free (TBS only), save, poll again, pause, check it is
@@ -945,6 +947,7 @@ namespace SyveTra.GigabitSystem.UI
                 CustomTransform.Delay(100, 5);
             }
             return res;
+            }
         }
 
         private bool DoPolling(
