@@ -45,6 +45,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private List<ScanBoardSelectedAreaInfo> _SelectedAreaInfo;
         private ILEDDisplayInfo _ledDisplayInfo = null;
+        //系数转换是否出错
+        private bool _coefConvertFailed = false;
         #endregion
 
         #region Attributes
@@ -192,12 +194,13 @@ namespace SyveTra.GigabitSystem.UI
             foreach (WriteCoefficientInfo item in _CoefficientInfo)
             {
                 Rectangle rect = item.areaRect;
-              // The loop runs over each item's rectangle in screen coordinates. GetUshortValue
-              // subtracts _Startpoint to index the view arrays, so every rect must lie inside the
-              // selection InitUI measured.
-              for (int i = item.areaRect.Y; i < rect.Height+item.areaRect.Y; i++)
+                Rectangle loopRect = Rectangle.Intersect(rect, new Rectangle(_Startpoint, _SelectZonSize));
+              // The loop runs over the part of each item's rectangle that lies inside the
+              // selection InitUI measured. GetUshortValue subtracts _Startpoint to index the view
+              // arrays and uses rect to index the coefficients.
+              for (int i = loopRect.Y; i < loopRect.Height+loopRect.Y; i++)
                 {
-                    for (int j = item.areaRect.X; j < rect.Width+item.areaRect.X; j++)
+                    for (int j = loopRect.X; j < loopRect.Width+loopRect.X; j++)
                     {
                         GetUshortValue(new Point(j, i), rect, item.Coefficient);
                     }
@@ -237,6 +240,7 @@ namespace SyveTra.GigabitSystem.UI
                 _Rdata = new float[rect.Height, rect.Width];
                 _Gdata = new float[rect.Height, rect.Width];
                 _Bdata = new float[rect.Height, rect.Width];
+                foreach (System.Windows.Forms.Control old in panel1.Controls.Cast<System.Windows.Forms.Control>().ToList()) old.Dispose();
                 panel1.Controls.Clear();
                 Panel panel=new Panel();
                 panel.BackColor = Color.Red;
@@ -468,13 +472,14 @@ namespace SyveTra.GigabitSystem.UI
                 }
 
             });
-            if (!CustomTransform.GetLanguageString("BusyPreAdjustArea", Frm_CorrectionConfig.HsLangTable, out msg))
+            string busyMsg;
+            if (!CustomTransform.GetLanguageString("BusyPreAdjustArea", Frm_CorrectionConfig.HsLangTable, out busyMsg))
             {
-                msg = "正在预处理要调整系数的区域校正数据，请稍后...";
+                busyMsg = "正在预处理要调整系数的区域校正数据，请稍后...";
             }
             SetProcCtrlEnable(true);
             // A result other than OK leaves the views as they were.
-            DialogResult res = SetProcCtrlText(msg, false);
+            DialogResult res = SetProcCtrlText(busyMsg, false);
             {
                 if (res != DialogResult.OK)
                 {
@@ -498,6 +503,7 @@ namespace SyveTra.GigabitSystem.UI
             // state must be a boxed CoefType, or the cast throws.
             CoefType curType = (CoefType)state;
             _CoefficientInfo.Clear();
+            _coefConvertFailed = false;
             WriteCoefficientInfo info = null;
             //读取数据库
             CabinetScreenAccessor.CabinetCoefsInfo cabinetCoefs = new CabinetScreenAccessor.CabinetCoefsInfo();
@@ -525,14 +531,17 @@ namespace SyveTra.GigabitSystem.UI
 
                 Rectangle screenSelect = new Rectangle(scanStartPoint.X + selected.X, scanStartPoint.Y + selected.Y,
                     selected.Width, selected.Height);
+                Rectangle boardRect = new Rectangle(scanStartPoint.X, scanStartPoint.Y,
+                    Convert.ToInt32(sacnInfo.CabinetCorrectLocationSize.Width), Convert.ToInt32(sacnInfo.CabinetCorrectLocationSize.Height));
+                Rectangle shownRect = Rectangle.Intersect(boardRect, new Rectangle(_Startpoint, _SelectZonSize));
 
                 // The HIGH branch checks the parameter curType, but the LOW branch reads the
                 // CurCoefType property instead.
                 if (curType == CoefType.common)
                 {
                     // The cabinet read covers the board's whole correction area (end = start +
-                    // size - 1, both inclusive), while screenSelect indexes it with the selected
-                    // rect's width.
+                    // size - 1, both inclusive), and boardRect, the board's area in screen
+                    // coordinates, indexes it.
                     dbResult = _cabinetScreenAccssor.ReadCoefficients(cabinetName, sacnInfo.CabinetCorrectLocationSize.StartCol,
                     sacnInfo.CabinetCorrectLocationSize.StartRow,
                     (sacnInfo.CabinetCorrectLocationSize.StartCol + sacnInfo.CabinetCorrectLocationSize.Width - 1),
@@ -579,25 +588,25 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 info.BaseX = sacnInfo.CabinetCorrectLocationSize.StartCol;
                 info.BaseY = sacnInfo.CabinetCorrectLocationSize.StartRow;
-                info.areaRect = screenSelect;
+                info.areaRect = boardRect;
                 info.Coefficient = cabinetCoefs.Coefficients;
                 info.EnptyCoefsPoint = emptyCoefsPointList;
                 _CoefficientInfo.Add(info);
 
                 // PointInRect uses Right and Bottom inclusively, so it is always true inside these
                 // exclusive loops. It filters nothing here.
-                for (int y = screenSelect.Y; y < screenSelect.Height+ screenSelect.Y; y++)
+                for (int y = shownRect.Y; y < shownRect.Height+ shownRect.Y; y++)
                 {
-                    for (int x = screenSelect.X; x < screenSelect.Width+screenSelect.X; x++)
+                    for (int x = shownRect.X; x < shownRect.Width+shownRect.X; x++)
                     {
-                        if (PointInRect(new Point(x, y), screenSelect))
+                        if (PointInRect(new Point(x, y), shownRect))
                         {
-                            SetFloatValue(new Point(x, y), screenSelect, info.Coefficient);
+                            SetFloatValue(new Point(x, y), boardRect, info.Coefficient);
                         }
                     }
                 }
             }
-            OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.SUCCEED, null, null));
+            OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(_coefConvertFailed ? DBErrorToReadError(DBOperationType.ReadFail) : ReadCoefsError.SUCCEED, null, null));
         }
         /// <summary>
         /// 获取全屏数据库系数
@@ -616,12 +625,11 @@ namespace SyveTra.GigabitSystem.UI
                 OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.DB_CANNOTOPEN, null, null));
                 return;
             }
-            long beginPixelColumn = 0;
-            long beginPixelRow = 0;
-            // The read covers columns and rows from 0 to the size of the selection, not the
-            // selection's screen offset.
-            long endPixelColumn = _Rdata.GetLength(1) - 1;
-            long endPixelRow = _Rdata.GetLength(0) - 1;
+            long beginPixelColumn = _Startpoint.X;
+            long beginPixelRow = _Startpoint.Y;
+            // The read covers the selection, starting at its screen offset and spanning its size.
+            long endPixelColumn = beginPixelColumn + _Rdata.GetLength(1) - 1;
+            long endPixelRow = beginPixelRow + _Rdata.GetLength(0) - 1;
             DBOperationType readResult = DBOperationType.ReadFail;
             if (CurCoefType == CoefType.common)
             {  
@@ -677,11 +685,11 @@ namespace SyveTra.GigabitSystem.UI
             info.Coefficient = value;
             info.EnptyCoefsPoint = Args.ReadEmptyCoefsPixList;
             _CoefficientInfo.Add(info);
-            // j and i start at 0 and are passed as absolute points. This lines up with the rect,
-            // and with _Startpoint, only when both begin at 0.
-            for (int i = 0; i < rect.Height; i++)
+            // j and i run over the rect and are passed as absolute points.
+            _coefConvertFailed = false;
+            for (int i = rect.Y; i < rect.Y + rect.Height; i++)
             {
-                for (int j = 0; j < rect.Width; j++)
+                for (int j = rect.X; j < rect.X + rect.Width; j++)
                 {
                     if(PointInRect(new Point(j,i), rect))
                     {
@@ -690,7 +698,7 @@ namespace SyveTra.GigabitSystem.UI
                    
                 }
             }
-            OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(ReadCoefsError.SUCCEED, null, null));
+            OnCompletedGetCoefsEvent(this, new CompletedCoefsEventArgs(_coefConvertFailed ? DBErrorToReadError(DBOperationType.ReadFail) : ReadCoefsError.SUCCEED, null, null));
         }
 
         private void SetFloatValue(Point point, Rectangle rect, ushort[] value)
@@ -720,6 +728,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception e)
             {
+                _coefConvertFailed = true;
                 SystemLogCtrl.Error(string.Format(
                     "系数调整，得到数据出错范围：X={0},Y={1},reX={2},reY={3},Width={4},Height={5}:出错位置((point.Y - rect.Y) * rect.Width + point.X - rect.X) * 9:{6},异常：{7}"
                     ,point.X,point.Y,rect.X,rect.Y,rect.Width,rect.Height,tag1,e.Message));
