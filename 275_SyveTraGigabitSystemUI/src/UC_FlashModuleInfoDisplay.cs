@@ -491,9 +491,8 @@ namespace SyveTra.GigabitSystem.UI
             // boundary stage still runs.
             try
             {
-                // A false result, from a rebuild request or no boards for a port, returns before
-                // the completion event. In that case the progress indicator is not stopped here
-                // and _isInit stays set.
+                // A false result, from a rebuild request, returns before the completion event. In
+                // that case the progress indicator is not stopped here and _isInit stays set.
                 if (!AddCellInfo())
                 {
                     return;
@@ -720,7 +719,7 @@ namespace SyveTra.GigabitSystem.UI
                     RegionInfToGridUIInit(commPort);
                     continue;
                 }
-                // A port with no read boards stops the cell stage for all remaining ports.
+                // A rebuild request stops the cell stage for all remaining ports.
                 if (!RegionInfToGridUI(commPort))
                 {
                     return false;
@@ -745,11 +744,16 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 return false;
             });
-            // An empty result or a rebuild request returns false, which stops AddCellInfo.
-            if (_bConfigScanBoardAgain || tempInfo == null || tempInfo.Count <= 0)
+            // A rebuild request returns false, which stops AddCellInfo. An empty result adds no
+            // cells for this port and the build goes on.
+            if (_bConfigScanBoardAgain)
             {
 
                 return false;
+            }
+            if (tempInfo == null || tempInfo.Count <= 0)
+            {
+                return true;
             }
             //获取灯板在哪个端口和哪个屏下，每一个扫描板的一个单元格顶点在屏体的位置，以及屏体左顶点位置
             for (int curr = 0; curr < this._physicalScreenInfo.LedInfoDic[commPort].Count; curr++)
@@ -828,7 +832,7 @@ namespace SyveTra.GigabitSystem.UI
             //循环当前端口下所有扫描板信息
             for (int m = 0; m < tempInfo.Count; m++)
             {
-                if (tempInfo[m].scanBdRegionInfo.IsSelectCurrentScan)
+                if (tempInfo[m].scanBdRegionInfo != null && tempInfo[m].scanBdRegionInfo.IsSelectCurrentScan)
                 {
                     if (tempInfo[m].scanBdPro == null || tempInfo[m].scanBdPro.FlashPTopology == null || tempInfo[m].scanBdRegionInfo == null)
                     {
@@ -895,13 +899,15 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelColsOfThisFlash,
 tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
 
                 //如果不在此屏范围内，就跳过
-                Region regionStandard = new Region(new Rectangle(this._standardScreenInfo.GetScreenPosition(),
-                    _standardScreenInfo.GetScreenSize()));
-                // Region.IsVisible is true for any overlap, so only modules wholly outside the
-                // screen area are skipped.
-                if (!regionStandard.IsVisible(rect))
+                using (Region regionStandard = new Region(new Rectangle(screenRect.Location,
+                    _standardScreenInfo.GetScreenSize())))
                 {
-                    continue;
+                    // Region.IsVisible is true for any overlap, so only modules wholly outside the
+                    // screen area are skipped.
+                    if (!regionStandard.IsVisible(rect))
+                    {
+                        continue;
+                    }
                 }
                 //有效监测模组才创建
                 ScanBoardGridBindObj scanBoardGridBindObj = new ScanBoardGridBindObj();
@@ -1265,7 +1271,8 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
                 {
                     return;
                 }
-                Region mouseClickRegion = new Region(e.GridInfo.Region);
+                using (Region mouseClickRegion = new Region(e.GridInfo.Region))
+                {
                 List<RectangularGridInfo> selectedGrids = this.uC_StatusRectangleLayout_Draw.SelectedGrid;
                 if (selectedGrids == null || selectedGrids.Count <= 0)
                 {
@@ -1283,7 +1290,7 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
                 }
 
                 // Compares against the first selected grid only.
-                Region selectedRegion = new Region(selectedGrids[0].Region);
+                using (Region selectedRegion = new Region(selectedGrids[0].Region))
                 foreach (var key in this.uC_StatusRectangleLayout_Draw.GridDic.Keys)
                 {
                     if (selectedGrids[0].Key == key)
@@ -1295,6 +1302,7 @@ tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
                         this.contextMenuStrip_MouseRight.Items[0].Visible = false;
                         return;
                     }
+                }
                 }
             }
         }

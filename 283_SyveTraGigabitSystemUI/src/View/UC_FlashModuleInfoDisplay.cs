@@ -582,7 +582,8 @@ namespace SyveTra.GigabitSystem.UI.View
                 tempFlashTopology.FlashTopologyAndMeaasges[i].PixelColsOfThisFlash,
                 tempFlashTopology.FlashTopologyAndMeaasges[i].PixelRowsOfThisFlash);
 
-                Region regionTemp = new Region(new Rectangle(_standardScreenInfo.GetScreenPosition(), _standardScreenInfo.GetScreenSize()));
+                // The cells are placed relative to screenRect, so the screen area starts there.
+                using (Region regionTemp = new Region(new Rectangle(screenRect.Location, _standardScreenInfo.GetScreenSize())))
 
                 // IsVisible is true for any overlap, so modules that only partly overlap the
                 // region are still added.
