@@ -111,7 +111,7 @@ namespace SyveTra.GigabitSystem.UI
             InitializeComponent();
 
             _serverProxy = serverProxy;
-            uC_ScreenAreaAcquirer_scanBDSelect.LEDDisplayInfoList = _ledDisplayInfoList;
+            LEDDisplayInfoList = LED;
             uC_ScreenAreaAcquirer_scanBDSelect.CurrentScreenIndex = currentScreenIndex;
 
             SelectedPortName = selectedPortName;
