@@ -104,6 +104,7 @@ namespace SyveTra.GigabitSystem.UI
 
         bool _suppressAutoUploadEvents;
         bool _suppressAutoHotUploadEvents;
+        bool _suppressSpiEvents;
         public UC_LightPlankFlash()
         {
             InitializeComponent();
@@ -322,15 +323,18 @@ namespace SyveTra.GigabitSystem.UI
             }
             catch (Exception e)
             {
-                // Any failure selects index 2. Through the SelectedIndexChanged handler this
-                // broadcasts gear 0. The auto-reload checkboxes keep their previous state.
+                // Any failure selects index 2 without writing it back to the cards. The
+                // auto-reload checkboxes keep their previous state.
+                this._suppressSpiEvents = true;
                 this.comboBox_SPI.SelectedIndex = 2;
+                this._suppressSpiEvents = false;
                 SystemLogCtrl.Error(e.Message);
             }
         }
 
         private void comboBox_SPI_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this._suppressSpiEvents) return;
             byte currentSpeed;
             int selectIndex = this.comboBox_SPI.SelectedIndex;
             // Combo index to gear byte: 0 (and -1 when nothing is selected) gives 3, 1 gives 2, 2
@@ -614,7 +618,7 @@ namespace SyveTra.GigabitSystem.UI
                     CorrectionGlobal.ScreenOperationMode,
                     this._ledDisplayInfoList,
                     null,
-                    this._currentIndex,
+                    this._currentScreenIndex,
                     this._selectedPortName,
                     writeDataBackToUI,
                     objectArgs, false, scanBdPosList, ShowResultHandle, time, Frm_CorrectionConfig.GetLanguageInfo("ButtonSave"));
@@ -626,8 +630,10 @@ namespace SyveTra.GigabitSystem.UI
         private bool CheckScannerIsFree(ScanBoardPosition scanBoardPosition)
         {
             // Before polling, the position is resolved to a card reported alive on the current
-            // screen.
-            ScanBoardPosition realIndex = CorrectionGlobal.GetScanBoardPositionAlive(scanBoardPosition, this._serverProxy, this.SelectedPortName, this._ledDisplayInfoList[this._currentScreenIndex]);
+            // screen when that screen is known.
+            ScanBoardPosition realIndex = (this._ledDisplayInfoList != null && this._currentScreenIndex >= 0 && this._currentScreenIndex < this._ledDisplayInfoList.Count)
+                ? CorrectionGlobal.GetScanBoardPositionAlive(scanBoardPosition, this._serverProxy, this.SelectedPortName, this._ledDisplayInfoList[this._currentScreenIndex])
+                : scanBoardPosition;
             var res = HWConfigAccessor.CommonMarsTransportOperate.CheckScannerIsFree(
                 this._serverProxy,
                 _selectedPortName,
@@ -822,6 +828,7 @@ namespace SyveTra.GigabitSystem.UI
         private void dataGridViewBaseEx_ScanBoard_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             DataGridViewTextBoxEditingControl dataEditingControl = (DataGridViewTextBoxEditingControl)e.Control;
+            dataEditingControl.TextChanged -= new EventHandler(CellTextChange);
             dataEditingControl.TextChanged += new EventHandler(CellTextChange);
         }
         // 单元格内容更改处理函数
@@ -2516,9 +2523,9 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Polling runs on a background task, so the UI thread is not blocked while the
                 // cards finish.
+                var screen = this._ledDisplayInfoList[this._currentScreenIndex];
                 Task.Factory.StartNew(() =>
                 {
-                    var screen = this._ledDisplayInfoList[this._currentScreenIndex];
                     PollingScannerRegisterAccessor pollingScannerRegisterAccessor = new PollingScannerRegisterAccessor(this._serverProxy);
                     // The whole current screen is polled, not just a selection. The product passed
                     // here is 240.
