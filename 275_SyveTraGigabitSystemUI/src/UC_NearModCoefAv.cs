@@ -366,8 +366,8 @@ namespace SyveTra.GigabitSystem.UI
         /// <param name="readCoefAverMatrix"></param>
         protected override void OnCompleteReadAverageMatrix(int areaID, bool readRes, List<WriteCoefficientInfo> readCoefAverMatrix)
         {
-            // The modified target is brushed but not passed on. Both matrix arguments of the event
-            // carry the raw list that was read.
+            // The modified target is brushed and passed on. The second matrix argument of the event
+            // carries the raw list that was read.
             if (!readRes)
             {
                 OnCompletedAdjustMatrixEvent(this, new CompletedAdjustMatrixEventArgs(false, null, null));
@@ -381,7 +381,7 @@ namespace SyveTra.GigabitSystem.UI
 
             BrushCoefs(coefsBrush, ref changedCoefInfo);
 
-            OnCompletedAdjustMatrixEvent(this, new CompletedAdjustMatrixEventArgs(true, readCoefAverMatrix, readCoefAverMatrix));
+            OnCompletedAdjustMatrixEvent(this, new CompletedAdjustMatrixEventArgs(true, changedCoefInfo, readCoefAverMatrix));
         }
 
         /// <summary>
