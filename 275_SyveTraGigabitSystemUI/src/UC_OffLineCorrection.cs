@@ -439,7 +439,7 @@ namespace SyveTra.GigabitSystem.UI
             // The size check runs only when showing and only against the selected screen. Indexing
             // assumes _currentScreenIndex is within the list; unlike the property setters, an
             // index past the end throws here rather than showing "no screen".
-            if( _ledDisplayList != null && _ledDisplayList.Count > 0 && _ledDisplayList[_currentScreenIndex] != null && bShow )
+            if( bShow && _ledDisplayList != null && _ledDisplayList.Count > 0 && _ledDisplayList[_currentScreenIndex] != null )
             {
                 var xx = _ledDisplayList[_currentScreenIndex].GetScreenSize();
                 // Only width and height are compared with the screen size, not start column or row
