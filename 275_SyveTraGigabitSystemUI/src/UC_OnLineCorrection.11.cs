@@ -222,6 +222,7 @@ namespace SyveTra.GigabitSystem.UI
                         // _setBrightDarkLineFixStateEventArgs and signals the wait below. The
                         // field must therefore be assigned before this call, which is done at the
                         // top of the method.
+                        this._autoResetEvent_setBrightDarkLineFixState.Reset();
                         brightDarkLineFixObj.SetBrightDarkLineFixState(e.SetBrightDarkLineFixState, areaInfoDicDic, this._serverProxy, this.SetBrightDarkLineFixStateResultHandle, true);
                     }
                 }
