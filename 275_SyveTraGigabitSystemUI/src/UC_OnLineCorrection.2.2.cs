@@ -380,6 +380,7 @@ namespace SyveTra.GigabitSystem.UI
             if (args.EventRes == ReplyPackageResult.Success)
             {
                 ReplyPackageResult eventRes = ReplyPackageResult.UnknownError;
+                bool anyFailed = false;
                 //单灰度校正，多灰度校正，线性插值，二次校正
                 int state = (int)args.State;
                 // Enum.GetValues returns the values sorted by their unsigned magnitude, so the
@@ -416,13 +417,15 @@ namespace SyveTra.GigabitSystem.UI
                         supportedFunction = CorrectionGlobal.GetScanFunction(_serverProxy, _selectedPortName, _ledDisplayList[_currentScreenIndex]);
                         isSupport18BitGamma = supportedFunction[ScannerFunctionList.IsSupport18BitGamma];
                         UpdateRecv(string.Format("SetEffectSwitchState:{0}-{1}-{2}-{3}", _selectedPortName, scanBoardLinkTemp.SenderIndex.ToString(), scanBoardLinkTemp.PortIndex.ToString(), scanBoardLinkTemp.ConnectIndex.ToString()));
-                        // eventRes is overwritten on every pass, so the reply holds the outcome of
-                        // the last flag and the last screen only. An earlier failure is lost if a
-                        // later call succeeds.
+                        // eventRes is overwritten on every pass; any failure is also kept in
+                        // anyFailed, so the reply reports it even if a later call succeeds.
                         if (CorrectionGlobal.SetEffectSwitch(_serverProxy, marker, select, _selectedPortName, _ledDisplayList[_currentScreenIndex], _lastInfoList[_currentScreenIndex], isSupport18BitGamma, scanBoardLinkTemp))
                             eventRes = ReplyPackageResult.Success;
                         else
+                        {
                             eventRes = ReplyPackageResult.UnknownError;
+                            anyFailed = true;
+                        }
                     }
                     else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
                     {
@@ -446,11 +449,14 @@ namespace SyveTra.GigabitSystem.UI
                             if (CorrectionGlobal.SetEffectSwitch(_serverProxy, marker, select, combineInfo.CommPortName, tempLedInfo, _lastInfoList[_currentScreenIndex], isSupport18BitGamma, scanBoardLinkTemp))
                                 eventRes = ReplyPackageResult.Success;
                             else
+                            {
                                 eventRes = ReplyPackageResult.UnknownError;
+                                anyFailed = true;
+                            }
                         }
                     }
                 }
-                _CorrectionTransactor.ReturnResultForMultiLayer(eventRes, string.Empty, recvRequestEventArgs);
+                _CorrectionTransactor.ReturnResultForMultiLayer(anyFailed ? ReplyPackageResult.UnknownError : eventRes, string.Empty, recvRequestEventArgs);
                 UpdateRecv("SetEffectSwitchState:stop");
             }
         }
