@@ -398,10 +398,10 @@ namespace SyveTra.GigabitSystem.UI
             UpdateRecv("SetEffectSwitchState:start");
             if (args.EventRes == ReplyPackageResult.Success)
             {
-                // Every SetEffectSwitch call overwrites r. The reply to the client therefore
-                // reflects only the last subpixel, and in multi-screen mode only the last port
-                // handled.
+                // Every SetEffectSwitch call overwrites r; any failure is also kept in anyFailed,
+                // so the reply reports it even if a later call succeeds.
                 ReplyPackageResult r = ReplyPackageResult.Failed;
+                bool anyFailed = false;
                 int state = (int)args.State;
                 UpdateRecv("SetEffectSwitchState: " + state);
                 // This guards the index into _lastInfoList. This path replies Other and skips the
@@ -438,6 +438,7 @@ namespace SyveTra.GigabitSystem.UI
                         else
                         {
                             r = ReplyPackageResult.Failed;
+                            anyFailed = true;
                         }
                     }
                     else if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Comb)
@@ -464,11 +465,12 @@ namespace SyveTra.GigabitSystem.UI
                             else
                             {
                                 r = ReplyPackageResult.Failed;
+                                anyFailed = true;
                             }
                         }
                     }
                 }
-                _CorrectionTransactor.ReturnResultForMultiLayer(r, string.Empty, recvRequestEventArgs);
+                _CorrectionTransactor.ReturnResultForMultiLayer(anyFailed ? ReplyPackageResult.Failed : r, string.Empty, recvRequestEventArgs);
                 UpdateRecv("SetEffectSwitchState:stop");
             }
         }
@@ -570,7 +572,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// This reads one byte from each sender on the selected port. Any sender that answers with
         /// something other than HWDisplayDefault4, or does not answer, makes support false. When
-        /// every sender matches, _ifSupportDisplayReturn keeps its previous value.
+        /// every sender matches, support is true.
         /// </summary>
         private void IfSupportDisplayReturn()
         {
@@ -605,6 +607,7 @@ namespace SyveTra.GigabitSystem.UI
                         return;
                     }
                 }
+                _ifSupportDisplayReturn = true;
             }
         }
         #endregion
