@@ -281,8 +281,9 @@ namespace SyveTra.GigabitSystem.UI
                     if (ledDisplayInfo == null)
                     {
                         SystemLogCtrl.Info("_CorrectionTransactor_GetCorrectionST_SubPixInfEvent》》》LEDInfo is null！！！");
-                        // This returns without replying, so the client receives no answer when no
-                        // LED info is found.
+                        // When no LED info is found, this returns without its own reply; the
+                        // transactor's reply then carries Failure.
+                        args.EventRes = ReplyPackageResult.Failure;
                         return;
                     }
 
