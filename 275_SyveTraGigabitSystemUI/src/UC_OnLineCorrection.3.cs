@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.UI
                     UpdateRecv(info);
 
                     int c = Environment.TickCount;
-                    SystemLogCtrl.Info("打屏接口总耗时：{0}" + (c - a));
+                    SystemLogCtrl.Info(string.Format("打屏接口总耗时：{0}", c - b));
                     _CorrectionTransactor.ReturnResultForMultiLayer(args.EventRes, string.Empty, recvRequestEventArgs);
                 }
             }
@@ -226,7 +226,8 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SystemLogCtrl.Info("_CorrectionTransactor_GetCorrectionST_SubPixInfEvent》》》LEDInfo is null！！！");
                         // With no display found, the handler returns here, before the reply to the
-                        // client below.
+                        // client below; the transactor's own reply then carries Failure.
+                        args.EventRes = ReplyPackageResult.Failure;
                         return;
                     }
                     ST_SubPixInfo tstSubPixInfo = new ST_SubPixInfo();
