@@ -264,7 +264,7 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     if (IsComplete)
                     {
-                        res = CheckScannerIsFree(new ScanBoardPosition() { SenderIndex = screenPortAddrInfos[j].SenderIndex, PortIndex = screenPortAddrInfos[j].PortIndex, ScanBdIndex = screenPortAddrInfos[j].MaxConnectIndex });
+                        res = CheckScannerIsFree(new ScanBoardPosition() { SenderIndex = screenPortAddrInfos[j].SenderIndex, PortIndex = screenPortAddrInfos[j].PortIndex, ScanBdIndex = screenPortAddrInfos[j].MaxConnectIndex }, screenPortInfos.Keys.ElementAt(i));
                     }
                 }
             }
@@ -273,7 +273,12 @@ namespace SyveTra.GigabitSystem.UI
 
         private bool CheckScannerIsFree(ScanBoardPosition scanBoardPosition)
         {
-            ResultData res = CommonMarsTransportOperate.CheckScannerIsFree(_serverProxy, _selectedPortName, (byte)scanBoardPosition.SenderIndex,
+            return CheckScannerIsFree(scanBoardPosition, _selectedPortName);
+        }
+
+        private bool CheckScannerIsFree(ScanBoardPosition scanBoardPosition, string portName)
+        {
+            ResultData res = CommonMarsTransportOperate.CheckScannerIsFree(_serverProxy, portName, (byte)scanBoardPosition.SenderIndex,
                                                                           (byte)scanBoardPosition.PortIndex, scanBoardPosition.ScanBdIndex,
                                                                           300 * 1000, 1000, UPLOAD_TIME);
             if (res.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success)
@@ -367,7 +372,10 @@ namespace SyveTra.GigabitSystem.UI
                    
                     if (ParseCheckModuleFlashResult(checkModuleFlashResultInfo, _flashRows, out flashCheckResultInfos))
                     {
-                        IsCheckHWFlash(curScreenScan);
+                        if (_dicFlashTop != null && _dicFlashTop.Count > 0)
+                        {
+                            IsCheckHWFlash(curScreenScan);
+                        }
                         LogDisplay(_errorScanInfo);
                         // The reply is "1" only when no error of any kind was collected, and "0"
                         // otherwise.
