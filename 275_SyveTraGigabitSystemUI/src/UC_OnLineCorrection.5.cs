@@ -167,7 +167,7 @@ namespace SyveTra.GigabitSystem.UI
                             SenderIndex = screenPortInfosList[j].SenderIndex, 
                             PortIndex = screenPortInfosList[j].PortIndex, 
                             ScanBdIndex = screenPortInfosList[j].MaxConnectIndex
-                        });
+                        }, screenPortInfos.ElementAt(i).Key);
                         return result;
                     }
                 }
@@ -269,7 +269,7 @@ namespace SyveTra.GigabitSystem.UI
                             SenderIndex = screenPortInfosList[j].SenderIndex,
                             PortIndex = screenPortInfosList[j].PortIndex,
                             ScanBdIndex = screenPortInfosList[j].MaxConnectIndex
-                        });
+                        }, screenPortInfos.ElementAt(i).Key);
                     }
                 }
             }
@@ -279,10 +279,15 @@ namespace SyveTra.GigabitSystem.UI
 
         private bool CheckScannerIsFree(ScanBoardPosition scanBoardPosition)
         {
-            // This poll always uses _selectedPortName, whatever port the position came from.
+            return CheckScannerIsFree(scanBoardPosition, _selectedPortName);
+        }
+
+        private bool CheckScannerIsFree(ScanBoardPosition scanBoardPosition, string portName)
+        {
+            // This poll uses the given port name.
             // Sender and port indexes are cast to byte, so values above 255 wrap.
             Nova.Lct.Framework.Common.ResultData resultData = CommonMarsTransportOperate.CheckScannerIsFree(_serverProxy,
-     _selectedPortName, (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex, scanBoardPosition.ScanBdIndex, 300000, 1000, 300);
+     portName, (byte)scanBoardPosition.SenderIndex, (byte)scanBoardPosition.PortIndex, scanBoardPosition.ScanBdIndex, 300000, 1000, 300);
             if (resultData.ReplyPackageResult == Nova.Lct.Framework.Common.ReplyPackageResult.Success)
             {
                 // After a successful poll, the method waits another 500 ms before returning.
@@ -390,8 +395,8 @@ namespace SyveTra.GigabitSystem.UI
                     if (bLightPlankFlashTop != null)
                     {
                         _dicFlashTop = AnayTopology(bLightPlankFlashTop);
-                        // A failed topology parse only records an error. The check read still runs
-                        // and may then throw at the dictionary lookup.
+                        // A failed topology parse only records an error. The check read still runs,
+                        // and the flash comparison is then skipped.
                         if (_dicFlashTop == null || _dicFlashTop.Count == 0)
                         {
                             AddErrorScanInfo(curScreenPos, FlashCheckErrorType.FlashTopologyError, 0, 0, 0, 0);
@@ -400,7 +405,10 @@ namespace SyveTra.GigabitSystem.UI
                         byte[] bLightPlankFlashCheck = ReceiveFlashTopology(FlashCheck, _flashRows * _flashCols * 4, "RecLightPlankFlashCheck", curScreenPos, commPort);
                         if (ParseCheckModuleFlashResult(bLightPlankFlashCheck, _flashRows, out flashCheckResultInfos))
                         {
-                            IsCheckHWFlash(curScreenPos);
+                            if (_dicFlashTop != null && _dicFlashTop.Count > 0)
+                            {
+                                IsCheckHWFlash(curScreenPos);
+                            }
                             LogDisplay(_errorScanInfo);
 
                             // Convert.ToInt32(bool) gives "1" when no error was recorded and "0"
