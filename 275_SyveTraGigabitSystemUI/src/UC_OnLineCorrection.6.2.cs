@@ -398,8 +398,7 @@ namespace SyveTra.GigabitSystem.UI
                         return false;
                     }
                     // The extension is whatever follows the last dot. Both file orders are
-                    // handled. If neither pairing matches, true is still returned and _binByteData
-                    // keeps its previous contents.
+                    // handled. If neither pairing matches, false is returned.
                     string model = outFiles[0].Substring(outFiles[0].LastIndexOf(".") + 1);
                     string silebin = outFiles[1].Substring(outFiles[1].LastIndexOf(".") + 1);
                     if (model == "xml" && silebin == "bin")
@@ -409,6 +408,11 @@ namespace SyveTra.GigabitSystem.UI
                     else if (model == "bin" && silebin == "xml")
                     {
                         _binByteData = File.ReadAllBytes(outFiles[0]);
+                    }
+                    else
+                    {
+                        SyveTra.GigabitSystem.Log.SystemLogCtrl.Info("解压rcfgx失败，缺少rcfgx或bin文件");
+                        return false;
                     }
                     return true;
                 }
@@ -750,7 +754,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (correctionScreenIndex <= -1)
                     {
                         e.EventRes = ReplyPackageResult.ParameterError;
-                        recvStr = Frm_CorrectionConfig.GetLanguageInfo("SetCorrScreenIndexOut") + _ledDisplayList.Count.ToString();
+                        recvStr = Frm_CorrectionConfig.GetLanguageInfo("SetCorrScreenIndexOut") + _phyDisplayInfoList.Count.ToString();
                         UpdateRecv(recvStr);
                         return;
                     }
