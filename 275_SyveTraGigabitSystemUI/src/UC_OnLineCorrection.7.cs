@@ -227,6 +227,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         _binByteData = File.ReadAllBytes(files[0]);
                     }
+                    else
+                    {
+                        SystemLogCtrl.Info("解压rcfgx失败，缺少rcfgx或bin文件");
+                        return false;
+                    }
                     return true;
                 }
                 else
@@ -456,7 +461,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (sameScreenIndex <= -1)
                     {
                         e.EventRes = ReplyPackageResult.ParameterError;
-                        UpdateRecv(Frm_CorrectionConfig.GetLanguageInfo("SetCorrScreenIndexOut") + _ledDisplayList.Count.ToString());
+                        UpdateRecv(Frm_CorrectionConfig.GetLanguageInfo("SetCorrScreenIndexOut") + _phyDisplayInfoList.Count.ToString());
                         return;
                     }
                     else
