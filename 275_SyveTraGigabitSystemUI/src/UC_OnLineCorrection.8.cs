@@ -141,6 +141,7 @@ namespace SyveTra.GigabitSystem.UI
             // An empty area list is reported through the same callback as a failed read.
             if (screenAreas == null || screenAreas.Count == 0)
             {
+                _isLastRectAverCoefs = true;
                 //节省代码，使用该回调函数
                 OnReadAverCoefsCallBack(new CorrectionAverCoefsCallBackParams((ushort[])null, ReadConfigRes.ParseDataError));
             }
@@ -205,7 +206,10 @@ namespace SyveTra.GigabitSystem.UI
                 if (_isRectAverCoefsError)
                 {
                     str = Frm_CorrectionConfig.GetLanguageInfo("GetSpecifiedRectAverCoefsFault");
-                    _CorrectionTransactor.NotifyRectAverCoefs(NetFreamResults.OutOfRange, (new ushort[9]));
+                    if (_isLastRectAverCoefs)
+                    {
+                        _CorrectionTransactor.NotifyRectAverCoefs(NetFreamResults.OutOfRange, (new ushort[9]));
+                    }
                 }
                 else
                 {
@@ -614,8 +618,8 @@ namespace SyveTra.GigabitSystem.UI
             PackageRequestReadData request = TGProtocolParser.ReadScannerCabinetID(_selectedPortName,
                 scanInfo.SenderIndex, scanInfo.PortIndex, scanInfo.ConnectIndex,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadScannerCabinetID", null, CompleteRequestDealing);
-            _serverProxy.SendRequestReadData(request);
             _scannerIDInfo = new ScannerIDInfo();
+            _serverProxy.SendRequestReadData(request);
             // The wait runs 1000 ms past the command timeout, so the reply handler has time to
             // report before the wait gives up.
             if (!_waitForScannerIDMetux.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT + 1000,false))
@@ -746,8 +750,8 @@ namespace SyveTra.GigabitSystem.UI
                    args.DisplayScreenInfo.MrvInfoList[k].SenderIndex, args.DisplayScreenInfo.MrvInfoList[k].PortIndex,
                    args.DisplayScreenInfo.MrvInfoList[k].ConnectIndex,
                    CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetScannerCabinetCorrectLoactionSize", false, cabinetSize, null, CompleteRequestDealing);
-                   _serverProxy.SendRequestWriteData(request);
                    _waitForSetMrvID.Reset();
+                   _serverProxy.SendRequestWriteData(request);
                    if (!_waitForSetMrvID.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT + 1000, true))
                    {
                        args.EventRes = ReplyPackageResult.Failure;
@@ -762,8 +766,8 @@ namespace SyveTra.GigabitSystem.UI
                 request = TGProtocolParser.SetScannerCabinetID(_selectedPortName,
                 _senderIndex, _portIndex, _connectIndex,
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetScannerCabinetIDEx", false, _scannerIDInfo, null, CompleteRequestDealing);
-                _serverProxy.SendRequestWriteData(request);
                 _waitForSetMrvID.Reset();
+                _serverProxy.SendRequestWriteData(request);
                 if (!_waitForSetMrvID.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT + 1000, true))
                 {
                     args.EventRes = ReplyPackageResult.Failure;
