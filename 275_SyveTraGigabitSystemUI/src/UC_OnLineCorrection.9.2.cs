@@ -106,6 +106,7 @@ namespace SyveTra.GigabitSystem.UI
             _isRectAverCoefs.Clear();
             if (updateCoefInfo == null || updateCoefInfo.Count == 0)
             {
+                _isLastRectAverCoefs = true;
                 // 通知平滑区域均值信息获取结果 ：异常
                 OnReadAverCoefsCallBack(new HWConfigAccessor.CorrectionAverCoefsCallBackParams(null, HWConfigAccessor.ReadConfigRes.Fail));
                 return;
@@ -170,8 +171,11 @@ namespace SyveTra.GigabitSystem.UI
                 if (_isRectAverCoefsError)
                 {
                     resInfo = Frm_CorrectionConfig.GetLanguageInfo("GetSpecifiedRectAverCoefsFault");
-                    // 通知平滑区域均值信息获取结果 ：异常
-                    _CorrectionTransactor.NotifyRectAverCoefs(CorrectionProtocol.NetFreamResults.InternalError, new UInt16[9]);
+                    if (_isLastRectAverCoefs)
+                    {
+                        // 通知平滑区域均值信息获取结果 ：异常
+                        _CorrectionTransactor.NotifyRectAverCoefs(CorrectionProtocol.NetFreamResults.InternalError, new UInt16[9]);
+                    }
                     
                 }
                 else
@@ -538,10 +542,10 @@ namespace SyveTra.GigabitSystem.UI
                 "ReadScannerCabinetID",
                 null,
                 new Nova.Message.Common.CompletePackageRequestEventHandler(CompleteRequestDealing));
-            _serverProxy.SendRequestReadData(sendData);
             // The completion handler fills or clears this object before signalling. Null after the
             // wait means the read failed.
             _scannerIDInfo = new Nova.Equipment.Protocol.TGProtocol.ScannerIDInfo();
+            _serverProxy.SendRequestReadData(sendData);
             if (_waitForScannerIDMetux.WaitOne((int)CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT + 1000, false) == false)
             {
                 args.EventRes = CorrectionProtocol.ReplyPackageResult.Fail;
