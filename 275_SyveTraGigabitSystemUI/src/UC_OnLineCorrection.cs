@@ -120,6 +120,7 @@ namespace SyveTra.GigabitSystem.UI
             // Kept in a field because the asynchronous result callback writes its result into this
             // object.
             this._setBrightDarkLineFixStateEventArgs = e;
+            this._autoResetEvent_setBrightDarkLineFixState.Reset();
             string str = RecvInfo + "SetBrightDarkLineFixState" + this.ChangeCommuResultToString(e.EventRes);
             UpdateRecv(str);
             if (e.EventRes == ReplyPackageResult.Success)
