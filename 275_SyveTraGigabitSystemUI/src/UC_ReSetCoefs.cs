@@ -424,6 +424,7 @@ namespace SyveTra.GigabitSystem.UI
                 locker.Set();
             }
             locker.WaitOne();
+            locker.Close();
             return res;
         }
 
@@ -437,23 +438,22 @@ namespace SyveTra.GigabitSystem.UI
             // RequestComplete clears this flag on a failed intermediate request, so it must be set
             // before any request is sent.
             _isSaveSuccess = true;
-            int listCnt = listSelectAreaInfos.Count;
-            // Only the last area in the list, counted before empty areas are skipped, gets the
-            // "_Complete" tag, and RequestComplete shows the final message and closes the progress
-            // form only for that tag. If the last area has no rectangle, no request carries the
+            int listCnt = listSelectAreaInfos.FindAll(a => a.SelectedRectInSB.Count > 0).Count;
+            // Only the last area that has a rectangle gets the "_Complete" tag, and
+            // RequestComplete shows the final message and closes the progress form only for that
             // tag.
             string tag = "SetAreaAdjustMatrix";
             foreach (ScanBoardSelectedAreaInfo rowData in listSelectAreaInfos)
             {
+                if (rowData.SelectedRectInSB.Count == 0)
+                {
+                    continue;
+                }
+
                 listCnt--;
                 if (listCnt == 0)
                 {
                     tag = "SetAreaAdjustMatrix_Complete";
-                }
-
-                if (rowData.SelectedRectInSB.Count == 0)
-                {
-                    continue;
                 }
                 SetAreaAdjustMatrix(rowData, coef, tag);
             }
@@ -599,6 +599,11 @@ namespace SyveTra.GigabitSystem.UI
                     if (strTag == "SetAreaAdjustMatrix_Complete" && _isSaveSuccess)
                     {
                         ShowCustomMessageBox(ParentForm, GetCustomMessage("ReSetToAdjustArea", "设置区域的系数成功!"), "", MessageBoxButtons.OK, MessageBoxIconType.Info);
+                        Task.Factory.StartNew(CloseProcessForm);
+                    }
+                    else if (strTag == "SetAreaAdjustMatrix_Complete")
+                    {
+                        ShowCustomMessageBox(ParentForm, GetCustomMessage("ReSetFailToAdjustArea", "设置区域的系数失败!"), "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                         Task.Factory.StartNew(CloseProcessForm);
                     }
                     if (strTag == "SendingData_End" && _isSaveSuccess)
