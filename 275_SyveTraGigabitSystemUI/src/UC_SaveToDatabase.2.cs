@@ -370,6 +370,12 @@ namespace SyveTra.GigabitSystem.UI
                 // Resetting this lets IsReplaceFile ask its question once per press of Save, not
                 // once per control lifetime.
                 _askUserReadAgain = 0;
+                _isReadAgain = true;
+                // Both counters are reset before CheckIsReadDataList sets the area count and before
+                // GetHWCoefs is called, because the completion handler increments
+                // _curSelectedAreaCount.
+                _curSelectedAreaCount = 0;
+                _selectAreaCount = 0;
                 // A cabinet ID is only asked for when saving a single layer to an Access database.
                 // In every other case _writeCabinetID keeps its last value, which starts out
                 // empty.
@@ -420,11 +426,6 @@ namespace SyveTra.GigabitSystem.UI
                     uc_CoefsToDB.CoefType = CoefType.FirstLayer;  //第一层
                 }
                 uc_CoefsSource.GetHWCoefs(uc_CoefsToDB.CoefType, true);
-                // Both counters are reset after GetHWCoefs is called. They must be zero before the
-                // first read completes, because the completion handler increments
-                // _curSelectedAreaCount.
-                _curSelectedAreaCount = 0;
-                _selectAreaCount = 0;
                 return;
             }
 

@@ -370,6 +370,9 @@ namespace SyveTra.GigabitSystem.UI
                 // an earlier Cancel does not block it.
                 _askUserReadAgain = 0;
                 _isReadAgain = true;
+                // Zeroed before CheckIsReadDataList sets the area count and the reads start.
+                _curSelectedAreaCount = 0;
+                _selectAreaCount = 0;
                 bool isCabinetDb = (uc_CoefsToDB.DatabaseType == AccessDatabaseType.Cabinet);             
                 if (CorrectionGlobal.IsV4DB)
                 {
@@ -412,9 +415,6 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 this._electAreaMultiLayerCount = 0;
                 this.uc_CoefsSource.GetHWCoefs(this.uc_CoefsToDB.CoefType, true, uc_CoefsToDB);
-
-                _curSelectedAreaCount = 0;
-                _selectAreaCount = 0;
                 return;
             }
 
