@@ -738,6 +738,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 string msg = "";
+                List<string> cmmPorts = null;
                 try
                 {
                     if (CorrectionGlobal.CorrectionCoefType == CoefType2.BrightDarkLineDoc)
@@ -766,7 +767,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
 
                         //针对遇到的其他端口串口断开没及时打开问题处理
-                        List<string> cmmPorts = GetComPort();
+                        cmmPorts = GetComPort();
                         SetCorrectionModeSwitch(true, cmmPorts);
 
                         if (CorrectionGlobal.CorrectionCoefType == CoefType2.MultiLayerBrightCorrection)
@@ -775,7 +776,10 @@ namespace SyveTra.GigabitSystem.UI
                             // device before the coefficients. On failure the upload stops here.
                             object[] exArgs = new object[] { _multiLayerAreaCoefFileHeader.GrayScaleList, _multiLayerAreaCoefFileHeader.GrayIntervalList };
                             if (!SendGrayDcaleGrayscaleInf(exArgs, CorrectionGlobal.UploadGaryInfo))
+                            {
+                                SetCorrectionModeSwitch(false, cmmPorts);
                                 return;
+                            }
                         }
                         else if (CorrectionGlobal.CorrectionCoefType == CoefType2.DynamicCorrection)
                         {
@@ -784,7 +788,10 @@ namespace SyveTra.GigabitSystem.UI
                                 _dynamicAreaCoefFileHeader.GrayIntervalListMultiLayer,_dynamicAreaCoefFileHeader.GrayIntervalListDynamic,
                                 _dynamicAreaCoefFileHeader.GrayScaleListMultiLayer,_dynamicAreaCoefFileHeader.GrayScaleListDynamic};
                             if (!SendGrayDcaleGrayscaleInf(exArgs, CorrectionGlobal.UploadGaryInfoDynamic))
-                            { return; }
+                            {
+                                SetCorrectionModeSwitch(false, cmmPorts);
+                                return;
+                            }
                         }
 
                         // The number of batches is taken from the list under key 0. Every other
@@ -818,6 +825,7 @@ namespace SyveTra.GigabitSystem.UI
                                         _correctionCoefDic.ElementAt(h).Value.Count == 0)
                                     {
                                         _correctionCoefDic.Remove(_correctionCoefDic.ElementAt(h).Key);
+                                        h--;
                                     }
                                     else
                                         subDict.Add((byte)h, new List<BaseCoef>() { _correctionCoefDic.Values.ElementAt(h)[row] });
@@ -855,6 +863,10 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     ShowCustomMessageBox(ParentForm, msg, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                     SystemLogCtrl.Error(ex.Message);
+                    if (cmmPorts != null)
+                    {
+                        SetCorrectionModeSwitch(false, cmmPorts);
+                    }
                 }
             }
         }
