@@ -133,12 +133,11 @@ namespace SyveTra.GigabitSystem.UI
 
         private void OnCompleteSettingEvent(object sender, EventArgs e)
         {
-            // With no subscriber, the method re-invokes itself through Invoke on the UI thread and
-            // finds the event still null. This repeats with no exit until the stack is exhausted,
-            // so a host must subscribe before the back button can be pressed.
+            // With no subscriber, the method re-invokes itself through Invoke only when called off
+            // the UI thread; on the UI thread the call simply does nothing.
             if (CompleteSettingEvent != null)
                 CompleteSettingEvent(sender, e);
-            else
+            else if (this.InvokeRequired)
             {
                 EventHandler eh = new EventHandler(OnCompleteSettingEvent);
                 this.Invoke(eh, new object[] { sender, e });
@@ -182,14 +181,16 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             // Any one of three checks counts as failure: the package result, the port-level
-            // communication result, or a nonzero acknowledgement code. The failure is only written
-            // to the system log, so the checkbox keeps its new state even when the screen did not
-            // switch.
+            // communication result, or a nonzero acknowledgement code. The failure is written to
+            // the system log and the checkbox is set back to the state before the failed command.
             if (e.Request.PackResult != Nova.Message.Common.PackageResults.ok || e.Request.CommResult != Nova.IO.Port.CommResults.Succeed || e.Request.AckCode != 0)
             {
                 SyveTra.GigabitSystem.Log.SystemLogCtrl.Info(string.Format("Error!!!e.Request.PackResult：{0}，e.Request.CommResult：{1}，e.Request.AckCode：{2}", e.Request.PackResult, 
                                                                                                                                    e.Request.CommResult, 
                                                                                                                                    e.Request.AckCode));
+                checkBox_switch1.CheckedChanged -= checkBox_switch_CheckedChanged;
+                checkBox_switch1.Checked = e.Request.Tag == CloseSwitchTag;
+                checkBox_switch1.CheckedChanged += checkBox_switch_CheckedChanged;
                 return;
             }
         }
