@@ -185,6 +185,8 @@ namespace SyveTra.GigabitSystem.UI
             // CloseProcessForm before the button is re-enabled.
             System.Threading.Tasks.Task task = new System.Threading.Tasks.Task(() =>
             {
+                try
+                {
                 if(HWService.WriteTemperatureCoefs(this.SelectedPortName, LEDDisplayInfo, currentTemperatureCoefs))
                 {
                     // On success the adjust rows are reset, and a copy built from ToData is kept
@@ -196,6 +198,12 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
+                    ShowErrorMsg("WriteFail");
+                }
+                }
+                catch (Exception ex)
+                {
+                    SystemLogCtrl.Error("写入温度系数失败>>" + ex.ToString());
                     ShowErrorMsg("WriteFail");
                 }
 
@@ -272,7 +280,8 @@ namespace SyveTra.GigabitSystem.UI
                 return;
             }
 
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
+            {
             saveFileDialog.Filter = fileFilterText;
             saveFileDialog.DefaultExt = temperatureFileExtension;
 
@@ -288,6 +297,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 ShowErrorMsg("SaveFail");
+            }
             }
         }
         #endregion
@@ -492,6 +502,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // With no screen the read is skipped silently. The progress form is still closed
                 // and the button re-enabled.
+                try
+                {
                 if (LEDDisplayInfo != null)
                 {
                     temperatureCoefsOfHW=HWService.ReadCoefs(this.SelectedPortName, LEDDisplayInfo);
@@ -510,6 +522,12 @@ namespace SyveTra.GigabitSystem.UI
                         }), sender, e);
                         ShowCustomMessageBox(this.ParentForm, Frm_CorrectionConfig.GetLanguageInfo("Temperature_ReadSuccess"), "", MessageBoxButtons.OK);
                     }
+                }
+                }
+                catch (Exception ex)
+                {
+                    SystemLogCtrl.Error("从硬件回读温度系数失败>>" + ex.ToString());
+                    ShowErrorMsg("ReadFail");
                 }
                 
                 CloseProcessForm(DialogResult.OK);
