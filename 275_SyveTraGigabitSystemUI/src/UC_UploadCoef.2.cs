@@ -431,7 +431,7 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception ex)
             {
                 SystemLogCtrl.Error(ex.Message);
-
+                _correctionCoefDic = null;
             }
 
         }
@@ -460,7 +460,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 ShowResults(_returnResults);
             }
-            else if (CorrectionGlobal.CorrectionCoefType == CoefType2.CommonCorrection && !CorrectionGlobal.CheckoutCorrectionCoefDic(_correctionCoefDic))
+            else if (_correctionCoefDic == null || (CorrectionGlobal.CorrectionCoefType == CoefType2.CommonCorrection && !CorrectionGlobal.CheckoutCorrectionCoefDic(_correctionCoefDic)))
             {
                 /////显示错误
                 string UI_Error = "";
@@ -570,9 +570,9 @@ namespace SyveTra.GigabitSystem.UI
             #endregion
             try
             {
-                // The dictionary is created before any work is done, so it is non-null even when
-                // splitting throws. The null check in the completion handler therefore only
-                // catches the case where this worker never ran.
+                // The dictionary is created before any work is done and is reset to null when
+                // splitting throws, so the null check in the completion handler catches both a
+                // failed run and the case where this worker never ran.
                 _subAreaForLargestMemoryListDic = new Dictionary<LedScreenInfo, List<List<ScanBoardSelectedAreaInfo>>>();
                 if (CorrectionGlobal.ScreenOperationMode == ScreenOperationMode.Single)
                 {
@@ -599,6 +599,7 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception ex)
             {
                 SystemLogCtrl.Error(ex.Message);
+                _subAreaForLargestMemoryListDic = null;
             }
         }
 
