@@ -508,12 +508,14 @@ namespace SyveTra.GigabitSystem.UI
         private AsyncWork _asyncWork = null;
         private Dictionary<byte, List<BaseCoef>> _correctionCoefDic = null;
         private int _returnResults = -1;
+        private readonly ManualResetEvent _procFormShownEvent = new ManualResetEvent(false);
         private void bWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // The progress text and the disable are queued onto the control's thread with
             // BeginInvoke, and this method does not wait for them. The fetch below can therefore
             // start before the dialog is shown. BeginInvoke needs a created handle, so without one
             // the disable and dialog are skipped entirely.
+            _procFormShownEvent.Reset();
             new Thread(() =>
             {
                 if (this.IsHandleCreated)
@@ -523,8 +525,13 @@ namespace SyveTra.GigabitSystem.UI
                         // The whole control is disabled during the fetch and re-enabled only by
                         // the queued action in the completed handler.
                         this.Enabled = false;
+                        _procFormShownEvent.Set();
                         SetProcCtrlText(Frm_CorrectionConfig.GetLanguageInfo("ObtainNow") + CorrectionGlobal.GetTipTag() + Frm_CorrectionConfig.GetLanguageInfo("CoefPleaseWait"));
                     }));
+                }
+                else
+                {
+                    _procFormShownEvent.Set();
                 }
             }).Start();
             try
@@ -552,15 +559,19 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception exception)
             {
                 SystemLogCtrl.Error(exception.Message);
+                _correctionCoefDic = null;
+                _returnResults = -1;
             }
         }
 
         private void bWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Closing the progress form and re-enabling the control are queued the same way. The
-            // message boxes and view switch below run without waiting for them.
+            // Closing the progress form and re-enabling the control are queued the same way, once
+            // the dialog's action has started. The message boxes and view switch below run without
+            // waiting for them.
             new Thread(() =>
             {
+                _procFormShownEvent.WaitOne();
                 if (this.IsHandleCreated)
                 {
                     this.BeginInvoke(new Action(() =>
@@ -572,11 +583,11 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }).Start();
 
-            // _returnResults starts at -1 and is only rewritten by the multi-layer or dynamic
-            // readers. If DoWork threw before a reader stored a code, the earlier value is still
-            // here, and -1 lands in ShowResults' default branch. A zero result skips the message
-            // and continues to the upload view.
-            if ((CorrectionGlobal.CorrectionCoefType == CoefType2.MultiLayerBrightCorrection || CorrectionGlobal.CorrectionCoefType == CoefType2.DynamicCorrection) && _returnResults != 0)
+            // _returnResults starts at -1 and is rewritten by the multi-layer or dynamic readers.
+            // If DoWork threw, the dictionary is cleared and the code set to -1, which lands in
+            // ShowResults' default branch. A zero result skips the message and continues to the
+            // upload view.
+            if (_correctionCoefDic == null || ((CorrectionGlobal.CorrectionCoefType == CoefType2.MultiLayerBrightCorrection || CorrectionGlobal.CorrectionCoefType == CoefType2.DynamicCorrection) && _returnResults != 0))
             {
                 ShowResults(_returnResults);
             }
