@@ -27,6 +27,7 @@ namespace SyveTra.GigabitSystem.UI
             // low-luminance branch of GetCoefs clears this flag, and the check after GetCoefs
             // aborts while it is still true.
             _isFastCoefNull = true;
+            _isFastUploadReadDBSuccess = false;
             //开始写入前,清零断点次数
             _resumeMulitCount = 0;
 
@@ -145,7 +146,10 @@ namespace SyveTra.GigabitSystem.UI
                 var isOK = this.MulitGrayScaleInfoDeal(this._multiLayerAreaCoefFileHeader.GrayScaleList, this._multiLayerAreaCoefFileHeader.GrayIntervalList);
 
                 if (!isOK)
+                {
+                    SetCorrectionModeSwitch(false);
                     return;
+                }
             }
 
             CorrectionGlobal.IsModuleCoefFactoryUpload = true;
@@ -318,7 +322,16 @@ namespace SyveTra.GigabitSystem.UI
                 CorrectionGlobal.IsSelectFloder = true;
                 //加载多个数据库
                 string path = textBox_DbModulePath.Text.Trim();
-                List<string> moduleFiles = Directory.GetFiles(path).ToList();
+                List<string> moduleFiles;
+                try
+                {
+                    moduleFiles = Directory.GetFiles(path).ToList();
+                }
+                catch (Exception err)
+                {
+                    SystemLogCtrl.Error(err.Message);
+                    return ModuleIDInfos;
+                }
                 for (int i = 0; i < selectArea.Count; i++)
                 {
                     ScanBoardSelectedAreaInfo module = selectArea[i];
@@ -679,6 +692,7 @@ namespace SyveTra.GigabitSystem.UI
                 coef.Coefs.Add(tmpCoefs);
             }
             coef.LedScreenInfo = ledScreenInfo;
+            _isFastUploadReadDBSuccess = true;
             return coef;
         }
 

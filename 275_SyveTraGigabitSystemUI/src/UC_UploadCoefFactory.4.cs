@@ -45,6 +45,7 @@ namespace SyveTra.GigabitSystem.UI
                 commonCorrectionCoefs.Coefs.Add(selectedScanBoardCoefs);
             }
             _isFastCoefNull = false;
+            _isFastUploadReadDBSuccess = true;
 
             commonCorrectionCoefs.LedScreenInfo = ledScreenInfo;
             return commonCorrectionCoefs;
