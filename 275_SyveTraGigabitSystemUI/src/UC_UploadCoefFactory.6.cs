@@ -87,7 +87,7 @@ namespace SyveTra.GigabitSystem.UI
                             //显示在界面中
                             DataRow rows1 = unrightful.NewRow();
                             rows1[0] = sbRegionInfo.MrvID;
-                            rows1[1] = string.Format("({0},{1})", sbRegionInfo.CabinetCorrectLocationSize.Width, sbRegionInfo.CabinetCorrectLocationSize.Height);
+                            rows1[1] = sbRegionInfo.CabinetCorrectLocationSize == null ? string.Empty : string.Format("({0},{1})", sbRegionInfo.CabinetCorrectLocationSize.Width, sbRegionInfo.CabinetCorrectLocationSize.Height);
                             rows1[4] = string.Format("({0})", i + 1);
                             rows1[5] = "1";
                             unrightful.Rows.Add(rows1);
