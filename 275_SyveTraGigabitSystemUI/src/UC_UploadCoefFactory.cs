@@ -153,7 +153,7 @@ namespace SyveTra.GigabitSystem.UI
                             // 2 and 3 stay empty.
                             DataRow dr1 = unrightfulDt.NewRow();
                             dr1[0] = sbRegionInfo.MrvID;
-                            dr1[1] = string.Format("({0},{1})", sbRegionInfo.CabinetCorrectLocationSize.Width, sbRegionInfo.CabinetCorrectLocationSize.Height);
+                            dr1[1] = string.Format("({0},{1})", sbRegionInfo.CabinetCorrectLocationSize?.Width, sbRegionInfo.CabinetCorrectLocationSize?.Height);
                             // The complex layout reports its position as a single 1-based list
                             // number, e.g. "(3)" for the third region.
                             dr1[4] = string.Format("({0})", row + 1);
@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI
                                 //箱体位置不在开启范围中
                                 DataRow dr1 = unrightfulDt.NewRow();
                                 dr1[0] = sbRegionInfo.MrvID;
-                                dr1[1] = string.Format("({0},{1})", sbRegionInfo.CabinetCorrectLocationSize.Width, sbRegionInfo.CabinetCorrectLocationSize.Height);
+                                dr1[1] = string.Format("({0},{1})", sbRegionInfo.CabinetCorrectLocationSize?.Width, sbRegionInfo.CabinetCorrectLocationSize?.Height);
                                 // The standard layout reports a 1-based (row, col) pair, e.g. i=0,
                                 // j=2 gives "(1,3)".
                                 dr1[4] = string.Format("({0},{1})", i + 1, j + 1);
