@@ -122,8 +122,8 @@ namespace SyveTra.GigabitSystem.UI
                             }
 
                             // Take(a).Skip(i) with a = i + 49 gives the chunks [0,49), [49,98),
-                            // and so on. Only the result of the last chunk decides whether the
-                            // file gets deleted.
+                            // and so on. The file is deleted only when every chunk gets through;
+                            // otherwise the unsent events are written back to it.
                             for (int i = 0; i < jsonkey.Count; i = i + 49)
                             {
                                 List<object> cList = new List<object>();
@@ -131,6 +131,11 @@ namespace SyveTra.GigabitSystem.UI
                                 a = a + 49;
                                 jsonString = iJsonConvert.SerializeObject(cList, 1);
                                 flag = sendShenceData(jsonString);
+                                if (!flag)
+                                {
+                                    File.WriteAllText(jString, iJsonConvert.SerializeObject(jsonkey.Skip(i).ToList(), 1));
+                                    break;
+                                }
                             }
                             if (flag)
                             {
@@ -261,9 +266,9 @@ namespace SyveTra.GigabitSystem.UI
             byte[] bytes = Encoding.UTF8.GetBytes(str);
             for (int i = 0; i < bytes.Length; i++)
             {
-                // Each UTF-8 byte becomes "%" plus lowercase hex with no zero padding. For
-                // example, byte 0x0A becomes "%a", not "%0a".
-                builder.Append("%" + Convert.ToString(bytes[i], 16));
+                // Each UTF-8 byte becomes "%" plus two lowercase hex digits. For
+                // example, byte 0x0A becomes "%0a".
+                builder.Append("%" + Convert.ToString(bytes[i], 16).PadLeft(2, '0'));
             }
             return builder.ToString();
         }
@@ -438,11 +443,14 @@ namespace SyveTra.GigabitSystem.UI
             {
                 string ip = string.Empty;
                 Int32 port = 16603;
-                foreach (var tmp in _dictEquipment)
+                lock (_lockList)
                 {
-                    if (tmp.Value.FirstSenderSN == sn)
+                    foreach (var tmp in _dictEquipment)
                     {
-                        ip = tmp.Key.Split(':')[0];
+                        if (tmp.Value.FirstSenderSN == sn)
+                        {
+                            ip = tmp.Key.Split(':')[0];
+                        }
                     }
                 }
                 SessionGroupManager.Instance.LCTSessionManager.ConnectAsync(sn, new global::Evtavo.Public.Net.Tcp.ConnectionInfo(ip, port, sn));
@@ -504,6 +512,7 @@ namespace SyveTra.GigabitSystem.UI
                 //等待搜索到设备
                 Thread.Sleep(120000);
                 bool isTimeOut = true;
+                int waited = 0;
                 while (isTimeOut)
                 {
                     lock(_lockList)
@@ -519,12 +528,28 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
                    
+                    if (isTimeOut && waited >= _delaySearchTime)
+                    {
+                        SystemLogCtrl.Error(string.Format("在线升级：未搜索到设备, sn:{0} ", sn));
+                        return false;
+                    }
                     Thread.Sleep(5000);
+                    waited += 5000;
 
                 }
+                return true;
             })
-            .ContinueWith((Task a) =>
+            .ContinueWith((Task<bool> a) =>
              {
+                 if (!a.Result)
+                 {
+                     UpgradeResult notFound = new UpgradeResult();
+                     notFound.isSuccess = false;
+                     notFound.failResult = "未搜索到设备";
+                     if (CheckResult != null)
+                         CheckResult(notFound);
+                     return;
+                 }
                  //连接
                  Connect(sn);
                  //检测连接
