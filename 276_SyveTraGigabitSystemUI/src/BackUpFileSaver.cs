@@ -84,8 +84,9 @@ namespace SyveTra.GigabitSystem.UI
             var binfileNameWithExtension = ConstValue.TEMP_FOLDER + binNameWithExt + ".bin";
             var rcfgxFilePath = savepathAndNameNoExt + ".rcfgx";
 
-            // There is no lock here. When rcfgxInfo.binData is null, the bin block is built from
-            // the list left by the last SendScannerData on this instance.
+            // The shared static lock guards the temp files here. When rcfgxInfo.binData is null,
+            // the bin block is built from the list left by the last SendScannerData on this instance.
+            lock (s_tempScanProFileLock)
             if (SaveScanProToFile(xmlfileNameWithExtension, binfileNameWithExtension, rcfgxFilePath,
                     _scanBdRdNoSendParamsList, rcfgxInfo.ScanBoardProperty, rcfgxInfo.binData))
             {
@@ -394,6 +395,7 @@ namespace SyveTra.GigabitSystem.UI
                 mStream.Write(ncpTypeArr, 0, ncpTypeArr.Length);
                 // Writing after a seek past the end of a MemoryStream fills the gap with zeros. So
                 // header bytes 12-63 stay zero, and bytes 4-11 are patched after ToArray.
+                mStream.SetLength(FILE_HEAD_LEN);
                 mStream.Seek(FILE_HEAD_LEN, SeekOrigin.Begin);
                 for (int i = 0, length = scanBdRdNoSendParamsList.Count; i < length; i++)
                 {
@@ -815,9 +817,13 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         return false;
                     }
-                    // Only the first subdirectory at each level is searched, one path down the
-                    // tree, not every branch.
-                    return DirectoryCheckExistFiles(dirs[0], fileName, true);
+                    // Every subdirectory at each level is searched, branch by branch.
+                    foreach (string dir in dirs)
+                    {
+                        if (DirectoryCheckExistFiles(dir, fileName, true))
+                            return true;
+                    }
+                    return false;
                 }
             }
             return false;
@@ -844,7 +850,12 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         return false;
                     }
-                    return DirectoryCheckExistFilesWithExtension(dirs[0], fileExtensionName, true);
+                    foreach (string dir in dirs)
+                    {
+                        if (DirectoryCheckExistFilesWithExtension(dir, fileExtensionName, true))
+                            return true;
+                    }
+                    return false;
                 }
             }
             return false;
