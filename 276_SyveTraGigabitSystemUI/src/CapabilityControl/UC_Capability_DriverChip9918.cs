@@ -141,6 +141,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             {
                 tr2.Flush();
                 tr2.Close();
+                throw;
             }
         }
 
@@ -172,10 +173,12 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 _ls9918Special.ls9918Data = (LS9918Data)_scanBdProperty.LS9918Data.Clone();
             }
             _ls9918Special.ReadParamaters(isnew);
-            // Dereferences _scanBdProperty even on the isnew path, so a board property must be
-            // assigned before Load.
-            _ls9918Special.GamaValue = _scanBdProperty.GammaValue * 1.0f / 10;
-            _scanBdProperty.LS9918Data = (LS9918Data)_ls9918Special.ls9918Data.Clone();
+            // The board property is only read and updated when one is assigned.
+            if (_scanBdProperty != null)
+            {
+                _ls9918Special.GamaValue = _scanBdProperty.GammaValue * 1.0f / 10;
+                _scanBdProperty.LS9918Data = (LS9918Data)_ls9918Special.ls9918Data.Clone();
+            }
             UpdateParamtersUI();
         }
         private void UpdateParamtersUI()
@@ -623,8 +626,9 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 return;
             }
             // Field rates below 30 are ignored, and the previous value stays in force. Non-numeric
-            // text makes Convert.ToInt32 throw.
-            if (Convert.ToInt32(textBox_Frame.Text) >= 30)
+            // text is ignored as well.
+            int frameValue;
+            if (int.TryParse(textBox_Frame.Text, out frameValue) && frameValue >= 30)
             {
                 _ls9918Special.ls9918Data.FriedFreuquance = Convert.ToInt32(textBox_Frame.Text);
                 _ls9918Special.UpdateFieldFrequency(Convert.ToInt32(textBox_Frame.Text));
@@ -659,6 +663,11 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 return;
             }
             if (textBox_sysClkAndPhase.Text == "")
+            {
+                return;
+            }
+            int clkValue;
+            if (!int.TryParse(textBox_sysClkAndPhase.Text, out clkValue))
             {
                 return;
             }
@@ -752,9 +761,9 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             {
                 return;
             }
-             // The maximum-brightness value is written into GammaShift, and UpdateMaxBright
+             // The maximum-brightness value is written into MaxBrightness, and UpdateMaxBright
              // receives the same number.
-             _ls9918Special.ls9918Data.GammaShift = (int)numericUpDown_maxBrightValue.Value;
+             _ls9918Special.ls9918Data.MaxBrightness = (int)numericUpDown_maxBrightValue.Value;
             _ls9918Special.UpdateMaxBright((int)numericUpDown_maxBrightValue.Value);
             UpdataParam();
         }
