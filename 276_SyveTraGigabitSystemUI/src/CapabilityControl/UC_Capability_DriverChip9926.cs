@@ -207,8 +207,11 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             }
             _ls9926Special.ReadParamaters(isDefault, decType);
             // GammaValue is held in tenths; 22 gives 2.2.
-            _ls9926Special.GamaValue = (float)_scanBdProperty.GammaValue / 10;
-            _scanBdProperty.LS9926Data = (LS9926Data)_ls9926Special.ls9926Data.Clone();
+            if (_scanBdProperty != null)
+            {
+                _ls9926Special.GamaValue = (float)_scanBdProperty.GammaValue / 10;
+                _scanBdProperty.LS9926Data = (LS9926Data)_ls9926Special.ls9926Data.Clone();
+            }
             //根据已有参数，更新界面
 
             UpdateParamtersUI();
@@ -386,6 +389,10 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             catch (Exception ex)
             {
                 ex.ToString();
+            }
+            finally
+            {
+                _isChange = false;
             }
 
 
@@ -685,9 +692,9 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 return;
             }
 
-            // The max-brightness value is written into GammaShift here before UpdateMaxBright is
+            // The max-brightness value is written into MaxBrightness here before UpdateMaxBright is
             // called.
-            _ls9926Special.ls9926Data.GammaShift = (int)numericUpDown_maxBrightValue.Value;
+            _ls9926Special.ls9926Data.MaxBrightness = (int)numericUpDown_maxBrightValue.Value;
             _ls9926Special.UpdateMaxBright((int)numericUpDown_maxBrightValue.Value);
             UpdataParam();
         }
