@@ -467,6 +467,11 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             // numericUpDown_OEHiLevel
             // 
             this.numericUpDown_OEHiLevel.Location = new System.Drawing.Point(108, 38);
+            this.numericUpDown_OEHiLevel.Maximum = new decimal(new int[] {
+            15,
+            0,
+            0,
+            0});
             this.numericUpDown_OEHiLevel.Minimum = new decimal(new int[] {
             3,
             0,
