@@ -284,10 +284,12 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             }
             // needInitalize is true only when no ScanBoardProperty was supplied.
             _ls9929Special.ReadParamaters(needInitalize, decType);
-            // This line and the next dereference _scanBdProperty without the null check used
-            // above.
-            _ls9929Special.GamaValue = _scanBdProperty.GammaValue / 10.0F;
-            _scanBdProperty.LS9929Data = (LS9929Data) _ls9929Special.ls9929Data.Clone();
+            // This line and the next use _scanBdProperty only when one was supplied.
+            if (_scanBdProperty != null)
+            {
+                _ls9929Special.GamaValue = _scanBdProperty.GammaValue / 10.0F;
+                _scanBdProperty.LS9929Data = (LS9929Data) _ls9929Special.ls9929Data.Clone();
+            }
 
           
             UpdateParamtersUI();
@@ -301,8 +303,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             try
             {
                 _isChange = true;
-                // Exceptions are swallowed. If one is thrown, _isChange stays true and every later
-                // edit is ignored.
+                // Exceptions are swallowed. If one is thrown, _isChange is reset in the catch.
                 if (_scanBdProperty != null && _scanBdProperty.LS9929Data != null && _ls9929Special != null)
                 {
                     //先处理行译码
@@ -475,6 +476,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             catch (Exception e)
             {
                 e.ToString();
+                _isChange = false;
             }
             
         }
