@@ -946,8 +946,11 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 decodeType = _scanBdProperty.StandardLedModuleProp.DecType;
             }
             _ls9930Special.ReadParamaters(isNeedCreateNewLS9930Data, decodeType);
-            _ls9930Special.GamaValue = _scanBdProperty.GammaValue / 10.0f;
-            _scanBdProperty.LS9930Data = (LS9930Data)_ls9930Special.ls9930Data.Clone();
+            if (_scanBdProperty != null)
+            {
+                _ls9930Special.GamaValue = _scanBdProperty.GammaValue / 10.0f;
+                _scanBdProperty.LS9930Data = (LS9930Data)_ls9930Special.ls9930Data.Clone();
+            }
 
             UpdateParamtersUI();
 
@@ -1120,6 +1123,10 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             {
                 ex.ToString();
             }
+            finally
+            {
+                _isChange = false;
+            }
 
         }
 
@@ -1145,8 +1152,8 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 {
                     this.CapValueChanged(this, new EventArgs());
                     _scanBdProperty.LS9930Data.ShiftLenth = _scanBdProperty.ShiftUnitNum;
-                    UpdateShiftLenParam();
                     this.textBox_moveStepLength.Text = _scanBdProperty.LS9930Data.ShiftLenth.ToString();
+                    UpdateShiftLenParam();
                 }
             }
         }
@@ -1368,7 +1375,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             _ls9930Special.ls9930Data.ShiftClock = Convert.ToDouble(comboBox_ShiftClock.SelectedItem);
             _ls9930Special.UpdateShiftClock(Convert.ToDouble(comboBox_ShiftClock.SelectedItem));
             Int32 compPhase = _ls9930Special.GetDefaultClock();
-            if (compPhase >= 0 && compPhase <= 31)
+            if (compPhase >= 0 && compPhase <= 63)
             {
                 this.numericUpDown_Conpensate.Value = compPhase;
             }
@@ -1479,7 +1486,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 return;
             }
 
-            _ls9930Special.ls9930Data.GammaShift = (Int32)numericUpDown_maxBrightValue.Value;
+            _ls9930Special.ls9930Data.MaxBrightness = (Int32)numericUpDown_maxBrightValue.Value;
             _ls9930Special.UpdateMaxBright((Int32)numericUpDown_maxBrightValue.Value);
             UpdataParam();
         }
