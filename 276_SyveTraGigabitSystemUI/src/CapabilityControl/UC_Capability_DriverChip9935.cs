@@ -253,11 +253,14 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 decType = _scanBdProperty.StandardLedModuleProp.DecType;
             }
             _ls9935Special.ReadParamaters(isDefault, decType);
-            // GammaValue is stored as ten times the real gamma. For example, 22 becomes 2.2.
-            _ls9935Special.GamaValue = _scanBdProperty.GammaValue / 10.0f;
-            // The result is cloned back so the property gets the values the calculator normalised,
-            // in its own copy.
-            _scanBdProperty.LS9935Data = (LS9935Data)_ls9935Special.ls9935Data.Clone();
+            if(_scanBdProperty != null)
+            {
+                // GammaValue is stored as ten times the real gamma. For example, 22 becomes 2.2.
+                _ls9935Special.GamaValue = _scanBdProperty.GammaValue / 10.0f;
+                // The result is cloned back so the property gets the values the calculator
+                // normalised, in its own copy.
+                _scanBdProperty.LS9935Data = (LS9935Data)_ls9935Special.ls9935Data.Clone();
+            }
             UpdateParamtersUI();
         }
 
@@ -414,13 +417,14 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 SetNumericUpDownControlValue(numericUpDown_LineShadow, _scanBdProperty.LS9935Data.RowShadow);
 
             }
-            // The flag is reset only when no exception is thrown. The catch block below does not
-            // reset it.
+            // The flag is reset here, and also by the catch block below when an exception is
+            // thrown.
             _isChange = false;
             }
             catch(Exception ex)
             {
                 ex.ToString();
+                _isChange = false;
             }
         }
 
