@@ -152,8 +152,11 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             }
             _ls9960Special.ReadParamaters(isNewLd);
             //得到从DAT读取的参数后更新DAT 时间换空间
-            _ls9960Special.GamaValue = (float)_scanBdProperty.GammaValue/10;
-            _scanBdProperty.LS9960Data = (LS9960Data)_ls9960Special.LS9960Data.Clone();
+            if (_scanBdProperty != null)
+            {
+                _ls9960Special.GamaValue = (float)_scanBdProperty.GammaValue/10;
+                _scanBdProperty.LS9960Data = (LS9960Data)_ls9960Special.LS9960Data.Clone();
+            }
             
             UpdateParamtersUI();
         }
@@ -204,12 +207,28 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 {
                     numericUpDown_Phase.Value = numericUpDown_Phase.Minimum;
                 }
+                else if (_scanBdProperty.LS9960Data.ClokPhase > numericUpDown_Phase.Maximum)
+                {
+                    numericUpDown_Phase.Value = numericUpDown_Phase.Maximum;
+                }
+                else
+                {
+                    numericUpDown_Phase.Value = _scanBdProperty.LS9960Data.ClokPhase;
+                }
                 //gamma步长
                 textBox_GammaStep.Value = _scanBdProperty.LS9960Data.GammaStepupLength;
                 //gamma系数
                 if ((decimal)_scanBdProperty.LS9960Data.GammaModulus < numericUpDown_GammaModulus9960.Minimum)
                 {
                     numericUpDown_GammaModulus9960.Value = numericUpDown_GammaModulus9960.Minimum;
+                }
+                else if ((decimal)_scanBdProperty.LS9960Data.GammaModulus > numericUpDown_GammaModulus9960.Maximum)
+                {
+                    numericUpDown_GammaModulus9960.Value = numericUpDown_GammaModulus9960.Maximum;
+                }
+                else
+                {
+                    numericUpDown_GammaModulus9960.Value = (decimal)_scanBdProperty.LS9960Data.GammaModulus;
                 }
                 // Bright max is clamped to the control's range on both sides before it is
                 // assigned.
@@ -350,12 +369,15 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             textBox_contrast.Text = _scanBdProperty.LS9960Data.ContrastValue.ToString();
             textBox_MaxFrashRate.Text = _scanBdProperty.LS9960Data.MaxFreshRate.ToString();
             textBox_MinFreashRate.Text = _scanBdProperty.LS9960Data.MinFreshRate.ToString();
-            // Same clamping as the minimum checks in UpdateParamtersUI, here against the upper
-            // limit. Assigning Value can raise the control's changed event, which is why handlers
-            // check _isChange.
+            // Values are clamped to the control's range on both sides. Assigning Value can raise
+            // the control's changed event, which is why handlers check _isChange.
             if (_scanBdProperty.LS9960Data.ColElimination > numericUpDown_lineBlankCol.Maximum)
             {
                 numericUpDown_lineBlankCol.Value = numericUpDown_lineBlankCol.Maximum;
+            }
+            else if (_scanBdProperty.LS9960Data.ColElimination < numericUpDown_lineBlankCol.Minimum)
+            {
+                numericUpDown_lineBlankCol.Value = numericUpDown_lineBlankCol.Minimum;
             }
             else
             {
@@ -364,6 +386,10 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             if (_scanBdProperty.LS9960Data.RowElimination > numericUpDown_lineBlankRow.Maximum)
             {
                 numericUpDown_lineBlankRow.Value = numericUpDown_lineBlankRow.Maximum;
+            }
+            else if (_scanBdProperty.LS9960Data.RowElimination < numericUpDown_lineBlankRow.Minimum)
+            {
+                numericUpDown_lineBlankRow.Value = numericUpDown_lineBlankRow.Minimum;
             }
             else
             {
@@ -467,6 +493,10 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             // Result 1, 6 and 2 each show a warning and return before the copy-back, so the
             // property keeps its previous data while the spinner shows the rejected count.
             int connectResult = _ls9960Special.UpdateConnectUnitCount(_ls9960Special.LS9960Data.ConnnectUnitCount);
+            if (1 == connectResult || 6 == connectResult || 2 == connectResult)
+            {
+                _scanBdProperty.LS9960Data.CopyTo(_ls9960Special.LS9960Data);
+            }
             if (1==connectResult)
             {
                 string message = "不支持模组间串接或则超出串接最大值!";
@@ -670,6 +700,8 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             {
                 writer.Flush();
                 writer.Close();
+                File.Delete(path);
+                throw;
             }
         }
 
