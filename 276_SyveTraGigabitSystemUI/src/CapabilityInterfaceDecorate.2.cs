@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// Handlers attach to whichever control is active at the time. If SetCapability switches
-        /// later, a remove goes to the new target and the old subscription stays in place.
+        /// later, a remove still detaches the handler from every control stored so far.
         /// </summary>
         public event EventHandler CapValueChanged
         {
@@ -37,11 +37,11 @@ namespace SyveTra.GigabitSystem.UI
             }
             remove
             {
-                if (this._isSystemNew)
+                if (this.newCapability != null)
                 {
                     this.newCapability.CapValueChanged -= value;
                 }
-                else
+                if (this.oldCapability != null)
                 {
                     this.oldCapability.CapValueChanged -= value;
                 }
