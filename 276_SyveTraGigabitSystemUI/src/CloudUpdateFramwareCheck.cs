@@ -159,11 +159,21 @@ namespace SyveTra.GigabitSystem.UI
                     }
                     CloseProcessForm();
                 });
+                Task1.ContinueWith(t =>
+                {
+                    SystemLogCtrl.Error("云端获取接受卡固件文件异常" + t.Exception);
+                    CloseProcessForm();
+                }, TaskContinuationOptions.OnlyOnFaulted);
                 // This is a modal call, so it blocks until the task closes the dialog. The task
                 // reads readSuccess and firmwareInfo only after that. If the scan board control is
-                // hidden, no dialog is shown and execution continues at once, possibly before the
+                // hidden, no dialog is shown and the wait below holds execution here until the
                 // task has finished.
                 ShowProcessForm(CustomTransform.GetLanguageStringDefault("ReadAllScannVersionInfo", _hsLangTable, "正在获取接收卡信息..."), false);
+                while (!Task1.IsCompleted)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
                 if (!readSuccess)
                 {
                     CloudUpdateFirmwareInfo = null;
@@ -185,6 +195,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     Global.IsCouldFramwareNoUpdate = true;
                 }
+                frmUpdateFir.Dispose();
             }
             catch (Exception ex)
             {
