@@ -64,9 +64,9 @@ namespace SyveTra.GigabitSystem.UI.Custom
             this.btnBlock.Width = this.btnBlock.Width <= 0 ? 10 : this.btnBlock.Width;
             maxX =  this.Width - btnRight.Width - btnBlock.Width-4;
             minX = btnLeft.Width-1;
-            // Uses integer division and is not offset by minX, e.g. 100 gives 50 and a first
-            // reported value of 34.
-            btnBlock.Location = new Point(totalSize / 2 * oneStepSize, 0);
+            // Centred in the travel between minX and maxX, e.g. minX 16 and maxX 116 give 66 and a
+            // first reported value of 50.
+            btnBlock.Location = new Point(minX + (maxX - minX) / 2, 0);
         }
 
         /// <summary>
