@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.UI {
 		{
             SystemLogCtrl.Info($"GetAsyncDeviceAffiliateInfo sn:{sn}");
             string screenId = proxy.OriginalEquipmentTable.Where(equipment => equipment.Value.FirstSenderSN == sn).Select(equipment => equipment.Key).FirstOrDefault();
-			mTaurusVerion.hardwareVersion = proxy.OriginalEquipmentTable.Where(equipment => equipment.Value.FirstSenderSN == sn).Select(equipment => equipment.Value).FirstOrDefault().ModuleID.ToString();
+			mTaurusVerion.hardwareVersion = proxy.OriginalEquipmentTable.Where(equipment => equipment.Value.FirstSenderSN == sn).Select(equipment => equipment.Value).FirstOrDefault()?.ModuleID.ToString();
 			
 			string screendevice = screenId;
 			if(screendevice != null && screendevice.Split(':').Count() == 2)
@@ -867,13 +867,7 @@ namespace SyveTra.GigabitSystem.UI {
                         errMsg = "rcdeviceInfo.json不存在";
                         errCode = PingBossErrorCode.rcdeviceInfo_json失败;
 
-                        // This path also sets the shared result to FAILED and closes the progress
-                        // dialog before returning false.
-                        _result.Type = ExportResultType.FAILED;
-                        _result.FilePath = string.Empty;
-
-                        this.ProcessFormEvent(false, "", true);
-
+                        // The caller decides whether to retry or report the failure.
                         return false;
                     }
 
@@ -2014,7 +2008,7 @@ namespace SyveTra.GigabitSystem.UI {
             SystemLogCtrl.Info($"GetAsyncDeviceAffiliateInfo sn:{sn}");
 
             string screenId = proxy.OriginalEquipmentTable.Where(equipment => equipment.Value.FirstSenderSN == sn).Select(equipment => equipment.Key).FirstOrDefault();
-            mTaurusVerion.hardwareVersion = proxy.OriginalEquipmentTable.Where(equipment => equipment.Value.FirstSenderSN == sn).Select(equipment => equipment.Value).FirstOrDefault().ModuleID.ToString();
+            mTaurusVerion.hardwareVersion = proxy.OriginalEquipmentTable.Where(equipment => equipment.Value.FirstSenderSN == sn).Select(equipment => equipment.Value).FirstOrDefault()?.ModuleID.ToString();
             string screendevice = screenId;
             if (screendevice != null && screendevice.Split(':').Count() == 2)
             {

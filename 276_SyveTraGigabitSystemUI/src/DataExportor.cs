@@ -198,7 +198,7 @@ namespace SyveTra.GigabitSystem.UI
                 .Select(equipment => equipment.Key).FirstOrDefault();
 
             this.mTaurusVerion.hardwareVersion = this.proxy.OriginalEquipmentTable.Where(equipment => equipment.Value.FirstSenderSN == sn)
-                .Select(equipment => equipment.Value).FirstOrDefault().ModuleID.ToString();
+                .Select(equipment => equipment.Value).FirstOrDefault()?.ModuleID.ToString();
 
             if (ip != null && ip.Split(':').Count() == 2)
             {
@@ -1051,7 +1051,7 @@ namespace SyveTra.GigabitSystem.UI
                 .Select(equipment => equipment.Key).FirstOrDefault();
 
             this.mTaurusVerion.hardwareVersion = this.proxy.OriginalEquipmentTable.Where(equipment => equipment.Value.FirstSenderSN == sn)
-                .Select(equipment => equipment.Value).FirstOrDefault().ModuleID.ToString();
+                .Select(equipment => equipment.Value).FirstOrDefault()?.ModuleID.ToString();
 
             if (ip != null && ip.Split(':').Count() == 2)
             {
@@ -1262,11 +1262,7 @@ namespace SyveTra.GigabitSystem.UI
                         // updateConf.json, which is rewritten only if present.
                         errMsg = "rcdeviceInfo.json不存在";
                         errCode = PingBossErrorCode.SaveOscfgFile_MonitorFail_RcdeviceInfoJsonNotExist;
-                        _result.Type = ExportResultType.FAILED;
-                        _result.FilePath = string.Empty;
-                        // There is no dialog in the online check, and CloseProcessForm only closes
-                        // a form that exists.
-                        ProcessFormEvent(false, "", true);
+                        // The caller decides whether to retry or report the failure.
                         return false;
                     }
 
