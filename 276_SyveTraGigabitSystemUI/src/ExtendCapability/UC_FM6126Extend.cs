@@ -1344,7 +1344,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     {
                         failTag = true;
                     }
-                    else if (e.Request.Tag == "SetSecConfigRegister")
+                    else if (e.Request.Tag == "SetSecConfigRegister" || e.Request.Tag == "SetSecConfig")
                     {
                         if (!CustomTransform.GetLanguageString("SendExtendDataFault", this._hsTable, out str))
                         {
