@@ -352,6 +352,24 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>       
         private void crystalButton_SewndData_Click(object sender, EventArgs e)
         {
+            // Reads the register and resistance boxes before anything is sent, so bad input
+            // leaves the device untouched.
+            try
+            {
+                GetValueFromUI();
+            }
+            catch (Exception ex)
+            {
+                SystemLogCtrl.Error(ex.ToString());
+                String returnString = string.Empty;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out returnString))
+                {
+                    returnString = "发送失败！";
+                }
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, returnString, "",
+                MessageBoxButtons.OK, MessageBoxIconType.Error);
+                return;
+            }
             //发送电流
             ChipRegistorConfigBase crc = ChipRegistorConfigFactory.GetChipRegistorConfig(this.ScanBdProp);
             // The byte cast keeps only the low 8 bits. Shifted steps 0..31 end at 248, so a gain
@@ -373,7 +391,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             this._serverProxy.SendRequestWriteData(packageRequest);
 
             //发送电阻和专家模式
-            GetValueFromUI();
             packageRequest = TGProtocolParser.SetScanner_MutiChipRamB(this.SelectedPortName,
                     SystemAddress.SENDER_BROADCAST_ADDRESS,
                     SystemAddress.PORT_BROADCAST_ADDRESS,
