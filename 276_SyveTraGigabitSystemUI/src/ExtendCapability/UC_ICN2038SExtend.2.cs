@@ -475,7 +475,19 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="e"></param>
         private void crystalButton_SewndData_Click(object sender, EventArgs e)
         {
-            SendExtendData();
+            try
+            {
+                SendExtendData();
+            }
+            catch (Exception ex)
+            {
+                if (!(ex is FormatException || ex is OverflowException))
+                    throw;
+                string strTitle;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out strTitle))
+                    strTitle = "发送失败！";
+                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(ParentForm, strTitle, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Question);
+            }
         }
 
         #region reg
