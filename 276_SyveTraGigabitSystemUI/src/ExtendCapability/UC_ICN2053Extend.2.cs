@@ -214,9 +214,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             _serverProxy.SendRequestWriteData(pkgGlobal);
             // The gamma table is written to the temporary file first, because SetRedGammaTable
             // sends it from that file path. If SaveGammaTableToFile returns false, the file is not
-            // refreshed, but the write-file request is still sent.
-            SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE);
-
+            // refreshed, the write-file request is not sent and an error message is shown.
+            if (!SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE))
+            {
+                string sLanguage = string.Empty;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out sLanguage))
+                {
+                    sLanguage = "发送失败！";
+                }
+                Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this.ParentForm, sLanguage, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+            }
+            else
+            {
             PackageRequestWriteFile gammaTableMsg = TGProtocolParser.SetRedGammaTable(SelectedPortName,
                                                                                                   SystemAddress.SENDER_BROADCAST_ADDRESS,
                                                                                                   SystemAddress.PORT_BROADCAST_ADDRESS,
@@ -226,6 +235,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Only the acknowledgement of this packet, tagged "SetGammaTable", raises the success
             // message box. Every other successful packet completes silently.
             _serverProxy.SendRequestWriteFile(gammaTableMsg);
+            }
 
 
             // The largest red gamma value is sent through Set2038SDelayTime. It is 0 when the chip
