@@ -106,10 +106,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             ((Chip2053ExtendPropety)ScanBdProp.ChipPropey).FailureLEDElimination = checkBox_SetConfig.Checked;
             _extendProperty.FailureLEDElimination = checkBox_SetConfig.Checked;
             // The button stays disabled until the sequence finishes, fails, or SendDataToHW
-            // returns early with removal off.
+            // returns early.
             crystalButton_SetConfig.Enabled = false;
             SendDataToHW();
-            if (checkBox_SetConfig.Checked)
+            if (checkBox_SetConfig.Checked && !crystalButton_SetConfig.Enabled)
             {
                 var txtHint = string.Empty;
                 if (!CustomTransform.GetLanguageString("Is_sending_parameters", _hsTable, out txtHint))
@@ -124,9 +124,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void SendDataToHW()
         {
-            // With a port name but no proxy, nothing is sent and the Set button stays disabled.
+            // With a port name but no proxy, nothing is sent and the Set button is re-enabled.
             if (_serverProxy == null && SelectedPortName != null)
             {
+                crystalButton_SetConfig.Enabled = true;
                 return;
             }
 
@@ -320,7 +321,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                             CloseProcessForm();
                         }
                     }
-                    else
+                    else if (e.Request.Tag != "EnhancedMode2053")
                     {
                         // Any failed step (bad ack, comm or pack result) ends the whole sequence
                         // here, re-enables the button and closes the progress form so the user can
@@ -347,9 +348,21 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged, so a fault in the middle of the chain leaves the
-                // button disabled and the progress form open.
+                // Exceptions are logged. On the UI thread the failure is also reported, the
+                // button is re-enabled and the progress form closed.
                 SystemLogCtrl.Error("发送去坏点过程出现异常" + ex.ToString());
+                if (!InvokeRequired)
+                {
+                    var failHint = string.Empty;
+                    if (!CustomTransform.GetLanguageString("SetDataFault", _hsTable, out failHint))
+                    {
+                        failHint = "去除失败！";
+                    }
+                    CustomMessageBox.ShowCustomMessageBox(ParentForm, failHint, "", MessageBoxButtons.OK,
+                                                          MessageBoxIconType.Warning);
+                    crystalButton_SetConfig.Enabled = true;
+                    CloseProcessForm();
+                }
             }
         }
         #endregion
