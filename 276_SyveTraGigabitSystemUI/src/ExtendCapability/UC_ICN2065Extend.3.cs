@@ -166,7 +166,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     // Group numbers from the name are 1-based, so subtract 1 to get the row index.
                     int regGroup = GetRegGroupNum(spig) - 1;
                     //芯片类型
-                    regData[i][0] = (byte)ScanBdProp.StandardLedModuleProp.DriverChipType;
+                    regData[regGroup][0] = (byte)ScanBdProp.StandardLedModuleProp.DriverChipType;
                     foreach (System.Windows.Forms.Control c in panel_expert.Controls[i].Controls)
                     {
                         if (c is TextBox)
@@ -873,7 +873,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         }
         /// <summary>
         /// Maps the typed current, shown as percent, to the nearest step index in the gain table.
-        /// It returns false only for empty text.
+        /// It returns false for empty or non-numeric text.
         /// </summary>
         private bool GetGainStepBySetting(string setCurrent, float resistanceValue, out byte currentStepIndex)
         {
@@ -893,8 +893,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm, strInputDataFormat, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
                 return false;
             }
-            // Non-numeric text throws here, because only the empty string is rejected above.
-            float setCurrentSet = Convert.ToSingle(setCurrent);
+            // Non-numeric text is reported like the empty string.
+            float setCurrentSet;
+            if (!float.TryParse(setCurrent, out setCurrentSet))
+            {
+                return GetGainStepBySetting("", resistanceValue, out currentStepIndex);
+            }
             currentGain = 0;
              // The text is shown as percent, so divide by 100 to compare with table gains, e.g.
              // "37.50" becomes 0.375.
