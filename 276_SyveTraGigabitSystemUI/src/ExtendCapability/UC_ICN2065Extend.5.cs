@@ -55,10 +55,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            // TryParse writes 0 on failure, so the initial 1 never survives bad input. Non-numeric
-            // text becomes mode 0, and values above 255 wrap in the byte cast.
+            // Text that does not parse, or a value outside the byte range, is ignored so that no
+            // mode is pushed until the input is valid.
             int value = 1;
-            Int32.TryParse(textBox_DisplayMode.Text, out value);
+            if (!Int32.TryParse(textBox_DisplayMode.Text, out value) || value < 0 || value > 255)
+            {
+                return;
+            }
             _extendRGBVProperty.RedProperty.DisplayMode = (byte)value;
             _extendRGBVProperty.GreenProperty.DisplayMode = (byte)value;
             _extendRGBVProperty.BlueProperty.DisplayMode = (byte)value;
