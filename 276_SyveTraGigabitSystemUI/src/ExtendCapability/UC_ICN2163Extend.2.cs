@@ -118,13 +118,23 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             _serverProxy.SendRequestWriteData(request);
 
             // The gamma table is written to a temporary file first because the gamma command sends
-            // a file, not a byte array. If saving fails, the request below still refers to that
-            // path.
-            SaveGammaTableToFile(this._gammaTable, ConstValue.TEMP_GAMMA_FILE);
-            PackageRequestWriteFile requestFile;
-            requestFile = TGProtocolParser.SetRedGammaTable(this.SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetGammaTable", false, ConstValue.TEMP_GAMMA_FILE, 0,
-                                                      null, CompleteRequestSendExtendData);
-            _serverProxy.SendRequestWriteFile(requestFile);
+            // a file, not a byte array. If saving fails, the file is not sent and an error is shown.
+            if (!SaveGammaTableToFile(this._gammaTable, ConstValue.TEMP_GAMMA_FILE))
+            {
+                string saveFault;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out saveFault))
+                {
+                    saveFault = "发送失败！";
+                }
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, saveFault, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+            }
+            else
+            {
+                PackageRequestWriteFile requestFile;
+                requestFile = TGProtocolParser.SetRedGammaTable(this.SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetGammaTable", false, ConstValue.TEMP_GAMMA_FILE, 0,
+                                                          null, CompleteRequestSendExtendData);
+                _serverProxy.SendRequestWriteFile(requestFile);
+            }
 
             // The largest odd-indexed byte of the red gamma table is sent; for other chip types,
             // or with no table, 0 is sent.
@@ -750,9 +760,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, retInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
                 return false;
             }
-            // Text that is not a number makes Convert.ToSingle throw FormatException, because only
-            // the empty string is caught above.
-            float fSetCurrent = Convert.ToSingle(setCurrent);
+            // Text that is not a number is reported with the same message as the empty string.
+            float fSetCurrent;
+            if (!float.TryParse(setCurrent, out fSetCurrent))
+            {
+                string retInfo = "";
+                if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out retInfo))
+                {
+                    retInfo = "格式不正确！（请输入0x00~0xFF之间两位十六进制数）";
+                }
+                CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, retInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                return false;
+            }
 
             float currentTmp = 0;
             // The text box shows the current as a percentage, for example 50.00 for a stored
