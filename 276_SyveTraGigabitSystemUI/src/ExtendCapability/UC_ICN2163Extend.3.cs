@@ -438,8 +438,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <returns></returns>
         private bool isOK()
         {
-            // Only a grey depth of 13 counts as not OK. Every other depth passes.
-            if (_scanBdProp.GrayDepth == 13)
+            // Only a grey depth of 15 counts as not OK. Every other depth passes.
+            if (_scanBdProp.GrayDepth == 15)
             {
                 return false;
             }
