@@ -42,10 +42,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             ScanBdProp.IsStarSwipPoint = this.checkBox_SetConfig.Checked;
             ((Chip2163ExtendPropety)ScanBdProp.ChipPropey).FailureLEDElimination = this.checkBox_SetConfig.Checked;
             _extendProperty.FailureLEDElimination = this.checkBox_SetConfig.Checked;
-            // The button stays off until CompleteRequestDealing finishes a step or reports a
-            // failure.
+            // The button stays off until CompleteRequestDealing ends the chain or reports a
+            // failure, or is turned back on at once when no server proxy is connected.
             this.crystalButton_SetConfig.Enabled = false;
             SendDataToHW();
+            if (_serverProxy == null)
+            {
+                this.crystalButton_SetConfig.Enabled = true;
+            }
         }
         #region Cabinet数据操作
 
@@ -270,9 +274,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                             if (!CustomTransform.GetLanguageString(@"SetDataSuccessd", this._hsTable, out setinfo))
                                setinfo = "去除成功！";
                             CustomMessageBox.ShowCustomMessageBox(this.ParentForm, setinfo, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                            // The button is re-enabled when the chain ends successfully.
+                            this.crystalButton_SetConfig.Enabled = true;
                         }
                     }
-                    else
+                    else if (e.Request.Tag != "EnhancedMode2053")
                     {
 
                         // Any failed step runs the shared dead-pixel command and then reports the
@@ -281,10 +287,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         if (!CustomTransform.GetLanguageString(@"SetDataFault", this._hsTable, out setinfo))
                             setinfo = "去除失败！";
                         CustomMessageBox.ShowCustomMessageBox(this.ParentForm, setinfo, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                        // The button is re-enabled when a step of the chain fails.
+                        this.crystalButton_SetConfig.Enabled = true;
                     }
-                    // The button is re-enabled after each handled completion, whether it succeeded
-                    // or failed.
-                    this.crystalButton_SetConfig.Enabled = true;
                 }
                 else
                 {
@@ -294,9 +299,17 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged. The message box and the button re-enable come before
-                // this point and are skipped if an exception occurs.
+                // Exceptions are logged. On the UI thread the failure is also reported and the
+                // button is re-enabled.
                 SystemLogCtrl.Error("发送去坏点过程出现异常" + ex.ToString());
+                if (!this.InvokeRequired)
+                {
+                    string failinfo;
+                    if (!CustomTransform.GetLanguageString(@"SetDataFault", this._hsTable, out failinfo))
+                        failinfo = "去除失败！";
+                    CustomMessageBox.ShowCustomMessageBox(this.ParentForm, failinfo, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                    this.crystalButton_SetConfig.Enabled = true;
+                }
             }
         }
         #endregion
