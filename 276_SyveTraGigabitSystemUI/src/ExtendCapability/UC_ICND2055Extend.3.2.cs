@@ -152,7 +152,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 {
                     string spig = this.panel_expert.Controls[i].Name;
                     int regNum = this.GetRegGroupNum(spig) - 1;
-                    regData[i][0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
+                    regData[regNum][0] = (byte)this.ScanBdProp.StandardLedModuleProp.DriverChipType;
                     foreach (Control c in this.panel_expert.Controls[i].Controls)
                     {
                         if (c is TextBox)
@@ -818,8 +818,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, inputFormatError, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                 return false;
             }
-            // Convert.ToSingle uses the current culture and throws on text it cannot parse.
-            shownCurrent = Convert.ToSingle(setCurrent);
+            // Text that does not parse in the current culture is reported like the empty string.
+            if (!float.TryParse(setCurrent, out shownCurrent))
+            {
+                return this.GetGainStepBySetting("", resistanceValue, out currentStepIndex);
+            }
             float sendShownCurrent = 0f;
             sendShownCurrent = shownCurrent / 100f;
             Dictionary<int, RegistorGainMapping> mappingList = this._curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping;
