@@ -278,8 +278,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 this.textBox_TwentyNineGreenHighReg.Text = (this.ExtendRGBVProperty.GreenProperty.TwentyNineRegValue >> 8).ToString("x2");
             }
-            // Unlike the red handler, a parse failure here is only logged. The Convert call below
-            // then throws again outside the try.
+            // Unlike the red handler, a parse failure here is only logged, and the method returns
+            // without touching the register.
             try
             {
                 if (Convert.ToInt32(this.textBox_TwentyNineGreenLowReg.Text, 16) > 0XFF)
@@ -316,6 +316,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             catch (Exception ex)
             {
                 SystemLogCtrl.Error(ex.ToString());
+                return;
             }
 
             ushort val = (ushort)(Convert.ToInt32(this.textBox_TwentyNineGreenLowReg.Text, 16)
