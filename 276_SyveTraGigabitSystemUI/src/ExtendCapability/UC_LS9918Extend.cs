@@ -225,14 +225,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 return;
             }
             // An empty box is skipped so that clearing the field while typing does not throw;
-            // other non-numeric text still throws in Convert.
+            // other non-numeric text is ignored until it parses.
             if (textBox_Conpensate.Text == "")
             {
                 return;
             }
             // The value is kept as a double; the designer label says 6000 stands for 0.6, which
             // implies a scale of ten thousand.
-            double conpensateValue = Convert.ToDouble(textBox_Conpensate.Text);
+            double conpensateValue;
+            if (!double.TryParse(textBox_Conpensate.Text, out conpensateValue))
+            {
+                return;
+            }
             _ls9918Secial.ls9918Data.CompensateValue = conpensateValue;
             _ls9918Secial.UpdateConpensate(conpensateValue);
    
@@ -248,7 +252,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            int minPulse = Convert.ToInt32(textBox_minPulse.Text);
+            int minPulse;
+            if (!int.TryParse(textBox_minPulse.Text, out minPulse))
+            {
+                return;
+            }
             _ls9918Secial.ls9918Data.MinWidth = minPulse;
             _ls9918Secial.UpdateMinPlus(minPulse);
         }
@@ -333,7 +341,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void SendScanner_PM(byte[] data,string tag)
         {
-            if ((_serverProxy == null) && ((this.SelectedPortName != null)))
+            if ((_serverProxy == null) || ((this.SelectedPortName == null)))
                 return;
             PackageRequestWriteData requestWriteData = TGProtocolParser.SetScanner_DMPM(SelectedPortName,
                 SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
