@@ -547,7 +547,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
                 UpdateTotalNumberShow(_scanBdProp.StandardLedModuleProp.DecType);
             }
             initilize();
-            SetminPulseLimit(_scanBdProp.LS9926Data.OEHiLevel, _scanBdProp.LS9926Data.OELoLevel);
+            if (_scanBdProp != null) {
+                SetminPulseLimit(_scanBdProp.LS9926Data.OEHiLevel, _scanBdProp.LS9926Data.OELoLevel);
+            }
             UpdateLanguage();
 
             // The LostFocus and SelectedIndexChanged handlers are attached only after the fill.
