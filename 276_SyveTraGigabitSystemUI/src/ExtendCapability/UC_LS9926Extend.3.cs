@@ -162,9 +162,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="tag">Tag值</param>
         private void SendScanner_PM(Byte[] pmData, string tag)
         {
-            // The method returns early only when there is no proxy and a port is selected. With no
-            // proxy and no port it continues, and the ?. calls below then send nothing.
-            if ((_serverProxy == null) && (SelectedPortName != null))
+            // The method returns early when there is no proxy or no port is selected.
+            if ((_serverProxy == null) || (SelectedPortName == null))
             {
                 return;
             }
@@ -642,9 +641,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private bool GetCurrentGain(String setCurrent, out int currentStepIndex)
         {
             currentStepIndex = 0;
-            // Only an empty string shows a message. Text that is not numeric fails silently in the
-            // catch block below. The built-in message speaks of a hex range even though the
-            // parsing here is decimal.
+            // Empty text shows a message, and so does text that is not numeric (through the catch
+            // block below). The built-in message speaks of a hex range even though the parsing
+            // here is decimal.
             if (setCurrent == "")
             {
                 string show = "";
@@ -675,7 +674,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             catch
             {
-                return false;
+                return GetCurrentGain("", out currentStepIndex);
             }
         }
 
