@@ -107,12 +107,16 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            // Only the box that raised the event was checked with TryParse; the other three are
-            // parsed here without a check.
-            double hsRedJumpOne = Convert.ToDouble(textBox_redJumpOne.Text);
-            double hsRedJumpTwo = Convert.ToDouble(textBox_redJumpTwo.Text);
-            double hsRedJumpThree = Convert.ToDouble(textBox_redJumpThree.Text);
-            double hsRedJumpFour = Convert.ToDouble(textBox_redJumpFour.Text);
+            // Only the box that raised the event was checked with TryParse; while one of the other
+            // three does not parse yet, nothing is updated.
+            double hsRedJumpOne, hsRedJumpTwo, hsRedJumpThree, hsRedJumpFour;
+            if (!double.TryParse(textBox_redJumpOne.Text, out hsRedJumpOne) ||
+                !double.TryParse(textBox_redJumpTwo.Text, out hsRedJumpTwo) ||
+                !double.TryParse(textBox_redJumpThree.Text, out hsRedJumpThree) ||
+                !double.TryParse(textBox_redJumpFour.Text, out hsRedJumpFour))
+            {
+                return;
+            }
 
             if (_ls9926Secial != null)
             {
@@ -140,10 +144,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            double hsGreenJumpOne = Convert.ToDouble(textBox_greenJumpOne.Text);
-            double hsGreenJumpTwo = Convert.ToDouble(textBox_greenJumpTwo.Text);
-            double hsGreenJumpThree = Convert.ToDouble(textBox_greenJumpThree.Text);
-            double hsGreenJumpFour = Convert.ToDouble(textBox_greenJumpFour.Text);
+            double hsGreenJumpOne, hsGreenJumpTwo, hsGreenJumpThree, hsGreenJumpFour;
+            if (!double.TryParse(textBox_greenJumpOne.Text, out hsGreenJumpOne) ||
+                !double.TryParse(textBox_greenJumpTwo.Text, out hsGreenJumpTwo) ||
+                !double.TryParse(textBox_greenJumpThree.Text, out hsGreenJumpThree) ||
+                !double.TryParse(textBox_greenJumpFour.Text, out hsGreenJumpFour))
+            {
+                return;
+            }
             if (_ls9926Secial != null)
             {
                 _ls9926Secial.ls9926Data.GreenJumpOne = hsGreenJumpOne;
@@ -166,10 +174,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            double hsBlueJumpOne = Convert.ToDouble(textBox_blueJumpOne.Text);
-            double hsBlueJumpTwo = Convert.ToDouble(textBox_blueJumpTwo.Text);
-            double hsBlueJumpThree = Convert.ToDouble(textBox_blueJumpThree.Text);
-            double hsBlueJumpFour = Convert.ToDouble(textBox_blueJumpFour.Text);
+            double hsBlueJumpOne, hsBlueJumpTwo, hsBlueJumpThree, hsBlueJumpFour;
+            if (!double.TryParse(textBox_blueJumpOne.Text, out hsBlueJumpOne) ||
+                !double.TryParse(textBox_blueJumpTwo.Text, out hsBlueJumpTwo) ||
+                !double.TryParse(textBox_blueJumpThree.Text, out hsBlueJumpThree) ||
+                !double.TryParse(textBox_blueJumpFour.Text, out hsBlueJumpFour))
+            {
+                return;
+            }
 
             if (_ls9926Secial != null)
             {
@@ -519,6 +531,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
         private void numericUpDown_GreenDataPhase_ValueChanged(object sender, EventArgs e)
         {
+            if (_ls9926Secial == null || _isChangeValue)
+            {
+                return;
+            }
             int redData = (int)numericUpDown_RedDataPhase.Value;
             int greenData = (int)numericUpDown_GreenDataPhase.Value;
 
@@ -816,6 +832,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             // Nothing is sent without a server connection, a selected port and chip data.
             if (_serverProxy == null || SelectedPortName == null || _ls9926Secial.ls9926Data == null)
             {
+                // No completion callback fires, so the progress form opened by the click is closed here.
+                this.BeginInvoke((MethodInvoker)delegate { CloseProcessForm(); });
                 return;
             }
             PackageRequestWriteData req;
