@@ -115,14 +115,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
 
                 // Raw gain values go straight into the scroll bars, which throw if a value is
-                // outside their range. The text boxes show the raw integer here, while the scroll
-                // handlers show a percentage with one decimal.
+                // outside their range. The text boxes show a percentage with one decimal, as the
+                // scroll handlers do.
                 hScrollBar_RGain.Value = _scanBdProp.LS9929Data.CurrentRed;
                 hScrollBar_GGain.Value = _scanBdProp.LS9929Data.CurrentGreen;
                 hScrollBar_BGain.Value = _scanBdProp.LS9929Data.CurrentBlue;
-                floatNumberTextbox_RedGain.Text = hScrollBar_RGain.Value.ToString();
-                floatNumberTextbox_GreenGain.Text = hScrollBar_GGain.Value.ToString();
-                floatNumberTextbox_BlueGain.Text = hScrollBar_BGain.Value.ToString();
+                floatNumberTextbox_RedGain.Text = (GetCurrentGainShow(hScrollBar_RGain.Value) * 100.0f).ToString("f1");
+                floatNumberTextbox_GreenGain.Text = (GetCurrentGainShow(hScrollBar_GGain.Value) * 100.0f).ToString("f1");
+                floatNumberTextbox_BlueGain.Text = (GetCurrentGainShow(hScrollBar_BGain.Value) * 100.0f).ToString("f1");
                 // Any non-zero pass-through value counts as enabled.
                 if (_scanBdProp.LS9929Data.PassThroughMode == 0)
                 {
