@@ -80,8 +80,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <returns>The bool.</returns>
         private bool GetCurrentGain(string setCurrent, out int currentStepIndex)
         {
-            // Turns typed gain text into a step index from 0 to 100; returns false only for empty
-            // text, after warning the user.
+            // Turns typed gain text into a step index from 0 to 100; returns false for empty or
+            // unparsable text, after warning the user.
             currentStepIndex = 0;
             if (setCurrent == "")
             {
@@ -90,7 +90,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 {
                     strValue = "格式不正确！（请输入0x00~0xFF之间两位十六进制数）";
                 }
-                // Empty input is the one case that reports failure; the caller must keep its old
+                // Empty input reports failure; the caller must keep its old
                 // value when false comes back.
                 CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm,strValue, "", System.Windows.Forms.MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
                 return false;
@@ -115,8 +115,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             catch
             {
-                // Text that cannot be parsed still returns true, with the index set to 100.
-                currentStepIndex = 100;
+                // Text that cannot be parsed is warned about and reported like empty text.
+                return GetCurrentGain("", out currentStepIndex);
             }
              
             return true;
@@ -640,10 +640,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            double redJumpOne = Convert.ToDouble(textBox_redJumpOne.Text);//得到一个具体的double型的值
-            double redJumpTwo = Convert.ToDouble(textBox_redJumpTwo.Text);//得到一个具体的double型的值
-            double redJumpThree = Convert.ToDouble(textBox_redJumpThree.Text);//得到一个具体的double型的值
-            double redJumpFour = Convert.ToDouble(textBox_redJumpFour.Text);//得到一个具体的double型的值
+            double redJumpOne, redJumpTwo, redJumpThree, redJumpFour;//得到一个具体的double型的值
+            if (!double.TryParse(textBox_redJumpOne.Text, out redJumpOne) ||
+                !double.TryParse(textBox_redJumpTwo.Text, out redJumpTwo) ||
+                !double.TryParse(textBox_redJumpThree.Text, out redJumpThree) ||
+                !double.TryParse(textBox_redJumpFour.Text, out redJumpFour))
+            {
+                return;
+            }
             if (_ls9929Secial != null)
             {
                 _ls9929Secial.ls9929Data.RedJumpOne = redJumpOne;
@@ -685,10 +689,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            double redJumpOne = Convert.ToDouble(textBox_greenJumpOne.Text);//得到一个具体的double型的值
-            double redJumpTwo = Convert.ToDouble(textBox_greenJumpTwo.Text);//得到一个具体的double型的值
-            double redJumpThree = Convert.ToDouble(textBox_greenJumpThree.Text);//得到一个具体的double型的值
-            double redJumpFour = Convert.ToDouble(textBox_greenJumpFour.Text);//得到一个具体的double型的值
+            double redJumpOne, redJumpTwo, redJumpThree, redJumpFour;//得到一个具体的double型的值
+            if (!double.TryParse(textBox_greenJumpOne.Text, out redJumpOne) ||
+                !double.TryParse(textBox_greenJumpTwo.Text, out redJumpTwo) ||
+                !double.TryParse(textBox_greenJumpThree.Text, out redJumpThree) ||
+                !double.TryParse(textBox_greenJumpFour.Text, out redJumpFour))
+            {
+                return;
+            }
             if (_ls9929Secial != null)
             {
                 _ls9929Secial.ls9929Data.GreenJumpOne = redJumpOne;
@@ -713,10 +721,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            double redJumpOne = Convert.ToDouble(textBox_blueJumpOne.Text);//得到一个具体的double型的值
-            double redJumpTwo = Convert.ToDouble(textBox_blueJumpTwo.Text);//得到一个具体的double型的值
-            double redJumpThree = Convert.ToDouble(textBox_blueJumpThree.Text);//得到一个具体的double型的值
-            double redJumpFour = Convert.ToDouble(textBox_blueJumpFour.Text);//得到一个具体的double型的值
+            double redJumpOne, redJumpTwo, redJumpThree, redJumpFour;//得到一个具体的double型的值
+            if (!double.TryParse(textBox_blueJumpOne.Text, out redJumpOne) ||
+                !double.TryParse(textBox_blueJumpTwo.Text, out redJumpTwo) ||
+                !double.TryParse(textBox_blueJumpThree.Text, out redJumpThree) ||
+                !double.TryParse(textBox_blueJumpFour.Text, out redJumpFour))
+            {
+                return;
+            }
             if (_ls9929Secial != null)
             {
                 _ls9929Secial.ls9929Data.BlueJumpOne = redJumpOne;
