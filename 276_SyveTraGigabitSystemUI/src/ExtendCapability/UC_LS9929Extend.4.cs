@@ -20,7 +20,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             // Nothing is sent without a proxy, a selected port and computed chip data; the method
             // returns silently in that case.
-            if (_serverProxy == null || SelectedPortName == null || _ls9929Secial.ls9929Data == null)
+            if (_serverProxy == null || SelectedPortName == null || _ls9929Secial == null || _ls9929Secial.ls9929Data == null)
             {
                 return;
             }
