@@ -148,7 +148,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         public void ApplyData()
         {
-            SetRGBJump();
+            try
+            {
+                SetRGBJump();
+            }
+            catch (FormatException)
+            {
+                // Jump text that is empty or not a number keeps the previous jump values.
+            }
             // Compensation is recomputed from the value already held in the working copy, not from
             // the compensation text box on the panel.
             _ls9926Secial.UpdateConpensate(_ls9926Secial.ls9926Data.CompensateValue);

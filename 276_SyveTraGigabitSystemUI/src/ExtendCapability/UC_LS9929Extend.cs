@@ -205,7 +205,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         public void ApplyData()
         {
-            SetRGBJump();
+            try
+            {
+                SetRGBJump();
+            }
+            catch (FormatException)
+            {
+                // Jump text that is empty or not a number keeps the previous jump values for this apply.
+            }
             SetCompsentaValue();
             //应用数据前将数据先初始化，防止的值没初始化
             _ls9929Secial.Initailize(true);
