@@ -872,10 +872,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            double valueOne = Convert.ToDouble(this.textBox_redJumpOne.Text);
-            double valueTwo = Convert.ToDouble(this.textBox_redJumpTwo.Text);
-            double valueThree = Convert.ToDouble(this.textBox_redJumpThree.Text);
-            double valueFour = Convert.ToDouble(this.textBox_redJumpFour.Text);
+            double valueOne, valueTwo, valueThree, valueFour;
+            if (!double.TryParse(this.textBox_redJumpOne.Text, out valueOne) ||
+                !double.TryParse(this.textBox_redJumpTwo.Text, out valueTwo) ||
+                !double.TryParse(this.textBox_redJumpThree.Text, out valueThree) ||
+                !double.TryParse(this.textBox_redJumpFour.Text, out valueFour))
+            {
+                return;
+            }
 
             if (null != _ls9930Secial)
             {
@@ -899,10 +903,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            double valueOne = Convert.ToDouble(this.textBox_greenJumpOne.Text);
-            double valueTwo = Convert.ToDouble(this.textBox_greenJumpTwo.Text);
-            double valueThree = Convert.ToDouble(this.textBox_greenJumpThree.Text);
-            double valueFour = Convert.ToDouble(this.textBox_greenJumpFour.Text);
+            double valueOne, valueTwo, valueThree, valueFour;
+            if (!double.TryParse(this.textBox_greenJumpOne.Text, out valueOne) ||
+                !double.TryParse(this.textBox_greenJumpTwo.Text, out valueTwo) ||
+                !double.TryParse(this.textBox_greenJumpThree.Text, out valueThree) ||
+                !double.TryParse(this.textBox_greenJumpFour.Text, out valueFour))
+            {
+                return;
+            }
 
             if (null != _ls9930Secial)
             {
@@ -923,10 +931,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 return;
             }
-            double valueOne = Convert.ToDouble(this.textBox_blueJumpOne.Text);
-            double valueTwo = Convert.ToDouble(this.textBox_blueJumpTwo.Text);
-            double valueThree = Convert.ToDouble(this.textBox_blueJumpThree.Text);
-            double valueFour = Convert.ToDouble(this.textBox_blueJumpFour.Text);
+            double valueOne, valueTwo, valueThree, valueFour;
+            if (!double.TryParse(this.textBox_blueJumpOne.Text, out valueOne) ||
+                !double.TryParse(this.textBox_blueJumpTwo.Text, out valueTwo) ||
+                !double.TryParse(this.textBox_blueJumpThree.Text, out valueThree) ||
+                !double.TryParse(this.textBox_blueJumpFour.Text, out valueFour))
+            {
+                return;
+            }
 
             if (null != _ls9930Secial)
             {
