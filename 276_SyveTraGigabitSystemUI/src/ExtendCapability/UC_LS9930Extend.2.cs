@@ -499,7 +499,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         }
 
         /// <summary>
-        /// Blue left has no GetErrMin check, so blue jump one can go below OELoLevel.
+        /// Blue left checks GetErrMin, so blue jump one cannot go below OELoLevel.
         /// </summary>
         private void crystalButton_blueJumpLeft_Click(object sender, EventArgs e)
         {
@@ -508,6 +508,11 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             double blueJumpThree = Convert.ToDouble(this.textBox_blueJumpThree.Text);
             double blueJumpFour = Convert.ToDouble(this.textBox_blueJumpFour.Text);
             blueJumpOne = blueJumpOne - 1;
+
+            if (this.GetErrMin(blueJumpOne))
+            {
+                return;
+            }
 
             if (this._ls9930Secial != null)
             {
