@@ -644,6 +644,12 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             catch
             {
+                string msg = "";
+                if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out msg))
+                {
+                    msg = "格式不正确！（请输入0x00~0xFF之间两位十六进制数）";
+                }
+                CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, msg, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
                 return false;
             }
         }
@@ -791,11 +797,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
         private void SendData()
         {
-            // This exits silently when there is no server proxy, no port or no data. In that case
-            // no completion callback fires and the progress form opened by the click handler stays
-            // up.
+            // This exits when there is no server proxy, no port or no data. In that case no
+            // completion callback fires, so the progress form opened by the click handler is
+            // closed here.
             if (_serverProxy == null || SelectedPortName == null || _ls9930Secial.ls9930Data == null)
+            {
+                this.BeginInvoke((MethodInvoker)delegate { CloseProcessForm(); });
                 return;
+            }
 
             PackageRequestWriteData packageRequestWriteData;
             // The PM block is sent with no completion handler. A failure here produces no message,
