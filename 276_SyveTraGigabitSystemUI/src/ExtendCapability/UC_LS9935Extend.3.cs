@@ -624,6 +624,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void numericUpDown_GreenDataPhase_ValueChanged(object sender, EventArgs e)
         {
+            if (_ls9935Secial == null || _isChangeValue)
+            {
+                return;
+            }
             int redDataPhase = (int)numericUpDown_RedDataPhase.Value;
             int greenDataPhase = (int)numericUpDown_GreenDataPhase.Value;
             this._ls9935Secial.UpdateDataPhase(redDataPhase, greenDataPhase, 0);
@@ -699,6 +703,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// </summary>
         private void numericUpDownVal_ValueChanged(object sender, EventArgs e)
         {
+            if (_ls9935Secial == null || _isChangeValue)
+            {
+                return;
+            }
             int val0 = (int)numericUpDownVal0.Value;
             int val1 = (int)numericUpDownVal1.Value;
             int val2 = (int)numericUpDownVal2.Value;
@@ -1098,8 +1106,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         bool GetCurrentGain(string setCurrent, out int currentStepIndex)
         {
             currentStepIndex = 0;
-            // Only an exactly empty string shows the message and stops the caller; whitespace-only
-            // text reaches the conversion and takes the fallback path below.
+            // Empty text shows the message and stops the caller; text that is not a number
+            // (whitespace too) does the same through the catch below.
             if (setCurrent == "")
             {
                 string errORStr = string.Empty;
@@ -1133,7 +1141,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             catch
             {
-                currentStepIndex = 100;
+                return GetCurrentGain("", out currentStepIndex);
             }
             return true;
         }
