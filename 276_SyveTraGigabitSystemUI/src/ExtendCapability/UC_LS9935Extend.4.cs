@@ -539,7 +539,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             int highNumber = Convert.ToInt32(this.comboBox_highNumber.SelectedItem);
             this._ls9935Secial.ls9935Data.HighNumber = highNumber;
             this._ls9935Secial.UpdateHighNumber(highNumber);
-            this._ls9935Secial.ls9935Data.CopyTo(this._scanBdProp.LS9929Data);
+            this._ls9935Secial.ls9935Data.CopyTo(this._scanBdProp.LS9935Data);
             this.initilize();
             this.UpdataGamma();
         }
