@@ -536,9 +536,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="e"></param>
         private void floatNumberTextbox_RedGain_TextChanged(object sender, EventArgs e)
         {
-            // The text must parse as a whole number; Convert.ToInt32 throws on empty or
-            // non-numeric text.
-            SyncGainValue(System.Convert.ToInt32(floatNumberTextbox_RedGain.Text));
+            // Text that does not parse as a whole number, such as empty or non-numeric text, is
+            // ignored.
+            int nTextValue;
+            if (!Int32.TryParse(floatNumberTextbox_RedGain.Text, out nTextValue))
+            {
+                return;
+            }
+            SyncGainValue(nTextValue);
             if (_isChangeValue)
             {
                 return;
@@ -546,7 +551,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             // Setting the bar from the text does not raise Scroll, so this handler performs the
             // limit check itself. It does not store the gain or broadcast.
-            hScrollBar_RGain.Value = System.Convert.ToInt32(floatNumberTextbox_RedGain.Text);
+            hScrollBar_RGain.Value = nTextValue;
             Int32 nRedValue = hScrollBar_RGain.Value;
             Int32 nGreenValue = hScrollBar_GGain.Value;
             Int32 nBlueValue = hScrollBar_BGain.Value;
@@ -573,13 +578,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="e"></param>
         private void floatNumberTextbox_GreenGain_TextChanged(object sender, EventArgs e)
         {
-            SyncGainValue(System.Convert.ToInt32(floatNumberTextbox_GreenGain.Text));
+            int nTextValue;
+            if (!Int32.TryParse(floatNumberTextbox_GreenGain.Text, out nTextValue))
+            {
+                return;
+            }
+            SyncGainValue(nTextValue);
             if (_isChangeValue)
             {
                 return;
             }
 
-            hScrollBar_GGain.Value = System.Convert.ToInt32(floatNumberTextbox_GreenGain.Text);
+            hScrollBar_GGain.Value = nTextValue;
             Int32 nRedValue = hScrollBar_RGain.Value;
             Int32 nGreenValue = hScrollBar_GGain.Value;
             Int32 nBlueValue = hScrollBar_BGain.Value;
@@ -606,13 +616,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         /// <param name="e"></param>
         private void floatNumberTextbox_BlueGain_TextChanged(object sender, EventArgs e)
         {
-            SyncGainValue(System.Convert.ToInt32(floatNumberTextbox_BlueGain.Text));
+            int nTextValue;
+            if (!Int32.TryParse(floatNumberTextbox_BlueGain.Text, out nTextValue))
+            {
+                return;
+            }
+            SyncGainValue(nTextValue);
             if (_isChangeValue)
             {
                 return;
             }
 
-            hScrollBar_BGain.Value = System.Convert.ToInt32(floatNumberTextbox_BlueGain.Text);
+            hScrollBar_BGain.Value = nTextValue;
             Int32 nRedValue = hScrollBar_RGain.Value;
             Int32 nGreenValue = hScrollBar_GGain.Value;
             Int32 nBlueValue = hScrollBar_BGain.Value;
