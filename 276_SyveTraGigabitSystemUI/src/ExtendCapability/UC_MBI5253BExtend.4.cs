@@ -326,12 +326,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         
         /// <summary>
         /// Copies the hex text boxes into ExtendProperty and returns true. It returns false before
-        /// changing anything when any low byte of the first register is blank. The high-byte boxes
-        /// of the first register are not checked, so a blank one makes Convert.ToByte throw.
+        /// changing anything when any low or high byte box of the first register is blank or does
+        /// not hold a hex byte.
         /// </summary>
         public bool GetDataFromUI()
         {
-            if (string.IsNullOrEmpty(this.textBox_redLowReg.Text) || string.IsNullOrEmpty(this.textBox_greenLowReg.Text) || string.IsNullOrEmpty(this.textBox_blueLowReg.Text))
+            if (!IsHexByte(this.textBox_redLowReg.Text) || !IsHexByte(this.textBox_greenLowReg.Text) || !IsHexByte(this.textBox_blueLowReg.Text)
+                || !IsHexByte(this.textBox_redHighReg.Text) || !IsHexByte(this.textBox_greenHighReg.Text) || !IsHexByte(this.textBox_blueHighReg.Text))
             {
                 return false;
             }
@@ -450,6 +451,31 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             this.ExtendProperty.VRedRegValueConfigSpecial = this.ExtendProperty.RedRegValueConfigSpecial;
             return true;
+        }
+
+        private static bool IsHexByte(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return false;
+            }
+            try
+            {
+                Convert.ToByte(text, 16);
+                return true;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (OverflowException)
+            {
+                return false;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
