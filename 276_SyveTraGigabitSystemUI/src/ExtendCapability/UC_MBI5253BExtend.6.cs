@@ -71,15 +71,16 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                                     }
                                     else
                                     {
-                                        // The number of bytes copied is the length of the table
-                                        // loaded last, not the length of the board's table.
-                                        Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, tmpGammTable.Length);
+                                        // At most the shorter of the board's table and the
+                                        // table loaded last is copied.
+                                        Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, Math.Min(_scanBdProp.RedGammaTable.Length, tmpGammTable.Length));
                                         AllowSenderSingleRidge(popButton_ManuallySet);
                                     }
                                 }
                                 else
                                 {
-                                    Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, tmpGammTable.Length);
+                                    if (null != _scanBdProp.RedGammaTable)
+                                        Array.Copy(_scanBdProp.RedGammaTable, _gammaTable, Math.Min(_scanBdProp.RedGammaTable.Length, tmpGammTable.Length));
                                     AllowSenderSingleRidge(popButton_ManuallySet);
                                 }                           
                             }
@@ -239,10 +240,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     if (textBox_RfivelowByte.Text == "")
                     {
                         // With no text to merge into, only the grade bits are written. For
-                        // example, grade 3 gives "40". This branch returns before IsTextAdjust is
-                        // set back to true, so later text edits are ignored until another grade
-                        // change completes.
+                        // example, grade 3 gives "40". IsTextAdjust is set back to true before
+                        // this branch returns.
                         textBox_RfivelowByte.Text = (((byte)numericUpDown_RDislodgeBadPointsGrade.Value - 1) << 5).ToString("x2");
+                        IsTextAdjust = true;
                         return;
                     }
 
@@ -256,7 +257,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     }
                     catch (Exception)
                     {
-                        throw;
+                        // Text that is not hex is left as it is.
                     }
                     IsTextAdjust = true;
                 }
@@ -289,7 +290,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         }
                         catch (Exception)
                         {
-                            throw;
+                            // Text that is not hex is left as it is.
                         }
                     }
                     IsTextAdjust = true;
@@ -324,7 +325,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         }
                         catch (Exception)
                         {
-                            throw;
+                            // Text that is not hex is left as it is.
                         }
                     }
                     IsTextAdjust = true;
