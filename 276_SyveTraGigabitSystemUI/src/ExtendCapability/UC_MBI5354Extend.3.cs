@@ -523,7 +523,13 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
             _serverProxy.SendRequestWriteData(writeData);
 
             //应用伽马表到固件 .
-            SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE);
+            if (!SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE) && _gammaTable != null) {
+                string saveFault;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out saveFault)) {
+                    saveFault = "发送失败！";
+                }
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, saveFault, String.Empty, MessageBoxButtons.OK, MessageBoxIconType.Error);
+            } else {
 			PackageRequestWriteFile writeFile = TGProtocolParser.SetRedGammaTable(
 				SelectedPortName, 
 				SystemAddress.SENDER_BROADCAST_ADDRESS, 
@@ -539,6 +545,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 			// Only the reply tagged "SetRedGammaTable" shows the success message. Any earlier
 			// request that fails shows its own error box, so one send can pop several boxes.
 			_serverProxy.SendRequestWriteFile(writeFile);
+            }
 
 			//将扩展能力的gain信息发送给布局文件中的gain信息 .
 			_scanBdProp.BlueGain = _sendGainInfo.BlueGain;
@@ -662,11 +669,18 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 		/// <returns></returns>
 		public bool GetDataFromUI()
 		{
-			// Only the three first-group low boxes are checked for empty. Any other empty box
-			// makes Convert.ToByte throw, as does text that is not hex or is over FF.
+			// Every register box is checked for empty. Text that is not hex or is over FF
+			// makes Convert.ToByte throw.
 			if (string.IsNullOrEmpty(textBox_redLowReg.Text) ||
 				string.IsNullOrEmpty(textBox_greenLowReg.Text) ||
-				string.IsNullOrEmpty(textBox_blueLowReg.Text)) {
+				string.IsNullOrEmpty(textBox_blueLowReg.Text) ||
+				new TextBox[] { textBox_redHighReg, textBox_greenHighReg, textBox_blueHighReg,
+					textBox_redHighRegs, textBox_redLowRegs, textBox_greenHighRegs, textBox_greenLowRegs,
+					textBox_blueHighRegs, textBox_blueLowRegs,
+					textBox_RthirdhightByte, textBox_RthirdlowByte, textBox_GthirdhightByte, textBox_GthirdLowByte,
+					textBox_BthirdhightByte, textBox_BthirdLowByte,
+					textBox_FirstGroupHigh, textBox_FirstGroupLow, textBox_SecondGroupHigh, textBox_SecondGroupLow,
+					textBox_ThirdGroupHigh, textBox_ThirdGroupLow }.Any(t => string.IsNullOrEmpty(t.Text))) {
 				return false;
 			}
 			((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst = (ushort)((Convert.ToByte(textBox_redHighReg.Text, 16) << 8) +
