@@ -347,7 +347,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             currentStepIndex = 0;
 
-            if (setCurrent == "")
+            float setCurrentF;
+
+            if (setCurrent == "" || !float.TryParse(setCurrent, out setCurrentF))
             {
                 string sMessage="";
                 if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out sMessage))
@@ -359,14 +361,17 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 return false;
             }
 
-            // Convert.ToSingle throws on text that is not a number, and this method catches
-            // nothing. Dividing by 100 turns a percentage into the stored gain, so 87.5 becomes
-            // 0.875. The method only returns false for empty text.
-            float setCurrentF = Convert.ToSingle(setCurrent);
+            // Text that is empty or not a number is reported above and returns false. Dividing
+            // by 100 turns a percentage into the stored gain, so 87.5 becomes 0.875.
 
             current = 0F;
 
             current = setCurrentF / 100;
+
+            if (_curDisplayChipInfo.DriverChipInfo == null || _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo == null)
+            {
+                return false;
+            }
 
             gainStepList = _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping;
 
