@@ -130,11 +130,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 binding = new Binding("SelectedValue", _extendProperty, "GActionSpeed", false, DataSourceUpdateMode.OnPropertyChanged);
                 comboBox_GreenSpeed.DataBindings.Add(binding);
 
-                // The blue speed box gets no binding here, so its selection is not written to the
+                // The blue speed box is bound the same way, so its selection is written to the
                 // extend property.
                 comboBox_BlueSpeed.DisplayMember = "Name";
                 comboBox_BlueSpeed.ValueMember = "Data";
                 comboBox_BlueSpeed.DataSource = _bSpeedSource;
+
+                binding = new Binding("SelectedValue", _extendProperty, "BActionSpeed", false, DataSourceUpdateMode.OnPropertyChanged);
+                comboBox_BlueSpeed.DataBindings.Add(binding);
 
                 hScrollBar_RGain.Maximum = 63;
                 hScrollBar_GGain.Maximum = 63;
@@ -360,11 +363,14 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             }
             // Assigning Value does not raise Scroll, so the handlers below are called directly to
-            // refresh the percent text. If the decoded gain is above the bar's Maximum (31 in
-            // driver mode 1), the assignment throws ArgumentOutOfRangeException.
-            hScrollBar_RGain.Value = ScanBdProp.RedGain;
-            hScrollBar_GGain.Value = ScanBdProp.GreenGain;
-            hScrollBar_BGain.Value = ScanBdProp.BlueGain;
+            // refresh the percent text. A decoded gain outside the bar's range (above 31 in
+            // driver mode 1) is not assigned, since setting Value would throw.
+            if (ScanBdProp.RedGain >= hScrollBar_RGain.Minimum && ScanBdProp.RedGain <= hScrollBar_RGain.Maximum)
+                hScrollBar_RGain.Value = ScanBdProp.RedGain;
+            if (ScanBdProp.GreenGain >= hScrollBar_GGain.Minimum && ScanBdProp.GreenGain <= hScrollBar_GGain.Maximum)
+                hScrollBar_GGain.Value = ScanBdProp.GreenGain;
+            if (ScanBdProp.BlueGain >= hScrollBar_BGain.Minimum && ScanBdProp.BlueGain <= hScrollBar_BGain.Maximum)
+                hScrollBar_BGain.Value = ScanBdProp.BlueGain;
 
             hScrollBar_RGain_Scroll(null, null);
             hScrollBar_GGain_Scroll(null, null);
