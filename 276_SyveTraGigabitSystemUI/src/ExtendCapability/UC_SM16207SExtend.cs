@@ -407,10 +407,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 			regData[6]=Convert.ToByte(this.textBox_SM16207SGreenHighReg.Text,16);
 			regData[7]=Convert.ToByte(this.textBox_SM16207SBlueLowReg.Text,16);
 			regData[8]=Convert.ToByte(this.textBox_SM16207SBlueHighReg.Text,16);
-			// Bytes 9 and 10 both take the red low byte here. In GetFormToBytes, byte 10 takes the
-			// red high byte instead.
+			// Bytes 9 and 10 take the red low and high bytes, the same as in GetFormToBytes.
 			regData[9]=regData[3];
-			regData[10]=regData[9];
+			regData[10]=regData[4];
             // The decode runs on a clone, so ScanBdProp changes only through the explicit CopyTo
             // calls below.
             ScanBoardProperty temp = (ScanBoardProperty)_scanBdProp.Clone();
