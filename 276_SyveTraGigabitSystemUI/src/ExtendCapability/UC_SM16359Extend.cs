@@ -653,8 +653,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 ChipSM16359RegistorConfig chipConfig = ch as ChipSM16359RegistorConfig;
                 chipConfig.ExtendProperty.RedProperty.IsAdvancedMode = ChipSM16359RGBVExtendPropey.RedProperty.IsAdvancedMode;
-                chipConfig.ExtendProperty.RedProperty.IsAdvancedMode = ChipSM16359RGBVExtendPropey.GreenProperty.IsAdvancedMode;
-                chipConfig.ExtendProperty.RedProperty.IsAdvancedMode = ChipSM16359RGBVExtendPropey.BlueProperty.IsAdvancedMode;
+                chipConfig.ExtendProperty.GreenProperty.IsAdvancedMode = ChipSM16359RGBVExtendPropey.GreenProperty.IsAdvancedMode;
+                chipConfig.ExtendProperty.BlueProperty.IsAdvancedMode = ChipSM16359RGBVExtendPropey.BlueProperty.IsAdvancedMode;
 
                 chipConfig.ExtendProperty.CopyTo(ChipSM16359RGBVExtendPropey);
 
@@ -1316,6 +1316,10 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 	    showCurrent = tempCurrent / 100;
             
 
+            if (_curDisplayChipInfo.DriverChipInfo == null || _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo == null)
+            {
+                return false;
+            }
             Dictionary<int, RegistorGainMapping> gainMapping = _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping;
             foreach ( int index in gainMapping.Keys )
             {
@@ -1606,6 +1610,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                             ReadLanguageString = "去除成功！";
 
                         CustomMessageBox.ShowCustomMessageBox(ParentForm, ReadLanguageString, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                        crystalButton_SetConfig.Enabled = true;
                     }
                 }
                 else
@@ -1614,8 +1619,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                         ReadLanguageString = "去除失败！";
 
                     CustomMessageBox.ShowCustomMessageBox(ParentForm, ReadLanguageString, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                    crystalButton_SetConfig.Enabled = true;
                 }
-                crystalButton_SetConfig.Enabled = true;
             }
             else
             {
