@@ -29,9 +29,9 @@ namespace SyveTra.GigabitSystem.UI
             // FileMac setter has a directory to land in.
             _systemWather = new NovaFileSystemWather(CurrentMacPath, "mac.txt");
             _systemWather.OnChanged += new ChangedHandle(_systemWather_OnChanged);
-            // Start() is never called here, so EnableRaisingEvents stays false and these handlers
-            // do not fire until something starts the watcher.
+            // Start() is called once both handlers are attached, so outside edits refresh the cache.
             _systemWather.OnCreated += new CreatedHandle(_systemWather_OnCreated);
+            _systemWather.Start();
         }
 
         /// <summary>
