@@ -198,8 +198,15 @@ namespace SyveTra.GigabitSystem.UI
                 Result = req.Login(UserName, Password, Host, out ERRmsg, out errCode);
 
                 stopwatch.Stop();
-                // The success line is written whenever the call returns without throwing, whatever
-                // Result holds.
+                // A null Result means the server refused the sign-in, so the failure is shown and
+                // logged. The success line is written only when a result comes back.
+                if (Result == null)
+                {
+                    string failMsg = GetLangTextFromLangAdjustTable("UserNamePasswordInvalid", "用户名或密码错误！");
+                    Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(this, $"{failMsg}[{(int)errCode}]", "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
+                    SystemLogCtrl.Error($"本地备份文件上传-登录：失败：UserName = {UserName}, Host = {Host} , errCode = {errCode} ， errMsg = {ERRmsg} ");
+                    return;
+                }
                 SystemLogCtrl.Info($"本地备份文件上传-登录：成功：UserName = {UserName}, Host = {Host} ,耗时:{stopwatch.ElapsedMilliseconds} ");
             }
             catch (Exception ex)
