@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using Nova.Control;
@@ -41,7 +42,7 @@ namespace SyveTra.GigabitSystem.UI
             // The inset rectangle draws a frame inside the cell so it looks like a text box even
             // when not editing.
             Rectangle areaBox = new Rectangle(cellBounds.X + 2, cellBounds.Y + 1, cellBounds.Width - 4, cellBounds.Height - 3);
-            graphics.DrawRectangle(new Pen(SystemColors.WindowFrame), areaBox);
+            graphics.DrawRectangle(SystemPens.WindowFrame, areaBox);
         }
     }
     #endregion
@@ -147,8 +148,7 @@ namespace SyveTra.GigabitSystem.UI
             if (p.X >= _checkBoxLocation.X && p.X <= _checkBoxLocation.X + _checkBoxSize.Width
                 && p.Y >= _checkBoxLocation.Y && p.Y <= _checkBoxLocation.Y + _checkBoxSize.Height)
             {
-                // The state flips even with no subscriber, but the repaint below only happens when
-                // a handler is attached.
+                // The state flips and the cell is repainted even with no subscriber.
                 Checked = !Checked;
                 DataGridViewCheckBoxHeaderEventArgs args = new DataGridViewCheckBoxHeaderEventArgs();
                 args.State = this.Checked;
@@ -157,8 +157,8 @@ namespace SyveTra.GigabitSystem.UI
                 if (OnCheckBoxClicked != null)
                 {
                     OnCheckBoxClicked(sender, args);
-                    this.DataGridView.InvalidateCell(this);
                 }
+                this.DataGridView.InvalidateCell(this);
             }
             base.OnMouseClick(e);
         }
@@ -199,16 +199,16 @@ namespace SyveTra.GigabitSystem.UI
                 // from the "f2" string, e.g. 12.34 gives 12 and 34. Integer parts above 255 make
                 // Convert.ToByte throw, and the catch then returns the array filled only up to
                 // that point.
-                data[0] = Convert.ToByte(cabinetInfo.Weight.ToString("f2").Split('.')[0]);
-                data[1] = Convert.ToByte(cabinetInfo.Weight.ToString("f2").Split('.')[1]);
-                data[2] = Convert.ToByte(cabinetInfo.Power.ToString("f2").Split('.')[0]);
-                data[3] = Convert.ToByte(cabinetInfo.Power.ToString("f2").Split('.')[1]);
-                data[4] = Convert.ToByte(cabinetInfo.Voltage.ToString("f2").Split('.')[0]);
-                data[5] = Convert.ToByte(cabinetInfo.Voltage.ToString("f2").Split('.')[1]);
-                data[6] = Convert.ToByte(cabinetInfo.Width.ToString("f2").Split('.')[0]);
-                data[7] = Convert.ToByte(cabinetInfo.Width.ToString("f2").Split('.')[1]);
-                data[8] = Convert.ToByte(cabinetInfo.Height.ToString("f2").Split('.')[0]);
-                data[9] = Convert.ToByte(cabinetInfo.Height.ToString("f2").Split('.')[1]);
+                data[0] = Convert.ToByte(cabinetInfo.Weight.ToString("f2", CultureInfo.InvariantCulture).Split('.')[0]);
+                data[1] = Convert.ToByte(cabinetInfo.Weight.ToString("f2", CultureInfo.InvariantCulture).Split('.')[1]);
+                data[2] = Convert.ToByte(cabinetInfo.Power.ToString("f2", CultureInfo.InvariantCulture).Split('.')[0]);
+                data[3] = Convert.ToByte(cabinetInfo.Power.ToString("f2", CultureInfo.InvariantCulture).Split('.')[1]);
+                data[4] = Convert.ToByte(cabinetInfo.Voltage.ToString("f2", CultureInfo.InvariantCulture).Split('.')[0]);
+                data[5] = Convert.ToByte(cabinetInfo.Voltage.ToString("f2", CultureInfo.InvariantCulture).Split('.')[1]);
+                data[6] = Convert.ToByte(cabinetInfo.Width.ToString("f2", CultureInfo.InvariantCulture).Split('.')[0]);
+                data[7] = Convert.ToByte(cabinetInfo.Width.ToString("f2", CultureInfo.InvariantCulture).Split('.')[1]);
+                data[8] = Convert.ToByte(cabinetInfo.Height.ToString("f2", CultureInfo.InvariantCulture).Split('.')[0]);
+                data[9] = Convert.ToByte(cabinetInfo.Height.ToString("f2", CultureInfo.InvariantCulture).Split('.')[1]);
                 // Pixel sizes are stored big-endian in two bytes each, e.g. 300 gives 0x01 then
                 // 0x2C, so values above 65535 lose their high bits.
                 data[10] = (byte)(cabinetInfo.PixelWidth >> 8);
@@ -233,16 +233,16 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // A fraction byte below 10 had a leading zero in the "f2" text, so ".0" is put
                 // back: bytes 3 and 5 give 3.05, not 3.5.
-                if (databyte[1] > 9) { cabinetInfomation.Weight = float.Parse(databyte[0].ToString() + "." + databyte[1].ToString()); }
-                else { cabinetInfomation.Weight = float.Parse(databyte[0].ToString() + ".0" + databyte[1].ToString()); }
-                if (databyte[3] > 9) { cabinetInfomation.Power = float.Parse(databyte[2].ToString() + "." + databyte[3].ToString()); }
-                else { cabinetInfomation.Power = float.Parse(databyte[2].ToString() + ".0" + databyte[3].ToString()); }
-                if (databyte[5] > 9) { cabinetInfomation.Voltage = float.Parse(databyte[4].ToString() + "." + databyte[5].ToString()); }
-                else { cabinetInfomation.Voltage = float.Parse(databyte[4].ToString() + ".0" + databyte[5].ToString()); }
-                if (databyte[7] > 9) { cabinetInfomation.Width = float.Parse(databyte[6].ToString() + "." + databyte[7].ToString()); }
-                else { cabinetInfomation.Width = float.Parse(databyte[6].ToString() + ".0" + databyte[7].ToString()); }
-                if (databyte[9] > 9) { cabinetInfomation.Height = float.Parse(databyte[8].ToString() + "." + databyte[9].ToString()); }
-                else { cabinetInfomation.Height = float.Parse(databyte[8].ToString() + ".0" + databyte[9].ToString()); }
+                if (databyte[1] > 9) { cabinetInfomation.Weight = float.Parse(databyte[0].ToString() + "." + databyte[1].ToString(), CultureInfo.InvariantCulture); }
+                else { cabinetInfomation.Weight = float.Parse(databyte[0].ToString() + ".0" + databyte[1].ToString(), CultureInfo.InvariantCulture); }
+                if (databyte[3] > 9) { cabinetInfomation.Power = float.Parse(databyte[2].ToString() + "." + databyte[3].ToString(), CultureInfo.InvariantCulture); }
+                else { cabinetInfomation.Power = float.Parse(databyte[2].ToString() + ".0" + databyte[3].ToString(), CultureInfo.InvariantCulture); }
+                if (databyte[5] > 9) { cabinetInfomation.Voltage = float.Parse(databyte[4].ToString() + "." + databyte[5].ToString(), CultureInfo.InvariantCulture); }
+                else { cabinetInfomation.Voltage = float.Parse(databyte[4].ToString() + ".0" + databyte[5].ToString(), CultureInfo.InvariantCulture); }
+                if (databyte[7] > 9) { cabinetInfomation.Width = float.Parse(databyte[6].ToString() + "." + databyte[7].ToString(), CultureInfo.InvariantCulture); }
+                else { cabinetInfomation.Width = float.Parse(databyte[6].ToString() + ".0" + databyte[7].ToString(), CultureInfo.InvariantCulture); }
+                if (databyte[9] > 9) { cabinetInfomation.Height = float.Parse(databyte[8].ToString() + "." + databyte[9].ToString(), CultureInfo.InvariantCulture); }
+                else { cabinetInfomation.Height = float.Parse(databyte[8].ToString() + ".0" + databyte[9].ToString(), CultureInfo.InvariantCulture); }
                 cabinetInfomation.PixelWidth = (databyte[10] << 8) + databyte[11];
                 cabinetInfomation.PixelHeight = (databyte[12] << 8) + databyte[13];
             }
