@@ -37,8 +37,8 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 // A hidden parent is not used as the owner. When other forms are open, the box
-                // goes to the first open form, but only through that form's Invoke; with no open
-                // forms it falls back to the hidden parent.
+                // goes to the first open form, through that form's Invoke when it needs one; with no
+                // open forms it falls back to the hidden parent.
                 if ((parent != null) && (!parent.Visible))
                 {
                     if ((System.Windows.Forms.Application.OpenForms != null) && (System.Windows.Forms.Application.OpenForms.Count > 0))
@@ -52,6 +52,7 @@ namespace SyveTra.GigabitSystem.UI
                             }));
                             return;
                         }
+                        Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(frmCopy, sMsg, sTitle, Button, messageType);
                     }
                     else
                     {
@@ -68,6 +69,8 @@ namespace SyveTra.GigabitSystem.UI
 
         #region 发送配置信息异步回调函数
 
+        private bool _isSenderModulationSavedBeforeRedu;
+
         /// <summary>
         /// 保存冗余信息完成
         /// </summary>
@@ -78,8 +81,11 @@ namespace SyveTra.GigabitSystem.UI
             // Redundancy and screen-info saves complete on separate callbacks; the shared lock
             // makes setting and reading the two completion flags atomic, so exactly one of them,
             // whichever finishes second, sees the other flag set and sends the save command.
+            bool isSenderModulationDone;
             lock (_isReduOrScreenInfoCpMetuc)
             {
+                isSenderModulationDone = _isSenderModulationSavedBeforeRedu;
+                _isSenderModulationSavedBeforeRedu = false;
                 if (args.Result != CommonInfoCompeleteResult.Success)
                 {
                     // A failed save still counts as complete, so the save command is still sent;
@@ -109,8 +115,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // While sender-modulation info is pending, this callback does not send the save
                 // command; OnSaveSenderModulationInfoCompelete sends it instead once redundancy is
-                // done.
-                if (UC_LEDScreenConfig_Multiply.SenderModulationInfoList == null)
+                // done, unless it finished before redundancy.
+                if (UC_LEDScreenConfig_Multiply.SenderModulationInfoList == null || isSenderModulationDone)
                 {
                     SendSaveParams(CommonInfoCompeleteResult.Success);
                 }
@@ -176,9 +182,9 @@ namespace SyveTra.GigabitSystem.UI
                     SystemLogCtrl.Error("发送卡特性信息保存错误！");
                 }
 
-                // This checks only the redundancy flag and sets no flag of its own, so it works
-                // only if redundancy finishes first; if redundancy finishes later,
-                // OnSaveReduInfoComplete makes no send while SenderModulationInfoList is non-null.
+                // If redundancy is not yet done, a flag is left so that OnSaveReduInfoComplete
+                // sends the save command when it finishes.
+                _isSenderModulationSavedBeforeRedu = !_isReduInfoComplete;
                 if (_isReduInfoComplete)
                 {
                     isSendParams = true;
