@@ -224,7 +224,7 @@ namespace SyveTra.GigabitSystem.UI
                             formBackUp.SenderCount = _serverProxy.EquipmentTable[_selectedPortName].EquipTypeCount;
                             formBackUp.EquipmentList = _serverProxy.EquipmentTable[_selectedPortName].EquipmentInfoList;
                             formBackUp.UpdateLanguage();
-                            formRsc.UpdateFont();
+                            formBackUp.UpdateFont();
                             // Cancelling here returns before monitoring is stopped, so there is
                             // nothing to resume.
                             if (formBackUp.ShowDialog(ParentForm) != DialogResult.OK)
@@ -778,6 +778,11 @@ namespace SyveTra.GigabitSystem.UI
                     break;
                 case ShowType.IsChangeInfo:
                     msg = GetLanguageInfo(info);
+                    // The text goes to the backup dialog that IsShow opened, on its own thread.
+                    if (_backUpProcessForm != null && _backUpProcessForm.IsHandleCreated)
+                    {
+                        _backUpProcessForm.BeginInvoke(new MethodInvoker(() => _backUpProcessForm.ShowProcessText(this, msg)));
+                    }
                     break;
                 default:
                     // Any other show type closes the restore progress form.
@@ -811,6 +816,8 @@ namespace SyveTra.GigabitSystem.UI
                 _backUpProcessForm.BackUpSenderIndex = _backUpSendIndex;
                 _backUpProcessForm.UpdateLanguage();
                 _backUpProcessForm.UpdateFont();
+                _backUpProcessForm.ShowProcessText(this, msg);
+                _backUpProcessForm.IsEnableCancelButton(isShowCancelButton);
                 // ShowDialog blocks the UI thread's caller until the dialog closes. Progress and
                 // result updates still reach it through the message loop.
                 _backUpProcessForm.ShowDialog();
