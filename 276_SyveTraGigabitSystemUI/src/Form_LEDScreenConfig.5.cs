@@ -487,8 +487,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (parent != null)
                 {
-                    // When the parent is hidden, the box is shown through the first open form. On
-                    // this path it appears only if that form needs an Invoke. With no open forms,
+                    // When the parent is hidden, the box is shown through the first open form,
+                    // invoking onto its thread when needed. With no open forms,
                     // the hidden parent is used.
                     if (parent.Visible == false)//上级窗体看不见
                     {
@@ -502,6 +502,10 @@ namespace SyveTra.GigabitSystem.UI
                                 {
                                     CustomMessageBox.ShowCustomMessageBox(reforms, sMsg, sTitle, Button, messageType);
                                 }));
+                            }
+                            else
+                            {
+                                CustomMessageBox.ShowCustomMessageBox(reforms, sMsg, sTitle, Button, messageType);
                             }
                         }
                         else
