@@ -360,7 +360,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     // Any exception from the notify chain is only logged; the save still counts as
                     // successful.
-                    SyveTra.GigabitSystem.Log.SystemLogCtrl.Error(new StringBuilder().AppendFormat("异步配屏固化失败::" + e.ToString()).ToString());
+                    SyveTra.GigabitSystem.Log.SystemLogCtrl.Error(new StringBuilder().Append("异步配屏固化失败::" + e.ToString()).ToString());
                 }
                 // During a solidify the click handler shows its own result message, so
                 // ResultsDisplay is skipped.
@@ -402,10 +402,10 @@ namespace SyveTra.GigabitSystem.UI
                     frmCaretip.Location = new Point(this.Left + (this.Width - frmCaretip.Width) / 2, this.Top + (this.Height - frmCaretip.Height) / 2);
                     var workArea = Screen.GetWorkingArea(this);
                     // This tests this form's own top-left corner. If that corner is off the
-                    // working area, the tip is centred using the working area's size instead.
+                    // working area, the tip is centred in the working area instead.
                     if (workArea.Contains(Location) == false)
                     {
-                        frmCaretip.Location = new Point((workArea.Width - frmCaretip.Width) / 2, (workArea.Height - frmCaretip.Height) / 2);
+                        frmCaretip.Location = new Point(workArea.Left + (workArea.Width - frmCaretip.Width) / 2, workArea.Top + (workArea.Height - frmCaretip.Height) / 2);
                     }
                     frmCaretip.UpdateLanguage(LanguageFileName, CurrentFont);
                     var result = frmCaretip.ShowDialog(this);
@@ -846,6 +846,7 @@ namespace SyveTra.GigabitSystem.UI
                         msg = "服务正在处理其他请求，请稍后再试...";
                     }
                     ShowCustomMessageBox(this, msg, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
+                    this._serverProxy.SetAutoConnectSwitch(true);
                     return;
                 }
 
