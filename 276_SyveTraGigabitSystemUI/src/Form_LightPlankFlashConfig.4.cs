@@ -777,6 +777,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 _processForm.Dispose();
+                _processForm = new Form_Processing();
             }
 
             Point result = scannerDataGridView_scannerCollection.PointToScreen(new Point(0, 0));
