@@ -812,6 +812,7 @@ namespace SyveTra.GigabitSystem.UI
             else
             {
                 _processForm.Dispose();
+                _processForm = new Form_AddColsRowsProcessing();
             }
             // The progress form is centered on the grid. Example: a grid at screen X 100 and 600
             // wide with a 200-wide form gives X = 100 + 300 - 100 = 300.
