@@ -214,7 +214,11 @@ namespace SyveTra.GigabitSystem.UI
                 _scanBoardProperty.MonitorGroupSwapEnable = false;
             }
             // The local copy is updated as soon as the request is queued, without waiting for the
-            // reply. The target array must be at least data.Length long, or Array.Copy throws.
+            // reply. A missing or shorter target array is first replaced by one of data.Length.
+            if (_scanBoardProperty.MonitorGroupSwapInfo == null || _scanBoardProperty.MonitorGroupSwapInfo.Length < data.Length)
+            {
+                _scanBoardProperty.MonitorGroupSwapInfo = new byte[data.Length];
+            }
             Array.Copy(data, 0, _scanBoardProperty.MonitorGroupSwapInfo, 0, data.Length);
         }
 
@@ -614,7 +618,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 _scanBoardProperty.MonitorGroupSwapEnable = false;
             }
-            // The stored array must be at least as long as the grid data, or Array.Copy throws.
+            // A missing or shorter stored array is first replaced by one as long as the grid data.
+            if (_scanBoardProperty.MonitorGroupSwapInfo == null || _scanBoardProperty.MonitorGroupSwapInfo.Length < data.Length)
+            {
+                _scanBoardProperty.MonitorGroupSwapInfo = new byte[data.Length];
+            }
             Array.Copy(data, 0, _scanBoardProperty.MonitorGroupSwapInfo, 0, data.Length);
 
             string text = "";
