@@ -228,6 +228,10 @@ namespace SyveTra.GigabitSystem.UI
                 this.textBox_FilePath.Text = this._backUpFileName;
             }
             catch { }
+            finally
+            {
+                openFileDialog.Dispose();
+            }
         }
 
         /// <summary>
