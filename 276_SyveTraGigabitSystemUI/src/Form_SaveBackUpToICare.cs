@@ -699,6 +699,9 @@ namespace SyveTra.GigabitSystem.UI
                 case ErrorCode.ScreenNot:
                     new Form_SaveResultFail(GetLangTextFromLangAdjustTable("ScreenNot", "屏体未初始化完成，请稍后尝试！") + string.Format("[{0}]", (int)errCode)) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
                     break;
+                case ErrorCode.ScreenRepeat:
+                    new Form_SaveResultFail(GetLangTextFromLangAdjustTable("ScreenRepeat", "该屏体已被注册！") + string.Format("[{0}]", (int)errCode)) { StartPosition = FormStartPosition.CenterScreen }.ShowDialog();
+                    break;
                 case ErrorCode.UnRegisterSucess:
                     this.Hide();
                     // The link carries the username as Base64 of its ASCII bytes, e.g. "user"
@@ -793,7 +796,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 SystemLogCtrl.Info(string.Format("RegisterUserMessage {0} {1}", "保存文件参数", filesavepath));
                 //保存到本地
-                string defaultpath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + this.textBox_FileName.Text + "{0}.scfg";
+                string defaultpath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + this.textBox_FileName.Text.Replace("{", "{{").Replace("}", "}}") + "{0}.scfg";
                 SystemLogCtrl.Info(string.Format("RegisterUserMessage {0} {1}", "保存本地文件", defaultpath));
 
                 _localPath = string.Empty;
@@ -962,7 +965,7 @@ namespace SyveTra.GigabitSystem.UI
             // 进行本地保存
             SystemLogCtrl.Error(string.Format("RegisterUserMessageXC {0} {1}", "保存文件参数", filesavepath));
             //保存到本地
-            string defaultpath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + SPLITX + this.textBox_FileName.Text + "{0}.scfg";
+            string defaultpath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + SPLITX + this.textBox_FileName.Text.Replace("{", "{{").Replace("}", "}}") + "{0}.scfg";
             SystemLogCtrl.Error(string.Format("RegisterUserMessageXC {0} {1}", "保存本地文件", defaultpath));
 
             _localPath = string.Empty;
@@ -2041,8 +2044,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (CancelBinding(processForm))
                 {
-                    processForm.Close();
-                    processForm.Dispose();
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        processForm.Close();
+                        processForm.Dispose();
+                    }));
                     return false;
                 }
                 int sum_senders = 0;
@@ -2050,8 +2056,11 @@ namespace SyveTra.GigabitSystem.UI
                 int current_Interval = (int)(DateTime.Now - startWatch).TotalMilliseconds;
                 if (current_Interval > total_XcenterCheckMilliseconds)
                 {
-                    processForm.Close();
-                    processForm.Dispose();
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        processForm.Close();
+                        processForm.Dispose();
+                    }));
                     string tmp1 = GetLangTextFromLangTable("XcenterReadyStatu", "系统未初始化完成，请稍后重试！");
                     ShowMessageBox(tmp1, MessageBoxButtons.OK, MessageBoxIconType.Information);
                     return false;
@@ -2186,16 +2195,18 @@ namespace SyveTra.GigabitSystem.UI
             if (nic.GetPhysicalAddress().ToString().Length != 0)
             {
                 string connectionRegistryLocation = REGISTRY_LOCATION + nic.Id + @"\Connection";
-                Microsoft.Win32.RegistryKey connectionRegistryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(connectionRegistryLocation, false);
-                if (connectionRegistryKey != null)
+                using (Microsoft.Win32.RegistryKey connectionRegistryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(connectionRegistryLocation, false))
                 {
-                    // only PCMCIA and PCI hardware will have a PnPInstanceID
-                    string pnpInstanceID = connectionRegistryKey.GetValue("PnpInstanceID", "").ToString();
-                    int mediaSubType = Convert.ToInt32(connectionRegistryKey.GetValue("MediaSubType", 0));
-                    // Only adapters whose PnpInstanceID starts with "PCI" count as Ethernet here.
-                    if (pnpInstanceID.Length > 3 && pnpInstanceID.Substring(0, 3) == "PCI")
+                    if (connectionRegistryKey != null)
                     {
-                        return true;
+                        // only PCMCIA and PCI hardware will have a PnPInstanceID
+                        string pnpInstanceID = connectionRegistryKey.GetValue("PnpInstanceID", "").ToString();
+                        int mediaSubType = Convert.ToInt32(connectionRegistryKey.GetValue("MediaSubType", 0));
+                        // Only adapters whose PnpInstanceID starts with "PCI" count as Ethernet here.
+                        if (pnpInstanceID.Length > 3 && pnpInstanceID.Substring(0, 3) == "PCI")
+                        {
+                            return true;
+                        }
                     }
                 }
             }
@@ -2634,6 +2645,12 @@ namespace SyveTra.GigabitSystem.UI
             dialogForm.CancelButton = btnCancel;
 
             dialogForm.ShowDialog(this);
+
+            System.Drawing.Font labelFont1 = tipLabel1.Font;
+            System.Drawing.Font labelFont2 = tipLabel2.Font;
+            dialogForm.Dispose();
+            labelFont1.Dispose();
+            labelFont2.Dispose();
 
             return continueResult;
         }
