@@ -340,7 +340,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             SystemLogCtrl.Info($"RegisterUserMessage {"保存文件参数"} {localPath}");
             // {0} is the slot the loop below fills with the numeric suffix.
-            string originalPath = desktopDir + "/" + this.textBox_FileName.Text + "{0}.scfg";
+            string originalPath = desktopDir + "/" + this.textBox_FileName.Text.Replace("{", "{{").Replace("}", "}}") + "{0}.scfg";
             if (string.IsNullOrEmpty(localPath)) { return ErrorCode.SaveParamFail; }
             SystemLogCtrl.Info($"RegisterUserMessage {"保存本地文件"} {originalPath}");
             SystemLogCtrl.Info($"RegisterUserMessage {"文件上传云平台"} {localPath}");
