@@ -136,9 +136,13 @@ namespace SyveTra.GigabitSystem.UI
             // With a sender count of zero no button exists and nothing is checked.
             if (senderList.Count > 0)
             {
-                // The first button is checked even when it is disabled, so OK with no change
-                // returns 0.
-                senderList[0].Checked = true;
+                // The first enabled button is checked, so OK with no change returns its index;
+                // if none is enabled, nothing is checked.
+                RadioButton firstEnabled = senderList.Find(r => r.Enabled);
+                if (firstEnabled != null)
+                {
+                    firstEnabled.Checked = true;
+                }
             }
         }
     
