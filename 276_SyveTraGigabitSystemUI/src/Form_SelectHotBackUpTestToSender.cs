@@ -318,6 +318,10 @@ namespace SyveTra.GigabitSystem.UI
             // The designer adds two 50% column and row styles. Clearing them keeps the layout from
             // keeping a fixed two-row split for a list of a different length.
             tableLayoutPanel1.RowStyles.Clear();
+            while (tableLayoutPanel1.Controls.Count > 0)
+            {
+                tableLayoutPanel1.Controls[0].Dispose();
+            }
             tableLayoutPanel1.Controls.Clear();
 
             //循环生成发送卡序号
