@@ -189,6 +189,7 @@ namespace SyveTra.GigabitSystem.UI
                 upgradeForm.closefather += new Frm_Uploading.childclose(closethis);
                 this.Hide();
                 upgradeForm.ShowDialog(this);
+                upgradeForm.Dispose();
             }));
         }
         public delegate void childclose();
@@ -240,6 +241,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (versionParts.Length < 4)
                     {
                         SystemLogCtrl.Info(string.Format("在线升级：分割当前版本号异常，当前版本号：{0}", _curCardInfo.version));
+                        ShowErrDialog();
                         return;
                     }
 
