@@ -27,6 +27,7 @@ namespace SyveTra.GigabitSystem.UI
         public Frm_DrawDataModelGroup()
         {
             InitializeComponent();
+            this.Disposed += delegate { _font.Dispose(); };
         }
 
         private void Frm_DrawDataGroup_Paint(object sender, PaintEventArgs e)
