@@ -132,7 +132,7 @@ namespace SyveTra.GigabitSystem.UI
 
                 }
 
-                return orialGammaTable;
+                return tempgammaLeve;
             }
             catch { }
             return null;
