@@ -256,7 +256,10 @@ namespace SyveTra.GigabitSystem.UI.MaxLoadOfPort
             // Waits at most one second. If either read fails the event is never set, so the call
             // blocks the full second and returns whatever values were already set: 3D may be true
             // while the model stays BeforeAfterType.
-            event3d.WaitOne(1000, false);
+            if (event3d.WaitOne(1000, false))
+            {
+                event3d.Dispose();
+            }
             return new Tuple<bool, VideoSourceType>(is3DEnable, videotype3D1600);
         }
 
@@ -300,13 +303,17 @@ namespace SyveTra.GigabitSystem.UI.MaxLoadOfPort
                                                                                 });
             // When the request cannot be sent the event is released at once, so the method returns
             // null without waiting out the timeout.
-            if (!serverProxy.SendRequestReadData(packageData))
+            bool sent = serverProxy.SendRequestReadData(packageData);
+            if (!sent)
             {
                 locker.Set();
             }
             // Waits at most 500 ms; if the reply arrives later, data is still null here and the
             // caller gets null.
-            locker.WaitOne(500);
+            if (locker.WaitOne(500) && sent)
+            {
+                locker.Dispose();
+            }
             return data;
         }
     }

@@ -250,7 +250,10 @@ namespace SyveTra.GigabitSystem.UI.MaxLoadOfPort
             // If either promise fails, the event is never set, so this returns after 1 s with the
             // defaults (false, BeforeAfterType), or with the 3D flag read but the model still at
             // its default.
-            event3d.WaitOne(1000);
+            if (event3d.WaitOne(1000))
+            {
+                event3d.Dispose();
+            }
             return new Tuple<bool, VideoSourceType>(is3DEnable, videotype3D1600);
         }
 
@@ -309,7 +312,10 @@ namespace SyveTra.GigabitSystem.UI.MaxLoadOfPort
             }
             // Returns null when the send fails (the event is set at once), or when no reply
             // arrives within 90 s.
-            locker.WaitOne(90000);
+            if (locker.WaitOne(90000))
+            {
+                locker.Dispose();
+            }
             return data;
         }
     }
