@@ -53,7 +53,7 @@ namespace SyveTra.GigabitSystem.UI.NewNcpSend
             {
                 return retState;
             }
-            // senderLinkList holds one entry per sending unit that returned a link list: its first
+            // senderLinkList holds one entry per sending unit: its first
             // linked port, or -1. Only the first unit with a linked port is probed further, at
             // card 0 of that port.
             int resultAllow = senderLinkList.FindIndex(t => t != -1);
@@ -116,12 +116,13 @@ namespace SyveTra.GigabitSystem.UI.NewNcpSend
                 // receiving card.
                 if (finalState == null || finalState.Count == 0)
                 {
+                    senderLinkList.Add(-1);
                     cntNoScanBd++;
                     continue;
                 }
                 cur = finalState.IndexOf(true, 0);
-                // The index is added before the -1 check, so senderLinkList positions do not line
-                // up with devIndex when an earlier unit returned an empty list.
+                // The index is added before the -1 check, so senderLinkList positions line
+                // up with devIndex.
                 senderLinkList.Add(cur);
                 if (cur == -1)
                 {
