@@ -423,6 +423,8 @@ namespace SyveTra.GigabitSystem.UI
             // Level 0 stores entries without compression.
             zipStream.SetLevel(compressLevel);
 
+            try
+            {
             foreach (string fileName in fileNames)
             {
                 FileStream file = System.IO.File.OpenRead(fileName);
@@ -445,8 +447,12 @@ namespace SyveTra.GigabitSystem.UI
             fileNames.Clear();
             //将entry写入Zip的结尾：CEN
             zipStream.Finish();
-            zipStream.Close();
-            fileStream.Close();
+            }
+            finally
+            {
+                zipStream.Close();
+                fileStream.Close();
+            }
         }
     }
 }
