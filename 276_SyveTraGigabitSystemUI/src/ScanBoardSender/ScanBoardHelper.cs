@@ -45,6 +45,8 @@ namespace SyveTra.GigabitSystem.UI.ScanBoardSender
 
             System.IO.FileStream ostream = System.IO.File.Create(destinationPath);  //ZIP后压缩文件  
             ZipOutputStream zipfile = new ZipOutputStream(ostream);
+            try
+            {
             // Sets a static code page so entry names are stored as UTF-8; this applies to every
             // later zip in the process.
             ZipConstants.DefaultCodePage = System.Text.Encoding.UTF8.CodePage;
@@ -74,8 +76,12 @@ namespace SyveTra.GigabitSystem.UI.ScanBoardSender
             }
             filenames.Clear();
             zipfile.Finish();
+            }
+            finally
+            {
             // Closing the zip stream also closes the underlying file stream.
             zipfile.Close();
+            }
         }
         
     }
