@@ -1,6 +1,7 @@
 extern alias UI275;
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -74,11 +75,21 @@ namespace Tests.SyveTraGigabitSystemUI275
             Listen(ask => Assert.Equal((byte)ReplyPackageResult.ParameterError, ask(LCTCommands.CheckScreenInfo, "64,16,3,4", null).Res));
         }
 
+        /// <summary>An average-coefficient request for an area off the screen is still answered by its notification.</summary>
+        [Fact]
+        public void Client_AskingAverageCoefsOffTheScreen_IsNotified()
+        {
+            List<RequestPackage> notified = new List<RequestPackage>();
+            Listen(ask => Assert.Equal((byte)ReplyPackageResult.Successful, ask(LCTCommands.GetRectAverCoefs, "1000,1000,16,16", null).Res), notified);
+            Assert.Equal((byte)LCTCommands.CM_GetRectAverCoefs, Assert.Single(notified).Cmd);
+        }
+
         /// <summary>
         /// 在线校正's 开始 on 127.0.0.1 and a free port, a client connected; act asks (command, data, file sent through
-        /// the file port or null) and gets the reply, the window's messages pumped meanwhile.
+        /// the file port or null) and gets the reply, the window's messages pumped meanwhile; requests the server sends
+        /// meanwhile go to notified.
         /// </summary>
-        private static void Listen(Action<Func<LCTCommands, string, string, ReplyPackage>> act)
+        private static void Listen(Action<Func<LCTCommands, string, string, ReplyPackage>> act, List<RequestPackage> notified = null)
         {
             string recv = Path.Combine(Path.GetTempPath(), "online_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(recv);
@@ -111,7 +122,15 @@ namespace Tests.SyveTraGigabitSystemUI275
                             client.SendFile(file, SiteManagerServer.PackRequest(request), serial);
                         }
                         string line = null;
-                        DemoScreenConfig.WaitFor(() => line != null || lines.TryTake(out line), 1200);
+                        DemoScreenConfig.WaitFor(() =>
+                        {
+                            while (line == null && lines.TryTake(out line) && SiteManagerServer.UnpackRequest(0, line) is RequestPackage notice)
+                            {
+                                notified?.Add(notice);
+                                line = null;
+                            }
+                            return line != null;
+                        }, 1200);
                         ReplyPackage reply = SiteManagerServer.UnpackReply(0, line);
                         Assert.Equal(request.SerialNumber, reply.SerialNumber);
                         return reply;
