@@ -6,8 +6,10 @@ using ICSharpCode.SharpZipLib.Zip;
 using SyveTra.GigabitSystem.Common;
 using UI276::SyveTra.GigabitSystem.Control;
 using UI276::SyveTra.GigabitSystem.UI;
+using UI276::SyveTra.GigabitSystem.UI.ExtendCapability;
 using UI276::SyveTra.GigabitSystem.UI.ScanBoardSender;
 using Xunit;
+using static Tests.NovaGigabitController.DemoScreenConfig;
 
 namespace Tests.SyveTraGigabitSystemUI276
 {
@@ -81,6 +83,22 @@ namespace Tests.SyveTraGigabitSystemUI276
                 Assert.Same(second, last);
                 Assert.Equal("1_1", key);
                 Assert.False(grid.FindMaxInfo("2", out last, out key));
+            }
+        }
+
+        [Fact]
+        public void LS9918CompensationAndMinimumPulseWaitUntilTheTypedTextIsANumber()
+        {
+            using (var page = new UC_LS9918Extend())
+            {
+                double compensation = page._ls9918Secial.ls9918Data.CompensateValue;
+                int minPulse = page._ls9918Secial.ls9918Data.MinWidth;
+
+                Field<System.Windows.Forms.TextBox>(page, "textBox_Conpensate").Text = "-";
+                Field<System.Windows.Forms.TextBox>(page, "textBox_minPulse").Text = "-";
+
+                Assert.Equal(compensation, page._ls9918Secial.ls9918Data.CompensateValue);
+                Assert.Equal(minPulse, page._ls9918Secial.ls9918Data.MinWidth);
             }
         }
     }

@@ -298,5 +298,43 @@ namespace Tests.SyveTraGigabitSystemUI276
             Assert.True(RcfgxOperation.GetScanBordInfo(rcfgx, new Hashtable(), out msg, out written));
             Assert.Equal(48, written.StandardLedModuleProp.ModulePixelCols);
         }
+
+        /// <summary>
+        /// LS9960's extend page: a gain box cleared to type a new value is no error (its TextChanged converted the
+        /// empty text).
+        /// </summary>
+        [Fact]
+        public void LS9960sGainBoxCleared_IsNoError()
+        {
+            using (var page = new UI276::SyveTra.GigabitSystem.UI.ExtendCapability.UC_LS9960Extend())
+            {
+                Field<TextBox>(page, "floatNumberTextbox_RedGain").Text = "";
+            }
+        }
+
+        /// <summary>
+        /// SM16207S's extend page: leaving advanced mode reads the red register boxes into VRed as well (bytes 9 and 10
+        /// as sending builds them), so VRed's word is red's.
+        /// </summary>
+        [Fact]
+        public void SM16207SLeavingAdvancedMode_GivesVRedTheRedRegister()
+        {
+            using (var page = new UI276::SyveTra.GigabitSystem.UI.ExtendCapability.UC_SM16207SExtend())
+            {
+                var card = new ScanBoardProperty();
+                card.StandardLedModuleProp.DriverChipType = ChipType.Chip_SM16207S;
+                card.ChipPropey = new ChipSM16207SExtendProperty();
+                page.ScanBdProp = card;
+                page.ExtendPropty.IsAdvancedMode = true;
+                foreach (string colour in new[] { "Red", "Green", "Blue" })
+                {
+                    Field<TextBox>(page, "textBox_SM16207S" + colour + "LowReg").Text = "34";
+                    Field<TextBox>(page, "textBox_SM16207S" + colour + "HighReg").Text = "12";
+                }
+                page.GetType().GetMethod("crystalButton_expert_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+                Assert.Equal(0x1234, page.ExtendPropty.RedRegValueConfigFirst);
+                Assert.Equal(0x1234, page.ExtendPropty.VRedRegValueConfigFirst);
+            }
+        }
     }
 }
