@@ -475,6 +475,7 @@ namespace SyveTra.GigabitSystem.UI
                 _isSaveToHWSuccessful = true;
                 _isReduInfoComplete = false;
                 _isScreenInfoComplete = false;
+                _isSenderModulationSavedBeforeRedu = false;
             }
 
             string msg;
