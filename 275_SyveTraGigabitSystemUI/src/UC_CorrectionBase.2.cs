@@ -1417,16 +1417,17 @@ namespace SyveTra.GigabitSystem.UI
                         CustomTransform.Delay(_caculateRealTime * 1000, 20);
                     }
                     _scanBoardCurrent++;
-                    if (_scanBoardCurrent == _scanBoardCount && isSuccess)
+                    if (_scanBoardCurrent == _scanBoardCount)
                     {
-                        SendParametersCompleted();
-                        _scanBoardCurrent = 0;
-                        isSuccess = true;
-                    }
-                    else if (_scanBoardCurrent == _scanBoardCount && !isSuccess)
-                    {
-                        // An earlier reply failed: report it as the failure branch does.
-                        SendParametersCompleted(WriteConfigRes.CommunicateError);
+                        if (isSuccess)
+                        {
+                            SendParametersCompleted();
+                        }
+                        else
+                        {
+                            // An earlier reply failed: report it as the failure branch does.
+                            SendParametersCompleted(WriteConfigRes.CommunicateError);
+                        }
                         _scanBoardCurrent = 0;
                         isSuccess = true;
                     }

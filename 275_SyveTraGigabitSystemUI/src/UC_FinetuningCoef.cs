@@ -517,6 +517,8 @@ namespace SyveTra.GigabitSystem.UI
                 ScanBoardRegionInfo sacnInfo = _SelectedAreaInfo[i].ScanBoardInfo;
                 info = new WriteCoefficientInfo();
 
+                // Unused, but kept: indexing [0] throws for a board with no selected rectangle,
+                // which stops the read.
                 Rectangle selected = _SelectedAreaInfo[i].SelectedRectInSB[0];
                 string cabinetName = _SelectedAreaInfo[i].ScanBoardInfo.MrvID;  
                 if (string.IsNullOrEmpty(cabinetName))
@@ -529,8 +531,6 @@ namespace SyveTra.GigabitSystem.UI
 
                 Point scanStartPoint = _SelectedAreaInfo[i].SelectedSbPosInScreen;
 
-                Rectangle screenSelect = new Rectangle(scanStartPoint.X + selected.X, scanStartPoint.Y + selected.Y,
-                    selected.Width, selected.Height);
                 Rectangle boardRect = new Rectangle(scanStartPoint.X, scanStartPoint.Y,
                     Convert.ToInt32(sacnInfo.CabinetCorrectLocationSize.Width), Convert.ToInt32(sacnInfo.CabinetCorrectLocationSize.Height));
                 Rectangle shownRect = Rectangle.Intersect(boardRect, new Rectangle(_Startpoint, _SelectZonSize));

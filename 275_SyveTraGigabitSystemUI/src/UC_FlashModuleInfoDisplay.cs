@@ -834,7 +834,7 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (tempInfo[m].scanBdRegionInfo != null && tempInfo[m].scanBdRegionInfo.IsSelectCurrentScan)
                 {
-                    if (tempInfo[m].scanBdPro == null || tempInfo[m].scanBdPro.FlashPTopology == null || tempInfo[m].scanBdRegionInfo == null)
+                    if (tempInfo[m].scanBdPro == null || tempInfo[m].scanBdPro.FlashPTopology == null)
                     {
                         continue;
                     }
@@ -886,58 +886,60 @@ namespace SyveTra.GigabitSystem.UI
         private void AddRectangleInfoStandard(AddRectangleInfo addRectangleInfo, List<ScanBdInfoAndTop> tempInfo, ref Rectangle screenRect, ref Point screenOffset, int m,
         FlashTopology tempFlashTopology, ref int moduleIndex)
         {
-            for (int flashcount = 0; flashcount < tempFlashTopology.FlashTopologyAndMeaasges.Count; flashcount++)
+            // The screen area is the same for every module of the board, so its Region is built
+            // once.
+            using (Region regionStandard = new Region(new Rectangle(screenRect.Location,
+                _standardScreenInfo.GetScreenSize())))
             {
-                string key = GetMonitorColorAndValue.GetRectangleKey(addRectangleInfo.CommPort, this._tempScanBoardInfo.SenderIndex, this._tempScanBoardInfo.PortIndex, this._tempScanBoardInfo.ConnectIndex,
-                    tempFlashTopology.FlashTopologyAndMeaasges[flashcount].SerialNumOfThisBus, tempFlashTopology.FlashTopologyAndMeaasges[flashcount].FlashSerialNumOnThisBus);
+                for (int flashcount = 0; flashcount < tempFlashTopology.FlashTopologyAndMeaasges.Count; flashcount++)
+                {
+                    string key = GetMonitorColorAndValue.GetRectangleKey(addRectangleInfo.CommPort, this._tempScanBoardInfo.SenderIndex, this._tempScanBoardInfo.PortIndex, this._tempScanBoardInfo.ConnectIndex,
+                        tempFlashTopology.FlashTopologyAndMeaasges[flashcount].SerialNumOfThisBus, tempFlashTopology.FlashTopologyAndMeaasges[flashcount].FlashSerialNumOnThisBus);
 
-                //模组位置
-                Rectangle rect = new Rectangle(
+                    //模组位置
+                    Rectangle rect = new Rectangle(
 _tempScanBoardInfo.X - screenOffset.X + screenRect.X + tempFlashTopology.FlashTopologyAndMeaasges[flashcount].StartXOfThisFlash,
 _tempScanBoardInfo.Y - screenOffset.Y + screenRect.Y + tempFlashTopology.FlashTopologyAndMeaasges[flashcount].StartYOfThisFlash,
 tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelColsOfThisFlash,
 tempFlashTopology.FlashTopologyAndMeaasges[flashcount].PixelRowsOfThisFlash);
 
-                //如果不在此屏范围内，就跳过
-                using (Region regionStandard = new Region(new Rectangle(screenRect.Location,
-                    _standardScreenInfo.GetScreenSize())))
-                {
+                    //如果不在此屏范围内，就跳过
                     // Region.IsVisible is true for any overlap, so only modules wholly outside the
                     // screen area are skipped.
                     if (!regionStandard.IsVisible(rect))
                     {
                         continue;
                     }
+                    //有效监测模组才创建
+                    ScanBoardGridBindObj scanBoardGridBindObj = new ScanBoardGridBindObj();
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo = new SBInfoAndMonitorInfo();
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData = new FlashRunTimeInfo();
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.CommPortName = addRectangleInfo.CommPort;
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.ScreenIndex = (byte)addRectangleInfo.ScreenIndex;
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.SBAddress = GetScanBoardKey(_tempScanBoardInfo.SenderIndex, _tempScanBoardInfo.PortIndex,
+                        _tempScanBoardInfo.ConnectIndex); //(between controller and sender)
+
+                    // Both column and row hold m, the board's position in tempInfo.
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.SBColIndex = m;
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.SBRowIndex = m;
+                    // _tempScanBoardInfo is a fresh clone per board, so all modules of one board share
+                    // that clone, and boards do not share it.
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.ScanBordInfo = this._tempScanBoardInfo;
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.virModeType = addRectangleInfo.VirModeType;
+
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.ModuleMsg = string.Empty;
+                    // Counts only modules actually added, in topology order. The caller starts it at 0
+                    // for each board.
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.ModuleIndex = moduleIndex++;
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.ScanBd = tempInfo[m].scanBdPro;
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.IsValid = ReadTimeValid.Unkonwn;
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.ConnectFlashIndex =
+                        tempFlashTopology.FlashTopologyAndMeaasges[flashcount].FlashSerialNumOnThisBus;
+                    scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.BusIndex =
+                        tempFlashTopology.FlashTopologyAndMeaasges[flashcount].SerialNumOfThisBus;
+
+                    AddOneRectangleInfo(rect, key, scanBoardGridBindObj);
                 }
-                //有效监测模组才创建
-                ScanBoardGridBindObj scanBoardGridBindObj = new ScanBoardGridBindObj();
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo = new SBInfoAndMonitorInfo();
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData = new FlashRunTimeInfo();
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.CommPortName = addRectangleInfo.CommPort;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.ScreenIndex = (byte)addRectangleInfo.ScreenIndex;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.SBAddress = GetScanBoardKey(_tempScanBoardInfo.SenderIndex, _tempScanBoardInfo.PortIndex,
-                    _tempScanBoardInfo.ConnectIndex); //(between controller and sender)
-
-                // Both column and row hold m, the board's position in tempInfo.
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.SBColIndex = m;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.SBRowIndex = m;
-                // _tempScanBoardInfo is a fresh clone per board, so all modules of one board share
-                // that clone, and boards do not share it.
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.ScanBordInfo = this._tempScanBoardInfo;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.virModeType = addRectangleInfo.VirModeType;
-
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.ModuleMsg = string.Empty;
-                // Counts only modules actually added, in topology order. The caller starts it at 0
-                // for each board.
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.ModuleIndex = moduleIndex++;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.ScanBd = tempInfo[m].scanBdPro;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.IsValid = ReadTimeValid.Unkonwn;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.ConnectFlashIndex =
-                    tempFlashTopology.FlashTopologyAndMeaasges[flashcount].FlashSerialNumOnThisBus;
-                scanBoardGridBindObj.ScanBoardAndMonitorInfo.MonitorData.BusIndex =
-                    tempFlashTopology.FlashTopologyAndMeaasges[flashcount].SerialNumOfThisBus;
-
-                AddOneRectangleInfo(rect, key, scanBoardGridBindObj);
             }
         }
 

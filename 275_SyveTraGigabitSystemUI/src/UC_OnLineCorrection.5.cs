@@ -277,11 +277,6 @@ namespace SyveTra.GigabitSystem.UI
             return result;
         }
 
-        private bool CheckScannerIsFree(ScanBoardPosition scanBoardPosition)
-        {
-            return CheckScannerIsFree(scanBoardPosition, _selectedPortName);
-        }
-
         private bool CheckScannerIsFree(ScanBoardPosition scanBoardPosition, string portName)
         {
             // This poll uses the given port name.

@@ -133,15 +133,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void OnCompleteSettingEvent(object sender, EventArgs e)
         {
-            // With no subscriber, the method re-invokes itself through Invoke only when called off
-            // the UI thread; on the UI thread the call simply does nothing.
-            if (CompleteSettingEvent != null)
-                CompleteSettingEvent(sender, e);
-            else if (this.InvokeRequired)
-            {
-                EventHandler eh = new EventHandler(OnCompleteSettingEvent);
-                this.Invoke(eh, new object[] { sender, e });
-            }
+            // With no subscriber the call does nothing.
+            CompleteSettingEvent?.Invoke(sender, e);
         }
 
         #endregion

@@ -508,32 +508,23 @@ namespace SyveTra.GigabitSystem.UI
         private AsyncWork _asyncWork = null;
         private Dictionary<byte, List<BaseCoef>> _correctionCoefDic = null;
         private int _returnResults = -1;
-        private readonly ManualResetEvent _procFormShownEvent = new ManualResetEvent(false);
         private void bWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // The progress text and the disable are queued onto the control's thread with
             // BeginInvoke, and this method does not wait for them. The fetch below can therefore
-            // start before the dialog is shown. BeginInvoke needs a created handle, so without one
-            // the disable and dialog are skipped entirely.
-            _procFormShownEvent.Reset();
-            new Thread(() =>
+            // start before the dialog is shown. Being queued before this method returns, they run
+            // before the completed handler's close action. BeginInvoke needs a created handle, so
+            // without one the disable and dialog are skipped entirely.
+            if (this.IsHandleCreated)
             {
-                if (this.IsHandleCreated)
+                this.BeginInvoke(new Action(() =>
                 {
-                    this.BeginInvoke(new Action(() =>
-                    {
-                        // The whole control is disabled during the fetch and re-enabled only by
-                        // the queued action in the completed handler.
-                        this.Enabled = false;
-                        _procFormShownEvent.Set();
-                        SetProcCtrlText(Frm_CorrectionConfig.GetLanguageInfo("ObtainNow") + CorrectionGlobal.GetTipTag() + Frm_CorrectionConfig.GetLanguageInfo("CoefPleaseWait"));
-                    }));
-                }
-                else
-                {
-                    _procFormShownEvent.Set();
-                }
-            }).Start();
+                    // The whole control is disabled during the fetch and re-enabled only by
+                    // the queued action in the completed handler.
+                    this.Enabled = false;
+                    SetProcCtrlText(Frm_CorrectionConfig.GetLanguageInfo("ObtainNow") + CorrectionGlobal.GetTipTag() + Frm_CorrectionConfig.GetLanguageInfo("CoefPleaseWait"));
+                }));
+            }
             try
             {
                 if (CorrectionGlobal.CorrectionCoefType == CoefType2.MultiLayerBrightCorrection)
@@ -566,12 +557,11 @@ namespace SyveTra.GigabitSystem.UI
 
         private void bWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // Closing the progress form and re-enabling the control are queued the same way, once
-            // the dialog's action has started. The message boxes and view switch below run without
-            // waiting for them.
+            // Closing the progress form and re-enabling the control are queued the same way, after
+            // the show action, which was queued first. The message boxes and view switch below run
+            // without waiting for them.
             new Thread(() =>
             {
-                _procFormShownEvent.WaitOne();
                 if (this.IsHandleCreated)
                 {
                     this.BeginInvoke(new Action(() =>

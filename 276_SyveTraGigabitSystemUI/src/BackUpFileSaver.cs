@@ -87,16 +87,18 @@ namespace SyveTra.GigabitSystem.UI
             // The shared static lock guards the temp files here. When rcfgxInfo.binData is null,
             // the bin block is built from the list left by the last SendScannerData on this instance.
             lock (s_tempScanProFileLock)
-            if (SaveScanProToFile(xmlfileNameWithExtension, binfileNameWithExtension, rcfgxFilePath,
-                    _scanBdRdNoSendParamsList, rcfgxInfo.ScanBoardProperty, rcfgxInfo.binData))
             {
-                SystemLogCtrl.Info("SaveScanProToFile: 成功");
-                return true;
-            }
-            else
-            {
-                SystemLogCtrl.Info("SaveScanBoardPropertyToFile -> SaveScanProToFile: 失败");
-                return false;
+                if (SaveScanProToFile(xmlfileNameWithExtension, binfileNameWithExtension, rcfgxFilePath,
+                        _scanBdRdNoSendParamsList, rcfgxInfo.ScanBoardProperty, rcfgxInfo.binData))
+                {
+                    SystemLogCtrl.Info("SaveScanProToFile: 成功");
+                    return true;
+                }
+                else
+                {
+                    SystemLogCtrl.Info("SaveScanBoardPropertyToFile -> SaveScanProToFile: 失败");
+                    return false;
+                }
             }
 
         }
@@ -393,8 +395,8 @@ namespace SyveTra.GigabitSystem.UI
                 var ncpTypeArr = Encoding.ASCII.GetBytes(ncpTypeStr);
 
                 mStream.Write(ncpTypeArr, 0, ncpTypeArr.Length);
-                // Writing after a seek past the end of a MemoryStream fills the gap with zeros. So
-                // header bytes 12-63 stay zero, and bytes 4-11 are patched after ToArray.
+                // SetLength zero-fills the header to FILE_HEAD_LEN (even with no records), so
+                // bytes 12-63 stay zero and bytes 4-11 are patched after ToArray.
                 mStream.SetLength(FILE_HEAD_LEN);
                 mStream.Seek(FILE_HEAD_LEN, SeekOrigin.Begin);
                 for (int i = 0, length = scanBdRdNoSendParamsList.Count; i < length; i++)

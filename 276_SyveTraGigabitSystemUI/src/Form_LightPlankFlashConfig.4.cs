@@ -769,16 +769,12 @@ namespace SyveTra.GigabitSystem.UI
 
         private void ShowProcessForm(string msg)
         {
-            // A new progress window is created only when none exists or the old one was disposed.
-            if (_processForm == null || _processForm.IsDisposed)
-            {
-                _processForm = new Form_Processing();
-            }
-            else
+            // A progress window that is still alive is disposed first; a new one is always created.
+            if (_processForm != null && !_processForm.IsDisposed)
             {
                 _processForm.Dispose();
-                _processForm = new Form_Processing();
             }
+            _processForm = new Form_Processing();
 
             Point result = scannerDataGridView_scannerCollection.PointToScreen(new Point(0, 0));
 

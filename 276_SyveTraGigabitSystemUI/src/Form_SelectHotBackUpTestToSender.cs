@@ -322,7 +322,6 @@ namespace SyveTra.GigabitSystem.UI
             {
                 tableLayoutPanel1.Controls[0].Dispose();
             }
-            tableLayoutPanel1.Controls.Clear();
 
             //循环生成发送卡序号
             for (int i = 0; i < tableLayoutPanel1.RowCount; i++)

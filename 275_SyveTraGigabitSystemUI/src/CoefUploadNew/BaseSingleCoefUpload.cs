@@ -373,7 +373,6 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 if (ReplyPackageResult.Success != checkDataRest.ReplyPackageResult)
                 {
                     _resultData = checkDataRest;
-                    _uploadEvent.Set();
                     return false;
                 }
                 #endregion
@@ -384,8 +383,8 @@ namespace SyveTra.GigabitSystem.UI.CoefUploadNew
                 _compressStrategy = this.GetSingleCoefCompressStrategy();
 
                 // WriteCoefs returns after sending; the result is signalled through _uploadEvent,
-                // set on completion, failure, cancel or empty data. A signal left by an earlier
-                // failed scanner check is cleared first.
+                // set on completion, failure, cancel or empty data. A late signal from an earlier,
+                // timed-out write is cleared first.
                 _uploadEvent.Reset();
                 WriteCoefs(coef);
 

@@ -630,8 +630,8 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             int frameValue;
             if (int.TryParse(textBox_Frame.Text, out frameValue) && frameValue >= 30)
             {
-                _ls9918Special.ls9918Data.FriedFreuquance = Convert.ToInt32(textBox_Frame.Text);
-                _ls9918Special.UpdateFieldFrequency(Convert.ToInt32(textBox_Frame.Text));
+                _ls9918Special.ls9918Data.FriedFreuquance = frameValue;
+                _ls9918Special.UpdateFieldFrequency(frameValue);
                 UpdataParam();
             }
         }
@@ -662,17 +662,14 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             {
                 return;
             }
-            if (textBox_sysClkAndPhase.Text == "")
-            {
-                return;
-            }
+            // Empty or non-numeric text is ignored.
             int clkValue;
             if (!int.TryParse(textBox_sysClkAndPhase.Text, out clkValue))
             {
                 return;
             }
-            _ls9918Special.ls9918Data.SystemClock = Convert.ToInt32(textBox_sysClkAndPhase.Text);
-            _ls9918Special.UpdateSystemClock(Convert.ToInt32(textBox_sysClkAndPhase.Text));
+            _ls9918Special.ls9918Data.SystemClock = clkValue;
+            _ls9918Special.UpdateSystemClock(clkValue);
             UpdataParam();
         }
 

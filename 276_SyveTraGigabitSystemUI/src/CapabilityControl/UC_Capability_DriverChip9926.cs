@@ -384,7 +384,6 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                         }
                     }
                 }
-                _isChange = false;
             }
             catch (Exception ex)
             {

@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             try
             {
                 _isChange = true;
-                // Exceptions are swallowed. If one is thrown, _isChange is reset in the catch.
+                // Exceptions are swallowed. If one is thrown, _isChange is still reset in the finally.
                 if (_scanBdProperty != null && _scanBdProperty.LS9929Data != null && _ls9929Special != null)
                 {
                     //先处理行译码
@@ -471,11 +471,13 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                     SetNumericUpDownControlValue(this.numericUpDown_LineShadow, _scanBdProperty.LS9929Data.RowShadow);
                  
                 }
-                _isChange = false;
             }
             catch (Exception e)
             {
                 e.ToString();
+            }
+            finally
+            {
                 _isChange = false;
             }
             

@@ -1117,7 +1117,6 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                     #endregion
 
                 }
-                _isChange = false;
             }
             catch (Exception ex)
             {

@@ -417,13 +417,14 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                 SetNumericUpDownControlValue(numericUpDown_LineShadow, _scanBdProperty.LS9935Data.RowShadow);
 
             }
-            // The flag is reset here, and also by the catch block below when an exception is
-            // thrown.
-            _isChange = false;
             }
             catch(Exception ex)
             {
                 ex.ToString();
+            }
+            finally
+            {
+                // Also runs when an exception was swallowed above.
                 _isChange = false;
             }
         }

@@ -203,18 +203,7 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
                     numericUpDown_lineBlankRow.Value = numericUpDown_lineBlankRow.Minimum;
                 }
 
-                if (_scanBdProperty.LS9960Data.ClokPhase < numericUpDown_Phase.Minimum)
-                {
-                    numericUpDown_Phase.Value = numericUpDown_Phase.Minimum;
-                }
-                else if (_scanBdProperty.LS9960Data.ClokPhase > numericUpDown_Phase.Maximum)
-                {
-                    numericUpDown_Phase.Value = numericUpDown_Phase.Maximum;
-                }
-                else
-                {
-                    numericUpDown_Phase.Value = _scanBdProperty.LS9960Data.ClokPhase;
-                }
+                SetNumericUpDownControlValue(numericUpDown_Phase, _scanBdProperty.LS9960Data.ClokPhase);
                 //gamma步长
                 textBox_GammaStep.Value = _scanBdProperty.LS9960Data.GammaStepupLength;
                 //gamma系数
@@ -371,30 +360,8 @@ namespace SyveTra.GigabitSystem.UI.CapabilityControl
             textBox_MinFreashRate.Text = _scanBdProperty.LS9960Data.MinFreshRate.ToString();
             // Values are clamped to the control's range on both sides. Assigning Value can raise
             // the control's changed event, which is why handlers check _isChange.
-            if (_scanBdProperty.LS9960Data.ColElimination > numericUpDown_lineBlankCol.Maximum)
-            {
-                numericUpDown_lineBlankCol.Value = numericUpDown_lineBlankCol.Maximum;
-            }
-            else if (_scanBdProperty.LS9960Data.ColElimination < numericUpDown_lineBlankCol.Minimum)
-            {
-                numericUpDown_lineBlankCol.Value = numericUpDown_lineBlankCol.Minimum;
-            }
-            else
-            {
-                numericUpDown_lineBlankCol.Value = _scanBdProperty.LS9960Data.ColElimination;
-            }
-            if (_scanBdProperty.LS9960Data.RowElimination > numericUpDown_lineBlankRow.Maximum)
-            {
-                numericUpDown_lineBlankRow.Value = numericUpDown_lineBlankRow.Maximum;
-            }
-            else if (_scanBdProperty.LS9960Data.RowElimination < numericUpDown_lineBlankRow.Minimum)
-            {
-                numericUpDown_lineBlankRow.Value = numericUpDown_lineBlankRow.Minimum;
-            }
-            else
-            {
-                numericUpDown_lineBlankRow.Value = _scanBdProperty.LS9960Data.RowElimination;
-            }
+            SetNumericUpDownControlValue(numericUpDown_lineBlankCol, _scanBdProperty.LS9960Data.ColElimination);
+            SetNumericUpDownControlValue(numericUpDown_lineBlankRow, _scanBdProperty.LS9960Data.RowElimination);
         }
         private void crystalButton_addMaxRefreshRate_Click(object sender, EventArgs e)
         {

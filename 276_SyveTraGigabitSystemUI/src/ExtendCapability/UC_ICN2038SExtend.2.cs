@@ -479,10 +479,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             {
                 SendExtendData();
             }
-            catch (Exception ex)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
-                if (!(ex is FormatException || ex is OverflowException))
-                    throw;
                 string strTitle;
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out strTitle))
                     strTitle = "发送失败！";

@@ -882,7 +882,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
 
             float currentGain;
 
-            if (setCurrent == "")
+            // Empty or non-numeric text shows the format message.
+            float setCurrentSet;
+            if (setCurrent == "" || !float.TryParse(setCurrent, out setCurrentSet))
             {
                 string strInputDataFormat = "";
                 if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out strInputDataFormat))
@@ -892,12 +894,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
                 Nova.Windows.Forms.CustomMessageBox.ShowTopMostCustomMessageBox(ParentForm, strInputDataFormat, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Warning);
                 return false;
-            }
-            // Non-numeric text is reported like the empty string.
-            float setCurrentSet;
-            if (!float.TryParse(setCurrent, out setCurrentSet))
-            {
-                return GetGainStepBySetting("", resistanceValue, out currentStepIndex);
             }
             currentGain = 0;
              // The text is shown as percent, so divide by 100 to compare with table gains, e.g.

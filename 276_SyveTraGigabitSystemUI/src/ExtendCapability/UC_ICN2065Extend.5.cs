@@ -57,22 +57,22 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
             }
             // Text that does not parse, or a value outside the byte range, is ignored so that no
             // mode is pushed until the input is valid.
-            int value = 1;
-            if (!Int32.TryParse(textBox_DisplayMode.Text, out value) || value < 0 || value > 255)
+            byte value;
+            if (!byte.TryParse(textBox_DisplayMode.Text, out value))
             {
                 return;
             }
-            _extendRGBVProperty.RedProperty.DisplayMode = (byte)value;
-            _extendRGBVProperty.GreenProperty.DisplayMode = (byte)value;
-            _extendRGBVProperty.BlueProperty.DisplayMode = (byte)value;
+            _extendRGBVProperty.RedProperty.DisplayMode = value;
+            _extendRGBVProperty.GreenProperty.DisplayMode = value;
+            _extendRGBVProperty.BlueProperty.DisplayMode = value;
 
             //仅仅扫描板显示模式
             if (ScanBdProp != null)
             {
                 var rgbvProp = ScanBdProp.ChipPropey as ChipICN2065RGBVExtendProperty;
-                rgbvProp.RedProperty.DisplayMode = (byte)value;
-                rgbvProp.GreenProperty.DisplayMode = (byte)value;
-                rgbvProp.BlueProperty.DisplayMode = (byte)value;
+                rgbvProp.RedProperty.DisplayMode = value;
+                rgbvProp.GreenProperty.DisplayMode = value;
+                rgbvProp.BlueProperty.DisplayMode = value;
             }
         }
 

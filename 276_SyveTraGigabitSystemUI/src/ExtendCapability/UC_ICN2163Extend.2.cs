@@ -750,19 +750,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         private bool GetGainStepBySetting(string setCurrent, float resistanceValue, out int currentStepIndex)
         {
             currentStepIndex = 0;
-            if (setCurrent == "")
-            {
-                string retInfo = "";
-                if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out retInfo))
-                {
-                    retInfo = "格式不正确！（请输入0x00~0xFF之间两位十六进制数）";
-                }
-                CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, retInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Information);
-                return false;
-            }
-            // Text that is not a number is reported with the same message as the empty string.
+            // Empty text, or text that is not a number, shows the format message.
             float fSetCurrent;
-            if (!float.TryParse(setCurrent, out fSetCurrent))
+            if (setCurrent == "" || !float.TryParse(setCurrent, out fSetCurrent))
             {
                 string retInfo = "";
                 if (!CustomTransform.GetLanguageString("InputDataFormat", _hsTable, out retInfo))

@@ -806,9 +806,9 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
         {
             float shownCurrent;
             currentStepIndex = 0;
-            // Empty text shows the localized format error. The fallback message is used only if
-            // the language table has none.
-            if (setCurrent == "")
+            // Empty text, or text that does not parse in the current culture, shows the localized
+            // format error. The fallback message is used only if the language table has none.
+            if (setCurrent == "" || !float.TryParse(setCurrent, out shownCurrent))
             {
                 string inputFormatError = "";
                 if (!CustomTransform.GetLanguageString("InputDataFormat", this._hsTable, out inputFormatError))
@@ -817,11 +817,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 }
                 CustomMessageBox.ShowTopMostCustomMessageBox(this.ParentForm, inputFormatError, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                 return false;
-            }
-            // Text that does not parse in the current culture is reported like the empty string.
-            if (!float.TryParse(setCurrent, out shownCurrent))
-            {
-                return this.GetGainStepBySetting("", resistanceValue, out currentStepIndex);
             }
             float sendShownCurrent = 0f;
             sendShownCurrent = shownCurrent / 100f;

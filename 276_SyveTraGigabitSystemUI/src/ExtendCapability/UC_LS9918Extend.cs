@@ -348,10 +348,7 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                 CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, tag, false, data, null,
                 new CompletePackageRequestEventHandler(CompleteRequestDealing));
             //向lct服务器发送一个扫描板配置的请求
-            if (_serverProxy != null)
-            {
-                _serverProxy.SendRequestWriteData(requestWriteData);
-            }
+            _serverProxy.SendRequestWriteData(requestWriteData);
         }
         private Hashtable _hsTable = null;
         /// <summary> 数据返回事件 </summary>

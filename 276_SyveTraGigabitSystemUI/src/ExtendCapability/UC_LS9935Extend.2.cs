@@ -58,13 +58,6 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     textBox_GammaStep.Value = (decimal)_scanBdProp.LS9935Data.GammaShift;
                 }
 
-                if (_scanBdProp.LS9935Data.FirstLineRed >= numericUpDown_FirstLineRed.Minimum && _scanBdProp.LS9935Data.FirstLineRed <= numericUpDown_FirstLineRed.Maximum)
-                    numericUpDown_FirstLineRed.Value = _scanBdProp.LS9935Data.FirstLineRed;
-                if (_scanBdProp.LS9935Data.FirstLineGreen >= numericUpDown_FirstLineGreen.Minimum && _scanBdProp.LS9935Data.FirstLineGreen <= numericUpDown_FirstLineGreen.Maximum)
-                    numericUpDown_FirstLineGreen.Value = _scanBdProp.LS9935Data.FirstLineGreen;
-                if (_scanBdProp.LS9935Data.FirstLineBlue >= numericUpDown_FirstLineBlue.Minimum && _scanBdProp.LS9935Data.FirstLineBlue <= numericUpDown_FirstLineBlue.Maximum)
-                    numericUpDown_FirstLineBlue.Value = _scanBdProp.LS9935Data.FirstLineBlue;
-
                 //参数设置查看中的首行数据设置
                 SetControlValue(numericUpDown_FirstLineRed, _scanBdProp.LS9935Data.FirstLineRed);
                 SetControlValue(numericUpDown_FirstLineGreen, _scanBdProp.LS9935Data.FirstLineGreen);

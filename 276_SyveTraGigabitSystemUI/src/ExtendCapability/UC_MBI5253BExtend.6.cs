@@ -240,24 +240,23 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability
                     if (textBox_RfivelowByte.Text == "")
                     {
                         // With no text to merge into, only the grade bits are written. For
-                        // example, grade 3 gives "40". IsTextAdjust is set back to true before
-                        // this branch returns.
+                        // example, grade 3 gives "40".
                         textBox_RfivelowByte.Text = (((byte)numericUpDown_RDislodgeBadPointsGrade.Value - 1) << 5).ToString("x2");
-                        IsTextAdjust = true;
-                        return;
                     }
-
-                    try
+                    else
                     {
-                        // The top three bits of this register byte hold the grade minus one, and
-                        // the low five bits of the current text are kept. For example, grade 4
-                        // with the text "1f" gives 0x60 | 0x1f = "7f". Grades 1 to 8 map to 0x00
-                        // to 0xE0.
-                        textBox_RfivelowByte.Text = ((byte)(((int)numericUpDown_RDislodgeBadPointsGrade.Value - 1) << 5) | (Convert.ToInt16(textBox_RfivelowByte.Text, 16) & 0x1f)).ToString("x2");
-                    }
-                    catch (Exception)
-                    {
-                        // Text that is not hex is left as it is.
+                        try
+                        {
+                            // The top three bits of this register byte hold the grade minus one, and
+                            // the low five bits of the current text are kept. For example, grade 4
+                            // with the text "1f" gives 0x60 | 0x1f = "7f". Grades 1 to 8 map to 0x00
+                            // to 0xE0.
+                            textBox_RfivelowByte.Text = ((byte)(((int)numericUpDown_RDislodgeBadPointsGrade.Value - 1) << 5) | (Convert.ToInt16(textBox_RfivelowByte.Text, 16) & 0x1f)).ToString("x2");
+                        }
+                        catch (Exception)
+                        {
+                            // Text that is not hex is left as it is.
+                        }
                     }
                     IsTextAdjust = true;
                 }

@@ -523,6 +523,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
             _serverProxy.SendRequestWriteData(writeData);
 
             //应用伽马表到固件 .
+            // A null table keeps the file already at TEMP_GAMMA_FILE (SaveGammaTableToFile returns
+            // false for it), and that file is sent as before.
             if (!SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE) && _gammaTable != null) {
                 string saveFault;
                 if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out saveFault)) {
@@ -671,10 +673,8 @@ namespace SyveTra.GigabitSystem.UI.ExtendCapability {
 		{
 			// Every register box is checked for empty. Text that is not hex or is over FF
 			// makes Convert.ToByte throw.
-			if (string.IsNullOrEmpty(textBox_redLowReg.Text) ||
-				string.IsNullOrEmpty(textBox_greenLowReg.Text) ||
-				string.IsNullOrEmpty(textBox_blueLowReg.Text) ||
-				new TextBox[] { textBox_redHighReg, textBox_greenHighReg, textBox_blueHighReg,
+			if (new TextBox[] { textBox_redHighReg, textBox_redLowReg, textBox_greenHighReg, textBox_greenLowReg,
+					textBox_blueHighReg, textBox_blueLowReg,
 					textBox_redHighRegs, textBox_redLowRegs, textBox_greenHighRegs, textBox_greenLowRegs,
 					textBox_blueHighRegs, textBox_blueLowRegs,
 					textBox_RthirdhightByte, textBox_RthirdlowByte, textBox_GthirdhightByte, textBox_GthirdLowByte,

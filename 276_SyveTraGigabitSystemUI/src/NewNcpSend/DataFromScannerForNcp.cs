@@ -53,9 +53,8 @@ namespace SyveTra.GigabitSystem.UI.NewNcpSend
             {
                 return retState;
             }
-            // senderLinkList holds one entry per sending unit: its first
-            // linked port, or -1. Only the first unit with a linked port is probed further, at
-            // card 0 of that port.
+            // senderLinkList holds one entry per sending unit: its first linked port, or -1. Only
+            // the first unit with a linked port is probed further, at card 0 of that port.
             int resultAllow = senderLinkList.FindIndex(t => t != -1);
             if (resultAllow == -1)
             {
@@ -114,13 +113,7 @@ namespace SyveTra.GigabitSystem.UI.NewNcpSend
 
                 // A null or empty list (for example after the 2000 ms timeout) counts as having no
                 // receiving card.
-                if (finalState == null || finalState.Count == 0)
-                {
-                    senderLinkList.Add(-1);
-                    cntNoScanBd++;
-                    continue;
-                }
-                cur = finalState.IndexOf(true, 0);
+                cur = (finalState == null || finalState.Count == 0) ? -1 : finalState.IndexOf(true, 0);
                 // The index is added before the -1 check, so senderLinkList positions line
                 // up with devIndex.
                 senderLinkList.Add(cur);

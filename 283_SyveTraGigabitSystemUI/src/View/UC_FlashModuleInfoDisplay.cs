@@ -563,43 +563,44 @@ namespace SyveTra.GigabitSystem.UI.View
         /// <param name="tempFlashTopology"></param>
         private void GetRectangleInfos(ref string key, ref Rectangle rectTemp, ref Rectangle screenRect, ref Point screenOffset, ref ScanBoardGridBindObj scanBoardGridObj, FlashTopology tempFlashTopology)
         {
-            for (int i = 0; i < tempFlashTopology.FlashTopologyAndMeaasges.Count; i++)
+            // The cells are placed relative to screenRect, so the screen area starts there.
+            using (Region regionTemp = new Region(new Rectangle(screenRect.Location, _standardScreenInfo.GetScreenSize())))
             {
-                // 格子的Key，增加对端口号的区分
-                key = GetMonitorColorAndValue.GetRectangleKey(_selectedPortName,
-                    _tempScanBoardInfo.SenderIndex,
-                    _tempScanBoardInfo.PortIndex,
-                    _tempScanBoardInfo.ConnectIndex,
-                    tempFlashTopology.FlashTopologyAndMeaasges[i].SerialNumOfThisBus,
-                    tempFlashTopology.FlashTopologyAndMeaasges[i].FlashSerialNumOnThisBus);
-
-                // A cell is the card position relative to the screen plus the module's start
-                // inside the card. Example: screen at (100, 50), card at (164, 50), screenRect
-                // origin (0, 0) and module start (32, 16) give a cell at (96, 16) with the
-                // module's pixel columns and rows as its size.
-                rectTemp = new Rectangle((_tempScanBoardInfo.X - screenOffset.X + screenRect.X) + tempFlashTopology.FlashTopologyAndMeaasges[i].StartXOfThisFlash,
-                (_tempScanBoardInfo.Y - screenOffset.Y + screenRect.Y) + tempFlashTopology.FlashTopologyAndMeaasges[i].StartYOfThisFlash,
-                tempFlashTopology.FlashTopologyAndMeaasges[i].PixelColsOfThisFlash,
-                tempFlashTopology.FlashTopologyAndMeaasges[i].PixelRowsOfThisFlash);
-
-                // The cells are placed relative to screenRect, so the screen area starts there.
-                using (Region regionTemp = new Region(new Rectangle(screenRect.Location, _standardScreenInfo.GetScreenSize())))
-
-                // IsVisible is true for any overlap, so modules that only partly overlap the
-                // region are still added.
-                if (regionTemp.IsVisible(rectTemp))
+                for (int i = 0; i < tempFlashTopology.FlashTopologyAndMeaasges.Count; i++)
                 {
-                    scanBoardGridObj = new ScanBoardGridBindObj();
-                    scanBoardGridObj.ScanBoardAndModuleInfo = new SBInfoAndModuleInfo();
-                    scanBoardGridObj.ScanBoardAndModuleInfo.ScanBordInfo = _tempScanBoardInfo;
-                    scanBoardGridObj.ScanBoardAndModuleInfo.SBAddress = GetScanBoardKey(_tempScanBoardInfo.SenderIndex, _tempScanBoardInfo.PortIndex, _tempScanBoardInfo.ConnectIndex);
-                    scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData = new FlashRunTimeInfo();
-                    scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.IsValid = ReadTimeValid.Ok;
-                    scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.ConnectFlashIndex = tempFlashTopology.FlashTopologyAndMeaasges[i].FlashSerialNumOnThisBus;
-                    scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.BusIndex = tempFlashTopology.FlashTopologyAndMeaasges[i].SerialNumOfThisBus;
-                    scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.NumsInBus = tempFlashTopology.FlashTopologyAndMeaasges[i].TotalFlashCascadedOnThisBus;
+                    // 格子的Key，增加对端口号的区分
+                    key = GetMonitorColorAndValue.GetRectangleKey(_selectedPortName,
+                        _tempScanBoardInfo.SenderIndex,
+                        _tempScanBoardInfo.PortIndex,
+                        _tempScanBoardInfo.ConnectIndex,
+                        tempFlashTopology.FlashTopologyAndMeaasges[i].SerialNumOfThisBus,
+                        tempFlashTopology.FlashTopologyAndMeaasges[i].FlashSerialNumOnThisBus);
 
-                    AddOneRectangleInfo(rectTemp, key, scanBoardGridObj);
+                    // A cell is the card position relative to the screen plus the module's start
+                    // inside the card. Example: screen at (100, 50), card at (164, 50), screenRect
+                    // origin (0, 0) and module start (32, 16) give a cell at (96, 16) with the
+                    // module's pixel columns and rows as its size.
+                    rectTemp = new Rectangle((_tempScanBoardInfo.X - screenOffset.X + screenRect.X) + tempFlashTopology.FlashTopologyAndMeaasges[i].StartXOfThisFlash,
+                    (_tempScanBoardInfo.Y - screenOffset.Y + screenRect.Y) + tempFlashTopology.FlashTopologyAndMeaasges[i].StartYOfThisFlash,
+                    tempFlashTopology.FlashTopologyAndMeaasges[i].PixelColsOfThisFlash,
+                    tempFlashTopology.FlashTopologyAndMeaasges[i].PixelRowsOfThisFlash);
+
+                    // IsVisible is true for any overlap, so modules that only partly overlap the
+                    // region are still added.
+                    if (regionTemp.IsVisible(rectTemp))
+                    {
+                        scanBoardGridObj = new ScanBoardGridBindObj();
+                        scanBoardGridObj.ScanBoardAndModuleInfo = new SBInfoAndModuleInfo();
+                        scanBoardGridObj.ScanBoardAndModuleInfo.ScanBordInfo = _tempScanBoardInfo;
+                        scanBoardGridObj.ScanBoardAndModuleInfo.SBAddress = GetScanBoardKey(_tempScanBoardInfo.SenderIndex, _tempScanBoardInfo.PortIndex, _tempScanBoardInfo.ConnectIndex);
+                        scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData = new FlashRunTimeInfo();
+                        scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.IsValid = ReadTimeValid.Ok;
+                        scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.ConnectFlashIndex = tempFlashTopology.FlashTopologyAndMeaasges[i].FlashSerialNumOnThisBus;
+                        scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.BusIndex = tempFlashTopology.FlashTopologyAndMeaasges[i].SerialNumOfThisBus;
+                        scanBoardGridObj.ScanBoardAndModuleInfo.ModuleData.NumsInBus = tempFlashTopology.FlashTopologyAndMeaasges[i].TotalFlashCascadedOnThisBus;
+
+                        AddOneRectangleInfo(rectTemp, key, scanBoardGridObj);
+                    }
                 }
             }
         }

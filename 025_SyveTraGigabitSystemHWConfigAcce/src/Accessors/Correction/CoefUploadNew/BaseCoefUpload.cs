@@ -495,7 +495,6 @@ namespace SyveTra.GigabitSystem.HWConfigAccessor.Accessors.Correction.CoefUpload
                 if (rstData.ReplyPackageResult != ReplyPackageResult.ResultOk)
                 {
                     _resultData = rstData;
-                    _uploadEvent.Set();
                     return false;
                 }
 
