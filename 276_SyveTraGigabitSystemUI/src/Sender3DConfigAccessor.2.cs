@@ -159,7 +159,13 @@ namespace SyveTra.GigabitSystem.UI
             // The XML is written beside the target under the same base name, e.g. "a.cfg" gives
             // "a.xml", then zipped and removed. Replace strips every occurrence of the extension
             // text in the name, not just the last one.
-            string tempPath =  Path.Combine(fileinfo.DirectoryName, fileinfo.Name.Replace(fileinfo.Extension, "") + ".xml");
+            string tempPath =  Path.Combine(fileinfo.DirectoryName, (fileinfo.Extension.Length == 0 ? fileinfo.Name : fileinfo.Name.Replace(fileinfo.Extension, "")) + ".xml");
+            // When that name is the target itself, the XML is written to the temp folder instead.
+            if (string.Equals(tempPath, fileinfo.FullName, StringComparison.OrdinalIgnoreCase))
+            {
+                Directory.CreateDirectory(UnZipTempPath);
+                tempPath = Path.GetFullPath(Path.Combine(UnZipTempPath, fileinfo.Name));
+            }
             if (SaveConfigToXml(config, tempPath))
             {
                  // Level 0 stores the entry without compression.
@@ -268,6 +274,8 @@ namespace SyveTra.GigabitSystem.UI
             Crc32 crc = new Crc32();
             //zip output
             ZipOutputStream zipOutputStream = new ZipOutputStream(File.Create(destinationPath));
+            try
+            {
             // A static setting, so it changes the code page for every later zip operation in the
             // process.
             ZipConstants.DefaultCodePage = Encoding.UTF8.CodePage;
@@ -276,6 +284,8 @@ namespace SyveTra.GigabitSystem.UI
             foreach (string file in fileList)
             {
                 FileStream fileStream = File.OpenRead(file);
+                try
+                {
                 // The whole file is read into memory in one call; this assumes Read fills the
                 // buffer.
                 byte[] buffer = new byte[fileStream.Length];
@@ -294,11 +304,20 @@ namespace SyveTra.GigabitSystem.UI
                 zipOutputStream.PutNextEntry(zipEntry);
 
                 zipOutputStream.Write(buffer, 0, buffer.Length);
+                }
+                finally
+                {
+                    fileStream.Close();
+                }
             }
             fileList.Clear();
 
             zipOutputStream.Finish();
-            zipOutputStream.Close();
+            }
+            finally
+            {
+                zipOutputStream.Close();
+            }
         }
         /// <summary>
         /// uncompress file
@@ -320,10 +339,14 @@ namespace SyveTra.GigabitSystem.UI
             begin = fileToUnZip.LastIndexOf("\\")+1;
             int endindex = 0;
             endindex = fileToUnZip.LastIndexOf(".") - 1;
+            if (endindex < begin - 1)
+                endindex = fileToUnZip.Length - 1;
             string fileNamestr = fileToUnZip.Substring(begin, endindex - begin + 1);
             // Resolved once so each entry's full path can be checked against it.
             string basePath = Path.GetFullPath(unZipDestination + "/");
 
+            try
+            {
             while ((zipEntry = zipInputStream.GetNextEntry()) != null)
             {
                 // This appends another slash on every entry; GetFullPath collapses the extra
@@ -348,9 +371,7 @@ namespace SyveTra.GigabitSystem.UI
                     try
                     {
                         streamWriter = File.Create(directoryName + fileName);
-                        // Only files created under their own name are returned; a file written
-                        // under the fallback name below is not in the list, so ReadConfig neither
-                        // reads nor deletes it.
+                        // A file written under the fallback name below is returned as well.
                         fileList.Add(directoryName.Replace("/", "\\") + fileName);
                     }
                     catch
@@ -360,7 +381,10 @@ namespace SyveTra.GigabitSystem.UI
                         // three characters makes Substring throw.
                         fileName = fileNamestr + "."+fileName.Substring(fileName.Length-3,3);
                         streamWriter = File.Create(directoryName + fileName);
+                        fileList.Add(directoryName.Replace("/", "\\") + fileName);
                     }
+                    try
+                    {
                     // Copies the current entry in 2048-byte chunks until Read returns 0 at the end
                     // of that entry.
                     int size = 2048;
@@ -378,11 +402,19 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
 
-                    streamWriter.Close();
+                    }
+                    finally
+                    {
+                        streamWriter.Close();
+                    }
                 }
 
             }
-            zipInputStream.Close();
+            }
+            finally
+            {
+                zipInputStream.Close();
+            }
             return fileList;
         }
 
