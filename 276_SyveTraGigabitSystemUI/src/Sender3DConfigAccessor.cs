@@ -135,7 +135,13 @@ namespace SyveTra.GigabitSystem.UI
            FileInfo fileInfo = new FileInfo(path);
            // The XML is written next to the target under the same base name, for example
            // "D:\cfg\show.3d" gives "D:\cfg\show.xml".
-           string saveXml = Path.Combine(fileInfo.DirectoryName, fileInfo.Name.Replace(fileInfo.Extension, "")+".xml");
+           string saveXml = Path.Combine(fileInfo.DirectoryName, Path.GetFileNameWithoutExtension(fileInfo.Name)+".xml");
+           // When that name is the target itself, the XML is written to the temp folder instead.
+           if (string.Equals(saveXml, fileInfo.FullName, StringComparison.OrdinalIgnoreCase))
+           {
+               Directory.CreateDirectory(UnZipTempPath);
+               saveXml = Path.GetFullPath(Path.Combine(UnZipTempPath, fileInfo.Name));
+           }
             if(SaveConfigToXml(config,saveXml))
             {
                 // Level 0 stores the XML without compression.
@@ -233,6 +239,8 @@ namespace SyveTra.GigabitSystem.UI
 
             Crc32 crc = new Crc32();
             ZipOutputStream zipOutput = new ZipOutputStream(File.Create(destinationPath));
+            try
+            {
             // This is a process-wide static, so it also applies to every later SharpZipLib
             // operation. Entry names are encoded as UTF-8.
             ZipConstants.DefaultCodePage = (int)Encoding.UTF8.CodePage;
@@ -241,6 +249,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 //2、打开进行压缩的文件，准备读取和压缩文件内部内容
                 FileStream filestream = File.OpenRead(file);
+                try
+                {
                 // The whole file is read into one array sized from its length.
                 byte[] fileByte = new byte[filestream.Length];
                 //3、读取压缩文件中的内容,并放到二进制字节bytes数据中
@@ -259,12 +269,21 @@ namespace SyveTra.GigabitSystem.UI
                 zipOutput.PutNextEntry(entry);
                 //6、向压缩文件中添加内容
                 zipOutput.Write(fileByte, 0, fileByte.Length);
+                }
+                finally
+                {
+                    filestream.Close();
+                }
             }
             filmFileList.Clear();
             // Finish writes the zip directory. Without it the archive cannot be read back. Close
             // also closes the underlying file.
             zipOutput.Finish();
-            zipOutput.Close();
+            }
+            finally
+            {
+                zipOutput.Close();
+            }
         }
 
 
@@ -287,6 +306,8 @@ namespace SyveTra.GigabitSystem.UI
                      // lasIndex is 8, which gives "show".
                      int index= fileToUnZip.LastIndexOf("\\") + 1;
                      int lasIndex = fileToUnZip.LastIndexOf(".")-1;
+                     if (lasIndex < index - 1)
+                         lasIndex = fileToUnZip.Length - 1;
                      string fileNameAll = fileToUnZip.Substring(index, lasIndex - index + 1);
                     while ((ze = zipStream.GetNextEntry()) != null)
                     {
@@ -312,7 +333,7 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 outStream = File.Create(saveDirectory + fileName); 
                                 // Paths are listed with backslashes. A file written under the
-                                // fallback name below is not added to this list.
+                                // fallback name below is added to this list as well.
                                 files.Add(saveDirectory.Replace(@"/", @"\") + fileName);
                             }
                             catch(Exception ex)
@@ -324,6 +345,7 @@ namespace SyveTra.GigabitSystem.UI
                                 // here, and the outer catch then ends the whole extraction.
                                 fileName = fileNameAll+"."+fileName.Substring(fileName.Length - 3, 3);
                                 outStream = File.Create(saveDirectory + fileName);                                
+                                files.Add(saveDirectory.Replace(@"/", @"\") + fileName);
                             }
                             
                             using (outStream)
