@@ -379,8 +379,8 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// Unlike writes, reads reject with an exception on failure. An exception thrown while
-        /// building or sending the request is logged only, which leaves the promise neither
-        /// resolved nor rejected.
+        /// building or sending the request is logged and then rejects the promise if it is
+        /// still pending.
         /// </summary>
         private IPromise<byte[]> GetReadData(uint address, int readlength)
         {
@@ -436,6 +436,10 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception ex)
             {
                 SystemLogCtrl.Error(string.Format("Ex:{0}", ex.ToString()));
+                if (repromise.CurState == PromiseState.Pending)
+                {
+                    repromise.Reject(ex);
+                }
             }
             return repromise;
         }
