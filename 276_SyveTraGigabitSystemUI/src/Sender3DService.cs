@@ -503,6 +503,10 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception ex)
             {
                 SystemLogCtrl.Error(string.Format("Ex:{0}", ex.ToString()));
+                if (repromise.CurState == PromiseState.Pending)
+                {
+                    repromise.Reject(ex);
+                }
             }
 
             return repromise;
