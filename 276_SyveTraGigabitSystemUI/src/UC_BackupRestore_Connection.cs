@@ -428,7 +428,7 @@ namespace SyveTra.GigabitSystem.UI
                     // Ports are 1-based here because of the shift in
                     // BusinessRegionInfoTransformToShowRegionInfo. The colour repeats every four
                     // ports: port 5 is green like port 1, and port 4 gives a remainder of 0, which
-                    // falls to the default.
+                    // selects cyan.
                     switch (portIndex % 4)
                     {
                         case 1://第一个端口合法 连线颜色为绿色
@@ -440,7 +440,7 @@ namespace SyveTra.GigabitSystem.UI
                         case 3://第三个端口合法 连线颜色为蓝色
                             color = Color.Blue;
                             break;
-                        case 4://第四个端口合法 连线颜色为青色
+                        case 0://第四个端口合法 连线颜色为青色
                             color = Color.Cyan;
                             break;
                         default://连线颜色为黑色
@@ -889,9 +889,10 @@ namespace SyveTra.GigabitSystem.UI
             Size sz = new Size(distance, distance);
             Point p3 = new Point(0, 0);
 
-            // The path and the matrix are not in using blocks. Only the brush is disposed here.
-            System.Drawing.Drawing2D.GraphicsPath transPath = new System.Drawing.Drawing2D.GraphicsPath();
-            System.Drawing.Drawing2D.Matrix myMatrix = new System.Drawing.Drawing2D.Matrix();
+            // The path, the matrix and the brush are all disposed when drawing ends.
+            using (System.Drawing.Drawing2D.GraphicsPath transPath = new System.Drawing.Drawing2D.GraphicsPath())
+            using (System.Drawing.Drawing2D.Matrix myMatrix = new System.Drawing.Drawing2D.Matrix())
+            {
 
             System.Drawing.PointF rotatePoint;
             using (System.Drawing.SolidBrush myBrush = new System.Drawing.SolidBrush(Color.Tomato))
@@ -975,6 +976,7 @@ namespace SyveTra.GigabitSystem.UI
                 graphics.FillPath(myBrush, transPath);
             }
             return true;
+            }
         }
 
         /// <summary>
