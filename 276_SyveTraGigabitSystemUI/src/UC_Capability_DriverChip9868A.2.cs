@@ -113,7 +113,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             // Indexes past the end of the list fall back to the last item. The shared change
             // handler then runs, so programmatic selection behaves like a user change.
-            if (selectIndex > comboBox_ShiftClock.Items.Count)
+            if (selectIndex >= comboBox_ShiftClock.Items.Count)
             {
                 comboBox_ShiftClock.SelectedIndex = comboBox_ShiftClock.Items.Count - 1;
             }
@@ -685,9 +685,9 @@ namespace SyveTra.GigabitSystem.UI
             SetControlValueRange(numericUpDown_lineOccation, minValue, maxValue, _scanBdProperty.RowChangePoint, ref true_false);
 
 
-            // The range is written into the control's own text rather than a separate label,
-            // showing the technician the accepted minimum to maximum.
-            numericUpDown_lineOccation.Text = @"(" + numericUpDown_lineOccation.Minimum + @"~" +
+            // The range is written into the control's range label, showing the technician the
+            // accepted minimum to maximum.
+            label_lineOccation36.Text = @"(" + numericUpDown_lineOccation.Minimum + @"~" +
                                               numericUpDown_lineOccation.Maximum + @")";
 
             // A stored row change point outside the new range is pulled to the minimum and written
