@@ -233,10 +233,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (false == _bInitControl)
             {
-                if (null != _scanBdProperty)
+                if (null == _scanBdProperty)
                 {
-                    _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
+                    return;
                 }
+                _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
                 // 当且仅当用户选择的相位值超出中间区范围时，才提示用户输入正确的相位值，中间区的有效值范围在变化，所以不应当限制用户输入有效相位值
                 if (_scanBdProperty.DclkPhase >= _scanBdProperty.DclkUnitCycle)
                 {
