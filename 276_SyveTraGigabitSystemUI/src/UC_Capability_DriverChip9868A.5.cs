@@ -195,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI
             // include it and marks it red instead of moving the value.
             SetValidateControl(numericUpDown_ctrlEndPoint, minEndPoint, maxEndPoint,
                 _scanBdProperty.CtrlEndPoint, ref isValidate);
-            SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_lineBlank, isValidate);
+            SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint, isValidate);
             // The label is built from the control's actual limits, so after an out-of-range value
             // has widened them it shows the widened range.
             label_ctrlEndPointMax.Text = "(" + numericUpDown_ctrlEndPoint.Minimum.ToString() + "~" +
@@ -220,16 +220,15 @@ namespace SyveTra.GigabitSystem.UI
             // in red.
             SetControlValueRange(numericUpDown_lineOccation, minPoint, maxPoint,
                 _scanBdProperty.RowChangePoint, ref isValidate);
-            // The stored moment is pulled into [minPoint, maxPoint] here. maxPoint itself is not
-            // raised to 0 the way the control's limit was, so a negative maxPoint is stored as it
-            // is.
+            // The stored moment is pulled into [minPoint, maxPoint] here. A negative maxPoint is
+            // raised to minPoint the same way the control's limit was.
             if (_scanBdProperty.RowChangePoint <= minPoint)
             {
                 _scanBdProperty.RowChangePoint = minPoint;
             }
             else if (_scanBdProperty.RowChangePoint >= maxPoint)
             {
-                _scanBdProperty.RowChangePoint = maxPoint;
+                _scanBdProperty.RowChangePoint = Math.Max(maxPoint, minPoint);
             }
             else
             {
