@@ -66,8 +66,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 this._senderProperty = value;
 
-                UpdateParameters();
-                UpdateCapability();
+                if (null != _scanBdProperty)
+                {
+                    UpdateParameters();
+                    UpdateCapability();
+                }
             }
         }
 
@@ -686,10 +689,12 @@ namespace SyveTra.GigabitSystem.UI
                 if (_scanBdProperty.LineScanTime > (int)numericUpDown_TDelayNum.Maximum)
                 {
                     _scanBdProperty.LineScanTime = (int)numericUpDown_TDelayNum.Maximum;
+                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else if (_scanBdProperty.LineScanTime < (int)numericUpDown_TDelayNum.Minimum)
                 {
                     _scanBdProperty.LineScanTime = (int)numericUpDown_TDelayNum.Minimum;
+                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else
                 {
