@@ -161,11 +161,14 @@ namespace SyveTra.GigabitSystem.UI
             InitPhaseControl();
             InitLinkBlankControl();
 
-            // These three need _scanBdProperty set. They run from the property setter, where it
-            // has just been assigned.
-            InitGclkClockPControl();
-            InitGclkClockMControl();
-            InitGclkClockNControl();
+            // These three need _scanBdProperty set, so they are skipped until it has been
+            // assigned.
+            if (_scanBdProperty != null)
+            {
+                InitGclkClockPControl();
+                InitGclkClockMControl();
+                InitGclkClockNControl();
+            }
 
             IntialPartNumPerRef();
 
@@ -188,7 +191,10 @@ namespace SyveTra.GigabitSystem.UI
             Update5958DecodeUIShow();//5958译码UI显示
             UpdateSM5266DecodeUIShow();//5266译码UI显示
             InitD7266EliminationMode();//初始化D7266消隐模式
-            UpData2012DecodeUIShow();//初始化2012译码界面
+            if (_scanBdProperty != null)
+            {
+                UpData2012DecodeUIShow();//初始化2012译码界面
+            }
         }
 
         /// <summary>
@@ -209,7 +215,7 @@ namespace SyveTra.GigabitSystem.UI
                     // character, or 10 px without spaces) reaches the control width. With spaces
                     // it prefers to break on a space, unless the text has run 50 px past the
                     // width.
-                    if (ii * 15 >= this.Width && (this.Width + 50 >= ii * 15 || str[i] == ' '))
+                    if (ii * 15 >= this.Width && (ii * 15 >= this.Width + 50 || str[i] == ' '))
                     {
                         strAdjust += Environment.NewLine;
                         ii = 0;
@@ -759,7 +765,7 @@ namespace SyveTra.GigabitSystem.UI
             bool isValid = true;
 
             SetValidateControl(numericUpDown_lineOccation, 0, (_scanBdProperty.CtrlEndPoint - 1), _scanBdProperty.RowChangePoint, out isValid);
-            SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineBlank, isValid);
+            SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation, isValid);
         }
 
         //保存占空比
@@ -1296,7 +1302,7 @@ namespace SyveTra.GigabitSystem.UI
                 SetParametesValid(SBCapNameType.TinyAfterglowMoment, numericUpDown_ctrlEndPoint1, isValid);
                 SetValidateControl(numericUpDown_lineOccation1, 0, (_scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.GCLKDuty),
                     _scanBdProperty.TinyLineFeedMoment, out isValid);
-                SetParametesValid(SBCapNameType.LineChangeTime, numericUpDown_lineOccation1, isValid);
+                SetParametesValid(SBCapNameType.TinyLineFeedMoment, numericUpDown_lineOccation1, isValid);
             }
             // Row change must come before the afterglow end, so its upper bound is CtrlEndPoint -
             // 1.
@@ -2281,15 +2287,17 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 numericUpDown_TDelayNum.Maximum = (decimal)tmpDelayMax;
                 label_TDelayNum.Text = "(1~" + numericUpDown_TDelayNum.Maximum.ToString() + ")";
-                // A stored value outside the range is corrected in the property only. The control
-                // keeps its previous Value in that case.
+                // A stored value outside the range is corrected in the property first, and the
+                // control is then set to the corrected value.
                 if (_scanBdProperty.LineScanTime > numericUpDown_TDelayNum.Maximum)
                 {
                     _scanBdProperty.LineScanTime = (int)numericUpDown_TDelayNum.Maximum;
+                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else if (_scanBdProperty.LineScanTime < numericUpDown_TDelayNum.Minimum)
                 {
                     _scanBdProperty.LineScanTime = (int)numericUpDown_TDelayNum.Minimum;
+                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else
                 {
@@ -2342,7 +2350,7 @@ namespace SyveTra.GigabitSystem.UI
 
             bool isValid = false;
             SetControlValueRange(numericUpDown_ctrlEndPoint, MinValue, MaxValue, _scanBdProperty.CtrlEndPoint, out isValid);
-            SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_lineBlank, isValid);
+            SetParametesValid(SBCapNameType.CtrlEndPoint, numericUpDown_ctrlEndPoint, isValid);
 
 
             // NumericUpDown clamps its Value when Minimum or Maximum moves. Reading it back
