@@ -41,10 +41,12 @@ namespace SyveTra.GigabitSystem.UI
                 if ((decimal)_scanBdProperty.LineScanTime > numericUpDown_TDelayNum.Maximum)
                 {
                     _scanBdProperty.LineScanTime = (int)numericUpDown_TDelayNum.Maximum;
+                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else if ((decimal)_scanBdProperty.LineScanTime < numericUpDown_TDelayNum.Minimum)
                 {
                     _scanBdProperty.LineScanTime = (int)numericUpDown_TDelayNum.Minimum;
+                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else
                 {
@@ -374,7 +376,7 @@ namespace SyveTra.GigabitSystem.UI
             Common.Chip5152ExtendProperty chipProperty = (Common.Chip5152ExtendProperty)(_scanBdProperty.ChipPropey as Common.Chip5051BRGBVExtendPropey);
             ushort tempMfv = Common.UShortOperation.GetBitsValue(chipProperty.RedRegValueConfigFirst, 7, 6);
             ushort tempMfd = Common.UShortOperation.GetBitsValue(chipProperty.RedRegValueConfigSecond, 10, 10);
-            int multiPreq = (tempMfv << 2 | tempMfd);
+            int multiPreq = (tempMfv << 1 | tempMfd);
 
             numericUpDown_MultiFreq_MBI5051B.Value = multiPreq + 1;
         }
@@ -397,11 +399,13 @@ namespace SyveTra.GigabitSystem.UI
             {
                 checkBox_GclkMutiplier.Checked = (_scanBdProperty.ChipPropey as SyveTra.GigabitSystem.Common.Chip5353RGBVExtendPropey).EnableGCLKMutiplier;
                 checkBox_GclkMutiplier.Visible = true;
+                checkBox_EnDoubleRefresh.Visible = false;
             }
             else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == Common.ChipType.Chip_MBI5354)
             {
                 checkBox_GclkMutiplier.Checked = (_scanBdProperty.ChipPropey as SyveTra.GigabitSystem.Common.Chip5354RGBVExtendPropey).EnableGCLKMutiplier;
                 checkBox_GclkMutiplier.Visible = true;
+                checkBox_EnDoubleRefresh.Visible = false;
             }
 
             else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == Common.ChipType.Chip_MBI5253)
@@ -418,11 +422,13 @@ namespace SyveTra.GigabitSystem.UI
             {
                 checkBox_GclkMutiplier.Checked = (_scanBdProperty.ChipPropey as SyveTra.GigabitSystem.Common.Chip9348RGBVExtendPropey).DummyGclkEn;
                 checkBox_GclkMutiplier.Visible = true;
+                checkBox_EnDoubleRefresh.Visible = false;
             }
             else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == Common.ChipType.Chip_MY9748)
             {
                 checkBox_GclkMutiplier.Checked = (_scanBdProperty.ChipPropey as SyveTra.GigabitSystem.Common.Chip9748RGBVExtendPropey).DummyGclkEn;
                 checkBox_GclkMutiplier.Visible = true;
+                checkBox_EnDoubleRefresh.Visible = false;
             }
             else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == Common.ChipType.Chip_MBI5253B)
             {
