@@ -151,8 +151,7 @@ namespace SyveTra.GigabitSystem.UI
                         _scanBdProperty.SubFields,
                                                                out gclkNumPerRef, out tsclkPeriodForGclk, out refreshFreq);
                 }
-                numTextBox_RefreshRate.Text = Convert.ToInt32(125F / _scanBdProperty.GCLKRate * 1000000 /
-                                                              tsclkPeriodForGclk).ToString();
+                numTextBox_RefreshRate.Text = RefreshRate2053.ToString();
             }
             else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253B)
 			{
