@@ -52,14 +52,16 @@ namespace SyveTra.GigabitSystem.UI
 
                 // Only an in-range value is written to the control, because assigning Value
                 // outside Minimum..Maximum throws ArgumentOutOfRangeException. An out-of-range
-                // value is clamped on _scanBdProperty instead.
+                // value is first clamped on _scanBdProperty.
                 if (_scanBdProperty.LineScanTime > numericUpDown_TDelayNum.Maximum)
                 {
                     _scanBdProperty.LineScanTime = (int) numericUpDown_TDelayNum.Maximum;
+                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else if (_scanBdProperty.LineScanTime < numericUpDown_TDelayNum.Minimum)
                 {
                     _scanBdProperty.LineScanTime = (int) numericUpDown_TDelayNum.Minimum;
+                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else
                 {
@@ -424,12 +426,12 @@ namespace SyveTra.GigabitSystem.UI
             // The extension is read through Chip5051BRGBVExtendPropey and then cast to
             // Chip5152ExtendProperty, so a null or mismatched extension makes chip null here.
             var chip = (Chip5152ExtendProperty) (_scanBdProperty.ChipPropey as Chip5051BRGBVExtendPropey);
-            // The displayed multiplier is the field from RedRegValueConfigFirst shifted left two
-            // bits, ORed with the field from RedRegValueConfigSecond, plus one, capped at 8.
-            // Fields 1 and 1 give 5 and display 6; a raw 9 displays 8.
+            // The displayed multiplier is the field from RedRegValueConfigFirst shifted left one
+            // bit, ORed with the field from RedRegValueConfigSecond, plus one, capped at 8.
+            // Fields 1 and 1 give 3 and display 4.
             ushort blackVal = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(chip.RedRegValueConfigFirst, 7, 6);
             ushort StartVal = SyveTra.GigabitSystem.ChipDataClass.UShortOperation.GetBitsValue(chip.RedRegValueConfigSecond, 10, 10);
-            var MultipleVal = (blackVal << 2) | StartVal;
+            var MultipleVal = (blackVal << 1) | StartVal;
             numericUpDown_MultiFreq_MBI5051B.Value = ((MultipleVal + 1) > 8 ? 8 : MultipleVal + 1);
         }
 
@@ -451,12 +453,14 @@ namespace SyveTra.GigabitSystem.UI
                     checkBox_GclkMutiplier.Checked =
                         ((Chip5353RGBVExtendPropey) (_scanBdProperty.ChipPropey)).EnableGCLKMutiplier;
                     checkBox_GclkMutiplier.Visible = true;
+                    checkBox_EnDoubleRefresh.Visible = false;
                 }
                 else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5354)
                 {
                     checkBox_GclkMutiplier.Checked =
                         ((Chip5354RGBVExtendPropey) (_scanBdProperty.ChipPropey)).EnableGCLKMutiplier;
                     checkBox_GclkMutiplier.Visible = true;
+                    checkBox_EnDoubleRefresh.Visible = false;
                 }
                 else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253)
                 {
@@ -478,12 +482,14 @@ namespace SyveTra.GigabitSystem.UI
                     checkBox_GclkMutiplier.Checked =
                         ((Chip9348RGBVExtendPropey)(_scanBdProperty.ChipPropey)).DummyGclkEn;
                     checkBox_GclkMutiplier.Visible = true;
+                    checkBox_EnDoubleRefresh.Visible = false;
                 }
                 else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MY9748)
                 {
                     checkBox_GclkMutiplier.Checked =
                         ((Chip9748RGBVExtendPropey)(_scanBdProperty.ChipPropey)).DummyGclkEn;
                     checkBox_GclkMutiplier.Visible = true;
+                    checkBox_EnDoubleRefresh.Visible = false;
                 }
                 else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253B)
                 {
