@@ -814,6 +814,11 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
+            if (_exchangeIcon != null)
+            {
+                _exchangeIcon.Dispose();
+            }
+
             _exchangeIcon = Image.FromFile(_pathName);
         }
 
