@@ -741,6 +741,7 @@ namespace SyveTra.GigabitSystem.UI
             // The handler is detached after the modal dialog closes so repeated adds do not stack
             // subscriptions on the form.
             frmSetting.ComplexSettingCompelete -= new Frm_ComplexSetting_CommonIrregular.ComplexSettingCompleteEventHandler(FrmSetting_ComplexSettingCompelete);
+            frmSetting.Dispose();
             SystemLogCtrl.Info("tsbAdd_Click start 3: " + CommonHelper.GetCurrentProcessMemory());
         }
         #endregion
