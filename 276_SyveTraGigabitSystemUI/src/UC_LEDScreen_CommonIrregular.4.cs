@@ -145,6 +145,7 @@ namespace SyveTra.GigabitSystem.UI
                     if (bmp != null)
                     {
                         bmp.Save(sfd.FileName, ImageFormat.Bmp);
+                        bmp.Dispose();
                         string content = "";
                         if (!CustomTransform.GetLanguageString("saveImgFinish", _hsLangTable, out content))
                             content = "保存完成!";
