@@ -639,7 +639,7 @@ namespace SyveTra.GigabitSystem.UI
                                 // The module property is cloned rather than shared, so later edits
                                 // to one cabinet's module do not reach the cabinet it was copied
                                 // from.
-                                curSelectedGridInfoList[i].ScanBoardProperty.StandardLedModuleProp = (LEDModuleProperty)tempSbProp?.StandardLedModuleProp.Clone();
+                                curSelectedGridInfoList[i].ScanBoardProperty.StandardLedModuleProp = (LEDModuleProperty)tempSbProp?.StandardLedModuleProp?.Clone();
                             }
                             curSelectedGridInfoList[i].ScanBoardProperty.ProgramVersion = tempSbProp.ProgramVersion;
 
