@@ -1146,7 +1146,7 @@ namespace SyveTra.GigabitSystem.UI
             }
 
             /// 检查重复 (未编辑前数值根据坐标有关, 允许修改以下括号内的信息.)
-            if (headerIndex > 0 && headerIndex < 3)
+            if (headerIndex >= 0 && headerIndex < 3)
             {
                 ScanBoardRegionInfo _scanBoardRegionInfo = new ScanBoardRegionInfo();
 
@@ -1766,6 +1766,10 @@ namespace SyveTra.GigabitSystem.UI
                         break;
                 }
             }
+            if (_exchangeIcon != null)
+            {
+                _exchangeIcon.Dispose();
+            }
             _exchangeIcon = Image.FromFile(_pathName);
         }
 
@@ -1961,9 +1965,14 @@ namespace SyveTra.GigabitSystem.UI
             {
                 ushort d = 0;
                 byte c = 0;
-                // Columns 0 and 1 hold byte values and the others ushort, so the unboxing casts
-                // depend on the full seven-column layout.
-                if (e.ColumnIndex == 0 || e.ColumnIndex == 1)
+                // Columns 0 and 1 hold byte values and the others ushort, so the column index is
+                // first mapped to the full seven-column layout.
+                int headerIndex = e.ColumnIndex;
+                if (_hwDeviceType == NSCardType.NS_4K)
+                {
+                    headerIndex += 2;
+                }
+                if (headerIndex == 0 || headerIndex == 1)
                 {
                     c = (byte)dataGridView_scanBdInfo[e.ColumnIndex, e.RowIndex].Value;
                 }
@@ -1974,32 +1983,32 @@ namespace SyveTra.GigabitSystem.UI
 
                 ScanBoardRegionInfo info = (ScanBoardRegionInfo)_dgvSource.Current;
 
-                if (e.ColumnIndex == 0)//发送卡序号
+                if (headerIndex == 0)//发送卡序号
                 {
                     info.SenderIndex = c;
                 }
-                else if (e.ColumnIndex == 1)//网口序号
+                else if (headerIndex == 1)//网口序号
                 {
                     info.PortIndex = c;
                 }
 
-                if (e.ColumnIndex == 2)//接收卡序号
+                if (headerIndex == 2)//接收卡序号
                 {
                     info.ConnectIndex = d;
                 }
-                else if (e.ColumnIndex == 3)//起始X
+                else if (headerIndex == 3)//起始X
                 {
                     info.X = d;
                 }
-                else if (e.ColumnIndex == 4)//起始Y
+                else if (headerIndex == 4)//起始Y
                 {
                     info.Y = d;
                 }
-                else if (e.ColumnIndex == 5)//宽
+                else if (headerIndex == 5)//宽
                 {
                     info.Width = d;
                 }
-                else if (e.ColumnIndex == 6)//高
+                else if (headerIndex == 6)//高
                 {
                     info.Height = d;
                 }
@@ -2111,7 +2120,7 @@ namespace SyveTra.GigabitSystem.UI
             if (this != null && this.IsHasContent == false)
             {
                 ILEDDisplayInfo ledDisplayInfo = null;
-                if (ledDisplayTypeLast == LEDDisplyType.Standard)
+                if (ledDisplayTypeLast == LEDDisplyType.Standard || ledDisplayTypeLast == LEDDisplyType.Normal)
                 {
                     (this.Parent.Parent as UC_LEDScreen).UcLedScreenDic.Value[ledDisplayTypeLast].UpdateValueToLedInfo();
                     ledDisplayInfo = (this.Parent.Parent as UC_LEDScreen).UcLedScreenDic.Value[ledDisplayTypeLast].LEDDisplayInf;
