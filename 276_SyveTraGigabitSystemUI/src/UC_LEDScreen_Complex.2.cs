@@ -597,6 +597,10 @@ namespace SyveTra.GigabitSystem.UI
                         break;
                 }
             }
+            if (null != _exchangeIcon)
+            {
+                _exchangeIcon.Dispose();
+            }
             _exchangeIcon = Image.FromFile(_pathName);
         }
 
