@@ -750,7 +750,17 @@ namespace SyveTra.GigabitSystem.UI
 
         private void RebuildPopButtons(Panel container, int count, bool isSender)
         {
+            List<PopButton> oldButtons = container.Controls.OfType<PopButton>().ToList();
             container.Controls.Clear();
+            foreach (PopButton old in oldButtons)
+            {
+                Font oldFont = old.Font;
+                old.Dispose();
+                if (oldFont != null && oldFont != System.Windows.Forms.Control.DefaultFont)
+                {
+                    oldFont.Dispose();
+                }
+            }
             for (int i = 1; i <= count; i++)
             {
                 PopButton btn = new PopButton();
