@@ -428,6 +428,7 @@ namespace SyveTra.GigabitSystem.UI
             frmScanBdComplexSetting.ComplexSettingCompelete += TopologyAdd_Complete;
             frmScanBdComplexSetting.ShowDialog();
             frmScanBdComplexSetting.ComplexSettingCompelete -= TopologyAdd_Complete;
+            frmScanBdComplexSetting.Dispose();
         }
 
         /// <summary>选取右边界最大的箱体，右边界相同时取下边界更大的.</summary>
@@ -771,6 +772,7 @@ namespace SyveTra.GigabitSystem.UI
             frm.ComplexSettingCompelete += TopologyEdit_SingleComplete;
             frm.ShowDialog();
             frm.ComplexSettingCompelete -= TopologyEdit_SingleComplete;
+            frm.Dispose();
         }
 
         /// <summary>单个箱体编辑确认回调：校验后写回对应行并刷新.</summary>
@@ -915,6 +917,7 @@ namespace SyveTra.GigabitSystem.UI
             frm.ComplexSettingCompelete += selfRef;
             frm.ShowDialog();
             frm.ComplexSettingCompelete -= selfRef;
+            frm.Dispose();
         }
 
         /// <summary>填充面板上的发送卡与网口下拉框.</summary>
