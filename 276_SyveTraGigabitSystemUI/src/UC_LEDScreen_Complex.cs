@@ -246,7 +246,7 @@ namespace SyveTra.GigabitSystem.UI
             get
             {
                 // Hands out the result of Clone rather than the held field.
-                ComplexLEDDisplayInfo inf = (ComplexLEDDisplayInfo)_ledDisplayInfo.Clone();
+                ComplexLEDDisplayInfo inf = _ledDisplayInfo == null ? null : (ComplexLEDDisplayInfo)_ledDisplayInfo.Clone();
                 return inf;
             }
             set
