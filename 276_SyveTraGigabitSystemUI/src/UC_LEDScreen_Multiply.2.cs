@@ -84,7 +84,10 @@ namespace SyveTra.GigabitSystem.UI
             // are returned, even if a reply arrives later.
             try
             {
-                event3D.WaitOne(2000);
+                if (event3D.WaitOne(2000))
+                {
+                    event3D.Dispose();
+                }
             }
             finally
             {
@@ -227,7 +230,7 @@ namespace SyveTra.GigabitSystem.UI
                             CustomTransform.SenderPortFreeRoutLoadArea(_oldDisplayList, rect.SenderIndex, rect.PortIndex, out freeRoutLoadArea);
                             if (freeRoutLoadArea < maxLoad)
                             {
-                                return true;
+                                continue;
                             }
                         }
 
@@ -645,7 +648,14 @@ namespace SyveTra.GigabitSystem.UI
                 // If the device does not answer within 2000 ms, result stays null. TCardSceenTips
                 // then sees a null status and takes the default branch, which lets the send
                 // continue.
-                waitEvent.WaitOne(2000);
+                if (waitEvent.WaitOne(2000))
+                {
+                    waitEvent.Dispose();
+                }
+            }
+            else
+            {
+                waitEvent.Dispose();
             }
             return new Tuple<bool, SetScreenConfigResult>(supportResolution, result);
         }
