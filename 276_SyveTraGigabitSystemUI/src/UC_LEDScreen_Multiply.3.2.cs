@@ -29,8 +29,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// Checks each sender port's loaded area against that card's pixel budget. Returns false
         /// when the user cancels or the card has a hard limit. Returns true when every port fits,
-        /// when the user accepts each overload, or when a backup-capable port's free-routed load
-        /// fits.
+        /// is accepted by the user, or is a backup-capable port whose free-routed load fits.
         /// </summary>
         private bool MaxLoadHandle(List<SenderPortLoadedAreaInfo> rectResult, int iLoadBandwidth, int iLoadEfficiency, bool is3DEnable)
         {
@@ -166,11 +165,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         int curLoad;
                         CustomTransform.SenderPortFreeRoutLoadArea(_oldDisplayList, portLoadArea.SenderIndex, portLoadArea.PortIndex, out curLoad);
-                        // If the free-routed load fits, the method returns true at once. Any later
-                        // ports are not checked.
+                        // If the free-routed load fits, this port is accepted and the remaining
+                        // ports are still checked.
                         if (curLoad < maxLoad)
                         {
-                            return true;
+                            continue;
                         }
                     }
                     if (!CustomTransform.GetLanguageString("SenderPortLoadAreaError", _hsLangTable, out msgText1))
@@ -348,6 +347,8 @@ namespace SyveTra.GigabitSystem.UI
                             // below blocks. The worker closes that form when it finishes.
                             Task.Factory.StartNew(() =>
                             {
+                                try
+                                {
                                 for (int i = 0; i < _displayList.Count; i++)
                                 {
                                     //2.生成配置文件时，先删除ScreenConfigurationFile目录下对应的串口文件夹，不能删除根目录
@@ -411,7 +412,15 @@ namespace SyveTra.GigabitSystem.UI
                                         }
                                     }
                                 }
-                                CloseProcessForm();
+                                }
+                                catch (Exception ex)
+                                {
+                                    SystemLogCtrl.Error(ex.Message);
+                                }
+                                finally
+                                {
+                                    this.BeginInvoke(new Action(() => CloseProcessForm()));
+                                }
 
                             });
                             string info = string.Empty;
