@@ -732,10 +732,11 @@ namespace SyveTra.GigabitSystem.UI
                             {
                                 msg = "正在获取低延迟信息，请稍后...";
                             }
-                            // The low-delay state is cleared before reading. The progress form
-                            // blocks until the read finishes, and only after that is the failure
-                            // flag checked.
+                            // The low-delay state and the failure flag are cleared before
+                            // reading. The progress form blocks until the read finishes, and only
+                            // after that is the failure flag checked.
                             _isLowDelay = false;
+                            _readLowDelayFail = false;
                             ReadLowDelay(_senderLowDelayValidList);
                             ShowProcessForm(msg, false);
 

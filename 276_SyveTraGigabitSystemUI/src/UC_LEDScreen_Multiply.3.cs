@@ -423,11 +423,12 @@ namespace SyveTra.GigabitSystem.UI
                 if (e.Request.Tag == "ReadLowDelay")
                 {
                     // A failed intermediate read only raises the flag and leaves the progress form
-                    // open. A failure on the final read closes the form without raising the flag.
+                    // open. A failure on the final read raises the flag and closes the form.
                     _readLowDelayFail = true;
                 }
                 else if (e.Request.Tag == "ReadLowDelayComplete")
                 {
+                    _readLowDelayFail = true;
                     CloseProcessForm();
                 }
 
@@ -483,6 +484,7 @@ namespace SyveTra.GigabitSystem.UI
                     bool isSucess = Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ParseSenderLowDelayMode((PackageRequestReadData)e.Request, out res);
                     if (!isSucess)
                     {
+                        CloseProcessForm();
                         return;
                     }
 
