@@ -58,7 +58,7 @@ namespace SyveTra.GigabitSystem.UI
         private int GetPortCount(NSCardType hwDeviceType)
         {
             int PortCount = CustomTransform.GetPortNumber(hwDeviceType);
-            if (SenderProp.IsSerdes)
+            if (SenderProp != null && SenderProp.IsSerdes)
             {
                 PortCount = CustomTransform.GetSerdesNumber(hwDeviceType);
             }
@@ -212,7 +212,7 @@ namespace SyveTra.GigabitSystem.UI
             }
         
             _oldDisplayList = new List<ILEDDisplayInfo>();
-            new SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor.ScreenInfoAccessor(this._serverProxy, _hwDeviceType, _selectedPortName);
+            _screenInfoAccessor = new SyveTra.GigabitSystem.HWConfigAccessor.Accessors.CommonInfoAccessor.ScreenInfoAccessor(this._serverProxy, _hwDeviceType, _selectedPortName);
             GraphicsDVIPortInfo dviPortInfo = new GraphicsDVIPortInfo();
             List<SenderModulationInfo> senderModulationInfoList = new List<SenderModulationInfo>();
             if (!_screenInfoAccessor.LoadDviScreenInfoFromFile(ofd.FileName, ref _oldDisplayList, ref dviPortInfo, ref senderModulationInfoList)) //读取旧的屏体信息
@@ -234,6 +234,8 @@ namespace SyveTra.GigabitSystem.UI
                 // message and RefreshUI further down do not wait for this task.
                 Task.Factory.StartNew(() =>
                 {
+                    try
+                    {
                     for (int i = 0; i < _oldDisplayList.Count; i++)
                     {
                         if (_oldDisplayList[i] is ComplexLEDDisplayInfo)
@@ -293,6 +295,8 @@ namespace SyveTra.GigabitSystem.UI
                                                     // The JSON maps int to int to a list of points. The
                                                     // transform turns it into grids of 2-element
                                                     // vectors, one grid per cabinet.
+                                                    try
+                                                    {
                                                     Dictionary<int, Dictionary<int, List<Point>>> propertyDict = JsonConvert.DeserializeObject<Dictionary<int, Dictionary<int, List<Point>>>>(prop.CoordinateForCabinetJsonStr);
                                                     List<Vector<double>[,]> cordConstructList = WinterOlympicsOperate.ConcreteOperate.CoordinateConstructTransform(propertyDict);
 
@@ -322,6 +326,17 @@ namespace SyveTra.GigabitSystem.UI
                                                         }
                                                     }
                                                     scanBoardRegionInfo.ScreenPointList = pointList;
+                                                    }
+                                                    catch (Exception)
+                                                    {
+                                                        string strProFail;
+                                                        if (!CustomTransform.GetLanguageString("pro_readPropertyFail", _hsLangTable, out strProFail))
+                                                        {
+                                                            strProFail = "读取接收卡属性失败;";
+                                                        }
+                                                        strCurrentInfo = strCurrentInfo + strProFail;
+                                                        this.ResetProcessFormText(strCurrentInfo);
+                                                    }
                                                 }
                                                 else
                                                 {
@@ -353,7 +368,11 @@ namespace SyveTra.GigabitSystem.UI
                             }
                         }
                     }
-                    this.CloseProcessForm();
+                    }
+                    finally
+                    {
+                        this.CloseProcessForm();
+                    }
                 });
 
                 string strTemp1 = string.Empty;

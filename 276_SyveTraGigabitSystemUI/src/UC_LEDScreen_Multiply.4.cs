@@ -71,6 +71,8 @@ namespace SyveTra.GigabitSystem.UI
                 // closes the progress form itself once every screen has been walked.
                 var myTask = Task.Factory.StartNew(() =>
                 {
+                    try
+                    {
                     for (var i = 0; i < _oldDisplayList.Count; i++)
                     {
                         if (_oldDisplayList[i] is ComplexLEDDisplayInfo)
@@ -150,6 +152,8 @@ namespace SyveTra.GigabitSystem.UI
                                                     ResetProcessFormText(showStr);
 
                                                     //异型坐标转换
+                                                    try
+                                                    {
                                                     List<Vector<double>[,]> vectorList = WinterOlympicsOperate.ConcreteOperate.CoordinateConstructTransform(JsonConvert.DeserializeObject<Dictionary<int, Dictionary<int, List<Point>>>>(scanBoardProperty.CoordinateForCabinetJsonStr));
                                                     List<Point> allList = new List<Point>();
                                                     foreach (var item in vectorList)
@@ -177,6 +181,17 @@ namespace SyveTra.GigabitSystem.UI
                                                     }
 
                                                     sbri.ScreenPointList = allList;
+                                                    }
+                                                    catch (Exception)
+                                                    {
+                                                        string showStr2;
+                                                        if (!CustomTransform.GetLanguageString("pro_readPropertyFail", _hsLangTable, out showStr2))
+                                                        {
+                                                            showStr2 = "读取接收卡属性失败;";
+                                                        }
+                                                        showStr += showStr2;
+                                                        ResetProcessFormText(showStr);
+                                                    }
                                                 }
                                                 else
                                                 {
@@ -211,9 +226,13 @@ namespace SyveTra.GigabitSystem.UI
                         }
                     }
 
+                    }
+                    finally
+                    {
                     // Handed to the UI thread, which runs it inside the tip's ShowDialog even when the load
                     // ends before the tip is made (a small file): it closes this tip and no other.
                     BeginInvoke(new MethodInvoker(CloseProcessForm));
+                    }
 
                 });
                     if (!CustomTransform.GetLanguageString("pro_boxLoading", _hsLangTable, out result))
