@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.UI
                         int screenConfigNum = 20;
                         // A blank setting falls back to MAX_SCREEN_COUNT; the setting is read
                         // through Convert.ToInt16, so a value that is not a number or is outside
-                        // the Int16 range throws and is swallowed by the catch below.
+                        // the Int16 range throws and is logged by the catch below.
                         if (Config.GetSetting("LEDScreenConfigNum") != "" && Convert.ToInt16(Config.GetSetting("LEDScreenConfigNum")) > 0)
                         {
                             screenConfigNum  = Convert.ToInt16(Config.GetSetting("LEDScreenConfigNum"));
@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.UI
                         {
                             // This relies on UpdateLEDDisplayInfo having created at least
                             // _oldDisplayList.Count entries in _ledScreenList; if not, the indexer
-                            // throws and the catch hides it.
+                            // throws and the catch logs it.
                             for (int i = 0; i < _oldDisplayList.Count; i++)
                             {
                                 _ledScreenList[i].HWDeviceType = _hwDeviceType;
@@ -118,9 +118,9 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 catch (System.Exception ex)
                 {
-                    // All exceptions here are dropped without logging, so a failed refresh leaves
-                    // the tabs partly updated with no trace.
-                    ex.ToString();
+                    // All exceptions here are logged; a failed refresh may leave the tabs partly
+                    // updated.
+                    SystemLogCtrl.Error(ex.ToString());
                 }
 
             }
@@ -319,8 +319,9 @@ namespace SyveTra.GigabitSystem.UI
                             }
                         
                         }
-                        catch(Exception)
+                        catch(Exception ex)
                         {
+                            SystemLogCtrl.Error(ex.ToString());
                            
                         }
                     }
