@@ -894,12 +894,15 @@ namespace SyveTra.GigabitSystem.UI
             );
             // If the request is not accepted, the completion callback is not relied on. The event
             // is set here so that WaitOne below does not wait forever.
-            if (!serverProxy.SendRequestWriteData(requestData))
+            bool accepted = serverProxy.SendRequestWriteData(requestData);
+            if (!accepted)
             {
                 bRes = false;
                 locker.Set();
             }
             locker.WaitOne();
+            if (accepted)
+                locker.Close();
             return bRes;
         }
 
