@@ -65,8 +65,8 @@ namespace SyveTra.GigabitSystem.UI
                     });
                     Color clr = Color.Black;
                     // The colour depends only on portIndex modulo 4, so ports 1 and 5 share the
-                    // same colour. The result lies in 0..3, so case 4 never matches, and ports 4,
-                    // 8 and so on fall to default and are drawn in black.
+                    // same colour. The result lies in 0..3, so ports 4, 8 and so on give 0 and
+                    // are drawn in cyan.
                     int tempPortIndex = portIndex % 4;
                     switch (tempPortIndex)
                     {
@@ -79,7 +79,7 @@ namespace SyveTra.GigabitSystem.UI
                         case 3:
                             clr = Color.Blue;
                             break;
-                        case 4:
+                        case 0:
                             clr = Color.Cyan;
                             break;
                         default:
@@ -469,10 +469,9 @@ namespace SyveTra.GigabitSystem.UI
             int offset = 10;
             Size arrSize = new Size(10, 10);
             Point center;
-            // myPath1 and myMatrix1 are created outside the using block and are not disposed in
-            // this method.
-            GraphicsPath myPath1 = new GraphicsPath();
-            Matrix myMatrix1 = new Matrix();
+            // myPath1 and myMatrix1 are disposed together with the brush when drawing ends.
+            using (GraphicsPath myPath1 = new GraphicsPath())
+            using (Matrix myMatrix1 = new Matrix())
             using (SolidBrush myBrush1 = new SolidBrush(Color.Tomato))
             {
                 // theta is the absolute slope angle in degrees. For a vertical segment the
@@ -644,8 +643,7 @@ namespace SyveTra.GigabitSystem.UI
 #if UC_LEDSCREEN_STANDARD_COPY // repeats members that UC_LEDScreen_Standard.cs holds fuller
         private bool FindMixScanerConnectIndexBySenderAndPort(int senderIndex, int portIndex, out ScanBoardRegionInfo minScanerIndexInfo, out string colRow)
         {
-            // The first match is taken without setting colRow. When that first match is the
-            // minimum, colRow is left at "0-0" even though the method returns true.
+            // The first match is taken as the starting minimum, and colRow is set with it.
             minScanerIndexInfo = new ScanBoardRegionInfo();
             colRow = "0-0";
             Dictionary<string, ScanBoardRegionInfo> scanerInfoList;
@@ -664,6 +662,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     isFirst = false;
                     minScanerIndexInfo = scanerInfoList[key];
+                    colRow = key;
                 }                
                 else if (minScanerIndexInfo.ConnectIndex >= scanerInfoList[key].ConnectIndex)
                 {
