@@ -941,6 +941,8 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     if (sb != null)
                         sb.Dispose();
+                    path.Dispose();
+                    m.Dispose();
                 }
             }
             return true;
