@@ -164,7 +164,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             //搜索工厂名称对应的类型树列表
             string factoryname = textBox_FactoryName.Text;
-            if (!String.IsNullOrEmpty(factoryname))
+            if (!String.IsNullOrEmpty(factoryname) && _serverConfig != null)
             {
                 List<LevelItem> retItems = _rcfgxclient.GetFindNameLevelItems(_serverConfig.RcfgxHost, _factoryID, factoryname);
                 if(retItems!=null && retItems.Count>0)
@@ -287,7 +287,7 @@ namespace SyveTra.GigabitSystem.UI
         private void treeView_factory_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             TreeNode node = e.Node;
-            if (node == null)
+            if (node == null || _serverConfig == null)
             {
                 return;
             }
