@@ -796,10 +796,11 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void SendDataToHW()
         {
-            // This returns early only when there is no proxy and a port is set. If both are null,
-            // execution continues.
-            if (_serverProxy == null && SelectedPortName != null)
+            // This returns early when there is no proxy, whether or not a port is set, and
+            // re-enables the button, since no reply will reach CompleteRequestDealing.
+            if (_serverProxy == null)
             {
+                crystalButton_SetConfig.Enabled = true;
                 return;
             }
             (ScanBdProp.ChipPropey as Chip5051BRGBVExtendPropey).FailureLEDElimination = checkBox_SetConfig.Checked;
