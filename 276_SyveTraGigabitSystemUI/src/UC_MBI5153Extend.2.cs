@@ -338,7 +338,7 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// The button stays disabled until the completion handler re-enables it. When there is no
-        /// server proxy, SendDataToHW returns at once and nothing re-enables the button.
+        /// server proxy, SendDataToHW re-enables the button and returns at once.
         /// </summary>
         private void crystalButton_SetConfig_Click(object sender, EventArgs e)
         {
@@ -359,6 +359,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (this._serverProxy == null)
             {
+                this.crystalButton_SetConfig.Enabled = true;
                 return;
             }
             // Setting this to true before building the mask is what later sends the "Data0"
@@ -482,6 +483,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else
                 {
+                    this.ScanBdProp.IsStarSwipPoint = this.checkBox_SetConfig.Checked;
                     if (!CustomTransform.GetLanguageString("SetDataFault", _hsTable, out  cnValue))
                     {
                         cnValue = "去除失败！";
