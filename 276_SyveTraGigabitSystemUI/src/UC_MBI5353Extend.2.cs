@@ -307,13 +307,12 @@ namespace SyveTra.GigabitSystem.UI
                      | ((Convert.ToByte(ExtendProperty.RedProperty.EnhancedMode) << 5) & 0x0020));
 
             temp = ExtendProperty.GreenRegValueConfigSecond;
-            // The enhanced-mode bit for green is taken from the red property, so green always
-            // follows red's EnhancedMode here.
+            // The enhanced-mode bit for green is taken from the green property.
             ExtendProperty.GreenRegValueConfigSecond = (UInt16)
                     ((temp & 0xf0c1)
                      | (ExtendProperty.GreenProperty.DeGhostLevel << 8)
                      | (ExtendProperty.GreenProperty.FirstSweepEliminateFirst << 1)
-                     | ((Convert.ToByte(ExtendProperty.RedProperty.EnhancedMode) << 5) & 0x0020));
+                     | ((Convert.ToByte(ExtendProperty.GreenProperty.EnhancedMode) << 5) & 0x0020));
             //寄存器第二组配置
 
             temp = ExtendProperty.BlueRegValueConfigSecond;
@@ -620,9 +619,8 @@ namespace SyveTra.GigabitSystem.UI
             label_Prompt.Visible = checkBox_SetConfig.Checked;
             this._extendProperty.FailureLEDElimination = checkBox_SetConfig.Checked;
 
-            // When there is no server proxy but a port is selected, only the local flag is updated
-            // and nothing is sent.
-            if (_serverProxy == null && this.SelectedPortName != null)
+            // When there is no server proxy, only the local flag is updated and nothing is sent.
+            if (_serverProxy == null)
             {
                 return;
             }
@@ -679,8 +677,9 @@ namespace SyveTra.GigabitSystem.UI
 
         private void SendDataToHW()
         {
-            if (_serverProxy == null && this.SelectedPortName != null)
+            if (_serverProxy == null)
             {
+                crystalButton_SetConfig.Enabled = true;
                 return;
             }
 
