@@ -546,13 +546,15 @@ namespace SyveTra.GigabitSystem.UI
         public bool GetDataFromUI()
         {
             // Only the three first-register low-byte boxes are checked for emptiness. Any other
-            // empty or non-hex box makes Convert.ToByte throw.
+            // empty or non-hex box makes Convert.ToByte throw, and the method then returns false.
             if (string.IsNullOrEmpty(this.textBox_redLowReg.Text)
                 || string.IsNullOrEmpty(this.textBox_greenLowReg.Text)
                 || string.IsNullOrEmpty(this.textBox_blueLowReg.Text))
             {
                 return false;
             }
+            try
+            {
             //第一寄存器
             ((Chip5152ExtendProperty)ExtendProperty).RedRegValueConfigFirst = (ushort)((Convert.ToByte(this.textBox_redHighReg.Text, 16) << 8)
                                                              + Convert.ToByte(this.textBox_redLowReg.Text, 16));
@@ -585,6 +587,19 @@ namespace SyveTra.GigabitSystem.UI
             ExtendProperty.BlueRegValueConfigSpecial = (ushort)((Convert.ToByte(this.textBox_ThirdGroupHigh.Text, 16) << 8)
                                                                  + Convert.ToByte(this.textBox_ThirdGroupLow.Text, 16));
             ExtendProperty.VRedRegValueConfigSpecial = ExtendProperty.RedRegValueConfigSpecial;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+            catch (OverflowException)
+            {
+                return false;
+            }
             return true;
         }
 
