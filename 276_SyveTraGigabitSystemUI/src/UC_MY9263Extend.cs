@@ -94,7 +94,7 @@ namespace SyveTra.GigabitSystem.UI
         private Hashtable _hsTable;
         //数据同步、灰阶时钟、节能模式的显示文本
         private string[] _sycUpdateStr = { "自动同步", "手动同步" };
-        private string[] _gckPrivderStr = { "内部GCK", "内部GCK" };
+        private string[] _gckPrivderStr = { "内部GCK", "外部GCK" };
         private string[] _savingPowerMode = { "节能模式", "正常操作模式" };
         private string CLOSE = "关闭";
         private string OPEN = "打开";
@@ -1040,6 +1040,11 @@ namespace SyveTra.GigabitSystem.UI
                    MessageBoxIconType.Information);
                 return false;
             }
+            if (_curDisplayChipInfo.DriverChipInfo == null ||
+                _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo == null)
+            {
+                return false;
+            }
             // The text box holds a percentage, so it is divided by 100 to compare with
             // CurrentGain. "87.5" becomes 0.875.
             float step = Convert.ToSingle(setCurrent);
@@ -1212,10 +1217,13 @@ namespace SyveTra.GigabitSystem.UI
             ChipRegistorConfigBase chipRegistorConfig = ChipRegistorConfigFactory.GetChipRegistorConfig(this.ScanBdProp);
             // Gains come from _sendGainInfo, which holds register values from the last successful
             // bar update, not the current bar positions.
-            chipRegistorConfig.RedGain = _sendGainInfo.RedGain;
-            chipRegistorConfig.GreenGain = _sendGainInfo.GreenGain;
-            chipRegistorConfig.BlueGain = _sendGainInfo.BlueGain;
-            chipRegistorConfig.VRedGain = _sendGainInfo.VRedGain;
+            if (_curDisplayChipInfo.ReadChipSucAndSupportGain == true)
+            {
+                chipRegistorConfig.RedGain = _sendGainInfo.RedGain;
+                chipRegistorConfig.GreenGain = _sendGainInfo.GreenGain;
+                chipRegistorConfig.BlueGain = _sendGainInfo.BlueGain;
+                chipRegistorConfig.VRedGain = _sendGainInfo.VRedGain;
+            }
 
             byte[] bMask;
             byte[] bValue = chipRegistorConfig.ToBytes();
