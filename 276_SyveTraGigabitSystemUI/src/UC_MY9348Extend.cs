@@ -1721,8 +1721,8 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     strHint = "格式不正确！（请输入0x00~0xFF之间两位十六进制数）";
                 }
-                // Text longer than two characters is reset to "00". Text with non-hex characters
-                // only raises the warning and is left in place.
+                // Text longer than two characters is reset to "00". Empty text or text with
+                // non-hex characters raises the warning and is also reset to "00".
                 if (textBox_Gray.Text.Length > 2)
                 {
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strHint, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
@@ -1736,6 +1736,7 @@ namespace SyveTra.GigabitSystem.UI
                 catch (Exception)
                 {
                     CustomMessageBox.ShowCustomMessageBox(this.ParentForm, strHint, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                    textBox_Gray.Text = 0.ToString("x2");
                 }
             }
         }
