@@ -1260,6 +1260,9 @@ namespace SyveTra.GigabitSystem.UI
             //计算实际要设置的电流值
             fcurrent = (float)(tempDouble) / 100f;
 
+            if (_curDisplayChipInfo.DriverChipInfo == null
+                || _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo == null) return false;
+
             Dictionary<int, RegistorGainMapping> gainStepMapping = _curDisplayChipInfo.DriverChipInfo.CurrentGainStepInfo.GainStepMapping;
             // This assumes the keys run 0..Count-1 in order, because it looks up i + 1 as the next
             // step.
@@ -1555,14 +1558,14 @@ namespace SyveTra.GigabitSystem.UI
 
                 _serverProxy.SendRequestWriteData(packageReqW);
 
+            // This moves the sliders and gain text from the bytes just built. The scroll handlers
+            // it triggers skip GatGainFormUI because _isSendData is still true.
+            GetGainFormByte(readBackBytes);//下发完成后，重新获取增益值进行校准
             // The gains are stored on ScanBdProp only after all requests are queued. The requests
             // themselves are asynchronous, so this happens whatever the replies turn out to be.
             _scanBdProp.BlueGain = _sendGainInfo.BlueGain;
             _scanBdProp.RedGain = _sendGainInfo.RedGain;
             _scanBdProp.GreenGain = _sendGainInfo.GreenGain;
-            // This moves the sliders and gain text from the bytes just built. The scroll handlers
-            // it triggers skip GatGainFormUI because _isSendData is still true.
-            GetGainFormByte(readBackBytes);//下发完成后，重新获取增益值进行校准
             // This is cleared here, on the same call path, not when the replies arrive.
             _isSendData = false;
         }
@@ -1631,9 +1634,8 @@ namespace SyveTra.GigabitSystem.UI
         {
             int value = (int)numericUpDownGCLKT3.Value * 96;
             ShowGlckValueResults(value, lbResT3);
-            // Integer division truncates here, while GetGclkValues rounds. Example: T3 11 at rate
-            // 24 gives 5 here and 6 at send time. A GCLKRate of zero throws DivideByZeroException.
-            value = ((int)numericUpDownGCLKT3.Value * 12 / _scanBdProp.GCLKRate);
+            // Rounded the same way as GetGclkValues. Example: T3 11 at rate 24 gives 6.
+            value = (int)((int)numericUpDownGCLKT3.Value * 12f / _scanBdProp.GCLKRate + 0.5);
             value = value <= 0 ? 1 : value;
             _scanBdProp.RowChangePoint = value;
             SetGCLKT5Value();
@@ -1645,7 +1647,7 @@ namespace SyveTra.GigabitSystem.UI
             // The end point is measured from the start, so T3 and T4 are added before converting
             // back.
             value = ((int)numericUpDownGCLKT4.Value + (int)numericUpDownGCLKT3.Value);
-            value = (value * 12 / _scanBdProp.GCLKRate);
+            value = (int)(value * 12f / _scanBdProp.GCLKRate + 0.5);
             value = value <= 0 ? 1 : value;
             _scanBdProp.CtrlEndPoint = value;
             SetGCLKT5Value();
