@@ -262,7 +262,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!_isFirstSet)
             {
                 // A zero value switches precharge off for every colour and stores 1 as the time.
-                // Any other value stores the time and switches all four on.
+                // Any other value stores the time and takes the four flags from the colour checkboxes.
                 if (numericUpDown_time.Value == 0)
                 {
                     ScanBdProp.PreChargeTime = 1;
@@ -274,10 +274,10 @@ namespace SyveTra.GigabitSystem.UI
                 else
                 {
                     ScanBdProp.PreChargeTime = (int)numericUpDown_time.Value;
-                    (ScanBdProp.ChipPropey as ChipRT5924ExtendProperty).RPrechargeFun = true;
-                    (ScanBdProp.ChipPropey as ChipRT5924ExtendProperty).GPrechargeFun = true;
-                    (ScanBdProp.ChipPropey as ChipRT5924ExtendProperty).BPrechargeFun = true;
-                    (ScanBdProp.ChipPropey as ChipRT5924ExtendProperty).VRPrechargeFun = true;
+                    (ScanBdProp.ChipPropey as ChipRT5924ExtendProperty).RPrechargeFun = checkBox_RedStar.Checked;
+                    (ScanBdProp.ChipPropey as ChipRT5924ExtendProperty).GPrechargeFun = checkBox_GreenStar.Checked;
+                    (ScanBdProp.ChipPropey as ChipRT5924ExtendProperty).BPrechargeFun = checkBox_BlueStar.Checked;
+                    (ScanBdProp.ChipPropey as ChipRT5924ExtendProperty).VRPrechargeFun = checkBox_RedStar.Checked;
                 }
                 // The label is refreshed from the control value, so for zero it shows 0ns even
                 // though 1 is stored.
