@@ -438,6 +438,14 @@ namespace SyveTra.GigabitSystem.UI
 
         private void BuildUnifiedPanel()
         {
+            foreach (NumericUpDown ctrl in _unifiedControls)
+            {
+                ctrl.ValueChanged -= UnifiedOffset_ValueChanged;
+            }
+            for (int i = _panelUnified.Controls.Count - 1; i >= 0; i--)
+            {
+                _panelUnified.Controls[i].Dispose();
+            }
             _panelUnified.Controls.Clear();
             _unifiedControls.Clear();
             _unifiedLabels.Clear();
@@ -860,6 +868,7 @@ namespace SyveTra.GigabitSystem.UI
                     },
                     delegate (Exception ex)
                     {
+                        Log.SystemLogCtrl.Error("UC_RightEyeOffsetSetting >> ReadPerCardMatrix >> " + ex.ToString());
                         CompleteReadPerCard(null);
                     }
                 );
