@@ -905,9 +905,18 @@ namespace SyveTra.GigabitSystem.UI
             _serverProxy.SendRequestWriteData(packageRequestWriteData);
 
             // The gamma table goes to the cards as a file, so it is first written to the temporary
-            // path that the request names. If the save fails, the request still refers to that
-            // path.
-            SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE);
+            // path that the request names. If the save fails, an error box is shown and the gamma
+            // file is not sent.
+            if (!SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE))
+            {
+                string lang = string.Empty;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out lang))
+                {
+                    lang = "发送失败！";
+                }
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, lang, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.Error);
+                return;
+            }
             PackageRequestWriteFile packageRequestWriteFile1 =
                 TGProtocolParser.SetRedGammaTable(
                 this.SelectedPortName,
@@ -952,6 +961,7 @@ namespace SyveTra.GigabitSystem.UI
             catch (Exception ex)
             {
                 ex.ToString();
+                SystemLogCtrl.Error(ex.Message);
                 if (gammaFs != null)
                 {
                     gammaFs.Close();
@@ -1110,8 +1120,7 @@ namespace SyveTra.GigabitSystem.UI
                 data[7] = Convert.ToByte(textBox_blueLowReg.Text, 16);
                 data[8] = Convert.ToByte(textBox_blueHighReg.Text, 16);
                 // Slots 9 and 10 take the red low byte, as the fourth channel does in
-                // GetDataFromUI. All three arrays copy data[3], the first register's red low byte,
-                // into slot 9.
+                // GetDataFromUI. Each array copies its own register's red low byte into slot 9.
                 data[9] = data[3]; 
                 data[10] = data[9];
                 data2[0] = (byte)ScanBdProp.StandardLedModuleProp.DriverChipType;
@@ -1121,7 +1130,7 @@ namespace SyveTra.GigabitSystem.UI
                 data2[6] = Convert.ToByte(textBox_greenHighRegs.Text, 16);
                 data2[7] = Convert.ToByte(textBox_blueLowRegs.Text, 16);
                 data2[8] = Convert.ToByte(textBox_blueHighRegs.Text, 16);
-                data2[9] = data[3]; 
+                data2[9] = data2[3]; 
                 data2[10] = data2[9];
                 data3[0] = (byte)ScanBdProp.StandardLedModuleProp.DriverChipType;
                 data3[3] = Convert.ToByte(textBox_RthirdlowByte.Text, 16);
@@ -1130,7 +1139,7 @@ namespace SyveTra.GigabitSystem.UI
                 data3[6] = Convert.ToByte(textBox_GthirdhightByte.Text, 16);
                 data3[7] = Convert.ToByte(textBox_BthirdLowByte.Text, 16);
                 data3[8] = Convert.ToByte(textBox_BthirdhightByte.Text, 16);
-                data3[9] = data[3]; 
+                data3[9] = data3[3]; 
                 data3[10] = data3[9];
 
                 // The parse runs on a clone, so FromBytes does not change the live board property.
