@@ -189,12 +189,11 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Advanced mode takes the gain from the low 6 bits of each first register, shifted
                 // into the top of the byte. For example 0x123F & 0x3F = 0x3F, and << 2 gives 0xFC.
-                // The fourth line sets RedGain again, so VRedGain keeps whatever the factory gave
-                // it.
+                // The fourth line sets VRedGain from the red register.
                 rconfig.RedGain = (byte)((_extendProperty.RedRegValueConfigFirst & 0x003F) << 2);
                 rconfig.GreenGain = (byte)((_extendProperty.GreenRegValueConfigFirst & 0x003F) << 2);
                 rconfig.BlueGain = (byte)((_extendProperty.BlueRegValueConfigFirst & 0x003F) << 2);
-                rconfig.RedGain = (byte)((_extendProperty.RedRegValueConfigFirst & 0x003F) << 2);
+                rconfig.VRedGain = (byte)((_extendProperty.RedRegValueConfigFirst & 0x003F) << 2);
 
             }
             #endregion
