@@ -252,12 +252,16 @@ namespace SyveTra.GigabitSystem.UI {
         {
             if (this.InvokeRequired)
             {
+                this.Invoke(new MethodInvoker(() =>
+                    {
+                        ShowCustomMessageBox(parent, sMsg, sTitle, Button, messageType);
+                    }));
                 return;
             }
             
-            // When the parent is hidden, the box goes to the first open form instead. It is shown
-            // only if that form needs Invoke; otherwise nothing is shown. Calls from a non-UI
-            // thread return at once without showing anything.
+            // When the parent is hidden, the box goes to the first open form instead, through
+            // Invoke when that form needs it. Calls from a non-UI thread are marshalled to the
+            // UI thread first.
             if (parent != null && !parent.Visible)
             {
                 if (Application.OpenForms != null && Application.OpenForms.Count > 0)
@@ -269,6 +273,10 @@ namespace SyveTra.GigabitSystem.UI {
                             {
                                 Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(f, sMsg, sTitle, Button, messageType);
                             }));
+                    }
+                    else
+                    {
+                        Nova.Windows.Forms.CustomMessageBox.ShowCustomMessageBox(f, sMsg, sTitle, Button, messageType);
                     }
                     return;
                 }
