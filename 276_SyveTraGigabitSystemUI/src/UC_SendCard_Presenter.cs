@@ -50,8 +50,8 @@ namespace SyveTra.GigabitSystem.UI
             // This setter reads _senderProp.ModalID, so it needs SenderProp to be non-null. For
             // cards other than NS710, the CheckedVedioMode setter then rewrites _vedioSelect. Any
             // value other than Frequency therefore ends up stored as _24Bit, and Frequency stays
-            // Frequency. For NS710 the stored value is kept as given, and the mode flag is forced
-            // false.
+            // Frequency. For NS710 the stored value is forced to Frequency, and the mode flag is
+            // forced false.
             set
             {
                 //过滤掉NS710卡模式
@@ -59,6 +59,7 @@ namespace SyveTra.GigabitSystem.UI
                 if (CustomTransform.ModelIdToNSCarType(_senderProp.ModalID) == NSCardType.NS710)
                 {
                     value = VedioSelectMode.Frequency;
+                    _vedioSelect = value;
                     CheckedVedioMode = false;
                 }
                 else
@@ -497,8 +498,9 @@ namespace SyveTra.GigabitSystem.UI
                 OnMessageOccurEvent(this, new MessageOccurEventArgs(errorInfo, System.Windows.Forms.MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Error));
                 return;
             }
-            // _senderProp receives the presenter's values as they stand at this point, before
-            // RefreshHDMIData below applies the values just read.
+            RefreshHDMIData(info);
+            // _senderProp receives the presenter's values after RefreshHDMIData above has applied
+            // the values just read.
             if (_senderProp != null)
             {
                 _senderProp.AudioControl = AudioControl;
@@ -512,7 +514,6 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
-            RefreshHDMIData(info);
             string sucessInfo = "";
             if (!CustomTransform.GetLanguageString("ResreshSuccessful", HsLangTable, out sucessInfo))
             {
