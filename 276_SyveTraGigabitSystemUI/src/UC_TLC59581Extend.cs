@@ -495,7 +495,20 @@ namespace SyveTra.GigabitSystem.UI
             _serverProxy.SendRequestWriteData(requestWriteData);
             // The table in memory is written to the temporary file just before the gamma request,
             // because that request reads the file by name.
-            SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE);
+            if (!SaveGammaTableToFile(_gammaTable, ConstValue.TEMP_GAMMA_FILE))
+            {
+                string message = string.Empty;
+                if (!CustomTransform.GetLanguageString("SendExtendDataFault", _hsTable, out message))
+                {
+                    message = "发送失败！";
+                }
+                CustomMessageBox.ShowCustomMessageBox(ParentForm,
+                                                      message,
+                                                      "",
+                                                      MessageBoxButtons.OK,
+                                                      MessageBoxIconType.Warning);
+                return;
+            }
             PackageRequestWriteFile packRequestWriteRegister = TGProtocolParser.SetRedGammaTable(
                             SelectedPortName,
                             SystemAddress.SENDER_BROADCAST_ADDRESS,
