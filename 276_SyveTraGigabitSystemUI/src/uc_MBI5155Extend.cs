@@ -674,10 +674,11 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void SendDataToHW()
         {
-            // This only returns when there is no proxy and a port name is set. With a null proxy
-            // and a null port name, execution goes on to SendData.
-            if (_serverProxy == null && SelectedPortName != null)
+            // This returns when there is no proxy, whether or not a port name is set, and
+            // re-enables the button, since no reply will reach CompleteRequestDealing.
+            if (_serverProxy == null)
             {
+                this.crystalButton_SetConfig.Enabled = true;
                 return;
             }
 
@@ -1319,6 +1320,7 @@ namespace SyveTra.GigabitSystem.UI
             if (Red5155ExtendProperty.IsAdvancedMode)
             {
                 this.GetConfigData();
+                this.Red5155ExtendProperty.IsAdvancedMode = true;
             }
         }
 
