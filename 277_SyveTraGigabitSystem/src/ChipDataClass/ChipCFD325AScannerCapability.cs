@@ -262,9 +262,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanCount == 1)
             {
                 _totalGclkUintNumPerScan = partNumPerScanForCalRows;
-                // 125 / _gclkUnitCycle is integer division before the float multiply, so e.g. a
-                // cycle of 3 gives 41, not 41.67.
-                _gclkNumPerRef = Convert.ToInt32((125 / _gclkUnitCycle * 1000000f) / _vsFreq);
+                // 125 / _gclkUnitCycle is float division before the multiply, so e.g. a
+                // cycle of 3 gives 41.67.
+                _gclkNumPerRef = Convert.ToInt32((125f / _gclkUnitCycle * 1000000f) / _vsFreq);
             }
             else
             {
