@@ -575,6 +575,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60.0f);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             //新版芯片扩展属性
             if (scanBdProp.ChipPropey is ChipSCL8081RGBVExtendProperty)
@@ -588,8 +589,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
               (int)scanBdProp.GrayDepth, scanBdProp.GrayMode, scanBdProp.SubFields,
               out divideSubFieldNumPerRef);
 
-            // This is read after any 60 Hz recalculation. totalUnitNumPerSubField, however, still
-            // holds the value from the first call.
+            // This is read after any 60 Hz recalculation, as is totalUnitNumPerSubField.
             int lightTimePerSubField = param.ChipInfo.ScanBdCap.LightTimePerSubField;
             // This writes the OE table to the fixed temporary file, replacing any earlier content.
             SyveTra.GigabitSystem.Files.OEFileCreator.SaveAsOETableFile(ConstValue.TEMP_OE_FILE,
