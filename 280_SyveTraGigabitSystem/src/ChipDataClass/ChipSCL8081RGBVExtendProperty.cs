@@ -312,7 +312,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public override void SetChipRegisterDefaultValue()
         {
-            // VRedProperty is not reset here and keeps whatever values it held before.
+            // VRedProperty is reset to the cleared state it has when first constructed.
+            VRedProperty.RegArray = new uint[4];
             RedProperty.RegArray[0] = 0x87c0007f;
             RedProperty.RegArray[1] = 0x20082002;
             RedProperty.RegArray[2] = 0x0a000700;
