@@ -72,11 +72,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GAMMA_FILE, tagGammaValue / 10f, ((int)scanBoardProp.GrayDepth), 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_GREEN_GAMMA_FILE, tagGammaValue / 10f, ((int)scanBoardProp.GrayDepth), 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     newGammaData = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, tagGammaValue / 10f, ((int)scanBoardProp.GrayDepth), 1, isGammaOutLow, isGrayHighR, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
-                    // The same computed curve is copied into all three channel tables. Each table
+                    // The same computed curve is copied into each channel table that exists. Each such table
                     // must be at least as long as the data, or Array.Copy throws.
-                    Array.Copy(newGammaData, scanBoardProp.RedGammaTable, newGammaData.Length);
-                    Array.Copy(newGammaData, scanBoardProp.GreenGammaTable, newGammaData.Length);
-                    Array.Copy(newGammaData, scanBoardProp.BlueGammaTable, newGammaData.Length);
+                    if (scanBoardProp.RedGammaTable != null)
+                        Array.Copy(newGammaData, scanBoardProp.RedGammaTable, newGammaData.Length);
+                    if (scanBoardProp.GreenGammaTable != null)
+                        Array.Copy(newGammaData, scanBoardProp.GreenGammaTable, newGammaData.Length);
+                    if (scanBoardProp.BlueGammaTable != null)
+                        Array.Copy(newGammaData, scanBoardProp.BlueGammaTable, newGammaData.Length);
                 }
             }
             else
