@@ -19,10 +19,10 @@ namespace SyveTra.GigabitSystem.UI
     {
         #region 成员变量
         /// <summary>
-        /// Shared by every instance of this panel: each InitClockControl call clears and rebuilds
-        /// it, so the last panel to initialise decides the divider lookup used by all of them.
+        /// Owned by this panel: each InitClockControl call clears and rebuilds it from this
+        /// panel's own module settings.
         /// </summary>
-        private static List<NewChip.ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<NewChip.ShiftClockMapTable>();
+        private List<NewChip.ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<NewChip.ShiftClockMapTable>();
         private NewChip.ClockAndPhaseValue _clkAndPhase;
         private ChipSCL8081Info _chipInfo = null;
         private ScanBoardProperty _scanBdProperty = null;
@@ -391,7 +391,7 @@ namespace SyveTra.GigabitSystem.UI
                         }
                         else
                         {
-                            comboBox_Phase.SelectedIndex = phaseValue;
+                            comboBox_Phase.SelectedIndex = Math.Max(phaseValue, 0);
                         }
                         _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
                         SetParametesValid(SBCapNameType.SBCAPNAME_DCLK, comboBox_ShiftClock, true);
