@@ -151,10 +151,10 @@ namespace SyveTra.GigabitSystem.UI
 
         private void InitialRegValue()
         {
-            uC_ChipExtendUshortReg1.Name = StrRegList[0];
-            uC_ChipExtendUshortReg2.Name = StrRegList[1];
-            uC_ChipExtendUshortReg3.Name = StrRegList[2];
-            uC_ChipExtendUshortReg4.Name = StrRegList[3];
+            uC_ChipExtendUshortReg1.RegName = _regName[0];
+            uC_ChipExtendUshortReg2.RegName = _regName[1];
+            uC_ChipExtendUshortReg3.RegName = _regName[2];
+            uC_ChipExtendUshortReg4.RegName = _regName[3];
         }
 
         private void UpdateRegValue()
