@@ -860,7 +860,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {            
             // Only MinPAM, MaxPAM, BitShift and BitBase are taken from the card data. Nothing else
             // that ToArray writes is read back.
-            MinPAM = (byte)(data[114] | 0b10000111);  //多灰度最低电流=MinPAM*16/0xFF/(IMaxY*16/1023)
+            MinPAM = (byte)((data[114] >> 3) & 0x0F);  //多灰度最低电流=MinPAM*16/0xFF/(IMaxY*16/1023)
             BitBase = 4;    //4bit
             MaxPAM = (byte)(data[117] | 0b11110000);    //多灰度最大电流
             BitShift = (byte)(data[115] | 0b11100000);  //多灰度bit偏移
