@@ -228,6 +228,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public void UpdateParameters()
         {
+            if (_scanBdProperty == null)
+                return;
             // The Init methods fill the item lists before the Update methods select from them by
             // text. UpdateDClock looks values up in the list built by InitDClockControl.
             InitGrayControl();
@@ -570,9 +572,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     if (float.TryParse(this.comboBox_Occupy.Text, out iVal))
                     {
                         // Values outside 25 to 75 are replaced by 75, not rejected. If the text
-                        // does not parse, TryParse leaves iVal at 0 and that 0 is what gets
-                        // stored.
+                        // does not parse, nothing is stored.
                         iVal = iVal > 75 || iVal < 25 ? 75 : iVal;    //避免让用户随便输入一个
+                    }
+                    else
+                    {
+                        return;
                     }
                     if (_scanBdProperty != null)
                     {
