@@ -26,7 +26,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private bool _isClick;
         /// <summary>
         /// Raised while UpdateMode changes the button text, so the TextChanged handler does not
-        /// rewrite it.
+        /// rewrite it, and while loading shows the normal view, so the open-circuit checkbox
+        /// handler sends nothing then.
         /// </summary>
         private bool _isInitUI;
 
@@ -89,7 +90,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             InitRegistorList();
             InitCurrentGain();
             UpdateAdvanceUI();
+            _isInitUI = true;
             UpdateOrdinaryUI();
+            _isInitUI = false;
             UpdateMode(_extendProperty.IsAdvancedMode);
             // Both views occupy the same spot, and the width is cut to show one at a time.
             panel_Expert.Location = panel_Normal.Location;
@@ -930,12 +933,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         /// <summary>
         /// A mouse click raises both Click and CheckedChanged, and both are wired to this handler,
-        /// so each click sends these writes twice. Setting Checked from code, as UpdateOrdinaryUI
-        /// and the default-value handler do, also runs it whenever the value changes. That sends to
-        /// the hardware outside the Send button.
+        /// so each click sends these writes twice. Setting Checked from code, as the default-value
+        /// handler does, also runs it whenever the value changes. That sends to the hardware
+        /// outside the Send button. Loading and UpdateMode raise _isInitUI so that displaying sends nothing.
         /// </summary>
         private void checkBox_OpenCurrentCheck_CheckedChanged(object sender, EventArgs e)
         {
+            if (_isInitUI)
+            {
+                return;
+            }
             this.crystalButton_OpenCircuitTest.Enabled = _extendProperty.EnableOpenCircuitProtection = this.checkBox_OpenCurrentCheck.Checked;
             byte[] data = _extendProperty.GetOneRegGroupByte(30);
             byte[] data1 = _extendProperty.Get300RegGroupByte();
