@@ -70,7 +70,13 @@ namespace SyveTra.GigabitSystem.UI.BLL
                 {
                     SystemLogCtrl.Error("ReadOneScanBoardData:回读接收卡信息失败");
                 }
-                _locker.Set();
+                try
+                {
+                    _locker.Set();
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
             );
             // WaitOne gives up after 20 s. On a timeout or a failed read, the method returns the
@@ -78,6 +84,7 @@ namespace SyveTra.GigabitSystem.UI.BLL
             // tell whether the read worked.
             if (!_locker.WaitOne(WRITE_TIMEOUT))
                 _locker.Set();
+            _locker.Dispose();
             return scanboardPro;
         }
 
