@@ -212,6 +212,11 @@ namespace SyveTra.GigabitSystem.UI.View
             if (this.InvokeRequired == false)
             {
                 List<Nova.Control.ScanBoardGridBindObj> selectedAreaInfoList;
+                if (tabControl_LEDDisplay.SelectedIndex < 0 || tabControl_LEDDisplay.SelectedIndex >= _ledScreenList.Count)
+                {
+                    CloseProcessForm();
+                    return;
+                }
                 _ledScreenList[tabControl_LEDDisplay.SelectedIndex].GetAllSelectedAreaInfo(out selectedAreaInfoList);
                 // With an empty selection no command is sent. The progress dialog is closed in
                 // both branches.
@@ -267,7 +272,7 @@ namespace SyveTra.GigabitSystem.UI.View
 
             if (failedCount > 0)
             {
-                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, CustomTransform.GetLanguageStringDefault("FailedNum", _hsLangTable, string.Format("失败数量：{0}", failedCount)) ?? "", "",
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, (CustomTransform.GetLanguageStringDefault("FailedNum", _hsLangTable, "失败数量：") ?? "") + failedCount.ToString(), "",
                                                        MessageBoxButtons.OK, MessageBoxIconType.Error);
             }
         }
@@ -282,6 +287,7 @@ namespace SyveTra.GigabitSystem.UI.View
                     this.InitiLEDDisplayInfo();
                     if (_ledDisplayInfo.Count == 0)
                     {
+                        this.CloseProcessForm();
                         return;
                     }
 
