@@ -505,7 +505,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return this.CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
@@ -787,6 +787,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             BlueProperty.RegValue[15] = 0x0000;
             BlueProperty.RegValue[16] = 0x0000;
 
+            new ChipGALVITRA2200ExtendProperty().CopyTo(VRedProperty);
         }
 
         /// <summary>
