@@ -261,7 +261,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int brightGclkNumPerScan;
                 GetGclkInfoByPartNumPerRef(_scanBdProperty, out gclkNumPerRef, out validGclkNumPerScan, out brightGclkNumPerScan);
 
-                _grayBit = GetGrayScaleByGclkNumPerRef(_scanBdProperty, partNumPerRef);
+                _grayBit = GetGrayScaleByGclkNumPerRef(_scanBdProperty, gclkNumPerRef);
 
                 // Recomputed after the totals above because its formula reads
                 // _totalGclkUintNumPerScan and _refNumPerVs; results below 3 are raised to 3.
