@@ -53,7 +53,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// stc_ShiftClock的UnitCountLSB映射表
         /// </summary>
-        private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
+        private List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
 
         #endregion
 
@@ -173,8 +173,8 @@ namespace SyveTra.GigabitSystem.UI
                     clkCycleMin = 6;
                 }
                 this.comboBox_ShiftClock.Items.Clear();
-                // The table is static and shared by every instance of this panel. Each rebuild
-                // clears it, so it always matches the combo of the panel that filled it last.
+                // The table belongs to this panel instance. Each rebuild clears it, so it always
+                // matches this panel's combo.
                 stc_ShiftClockUnitCycle.Clear();
                 // Scanning from the largest divisor down lists the slowest clocks first. The table
                 // and the combo items are added in the same order, so they stay index-aligned.
