@@ -657,6 +657,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                subFieldOccupyUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             scanBdProp.GrayDepth = 14;
