@@ -68,9 +68,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             byte grayDepth = scanBdProp.GrayDepth;
             int subField = scanBdProp.SubFields;
-            // This cast yields null for any chip property that is not
-            // ChipMBI5251RGBVExtendProperty, and reading EnGCLKMutiRate then throws.
-            bool enableGCLKMutiRate = (scanBdProp.ChipPropey as ChipMBI5251RGBVExtendProperty).EnGCLKMutiRate;
+            // Any chip property that is not ChipMBI5251RGBVExtendProperty
+            // is treated as having GCLK multiplication off.
+            bool enableGCLKMutiRate = (scanBdProp.ChipPropey is ChipMBI5251RGBVExtendProperty) && (scanBdProp.ChipPropey as ChipMBI5251RGBVExtendProperty).EnGCLKMutiRate;
 
             // In every case the total clocks per scan line are the lit clocks plus one. With
             // multiplication on, valid clocks are twice the lit clocks, e.g. 512 lit gives 1024
