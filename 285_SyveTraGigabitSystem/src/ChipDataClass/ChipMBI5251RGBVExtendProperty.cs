@@ -73,8 +73,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter reads red only. The setter writes red, green and blue but leaves the
-                // fourth channel's register, which is only synced from red for the first group.
+                // The getter reads red only. The setter writes red, green, blue and the fourth
+                // channel's register.
                 return UShortOperation.GetBitsValue(RedProperty.Reg_Second, 9, 9) > 0;
             }
             set
@@ -82,6 +82,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RedProperty.Reg_Second = UShortOperation.SetBitsValue(RedProperty.Reg_Second, 9, 9, (ushort)(value ? 1 : 0));
                 GreenProperty.Reg_Second = UShortOperation.SetBitsValue(GreenProperty.Reg_Second, 9, 9, (ushort)(value ? 1 : 0));
                 BlueProperty.Reg_Second = UShortOperation.SetBitsValue(BlueProperty.Reg_Second, 9, 9, (ushort)(value ? 1 : 0));
+                VRedProperty.Reg_Second = UShortOperation.SetBitsValue(VRedProperty.Reg_Second, 9, 9, (ushort)(value ? 1 : 0));
             }
         }
 
@@ -140,6 +141,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RedProperty.Reg_Second = UShortOperation.SetBitsValue(RedProperty.Reg_Second, 10, 10, (ushort)(value - 1));
                 GreenProperty.Reg_Second = UShortOperation.SetBitsValue(GreenProperty.Reg_Second, 10, 10, (ushort)(value - 1));
                 BlueProperty.Reg_Second = UShortOperation.SetBitsValue(BlueProperty.Reg_Second, 10, 10, (ushort)(value - 1));
+                VRedProperty.Reg_Second = UShortOperation.SetBitsValue(VRedProperty.Reg_Second, 10, 10, (ushort)(value - 1));
             }
         }
 
