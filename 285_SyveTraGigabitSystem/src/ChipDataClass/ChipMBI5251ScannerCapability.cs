@@ -225,9 +225,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (_scanCount == 1)//静态时没有参考信号，即 refNumPerVs = 1
             {
                 _totalGclkUintNumPerScan = gclkInfo_gclkNumPerScan;
-                // The expression 125 / _gclkUnitCycle is integer division, so for example a cycle
-                // of 3 gives 41, not 41.67.
-                _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                // The expression 125f / _gclkUnitCycle keeps the fraction, so for example a cycle
+                // of 3 gives 41.67.
+                _gclkNumPerRef = Convert.ToInt32(125f / _gclkUnitCycle * 1000000 / _vsFreq);
             }
             else
             {
