@@ -917,7 +917,7 @@ namespace SyveTra.GigabitSystem.UI
             bool isValid = false;
             SetControlValueRange(numericUpDown_ctrlEndPoint, minValue2, maxValue, _scanBdProperty.CtrlEndPoint, out isValid);
             //限制值
-            SetParametesValid(SBCapNameType.SBCAP_CES, numericUpDown_lineBlank, isValid);
+            SetParametesValid(SBCapNameType.SBCAP_CES, numericUpDown_ctrlEndPoint, isValid);
             // The stored CtrlEndPoint is taken back from the control after its range changed, so
             // the property always ends up inside the range just set.
             _scanBdProperty.CtrlEndPoint = (int)numericUpDown_ctrlEndPoint.Value;
@@ -967,7 +967,7 @@ namespace SyveTra.GigabitSystem.UI
 
                     for (int i = 1; i <= 4; i++)
                     {
-                        // The SM16267 modes shown as "1".."4" map to stored values 1, 3, 4 and 5.
+                        // The SM16267 modes shown as "1".."4" map to stored values 1, 4, 5 and 6.
                         // The first entry keeps its own number, and the others are offset by 2.
                         byte tmp = (byte)(i + 2);
                         string tmpStr = i.ToString();
@@ -1055,7 +1055,7 @@ namespace SyveTra.GigabitSystem.UI
                         if (stc_EliminationModeMap[i].UIValue == strText)
                         {
                             // The stored value is looked up by the displayed text, not by the
-                            // index, so the gap between 1 and 3 is preserved.
+                            // index, so the gap between 1 and 4 is preserved.
                             _scanBdProperty.EliminateMode = stc_EliminationModeMap[i].Value;
                             break;
                         }
@@ -1761,7 +1761,7 @@ namespace SyveTra.GigabitSystem.UI
             // The row-change point has to stay below the afterglow end, so its range is
             // 0..CtrlEndPoint-1.
             SetValidateControl(numericUpDown_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, out isValid);
-            SetParametesValid(SBCapNameType.SBCAP_RCP, numericUpDown_lineBlank, isValid);
+            SetParametesValid(SBCapNameType.SBCAP_RCP, numericUpDown_lineOccation, isValid);
         }
 
         private void UpdateCtrlEndPoint()
