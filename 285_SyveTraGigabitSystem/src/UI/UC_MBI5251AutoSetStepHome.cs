@@ -176,7 +176,7 @@ namespace SyveTra.GigabitSystem.UI
             // The list is rebuilt as "1" to "8" plus one unknown entry, 9 items in all, so the
             // unknown entry is always the last item.
             comboBox_DataGroup.Items.Clear();
-            string strUnKnow = (string)_hsLangTable["Property_Unknown".ToLower()];
+            string strUnKnow = _hsLangTable != null ? (string)_hsLangTable["Property_Unknown".ToLower()] : null;
             for (int i = 1; i <= 8; i++)
             {
                 comboBox_DataGroup.Items.Add(i.ToString());
