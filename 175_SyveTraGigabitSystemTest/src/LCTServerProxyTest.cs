@@ -576,8 +576,7 @@ namespace SyveTra.GigabitSystem.Test
             }
         }
         /// <summary>
-        /// Writes the simulated read to fileName. The file is recreated, and the data starts at
-        /// regLow, so the bytes before it come out as zeros.
+        /// Writes the simulated read to fileName. The file is recreated and holds only the data.
         /// </summary>
         private void GetScanBdFile(UInt16 regHigh, UInt16 regLow, Int32 requestLen, string fileName)
         {
@@ -586,7 +585,6 @@ namespace SyveTra.GigabitSystem.Test
             GetScanBdData(regHigh, regLow, ref data, 0, requestLen);
             using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
-                fs.Seek(regLow, SeekOrigin.Begin);
                 fs.Write(data, 0, data.Length);
             }
         }
@@ -632,7 +630,6 @@ namespace SyveTra.GigabitSystem.Test
             GetSenderData(regHigh, regLow, ref data, 0, requestLen, senderAddr);
             using (FileStream fs = new FileStream(fileName, FileMode.Create,FileAccess.ReadWrite,FileShare.ReadWrite))
             {
-                fs.Seek(regLow, SeekOrigin.Begin);
                 fs.Write(data, 0, data.Length);
             }
         }
@@ -694,7 +691,6 @@ namespace SyveTra.GigabitSystem.Test
             GetFunCardData(regHigh, regLow, ref data, 0, requestLen);
             using (FileStream fs = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite))
             {
-                fs.Seek(regLow, SeekOrigin.Begin);
                 fs.Write(data, 0, data.Length);
             }
         }

@@ -383,8 +383,8 @@ namespace SyveTra.Message.Client
         }
 
         /// <summary>
-        /// FileMode.Create truncates the target, so after the seek the file holds regLow zero bytes
-        /// followed by the requested data.
+        /// FileMode.Create truncates the target, so after the write the file holds only the
+        /// requested data.
         /// </summary>
         private void GetSenderFile(ushort regHigh, ushort regLow, int requestLen, string fileName)
         {
@@ -394,7 +394,7 @@ namespace SyveTra.Message.Client
 
             using (System.IO.FileStream openStream = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
             {
-                openStream.Seek(regLow, SeekOrigin.Begin);
+                openStream.Seek(0, SeekOrigin.Begin);
                 openStream.Write(data, 0, data.Length);
             }
         }

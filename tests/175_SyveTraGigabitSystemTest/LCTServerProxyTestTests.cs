@@ -204,7 +204,7 @@ namespace Tests.SyveTraGigabitSystemTest
                 PackageRequestReadFile pack = new PackageRequestReadFile("COM99", 0, 0, 0, 0, 0, 0, 4, 0, 1000, "f", 4, target, null, null);
                 Complete(pack, _proxy.SendRequestReadFile);
 
-                Assert.Equal(new byte[] { 0, 0, 0, 0, 4, 5, 6, 7 }, File.ReadAllBytes(target));
+                Assert.Equal(new byte[] { 4, 5, 6, 7 }, File.ReadAllBytes(target));
             }
             finally
             {
