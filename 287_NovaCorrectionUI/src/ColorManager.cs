@@ -405,7 +405,7 @@ namespace Nova.Correction.UI
             try
             { //取得平均值与色温的调整矩阵
                 // If OldMatrix is singular, AdjustMatrix stays null and the Multiply below throws.
-                // The catch then drops every remaining pixel, and the list returns partly filled.
+                // The catch then logs it and returns a null list.
                 GetAdjustMatrix(OldMatrix, NewMatrix, out AdjustMatrix);
 
                 for (int i = 0; i < _originalCoefsList.Count; i++)
@@ -476,6 +476,7 @@ namespace Nova.Correction.UI
             catch (Exception ex)
             {
                 Debug.WriteLine(AppDomain.CurrentDomain.FriendlyName.ToString() + ":ZKL:ColorManager--AjustEveryPixelCoef---ERROR!" + ex.ToString());
+                CorrectedCoefsList = null;
             }
            
         }
