@@ -1269,7 +1269,8 @@ namespace Nova.Correction.UI
                     selectColor = AdjustColorType.Blue;
                 }
 
-                RefreshHSIToManual(selectColor);
+                resType = RefreshHSIToManual(selectColor);
+                if (resType != AdjustResType.OK) return resType;
                 ColorRdoManager(selectColor);
 
                 // White reloads all three light bars from the new values.
