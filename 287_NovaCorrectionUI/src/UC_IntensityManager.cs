@@ -69,6 +69,8 @@ namespace Nova.Correction.UI
             numericUpDown_redLumInLight.ValueChanged -= new System.EventHandler(numericUpDown_redLumInLight_ValueChanged);
             numericUpDown_greenLumInLight.ValueChanged -= new System.EventHandler(numericUpDown_greenLumInLight_ValueChanged);
             numericUpDown_blueLumInLight.ValueChanged -= new System.EventHandler(numericUpDown_blueLumInLight_ValueChanged);
+            try
+            {
             switch (color)
             {
                 case AdjustColorType.Red:
@@ -76,7 +78,7 @@ namespace Nova.Correction.UI
                     // 1000, position 90 gives 0.03 and the default maximum 120 gives 0.04.
                     _curIntensity.RedIntensity = (double)hscrollIntensity / (3 * _multiple);
                     // NumericUpDown throws if the parsed value lies outside its Minimum and
-                    // Maximum, and the handlers are not reattached in that case.
+                    // Maximum; the finally block still reattaches the handlers in that case.
                     numericUpDown_redLumInLight.Value = decimal.Parse(showText);
                     hScrollBar_redInLight.Value = hscrollIntensity;
                    
@@ -94,9 +96,13 @@ namespace Nova.Correction.UI
                    
                     break;
             }
+            }
+            finally
+            {
             numericUpDown_redLumInLight.ValueChanged += new System.EventHandler(numericUpDown_redLumInLight_ValueChanged);
             numericUpDown_greenLumInLight.ValueChanged += new System.EventHandler(numericUpDown_greenLumInLight_ValueChanged);
             numericUpDown_blueLumInLight.ValueChanged += new System.EventHandler(numericUpDown_blueLumInLight_ValueChanged);
+            }
 
 
             Debug.WriteLine(AppDomain.CurrentDomain.FriendlyName.ToString()+">>>>>>:当前亮度数值值：" +
@@ -331,6 +337,11 @@ namespace Nova.Correction.UI
 
         private void RefreshLabels()
         {
+            numericUpDown_redLumInLight.ValueChanged -= new System.EventHandler(numericUpDown_redLumInLight_ValueChanged);
+            numericUpDown_greenLumInLight.ValueChanged -= new System.EventHandler(numericUpDown_greenLumInLight_ValueChanged);
+            numericUpDown_blueLumInLight.ValueChanged -= new System.EventHandler(numericUpDown_blueLumInLight_ValueChanged);
+            try
+            {
             if(_valueShow == ValueShowType.Integer)
             {
                 double newShowDigits = _showDigits * 10;
@@ -346,10 +357,17 @@ namespace Nova.Correction.UI
                 double newShowDigits = _showDigits * 1000;
                 if (_showDigits == 0)
                     newShowDigits = 1;
-                numericUpDown_redLumInLight.Value = decimal.Parse((hScrollBar_redInLight.Value / newShowDigits).ToString("0.0"));
-                numericUpDown_greenLumInLight.Value = decimal.Parse((hScrollBar_greenInLight.Value / newShowDigits).ToString("0.0"));
-                numericUpDown_blueLumInLight.Value = decimal.Parse((hScrollBar_blueInLight.Value / newShowDigits).ToString("0.0"));
+                numericUpDown_redLumInLight.Value = decimal.Parse((hScrollBar_redInLight.Value / newShowDigits).ToString("0.000"));
+                numericUpDown_greenLumInLight.Value = decimal.Parse((hScrollBar_greenInLight.Value / newShowDigits).ToString("0.000"));
+                numericUpDown_blueLumInLight.Value = decimal.Parse((hScrollBar_blueInLight.Value / newShowDigits).ToString("0.000"));
 
+            }
+            }
+            finally
+            {
+            numericUpDown_redLumInLight.ValueChanged += new System.EventHandler(numericUpDown_redLumInLight_ValueChanged);
+            numericUpDown_greenLumInLight.ValueChanged += new System.EventHandler(numericUpDown_greenLumInLight_ValueChanged);
+            numericUpDown_blueLumInLight.ValueChanged += new System.EventHandler(numericUpDown_blueLumInLight_ValueChanged);
             }
         }
 
