@@ -331,7 +331,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // previous GclkUnitCycle.
                 float gclk = GetActualGclk(chipTBS5266RGBVExtendProperty);
 
-                (_chipInfo.ScanBdCap as ChipTBS5266AScannerCapability).GclkUnitCycle = (float)(125d / gclk);
+                if (gclk > 0)
+                {
+                    (_chipInfo.ScanBdCap as ChipTBS5266AScannerCapability).GclkUnitCycle = (float)(125d / gclk);
+                }
                 /// 根据外部传入的属性，更新芯片扫描板能力
                 _chipInfo.ScanBdCap.UpdateParameters(_scanBdProperty, _senderProperty.FieldRate);
 
