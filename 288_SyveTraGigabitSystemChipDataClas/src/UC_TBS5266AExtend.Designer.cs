@@ -55,7 +55,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             InitRegistorList();
             InitCurrentGain();
             UpdateAdvanceUI();
+            _isInitUI = true;
             UpdateOrdinaryUI();
+            _isInitUI = false;
             UpdateMode(_extendProperty.IsAdvancedMode);
             panel_Expert.Location = panel_Normal.Location;
             Size = new Size(666, Size.Height);
@@ -660,6 +662,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void checkBox_OpenCurrentCheck_CheckedChanged(object sender, EventArgs e)
         {
+            if (_isInitUI)
+            {
+                return;
+            }
             crystalButton_OpenCircuitTest.Enabled = _extendProperty.EnableOpenCircuitProtection = checkBox_OpenCurrentCheck.Checked;
             SendRegDataToHW(0x1B0000F0u, _extendProperty.GetOneRegGroupByte(30), "");
             SendRegDataToHW(0x1B000300u, _extendProperty.Get300RegGroupByte(), "");
