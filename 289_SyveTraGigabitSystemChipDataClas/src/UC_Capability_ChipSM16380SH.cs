@@ -184,7 +184,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float limit = _scanBdProperty.GclkNumPerScan * (int)_scanBdProperty.StandardLedModuleProp.ScanType * _scanBdProperty.RefNumPerVs *
                             _senderProperty.FieldRate / 1000000.0f;
             label_DynamicEnergySaving5656.Text = "> " + limit.ToString("f1") + " MHz";
-            bool valid = Convert.ToSingle(this.comboBox_ShiftClock.Text) > limit;
+            float shiftClock;
+            bool valid = float.TryParse(this.comboBox_ShiftClock.Text, out shiftClock) && shiftClock > limit;
             this.SetParametesValid(SBCapNameType.ShiftClockFreq, this.comboBox_ShiftClock, valid);
         }
         #endregion
