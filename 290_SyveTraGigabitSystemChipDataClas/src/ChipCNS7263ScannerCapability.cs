@@ -218,6 +218,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float realRemain = blackTime - shiftTime - tranTimeGclk - ddTime;
 
             float tranTimeGclkEx = scanBdProperty.GCLKRate + (scanBdProperty.M2TranCntNum + 1);
+            if (this._refNumPerVs <= 0)
+            {
+                return 0;
+            }
             float realPointTime = (realRemain / this._refNumPerVs - tranTimeGclkEx) / _scanCount;
 
             float fixMTTime = 2 * (scanBdProperty.M2TranCntNum + 1);
@@ -370,7 +374,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // example, 100 passes gives 12799, and from 512 passes on the result is capped at
             // 65535.
             int maxGamma = scanBdProperty.RefNumPerVs * base128 - 1;
-            return maxGamma >= 0x10000 ? 65535 : maxGamma;
+            return maxGamma >= 0x10000 ? 65535 : Math.Max(0, maxGamma);
         }
 
         private int GetM2TranCntNum(ScanBoardProperty scanBdProperty)
