@@ -66,7 +66,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     // through the getter. If the chip property is of another type, _extendProperty
                     // keeps its previous contents.
                     _extendProperty = (ChipCNS7263RGBVExtendProperty)cns7263RGBV.Clone();
-                    _extendProperty.ScanType = (byte)_scanBdProp.StandardLedModuleProp.ScanType;
+                    _extendProperty.ScanType = (byte)value.StandardLedModuleProp.ScanType;
                 }
                 _scanBdProp = value;
 
