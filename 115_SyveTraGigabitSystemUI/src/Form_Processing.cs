@@ -117,7 +117,8 @@ namespace SyveTra.GigabitSystem.UI
 
         /// <summary>
         /// Centres the form over Parent, or over the screen's working area when Parent is null,
-        /// then subtracts the offset and clamps at 0. For example, with Left 100, Width 800 and
+        /// then subtracts the offset and clamps at 0 (at the working area's top-left when Parent is
+        /// null). For example, with Left 100, Width 800 and
         /// this width 371 (0x173): x = 100 + 429/2 = 314.
         /// </summary>
         private void AdjustLocation(Form Parent)
@@ -134,9 +135,9 @@ namespace SyveTra.GigabitSystem.UI
                 Rectangle rectangle = Screen.GetWorkingArea(this);
                 // With no owner, TopMost keeps the form from being hidden behind other windows.
                 this.TopMost = true;
-                int x = (rectangle.Width - this.Width) / 2 - this._locationOff.X;
-                int y = (rectangle.Height - this.Height) / 2 - this._locationOff.Y;
-                this.Location = new Point(x < 0 ? 0 : x, y < 0 ? 0 : y);
+                int x = rectangle.Left + (rectangle.Width - this.Width) / 2 - this._locationOff.X;
+                int y = rectangle.Top + (rectangle.Height - this.Height) / 2 - this._locationOff.Y;
+                this.Location = new Point(x < rectangle.Left ? rectangle.Left : x, y < rectangle.Top ? rectangle.Top : y);
             }
            
         }
