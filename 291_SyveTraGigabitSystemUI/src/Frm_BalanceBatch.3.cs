@@ -141,10 +141,6 @@ namespace SyveTra.GigabitSystem.UI
             switch (_currentBalanceViewType)
             {
                 case BalanceViewType.BalanceAdjustRGB:
-                    if (uC_BalanceAdjustRGB.NextStep() == false)
-                    {
-                        return;
-                    }
                     uC_BalanceAdjustW.Visible = true;
                     // The Back button starts hidden in the designer and is only shown once the
                     // wizard leaves the first step.
