@@ -184,10 +184,6 @@ namespace SyveTra.GigabitSystem.UI
             switch (_currentBalanceViewType)
             {
                 case BalanceViewType.BalanceAdjustRGB:
-                    if (!this.uC_BalanceAdjustRGB.NextStep())
-                    {
-                        return;
-                    }
                     this.uC_BalanceAdjustW.Visible = true;
                     // Back appears once the wizard has left the first page.
                     this.crystalButton_Back.Visible = true;
