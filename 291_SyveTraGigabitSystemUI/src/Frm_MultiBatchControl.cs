@@ -944,6 +944,9 @@ namespace SyveTra.GigabitSystem.UI
 
         private void Frm_MultiBatchControl_FormClosed(object sender, FormClosedEventArgs e)
         {
+            _timer.Stop();
+            _timer.Elapsed -= new ElapsedEventHandler(_timer_Elapsed);
+            _timer.Dispose();
             CommonData.Dispose();
         }
 
