@@ -642,10 +642,14 @@ namespace SyveTra.GigabitSystem.UI
                                 // lets it through. Example: batch columns 120 to 183 and new
                                 // selection columns 100 to 299 on the same rows; the batch's
                                 // top-left corner is inside the selection, so the add is refused.
+                                // It also rejects two rectangles that cross without either holding
+                                // a corner of the other.
                                 if (!CheckPointIsIn(left, top, curInfoArgs.SelectedPixelStartX, curInfoArgs.SelectedPixelStartY, curInfoArgs.SelectedPixelWidth, curInfoArgs.SelectedPixelHeight)
                                     || !CheckPointIsIn(left, bottom, curInfoArgs.SelectedPixelStartX, curInfoArgs.SelectedPixelStartY, curInfoArgs.SelectedPixelWidth, curInfoArgs.SelectedPixelHeight)
                                     || !CheckPointIsIn(right, top, curInfoArgs.SelectedPixelStartX, curInfoArgs.SelectedPixelStartY, curInfoArgs.SelectedPixelWidth, curInfoArgs.SelectedPixelHeight)
-                                    || !CheckPointIsIn(right, bottom, curInfoArgs.SelectedPixelStartX, curInfoArgs.SelectedPixelStartY, curInfoArgs.SelectedPixelWidth, curInfoArgs.SelectedPixelHeight))
+                                    || !CheckPointIsIn(right, bottom, curInfoArgs.SelectedPixelStartX, curInfoArgs.SelectedPixelStartY, curInfoArgs.SelectedPixelWidth, curInfoArgs.SelectedPixelHeight)
+                                    || (left < curInfoArgs.SelectedPixelStartX + curInfoArgs.SelectedPixelWidth && right >= curInfoArgs.SelectedPixelStartX
+                                    && top < curInfoArgs.SelectedPixelStartY + curInfoArgs.SelectedPixelHeight && bottom >= curInfoArgs.SelectedPixelStartY))
                                 {
                                     isRepeat = true;
                                     CustomMessageBox.ShowCustomMessageBox(this,
@@ -767,7 +771,7 @@ namespace SyveTra.GigabitSystem.UI
                             for (int i = 0; i < _usingBatchCoefObj[key].Count; i++)
                             {
                                 if (_usingBatchCoefObj[key][i].BatchStateData.ScreenIndex != curScreenIndex
-                                    || _usingBatchCoefObj[key][i].BatchStateData.SerialPort != curPortName)
+                                    || _usingBatchCoefObj[key][i].BatchStateData.SerialPort != curPortName||zoneInfos.Count<=0)
                                 {
                                     continue;
                                 }
@@ -852,7 +856,7 @@ namespace SyveTra.GigabitSystem.UI
                             for (int i = 0; i < _usingBatchCoefObj[key].Count; i++)
                             {
                                 if (_usingBatchCoefObj[key][i].BatchStateData.ScreenIndex != curScreenIndex
-                                    || _usingBatchCoefObj[key][i].BatchStateData.SerialPort != curPortName)
+                                    || _usingBatchCoefObj[key][i].BatchStateData.SerialPort != curPortName||zoneInfos.Count<=0)
                                 {
                                     continue;
                                 }
