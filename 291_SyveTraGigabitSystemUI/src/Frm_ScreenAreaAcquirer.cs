@@ -355,7 +355,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     _currentList = null;
                 }
-                else if (_currentList.Count == 0)
+                else if ((_currentList == null) || (_currentList.Count == 0))
                 {
                     CustomMessageBox.ShowCustomMessageBox(this, strSelectRegion, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                     return;
@@ -379,19 +379,20 @@ namespace SyveTra.GigabitSystem.UI
                                 // port never count as an overlap.
                                 if (_batchSData[key][i].ScreenIndex == screenIndex && _batchSData[key][i].SerialPort == commPortName)
                                 {
-                                    // First overlap pass. It checks whether each of the four
-                                    // corners of the new pixel selection falls inside an existing
-                                    // batch rectangle. The batch rectangle starts at
+                                    // First overlap pass. It checks whether the new pixel
+                                    // selection overlaps an existing batch rectangle on both axes,
+                                    // then whether its other corners fall inside that batch
+                                    // rectangle. The batch rectangle starts at
                                     // AllScreenStartPoint + StartX/StartY and its last pixel is
                                     // start + SelectWidth/SelectHeight - 1. For example,
                                     // AllScreenStartPoint.X = 100, StartX = 20 and SelectWidth =
                                     // 50 covers x = 120..169. A selection starting at x = 169 is
                                     // caught; one starting at 170 is not.
-                                    if (args.SelectedPixelStartX >= _batchSData[key][i].AllScreenStartPoint.X + _batchSData[key][i].StartX)
+                                    if (args.SelectedPixelStartX + args.SelectedPixelWidth - 1 >= _batchSData[key][i].AllScreenStartPoint.X + _batchSData[key][i].StartX)
                                     {
                                         if (args.SelectedPixelStartX <= _batchSData[key][i].AllScreenStartPoint.X + _batchSData[key][i].StartX + _batchSData[key][i].SelectWidth - 1)
                                         {
-                                            if (args.SelectedPixelStartY >= _batchSData[key][i].AllScreenStartPoint.Y + _batchSData[key][i].StartY)
+                                            if (args.SelectedPixelStartY + args.SelectedPixelHeight - 1 >= _batchSData[key][i].AllScreenStartPoint.Y + _batchSData[key][i].StartY)
                                             {
                                                 if (args.SelectedPixelStartY <= _batchSData[key][i].AllScreenStartPoint.Y + _batchSData[key][i].StartY + _batchSData[key][i].SelectHeight - 1)
                                                 {
@@ -510,13 +511,13 @@ namespace SyveTra.GigabitSystem.UI
                                     // selection is not rejected.
                                     if (_zones.Count > 0)
                                     {
-                                        // Same four-corner test as the pixel branch, but applied
+                                        // Same overlap and corner tests as the pixel branch, but applied
                                         // to the bounding zone's Location and Size.
-                                        if (_zones[0].Location.X >= _batchSData[key][i].AllScreenStartPoint.X + _batchSData[key][i].StartX)
+                                        if (_zones[0].Location.X + _zones[0].Size.Width - 1 >= _batchSData[key][i].AllScreenStartPoint.X + _batchSData[key][i].StartX)
                                         {
                                             if (_zones[0].Location.X <= _batchSData[key][i].AllScreenStartPoint.X + _batchSData[key][i].StartX + _batchSData[key][i].SelectWidth - 1)
                                             {
-                                                if (_zones[0].Location.Y >= _batchSData[key][i].AllScreenStartPoint.Y + _batchSData[key][i].StartY)
+                                                if (_zones[0].Location.Y + _zones[0].Size.Height - 1 >= _batchSData[key][i].AllScreenStartPoint.Y + _batchSData[key][i].StartY)
                                                 {
                                                     if (_zones[0].Location.Y <= _batchSData[key][i].AllScreenStartPoint.Y + _batchSData[key][i].StartY + _batchSData[key][i].SelectHeight - 1)
                                                     {
@@ -769,11 +770,11 @@ namespace SyveTra.GigabitSystem.UI
                                 if (_usingBatchCoefObj[key][i].BatchStateData.ScreenIndex == screenIndex
                                     && _usingBatchCoefObj[key][i].BatchStateData.SerialPort == commPortName)
                                 {
-                                    if (args.SelectedPixelStartX >= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.X + _usingBatchCoefObj[key][i].BatchStateData.StartX)
+                                    if (args.SelectedPixelStartX + args.SelectedPixelWidth - 1 >= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.X + _usingBatchCoefObj[key][i].BatchStateData.StartX)
                                     {
                                         if (args.SelectedPixelStartX <= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.X + _usingBatchCoefObj[key][i].BatchStateData.StartX + _usingBatchCoefObj[key][i].BatchStateData.SelectWidth - 1)
                                         {
-                                            if (args.SelectedPixelStartY >= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.Y + _usingBatchCoefObj[key][i].BatchStateData.StartY)
+                                            if (args.SelectedPixelStartY + args.SelectedPixelHeight - 1 >= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.Y + _usingBatchCoefObj[key][i].BatchStateData.StartY)
                                             {
                                                 if (args.SelectedPixelStartY <= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.Y + _usingBatchCoefObj[key][i].BatchStateData.StartY + _usingBatchCoefObj[key][i].BatchStateData.SelectHeight - 1)
                                                 {
@@ -864,13 +865,13 @@ namespace SyveTra.GigabitSystem.UI
                             for (int i = 0; i < _usingBatchCoefObj[key].Count; i++)
                             {
                                 if (_usingBatchCoefObj[key][i].BatchStateData.ScreenIndex == screenIndex &&
-                                    _usingBatchCoefObj[key][i].BatchStateData.SerialPort == commPortName)
+                                    _usingBatchCoefObj[key][i].BatchStateData.SerialPort == commPortName && _zones.Count > 0)
                                 {
-                                    if (_zones[0].Location.X >= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.X + _usingBatchCoefObj[key][i].BatchStateData.StartX)
+                                    if (_zones[0].Location.X + _zones[0].Size.Width - 1 >= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.X + _usingBatchCoefObj[key][i].BatchStateData.StartX)
                                     {
                                         if (_zones[0].Location.X <= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.X + _usingBatchCoefObj[key][i].BatchStateData.StartX + _usingBatchCoefObj[key][i].BatchStateData.SelectWidth - 1)
                                         {
-                                            if (_zones[0].Location.Y >= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.Y + _usingBatchCoefObj[key][i].BatchStateData.StartY)
+                                            if (_zones[0].Location.Y + _zones[0].Size.Height - 1 >= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.Y + _usingBatchCoefObj[key][i].BatchStateData.StartY)
                                             {
                                                 if (_zones[0].Location.Y <= _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.Y + _usingBatchCoefObj[key][i].BatchStateData.StartY + _usingBatchCoefObj[key][i].BatchStateData.SelectHeight - 1)
                                                 {
@@ -1029,7 +1030,7 @@ namespace SyveTra.GigabitSystem.UI
                             for (int i = 0; i < _usingBatchCoefObj[key].Count; i++)
                             {
                                 if (_usingBatchCoefObj[key][i].BatchStateData.ScreenIndex == screenIndex &&
-                                    _usingBatchCoefObj[key][i].BatchStateData.SerialPort == commPortName)
+                                    _usingBatchCoefObj[key][i].BatchStateData.SerialPort == commPortName && _zones.Count > 0)
                                 {
                                     if (!CheckPointIsIn(_usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.X + _usingBatchCoefObj[key][i].BatchStateData.StartX,
                                         _usingBatchCoefObj[key][i].BatchStateData.AllScreenStartPoint.Y + _usingBatchCoefObj[key][i].BatchStateData.StartY,
