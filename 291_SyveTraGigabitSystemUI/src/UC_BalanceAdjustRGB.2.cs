@@ -250,6 +250,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 if (this.radioButton_NormalRGB.Checked)
                 {
+                    this.uC_RGBAdjust.Visible = true;
+                    this.uC_HSIAdjust.Visible = false;
                     AdjustRGBValue adjustRGBValue = new AdjustRGBValue();
                     adjustRGBValue.RedR = Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[index].RedR;
                     adjustRGBValue.RedG = Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[index].RedG;
