@@ -218,6 +218,8 @@ namespace SyveTra.GigabitSystem.UI
                         this.radioButton_NormalHSI.Enabled = false;
                         this.radioButton_NormalHSI.Checked = false;
                         this.radioButton_NormalRGB.Checked = true;
+                        this.uC_RGBAdjust.Visible = true;
+                        this.uC_HSIAdjust.Visible = false;
                         // Setting Checked in code does not raise Click, so this recursion only
                         // re-enters LoadData. With HSI now unchecked and RGB checked, the second
                         // pass takes the RGB branch and returns, so it cannot loop.
@@ -239,6 +241,8 @@ namespace SyveTra.GigabitSystem.UI
                     else
                     {
                         this.radioButton_NormalHSI.Enabled = false;
+                        this.uC_RGBAdjust.Visible = true;
+                        this.uC_HSIAdjust.Visible = false;
                         this.radioButton_NormalHSI.Checked = false;
                         this.radioButton_NormalRGB.Checked = true;
                         this.LoadData();
@@ -259,6 +263,8 @@ namespace SyveTra.GigabitSystem.UI
                     else
                     {
                         this.radioButton_NormalHSI.Enabled = false;
+                        this.uC_RGBAdjust.Visible = true;
+                        this.uC_HSIAdjust.Visible = false;
                         this.radioButton_NormalHSI.Checked = false;
                         this.radioButton_NormalRGB.Checked = true;
                         this.LoadData();
