@@ -258,6 +258,7 @@ namespace SyveTra.GigabitSystem.UI
 
             if (null == Frm_MultiBatchControl.CommonData.BatchNameList)
             {
+                _isLoadData = false;
                 return;
             }
 
@@ -291,7 +292,7 @@ namespace SyveTra.GigabitSystem.UI
 
             // 界面赋值
             int index = GetCurrentBatchNameIndex(_currentBatchName, Frm_MultiBatchControl.CommonData.CurrentBatchNum);
-            if (Frm_MultiBatchControl.CommonData.ResultBatchSettingCoef.ContainsKey(index))
+            if (Frm_MultiBatchControl.CommonData.BalanceWAdjustBatchCoef.ContainsKey(index))
             {
                 _aRGBValue.RedR = Frm_MultiBatchControl.CommonData.BalanceWAdjustBatchCoef[index].RedR;
                 _aRGBValue.RedG = Frm_MultiBatchControl.CommonData.BalanceWAdjustBatchCoef[index].RedG;
