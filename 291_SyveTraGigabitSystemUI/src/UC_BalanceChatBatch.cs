@@ -622,7 +622,7 @@ namespace SyveTra.GigabitSystem.UI
                     numericUpDown_ChatBB.Value = _aRGBValue.BlueB;
 
                     //Save Coef
-                    _coef = CloneCoefficient(Frm_MultiBatchControl.CommonData.BalanceRgbAdjustBatchCoef[index]);
+                    _coef = CloneCoefficient(Frm_MultiBatchControl.CommonData.BalanceChatAdjustBatchCoef[index]);
                 }
 
                 _isLoadData = false;
