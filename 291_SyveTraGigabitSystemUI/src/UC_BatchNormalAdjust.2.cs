@@ -348,6 +348,7 @@ namespace SyveTra.GigabitSystem.UI
                 UpdateCoefficientDataByName(Frm_MultiBatchControl.CommonData.ListSelectAreaInfo[_currentBatchName],
                     Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef[batchNum1], _currentBatchName);
             }
+            Frm_BalanceBatch.Dispose();
             LoadRightAdjustValue();
         }
 
