@@ -818,6 +818,8 @@ namespace SyveTra.GigabitSystem.UI
                 UpdateCoefficientDataByName(Frm_MultiBatchControl.CommonData.ListSelectAreaInfo[this._currentBatchName], Frm_MultiBatchControl.CommonData.ResultAdjustBatchCoef[curIndex], this._currentBatchName);
             }
 
+            this.Frm_BalanceBatch.Dispose();
+
             this.LoadRightAdjustValue();
         }
 
