@@ -447,9 +447,9 @@ namespace SyveTra.GigabitSystem.UI
                         UC_PixelSelect uc_pixelSelect = new UC_PixelSelect();
                         foreach (string sbName in Frm_MultiBatchControl.CommonData.BatchSData.Keys)
                         {
-                            if (!(Frm_MultiBatchControl.CommonData.BatchSData.ContainsKey(sbName) &&
+                            if (Frm_MultiBatchControl.CommonData.BatchSData[sbName].Count > 0 && (!(Frm_MultiBatchControl.CommonData.BatchSData.ContainsKey(sbName) &&
                                 !string.IsNullOrEmpty(Frm_MultiBatchControl.CommonData.BatchSData[sbName][0].SerialPort))||!Frm_MultiBatchControl.CommonData.AllCommPortLedDisplayDic.ContainsKey(
-                                                        Frm_MultiBatchControl.CommonData.BatchSData[sbName][0].SerialPort))
+                                                        Frm_MultiBatchControl.CommonData.BatchSData[sbName][0].SerialPort)))
                             {
                                 ShowCustomMessageBox(
                                     Parent.Parent as Form,
@@ -1466,7 +1466,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Readings need at least one region to be stored in, so for a batch without
                 // regions the text is cleared.
-                if (Frm_MultiBatchControl.CommonData.BatchSData[_currentBatchName] == null ||
+                if (!Frm_MultiBatchControl.CommonData.BatchSData.ContainsKey(_currentBatchName) ||
+                    Frm_MultiBatchControl.CommonData.BatchSData[_currentBatchName] == null ||
                     Frm_MultiBatchControl.CommonData.BatchSData[_currentBatchName].Count == 0)
                 {
                     (sender as TextBox).Text = "";
