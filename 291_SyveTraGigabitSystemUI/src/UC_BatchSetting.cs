@@ -112,6 +112,10 @@ namespace SyveTra.GigabitSystem.UI
         /// Outcome of the last NextStep calculation.
         /// </summary>
         private bool _isReadCoefOk = true;//{80EC5DAD-F225-4019-9DE7-FB4F667C6CF7}
+        /// <summary>
+        /// Outcome of the last scan board polling.
+        /// </summary>
+        private bool _isPollingOk = true;
 
         public event DeviceSelectEventHandle DeviceSelectEvent;
         #endregion
@@ -752,7 +756,7 @@ namespace SyveTra.GigabitSystem.UI
 
                             if (string.IsNullOrEmpty(cdex.BatchSData[key][0].SerialPort) || !Frm_MultiBatchControl.CommonData.AllCommPortLedDisplayDic.ContainsKey(cdex.BatchSData[key][0].SerialPort))
                             {
-                                ShowCustomMessageBox(this.Parent.Parent as Form, cdex.BatchSData[key][0].ScreenIndex.ToString() + strRegionInvalid, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.ErrorMessage);
+                                ShowCustomMessageBox(this.Parent.Parent as Form, string.Format(strRegionInvalid, key, cdex.BatchSData[key][0].ScreenIndex, cdex.BatchSData[key][0].SelectWidth, cdex.BatchSData[key][0].SelectHeight), string.Empty, MessageBoxButtons.OK, MessageBoxIconType.ErrorMessage);
                                 continue;
                             }
 
@@ -765,7 +769,7 @@ namespace SyveTra.GigabitSystem.UI
                                     // only that region.
                                     if (Frm_MultiBatchControl.CommonData.AllCommPortLedDisplayDic[cdex.BatchSData[key][i].SerialPort].Count <= cdex.BatchSData[key][i].ScreenIndex)
                                     {
-                                        ShowCustomMessageBox(this.Parent.Parent as Form, cdex.BatchSData[key][i].ScreenIndex.ToString() + strRegionInvalid, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.ErrorMessage);
+                                        ShowCustomMessageBox(this.Parent.Parent as Form, string.Format(strRegionInvalid, key, cdex.BatchSData[key][i].ScreenIndex, cdex.BatchSData[key][i].SelectWidth, cdex.BatchSData[key][i].SelectHeight), string.Empty, MessageBoxButtons.OK, MessageBoxIconType.ErrorMessage);
                                         continue;
                                     }
                                     ILEDDisplayInfo ledDisplayInfo = Frm_MultiBatchControl.CommonData.AllCommPortLedDisplayDic[cdex.BatchSData[key][i].SerialPort][cdex.BatchSData[key][i].ScreenIndex];
@@ -801,8 +805,8 @@ namespace SyveTra.GigabitSystem.UI
                             // Remove then Add replaces any entry already stored under this name.
                             Frm_MultiBatchControl.CommonData.ListSelectAreaInfo.Remove(key);
                             Frm_MultiBatchControl.CommonData.ListSelectAreaInfo.Add(key, scanBoardSelectedAreaInfo);
-                            ucPixelSelect.Dispose();
                         }
+                        ucPixelSelect.Dispose();
 
                         ShowCustomMessageBox(this.Parent.Parent as Form, strLoadFileOver, string.Empty, MessageBoxButtons.OK, MessageBoxIconType.ErrorMessage);
                     }
@@ -1026,6 +1030,10 @@ namespace SyveTra.GigabitSystem.UI
                     return;
                 }
                 str = frm.CurrentName;
+                if (currentIndex.Equals(_currentBatchName))
+                {
+                    _currentBatchName = str;
+                }
 
                 dataGridView_BatchName.SelectedRows[0].Cells["Column_Name"].Value = str;
                 Frm_MultiBatchControl.CommonData.BatchNameList.Add(str);
@@ -2225,6 +2233,14 @@ namespace SyveTra.GigabitSystem.UI
                     // Polling comes between the write and the read. A failed or timed-out poll
                     // sets the shared wait handle.
                     PollingScanBoard(_readAverMatrixList[_curAverMatrixIndex], ((PackageRequestWriteData)request).PortName);
+                    if (!this._isPollingOk)
+                    {
+                        SpecialPackageRequest specialPackageRequest = new SpecialPackageRequest((byte)SpecialFlag.BeginAverMatrix, (ushort)this._caculateRealTime);
+                        int seq;
+                        _serverProxy.SendEndRequestSpecialPacke(specialPackageRequest, out seq);
+                        SystemLogCtrl.Info(string.Format("读平均系数，轮询失败:{0}", this._areaID));
+                        return;
+                    }
                     SystemLogCtrl.Info(string.Format("读平均系数，写操作完成，开始读{0},中间间隔时间:{1}", this._areaID, this._caculateRealTime));
                     this.ReadOneCoefsAverageMatrix(this._readAverMatrixList[_curAverMatrixIndex], ((PackageRequestWriteData)request).PortName);
                 }
@@ -2363,6 +2379,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void PollingScanBoard(ScanBoardSelectedAreaInfo scaninfo, string selectedPortName)
         {
+            this._isPollingOk = true;
             AutoResetEvent pollAutoResetEvent = new AutoResetEvent(false);
             CheckResult pollResult = CheckResult.SUCCESS;
             string exMessage = string.Empty;
@@ -2385,6 +2402,7 @@ namespace SyveTra.GigabitSystem.UI
             });
             if (!pollAutoResetEvent.WaitOne(180000, false) || pollResult != CheckResult.SUCCESS || !string.IsNullOrEmpty(exMessage))
             {
+                this._isPollingOk = false;
                 this._waitDBCompleteMetux.Set();
             }
         }
