@@ -210,6 +210,8 @@ namespace SyveTra.GigabitSystem.UI
 
             listView_Batchs.Groups.Clear();
             listView_Batchs.Items.Clear();
+            _batchCount = dicBatchs.Count;
+            itemCount = 0;
 
             // Image indexes used below follow imageList_ListView: 0 pending, 1 target, 2 in
             // progress, 3 adjusted.
@@ -232,6 +234,11 @@ namespace SyveTra.GigabitSystem.UI
 
             foreach (KeyValuePair<int, string> key in dicBatchs)
             {
+                if (key.Key > itemCount)
+                {
+                    itemCount = key.Key;
+                }
+
                 // The current batch goes to the in-progress group only when isCurrentToPending is
                 // true. Otherwise it is placed like any other batch.
                 if (key.Key == currentBatch && isCurrentToPending != false)
@@ -367,6 +374,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.listView_Batchs.Items[this.listView_Batchs.Items.Count - 1].Selected = true;
             }
             itemCount = itemCountValue;//更新批次号
+            _batchCount++;
 
             if (_isMulAdd)
             {
