@@ -72,7 +72,7 @@ namespace SyveTra.GigabitSystem.UI
                             // Retargeting onto the batch now being processed: its working
                             // coefficients are kept as its white value, and processing moves to
                             // the old target so the two batches never coincide.
-                            BoxData.WhiteCoefResult[BoxData.CurrentBatch] = BoxData.ReduceCoefResult[BoxData.CurrentBatch];
+                            BoxData.ReduceCoefWhite[BoxData.CurrentBatch] = BoxData.ReduceCoefResult[BoxData.CurrentBatch];
                             BoxData.CurrentBatch = BoxData.BatchTargetValue;
                         }
                         // Assigned after the swap above, because that step still needs the old
