@@ -76,7 +76,7 @@ namespace SyveTra.GigabitSystem.UI
                 }
                 else if (_currentColor == 1)
                 {
-                    return System.Drawing.Color.Green;
+                    return System.Drawing.Color.Lime;
                 }
                 else if (_currentColor == 2)
                 {
@@ -257,7 +257,15 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         // The colour is sent again after the brightness so the host reapplies it
                         // at the new level. This happens only when a brightness listener exists.
-                        this.DisplayColorEvent(dicColorAuto[_currentColor].BackColor);
+                        System.Windows.Forms.RadioButton shown = dicColorAuto[_currentColor];
+                        foreach (System.Windows.Forms.RadioButton rb in dicColorAuto.Values)
+                        {
+                            if (rb.Checked)
+                            {
+                                shown = rb;
+                            }
+                        }
+                        this.DisplayColorEvent(shown.BackColor);
                     }
                 }
             }
@@ -521,6 +529,7 @@ namespace SyveTra.GigabitSystem.UI
             0,
             0});
             this.numericUpDown_TimerInteval.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_TimerInteval_KeyUp);
+            this.numericUpDown_TimerInteval.ValueChanged += (s, ev) => this.numericUpDown_TimerInteval_KeyUp(s, null);
             // 
             // label_TimerAfterName
             // 
