@@ -28,6 +28,8 @@ namespace SyveTra.GigabitSystem.UI
             dicColorAuto.Add(5, this.radioButton_Fuchsia);
             dicColorAuto.Add(6, this.radioButton_White);
 
+            this.numericUpDown_TimerInteval.ValueChanged += delegate { numericUpDown_TimerInteval_KeyUp(this.numericUpDown_TimerInteval, null); };
+
         }
 
         public delegate void DisplayColorEventHandler(Color color);
