@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.UI
@@ -141,6 +142,7 @@ namespace SyveTra.GigabitSystem.UI
             dicColorAuto.Add(4, radioButton_Yellow);
             dicColorAuto.Add(5, radioButton_Fuchsia);
             dicColorAuto.Add(6, radioButton_White);
+            numericUpDown_TimerInteval.ValueChanged += (s, ev) => timer_AutoChangeColor.Interval = (int)numericUpDown_TimerInteval.Value * 1000;
         }
 
 
@@ -193,7 +195,7 @@ namespace SyveTra.GigabitSystem.UI
                     //下发亮度后再下发一个颜色
                     if (this.DisplayColorEvent != null)
                     {
-                        DisplayColorEvent(dicColorAuto[_currentColor].BackColor);
+                        DisplayColorEvent((dicColorAuto.Values.FirstOrDefault(r => r.Checked) ?? dicColorAuto[_currentColor]).BackColor);
                     }
                 }
             }
