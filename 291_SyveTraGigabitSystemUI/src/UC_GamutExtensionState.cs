@@ -358,8 +358,15 @@ namespace SyveTra.GigabitSystem.UI
             // 先用微调系数转化一次来实现扩展色域的转化
             this.CoefficientToExtendColorGamut();
             // CheckedChanged is raised only when the value actually changes, so if this button is
-            // already checked the sliders are not reset by this line.
-            radioButton_microCoef.Checked = true;
+            // already checked the handler is called directly to reset the sliders.
+            if (radioButton_microCoef.Checked)
+            {
+                radioButton_CheckedChanged(radioButton_microCoef, EventArgs.Empty);
+            }
+            else
+            {
+                radioButton_microCoef.Checked = true;
+            }
         }
 
         /// <summary>
