@@ -413,7 +413,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.label_RS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label_RS.AutoSize = true;
-            this.label_RS.Location = new System.Drawing.Point(376, 79);
+            this.label_RS.Location = new System.Drawing.Point(376, 47);
             this.label_RS.Name = "label_RS";
             this.label_RS.Size = new System.Drawing.Size(23, 12);
             this.label_RS.TabIndex = 38;
@@ -423,7 +423,7 @@ namespace SyveTra.GigabitSystem.UI
             // 
             this.label_RH.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label_RH.AutoSize = true;
-            this.label_RH.Location = new System.Drawing.Point(376, 47);
+            this.label_RH.Location = new System.Drawing.Point(376, 79);
             this.label_RH.Name = "label_RH";
             this.label_RH.Size = new System.Drawing.Size(23, 12);
             this.label_RH.TabIndex = 37;
