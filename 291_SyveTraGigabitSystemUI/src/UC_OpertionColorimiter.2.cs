@@ -137,15 +137,17 @@ namespace SyveTra.GigabitSystem.UI
                 FontAdjuster.UpdateCtrlFont(this, Frm_MultiBatchControl.CommonData.CurrentFont);
             }
             // Rebuilding the items clears the selection, so the index is saved and restored.
-            // Restoring it fires comboBox_Gun_SelectedIndexChanged, which sets the precision back
-            // to that model's default value.
+            // Restoring it fires comboBox_Gun_SelectedIndexChanged, which sets the precision to
+            // that model's default value, so the entered precision is saved and put back afterwards.
             int index = this.comboBox_Gun.SelectedIndex;
+            decimal precision = this.numericUpDown_ChromaAccuracy.Value;
             this.comboBox_Gun.Items.Clear();
             this.comboBox_Gun.Items.Add(_strNonColorGun);
             this.comboBox_Gun.Items.Add("CS2000");
             this.comboBox_Gun.Items.Add("CS100A");
             this.comboBox_Gun.Items.Add(_strOtherColorGum);
             this.comboBox_Gun.SelectedIndex = index;
+            this.numericUpDown_ChromaAccuracy.Value = precision;
 
             UpdateFont(Frm_MultiBatchControl.CommonData.CurrentFont);
         }
@@ -204,7 +206,6 @@ namespace SyveTra.GigabitSystem.UI
                 // The display choice is written here as well, because the default primary
                 // selection never raises a Click, so IsExtend would otherwise keep its old value.
                 Frm_MultiBatchControl.CommonData.IsExtend = radioButton_ExtendDisplay.Checked;
-                Frm_MultiBatchControl.CommonData.OpreType = OpreType.File;
                 // A failed load clears the path, so this check also catches a file that could not
                 // be parsed.
                 if (string.IsNullOrEmpty(textBox_Path.Text.Trim()))
@@ -221,6 +222,7 @@ namespace SyveTra.GigabitSystem.UI
                     ShowCustomMessageBox(this.Parent.Parent as Form, strFileError, "", MessageBoxButtons.OK, Nova.Windows.Forms.MessageBoxIconType.Information);
                     return false;
                 }
+                Frm_MultiBatchControl.CommonData.OpreType = OpreType.File;
             }
             // Per-batch precision lists are rebuilt only when the operation type actually changed.
             // Otherwise, returning to this step with the same choice keeps whatever was entered in

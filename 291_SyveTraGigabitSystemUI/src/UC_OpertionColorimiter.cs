@@ -122,14 +122,17 @@ namespace SyveTra.GigabitSystem.UI
 
             // Items.Clear resets the selection, so the index is saved first and restored after the
             // items are rebuilt with the translated texts. Restoring it raises
-            // SelectedIndexChanged, which puts the precision back to that meter's default.
+            // SelectedIndexChanged, which puts the precision back to that meter's default, so the
+            // entered precision is saved and put back afterwards.
             int nIndex = comboBox_Gun.SelectedIndex;
+            decimal precision = numericUpDown_ChromaAccuracy.Value;
             comboBox_Gun.Items.Clear();
             comboBox_Gun.Items.Add(_strNonColorGun);
             comboBox_Gun.Items.Add("CS2000");
             comboBox_Gun.Items.Add("CS100A");
             comboBox_Gun.Items.Add(_strOtherColorGum);
             comboBox_Gun.SelectedIndex = nIndex;
+            numericUpDown_ChromaAccuracy.Value = precision;
 
 
             UpdateFont(Frm_MultiBatchControl.CommonData.CurrentFont);
@@ -188,8 +191,8 @@ namespace SyveTra.GigabitSystem.UI
             else if (radioButton_ImpoutForFile.Checked)
             {
                 Frm_MultiBatchControl.CommonData.IsExtend = this.radioButton_ExtendDisplay.Checked;
-                // Set before the path check, so these stay in place even when the step is refused.
-                Frm_MultiBatchControl.CommonData.OpreType = OpreType.File;
+                // The type is set only after the path check, so a refused step does not already
+                // count as File and the later Next still rebuilds the precision lists.
                 if (string.IsNullOrEmpty(textBox_Path.Text.Trim()))
                 {
                     this.ShowCustomMessageBox                    (
@@ -200,6 +203,7 @@ namespace SyveTra.GigabitSystem.UI
                         MessageBoxIconType.Warning);
                     return false;
                 }
+                Frm_MultiBatchControl.CommonData.OpreType = OpreType.File;
             }
             // GunMPrecision is rebuilt only when the mode differs from the one on entry, so moving
             // back and forth without a change keeps the existing per-batch values.
