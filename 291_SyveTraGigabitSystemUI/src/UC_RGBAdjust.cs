@@ -743,6 +743,19 @@ namespace SyveTra.GigabitSystem.UI
             #endregion
         }
 
+        /// <summary>
+        /// Sets the number box to its bar's value without re-entering the handlers.
+        /// </summary>
+        private void SyncNumberBoxToBar(NumericUpDown box, HScrollBar bar)
+        {
+            if (box.Value != bar.Value)
+            {
+                _isLoadData = true;
+                box.Value = bar.Value;
+                _isLoadData = false;
+            }
+        }
+
         private void numericUpDown_RGBRR_ValueChanged(object sender, EventArgs e)
         {
             if (_isLoadData || _isChangeHscrollBar)
@@ -756,38 +769,47 @@ namespace SyveTra.GigabitSystem.UI
             if ((sender as NumericUpDown).Name == "numericUpDown_RGBRR")
             {
                 hScrollBar_RR.Value = (int)numericUpDown_RGBRR.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBRR, hScrollBar_RR);
             }
             if (nudBar.Name == "numericUpDown_RGBRG")
             {
                 hScrollBar_RG.Value = (int)numericUpDown_RGBRG.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBRG, hScrollBar_RG);
             }
             if (nudBar.Name == "numericUpDown_RGBRB")
             {
                 hScrollBar_RB.Value = (int)numericUpDown_RGBRB.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBRB, hScrollBar_RB);
             }
             if (nudBar.Name == "numericUpDown_RGBGR")
             {
                 hScrollBar_GR.Value = (int)numericUpDown_RGBGR.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBGR, hScrollBar_GR);
             }
             if (nudBar.Name == "numericUpDown_RGBGG")
             {
                 hScrollBar_GG.Value = (int)numericUpDown_RGBGG.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBGG, hScrollBar_GG);
             }
             if (nudBar.Name == "numericUpDown_RGBGB")
             {
                 hScrollBar_GB.Value = (int)numericUpDown_RGBGB.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBGB, hScrollBar_GB);
             }
             if (nudBar.Name == "numericUpDown_RGBBR")
             {
                 hScrollBar_BR.Value = (int)numericUpDown_RGBBR.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBBR, hScrollBar_BR);
             }
             if (nudBar.Name == "numericUpDown_RGBBG")
             {
                 hScrollBar_BG.Value = (int)numericUpDown_RGBBG.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBBG, hScrollBar_BG);
             }
             if (nudBar.Name == "numericUpDown_RGBBB")
             {
                 hScrollBar_BB.Value = (int)numericUpDown_RGBBB.Value;
+                SyncNumberBoxToBar(numericUpDown_RGBBB, hScrollBar_BB);
             }
 
             // The main white value is copied to the three white boxes under _isLoadData, so their
