@@ -160,8 +160,12 @@ namespace SyveTra.GigabitSystem.UI
             {
                 // Copies the keys into an array so the loop runs over a snapshot, not the live key
                 // collection.
-                var portArray = new string[_serverProxy.EquipmentTable.Keys.Count];
-                _serverProxy.EquipmentTable.Keys.CopyTo(portArray, 0);
+                string[] portArray;
+                lock (_serverProxy.EquimentObject)
+                {
+                    portArray = new string[_serverProxy.EquipmentTable.Keys.Count];
+                    _serverProxy.EquipmentTable.Keys.CopyTo(portArray, 0);
+                }
 
                 foreach (var t in portArray)
                 {
