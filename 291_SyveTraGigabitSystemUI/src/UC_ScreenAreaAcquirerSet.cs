@@ -166,9 +166,13 @@ namespace SyveTra.GigabitSystem.UI
                 if (_serverProxy != null)
                 {
 
-                    string[] comList = new string[_serverProxy.EquipmentTable.Keys.Count];
+                    string[] comList;
+                    lock (_serverProxy.EquimentObject)
+                    {
+                        comList = new string[_serverProxy.EquipmentTable.Keys.Count];
 
-                    _serverProxy.EquipmentTable.Keys.CopyTo(comList, 0);
+                        _serverProxy.EquipmentTable.Keys.CopyTo(comList, 0);
+                    }
 
                     for (int i = 0; i < comList.Length; ++i)
                     {
@@ -178,7 +182,7 @@ namespace SyveTra.GigabitSystem.UI
                             comboBox_SerilPort.Items.Add(comList[i]);
                         }
                     }
-                    if (comList.Length > 0)
+                    if (comboBox_SerilPort.Items.Count > 0)
                     {
                         // Resetting to -1 first makes the change to 0 raise SelectedIndexChanged
                         // even when index 0 was already selected.
