@@ -279,9 +279,15 @@ namespace SyveTra.GigabitSystem.UI
             {
                 dt.Rows.Add(new object[] { GetCustomMessage("GunTypeNo", "无"), 0d });
             }
+            _isChangeGun = false;
             comboBox_Gun.DataSource = dt;
             comboBox_Gun.DisplayMember = "value";
             comboBox_Gun.ValueMember = "key";
+            _isChangeGun = true;
+            if (radioButton_CommonGun.Checked && _selectGunIndex > 0)
+            {
+                comboBox_Gun.SelectedIndex = _selectGunIndex;
+            }
         }
 
         private void comboBox_Gun_SelectedIndexChanged(object sender, EventArgs e)
@@ -460,6 +466,7 @@ namespace SyveTra.GigabitSystem.UI
 
         private void crystalButton_ImputToFile_Click(object sender, EventArgs e)
         {
+            string previousPath = this.textBox_Path.Text;
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
                 openFileDialog.Filter = "File Type|*.lxy";
@@ -474,9 +481,10 @@ namespace SyveTra.GigabitSystem.UI
 
             ColorGamutInfoOpertion s = new ColorGamutInfoOpertion();
             // A failed read returns before the cached fields are replaced, so data from an earlier
-            // good load stays. The path box, however, already shows the new file.
+            // good load stays. The path box is set back to the previous path.
             if (!s.GetExtendCoefResult(textBox_Path.Text, false, ref _colorGamutInfo))
             {
+                this.textBox_Path.Text = previousPath;
                 string messageInfo = GetCustomMessage("FileReadFault", "文件载入失败！");
                 ShowCustomMessageBox(this.Parent.Parent as Form, messageInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Hand);
                 return;
