@@ -161,8 +161,8 @@ namespace SyveTra.GigabitSystem.UI
                 // correction switch is set.
                 ServerProxy = Frm_MultiBatchControl.CommonData.ServerProxy;
                 AllCommPortLedDisplayDic = Frm_MultiBatchControl.CommonData.AllCommPortLedDisplayDic;
-                // Every time the page appears, CI correction is switched on in hardware.
-                SetHWCorrectionSwitchState(true, CorrectType.CI);
+                // Every time the page appears, CI correction in hardware is set to match the checkbox.
+                SetHWCorrectionSwitchState(checkBox_Corrected.Checked, CorrectType.CI);
             }
             else
             {

@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.UI
         private void UC_ViewInitResult_VisibleChanged(object sender, EventArgs e)
         {
             // Proxy and display map are refreshed from CommonData each time the page is shown.
-            // Low-brightness correction is switched on each time as well.
+            // Low-brightness correction is set to match the checkbox each time as well.
             if (this.Visible)
             {
                 this.uC_DisplayViewBig.AutoChange = true;
@@ -159,7 +159,7 @@ namespace SyveTra.GigabitSystem.UI
                 this.ServerProxy = Frm_MultiBatchControl.CommonData.ServerProxy;
                 this.AllCommPortLedDisplayDic = Frm_MultiBatchControl.CommonData.AllCommPortLedDisplayDic;
 
-                this.SetHWCorrectionSwitchState(true, Common.CorrectType.LowBrightnessCorrect);
+                this.SetHWCorrectionSwitchState(checkBox_Corrected.Checked, Common.CorrectType.LowBrightnessCorrect);
             }
             else
             {
