@@ -47,12 +47,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Each entry falls back to its current text when the language table has no matching
             // key. The index order must stay in step with the combo box items.
-            _eliminateModle[0] = GetLangControlText(_hsTable, "MostEhanced", _eliminateModle[0]);
+            _eliminateModle[0] = GetLangControlText(_hsTable, "Enhanced", _eliminateModle[0]);
             _eliminateModle[1] = GetLangControlText(_hsTable, "Close", _eliminateModle[1]);
-            _eliminateModle[2] = GetLangControlText(_hsTable, "Enhanced", _eliminateModle[2]);
+            _eliminateModle[2] = GetLangControlText(_hsTable, "Default", _eliminateModle[2]);
             _eliminateModle[3] = GetLangControlText(_hsTable, "Decrease", _eliminateModle[3]);
             _eliminateModle[4] = GetLangControlText(_hsTable, "MostDecrease", _eliminateModle[4]);
-            _eliminateModle[5] = GetLangControlText(_hsTable, "Default", _eliminateModle[5]);
+            _eliminateModle[5] = GetLangControlText(_hsTable, "Module2", _eliminateModle[5]);
             _eliminateModle[6] = GetLangControlText(_hsTable, "Module4", _eliminateModle[6]);
             _eliminateModle[7] = GetLangControlText(_hsTable, "Module5", _eliminateModle[7]);
             _eliminateModle[8] = GetLangControlText(_hsTable, "Module6", _eliminateModle[8]);
@@ -162,9 +162,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Cancelling the dialog leaves the test data unchanged.
             if (ofd.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            {
+                ofd.Dispose();
                 return;
+            }
 
             string filepath = ofd.FileName;
+            ofd.Dispose();
             _extendProperty.LoadTestMode(filepath);
         }
 
