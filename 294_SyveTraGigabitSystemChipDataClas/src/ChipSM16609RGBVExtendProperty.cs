@@ -207,9 +207,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
          /// </summary>
          public bool FromSpecialGroupBytes(byte[] data)
          {
-             // Null data, or data shorter than REGLENGTH * 6 bytes, is rejected before any
+             // Null data, or data shorter than (REGLENGTH - 2) * 8 bytes, is rejected before any
              // register is changed. Registers 0 and 1 are never written by this method.
-             if (data == null || data.Length < REGLENGTH * 6)
+             if (data == null || data.Length < (REGLENGTH - 2) * 8)
              {
                  return false;
              }
@@ -503,12 +503,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public SyveTra.GigabitSystem.Common.CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Each read builds a new table, so a value assigned through the setter is never
-            // returned by the getter. The gain lookups below use the stored _currentGainStepInfo
-            // instead.
+            // Returns the stored _currentGainStepInfo, the same table the gain lookups below use.
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
