@@ -572,6 +572,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 		/// </summary>
 		private void InitLineScanGamma()
 		{
+			if (null == _scanBdProperty)
+			{
+				return;
+			}
 			ChipSM16609RGBVExtendProperty lineScanxtProp = new ChipSM16609RGBVExtendProperty();
 			ChipSM16609RGBVExtendProperty ccprori = (_scanBdProperty.ChipPropey as ChipSM16609RGBVExtendProperty);
 			if (null != ccprori)
@@ -704,6 +708,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #endregion
         private void UpdateCustomGclkFreqP()
         {
+            if (null == _scanBdProperty)
+            {
+                return;
+            }
             ChipSM16609RGBVExtendProperty gclkFreqP = _scanBdProperty.ChipPropey as ChipSM16609RGBVExtendProperty;
 
             // This is the inverse of the table rule, P2/(P1*P3). It divides by zero when P1 or P3
