@@ -164,7 +164,7 @@ namespace Nova.SILayer.InternalObject
     {
         /// <summary>
         /// Field separator for the whole packet. Any field that could contain it must be escaped,
-        /// which is done only for the port name.
+        /// which is done for the port name and the tag.
         /// </summary>
         public static char PACKAGE_SEPARATOR = ',';
         public static char DATA_SEPARATOR = '/';
@@ -181,7 +181,7 @@ namespace Nova.SILayer.InternalObject
         public static string DATA_SEPARATOR_ESCAPE = "#*#";
         protected static System.Random _serialNumRandom = new System.Random();
         /// <summary>
-        /// Shared counter for every packet instance; the lock below covers only the increment.
+        /// Shared counter for every packet instance; the lock below covers the wrap and the increment.
         /// </summary>
         private static uint SERIALNUM = 0;
         private static object Serialnum_locker = new object();
@@ -433,11 +433,11 @@ namespace Nova.SILayer.InternalObject
         {
             // Wraps the counter back to 0 once it reaches int.MaxValue, so serials stay within the
             // signed int range. The uint is never below 0, so that half of the test is always
-            // false. The check runs outside the lock.
-            if (SERIALNUM >= int.MaxValue || SERIALNUM < 0)
-                SERIALNUM = 0;
+            // false. The check runs inside the lock.
             lock (Serialnum_locker)
             {
+                if (SERIALNUM >= int.MaxValue || SERIALNUM < 0)
+                    SERIALNUM = 0;
                 // Post-increment: the first packet gets 0 and the next one gets 1.
                 _serialNum = SERIALNUM++;
             }
@@ -507,9 +507,8 @@ namespace Nova.SILayer.InternalObject
             datagram.Append(PACKAGE_SEPARATOR);
             datagram.Append(_timeout);
             datagram.Append(PACKAGE_SEPARATOR);
-            // Tag is written without escaping, so a comma inside it shifts every later field and
-            // breaks parsing.
-            datagram.Append(_tag);
+            // Commas in the tag are escaped so later fields keep their positions.
+            datagram.Append(_tag.Replace(PACKAGE_SEPARATOR.ToString(), PACKAGE_SEPARATOR_ESCAPE));
             datagram.Append(PACKAGE_SEPARATOR);
             datagram.Append(_messageResult);
             datagram.Append(PACKAGE_SEPARATOR);
@@ -544,7 +543,7 @@ namespace Nova.SILayer.InternalObject
             _reserved2 = byte.Parse(args[9]);
             _packageType = (PackageTypes)Enum.Parse(typeof(PackageTypes), args[10]);
             _timeout = int.Parse(args[11]);
-            _tag = args[12];
+            _tag = args[12].Replace(PACKAGE_SEPARATOR_ESCAPE, PACKAGE_SEPARATOR.ToString());
             _messageResult = (ProtocolMessageResults)Enum.Parse(typeof(ProtocolMessageResults), args[13]);
             _packResult = (PackageResults)Enum.Parse(typeof(PackageResults), args[14]);
             return true;
