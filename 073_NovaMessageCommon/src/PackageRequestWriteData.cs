@@ -112,7 +112,7 @@ namespace Nova.Message.Common
 
         public override string MakePackageRequest()
         {
-            StringBuilder builder = new StringBuilder(this._data[0].ToString());
+            StringBuilder builder = new StringBuilder(this._dataLength > 0 ? this._data[0].ToString() : string.Empty);
             for (int i = 1; i < this._dataLength; i++)
             {
                 builder.Append(DATA_SEPARATOR);

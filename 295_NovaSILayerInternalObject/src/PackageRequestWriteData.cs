@@ -38,8 +38,8 @@ namespace Nova.SILayer.InternalObject
             lowAddr, reserved2, timeout, tag, messageResult, bBroadcast, PackageWriteTypes.Data,
             beginRequestEvent, completeRequestEvent)
         {
-            // A zero length drops the array reference, so a zero-length packet cannot be turned
-            // into a request because MakePackageRequest reads _data[0].
+            // A zero length drops the array reference; MakePackageRequest then writes an empty
+            // data field.
             if (dataLength != 0)
             {
                 _data = data;
@@ -79,7 +79,7 @@ namespace Nova.SILayer.InternalObject
         public override string MakePackageRequest()
         {
             //写数据
-            StringBuilder datagram = new StringBuilder(_data[0].ToString());
+            StringBuilder datagram = new StringBuilder(_dataLength > 0 ? _data[0].ToString() : string.Empty);
             // Bytes are written as decimals joined by '/'. Example: {1,2,255} becomes "1/2/255".
             // Only the first _dataLength bytes are written, even if the array is longer.
             for (int i = 1; i < _dataLength; i++)
