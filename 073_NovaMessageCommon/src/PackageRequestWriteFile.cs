@@ -81,8 +81,8 @@ namespace Nova.Message.Common
             {
                 return false;
             }
-            this._fileNameWithPath = strArray[0x12];
-            this._offset = int.Parse(strArray[0x13]);
+            this._fileNameWithPath = string.Join(PACKAGE_SEPARATOR.ToString(), strArray, 0x12, strArray.Length - 0x13);
+            this._offset = int.Parse(strArray[strArray.Length - 1]);
             return true;
         }
 
@@ -97,8 +97,8 @@ namespace Nova.Message.Common
             {
                 return false;
             }
-            this._fileNameWithPath = strArray[0x11];
-            this._offset = int.Parse(strArray[0x12]);
+            this._fileNameWithPath = string.Join(PACKAGE_SEPARATOR.ToString(), strArray, 0x11, strArray.Length - 0x12);
+            this._offset = int.Parse(strArray[strArray.Length - 1]);
             if (!File.Exists(this._fileNameWithPath))
             {
                 return false;

@@ -83,7 +83,7 @@ namespace Nova.SILayer.InternalObject
             //解析包
             StringBuilder datagram = new StringBuilder(base.MakePackageRequest());
             datagram.Append(PACKAGE_SEPARATOR);
-            // The path is written unescaped, so a comma in it breaks field positions when parsing.
+            // The path is written unescaped; parsing takes the last field as the offset and rejoins the rest as the path.
             datagram.Append(_fileNameWithPath);
             datagram.Append(PACKAGE_SEPARATOR);
             datagram.Append(_offset);
@@ -105,8 +105,9 @@ namespace Nova.SILayer.InternalObject
             {
                 return false;
             }
-            _fileNameWithPath = args[PackageRequestSize + PackageRequestWriteSize];
-            _offset = int.Parse(args[PackageRequestSize + PackageRequestWriteSize + 1]);
+            int nameIndex = PackageRequestSize + PackageRequestWriteSize;
+            _fileNameWithPath = string.Join(PACKAGE_SEPARATOR.ToString(), args, nameIndex, args.Length - nameIndex - 1);
+            _offset = int.Parse(args[args.Length - 1]);
 
             // Parsing fails when the named file is absent on this side, even if every field is
             // well formed.
@@ -150,8 +151,9 @@ namespace Nova.SILayer.InternalObject
             {
                 return false;
             }
-            _fileNameWithPath = args[PackageReplySize + PackageReplyWriteSize];
-            _offset = int.Parse(args[PackageReplySize + PackageReplyWriteSize + 1]);
+            int nameIndex = PackageReplySize + PackageReplyWriteSize;
+            _fileNameWithPath = string.Join(PACKAGE_SEPARATOR.ToString(), args, nameIndex, args.Length - nameIndex - 1);
+            _offset = int.Parse(args[args.Length - 1]);
             return true;
         }
 
