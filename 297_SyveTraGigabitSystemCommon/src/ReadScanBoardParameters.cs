@@ -498,8 +498,7 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         // Two file reads start back to back. The extended chain runs red, green,
                         // blue and then stops. The standard chain runs red, green, blue and then
-                        // raises the completion event. The return skips the
-                        // _curReadParametersIndex increment at the end of this handler.
+                        // raises the completion event.
                         ReadExtendRedGarmma(e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, _IsOpen22Bit);
                         ReadScanBoardGarmma(e.Request.DesAddr, e.Request.PortAddr, e.Request.ScanBoardAddr, _IsOpen22Bit);
                         return;
@@ -796,8 +795,8 @@ namespace SyveTra.GigabitSystem.Common
             else   //请求出错时，读取另外一个单元板的方案
             {
                 // After a failed request, the next address in the list is tried.
-                // _curReadParametersIndex is advanced at the end of every pass through this
-                // handler that does not return early.
+                // _curReadParametersIndex is advanced only here, by failed requests.
+                _curReadParametersIndex++;
                 if (_curReadParametersIndex < _readParamtersList.Count)
                 {
                     if (null != BeginReadScanBoardParamtersEvent)
@@ -823,9 +822,6 @@ namespace SyveTra.GigabitSystem.Common
                     }
                 }
             }
-            // Successful steps also advance the index, except those that return early after
-            // starting gamma reads.
-            _curReadParametersIndex++;
         }
 
         /// <summary>
@@ -1282,10 +1278,14 @@ namespace SyveTra.GigabitSystem.Common
                             _oneScanBoardAddrTemp.SenderAddr = _senderRedundancyInfo[j].SlaveSenderIndex;
                             _oneScanBoardAddrTemp.PortAddr = _senderRedundancyInfo[j].SlavePortIndex;
                             _oneScanBoardAddrTemp.ScanBoardAddr = _readParamtersList[i].ScanBoardAddr;
-                            // Unlike GetScanBoardAddrListForRead, slave entries are added here
-                            // without a duplicate check, and the list is neither padded nor capped
+                            // As in GetScanBoardAddrListForRead, slave entries are added only when
+                            // not already listed, and the list is neither padded nor capped
                             // beyond the first loop.
-                            _readParamtersList.Add(_oneScanBoardAddrTemp);
+                            if (!_readParamtersList.Exists(a => a.CommPort == _oneScanBoardAddrTemp.CommPort && a.PortAddr == _oneScanBoardAddrTemp.PortAddr &&
+                                                    a.ScanBoardAddr == _oneScanBoardAddrTemp.ScanBoardAddr && a.SenderAddr == _oneScanBoardAddrTemp.SenderAddr))
+                            {
+                                _readParamtersList.Add(_oneScanBoardAddrTemp);
+                            }
                             break;
                         }
                     }
