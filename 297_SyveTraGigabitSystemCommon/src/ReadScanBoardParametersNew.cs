@@ -50,8 +50,7 @@ namespace SyveTra.GigabitSystem.Common
         private ILEDDisplayInfo _screenInfo = null;
         private List<SenderRedundancyInfo> _senderRedundancyInfo = null;
         /// <summary>
-        /// Points into _readParamtersList. Every callback moves it on by one, whether the reply
-        /// succeeded or failed.
+        /// Points into _readParamtersList. Each failed reply moves it on by one, to the next route.
         /// </summary>
         private int _curReadParametersIndex = 0;
 
@@ -420,9 +419,8 @@ namespace SyveTra.GigabitSystem.Common
                 else if (e.Request.Tag == "DispalyAdjustment#ReadOnePackageSBParameters")
                 {
                     byte[] buff = null;
-                    // When the block fails to parse, a completion is raised, but the code below
-                    // still goes on to the next request. Subscribers may therefore see more than
-                    // one completion.
+                    // When the block fails to parse, a failed completion is raised and the chain
+                    // stops there.
                     if (TGProtocolParser.ParseOnePackageSBParameters((PackageRequestReadData)e.Request, out buff))
                     {
                         _scanBDprop.FromArray(buff);
@@ -435,8 +433,9 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         if (null != CompleteScanBoardParamtersEvent)
                         {
-                            CompleteScanBoardParamtersEvent(this, new ReadScanBoardParametersCompleteArgsNew(true, _requestData, _scanBDprop));
+                            CompleteScanBoardParamtersEvent(this, new ReadScanBoardParametersCompleteArgsNew(false, _requestData, _scanBDprop));
                         }
+                        return;
                     }
                     // A chip with a special register group needs one extra read before gamma.
                     if ((_scanBDprop.ChipPropey != null)&&(_scanBDprop.ChipPropey is ISpecialGroupRegistor))
@@ -574,8 +573,9 @@ namespace SyveTra.GigabitSystem.Common
                     {
                         if (null != CompleteScanBoardParamtersEvent)
                         {
-                            CompleteScanBoardParamtersEvent(this, new ReadScanBoardParametersCompleteArgsNew(true, _requestData, _scanBDprop));
+                            CompleteScanBoardParamtersEvent(this, new ReadScanBoardParametersCompleteArgsNew(false, _requestData, _scanBDprop));
                         }
+                        return;
                     }
                     if ((_scanBDprop.ChipPropey != null) && (_scanBDprop.ChipPropey is ISpecialGroupRegistor))
                     {
@@ -615,6 +615,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else//读取数据出错
             {
+                _curReadParametersIndex++;
                 if (_curReadParametersIndex < _readParamtersList.Count)
                 {
                     if (null != BeginReadScanBoardParamtersEvent)
@@ -637,7 +638,6 @@ namespace SyveTra.GigabitSystem.Common
                 }
             }
 
-            _curReadParametersIndex++;
         }
 
         /// <summary>
