@@ -464,17 +464,17 @@ namespace Nova.Control.ScreenViewLib
                             }
                         }
                     }
+                    // With multi-select off, the stored and reported selection shrinks to
+                    // its start cell.
+                    if (!_isMultipleSelect)
+                    {
+                        stopCI = startCI;
+                        stopRI = startRI;
+                    }
                     if (SelectedRegionChanged != null)
                     {
                         if (oldstartCI != startCI || oldstartRI != startRI || oldstopCI != stopCI || oldstopRI != stopRI)
                         {
-                            // With multi-select off, the stored and reported selection shrinks to
-                            // its start cell.
-                            if (!_isMultipleSelect)
-                            {
-                                stopCI = startCI;
-                                stopRI = startRI;
-                            }
                             RegionInfo r = new RegionInfo(startCI, stopCI, startRI, stopRI);
                             SelectedRegionChanged(this, r);
                         }
@@ -538,9 +538,9 @@ namespace Nova.Control.ScreenViewLib
             _mStartRI = -1;
             _mStopCI = -1;
             _mStopRI = -1;
-            // Clears the selection only when released at the recorded press point with pos Other.
+            // Clears the selection only when released at the recorded press point with pos on an edge.
             // -1000 keeps that point from matching again.
-            if (_clickPoint.X == e.X && _clickPoint.Y == e.Y && pos == MousePos.Other)
+            if (_clickPoint.X == e.X && _clickPoint.Y == e.Y && pos != MousePos.Other)
             {
                 startCI = -1;
                 stopCI = -1;
@@ -626,6 +626,7 @@ namespace Nova.Control.ScreenViewLib
                 {
                     g.DrawLine(modulegoup_pen, 0.0f, modulegoup_height * i + modulegoup_tLast, bufwidth, modulegoup_height * i + modulegoup_tLast);
                 }
+                modulegoup_pen.Dispose();
             }
             #endregion
         }
@@ -853,7 +854,7 @@ namespace Nova.Control.ScreenViewLib
         /// </summary>
         public bool SetSelectedRegion()
         {
-            if (_columns < 0 || _rows < 0)
+            if (_columns <= 0 || _rows <= 0)
             {
                 return false;
             }
