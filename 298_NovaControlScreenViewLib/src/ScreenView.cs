@@ -576,15 +576,15 @@ namespace Nova.Control.ScreenViewLib
                         }
 
                     }
-                    if (SelectedRegionChanged != null)
+                    if (_startcol != startCI || _startrow != startRI || _stopcol != stopCI || _stoprow != stopRI)
                     {
-                        if (_startcol != startCI || _startrow != startRI || _stopcol != stopCI || _stoprow != stopRI)
+                        if (!_isMultipleSelect)
                         {
-                            if (!_isMultipleSelect)
-                            {
-                                stopCI = startCI;
-                                stopRI = startRI;
-                            }
+                            stopCI = startCI;
+                            stopRI = startRI;
+                        }
+                        if (SelectedRegionChanged != null)
+                        {
                             RegionInfo e1 = new RegionInfo(startCI, stopCI, startRI, stopRI);
                             SelectedRegionChanged(this, e1);
                         }
@@ -635,6 +635,8 @@ namespace Nova.Control.ScreenViewLib
                     _startRowIndex = _row;
                     _stopColumnIndex = -1;
                     _stopRowIndex = -1;
+                    this._clickPoint.X = -1000;
+                    this._clickPoint.Y = -1000;
 
                 }
                 else
@@ -738,10 +740,7 @@ namespace Nova.Control.ScreenViewLib
             {
                 vScrollBar.Value = newValue;
             }
-            else
-            {
-                vpos = newValue;
-            }
+            vpos = newValue;
         }
 
         private void SetHorizontalScrollPosition(int newValue)
@@ -757,10 +756,7 @@ namespace Nova.Control.ScreenViewLib
             {
                 hScrollBar.Value = newValue;
             }
-            else
-            {
-                hpos = newValue;
-            }
+            hpos = newValue;
         }
 
         /// <summary>
@@ -933,6 +929,7 @@ namespace Nova.Control.ScreenViewLib
                     //绘制横向线
                     g.DrawLine(_moduleGroupPen, 0, _moduleGroupHeight * i + vmove2, bufwidth, _moduleGroupHeight * i + vmove2);
                 }
+                _moduleGroupPen.Dispose();
             }
         }
 
@@ -1119,6 +1116,8 @@ namespace Nova.Control.ScreenViewLib
             hScrollBar.LargeChange = 1;
             hScrollBar.Value = 0;
             hScrollBar.Minimum = 0;
+            vpos = 0;
+            hpos = 0;
 
             _isDraw = false;
             this.Refresh();
@@ -1164,7 +1163,7 @@ namespace Nova.Control.ScreenViewLib
         /// <returns></returns>
         public bool SetSelectedRegion()
         {
-            if (_columns < 0 || _rows < 0)
+            if (_columns <= 0 || _rows <= 0)
             {
                 return false;
             }
