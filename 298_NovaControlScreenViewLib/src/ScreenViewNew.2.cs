@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 #if DEBUG
 using System.Diagnostics;
@@ -659,7 +660,7 @@ namespace Nova.Control.ScreenViewLib
                                                 }
                                                 else
                                                 {
-                                                    hScrollBar.Value = hScrollBar.Maximum - panel_drawzone.Width - 1;
+                                                    hScrollBar.Value = Math.Max(0, hScrollBar.Maximum - panel_drawzone.Width - 1);
                                                     ScrollEventArgs e1 = new ScrollEventArgs(ScrollEventType.LargeIncrement, hScrollBar.Value);
                                                     hScrollBar_Scroll(hScrollBar, e1);
                                                 }
@@ -746,7 +747,7 @@ namespace Nova.Control.ScreenViewLib
                                                 }
                                                 else
                                                 {
-                                                    vScrollBar.Value = vScrollBar.Maximum - this.panel_drawzone.Height - 1;
+                                                    vScrollBar.Value = Math.Max(0, vScrollBar.Maximum - this.panel_drawzone.Height - 1);
                                                     ScrollEventArgs e1 = new ScrollEventArgs(ScrollEventType.LargeIncrement, vScrollBar.Value);
                                                     vScrollBar_Scroll(vScrollBar, e1);
                                                 }
@@ -804,7 +805,6 @@ namespace Nova.Control.ScreenViewLib
                                     #endregion
                                 }
 
-                                if (SelectedRegionChanged != null)
                                 {
                                     if (startCI != this.startCI || startRI != this.startRI || stopCI != this.stopCI || stopRI != this.stopRI)
                                     {
@@ -818,8 +818,8 @@ namespace Nova.Control.ScreenViewLib
                                         if ((e.Y < 50 || (this.panel_drawzone.Height - e.Y) < 50
                                             || e.X < 50 || (this.panel_drawzone.Width - e.X) < 50) && !_isReDrawRect)
                                         {
-                                            move = this.stopCI - stopCI;
-                                            int move1 = this.stopRI - stopRI;
+                                            move = this.stopRI - stopRI;
+                                            int move1 = this.stopCI - stopCI;
                                             if (move1 >= 0)
                                             {
                                                 if (hScrollBar.Value + (move1 * ModuleWidth) > hScrollBar.Maximum)
@@ -880,7 +880,10 @@ namespace Nova.Control.ScreenViewLib
 
                                         }
                                         info = new RegionInfo(this.startCI, this.stopCI, this.startRI, this.stopRI);
-                                        this.SelectedRegionChanged(this, info);
+                                        if (this.SelectedRegionChanged != null)
+                                        {
+                                            this.SelectedRegionChanged(this, info);
+                                        }
                                     }
                                 }
                                 this.panel_drawzone.Refresh();
@@ -1170,6 +1173,7 @@ namespace Nova.Control.ScreenViewLib
                     g.DrawLine(_mpen, 0, _mheight * w + _mnum, bufwidth, _mheight * w + _mnum);
 
                 }
+                _mpen.Dispose();
             }
             #endregion
 
@@ -1393,19 +1397,19 @@ namespace Nova.Control.ScreenViewLib
             switch (value)
             {
                 case "0.005":
-                    range = float.Parse(value);
+                    range = float.Parse(value, CultureInfo.InvariantCulture);
                     break;
                 case "0.01":
-                    range = float.Parse(value);
+                    range = float.Parse(value, CultureInfo.InvariantCulture);
                     break;
                 case "0.02":
-                    range = float.Parse(value);
+                    range = float.Parse(value, CultureInfo.InvariantCulture);
                     break;
                 case "1/63":
-                    range = float.Parse("0.016");
+                    range = float.Parse("0.016", CultureInfo.InvariantCulture);
                     break;
                 case "1/225":
-                    range = float.Parse("0.004");
+                    range = float.Parse("0.004", CultureInfo.InvariantCulture);
                     break;
                 case "1%":
                     range = 0.01F;
@@ -1614,7 +1618,7 @@ namespace Nova.Control.ScreenViewLib
         /// <returns>true成功</returns>
         public bool SetSelectedRegion()
         {
-            if (this._columns < 0 || this._rows < 0)
+            if (this._columns <= 0 || this._rows <= 0)
             {
                 return false;
             }
@@ -1716,10 +1720,10 @@ namespace Nova.Control.ScreenViewLib
         {
             x = x > 1 ? 1 : x;
             y = y > 1 ? 1 : y;
-            hScrollBar.Value = (int)((hScrollBar.Maximum - panel_drawzone.Width - 1) * x);
+            hScrollBar.Value = Math.Max(0, (int)((hScrollBar.Maximum - panel_drawzone.Width - 1) * x));
             ScrollEventArgs e = new ScrollEventArgs(ScrollEventType.LargeIncrement, hScrollBar.Value);
             this.hScrollBar_Scroll(null, e);
-            vScrollBar.Value = (int)((vScrollBar.Maximum - panel_drawzone.Height - 1) * y);
+            vScrollBar.Value = Math.Max(0, (int)((vScrollBar.Maximum - panel_drawzone.Height - 1) * y));
             ScrollEventArgs e1 = new ScrollEventArgs(ScrollEventType.LargeIncrement, vScrollBar.Value);
             this.vScrollBar_Scroll(null, e1);
             this.panel_drawzone.Refresh();
@@ -1798,6 +1802,11 @@ namespace Nova.Control.ScreenViewLib
                     startRI = 0;
                     stopRI = this._rows - 1;
                 }
+            }
+            if ((((MouseEventArgs)e).X <= _width || ((MouseEventArgs)e).Y <= _height) && ((MouseEventArgs)e).Button == MouseButtons.Left && this.SelectedRegionChanged != null)
+            {
+                RegionInfo info = new RegionInfo(this.startCI, this.stopCI, this.startRI, this.stopRI);
+                this.SelectedRegionChanged(this, info);
             }
         }
         /// <summary>
