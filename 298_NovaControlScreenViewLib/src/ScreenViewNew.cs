@@ -484,7 +484,7 @@ namespace Nova.Control.ScreenViewLib
                                     }
                                     else
                                     {
-                                        this.hScrollBar.Value = this.hScrollBar.Maximum - this.panel_drawzone.Width - 1;
+                                        this.hScrollBar.Value = Math.Max(0, this.hScrollBar.Maximum - this.panel_drawzone.Width - 1);
                                         ScrollEventArgs se = new ScrollEventArgs(ScrollEventType.LargeIncrement, this.hScrollBar.Value);
                                         this.hScrollBar_Scroll(this.hScrollBar, se);
 
@@ -573,7 +573,7 @@ namespace Nova.Control.ScreenViewLib
                                     else
                                     {
                                         //会发生滚动条值比实际范围小的情况出现
-                                        this.vScrollBar.Value = this.vScrollBar.Maximum - this.panel_drawzone.Height - 1;
+                                        this.vScrollBar.Value = Math.Max(0, this.vScrollBar.Maximum - this.panel_drawzone.Height - 1);
                                         ScrollEventArgs se = new ScrollEventArgs(ScrollEventType.LargeIncrement, this.vScrollBar.Value);
                                         this.vScrollBar_Scroll(this.vScrollBar, se);
                                     }
@@ -640,9 +640,6 @@ namespace Nova.Control.ScreenViewLib
                         default:
                             break;
                     }
-                    // The single-select collapse and edge scrolling below run only when
-                    // SelectedRegionChanged has a handler.
-                    if (this.SelectedRegionChanged != null)
                     {
                         if (oldStartCI != this.startCI || oldStartRI != this.startRI || oldStopCI != this.stopCI || oldStopRI != this.stopRI)
                         {
@@ -729,7 +726,10 @@ namespace Nova.Control.ScreenViewLib
                             RegionInfo selectedInfo = new RegionInfo(this.startCI, this.stopCI, this.startRI, this.stopRI);
                        
 
-                            this.SelectedRegionChanged(this, selectedInfo); //触发区域选择改变的动作
+                            if (this.SelectedRegionChanged != null)
+                            {
+                                this.SelectedRegionChanged(this, selectedInfo); //触发区域选择改变的动作
+                            }
                         }
 
                     }
@@ -1055,6 +1055,7 @@ namespace Nova.Control.ScreenViewLib
                 {
                     g.DrawLine(g1Pen, 0, groupHeight * i1 + g1RowOffset, bufwidth, groupHeight * i1 + g1RowOffset);
                 }
+                g1Pen.Dispose();
             }
 
         }
@@ -1712,13 +1713,12 @@ namespace Nova.Control.ScreenViewLib
         /// <returns>成功与否</returns>
         public bool SetSelectedRegion()
         {
-            if (this._columns < 0 || this._rows < 0)
+            if (this._columns <= 0 || this._rows <= 0)
             {
                 return false;
             }
 
-            // Select-all covers grid index 0 through the last index, including the header. After
-            // Clear, _columns is 0, so the stop indexes become -1 and IsSelected reports false.
+            // Select-all covers grid index 0 through the last index, including the header.
             this.startCI = 0;
             this.startRI = 0;
             this.stopRI = this._rows - 1;
@@ -1828,14 +1828,14 @@ namespace Nova.Control.ScreenViewLib
 
          
             //水平滚动块
-            this.hScrollBar.Value = (int)((this.hScrollBar.Maximum - this.panel_drawzone.Width - 1) * x);
+            this.hScrollBar.Value = Math.Max(0, (int)((this.hScrollBar.Maximum - this.panel_drawzone.Width - 1) * x));
             ScrollEventArgs se = new ScrollEventArgs(ScrollEventType.LargeIncrement, this.hScrollBar.Value);
 
             // A null sender stops each bar handler from repainting; the single Refresh below
             // repaints once.
             this.hScrollBar_Scroll(null, se);
             //垂直滚动块
-            this.vScrollBar.Value = (int)((this.vScrollBar.Maximum - this.panel_drawzone.Height - 1) * y);
+            this.vScrollBar.Value = Math.Max(0, (int)((this.vScrollBar.Maximum - this.panel_drawzone.Height - 1) * y));
             ScrollEventArgs se1 = new ScrollEventArgs(ScrollEventType.LargeIncrement, this.vScrollBar.Value);
 
             this.vScrollBar_Scroll(null, se1);
@@ -1924,6 +1924,11 @@ namespace Nova.Control.ScreenViewLib
                     this.startRI = 0;
                     this.stopRI = this._rows - 1;
                 }
+            }
+            if ((((MouseEventArgs)e).X <= this._width || ((MouseEventArgs)e).Y <= this._height) && ((MouseEventArgs)e).Button == MouseButtons.Left && this.SelectedRegionChanged != null)
+            {
+                RegionInfo selectedInfo = new RegionInfo(this.startCI, this.stopCI, this.startRI, this.stopRI);
+                this.SelectedRegionChanged(this, selectedInfo);
             }
         }
 

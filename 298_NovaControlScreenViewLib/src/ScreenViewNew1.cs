@@ -785,6 +785,7 @@ namespace Nova.Control.ScreenViewLib
                 {
                     g.DrawLine(moudgeGrouPen, 0, offsetHeight * i + vexcOffset, bufwidth, offsetHeight * i + vexcOffset);
                 }
+                moudgeGrouPen.Dispose();
             }
         }
 
@@ -929,12 +930,12 @@ namespace Nova.Control.ScreenViewLib
             // width 252 and x 0.5 give Value 73.
             x = (x > 1) ? 1 : x;
             y = (y > 1) ? 1 : y;
-            this.hScrollBar.Value = (int)((this.hScrollBar.Maximum - this.panel_drawzone.Width - 1) * x);
+            this.hScrollBar.Value = Math.Max(0, (int)((this.hScrollBar.Maximum - this.panel_drawzone.Width - 1) * x));
             ScrollEventArgs e = new ScrollEventArgs(ScrollEventType.LargeIncrement, hScrollBar.Value);
             // A null sender stops the handlers repainting, so the view is refreshed once at the
             // end.
             this.hScrollBar_Scroll(null, e);
-            this.vScrollBar.Value = (int)((this.vScrollBar.Maximum - this.panel_drawzone.Height - 1) * y);
+            this.vScrollBar.Value = Math.Max(0, (int)((this.vScrollBar.Maximum - this.panel_drawzone.Height - 1) * y));
             ScrollEventArgs e1 = new ScrollEventArgs(ScrollEventType.LargeIncrement, vScrollBar.Value);
             this.vScrollBar_Scroll(null, e1);
             this.panel_drawzone.Refresh();
