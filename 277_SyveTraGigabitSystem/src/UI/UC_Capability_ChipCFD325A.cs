@@ -183,6 +183,7 @@ namespace SyveTra.GigabitSystem.UI
                 {
                     this.checkBox_GclkMutiplier.Checked = true;
                     this.checkBox_GclkMutiplier.Enabled = false;
+                    this.comboBox_gclkFreq.Enabled = false;
                     // In mixed mode the gray clock follows the data clock: GCLK rate and duty are
                     // copied from DclkUnitCycle and DclkHigh, and the multiplier box is forced on
                     // and locked.
@@ -236,9 +237,12 @@ namespace SyveTra.GigabitSystem.UI
                 }
             }
 
-            // This runs even when the property or sender is unset. It casts ChipPropey and
-            // dereferences _scanBdProperty directly.
-            this.SaveDataToReg();
+            // This runs whenever the property is set, even when the sender is unset. It casts
+            // ChipPropey and dereferences _scanBdProperty directly.
+            if (this._scanBdProperty != null)
+            {
+                this.SaveDataToReg();
+            }
         }
 
         private void SaveDataToReg()
