@@ -355,7 +355,8 @@ namespace SyveTra.GigabitSystem.UI.View
 
                 if (tempInfo == null ||  tempInfo.Count <=0)
                 {
-                    // An empty match returns before the completion event is raised.
+                    // An empty match raises the completion event and returns.
+                    BeginNotifyAddGridComplate();
                     return;
                 }
 
@@ -487,7 +488,7 @@ namespace SyveTra.GigabitSystem.UI.View
                 }
                 screenGridObj = new ScreenGridBindObj();
                 screenGridObj.ScreenIsValid = true;
-                _tempScanBoardInfo = _standardScreenInfo[screenID];
+                _tempScanBoardInfo = scanBoardInfo;
 
                 // 格子的Key，增加对端口号的区分
                 key = commPort + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE + scanBoardInfo.SenderIndex
