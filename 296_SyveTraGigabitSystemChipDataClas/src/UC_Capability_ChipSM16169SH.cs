@@ -233,18 +233,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             label_minDclk.Text = "> " + tValue.ToString("f1") + " MHz";
             //GCLK数量，扫描类型，每扫描场允许的刷新次数，面场频相乘除以100万(最小）
             bool value = true;
+            // Parses the visible text; an empty text from an unmatched or cleared box counts as
+            // not valid.
+            float shiftClock;
+            bool shiftClockParsed = float.TryParse(comboBox_ShiftClock.Text, out shiftClock);
             if (sm16169Prop.TakePhotosOptimization)
             {
-                // Parses the visible text, so an empty text from an unmatched or cleared box
-                // throws FormatException here; nothing in this method catches it.
-                value = (Convert.ToSingle(comboBox_ShiftClock.Text) > tValue);
+                value = shiftClockParsed && (shiftClock > tValue);
             }
             else
             {
                 // Two conditions must both hold: the total GCLK units per scan must exceed the
                 // GCLKs per refresh, and the chosen data clock must be above the minimum.
                 value = ((_scanBdProperty.TotalGclkUnitNumPerScan > _scanBdProperty.GclkNumPerScan)&&
-                         (Convert.ToSingle(comboBox_ShiftClock.Text) > tValue));
+                         shiftClockParsed && (shiftClock > tValue));
                 //参与计算的GCLK数量大于每刷新一次的GCLK数量且数据时钟大于最小值
             }
          
