@@ -73,6 +73,39 @@ namespace Tests.SyveTraGigabitSystemUI276
             }
         }
 
+        [Fact]
+        public void AReadOfTheSendersHdmiSettingsStoresTheValuesJustRead()
+        {
+            var presenter = new UC_SendCard_Presenter(null, null, new Control());
+            var card = new SenderProperty() { AudioControl = AudioControlMode.HDMI, DviSelect = DviSelectMode.DVI, HDEnable = HDEnableMode.Bit12, VedioSelect = VedioSelectMode.Frequency };
+            presenter.SenderProp = card;
+            var read = new SyveTra.GigabitSystem.HWConfigAccessor.HDMIConfigCallBackInfo(SyveTra.GigabitSystem.HWConfigAccessor.ReadConfigRes.Succeed)
+            {
+                AudioControl = AudioControlMode.External,
+                DviSelected = DviSelectMode.HDMI,
+                HDEnableType = HDEnableMode.Bit8,
+                VedioSelect = VedioSelectMode._24Bit
+            };
+
+            presenter.CompleteReadHDMI(read, null);
+
+            Assert.Equal(AudioControlMode.External, card.AudioControl);
+            Assert.Equal(DviSelectMode.HDMI, card.DviSelect);
+            Assert.Equal(HDEnableMode.Bit8, card.HDEnable);
+            Assert.Equal(VedioSelectMode._24Bit, card.VedioSelect);
+        }
+
+        [Fact]
+        public void AnNS710SenderIsHeldAtTheFrequencyVideoMode()
+        {
+            var presenter = new UC_SendCard_Presenter(null, null, new Control());
+            presenter.SenderProp = new SenderProperty() { ModalID = (int)NSCardType.NS710, VedioSelect = VedioSelectMode.Frequency };
+
+            presenter.VedioSelect = VedioSelectMode._24Bit;
+
+            Assert.Equal(VedioSelectMode.Frequency, presenter.VedioSelect);
+        }
+
         private static void SetLowDelay(byte value)
         {
             byte[] flash = File.Exists(LowDelayFlash) ? File.ReadAllBytes(LowDelayFlash) : new byte[0];

@@ -336,5 +336,48 @@ namespace Tests.SyveTraGigabitSystemUI276
                 Assert.Equal(0x1234, page.ExtendPropty.VRedRegValueConfigFirst);
             }
         }
+
+        /// <summary>
+        /// MBI5051B's extend page: its dead-pixel button pressed before a proxy or a port is set is no crash, and
+        /// the button, which no reply will re-enable, is usable again.
+        /// </summary>
+        [Fact]
+        public void MBI5051BDeadPixelButtonWithoutProxyOrPort_IsNoCrashAndStaysUsable()
+        {
+            using (var page = new UC_MBI5051BExtend())
+            {
+                var card = new ScanBoardProperty();
+                card.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5051B;
+                card.ChipPropey = new Chip5051BRGBVExtendPropey();
+                page.ScanBdProp = card;
+                page.GetType().GetMethod("crystalButton_SetConfig_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+                Assert.True(Field<Control>(page, "crystalButton_SetConfig").Enabled);
+            }
+        }
+
+        /// <summary>
+        /// RT5924's extend page: a colour whose precharge box was unticked stays off when the precharge time is
+        /// changed afterwards.
+        /// </summary>
+        [Fact]
+        public void RT5924PrechargeTimeChanged_KeepsAnUntickedColourOff()
+        {
+            using (var page = new UC_RT5924Extend())
+            {
+                var card = new ScanBoardProperty();
+                var chip = new ChipRT5924ExtendProperty();
+                card.ChipPropey = chip;
+                page.ScanBdProp = card;
+                Field<CheckBox>(page, "checkBox_GreenStar").Checked = true;
+                Field<CheckBox>(page, "checkBox_RedStar").Checked = true;
+                Field<CheckBox>(page, "checkBox_RedStar").Checked = false;
+                var time = Field<NumericUpDown>(page, "numericUpDown_time");
+                time.Value = time.Value == 2 ? 3 : 2;
+                Assert.False(chip.RPrechargeFun);
+                Assert.False(chip.VRPrechargeFun);
+                Assert.True(chip.GPrechargeFun);
+                Assert.False(chip.BPrechargeFun);
+            }
+        }
     }
 }

@@ -182,6 +182,45 @@ namespace Tests.SyveTraGigabitSystemUI276
             }
         }
 
+        [Fact]
+        public void TheEmptyComplexPageTakesOverTheStandardScreensCardsUnderTheirOwnNumbers()
+        {
+            CreateFlashFiles();
+            using (FormMain main = new FormMain())
+            using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
+                var demo = EnterDemo(main);
+                AnswerNo(boxes);
+                try
+                {
+                    Form_LEDScreenConfig config = OpenScreenConfig(main);
+                    UC_LEDScreen_Multiply multiply = ShowOneScreenOfTwoCards(config);
+                    UC_LEDScreen ledScreen = (UC_LEDScreen)typeof(UC_LEDScreen_Multiply).GetMethod("TryGetLedScreen", Flags).Invoke(multiply, new object[] { 0 });
+
+                    // 复杂屏 chosen: the complex page, still empty, takes the grid's 1-1-1 and 1-1-2, stored as 0-0-0 and 0-0-1.
+                    foreach (Control radio in Field<Panel>(ledScreen, "panel_Type").Controls)
+                    {
+                        if (radio is RadioButton && Equals(radio.Tag, LEDDisplyType.ComplexType))
+                        {
+                            ((RadioButton)radio).Checked = true;
+                        }
+                    }
+                    UC_LEDScreen_Complex complex = (UC_LEDScreen_Complex)ledScreen.UcLedScreenDic.Value[LEDDisplyType.ComplexType];
+                    Assert.True(complex.UpdateValueToLedInfo());
+                    ILEDDisplayInfo taken = complex.LEDDisplayInf;
+                    Assert.Equal(2, taken.ScannerCount);
+                    Assert.Equal(new int[] { 0, 0, 0, 0, 0, 1 }, new int[] { taken[0].SenderIndex, taken[0].PortIndex, taken[0].ConnectIndex, taken[1].SenderIndex, taken[1].PortIndex, taken[1].ConnectIndex });
+                    config.Close();
+                }
+                finally
+                {
+                    boxes.Stop();
+                    demo.Terminate();
+                }
+            }
+        }
+
         /// <summary>The screen page shows one screen of 2 x 1 cards on port 1, numbered 1-1-1 and 1-1-2 in the grid.</summary>
         private static UC_LEDScreen_Multiply ShowOneScreenOfTwoCards(Form_LEDScreenConfig config)
         {

@@ -1,12 +1,23 @@
 using System.Linq;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.UI;
 using Xunit;
 
 namespace Tests.ChipCFD325A
 {
+    [Collection("WinForms")]
     public class ChipCFD325ATests
     {
+        [Fact]
+        public void CapabilityPageTakesTheSenderBeforeTheBoard()
+        {
+            using (var page = new UC_Capability_ChipCFD325A())
+            {
+                page.SenderProperty = new SenderProperty();
+            }
+        }
+
         [Fact]
         public void ConfigGivesTheBoardTheChipsDriverFunction()
         {

@@ -1,4 +1,5 @@
 using SyveTra.GigabitSystem.ChipDataClass;
+using SyveTra.GigabitSystem.Common;
 using Xunit;
 
 namespace Tests.ChipTBS5266B
@@ -33,6 +34,25 @@ namespace Tests.ChipTBS5266B
 
             Assert.Equal(new byte[] { 240, 120, 80, 60, 48 }, new[] { table[0], table[1], table[2], table[3], table[4] });
             Assert.Equal(16, table[14]);
+        }
+
+        [Fact]
+        public void CardArrayReadsBackTheMinimumPamItWrote()
+        {
+            var chip = new ChipTBS5266BRGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.MGEnable = true;
+            chip.MinPAM = 5;
+            var data = new byte[512];
+
+            Assert.True(chip.ToArray(new ScanBoardProperty(), ref data));
+            // (5 << 3) + 4 at byte 114.
+            Assert.Equal(44, data[114]);
+
+            var read = new ChipTBS5266BRGBVExtendProperty();
+            var scan = new ScanBoardProperty();
+            Assert.True(read.FromArray(data, ref scan));
+            Assert.Equal(5, read.MinPAM);
         }
     }
 }

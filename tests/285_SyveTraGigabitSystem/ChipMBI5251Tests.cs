@@ -28,6 +28,20 @@ namespace Tests.ChipMBI5251
         }
 
         [Fact]
+        public void GclkRateAndSubFieldsReachTheFourthChannelInTheSecondGroup()
+        {
+            var chip = new ChipMBI5251RGBVExtendProperty();
+            // The registers start at 0x600, both flags on; turning them off clears bits 9 and 10,
+            // which sit in each channel's high byte.
+            chip.EnGCLKMutiRate = false;
+            chip.SubFeild = 1;
+
+            byte[] bytes = chip.GetSecondGroupBytes();
+            Assert.Equal(0x00, bytes[1]);
+            Assert.Equal(0x00, bytes[7]);
+        }
+
+        [Fact]
         public void TopDownCascadeCountsGroupsByRowsAndShiftsByColumns()
         {
             var scan = new ScanBoardProperty { ModuleRows = 3, ModuleCols = 2, ModCascadeType = ModuleCascadeDiretion.UpDown };

@@ -131,6 +131,36 @@ namespace Tests.MultiBatch
         }
 
         [Fact]
+        public void RGBAdjust_BalanceNumberBox_ThatWouldOverflowWhite_SnapsBackWithItsBar()
+        {
+            Nova.Correct.Algorithm.Common.Coefficient coef = Unchanged();
+            coef.GreenR = 2000;
+            using (UC_RGBAdjust page = RgbPage(HSAdjustType.Balance, coef))
+            {
+                NumericUpDown redR = Field<NumericUpDown>(page, "numericUpDown_RGBRR");
+                redR.Value = 2100; // white's red drive would be 4100
+                Assert.Equal(2048, Field<HScrollBar>(page, "hScrollBar_RR").Value);
+                Assert.Equal(2048m, redR.Value);
+            }
+        }
+
+        [Fact]
+        public void BatchList_AddAfterInitialize_TakesTheNextFreeNumber_AndCountsIt()
+        {
+            using (UC_BatchUserControl list = new UC_BatchUserControl())
+            {
+                Dictionary<int, string> batches = new Dictionary<int, string> { { 1, "Lot1" }, { 2, "Lot2" }, { 3, "Lot3" } };
+                list.ItemsInitialize(batches, new Dictionary<int, string>(), 1, 2, false);
+                int added = 0;
+                list.BatchAddEvent += number => added = number;
+                list.AddItems();
+                Assert.Equal(4, added);
+                Assert.Equal(4, list.BatchCount);
+                Assert.Equal(4, list.ListView_Batchs.Items.Count);
+            }
+        }
+
+        [Fact]
         public void HSIAdjust_VisualHueBar_TurnsRedTowardGreen()
         {
             using (UC_HSIAdjust page = new UC_HSIAdjust())

@@ -95,5 +95,25 @@ namespace Tests.SILayerInternalObject
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void WriteFileRequest_KeepsACommaInThePath()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "pkgfile_" + Guid.NewGuid().ToString("N") + ",copy.bin");
+            File.WriteAllBytes(file, new byte[300]);
+            try
+            {
+                string datagram = new PackageRequestWriteFile("COM1", 1, 2, 3, 4, 5, 0, 0, 0, 3000, "t", false, file, 44, null, null).MakePackageRequest();
+                var got = new PackageRequestWriteFile();
+                Assert.True(got.UnPackageRequest(datagram));
+                Assert.Equal(file, got.FileNameWithPath);
+                Assert.Equal(44, got.Offset);
+                Assert.Equal(300, got.GetPackageDataLength());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
