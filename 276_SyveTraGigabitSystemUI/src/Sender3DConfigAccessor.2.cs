@@ -371,8 +371,6 @@ namespace SyveTra.GigabitSystem.UI
                     try
                     {
                         streamWriter = File.Create(directoryName + fileName);
-                        // A file written under the fallback name below is returned as well.
-                        fileList.Add(directoryName.Replace("/", "\\") + fileName);
                     }
                     catch
                     {
@@ -381,8 +379,9 @@ namespace SyveTra.GigabitSystem.UI
                         // three characters makes Substring throw.
                         fileName = fileNamestr + "."+fileName.Substring(fileName.Length-3,3);
                         streamWriter = File.Create(directoryName + fileName);
-                        fileList.Add(directoryName.Replace("/", "\\") + fileName);
                     }
+                    // The name actually written is returned, the fallback name included.
+                    fileList.Add(directoryName.Replace("/", "\\") + fileName);
                     try
                     {
                     // Copies the current entry in 2048-byte chunks until Read returns 0 at the end

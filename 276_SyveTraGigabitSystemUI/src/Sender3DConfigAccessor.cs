@@ -332,9 +332,6 @@ namespace SyveTra.GigabitSystem.UI
                             try
                             {
                                 outStream = File.Create(saveDirectory + fileName); 
-                                // Paths are listed with backslashes. A file written under the
-                                // fallback name below is added to this list as well.
-                                files.Add(saveDirectory.Replace(@"/", @"\") + fileName);
                             }
                             catch(Exception ex)
                             {
@@ -345,8 +342,10 @@ namespace SyveTra.GigabitSystem.UI
                                 // here, and the outer catch then ends the whole extraction.
                                 fileName = fileNameAll+"."+fileName.Substring(fileName.Length - 3, 3);
                                 outStream = File.Create(saveDirectory + fileName);                                
-                                files.Add(saveDirectory.Replace(@"/", @"\") + fileName);
                             }
+                            // Paths are listed with backslashes, under the name actually written,
+                            // the fallback name included.
+                            files.Add(saveDirectory.Replace(@"/", @"\") + fileName);
                             
                             using (outStream)
                             {

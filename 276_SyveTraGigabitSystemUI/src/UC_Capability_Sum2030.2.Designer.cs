@@ -41,17 +41,12 @@ namespace SyveTra.GigabitSystem.UI
                 if ((decimal)_scanBdProperty.LineScanTime > numericUpDown_TDelayNum.Maximum)
                 {
                     _scanBdProperty.LineScanTime = (int)numericUpDown_TDelayNum.Maximum;
-                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
                 else if ((decimal)_scanBdProperty.LineScanTime < numericUpDown_TDelayNum.Minimum)
                 {
                     _scanBdProperty.LineScanTime = (int)numericUpDown_TDelayNum.Minimum;
-                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
                 }
-                else
-                {
-                    numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
-                }
+                numericUpDown_TDelayNum.Value = _scanBdProperty.LineScanTime;
             }
             else
             {

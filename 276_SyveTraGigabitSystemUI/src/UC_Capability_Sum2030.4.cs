@@ -136,22 +136,6 @@ namespace SyveTra.GigabitSystem.UI
                 numTextBox_RefreshRate.Text = Convert.ToInt32(125F / _scanBdProperty.GCLKRate * 1000000 / tsclkPeriodForGclk).ToString();
                 RefreshRate2053 = Convert.ToInt32(125F / _scanBdProperty.GCLKRate * 1000000 / tsclkPeriodForGclk);
                 _scanBdProperty.GclkNumPerScan = (ushort)gclkNumPerRef;
-                if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2033 || _scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2131 
-                    ||  _scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2035 || _scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_SUM2135)
-                {
-                    // The SUM-series overload reads all its inputs from the whole board property.
-                    // The result overwrites the 5253 values but not RefreshRate2053 or
-                    // GclkNumPerScan, which were set from the 5253 result.
-                    CommonCaculator.GetGclkInfoByPartNumPerRef(_scanBdProperty, out gclkNumPerRef, out tsclkPeriodForGclk,
-                                                               out refreshFreq);
-                }
-                else
-                {
-                    CommonCaculator.GetGclkInfoByPartNumPerRef(_scanBdProperty.StandardLedModuleProp.DriverChipType,
-                        _scanBdProperty.SubFields,
-                                                               out gclkNumPerRef, out tsclkPeriodForGclk, out refreshFreq);
-                }
-                numTextBox_RefreshRate.Text = RefreshRate2053.ToString();
             }
             else if (_scanBdProperty.StandardLedModuleProp.DriverChipType == ChipType.Chip_MBI5253B)
 			{

@@ -184,12 +184,7 @@ namespace SyveTra.GigabitSystem.UI
                                                     }
                                                     catch (Exception)
                                                     {
-                                                        string showStr2;
-                                                        if (!CustomTransform.GetLanguageString("pro_readPropertyFail", _hsLangTable, out showStr2))
-                                                        {
-                                                            showStr2 = "读取接收卡属性失败;";
-                                                        }
-                                                        showStr += showStr2;
+                                                        showStr += GetLanguageTips("pro_readPropertyFail", "读取接收卡属性失败;");
                                                         ResetProcessFormText(showStr);
                                                     }
                                                 }

@@ -394,7 +394,6 @@ namespace SyveTra.Message.Client
 
             using (System.IO.FileStream openStream = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
             {
-                openStream.Seek(0, SeekOrigin.Begin);
                 openStream.Write(data, 0, data.Length);
             }
         }

@@ -759,7 +759,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            if (data == null || data.Length <= 256 || data.Length < 0x15E + 6)
+            if (data == null || data.Length < 0x15E + 6)
             {
                 return false;
             }

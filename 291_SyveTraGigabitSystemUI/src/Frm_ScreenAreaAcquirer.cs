@@ -600,8 +600,8 @@ namespace SyveTra.GigabitSystem.UI
                     }
 
                     // Second overlap pass. It checks whether any corner of an existing batch lies
-                    // inside the new selection. This catches the case where the new area fully
-                    // encloses an old batch, which the corner tests above cannot see. The test
+                    // inside the new selection. The overlap test above already refuses a new area
+                    // that encloses an old batch, unless a width or height is 0. The test
                     // runs again on the same _currentList state, so it takes the same
                     // pixel-rectangle or zone branch as the first pass.
                     if ((_currentList == null) || (_currentList.Count == 0))

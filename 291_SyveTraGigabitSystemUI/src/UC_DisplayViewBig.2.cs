@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.UI
             dicColorAuto.Add(4, radioButton_Yellow);
             dicColorAuto.Add(5, radioButton_Fuchsia);
             dicColorAuto.Add(6, radioButton_White);
-            numericUpDown_TimerInteval.ValueChanged += (s, ev) => timer_AutoChangeColor.Interval = (int)numericUpDown_TimerInteval.Value * 1000;
+            numericUpDown_TimerInteval.ValueChanged += delegate { numericUpDown_TimerInteval_KeyUp(numericUpDown_TimerInteval, null); };
         }
 
 

@@ -27,7 +27,7 @@ namespace SyveTra.GigabitSystem.UI
             dicColorAuto.Add(4, this.radioButton_Yellow);
             dicColorAuto.Add(5, this.radioButton_Fuchsia);
             dicColorAuto.Add(6, this.radioButton_White);
-            numericUpDown_TimerInteval.ValueChanged += (s, ev) => timer_AutoChangeColor.Interval = (int)numericUpDown_TimerInteval.Value * 1000;
+            numericUpDown_TimerInteval.ValueChanged += delegate { numericUpDown_TimerInteval_KeyUp(numericUpDown_TimerInteval, null); };
             
         }
 

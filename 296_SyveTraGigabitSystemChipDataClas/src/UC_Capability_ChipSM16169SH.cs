@@ -236,17 +236,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Parses the visible text; an empty text from an unmatched or cleared box counts as
             // not valid.
             float shiftClock;
-            bool shiftClockParsed = float.TryParse(comboBox_ShiftClock.Text, out shiftClock);
+            bool shiftClockAboveMin = float.TryParse(comboBox_ShiftClock.Text, out shiftClock) && shiftClock > tValue;
             if (sm16169Prop.TakePhotosOptimization)
             {
-                value = shiftClockParsed && (shiftClock > tValue);
+                value = shiftClockAboveMin;
             }
             else
             {
                 // Two conditions must both hold: the total GCLK units per scan must exceed the
                 // GCLKs per refresh, and the chosen data clock must be above the minimum.
                 value = ((_scanBdProperty.TotalGclkUnitNumPerScan > _scanBdProperty.GclkNumPerScan)&&
-                         shiftClockParsed && (shiftClock > tValue));
+                         shiftClockAboveMin);
                 //参与计算的GCLK数量大于每刷新一次的GCLK数量且数据时钟大于最小值
             }
          

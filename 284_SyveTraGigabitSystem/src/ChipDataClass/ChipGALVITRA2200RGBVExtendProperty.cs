@@ -787,7 +787,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             BlueProperty.RegValue[15] = 0x0000;
             BlueProperty.RegValue[16] = 0x0000;
 
-            new ChipGALVITRA2200ExtendProperty().CopyTo(VRedProperty);
+            VRedProperty.RegValue = new ushort[ChipGALVITRA2200ExtendProperty.RegLength];
         }
 
         /// <summary>
