@@ -460,7 +460,6 @@ namespace SyveTra.Message.Client
 
             using (System.IO.FileStream openStream = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite))
             {
-                openStream.Seek(regLow, SeekOrigin.Begin);
                 openStream.Write(data, 0, data.Length);
             }
         }
