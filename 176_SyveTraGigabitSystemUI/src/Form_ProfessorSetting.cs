@@ -691,6 +691,13 @@ namespace SyveTra.GigabitSystem.UI
             // port name, sender, port and card addresses. ReadFrequency21Params reads from
             // whatever it holds after the wait.
             _readFrequency21ScanPos = new ScanBoardPositionNew();
+            // The first read runs from the constructor, before the window exists. Without a handle
+            // InvokeRequired is false on the reply thread too, so the completion handler would
+            // change the controls there; with it, the reply is posted to this thread.
+            if (!this.IsHandleCreated)
+            {
+                this.CreateHandle();
+            }
             _readScanBoardParameter.BeginReadScanBoardParamters();
             // Waits for the completion handler to set _isReadScanBoadCompleted, for at most 31
             // passes of Delay(100, 5). DoEvents runs between passes so the UI thread can process

@@ -70,9 +70,13 @@ namespace SyveTra.GigabitSystem.UI
 
         private void OnCompletedGetCoefsEvent(object sender, CompletedCoefsEventArgs e)
         {
-            // This may run on a thread-pool thread (ReadCoefCallBackNew,
-            // ReadCabinetCoefsCallBack), so handlers that touch controls must marshal to the UI
-            // thread themselves.
+            // ReadCoefCallBackNew and ReadCabinetCoefsCallBack raise this on a thread-pool thread;
+            // the handlers change controls, so it is raised again on the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new CompletedCoefsEventHandler(OnCompletedGetCoefsEvent), sender, e);
+                return;
+            }
             if (this.CompletedGetCoefsEvent != null)
             {
                 this.CompletedGetCoefsEvent(sender, e);

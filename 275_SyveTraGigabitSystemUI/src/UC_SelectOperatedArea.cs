@@ -233,6 +233,15 @@ namespace SyveTra.GigabitSystem.UI
 
         public void GetSelectedArea(out List<ScanBoardSelectedAreaInfo> selectedList)
         {
+            // The upload's worker asks for the selection; it is read on the UI thread, as the
+            // layout's copies of the selected cells build their fonts.
+            if (this.InvokeRequired)
+            {
+                List<ScanBoardSelectedAreaInfo> read = null;
+                this.Invoke(new Action(() => GetSelectedArea(out read)));
+                selectedList = read;
+                return;
+            }
             this.uC_ScreenAreaAcquirer_screenArea.GetAllSBSelectedAreaInfo(out selectedList);
         }
 
@@ -245,6 +254,13 @@ namespace SyveTra.GigabitSystem.UI
 
         public void GetSelectedArea(out Dictionary<LctCommon.LedScreenInfo, List<ScanBoardSelectedAreaInfo>> selectedDic)
         {
+            if (this.InvokeRequired)
+            {
+                Dictionary<LctCommon.LedScreenInfo, List<ScanBoardSelectedAreaInfo>> read = null;
+                this.Invoke(new Action(() => GetSelectedArea(out read)));
+                selectedDic = read;
+                return;
+            }
             this.uC_ScreenAreaAcquirer_screenArea.GetAllSBSelectedAreaInfo(out selectedDic);
         }
 

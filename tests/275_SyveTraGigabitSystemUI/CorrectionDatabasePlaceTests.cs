@@ -44,6 +44,7 @@ namespace Tests.SyveTraGigabitSystemUI275
                     CorrectionWindow.OpenOnceTheListsAreRead((main, window, management) =>
                     {
                         List<string> shown = new List<string>();
+                        List<System.Threading.Thread> readOn = new List<System.Threading.Thread>();
                         using (CorrectionWindow.AnsweringBoxes(shown))
                         {
                             CorrectionWindow.Click(management, "linkLabel_changeScanBD_LinkClicked");
@@ -53,10 +54,13 @@ namespace Tests.SyveTraGigabitSystemUI275
                             Button next = (Button)page.Controls.Find("crystalButton_nextStep", true).Single();
                             next.PerformClick();
                             CorrectionWindow.ImportV4(page, file);
+                            // The database is read on a pool thread; the page's handler changes controls, so the result comes on the window's.
+                            CorrectionWindow.Descendants(page).OfType<UC_CoefsSource>().Single().CompletedGetCoefsEvent += (sender, e) => readOn.Add(System.Threading.Thread.CurrentThread);
                             next.PerformClick();
                             DemoScreenConfig.Pump(() => shown.Count == 2 || shown.Any(text => text.Contains("失败")), 1200);
                         }
                         Assert.Equal(new[] { Frm_CorrectionConfig.GetLanguageInfo("CofeLoadOK"), "更换的灯板区域系数预处理完成，可以在下一步进行微调！" }, shown);
+                        Assert.Equal(System.Threading.Thread.CurrentThread, Assert.Single(readOn));
                         byte[] written = File.ReadAllBytes(coefFlash);
                         // The demo card's old scheme: 32 bytes a pixel, row by row, the first the low byte of word 0.
                         Assert.Equal(Enumerable.Range(0, 128 * 64).Select(i => (byte)(128 + i % 128)), Enumerable.Range(0, 128 * 64).Select(i => written[i * 32]));
