@@ -276,8 +276,8 @@ namespace Nova.Control.ScreenViewLib
         } = 0;
         private bool _isDrawModuleGroupLine = false;
         private Color _moduleGroupColor = Color.Red;
-        private float _width = _ModuleWidth;
-        private float _height = _ModuleHeight;
+        private float _width;
+        private float _height;
         private int _hLength = 0;
         private int _vLength = 0;
         private int panelH = 0;
@@ -296,9 +296,9 @@ namespace Nova.Control.ScreenViewLib
         private List<Rect> selectedRects = new List<Rect>();  //all the selected cell
         private Point _clickPoint;
         private bool _isMultipleSelect = true;
-        private static int _ModuleHeight = 20;
-        private static int _ModuleWidth = 20;
-        private static Size _ModuleGroupSize = new Size(4,4);
+        private int _ModuleHeight = 20;
+        private int _ModuleWidth = 20;
+        private Size _ModuleGroupSize = new Size(4,4);
         private ScreenViewDataSource _dataSouce = null;
 
         /// <summary>
@@ -361,6 +361,8 @@ namespace Nova.Control.ScreenViewLib
             hScrollBar.Minimum = 0;
 
             _isDraw = false;
+            this.currentMouseRect = null;
+            this.selectedRects.Clear();
             this.Refresh();
             if (SelectedRegionChanged != null)
             {
@@ -396,7 +398,7 @@ namespace Nova.Control.ScreenViewLib
         /// <returns></returns>
         public bool SetSelectedRegion()
         {
-            if (Columns < 0 || Rows < 0)
+            if (Columns <= 0 || Rows <= 0)
                 return false;
             Rect newRect = new Rect(0, 0, Columns - 2, Rows - 2);
             selectedRects.Add(newRect);
@@ -464,15 +466,15 @@ namespace Nova.Control.ScreenViewLib
         /// <param name="y"></param>
         public void SetZoom(float x, float y)
         {
-            x = x > 1 ? 1 : x;
+            x = x > 1 ? 1 : (x < 0 ? 0 : x);
 
-            y = y > 1 ? 1 : y;
+            y = y > 1 ? 1 : (y < 0 ? 0 : y);
 
-            this.hScrollBar.Value = (int)((this.hScrollBar.Maximum - this.panel_drawzone.Width - 1) * x);
+            this.hScrollBar.Value = Math.Max(this.hScrollBar.Minimum, (int)((this.hScrollBar.Maximum - this.panel_drawzone.Width - 1) * x));
             ScrollEventArgs hEvet = new ScrollEventArgs(ScrollEventType.LargeIncrement, this.hScrollBar.Value);
             hScrollBar_Scroll(null, hEvet);
 
-            this.vScrollBar.Value = (int)((this.vScrollBar.Maximum - this.panel_drawzone.Height - 1) * y);
+            this.vScrollBar.Value = Math.Max(this.vScrollBar.Minimum, (int)((this.vScrollBar.Maximum - this.panel_drawzone.Height - 1) * y));
             ScrollEventArgs vEvet = new ScrollEventArgs(ScrollEventType.LargeIncrement, this.vScrollBar.Value);
             this.vScrollBar_Scroll(null, vEvet);
 
@@ -501,6 +503,8 @@ namespace Nova.Control.ScreenViewLib
             // Windows 窗体设计器支持所必需的
             //
             InitializeComponent();
+            _width = _ModuleWidth;
+            _height = _ModuleHeight;
 
             panelH = panel_drawzone.Height;
 
@@ -783,7 +787,7 @@ namespace Nova.Control.ScreenViewLib
             {
                 if (vScrollBar.Value + _ModuleHeight > (vScrollBar.Maximum - panel_drawzone.Height))
                 {
-                    vScrollBar.Value = vScrollBar.Maximum - panel_drawzone.Height;
+                    vScrollBar.Value = Math.Max(vScrollBar.Minimum, vScrollBar.Maximum - panel_drawzone.Height);
                 }
                 else
                 {
@@ -814,7 +818,7 @@ namespace Nova.Control.ScreenViewLib
             {
                 if (hScrollBar.Value + _ModuleWidth > (hScrollBar.Maximum - panel_drawzone.Width))
                 {
-                    hScrollBar.Value = hScrollBar.Maximum - panel_drawzone.Width;
+                    hScrollBar.Value = Math.Max(hScrollBar.Minimum, hScrollBar.Maximum - panel_drawzone.Width);
                 }
                 else
                 {
@@ -842,7 +846,7 @@ namespace Nova.Control.ScreenViewLib
 
         private void panel_drawzone_MouseDown(object sender, MouseEventArgs e)
         {
-            if (!((ModifierKeys & Keys.Control) == Keys.Control))
+            if (!_isMultipleSelect || !((ModifierKeys & Keys.Control) == Keys.Control))
             {
                 selectedRects.Clear();
             }
@@ -1054,6 +1058,7 @@ namespace Nova.Control.ScreenViewLib
                 {
                     g.DrawLine(bluepen, 0, cellHeight * y + startY, bufwidth, cellHeight * y + startY);
                 }
+                bluepen.Dispose();
             }
 
         }
@@ -1085,6 +1090,14 @@ namespace Nova.Control.ScreenViewLib
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _pen.Dispose();
+                _font.Dispose();
+                _brush.Dispose();
+                _selbrush.Dispose();
+                _headbrush.Dispose();
             }
             base.Dispose(disposing);
         }

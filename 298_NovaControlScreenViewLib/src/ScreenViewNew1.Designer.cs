@@ -17,6 +17,14 @@ namespace Nova.Control.ScreenViewLib
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _pen.Dispose();
+                _font.Dispose();
+                _brush.Dispose();
+                _selbrush.Dispose();
+                _headbrush.Dispose();
+            }
             base.Dispose(disposing);
         }
 

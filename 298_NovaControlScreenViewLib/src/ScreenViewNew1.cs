@@ -9,26 +9,19 @@ namespace Nova.Control.ScreenViewLib
 
 	public partial class ScreenViewNew1 : System.Windows.Forms.UserControl
 	{
-        /// <summary>
-        /// Static, so every instance of the control shares this height; setting ModuleHeight on one
-        /// control changes the size the others use when they next recompute.
-        /// </summary>
-        private static int _ModuleHeight = 20;
+        private int _ModuleHeight = 20;
 
         private Color _moduleGroupColor = Color.Red;
 
-        /// <summary>
-        /// Static, so it is shared across instances in the same way as _ModuleHeight.
-        /// </summary>
-        private static int _ModuleWidth = 20;
+        private int _ModuleWidth = 20;
 
         /// <summary>
         /// Drawn cell width in pixels. It equals the module width when the grid is wider than the
         /// panel. Otherwise the panel width is split evenly across Columns.
         /// </summary>
-        private float _width = _ModuleWidth;
+        private float _width = 20;
 
-        private float _height = _ModuleHeight;
+        private float _height = 20;
 
         private Pen _pen = new Pen(Color.Black);
 
@@ -43,7 +36,7 @@ namespace Nova.Control.ScreenViewLib
 
         private List<Rect> selectedRects = new List<Rect>();
 
-        private static System.Drawing.Size _ModuleGroupSize = new System.Drawing.Size(4, 4);
+        private System.Drawing.Size _ModuleGroupSize = new System.Drawing.Size(4, 4);
 
         private bool _isDrawModuleGroupLine = false;
 
@@ -585,9 +578,9 @@ namespace Nova.Control.ScreenViewLib
         /// <param name="e"></param>
         private void panel_drawzone_MouseDown(object sender, MouseEventArgs e)
         {
-            // Without Ctrl the earlier regions are dropped; with Ctrl the new region is added to
-            // them. This runs even when no grid is set.
-            if ((ModifierKeys & Keys.Control) != Keys.Control)
+            // Without Ctrl, or when IsMultipleSelect is false, the earlier regions are dropped;
+            // otherwise the new region is added to them. This runs even when no grid is set.
+            if (!_isMultipleSelect || (ModifierKeys & Keys.Control) != Keys.Control)
             {
                 selectedRects.Clear();
             }
