@@ -130,7 +130,7 @@ namespace Common.Public.Models
             }
             // Visible if the name contains the text (ordinal, case-sensitive) or any child is
             // visible, so matches keep their ancestors shown; empty text matches every node.
-            if (treeViewModel.Name.Contains(text) || treeViewModel.Children.Any(a => a.Visible))
+            if (treeViewModel.Name.Contains(text) || treeViewModel.Children?.Any(a => a.Visible) == true)
             {
                 treeViewModel.Visible = true;
             }
@@ -230,7 +230,7 @@ namespace Common.Public.Models
             // Id is included regardless of Visible or Selected.
             foreach (var item in treeViewModel.Children)
             {
-                if (allSelected || item.Selected)
+                if ((allSelected || item.Selected) && !(item.Children?.Count > 0))
                 {
                     list.Add(item.Id);
                 }
