@@ -143,7 +143,7 @@ namespace Nova.DMLayer.Common
         public static readonly string ScanBordInfoConfig = Path.Combine(BASE_PATH + @"\Resource\Config\ScanBordInfo.xml");
 
         //chip参数库本地相对路径
-        public static readonly string ChipLibConfig = Path.Combine(Environment.CurrentDirectory + @"\Resource\\Config\\ChipLibConfig.xml");
+        public static readonly string ChipLibConfig = Path.Combine(BASE_PATH + @"\Resource\\Config\\ChipLibConfig.xml");
 
         //英文语言库
         public static readonly string LanguageEnXML = Path.Combine(BASE_PATH + @"\Resource\Language\Lang\en\LangXml.xaml");
