@@ -32,7 +32,13 @@ namespace Nova.DMLayer.Common
         //重写GetHashCode
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = this.ModuleDriverType.GetHashCode();
+                hash = (hash * 397) ^ this.SerialColorNum.GetHashCode();
+                hash = (hash * 397) ^ this.SerialDotsNumPerColor.GetHashCode();
+                return hash;
+            }
         }
 
     }
