@@ -505,14 +505,17 @@ namespace SyveTra.GigabitSystem.Monitor
                     byte[] rowLineData = new byte[2];
 
                     // Each group owns two bytes at offset 2 * group. If the status array is short,
-                    // the copy throws, and the zero-filled buffer then reads as if all lines were
-                    // OK.
+                    // the copy throws, and the buffer is then filled with set bits so every line
+                    // of the group reads as open.
                     try
                     {
                         Array.Copy(info.ModuleStatusBytes, 2 * tempGroupIndex, rowLineData, 0, rowLineData.Length);
                     }
                     catch (Exception)
-                    { }                    
+                    {
+                        rowLineData[0] = 0xFF;
+                        rowLineData[1] = 0xFF;
+                    }                    
 
                     //解析R信号
                     if (((rowLineData[0]) & GetLowestBitData) == 0)
