@@ -489,9 +489,9 @@ namespace SyveTra.GigabitSystem.Monitor
                 {
                     if (groupSwapInfo[i] == beginIndex)
                     {
-                        // Unlike the monitor-swap branch and ParseCtrlSignalData, this branch adds
-                        // 1 to the port.
-                        currentPort = (byte)(((int)(i / dataGroupCount)) + 1);
+                        // As in the monitor-swap branch and ParseCtrlSignalData, the port is the
+                        // entry index divided by the group count.
+                        currentPort = (byte)((int)(i / dataGroupCount));
                     }
                 }
 

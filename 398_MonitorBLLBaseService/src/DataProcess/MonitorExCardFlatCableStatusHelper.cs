@@ -688,7 +688,7 @@ namespace Monitor.BLL.BaseService.DataProcess
                 {
                     if (groupSwapInfo[index] == groupindex)
                     {
-                        newSoketIndex = (byte)(index / dataGroupCount + 1);
+                        newSoketIndex = (byte)(index / dataGroupCount);
                     }
                 }
             }
