@@ -223,6 +223,19 @@ namespace SyveTra.GigabitSystem.Monitor
 
             #region 读取失败处理
 
+            if (null == readDataPack)
+            {
+                if (null != CompleteReadSBMonitorInfoEvent)
+                {
+                    CompleteReadSBMonitorInfoEvent(null, _readCompletePack);
+                }
+
+                CurScannerReadFinished = true;
+                CurScannerReadSuccess = false;
+                LogHelper.WriteLog(curScannerAddress + " - 发送结束信号 - 失败", "Monitor_HWStatusMonitor_Single_Result");
+                return;
+            }
+
             // The transport and package succeeded but the card answered AckCode 1. For
             // smart-module steps with a hub monitor attached, the hub monitor is read from the
             // monitor-card side instead, and the smart module is marked as timed out.
@@ -230,7 +243,7 @@ namespace SyveTra.GigabitSystem.Monitor
             {
                 if (AllScannerMonitorDataDic.Count > 0)
                 {
-                    if (TempScanBoardProperty.IsConnectSmartModule)
+                    if (null != TempScanBoardProperty && TempScanBoardProperty.IsConnectSmartModule)
                     {
                         if (readDataPack.Tag == ReadHubMonitor_SmartModule || readDataPack.Tag == ReadScaner_ModuleFlashTopology
                           || readDataPack.Tag == ReadMonitorCard_SmartModule_HWStatus_Len10)
@@ -305,11 +318,11 @@ namespace SyveTra.GigabitSystem.Monitor
             {
                 // Retries are exhausted. Only a read on the normal address switches to the
                 // redundancy path, and only if redundancyInfoDic lists a backup for this sender
-                // and port. A read already on the redundancy path stops here without writing a
-                // failure status.
+                // and port. Without such a switch, the failure status is written below.
                 if (_readHWStatusFailedCount >= ReadFailedRetryTimes)
                 {
                     _readHWStatusFailedCount = 0;
+                    bool switchedToBackup = false;
                     if (curReadAddrType == ReadStatusAddrType.NormalAddr)
                     {
                         string redundAddStr = GetRedundancyAddStr(readDataPack.DesAddr, readDataPack.PortAddr);
@@ -322,10 +335,15 @@ namespace SyveTra.GigabitSystem.Monitor
                                     && redundancyInfoDic[readDataPack.PortName].ContainsKey(redundAddStr))
                             {
                                 curReadAddrType = ReadStatusAddrType.RedundancyAddr;
+                                switchedToBackup = true;
                                 ReadMonitorDataMainFunc(false, redundancyInfoDic[curReadCommPort][redundAddStr].SlaveSenderIndex,
                                     redundancyInfoDic[curReadCommPort][redundAddStr].SlavePortIndex);
                             }
                         }
+                    }
+                    if (switchedToBackup)
+                    {
+                        return;
                     }
                 }
                 else
@@ -343,11 +361,12 @@ namespace SyveTra.GigabitSystem.Monitor
                         RecordLog("ReadHWAllStatusCompleteRequest ~~~~ 第" + _readHWStatusFailedCount + "次从冗余地址重复读扫描板状态");
                         ReadMonitorDataMainFunc(false, readDataPack.DesAddr, readDataPack.PortAddr);
                     }
+                    return;
                 }
-                return;
             }//读取失败，重新读取
-            // Reached only when IsReadSuccess is true. The card is still recorded as failed, and
-            // the previous entry is reused as the base in SetReadFailedSBStatus.
+            // Reached when IsReadSuccess is true, or when retries are exhausted with no backup
+            // path. The card is recorded as failed; the previous entry is reused as the base in
+            // SetReadFailedSBStatus only when IsReadSuccess is true.
             _readHWStatusFailedCount = 0;
 
 
@@ -381,11 +400,13 @@ namespace SyveTra.GigabitSystem.Monitor
             // ----------------- 读红外机柜配置信息（机柜ID，每组亮数）
             if (TempScanBoardProperty.IsIrRegular)
             {
-                // The result of the IR cabinet read is not checked, so a failure here does not
-                // stop the sequence. The parse still runs on whatever package came back.
-                ReadIrCabinetConfig_0x03004000_4096(curReadScanBordInfo,
-                    curReadAddrType == ReadStatusAddrType.NormalAddr, readDataPack.DesAddr, readDataPack.PortAddr, ref readDataPack);
-                Parse_ReadIrCabinetConfig_0x03004000_4096(readDataPack);
+                // A failure of the IR cabinet read does not stop the sequence. The parse runs
+                // only when the read succeeds.
+                if (ReadIrCabinetConfig_0x03004000_4096(curReadScanBordInfo,
+                    curReadAddrType == ReadStatusAddrType.NormalAddr, readDataPack.DesAddr, readDataPack.PortAddr, ref readDataPack))
+                {
+                    Parse_ReadIrCabinetConfig_0x03004000_4096(readDataPack);
+                }
             }
             // ----------------- 读上一次掉电的 数据（亮度校正值）
 
