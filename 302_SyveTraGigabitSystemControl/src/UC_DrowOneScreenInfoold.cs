@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.Control
             {
                 _isCanSetFlashId = value;
                 CanSetFlashID = value;
-                this.groupBox_setID.Visible = true ;
+                this.groupBox_setID.Visible = value ;
             }
         }
         //程序全局设定能否设置ID
@@ -403,8 +403,8 @@ namespace SyveTra.GigabitSystem.Control
                         if (scanObj != null)
                         {
                             // The list is consumed: each confirmed write removes its module and
-                            // starts the next one. Replies that are not successful fall through
-                            // here with no action, so the sequence waits at that module.
+                            // starts the next one. A reply that is not successful closes the
+                            // busy form and ends the sequence at that module.
                             scanObj.ScanBoardList.Remove(scanObj.ScanBoard);
                             SetModuleFlashId(scanObj.ScanBoardList);
                             string str;
@@ -418,6 +418,10 @@ namespace SyveTra.GigabitSystem.Control
                             _uc_FlashInfoDisplay.RefreshDisplayAndStatisticsInfo();
                         }
                     }
+                }
+                else
+                {
+                    Task.Factory.StartNew(CloseProcessForm);
                 }
 
             }
