@@ -529,10 +529,11 @@ namespace SyveTra.GigabitSystem.Control
         public void SetDisplayInfo(PhysicalDisplayInfo physicalScreenInfo)
         {
             // Raising this flag makes a running AddRegionInfToGridUI pass return at its next
-            // check. The 100 ms sleep gives it time to do so before the screen data is replaced
-            // below. It also blocks the calling thread for that time.
+            // check. Taking the lock waits for it to do so before the screen data is replaced
+            // below. It also blocks the calling thread until then.
             _bConfigScanBoardAgain = true;
-            Thread.Sleep(100);
+            lock (_configCurScreenObj)
+            {
             bool blFind = false;
             // Without combine info, only the first non-null screen of the first port that has one
             // is kept. The dictionaries are cleared before it is added and both loops break right
@@ -585,6 +586,7 @@ namespace SyveTra.GigabitSystem.Control
                 }
             }
             ConfigScanBoardDisplay();
+            }
 
         }
         #endregion
@@ -754,6 +756,8 @@ namespace SyveTra.GigabitSystem.Control
             ScanBoardGridBindObj newGridRectObj = null;
             VirtualModeType virModeType = VirtualModeType.None;
             List<ScanBdInfoAndTop> sBTop;
+            lock (_configCurScreenObj)
+            {
             try
             {
                 foreach (string commPort in _physicalScreenInfo.LedInfoDic.Keys)
@@ -766,11 +770,11 @@ namespace SyveTra.GigabitSystem.Control
                         return;
                     }
                     // These are the boards on this port with their flash topology. If a port has
-                    // none, the whole method returns at this point.
+                    // none, the port is skipped.
                     sBTop = _scanBdInfoAndTopList.ScanBdInfoAndTopDic.FindAll((ScanBdInfoAndTop info) => { if (commPort == info.CommPort) { return true; } return false; });
                     if (sBTop == null || sBTop.Count <= 0)
                     {
-                        return;
+                        continue;
                     }
                     for (int i = 0; i < _physicalScreenInfo.LedInfoDic[commPort].Count; i++)
                     {
@@ -828,10 +832,12 @@ namespace SyveTra.GigabitSystem.Control
                                             _tempFlashTopology.FlashTopologyAndMeaasges[j1].PixelColsOfThisFlash, _tempFlashTopology.FlashTopologyAndMeaasges[j1].PixelRowsOfThisFlash);
                                         // A flash is kept only if its rectangle overlaps the area
                                         // given by the screen's position and size.
-                                        Region r = new Region(new Rectangle(_simpleScreenInfo.GetScreenPosition(), _simpleScreenInfo.GetScreenSize())); //在屏内
-                                        if (!r.IsVisible(scanRectInScreenLocation))
+                                        using (Region r = new Region(new Rectangle(_simpleScreenInfo.GetScreenPosition(), _simpleScreenInfo.GetScreenSize()))) //在屏内
                                         {
-                                            continue;
+                                            if (!r.IsVisible(scanRectInScreenLocation))
+                                            {
+                                                continue;
+                                            }
                                         }
                                         newGridRectObj = new ScanBoardGridBindObj();
                                         newGridRectObj.ScanBoardAndMonitorInfo = new SBInfoAndMonitorInfo();
@@ -893,10 +899,12 @@ namespace SyveTra.GigabitSystem.Control
                                         scanRectInScreenLocation = new Rectangle(_tempScanBoardInfo.X - curScreenPosition.X + screenRect.X + _tempFlashTopology.FlashTopologyAndMeaasges[j1].StartXOfThisFlash,
                                             _tempScanBoardInfo.Y - curScreenPosition.Y + screenRect.Y + _tempFlashTopology.FlashTopologyAndMeaasges[j1].StartYOfThisFlash,
                                             _tempFlashTopology.FlashTopologyAndMeaasges[j1].PixelColsOfThisFlash, _tempFlashTopology.FlashTopologyAndMeaasges[j1].PixelRowsOfThisFlash);
-                                        Region r = new Region(new Rectangle(_standardScreenInfo.GetScreenPosition(), _standardScreenInfo.GetScreenSize())); //在屏内
-                                        if (!r.IsVisible(scanRectInScreenLocation))
+                                        using (Region r = new Region(new Rectangle(_standardScreenInfo.GetScreenPosition(), _standardScreenInfo.GetScreenSize()))) //在屏内
                                         {
-                                            continue;
+                                            if (!r.IsVisible(scanRectInScreenLocation))
+                                            {
+                                                continue;
+                                            }
                                         }
                                         newGridRectObj = new ScanBoardGridBindObj();
                                         newGridRectObj.ScanBoardAndMonitorInfo = new SBInfoAndMonitorInfo();
@@ -930,7 +938,7 @@ namespace SyveTra.GigabitSystem.Control
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                ReportLayoutError(ex);
             }
 
             //更新扫描板状态
@@ -1072,12 +1080,18 @@ namespace SyveTra.GigabitSystem.Control
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                ReportLayoutError(ex);
+            }
             }
             // Notification comes before the blocking table refresh, so the indicator is told to
             // hide even while that refresh waits for the UI thread.
             BeginNotifyAddGridComplate();
             DataGridViewRefresh();
+        }
+
+        private void ReportLayoutError(Exception ex)
+        {
+            SyveTra.GigabitSystem.Log.SystemLogCtrl.Error("UC_FlashInfoDisplay layout: " + ex.ToString());
         }
 
         /// <summary>
@@ -1218,8 +1232,8 @@ namespace SyveTra.GigabitSystem.Control
                 return;
             }
             if (e.GridInfo != null)
+            using (Region curRegon = new Region(e.GridInfo.Region))
             {
-                Region curRegon = new Region(e.GridInfo.Region);
                 List<RectangularGridInfo> _selecedGeidInfos = uC_StatusRectangleLayout_Draw.SelectedGrid;
                 if (_selecedGeidInfos != null && _selecedGeidInfos.Count > 0)
                 {
@@ -1235,7 +1249,7 @@ namespace SyveTra.GigabitSystem.Control
                             return;
                         }
                     }
-                    Region tempRegion = new Region(_selecedGeidInfos[0].Region);
+                    using (Region tempRegion = new Region(_selecedGeidInfos[0].Region))
                     // The item is hidden when another rectangle overlaps both the first selected
                     // rectangle and the clicked one.
                     foreach (string key in uC_StatusRectangleLayout_Draw.GridDic.Keys)//判断是否有交集
@@ -1444,7 +1458,7 @@ namespace SyveTra.GigabitSystem.Control
             }
             // IDs longer than 240 characters are rejected with a message. The stored ID is then
             // written back into the cell below.
-            if (((string)((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Value).Length>240)
+            if (Convert.ToString(((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Value).Length>240)
             {
                 string result = "";
                 if (!CustomTransform.GetLanguageString("FlashIDIsTooLong", Frm_DisplayModuleID.HsLangTable, out result))
@@ -1453,7 +1467,7 @@ namespace SyveTra.GigabitSystem.Control
                 }
                 CustomMessageBox.ShowCustomMessageBox(ParentForm, result);
             }
-            else if(_sBModuelFlashIDInfos.Find(x=>!x.IsEqual(_sBModuelFlashIDInfos[e.RowIndex]) && x.Id.Equals((string)((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Value))!=null)
+            else if(_sBModuelFlashIDInfos.Find(x=>!x.IsEqual(_sBModuelFlashIDInfos[e.RowIndex]) && x.Id.Equals(Convert.ToString(((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Value)))!=null)
             {
                 string result = "";
                 if (!CustomTransform.GetLanguageString("iDIsRepeat", Frm_DisplayModuleID.HsLangTable, out result))
@@ -1464,7 +1478,7 @@ namespace SyveTra.GigabitSystem.Control
             }
             else
             {
-                _sBModuelFlashIDInfos[e.RowIndex].Id = (string)((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                _sBModuelFlashIDInfos[e.RowIndex].Id = Convert.ToString(((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             }
             ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Value = _sBModuelFlashIDInfos[e.RowIndex].Id;
             ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly = true;
@@ -1487,6 +1501,7 @@ namespace SyveTra.GigabitSystem.Control
             TextBox tb = e.Control as TextBox;
             if (tb != null)
             {
+                tb.KeyPress -= textBox_KeyPress;
                 tb.KeyPress += textBox_KeyPress;//键盘被按下
             }
         }
@@ -1642,7 +1657,7 @@ namespace SyveTra.GigabitSystem.Control
             // box's key. The running number restarts at 0 for each box.
             if (byBox)
             {
-                foreach (var box in uC_StatusRectangleLayout_Draw.GridDic.Where(x => x.Value.CustomObj is ScreenGridBindObj))
+                foreach (var box in uC_StatusRectangleLayout_Draw.GridDic.Where(x => x.Value.CustomObj is ScreenGridBindObj).Select(x => new { Key = x.Key + GetMonitorColorAndValue.SCANBORDADDR_SEPERATE }))
                 {
                     if (sort == ESortType.SortByY)//从上到下
                     {
