@@ -226,9 +226,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             set
             {
                 RegThird = UShortOperation.SetBitsValue(RegThird, 7, 4, (UInt16)value);
-                // The notification name differs from the property name, so bindings to
-                // LowGrayCompensateGrade do not receive this change.
-                NotifyPropertyChanged("LowLowGrayCompensateGrade");
+                // The notification name matches the property name, so bindings to
+                // LowGrayCompensateGrade receive this change.
+                NotifyPropertyChanged("LowGrayCompensateGrade");
             }
         }
 
