@@ -961,12 +961,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             chipExtendPro.EnhancedModeGrade = EnhancedModeGrade;
 
 
-            // The channel objects are assigned as they are, with no field-by-field copy here.
-            chipExtendPro.RedProperty = RedProperty;
+            // Each channel's register words are copied into the target's own channel object, so
+            // the two never share channels and bindings to the target's channels stay attached.
+            CopyChannel(RedProperty, chipExtendPro.RedProperty);
 
-            chipExtendPro.GreenProperty = GreenProperty;
+            CopyChannel(GreenProperty, chipExtendPro.GreenProperty);
 
-            chipExtendPro.BlueProperty = BlueProperty;
+            CopyChannel(BlueProperty, chipExtendPro.BlueProperty);
 
             return true;
         }
@@ -986,6 +987,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return null;
             }
 
+        }
+
+        private void CopyChannel(ChipFM6353ExtendProperty source, ChipFM6353ExtendProperty target)
+        {
+            if (null == source || null == target)
+            {
+                return;
+            }
+
+            // The four register words carry all of a channel's state.
+            target.RegFirst = source.RegFirst;
+            target.RegSecond = source.RegSecond;
+            target.RegThird = source.RegThird;
+            target.RegFourth = source.RegFourth;
         }
         #endregion
 
