@@ -85,6 +85,11 @@ namespace SyveTra.GigabitSystem.UI
                     var extendProperty = value.ChipPropey as ChipDataClass.ChipFM6353RGBVExtendProperty;
                     _extendProperty = extendProperty;
                     _extendProperty.UpdateParamer(value);
+                    if (IsHandleCreated)
+                    {
+                        InitControlData();
+                        UpDateModel();
+                    }
                 }
                 _scanBoardProperty = value;
             }
