@@ -279,8 +279,8 @@ namespace Nova.SampleFrameWork.Utilities
             int toIndex = fromIndex + length;
             if (arr.Length < toIndex)
             {
-                T[] copyArr = ArrayUtils.Copy(arr);
-                T[] paddingArr = ArrayUtils.Padding<T>(toIndex - arr.Length);
+                T[] copyArr = ArrayUtils.Slice(arr, fromIndex, arr.Length);
+                T[] paddingArr = ArrayUtils.Padding<T>(length - copyArr.Length);
 
                 copyArr = ArrayUtils.Append(copyArr, paddingArr);
 
