@@ -11,6 +11,9 @@ namespace Nova.SampleFrameWork.Utilities
     /// </summary>
     public class BitmapUtils
     {
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
+
         /// <summary>
         /// 将Bitmap转化为位图源
         /// </summary>
@@ -22,7 +25,15 @@ namespace Nova.SampleFrameWork.Utilities
             {
                 // Any failure returns null, so callers get null both for a bad mode and for a
                 // failed conversion.
-                return Imaging.CreateBitmapSourceFromHBitmap(bmp.GetHbitmap(), System.IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+                System.IntPtr hBitmap = bmp.GetHbitmap();
+                try
+                {
+                    return Imaging.CreateBitmapSourceFromHBitmap(hBitmap, System.IntPtr.Zero, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
             }
             catch
             {
@@ -57,9 +68,9 @@ namespace Nova.SampleFrameWork.Utilities
                     graphics.Clear(Color.Transparent);
                     // Key centres come out at (50, ≈28.4), (25, ≈71.6) and (75, ≈71.6): a triangle
                     // with side 50. VirtualModeRGB needs at least three entries here.
-                    graphics.FillEllipse(GetPenFromRGB(VirtualModeRGB[0]), new System.Drawing.RectangleF((virtualBgRadius - virtualKeyRadius) / 2, (virtualBgRadius - space - virtualKeyRadius) / 2f, virtualKeyRadius, virtualKeyRadius));
-                    graphics.FillEllipse(GetPenFromRGB(VirtualModeRGB[1]), new System.Drawing.RectangleF(virtualInterval, space + (virtualBgRadius - space - virtualKeyRadius) / 2f, virtualKeyRadius, virtualKeyRadius));
-                    graphics.FillEllipse(GetPenFromRGB(VirtualModeRGB[2]), new System.Drawing.RectangleF(virtualBgRadius - virtualInterval - virtualKeyRadius, space + (virtualBgRadius - space - virtualKeyRadius) / 2f, virtualKeyRadius, virtualKeyRadius));
+                    DrawEllipse(graphics, GetPenFromRGB(VirtualModeRGB[0]), new System.Drawing.RectangleF((virtualBgRadius - virtualKeyRadius) / 2, (virtualBgRadius - space - virtualKeyRadius) / 2f, virtualKeyRadius, virtualKeyRadius), false);
+                    DrawEllipse(graphics, GetPenFromRGB(VirtualModeRGB[1]), new System.Drawing.RectangleF(virtualInterval, space + (virtualBgRadius - space - virtualKeyRadius) / 2f, virtualKeyRadius, virtualKeyRadius), false);
+                    DrawEllipse(graphics, GetPenFromRGB(VirtualModeRGB[2]), new System.Drawing.RectangleF(virtualBgRadius - virtualInterval - virtualKeyRadius, space + (virtualBgRadius - space - virtualKeyRadius) / 2f, virtualKeyRadius, virtualKeyRadius), false);
 
                     // The picture is drawn with the single key on top and then rotated, so mode 1
                     // keeps it on top and mode 2 puts it at the bottom.
@@ -76,7 +87,9 @@ namespace Nova.SampleFrameWork.Utilities
                             break;
                     }
                 }
-                return ChangeBitmapToBitmapSource(virtualKeyModeBitmap);
+                BitmapSource bitmapSource = ChangeBitmapToBitmapSource(virtualKeyModeBitmap);
+                virtualKeyModeBitmap.Dispose();
+                return bitmapSource;
             }
             else if (VirtualMode == 5)
             {
@@ -95,7 +108,9 @@ namespace Nova.SampleFrameWork.Utilities
                     DrawEllipse(graphics, GetPenFromRGB(VirtualModeRGB[3]), new System.Drawing.RectangleF(virtualInterval, virtualBgRadius - virtualInterval - virtualKeyRadius, virtualKeyRadius, virtualKeyRadius), indexVirtualColor == 3);
                     DrawEllipse(graphics, GetPenFromRGB(VirtualModeRGB[2]), new System.Drawing.RectangleF(virtualBgRadius - virtualInterval - virtualKeyRadius, virtualBgRadius - virtualInterval - virtualKeyRadius, virtualKeyRadius, virtualKeyRadius), indexVirtualColor == 2);
                 }
-                return ChangeBitmapToBitmapSource(virtualKeyModeBitmap);
+                BitmapSource bitmapSource = ChangeBitmapToBitmapSource(virtualKeyModeBitmap);
+                virtualKeyModeBitmap.Dispose();
+                return bitmapSource;
             }
             else
             {
@@ -111,17 +126,23 @@ namespace Nova.SampleFrameWork.Utilities
         {
             if (isHollow)
             {
-                System.Drawing.Pen pen = new System.Drawing.Pen(brush)
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(brush)
                 {
                     DashPattern = new float[] { 3, 1 },
                     Width = 2,
                     DashStyle = System.Drawing.Drawing2D.DashStyle.Dash
-                };
-                graphics.DrawEllipse(pen, rect);
+                })
+                {
+                    graphics.DrawEllipse(pen, rect);
+                }
             }
             else
             {
                 graphics.FillEllipse(brush, rect);
+            }
+            if (brush != null)
+            {
+                brush.Dispose();
             }
         }
 
