@@ -60,7 +60,17 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
             }
 
             FileStream fSor = new FileStream(sSorFilePath, FileMode.Open, FileAccess.Read);
-            FileStream fDes = new FileStream(sDesFilePath, FileMode.Create, FileAccess.Write);
+            FileStream fDes;
+
+            try
+            {
+                fDes = new FileStream(sDesFilePath, FileMode.Create, FileAccess.Write);
+            }
+            catch
+            {
+                fSor.Close();
+                throw;
+            }
 
             try
             {
@@ -235,6 +245,7 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
                 fSor = new FileStream(sSorFilePath, FileMode.Open, FileAccess.Read);
                 byte[] data = new byte[fSor.Length];
                 fSor.Read(data, 0, data.Length);
+                fSor.Close();
 
                 if (EncryptData(data, out DesData, nEncryptLength))
                 {
@@ -270,18 +281,28 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
             }
 
             FileStream fSor = new FileStream(sSorFilePath, FileMode.Open, FileAccess.Read);
-            FileStream fDes = new FileStream(sDesFilePath, FileMode.Create, FileAccess.Write);
+            FileStream fDes;
+
+            try
+            {
+                fDes = new FileStream(sDesFilePath, FileMode.Create, FileAccess.Write);
+            }
+            catch
+            {
+                fSor.Close();
+                throw;
+            }
 
             try
             {
                 //根据解密区域大小，计算加密区域大小
-                if (nEncryptLength != 0)
+                if (nEncryptLength > 0)
                 {
                     nEncryptLength = GetEncryptSize(nEncryptLength);
                 }
 
-                //解密区域大小定位-需要解密的数据块大小等于源文件大小
-                int nSize = Math.Max(0, (int)fSor.Length);
+                //解密区域大小定位-如果等于0，则需要解密的数据块大小等于源文件大小
+                int nSize = nEncryptLength <= 0 ? (int)fSor.Length : nEncryptLength;
 
                 //对nSize进行取合法大小-合法的nSize值为小于源文件大小的值
                 nSize = Math.Min(nSize, (int)fSor.Length);
@@ -352,13 +373,13 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
             try
             {
                 //根据解密区域大小，计算加密区域大小
-                if (nEncryptLength != 0)
+                if (nEncryptLength > 0)
                 {
                     nEncryptLength = GetEncryptSize(nEncryptLength);
                 }
 
-                //解密区域大小定位-需要解密的数据块大小等于源数据大小
-                int nSize = Math.Max(0, (int)fSor.Length);
+                //解密区域大小定位-如果等于0，则需要解密的数据块大小等于源数据大小
+                int nSize = nEncryptLength <= 0 ? (int)fSor.Length : nEncryptLength;
 
                 //对nSize进行取合法大小-合法的nSize值为小于源数据大小的值
                 nSize = Math.Min(nSize, (int)fSor.Length);
@@ -429,6 +450,9 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
                     fDes.Close();
                     return true;
                 }
+
+                fDes.Close();
+                File.Delete(sDesFilePath);
             }
             catch (Exception ex)
             {
@@ -456,6 +480,7 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
                 fSor = new FileStream(sSorFilePath, FileMode.Open, FileAccess.Read);
                 byte[] data = new byte[fSor.Length];
                 fSor.Read(data, 0, data.Length);
+                fSor.Close();
 
                 if (DecryptData(data, out DesData, nEncryptLength))
                 {
