@@ -79,7 +79,7 @@ namespace Nova.SampleFrameWork.Utilities
             d1 = d1.Date;
 
             int cnt = 0;
-            while (d0 < d1)
+            while (d0.AddYears(1) <= d1)
             {
                 d0 = d0.AddYears(1);
                 cnt++;
@@ -97,7 +97,6 @@ namespace Nova.SampleFrameWork.Utilities
         {
             int yearDiff = dateTime2.Year - datetTime1.Year;
             int monthDiff = dateTime2.Month - datetTime1.Month;
-            yearDiff = yearDiff > 0 ? yearDiff : 0;
             return yearDiff * 12 + monthDiff;
         }
 
@@ -137,7 +136,7 @@ namespace Nova.SampleFrameWork.Utilities
         /// <returns></returns>
         public static int Time2Day(System.DateTime time)
         {
-            return time.Year * 1000 + time.Month * 100 + time.Day;
+            return time.Year * 10000 + time.Month * 100 + time.Day;
         }
 
 
@@ -378,7 +377,7 @@ namespace Nova.SampleFrameWork.Utilities
         public static long ConvertToUnixDateTime(DateTime time)
         {
             DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 01, 01));
-            return (int)((time - startTime).TotalSeconds);
+            return (long)((time - startTime).TotalSeconds);
         }
 
         /// <summary>
