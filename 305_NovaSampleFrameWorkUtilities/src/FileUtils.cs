@@ -9,10 +9,13 @@ namespace Nova.SampleFrameWork.Utilities
     {
         public static string GetMD5Hash(string fileName)
         {
-            System.IO.FileStream fs = new FileStream(fileName, FileMode.Open);
             MD5 md5 = new MD5CryptoServiceProvider();
-            byte[] result = md5.ComputeHash(fs);
-            fs.Close();
+            byte[] result;
+            using (System.IO.FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                result = md5.ComputeHash(fs);
+                fs.Close();
+            }
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < result.Length; i++)
             {
@@ -45,7 +48,7 @@ namespace Nova.SampleFrameWork.Utilities
         /// <param name="binFileName"></param>
         public static void SaveToBin(byte[] buffer, string binFileName)
         {
-            using (FileStream fs = new FileStream(binFileName, FileMode.OpenOrCreate, FileAccess.Write))
+            using (FileStream fs = new FileStream(binFileName, FileMode.Create, FileAccess.Write))
             {
                 BinaryWriter bw = new BinaryWriter(fs);
                 bw.Write(buffer);
