@@ -93,7 +93,7 @@ namespace Nova.SampleFrameWork.Utilities
                 int bytesRead = sourceFileStream.Read(sourceBytes, 0, sourceBytes.Length);
                 if (bytesRead != sourceBytes.Length)
                     throw new ApplicationException();
-                destinationFileStream = new FileStream(destinationFile, FileMode.OpenOrCreate, FileAccess.Write);
+                destinationFileStream = new FileStream(destinationFile, FileMode.Create, FileAccess.Write);
                 //压缩文件流对象
                 compressedStream = new GZipStream(destinationFileStream, System.IO.Compression.CompressionMode.Compress, true);
                 compressedStream.Write(sourceBytes, 0, sourceBytes.Length);
