@@ -158,9 +158,10 @@ namespace Nova.SampleFrameWork.Utilities.Helper
 
         private static Vector<double> GetRotateCoordinate(Vector<double> inputCoordinate, Vector<double> rotateReferenceCoordinate, double theta, bool anticlockwise = true)
         {
-            // anticlockwise is passed as theta < 0, so flipping the sign of the angle also flips
-            // the signs on sin. Because of that, +theta and -theta give the same matrix. For
-            // example, 90 degrees and -90 degrees both send (2, 0) to (0, 2) about the origin.
+            // anticlockwise is passed as theta < 0; the flag picks the direction and the angle's
+            // magnitude picks the amount. For example, 90 degrees sends (2, 0) to (0, 2) about
+            // the origin and -90 degrees sends it to (0, -2).
+            theta = Math.Abs(theta);
             int A1 = anticlockwise ? -1 : 1;
             int A2 = anticlockwise ? 1 : -1;
 
@@ -304,10 +305,10 @@ namespace Nova.SampleFrameWork.Utilities.Helper
             inputCoordinateForMatrix = !isInputCoordinateAbsolute ? inputCoordinate : GetRelativeCoordinate(inputCoordinate, locationCoordinate);
             try
             {
-                // The angle's absolute value is used here, so mirror angles of +θ and -θ give the
-                // same reflection line. Item1 is unrounded and Item2 is rounded.
-                Vector<double>[,] outputCoordinateForMatrix = GetMirrorCoordinateForMatrix2(inputCoordinateForMatrix, mirrorReferenceCoordinate, Math.Abs(mirrorTheta));
-                Vector<double>[,] coordinateForMatrix = GetMirrorCoordinateForMatrix(inputCoordinateForMatrix, mirrorReferenceCoordinate, Math.Abs(mirrorTheta));
+                // The signed angle is passed straight through, as in the list overload. Item1 is
+                // unrounded and Item2 is rounded.
+                Vector<double>[,] outputCoordinateForMatrix = GetMirrorCoordinateForMatrix2(inputCoordinateForMatrix, mirrorReferenceCoordinate, mirrorTheta);
+                Vector<double>[,] coordinateForMatrix = GetMirrorCoordinateForMatrix(inputCoordinateForMatrix, mirrorReferenceCoordinate, mirrorTheta);
                 return new Tuple<Vector<double>[,], Vector<double>[,]>(outputCoordinateForMatrix, coordinateForMatrix);
             }
             catch (Exception ex)
@@ -355,7 +356,7 @@ namespace Nova.SampleFrameWork.Utilities.Helper
                 for (int i = 0; i < inputCoordinateForMatrix.Count; i++)
                 {
                     Vector<double>[,] voutputCoordinate = new Vector<double>[inputCoordinateForMatrix[i].GetLength(0), inputCoordinateForMatrix[i].GetLength(1)];
-                    // Unlike the single-grid overload, the signed angle is passed straight through
+                    // As in the single-grid overload, the signed angle is passed straight through
                     // here. Item1 is unrounded and Item2 is rounded to whole pixels.
                     coordinateForMatrix.Add(GetMirrorCoordinateForMatrix(inputCoordinateForMatrix[i], mirrorReferenceCoordinate, mirrorTheta));
                     outputCoordinateForMatrix.Add(GetMirrorCoordinateForMatrix2(inputCoordinateForMatrix[i], mirrorReferenceCoordinate, mirrorTheta));
@@ -463,10 +464,10 @@ namespace Nova.SampleFrameWork.Utilities.Helper
             {
                 for (int xx = 0; xx < coordinateInfo.GetLength(1); xx++)
                 {
-                    // A cell is skipped if either coordinate is -1, not only when both are. If
+                    // A cell is skipped only when both coordinates are -1. If
                     // every cell is skipped, the result keeps the starting values, so min is
                     // double.MaxValue and max is double.MinValue.
-                    if (coordinateInfo[yy, xx][0] == -1 || coordinateInfo[yy, xx][1] == -1)
+                    if (coordinateInfo[yy, xx][0] == -1 && coordinateInfo[yy, xx][1] == -1)
                     {
                         continue;
                     }
