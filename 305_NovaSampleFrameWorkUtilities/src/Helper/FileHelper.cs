@@ -176,7 +176,7 @@ namespace Nova.SampleFrameWork.Utilities.Helper
                     DirectoryInfo[] childeDir1 = childDir.GetDirectories();
                     foreach (DirectoryInfo childDir1 in childeDir1)
                     {
-                        FileInfo[] fileArray2 = childDir1.GetFiles();
+                        FileInfo[] fileArray2 = childDir1.GetFiles("*", SearchOption.AllDirectories);
                         foreach (FileInfo file2 in fileArray2)
                         {
                             ret.Add(file2.FullName);
@@ -241,7 +241,7 @@ namespace Nova.SampleFrameWork.Utilities.Helper
                 }
                 //遍历空目录
                 var f = father.GetDirectories("*", SearchOption.AllDirectories);
-                foreach (var item in f)
+                foreach (var item in f.OrderByDescending(d => d.FullName.Length))
                 {
                     //该文件夹下 没有文件也没有下级文件夹则删除文件夹
                     if(item.GetFiles("*", SearchOption.AllDirectories).Count()==0
