@@ -237,8 +237,8 @@ namespace Nova.SampleFrameWork.Utilities.Helper
 				xmldoc = new XmlDocument();
 				xmldoc.XmlResolver = null;
 				xmldoc.Load(XmlFile);
-				// fatherNode must match a node. Each of its children, and each child of those,
-				// must be an element; a text or comment node makes the cast throw.
+				// fatherNode must match a node. Each of its children must be an element; a text
+				// or comment node among them makes the cast throw.
 				XmlNodeList rootNodeList = xmldoc.SelectSingleNode(fatherNode).ChildNodes;
 				UpdateNodes(rootNodeList, htAtt, htSubNode);
 				xmldoc.Save(XmlFile);
@@ -434,7 +434,7 @@ namespace Nova.SampleFrameWork.Utilities.Helper
 			{
 				xmlelem = (XmlElement)xn;
 				//设置属性和属性值     
-				if (xmlelem.HasAttributes)
+				if (xmlelem.HasAttributes && htAtt != null)
 				{
 					foreach (DictionaryEntry de in htAtt)
 					{
@@ -444,12 +444,13 @@ namespace Nova.SampleFrameWork.Utilities.Helper
 						}
 					}
 				}
-				if (xmlelem.HasChildNodes)
+				if (xmlelem.HasChildNodes && htSubNode != null)
 				{   //如果父节点下有子节点     
 					XmlNodeList xnSubNodeList = xmlelem.ChildNodes;
 					foreach (XmlNode xnSub in xnSubNodeList)
 					{
-						XmlElement xeSub = (XmlElement)xnSub;
+						XmlElement xeSub = xnSub as XmlElement;
+						if (xeSub == null) continue;
 						foreach (DictionaryEntry de in htSubNode)
 						{   //修改子节点的值,Key是节点名,Value是节点值    
 							if (xeSub.Name == de.Key.ToString())
