@@ -88,7 +88,7 @@ namespace Nova.SampleFrameWork.Utilities
 
         public static long toMilliseconds(ITime time)
         {
-            return time.Hour * 3600 * 1000 + time.Minute * 60 * 1000 + time.Second * 1000 + time.Millisecond;
+            return (long)time.Hour * 3600 * 1000 + (long)time.Minute * 60 * 1000 + (long)time.Second * 1000 + time.Millisecond;
         }
     }
 
