@@ -26,7 +26,7 @@ namespace Nova.SampleFrameWork.Utilities
             catch (JsonException ex)
             {
                 System.Diagnostics.Debug.WriteLine("Convert Json Error：" + ex);
-                return default(T);
+                throw;
             }
         }
     }
