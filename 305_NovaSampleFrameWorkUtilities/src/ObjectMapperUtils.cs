@@ -19,9 +19,8 @@ namespace Nova.SampleFrameWork.Utilities
         public static bool NotAllowCheckVersion { get; set; }
 
         /// <summary>
-        /// Per-type cache of copyable properties, filled lazily by the Map and Compare methods; it
-        /// has no lock, so first use of a type from two threads at once can make the Add call throw
-        /// on a duplicate key.
+        /// Per-type cache of copyable properties, filled lazily by the Map and Compare methods; every
+        /// access is made under a lock on this dictionary.
         /// </summary>
         private static readonly Dictionary<Type, List<PropertyInfo>> _Dict = new Dictionary<Type, List<PropertyInfo>>();
 
@@ -108,13 +107,18 @@ namespace Nova.SampleFrameWork.Utilities
             if (destination == null) throw new Exception(string.Format("ObjectMapper {0}：destination不能为空", type.FullName));
 
             //反射解析类的属性
-            if (!_Dict.ContainsKey(type))
+            List<PropertyInfo> typePis;
+            lock (_Dict)
             {
-                List<PropertyInfo> list = ParseProperty(type);
-                _Dict.Add(type, list);
+                if (!_Dict.ContainsKey(type))
+                {
+                    List<PropertyInfo> list = ParseProperty(type);
+                    _Dict.Add(type, list);
+                }
+                typePis = _Dict[type];
             }
 
-            foreach (var pi in _Dict[type])
+            foreach (var pi in typePis)
             {
                 object value = pi.GetValue(source, null);
 
@@ -184,25 +188,28 @@ namespace Nova.SampleFrameWork.Utilities
 
             //反射解析类的属性
             List<PropertyInfo> pis = null;
-            if (!_Dict.ContainsKey(type))
-            {
-                pis = ParseProperty(type);
-                _Dict.Add(type, pis);
-            }
-            else
-            {
-                pis = _Dict[type];
-            }
-
             List<PropertyInfo> pis2 = null;
-            if (!_Dict.ContainsKey(type2))
+            lock (_Dict)
             {
-                pis2 = ParseProperty(type2);
-                _Dict.Add(type2, pis2);
-            }
-            else
-            {
-                pis2 = _Dict[type2];
+                if (!_Dict.ContainsKey(type))
+                {
+                    pis = ParseProperty(type);
+                    _Dict.Add(type, pis);
+                }
+                else
+                {
+                    pis = _Dict[type];
+                }
+
+                if (!_Dict.ContainsKey(type2))
+                {
+                    pis2 = ParseProperty(type2);
+                    _Dict.Add(type2, pis2);
+                }
+                else
+                {
+                    pis2 = _Dict[type2];
+                }
             }
 
             foreach (var pi2 in pis2)
@@ -294,20 +301,30 @@ namespace Nova.SampleFrameWork.Utilities
             Type type = typeof(T);
 
             //反射解析类的属性
-            if (!_Dict.ContainsKey(type))
+            List<PropertyInfo> typePis;
+            lock (_Dict)
             {
-                List<PropertyInfo> list = ParseProperty(type);
-                _Dict.Add(type, list);
+                if (!_Dict.ContainsKey(type))
+                {
+                    List<PropertyInfo> list = ParseProperty(type);
+                    _Dict.Add(type, list);
+                }
+                typePis = _Dict[type];
             }
 
-            foreach (var pi in _Dict[type])
+            foreach (var pi in typePis)
             {
                 object value1 = pi.GetValue(src, null);
                 object value2 = pi.GetValue(dest, null);
-                // Values are compared with object.Equals, so a byte[] with the same contents but a
-                // different instance counts as Modified.
+                // Values are compared with object.Equals, except byte[] values, which are compared
+                // element by element.
                 if (value1 == null && value2 == null)
                     continue;
+                else if (value1 is byte[] && value2 is byte[])
+                {
+                    if (!((byte[])value1).SequenceEqual((byte[])value2))
+                        return DataRowState.Modified;
+                }
                 else if (!object.Equals(value1, value2))
                     return DataRowState.Modified;
             }
@@ -324,9 +341,9 @@ namespace Nova.SampleFrameWork.Utilities
             {
                 var pi = ReflectUtils.GetProperty(type, key);
                 var v = pi.GetValue(item, null);
-                // A null property value on a list item throws here, and the key match uses Equals
-                // on boxed values, so an int key never matches a long key.
-                if (v.Equals(value))
+                // The key match uses Equals on boxed values, so an int key never matches a long
+                // key.
+                if (object.Equals(v, value))
                     return item;
             }
             return default(T);
@@ -367,7 +384,7 @@ namespace Nova.SampleFrameWork.Utilities
                 Price = (decimal)0.1
             };
             List<Test> list2 = new List<Test>();
-            list1.Add(t2);
+            list2.Add(t2);
 
             IList<Test> addedList = new List<Test>();
             IList<Test> deletedList = new List<Test>();
