@@ -22,6 +22,7 @@ namespace Nova.SampleFrameWork.Utilities
                 // ExceptionType must have a public constructor that takes a single string, or
                 // CreateInstance fails.
                 Exception ex = (Exception)Activator.CreateInstance(ExceptionType, msg);
+                throw ex;
             }
         }
     }
