@@ -220,7 +220,7 @@ namespace Nova.SampleFrameWork.Utilities
                 foreach (Type type in types)
                 {
                     //如果是T的子类型
-                    if (type is T)
+                    if (typeof(T).IsAssignableFrom(type))
                     {
                         list.Add(type);
                     }
@@ -238,7 +238,7 @@ namespace Nova.SampleFrameWork.Utilities
         {
             #region decimal 处理
             //DataRow取出来的值，都是原来的数据类型啊
-            Type ft = fieldValue.GetType();
+            Type ft = fieldValue == null ? null : fieldValue.GetType();
             if (ft == typeof(decimal))
             {
                 if (pi.PropertyType == typeof(bool) || pi.PropertyType == typeof(bool?))
@@ -384,10 +384,11 @@ namespace Nova.SampleFrameWork.Utilities
                         Boolean f = true;
                         for (int i = 0; i < p1.Length; i++)
                         {
-                            // Values are compared as strings, so a null property value throws
-                            // NullReferenceException, and values with the same ToString text count
-                            // as equal.
-                            if (!p1[i].GetValue(obj1, null).ToString().Equals(p2[i].GetValue(obj2, null).ToString()))
+                            // Values are compared as strings, two null values count as equal, and
+                            // values with the same ToString text count as equal.
+                            object v1 = p1[i].GetValue(obj1, null);
+                            object v2 = p2[i].GetValue(obj2, null);
+                            if (v1 == null ? v2 != null : (v2 == null || !v1.ToString().Equals(v2.ToString())))
                             {
                                 f = false;
                                 break;
