@@ -82,8 +82,10 @@ namespace Nova.SampleFrameWork.Utilities
             process.StartInfo.RedirectStandardError = true;
             process.StartInfo.CreateNoWindow = true;
             process.Start();
+            process.BeginErrorReadLine();
             // Blocks until cmd closes standard output and returns only that output.
             string strReturnStr = process.StandardOutput.ReadToEnd();
+            process.Dispose();
             return strReturnStr;
         }
     }

@@ -114,7 +114,10 @@ namespace Nova.SampleFrameWork.Utilities
             p.StartInfo.CreateNoWindow = true;
             //启动程序
             p.Start();
-            return p.StandardOutput.ReadToEnd();
+            p.BeginErrorReadLine();
+            string output = p.StandardOutput.ReadToEnd();
+            p.Dispose();
+            return output;
         }
     }
 }
