@@ -134,11 +134,10 @@ namespace Nova.SampleFrameWork.Utilities
                     var xmlNode = xmlNodeList.Item(i);
                     if (xmlNode != null)
                     {
-                        // The foreach casts every child to XmlElement, so matched nodes must hold
-                        // element children only; a text or comment child throws.
-                        foreach (XmlElement node in xmlNode.ChildNodes)
+                        // Only element children are compared; text or comment children are skipped.
+                        foreach (XmlNode node in xmlNode.ChildNodes)
                         {
-                            if (node.Name.ToLower() == xmlAttributeName.ToLower() &&
+                            if (node is XmlElement && node.Name.ToLower() == xmlAttributeName.ToLower() &&
                                 node.InnerText.ToLower() == value.ToLower())
                             {
                                 findVal = true;

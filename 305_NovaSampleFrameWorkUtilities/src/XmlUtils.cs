@@ -127,13 +127,12 @@ namespace Nova.SampleFrameWork.Utilities
                     XmlNode l1node = nodes.Item(i);
                     if (l1node != null)
                     {
-                        // Every child node is cast to XmlElement. A text or comment child throws,
-                        // and the exception is logged and rethrown.
-                        foreach (XmlElement n in l1node.ChildNodes)
+                        // Only element children are compared; text or comment children are skipped.
+                        foreach (XmlNode n in l1node.ChildNodes)
                         {
                             // Child element name and inner text are compared case-insensitively
                             // through ToLower.
-                            if (n.Name.ToLower() == xmlAttributeName.ToLower() && n.InnerText.ToLower() == value.ToLower())
+                            if (n is XmlElement && n.Name.ToLower() == xmlAttributeName.ToLower() && n.InnerText.ToLower() == value.ToLower())
                             {
                                 isDelete = true;
                                 break;
