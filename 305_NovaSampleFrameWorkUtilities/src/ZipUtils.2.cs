@@ -200,9 +200,10 @@ namespace Nova.SampleFrameWork.Utilities
         /// <param name="unZipDestination">UnZip目标路径，比如D:/Test/</param>
         public static bool UnZip(string fileToUnZip, string unZipDestination)
         {
+            ZipInputStream inputStream = null;
             try
             {
-                ZipInputStream inputStream = new ZipInputStream(File.OpenRead(fileToUnZip));
+                inputStream = new ZipInputStream(File.OpenRead(fileToUnZip));
                 // The trailing separator keeps the prefix check exact: with root D:\Test\, a path
                 // under D:\Test2 does not match.
                 string destinationRoot = Path.GetFullPath(unZipDestination + @"/");
@@ -210,10 +211,10 @@ namespace Nova.SampleFrameWork.Utilities
                 {
                     destinationRoot = destinationRoot + Path.DirectorySeparatorChar;
                 }
+                unZipDestination = unZipDestination + @"/";
                 ZipEntry entry;
                 while ((entry = inputStream.GetNextEntry()) != null)
                 {
-                    unZipDestination = unZipDestination + @"/";
                     // Despite its name this is the file-name part. It is empty for directory
                     // entries such as "a/b/", which only create folders.
                     string directoryName = Path.GetFileName(entry.Name);
@@ -231,7 +232,8 @@ namespace Nova.SampleFrameWork.Utilities
                     if (directoryName != string.Empty)
                     {
                         // create file stream 
-                        FileStream fileStream = File.Create(destinationDirectory + directoryName);
+                        using (FileStream fileStream = File.Create(destinationDirectory + directoryName))
+                        {
                         int size = 2048;
                         byte[] bytes = new byte[2048];
 
@@ -247,6 +249,7 @@ namespace Nova.SampleFrameWork.Utilities
                                 break;
                         }
                         fileStream.Close();
+                        }
                     }
                 }
                 inputStream.Dispose();
@@ -257,6 +260,7 @@ namespace Nova.SampleFrameWork.Utilities
             catch (Exception)
             {
                 // Any failure, including a missing archive, returns false.
+                if (inputStream != null) inputStream.Close();
                 return false;
             }
         }
@@ -272,7 +276,8 @@ namespace Nova.SampleFrameWork.Utilities
         public static void ZipFiles(string zipfile, string[] filenames, string password = "")
         {
             // An existing zipfile is overwritten.
-            ZipOutputStream z = new ZipOutputStream(File.Create(zipfile));
+            using (ZipOutputStream z = new ZipOutputStream(File.Create(zipfile)))
+            {
             z.SetLevel(6); //压缩质量和压缩速度的平衡点
 
             //如果不为空即对password进行md5加密，由于ZipOutputStream.Password要求为string类型
@@ -299,6 +304,7 @@ namespace Nova.SampleFrameWork.Utilities
             }
             z.Finish();
             z.Close();
+            }
         }
 
         public static void ZipFromDir(string destinationZipFile, string sourceDirectory)

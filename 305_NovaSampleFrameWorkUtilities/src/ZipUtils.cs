@@ -469,9 +469,9 @@ namespace Nova.SampleFrameWork.Utilities
                 {
                     basePath += System.IO.Path.DirectorySeparatorChar;
                 }
+                unZipDestination += "/";
                 while ((zipEntry = zipInputStream.GetNextEntry()) != null)
                 {
-                    unZipDestination += "/";
                     string entryFullPath = System.IO.Path.GetFullPath(unZipDestination + zipEntry.Name);
                     // Entries that resolve outside the destination, such as names with ..\
                     // segments, are skipped rather than extracted. The comparison ignores case, as
