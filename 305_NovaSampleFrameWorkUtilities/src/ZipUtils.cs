@@ -457,9 +457,10 @@ namespace Nova.SampleFrameWork.Utilities
 
         public static bool UnZip(string fileToUnZip, string unZipDestination)
         {
+            ZipInputStream zipInputStream = null;
             try
             {
-                ZipInputStream zipInputStream = new ZipInputStream(File.OpenRead(fileToUnZip));
+                zipInputStream = new ZipInputStream(File.OpenRead(fileToUnZip));
                 ZipEntry zipEntry;
                 // The base path gets a trailing separator, so C:\out becomes C:\out\ and
                 // C:\out2\a.txt fails the prefix test below.
@@ -486,18 +487,20 @@ namespace Nova.SampleFrameWork.Utilities
                     // Directory entries have an empty file name, so only the folder is created.
                     if (fileName != String.Empty)
                     {
-                        FileStream fileWriter = File.Create(filePath + fileName);
-                        int readSize = 2048;
-                        byte[] data = new byte[2048];
-                        while (true)
+                        using (FileStream fileWriter = File.Create(filePath + fileName))
                         {
-                            readSize = zipInputStream.Read(data, 0, data.Length);
-                            if (readSize > 0)
-                                fileWriter.Write(data, 0, readSize);
-                            else
-                                break;
+                            int readSize = 2048;
+                            byte[] data = new byte[2048];
+                            while (true)
+                            {
+                                readSize = zipInputStream.Read(data, 0, data.Length);
+                                if (readSize > 0)
+                                    fileWriter.Write(data, 0, readSize);
+                                else
+                                    break;
+                            }
+                            fileWriter.Close();
                         }
-                        fileWriter.Close();
                     }
                 }
                 zipInputStream.Dispose();
@@ -509,6 +512,11 @@ namespace Nova.SampleFrameWork.Utilities
             {
                 // Any failure is logged and reported as false. Files already written stay on disk.
                 LogHelper.WriteLog("ZipUtils.UnZip", ex);
+            }
+            finally
+            {
+                if (zipInputStream != null)
+                    zipInputStream.Dispose();
             }
             return false;
         }
@@ -534,32 +542,38 @@ namespace Nova.SampleFrameWork.Utilities
         /// </summary>
         public void ZipFiles(String zipfile, string[] filenames, string password = "")
         {
-            ZipOutputStream ZipStream = new ZipOutputStream(File.Create(zipfile)); //创建zip文件,参数指明目标zip文件路径
-            // Fixed compression level 6 on the 0 to 9 scale.
-            ZipStream.SetLevel(6); //压缩程度,具体数值可有SetLevel方法指定
-            // The archive password is MD5Encrypt(password), not the plain text, so readers must
-            // pass that hash. An empty password writes no encryption, and a null one throws.
-            if (password != "")
-                ZipStream.Password = MD5Encrypt(password);
-
-            foreach (String file in filenames)
+            using (ZipOutputStream ZipStream = new ZipOutputStream(File.Create(zipfile))) //创建zip文件,参数指明目标zip文件路径
             {
-                FileStream fs = File.OpenRead(file);       //读取源文件
-                byte[] data = new byte[fs.Length];
-                fs.Read(data, 0, data.Length);
+                // Fixed compression level 6 on the 0 to 9 scale.
+                ZipStream.SetLevel(6); //压缩程度,具体数值可有SetLevel方法指定
+                // The archive password is MD5Encrypt(password), not the plain text, so readers must
+                // pass that hash. An empty password writes no encryption, and a null one throws.
+                if (password != "")
+                    ZipStream.Password = MD5Encrypt(password);
 
-                // Entries are flat: only the file name is kept and folder structure is dropped.
-                String fileName = Path.GetFileName(file);
-                ZipEntry entry = new ZipEntry(fileName);  //fileName为压缩包中需要建立的文件的名称
-                entry.DateTime = DateTime.Now;
-                entry.Size = fs.Length;                   //文件大小,为之分配空间
-                fs.Close();
+                foreach (String file in filenames)
+                {
+                    byte[] data;
+                    ZipEntry entry;
+                    using (FileStream fs = File.OpenRead(file))       //读取源文件
+                    {
+                        data = new byte[fs.Length];
+                        fs.Read(data, 0, data.Length);
 
-                ZipStream.PutNextEntry(entry);
-                ZipStream.Write(data, 0, data.Length);        //往压缩文件中写数据
+                        // Entries are flat: only the file name is kept and folder structure is dropped.
+                        String fileName = Path.GetFileName(file);
+                        entry = new ZipEntry(fileName);  //fileName为压缩包中需要建立的文件的名称
+                        entry.DateTime = DateTime.Now;
+                        entry.Size = fs.Length;                   //文件大小,为之分配空间
+                        fs.Close();
+                    }
+
+                    ZipStream.PutNextEntry(entry);
+                    ZipStream.Write(data, 0, data.Length);        //往压缩文件中写数据
+                }
+                ZipStream.Finish();
+                ZipStream.Close();
             }
-            ZipStream.Finish();
-            ZipStream.Close();
         }
 
         /// <summary>
