@@ -474,6 +474,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             ChipICND1068RGBVExtendProperty chipPropey = scanBdProp.ChipPropey as ChipICND1068RGBVExtendProperty;
@@ -487,7 +488,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
 
-            // TotalUnitNum takes the per-sub-field count read before the threshold check.
+            // TotalUnitNum takes the per-sub-field count, read again after any recomputation.
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;
             scanBdProp.SubFieldPart[0] = 16;
             return true;
