@@ -249,7 +249,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         private ushort CurrentGainToRegValue( ushort gain )
         {
-            return (ushort)( gain < 64 ? gain + 64 : gain + 128 );
+            return (ushort)( (short)gain < 64 ? gain + 64 : gain + 128 );
         }
 
         /// <summary>
