@@ -448,9 +448,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Each get builds a new default 128-step table. A table passed to the setter is used
-            // by the gain methods but is never returned here.
-            get { return CreateDefineCurrentGainStepInfo(); }
+            // Returns the table used by the gain methods, which is the one passed to the setter
+            // or the default 128-step table.
+            get { return _currentGainStepInfo; }
             set { _currentGainStepInfo = value; }
         }
 
@@ -606,7 +606,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            if (data == null || data.Length < 256)//256字节
+            if (data == null || data.Length < 403)//403字节
             {
                 return false;
             }
