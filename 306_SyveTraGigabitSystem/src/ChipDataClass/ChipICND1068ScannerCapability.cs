@@ -219,7 +219,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int preC = _scanBdProperty.DrivedDclkMode == 0 ? 21 : 45;
                 int unitFromSubFieldToFCLK2Low = (preC 
                     + 9 + 19 + 20+1 
-                    + (_scanBdProperty.ShiftUnitNum + 8)
+                    + (_shiftNumPerSubField + 8)
                     * 5) * _dclkUnitCycle + 10 * (_m1TranCntNum + 1);
                 int unitSubSwitchSpace = _dclkUnitCycle + (_m1TranCntNum + 1);
                 // Time left after the lead-in is shared out per scan line, less a switch gap. It
