@@ -29,7 +29,7 @@ namespace SyveTra.GigabitSystem.UI
         /// <summary>
         /// 常显需要使用的单元数的基本单位
         /// </summary>
-        private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
+        private List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
 
         /// <summary>
         /// 扫描板属性
