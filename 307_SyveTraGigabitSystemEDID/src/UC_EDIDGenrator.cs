@@ -83,10 +83,9 @@ namespace SyveTra.GigabitSystem.EDID
 
             try
             {
-                // OpenOrCreate creates an empty file when the path does not exist. The read then
-                // returns nothing, byte 1 stays 0, and validation returns false.
-                fileStream = new System.IO.FileStream(openFilePath, System.IO.FileMode.OpenOrCreate, 
-                                                                    System.IO.FileAccess.ReadWrite, 
+                // A path that does not exist throws here, and the load returns false.
+                fileStream = new System.IO.FileStream(openFilePath, System.IO.FileMode.Open, 
+                                                                    System.IO.FileAccess.Read, 
                                                                     System.IO.FileShare.ReadWrite);
                 // The count returned by Read is not used. A file shorter than 256 bytes leaves the
                 // rest of edidByte zero. A valid 128-byte file therefore still passes, because an
@@ -125,7 +124,8 @@ namespace SyveTra.GigabitSystem.EDID
 
             try
             {
-                if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(saveFilePath)))
+                if (!string.IsNullOrEmpty(System.IO.Path.GetDirectoryName(saveFilePath)) &&
+                    !System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(saveFilePath)))
                 {
                     System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(saveFilePath));
                 }
@@ -209,16 +209,23 @@ namespace SyveTra.GigabitSystem.EDID
                     _edid[i] = 0;
                 }
             }
+            else
+            {
+                _edid[128] = 0x02;
+                _edid[129] = 0x01;
+                _edid[130] = 0x04;
+                _edid[131] = 0x00;
+            }
 
-            // Byte 24 is rewritten here from both check boxes, replacing whatever
+            // Byte 24 is rewritten here, replacing whatever
             // checkBox1_CheckedChanged stored. The two values differ only in bit 1 (0x02), which
-            // ends up set when exactly one of checkBox1 and checkBox_Expand256 is checked.
+            // ends up set when checkBox1 is checked.
             // UpdateBaseInfo maps bit 1 back to checkBox1 alone.
             if (checkBox1.Checked == true)
             {
                 if (checkBox_Expand256.Checked == true)
                 {
-                    _edid[24] = 0xE8;
+                    _edid[24] = 0xEA;
                 }
                 else
                 {
@@ -229,7 +236,7 @@ namespace SyveTra.GigabitSystem.EDID
             {
                 if (checkBox_Expand256.Checked == true)
                 {
-                    _edid[24] = 0xEA;
+                    _edid[24] = 0xE8;
                 }
                 else
                 {
@@ -546,9 +553,8 @@ namespace SyveTra.GigabitSystem.EDID
         /// <param name="timingIndex">要显示的时序序号</param>
         private void UpdateStandardInfo(byte timingIndex)
         {
-            // Either byte being 0x01 counts as unused. A slot encoding 256 pixels, or 61 Hz at
-            // 16:10, therefore shows as disabled.
-            if ((_edid[38 + timingIndex] == 0x01) || (_edid[39 + timingIndex] == 0x01))
+            // Only the pair 01 01 counts as unused.
+            if ((_edid[38 + timingIndex] == 0x01) && (_edid[39 + timingIndex] == 0x01))
             {
                 // When this clears a checked box, checkBox_Start_CheckedChanged resets the
                 // controls to 256, 60 Hz and 16:10.
@@ -675,9 +681,9 @@ namespace SyveTra.GigabitSystem.EDID
             {
                 if (_edid[57 + timingIndex] == 0xFC)
                 {
-                    // A fixed 12 bytes are read. For names shorter than 12, the 0x0A terminator
-                    // and 0x02 padding written by GetDetailedInfo end up in the text box.
-                    textBox_Name.Text = System.Text.Encoding.ASCII.GetString(_edid, 59 + timingIndex, 12);
+                    // A fixed 12 bytes are read and cut at the 0x0A terminator, so the padding
+                    // written by GetDetailedInfo stays out of the text box.
+                    textBox_Name.Text = System.Text.Encoding.ASCII.GetString(_edid, 59 + timingIndex, 12).Split((char)0x0A)[0];
                 }
                 else if (_edid[57 + timingIndex] == 0xFD)
                 {
@@ -1224,6 +1230,36 @@ namespace SyveTra.GigabitSystem.EDID
             }
         }
 
+        /// <summary>
+        /// 按当前描述模块的数据选择描述类型
+        /// </summary>
+        private void UpdateDescriptorType()
+        {
+            byte tag = _edid[57 + _detailedIndex];
+            if ((_edid[54 + _detailedIndex] == 0x00) &&
+                (_edid[55 + _detailedIndex] == 0x00) &&
+                (_edid[56 + _detailedIndex] == 0x00) &&
+                ((tag == 0xFC) || (tag == 0xFD)) &&
+                (_edid[58 + _detailedIndex] == 0x00))
+            {
+                radioButton_DescriptorMonitor.Checked = true;
+                radioButton_MontiorName.Enabled = true;
+                radioButton_RangeLimits.Enabled = true;
+                if (tag == 0xFD)
+                {
+                    radioButton_RangeLimits.Checked = true;
+                }
+                else
+                {
+                    radioButton_MontiorName.Checked = true;
+                }
+            }
+            else
+            {
+                radioButton_DescriptorTiming.Checked = true;
+            }
+        }
+
         private void radioButton_Block4_CheckedChanged(object sender, EventArgs e)
         {
             groupBox_Descriptor.Text = GetLanguageInfo("DetailedTiming", "描述模块_") + "4";
@@ -1231,7 +1267,7 @@ namespace SyveTra.GigabitSystem.EDID
 
             if (radioButton_Block4.Checked == true)
             {
-                radioButton_DescriptorTiming.Checked = true;
+                UpdateDescriptorType();
                 radioButton_DescriptorTiming.Enabled = true;
                 radioButton_DescriptorMonitor.Enabled = true;
 
@@ -1252,7 +1288,7 @@ namespace SyveTra.GigabitSystem.EDID
 
             if (radioButton_Block5.Checked == true)
             {
-                radioButton_DescriptorTiming.Checked = true;
+                UpdateDescriptorType();
                 radioButton_DescriptorTiming.Enabled = true;
                 radioButton_DescriptorMonitor.Enabled = true;
 
@@ -1271,7 +1307,7 @@ namespace SyveTra.GigabitSystem.EDID
 
             if (radioButton_Block6.Checked == true)
             {
-                radioButton_DescriptorTiming.Checked = true;
+                UpdateDescriptorType();
                 radioButton_DescriptorTiming.Enabled = true;
                 radioButton_DescriptorMonitor.Enabled = true;
 
@@ -1290,7 +1326,7 @@ namespace SyveTra.GigabitSystem.EDID
 
             if (radioButton_Block7.Checked == true)
             {
-                radioButton_DescriptorTiming.Checked = true;
+                UpdateDescriptorType();
                 radioButton_DescriptorTiming.Enabled = true;
                 radioButton_DescriptorMonitor.Enabled = true;
 
@@ -1309,7 +1345,7 @@ namespace SyveTra.GigabitSystem.EDID
 
             if (radioButton_Block8.Checked == true)
             {
-                radioButton_DescriptorTiming.Checked = true;
+                UpdateDescriptorType();
                 radioButton_DescriptorTiming.Enabled = true;
                 radioButton_DescriptorMonitor.Enabled = true;
 
@@ -1328,7 +1364,7 @@ namespace SyveTra.GigabitSystem.EDID
 
             if (radioButton_Block9.Checked == true)
             {
-                radioButton_DescriptorTiming.Checked = true;
+                UpdateDescriptorType();
                 radioButton_DescriptorTiming.Enabled = true;
                 radioButton_DescriptorMonitor.Enabled = true;
 
@@ -1347,7 +1383,7 @@ namespace SyveTra.GigabitSystem.EDID
 
             if (radioButton_Block10.Checked == true)
             {
-                radioButton_DescriptorTiming.Checked = true;
+                UpdateDescriptorType();
                 radioButton_DescriptorTiming.Enabled = true;
                 radioButton_DescriptorMonitor.Enabled = true;
 
