@@ -328,9 +328,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
             // Only four fixed bytes of the parameter table are set, the rest are left as passed
-            // in. Nothing is written and false is returned when data is null or has 349 bytes or
+            // in. Nothing is written and false is returned when data is null or has 358 bytes or
             // fewer.
-            if ((data != null) && (data.Length > 349))
+            if ((data != null) && (data.Length > 358))
             {
                 data[35] = 35; //扫描输出时钟控制
                 data[59] = scanProperty.DclkUnitCycle;
@@ -788,7 +788,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
