@@ -265,7 +265,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // 125000 ≈ 2,070,833 clocks before the shift and blanking cost is taken off.
             float FieldTotalTime = 125 * (_fieldPeriod - 0.1f) * 1000 - ((_shiftNumPerSubField + 8) * 3 + _blackingTime + 9 + 1) * _dclkUnitCycle - 24;
             _tempTotalGclkUintNumPerScan = (int)(((FieldTotalTime / _refNumPerVs - _dclkUnitCycle - 4) / _scanCount - 8) / _dclkUnitCycle);//每扫GCLK数
-            _totalGclkUintNumPerScan = _tempTotalGclkUintNumPerScan - blackTime;
+            _totalGclkUintNumPerScan = _tempTotalGclkUintNumPerScan - _blackingTime;
             gclkRate = _dclkUnitCycle;
             //效率计算
             FieldTotalTime = (float)gclkNumPerScan * (float)(_extendProperty.N * _extendProperty.Div * _extendProperty.RedProperty.G) / _extendProperty.M * 2;//时钟必应时间；
