@@ -100,7 +100,7 @@ namespace Nova.SampleFrameWork.JsParser.JsParser
             var arrString = new string[arr.Length];
             for (int i = 0; i < arrString.Length; i++)
             {
-                arrString[i] = arr[i].ToString();
+                arrString[i] = Convert.ToString(arr[i]);
             }
             Debug.WriteLine(string.Join(",", arrString));
         }
