@@ -19,7 +19,7 @@ namespace Nova.SampleFrameWork.JsParser.JsRtPool
         {
             // A JS array reaches the host as object[], so a string[] parameter gets each element
             // converted one at a time; any other pairing goes to the base converter unchanged.
-            if (value.GetType() == typeof(object[]) && type == typeof(string[]))
+            if (value != null && value.GetType() == typeof(object[]) && type == typeof(string[]))
             {
                 var dataArr = (object[])value;
                 string[] data = new string[dataArr.Length];
