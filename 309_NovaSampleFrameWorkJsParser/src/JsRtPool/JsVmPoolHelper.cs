@@ -15,7 +15,7 @@ namespace Nova.SampleFrameWork.JsParser.JsRtPool
         /// </summary>
         public static string ReadJsFile(string jsScriptPath)
         {
-            using (var sr = new FileStream(jsScriptPath, FileMode.Open))
+            using (var sr = new FileStream(jsScriptPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 using (var sr2 = new StreamReader(sr))
                 {
