@@ -787,7 +787,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this.BlueProperty.RegThird = (ushort)(data[4] + (data[5] << 8));
 
             // 虚拟红无此寄存器
-            this.VRedProperty.RegThird = this.RedProperty.RegSecond;
+            this.VRedProperty.RegThird = this.RedProperty.RegThird;
 
             return true;
         }
