@@ -559,11 +559,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             scanBdProp.LogicalDataGroupNum = 16;
             // If the shift units don't fit one sub-field, set 30 references per VS and recompute
-            // at 60 Hz; TotalUnitNumPerSubField was already read from the first pass.
+            // at 60 Hz, then read TotalUnitNumPerSubField again.
             if (shiftUnitNum >= TotalUnitNumPerSubField)
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                TotalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             scanBdProp.TotalUnitNum = TotalUnitNumPerSubField;
             scanBdProp.SubFields = 8;

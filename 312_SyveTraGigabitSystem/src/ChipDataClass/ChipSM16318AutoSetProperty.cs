@@ -390,6 +390,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.SubFields = 64;
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                unitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             if(scanBdProp.ChipPropey   is  ChipSM16318RGBVExtendProperty )
