@@ -233,6 +233,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             float vsToGclk = Convert.ToSingle(125f * (_fieldPeriod - _fieldWaitTime) * 1000);
 
             //译码与移位所占的时间
+            _shiftNumPerSubField = Convert.ToInt32(_scanBdProperty.ShiftUnitNum);
             float decodeDelayedTime = 14 + 4 * (_shiftNumPerSubField + 8 + 17);
 
             //单点显示时间
