@@ -531,7 +531,9 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void Update2012DecodeUIShow()
         {
-            // Unlike the other decode updates, this one does not check _scanBdProperty for null.
+            // Like the other decode updates, this one returns when _scanBdProperty is null.
+            if (_scanBdProperty == null)
+            { return; }
             if (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.DECODE_2012)
             {
                 panel_Decode2012.Visible = true;
@@ -567,6 +569,9 @@ namespace SyveTra.GigabitSystem.UI
                 panel_5958Decode.Visible = true;
                 panel_5958Decode.Location = new System.Drawing.Point(label_ctrlEndPoint.Location.X, label_ctrlEndPoint.Location.Y + 22);
                 this.NumericUpDown_ctrlEndPointValue = (ushort)_scanBdProperty.CtrlEndPoint;
+                // An equal value raises no ValueChanged, so the fine fields and their ranges are
+                // loaded here as well.
+                SaveCtrlEndPoint();
             }
             else
             {
@@ -619,8 +624,8 @@ namespace SyveTra.GigabitSystem.UI
             bool result = false;
             if (this._scanBdProperty.StandardLedModuleProp.DecType == DecodeType.DECODE_5958 || this._scanBdProperty.StandardLedModuleProp.DecType == DecodeType.DECODE_2015)
             {
-                // This bound uses GCLKDuty where the matching bounds elsewhere use DclkUnitCycle.
-                SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.GCLKDuty + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.GCLKDuty, _scanBdProperty.TinyLineFeedMoment, ref result);
+                // This bound uses DclkUnitCycle, like the matching bounds elsewhere.
+                SetValidateControl(numericUpDown_lineOccation1, 0, _scanBdProperty.CtrlEndPoint * _scanBdProperty.DclkUnitCycle + _scanBdProperty.TinyAfterglowMoment - _scanBdProperty.RowChangePoint * _scanBdProperty.DclkUnitCycle, _scanBdProperty.TinyLineFeedMoment, ref result);
                 // The value is read back after SetValidateControl, in case range widening changed
                 // it.
                 _scanBdProperty.TinyLineFeedMoment = (int)numericUpDown_lineOccation1.Value;
@@ -630,6 +635,8 @@ namespace SyveTra.GigabitSystem.UI
 
         private void UpdateSM5266DecodeUIShow()
         {
+            if (_scanBdProperty == null)
+            { return; }
             if (_scanBdProperty.StandardLedModuleProp.DecType == DecodeType.DECODE_SM5266EH)
             {
 
@@ -739,9 +746,8 @@ namespace SyveTra.GigabitSystem.UI
             int newMinValues = minValidateEndPoint + _scanBdProperty.RowChangePoint;
             bool result = false;
             SetControlValueRange(numericUpDown_ctrlEndPoint, newMinValues, maxValidateEndPoint, _scanBdProperty.CtrlEndPoint, ref result);
-            // The validity flag is recorded against numericUpDown_lineBlank, not the end point
-            // control.
-            this.SetParametesValid(SBCapNameType.CAP_CTRLENDPOINT, numericUpDown_lineBlank, result);
+            // The validity flag is recorded against the end point control.
+            this.SetParametesValid(SBCapNameType.CAP_CTRLENDPOINT, numericUpDown_ctrlEndPoint, result);
             _scanBdProperty.CtrlEndPoint = (int)numericUpDown_ctrlEndPoint.Value;
             label_ctrlEndPointMax.Text = "(" + numericUpDown_ctrlEndPoint.Minimum.ToString() + "~" + numericUpDown_ctrlEndPoint.Maximum.ToString().ToString() + ")";
         }
@@ -1252,7 +1258,7 @@ namespace SyveTra.GigabitSystem.UI
 
             //设置换行时刻
             SetValidateControl(numericUpDown_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, ref result);
-            SetParametesValid(SBCapNameType.CAP_LINEOCCATION, numericUpDown_lineBlank, result);
+            SetParametesValid(SBCapNameType.CAP_LINEOCCATION, numericUpDown_lineOccation, result);
 
         }
 
@@ -1414,7 +1420,7 @@ namespace SyveTra.GigabitSystem.UI
                     this.SetParametesValid(SBCapNameType.CAP_LINEOCCATION, numericUpDown_lineOccation1, result);
                 }
 
-                label_ctrlEndPointMax.Text = "(0~" + (_scanBdProperty.BlankUnitNumPerScan - 1).ToString() + ")";
+                label_ctrlEndPointMax.Text = "(1~" + (_scanBdProperty.BlankUnitNumPerScan - 1).ToString() + ")";
                 label_lineCPCount.Text = "(0~" + (_scanBdProperty.CtrlEndPoint - 1).ToString() + ")";
 
                 bool result1 = false;
