@@ -708,6 +708,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60.0f);
+                totalUnitNumPerSubFieldNew = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             ChipICND2165RGBVExtendProperty prop = scanBdProp.ChipPropey as ChipICND2165RGBVExtendProperty;
