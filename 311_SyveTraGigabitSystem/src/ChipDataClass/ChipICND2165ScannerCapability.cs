@@ -421,16 +421,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>最大Gamma值</returns>
         private int GetMaxGammaValue(ScanBoardProperty scanBoardProp)
         {
-            if (scanBoardProp != null && scanBoardProp.ChipPropey != null)
+            if (scanBoardProp != null && scanBoardProp.ChipPropey is ChipICND2165RGBVExtendProperty)
             {
-                // This assumes ChipPropey is this chip's property type. Any other non-null type
-                // fails the cast here.
                 int totalRowByVS = (scanBoardProp.ChipPropey as ChipICND2165RGBVExtendProperty).RefNumPerVs;
                 int subDevideGammaClkNumber = (scanBoardProp.ChipPropey as ChipICND2165RGBVExtendProperty).RedProperty.GclkNumber;
-                // The maximum is rows times the red GCLK number times 4, and anything above 65536
-                // is clamped to 65535. A product of exactly 65536 is returned unchanged.
+                // The maximum is rows times the red GCLK number times 4, and anything above 65535
+                // is clamped to 65535.
                 int maxValue = totalRowByVS * subDevideGammaClkNumber * 4;
-                if (maxValue <= 65536)
+                if (maxValue <= 65535)
                 {
                     return maxValue;
                 }
@@ -532,7 +530,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             CaculateAllParameters(ref refNumPerVs, partNumPerRef);
             _scanBdProperty.RefNumPerVs = refNumPerVs;
-            (_scanBdProperty.ChipPropey as ChipICND2165RGBVExtendProperty).RefNumPerVs = (ushort)refNumPerVs;
+            if (_scanBdProperty.ChipPropey is ChipICND2165RGBVExtendProperty)
+            {
+                (_scanBdProperty.ChipPropey as ChipICND2165RGBVExtendProperty).RefNumPerVs = (ushort)refNumPerVs;
+            }
             // The gray depth comes from _gclkNumPerRef, which nothing in this class assigns.
             grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef);
         }
