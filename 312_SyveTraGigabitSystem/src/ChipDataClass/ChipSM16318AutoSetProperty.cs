@@ -340,10 +340,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProp.ICNumber = (byte)(scanBdProp.PointNumberPerDriver / 6);
             }
 
-            if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Unit_IV)
+            if (isNormalModule && scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Unit_IV)
             {
-                // This runs after the normal-module assignment, so Unit_IV divides whichever IC
-                // count is present, including one set earlier.
+                // This runs after the normal-module assignment, so Unit_IV divides only the IC
+                // count set just above; other modules keep the count set earlier.
                 scanBdProp.ICNumber = (byte)(scanBdProp.ICNumber / 3);
             }
 
