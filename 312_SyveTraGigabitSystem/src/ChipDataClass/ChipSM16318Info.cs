@@ -221,11 +221,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (scanBdProperty.IsIrRegular == false)
             {
                 // 这里根据封装的类别，需要计算得到IC的数量
-                scanBdProperty.ICNumber = (byte)(scanBdProperty.ShiftUnitNum / 6);
+                scanBdProperty.ICNumber = (byte)(result / 6);
             }
-            // The D098 division by 3 runs for irregular cabinets too, so it also shrinks an
-            // ICNumber that was not recalculated here.
-            if (moduleProp.ScreenDriveType == ScreenDriveType.D098)
+            // The D098 division by 3 applies only to the ICNumber recalculated above for
+            // regular cabinets.
+            if (scanBdProperty.IsIrRegular == false && moduleProp.ScreenDriveType == ScreenDriveType.D098)
             {
                 scanBdProperty.ICNumber = (byte)(scanBdProperty.ICNumber / 3);
             }
