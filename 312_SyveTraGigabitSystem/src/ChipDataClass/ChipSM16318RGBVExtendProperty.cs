@@ -614,9 +614,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // A new 256-step table is built on every get. A value assigned through the setter
-                // is kept for the other gain methods but is never returned here.
-                return CreateDefineCurrentGainStepInfo();
+                // Returns the table used by the other gain methods, the built-in 256-step table
+                // unless one was assigned through the setter.
+                return _currentGainStepInfo;
             }
             set
             {
