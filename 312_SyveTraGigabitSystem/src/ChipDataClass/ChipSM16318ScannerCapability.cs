@@ -239,7 +239,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             CaculateAllParameters(_scanBdProperty.StandardLedModuleProp.DriverChipType, ref refNumPerVs , partNumPerRef );
 
             // Grey depth is derived from the Gclk count per reference session. If the Vsync count
-            // below comes out as zero, it is derived from the previous call's value.
+            // below comes out as zero, that count is zero as well.
             grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef);
         }
 
@@ -296,6 +296,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //===================================================================
             if (_refNumPerVs == 0)
             {
+                _totalUnitNumPerSubField = 0;
+                _totalGclkUintNumPerScan = 0;
+                _gclkNumPerRef = 0;
+                _brightEfficiency = 0;
                 return;
             }
             _scanBdProperty.MaxGammaValue = refNumPerVs * minCyclePerRef;
