@@ -814,6 +814,7 @@ namespace SyveTra.GigabitSystem.Control
                     _selectedModuleIndexList = new List<int>();
                     _moduleConnectCabinetInfo = new List<ModuleConnectInfo>();
                 }
+                DeleteRedundantConnectInfo();
                 _curCabinetProperty.PhysicalDataGroupNum = cabinetGroupCount;
                 // Most editing methods refuse to work until this flag is set.
                 _isSetCabinetInfo = true;
@@ -1771,8 +1772,8 @@ namespace SyveTra.GigabitSystem.Control
                 {
                     GetColorModuleConnect(cabinetInfo.PhysicalDataGroupNum);
                 }
-                _gridRows = gridRows;
-                _gridCols = gridCols;
+                _gridRows = maxGridRows;
+                _gridCols = maxGridCols;
                 _cabinetGroupCount = cabinetInfo.PhysicalDataGroupNum;
 
                 // The selection is reset, and the connection lists are rebuilt from the loaded
@@ -3368,7 +3369,7 @@ namespace SyveTra.GigabitSystem.Control
                     // GetColorModuleConnect keeping one colour per output and on
                     // DeleteRedundantConnectInfo leaving no group on an output at or above the
                     // group count.
-                    _coordinatesBackBrush = new SolidBrush(_connectColorPerGroup[colorIndex]);
+                    _coordinatesBackBrush.Color = _connectColorPerGroup[colorIndex];
                     drawGraphics.FillRectangle(_coordinatesBackBrush, new RectangleF(nFontX, nFontY, nModuleTextSize.Width, nModuleTextSize.Height));
 
                     drawGraphics.DrawString(textGroupIndex, _ModuleNumberFont, _fontBrush, nFontX, nFontY);
@@ -3506,7 +3507,8 @@ namespace SyveTra.GigabitSystem.Control
                     int rowInCab;
                     // The module-origin tooltip follows the mouse even when no button is held.
                     currentPoint = this.PointToClient(System.Windows.Forms.Control.MousePosition);
-                    if (GetRowAndColInCabinet(currentPoint.X, currentPoint.Y, out colInCab, out rowInCab))
+                    if (currentPoint.X >= 0 && currentPoint.Y >= 0 && currentPoint.X <= ModuleWidth * _gridCols && currentPoint.Y <= ModuleHeight * _gridRows &&
+                        GetRowAndColInCabinet(currentPoint.X, currentPoint.Y, out colInCab, out rowInCab))
                     {
                         // Shows the grid origin of the first module, in list order, that contains
                         // the cell.
@@ -3596,13 +3598,16 @@ namespace SyveTra.GigabitSystem.Control
                     }
                 }
             }
+            // One undo state per drag, pushed on release rather than per cell.
+            if (_leftMouseOperation == MouseOperationType.MoveModule)
+            {
+                _stateRecorder.PushNewState(_selectedModuleIndexList.ToDictionary(item => item, item => _curCabinetProperty.ModuleListInCabinet[item]));
+            }
             if (CurrentOperateEvent != null)
             {
-                // One undo state per drag, pushed on release rather than per cell.
                 if (_leftMouseOperation == MouseOperationType.MoveModule)
                 {
                     CurrentOperateEvent(OperateType.MoveModule, GetMaoduleRectInCabinet(), new Size(_gridCols, _gridRows));
-                    _stateRecorder.PushNewState(_selectedModuleIndexList.ToDictionary(item => item, item => _curCabinetProperty.ModuleListInCabinet[item]));
                 }
                 else if (_leftMouseOperation == MouseOperationType.DoubleConnect)
                 {

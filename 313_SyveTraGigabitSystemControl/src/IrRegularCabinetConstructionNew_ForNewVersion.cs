@@ -1606,7 +1606,7 @@ namespace SyveTra.GigabitSystem.Control
             // Despite the names, cols holds the larger row count and rows the larger column count.
             // SetColumnAndRow takes columns first, as in GridCols, so the grid gets at least the
             // cabinet's Width in columns and Height in rows. Example: Width 80 with gridCols 64
-            // gives 80 columns. _gridCols and _gridRows below still take the values passed in.
+            // gives 80 columns. _gridCols and _gridRows below take the same larger sizes.
             int cols = Math.Max(cabinetInfo.Height, gridRows);
             int rows = Math.Max(cabinetInfo.Width, gridCols);
             //初始化网格信息
@@ -1617,8 +1617,8 @@ namespace SyveTra.GigabitSystem.Control
                 {
                     GetColorModuleConnect(cabinetInfo.PhysicalDataGroupNum);
                 }
-                _gridRows = gridRows;
-                _gridCols = gridCols;
+                _gridRows = cols;
+                _gridCols = rows;
                 _cabinetGroupCount = cabinetInfo.PhysicalDataGroupNum;
                 _selectedModuleIndexList = new List<int>();
                 _moduleConnectCabinetInfo = new List<ModuleConnectInfo>();
@@ -3324,7 +3324,8 @@ namespace SyveTra.GigabitSystem.Control
                     Point convPointForScreen = this.PointToClient(System.Windows.Forms.Control.MousePosition);
                     int colInCab;
                     int rowInCab;
-                    if (GetRowAndColInCabinet(convPointForScreen.X, convPointForScreen.Y, out colInCab, out rowInCab))
+                    if (convPointForScreen.X >= 0 && convPointForScreen.Y >= 0 && convPointForScreen.X <= ModuleWidth * _gridCols && convPointForScreen.Y <= ModuleHeight * _gridRows &&
+                        GetRowAndColInCabinet(convPointForScreen.X, convPointForScreen.Y, out colInCab, out rowInCab))
                     {
                         var moduleRectinfoDictionary = _curCabinetProperty.ModuleListInCabinet.Select((item, indexer) => new
                         {
@@ -3404,16 +3405,19 @@ namespace SyveTra.GigabitSystem.Control
                 }
             }
 
+            // The whole drag is recorded as a single undo step here, whether or not
+            // CurrentOperateEvent has a handler.
+            if (_leftMouseOperation == MouseOperationType.MoveModule)
+            {
+                //状态记录
+                _stateRecorder.PushNewState(_selectedModuleIndexList.ToDictionary(item => item, item => _curCabinetProperty.ModuleListInCabinet[item]));
+            }
             //触发撤销
             if (null != CurrentOperateEvent)
             {
-                // The whole drag is recorded as a single undo step here, and only when
-                // CurrentOperateEvent has a handler.
                 if (_leftMouseOperation == MouseOperationType.MoveModule)
                 {
                     CurrentOperateEvent(OperateType.MoveModule, GetMaoduleRectInCabinet(), new Size(_gridCols, _gridRows));
-                    //状态记录
-                    _stateRecorder.PushNewState(_selectedModuleIndexList.ToDictionary(item => item, item => _curCabinetProperty.ModuleListInCabinet[item]));
                 }
                 else if (_leftMouseOperation == MouseOperationType.DoubleConnect)
                 {

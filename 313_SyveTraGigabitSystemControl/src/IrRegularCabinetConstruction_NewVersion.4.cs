@@ -30,7 +30,8 @@ namespace SyveTra.GigabitSystem.Control
                 // The tooltip hit test reads the current cursor position in this control's
                 // coordinates, while the drag logic below uses the event coordinates.
                 var point = this.PointToClient(System.Windows.Forms.Control.MousePosition);
-                if (GetRowAndColInCabinet(point.X, point.Y, out colInCab, out rowInCab))
+                if (point.X >= 0 && point.Y >= 0 && point.X <= ModuleWidth * _gridCols && point.Y <= ModuleHeight * _gridRows &&
+                    GetRowAndColInCabinet(point.X, point.Y, out colInCab, out rowInCab))
                 {
                     // Each module covers the cells from (XInCabinet, YInCabinet) with width
                     // PixelColInCabinet and height PixelRowInCabinet. Rectangle.Contains includes
@@ -142,15 +143,17 @@ namespace SyveTra.GigabitSystem.Control
                 }
             }
 
+            if (_leftMouseOperation == MouseOperationType.MoveModule)
+            {
+                //添加到历史堆栈中
+                _stateRecorder.PushNewState(
+                    _selectedModuleIndexList.ToDictionary(item => item, item => _curCabinetProperty.ModuleListInCabinet[item]));
+            }
             if (CurrentOperateEvent != null)
             {
                 if (_leftMouseOperation == MouseOperationType.MoveModule)
                 {
                     CurrentOperateEvent(IrRegularCabinet.OperateType.MoveModule, GetMaoduleRectInCabinet(), new Size(_gridCols, _gridRows));
-
-                    //添加到历史堆栈中
-                    _stateRecorder.PushNewState(
-                        _selectedModuleIndexList.ToDictionary(item => item, item => _curCabinetProperty.ModuleListInCabinet[item]));
                 }
                 else if (_leftMouseOperation == MouseOperationType.DoubleConnect)
                 {

@@ -383,7 +383,7 @@ namespace SyveTra.GigabitSystem.Control
             // Despite the names, cols holds the larger row count and rows the larger column count.
             // SetColumnAndRow takes columns first, as in GridCols, so the grid gets at least the
             // cabinet's Width in columns and Height in rows. Example: Width 80 with gridCols 64
-            // gives 80 columns. _gridCols and _gridRows below still take the values passed in.
+            // gives 80 columns. _gridCols and _gridRows below take the same larger sizes.
             int cols = Math.Max(cabinetInfo.Height, gridRows);
             int rows = Math.Max(cabinetInfo.Width, gridCols);
             //初始化网格信息
@@ -394,8 +394,8 @@ namespace SyveTra.GigabitSystem.Control
                 {
                     GetColorModuleConnect(cabinetInfo.PhysicalDataGroupNum);
                 }
-                _gridRows = gridRows;
-                _gridCols = gridCols;
+                _gridRows = cols;
+                _gridCols = rows;
                 _cabinetGroupCount = cabinetInfo.PhysicalDataGroupNum;
                 _selectedModuleIndexList = new List<int>();
                 _moduleConnectCabinetInfo = new List<ModuleConnectInfo>();
