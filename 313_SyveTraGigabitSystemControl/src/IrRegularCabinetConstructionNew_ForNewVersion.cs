@@ -622,8 +622,8 @@ namespace SyveTra.GigabitSystem.Control
                 _gridCols = gridCols;
                 _cabinetGroupCount = cabinetGroupCount;
 
-                // Without reserve, the cabinet restarts empty. With it, existing modules and
-                // connections stay.
+                // Without reserve, the cabinet restarts empty. With it, existing modules stay,
+                // and so do connections to groups that still exist.
                 if (!isReservesCabinetInfo)
                 {
                     toolTip_CabinetSize.Hide(this);
@@ -631,6 +631,7 @@ namespace SyveTra.GigabitSystem.Control
                     _selectedModuleIndexList = new List<int>();
                     _moduleConnectCabinetInfo = new List<ModuleConnectInfo>();
                 }
+                DeleteRedundantConnectInfo();
                 _curCabinetProperty.PhysicalDataGroupNum = cabinetGroupCount;
                 // Until this flag is set, every editing method returns false.
                 _isSetCabinetInfo = true;
@@ -1812,10 +1813,10 @@ namespace SyveTra.GigabitSystem.Control
                 //是选择的第一数据组
                 if (_selectedModuleInfo.Module == _curCabinetProperty.ModuleListInCabinet[moduleIndex])
                 {
-                    int convSelectBeginWidth = (int)beginX;
-                    int convSelectBeginHeight = (int)beginY;
-                    int convSelectWidth = ModuleWidth;
-                    int convSelectHeight = ModuleHeight;
+                    int convSelectBeginWidth = (_selectedModuleInfo.SelectedBeginCol - beginCol) * ModuleWidth + (int)beginX;
+                    int convSelectBeginHeight = (_selectedModuleInfo.SelectedBeginRow - beginRow) * ModuleHeight + (int)beginY;
+                    int convSelectWidth = (_selectedModuleInfo.SelectedEndCol - _selectedModuleInfo.SelectedBeginCol) * ModuleWidth;
+                    int convSelectHeight = (_selectedModuleInfo.SelectedEndRow - _selectedModuleInfo.SelectedBeginRow) * ModuleHeight;
                     drawGraphic.FillRectangle(_selectModuleBrush,
                         new RectangleF(convSelectBeginWidth, convSelectBeginHeight, convSelectWidth, convSelectHeight));
                 }
@@ -1848,20 +1849,23 @@ namespace SyveTra.GigabitSystem.Control
             _cabinetEffectiveField = new Rectangle(0, 0, 0, 0);
             for (int rtcModule = 0; rtcModule < _curCabinetProperty.ModuleListInCabinet.Count; rtcModule++)
             {
-                // Only module origins enter these bounds. Example: origins (2,1) and then (5,3)
-                // give xMin 2, yMin 1, xMax 6 and yMax 4, so the field is (2,1) with size 4×3.
+                // Each module's full extent enters these bounds. Example: a 2×2 module at (2,1)
+                // and a 1×1 module at (5,3) give xMin 2, yMin 1, xMax 6 and yMax 4, so the field
+                // is (2,1) with size 4×3.
                 if (rtcModule == 0)
                 {
                     xMin = _curCabinetProperty.ModuleListInCabinet[rtcModule].XInCabinet;
                     yMin = _curCabinetProperty.ModuleListInCabinet[rtcModule].YInCabinet;
+                    xMax = xMin + _curCabinetProperty.ModuleListInCabinet[rtcModule].PixelColInCabinet;
+                    yMax = yMin + _curCabinetProperty.ModuleListInCabinet[rtcModule].PixelRowInCabinet;
                     continue;
                 }
                 else
                 {
                     xMin = Math.Min(xMin, _curCabinetProperty.ModuleListInCabinet[rtcModule].XInCabinet);
                     yMin = Math.Min(yMin, _curCabinetProperty.ModuleListInCabinet[rtcModule].YInCabinet);
-                    xMax = Math.Max(xMax, _curCabinetProperty.ModuleListInCabinet[rtcModule].XInCabinet + 1);
-                    yMax = Math.Max(yMax, _curCabinetProperty.ModuleListInCabinet[rtcModule].YInCabinet + 1);
+                    xMax = Math.Max(xMax, _curCabinetProperty.ModuleListInCabinet[rtcModule].XInCabinet + _curCabinetProperty.ModuleListInCabinet[rtcModule].PixelColInCabinet);
+                    yMax = Math.Max(yMax, _curCabinetProperty.ModuleListInCabinet[rtcModule].YInCabinet + _curCabinetProperty.ModuleListInCabinet[rtcModule].PixelRowInCabinet);
                 }
             }
             _cabinetEffectiveField = new Rectangle(xMin, yMin, xMax - xMin, yMax - yMin);
@@ -3203,7 +3207,7 @@ namespace SyveTra.GigabitSystem.Control
                 int groupIndexForConv = moduleProperty.GroupInfoInCabinet[groupIndex].groupIndex;
                 // The colour array is indexed by physical group, so it needs an entry for every
                 // group in use. GetColorModuleConnect sizes it to the group count.
-                _coordinatesBackBrush = new SolidBrush(_connectColorPerGroup[groupIndexForConv]);
+                _coordinatesBackBrush.Color = _connectColorPerGroup[groupIndexForConv];
                 drawGraphics.FillRectangle(_coordinatesBackBrush, new RectangleF(convTextPixelX, convTextPixelY, drawBackground.Width, drawBackground.Height));
                 drawGraphics.DrawString(moduleNumber, _ModuleNumberFont, _fontBrush, convTextPixelX, convTextPixelY);
             }

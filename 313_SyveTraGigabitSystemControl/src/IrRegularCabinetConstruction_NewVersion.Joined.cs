@@ -123,10 +123,10 @@ namespace SyveTra.GigabitSystem.Control
                 //是选择的第一数据组
                 if (_selectedModuleInfo.Module == _curCabinetProperty.ModuleListInCabinet[moduleIndex])
                 {
-                    int convSelectBeginWidth = (int)beginX;
-                    int convSelectBeginHeight = (int)beginY;
-                    int convSelectWidth = ModuleWidth;
-                    int convSelectHeight = ModuleHeight;
+                    int convSelectBeginWidth = (_selectedModuleInfo.SelectedBeginCol - beginCol) * ModuleWidth + (int)beginX;
+                    int convSelectBeginHeight = (_selectedModuleInfo.SelectedBeginRow - beginRow) * ModuleHeight + (int)beginY;
+                    int convSelectWidth = (_selectedModuleInfo.SelectedEndCol - _selectedModuleInfo.SelectedBeginCol) * ModuleWidth;
+                    int convSelectHeight = (_selectedModuleInfo.SelectedEndRow - _selectedModuleInfo.SelectedBeginRow) * ModuleHeight;
                     drawGraphic.FillRectangle(_selectModuleBrush,
                         new RectangleF(convSelectBeginWidth, convSelectBeginHeight, convSelectWidth, convSelectHeight));
                 }
@@ -226,20 +226,23 @@ namespace SyveTra.GigabitSystem.Control
             _cabinetEffectiveField = new Rectangle(0, 0, 0, 0);
             for (int rtcModule = 0; rtcModule < _curCabinetProperty.ModuleListInCabinet.Count; rtcModule++)
             {
-                // Only module origins enter these bounds. Example: origins (2,1) and then (5,3)
-                // give xMin 2, yMin 1, xMax 6 and yMax 4, so the field is (2,1) with size 4×3.
+                // Each module's full extent enters these bounds. Example: a 2×2 module at (2,1)
+                // and a 1×1 module at (5,3) give xMin 2, yMin 1, xMax 6 and yMax 4, so the field
+                // is (2,1) with size 4×3.
                 if (rtcModule == 0)
                 {
                     xMin = _curCabinetProperty.ModuleListInCabinet[rtcModule].XInCabinet;
                     yMin = _curCabinetProperty.ModuleListInCabinet[rtcModule].YInCabinet;
+                    xMax = xMin + _curCabinetProperty.ModuleListInCabinet[rtcModule].PixelColInCabinet;
+                    yMax = yMin + _curCabinetProperty.ModuleListInCabinet[rtcModule].PixelRowInCabinet;
                     continue;
                 }
                 else
                 {
                     xMin = Math.Min(xMin, _curCabinetProperty.ModuleListInCabinet[rtcModule].XInCabinet);
                     yMin = Math.Min(yMin, _curCabinetProperty.ModuleListInCabinet[rtcModule].YInCabinet);
-                    xMax = Math.Max(xMax, _curCabinetProperty.ModuleListInCabinet[rtcModule].XInCabinet + 1);
-                    yMax = Math.Max(yMax, _curCabinetProperty.ModuleListInCabinet[rtcModule].YInCabinet + 1);
+                    xMax = Math.Max(xMax, _curCabinetProperty.ModuleListInCabinet[rtcModule].XInCabinet + _curCabinetProperty.ModuleListInCabinet[rtcModule].PixelColInCabinet);
+                    yMax = Math.Max(yMax, _curCabinetProperty.ModuleListInCabinet[rtcModule].YInCabinet + _curCabinetProperty.ModuleListInCabinet[rtcModule].PixelRowInCabinet);
                 }
             }
             _cabinetEffectiveField = new Rectangle(xMin, yMin, xMax - xMin, yMax - yMin);
