@@ -56,13 +56,13 @@ namespace SyveTra.GigabitSystem.Control
                 _curCabinetProperty.ModuleListInCabinet[index]).ToList();
             // 收集鼠标拖放选中的模组原始组索引
             IEnumerable<int> groupIndexSelected = selectRects.SelectMany(item => item.GroupInfoInCabinet)
-                .Where(item => item.groupIndex != -1).Select(item => item.groupIndex).Distinct();
+                .Where(item => item.groupIndex != -1).Select(item => item.groupIndex).Distinct().ToList();
             // 重叠的其他模组矩形
             IEnumerable<ModuleInIrRegularCabinet> rectsOverlap = _curCabinetProperty.ModuleListInCabinet.Where(item =>
                 item.GroupInfoInCabinet.Any(group =>
-                    groupIndexSelected.Contains(group.groupIndex))); 
+                    groupIndexSelected.Contains(group.groupIndex))).ToList();
             // 全部横连区域模组矩形 = 鼠标拖放选中的模组矩形 + 与鼠标拖放选中的模组矩形重叠的其他模组矩形
-            IEnumerable<ModuleInIrRegularCabinet> rectsModified = selectRects.Union(rectsOverlap);
+            IEnumerable<ModuleInIrRegularCabinet> rectsModified = selectRects.Union(rectsOverlap).ToList();
 
             // Alignment and spacing are applied with the second argument false before indexes are
             // reassigned, so the positions used for sorting below are the packed ones.
