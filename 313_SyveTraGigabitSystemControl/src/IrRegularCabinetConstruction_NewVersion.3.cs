@@ -94,10 +94,10 @@ namespace SyveTra.GigabitSystem.Control
                     int ExInnerProdRowColZ = itemInfo.XInCabinet + itemInfo.ModuleProperty.ModulePixelCols;
                     int ExInnerProdRowColW = itemInfo.YInCabinet + itemInfo.ModuleProperty.ModulePixelRows;
                     // Rows overlap test used for left/right snapping. Example: selected rows
-                    // 10..18, neighbour rows 14..22 gives W=22 > X=18, and 18 >= 14 so they
+                    // 10..18, neighbour rows 14..22 gives X=18 >= 14 and W=22 >= 10, so they
                     // overlap.
-                    bool IsPixelWOverlapY = (ExInnerProdRowColW > ExInnerProdRowColX ? ExInnerProdRowColX >= itemInfo.YInCabinet : itemInfo.YInCabinet <= _curCabinetProperty.ModuleListInCabinet[_selectedModuleIndexList[0]].YInCabinet);
-                    bool IsPixelZOverlapX = (ExInnerProdRowColZ > ExInnerProdRowColY ? ExInnerProdRowColY >= itemInfo.XInCabinet : itemInfo.XInCabinet <= _curCabinetProperty.ModuleListInCabinet[_selectedModuleIndexList[0]].XInCabinet);
+                    bool IsPixelWOverlapY = (ExInnerProdRowColX >= itemInfo.YInCabinet && ExInnerProdRowColW >= _curCabinetProperty.ModuleListInCabinet[_selectedModuleIndexList[0]].YInCabinet);
+                    bool IsPixelZOverlapX = (ExInnerProdRowColY >= itemInfo.XInCabinet && ExInnerProdRowColZ >= _curCabinetProperty.ModuleListInCabinet[_selectedModuleIndexList[0]].XInCabinet);
                     //判断是否移到灯板右边
                     if ((nModuleNewX - itemInfo.XInCabinet - itemInfo.ModuleProperty.ModulePixelCols > 0 && nModuleNewX - itemInfo.XInCabinet - itemInfo.ModuleProperty.ModulePixelCols < nThreshold) & IsPixelWOverlapY)
                     {
@@ -246,7 +246,7 @@ namespace SyveTra.GigabitSystem.Control
                 }
             }
             //删除连接关系
-            for (int i = 0; i < _moduleConnectCabinetInfo.Count; i++)
+            for (int i = _moduleConnectCabinetInfo.Count - 1; i >= 0; i--)
             {
                 if (_moduleConnectCabinetInfo[i].CabinetGroupIndex == groupIndexOfCabinet)
                 {
@@ -552,7 +552,7 @@ namespace SyveTra.GigabitSystem.Control
                 }
 
                 //将连接关系中的连接号移除
-                for (int i = 0; i < _moduleConnectCabinetInfo.Count; i++)
+                for (int i = _moduleConnectCabinetInfo.Count - 1; i >= 0; i--)
                 {
                     if (_moduleConnectCabinetInfo[i].CabinetGroupIndex == groupIndex)
                     {
@@ -560,7 +560,7 @@ namespace SyveTra.GigabitSystem.Control
                         if (_moduleConnectCabinetInfo[i].ConnectNumber.Count == 1)
                         {
                             // The entry held only this module, so the whole link is dropped;
-                            // removing inside a forward loop skips the next entry.
+                            // the loop runs backwards so removal skips no entry.
                             _moduleConnectCabinetInfo.RemoveAt(i);
                         }
                         else
@@ -580,9 +580,9 @@ namespace SyveTra.GigabitSystem.Control
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                Trace.WriteLine(ex.ToString());
             }
         }
 
@@ -629,7 +629,7 @@ namespace SyveTra.GigabitSystem.Control
                             //判断集合中是否包含该索引
                             if (_moduleConnectCabinetInfo[i].ConnectNumber.Contains(deleteConnectIndex))
                             {
-                                _moduleConnectCabinetInfo[i].ConnectNumber.RemoveAt(deleteConnectIndex);
+                                _moduleConnectCabinetInfo[i].ConnectNumber.Remove(deleteConnectIndex);
                             }
                             //不是点击的最后一个数据需要修正前面数据序号
                             for (int n = 0; n < _moduleConnectCabinetInfo[i].ConnectNumber.Count; n++)
@@ -644,8 +644,9 @@ namespace SyveTra.GigabitSystem.Control
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Trace.WriteLine(ex.ToString());
             }
         }
 
@@ -779,6 +780,10 @@ namespace SyveTra.GigabitSystem.Control
                         iModuleInterX = (iColPosiStartPoint - minColOnDisplayRegion + (iColPosiEndPoint - iColPosiStartPoint) / 2) * ModuleWidth - moduleOrderSize.Width / 2 + fixedModuleX;
                         iModuleInterY = (iRowPosiStartPoint - minRowOnDisplayRegion + (iRowPosiEndPoint - iRowPosiStartPoint) / 2) * ModuleHeight - moduleOrderSize.Height / 2 + fixedModuleY;   //计算写字的左上角，位于该数据组区域的中点
                         int nGroupIndex = moduleProperty.GroupInfoInCabinet[i].groupIndex;      //重置一下ID号
+                        if (_coordinatesBackBrush != null)
+                        {
+                            _coordinatesBackBrush.Dispose();
+                        }
                         _coordinatesBackBrush = new SolidBrush(Color.Thistle);  //创意无限的矩形填充区域
 
                         //动态给不同的区域上色，如果绘制的方子上有ID,则根据ID的编号画出相应的色板
@@ -786,6 +791,7 @@ namespace SyveTra.GigabitSystem.Control
                         {
                             // Colours repeat per group index modulo the palette length, so group 7
                             // with a 5-colour palette uses colour 2.
+                            _coordinatesBackBrush.Dispose();
                             _coordinatesBackBrush = new SolidBrush(_connectColorPerGroup[nGroupIndex % _connectColorPerGroup.Length]);
                         }
                         drawGraphics.FillRectangle(_coordinatesBackBrush, new RectangleF(iModuleInterX, iModuleInterY, moduleOrderSize.Width, moduleOrderSize.Height));
