@@ -202,7 +202,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The template holds comma-separated hex words, and each word becomes two bytes,
                 // low byte first, so "1A2B" gives 0x2B and then 0x1A. Fewer than DataLength words
                 // throws IndexOutOfRangeException, and a non-hex word throws FormatException.
-                string[] tmp = GetStreamReader(decodeType).ReadToEnd().Trim().Replace("\r\n", "").Split(new char[] { ',' });
+                string[] tmp;
+                using (StreamReader reader = GetStreamReader(decodeType))
+                {
+                    tmp = reader.ReadToEnd().Trim().Replace("\r\n", "").Split(new char[] { ',' });
+                }
                 byte[] iniConfig = new byte[Constants.DataLength * 2];
                 int tmpindex = 0;
                 for (int i = 0; i < Constants.DataLength; i++)
@@ -247,12 +251,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             if (isFirstLoad || !PmDataIsValid(PmData))
             {
-                StreamReader stream = GetStreamReader(decodeType);
-                int bufflen = 0;
-                // The chip IP is passed to the native library only when the template is read
-                // again.
-                SDK.SetIPVersion(chipIP, &bufflen);
-                string[] tmp = stream.ReadToEnd().Trim().Replace("\r\n", "").Split(new char[] { ',' });
+                string[] tmp;
+                using (StreamReader stream = GetStreamReader(decodeType))
+                {
+                    int bufflen = 0;
+                    // The chip IP is passed to the native library only when the template is read
+                    // again.
+                    SDK.SetIPVersion(chipIP, &bufflen);
+                    tmp = stream.ReadToEnd().Trim().Replace("\r\n", "").Split(new char[] { ',' });
+                }
                 byte[] iniConfig = new byte[Constants.DataLength * 2];
                 int tmpindex = 0;
                 for (int i = 0; i < Constants.DataLength; i++)
