@@ -353,14 +353,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     scanBdProp.ShiftUnitNum = chipLine * driverNumPerColor;
                 }
             }
-            if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Regual)
+            else if (scanBdProp.StandardLedModuleProp.ScreenDriveType == ScreenDriveType.Regual)
             {
                 scanBdProp.LogicalShiftUnitNum = scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum;
             }
             else
             {
-                // Every non-regular type divides by 3 with integer division, so this overwrites
-                // the Irregular5 assignments just made above.
+                // Every other non-regular type divides by 3 with integer division. Irregular5
+                // keeps the assignments made above.
                 scanBdProp.LogicalShiftUnitNum = scanBdProp.PointNumberPerDriver = scanBdProp.ShiftUnitNum / 3;
             }
 
@@ -408,12 +408,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int TotalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             int ShiftUnitNum = scanBdProp.ShiftUnitNum;
             // If one sub-field cannot hold the shift units, the method retries with 30 refreshes
-            // at a fixed 60 field rate. TotalUnitNumPerSubField is not reread after this retry, so
-            // TotalUnitNum keeps the first result.
+            // at a fixed 60 field rate. TotalUnitNumPerSubField is reread after this retry, so
+            // TotalUnitNum takes the recomputed result.
             if (TotalUnitNumPerSubField <= ShiftUnitNum)
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                TotalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             // The extended property is synced after the gray depth changes to 12.
