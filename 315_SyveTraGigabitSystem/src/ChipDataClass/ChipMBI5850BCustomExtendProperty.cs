@@ -199,12 +199,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #region ICloneable Members
 
         /// <summary>
-        /// The fresh object starts with 32 default words; CopyTo overwrites the leading ones with
-        /// this object's values.
+        /// The fresh object starts with an empty array; CopyTo gives it an array of exactly this
+        /// object's length and values.
         /// </summary>
         public object Clone()
         {
             ChipMBI5850BCustomExtendProperty obj = new ChipMBI5850BCustomExtendProperty();
+            obj.MBI5759ICVLED = new uint[0];
             if (this.CopyTo(obj))
             {
                 return obj;
