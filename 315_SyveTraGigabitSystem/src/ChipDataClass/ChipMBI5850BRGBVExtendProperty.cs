@@ -830,8 +830,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             bool result = true;
           
-            // A failed custom copy makes the result false only when one of the four colour copies
-            // below also fails.
+            // A failed custom copy makes the result false, as does a failure of any of the four
+            // colour copies below.
             if(!this.ChipMBI5850BCustomExtendProperty.CopyTo(chipMBI5850B.ChipMBI5850BCustomExtendProperty))
             {
                 result = false;
@@ -841,8 +841,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 && this.GreenProperty.CopyTo(chipMBI5850B.GreenProperty)
                 && this.BlueProperty.CopyTo(chipMBI5850B.BlueProperty)
                 && this.VRedProperty.CopyTo(chipMBI5850B.VRedProperty))
-                return true;
-            return result;
+                return result;
+            return false;
         }
 
         /// <summary>
@@ -1175,8 +1175,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Each read builds a fresh default table of 128 steps, 0.125..1.0.
-                return CreateDefineCurrentGainStepInfo();
+                // The default table has 128 steps, 0.125..1.0, unless another table was assigned.
+                return _currentGainStepInfo;
             }
             set
             {
