@@ -24,6 +24,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private float _brightEfficiency;
         private int _blackingTime;
+        private bool _caculateFailed;
 
         //行消隐占空比
         public static float SUBDIFF = (float)0.15;
@@ -102,7 +103,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         /// <summary>
         /// Shift units must be computed before the main calculation; the results are then written
-        /// back into scanBdProperty, and the transition counters are always enabled at the end.
+        /// back into scanBdProperty, and the transition counters are enabled at the end. If the
+        /// calculation fails, nothing is written back and false is returned.
         /// </summary>
         public bool UpdateParameters(ScanBoardProperty scanBdProperty, float vsFreq)
         {
@@ -110,9 +112,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _vsFreq = vsFreq;
 
             CaculateShiftUnitNum();
+            _caculateFailed = false;
             // Both refs are fields of scanBdProperty, so the computed refresh count is written
             // straight into it.
             UpdateParameters(ref scanBdProperty.RefNumPerVs, ref scanBdProperty.GrayDepth);
+            if (_caculateFailed)
+            {
+                return false;
+            }
             scanBdProperty.TotalUnitNum = TotalUnitNumPerSubField;
             scanBdProperty.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
 
@@ -312,6 +319,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (System.Exception)
             {
+                _caculateFailed = true;
             }
         }
     }
