@@ -91,6 +91,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     byRet = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(tempGamma / 10f), (int)scanBoardProp.GrayDepth, 1.0, tempG, tempB, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
                     //再将gamma值返回出来
+                    if (scanBoardProp.RedGammaTable == null)
+                    {
+                        scanBoardProp.RedGammaTable = new byte[byRet.Length];
+                    }
+                    if (scanBoardProp.GreenGammaTable == null)
+                    {
+                        scanBoardProp.GreenGammaTable = new byte[byRet.Length];
+                    }
+                    if (scanBoardProp.BlueGammaTable == null)
+                    {
+                        scanBoardProp.BlueGammaTable = new byte[byRet.Length];
+                    }
                     System.Array.Copy(byRet, scanBoardProp.RedGammaTable, byRet.Length);
                     System.Array.Copy(byRet, scanBoardProp.GreenGammaTable, byRet.Length);
                     System.Array.Copy(byRet, scanBoardProp.BlueGammaTable, byRet.Length);
