@@ -770,6 +770,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                         //记录移位时钟单位周期改变前的相位
                         int preDclkPhase = comboBox_Phase.SelectedIndex;
+                        if (preDclkPhase == -1)
+                        {
+                            preDclkPhase = _scanBdProperty.DclkPhase;
+                        }
                         //改变移位时钟单位周期
                         InitPhaseControl();
 
@@ -806,7 +810,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SavePhase()
         {
-            if (_scanBdProperty != null)
+            if (_scanBdProperty != null && comboBox_Phase.SelectedIndex != -1)
             {
                 _scanBdProperty.DclkPhase = (Byte)comboBox_Phase.SelectedIndex;
             }
@@ -1237,7 +1241,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // numericUpDown_LineBlanking
             // 
             this.numericUpDown_LineBlanking.Location = new System.Drawing.Point(139, 101);
-            this.numericUpDown_LineBlanking.Maximum = new decimal(new int[] { 257, 0, 0, 0 });
+            this.numericUpDown_LineBlanking.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
             this.numericUpDown_LineBlanking.Minimum = new decimal(new int[] { 3, 0, 0, 0 });
             this.numericUpDown_LineBlanking.Name = "numericUpDown_LineBlanking";
             this.numericUpDown_LineBlanking.Size = new System.Drawing.Size(82, 21);
