@@ -268,9 +268,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     //静态扫描时一个场只能刷一行灰度
                     _totalGclkUintNumPerScan = _gclkNumPerScan;
 
-                    // 125 / _gclkUnitCycle is integer division, so a cycle of 4 gives 31. At 60 Hz
-                    // the result is then 31,000,000 / 60 ≈ 516,667.
-                    _gclkNumPerRef = Convert.ToInt32(125 / _gclkUnitCycle * 1000000 / _vsFreq);
+                    // 125f / _gclkUnitCycle is float division, so a cycle of 4 gives 31.25. At 60 Hz
+                    // the result is then 31,250,000 / 60 ≈ 520,833.
+                    _gclkNumPerRef = Convert.ToInt32(125f / _gclkUnitCycle * 1000000 / _vsFreq);
                 }
                 else
                 {
