@@ -48,9 +48,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [System.Xml.Serialization.XmlIgnore]
         public byte ScanType
         {
-            // Returns the stored byte, not the register. After FromSpecialGroupBytes this value
-            // can differ from the loaded register bits.
-            get { return _scanType; }
+            // Decoded from the red register 0 field, so it follows FromSpecialGroupBytes.
+            get { return (byte)(UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[0], 5, 0) + 1); }
             set
             {
                 _scanType = value;
@@ -585,9 +584,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Every get rebuilds the default table and overwrites the field. The methods below
-                // read the field, so a value set here applies only until the next get.
-                _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
+                // The default table is built only when no table is set. The methods below read the
+                // field, so a value set here stays in use.
+                if (_currentGainStepInfo == null)
+                {
+                    _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
+                }
                 return _currentGainStepInfo;
             }
             set { _currentGainStepInfo = value; }
