@@ -59,9 +59,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     ChipHx8964RgbvExtendProperty chipExtendProp = value.ChipPropey as ChipHx8964RgbvExtendProperty;
                     _extendProperty = (ChipHx8964RgbvExtendProperty)chipExtendProp.Clone();
-                    _scanBoardProperty.GclkFreqP = _extendProperty.P;
-                    _scanBoardProperty.GclkFreqM = _extendProperty.M;
-                    _scanBoardProperty.GclkFreqN = _extendProperty.N;
+                    value.GclkFreqP = _extendProperty.P;
+                    value.GclkFreqM = _extendProperty.M;
+                    value.GclkFreqN = _extendProperty.N;
                 }
                 _scanBoardProperty = value;
             }
