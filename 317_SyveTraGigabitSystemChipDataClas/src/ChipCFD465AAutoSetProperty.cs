@@ -503,6 +503,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                nTotalUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
 
