@@ -14,8 +14,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     public class ChipCFD465ACaculator : ICommonCaculator
     {
         /// <summary>
-        /// Stays 60 here because UpdateCalParameters never overwrites it, so the single-scan branch
-        /// of GetTotalGclkUnitNumPerScan always divides by 60.
+        /// Starts at 60 and is set by UpdateCalParameters; the single-scan branch of
+        /// GetTotalGclkUnitNumPerScan divides by it.
         /// </summary>
         private float _vsFreq = 60f;
 
@@ -39,6 +39,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // Field period is in milliseconds; at 60 Hz it is 1000 / 60, about 16.67.
             _fieldPeriod = 1000f / vsFreq;
+            _vsFreq = vsFreq;
             _dclkUnitCycle = scanBdProp.DclkUnitCycle;
             _gclkUnitCycle = scanBdProp.GCLKRate;
             _scanCount = (int) scanBdProp.StandardLedModuleProp.ScanType;
@@ -118,9 +119,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                      (_blankUnitNum - 4 + LineBlankingBeginTime)*_gclkUnitCycle - _gclkUnitCycle -
                                      3*(_m2TranCntNum + 1));
                 float de2 =  _gclkUnitCycle + _m2TranCntNum + 1;
-                // Divides by _refNumPerVs; if it is 0, float division gives infinity, and casting
-                // that to int has no defined value.
-                _totalGclkNumPerScan = (int)(((nu / _refNumPerVs - de2) / _scanCount - 2 * (_m2TranCntNum + 1)) / _gclkUnitCycle - (_blankUnitNum - 4 + LineBlankingBeginTime));
+                // Divides by _refNumPerVs; if it is 0, no cycle fits in the field, so the total
+                // is 0.
+                _totalGclkNumPerScan = _refNumPerVs == 0 ? 0 : (int)(((nu / _refNumPerVs - de2) / _scanCount - 2 * (_m2TranCntNum + 1)) / _gclkUnitCycle - (_blankUnitNum - 4 + LineBlankingBeginTime));
             }
             return _totalGclkNumPerScan;
         }
