@@ -550,15 +550,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
-        /// The getter rebuilds the default table on every read, so a table assigned through the
-        /// setter is stored but never returned here.
+        /// The getter returns the stored table, which starts as the default table and is replaced
+        /// by any table assigned through the setter.
         /// </summary>
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
