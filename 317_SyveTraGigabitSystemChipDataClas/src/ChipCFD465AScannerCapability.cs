@@ -65,7 +65,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _fieldWaitTime = 0.1f;
             }
 
-            UpdateParameters(vsFreq);
+            try
+            {
+                UpdateParameters(vsFreq);
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
+            }
 
             // Write-back happens after the computation; UpdateParameters must run first or stale
             // values are stored.
@@ -126,13 +133,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _totalUnitNumPerSubField = _totalUnitNumPerSubField- 160;
             }
 
-            // The catch leaves _gclkNumPerScan at its previous value when GetF finds no matching
-            // row.
+            // The catch passes the error on when GetF finds no matching row, so no older
+            // _gclkNumPerScan is used.
             try
             {
                _gclkNumPerScan = (int)(Math.Pow(2, GetF(extendProp.SubField, extendProp.EnGCLKMutiRate, extendProp.GclkDoubleLine)) + 4 + GetM(extendProp.LowAshImport, extendProp.LowAshPaySetting, extendProp.GclkDoubleLine));
             }
-            catch { }
+            catch { throw; }
             
             
             if (_scanCount == 1)
@@ -201,7 +208,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 new Tuple<int, bool, bool, byte>(8, false, true, 5),  // 8场，启用双行发送
                 new Tuple<int, bool, bool, byte>(16, false, true, 4),  // 16场，启用双行发送
                 new Tuple<int, bool, bool, byte>(32, false, true, 3)   // 32场，启用双行发送
-            }.FirstOrDefault(x => x.Item1 == reg1 && x.Item2 == reg2 && x.Item3 == reg3).Item4;
+            }.First(x => x.Item1 == reg1 && x.Item2 == reg2 && x.Item3 == reg3).Item4;
         }
 
         private int GetM(int item1, int item2, bool item3)
