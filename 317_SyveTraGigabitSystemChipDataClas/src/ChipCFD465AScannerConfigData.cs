@@ -81,9 +81,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                     // Array.Copy needs the destination tables to be non-null and at least as long
                     // as glist, or it throws.
-                    Array.Copy(glist, scanBoardProp.RedGammaTable, glist.Length);
-                    Array.Copy(glist, scanBoardProp.GreenGammaTable, glist.Length);
-                    Array.Copy(glist, scanBoardProp.BlueGammaTable, glist.Length);
+                    if (scanBoardProp.RedGammaTable != null) Array.Copy(glist, scanBoardProp.RedGammaTable, glist.Length);
+                    if (scanBoardProp.GreenGammaTable != null) Array.Copy(glist, scanBoardProp.GreenGammaTable, glist.Length);
+                    if (scanBoardProp.BlueGammaTable != null) Array.Copy(glist, scanBoardProp.BlueGammaTable, glist.Length);
                 }
 
             }
