@@ -228,7 +228,7 @@ namespace Nova.Monitoring.UI.MonitorFromDisplay
                     ShowCustomMessageBox(strInfo, "", MessageBoxButtons.OK, MessageBoxIconType.ok);
                     return;
                 }
-                if (this.textBox_proxyPort.Text == "")
+                if (this.textBox_proxyPort.Text == "" || this._proxyPort == 0)
                 {
                     strInfo = CommonUI.GetCustomMessage(this._languageTable, "SetProxyPort", "请设置代理端口");
                     ShowCustomMessageBox(strInfo, "", MessageBoxButtons.OK, MessageBoxIconType.ok);
@@ -327,7 +327,17 @@ namespace Nova.Monitoring.UI.MonitorFromDisplay
             Action act = () =>
             {
                 //连接
-                TestProxy();
+                try
+                {
+                    TestProxy();
+                }
+                catch (Exception)
+                {
+                    string strError = CommonUI.GetCustomMessage(this._languageTable, "ConnectFailed", "连接代理服务器失败,请检查设置!");
+                    ShowCustomMessageBox(strError, "", MessageBoxButtons.OK, MessageBoxIconType.error);
+
+                    CloseProcessForm();
+                }
             };
             // TestProxy runs on a thread-pool thread, so the UI thread stays free to show the
             // progress window below.
