@@ -148,14 +148,27 @@ namespace Nova.Monitoring.UI.MonitorFromDisplay.StandardCabinet
                 null, (sender, readResult) =>
                 {
                     revData = (readResult.Request as PackageRequestReadData).Data;
-                    locker.Set();
+                    try
+                    {
+                        locker.Set();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
                 });
-            if (serverProxy.SendRequestReadData(msg) == false)
+            try
             {
-                locker.Set();
+                if (serverProxy.SendRequestReadData(msg) == false)
+                {
+                    locker.Set();
+                }
+                // The wait is bounded by the timeout, so a board that never answers returns null.
+                locker.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT);
             }
-            // The wait is bounded by the timeout, so a board that never answers returns null.
-            locker.WaitOne(CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT);
+            finally
+            {
+                locker.Dispose();
+            }
 
             return revData;
         }
