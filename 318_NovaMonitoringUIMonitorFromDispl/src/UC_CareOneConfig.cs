@@ -145,22 +145,23 @@ namespace Nova.Monitoring.UI.MonitorFromDisplay
         private void txt_Latitude_TextChanged(object sender, EventArgs e)
         {
             // This handler serves both the latitude and longitude boxes, so it works on the
-            // sender's text and clamps both to -180..180.
+            // sender's text and clamps latitude to -90..90 and longitude to -180..180.
             string strLatitude = (sender as TextBox).Text;
+            double limit = (sender == txt_Latitude) ? 90 : 180;
             double LatitudeValue = 0;
             if (double.TryParse(strLatitude, out LatitudeValue))
             {
-                if (LatitudeValue < -180)
+                if (LatitudeValue < -limit)
                 {
                     // Setting Text re-enters this handler; the clamped value then parses inside
                     // the range, so the second pass changes nothing.
-                    LatitudeValue = -180;
+                    LatitudeValue = -limit;
                     (sender as TextBox).Text = LatitudeValue.ToString();
                     (sender as TextBox).SelectionStart = strLatitude.Length - 1;
                 }
-                else if (LatitudeValue > 180)
+                else if (LatitudeValue > limit)
                 {
-                    LatitudeValue = 180;
+                    LatitudeValue = limit;
                     (sender as TextBox).Text = LatitudeValue.ToString();
                     (sender as TextBox).SelectionStart = strLatitude.Length - 1;
                 }
