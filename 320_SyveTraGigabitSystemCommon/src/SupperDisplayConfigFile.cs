@@ -28,16 +28,24 @@ namespace SyveTra.GigabitSystem.Common
                 bool result = false;
                 try
                 {
-                    // The old file is deleted before writing, so if serialization fails the
-                    // previous layout is lost and a partial file may remain.
-                    if (File.Exists(fileName))
-                    {
-                        File.Delete(fileName);
-                    }
-                    outputStream = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None);
+                    // The layout is written to a temporary file first and only replaces the
+                    // previous file once it has been written completely.
+                    string tempFileName = fileName + ".tmp";
+                    outputStream = new FileStream(tempFileName, FileMode.Create, FileAccess.Write, FileShare.None);
                     serializer = new XmlSerializer(typeof(List<SupperDisplayInfo>));
                     writer = new StreamWriter(outputStream);
                     serializer.Serialize(writer, infoList);
+                    writer.Close();
+                    writer = null;
+                    outputStream = null;
+                    if (File.Exists(fileName))
+                    {
+                        File.Replace(tempFileName, fileName, null);
+                    }
+                    else
+                    {
+                        File.Move(tempFileName, fileName);
+                    }
                     result = true;
                 }
                 catch
@@ -48,14 +56,19 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     // The writer is flushed before the stream is closed so buffered text reaches
                     // the file.
-                    if (writer != null)
+                    try
                     {
-                        writer.Flush();
+                        if (writer != null)
+                        {
+                            writer.Flush();
+                        }
                     }
-                    if (outputStream != null)
+                    finally
                     {
-                        outputStream.Flush();
-                        outputStream.Close();
+                        if (outputStream != null)
+                        {
+                            outputStream.Close();
+                        }
                     }
                 }
                 return result;
