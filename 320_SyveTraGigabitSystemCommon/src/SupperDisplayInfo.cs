@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.Common
                 List<OneScreenInfoOfSupperDisplay> screenInfoList = _ledScreenInfoList;
                 // An out-of-range index returns null instead of throwing; with 3 entries, index 3
                 // gives null.
-                if (screenInfoList.Count - 1 < index)
+                if (screenInfoList == null || screenInfoList.Count - 1 < index)
                 {
                     return null;
                 }
@@ -296,6 +296,7 @@ namespace SyveTra.GigabitSystem.Common
             catch (Exception ex)
             {
                 ex.ToString();
+                throw;
             }
         }
         #endregion
@@ -338,6 +339,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             catch
             {
+                throw;
             }
         }
 
