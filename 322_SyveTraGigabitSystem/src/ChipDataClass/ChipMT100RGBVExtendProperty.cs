@@ -58,8 +58,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
-        /// Copies only the register words; the open-channel flag and gain step info stay as they
-        /// are on the target, so a clone starts with those at their defaults.
+        /// Copies the register words and the open-channel flag; gain step info stays as it
+        /// is on the target, so a clone starts with that at its default.
         /// </summary>
         public override bool CopyTo(object obj)
         {
@@ -71,6 +71,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipMT100RGBVExtendProperty other = (ChipMT100RGBVExtendProperty)obj;
             // The target must have an array at least as long as this one, or Array.Copy throws.
             Array.Copy(RegValue, other.RegValue, RegValue.Length);
+            other._isOpenChannelCheck = _isOpenChannelCheck;
             return true;
         }
 
@@ -461,9 +462,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // Always builds a fresh default mapping; a value passed to the setter is stored but
-            // never returned here.
-            get { return CreateDefineCurrentGainStepInfo(); }
+            // Returns the stored mapping, which starts as the default mapping.
+            get { return _currentGainStepInfo; }
             set { _currentGainStepInfo = value; }
         }
 
