@@ -108,8 +108,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // cycle * rows). Example: 60 Hz, cycle 200, 1 row gives (16566667 - 6600) / 10200
                 // = 1623. A rows value of 0 divides by zero and throws, which ends in false.
                 _maxLoadedPixels = (int)(((_fieldPeriod - 0.1f) * 1000000 - 33 * Math.Max(t0H, t1H)) / (51 * Math.Max(t0H, t1H) * scanBdProperty.StandardLedModuleProp.ModulePixelRows));
-                // Three is subtracted before narrowing to ushort; a result below 3 or above 65538
-                // wraps around.
+                // Three is subtracted before narrowing to ushort; a result below 3 ends in false,
+                // and one above 65538 wraps around.
+                if (_maxLoadedPixels < 3)
+                {
+                    return false;
+                }
                 scanBdProperty.TotalGclkUnitNumPerScan = (ushort)(_maxLoadedPixels - 3);
                 scanBdProperty.IsOpenClearBlankLine = false; //不开启消隐场
                 scanBdProperty.GrayDepth = 16;
