@@ -65,11 +65,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     gammaTable = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, gammaValue / 10.0f,
                         grayDepth, 1.0f, isSupport5042Enhanced, isSupportLowQuery, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
 
-                    // The target tables must already exist and be at least gammaTable.Length long,
-                    // or Array.Copy throws.
-                    Array.Copy(gammaTable, scanBoardProp.RedGammaTable, gammaTable.Length);
-                    Array.Copy(gammaTable, scanBoardProp.GreenGammaTable, gammaTable.Length);
-                    Array.Copy(gammaTable, scanBoardProp.BlueGammaTable, gammaTable.Length);
+                    // A missing target table is skipped; an existing one must be at least
+                    // gammaTable.Length long, or Array.Copy throws.
+                    if (scanBoardProp.RedGammaTable != null)
+                        Array.Copy(gammaTable, scanBoardProp.RedGammaTable, gammaTable.Length);
+                    if (scanBoardProp.GreenGammaTable != null)
+                        Array.Copy(gammaTable, scanBoardProp.GreenGammaTable, gammaTable.Length);
+                    if (scanBoardProp.BlueGammaTable != null)
+                        Array.Copy(gammaTable, scanBoardProp.BlueGammaTable, gammaTable.Length);
                 }
             }
             else
