@@ -42,9 +42,9 @@ namespace SyveTra.GigabitSystem.UI
             set
             {
                 this._scanBdProperty = value;
-                // A missing chip property is replaced here so that the value-changed handlers
-                // always find one to write into.
-                if (_scanBdProperty.ChipPropey == null)
+                // A missing chip property, or one of another chip type, is replaced here so that
+                // the value-changed handlers always find one to write into.
+                if (!(_scanBdProperty.ChipPropey is ChipMT100RGBVExtendProperty))
                 {
                     _scanBdProperty.ChipPropey = new ChipMT100RGBVExtendProperty();
                 }
@@ -164,6 +164,10 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void InitParamsValue()
         {
+            if (this._scanBdProperty == null)
+            {
+                return;
+            }
             ChipMT100RGBVExtendProperty extProperty = new ChipMT100RGBVExtendProperty();
             ChipMT100RGBVExtendProperty temp = this._scanBdProperty.ChipPropey as ChipMT100RGBVExtendProperty;
             if (temp != null)
@@ -238,8 +242,8 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void numericUpDown_OneCodeCycle_ValueChanged(object sender, System.EventArgs e)
         {
-            // The property setter always puts a chip property in place, but if it is some other
-            // type this cast gives null. These handlers also fire while InitParamsValue loads the
+            // The property setter always puts this chip's property in place, so this cast does not
+            // give null. These handlers also fire while InitParamsValue loads the
             // controls, so the property must already be set by then.
             ChipMT100RGBVExtendProperty extProperty = this._scanBdProperty.ChipPropey as ChipMT100RGBVExtendProperty;
             // The up-down range of 3 to 318 keeps the ushort cast lossless.
