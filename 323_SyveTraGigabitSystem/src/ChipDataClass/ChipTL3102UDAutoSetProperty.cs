@@ -712,6 +712,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, param.ChipInfo.MinIntervalMsTime); // 更新缓冲区容量 --TxdVS
+                totalUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             // Keeps the extension's stored scan type in step with the module's scan type before
