@@ -57,7 +57,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // A shorter array, for instance one deserialized from older data, is widened to
             // REG_LENGTH first, keeping its existing values and leaving the rest zero.
-            if (RegisterArray.Length < REG_LENGTH)
+            if ((RegisterArray != null) && (RegisterArray.Length < REG_LENGTH))
             {
                 ushort[] oldRegisters = RegisterArray;
                 RegisterArray = new ushort[REG_LENGTH];
