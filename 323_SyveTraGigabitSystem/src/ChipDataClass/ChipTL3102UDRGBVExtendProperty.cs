@@ -89,7 +89,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // and 0 to modes 0, 1 and 2.
                 if (stateBit32And0 == 0x03)
                 {
-                    return stateBit2And11_12 == 0x02 ? (byte)0x03 : (byte)0x04;
+                    return stateBit2And11_12 == 0x02 ? (byte)0x04 : (byte)0x03;
                 }
                 else
                 {
