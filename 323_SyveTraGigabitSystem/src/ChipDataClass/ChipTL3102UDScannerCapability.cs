@@ -256,7 +256,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _gclkNumPerScan = gclkNumPerScan;
             // This converts ms to ticks of 125 per µs, which is 8 ns per tick. For example, 60 Hz
             // gives 125*(16.667-0.1)*1000 ≈ 2,070,833.
-            float vsPeriod = 125 * (_fieldPeriod - SUBDIFF) * 1000;   //VS总时间
+            float vsPeriod = 125 * (_fieldPeriod - _fieldWaitTime) * 1000;   //VS总时间
             //首先计算出所有特征值的具体计数值
             float N1 = (30 + _shiftNumPerSubField + 8) * _dclkUnitCycle + 4 * (_m1TranCntNum + 1);
             float N2 = _dclkUnitCycle + (_m1TranCntNum + 1);
