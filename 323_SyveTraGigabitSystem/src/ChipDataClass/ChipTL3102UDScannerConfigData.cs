@@ -76,9 +76,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     buffer = GammaFileCreator.WriteGammaTable(ConstValue.TEMP_BLUE_GAMMA_FILE, (double)(gam / 10f), (int)scanBoardProp.GrayDepth, 1d, isGreatZero, isLess, scanBoardProp.LowGrayQuery, scanBoardProp.GrayRealize);
                     // Array.Copy needs each target table to exist and hold at least buffer.Length
                     // entries, or it throws.
-                    Array.Copy(buffer, scanBoardProp.RedGammaTable, buffer.Length);
-                    Array.Copy(buffer, scanBoardProp.GreenGammaTable, buffer.Length);
-                    Array.Copy(buffer, scanBoardProp.BlueGammaTable, buffer.Length);
+                    if (scanBoardProp.RedGammaTable != null) Array.Copy(buffer, scanBoardProp.RedGammaTable, buffer.Length);
+                    if (scanBoardProp.GreenGammaTable != null) Array.Copy(buffer, scanBoardProp.GreenGammaTable, buffer.Length);
+                    if (scanBoardProp.BlueGammaTable != null) Array.Copy(buffer, scanBoardProp.BlueGammaTable, buffer.Length);
                 }
             }
             else
