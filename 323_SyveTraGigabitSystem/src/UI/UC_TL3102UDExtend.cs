@@ -337,7 +337,13 @@ namespace SyveTra.GigabitSystem.UI
                 // The 32-bit register address is split into two 16-bit halves: 0x1B000000 goes out
                 // as 0x1B00 for the high half and 0x0000 for the low half. The request is
                 // broadcast to every sender, port and scan board.
-                SendSynchronizeCmd(0x1B000000u, buf);
+                if (!SendSynchronizeCmd(0x1B000000u, buf))
+                {
+                    string strMessage;
+                    if (!CustomTransform.GetLanguageString("SendExtendDataFault", LanguageTable, out strMessage))
+                        strMessage = "发送失败！";
+                    CustomMessageBox.ShowCustomMessageBox(ParentForm, strMessage, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
+                }
             }
         }
 
@@ -422,6 +428,7 @@ namespace SyveTra.GigabitSystem.UI
             // of waiting.
             if (!ServerProxy.SendRequestWriteData(request))
             {
+                autoResetEvent.Dispose();
                 return false;
             }
 
@@ -430,9 +437,11 @@ namespace SyveTra.GigabitSystem.UI
             // request or a timeout.
             if (!autoResetEvent.WaitOne(5000))
             {
+                // The handle is kept here, because a late callback may still set it.
                 return false;
             }
 
+            autoResetEvent.Dispose();
             return isSuccess;
         }
         #endregion//
