@@ -629,6 +629,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                unitPerSub = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
  
             //扫描板数据芯片属性
@@ -648,9 +649,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             OEFileCreator.DivideSubFieldNumPerRef(scanBdProp.LowGrayQuery, scanBdProp.GrayRealize, (int)scanBdProp.GrayDepth,
                                                     scanBdProp.GrayMode, scanBdProp.SubFields, 
                                                     out divSubFieldNumPerRef);  
-            // The light time is read after any recomputation at 60 Hz, while unitPerSub holds the
-            // result of the first pass. TotalUnitNum and LightTime can therefore come from
-            // different passes.
+            // The light time is read after any recomputation at 60 Hz, and unitPerSub is refreshed
+            // after that recomputation, so TotalUnitNum and LightTime come from the same pass.
             int tmpLig = param.ChipInfo.ScanBdCap.LightTimePerSubField;
             // The temporary gray table file is regenerated from the current gray settings on every
             // call.
