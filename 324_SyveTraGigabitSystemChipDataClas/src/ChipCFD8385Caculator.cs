@@ -216,9 +216,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public float GetBrightEfficiency(ChipCFD8385RGBVExtendProperty extendProp, int _brightGclkNumPerScan)
         {
             GetDoubingK(extendProp);
-            // The share of the field outside a fixed 0.1 ms, times the share of each scan
+            // The share of the field outside the wait time, times the share of each scan
             // (blanking included) spent on bright points.
-            var _brightRateTime = (_fieldPeriod - 0.1f) / _fieldPeriod;
+            var _brightRateTime = (_fieldPeriod - _fieldWaitTime) / _fieldPeriod;
             var _onlighting = (float)_brightGclkNumPerScan / (float)((_totalGclkNumPerScan) + _blankUnitNum);
             return _brightRateTime * _onlighting;
         }
