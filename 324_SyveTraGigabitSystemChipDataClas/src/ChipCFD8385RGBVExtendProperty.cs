@@ -679,9 +679,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
             // The chip property is cast to this type, which throws InvalidCastException for any
-            // other chip. GclkToDclkNum is a byte, so byte 120 always receives zero.
-            data[115 + 4] = ((ChipCFD8385RGBVExtendProperty)(scanProperty.ChipPropey)).GclkToDclkNum;
-            data[115 + 4 + 1] = (byte)(((ChipCFD8385RGBVExtendProperty)(scanProperty.ChipPropey)).GclkToDclkNum >> 8);
+            // other chip. The count is taken from the whole VRed third register, low byte first.
+            data[115 + 4] = (byte)((ChipCFD8385RGBVExtendProperty)(scanProperty.ChipPropey)).VRedProperty.ThirdRegValue;
+            data[115 + 4 + 1] = (byte)(((ChipCFD8385RGBVExtendProperty)(scanProperty.ChipPropey)).VRedProperty.ThirdRegValue >> 8);
             data[148 + 2 + 2] = 0x05;//开AVSS延时60ns
             data[0x3c] = 0xFF;
             // 0x85 and 0x84 differ only in bit 0. The same value goes to BadPointEn and to byte
