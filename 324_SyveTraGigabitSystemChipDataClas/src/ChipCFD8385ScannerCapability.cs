@@ -265,7 +265,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
                 else if (scanBdProperty.CommonIrCabinetMode == CommonIrCabinetType.双驱)
                 {
-                    _shiftNumPerSubField = _shiftNumPerSubField / 3;
+                    _shiftNumPerSubField = _shiftNumPerSubField / 2;
                 }
                 else if (scanBdProperty.CommonIrCabinetMode == CommonIrCabinetType.四驱)
                 {
