@@ -714,10 +714,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Defaults are set first, then board-derived fields are reapplied, so defaults
                 // never override the scan type, gray depth or PLL values from the board.
                 ResetScanBdPropData();
-                // After this assignment the board's ChipPropey and _extendProperty are the same
-                // instance. The CopyTo target below is therefore the copy itself, and later edits
-                // in this panel go straight into the board's property.
-                _scanBdProp.ChipPropey = _extendProperty as ChipBaseExtendPropey;
+                // The board's ChipPropey receives a separate clone of the defaults, so later edits
+                // in this panel stay in the copy until they are saved.
+                _scanBdProp.ChipPropey = _extendProperty.Clone() as ChipBaseExtendPropey;
                 _extendProperty.CopyTo(this.ScanBdProp.ChipPropey as ChipCFD8385RGBVExtendProperty);
 
                 // Defaults are shown in whichever view is open, and the mode flag is set to match
@@ -881,14 +880,18 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Three images of the second register go out. The first has the flags cleared with
             // detection suspended, the second has the flags set with detection running, and the
             // third has byte 4 bits forced by the checkbox. These calls change the copy:
-            // afterwards all three OpenProtectEnable flags are 1 and OpenCircuitDetectionSuspends
-            // is 0, whatever the checkbox shows.
+            // afterwards OpenCircuitDetectionSuspends is 0, and the OpenProtectEnable flags are
+            // set back from the checkbox before the resend.
             SendRegDataToHW(0x1B000300u, GetSecondGroupBytes1(), "");
             SendRegDataToHW(0x1B000308u, GetSecondGroupBytes2(), "");
             SendRegDataToHW(0x1B000310u, GetSecondGroupBytes3(checkBox_SetConfig.Checked), "");
             // Pauses the UI thread for 50 ms after the sequence, before the follow-up writes are
             // queued.
             System.Threading.Thread.Sleep(50);
+            _extendProperty.RedProperty.OpenProtectEnable
+                = _extendProperty.GreenProperty.OpenProtectEnable
+                = _extendProperty.BlueProperty.OpenProtectEnable
+                = checkBox_SetConfig.Checked ? 1 : 0;
             //补发一次
             SendRegDataToHW(0x020000EAu, _extendProperty.GetSecondGroupBytes(), "");
 

@@ -686,10 +686,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // fields and captured PLL values therefore override the chip defaults.
                 _extendProperty.SetChipRegisterDefaultValue();
                 ResetScanBdPropData();
-                // After this assignment ChipPropey and _extendProperty refer to one object, so
-                // every later edit in this panel reaches ScanBdProp at once instead of waiting for
-                // SaveDataParam.
-                ScanBdProp.ChipPropey = _extendProperty;
+                // ChipPropey receives a separate clone of the defaults, so later edits in this
+                // panel stay in the copy until SaveDataParam.
+                ScanBdProp.ChipPropey = _extendProperty.Clone() as ChipBaseExtendPropey;
                 _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipCFD955BRGBVExtendProperty);
                 // Only the visible view is refreshed here. The hidden one is refilled from the
                 // shown one when the user toggles.
