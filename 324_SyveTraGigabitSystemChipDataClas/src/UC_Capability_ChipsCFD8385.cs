@@ -175,6 +175,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // UpdateCapability runs last so the readouts use every loaded value.
             if (_scanBdProperty != null && _senderProperty != null)
             {
+                checkBox_GrayEhanced.Checked = (_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).RedProperty.GrayStrength;
                 InitDataClockControl();
                 InitPhaseControl();
                 IntiPLLFreqDivision();
@@ -656,7 +657,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 cb_PLLFreqDoubling.Items.Add(i);
             }
-            cb_PLLFreqDoubling.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).PLLFreqDoubling;
+            if ((_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).PLLFreqDoubling < cb_PLLFreqDoubling.Items.Count)
+                cb_PLLFreqDoubling.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).PLLFreqDoubling;
             // Setting Checked raises CheckedChanged when the state changes, which copies the red
             // channel's flag to green and blue and recomputes.
             checkBox_GrayEhanced.Checked = (_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).RedProperty.GrayStrength;
