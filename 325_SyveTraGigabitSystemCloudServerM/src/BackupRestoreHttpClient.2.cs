@@ -203,11 +203,16 @@ namespace SyveTra.GigabitSystem.CloudServerManager
             Task.WaitAll(new Task[] { task }, 2000);
             // This covers a timeout before the task assigned anything. The caller always gets a
             // non-null node.
-            if (serverInfo == null)
+            var current = serverInfo;
+            if (current == null)
             {
-                serverInfo = new ServerInfo() { label = "中国节点", englishLabel = "China", node = "https://www.screen-cloud.example", calrano = "https://cn.device-cloud.example" };
+                current = new ServerInfo() { label = "中国节点", englishLabel = "China", node = "https://www.screen-cloud.example", calrano = "https://cn.device-cloud.example" };
+                if (lang == "en")
+                {
+                    current.label = current.englishLabel;
+                }
             }
-            return serverInfo;
+            return current;
         }
         /// <summary>
         /// 获取屏排备份文件地址
@@ -725,13 +730,16 @@ namespace SyveTra.GigabitSystem.CloudServerManager
                 }
                 result = JsonConvert.DeserializeObject<AsyncCardRegisterResult>(resultStr);
                 // The status field is cast to RegisterCode. Any exception, including a JSON
-                // failure, is swallowed and reported as ScreenRegisterFail with errMsg and errCode
-                // unchanged.
+                // failure, is logged and reported as ScreenRegisterFail with errMsg and errCode
+                // describing it.
                 return (RegisterCode)result.status;
             }
             catch (Exception ex)
             {
                 string msg = ex.ToString();
+                LogHelper.RecordErrorInfo(msg, "ErrLog.txt", "Log");
+                errMsg = ex.Message;
+                errCode = PingBossErrorCode.PingBoss_ReturnFail;
                 return RegisterCode.ScreenRegisterFail;
             }
         }
