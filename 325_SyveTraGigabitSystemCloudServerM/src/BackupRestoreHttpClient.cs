@@ -198,6 +198,10 @@ namespace SyveTra.GigabitSystem.CloudServerManager
             if (serverInfo == null)
             {
                 serverInfo = new ServerInfo() { label = "中国节点", englishLabel = "China", node = "https://www.cloud-node.example", calrano = "https://cn.screen-cloud.example" };
+                if (lang == "en")
+                {
+                    serverInfo.label = serverInfo.englishLabel;
+                }
             }
             return serverInfo;
         }
@@ -691,8 +695,8 @@ namespace SyveTra.GigabitSystem.CloudServerManager
 
             string url = host + "/gateway/apis?calrano=djEvY2FyZTIwd2ViLWJhY2tlbmQvYXBpL2xvZ2lu";
             string result = PostHttpResponse(url, System.Text.Encoding.UTF8.GetBytes(param.ToString()), out errMsg, out errCode);
-            // The full server reply is logged, including the login data it contains.
-            SystemLogCtrl.Info($@"本地备份文件上传-登录：服务器返回内容：responsestr = {result}");
+            // Only the length of the server reply is logged, not the login data it contains.
+            SystemLogCtrl.Info($@"本地备份文件上传-登录：服务器返回内容长度：{result?.Length ?? 0}");
             // A transport-level failure reported by PostHttpResponse returns null with
             // LoginFailed. The checks below, which throw, apply only when the post itself
             // succeeded.
@@ -758,13 +762,15 @@ namespace SyveTra.GigabitSystem.CloudServerManager
                 }
                 result = Newtonsoft.Json.JsonConvert.DeserializeObject<AsyncCardRegisterResult>(responseStr);
                 // The server status is cast directly to RegisterCode. Any exception, including a
-                // failed deserialisation, becomes ScreenRegisterFail, and errMsg keeps whatever
-                // the post set.
+                // failed deserialisation, becomes ScreenRegisterFail, and errMsg carries the
+                // exception message.
                 return (RegisterCode)result.status;
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                SystemLogCtrl.Error(ex.ToString());
+                errMsg = ex.Message;
+                errCode = PingBossErrorCode.RegistedUserFailed;
                 return RegisterCode.ScreenRegisterFail;
             }
         }
