@@ -34,7 +34,7 @@ namespace SyveTra.GigabitSystem.CloudServerManager
             // or invalid base64 field. Only ex.Message is logged, so callers must check for null.
             Stream stream = null; try
             {
-                stream = new FileStream(strFilePath, FileMode.Open);
+                stream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 var cloudConfig = (CloudServerConfig)xmlSerializer.Deserialize(CreateSafeReader(stream));
                 // Decoded in place, so the returned object holds plain text. For example, "QUJD"
                 // becomes "ABC".
@@ -96,7 +96,7 @@ namespace SyveTra.GigabitSystem.CloudServerManager
             Stream stream = null;
             try
             {
-                stream = new FileStream(strFilePath, FileMode.Open);
+                stream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 var cloudConfig = (CloudServerConfigNew)_xmlSerializerNew.Deserialize(CreateSafeReader(stream));
                 cloudConfig.UserName = Base64ToStr(cloudConfig.UserName);
                 cloudConfig.PassWord = Base64ToStr(cloudConfig.PassWord);

@@ -30,7 +30,7 @@ namespace SyveTra.GigabitSystem.CloudServerManager
             {
                 // FileMode.Open throws when the file is missing. That error, like any XML parse
                 // error, ends in the catch, so callers get null and must check for it.
-                myStream = new FileStream(strFilePath, FileMode.Open);
+                myStream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 myCloudServerConfigInfo = (CloudServerConfig)xmlSerializer.Deserialize(myStream);
 
                 return myCloudServerConfigInfo;
