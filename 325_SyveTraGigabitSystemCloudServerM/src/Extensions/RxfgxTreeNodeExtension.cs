@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Extensions
             {
                 parent.Childs.ForEach((a) => { a.Parent = parent; });
             }
-            for (int i = 0; i < parent.Childs.Count; i++)
+            for (int i = 0; parent.Childs != null && i < parent.Childs.Count; i++)
             {
                 SetTreeParent(parent.Childs[i]);
             }
