@@ -342,32 +342,36 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                         try
                         {
                             fstream = File.Create(strPath + strFileName);
-                            // Paths are recorded only when the first File.Create succeeds. A file
-                            // written under the fallback name is extracted but never returned, so
-                            // the caller never reads or deletes it.
+                            // Paths are recorded once the file is created, whether under the
+                            // entry's own name or under the fallback name.
                             savePath.Add(strPath.Replace("/", "\\") + strFileName);
                         }
                         catch
                         {
-                            // This assumes a three-character extension and at least three
-                            // characters in the name. A shorter name makes Substring throw out of
-                            // the catch block.
-                            strFileName = name + "." + strFileName.Substring(strFileName.Length - 3, 3);
+                            // The fallback keeps the entry's extension and uses the archive name.
+                            strFileName = name + Path.GetExtension(strFileName);
                             fstream = File.Create(strPath + strFileName);
+                            savePath.Add(strPath.Replace("/", "\\") + strFileName);
                         }
 
-                        int size = 2048;
-                        byte[] buffer = new byte[2048];
-                        while (true)
+                        try
                         {
-                            size = input.Read(buffer, 0, buffer.Length);
-                            if (size > 0)
+                            int size = 2048;
+                            byte[] buffer = new byte[2048];
+                            while (true)
                             {
-                                fstream.Write(buffer, 0, size);
+                                size = input.Read(buffer, 0, buffer.Length);
+                                if (size > 0)
+                                {
+                                    fstream.Write(buffer, 0, size);
+                                }
+                                else break;
                             }
-                            else break;
                         }
-                        fstream.Close();
+                        finally
+                        {
+                            fstream.Close();
+                        }
                     }
                 }
                 input.Close();

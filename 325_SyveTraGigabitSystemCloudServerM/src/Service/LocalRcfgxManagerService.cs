@@ -392,11 +392,11 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                     }
                     catch
                     {// 不允许的文件名
-                        // The fallback uses the last three characters of the entry name as its
-                        // extension. This file is not added to the returned list, so ReadConfig
-                        // neither reads nor deletes it.
-                        fileName = defaultFileName + "." + fileName.Substring(fileName.Length - 3, 3);
+                        // The fallback keeps the entry's extension and uses the archive name; the
+                        // file is returned too, so ReadConfig reads and deletes it.
+                        fileName = defaultFileName + Path.GetExtension(fileName);
                         fileWriter = File.Create(str + fileName);
+                        fileList.Add(str.Replace("/", "\\") + fileName);
                     }
                     int size = 2048;
                     //分析档流的大小 size
