@@ -346,6 +346,8 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
 
             //创建压缩文件的 ZipInputStream
             ZipInputStream zipInput = new ZipInputStream(File.OpenRead(fileToUnZip));
+            try
+            {
 
             ZipEntry ent;
 
@@ -398,6 +400,8 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                         fileWriter = File.Create(str + fileName);
                         fileList.Add(str.Replace("/", "\\") + fileName);
                     }
+                    try
+                    {
                     int size = 2048;
                     //分析档流的大小 size
                     byte[] data = new byte[2048];
@@ -414,10 +418,18 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                             break;
                         }
                     }
-                    fileWriter.Close();
+                    }
+                    finally
+                    {
+                        fileWriter.Close();
+                    }
                 }
             }
-            zipInput.Close();
+            }
+            finally
+            {
+                zipInput.Close();
+            }
             return fileList;
         }
 
