@@ -88,8 +88,11 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
         public List<RcfgxTreeNodeV2> GetLocalRcfgxTree()
         {            
             var localtrees = _localRcfgxMag.LoadLocalTreeNodes();
-            // Throws when no local tree is stored, because the result of LoadLocalTreeNodes is
-            // used without a null check.
+            // Returns an empty list when no local tree is stored.
+            if (localtrees == null || localtrees.TreeNodeV2s == null)
+            {
+                return new List<RcfgxTreeNodeV2>();
+            }
             return localtrees.TreeNodeV2s;
         }
 
@@ -135,7 +138,15 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
             {
                 string errmsg;
                 PingBossErrorCode errCode;
-                var isok = DownLoadRcfgx(downloadNodes, Onprocess,out errmsg,out errCode);
+                bool isok;
+                try
+                {
+                    isok = DownLoadRcfgx(downloadNodes, Onprocess, out errmsg, out errCode);
+                }
+                catch (Exception)
+                {
+                    isok = false;
+                }
                 if (OnResult != null)
                 {
                     OnResult(isok);
@@ -240,14 +251,14 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
             var downres = ConverToResponse(downloadNodes);
             // Keeps the cloud nodes that were downloaded, then climbs one level at a time, adding
             // each parent, until a level adds none, so the saved tree keeps the directory path to
-            // every file. A parent shared by several files can be added more than once.
+            // every file. A parent shared by several files is added only once.
             var downnode = cloudres.tree_node.Where(r => downres.tree_node.Exists(p => p.id == r.id)).ToList();
             var parentlist = new List<Tree_nodeV2>();
-            parentlist = cloudres.tree_node.Where(r => downnode.Exists(p => p.pid == r.id)).ToList();
+            parentlist = cloudres.tree_node.Where(r => !downnode.Contains(r) && downnode.Exists(p => p.pid == r.id)).ToList();
             while (parentlist.Count > 0)
             {
                 downnode.AddRange(parentlist);
-                parentlist = cloudres.tree_node.Where(r => parentlist.Exists(p => p.pid == r.id)).ToList();
+                parentlist = cloudres.tree_node.Where(r => !downnode.Contains(r) && parentlist.Exists(p => p.pid == r.id)).ToList();
             }
             downnode.ForEach(p => p.LocationType = LocationType.Local);
             cloudres.tree_node = downnode;
@@ -408,13 +419,18 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                         convcloud.tree_node.Add(one);
                     }
                 }
-                // For file and size entries the cloud value wins; local entries are added only for
-                // ids the cloud lacks.
+                // For file and size entries the cloud value wins, except that stored local paths are
+                // kept when the cloud entry has none; local entries are added for ids the cloud lacks.
                 foreach (var filemap in convlocal.tree_file)
                 {
                     if (!convcloud.tree_file.ContainsKey(filemap.Key))
                     {
                         convcloud.tree_file.Add(filemap.Key, filemap.Value);
+                    }
+                    else if (convcloud.tree_file[filemap.Key] != null && filemap.Value != null && string.IsNullOrEmpty(convcloud.tree_file[filemap.Key].local_path))
+                    {
+                        convcloud.tree_file[filemap.Key].local_path = filemap.Value.local_path;
+                        convcloud.tree_file[filemap.Key].original_path = filemap.Value.original_path;
                     }
                 }
                 foreach (var sizemap in convlocal.tree_node_size)
