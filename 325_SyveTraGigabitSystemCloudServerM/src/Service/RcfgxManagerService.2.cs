@@ -482,6 +482,7 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                                 UID=one.uid,
                                 PID=one.pid,
                                 IsNeedModify = one.IsNeedModify,
+                                IsDownload = one.IsDownload,
                                 LocationType = one.LocationType,
                                 Childs = new List<RcfgxTreeNodeV2>()
                             };
@@ -542,6 +543,7 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                                 CreateTime = one.create_time,
                                 UpDateTime = one.update_time,
                                 IsNeedModify = one.IsNeedModify,
+                                IsDownload = one.IsDownload,
                                 LocationType = one.LocationType,
                                 NodeType = (TreeNodeType)(one.is_parent == 1 ? 0 : 1),
                                 Parent = null,

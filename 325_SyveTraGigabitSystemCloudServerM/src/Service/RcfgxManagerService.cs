@@ -199,7 +199,15 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
             Task.Factory.StartNew(() => {
                 // Always uses the old protocol. The error message and code are dropped, and the
                 // callback only gets success or failure.
-                var result = DownLoadRcfgx(downloadNodes, Onprocess, out var errMsg, out var errCode);
+                bool result;
+                try
+                {
+                    result = DownLoadRcfgx(downloadNodes, Onprocess, out var errMsg, out var errCode);
+                }
+                catch (Exception)
+                {
+                    result = false;
+                }
                 OnResult?.Invoke(result);
             });
         }
@@ -316,14 +324,22 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
             // parent in the cloud list.
             var downNode = cloudres.tree_node.Where(r => treedown.tree_node.Exists(p => p.id == r.id)).ToList();
             var parent = new List<Tree_nodeV2>();
-            parent = cloudres.tree_node.Where(r => downNode.Exists(p=>p.pid==r.id)).ToList();
+            parent = cloudres.tree_node.Where(r => downNode.Exists(p=>p.pid==r.id) && !downNode.Contains(r)).ToList();
             while (parent.Count>0)
             {
                 downNode.AddRange(parent);
-                parent = cloudres.tree_node.Where(r => parent.Exists(p => p.pid == r.id)).ToList();
+                parent = cloudres.tree_node.Where(r => parent.Exists(p => p.pid == r.id) && !downNode.Contains(r)).ToList();
             }
             // Everything kept, folders included, is recorded as local.
             downNode.ForEach(p => p.LocationType = LocationType.Local);
+            foreach (var f in treedown.tree_file)
+            {
+                if (cloudres.tree_file.TryGetValue(f.Key, out var cf) && cf != null)
+                {
+                    cf.local_path = f.Value.local_path;
+                    cf.original_path = f.Value.original_path;
+                }
+            }
             cloudres.tree_node = downNode;
             return ConverToTreeNode(cloudres);
         }
@@ -548,13 +564,19 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
             var treeNodes = responseV2.tree_node.OrderBy(x => x.id).ToList();
             var heads = new Dictionary<int, RcfgxTreeNodeV2>();
             var rootnodes = new List<RcfgxTreeNodeV2>();
+            var created = new List<RcfgxTreeNodeV2>();
             foreach (var item in treeNodes)
             {
                 var rootnode = CreateTreeNode(item, responseV2);
                 // With a duplicate id, the later node replaces the earlier one as the parent for
-                // the children that follow. Both nodes still stay in the result.
+                // the children. Both nodes still stay in the result.
                 heads[item.id] = rootnode;
-                if (heads.TryGetValue(item.pid, out RcfgxTreeNodeV2 head))
+                created.Add(rootnode);
+            }
+            for (int i = 0; i < treeNodes.Count; i++)
+            {
+                var rootnode = created[i];
+                if (heads.TryGetValue(treeNodes[i].pid, out RcfgxTreeNodeV2 head))
                 {
                     head.Childs.Add(rootnode);
                     rootnode.Parent = head;
@@ -587,6 +609,7 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                 UID = nodeItem.uid,
                 PID = nodeItem.pid,
                 IsNeedModify = nodeItem.IsNeedModify,
+                IsDownload = nodeItem.IsDownload,
                 LocationType = nodeItem.LocationType,
                 Childs = new List<RcfgxTreeNodeV2>()
             };
@@ -732,7 +755,10 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                     type = nodeV2.FileContent.Type,
                     update_time = nodeV2.FileContent.UpDateTime,
                     local_path = nodeV2.FileContent.LocalFilePath,
-                    original_path = nodeV2.FileContent.OriginalFilePath
+                    original_path = nodeV2.FileContent.OriginalFilePath,
+                    parsed_decode_ic = nodeV2.FileContent.Parsed_Decode_Ic,
+                    parsed_driver_ic = nodeV2.FileContent.Parsed_Driver_Ic,
+                    lamp_number_list = nodeV2.FileContent.Lamp_Number_List
                 };
                 // Add throws ArgumentException if two nodes carry file content with the same
                 // TreeID.
