@@ -837,10 +837,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private int UpdateCurrentGain(FloatNumberTextbox textbox)
         {
-            // Throws FormatException for empty or non-integer text and OverflowException beyond
-            // Int32. The result is clamped to 0..1001, so -5 gives 0 and 1500 gives 1001. The
+            // Empty or non-integer text keeps the matching bar's current value. The result is
+            // clamped to 0..1001, so -5 gives 0 and 1500 gives 1001. The
             // scroll bars must accept 1001, since assigning Value outside Minimum..Maximum throws.
-            int operValue = Convert.ToInt32(textbox.Text);
+            int operValue;
+            if (!int.TryParse(textbox.Text, out operValue))
+                operValue = textbox == floatNumberTextbox_RCurrentGain ? hScrollBar_RCurrentGain.Value
+                          : textbox == floatNumberTextbox_GCurrentGain ? hScrollBar_GCurrentGain.Value
+                          : hScrollBar_BCurrentGain.Value;
 
             operValue = operValue < 0 ? 0 : operValue;
             operValue = operValue > 1001 ? 1001 : operValue;
@@ -850,8 +854,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 
         /// <summary>
-        /// Leaving a box applies its value exactly as Enter would, including the exception on
-        /// unparsable text.
+        /// Leaving a box applies its value exactly as Enter would; unparsable text keeps the bar's
+        /// value.
         /// </summary>
         private void floatNumberTextbox_RCurrentGain_LostFocus(object sender, EventArgs e)
         {

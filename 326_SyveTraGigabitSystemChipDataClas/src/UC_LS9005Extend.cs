@@ -680,6 +680,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void WhenSendDataClick()
         {
+            if (base.ServerProxy == null || base.SelectedPortName == null)
+                return;
             if (this.extendProperty != null)
             {
                 // The send runs on a pool thread so the UI can show the wait form meanwhile. The
@@ -954,10 +956,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private int UpdateCurrentGain(FloatNumberTextbox textbox)
         {
-            // Only whole numbers pass Convert.ToInt32: text such as "12.5", or empty text, throws
-            // FormatException. The result is clamped to 0..1000 using the red bar's Maximum for
+            // Only whole numbers are taken: text such as "12.5", or empty text, keeps the matching
+            // bar's current value. The result is clamped to 0..1000 using the red bar's Maximum for
             // all three colours, so 1500 becomes 1000 and -5 becomes 0.
-            int current = Convert.ToInt32(textbox.Text);
+            int current;
+            if (!int.TryParse(textbox.Text, out current))
+                current = textbox == floatNumberTextbox_RCurrentGain ? hScrollBar_RCurrentGain.Value
+                        : textbox == floatNumberTextbox_GCurrentGain ? hScrollBar_GCurrentGain.Value
+                        : hScrollBar_BCurrentGain.Value;
             current = current < 0 ? 0 : current;
             // With LargeChange set to 1, a user can move each bar up to its Maximum of 1000, so
             // the clamp matches the range the bars can reach.
