@@ -315,17 +315,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A load is not started while values are being copied into the controls, or when there
             // is no property object to receive the data.
             if (_extendProperty == null || _isChangeValue == true) return;
-            OpenFileDialog fileDialog = new OpenFileDialog();
-            string langPath = "";
-            // Only .txt files are offered. The description prefix is empty.
-            fileDialog.Filter = langPath + "(*.txt)|*.txt";
-            // Cancelling the dialog leaves the property untouched.
-            if (fileDialog.ShowDialog() != DialogResult.OK)
+            using (OpenFileDialog fileDialog = new OpenFileDialog())
             {
-                return;
+                string langPath = "";
+                // Only .txt files are offered. The description prefix is empty.
+                fileDialog.Filter = langPath + "(*.txt)|*.txt";
+                // Cancelling the dialog leaves the property untouched.
+                if (fileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                string filename = fileDialog.FileName;
+                _extendProperty.LoadTestMode(filename);
             }
-            string filename = fileDialog.FileName;
-            _extendProperty.LoadTestMode(filename);
         }
 
         private void comboBoxWithTooltip_BankPreset_SelectedIndexChanged(object sender, EventArgs e)
