@@ -470,8 +470,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.GclkNumPerScan = 72;
 
             param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, frameRate);
-            // This value is read before the possible 60 Hz recalculation below, so TotalUnitNum at
-            // the end always holds the result for the requested field rate, even when RefNumPerVs
+            // This value is read again after the possible 60 Hz recalculation below, so TotalUnitNum
+            // at the end matches the final RefNumPerVs and capacity, including when RefNumPerVs
             // drops to 30.
             int totalUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             int oneShiftUnitNum = scanBdProp.ShiftUnitNum;
@@ -481,6 +481,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60.0f);
+                totalUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             // Runs after the possible change to 30, so the extension property gets the final
