@@ -50,7 +50,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             // 374 must stay equal to ChipICND3069Info.ChipType.
             ChipType = new ChipType(374, false);
-            // This cached table is built from IrefGain as it is at construction. GetDefaultGain,
+            // This cached table is built from IrefGain here and rebuilt whenever IrefGain is set. GetDefaultGain,
             // GetStepCurrentGain and GetGainRange use this cache, while the CurrentGainStepInfo
             // getter builds a fresh table from the current IrefGain.
             _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
@@ -538,6 +538,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RedProperty.Iref = (ushort)value;
                 GreenProperty.Iref = (ushort)value;
                 BlueProperty.Iref = (ushort)value;
+                _currentGainStepInfo = CreateDefineCurrentGainStepInfo();
             }
         }
 
@@ -651,7 +652,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public void GetDefaultGain(out int defalutStep, out int registorValue, out float currentGain)
         {
             // Step 0 is the default. In the cached table it is 0.0008, or 0.0006 when IrefGain was
-            // 110 at construction. This throws if the cached table was set to null.
+            // 110 when the table was last built. This throws if the cached table was set to null.
             defalutStep = 0;
             var defaultRegAndgainMap = _currentGainStepInfo.GainStepMapping[defalutStep];
             registorValue = defaultRegAndgainMap.RegistorValue;
