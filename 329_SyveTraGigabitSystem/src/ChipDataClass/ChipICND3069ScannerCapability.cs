@@ -47,6 +47,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private int _shiftNumPerSubField;
         private float _brightEfficiency;
         private int _blackingTime;
+        private bool _calcFailed;
         public int TotalUnitNumPerSubField
         {
             get { return _totalUnitNumPerSubField;}
@@ -134,7 +135,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <summary>
         /// Shift units must be set first. _scanBdProperty must also be assigned before the private
         /// overload, because that overload reads IsOpenClearBlankLine and ChipPropey through it.
-        /// Always returns true.
+        /// Returns false when the calculation pass fails.
         /// </summary>
         public bool UpdateParameters(ScanBoardProperty scanBdProp,float vsFreq)
         {
@@ -166,6 +167,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // are updated in place through ref.
             UpdateParameters(scanBdProp.DclkUnitCycle, (int)scanBdProp.StandardLedModuleProp.ScanType, vsFreq, scanBdProp.BlankUnitNumPerScan, scanBdProp.SubFields,
                              ref scanBdProp.RefNumPerVs, ref scanBdProp.GrayDepth);
+            if (_calcFailed)
+                return false;
             scanBdProp.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
             scanBdProp.M1TranCntNum = _m1TranCntNum;
             scanBdProp.M2TranCntNum = _m2TranCntNum;
@@ -184,7 +187,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <param name="partNumPerRef"></param>
         protected virtual void CaculateAllParameters(ref int refNumPerVs, int partNumPerRef)
         {
-            // An exception ends the pass without a report. Values set before it keep their new
+            // An exception ends the pass and marks it as failed. Values set before it keep their new
             // results, and later ones keep their old ones.
             try
             {
@@ -217,7 +220,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 refNumPerVs = _refNumPerVs; 
                 if (_refNumPerVs == 0)
                     return;
-                ((_scanBdProperty.ChipPropey as ChipICND3069RGBVExtendProperty)).RefNumPerVs = (ushort)refNumPerVs;
+                extendProp.RefNumPerVs = (ushort)refNumPerVs;
 
                 //*************************计算一段数据完整从显示区间*************************
                 sumDuration = Convert.ToSingle(125 * (_fieldPeriod - _fieldWaitTime) * 1000 - 29 * _dclkUnitCycle - _dclkUnitCycle - 3 * (_m2TranCntNum + 1));
@@ -244,7 +247,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                    + (extendProp.ToCalcBrightEffectWith0x09BitTwoToZero / 8)) * ((_dclkUnitCycle * 1000) / (125 * gclkRatio)) * _scanCount * extendProp.RefNumPerVs
                    / (_fieldPeriod * 1000 * 1000));
             }
-            catch (Exception E) { }
+            catch (Exception E) { _calcFailed = true; }
         }
 
         /// <summary>
@@ -395,7 +398,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 _fieldWaitTime = 0.1f;
             }
+            _calcFailed = false;
             CaculateAllParameters(ref refNumPerVs, partNumPerRef);
+            if (_calcFailed)
+                return;
             _scanBdProperty.RefNumPerVs = refNumPerVs;
             // This must follow CaculateAllParameters, because grey depth is built from the
             // RefNumPerVs just written to the chip property. When called from the public overload,
