@@ -589,8 +589,11 @@ namespace SyveTra.GigabitSystem.UI
                 #endregion
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                SetParametesValid(SBCapNameType.GCLK_FREQ, textBox_gclkFreq, false);
+                // 显示指定的错误消息
+                CustomMessageBox.ShowCustomMessageBox(this.ParentForm, ex.Message);
             }
         }
         #endregion
