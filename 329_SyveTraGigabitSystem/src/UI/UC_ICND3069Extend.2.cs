@@ -252,9 +252,9 @@ namespace SyveTra.GigabitSystem.UI
             {
                 (Byte)this._extendProperty.BadPixelGainR,
                 42,
-                (Byte)this._extendProperty.BadPixelGainR,
+                (Byte)this._extendProperty.BadPixelGreenGain,
                 42,
-                (Byte)this._extendProperty.BadPixelGainR,
+                (Byte)this._extendProperty.BadPixelBlueGain,
                 42
             };
             // Null here stops all seven writes below.
