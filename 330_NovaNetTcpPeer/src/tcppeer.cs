@@ -272,7 +272,13 @@ namespace Nova.Net.TcpPeer
                 _receiveDataBuffer = null;
                 // Shutdown before Close lets both directions finish cleanly; the exceptions are
                 // swallowed because the socket may already be closed or not connected.
-                _clientSocket.Shutdown(SocketShutdown.Both);
+                try
+                {
+                    _clientSocket.Shutdown(SocketShutdown.Both);
+                }
+                catch (Exception)
+                {
+                }
                 _clientSocket.Close();
             }
             catch (Exception)
@@ -375,12 +381,16 @@ namespace Nova.Net.TcpPeer
         {
             try
             {
-                // Exceptions from BeginReceive, such as on a closed socket, are swallowed, so
-                // receiving simply stops without raising any event.
+                // Exceptions from BeginReceive, such as on a closed socket, close the session so
+                // that its state reports Close.
                 session.ClientSocket.BeginReceive(session.ReceiveDataBuffer, 0, session.ReceiveBufferSize, SocketFlags.None, new AsyncCallback(this.ReceiveCallback), session);
             }
             catch (Exception)
             {
+                if (session != null)
+                {
+                    session.Close();
+                }
             }
         }
 
@@ -578,10 +588,11 @@ namespace Nova.Net.TcpPeer
             // the last requested endpoint even when the connection fails.
             _remoteIp = remoteIP;
             _remotePort = remotePort;
+            Socket clientSocket = null;
             try
             {
                 // 创建客户端Socket
-                Socket clientSocket =
+                clientSocket =
                         new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 clientSocket.ReceiveBufferSize = (int)DEFAULT_BUFFER_SIZE;
                 clientSocket.SendBufferSize = (int)DEFAULT_BUFFER_SIZE;
@@ -606,6 +617,10 @@ namespace Nova.Net.TcpPeer
             }
             catch (Exception)
             {
+                if (clientSocket != null)
+                {
+                    clientSocket.Close();
+                }
             }
             return false;
         }
@@ -650,6 +665,10 @@ namespace Nova.Net.TcpPeer
         protected override void ReceiveInternal(Session session)
         {
             base.ReceiveInternal(session);
+            if (session != null && session.SState == SessionState.Close && session == _session)
+            {
+                Close();
+            }
         }
 
         /// <summary>
@@ -686,21 +705,20 @@ namespace Nova.Net.TcpPeer
                     else
                     {
                         //2.调用事件通知上层应用
-                        OnReceiveData(this, new ReceiveDataEventArgs(_session, _session.ReceiveDataBuffer, nReceivedDataLength));
+                        OnReceiveData(this, new ReceiveDataEventArgs(session, session.ReceiveDataBuffer, nReceivedDataLength));
                         // The next receive is posted only after the handler returns, so the single
                         // session buffer is never overwritten while a handler is still running,
                         // and blocks reach the application in order.
-                        ReceiveInternal(_session);
+                        ReceiveInternal(session);
                     }
 
 
                 }
                 catch (SocketException se)
                 {
-                    // Only these two socket error codes close the connection and raise the
-                    // disconnected event; any other SocketException ends receiving silently,
-                    // leaving the session marked Open with no receive pending.
-                    if (10054 == se.ErrorCode || 10060 == se.ErrorCode)
+                    // Any socket error on the current, still open session closes the connection
+                    // and raises the disconnected event; a session being closed by Close is left.
+                    if (se != null && session == _session && session.SState == SessionState.Open)
                     {
                         //断开
                         Close();
@@ -713,6 +731,13 @@ namespace Nova.Net.TcpPeer
                     if (ode != null)
                     {
                         ode = null;
+                    }
+                }
+                catch (Exception)
+                {
+                    if (session == _session && session.SState == SessionState.Open)
+                    {
+                        Close();
                     }
                 }
 
