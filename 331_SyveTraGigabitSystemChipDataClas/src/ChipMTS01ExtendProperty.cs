@@ -1017,9 +1017,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Builds a new 128-step table on each read. The value passed to the setter is
+                // Returns the stored table. The value passed to the setter is
                 // stored in _currentGainStepInfo, which the other gain methods use.
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
@@ -1148,7 +1148,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             });
 
 
-            return null;
+            return cmds;
         }
 
         #endregion
