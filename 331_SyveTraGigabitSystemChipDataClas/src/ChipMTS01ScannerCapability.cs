@@ -169,10 +169,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 _blackingTime = 5;
                 _refNumPerVs = 1;
+                refNumPerVs = _refNumPerVs;
             }
             else
             {
                 _blackingTime = _scanBdProperty.BlankUnitNumPerScan;
+                _refNumPerVs = refNumPerVs;
             }
             _m1TranCntNum = 3;
 
