@@ -415,7 +415,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //采用全局参数'IsGrayEnhncedMode'改变灰度时钟频率,数据保持不变,
             //灰度级数显示增强状态下的灰度级数
-            (_scanBdProperty.ChipPropey as ChipMBI5268RGBVExtendProperty).IsGrayEnhncedMode = checkBox_GrayEhanced.Checked;
+            checkBox_GrayEhanced.Checked = (_scanBdProperty.ChipPropey as ChipMBI5268RGBVExtendProperty).IsGrayEnhncedMode;
 
             //灰度级数显示增强状态下的灰度,数据保持不变
             byte gpraydepth = (_scanBdProperty.ChipPropey as ChipMBI5268RGBVExtendProperty).GrayDepth;
@@ -927,7 +927,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         // example, phase 6 with a new cycle of 4 becomes 3. Setting SelectedIndex
                         // here also fires the phase handler, which saves the phase and
                         // recalculates.
-                        int oldPhase = this.comboBox_Phase.SelectedIndex;
+                        int oldPhase = this.comboBox_Phase.SelectedIndex >= 0 ? this.comboBox_Phase.SelectedIndex : _scanBdProperty.DclkPhase;
                         InitPhaseControl();     //更新了相位
 
                         if (oldPhase >= _scanBdProperty.DclkUnitCycle)
