@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SyveTra.GigabitSystem.ChipDataClass;
+using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
 using SyveTra.GigabitSystem.UI;
 using Tests.UINewChip094;
@@ -48,6 +49,22 @@ namespace Tests.ChipICND1068
             Assert.Equal(new[] { AutoSetStepType.AutoSetStep_DataGroupNumChanged, AutoSetStepType.AutoSetStep_ScanRowsChanged, AutoSetStepType.AutoSetStep_RGBArrangeChanged,
                 AutoSetStepType.AutoSetStep_ScanTypeChanged, AutoSetStepType.AutoSetStep_AddrExtendedRows, AutoSetStepType.AutoSetStep_PointDistribute,
                 AutoSetStepType.AutoSetStep_Over }.Select(s => (int)s), steps);
+        }
+
+        [Fact]
+        public void LowRefreshFallbackGivesTheBoardTheRecomputedUnitsPerSubField()
+        {
+            var autoSet = new ChipICND1068AutoSetProperty();
+            var param = new AutoSetParam { ChipInfo = new ChipICND1068Info(), FieldRate = 120 };
+            var scanBdProp = new ScanBoardProperty { IsIrRegular = true, ShiftUnitNum = 400, DclkUnitCycle = 10, GCLKRate = 10 };
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+
+            Assert.True(autoSet.SetAutoStepPointDistributeScanBoardDefaultParam(param, ref scanBdProp));
+
+            // At 120 Hz a sub-field is too short for 400 shift units, so the step recomputes at
+            // 60 Hz; the board must take the units of that recomputation.
+            Assert.Equal(param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField, scanBdProp.TotalUnitNum);
+            Assert.True(scanBdProp.TotalUnitNum > scanBdProp.ShiftUnitNum);
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using SyveTra.GigabitSystem.EDID;
 using Xunit;
 
@@ -51,6 +53,26 @@ namespace Tests.EDID
                 copy[20]--;
                 copy[1] = 0;
                 Assert.False(uc.InputFromBye(copy));
+            }
+        }
+
+        [Fact]
+        public void ExpandedEdidKeepsThePreferredTimingBitAndTheExtensionHeader()
+        {
+            using (UC_EDIDGenrator uc = new UC_EDIDGenrator())
+            {
+                CheckBox preferred = (CheckBox)typeof(UC_EDIDGenrator).GetField("checkBox1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
+                CheckBox expand = (CheckBox)typeof(UC_EDIDGenrator).GetField("checkBox_Expand256", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(uc);
+                byte[] edid;
+                preferred.Checked = true;
+                expand.Checked = false;
+                uc.OutputToByte(out edid);
+                expand.Checked = true;
+                uc.OutputToByte(out edid);
+
+                Assert.Equal(0x02, edid[24] & 0x02);
+                Assert.Equal(new byte[] { 0x02, 0x01, 0x04, 0x00 }, new ArraySegment<byte>(edid, 128, 4));
+                Assert.True(uc.InputFromBye(edid));
             }
         }
     }

@@ -41,5 +41,23 @@ namespace Tests.ChipMBI5268
                 AutoSetStepType.StepType_AnodeRepairVRGB, AutoSetStepType.StepType_PointDistributeCoefficient, AutoSetStepType.StepType_IrRegular,
                 AutoSetStepType.StepType_Finish }.Select(s => (int)s), steps);
         }
+
+        [Fact]
+        public void CapabilityPageKeepsTheStoredGrayEnhancement()
+        {
+            var chip = new ChipMBI5268RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.GrayDepth = 14;
+            chip.IsGrayEnhncedMode = true;
+            var board = new ScanBoardProperty { ChipPropey = chip, Width = 128, Height = 64, DclkUnitCycle = 10, GCLKRate = 4, BlankUnitNumPerScan = 4, IsIrRegular = true, ShiftUnitNum = 128 };
+            board.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+            using (var page = new UC_Capability_ChipMBI5268())
+            {
+                page.ScanBdProperty = board;
+                page.SenderProperty = new SenderProperty { FieldRate = 60 };
+            }
+
+            Assert.True(chip.IsGrayEnhncedMode);
+        }
     }
 }

@@ -70,5 +70,16 @@ namespace Tests.NovaSampleFrameWorkJsParser
             Assert.Null(JsParser.Instance.CallJs(good, "NoSuchFunction"));
             Assert.Null(JsVmPool.Instance.GetJsVm(broken).Vm);
         }
+
+        [Fact]
+        public void PrintingANullArgumentDoesNotStopTheScript()
+        {
+            string path = ChipScript("function Run() { JsPrintln('gain', null, 3); return 7; }");
+            JsParser.Instance.Prepare(path);
+
+            var result = (JsValue)JsParser.Instance.CallJs(path, "Run");
+
+            Assert.Equal(7, result.AsNumber());
+        }
     }
 }
