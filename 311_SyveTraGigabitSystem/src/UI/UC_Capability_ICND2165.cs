@@ -840,7 +840,7 @@ namespace SyveTra.GigabitSystem.UI
                 // GetMNRValues so that the P, M and N values computed here use the new mode.
                 ChipCoreICND2165.IsPMNRPlusMode = flag;
                 this.InitGclkR();
-                if (comboBox_ShiftClock.Items != null && comboBox_ShiftClock.SelectedIndex > -1 && comboBox_GrayClockPMN.Items != null)
+                if (comboBox_ShiftClock.Items != null && comboBox_ShiftClock.SelectedIndex > -1 && comboBox_GrayClockPMN.Items != null && comboBox_GrayClockPMN.SelectedIndex > -1)
                 {
                     float shiftClockFreq = float.Parse(comboBox_ShiftClock.Text);
                     float refFreq = float.Parse(comboBox_GrayClockPMN.Text);
@@ -946,15 +946,15 @@ namespace SyveTra.GigabitSystem.UI
                 // Under the named layout, the GCLK frequency rounded to one decimal picks the
                 // maximum low-gray colour compensation level, from 7 at the low and high ends down
                 // to 1 near 90.9–96 MHz. Each colour's level is capped at that maximum.
-                if (Tempfmp >= 25.9 && Tempfmp < 30.3)
+                if (Tempfmp >= 25.9f && Tempfmp < 30.3f)
                     Templvl = 6;
-                else if (Tempfmp >= 30.3 && Tempfmp < 36.3)
+                else if (Tempfmp >= 30.3f && Tempfmp < 36.3f)
                     Templvl = 5;
-                else if (Tempfmp >= 36.3 && Tempfmp < 45.5)
+                else if (Tempfmp >= 36.3f && Tempfmp < 45.5f)
                     Templvl = 4;
-                else if (Tempfmp >= 45.5 && Tempfmp < 60.6)
+                else if (Tempfmp >= 45.5f && Tempfmp < 60.6f)
                     Templvl = 3;
-                else if (Tempfmp >= 60.6 && Tempfmp < 90.9)
+                else if (Tempfmp >= 60.6f && Tempfmp < 90.9)
                     Templvl = 2;
                 else if (Tempfmp >= 90.9 && Tempfmp < 96)
                     Templvl = 1;
