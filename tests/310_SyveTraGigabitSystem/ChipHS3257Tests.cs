@@ -82,5 +82,17 @@ namespace Tests.ChipHS3257
             Assert.Equal(4 * 16, calc.CaculateShiftUnitNum(100));
             Assert.Equal(3 * 16, calc.CaculateShiftUnitNum(96));
         }
+
+        [Fact]
+        public void ThirdGroup_VirtualRedMirrorsTheRedThirdRegister_WhenRead()
+        {
+            var chip = new ChipHS3257RGBVExtendProperty();
+            chip.RedProperty.RegSecond = 0x1111;
+
+            Assert.True(chip.FromThirdGroupBytes(new byte[] { 0x34, 0x12, 0x00, 0x00, 0x00, 0x00 }));
+
+            Assert.Equal(0x1234, chip.VRedProperty.RegThird);
+            Assert.Equal(new byte[] { 0x34, 0x12 }, new[] { chip.GetThirdGroupBytes()[6], chip.GetThirdGroupBytes()[7] });
+        }
     }
 }

@@ -81,5 +81,16 @@ namespace Tests.ChipICND2165
                 Assert.Equal(order[i + 1], next);
             }
         }
+
+        [Fact]
+        public void ScannerCapability_UpdatesABoardWithoutAChipProperty()
+        {
+            var cap = new ChipICND2165ScannerCapability();
+            var scan = new ScanBoardProperty { ChipPropey = null };
+
+            Assert.True(cap.UpdateParameters(scan, 60f));
+
+            Assert.Equal(65535, scan.MaxGammaValue);
+        }
     }
 }

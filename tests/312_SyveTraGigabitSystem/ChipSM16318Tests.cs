@@ -57,5 +57,18 @@ namespace Tests.ChipSM16318
                 Assert.Equal(order[i + 1], next);
             }
         }
+
+        [Fact]
+        public void ShiftUnits_OfAnIrregularD098Board_LeaveTheIcCountAlone()
+        {
+            var calc = new ChipSM16318Caculator();
+            var scan = new ScanBoardProperty { IsIrRegular = true, ShiftUnitNum = 96, ICNumber = 18 };
+            scan.StandardLedModuleProp.ScreenDriveType = ScreenDriveType.D098;
+
+            Assert.Equal(96, calc.CaculateShiftUnitNum(scan));
+            Assert.Equal(96, calc.CaculateShiftUnitNum(scan));
+
+            Assert.Equal(18, scan.ICNumber);
+        }
     }
 }
