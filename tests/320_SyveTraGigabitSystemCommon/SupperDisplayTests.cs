@@ -74,6 +74,23 @@ namespace Tests.SupperDisplay
         }
 
         [Fact]
+        public void AReadWallWithoutScreensGivesNoScreenForAnIndex()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "Supper_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                Assert.True(SupperDisplayConfigFile.SaveAllSupperDispalyInfo(file, new List<SupperDisplayInfo> { new SupperDisplayInfo("W", 0) }));
+                List<SupperDisplayInfo> read;
+                Assert.True(SupperDisplayConfigFile.LoadAllSupperDisplayInfo(file, out read));
+                Assert.Null(read[0][0]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void ScreenSlotsOutsideTheScreenCountAreRefused()
         {
             var wall = new SupperDisplayInfo("W", 2);

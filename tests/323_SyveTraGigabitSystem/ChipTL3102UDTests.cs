@@ -34,5 +34,31 @@ namespace Tests.ChipTL3102UD
             Assert.Equal(new byte[] { 0x34, 0x12 }, new[] { write.Data[2 * 8 + 2], write.Data[2 * 8 + 3] });
             Assert.Equal(0x1234, ((ChipTL3102UDRGBVExtendProperty)board.ChipPropey).GreenProperty.RegisterArray[2]);
         }
+
+        [Fact]
+        public void SendKeepsSegmentModesThreeAndFourAsSetOnTheBoard()
+        {
+            foreach (byte mode in new byte[] { 3, 4 })
+            {
+                var proxy = new AnsweringProxy();
+                var chip = new ChipTL3102UDRGBVExtendProperty { PatrNumPerRef = mode };
+                ushort blueWord1 = chip.BlueProperty.RegisterArray[1];
+                var board = new ScanBoardProperty { ChipPropey = chip };
+                var page = new UC_TL3102UDExtend { ServerProxy = proxy, SelectedPortName = "COM4", ScanBdProp = board };
+                using (var form = new Form())
+                {
+                    form.Controls.Add(page);
+                    form.Show();
+                    page.GetType().GetMethod("crystalButton_SewndData_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(page, new object[] { null, EventArgs.Empty });
+                    form.Close();
+                }
+
+                var write = Assert.Single(proxy.Writes);
+                // blue word of register 2 (index 1) carries the segment mode in bits 15 and 12..11
+                Assert.Equal(blueWord1 & 0x9800, (write.Data[1 * 8 + 4] | (write.Data[1 * 8 + 5] << 8)) & 0x9800);
+                Assert.Equal(mode, ((ChipTL3102UDRGBVExtendProperty)board.ChipPropey).PatrNumPerRef);
+            }
+        }
     }
 }
