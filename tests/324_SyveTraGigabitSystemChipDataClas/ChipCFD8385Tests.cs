@@ -124,6 +124,53 @@ namespace Tests.ChipCFD8385
         }
 
         [Fact]
+        public void UncheckingBadPointRemovalResendsTheRegisterWithProtectOff()
+        {
+            var chip = new ChipCFD8385RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            var proxy = new RecordingProxy();
+            var page = new UC_CFD8385Extend { ServerProxy = proxy, SelectedPortName = "COM2", ScanBdProp = ScanBoard(chip) };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                proxy.Writes.Clear();
+                Field<CheckBox>(page, "checkBox_SetConfig").Checked = false;
+                Invoke(page, "checkBox_SetConfig_Click");
+                form.Close();
+            }
+
+            Assert.Equal(new byte[] { 0x04 }, proxy.Writes[0].Data);
+            // The resends after the protect images follow the checkbox: protect (bit 4) off.
+            Assert.Equal(0x00, proxy.Writes[4].Data[0] & 0x10);
+            Assert.Equal(0x00, proxy.Writes[5].Data[0] & 0x10);
+        }
+
+        [Fact]
+        public void DualDriveCabinetHalvesTheCompressedShiftLikeSymmetricalOutput()
+        {
+            ushort SpecialShift(Action<ScanBoardProperty> setUp)
+            {
+                var chip = new ChipCFD8385RGBVExtendProperty();
+                chip.SetChipRegisterDefaultValue();
+                chip.DataByteSys = (byte)DataByteSysType.三行压缩;
+                var scan = ScanBoard(chip);
+                scan.Width = 320;
+                scan.Height = 256;
+                scan.StandardLedModuleProp.ModulePixelCols = 64;
+                scan.StandardLedModuleProp.ModulePixelRows = 32;
+                scan.StandardLedModuleProp.TotalPointInTable = 128;
+                scan.StandardLedModuleProp.DataDirectType = DataDirectionType.从左到右;
+                setUp(scan);
+                new ChipCFD8385ScannerCapability().UpdateParameters(scan, 60);
+                return chip.CFDSpecialShift;
+            }
+
+            ushort symmetrical = SpecialShift(s => s.IsSymmetricalOutputMode = true);
+            Assert.Equal(symmetrical, SpecialShift(s => s.CommonIrCabinetMode = CommonIrCabinetType.双驱));
+        }
+
+        [Fact]
         public void CalculatorGivesTheClockRatioAndShiftUnitsAlongTheDataDirection()
         {
             var calculator = new ChipCFD8385Caculator();

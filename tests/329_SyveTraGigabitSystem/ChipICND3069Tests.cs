@@ -44,5 +44,29 @@ namespace Tests.ChipICND3069
             Assert.True(sent.FromSpecialGroupBytes(write.Data));
             Assert.Equal(3, sent.RedProperty.ShadowEliminationTime);
         }
+
+        [Fact]
+        public void BadPointRemovalSendsEachColoursBadPixelGain()
+        {
+            var proxy = new RecordingProxy();
+            var chip = new ChipICND3069RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.BadPixelRedGain = 10;
+            chip.BadPixelGreenGain = 20;
+            chip.BadPixelBlueGain = 30;
+            var page = new UC_ICND3069Extend { ServerProxy = proxy, SelectedPortName = "COM2", ScanBdProp = new ScanBoardProperty { ChipPropey = chip } };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                proxy.Writes.Clear();
+                page.GetType().GetMethod("CrystalButton_GetRidOfTheBadPoints_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(page, new object[] { null, EventArgs.Empty });
+                form.Close();
+            }
+
+            var gains = Assert.Single(proxy.Writes, w => (((uint)w.HighAddr << 16) | w.LowAddr) == 0x1B000310u);
+            Assert.Equal(new byte[] { 10, 42, 20, 42, 30, 42 }, gains.Data);
+        }
     }
 }
