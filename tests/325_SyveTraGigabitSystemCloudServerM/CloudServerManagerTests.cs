@@ -38,6 +38,22 @@ namespace Tests.CloudServerManager
         }
 
         [Fact]
+        public void ReadCloudServerConfigInfo_WhileOpenForReadingElsewhere()
+        {
+            string path = WriteTemp("<?xml version=\"1.0\"?><CloudServerConfig><UserName>" + B64("admin") +
+                "</UserName><PassWord>" + B64("p@ss") + "</PassWord></CloudServerConfig>");
+            try
+            {
+                // another reader that allows only reading, as a read-only file would
+                using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Assert.Equal("admin", CloudServerConfigManager.ReadCloudServerConfigInfo(path)?.UserName);
+                }
+            }
+            finally { File.Delete(path); }
+        }
+
+        [Fact]
         public void ReadConfig_RefusesDoctypeAndBadBase64()
         {
             string dtd = WriteTemp("<?xml version=\"1.0\"?><!DOCTYPE x [<!ENTITY e \"v\">]><CloudServerConfigNew><UserName>&e;</UserName></CloudServerConfigNew>");
@@ -116,6 +132,37 @@ namespace Tests.CloudServerManager
             Assert.Equal(TreeNodeType.Directory, back[0].NodeType);
             Assert.Same(back[0].Childs[0], leaf.Parent);
             Assert.Equal(new[] { "M100" }, leaf.FileContent.Lamp_Number_List);
+        }
+
+        [Fact]
+        public void DownLoadRcfgx_LocalFileKeepsFolderStateAndContentInCache()
+        {
+            // file 3 sits in folder 10, created after it; the file is already local
+            var leaf = File(3, "a_P25.rcfgx", "M100");
+            leaf.LocationType = LocationType.Local;
+            leaf.FileContent.Parsed_Driver_Ic = "IC1";
+            leaf.FileContent.FileSize = "10";
+            var tree = new List<RcfgxTreeNodeV2> { Folder(10, "VendorA", leaf) };
+            tree[0].FileSize = "10";
+            var service = new RcfgxManagerService("");
+            Assert.True(service.SaveTreeToLocal(tree));
+
+            Assert.True(service.DownLoadRcfgx(tree, null, out string msg, out var code));
+
+            var folder = Assert.Single(service.GetLocalRcfgxTree());
+            var file = Assert.Single(folder.Childs);
+            Assert.True(file.IsDownload);
+            Assert.Equal("IC1", file.FileContent.Parsed_Driver_Ic);
+            Assert.Equal(new[] { "M100" }, file.FileContent.Lamp_Number_List);
+        }
+
+        [Fact]
+        public void FilterTreeNodes_LeafWithNullChilds()
+        {
+            var leaf = File(3, "a_P25.rcfgx", "M100");
+            leaf.Childs = null;
+            var result = new List<RcfgxTreeNodeV2> { Folder(1, "VendorA", leaf) }.FilterTreeNodes(new List<string> { "VendorA" }, "a_", false);
+            Assert.Equal(3, Assert.Single(Assert.Single(result).Childs).TreeID);
         }
 
         [Fact]

@@ -57,6 +57,35 @@ namespace Tests.NovaNetTcpPeer
         }
 
         [Fact]
+        public void HandlerExceptionClosesAndReportsTheConnection()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            try
+            {
+                using (TcpPeerClient client = new TcpPeerClient())
+                {
+                    ManualResetEvent gotClose = new ManualResetEvent(false);
+                    client.ReceiveDataEvent += (s, e) => { throw new InvalidOperationException(); };
+                    client.DisconnectedEvent += (s, e) => gotClose.Set();
+
+                    Assert.True(client.Connect(Loopback, port, 1000));
+                    Socket server = listener.AcceptSocket();
+                    server.Send(new byte[] { 9, 8 });
+
+                    Assert.True(gotClose.WaitOne(5000));
+                    Assert.False(client.IsConnected);
+                    server.Close();
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void ConnectWhileOpenKeepsTheSession()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
