@@ -87,6 +87,31 @@ namespace Tests.SyveTraGigabitSystemControl
         }
 
         [Fact]
+        public void ReshapingKeepsTheGridTheLoadedModulesNeedAndDropsWiringOfRemovedGroups()
+        {
+            using (var editor = new IrRegularCabinetConstruction())
+            {
+                var cabinet = new IrRegularCabinetProperty();
+                cabinet.PhysicalDataGroupNum = 4;
+                cabinet.ModuleListInCabinet.Add(Saved(Module(70, 0, 1), 0));
+                var wiredHigh = Module(0, 20, 1);
+                wiredHigh.GroupInfoInCabinet.Add(new IrRegularCabinetProperty.ModuleGroupInCabinet { groupIndex = 3, connectIndex = 0 });
+                cabinet.ModuleListInCabinet.Add(wiredHigh);
+
+                // The saved cabinet is 86 columns wide, wider than the requested 64.
+                Assert.True(editor.LoadDrawFieldCabinetInfo(cabinet, 64, 64));
+                Assert.Equal(86, editor.GridCols);
+                Assert.Equal(64, editor.GridRows);
+
+                // Keeping the modules while going down to 2 outputs unwires output 3.
+                Assert.True(editor.SetCabinetInfo(86, 64, 2, true));
+                List<IrRegularCabinetProperty.ModuleInIrRegularCabinet> modules = editor.CurCabinetProperty.ModuleListInCabinet;
+                Assert.Equal(0, modules[0].GroupInfoInCabinet[0].groupIndex);
+                Assert.Equal(-1, modules[1].GroupInfoInCabinet[0].groupIndex);
+            }
+        }
+
+        [Fact]
         public void CabinetWithoutDataGroupsIsNotLoaded()
         {
             using (var editor = new IrRegularCabinetConstruction())

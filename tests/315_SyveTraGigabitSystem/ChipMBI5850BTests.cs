@@ -33,6 +33,19 @@ namespace Tests.ChipMBI5850B
         }
 
         [Fact]
+        public void CloneOfReadBackWordsSendsTheSameBytes()
+        {
+            var custom = new ChipMBI5850BCustomExtendProperty();
+            // Eight ICs read back from the card.
+            Assert.True(custom.SetICVLEDValueFromRead(Enumerable.Range(1, 32).Select(i => (byte)i).ToArray()));
+
+            var clone = (ChipMBI5850BCustomExtendProperty)custom.Clone();
+
+            Assert.Equal(8, clone.ICVLEDNumber);
+            Assert.Equal(custom.GetSendICVLEDValue(), clone.GetSendICVLEDValue());
+        }
+
+        [Fact]
         public void WizardWalksFromStartToScanTypeThenSetEnd()
         {
             var wizard = new ChipMBI5850BAutoSetProperty();

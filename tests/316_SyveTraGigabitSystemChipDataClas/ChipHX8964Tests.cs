@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Tests.ChipHX8964
 {
+    [Collection("WinForms")]
     public class ChipHX8964Tests
     {
         [Fact]
@@ -40,6 +41,25 @@ namespace Tests.ChipHX8964
             scan.RefNumPerVs = 64;
             Assert.Equal(14, calc.GetGrayScaleByGclkNumPerRef(scan, 0));
             Assert.Equal(256, calc.GetGclkNumPerScan(4));
+        }
+
+        [Fact]
+        public void ExtendPageGivesTheAssignedBoardTheChipsClockFactors()
+        {
+            var chip = new ChipHx8964RgbvExtendProperty();
+            chip.P = 10;
+            chip.M = 2;
+            chip.N = 4;
+            var board = new ScanBoardProperty { ChipPropey = chip };
+
+            using (var page = new UC_HX8964Extend())
+            {
+                page.ScanBdProp = board;
+            }
+
+            Assert.Equal(10, board.GclkFreqP);
+            Assert.Equal(2, board.GclkFreqM);
+            Assert.Equal(4, board.GclkFreqN);
         }
     }
 }
