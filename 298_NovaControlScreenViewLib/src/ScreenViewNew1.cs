@@ -407,7 +407,7 @@ namespace Nova.Control.ScreenViewLib
                     _width = _ModuleWidth;
                     hScrollBar.Maximum = _hLength - 1;
                     hScrollBar.LargeChange = this.panelW;
-                    hScrollBar.SmallChange = ModuleHeight;
+                    hScrollBar.SmallChange = ModuleWidth;
                     if (hpos + this.panelW > _hLength)
                     {
                         hScrollBar.Value = _hLength - this.panelW;
@@ -531,7 +531,7 @@ namespace Nova.Control.ScreenViewLib
             {
                 // Keeps Value at or below Maximum minus the panel height.
                 if (vScrollBar.Value + _ModuleHeight > vScrollBar.Maximum - this.panel_drawzone.Height)
-                    vScrollBar.Value = vScrollBar.Maximum - this.panel_drawzone.Height;
+                    vScrollBar.Value = Math.Max(vScrollBar.Minimum, vScrollBar.Maximum - this.panel_drawzone.Height);
                 else
                     vScrollBar.Value += _ModuleHeight;
             }
@@ -556,7 +556,7 @@ namespace Nova.Control.ScreenViewLib
             if (col >= max_col - 2)
             {
                 if (hScrollBar.Value + _ModuleWidth > hScrollBar.Maximum - this.panel_drawzone.Width)
-                    hScrollBar.Value = hScrollBar.Maximum - this.panel_drawzone.Width;
+                    hScrollBar.Value = Math.Max(hScrollBar.Minimum, hScrollBar.Maximum - this.panel_drawzone.Width);
                 else
                     hScrollBar.Value += _ModuleWidth;
             }
@@ -828,6 +828,10 @@ namespace Nova.Control.ScreenViewLib
             this.hScrollBar.LargeChange = 1;
             this.hScrollBar.Value = 0;
             this.hScrollBar.Minimum = 0;
+            vpos = 0;
+            hpos = 0;
+            currentMouseRect = null;
+            selectedRects.Clear();
             _isDraw = false;
             this.Refresh();
             if (this.SelectedRegionChanged != null)
@@ -850,7 +854,7 @@ namespace Nova.Control.ScreenViewLib
 
         public bool SetSelectedRegion()
         {
-            if (Columns < 0 || Rows < 0)
+            if (Columns <= 0 || Rows <= 0)
             {
                 return false;
             }
