@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Nova.Control.ScreenViewLib;
 using Xunit;
 
@@ -105,6 +107,29 @@ namespace Tests.ScreenViewLib
                 view.ClearSelection();
                 Assert.False(view.IsSelected());
                 Assert.True(seen.Last().IsSelectAll());
+            }
+        }
+
+        [Fact]
+        public void ScreenViewNew1DragsToTheLastCellOfAFittingGridAndANewGridStartsUnselected()
+        {
+            using (var view = new ScreenViewNew1 { Size = new Size(200, 150) })
+            {
+                Panel panel = view.Controls.OfType<Panel>().Single();
+                // The grid just fits the panel, so both bars have Maximum = panel size - 1.
+                Assert.True(view.SetColumnAndRow(panel.Width / view.ModuleWidth - 1, panel.Height / view.ModuleHeight - 1));
+                const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(Control).GetMethod("OnMouseDown", Flags).Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 30, 30, 0) });
+                typeof(Control).GetMethod("OnMouseMove", Flags).Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 0, panel.Width - 3, panel.Height - 3, 0) });
+                List<Rect> rects;
+                Assert.True(view.GetSelectedRegion(out rects));
+                Assert.Equal(view.Columns - 2, rects[0].StopCol);
+                Assert.Equal(view.Rows - 2, rects[0].StopRow);
+
+                Assert.True(view.SetColumnAndRow(3, 3));
+                Assert.False(view.IsSelected());
+                view.Clear();
+                Assert.False(view.SetSelectedRegion());
             }
         }
 
