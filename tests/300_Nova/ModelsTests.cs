@@ -65,6 +65,22 @@ namespace Tests.NovaDMLayerCommon
         }
 
         [Fact]
+        public void FilterPassesLeavesWithoutChildrenAndSelectedFoldersAreListedOnce()
+        {
+            TreeViewModel tree = Tree();
+            tree.Children[1].Children = null;
+            var export = new Export(tree);
+
+            export.Filter("P2");
+            Assert.True(export.CategoriesCopy.Children[0].Children[0].Visible);
+            Assert.False(export.CategoriesCopy.Children[0].Children[1].Visible);
+
+            var fresh = new Export(Tree());
+            fresh.Categories.Children[0].Children[0].Selected = true;
+            Assert.Equal(new[] { "11", "1" }, fresh.Selected(false));
+        }
+
+        [Fact]
         public void DataFoldersFollowTheRunningProgram()
         {
             Assert.EndsWith("SyveTra 2022" + System.IO.Path.DirectorySeparatorChar, ApplicationConstants.APPDATA_PATH);
