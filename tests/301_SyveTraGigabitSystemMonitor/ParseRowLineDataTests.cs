@@ -51,6 +51,24 @@ namespace Tests.GigabitSystemMonitor
         }
 
         [Fact]
+        public void IdentityGroupSwapReadsEachSocketsOwnAbcdLines()
+        {
+            ParseRowLineData.UpdateIs20GroupData(false);
+            var rowLine = new byte[16];
+            rowLine[8] = rowLine[9] = rowLine[10] = rowLine[11] = 0x02;   // socket 1: no ABCD line active
+            var identity = new byte[16];
+            for (byte i = 0; i < identity.Length; i++)
+                identity[i] = i;
+            ScanBoardRowLineStatus status;
+            Assert.True(ParseRowLineData.ParseScanBoardRowLineData(true, identity, false, null,
+                ModuleStatus(ScanType.Scan_4, DecodeType.Decode138, 2, 2, ModuleCascadeDiretion.LeftToRightSingleIN, rowLine),
+                true, VirtualModeType.Disable, new ScanBoardProperty(), out status));
+
+            Assert.True(status.SoketRowLineStatusList[0].IsABCDOk);
+            Assert.False(status.SoketRowLineStatusList[1].IsABCDOk);
+        }
+
+        [Fact]
         public void AbcdLinesNeededDependOnDecodeAndScan()
         {
             ParseRowLineData.UpdateIs20GroupData(false);
