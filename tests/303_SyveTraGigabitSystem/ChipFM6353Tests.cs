@@ -51,6 +51,21 @@ namespace Tests.ChipFM6353
         }
 
         [Fact]
+        public void CloneHasItsOwnChannelsAndCopyKeepsTheTargetsChannels()
+        {
+            var chip = new ChipFM6353RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            var clone = (ChipFM6353RGBVExtendProperty)chip.Clone();
+            clone.RedProperty.RegSecond = 0x1234;
+            Assert.Equal(0x739C, chip.RedProperty.RegSecond);
+
+            ChipFM6353ExtendProperty red = chip.RedProperty;
+            Assert.True(clone.CopyTo(chip));
+            Assert.Same(red, chip.RedProperty);
+            Assert.Equal(0x1234, chip.RedProperty.RegSecond);
+        }
+
+        [Fact]
         public void CapabilityFitsTheGreyDepthToTheGclksOfAllRefreshes()
         {
             var board = new ScanBoardProperty { ChipPropey = new ChipFM6353RGBVExtendProperty(), DclkUnitCycle = 10, GCLKRate = 4, IsIrRegular = true, ShiftUnitNum = 128, BlankUnitNumPerScan = 4, SubFields = 4 };
