@@ -813,7 +813,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The clamped value goes onto the bar, then the scroll handler is called directly to
             // reuse its path; it ignores its arguments, so null is passed.
             hScrollBar_RCurrentGain.Value =
-                UpdateCurrentGain(floatNumberTextbox_RCurrentGain);
+                UpdateCurrentGain(floatNumberTextbox_RCurrentGain, hScrollBar_RCurrentGain);
 
             hScrollBar_RCurrentGain_Scroll(null, null);
         }
@@ -821,7 +821,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void floatNumberTextbox_GCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
             hScrollBar_GCurrentGain.Value =
-               UpdateCurrentGain(floatNumberTextbox_GCurrentGain);
+               UpdateCurrentGain(floatNumberTextbox_GCurrentGain, hScrollBar_GCurrentGain);
 
             hScrollBar_GCurrentGain_Scroll(null, null);
         }
@@ -829,22 +829,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void floatNumberTextbox_BCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
             hScrollBar_BCurrentGain.Value =
-               UpdateCurrentGain(floatNumberTextbox_BCurrentGain);
+               UpdateCurrentGain(floatNumberTextbox_BCurrentGain, hScrollBar_BCurrentGain);
 
             hScrollBar_BCurrentGain_Scroll(null, null);
         }
 
 
-        private int UpdateCurrentGain(FloatNumberTextbox textbox)
+        private int UpdateCurrentGain(FloatNumberTextbox textbox, HScrollBar bar)
         {
             // Empty or non-integer text keeps the matching bar's current value. The result is
             // clamped to 0..1001, so -5 gives 0 and 1500 gives 1001. The
             // scroll bars must accept 1001, since assigning Value outside Minimum..Maximum throws.
             int operValue;
             if (!int.TryParse(textbox.Text, out operValue))
-                operValue = textbox == floatNumberTextbox_RCurrentGain ? hScrollBar_RCurrentGain.Value
-                          : textbox == floatNumberTextbox_GCurrentGain ? hScrollBar_GCurrentGain.Value
-                          : hScrollBar_BCurrentGain.Value;
+                operValue = bar.Value;
 
             operValue = operValue < 0 ? 0 : operValue;
             operValue = operValue > 1001 ? 1001 : operValue;

@@ -210,14 +210,7 @@ namespace SyveTra.GigabitSystem.Monitor
             {
                 //读取成功
 
-                if (null != CompleteReadSBMonitorInfoEvent)
-                {
-                    CompleteReadSBMonitorInfoEvent(null, _readCompletePack);
-                }
-
-                CurScannerReadFinished = true;
-                CurScannerReadSuccess = true;
-                LogHelper.WriteLog(curScannerAddress + " - 发送结束信号 - 成功", "Monitor_HWStatusMonitor_Single_Result");
+                SignalReadFinished(true);
                 return;
             }
 
@@ -225,14 +218,7 @@ namespace SyveTra.GigabitSystem.Monitor
 
             if (null == readDataPack)
             {
-                if (null != CompleteReadSBMonitorInfoEvent)
-                {
-                    CompleteReadSBMonitorInfoEvent(null, _readCompletePack);
-                }
-
-                CurScannerReadFinished = true;
-                CurScannerReadSuccess = false;
-                LogHelper.WriteLog(curScannerAddress + " - 发送结束信号 - 失败", "Monitor_HWStatusMonitor_Single_Result");
+                SignalReadFinished(false);
                 return;
             }
 
@@ -322,7 +308,6 @@ namespace SyveTra.GigabitSystem.Monitor
                 if (_readHWStatusFailedCount >= ReadFailedRetryTimes)
                 {
                     _readHWStatusFailedCount = 0;
-                    bool switchedToBackup = false;
                     if (curReadAddrType == ReadStatusAddrType.NormalAddr)
                     {
                         string redundAddStr = GetRedundancyAddStr(readDataPack.DesAddr, readDataPack.PortAddr);
@@ -335,15 +320,11 @@ namespace SyveTra.GigabitSystem.Monitor
                                     && redundancyInfoDic[readDataPack.PortName].ContainsKey(redundAddStr))
                             {
                                 curReadAddrType = ReadStatusAddrType.RedundancyAddr;
-                                switchedToBackup = true;
                                 ReadMonitorDataMainFunc(false, redundancyInfoDic[curReadCommPort][redundAddStr].SlaveSenderIndex,
                                     redundancyInfoDic[curReadCommPort][redundAddStr].SlavePortIndex);
+                                return;
                             }
                         }
-                    }
-                    if (switchedToBackup)
-                    {
-                        return;
                     }
                 }
                 else
@@ -372,17 +353,25 @@ namespace SyveTra.GigabitSystem.Monitor
 
             SetReadFailedSBStatus(readDataPack);
 
+            SignalReadFinished(false);
+
+
+            #endregion 读取失败处理
+        }
+
+        /// <summary>
+        /// 发送结束信号：通知读取完成并记录成功或失败
+        /// </summary>
+        private void SignalReadFinished(bool success)
+        {
             if (null != CompleteReadSBMonitorInfoEvent)
             {
                 CompleteReadSBMonitorInfoEvent(null, _readCompletePack);
             }
 
             CurScannerReadFinished = true;
-            CurScannerReadSuccess = false;
-            LogHelper.WriteLog(curScannerAddress + " - 发送结束信号 - 失败", "Monitor_HWStatusMonitor_Single_Result");
-
-
-            #endregion 读取失败处理
+            CurScannerReadSuccess = success;
+            LogHelper.WriteLog(curScannerAddress + (success ? " - 发送结束信号 - 成功" : " - 发送结束信号 - 失败"), "Monitor_HWStatusMonitor_Single_Result");
         }
 
         /// <summary>

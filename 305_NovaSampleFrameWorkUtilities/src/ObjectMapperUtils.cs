@@ -25,6 +25,23 @@ namespace Nova.SampleFrameWork.Utilities
         private static readonly Dictionary<Type, List<PropertyInfo>> _Dict = new Dictionary<Type, List<PropertyInfo>>();
 
         /// <summary>
+        /// The copyable properties of a type, parsed once and kept in _Dict.
+        /// </summary>
+        private static List<PropertyInfo> GetCachedProperties(Type type)
+        {
+            lock (_Dict)
+            {
+                List<PropertyInfo> list;
+                if (!_Dict.TryGetValue(type, out list))
+                {
+                    list = ParseProperty(type);
+                    _Dict.Add(type, list);
+                }
+                return list;
+            }
+        }
+
+        /// <summary>
         /// 解析类的属性
         /// </summary>
         /// <param name="type"></param>
@@ -107,16 +124,7 @@ namespace Nova.SampleFrameWork.Utilities
             if (destination == null) throw new Exception(string.Format("ObjectMapper {0}：destination不能为空", type.FullName));
 
             //反射解析类的属性
-            List<PropertyInfo> typePis;
-            lock (_Dict)
-            {
-                if (!_Dict.ContainsKey(type))
-                {
-                    List<PropertyInfo> list = ParseProperty(type);
-                    _Dict.Add(type, list);
-                }
-                typePis = _Dict[type];
-            }
+            List<PropertyInfo> typePis = GetCachedProperties(type);
 
             foreach (var pi in typePis)
             {
@@ -187,30 +195,8 @@ namespace Nova.SampleFrameWork.Utilities
             if (dest == null) throw new Exception(string.Format("ObjectMapper {0}：destination不能为空", type2.FullName));
 
             //反射解析类的属性
-            List<PropertyInfo> pis = null;
-            List<PropertyInfo> pis2 = null;
-            lock (_Dict)
-            {
-                if (!_Dict.ContainsKey(type))
-                {
-                    pis = ParseProperty(type);
-                    _Dict.Add(type, pis);
-                }
-                else
-                {
-                    pis = _Dict[type];
-                }
-
-                if (!_Dict.ContainsKey(type2))
-                {
-                    pis2 = ParseProperty(type2);
-                    _Dict.Add(type2, pis2);
-                }
-                else
-                {
-                    pis2 = _Dict[type2];
-                }
-            }
+            List<PropertyInfo> pis = GetCachedProperties(type);
+            List<PropertyInfo> pis2 = GetCachedProperties(type2);
 
             foreach (var pi2 in pis2)
             {
@@ -301,16 +287,7 @@ namespace Nova.SampleFrameWork.Utilities
             Type type = typeof(T);
 
             //反射解析类的属性
-            List<PropertyInfo> typePis;
-            lock (_Dict)
-            {
-                if (!_Dict.ContainsKey(type))
-                {
-                    List<PropertyInfo> list = ParseProperty(type);
-                    _Dict.Add(type, list);
-                }
-                typePis = _Dict[type];
-            }
+            List<PropertyInfo> typePis = GetCachedProperties(type);
 
             foreach (var pi in typePis)
             {

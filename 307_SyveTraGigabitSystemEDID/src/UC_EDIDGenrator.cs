@@ -221,28 +221,7 @@ namespace SyveTra.GigabitSystem.EDID
             // checkBox1_CheckedChanged stored. The two values differ only in bit 1 (0x02), which
             // ends up set when checkBox1 is checked.
             // UpdateBaseInfo maps bit 1 back to checkBox1 alone.
-            if (checkBox1.Checked == true)
-            {
-                if (checkBox_Expand256.Checked == true)
-                {
-                    _edid[24] = 0xEA;
-                }
-                else
-                {
-                    _edid[24] = 0xEA;
-                }
-            }
-            else
-            {
-                if (checkBox_Expand256.Checked == true)
-                {
-                    _edid[24] = 0xE8;
-                }
-                else
-                {
-                    _edid[24] = 0xE8;
-                }
-            }
+            _edid[24] = checkBox1.Checked ? (byte)0xEA : (byte)0xE8;
 
             // The checksums must be computed last, after every byte above has its final value. Any
             // later write to _edid breaks the zero-sum test in DetectionLoadEDIDResult.
@@ -673,11 +652,7 @@ namespace SyveTra.GigabitSystem.EDID
         {
             // Only zero bytes at 54–56 and 58 with tag 0xFC or 0xFD count as a monitor descriptor.
             // Anything else, including a zero clock with another tag, is decoded as a timing.
-            if ((_edid[54 + timingIndex] == 0x00) &&
-                (_edid[55 + timingIndex] == 0x00) &&
-                (_edid[56 + timingIndex] == 0x00) &&
-                ((_edid[57 + timingIndex] == 0xfc) || (_edid[57 + timingIndex] == 0xFD)) &&
-                (_edid[58 + timingIndex] == 0x00))
+            if (IsMonitorDescriptor(timingIndex))
             {
                 if (_edid[57 + timingIndex] == 0xFC)
                 {
@@ -1231,16 +1206,24 @@ namespace SyveTra.GigabitSystem.EDID
         }
 
         /// <summary>
+        /// Only zero bytes at 54–56 and 58 with tag 0xFC or 0xFD count as a monitor descriptor.
+        /// </summary>
+        private bool IsMonitorDescriptor(int index)
+        {
+            return (_edid[54 + index] == 0x00) &&
+                (_edid[55 + index] == 0x00) &&
+                (_edid[56 + index] == 0x00) &&
+                ((_edid[57 + index] == 0xFC) || (_edid[57 + index] == 0xFD)) &&
+                (_edid[58 + index] == 0x00);
+        }
+
+        /// <summary>
         /// 按当前描述模块的数据选择描述类型
         /// </summary>
         private void UpdateDescriptorType()
         {
             byte tag = _edid[57 + _detailedIndex];
-            if ((_edid[54 + _detailedIndex] == 0x00) &&
-                (_edid[55 + _detailedIndex] == 0x00) &&
-                (_edid[56 + _detailedIndex] == 0x00) &&
-                ((tag == 0xFC) || (tag == 0xFD)) &&
-                (_edid[58 + _detailedIndex] == 0x00))
+            if (IsMonitorDescriptor(_detailedIndex))
             {
                 radioButton_DescriptorMonitor.Checked = true;
                 radioButton_MontiorName.Enabled = true;

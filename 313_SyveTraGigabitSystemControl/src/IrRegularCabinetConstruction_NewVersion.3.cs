@@ -780,19 +780,14 @@ namespace SyveTra.GigabitSystem.Control
                         iModuleInterX = (iColPosiStartPoint - minColOnDisplayRegion + (iColPosiEndPoint - iColPosiStartPoint) / 2) * ModuleWidth - moduleOrderSize.Width / 2 + fixedModuleX;
                         iModuleInterY = (iRowPosiStartPoint - minRowOnDisplayRegion + (iRowPosiEndPoint - iRowPosiStartPoint) / 2) * ModuleHeight - moduleOrderSize.Height / 2 + fixedModuleY;   //计算写字的左上角，位于该数据组区域的中点
                         int nGroupIndex = moduleProperty.GroupInfoInCabinet[i].groupIndex;      //重置一下ID号
-                        if (_coordinatesBackBrush != null)
-                        {
-                            _coordinatesBackBrush.Dispose();
-                        }
-                        _coordinatesBackBrush = new SolidBrush(Color.Thistle);  //创意无限的矩形填充区域
+                        _coordinatesBackBrush.Color = Color.Thistle;  //创意无限的矩形填充区域
 
                         //动态给不同的区域上色，如果绘制的方子上有ID,则根据ID的编号画出相应的色板
                         if (_connectColorPerGroup != null && _connectColorPerGroup.Length > 0)
                         {
                             // Colours repeat per group index modulo the palette length, so group 7
                             // with a 5-colour palette uses colour 2.
-                            _coordinatesBackBrush.Dispose();
-                            _coordinatesBackBrush = new SolidBrush(_connectColorPerGroup[nGroupIndex % _connectColorPerGroup.Length]);
+                            _coordinatesBackBrush.Color = _connectColorPerGroup[nGroupIndex % _connectColorPerGroup.Length];
                         }
                         drawGraphics.FillRectangle(_coordinatesBackBrush, new RectangleF(iModuleInterX, iModuleInterY, moduleOrderSize.Width, moduleOrderSize.Height));
                         drawGraphics.DrawString(showInfo, _ModuleNumberFont, _fontBrush, iModuleInterX, iModuleInterY);

@@ -133,13 +133,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _totalUnitNumPerSubField = _totalUnitNumPerSubField- 160;
             }
 
-            // The catch passes the error on when GetF finds no matching row, so no older
-            // _gclkNumPerScan is used.
-            try
-            {
-               _gclkNumPerScan = (int)(Math.Pow(2, GetF(extendProp.SubField, extendProp.EnGCLKMutiRate, extendProp.GclkDoubleLine)) + 4 + GetM(extendProp.LowAshImport, extendProp.LowAshPaySetting, extendProp.GclkDoubleLine));
-            }
-            catch { throw; }
+            // GetF throws when no row matches, so no older _gclkNumPerScan is used.
+            _gclkNumPerScan = (int)(Math.Pow(2, GetF(extendProp.SubField, extendProp.EnGCLKMutiRate, extendProp.GclkDoubleLine)) + 4 + GetM(extendProp.LowAshImport, extendProp.LowAshPaySetting, extendProp.GclkDoubleLine));
             
             
             if (_scanCount == 1)

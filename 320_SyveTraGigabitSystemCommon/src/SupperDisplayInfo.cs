@@ -284,20 +284,12 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public void WriteXml(XmlWriter writer)
         {
-            try
-            {
-                InnerSupperDisplayInfo innerObj = new InnerSupperDisplayInfo();
-                innerObj.SupperDisplaySN = _sn;
-                innerObj.SupperDisplayName = _name;
-                innerObj.ScreenCount = _screenCount;
-                innerObj.ScreenInfoList = _ledScreenInfoList;
-                SerializeInnerObjectToString(writer, innerObj);
-            } 
-            catch (Exception ex)
-            {
-                ex.ToString();
-                throw;
-            }
+            InnerSupperDisplayInfo innerObj = new InnerSupperDisplayInfo();
+            innerObj.SupperDisplaySN = _sn;
+            innerObj.SupperDisplayName = _name;
+            innerObj.ScreenCount = _screenCount;
+            innerObj.ScreenInfoList = _ledScreenInfoList;
+            SerializeInnerObjectToString(writer, innerObj);
         }
         #endregion
 
@@ -331,16 +323,9 @@ namespace SyveTra.GigabitSystem.Common
         /// <param name="innerObj">要序列化的对象</param>
         private void SerializeInnerObjectToString(XmlWriter writer, InnerSupperDisplayInfo innerObj)
         {
-            try
-            {
-                /* 利用 XmlSerializer 类型的对象将一个对象进行 XML 序列化 */
-                XmlSerializer serializer = new XmlSerializer(typeof(InnerSupperDisplayInfo));
-                serializer.Serialize(writer, innerObj);
-            }
-            catch
-            {
-                throw;
-            }
+            /* 利用 XmlSerializer 类型的对象将一个对象进行 XML 序列化 */
+            XmlSerializer serializer = new XmlSerializer(typeof(InnerSupperDisplayInfo));
+            serializer.Serialize(writer, innerObj);
         }
 
         /// <summary>

@@ -717,7 +717,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The board's ChipPropey receives a separate clone of the defaults, so later edits
                 // in this panel stay in the copy until they are saved.
                 _scanBdProp.ChipPropey = _extendProperty.Clone() as ChipBaseExtendPropey;
-                _extendProperty.CopyTo(this.ScanBdProp.ChipPropey as ChipCFD8385RGBVExtendProperty);
 
                 // Defaults are shown in whichever view is open, and the mode flag is set to match
                 // that view.

@@ -938,32 +938,30 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void floatNumberTextbox_RCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            hScrollBar_RCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_RCurrentGain);
+            hScrollBar_RCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_RCurrentGain, hScrollBar_RCurrentGain);
             hScrollBar_RCurrentGain_Scroll(null, null);
         }
 
         private void floatNumberTextbox_GCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            hScrollBar_GCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_GCurrentGain);
+            hScrollBar_GCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_GCurrentGain, hScrollBar_GCurrentGain);
             hScrollBar_GCurrentGain_Scroll(null, null);
         }
 
         private void floatNumberTextbox_BCurrentGain_EnterKeyDownEvent(object sender, KeyEventArgs e)
         {
-            hScrollBar_BCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_BCurrentGain);
+            hScrollBar_BCurrentGain.Value = UpdateCurrentGain(floatNumberTextbox_BCurrentGain, hScrollBar_BCurrentGain);
             hScrollBar_BCurrentGain_Scroll(null, null);
         }
 
-        private int UpdateCurrentGain(FloatNumberTextbox textbox)
+        private int UpdateCurrentGain(FloatNumberTextbox textbox, HScrollBar bar)
         {
             // Only whole numbers are taken: text such as "12.5", or empty text, keeps the matching
             // bar's current value. The result is clamped to 0..1000 using the red bar's Maximum for
             // all three colours, so 1500 becomes 1000 and -5 becomes 0.
             int current;
             if (!int.TryParse(textbox.Text, out current))
-                current = textbox == floatNumberTextbox_RCurrentGain ? hScrollBar_RCurrentGain.Value
-                        : textbox == floatNumberTextbox_GCurrentGain ? hScrollBar_GCurrentGain.Value
-                        : hScrollBar_BCurrentGain.Value;
+                current = bar.Value;
             current = current < 0 ? 0 : current;
             // With LargeChange set to 1, a user can move each bar up to its Maximum of 1000, so
             // the clamp matches the range the bars can reach.

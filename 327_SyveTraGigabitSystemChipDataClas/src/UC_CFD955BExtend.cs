@@ -689,7 +689,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // ChipPropey receives a separate clone of the defaults, so later edits in this
                 // panel stay in the copy until SaveDataParam.
                 ScanBdProp.ChipPropey = _extendProperty.Clone() as ChipBaseExtendPropey;
-                _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipCFD955BRGBVExtendProperty);
                 // Only the visible view is refreshed here. The hidden one is refilled from the
                 // shown one when the user toggles.
                 if (panel_Expert.Visible)

@@ -714,16 +714,6 @@ namespace Nova.Net.TcpPeer
 
 
                 }
-                catch (SocketException se)
-                {
-                    // Any socket error on the current, still open session closes the connection
-                    // and raises the disconnected event; a session being closed by Close is left.
-                    if (se != null && session == _session && session.SState == SessionState.Open)
-                    {
-                        //断开
-                        Close();
-                    }
-                }
                 catch (ObjectDisposedException ode)
                 {
                     // ObjectDisposedException occurs when a pending receive finishes after the
@@ -735,8 +725,12 @@ namespace Nova.Net.TcpPeer
                 }
                 catch (Exception)
                 {
+                    // Any other error on the current, still open session, a socket error
+                    // included, closes the connection and raises the disconnected event; a
+                    // session being closed by Close is left.
                     if (session == _session && session.SState == SessionState.Open)
                     {
+                        //断开
                         Close();
                     }
                 }

@@ -963,11 +963,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Each channel's register words are copied into the target's own channel object, so
             // the two never share channels and bindings to the target's channels stay attached.
-            CopyChannel(RedProperty, chipExtendPro.RedProperty);
+            RedProperty.CopyTo(chipExtendPro.RedProperty);
 
-            CopyChannel(GreenProperty, chipExtendPro.GreenProperty);
+            GreenProperty.CopyTo(chipExtendPro.GreenProperty);
 
-            CopyChannel(BlueProperty, chipExtendPro.BlueProperty);
+            BlueProperty.CopyTo(chipExtendPro.BlueProperty);
 
             return true;
         }
@@ -987,20 +987,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return null;
             }
 
-        }
-
-        private void CopyChannel(ChipFM6353ExtendProperty source, ChipFM6353ExtendProperty target)
-        {
-            if (null == source || null == target)
-            {
-                return;
-            }
-
-            // The four register words carry all of a channel's state.
-            target.RegFirst = source.RegFirst;
-            target.RegSecond = source.RegSecond;
-            target.RegThird = source.RegThird;
-            target.RegFourth = source.RegFourth;
         }
         #endregion
 

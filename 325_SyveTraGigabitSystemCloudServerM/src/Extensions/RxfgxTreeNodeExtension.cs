@@ -49,10 +49,10 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Extensions
             if (parent.Childs != null && parent.Childs.Count > 0)
             {
                 parent.Childs.ForEach((a) => { a.Parent = parent; });
-            }
-            for (int i = 0; parent.Childs != null && i < parent.Childs.Count; i++)
-            {
-                SetTreeParent(parent.Childs[i]);
+                for (int i = 0; i < parent.Childs.Count; i++)
+                {
+                    SetTreeParent(parent.Childs[i]);
+                }
             }
         }
 

@@ -390,7 +390,6 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                     try
                     {
                         fileWriter = File.Create(str + fileName);
-                        fileList.Add(str.Replace("/", "\\") + fileName);
                     }
                     catch
                     {// 不允许的文件名
@@ -398,8 +397,8 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                         // file is returned too, so ReadConfig reads and deletes it.
                         fileName = defaultFileName + Path.GetExtension(fileName);
                         fileWriter = File.Create(str + fileName);
-                        fileList.Add(str.Replace("/", "\\") + fileName);
                     }
+                    fileList.Add(str.Replace("/", "\\") + fileName);
                     try
                     {
                     int size = 2048;
