@@ -318,6 +318,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void InitGclkClockControl()
         {
+            _bInitControl = true;
             if (_scanBdProperty != null)
             {
                 byte minCycle = 4;
@@ -358,6 +359,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 if (comboBox_gclkFreq.Items.Count > k)
                     comboBox_gclkFreq.SelectedIndex = k;
             }
+            _bInitControl = false;
         }
 
         private void UpdateDClock() //界面是否显示DCLK 频率计算
@@ -509,6 +511,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return;
 
             comboBox_partNumPerRef.Visible = true;
+            _bInitControl = true;
 
             int mFindIndex = -1;
 
@@ -527,6 +530,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 comboBox_partNumPerRef.SelectedIndex = 0;
             else
                 comboBox_partNumPerRef.SelectedIndex = mFindIndex;
+            _bInitControl = false;
         }
 
         private void InitSlotsSplitNum()
@@ -699,7 +703,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
 		private void SavePatrNumPerRef()
         {
-            if (_scanBdProperty == null || _scanBdProperty.ChipPropey == null)
+            if (_scanBdProperty == null || _scanBdProperty.ChipPropey == null || _bInitControl)
                 return;
 
             int subFields = 1;
