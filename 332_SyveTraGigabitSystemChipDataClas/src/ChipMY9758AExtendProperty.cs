@@ -200,14 +200,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 3, 3);
+                return (byte)UShortOperation.GetBitsValue(RegisterArray[0], 2, 1);
             }
 
 
             set
             {
-                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 3, 3, value);
-                RegisterArray[6] = UShortOperation.SetBitsValue(RegisterArray[6], 3, 3, value);
+                RegisterArray[0] = UShortOperation.SetBitsValue(RegisterArray[0], 2, 1, value);
+                RegisterArray[6] = UShortOperation.SetBitsValue(RegisterArray[6], 2, 1, value);
             }
         }
 
