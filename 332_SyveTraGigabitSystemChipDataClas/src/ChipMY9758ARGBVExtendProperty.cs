@@ -578,7 +578,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             float current = 0;
             //13是芯片最大电流值，即增益值为“1“时,仅适用于13V模组及11-1版本芯片
-            current = 13f * (currentGain + 1) / 64 / resitanceValue;
+            current = 13f * currentGain / resitanceValue;
             return current;
         }
 
@@ -1187,10 +1187,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                // Only values of 32 and above are decremented before storing; for example, 32 is
+                // Values of 1 and above are decremented before storing; for example, 32 is
                 // stored as 31 and reads back as 32. Red register 6 gets the same field so the
                 // seventh group agrees with the first.
-                value = (byte)(value >= 32 ? value - 1 : value);
+                value = (byte)(value >= 1 ? value - 1 : value);
                 RedExtendProperty.RegisterArray[0] = UShortOperation.SetBitsValue(RedExtendProperty.RegisterArray[0], 14, 10, value);
                 RedExtendProperty.RegisterArray[6] = UShortOperation.SetBitsValue(RedExtendProperty.RegisterArray[6], 14, 10, value);
             }
@@ -1523,9 +1523,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte[] GetThirdGroupBytes()
         {
             byte[] _rt;
-            if (EditScanningSequence)
+            if (!EditScanningSequence)
             {
-               // This uses register 0 when EditScanningSequence is set and register 6 otherwise.
+               // This uses register 0 when EditScanningSequence is clear and register 6 otherwise.
                // It always returns 8 bytes including VRed, meant for ThirdRegisterAddr 0x71.
                _rt = new byte[]{(byte)this.RedExtendProperty.RegisterArray[0],
                                     (byte)(this.RedExtendProperty.RegisterArray[0] >> 8),

@@ -545,9 +545,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // the board agree on the subfield setting.
             _scanBoardProperty.SubFields = _extendProperty.GetSubFields(_extendProperty.MutiRate);
             _extendProperty.CopyTo(_scanBoardProperty.ChipPropey);
-            // ScanCount is zero-based, so a ScanType of 16 stores 15. It is set after CopyTo, so
-            // the copy in ChipPropey is assigned separately on the next line.
-            _extendProperty.ScanCount = (byte)(_scanBoardProperty.StandardLedModuleProp.ScanType - 1); //0代表1扫，以此类推
+            // ScanCount takes the scan count and stores it less one, so a ScanType of 16 stores
+            // 15. It is set after CopyTo, so the copy in ChipPropey is assigned separately on the
+            // next line.
+            _extendProperty.ScanCount = (byte)_scanBoardProperty.StandardLedModuleProp.ScanType;
             (_scanBoardProperty.ChipPropey as ChipMY9758ARGBVExtendProperty).ScanCount = _extendProperty.ScanCount;
         }
 
@@ -571,7 +572,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _extendProperty.SetChipRegisterDefaultValue();
             // ScanCount and MutiRate are recomputed from the current board settings, since the
             // register defaults do not know the module's scan type or subfields.
-            _extendProperty.ScanCount = (byte)(_scanBoardProperty.StandardLedModuleProp.ScanType - 1); //0代表1扫，以此类推
+            _extendProperty.ScanCount = (byte)_scanBoardProperty.StandardLedModuleProp.ScanType;
             _extendProperty.MutiRate = _extendProperty.GetMutiRate(_scanBoardProperty.SubFields);
 
             //更新界面

@@ -206,10 +206,9 @@ namespace ChipMY9758.MY9758
         public float GetCurrentFromGain(float resitanceValue, float currentGain)
 {
             float result = 0;
-            // Uses (gain+1)/64, so the gain argument is expected to be a register step rather than
-            // the 0..1 fraction. For example, gain 63 with resistance 1 gives 13*64/64 = 13.
-            // GetGainFromCurrent is not the exact inverse: it leaves out the /64 and the +1.
-            result = ((float) 13 * (currentGain+1)) / 64 / resitanceValue; ;
+            // The gain is the 0..1 fraction of the step table, so gain 1.0 with resistance 1 gives
+            // 13; this is the inverse of GetGainFromCurrent.
+            result = ((float) 13 * currentGain) / resitanceValue; ;
 
 
             return result;
