@@ -325,6 +325,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             this._gclkNumPerRef = Convert.ToInt32((_gclkUnitCycle * 1000000) / _vsFreq);
             // Always one refresh per VS for this chip.
             refNumPerVs = 1;
+            _refNumPerVs = refNumPerVs;
 
             byte CompenTime = ((ChipMY9758ARGBVExtendProperty)(_scanBdProperty.ChipPropey)).CompensationTime;
             byte VanishingShadowTime = ((ChipMY9758ARGBVExtendProperty)(_scanBdProperty.ChipPropey)).VanishingShadowTime;
