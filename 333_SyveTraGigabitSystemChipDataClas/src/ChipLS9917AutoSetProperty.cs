@@ -139,9 +139,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.IsReverseScanOutput = false;
 
             #region  芯片特殊参数
-            // The chip property is built here, before PhysicalDataGroupNum is set to 8 further
-            // down, so UpdateNovaPortPhase inside it sees whatever PhysicalDataGroupNum scanBdProp
-            // already held when passed in.
+            // PhysicalDataGroupNum is set to 8 before the chip property is built, so
+            // UpdateNovaPortPhase inside it sees the default data group count.
+            scanBdProp.PhysicalDataGroupNum = 8;
             scanBdProp.ChipPropey = GetChipExtendProperty(scanBdProp, param);
 
             //芯片特殊参数
@@ -167,7 +167,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             //驱动
 
-            scanBdProp.PhysicalDataGroupNum = 8;
             scanBdProp.StandardLedModuleProp.TotalPointInTable = 128;
             scanBdProp.PointNumberPerDriver = 128;
             scanBdProp.IsIrRegular = false; //不使用不规则红外
