@@ -139,9 +139,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             SDK.iniDLL6619(9);
             if (isFirstLoad || !PmDataIsValid(PmData))
             {
-                StreamReader pmReader = GetStreamReader(decodeType);
                 string strPMData;
-                strPMData = pmReader.ReadToEnd();
+                using (StreamReader pmReader = GetStreamReader(decodeType))
+                {
+                    strPMData = pmReader.ReadToEnd();
+                }
                 strPMData = strPMData.Trim();
                 strPMData = strPMData.Replace("\r\n", "");
                 // The file is comma-separated hex words; each word gives two bytes, low byte
@@ -186,9 +188,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 int iiRet = 0;
                 SDK.SetIPVersion(chipIP, &iiRet);
-                StreamReader pmReader = GetStreamReader(decodeType);
                 string strPMData;
-                strPMData = pmReader.ReadToEnd();
+                using (StreamReader pmReader = GetStreamReader(decodeType))
+                {
+                    strPMData = pmReader.ReadToEnd();
+                }
                 strPMData = strPMData.Trim();
                 strPMData = strPMData.Replace("\r\n", "");
                 string[] pmData = strPMData.Split(',');
