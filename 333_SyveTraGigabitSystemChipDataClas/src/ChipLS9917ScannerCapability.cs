@@ -28,6 +28,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private int _m1TranCntNum = 3;
         private int _m2TranCntNum = 3;
         private ScanBoardProperty _scanBdProperty = null; 
+        private bool _isCalcValid = false;
         ChipLS9917Caculator _chipCaculator = new ChipLS9917Caculator();
         #endregion
 
@@ -165,7 +166,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProperty.M1TranCntNum = _m1TranCntNum;
             scanBdProperty.M2TranCntNum = _m2TranCntNum;
 
-            return true;
+            return _isCalcValid;
         }
 
 
@@ -184,6 +185,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _blackingTime = blackTime;
             try
             {
+                _isCalcValid = true;
                 // From the field period it takes off 0.3 ms and the blanking for every refresh,
                 // part and scan, then divides the rest among all subfields plus one per refresh.
                 // With partNumPerRef or subfieldNumPerPart at zero and refNumPerVs at zero, the
@@ -202,7 +204,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception)
             {
-
+                _isCalcValid = false;
+                _minOE = 0;
+                _totalUnitNumPerSubField = 0;
+                _brightEfficiency = 0f;
             }
       
         }
