@@ -205,7 +205,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (0 != res)
             {
                 this._extendProperty.TotalNumber = oldValue;
+                this._isChangeValue = true;
                 ExtendFunction.SetNumericUpDownControlValueEx(this.numericUpDown_TotalNumber, oldValue);
+                this._isChangeValue = false;
 
 
                 if (!CustomTransform.GetLanguageString("TotalLineOutOfRange", this.LanguageTable, out string message))
@@ -270,10 +272,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // A cancelled dialog loads nothing.
             if (DialogResult.OK != fileDialog.ShowDialog())
             {
+                fileDialog.Dispose();
                 return;
             }
 
             string fileName = fileDialog.FileName;
+            fileDialog.Dispose();
             this._extendProperty.LoadTestMode(fileName);
         }
 
