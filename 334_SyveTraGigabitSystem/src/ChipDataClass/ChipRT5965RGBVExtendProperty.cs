@@ -217,6 +217,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
+            if (!VRedProperty.CopyTo(eProperty.VRedProperty))
+            {
+                return false;
+            }
 
             return true;
         }
