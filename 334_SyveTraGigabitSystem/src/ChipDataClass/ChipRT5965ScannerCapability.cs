@@ -183,11 +183,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // Narrowed to ushort, so a value above 65535 wraps.
             scanBdProperty.TotalGclkUnitNumPerScan = (ushort)_totalGclkUintNumPerScan;
 
-            // This runs after the branch above, so the board always ends up with the computed
-            // transfer counts whichever branch ran.
-            scanBdProperty.M1TranCntNum = _m1TranCntNum;
-            scanBdProperty.M2TranCntNum = _m2TranCntNum;
-
             return true;
         }
 
