@@ -578,6 +578,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             this.crystalButton_SetConfig.Enabled = checkBox_SetConfig.Checked;
             this.label_Prompt.Visible = this.checkBox_SetConfig.Checked;
+            this._extendProperty.OpenCircuitDetectionEn = this.checkBox_SetConfig.Checked;
 
             byte[] data = this._extendProperty.GetThirdGroupBytes();
 
