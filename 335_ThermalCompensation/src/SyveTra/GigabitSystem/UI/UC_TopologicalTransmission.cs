@@ -88,10 +88,7 @@ namespace SyveTra.GigabitSystem.UI
             set
             {
                 _ledDisplayInfoList = value;
-                if (_ledDisplayInfoList != null && _ledDisplayInfoList.Count > 0)
-                {
-                    _isHasScreenInfo = true;
-                }
+                _isHasScreenInfo = _ledDisplayInfoList != null && _ledDisplayInfoList.Count > 0;
             }
         }
 
@@ -230,27 +227,18 @@ namespace SyveTra.GigabitSystem.UI
 
         public bool GetPositionInfo()
         {
-            // When called from another thread, the rebuild is queued to the UI thread and true
-            // comes back at once. The list may then still hold the previous selection when this
-            // returns.
+            // When called from another thread, the rebuild runs on the UI thread and this waits
+            // for it, returning its result.
             if (InvokeRequired)
             {
-                Invoke(new Action(delegate
-                {
-                    BeginInvoke(new MethodInvoker(delegate
-                    {
-                        GetPositionInfo();
-                    }));
-                }));
-                return true;
+                return (bool)Invoke(new Func<bool>(GetPositionInfo));
             }
             // Cleared before anything else. If the topology tab is not the selected one, the
             // result is an empty list and true.
             _scanBdPosList.Clear();
             if (tabControl_ModeSelect.SelectedTab == tabPage_topology)
             {
-                // This flag is set only when a non-empty list is assigned and is never set back to
-                // false. Assigning null or an empty list later leaves it true.
+                // This flag is true only while the assigned list is non-null and non-empty.
                 if (!_isHasScreenInfo)
                 {
                     string langString = CustomTransform.GetLanguageStringDefault("NoScreenCofg", _hsLangTable, "当前没有屏体信息，请切换到按物理地址发送页面，按物理地址发送接收卡参数!");
