@@ -144,10 +144,11 @@ namespace ThermalCompensation
                 _allCommPortLedDisplayDic = value;
                 if (ServerProxy != null)
                 {
-                    string[] keys = new string[ServerProxy.EquipmentTable.Keys.Count];
+                    string[] keys;
                     this.comboBox_SerilPort.Items.Clear();
                     lock (ServerProxy.EquimentObject)
                     {
+                        keys = new string[ServerProxy.EquipmentTable.Keys.Count];
                         ServerProxy.EquipmentTable.Keys.CopyTo(keys, 0);
                         for (int i = 0; i < keys.Length; i++)
                         {
@@ -236,7 +237,7 @@ namespace ThermalCompensation
                     }
                 }
                 // Blocks the UI thread for up to 20 s while polling.
-                var packInfo = GetAliveScan(ServerProxy, this.SelectedPortName, _ledDisplayInfoList[0]);
+                var packInfo = GetAliveScan(ServerProxy, this.SelectedPortName, _ledDisplayInfoList.Count > 0 ? _ledDisplayInfoList[0] : null);
                 if (packInfo != null)
                 {
                     _boardPosition_port = new Common.FirstLinkPosition();
