@@ -371,17 +371,19 @@ namespace SyveTra.GigabitSystem.ChipDataClass{
             {
                 return;
             }
-            OpenFileDialog ofd = new OpenFileDialog();
-            string strMsg = "";
-            ofd.Filter = strMsg + "(*.txt)|*.txt";
-            // Cancelling the dialog leaves the test data unchanged. Only a file picked through the
-            // *.txt filter is passed to LoadTestMode.
-            if (ofd.ShowDialog() != DialogResult.OK)
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                return;
+                string strMsg = "";
+                ofd.Filter = strMsg + "(*.txt)|*.txt";
+                // Cancelling the dialog leaves the test data unchanged. Only a file picked through the
+                // *.txt filter is passed to LoadTestMode.
+                if (ofd.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                string strFilePath = ofd.FileName;
+                _extendProperty.LoadTestMode(strFilePath);
             }
-            string strFilePath = ofd.FileName;
-            _extendProperty.LoadTestMode(strFilePath);
         }
         #endregion
     }
