@@ -238,9 +238,9 @@ namespace SyveTra.GigabitSystem.DataBase
 
             //已存在相同的灯板信息，则不再添加,只返回true
             int moduleID;
-            // The duplicate check runs before the SM16237 remap below, so matching uses the chip
-            // type the caller passed. When a match exists, only the stored name is updated and
-            // nothing is inserted.
+            // The duplicate check matches on the chip type as it is stored, with the SM16237 remap
+            // below applied. When a match exists, only the stored name is updated and nothing is
+            // inserted.
             if (ExistLEDModuleProperty(moduleProp,true,out moduleID))
             {
                 return true;
@@ -1782,7 +1782,7 @@ namespace SyveTra.GigabitSystem.DataBase
             moduleID = 0;
             string strSQL = " where " + _moduleField[1] + " = " + moduleProp.ModulePixelCols.ToString();
             strSQL +=       " and " + _moduleField[2] + " = " + moduleProp.ModulePixelRows.ToString();
-            strSQL +=       " and " + _moduleField[3] + " = '" + moduleProp.DriverChipType.ToString() + "'";
+            strSQL +=       " and " + _moduleField[3] + " = '" + ((moduleProp.DriverTypePro == 1 && moduleProp.DriverChipType == ChipType.Chip_SM16237) ? ChipType.Chip_SM16237DS : moduleProp.DriverChipType).ToString() + "'";
             strSQL +=       " and " + _moduleField[4] + " = '" + moduleProp.DecType.ToString() + "'";
             strSQL +=       " and " + _moduleField[5] + " = '" + moduleProp.OEPolarity.ToString() + "'";
             strSQL +=       " and " + _moduleField[6] + " = " + moduleProp.DataGroup.ToString();
