@@ -120,8 +120,20 @@ namespace SyveTra.GigabitSystem.UI
 
         private void ResetOneComAllScreen(List<ILEDDisplayInfo> dispplayInfoList)
         {            
+            List<TabPage> oldPages = new List<TabPage>();
+            foreach (TabPage oldPage in tabControl_LedScreenInfo.TabPages)
+            {
+                oldPages.Add(oldPage);
+            }
             // This also drops the designer's placeholder page.
             tabControl_LedScreenInfo.TabPages.Clear();
+            foreach (TabPage oldPage in oldPages)
+            {
+                if (!oldPage.Contains(label_noScreenInfo))
+                {
+                    oldPage.Dispose();
+                }
+            }
 
             for (int i = 0; i < dispplayInfoList.Count; ++i)
             {
