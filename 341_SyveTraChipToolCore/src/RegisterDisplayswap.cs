@@ -18,7 +18,6 @@ namespace SyveTra.ChipToolCore
             }
 
             byte[] serialRgbCode = scanBdProp.StandardLedModuleProp.SerialRGBCode;
-            int[] inv = BuildWireIndexToLogicalSlotInverse(serialRgbCode);
 
             // The buffer is returned untouched unless its length is a multiple of 8 and the first
             // three codes are a permutation of 0, 1, 2. Otherwise it is modified in place and the
@@ -35,6 +34,7 @@ namespace SyveTra.ChipToolCore
                 return buffer;
             }
 
+            int[] inv = BuildWireIndexToLogicalSlotInverse(serialRgbCode);
             int wordCount = buffer.Length / 8;
             int[] tripletStarts = { 14, 17, 21 };
             foreach (int tripletStart in tripletStarts)
