@@ -94,6 +94,7 @@ namespace SyveTra.ChipToolCore
                 }
 
                 byte[] buffP = null;
+                bool sendOk = true;
                 if (binData.ContainsKey(AddressMapping.NormalICRegAddr))
                 {
                     if (binData[AddressMapping.NormalICRegAddr] != null && binData[AddressMapping.NormalICRegAddr].Length > 0)
@@ -101,7 +102,7 @@ namespace SyveTra.ChipToolCore
                         int len = binData[AddressMapping.NormalICRegAddr].Length;
                         buffP = new byte[len];
                         Array.Copy(binData[AddressMapping.NormalICRegAddr], buffP, len);
-                        SendRegDataToHW(AddressMapping.NormalICRegAddr, buffP);
+                        sendOk &= SendRegDataToHW(AddressMapping.NormalICRegAddr, buffP);
                     }
                 }
 
@@ -112,7 +113,7 @@ namespace SyveTra.ChipToolCore
                         int len = binData[AddressMapping.PowerOnICRegAddr].Length;
                         buffP = new byte[len];
                         Array.Copy(binData[AddressMapping.PowerOnICRegAddr], buffP, len);
-                        SendRegDataToHW(AddressMapping.PowerOnICRegAddr, buffP);
+                        sendOk &= SendRegDataToHW(AddressMapping.PowerOnICRegAddr, buffP);
                     }
                 }
 
@@ -123,7 +124,7 @@ namespace SyveTra.ChipToolCore
                         int len = binData[AddressMapping.SpotCheckICRegAddr].Length;
                         buffP = new byte[len];
                         Array.Copy(binData[AddressMapping.SpotCheckICRegAddr], buffP, len);
-                        SendRegDataToHW(AddressMapping.SpotCheckICRegAddr, buffP);
+                        sendOk &= SendRegDataToHW(AddressMapping.SpotCheckICRegAddr, buffP);
                     }
                 }
 
@@ -134,7 +135,7 @@ namespace SyveTra.ChipToolCore
                         int len = binData[AddressMapping.RBPointICRegAddr].Length;
                         buffP = new byte[len];
                         Array.Copy(binData[AddressMapping.RBPointICRegAddr], buffP, len);
-                        SendRegDataToHW(AddressMapping.RBPointICRegAddr, buffP);
+                        sendOk &= SendRegDataToHW(AddressMapping.RBPointICRegAddr, buffP);
                     }
                 }
 
@@ -146,7 +147,7 @@ namespace SyveTra.ChipToolCore
                         buffP = new byte[1024];
                         byte[] binArr = binData[AddressMapping.Frequency21ParamAddr];
                         Array.Copy(binArr, 1024, buffP, 0, len);
-                        SendRegDataToHW(AddressMapping.Frequency21ParamICRegAddr, buffP);
+                        sendOk &= SendRegDataToHW(AddressMapping.Frequency21ParamICRegAddr, buffP);
                     }
                 }
 
@@ -158,7 +159,7 @@ namespace SyveTra.ChipToolCore
                         buffP = new byte[1024];
                         byte[] binArr = binData[AddressMapping.AutobyteFrequency21Addr];
                         Array.Copy(binArr, 0, buffP, 0, len);
-                        SendRegDataToHW(AddressMapping.AutobyteFrequency21Addr, buffP);
+                        sendOk &= SendRegDataToHW(AddressMapping.AutobyteFrequency21Addr, buffP);
                     }
                 }
 
@@ -170,7 +171,7 @@ namespace SyveTra.ChipToolCore
                         buffP = new byte[1024];
                         byte[] binArr = binData[AddressMapping.Frequency21ParamAddr];
                         Array.Copy(binArr, 0, buffP, 0, len);
-                        SendRegDataToHW(AddressMapping.Frequency21ParamAddr, buffP);
+                        sendOk &= SendRegDataToHW(AddressMapping.Frequency21ParamAddr, buffP);
                     }
                 }
 
@@ -186,7 +187,7 @@ namespace SyveTra.ChipToolCore
                 int length = buff.Length;
                 byte[] buff1 = new byte[length];
                 Array.Copy(binData[0x1B000000u], buff1, length);
-                if (SendRegDataToHW(0x1B000000u, buff1))
+                if (SendRegDataToHW(0x1B000000u, buff1) && sendOk)
                 {
                     CustomMessageBox.ShowCustomMessageBox(ParentForm,
                         CustomTransform.GetLanguageStringDefault("SendExtendDataSuccessd", _languageTable, "发送成功！"),
