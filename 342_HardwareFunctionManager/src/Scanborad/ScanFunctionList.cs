@@ -34,8 +34,12 @@ namespace HardwareFunctionManager.Scanborad
         public Dictionary<ScanFunction, bool> GetRvCardFunction(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew postion)
         {
             var data = (new HardwareFunctionOperate()).ReadScanBdFunctonData(serverProxy, postion);
-            // A rejected reply (null or not exactly 64 bytes) leaves the previous flags in place,
-            // so the result may still describe an earlier board.
+            // A rejected reply (null or not exactly 64 bytes) yields an all-false map
+            // rather than the flags of an earlier board.
+            if (data == null || data.Length != 64)
+            {
+                return new ScanFunctionListInfo().ScannerFunctionDictionary;
+            }
             _operateInfo.GetScanBdFunctionInfoFromBytes(data);
             return _operateInfo.ScannerFunctionDictionary;
         }
@@ -50,8 +54,8 @@ namespace HardwareFunctionManager.Scanborad
         public Dictionary<ScanFunction, bool> GetRvCardFunction(ILCTServerBaseProxy serverProxy, ScanBoardPositionNew postion, out bool res)
         {
             var data = (new HardwareFunctionOperate()).ReadScanBdFunctonData(serverProxy, postion);
-            // res is true for any non-empty reply, even one whose length the parser then rejects.
-            if (data != null && data.Length != 0)
+            // res is true only for a reply whose length the parser accepts.
+            if (data != null && data.Length == 64)
             {
                 res = true;
             }
