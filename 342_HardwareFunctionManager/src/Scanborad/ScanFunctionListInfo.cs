@@ -103,7 +103,7 @@ namespace HardwareFunctionManager.Scanborad
             //支持gamma单独读写
             ScannerFunctionDictionary[ScanFunction.SingleGamma] = IsSupport(data[0x04], 1);
             //支持扫描板参数备份
-            ScannerFunctionDictionary[ScanFunction.ConfigParameterDobuleBackUp] = IsSupport(data[0x03], 2);
+            ScannerFunctionDictionary[ScanFunction.ConfigParameterDobuleBackUp] = IsSupport(data[0x04], 2);
             //支持扫描程序读出
             ScannerFunctionDictionary[ScanFunction.ProgramRead] = IsSupport(data[0x04], 3);
             //支持HDR模式
