@@ -34,9 +34,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // 256 give 4 * 256 * 4 = 4096, which maps to 12 bits.
                 int refreshCount = (int)Convert.ToSingle((theChipProp.RefreshGroupNum + 1) * theChipProp.RowGrayLevel * 4);
                 byte grayscale = 12;
-                // Exactly 2048 matches no branch and keeps the default 12, as does any count above
-                // 65536.
-                if (refreshCount < 2048)
+                // Any count above 65536 matches no branch and keeps the default 12.
+                if (refreshCount <= 2048)
                 {
                     grayscale = 11;
                 }
