@@ -572,8 +572,8 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void numericUpDown_RefreshGroupNum_ValueChanged(object sender, EventArgs e)
         {
-            // Only this handler checks SenderProperty. The ScanCount and LineLen handlers below
-            // use it without a check.
+            // This handler, like the ScanCount and LineLen handlers below, checks SenderProperty
+            // before using it.
             if ((this._extendProperty != null) && (this.SenderProperty != null))
             {
                 _extendProperty.RefreshGroupNum = (byte)(this.numericUpDown_RefreshGroupNum.Value);
@@ -586,7 +586,8 @@ namespace SyveTra.GigabitSystem.UI
             if (this._extendProperty != null)
             {
                 _extendProperty.ScanCountOfChipOne = (byte)(this.numericUpDown_ScanCountOfChipOne.Value);
-                this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
+                if (this.SenderProperty != null)
+                    this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
             }
         }
 
@@ -595,7 +596,8 @@ namespace SyveTra.GigabitSystem.UI
             if (this._extendProperty != null)
             {
                 _extendProperty.ScanCountOfChipTwo = (byte)(this.numericUpDown_ScanCountOfChipTwo.Value);
-                this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
+                if (this.SenderProperty != null)
+                    this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
             }
         }
 
@@ -604,7 +606,8 @@ namespace SyveTra.GigabitSystem.UI
             if (this._extendProperty != null)
             {
                 _extendProperty.ScanCountOfChipThree = (byte)(this.numericUpDown_ScanCountOfChipThree.Value);
-                this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
+                if (this.SenderProperty != null)
+                    this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
             }
         }
 
@@ -613,7 +616,8 @@ namespace SyveTra.GigabitSystem.UI
             if (this._extendProperty != null)
             {
                 _extendProperty.ScanCountOfChipFour = (byte)(this.numericUpDown_ScanCountOfChipFour.Value);
-                this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
+                if (this.SenderProperty != null)
+                    this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
             }
         }
 
@@ -622,7 +626,8 @@ namespace SyveTra.GigabitSystem.UI
             if (this._extendProperty != null)
             {
                 this._extendProperty.Line_Len = (ushort)(this.numericUpDown_LineLen.Value);
-                this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
+                if (this.SenderProperty != null)
+                    this.textBox_BlankTime.Text = this.CalculateDclkAllowance(this.SenderProperty.FieldRate).ToString();
             }
         }
 
