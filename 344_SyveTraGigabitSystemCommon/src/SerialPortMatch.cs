@@ -202,13 +202,13 @@ namespace SyveTra.GigabitSystem.Common
         void ServerProxy_EquipmentChangeEvent(object sender, EventArgs e)
         {
             //有其它操作正利用串口读取发送卡的SN，因为后期还要检测到当前设备是否变化，所以这里用一个锁，
-            if (!_isReadSnFinished)
-            {
-                _isEquipmentChanged = true;
-                return;
-            }
             lock (_readSnCommPortObj)
             {
+                if (!_isReadSnFinished)
+                {
+                    _isEquipmentChanged = true;
+                    return;
+                }
                 _commPortOfReadSnList.Clear();
             }
             BeginReadSenderSnInfo();
@@ -313,6 +313,7 @@ namespace SyveTra.GigabitSystem.Common
                     if (isSuccess || (_curReadSnFailedIndex>=ReadOneSenderSnCnt))
                     {
                         byte desAddr = (byte)(e.Request.DesAddr + 1);
+                        _curReadSnFailedIndex = 0;
                         //当读下一个发送卡不需要读的时候(可能需要读的发送卡个数已读完，如COM1下只有两个发送卡，分别地址为0和1)
                         if (!DetectIsNeedToReadSN(e.Request.PortName, desAddr))
                         {
@@ -679,7 +680,7 @@ namespace SyveTra.GigabitSystem.Common
                 while (!isFinished)
                 {
                     curNewCommPort = COMMPORTNAME + newIndex.ToString();
-                    if (!_curAllContainsCommPortList.Contains(curNewCommPort))
+                    if (!_curAllContainsCommPortList.Contains(curNewCommPort) && !curPortMatchDic.ContainsValue(curNewCommPort))
                     {
                         curCommPort = curNewCommPort;
                         break;
