@@ -634,11 +634,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // The getter builds a fresh default table on every call. A table assigned here is seen
-            // only by GetDefaultGain, GetStepCurrentGain and GetGainRange.
+            // The getter returns the stored table. A table assigned here is also used by
+            // GetDefaultGain, GetStepCurrentGain and GetGainRange.
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
