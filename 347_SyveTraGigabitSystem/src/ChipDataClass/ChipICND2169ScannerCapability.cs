@@ -368,7 +368,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             this.CaculateAllParameters(ref refNumPerVs, partNumPerRef);
             this._scanBdProperty.RefNumPerVs = refNumPerVs;
-            ((this._scanBdProperty.ChipPropey as ChipICND2169RGBVExtendProperty)).RefNumPerVs = (ushort)refNumPerVs;
+            ChipICND2169RGBVExtendProperty chipExtendProp = this._scanBdProperty.ChipPropey as ChipICND2169RGBVExtendProperty;
+            if (chipExtendProp != null) chipExtendProp.RefNumPerVs = (ushort)refNumPerVs;
             grayScale = _chipCaculator.GetGrayScaleByGclkNumPerRef(_scanBdProperty, _gclkNumPerRef);
         }
     }
