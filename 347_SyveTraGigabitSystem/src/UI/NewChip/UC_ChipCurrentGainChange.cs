@@ -177,6 +177,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         public UC_ChipCurrentGainChange(CurrentGainStepInfo gainStepInfo)
         {
             InitializeComponent();
+            InitCurrentGains();
 
             _gainStepInfo = gainStepInfo;
         }
@@ -365,7 +366,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         {
             Dictionary<byte, string> flag_currentRange = new Dictionary<byte, string>
                 {
-                    { 0, "0.56-5.04mA" }, { 1, "1.12-10.16mA" }, { 2, "1.68-15.12mA" }, { 3, "2.24-20.16mA" }
+                    { 0, "0.56-5.04mA" }, { 1, "1.12-10.08mA" }, { 2, "1.68-15.12mA" }, { 3, "2.24-20.16mA" }
                 };
             // The lower bounds are 0.56 × (resistor value + 1).
             return flag_currentRange[flag];
@@ -498,18 +499,9 @@ namespace SyveTra.GigabitSystem.UI.NewChip
 
         private void IntialGainStepInfoList()
         {
-            _gainStepInfo = new CurrentGainStepInfo();
             // The register value equals the step index.
+            _gainStepInfo = GetDefaultGainStepInfo();
             _gainStepInfo.TotalStep = 256;
-
-            RegistorGainMapping gainMapping = new RegistorGainMapping();
-            for (int i = 0; i < 256; i++)
-            {
-                gainMapping.CurrentGain = 0.39215687f * i;
-                gainMapping.RegistorValue = i;
-
-                _gainStepInfo.GainStepMapping.Add(i, gainMapping);
-            }
         }
 
         private void hScrollBar_RGain_Scroll(object sender, ScrollEventArgs e)
@@ -589,7 +581,7 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         {            
             int setScrollValue = 0;
             float setResistanceValue = 0;
-            // This fails only on empty text. Text that is not a number throws FormatException.
+            // This fails on empty text or text that is not a number.
             if (!GetGainStepBySetting(floatNumberTextbox_RedGain.Text, setResistanceValue, out setScrollValue))
             {
                 return;
@@ -775,7 +767,11 @@ namespace SyveTra.GigabitSystem.UI.NewChip
             }
 
             // Parsing uses the current culture's decimal separator.
-            float current = Convert.ToSingle(setCurrent);
+            float current;
+            if (!float.TryParse(setCurrent, out current))
+            {
+                return false;
+            }
             float setCurrentGain = 0f;
             // Typed percentages are turned into fractions to match CurrentGain, so "25" becomes
             // 0.25.
