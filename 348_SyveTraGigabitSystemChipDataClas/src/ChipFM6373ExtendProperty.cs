@@ -263,9 +263,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Reads 1 only when the whole low byte of RegValue[19] equals 20: bits 4 and 2
-                // set, and bits 7, 6, 5, 3, 1 and 0 clear.
-                return (byte)((RegValue[19] & 0xff) == 20 ? 1 : 0);
+                // Reads 1 when bits 4 and 2 of RegValue[19] are both set.
+                return (byte)((RegValue[19] & 0x14) == 0x14 ? 1 : 0);
             }
             set
             {
@@ -276,7 +275,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 }
 
                 // A nonzero value sets bits 4 and 2 together, and zero clears both. Other bits are
-                // left as they were, so they decide whether the getter then reports 1.
+                // left as they were.
                 RegValue[19] = UShortOperation.SetBitsValue(UShortOperation.SetBitsValue(RegValue[19], 4, 4, val),
                     2, 2, val);
             }
@@ -484,7 +483,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // one, so afterwards it does not alias this object's registers.
             if (tmpProp.RegValue == null || tmpProp.RegValue != this.RegValue)
             {
-                tmpProp.RegValue = new ushort[RegLength];
+                tmpProp.RegValue = new ushort[this.RegValue.Length];
             }
             Array.Copy(this.RegValue, tmpProp.RegValue, this.RegValue.Length);
 
