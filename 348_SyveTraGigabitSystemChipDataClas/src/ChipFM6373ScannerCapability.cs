@@ -14,6 +14,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         #region 实例变量
 
         private int _realRefNumPerVs;
+        private bool _isCaculateSucceeded = true;
         private ChipFM6373Caculator _chipCaculator { get; set; } = new ChipFM6373Caculator();
 
         #endregion
@@ -246,9 +247,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProp.M2TranCntNum = _m2TranCntNum;
             scanBdProp.IsEnableTranCntNum = true;
 
-            // Always true. Exceptions inside CaculateAllParameters are caught there, so any fields
-            // it had not yet reached keep their earlier values.
-            return true;
+            // False when CaculateAllParameters caught an exception, so any fields it had not yet
+            // reached keep their earlier values.
+            return _isCaculateSucceeded;
         }
 
         /// <summary>
@@ -349,6 +350,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
 
 
+            _isCaculateSucceeded = true;
             this.CaculateAllParameters(ref refNumPerVs, partNumPerRef);
             // Written to both the board and its FM6373 chip property. The ushort cast wraps values
             // above 65535.
@@ -362,7 +364,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         protected virtual void CaculateAllParameters(ref int refNumPerVs, int partNumPerRef)
         {
-            // Any exception ends the calculation silently. Fields already assigned in this call
+            // Any exception ends the calculation and is reported through the return value of the
+            // public UpdateParameters. Fields already assigned in this call
             // keep their new values, and the rest keep earlier ones.
             try
             {
@@ -394,18 +397,17 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 //公式计算向下取值
                 float tempRefNumPerVs = fixVaule / (calVaule + tranAndShadowTime);
                 // The cast truncates toward zero. _realRefNumPerVs keeps a negative result, while
-                // refNumPerVs is clamped to 0.
+                // refNumPerVs is clamped to 1.
                 _realRefNumPerVs = (int)tempRefNumPerVs;
                 //每场行号不能为负数
-                refNumPerVs = Math.Max(0, (int)tempRefNumPerVs);
+                refNumPerVs = Math.Max(1, (int)tempRefNumPerVs);
 
                 //反向计算DCLK数
                 fixVaule = Convert.ToSingle(125f * (_fieldPeriod - _fieldWaitTime) * 1000f - 29 * _dclkUnitCycle - _dclkUnitCycle - 3 * (_m2TranCntNum + 1));
                 calVaule = _dclkUnitCycle + (_m2TranCntNum + 1);
                 tranAndShadowTime = 2 * (_m2TranCntNum + 1);
                 // The same Ref# equation solved back for the GCLK units per scan, using the
-                // truncated refNumPerVs. With refNumPerVs 0 the float division gives infinity and
-                // no exception is raised.
+                // truncated refNumPerVs, which is at least 1 here.
                 _totalGclkUintNumPerScan = (int)(((fixVaule / refNumPerVs - calVaule) / this._scanCount - tranAndShadowTime) / this._dclkUnitCycle - this._blackingTime);
 
                 //计算M2子场传输次数
@@ -433,6 +435,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception)
             {
+                _isCaculateSucceeded = false;
                 /*捕获所有未知异常，不做处理，参数默认值*/
             }
         }
