@@ -175,6 +175,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             // Must run after the shift count and SUBDIFF are set, because the calculation reads
             // both.
+            _calcSucceeded = true;
             UpdateParameters(vsFreq);
             _scanBdProperty.ShiftUnitNum = _shiftNumPerSubField;
             _scanBdProperty.TotalGclkUnitNumPerScan = (ushort)_totalGclkUnitNumPerScan;
@@ -185,7 +186,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _scanBdProperty.LightTime = LightTimePerSubField;
             _scanBdProperty.LightTimeNum2 = _lightTimeNum2;
 
-            return true;
+            return _calcSucceeded;
         }
 
         /// <summary>
@@ -212,11 +213,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         protected int _lightTimeNum1 = 0;
         protected int _lightTimeNum2 = 0;
         protected int _totalGclkUnitNumPerScan = 0;
+        private bool _calcSucceeded = true;
 
         protected virtual void CaculateAllParameters(ref int refNumPerVs, int partNumPerRef, float vsFreq)
         {
             // Any exception stops the calculation with the fields only partly updated. The public
-            // UpdateParameters still writes them back and returns true.
+            // UpdateParameters still writes them back and returns false.
             try
             {
                 byte dclkUnitCycle = _scanBdProperty.DclkUnitCycle;
@@ -270,7 +272,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 {
                     // On failure the method returns here, so M1/M2 keep the value 3 set above and
                     // the minimum OE is not updated.
-                    if (!GetMinOE()) return;
+                    if (!GetMinOE()) { _calcSucceeded = false; return; }
                 }
                 float fieldPeriodUs = (float)(125d * ((_fieldPeriod - SUBDIFF) * 1000f));
                 float partTime = (2 * _scanCount * _refreshNum * partNumPerRef + 1) * _totalUnitNumPerSubField + _blankUnitNumPerScan * _refreshNum * _scanCount * partNumPerRef + 8 + _shiftNumPerSubField;
@@ -284,7 +286,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 _m2TranCntNum = _m1TranCntNum;
             }
             catch (Exception)
-            { }
+            { _calcSucceeded = false; }
         }
 
         private bool GetMinOE()
