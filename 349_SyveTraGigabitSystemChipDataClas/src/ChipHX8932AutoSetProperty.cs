@@ -453,19 +453,20 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int shiftUnitNum = scanBdProp.ShiftUnitNum;
 
             // When a subfield has no more units than a shift chain, refresh is forced to once per
-            // VS and the capacity is recomputed at 60 Hz. TotalUnitNum below still uses the value
-            // read before that recomputation.
+            // VS and the capacity is recomputed at 60 Hz. TotalUnitNum below uses the value read
+            // after that recomputation.
             if (totalUnitNumPerSubField <= shiftUnitNum)
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60f);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             if (scanBdProp.ChipPropey is ChipHX8932RgbvExtendProperty)
             {
                 (scanBdProp.ChipPropey as ChipHX8932RgbvExtendProperty).ScanType = (byte)scanBdProp.StandardLedModuleProp.ScanType;
             }
             // Must follow the capacity update, because totalUnitNumPerSubField is read from the
-            // first UpdateParameters call.
+            // latest UpdateParameters call.
             scanBdProp.TotalUnitNum = totalUnitNumPerSubField;
             scanBdProp.SubFieldPart[0] = 0x02;
 
