@@ -527,8 +527,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public List<SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterCmdInfo> GetCurrentGainSendCmds()
         {
             List<SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterCmdInfo> lstCmds = new List<SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterCmdInfo>();
-            // Repack first so FirstRegData holds current channel values. The commands receive that
-            // array itself.
+            // Repack first so FirstRegData holds current channel values. The first command receives
+            // that array itself; the special group gets a fresh array.
             SetRegValueData();
 
             ChipCommonData.RegisterCmdInfo regInfo = new ChipCommonData.RegisterCmdInfo()
@@ -543,7 +543,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             ChipCommonData.RegisterCmdInfo regInfo2 = new ChipCommonData.RegisterCmdInfo()
             {
                 RegisterType = SyveTra.GigabitSystem.ChipDataClass.ChipCommonData.RegisterGroupType.SpecialRegisterGroup,
-                RegisterData = FirstRegData,
+                RegisterData = GetSpecialGroupBytes(),
                 Address = new ChipCommonData.RegisterAddress() { HightAddress = 0x1b00, LowAddress = 0 },
             };
 
