@@ -1272,22 +1272,23 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // No calculation is possible until both properties are set.
             if (_senderProperty == null || _scanBdProperty == null)//发送卡属性开始就为NULL因为没有连接的时候，就没有参数吗
                 return true;
+            int shiftUnitNum = _scanBdProperty.ShiftUnitNum;
             if (_scanBdProperty.IsSymmetricalOutputMode)
             {
-                // The halved or quartered count is written back onto the property itself, and that
-                // stored value is what GetPatrNumPerRef receives. For example, 256 with
+                // The halved or quartered count is kept in a local copy, and that value is what
+                // GetPatrNumPerRef receives. For example, 256 with
                 // symmetrical output becomes 128.
-                _scanBdProperty.ShiftUnitNum = _scanBdProperty.ShiftUnitNum / 2;
+                shiftUnitNum = shiftUnitNum / 2;
             }
 
             int doorCount = CustomTransform.GetDoorCountFromScanBdInfo(_scanBdProperty);
             if (doorCount == 3 || doorCount == 4)
             {
-                _scanBdProperty.ShiftUnitNum = _scanBdProperty.ShiftUnitNum / 4;
+                shiftUnitNum = shiftUnitNum / 4;
             }
             int subFields = GetPatrNumPerRef
                 (_scanBdProperty.DclkUnitCycle, (int)(_scanBdProperty.StandardLedModuleProp.ScanType), _senderProperty.FieldRate,
-                    _scanBdProperty.ShiftUnitNum);
+                    shiftUnitNum);
             _newPatrNumPerRefList.Clear();
             //分割数不超过当前参数下可支持的最大值
             for (int i = 0; i < this._origialPatrNumPerRefList.Count; i++)
