@@ -519,8 +519,11 @@ namespace SyveTra.GigabitSystem.ChipMaker
                     }
                 });
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                var message = string.Format("ChipReverberator load chip library folder failure : {0}", ex.Message);
+                SystemLogCtrl.Error(message);
+                Debug.WriteLine(message);
             }
         }
 
@@ -539,7 +542,7 @@ namespace SyveTra.GigabitSystem.ChipMaker
             if (ChipDomainHWCore.DataSP.IsChipDomainChipType((int)chipType))
                 scanBoardProperty.ChipPropey = ChipDomainHWCore.DataSP.GetExtendProperty((int)chipType);
             else
-                scanBoardProperty.ChipPropey = (ChipBaseExtendPropey)GetExtendProperty(chipType).Clone();
+                scanBoardProperty.ChipPropey = GetExtendProperty(chipType);
             return scanBoardProperty;
         }
 
@@ -676,11 +679,16 @@ namespace SyveTra.GigabitSystem.ChipMaker
         /// <returns>取各驱动芯片类型的扫描卡对象</returns>
         public ScanBoardProperty GetNewScanBoardProperty(ChipType chipType, byte chipLibVersion)
         {
+            var chipPropey = GetExtendProperty(chipType, chipLibVersion);
+            if (chipPropey == null)
+            {
+                return null;
+            }
             var scanBoardProperty = new ScanBoardProperty();
             scanBoardProperty.StandardLedModuleProp.DriverChipType = chipType;
             // The lookup here needs an exact chip-type and version match, with no version
             // substitution and no unversioned fallback.
-            scanBoardProperty.ChipPropey = (ChipBaseExtendPropey)GetExtendProperty(chipType, chipLibVersion).Clone();
+            scanBoardProperty.ChipPropey = chipPropey;
             return scanBoardProperty;
         }
 

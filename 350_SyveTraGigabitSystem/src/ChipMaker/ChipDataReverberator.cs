@@ -349,10 +349,9 @@ namespace SyveTra.GigabitSystem.ChipMaker
         /// <returns></returns>
         public ScanBoardProperty GetNewScanBoardProperty(ChipType chipType)
         {
-            // The chip type must have a registered extend property, or the Clone call throws on
-            // null. The nested initializer sets DriverChipType on the StandardLedModuleProp
-            // instance created by the ScanBoardProperty constructor, so that instance must not be
-            // null.
+            // A chip type with no registered extend property gets a null ChipPropey. The nested
+            // initializer sets DriverChipType on the StandardLedModuleProp instance created by the
+            // ScanBoardProperty constructor, so that instance must not be null.
             return new ScanBoardProperty
                        {
                            StandardLedModuleProp =
@@ -360,7 +359,7 @@ namespace SyveTra.GigabitSystem.ChipMaker
                                    DriverChipType = chipType
                                },
 
-                           ChipPropey = (ChipBaseExtendPropey)GetExtendProperty(chipType).Clone()
+                           ChipPropey = GetExtendProperty(chipType)
                        };
 
         }
@@ -374,7 +373,12 @@ namespace SyveTra.GigabitSystem.ChipMaker
         public ScanBoardProperty GetNewScanBoardProperty(ChipType chipType, byte chipLibVersion)
         {
             // Same as the one-argument overload, but the extend property must also match
-            // chipLibVersion.
+            // chipLibVersion; with no match null is returned.
+            var chipPropey = GetExtendProperty(chipType, chipLibVersion);
+            if (chipPropey == null)
+            {
+                return null;
+            }
             return new ScanBoardProperty
             {
                 StandardLedModuleProp =
@@ -382,7 +386,7 @@ namespace SyveTra.GigabitSystem.ChipMaker
                         DriverChipType = chipType
                     },
 
-                ChipPropey = (ChipBaseExtendPropey)GetExtendProperty(chipType, chipLibVersion).Clone()
+                ChipPropey = chipPropey
             };
 
         }
