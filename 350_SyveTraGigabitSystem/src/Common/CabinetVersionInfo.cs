@@ -95,9 +95,10 @@ namespace SyveTra.GigabitSystem.Common
 
             (obj as ConfigFileVersionInfo).ChipLibVersion = this.ChipLibVersion;
             (obj as ConfigFileVersionInfo).ChipRamTableVersion = this.ChipRamTableVersion;
-            (obj as ConfigFileVersionInfo).HWProgramVersionList = this.HWProgramVersionList;
-            // The list is shared by reference, so adding or removing entries on either object
-            // shows in both.
+            (obj as ConfigFileVersionInfo).HWProgramVersionList = this.HWProgramVersionList == null ? null
+                : this.HWProgramVersionList.ConvertAll(item => item == null ? null : (ScanBoardVersionInfo)item.Clone());
+            // The list and its entries are copied, so adding, removing or editing entries on either
+            // object does not show in the other.
             return true;
         }
         /// <summary>
