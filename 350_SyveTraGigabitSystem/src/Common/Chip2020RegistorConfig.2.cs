@@ -133,15 +133,15 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
 
-            // Byte 3 is read both as brightness and as the low byte of the red word, so RedGain
-            // read back comes from the brightness bits.
+            // Byte 3 is the brightness, not the low byte of the red word, so the red word keeps
+            // the current RedGain in bits 1 to 6.
             Extend.BrightnessGain = data[3];
 
             ushort regValueConfigTemp = 0;
             ushort regValueConfigTempGreen = 0;
             ushort regValueConfigTempBlue = 0;
             ushort regValueConfigTempVRed = 0;
-            regValueConfigTemp = (ushort)((data[4] << 8) + data[3]);
+            regValueConfigTemp = (ushort)((data[4] << 8) + ((RedGain >> 1) & 0x7E));
             regValueConfigTempGreen = (ushort)((data[6] << 8) + data[5]);
             regValueConfigTempBlue = (ushort)((data[8] << 8) + data[7]);
             regValueConfigTempVRed = (ushort)((data[10] << 8) + data[9]);

@@ -126,7 +126,7 @@ namespace SyveTra.GigabitSystem.Common
             temp_b = 0;
             temp_vr = 0;
 
-            temp_r = (ushort)((data[4] << 8) + data[3]);
+            temp_r = (ushort)((data[4] << 8) + ((this.RedGain >> 1) & 0x7E));
             temp_g = (ushort)((data[6] << 8) + data[5]);
             temp_b = (ushort)((data[8] << 8) + data[7]);
             temp_vr = (ushort)((data[10] << 8) + data[9]);
