@@ -12,9 +12,9 @@ namespace SyveTra.GigabitSystem.Common
     public class Chip2053ExtendPropety : Chip5152ExtendProperty
     {
         /// <summary>
-        /// The three AberrationOptimize setters all raise "AberrationOptimize" rather than their
-        /// own name, so a listener bound to RAberrationOptimize, GAberrationOptimize or
-        /// BAberrationOptimize by exact name receives no notification from these setters.
+        /// The three AberrationOptimize setters each raise their own property name, so a listener
+        /// bound to RAberrationOptimize, GAberrationOptimize or BAberrationOptimize by exact name
+        /// is notified by these setters.
         /// </summary>
         private bool _baberrationOptimize;
         private byte _bcolorAdjust = 15;
@@ -121,7 +121,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _raberrationOptimize = value;
-                NotifyPropertyChanged("AberrationOptimize");
+                NotifyPropertyChanged("RAberrationOptimize");
             }
         }
 
@@ -134,7 +134,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _gaberrationOptimize = value;
-                NotifyPropertyChanged("AberrationOptimize");
+                NotifyPropertyChanged("GAberrationOptimize");
             }
         }
 
@@ -147,7 +147,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _baberrationOptimize = value;
-                NotifyPropertyChanged("AberrationOptimize");
+                NotifyPropertyChanged("BAberrationOptimize");
             }
         }
 
@@ -329,10 +329,10 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _rColorAdjustEn = value;
-                // The notified names for the ColorAdjustEn properties end in a trailing space, so
+                // The notified names for the ColorAdjustEn properties match the property names, so
                 // a listener that matches on "RColorAdjustEn", "GColorAdjustEn" or
-                // "BColorAdjustEn" exactly will never match them.
-                NotifyPropertyChanged("RColorAdjustEn ");
+                // "BColorAdjustEn" exactly will match them.
+                NotifyPropertyChanged("RColorAdjustEn");
             }
         }
 
@@ -345,7 +345,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _gColorAdjustEn = value;
-                NotifyPropertyChanged("GColorAdjustEn ");
+                NotifyPropertyChanged("GColorAdjustEn");
             }
         }
 
@@ -358,7 +358,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _bColorAdjustEn = value;
-                NotifyPropertyChanged("BColorAdjustEn ");
+                NotifyPropertyChanged("BColorAdjustEn");
             }
         }
 
@@ -684,6 +684,9 @@ namespace SyveTra.GigabitSystem.Common
             temp.RBlackingEnhance = RBlackingEnhance;
             temp.GBlackingEnhance = GBlackingEnhance;
             temp.BBlackingEnhance = BBlackingEnhance;
+            temp.RHeadDarkLineOpt = RHeadDarkLineOpt;
+            temp.GHeadDarkLineOpt = GHeadDarkLineOpt;
+            temp.BHeadDarkLineOpt = BHeadDarkLineOpt;
             temp.RRemoveBadPointGain = RRemoveBadPointGain;
             temp.GRemoveBadPointGain = GRemoveBadPointGain;
             temp.BRemoveBadPointGain = BRemoveBadPointGain;

@@ -37,10 +37,8 @@ namespace SyveTra.GigabitSystem.Common
         {
             //是更新,另一关联属性也会更新
             get { return _raberrationOptimize; }
-            // All three colour setters raise the shared name "AberrationOptimize", not their own
-            // names. A listener bound to that name refreshes when any channel changes, and a
-            // listener bound to the per-channel name is not told.
-            set { _raberrationOptimize = value; NotifyPropertyChanged("AberrationOptimize"); }
+            // Each colour setter raises its own property name.
+            set { _raberrationOptimize = value; NotifyPropertyChanged("RAberrationOptimize"); }
         }
         private bool _gaberrationOptimize;
         /// <summary>
@@ -49,7 +47,7 @@ namespace SyveTra.GigabitSystem.Common
         public bool GAberrationOptimize
         {
             get { return _gaberrationOptimize; }
-            set { _gaberrationOptimize = value; NotifyPropertyChanged("AberrationOptimize"); }
+            set { _gaberrationOptimize = value; NotifyPropertyChanged("GAberrationOptimize"); }
         }
         private bool _baberrationOptimize;
         /// <summary>
@@ -58,7 +56,7 @@ namespace SyveTra.GigabitSystem.Common
         public bool BAberrationOptimize
         {
             get { return _baberrationOptimize; }
-            set { _baberrationOptimize = value; NotifyPropertyChanged("AberrationOptimize"); }
+            set { _baberrationOptimize = value; NotifyPropertyChanged("BAberrationOptimize"); }
         }
 
         /// <summary>
