@@ -204,21 +204,21 @@ namespace SyveTra.GigabitSystem.Common
         public bool RColorAdjustEn
         {
             get { return _rColorAdjustEn; }
-            set { _rColorAdjustEn = value; NotifyPropertyChanged("RColorAdjustEn "); }
+            set { _rColorAdjustEn = value; NotifyPropertyChanged("RColorAdjustEn"); }
         }
 
         private bool _gColorAdjustEn;
         public bool GColorAdjustEn
         {
             get { return _gColorAdjustEn; }
-            set { _gColorAdjustEn = value; NotifyPropertyChanged("GColorAdjustEn "); }
+            set { _gColorAdjustEn = value; NotifyPropertyChanged("GColorAdjustEn"); }
         }
 
         private bool _bColorAdjustEn;
         public bool BColorAdjustEn
         {
             get { return _bColorAdjustEn; }
-            set { _bColorAdjustEn = value; NotifyPropertyChanged("BColorAdjustEn "); }
+            set { _bColorAdjustEn = value; NotifyPropertyChanged("BColorAdjustEn"); }
         }
 
         /// <summary>
