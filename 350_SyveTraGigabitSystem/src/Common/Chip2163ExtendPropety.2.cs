@@ -87,11 +87,9 @@ namespace SyveTra.GigabitSystem.Common
       get { return _raberrationOptimize; }
       set
       {
-        // All three colour setters raise the same name, AberrationOptimize, which is not a
-        // property name. A view bound to RAberrationOptimize, GAberrationOptimize or
-        // BAberrationOptimize is not told of the change.
+        // Each colour setter raises its own property name.
         _raberrationOptimize = value;
-        NotifyPropertyChanged("AberrationOptimize");
+        NotifyPropertyChanged("RAberrationOptimize");
       }
     }
 
@@ -104,7 +102,7 @@ namespace SyveTra.GigabitSystem.Common
       set
       {
         _gaberrationOptimize = value;
-        NotifyPropertyChanged("AberrationOptimize");
+        NotifyPropertyChanged("GAberrationOptimize");
       }
     }
 
@@ -117,7 +115,7 @@ namespace SyveTra.GigabitSystem.Common
       set
       {
         _baberrationOptimize = value;
-        NotifyPropertyChanged("AberrationOptimize");
+        NotifyPropertyChanged("BAberrationOptimize");
       }
     }
 
@@ -639,6 +637,10 @@ namespace SyveTra.GigabitSystem.Common
       temp.RFirstLineSlantsDarkOptimization = this.RFirstLineSlantsDarkOptimization;
       temp.GFirstLineSlantsDarkOptimization = this.GFirstLineSlantsDarkOptimization;
       temp.BFirstLineSlantsDarkOptimization = this.BFirstLineSlantsDarkOptimization;
+
+      temp.RHeadDarkLineOpt = this.RHeadDarkLineOpt;
+      temp.GHeadDarkLineOpt = this.GHeadDarkLineOpt;
+      temp.BHeadDarkLineOpt = this.BHeadDarkLineOpt;
 
       temp.RBlackingEnhance = this.RBlackingEnhance;
       temp.GBlackingEnhance = this.GBlackingEnhance;

@@ -36,14 +36,13 @@ namespace SyveTra.GigabitSystem.Common
 
         private bool _raberrationOptimize;
         /// <summary>
-        /// All three channel setters raise the notice under the single name AberrationOptimize, so
-        /// a listener keyed to that name hears a change on any channel.
+        /// Each channel setter raises the notice under its own property name.
         /// </summary>
         public bool RAberrationOptimize
         {
             get { return _raberrationOptimize; }
             set { _raberrationOptimize = value;
-            NotifyPropertyChanged("AberrationOptimize");
+            NotifyPropertyChanged("RAberrationOptimize");
             }
         }
 
@@ -54,7 +53,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _gaberrationOptimize = value;
-                NotifyPropertyChanged("AberrationOptimize");
+                NotifyPropertyChanged("GAberrationOptimize");
             }
         }
 
@@ -65,7 +64,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _baberrationOptimize = value;
-                NotifyPropertyChanged("AberrationOptimize");
+                NotifyPropertyChanged("BAberrationOptimize");
             }
         }
 
