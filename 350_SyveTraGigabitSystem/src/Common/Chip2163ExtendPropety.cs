@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _rColorAdjustEn = value;
-                NotifyPropertyChanged("RColorAdjustEn ");
+                NotifyPropertyChanged("RColorAdjustEn");
             }
         }
         private bool _gColorAdjustEn;
@@ -303,7 +303,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _gColorAdjustEn = value;
-                NotifyPropertyChanged("GColorAdjustEn ");
+                NotifyPropertyChanged("GColorAdjustEn");
             }
         }
 
@@ -314,7 +314,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _bColorAdjustEn = value;
-                NotifyPropertyChanged("BColorAdjustEn ");
+                NotifyPropertyChanged("BColorAdjustEn");
             }
         }
 
@@ -638,6 +638,9 @@ namespace SyveTra.GigabitSystem.Common
             chipExtendProperty.RFirstLineSlantsDarkOptimization = this.RFirstLineSlantsDarkOptimization;
             chipExtendProperty.GFirstLineSlantsDarkOptimization = this.GFirstLineSlantsDarkOptimization;
             chipExtendProperty.BFirstLineSlantsDarkOptimization = this.BFirstLineSlantsDarkOptimization;
+            chipExtendProperty.RHeadDarkLineOpt = this.RHeadDarkLineOpt;
+            chipExtendProperty.GHeadDarkLineOpt = this.GHeadDarkLineOpt;
+            chipExtendProperty.BHeadDarkLineOpt = this.BHeadDarkLineOpt;
 
             chipExtendProperty.RBlackingEnhance = this.RBlackingEnhance;
             chipExtendProperty.GBlackingEnhance = this.GBlackingEnhance;
