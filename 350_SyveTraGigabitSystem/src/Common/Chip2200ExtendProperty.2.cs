@@ -58,9 +58,9 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             Chip2200ExtendProperty data = (Chip2200ExtendProperty)obj;
-            // Only the array reference is assigned, so source and target share one array. A later
-            // change to an element in one shows in the other, and so does a Clone.
-            data.RegisterList = this.RegisterList;
+            // The array is copied, so a later change to an element in one does not show in the
+            // other, nor in a Clone.
+            data.RegisterList = this.RegisterList == null ? null : (byte[])this.RegisterList.Clone();
             return true;
         }
 
@@ -70,8 +70,8 @@ namespace SyveTra.GigabitSystem.Common
         /// <returns></returns>
         public override object Clone()
         {
-            // The clone gets its own object but, through CopyTo, the same register array as this
-            // instance.
+            // The clone gets its own object and, through CopyTo, its own copy of the register
+            // array.
             Chip2200ExtendProperty data = new Chip2200ExtendProperty();
 
             if (this.CopyTo(data))

@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             var pro = (Chip2200ExtendProperty)obj;
-            pro.RegisterList = this.RegisterList;
+            pro.RegisterList = this.RegisterList == null ? null : (byte[])this.RegisterList.Clone();
 
             return true;
         }
