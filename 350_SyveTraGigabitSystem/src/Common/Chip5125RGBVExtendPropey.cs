@@ -181,8 +181,10 @@ namespace SyveTra.GigabitSystem.Common
             // when a channel copy has failed and false is returned.
             currentData.OEPlusWidth = this.OEPlusWidth;
             currentData.HardwareResetOne = this.HardwareResetOne;
+            currentData.HardwareResetTwo = this.HardwareResetTwo;
+            currentData.SoftwareReset = this.SoftwareReset;
             // IsAdvancedMode is written last, so a handler reacting to its notice already sees
-            // OEPlusWidth and HardwareResetOne copied.
+            // OEPlusWidth, HardwareResetOne, HardwareResetTwo and SoftwareReset copied.
             currentData.IsAdvancedMode = this.IsAdvancedMode;
             return result;
         }
