@@ -11,10 +11,10 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public bool EnableLowImprovement { get { return _enableLowImprovement; } set { _enableLowImprovement = value; NotifyPropertyChanged("EnableLowImprovement"); } }
         /// <summary>
-        /// This setter raises no change notification, so bound listeners do not see updates to this
+        /// This setter raises a change notification, so bound listeners see updates to this
         /// flag.
         /// </summary>
-        public bool EnShadeTransitOptimize { get { return _enShadeTransitOptimize; } set { _enShadeTransitOptimize = value;} }
+        public bool EnShadeTransitOptimize { get { return _enShadeTransitOptimize; } set { _enShadeTransitOptimize = value; NotifyPropertyChanged("EnShadeTransitOptimize"); } }
         public bool EnDoubleRefresh
         {
             get { return _enDoubleRefresh; }

@@ -40,6 +40,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _enShadeTransitOptimize = value;
+                this.NotifyPropertyChanged("EnShadeTransitOptimize");
             }
             get
             {
