@@ -22,7 +22,7 @@ namespace SyveTra.GigabitSystem.Common
                 _deGhostLevel = value;
                 // The notice name passed here is a literal string, so renaming the property does
                 // not change it.
-                NotifyPropertyChanged("DeGhostLevel ");
+                NotifyPropertyChanged("DeGhostLevel");
             }
         }
         private byte _deGhostLevel = 0;
