@@ -296,10 +296,10 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public bool IsSavePowerPlus
         {
-            // Unlike every other setter in this class, this one raises no change notification, so
-            // bound views do not refresh when it is set directly.
+            // Like every other setter in this class, this one raises a change notification, so
+            // bound views refresh when it is set directly.
             get { return _isSavePowerPlus; }
-            set { _isSavePowerPlus = value; }
+            set { _isSavePowerPlus = value; NotifyPropertyChanged("IsSavePowerPlus"); }
         }
 
         /// <summary>
@@ -410,8 +410,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// Copies every setting onto another Chip5359RGBExtendProperty. It returns false, leaving
         /// the target untouched, when the target is null or of another type. Each assignment goes
-        /// through a public setter, so the target raises one change notification per property,
-        /// except IsSavePowerPlus.
+        /// through a public setter, so the target raises one change notification per property.
         /// </summary>
         public override bool CopyTo(object obj)
         {
@@ -484,8 +483,8 @@ namespace SyveTra.GigabitSystem.Common
             tempProperty.IsGhostRemovalEnhance = IsGhostRemovalEnhance;
 
             tempProperty.IsSavePower = IsSavePower;
-            // This line goes through a setter that raises no notification, so listeners on the
-            // target do not hear of this change.
+            // This line goes through a setter that raises a notification, so listeners on the
+            // target hear of this change.
             tempProperty.IsSavePowerPlus = IsSavePowerPlus;
 
             tempProperty.FineGrade = FineGrade;
