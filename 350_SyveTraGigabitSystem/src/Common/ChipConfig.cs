@@ -127,11 +127,16 @@ namespace SyveTra.GigabitSystem.Common
             //复位模式以最后一个字节的bit0 为准
             if ((data[9] & 0x01) == 0x01)
             {
-                // This branch only ever sets advanced mode. A frame with bit 0 of byte 9 clear
-                // leaves the previous flags in place, and VRed's flag is never set here.
+                // VRed's flag is never set here.
                 this._extendProperty.RedProperty.IsAdvancedMode = true;
                 this._extendProperty.GreenProperty.IsAdvancedMode = true;
                 this._extendProperty.BlueProperty.IsAdvancedMode = true;
+            }
+            else
+            {
+                this._extendProperty.RedProperty.IsAdvancedMode = false;
+                this._extendProperty.GreenProperty.IsAdvancedMode = false;
+                this._extendProperty.BlueProperty.IsAdvancedMode = false;
             }
             return true;
         }
@@ -1298,15 +1303,16 @@ namespace SyveTra.GigabitSystem.Common
             Byte vredGain = (Byte)this.VRedGain;
 
 
-            // The frame body comes only from the ChipExtend registers.
+            // The frame body comes from the ChipExtend registers, with the threshold level in
+            // bits 8-9 of each register.
             data[3] = (byte)this._chipExtend.RedRegValueConfigFirst;
-            data[4] = (byte)(this._chipExtend.RedRegValueConfigFirst >> 8);
+            data[4] = (byte)(((this._chipExtend.RedRegValueConfigFirst >> 8) & 0xFC) | level);
             data[5] = (byte)this._chipExtend.GreenRegValueConfigFirst;
-            data[6] = (byte)(this._chipExtend.GreenRegValueConfigFirst >> 8);
+            data[6] = (byte)(((this._chipExtend.GreenRegValueConfigFirst >> 8) & 0xFC) | level);
             data[7] = (byte)this._chipExtend.BlueRegValueConfigFirst;
-            data[8] = (byte)(this._chipExtend.BlueRegValueConfigFirst >> 8);
+            data[8] = (byte)(((this._chipExtend.BlueRegValueConfigFirst >> 8) & 0xFC) | level);
             data[9] = (byte)this._chipExtend.VRedRegValueConfigFirst;
-            data[10] = (byte)(this._chipExtend.VRedRegValueConfigFirst >> 8);
+            data[10] = (byte)(((this._chipExtend.VRedRegValueConfigFirst >> 8) & 0xFC) | level);
 
 
             return data;
@@ -1357,8 +1363,8 @@ namespace SyveTra.GigabitSystem.Common
             this.BlueGain = (byte)(blueValue);
             this.VRedGain = (byte)(vredValue );
 
-            // The full register values are kept so that ToBytes and GetMask resend them exactly as
-            // received.
+            // The full register values are kept so that GetMask resends them exactly as received
+            // and ToBytes with only the threshold bits replaced.
             this._chipExtend.RedRegValueConfigFirst = tempRed;
             this._chipExtend.GreenRegValueConfigFirst = tempGreen;
             this._chipExtend.BlueRegValueConfigFirst = tempBlue;
@@ -1401,8 +1407,8 @@ namespace SyveTra.GigabitSystem.Common
 
             //设置掩码抑止
             data[1] = 0x80;
-            // The body is the stored registers, the same as in ToBytes. Only mask byte 1 differs
-            // (0x80 instead of 0xFF).
+            // The body is the stored registers; unlike ToBytes, bits 8-9 are not replaced by the
+            // threshold level. Mask byte 1 also differs (0x80 instead of 0xFF).
             data[2] = 0xFF;
 
 
