@@ -209,6 +209,7 @@ namespace SyveTra.GigabitSystem.Common
             this.RedGain = (UInt16)(data0 & 0x3F);
             this.GreenGain = (UInt16)(data1 & 0x3F);
             this.BlueGain = (UInt16)(data2 & 0x3F);
+            this.VRedGain = (UInt16)(data3 & 0x3F);
 
             return true;
         }
