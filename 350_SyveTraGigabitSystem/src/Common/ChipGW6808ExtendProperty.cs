@@ -665,9 +665,9 @@ namespace SyveTra.GigabitSystem.Common
             tarProperty.GreenResistanceValue = this.GreenResistanceValue;
             tarProperty.BlueResistanceValue = this.BlueResistanceValue;
 
-            // The array reference is shared, not copied, so after a CopyTo or Clone both objects
-            // hold the same byte array and an in-place edit on one shows in the other.
-            tarProperty.ConfigArray = this.ConfigArray;
+            // The bytes are copied into a new array, so after a CopyTo or Clone an in-place edit
+            // on one object does not show in the other.
+            tarProperty.ConfigArray = this.ConfigArray == null ? null : (byte[])this.ConfigArray.Clone();
 
             return true;
         }
