@@ -575,6 +575,7 @@ namespace SyveTra.GigabitSystem.Common
                 _cip.VRedRegValueConfigSecond = VRedRegValueConfigSecond;
                 _cip.VRedRegValueConfigFirst = VRedRegValueConfigFirst; 
                 _cip.IsAdvancedMode = IsAdvancedMode;
+                _cip.IsDeadPix = IsDeadPix;
                 return true;
             }
 
