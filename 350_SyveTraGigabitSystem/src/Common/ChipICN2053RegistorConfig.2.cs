@@ -1184,7 +1184,7 @@ namespace SyveTra.GigabitSystem.Common
                 data &= 0xFFF7;
             }
 
-            data = (UInt16)((data & 0xE1FF) | scanTypeValue << 8);
+            data = (UInt16)((data & 0xE0FF) | scanTypeValue << 8);
 
             // The multiplex rate goes in bits 4 and 5. It is derived from PartNumPerRef at the
             // moment of the call, not read from _mutiRate.
