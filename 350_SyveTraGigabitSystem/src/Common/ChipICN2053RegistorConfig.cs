@@ -381,17 +381,17 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 byte muitRate = (byte)((PartNumToMutiRate(this.PartNumPerRef) & 0x03) << 4);
-                data[3] = (byte)(this._chipExtend.RedRegValueConfigFirst);
-                data[4] = (byte)((this._chipExtend.RedRegValueConfigFirst | muitRate) >> 8);
+                data[3] = (byte)((this._chipExtend.RedRegValueConfigFirst & 0xCF) | muitRate);
+                data[4] = (byte)(this._chipExtend.RedRegValueConfigFirst >> 8);
 
-                data[5] = (byte)(this._chipExtend.GreenRegValueConfigFirst);
-                data[6] = (byte)((this._chipExtend.GreenRegValueConfigFirst | muitRate) >> 8);
+                data[5] = (byte)((this._chipExtend.GreenRegValueConfigFirst & 0xCF) | muitRate);
+                data[6] = (byte)(this._chipExtend.GreenRegValueConfigFirst >> 8);
 
-                data[7] = (byte)(this._chipExtend.BlueRegValueConfigFirst);
-                data[8] = (byte)((this._chipExtend.BlueRegValueConfigFirst | muitRate) >> 8);
+                data[7] = (byte)((this._chipExtend.BlueRegValueConfigFirst & 0xCF) | muitRate);
+                data[8] = (byte)(this._chipExtend.BlueRegValueConfigFirst >> 8);
 
-                data[9] = (byte)(this._chipExtend.VRedRegValueConfigFirst);
-                data[10] = (byte)((this._chipExtend.VRedRegValueConfigFirst | muitRate) >> 8);
+                data[9] = (byte)((this._chipExtend.VRedRegValueConfigFirst & 0xCF) | muitRate);
+                data[10] = (byte)(this._chipExtend.VRedRegValueConfigFirst >> 8);
             }
 
             if (_chipExtend.IsAdvancedMode)
