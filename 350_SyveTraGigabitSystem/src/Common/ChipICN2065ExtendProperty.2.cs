@@ -2928,9 +2928,8 @@ namespace SyveTra.GigabitSystem.Common
                 }
                 else
                 {
-                    // Bits 1..0 and the high byte are kept. A SlowlyOpening of 0 makes (0 - 1) * 4
-                    // negative, which sets every bit above bit 3 when cast.
-                    ThirtyRegValue = (ushort)((ThirtyRegValue & 0xFF03) | ((SlowlyOpen - 1) * 4 << 4) | (KneeVlotage << 2));
+                    // Bits 1..0 and the high byte are kept. Each value is masked to its own field.
+                    ThirtyRegValue = (ushort)((ThirtyRegValue & 0xFF03) | (((SlowlyOpen - 1) * 4 << 4) & 0xF0) | ((KneeVlotage << 2) & 0x0C));
                 }
             }
 
@@ -3209,12 +3208,12 @@ namespace SyveTra.GigabitSystem.Common
             gclNewExtend.SubFields = SubFields;
             gclNewExtend.RefreshTheNumberOfClusters = _refreshTheNumberOfClusters;
             gclNewExtend.DisplayMode = _displayMode;
-            // This assigns the array reference, so after the copy both instances share one
-            // register array. A write through either instance's indexer is seen by both.
-            gclNewExtend._regValue = _regValue;
+            // This assigns a copy of the array, so after the copy each instance keeps its own
+            // register array.
+            gclNewExtend._regValue = (ushort[])_regValue.Clone();
 
             // The register words are pushed through their setters. Where a word equals the
-            // target's current value, the setter writes it into the shared array. Where it
+            // target's current value, the setter writes it into the copied array. Where it
             // differs, the converter syncs the linked friendly value in the target's current mode.
             gclNewExtend.FirstRegValue = FirstRegValue;
             gclNewExtend.SecondRegValue = SecondRegValue;

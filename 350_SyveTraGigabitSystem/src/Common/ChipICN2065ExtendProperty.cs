@@ -2045,7 +2045,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                ThirtyRegValue = (ushort)((ThirtyRegValue & 0XFF03) | ((SlowlyOpen - 1) * 4 << 4) | (KneeVlotage << 2));
+                ThirtyRegValue = (ushort)((ThirtyRegValue & 0XFF03) | (((SlowlyOpen - 1) * 4 << 4) & 0XF0) | ((KneeVlotage << 2) & 0XC));
             }
             return flag;
         }
