@@ -3173,6 +3173,7 @@ namespace SyveTra.GigabitSystem.Common
             // target uses the same direction as on this instance: register to friendly value, or
             // friendly value to register.
             gclNewExtend.IsAdvancedMode = IsAdvancedMode;
+            gclNewExtend.ScanType = _scanType;
             gclNewExtend.ShadowEliminationLevel = _shadowEliminationLevel;
             gclNewExtend.ShadowEliminationTime = _shadowEliminationTime;
             gclNewExtend.LowAshUniformity = _lowAshUniformity;

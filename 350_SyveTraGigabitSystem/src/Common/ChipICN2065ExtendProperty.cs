@@ -136,9 +136,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_shadowEliminationLevel > 31)
+                if (value > 31)
                 {
-                    _shadowEliminationLevel = 31;
+                    value = 31;
                 }
                 _shadowEliminationLevel = value;
                 // Written inverted, as 31 - level, into bits 4:0 of _regValue[30].
@@ -161,9 +161,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_shadowEliminationTime > 31)
+                if (value > 31)
                 {
-                    _shadowEliminationTime = 31;
+                    value = 31;
                 }
                 _shadowEliminationTime = value;
                 // Bits 4:0 of _regValue[13]; also a term of DclkNumPerScanRegPart.
@@ -186,9 +186,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_lowAshUniformity > 3)
+                if (value > 3)
                 {
-                    _lowAshUniformity = 3;
+                    value = 3;
                 }
                 _lowAshUniformity = value;
                 // Bits 7:6 of _regValue[16], so 0 to 3.
@@ -215,17 +215,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_theFirstSweepDarkCompensation > 31 && !_fineTuningTheFirstSweepDarkCompensationEnable
-                    || (_fineTuningTheFirstSweepDarkCompensation > 31 && _fineTuningTheFirstSweepDarkCompensationEnable))
+                if (value > 31)
                 {
-                    if (!_fineTuningTheFirstSweepDarkCompensationEnable)
-                    {
-                        _theFirstSweepDarkCompensation = 31;
-                    }
-                    else
-                    {
-                        _fineTuningTheFirstSweepDarkCompensation = 31;
-                    }
+                    value = 31;
                 }
                 if (!_fineTuningTheFirstSweepDarkCompensationEnable)
                 {
@@ -282,9 +274,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_fineTuningTheFirstSweepDarkCompensation > 31)
+                if (value > 31)
                 {
-                    _fineTuningTheFirstSweepDarkCompensation = 31;
+                    value = 31;
                 }
                 _fineTuningTheFirstSweepDarkCompensation = value;
                 // Bits 4:0 of _regValue[25] change only while fine tuning is enabled; otherwise
@@ -308,9 +300,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_theFirstLineSlantsDarkCompensationTime > 31)
+                if (value > 31)
                 {
-                    _theFirstLineSlantsDarkCompensationTime = 31;
+                    value = 31;
                 }
                 _theFirstLineSlantsDarkCompensationTime = value;
                 // Bits 4:0 of _regValue[14]. This value is a term of the per-line clock count, so
@@ -334,9 +326,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_lowAshColorCompensation > 15)
+                if (value > 15)
                 {
-                    _lowAshColorCompensation = 15;
+                    value = 15;
                 }
                 _lowAshColorCompensation = value;
                 FortySevenRegValueConvert(_isAdvancedMode, ref _fortySevenRegValue, ref _lowAshColorCompensation);
@@ -358,9 +350,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_couplingToAdjust > 31)
+                if (value > 31)
                 {
-                    _couplingToAdjust = 31;
+                    value = 31;
                 }
                 _couplingToAdjust = value;
                 // This value is bits 4:0 of _regValue[32], which also holds the enhanced-mode flag
@@ -534,9 +526,9 @@ namespace SyveTra.GigabitSystem.Common
                 {
                     return;
                 }
-                if (_energySavingMode > 1)
+                if (value > 1)
                 {
-                    _energySavingMode = 0;
+                    value = 0;
                 }
                 _energySavingMode = value;
                 NineteenRegValueConvert(_isAdvancedMode, ref _twentyRegValue, ref _energySavingMode, ref _displayMode);
@@ -2585,6 +2577,7 @@ namespace SyveTra.GigabitSystem.Common
             // The mode is copied first, because every setter that follows converts in the target's
             // mode, and that should match the source's.
             icn2065extendtensions.IsAdvancedMode = this.IsAdvancedMode;
+            icn2065extendtensions.ScanType = this._scanType;
             icn2065extendtensions.ShadowEliminationLevel = this._shadowEliminationLevel;          
             icn2065extendtensions.ShadowEliminationTime = this._shadowEliminationTime;
             icn2065extendtensions.LowAshUniformity = this._lowAshUniformity;
