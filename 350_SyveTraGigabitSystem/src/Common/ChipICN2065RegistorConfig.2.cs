@@ -522,6 +522,7 @@ namespace SyveTra.GigabitSystem.Common
             ThirdReg[8] = (byte)(regValue >> 8);
 
 
+            regValue = GetThridDataFormExtend(_chipExtend.VRedProperty);
             ThirdReg[9] = (byte)regValue;
             ThirdReg[10] = (byte)(regValue >> 8);
 
@@ -563,6 +564,7 @@ namespace SyveTra.GigabitSystem.Common
             data[8] = (byte)(regValue >> 8);
 
 
+            regValue = GetThridDataFormExtend(_chipExtend.VRedProperty);
             data[9] = (byte)regValue;
             data[10] = (byte)(regValue >> 8);
 
