@@ -481,6 +481,7 @@ namespace SyveTra.GigabitSystem.Common
             data[7] = (byte)value;
             data[8] = (byte)(value >> 8);
 
+            value = GetThridDataFormExtend(ChipExtend.VRedProperty);
             data[9] = (byte)value;
             data[10] = (byte)(value >> 8);
 
@@ -521,6 +522,7 @@ namespace SyveTra.GigabitSystem.Common
             data[7] = (byte)value;
             data[8] = (byte)(value >> 8);
                        
+            value = GetThridDataFormExtend(ChipExtend.VRedProperty);
             data[9] = (byte)value;
             data[10] = (byte)(value >> 8);
 
