@@ -337,6 +337,7 @@ namespace SyveTra.GigabitSystem.Common
             data16_3 = (ushort)((data[8] << 8) + data[7]);
             data16_4 = (ushort)((data[10] << 8) + data[9]);
 
+            bool advancedMode = _chipExtend.IsAdvancedMode;
             //通过第四个芯片寄存器配置数据里面的第0位已确定是否是高级模式
             if ((byte)(data16_4 & 0x01) == 0x01)
             {
@@ -350,12 +351,13 @@ namespace SyveTra.GigabitSystem.Common
 
             //通过移位计算出扫描率模式并判断是否符合扫描模式枚举值的范围，如果符合返回true
             int scan_temp = 0;
-            // Scan code is bits 8-13. The frame is rejected if code+1 is not a ScanType, and this
-            // happens after IsAdvancedMode has already been changed.
+            // Scan code is bits 8-13. The frame is rejected if code+1 is not a ScanType, and
+            // IsAdvancedMode is then put back to its earlier value.
             scan_temp = ((data16_1 >> 8) & 0x3f);
 
             if (!Enum.IsDefined(typeof(ScanType), (scan_temp + 1)))
             {
+                _chipExtend.IsAdvancedMode = advancedMode;
                 return false;
             }
             ds = (ScanType)Enum.Parse(typeof(ScanType), (scan_temp + 1).ToString());
@@ -1229,9 +1231,12 @@ namespace SyveTra.GigabitSystem.Common
             // directions must keep the same offset. Example: a ScanType of 16 is written as 15 in
             // bits 8-13.
             ushort scantype = (ushort)((ushort)ds - 1);
-            // Bit 3 is taken from the red aberration flag for every colour, so green and blue
-            // frames carry the red setting even though FromBytes reads bit 3 per colour.
-            if (_chipExtend.RAberrationOptimize)
+            // Bit 3 is taken from the aberration flag of the word's own colour; the VRed word
+            // uses the red flag.
+            bool aberration = colorType == ColorType.Green ? _chipExtend.GAberrationOptimize
+                : colorType == ColorType.Blue ? _chipExtend.BAberrationOptimize
+                : _chipExtend.RAberrationOptimize;
+            if (aberration)
             {
                 data16 |= 0x0008;
             }

@@ -270,8 +270,8 @@ namespace SyveTra.GigabitSystem.Common
         public override bool FromBytes(byte[] data)
         {
             // Reads a frame in the ToBytes layout. Returns false for a null or wrong-length array,
-            // an undefined or other chip type, or a scan field that is not a ScanType. Nothing is
-            // rolled back, so a scan-type failure leaves IsAdvancedMode already updated.
+            // an undefined or other chip type, or a scan field that is not a ScanType. On a scan-type
+            // failure IsAdvancedMode is put back to its earlier value.
             if ((data == null) || (data.Length != DATA_LEN)) { return false; }
 
             int intChipType = (int)data[0];     //data[0]参数为参考芯片
@@ -308,6 +308,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // Vled
             uint16Data = (UInt16)((data[10] << 8) + data[9]);
+            bool advancedMode = _chipExtend.IsAdvancedMode;
             // The cast keeps the low byte, whose bit 0 is the advanced flag written by ToBytes.
             if (((byte)(uint16Data) & 0x01) == 0x01)
             {
@@ -326,6 +327,7 @@ namespace SyveTra.GigabitSystem.Common
             // one must be a defined ScanType.
             if (!Enum.IsDefined(typeof(ScanType), (iScanMode + 1)))
             {
+                _chipExtend.IsAdvancedMode = advancedMode;
                 return false;
             }
             // Enum.Parse on the decimal string resolves the numeric enum value.
