@@ -253,9 +253,9 @@ namespace SyveTra.GigabitSystem.Common
                 data[7] = (byte)(data16 & 0xff);
                 data[8] = (byte)((data16 >> 8) & 0xff);
 
-                // The fourth word is built from the red stored word, not the VRed one. Its low
-                // byte is then partly rewritten by the mode bits below.
-                data16 = (ushort)((_chipExtend.RedRegValueConfigFirst & 0xC0FF) | (scantype << 8));    //保证第一组信息高位时的第一位和第二位为0
+                // The fourth word is built from the VRed stored word. Its low byte is then partly
+                // rewritten by the mode bits below.
+                data16 = (ushort)((_chipExtend.VRedRegValueConfigFirst & 0xC0FF) | (scantype << 8));    //保证第一组信息高位时的第一位和第二位为0
                 data[9] = (byte)(data16 & 0xff);
                 data[10] = (byte)((data16 >> 8) & 0xff);
             }
@@ -496,7 +496,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[7] = (byte)(data16 & 0xff);
                 data[8] = (byte)((data16 >> 8) & 0xff);
 
-                data16 = (ushort)((_chipExtend.RedRegValueConfigFirst & 0xC0FF) | (scantype << 8));    //保证第一组信息高位时的第一位和第二位为0
+                data16 = (ushort)((_chipExtend.VRedRegValueConfigFirst & 0xC0FF) | (scantype << 8));    //保证第一组信息高位时的第一位和第二位为0
                 data[9] = (byte)(data16 & 0xff);
                 data[10] = (byte)((data16 >> 8) & 0xff);
             }

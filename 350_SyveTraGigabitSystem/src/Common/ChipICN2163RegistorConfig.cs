@@ -209,21 +209,21 @@ namespace SyveTra.GigabitSystem.Common
                 UInt16 uint16Data = 0x1f90;
                 // Red
                 UInt16 uScanMode = (UInt16)(int)(_scanType - 1);
-                // 0xC07F keeps bits 0-6 and 14-15 of the stored word. Bits 8-13 take the current
-                // scan type, and bit 7 ends up clear.
-                uint16Data = (UInt16)((_chipExtend.RedRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
+                // 0xC0FF keeps bits 0-7 and 14-15 of the stored word. Bits 8-13 take the current
+                // scan type.
+                uint16Data = (UInt16)((_chipExtend.RedRegValueConfigFirst & 0xC0FF) | (uScanMode << 8));
                 abyData[3] = (byte)uint16Data;
                 abyData[4] = (byte)(uint16Data >> 8);
                 // Green
-                uint16Data = (UInt16)((_chipExtend.GreenRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
+                uint16Data = (UInt16)((_chipExtend.GreenRegValueConfigFirst & 0xC0FF) | (uScanMode << 8));
                 abyData[5] = (byte)uint16Data;
                 abyData[6] = (byte)(uint16Data >> 8);
                 // Blue
-                uint16Data = (UInt16)((_chipExtend.BlueRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
+                uint16Data = (UInt16)((_chipExtend.BlueRegValueConfigFirst & 0xC0FF) | (uScanMode << 8));
                 abyData[7] = (byte)uint16Data;
                 abyData[8] = (byte)(uint16Data >> 8);
                 // Vled
-                uint16Data = (UInt16)((_chipExtend.RedRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
+                uint16Data = (UInt16)((_chipExtend.VRedRegValueConfigFirst & 0xC0FF) | (uScanMode << 8));
                 abyData[9] = (byte)uint16Data;
                 abyData[10] = (byte)(uint16Data >> 8);
             }
@@ -448,19 +448,19 @@ namespace SyveTra.GigabitSystem.Common
                 UInt16 uint16Data = 0x1f90;
                 // Red
                 UInt16 uScanMode = (UInt16)(int)(_scanType - 1);
-                uint16Data = (UInt16)((_chipExtend.RedRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
+                uint16Data = (UInt16)((_chipExtend.RedRegValueConfigFirst & 0xC0FF) | (uScanMode << 8));
                 data[3] = (byte)uint16Data;
                 data[4] = (byte)(uint16Data >> 8);
                 // Green
-                uint16Data = (UInt16)((_chipExtend.GreenRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
+                uint16Data = (UInt16)((_chipExtend.GreenRegValueConfigFirst & 0xC0FF) | (uScanMode << 8));
                 data[5] = (byte)uint16Data;
                 data[6] = (byte)(uint16Data >> 8);
                 // Blue
-                uint16Data = (UInt16)((_chipExtend.BlueRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
+                uint16Data = (UInt16)((_chipExtend.BlueRegValueConfigFirst & 0xC0FF) | (uScanMode << 8));
                 data[7] = (byte)uint16Data;
                 data[8] = (byte)(uint16Data >> 8);
                 // Vled
-                uint16Data = (UInt16)((_chipExtend.RedRegValueConfigFirst & 0xC07F) | (uScanMode << 8));
+                uint16Data = (UInt16)((_chipExtend.VRedRegValueConfigFirst & 0xC0FF) | (uScanMode << 8));
                 data[9] = (byte)uint16Data;
                 data[10] = (byte)(uint16Data >> 8);
             }
@@ -1132,14 +1132,14 @@ namespace SyveTra.GigabitSystem.Common
         {
             // Builds a first-register word starting from 0x1F90. Bit 3 is aberration optimisation,
             // bits 8-13 are the scan type minus one, bits 4-5 the multiplying rate, bit 15
-            // failed-LED shutdown, and bits 6-7 the dust mode. Every colour reads the same inputs
-            // (the red aberration flag and RLowAshPitsImprove), so all four words come out equal.
+            // failed-LED shutdown, and bits 6-7 the dust mode. Green and blue take their own
+            // aberration flag and the others the red one; every colour reads RLowAshPitsImprove.
             // RLowAshPitsImprove is shifted in without a mask and must be 0-3 to stay out of the
             // scan-type bits.
             UInt16 dataReg = 0x1f90;
 
             // Aberration Optimize
-            if(_chipExtend.RAberrationOptimize == true)
+            if((colorType == ColorType.Green ? _chipExtend.GAberrationOptimize : colorType == ColorType.Blue ? _chipExtend.BAberrationOptimize : _chipExtend.RAberrationOptimize) == true)
             {
                 dataReg = (UInt16)(dataReg | 0x0008);
             }
