@@ -185,9 +185,8 @@ namespace SyveTra.GigabitSystem.Common
             ChipExtend = Extend;
             
             this._scanType = scanType;
-            // Assigns the field directly, bypassing the PartNumPerRef setter. _mutiRate keeps its
-            // previous value and is not recomputed from partNumPerRef.
-            this._partNumPerRef = partNumPerRef;
+            // Goes through the PartNumPerRef setter, so _mutiRate is recomputed from partNumPerRef.
+            this.PartNumPerRef = partNumPerRef;
 
         }
 
@@ -5933,7 +5932,7 @@ namespace SyveTra.GigabitSystem.Common
         }
         private bool GetOpenDet(ushort data)
         {
-            if (((byte)data & 0x4000) == 0)
+            if ((data & 0x4000) == 0)
                 return false;
             else
                 return true;

@@ -170,9 +170,8 @@ namespace SyveTra.GigabitSystem.Common
             ChipExtend = Extend;
             // Assigned to the field directly, so no setter logic runs.
             _scanType = scanType;
-            // Written to the field rather than to PartNumPerRef, so _mutiRate is not recomputed
-            // here and keeps its current value.
-            _partNumPerRef = partNumPerRef;
+            // Goes through PartNumPerRef, so _mutiRate is recomputed from partNumPerRef.
+            PartNumPerRef = partNumPerRef;
 
         }
 
