@@ -506,6 +506,7 @@ namespace SyveTra.GigabitSystem.Common
             reg[8] = (byte)(value >> 8);
 
             //vred
+            value = GetThridDataFormExtend(_chipExtend.VRedProperty);
             reg[9] = (byte)(value);
             reg[10] = (byte)(value >> 8);
 
@@ -545,6 +546,7 @@ namespace SyveTra.GigabitSystem.Common
             data[8] = (byte)(value >> 8);
 
             //vred
+            value = GetThridDataFormExtend(_chipExtend.VRedProperty);
             data[9] = (byte)(value);
             data[10] = (byte)(value >> 8);
 

@@ -481,6 +481,7 @@ namespace SyveTra.GigabitSystem.Common
             data = GetThridDataFormExtend(_chipExtend.BlueProperty);
             buf[7] = (byte)data;
             buf[8] = (byte)(data >> 8);
+            data = GetThridDataFormExtend(_chipExtend.VRedProperty);
             buf[9] = (byte)data;
             buf[10] = (byte)(data >> 8);
             if (_chipExtend.RedProperty.IsAdvancedMode)
@@ -517,6 +518,7 @@ namespace SyveTra.GigabitSystem.Common
             temp = GetThridDataFormExtend(_chipExtend.BlueProperty);
             data[7] = (byte)temp;
             data[8] = (byte)(temp >> 8);
+            temp = GetThridDataFormExtend(_chipExtend.VRedProperty);
             data[9] = (byte)temp;
             data[10] = (byte)(temp >> 8);
             if (_chipExtend.RedProperty.IsAdvancedMode)
