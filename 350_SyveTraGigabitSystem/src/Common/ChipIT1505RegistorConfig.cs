@@ -98,7 +98,7 @@ namespace SyveTra.GigabitSystem.Common
                     break;
             }
             // The threshold level goes to bits 8 and 9, e.g. Grade3 gives 3 << 8 = 0x0300; this
-            // value and the gain bytes below are computed but not written to the packet.
+            // value fills bits 8 and 9 of each word; the gain bytes below are computed but not written.
             secondConfigValue = (ushort)(thresholdLevel << 8); //通过移位驱动IC输出门限电压
 
             //二次消隐、消影
@@ -109,13 +109,13 @@ namespace SyveTra.GigabitSystem.Common
 
             // 一次配置、二次配置
             configRegisVal[3] = (byte)_chipExtend.RedRegValueConfigFirst;
-            configRegisVal[4] = (byte)(_chipExtend.RedRegValueConfigFirst >> 8);
+            configRegisVal[4] = (byte)(((_chipExtend.RedRegValueConfigFirst & ~0x0300) | secondConfigValue) >> 8);
             configRegisVal[5] = (byte)_chipExtend.GreenRegValueConfigFirst;
-            configRegisVal[6] = (byte)(_chipExtend.GreenRegValueConfigFirst >> 8);
+            configRegisVal[6] = (byte)(((_chipExtend.GreenRegValueConfigFirst & ~0x0300) | secondConfigValue) >> 8);
             configRegisVal[7] = (byte)_chipExtend.BlueRegValueConfigFirst;
-            configRegisVal[8] = (byte)(_chipExtend.BlueRegValueConfigFirst >> 8);
+            configRegisVal[8] = (byte)(((_chipExtend.BlueRegValueConfigFirst & ~0x0300) | secondConfigValue) >> 8);
             configRegisVal[9] = (byte)_chipExtend.VRedRegValueConfigFirst;
-            configRegisVal[10] = (byte)(_chipExtend.VRedRegValueConfigFirst >> 8);
+            configRegisVal[10] = (byte)(((_chipExtend.VRedRegValueConfigFirst & ~0x0300) | secondConfigValue) >> 8);
 
             return configRegisVal;
         }
