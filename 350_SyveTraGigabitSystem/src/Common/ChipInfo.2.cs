@@ -590,7 +590,7 @@ namespace SyveTra.GigabitSystem.Common
                 this._chipType == ChipType.Chip_SUM2135
                 )
             {
-                currentGain = current * resitanceValue / 18.3f;
+                currentGain = current * resitanceValue / 18.3f / 1000;
             }
             else if (this._chipType == ChipType.Chip_MBI5040)
             {
