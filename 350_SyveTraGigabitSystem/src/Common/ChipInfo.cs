@@ -391,7 +391,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             else if (_chipType == ChipType.Chip_SUM2033 || _chipType == ChipType.Chip_SUM2131 || _chipType == ChipType.Chip_SUM2035 || _chipType == ChipType.Chip_SUM2135)
             {
-                gainValue = current * resitanceValue / 18.3f;
+                gainValue = current * resitanceValue / 1000 / 18.3f;
             }
             else if (_chipType == ChipType.Chip_MBI5040 || _chipType == ChipType.Chip_IT1505 || _chipType == ChipType.Chip_TLC5948A)
             {
