@@ -65,11 +65,11 @@ namespace SyveTra.GigabitSystem.Common
             u16Value = (ushort)(u16Value | 0x0140);
 
             // The 8-bit gains are reduced to 6 bits by dropping the two low bits; for example 0xFF
-            // becomes 0x3F. The names cross colours, but each gain still goes to the word that
-            // FromBytes reads it back from.
+            // becomes 0x3F. The names cross colours; the words go out red, green, blue, VRed, the
+            // order FromBytes reads them back in.
             byte blueCoef = (byte)(RedGain >> 2);
-            byte redCoef = (byte)(GreenGain >> 2);
-            byte greenCoef = (byte)(BlueGain >> 2);
+            byte redCoef = (byte)(BlueGain >> 2);
+            byte greenCoef = (byte)(GreenGain >> 2);
             byte VredCoef = (byte)(VRedGain >> 2);
 
             // The first word takes RedGain's value; every later word keeps the upper 10 bits and
