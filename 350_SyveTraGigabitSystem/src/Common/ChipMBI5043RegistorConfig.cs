@@ -171,7 +171,7 @@ namespace SyveTra.GigabitSystem.Common
             _extendProperty.BlueProperty.ColorShiftCompensation = (byte)(((rawBlueData >> 9) & 0x02) | ((rawBlueData >> 2) & 0x01));
             _extendProperty.VRedProperty.ColorShiftCompensation = (byte)(((rawVRedData >> 9) & 0x02) | ((rawVRedData >> 2) & 0x01));
 
-            // Bit 0 is read as EnableCharge and bit 1 as GCLKRising; bit 1 is also the priority
+            // Bit 0 is read as EnableCharge and bit 3 as GCLKRising; bit 1 is the priority
             // bit read above.
             _extendProperty.RedProperty.EnableCharge = IsEnableCharge(rawRedData);
             _extendProperty.GreenProperty.EnableCharge = IsEnableCharge(rawGreenData);
@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.Common
 
         private bool IsGCLKRising(ushort data)
         {
-            if ((data & 0x02) == 0x02)
+            if ((data & 0x08) == 0x08)
             {
                 return true;
             }
