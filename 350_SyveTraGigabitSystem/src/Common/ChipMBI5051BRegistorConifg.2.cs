@@ -43,9 +43,8 @@ namespace SyveTra.GigabitSystem.Common
             _thresholdGradeCount = 4;
             PartNumPerRef = partNumPerRef;
             _isClearGhost = isClearGhost;
-            // The field is set to the caller's instance, so later changes to extend are seen by
-            // this object.
-            _chipExtend = extend;
+            // The caller's values are copied into this object's own instance, so later changes to
+            // extend are not seen by this object.
             extend.CopyTo(_chipExtend);
         }
 
@@ -857,9 +856,9 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             // Rebuilds the 0 to 7 multi-line rate code. Bits 1 and 2 come from bits 6 and 7 of the
-            // first register's red low byte, and bit 0 comes from the second register's red low
-            // byte.
-            byte tmpHex = (byte)(((firstReg[3] >> 5) & 0x06) | (secondReg[3] >> 3 & 0x01));
+            // first register's red low byte, and bit 0 comes from bit 10 of the second register's
+            // red word.
+            byte tmpHex = (byte)(((firstReg[3] >> 5) & 0x06) | ((secondReg[4] >> 2) & 0x01));
             PartNumPerRef = MutiRateToPartNum(tmpHex);
             return true;
         }
