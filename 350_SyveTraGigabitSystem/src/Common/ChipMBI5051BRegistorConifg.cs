@@ -46,7 +46,6 @@ namespace SyveTra.GigabitSystem.Common
             _thresholdGradeCount = 4;
             PartNumPerRef = partNumPerRef;
             _isClearGhost = isClearGhost;
-            _chipExtend = extend;
             extend.CopyTo(_chipExtend);
         }
 
@@ -175,7 +174,7 @@ namespace SyveTra.GigabitSystem.Common
                 result[7] = byteBlue[0];
                 result[8] = byteBlue[1];
 
-                result[9] = (byte)(byteVRed[0] & 0x01);
+                result[9] = byteVRed[0];
                 result[10] = byteVRed[1];
             }
             else
@@ -205,7 +204,7 @@ namespace SyveTra.GigabitSystem.Common
                 result[8] = (byte)(temp >> 8);
 
                 temp = (ushort)((vRed & 0x3F) | (temp & 0xFFC0));
-                result[9] = (byte)(temp & 0x01);
+                result[9] = (byte)temp;
                 result[10] = (byte)(temp >> 8);
             }
 
@@ -892,7 +891,7 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             // partNum
-            byte mutiRate = (byte)(((firstReg[3] >> 5) & 0x06) | ((secondReg[3] >> 3) & 0x01));
+            byte mutiRate = (byte)(((firstReg[3] >> 5) & 0x06) | ((secondReg[4] >> 2) & 0x01));
             PartNumPerRef = MutiRateToPartNum(mutiRate);
 
             return true;
