@@ -171,8 +171,9 @@ namespace SyveTra.GigabitSystem.Common
                 data[8] = (byte)(temp >> 8);
                 // Bit 0 of byte 9 stays clear here. FromBytes reads that bit as the advanced-mode
                 // marker.
-                data[9] = 0x00;
-                data[10] = 0x00;
+                temp = GetExtendPropertyData(this._extendProperty.VRedProperty, ColorType.VRed);
+                data[9] = (byte)(temp & 0xFE);
+                data[10] = (byte)(temp >> 8);
             }
             else
             {

@@ -119,8 +119,9 @@ namespace SyveTra.GigabitSystem.Common
                 data[7] = (byte)regData;
                 data[8] = (byte)(regData >> 8);
 
-                data[9] = 0;
-                data[10] = 0;
+                regData = GetExtendPropertyData(_extendProperty.VRedProperty, ColorType.VRed);
+                data[9] = (byte)(regData & 0xFE);
+                data[10] = (byte)(regData >> 8);
             }
             else
             {
