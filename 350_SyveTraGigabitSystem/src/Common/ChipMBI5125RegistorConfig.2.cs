@@ -93,7 +93,7 @@ namespace SyveTra.GigabitSystem.Common
 
         /// <summary>
         /// Fails and changes nothing on null input, a wrong length, an unknown chip code or a code
-        /// for another chip type; on success the VRed word is read but not applied.
+        /// for another chip type; on success the VRed word sets only VRedGain.
         /// </summary>
         public override bool FromBytes(byte[] data)
         {
@@ -147,6 +147,7 @@ namespace SyveTra.GigabitSystem.Common
             RedGain = (ushort)(redConfig & 0x3F);
             GreenGain = (ushort)(greenConfig & 0x3F);
             BlueGain = (ushort)(blueConfig & 0x3F);
+            VRedGain = (ushort)(vredConfig & 0x3F);
 
             return true;
         }

@@ -133,6 +133,7 @@ namespace SyveTra.GigabitSystem.Common
             this.RedGain = (ushort)(regConfigValue & 0x3F);
             this.GreenGain = (ushort)(regConfigValue1 & 0x3F);
             this.BlueGain = (ushort)(regConfigValue2 & 0x3F);
+            this.VRedGain = (ushort)(regConfigValue3 & 0x3F);
             return true;
         }
 
