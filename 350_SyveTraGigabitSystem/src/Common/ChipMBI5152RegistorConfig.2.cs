@@ -127,9 +127,9 @@ namespace SyveTra.GigabitSystem.Common
 
                 //视频红芯片
                 dataTemp = (ushort)((VRedGainTemp & 0x3f) | ((dataTemp & 0xFFC0)));
-                // Only bit 0 of the low byte is kept here, so the video-red gain bits never reach
-                // data[9]; the advanced-mode flag written below then occupies that bit alone.
-                data[9] = (byte)(dataTemp & 0x0001);
+                // The whole low byte is kept here, so the video-red gain bits reach data[9]; the
+                // advanced-mode flag written below then occupies bit 0.
+                data[9] = (byte)(dataTemp);
                 data[10] = (byte)(dataTemp >> 8);
             }
             else
