@@ -186,7 +186,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[8] = (byte)(register >> 8);
 
                 register = (ushort)((dataVR & 0x3F) | (register & 0xFFC0));
-                data[9] = (byte)(register & 0x0001);
+                data[9] = (byte)register;
                 data[10] = (byte)(register >> 8);
             }
             else
