@@ -397,12 +397,12 @@ namespace SyveTra.GigabitSystem.Common
             _blueChip5153Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(dataReg3);
             // VRed is decoded from the red word, not from dataReg4.
             _vRedChip5153Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(dataReg);
-            // For red, the stored flag is the inverse of bit 14. This mirrors GetDataFromExtend,
-            // which sets bit 14 for red only when the flag is false.
+            // For red and VRed, the stored flag is the inverse of bit 14. This mirrors
+            // GetDataFromExtend, which sets bit 14 for red and VRed only when the flag is false.
             _redChip5153Extend.GrayHorizontalStripesEliminate = !(GetLowGrayCompensate1En(dataReg));
             _greenChip5153Extend.GrayHorizontalStripesEliminate = GetLowGrayCompensate1En(dataReg2);
             _blueChip5153Extend.GrayHorizontalStripesEliminate = GetLowGrayCompensate1En(dataReg3);
-            _vRedChip5153Extend.GrayHorizontalStripesEliminate = GetLowGrayCompensate1En(dataReg4);
+            _vRedChip5153Extend.GrayHorizontalStripesEliminate = !(GetLowGrayCompensate1En(dataReg4));
             byte dataRedTemp = (byte)(dataReg & 0x3f);
             byte dataGreenTemp = (byte)(dataReg2 & 0x3f);
             byte dataBlueTemp = (byte)(dataReg3 & 0x3f);
