@@ -363,12 +363,12 @@ namespace SyveTra.GigabitSystem.Common
             //以前红灰消除和VRed灰度补偿一正一反，且红灰消除是EnhanceModeOne相反，后来红灰和VRed分开了，统一用红灰消除的方式
             _vRedChip5153Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(dataRed);
 
-            // Red's flag is read inverted from bit 14, the others directly. GetDataFromExtend
+            // Red's and VRed's flags are read inverted from bit 14, the others directly. GetDataFromExtend
             // always sets bit 14 for green and blue, so they read back true.
             _redChip5153Extend.GrayHorizontalStripesEliminate = !GetLowGrayCompensate1En(dataRed);
             _greenChip5153Extend.GrayHorizontalStripesEliminate = GetLowGrayCompensate1En(dataGreen);
             _blueChip5153Extend.GrayHorizontalStripesEliminate = GetLowGrayCompensate1En(dataBlue);
-            _vRedChip5153Extend.GrayHorizontalStripesEliminate = GetLowGrayCompensate1En(dataVRed);
+            _vRedChip5153Extend.GrayHorizontalStripesEliminate = !GetLowGrayCompensate1En(dataVRed);
 
             byte bData = 0;
             bData = (byte)(dataRed & 0x3F);
