@@ -374,7 +374,7 @@ namespace SyveTra.GigabitSystem.Common
             _blueChip5155Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(dataBlue);
 
             //vRed灰度低 灰去白边
-            _vRedChip5155Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(dataRed);
+            _vRedChip5155Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(VRedData);
 
             // 红灰度低 灰消除横屏
             _redChip5155Extend.GrayHorizontalStripesEliminate = GetLowGrayCompensate1En(dataRed);
