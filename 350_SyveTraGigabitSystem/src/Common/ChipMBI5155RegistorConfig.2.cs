@@ -477,9 +477,9 @@ namespace SyveTra.GigabitSystem.Common
 
 
                 int mutiRate = PartNumToMutiRate(PartNumPerRef);
-                // Grouping bit 1 lands in bit 6 of the low byte. Bit 0 goes to the second register
-                // and bit 2 is written only in normal mode.
-                byte tmp2_bit = (byte)((mutiRate & 0x02) << 5);
+                // Grouping bits 1-2 land in bits 6-7 of the low byte. Bit 0 goes to the second
+                // register.
+                byte tmp2_bit = (byte)((mutiRate & 0x06) << 5);
 
                 data[3] = (byte)((byte)RedChip5155Extend.RedRegValueConfigFirst | tmp2_bit);
                 data[4] = (byte)(RedChip5155Extend.RedRegValueConfigFirst >> 8);

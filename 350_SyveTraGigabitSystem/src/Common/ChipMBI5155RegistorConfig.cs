@@ -266,7 +266,7 @@ namespace SyveTra.GigabitSystem.Common
             _redChip5155Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(mblueConfig);
             _greenChip5155Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(mgreenConfig);
             _blueChip5155Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(mredConfig);
-            _vRedChip5155Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(mblueConfig);
+            _vRedChip5155Extend.LowAshEnhanceUniformity = GetLowAshEnhanceUniformity(mvredConfig);
 
             _redChip5155Extend.GrayHorizontalStripesEliminate = (GetLowGrayCompensate1En(mblueConfig));
             _greenChip5155Extend.GrayHorizontalStripesEliminate = (GetLowGrayCompensate1En(mgreenConfig));
@@ -334,8 +334,8 @@ namespace SyveTra.GigabitSystem.Common
             {
                 data[1] = 0xFF;
                 data[2] = 0xFF;
-                // Bit 1 of the multi rate lands on bit 6 of each low byte.
-                byte tempRed = (byte)((PartNumToMutiRate(PartNumPerRef) & 2) << 5);
+                // Bits 1-2 of the multi rate land on bits 6-7 of each low byte.
+                byte tempRed = (byte)((PartNumToMutiRate(PartNumPerRef) & 6) << 5);
                 data[3] = (byte)((byte)RedChip5155Extend.RedRegValueConfigFirst | tempRed);
                 data[4] = (byte)(RedChip5155Extend.RedRegValueConfigFirst >> 8);
                 data[5] = (byte)((byte)GreenChip5155Extend.GreenRegValueConfigFirst | tempRed);
