@@ -177,9 +177,9 @@ namespace SyveTra.GigabitSystem.Common
         /// <returns></returns>
         public override object Clone()
         {
-            // The Chip5266RGBVExtendPropey subclass inherits this Clone unchanged, so cloning one
-            // gives a Chip5166RGBVExtendPropey.
-            Chip5166RGBVExtendPropey tarProperty = new Chip5166RGBVExtendPropey();
+            // The Chip5266RGBVExtendPropey subclass inherits this Clone, so cloning one gives a
+            // Chip5266RGBVExtendPropey.
+            Chip5166RGBVExtendPropey tarProperty = (this is Chip5266RGBVExtendPropey) ? new Chip5266RGBVExtendPropey() : new Chip5166RGBVExtendPropey();
             if (CopyTo(tarProperty))
             {
                 return tarProperty;
