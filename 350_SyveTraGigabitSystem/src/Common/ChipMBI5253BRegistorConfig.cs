@@ -1091,7 +1091,7 @@ namespace SyveTra.GigabitSystem.Common
         public override bool FromBytesFourReg(byte[] data)
         {
             // The length check uses DATA_LEN_FOUR_REG, which is 9 or 11 depending on the
-            // constructor used. UpdateInfoByScanBoardData always passes 9 bytes.
+            // constructor used. UpdateInfoByScanBoardData passes a block of that length.
             if (data == null || data.Length != DATA_LEN_FOUR_REG)
                 return false;
 
@@ -2029,11 +2029,9 @@ namespace SyveTra.GigabitSystem.Common
 
             // The 3-byte header of each block is dropped and only the colour words are copied. The
             // first register goes to offset 141, the second to 234 and the third to 113, 8 bytes
-            // each. data must hold at least 358 bytes.
+            // each. data must hold at least 356 bytes.
             Array.Copy(RegereceData, 3, data, 141, RegereceData.Length - 3);
             Array.Copy(Regsecond, 3, data, 234, Regsecond.Length - 3);
-            // With 11-byte register lengths, blocks four to six copy 8 bytes each. They then run
-            // over each other at 344 and 350, and the last one writes up to index 357.
             Array.Copy(RegThird, 3, data, 113, RegThird.Length - 3);
             //其他寄存器
             byte[] RegFour = this.ToBytesFourReg();
@@ -2052,12 +2050,12 @@ namespace SyveTra.GigabitSystem.Common
             this.GetMaskSixReg(out Regsixmask);
             Regsix = MakeToBytesAndMask(Regsix, Regsixmask);
 
-            // With 9-byte register lengths, registers four to six copy 6 bytes each to 338, 344
-            // and 350. Those ranges sit back to back without overlap, and the last one ends at
-            // index 355.
-            Array.Copy(RegFour, 3, data, 338, RegFour.Length - 3);
-            Array.Copy(Regfive, 3, data, 344, Regfive.Length - 3);
-            Array.Copy(Regsix, 3, data, 350, Regsix.Length - 3);
+            // Registers four to six copy their three words, 6 bytes each, to 338, 344 and 350
+            // whatever the register length. Those ranges sit back to back without overlap, and
+            // the last one ends at index 355.
+            Array.Copy(RegFour, 3, data, 338, 6);
+            Array.Copy(Regfive, 3, data, 344, 6);
+            Array.Copy(Regsix, 3, data, 350, 6);
         }
 
         /// <summary>
@@ -2068,34 +2066,40 @@ namespace SyveTra.GigabitSystem.Common
         {
             //第一寄存器
             byte[] RegereceData = new byte[11];
-            // Only the 8 word bytes are copied into a fresh 11-byte buffer. Bytes 0 to 2 stay
-            // zero, and the parse checks byte 0 against this config's chip type.
+            RegereceData[0] = (byte)_configChipType;
+            // Only the 8 word bytes are copied into a fresh 11-byte buffer. Byte 0 carries this
+            // config's chip type, which the parse checks; bytes 1 to 2 stay zero.
             Array.Copy(data, 141, RegereceData, 3, 8);
             // The return value is ignored, so a rejected block leaves the earlier state in place
             // and the call still completes.
             this.FromBytes(RegereceData);
 
             byte[] Regsecond = new byte[11];
+            Regsecond[0] = (byte)_configChipType;
             Array.Copy(data, 234, Regsecond, 3, 8);
             this.FromBytesSecondReg(Regsecond);
 
             byte[] RegThird = new byte[11];
+            RegThird[0] = (byte)_configChipType;
             Array.Copy(data, 113, RegThird, 3, 8);
             this.FromBytesThirdReg(RegThird);
             //其他寄存器
            
 
-            byte[] RegFour = new byte[9];
-            // Registers four to six are rebuilt as 9-byte blocks. They parse only when the
-            // DATA_LEN values are 9, as set by the default constructor.
+            byte[] RegFour = new byte[DATA_LEN_FOUR_REG];
+            RegFour[0] = (byte)_configChipType;
+            // Registers four to six are rebuilt as blocks of their DATA_LEN, so they parse with
+            // either constructor.
             Array.Copy(data, 338, RegFour, 3, 6);
             this.FromBytesFourReg(RegFour);
 
-            byte[] Regfive = new byte[9];
+            byte[] Regfive = new byte[DATA_LEN_FIVE_REG];
+            Regfive[0] = (byte)_configChipType;
             Array.Copy(data, 344, Regfive, 3, 6);
             this.FromBytesFiveReg(Regfive);
 
-            byte[] Regsix = new byte[9];
+            byte[] Regsix = new byte[DATA_LEN_SIX_REG];
+            Regsix[0] = (byte)_configChipType;
             Array.Copy(data, 350, Regsix, 3, 6);
             this.FromBytesSixReg(Regsix);
         }
