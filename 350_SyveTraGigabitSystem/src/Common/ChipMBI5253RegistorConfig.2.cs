@@ -81,14 +81,14 @@ namespace SyveTra.GigabitSystem.Common
         private byte PartNumToMutiRate(int partNumPerRef)
         {
             // Maps lines per refresh to the rate code the registers carry. 0 or less gives 0, 1
-            // gives 0, 2 gives 1, 3 gives 2, and 4 or more also gives 0. Only codes 0-2 are
-            // produced, so bit 1 of the result (used by the third group) is set only for 3.
+            // gives 0, 2 gives 1, 3 gives 2, 4 gives 3, and more than 4 gives 0. Bit 1 of the
+            // result (used by the third group) is set for 3 and 4.
             byte mutiRate = 0;
             if (partNumPerRef < 1)
             {
                 mutiRate = 0;
             }
-            else if (partNumPerRef < 4)
+            else if (partNumPerRef <= 4)
             {
                 mutiRate = (byte)(partNumPerRef - 1);
             }
@@ -142,7 +142,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[8] = (byte)(mask >> 8);
 
                 mask = (ushort)((vredRdata & levelByOneMask) | (mask & 0xFFC0));
-                data[9] = (byte)(mask & 0x01);
+                data[9] = (byte)mask;
                 data[10] = (byte)(byte)(mask >> 8);
             }
             else
@@ -240,14 +240,17 @@ namespace SyveTra.GigabitSystem.Common
             {
                 _isClearGhost = false;
             }
-            // First-group bit 7 is ORed into bit 0 of the existing MutiRate. Because this is an
-            // OR, a bit 0 left set by an earlier parse stays set even when the incoming bit is
-            // clear.
-            MutiRate = (byte)((this.MutiRate & 0x03) | (value1 >> 7) & 0x01);
+            // First-group bit 7 replaces bit 0 of the existing MutiRate, and bit 1 is kept.
+            MutiRate = (byte)((this.MutiRate & 0x02) | (value1 >> 7) & 0x01);
 
+            // The raw words are also stored, so later writes keep every bit not owned by a
+            // property.
+            _chipExtend.RedRegValueConfigFirst = value1;
+            _chipExtend.GreenRegValueConfigFirst = value2;
+            _chipExtend.BlueRegValueConfigFirst = value3;
+            _chipExtend.VRedRegValueConfigFirst = value4;
 
-            // Gains are read from the low six bits even when the group was written in advanced
-            // mode. In that case these bits hold stored register content, not gains.
+            // Gains are read from the low six bits in both modes.
             byte redGainTmp = (byte)(value1 & 0x3f);
             byte greenGainTmp = (byte)(value2 & 0x3f);
             byte blueGainTmp = (byte)(value3 & 0x3f);
@@ -570,8 +573,7 @@ namespace SyveTra.GigabitSystem.Common
                 ushort mask = 0;
                 mask = GetThridDataFormExtend(_chipExtend, ColorType.Red);
                 // 0xFFE7 clears bits 3 and 4 of the stored word. Bit 4 then comes from bit 1 of
-                // the rate code, and bit 3 stays clear because the low-improvement step adds
-                // nothing.
+                // the rate code, and bit 3 comes from the low-improvement setting.
                 mask = (ushort)(mask | (_chipExtend.RedRegValueConfigThird & 0xFFE7));
                 data[3] = (byte)mask;
                 data[4] = (byte)(mask >> 8);
@@ -705,8 +707,8 @@ namespace SyveTra.GigabitSystem.Common
             value4 = (ushort)((data[10] << 8) + data[9]);
 
             // Third-group bit 4 goes into bit 1 of MutiRate. Example: value1 0x0010 shifted right
-            // 3 is 0x0002. As in FromBytes, this is ORed onto the previous rate.
-            MutiRate = (byte)((this.MutiRate & 0x03) | ((value1 >> 3) & 0x02));
+            // 3 is 0x0002. Bit 0 of the previous rate is kept.
+            MutiRate = (byte)((this.MutiRate & 0x01) | ((value1 >> 3) & 0x02));
             // RED_LOW_IMPR
             _chipExtend.EnableLowImprovement = (((byte)(value1 & 0x0008)) == 0x0008) ? true : false;
             // 存储
@@ -1201,7 +1203,7 @@ namespace SyveTra.GigabitSystem.Common
             ushort mask = 0;
             if (extend.EnableLowImprovement)
             {
-                mask = (ushort)(mask | 0x0000);
+                mask = (ushort)(mask | 0x0008);
             }
             int partNum = PartNumToMutiRate(PartNumPerRef);
             mask = (ushort)(mask | ((partNum & 0x02) << 3));
@@ -1358,9 +1360,11 @@ namespace SyveTra.GigabitSystem.Common
         public void UpdateInfoByScanBoardData(byte[] data)
         {
             #region 第一组
-            // Only bytes 3 onward are filled from the board block, and bytes 0-2 stay zero. The
-            // result of each parse call is ignored. Offsets match UpdateScanBoardSendData.
+            // Byte 0 carries this object's chip type, bytes 1-2 stay zero, and bytes 3 onward
+            // are filled from the board block. The result of each parse call is ignored. Offsets
+            // match UpdateScanBoardSendData.
             byte[] regesterByte = new byte[11];
+            regesterByte[0] = (byte)_configChipType;
             for (int i = 0; i < 8; i++)
             {
                 regesterByte[3 + i] = data[141 + i];
@@ -1372,6 +1376,7 @@ namespace SyveTra.GigabitSystem.Common
 
             #region 第二组
             byte[] secondByte = new byte[11];
+            secondByte[0] = (byte)_configChipType;
             for (int i = 0; i < 8; i++)
             {
                 secondByte[3 + i] = data[234 + i];
@@ -1381,6 +1386,7 @@ namespace SyveTra.GigabitSystem.Common
 
             #region 第三组
             byte[] thirdByte = new byte[11];
+            thirdByte[0] = (byte)_configChipType;
             for (int i = 0; i < 8; i++)
             {
                 thirdByte[3 + i] = data[113 + i];
@@ -1390,6 +1396,7 @@ namespace SyveTra.GigabitSystem.Common
 
             #region 第四，五，六组
             byte[] fourByte = new byte[9];
+            fourByte[0] = (byte)_configChipType;
             fourByte[3] = data[338];
             fourByte[4] = data[339];
             fourByte[5] = data[340];
@@ -1399,6 +1406,7 @@ namespace SyveTra.GigabitSystem.Common
             FromBytesFourReg(fourByte);
 
             byte[] fiveByte = new byte[9];
+            fiveByte[0] = (byte)_configChipType;
             fiveByte[3] = data[344];
             fiveByte[4] = data[345];
             fiveByte[5] = data[346];
@@ -1408,6 +1416,7 @@ namespace SyveTra.GigabitSystem.Common
             FromBytesFiveReg(fiveByte);
 
             byte[] sixByte = new byte[9];
+            sixByte[0] = (byte)_configChipType;
             sixByte[3] = data[350];
             sixByte[4] = data[351];
             sixByte[5] = data[352];

@@ -89,8 +89,8 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// Maps a part count per refresh to the 2-bit rate: 1 gives 0, 2 gives 1 and 3 gives 2.
-        /// Counts below 1 and from 4 up both give 0, so they read back as 1.
+        /// Maps a part count per refresh to the 2-bit rate: 1 gives 0, 2 gives 1, 3 gives 2 and 4
+        /// gives 3. Counts below 1 and above 4 both give 0, so they read back as 1.
         /// </summary>
         private byte PartNumToMutiRate(int partNumPerRef)
         {
@@ -100,7 +100,7 @@ namespace SyveTra.GigabitSystem.Common
                 mutiRate = 0;
             }
 
-            if (partNumPerRef >= 1 && partNumPerRef < 4)
+            if (partNumPerRef >= 1 && partNumPerRef <= 4)
             {
                 mutiRate = (byte)(partNumPerRef - 1);
             }
@@ -109,7 +109,6 @@ namespace SyveTra.GigabitSystem.Common
 
         /// <summary>
         /// Inverse of PartNumToMutiRate for rates 0 to 3 (rate + 1); any rate from 4 up gives 1.
-        /// Rate 3 gives 4, which PartNumToMutiRate maps back to 0.
         /// </summary>
         private int MutiRateToPartNum(byte mutiRate)
         {
