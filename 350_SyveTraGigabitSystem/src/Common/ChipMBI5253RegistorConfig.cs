@@ -164,7 +164,7 @@ namespace SyveTra.GigabitSystem.Common
                 result[8] = (byte)(data >> 8);
 
                 data = (ushort)((vredGain & 0x3f) | (data & 0xffc0));
-                result[9] = (byte)((data & 0x01));
+                result[9] = (byte)data;
                 result[10] = (byte)(data >> 8);
             }
             else
@@ -274,9 +274,9 @@ namespace SyveTra.GigabitSystem.Common
                 this._isClearGhost = false;
             }
             // Sets bit 0 of the rate from bit 7 of the red word. Because & binds tighter than |,
-            // the low two bits of ef are kept and ORed with it. FromBytesThirdReg supplies bit 1
-            // the same way.
-            this.MutiRate = (byte)(this.ef & 0x03 | ((redData & 0x80) >> 7));
+            // bit 1 of ef is kept and bit 0 replaced. FromBytesThirdReg supplies bit 1 the same
+            // way.
+            this.MutiRate = (byte)(this.ef & 0x02 | ((redData & 0x80) >> 7));
 
             byte redGain = (byte)(redData & 0x3f);
             byte greenGain = (byte)(greenData & 0x3f);
@@ -610,7 +610,7 @@ namespace SyveTra.GigabitSystem.Common
                 ushort data = 0;
                 data = GetThridDataFormExtend(this._chipExtend, ColorType.Red);
                 // Normal mode passes the stored bits through except bits 3 and 4, which 0xFFE7
-                // clears. Bit 4 is then rebuilt from the rate.
+                // clears. Bit 4 is then rebuilt from the rate and bit 3 from low improvement.
                 data = (ushort)(data | (_chipExtend.RedRegValueConfigThird & 0xFFE7));
                 result[3] = (byte)(data & 0xFF);
                 result[4] = (byte)((data >> 8) & 0xFF);
@@ -754,7 +754,7 @@ namespace SyveTra.GigabitSystem.Common
             vredData = (ushort)((data[10] << 8) + data[9]);
 
             // Bit 4 of the red word becomes bit 1 of the rate (0x10 >> 3 = 0x02).
-            this.MutiRate = (byte)(this.ef & 0x03 | ((redData & 0x0010) >> 3));
+            this.MutiRate = (byte)(this.ef & 0x01 | ((redData & 0x0010) >> 3));
             this._chipExtend.EnableLowImprovement = (byte)(redData & 0x0008) == 0x0008 ? true : false;
 
             this._chipExtend.RedRegValueConfigThird = redData;
@@ -1285,7 +1285,7 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// In normal mode the third-register word holds only rate bit 1, at bit 4.
+        /// In normal mode the third-register word holds rate bit 1 at bit 4 and low improvement at bit 3.
         /// </summary>
         private ushort GetThridDataFormExtend(Chip5253RGBExtendPropety extend, ColorType colorType)
         {
@@ -1293,6 +1293,10 @@ namespace SyveTra.GigabitSystem.Common
 
             int tempMuti = PartNumToMutiRate(PartNumPerRef);
             data = (ushort)(data | (ushort)((tempMuti & 0x02) << 3));
+            if (extend.EnableLowImprovement)
+            {
+                data = (ushort)(data | 0x0008);
+            }
             return data;
         }
 
@@ -1394,26 +1398,32 @@ namespace SyveTra.GigabitSystem.Common
             // register that fails its checks leaves its fields as they were. PartNumPerRef is not
             // recalculated here; FormMultiParseData does that.
             byte[] registerDatas = new byte[11];
+            registerDatas[0] = (byte)this._configChipType;
             Array.Copy(data, 141, registerDatas, 3, 8);
             this.FromBytes(registerDatas);//如果不为正确的芯片类型，请留意
 
             registerDatas = new byte[11];
+            registerDatas[0] = (byte)this._configChipType;
             Array.Copy(data, 234, registerDatas, 3, 8);
             this.FromBytesSecondReg(registerDatas);//如果不为正确的芯片类型，请留意
 
             registerDatas = new byte[11];
+            registerDatas[0] = (byte)this._configChipType;
             Array.Copy(data, 113, registerDatas, 3, 8);
             this.FromBytesThirdReg(registerDatas);
 
             registerDatas = new byte[9];
+            registerDatas[0] = (byte)this._configChipType;
             Array.Copy(data, 338, registerDatas, 3, 6);
             this.FromBytesFourReg(registerDatas);
 
             registerDatas = new byte[9];
+            registerDatas[0] = (byte)this._configChipType;
             Array.Copy(data, 344, registerDatas, 3, 6);
             this.FromBytesFiveReg(registerDatas);
 
             registerDatas = new byte[9];
+            registerDatas[0] = (byte)this._configChipType;
             Array.Copy(data, 350, registerDatas, 3, 6);
             this.FromBytesSixReg(registerDatas);
         }
