@@ -245,12 +245,12 @@ namespace SyveTra.GigabitSystem.Common
             _chipExtend.RedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(redValue);
             _chipExtend.GreenProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(greenValue);
             _chipExtend.BlueProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(blueValue);
-            // VRed takes both flags from the red word, not from its own word.
-            _chipExtend.VRedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(redValue);//没有设置 
+            // VRed takes both flags from its own word.
+            _chipExtend.VRedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(vredValue);//没有设置 
             _chipExtend.RedProperty.LowAshImprovementThrid = GetLowAshThridExtend(redValue);
             _chipExtend.GreenProperty.LowAshImprovementThrid = GetLowAshThridExtend(greenValue);
             _chipExtend.BlueProperty.LowAshImprovementThrid = GetLowAshThridExtend(blueValue);
-            _chipExtend.VRedProperty.LowAshImprovementThrid = GetLowAshThridExtend(redValue);//没有设置 
+            _chipExtend.VRedProperty.LowAshImprovementThrid = GetLowAshThridExtend(vredValue);//没有设置 
             // Bit 0 of the VRed word selects advanced mode, which is the inverse of what ToBytes
             // and GetMask write.
             if ((byte)(vredValue & 1) == 1)
