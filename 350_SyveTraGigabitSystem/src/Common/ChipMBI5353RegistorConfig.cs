@@ -270,11 +270,11 @@ namespace SyveTra.GigabitSystem.Common
             _chipExtend.RedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(valueRed);
             _chipExtend.GreenProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(valueGreen);
             _chipExtend.BlueProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(valueBlue);
-            _chipExtend.VRedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(valueRed);
+            _chipExtend.VRedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(valueVred);
             _chipExtend.RedProperty.LowAshImprovementThrid = GetLowAshThridExtend(valueRed);
             _chipExtend.GreenProperty.LowAshImprovementThrid = GetLowAshThridExtend(valueGreen);
             _chipExtend.BlueProperty.LowAshImprovementThrid = GetLowAshThridExtend(valueBlue);
-            _chipExtend.VRedProperty.LowAshImprovementThrid = GetLowAshThridExtend(valueRed);
+            _chipExtend.VRedProperty.LowAshImprovementThrid = GetLowAshThridExtend(valueVred);
             // Bit 0 of the VRed word is the mode flag written by ToBytes and GetMask.
             if ((byte)(valueVred & 0x01) == 0x01)
             {
