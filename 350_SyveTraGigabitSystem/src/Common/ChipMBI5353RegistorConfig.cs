@@ -97,14 +97,14 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// Maps a rate r of 0..7 to r + 1, so 0 gives 1 and 3 gives 4. Larger rates give 1.
+        /// Maps a rate r of 0..7 to 2 to the power r, so 0 gives 1 and 3 gives 8. Larger rates give 1.
         /// </summary>
         private int MutiRateToPartNum(byte mutiRate)
         {
             int partNumPerRef = 0x01;
             if (mutiRate <= 0x07)
             {
-                partNumPerRef = mutiRate + 1;
+                partNumPerRef = 1 << mutiRate;
             }
 
             return partNumPerRef;
@@ -771,7 +771,7 @@ namespace SyveTra.GigabitSystem.Common
             _chipExtend.EnableLowAshUniformity = ((byte)(valueRed & 0x07) == 0x06) ? true : false;
 
             // Goes through the MutiRate setter, so PartNumPerRef is recomputed as well. Bits 01
-            // give 2 and bits 11 give 4.
+            // give 2 and bits 11 give 8.
             MutiRate = (byte)((valueRed >> 10) & 0x03);
 
             var rowN = 0;

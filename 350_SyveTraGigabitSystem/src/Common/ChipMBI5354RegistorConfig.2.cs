@@ -70,9 +70,8 @@ namespace SyveTra.GigabitSystem.Common
 
         protected byte _mutiRate = 0;
         /// <summary>
-        /// Setting this recomputes _partNumPerRef through MutiRateToPartNum. That mapping is not
-        /// the inverse of PartNumToMutiRate: rate 3 reads back as 4 parts, not 8, so a round trip
-        /// through FromBytesSpecialReg can change PartNumPerRef.
+        /// Setting this recomputes _partNumPerRef through MutiRateToPartNum, the inverse of
+        /// PartNumToMutiRate for 1, 2, 4 and 8 parts: rate 3 reads back as 8 parts.
         /// </summary>
         protected byte MutiRate
         {
@@ -158,14 +157,14 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// Any rate from 0 to 7 maps to rate + 1 parts. Larger values leave the default of 1.
+        /// Any rate from 0 to 7 maps to 2 to the power of rate parts. Larger values leave the default of 1.
         /// </summary>
         private int MutiRateToPartNum(byte mutiRate)
         {
             int partNumPerRef = 0x01;
             if (mutiRate <= 0x07)
             {
-                partNumPerRef = mutiRate + 1;
+                partNumPerRef = 1 << mutiRate;
             }
             return partNumPerRef;
         }
@@ -276,13 +275,13 @@ namespace SyveTra.GigabitSystem.Common
             _chipExtend.RedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(redRegValueConfigFirst);
             _chipExtend.GreenProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(greenRegValueConfigFirst);
             _chipExtend.BlueProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(blueRegValueConfigFirst);
-            // The VRed flags are decoded from the red word, not the VRed word.
-            _chipExtend.VRedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(redRegValueConfigFirst);
+            // The VRed flags are decoded from the VRed word.
+            _chipExtend.VRedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(vRedRegValueConfigFirst);
 
             _chipExtend.RedProperty.LowAshImprovementThrid = GetLowAshThridExtend(redRegValueConfigFirst);
             _chipExtend.GreenProperty.LowAshImprovementThrid = GetLowAshThridExtend(greenRegValueConfigFirst);
             _chipExtend.BlueProperty.LowAshImprovementThrid = GetLowAshThridExtend(blueRegValueConfigFirst);
-            _chipExtend.VRedProperty.LowAshImprovementThrid = GetLowAshThridExtend(redRegValueConfigFirst);
+            _chipExtend.VRedProperty.LowAshImprovementThrid = GetLowAshThridExtend(vRedRegValueConfigFirst);
 
             // Bit 0 of the VRed word is the advanced-mode flag; GetDataFromExtend sets it again
             // when the word is rebuilt.
@@ -850,7 +849,7 @@ namespace SyveTra.GigabitSystem.Common
             // writing it sets 0x06.
             _chipExtend.EnableLowAshUniformity = (redRegValueConfigSpecial & 0x07) == 0x06 ? true : false;
 
-            // Setting MutiRate through the property also recomputes PartNumPerRef as rate + 1.
+            // Setting MutiRate through the property also recomputes PartNumPerRef as 2 to the power of rate.
             MutiRate = (byte)((redRegValueConfigSpecial >> 10) & 0x03);
             int tmpMin = 0;
             tmpMin = (redRegValueConfigSpecial >> 5) & 0b00011111;
