@@ -116,15 +116,15 @@ namespace SyveTra.GigabitSystem.Common
             return mutiRate;
         }
         /// <summary>
-        /// A rate r from 0 to 7 gives r + 1 parts, and any larger rate gives 1. Example: rate 3
-        /// gives 4.
+        /// A rate r from 0 to 7 gives 2 to the power r parts, and any larger rate gives 1. Example:
+        /// rate 3 gives 8.
         /// </summary>
         private int MutiRateToPartNum(byte mutiRate)
         {
             int partNumPerRef = 1;
             if (mutiRate <= 7)
             {
-                partNumPerRef = mutiRate+1;
+                partNumPerRef = 1 << mutiRate;
             }
             return partNumPerRef;
         }
@@ -206,11 +206,11 @@ namespace SyveTra.GigabitSystem.Common
             _chipExtend.RedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(red);
             _chipExtend.GreenProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(green);
             _chipExtend.BlueProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(blue);
-            _chipExtend.VRedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(red);
+            _chipExtend.VRedProperty.LowAshdimLineConpensentionY = GetLowAshdimLineYExtend(vred);
             _chipExtend.RedProperty.LowAshImprovementThrid = GetLowAshThridExtend(red);
             _chipExtend.GreenProperty.LowAshImprovementThrid = GetLowAshThridExtend(green);
             _chipExtend.BlueProperty.LowAshImprovementThrid = GetLowAshThridExtend(blue);
-            _chipExtend.VRedProperty.LowAshImprovementThrid = GetLowAshThridExtend(red);
+            _chipExtend.VRedProperty.LowAshImprovementThrid = GetLowAshThridExtend(vred);
             // Bit 0 of the VRed word is the advanced-mode flag. The value set here decides which
             // branch every later ToBytes* and GetMask* call takes: packing from the per-colour
             // properties, or sending the stored words unchanged.
