@@ -155,7 +155,7 @@ namespace SyveTra.GigabitSystem.Common
             int Dsrepair_5359 = v2 & 0x03FF;
             _extendProperty.IsSavePower = GetBoolResult(v2, 15);
             // This overload tests bits 13 and 14 together. It is true when either bit is set,
-            // whereas GetMask writes only bit 13.
+            // whereas GetMask writes bit 13 unless a non-zero bit 13-14 pair was read, which it keeps.
             _extendProperty.IsAmplifyCurrent = GetBoolResult(v2);
             _extendProperty.GlobalGain = (v2 >> 10) & 0x07;
             _scanBdPrpperty.BlankUnitNumPerScan = Dsrepair_5359;
@@ -265,9 +265,11 @@ namespace SyveTra.GigabitSystem.Common
                 // from the properties.
                 _extendProperty.Global1_Register1 = (ushort)((_extendProperty.Global1_Register1 & 0xC008) | v1);
                 //v2
+                // Bits 13-14 both mean amplified current; an existing non-zero pair is kept as read.
+                int ampBits = _extendProperty.Global1_Register2 & 0x6000;
                 v1 = (ushort)(_scanBdPrpperty.BlankUnitNumPerScan
                     | (_extendProperty.GlobalGain << 10)
-                    | (GetByteResult(_extendProperty.IsAmplifyCurrent) << 13)
+                    | ((_extendProperty.IsAmplifyCurrent && ampBits != 0) ? ampBits : (GetByteResult(_extendProperty.IsAmplifyCurrent) << 13))
                     | (GetByteResult(_extendProperty.IsSavePower) << 15));
                 _extendProperty.Global1_Register2 = v1;
 
