@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.Common
             int partNumPerRef = 1;
             if (mutiRate <= 7)
             {
-                partNumPerRef = mutiRate + 1;
+                partNumPerRef = 1 << mutiRate;
             }
            
             return partNumPerRef;
@@ -407,11 +407,11 @@ namespace SyveTra.GigabitSystem.Common
             _chipExtend.GreenProperty.FirstScanCompensation = (byte)((temp2 >> 8) & 0x0F);
             _chipExtend.BlueProperty.FirstScanCompensation = (byte)((temp3 >> 8) & 0x0F);
             _chipExtend.RedProperty.CompensationMode = (byte)((temp1 >> 6) & 0x03);
-            _chipExtend.GreenProperty.CompensationMode = (byte)((temp1 >> 6) & 0x03);
-            _chipExtend.BlueProperty.CompensationMode = (byte)((temp1 >> 6) & 0x03);
+            _chipExtend.GreenProperty.CompensationMode = (byte)((temp2 >> 6) & 0x03);
+            _chipExtend.BlueProperty.CompensationMode = (byte)((temp3 >> 6) & 0x03);
             _chipExtend.RedProperty.CurrentSet3 = (byte)(temp1 & 0x07);
-            _chipExtend.GreenProperty.CurrentSet3 = (byte)(temp1 & 0x07);
-            _chipExtend.BlueProperty.CurrentSet3 = (byte)(temp1 & 0x07);
+            _chipExtend.GreenProperty.CurrentSet3 = (byte)(temp2 & 0x07);
+            _chipExtend.BlueProperty.CurrentSet3 = (byte)(temp3 & 0x07);
             _chipExtend.GrayscaleSelect = (byte)((temp1 >> 4) & 0x03);
             _chipExtend.DummyGclkEn = (((temp1 >> 3) & 0x01) > 0 ? true : false);
             return true;
