@@ -152,7 +152,7 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// Rate r (r at most 7) gives r + 1 chips, and larger rates give 1. Rate 3 gives 4.
+        /// Rate r (r at most 7) gives 2 to the power r chips, and larger rates give 1. Rate 3 gives 8.
         /// </summary>
         private int MutiRateToPartNum(byte mutiRate)
         {
@@ -160,7 +160,7 @@ namespace SyveTra.GigabitSystem.Common
 
             if (mutiRate <= 7)
             {
-                partNumPerRef = mutiRate + 1;
+                partNumPerRef = 1 << mutiRate;
             }
 
             return partNumPerRef;
@@ -280,7 +280,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             _scanType = (ScanType)Enum.Parse(typeof(ScanType), (tempValue + 1).ToString());
 
-            // Through the setter, this also resets _partNumPerRef to rate + 1.
+            // Through the setter, this also resets _partNumPerRef to 2 to the power of the rate.
             MutiRate = (byte)((redRegValue >> 8) & 0x03);
 
             RedGain = (byte)(redCurrent << 2);
@@ -479,12 +479,12 @@ namespace SyveTra.GigabitSystem.Common
             _chipExtend.BlueProperty.FirstScanCompensation = (byte)((blueRegValue >> 8) & 0x0F);
 
             _chipExtend.RedProperty.CompensationMode = (byte)((redRegValue >> 6) & 0x03);
-            _chipExtend.GreenProperty.CompensationMode = (byte)((redRegValue >> 6) & 0x03);
-            _chipExtend.BlueProperty.CompensationMode = (byte)((redRegValue >> 6) & 0x03);
+            _chipExtend.GreenProperty.CompensationMode = (byte)((greenRegValue >> 6) & 0x03);
+            _chipExtend.BlueProperty.CompensationMode = (byte)((blueRegValue >> 6) & 0x03);
 
             _chipExtend.RedProperty.CurrentSet3 = (byte)(redRegValue & 0x07);
-            _chipExtend.GreenProperty.CurrentSet3 = (byte)(redRegValue & 0x07);
-            _chipExtend.BlueProperty.CurrentSet3 = (byte)(redRegValue & 0x07);
+            _chipExtend.GreenProperty.CurrentSet3 = (byte)(greenRegValue & 0x07);
+            _chipExtend.BlueProperty.CurrentSet3 = (byte)(blueRegValue & 0x07);
 
             // These shared bits are the same in every colour word, so only the red word is read.
             _chipExtend.GrayscaleSelect = (byte)((redRegValue >> 4) & 0x03);
