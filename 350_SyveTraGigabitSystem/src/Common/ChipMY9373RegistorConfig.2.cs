@@ -150,7 +150,7 @@ namespace SyveTra.GigabitSystem.Common
             //行复用率
             this.MutiRate = (byte)((red >> 8) & 3);
             //开启垂直补偿
-            this._chip9373Extend.CrossEn = (byte)(red & 1) == 1 ? true : false;
+            this._chip9373Extend.CrossEn = (byte)(red & 1) == 0 ? true : false;
             //垂直某色补偿值第一次开关
             this._chip9373Extend.RCurrentCompensationFirst = (byte)((red >> 7) & 1);
             //垂直某色补偿值第二次开关
@@ -441,8 +441,7 @@ namespace SyveTra.GigabitSystem.Common
             int partNumPerRef = this.PartNumToMutiRate(this.PartNumPerRef);
             data = (ushort)(data | ((partNumPerRef & 0x03) << 8));
 
-            // Bit 0 is set when CrossEn is false. FromBytes, however, reads bit 0 set as CrossEn =
-            // true.
+            // Bit 0 is set when CrossEn is false, matching how FromBytes reads it.
             if (!extend.CrossEn)
             {
                 data = (ushort)(data | 0x0001);
