@@ -110,7 +110,7 @@ namespace SyveTra.GigabitSystem.Common
 
             MutiRate = (byte)((tempR >> 8) & 0x03);
 
-            _chip9373Extend.CrossEn = (1 == ((byte)tempR & 0x01)) ? true : false;
+            _chip9373Extend.CrossEn = (0 == ((byte)tempR & 0x01)) ? true : false;
             _chip9373Extend.RCurrentCompensationFirst = (byte)(((byte)(tempR >> 7)) & 0x01);
             _chip9373Extend.RCurrentCompensationSec = (byte)(((byte)(tempR >> 6)) & 0x01);
             _chip9373Extend.GCurrentCompensationFirst = (byte)(((byte)(tempG >> 7)) & 0x01);
