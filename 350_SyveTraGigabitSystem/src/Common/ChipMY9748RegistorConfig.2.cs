@@ -179,14 +179,14 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// 将一组内并联驱动芯片的数量转换成MY9748寄存器信息
         /// </summary>
-        /// <param name="mutiRate">0~7分别对应并联1~8个芯片</param>
+        /// <param name="mutiRate">0~3分别对应并联1、2、4、8个芯片</param>
         /// <returns>组内芯片的并联个数</returns>
         private int MutiRateToPartNum(byte mutiRate)
         {
             int Num = 1;
-            if (mutiRate <= 7)
+            if (mutiRate <= 3)
             {
-                Num = mutiRate + 1;
+                Num = 1 << mutiRate;
             }
             return Num;
         }
