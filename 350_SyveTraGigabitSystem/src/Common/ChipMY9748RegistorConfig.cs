@@ -93,7 +93,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return _mutiRate;
             }
-            // Example: a rate of 2 gives 3 parts.
+            // Example: a rate of 2 gives 4 parts.
             set
             {
                 _mutiRate = value;
@@ -183,11 +183,11 @@ namespace SyveTra.GigabitSystem.Common
         /// <returns></returns>
         private int MutiRateToPartNum(byte mutiRate)
         {
-            // A rate of 0..7 gives rate + 1 parts. Anything larger gives 1.
+            // A rate of 0..3 gives 2 to the power of the rate parts. Anything larger gives 1.
             int partNumPerRef = 1;
-            if (mutiRate <= 7)
+            if (mutiRate <= 3)
             {
-                partNumPerRef = mutiRate + 1;
+                partNumPerRef = 1 << mutiRate;
             }
             return partNumPerRef;
         }
@@ -291,7 +291,7 @@ namespace SyveTra.GigabitSystem.Common
                 return false;
             }
             _scanType = (ScanType)Enum.Parse(typeof(ScanType), (scanIndex + 1).ToString());
-            // Goes through MutiRate, so PartNumPerRef becomes the rate + 1.
+            // Goes through MutiRate, so PartNumPerRef becomes 2 to the power of the rate.
             MutiRate = (byte)(redValue >> 8 & 0x03);
 
             // The two low bits dropped by ToBytes are not recovered. Example: 201 is sent as 50
@@ -718,11 +718,11 @@ namespace SyveTra.GigabitSystem.Common
 
             if(colorType == ColorType.Red)
             {
-                // First-register word: scan type minus one from bit 10, kept to bits 10–13 by the
-                // 0x3E00 mask. The rate goes in bits 8–9, current set 1 in bit 7 and current set 2
+                // First-register word: scan type minus one from bit 10, kept to bits 10–14 by the
+                // 0x7C00 mask. The rate goes in bits 8–9, current set 1 in bit 7 and current set 2
                 // in bit 6. Example: scan type value 8, PartNumPerRef 4, set 1 on and set 2 off
                 // gives 0x1C00 | 0x200 | 0x80 = 0x1E80.
-                data = (ushort)((((ushort)_scanType-1) << 10) & 0x3E00);
+                data = (ushort)((((ushort)_scanType-1) << 10) & 0x7C00);
                 byte mutiRate = PartNumToMutiRate(this.PartNumPerRef);
                 data = (ushort)(data | (mutiRate << 8 & 0x300));
                 data = (ushort)(data | extend.RedProperty.CurrentSet1<<7 & 0x80);
@@ -732,7 +732,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 // VRed takes its current-set bits from the red properties.
                 ushort scantype = (ushort)((ushort)_scanType - 1);
-                data = (ushort)(data | scantype<<10 & 0x3E00);
+                data = (ushort)(data | scantype<<10 & 0x7C00);
                 byte mutiRate = PartNumToMutiRate(this.PartNumPerRef);
                 data = (ushort)(data | mutiRate << 8 & 0x300);
                 data = (ushort)(data | extend.RedProperty.CurrentSet1 << 7 & 0x80);
@@ -741,7 +741,7 @@ namespace SyveTra.GigabitSystem.Common
             else if (colorType == ColorType.Green)
             {
                 ushort scantype = (ushort)((ushort)_scanType - 1);
-                data = (ushort)(data | scantype << 10 & 0x3E00);
+                data = (ushort)(data | scantype << 10 & 0x7C00);
                 byte mutiRate = PartNumToMutiRate(this.PartNumPerRef);
                 data = (ushort)(data | mutiRate << 8 & 0x300);
                 data = (ushort)(data | extend.GreenProperty.CurrentSet1 << 7 & 0x80);
@@ -750,7 +750,7 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 ushort scantype = (ushort)((ushort)_scanType - 1);
-                data = (ushort)(data | scantype << 10 & 0x3E00);
+                data = (ushort)(data | scantype << 10 & 0x7C00);
                 byte mutiRate = PartNumToMutiRate(this.PartNumPerRef);
                 data = (ushort)(data | mutiRate << 8 & 0x300);
                 data = (ushort)(data | extend.BlueProperty.CurrentSet1 << 7 & 0x80);
