@@ -443,7 +443,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _modeSelecte = value;
-                NotifyPropertyChanged("RModeSelecte");
+                NotifyPropertyChanged("ModeSelecte");
             }
             get
             {
@@ -1569,7 +1569,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _hardwareResetTwo = value;
-                NotifyPropertyChanged("HardwareResetOne");
+                NotifyPropertyChanged("HardwareResetTwo");
             }
             get
             {
@@ -1636,6 +1636,10 @@ namespace SyveTra.GigabitSystem.Common
             chipProperty.OEPlusWidth = this.OEPlusWidth;
 
             chipProperty.HardwareResetOne = this.HardwareResetOne;
+
+            chipProperty.HardwareResetTwo = this.HardwareResetTwo;
+
+            chipProperty.SoftwareReset = this.SoftwareReset;
 
             chipProperty.IsAdvancedMode = this.IsAdvancedMode;
 
