@@ -497,7 +497,7 @@ namespace SyveTra.GigabitSystem.Common
             // split made when writing.
             _chipTLC59581Extend.CaterpillarElimination |= (byte)((value3 >> 2) & 0x4);
             // Bit 8 maps back to bit 2 and bit 9 to bit 0 of PrechargeModeControl.
-            _chipTLC59581Extend.PrechargeModeControl |= (byte)((value3 >> 6) & 0x4);
+            _chipTLC59581Extend.PrechargeModeControl = (byte)((_chipTLC59581Extend.PrechargeModeControl & 0x2) | ((value3 >> 6) & 0x4));
             _chipTLC59581Extend.PrechargeModeControl |= (byte)((value3 >> 9) & 0x1);
             if (((value3 >> 13) & 1) == 1)
             {
@@ -626,7 +626,7 @@ namespace SyveTra.GigabitSystem.Common
                 _chipTLC59581Extend.PowerSavingModeSettings = true;
             }
             _chipTLC59581Extend.EdgeSetGCLK = (byte)((value3 >> 6) & 0x1);
-            _chipTLC59581Extend.PrechargeModeControl = (byte)(((value3 >> 6) & 0x2) | _chipTLC59581Extend.PrechargeModeControl);
+            _chipTLC59581Extend.PrechargeModeControl = (byte)(((value3 >> 6) & 0x2) | (_chipTLC59581Extend.PrechargeModeControl & 0x5));
             _chipTLC59581Extend.BlueInhibitoryControlEMI = false;
             if ((value3 & 0x00000800) == 0x00000800)
             {
@@ -690,7 +690,6 @@ namespace SyveTra.GigabitSystem.Common
             {
                 temp |= (UInt32)0x00002000;
             }
-            temp |= 0x00002000;
             temp |= (UInt32)(_chipTLC59581Extend.BlueGain << (0xe));
             temp |= (UInt32)(_chipTLC59581Extend.GreenGain << (0x17));
             data[2] = (byte)(temp >> 24);
@@ -735,7 +734,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 temp |= (UInt32)0x00004000;
             }
-            temp |= (ushort)(_chipTLC59581Extend.HardwarePar << (15));
+            temp |= (UInt32)(_chipTLC59581Extend.HardwarePar << (15));
             // The 48 bits are built as three 16-bit words from the lowest up and stored big-endian
             // at data[4..5], data[2..3] and data[0..1]. Each temp >>= 16 drops the word just
             // stored, so only bits above 15 carry into the next word.
