@@ -1128,12 +1128,33 @@ namespace SyveTra.GigabitSystem.Common
                     Sm16359.BlueGain = (byte)scanBdProp.BlueGain;
                     return Sm16359;
                 }
+                else if (ProtocolEnum.ChipType.Chip_ICND2055 == chip)
+                {
+                    ChipICND2055RGBVExtendProperty chip2055 = scanBdProp.ChipPropey as ChipICND2055RGBVExtendProperty;
+                    ChipICND2055RegistorConfig Icnd2055 = new ChipICND2055RegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.SubFields, scanBdProp.IsClearGhost,
+                        chip2055);
+                    Icnd2055.RedGain = (byte)scanBdProp.RedGain;
+                    Icnd2055.GreenGain = (byte)scanBdProp.GreenGain;
+                    Icnd2055.BlueGain = (byte)scanBdProp.BlueGain;
+                    Icnd2055.VRedGain = (byte)scanBdProp.VRedGain;
+                    return Icnd2055;
+                }
+                else if (ProtocolEnum.ChipType.Chip_ICN2065 == chip)
+                {
+                    ChipICN2065RGBVExtendProperty chip2065 = scanBdProp.ChipPropey as ChipICN2065RGBVExtendProperty;
+                    ChipICN2065RegistorConfig Icn2065 = new ChipICN2065RegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.SubFields, scanBdProp.IsClearGhost,
+                        chip2065);
+                    Icn2065.RedGain = (byte)scanBdProp.RedGain;
+                    Icn2065.GreenGain = (byte)scanBdProp.GreenGain;
+                    Icn2065.BlueGain = (byte)scanBdProp.BlueGain;
+                    Icn2065.VRedGain = (byte)scanBdProp.VRedGain;
+                    return Icn2065;
+                }
                 else
                 {
                     // RefNumPerVs, GrayDepth, GCLKRate and the per-colour gains are not forwarded.
                     // Chips handled by the fallback overloads get those overloads' defaults.
-                    // ICND2055 and ICN2065 are only handled on the null-property path, so with a
-                    // property set they fall through to the two-argument overload and get null.
+                    // ICND2055 and ICN2065 are handled above on both the null and non-null paths.
                     return GetChipRegistorConfig(chip, scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.SubFields, scanBdProp.CurrentRisingTime,
                                    scanBdProp.CurrentRange, scanBdProp.IsClearGhost);
                 }
@@ -1223,6 +1244,13 @@ namespace SyveTra.GigabitSystem.Common
                     return new ChipMBI5253RegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.SubFields, scanBdProp.IsClearGhost,
                         chip5152);
                 }
+                else if (ProtocolEnum.ChipType.Chip_MBI5253B == chip)
+                {
+                    scanBdProp.ChipPropey = new Chip5253BRGBExtendPropety();
+                    Chip5253BRGBExtendPropety chip5253B = (Chip5253BRGBExtendPropety)scanBdProp.ChipPropey;
+                    return new ChipMBI5253BRegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.SubFields, scanBdProp.IsClearGhost,
+                        chip5253B);
+                }
                 else if (ProtocolEnum.ChipType.Chip_MBI5359 == chip)
                 {
                     scanBdProp.ChipPropey = new Chip5359RGBExtendProperty();
@@ -1243,8 +1271,8 @@ namespace SyveTra.GigabitSystem.Common
                 }
                 else if (ProtocolEnum.ChipType.Chip_ICND2055 == chip)
                 {
-                    // ICND2055 and ICN2065 are only built here, when the board has no extend
-                    // property yet. Their gains are cast to byte, unlike the UInt16 gains of
+                    // ICND2055 and ICN2065 get a default extend property here when the board has
+                    // none yet. Their gains are cast to byte, unlike the UInt16 gains of
                     // ICN2053/ICN2050.
                     scanBdProp.ChipPropey = new ChipICND2055RGBVExtendProperty();
                     ChipICND2055RGBVExtendProperty chip2055 = (ChipICND2055RGBVExtendProperty)scanBdProp.ChipPropey;

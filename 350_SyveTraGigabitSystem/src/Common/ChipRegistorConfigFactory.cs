@@ -1256,6 +1256,13 @@ namespace SyveTra.GigabitSystem.Common
                     return new ChipMBI5253RegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth,
                         scanBdProp.SubFields, scanBdProp.IsClearGhost, chipProp);
                 }
+                else if (chip == ChipType.Chip_MBI5253B)
+                {
+                    scanBdProp.ChipPropey = new Chip5253BRGBExtendPropety();
+                    var chipProp = scanBdProp.ChipPropey as Chip5253BRGBExtendPropety;
+                    return new ChipMBI5253BRegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth,
+                        scanBdProp.SubFields, scanBdProp.IsClearGhost, chipProp);
+                }
                 else if (chip == ChipType.Chip_MBI5359)
                 {
                     scanBdProp.ChipPropey = new Chip5359RGBExtendProperty();
@@ -1681,7 +1688,7 @@ namespace SyveTra.GigabitSystem.Common
 
             // Only the null chain reaches this line, because every branch of the non-null chain
             // returns. Chips with no case in the null chain land here, among them ISA2020,
-            // MBI5253B, SM16359, GW6808, MY9373 and ICN2038S_Common. The six-argument overload may
+            // SM16359, GW6808, MY9373 and ICN2038S_Common. The six-argument overload may
             // build extended properties for some of them but never stores them on scanBdProp, so
             // ChipPropey stays null after the call.
             return GetChipRegistorConfig(chip, scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.SubFields,
