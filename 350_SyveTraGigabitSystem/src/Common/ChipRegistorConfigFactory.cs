@@ -770,6 +770,28 @@ namespace SyveTra.GigabitSystem.Common
                         VRedGain = (ushort)scanBdProp.VRedGain,
                     };
                 }
+                else if (chip == ChipType.Chip_ICND2055)
+                {
+                    var chipProp = scanBdProp.ChipPropey as ChipICND2055RGBVExtendProperty;
+                    return new ChipICND2055RegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.SubFields, scanBdProp.IsClearGhost, chipProp)
+                    {
+                        RedGain = (byte)scanBdProp.RedGain,
+                        GreenGain = (byte)scanBdProp.GreenGain,
+                        BlueGain = (byte)scanBdProp.BlueGain,
+                        VRedGain = (byte)scanBdProp.VRedGain,
+                    };
+                }
+                else if (chip == ChipType.Chip_ICN2065)
+                {
+                    var chipProp = scanBdProp.ChipPropey as ChipICN2065RGBVExtendProperty;
+                    return new ChipICN2065RegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.SubFields, scanBdProp.IsClearGhost, chipProp)
+                    {
+                        RedGain = (byte)scanBdProp.RedGain,
+                        GreenGain = (byte)scanBdProp.GreenGain,
+                        BlueGain = (byte)scanBdProp.BlueGain,
+                        VRedGain = (byte)scanBdProp.VRedGain,
+                    };
+                }
                 else if (chip == ChipType.Chip_MBI5353)
                 {
                     return new ChipMBI5353RegistorConfig(scanBdProp.StandardLedModuleProp.ScanType, scanBdProp.GrayDepth, scanBdProp.SubFields,
@@ -1282,10 +1304,8 @@ namespace SyveTra.GigabitSystem.Common
                 }
                 else if (chip == ChipType.Chip_ICND2055)
                 {
-                    // ICND2055 and ICN2065 are matched only in this null chain. Once ChipPropey is
-                    // set, the non-null chain has no case for them and sends them down the
-                    // overload chain. None of those overloads lists either chip, so the call then
-                    // returns null.
+                    // ICND2055 and ICN2065 store their property here. Once ChipPropey is set, later
+                    // calls read it back through the non-null chain.
                     scanBdProp.ChipPropey = new ChipICND2055RGBVExtendProperty();
                     var chipProp = scanBdProp.ChipPropey as ChipICND2055RGBVExtendProperty;
                     // ICND2055 and ICN2065 take byte gains including VRedGain, unlike ICN2053,
