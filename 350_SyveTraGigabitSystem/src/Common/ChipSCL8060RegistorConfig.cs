@@ -208,8 +208,9 @@ namespace SyveTra.GigabitSystem.Common
             bytes[13] = (byte)(mask);
             bytes[14] = (byte)(mask >> 8);
 
-            // Bytes 15-16 repeat Reg1, and FromBytes decodes them as the fourth register.
-            bytes[15] = bytes[9];
+            // Bytes 15-16 repeat Reg1 with the VRed gain in bits 2-7, and FromBytes decodes them
+            // as the fourth register.
+            bytes[15] = (byte)((bytes[9] & 0x03) | ((v & 0x3F) << 2));
             bytes[16] = bytes[10];
             #endregion
 
