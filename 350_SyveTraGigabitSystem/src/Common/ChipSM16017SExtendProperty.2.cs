@@ -331,6 +331,7 @@ namespace SyveTra.GigabitSystem.Common
             objTarget.GreenRegValueConfigFirst = this.GreenRegValueConfigFirst;
             objTarget.BlueRegValueConfigFirst = this.BlueRegValueConfigFirst;
             objTarget.VRedRegValueConfigFirst = this.VRedRegValueConfigFirst;
+            objTarget.IsAdvancedMode = this.IsAdvancedMode;
             // The base fields are copied last, and the overall result is whatever the base copy
             // returns. If the base copy reports false, the fields above have already been written
             // to the target.
