@@ -211,6 +211,7 @@ namespace SyveTra.GigabitSystem.Common
             extendObj.GreenRegValueConfigFirst = this.GreenRegValueConfigFirst;
             extendObj.BlueRegValueConfigFirst = this.BlueRegValueConfigFirst;
             extendObj.VRedRegValueConfigFirst = this.VRedRegValueConfigFirst;
+            extendObj.IsAdvancedMode = this.IsAdvancedMode;
             
             // The overall result is whatever the base copy reports.
             return base.CopyTo(obj);
