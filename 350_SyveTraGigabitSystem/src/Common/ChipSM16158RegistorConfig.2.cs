@@ -191,6 +191,7 @@ namespace SyveTra.GigabitSystem.Common
             b = (UInt16)((data[8] << 8) + data[7]);
             vr = (UInt16)((data[10] << 8) + data[9]);
 
+            if (!Enum.IsDefined(typeof(ScanType), ((r >> 8) & 0xf) + 1)) return false;
             // Raw words are kept before decoding so that advanced mode can write them back
             // unchanged.
             this.ExtendProperty.RedRegValueConfigFirst = r;
@@ -210,12 +211,6 @@ namespace SyveTra.GigabitSystem.Common
 
             int dTemp = 0;
             dTemp = (r >> 8) & 0xf;
-            // If the scan code is invalid, the method returns false after the raw words and mode
-            // flag have already been changed.
-            if (!Enum.IsDefined(typeof(ScanType), dTemp + 1))
-            {
-                return false;
-            }
             _scanType = (ScanType)Enum.Parse(typeof(ScanType), (dTemp + 1).ToString());
 
             // On this chip the rate sits in bits 13-14. Bits 6-7 hold the low-grey improvement per
