@@ -527,7 +527,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[8] = (byte)(thirdData >> 8);
 
                 thirdData = GetThirdDataFormExtend(_extendProperty, ColorType.VRed);
-                thirdData |= (ushort)(_extendProperty.RedRegValueConfigThird & 0x80FF);
+                thirdData |= (ushort)(_extendProperty.VRedRegValueConfigThird & 0x80FF);
                 data[9] = (byte)(thirdData);
                 data[10] = (byte)(thirdData >> 8);
             }
