@@ -70,15 +70,15 @@ namespace SyveTra.GigabitSystem.Common
             {
                 registordata[1] = 0x3f;
                 registordata[2] = 0x0;
-                registordata[3] = (byte)ExtendProperty.RedRegValueConfigSecond;
-                registordata[4] = (byte)(ExtendProperty.RedRegValueConfigSecond >> 8);
-                registordata[5] = (byte)ExtendProperty.GreenRegValueConfigSecond;
-                registordata[6] = (byte)(ExtendProperty.GreenRegValueConfigSecond >> 8);
-                registordata[7] = (byte)ExtendProperty.BlueRegValueConfigSecond;
-                registordata[8] = (byte)(ExtendProperty.BlueRegValueConfigSecond >> 8);
-                registordata[9] = (byte)ExtendProperty.VRedRegValueConfigSecond;
-                registordata[10] = (byte)(ExtendProperty.VRedRegValueConfigSecond >> 8);
-                // The VRed word is overwritten by the red word, so the VRedRegValueConfigSecond
+                registordata[3] = (byte)ExtendProperty.RedRegValueConfigFirst;
+                registordata[4] = (byte)(ExtendProperty.RedRegValueConfigFirst >> 8);
+                registordata[5] = (byte)ExtendProperty.GreenRegValueConfigFirst;
+                registordata[6] = (byte)(ExtendProperty.GreenRegValueConfigFirst >> 8);
+                registordata[7] = (byte)ExtendProperty.BlueRegValueConfigFirst;
+                registordata[8] = (byte)(ExtendProperty.BlueRegValueConfigFirst >> 8);
+                registordata[9] = (byte)ExtendProperty.VRedRegValueConfigFirst;
+                registordata[10] = (byte)(ExtendProperty.VRedRegValueConfigFirst >> 8);
+                // The VRed word is overwritten by the red word, so the VRedRegValueConfigFirst
                 // just written to bytes 9 and 10 has no effect.
                 registordata[9] = registordata[3];
                 registordata[10] = registordata[4];

@@ -83,14 +83,14 @@ namespace SyveTra.GigabitSystem.Common
             {
                 data[1] = 0b0011_1111;
                 data[2] = 0b0000_0000;
-                data[3] = (Byte)(ExtendProperty.RedRegValueConfigSecond);
-                data[4] = (Byte)(ExtendProperty.RedRegValueConfigSecond >> 8);
-                data[5] = (Byte)(ExtendProperty.GreenRegValueConfigSecond);
-                data[6] = (Byte)(ExtendProperty.GreenRegValueConfigSecond >> 8);
-                data[7] = (Byte)(ExtendProperty.BlueRegValueConfigSecond);
-                data[8] = (Byte)(ExtendProperty.BlueRegValueConfigSecond >> 8);
-                data[9] = (Byte)(ExtendProperty.VRedRegValueConfigSecond);
-                data[10] = (Byte)(ExtendProperty.VRedRegValueConfigSecond >> 8);
+                data[3] = (Byte)(ExtendProperty.RedRegValueConfigFirst);
+                data[4] = (Byte)(ExtendProperty.RedRegValueConfigFirst >> 8);
+                data[5] = (Byte)(ExtendProperty.GreenRegValueConfigFirst);
+                data[6] = (Byte)(ExtendProperty.GreenRegValueConfigFirst >> 8);
+                data[7] = (Byte)(ExtendProperty.BlueRegValueConfigFirst);
+                data[8] = (Byte)(ExtendProperty.BlueRegValueConfigFirst >> 8);
+                data[9] = (Byte)(ExtendProperty.VRedRegValueConfigFirst);
+                data[10] = (Byte)(ExtendProperty.VRedRegValueConfigFirst >> 8);
                 // The fourth word is replaced by the red word, and its high byte is then replaced
                 // by the mode flag below.
                 data[9] = data[3];
