@@ -108,9 +108,8 @@ namespace SyveTra.GigabitSystem.Common
             _isUseSecondRegistor = true;
             _isUseThirdRegistor = true;
             _isUseFourRegistor = true;
-            // This assigns isClearGhost, not the _isStarSwipPoint parameter, so the point-refresh
-            // flag follows the ghost-clear argument.
-            IsStarSwipPoint = isClearGhost;
+            // The point-refresh flag follows the _isStarSwipPoint parameter.
+            IsStarSwipPoint = _isStarSwipPoint;
             _extendProperty = extendProperty;
             _scanType = scanType;
             // This writes the backing field directly and skips the property setter, so _mutiRate
@@ -215,6 +214,10 @@ namespace SyveTra.GigabitSystem.Common
                 data[2] = 0xFF;
                 //第一组数据
                 //组扫描方式
+                if (this._scanType == ScanType.Invalid)
+                {
+                    return null;
+                }
                 int mutiRateSet = PartNumToMutiRate(PartNumPerRef);
                 // The group-scan rate goes in bits 13 and up. A rate of 3 gives 0x6000.
                 regValue = (ushort)(mutiRateSet << 13);

@@ -94,7 +94,7 @@ namespace SyveTra.GigabitSystem.Common
             _isUseThirdRegistor = true;
             _isUseFourRegistor = true;
 
-            IsStarSwipPoint = isClearGhost;
+            IsStarSwipPoint = _isStarSwipPoint;
             _extendProperty = extendProperty;
             _scanType = scanType;
             _partNumPerRef = partNumPerRef;
@@ -201,6 +201,10 @@ namespace SyveTra.GigabitSystem.Common
                 temp[1] = (byte)0XFF;
                 temp[2] = (byte)0XFF;
 
+                if (_scanType == (ScanType)0xFF)
+                {
+                    return null;
+                }
                 // The rate is recomputed from PartNumPerRef on every call, so only _partNumPerRef
                 // has to be current for the output.
                 tempValue = (UInt16)(PartNumToMutiRate(PartNumPerRef) << 13);
