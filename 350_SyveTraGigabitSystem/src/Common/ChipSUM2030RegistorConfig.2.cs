@@ -502,10 +502,10 @@ namespace SyveTra.GigabitSystem.Common
             _isClearGhost = IsGhostControlOpen(data[4]);
 
             // 判断是否是自定义的寄存器设置：
-            if (data[3] == 0x93 && data[4] == GetGhostCtrlData(LEDColorType.Red, _isClearGhost) &&
-                data[5] == 0x93 && data[6] == GetGhostCtrlData(LEDColorType.Green, _isClearGhost) &&
-                data[7] == 0x93 && data[8] == GetGhostCtrlData(LEDColorType.Blue, _isClearGhost) &&
-                data[9] == 0x93 && data[10] == GetGhostCtrlData(LEDColorType.VRed, _isClearGhost))
+            if ((data[3] == 0x93 || data[3] == 0xD3) && data[4] == GetGhostCtrlData(LEDColorType.Red, _isClearGhost) &&
+                data[5] == data[3] && data[6] == GetGhostCtrlData(LEDColorType.Green, _isClearGhost) &&
+                data[7] == data[3] && data[8] == GetGhostCtrlData(LEDColorType.Blue, _isClearGhost) &&
+                data[9] == data[3] && data[10] == GetGhostCtrlData(LEDColorType.VRed, _isClearGhost))
             {
                 _extendProperty.IsCustomSecondChipReg = false;
             }
