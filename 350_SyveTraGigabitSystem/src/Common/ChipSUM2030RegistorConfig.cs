@@ -520,12 +520,13 @@ namespace SyveTra.GigabitSystem.Common
             // expects every colour's byte for that state.
             this._isClearGhost = IsGhostControlOpen(data[4]);
 
-            // The register counts as default only when all four odd-index bytes are 0x93 and all
+            // The register counts as default only when all four odd-index bytes are 0x93, or all
+            // are 0xd3, and all
             // even-index bytes equal the generated ghost bytes. Anything else is marked custom.
-            if(data[3]==0x93&&data[4]==GetGhostCtrlData(LEDColorType.Red,this._isClearGhost)&&
-                data[5] == 0x93 &&data[6]==GetGhostCtrlData(LEDColorType.Green,this._isClearGhost)&&
-                data[7] == 0x93 && data[8] == GetGhostCtrlData(LEDColorType.Blue, this._isClearGhost)&&
-                data[9] == 0x93 && data[10] == GetGhostCtrlData(LEDColorType.VRed, this._isClearGhost))
+            if((data[3]==0x93||data[3]==0xd3)&&data[4]==GetGhostCtrlData(LEDColorType.Red,this._isClearGhost)&&
+                data[5] == data[3] &&data[6]==GetGhostCtrlData(LEDColorType.Green,this._isClearGhost)&&
+                data[7] == data[3] && data[8] == GetGhostCtrlData(LEDColorType.Blue, this._isClearGhost)&&
+                data[9] == data[3] && data[10] == GetGhostCtrlData(LEDColorType.VRed, this._isClearGhost))
             {
                 _extendProperty.IsCustomSecondChipReg = false;
             }
