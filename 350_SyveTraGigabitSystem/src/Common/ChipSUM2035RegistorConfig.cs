@@ -52,12 +52,12 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                // In advanced mode the stored raw register words are sent as they are; note that
-                // bytes 3-4 take the virtual red word, not the red word.
+                // In advanced mode the stored raw register words are sent as they are; bytes 3-4
+                // take the red word.
                 data[1] = 0xff;
                 data[2] = 0xff;
-                data[3] = (byte)_extendProperty.VRedRegValueConfigThird;
-                data[4] = (byte)(_extendProperty.VRedRegValueConfigThird >> 8);
+                data[3] = (byte)_extendProperty.RedRegValueConfigThird;
+                data[4] = (byte)(_extendProperty.RedRegValueConfigThird >> 8);
                 data[5] = (byte)_extendProperty.GreenRegValueConfigThird;
                 data[6] = (byte)(_extendProperty.GreenRegValueConfigThird >> 8);
                 data[7] = (byte)_extendProperty.BlueRegValueConfigThird;

@@ -51,12 +51,11 @@ namespace SyveTra.GigabitSystem.Common
             }
             else
             {
-                // Advanced mode copies the raw words; bytes 3-4 carry the virtual red word rather
-                // than the red one.
+                // Advanced mode copies the raw words; bytes 3-4 carry the red word.
                 data[1] = 0xff;
                 data[2] = 0xff;
-                data[3] = (byte)_extendProperty.VRedRegValueConfigThird;
-                data[4] = (byte)(_extendProperty.VRedRegValueConfigThird >> 8);
+                data[3] = (byte)_extendProperty.RedRegValueConfigThird;
+                data[4] = (byte)(_extendProperty.RedRegValueConfigThird >> 8);
                 data[5] = (byte)_extendProperty.GreenRegValueConfigThird;
                 data[6] = (byte)(_extendProperty.GreenRegValueConfigThird >> 8);
                 data[7] = (byte)_extendProperty.BlueRegValueConfigThird;
