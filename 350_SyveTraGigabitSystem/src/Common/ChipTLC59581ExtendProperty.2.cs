@@ -207,7 +207,11 @@ namespace SyveTra.GigabitSystem.Common
         public byte GamaValue
         {
             get { return _gamaValue; }
-            set { _gamaValue = value; }
+            set
+            {
+                _gamaValue = value;
+                NotifyPropertyChanged("GamaValue");
+            }
         }
         /// <summary>
         /// 红色的投抑制电压控制
@@ -317,7 +321,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _redLowGrayscaleUniformity = value;
-                NotifyPropertyChanged("RedLowGrayscaleUniformity ");
+                NotifyPropertyChanged("RedLowGrayscaleUniformity");
             }
         }
         /// <summary>
@@ -329,7 +333,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _greenLowGrayscaleUniformity = value;
-                NotifyPropertyChanged("GreenLowGrayscaleUniformity ");
+                NotifyPropertyChanged("GreenLowGrayscaleUniformity");
             }
         }
         /// <summary>
@@ -341,7 +345,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _blueLowGrayscaleUniformity = value;
-                NotifyPropertyChanged("BlueLowGrayscaleUniformity ");
+                NotifyPropertyChanged("BlueLowGrayscaleUniformity");
             }
         }
         /// <summary>

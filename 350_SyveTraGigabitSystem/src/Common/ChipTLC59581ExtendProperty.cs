@@ -220,7 +220,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 伽玛值
         /// </summary>
         public byte GamaValue { get { return _gamaValue; }
-            set { _gamaValue = value; } }
+            set { _gamaValue = value; NotifyPropertyChanged("GamaValue"); } }
 
         /// <summary>
         /// 驱动" /> 电压
