@@ -333,7 +333,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _redLowGrayscaleUniformity = value;
-                NotifyPropertyChanged("RedLowGrayscaleUniformity ");
+                NotifyPropertyChanged("RedLowGrayscaleUniformity");
             }
         }
         /// <summary>
@@ -345,7 +345,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _greenLowGrayscaleUniformity = value;
-                NotifyPropertyChanged("GreenLowGrayscaleUniformity ");
+                NotifyPropertyChanged("GreenLowGrayscaleUniformity");
             }
         }
         /// <summary>
@@ -357,7 +357,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _blueLowGrayscaleUniformity = value;
-                NotifyPropertyChanged("BlueLowGrayscaleUniformity ");
+                NotifyPropertyChanged("BlueLowGrayscaleUniformity");
             }
         }
         public bool HighLightInterference
@@ -366,7 +366,7 @@ namespace SyveTra.GigabitSystem.Common
             set
             {
                 _highLightInterference = value;
-                NotifyPropertyChanged("BlueLowGrayscaleUniformity ");
+                NotifyPropertyChanged("HighLightInterference");
             }
         }
         /// <summary>
