@@ -103,7 +103,7 @@ namespace SyveTra.GigabitSystem.Common
                 _chipTLC59581Extend.CaterpillarElimination |= (byte)((thirdReg >> 2) & 0x04);
 
                 //欠预充1位，为了解决预充模式二位而取的预充一位。0为100%预充，1为25%预充
-                _chipTLC59581Extend.PrechargeModeControl |= (byte)((thirdReg >> 6) & 0x04);
+                _chipTLC59581Extend.PrechargeModeControl = (byte)((_chipTLC59581Extend.PrechargeModeControl & ~0x05) | ((thirdReg >> 6) & 0x04));
                 _chipTLC59581Extend.PrechargeModeControl |= (byte)((thirdReg >> 9) & 0x01);
 
                 //高亮度干扰消除位
@@ -256,7 +256,7 @@ namespace SyveTra.GigabitSystem.Common
                 _chipTLC59581Extend.EdgeSetGCLK = (byte)((thirdReg >> 6) & 0x01);
                 // Precharge bit 1 comes from register bit 7. The encoder writes it as
                 // (PrechargeModeControl & 0x02) << 6.
-                _chipTLC59581Extend.PrechargeModeControl |= (byte)((thirdReg >> 6) & 0x02);
+                _chipTLC59581Extend.PrechargeModeControl = (byte)((_chipTLC59581Extend.PrechargeModeControl & ~0x02) | ((thirdReg >> 6) & 0x02));
 
                 //B通道折叠 RGB通道模式
                 _chipTLC59581Extend.BlueInhibitoryControlEMI = false;
@@ -330,10 +330,6 @@ namespace SyveTra.GigabitSystem.Common
                 firstReg |= 0x2000;
             }
 
-            // Bit 13 is set whatever HighLightInterference holds, so the decoder always reads that
-            // flag back as true.
-            firstReg |= 0x02000;
-
             firstReg |= (((uint)_chipTLC59581Extend.BlueGain) << 14);
             firstReg |= (((uint)_chipTLC59581Extend.GreenGain) << 23);
 
@@ -387,14 +383,13 @@ namespace SyveTra.GigabitSystem.Common
                 secondReg |= 0x4000;
             }
 
-            // Only bit 0 of HardwarePar is kept here, because the 0x8000 mask drops any higher
-            // bit.
-            secondReg |= (((uint)_chipTLC59581Extend.HardwarePar) << 15) & 0x8000;
+            // Bit 0 of HardwarePar goes to bit 15 and bit 1 to bit 16 of this value.
+            secondReg |= (((uint)_chipTLC59581Extend.HardwarePar) << 15) & 0x18000;
             data[4] = (byte)(secondReg >> 8);
             data[5] = (byte)(secondReg);
 
-            // Shifting right by 16 clears the word that was just written, so bit 1 of HardwarePar
-            // never reaches the middle word that the decoder reads it from.
+            // Shifting right by 16 moves bit 1 of HardwarePar to bit 0 of the middle word, where
+            // the decoder reads it from.
             secondReg = secondReg >> 16;
 
             // 0x08 is a fixed bit in the middle word. The uniformity nibbles start at bit 4, above
