@@ -183,6 +183,11 @@ namespace SyveTra.GigabitSystem.Common
         {
             data = null;
 
+            if ((ScanType)0xFF == _scanType || (int)_scanType > 32)
+            {
+                return false;
+            }
+
             data = new byte[DATA_LEN];
 
             data[0] = (byte)_configChipType;
