@@ -34,7 +34,7 @@ namespace SyveTra.GigabitSystem.Common
             Stream fStream = null;
             try
             {
-                fStream = new FileStream(strFilePath, FileMode.Open);
+                fStream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
                 var xmls = new XmlSerializer(typeof(List<ChipAllVersionInfo>));
                 // DTDs are refused and no resolver is set, so the file cannot pull in external
                 // entities or documents while it is read.
@@ -95,7 +95,7 @@ namespace SyveTra.GigabitSystem.Common
             var foundRecord = _chipVersionList.Find(s => s.ChipType == chipType);
             if (foundRecord != null)
             {
-                chipLatestVerInfo = foundRecord.ChipLibVersionList.Max();
+                chipLatestVerInfo = foundRecord.ChipLibVersionList.DefaultIfEmpty().Max();
                 if (foundRecord.ChipLibVersionList.Contains(chipLibVersion))
                 {
                     return true;
@@ -139,7 +139,7 @@ namespace SyveTra.GigabitSystem.Common
             var foundRecord = _chipVersionList.Find(s => s.ChipType == chipType);
             if (foundRecord != null)
             {
-                chipLatestRamTableVer = foundRecord.RamTableVersionList.Max();
+                chipLatestRamTableVer = foundRecord.RamTableVersionList.DefaultIfEmpty().Max();
                 if (foundRecord.RamTableVersionList.Contains(chipRamTableVersion))
                 {
                     return true;
@@ -192,11 +192,17 @@ namespace SyveTra.GigabitSystem.Common
                 sw = new StreamWriter(@"F:\ChipVersionConfig.xml");
                 XmlWriter xmlW = XmlWriter.Create(sw);
                 formatter.Serialize(sw, list);
-                sw.Close();
             }
             catch (Exception err)
             {
                 Debug.WriteLine(err.ToString());
+            }
+            finally
+            {
+                if (sw != null)
+                {
+                    sw.Close();
+                }
             }
         }
 
