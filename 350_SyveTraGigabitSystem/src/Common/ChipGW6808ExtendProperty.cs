@@ -606,7 +606,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         /// <param name="obj"></param>
         /// <returns></returns>
-        public bool CopyTo(object obj)
+        public override bool CopyTo(object obj)
         {
             // Every failure returns false rather than throwing; Clone turns a false into a null
             // result.
@@ -676,7 +676,7 @@ namespace SyveTra.GigabitSystem.Common
         /// 克隆扩展属性，返回克隆失败时返回null。
         /// </summary>
         /// <returns></returns>
-        public object Clone()
+        public override object Clone()
         {
             // Always a plain ChipGW6808ExtendProperty, even when called on a subclass; the target
             // type is fixed here, unlike the GetRealTypeObj hook in SUM2030.

@@ -641,12 +641,12 @@ namespace SyveTra.GigabitSystem.Common
             return result;
         }
         /// <summary>
-        /// Declared with new rather than override, so it hides the base CopyTo. A call made through
-        /// a ChipBaseExtendPropey reference runs the base method, not this one. It returns false
+        /// Overrides the base CopyTo, so a call made through a ChipBaseExtendPropey reference also
+        /// runs this method. It returns false
         /// for null or for an object that is not a ChipGW6808ExtendProperty, and leaves the target
         /// untouched in that case. A subclass instance passes the type check.
         /// </summary>
-        public new bool CopyTo(object obj)
+        public override bool CopyTo(object obj)
         {
             if (obj == null)
             {
@@ -698,21 +698,21 @@ namespace SyveTra.GigabitSystem.Common
             tempObj.GreenResistanceValue = this.GreenResistanceValue;
             tempObj.BlueResistanceValue = this.BlueResistanceValue;
 
-            // Arrays are reference types, so after this line source and target hold the same
-            // ConfigArray instance. Writing a byte through either object changes it for both. This
+            // The target receives its own copy of ConfigArray, so writing a byte through either
+            // object does not change the other. This
             // is the only member copied without a change notice, apart from IsAdvancedMode.
-            tempObj.ConfigArray = this.ConfigArray;
+            tempObj.ConfigArray = this.ConfigArray == null ? null : (byte[])this.ConfigArray.Clone();
 
             return true;
         }
 
         /// <summary>
-        /// Also declared with new, so Clone called through the base type does not reach this
+        /// Also an override, so Clone called through the base type reaches this
         /// method. The CopyTo call binds to this class's CopyTo and always gets a fresh
         /// ChipGW6808ExtendProperty, which passes both checks. The copy therefore always succeeds
-        /// and null is never returned. The clone shares ConfigArray with the source.
+        /// and null is never returned. The clone holds its own copy of ConfigArray.
         /// </summary>
-        public new object Clone()
+        public override object Clone()
         {
 
 
