@@ -4,6 +4,7 @@ using System.Text;
 using Newtonsoft.Json;
 using System.IO;
 using System.Security.Cryptography;
+using SyveTra.GigabitSystem.Log;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -328,7 +329,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                SystemLogCtrl.Error("读取配置文件出错：" + ex.ToString());
                 return null;
             }
 
@@ -456,7 +457,7 @@ namespace SyveTra.GigabitSystem.Common
                 }
                 catch (Exception ex)
                 {
-                    ex.ToString();
+                    SystemLogCtrl.Error("解密出错：" + ex.ToString());
                     return "";
                 }
             }

@@ -26,7 +26,7 @@ namespace SyveTra.GigabitSystem.Common
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                SystemLogCtrl.Error("读取配置文件出错：" + ex.ToString());
                 return null;
             }
         }
@@ -151,7 +151,7 @@ namespace SyveTra.GigabitSystem.Common
                 }
                 catch (Exception exDecrypt)
                 {
-                    exDecrypt.ToString();
+                    SystemLogCtrl.Error("解密出错：" + exDecrypt.ToString());
                     return "";
                 }
             }
