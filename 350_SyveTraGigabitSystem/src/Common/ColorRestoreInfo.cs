@@ -69,62 +69,62 @@ namespace SyveTra.GigabitSystem.Common
                     break;
             }
 
-            // Chromaticity is stored as value × 10000, truncated and low byte first. For example
+            // Chromaticity is stored as value × 10000, rounded and low byte first. For example
             // 0.64 gives 6400 = 0x1900, written as 0x00, 0x19. Values must lie in 0..6.5535 to fit
             // 16 bits.
             byte index = 0x10;
-            ushort temp = (ushort)(this.OriganalCIE.RLed.Cx * 10000);
+            ushort temp = (ushort)Math.Round(this.OriganalCIE.RLed.Cx * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.RLed.Cy * 10000);
+            temp = (ushort)Math.Round(this.OriganalCIE.RLed.Cy * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.GLed.Cx * 10000);
+            temp = (ushort)Math.Round(this.OriganalCIE.GLed.Cx * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.GLed.Cy * 10000);
+            temp = (ushort)Math.Round(this.OriganalCIE.GLed.Cy * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.BLed.Cx * 10000);
+            temp = (ushort)Math.Round(this.OriganalCIE.BLed.Cx * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.BLed.Cy * 10000);
+            temp = (ushort)Math.Round(this.OriganalCIE.BLed.Cy * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.WLed.Cx * 10000);
+            temp = (ushort)Math.Round(this.OriganalCIE.WLed.Cx * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.WLed.Cy * 10000);
+            temp = (ushort)Math.Round(this.OriganalCIE.WLed.Cy * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
 
             // Luminance is stored as Y × 10, so 123.4 gives 1234 = 0x04D2, written as 0xD2, 0x04.
             // Y must stay within 0..6553.5 to fit 16 bits.
-            temp = (ushort)(this.OriganalCIE.RLed.Y * 10);
+            temp = (ushort)Math.Round(this.OriganalCIE.RLed.Y * 10);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.GLed.Y * 10);
+            temp = (ushort)Math.Round(this.OriganalCIE.GLed.Y * 10);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.BLed.Y * 10);
+            temp = (ushort)Math.Round(this.OriganalCIE.BLed.Y * 10);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.OriganalCIE.WLed.Y * 10);
-            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-
-            temp = (ushort)(this.TagetCIE.RLed.Cx * 10000);
-            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.RLed.Cy * 10000);
-            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.GLed.Cx * 10000);
-            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.GLed.Cy * 10000);
-            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.BLed.Cx * 10000);
-            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.BLed.Cy * 10000);
-            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.WLed.Cx * 10000);
-            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.WLed.Cy * 10000);
+            temp = (ushort)Math.Round(this.OriganalCIE.WLed.Y * 10);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
 
-            temp = (ushort)(this.TagetCIE.RLed.Y * 10);
+            temp = (ushort)Math.Round(this.TagetCIE.RLed.Cx * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.GLed.Y * 10);
+            temp = (ushort)Math.Round(this.TagetCIE.RLed.Cy * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.BLed.Y * 10);
+            temp = (ushort)Math.Round(this.TagetCIE.GLed.Cx * 10000);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
-            temp = (ushort)(this.TagetCIE.WLed.Y * 10);
+            temp = (ushort)Math.Round(this.TagetCIE.GLed.Cy * 10000);
+            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
+            temp = (ushort)Math.Round(this.TagetCIE.BLed.Cx * 10000);
+            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
+            temp = (ushort)Math.Round(this.TagetCIE.BLed.Cy * 10000);
+            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
+            temp = (ushort)Math.Round(this.TagetCIE.WLed.Cx * 10000);
+            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
+            temp = (ushort)Math.Round(this.TagetCIE.WLed.Cy * 10000);
+            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
+
+            temp = (ushort)Math.Round(this.TagetCIE.RLed.Y * 10);
+            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
+            temp = (ushort)Math.Round(this.TagetCIE.GLed.Y * 10);
+            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
+            temp = (ushort)Math.Round(this.TagetCIE.BLed.Y * 10);
+            data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
+            temp = (ushort)Math.Round(this.TagetCIE.WLed.Y * 10);
             data[index++] = (byte)(temp); data[index++] = (byte)((temp) >> 8);
 
             // The 48 bytes from 0x10 end exactly at 64, where the matrix starts. Sixteen words

@@ -397,87 +397,87 @@ namespace SyveTra.GigabitSystem.Common
             // Chromaticity is kept to 4 decimals: Cx 0.6401 becomes 6401 and is written as bytes
             // 0x01, 0x19. The cast to UInt16 gives wrong values for negatives or anything at or
             // above 6.5536.
-            value = (UInt16)(OriganalCIE.RLed.Cx * 10000);
+            value = (UInt16)Math.Round(OriganalCIE.RLed.Cx * 10000);
             bytes[16] = (byte)(value);
             bytes[17] = (byte)(value >> 8);
-            value = (UInt16)(OriganalCIE.RLed.Cy * 10000);
+            value = (UInt16)Math.Round(OriganalCIE.RLed.Cy * 10000);
             bytes[18] = (byte)(value);
             bytes[19] = (byte)(value >> 8);
 
-            value = (UInt16)(OriganalCIE.GLed.Cx * 10000);
+            value = (UInt16)Math.Round(OriganalCIE.GLed.Cx * 10000);
             bytes[20] = (byte)(value);
             bytes[21] = (byte)(value >> 8);
-            value = (UInt16)(OriganalCIE.GLed.Cy * 10000);
+            value = (UInt16)Math.Round(OriganalCIE.GLed.Cy * 10000);
             bytes[22] = (byte)(value);
             bytes[23] = (byte)(value >> 8);
 
-            value = (UInt16)(OriganalCIE.BLed.Cx * 10000);
+            value = (UInt16)Math.Round(OriganalCIE.BLed.Cx * 10000);
             bytes[24] = (byte)(value);
             bytes[25] = (byte)(value >> 8);
-            value = (UInt16)(OriganalCIE.BLed.Cy * 10000);
+            value = (UInt16)Math.Round(OriganalCIE.BLed.Cy * 10000);
             bytes[26] = (byte)(value);
             bytes[27] = (byte)(value >> 8);
 
-            value = (UInt16)(OriganalCIE.WLed.Cx * 10000);
+            value = (UInt16)Math.Round(OriganalCIE.WLed.Cx * 10000);
             bytes[28] = (byte)(value);
             bytes[29] = (byte)(value >> 8);
-            value = (UInt16)(OriganalCIE.WLed.Cy * 10000);
+            value = (UInt16)Math.Round(OriganalCIE.WLed.Cy * 10000);
             bytes[30] = (byte)(value);
             bytes[31] = (byte)(value >> 8);
 
             // Luminance keeps one decimal: Y 123.45 becomes 1234; anything at or above 6553.6 does
             // not fit in 16 bits.
-            value = (UInt16)(OriganalCIE.RLed.Y * 10);
+            value = (UInt16)Math.Round(OriganalCIE.RLed.Y * 10);
             bytes[32] = (byte)(value);
             bytes[33] = (byte)(value >> 8);
-            value = (UInt16)(OriganalCIE.GLed.Y * 10);
+            value = (UInt16)Math.Round(OriganalCIE.GLed.Y * 10);
             bytes[34] = (byte)(value);
             bytes[35] = (byte)(value >> 8);
-            value = (UInt16)(OriganalCIE.BLed.Y * 10);
+            value = (UInt16)Math.Round(OriganalCIE.BLed.Y * 10);
             bytes[36] = (byte)(value);
             bytes[37] = (byte)(value >> 8);
-            value = (UInt16)(OriganalCIE.WLed.Y * 10);
+            value = (UInt16)Math.Round(OriganalCIE.WLed.Y * 10);
             bytes[38] = (byte)(value);
             bytes[39] = (byte)(value >> 8);
 
-            value = (UInt16)(TagetCIE.RLed.Cx * 10000);
+            value = (UInt16)Math.Round(TagetCIE.RLed.Cx * 10000);
             bytes[40] = (byte)(value);
             bytes[41] = (byte)(value >> 8);
-            value = (UInt16)(TagetCIE.RLed.Cy * 10000);
+            value = (UInt16)Math.Round(TagetCIE.RLed.Cy * 10000);
             bytes[42] = (byte)(value);
             bytes[43] = (byte)(value >> 8);
 
-            value = (UInt16)(TagetCIE.GLed.Cx * 10000);
+            value = (UInt16)Math.Round(TagetCIE.GLed.Cx * 10000);
             bytes[44] = (byte)(value);
             bytes[45] = (byte)(value >> 8);
-            value = (UInt16)(TagetCIE.GLed.Cy * 10000);
+            value = (UInt16)Math.Round(TagetCIE.GLed.Cy * 10000);
             bytes[46] = (byte)(value);
             bytes[47] = (byte)(value >> 8);
 
-            value = (UInt16)(TagetCIE.BLed.Cx * 10000);
+            value = (UInt16)Math.Round(TagetCIE.BLed.Cx * 10000);
             bytes[48] = (byte)(value);
             bytes[49] = (byte)(value >> 8);
-            value = (UInt16)(TagetCIE.BLed.Cy * 10000);
+            value = (UInt16)Math.Round(TagetCIE.BLed.Cy * 10000);
             bytes[50] = (byte)(value);
             bytes[51] = (byte)(value >> 8);
 
-            value = (UInt16)(TagetCIE.WLed.Cx * 10000);
+            value = (UInt16)Math.Round(TagetCIE.WLed.Cx * 10000);
             bytes[52] = (byte)(value);
             bytes[53] = (byte)(value >> 8);
-            value = (UInt16)(TagetCIE.WLed.Cy * 10000);
+            value = (UInt16)Math.Round(TagetCIE.WLed.Cy * 10000);
             bytes[54] = (byte)(value);
             bytes[55] = (byte)(value >> 8);
 
-            value = (UInt16)(TagetCIE.RLed.Y * 10);
+            value = (UInt16)Math.Round(TagetCIE.RLed.Y * 10);
             bytes[56] = (byte)(value);
             bytes[57] = (byte)(value >> 8);
-            value = (UInt16)(TagetCIE.GLed.Y * 10);
+            value = (UInt16)Math.Round(TagetCIE.GLed.Y * 10);
             bytes[58] = (byte)(value);
             bytes[59] = (byte)(value >> 8);
-            value = (UInt16)(TagetCIE.BLed.Y * 10);
+            value = (UInt16)Math.Round(TagetCIE.BLed.Y * 10);
             bytes[60] = (byte)(value);
             bytes[61] = (byte)(value >> 8);
-            value = (UInt16)(TagetCIE.WLed.Y * 10);
+            value = (UInt16)Math.Round(TagetCIE.WLed.Y * 10);
             bytes[62] = (byte)(value);
             bytes[63] = (byte)(value >> 8);
 
