@@ -14,9 +14,8 @@ namespace SyveTra.GigabitSystem.Common
         #region 私有变量
 
         /// <summary>
-        /// Field defaults are also the state a new instance starts from; Clone copies only
-        /// VirtualMode, the region list and ScrAdjustParams, so these two flags reset to false in a
-        /// clone.
+        /// Field defaults are also the state a new instance starts from; Clone copies these two
+        /// flags along with VirtualMode, the region list and ScrAdjustParams.
         /// </summary>
         private bool _isOpen18Bit = false;
         private bool _isOpenClearview = false;
@@ -896,11 +895,10 @@ namespace SyveTra.GigabitSystem.Common
                         // back to the intended coordinate.
                         scannerInfoTemp.Y += (ushort)offsetY;
 
-                        // Duplicate check compares against the original coordinates, while the
-                        // stored entries hold shifted ones, so a match happens only when the shift
-                        // is zero.
+                        // Duplicate check compares against the shifted coordinates, the same form
+                        // the stored entries hold.
                         ScanBoardRegionInfo tmpAreaCheck = scanAreaInfos?.Find
-                            (c => c.X == tempScanInfoRect[cc].X && c.Y == tempScanInfoRect[cc].Y
+                            (c => c.X == scannerInfoTemp.X && c.Y == scannerInfoTemp.Y
                         && c.Width == tempScanInfoRect[cc].Width && c.Height == tempScanInfoRect[cc].Height
                         && c.ConnectIndex == tempScanInfoRect[cc].ConnectIndex);
 
@@ -981,12 +979,14 @@ namespace SyveTra.GigabitSystem.Common
 
         #region 公用函数
         /// <summary>
-        /// Regions and adjust params are cloned; the 18-bit and ClearView flags are not copied.
+        /// Regions and adjust params are cloned; the 18-bit and ClearView flags are copied.
         /// </summary>
         public object Clone()
         {
             ComplexLEDDisplayInfo cloneInfo = new ComplexLEDDisplayInfo();
             cloneInfo.VirtualMode = this.VirtualMode;
+            cloneInfo.IsOpen18Bit = this.IsOpen18Bit;
+            cloneInfo.IsOpenClearview = this.IsOpenClearview;
             for (int i = 0; i < _scanBoardInfoList.Count; i++)
             {
                 ScanBoardRegionInfo sbInfo = (ScanBoardRegionInfo)this[i].Clone();
