@@ -1004,6 +1004,8 @@ namespace SyveTra.GigabitSystem.Common
             // independently.
             ComplexLEDDisplayInfo ledDisplayInfoClone = new ComplexLEDDisplayInfo();
             ledDisplayInfoClone.VirtualMode = this.VirtualMode;
+            ledDisplayInfoClone.IsOpen18Bit = this.IsOpen18Bit;
+            ledDisplayInfoClone.IsOpenClearview = this.IsOpenClearview;
             ledDisplayInfoClone.UUID = UUID;
             if (DVIOffest != null)
             {
