@@ -37,7 +37,7 @@ namespace SyveTra.GigabitSystem.Common
         public static string DVIENCRYPT_CONFIGFILE = ConstValue.CONFIG_FOLDER + "DVIEncrypt\\DviEncryptConfigFile.bin";
 
         ///<summary> TestTool测试工具配置文件  </summary>
-        public static string TESTTOOLSET_CONFIGSNFILE { get; set; } = Application.StartupPath + "LctConfig\\";
+        public static string TESTTOOLSET_CONFIGSNFILE { get; set; } = Application.StartupPath + "\\LctConfig\\";
 
         ///<summary>  屏体模组原始色度点保存路径    /// </summary>  RGB
         public static string CONFIG_AS_FACTROY_FOLDER = ConstValue.CONFIG_FOLDER + "FactroySettingOriganalCIE\\";
