@@ -282,11 +282,13 @@ namespace SyveTra.GigabitSystem.Common
         /// <param name="scanBoard"></param>
         public void UpdateDecodeRamTable(ScanBoardProperty scanBoard)
         {
+            UInt32 startMultiple = 0;
             do
             {
-                // The multiplier is reset to 1 before the file check, so it is 1 even when the
-                // method returns early below.
-                scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple = 1;
+                // The multiplier is set to the start value before the file check, so it is already
+                // set even when the method returns early below.
+                startMultiple++;
+                scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple = startMultiple;
                 char[] firstHalfList = new char[0];
                 char[] latterHalfList = new char[0];
                 var decodeType = (int)(scanBoard.StandardLedModuleProp.DecType);
@@ -315,15 +317,15 @@ namespace SyveTra.GigabitSystem.Common
                     else
                         break;
                 }
-                // The multiplier can reach 5 only by breaking out while the tables still do not
-                // fit, and in that case the previous tables are kept.
+                // Tables built at multiplier 5 are never stored (5 is the failure state), so the
+                // previous tables are kept.
                 if (scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple <= 4)
                 {
                     scanBoard.DecodeParamCBB.DecodeRamTableA = (char[])firstHalfList.Clone();
                     scanBoard.DecodeParamCBB.DecodeRamTableB = (char[])latterHalfList.Clone();
                 }
 
-            } while ((scanBoard.BlankUnitNumPerScan % scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple) != 0 && (scanBoard.CtrlEndPoint % scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple) != 0 && (scanBoard.RowChangePoint % scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple) != 0);
+            } while ((scanBoard.BlankUnitNumPerScan % scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple) != 0 && (scanBoard.CtrlEndPoint % scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple) != 0 && (scanBoard.RowChangePoint % scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple) != 0 && scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple < 4);
 
         }
 
