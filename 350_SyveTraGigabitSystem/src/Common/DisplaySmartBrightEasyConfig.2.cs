@@ -145,12 +145,16 @@ namespace SyveTra.GigabitSystem.Common
                 config.IsBrightGradualEnable = IsBrightGradualEnable;
                 config.IsEnableNightMode = IsEnableNightMode;
                 config.NightModeCount = NightModeCount;
-                // The night-mode list is assigned by reference, not cloned, so the copy and the
-                // source share the same NightMode objects.
+                // The night-mode list and its entries are cloned, so the copy and the source share
+                // no NightMode objects.
                 if (NightModuList == null)
                     config.NightModuList = new List<NightMode>();
                 else
-                    config.NightModuList = NightModuList;
+                {
+                    config.NightModuList = new List<NightMode>();
+                    for (Int32 i = 0; i < NightModuList.Count; i++)
+                        config.NightModuList.Add(NightModuList[i] == null ? null : (NightMode)NightModuList[i].Clone());
+                }
 
                 // A null AutoBrightSetting stays null in the copy. Otherwise the copy gets its own
                 // instance.
@@ -232,11 +236,10 @@ namespace SyveTra.GigabitSystem.Common
             }
         }
         /// <summary>
-        /// This hides the base Clone rather than overriding it. Called through a
-        /// DisplaySmartBrightEasyConfigBase reference, the base method runs and DisplayUDID is
-        /// lost.
+        /// This overrides the base Clone, so a call through a DisplaySmartBrightEasyConfigBase
+        /// reference also keeps DisplayUDID.
         /// </summary>
-        public object  Clone()
+        public override object  Clone()
         {
             DisplaySmartBrightEasyConfig obj = new DisplaySmartBrightEasyConfig();
             if (!CopyTo(obj))

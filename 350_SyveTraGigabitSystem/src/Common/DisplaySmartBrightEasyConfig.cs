@@ -33,7 +33,7 @@ namespace SyveTra.GigabitSystem.Common
             return true;
         }
 
-        public object Clone()
+        public override object Clone()
         {
             // Builds a DisplaySmartBrightEasyConfig, so DisplayUDID survives the copy.
             DisplaySmartBrightEasyConfig dest = new DisplaySmartBrightEasyConfig();
