@@ -80,12 +80,12 @@ namespace SyveTra.GigabitSystem.Common
             dest.IsEnableNightMode = this.IsEnableNightMode;
             // NightModeCount is copied on its own and is never derived from NightModuList.Count.
             dest.NightModeCount = this.NightModeCount;
-            // A null list becomes an empty one in dest. Otherwise the same list object is
-            // assigned, so dest and this share their NightMode entries.
+            // A null list becomes an empty one in dest. Otherwise dest gets its own list
+            // holding clones of the NightMode entries.
             if (this.NightModuList == null)
                 dest.NightModuList = new List<NightMode>();
             else
-                dest.NightModuList = this.NightModuList;
+                dest.NightModuList = this.NightModuList.ConvertAll(item => item == null ? null : (NightMode)item.Clone());
             if (AutoBrightSetting == null)
             {
                 dest.AutoBrightSetting = null;
