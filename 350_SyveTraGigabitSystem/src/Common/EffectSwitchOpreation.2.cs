@@ -348,9 +348,9 @@ namespace SyveTra.GigabitSystem.Common
                     case 2:
                         if (data.Length > 0)
                         {
-                            // The mask keeps only the low nibble. This also modifies the received
+                            // The mask keeps only the high nibble. This also modifies the received
                             // buffer in place.
-                            data[0] = (byte)(0x0f & data[0]);
+                            data[0] = (byte)(0xf0 & data[0]);
                             isOpen = data[0] == 0xe0 ? true : false;
                         }
                         break;
