@@ -318,6 +318,10 @@ namespace SyveTra.GigabitSystem.Common
             {
                 res = false;
             }
+            else
+            {
+                waitForMoudelInfo.Close();
+            }
             if (res && data != null)
             {
                 switch (type)

@@ -330,6 +330,10 @@ namespace SyveTra.GigabitSystem.Common
             {
                 res = false;
             }
+            else
+            {
+                waitForMoudelInfo.Close();
+            }
 
             if (res && data != null)
             {
@@ -352,7 +356,7 @@ namespace SyveTra.GigabitSystem.Common
                     case 2://扫描,data为控制开关图包长度为1.
                         if (data.Length > 0)
                         {
-                            data[0] = (byte)(0x0F & data[0]);
+                            data[0] = (byte)(0xE0 & data[0]);
                             isOpen = data[0] == 0xE0 ? true : false;
                         }
                         break;
