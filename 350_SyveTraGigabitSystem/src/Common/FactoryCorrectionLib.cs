@@ -133,7 +133,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 serializer = new XmlSerializer(typeof(FactroySettingObject));
                 //目录不存在则新建
-                if (!Directory.Exists(Path.GetDirectoryName(saveFileName)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(saveFileName)) && !Directory.Exists(Path.GetDirectoryName(saveFileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(saveFileName));
                 }
@@ -191,7 +191,7 @@ namespace SyveTra.GigabitSystem.Common
                 // constructor throws, and the method returns false.
                 serializer = new XmlSerializer(typeof(T));
                 //目录不存在则新建
-                if (!Directory.Exists(Path.GetDirectoryName(saveFileName)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(saveFileName)) && !Directory.Exists(Path.GetDirectoryName(saveFileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(saveFileName));
                 }
@@ -293,7 +293,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 serializer = new XmlSerializer(typeof(ColorAdjustInfo));
                 //目录不存在则新建
-                if (!Directory.Exists(Path.GetDirectoryName(saveFileName)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(saveFileName)) && !Directory.Exists(Path.GetDirectoryName(saveFileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(saveFileName));
                 }
