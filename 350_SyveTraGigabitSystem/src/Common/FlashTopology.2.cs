@@ -104,8 +104,8 @@ namespace SyveTra.GigabitSystem.Common
         #region ICopy 成员
 
         /// <summary>
-        /// The header object is shared, not cloned, with the target, while the list of flash
-        /// entries is rebuilt from clones; changing the header through either object affects both.
+        /// The header object is cloned for the target, and the list of flash entries is rebuilt
+        /// from clones; changing the header through one object does not affect the other.
         /// </summary>
         public bool CopyTo(object obj)
         {
@@ -120,7 +120,7 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             FlashTopology flashTopology = (FlashTopology)obj;
-            flashTopology.FlashPubTopology = this.FlashPubTopology;
+            flashTopology.FlashPubTopology = this.FlashPubTopology == null ? null : (FlashPublicTopology)this.FlashPubTopology.Clone();
             flashTopology.FlashTopologyAndMeaasges = this.FlashTopologyAndMeaasges;
             flashTopology.FlashWriteSpeed = this.FlashWriteSpeed;
 
