@@ -168,9 +168,9 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             FlashTopology result = (FlashTopology)obj;
-            // The public topology object is shared by reference, not copied, so changes made
-            // through either instance show in both.
-            result.FlashPubTopology = this.FlashPubTopology;
+            // The public topology object is cloned, so changes made through either instance do
+            // not show in the other.
+            result.FlashPubTopology = this.FlashPubTopology == null ? null : (FlashPublicTopology)this.FlashPubTopology.Clone();
             result.FlashTopologyAndMeaasges = this.FlashTopologyAndMeaasges;
             result.FlashWriteSpeed = this.FlashWriteSpeed;
 
