@@ -68,7 +68,17 @@ namespace SyveTra.GigabitSystem.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (FirstSenderSN == null ? 0 : FirstSenderSN.GetHashCode());
+                hash = hash * 31 + (CommPort == null ? 0 : CommPort.GetHashCode());
+                hash = hash * 31 + FuncCardIndex;
+                hash = hash * 31 + PortIndex;
+                hash = hash * 31 + SenderIndex;
+                hash = hash * 31 + (IsConnectCommPort ? 1 : 0);
+                return hash;
+            }
         }
         /// <summary>
         /// 复制当前实体对象参数
