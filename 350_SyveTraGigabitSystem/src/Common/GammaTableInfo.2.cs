@@ -412,6 +412,10 @@ namespace SyveTra.GigabitSystem.Common
         /// <returns>相同-true，不相同-false</returns>
         static public bool CompareGetSelectedType(byte[] gammTableOne, byte[] gammaTableTwo)
         {
+            if (gammaTableTwo.Length != gammTableOne.Length)
+            {
+                return false;
+            }
             for (int i = 0; i < gammaTableTwo.Length; i++)
             {
                 if (gammaTableTwo[i] != gammTableOne[i])
