@@ -286,8 +286,11 @@ namespace SyveTra.GigabitSystem.Common
         /// <returns>相同返回TRUE</returns>
         public static bool CompareGetSelectedType(byte[] gammTableOne, byte[] gammaTableTwo)
         {
-            // Only the first gammaTableTwo.Length bytes are compared. gammTableOne must be at
-            // least that long or the index throws; any extra bytes in it are ignored.
+            // Arrays of different length are reported as different. A null argument throws here.
+            if (gammaTableTwo.Length != gammTableOne.Length)
+            {
+                return false;
+            }
             for (int i = 0; i < gammaTableTwo.Length; i++)
             {
                 if (gammaTableTwo[i] != gammTableOne[i])
