@@ -157,13 +157,12 @@ namespace SyveTra.GigabitSystem.Common
 		}
 
 		/// <summary>
-		/// The hash comes from object identity while Equals compares values, so equal entries can
-		/// land in different buckets of a Dictionary or HashSet; List.Contains and IndexOf use
-		/// Equals and still find them.
+		/// The hash is built from the same four indices that Equals compares, so equal entries
+		/// land in the same bucket of a Dictionary or HashSet.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return (_masterSenderIndex << 24) | (_masterPortIndex << 16) | (_slaveSenderIndex << 8) | _slavePortIndex;
 		} 
 		#endregion
 
@@ -253,10 +252,10 @@ namespace SyveTra.GigabitSystem.Common
 
 			SenderModulationInfo objectTemp = (SenderModulationInfo)obj;
 
-			// The mode lists are compared by reference, so two entries with equal but separate
-			// lists are not equal; a clone never equals its source because CopyTo makes a new
+			// The mode lists are compared item by item, so two entries with equal but separate
+			// lists are equal, and a clone equals its source even though CopyTo makes a new
 			// list.
-			if (objectTemp.SenderIndex == this.SenderIndex && objectTemp.ModulationModeTypeInfoList == this.ModulationModeTypeInfoList && objectTemp.IsUseDistributor == this.IsUseDistributor && objectTemp.PortIndex == this.PortIndex)
+			if (objectTemp.SenderIndex == this.SenderIndex && ModeListsEqual(objectTemp.ModulationModeTypeInfoList, this.ModulationModeTypeInfoList) && objectTemp.IsUseDistributor == this.IsUseDistributor && objectTemp.PortIndex == this.PortIndex)
 			{
 				return true;
 			}
@@ -271,6 +270,20 @@ namespace SyveTra.GigabitSystem.Common
 			return base.GetHashCode();
 		} 
 		#endregion
+
+        private static bool ModeListsEqual(List<ModulationModeType> a, List<ModulationModeType> b)
+        {
+            if (a == b)
+                return true;
+            if (a == null || b == null || a.Count != b.Count)
+                return false;
+            for (int i = 0; i < a.Count; i++)
+            {
+                if (!object.Equals(a[i], b[i]))
+                    return false;
+            }
+            return true;
+        }
 
         public object Clone()
         {
