@@ -241,9 +241,9 @@ namespace SyveTra.GigabitSystem.Common.HardwareInfo
         private static List<HardwareInfo> _hardwareInfoList = new List<HardwareInfo>();
 
         /// <summary>
-        /// A clone is appended only when an entry with the same ModuleID is already present;
-        /// otherwise nothing is added and false is returned. Several entries can then share a
-        /// ModuleID. Lookups take the last one, so the newest addition wins.
+        /// A clone is appended only when no entry with the same ModuleID is present yet;
+        /// otherwise nothing is added and false is returned. Entries added here never share a
+        /// ModuleID. If loaded data holds duplicates, lookups take the last one.
         /// </summary>
         public static bool AddHardwareInfo(HardwareInfo newHardwareInfo)
         {
@@ -252,7 +252,7 @@ namespace SyveTra.GigabitSystem.Common.HardwareInfo
                                                         { return hardwareInfo.ModuleID == newHardwareInfo.ModuleID; });
             // The caller keeps its own object; the list holds a clone, so later edits by the
             // caller are not seen here.
-            if (oldHardwareInfo != null)
+            if (oldHardwareInfo == null)
             {
                 _hardwareInfoList.Add((HardwareInfo)newHardwareInfo.Clone());
                 return true;
