@@ -30,7 +30,10 @@ namespace SyveTra.GigabitSystem.Common
                 // Raw data is parsed first. GetCabinetPumpInfo then fills the moves, and the width
                 // and height calculation reads those moves, so this order must stay.
                 IrRegularCabinetPumpProperty cabinetPumpInfo = GetpumpGroupsLines(scanBdProperty.IrCabinetProp);
-                GetCabinetPumpInfo(cabinetPumpInfo, scanBdProperty.IrCabinetProp);
+                if (!GetCabinetPumpInfo(cabinetPumpInfo, scanBdProperty.IrCabinetProp))
+                {
+                    cabinetPumpInfo = new IrRegularCabinetPumpProperty() { IsEnable = false };
+                }
                 irSettingProperty.CabinetPumpInfo = cabinetPumpInfo;
                 irSettingProperty.WidthAndHight = CalWidthAndHightAffetPump(cabinetPumpInfo,scanBdProperty);
             }

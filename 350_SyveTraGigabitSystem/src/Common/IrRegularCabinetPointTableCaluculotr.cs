@@ -31,8 +31,11 @@ namespace SyveTra.GigabitSystem.Common
                 IrRegularCabinetPumpProperty cabinetPumpInfo = GetpumpGroupsLines(scanBdProperty.IrCabinetProp);
                 // Must run before CalWidthAndHightAffetPump. It converts pumpGroupsLines, builds
                 // them from cabinet lines in cabinet mode, and fills PumpGroupsMoves, and the size
-                // calculation reads all of these. Its return value is ignored.
-                GetCabinetPumpInfo(cabinetPumpInfo, scanBdProperty.IrCabinetProp);
+                // calculation reads all of these. On failure an empty, disabled pump info is used.
+                if (!GetCabinetPumpInfo(cabinetPumpInfo, scanBdProperty.IrCabinetProp))
+                {
+                    cabinetPumpInfo = new IrRegularCabinetPumpProperty() { IsEnable = false };
+                }
                 irRegularCabinetPointTableProperty.CabinetPumpInfo = cabinetPumpInfo;
                 irRegularCabinetPointTableProperty.WidthAndHight = CalWidthAndHightAffetPump(cabinetPumpInfo, scanBdProperty);
             }
