@@ -421,6 +421,12 @@ namespace SyveTra.GigabitSystem.Common
                 for (int i = 0; i < nCount; i++)
                     para.NewScanABCDCode[i] = this.NewScanABCDCode[i];
             }
+            if (this.ScanABCDCodeSpecila != null && para.ScanABCDCodeSpecila != null)
+            {
+                nCount = Math.Min(this.ScanABCDCodeSpecila.Length, para.ScanABCDCodeSpecila.Length);
+                for (int i = 0; i < nCount; i++)
+                    para.ScanABCDCodeSpecila[i] = this.ScanABCDCodeSpecila[i];
+            }
             para.TotalPointInTable = TotalPointInTable;
             // The destination table is reallocated at TotalPointInTable * 2 bytes, since the count
             // is in words; the default 128 gives 256 bytes, matching the initial array. If
