@@ -356,6 +356,14 @@ namespace SyveTra.GigabitSystem.Common
                     ledModulePropertyThin.NewScanABCDCode[i] = this.NewScanABCDCode[i];
                 }
             }
+            if (this.ScanABCDCodeSpecila != null)
+            {
+                num = Math.Min(this.ScanABCDCodeSpecila.Length, ledModulePropertyThin.ScanABCDCodeSpecila.Length);
+                for (int i = 0; i < num; i++)
+                {
+                    ledModulePropertyThin.ScanABCDCodeSpecila[i] = this.ScanABCDCodeSpecila[i];
+                }
+            }
 
             // TotalPointInTable must be copied before PointTableData is sized, because the table
             // holds two bytes per point. For example, 128 points give 256 bytes, the default field
