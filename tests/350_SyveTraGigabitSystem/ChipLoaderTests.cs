@@ -97,5 +97,13 @@ namespace LoaderTestChip
                 if (broken != null) File.Delete(broken);
             }
         }
+
+        [Fact]
+        public void AScanBoardPropertyForAChipVersionWithoutDataIsNull()
+        {
+            // Null lets ChipDataMaker fall back to the unversioned property.
+            object loader = NewLoader();
+            Assert.Null(Call(loader, "GetNewScanBoardProperty", new ChipType(TestChipCode + 2), (byte)99));
+        }
     }
 }

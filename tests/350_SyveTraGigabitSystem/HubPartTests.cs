@@ -39,6 +39,36 @@ namespace Tests.GigabitSystemHub
         }
 
         [Fact]
+        public void TheIT1505RegisterPacketCarriesTheThresholdGradeInEachWord()
+        {
+            ChipRegistorConfigBase config = ChipRegistorConfigFactory.GetChipRegistorConfig(ChipType.Chip_IT1505);
+            config.Threshold = ThresholdType.Grade3;
+
+            byte[] data = config.ToBytes();
+
+            Assert.Equal(0xEF, data[4]);
+            Assert.Equal(0xEF, data[10]);
+            ChipRegistorConfigBase back = ChipRegistorConfigFactory.GetChipRegistorConfig(ChipType.Chip_IT1505);
+            Assert.True(back.FromBytes(data));
+            Assert.Equal(ThresholdType.Grade3, back.Threshold);
+        }
+
+        [Fact]
+        public void TheICN2053AdvancedMaskCarriesThePartCount()
+        {
+            var config = new ChipICN2053RegistorConfig();
+            config.PartNumPerRef = 4;
+            config.ChipExtend.IsAdvancedMode = true;
+            config.ChipExtend.RedRegValueConfigFirst = 0x1234;
+
+            byte[] data;
+            Assert.True(config.GetMask(out data));
+
+            Assert.Equal(0x24, data[3]);
+            Assert.Equal(0x12, data[4]);
+        }
+
+        [Fact]
         public void BitFieldsAreReadAndWrittenInPlace()
         {
             ushort data = 0xDF2F;
