@@ -22,6 +22,38 @@ namespace Tests.GigabitSystemHub
         }
 
         [Fact]
+        public void ASum2033GainComesBackFromItsCurrent()
+        {
+            var chip = new ChipInfo(ChipType.Chip_SUM2033, "", true, true, false, 16, null);
+            Assert.Equal(2f, chip.GetGainFromCurrent(1000f, chip.GetCurrentFromGain(1000f, 2f)), 3);
+        }
+
+        [Fact]
+        public void TheMbi5036FrameCarriesGreenThenBlueGain()
+        {
+            var cfg = new ChipMBI5036RegistorConfig();
+            cfg.RedGain = 0x20;
+            cfg.GreenGain = 0x40;
+            cfg.BlueGain = 0x80;
+            byte[] data = cfg.ToBytes();
+            Assert.Equal(0x08, data[3] & 0x3F);
+            Assert.Equal(0x10, data[5] & 0x3F);
+            Assert.Equal(0x20, data[7] & 0x3F);
+        }
+
+        [Fact]
+        public void TheIcn2163AdvancedFrameKeepsTheStoredDustModeAndVledWord()
+        {
+            var cfg = new ChipICN2163RegistorConfig();
+            cfg.ChipExtend.IsAdvancedMode = true;
+            cfg.ChipExtend.RedRegValueConfigFirst = 0x00C0;
+            cfg.ChipExtend.VRedRegValueConfigFirst = 0x0080;
+            byte[] data = cfg.ToBytes();
+            Assert.Equal(0xC0, data[3] & 0xC0);
+            Assert.Equal(0x80, data[9] & 0xC0);
+        }
+
+        [Fact]
         public void DataGroupMasksBecomeLettersAndRgbMasksBecomeLabels()
         {
             Assert.Equal(new[] { "A", "C" }, DataMaskLib.ConvertData(new byte[] { 0, 2 }));
