@@ -112,5 +112,37 @@ namespace Tests.GigabitSystemHub
             Assert.False(screen.SetPortColsAndRows(5, 1));
             Assert.True(screen.SetPortColsAndRows(4, 2));
         }
+
+        [Fact]
+        public void Mbi5051BSendsItsVRedGainInNormalMode()
+        {
+            var config = new ChipMBI5051BRegistorConifg(ScanType.Scan_16, 1, false, new Chip5051BRGBVExtendPropey());
+            config.VRedGain = 0x80;
+
+            // Gain 0x80 becomes the six-bit field 0x20; bit 0 stays the (clear) advanced-mode flag.
+            Assert.Equal(0x20, config.ToBytes()[9]);
+        }
+
+        [Fact]
+        public void Mbi5124KeepsGhostClearingThroughItsOwnMask()
+        {
+            byte[] mask;
+            Assert.True(new ChipMBI5124RegistorConfig(new Chip5124RGBVExtendPropey(), true).GetMask(out mask));
+
+            var back = new ChipMBI5124RegistorConfig(new Chip5124RGBVExtendPropey(), false);
+            Assert.True(back.FromBytes(mask));
+            Assert.True(back.IsClearGhost);
+        }
+
+        [Fact]
+        public void Mbi5354ReadsEightPartsPerRefreshBackAsEight()
+        {
+            byte[] special;
+            Assert.True(new ChipMBI5354RegistorConfig(ScanType.Scan_16, 16, 8, false, new Chip5354RGBVExtendPropey()).GetMaskSpecialReg(out special));
+
+            var back = new ChipMBI5354RegistorConfig(ScanType.Scan_16, 16, 1, false, new Chip5354RGBVExtendPropey());
+            Assert.True(back.FromBytesSpecialReg(special));
+            Assert.Equal(8, back.PartNumPerRef);
+        }
     }
 }
