@@ -77,6 +77,49 @@ namespace Tests.GigabitSystemHub
             Assert.Throws<Exception>(() => data.GetBitsValue(8, 13));
             Assert.Throws<Exception>(() => data.SetBitsValue(16, 0, 1));
         }
+
+        [Fact]
+        public void TheMY9748MaskFrameKeepsAScanAbove16AndEightChipsPerGroup()
+        {
+            var config = new ChipMY9748RegistorConfig(ScanType.Scan_20, 0, 8, false, new Chip9748RGBVExtendPropey());
+            byte[] data;
+            Assert.True(config.GetMask(out data));
+
+            var back = new ChipMY9748RegistorConfig();
+            Assert.True(back.FromBytes(data));
+            Assert.Equal(ScanType.Scan_20, back.ScanType);
+            Assert.Equal(8, back.PartNumPerRef);
+        }
+
+        [Fact]
+        public void TheMY9373CrossSettingIsReadBackAsItWasSent()
+        {
+            var extend = new Chip9373ExtendPropety();
+            extend.CrossEn = false;
+            var config = new ChipMY9373RegistorConfig((ScanType)8, false, 1, false, extend);
+            byte[] data;
+            Assert.True(config.GetMask(out data));
+            Assert.Equal(1, data[3] & 0x01);
+
+            var back = new ChipMY9373RegistorConfig((ScanType)8, false, 1, false, new Chip9373ExtendPropety());
+            Assert.True(back.FromBytes(data));
+            Assert.False(back.Chip9373Extend.CrossEn);
+        }
+
+        [Fact]
+        public void TheSM16237AdvancedFirstRegisterPacketCarriesTheFirstRegisterWords()
+        {
+            var extend = new ChipSM16237ExtendProperty();
+            extend.IsAdvancedMode = true;
+            extend.RedRegValueConfigFirst = 0x1234;
+            extend.RedRegValueConfigSecond = 0x5678;
+            var config = new ChipSM16237RegistorConfig(ChipType.Chip_SM16237, (ScanType)8, false, false, extend);
+
+            byte[] data = config.ToBytes();
+
+            Assert.Equal(0x34, data[3]);
+            Assert.Equal(0x12, data[4]);
+        }
     }
 
     public class ScanBoardParameterTableTests
