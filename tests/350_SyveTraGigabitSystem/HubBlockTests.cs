@@ -34,6 +34,17 @@ namespace Tests.GigabitSystemHub
         }
 
         [Fact]
+        public void AChromaticityJustBelowAWholeWordIsPackedRounded()
+        {
+            var info = new ColorRestoreInfo();
+            info.OriganalCIE.RLed.Cx = 0.102;
+
+            byte[] block = info.ToArray();
+
+            Assert.Equal(1020, block[16] + (block[17] << 8));
+        }
+
+        [Fact]
         public void AColourRestoreBlockWithoutTheHeaderCountsAsNeverSet()
         {
             var back = new ColorRestoreInfo();

@@ -69,6 +69,34 @@ namespace Tests.GigabitSystemHub
         }
 
         [Fact]
+        public void TheSUM2135AdvancedThirdRegisterSendsTheRedWordFirst()
+        {
+            var extend = new ChipSUM2033ExtendProperty();
+            extend.RedRegValueConfigThird = 0x1234;
+            extend.VRedRegValueConfigThird = 0x5678;
+            extend.IsAdvancedMode = true;
+            var config = new ChipSUM2135RegistorConfig(ScanType.Scan_16, 1, extend);
+
+            byte[] data = config.ToBytesThirdReg();
+
+            Assert.Equal(0x34, data[3]);
+            Assert.Equal(0x12, data[4]);
+        }
+
+        [Fact]
+        public void ASUM2030DefaultSecondRegisterWithOpenCircuitProtectionIsReadBackAsDefault()
+        {
+            var extend = new ChipSUM2030ExtendProperty();
+            extend.IsOpenCircuitProtection = true;
+            byte[] data = new ChipSUM2030RegistorConfig(ScanType.Scan_16, 1, false, extend).ToBytesSecondReg();
+
+            var back = new ChipSUM2030RegistorConfig(ScanType.Scan_16, 1, false, new ChipSUM2030ExtendProperty());
+            Assert.True(back.FromBytesSecondReg(data));
+            Assert.False(back.ExtendProperty.IsCustomSecondChipReg);
+            Assert.True(back.ExtendProperty.IsOpenCircuitProtection);
+        }
+
+        [Fact]
         public void BitFieldsAreReadAndWrittenInPlace()
         {
             ushort data = 0xDF2F;
