@@ -248,6 +248,14 @@ namespace Tests.GigabitSystemHub
             Assert.Equal(new byte[] { 0x34, 0x12, 0xFF, 0x00 }, bytes);
             Assert.Equal(new[] { 0x1234, 0xFF }, GammaTableInfo.GetGammaIntArray(bytes));
         }
+
+        [Fact]
+        public void GammaTablesOfDifferentLengthDoNotMatch()
+        {
+            Assert.True(GammaTableInfo.CompareGetSelectedType(new byte[] { 1, 2, 3 }, new byte[] { 1, 2, 3 }));
+            Assert.False(GammaTableInfo.CompareGetSelectedType(new byte[] { 1, 2, 3 }, new byte[] { 1, 2 }));
+            Assert.False(GammaTableInfo.CompareGetSelectedType(new byte[] { 1, 2 }, new byte[] { 1, 2, 3 }));
+        }
     }
 
     public class ConfigFileTests
