@@ -385,7 +385,7 @@ namespace SyveTra.GigabitSystem.UI
         }
         private void SavePhase()
         {
-            if (_scanBdProperty != null)
+            if (_scanBdProperty != null && comboBox_Phase.SelectedIndex >= 0)
             {
                 _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
             }
