@@ -28,6 +28,20 @@ namespace Tests.HardwareFunctionManager
         }
 
         [Fact]
+        public void AFailedReadDoesNotReturnTheLastBoardsFeatures()
+        {
+            byte[] table = new byte[64];
+            table[0x02] = 0x02;   // ErrorBitDetect
+            FakeServerProxy proxy = new FakeServerProxy { Answer = table };
+            ScanFunctionList list = new ScanFunctionList();
+            ScanBoardPositionNew position = new ScanBoardPositionNew { SelectedPortName = "COM3" };
+
+            Assert.True(list.GetRvCardFunction(proxy, position)[ScanFunction.ErrorBitDetect]);
+            proxy.Refuse = true;
+            Assert.False(list.GetRvCardFunction(proxy, position)[ScanFunction.ErrorBitDetect]);
+        }
+
+        [Fact]
         public void ReadsSendingCardFeatures()
         {
             byte[] table = new byte[64];

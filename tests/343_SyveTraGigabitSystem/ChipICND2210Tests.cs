@@ -22,7 +22,7 @@ namespace Tests.ChipICND2210
 
         [Theory]
         [InlineData(0, 32, 11)]    // 1 * 32 * 4 = 128
-        [InlineData(7, 64, 12)]    // exactly 2048 keeps the default
+        [InlineData(7, 64, 11)]    // exactly 2048 is 11 bits
         [InlineData(7, 128, 12)]   // 4096
         [InlineData(15, 255, 14)]  // 16320
         public void GrayDepthFollowsRefreshGroupsAndRowGrayLevel(int groups, int rowGray, int depth)

@@ -42,7 +42,7 @@ namespace Tests.ChipHX8932
             Assert.Equal(141, cmds[0].Address.LowAddress);
             Assert.Equal(0x1b00, cmds[1].Address.HightAddress);
             Assert.Equal(0x02, cmds[0].RegisterData[2]);
-            Assert.Same(cmds[0].RegisterData, cmds[1].RegisterData);
+            Assert.Equal(chip.GetSpecialGroupBytes(), cmds[1].RegisterData);
             Assert.Equal(234, chip.GetSecondGroupCmdInfo().Address.LowAddress);
         }
 
