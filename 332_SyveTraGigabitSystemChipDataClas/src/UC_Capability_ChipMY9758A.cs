@@ -536,12 +536,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                                 }
                             }
                             // Rebuilding the list clears the selection, so the old phase index is
-                            // read first. It is kept if it is still below the new unit cycle,
-                            // otherwise it is clamped to the last entry. Example: phase 10 with a
-                            // new cycle of 8 becomes 7.
+                            // read first. It is kept if it is a selected index below the new unit
+                            // cycle, otherwise it is clamped to the last entry. Example: phase 10
+                            // with a new cycle of 8 becomes 7.
                             int phaseMemroy = comboBox_Phase.SelectedIndex;
                             InitPhaseControl();
-                            if (phaseMemroy >= _scanBdProperty.DclkUnitCycle)
+                            if (phaseMemroy < 0 || phaseMemroy >= _scanBdProperty.DclkUnitCycle)
                             {
                                 comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                             }

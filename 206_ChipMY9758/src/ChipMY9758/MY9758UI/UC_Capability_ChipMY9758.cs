@@ -658,7 +658,7 @@ namespace ChipMY9758.MY9758UI
                         // otherwise it is clamped to the last one.
                         int tmpPhase = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (tmpPhase >= _scanBdProperty.DclkUnitCycle)
+                        if (tmpPhase < 0 || tmpPhase >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
