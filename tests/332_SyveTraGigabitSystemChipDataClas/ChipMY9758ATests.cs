@@ -78,6 +78,37 @@ namespace Tests.ChipMY9758A
         }
 
         [Fact]
+        public void ThirdGroupSendsRegisterZeroLikeTheTableWhenTheScanOrderIsNotEdited()
+        {
+            var chip = Chip();
+            chip.EditScanningSequence = false;
+            chip.RedExtendProperty.RegisterArray[0] = 0x7E41;
+            chip.RedExtendProperty.RegisterArray[6] = 0x0001;
+
+            Assert.Equal(chip.GetFirstGroupBytes(), chip.GetThirdGroupBytes());
+        }
+
+        [Fact]
+        public void SavingASixteenScanBoardStoresFifteenAndReadsBackSixteen()
+        {
+            var chip = Chip();
+            var board = new ScanBoardProperty { ChipPropey = chip };
+            board.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+            var page = new UC_MY9758AExtend { ServerProxy = new RecordingProxy(), SelectedPortName = "COM7", ScanBdProp = board };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                page.SaveDataParam();
+                form.Close();
+            }
+
+            var saved = (ChipMY9758ARGBVExtendProperty)board.ChipPropey;
+            Assert.Equal(16, saved.ScanCount);
+            Assert.Equal(15, UShortOperation.GetBitsValue(saved.RedExtendProperty.RegisterArray[0], 14, 10));
+        }
+
+        [Fact]
         public void SendWritesTheGroupsAndTheSpecialBlockLast()
         {
             var chip = Chip();

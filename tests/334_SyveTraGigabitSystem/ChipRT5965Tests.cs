@@ -64,6 +64,15 @@ namespace Tests.ChipRT5965
         }
 
         [Fact]
+        public void CloneKeepsTheVGain()
+        {
+            var chip = (ChipRT5965RGBVExtendProperty)Board().ChipPropey;
+            chip.VRedGain = 40;
+
+            Assert.Equal(40, ((ChipRT5965RGBVExtendProperty)chip.Clone()).VRedGain);
+        }
+
+        [Fact]
         public void SerialModuleLeavesFewerLoadableUnitsThanAParallelModule()
         {
             int Units(ScreenDriveType drive)
