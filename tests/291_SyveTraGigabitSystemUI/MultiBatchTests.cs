@@ -79,9 +79,10 @@ namespace Tests.MultiBatch
         {
             using (Form1 form = new Form1())
             {
+                List<Frm_ColorZoneDisplay> others = Application.OpenForms.OfType<Frm_ColorZoneDisplay>().ToList();
                 form.Show();
                 Application.DoEvents();
-                Frm_ColorZoneDisplay zones = Application.OpenForms.OfType<Frm_ColorZoneDisplay>().Single();
+                Frm_ColorZoneDisplay zones = Application.OpenForms.OfType<Frm_ColorZoneDisplay>().Except(others).Single();
                 try
                 {
                     Assert.Equal(2, zones.ColorZoneCount);
