@@ -40,11 +40,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private const int RegistorDataLen = 8;
 
         #region 移位寄存器
-        /// <summary>
-        /// The default 64 matches the scan field of the register-0 default (0x3F + 1). The setter
-        /// does not run for this initializer.
-        /// </summary>
-        private byte _scanType = 64;
         [System.Xml.Serialization.XmlIgnore]
         public byte ScanType
         {
@@ -52,10 +47,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             get { return (byte)(UShortOperation.GetBitsValue(this.RedProperty.RegisterArray[0], 5, 0) + 1); }
             set
             {
-                _scanType = value;
                 // The field holds scan count minus one in six bits: 64 -> 63, 1 -> 0. A value of 0
                 // gives (0 - 1) & 0x3F = 63, the same field as 64.
-                byte type = (byte)((_scanType - 1) & 0x3F);
+                byte type = (byte)((value - 1) & 0x3F);
                 this.RedProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.RedProperty.RegisterArray[0], 5, 0, type);
                 this.GreenProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.GreenProperty.RegisterArray[0], 5, 0, type);
                 this.BlueProperty.RegisterArray[0] = UShortOperation.SetBitsValue(this.BlueProperty.RegisterArray[0], 5, 0, type);

@@ -327,17 +327,7 @@ namespace Nova.Monitoring.UI.MonitorFromDisplay
             Action act = () =>
             {
                 //连接
-                try
-                {
-                    TestProxy();
-                }
-                catch (Exception)
-                {
-                    string strError = CommonUI.GetCustomMessage(this._languageTable, "ConnectFailed", "连接代理服务器失败,请检查设置!");
-                    ShowCustomMessageBox(strError, "", MessageBoxButtons.OK, MessageBoxIconType.error);
-
-                    CloseProcessForm();
-                }
+                TestProxy();
             };
             // TestProxy runs on a thread-pool thread, so the UI thread stays free to show the
             // progress window below.
@@ -354,7 +344,15 @@ namespace Nova.Monitoring.UI.MonitorFromDisplay
             string strInfo;
             bool bResult;
 
-            bResult = MonitorAllConfig.Instance().TestSystemSettingData(this.textBox_proxyAddress.Text, Convert.ToInt32(this.textBox_proxyPort.Text));
+            try
+            {
+                bResult = MonitorAllConfig.Instance().TestSystemSettingData(this.textBox_proxyAddress.Text, Convert.ToInt32(this.textBox_proxyPort.Text));
+            }
+            catch (Exception)
+            {
+                // A port that does not parse or a failed test is reported as a failed connection.
+                bResult = false;
+            }
             if (bResult == true)
             {
                 strInfo = CommonUI.GetCustomMessage(this._languageTable, "ConnectSuccess", "连接代理服务器成功!");

@@ -54,21 +54,11 @@ namespace SyveTra.GigabitSystem.Common
                 }
                 finally
                 {
-                    // The writer is flushed before the stream is closed so buffered text reaches
-                    // the file.
-                    try
+                    // Only a failed write leaves the stream open here; its temporary file is not
+                    // moved into place, so buffered text need not reach it.
+                    if (outputStream != null)
                     {
-                        if (writer != null)
-                        {
-                            writer.Flush();
-                        }
-                    }
-                    finally
-                    {
-                        if (outputStream != null)
-                        {
-                            outputStream.Close();
-                        }
+                        outputStream.Close();
                     }
                 }
                 return result;

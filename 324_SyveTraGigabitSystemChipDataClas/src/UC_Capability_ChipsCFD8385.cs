@@ -175,6 +175,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // UpdateCapability runs last so the readouts use every loaded value.
             if (_scanBdProperty != null && _senderProperty != null)
             {
+                // Setting Checked raises CheckedChanged when the state changes, which copies the red
+                // channel's flag to green and blue and recomputes.
                 checkBox_GrayEhanced.Checked = (_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).RedProperty.GrayStrength;
                 InitDataClockControl();
                 InitPhaseControl();
@@ -659,9 +661,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             if ((_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).PLLFreqDoubling < cb_PLLFreqDoubling.Items.Count)
                 cb_PLLFreqDoubling.SelectedIndex = (_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).PLLFreqDoubling;
-            // Setting Checked raises CheckedChanged when the state changes, which copies the red
-            // channel's flag to green and blue and recomputes.
-            checkBox_GrayEhanced.Checked = (_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).RedProperty.GrayStrength;
             checkBox_DataBitSys.Checked = (_scanBdProperty.ChipPropey as ChipCFD8385RGBVExtendProperty).DataByteSys == 1 ? true : false;
         }
 

@@ -28,7 +28,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private int _m1TranCntNum = 3;
         private int _m2TranCntNum = 3;
         private ScanBoardProperty _scanBdProperty = null; 
-        private bool _isCalcValid = false;
         ChipLS9917Caculator _chipCaculator = new ChipLS9917Caculator();
         #endregion
 
@@ -158,7 +157,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 scanBdProperty.M1TranCntNum = 3;
                 scanBdProperty.M2TranCntNum = 3;
             }
-            UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.GCLKRate, (int)scanBdProperty.StandardLedModuleProp.ScanType, vsFreq, scanBdProperty.BlankUnitNumPerScan,
+            bool isCalcValid = UpdateParameters(scanBdProperty.DclkUnitCycle, scanBdProperty.GCLKRate, (int)scanBdProperty.StandardLedModuleProp.ScanType, vsFreq, scanBdProperty.BlankUnitNumPerScan,
                 scanBdProperty.SubFields, scanBdProperty.SubFieldPart[0], ref scanBdProperty.RefNumPerVs, ref scanBdProperty.GrayDepth);
 
             // The total is narrowed to ushort, so values above 65535 wrap around.
@@ -166,12 +165,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             scanBdProperty.M1TranCntNum = _m1TranCntNum;
             scanBdProperty.M2TranCntNum = _m2TranCntNum;
 
-            return _isCalcValid;
+            return isCalcValid;
         }
 
 
         #region 内部方法
-        private void UpdateParameters(byte dclkUnitCycle, byte gclkUnitCycle, int scanCnt, float vsFreq, int blackTime,
+        private bool UpdateParameters(byte dclkUnitCycle, byte gclkUnitCycle, int scanCnt, float vsFreq, int blackTime,
             int partNumPerRef, byte subfieldNumPerPart, ref int refNumPerVs, ref byte grayScale)
         {
             _dclkUnitCycle = dclkUnitCycle;
@@ -185,7 +184,6 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _blackingTime = blackTime;
             try
             {
-                _isCalcValid = true;
                 // From the field period it takes off 0.3 ms and the blanking for every refresh,
                 // part and scan, then divides the rest among all subfields plus one per refresh.
                 // With partNumPerRef or subfieldNumPerPart at zero and refNumPerVs at zero, the
@@ -201,15 +199,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // The same 13-unit overhead is removed; the result is the fraction of each
                 // subfield spent lit, with scan count cancelling out.
                 _brightEfficiency = (float)_scanCount * (_totalUnitNumPerSubField - 13) * (7.171875f + 2 * partNumPerRef + 0.65625f * partNumPerRef) / (_scanCount * partNumPerRef * _totalUnitNumPerSubField * 3);
+                return true;
             }
             catch (Exception)
             {
-                _isCalcValid = false;
                 _minOE = 0;
                 _totalUnitNumPerSubField = 0;
                 _brightEfficiency = 0f;
+                return false;
             }
-      
         }
         #endregion
     }

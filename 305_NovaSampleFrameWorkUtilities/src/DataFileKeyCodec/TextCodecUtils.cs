@@ -484,7 +484,6 @@ namespace Nova.SampleFrameWork.Utilities.DataFileKeyCodec
 
                 if (DecryptData(data, out DesData, nEncryptLength))
                 {
-                    fSor.Close();
                     return true;
                 }
             }

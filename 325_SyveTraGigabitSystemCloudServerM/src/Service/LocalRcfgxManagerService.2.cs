@@ -342,17 +342,16 @@ namespace SyveTra.GigabitSystem.CloudServerManager.Service
                         try
                         {
                             fstream = File.Create(strPath + strFileName);
-                            // Paths are recorded once the file is created, whether under the
-                            // entry's own name or under the fallback name.
-                            savePath.Add(strPath.Replace("/", "\\") + strFileName);
                         }
                         catch
                         {
                             // The fallback keeps the entry's extension and uses the archive name.
                             strFileName = name + Path.GetExtension(strFileName);
                             fstream = File.Create(strPath + strFileName);
-                            savePath.Add(strPath.Replace("/", "\\") + strFileName);
                         }
+                        // Paths are recorded once the file is created, whether under the
+                        // entry's own name or under the fallback name.
+                        savePath.Add(strPath.Replace("/", "\\") + strFileName);
 
                         try
                         {

@@ -36,11 +36,10 @@ namespace HardwareFunctionManager.Scanborad
             var data = (new HardwareFunctionOperate()).ReadScanBdFunctonData(serverProxy, postion);
             // A rejected reply (null or not exactly 64 bytes) yields an all-false map
             // rather than the flags of an earlier board.
-            if (data == null || data.Length != 64)
+            if (!_operateInfo.GetScanBdFunctionInfoFromBytes(data))
             {
                 return new ScanFunctionListInfo().ScannerFunctionDictionary;
             }
-            _operateInfo.GetScanBdFunctionInfoFromBytes(data);
             return _operateInfo.ScannerFunctionDictionary;
         }
 
@@ -55,15 +54,7 @@ namespace HardwareFunctionManager.Scanborad
         {
             var data = (new HardwareFunctionOperate()).ReadScanBdFunctonData(serverProxy, postion);
             // res is true only for a reply whose length the parser accepts.
-            if (data != null && data.Length == 64)
-            {
-                res = true;
-            }
-            else
-            {
-                res = false;
-            }
-            _operateInfo.GetScanBdFunctionInfoFromBytes(data);
+            res = _operateInfo.GetScanBdFunctionInfoFromBytes(data);
             return _operateInfo.ScannerFunctionDictionary;
         }
 

@@ -125,19 +125,11 @@ namespace SyveTra.GigabitSystem.Common
             // should stay the same.
             GetHWData(regVRed, ref this._extendProperty.VRedProperty);
             //复位模式以最后一个字节的bit0 为准
-            if ((data[9] & 0x01) == 0x01)
-            {
-                // VRed's flag is never set here.
-                this._extendProperty.RedProperty.IsAdvancedMode = true;
-                this._extendProperty.GreenProperty.IsAdvancedMode = true;
-                this._extendProperty.BlueProperty.IsAdvancedMode = true;
-            }
-            else
-            {
-                this._extendProperty.RedProperty.IsAdvancedMode = false;
-                this._extendProperty.GreenProperty.IsAdvancedMode = false;
-                this._extendProperty.BlueProperty.IsAdvancedMode = false;
-            }
+            bool isAdvanced = (data[9] & 0x01) == 0x01;
+            // VRed's flag is never set here.
+            this._extendProperty.RedProperty.IsAdvancedMode = isAdvanced;
+            this._extendProperty.GreenProperty.IsAdvancedMode = isAdvanced;
+            this._extendProperty.BlueProperty.IsAdvancedMode = isAdvanced;
             return true;
         }
 

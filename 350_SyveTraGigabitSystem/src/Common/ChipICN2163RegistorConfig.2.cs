@@ -337,7 +337,16 @@ namespace SyveTra.GigabitSystem.Common
             data16_3 = (ushort)((data[8] << 8) + data[7]);
             data16_4 = (ushort)((data[10] << 8) + data[9]);
 
-            bool advancedMode = _chipExtend.IsAdvancedMode;
+            //通过移位计算出扫描率模式并判断是否符合扫描模式枚举值的范围，如果符合返回true
+            int scan_temp = 0;
+            // Scan code is bits 8-13. The frame is rejected if code+1 is not a ScanType, and
+            // IsAdvancedMode is then left as it was.
+            scan_temp = ((data16_1 >> 8) & 0x3f);
+
+            if (!Enum.IsDefined(typeof(ScanType), (scan_temp + 1)))
+            {
+                return false;
+            }
             //通过第四个芯片寄存器配置数据里面的第0位已确定是否是高级模式
             if ((byte)(data16_4 & 0x01) == 0x01)
             {
@@ -346,19 +355,6 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 _chipExtend.IsAdvancedMode = false;
-            }
-
-
-            //通过移位计算出扫描率模式并判断是否符合扫描模式枚举值的范围，如果符合返回true
-            int scan_temp = 0;
-            // Scan code is bits 8-13. The frame is rejected if code+1 is not a ScanType, and
-            // IsAdvancedMode is then put back to its earlier value.
-            scan_temp = ((data16_1 >> 8) & 0x3f);
-
-            if (!Enum.IsDefined(typeof(ScanType), (scan_temp + 1)))
-            {
-                _chipExtend.IsAdvancedMode = advancedMode;
-                return false;
             }
             ds = (ScanType)Enum.Parse(typeof(ScanType), (scan_temp + 1).ToString());
        

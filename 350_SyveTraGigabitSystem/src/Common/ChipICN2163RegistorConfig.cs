@@ -271,7 +271,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             // Reads a frame in the ToBytes layout. Returns false for a null or wrong-length array,
             // an undefined or other chip type, or a scan field that is not a ScanType. On a scan-type
-            // failure IsAdvancedMode is put back to its earlier value.
+            // failure IsAdvancedMode is left as it was.
             if ((data == null) || (data.Length != DATA_LEN)) { return false; }
 
             int intChipType = (int)data[0];     //data[0]参数为参考芯片
@@ -308,17 +308,6 @@ namespace SyveTra.GigabitSystem.Common
 
             // Vled
             uint16Data = (UInt16)((data[10] << 8) + data[9]);
-            bool advancedMode = _chipExtend.IsAdvancedMode;
-            // The cast keeps the low byte, whose bit 0 is the advanced flag written by ToBytes.
-            if (((byte)(uint16Data) & 0x01) == 0x01)
-            {
-                _chipExtend.IsAdvancedMode = true;
-            }
-            else
-            {
-                _chipExtend.IsAdvancedMode = false;
-            }
-
             // RED/GREEN/Blue
             int iScanMode = 0;
             //扫描方式
@@ -327,8 +316,16 @@ namespace SyveTra.GigabitSystem.Common
             // one must be a defined ScanType.
             if (!Enum.IsDefined(typeof(ScanType), (iScanMode + 1)))
             {
-                _chipExtend.IsAdvancedMode = advancedMode;
                 return false;
+            }
+            // The cast keeps the low byte, whose bit 0 is the advanced flag written by ToBytes.
+            if (((byte)(uint16Data) & 0x01) == 0x01)
+            {
+                _chipExtend.IsAdvancedMode = true;
+            }
+            else
+            {
+                _chipExtend.IsAdvancedMode = false;
             }
             // Enum.Parse on the decimal string resolves the numeric enum value.
             _scanType = (ScanType)Enum.Parse(typeof(ScanType), (iScanMode + 1).ToString());   

@@ -191,7 +191,8 @@ namespace SyveTra.GigabitSystem.Common
             b = (UInt16)((data[8] << 8) + data[7]);
             vr = (UInt16)((data[10] << 8) + data[9]);
 
-            if (!Enum.IsDefined(typeof(ScanType), ((r >> 8) & 0xf) + 1)) return false;
+            int dTemp = (r >> 8) & 0xf;
+            if (!Enum.IsDefined(typeof(ScanType), dTemp + 1)) return false;
             // Raw words are kept before decoding so that advanced mode can write them back
             // unchanged.
             this.ExtendProperty.RedRegValueConfigFirst = r;
@@ -209,8 +210,6 @@ namespace SyveTra.GigabitSystem.Common
                 this.ExtendProperty.IsAdvancedMode = false;
             }
 
-            int dTemp = 0;
-            dTemp = (r >> 8) & 0xf;
             _scanType = (ScanType)Enum.Parse(typeof(ScanType), (dTemp + 1).ToString());
 
             // On this chip the rate sits in bits 13-14. Bits 6-7 hold the low-grey improvement per

@@ -282,26 +282,28 @@ namespace SyveTra.GigabitSystem.Common
         /// <param name="scanBoard"></param>
         public void UpdateDecodeRamTable(ScanBoardProperty scanBoard)
         {
+            // The multiplier is reset to 1 before the file check, so it is 1 even when the
+            // method returns early below.
+            scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple = 1;
+            var decodeType = (int)(scanBoard.StandardLedModuleProp.DecType);
+            DecodeRam decodeRam = null;
+            // If the definition file is missing, or it has no entry whose ID equals the decode
+            // type, the stored RAM tables are left unchanged.
+            if (!File.Exists(ApplicationConstants.DecodeRam))
+                return;
+            // The file is read and parsed once for all passes. Find returns the first entry with
+            // a matching ID.
+            decodeRam = JsonConvert.DeserializeObject<List<DecodeRam>>(File.ReadAllText(ApplicationConstants.DecodeRam)).Find(item => item.ID == decodeType);
+            if (decodeRam == null)
+                return;
             UInt32 startMultiple = 0;
             do
             {
-                // The multiplier is set to the start value before the file check, so it is already
-                // set even when the method returns early below.
+                // Each pass starts one multiplier higher than the one before.
                 startMultiple++;
                 scanBoard.DecodeParamCBB.TimingTableScanSwitchMultiple = startMultiple;
                 char[] firstHalfList = new char[0];
                 char[] latterHalfList = new char[0];
-                var decodeType = (int)(scanBoard.StandardLedModuleProp.DecType);
-                DecodeRam decodeRam = null;
-                // If the definition file is missing, or it has no entry whose ID equals the decode
-                // type, the stored RAM tables are left unchanged.
-                if (!File.Exists(ApplicationConstants.DecodeRam))
-                    return;
-                // The whole file is read and parsed on every pass. Find returns the first entry
-                // with a matching ID.
-                decodeRam = JsonConvert.DeserializeObject<List<DecodeRam>>(File.ReadAllText(ApplicationConstants.DecodeRam)).Find(item => item.ID == decodeType);
-                if (decodeRam == null)
-                    return;
                 GetRamtable(scanBoard, decodeRam, ref firstHalfList, ref latterHalfList);
                 // 0x800 entries is 0x400 bytes once MergeArray packs two entries per byte. Each
                 // step raises the multiplier and divides the timing values by it. For example,

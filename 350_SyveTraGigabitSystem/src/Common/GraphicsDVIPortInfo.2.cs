@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SyveTra.GigabitSystem.Common
 {
@@ -273,16 +274,7 @@ namespace SyveTra.GigabitSystem.Common
 
         private static bool ModeListsEqual(List<ModulationModeType> a, List<ModulationModeType> b)
         {
-            if (a == b)
-                return true;
-            if (a == null || b == null || a.Count != b.Count)
-                return false;
-            for (int i = 0; i < a.Count; i++)
-            {
-                if (!object.Equals(a[i], b[i]))
-                    return false;
-            }
-            return true;
+            return a == b || (a != null && b != null && a.SequenceEqual(b));
         }
 
         public object Clone()

@@ -175,10 +175,8 @@ namespace SyveTra.GigabitSystem.UI.NewChip
         }
 
         public UC_ChipCurrentGainChange(CurrentGainStepInfo gainStepInfo)
+            : this()
         {
-            InitializeComponent();
-            InitCurrentGains();
-
             _gainStepInfo = gainStepInfo;
         }
 
