@@ -30,7 +30,8 @@ namespace SyveTra.GigabitSystem.Common
             get { return this._pmData; }
             // The setter keeps the caller's array, not a copy, so writes through either reference
             // are seen by both. CopyTo writes into the target's PmData, DmFirstData and
-            // DmSecondData in place. Each must be at least as long as the source's table.
+            // DmSecondData in place when each is at least as long as the source's table, and
+            // otherwise gives it a fresh array of the source's length.
             set { this._pmData = value; }
         }
 
@@ -1009,15 +1010,20 @@ namespace SyveTra.GigabitSystem.Common
             }
 
             LS9919Data newData = (LS9919Data)obj;
-            // Tables are copied before any scalar, and into the target's existing arrays.
-            // Array.Copy throws ArgumentException when a target array is shorter than the source's
-            // length and ArgumentNullException when either array is null. In either case the
-            // tables copied so far are already overwritten while every scalar keeps its old value.
+            // Tables are copied before any scalar, and into the target's existing arrays, except
+            // that a PM or DM array shorter than the source's is first replaced by one of the
+            // source's length. Array.Copy throws ArgumentException when the source gamma table is
+            // shorter than the target's and ArgumentNullException when either array is null. In
+            // either case the tables copied so far are already overwritten while every scalar
+            // keeps its old value.
             // When the target is longer, its bytes past the source length keep their old contents.
+            newData.PmData = FitTable(newData.PmData, this.PmData.Length);
+            newData.DmFirstData = FitTable(newData.DmFirstData, this.DmFirstData.Length);
+            newData.DmSecondData = FitTable(newData.DmSecondData, this.DmSecondData.Length);
             System.Array.Copy(this.PmData, newData.PmData, this.PmData.Length);
             System.Array.Copy(this.DmFirstData, newData.DmFirstData, this.DmFirstData.Length);
             System.Array.Copy(this.DmSecondData, newData.DmSecondData, this.DmSecondData.Length);
-            // This is the only table given a fresh array sized to the source, so it always ends up
+            // This table is always given a fresh array sized to the source, so it always ends up
             // the source's length and cannot fail on a length mismatch. A reference to the
             // target's old third DM array stops tracking the target after this line.
             newData.DmThridData = new byte[this.DmThridData.Length];
@@ -1051,18 +1057,19 @@ namespace SyveTra.GigabitSystem.Common
             newData.FriedFreuquance = this.FriedFreuquance;
             newData.SystemClock = this.SystemClock;
             newData.ShiftClock = this.ShiftClock;
-            // Lists are handed over by reference, not duplicated. This applies here and to
+            // Lists are handed over as new lists holding the same items, and a null list stays
+            // null. This applies here and to
             // StarRefreshRateList, MaxRefreshRateList, HighNumberList, ModeList, DutyRationList
             // and LineDutyCycleList. After a copy or Clone, an Add or Clear on either instance
-            // shows on both. The target's previous list objects are dropped, so anyone still
-            // holding them no longer sees its data.
-            newData.ShiftClockList = this.ShiftClockList;
+            // does not show on the other. The target's previous list objects are dropped, so
+            // anyone still holding them no longer sees its data.
+            newData.ShiftClockList = CopyList(this.ShiftClockList);
             newData.StarRefreshRate = this.StarRefreshRate;
-            newData.StarRefreshRateList = this.StarRefreshRateList;
+            newData.StarRefreshRateList = CopyList(this.StarRefreshRateList);
             newData.MaxRefreshRate = this.MaxRefreshRate;
-            newData.MaxRefreshRateList = this.MaxRefreshRateList;
+            newData.MaxRefreshRateList = CopyList(this.MaxRefreshRateList);
             newData.HighNumber = this.HighNumber;
-            newData.HighNumberList = this.HighNumberList;
+            newData.HighNumberList = CopyList(this.HighNumberList);
             newData.BrightnessEfficiency = this.BrightnessEfficiency;
             newData.ShiftLenth = this.ShiftLenth;
             newData.ScanType = this.ScanType;
@@ -1101,7 +1108,7 @@ namespace SyveTra.GigabitSystem.Common
             newData.IsNewPcbVersion = this.IsNewPcbVersion;
 
             newData.ModeValue = this.ModeValue;
-            newData.ModeList = this.ModeList;
+            newData.ModeList = CopyList(this.ModeList);
             newData.IsLineShadowOK = this.IsLineShadowOK;
             newData.IsRowSwitch = this.IsRowSwitch;
 
@@ -1153,7 +1160,7 @@ namespace SyveTra.GigabitSystem.Common
             newData.StartScanThree = this.StartScanThree;
             newData.StartScanFour = this.StartScanFour;
             newData.DutyRation = this.DutyRation;
-            newData.DutyRationList = this.DutyRationList;
+            newData.DutyRationList = CopyList(this.DutyRationList);
             newData.RowMergeMode = this.RowMergeMode;
             newData.RowBankVoltageRed = this.RowBankVoltageRed;
             newData.RowBankVoltageGreen = this.RowBankVoltageGreen;
@@ -1163,7 +1170,7 @@ namespace SyveTra.GigabitSystem.Common
             newData.LineDutyCycle = this.LineDutyCycle;
             newData.LineOutPutDalay = this.LineOutPutDalay;
             newData.TotalNumber = this.TotalNumber;
-            newData.LineDutyCycleList = this.LineDutyCycleList;
+            newData.LineDutyCycleList = CopyList(this.LineDutyCycleList);
 
             newData.RowJiangPing = this.RowJiangPing;
             newData.ROpenDetection = this.ROpenDetection;
@@ -1181,9 +1188,9 @@ namespace SyveTra.GigabitSystem.Common
         public object Clone()
         {
             // A fresh instance starts with 2048-byte PM and DM tables and 512-byte gamma and OE
-            // tables. Cloning therefore throws when the source's PmData, DmFirstData or
-            // DmSecondData exceeds 2048 bytes or its GameTable is under 512. DmThridData keeps the
-            // source's length, and only the first 512 OE bytes are carried over.
+            // tables. Cloning therefore throws when the source's GameTable is under 512. PM and DM
+            // tables longer than 2048 bytes and DmThridData keep the source's length, and only the
+            // first 512 OE bytes are carried over.
             LS9919Data newData = new LS9919Data();
             // Failures reach the caller as exceptions thrown out of the array copies in CopyTo,
             // not as a false result, because newData is always non-null and of this type.
@@ -1212,7 +1219,7 @@ namespace SyveTra.GigabitSystem.Common
         private static int GamaDataLength = 512;
         /// <summary>
         /// New instances get zero-filled tables of DataLength bytes. Copying into such an instance
-        /// fails for any source table longer than this, except DmThridData, which is reallocated.
+        /// reallocates any of these tables whose source is longer than this.
         /// </summary>
         private byte[] _pmData=new byte[DataLength];
         private byte[] _dmFirstData=new byte[DataLength];
@@ -1230,6 +1237,16 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public LS9919Data()
         {
+        }
+
+        private static byte[] FitTable(byte[] target, int length)
+        {
+            return (target != null && target.Length < length) ? new byte[length] : target;
+        }
+
+        private static List<T> CopyList<T>(List<T> list)
+        {
+            return list == null ? null : new List<T>(list);
         }
     }
 }
