@@ -253,7 +253,7 @@ namespace SyveTra.GigabitSystem.Common
         }
         /// <summary>
         /// The getter returns the live list, so changes made through it affect this instance, and
-        /// any instance it was copied to or cloned from.
+        /// not any instance it was copied to or cloned from.
         /// </summary>
         public List<double> ShiftClockList
         {
@@ -911,8 +911,8 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// Copies every setting of this instance onto obj and returns true. If obj is null or is
         /// not an LS9926Data, it returns false and leaves obj untouched. Byte tables are copied
-        /// element by element into the target's arrays. Lists are assigned by reference, so
-        /// afterwards both instances share them. If an Array.Copy throws, the arrays copied before
+        /// element by element into the target's arrays. Lists are copied into new lists, so
+        /// afterwards the two instances do not share them. If an Array.Copy throws, the arrays copied before
         /// it have already changed and no scalar has been written yet.
         /// </summary>
         public bool CopyTo(object obj)
@@ -966,17 +966,17 @@ namespace SyveTra.GigabitSystem.Common
             data.FriedFreuquance = this.FriedFreuquance;
             data.SystemClock = this.SystemClock;
             data.ShiftClock = this.ShiftClock;
-            // This is a reference assignment and not a copy. After CopyTo or Clone, adding to or
-            // clearing this list through either instance is seen by both. The same holds for every
-            // List assignment below: the refresh-rate, high-number, mode, duty, bank-preset and
-            // line-duty lists.
-            data.ShiftClockList = this.ShiftClockList;
+            // The target gets its own copy of this list. After CopyTo or Clone, adding to or
+            // clearing this list through one instance is not seen by the other. The same holds for
+            // every List assignment below: the refresh-rate, high-number, mode, duty, bank-preset
+            // and line-duty lists.
+            data.ShiftClockList = CopyList(this.ShiftClockList);
             data.StarRefreshRate = this.StarRefreshRate;
-            data.StarRefreshRateList = this.StarRefreshRateList;
+            data.StarRefreshRateList = CopyList(this.StarRefreshRateList);
             data.MaxRefreshRate = this.MaxRefreshRate;
-            data.MaxRefreshRateList = this.MaxRefreshRateList;
+            data.MaxRefreshRateList = CopyList(this.MaxRefreshRateList);
             data.HighNumber = this.HighNumber;
-            data.HighNumberList = this.HighNumberList;
+            data.HighNumberList = CopyList(this.HighNumberList);
             data.BrightnessEfficiency = this.BrightnessEfficiency;
             data.ShiftLenth = this.ShiftLenth;
             data.ScanType = this.ScanType;
@@ -1018,7 +1018,7 @@ namespace SyveTra.GigabitSystem.Common
             data.ErrorBegin = this.ErrorBegin;
             data.IsNewPcbVersion = this.IsNewPcbVersion;
             data.ModeValue = this.ModeValue;
-            data.ModeList = this.ModeList;
+            data.ModeList = CopyList(this.ModeList);
             data.IsLineShadowOK = this.IsLineShadowOK;
             data.IsRowSwitch = this.IsRowSwitch;
             data.FirstLineRed = this.FirstLineRed;
@@ -1070,10 +1070,10 @@ namespace SyveTra.GigabitSystem.Common
             data.StartScanThree = this.StartScanThree;
             data.StartScanFour = this.StartScanFour;
             data.DutyRation = this.DutyRation;
-            data.DutyRationList = this.DutyRationList;
+            data.DutyRationList = CopyList(this.DutyRationList);
             data.RowMergeMode = this.RowMergeMode;
             data.BankPreset = this.BankPreset;
-            data.BankPresetList = this.BankPresetList;
+            data.BankPresetList = CopyList(this.BankPresetList);
             data.BankPresetStr = this.BankPresetStr;
             data.RowBankVoltageRed = this.RowBankVoltageRed;
             data.RowBankVoltageGreen = this.RowBankVoltageGreen;
@@ -1083,7 +1083,7 @@ namespace SyveTra.GigabitSystem.Common
             data.LineDutyCycle = this.LineDutyCycle;
             data.LineOutPutDalay = this.LineOutPutDalay;
             data.TotalNumber = this.TotalNumber;
-            data.LineDutyCycleList = this.LineDutyCycleList;
+            data.LineDutyCycleList = CopyList(this.LineDutyCycleList);
 
             data.RowJiangPing = this.RowJiangPing;
             // The scan read-back counters are copied along with the settings, so the target also
@@ -1102,6 +1102,11 @@ namespace SyveTra.GigabitSystem.Common
             return true;
         }
 
+        private static List<T> CopyList<T>(List<T> list)
+        {
+            return list == null ? null : new List<T>(list);
+        }
+
         #endregion
         #region ICloneable 成员
 
@@ -1109,8 +1114,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             // The new instance starts with default-sized arrays, so the length rules in CopyTo
             // apply against 2048-byte PM and DM tables, a 512-byte GameTable and a 512-byte OE
-            // table. The byte tables end up as independent copies, but every List is shared with
-            // this instance.
+            // table. The byte tables and every List end up as independent copies.
             LS9926Data result = new LS9926Data();
             if (this.CopyTo(result)==true)
             {
