@@ -374,8 +374,8 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public List<double> ShiftClockList
         {
-            // A list set here stays shared with whoever passed it in, and with any instance it is
-            // later copied to.
+            // A list set here stays shared with whoever passed it in; any instance it is later
+            // copied to receives its own copy.
             get { return _shiftClockList; }
             set { _shiftClockList = value; }
         }
@@ -663,7 +663,7 @@ namespace SyveTra.GigabitSystem.Common
         /// Copies every setting of this instance onto another LS9960Data and returns true. It
         /// returns false, and changes nothing, when the target is null or of another type. Byte
         /// blocks are copied into the target's existing arrays. Scalars and the string are
-        /// assigned, and the shift clock list is shared.
+        /// assigned, and the shift clock list is copied into a new list.
         /// </summary>
         public bool CopyTo(object obj)
         {
@@ -712,10 +712,10 @@ namespace SyveTra.GigabitSystem.Common
             ls9960.RowElimination = this.RowElimination;
             ls9960.ScanType= this.ScanType;
             ls9960.UnitIcCount = this.UnitIcCount;
-            // The list is assigned by reference, so after the copy both instances hold the same
-            // List<double>. Adding or removing a shift clock on one is seen by the other, unlike
-            // the byte arrays above, which are copied element by element.
-            ls9960.ShiftClockList = this.ShiftClockList;
+            // The list is copied into a new List<double>, so adding or removing a shift clock on
+            // one instance is not seen by the other, like the byte arrays above, which are copied
+            // element by element.
+            ls9960.ShiftClockList = this.ShiftClockList == null ? null : new List<double>(this.ShiftClockList);
             ls9960.ShiftClock = this.ShiftClock;
 
             ls9960.RedColPhase = this.RedColPhase;
