@@ -51,7 +51,7 @@ namespace SyveTra.GigabitSystem.Common
         private int _rowElimination = 10;
         private int _colElimination = 10;
         /// <summary>
-        /// Starts empty. CopyTo shares this list with the target instead of copying its items.
+        /// Starts empty. CopyTo gives the target a new list holding the same items.
         /// </summary>
         private List<double> _shiftClockList = new List<double>();
         private double _shiftClock;
@@ -531,7 +531,7 @@ namespace SyveTra.GigabitSystem.Common
             data1.GreenCurrentValue = this.GreenCurrentValue;
             data1.GreenJump = this.GreenJump;
             // Strings cannot be changed in place, so sharing this reference does not tie the two
-            // objects together the way ShiftClockList does.
+            // objects together.
             data1.ICNumberOrder = this.ICNumberOrder;
             data1.MaxFreshRate = this.MaxFreshRate;
             data1.MaxGamaValue = this.MaxGamaValue;
@@ -542,9 +542,9 @@ namespace SyveTra.GigabitSystem.Common
             data1.RowElimination = this.RowElimination;
             data1.ScanType = this.ScanType;
             data1.UnitIcCount = this.UnitIcCount;
-            // The list is assigned by reference, not copied. After CopyTo or Clone both objects
-            // share one list, so adding or removing a shift clock on either shows up in the other.
-            data1.ShiftClockList = this.ShiftClockList;
+            // The list is copied into a new one, so after CopyTo or Clone adding or removing a
+            // shift clock on either object does not show up in the other.
+            data1.ShiftClockList = this.ShiftClockList == null ? null : new List<double>(this.ShiftClockList);
 
             data1.ShiftClock = this.ShiftClock;
 
