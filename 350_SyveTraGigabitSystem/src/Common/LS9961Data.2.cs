@@ -17,8 +17,8 @@ namespace SyveTra.GigabitSystem.Common
         private static int DataLength = 2 * 1024;
 
         /// <summary>
-        /// Length of the gamma table block GameTable. Clone relies on it matching the GameTable
-        /// length of the instance being cloned.
+        /// Default length of the gamma table block GameTable. CopyTo and Clone follow the length
+        /// of the source instance's GameTable.
         /// </summary>
         private static int GamaDataLength = 512;
         #endregion
@@ -346,8 +346,8 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         private byte[] _gameTable = new byte[GamaDataLength];
         /// <summary>
-        /// CopyTo copies as many bytes as the target's GameTable holds, so replacing this array
-        /// with one of another length changes how much is copied.
+        /// CopyTo gives the target a new array of this array's length and copies all of it, so
+        /// an array of another length is copied whole.
         /// </summary>
         public byte[] GameTable
         {
@@ -1489,11 +1489,10 @@ namespace SyveTra.GigabitSystem.Common
             ls9961Data.DmThridData = new byte[this.DmThridData.Length];
             Array.Copy(this.DmThridData, ls9961Data.DmThridData, this.DmThridData.Length);
 
-            // This copies the target's GameTable length, not this instance's. With default arrays
-            // both are GamaDataLength (512) bytes, but if the target's table is longer than this
-            // one the copy throws, and if it is shorter only its length is copied and the rest of
-            // this table is dropped.
-            Array.Copy(this.GameTable, 0, ls9961Data.GameTable, 0, ls9961Data.GameTable.Length);
+            // Like DmThridData, GameTable gets a fresh array sized to this instance's, so the
+            // whole table is copied whatever length the target had.
+            ls9961Data.GameTable = new byte[this.GameTable.Length];
+            Array.Copy(this.GameTable, 0, ls9961Data.GameTable, 0, this.GameTable.Length);
 
             // The OE block copies only the overlap of the two arrays, so neither side's length can
             // make the copy throw. The 512 start value is always replaced by one of the branches
@@ -1655,7 +1654,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// Builds a new instance with default arrays and copies into it. The default PmData,
         /// DmFirstData and DmSecondData are DataLength (2048) bytes, so the copy throws if this
-        /// instance holds longer arrays there or a GameTable shorter than 512 bytes.
+        /// instance holds longer arrays there.
         /// </summary>
         public object Clone()
         {

@@ -232,8 +232,8 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public List<double> ShiftClockList 
         { 
-            // Starts as an empty list for each instance. CopyTo hands this same list object to the
-            // target, so a clone and its source share it.
+            // Starts as an empty list for each instance. CopyTo gives the target a new list with the
+            // same items, so a clone and its source do not share it.
             get { return _shiftClockList; } 
             set { _shiftClockList = value; } 
         }
@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public List<int> StarRefreshRateList 
         { 
-            // Shared with copies by CopyTo, like ShiftClockList.
+            // Copied into a new list by CopyTo, like ShiftClockList.
             get { return _starRefreshRateList; } 
             set { _starRefreshRateList = value; } 
         }
@@ -300,7 +300,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public List<int> MaxRefreshRateList 
         { 
-            // Shared with copies by CopyTo, like ShiftClockList.
+            // Copied into a new list by CopyTo, like ShiftClockList.
             get { return _maxRefreshRateList; } 
             set { _maxRefreshRateList = value; } 
         }
@@ -327,7 +327,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public List<int> HighNumberList 
         { 
-            // Shared with copies by CopyTo, like ShiftClockList.
+            // Copied into a new list by CopyTo, like ShiftClockList.
             get { return _highNumberList; } 
             set { _highNumberList = value; } 
         }
@@ -447,9 +447,8 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public Byte[] GameTable 
         { 
-            // CopyTo writes as many bytes as the target's table holds, 512 for a freshly built
-            // instance. The source table must therefore be at least as long as the target's. The
-            // setter stores the given array without a length check.
+            // CopyTo gives the target a new array of this table's length and copies all of it.
+            // The setter stores the given array without a length check.
             get { return _gameTable; } 
             set { _gameTable = value; } 
         }
@@ -780,8 +779,8 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public List<string> ModeList 
         { 
-            // Shared with copies by CopyTo, like ShiftClockList. A clone therefore sees any edit
-            // made to the source's mode strings.
+            // Copied into a new list by CopyTo, like ShiftClockList. A clone therefore does not see
+            // later edits made to the source's mode list.
             get { return _modeList; } 
             set { _modeList = value; } 
         }
@@ -1433,7 +1432,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public List<double> DutyRationList 
         { 
-            // Shared with copies by CopyTo, like ShiftClockList.
+            // Copied into a new list by CopyTo, like ShiftClockList.
             get { return _dutyRationList; } 
             set { _dutyRationList = value; } 
         }
@@ -1475,7 +1474,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public List<string> BankPresetList 
         { 
-            // Shared with copies by CopyTo, like ShiftClockList.
+            // Copied into a new list by CopyTo, like ShiftClockList.
             get { return _bankPresetList; } 
             set { _bankPresetList = value; } 
         }
@@ -1582,7 +1581,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary> 
         public List<double> LineDutyCycleList 
         { 
-            // Shared with copies by CopyTo, like ShiftClockList.
+            // Copied into a new list by CopyTo, like ShiftClockList.
             get { return _lineDutyCycleList; } 
             set { _lineDutyCycleList = value; } 
         }
@@ -1669,8 +1668,8 @@ namespace SyveTra.GigabitSystem.Common
         { 
             // Copies every setting of this instance into obj and returns true. Returns false,
             // leaving obj unchanged, when obj is null or not an LS9961Data. Byte blocks are copied
-            // element by element into the target's arrays, while the List properties are assigned
-            // by reference, so afterwards both instances share the same list objects. Any property
+            // element by element into the target's arrays, and each List property is copied into a
+            // new list, so afterwards the two instances do not share list objects. Any property
             // added to the class must also be added below, or CopyTo and Clone will leave it at
             // its old or default value in the target.
             if (obj == null) 
@@ -1701,11 +1700,10 @@ namespace SyveTra.GigabitSystem.Common
             // earlier DmThridData array keeps the old bytes and sees none of the new data.
             data.DmThridData = new byte[this.DmThridData.Length];
             Array.Copy(this.DmThridData, data.DmThridData, this.DmThridData.Length);
-            // Here the count comes from the target, unlike the three blocks above, which use the
-            // source length. The source table must hold at least data.GameTable.Length bytes, and
-            // any source bytes past that are not copied. Example: a 512-byte source into a
-            // 256-byte target copies only the first 256 bytes.
-            Array.Copy(this.GameTable, 0, data.GameTable, 0, data.GameTable.Length);
+            // Like DmThridData, GameTable gets a fresh array sized to this instance's, so the
+            // whole table is copied whatever length the target had.
+            data.GameTable = new byte[this.GameTable.Length];
+            Array.Copy(this.GameTable, 0, data.GameTable, 0, this.GameTable.Length);
             // The 512 is only a starting value, because both branches below overwrite it.
             int len = 1024 / 2;
             // This takes the smaller of the two OE lengths, so neither side is read or written
@@ -1724,7 +1722,7 @@ namespace SyveTra.GigabitSystem.Common
             Array.Copy(this.LS9961OEData, 0, data.LS9961OEData, 0, len);
             // From here on every value is a plain assignment through a setter, and no setter reads
             // another property. The order of these lines therefore has no effect on the result.
-            // Value types and strings end up independent; lists do not.
+            // Value types, strings and the copied lists end up independent.
             data.BitsNum = this.BitsNum;
             data.SubFrameNum = this.SubFrameNum;
             data.Factor = this.Factor;
@@ -1737,16 +1735,16 @@ namespace SyveTra.GigabitSystem.Common
             data.FriedFreuquance = this.FriedFreuquance;
             data.SystemClock = this.SystemClock;
             data.ShiftClock = this.ShiftClock;
-            // This shares the list object rather than copying its items. The same holds for every
-            // List property assigned below. Adding to or clearing such a list on either instance
-            // shows up in the other.
-            data.ShiftClockList = this.ShiftClockList;
+            // This copies the items into a new list rather than sharing the list object. The same
+            // holds for every List property assigned below. Adding to or clearing such a list on
+            // one instance does not show up in the other. A null list stays null.
+            data.ShiftClockList = CopyList(this.ShiftClockList);
             data.StarRefreshRate = this.StarRefreshRate;
-            data.StarRefreshRateList = this.StarRefreshRateList;
+            data.StarRefreshRateList = CopyList(this.StarRefreshRateList);
             data.MaxRefreshRate = this.MaxRefreshRate;
-            data.MaxRefreshRateList = this.MaxRefreshRateList;
+            data.MaxRefreshRateList = CopyList(this.MaxRefreshRateList);
             data.HighNumber = this.HighNumber;
-            data.HighNumberList = this.HighNumberList;
+            data.HighNumberList = CopyList(this.HighNumberList);
             data.BrightnessEfficiency = this.BrightnessEfficiency;
             data.ShiftLenth = this.ShiftLenth;
             data.ScanType = this.ScanType;
@@ -1778,7 +1776,7 @@ namespace SyveTra.GigabitSystem.Common
             data.LineCharge = this.LineCharge;
             data.ShadowThree = this.ShadowThree;
             data.ModeValue = this.ModeValue;
-            data.ModeList = this.ModeList;
+            data.ModeList = CopyList(this.ModeList);
             data.IsLineShadowOK = this.IsLineShadowOK;
             data.IsRowSwitch = this.IsRowSwitch;
             data.FirstLineRed = this.FirstLineRed;
@@ -1833,10 +1831,10 @@ namespace SyveTra.GigabitSystem.Common
             data.StartScanThree = this.StartScanThree;
             data.StartScanFour = this.StartScanFour;
             data.DutyRation = this.DutyRation;
-            data.DutyRationList = this.DutyRationList;
+            data.DutyRationList = CopyList(this.DutyRationList);
             data.RowMergeMode = this.RowMergeMode;
             data.BankPreset = this.BankPreset;
-            data.BankPresetList = this.BankPresetList;
+            data.BankPresetList = CopyList(this.BankPresetList);
             data.BankPresetStr = this.BankPresetStr;
             data.RowBankVoltageRed = this.RowBankVoltageRed;
             data.RowBankVoltageGreen = this.RowBankVoltageGreen;
@@ -1846,7 +1844,7 @@ namespace SyveTra.GigabitSystem.Common
             data.LineDutyCycle = this.LineDutyCycle;
             data.LineOutPutDalay = this.LineOutPutDalay;
             data.TotalNumber = this.TotalNumber;
-            data.LineDutyCycleList = this.LineDutyCycleList;
+            data.LineDutyCycleList = CopyList(this.LineDutyCycleList);
             data.RowJiangPing = this.RowJiangPing;
             data.IsLowPower = this.IsLowPower;
             data.IsSimplyfy = this.IsSimplyfy;
@@ -1861,8 +1859,8 @@ namespace SyveTra.GigabitSystem.Common
         /// GamaDataLength, and fills it through CopyTo. The target is always a non-null LS9961Data,
         /// so CopyTo returns true here and the null branch is not taken. CopyTo can still throw if
         /// this instance's PmData, DmFirstData or DmSecondData is longer than the new target's
-        /// arrays, or its GameTable is shorter than the new target's table. The result shares every
-        /// List property with this instance.
+        /// arrays. The result gets its own
+        /// copy of every List property.
         /// </summary>
         public object Clone() 
         { 
@@ -1874,6 +1872,11 @@ namespace SyveTra.GigabitSystem.Common
                 return data; 
             } 
             return null; 
+        }
+
+        private static List<T> CopyList<T>(List<T> list)
+        {
+            return list == null ? null : new List<T>(list);
         }
         #endregion
     } 
