@@ -1462,7 +1462,7 @@ namespace SyveTra.GigabitSystem.Common
         /// <summary>
         /// Copies every setting of this instance onto obj and returns true. It returns false and
         /// changes nothing when obj is null or not an LS9961Data. Byte blocks are copied by value
-        /// into arrays, while list properties end up shared with the target.
+        /// into arrays, and list properties are copied into new lists for the target.
         /// </summary>
         public bool CopyTo(object obj)
         {
@@ -1526,17 +1526,17 @@ namespace SyveTra.GigabitSystem.Common
             ls9961Data.FriedFreuquance = this.FriedFreuquance;
             ls9961Data.SystemClock = this.SystemClock;
             ls9961Data.ShiftClock = this.ShiftClock;
-            // Lists are assigned by reference, so afterwards both instances hold the same list
-            // object and adding to or clearing it through one shows in the other. The same holds
-            // for StarRefreshRateList, MaxRefreshRateList, HighNumberList, ModeList,
-            // DutyRationList, BankPresetList and LineDutyCycleList.
-            ls9961Data.ShiftClockList = this.ShiftClockList;
+            // Lists are copied into new lists, so adding to or clearing one through either
+            // instance does not show in the other. The same holds for StarRefreshRateList,
+            // MaxRefreshRateList, HighNumberList, ModeList, DutyRationList, BankPresetList and
+            // LineDutyCycleList. A null list stays null.
+            ls9961Data.ShiftClockList = CopyList(this.ShiftClockList);
             ls9961Data.StarRefreshRate = this.StarRefreshRate;
-            ls9961Data.StarRefreshRateList = this.StarRefreshRateList;
+            ls9961Data.StarRefreshRateList = CopyList(this.StarRefreshRateList);
             ls9961Data.MaxRefreshRate = this.MaxRefreshRate;
-            ls9961Data.MaxRefreshRateList = this.MaxRefreshRateList;
+            ls9961Data.MaxRefreshRateList = CopyList(this.MaxRefreshRateList);
             ls9961Data.HighNumber = this.HighNumber;
-            ls9961Data.HighNumberList = this.HighNumberList;
+            ls9961Data.HighNumberList = CopyList(this.HighNumberList);
             ls9961Data.BrightnessEfficiency = this.BrightnessEfficiency;
             ls9961Data.ShiftLenth = this.ShiftLenth;
             ls9961Data.ScanType = this.ScanType;
@@ -1568,7 +1568,7 @@ namespace SyveTra.GigabitSystem.Common
             ls9961Data.LineCharge = this.LineCharge;
             ls9961Data.ShadowThree = this.ShadowThree;
             ls9961Data.ModeValue = this.ModeValue;
-            ls9961Data.ModeList = this.ModeList;
+            ls9961Data.ModeList = CopyList(this.ModeList);
             ls9961Data.IsLineShadowOK = this.IsLineShadowOK;
             ls9961Data.IsRowSwitch = this.IsRowSwitch;
             ls9961Data.FirstLineRed = this.FirstLineRed;
@@ -1623,10 +1623,10 @@ namespace SyveTra.GigabitSystem.Common
             ls9961Data.StartScanThree = this.StartScanThree;
             ls9961Data.StartScanFour = this.StartScanFour;
             ls9961Data.DutyRation = this.DutyRation;
-            ls9961Data.DutyRationList = this.DutyRationList;
+            ls9961Data.DutyRationList = CopyList(this.DutyRationList);
             ls9961Data.RowMergeMode = this.RowMergeMode;
             ls9961Data.BankPreset = this.BankPreset;
-            ls9961Data.BankPresetList = this.BankPresetList;
+            ls9961Data.BankPresetList = CopyList(this.BankPresetList);
             ls9961Data.BankPresetStr = this.BankPresetStr;
             ls9961Data.RowBankVoltageRed = this.RowBankVoltageRed;
             ls9961Data.RowBankVoltageGreen = this.RowBankVoltageGreen;
@@ -1636,7 +1636,7 @@ namespace SyveTra.GigabitSystem.Common
             ls9961Data.LineDutyCycle = this.LineDutyCycle;
             ls9961Data.LineOutPutDalay = this.LineOutPutDalay;
             ls9961Data.TotalNumber = this.TotalNumber;
-            ls9961Data.LineDutyCycleList = this.LineDutyCycleList;
+            ls9961Data.LineDutyCycleList = CopyList(this.LineDutyCycleList);
             ls9961Data.RowJiangPing = this.RowJiangPing;
             ls9961Data.IsLowPower = this.IsLowPower;
             ls9961Data.IsSimplyfy = this.IsSimplyfy;
@@ -1665,6 +1665,11 @@ namespace SyveTra.GigabitSystem.Common
                 return ls9961Data;
 
             return null;
+        }
+
+        private static List<T> CopyList<T>(List<T> list)
+        {
+            return list == null ? null : new List<T>(list);
         }
 
         #endregion
