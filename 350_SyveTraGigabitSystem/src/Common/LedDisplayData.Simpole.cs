@@ -1042,13 +1042,18 @@ namespace SyveTra.GigabitSystem.Common
         /// <returns>克隆单元副本</returns>
         public object Clone()
         {
-            // The copy gets its board list rebuilt from the port settings. Only the values passed
-            // here and ScrAdjustParams are carried over; other properties keep their defaults.
+            // The copy gets its board list rebuilt from the port settings. The values passed here,
+            // ScrAdjustParams, VirtualModeParams, UUID and the 18-bit and clear-view options are carried over.
             SimpleLEDDisplayInfo leddisplay = new SimpleLEDDisplayInfo(this.PixelColsInScanBd, this.PixelRowsInScanBd, this.ScanBdCols,
                 this.ScanBdRows, this.PortCols, this.PortRows,
                 this.SenderIndex, this.X, this.Y, this.VirtualMode, this._portScanBdInfoList);
 
             leddisplay.ScrAdjustParams = (ScreenAdjustParams)this.ScrAdjustParams.Clone();
+            ICloneable virtualParams = (object)this.VirtualModeParams as ICloneable;
+            leddisplay.VirtualModeParams = virtualParams != null ? (VirtualModeParams)virtualParams.Clone() : this.VirtualModeParams;
+            leddisplay.UUID = this.UUID;
+            leddisplay.IsOpen18Bit = this.IsOpen18Bit;
+            leddisplay.IsOpenClearview = this.IsOpenClearview;
 
             return leddisplay;
         }
