@@ -158,11 +158,11 @@ namespace SyveTra.GigabitSystem.Common
             _extend.GBlankingFunction = (gValue >> 15) & 1;
             _extend.BBlankingFunction = (bValue >> 15) & 1;
 
-            // This reads 2 bits at bit 13, which overlaps bit 14 of the action speed; both
+            // This reads 1 bit at bit 13, which overlaps the top gain bit; both
             // readings are kept, and BeforeDefaultGainProId decides which one GetMask uses.
-            _extend.RQuicklyOpenFunction = (rValue >> 13) & 3;
-            _extend.GQuicklyOpenFunction = (gValue >> 13) & 3;
-            _extend.BQuicklyOpenFunction = (bValue >> 13) & 3;
+            _extend.RQuicklyOpenFunction = (rValue >> 13) & 1;
+            _extend.GQuicklyOpenFunction = (gValue >> 13) & 1;
+            _extend.BQuicklyOpenFunction = (bValue >> 13) & 1;
 
             //Default gain mask is 0x3F, 0x1F for the 6032D type
             var maskBit = (byte)(BeforeDefaultGainProId == 1 ? 0x1F : 0x3F);
