@@ -274,7 +274,7 @@ namespace SyveTra.GigabitSystem.Common
             // DecodeType2. Otherwise they use ScanABCDCode.
             if (moduleProperty.DriverChipType == ChipType.Chip_LS9960)
             {
-                caculateNthPointPerScanRegular(moduleProperty, out pointPerScan, point, true, null);
+                caculateNthPointPerScanRegular(moduleProperty, out pointPerScan, point, true, moduleProperty.NewScanABCDCode);
             }
             else
             {
