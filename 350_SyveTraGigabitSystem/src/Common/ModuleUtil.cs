@@ -273,7 +273,7 @@ namespace SyveTra.GigabitSystem.Common
             List<Point> outList;
             if (moduleProperty.DriverChipType == ChipType.Chip_LS9960)
             {
-                caculateNthPointPerScanRegular(moduleProperty, out outList, point, true, null);
+                caculateNthPointPerScanRegular(moduleProperty, out outList, point, true, moduleProperty.NewScanABCDCode);
             }
             else if (CustomTransform.CheckMouduleInfoValid(moduleProperty.NewScanABCDCode, moduleProperty.ScanType)
                 && moduleProperty.DecType != DecodeType.GrayAll)
