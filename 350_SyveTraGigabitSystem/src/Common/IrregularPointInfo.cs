@@ -40,7 +40,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             IrregularPointInfo copyObj = new IrregularPointInfo();
 
-            // The clone is not exact: a CopyDG of -1 becomes 0 in the copy. A value of 3 stays 3.
+            // The clone is exact: a CopyDG of -1 stays -1 in the copy. A value of 3 stays 3.
             if (!CopyTo(copyObj))
                 return null;
 
@@ -64,7 +64,7 @@ namespace SyveTra.GigabitSystem.Common
             (obj as IrregularPointInfo).DG = DG;
             (obj as IrregularPointInfo).PointX = PointX;
             (obj as IrregularPointInfo).PointY = PointY;
-            (obj as IrregularPointInfo).CopyDG = CopyDG == -1 ? 0 : CopyDG;
+            (obj as IrregularPointInfo).CopyDG = CopyDG;
             return true;
         }
 

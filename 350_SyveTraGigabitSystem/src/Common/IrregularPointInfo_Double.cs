@@ -20,8 +20,8 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// obj must be an IrregularPointInfo_Double, and only null returns false. A CopyDG of -1 is
-        /// written as 0, so a copy never holds the default: -1 becomes 0, and 1 stays 1.
+        /// obj must be an IrregularPointInfo_Double, and only null returns false. CopyDG is copied
+        /// as is: -1 stays -1, and 1 stays 1.
         /// </summary>
         public bool CopyTo(object obj)
         {
@@ -34,7 +34,7 @@ namespace SyveTra.GigabitSystem.Common
             (obj as IrregularPointInfo_Double).DG = this.DG;
             (obj as IrregularPointInfo_Double).PointX = this.PointX;
             (obj as IrregularPointInfo_Double).PointY = this.PointY;
-            (obj as IrregularPointInfo_Double).CopyDG = this.CopyDG==-1?0: this.CopyDG;
+            (obj as IrregularPointInfo_Double).CopyDG = this.CopyDG;
             return true;
         }
         /// <summary>

@@ -89,8 +89,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public object Clone()
         {
-            // Clone returns a new object, but its CopyDG is normalised by CopyTo and so can differ
-            // from the source.
+            // Clone returns a new object with the same field values as the source.
             IrregularPointInfo temp = new IrregularPointInfo();
             if (!CopyTo(temp))
             {
@@ -116,10 +115,9 @@ namespace SyveTra.GigabitSystem.Common
             target.DG = DG;
             target.PointX = PointX;
             target.PointY = PointY;
-            // The -1 "not configured" marker is copied as 0, so a copy never holds -1. For
-            // example, -1 becomes 0 and 3 stays 3. After copying, 0 cannot be told apart from an
-            // unconfigured point.
-            target.CopyDG = CopyDG == -1 ? 0 : CopyDG;
+            // The -1 "not configured" marker is copied as is, so a copy keeps it. For
+            // example, -1 stays -1 and 3 stays 3.
+            target.CopyDG = CopyDG;
             return true;
         }
     }
@@ -159,7 +157,7 @@ namespace SyveTra.GigabitSystem.Common
         /// </summary>
         public object Clone()
         {
-            // Clone returns a new object, but its CopyDG is normalised by CopyTo.
+            // Clone returns a new object with the same field values as the source.
             IrregularPointInfo_Double temp = new IrregularPointInfo_Double();
             if (!CopyTo(temp))
             {
@@ -185,9 +183,9 @@ namespace SyveTra.GigabitSystem.Common
             target.DG = DG;
             target.PointX = PointX;
             target.PointY = PointY;
-            // As in IrregularPointInfo, -1 becomes 0 in the copy, so copies never carry the
+            // As in IrregularPointInfo, -1 stays -1 in the copy, so copies carry the
             // not-configured marker.
-            target.CopyDG = CopyDG == -1 ? 0 : CopyDG;
+            target.CopyDG = CopyDG;
             return true;
         }
     }
