@@ -97,7 +97,7 @@ namespace SyveTra.GigabitSystem.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.Data == null ? base.GetHashCode() : this.Data.GetHashCode();
         }
 
 

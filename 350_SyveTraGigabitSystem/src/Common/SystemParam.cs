@@ -77,12 +77,11 @@ namespace SyveTra.GigabitSystem.Common
         }
 
         /// <summary>
-        /// The hash is by identity while Equals compares Data, so these items do not work as
-        /// dictionary keys by value.
+        /// The hash follows Data, like Equals.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.Data == null ? base.GetHashCode() : this.Data.GetHashCode();
         }
     }
 
