@@ -60,9 +60,9 @@ namespace SyveTra.GigabitSystem.Common
             {
                 PeripheralsLocation other = obj as PeripheralsLocation;
                 // Only the part of FirstSenderSN before the first '-' is compared, so "A-1" and
-                // "A-2" match. A null serial number on either side throws here.
+                // "A-2" match. A null serial number equals only another null serial number.
                 if (other.CommPort == this.CommPort
-                    && other.FirstSenderSN.Split('-')[0] == this.FirstSenderSN.Split('-')[0]
+                    && other.FirstSenderSN?.Split('-')[0] == this.FirstSenderSN?.Split('-')[0]
                     && other.FuncCardIndex == this.FuncCardIndex
                     && other.PortIndex == this.PortIndex
                     && other.SenderIndex == this.SenderIndex
@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked { return ((FuncCardIndex * 31 + PortIndex) * 31 + SenderIndex) * 31 + SensorIndex; }
         }
         
         /// <summary>

@@ -53,8 +53,8 @@ namespace SyveTra.GigabitSystem.Common
             }
             PeripheralsLocation dest = obj as PeripheralsLocation;
             // Only the part of FirstSenderSN before the first '-' is compared, so "A1-07" equals
-            // "A1-09". A null FirstSenderSN on either side throws here.
-            if (dest.CommPort==this.CommPort && dest.FirstSenderSN.Split('-')[0] == this.FirstSenderSN.Split('-')[0] && dest.FuncCardIndex == this.FuncCardIndex 
+            // "A1-09". A null FirstSenderSN equals only another null FirstSenderSN.
+            if (dest.CommPort==this.CommPort && dest.FirstSenderSN?.Split('-')[0] == this.FirstSenderSN?.Split('-')[0] && dest.FuncCardIndex == this.FuncCardIndex 
                 && dest.PortIndex == this.PortIndex && dest.SenderIndex == this.SenderIndex && dest.SensorIndex == this.SensorIndex 
                 && dest.SensorType == this.SensorType && dest.IsEable == this.IsEable)
             {
@@ -65,7 +65,7 @@ namespace SyveTra.GigabitSystem.Common
       
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked { return ((FuncCardIndex * 31 + PortIndex) * 31 + SenderIndex) * 31 + SensorIndex; }
         }
         /// <summary>
         /// 克隆时：将本类的赋给dest
