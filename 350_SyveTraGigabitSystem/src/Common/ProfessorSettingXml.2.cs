@@ -76,7 +76,7 @@ namespace SyveTra.GigabitSystem.Common
                 // reported as false.
                 serializer = new XmlSerializer(typeof(ProfessorSettingParameter));
                 //目录不存在则新建
-                if (!Directory.Exists(Path.GetDirectoryName(saveFileName)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(saveFileName)) && !Directory.Exists(Path.GetDirectoryName(saveFileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(saveFileName));
                 }

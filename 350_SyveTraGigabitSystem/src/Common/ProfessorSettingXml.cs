@@ -69,7 +69,7 @@ namespace SyveTra.GigabitSystem.Common
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(ProfessorSettingParameter));
-                if (!Directory.Exists(Path.GetDirectoryName(saveFileName)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName(saveFileName)) && !Directory.Exists(Path.GetDirectoryName(saveFileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(saveFileName));
                 }
