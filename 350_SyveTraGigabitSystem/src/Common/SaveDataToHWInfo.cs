@@ -32,15 +32,16 @@ namespace SyveTra.GigabitSystem.Common
             }
         }
 
+        private bool _isSaveCorrectionInfo;
         public bool IsSaveCorrectionInfo
         {
             get
             {
-                return _isSaveScreenInfo;
+                return _isSaveCorrectionInfo;
             }
             set
             {
-                _isSaveScreenInfo = value;
+                _isSaveCorrectionInfo = value;
             }
         }
 
