@@ -3767,13 +3767,12 @@ namespace SyveTra.GigabitSystem.Common
 					fiveRegData[0] = firstRegData[0];
 					for (int i = 0; i < 6; i++)
 					{
-						// The five and six groups are placed at the third group's start index.
-						fiveRegData[regConfig.ConfigThirdDataStartIndex + i] = data[344 + i];
+						fiveRegData[regConfig.ConfigFiveDataStartIndex + i] = data[344 + i];
 					}
 					sixRegData[0] = firstRegData[0];
 					for (int i = 0; i < 6; i++)
 					{
-						sixRegData[regConfig.ConfigThirdDataStartIndex + i] = data[350 + i];
+						sixRegData[regConfig.ConfigSixDataStartIndex + i] = data[350 + i];
 					}
 
 					bool isSecondRegGainChip = regConfig.ConfigChipType == ChipType.Chip_ICN2053 ||
@@ -4698,9 +4697,9 @@ namespace SyveTra.GigabitSystem.Common
 			// final byte as the high byte. For example, 0x10,0x00 at the end gives 0x1000 = 4096.
 			maxGammaValue = (RedGammaTable[RedGammaTable.Length - 1] << 8) | RedGammaTable[RedGammaTable.Length - 2];
 			// For example, 4096 * 512 / 4 / 65535 is about 8.0, which is clamped to 1. Results
-			// whose integer part is 1 or less are returned unclamped.
+			// above 1 are clamped to 1.
 			float result = (maxGammaValue * 512 / (float)refNumPerVs / (float)65535);
-			if ((int)result > 1)
+			if (result > 1)
 			{
 				result = 1;
 			}

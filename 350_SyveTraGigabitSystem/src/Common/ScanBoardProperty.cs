@@ -3230,7 +3230,7 @@ namespace SyveTra.GigabitSystem.Common
 
             startindex = 99;
 
-            if (data[102] == 0xF5)
+            if (data[110] == 0xF5)
             {
                 IsOpenSetGainValue = true;
             }
@@ -3486,13 +3486,13 @@ namespace SyveTra.GigabitSystem.Common
                     cfgParamDatasFiveReg[0] = cfgParamDatas[0];
                     for (int i = 0; i < 6; i++)
                     {
-                        cfgParamDatasFiveReg[regBase.ConfigThirdDataStartIndex + i] = data[344 + i];
+                        cfgParamDatasFiveReg[regBase.ConfigFiveDataStartIndex + i] = data[344 + i];
                     }
 
                     cfgParamDatasSixReg[0] = cfgParamDatas[0];
                     for (int i = 0; i < 6; i++)
                     {
-                        cfgParamDatasSixReg[regBase.ConfigThirdDataStartIndex + i] = data[350 + i];
+                        cfgParamDatasSixReg[regBase.ConfigSixDataStartIndex + i] = data[350 + i];
                     }
 
                     // For these chips the first register is parsed here for its other settings;
@@ -4496,7 +4496,7 @@ namespace SyveTra.GigabitSystem.Common
             //Gamma表最大值65535/刷新频率/GclkNumPerScan=>Gamma表当前质量的最大亮度 => 除以65535算出百分比
             float value = ((float)maxGammaValue * 512 / refNumPerVs / 65535);
 
-            if ((int)value > 1)
+            if (value > 1)
             {
                 value = 1;
             }
