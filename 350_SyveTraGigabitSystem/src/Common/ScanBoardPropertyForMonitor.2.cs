@@ -93,7 +93,8 @@ namespace SyveTra.GigabitSystem.Common
             /* MCU参数
              * []:从hub75中提取数据（每一行单独解析，传入数组以105开始）
              * <>:排序 */
-            if (data == null || data.Length < 0x100 || data.Length > MaxValueInfo.MAX_PARAMETER_TABLE_LEN) return false;
+            if (data == null || data.Length < 0x177 || data.Length > MaxValueInfo.MAX_PARAMETER_TABLE_LEN) return false;
+            if (data[12] == 0xff && data.Length < 0x1f9) return false;
             //扫描彩色点数设置 [105]
             if(data[6] == 0x3f) //比较特殊，0x3F表示使用RGB的映射关系，其他模式是2BIT用来控制对应RGB的映射
                 IsEnableMonitorRGB = false;
@@ -155,10 +156,10 @@ namespace SyveTra.GigabitSystem.Common
             val = (int)data[15];
             if (System.Enum.IsDefined(typeof(DecodeType), val))
             {
-                StandardLedModuleProp.DecodeTypePro = (byte)((data[0x067] & 0xf0) >> 4);
-                CustomTransform.HWDecodeTypeToRealDecodeType(ref StandardLedModuleProp);
                 StandardLedModuleProp.DecType = (DecodeType)
                     (System.Enum.Parse(typeof(DecodeType), val.ToString()));
+                StandardLedModuleProp.DecodeTypePro = (byte)((data[0x067] & 0xf0) >> 4);
+                CustomTransform.HWDecodeTypeToRealDecodeType(ref StandardLedModuleProp);
             }
             //物理扫描组数 [115]
             StandardLedModuleProp.DataGroup = (int)data[16];
