@@ -154,9 +154,10 @@ namespace SyveTra.GigabitSystem.Common
         /// <returns></returns>
         public bool FromArray(byte[] data)
         {
-            // The table must be at least 256 bytes and at most MAX_PARAMETER_TABLE_LEN. Otherwise
-            // nothing changes and false is returned.
-            if (data == null || data.Length < 256 || data.Length > MaxValueInfo.MAX_PARAMETER_TABLE_LEN)
+            // The table must be at least 375 bytes (505 with an extended chip code) and at most
+            // MAX_PARAMETER_TABLE_LEN. Otherwise nothing changes and false is returned.
+            if (data == null || data.Length < 375 || data.Length > MaxValueInfo.MAX_PARAMETER_TABLE_LEN
+                || (data[12] == 0xFF && data.Length < 505))
             {
                 return false;
             }
@@ -225,8 +226,8 @@ namespace SyveTra.GigabitSystem.Common
                 // The decode variant is the high nibble of byte 103, set before the conversion
                 // call reads it.
                 StandardLedModuleProp.DecodeTypePro = (byte)((data[103] & 0xF0) >> 4);
-                CustomTransform.HWDecodeTypeToRealDecodeType(ref StandardLedModuleProp);
                 StandardLedModuleProp.DecType = (DecodeType)Enum.Parse(typeof(DecodeType), value.ToString());
+                CustomTransform.HWDecodeTypeToRealDecodeType(ref StandardLedModuleProp);
             }
             StandardLedModuleProp.DataGroup = data[16];
 
