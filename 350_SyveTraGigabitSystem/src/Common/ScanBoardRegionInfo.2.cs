@@ -411,6 +411,10 @@ namespace SyveTra.GigabitSystem.Common
                 // null too.
                 if (this.ScanBoardProperty != null)
                 {
+                    if (newObj.ScanBoardProperty == null)
+                    {
+                        newObj.ScanBoardProperty = new ScanBoardProperty();
+                    }
                     this.ScanBoardProperty.CopyTo(newObj.ScanBoardProperty);
                 }
                 else
