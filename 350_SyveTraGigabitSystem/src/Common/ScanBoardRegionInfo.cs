@@ -293,10 +293,14 @@ namespace SyveTra.GigabitSystem.Common
             if (!CurAppIsMonitor)
             {
                 // When the source has a ScanBoardProperty, its values go into the target's
-                // existing instance rather than into a new one. When the source has none, the
-                // target's is set to null.
+                // instance, which is created first if the target has none. When the source has
+                // none, the target's is set to null.
                 if (this.ScanBoardProperty != null)
+                {
+                   if (scanboardregioninfo.ScanBoardProperty == null)
+                       scanboardregioninfo.ScanBoardProperty = new ScanBoardProperty();
                    this.ScanBoardProperty.CopyTo(scanboardregioninfo.ScanBoardProperty);
+                }
                 else
                     scanboardregioninfo.ScanBoardProperty = this.ScanBoardProperty;
                 scanboardregioninfo.RcfgxName = this.RcfgxName;
