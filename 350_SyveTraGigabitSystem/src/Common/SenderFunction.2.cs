@@ -61,11 +61,14 @@ namespace SyveTra.GigabitSystem.Common
             // already notify through it.
             _callBack = callBack;
             // When GetSenderFuncInfo fails on the server check, it has already notified once, so
-            // the callback runs twice with ServerLinkError.
+            // only a failed send is notified here.
             if (!GetSenderFuncInfo(com, senderIndex))
             {
-                _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ServerLinkError;
-                NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
+                if (VerifyLCTServer())
+                {
+                    _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ServerLinkError;
+                    NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
+                }
                 return false;
             }
             return true;
@@ -114,9 +117,9 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 // A parse failure, such as fewer than 64 bytes, is also reported as ReadTimeOut,
-                // but with result true.
+                // with result false.
                 _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ReadTimeOut;
-                NotifyCompleteGetSenderFunctionInfo(true, _functionInfo);
+                NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
             }
         }
 
