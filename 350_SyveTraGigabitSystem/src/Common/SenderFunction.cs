@@ -41,8 +41,11 @@ namespace SyveTra.GigabitSystem.Common
 
             if (!GetSenderFuncInfo(com, senderIndex))
             {
-                _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ServerLinkError;
-                this.NotifyCompleteGetSenderFunctionInfo(false,_functionInfo );
+                if (VerifyLCTServer())
+                {
+                    _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ServerLinkError;
+                    this.NotifyCompleteGetSenderFunctionInfo(false,_functionInfo );
+                }
                 return false;
             }
             return true;
@@ -94,7 +97,7 @@ namespace SyveTra.GigabitSystem.Common
             else
             {
                 _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ReadTimeOut;
-                this.NotifyCompleteGetSenderFunctionInfo(true, _functionInfo);
+                this.NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
             }
         }
 
