@@ -78,7 +78,7 @@ namespace SyveTra.GigabitSystem.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (this.SenderIndex << 16) ^ (this.PortIndex << 8) ^ (this.IsUseDistributor ? 1 : 0);
         }
 
         /// <summary>
