@@ -60,6 +60,7 @@ namespace SyveTra.GigabitSystem.Common
             ((SenderProperty)obj).VedioSelect = this.VedioSelect;
             ((SenderProperty)obj).IsSerdes = this.IsSerdes;
             ((SenderProperty)obj).Is3DEnable = this.Is3DEnable;
+            ((SenderProperty)obj).HDRMode = this.HDRMode;
             return true;
         }
         #endregion
