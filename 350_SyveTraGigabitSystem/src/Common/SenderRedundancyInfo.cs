@@ -82,7 +82,7 @@ namespace SyveTra.GigabitSystem.Common
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (_masterSenderIndex << 24) | (_masterPortIndex << 16) | (_slaveSenderIndex << 8) | _slavePortIndex;
         }
 
         /// <summary>
