@@ -860,6 +860,8 @@ namespace SyveTra.GigabitSystem.Common
             SimpleLEDDisplayInfo newLedInfo = new SimpleLEDDisplayInfo(this.PixelColsInScanBd, this.PixelRowsInScanBd, this.ScanBdCols, this.ScanBdRows, this.PortCols, this.PortRows,
                 this.SenderIndex, this.X, this.Y, this.VirtualMode, this._portScanBdInfoList);
             newLedInfo.ScrAdjustParams = (ScreenAdjustParams)this.ScrAdjustParams.Clone();
+            newLedInfo.IsOpen18Bit = this.IsOpen18Bit;
+            newLedInfo.IsOpenClearview = this.IsOpenClearview;
             return newLedInfo;
         }
 
