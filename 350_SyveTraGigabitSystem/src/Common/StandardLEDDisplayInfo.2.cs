@@ -430,22 +430,22 @@ namespace SyveTra.GigabitSystem.Common
                     try
                     {
                         screenPortAreaInfo.DviIndex = this._scannerRegionList[i].DVIIndex;
-                        // DVI index 4 reads key 4, not 3, while 1 to 3 read keys 0 to 2. A missing
+                        // DVI indexes 1 to 4 read keys 1 to 4. A missing
                         // key throws KeyNotFoundException; the empty catch then keeps the region
                         // with no deviation set but still adds it.
                         switch (this._scannerRegionList[i].DVIIndex)
                         {
                             case 1:
-                                screenPortAreaInfo.DeviationX = this.DVIOffest[0].X;
-                                screenPortAreaInfo.DeviationY = this.DVIOffest[0].Y;
-                                break;
-                            case 2:
                                 screenPortAreaInfo.DeviationX = this.DVIOffest[1].X;
                                 screenPortAreaInfo.DeviationY = this.DVIOffest[1].Y;
                                 break;
-                            case 3:
+                            case 2:
                                 screenPortAreaInfo.DeviationX = this.DVIOffest[2].X;
                                 screenPortAreaInfo.DeviationY = this.DVIOffest[2].Y;
+                                break;
+                            case 3:
+                                screenPortAreaInfo.DeviationX = this.DVIOffest[3].X;
+                                screenPortAreaInfo.DeviationY = this.DVIOffest[3].Y;
                                 break;
                             case 4:
                                 screenPortAreaInfo.DeviationX = this.DVIOffest[4].X;
@@ -1010,9 +1010,11 @@ namespace SyveTra.GigabitSystem.Common
                     if (scanBoardIndex < tempScanBoardRegionList.Count - 1)
                     {
                         //查找与前一个负载传入X坐标相同，并且X坐标和负载宽度前后相同的数据进行赋值
-                        if (tempScanBoardRegionList[scanBoardIndex].X == tempScanBoardRegionList[scanBoardIndex + 1].X && tempScanBoardRegionList[scanBoardIndex].Width == tempScanBoardRegionList[scanBoardIndex + 1].Width && tempScanBoardRegionList[scanBoardIndex].Y + tempScanBoardRegionList[scanBoardIndex].Height == tempScanBoardRegionList[scanBoardIndex + 1].Y)
+                        ScanBoardRegionInfo nextStrip = tempScanBoardRegionList[scanBoardIndex + 1];
+                        ScanBoardRegionInfo column = senderAreaInfos.FindLast(c => c.SenderIndex == nextStrip.SenderIndex && c.PortIndex == nextStrip.PortIndex && c.X == nextStrip.X && c.Width == nextStrip.Width && c.Y + c.Height == nextStrip.Y);
+                        if (column != null)
                         {
-                            senderAreaInfos[senderAreaInfos.Count - 1].Height += tempScanBoardRegionList[scanBoardIndex + 1].Height;
+                            column.Height += nextStrip.Height;
                         }
                         else
                         {
@@ -1140,11 +1142,13 @@ namespace SyveTra.GigabitSystem.Common
             clone.SetScreenSbColsAndRows(this.ScanBoardCols, this.ScanBoardRows);
 
             clone.VirtualMode = this.VirtualMode;
+            clone.IsOpen18Bit = this.IsOpen18Bit;
+            clone.IsOpenClearview = this.IsOpenClearview;
             clone.X = this.X;
             clone.Y = this.Y;
-            // The dictionary is shared by reference, so changing the clone's offsets also changes
-            // this instance.
-            clone.DVIOffest = this.DVIOffest;
+            // The dictionary is copied, so changing the clone's offsets leaves this instance
+            // untouched.
+            clone.DVIOffest = this.DVIOffest == null ? null : new Dictionary<int, Point>(this.DVIOffest);
             // Copies by the list's own count; if the list was replaced with more entries than cols
             // times rows, clone[i] returns null and CopyTo fails.
             for (int i = 0; i < this._scannerRegionList.Count; ++i)

@@ -383,7 +383,7 @@ namespace SyveTra.GigabitSystem.Common
                     try
                     {
                         screenPortAreaInfo.DviIndex = _scannerRegionList[i].DVIIndex;
-                        // DVI indexes 1–3 read DVIOffest keys 0–2, and index 4 reads key 4. Any
+                        // DVI indexes 1–4 read DVIOffest keys 0–3. Any
                         // other index uses the screen origin. The deviation comes only from the
                         // first cabinet seen for a port; later cabinets on that port change only
                         // the bounds.
@@ -402,8 +402,8 @@ namespace SyveTra.GigabitSystem.Common
                                 screenPortAreaInfo.DeviationY = DVIOffest[2].Y;
                                 break;
                             case 4:
-                                screenPortAreaInfo.DeviationX = DVIOffest[4].X;
-                                screenPortAreaInfo.DeviationY = DVIOffest[4].Y;
+                                screenPortAreaInfo.DeviationX = DVIOffest[3].X;
+                                screenPortAreaInfo.DeviationY = DVIOffest[3].Y;
                                 break;
                             default:
                                 screenPortAreaInfo.DeviationX = X;
@@ -764,6 +764,12 @@ namespace SyveTra.GigabitSystem.Common
                     continue;
                 }
 
+                if ((0 == tempInfo.SenderIndex) && (0 == tempInfo.PortIndex) && (0 == tempInfo.ConnectIndex) && (0 == tempInfo.Width)
+                    && (0 == tempInfo.Height))
+                {
+                    continue;
+                }
+
                 scanBdInfo = (ScanBoardRegionInfo)tempInfo.Clone();
                 return i;
             }
@@ -953,7 +959,8 @@ namespace SyveTra.GigabitSystem.Common
             {
                 // Free-route connect numbers restart at 0 for every sender and port.
                 ushort portConnect = 0;
-                List<ScanBoardRegionInfo> tempList = _scannerRegionList.FindAll(c => c.SenderIndex == screenPathAddrInfoList[i].SenderIndex && c.PortIndex == screenPathAddrInfoList[i].PortIndex);
+                List<ScanBoardRegionInfo> tempList = _scannerRegionList.FindAll(c => c.SenderIndex == screenPathAddrInfoList[i].SenderIndex && c.PortIndex == screenPathAddrInfoList[i].PortIndex
+                    && !CustomTransform.IsDefaultScanRegion(c));
                 if (tempList != null && tempList.Count >= 1)
                 {
                     #region 横向遍历
@@ -1176,19 +1183,26 @@ namespace SyveTra.GigabitSystem.Common
         public object Clone()
         {
             StandardLEDDisplayInfo newStandard = new StandardLEDDisplayInfo();
-            // Creates cols × rows fresh regions that the loop below fills. this[i] on the copy
+            // Creates cols × rows fresh regions that the loop below fills, appending extra entries. this[i] on the copy
             // gives null when the source list holds more entries than the grid.
             newStandard.SetScreenSbColsAndRows(ScanBoardCols, ScanBoardRows);
             newStandard.VirtualMode = VirtualMode;
             newStandard.X = X;
             newStandard.Y = Y;
             newStandard.UUID = UUID;
-            // The DVIOffest dictionary is shared with the copy, not duplicated, so later changes
-            // to it show in both.
-            newStandard.DVIOffest = DVIOffest;
+            newStandard.IsOpen18Bit = IsOpen18Bit;
+            newStandard.IsOpenClearview = IsOpenClearview;
+            // The DVIOffest dictionary is copied, so changing the copy's offsets leaves this
+            // instance untouched.
+            newStandard.DVIOffest = DVIOffest == null ? null : new Dictionary<int, Point>(DVIOffest);
             for (int i = 0; i < _scannerRegionList.Count; i++)
             {
                 ScanBoardRegionInfo scanRegionInfo = this[i];
+                if (newStandard[i] == null)
+                {
+                    newStandard.ScannerRegionList.Add((ScanBoardRegionInfo)scanRegionInfo.Clone());
+                    continue;
+                }
                 scanRegionInfo.CopyTo(newStandard[i]);
             }
             newStandard.ScrAdjustParams = (ScreenAdjustParams)this.ScrAdjustParams.Clone();
