@@ -775,8 +775,8 @@ namespace SyveTra.GigabitSystem.Common
             {
                 return -1;
             }
-            // A lastIndex at or past the last element has nothing after it. Unlike the first
-            // search, default regions are not skipped here.
+            // A lastIndex at or past the last element has nothing after it. As in the first
+            // search, default regions are skipped.
             if (lastIndex >= (this._scannerRegionList.Count - 1))
             {
                 return -1;
@@ -785,6 +785,10 @@ namespace SyveTra.GigabitSystem.Common
             {
                 ScanBoardRegionInfo scanTemp = this._scannerRegionList[index];
                 if (scanTemp.SenderIndex == 255)
+                {
+                    continue;
+                }
+                if (scanTemp.SenderIndex == 0 && scanTemp.PortIndex == 0 && scanTemp.ConnectIndex == 0 && scanTemp.Width == 0 && scanTemp.Height == 0)
                 {
                     continue;
                 }
@@ -933,7 +937,7 @@ namespace SyveTra.GigabitSystem.Common
             {
                 ushort count = 0;
                 //获取每个端口的负载
-                List<ScanBoardRegionInfo> scanBoardRegionInfos = this._scannerRegionList.FindAll(c=>c.SenderIndex ==screenPortAddrInfoList[scannerRegionIndex].SenderIndex&&c.PortIndex==screenPortAddrInfoList[scannerRegionIndex].PortIndex);
+                List<ScanBoardRegionInfo> scanBoardRegionInfos = this._scannerRegionList.FindAll(c=>c.SenderIndex ==screenPortAddrInfoList[scannerRegionIndex].SenderIndex&&c.PortIndex==screenPortAddrInfoList[scannerRegionIndex].PortIndex&&!CustomTransform.IsDefaultScanRegion(c));
                 if (scanBoardRegionInfos == null || scanBoardRegionInfos.Count < 1)//负载为空，跳出
                 {
                     continue;
@@ -1150,9 +1154,14 @@ namespace SyveTra.GigabitSystem.Common
             // untouched.
             clone.DVIOffest = this.DVIOffest == null ? null : new Dictionary<int, Point>(this.DVIOffest);
             // Copies by the list's own count; if the list was replaced with more entries than cols
-            // times rows, clone[i] returns null and CopyTo fails.
+            // times rows, clone[i] returns null and the extra entries are appended as copies.
             for (int i = 0; i < this._scannerRegionList.Count; ++i)
             {
+                if (clone[i] == null)
+                {
+                    clone.ScannerRegionList.Add((ScanBoardRegionInfo)this[i].Clone());
+                    continue;
+                }
                 (this[i] as ScanBoardRegionInfo).CopyTo(clone[i]);
             }
             clone.ScrAdjustParams = (ScreenAdjustParams)this.ScrAdjustParams.Clone();

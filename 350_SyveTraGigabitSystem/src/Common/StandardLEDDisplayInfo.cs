@@ -383,27 +383,27 @@ namespace SyveTra.GigabitSystem.Common
                     try
                     {
                         screenPortAreaInfo.DviIndex = _scannerRegionList[i].DVIIndex;
-                        // DVI indexes 1–4 read DVIOffest keys 0–3. Any
+                        // DVI indexes 1–4 read DVIOffest keys 1–4. Any
                         // other index uses the screen origin. The deviation comes only from the
                         // first cabinet seen for a port; later cabinets on that port change only
                         // the bounds.
                         switch (_scannerRegionList[i].DVIIndex)
                         {
                             case 1:
-                                screenPortAreaInfo.DeviationX = DVIOffest[0].X;
-                                screenPortAreaInfo.DeviationY = DVIOffest[0].Y;
-                                break;
-                            case 2:
                                 screenPortAreaInfo.DeviationX = DVIOffest[1].X;
                                 screenPortAreaInfo.DeviationY = DVIOffest[1].Y;
                                 break;
-                            case 3:
+                            case 2:
                                 screenPortAreaInfo.DeviationX = DVIOffest[2].X;
                                 screenPortAreaInfo.DeviationY = DVIOffest[2].Y;
                                 break;
-                            case 4:
+                            case 3:
                                 screenPortAreaInfo.DeviationX = DVIOffest[3].X;
                                 screenPortAreaInfo.DeviationY = DVIOffest[3].Y;
+                                break;
+                            case 4:
+                                screenPortAreaInfo.DeviationX = DVIOffest[4].X;
+                                screenPortAreaInfo.DeviationY = DVIOffest[4].Y;
                                 break;
                             default:
                                 screenPortAreaInfo.DeviationX = X;
