@@ -216,18 +216,18 @@ namespace SyveTra.GigabitSystem.Common
                 tempValue = (UInt16)((tempValue & (~(0x0C0)|0X03F)) | (temp2 << 7));
 
 
-                // Clears bits 6–10 and 12–14 before merging, so bits 0–5, 11 and 15 keep their
+                // Clears bits 6–14 before merging, so bits 0–5 and 15 keep their
                 // stored value. The merged word is written back to the property, so calling this
                 // method also changes RegValueConfigFirst.
-                _extendProperty.RedProperty.RegValueConfigFirst = (UInt16)((_extendProperty.RedProperty.RegValueConfigFirst & (~0x77C0)) | tempValue);
+                _extendProperty.RedProperty.RegValueConfigFirst = (UInt16)((_extendProperty.RedProperty.RegValueConfigFirst & (~0x7FC0)) | tempValue);
                 temp[3] = (byte)_extendProperty.RedProperty.RegValueConfigFirst;
                 temp[4] = (byte)(_extendProperty.RedProperty.RegValueConfigFirst >> 8);
 
-                _extendProperty.GreenProperty.RegValueConfigFirst = (UInt16)((_extendProperty.GreenProperty.RegValueConfigFirst & (~0x77C0)) | tempValue);
+                _extendProperty.GreenProperty.RegValueConfigFirst = (UInt16)((_extendProperty.GreenProperty.RegValueConfigFirst & (~0x7FC0)) | tempValue);
                 temp[5] = (byte)_extendProperty.GreenProperty.RegValueConfigFirst;
                 temp[6] = (byte)(_extendProperty.GreenProperty.RegValueConfigFirst >> 8);
 
-                _extendProperty.BlueProperty.RegValueConfigFirst = (UInt16)((_extendProperty.BlueProperty.RegValueConfigFirst & (~0x77C0)) | tempValue);
+                _extendProperty.BlueProperty.RegValueConfigFirst = (UInt16)((_extendProperty.BlueProperty.RegValueConfigFirst & (~0x7FC0)) | tempValue);
                 temp[7] = (byte)_extendProperty.BlueProperty.RegValueConfigFirst;
                 temp[8] = (byte)(_extendProperty.BlueProperty.RegValueConfigFirst >> 8);
 
@@ -379,15 +379,15 @@ namespace SyveTra.GigabitSystem.Common
                 tempValue = (UInt16)((tempValue & (~(0x0C0) | 0X03F)) | (temp2 << 7));
 
 
-                _extendProperty.RedProperty.RegValueConfigFirst = (UInt16)((_extendProperty.RedProperty.RegValueConfigFirst & (~0x77C0)) | tempValue);
+                _extendProperty.RedProperty.RegValueConfigFirst = (UInt16)((_extendProperty.RedProperty.RegValueConfigFirst & (~0x7FC0)) | tempValue);
                 data[3] = (byte)_extendProperty.RedProperty.RegValueConfigFirst;
                 data[4] = (byte)(_extendProperty.RedProperty.RegValueConfigFirst >> 8);
 
-                _extendProperty.GreenProperty.RegValueConfigFirst = (UInt16)((_extendProperty.GreenProperty.RegValueConfigFirst & (~0x77C0)) | tempValue);
+                _extendProperty.GreenProperty.RegValueConfigFirst = (UInt16)((_extendProperty.GreenProperty.RegValueConfigFirst & (~0x7FC0)) | tempValue);
                 data[5] = (byte)_extendProperty.GreenProperty.RegValueConfigFirst;
                 data[6] = (byte)(_extendProperty.GreenProperty.RegValueConfigFirst >> 8);
 
-                _extendProperty.BlueProperty.RegValueConfigFirst = (UInt16)((_extendProperty.BlueProperty.RegValueConfigFirst & (~0x77C0)) | tempValue);
+                _extendProperty.BlueProperty.RegValueConfigFirst = (UInt16)((_extendProperty.BlueProperty.RegValueConfigFirst & (~0x7FC0)) | tempValue);
                 data[7] = (byte)_extendProperty.BlueProperty.RegValueConfigFirst;
                 data[8] = (byte)(_extendProperty.BlueProperty.RegValueConfigFirst >> 8);
 
@@ -402,9 +402,9 @@ namespace SyveTra.GigabitSystem.Common
             UInt16 temp = extend.RegValueConfigFirst;
 
             UInt16 mutiRate = (ushort)(((ushort)_scanType - 1));
-            // Puts ScanType − 1 into the scan field starting at bit 7, after clearing bits 6–7 of
+            // Puts ScanType − 1 into the scan field starting at bit 7, after clearing bits 6–12 of
             // the stored word.
-            temp = (UInt16)((temp & (~(0x0C0) | 0X03F)) | (mutiRate << 7));
+            temp = (UInt16)((temp & (~(0x1FC0) | 0X03F)) | (mutiRate << 7));
 
             int temp2 = PartNumToMutiRate(PartNumPerRef);
             // Clears bits 13–15 and writes the rate (0–3) into bits 13–14. Bit 15 is then set by
@@ -460,6 +460,8 @@ namespace SyveTra.GigabitSystem.Common
                 // also reads it from red only.
                 _extendProperty.BlueProperty.IsOpenTest = _extendProperty.RedProperty.IsOpenTest;
                 _extendProperty.GreenProperty.IsOpenTest = _extendProperty.RedProperty.IsOpenTest;
+                _extendProperty.VRedProperty.IsOpenTest = _extendProperty.RedProperty.IsOpenTest;
+                _extendProperty.VRedProperty.OpenTestVoltageGrade = _extendProperty.RedProperty.OpenTestVoltageGrade;
 
                 tempValue = GetSecondDataFormExtend(_extendProperty.RedProperty);
                 data[3] = (byte)tempValue;
@@ -473,7 +475,7 @@ namespace SyveTra.GigabitSystem.Common
                 data[7] = (byte)tempValue;
                 data[8] = (byte)(tempValue >> 8);
 
-                tempValue = GetSecondDataFormExtend(_extendProperty.RedProperty);
+                tempValue = GetSecondDataFormExtend(_extendProperty.VRedProperty);
                 data[9] = (byte)tempValue;
                 data[10] = (byte)(tempValue >> 8);
             }
