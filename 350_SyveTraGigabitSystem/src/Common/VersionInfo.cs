@@ -68,9 +68,10 @@ namespace SyveTra.GigabitSystem.Common
             // Both chip versions are bytes and are copied by value.
             newInfo.ChipLibVersion = this.ChipLibVersion;
             newInfo.ChipRamTableVersion = this.ChipRamTableVersion;
-            // Only the list reference is assigned, so the copy and this object share one list and
-            // the same ScanBoardVersionInfo items.
-            newInfo.HWProgramVersionList = this.HWProgramVersionList;
+            // Each ScanBoardVersionInfo item is cloned into a new list, so the copy shares neither
+            // the list nor its items with this object.
+            newInfo.HWProgramVersionList = this.HWProgramVersionList == null ? null :
+                this.HWProgramVersionList.ConvertAll(item => item == null ? null : (ScanBoardVersionInfo)item.Clone());
 
             return true;
         }
