@@ -154,7 +154,7 @@ namespace SyveTra.GigabitSystem.Common
                         _subpixelLightPointLayout = SubpixelLightPointLayout.RGB;
                         break;
                     case 2:
-                        _subpixelLightPointLayout = SubpixelLightPointLayout.RGB_VIR_BMW;
+                        _subpixelLightPointLayout = SubpixelLightPointLayout.BRG;
                         break;
                     case 3:
                         _subpixelLightPointLayout = SubpixelLightPointLayout.GRB;
