@@ -688,7 +688,7 @@ namespace SyveTra.GigabitSystem.RebuidCommon
                         this.Chip5359Extend.CopyTo(property.ChipPropey);
                         break;
                     case ChipType.Chip_MY9373:
-                        this.Chip16136Extend.CopyTo(property.ChipPropey);
+                        this.Chip9373Extend.CopyTo(property.ChipPropey);
                         break;
                     case ChipType.Chip_SM16159:
                         this.Chip16159Extend.CopyTo(property.ChipPropey);
