@@ -1102,7 +1102,7 @@ namespace SyveTra.GigabitSystem.RebuidCommon
                 }
                 else if (StandardLedModuleProp.DriverChipType == ChipType.Chip_MY9373)
                 {
-                    Chip16136Extend.CopyTo(NewScanBoardProperty.ChipPropey);
+                    Chip9373Extend.CopyTo(NewScanBoardProperty.ChipPropey);
                 }
                 else if (StandardLedModuleProp.DriverChipType == ChipType.Chip_SM16159)
                 {
