@@ -339,7 +339,7 @@ namespace Nova.Control
         {
             // An out-of-range index still returns true. Selection and focus are cleared only when
             // they pointed at the removed grid.
-            if (_curGridInfoList == null || index >= _curGridInfoList.Count)
+            if (_curGridInfoList == null || index < 0 || index >= _curGridInfoList.Count)
             {
                 return true;
             }
@@ -352,9 +352,17 @@ namespace Nova.Control
                     GridSelectionChanged(null, null);
                 }
             }
+            else if (_selectedGridIndex > index)
+            {
+                _selectedGridIndex--;
+            }
             if (_focusGridIndex == index)
             {
                 _focusGridIndex = -1;
+            }
+            else if (_focusGridIndex > index)
+            {
+                _focusGridIndex--;
             }
             return true;
         }
@@ -459,6 +467,9 @@ namespace Nova.Control
                 return;
             }
            
+            _gridBorderLinePen.Dispose();
+            _gridBrush.Dispose();
+            _gridNameFont.Dispose();
             // Selected style takes precedence over focus style when both indices match.
             if (_selectedGridIndex==gridIndex)
             {
@@ -1187,15 +1198,16 @@ namespace Nova.Control
         }
 
         /// <summary>
-        /// X is fixed. The right edge is cut back to the control's Width, and the result is never
-        /// left below 5.
+        /// X is fixed. The right edge is cut back to the control's Width in layout units, or to its
+        /// previous position if it already lay beyond that, and the result is never left below 5.
         /// </summary>
         private void WidthDrag(ref Rectangle rect, int offsetX)
         {
+            int maxRight = Math.Max((int)(this.Width / _lengthForOnePixel), rect.Right);
             rect.Width += offsetX;
-            if (rect.Right >= this.Width)
+            if (rect.Right >= maxRight)
             {
-                rect.Width -= rect.Right - this.Width;
+                rect.Width -= rect.Right - maxRight;
             }
             if (rect.Width < MIN_HEIGHT)
             {
@@ -1205,16 +1217,17 @@ namespace Nova.Control
 
         }
         /// <summary>
-        /// Y is fixed. The bottom edge is cut back to the control's Height, and height is never
-        /// left below MIN_HEIGHT.
+        /// Y is fixed. The bottom edge is cut back to the control's Height in layout units, or to
+        /// its previous position if it already lay beyond that, and height is never left below
+        /// MIN_HEIGHT.
         /// </summary>
         private void HeightDrag(ref Rectangle rect, int offsetY)
         {
-            
+            int maxBottom = Math.Max((int)(this.Height / _lengthForOnePixel), rect.Bottom);
             rect.Height += offsetY;
-            if (rect.Bottom >= this.Height)
+            if (rect.Bottom >= maxBottom)
             {
-                rect.Height -= rect.Bottom - this.Height;
+                rect.Height -= rect.Bottom - maxBottom;
             }
             if (rect.Height < MIN_HEIGHT)
             {
@@ -1250,8 +1263,7 @@ namespace Nova.Control
                 //绘制选取部分
                 if (_selectedGridIndex != -1 && _selectedGridIndex < _curGridInfoList.Count)
                 {
-                    // Bounds check, because the selected index is not renumbered when other grids
-                    // are removed.
+                    // Bounds check, so an out-of-range selected index is never drawn.
                     rectF = new RectangleF(_curGridInfoList[_selectedGridIndex].Region.X * _lengthForOnePixel, _curGridInfoList[_selectedGridIndex].Region.Y * _lengthForOnePixel, _curGridInfoList[_selectedGridIndex].Region.Width * _lengthForOnePixel, _curGridInfoList[_selectedGridIndex].Region.Height * _lengthForOnePixel);
                     DrawGrid(e.Graphics, _selectedGridIndex, _curGridInfoList[_selectedGridIndex].Name, rectF);
                 }
