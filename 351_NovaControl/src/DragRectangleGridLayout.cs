@@ -109,6 +109,7 @@ namespace Nova.Control
 
             info.BackColor = BackColor;
             info.NameForeColor = NameForeColor;
+            info.GridNumberColor = GridNumberColor;
             // Font is a reference type, so the copy and the source share one Font instance, and
             // disposing it through one affects the other.
             info.GridFont = GridFont;
@@ -124,10 +125,13 @@ namespace Nova.Control
         /// <returns></returns>
         public override bool Equals(object obj)
         {
-            // Two styles are equal when these five fields match, and GridNumberColor is not part
-            // of the comparison. obj must be a non-null RectGridStyle for the casts to work.
+            // Two styles are equal when these six fields match. A null obj or one of another
+            // type is never equal.
+            if (!(obj is RectGridStyle))
+                return false;
             if (this.BackColor.Equals(((RectGridStyle)obj).BackColor) &&
                 this.NameForeColor.Equals(((RectGridStyle)obj).NameForeColor) &&
+                this.GridNumberColor.Equals(((RectGridStyle)obj).GridNumberColor) &&
                 this.GridFont.Equals(((RectGridStyle)obj).GridFont) &&
                 this.BoardColor.Equals(((RectGridStyle)obj).BoardColor) &&
                 this.BoardWidth.Equals(((RectGridStyle)obj).BoardWidth))
@@ -145,7 +149,8 @@ namespace Nova.Control
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return BackColor.GetHashCode() ^ NameForeColor.GetHashCode() ^ GridNumberColor.GetHashCode() ^
+                (GridFont == null ? 0 : GridFont.GetHashCode()) ^ BoardColor.GetHashCode() ^ BoardWidth.GetHashCode();
         }
     }
 
