@@ -549,7 +549,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                         // The old phase is clamped to the last entry: phase 10 with a new divisor
                         // of 8 becomes 7.
-                        if (index >= _scanBdProperty.DclkUnitCycle)
+                        if (index < 0 || index >= _scanBdProperty.DclkUnitCycle)
                         {
                             this.comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }

@@ -795,7 +795,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                         // Keeps the phase when it still fits the new cycle and otherwise clamps it
                         // to the last one; e.g. phase 6 with a new cycle of 4 becomes 3.
-                        if (index >= _scanBdProperty.DclkUnitCycle)
+                        if (index < 0 || index >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }

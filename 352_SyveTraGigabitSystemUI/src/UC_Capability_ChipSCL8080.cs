@@ -829,7 +829,7 @@ namespace SyveTra.GigabitSystem.UI
                     // 保存原始相位
                     int index = comboBox_Phase.SelectedIndex;
                     InitPhaseControl();
-                    if (index >= _scanBdProperty.DclkUnitCycle)
+                    if (index < 0 || index >= _scanBdProperty.DclkUnitCycle)
                     {
                         comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                     }
@@ -873,6 +873,10 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SetParametesValid(SBCapNameType.Occupy, comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    return;
                 }
 
                 if (_scanBdProperty != null)

@@ -1620,7 +1620,7 @@ namespace SyveTra.GigabitSystem.UI
                         // phase 10 with a new cycle of 8 becomes 7.
                         int index = comboBox_Phase.SelectedIndex;
                         InitPhaseControl();
-                        if (index >= _scanBdProperty.DclkUnitCycle)
+                        if (index < 0 || index >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
