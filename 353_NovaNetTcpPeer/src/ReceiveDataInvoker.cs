@@ -94,17 +94,19 @@ namespace Nova.Net.TcpPeer
 		{
 			while (_bKeepRun)
 			{
+				DataArg head = null;
                 Monitor.Enter(_dataArgListMetux);                          
 				try
 				{
                     // The worker waits only while the list is empty, and it reads the head entry
-                    // after releasing the lock.
+                    // before releasing the lock.
                     if (_dataArgList.Count == 0)
                     {
                         WriteTrace("通知消息为0，等待...");
                         Monitor.Wait(_dataArgListMetux);
                         WriteTrace("通知消息线程继续...");                        
 					}
+					head = _dataArgList[0];
 				}
 				finally
 				{
@@ -113,9 +115,16 @@ namespace Nova.Net.TcpPeer
 
 				// The handler runs outside the lock so that a slow subscriber does not block Add;
 				// entries are delivered strictly in insertion order.
-				if (_dataArgList[0].Handler != null)
+				if (head.Handler != null)
 				{
-                    _dataArgList[0].Handler(_dataArgList[0].Sender, _dataArgList[0].Args);
+                    try
+                    {
+                        head.Handler(head.Sender, head.Args);
+                    }
+                    catch (Exception ex)
+                    {
+                        WriteTrace(ex.Message);
+                    }
 				}
 
 				Monitor.Enter(_dataArgListMetux);                    
