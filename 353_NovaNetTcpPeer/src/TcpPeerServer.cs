@@ -59,6 +59,10 @@ namespace Nova.Net.TcpPeer
 		{
 			get
 			{
+				if (_sessionTableObj == null)
+				{
+					return 0;
+				}
 				Monitor.Enter(_sessionTableObj);
 				try
 				{
@@ -265,6 +269,10 @@ namespace Nova.Net.TcpPeer
 			}
 			catch (Exception)
 			{
+				if (_listenSocket != null)
+				{
+					_listenSocket.Close();
+				}
 				_bStarted = false;
 				return false;
 			}
@@ -532,12 +540,11 @@ namespace Nova.Net.TcpPeer
 				//继续监听客户端广播包
 				ReceiveInternal(session);
 			}
-			catch (SocketException exc)
+			catch (SocketException)
 			{
 				//客户端掉线
-				if (10054 == exc.ErrorCode)
 				{
-					//连接被重置，则关闭连接
+					//连接出错，则关闭连接
 					try
 					{
 						CloseSession(session.SessionID);
