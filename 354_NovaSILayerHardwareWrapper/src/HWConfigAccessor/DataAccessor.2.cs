@@ -362,8 +362,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             {
                 return false;
             }
-            // Any mode other than XT does nothing and still reports true.
-            var result = true;
+            // Any mode other than XT does nothing and reports false.
+            var result = false;
             try
             {
                 switch (equipment)

@@ -101,9 +101,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                     default:
                         break;
                 }
-                // The wait uses the first selected equipment, not the first item of listEquipment,
-                // so a selection must exist even when the targets are passed in.
-                WaitTime(package, NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList[0]);
+                // The wait uses the first item of listEquipment.
+                WaitTime(package, listEquipment[0]);
             }
             catch (System.Exception ex)
             {
@@ -124,9 +123,9 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
         /// <returns></returns>
         public bool SendBinData(byte[] data,EquipmentConnectionMode equipment ,bool isBoardCast = false)
         {
-            // Starts as true, so ParallelScreen, ParallelController and unknown modes return true
+            // Starts as false, so ParallelScreen, ParallelController and unknown modes return false
             // without sending anything.
-            bool result = true;
+            bool result = false;
             if (NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList == null ||
                 NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList.Count == 0)
             {
