@@ -129,7 +129,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             var protocolPackage = new FourthGenerationScanBoardRebootProtocolPackage(hexStr);
 
             var para = new PackageRequest();
-            para.DataFour = new byte[1];
+            para.DataFour = new byte[] { protocolPackage.RebootProgram };
             para.TagAddr = protocolPackage.ProtocolWriteTag;
             para.Offset = -1;
 
