@@ -479,6 +479,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
         /// </summary>
         public bool SendSpaceData(byte[] data1, byte[] data2, bool isSaveFile)
         {
+            _isSaveFile = isSaveFile;
 
             if (SendData(data1, 55, 0x00) && SendData(data2, 55, 0x1ff))
             {
@@ -711,7 +712,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
             byte[] dataList = NormalSingleton<FourthGenerationScanBoardAccessor>.Instance.ReadDataWithOffsetAndDevice(address, (ushort)readRequestDataLen, offset, (ushort)deviceIndex, "");
 
-            if (dataList.Length > dataLen)
+            if (dataList != null && dataList.Length > dataLen)
             {
                 byte[] totalData = new byte[dataLen];
 
