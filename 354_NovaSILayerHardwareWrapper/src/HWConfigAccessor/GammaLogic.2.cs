@@ -158,8 +158,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                     GammaInfo RGammaInfo = GettGammaTable(recivecard, gamma, SourceBitDepth._8BIT, isXBit);
                     // X1 uses a single 8-bit table shared by all three channels. A null result
                     // throws at TwoToByte and the method returns false.
+                    request.DataThree= SendPackage.GetBinArray(RGammaInfo.TwoToByte(2), 0x05000000u);
                     recivecard.VarData.DisplayParam.Gamma.RGammaInfo = recivecard.VarData.DisplayParam.Gamma.GGammaInfo = recivecard.VarData.DisplayParam.Gamma.BGammaInfo = RGammaInfo;
-                    request.DataThree= SendPackage.GetBinArray(recivecard.VarData.DisplayParam.Gamma.RGammaInfo.TwoToByte(2), 0x05000000u);
                     re = NormalSingleton<DataAccessor>.Instance.SendData(request);
 
                     if (sendGammaData)
