@@ -106,8 +106,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
         /// <summary>
         /// Returns false when the connection mode is none of N4, Cx or X1, when any table cannot be
-        /// computed, or when an exception occurs. When the gamma value is stored, the result of
-        /// that last send wins.
+        /// computed, or when an exception occurs. When the gamma value is stored, that send must
+        /// succeed as well.
         /// </summary>
         public bool SendGammaTableAll(ReceiverCard recivecard, double gamma = 2.8,bool isXBit = false,bool sendGammaData=false)
         {
@@ -140,8 +140,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                         FourthGenerationScanBoardGammaApplyPackage CmdPackage = new FourthGenerationScanBoardGammaApplyPackage(0, 3);
 
                         // The apply command is sent only after all nine tables are written, with a
-                        // 2000 timeout. Its result is what the method reports unless the gamma
-                        // value is also stored.
+                        // 2000 timeout. Its result is what the method reports, combined with the
+                        // gamma-value send when that is also stored.
                         re = NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(new byte[] { 0, 3 }, 110, offsetConst, 0,2000);
                         if (Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.IsBroadcast)
                         {
@@ -150,7 +150,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                             Thread.Sleep(2000);
                         }
                         if (sendGammaData)
-                            re = NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(new byte[] { (byte)(gamma * 10) }, 160);
+                            re = NormalSingleton<FourthScanBdPropertyCXData>.Instance.SendData(new byte[] { (byte)(gamma * 10) }, 160) && re;
                     }
                 }
                 else if (Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentConnectionMode == EquipmentConnectionMode.X1)
@@ -159,7 +159,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                     // X1 uses a single 8-bit table shared by all three channels. A null result
                     // throws at TwoToByte and the method returns false.
                     request.DataThree= SendPackage.GetBinArray(RGammaInfo.TwoToByte(2), 0x05000000u);
-                    recivecard.VarData.DisplayParam.Gamma.RGammaInfo = recivecard.VarData.DisplayParam.Gamma.GGammaInfo = recivecard.VarData.DisplayParam.Gamma.BGammaInfo = RGammaInfo;
+                    if (!recivecard.VarData.DisplayParam.Gamma.IsCustomGamma)
+                        recivecard.VarData.DisplayParam.Gamma.RGammaInfo = recivecard.VarData.DisplayParam.Gamma.GGammaInfo = recivecard.VarData.DisplayParam.Gamma.BGammaInfo = RGammaInfo;
                     re = NormalSingleton<DataAccessor>.Instance.SendData(request);
 
                     if (sendGammaData)
@@ -167,7 +168,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                         // The request is reused for the second send, so only DataThree changes
                         // between the two sends.
                         request.DataThree = SendPackage.GetBinArray(new byte[] { (byte)(gamma * 10)}, 0x02000000u);
-                        re = NormalSingleton<DataAccessor>.Instance.SendData(request);
+                        re = NormalSingleton<DataAccessor>.Instance.SendData(request) && re;
                     }
                 }
             }

@@ -149,19 +149,21 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                     // A null table here makes TwoToByte throw. The catch then logs it and the
                     // method returns false without sending anything.
                     GammaInfo array2 = GettGammaTable(recivecard, gamma, SourceBitDepth.EightBit, isXBit);
-                    recivecard.VarData.DisplayParam.Gamma.RGammaInfo = array2;
-                    recivecard.VarData.DisplayParam.Gamma.GGammaInfo = array2;
-                    recivecard.VarData.DisplayParam.Gamma.BGammaInfo = array2;
-                    patchJsonData.DataThree =SendPackage.GetBinArray(recivecard.VarData.DisplayParam.Gamma.RGammaInfo.TwoToByte(2), 83886080u);
+                    if (array2 != null && !recivecard.VarData.DisplayParam.Gamma.IsCustomGamma)
+                    {
+                        recivecard.VarData.DisplayParam.Gamma.RGammaInfo = array2;
+                        recivecard.VarData.DisplayParam.Gamma.GGammaInfo = array2;
+                        recivecard.VarData.DisplayParam.Gamma.BGammaInfo = array2;
+                    }
+                    patchJsonData.DataThree =SendPackage.GetBinArray(array2.TwoToByte(2), 83886080u);
                     flag = DataAccessor.Instance.SendData(patchJsonData);
                     if (sendGammaData)
                     {
                         // The gamma is sent as a single byte holding gamma×10, truncated, so 2.25
                         // is sent as 22.
                         patchJsonData.DataThree = SendPackage.GetBinArray(new byte[] { (byte)((gamma) * 10) }, 33554432u);
-                        // The flag is overwritten, so the result reflects only the gamma-value
-                        // send, not the table send.
-                        flag = DataAccessor.Instance.SendData(patchJsonData);
+                        // The result reflects both the table send and the gamma-value send.
+                        flag = DataAccessor.Instance.SendData(patchJsonData) && flag;
                     }
                 }
             }
