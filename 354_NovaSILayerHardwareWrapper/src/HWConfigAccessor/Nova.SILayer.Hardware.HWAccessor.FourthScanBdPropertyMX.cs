@@ -379,7 +379,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
                 array = new byte[16];
                 int col = flashInfo.FlashRows * flashInfo.FlashCols;
-                col = col > 255 ? 225 : col;
+                col = col > 255 ? 255 : col;
                 if ((flashInfo.TopOInfoValidL == 0x02
                     && flashInfo.TopOInfoValidH == 0x05)
                     && flashInfo.FlashMessages != null)
