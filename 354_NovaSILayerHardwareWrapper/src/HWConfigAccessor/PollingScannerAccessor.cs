@@ -212,6 +212,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 {
                     break;
                 }
+                ret = false;
                 excutCount--;
                 // Uses 1000 rather than Internal to match the conversion above.
                 ThreadNewUtils.Delay(1000);
