@@ -126,7 +126,7 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
 
             if (accessParam.ScanBoardDataType != Nova.SILayer.InternalCommon.ScanBoardDataType.DataTypeObject)
             {
-                if (sendData.ScanBoardObjectPointTable != null)
+                if (accessParam.IsRecordNoSend && sendData.ScanBoardObjectPointTable != null)
                 {
                     // The point table is recorded under a fixed address, 64 * 1024 * 1024 =
                     // 0x04000000. No packet is built for it, and the entry goes only into the
@@ -155,8 +155,11 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                 // The physical groups are recorded under a fixed address, 10 * 64 * 1024 * 1024 =
                 // 0x28000000. The entry goes into the combined and normal lists, and it is added
                 // even when PhysicalGoups is null.
-                _scanBoardRecordNoSendParamsList.Add(new ScanBoardRecordNoSendParams() { DelayMillisecond = 0, ParamsData = sendData.PhysicalGoups, ScanBdAddr = 10 * 64 * 1024 * 1024 });
-                _NotMutiModeScanBoardRecordNoSendParamsList.Add(new ScanBoardRecordNoSendParams() { DelayMillisecond = 0, ParamsData = sendData.PhysicalGoups, ScanBdAddr = 10 * 64 * 1024 * 1024 });
+                if (accessParam.IsRecordNoSend)
+                {
+                    _scanBoardRecordNoSendParamsList.Add(new ScanBoardRecordNoSendParams() { DelayMillisecond = 0, ParamsData = sendData.PhysicalGoups, ScanBdAddr = 10 * 64 * 1024 * 1024 });
+                    _NotMutiModeScanBoardRecordNoSendParamsList.Add(new ScanBoardRecordNoSendParams() { DelayMillisecond = 0, ParamsData = sendData.PhysicalGoups, ScanBdAddr = 10 * 64 * 1024 * 1024 });
+                }
 
 
                 PackageBase tmpretList15 = GetCreateScanBdRunLineTablePackage(accessParam, sendData, scanBd);
@@ -392,9 +395,8 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
             {
                 if (sendData.IsLastSend)
                 {
-                    // This checks the field _scanBoardDataType, which starts as DataTypeAuto and
-                    // is never changed here; it does not check accessParam.
-                    if (_scanBoardDataType == Nova.SILayer.InternalCommon.ScanBoardDataType.DataTypeObject)
+                    // This checks the data type passed in accessParam.
+                    if (accessParam.ScanBoardDataType == Nova.SILayer.InternalCommon.ScanBoardDataType.DataTypeObject)
                     {
                         InvokeCallBack(ThirdGenerationWriteConfigResult.Succeed);
                     }
