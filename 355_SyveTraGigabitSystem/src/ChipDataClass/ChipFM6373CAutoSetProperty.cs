@@ -597,6 +597,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                capRefreshTime = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             if (scanBdProp.ChipPropey is ChipFM6373CRGBVExtendProperty)
