@@ -42,9 +42,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             realValue = (int)(tempValue / scanNum * dclkCycle * 1000);
 
-            // The int cast covers only the time term, so the scan and DCLK steps use integer
-            // division. The result can be lower than realValue.
-            maxValue = (int)((fieldPeriod - subDiff) / refNumPerVs / (m2TranCntNum + 1) - 2.5f - 1 / 200.0f * dclkCycle * shiftNum - (m1TranCntNum + 1) * 2) / scanNum * dclkCycle * 1000;
+            // The int cast covers the whole expression, so the scan and DCLK steps use float
+            // arithmetic. The result is not lower than realValue.
+            maxValue = (int)(((fieldPeriod - subDiff) / refNumPerVs / (m2TranCntNum + 1) - 2.5f - 1 / 200.0f * dclkCycle * shiftNum - (m1TranCntNum + 1) * 2) / scanNum * dclkCycle * 1000);
 
             minValue = 0;
         }
