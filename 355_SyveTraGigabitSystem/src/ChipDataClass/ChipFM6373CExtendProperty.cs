@@ -347,11 +347,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.RegValue = new ushort[ChipFM6373CExtendProperty.RegLength];
                 Array.Copy(regValue, this.RegValue, regValue.Length);
             }
-            // A destination that holds a different array gets a fresh one, so the two objects do
+            // A destination other than this object gets a fresh array, so the two objects do
             // not share storage afterwards. Only RegValue is copied.
-            if (theDestObj.RegValue == null || theDestObj.RegValue != this.RegValue)
+            if (theDestObj.RegValue == null || theDestObj != this)
             {
-                theDestObj.RegValue = new ushort[ChipFM6373CExtendProperty.RegLength];
+                theDestObj.RegValue = new ushort[Math.Max(ChipFM6373CExtendProperty.RegLength, this.RegValue.Length)];
             }
             Array.Copy(this.RegValue, theDestObj.RegValue, this.RegValue.Length);   
             return true;
