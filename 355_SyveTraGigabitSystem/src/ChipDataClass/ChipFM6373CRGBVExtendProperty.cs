@@ -593,7 +593,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            if (data == null || data.Length < 256)
+            if (data == null || data.Length < 0x1EE)
             {
                 return false;
             }
