@@ -64,6 +64,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private int _m1TranCntNum = 3;
         private int _m2TranCntNum = 3;
         private ScanBoardProperty _scanBdProperty = null;
+        private bool _caculateFailed = false;
 
         public float BrightEfficiency => _brightEfficiency;
 
@@ -134,6 +135,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             this._scanBdProperty = scanBdProp;
             this.UpdateParameters(vsFreq, scanBdProp.BlankUnitNumPerScan, scanBdProp.SubFields, ref scanBdProp.RefNumPerVs, ref scanBdProp.GrayDepth);
+            if (this._caculateFailed)
+            {
+                return false;
+            }
 
             scanBdProp.MaxGammaValue = this.GetMaxGammaValue(scanBdProp);
             // The cast wraps values outside 0-65535.
@@ -218,10 +223,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 this.fieldWaitTime = 0.1f;
             }
 
-            // The result is written back to both the property and the RGB extend property.
+            // On success the result is written back to both the property and the RGB extend property.
             // GrayDepth then comes from the property's existing GclkNumPerScan, which is not
             // recomputed here.
             this.CaculateAllParameters(ref refNumPerVs, partNumPerRef);
+            if (this._caculateFailed)
+            {
+                return;
+            }
             this._scanBdProperty.RefNumPerVs = refNumPerVs;
             ((ChipFM6373CRGBVExtendProperty)this._scanBdProperty.ChipPropey).RefNumPerVs = (ushort)refNumPerVs;
 
@@ -230,8 +239,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         protected virtual void CaculateAllParameters(ref int refNumPerVs, int partNumPerRef)
         {
-            // Every exception is swallowed. Fields assigned before the failure keep their new
+            // Every exception is caught and recorded. Fields assigned before the failure keep their new
             // values, and the rest keep their old ones.
+            this._caculateFailed = false;
             try
             {
                 this._gclkUnitCycle = _dclkUnitCycle; //G line refresh clock period(in DCLK cycles)
@@ -257,9 +267,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     float tempValue2 = (this._m2TranCntNum + 1) * this._scanCount * 2 + this._dclkUnitCycle + (this._m2TranCntNum + 1);//MainPeriod + CompensionTime
                     testresult = tempValue / (testresult + tempValue2);
                     this._realRefNumPerVs = (int)testresult;
-                    // _realRefNumPerVs keeps the raw quotient, while refNumPerVs is clamped to 0
+                    // _realRefNumPerVs keeps the raw quotient, while refNumPerVs is clamped to 1
                     // or more.
-                    refNumPerVs = Math.Max(0, (int)testresult);
+                    refNumPerVs = Math.Max(1, (int)testresult);
 
 
                     tempValue = Convert.ToSingle(125f * (this._fieldPeriod - this.fieldWaitTime) * 1000f - 29 * this._dclkUnitCycle - this._dclkUnitCycle - 3 * (this._m2TranCntNum + 1));
@@ -288,7 +298,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             catch (Exception)
             {
-                ;
+                this._caculateFailed = true;
             }
         }
 
