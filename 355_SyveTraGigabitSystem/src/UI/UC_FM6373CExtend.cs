@@ -672,6 +672,10 @@ namespace SyveTra.GigabitSystem.UI
             }
             this.SaveDataParam();
             byte[] data = _chipExtendProperty.GetSpecialGroupBytes();
+            if ((string.IsNullOrEmpty(base.SelectedPortName)) || (base.ServerProxy == null))
+            {
+                return;
+            }
             if (data != null)
             {
                 this.SendRegDataToHW(0x1B000000, data, "SendRegistorDataToHW");
