@@ -603,7 +603,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public int ThirdRegisterAddr
         {
-            get { return 0x65; }
+            get { return 0x71; }
         }
 
         /// <summary>
@@ -654,7 +654,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public int FourthDataLen
         {
-            get { return this.RegistorDataLen; }
+            get { return 3 * 2; }
         }
 
         /// <summary>
