@@ -489,8 +489,9 @@ namespace SyveTra.GigabitSystem.UI
             if(null == gammaTable) return false;
             FileStream bufferFileItem = null;
             try {
-                if(!Directory.Exists(Path.GetDirectoryName(fileName))) {
-                    Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+                string directoryName = Path.GetDirectoryName(fileName);
+                if(!string.IsNullOrEmpty(directoryName) && !Directory.Exists(directoryName)) {
+                    Directory.CreateDirectory(directoryName);
                 }
                 // FileMode.Create truncates an existing file. FileShare.None makes the open fail
                 // while another handle has the file open, and the method then returns false.
