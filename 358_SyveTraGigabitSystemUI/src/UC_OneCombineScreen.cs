@@ -21,6 +21,10 @@ namespace SyveTra.GigabitSystem.UI
         //屏选择窗体
         Frm_ScreenList _screenListFrm = null;
 
+        // Bold fonts created by UpdateFont for the focus and selected styles.
+        Font _focusBoldFont = null;
+        Font _selectedBoldFont = null;
+
         //默认格子大小
         readonly Point DefaultGridSize = new Point(640, 480);
 
@@ -157,8 +161,20 @@ namespace SyveTra.GigabitSystem.UI
             _customToolTip.TipContentFont = windowFont;
             dragRectangleGridLayout_Screen.NormalStyle.GridFont = windowFont;
             // Focus and selected grids use a bold copy of the window font.
-            dragRectangleGridLayout_Screen.FocusStyle.GridFont = new Font(windowFont.FontFamily, windowFont.Size, FontStyle.Bold);
-            dragRectangleGridLayout_Screen.SelectedStyle.GridFont = new Font(windowFont.FontFamily, windowFont.Size, FontStyle.Bold);
+            Font oldFocusFont = _focusBoldFont;
+            Font oldSelectedFont = _selectedBoldFont;
+            _focusBoldFont = new Font(windowFont.FontFamily, windowFont.Size, FontStyle.Bold);
+            _selectedBoldFont = new Font(windowFont.FontFamily, windowFont.Size, FontStyle.Bold);
+            dragRectangleGridLayout_Screen.FocusStyle.GridFont = _focusBoldFont;
+            dragRectangleGridLayout_Screen.SelectedStyle.GridFont = _selectedBoldFont;
+            if (oldFocusFont != null)
+            {
+                oldFocusFont.Dispose();
+            }
+            if (oldSelectedFont != null)
+            {
+                oldSelectedFont.Dispose();
+            }
         }
 
         /// <summary>
