@@ -191,7 +191,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private void InitUI()
         {
             // Setting the value fires ValueChanged, which already updates the memo. A stored value
-            // outside 5..15 is rejected by the control and throws.
+            // outside 5..15 is clamped to the control's range.
             UpdateBlankPattern();
             // Still needed when the value is unchanged, because then no ValueChanged event fires.
             UpdateVoltageMemo();
@@ -203,7 +203,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         private void UpdateBlankPattern()
         {
-            nud_ShadowEliminationVoltage.Value = this._decodeChipProperty.ShadowEliminationVoltage;
+            nud_ShadowEliminationVoltage.Value = Math.Max(nud_ShadowEliminationVoltage.Minimum, Math.Min(nud_ShadowEliminationVoltage.Maximum, (decimal)this._decodeChipProperty.ShadowEliminationVoltage));
         }
 
         private void UpdateVoltageMemo()
