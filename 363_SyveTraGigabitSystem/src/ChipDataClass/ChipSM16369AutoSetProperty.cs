@@ -552,6 +552,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                total = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             List<byte> refNumPerVs;
