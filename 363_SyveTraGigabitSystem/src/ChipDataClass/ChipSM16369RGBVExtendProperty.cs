@@ -231,9 +231,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 RedExtendProperty.RegisterArray[i] = (ushort)(data[i * 8] + (data[i * 8 + 1] << 8));
                 GreenExtendProperty.RegisterArray[i] = (ushort)(data[i * 8 + 2] + (data[i * 8 + 3] << 8));
                 BlueExtendProperty.RegisterArray[i] = (ushort)(data[i * 8 + 4] + (data[i * 8 + 5] << 8));
-                // The VRed slot bytes are ignored on load and the VRed registers are zeroed.
+                // The VRed slot bytes are loaded into the VRed registers.
                 // Unlike FromOneGroupBytes, VRed is not copied from red here.
-                VRedExtendProperty.RegisterArray[i] = 0;
+                VRedExtendProperty.RegisterArray[i] = (ushort)(data[i * 8 + 6] + (data[i * 8 + 7] << 8));
             }
 
             return true;
