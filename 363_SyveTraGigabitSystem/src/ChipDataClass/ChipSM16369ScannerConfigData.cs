@@ -87,12 +87,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 else
                 {
                     // Reached only when the blue table is null; the default table loaded here is
-                    // copied into RedGammaTable, which must be non-null and at least as long as
-                    // gammaTable or Array.Copy throws.
+                    // copied into a new BlueGammaTable of the same length.
                     string gammaBinFile = ConstValue.COMMONDATA_PATH + GammaTableInfo.DGAMMANAME;
                     int[] value = GammaTableInfo.LoadGammaTableForFile(gammaBinFile);
                     gammaTable = GammaTableInfo.GetGammaTableValue(value);
-                    System.Array.Copy(gammaTable, scanBoardProp.RedGammaTable, gammaTable.Length);
+                    scanBoardProp.BlueGammaTable = new byte[gammaTable.Length];
+                    System.Array.Copy(gammaTable, scanBoardProp.BlueGammaTable, gammaTable.Length);
                 }
             }
             else
