@@ -544,8 +544,8 @@ namespace SyveTra.GigabitSystem.UI
             {
                 //把该线路的gamma表写入到临时调试文件中
                 SaveGammaTableToFile(_scanBoardProperty.RedGammaTable, ConstValue.TEMP_GAMMA_FILE);
-                SaveGammaTableToFile(_scanBoardProperty.RedGammaTable, ConstValue.TEMP_GREEN_GAMMA_FILE);
-                SaveGammaTableToFile(_scanBoardProperty.RedGammaTable, ConstValue.TEMP_BLUE_GAMMA_FILE);
+                SaveGammaTableToFile(_scanBoardProperty.GreenGammaTable, ConstValue.TEMP_GREEN_GAMMA_FILE);
+                SaveGammaTableToFile(_scanBoardProperty.BlueGammaTable, ConstValue.TEMP_BLUE_GAMMA_FILE);
 
                 PackageRequestWriteFile packageRequestRedWriteFile = TGProtocolParser.SetRedGammaTable(SelectedPortName, SystemAddress.SENDER_BROADCAST_ADDRESS, SystemAddress.PORT_BROADCAST_ADDRESS, SystemAddress.SCANBOARD_BROADCAST_ADDRESS,
                       CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "SetGammaTable", false, ConstValue.TEMP_GAMMA_FILE, 0, null, CompleteRequestSendExtendData);
