@@ -287,10 +287,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // This reads 1 only when the whole low byte equals 0x14, which is bits 4 and 2 set
-                // and every other bit clear. Any other bit set in the byte, such as the
-                // DisplayMode bit 3, makes it read 0.
-                if ((this.RedProperty.RegisterArray[19] & 0xFF) == 0b00010100)
+                // This reads 1 only when bits 4 and 2 are both set. Other bits in the byte, such
+                // as the DisplayMode bit 3, do not affect it.
+                if ((this.RedProperty.RegisterArray[19] & 0b00010100) == 0b00010100)
                     return 1;
                 else
                     return 0;
@@ -814,9 +813,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // The getter always builds a fresh default table. A table assigned through the
-                // setter is used only by the methods below, which read _currentGainStepInfo.
-                return CreateDefineCurrentGainStepInfo();
+                // The getter returns the table in use, which the methods below also read through
+                // _currentGainStepInfo.
+                return _currentGainStepInfo;
             }
             set
             {
@@ -977,7 +976,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                    Address=new Common.RegisterAddress(){HightAddress=0x1B00,LowAddress=0}
                 },
             };
-            return null;
+            return regsReqCmds;
         }
         #endregion
 
