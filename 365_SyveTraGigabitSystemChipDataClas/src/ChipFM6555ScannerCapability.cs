@@ -293,12 +293,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns></returns>
         private int GetMaxGammaValue(ScanBoardProperty scanBoardProp)
         {
-            // If ChipPropey is some other type, the 'as' cast returns null and the next line
-            // throws.
+            // If ChipPropey is some other type, a default-constructed property is used, as in
+            // CaculateAllParameters.
             if (scanBoardProp != null && scanBoardProp.ChipPropey != null)
             {
                 int rcount = scanBoardProp.RefNumPerVs - 1;
-                int gclkCount = (scanBoardProp.ChipPropey as ChipFM6555RGBVExtendProperty).GclkNum;
+                int gclkCount = (scanBoardProp.ChipPropey as ChipFM6555RGBVExtendProperty ?? new ChipFM6555RGBVExtendProperty()).GclkNum;
                 // Example: RefNumPerVs 8 and GclkNum 1024 give 7*1024-1 = 7167. When RefNumPerVs
                 // is 0 the result is negative.
                 return rcount * gclkCount - 1;
@@ -394,6 +394,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 int brightGclkNumPerRef;
 
                 this._chipCaculator.GetGclkInfoByPartNumPerRef(_scanBdProperty, out preGclkPerRef, out gclkNumPerRef, out brightGclkNumPerRef);
+                this._gclkNumPerRef = gclkNumPerRef;
 
                 // A _dclkUnitCycle of 0 makes availableNum infinite, and Convert.ToInt32 then
                 // throws OverflowException, which is caught below.
