@@ -578,13 +578,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass.ChipMBI5762A.智能设置
             int totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             int totalShiftUnitNum = scanBdProp.ShiftUnitNum;
             // When one scan's shift units are fewer than a sub-field's units, RefNumPerVs drops to
-            // 1 and the capacity is recomputed at CardFastestField; TotalUnitNum below still takes
-            // the value read before this recompute.
+            // 1 and the capacity is recomputed at CardFastestField; TotalUnitNum below takes
+            // the value read after this recompute.
             if (totalShiftUnitNum < totalUnitNumPerSubField)
             {
                 scanBdProp.RefNumPerVs = 1;
 
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, CardFastestField);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             // The chip registers mirror scan type, sub-field count and grey depth only when the
