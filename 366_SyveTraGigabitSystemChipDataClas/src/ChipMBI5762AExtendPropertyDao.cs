@@ -46,43 +46,40 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 return false;
             }
             ChipMBI5762AExtendPropertyDao target = (ChipMBI5762AExtendPropertyDao)obj;
-            // This step also rebuilds the source's own tables. With the default 18 entries, 18 is
-            // below 18 * 8 = 144, so every call swaps RegValue for a new 18-entry array holding
-            // the same values. An array reference taken from this object before CopyTo no longer
-            // follows later property writes.
-            if (this.RegValue.Length < (REGLENTH * 8))
+            // This step grows the source's own tables only when they are shorter than the static
+            // lengths, keeping their values. At the default sizes the arrays are left in place.
+            if (this.RegValue.Length < REGLENTH)
             {
                 ushort[] numArray = this.RegValue;
                 this.RegValue = new ushort[REGLENTH];
                 Array.Copy(numArray, this.RegValue, numArray.Length);
             }
-            // Same swap for the mirror table. With the default size, 36 is below 36 * 8 = 288.
-            if (this.RegValue100.Length < (REGLENTH_ONEHUNDRED * 8))
+            // Same step for the mirror table.
+            if (this.RegValue100.Length < REGLENTH_ONEHUNDRED)
             {
                 ushort[] numArray2 = this.RegValue100;
                 this.RegValue100 = new ushort[REGLENTH_ONEHUNDRED];
                 Array.Copy(numArray2, this.RegValue100, numArray2.Length);
             }
-            // Same swap again. With the default size, 7 is below 7 * 8 = 56.
-            if (this.RegValue300.Length < (REGLENTH_THREEHUNDRED * 8))
+            // Same step again.
+            if (this.RegValue300.Length < REGLENTH_THREEHUNDRED)
             {
                 ushort[] numArray3 = this.RegValue300;
                 this.RegValue300 = new ushort[REGLENTH_THREEHUNDRED];
                 Array.Copy(numArray3, this.RegValue300, numArray3.Length);
             }
-            // Reference comparison, not content. The source arrays were just replaced above, so
-            // the target always gets fresh arrays sized from the static lengths unless it is this
+            // The target always gets fresh arrays sized from the static lengths unless it is this
             // same object. It never shares storage with the source, and later edits to either side
             // stay separate.
-            if ((target.RegValue == null) || (target.RegValue != this.RegValue))
+            if ((target.RegValue == null) || (target != this))
             {
                 target.RegValue = new ushort[REGLENTH];
             }
-            if ((target.RegValue100 == null) || (target.RegValue100 != this.RegValue100))
+            if ((target.RegValue100 == null) || (target != this))
             {
                 target.RegValue100 = new ushort[REGLENTH_ONEHUNDRED];
             }
-            if ((target.RegValue300 == null) || (target.RegValue300 != this.RegValue300))
+            if ((target.RegValue300 == null) || (target != this))
             {
                 target.RegValue300 = new ushort[REGLENTH_THREEHUNDRED];
             }
