@@ -183,7 +183,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
 
         /// <summary>
-        /// Stored minus one in bits 10-8, giving 1 to 8. It is also a factor in the wait-time byte
+        /// Stored minus one in bits 10-8, giving 1 to 8. It is also a factor in the wait-time value
         /// ToArray writes.
         /// </summary>
         public byte DIV
@@ -873,9 +873,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // Evaluated left to right as wait * DIV / M * 2, then rounded up. M comes from
                 // GetCoefficientMValue and is never 0. Example: wait 300, DIV 4 and raw
                 // coefficient 2 (M = 16) give 300 * 4 / 16 * 2 = 150.
-                byte val = (byte)Math.Ceiling((double)this.PerFrameOriginWaitTime * this.DIV / this.GetCoefficientMValue * 2);
+                ushort val = (ushort)Math.Ceiling((double)this.PerFrameOriginWaitTime * this.DIV / this.GetCoefficientMValue * 2);
 
-                data[0x15E] = val;
+                data[0x15E] = (byte)val;
                 data[0x15F] = (byte)(val >> 8);
 
                 return true;
@@ -1056,15 +1056,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
         }
         /// <summary>
-        /// The getter always builds a new default table. The setter only replaces the table that
-        /// GetDefaultGain, GetStepCurrentGain and GetGainRange read.
+        /// The getter returns, and the setter replaces, the table that GetDefaultGain,
+        /// GetStepCurrentGain and GetGainRange read.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
             get
             {
-                return this.CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
