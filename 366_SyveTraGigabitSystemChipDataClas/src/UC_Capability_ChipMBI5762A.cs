@@ -241,9 +241,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 float refreshRate = (float)_scanBdProperty.RefNumPerVs * _senderProperty.FieldRate;
                 string displayRate = ((int)(refreshRate)).ToString();
                 textBox_RefreshRate.Text = displayRate;
-                // DLL frequency = DCLK × M. For example, 15.6 MHz × 16 = 249.6 MHz. The combos
-                // must hold numeric text here, because Convert.ToSingle fails on empty text.
-                float Gclk = Convert.ToSingle(comboBox_ShiftClock.Text) * Convert.ToSingle(ComboBox_CoefficientM.Text);
+                // DLL frequency = DCLK × M. For example, 15.6 MHz × 16 = 249.6 MHz. When the shift
+                // clock combo holds no number, DCLK is taken from the stored unit cycle.
+                float dclk;
+                if (!float.TryParse(comboBox_ShiftClock.Text, out dclk))
+                {
+                    dclk = 125.0f / (2 * _scanBdProperty.DclkUnitCycle);
+                }
+                float Gclk = dclk * Convert.ToSingle(ComboBox_CoefficientM.Text);
                 textBox_DLL.Text = Gclk.ToString("f1");
                 // GCLK = DLL / DIV. For example, 249.6 / 2 = 124.8 MHz.
                 float GclkDIV = Gclk / Convert.ToSingle(ComboBox_DIV.Text);
@@ -303,6 +308,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (srcGrayDepth > 15)
             {
                 ComboBox_GrayScaleEnhanceMode.SelectedIndex = 0;
+                isEnhanceMode = property.GrayScaleEnhanceMode;
             }
 
             // The read-only text box replaces the depth combo whenever the effective depth differs
@@ -579,7 +585,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SaveGrayDepth()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -595,7 +601,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void SaveGrayScaleEnhanceMode()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -613,7 +619,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SaveSubField()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -630,7 +636,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SaveNTimesRefreshFun()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -647,7 +653,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SaveNTimesRefreshNumber()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -663,7 +669,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SaveCoefficientM()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -685,7 +691,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SaveDIV()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -698,7 +704,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         private void SaveDLLRange()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -714,7 +720,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SaveGradientTransitionOptimizationTime()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -727,7 +733,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SaveBlankingnTime()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -740,7 +746,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         private void SavePerFrameOriginWaitTime()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -750,7 +756,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
         private void SaveAdvanceLowGrayscaleUniformityOptimization()
         {
-            if (_bInitControl == false && null == _scanBdProperty)
+            if (_bInitControl || null == _scanBdProperty)
             {
                 return;
             }
@@ -992,7 +998,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 CustomMessageBox.ShowCustomMessageBox(this.ParentForm, str,
                     "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
             }
-            if (newDotClockHighRatio < 25 || newDotClockHighRatio > 75)
+            else if (newDotClockHighRatio < 25 || newDotClockHighRatio > 75)
             {
                 e.Cancel = true;
                 string str = "";
