@@ -135,9 +135,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                         sr = File.OpenText(FirstPmOutPath);
                     }
 
-                    // The reader is never closed here, so the file handle stays open until the
-                    // reader is finalised.
+                    // The reader is closed as soon as its text is read, so the file handle is
+                    // released here.
                     String pmInString = sr.ReadToEnd();
+                    sr.Close();
 
                     pmInString = pmInString.Trim();
                     // After trimming, line breaks are removed so the text becomes one
@@ -223,6 +224,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                     }
 
                     String pmInString = sr.ReadToEnd();
+                    sr.Close();
 
                     pmInString = pmInString.Trim();
                     pmInString = pmInString.Replace("\r\n", "");
