@@ -349,14 +349,16 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             string filter = "";
             // The dialog lists only .txt files.
-            OpenFileDialog openFileDialog = new OpenFileDialog { Filter = filter + @"(*.txt)|*.txt" };
+            using (OpenFileDialog openFileDialog = new OpenFileDialog { Filter = filter + @"(*.txt)|*.txt" })
+            {
          
-            if (openFileDialog.ShowDialog() != DialogResult.OK) return;
+                if (openFileDialog.ShowDialog() != DialogResult.OK) return;
 
-            var fileName = openFileDialog.FileName;
+                var fileName = openFileDialog.FileName;
            
-            //导入数据
-            _extendProperty.LoadTestMode(fileName);
+                //导入数据
+                _extendProperty.LoadTestMode(fileName);
+            }
 
         }
 
