@@ -396,11 +396,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // The getter builds a fresh default table on every call and ignores any table set
-            // through the setter; the lookups below use the stored field instead.
+            // The getter returns the stored table, which the lookups below also use.
             get 
             {
-                return CreateDefineCurrentGainStepInfo();
+                return this._currentGainStepInfo;
             }
             set 
             {
