@@ -17,7 +17,7 @@ namespace SyveTra.GigabitSystem.UI
         protected int _gclkNumPerScan;
         private bool _bInitControl = false;
 
-        private static List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
+        private List<ShiftClockMapTable> stc_ShiftClockUnitCycle = new List<ShiftClockMapTable>();
 
         private ChipICND1065SInfo _chipInfo;
         public PMNRStruct[] PMNRStruct8TypeData { get; set; }
@@ -137,7 +137,7 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (_scanBdProperty != null)
             {
-                _ = (_scanBdProperty.ChipPropey as ChipICND1065SRGBVExtendProperty).RefNumPerVs;
+                _ = (_scanBdProperty.ChipPropey as ChipICND1065SRGBVExtendProperty)?.RefNumPerVs;
             }
         }
 
@@ -247,8 +247,8 @@ namespace SyveTra.GigabitSystem.UI
                     minDclk = 6;
                 }
                 ((ComboBox)comboBox_ShiftClock).Items.Clear();
-                // The map table is static and is rebuilt here, so it always matches the items of
-                // the last control instance that ran this.
+                // The map table belongs to this control and is rebuilt here, so it always matches
+                // the items of this control's combo.
                 stc_ShiftClockUnitCycle.Clear();
                 // Steps the divider down from 31 to the minimum, so the list runs from the slowest
                 // clock (125/31 ≈ 4.0) to the fastest (125/5 = 25.0, or 125/6 ≈ 20.8 when
