@@ -10,8 +10,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
     public class ChipNT27003Caculator : ICommonCaculator
     {
         /// <summary>
-        /// Gives the smallest n with maxValue &lt;= 2^n, starting at 11. For example, 3000 and 4096
-        /// give 12 and 4097 gives 13. Zero or negative input gives 11.
+        /// Gives the smallest n with maxValue &lt;= 2^n, starting at 11 and capped at 16. For example,
+        /// 3000 and 4096 give 12, 4097 gives 13 and anything above 65536 gives 16. Zero or negative
+        /// input gives 11.
         /// </summary>
         public byte GetGrayScaleByGclkNumPerRef(ScanBoardProperty scanPop, int maxValue)
         {
@@ -37,7 +38,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 grayScale = 15;
             }
-            else if (range > 32768 && range <= 65536)
+            else
             {
                 grayScale = 16;
             }
