@@ -772,12 +772,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 		private void SetCurrentGain(ChipNT27003ExtendProperty extendProp, int index, Byte lIndex, Byte rIndex, ushort val)
 		{
 			// This walks with a stride of 5 over eight entries. Index 11 gives 11, 16, …, 46, and
-			// index 13 gives 13, 18, …, 48. These entries all lie in the first 49-entry block, so
-			// unlike SetRegVal it does not update the 49, 98 or 147 copies.
+			// index 13 gives 13, 18, …, 48. Each entry is written through SetRegVal, so the 49, 98
+			// and 147 copies are updated as well.
 			for (int i = 0; i < 8; i++)
 			{
-				extendProp.RegisterArray[i * 5 + index] =
-					UShortOperation.SetBitsValue(extendProp.RegisterArray[i * 5 + index], lIndex, rIndex, val);
+				SetRegVal(extendProp, i * 5 + index, lIndex, rIndex, val);
 			}
 		}
 
