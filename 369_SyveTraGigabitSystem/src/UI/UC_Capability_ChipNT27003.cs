@@ -31,7 +31,7 @@ namespace SyveTra.GigabitSystem.UI
                 _scanBdProperty = value;
                 // A default extension property is created so the casts in the Save methods find
                 // one.
-                if (_scanBdProperty.ChipPropey == null)
+                if (!(_scanBdProperty.ChipPropey is ChipNT27003RGBVExtendProperty))
                 {
                     _scanBdProperty.ChipPropey = new ChipNT27003RGBVExtendProperty();
                 }
@@ -137,6 +137,11 @@ namespace SyveTra.GigabitSystem.UI
         {
             if (_scanBdProperty != null && _senderProperty != null)
             {
+                // 2^grayDepth divided by the refresh multiplier. Depth 13 with 32 gives 8192 / 32
+                // = 256, and depth 16 with 32 gives 2048. This runs before
+                // ScanBdCap.UpdateParameters, which therefore sees the current value.
+                _scanBdProperty.GclkNumPerScan = (ushort)(Math.Pow(2, (int)numericUpDown_GrayDepth.Value) / _scanBdProperty.RefNumPerVs);
+
                 // The capability is recomputed before CapValueChanged fires, so listeners read the
                 // new values.
                 _chipInfo.ScanBdCap.UpdateParameters(_scanBdProperty, _senderProperty.FieldRate);
@@ -168,12 +173,6 @@ namespace SyveTra.GigabitSystem.UI
                     ? _scanBdCapability.BrightEfficiency
                     : 0;
                 label_BrightEcyValue.Text = (brightEff * 100).ToString("f2") + "%";
-
-                // 2^grayDepth divided by the refresh multiplier. Depth 13 with 32 gives 8192 / 32
-                // = 256, and depth 16 with 32 gives 2048. This runs after
-                // ScanBdCap.UpdateParameters, which therefore saw the value from the previous
-                // pass.
-                _scanBdProperty.GclkNumPerScan = (ushort)(Math.Pow(2, (int)numericUpDown_GrayDepth.Value) / _scanBdProperty.RefNumPerVs);
             }
         }
 
