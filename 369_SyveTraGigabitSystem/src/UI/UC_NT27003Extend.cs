@@ -810,7 +810,7 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         isSuccess = true;
                     }
-                    reset.Set();
+                    try { reset.Set(); } catch (ObjectDisposedException) { }
                 }
 
                 );
@@ -819,14 +819,17 @@ namespace SyveTra.GigabitSystem.UI
             // without waiting.
             if (!ServerProxy.SendRequestWriteData(req))
             {
+                reset.Close();
                 return false;
             }
-            // After a timeout the method returns false. A callback that arrives later still sets
-            // the event, but nothing waits on it any more.
+            // After a timeout the method returns false. A callback that arrives later finds the
+            // event already released and does nothing.
             if (!reset.WaitOne(5000))
             {
+                reset.Close();
                 return false;
             }
+            reset.Close();
             return isSuccess;
         }
         #endregion
