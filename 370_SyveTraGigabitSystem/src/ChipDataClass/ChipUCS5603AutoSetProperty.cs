@@ -619,6 +619,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60.0f);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
 
             if ((null != scanBdProp.ChipPropey) && scanBdProp.ChipPropey is ChipUCS5603RGBVExtendProperty)
