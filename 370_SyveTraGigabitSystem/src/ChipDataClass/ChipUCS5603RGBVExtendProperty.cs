@@ -263,9 +263,8 @@ using System.ComponentModel.Composition;
         {
             get
             {
-                // Each get builds a fresh default table. A value that was set is kept in the field
-                // but never returned here.
-                return this.CreateDefineCurrentGainStepInfo();
+                // Returns the table held in the field, which is the default table unless one was set.
+                return this._currentGainStepInfo;
             }
             set
             {
@@ -315,9 +314,8 @@ using System.ComponentModel.Composition;
             defalutStep = 0;
             registorValue = 0;
             currentGain = 0.0f;
-            // Step 27 is beyond the 16-entry default table, so this lookup throws unless the step
-            // info was replaced with a larger one.
-            defalutStep = 27;
+            // Step 27 is used when the table is large enough; otherwise the last step is used.
+            defalutStep = Math.Min(27, this._currentGainStepInfo.TotalStep - 1);
             RegistorGainMapping mapping = this._currentGainStepInfo.GainStepMapping[defalutStep];
             registorValue = mapping.RegistorValue;
             currentGain = mapping.CurrentGain;
