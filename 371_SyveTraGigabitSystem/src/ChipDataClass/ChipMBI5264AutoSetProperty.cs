@@ -557,6 +557,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 scanBdProp.RefNumPerVs = 30;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                TotalUnitNum = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             
             // MBI5264扩展部分
