@@ -71,8 +71,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 return false;
             }
-            // If ChipPropey has another type, the as-cast yields null and the next line throws.
+            // If ChipPropey has another type, the as-cast yields null and the method returns false.
             ChipMBI5264RGBVExtendProperty chipProperty = scanBdProp.ChipPropey as ChipMBI5264RGBVExtendProperty;
+            if (chipProperty == null)
+            {
+                return false;
+            }
             grayDepth = chipProperty.GrayDepth;
             subField = (byte)scanBdProp.SubFields;//扩展部分只有子场数
             // Each extra gray bit doubles breakUpNum × gclkNumPerScan. A second sub-field doubles
