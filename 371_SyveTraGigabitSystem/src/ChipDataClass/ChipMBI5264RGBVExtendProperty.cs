@@ -456,7 +456,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         public byte[] GetFirstGroupBytes()
         {
             // Register 0 of each channel is packed low byte first into an 8-byte block. The last
-            // pair is taken from red register 0.
+            // pair is taken from VRed register 0.
             byte[] value = new byte[8];
             value[0] = (byte)RedProperty.RegisterArray[0];
             value[1] = (byte)(RedProperty.RegisterArray[0] >> 8);
@@ -464,8 +464,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             value[3] = (byte)(GreenProperty.RegisterArray[0] >> 8);
             value[4] = (byte)BlueProperty.RegisterArray[0];
             value[5] = (byte)(BlueProperty.RegisterArray[0] >> 8);
-            value[6] = (byte)RedProperty.RegisterArray[0];
-            value[7] = (byte)(RedProperty.RegisterArray[0] >> 8);
+            value[6] = (byte)VRedProperty.RegisterArray[0];
+            value[7] = (byte)(VRedProperty.RegisterArray[0] >> 8);
             return value;
         }
 
