@@ -274,15 +274,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _m2TranCntNum = 3;
 
             // Order matters: the refresh count must be set before the maximum GCLK total, which
-            // divides by it. The brightness efficiency reads _totalGclkUintNumPerScan, which is
-            // only refreshed at the last step, so it uses the value from the previous call.
+            // divides by it. The brightness efficiency reads _totalGclkUintNumPerScan, so that
+            // value is refreshed before it.
             _totalUnitNumPerSubField = GetToalUnitShiftNumPerSubField();
             _refNumPerVs = GetRefNumPerVs(_scanBdProperty);
             _maxTotalGclkUnitNumPerScan = GetTotalGclkNumPerScan(_scanBdProperty);
+            _totalGclkUintNumPerScan = GetMinTotalGclkNumPerScan(_scanBdProperty);
             _brightEfficiency = GetBrightEfficiency(_scanBdProperty);
             gclkRate = (byte)GetGclkRate(_scanBdProperty);
             refNumPerVs = _refNumPerVs;//参数引用修改_refNumPerVs
-            _totalGclkUintNumPerScan = GetMinTotalGclkNumPerScan(_scanBdProperty);
         }
 
         /// <summary>
@@ -352,9 +352,12 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             int breakUpNum1 = 0;
             int breakUpNum2 = 0;
-            // There is no null guard here: a chip extension of another type throws when its fields
-            // are read.
+            // A missing chip extension, or one of another type, gives an efficiency of 0.
             ChipMBI5264RGBVExtendProperty extProp = scanBoardProp.ChipPropey as ChipMBI5264RGBVExtendProperty;
+            if (extProp == null)
+            {
+                return 0;
+            }
             _chipCaculator.GetBreakUpNumber(scanBoardProp, out breakUpNum1, out breakUpNum2);//样品拆分数量
 
             float dclk = (float)125 / (float)(scanBoardProp.DclkUnitCycle * 2);
