@@ -789,9 +789,8 @@ namespace SyveTra.GigabitSystem.UI
 
                 bool isValid = false;
                 SetControlValueRange(numericUpDown_ctrlEndPoint, minValue, maxValue, _scanBdProperty.CtrlEndPoint, ref isValid);
-                // The validity flag is applied to the line blank control, not to the control-end
-                // control.
-                SetParametesValid(SBCapNameType.CtrlEndPointMoment, numericUpDown_lineBlank, isValid);
+                // The validity flag is applied to the control-end control.
+                SetParametesValid(SBCapNameType.CtrlEndPointMoment, numericUpDown_ctrlEndPoint, isValid);
                 _scanBdProperty.CtrlEndPoint = (int)numericUpDown_ctrlEndPoint.Value;
                 label_ctrlEndPointMax.Text = "(" + numericUpDown_ctrlEndPoint.Minimum.ToString() + "~" + numericUpDown_ctrlEndPoint.Maximum.ToString().ToString() + ")";
 
@@ -1014,7 +1013,7 @@ namespace SyveTra.GigabitSystem.UI
                 SetParametesValid(SBCapNameType.N, numericUpDown_N, false);
                 SetParametesValid(SBCapNameType.Div, comboBox_DVI, false);
                 SetParametesValid(SBCapNameType.DCLKFrequency, comboBox_ShiftClock, false);
-                SetParametesValid(SBCapNameType.LineBlankTimeUnit, numericUpDown_lineBlank, true);
+                SetParametesValid(SBCapNameType.LineBlankTimeUnit, numericUpDown_lineBlank, false);
                 SetParametesValid(SBCapNameType.GradientTransitionOptimizationTime, numericUpDown_GradientTransitionOptimizationTime, false);
                 SetParametesValid(SBCapNameType.ShadowEliminationTime, numericUpDown_CompsentionTime, false);
             }
@@ -1526,7 +1525,7 @@ namespace SyveTra.GigabitSystem.UI
             }
             bool isValid = false;
             SetValidateControl(numericUpDown_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1, _scanBdProperty.RowChangePoint, ref isValid);
-            SetParametesValid(SBCapNameType.RowChangePoint, numericUpDown_lineBlank, isValid);
+            SetParametesValid(SBCapNameType.RowChangePoint, numericUpDown_lineOccation, isValid);
         }
         private void UpdateCtrlEndPoint()
         {
