@@ -406,9 +406,12 @@ namespace SyveTra.GigabitSystem.UI
             ScanBdProp.IsStarSwipPoint = this.checkBox_SetConfig.Checked;
             crystalButton_SetConfig.Enabled = this.checkBox_SetConfig.Checked;
 
-            _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipMBI5264RGBVExtendProperty);
-            _extendProperty.FailureLEDElimination = this.checkBox_SetConfig.Checked;
-            SendDataToHW();
+            if (_extendProperty != null)
+            {
+                _extendProperty.FailureLEDElimination = this.checkBox_SetConfig.Checked;
+                _extendProperty.CopyTo(ScanBdProp.ChipPropey as ChipMBI5264RGBVExtendProperty);
+                SendDataToHW();
+            }
         }
 
         private void crystalButton_SetConfig_Click(object sender, EventArgs e)
@@ -441,7 +444,7 @@ namespace SyveTra.GigabitSystem.UI
         #region  FC发送函数
         private void SendDataToHW_FC()
         {
-            if (base.ServerProxy == null && base.SelectedPortName != null)
+            if (base.ServerProxy == null)
             {
                 return;
             }
