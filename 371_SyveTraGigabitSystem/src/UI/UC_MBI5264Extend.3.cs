@@ -74,7 +74,7 @@ namespace SyveTra.GigabitSystem.UI
         /// </summary>
         private void SendDataToHW()
         {
-            if ((ServerProxy == null) && (SelectedPortName != null))
+            if (ServerProxy == null)
             {
                 return;
             }
