@@ -102,6 +102,7 @@ namespace SyveTra.GigabitSystem.UI
                 popButton_DefaultValue2.ButtonBorderStyle = ButtonBorderStyleType.RectBorder;
                 popButton_DefaultValue3.ButtonBorderStyle = ButtonBorderStyleType.RectBorder;
                 popButton_DefaultValue4.ButtonBorderStyle = ButtonBorderStyleType.RectBorder;
+                popButton_DefaultValue5.ButtonBorderStyle = ButtonBorderStyleType.RectBorder;
                 //将前级参数属性界面上的值先清零
                 _extendProperty.SetChipRegisterDefaultValue();
                 ResetParamToExtendProp( _scanBdProp,ref  _extendProperty);
@@ -308,11 +309,10 @@ namespace SyveTra.GigabitSystem.UI
             {
                 ChipMBI5264RGBVExtendProperty newPro = (ChipMBI5264RGBVExtendProperty)_extendProperty.Clone();
                 GetParamFromAdvaced(newPro);
-                // The byte casts keep only the low 8 bits, so a gain of 300 would be stored as 44.
-                // The ordinary view below casts to ushort instead.
-                _sendGainInfo.RedGain = (byte)newPro.RedGain;
-                _sendGainInfo.GreenGain = (byte)newPro.GreenGain;
-                _sendGainInfo.BlueGain = (byte)newPro.BlueGain;
+                // The gains are cast to ushort, the same as in the ordinary view below.
+                _sendGainInfo.RedGain = (ushort)newPro.RedGain;
+                _sendGainInfo.GreenGain = (ushort)newPro.GreenGain;
+                _sendGainInfo.BlueGain = (ushort)newPro.BlueGain;
             }
             else
             {
