@@ -550,6 +550,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!(totalUnitNumPerSubField > scanBdProp.ShiftUnitNum))
             {
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }      
 
             ChipDP3369SRGBVExtendProperty chipDp3369SRgbVProperty = scanBdProp.ChipPropey as ChipDP3369SRGBVExtendProperty;
