@@ -116,7 +116,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// </summary>
         public ushort RefunmperEn
         {
-            get { return UShortOperation.GetBitsValue(VRedProperty.RegValue[16], 6, 6); }
+            get { return UShortOperation.GetBitsValue(RedProperty.RegValue[16], 6, 6); }
             set { RedProperty.RegValue[16] = UShortOperation.SetBitsValue(RedProperty.RegValue[16], 6, 6, value); }
         }
 
@@ -342,6 +342,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             target.DisplayRefreshRate = DisplayRefreshRate;
             target.AsynchronousRefresh = AsynchronousRefresh;
             target.AsynchronousMaxRefresh = AsynchronousMaxRefresh;
+            target.GammaStepSize = GammaStepSize;
+            target.GammaMaxRatio = GammaMaxRatio;
             target.LineGraydepth = LineGraydepth;
             target.GclkFrequencyCoefficient = GclkFrequencyCoefficient;
             target.BlackScreenDynamicConserveEnergy = BlackScreenDynamicConserveEnergy;
@@ -396,7 +398,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         /// <returns>成功或失败</returns>
         public override bool ToArray(ScanBoardProperty scanProperty, ref byte[] data)
         {
-            if (data.Length < 0x100)
+            if (data.Length < 0x165)
                 return false;
 
             // 0x23 equals 35, the DriverFunction value reported by ChipDP3369SInfo.
@@ -594,7 +596,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         private CurrentGainStepInfo _currentGainStepInfo = null;
 
         [XmlIgnore]
-        public CurrentGainStepInfo CurrentGainStepInfo { get => CreateDefineCurrentGainStepInfo(); set => _currentGainStepInfo = value; }
+        public CurrentGainStepInfo CurrentGainStepInfo { get => _currentGainStepInfo; set => _currentGainStepInfo = value; }
 
         /// <summary>
         /// 生成DP3369S芯片允许的参数档位和电流映射
