@@ -874,9 +874,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             if (CheckBox_HighGrayIndependentRefreshEnable.Checked)
             {
-                // Turning the option on selects the low-gray high-refresh entry and mode 1.
-                ComboBox_HighGrayIndependentRefresh.SelectedIndex =2;
-                (ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).HighGrayIndependentRefresh = 0x01;//20190116
+                // Turning the option on from mode 0 selects the low-gray high-refresh entry and
+                // mode 1; a stored nonzero mode is kept.
+                if ((ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).HighGrayIndependentRefresh == 0x00)
+                {
+                    ComboBox_HighGrayIndependentRefresh.SelectedIndex =2;
+                    (ScanBdProperty.ChipPropey as ChipDP3369SRGBVExtendProperty).HighGrayIndependentRefresh = 0x01;//20190116
+                }
                 
             }
             else
