@@ -60,9 +60,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             if (!(obj is ChipSM5368DecodeParam)) { return false; }
             ChipSM5368DecodeParam targetChipProperty = (ChipSM5368DecodeParam)obj;
             targetChipProperty.Registor = this.Registor;
-            // This rewrites the byte just copied, so the target gets the register rounded down to
-            // a multiple of 4 and raises its change notification.
-            targetChipProperty.ShadowEliminationVoltage = this.ShadowEliminationVoltage;
+            // The byte is copied as it is; the target still raises its change notification.
+            targetChipProperty.NotifyPropertyChanged("ShadowEliminationVoltage");
             return true;
         }
 
