@@ -44,9 +44,9 @@ namespace Nova.DeviceManager.Comm
 
                 //兼容外层是一个文件名的目录的情况
                 var d = Directory.GetDirectories(ApplicationConstants.TEMP_CONFIG_FILE);
-                // If the archive wraps everything in one top-level folder, Config.xml is read from
-                // the first subfolder instead of the root.
-                if (d != null && d.Any())
+                // If the archive wraps everything in one top-level folder and Config.xml is not at
+                // the root, Config.xml is read from the first subfolder instead of the root.
+                if (!File.Exists(xmlFile) && d != null && d.Any())
                 {
                     xmlFile = $"{d[0]}\\Config.xml";
                 }
