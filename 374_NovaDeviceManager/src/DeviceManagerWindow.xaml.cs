@@ -788,16 +788,15 @@ namespace Nova.DeviceManager
                 LockState state =
                     NormalSingleton<BRARARIO.ControllerNetworkLayer.XxControllerHwController>.Instance.SetHwLock(temp.Ip,
                         HwlockMode.AutoSwitch, "");
-                // This expects a current selection in the combo box. With SelectedIndex -1, the
-                // indexer throws.
-                ComboBoxItem controllerSelectedItem=ControllerListCombox.Items[ControllerListCombox.SelectedIndex] as ComboBoxItem;
+                // With no current selection in the combo box, the entry is left as it is.
+                ComboBoxItem controllerSelectedItem=ControllerListCombox.SelectedItem as ComboBoxItem;
                 ConnectionDeviceUIModel curConnectDevice =
                     DeviceManagerWindowViewModel.Instance.EquipmentManagerModel.ConnectionDeviceList.Find(
                         x => x.Info == temp.Ip);
                 // The entry's Tag must hold the device's Info string. Only when it matches is the
                 // entry shown as free again and the selection cleared. The cleared selection is
                 // then confirmed with an empty last device.
-                if (controllerSelectedItem.Tag.ToString().Equals(curConnectDevice.Info))
+                if (controllerSelectedItem != null && controllerSelectedItem.Tag.ToString().Equals(curConnectDevice.Info))
                 {
                     controllerSelectedItem.Content = curConnectDevice.ToString();
                     controllerSelectedItem.IsEnabled = true;
