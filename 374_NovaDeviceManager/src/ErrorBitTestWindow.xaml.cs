@@ -339,8 +339,7 @@ namespace Nova.DeviceManager
                 return;
 
             }
-            // The flag is toggled before sending, so it and the caption change even if the send
-            // throws and is swallowed.
+            // The flag is toggled before sending; if the send throws it is toggled back.
             equipmentUIModelSelected.IsViewTest = !equipmentUIModelSelected.IsViewTest;
             try
             {
@@ -363,6 +362,7 @@ namespace Nova.DeviceManager
             }
             catch
             {
+                equipmentUIModelSelected.IsViewTest = !equipmentUIModelSelected.IsViewTest;
             }
             RefreshText(equipmentUIModelSelected);
         }

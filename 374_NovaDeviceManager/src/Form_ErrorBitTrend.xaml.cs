@@ -108,8 +108,7 @@ namespace Nova.DeviceManager
             var equ = equipmentUIModelViewModel.equipment as BRARARIO.ControllerMode.Equipment.AbstractEquipment;
             if (equ == null) return;
 
-            // The flag is flipped before sending, so if the send throws the UI state still
-            // toggles.
+            // The flag is flipped before sending; if the send throws it is flipped back.
             equipmentUIModelViewModel.IsViewTest = !equipmentUIModelViewModel.IsViewTest;
 
             try
@@ -127,7 +126,7 @@ namespace Nova.DeviceManager
             }
             catch
             {
-
+                equipmentUIModelViewModel.IsViewTest = !equipmentUIModelViewModel.IsViewTest;
             }
 
             RefreshText();
