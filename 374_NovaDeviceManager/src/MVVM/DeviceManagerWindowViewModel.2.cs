@@ -756,6 +756,8 @@ namespace Nova.DeviceManager.MVVM
         {
             if (isSelectOne)
                 return;
+            if (EquipPorts == null)
+                return;
             // While isSelectAlling is true, each IsSelected change that raises SelectOnePort
             // returns without touching the header checkbox.
             isSelectAlling = true;
