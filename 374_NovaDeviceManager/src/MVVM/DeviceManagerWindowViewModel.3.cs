@@ -133,8 +133,7 @@ namespace Nova.DeviceManager.MVVM {
         public void ProcessLastSelect() {
             if (_equipmentManagerModel.SelectConnectionDeviceUIModel != null) {
                 // XSERVER devices are remembered by Desc, others by Info; ConfirmCommand compares
-                // against Info, so an XSERVER selection looks changed on the next confirm and
-                // clears the remembered ids.
+                // against the same value, so an unchanged selection keeps the remembered ids.
                 if (_equipmentManagerModel.SelectConnectionDeviceUIModel.ConnectionMode ==
                     EquipmentConnectionMode.XSERVER) {
                     SelectedEquipmentManager.Instance.LastSelectConnectionDevice =
@@ -200,9 +199,9 @@ namespace Nova.DeviceManager.MVVM {
                     .ThenBy(x => x.Index).ToList();
 
                 if (SelectedEquipmentManager.Instance.SelectedEquipmentList.Count > 0) {
-                    // This direct cast throws InvalidCastException if the first equipment is not
-                    // MxControllerEquipment; the null check only covers a null element.
-                    var xx = (MxControllerEquipment)SelectedEquipmentManager.Instance.SelectedEquipmentList[0];
+                    // A first equipment that is not MxControllerEquipment gives null, which the
+                    // null check below sends to the non multi-card branch.
+                    var xx = SelectedEquipmentManager.Instance.SelectedEquipmentList[0] as MxControllerEquipment;
                     // DeviceType 1 marks a multi-card controller; the card id comes from the first
                     // sorted equipment.
                     if (xx != null && xx.ControllerInfo.ControllerInfo.Capability != null && xx.ControllerInfo.ControllerInfo.Capability.DeviceType == 1) {
@@ -346,11 +345,9 @@ namespace Nova.DeviceManager.MVVM {
                 }
 
                 SelectedEquipmentManager.Instance.ConnectionDevice = deviceInfo;
-                // The stored value may be Desc for XSERVER, while this compares with Info, so an
-                // unchanged XSERVER device can still reset its remembered ids.
+                // The stored value is Desc for XSERVER and Info otherwise, matching deviceInfo.
                 if (SelectedEquipmentManager.Instance.LastSelectConnectionDevice !=
-                    _equipmentManagerModel.SelectConnectionDeviceUIModel
-                        .Info) //device changed, clear last selection
+                    deviceInfo) //device changed, clear last selection
                 {
                     SelectedEquipmentManager.Instance.LastSelectedEquipmentIdList = new List<string>();
                 }
