@@ -112,7 +112,7 @@ namespace Nova.DeviceManager.MVVM
                                             // the output card whose Id matches the cabinet's
                                             // OutputCardID. For example, slot 0, low byte 2 and
                                             // index 4 give "OUT1-P3-5".
-                                            equipmentUIModel.CabinetPosition = string.Format("OUT{0}-P{1}-{2}", equipment.ControllerInfo.ControllerInfo.CardsInfo.FirstOrDefault(r => r.Id == equipment.CabinetInfo.OutputCardID).SlotId + 1, (byte)equipment.OutputId + 1, equipment.Index + 1);
+                                            equipmentUIModel.CabinetPosition = string.Format("OUT{0}-P{1}-{2}", equipment.ControllerInfo.ControllerInfo.CardsInfo.FirstOrDefault(r => r.Id == equipment.CabinetInfo.OutputCardID)?.SlotId + 1, (byte)equipment.OutputId + 1, equipment.Index + 1);
                                         }
                                         else
                                         {
@@ -410,6 +410,7 @@ namespace Nova.DeviceManager.MVVM
                         foreach (EquipmentUIModel equipmentUIModel in EquipmentManagerModel.EquipmentModelList)
                         {
                             equipmentUIModel.IsBrushOriginCab = false;
+                            equipmentUIModel.IsBrushEnabled = true;
                             equipmentUIModel.BrushReadState = "";
                             equipmentUIModel.BrushState = "";
                         }
@@ -454,7 +455,7 @@ namespace Nova.DeviceManager.MVVM
                                 // If that byte reads 5, the read-back package at either of the two
                                 // listed addresses must carry exactly 5 data bytes. Otherwise an
                                 // error is shown and nothing is written.
-                                if (result.Data[0] == 5 && (packages.FirstOrDefault(r => (r as ThirdGenProtocolLib.PackageRequestV3).ScanboardAddr == 0x01000082 || (r as ThirdGenProtocolLib.PackageRequestV3).ScanboardAddr == 0x0100000C) as ThirdGenProtocolLib.PackageRequestV3).DataThree.Length != 5)
+                                if (result.Data[0] == 5 && (packages.FirstOrDefault(r => (r as ThirdGenProtocolLib.PackageRequestV3)?.ScanboardAddr == 0x01000082 || (r as ThirdGenProtocolLib.PackageRequestV3)?.ScanboardAddr == 0x0100000C) as ThirdGenProtocolLib.PackageRequestV3)?.DataThree.Length != 5)
                                 {
                                     MessageBox.Show(LangStrResource.ModeBase.GetLangStrEx("升级", "Device_Update"), LangStrResource.ModeBase.GetLangStrEx("固件程序包错误", "Device_ProgramError"), MessageBoxButton.OK, MessageBoxImage.Error);
                                     return;
