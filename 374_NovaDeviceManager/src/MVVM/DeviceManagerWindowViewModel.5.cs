@@ -294,9 +294,9 @@ namespace Nova.DeviceManager.MVVM
 
                 NormalSingleton<SelectedEquipmentManager>.Instance.ConnectionDevice = value;
                 // LastSelectConnectionDevice is saved from value, which is Desc in Ethernet mode,
-                // but compared with Info here. In Ethernet mode the two may differ, and then the
-                // remembered selection is cleared again.
-                if (NormalSingleton<SelectedEquipmentManager>.Instance.LastSelectConnectionDevice != _equipmentManagerModel.SelectConnectionDeviceUIModel.Info)
+                // and compared with the same value here, so the remembered selection is kept
+                // while the device stays the same.
+                if (NormalSingleton<SelectedEquipmentManager>.Instance.LastSelectConnectionDevice != value)
                 {
                     NormalSingleton<SelectedEquipmentManager>.Instance.LastSelectedEquipmentIdList = new List<string>();
                 }
@@ -337,11 +337,9 @@ namespace Nova.DeviceManager.MVVM
                                 {
                                     case EquipmentConnectionMode.UDPMode:
                                     case EquipmentConnectionMode.OurSerialMode:
-                                        // The loop bound is the number of selected equipments, but
-                                        // the index goes into EquipmentModelList. Selection is
-                                        // tested per model, so only the first N models are ever
-                                        // looked at.
-                                        for (int j = 0; j < NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentList.Count; j++)
+                                        // The loop runs over EquipmentModelList, and selection is
+                                        // tested per model.
+                                        for (int j = 0; j < _equipmentManagerModel.EquipmentModelList.Count; j++)
                                         {
                                             EquipmentUIModel equipmentUIModel = _equipmentManagerModel.EquipmentModelList[j];
                                             if (!equipmentUIModel.IsSelected) continue;
@@ -408,14 +406,14 @@ namespace Nova.DeviceManager.MVVM
                                                     }
                                                     int normalCount = 0;
                                                     int flashCount = 0;
-                                                    for (int i = 0; i < scanBoardCount; i++)
+                                                    for (int i = 0; i < scanBoardCount && 3 + i * dataLenXServerModeLen < data.Length; i++)
                                                     {
                                                         // Each card's status byte sits at 3 + i * 7. The
                                                         // buffer is a fixed 1024 bytes, so width * height
-                                                        // must stay at 145 or below. Card 145 (i = 144)
-                                                        // reads offset 1011, while card 146 would read
-                                                        // offset 1018 + 7 = 1025, beyond the buffer and into
-                                                        // the catch block.
+                                                        // must stay at 146 or below. Card 146 (i = 145)
+                                                        // reads offset 1018, while card 147 would read
+                                                        // offset 1025, beyond the buffer, so the
+                                                        // loop stops there and the equipment is faulty.
                                                         switch (data[3 + i * dataLenXServerModeLen])
                                                         {
                                                             case 5:
@@ -535,9 +533,9 @@ namespace Nova.DeviceManager.MVVM
                                 }
 
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                Common.Log.LogHelper.WriteLog(new Common.Log.MsgInfo() { Content = "flash检测异常：" + ex.Message });
                             }
 
                             Splasher.Close();
