@@ -163,6 +163,7 @@ namespace Nova.DeviceManager.MVVM
                         {
                             Splasher.Status = ModeBase.GetLangStrEx("重启失败!", "Burn_RestartFailed");
                             rebootSuccess = false;
+                            isSuccess = false;
                         }
                     }
                     else
@@ -363,7 +364,7 @@ namespace Nova.DeviceManager.MVVM
             }
             // When port selection yields no cards, the update is skipped, closing any splash
             // window that was shown.
-            if (IsPortSelect && equipmentList.Count == 0)
+            if (equipmentList.Count == 0)
             {
                 Splasher.Close();
                 return;
