@@ -112,6 +112,10 @@ namespace Nova.DeviceManager.MVVM
             }
             else if (Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentConnectionMode == EquipmentConnectionMode.Direct)
             {
+                if (equipments.Count == 0)
+                {
+                    return;
+                }
                 // Reads one byte from tag 172 on the first card of the port. That card's state
                 // decides the new state for the whole port.
                 var t = new SelfTestReadRequestV1((int)equipments[0].OutputId, (int)equipments[0].Index,
@@ -288,6 +292,7 @@ namespace Nova.DeviceManager.MVVM
 
                     return;
                 }
+                _selectFolderID = string.Empty;
                 var ret = SelectTargetFolder();
                 if (!ret)
                 {
@@ -444,9 +449,8 @@ namespace Nova.DeviceManager.MVVM
         {
             foreach (var item in EquipmentManagerModel.EquipmentModelList)
             {
-                // Returns at the first row without error text, so any later rows are left in the
-                // old language.
-                if (item.ErrorDetail == null) return;
+                // Skips a row without error text and carries on with the later rows.
+                if (item.ErrorDetail == null) continue;
                 // Looks for an ASCII colon first, then a full-width one. The text before the colon
                 // is the language-specific label that gets swapped.
                 int index = item.ErrorDetail.IndexOf(@":");
