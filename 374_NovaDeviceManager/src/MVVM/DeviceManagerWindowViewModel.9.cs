@@ -77,9 +77,8 @@ namespace Nova.DeviceManager.MVVM
 
                     // The lock hand-over only happens when the device key actually differs from
                     // the last one. LastSelectConnectionDevice holds connectionMode, which for
-                    // Mars is Desc rather than Info, so this comparison can differ even when the
-                    // same Mars controller is picked again.
-                    if (NormalSingleton<SelectedEquipmentManager>.Instance.LastSelectConnectionDevice != _equipmentManagerModel.SelectConnectionDeviceUIModel.Info)
+                    // Mars is Desc rather than Info, so it is compared with connectionMode.
+                    if (NormalSingleton<SelectedEquipmentManager>.Instance.LastSelectConnectionDevice != connectionMode)
                     {
                         var lastDeviceInfo = NormalSingleton<XxDeviceInfoManagerService>.Instance.DeviceInfoList.Find(r => r.Ip.Equals(NormalSingleton<SelectedEquipmentManager>.Instance.LastSelectConnectionDevice));
                         if (lastDeviceInfo != null)
