@@ -123,6 +123,8 @@ namespace Nova.DeviceManager.MVVM
 
                     // The connection mode belongs to the selected equipment and is shared by every
                     // device in the loop, not read per device.
+                    try
+                    {
                     EquipmentConnectionMode connectionMode = global::Singleton.NormalSingleton<SelectedEquipmentManager>.Instance.SelectedEquipmentConnectionMode;
                     //设备为网口发送方式
                     switch(connectionMode)
@@ -207,6 +209,11 @@ namespace Nova.DeviceManager.MVVM
                                 break;
                             }//default结束
                     }//switch结束
+                    }
+                    catch
+                    {
+                        equipment.RefreshErrorCodeStr(-1);
+                    }
 
                     // Any device found counts, even if its read failed, so true only means at
                     // least one id resolved.
@@ -222,8 +229,8 @@ namespace Nova.DeviceManager.MVVM
             }
             catch
             {
-                // Any exception, including one from a single device, ends the whole refresh and
-                // the remaining devices are not read.
+                // An exception outside a single device's read ends the whole refresh and the
+                // remaining devices are not read.
                 return false;
             }
         }
@@ -284,7 +291,7 @@ namespace Nova.DeviceManager.MVVM
                             Nova.SampleFrameWork.Common.NormalSingleton<FourthGenProtocolLib.DataAccessor>.Instance.SendData(
                                 new FourthGenProtocolLib.PackageRequestV4
                                 {
-                                    DataFour = new byte[] { (byte)(isEnable ? 1 : 0) },
+                                    DataFour = isEnable ? BitConverter.GetBytes(0xAAAA5555u) : new byte[] { 0 },
                                     TagAddr = 72,
                                     Offset = -1,
                                     Timeout = 0,
