@@ -33,12 +33,12 @@ namespace Nova.DeviceManager.MVVM
     {
         public SelectProgramViewModel()
         {
-            // Folders or Children may be null, and then list stays null as well.
+            // Folders or Children may be null, and then list starts empty.
             var folders = global::PDLayer.LibManage.ScanProvider.Operation.GetInstance().FolderOp.Folders.Children;
-            var list = folders?.ToList();
+            var list = folders?.ToList() ?? new List<TreeViewModel>();
             var firstOne = list?.FirstOrDefault();
             // A synthetic "All" node with id "0" is put first unless the library already lists one
-            // there. If list is null this Insert throws.
+            // there.
             if (firstOne == null || firstOne.Id != "0")
             {
                 list.Insert(0, new TreeViewModel() { Id = "0", Name = "All" });
@@ -47,12 +47,13 @@ namespace Nova.DeviceManager.MVVM
             TreeViewModel = new TreeViewModel { Children = new ObservableCollection<TreeViewModel>(list) };
 
             //显示
-            PromgramList.CollectionChanged += (s, e) =>
-            {
-                // CabinetCount follows the count of the original collection only. A later
-                // PromgramList assignment replaces it, and this handler then stops firing.
-                CabinetCount = PromgramList != null ? PromgramList.Count : 0;
-            };
+            // A later PromgramList assignment moves this handler to the new collection.
+            PromgramList.CollectionChanged += PromgramList_CollectionChanged;
+        }
+
+        private void PromgramList_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        {
+            CabinetCount = PromgramList != null ? PromgramList.Count : 0;
         }
 
         /// <summary>
@@ -163,7 +164,12 @@ namespace Nova.DeviceManager.MVVM
             }
             set
             {
+                if (_promgramList != null)
+                    _promgramList.CollectionChanged -= PromgramList_CollectionChanged;
                 _promgramList = value;
+                if (_promgramList != null)
+                    _promgramList.CollectionChanged += PromgramList_CollectionChanged;
+                CabinetCount = _promgramList != null ? _promgramList.Count : 0;
                 RaisePropertyChanged(() => PromgramList);
             }
         }
@@ -291,8 +297,7 @@ namespace Nova.DeviceManager.MVVM
         /// <param name="filesInfo"></param>
         public void InitProgram(List<ProgramInfo.Entity.ProgramFile> filesInfo)
         {
-            // This replaces the collection, so the CollectionChanged handler set in the
-            // constructor no longer updates CabinetCount.
+            // This replaces the collection; the setter keeps CabinetCount following the new one.
             PromgramList = global::PDLayer.LibManage.ScanProvider.Operation.GetInstance().GetPrograms(filesInfo);
             InitMarkProgram();
         }
