@@ -218,9 +218,9 @@ namespace Nova.DeviceManager.Model
             List<ConnectionDeviceUIModel> removeConlist = new List<ConnectionDeviceUIModel>();
             foreach (var item in _connectionDeviceList)
             {
-                // Matching is by substring of the display text against each controller's IP. A
-                // device is kept while any current controller's IP appears in its text.
-                if (conlist.Exists(r => item.ToString().Contains(r.ControllerInfo.IpAddress)) == false)
+                // Matching is by the device's Info against each controller's IP. A device is kept
+                // while any current controller's IP equals its Info.
+                if (conlist.Exists(r => item.Info == r.ControllerInfo.IpAddress) == false)
                 {
                     removeConlist.Add(item);
                 }
@@ -231,7 +231,7 @@ namespace Nova.DeviceManager.Model
             {
                 foreach (var i in DeviceManagerWindow.Instance.ControllerListCombox.Items)
                 {
-                    if (i.ToString().Contains(item.ToString()))
+                    if ((i as ComboBoxItem)?.Content?.ToString() == item.ToString())
                     {
                         DeviceManagerWindow.Instance.ControllerListCombox.Items.Remove(i);
                         // The break is required: it leaves the Items loop right after Remove,
@@ -282,14 +282,17 @@ namespace Nova.DeviceManager.Model
         /// <param name="connectionDeviceUiModel">连接设备模型</param>
         public void RemoveConnectionDevice(ConnectionDeviceUIModel connectionDeviceUiModel)
         {
-            // This removes only the combo box entry, not the _connectionDeviceList element, so the
-            // two lists can fall out of positional step afterwards. The break is required: it
-            // stops enumeration after Remove.
+            // This removes the combo box entry and the _connectionDeviceList element at the same
+            // position, so the two lists stay in step. The break is required: it stops
+            // enumeration after Remove.
             foreach (ComboBoxItem item in DeviceManagerWindow.Instance.ControllerListCombox.Items)
             {
                 if (item.Content.ToString().Equals(connectionDeviceUiModel.ToString()))
                 {
+                    int index = DeviceManagerWindow.Instance.ControllerListCombox.Items.IndexOf(item);
                     DeviceManagerWindow.Instance.ControllerListCombox.Items.Remove(item);
+                    if (index >= 0 && index < _connectionDeviceList.Count)
+                        _connectionDeviceList.RemoveAt(index);
                     break;
                 }
             }
