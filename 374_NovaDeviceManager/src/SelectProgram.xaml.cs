@@ -146,7 +146,8 @@ namespace Nova.DeviceManager
                     if (treeView != null)
                     {
                         TreeViewItem treeViewItem = treeView.ItemContainerGenerator.ContainerFromIndex(0) as TreeViewItem;
-                        treeViewItem.IsSelected = true;
+                        if (treeViewItem != null)
+                            treeViewItem.IsSelected = true;
                     }
                 }
             }
@@ -270,10 +271,11 @@ namespace Nova.DeviceManager
                 // be read, the exception is only logged and the upgrade goes on without this
                 // check.
                 if (Convert.ToInt32(ProgramInfo.basicInfo.ModuleID, 16) != _equipment.ModelId 
-                    && Convert.ToInt32(ProgramInfo.basicInfo.ModuleID) != _equipment.ModelId)
+                    && (!int.TryParse(ProgramInfo.basicInfo.ModuleID, out int decimalModuleId) || decimalModuleId != _equipment.ModelId))
                 {
                     NovaMessageBox.Show(ModeBase.GetLangStrEx("升级", "Device_Update"), ModeBase.GetLangStrEx("固件程序包错误", "Device_ProgramError"),
                        MessageBoxButton.OK, NovaMessageBoxImage.Warning);
+                    this.Visibility = Visibility.Visible;
                     return;
                 }
             }
@@ -310,6 +312,7 @@ namespace Nova.DeviceManager
                 {
                     NovaMessageBox.Show(ModeBase.GetLangStrEx("升级", "Device_Update"), ModeBase.GetLangStrEx("固件程序包错误", "Device_ProgramError"),
                        MessageBoxButton.OK, NovaMessageBoxImage.Warning);
+                    this.Visibility = Visibility.Visible;
                     return;
                 }
             }
@@ -376,7 +379,7 @@ namespace Nova.DeviceManager
                         }
                         // The out parameters write straight into the captured isRun and isUpdate,
                         // which ends both progress loops. UpdateState also closes this window.
-                        UpdateState(isOk, _equipment, out isRun, out isUpdate);
+                        UpdateState(isOk, equip, out isRun, out isUpdate);
                         _viewModel.ViewEnable = true;
                     });
                 }
@@ -464,6 +467,7 @@ namespace Nova.DeviceManager
                 // This only catches errors thrown while the work is being started. Failures inside
                 // the background tasks are handled by showUpdateState and UpdateState.
                 isRun = false;
+                isUpdate = false;
                 this.IsEnabled = true;
                 Splasher.Status = ModeBase.GetLangStrEx("升级失败!", "Device_UpdateFailed");
                 ThreadNewUtils.Delay(1000,20);
@@ -511,6 +515,7 @@ namespace Nova.DeviceManager
                 }
                 catch (Exception ex)
                 {
+                    filename = file.ProgramFilePath;
                     LogHelper.WriteLog(new MsgInfo { Content = "升级解压删除压缩固件异常：" + ex.Message, ErrLevel = ErrLevel.Error });
                 }
             }
