@@ -163,9 +163,9 @@ namespace Nova.DeviceManager.Upgrade
                     addr.ScanBoardAddr = (ushort)Equips[0].Index;
                     addr.SenderAddr = 0;
                 }
-                // SelectPortName receives the previous portName before portName is overwritten, so
-                // the port-selection handler returns the port from the last call, not curPortName.
-                SelectPortName = portName;
+                // SelectPortName receives curPortName, so the port-selection handler returns the
+                // port requested by this call.
+                SelectPortName = curPortName;
                 IsUpdating = true;
                 portName = curPortName;
                 // The handlers are attached to a new step object on each call, so they do not
@@ -274,7 +274,7 @@ namespace Nova.DeviceManager.Upgrade
                     string senderIndex = ResultBase.DeviceAddr.SenderAddr == 255 ? ALLDEVICE_STR : (ResultBase.DeviceAddr.SenderAddr + 1).ToString();
                     string portIndex = ResultBase.DeviceAddr.PortAddr == 255 ? ALLDEVICE_STR : (ResultBase.DeviceAddr.PortAddr + 1).ToString();
                     string scannIndex = ResultBase.DeviceAddr.ScanBoardAddr == 65535 ? ALLDEVICE_STR : (ResultBase.DeviceAddr.ScanBoardAddr + 1).ToString();
-                    deviceIndex = new StringBuilder().AppendFormat(SENDERINDEX_STR + ":{0}  " + PORTINDEX_STR + ":{1}  " + SCANNERINDEX_STR + ":{2}", senderIndex, portIndex, scannIndex).ToString();
+                    deviceIndex = new StringBuilder().AppendFormat(SENDERINDEX_STR + "{0}  " + PORTINDEX_STR + "{1}  " + SCANNERINDEX_STR + "{2}", senderIndex, portIndex, scannIndex).ToString();
                     break;
             }
             sbtmp.AppendFormat(CURRUNTPROGRESS_STR + "{0} ({1}/{2}) {3}{4}", progorssNumstr, fileTransState.CurrntFileIndex, fileTransState.FileCount, DEVICEINDEX_STR, deviceIndex);
@@ -461,18 +461,19 @@ namespace Nova.DeviceManager.Upgrade
                     // 将扩展版本文件优先级提高
                     package.FileConfigInfoList.Sort((a, b) =>
                     {
-                        // This comparer ignores b, so it is not a consistent ordering; it only
-                        // tends to move entries with ExtendNum 3 that are MCU files toward the
-                        // front, and List.Sort gives no guarantee about the final order of the
+                        // This comparer moves entries with ExtendNum 3 that are MCU files toward
+                        // the front, and List.Sort gives no guarantee about the final order of the
                         // other entries.
-                        return (a.ExtendNum == 3 && a.IsMCUFile) ? -1 : 1;
+                        bool pa = a.ExtendNum == 3 && a.IsMCUFile;
+                        bool pb = b.ExtendNum == 3 && b.IsMCUFile;
+                        return pb.CompareTo(pa);
                     });
                 }
             }
 
             List<FileConfigInfo> fileCfgList = package.FileConfigInfoList;
             //**根据最大文件名获取文件名长度***
-            int max = (from x in fileCfgList select x.FileName.Trim().Length).Max();
+            int max = (from x in fileCfgList select x.FileName.Trim().Length).DefaultIfEmpty(0).Max();
             // num is the width of the longest file name in 8-character tab stops. For example, a
             // longest name of 19 characters gives ceil(19 / 8.0) = 3, so a 5-character name gets 3
             // - 0 = 3 tabs and the 19-character one gets 3 - 2 = 1 tab, which lines up the version
@@ -567,14 +568,16 @@ namespace Nova.DeviceManager.Upgrade
                     // 将扩展版本文件优先级提高
                     package.FileConfigInfoList.Sort((a, b) =>
                     {
-                        return (a.ExtendNum == 3 && a.IsMCUFile) ? -1 : 1;
+                        bool pa = a.ExtendNum == 3 && a.IsMCUFile;
+                        bool pb = b.ExtendNum == 3 && b.IsMCUFile;
+                        return pb.CompareTo(pa);
                     });
                 }
             }
             
             List<FileConfigInfo> fileCfgList = package.FileConfigInfoList;
             //**根据最大文件名获取文件名长度***
-            int max = (from x in fileCfgList select x.FileName.Trim().Length).Max();
+            int max = (from x in fileCfgList select x.FileName.Trim().Length).DefaultIfEmpty(0).Max();
             double num = Math.Ceiling(max / 8.0);
             for (int i = 0; i < fileCfgList.Count; i++)
             {
@@ -656,15 +659,14 @@ namespace Nova.DeviceManager.Upgrade
         private bool DetectVersion(byte[] ver, byte[] data)
         {
             // 未读到数据或读到数据太少
-            if (data == null || ver == null || data.Length < ver.Length)
+            if (data == null || ver == null || ver.Length < 4 || data.Length < ver.Length)
             {
                 return false;
             }
             byte[] readVer = new byte[4];
-            // The four version bytes are read from offsets 4 to 7 of the reply; the length check
-            // above compares only against ver.Length, so a version string with fewer than four
-            // parts makes ver[i] throw, and a reply shorter than eight bytes makes Array.Copy
-            // throw.
+            // The four version bytes are read from offsets 4 to 7 of the reply; a version string
+            // with fewer than four parts returns false above, and a reply shorter than eight bytes
+            // makes Array.Copy throw.
             Array.Copy(data, 4, readVer, 0, 4);
             for (int i = 0; i < 4; i++)
             {
