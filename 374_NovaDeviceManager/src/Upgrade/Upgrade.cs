@@ -53,6 +53,7 @@ namespace Nova.DeviceManager.Upgrade
             // a stale locker.
             UpdateSoftwareHelper.Instance.UpdateProcessMsg_Action = null;
             UpdateSoftwareHelper.Instance.UpdateResult_Action = null;
+            UpdateSoftwareHelper.Instance.VerifyVersionMsg_Action = null;
             UpdateSoftwareHelper.Instance.VerifyVersionMsg_Action += (string result) => { MSG = result; };
 
             bool updateRes = false;
