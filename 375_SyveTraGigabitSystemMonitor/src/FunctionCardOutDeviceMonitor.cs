@@ -93,9 +93,12 @@ namespace SyveTra.GigabitSystem.Monitor
             // completion arrives.
             readDeviceParams.ArgsList.Add(args);
 
-            // The bool result is ignored; if the monitor is busy and returns false, no completion
-            // comes and the chain stops.
-            monitorDevice.ReadData(OnReadOneOutDevice, userToken);
+            // If the monitor is busy and returns false, no completion comes, so the entry keeps its
+            // default result and the chain moves on to the next device.
+            if (!monitorDevice.ReadData(OnReadOneOutDevice, userToken))
+            {
+                OnReadOneOutDevice(args.Result, userToken);
+            }
         }
 
         /// <summary>
