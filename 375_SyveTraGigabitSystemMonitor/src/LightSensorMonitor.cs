@@ -150,13 +150,15 @@ namespace SyveTra.GigabitSystem.Monitor
         /// </summary>
         private void InvokeReadCompleted(ReadOutDeviceResult result)
         {
-            if (null != _callback)
-            {
-                // The callback runs before the mutex is released, so a ReadData call from inside
-                // it on this monitor returns false.
-                _callback.Invoke(result, _userToken);
-            }
+            ReadOutDeviceCallback callback = _callback;
+            object userToken = _userToken;
+            // The mutex is released before the callback runs, so a ReadData call from inside
+            // it on this monitor can start a new read.
             Interlocked.Exchange(ref _readDataMetux, 1);
+            if (null != callback)
+            {
+                callback.Invoke(result, userToken);
+            }
         }
 
     }
