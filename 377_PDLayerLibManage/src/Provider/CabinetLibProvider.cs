@@ -363,14 +363,17 @@ namespace PDLayer.LibManage.Provider
         {
             ReceiverCard receiverCard = null;
             //byte[]数据正常转箱体
-            GetCabinetObject(data, ref receiverCard);
+            if (!GetCabinetObject(data, ref receiverCard) || receiverCard == null)
+            {
+                return false;
+            }
             CabinetLibInfo lib = Nova.DMLayer.Object.FileConvert.CabFileToCabinetLibInfo(receiverCard);
             string res = string.Empty;
             SetCabFileState(receiverCard, out res);
-            lib.NewState = receiverCard.ConstData.CabinetConstructionInfo.FilePropertySet.NewState;
-            lib.StateInfo = res;
             if (lib != null)
             {
+                lib.NewState = receiverCard.ConstData.CabinetConstructionInfo.FilePropertySet.NewState;
+                lib.StateInfo = res;
                 lib.CabinetName = Path.GetFileNameWithoutExtension(pathEnd);
                 //修改箱体内的名称
                 receiverCard.ConstData.CabinetConstructionInfo.FilePropertySet.Name = lib.CabinetName;
@@ -575,7 +578,7 @@ namespace PDLayer.LibManage.Provider
                                         continue;
                                     }
                                     string tempName = Path.GetFileName(d.Key).Replace(".rcfgx2", "");
-                                    string tempFile = cabZipList.Keys.FirstOrDefault(x => x.Contains(tempName) && Path.GetExtension(x) != ".rcfgx2" && Path.GetExtension(x)!=".bin");
+                                    string tempFile = cabZipList.Keys.FirstOrDefault(x => Path.GetFileNameWithoutExtension(x) == tempName && Path.GetExtension(x) != ".rcfgx2" && Path.GetExtension(x)!=".bin");
                                     if (!File.Exists(pathCabinet))
                                     {
                                         importParams.ListImportSuccess.Add(d.Key);
@@ -672,6 +675,10 @@ namespace PDLayer.LibManage.Provider
                                             fileList.Add(d.Key);
 
                                             ReceiverCard receiverCard = JsonUtils.ToObject<ReceiverCard>(Encoding.UTF8.GetString(d.Value));
+                                            if (receiverCard == null)
+                                            {
+                                                continue;
+                                            }
                                             foreach (var moudule in receiverCard.ConstData.CabinetConstructionInfo.ModuleInfos)
                                             {
                                                 moudule.FromModulePointInfoStr();
@@ -850,8 +857,11 @@ namespace PDLayer.LibManage.Provider
                     var extensionName = Path.GetExtension(cabinetLib.CabinetName);
                     cabFiles.ConstData.CabinetConstructionInfo.FilePropertySet.CabinetReportName = cabinetLib.CabinetName + extensionReportOldName;
                     //存储CabPData
-                    File.Move(Path.Combine(LibCommon.DefaultCabinetLibpath, reportOldName),
-                        Path.Combine(LibCommon.DefaultCabinetLibpath, cabFiles.ConstData.CabinetConstructionInfo.FilePropertySet.CabinetReportName));
+                    if (IsInsideFolder(LibCommon.DefaultCabinetLibpath, Path.Combine(LibCommon.DefaultCabinetLibpath, reportOldName)))
+                    {
+                        File.Move(Path.Combine(LibCommon.DefaultCabinetLibpath, reportOldName),
+                            Path.Combine(LibCommon.DefaultCabinetLibpath, cabFiles.ConstData.CabinetConstructionInfo.FilePropertySet.CabinetReportName));
+                    }
 
                 }
 
