@@ -262,9 +262,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int partNum1 = OEFileCreator.GetPartNumOfHighPartZone(grayDepth, subFields, chip);
             int partNum2 = OEFileCreator.GetPartNumOfLowPartZone(grayDepth, subFields, chip);
             int sumTcdf = OEFileCreator.GetTcdfSum(grayDepth, subFields, chip);
-            // All operands are int, so the division truncates before the × 8 and before the float
-            // conversion. A zero sumTcdf throws DivideByZeroException.
-            float caclOE2 = this.TotalLightCdfResault * minOE2 * partNum2 / sumTcdf * 8;
+            // All operands are int; the × 8 is applied before the division, which truncates before
+            // the float conversion. A zero sumTcdf throws DivideByZeroException.
+            float caclOE2 = this.TotalLightCdfResault * minOE2 * partNum2 * 8 / sumTcdf;
             float caclOE1 = caclOE2 * minOE1 * partNum1 / minOE2;
             float brightEff = ((float)(Math.Pow(2, graydepth1) - 1) * caclOE1 + (float)(Math.Pow(2, graydepth2) - 1) * caclOE2);
             //   单位:correct brightness unit /S 也就是教正后的亮度单位（消除不同厂家亮度系数的影响）
