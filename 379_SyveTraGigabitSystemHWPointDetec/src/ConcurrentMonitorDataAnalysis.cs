@@ -136,9 +136,12 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                         scanPoint = CalculatePointOffset(scanPoint, doorCount, linedata, logicalDataGroupNum, scanBdParams.ScanBdProp);//根据偏移调整后坐标
                         // Points whose offset falls outside the board rectangle are dropped rather
                         // than reported.
-                        if (!new Region(new Rectangle(0, 0, scanBdParams.ScanBdProp.Width, scanBdParams.ScanBdProp.Height)).IsVisible(scanPoint))
+                        using (Region boardRegion = new Region(new Rectangle(0, 0, scanBdParams.ScanBdProp.Width, scanBdParams.ScanBdProp.Height)))
                         {
-                            continue;
+                            if (!boardRegion.IsVisible(scanPoint))
+                            {
+                                continue;
+                            }
                         }
 
                         if (linedata.LineIndex == byteNoRed)
