@@ -524,6 +524,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             scanBdParams.ScanBdInfo = scanBdInfo;
             _detectParamsInfoList.Add(scanBdParams);
             _isStopDetect = false;
+            _isPauseDetect = false;
             _isAllStepSucceed = true;
             OnBeforeInitialPointDetect(this, EventArgs.Empty);
 
@@ -589,6 +590,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                 }              
             }
             _isStopDetect = false;
+            _isPauseDetect = false;
             //读取第一个检测用的 单元板信息
             _ledDisplayInfo.GetFirstScanBoardInList(out curScanBd);
             OnBeforeInitialPointDetect(this, EventArgs.Empty);
@@ -634,10 +636,10 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             else if (this._curDetecteStatus == DetectStatus.Paused)
             {
                 OnBreakDetectEvent(this, new BreakDetectEventArgs(DetectStatus.Stoped, _stopOperater, null));
-                // OnCompletedDetectAllScanBdEvent already sends the restore and sets Stoped.
-                OnCompletedDetectAllScanBdEvent(this, new CompletedDetectAllScanBdEventArgs(_detectParamsInfoList.Count, _succeedDetectCount));
                 _curDetecteStatus = DetectStatus.Stoped;
                 _isPauseDetect = false;
+                // OnCompletedDetectAllScanBdEvent already sends the restore and sets Stoped.
+                OnCompletedDetectAllScanBdEvent(this, new CompletedDetectAllScanBdEventArgs(_detectParamsInfoList.Count, _succeedDetectCount));
                 return true;
             }
             else
@@ -1373,7 +1375,10 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                         }
                         else if (curLine.LineIndex == blueIndex)
                         {
-                            errorBluePointList.Add(tmpPoint);
+                            if (scanBdParams.IsDetectBlue)
+                            {
+                                errorBluePointList.Add(tmpPoint);
+                            }
                         }
                         else
                         {
@@ -1593,7 +1598,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                             // code reorder changes the offset.
                             if (scanBdParams.ScanBdProp.StandardLedModuleProp.DataDirectType == DataDirectionType.Scan_Physical_Num)
                             {
-                                if (lineOrderList != null && lineOrderList.Contains(lineData.ScanIndex))
+                                if (lineOrderList != null && lineData.ScanIndex < lineOrderList.Count)
                                 {
                                     y += offGroupIndex * gRowsSingleDoor + lineOrderList[lineData.ScanIndex];
                                 }
@@ -1604,7 +1609,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                             }
                             else
                             {
-                                if (lineOrderList != null && lineOrderList.Contains(lineData.ScanIndex))
+                                if (lineOrderList != null && lineData.ScanIndex < lineOrderList.Count)
                                 {
                                     x += gColsSingleDoor * offGroupIndex + lineOrderList[lineData.ScanIndex];
                                 }
@@ -2557,8 +2562,11 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                     packWriteGainCmd = TGProtocolParser.SetConfigRegisterWrite4(_selectedPortName, scanBdInfo.SenderIndex, scanBdInfo.PortIndex,
                      scanBdInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, exchangeConfigData, null, CompleteRequestDealing);
                 }
-                packWriteGainCmd = TGProtocolParser.SetConfigRegisterWrite3(_selectedPortName, scanBdInfo.SenderIndex, scanBdInfo.PortIndex,
-                    scanBdInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, sendThreshold, null, CompleteRequestDealing);
+                else
+                {
+                    packWriteGainCmd = TGProtocolParser.SetConfigRegisterWrite3(_selectedPortName, scanBdInfo.SenderIndex, scanBdInfo.PortIndex,
+                        scanBdInfo.ConnectIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, strTag, false, sendThreshold, null, CompleteRequestDealing);
+                }
                 _serverProxy.SendRequestWriteData(packWriteGainCmd);
             }
         }
@@ -3088,6 +3096,8 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                     // The event carries an empty RectAllErrorPointInfo with zero points and a
                     // total of 0.
                     if (strTag == SEND_READ_PARAMETERS ||
+                        strTag == STR_TAG_ReadLightPlankFlashTopology ||
+                        strTag == READROUPSWAPINFO_COMPLETE ||
                         strTag == SEND_READ_MONITOR_EXIST ||
                         strTag == SEND_READ_RUNLINE ||
                         strTag == STR_TAG_ReadIrCabinetConfig ||//读取规则机柜的信息
