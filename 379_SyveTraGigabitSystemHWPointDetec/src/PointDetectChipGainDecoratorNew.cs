@@ -61,9 +61,8 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             set
             {
                 _gainInfo = value;
-                // Pushes the new gains down to the chip object; this assumes _chipGain was
-                // assigned whenever system support holds.
-                if (_isSystemSupport)
+                // Pushes the new gains down to the chip object when one is present.
+                if (_isSystemSupport && _chipGain != null)
                 {
                     _chipGain.RedGain = (int)_gainInfo.RedGain;
                     _chipGain.BlueGain = (int)_gainInfo.BlueGain;
@@ -123,7 +122,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                 _threshold = value;
                 // Creates the parameter object on demand so the threshold can always be stored
                 // when the chip supports detection.
-                if (_isSystemSupport)
+                if (_isSystemSupport && _chipRegistor != null)
                 {
                     if (_chipRegistor.PointDetectParameter == null)
                     {
@@ -211,6 +210,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
         public PointDetectChipGainDecoratorNew(ChipType chipType)
         {
             ChipBaseExtendPropey extendProperty = ChipDataMaker.GetExtendProperty(chipType);
+            _chipType = chipType;
             _isChipDomainChip = false;
             // Chip-domain chips take their gain, detection and special register interfaces from
             // the extended property alone; the numbered register groups stay null for them.
@@ -295,6 +295,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
         public PointDetectChipGainDecoratorNew(ScanBoardProperty scanBoardProp)
         {
             ChipType chipType = scanBoardProp.StandardLedModuleProp.DriverChipType;
+            _chipType = chipType;
             // This constructor reads chip properties from the scan board instead of the chip
             // maker, so settings held on the board are used.
             if (((IChipDomainDataSupportsBase)ChipDomainHWCore.DataSP).IsChipDomainChipType((int)chipType))
@@ -308,6 +309,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                         IChipDomainProperties chipDomainProperty = chipPropey as IChipDomainProperties;
                         _isSupportCurrentGain = chipDomainProperty.IsSupportCurrentGain;
                         _chipExtendProperty = chipPropey;
+                        _chipGain = chipPropey as ICurrentGainChip;
                         _chipRegistor = chipPropey as ISupportPointDetect;
                         _specialRegistor = chipPropey as ISpecialGroupRegistor;
                     }
@@ -361,9 +363,9 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                 }
             }
 
-            // Detection fields are copied only when the parameter object was missing and has just
-            // been created; an existing parameter object leaves the fields at their defaults.
-            if (_chipRegistor != null && _chipRegistor.PointDetectParameter == null)
+            // Detection fields are copied from the parameter object, which is created first when
+            // it is missing.
+            if (_chipRegistor != null)
             {
                 if (_chipRegistor.PointDetectParameter == null)
                 {
@@ -492,8 +494,9 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             {
                 result = _chipDomainCurrentExtendProperty.SetRegisterBufferByTag("SendRegBufferAddr0x0200008D", data);
             }
-            // After loading bytes the gains are re-read from the chip object so GainInfo and its
-            // setter stay in step with the register data; this runs even when nothing was loaded.
+            // After loading bytes the gains are re-read from the chip object, when present, so GainInfo
+            // and its setter stay in step with the register data; this runs even when nothing was loaded.
+            if (_chipGain != null)
             GainInfo = new GainInfo()
             {
                 RedGain = (ushort)_chipGain.RedGain,
@@ -535,6 +538,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             {
                 result = _chipDomainCurrentExtendProperty.SetRegisterBufferByTag("SendRegBufferAddr0x020000EA", data);
             }
+            if (_chipGain != null)
             GainInfo = new GainInfo()
             {
                 RedGain = (ushort)_chipGain.RedGain,
@@ -576,6 +580,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             {
                 result = _chipDomainCurrentExtendProperty.SetRegisterBufferByTag("SendRegBufferAddr0x02000071", data);
             }
+            if (_chipGain != null)
             GainInfo = new GainInfo()
             {
                 RedGain = (ushort)_chipGain.RedGain,
@@ -734,9 +739,12 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                     ICurrentGainChip currentGainChip = _chipExtendProperty as ICurrentGainChip;
                     // Copies the current gains onto the extended property before building the
                     // commands, so the generated register commands carry them.
-                    currentGainChip.RedGain = _chipGain.RedGain;
-                    currentGainChip.GreenGain = _chipGain.GreenGain;
-                    currentGainChip.BlueGain = _chipGain.BlueGain;
+                    if (currentGainChip != null && _chipGain != null)
+                    {
+                        currentGainChip.RedGain = _chipGain.RedGain;
+                        currentGainChip.GreenGain = _chipGain.GreenGain;
+                        currentGainChip.BlueGain = _chipGain.BlueGain;
+                    }
 
                     return (_chipExtendProperty as SyveTra.GigabitSystem.ChipDataClass.ChipInterface.ISupportPointDetect).GetPointDetectRegistorCmdInfo();
                 }
@@ -755,7 +763,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
         /// <returns></returns>
         public List<ScanParamRegisterReadCmd> GetPointDetectRegistorReadCmds()
         {
-            if (_isSystemSupport)
+            if (_isSystemSupport && _chipRegistor != null)
             {
                 return _chipRegistor.GetPointDetectRegistorReadCmds();
             }
