@@ -118,12 +118,14 @@ namespace SyveTra.GigabitSystem.HWPointDetect
                         }
                         point = CalculatePointOffset(point, doorCount, oneLineData, dataGroup, scanBdParams.ScanBdProp);
                         Rectangle rect = new Rectangle(0, 0, scanBdParams.ScanBdProp.Width, scanBdParams.ScanBdProp.Height);
-                        Region region = new Region(rect);
-                        // Points whose offset lands outside the card's width by height are
-                        // dropped, so the report never holds off-screen pixels.
-                        if (!region.IsVisible(point))
+                        using (Region region = new Region(rect))
                         {
-                            continue;
+                            // Points whose offset lands outside the card's width by height are
+                            // dropped, so the report never holds off-screen pixels.
+                            if (!region.IsVisible(point))
+                            {
+                                continue;
+                            }
                         }
                         if (tmpIndex == redIndex)
                         {
