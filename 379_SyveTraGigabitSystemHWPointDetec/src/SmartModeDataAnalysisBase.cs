@@ -342,7 +342,7 @@ namespace SyveTra.GigabitSystem.HWPointDetect
 
         /// <summary>
         /// Maps a shift index to its run-line entry and returns false when X or Y is 255. The
-        /// returned point is the board origin plus the flash start, not the run-line coordinates.
+        /// returned point is the run-line coordinates offset by the board origin and the flash start.
         /// </summary>
         protected bool GetOnePoint(DetectPointPerformer.ScanBdParams scanBdParams, int shiftNumIndex, FlashTopologyAndMeaasge flashTopMsg, ref Point errorPoint)
         {
@@ -362,8 +362,8 @@ namespace SyveTra.GigabitSystem.HWPointDetect
             if (errorPoint.X == 255 || errorPoint.Y == 255)
                 return false;
 
-            errorPoint.X = scanBdParams.ScanBdProp.X + flashTopMsg.StartXOfThisFlash;
-            errorPoint.Y = scanBdParams.ScanBdProp.Y + flashTopMsg.StartYOfThisFlash;
+            errorPoint.X += scanBdParams.ScanBdProp.X + flashTopMsg.StartXOfThisFlash;
+            errorPoint.Y += scanBdParams.ScanBdProp.Y + flashTopMsg.StartYOfThisFlash;
 
             return true;
         }
