@@ -298,11 +298,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         [XmlIgnore]
         public CurrentGainStepInfo CurrentGainStepInfo
         {
-            // The getter builds a new default table on every call. GetDefaultGain,
-            // GetStepCurrentGain and GetGainRange read the field instead.
+            // The getter returns the stored table, which GetDefaultGain,
+            // GetStepCurrentGain and GetGainRange also read.
             get
             {
-                return CreateDefineCurrentGainStepInfo();
+                return _currentGainStepInfo;
             }
             set
             {
