@@ -259,7 +259,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             _blankUnitNumPerScan = blankUnitNumPerScan;
             _partNumPerRef = partNumPerRef;
             //TotalUnitNumPerSubField Begin
-            _totalUnitNumOfPerSubField = GetTotalUnitNumPerSubFieldNew();
+            _totalUnitNumOfPerSubField = Math.Min(GetTotalUnitNumPerSubFieldNew(), MAX_TOTALUNITNUM_COUNT);
             //TotalUnitNumPerSubField End
             _brightEfficiency = GetBrightEfficiency();
             //MinimumOE Begin
@@ -453,9 +453,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             {
                 OEDiscriptionItem discItem;
                 FindOEDiscriptionItemParams param = new FindOEDiscriptionItemParams(realizeMode, (byte)grayScale, grayMode);
-                // The lookup result is not checked here, so this depends on a matching item
-                // existing in the list.
-                OEFileCreator.GetSpecifyDiscriptionItem(discItemList, param, out discItem);
+                // If no description item matches the gray settings, the count is 0.
+                if (!OEFileCreator.GetSpecifyDiscriptionItem(discItemList, param, out discItem))
+                {
+                    return 0;
+                }
                 count = discItem.TotalSubFieldsNum;
             }
             return count;
