@@ -119,11 +119,15 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             else
             {
                 int[] gammaTable;
-                // In smart mode, a failed generation leaves the gamma data null, and the copies
-                // that follow depend on it being set.
+                // In smart mode, a failed generation leaves the gamma data null, and the method
+                // then returns null without copying or writing the tables.
                 if (GenerateGammaTable(scanBoardProp, HDEnableMode.Global, false, out gammaTable, 0))
                 {
                     gammaData = GammaTableInfo.GetGammaTableValue(gammaTable);
+                }
+                if (gammaData == null)
+                {
+                    return null;
                 }
                 Array.Copy(gammaData, scanBoardProp.RedGammaTable, gammaData.Length);
                 Array.Copy(gammaData, scanBoardProp.GreenGammaTable, gammaData.Length);
