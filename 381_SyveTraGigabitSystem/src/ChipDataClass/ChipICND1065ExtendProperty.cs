@@ -552,8 +552,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             set
             {
-                // The setter stores the value minus one in bits 9..8.
-                RegValue[13] = RegValue[13].SetBitsValue(9, 8, (ushort)(value - 1));
+                // The setter stores 2 as raw 2 and any other value minus one in bits 9..8.
+                RegValue[13] = RegValue[13].SetBitsValue(9, 8, (ushort)(value == 2 ? 2 : value - 1));
             }
         }
 
