@@ -287,7 +287,11 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             CaculateAllParameters(ref refNumPerVs, partNumPerRef);
             _scanBdProperty.RefNumPerVs = refNumPerVs;
             // 保存刷新次数的值
-            (_scanBdProperty.ChipPropey as ChipICND1065RGBVExtendProperty).RefNumPerVs = (ushort)refNumPerVs;
+            ChipICND1065RGBVExtendProperty chipExtendProp = _scanBdProperty.ChipPropey as ChipICND1065RGBVExtendProperty;
+            if (chipExtendProp != null)
+            {
+                chipExtendProp.RefNumPerVs = (ushort)refNumPerVs;
+            }
             Nova.Lct.Framework.Common.Log.ChipLog.LogInfo(String.Format("输出接收卡对象基本信息刷新次数的值，公式计算中{0}", _scanBdProperty.RefNumPerVs));
         }
 
@@ -398,7 +402,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 // cycle and scaled by the P/(M*N) GCLK ratio. If M or N is zero, this divides by
                 // zero.
                 double lswClk = (125.0 / _scanBdProperty.DclkUnitCycle) * ((float)_scanBdProperty.GclkFreqP / (float)(_scanBdProperty.GclkFreqM * _scanBdProperty.GclkFreqN) * 1000000);
-                _brightEfficiency = (float)(shiftNum * extenprop.RefNumPerVs * extenprop.NumToSubFiled * _vsFreq / lswClk);
+                _brightEfficiency = (float)(shiftNum * _refNumPerVs * extenprop.NumToSubFiled * _vsFreq / lswClk);
             }
             catch (Exception)
             {
