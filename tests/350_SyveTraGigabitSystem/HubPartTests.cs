@@ -210,6 +210,21 @@ namespace Tests.GigabitSystemHub
         }
 
         [Fact]
+        public void TheSetGainSwitchIsReadBackFromTheTable()
+        {
+            var prop = new ScanBoardProperty();
+            prop.StandardLedModuleProp.DriverChipType = ChipType.Chip_MBI5037;
+            prop.IsOpenSetGainValue = true;
+
+            byte[] table = prop.ToArray();
+            Assert.Equal(0xF5, table[110]);
+
+            var back = new ScanBoardProperty();
+            Assert.True(back.FromArray(table));
+            Assert.True(back.IsOpenSetGainValue);
+        }
+
+        [Fact]
         public void ATableOfTheWrongSizeIsRefused()
         {
             var prop = new ScanBoardProperty();

@@ -144,5 +144,43 @@ namespace Tests.GigabitSystemHub
             Assert.True(back.FromBytesSpecialReg(special));
             Assert.Equal(8, back.PartNumPerRef);
         }
+
+        [Fact]
+        public void My9866ReadBackWithTheTopSpeedBitSendsNoStrayBitInThe6032DMask()
+        {
+            var config = new ChipMY9866RegistorConfig();
+            config.BeforeDefaultGainProId = 1;
+            byte[] read = new byte[11];
+            read[0] = (byte)(int)ChipType.Chip_MY9866;
+            read[4] = 0x40;
+            read[6] = 0x40;
+            read[8] = 0x40;
+            Assert.True(config.FromBytes(read));
+
+            byte[] mask;
+            Assert.True(config.GetMask(out mask));
+            Assert.Equal(0, mask[4] & 0x40);
+        }
+
+        [Fact]
+        public void AnLs9960ModuleOf32ScansIsConvertedToAnIrregularModule()
+        {
+            var module = new LEDModuleProperty();
+            module.DriverChipType = ChipType.Chip_LS9960;
+            module.ScanType = ScanType.Scan_32;
+            module.DataGroup = 1;
+            module.TotalPointInTable = 2;
+            module.PointTableData = new byte[] { 0, 0, 1, 0 };
+            for (int i = 0; i < 32; i++)
+            {
+                module.NewScanABCDCode[i] = (byte)i;
+            }
+
+            LEDModuleProperty irregular = ModuleUtil.ConvertRegularModuleToIrRegularModule(module);
+
+            IrregularPointInfo[] placed = irregular.IrregularPointInfoArray;
+            Assert.Equal(32 * 2, placed.Length);
+            Assert.All(placed, p => Assert.NotEqual(ModuleUtil.VIRTUAL_POINT_X, p.PointX));
+        }
     }
 }
