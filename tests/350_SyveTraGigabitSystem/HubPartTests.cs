@@ -148,6 +148,35 @@ namespace Tests.GigabitSystemHub
             Assert.Equal(0x34, data[3]);
             Assert.Equal(0x12, data[4]);
         }
+
+        [Fact]
+        public void TheSM16359AdvancedFirstRegisterPacketReadsBackASmallerScanAfterALargerOne()
+        {
+            var extend = new ChipSM16359RGBVExtendProperty();
+            extend.RedProperty.IsAdvancedMode = true;
+            extend.RedProperty.RegValueConfigFirst = (ushort)(0x8000 | (19 << 7) | 0x39);
+            var config = new ChipSM16359RegistorConfig(ScanType.Scan_8, false, 4, false, extend);
+
+            byte[] data = config.ToBytes();
+
+            var back = new ChipSM16359RegistorConfig();
+            Assert.True(back.FromBytes(data));
+            Assert.Equal(ScanType.Scan_8, back.ScanType);
+        }
+
+        [Fact]
+        public void TheSM16359MaskFrameReadsBackASmallerScanAfterALargerOne()
+        {
+            var extend = new ChipSM16359RGBVExtendProperty();
+            extend.RedProperty.RegValueConfigFirst = (ushort)(0x8000 | (19 << 7) | 0x39);
+            var config = new ChipSM16359RegistorConfig(ScanType.Scan_8, false, 4, false, extend);
+            byte[] data;
+            Assert.True(config.GetMask(out data));
+
+            var back = new ChipSM16359RegistorConfig();
+            Assert.True(back.FromBytes(data));
+            Assert.Equal(ScanType.Scan_8, back.ScanType);
+        }
     }
 
     public class ScanBoardParameterTableTests

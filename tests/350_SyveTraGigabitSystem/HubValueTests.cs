@@ -54,6 +54,26 @@ namespace Tests.GigabitSystemHub
         }
 
         [Fact]
+        public void APortOnTheSecondDviInputTakesTheSecondDviOffset()
+        {
+            var screen = new StandardLEDDisplayInfo();
+            screen.SetScreenSbColsAndRows(1, 1);
+            screen[0].Width = 128;
+            screen[0].Height = 128;
+            screen[0].DVIIndex = 2;
+            screen.DVIOffest = new Dictionary<int, Point>
+            {
+                { 1, new Point(0, 0) }, { 2, new Point(256, 64) }, { 3, new Point(512, 0) }, { 4, new Point(768, 0) }
+            };
+
+            List<ScreenPortAreaInfo> areas;
+            screen.GetPortAreaInfo(out areas);
+
+            Assert.Equal(256, areas[0].DeviationX);
+            Assert.Equal(64, areas[0].DeviationY);
+        }
+
+        [Fact]
         public void DataGroupMasksBecomeLettersAndRgbMasksBecomeLabels()
         {
             Assert.Equal(new[] { "A", "C" }, DataMaskLib.ConvertData(new byte[] { 0, 2 }));
