@@ -90,6 +90,23 @@ namespace Tests.NovaControl351
         }
 
         [Fact]
+        public void RemovingAnEarlierGridKeepsTheSelectionOnTheSameGrid()
+        {
+            using (DragRectangleGridLayout layout = NewLayout())
+            {
+                Mouse(layout.DrawPannel, "MouseDown", 200, 50);
+                Assert.Equal(1, layout.SelectedGridIndex);
+
+                layout.RemoveGrid(0);
+
+                Assert.Equal(0, layout.SelectedGridIndex);
+                Assert.Equal("B", layout.CurGridInfoList[layout.SelectedGridIndex].Name);
+                // Releasing the button snaps the selected grid, which must still exist.
+                Mouse(layout.DrawPannel, "MouseUp", 200, 50);
+            }
+        }
+
+        [Fact]
         public void GridValidInfoIsRelativeToTheFirstGridCorner()
         {
             using (DragRectangleGridLayout layout = new DragRectangleGridLayout())

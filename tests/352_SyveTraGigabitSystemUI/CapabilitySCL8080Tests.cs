@@ -37,5 +37,26 @@ namespace Tests.CapabilitySCL8080
                 Assert.Equal("(1~19)", Field<Label>(page, "label_ctrlEndPointMax").Text);
             }
         }
+
+        [Fact]
+        public void AStoredPhaseBeyondTheDivisorBecomesTheLastPhaseWhenTheShiftClockChanges()
+        {
+            var chip = new ChipSCL8080RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            var scan = new ScanBoardProperty { DclkUnitCycle = 8, DclkPhase = 9 };
+            scan.StandardLedModuleProp.DriverChipType = ChipType.Chip_SCL8080;
+            scan.ChipPropey = chip;
+            using (var page = new UC_Capability_ChipSCL8080())
+            {
+                page.ScanBdProperty = scan;
+                page.SenderProperty = new SenderProperty();
+
+                ComboBox shiftClock = Field<ComboBox>(page, "comboBox_ShiftClock");
+                shiftClock.SelectedIndex = shiftClock.Items.IndexOf((125.0f / 10).ToString("f1"));
+
+                Assert.Equal(10, scan.DclkUnitCycle);
+                Assert.Equal(9, scan.DclkPhase);
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BRARARIO.ControllerMode;
 using BRARARIO.ControllerMode.Equipment;
 using BRARARIO.ControllerMode.XxController;
 using BRARARIO.ControllerNetworkLayer;
@@ -58,6 +59,36 @@ namespace Tests.NovaSILayerHardwareWrapper
             var card = new ReceiverCardBaseProperties { IpAddress = Ip };
 
             Assert.Null(DataAccessor.Instance.ReadData(0xA0, 16, card));
+        }
+
+        [Fact]
+        public void RebootSendsTheRequestedModeByteToTheRebootTag()
+        {
+            _controller.Routes["POST /api/v1/device/tool/write/sendcard/data"] = LocalController.Ok("true");
+            _controller.Routes["POST /api/v1/device/tool/read/sendcard/data"] =
+                LocalController.Ok("\"" + Convert.ToBase64String(new byte[] { 1, 2, 3, 4 }) + "\"");
+            SelectedEquipmentManager selected = SelectedEquipmentManager.Instance;
+            EquipmentConnectionMode mode = selected.SelectedEquipmentConnectionMode;
+            List<AbstractEquipment> list = selected.SelectedEquipmentList;
+            string device = selected.ConnectionDevice;
+            selected.SelectedEquipmentConnectionMode = EquipmentConnectionMode.MX;
+            selected.SelectedEquipmentList = new List<AbstractEquipment> { new ReceiverCardBaseProperties { IpAddress = Ip, OutputId = 1, Index = 3 } };
+            selected.ConnectionDevice = Ip;
+            try
+            {
+                // "01" asks the card to come back in working mode (0 would enter upgrade mode).
+                Assert.True(FourthGenerationScanBoardAccessor.Instance.SendReboot("01", 3));
+
+                string write = _controller.Requests.Single(r => r.StartsWith("POST /api/v1/device/tool/write/sendcard/data"));
+                Assert.Contains("\"address\":68", write);
+                Assert.Contains("\"data\":\"AQ==\"", write);
+            }
+            finally
+            {
+                selected.SelectedEquipmentConnectionMode = mode;
+                selected.SelectedEquipmentList = list;
+                selected.ConnectionDevice = device;
+            }
         }
     }
 

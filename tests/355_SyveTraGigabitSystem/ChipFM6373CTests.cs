@@ -39,6 +39,17 @@ namespace Tests.ChipFM6373C
         }
 
         [Fact]
+        public void ARefreshThatDoesNotFitTheFieldStillLeavesOneRefreshPerFrame()
+        {
+            // 32 scans of 255 subfields at a divisor of 64 take longer than one 120 Hz field.
+            var scan = new ScanBoardProperty { ChipPropey = Chip(16, 255), DclkUnitCycle = 64, IsIrRegular = true };
+            scan.StandardLedModuleProp.ScanType = ScanType.Scan_32;
+
+            Assert.True(new ChipFM6373CScannerCapability().UpdateParameters(scan, 120));
+            Assert.Equal(1, scan.RefNumPerVs);
+        }
+
+        [Fact]
         public void RegisterBlockInterleavesTheColoursAndReadsBack()
         {
             var chip = Chip(16, 32);
