@@ -694,7 +694,7 @@ namespace SyveTra.GigabitSystem.UI
             try
             {
                 float value;
-                if (!float.TryParse(comboBox_Occupy.Text, out value))
+                if (float.TryParse(comboBox_Occupy.Text, out value))
                 {
                     if (value > 75 || value < 25)
                     {
@@ -705,6 +705,11 @@ namespace SyveTra.GigabitSystem.UI
                     {
                         SetParametesValid(SBCapNameType.Dclk_Hight_Ratio, comboBox_Occupy, true);
                     }
+                }
+                else
+                {
+                    SetParametesValid(SBCapNameType.Dclk_Hight_Ratio, comboBox_Occupy, false);
+                    return;
                 }
                 if (_scanBdProperty != null)
                 {
