@@ -1034,7 +1034,7 @@ namespace SyveTra.GigabitSystem.UI
                 int editValue = minValue + _scanBdProperty.RowChangePoint;
                 bool validate = false;
                 this.SetControlValueRange(numericUpDown_ctrlEndPoint, editValue, maxValue, _scanBdProperty.CtrlEndPoint, ref validate);
-                SetParametesValid(SBCapNameType.SB_CAP_CTRL_END_POINT, this.numericUpDown_lineBlank, validate);
+                SetParametesValid(SBCapNameType.SB_CAP_CTRL_END_POINT, this.numericUpDown_ctrlEndPoint, validate);
 
                 //维持执行存储动作
                 _scanBdProperty.CtrlEndPoint = (int)this.numericUpDown_ctrlEndPoint.Value;
@@ -1877,7 +1877,7 @@ namespace SyveTra.GigabitSystem.UI
             // The row change point must be below the afterglow end: 0..CtrlEndPoint-1.
             this.SetValidateControl(numericUpDown_lineOccation, 0, _scanBdProperty.CtrlEndPoint - 1,
                 _scanBdProperty.RowChangePoint, ref validate);
-            SetParametesValid(SBCapNameType.SB_CAP_RW_OCCATION, this.numericUpDown_lineBlank, validate);
+            SetParametesValid(SBCapNameType.SB_CAP_RW_OCCATION, this.numericUpDown_lineOccation, validate);
         }
 
         private void UpdateCtrlEndPoint()
@@ -2084,6 +2084,7 @@ namespace SyveTra.GigabitSystem.UI
             if (!_bInitControl)
             {
                 int refreshRate = 0;
+                int.TryParse(numTextBox_RefreshRate.Text, out refreshRate);
                 try
                 {
                     if (_senderProperty != null && _scanBdProperty != null)
