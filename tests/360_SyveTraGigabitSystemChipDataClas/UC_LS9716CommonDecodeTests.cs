@@ -44,6 +44,20 @@ namespace Tests.LS9716CommonDecode
         }
 
         [Fact]
+        public void PageLoadsAVoltageBelowTheControlRange()
+        {
+            var param = new ChipLS9716CommonDecodeParam { Register = 0x02 };
+            var page = new UC_LS9716CommonDecode { ServerProxy = new RecordingProxy(), ScanBdProp = new ScanBoardProperty { DecodeChipParamExtendProp = param } };
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+                Assert.Equal(5, Field<NumericUpDown>(page, "nud_ShadowEliminationVoltage").Value);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void RegisterGoesToByte0x186AndToTheDecodeCardCommand()
         {
             var board = new ScanBoardProperty();

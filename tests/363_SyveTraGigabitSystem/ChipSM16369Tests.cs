@@ -38,7 +38,7 @@ namespace Tests.ChipSM16369
         }
 
         [Fact]
-        public void RegisterBlockReadsBackWithoutTheVRedSlot()
+        public void RegisterBlockReadsBackWithTheVRedSlot()
         {
             var chip = new ChipSM16369RGBVExtendProperty();
             chip.SetChipRegisterDefaultValue();
@@ -52,7 +52,7 @@ namespace Tests.ChipSM16369
             Assert.True(copy.FromSpecialGroupBytes(block));
             Assert.Equal(chip.RedExtendProperty.RegisterArray, copy.RedExtendProperty.RegisterArray);
             Assert.Equal(0x1234, copy.GreenExtendProperty.RegisterArray[2]);
-            Assert.Equal(0, copy.VRedExtendProperty.RegisterArray[2]);
+            Assert.Equal(0x5678, copy.VRedExtendProperty.RegisterArray[2]);
         }
 
         [Fact]
