@@ -36,5 +36,21 @@ namespace Tests.ChipNT27003
             Assert.True(sent.FromSpecialGroupBytes(proxy.Writes[0].Data));
             Assert.Equal(3, sent.PrechargeVoltagG);
         }
+
+        [Fact]
+        public void CurrentGainIsSentInAllFourRegisterCopies()
+        {
+            var chip = new ChipNT27003RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.CurrentGainR = 300;
+
+            byte[] bytes = chip.GetSpecialGroupBytes();
+            int row = 512 + 32 * 11;
+            // Row 11 holds red register 11 of copies 147, 98, 49 and 0 at offsets 0, 4, 8 and 12.
+            foreach (int offset in new[] { 0, 4, 8, 12 })
+            {
+                Assert.Equal(300, (bytes[row + offset] | (bytes[row + offset + 1] << 8)) & 0x1FF);
+            }
+        }
     }
 }

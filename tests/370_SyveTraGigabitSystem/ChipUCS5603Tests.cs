@@ -41,5 +41,15 @@ namespace Tests.ChipUCS5603
             Assert.Equal(new[] { 0x1234, 0x5678, 0x9ABC }, new int[] { copy.RedFirstReg, copy.GreenFirstReg, copy.BlueFirstReg });
             Assert.False(copy.IsOpenChannelCheck);
         }
+
+        [Fact]
+        public void DefaultGainIsTheTopStepOfTheSixteenStepTable()
+        {
+            new ChipUCS5603RGBVExtendProperty().GetDefaultGain(out int step, out int registorValue, out float gain);
+
+            Assert.Equal(15, step);
+            Assert.Equal(15, registorValue);
+            Assert.Equal(1.0f, gain, 3);
+        }
     }
 }
