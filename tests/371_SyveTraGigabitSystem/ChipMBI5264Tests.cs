@@ -1,3 +1,4 @@
+using System.Linq;
 using SyveTra.GigabitSystem.ChipDataClass;
 using SyveTra.GigabitSystem.ChipDataClass.ChipCommonData;
 using SyveTra.GigabitSystem.Common;
@@ -48,6 +49,36 @@ namespace Tests.ChipMBI5264
             chip.GetDefaultGain(out step, out reg, out gain);
             Assert.Equal(27, step);
             Assert.Equal(0.5f, gain, 3);
+        }
+
+        [Fact]
+        public void CurrentGainBlock_KeepsTheVRedRegisterItOverwritesAt0x1B00()
+        {
+            var chip = new ChipMBI5264RGBVExtendProperty();
+            chip.ScanCount = 32;
+            chip.IsAdvancedMode = false;
+
+            var cmds = chip.GetCurrentGainSendCmds();
+
+            // The gain block is written over register 0 of R, G, B and VR at 0x1B00, so its last
+            // pair must be VRed's register 0 (advanced mode bit), as in the special group.
+            Assert.Equal(chip.GetSpecialGroupBytes().Take(8).ToArray(), cmds[0].RegisterData);
+        }
+
+        [Fact]
+        public void LowRefreshFallbackGivesTheBoardTheRecomputedUnitsPerSubField()
+        {
+            var autoSet = new ChipMBI5264AutoSetProperty();
+            var param = new AutoSetParam { ChipInfo = new ChipMBI5264Info(), FieldRate = 120 };
+            var scanBdProp = new ScanBoardProperty { IsIrRegular = true, ShiftUnitNum = 400, DclkUnitCycle = 10, GCLKRate = 10 };
+            scanBdProp.StandardLedModuleProp.ScanType = ScanType.Scan_16;
+
+            Assert.True(autoSet.SetAutoStepPointDistributeScanBoardDefaultParam(param, ref scanBdProp));
+
+            // At 120 Hz a sub-field is too short for 400 shift units, so the step recomputes at
+            // 60 Hz; the board must take the units of that recomputation.
+            Assert.Equal(param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField, scanBdProp.TotalUnitNum);
+            Assert.True(scanBdProp.TotalUnitNum > scanBdProp.ShiftUnitNum);
         }
 
         [Fact]

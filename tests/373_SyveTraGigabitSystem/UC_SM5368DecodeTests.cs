@@ -60,5 +60,19 @@ namespace Tests.SM5368Decode
             Assert.Equal(398, cmd.Address.LowAddress);
             Assert.Equal(new byte[] { 60 }, cmd.ScanParamDataBytes);
         }
+
+        [Fact]
+        public void ACopyOfTheRegisterReadFromTheCardSendsTheSameByte()
+        {
+            var board = new ScanBoardProperty();
+            var data = new byte[512];
+            data[398] = 42;
+            var read = new ChipSM5368DecodeParam();
+            Assert.True(read.FromArray(data, ref board));
+
+            var copy = (ChipSM5368DecodeParam)read.Clone();
+
+            Assert.Equal(new byte[] { 42 }, Assert.Single(copy.GetDecodeParamSendList()).ScanParamDataBytes);
+        }
     }
 }
