@@ -731,14 +731,14 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
                         // The phase list has DclkUnitCycle entries (0 to cycle minus 1). An old
                         // index at or above the new count is clamped to the last entry. An index
-                        // of -1 stays -1, and the byte cast below then stores 255.
+                        // of -1 falls back to the first entry.
                         if (phaseUIIndex >= _scanBdProperty.DclkUnitCycle)
                         {
                             comboBox_Phase.SelectedIndex = comboBox_Phase.Items.Count - 1;
                         }
                         else
                         {
-                            comboBox_Phase.SelectedIndex = phaseUIIndex;
+                            comboBox_Phase.SelectedIndex = Math.Max(phaseUIIndex, 0);
                         }
 
                         _scanBdProperty.DclkPhase = (byte)comboBox_Phase.SelectedIndex;
@@ -1072,8 +1072,8 @@ namespace SyveTra.GigabitSystem.ChipDataClass
                 OEDiscriptionItem desItem;
                 OEFileCreator.GetSpecifyDiscriptionItem(OEDiscriptionItemList, findParams, out desItem);
 
-                int parts = desItem.SubFieldPartsNum;
-                // desItem is read without a null check here, unlike GetBlanceModeSubFields.
+                int parts = desItem != null ? desItem.SubFieldPartsNum : partNumPerRef;
+                // Without a matching description item, the current part count is kept.
                 textBox_staticPartNum.Text = "2";
                 textBox_staticPartNum.Visible = true;
 
