@@ -72,5 +72,34 @@ namespace Tests.Monitor375
             Assert.False(got.ReadRes);
             Assert.Equal(0, got.SensorLux);
         }
+
+        [Fact]
+        public void ReadData_FromItsOwnCallback_StartsTheNextRead()
+        {
+            var proxy = new CombinationProxy();
+            var monitor = new LightSensorMonitor(new ReadOutDeviceParams { ServerProxy = proxy, DeviceAddr = new OutDeviceAddr { SelectedPort = "COM5", IsDirectConnectPort = true } });
+            bool? again = null;
+            monitor.ReadData((r, t) => again = monitor.ReadData((r2, t2) => { }, null), null);
+
+            Answer((PackageRequestReadData)proxy.Sent.PackageList[1], new byte[] { 0x01, 0x02, 0x81, 0x83 });
+
+            Assert.True(again);
+        }
+
+        [Fact]
+        public void ReadAllOutDevice_WhileTheDeviceIsStillBeingRead_StillCompletes()
+        {
+            var proxy = new CombinationProxy();
+            var functionCard = new FunctionCardOutDeviceMonitor(proxy);
+            Assert.True(functionCard.AddOutDevice(OutDeviceType.OutDeviceType_LightSensor, new OutDeviceAddr { SelectedPort = "COM5", IsDirectConnectPort = true }));
+            functionCard.ReadAllOutDevice(list => { });
+            System.Collections.Generic.List<CompletedAddOutDeviceArgs> second = null;
+
+            functionCard.ReadAllOutDevice(list => second = list);
+
+            // The sensor is busy with the first pass, so the second pass ends without its value.
+            Assert.NotNull(second);
+            Assert.Null(Assert.Single(second).Result);
+        }
     }
 }

@@ -35,5 +35,17 @@ namespace Tests.ChipICND1065
             Assert.True(sent.FromSpecialGroupBytes(write.Data));
             Assert.Equal(3, sent.GreenProperty.ShadowEliminationTime);
         }
+
+        [Fact]
+        public void GclkDividerTwoIsSentAsTwo()
+        {
+            var chip = new ChipICND1065RGBVExtendProperty();
+            chip.SetChipRegisterDefaultValue();
+            chip.GclkFreqN = 2;
+
+            var sent = new ChipICND1065RGBVExtendProperty();
+            Assert.True(sent.FromSpecialGroupBytes(chip.GetSpecialGroupBytes()));
+            Assert.Equal(2, sent.GclkFreqN);
+        }
     }
 }
