@@ -1049,8 +1049,7 @@ namespace SyveTra.GigabitSystem.Common
                 this.SenderIndex, this.X, this.Y, this.VirtualMode, this._portScanBdInfoList);
 
             leddisplay.ScrAdjustParams = (ScreenAdjustParams)this.ScrAdjustParams.Clone();
-            ICloneable virtualParams = (object)this.VirtualModeParams as ICloneable;
-            leddisplay.VirtualModeParams = virtualParams != null ? (VirtualModeParams)virtualParams.Clone() : this.VirtualModeParams;
+            leddisplay.VirtualModeParams = this.VirtualModeParams == null ? null : (VirtualModeParams)this.VirtualModeParams.Clone();
             leddisplay.UUID = this.UUID;
             leddisplay.IsOpen18Bit = this.IsOpen18Bit;
             leddisplay.IsOpenClearview = this.IsOpenClearview;

@@ -60,18 +60,8 @@ namespace SyveTra.GigabitSystem.Common
             // Stored before the request is sent because failure paths inside GetSenderFuncInfo
             // already notify through it.
             _callBack = callBack;
-            // When GetSenderFuncInfo fails on the server check, it has already notified once, so
-            // only a failed send is notified here.
-            if (!GetSenderFuncInfo(com, senderIndex))
-            {
-                if (VerifyLCTServer())
-                {
-                    _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ServerLinkError;
-                    NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
-                }
-                return false;
-            }
-            return true;
+            // GetSenderFuncInfo notifies each of its failures once, so nothing is notified here.
+            return GetSenderFuncInfo(com, senderIndex);
         }
 
         private bool GetSenderFuncInfo(string com, byte senderIndex)
@@ -88,8 +78,14 @@ namespace SyveTra.GigabitSystem.Common
             request=Nova.Equipment.Protocol.TGProtocol.TGProtocolParser.ReadSenderFunctionInfo(com, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadSenderFunctionInfo",
                  null, new CompletePackageRequestEventHandler(OnReadCompleteRequest));
             // The result only says whether the request was sent; the data arrives later in
-            // OnReadCompleteRequest.
-            return  _serverProxy.SendRequestReadData(request);
+            // OnReadCompleteRequest. A request that is not sent is reported as ServerLinkError.
+            if (!_serverProxy.SendRequestReadData(request))
+            {
+                _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ServerLinkError;
+                NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
+                return false;
+            }
+            return true;
         }
 
         private void OnReadCompleteRequest(object sender, CompletePackageRequestEventArgs e)

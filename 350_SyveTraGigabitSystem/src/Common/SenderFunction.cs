@@ -39,16 +39,7 @@ namespace SyveTra.GigabitSystem.Common
         {
             _callBack = callBack;
 
-            if (!GetSenderFuncInfo(com, senderIndex))
-            {
-                if (VerifyLCTServer())
-                {
-                    _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ServerLinkError;
-                    this.NotifyCompleteGetSenderFunctionInfo(false,_functionInfo );
-                }
-                return false;
-            }
-            return true;
+            return GetSenderFuncInfo(com, senderIndex);
         }
 
         private bool GetSenderFuncInfo(string com, byte senderIndex)
@@ -64,10 +55,16 @@ namespace SyveTra.GigabitSystem.Common
             PackageRequestReadData request = null;
 
             // The reply arrives later in OnReadCompleteRequest. This method only reports whether
-            // the request was handed to the proxy.
+            // the request was handed to the proxy, and notifies ServerLinkError when it was not.
             request = TGProtocolParser.ReadSenderFunctionInfo(com, senderIndex, CommandTimeOut.SENDER_SIMPLYCOMMAND_TIMEOUT, "ReadSenderFunctionInfo", null, OnReadCompleteRequest);
 
-            return _serverProxy.SendRequestReadData(request);
+            if (!_serverProxy.SendRequestReadData(request))
+            {
+                _functionInfo.GetSenderFunctionInfoRes = GetSenderFunctionInfoRes.ServerLinkError;
+                this.NotifyCompleteGetSenderFunctionInfo(false, _functionInfo);
+                return false;
+            }
+            return true;
         }
 
         private void OnReadCompleteRequest(object sender, CompletePackageRequestEventArgs e)
