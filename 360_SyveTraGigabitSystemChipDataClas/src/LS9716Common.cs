@@ -1,4 +1,5 @@
 using SyveTra.GigabitSystem.Common;
+using SyveTra.GigabitSystem.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
@@ -203,7 +204,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         }
         private void UpdateBlankPattern()
         {
-            nud_ShadowEliminationVoltage.Value = Math.Max(nud_ShadowEliminationVoltage.Minimum, Math.Min(nud_ShadowEliminationVoltage.Maximum, (decimal)this._decodeChipProperty.ShadowEliminationVoltage));
+            nud_ShadowEliminationVoltage.SetValue(this._decodeChipProperty.ShadowEliminationVoltage);
         }
 
         private void UpdateVoltageMemo()

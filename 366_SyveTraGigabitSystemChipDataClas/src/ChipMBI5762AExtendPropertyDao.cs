@@ -71,16 +71,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             // The target always gets fresh arrays sized from the static lengths unless it is this
             // same object. It never shares storage with the source, and later edits to either side
             // stay separate.
-            if ((target.RegValue == null) || (target != this))
+            if (target != this)
             {
                 target.RegValue = new ushort[REGLENTH];
-            }
-            if ((target.RegValue100 == null) || (target != this))
-            {
                 target.RegValue100 = new ushort[REGLENTH_ONEHUNDRED];
-            }
-            if ((target.RegValue300 == null) || (target != this))
-            {
                 target.RegValue300 = new ushort[REGLENTH_THREEHUNDRED];
             }
             if (this.RegValue != null)

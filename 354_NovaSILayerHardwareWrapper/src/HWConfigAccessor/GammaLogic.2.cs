@@ -159,8 +159,6 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                     // X1 uses a single 8-bit table shared by all three channels. A null result
                     // throws at TwoToByte and the method returns false.
                     request.DataThree= SendPackage.GetBinArray(RGammaInfo.TwoToByte(2), 0x05000000u);
-                    if (!recivecard.VarData.DisplayParam.Gamma.IsCustomGamma)
-                        recivecard.VarData.DisplayParam.Gamma.RGammaInfo = recivecard.VarData.DisplayParam.Gamma.GGammaInfo = recivecard.VarData.DisplayParam.Gamma.BGammaInfo = RGammaInfo;
                     re = NormalSingleton<DataAccessor>.Instance.SendData(request);
 
                     if (sendGammaData)

@@ -149,12 +149,6 @@ namespace Nova.SILayer.HardwareWrapper.HWConfigAccessor
                     // A null table here makes TwoToByte throw. The catch then logs it and the
                     // method returns false without sending anything.
                     GammaInfo array2 = GettGammaTable(recivecard, gamma, SourceBitDepth.EightBit, isXBit);
-                    if (array2 != null && !recivecard.VarData.DisplayParam.Gamma.IsCustomGamma)
-                    {
-                        recivecard.VarData.DisplayParam.Gamma.RGammaInfo = array2;
-                        recivecard.VarData.DisplayParam.Gamma.GGammaInfo = array2;
-                        recivecard.VarData.DisplayParam.Gamma.BGammaInfo = array2;
-                    }
                     patchJsonData.DataThree =SendPackage.GetBinArray(array2.TwoToByte(2), 83886080u);
                     flag = DataAccessor.Instance.SendData(patchJsonData);
                     if (sendGammaData)

@@ -349,9 +349,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             // A destination other than this object gets a fresh array, so the two objects do
             // not share storage afterwards. Only RegValue is copied.
-            if (theDestObj.RegValue == null || theDestObj != this)
+            if (theDestObj != this)
             {
-                theDestObj.RegValue = new ushort[Math.Max(ChipFM6373CExtendProperty.RegLength, this.RegValue.Length)];
+                theDestObj.RegValue = new ushort[this.RegValue.Length];
             }
             Array.Copy(this.RegValue, theDestObj.RegValue, this.RegValue.Length);   
             return true;
