@@ -265,7 +265,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             //MinimumOE Begin
             _minOE = GetMinOE() * 8;
             //MinimumOE End
-            _totalUnitNumOfPerSubField = Math.Min(_totalUnitNumOfPerSubField, MAX_TOTALUNITNUM_COUNT) - 1;
+            _totalUnitNumOfPerSubField = _totalUnitNumOfPerSubField - 1;
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Nova.DeviceManager.MVVM
             // Folders or Children may be null, and then list starts empty.
             var folders = global::PDLayer.LibManage.ScanProvider.Operation.GetInstance().FolderOp.Folders.Children;
             var list = folders?.ToList() ?? new List<TreeViewModel>();
-            var firstOne = list?.FirstOrDefault();
+            var firstOne = list.FirstOrDefault();
             // A synthetic "All" node with id "0" is put first unless the library already lists one
             // there.
             if (firstOne == null || firstOne.Id != "0")
