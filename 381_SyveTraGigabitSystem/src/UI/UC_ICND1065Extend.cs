@@ -688,7 +688,7 @@ namespace SyveTra.GigabitSystem.UI
                 _extendProperty.UpdateParamer(_scanBoardProperty);
                 _extendProperty.SetChipRegisterDefaultValue();
                 _extendProperty.ScanType = _scanBoardProperty.StandardLedModuleProp.ScanType;
-                _extendProperty.RefNumPerVs = (byte)_scanBoardProperty.RefNumPerVs;
+                _extendProperty.RefNumPerVs = (ushort)_scanBoardProperty.RefNumPerVs;
                 _extendProperty.GclkFreqP = _scanBoardProperty.GclkFreqP;
                 _extendProperty.GclkFreqM = _scanBoardProperty.GclkFreqM;
                 _extendProperty.GclkFreqN = _scanBoardProperty.GclkFreqN;
