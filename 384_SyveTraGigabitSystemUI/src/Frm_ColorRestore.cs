@@ -171,7 +171,13 @@ namespace SyveTra.GigabitSystem.UI
 					}
 				}
 			}
+			TabPage[] oldPages = new TabPage[tabCtrl_CRTab.TabPages.Count];
+			((ICollection)tabCtrl_CRTab.TabPages).CopyTo(oldPages, 0);
 			tabCtrl_CRTab.TabPages.Clear();
+			foreach (TabPage oldPage in oldPages)
+			{
+				oldPage.Dispose();
+			}
 		}
 
 		/// <summary>
@@ -245,12 +251,13 @@ namespace SyveTra.GigabitSystem.UI
 			else
 			{
 				EquipmentInfo info;
-				string[] strKeys = new string[_serverProxy.EquipmentTable.Keys.Count];
+				string[] strKeys;
 				//清空下拉列表内容
 				this.comboBox_SerilPort.Items.Clear();
 				//重新填充“串口”下拉列表各项内容，列表中添加有控制器相关串口的所有列表项。
 				lock (_serverProxy.EquimentObject)
 				{
+					strKeys = new string[_serverProxy.EquipmentTable.Keys.Count];
 					this._serverProxy.EquipmentTable.Keys.CopyTo(strKeys, 0);
 					for (int i = 0; i < strKeys.Length; i++)
 					{
@@ -272,6 +279,7 @@ namespace SyveTra.GigabitSystem.UI
 				}
 				else
 				{
+					_selectedPortName = "";
 					ShowNoScreenInfo(true);
 				}
 				if (this._allCommPortLedDisplayDic != null && this._allCommPortLedDisplayDic.ContainsKey(this._selectedPortName))
