@@ -575,12 +575,13 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             int shiftUnitNum = scanBdProp.ShiftUnitNum;
 
             // If one sub-field's units do not exceed the shift units, it drops to one refresh per
-            // VS and recomputes at 60. TotalUnitNum below keeps the count read before this
-            // recompute, while LightTime is read after it.
+            // VS and recomputes at 60. TotalUnitNum and LightTime below are both read after this
+            // recompute.
             if (totalUnitNumPerSubField <= shiftUnitNum)
             {
                 scanBdProp.RefNumPerVs = 1;
                 param.ChipInfo.ScanBdCap.UpdateParameters(scanBdProp, 60);
+                totalUnitNumPerSubField = param.ChipInfo.ScanBdCap.TotalUnitNumPerSubField;
             }
             // Register depth is 16 minus the panel depth. For example, 16 gives 0 and 14 gives 2.
             if (scanBdProp.ChipPropey is SyveTra.GigabitSystem.ChipDataClass.ChipCFD304RGBVExtendProperty)
