@@ -356,9 +356,9 @@ namespace SyveTra.GigabitSystem.ChipDataClass
         {
             get
             {
-                // Every read builds a new default table. The setter's value is used only by
-                // GetDefaultGain, GetStepCurrentGain and GetGainRange.
-                return CreateDefineCurrentGainStepInfo();
+                // Returns the table in use, which GetDefaultGain, GetStepCurrentGain and
+                // GetGainRange also read.
+                return _currentGainStepInfo;
             }
             set
             {
