@@ -135,6 +135,10 @@ namespace SyveTra.GigabitSystem.ChipDataClass
 
             _shiftNumPerSubField = _calculator.CaculateShiftUnitNum(scanBdProperty,
                 scanBdProperty.StandardLedModuleProp.TotalPointInTable);
+            if (scanBdProperty.IsSymmetricalOutputMode)
+            {
+                _shiftNumPerSubField /= 2;
+            }
             
             _calculator.GetSubFieldWaitTime(extendRGBVProperty);
 
