@@ -617,7 +617,7 @@ namespace SyveTra.GigabitSystem.ChipDataClass
             }
             _scanBdProperty.SubFields = tempSubField;
 
-            (_scanBdProperty.ChipPropey as ChipCFD304RGBVExtendProperty).SubField = (byte)this.comboBox_partNumPerRef.SelectedIndex;
+            (_scanBdProperty.ChipPropey as ChipCFD304RGBVExtendProperty).SubField = (byte)tempSubField;
         }
     }
 }
