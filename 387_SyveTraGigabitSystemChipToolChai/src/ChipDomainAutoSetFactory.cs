@@ -46,12 +46,13 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             int newShiftUnitNum = newCpb.TotalUnitNumPerSubField;
             int shiftUnitNum = scanBdProp.ShiftUnitNum;
             // When the computed unit count does not exceed the current shift units, fall back to
-            // 30 refreshes per frame at 60 and recompute. newShiftUnitNum is not read again after
-            // this, so TotalUnitNum still gets the first value.
+            // 30 refreshes per frame at 60 and recompute. newShiftUnitNum is then read again, so
+            // TotalUnitNum gets the recomputed value.
             if (newShiftUnitNum <= shiftUnitNum)//如果计算不够的话，就修复满
             {
                 scanBdProp.RefNumPerVs = 30;
                 newCpb.UpdateParameters(scanBdProp, 60);
+                newShiftUnitNum = newCpb.TotalUnitNumPerSubField;
             }
             // Registers store scan count minus one in bits 5..0; for example a scan type of 32
             // writes 31. AutoSetChipProperty must already be set by FillScanBdPropDefaultContent
