@@ -47,9 +47,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 int num = 1;
                 while (true)
                 {
-                    // regValue is already reduced, so dividing by 2^num with a growing num shrinks
-                    // it faster than plain halving: 600 becomes 300 and then 75.
-                    regValue = Convert.ToInt32(regValue / Math.Pow(2, num));
+                    // regValue is already reduced, so each step halves it once: 600 becomes 300,
+                    // then 150 and then 75.
+                    regValue = Convert.ToInt32(regValue / 2.0);
                     if (regValue <= 128)
                     {
                         break;
