@@ -122,8 +122,15 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 _shiftNumPerSubField = sbp.ShiftUnitNum;
             }
             // RefNumPerVs and GrayDepth are written through ref, so GetMaxGammaValue below reads
-            // the newly computed refresh count.
-            UpdateParameters(sbp.DclkUnitCycle, sbp.GCLKRate, (int)sbp.StandardLedModuleProp.ScanType, vsFreq, sbp.BlankUnitNumPerScan, sbp.SubFields, ref sbp.RefNumPerVs, ref sbp.GrayDepth, sbp);
+            // the newly computed refresh count. A failed calculation is reported as false.
+            try
+            {
+                UpdateParameters(sbp.DclkUnitCycle, sbp.GCLKRate, (int)sbp.StandardLedModuleProp.ScanType, vsFreq, sbp.BlankUnitNumPerScan, sbp.SubFields, ref sbp.RefNumPerVs, ref sbp.GrayDepth, sbp);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
             sbp.MaxGammaValue = GetMaxGammaValue(sbp);
             sbp.TotalGclkUnitNumPerScan = (ushort)TotalGclkUnitNumPerScan;
 
@@ -146,9 +153,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 var refNum = scanBoardProp.RefNumPerVs;
                 var id = ChipDomainChipGroups.GetActualId((int)scanBoardProp.StandardLedModuleProp.DriverChipType);
                 var gclkNum = MLCore.IsChipSelected ? MLCore.GetChipPropertyValue<ushort>(@"params_extendproperty/GclkNum") : MLCore.GetNotActiveChipPropertyValue<ushort>(id, @"params_extendproperty/GclkNum");
-                // Example: 32 refreshes times 1024 gray clocks gives 32768; the result is not
-                // clamped, yet ToArray stores only its low 16 bits.
-                return refNum * gclkNum;
+                // Example: 32 refreshes times 1024 gray clocks gives 32768; larger products are
+                // clamped to the 16-bit maximum that ToArray can store.
+                return Math.Min(refNum * gclkNum, ushort.MaxValue);
             }
             else
             {
@@ -303,6 +310,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
             catch (Exception exp)
             {
                 Debug.WriteLine(exp.ToString());
+                throw;
             }
         }
 
