@@ -110,11 +110,17 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
                 return;
             }
 
-            // On a failed download nothing here updates the result label.
+            // On a failed download the result label shows the failure text in red.
             if (MLChipVersionsManager.DownloadChipBin(chipTypeSuffix, chipVer, out var zipFilePath, out var chipHeader))
             {
                 Console.WriteLine(zipFilePath);
                 WhenImportSuccessful(chipHeader);
+            }
+            else
+            {
+                MLCore.ChipUpdateLangPackage.Translate("MainTable", "AboutBox_About_failure", out msg, "导入芯片包失败！");
+                this.label_ImportRes.ForeColor = Color.Red;
+                this.label_ImportRes.Text = msg;
             }
         }
 
@@ -126,7 +132,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML.Controls
             // The failure text is fetched up front so it is ready if the import is rejected.
             MLCore.ChipUpdateLangPackage.Translate("MainTable", "AboutBox_About_failure", out msg, "导入芯片包失败！");
 
-            OpenFileDialog openDlg = new OpenFileDialog();
+            using (OpenFileDialog openDlg = new OpenFileDialog())
 
             if (openDlg.ShowDialog() == DialogResult.OK)
             {
