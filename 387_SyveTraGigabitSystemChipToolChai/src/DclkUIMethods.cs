@@ -237,7 +237,9 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
         {
             if (MLCore.MLScanBoardProperty != null)
             {
-                // SelectedIndex -1 becomes 255 when cast to byte.
+                // No selection keeps the phase as it is.
+                if (cb.SelectedIndex < 0)
+                    return;
                 MLCore.MLScanBoardProperty.DclkPhase = (byte)cb.SelectedIndex;
             }
         }
