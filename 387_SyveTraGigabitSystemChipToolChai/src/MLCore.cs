@@ -48,6 +48,8 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
 
         private static IScanBoardNewCapability innerScanboardCap;
 
+        private static int innerScanboardCapChipId;
+
         private static ChipDomainAutoSetFactory innerChipAutoSetFactory;
 
         private static ChipDomainChipProperty innerChipProperty;
@@ -292,7 +294,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                 return false;
             }
 
-            if (reqVerList.FindIndex(x => x.MLVersionRequired == x.MLVersionRequired) > reqVerList.FindIndex(k => k.MLVersionRequired == CurrentVersion))
+            if (reqVerList.FindIndex(x => x.MLVersionRequired == SelectedChipVersion) > reqVerList.FindIndex(k => k.MLVersionRequired == CurrentVersion))
             {
                 errorMsg = "当前芯片不支持目前的扩展支持组件版本";
                 return false;
@@ -505,11 +507,12 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
 
         public static IScanBoardNewCapability GetChipDomainCapability()
         {         
-            // The capability cache is tied to the cached chip property's type. Calling
+            // The capability cache is tied to the chip id it was built for. Calling
             // GetChipDomainChipProperty here can also refresh that property as a side effect.
-            if (innerScanboardCap == null || GetChipDomainChipProperty().ChipType != (ChipType)SelectedChipId)
+            if (innerScanboardCap == null || innerScanboardCapChipId != SelectedChipId || GetChipDomainChipProperty().ChipType != (ChipType)SelectedChipId)
             {
                 innerScanboardCap = new ChipDomainNewCapability(SelectedChipId);
+                innerScanboardCapChipId = SelectedChipId;
             }
 
             return innerScanboardCap;
@@ -521,8 +524,8 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
         /// <returns></returns>
         public static ChipScannerConfigDataBase GetChipDomainScannerConfigData()
         {
-            // The scanner config cache follows the same chip-type check as the capability, so both
-            // are replaced together after a chip switch.
+            // The scanner config cache is replaced when the cached chip property's type differs
+            // from the selected chip, one of the capability cache's checks.
             if (innerChipScannerConfigDataBase == null || GetChipDomainChipProperty().ChipType != (ChipType)SelectedChipId)
             {
                 innerChipScannerConfigDataBase = new ChipDomainScanConfigData();
