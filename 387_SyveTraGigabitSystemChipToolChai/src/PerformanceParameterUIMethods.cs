@@ -225,6 +225,7 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
         public static void SaveGrayClockPMN(ComboBox cb)
         {
             if (MLCore.IsContainerInjecting("container_capgclk"))return;
+            if (MLCore.MLScanBoardProperty == null) return;
             ComboBox comboBox_GrayClockPMN = cb;
             ComboBox comboBox_shiftClock = MLCore.GetControl<ComboBox>("container_capdclk", "comboBox_ShiftClock");
 
