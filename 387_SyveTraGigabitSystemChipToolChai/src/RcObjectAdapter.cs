@@ -68,9 +68,12 @@ namespace SyveTra.GigabitSystem.ChipToolChainML
                     var regCount = ex.RegArrR.Length;
                     regValues = ValueUtils.GetSpecialGroupBytes(regCount, ex.RegArrR, ex.RegArrG, ex.RegArrB, ex.RegArrVR);
                     MLCore.SwitchChip(driveChipType.ChipCode, MLCore.SelectedChipVersion, true);
-                    // Unlike the older-format path, a failed register load here is not checked and
-                    // still returns true.
-                    MLCore.SetCurrentRegistersItems(regValues);
+                    // As in the older-format path, a failed register load here returns false.
+                    if (!MLCore.SetCurrentRegistersItems(regValues))
+                    {
+                        ChipLog.LogError("设置回读寄存器数组失败");
+                        return false;
+                    }
                 }
                 return true;
             }
